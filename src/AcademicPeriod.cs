@@ -140,40 +140,40 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+            return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 ", @searchString = " + MyCode.Utils.valNull(search) +
                 ", @pageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+            return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 ", @searchString = " + MyCode.Utils.valNull(search) +
                 ", @moveRecord = 1, @pkValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+            return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 ", @searchString = " + MyCode.Utils.valNull(search) +
                 ", @moveRecord = 4, @pkValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+            return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 ", @searchString = " + MyCode.Utils.valNull(search) + 
                 ", @moveRecord = 2, @pkValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) +
+            return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 ", @searchString = " + MyCode.Utils.valNull(search) +
                 ", @moveRecord = 3, @pkValue = " + id.ToString(CultureInfo.InvariantCulture);
         }

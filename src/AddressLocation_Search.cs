@@ -18,8 +18,8 @@ namespace ErpWeb.Services.Models
 	   public string Search()
 	   {
 		  return
-			   "exec " + SysDataSP + " @UserEntryID = "+MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "")
-			   +", @SessionID = "+ MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "")
+			   "exec " + SysDataSP + " @UserEntryID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
+			   +", @SessionID = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
                   + (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull (EntryID_1.ToString(), true))
                   + (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull (EntryID_2.ToString(), true))
                   + (GoogleStreetName_1 == null ? "" : ", @GoogleStreetName_1 = " + MyCode.Utils.valNull(GoogleStreetName_1, false))

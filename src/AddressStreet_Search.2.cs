@@ -101,8 +101,8 @@ namespace ErpWeb.Services.Models
         #endif
         public string Search()
         {
-            return "Exec " + SysDataSP + " @user=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)
+            return "Exec " + SysDataSP + " @user=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 
                 + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")

@@ -92,8 +92,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string sql = "Exec " + SysDataSP +
-                        " @UserEntryId=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") +
-                        ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") +
+                        " @UserEntryId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                        ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
                         (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(),true)) +
                         (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(),true)) +
                         (ApplicationSubmittedFK_1 == null ? "" : ",@ApplicationSubmittedFK_1=" + MyCode.Utils.valNull(ApplicationSubmittedFK_1.ToString(),true)) +

@@ -85,8 +85,8 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return " exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "false")
-                 + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "false")
+            return " exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "false")
+                 + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "false")
 
                  + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                  + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")

@@ -335,8 +335,8 @@ public class AssignedTask_Search
 		public String Search()
 		{
 			return "EXEC " + SysDataSP + " 'SEARCH', " +
-				   ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID) + ",  " +
-				   ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID) +
+				   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  " +
+				   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 
 				   (this.EntryID_1 != null ? ", " + Utils.valNull(this.EntryID_1.ToString(), true)  : "") +
 				   (this.EntryID_2 != null ? ", " + Utils.valNull(this.EntryID_2.ToString(), true)  : "") +

@@ -211,8 +211,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC [dbo].[App_Data] '" + SysDataSP + "', BailRequestProcessingAction, "
-            +  ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + ", " 
-            + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + "', "
+            +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " 
+            + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', "
             + "'" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', "
             + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " 
             + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -220,8 +220,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC [dbo].[App_Data] '" + SysDataSP + "', BailRequestProcessingAction, "
-            +  ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + ", " 
-            + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + "', "
+            +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " 
+            + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', "
             + "'" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', "
             + "1, 1, "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -229,8 +229,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC [dbo].[App_Data] '" + SysDataSP + "', BailRequestProcessingAction, "
-            +  ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + ", " 
-            + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + "', "
+            +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " 
+            + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', "
             + "'" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', "
             + "1, 1, "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -238,8 +238,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC [dbo].[App_Data] '" + SysDataSP + "', BailRequestProcessingAction, "
-            +  ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + ", " 
-            + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + "', "
+            +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " 
+            + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', "
             + "'" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', "
             + "1, 1, "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -247,8 +247,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
            return "EXEC [dbo].[App_Data] '" + SysDataSP + "', BailRequestProcessingAction, "
-            +  ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + ", " 
-            + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + "', "
+            +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " 
+            + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', "
             + "'" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', "
             + "1, 1, "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -345,23 +345,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(MyCode.Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(MyCode.Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(MyCode.Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(MyCode.Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(MyCode.Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
+            return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
 
         // Back reference tables (i.e. children)
@@ -380,8 +380,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(12643), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -406,8 +406,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(12931), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -432,8 +432,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(13321), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -458,8 +458,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(13709), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -484,8 +484,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(14085), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -510,8 +510,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(14402), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -536,8 +536,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(15317), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -562,8 +562,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(15677), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -588,8 +588,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(16048), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -614,8 +614,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(16711), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -640,8 +640,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(17083), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -666,8 +666,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(17479), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter
@@ -692,8 +692,8 @@ namespace ErpWeb.Services.Models
                 sqlComm.Parameters.AddWithValue(A.OTWB.B(17859), BankTransactionID);
                 var sqlParameters = new 
                 {
-                    userEntryID = Utils.GetSessionValue(MyCode.Sessions.UserEntryID),
-                    sessionID = Utils.GetSessionValue(MyCode.Sessions.SessionID),
+                    userEntryID = Utils.GetSessionValue(Sessions.UserEntryID),
+                    sessionID = Utils.GetSessionValue(Sessions.SessionID),
                     startRowIndex = 0,
                     parentModel = this._ModelName,
                     searchSqlFilter = sqlFilter

@@ -207,8 +207,8 @@ return value == null ? value : value.Replace("'", "''");
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 {
 return "exec " + SysDataSP + " "
-+ "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "'," 
-+ "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'," 
++ "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," 
++ "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
 + "@search = '" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," 
 + "@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," 
 + "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -217,8 +217,8 @@ return "exec " + SysDataSP + " "
 public static string RowFirst(int id, string search = "")
 {
 return "exec " + SysDataSP + " "
-+ "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "'," 
-+ "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'," 
++ "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," 
++ "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
 + "@search = '" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," 
 + "@findWhat = 1," 
 + "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -227,8 +227,8 @@ return "exec " + SysDataSP + " "
 public static string RowLast(int id, string search = "")
 {
 return "exec " + SysDataSP + " "
-+ "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "'," 
-+ "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'," 
++ "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," 
++ "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
 + "@search = '" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," 
 + "@findWhat = 2," 
 + "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -237,8 +237,8 @@ return "exec " + SysDataSP + " "
 public static string RowPrevious(int id, string search = "")
 {
 return "exec " + SysDataSP + " "
-+ "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "'," 
-+ "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'," 
++ "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," 
++ "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
 + "@search = '" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," 
 + "@findWhat = 3," 
 + "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -247,8 +247,8 @@ return "exec " + SysDataSP + " "
 public static string RowNext(int id, string search = "")
 {
 return "exec " + SysDataSP + " "
-+ "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + "'," 
-+ "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'," 
++ "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," 
++ "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
 + "@search = '" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," 
 + "@findWhat = 4," 
 + "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)

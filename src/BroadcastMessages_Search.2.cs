@@ -162,8 +162,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP +
-            " '" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + "'" +
-            ",'" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "'" +
+            " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
+            ",'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
             (EntryID_1 != null ? ",@p1 = '" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" : "") +
             (EntryID_2 != null ? ",@p2 = '" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'" : "") +
             (NoncorporateGroupFK_1 != null ? ",@p3 = '" + MyCode.Utils.valNull(NoncorporateGroupFK_1.ToString(), true) + "'" : "") +

@@ -1,4 +1,4 @@
-using DTO;
+using static ErpWeb.Services.Models.DTO;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

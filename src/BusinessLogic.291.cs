@@ -1,4 +1,4 @@
-using Common;
+using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

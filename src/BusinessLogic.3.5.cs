@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 using ErpWeb.Services.Models;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {

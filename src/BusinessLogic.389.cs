@@ -1,5 +1,3 @@
-using erp.helpers;
-using erp.Models.Businesslogic;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;

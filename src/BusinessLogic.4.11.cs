@@ -1,8 +1,6 @@
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Resources;
-using ErpWeb.MyLibs;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models

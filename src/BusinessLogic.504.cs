@@ -1,6 +1,5 @@
 using A;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.Models.Repository;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

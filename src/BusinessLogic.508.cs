@@ -6,7 +6,6 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using System.Transactions;
 using System.Web;
-using static ErpWeb.Services.MyCode.CrudBLE;
 
 namespace ErpWeb.Services.Models
 {

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using ErpWeb.Models;
 using ErpWeb.Services;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;

@@ -1,11 +1,4 @@
 using ErpWeb.Services.MyCode;
-using JalnoBex.Core.Domain;
-using JalnoBex.Core.Models.CustomModels;
-using JalnoBex.Data;
-using JalnoBex.Models;
-using JalnoBex.Models.Common;
-using JalnoBex.Models.CustomModels;
-using JalnoBex.Models.DbFirstModels;
 using System;
 using System.Data.Entity;
 using System.Dynamic;

@@ -1,5 +1,4 @@
 using ErpWeb.Services.MyCode;
-using iTextSharp.tool.xml;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections;

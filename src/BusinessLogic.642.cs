@@ -5,7 +5,6 @@ using System.Web;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using static ErpWeb.Services.MyCode.Utils;
-using ErpWeb.Services.Models.Procedures;
 
 namespace ErpWeb.Services.Models
 {

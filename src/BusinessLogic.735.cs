@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Web;
-using ErpWeb.Data.Models;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.Net.Http;

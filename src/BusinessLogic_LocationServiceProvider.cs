@@ -1,4 +1,3 @@
-using ErpWeb.Data.ViewModels;
 using System;
 using System.Linq;
 using System.Net.Http;
@@ -12,9 +11,7 @@ using static ErpWeb.Services.MyCode.Utils;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
 using System.Net.Http.Formatting;
-using ErpWeb.Data.AppCode.Security;
 using System.Security.Cryptography;
-using ErpWeb.Data.CsvRow;
 
 namespace ErpWeb.Services.Models
 {

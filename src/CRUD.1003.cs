@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ClassAssignmentDetails>> ClassAssignmentDetails(string student, int searchAssignmentState, int classFK)
         {
-            var reader = await V(ClassAssignmentDetails.ALL(student, searchAssignmentState, classFK));
+            var reader = await V(Models.ClassAssignmentDetails.ALL(student, searchAssignmentState, classFK));
             return  DTO.ClassAssignmentDetails(reader);
         }
 
@@ -180,14 +180,14 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("The Parameter type has invalid characters");
             }
-            var reader = await V(ClassAssignmentDetails.ALL(id, classFK, searchAssignmentState)
+            var reader = await V(Models.ClassAssignmentDetails.ALL(id, classFK, searchAssignmentState)
                 + " AND ([CA].[IsDeleted] = 0 AND [CA].[CreatedBy] = " + type + ") AND [CA].[TeacherFK] = " + teacherFK.ToString(CultureInfo.InvariantCulture));
             return  DTO.ClassAssignmentDetails(reader);
         }
 
         public static async Task<List<ClassAssignmentDetails>> AllForSubmission(string id, int student, int classFK, string nextCommandExtent)
         {
-            var reader = await V(ClassAssignmentDetails.ALL(id, student, classFK) + nextCommandExtent);
+            var reader = await V(Models.ClassAssignmentDetails.ALL(id, student, classFK) + nextCommandExtent);
             return  DTO.ClassAssignmentDetails(reader);
         }
 

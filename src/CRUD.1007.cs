@@ -25,21 +25,21 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(string userKey, int StartRowIndex, int MaximumRows)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows));
 
             return DTO.ClassAssignmentSubmittedAttachment(dr);
         }
 
         public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(string userKey, string ForeignKeyName, int ForeignKeyValue, int StartRowIndex, int MaximumRows)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows) + " and [" + (ForeignKeyName ?? "").Replace("]", "]]") + "] = " + ForeignKeyValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows) + " and [" + (ForeignKeyName ?? "").Replace("]", "]]") + "] = " + ForeignKeyValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.ClassAssignmentSubmittedAttachment(dr);
         }
 
         public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(string userKey, int StartRowIndex, int MaximumRows, string whereClause)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows) + whereClause);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.ClassAssignmentSubmittedAttachment.ALL(userKey, StartRowIndex, MaximumRows) + whereClause);
 
             return DTO.ClassAssignmentSubmittedAttachment(dr);
         }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string entryId = "";
 
 
-            CourseAssignmentSubmitted existing = await A(item);
+            CourseAssignmentSubmitted existing = await CourseAssignmentSubmittedCheck(item);
             entryId = item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(entryId))
             {
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-            CourseAssignmentSubmitted existing = await A(item);
+            CourseAssignmentSubmitted existing = await CourseAssignmentSubmittedCheck(item);
             newValue = Utils.valNull(item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             keys = keys + ","
                 + newValue;
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             return null;
         }
 
-        public async static Task<CourseAssignmentSubmitted> A(CourseAssignmentSubmitted item)
+        public async static Task<CourseAssignmentSubmitted> CourseAssignmentSubmittedCheck(CourseAssignmentSubmitted item)
         {
             List<CourseAssignmentSubmitted> rows = await CourseAssignmentSubmitted(item.EntryID);
             if (rows == null || rows.Count != 1)

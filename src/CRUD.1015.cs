@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Returns list_all_by_CourseAssignmentSubmittedAttachmentID</summary>
         public static async Task<List<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachment(string pCourseAssignmentSubmittedAttachmentIDFiles, int pCourseAssignmentSubmittedAttachmentID, int pCourseAssignmentSubmittedAttachmentID2)
         {
-            var data = await MyCode.Utils.V(CourseAssignmentSubmittedAttachment.ALL(pCourseAssignmentSubmittedAttachmentIDFiles, pCourseAssignmentSubmittedAttachmentID, pCourseAssignmentSubmittedAttachmentID2));
+            var data = await MyCode.Utils.V(Models.CourseAssignmentSubmittedAttachment.ALL(pCourseAssignmentSubmittedAttachmentIDFiles, pCourseAssignmentSubmittedAttachmentID, pCourseAssignmentSubmittedAttachmentID2));
             return DTO.CourseAssignmentSubmittedAttachment(data);
         }
 
@@ -32,14 +32,14 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrEmpty(pColumnName) && !Regex.IsMatch(pColumnName, @"^[A-Za-z0-9_\.\[\]]+$")) throw new ArgumentException("Invalid column name");
 
-            var data = await MyCode.Utils.V(CourseAssignmentSubmittedAttachment.ALL(pCourseAssignmentSubmittedAttachmentIDFiles, pCourseAssignmentSubmittedAttachmentID, pCourseAssignmentSubmittedAttachmentID2) + " WHERE " + pColumnName + "=" + pValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var data = await MyCode.Utils.V(Models.CourseAssignmentSubmittedAttachment.ALL(pCourseAssignmentSubmittedAttachmentIDFiles, pCourseAssignmentSubmittedAttachmentID, pCourseAssignmentSubmittedAttachmentID2) + " WHERE " + pColumnName + "=" + pValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.CourseAssignmentSubmittedAttachment(data);
         }
 
         /// <summary>Returns CourseAssignmentSubmittedAttachment WHERE additionalWhereClause</summary>
         public static async Task<List<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachment(string pCourseAssignmentSubmittedAttachmentIDFiles, int pCourseAssignmentSubmittedAttachmentID, int pCourseAssignmentSubmittedAttachmentID2, string pAdditionalWhereClause)
         {
-            var data = await MyCode.Utils.V(CourseAssignmentSubmittedAttachment.ALL(pCourseAssignmentSubmittedAttachmentIDFiles, pCourseAssignmentSubmittedAttachmentID, pCourseAssignmentSubmittedAttachmentID2) + pAdditionalWhereClause);
+            var data = await MyCode.Utils.V(Models.CourseAssignmentSubmittedAttachment.ALL(pCourseAssignmentSubmittedAttachmentIDFiles, pCourseAssignmentSubmittedAttachmentID, pCourseAssignmentSubmittedAttachmentID2) + pAdditionalWhereClause);
             return DTO.CourseAssignmentSubmittedAttachment(data);
         }
     }

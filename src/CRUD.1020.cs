@@ -25,17 +25,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QuestionBankAttachmentType>> GetQuestionBankAttachmentTypes(string action, int userId, int companyId)
         {
-            return ErpWeb.Services.Models.DTO.QuestionBankAttachmentType(await Utils.V(QuestionBankAttachmentType.ALL(action, userId, companyId)));
+            return ErpWeb.Services.Models.DTO.QuestionBankAttachmentType(await Utils.V(Models.QuestionBankAttachmentType.ALL(action, userId, companyId)));
         }
 
         public static async Task<List<QuestionBankAttachmentType>> GetQuestionBankAttachmentTypesByField(string action, string fieldName, int fieldValue, int userId, int companyId)
         {
-            return ErpWeb.Services.Models.DTO.QuestionBankAttachmentType(await Utils.V(QuestionBankAttachmentType.ALL(action, userId, companyId) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture)));
+            return ErpWeb.Services.Models.DTO.QuestionBankAttachmentType(await Utils.V(Models.QuestionBankAttachmentType.ALL(action, userId, companyId) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<QuestionBankAttachmentType>> GetQuestionBankAttachmentTypesWhere(string action, int userId, int companyId, string condition)
         {
-            return ErpWeb.Services.Models.DTO.QuestionBankAttachmentType(await Utils.V(QuestionBankAttachmentType.ALL(action, userId, companyId) + condition));
+            return ErpWeb.Services.Models.DTO.QuestionBankAttachmentType(await Utils.V(Models.QuestionBankAttachmentType.ALL(action, userId, companyId) + condition));
         }
 
         public static async Task<List<QuestionCategory>> InsertQuestionCategory(QuestionCategory category)

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                 string Temp = "";
                 string BeforeTemp = "";
 
-                DiscountType BeforeImage = await CRUD.DiscountTypeBeforeImage(RecordToUpdate);
+                DiscountType BeforeImage = await CRUD.Edit(RecordToUpdate);
 
                 Temp = Utils.valNull(RecordToUpdate.EntryID.ToString(CultureInfo.InvariantCulture), true);
                 Condition = Condition + " AND EntryID=" + Temp;
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 string Condition = "";
                 string Temp = "";
 
-                DiscountType BeforeImage = await CRUD.DiscountTypeBeforeImage(RecordToUpdate);
+                DiscountType BeforeImage = await CRUD.Edit(RecordToUpdate);
 
                 Temp = RecordToUpdate.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(Temp)) { Temp = "0"; }

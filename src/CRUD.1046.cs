@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             sValue = "";
             s2Value = "";
 
-            myOldClass = await CRUD.GetOldFormqDutyPayment(myClass);
+            myOldClass = await CRUD.FormqDutyPayment(myClass);
 
             x = myClass.EntryID;
             x = Utils.valNull(x.ToString(CultureInfo.InvariantCulture), WriteSQL: true);
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 
             WHEREPK = "";
 
-            myOldClass = await CRUD.GetOldFormqDutyPayment(myClass);
+            myOldClass = await CRUD.FormqDutyPayment(myClass);
 
             sValue = myClass.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sValue)) sValue = Lit.Null;

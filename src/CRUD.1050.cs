@@ -126,8 +126,8 @@ namespace ErpWeb.Services.Models
                     return defaultOT;
 
                 var result = await DTO.UserData(
-                        " Count1>0 And EntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "null") +
-                        " And SessionID='" + Utils.GetSessionValue(MyCode.Sessions.SessionID, "null") +
+                        " Count1>0 And EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
+                        " And SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") +
                         "' And exists (select 1/1 from UserContact t1,UserGroup t2 Where t1.UserGroupFK = t2.EntryID And t2.Name='CEOTypeUserGroup' and t1.EntryID=" + defaultOT.CreatedBy.Value.ToString() +
                         ") And IsActive=" + 1.ToString() +
                         " And Count2=" + 1.ToString());

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             fieldJoin += ", UD5col";
             valueJoin += ", UD5col=" + fieldUD;
             //End of Custom One   
-            return DTO.RoadType(await Utils.I("[RoadType]", fieldJoin.Substring(2), valueForUnion.Substring(2), valueJoin.Substring(2), valueJoinUD.Substring(5).Replace("CAST(N'' AS Numeric(18," + Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Config.SqlNullForUpdation)));
+            return DTO.RoadType(await Utils.I("[RoadType]", fieldJoin.Substring(2), valueForUnion.Substring(2), valueJoin.Substring(2), valueJoinUD.Substring(5).Replace("CAST(N'' AS Numeric(18," + Models.Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Models.Config.SqlNullForUpdation)));
         }
         /// <summary>
         /// ACTION=Update VALIDATE=True
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             if (fieldWithValue == "") return null;
             //End of Custom One
 
-            return DTO.RoadType(await Utils.K("[RoadType]", fieldWithValue.Substring(2), whereCondition.Substring(5).Replace("CAST(N'' AS Numeric(18," + Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Config.SqlNullForUpdation)));
+            return DTO.RoadType(await Utils.K("[RoadType]", fieldWithValue.Substring(2), whereCondition.Substring(5).Replace("CAST(N'' AS Numeric(18," + Models.Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Models.Config.SqlNullForUpdation)));
         }
         /// <summary>
         /// ACTION=Delete VALIDATE=True
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             whereCondition += " AND [RoadTypeID]=" + fieldUD;
             //End of Custom One
 
-            return await Utils.M("[RoadType]", whereCondition.Substring(5).Replace("CAST(N'' AS Numeric(18," + Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Config.SqlNullForUpdation));
+            return await Utils.M("[RoadType]", whereCondition.Substring(5).Replace("CAST(N'' AS Numeric(18," + Models.Config.DecimalFormatEntry.ToString(CultureInfo.InvariantCulture) + "))", Models.Config.SqlNullForUpdation));
         }
         /// <summary>
         /// Loads the stored record, checks that it was not changed meanwhile and that the current user may change it.

@@ -29,20 +29,20 @@ namespace ErpWeb.Services.Models
         public static async Task<List<RoadType>> SelectAllRoadType(string type = "", int max = 20, int skip = 0)
         {
             return DTO.RoadType(
-                 await Utils.V(RoadType.ALL(type, max, skip))
+                 await Utils.V(Models.RoadType.ALL(type, max, skip))
             );
         }
 
         public static async Task<List<RoadType>> RoadTypeSelect(string searchText, string fieldName, int fieldValue, int skip, int max) =>
           DTO.RoadType(
-          await Utils.V(RoadType.ALL(searchText, skip, max)
+          await Utils.V(Models.RoadType.ALL(searchText, skip, max)
                                + " AND " + fieldName
                                + " = " + fieldValue.ToString(CultureInfo.InvariantCulture))
         );
 
         public static async Task<List<RoadType>> RoadTypeSelect(string searchText, int skip, int max, string condition) =>
           DTO.RoadType(
-          await Utils.V(RoadType.ALL(searchText, skip, max) + condition)
+          await Utils.V(Models.RoadType.ALL(searchText, skip, max) + condition)
         );
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region Read
         public static async Task<List<ProcessingFeePayrollService>> ProcessingFeePayrollService()
         {
-            var Reader = await Utils.V(ProcessingFeePayrollService.ALL("", 1, 25)); return DTO.ProcessingFeePayrollService(Reader);
+            var Reader = await Utils.V(Models.ProcessingFeePayrollService.ALL("", 1, 25)); return DTO.ProcessingFeePayrollService(Reader);
         }
         public static async Task<List<ProcessingFeePayrollService>> ProcessingFeePayrollService(int EntryID)
         {
@@ -23,11 +23,11 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ProcessingFeePayrollService>> GetProcessingFeePayrollService(string filter, int skip, int take)
         {
-            var Reader = await Utils.V(ProcessingFeePayrollService.ALL(filter, skip, take)); return DTO.ProcessingFeePayrollService(Reader);
+            var Reader = await Utils.V(Models.ProcessingFeePayrollService.ALL(filter, skip, take)); return DTO.ProcessingFeePayrollService(Reader);
         }
         public static async Task<List<ProcessingFeePayrollService>> GetProcessingFeePayrollService(string filter, int skip, int take, string idd)
         {
-            var Reader = await Utils.V(ProcessingFeePayrollService.ALL(filter, skip, take) + idd); return DTO.ProcessingFeePayrollService(Reader);
+            var Reader = await Utils.V(Models.ProcessingFeePayrollService.ALL(filter, skip, take) + idd); return DTO.ProcessingFeePayrollService(Reader);
         }
 
         public static async Task<List<ProcessingFeePayrollService>> SearchProcessingFeePayrollServiceOr(string fieldName, string value, string fieldName2, string value2)
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProcessingFeePayrollService>> SearchProcessingFeePayrollService(string filter, string fieldName, int value, int skip, int take)
         {
-            var Reader = await Utils.V(ProcessingFeePayrollService.ALL(filter, skip, take) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)); return DTO.ProcessingFeePayrollService(Reader);
+            var Reader = await Utils.V(Models.ProcessingFeePayrollService.ALL(filter, skip, take) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)); return DTO.ProcessingFeePayrollService(Reader);
         }
 
         public static async Task<List<PlotBuilding>> Create(PlotBuilding model)

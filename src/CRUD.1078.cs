@@ -17,17 +17,17 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<WsRechargeAPI>> GET_WsRechargeAPI_ByPageNumber(int pageNumber, int rowsOfPage, string sortDir = MyCode.Consts.strASC) {
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.GetDataReaderFromSP(WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.GetDataReaderFromSP(Models.WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage));
             return DTO.WsRechargeAPI(sqlDataReader);
         }
 
         public static async Task<List<WsRechargeAPI>> GET_WsRechargeAPI_ByPageNumber(int pageNumber, int rowsOfPage, int entryId, string filterKey, string sortDir = MyCode.Consts.strASC) {
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.GetDataReaderFromSP(WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage) + MyCode.Consts.filterKeyName + filterKey + MyCode.Consts.filterKeyValue + entryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.GetDataReaderFromSP(Models.WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage) + MyCode.Consts.filterKeyName + filterKey + MyCode.Consts.filterKeyValue + entryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsRechargeAPI(sqlDataReader);
         }
 
         public static async Task<List<WsRechargeAPI>> GET_WsRechargeAPI_ByPageName(int pageNumber, int rowsOfPage, string sortDir = MyCode.Consts.strASC, string sortBy = MyCode.Consts.strEmpty) {
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.GetDataReaderFromSP(WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage) + sortBy);
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.GetDataReaderFromSP(Models.WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage) + sortBy);
             return DTO.WsRechargeAPI(sqlDataReader);
         }
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models {
             string set = new string(System.Array.Empty<char>());
             string where = new string(System.Array.Empty<char>());
 
-            WsRechargeRequest currentWsRechargeRequest = await CRUD.GET_WsRechargeRequest_ByPK(pioWsRechargeRequest);
+            WsRechargeRequest currentWsRechargeRequest = await CRUD.PUT(pioWsRechargeRequest);
             WsRechargeRequest vodWsRechargeRequest = currentWsRechargeRequest;
             currentWsRechargeRequest = null;
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models {
             string set = new string(System.Array.Empty<char>());
             string entryId = new string(System.Array.Empty<char>());
 
-            WsRechargeRequest currentWsRechargeRequest = await CRUD.GET_WsRechargeRequest_ByPK(pioWsRechargeRequest);
+            WsRechargeRequest currentWsRechargeRequest = await CRUD.PUT(pioWsRechargeRequest);
             WsRechargeRequest vodWsRechargeRequest = currentWsRechargeRequest;
             currentWsRechargeRequest = null;
 

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         /// <returns> </returns>
         public static async Task<List<MeetingRole>> fnGetMeetingRole()
         {
-            var myreader = await Utils.V(MeetingRole.ALL("", 1, 25));
+            var myreader = await Utils.V(Models.MeetingRole.ALL("", 1, 25));
 
             return DTO.MeetingRole(myreader);
         }
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsRechargeTrans>> GetWsRechargeTransFull(string searchText, int currentpage, int perpage, string qry)
         {
             var myreader = await Utils.V(
-                WsRechargeTrans.ALL(searchText, currentpage, perpage) + qry);
+                Models.WsRechargeTrans.ALL(searchText, currentpage, perpage) + qry);
 
             return DTO.WsRechargeTrans(myreader);
         }
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsRechargeTrans>> GetWsRechargeTransMobile(string search, string qry, int mobileNo, int currentpage, int perpage)
         {
             var myreader = await Utils.V(
-                WsRechargeTrans.ALL(search, currentpage, perpage) + " " + qry + " AND ReceiverMobileNo = " + mobileNo.ToString(CultureInfo.InvariantCulture));
+                Models.WsRechargeTrans.ALL(search, currentpage, perpage) + " " + qry + " AND ReceiverMobileNo = " + mobileNo.ToString(CultureInfo.InvariantCulture));
 
             return DTO.WsRechargeTrans(myreader);
         }

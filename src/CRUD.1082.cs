@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<MeetingRole>> MeetingRole(string DateF, int CompanyLocationFK, int PrimaryContactFK)
         {
-            SqlDataReader rs = await Utils.V(MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK));
+            SqlDataReader rs = await Utils.V(Models.MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK));
             return DTO.MeetingRole(rs);
         }
 
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<MeetingRole>> MeetingRole(string DateF, string FilterColumnName, int FilterValue, int CompanyLocationFK, int PrimaryContactFK)
         {
-            SqlDataReader rs = await Utils.V(MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK) + global::A.OTWB.B(1493668) + FilterColumnName + global::A.OTWB.B(1493675) + FilterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader rs = await Utils.V(Models.MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK) + global::A.OTWB.B(1493668) + FilterColumnName + global::A.OTWB.B(1493675) + FilterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.MeetingRole(rs);
         }
 
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<MeetingRole>> MeetingRole(string DateF, int CompanyLocationFK, int PrimaryContactFK, string Filter)
         {
-            SqlDataReader rs = await Utils.V(MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK) + Filter);
+            SqlDataReader rs = await Utils.V(Models.MeetingRole.ALL(DateF, CompanyLocationFK, PrimaryContactFK) + Filter);
             return DTO.MeetingRole(rs);
         }
 

@@ -26,15 +26,15 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUniversalRequest>> WsUniversalRequest(string filter, int topN, int lastN)
         {
-            return DTO.WsUniversalRequest((await Utils.V(WsUniversalRequest.ALL(filter, topN, lastN))));
+            return DTO.WsUniversalRequest((await Utils.V(Models.WsUniversalRequest.ALL(filter, topN, lastN))));
         }
         public static async Task<List<WsUniversalRequest>> WsUniversalRequest(string filter, string columnName, int columnValue, int topN, int lastN)
         {
-            return DTO.WsUniversalRequest((await Utils.V(WsUniversalRequest.ALL(filter, topN, lastN) + global::A.OTWB.B(1493668) + columnName + global::A.OTWB.B(1493675) + columnValue.ToString(CultureInfo.InvariantCulture))));
+            return DTO.WsUniversalRequest((await Utils.V(Models.WsUniversalRequest.ALL(filter, topN, lastN) + global::A.OTWB.B(1493668) + columnName + global::A.OTWB.B(1493675) + columnValue.ToString(CultureInfo.InvariantCulture))));
         }
         public static async Task<List<WsUniversalRequest>> GetAllWithCondition(string filter, int topN, int lastN, string condition)
         {
-            return DTO.WsUniversalRequest((await Utils.V(WsUniversalRequest.ALL(filter, topN, lastN) + condition)));
+            return DTO.WsUniversalRequest((await Utils.V(Models.WsUniversalRequest.ALL(filter, topN, lastN) + condition)));
         }
         public static async Task<List<WsUniversalRequestPin>> Insert(WsUniversalRequestPin entry)
         {

@@ -96,8 +96,8 @@ namespace ErpWeb.Services.Models
 				{
 					List<UserData> users = await DTO.UserData("select SecurityLevel=zc.SecurityLevel,IsAccountManager,zu.EntryID" 
 						+ " from zUser zu left outer join zUserConfiguration zc on zu.EntryID=zc.UserFK" 
-						+ " where zu.UniqueID='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "null") + "'"
-						+ " and zu.SessionID='" + Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "null") + "'"
+						+ " where zu.UniqueID='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "'"
+						+ " and zu.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "'"
 						+ " and zu.EntryID=" + original.CreatedBy.Value +" and zu.IsActive=" + 1 + " and zu.IsDeleted=" + 1);
 					if(users != null && users.Count > 0 && users[0].IsActive && users[0].IsDeleted == false)
 					{

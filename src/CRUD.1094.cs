@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         //Get all entries based on passed search criteria.
         static async Task<List<SchoolRating>> SchoolRating(string WHERE, int OFFSET, int LIMIT)
         {
-            SqlDataReader DR = await Utils.V(SchoolRating.ALL(WHERE, OFFSET, LIMIT));
+            SqlDataReader DR = await Utils.V(Models.SchoolRating.ALL(WHERE, OFFSET, LIMIT));
             return DTO.SchoolRating(DR);
         }
 
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         static async Task<List<SchoolRating>> GetByValue(string _Grp, string KEY, int VALUE, int OFFSET, int LIMIT)
         {
             SqlDataReader DR = await Utils.V(
-                SchoolRating.ALL(_Grp, OFFSET, LIMIT) +
+                Models.SchoolRating.ALL(_Grp, OFFSET, LIMIT) +
                 " where z." + KEY + "=" + VALUE.ToString(CultureInfo.InvariantCulture));
             return DTO.SchoolRating(DR);
         }
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         static async Task<List<SchoolRating>> SchoolRating(string _Grp, int OFFSET, int LIMIT, string FILTER)
         {
             SqlDataReader DR = await Utils.V(
-                SchoolRating.ALL(_Grp, OFFSET, LIMIT) + FILTER);
+                Models.SchoolRating.ALL(_Grp, OFFSET, LIMIT) + FILTER);
             return DTO.SchoolRating(DR);
         }
 

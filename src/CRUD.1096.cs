@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                     List<UserData> List_UserData = await DTO.UserData($@"
 SELECT EntryID,AttendanceCode,IsAdmin,IsSupervisor,IsActive,IsDeleted 
 FROM [User] 
-WHERE EntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "null")} AND SessionID='{ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "null")}'
+WHERE EntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND SessionID='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}'
 UNION ALL
 SELECT EntryID,AttendanceCode,IsAdmin,IsSupervisor,IsActive,IsDeleted 
 FROM [User] 

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
+using A;
 
 namespace ErpWeb.Services.Models
 {

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(_this, Utils.CrudAction.Edit);
 
             string updates = "", keys = "", fresh = "", stale = "";
-            DonationPurpose old = await A(_this);
+            DonationPurpose old = await DonationPurposeCheck(_this);
 
             fresh = Utils.valNull(_this.EntryID.ToString(CultureInfo.InvariantCulture), true);
             keys = keys + "  AND EntryID=" + fresh;
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             string key = "";
             int val = 0;
 
-            DonationPurpose row = await A(_this);
+            DonationPurpose row = await DonationPurposeCheck(_this);
             key = _this.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(key)) key = "null";
             keys = keys + "  AND EntryID=" + key;
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         ///     Details - checks that the record is unchanged and may be edited by the current user
         /// </summary>
-        public static async Task<DonationPurpose> A(DonationPurpose _this)
+        public static async Task<DonationPurpose> DonationPurposeCheck(DonationPurpose _this)
         {
             List<DonationPurpose> rows = await DonationPurpose(_this.EntryID);
             if (rows == null || rows.Count != 1) throw new Exception("Error: Record not found.");

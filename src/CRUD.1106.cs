@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(m1, Utils.CrudAction.Delete);
             string CustomSQLUpd = "";
             string EntryID = "";
-            PlateLicenseType m2 = await A(m1);
+            PlateLicenseType m2 = await PlateLicenseTypeCheck(m1);
 
             EntryID = m1.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = "0";
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(m1, Utils.CrudAction.Edit);
             string CustomSQLUpd = "";
             string CustomSQLWhere = "";
-            PlateLicenseType m2 = await A(m1);
+            PlateLicenseType m2 = await PlateLicenseTypeCheck(m1);
 
             string valEntryID = Utils.valNull(m1.EntryID.ToString(CultureInfo.InvariantCulture), true);
             CustomSQLWhere += " and EntryID=" + valEntryID;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
         #region A - forEdit
 
-        public static async Task<PlateLicenseType> A(PlateLicenseType m1)
+        public static async Task<PlateLicenseType> PlateLicenseTypeCheck(PlateLicenseType m1)
         {
             List<PlateLicenseType> rows = await PlateLicenseType(m1.EntryID);
             if (rows == null || rows.Count != 1) throw new Exception("Validation Error! Record cannot be found!");

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 //get data
-                dr = await Utils.V(MeetingToDos.ALL("", 1, 25));
+                dr = await Utils.V(Models.MeetingToDos.ALL("", 1, 25));
 
                 s = DTO.MeetingToDos(dr);
             }
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 //get data
-                dr = await Utils.V(MeetingToDos.ALL(filter, pageIndex, pageSize));
+                dr = await Utils.V(Models.MeetingToDos.ALL(filter, pageIndex, pageSize));
 
                 s = DTO.MeetingToDos(dr);
             }
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                dr = await Utils.V(MeetingToDos.ALL(filter, pageIndex, pageSize) + strOrderBy);
+                dr = await Utils.V(Models.MeetingToDos.ALL(filter, pageIndex, pageSize) + strOrderBy);
 
                 s = DTO.MeetingToDos(dr);
             }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                dr = await Utils.V(MeetingToDos.ALL(filter, pageIndex, pageSize) + " and " +
+                dr = await Utils.V(Models.MeetingToDos.ALL(filter, pageIndex, pageSize) + " and " +
                     column + " <= " + lastValue.ToString(CultureInfo.InvariantCulture));
 
                 s = DTO.MeetingToDos(dr);

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
               WHERE sa.IsDeleted = 0 and sc.EntryID={cat} and s.EntryID = {part}"));
         }
 
-        public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, int skip, int take) => DTO.SparePartCategoryList(await Utils.RE(SparePartCategoryList.ALL(cat, skip, take)));
+        public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, int skip, int take) => DTO.SparePartCategoryList(await Utils.RE(Models.SparePartCategoryList.ALL(cat, skip, take)));
 
         #if REPEAT // built in CRUD.1112.cs
         public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, string field, int value, int skip, int take) => DTO.SparePartCategoryList(
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, int skip, int take, string ord) => DTO.SparePartCategoryList(
-            await Utils.RE(SparePartCategoryList.ALL(cat, skip, take) + ord));
+            await Utils.RE(Models.SparePartCategoryList.ALL(cat, skip, take) + ord));
 
         public static async Task<List<SparepartModel>> POST(SparepartModel item)
         {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<SparepartCombo>> SparepartCombo()
         {
-            SqlDataReader reader = await Utils.V(SparepartCombo.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.SparepartCombo.ALL("", 1, 25));
             return DTO.SparepartCombo(reader);
         }
 
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartCombo>> SparepartCombo(string filter, int currentPage, int pageSize)
         {
-            SqlDataReader reader = await Utils.V(SparepartCombo.ALL(filter, currentPage, pageSize));
+            SqlDataReader reader = await Utils.V(Models.SparepartCombo.ALL(filter, currentPage, pageSize));
             return DTO.SparepartCombo(reader);
         }
 
@@ -48,13 +48,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartCombo>> Edit(string filter, string ImageURL, int UserFK, int currentPage, int pageSize)
         {
-            SqlDataReader reader = await Utils.V(SparepartCombo.ALL(filter, currentPage, pageSize) + global::A.OTWB.B(1493668) + ImageURL + global::A.OTWB.B(1493675) + UserFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.SparepartCombo.ALL(filter, currentPage, pageSize) + global::A.OTWB.B(1493668) + ImageURL + global::A.OTWB.B(1493675) + UserFK.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartCombo(reader);
         }
 
         public static async Task<List<SparepartCombo>> SparepartCombo(string filter, int currentPage, int pageSize, string sqlSuffix)
         {
-            SqlDataReader reader = await Utils.V(SparepartCombo.ALL(filter, currentPage, pageSize) + sqlSuffix);
+            SqlDataReader reader = await Utils.V(Models.SparepartCombo.ALL(filter, currentPage, pageSize) + sqlSuffix);
             return DTO.SparepartCombo(reader);
         }
 

@@ -13,19 +13,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartTransCancellation>> ReadSparepartTransCancellation(string searchText, int pageIndex, int pageSize)
         {
-            SqlDataReader c = await Utils.V(SparepartTransCancellation.ALL(searchText, pageIndex, pageSize));
+            SqlDataReader c = await Utils.V(Models.SparepartTransCancellation.ALL(searchText, pageIndex, pageSize));
             return DTO.SparepartTransCancellation(c);
         }
 
         public static async Task<List<SparepartTransCancellation>> ReadSparepartTransCancellation(string searchText, string column, int value, int pageIndex, int pageSize)
         {
-            SqlDataReader c = await Utils.V(SparepartTransCancellation.ALL(searchText, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader c = await Utils.V(Models.SparepartTransCancellation.ALL(searchText, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartTransCancellation(c);
         }
 
         public static async Task<List<SparepartTransCancellation>> ReadSparepartTransCancellation(string searchText, int pageIndex, int pageSize, string condition)
         {
-            SqlDataReader c = await Utils.V(SparepartTransCancellation.ALL(searchText, pageIndex, pageSize) + condition);
+            SqlDataReader c = await Utils.V(Models.SparepartTransCancellation.ALL(searchText, pageIndex, pageSize) + condition);
             return DTO.SparepartTransCancellation(c);
         }
         #endregion

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             string selectExpression = "";
             string oldExpression = "";
 
-            VehicleHackneyAttachmentType VehicleHackneyAttachmentTypeOld = await A(vehicleHackneyAttachmentType);
+            VehicleHackneyAttachmentType VehicleHackneyAttachmentTypeOld = await VehicleHackneyAttachmentTypeCheck(vehicleHackneyAttachmentType);
 
             selectExpression = Utils.valNull(vehicleHackneyAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sqlQuery += " and EntryID = " + selectExpression;
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string sqlQuery = "";
             string selectExpression = "";
 
-            VehicleHackneyAttachmentType VehicleHackneyAttachmentTypeOld = await A(vehicleHackneyAttachmentType);
+            VehicleHackneyAttachmentType VehicleHackneyAttachmentTypeOld = await VehicleHackneyAttachmentTypeCheck(vehicleHackneyAttachmentType);
 
   		    selectExpression = vehicleHackneyAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(selectExpression))
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             return await Utils.M("VehicleHackneyAttachmentType", sqlQuery.Substring(5).Replace(",", " and"));
         }
 
-        public async static Task<VehicleHackneyAttachmentType> A(VehicleHackneyAttachmentType vehicleHackneyAttachmentType)
+        public async static Task<VehicleHackneyAttachmentType> VehicleHackneyAttachmentTypeCheck(VehicleHackneyAttachmentType vehicleHackneyAttachmentType)
         {
             List<VehicleHackneyAttachmentType> VehicleHackneyAttachmentTypes = await VehicleHackneyAttachmentType(vehicleHackneyAttachmentType.EntryID);
   

@@ -26,19 +26,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleParkingRate>> GetVehicleParkingRates(string filter, int first, int second)
         {
-            var dr = await Utils.V(VehicleParkingRate.ALL(filter, first, second));
+            var dr = await Utils.V(Models.VehicleParkingRate.ALL(filter, first, second));
             return DTO.VehicleParkingRate(dr);
         }
 
         public static async Task<List<VehicleParkingRate>> GetVehicleParkingRatesBy(string filter, string field, int value, int first, int second)
         {
-            var dr = await Utils.V(VehicleParkingRate.ALL(filter, first, second) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
+            var dr = await Utils.V(Models.VehicleParkingRate.ALL(filter, first, second) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleParkingRate(dr);
         }
 
         public static async Task<List<VehicleParkingRate>> GetVehicleParkingRatesWhere(string filter, int first, int second, string clause)
         {
-            var dr = await Utils.V(VehicleParkingRate.ALL(filter, first, second) + clause);
+            var dr = await Utils.V(Models.VehicleParkingRate.ALL(filter, first, second) + clause);
             return DTO.VehicleParkingRate(dr);
         }
 

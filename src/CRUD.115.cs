@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                                                         }
                                                         else
                                                         {
-                                                            var users = await DTO.UserData("Join UserAcRoles On UserData.EntryID = UserAcRoles.UserDataID Where CompanyID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "null") + " AND SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "null") + " AND UserData.EntryID = " + oldValue.CreatedBy.Value.ToString() + " AND AcRoleID >= " + 1.ToString() + " AND AcRoleID <= " + 1.ToString());
+                                                            var users = await DTO.UserData("Join UserAcRoles On UserData.EntryID = UserAcRoles.UserDataID Where CompanyID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserData.EntryID = " + oldValue.CreatedBy.Value.ToString() + " AND AcRoleID >= " + 1.ToString() + " AND AcRoleID <= " + 1.ToString());
                                                             if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                                                             {
                                                                 var uhier = await Utils.GetDTAsync("SELECT dbo.fLookForChildsCount('UserRelations', 'ChildID', 'ParentID',1," + M.UpdatedBy.Value.ToString() + "," + oldValue.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DateRequestq>> GetDateRequests(string orderType, int orderTypeId, int providorId)
         {
-            var sqry = DateRequestq.ALL(orderType, orderTypeId, providorId);
+            var sqry = Models.DateRequestq.ALL(orderType, orderTypeId, providorId);
 
             var rslt = DTO.DateRequestq(await Utils.GetRdAsync(sqry));
             return rslt;
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DateRequestq>> GetDateRequests(string orderType, string returnDateQryPart, int returnDateValue
                 , int orderTypeId, int providorId)
         {
-            var sqry = DateRequestq.ALL(orderType, orderTypeId, providorId)
+            var sqry = Models.DateRequestq.ALL(orderType, orderTypeId, providorId)
                 + " AND " + returnDateQryPart
                 + "=" + returnDateValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DateRequestq>> GetDateRequests(string orderType, int orderTypeId, int providorId
             , string params2)
         {
-            var sqry = DateRequestq.ALL(orderType, orderTypeId, providorId)
+            var sqry = Models.DateRequestq.ALL(orderType, orderTypeId, providorId)
                 + params2;
 
             var rslt = DTO.DateRequestq(await Utils.GetRdAsync(sqry));

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async Task<List<PgLinks>> ALLex()
 		{
-			SqlDataReader rdr = await Utils.V(PgLinks.ALL());
+			SqlDataReader rdr = await Utils.V(Models.PgLinks.ALL());
 			return DTO.PgLinks(rdr);
 		}
 		#if REPEAT // built in CRUD.1155.cs
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		public async Task<List<PgLinks_META>> MetaDataConfiguration()
 		{
-			SqlDataReader rdr = await Utils.V(PgLinks.MetaDataConfiguration($"PgLinks_META"));
+			SqlDataReader rdr = await Utils.V(Models.PgLinks.MetaDataConfiguration($"PgLinks_META"));
 			return DTO.PgLinks_META(rdr);
 		}
 	}

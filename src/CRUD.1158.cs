@@ -137,17 +137,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PgProcessing>> PgProcessingFiltered(string _, int _PageNumber, int _PageSize, string _Condition)
         {
-            return DTO.PgProcessing(await Utils.V(PgProcessing.ALL(_, _PageNumber, _PageSize) + _Condition));
+            return DTO.PgProcessing(await Utils.V(Models.PgProcessing.ALL(_, _PageNumber, _PageSize) + _Condition));
         }
 
         public static async Task<List<PgProcessing>> PgProcessingSearch(string _, string _Href, int _CreatedBy, int _PageNumber, int _PageSize)
         {
-            return DTO.PgProcessing(await Utils.V(PgProcessing.ALL(_, _PageNumber, _PageSize) + " And Href Like '%" + (_Href ?? "").Replace("'", "''") + "%' Or CreatedBy=" + _CreatedBy.ToString(CultureInfo.InvariantCulture)));
+            return DTO.PgProcessing(await Utils.V(Models.PgProcessing.ALL(_, _PageNumber, _PageSize) + " And Href Like '%" + (_Href ?? "").Replace("'", "''") + "%' Or CreatedBy=" + _CreatedBy.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<PgProcessing>> PgProcessingPaged(string _, int _PageNumber, int _PageSize)
         {
-            return DTO.PgProcessing(await Utils.V(PgProcessing.ALL(_, _PageNumber, _PageSize)));
+            return DTO.PgProcessing(await Utils.V(Models.PgProcessing.ALL(_, _PageNumber, _PageSize)));
         }
 
         public static async Task<List<PgProcessing>> PgProcessingByHref(string _)

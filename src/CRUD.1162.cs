@@ -27,19 +27,19 @@ namespace ErpWeb.Services.Models
 
 		public async static System.Threading.Tasks.Task<List<ProcessorDateq>> R_ProcessorDateq(string SearchText, int LoginID, int OwnerFK)
 		{
-			System.Data.SqlClient.SqlDataReader dt = await V(ProcessorDateq.ALL(SearchText, LoginID, OwnerFK));
+			System.Data.SqlClient.SqlDataReader dt = await V(Models.ProcessorDateq.ALL(SearchText, LoginID, OwnerFK));
 			return DTO.ProcessorDateq(dt);
 		}
 
 		public async static System.Threading.Tasks.Task<List<ProcessorDateq>> R_ProcessorDateq(string SearchText, string ColumnName, int ColumnValue, int LoginID, int OwnerFK)
 		{
-			System.Data.SqlClient.SqlDataReader dt = await V(ProcessorDateq.ALL(SearchText, LoginID, OwnerFK) + " AND A." + ColumnName + "=" + ColumnValue.ToString(CultureInfo.InvariantCulture));
+			System.Data.SqlClient.SqlDataReader dt = await V(Models.ProcessorDateq.ALL(SearchText, LoginID, OwnerFK) + " AND A." + ColumnName + "=" + ColumnValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.ProcessorDateq(dt);
 		}
 
 		public async static System.Threading.Tasks.Task<List<ProcessorDateq>> R_ProcessorDateq(string SearchText, int LoginID, int OwnerFK, string WhereClause)
 		{
-			System.Data.SqlClient.SqlDataReader dt = await V(ProcessorDateq.ALL(SearchText, LoginID, OwnerFK) + WhereClause);
+			System.Data.SqlClient.SqlDataReader dt = await V(Models.ProcessorDateq.ALL(SearchText, LoginID, OwnerFK) + WhereClause);
 			return DTO.ProcessorDateq(dt);
 		}
 

@@ -165,20 +165,20 @@ namespace ErpWeb.Services.Models
         {
 
 
-            return DTO.BillTrackerAttachment(await Utils.V(BillTrackerAttachment.ALL(condition, pageIndex, pageSize)));
+            return DTO.BillTrackerAttachment(await Utils.V(Models.BillTrackerAttachment.ALL(condition, pageIndex, pageSize)));
         }
 
         public async static Task<List<BillTrackerAttachment>> SelectBillTrackerAttachment(string condition, string column, int value, int pageIndex, int pageSize)
         {
 
-            return DTO.BillTrackerAttachment(await Utils.V(BillTrackerAttachment.ALL(condition, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
+            return DTO.BillTrackerAttachment(await Utils.V(Models.BillTrackerAttachment.ALL(condition, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
 
         }
 
         public async static Task<List<BillTrackerAttachment>> SelectBillTrackerAttachment(string condition, int pageIndex, int pageSize, string suffix)
         {
 
-            return DTO.BillTrackerAttachment(await Utils.V(BillTrackerAttachment.ALL(condition, pageIndex, pageSize) + suffix));
+            return DTO.BillTrackerAttachment(await Utils.V(Models.BillTrackerAttachment.ALL(condition, pageIndex, pageSize) + suffix));
         }
 
     }

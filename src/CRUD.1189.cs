@@ -24,21 +24,21 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolManager>> GetManager(string username, int crudType, int memberId)
         {
-            var reader = await Utils.V(SchoolManager.ALL(username, crudType, memberId));
+            var reader = await Utils.V(Models.SchoolManager.ALL(username, crudType, memberId));
             var rsp = DTO.SchoolManager(reader);
             return rsp;
         }
 
         public static async Task<List<SchoolManager>> GetManager(string username, int crudType, int memberId, string sConditions)
         {
-            var reader = await Utils.V(SchoolManager.ALL(username, crudType, memberId) + sConditions);
+            var reader = await Utils.V(Models.SchoolManager.ALL(username, crudType, memberId) + sConditions);
             var rsp = DTO.SchoolManager(reader);
             return rsp;
         }
 
         public static async Task<List<SchoolManager>> GetManager(string username, string sConditions, int intPageSize, int crudType, int memberId)
         {
-            var sqlstring = SchoolManager.ALL(username, crudType, memberId) + " And " + sConditions + " And EntryID IN (SELECT TOP " + intPageSize.ToString(CultureInfo.InvariantCulture);
+            var sqlstring = Models.SchoolManager.ALL(username, crudType, memberId) + " And " + sConditions + " And EntryID IN (SELECT TOP " + intPageSize.ToString(CultureInfo.InvariantCulture);
             var reader = await Utils.V(sqlstring);
             var rsp = DTO.SchoolManager(reader);
             return rsp;

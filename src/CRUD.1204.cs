@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models{
 		}//UpdateRewardPointExchange
 
 		private static async Task<RewardPointExchange> CheckRewardPointExchangeAccess(RewardPointExchange x){
-			var configList = await CRUD.RewardPointExchange(x.EntryID);
+			var configList = await CRUD.LoadByID(x.EntryID);
 			if (configList == null || configList.Count != 1) throw new Exception("Record Not Found!");
 			var config = configList[0];
 			if (config.SysRowVersion !=  x.SysRowVersion) throw new Exception( Utils.cAlttRecordChanged );

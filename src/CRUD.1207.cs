@@ -33,18 +33,18 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<RequestProvider>> RequestProvider(string name, int pagenumber, int pagesize)
         {
-            var Reader = await Utils.DataReader(RequestProvider.ALL(name, pagenumber, pagesize));
+            var Reader = await Utils.DataReader(Models.RequestProvider.ALL(name, pagenumber, pagesize));
             return DTO.RequestProvider(Reader);
         }
         public static async Task<List<RequestProvider>> RequestProvider(string name, string field, int value, int pagenumber, int pagesize)
         {
-            var Reader = await Utils.DataReader(RequestProvider.ALL(name, pagenumber, pagesize)
+            var Reader = await Utils.DataReader(Models.RequestProvider.ALL(name, pagenumber, pagesize)
                 + A.OTWB.B(1493668) + field + A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.RequestProvider(Reader);
         }
         public static async Task<List<RequestProvider>> RequestProvider(string name, int pagenumber, int pagesize, string filter)
         {
-            var Reader = await Utils.DataReader(RequestProvider.ALL(name, pagenumber, pagesize) + filter);
+            var Reader = await Utils.DataReader(Models.RequestProvider.ALL(name, pagenumber, pagesize) + filter);
             return DTO.RequestProvider(Reader);
         }
         public static async Task<List<RequestTemplate>> Create(RequestTemplate C)

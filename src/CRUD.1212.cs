@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config("WHERE ConfigKey='Language' AND UserFK=" + Row.UpdatedBy.Value.ToString() + " AND ConfigValue='en'");
                 if (config == null)
                 {
-                    List<UserData> user = await DTO.UserData("WHERE EntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "") + " AND SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "") + " AND  EntryID= " + old.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsSystemAdministrator=" + 1.ToString());
+                    List<UserData> user = await DTO.UserData("WHERE EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " AND  EntryID= " + old.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsSystemAdministrator=" + 1.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && user[0].IsDeleted == false)
                     {
                         DataTable dt = await MyCode.Utils.GetDTAsync("SELECT dbo.fnGetUserDataFK(" + Row.UpdatedBy.Value.ToString() + ") CreateIsParentUser,dbo.fnGetUserDataFK(" + old.CreatedBy.Value.ToString() + ") UpdateIsParentUser", false, "", "");

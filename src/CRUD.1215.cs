@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AgentRole>> GetAllEntries(string where, int page, int pageSize)
         {
-            List<AgentRole> MyList = DTO.AgentRole(await Utils.V($"{AgentRole.ALL(where, page, pageSize)}"));
+            List<AgentRole> MyList = DTO.AgentRole(await Utils.V($"{Models.AgentRole.ALL(where, page, pageSize)}"));
             return MyList;
         }
         // Find a specific record by ID
@@ -27,12 +27,12 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AgentRole>> GetAllEntries(string where, string filter, int value, int page, int pageSize)
         {
-            List<AgentRole> MyList = DTO.AgentRole(await Utils.V(AgentRole.ALL(where, page, pageSize) + "" + filter + "" + value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            List<AgentRole> MyList = DTO.AgentRole(await Utils.V(Models.AgentRole.ALL(where, page, pageSize) + "" + filter + "" + value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             return MyList;
         }
         public static async Task<List<AgentRole>> GetAllEntries(string where, int page, int pageSize, string orderBy)
         {
-            List<AgentRole> MyList = DTO.AgentRole(await Utils.V(AgentRole.ALL(where, page, pageSize) + orderBy));
+            List<AgentRole> MyList = DTO.AgentRole(await Utils.V(Models.AgentRole.ALL(where, page, pageSize) + orderBy));
             return MyList;
         }
     }

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HospitalDiagnosis>> R(HospitalDiagnosis m)
         {
 
-            using (SqlDataReader reader = await Utils.V(HospitalDiagnosis.DS(m)))
+            using (SqlDataReader reader = await Utils.V(Models.HospitalDiagnosis.DS(m)))
 
                 return DTO.HospitalDiagnosis(reader);
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
 
             using (SqlDataReader reader = await Utils.V(
-                HospitalDiagnosis.ALL("", StartRowNum, EndRowNum)
+                Models.HospitalDiagnosis.ALL("", StartRowNum, EndRowNum)
                 ))
 
                 return DTO.HospitalDiagnosis(reader);
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
 
             using (SqlDataReader reader = await Utils.V(
-                HospitalDiagnosis.ALL(SQLWhereClause, StartRowNum, EndRowNum) + " order by " + OrderBy + " OFFSET 0 ROWS"
+                Models.HospitalDiagnosis.ALL(SQLWhereClause, StartRowNum, EndRowNum) + " order by " + OrderBy + " OFFSET 0 ROWS"
                 ))
 
                 return DTO.HospitalDiagnosis(reader);

@@ -26,17 +26,17 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<OnlineJobReportAttachment>> P(string RS, int PID, int PRC)
         {
-            SqlDataReader E = await Utils.V(OnlineJobReportAttachment.ALL(RS, PID, PRC));
+            SqlDataReader E = await Utils.V(Models.OnlineJobReportAttachment.ALL(RS, PID, PRC));
             return DTO.OnlineJobReportAttachment(E);
         }
         public async static Task<List<OnlineJobReportAttachment>> Q(string RS, string WC, int SC, int PG, int RC)
         {
-            SqlDataReader E = await Utils.V(OnlineJobReportAttachment.ALL(RS, PG, RC) + global::A.OTWB.B(1493668) + WC + global::A.OTWB.B(1493675) + SC.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader E = await Utils.V(Models.OnlineJobReportAttachment.ALL(RS, PG, RC) + global::A.OTWB.B(1493668) + WC + global::A.OTWB.B(1493675) + SC.ToString(CultureInfo.InvariantCulture));
             return DTO.OnlineJobReportAttachment(E);
         }
         public async static Task<List<OnlineJobReportAttachment>> OnlineJobReportAttachment(string RS, int PG, int RC, string WC)
         {
-            SqlDataReader E = await Utils.V(OnlineJobReportAttachment.ALL(RS, PG, RC) + WC);
+            SqlDataReader E = await Utils.V(Models.OnlineJobReportAttachment.ALL(RS, PG, RC) + WC);
             return DTO.OnlineJobReportAttachment(E);
         }
         public async static Task<List<OnlineJobReportAttachmentType>> I(OnlineJobReportAttachmentType D)
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             E = await Utils.I(global::A.OTWB.B(2329476), DATA.Substring(2), DATA_VALUES.Substring(2), DATA_NAME.Substring(2), DATA_KEY.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.OnlineJobReportAttachmentType(E);
         }
-        public async static Task<List<OnlineJobReportAttachmentType>> T(OnlineJobReportAttachmentType D)
+        public async static Task<List<OnlineJobReportAttachmentType>> OnlineJobReportAttachmentTypeUpdate(OnlineJobReportAttachmentType D)
         {
             string DATA;
             string DATA_NAME;
@@ -135,8 +135,8 @@ namespace ErpWeb.Services.Models
         private async static Task<OnlineJobReportAttachmentType> GetByIDForEdit(OnlineJobReportAttachmentType D)
         {
             List<OnlineJobReportAttachmentType> object_item = await R(D);
-            List<Config> lists_item = await Config.L(Config.types._);
-            List<UserData> List_users_item = await UserData.L(UserData.types.user);
+            List<Config> lists_item = await Models.Config.L(Models.Config.types._);
+            List<UserData> List_users_item = await Models.UserData.L(Models.UserData.types.user);
             DataTable dataTable = await Utils.V(global::A.OTWB.B(1525));
 
             if (object_item == null)

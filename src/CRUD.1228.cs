@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         // RECORD - R
         public static async Task<List<GalriniaClientProjectFramework>> GalriniaClientProjectFramework()
         {
-            System.Data.SqlClient.SqlDataReader r = await Utils.V(GalriniaClientProjectFramework.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader r = await Utils.V(Models.GalriniaClientProjectFramework.ALL("", 1, 25));
             List<GalriniaClientProjectFramework> lst = DTO.GalriniaClientProjectFramework(r);
             return lst;
         }
@@ -36,16 +36,16 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GalriniaClientProjectFramework>> N(string sqlFilter, int pageStartIndex, int pageSize)
         {
-            System.Data.SqlClient.SqlDataReader r = await Utils.V(GalriniaClientProjectFramework.ALL(sqlFilter, pageStartIndex, pageSize));
+            System.Data.SqlClient.SqlDataReader r = await Utils.V(Models.GalriniaClientProjectFramework.ALL(sqlFilter, pageStartIndex, pageSize));
             List<GalriniaClientProjectFramework> lst = DTO.GalriniaClientProjectFramework(r);
             return lst;
         }
 
         // ORDER - O
-        public async static Task<List<GalriniaClientProjectFramework>> O(string sqlFilter, string sortColumn, int sortOrder, int pageStartIndex, int pageSize)
+        public async static Task<List<GalriniaClientProjectFramework>> GalriniaClientProjectFramework(string sqlFilter, string sortColumn, int sortOrder, int pageStartIndex, int pageSize)
         {
             string safeSortColumn = sortColumn == null ? null : Regex.Replace(sortColumn, @"[^\w\.\[\]]", "");
-            System.Data.SqlClient.SqlDataReader r = await Utils.V(GalriniaClientProjectFramework.ALL(sqlFilter, pageStartIndex, pageSize)
+            System.Data.SqlClient.SqlDataReader r = await Utils.V(Models.GalriniaClientProjectFramework.ALL(sqlFilter, pageStartIndex, pageSize)
                                    + global::A.OTWB.B(1493668) + safeSortColumn + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture));
             List<GalriniaClientProjectFramework> lst = DTO.GalriniaClientProjectFramework(r);
             return lst;
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         // PAGINATE - P
         public async static Task<List<GalriniaClientProjectFramework>> P(string sqlFilter, int pageStartIndex, int pageSize, string userWhere)
         {
-            System.Data.SqlClient.SqlDataReader r = await Utils.V(GalriniaClientProjectFramework.ALL(sqlFilter, pageStartIndex, pageSize) + userWhere);
+            System.Data.SqlClient.SqlDataReader r = await Utils.V(Models.GalriniaClientProjectFramework.ALL(sqlFilter, pageStartIndex, pageSize) + userWhere);
             List<GalriniaClientProjectFramework> lst = DTO.GalriniaClientProjectFramework(r);
             return lst;
         }

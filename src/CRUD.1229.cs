@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<GalriniaClientProjectSettings> A(GalriniaClientProjectSettings Rec)
+        public async static Task<GalriniaClientProjectSettings> GalriniaClientProjectSettingsCheck(GalriniaClientProjectSettings Rec)
         {
             List<GalriniaClientProjectSettings> DBList;
             GalriniaClientProjectSettings DBRow;
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             SQLValues = "";
             StrTemp = "";
             StrTempDB = "";
-            DBRow = await CRUD.A(Rec);
+            DBRow = await CRUD.GalriniaClientProjectSettingsCheck(Rec);
             StrTemp = valNull(Rec.EntryID.ToString(CultureInfo.InvariantCulture), true);
             SQLValues = SQLValues + ", " + StrTemp;
             StrTemp = valNull(Rec.FrameworkName);

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD {
         #region All
         public static async Task<List<CallType>> CallType() {
-            SqlDataReader rdr = await MyCode.Utils.V(CallType.ALL("", 1, 25));
+            SqlDataReader rdr = await MyCode.Utils.V(Models.CallType.ALL("", 1, 25));
             List<CallType> o = DTO.CallType(rdr);
             return o;
         }
@@ -39,21 +39,21 @@ namespace ErpWeb.Services.Models
         #region Column oriented Fetches
         public static async Task<List<CallType>> CallType(string vParam, int PageNow, int PageSize)
         {
-            SqlDataReader rdr = await MyCode.Utils.V(CallType.ALL(vParam, PageNow, PageSize));
+            SqlDataReader rdr = await MyCode.Utils.V(Models.CallType.ALL(vParam, PageNow, PageSize));
             List<CallType> o = DTO.CallType(rdr);
             return o;
         }
 
         public static async Task<List<CallType>> CallType(string vParam, string ColName, int ColVal, int PageNow, int PageSize)
         {
-            SqlDataReader rdr = await MyCode.Utils.V(CallType.ALL(vParam, PageNow, PageSize) + OTWB.B( 1493668 ) + ColName + OTWB.B( 1493675 ) + ColVal.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await MyCode.Utils.V(Models.CallType.ALL(vParam, PageNow, PageSize) + OTWB.B( 1493668 ) + ColName + OTWB.B( 1493675 ) + ColVal.ToString(CultureInfo.InvariantCulture));
             List<CallType> o = DTO.CallType(rdr);
             return o;
         }
 
         public static async Task<List<CallType>> CallType(string vParam, int PageNow, int PageSize, string Filter)
         {
-            SqlDataReader rdr = await MyCode.Utils.V(CallType.ALL(vParam, PageNow, PageSize) + Filter);
+            SqlDataReader rdr = await MyCode.Utils.V(Models.CallType.ALL(vParam, PageNow, PageSize) + Filter);
             List<CallType> o = DTO.CallType(rdr);
             return o;
         }

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<Models.WsSynenexCppTrans> Update(WsSynenexCppTrans O)
         {
-            List<Models.WsSynenexCppTrans> LO = await CRUD.WsSynenexCppTrans(O.EntryID);
+            List<Models.WsSynenexCppTrans> LO = await CRUD.ReadOneWsSynenexCppTrans(O.EntryID);
 
             if (LO == null || (LO.Count != 1))
             {

@@ -208,22 +208,22 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NqrApplicationVm>> SELALL(string UserFK, int limit, int pageNo)
         {
-            return DTO.NqrApplicationVm(await Utils.V(NqrApplication.ALL(UserFK, limit, pageNo)));
+            return DTO.NqrApplicationVm(await Utils.V(Models.NqrApplication.ALL(UserFK, limit, pageNo)));
         }
 
         public static async Task<List<NqrApplicationVm>> SELALLW(string EmailAddress, int limit, int pageNo, string where)
         {
-            return DTO.NqrApplicationVm(await Utils.V(NqrApplication.ALL(EmailAddress, limit, pageNo) + " " + where));
+            return DTO.NqrApplicationVm(await Utils.V(Models.NqrApplication.ALL(EmailAddress, limit, pageNo) + " " + where));
         }
 
         public static async Task<List<NqrApplicationVm>> SELOFFSET(int limit, int pageNo, string where)
         {
-            return DTO.NqrApplicationVm(await Utils.V(NqrApplication.OFFSET(limit, pageNo, where)));
+            return DTO.NqrApplicationVm(await Utils.V(Models.NqrApplication.OFFSET(limit, pageNo, where)));
         }
 
         public static async Task<List<NqrApplicationVm>> SELKEYWORD(string EmailAddress, int limit, int pageNo, string keyword)
         {
-            return DTO.NqrApplicationVm(await Utils.V(NqrApplication.KEYWORDALL(EmailAddress, limit, pageNo, keyword)));
+            return DTO.NqrApplicationVm(await Utils.V(Models.NqrApplication.KEYWORDALL(EmailAddress, limit, pageNo, keyword)));
         }
 
         public static async Task<List<EtcCard>> SELCARDKEYWORDS(string keywords, string sortBy, string sortType)

@@ -32,14 +32,14 @@ namespace ErpWeb.Services.Models
             int nqrIssuedAttachmentTypID)
         {
             var R = await Utils.MakeSQLQuery(
-                NqrIssuedAttachment.ALL(categorization, itemID, nqrIssuedAttachmentTypID));
+                Models.NqrIssuedAttachment.ALL(categorization, itemID, nqrIssuedAttachmentTypID));
             return DTO.NqrIssuedAttachment(R);
         }
 
         public static async Task<List<NqrIssuedAttachment>> NqrIssuedAttachment(string categorization, string fieldName,
             int fieldValue, int itemID, int nqrIssuedAttachmentTypID)
         {
-            var R = await Utils.MakeSQLQuery(NqrIssuedAttachment.ALL(categorization, itemID,
+            var R = await Utils.MakeSQLQuery(Models.NqrIssuedAttachment.ALL(categorization, itemID,
                                                  nqrIssuedAttachmentTypID) + A.OTWB.B(1493668) +
                                              fieldName +
                                              A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<NqrIssuedAttachment>> NqrIssuedAttachment(string categorization, int itemID,
             int nqrIssuedAttachmentTypID, string whereClausePredicateFilter)
         {
-            var R = await Utils.MakeSQLQuery(NqrIssuedAttachment.ALL(categorization, itemID,
+            var R = await Utils.MakeSQLQuery(Models.NqrIssuedAttachment.ALL(categorization, itemID,
                                                  nqrIssuedAttachmentTypID) +
                                              whereClausePredicateFilter);
             return DTO.NqrIssuedAttachment(R);

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankAccountRestricted>> GetCustomerBankAccountRestrictedAsync()
         {
-            var reader = await Utils.V(CustomerBankAccountRestricted.ALL("", 1, 25));
+            var reader = await Utils.V(Models.CustomerBankAccountRestricted.ALL("", 1, 25));
             return DTO.CustomerBankAccountRestricted(reader);
         }
 
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankAccountRestricted>> GetCustomerBankAccountRestrictedAsync(string search, int pageNo, int pageSize, string condition)
         {
-            var reader = await Utils.V(CustomerBankAccountRestricted.ALL(search, pageNo, pageSize) + condition);
+            var reader = await Utils.V(Models.CustomerBankAccountRestricted.ALL(search, pageNo, pageSize) + condition);
             return DTO.CustomerBankAccountRestricted(reader);
         }
 
@@ -37,13 +37,13 @@ namespace ErpWeb.Services.Models
         {
             int approved;
             string approvedValue = int.TryParse(isApproved, out approved) ? approved.ToString(CultureInfo.InvariantCulture) : "null";
-            var reader = await Utils.V(CustomerBankAccountRestricted.ALL(search, pageNo, pageSize) + " and IsApproved = " + approvedValue + " and CustomerID = " + customerId.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Models.CustomerBankAccountRestricted.ALL(search, pageNo, pageSize) + " and IsApproved = " + approvedValue + " and CustomerID = " + customerId.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerBankAccountRestricted(reader);
         }
 
         public static async Task<List<CustomerBankAccountRestricted>> GetCustomerBankAccountRestrictedAsync(string search, int pageNo, int pageSize)
         {
-            var reader = await Utils.V(CustomerBankAccountRestricted.ALL(search, pageNo, pageSize));
+            var reader = await Utils.V(Models.CustomerBankAccountRestricted.ALL(search, pageNo, pageSize));
             return DTO.CustomerBankAccountRestricted(reader);
         }
 

@@ -25,17 +25,17 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SocialMediaTalneViotachment>> SocialMediaTalneViotachment(string id, int pageIndex, int pageSize)
         {
-            var reader = await Utils.V(SocialMediaTalneViotachment.ALL(id, pageIndex, pageSize));
+            var reader = await Utils.V(Models.SocialMediaTalneViotachment.ALL(id, pageIndex, pageSize));
             return DTO.SocialMediaTalneViotachment(reader);
         }
         public static async Task<List<SocialMediaTalneViotachment>> SocialMediaTalneViotachment(string id, string column, int value, int pageIndex, int pageSize)
         {
-            var reader = await Utils.V(SocialMediaTalneViotachment.ALL(id, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Models.SocialMediaTalneViotachment.ALL(id, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.SocialMediaTalneViotachment(reader);
         }
         public static async Task<List<SocialMediaTalneViotachment>> SocialMediaTalneViotachment(string id, int pageIndex, int pageSize, string filter)
         {
-            var reader = await Utils.V(SocialMediaTalneViotachment.ALL(id, pageIndex, pageSize) + filter);
+            var reader = await Utils.V(Models.SocialMediaTalneViotachment.ALL(id, pageIndex, pageSize) + filter);
             return DTO.SocialMediaTalneViotachment(reader);
         }
         #endregion

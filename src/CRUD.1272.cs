@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ChatLogin>> ChatLogin(string fs, int noncorporate, int limit, string where)
         {
             
-            SqlDataReader dr = await Utils.V(ChatLogin.ALL(fs, noncorporate, limit) + where);
+            SqlDataReader dr = await Utils.V(Models.ChatLogin.ALL(fs, noncorporate, limit) + where);
             return (DTO.ChatLogin(dr));
         }
         public async static Task<List<ChatUser>> ChatUser(int EntryID)

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalAllotmentCallUp>> GetCacCapitalAllotmentCallUpList(string key, int firstFilter, int secondFilter)
         { 
-            SqlDataReader sqlDataReader = await Utils.V(CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter));
+            SqlDataReader sqlDataReader = await Utils.V(Models.CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter));
             var result = DTO.CacCapitalAllotmentCallUp(sqlDataReader);
 
             return result;
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 placeTypeValue = placeTypeId.ToString(CultureInfo.InvariantCulture);
             }
 
-            SqlDataReader sqlDataReader = await Utils.V(CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter) +
+            SqlDataReader sqlDataReader = await Utils.V(Models.CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter) +
                                             " and CacCapitalAllotmentCallUp.CacPlaceTypeFK=" + placeTypeValue + " and CacShareTypeFK=" + shareType.ToString(CultureInfo.InvariantCulture));
             var result = DTO.CacCapitalAllotmentCallUp(sqlDataReader);
 
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalAllotmentCallUp>> GetCacCapitalAllotmentCallUpWhere(string key, int firstFilter, int secondFilter, string condition)
         { 
-            SqlDataReader sqlDataReader = await Utils.V(CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter) + condition);
+            SqlDataReader sqlDataReader = await Utils.V(Models.CacCapitalAllotmentCallUp.ALL(key, firstFilter, secondFilter) + condition);
             var result = DTO.CacCapitalAllotmentCallUp(sqlDataReader);
 
             return result;

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(shopPhone, Utils.CrudAction.Delete);
 
             string strUpdate = "", strWhere = "";
-            ShopPhone shopPhoneOriginal = await CRUD.GetShopPhone(shopPhone);
+            ShopPhone shopPhoneOriginal = await CRUD.UpdateShopPhone(shopPhone);
 
             strWhere = shopPhone.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strWhere)) strWhere = "Null";

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CacCapitalAllotmentPayment>> ByLowerLimitUpperLimitRatePayMonthPayYear(string monthFK, int lowerLimit, int upperLimit)
         {
             List<CacCapitalAllotmentPayment> L;
-            using (var R = await MyCode.Utils.V(CacCapitalAllotmentPayment.ALL(monthFK, lowerLimit, upperLimit)))
+            using (var R = await MyCode.Utils.V(Models.CacCapitalAllotmentPayment.ALL(monthFK, lowerLimit, upperLimit)))
                 L = DTO.CacCapitalAllotmentPayment(R);
             return L;
         }
@@ -42,13 +42,13 @@ namespace ErpWeb.Services.Models
                 ? monthValue.ToString(CultureInfo.InvariantCulture)
                 : "NULL";
             List<CacCapitalAllotmentPayment> L;
-            using (var R = await MyCode.Utils.V(CacCapitalAllotmentPayment.ALL(code, lowerLimit, upperLimit) + " AND MonthFK=" + month + " AND YearFK=" + yearFK.ToString(CultureInfo.InvariantCulture)))
+            using (var R = await MyCode.Utils.V(Models.CacCapitalAllotmentPayment.ALL(code, lowerLimit, upperLimit) + " AND MonthFK=" + month + " AND YearFK=" + yearFK.ToString(CultureInfo.InvariantCulture)))
                 L = DTO.CacCapitalAllotmentPayment(R);
             return L;
         }
         public static async Task<List<CacCapitalAllotmentPayment>> WDB(string monthFK, int CapFk = 0, int stsFK = 0, string F = "")
         {
-            using (var R = await MyCode.Utils.V(CacCapitalAllotmentPayment.ALL(monthFK, CapFk, stsFK) + F))
+            using (var R = await MyCode.Utils.V(Models.CacCapitalAllotmentPayment.ALL(monthFK, CapFk, stsFK) + F))
                 return DTO.CacCapitalAllotmentPayment(R);
         }
         public static async Task<List<DeploymentPayrollApproval>> Insert(DeploymentPayrollApproval O)

@@ -18,21 +18,21 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SkillsRank>> SkillsRank(string filter, int top, int skip)
         {
-            SqlDataReader rdr = await Utils.V(SkillsRank.ALL(filter, top, skip));
+            SqlDataReader rdr = await Utils.V(Models.SkillsRank.ALL(filter, top, skip));
             return DTO.SkillsRank(rdr);
         }
 
 
         private static async Task<List<SkillsRank>> ALLByField(string filter, string field, int value, int top, int skip)
         {
-            SqlDataReader rdr = await Utils.V(SkillsRank.ALL(filter, top, skip) + " WHERE " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(Models.SkillsRank.ALL(filter, top, skip) + " WHERE " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.SkillsRank(rdr);
         }
 
 
         private static async Task<List<SkillsRank>> ALLWithClause(string filter, int top, int skip, string clause)
         {
-            SqlDataReader rdr = await Utils.V(SkillsRank.ALL(filter, top, skip) + clause);
+            SqlDataReader rdr = await Utils.V(Models.SkillsRank.ALL(filter, top, skip) + clause);
 
             return DTO.SkillsRank(rdr);
         }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CustomerBankTsa>> AGS()
         {
-            SqlDataReader dr = await Utils.V(CustomerBankTsa.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.CustomerBankTsa.ALL("", 1, 25));
 
             var model = DTO.CustomerBankTsa(dr);
 
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankTsa>> AGV(string Where, int PageNumber, int PageSize)
         {
-            SqlDataReader dr = await Utils.V(CustomerBankTsa.ALL(Where, PageNumber, PageSize));
+            SqlDataReader dr = await Utils.V(Models.CustomerBankTsa.ALL(Where, PageNumber, PageSize));
 
             var model = DTO.CustomerBankTsa(dr);
 
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankTsa>> AGV(string Where, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
-            SqlDataReader dr = await Utils.V(CustomerBankTsa.ALL(Where, PageNumber, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.CustomerBankTsa.ALL(Where, PageNumber, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             var model = DTO.CustomerBankTsa(dr);
 
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankTsa>> AGV(string Where, int PageNumber, int PageSize, string OrderBy)
         {
-            SqlDataReader dr = await Utils.V(CustomerBankTsa.ALL(Where, PageNumber, PageSize) + OrderBy);
+            SqlDataReader dr = await Utils.V(Models.CustomerBankTsa.ALL(Where, PageNumber, PageSize) + OrderBy);
 
             var model = DTO.CustomerBankTsa(dr);
 

@@ -8,6 +8,7 @@ using static ErpWeb.Services.Models.DTO;
 using static ErpWeb.Services.Models.Common;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
+using A;
 namespace ErpWeb.Services.Models
 {
     public partial class CRUD

@@ -10,19 +10,19 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WhtRate>> WhtRate()
         {
-            var rdr = await Utils.V(WhtRate.ALL("", 1, 25));
+            var rdr = await Utils.V(Models.WhtRate.ALL("", 1, 25));
             var vm = DTO.WhtRate(rdr);
             return vm;
         }
         public static async Task<List<WhtRate>> WhtRate(string search, int page, int rows)
         {
-            var rdr = await Utils.V(WhtRate.ALL(search, page, rows));
+            var rdr = await Utils.V(Models.WhtRate.ALL(search, page, rows));
             var vm = DTO.WhtRate(rdr);
             return vm;
         }
         public static async Task<List<WhtRate>> WhtRate(int id)
         {
-            var rdr = await Utils.V(WhtRate.ALL() + " AND ID = " + id.ToString(CultureInfo.InvariantCulture));
+            var rdr = await Utils.V(Models.WhtRate.ALL() + " AND ID = " + id.ToString(CultureInfo.InvariantCulture));
             var vm = DTO.WhtRate(rdr);
             return vm;
         }
@@ -32,11 +32,11 @@ namespace ErpWeb.Services.Models
             DateTime filterwhtratedate;
             Int32 filternowhtratevalue = 0;
 
-            if (whtrateid.ToLower() != Config.txtADVANCESearchValues && !Int32.TryParse(whtrateid, out filternowhtrateid)) { throw new Exception(ErpWebResource.AlertFilterSalesQuotDateFormat); }
-            if (whtratedate.ToLower() != Config.txtADVANCESearchValues && !DateTime.TryParse(whtratedate, out filterwhtratedate)) { throw new Exception(ErpWebResource.AlertFilterBankReconciliationDateFormat); }
-            if (whtratevalue.ToLower() != Config.txtADVANCESearchValues && !Int32.TryParse(whtratevalue, out filternowhtratevalue)) { throw new Exception(ErpWebResource.AlertFilterSalesInvoiceNoFormat); }
+            if (whtrateid.ToLower() != Models.Config.txtADVANCESearchValues && !Int32.TryParse(whtrateid, out filternowhtrateid)) { throw new Exception(ErpWebResource.AlertFilterSalesQuotDateFormat); }
+            if (whtratedate.ToLower() != Models.Config.txtADVANCESearchValues && !DateTime.TryParse(whtratedate, out filterwhtratedate)) { throw new Exception(ErpWebResource.AlertFilterBankReconciliationDateFormat); }
+            if (whtratevalue.ToLower() != Models.Config.txtADVANCESearchValues && !Int32.TryParse(whtratevalue, out filternowhtratevalue)) { throw new Exception(ErpWebResource.AlertFilterSalesInvoiceNoFormat); }
             
-            var rdr = await Utils.V(WhtRate.ALL() +
+            var rdr = await Utils.V(Models.WhtRate.ALL() +
                     " AND [ID] LIKE '" + whtrateid.Replace("'", "''") +
                     "%' AND [WhtRateDate] LIKE '" + whtratedate.Replace("'", "''") +
                     "%' AND [WhtRateValue] = " + whtratevalue.Replace("'", "''"));
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WhtRate>> WhtRate(string search, string whtratedate, int whtratevalue, int page, int rows)
         {
-            var rdr = await Utils.V(WhtRate.ALL(search, page, rows) +
+            var rdr = await Utils.V(Models.WhtRate.ALL(search, page, rows) +
                 " AND [WhtRateDate] LIKE '" + (whtratedate ?? "").Replace("'", "''") +
                 "%' AND [WhtRateValue] = " + whtratevalue.ToString(CultureInfo.InvariantCulture));
             var vm = DTO.WhtRate(rdr);
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WhtRate>> WhtRate(string search, int page, int rows, string filter)
         {
-            var rdr = await Utils.V(WhtRate.ALL(search, page, rows) + filter);
+            var rdr = await Utils.V(Models.WhtRate.ALL(search, page, rows) + filter);
             var vm = DTO.WhtRate(rdr);
             return vm;
         }
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             fieldsToLog += ErpWebResource.ChrComma + "IsDeleted";
             Columns += ", [IsDeleted] = " + Value;
 
-            var rdr = await Utils.I(WhtType.Table, 
+            var rdr = await Utils.I(Models.WhtType.Table, 
                 fieldsToLog.Substring(2), 
                 valuesToLog.Substring(2), 
                 Columns.Substring(2), 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             
             if (Values == "") return null;
             
-            var rdr = await Utils.K(WhtType.Table, 
+            var rdr = await Utils.K(Models.WhtType.Table, 
                 values: Values.Substring(2),
                 where: currentValues.Substring(5).Replace(ErpWebResource.ChrComma, "', '")
             );
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(Value)) Value = ErpWebResource.Zero;
             WhereCondition += " AND [EntryID] = '" + Value;
 
-            var rdr = await Utils.M(WhtType.Table, WhereCondition.Substring(5).Replace(ErpWebResource.ChrComma, "', '"));
+            var rdr = await Utils.M(Models.WhtType.Table, WhereCondition.Substring(5).Replace(ErpWebResource.ChrComma, "', '"));
 
             var vm = rdr;
             return vm;

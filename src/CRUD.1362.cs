@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string strSqlF = "";
             string strWhere = "";
             string strWhereF = "";
-            NoncorporateDuplicateAllowed galrinia = await CRUD.GetStoredRecord(oDB);
+            NoncorporateDuplicateAllowed galrinia = await CRUD.POST_UPDATE(oDB);
 
             strSqlF = oDB.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             strSql += ", " + strSqlF;

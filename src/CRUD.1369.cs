@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         #region Base CRUD Methods
         public static async Task<List<VehicleRegistration>> Details(string id)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(VehicleRegistration.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.VehicleRegistration.ALL("", 1, 25));
             List<VehicleRegistration> dto = DTO.VehicleRegistration(dr);
             return dto;
         }
@@ -42,19 +42,19 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleRegistration>> Create(int pageIndex, int pageSize, string filterFox, int param1, int param2)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(VehicleRegistration.ALL(filterFox, param1, param2));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.VehicleRegistration.ALL(filterFox, param1, param2));
             List<VehicleRegistration> dto = DTO.VehicleRegistration(dr);
             return dto;
         }
         public static async Task<List<VehicleRegistration>> Create(int pageIndex, int pageSize, string filterFox, string filterText, int filterId, int param1, int param2)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(VehicleRegistration.ALL(filterFox, param1, param2) + "" + filterText + "" + filterId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.VehicleRegistration.ALL(filterFox, param1, param2) + "" + filterText + "" + filterId.ToString(CultureInfo.InvariantCulture));
             List<VehicleRegistration> dto = DTO.VehicleRegistration(dr);
             return dto;
         }
         public static async Task<List<VehicleRegistration>> Create(int pageIndex, int pageSize, string filterFox, int param1, int param2, string param3)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(VehicleRegistration.ALL(filterFox, param1, param2) + param3);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.VehicleRegistration.ALL(filterFox, param1, param2) + param3);
             List<VehicleRegistration> dto = DTO.VehicleRegistration(dr);
             return dto;
         }

@@ -43,13 +43,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<XSysCategoryMenu>> GetXSysCategoryMenu(string text, int first, int second)
         {
-            SqlDataReader reader = await Utils.V(XSysCategoryMenu.ALL(text, first, second));
+            SqlDataReader reader = await Utils.V(Models.XSysCategoryMenu.ALL(text, first, second));
             return DTO.XSysCategoryMenu(reader);
         }
 
         public static async Task<List<XSysCategoryMenu>> GetXSysCategoryMenu(string text, string column, int value, int first, int second)
         {
-            SqlDataReader reader = await Utils.V(XSysCategoryMenu.ALL(text, first, second)
+            SqlDataReader reader = await Utils.V(Models.XSysCategoryMenu.ALL(text, first, second)
                 + global::A.OTWB.B(1493668) + column
                 + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.XSysCategoryMenu(reader);
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<XSysCategoryMenu>> GetXSysCategoryMenu(string text, int first, int second, string condition)
         {
-            SqlDataReader reader = await Utils.V(XSysCategoryMenu.ALL(text, first, second) + condition);
+            SqlDataReader reader = await Utils.V(Models.XSysCategoryMenu.ALL(text, first, second) + condition);
             return DTO.XSysCategoryMenu(reader);
         }
 

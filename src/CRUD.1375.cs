@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(m, MyCode.Utils.CrudAction.Edit);
             string f, v, cv, cn;
             f = v = cv = cn = "";
-           var m2 = await A(m);
+           var m2 = await GuestRatingItemCheck(m);
             GuestRatingItem m1 = m2;
 
             var K= m.EntryID.ToString(CultureInfo.InvariantCulture);
@@ -152,11 +152,11 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<int> D(GuestRatingItem m)
         {
-            var m2 = await A(m);
+            var m2 = await GuestRatingItemCheck(m);
             var dr = await MyCode.Utils.K(global::A.OTWB.B(1493033), m.EntryID.ToString(CultureInfo.InvariantCulture),m.SysRowVersion);
             return dr;
         }
-        public static async Task<GuestRatingItem> A(GuestRatingItem m)
+        public static async Task<GuestRatingItem> GuestRatingItemCheck(GuestRatingItem m)
         {
             var dr = await GuestRatingItem(m.EntryID);
             var m1 = dr;

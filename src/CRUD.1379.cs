@@ -23,13 +23,13 @@ namespace ErpWeb.Services.Models
 
         private static async Task<List<ApplicantCounselLegalFees>> GetApplicantCounselLegalFees(string filter, int first, int second, string condition)
         {
-            SqlDataReader sqlDataReader = await Utils.V(ApplicantCounselLegalFees.ALL(filter, first, second) + condition);
+            SqlDataReader sqlDataReader = await Utils.V(Models.ApplicantCounselLegalFees.ALL(filter, first, second) + condition);
             return DTO.ApplicantCounselLegalFees(sqlDataReader);
         }
 
         private async static Task<List<ApplicantCounselLegalFees>> GetApplicantCounselLegalFees(string filter, int first, int second)
         {
-            SqlDataReader sqlDataReader = await Utils.V(ApplicantCounselLegalFees.ALL(filter, first, second));
+            SqlDataReader sqlDataReader = await Utils.V(Models.ApplicantCounselLegalFees.ALL(filter, first, second));
             return DTO.ApplicantCounselLegalFees(sqlDataReader);
         }
 
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         {
             int verdictId;
             string verdictValue = int.TryParse(finalVerdictId, out verdictId) ? verdictId.ToString(CultureInfo.InvariantCulture) : "null";
-            SqlDataReader reader = await Utils.V(ApplicantCounselLegalFees.ALL(filter, first, second) + " AND [JFinalResult].[FinalVerdictId] = " + verdictValue + " AND [FinalVerdictType].[VerdictWinType] = " + verdictWinType.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.ApplicantCounselLegalFees.ALL(filter, first, second) + " AND [JFinalResult].[FinalVerdictId] = " + verdictValue + " AND [FinalVerdictType].[VerdictWinType] = " + verdictWinType.ToString(CultureInfo.InvariantCulture));
             return DTO.ApplicantCounselLegalFees(reader);
         }
 

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<InvoiceRequestProcessingException>> GetInvoiceRequestProcessingExceptions(string startDate, int currentPage, int pageSize)
         {
             List<InvoiceRequestProcessingException> result;
-            string sql = InvoiceRequestProcessingException.ALL(startDate, currentPage, pageSize);
+            string sql = Models.InvoiceRequestProcessingException.ALL(startDate, currentPage, pageSize);
             
             SqlDataReader sqlDataReader = await Utils.V(sql);
 
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
             List<InvoiceRequestProcessingException> result;
 
-            string sql = InvoiceRequestProcessingException.ALL(startDate, currentPage, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture);
+            string sql = Models.InvoiceRequestProcessingException.ALL(startDate, currentPage, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture);
             
             SqlDataReader sqlDataReader = await Utils.V(sql);
 
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             List<InvoiceRequestProcessingException> result;
 
-            string sql = InvoiceRequestProcessingException.ALL(startDate, currentPage, pageSize) + strWhere;
+            string sql = Models.InvoiceRequestProcessingException.ALL(startDate, currentPage, pageSize) + strWhere;
 
             SqlDataReader sqlDataReader = await Utils.V(sql);
 

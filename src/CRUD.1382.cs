@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DirectLoanRequest>> DirectLoanRequest(string WebUserID, int Page, int entriesPerPage)
         {
             SqlDataReader RDR;
-            RDR = await Utils.V(DirectLoanRequest.ALL(WebUserID, Page, entriesPerPage));
+            RDR = await Utils.V(Models.DirectLoanRequest.ALL(WebUserID, Page, entriesPerPage));
             return DTO.DirectLoanRequest(RDR);
         }
 
@@ -37,14 +37,14 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader RDR;
             orderBy = orderBy == null ? null : Regex.Replace(orderBy, @"[^\w\s,\.\[\]]", "");
-            RDR = await Utils.V(DirectLoanRequest.ALL(WebUserID, Page, entriesPerPage) + " /* " + orderBy + " " + filtro.ToString(CultureInfo.InvariantCulture));
+            RDR = await Utils.V(Models.DirectLoanRequest.ALL(WebUserID, Page, entriesPerPage) + " /* " + orderBy + " " + filtro.ToString(CultureInfo.InvariantCulture));
             return DTO.DirectLoanRequest(RDR);
         }
 
         public static async Task<List<DirectLoanRequest>> PEE_LIST(string WebUserID, int PageNo, int entriesPerPage, string filtro)
         {
             SqlDataReader RDR;
-            RDR = await Utils.V(DirectLoanRequest.ALL(WebUserID, PageNo, entriesPerPage) + filtro);
+            RDR = await Utils.V(Models.DirectLoanRequest.ALL(WebUserID, PageNo, entriesPerPage) + filtro);
             return DTO.DirectLoanRequest(RDR);
         }
 

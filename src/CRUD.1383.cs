@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<DirectLoanRequestAttachment> ReadCurrentForEditAsync(DirectLoanRequestAttachment obj)
         {
-            List<DirectLoanRequestAttachment> dbList = await CRUD.DirectLoanRequestAttachment(obj.EntryID);
+            List<DirectLoanRequestAttachment> dbList = await CRUD.QueryByIdAsync(obj.EntryID);
             if (dbList == null || !(dbList.Count == 1)) throw new Exception(global::A.OTWB.B(1492669));
             DirectLoanRequestAttachment current = dbList[0];
             if (!(current.SysRowVersion == obj.SysRowVersion)) throw new Exception(global::A.OTWB.B(1492740));

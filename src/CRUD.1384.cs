@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
                 sSQLColumns = "",
                 sFilter = "";
 
-            DirectLoanRequestAttachmentType DirectLoanRequestAttachmentType = await CRUD.GetExistingDirectLoanRequestAttachmentType(DirectLoanRequestAttachmentTypeToCreate);
+            DirectLoanRequestAttachmentType DirectLoanRequestAttachmentType = await CRUD.UpdateDirectLoanRequestAttachmentType(DirectLoanRequestAttachmentTypeToCreate);
 
             sFilter = DirectLoanRequestAttachmentTypeToCreate.EntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 

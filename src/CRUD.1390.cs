@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        private static async System.Threading.Tasks.Task<VacancyAttachmentType> A(VacancyAttachmentType C)
+        private static async System.Threading.Tasks.Task<VacancyAttachmentType> VacancyAttachmentTypeCheck(VacancyAttachmentType C)
         {
             System.Collections.Generic.List<VacancyAttachmentType> L = await CRUD.VacancyAttachmentType(C.EntryID);
             if ((L == null || L.Count != 1))

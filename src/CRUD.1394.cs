@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VacancyRecruited>> GetVacancyRecruited(string CoCd, int PBGrad, int GroupGrad)
         {
             List<VacancyRecruited> list;
-            var drd = await Utils.V(VacancyRecruited.ALL(CoCd, PBGrad, GroupGrad));
+            var drd = await Utils.V(Models.VacancyRecruited.ALL(CoCd, PBGrad, GroupGrad));
             list = DTO.VacancyRecruited(drd);
             return list;
 
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             int PBGrad, int GroupGrad)
         {
             List<VacancyRecruited> list;
-            var drd = await Utils.V(VacancyRecruited.ALL(CoCd, PBGrad, GroupGrad)
+            var drd = await Utils.V(Models.VacancyRecruited.ALL(CoCd, PBGrad, GroupGrad)
                 + "" + xField + "" + xValue.ToString(CultureInfo.InvariantCulture));
             list = DTO.VacancyRecruited(drd);
             return list;
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         {
             List<VacancyRecruited> list;
             var drd = await Utils.V(
-                VacancyRecruited.ALL(CoCd, PBGrad, GroupGrad) + xWhere);
+                Models.VacancyRecruited.ALL(CoCd, PBGrad, GroupGrad) + xWhere);
             list = DTO.VacancyRecruited(drd);
             return list;
 

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
             List<TopupGloChannel> objList;
 
-            reader = await Utils.GatewayAsync(TopupGloChannel.ALL(Fields, count, skip));
+            reader = await Utils.GatewayAsync(Models.TopupGloChannel.ALL(Fields, count, skip));
 
             objList = DTO.TopupGloChannel(reader);
             return objList;
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
             List<TopupGloChannel> objList;
 
-            reader = await Utils.GatewayAsync(TopupGloChannel.ALL(Fields, count, skip) + " WHERE " + Where + " ORDER BY EntryId" + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
+            reader = await Utils.GatewayAsync(Models.TopupGloChannel.ALL(Fields, count, skip) + " WHERE " + Where + " ORDER BY EntryId" + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
 
             objList = DTO.TopupGloChannel(reader);
             return objList;
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
             List<TopupGloChannel> objList;
 
-            reader = await Utils.GatewayAsync(TopupGloChannel.ALL(Fields, count, skip) + Extra);
+            reader = await Utils.GatewayAsync(Models.TopupGloChannel.ALL(Fields, count, skip) + Extra);
 
             objList = DTO.TopupGloChannel(reader);
             return objList;
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             FieldNames += ", [IsDeleted]";
             newValues += ", " + values;
 
-            reader = await Utils.I(TopupGloClient.TableName, FieldNames.Substring(2), newValues.Substring(2), newValues2.Substring(2), CheckList.Substring(5).Replace(" = ", "="));
+            reader = await Utils.I(Models.TopupGloClient.TableName, FieldNames.Substring(2), newValues.Substring(2), newValues2.Substring(2), CheckList.Substring(5).Replace(" = ", "="));
 
             retval = DTO.TopupGloClient(reader);
             return retval;
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             if (values != newValues) FieldNames += ", [IsDeleted]=" + values;
 
             if (FieldNames == "") return null;
-            reader = await Utils.K(TopupGloClient.TableName, FieldNames.Substring(2), CheckList.Substring(5).Replace(" = ", "="));
+            reader = await Utils.K(Models.TopupGloClient.TableName, FieldNames.Substring(2), CheckList.Substring(5).Replace(" = ", "="));
 
             retval = DTO.TopupGloClient(reader);
             return retval;
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             values = myRec.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(values)) values = "NULL";
             CheckList += " AND EntryID=" + values;
-            retval = await Utils.ExecuteAsync(TopupGloClient.TableName, CheckList.Substring(5).Replace(" = ", "="));
+            retval = await Utils.ExecuteAsync(Models.TopupGloClient.TableName, CheckList.Substring(5).Replace(" = ", "="));
             return retval;
         }
     }

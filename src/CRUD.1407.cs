@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CourierTeam>> GetCourierTeams()
         {
-            return DTO.CourierTeam(await MyCode.Utils.V(CourierTeam.ALL("", 1, 25)));
+            return DTO.CourierTeam(await MyCode.Utils.V(Models.CourierTeam.ALL("", 1, 25)));
         }
 
         public static async Task<List<CourierTeam>> GetCourierTeam(int id)
@@ -24,17 +24,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierTeam>> GetCourierTeams(string filter, int page, int pageSize)
         {
-            return DTO.CourierTeam(await MyCode.Utils.V(CourierTeam.ALL(filter, page, pageSize)));
+            return DTO.CourierTeam(await MyCode.Utils.V(Models.CourierTeam.ALL(filter, page, pageSize)));
         }
 
         public static async Task<List<CourierTeam>> GetCourierTeams(string filter, string column, int value, int page, int pageSize)
         {
-            return DTO.CourierTeam(await MyCode.Utils.V(CourierTeam.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.CourierTeam(await MyCode.Utils.V(Models.CourierTeam.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<CourierTeam>> GetCourierTeams(string filter, int page, int pageSize, string suffix)
         {
-            return DTO.CourierTeam(await MyCode.Utils.V(CourierTeam.ALL(filter, page, pageSize) + suffix));
+            return DTO.CourierTeam(await MyCode.Utils.V(Models.CourierTeam.ALL(filter, page, pageSize) + suffix));
         }
 
         public static async Task<List<CourierTeamMembers>> CreateCourierTeamMembers(CourierTeamMembers item)

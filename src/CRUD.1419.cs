@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<FrequencyPerMonth> ValidateBeforeUpdate(FrequencyPerMonth frequencyPerMonth)
         {
-            List<FrequencyPerMonth> nc1 = await CRUD.FrequencyPerMonth(frequencyPerMonth.EntryID);
+            List<FrequencyPerMonth> nc1 = await CRUD.VbyEN(frequencyPerMonth.EntryID);
             if (nc1 == null || nc1.Count != 1) throw new Exception("امکان ثبت داده بابت عدم احراز صحت اطلاعات فراهم نمي باشد"); //Cannot save data
             FrequencyPerMonth BE = nc1[0];
             if (BE.SysRowVersion != frequencyPerMonth.SysRowVersion) throw new Exception("بابت عدم هماهنگي در داده ها، ثبت داده ها امکان پذير نمي باشد"); //Conflict in Data

@@ -22,19 +22,19 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> OverTimeProcessingException(string LoginID, int CategoryId, int ItemId)
         {
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(OverTimeProcessingException.ALL(LoginID, CategoryId, ItemId));
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(Models.OverTimeProcessingException.ALL(LoginID, CategoryId, ItemId));
             return DTO.OverTimeProcessingException(dr);
         }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> OverTimeProcessingException(string LoginID, string UtilizeDate, int AdjustedNoPayHours, int CategoryId, int ItemId)
         {
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(OverTimeProcessingException.ALL(LoginID, CategoryId, ItemId) +
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(Models.OverTimeProcessingException.ALL(LoginID, CategoryId, ItemId) +
                 ", @UtilizeDate='" + (UtilizeDate ?? "").Replace("'", "''") + "'," +
                 "@AdjustedNoPayHours=" + AdjustedNoPayHours.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.OverTimeProcessingException(dr);
         }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> OverTimeProcessingException(string LoginID, int CategoryId, int ItemId, string ExtraParameters)
         {
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(OverTimeProcessingException.ALL(LoginID, CategoryId, ItemId) + ExtraParameters);
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(Models.OverTimeProcessingException.ALL(LoginID, CategoryId, ItemId) + ExtraParameters);
             return DTO.OverTimeProcessingException(dr);
         }
 

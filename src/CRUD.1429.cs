@@ -92,13 +92,13 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment()
 		{
-			SqlDataReader dr = await Utils.V(InsuranceCompanyAttachment.ALL("", 1, 25));
+			SqlDataReader dr = await Utils.V(Models.InsuranceCompanyAttachment.ALL("", 1, 25));
 			return DTO.InsuranceCompanyAttachment(dr);
 		}
 
 		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(int ID)
 		{
-			SqlDataReader dr = await Utils.V(InsuranceCompanyAttachment.GET_BY_ID + ID.ToString());
+			SqlDataReader dr = await Utils.V(Models.InsuranceCompanyAttachment.GET_BY_ID + ID.ToString());
 			return DTO.InsuranceCompanyAttachment(dr);
 		}
 
@@ -116,19 +116,19 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(string Search, int PageNumber, int PageSize)
 		{
-			SqlDataReader dr = await Utils.V(InsuranceCompanyAttachment.ALL(Search, PageNumber, PageSize));
+			SqlDataReader dr = await Utils.V(Models.InsuranceCompanyAttachment.ALL(Search, PageNumber, PageSize));
 			return DTO.InsuranceCompanyAttachment(dr);
 		}
 
 		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(string Search, string Filter, int Sort, int PageNumber, int PageSize)
 		{
-			SqlDataReader dr = await Utils.V(InsuranceCompanyAttachment.ALL(Search, PageNumber, PageSize) + " WHERE " + Filter + " ORDER BY " + Sort.ToString());
+			SqlDataReader dr = await Utils.V(Models.InsuranceCompanyAttachment.ALL(Search, PageNumber, PageSize) + " WHERE " + Filter + " ORDER BY " + Sort.ToString());
 			return DTO.InsuranceCompanyAttachment(dr);
 		}
 
 		public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(string Search, int PageNumber, int PageSize, string Condition)
 		{
-			SqlDataReader dr = await Utils.V(InsuranceCompanyAttachment.ALL(Search, PageNumber, PageSize) + Condition);
+			SqlDataReader dr = await Utils.V(Models.InsuranceCompanyAttachment.ALL(Search, PageNumber, PageSize) + Condition);
 			return DTO.InsuranceCompanyAttachment(dr);
 		}
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 		{
 			try
 			{
-				SqlDataReader dr = await Utils.V(InsuranceCompanyAttachmentType.GET_BY_ID + objInsuranceCompanyAttachmentType.EntryID.ToString());
+				SqlDataReader dr = await Utils.V(Models.InsuranceCompanyAttachmentType.GET_BY_ID + objInsuranceCompanyAttachmentType.EntryID.ToString());
 				return DTO.InsuranceCompanyAttachmentType(dr).FirstOrDefault();
 			}
 			catch (Exception ex)

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(_o, MyCode.Utils.CrudAction.Edit);
             string _SET = "", _ChangedValueList = "", _ParamedValueList = "";
-            var _InitialInsuranceBrokerManager = await CRUD.getInsuranceBrokerManager(_o);
+            var _InitialInsuranceBrokerManager = await CRUD.InsuranceBrokerManagerCheck(_o);
             InsuranceBrokerManager _DBV;
             _DBV = _InitialInsuranceBrokerManager; _InitialInsuranceBrokerManager = null;
             string _CurrentValue, _FK_ValueInDB, _FK_ValueInApplication;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(_o, MyCode.Utils.CrudAction.Delete);
             string _ParamedValueList = "";
-            InsuranceBrokerManager _InitialInsuranceBrokerManager = await CRUD.getInsuranceBrokerManager(_o);
+            InsuranceBrokerManager _InitialInsuranceBrokerManager = await CRUD.InsuranceBrokerManagerCheck(_o);
             InsuranceBrokerManager _DBV;
             _DBV = _InitialInsuranceBrokerManager; _InitialInsuranceBrokerManager = null;
             string _ChangedValueList = _o.EntryID.ToString(CultureInfo.InvariantCulture);

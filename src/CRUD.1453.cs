@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity()
         {
-            SqlDataReader sdr = await Utils.V(LicensedCustomerActivity.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(Models.LicensedCustomerActivity.ALL("", 1, 25));
             return DTO.LicensedCustomerActivity(sdr);
         }
 
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         {
             if (sortExp != null && !Regex.IsMatch(sortExp, @"^[\w\s,\.\[\]]*$"))
                 { throw new Exception("Invalid SortExpression"); };
-            SqlDataReader sdr = await Utils.V(LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + sortExp);
+            SqlDataReader sdr = await Utils.V(Models.LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + sortExp);
             return DTO.LicensedCustomerActivity(sdr);
         }
 
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         {
             if (sortExp != null && !Regex.IsMatch(sortExp, @"^[\w\s,\.\[\]]*$"))
                 { throw new Exception("Invalid SortExpression"); };
-            SqlDataReader sdr = await Utils.V(LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + " ORDER BY " + sortExp + " OFFSET " + startRowIndex.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V(Models.LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + " ORDER BY " + sortExp + " OFFSET " + startRowIndex.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.LicensedCustomerActivity(sdr);
         }
 

@@ -33,21 +33,21 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ReversalRequestProcessingException>> ReversalRequestProcessingException(string UserName, int PageNo, int PageSize)
         {
-            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize));
+            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(Models.ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize));
 
             return DTO.ReversalRequestProcessingException(drw);
         }
 
         public async static Task<List<ReversalRequestProcessingException>> ThisEmp(string UserName, string Employee, int EmployeeID, int PageNo, int PageSize)
         {
-            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize) + global::A.OTWB.B(1493668) + Employee + global::A.OTWB.B(1493675) + EmployeeID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(Models.ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize) + global::A.OTWB.B(1493668) + Employee + global::A.OTWB.B(1493675) + EmployeeID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.ReversalRequestProcessingException(drw);
         }
 
         public async static Task<List<ReversalRequestProcessingException>> ThisPurpose(string UserName, int PageNo, int PageSize, string Purpose)
         {
-            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize) + Purpose);
+            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(Models.ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize) + Purpose);
 
             return DTO.ReversalRequestProcessingException(drw);
         }

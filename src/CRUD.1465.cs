@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifySms>> GetNotifySms()
         {
-            var R = await MyCode.Utils.V(NotifySms.ALL("", 1, 25));
+            var R = await MyCode.Utils.V(Models.NotifySms.ALL("", 1, 25));
             return DTO.NotifySms(R);
         }
 
@@ -46,19 +46,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifySms>> GetNotifySms(string search, int pageNo, int pageSize)
         {
-            var R = await MyCode.Utils.V(NotifySms.ALL(search, pageNo, pageSize));
+            var R = await MyCode.Utils.V(Models.NotifySms.ALL(search, pageNo, pageSize));
             return DTO.NotifySms(R);
         }
 
         public static async Task<List<NotifySms>> GetNotifySms(string search, string field, int value, int pageNo, int pageSize)
         {
-            var R = await MyCode.Utils.V(NotifySms.ALL(search, pageNo, pageSize) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
+            var R = await MyCode.Utils.V(Models.NotifySms.ALL(search, pageNo, pageSize) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.NotifySms(R);
         }
 
         public static async Task<List<NotifySms>> GetNotifySms(string search, int pageNo, int pageSize, string condition)
         {
-            var R = await MyCode.Utils.V(NotifySms.ALL(search, pageNo, pageSize) + condition);
+            var R = await MyCode.Utils.V(Models.NotifySms.ALL(search, pageNo, pageSize) + condition);
             return DTO.NotifySms(R);
         }
 

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<IssueCategoryAssignment> A(IssueCategoryAssignment P)
+        public static async Task<IssueCategoryAssignment> IssueCategoryAssignmentCheck(IssueCategoryAssignment P)
         {
             List<IssueCategoryAssignment> L;
             IssueCategoryAssignment X;
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             D = "";
             E = "";
             V = "";
-            X = await CRUD.A(P);        
+            X = await CRUD.IssueCategoryAssignmentCheck(P);        
 
             V = Utils.valNull(P.EntryID.ToString(), true); E = E + "&EntryID=" + V;
 

@@ -25,14 +25,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TrafficViolationCharge>> ListTrafficViolationCharges(string txtSearch, int CaseFK, int BillFK)
         {
-            var dr = await Utils.V(TrafficViolationCharge.ALL(txtSearch, CaseFK, BillFK));
+            var dr = await Utils.V(Models.TrafficViolationCharge.ALL(txtSearch, CaseFK, BillFK));
 
             return DTO.TrafficViolationCharge(dr);
         }
 
         public static async Task<List<TrafficViolationCharge>> FilterTrafficViolationCharges(string txtSearch, int CaseFK, int BillFK, string filterField)
         {
-            var dr = await Utils.V(TrafficViolationCharge.ALL(txtSearch, CaseFK, BillFK) + filterField);
+            var dr = await Utils.V(Models.TrafficViolationCharge.ALL(txtSearch, CaseFK, BillFK) + filterField);
 
             return DTO.TrafficViolationCharge(dr);
         }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         {
             var dr = await Utils.V
                 (
-                TrafficViolationCharge.ALL(txtSearch, CaseFK, BillFK)
+                Models.TrafficViolationCharge.ALL(txtSearch, CaseFK, BillFK)
                 + " AND " + fieldTip + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)
                 );
 

@@ -66,8 +66,8 @@ namespace ErpWeb.Services.Models
 
                 if (updater != null)
                     return clean;
-                var selector = await DTO.UserData($@" fkUserAccountID={Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "null")}
-and pkSessionID={Utils.GetSessionValue(MyCode.Sessions.SessionID, "null")}
+                var selector = await DTO.UserData($@" fkUserAccountID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}
+and pkSessionID={Utils.GetSessionValue(Sessions.SessionID, "null")}
 and pkUserAccountID={clean.CreatedBy.Value} and fkConfigurationOptionKeyID={1} and GenderConfigID={1}");
                 if (selector != null && selector.Count > 0 && selector[0].IsActive 
                     && !selector[0].IsDeleted)

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader dr;
 
-            var sql1 = AddressBuilding.ALL(S0, S1, S2) + S3;
+            var sql1 = Models.AddressBuilding.ALL(S0, S1, S2) + S3;
             dr = await Utils.V(sql1);
             var x = DTO.AddressBuilding(dr);
             return x;

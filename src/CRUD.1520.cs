@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<AddressStreet>> AddressStreet()
         {
-            SqlDataReader reader = await Utils.V(AddressStreet.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.AddressStreet.ALL("", 1, 25));
 
             return DTO.AddressStreet(reader);
         }
@@ -39,19 +39,19 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressStreet>> AddressStreet(string WhrCls, int Page, int Number_of_rows)
         {
-            SqlDataReader reader = await Utils.V(AddressStreet.ALL(WhrCls, Page, Number_of_rows));
+            SqlDataReader reader = await Utils.V(Models.AddressStreet.ALL(WhrCls, Page, Number_of_rows));
 
             return DTO.AddressStreet(reader);
         }
         public static async Task<List<AddressStreet>> AddressStreet(string WhrCls, string ParameterName, int ParameterValue, int Page, int Number_of_rows)
         {
-            SqlDataReader reader = await Utils.V(AddressStreet.ALL(WhrCls, Page, Number_of_rows) + ", @" + ParameterName + " = " + ParameterValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.AddressStreet.ALL(WhrCls, Page, Number_of_rows) + ", @" + ParameterName + " = " + ParameterValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.AddressStreet(reader);
         }
         public static async Task<List<AddressStreet>> AddressStreet(string WhrCls, int Page, int Number_of_rows, string Filter)
         {
-            SqlDataReader reader = await Utils.V(AddressStreet.ALL(WhrCls, Page, Number_of_rows) + Filter);
+            SqlDataReader reader = await Utils.V(Models.AddressStreet.ALL(WhrCls, Page, Number_of_rows) + Filter);
 
             return DTO.AddressStreet(reader);
         }

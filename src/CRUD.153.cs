@@ -37,21 +37,21 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxRegistrationProcessingException>> GetTaxRegistrationProcessing(string idFrom, int idTo, int startYearMonth, string clause)
         {
-            SqlDataReader reader = await Utils.V(TaxRegistrationProcessingException.ALL(idFrom, idTo, startYearMonth) + clause);
+            SqlDataReader reader = await Utils.V(Models.TaxRegistrationProcessingException.ALL(idFrom, idTo, startYearMonth) + clause);
 
             return DTO.TaxRegistrationProcessingException(reader);
         }
 
         public async static Task<List<TaxRegistrationProcessingException>> GetTaxRegistrationProcessing(string idFrom, int idTo, int startYearMonth)
         {
-            SqlDataReader reader = await Utils.V(TaxRegistrationProcessingException.ALL(idFrom, idTo, startYearMonth));
+            SqlDataReader reader = await Utils.V(Models.TaxRegistrationProcessingException.ALL(idFrom, idTo, startYearMonth));
 
             return DTO.TaxRegistrationProcessingException(reader);
         }
 
         public async static Task<List<TaxRegistrationProcessingException>> GetTaxRegistrationProcessing(string idFrom, string clause, int parameter, int idTo, int startYearMonth)
         {
-            SqlDataReader reader = await Utils.V(TaxRegistrationProcessingException.ALL(idFrom, idTo, startYearMonth) + " " + clause + " " + parameter);
+            SqlDataReader reader = await Utils.V(Models.TaxRegistrationProcessingException.ALL(idFrom, idTo, startYearMonth) + " " + clause + " " + parameter);
 
             return DTO.TaxRegistrationProcessingException(reader);
         }

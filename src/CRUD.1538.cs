@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
                 List<Config> listOfConfig = await DTO.Config(@" and userentryid=" + postData.UpdatedBy.ToString() + @" and code='IsSuperAdmin'");
                 if (listOfConfig == null)
                 {
-                    List<UserData> _userData = await DTO.UserData(@" and UserData.UserID " + Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "0") + @" and UserData.SessionID " + Utils.GetSessionValue(MyCode.Sessions.SessionID, "0") + @" and userdata.EntryID=" + _i.CreatedBy.ToString() + @" and userdata.IsActive=" + 1.ToString() + @" and userdata.IsAdmin=" + 1.ToString());
+                    List<UserData> _userData = await DTO.UserData(@" and UserData.UserID " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @" and UserData.SessionID " + Utils.GetSessionValue(Sessions.SessionID, "0") + @" and userdata.EntryID=" + _i.CreatedBy.ToString() + @" and userdata.IsActive=" + 1.ToString() + @" and userdata.IsAdmin=" + 1.ToString());
                     if (_userData != null && _userData.Count > 0 && _userData[0].IsActive == true && _userData[0].IsDeleted != true)
                     {
                         DataTable dtCA = await Utils.GetDTAsync(@"select usercontactaccess.createdby as rtnfalse from usercontactaccess where usercontactaccess.isdeleted=0 and usercontactaccess.userfk=" + postData.UpdatedBy.ToString() + @" and usercontactaccess.contactfk=" + _i.CreatedBy.ToString() + @"", false, "", "");

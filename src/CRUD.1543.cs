@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<Appraisal> Appraisal_ValidateEdit(Appraisal RowClient)
         {
-            var rows = await CRUD.Appraisal(RowClient.EntryID);
+            var rows = await CRUD.Appraisal_ReadByID(RowClient.EntryID);
             if (rows == null || rows.Count != 1) throw new Exception("Record not found");
             var oldRow = rows[0];
             if (oldRow.SysRowVersion != RowClient.SysRowVersion) throw new Exception("Record was changed by another user, please reload it");

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 {
                     return old;
                 }
-                List<UserData> users = await DTO.UserData("|" + Utils.GetSessionValue(Sessions.UserEntryID) + "|" + Utils.GetSessionValue(Sessions.SessionID) + "|" + old.CreatedBy.Value.ToString() + "|" + ((int)UserData.ReadFilter.PermitsOnly).ToString() + "|" + ((int)UserData.PermissionCodes.W).ToString());
+                List<UserData> users = await DTO.UserData("|" + Utils.GetSessionValue(Sessions.UserEntryID) + "|" + Utils.GetSessionValue(Sessions.SessionID) + "|" + old.CreatedBy.Value.ToString() + "|" + ((int)Models.UserData.ReadFilter.PermitsOnly).ToString() + "|" + ((int)Models.UserData.PermissionCodes.W).ToString());
                 if ((((users != null)
                             && (users.Count > 0))
                             && ((users[0].IsActive

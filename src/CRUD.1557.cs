@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankAccountMandate>> BankAccountMandate()
         {
-            var x = Utils.V(BankAccountMandate.ALL("", 1, 25));
+            var x = Utils.V(Models.BankAccountMandate.ALL("", 1, 25));
             return DTO.BankAccountMandate(await x);
         }
         public static async Task<List<BankAccountMandate>> GetByFk(int pk)
@@ -142,12 +142,12 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BankAccountMandate>> GetByPk(string pk, int pageNumber, int pageSize)
         {
-            var x = Utils.V(BankAccountMandate.ALL(pk, pageNumber, pageSize));
+            var x = Utils.V(Models.BankAccountMandate.ALL(pk, pageNumber, pageSize));
             return DTO.BankAccountMandate(await x);
         }
         public static async Task<List<BankAccountMandate>> GetByPkAndField(string pk, string pField, int pValue, int pageNumber, int pageSize)
         {
-            var x = Utils.V(BankAccountMandate.ALL(pk, pageNumber, pageSize) + "" + pField + "" + pValue.ToString());
+            var x = Utils.V(Models.BankAccountMandate.ALL(pk, pageNumber, pageSize) + "" + pField + "" + pValue.ToString());
             return DTO.BankAccountMandate(await x);
         }
         public static async Task<List<BankAccountMandate>> GetByProcedure(string pProcedure, string pParameterString)
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankAccountMandate>> GetByIdString(string pk, int BankAccountMandateFK, int SignatoryCount, string x)
         {
-            var s = Utils.V(BankAccountMandate.ALL(pk, BankAccountMandateFK, SignatoryCount) + x);
+            var s = Utils.V(Models.BankAccountMandate.ALL(pk, BankAccountMandateFK, SignatoryCount) + x);
             return DTO.BankAccountMandate(await s);
         }
     }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             List<BankAccountMandateClass> BankAccountMandateClasses;
 			BankAccountMandateClass OldItem;
-            BankAccountMandateClasses = await CRUD.BankAccountMandateClass(BankAccountMandateClass.EntryID);
+            BankAccountMandateClasses = await CRUD.LoadWithNOLOCKByID(BankAccountMandateClass.EntryID);
             
             if (!(BankAccountMandateClasses != null) || !(BankAccountMandateClasses.Count == 1))
                 throw new Exception(StringTable.B(1492669));

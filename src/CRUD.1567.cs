@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var dr = await Utils.V(BillBoardBookingAttachment.ALL(id, skip, take));
+                var dr = await Utils.V(Models.BillBoardBookingAttachment.ALL(id, skip, take));
                 return DTO.BillBoardBookingAttachment(dr);
             }
             catch (Exception) { throw; }
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var dr = await Utils.V(BillBoardBookingAttachment.ALL(id, skip, take) + " AND " + filterBy + " = " + filterValue.ToString(CultureInfo.InvariantCulture));
+                var dr = await Utils.V(Models.BillBoardBookingAttachment.ALL(id, skip, take) + " AND " + filterBy + " = " + filterValue.ToString(CultureInfo.InvariantCulture));
                 return DTO.BillBoardBookingAttachment(dr);
             }
             catch (Exception) { throw; }
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             try
             {
 
-                var dr = await Utils.V(BillBoardBookingAttachment.ALL(id, skip, take) + sortBy);
+                var dr = await Utils.V(Models.BillBoardBookingAttachment.ALL(id, skip, take) + sortBy);
                 return DTO.BillBoardBookingAttachment(dr);
             }
             catch (Exception) { throw; }

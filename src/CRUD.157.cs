@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             /////////////////////////////////////////////////////////////////////////////////////
             string s_Columns_Query = "", s_Rows_Query = "";
 
-            InvoiceItemAttachmentType old = await A(item);
+            InvoiceItemAttachmentType old = await InvoiceItemAttachmentTypeCheck(item);
 
 
             ////////////////////////////// IDENTITY ////////////////////////////////
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            InvoiceItemAttachmentType old = await A(item);
+            InvoiceItemAttachmentType old = await InvoiceItemAttachmentTypeCheck(item);
 
 
             string val;
@@ -193,23 +193,25 @@ namespace ErpWeb.Services.Models
 
 
 
-        public static async Task<InvoiceItemAttachmentType> A(InvoiceItemAttachmentType param)
+        public static async Task<InvoiceItemAttachmentType> InvoiceItemAttachmentTypeCheck(InvoiceItemAttachmentType param)
         {
 
 
-            return (await A()).Select(x => x).Where(x => x.EntryID == param.EntryID).FirstOrDefault();
+            return (await InvoiceItemAttachmentType()).Select(x => x).Where(x => x.EntryID == param.EntryID).FirstOrDefault();
         }
 
 
 
-        public static async Task<List<InvoiceItemAttachmentType>> A()
+        #if REPEAT // built in CRUD.158.cs
+        public static async Task<List<InvoiceItemAttachmentType>> InvoiceItemAttachmentType()
         {
             SqlDataReader dr = await GetDataReaderAsync(Models.InvoiceItemAttachmentType.ALL());
             return DTO.InvoiceItemAttachmentType(dr);
         }
+        #endif
 
 
-        public static async Task<List<InvoiceItemAttachmentType>> A(int offset, int innerLoop)
+        public static async Task<List<InvoiceItemAttachmentType>> InvoiceItemAttachmentType(int offset, int innerLoop)
         {
             SqlDataReader dr = await GetDataReaderAsync(Models.InvoiceItemAttachmentType.ALL(offset, innerLoop));
             return DTO.InvoiceItemAttachmentType(dr);

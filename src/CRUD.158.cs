@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string stringVal = String.Empty;
 
             CriteriaClause += " and EntryID = " + MyCode.Utils.valNull(invoiceItemCategory.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            InvoiceItemCategory currentInvoiceItemCategory = await CRUD.GetCurrentInvoiceItemCategory(invoiceItemCategory);
+            InvoiceItemCategory currentInvoiceItemCategory = await CRUD.CheckInvoiceItemCategoryOwner(invoiceItemCategory);
             //treat null values to compare with new object
             stringVal = MyCode.Utils.valNull(invoiceItemCategory.CategoryName);
             if (stringVal != MyCode.Utils.valNull(currentInvoiceItemCategory.CategoryName)) updates += " , CategoryName = " + stringVal;

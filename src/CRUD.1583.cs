@@ -31,19 +31,19 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BillProcess>> BillProcess(string PeriodFK, int CompanyFK, int PartyFK)
         {
-            SqlDataReader result = await Utils.V(BillProcess.ALL(PeriodFK, CompanyFK, PartyFK));
+            SqlDataReader result = await Utils.V(Models.BillProcess.ALL(PeriodFK, CompanyFK, PartyFK));
             return DTO.BillProcess(result);
         }
 
         public async static Task<List<BillProcess>> BillProcess(string PeriodFK, int CompanyFK, int PartyFK, string where)
         {
-            SqlDataReader result = await Utils.V(BillProcess.ALL(PeriodFK, CompanyFK, PartyFK) + where);
+            SqlDataReader result = await Utils.V(Models.BillProcess.ALL(PeriodFK, CompanyFK, PartyFK) + where);
             return DTO.BillProcess(result);
         }
 
         public async static Task<List<BillProcess>> BillProcess(string PeriodFK, string field, int value, int CompanyFK, int PartyFK)
         {
-            SqlDataReader result = await Utils.V(BillProcess.ALL(PeriodFK, CompanyFK, PartyFK) + " And " + field + "=" + value.ToString());
+            SqlDataReader result = await Utils.V(Models.BillProcess.ALL(PeriodFK, CompanyFK, PartyFK) + " And " + field + "=" + value.ToString());
             return DTO.BillProcess(result);
         }
 
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 
         private async static Task<BillProcessDetails> FetchDataByPK(BillProcessDetails billProcessDetails)
         {
-            SqlDataReader result = await Utils.V(BillProcessDetails.ByPK(billProcessDetails));
+            SqlDataReader result = await Utils.V(Models.BillProcessDetails.ByPK(billProcessDetails));
             return DTO.BillProcessDetails(result)[0];
         }
 

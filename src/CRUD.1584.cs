@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 			return DTO.BillProcessDetails(Reader);
 		}
 
-		public async static Task<BillProcessDetails> A(BillProcessDetails myBillProcessDetails)
+		public async static Task<BillProcessDetails> BillProcessDetailsCheck(BillProcessDetails myBillProcessDetails)
 		{
 			List<BillProcessDetails> TempList = null;
 			BillProcessDetails TempData;

@@ -28,19 +28,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledProperty>> BilledProperty(string financialYear, int clientID, int accountID)
         {
-            SqlDataReader reader = await Utils.V(BilledProperty.ALL(financialYear, clientID, accountID));
+            SqlDataReader reader = await Utils.V(Models.BilledProperty.ALL(financialYear, clientID, accountID));
             return DTO.BilledProperty(reader);
         }
 
         public static async Task<List<BilledProperty>> bp_ALL_AccountID_ClientID(string financialYear, int accountID, int clientID, string orderBy)
         {
-            SqlDataReader reader = await Utils.V(BilledProperty.ALL(financialYear, accountID, clientID) + orderBy);
+            SqlDataReader reader = await Utils.V(Models.BilledProperty.ALL(financialYear, accountID, clientID) + orderBy);
             return DTO.BilledProperty(reader);
         }
 
         public static async Task<List<BilledProperty>> bp_ALL_AccountID_ClientID_PaidOn_Amount(string financialYear, string paidOn, int amount, int accountID, int clientID)
         {
-            SqlDataReader reader = await Utils.V(BilledProperty.ALL(financialYear, accountID, clientID) + Strings.DELIM_AND + paidOn + Strings.DELIM_AMOUNT + amount.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.BilledProperty.ALL(financialYear, accountID, clientID) + Strings.DELIM_AND + paidOn + Strings.DELIM_AMOUNT + amount.ToString(CultureInfo.InvariantCulture));
             return DTO.BilledProperty(reader);
         }
 

@@ -6,6 +6,7 @@ using System.Globalization;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.Models.Common;
 using System.Threading.Tasks;
+using A;
 
 namespace ErpWeb.Services.Models
 {

@@ -171,12 +171,12 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && DBC.CreatedBy.HasValue &&
                 DBC.CreatedBy.Value != C.UpdatedBy.Value)
             {
-                List<Config> owner = await DTO.Config("SELECT " + Config.SelectAll +
+                List<Config> owner = await DTO.Config("SELECT " + Models.Config.SelectAll +
                     " from Config with (nolock) where CreatedBy = " + C.UpdatedBy.Value.ToString() + " and IsActive = 1 and configkey = 'owner'");
 
                 if (owner == null)
                 {
-                    List<UserData> userData = await DTO.UserData("SELECT " + UserData.SelectAll +
+                    List<UserData> userData = await DTO.UserData("SELECT " + Models.UserData.SelectAll +
                         " from UserData with (nolock) where" +
                         "    entryid = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                         "    and sessionid = '" + Utils.GetSessionValue(Sessions.SessionID) + "' and " +

@@ -13,39 +13,39 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BuildingAttachment>> GetByIDAsync(int intID)
         {
-            var rdo = await Utils.ExecQry(Config.SQL.BuildingAttachment.ReadWithID + intID.ToString(CultureInfo.InvariantCulture));
+            var rdo = await Utils.ExecQry(Models.Config.SQL.BuildingAttachment.ReadWithID + intID.ToString(CultureInfo.InvariantCulture));
             return DTO.BuildingAttachment(rdo);
         }
 
         public static async Task<List<BuildingAttachment>> GetByFilterAsync(string strBuildingID, string strData)
         {
-            if (strBuildingID.ToLower() != Config.Empty1 && !int.TryParse(strBuildingID, out _))
+            if (strBuildingID.ToLower() != Models.Config.Empty1 && !int.TryParse(strBuildingID, out _))
             {
                 throw new Exception("Invalid Parameter, Building ID if left blank it must be a number.");
             }
-            if (strData.ToLower() != Config.Empty1 && strData.Length > 250)
+            if (strData.ToLower() != Models.Config.Empty1 && strData.Length > 250)
             {
                 throw new Exception("Values must not be more than 250 characters long.");
             }
-            var rdo = await Utils.ExecQry(Config.SQL.BuildingAttachment.ReadWithBuildingID + strBuildingID + Config.SQL.BuildingAttachment.FilterByData + Utils.SingleQuotesExceptNull(strData));
+            var rdo = await Utils.ExecQry(Models.Config.SQL.BuildingAttachment.ReadWithBuildingID + strBuildingID + Models.Config.SQL.BuildingAttachment.FilterByData + Utils.SingleQuotesExceptNull(strData));
             return DTO.BuildingAttachment(rdo);
         }
 
         public static async Task<List<BuildingAttachment>> GetByPKAsync(string strID, int intCreatedBy, int intUpdatedBy)
         {
-            var rdo = await Utils.ExecQry(BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy));
+            var rdo = await Utils.ExecQry(Models.BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy));
             return DTO.BuildingAttachment(rdo);
         }
 
         public static async Task<List<BuildingAttachment>> GetAllDataAsync(string strID, string strQry, int intEntryID, int intCreatedBy, int intUpdatedBy)
         {
-            var rdo = await Utils.ExecQry(BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy) + Config.SQL.BuildingAttachment.FilterByQuery + strQry?.Replace("'", "''") + Config.SQL.BuildingAttachment.FilterByDiffEntryID + intEntryID.ToString(CultureInfo.InvariantCulture));
+            var rdo = await Utils.ExecQry(Models.BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy) + Models.Config.SQL.BuildingAttachment.FilterByQuery + strQry?.Replace("'", "''") + Models.Config.SQL.BuildingAttachment.FilterByDiffEntryID + intEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BuildingAttachment(rdo);
         }
 
         public static async Task<List<BuildingAttachment>> GetOrderByAsync(string strID, int intCreatedBy, int intUpdatedBy, string strOrder)
         {
-            var rdo = await Utils.ExecQry(BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy) + strOrder);
+            var rdo = await Utils.ExecQry(Models.BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy) + strOrder);
             return DTO.BuildingAttachment(rdo);
         }
 
@@ -85,24 +85,24 @@ namespace ErpWeb.Services.Models
             strUpdateFieldValue = strUpdateFieldValue + ", [CreatedOn] = " + strField;
 
             // update 2022-05-16 adding sUpdatedBy
-            strField = Config.Empty1;
+            strField = Models.Config.Empty1;
             strInsertFieldValue = strInsertFieldValue + ", " + strField;
             strInsertField += ", [UpdatedBy]";
             strUpdateFieldValue = strUpdateFieldValue + ", [UpdatedBy] = " + strField;
 
             // update 2022-05-16 adding sUpdateOn
-            strField = Config.Empty1;
+            strField = Models.Config.Empty1;
             strInsertFieldValue = strInsertFieldValue + ", " + strField;
             strInsertField += ", [UpdatedOn]";
             strUpdateFieldValue = strUpdateFieldValue + ", [UpdatedOn] = " + strField;
 
             // update 2022-05-16 adding bIsDeleted
-            strField = Config.Empty0;
+            strField = Models.Config.Empty0;
             strInsertFieldValue = strInsertFieldValue + ", " + strField;
             strInsertField += ", [IsDeleted]";
             strUpdateFieldValue = strUpdateFieldValue + ", [IsDeleted] = " + strField;
 
-            var rdo = await Utils.I("BuildingAttachmentType", strInsertField.Substring(2), strInsertFieldValue.Substring(2), strUpdateFieldValue.Substring(2), strConditions.Substring(5).Replace(Config.Delimited, Config.Delimiter));
+            var rdo = await Utils.I("BuildingAttachmentType", strInsertField.Substring(2), strInsertFieldValue.Substring(2), strUpdateFieldValue.Substring(2), strConditions.Substring(5).Replace(Models.Config.Delimited, Models.Config.Delimiter));
             return DTO.BuildingAttachmentType(rdo);
         }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             if (strUpdateFieldValue == "") return null;
 
             // there is a change has been made
-            var rdo = await Utils.K("BuildingAttachmentType", strUpdateFieldValue.Substring(2), strConditions.Substring(5).Replace(Config.Delimited, Config.Delimiter));
+            var rdo = await Utils.K("BuildingAttachmentType", strUpdateFieldValue.Substring(2), strConditions.Substring(5).Replace(Models.Config.Delimited, Models.Config.Delimiter));
             return DTO.BuildingAttachmentType(rdo);
         }
 
@@ -163,10 +163,10 @@ namespace ErpWeb.Services.Models
 
             strValue = buildingattachmenttype.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strValue))
-                strValue = Config.Empty1;
+                strValue = Models.Config.Empty1;
             strConditions = strConditions + " AND [EntryID] = " + strValue;
 
-            return await Utils.M("BuildingAttachmentType", strConditions.Substring(5).Replace(Config.Delimited, Config.Delimiter));
+            return await Utils.M("BuildingAttachmentType", strConditions.Substring(5).Replace(Models.Config.Delimited, Models.Config.Delimiter));
         }
     }
 }

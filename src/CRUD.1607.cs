@@ -28,18 +28,18 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CauseOfDeath>> GetCauseOfDeath(string On, int Id, int Option)
         {
-            return DTO.CauseOfDeath(await Utils.V(CauseOfDeath.ALL(On, Id, Option)));
+            return DTO.CauseOfDeath(await Utils.V(Models.CauseOfDeath.ALL(On, Id, Option)));
         }
 
         public async Task<List<CauseOfDeath>> GetCauseOfDeathPage(string On, string offset, int pageLimit, int Id, int Option)
         {
             int offsetRows = int.Parse(offset.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
-            return DTO.CauseOfDeath(await Utils.V(CauseOfDeath.ALL(On, Id, Option) + $@" ORDER BY Id DESC OFFSET " + offsetRows.ToString(CultureInfo.InvariantCulture) + $@" ROWS FETCH NEXT " + pageLimit.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CauseOfDeath(await Utils.V(Models.CauseOfDeath.ALL(On, Id, Option) + $@" ORDER BY Id DESC OFFSET " + offsetRows.ToString(CultureInfo.InvariantCulture) + $@" ROWS FETCH NEXT " + pageLimit.ToString(CultureInfo.InvariantCulture)));
         }
 
         public async Task<List<CauseOfDeath>> GetCauseOfDeathWhere(string On, int Id, int Option, string condition)
         {
-            return DTO.CauseOfDeath(await Utils.V(CauseOfDeath.ALL(On, Id, Option) + condition));
+            return DTO.CauseOfDeath(await Utils.V(Models.CauseOfDeath.ALL(On, Id, Option) + condition));
         }
 
         public async Task<List<CertificateType>> AddCertificateType(CertificateType Psd)

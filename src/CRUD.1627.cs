@@ -169,28 +169,28 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<ContainerType>> GetCountryList()
         {
-            SqlDataReader objReader = await Utils.V(ContainerType.ALL("", 1, 25));
+            SqlDataReader objReader = await Utils.V(Models.ContainerType.ALL("", 1, 25));
             return DTO.ContainerType(objReader);
         }
         public async Task<List<ContainerType>> ContainerType(string filter, int page, int pageSize)
         {
-            SqlDataReader objReader = await Utils.V(ContainerType.ALL(filter, page, pageSize));
+            SqlDataReader objReader = await Utils.V(Models.ContainerType.ALL(filter, page, pageSize));
             return DTO.ContainerType(objReader);
         }
         public async Task<List<ContainerType>> GetPageByValue(string filter, string column, int value, int page, int pageSize)
         {
-            SqlDataReader objReader = await Utils.V(ContainerType.ALL(filter, page, pageSize) + " AND " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader objReader = await Utils.V(Models.ContainerType.ALL(filter, page, pageSize) + " AND " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.ContainerType(objReader);
         }
         public async Task<List<ContainerType>> ContainerType(string filter, int page, int pageSize, string suffix)
         {
-            SqlDataReader objReader = await Utils.V(ContainerType.ALL(filter, page, pageSize) + suffix);
+            SqlDataReader objReader = await Utils.V(Models.ContainerType.ALL(filter, page, pageSize) + suffix);
             return DTO.ContainerType(objReader);
         }
 
         public async Task<List<ContainerType>> ContainerType(int Entryid)
         {
-            SqlDataReader objReader = await Utils.V(ContainerType.ALL() + "EntryID = " + Entryid.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader objReader = await Utils.V(Models.ContainerType.ALL() + "EntryID = " + Entryid.ToString(CultureInfo.InvariantCulture));
             return DTO.ContainerType(objReader);
         }
         public async Task<List<ContainerType>> GetByAny(string FirstName, string LastName, string Email)
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid value suplied for Email valid Values is String or NULL");
             }
 
-            SqlDataReader objReader = await Utils.V(ContainerType.ALL() + " wHERE FirstName = " + FirstName + " And LastName = " + LastName + " And Email = " + Email);
+            SqlDataReader objReader = await Utils.V(Models.ContainerType.ALL() + " wHERE FirstName = " + FirstName + " And LastName = " + LastName + " And Email = " + Email);
             return DTO.ContainerType(objReader);
         }
     }

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(attachment, MyCode.Utils.CrudAction.Delete);
 			string where = "";
 			string id = "";
-			await CRUD.GetContractAttachment(attachment);
+			await CRUD.Post(attachment);
 			id = attachment.EntryID.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(id))
 			{
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 			string where = "";
 			string newValue = "";
 			string oldValue = "";
-			ContractAttachment existing = await CRUD.GetContractAttachment(attachment);
+			ContractAttachment existing = await CRUD.Post(attachment);
 			newValue = MyCode.Utils.valNull(attachment.EntryID.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), constantWrapper: true);
 			where = where + global::A.OTWB.B(1492638) + newValue;
 			newValue = MyCode.Utils.valNull(attachment.ContractFK.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), constantWrapper: true);

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             string W = "";
             string Ex = "";
          
-            CorporateIndustryClassification origObj = await CRUD.ValidateCorporateIndustryClassification(obj);
+            CorporateIndustryClassification origObj = await CRUD.ValidateBeforeDelete(obj);
 
             Ex = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), MustBeNotEmpty: true);
             W += " AND [EntryID] = " + Ex;

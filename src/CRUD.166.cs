@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment()
         {
-            SqlDataReader reader = await Utils.V(BankReconcilingItemsAttachment.ALL(union: "", pageIndex: 1, pageSize: 25));
+            SqlDataReader reader = await Utils.V(Models.BankReconcilingItemsAttachment.ALL(union: "", pageIndex: 1, pageSize: 25));
             return DTO.BankReconcilingItemsAttachment(reader);
         }
 
@@ -46,19 +46,19 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment(string union, int pageIndex, int pageSize)
         {
-            SqlDataReader reader = await Utils.V(BankReconcilingItemsAttachment.ALL(union, pageIndex, pageSize));
+            SqlDataReader reader = await Utils.V(Models.BankReconcilingItemsAttachment.ALL(union, pageIndex, pageSize));
             return DTO.BankReconcilingItemsAttachment(reader);
         }
 
         public async static Task<List<BankReconcilingItemsAttachment>> WHERE(string union, int pageIndex, int pageSize, string filter)
         {
-            SqlDataReader reader = await Utils.V(BankReconcilingItemsAttachment.ALL(union, pageIndex, pageSize) + filter);
+            SqlDataReader reader = await Utils.V(Models.BankReconcilingItemsAttachment.ALL(union, pageIndex, pageSize) + filter);
             return DTO.BankReconcilingItemsAttachment(reader);
         }
 
         public async static Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment(string union, string filter, int EntryID, int pageIndex, int pageSize)
         {
-            SqlDataReader reader = await Utils.V(BankReconcilingItemsAttachment.ALL(union, pageIndex, pageSize) + " WHERE " + filter + " EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.BankReconcilingItemsAttachment.ALL(union, pageIndex, pageSize) + " WHERE " + filter + " EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BankReconcilingItemsAttachment(reader);
         }
 

@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
                 list3 = null;
                 if (list4 == null)
                 {
-                    List<UserData> list5 = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Utils.Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Utils.Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + result.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
+                    List<UserData> list5 = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + result.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     List<UserData> list6 = list5;
                     list5 = null;
                     if (list6 != null && list6.Count > 0 && list6[0].IsActive && !list6[0].IsDeleted)

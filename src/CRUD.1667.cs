@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             List<CourtFilingAttachmentType> courtfilingattachmenttype;
 
-            SqlDataReader sqldatareader = await Utils.V(CourtFilingAttachmentType.ALL(WebSiteDataSetSchema, firstIndex, lastIndex));
+            SqlDataReader sqldatareader = await Utils.V(Models.CourtFilingAttachmentType.ALL(WebSiteDataSetSchema, firstIndex, lastIndex));
             courtfilingattachmenttype = DTO.CourtFilingAttachmentType(sqldatareader);
 
             return courtfilingattachmenttype;
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         {
             List<CourtFilingAttachmentType> courtfilingattachmenttype;
 
-            SqlDataReader sqldatareader = await Utils.V(CourtFilingAttachmentType.ALL(WebSiteDataSetSchema, firstIndex, lastIndex) + " WHERE " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqldatareader = await Utils.V(Models.CourtFilingAttachmentType.ALL(WebSiteDataSetSchema, firstIndex, lastIndex) + " WHERE " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             courtfilingattachmenttype = DTO.CourtFilingAttachmentType(sqldatareader);
 
             return courtfilingattachmenttype;
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         {
             List<CourtFilingAttachmentType> courtfilingattachmenttype;
 
-            SqlDataReader sqldatareader = await Utils.V(CourtFilingAttachmentType.ALL(WebSiteDataSetSchema, firstIndex, lastIndex) + FilterWhereClause);
+            SqlDataReader sqldatareader = await Utils.V(Models.CourtFilingAttachmentType.ALL(WebSiteDataSetSchema, firstIndex, lastIndex) + FilterWhereClause);
             courtfilingattachmenttype = DTO.CourtFilingAttachmentType(sqldatareader);
 
             return courtfilingattachmenttype;

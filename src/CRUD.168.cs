@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
         private static async System.Threading.Tasks.Task<CustomerAlert> GetOldData(CustomerAlert CustomerAlert)
         {
-            List<CustomerAlert> _lstOldData = await CRUD.CustomerAlert(CustomerAlert.EntryID);
+            List<CustomerAlert> _lstOldData = await CRUD.CustomerAlertX(CustomerAlert.EntryID);
             if (_lstOldData == null || _lstOldData.Count != 1) throw new Exception("There was an error reading your entry. Please correct then try again.");
             CustomerAlert _crudOldData = _lstOldData[0]; _lstOldData = null;
 

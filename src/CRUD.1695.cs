@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment()
         {
-            var data = await Utils.V(DownloadFolderAttachment.ALL("", 1, 25));
+            var data = await Utils.V(Models.DownloadFolderAttachment.ALL("", 1, 25));
             var items = DTO.DownloadFolderAttachment(data);
             return items;
         }
@@ -46,21 +46,21 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment(string DocumentUploadAttachmentMasterID, int rowpagenumber, int rowpagecount)
         {
-            var data = await Utils.V(DownloadFolderAttachment.ALL(DocumentUploadAttachmentMasterID, rowpagenumber, rowpagecount));
+            var data = await Utils.V(Models.DownloadFolderAttachment.ALL(DocumentUploadAttachmentMasterID, rowpagenumber, rowpagecount));
             var items = DTO.DownloadFolderAttachment(data);
             return items;
         }
 
         public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment(string documentUploadAttachmentMasterID, string searchtext, int filterID, int rowpagenumber, int rowpagecount)
         {
-            var data = await Utils.V(DownloadFolderAttachment.ALL(documentUploadAttachmentMasterID, rowpagenumber, rowpagecount) + global::A.OTWB.B(1493668) + searchtext?.Replace("'", "''") + global::A.OTWB.B(1493675) + filterID.ToString(CultureInfo.InvariantCulture));
+            var data = await Utils.V(Models.DownloadFolderAttachment.ALL(documentUploadAttachmentMasterID, rowpagenumber, rowpagecount) + global::A.OTWB.B(1493668) + searchtext?.Replace("'", "''") + global::A.OTWB.B(1493675) + filterID.ToString(CultureInfo.InvariantCulture));
             var items = DTO.DownloadFolderAttachment(data);
             return items;
         }
 
         public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment(string documentUploadAttachmentMasterID, int rowpagenumber, int rowpagecount, string whereClause)
         {
-            var data = await Utils.V(DownloadFolderAttachment.ALL(documentUploadAttachmentMasterID, rowpagenumber, rowpagecount) + whereClause);
+            var data = await Utils.V(Models.DownloadFolderAttachment.ALL(documentUploadAttachmentMasterID, rowpagenumber, rowpagecount) + whereClause);
             var items = DTO.DownloadFolderAttachment(data);
             return items;
         }

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader;
 
-            reader = await Utils.V(DrivingLicenseAttachment.ALL(context, parameter1, parameter2));
+            reader = await Utils.V(Models.DrivingLicenseAttachment.ALL(context, parameter1, parameter2));
             return DTO.DrivingLicenseAttachment(reader);
         }
 
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader;
 
-            reader = await Utils.V(DrivingLicenseAttachment.ALL(context, parameter1, parameter2) + filter);
+            reader = await Utils.V(Models.DrivingLicenseAttachment.ALL(context, parameter1, parameter2) + filter);
             return DTO.DrivingLicenseAttachment(reader);
         }
 
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader;
 
-            reader = await Utils.V(DrivingLicenseAttachment.ALL(context, parameter1, parameter2) + " Where " + condition + " Offset " + offset.ToString(CultureInfo.InvariantCulture));
+            reader = await Utils.V(Models.DrivingLicenseAttachment.ALL(context, parameter1, parameter2) + " Where " + condition + " Offset " + offset.ToString(CultureInfo.InvariantCulture));
             return DTO.DrivingLicenseAttachment(reader);
         }
 
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader;
 
-            reader = await Utils.V(DrivingLicenseAttachment.ALL(context, parameter1, parameter2) + search);
+            reader = await Utils.V(Models.DrivingLicenseAttachment.ALL(context, parameter1, parameter2) + search);
             return DTO.DrivingLicenseAttachment(reader);
         }
 
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
             string condition = "Where EntryID=" + item.EntryID.ToString(CultureInfo.InvariantCulture);
 
-            found = await DrivingLicenseAttachmentType.Fetch(condition);
+            found = await Models.DrivingLicenseAttachmentType.Fetch(condition);
             if (found == null || found.Count == 0)
                 return null;
             else

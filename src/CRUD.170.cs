@@ -25,19 +25,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanRequestAttachment>> StaffLoanRequestAttachmentAll(string _Select, int _Skip, int _Take)
         {
-            var dt = await Utils.V(StaffLoanRequestAttachment.ALL(_Select, _Skip, _Take));
+            var dt = await Utils.V(Models.StaffLoanRequestAttachment.ALL(_Select, _Skip, _Take));
             return DTO.StaffLoanRequestAttachment(dt);
         }
 
         public static async Task<List<StaffLoanRequestAttachment>> StaffLoanRequestAttachmentByField(string _Select, string _Field, int _Value, int _Skip, int _Take)
         {
-            var dt = await Utils.V(StaffLoanRequestAttachment.ALL(_Select, _Skip, _Take) + " AND " + _Field + "=" + _Value.ToString(CultureInfo.InvariantCulture));
+            var dt = await Utils.V(Models.StaffLoanRequestAttachment.ALL(_Select, _Skip, _Take) + " AND " + _Field + "=" + _Value.ToString(CultureInfo.InvariantCulture));
             return DTO.StaffLoanRequestAttachment(dt);
         }
 
         public static async Task<List<StaffLoanRequestAttachment>> StaffLoanRequestAttachmentWhere(string _Select, int _Skip, int _Take, string _Where)
         {
-            var dt = await Utils.V(StaffLoanRequestAttachment.ALL(_Select, _Skip, _Take) + _Where);
+            var dt = await Utils.V(Models.StaffLoanRequestAttachment.ALL(_Select, _Skip, _Take) + _Where);
             return DTO.StaffLoanRequestAttachment(dt);
         }
 

@@ -73,7 +73,7 @@ CreatedOn, -- datetime
         /// <returns>A list of coincidences, type EmailReceived.</returns>
         public static async Task<List<EmailReceived>> EmailReceived(string orderBy = Utils.ASC, int startIndex = 1, int maxRows = 15)
         {
-            using (var dr = await Utils.V(EmailReceived.ALL(orderBy, startIndex, maxRows))) { return DTO.EmailReceived(dr); }
+            using (var dr = await Utils.V(Models.EmailReceived.ALL(orderBy, startIndex, maxRows))) { return DTO.EmailReceived(dr); }
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ CreatedOn, -- datetime
         /// <returns>A list of coincidences, type EmailReceived.</returns>
         public static async Task<List<EmailReceived>> EmailReceived(string orderBy, string fieldName, int fieldValue, int startIndex, int maxRows)
         {
-            using (var dr = await Utils.V(EmailReceived.ALL(orderBy, startIndex, maxRows) + " WHERE " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture))) { return DTO.EmailReceived(dr); }
+            using (var dr = await Utils.V(Models.EmailReceived.ALL(orderBy, startIndex, maxRows) + " WHERE " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture))) { return DTO.EmailReceived(dr); }
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ CreatedOn, -- datetime
         /// <returns>A list of coincidences, type EmailReceived.</returns>
         public static async Task<List<EmailReceived>> EmailReceived(string orderBy, int startIndex, int maxRows, string where)
         {
-            using (var dr = await Utils.V(EmailReceived.ALL(orderBy, startIndex, maxRows) + where)) { return DTO.EmailReceived(dr); }
+            using (var dr = await Utils.V(Models.EmailReceived.ALL(orderBy, startIndex, maxRows) + where)) { return DTO.EmailReceived(dr); }
         }
 
         #region POST
@@ -113,61 +113,61 @@ CreatedOn, -- datetime
             var strSetValues = "";
 
             newValue = emailReceived.EmailReceivedFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-            strCondition = strCondition + " AND " + nameof(EmailReceivedAttachment.EmailReceivedFK) + " = " + newValue;
+            strCondition = strCondition + " AND " + nameof(Models.EmailReceivedAttachment.EmailReceivedFK) + " = " + newValue;
             strFieldValues = strFieldValues + ", " + newValue;
-            strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.EmailReceivedFK);
-            strSetValues = strSetValues + ", " + nameof(EmailReceivedAttachment.EmailReceivedFK) + " = " + newValue;
+            strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.EmailReceivedFK);
+            strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.EmailReceivedFK) + " = " + newValue;
 
             newValue = emailReceived.Filename.valNull();
-            strCondition = strCondition + " AND " + nameof(EmailReceivedAttachment.Filename) + " = " + newValue;
+            strCondition = strCondition + " AND " + nameof(Models.EmailReceivedAttachment.Filename) + " = " + newValue;
             strFieldValues = strFieldValues + ", " + newValue;
-            strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.Filename);
-            strSetValues = strSetValues + ", " + nameof(EmailReceivedAttachment.Filename) + " = " + newValue;
+            strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.Filename);
+            strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.Filename) + " = " + newValue;
 
             newValue = emailReceived.FileSize.ToString().valNull(true);
             strFieldValues = strFieldValues + ", " + newValue;
-            strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.FileSize);
-            strSetValues = strSetValues + ", " + nameof(EmailReceivedAttachment.FileSize) + " = " + newValue;
+            strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.FileSize);
+            strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.FileSize) + " = " + newValue;
 
             newValue = emailReceived.MimeType.valNull();
             strFieldValues = strFieldValues + ", " + newValue;
-            strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.MimeType);
-            strSetValues = strSetValues + ", " + nameof(EmailReceivedAttachment.MimeType) + " = " + newValue;
+            strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.MimeType);
+            strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.MimeType) + " = " + newValue;
 
             newValue = emailReceived.Notes.valNull();
             strFieldValues = strFieldValues + ", " + newValue;
-            strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.Notes);
-            strSetValues = strSetValues + ", " + nameof(EmailReceivedAttachment.Notes) + " = " + newValue;
+            strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.Notes);
+            strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.Notes) + " = " + newValue;
 
             newValue = emailReceived.AttachmentType.ToString().valNull(true);
             strFieldValues = strFieldValues + ", " + newValue;
-            strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.AttachmentType);
-            strSetValues = strSetValues + ", " + nameof(EmailReceivedAttachment.AttachmentType) + " = " + newValue;
+            strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.AttachmentType);
+            strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.AttachmentType) + " = " + newValue;
 
             newValue = emailReceived.CreatedBy.ToString().valNull(true);
             strFieldValues = strFieldValues + ", " + newValue;
-            strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.CreatedBy);
-            strSetValues = strSetValues + ", " + nameof(EmailReceivedAttachment.CreatedBy) + " = " + newValue;
+            strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.CreatedBy);
+            strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.CreatedBy) + " = " + newValue;
 
             newValue = emailReceived.CreatedOn.ToDateString().valNull();
             strFieldValues = strFieldValues + ", " + newValue;
-            strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.CreatedOn);
-            strSetValues = strSetValues + ", " + nameof(EmailReceivedAttachment.CreatedOn) + " = " + newValue;
+            strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.CreatedOn);
+            strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.CreatedOn) + " = " + newValue;
 
             newValue = "NULL";
             strFieldValues = strFieldValues + ", " + newValue;
-            strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.UpdatedBy);
-            strSetValues = strSetValues + ", " + nameof(EmailReceivedAttachment.UpdatedBy) + " = " + newValue;
+            strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.UpdatedBy);
+            strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.UpdatedBy) + " = " + newValue;
 
             newValue = "NULL";
             strFieldValues = strFieldValues + ", " + newValue;
-            strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.UpdatedOn);
-            strSetValues = strSetValues + ", " + nameof(EmailReceivedAttachment.UpdatedOn) + " = " + newValue;
+            strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.UpdatedOn);
+            strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.UpdatedOn) + " = " + newValue;
 
             newValue = "0";
             strFieldValues = strFieldValues + ", " + newValue;
-            strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.IsDeleted);
-            strSetValues = strSetValues + ", " + nameof(EmailReceivedAttachment.IsDeleted) + " = " + newValue;
+            strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.IsDeleted);
+            strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.IsDeleted) + " = " + newValue;
 
             using (var dr = await Utils.I(nameof(EmailReceived), strFieldNames.Substring(2), strFieldValues.Substring(2), strSetValues.Substring(2), strCondition.Substring(5).Replace("''", "NULL"))) { return DTO.EmailReceivedAttachment(dr); }
         }
@@ -195,53 +195,53 @@ CreatedOn, -- datetime
             var currentModel = await A(emailReceived);
 
             newValue = emailReceived.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
-            strFieldValues = strFieldValues + " AND " + nameof(EmailReceivedAttachment.EntryID) + " = " + newValue;
+            strFieldValues = strFieldValues + " AND " + nameof(Models.EmailReceivedAttachment.EntryID) + " = " + newValue;
 
             newValue = emailReceived.EmailReceivedFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             oldValue = currentModel.EmailReceivedFK.ToString(CultureInfo.InvariantCulture).valNull(true);
 
-            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.EmailReceivedFK) + " = " + newValue;
+            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.EmailReceivedFK) + " = " + newValue;
 
             newValue = emailReceived.Filename.valNull();
             oldValue = currentModel.Filename.valNull();
 
-            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.Filename) + " = " + newValue;
+            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.Filename) + " = " + newValue;
 
             newValue = emailReceived.FileSize.ToString().valNull(true);
             oldValue = currentModel.FileSize.ToString().valNull(true);
 
-            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.FileSize) + " = " + newValue;
+            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.FileSize) + " = " + newValue;
 
             newValue = emailReceived.MimeType.valNull();
             oldValue = currentModel.MimeType.valNull();
 
-            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.MimeType) + " = " + newValue;
+            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.MimeType) + " = " + newValue;
 
             newValue = emailReceived.Notes.valNull();
             oldValue = currentModel.Notes.valNull();
 
-            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.Notes) + " = " + newValue;
+            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.Notes) + " = " + newValue;
 
 
             newValue = emailReceived.AttachmentType.ToString().valNull(true);
             oldValue = currentModel.AttachmentType.ToString().valNull(true);
 
-            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.AttachmentType) + " = " + newValue;
+            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.AttachmentType) + " = " + newValue;
 
             newValue = emailReceived.UpdatedBy.ToString().valNull(true);
             oldValue = currentModel.UpdatedBy.ToString().valNull(true);
 
-            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.UpdatedBy) + " = " + newValue;
+            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.UpdatedBy) + " = " + newValue;
 
             newValue = emailReceived.UpdatedOn.ToDateString().valNull();
             oldValue = currentModel.UpdatedOn.ToDateString().valNull();
 
-            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.UpdatedOn) + " = " + newValue;
+            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.UpdatedOn) + " = " + newValue;
 
             newValue =  emailReceived.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
             oldValue = currentModel.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
 
-            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(EmailReceivedAttachment.IsDeleted) + " = " + newValue;
+            if (newValue != oldValue) strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.IsDeleted) + " = " + newValue;
 
 
             if (strFieldNames == "")
@@ -279,7 +279,7 @@ await BusinessLogic.ValidateBeforePost(emailReceived, ErpWeb.Services.MyCode.Uti
             }
 
 
-            condition = condition + " AND " + nameof(EmailReceivedAttachment.EntryID) + " = " + pk;
+            condition = condition + " AND " + nameof(Models.EmailReceivedAttachment.EntryID) + " = " + pk;
 
 
 

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             string Vx = "";
 
             EmergencyReport DAT;
-            DAT = await ErpWeb.Services.Models.CRUD.EmergencyReportRead(Rec);
+            DAT = await ErpWeb.Services.Models.CRUD.EmergencyReport(Rec);
             EmergencyReport DATX = DAT;
             DAT = null;
 
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             string Vs = "";
             string Vx = "";
             EmergencyReport DAT;
-            DAT = await ErpWeb.Services.Models.CRUD.EmergencyReportRead(Rec);
+            DAT = await ErpWeb.Services.Models.CRUD.EmergencyReport(Rec);
             EmergencyReport DATX = DAT;
             DAT = null;
 

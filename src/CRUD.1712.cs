@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             /// GET EXISTING RECORD
             string vals = "";
             string cols = "";
-            EmployeeAttachment r = await A(item);
+            EmployeeAttachment r = await EmployeeAttachmentCheck(item);
 
             var ec = Utils.valNull(item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             cols += ", [EntryID]=" + ec;
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             /// GET EXISTING RECORD
             string vals = "";
             string cols = "";
-            EmployeeAttachment r = await A(item);
+            EmployeeAttachment r = await EmployeeAttachmentCheck(item);
             
             cols =  item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(cols)) cols = "NULL";
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// A
         /// </summary>
-        private static async Task<EmployeeAttachment> A(EmployeeAttachment item)
+        private static async Task<EmployeeAttachment> EmployeeAttachmentCheck(EmployeeAttachment item)
         {
             /// get entire existing record
             EmployeeAttachment r;
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
                 cfg = await DTO.Config("  and Config.IsDeleted = 0 and Config.Name = 'CAN:UPDATE:EMPLOYEEATTACHMENT:NOT-OWNED-RECORD[ITEMRIGHT]'  and Config.Value = " + item.UpdatedBy.Value.ToString() + " ");
                 if (cfg == null)
                 {
-                    List<UserData> u = await DTO.UserData(" where UserData.EntryId = " + Utils.GetSessionValue(Utils.Sessions.UserEntryID, "NULL") + " and UserData.SessionID = '" + Utils.GetSessionValue(Utils.Sessions.SessionID, "NULL") + "'  and UserData.GroupFK = " + r.CreatedBy.Value.ToString() + " and UserData.IsActive = " + 1.ToString() + " and UserData.IsDeleted = " + 1.ToString());
+                    List<UserData> u = await DTO.UserData(" where UserData.EntryId = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and UserData.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'  and UserData.GroupFK = " + r.CreatedBy.Value.ToString() + " and UserData.IsActive = " + 1.ToString() + " and UserData.IsDeleted = " + 1.ToString());
                     if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("select dbo.FnGroupIDL2(" + item.UpdatedBy.Value.ToString() + ", " + r.CreatedBy.Value.ToString() + ", 1 ) res ", false, "", "");

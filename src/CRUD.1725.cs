@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             string col = "", ques = "", val = "", ent = "", update = "";
             await BusinessLogic.ValidateBeforePost(p, Utils.CrudAction.Edit);
             col = ""; ques = ""; val = ""; ent = ""; update = "";
-            var oldp = await CRUD.EmployeePreviousWorkHistoryAttachmentGetById(p);
+            var oldp = await CRUD.EmployeePreviousWorkHistoryAttachmentR(p);
             EmployeePreviousWorkHistoryAttachment old = oldp;
             oldp = null;
             val = Utils.valNull(p.EntryID.ToString(CultureInfo.InvariantCulture), true); ent = ent + " AND EntryID=" + val;
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             string col = "", ques = "", val = "", ent = "", update = "";
             await BusinessLogic.ValidateBeforePost(p, Utils.CrudAction.Delete);
             col = ""; ques = ""; val = ""; ent = ""; update = "";
-            var old = (await CRUD.EmployeePreviousWorkHistoryAttachmentGetById(p));
+            var old = (await CRUD.EmployeePreviousWorkHistoryAttachmentR(p));
             var valOld = p.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(valOld)) valOld = "null";
             update = update + " AND EntryID=" + valOld;

@@ -19,12 +19,12 @@ namespace ErpWeb.Services.Models
 
             if (EmployeeVehicleAttachmentType.UpdatedBy.HasValue && entityToupdate.CreatedBy.HasValue && entityToupdate.CreatedBy.Value != EmployeeVehicleAttachmentType.UpdatedBy.Value)
             {
-                var configData = await DTO.Config("SELECT * FROM " + Config.TBenv + "UserData WHERE EntryID = " + EmployeeVehicleAttachmentType.UpdatedBy.Value.ToString() + "");
+                var configData = await DTO.Config("SELECT * FROM " + Models.Config.TBenv + "UserData WHERE EntryID = " + EmployeeVehicleAttachmentType.UpdatedBy.Value.ToString() + "");
                 if (configData != null)
                     return entityToupdate;
 
                 //CHECK FOR HIGHER SECURITYLEVEL
-                var userData = await DTO.UserData("SELECT * FROM " + Config.TBenv + "UserData WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND  RowGuid = CONVERT(VARCHAR(36), '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "') AND Entryid IN (SELECT DISTINCT UserData.Entryid FROM UserApproversLink INNER JOIN UserData ON UserApproversLink.ApprovalLevel = UserData.SecurityLevel AND UserApproversLink.Approver = UserData.EntryId INNER JOIN SysData ON UserApproversLink.JobFunctionFK = SysData.EntryId WHERE (UserApproversLink.Suspended = 0) AND (UserApproversLink.Module = 'HR') AND (UserApproversLink.JobFunction = 'VIN') AND (UserApproversLink.AssignTo = " + entityToupdate.CreatedBy.Value.ToString() + ") AND (UserApproversLink.AmountCap = 1) AND (UserApproversLink.AllowApproval = 1)) AND IsActive = " + 1 + " AND IsDeleted <> " + 1);
+                var userData = await DTO.UserData("SELECT * FROM " + Models.Config.TBenv + "UserData WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND  RowGuid = CONVERT(VARCHAR(36), '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "') AND Entryid IN (SELECT DISTINCT UserData.Entryid FROM UserApproversLink INNER JOIN UserData ON UserApproversLink.ApprovalLevel = UserData.SecurityLevel AND UserApproversLink.Approver = UserData.EntryId INNER JOIN SysData ON UserApproversLink.JobFunctionFK = SysData.EntryId WHERE (UserApproversLink.Suspended = 0) AND (UserApproversLink.Module = 'HR') AND (UserApproversLink.JobFunction = 'VIN') AND (UserApproversLink.AssignTo = " + entityToupdate.CreatedBy.Value.ToString() + ") AND (UserApproversLink.AmountCap = 1) AND (UserApproversLink.AllowApproval = 1)) AND IsActive = " + 1 + " AND IsDeleted <> " + 1);
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                 {
                     var checkApprover = await Utils.GetDTAsync("SELECT COUNT(UserApproversLink.Approver) " +
@@ -53,14 +53,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentType(int EntryID)
         {
-            SqlDataReader execRes = await Utils.V("SELECT * FROM " + Config.TBenv + "EmployeeVehicleAttachmentType WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader execRes = await Utils.V("SELECT * FROM " + Models.Config.TBenv + "EmployeeVehicleAttachmentType WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeVehicleAttachmentType(execRes);
         }
 
         public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentTypeSelectWhere(string AttachType)
         {
             if (AttachType.ToLower() != "default" && AttachType.Length > 150) throw new Exception("Parameter AttachType exceeds the max length allowed");
-            SqlDataReader execRes = await Utils.V("SELECT * FROM " + Config.TBenv + "EmployeeVehicleAttachmentType WHERE AttachType = " + Utils.SingleQuotesExceptNull(AttachType));
+            SqlDataReader execRes = await Utils.V("SELECT * FROM " + Models.Config.TBenv + "EmployeeVehicleAttachmentType WHERE AttachType = " + Utils.SingleQuotesExceptNull(AttachType));
             return DTO.EmployeeVehicleAttachmentType(execRes);
         }
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             tmp = "NULL"; fieldValues += ", " + tmp; newFields += ", CommiteeMember1"; fieldValuesUpdate += ", CommiteeMember1" + " = " + tmp;
             tmp = "0"; fieldValues += ", " + tmp; newFields += ", CommiteeMember2"; fieldValuesUpdate += ", CommiteeMember2" + " = " + tmp;
             tmp = Utils.valNull(entity.Notes); fieldValues += ", " + tmp; newFields += ", Notes"; fieldValuesUpdate += ", Notes" + " = " + tmp;
-            var chngData = await ErpWeb.Services.MyCode.Utils.I(Config.TBenv + "EmploymentApplication", newFields.Substring(2), fieldValues.Substring(2), fieldValuesUpdate.Substring(2), cmdText.Substring(5).Replace(",SELECT", " SELECT"));
+            var chngData = await ErpWeb.Services.MyCode.Utils.I(Models.Config.TBenv + "EmploymentApplication", newFields.Substring(2), fieldValues.Substring(2), fieldValuesUpdate.Substring(2), cmdText.Substring(5).Replace(",SELECT", " SELECT"));
             return DTO.EmploymentApplication(chngData);
         }
 

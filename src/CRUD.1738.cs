@@ -82,27 +82,27 @@ namespace ErpWeb.Services.Models
             List<EnvironmentalNuisanceComplaintAttachment> EnvironmentalNuisanceComplaintAttachmentList = await Models.CRUD.EnvironmentalNuisanceComplaintAttachment(EnvironmentalNuisanceComplaintAttachment.EntryID);
             if (EnvironmentalNuisanceComplaintAttachmentList == null || EnvironmentalNuisanceComplaintAttachmentList.Count != 1)
             {
-                throw new Exception(Config.DisplayMessageByKey(Enums.KeyConfig.SMessageNoDataToDisplay));
+                throw new Exception(Models.Config.DisplayMessageByKey(Enums.KeyConfig.SMessageNoDataToDisplay));
             }
             EnvironmentalNuisanceComplaintAttachment tEnvironmentalNuisanceComplaintAttachment = EnvironmentalNuisanceComplaintAttachmentList[0];
             if (tEnvironmentalNuisanceComplaintAttachment.SysRowVersion != EnvironmentalNuisanceComplaintAttachment.SysRowVersion)
             {
-                throw new Exception(Config.DisplayMessageByKey(Enums.KeyConfig.CMessageVersionError));
+                throw new Exception(Models.Config.DisplayMessageByKey(Enums.KeyConfig.CMessageVersionError));
             }
             if (EnvironmentalNuisanceComplaintAttachment.UpdatedBy != null && tEnvironmentalNuisanceComplaintAttachment.CreatedBy != null)
             {
                 if (tEnvironmentalNuisanceComplaintAttachment.CreatedBy.Value != EnvironmentalNuisanceComplaintAttachment.UpdatedBy.Value)
                 {
-                    List<Config> cadList = await DTO.Config(Config.V(Enums.KeyConfig.NOT) + EnvironmentalNuisanceComplaintAttachment.UpdatedBy.Value.ToString() + Config.V(Enums.KeyConfig.NEnd));
+                    List<Config> cadList = await DTO.Config(Models.Config.V(Enums.KeyConfig.NOT) + EnvironmentalNuisanceComplaintAttachment.UpdatedBy.Value.ToString() + Models.Config.V(Enums.KeyConfig.NEnd));
                     if (cadList == null)
                     {
-                        List<UserData> uadList = await DTO.UserData(Config.V(Enums.KeyConfig.SPV) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Models.Prms.Pall) + Config.V(Enums.KeyConfig.Cma) + MyCode.Utils.GetSessionValue(Sessions.SessionID, Models.Prms.Pall) + Config.V(Enums.KeyConfig.SPNoComma) + tEnvironmentalNuisanceComplaintAttachment.CreatedBy.Value.ToString() + Config.V(Enums.KeyConfig.SPSelectIfIsNull) + 1.ToString() + Config.V(Enums.KeyConfig.SPWhereIfIsNull) + 1.ToString());
+                        List<UserData> uadList = await DTO.UserData(Models.Config.V(Enums.KeyConfig.SPV) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Models.Prms.Pall) + Models.Config.V(Enums.KeyConfig.Cma) + MyCode.Utils.GetSessionValue(Sessions.SessionID, Models.Prms.Pall) + Models.Config.V(Enums.KeyConfig.SPNoComma) + tEnvironmentalNuisanceComplaintAttachment.CreatedBy.Value.ToString() + Models.Config.V(Enums.KeyConfig.SPSelectIfIsNull) + 1.ToString() + Models.Config.V(Enums.KeyConfig.SPWhereIfIsNull) + 1.ToString());
                         if (uadList != null && uadList.Count > 0 && uadList[0].IsActive && !uadList[0].IsDeleted)
                         {
-                            DataTable CuserID = await MyCode.Utils.GetDTAsync(Config.V(Enums.KeyConfig.SPIsRecordCreator) + EnvironmentalNuisanceComplaintAttachment.UpdatedBy.Value.ToString() + Config.V(Enums.KeyConfig.Cma) + tEnvironmentalNuisanceComplaintAttachment.CreatedBy.Value.ToString() + Config.V(Enums.KeyConfig.SPEnd));
-                            if (CuserID == null || CuserID.Rows.Count == 0 || CuserID.Rows[0][0].ToString() == Config.V(Enums.KeyConfig.OneNumber))
+                            DataTable CuserID = await MyCode.Utils.GetDTAsync(Models.Config.V(Enums.KeyConfig.SPIsRecordCreator) + EnvironmentalNuisanceComplaintAttachment.UpdatedBy.Value.ToString() + Models.Config.V(Enums.KeyConfig.Cma) + tEnvironmentalNuisanceComplaintAttachment.CreatedBy.Value.ToString() + Models.Config.V(Enums.KeyConfig.SPEnd));
+                            if (CuserID == null || CuserID.Rows.Count == 0 || CuserID.Rows[0][0].ToString() == Models.Config.V(Enums.KeyConfig.OneNumber))
                             {
-                                throw new Exception(Config.DisplayMessageByKey(Enums.KeyConfig.ForbiddenYourRole));
+                                throw new Exception(Models.Config.DisplayMessageByKey(Enums.KeyConfig.ForbiddenYourRole));
                             }
                             CuserID = null;
                         }
@@ -142,37 +142,37 @@ namespace ErpWeb.Services.Models
 
             Value = MyCode.Utils.valNull(EnvironmentalNuisanceComplaintAttachmentType.EnvironmentalNuisanceComplaintAttachmentTypeName);
             Where = Where + Models.EnvironmentalNuisanceComplaintAttachmentType.WhereTypeName + Value;
-            Values = Values + Config.V(Enums.KeyConfig.Cma) + Value;
+            Values = Values + Models.Config.V(Enums.KeyConfig.Cma) + Value;
             Columns += Models.EnvironmentalNuisanceComplaintAttachmentType.ColumnTypeName;
             Sets = Sets + Models.EnvironmentalNuisanceComplaintAttachmentType.SetTypeName + Value;
 
             Value = MyCode.Utils.valNull(EnvironmentalNuisanceComplaintAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true);
-            Values = Values + Config.V(Enums.KeyConfig.Cma) + Value;
+            Values = Values + Models.Config.V(Enums.KeyConfig.Cma) + Value;
             Columns += Prms.ColumnIsRequired;
             Sets = Sets + Prms.SetIsRequired + Value;
 
             Value = MyCode.Utils.valNull(EnvironmentalNuisanceComplaintAttachmentType.CreatedBy.ToString(), true);
-            Values = Values + Config.V(Enums.KeyConfig.Cma) + Value;
+            Values = Values + Models.Config.V(Enums.KeyConfig.Cma) + Value;
             Columns += Prms.ColumnCreatedBy;
             Sets = Sets + Prms.SetCreatedBy + Value;
 
             Value = MyCode.Utils.valNull(MyCode.Utils.ToDateString(EnvironmentalNuisanceComplaintAttachmentType.CreatedOn));
-            Values = Values + Config.V(Enums.KeyConfig.Cma) + Value;
+            Values = Values + Models.Config.V(Enums.KeyConfig.Cma) + Value;
             Columns += Prms.ColumnCreatedOn;
             Sets = Sets + Prms.SetCreatedOn + Value;
 
             Value = Models.Prms.Pall;
-            Values = Values + Config.V(Enums.KeyConfig.Cma) + Value;
+            Values = Values + Models.Config.V(Enums.KeyConfig.Cma) + Value;
             Columns += Prms.ColumnUpdatedBy;
             Sets = Sets + Prms.SetUpdatedBy + Value;
 
             Value = Models.Prms.Pall;
-            Values = Values + Config.V(Enums.KeyConfig.Cma) + Value;
+            Values = Values + Models.Config.V(Enums.KeyConfig.Cma) + Value;
             Columns += Prms.ColumnUpdatedOn;
             Sets = Sets + Prms.SetUpdatedOn + Value;
 
-            Value = Config.V(Enums.KeyConfig.OneNumber);
-            Values = Values + Config.V(Enums.KeyConfig.Cma) + Value;
+            Value = Models.Config.V(Enums.KeyConfig.OneNumber);
+            Values = Values + Models.Config.V(Enums.KeyConfig.Cma) + Value;
             Columns += Prms.ColumnIsActive;
             Sets = Sets + Prms.SetIsActive + Value;
 

@@ -18,14 +18,14 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("invalid id");
             }
-            var readerLinks = await V(BiometricFace.Links + id);
+            var readerLinks = await V(Models.BiometricFace.Links + id);
             var result = DTO.BiometricFace(readerLinks);
             return result;
         }
 
         public static async Task<List<BiometricFace>> BiometricFace(string qry, int page, int pageSize)
         {
-            var reader = await V(BiometricFace.ALL(qry, page, pageSize));
+            var reader = await V(Models.BiometricFace.ALL(qry, page, pageSize));
             var result = DTO.BiometricFace(reader);
             return result;
         }
@@ -33,14 +33,14 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BiometricFace>> BiometricFace(string qry, string ownerField, int ownerId, int page, int pageSize)
         {
             var column = "[" + (ownerField ?? "").Replace("]", "]]") + "]";
-            var reader = await V(BiometricFace.ALL(qry, page, pageSize) + " where a." + column + " = " + ownerId.ToString(CultureInfo.InvariantCulture));
+            var reader = await V(Models.BiometricFace.ALL(qry, page, pageSize) + " where a." + column + " = " + ownerId.ToString(CultureInfo.InvariantCulture));
             var result = DTO.BiometricFace(reader);
             return result;
         }
 
         public static async Task<List<BiometricFace>> BiometricFace(string qry, int page, int pageSize, string filter)
         {
-            var reader = await V(BiometricFace.ALL(qry, page, pageSize) + filter);
+            var reader = await V(Models.BiometricFace.ALL(qry, page, pageSize) + filter);
             var result = DTO.BiometricFace(reader);
             return result;
         }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             query += ", IsDeleted";
             update = update + ", IsDeleted = " + F;
 
-            var reader = await I(BiometricFaceAttachment.TableName, query.Substring(2), val.Substring(2), update.Substring(2), key.Substring(5).Replace(", ", " and "));
+            var reader = await I(Models.BiometricFaceAttachment.TableName, query.Substring(2), val.Substring(2), update.Substring(2), key.Substring(5).Replace(", ", " and "));
             return DTO.BiometricFaceAttachment(reader);
         }
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var reader = await K(BiometricFaceAttachment.TableName, query.Substring(2), val.Substring(5).Replace(", ", " and "));
+            var reader = await K(Models.BiometricFaceAttachment.TableName, query.Substring(2), val.Substring(5).Replace(", ", " and "));
             var result = DTO.BiometricFaceAttachment(reader);
             return result;
         }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 val = "NULL";
             }
             sql = sql + ", EntryID =" + val;
-            var result = await M(BiometricFaceAttachment.TableName, sql.Substring(5).Replace(", ", " and "));
+            var result = await M(Models.BiometricFaceAttachment.TableName, sql.Substring(5).Replace(", ", " and "));
             return result;
         }
     }

@@ -33,19 +33,19 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<Events>> Events(string orderBy, int skip, int take)
         {
-            SqlDataReader DR = await Utils.V(Events.ALL(orderBy, skip, take));
+            SqlDataReader DR = await Utils.V(Models.Events.ALL(orderBy, skip, take));
             return DTO.Events(DR);
         }
 
         public async Task<List<Events>> Events(string orderBy, string wherePredicat, int offset, int skip, int take)
         {
-            SqlDataReader DR = await Utils.V(Events.ALL(orderBy, skip, take) + " and " + wherePredicat + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await Utils.V(Models.Events.ALL(orderBy, skip, take) + " and " + wherePredicat + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
             return DTO.Events(DR);
         }
 
         public async Task<List<Events>> Events(string orderBy, int skip, int take, string wherePredicat)
         {
-            SqlDataReader DR = await Utils.V(Events.ALL(orderBy, skip, take) + wherePredicat);
+            SqlDataReader DR = await Utils.V(Models.Events.ALL(orderBy, skip, take) + wherePredicat);
             return DTO.Events(DR);
         }
 

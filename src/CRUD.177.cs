@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BiometricFaceProcessingAction>> BiometricFaceProcessingAction()
         {
             return DTO.BiometricFaceProcessingAction(await Utils.V(
-                BiometricFaceProcessingAction.ALL(
+                Models.BiometricFaceProcessingAction.ALL(
                     EntryID: "",
                     intGridSortColumn: 1,
                     intGridPageSize: 25
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             )
         {
             return DTO.BiometricFaceProcessingAction(await Utils.V(
-                BiometricFaceProcessingAction.ALL(
+                Models.BiometricFaceProcessingAction.ALL(
                     EntryID: EntryID,
                     intGridSortColumn: intGridSortColumn,
                     intGridPageSize: intGridPageSize
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             )
         {
             return DTO.BiometricFaceProcessingAction(await Utils.V(
-                BiometricFaceProcessingAction.ALL(
+                Models.BiometricFaceProcessingAction.ALL(
                     EntryID: EntryID,
                     intGridSortColumn: intGridSortColumn,
                     intGridPageSize: intGridPageSize
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             , string GridsortdatafieldNew)
         {
             return DTO.BiometricFaceProcessingAction(await Utils.V(
-                BiometricFaceProcessingAction.ALL(
+                Models.BiometricFaceProcessingAction.ALL(
                     EntryID: EntryID,
                     intGridSortColumn: intGridSortColumn,
                     intGridPageSize: intGridPageSize

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.Holidays(RD);
         }
-        public static async Task<List<Holidays>> T(string Where, int Off, int LIM, string Order)
+        public static async Task<List<Holidays>> Holidays(string Where, int Off, int LIM, string Order)
         {
             SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.Holidays.ALL(Where, Off,  LIM)+ Order);
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<HospitalVisits> GetExistingForUpdate(HospitalVisits entity)
         {
-            List<HospitalVisits> existingList = await CRUD.HospitalVisits(entity.EntryID);
+            List<HospitalVisits> existingList = await CRUD.GetHospitalVisitsByKey(entity.EntryID);
             if (existingList == null || existingList.Count != 1)
                 throw new Exception(OTWB.B(1492669));
             HospitalVisits existing = existingList[0];

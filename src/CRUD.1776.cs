@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && tmp.CreatedBy.HasValue && tmp.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 //No dar permiso si registro fue creado por otro usuario
-                var admin = await DTO.UserData($"{OpenFilter.NoDeleted}{Utils.GetSessionValue(Sessions.UserEntryID)}{OpenFilter.andAdmin}{Utils.GetSessionValue(Sessions.SessionID)}{OpenFilter.AND}{UserData.s_EntryID} = {tmp.CreatedBy.Value.ToString()}{OpenFilter.AND}{UserData.s_Admin} = 1{OpenFilter.OR}{UserData.s_Admin} = 1");
+                var admin = await DTO.UserData($"{OpenFilter.NoDeleted}{Utils.GetSessionValue(Sessions.UserEntryID)}{OpenFilter.andAdmin}{Utils.GetSessionValue(Sessions.SessionID)}{OpenFilter.AND}{Models.UserData.s_EntryID} = {tmp.CreatedBy.Value.ToString()}{OpenFilter.AND}{Models.UserData.s_Admin} = 1{OpenFilter.OR}{Models.UserData.s_Admin} = 1");
                 if (admin != null && admin.Count > 0 && admin[0].IsActive && !admin[0].IsDeleted)
                 {
                     var rd = await Utils.GetDTAsync(Table.HotelExpense.ToString() + OpenFilter.WHERE + item.UpdatedBy.Value.ToString() + "," + tmp.CreatedBy.Value.ToString() + MyCode.ACL.PWS(Table.HotelExpense,MyCode.ACL.Action.Create), false);

@@ -25,13 +25,13 @@ namespace ErpWeb.Services.Models
 
 		public async Task<List<HotelStaysAttachment>> HotelStaysAttachment(string HotelStaysAttachmentTypeID, int PageNumber, int NumberOfRows)
 		{
-			SqlDataReader SQLDATAREADER = await MyCode.Utils.V(HotelStaysAttachment.ALL(HotelStaysAttachmentTypeID, PageNumber, NumberOfRows));
+			SqlDataReader SQLDATAREADER = await MyCode.Utils.V(Models.HotelStaysAttachment.ALL(HotelStaysAttachmentTypeID, PageNumber, NumberOfRows));
 			return DTO.HotelStaysAttachment(SQLDATAREADER);
 		}
 
 		public async Task<List<HotelStaysAttachment>> HotelStaysAttachment(string HotelStaysAttachmentTypeID, string GeneralQueryFilter, int SortExpression, int CurrentPage, int PageSize)
 		{
-			SqlDataReader SQLDATAREADER = await MyCode.Utils.V(HotelStaysAttachment.ALL(HotelStaysAttachmentTypeID, CurrentPage, PageSize) + " " + GeneralQueryFilter + " ORDER BY " + SortExpression.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader SQLDATAREADER = await MyCode.Utils.V(Models.HotelStaysAttachment.ALL(HotelStaysAttachmentTypeID, CurrentPage, PageSize) + " " + GeneralQueryFilter + " ORDER BY " + SortExpression.ToString(CultureInfo.InvariantCulture));
 			return DTO.HotelStaysAttachment(SQLDATAREADER);
 		}
 
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			string SQLSELECT;
 			SqlDataReader SQLDATAREADER;
 
-			SQLSELECT = HotelStaysAttachment.ALL(HotelStaysAttachmentTypeID, CurrentPage, PageSize) + UserSecurity;
+			SQLSELECT = Models.HotelStaysAttachment.ALL(HotelStaysAttachmentTypeID, CurrentPage, PageSize) + UserSecurity;
 
 			SQLDATAREADER = await MyCode.Utils.V(SQLSELECT);
 			return DTO.HotelStaysAttachment(SQLDATAREADER);

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             List<InspectionAttachment> L;
 
-            L = await CRUD.InspectionAttachment(InspectionAttachmentModel.EntryID);
+            L = await CRUD.InspectionAttachmentByEntryID(InspectionAttachmentModel.EntryID);
             if (L == null || L.Count != 1)
                 throw new Exception("Error: ID Not found, please refresh and try again");
             var InspectionAttachmentDB = L[0];

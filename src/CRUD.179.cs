@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 				SqlDataReader data;
 				try
 				{
-					data = await Utils.V(BiometricFinger.ALL("", 1, 25));
+					data = await Utils.V(Models.BiometricFinger.ALL("", 1, 25));
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 				SqlDataReader data;
 				try
 				{
-					data = await Utils.V(BiometricFinger.ALL(where, pageNo, pageSize));
+					data = await Utils.V(Models.BiometricFinger.ALL(where, pageNo, pageSize));
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 				SqlDataReader data;
 				try
 				{
-					data = await Utils.V(BiometricFinger.ALL(where, pageNo, pageSize) + " AND [" + fieldName.Replace("]", "]]") + "] = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+					data = await Utils.V(Models.BiometricFinger.ALL(where, pageNo, pageSize) + " AND [" + fieldName.Replace("]", "]]") + "] = " + fieldValue.ToString(CultureInfo.InvariantCulture));
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 				SqlDataReader data;
 				try
 				{
-					data = await Utils.V(BiometricFinger.ALL(where, pageNo, pageSize) + suffix);
+					data = await Utils.V(Models.BiometricFinger.ALL(where, pageNo, pageSize) + suffix);
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #endregion
-        public static async Task<ErpWeb.Services.Models.InvoiceAttachment> A(
+        public static async Task<ErpWeb.Services.Models.InvoiceAttachment> InvoiceAttachmentCheck(
               ErpWeb.Services.Models.InvoiceAttachment IA)
         {
             var list = await InvoiceAttachment(IA.EntryID);
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             var critria = "";
             var tmp = "";
             var old = "";
-            var rOld = await CRUD.A(r);
+            var rOld = await CRUD.InvoiceAttachmentCheck(r);
             tmp = Utils.valNull(r.EntryID.ToString(CultureInfo.InvariantCulture), true);
             critria += ",[EntryID] = " + tmp + "";
             old = Utils.valNull(rOld.InvoiceAttachmentTypeName);

@@ -12,6 +12,7 @@ using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using A;
 
 namespace ErpWeb.Services.Models
 {

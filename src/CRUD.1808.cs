@@ -17,15 +17,15 @@ namespace ErpWeb.Services.Models {
             return DTO.InvoiceRequestQuotes(r);
         }
         public static async Task<List<InvoiceRequestQuotes>> InvoiceRequestQuotes(string req, int org, int emp) {
-            var r = await ErpWeb.Services.MyCode.Utils.V(InvoiceRequestQuotes.ALL(req, org, emp));
+            var r = await ErpWeb.Services.MyCode.Utils.V(Models.InvoiceRequestQuotes.ALL(req, org, emp));
             return DTO.InvoiceRequestQuotes(r);
         }
         public static async Task<List<InvoiceRequestQuotes>> InvoiceRequestQuotes(string req, string searchStr, int indexStart, int org, int emp) {
-            var r = await ErpWeb.Services.MyCode.Utils.V(InvoiceRequestQuotes.ALL(req, org, emp) + " select * from (" + searchStr + ") A where rowId between " + indexStart);
+            var r = await ErpWeb.Services.MyCode.Utils.V(Models.InvoiceRequestQuotes.ALL(req, org, emp) + " select * from (" + searchStr + ") A where rowId between " + indexStart);
             return DTO.InvoiceRequestQuotes(r);
         }
         public static async Task<List<InvoiceRequestQuotes>> InvoiceRequestQuotes(string req, int org, int emp, string where) {
-            var r = await ErpWeb.Services.MyCode.Utils.V(InvoiceRequestQuotes.ALL(req, org, emp) + where);
+            var r = await ErpWeb.Services.MyCode.Utils.V(Models.InvoiceRequestQuotes.ALL(req, org, emp) + where);
             return DTO.InvoiceRequestQuotes(r);
         }
         public static async Task<List<InvoiceRequestQuotesAttachment>> Post(InvoiceRequestQuotesAttachment obj) {

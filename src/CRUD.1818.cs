@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models {
         }
         #endregion
         #region Delete
-        public static async Task<int> O(Job r) {
+        public static async Task<int> JobDelete(Job r) {
             await BusinessLogic.ValidateBeforePost(r, Utils.CrudAction.Delete);  //****COMMON
             string sqlWhere = "";
             string  wStr0 = "";

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<BiometricFingerProcessingAction> BiometricFingerProcessingAction_UPDATE(BiometricFingerProcessingAction BiometricFingerProcessingActionToUpdate)
         {
-            var matchingActions = await CRUD.BiometricFingerProcessingAction(BiometricFingerProcessingActionToUpdate.EntryID);
+            var matchingActions = await CRUD.BiometricFingerProcessingActions_GETO(BiometricFingerProcessingActionToUpdate.EntryID);
             if ((matchingActions == null) || !(matchingActions.Count == 1)) throw new Exception("No matching record found");
 
 
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
             // UpdatedBy nullable
 
-            foreignKey = ErpWeb.Services.MyCode.Utils.GetSessionValue(Utils.Sessions.UserEntryID);
+            foreignKey = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
             s_columns_names += ", [UpdatedBy]";
             s_columns_values += ", " + foreignKey;
             columns += ", [UpdatedBy] = " + foreignKey;

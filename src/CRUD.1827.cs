@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LandFeeHeader>> ReadAllLandFeeHeaders(string feeheader, int lastmodifiedfrom, int lastmodifiedto)
         {
             SqlDataReader dr = await Utils.V(
-                LandFeeHeader.ALL(feeheader, lastmodifiedfrom, lastmodifiedto)
+                Models.LandFeeHeader.ALL(feeheader, lastmodifiedfrom, lastmodifiedto)
             );
 
             List<LandFeeHeader> records = DTO.LandFeeHeader(dr);
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LandFeeHeader>> ReadAllLandFeeHeaders(string feeheader, string field, int value, int lastmodifiedfrom, int lastmodifiedto)
         {
             SqlDataReader dr = await Utils.V(
-                LandFeeHeader.ALL(feeheader, lastmodifiedfrom, lastmodifiedto)
+                Models.LandFeeHeader.ALL(feeheader, lastmodifiedfrom, lastmodifiedto)
                 + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture)
             );
 

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
         private async static Task<LandSizeUnit> LandSizeUnit_Validate_Common_Edit_Delete(LandSizeUnit O_)
         {
-            var list = await CRUD.LandSizeUnit(O_.EntryID);
+            var list = await CRUD.LandSizeUnit_Detail(O_.EntryID);
             if ((list == null) || (list.Count != 1)) throw new Exception(@"Record not found.");
             var O = list[0];
             if (O.SysRowVersion != O_.SysRowVersion) throw new Exception(@"Monitoring data is already updated please view updated and decide.");

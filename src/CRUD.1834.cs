@@ -12,20 +12,20 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LeaveScheduleAttachmentType>> GetLeaveScheduleAttachmentTypes(string criteria, int firstKey, int secondKey)
         {
-            SqlDataReader dataReader = await MyCode.Utils.GetDataSafeAsync(LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey));
+            SqlDataReader dataReader = await MyCode.Utils.GetDataSafeAsync(Models.LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey));
             return DTO.LeaveScheduleAttachmentType(dataReader);
         }
 
         public static async Task<List<LeaveScheduleAttachmentType>> GetLeaveScheduleAttachmentTypes(string criteria, string fieldName, int fieldValue, int firstKey, int secondKey)
         {
-            SqlDataReader dataReader = await MyCode.Utils.GetDataSafeAsync(LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey)
+            SqlDataReader dataReader = await MyCode.Utils.GetDataSafeAsync(Models.LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey)
                 + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.LeaveScheduleAttachmentType(dataReader);
         }
 
         public static async Task<List<LeaveScheduleAttachmentType>> GetLeaveScheduleAttachmentTypes(string criteria, int firstKey, int secondKey, string additionalFilter)
         {
-            SqlDataReader dataReader = await MyCode.Utils.GetDataSafeAsync(LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey) + additionalFilter);
+            SqlDataReader dataReader = await MyCode.Utils.GetDataSafeAsync(Models.LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey) + additionalFilter);
             return DTO.LeaveScheduleAttachmentType(dataReader);
         }
 

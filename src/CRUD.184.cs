@@ -29,15 +29,15 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BiometricIris>> BiometricIris(string select, int pageNumber, int pageSize)
         {
-            return DTO.BiometricIris(await Utils.V(BiometricIris.ALL(select, pageNumber, pageSize)));
+            return DTO.BiometricIris(await Utils.V(Models.BiometricIris.ALL(select, pageNumber, pageSize)));
         }
         public static async Task<List<BiometricIris>> BiometricIris(string select, string where, int status, int pageNumber, int pageSize)
         {
-            return DTO.BiometricIris(await Utils.V(BiometricIris.ALL(select, pageNumber, pageSize) + A.OTWB.B(1493668) + where + A.OTWB.B(1493675) + status.ToString(CultureInfo.InvariantCulture)));
+            return DTO.BiometricIris(await Utils.V(Models.BiometricIris.ALL(select, pageNumber, pageSize) + A.OTWB.B(1493668) + where + A.OTWB.B(1493675) + status.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<BiometricIris>> BiometricIris(string select, int pageNumber, int pageSize, string where)
         {
-            return DTO.BiometricIris(await Utils.V(BiometricIris.ALL(select, pageNumber, pageSize) + where));
+            return DTO.BiometricIris(await Utils.V(Models.BiometricIris.ALL(select, pageNumber, pageSize) + where));
         }
         /// <summary>
         /// Create a new Attachment

@@ -30,21 +30,21 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LegalProceedingAttachment>> LegalProceedingAttachment(string CaseID, int from, int size)
         {
-            SqlDataReader rd = await Utils.V(LegalProceedingAttachment.ALL(CaseID, from, size));
+            SqlDataReader rd = await Utils.V(Models.LegalProceedingAttachment.ALL(CaseID, from, size));
 
             var lst = DTO.LegalProceedingAttachment(rd);
             return lst;
         }
         public static async Task<List<LegalProceedingAttachment>> LegalProceedingAttachment(string CaseID, int from, int size, string strWhere)
         {
-            SqlDataReader rd = await Utils.V(LegalProceedingAttachment.ALL(CaseID, from, size) + strWhere);
+            SqlDataReader rd = await Utils.V(Models.LegalProceedingAttachment.ALL(CaseID, from, size) + strWhere);
 
             var lst = DTO.LegalProceedingAttachment(rd);
             return lst;
         }
         public static async Task<List<LegalProceedingAttachment>> LegalProceedingAttachment(string CaseID, string strWhere, int orderBy, int from, int size)
         {
-            SqlDataReader rd = await Utils.V(LegalProceedingAttachment.ALL(CaseID, from, size) + @" where " + strWhere + @" ORDER BY " + orderBy.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rd = await Utils.V(Models.LegalProceedingAttachment.ALL(CaseID, from, size) + @" where " + strWhere + @" ORDER BY " + orderBy.ToString(CultureInfo.InvariantCulture));
 
             var lst = DTO.LegalProceedingAttachment(rd);
             return lst;

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         public async Task<List<LegalProceedingRole>> ReadLegalProceedingRoles() =>
-            DTO.LegalProceedingRole(await Utils.V(LegalProceedingRole.ALL("", 1, 25)));
+            DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL("", 1, 25)));
 
         public async Task<List<LegalProceedingRole>> ReadFilteredLegalProceedingRole(int LegalProceedingRoleID) =>
             DTO.LegalProceedingRole(await Utils.V(global::A.OTWB.B(2728804) + LegalProceedingRoleID.ToString(CultureInfo.InvariantCulture)));
@@ -25,13 +25,13 @@ namespace ErpWeb.Services.Models
         }
 
         public async Task<List<LegalProceedingRole>> ReadLegalProceedingRole(string _filter, int skipped = 0, int PageSize = 25) =>
-            DTO.LegalProceedingRole(await Utils.V(LegalProceedingRole.ALL(_filter, skipped, PageSize)));
+            DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL(_filter, skipped, PageSize)));
 
         public async Task<List<LegalProceedingRole>> ReadFilteredLegalProceedingRole(string _Filter, string WHERE = "", int Offset = 0, int skipped = 0, int PageSize = 25) =>
-            DTO.LegalProceedingRole(await Utils.V(LegalProceedingRole.ALL(_Filter, skipped, PageSize) + global::A.OTWB.B(1493668) + WHERE + global::A.OTWB.B(1493675) + Offset.ToString(CultureInfo.InvariantCulture)));
+            DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL(_Filter, skipped, PageSize) + global::A.OTWB.B(1493668) + WHERE + global::A.OTWB.B(1493675) + Offset.ToString(CultureInfo.InvariantCulture)));
 
         public async Task<List<LegalProceedingRole>> ReadFilteredLegalProceedingRole(string _Filter, int skipped, int PageSize, string OrderBy) =>
-            DTO.LegalProceedingRole(await Utils.V(LegalProceedingRole.ALL(_Filter, skipped, PageSize) + OrderBy));
+            DTO.LegalProceedingRole(await Utils.V(Models.LegalProceedingRole.ALL(_Filter, skipped, PageSize) + OrderBy));
 
         public static async Task<List<LicenseApplication>> CreateAsync(LicenseApplication P)
         {
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             await Utils.U(GetSQLForUpdate(P));
 
-            var reader = await Utils.V(LicenseApplication.ById(P.LicenseApplicationID));
+            var reader = await Utils.V(Models.LicenseApplication.ById(P.LicenseApplicationID));
 
             return DTO.LicenseApplication(reader);
 

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             string Scope, int pageindex, int pagesize) 
         { 
             SqlDataReader reader = await Utils.V(
-                LicenseApplicationAddress.ALL(Scope, pageindex, pagesize)
+                Models.LicenseApplicationAddress.ALL(Scope, pageindex, pagesize)
                 );
             return DTO.LicenseApplicationAddress(reader);
         }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             string Scope, string ColumnName, int Value, int pageindex, int pagesize)
         {
             SqlDataReader reader = await Utils.V(
-                LicenseApplicationAddress.ALL(Scope, pageindex, pagesize) +
+                Models.LicenseApplicationAddress.ALL(Scope, pageindex, pagesize) +
                 " and " + ColumnName + " = " + Value.ToString(CultureInfo.InvariantCulture)
                 );
             return DTO.LicenseApplicationAddress(reader);
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             string Scope, int pageindex, int pagesize, string WhereClause)
         {
             SqlDataReader reader = await Utils.V(
-                LicenseApplicationAddress.ALL(Scope, pageindex, pagesize) + WhereClause
+                Models.LicenseApplicationAddress.ALL(Scope, pageindex, pagesize) + WhereClause
                 );
             return DTO.LicenseApplicationAddress(reader);
         }

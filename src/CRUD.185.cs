@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<BiometricIrisAttachment> CheckBeforeUpdate(BiometricIrisAttachment E)
         {
-            List<BiometricIrisAttachment> current = await CRUD.BiometricIrisAttachment(E.EntryID);
+            List<BiometricIrisAttachment> current = await CRUD.DTByID(E.EntryID);
 
             if (current == null || current.Count != 1) { throw new Exception(global::A.OTWB.B(1492669)); }
 

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             string pairs, condition, value, oldValue;
             pairs = ""; condition = "";
             value = ""; oldValue = "";
-            var existing = await CRUD.GetLicenseApplicationProcessing(entity);
+            var existing = await CRUD.LicenseApplicationProcessing(entity);
 
             value = ErpWeb.Services.MyCode.Utils.valNull(entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition += Constants.Column.EntryID + "=" + value;
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             string condition, value;
             condition = "";
             value = "";
-            var existing = await CRUD.GetLicenseApplicationProcessing(entity);
+            var existing = await CRUD.LicenseApplicationProcessing(entity);
 
             value = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value))

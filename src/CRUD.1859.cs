@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<LicensedCustomer>> Seek(string query)
 		{
-			var i = await Utils.V(LicensedCustomer.ALL("", 1, 25));
+			var i = await Utils.V(Models.LicensedCustomer.ALL("", 1, 25));
 
 			return DTO.LicensedCustomer(i);
 		}
@@ -41,21 +41,21 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<LicensedCustomer>> LicensedCustomer(string search_text, int page, int page_size)
 		{
-			var i = await Utils.V(LicensedCustomer.ALL(search_text, page, page_size));
+			var i = await Utils.V(Models.LicensedCustomer.ALL(search_text, page, page_size));
 			return DTO.LicensedCustomer(i);
 		}
 
 		public static async Task<List<LicensedCustomer>> LicensedCustomer(string search_text, string column, int value, int page, int page_size)
 		{
 			if (!string.IsNullOrEmpty(column) && !Regex.IsMatch(column, @"^[A-Za-z_][A-Za-z0-9_\.\[\]]*$")) { throw new Exception($@"invallid value for column"); }
-			var i = await Utils.V(LicensedCustomer.ALL(search_text, page, page_size) + $@" and " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
+			var i = await Utils.V(Models.LicensedCustomer.ALL(search_text, page, page_size) + $@" and " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
 			return DTO.LicensedCustomer(i);
 		}
 
 		public static async Task<List<LicensedCustomer>> LicensedCustomer(string search_text, int page, int page_size, string sort)
 		{
 			if (!string.IsNullOrEmpty(sort) && !Regex.IsMatch(sort, @"^[\w\s\.,\[\]]*$")) { throw new Exception($@"invallid value for sort"); }
-			var i = await Utils.V((LicensedCustomer.ALL(search_text, page, page_size) + sort));
+			var i = await Utils.V((Models.LicensedCustomer.ALL(search_text, page, page_size) + sort));
 			return DTO.LicensedCustomer(i);
 		}
 

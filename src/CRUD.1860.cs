@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<LicensedCustomerAttachment> GetOldRecord(LicensedCustomerAttachment e)
         {
-            List<LicensedCustomerAttachment> lst = await CRUD.LicensedCustomerAttachment(e.EntryID);
+            List<LicensedCustomerAttachment> lst = await CRUD.LicensedCustomerAttachment_GetByEntryId(e.EntryID);
             if (lst == null || lst.Count != 1)
                 throw new Exception("The record was not found.");
             LicensedCustomerAttachment OldObj = lst[0];

@@ -21,18 +21,18 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LucBilling>> LucBillingAll (string action, int entryID, int param)
         {
-            var dataReader = await Utils.V(LucBilling.ALL(action, entryID, param));
+            var dataReader = await Utils.V(Models.LucBilling.ALL(action, entryID, param));
             return DTO.LucBilling (dataReader);
         }
         public static async Task<List<LucBilling>> LucBillingByUser (string action, string userID, int userBillingsPerPageFilter, int entryID, int param)
         {
-            var dataReader = await Utils.V(LucBilling.ALL(action, entryID, param) + global::A.OTWB.B(1493668) + userID + global::A.OTWB.B(1493675) + userBillingsPerPageFilter.ToString (System.Globalization.CultureInfo.InvariantCulture));
+            var dataReader = await Utils.V(Models.LucBilling.ALL(action, entryID, param) + global::A.OTWB.B(1493668) + userID + global::A.OTWB.B(1493675) + userBillingsPerPageFilter.ToString (System.Globalization.CultureInfo.InvariantCulture));
             return DTO.LucBilling (dataReader);
         }
 
         public static async Task<List<LucBilling>> LucBillingAdvancedSearch (string action, int entryID, int param, string advSearchSQL)
         {
-            var dataReader = await Utils.V(LucBilling.ALL(action, entryID, param) + advSearchSQL);
+            var dataReader = await Utils.V(Models.LucBilling.ALL(action, entryID, param) + advSearchSQL);
             return DTO.LucBilling (dataReader);
         }
 

@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-            LucBuildingAttachment lucbuildingattachment = await CRUD.A(lucbuildingattachmentVar);
+            LucBuildingAttachment lucbuildingattachment = await CRUD.LucBuildingAttachmentCheck(lucbuildingattachmentVar);
 
             newValue = Utils.valNull(lucbuildingattachmentVar.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             SqlCommandWhereString += " AND [EntryID]=" + newValue;
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
             string SqlCommandWhereString = "";
             string SqlCommandWhereId = "";
 
-            await CRUD.A(lucbuildingattachmentVar);
+            await CRUD.LucBuildingAttachmentCheck(lucbuildingattachmentVar);
 
             SqlCommandWhereId = lucbuildingattachmentVar.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);            
 
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Check that a LucBuildingAttachment may be modified and return its stored copy
         /// </summary>
-        public static async System.Threading.Tasks.Task<LucBuildingAttachment> A(LucBuildingAttachment lucbuildingattachmentVar)
+        public static async System.Threading.Tasks.Task<LucBuildingAttachment> LucBuildingAttachmentCheck(LucBuildingAttachment lucbuildingattachmentVar)
         {
             List<LucBuildingAttachment> lucbuildingattachmentV = await CRUD.LucBuildingAttachment(lucbuildingattachmentVar.EntryID);
 			if (lucbuildingattachmentV == null || lucbuildingattachmentV.Count != 1)

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader sR;
 
 
-            sR = await Utils.V(BiometricIrisProcessingAction.ALL("", 1, 25));
+            sR = await Utils.V(Models.BiometricIrisProcessingAction.ALL("", 1, 25));
 
             return DTO.BiometricIrisProcessingAction(sR);
         }
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader sR;
 
 
-            sR = await Utils.V(BiometricIrisProcessingAction.ALL(search, skip, take));
+            sR = await Utils.V(Models.BiometricIrisProcessingAction.ALL(search, skip, take));
 
             return DTO.BiometricIrisProcessingAction(sR);
         }
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             if (!string.IsNullOrEmpty(sortColumn) && !Regex.IsMatch(sortColumn, @"^[\w\[\]\.]+$"))
                 throw new Exception("Invalid Sort Column");
 
-            sR = await Utils.V(BiometricIrisProcessingAction.ALL(search, skip, take) + " ORDER BY " + sortColumn + " " + sortDirection.ToString(CultureInfo.InvariantCulture));
+            sR = await Utils.V(Models.BiometricIrisProcessingAction.ALL(search, skip, take) + " ORDER BY " + sortColumn + " " + sortDirection.ToString(CultureInfo.InvariantCulture));
 
             return DTO.BiometricIrisProcessingAction(sR);
         }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader sR;
 
 
-            sR = await Utils.V(BiometricIrisProcessingAction.ALL(search, skip, take) + condition);
+            sR = await Utils.V(Models.BiometricIrisProcessingAction.ALL(search, skip, take) + condition);
 
             return DTO.BiometricIrisProcessingAction(sR);
         }

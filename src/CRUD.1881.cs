@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MedicalProfile>> GetMedicalProfiles()
         {
-            var reader = await Utils.V(MedicalProfile.ALL("", 1, 25));
+            var reader = await Utils.V(Models.MedicalProfile.ALL("", 1, 25));
             var profiles = DTO.MedicalProfile(reader);
             return profiles;
         }
@@ -193,20 +193,20 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MedicalProfile>> GetMedicalProfilesPaged(string code, int page, int size)
         {
-            var reader = await Utils.V(MedicalProfile.ALL(code, page, size));
+            var reader = await Utils.V(Models.MedicalProfile.ALL(code, page, size));
             var profiles = DTO.MedicalProfile(reader);
             return profiles;
         }
         public static async Task<List<MedicalProfile>> SearchMedicalProfiles(string code, string text, int number, int page, int size)
         {
-            var reader = await Utils.V(MedicalProfile.ALL(code, page, size) + OTWB.B(1493668) + text + OTWB.B(1493675)
+            var reader = await Utils.V(Models.MedicalProfile.ALL(code, page, size) + OTWB.B(1493668) + text + OTWB.B(1493675)
                 + number.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture));
             var profiles = DTO.MedicalProfile(reader);
             return profiles;
         }
         public static async Task<List<MedicalProfile>> FilterMedicalProfiles(string code, int page, int size, string condition)
         {
-            var reader = await Utils.V(MedicalProfile.ALL(code, page, size) + condition);
+            var reader = await Utils.V(Models.MedicalProfile.ALL(code, page, size) + condition);
             var profiles = DTO.MedicalProfile(reader);
             return profiles;
         }

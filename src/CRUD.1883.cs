@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             sValue = @"NULL"; sqlFields += @", UpdatedOn"; sqlValues += @", " + sValue; sUpdate += @", UpdatedOn =" + sValue;
             sValue = @"0"; sqlFields += @", IsDeleted"; sqlValues += @", " + sValue; sUpdate += @", IsDeleted =" + sValue;
 
-            Task<SqlDataReader> task = Utils.I(Config.CnnString, sqlFields.Substring(2), sqlValues.Substring(2), sUpdate.Substring(2), sWhere.Substring(5).Replace(Config.UPDATExFIELDS, Config.UPDATExFIELDSx));
+            Task<SqlDataReader> task = Utils.I(Models.Config.CnnString, sqlFields.Substring(2), sqlValues.Substring(2), sUpdate.Substring(2), sWhere.Substring(5).Replace(Models.Config.UPDATExFIELDS, Models.Config.UPDATExFIELDSx));
 
             SqlDataReader dataReader = await task;
             return DTO.MembershipCorporateBilling(dataReader);
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (sqlValues == "")
                 return null;
 
-            SqlDataReader dataReader = await Utils.K(Config.CnnString, sqlValues.Substring(2), sqlFields.Substring(5).Replace(Config.UPDATExFIELDS, Config.UPDATExFIELDSx));
+            SqlDataReader dataReader = await Utils.K(Models.Config.CnnString, sqlValues.Substring(2), sqlFields.Substring(5).Replace(Models.Config.UPDATExFIELDS, Models.Config.UPDATExFIELDSx));
             return DTO.MembershipCorporateBilling(dataReader);
         }
         public static async Task<int> Delete(MembershipCorporateBilling NewData)
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                 Val = "NULL";
             sqlFields = sqlFields + @" AND EntryID = " + Val;
 
-            int ret = await Utils.M(Config.CnnString, sqlFields.Substring(5).Replace(Config.UPDATExFIELDS, Config.UPDATExFIELDSx));
+            int ret = await Utils.M(Models.Config.CnnString, sqlFields.Substring(5).Replace(Models.Config.UPDATExFIELDS, Models.Config.UPDATExFIELDSx));
             return ret;
         }
 

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             List<Config> config = await MyCode.DTO.Config(B(14533) + MembershipNoncorporateBilling.UpdatedBy.Value.ToString() + B(14705));
             if (config != null) return oMembershipNoncorporateBilling;
 
-            List<UserData> userData = await MyCode.DTO.UserData(B(393123) + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.UserEntryID, B(1525)) + B(16392) + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.SessionID, B(1525)) + B(393186) + oMembershipNoncorporateBilling.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());
+            List<UserData> userData = await MyCode.DTO.UserData(B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + oMembershipNoncorporateBilling.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());
             if (userData == null || userData.Count == 0 || !userData[0].IsActive || userData[0].IsDeleted) return oMembershipNoncorporateBilling;
 
             DataTable dtUser = await MyCode.Utils.GetDTAsync(B(1492892) + MembershipNoncorporateBilling.UpdatedBy.Value.ToString() + B(2226) + oMembershipNoncorporateBilling.CreatedBy.Value.ToString() + B(1492969), false, "", "");

@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
+using A;
 
 namespace ErpWeb.Services.Models
 {

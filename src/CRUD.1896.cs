@@ -30,17 +30,17 @@ namespace ErpWeb.Services.Models
         //paging attachment
         public async static System.Threading.Tasks.Task<System.Collections.Generic.List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(string search, int page, int pageSize)
         {
-            return DTO.MissingVehicleReportAttachment(await Utils.V(MissingVehicleReportAttachment.ALL(search, page, pageSize)));
+            return DTO.MissingVehicleReportAttachment(await Utils.V(Models.MissingVehicleReportAttachment.ALL(search, page, pageSize)));
         }
 
         async public static System.Threading.Tasks.Task<System.Collections.Generic.List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(string search, int page, int pageSize, string filter)
         {
-            return DTO.MissingVehicleReportAttachment(await Utils.V(MissingVehicleReportAttachment.ALL(search, page, pageSize) + filter));
+            return DTO.MissingVehicleReportAttachment(await Utils.V(Models.MissingVehicleReportAttachment.ALL(search, page, pageSize) + filter));
         }
 
         async public static System.Threading.Tasks.Task<System.Collections.Generic.List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(string search, string column, int value, int page, int pageSize)
         {
-            return DTO.MissingVehicleReportAttachment(await Utils.V(MissingVehicleReportAttachment.ALL(search, page, pageSize) + O.I(1493668) + column + O.I(1493675)
+            return DTO.MissingVehicleReportAttachment(await Utils.V(Models.MissingVehicleReportAttachment.ALL(search, page, pageSize) + O.I(1493668) + column + O.I(1493675)
                                         + value.ToString(CultureInfo.InvariantCulture)));
         }
 

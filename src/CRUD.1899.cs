@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         )
         {
             SqlDataReader dr = await
-                Utils.V(News.ALL(Search, PageNo, PageSize) + Model.OTWB.B(1493668) + FieldName + Model.OTWB.B(1493675) + EntryId.ToString(CultureInfo.InvariantCulture));
+                Utils.V(Models.News.ALL(Search, PageNo, PageSize) + Model.OTWB.B(1493668) + FieldName + Model.OTWB.B(1493675) + EntryId.ToString(CultureInfo.InvariantCulture));
 
             return DTO.News(dr);
         }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         )
         {
             SqlDataReader dr = await
-                Utils.V(News.ALL(Search, PageNo, PageSize) + Criteria);
+                Utils.V(Models.News.ALL(Search, PageNo, PageSize) + Criteria);
 
             return DTO.News(dr);
         }

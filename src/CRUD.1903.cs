@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         {
             List<NewsLetter> oReturn;
 
-            SqlDataReader reader = await SQLRead(NewsLetter.ALL(Search, UserEntryID, RoleFK));
+            SqlDataReader reader = await SQLRead(Models.NewsLetter.ALL(Search, UserEntryID, RoleFK));
             oReturn = DTO.NewsLetter(reader);
 
             return oReturn;
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             List<NewsLetter> oReturn;
 
-            SqlDataReader reader = await SQLRead(NewsLetter.ALL(Search, UserEntryID, RoleFK) + " AND " + Column + " = " + Value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await SQLRead(Models.NewsLetter.ALL(Search, UserEntryID, RoleFK) + " AND " + Column + " = " + Value.ToString(CultureInfo.InvariantCulture));
             oReturn = DTO.NewsLetter(reader);
 
             return oReturn;
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         {
             List<NewsLetter> oReturn;
 
-            SqlDataReader reader = await SQLRead(NewsLetter.ALL(Search, UserEntryID, RoleFK) + EntryID);
+            SqlDataReader reader = await SQLRead(Models.NewsLetter.ALL(Search, UserEntryID, RoleFK) + EntryID);
             oReturn = DTO.NewsLetter(reader);
 
             return oReturn;

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
        public async static Task<List<NewsLetterSubscription>>NewsLetterSubscription()
         {
 
-            return DTO.NewsLetterSubscription(await Utils.V(NewsLetterSubscription.ALL("", 1, 25)));
+            return DTO.NewsLetterSubscription(await Utils.V(Models.NewsLetterSubscription.ALL("", 1, 25)));
         }
         public async static Task<List<NewsLetterSubscription>>NewsLetterSubscription(int id)
         {
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             ///execution
             return DTO.NewsLetterSubscription(await Utils.V(
                //actual query
-               NewsLetterSubscription.ALL(q, pageNumber, pageSize)));
+               Models.NewsLetterSubscription.ALL(q, pageNumber, pageSize)));
         }
 
         public async static Task<List<NewsLetterSubscription>> NewsLetterSubscription(string q, string order, int offset, int pageNumber, int pageSize)
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             ///execution
             return DTO.NewsLetterSubscription(await Utils.V(
                //actual query
-               NewsLetterSubscription.ALL(q, pageNumber, pageSize)
+               Models.NewsLetterSubscription.ALL(q, pageNumber, pageSize)
                //ordering logic
                + OTWB.B(1493668) + order
                + OTWB.B(1493675) + offset.ToString(CultureInfo.InvariantCulture)));
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             ///execution
             return DTO.NewsLetterSubscription(await Utils.V(
                //actual query
-               NewsLetterSubscription.ALL(q, pageNumber, pageSize)
+               Models.NewsLetterSubscription.ALL(q, pageNumber, pageSize)
                //ordering logic
                + order));
         }

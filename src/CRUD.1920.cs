@@ -57,14 +57,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateTag>> NoncorporateTag(string filter, int first = 0, int second = 0)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(NoncorporateTag.ALL(filter, first, second));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.NoncorporateTag.ALL(filter, first, second));
             return DTO.NoncorporateTag(reader);
         }
 
         public static async Task<List<NoncorporateTag>> NoncorporateTag(string filter, string field, int value, int first,
             int second)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(NoncorporateTag.ALL(filter, first, second) + " and " + field +
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.NoncorporateTag.ALL(filter, first, second) + " and " + field +
                                         " in " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.NoncorporateTag(reader);
         }
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             int second,
             string condition)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(NoncorporateTag.ALL(filter, first, second) + condition);
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.NoncorporateTag.ALL(filter, first, second) + condition);
             return DTO.NoncorporateTag(reader);
         }
 

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         #region OwnerCRUD_CRUD
 
-        public static async Task<ParkingLocationOwner> A(ParkingLocationOwner ParkingLocationOwner)
+        public static async Task<ParkingLocationOwner> ParkingLocationOwnerCheck(ParkingLocationOwner ParkingLocationOwner)
         {
             try
             {
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 
                 var ov = "";
 
-                var ParkingLocationOwnerClone = await A(ParkingLocationOwner);
+                var ParkingLocationOwnerClone = await ParkingLocationOwnerCheck(ParkingLocationOwner);
 
                 wv = ParkingLocationOwner.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
 
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
                 var Delete = "";
 
 
-                var ParkingLocationOwnerArchive = await A(ParkingLocationOwner);
+                var ParkingLocationOwnerArchive = await ParkingLocationOwnerCheck(ParkingLocationOwner);
 
                 var TableName = "[dbo].[ParkingLocationOwner]";
 

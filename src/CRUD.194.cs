@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             columns += $@", IsDeleted";
             assignments += $@", IsDeleted={newValue}";
 
-            return DTO.LocationServiceProvider(await Utils.I(LocationServiceProvider.Nm, columns.Substring(2), newValues.Substring(2), assignments.Substring(2), fields.Substring(5).Replace('$', '@')));
+            return DTO.LocationServiceProvider(await Utils.I(Models.LocationServiceProvider.Nm, columns.Substring(2), newValues.Substring(2), assignments.Substring(2), fields.Substring(5).Replace('$', '@')));
         }
 
         private static async Task<List<LocationServiceProvider>> Edit(LocationServiceProvider Model)
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 
             return valueChanges == ""
             ? null
-            : DTO.LocationServiceProvider(await Utils.K(LocationServiceProvider.Nm, valueChanges.Substring(2), fields.Substring(5).Replace('$', '@')));
+            : DTO.LocationServiceProvider(await Utils.K(Models.LocationServiceProvider.Nm, valueChanges.Substring(2), fields.Substring(5).Replace('$', '@')));
         }
 
         private static async Task<int> Delete(LocationServiceProvider Model)
@@ -171,16 +171,16 @@ namespace ErpWeb.Services.Models
                 modelEntryId = @"1530";
             }
             fields += $@"{c}EntryID={modelEntryId}";
-            return await Utils.M(LocationServiceProvider.Nm, fields.Substring(5).Replace('$', '@'));
+            return await Utils.M(Models.LocationServiceProvider.Nm, fields.Substring(5).Replace('$', '@'));
         }
 
         [SuppressMessage("Design", "CA1062:Validate arguments of public methods", Justification = "<Pending>")]
-        private static async Task<List<CustomerPhone>> Current(CustomerPhone Model, string filter, int skip, int take) => DTO.CustomerPhone(await Utils.V(CustomerPhone.ALL(filter, skip, take)));
+        private static async Task<List<CustomerPhone>> Current(CustomerPhone Model, string filter, int skip, int take) => DTO.CustomerPhone(await Utils.V(Models.CustomerPhone.ALL(filter, skip, take)));
 
         [SuppressMessage("Design", "CA1062:Validate arguments of public methods", Justification = "<Pending>")]
-        private static async Task<List<CustomerPhone>> Current(CustomerPhone Model, string filter, string table, int columnValue, int skip, int take) => DTO.CustomerPhone(await Utils.V(CustomerPhone.ALL(filter, skip, take) + $@"{nL}{table}{nR}.{nL}{nameof(Model.EntryID)}{nR}=" + columnValue.ToString(CultureInfo.InvariantCulture)));
+        private static async Task<List<CustomerPhone>> Current(CustomerPhone Model, string filter, string table, int columnValue, int skip, int take) => DTO.CustomerPhone(await Utils.V(Models.CustomerPhone.ALL(filter, skip, take) + $@"{nL}{table}{nR}.{nL}{nameof(Model.EntryID)}{nR}=" + columnValue.ToString(CultureInfo.InvariantCulture)));
 
         [SuppressMessage("Design", "CA1062:Validate arguments of public methods", Justification = "<Pending>")]
-        private static async Task<List<CustomerPhone>> Current(CustomerPhone Model, string filter, int skip, int take, string sql) => DTO.CustomerPhone(await Utils.V(CustomerPhone.ALL(filter, skip, take) + sql));
+        private static async Task<List<CustomerPhone>> Current(CustomerPhone Model, string filter, int skip, int take, string sql) => DTO.CustomerPhone(await Utils.V(Models.CustomerPhone.ALL(filter, skip, take) + sql));
     }
 }

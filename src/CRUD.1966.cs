@@ -13,20 +13,20 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<PlotEncumberanceAttachmentType>> ReadPlotEncumberanceAttachmentType(string sortDirection, int skip, int take)
         {
-            var dr = await Utils.GetDataReaderAsync(PlotEncumberanceAttachmentType.ALL(sortDirection, skip, take));
+            var dr = await Utils.GetDataReaderAsync(Models.PlotEncumberanceAttachmentType.ALL(sortDirection, skip, take));
             return DTO.PlotEncumberanceAttachmentType(dr);
         }
 
         public async Task<List<PlotEncumberanceAttachmentType>> ReadPlotEncumberanceAttachmentType(string sortDirection, int skip, int take, string where)
         {
-            var dr = await Utils.GetDataReaderAsync(PlotEncumberanceAttachmentType
+            var dr = await Utils.GetDataReaderAsync(Models.PlotEncumberanceAttachmentType
                 .ALL(sortDirection, skip, take) + where);
             return DTO.PlotEncumberanceAttachmentType(dr);
         }
 
         public async Task<List<PlotEncumberanceAttachmentType>> ReadPlotEncumberanceAttachmentType(string sortDirection, string where, int EntryID, int skip, int take)
         {
-            var dr = await Utils.GetDataReaderAsync(PlotEncumberanceAttachmentType
+            var dr = await Utils.GetDataReaderAsync(Models.PlotEncumberanceAttachmentType
                 .ALL(sortDirection, skip, take) + " WHERE " + where
                 + " AND EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.PlotEncumberanceAttachmentType(dr);

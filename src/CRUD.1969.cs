@@ -11,13 +11,13 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PlotOwnerShip>> PlotOwnerShip()
         {
-            SqlDataReader rdr = await V( PlotOwnerShip.ALL( "", 1 ,25 ) );
+            SqlDataReader rdr = await V( Models.PlotOwnerShip.ALL( "", 1 ,25 ) );
             return DTO.PlotOwnerShip(rdr);
         }
 
         public static async Task<List<PlotOwnerShip>> ListPage( string WhereString, int pageindex, int pagesize)
         {
-            SqlDataReader rdr = await V( PlotOwnerShip.ALL( WhereString, pageindex, pagesize) );
+            SqlDataReader rdr = await V( Models.PlotOwnerShip.ALL( WhereString, pageindex, pagesize) );
             return DTO.PlotOwnerShip(rdr);
         }
 
@@ -48,13 +48,13 @@ namespace ErpWeb.Services.Models
             if( !int.TryParse( k, out int n ) )
                 k = "null";
 
-            SqlDataReader rdr = await V( PlotOwnerShip.ALL( WhereString , i, j ) + " and is_search_car_info=" + k +" and search_operator=" + l.ToString(CultureInfo.InvariantCulture ) );
+            SqlDataReader rdr = await V( Models.PlotOwnerShip.ALL( WhereString , i, j ) + " and is_search_car_info=" + k +" and search_operator=" + l.ToString(CultureInfo.InvariantCulture ) );
             return DTO.PlotOwnerShip(rdr);
         }
 
         public static async Task<List<PlotOwnerShip>> ListPageWithClause(string whereString, int pageIndex, int pageSize, string clause)
         {
-            SqlDataReader rdr = await V( PlotOwnerShip.ALL(whereString, pageIndex, pageSize) + clause );
+            SqlDataReader rdr = await V( Models.PlotOwnerShip.ALL(whereString, pageIndex, pageSize) + clause );
             return DTO.PlotOwnerShip(rdr);
         }
 

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<PlotSurveyAttachmentType> GetPlotSurveyAttachmentTypeForUpdate(Models.PlotSurveyAttachmentType item)
         {
-            List<PlotSurveyAttachmentType> list = await CRUD.PlotSurveyAttachmentType(item.EntryID);
+            List<PlotSurveyAttachmentType> list = await CRUD.GetPlotSurveyAttachmentTypeById(item.EntryID);
             if (list == null || list.Count != 1)
                 throw new Exception("PlotSurveyAttachmentType not found");
             PlotSurveyAttachmentType current = list[0];

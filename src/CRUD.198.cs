@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling()
         {
-            var reader = await Utils.V(ServiceProviderBilling.ALL("",1,25));
+            var reader = await Utils.V(Models.ServiceProviderBilling.ALL("",1,25));
             return DTO.ServiceProviderBilling(reader);
         }
         public static async Task<List<ServiceProviderBilling>> GetSingleServiceBilling(int UnikID)
@@ -60,17 +60,17 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling(string filter,int page,int size)
         {
-            var reader = await Utils.V(ServiceProviderBilling.ALL(filter, page, size));
+            var reader = await Utils.V(Models.ServiceProviderBilling.ALL(filter, page, size));
             return DTO.ServiceProviderBilling(reader);
         }
         public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling(string filter, string fieldName, int fieldValue, int page, int size)
         {
-            var reader = await Utils.V(ServiceProviderBilling.ALL(filter, page, size) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Models.ServiceProviderBilling.ALL(filter, page, size) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.ServiceProviderBilling(reader);
         }
         public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling(string filter, int page, int size,string condition)
         {
-            var reader = await Utils.V(ServiceProviderBilling.ALL(filter, page, size) + condition);
+            var reader = await Utils.V(Models.ServiceProviderBilling.ALL(filter, page, size) + condition);
             return DTO.ServiceProviderBilling(reader);
         }
         public static async Task<List<TaxPaymentExpected>> CreateTaxesExpected(TaxPaymentExpected DTObject)

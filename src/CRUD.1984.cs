@@ -45,21 +45,21 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProbateApplicant>> RFDB(string P, int Q, int R)
         {
             List<ProbateApplicant> ListData = null;
-            SqlDataReader RD = await Utils.V(ProbateApplicant.ALL(P, Q, R));
+            SqlDataReader RD = await Utils.V(Models.ProbateApplicant.ALL(P, Q, R));
             ListData = DTO.ProbateApplicant(RD);
             return ListData;
         }
         public static async Task<List<ProbateApplicant>> SFDB(string P, string Q, int R, int S, int T)
         {
             List<ProbateApplicant> ListData = null;
-            SqlDataReader RD = await Utils.V(ProbateApplicant.ALL(P, S, T) + OTWB.B(1493668) + Q + OTWB.B(1493675) + R.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader RD = await Utils.V(Models.ProbateApplicant.ALL(P, S, T) + OTWB.B(1493668) + Q + OTWB.B(1493675) + R.ToString(CultureInfo.InvariantCulture));
             ListData = DTO.ProbateApplicant(RD);
             return ListData;
         }
         public static async Task<List<ProbateApplicant>> TFDB(string P, int Q, int R, string S)
         {
             List<ProbateApplicant> ListData = null;
-            SqlDataReader RD = await Utils.V(ProbateApplicant.ALL(P, Q, R) + S);
+            SqlDataReader RD = await Utils.V(Models.ProbateApplicant.ALL(P, Q, R) + S);
             ListData = DTO.ProbateApplicant(RD);
             return ListData;
         }

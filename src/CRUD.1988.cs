@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         async public static Task<List<ProcessingAction>> Edit(ProcessingAction M)
         {
             await BusinessLogic.ValidateBeforePost(M, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
-            var N = await CRUD.A(M);
+            var N = await CRUD.ProcessingActionCheck(M);
             ProcessingAction A_ = N;
             N = null;
             string S = " AND " + nameof(M.EntryID) + "=" + ErpWeb.Services.MyCode.Utils.valNull(M.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(M, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string Q = "", E = "";
-            var N = await CRUD.A(M);
+            var N = await CRUD.ProcessingActionCheck(M);
             ProcessingAction A_ = N;
             N = null;
             E = M.EntryID.ToString(CultureInfo.InvariantCulture);
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             return DTO.ProcessingAction(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM ProcessingAction WHERE ProcessingActionName=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ProcessingActionName)));
         }
 
-        async internal static Task<ProcessingAction> A(ProcessingAction M)
+        async internal static Task<ProcessingAction> ProcessingActionCheck(ProcessingAction M)
         {
             var N = await ProcessingAction(M.EntryID);
             if (N==null || N.Count!=1) throw new Exception("Attempt to update stale data.");

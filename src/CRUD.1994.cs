@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Cfg = await DTO.Config("Select Top 1 Value from Config where entryid = " + C.UpdatedBy.Value.ToString() + " And Lower(Setting) = Lower('pheobus supreme')");
                 if (Cfg != null) return O;
 
-                List<UserData> Departments = await DTO.UserData("Exec [spGetUserDetails] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "null") + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "null") + "'," + O.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
+                List<UserData> Departments = await DTO.UserData("Exec [spGetUserDetails] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "'," + O.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                 if (Departments != null && Departments.Count > 0 && Departments[0].IsActive && !Departments[0].IsDeleted)
                 {
                     DataTable Owners = await ErpWeb.Services.MyCode.Utils.GetDTAsync("Select dbo.fnIsClusterOwnerOf(" + C.UpdatedBy.Value.ToString() + ", " + O.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        private static async Task<SearchWarrantProcessingAction> A(SearchWarrantProcessingAction searchWarrantProcessingAction)
+        private static async Task<SearchWarrantProcessingAction> SearchWarrantProcessingActionCheck(SearchWarrantProcessingAction searchWarrantProcessingAction)
         {
             List<SearchWarrantProcessingAction> searchWarrantProcessingActions = await SearchWarrantProcessingAction(searchWarrantProcessingAction.EntryID);
             if (searchWarrantProcessingActions == null || searchWarrantProcessingActions.Count != 1)

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<CourseAttendance> courseAttendanceByPk(CourseAttendance I)
-        { SqlDataReader r = await getDataReaderFromSql(CourseAttendance.ALL() + " where x.EntryID = " + I.EntryID + " "); return (DTO.CourseAttendance(r).FirstOrDefault()); }
+        { SqlDataReader r = await getDataReaderFromSql(Models.CourseAttendance.ALL() + " where x.EntryID = " + I.EntryID + " "); return (DTO.CourseAttendance(r).FirstOrDefault()); }
 
     }
 }

@@ -13,21 +13,21 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Todo>> TodoAll(string SearchBy, int SearchAll, int SearchRemoved)
         {
-            SqlDataReader dr = await Utils.V(Todo.ALL(SearchBy, SearchAll, SearchRemoved));
+            SqlDataReader dr = await Utils.V(Models.Todo.ALL(SearchBy, SearchAll, SearchRemoved));
             List<Todo> DTOs = DTO.Todo(dr);
             return DTOs;
         }
 
         public static async Task<List<Todo>> TodoAll(string SearchBy, string SearchByColumn, int SearchByValue, int SearchAll, int SearchRemoved)
         {
-            SqlDataReader dr = await Utils.V(Todo.ALL(SearchBy, SearchAll, SearchRemoved) + @" and [ToDo].[" + (SearchByColumn ?? "").Replace("]", "]]") + @"] = " + SearchByValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.Todo.ALL(SearchBy, SearchAll, SearchRemoved) + @" and [ToDo].[" + (SearchByColumn ?? "").Replace("]", "]]") + @"] = " + SearchByValue.ToString(CultureInfo.InvariantCulture));
             List<Todo> DTOs = DTO.Todo(dr);
             return DTOs;
         }
 
         public static async Task<List<Todo>> TodoAll(string SearchBy, int SearchAll, int SearchRemoved, string Filter)
         {
-            SqlDataReader dr = await Utils.V(Todo.ALL(SearchBy, SearchAll, SearchRemoved) + Filter);
+            SqlDataReader dr = await Utils.V(Models.Todo.ALL(SearchBy, SearchAll, SearchRemoved) + Filter);
             List<Todo> DTOs = DTO.Todo(dr);
             return DTOs;
         }

@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             string NewValue = "";         //the new value sent to server to update in table
 
             //Retrieve only the specified row corresponding to PKs EntryID In Original object from the database 
-            QualificationAttachmentType cobj = await CRUD.QualificationAttachmentTypeRecord(QualificationAttachment);
+            QualificationAttachmentType cobj = await CRUD.ValidateRowVersion(QualificationAttachment);
 
             //EntryID            
             OrigValue = Utils.valNull(QualificationAttachment.EntryID.ToString(CultureInfo.InvariantCulture), true);

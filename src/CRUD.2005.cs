@@ -38,19 +38,19 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<QualificationVerification>> QualificationVerification(string pFilter, int pOffSet, int pFetchNext)
         {
-            using (SqlDataReader vR = await Utils.V(QualificationVerification.ALL(pFilter, pOffSet, pFetchNext)))
+            using (SqlDataReader vR = await Utils.V(Models.QualificationVerification.ALL(pFilter, pOffSet, pFetchNext)))
                 return DTO.QualificationVerification(vR);
         }
 
         public async static Task<List<QualificationVerification>> QualificationVerification(string pFilter, int pOffSet, int pFetchNext, string pWhere)
         {
-            using (SqlDataReader vR = await Utils.V(QualificationVerification.ALL(pFilter, pOffSet, pFetchNext) + pWhere))
+            using (SqlDataReader vR = await Utils.V(Models.QualificationVerification.ALL(pFilter, pOffSet, pFetchNext) + pWhere))
                 return DTO.QualificationVerification(vR);
         }
 
         public async static Task<List<QualificationVerification>> QualificationVerification(string pFilter, string pWhere, int pId, int pOffSet, int pFetchNext)
         {
-            using (SqlDataReader vR = await Utils.V(QualificationVerification.ALL(pFilter, pOffSet, pFetchNext) + Strings.B(1493668) + pWhere + Strings.B(1493675) + pId.ToString(CultureInfo.InvariantCulture)))
+            using (SqlDataReader vR = await Utils.V(Models.QualificationVerification.ALL(pFilter, pOffSet, pFetchNext) + Strings.B(1493668) + pWhere + Strings.B(1493675) + pId.ToString(CultureInfo.InvariantCulture)))
                 return DTO.QualificationVerification(vR);
         }
 

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             List<Route> Routes;
             Route ValidatedRoute;
             // Check for Concurrency - concurrency token should match
-            Routes = await CRUD.Route(Route.EntryID);
+            Routes = await CRUD.GetRouteByEntryID(Route.EntryID);
             if (Routes == null || Routes.Count != 1) throw new Exception(BusinessLogic.Invariable);
             ValidatedRoute = Routes[0];
             // Check if it is already taken

@@ -28,8 +28,8 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ScheduledTaskHistory>> ScheduledTaskHistoryI(string s, string g)
         {
-            if (s.ToLower() != Config._ && Int32.TryParse(s, out Int32 v) == false) { throw new Exception("CRUD.ScheduledTaskHistoryI: id is not valid number."); }
-            if (g.ToLower() != Config._ && DateTime.TryParse(g, out DateTime d) == false) { throw new Exception("CRUD.ScheduledTaskHistoryI: Execdate is not valid number."); }
+            if (s.ToLower() != Models.Config._ && Int32.TryParse(s, out Int32 v) == false) { throw new Exception("CRUD.ScheduledTaskHistoryI: id is not valid number."); }
+            if (g.ToLower() != Models.Config._ && DateTime.TryParse(g, out DateTime d) == false) { throw new Exception("CRUD.ScheduledTaskHistoryI: Execdate is not valid number."); }
             SqlDataReader dr = await Utils.V("select top(5) * from ScheduledTaskHistory where 1=1 AND ScheduledTaskHistory.EntryID LIKE('%" + s + "%') AND ScheduledTaskHistory.Execdate LIKE('%" + g);
 
             return DTO.ScheduledTaskHistory(dr);
@@ -91,39 +91,39 @@ namespace ErpWeb.Services.Models
             ScheduledTaskHistory oldData = await GetScheduledTaskHistory(d);
 
             oldVal = Utils.valNull(d.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            vals += Config.___ + "EntryID" + Config._Edq + (oldVal);
+            vals += Models.Config.___ + "EntryID" + Models.Config._Edq + (oldVal);
             oldVal = Utils.valNull(d.ScheduledTaskFK.ToString(CultureInfo.InvariantCulture), true);
             currentVal = Utils.valNull(oldData.ScheduledTaskFK.ToString(CultureInfo.InvariantCulture), true);
-            if (oldVal != currentVal) cols += Config.___ + "ScheduledTaskFK" + Config._Edq + oldVal;
+            if (oldVal != currentVal) cols += Models.Config.___ + "ScheduledTaskFK" + Models.Config._Edq + oldVal;
             /////////////////////
             oldVal = Utils.valNull(Utils.ToDateString(d.Execdate));
             currentVal = Utils.valNull(Utils.ToDateString(oldData.Execdate));
-            if (oldVal != currentVal) cols += Config.___ + "Execdate" + Config._Edq + oldVal;
+            if (oldVal != currentVal) cols += Models.Config.___ + "Execdate" + Models.Config._Edq + oldVal;
             /////////////////////
             oldVal = Utils.valNull(d.IsCompletedOk.ToString(CultureInfo.InvariantCulture), true);
             currentVal = Utils.valNull(oldData.IsCompletedOk.ToString(CultureInfo.InvariantCulture), true);
-            if (oldVal != currentVal) cols += Config.___ + "IsCompletedOk" + Config._Edq + oldVal;
+            if (oldVal != currentVal) cols += Models.Config.___ + "IsCompletedOk" + Models.Config._Edq + oldVal;
             /////////////////////
             oldVal = Utils.valNull(d.ErrorMessage);
             currentVal = Utils.valNull(oldData.ErrorMessage);
-            if (oldVal != currentVal) cols += Config.___ + "ErrorMessage" + Config._Edq + oldVal;
+            if (oldVal != currentVal) cols += Models.Config.___ + "ErrorMessage" + Models.Config._Edq + oldVal;
             /////////////////////
             oldVal = Utils.valNull(d.UpdatedBy.ToString(), true);
             currentVal = Utils.valNull(oldData.UpdatedBy.ToString(), true);
-            if (oldVal != currentVal) cols += Config.___ + "UpdatedBy" + Config._Edq + oldVal;
+            if (oldVal != currentVal) cols += Models.Config.___ + "UpdatedBy" + Models.Config._Edq + oldVal;
             /////////////////////
             oldVal = Utils.valNull(Utils.ToDateString(d.UpdatedOn));
             currentVal = Utils.valNull(Utils.ToDateString(oldData.UpdatedOn));
-            if (oldVal != currentVal) cols += Config.___ + "UpdatedOn" + Config._Edq + oldVal;
+            if (oldVal != currentVal) cols += Models.Config.___ + "UpdatedOn" + Models.Config._Edq + oldVal;
             /////////////////////
             oldVal = Utils.valNull(d.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             currentVal = Utils.valNull(oldData.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (oldVal != currentVal) cols += Config.___ + "IsDeleted" + Config._Edq + oldVal;
+            if (oldVal != currentVal) cols += Models.Config.___ + "IsDeleted" + Models.Config._Edq + oldVal;
             /////////////////////
 
             if (cols == "") { return null; }
 
-            SqlDataReader dr = await Utils.K(Config.inst + "ScheduledTaskHistory", cols.Substring(2), vals.Substring(5).Replace(Config.___, Config.___n));
+            SqlDataReader dr = await Utils.K(Models.Config.inst + "ScheduledTaskHistory", cols.Substring(2), vals.Substring(5).Replace(Models.Config.___, Models.Config.___n));
             return DTO.ScheduledTaskHistory(dr);
         }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                     if (l2[0].IsActive && l2[0].IsDeleted != true)
                     {
                         DataTable dt = await Utils.GetDTAsync("SELECT Privileges.ForUserList FROM Privileges,vex_UserPrivileges WHERE Privileges.EntryID=vex_UserPrivileges.PrivilegeFK AND vex_UserPrivileges.UserFK=" + d.UpdatedBy.Value.ToString() + " AND Privileges.EntryID=" + c.CreatedBy.Value.ToString() + " AND Privileges.IsActive=1");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == Config._) { throw new Exception("Girdiğiniz verinin sahibi olmadığınız için bu işlemi yapamazsınız. .Config veritabanı giriş sayfasında LoadUsersData kısmından (Sahiplik atla) tuşunu kullanabilirsiniz"); } dt = null;
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == Models.Config._) { throw new Exception("Girdiğiniz verinin sahibi olmadığınız için bu işlemi yapamazsınız. .Config veritabanı giriş sayfasında LoadUsersData kısmından (Sahiplik atla) tuşunu kullanabilirsiniz"); } dt = null;
                     }
                     l2 = null;
                 }
@@ -164,10 +164,10 @@ namespace ErpWeb.Services.Models
             string cols = "";
             ScheduledTaskHistory c = await GetScheduledTaskHistory(d);
             string entryID = d.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(entryID)) { entryID = Config._NULL; }
-            cols += Config.___ + "EntryID" + Config._Edq + (entryID);
+            if (string.IsNullOrEmpty(entryID)) { entryID = Models.Config._NULL; }
+            cols += Models.Config.___ + "EntryID" + Models.Config._Edq + (entryID);
 
-            return await Utils.M(Config.inst + "ScheduledTaskHistory", cols.Substring(5).Replace(Config.___, Config.___n));
+            return await Utils.M(Models.Config.inst + "ScheduledTaskHistory", cols.Substring(5).Replace(Models.Config.___, Models.Config.___n));
         }
 
     }

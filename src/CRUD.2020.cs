@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Method SchoolAdmissionsList returns a List containing the SchoolAdmissions entities.</returns>
         public static async Task<List<SchoolAdmissions>> SchoolAdmissionsList(string ID, int UserID, int ClassID)
         {
-            var rdr = await Utils.V(SchoolAdmissions.ALL(ID, UserID, ClassID));
+            var rdr = await Utils.V(Models.SchoolAdmissions.ALL(ID, UserID, ClassID));
 
             return DTO.SchoolAdmissions(rdr);
         }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             int intSchoolID;
             string strSchoolID = int.TryParse(SchoolID, out intSchoolID) ? intSchoolID.ToString(CultureInfo.InvariantCulture) : "null";
 
-            var rdr = await Utils.V(SchoolAdmissions.ALL(ID, CurrentUserID, ClassID) + " AND SchoolID = " + strSchoolID + " AND UserID = " + UserID.ToString(CultureInfo.InvariantCulture));
+            var rdr = await Utils.V(Models.SchoolAdmissions.ALL(ID, CurrentUserID, ClassID) + " AND SchoolID = " + strSchoolID + " AND UserID = " + UserID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.SchoolAdmissions(rdr);
         }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Method SchoolAdmissionsFilteredList returns a List containing the SchoolAdmissions entities.</returns>
         public static async Task<List<SchoolAdmissions>> SchoolAdmissionsFilteredList(string ID, int UserID, int ClassID, string strFilter)
         {
-            var rdr = await Utils.V(SchoolAdmissions.ALL(ID, UserID, ClassID) + strFilter);
+            var rdr = await Utils.V(Models.SchoolAdmissions.ALL(ID, UserID, ClassID) + strFilter);
 
             return DTO.SchoolAdmissions(rdr);
         }

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             string Where = "";
             string NewValue = "";
             string OldValue = "";
-            SchoolAdmissionsAttachmentType OldSchoolAdmissionsAttachmentType = await CRUD.SchoolAdmissionsAttachmentTypeTD(SchoolAdmissionsAttachmentType);
+            SchoolAdmissionsAttachmentType OldSchoolAdmissionsAttachmentType = await CRUD.CheckSchoolAdmissionsAttachmentTypeAccess(SchoolAdmissionsAttachmentType);
 
             NewValue = Utils.valNull(SchoolAdmissionsAttachmentType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             Where += " and ENTRYID=" + NewValue;

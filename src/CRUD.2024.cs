@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		 public static async Task<List<SchoolCertificateIssued>> SchoolCertificateIssuedPage(string p_fltr, int p_page, int p_pagesize, string p_suffix)
 		{
 
-      string varSQI = SchoolCertificateIssued.ALL(p_fltr,p_page,p_pagesize) + p_suffix;
+      string varSQI = Models.SchoolCertificateIssued.ALL(p_fltr,p_page,p_pagesize) + p_suffix;
 
       SqlDataReader dr = await Utils.V(varSQI);
 

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Registered By is not a valid ID");
             }
 
-            using (SqlDataReader rdr = await Utils.V(SkypeMessage.ALL(CLIENT, COMPANY, REGISTERED_BY)))
+            using (SqlDataReader rdr = await Utils.V(Models.SkypeMessage.ALL(CLIENT, COMPANY, REGISTERED_BY)))
             {
                 return DTO.SkypeMessage(rdr);
             }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Client is not a valid ID");
             }
 
-            using (SqlDataReader rdr = await Utils.V(SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE)))
+            using (SqlDataReader rdr = await Utils.V(Models.SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE)))
             {
                 return DTO.SkypeMessage(rdr);
             }
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Client is not a valid ID");
             }
-            using (SqlDataReader rdr = await Utils.V(SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE) + " ORDER BY " + SafeSortOrder(sortOrder) + " OFFSET " + OFFSET.ToString(System.Globalization.CultureInfo.InvariantCulture)))
+            using (SqlDataReader rdr = await Utils.V(Models.SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE) + " ORDER BY " + SafeSortOrder(sortOrder) + " OFFSET " + OFFSET.ToString(System.Globalization.CultureInfo.InvariantCulture)))
             {
                 return DTO.SkypeMessage(rdr);
             }
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Client is not a valid ID");
             }
-            using (SqlDataReader rdr = await Utils.V(SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE) + SafeSortOrder(sortOrder)))
+            using (SqlDataReader rdr = await Utils.V(Models.SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE) + SafeSortOrder(sortOrder)))
             {
                 return DTO.SkypeMessage(rdr);
             }

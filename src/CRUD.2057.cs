@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<StockSharesSplit> BeforeDeleteThis(StockSharesSplit _StockSharesSplit)
         {
-            List<StockSharesSplit> dTOStockSharesSplit = await CRUD.StockSharesSplit(_StockSharesSplit.EntryID);
+            List<StockSharesSplit> dTOStockSharesSplit = await CRUD.BeforeReadEntryID(_StockSharesSplit.EntryID);
             if (dTOStockSharesSplit == null || dTOStockSharesSplit.Count != 1)
             {
                 throw new Exception("StockSharesSplit Not Exist !!");

@@ -45,21 +45,21 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ComplianceVisit>> ComplianceVisit(string UserToken, string FromDate, int PType, int page, int maxRow)
         {
-            SqlDataReader Table = await MyCode.Utils.V(ComplianceVisit.ALL(UserToken, page, maxRow) + "&FromDate=" + FromDate + "&PType=" + PType.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader Table = await MyCode.Utils.V(Models.ComplianceVisit.ALL(UserToken, page, maxRow) + "&FromDate=" + FromDate + "&PType=" + PType.ToString(CultureInfo.InvariantCulture));
             List<ComplianceVisit> List = DTO.ComplianceVisit(Table);
             return List;
         }
 
         public static async Task<List<ComplianceVisit>> ComplianceVisit(string UserToken, int page, int maxRow)
         {
-            SqlDataReader Table = await MyCode.Utils.V(ComplianceVisit.ALL(UserToken, page, maxRow));
+            SqlDataReader Table = await MyCode.Utils.V(Models.ComplianceVisit.ALL(UserToken, page, maxRow));
             List<ComplianceVisit> List = DTO.ComplianceVisit(Table);
             return List;
         }
 
         public static async Task<List<ComplianceVisit>> ComplianceVisit(string UserToken, int page, int maxRow, string filter)
         {
-            SqlDataReader Table = await MyCode.Utils.V(ComplianceVisit.ALL(UserToken, page, maxRow) + filter);
+            SqlDataReader Table = await MyCode.Utils.V(Models.ComplianceVisit.ALL(UserToken, page, maxRow) + filter);
             List<ComplianceVisit> List = DTO.ComplianceVisit(Table);
             return List;
         }

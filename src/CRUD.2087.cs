@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxFilingDetails>> GetTaxFilingDetails(string filter, int start, int length)
         {
-            SqlDataReader reader = await MyCode.Utils.V(TaxFilingDetails.ALL(filter, start, length));
+            SqlDataReader reader = await MyCode.Utils.V(Models.TaxFilingDetails.ALL(filter, start, length));
             var result = DTO.TaxFilingDetails(reader);
             return result;
         }

@@ -33,13 +33,13 @@ namespace ErpWeb.Services.Models
         }
 
         async public static Task<List<TaxNotice>> TaxNoticeByStatus(string Status, int PageNum, int PageSize) =>
-            DTO.TaxNotice(await Utils.V(TaxNotice.ALL(Status, PageNum, PageSize)));
+            DTO.TaxNotice(await Utils.V(Models.TaxNotice.ALL(Status, PageNum, PageSize)));
 
         async public static Task<List<TaxNotice>> TaxNoticeSorted(string Status, string SortCol, int Limit, int PageNum, int PageSize) =>
-            DTO.TaxNotice(await Utils.V(TaxNotice.ALL(Status, PageNum, PageSize) + " ORDER BY " + SortCol + " Limit " + Limit.ToString(CultureInfo.InvariantCulture)));
+            DTO.TaxNotice(await Utils.V(Models.TaxNotice.ALL(Status, PageNum, PageSize) + " ORDER BY " + SortCol + " Limit " + Limit.ToString(CultureInfo.InvariantCulture)));
 
         async public static Task<List<TaxNotice>> TaxNoticeFiltered(string W, int PageNum, int PageSize, string OrderBy) =>
-            DTO.TaxNotice(await Utils.V(TaxNotice.ALL(W, PageNum, PageSize) + OrderBy));
+            DTO.TaxNotice(await Utils.V(Models.TaxNotice.ALL(W, PageNum, PageSize) + OrderBy));
 
         #region Create Records
 

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             string dml = "", cs = "";
             string tf = "", tt = "";
 
-            TodoChatAttachment toChange = await CRUD.GetTodoChatAttachment(o);
+            TodoChatAttachment toChange = await CRUD.ValidateUpdate(o);
 
             tf = Utils.valNull(o.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             cs = cs + " and EntryID = " + tf;
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             //Get Delete DML string
             string dml = "";
             string ec = "";
-            TodoChatAttachment Current = await CRUD.GetTodoChatAttachment(o);
+            TodoChatAttachment Current = await CRUD.ValidateUpdate(o);
 
             ec = o.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(ec)) ec = "null";

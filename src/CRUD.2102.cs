@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         #region Gets
         public static async Task<List<TaxRemittanceAccount>> Gets(string where, int page = 1, int itemsPerPage = 0)
         {
-            SqlDataReader DR = await Utils.NQ(TaxRemittanceAccount.ALL(where, page, itemsPerPage));
+            SqlDataReader DR = await Utils.NQ(Models.TaxRemittanceAccount.ALL(where, page, itemsPerPage));
             return DTO.TaxRemittanceAccount(DR);
         }
         #endregion
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         #region Gets (ordered)
         public static async Task<List<TaxRemittanceAccount>> Gets(string where, int page, int itemsPerPage, string order)
         {
-            SqlDataReader DR = await Utils.NQ(TaxRemittanceAccount.ALL(where, page, itemsPerPage) + order);
+            SqlDataReader DR = await Utils.NQ(Models.TaxRemittanceAccount.ALL(where, page, itemsPerPage) + order);
             return DTO.TaxRemittanceAccount(DR);
         }
         #endregion
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         #region GetsBy
         public static async Task<List<TaxRemittanceAccount>> GetsBy(string where, string argName, int argValue, int page = 1, int itemsPerPage = 0)
         {
-            SqlDataReader DR = await Utils.NQ(TaxRemittanceAccount.ALL(where, page, itemsPerPage) + " and " + argName + " = " + argValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await Utils.NQ(Models.TaxRemittanceAccount.ALL(where, page, itemsPerPage) + " and " + argName + " = " + argValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxRemittanceAccount(DR);
         }
         #endregion

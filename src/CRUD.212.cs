@@ -30,19 +30,19 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<ComplianceReport>> ComplianceReport(string p, int cp, int ci)
 		{
-			SqlDataReader oR = await Utils.V(ComplianceReport.ALL(p, cp, ci));
+			SqlDataReader oR = await Utils.V(Models.ComplianceReport.ALL(p, cp, ci));
 			return DTO.ComplianceReport(oR);
 		}
 		public static async Task<List<ComplianceReport>> ComplianceReport(string p, string X, int id, int cp, int ci)
 		{
-			SqlDataReader oR = await Utils.V(ComplianceReport.ALL(p, cp, ci) +
+			SqlDataReader oR = await Utils.V(Models.ComplianceReport.ALL(p, cp, ci) +
 				global::A.OTWB.B(1493668) + X +
 				global::A.OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture));
 			return DTO.ComplianceReport(oR);
 		}
 		public static async Task<List<ComplianceReport>> ComplianceReport(string p, int cp, int ci, string X)
 		{
-			SqlDataReader oR = await Utils.V(ComplianceReport.ALL(p, cp, ci) + X);
+			SqlDataReader oR = await Utils.V(Models.ComplianceReport.ALL(p, cp, ci) + X);
 			return DTO.ComplianceReport(oR);
 		}
 		public static async Task<List<ComplianceReported>> POST(ComplianceReported CR)

@@ -40,19 +40,19 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TruckRouting>> TruckRouting(string UserID_str_ = "null", int FK_LocationID = 0, int FK_TruckID = 0)
         {
-            var x = await Utils.GetDTAsync(TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID));
+            var x = await Utils.GetDTAsync(Models.TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID));
             return DTO.TruckRouting(x);
         }
         public static async Task<List<TruckRouting>> DashboardTruckTripsByDestination_S4(string UserID_str_, string FieldName, int ccppDepartmentsEntryId, int FK_LocationID, int FK_TruckID)
         {
-            var n = TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID);
+            var n = Models.TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID);
             n = n + " AND " + FieldName + " = " + ccppDepartmentsEntryId.ToString(CultureInfo.InvariantCulture);
             var x = await Utils.GetDTAsync(n);
             return DTO.TruckRouting(x);
         }
         public static async Task<List<TruckRouting>> OplTruckStatus_S4(string UserID_str_, int FK_LocationID, int FK_TruckID, string WhereClause)
         {
-            var n = TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID);
+            var n = Models.TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID);
             n = n + WhereClause;
 
             var x = await Utils.GetDTAsync(n);

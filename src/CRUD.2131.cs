@@ -35,17 +35,17 @@ namespace ErpWeb.Services.Models
         }
 
         public async Task<List<Vacancy>> Vacancy(string filter, int is_deleted, int limit) {
-            var sqlDataReader = await V($@"{Vacancy.ALL(filter, is_deleted, limit)}");
+            var sqlDataReader = await V($@"{Models.Vacancy.ALL(filter, is_deleted, limit)}");
             return (DTO.Vacancy(sqlDataReader));
         }
 
         public async Task<List<Vacancy>> GetAllWhere(string filter, string where, int is_deleted_and, int is_deleted, int limit) {
-            var sqlDataReader = await V($@"{Vacancy.ALL(filter, is_deleted, limit)}{ where }[is_deleted]={ is_deleted_and.ToString(CultureInfo.InvariantCulture)}");
+            var sqlDataReader = await V($@"{Models.Vacancy.ALL(filter, is_deleted, limit)}{ where }[is_deleted]={ is_deleted_and.ToString(CultureInfo.InvariantCulture)}");
             return (DTO.Vacancy(sqlDataReader));
         }
 
         public async Task<List<Vacancy>> GetAllWhere98(string filter, int is_deleted, int limit, string where) {
-            var sqlDataReader = await V($@"{Vacancy.ALL(filter, is_deleted, limit)}{ where }");
+            var sqlDataReader = await V($@"{Models.Vacancy.ALL(filter, is_deleted, limit)}{ where }");
             return (DTO.Vacancy(sqlDataReader));
         }
 

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             string new_values = "", key = "";
             string old_txtValue, new_txtValue;
 
-            var Current = await A(item);
+            var Current = await VatFilingAttachmentCheck(item);
             new_txtValue = Utils.valNull((item as VatFilingAttachmentType).EntryID.ToString(CultureInfo.InvariantCulture), true);
             key = key + @",""EntryID"":" + new_txtValue;
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             return _;
         }
 
-        private static async Task<VatFilingAttachment> A(VatFilingAttachment VatFilingAttachment)
+        private static async Task<VatFilingAttachment> VatFilingAttachmentCheck(VatFilingAttachment VatFilingAttachment)
         {
             List<VatFilingAttachment> _;
             _ = await CRUD.VatFilingAttachment(VatFilingAttachment.EntryID);

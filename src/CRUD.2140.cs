@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(Input, Utils.CrudAction.Delete);
             string Logs = "";
             string EntryID = "";
-            VehicleAccidentReportAttachmentType old = await CRUD.A(Input);
+            VehicleAccidentReportAttachmentType old = await CRUD.VehicleAccidentReportAttachmentTypeCheck(Input);
             EntryID = Input.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID))
                 EntryID = "null";
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             string Where = "";
             string Value = "";
             string Db_Value = "";
-            VehicleAccidentReportAttachmentType old = await CRUD.A(Input);
+            VehicleAccidentReportAttachmentType old = await CRUD.VehicleAccidentReportAttachmentTypeCheck(Input);
             Value = Utils.valNull(Input.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             Where = Where + "\nEntryID = " + Value;
             Value = Utils.valNull(Input.VehicleAccidentReportAttachmentTypeName);
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public async static Task<VehicleAccidentReportAttachmentType> A(VehicleAccidentReportAttachmentType Input)
+        public async static Task<VehicleAccidentReportAttachmentType> VehicleAccidentReportAttachmentTypeCheck(VehicleAccidentReportAttachmentType Input)
         {
             List<VehicleAccidentReportAttachmentType> list = await CRUD.VehicleAccidentReportAttachmentType(Input.EntryID);
             if (list == null || list.Count != 1)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<VehicleAccidentReportVictims>> GetVehicleAccidentReportVictims()
     {
-      var dr = await Utils.V("" + VehicleAccidentReportVictims.ALL("", 1, 25));
+      var dr = await Utils.V("" + Models.VehicleAccidentReportVictims.ALL("", 1, 25));
       return DTO.VehicleAccidentReportVictims(dr);
     }
 
@@ -35,19 +35,19 @@ namespace ErpWeb.Services.Models
 
     public static async Task<List<VehicleAccidentReportVictims>> GetVehicleAccidentReportVictimsPaged(string condition, int beginRowNo, int maxRows)
     {
-      var dr = await Utils.V("" + VehicleAccidentReportVictims.ALL(condition, beginRowNo, maxRows));
+      var dr = await Utils.V("" + Models.VehicleAccidentReportVictims.ALL(condition, beginRowNo, maxRows));
       return DTO.VehicleAccidentReportVictims(dr);
     }
 
     public static async Task<List<VehicleAccidentReportVictims>> GetVehicleAccidentReportVictimsByColumn(string condition, string column, int value, int beginRowNo, int maxRows)
     {
-      var dr = await Utils.V("" + VehicleAccidentReportVictims.ALL(condition, beginRowNo, maxRows) + "" + column + "" + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+      var dr = await Utils.V("" + Models.VehicleAccidentReportVictims.ALL(condition, beginRowNo, maxRows) + "" + column + "" + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
       return DTO.VehicleAccidentReportVictims(dr);
     }
 
     public static async Task<List<VehicleAccidentReportVictims>> GetVehicleAccidentReportVictimsWithClause(string condition, int beginRowNo, int maxRows, string clause)
     {
-      var dr = await Utils.V("" + VehicleAccidentReportVictims.ALL(condition, beginRowNo, maxRows) + clause);
+      var dr = await Utils.V("" + Models.VehicleAccidentReportVictims.ALL(condition, beginRowNo, maxRows) + clause);
       return DTO.VehicleAccidentReportVictims(dr);
     }
 

@@ -12,12 +12,12 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<ComplianceReporting>> SELECT()
         {
-            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL());
+            SqlDataReader reader = await Utils.V(Models.ComplianceReporting.ALL());
             return DTO.ComplianceReporting(reader);
         }
         public async static Task<List<ComplianceReporting>> ComplianceReporting(int id)
         {
-            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL() + " and i.compliancereportpk = " + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.ComplianceReporting.ALL() + " and i.compliancereportpk = " + id.ToString(CultureInfo.InvariantCulture));
             return DTO.ComplianceReporting(reader);
         }
         public async static Task<List<ComplianceReporting>> SELECT(string from_date, string to_date)
@@ -31,13 +31,13 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Must provide 'null' or a valid integer for 'to_date' (yyyyMMdd)");
             }
-            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL() + " and i.entrydate > " + from_date + " and i.entrydate < " + to_date);
+            SqlDataReader reader = await Utils.V(Models.ComplianceReporting.ALL() + " and i.entrydate > " + from_date + " and i.entrydate < " + to_date);
             return DTO.ComplianceReporting(reader);
         }
 
         public async static Task<List<ComplianceReporting>> SELECT(string search, int int_from, int int_to)
         {
-            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL(search, int_from, int_to));
+            SqlDataReader reader = await Utils.V(Models.ComplianceReporting.ALL(search, int_from, int_to));
             return DTO.ComplianceReporting(reader);
         }
         public async static Task<List<ComplianceReporting>> SELECT(string search, string from_date, int int_start, int int_from, int int_to)
@@ -47,12 +47,12 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Must provide 'null' or a valid integer for 'from_date' (yyyyMMdd)");
             }
-            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL(search, int_from, int_to) + " and i.entrydate > " + from_date + " and i.pk >= " + int_start.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.ComplianceReporting.ALL(search, int_from, int_to) + " and i.entrydate > " + from_date + " and i.pk >= " + int_start.ToString(CultureInfo.InvariantCulture));
             return DTO.ComplianceReporting(reader);
         }
         public async static Task<List<ComplianceReporting>> SELECT(string search, int int_from, int int_to, string filter)
         {
-            SqlDataReader reader = await Utils.V(ComplianceReporting.ALL(search, int_from, int_to) + filter);
+            SqlDataReader reader = await Utils.V(Models.ComplianceReporting.ALL(search, int_from, int_to) + filter);
             return DTO.ComplianceReporting(reader);
         }
         public async static Task<List<ComplianceReportAttachment>> INSERT(ComplianceReportAttachment new_rec)

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOvernightParkingFeeAttachment>> VehicleOvernightParkingFeeAttachment()
         {
             SqlDataReader SqlR = await Utils.V(
-                VehicleOvernightParkingFeeAttachment.ALL("", 1, 25)
+                Models.VehicleOvernightParkingFeeAttachment.ALL("", 1, 25)
             );
 
             return DTO.VehicleOvernightParkingFeeAttachment(SqlR);
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOvernightParkingFeeAttachment>> SelectByQRYPage(string QRY, int PageIndex, int PageSize)
         {
             SqlDataReader SqlR = await Utils.V(
-                VehicleOvernightParkingFeeAttachment.ALL(QRY, PageIndex, PageSize)
+                Models.VehicleOvernightParkingFeeAttachment.ALL(QRY, PageIndex, PageSize)
             );
 
             return DTO.VehicleOvernightParkingFeeAttachment(SqlR);
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOvernightParkingFeeAttachment>> SelectByQRYPage(string QRYFilter, string QRYOrder, int Limit, int PageIndex, int PageSize)
         {
             SqlDataReader SqlR = await Utils.V(
-                VehicleOvernightParkingFeeAttachment.ALL(QRYFilter, PageIndex, PageSize) + " ORDER BY " + QRYOrder + "LIMIT " + Limit.ToString(CultureInfo.InvariantCulture)
+                Models.VehicleOvernightParkingFeeAttachment.ALL(QRYFilter, PageIndex, PageSize) + " ORDER BY " + QRYOrder + "LIMIT " + Limit.ToString(CultureInfo.InvariantCulture)
             );
 
             return DTO.VehicleOvernightParkingFeeAttachment(SqlR);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOvernightParkingFeeAttachment>> SelectByQRYPage(string QRY, int PageIndex, int PageSize, string QRYOrder)
         {
             SqlDataReader SqlR = await Utils.V(
-                VehicleOvernightParkingFeeAttachment.ALL(QRY, PageIndex, PageSize) + QRYOrder
+                Models.VehicleOvernightParkingFeeAttachment.ALL(QRY, PageIndex, PageSize) + QRYOrder
             );
 
             return DTO.VehicleOvernightParkingFeeAttachment(SqlR);

@@ -14,14 +14,14 @@ namespace ErpWeb.Services.Models
       
         public static async Task<List<VehicleParkingAttachmentType>> GetVehicleParkingAttachmentTypeAsync(string searchFilter, int pageNumberRequested, int pageSizeRequested)
         {
-            SqlDataReader sqlDr = await Utils.V(VehicleParkingAttachmentType.ALL(searchFilter, pageNumberRequested, pageSizeRequested));
+            SqlDataReader sqlDr = await Utils.V(Models.VehicleParkingAttachmentType.ALL(searchFilter, pageNumberRequested, pageSizeRequested));
             
             return DTO.VehicleParkingAttachmentType(sqlDr);
         }
 
         public static async Task<List<VehicleParkingAttachmentType>> GetVehicleParkingAttachmentTypeAsync(string searchFilter, int pageNumberRequested, int pageSizeRequested,string chkstatus)
         {
-            SqlDataReader sqlDr = await Utils.V(VehicleParkingAttachmentType.ALL(searchFilter, pageNumberRequested, pageSizeRequested) + chkstatus);
+            SqlDataReader sqlDr = await Utils.V(Models.VehicleParkingAttachmentType.ALL(searchFilter, pageNumberRequested, pageSizeRequested) + chkstatus);
             
             return DTO.VehicleParkingAttachmentType(sqlDr);
         }
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleParkingAttachmentType>> GetVehicleParkingAttachmentTypeAsync(string searchFilter, string scndlookup, int chkstatus, int pageNumberRequested, int pageSizeRequested)
         {
             long createdBy = long.Parse(scndlookup, NumberStyles.Integer, CultureInfo.InvariantCulture);
-            SqlDataReader sqlDr = await Utils.V(VehicleParkingAttachmentType.ALL(searchFilter, pageNumberRequested, pageSizeRequested) + "and CreatedBy=" + createdBy.ToString(CultureInfo.InvariantCulture) + " and Status=" + chkstatus.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDr = await Utils.V(Models.VehicleParkingAttachmentType.ALL(searchFilter, pageNumberRequested, pageSizeRequested) + "and CreatedBy=" + createdBy.ToString(CultureInfo.InvariantCulture) + " and Status=" + chkstatus.ToString(CultureInfo.InvariantCulture));
             
             return DTO.VehicleParkingAttachmentType(sqlDr);
         }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        private static async Task<VehicleParkingPayments> A(VehicleParkingPayments record)
+        private static async Task<VehicleParkingPayments> VehicleParkingPaymentsCheck(VehicleParkingPayments record)
         {
             List<VehicleParkingPayments> found = await CRUD.VehicleParkingPayments(record.EntryID);
             if (found == null || found.Count != 1) throw new Exception(Tip.RecordNotFound);
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-             VehicleTag existing = await CRUD.A(record);
+             VehicleTag existing = await CRUD.VehicleParkingPaymentsCheck(record);
              newValue = Utils.valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true);
              where += " and EntryID=" + newValue;
              newValue = Utils.valNull(record.VehicleFK.ToString(CultureInfo.InvariantCulture), true);

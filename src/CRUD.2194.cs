@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Wedding>> WeddingList(string QuickFilter, int startRow, int maxRows, string ExtraSql)
         {
             #region Retrieve datatable
-            SqlDataReader data = await Utils.V(Wedding.ALL(QuickFilter, startRow, maxRows) + ExtraSql);
+            SqlDataReader data = await Utils.V(Models.Wedding.ALL(QuickFilter, startRow, maxRows) + ExtraSql);
             #endregion
 
             return DTO.Wedding(data);

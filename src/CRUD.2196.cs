@@ -13,14 +13,14 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList()
         {
-            string SQL = WeddingAttachmentType.ALL("", 1, 25);
+            string SQL = Models.WeddingAttachmentType.ALL("", 1, 25);
             SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }
 
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList(int ID)
         {
-            string SQL = WeddingAttachmentType.ALL() + " WHERE [ID]=" + ID.ToString(CultureInfo.InvariantCulture);
+            string SQL = Models.WeddingAttachmentType.ALL() + " WHERE [ID]=" + ID.ToString(CultureInfo.InvariantCulture);
             SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }
@@ -30,28 +30,28 @@ namespace ErpWeb.Services.Models
             if (p_Name.ToLower() != "null" && p_Name.Length > 150)
                 throw new Exception("value exceeds field length");
 
-            string SQL = WeddingAttachmentType.ALL() + " WHERE [Name]=" + Utils.SingleQuotesExceptNull(p_Name);
+            string SQL = Models.WeddingAttachmentType.ALL() + " WHERE [Name]=" + Utils.SingleQuotesExceptNull(p_Name);
             SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }
 
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList(string Criteria, int PageID, int PageSize)
         {
-            string SQL = WeddingAttachmentType.ALL(Criteria, PageID, PageSize);
+            string SQL = Models.WeddingAttachmentType.ALL(Criteria, PageID, PageSize);
             SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }
 
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList(string Criteria, string FieldName, int FieldValue, int PageID, int PageSize)
         {
-            string SQL = WeddingAttachmentType.ALL(Criteria, PageID, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture);
+            string SQL = Models.WeddingAttachmentType.ALL(Criteria, PageID, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture);
             SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }
 
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList(string Criteria, int PageID, int PageSize, string Ordering)
         {
-            string SQL = WeddingAttachmentType.ALL(Criteria, PageID, PageSize) + Ordering;
+            string SQL = Models.WeddingAttachmentType.ALL(Criteria, PageID, PageSize) + Ordering;
             SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }

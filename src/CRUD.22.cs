@@ -81,8 +81,8 @@ namespace ErpWeb.Services.Models
                         {            
                                 var userData = await ErpWeb.Services.Models.DTO.UserData
                                                             (
-                                                                @"ED -1 SPC dbo.pRptMasterPageGetSystemDetails 1001, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(global::ErpWeb.Services.MyCode.Sessions.UserEntryID, "-1") + ", '' " 
-                                                                    + @" PPRM1 EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "-1") + @"||ActionPageTitle = "
+                                                                @"ED -1 SPC dbo.pRptMasterPageGetSystemDetails 1001, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(global::Sessions.UserEntryID, "-1") + ", '' " 
+                                                                    + @" PPRM1 EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @"||ActionPageTitle = "
                                                                     + record.CreatedBy.Value.ToString() + @"|| ResultTitle = " + "1" + @"||ResultType = " + "1" 
                                                              );
 						 

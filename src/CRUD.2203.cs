@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             List<XValidation> _get_XValidation;
             var _SqlDataReader = await Utils.V(
-                XValidation.ALL(Action, UserId, TenantKey)
+                Models.XValidation.ALL(Action, UserId, TenantKey)
                 );
             _get_XValidation = DTO.XValidation(_SqlDataReader);
             return _get_XValidation;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             List<XValidation> _get_XValidation;
             var _SqlDataReader = await Utils.V(
-                XValidation.ALL(Action, UserId, TenantKey) + 
+                Models.XValidation.ALL(Action, UserId, TenantKey) + 
                 A.OTWB.B(1493668) + Filter + A.OTWB.B(1493675) +  
                 PageIndex.ToString(CultureInfo.InvariantCulture) 
                 );
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             List<XValidation> _get_XValidation;
 
             var _SqlDataReader = await Utils.V(
-                XValidation.ALL(Action, UserId, TenantKey) + Parameter
+                Models.XValidation.ALL(Action, UserId, TenantKey) + Parameter
                 );
             _get_XValidation = DTO.XValidation(_SqlDataReader);
 

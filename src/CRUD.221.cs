@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(AddressLocationGroupMembers.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(Models.AddressLocationGroupMembers.ALL("", 1, 25));
                 return DTO.AddressLocationGroupMembers(dr);
             }
             catch
@@ -30,8 +30,8 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(AddressLocationGroupMembers.ALL("", 0, 0) + " WHERE " +
-                AddressLocationGroupMembers._EntryID + "=" + filterEntryId.ToString(CultureInfo.InvariantCulture));
+                SqlDataReader dr = await Utils.V(Models.AddressLocationGroupMembers.ALL("", 0, 0) + " WHERE " +
+                Models.AddressLocationGroupMembers._EntryID + "=" + filterEntryId.ToString(CultureInfo.InvariantCulture));
                 return DTO.AddressLocationGroupMembers(dr);
             }
             catch
@@ -54,8 +54,8 @@ namespace ErpWeb.Services.Models
                     throw new Exception("The entry parameter is not a valid integer.");
                 }
 
-                SqlDataReader dr = await Utils.V(AddressLocationGroupMembers.ALL("", 0, 0) + " WHERE " +
-                AddressLocationGroupMembers._EntryID + "=" + where + " AND " + AddressLocationGroupMembers._AddressLocationGroupMembersFK + "=" + filterEntryId);
+                SqlDataReader dr = await Utils.V(Models.AddressLocationGroupMembers.ALL("", 0, 0) + " WHERE " +
+                Models.AddressLocationGroupMembers._EntryID + "=" + where + " AND " + Models.AddressLocationGroupMembers._AddressLocationGroupMembersFK + "=" + filterEntryId);
                 return DTO.AddressLocationGroupMembers(dr);
             }
             catch
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(AddressLocationGroupMembers.ALL(filter, pageNumber, pageSize));
+                SqlDataReader dr = await Utils.V(Models.AddressLocationGroupMembers.ALL(filter, pageNumber, pageSize));
                 return DTO.AddressLocationGroupMembers(dr);
             }
             catch
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(AddressLocationGroupMembers.ALL(filter, pageNumber, pageSize) + " WHERE " +
+                SqlDataReader dr = await Utils.V(Models.AddressLocationGroupMembers.ALL(filter, pageNumber, pageSize) + " WHERE " +
                 filterField + "=" + filterValue.ToString(CultureInfo.InvariantCulture));
                 return DTO.AddressLocationGroupMembers(dr);
             }
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(AddressLocationGroupMembers.ALL(filter, pageNumber, pageSize) + orderBy);
+                SqlDataReader dr = await Utils.V(Models.AddressLocationGroupMembers.ALL(filter, pageNumber, pageSize) + orderBy);
                 return DTO.AddressLocationGroupMembers(dr);
             }
             catch
@@ -125,52 +125,52 @@ namespace ErpWeb.Services.Models
                 string sqlProc = "AddressLocationGroupMembersManagement";
 
                 fv = toCreate.AddressLocationGroupMembersFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-                where += " AND " + AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "=" + fv;
+                where += " AND " + Models.AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "=" + fv;
                 values += ", " + fv;
-                cols += ", " + AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK;
-                set += ", @" + AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "= " + fv;
+                cols += ", " + Models.AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK;
+                set += ", @" + Models.AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "= " + fv;
 
                 fv = toCreate.DepartmentFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-                where += " AND " + AddressLocationGroupMembersManagement._DepartmentFK + "=" + fv;
+                where += " AND " + Models.AddressLocationGroupMembersManagement._DepartmentFK + "=" + fv;
                 values += ", " + fv;
-                cols += ", " + AddressLocationGroupMembersManagement._DepartmentFK;
-                set += ", @" + AddressLocationGroupMembersManagement._DepartmentFK + "= " + fv;
+                cols += ", " + Models.AddressLocationGroupMembersManagement._DepartmentFK;
+                set += ", @" + Models.AddressLocationGroupMembersManagement._DepartmentFK + "= " + fv;
 
                 fv = toCreate.DateStarted.ToDateString().valNull();
-                where += " AND " + AddressLocationGroupMembersManagement._DateStarted + "=" + fv;
+                where += " AND " + Models.AddressLocationGroupMembersManagement._DateStarted + "=" + fv;
                 values += ", " + fv;
-                cols += ", " + AddressLocationGroupMembersManagement._DateStarted;
-                set += ", @" + AddressLocationGroupMembersManagement._DateStarted + "= " + fv;
+                cols += ", " + Models.AddressLocationGroupMembersManagement._DateStarted;
+                set += ", @" + Models.AddressLocationGroupMembersManagement._DateStarted + "= " + fv;
 
                 fv = toCreate.DateStopped.ToDateString().valNull();
                 values += ", " + fv;
-                cols += ", " + AddressLocationGroupMembersManagement._DateStopped;
-                set += ", @" + AddressLocationGroupMembersManagement._DateStopped + "= " + fv;
+                cols += ", " + Models.AddressLocationGroupMembersManagement._DateStopped;
+                set += ", @" + Models.AddressLocationGroupMembersManagement._DateStopped + "= " + fv;
 
                 fv = toCreate.CreatedBy.ToString().valNull(true);
                 values += ", " + fv;
-                cols += ", " + AddressLocationGroupMembersManagement._CreatedBy;
-                set += ", @" + AddressLocationGroupMembersManagement._CreatedBy + "= " + fv;
+                cols += ", " + Models.AddressLocationGroupMembersManagement._CreatedBy;
+                set += ", @" + Models.AddressLocationGroupMembersManagement._CreatedBy + "= " + fv;
 
                 fv = toCreate.CreatedOn.ToDateString().valNull();
                 values += ", " + fv;
-                cols += ", " + AddressLocationGroupMembersManagement._CreatedOn;
-                set += ", @" + AddressLocationGroupMembersManagement._CreatedOn + "= " + fv;
+                cols += ", " + Models.AddressLocationGroupMembersManagement._CreatedOn;
+                set += ", @" + Models.AddressLocationGroupMembersManagement._CreatedOn + "= " + fv;
 
                 fv = "null";
                 values += ", " + fv;
-                cols += ", " + AddressLocationGroupMembersManagement._UpdatedBy;
-                set += ", @" + AddressLocationGroupMembersManagement._UpdatedBy + "= " + fv;
+                cols += ", " + Models.AddressLocationGroupMembersManagement._UpdatedBy;
+                set += ", @" + Models.AddressLocationGroupMembersManagement._UpdatedBy + "= " + fv;
 
                 fv = "null";
                 values += ", " + fv;
-                cols += ", " + AddressLocationGroupMembersManagement._UpdatedOn;
-                set += ", @" + AddressLocationGroupMembersManagement._UpdatedOn + "= " + fv;
+                cols += ", " + Models.AddressLocationGroupMembersManagement._UpdatedOn;
+                set += ", @" + Models.AddressLocationGroupMembersManagement._UpdatedOn + "= " + fv;
 
                 fv = "0";
                 values += ", " + fv;
-                cols += ", " + AddressLocationGroupMembersManagement._IsDeleted;
-                set += ", @" + AddressLocationGroupMembersManagement._IsDeleted + "= " + fv;
+                cols += ", " + Models.AddressLocationGroupMembersManagement._IsDeleted;
+                set += ", @" + Models.AddressLocationGroupMembersManagement._IsDeleted + "= " + fv;
 
                 SqlDataReader dr = await Utils.I(sqlProc, cols.Substring(2), values.Substring(2), set.Substring(2), where.Substring(5).Replace("WHERE ", ""));
                 return DTO.AddressLocationGroupMembersManagement(dr);
@@ -206,38 +206,38 @@ namespace ErpWeb.Services.Models
                 fv = toUpdate.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
 
                 string where = "WHERE " +
-                AddressLocationGroupMembersManagement._EntryID + "=" + fv;
+                Models.AddressLocationGroupMembersManagement._EntryID + "=" + fv;
 
                 string sqlProc = "AddressLocationGroupMembersManagement";
 
 
                 fv = toUpdate.AddressLocationGroupMembersFK.ToString(CultureInfo.InvariantCulture).valNull(true);
                 fv2 = currentRecord.AddressLocationGroupMembersFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-                if (fv != fv2) set += ", @" + AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "= " + fv;
+                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "= " + fv;
 
                 fv = toUpdate.DepartmentFK.ToString(CultureInfo.InvariantCulture).valNull(true);
                 fv2 = currentRecord.DepartmentFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-                if (fv != fv2) set += ", @" + AddressLocationGroupMembersManagement._DepartmentFK + "= " + fv;
+                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._DepartmentFK + "= " + fv;
 
                 fv = toUpdate.DateStarted.ToDateString().valNull();
                 fv2 = currentRecord.DateStarted.ToDateString().valNull();
-                if (fv != fv2) set += ", @" + AddressLocationGroupMembersManagement._DateStarted + "= " + fv;
+                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._DateStarted + "= " + fv;
 
                 fv = toUpdate.DateStopped.ToDateString().valNull();
                 fv2 = currentRecord.DateStopped.ToDateString().valNull();
-                if (fv != fv2) set += ", @" + AddressLocationGroupMembersManagement._DateStopped + "= " + fv;
+                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._DateStopped + "= " + fv;
 
                 fv = toUpdate.UpdatedBy.ToString().valNull(true);
                 fv2 = currentRecord.UpdatedBy.ToString().valNull(true);
-                if (fv != fv2) set += ", @" + AddressLocationGroupMembersManagement._UpdatedBy + "= " + fv;
+                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._UpdatedBy + "= " + fv;
 
                 fv = toUpdate.UpdatedOn.ToDateString().valNull();
                 fv2 = currentRecord.UpdatedOn.ToDateString().valNull();
-                if (fv != fv2) set += ", @" + AddressLocationGroupMembersManagement._UpdatedOn + "= " + fv;
+                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._UpdatedOn + "= " + fv;
 
                 fv = toUpdate.IsDeleted.ToString().valNull(true);
                 fv2 = currentRecord.IsDeleted.ToString().valNull(true);
-                if (fv != fv2) set += ", @" + AddressLocationGroupMembersManagement._IsDeleted + "= " + fv;
+                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._IsDeleted + "= " + fv;
 
 
                 if (set == "")
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
                     eId = "null";
                 }
 
-                where += "WHERE " + AddressLocationGroupMembersManagement._EntryID + "=" + eId;
+                where += "WHERE " + Models.AddressLocationGroupMembersManagement._EntryID + "=" + eId;
                 return await Utils.M(sqlProc, where.Substring(5).Replace("WHERE ", ""));
 
             }

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 			if (item.UpdatedBy.HasValue && s.CreatedBy.HasValue && s.CreatedBy.Value != item.UpdatedBy.Value)
 			{
 				///Check for Supervisor action.
-				List<Config> configs = await DTO.Config("where name = '" + Config.PARAM_USERID + "' and Active = 1 and SoftDeleted = 0 and value = " + item.UpdatedBy.Value.ToString());
+				List<Config> configs = await DTO.Config("where name = '" + Models.Config.PARAM_USERID + "' and Active = 1 and SoftDeleted = 0 and value = " + item.UpdatedBy.Value.ToString());
 				if (configs != null)
 					return s; // Grant permission without check.
 					

@@ -148,11 +148,11 @@ namespace ErpWeb.Services.Models
             if (Old.SysRowVersion != Temp.SysRowVersion) throw new Exception(AlertMessages.Data_has_changed_please_refresh_and_try_again);
             if (Temp.UpdatedBy.HasValue && Old.CreatedBy.HasValue && Old.CreatedBy.Value != Temp.UpdatedBy.Value)
             {
-                List<Config> lTemp = await DTO.Config(Config.ALL(Temp.UpdatedBy.Value.ToString()));
+                List<Config> lTemp = await DTO.Config(Models.Config.ALL(Temp.UpdatedBy.Value.ToString()));
                 if (lTemp != null)
                     return (Old);
 
-                List<UserData> udTemp = await DTO.UserData(UserData.ALL(Utils.GetSessionValue(Sessions.UserEntryID, "NULL"), Utils.GetSessionValue(Sessions.SessionID, "NULL"), Old.CreatedBy.Value.ToString(), 1, 1));
+                List<UserData> udTemp = await DTO.UserData(Models.UserData.ALL(Utils.GetSessionValue(Sessions.UserEntryID, "NULL"), Utils.GetSessionValue(Sessions.SessionID, "NULL"), Old.CreatedBy.Value.ToString(), 1, 1));
                 if (udTemp != null && udTemp.Count > 0 && udTemp[0].IsActive && !udTemp[0].IsDeleted)
                 {
                     System.Data.DataTable dtTemp = await Utils.GetDTAsync("c_TieuserXUsers xUser on xUser.TieUserEntryid = (select tieuserentryid from admuser where entryid = " + Temp.UpdatedBy.Value.ToString() + ", " + Old.CreatedBy.Value.ToString() + "));", false, "", "");

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader reader = await Utils.V(CaseFilingAttachmentType.ALL("", 1, 25));
+                SqlDataReader reader = await Utils.V(Models.CaseFilingAttachmentType.ALL("", 1, 25));
                 var finalResult = DTO.CaseFilingAttachmentType(reader);
                 return finalResult;
             }
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader reader = await Utils.V(CaseFilingAttachmentType.ALL(Description, recordPage, LimitPerPage));
+                SqlDataReader reader = await Utils.V(Models.CaseFilingAttachmentType.ALL(Description, recordPage, LimitPerPage));
                 var finalResult = DTO.CaseFilingAttachmentType(reader);
                 return finalResult;
             }
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader reader = await Utils.V(CaseFilingAttachmentType.ALL(Description, recordPage, LimitPerPage) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
+                SqlDataReader reader = await Utils.V(Models.CaseFilingAttachmentType.ALL(Description, recordPage, LimitPerPage) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
                 var finalResult = DTO.CaseFilingAttachmentType(reader);
                 return finalResult;
             }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader reader = await Utils.V(CaseFilingAttachmentType.ALL(Description, recordPage, LimitPerPage) + Filter);
+                SqlDataReader reader = await Utils.V(Models.CaseFilingAttachmentType.ALL(Description, recordPage, LimitPerPage) + Filter);
                 var finalResult = DTO.CaseFilingAttachmentType(reader);
                 return finalResult;
             }

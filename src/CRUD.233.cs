@@ -27,19 +27,19 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CaseHearingAppearance>> GetCaseHearingAppearances(string search, int pageIndex, int pageSize)
 		{
-			SqlDataReader reader = await Utils.V(CaseHearingAppearance.ALL(search, pageIndex, pageSize));
+			SqlDataReader reader = await Utils.V(Models.CaseHearingAppearance.ALL(search, pageIndex, pageSize));
 			return DTO.CaseHearingAppearance(reader);
 		}
 
 		public static async Task<List<CaseHearingAppearance>> GetCaseHearingAppearancesByField(string search, int pageIndex, int pageSize, string field, int fieldValue)
 		{
-			SqlDataReader reader = await Utils.V(CaseHearingAppearance.ALL(search, pageIndex, pageSize) + OTWB.B(1493668) + field + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader reader = await Utils.V(Models.CaseHearingAppearance.ALL(search, pageIndex, pageSize) + OTWB.B(1493668) + field + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.CaseHearingAppearance(reader);
 		}
 
 		public static async Task<List<CaseHearingAppearance>> GetCaseHearingAppearancesWhere(string search, int pageIndex, int pageSize, string condition)
 		{
-			SqlDataReader reader = await Utils.V(CaseHearingAppearance.ALL(search, pageIndex, pageSize) + condition);
+			SqlDataReader reader = await Utils.V(Models.CaseHearingAppearance.ALL(search, pageIndex, pageSize) + condition);
 			return DTO.CaseHearingAppearance(reader);
 		}
 

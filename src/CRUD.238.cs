@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment()
         {
 
-            SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.CaseRulingAttachment.ALL("", 1, 25));
             return DTO.CaseRulingAttachment(dr);
 
         }
@@ -42,19 +42,19 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(string sign, int offset, int size)
         {
 
-            SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL(sign, offset, size));
+            SqlDataReader dr = await Utils.V(Models.CaseRulingAttachment.ALL(sign, offset, size));
             return DTO.CaseRulingAttachment(dr);
 
         }
         public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(string sign, string field, int value, int offset, int size)
         {
-            SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL(sign, offset, size) + "" + (field ?? "").Replace("'", "''") + "" + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.CaseRulingAttachment.ALL(sign, offset, size) + "" + (field ?? "").Replace("'", "''") + "" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.CaseRulingAttachment(dr);
         }
         public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(string sign, int offset, int size, string condition)
         {
 
-            SqlDataReader dr = await Utils.V(CaseRulingAttachment.ALL(sign, offset, size) + condition);
+            SqlDataReader dr = await Utils.V(Models.CaseRulingAttachment.ALL(sign, offset, size) + condition);
             return DTO.CaseRulingAttachment(dr);
         }
         public static async Task<List<CaseRulingAttachmentType>> Create(CaseRulingAttachmentType caseRulingAttachmentType)

@@ -16,21 +16,21 @@ namespace ErpWeb.Services.Models
         // select all complaints (Paged)
         public static async Task<List<ComplaintType>> ComplaintType(string CaseNumber, int skip, int take)
         {
-            SqlDataReader dr = await Utils.V(ComplaintType.ALL(CaseNumber, skip, take));
+            SqlDataReader dr = await Utils.V(Models.ComplaintType.ALL(CaseNumber, skip, take));
             return DTO.ComplaintType(dr);
         }
 
         // select complaints that follow the last sort value of one column
         public static async Task<List<ComplaintType>> ComplaintType(string CaseNumber, string sortname, int lastSortNum, int skip, int take)
         {
-            SqlDataReader dr = await Utils.V(ComplaintType.ALL(CaseNumber, skip, take) + " and " + sortname + " > " + lastSortNum.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.ComplaintType.ALL(CaseNumber, skip, take) + " and " + sortname + " > " + lastSortNum.ToString(CultureInfo.InvariantCulture));
             return DTO.ComplaintType(dr);
         }
 
         // select a limited number of complaints, sorted on one column
         public static async Task<List<ComplaintType>> ComplaintType(string CaseNumber, int skip, int take, string sortname)
         {
-            SqlDataReader dr = await Utils.V(ComplaintType.ALL(CaseNumber, skip, take) + sortname);
+            SqlDataReader dr = await Utils.V(Models.ComplaintType.ALL(CaseNumber, skip, take) + sortname);
             return DTO.ComplaintType(dr);
         }
         #endregion
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             oldvals += " | " + val;
             newvals += ", IsDeleted=" + val;
 
-            SqlDataReader dr = await Utils.I(DefendantCounsel.TABLENAME, fields.Substring(2), oldvals.Substring(2), newvals.Substring(2), vals.Substring(5).Replace("'" + Constants.sqlDateNowAsString + "'", Constants.sqlDateNowAsString));
+            SqlDataReader dr = await Utils.I(Models.DefendantCounsel.TABLENAME, fields.Substring(2), oldvals.Substring(2), newvals.Substring(2), vals.Substring(5).Replace("'" + Constants.sqlDateNowAsString + "'", Constants.sqlDateNowAsString));
             return DTO.DefendantCounsel(dr);
         }
 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             string vals = "";
             string val;
 
-            DefendantCounsel DefendantCounselPre = await CRUD.SelectOne(defendantcounsel);
+            DefendantCounsel DefendantCounselPre = await CRUD.DefendantCounselUpdate(defendantcounsel);
 
             val = defendantcounsel.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             vals += ", Who=" + val;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             if(fields == "")
                 return null;
 
-            SqlDataReader dr = await Utils.K(DefendantCounsel.TABLENAME, fields.Substring(2), vals.Substring(5).Replace("'" + Constants.sqlDateNowAsString + "'", Constants.sqlDateNowAsString));
+            SqlDataReader dr = await Utils.K(Models.DefendantCounsel.TABLENAME, fields.Substring(2), vals.Substring(5).Replace("'" + Constants.sqlDateNowAsString + "'", Constants.sqlDateNowAsString));
             return DTO.DefendantCounsel(dr);
         }
 
@@ -161,11 +161,11 @@ namespace ErpWeb.Services.Models
             string vals = "";
             string val;
 
-            DefendantCounsel defendantcounselPre = await CRUD.SelectOne(defendantcounsel);
+            DefendantCounsel defendantcounselPre = await CRUD.DefendantCounselUpdate(defendantcounsel);
 
             val = defendantcounsel.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(val)) val = Constants.notApplicablevalue; vals += ", Who=" + val;
 
-            int rowsAffected = await Utils.M(DefendantCounsel.TABLENAME, vals.Substring(5).Replace("'" + Constants.sqlDateNowAsString + "'", Constants.sqlDateNowAsString));
+            int rowsAffected = await Utils.M(Models.DefendantCounsel.TABLENAME, vals.Substring(5).Replace("'" + Constants.sqlDateNowAsString + "'", Constants.sqlDateNowAsString));
             return rowsAffected;
         }
 

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                                                 "FROM SelectForLogin u " +
                                                 "      INNER JOIN TabApplicationFeature f ON f.ApplicationFK = u.UserRoleFK " +
                                                 "      INNER JOIN TabApplicationFeatureUI a ON a.ApplicationFeatureFK = f.EntryID AND a.UIFeatureFK = " + UIFeature.ProjectAssignment + " AND IsCASBAV = 0 " +
-                                                "WHERE u.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND u.[SessionID] = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "' AND u.UserRoleFK = " + UserRole.ProjectUser + " AND u.ProjectFk = " + theEmployeeTerminatedProcessingt.CreatedBy.Value.ToString() + " AND f.Action = " + 1.ToString() + " AND a.Action = " + 1.ToString());
+                                                "WHERE u.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND u.[SessionID] = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "' AND u.UserRoleFK = " + Models.UserRole.ProjectUser + " AND u.ProjectFk = " + theEmployeeTerminatedProcessingt.CreatedBy.Value.ToString() + " AND f.Action = " + 1.ToString() + " AND a.Action = " + 1.ToString());
 
                 if (theUsers != null && theUsers.Count > 0 && theUsers[0].IsActive && !theUsers[0].IsDeleted)
                 {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TodoGroup>> GetAsync(string Filter, string sorting, int offset, int page, int RecordsPerPage)
         {
-            string SQL = TodoGroup.ALL(Filter, page, RecordsPerPage)
+            string SQL = Models.TodoGroup.ALL(Filter, page, RecordsPerPage)
                 + @" ORDER BY " + sorting +
                 @"
                     OFFSET " + offset.ToString(CultureInfo.InvariantCulture);
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TodoGroup>> GetAsync(string Filter, int page, int RecordsPerPage, string clause)
         {
-            SqlDataReader dr = await Utils.V(TodoGroup.ALL(Filter, page, RecordsPerPage) + clause);
+            SqlDataReader dr = await Utils.V(Models.TodoGroup.ALL(Filter, page, RecordsPerPage) + clause);
 
             return DTO.TodoGroup(dr);
         }
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             string WHERE = "", RequestValues = "";
             var vRequest = "";
             var vDB = "";
-            TodoGroupMember rDB = await CRUD.A(r);
+            TodoGroupMember rDB = await CRUD.TodoGroupMemberCheck(r);
             TodoGroupMember oData = rDB;
             rDB = null;
 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(r, MyCode.Utils.CrudAction.Delete);
             string WHERE = "", ir = "";
-            TodoGroupMember rDB = await CRUD.A(r);
+            TodoGroupMember rDB = await CRUD.TodoGroupMemberCheck(r);
             TodoGroupMember oData = rDB;
             rDB = null;
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             return scopedRow;
         }
 
-        public static async Task<TodoGroupMember> A(TodoGroupMember r)
+        public static async Task<TodoGroupMember> TodoGroupMemberCheck(TodoGroupMember r)
         {
             List<TodoGroupMember> DTOgroup = (await TodoGroupMember(r.EntryID)), data;
             data = DTOgroup;

@@ -14,14 +14,14 @@ namespace ErpWeb.Services.Models {
       if (ColumnFilter.ToLower() != "all" && !Int32.TryParse(ColumnFilter, out _))
         throw new Exception("Invalid ColumnFilter");
       SqlDataReader SdrTodoGroupMembers = await V(
-          TodoGroupMember.ALL(TableFilter, ColumnFilter)
+          Models.TodoGroupMember.ALL(TableFilter, ColumnFilter)
       );
       return DTO.TodoGroupMember(SdrTodoGroupMembers);
     }
     public async static Task<List<TodoGroupMember>> TodoGroupMember(
       string TableFilter, int ColumnFilter, int CurrentUserId) {
       SqlDataReader SdrTodoGroupMembers = await V(
-          TodoGroupMember.ALL(TableFilter, ColumnFilter, CurrentUserId)
+          Models.TodoGroupMember.ALL(TableFilter, ColumnFilter, CurrentUserId)
       );
       return DTO.TodoGroupMember(SdrTodoGroupMembers);
     }
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models {
           ? GroupId.ToString(CultureInfo.InvariantCulture)
           : "NULL";
       SqlDataReader SdrTodoGroupMembers = await V(
-          TodoGroupMember.ALL(TableFilter, ColumnFilter, CurrentUserId) +
+          Models.TodoGroupMember.ALL(TableFilter, ColumnFilter, CurrentUserId) +
           " and gm.GroupMemberFK=" + SafeTodoGroupId +
           " and gm.AssignedTo=" + AssignedTo.ToString(CultureInfo.InvariantCulture)
       );
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models {
     public async static Task<List<TodoGroupMember>> TodoGroupMember(
       string TableFilter, int ColumnFilter, int TodoGroupId, string AssignedToList) {
       SqlDataReader SdrTodoGroupMembers = await V(
-          TodoGroupMember.ALL(TableFilter, ColumnFilter, TodoGroupId) +
+          Models.TodoGroupMember.ALL(TableFilter, ColumnFilter, TodoGroupId) +
           AssignedToList
       );
       return DTO.TodoGroupMember(SdrTodoGroupMembers);

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
+using A;
 
 namespace ErpWeb.Services.Models
 {

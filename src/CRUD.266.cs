@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientCarePharmacy>> GetPatientCarePharmacy(string vendorID, int offset, int count)
         {
-            using (var R = await Utils.V(PatientCarePharmacy.ALL(vendorID, offset, count)))
+            using (var R = await Utils.V(Models.PatientCarePharmacy.ALL(vendorID, offset, count)))
             {
                 return DTO.PatientCarePharmacy(R);
             }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientCarePharmacy>> GetPatientCarePharmacy(string vendorID, string columnName, int columnValue, int offset, int count)
         {
-            using (var R = await Utils.V(PatientCarePharmacy.ALL(vendorID, offset, count) + global::A.OTWB.B(1493668) + columnName + global::A.OTWB.B(1493675) + columnValue.ToString(CultureInfo.InvariantCulture)))
+            using (var R = await Utils.V(Models.PatientCarePharmacy.ALL(vendorID, offset, count) + global::A.OTWB.B(1493668) + columnName + global::A.OTWB.B(1493675) + columnValue.ToString(CultureInfo.InvariantCulture)))
             {
                 return DTO.PatientCarePharmacy(R);
             }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientCarePharmacy>> GetPatientCarePharmacy(string vendorID, int offset, int count, string whereClauses)
         {
-            using (var R = await Utils.V(PatientCarePharmacy.ALL(vendorID, offset, count) + whereClauses))
+            using (var R = await Utils.V(Models.PatientCarePharmacy.ALL(vendorID, offset, count) + whereClauses))
             {
                 return DTO.PatientCarePharmacy(R);
             }

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(X, Utils.CrudAction.Edit);
 
             string Fieldnames = "", Fieldvalue = "", strTxt = "", strFieldval = "";
-            PatientHospitality x = await A(X);
+            PatientHospitality x = await PatientHospitalityCheck(X);
             PatientHospitality y = x; x = null;
 
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(X, Utils.CrudAction.Delete);
 
             string Fieldnames = "", strFieldval = "";
-            PatientHospitality x = await A(X); x = null;
+            PatientHospitality x = await PatientHospitalityCheck(X); x = null;
             strFieldval = X.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             return await Utils.M(T._(1683954), Fieldnames.Substring(5).Replace(T._(1492606), T._(1492621)));
         }
 
-        public async static Task<PatientHospitality> A(PatientHospitality X)
+        public async static Task<PatientHospitality> PatientHospitalityCheck(PatientHospitality X)
         {
             List<PatientHospitality> list = await PatientHospitality(X.EntryID);
             if (list == null || list.Count != 1) throw new Exception(T._(1492669));

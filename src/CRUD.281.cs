@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AccountChartBankAccount>> GetAccountChartBankAccounts(string schema, int entityType, int accountChartTypeID)
         {
-            SqlDataReader CrudReader = await Utils.V(AccountChartBankAccount.ALL( schema, entityType, accountChartTypeID ));
+            SqlDataReader CrudReader = await Utils.V(Models.AccountChartBankAccount.ALL( schema, entityType, accountChartTypeID ));
             return DTO.AccountChartBankAccount( CrudReader );
         }
 
@@ -47,13 +47,13 @@ namespace ErpWeb.Services.Models
             if (fieldName == null || !Regex.IsMatch(fieldName, @"^[A-Za-z_][A-Za-z0-9_\.\[\]]*$"))
                 throw new ArgumentException("Invalid field name.", nameof(fieldName));
 
-            SqlDataReader CrudReader = await Utils.V(AccountChartBankAccount.ALL( schema, entityType, accountChartTypeID ) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader CrudReader = await Utils.V(Models.AccountChartBankAccount.ALL( schema, entityType, accountChartTypeID ) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.AccountChartBankAccount( CrudReader );
         }
 
         public static async Task<List<AccountChartBankAccount>> GetAccountChartBankAccounts(string schema, int entityType, int accountChartTypeID, string SQLWhereString)
         {
-            SqlDataReader CrudReader = await Utils.V(AccountChartBankAccount.ALL( schema, entityType, accountChartTypeID ) + SQLWhereString);
+            SqlDataReader CrudReader = await Utils.V(Models.AccountChartBankAccount.ALL( schema, entityType, accountChartTypeID ) + SQLWhereString);
             return DTO.AccountChartBankAccount( CrudReader );
         }
 

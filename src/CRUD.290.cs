@@ -39,21 +39,21 @@ namespace ErpWeb.Services.Models
         public async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment(string EntryID,int start,int length)
         {
             var reader = await Utils.V(
-                ParkingLocationAttachment.ALL(EntryID, start, length));
+                Models.ParkingLocationAttachment.ALL(EntryID, start, length));
             var dataTransferObjects = DTO.ParkingLocationAttachment(reader);
             return dataTransferObjects;
         }
         public async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment(string EntryID, String whereClause, int iSortCol, int start, int length)
         {
             var reader = await Utils.V(
-                ParkingLocationAttachment.ALL(EntryID, start, length) + " AND " + whereClause + " ORDER BY " + iSortCol.ToString(CultureInfo.InvariantCulture));
+                Models.ParkingLocationAttachment.ALL(EntryID, start, length) + " AND " + whereClause + " ORDER BY " + iSortCol.ToString(CultureInfo.InvariantCulture));
             var dataTransferObjects = DTO.ParkingLocationAttachment(reader);
             return dataTransferObjects;
         }
         public async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment(string EntryID, int start, int length, String whereClause)
         {
             var reader = await Utils.V(
-                ParkingLocationAttachment.ALL(EntryID, start, length) + whereClause);
+                Models.ParkingLocationAttachment.ALL(EntryID, start, length) + whereClause);
             var dataTransferObjects = DTO.ParkingLocationAttachment(reader);
             return dataTransferObjects;
         }

@@ -170,11 +170,11 @@ namespace ErpWeb.Services.Models
 			if (f.UpdatedBy.HasValue && savedRow.CreatedBy.HasValue && savedRow.CreatedBy.Value != f.UpdatedBy.Value) // skip this check if the record is created from server side
 			{
 				//check if a local server user inserted the record
-				var config = await Config("SELECT * FROM " + Config.TableName + " WHERE " + Config.EntryID + "=" + f.UpdatedBy.Value.ToString() + " AND IsLocalServer=1");
+				var config = await Config("SELECT * FROM " + Models.Config.TableName + " WHERE " + Models.Config.EntryID + "=" + f.UpdatedBy.Value.ToString() + " AND IsLocalServer=1");
 				if (config != null) return savedRow; else
 				{
 					//check if the authenticated user has rights to edit the record
-					var ud = await UserData(Sessions.TableName + "=" + GetSessionValue(Sessions.UserEntryID, "null") + " and " + Sessions.SessionID + "=" + GetSessionValue(Sessions.SessionID, "null") + " and " + UserData.EntryId + "=" + savedRow.CreatedBy.Value.ToString() + " and " + UserData.IsActive + "=" + 1 + " and " + UserData.IsDeleted + "=" + 1);
+					var ud = await UserData(Sessions.TableName + "=" + GetSessionValue(Sessions.UserEntryID, "null") + " and " + Sessions.SessionID + "=" + GetSessionValue(Sessions.SessionID, "null") + " and " + Models.UserData.EntryId + "=" + savedRow.CreatedBy.Value.ToString() + " and " + Models.UserData.IsActive + "=" + 1 + " and " + Models.UserData.IsDeleted + "=" + 1);
 					if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
 					{
 						var recs = await GetDTAsync("Get DTO.DegreeClass EntryID, " + f.UpdatedBy.Value.ToString() + ", " + savedRow.CreatedBy.Value.ToString() + " EditSavedBy");

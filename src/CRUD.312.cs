@@ -38,19 +38,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelRoom>> GetHotelRoomDetail(string id, int skip, int top)
         {
-            var result = await Utils.V(HotelRoom.ALL(id, skip, top));
+            var result = await Utils.V(Models.HotelRoom.ALL(id, skip, top));
             return DTO.HotelRoom(result);
         }
 
         public static async Task<List<HotelRoom>> GetHotelRoomDetail(string id, int skip, int top, string filter)
         {
-            var result = await Utils.V(HotelRoom.ALL(id, skip, top) + filter);
+            var result = await Utils.V(Models.HotelRoom.ALL(id, skip, top) + filter);
             return DTO.HotelRoom(result);
         }
 
         public static async Task<List<HotelRoom>> GetHotelRoomDetail(string id, string orderBy, int orderDirection, int skip, int top)
         {
-            var result = await Utils.V(HotelRoom.ALL(id, skip, top) + " ORDER BY " + orderBy + " " + orderDirection.ToString(CultureInfo.InvariantCulture));
+            var result = await Utils.V(Models.HotelRoom.ALL(id, skip, top) + " ORDER BY " + orderBy + " " + orderDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.HotelRoom(result);
         }
         #endregion Hotel Room Type
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             k += ",IsDeleted";
             e += " ,IsDeleted = " + valNull;
 
-            var result = await Utils.I(Config.CONNECTION_STRING_TH, k.Substring(2), s.Substring(2), e.Substring(2), v.Substring(5).Replace("NULL", "NULL"));
+            var result = await Utils.I(Models.Config.CONNECTION_STRING_TH, k.Substring(2), s.Substring(2), e.Substring(2), v.Substring(5).Replace("NULL", "NULL"));
 
 
             return DTO.HotelRoomAmenity(result);
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
 
-            var result = await Utils.K(Config.CONNECTION_STRING_TH, e.Substring(2), sw.Substring(5).Replace("NULL", "NULL"));
+            var result = await Utils.K(Models.Config.CONNECTION_STRING_TH, e.Substring(2), sw.Substring(5).Replace("NULL", "NULL"));
             
             return DTO.HotelRoomAmenity(result);
             
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             sw += " AND EntryID = " + val;
 
 
-            return await Utils.M(Config.CONNECTION_STRING_TH, sw.Substring(5).Replace("NULL", "NULL"));
+            return await Utils.M(Models.Config.CONNECTION_STRING_TH, sw.Substring(5).Replace("NULL", "NULL"));
 
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 			SqlDataReader objdr = null;
 			try
 			{
-				objdr = await Utils.V(HotelRoomCategory.ALL(SearchText, pageNumber12345, pageSize12345) + SqlFilter);
+				objdr = await Utils.V(Models.HotelRoomCategory.ALL(SearchText, pageNumber12345, pageSize12345) + SqlFilter);
 				return DTO.HotelRoomCategory(objdr);
 			}
 			catch (Exception ex)

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return (DTO.JudicialCourt(await (Utils.V(JudicialCourt.ALL(_QUO, _CLS, _PGE)))));
+                return (DTO.JudicialCourt(await (Utils.V(Models.JudicialCourt.ALL(_QUO, _CLS, _PGE)))));
             }
             catch (Exception) { throw; }
         }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!string.IsNullOrEmpty(_OB) && !Regex.IsMatch(_OB, @"^[\w\.\[\]]+$")) throw (new ArgumentException("Invalid sort column."));
 
-                return (DTO.JudicialCourt(await (Utils.V(JudicialCourt.ALL(_QUO, _CLS, _PGE) + global::A.OTWB.B(1493668) + _OB + global::A.OTWB.B(1493675) + _OT.ToString(CultureInfo.InvariantCulture)))));
+                return (DTO.JudicialCourt(await (Utils.V(Models.JudicialCourt.ALL(_QUO, _CLS, _PGE) + global::A.OTWB.B(1493668) + _OB + global::A.OTWB.B(1493675) + _OT.ToString(CultureInfo.InvariantCulture)))));
             }
             catch (Exception) { throw; }
         }
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return (DTO.JudicialCourt(await (Utils.V(JudicialCourt.ALL(_QUO, _CLS, _PGE) + _OB))));
+                return (DTO.JudicialCourt(await (Utils.V(Models.JudicialCourt.ALL(_QUO, _CLS, _PGE) + _OB))));
             }
             catch (Exception) { throw; }
         }

@@ -28,17 +28,17 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<SchoolClass>> SchoolClasses(string like, int take = 50, int skip = 0)
 		{
-			return DTO.SchoolClass(await Utils.V(SchoolClass.ALL(like, take, skip)));
+			return DTO.SchoolClass(await Utils.V(Models.SchoolClass.ALL(like, take, skip)));
 		}
 
 		public static async Task<List<SchoolClass>> FilterClasses(string class_number = null, string namefahrsi = null, int schoolFK = 0, int take = 50, int skip = 0)
 		{
-			return DTO.SchoolClass(await Utils.V(SchoolClass.ALL(class_number, take, skip) + OTWB.B(1493668) + namefahrsi?.Replace("'", "''") + OTWB.B(1493675) + schoolFK.ToString(CultureInfo.InvariantCulture)));
+			return DTO.SchoolClass(await Utils.V(Models.SchoolClass.ALL(class_number, take, skip) + OTWB.B(1493668) + namefahrsi?.Replace("'", "''") + OTWB.B(1493675) + schoolFK.ToString(CultureInfo.InvariantCulture)));
 		}
 
 		public static async Task<List<SchoolClass>> PagingClasses(string like, int take = 50, int skip = 0, string orderby = null)
 		{
-			return DTO.SchoolClass(await Utils.V(SchoolClass.ALL(like, take, skip) + orderby));
+			return DTO.SchoolClass(await Utils.V(Models.SchoolClass.ALL(like, take, skip) + orderby));
 		}
 
 		public static async Task<List<SchoolCourse>> CREATE(SchoolCourse data)

@@ -16,19 +16,19 @@ namespace ErpWeb.Services.Models
     {
 		public static async Task<List<AdmissionApplication>> SearchAdmissionApplication(string searchCriteria, int MaximumRows, int StartRowIndex)
 		{
-			return  DTO.AdmissionApplication(await Utils.V(AdmissionApplication.ALL(searchCriteria, MaximumRows, StartRowIndex)));
+			return  DTO.AdmissionApplication(await Utils.V(Models.AdmissionApplication.ALL(searchCriteria, MaximumRows, StartRowIndex)));
 		}
 		
 		public static async Task<List<AdmissionApplication>> GetAdmissionApplication(string criteria, string fieldName, int id, int MaximumRows, int StartRowIndex)
 		{
-			return DTO.AdmissionApplication(await Utils.V(AdmissionApplication.ALL(criteria, MaximumRows, StartRowIndex) + 
+			return DTO.AdmissionApplication(await Utils.V(Models.AdmissionApplication.ALL(criteria, MaximumRows, StartRowIndex) + 
 					" AND AdmissionApplication." + fieldName + " =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
 		
         public static async Task<List<AdmissionApplication>> SearchAdmissionApplication(string criteria, int MaximumRows, int StartRowIndex, string orderBy)
         {
 			return DTO.AdmissionApplication(
-						await Utils.V(AdmissionApplication.ALL(criteria, MaximumRows, StartRowIndex) + orderBy));
+						await Utils.V(Models.AdmissionApplication.ALL(criteria, MaximumRows, StartRowIndex) + orderBy));
         }
         
         public static async Task<List<AdmissionApplicationAttachment>> CreateAdmissionApplicationAttachment(AdmissionApplicationAttachment thisRecord)
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 		
         private static async Task<AdmissionApplicationAttachment> ValidateExistingData(AdmissionApplicationAttachment record)
         {
-			List<AdmissionApplicationAttachment> existingRecords = await CRUD.AdmissionApplicationAttachment(record.EntryID);
+			List<AdmissionApplicationAttachment> existingRecords = await CRUD.AdmissionApplicationAttachmentSelectById(record.EntryID);
 			if (existingRecords == null || existingRecords.Count != 1) throw new Exception("The record could not be found..");
 			AdmissionApplicationAttachment currentRecord = existingRecords[0];
 			if (currentRecord.SysRowVersion != record.SysRowVersion) throw new Exception("The record has been changed by another user..");

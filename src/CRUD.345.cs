@@ -8,6 +8,7 @@ using System.Web;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
+using A;
 
 namespace ErpWeb.Services.Models
 {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // GET ALL admission  AdmissionApplicationProcessingException
         public static async Task<List<AdmissionApplicationProcessingException>> GetAdmissionApplicationProcessingException()
         {
-            string ssql = AdmissionApplicationProcessingException.ALL("", 1, 25);
+            string ssql = Models.AdmissionApplicationProcessingException.ALL("", 1, 25);
             SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingException> res = DTO.AdmissionApplicationProcessingException(dr);
 
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         // GET LIST ALL admission  AdmissionApplicationProcessingException
         public static async Task<List<AdmissionApplicationProcessingException>> GetFilteredAdmissionApplicationProcessingException(string pSearch, int pPage, int pRows)
         {
-            string ssql = AdmissionApplicationProcessingException.ALL(pSearch, pPage, pRows);
+            string ssql = Models.AdmissionApplicationProcessingException.ALL(pSearch, pPage, pRows);
             SqlDataReader dr = await Utils.V(ssql);
             List<AdmissionApplicationProcessingException> res = DTO.AdmissionApplicationProcessingException(dr);
 

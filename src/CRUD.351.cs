@@ -40,19 +40,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BailRequest>> GetBailRequests(string criteria, int start, int count)
         {
-            var reader = await Utils.V(BailRequest.ALL(criteria, start, count));
+            var reader = await Utils.V(Models.BailRequest.ALL(criteria, start, count));
             return DTO.BailRequest(reader);
         }
 
         public static async Task<List<BailRequest>> GetBailRequests(string criteria, string column, int value, int start, int count)
         {
-            var reader = await Utils.V(BailRequest.ALL(criteria, start, count) + OTWB.B(1493668) + column + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Models.BailRequest.ALL(criteria, start, count) + OTWB.B(1493668) + column + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.BailRequest(reader);
         }
 
         public static async Task<List<BailRequest>> GetBailRequests(string criteria, int start, int count, string extra)
         {
-            var reader = await Utils.V(BailRequest.ALL(criteria, start, count) + extra);
+            var reader = await Utils.V(Models.BailRequest.ALL(criteria, start, count) + extra);
 
             return DTO.BailRequest(reader);
         }

@@ -28,17 +28,17 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(string where_clause = "", int page_number = 0, int pageSize = 0)
 		{
-			SqlDataReader dr = await Utils.V(CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize));
+			SqlDataReader dr = await Utils.V(Models.CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize));
 			return DTO.CaseHearingAttachmentType(dr);
 		}
 		public async static Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(string where_clause, string pEntityFkColumn, int pEntityFkId, int page_number = 0, int pageSize = 0)
 		{
-			SqlDataReader dr = await Utils.V(CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize) + " AND [" + pEntityFkColumn + "]=" + pEntityFkId.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader dr = await Utils.V(Models.CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize) + " AND [" + pEntityFkColumn + "]=" + pEntityFkId.ToString(CultureInfo.InvariantCulture));
 			return DTO.CaseHearingAttachmentType(dr);
 		}
 		public async static Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(string where_clause, int page_number, int pageSize, string order_by)
 		{
-			SqlDataReader dr = await Utils.V(CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize) + order_by);
+			SqlDataReader dr = await Utils.V(Models.CaseHearingAttachmentType.ALL(where_clause, page_number, pageSize) + order_by);
 			return DTO.CaseHearingAttachmentType(dr);
 		}
 		public async static Task<List<CaseHearingType>> Create(CaseHearingType pEntity)

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string strSQLWhere = "";
             string val = "";
             string val1 = "";
-            var rowDB = await A(row);
+            var rowDB = await PaypointCheck(row);
             Paypoint bck = rowDB;
             rowDB = null;
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
             string strSQLWhere = "";
             Paypoint rowDB = null;
-            rowDB = await A(row);
+            rowDB = await PaypointCheck(row);
 
             //WHERE
 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             return data;
         }
 
-        public static async Task<Paypoint> A(Paypoint row)
+        public static async Task<Paypoint> PaypointCheck(Paypoint row)
         {
             var data = await Paypoint(row.EntryID);
             if (data == null || data.Count != 1) throw new Exception("Unable to locate POST Data.");

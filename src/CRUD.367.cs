@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader rdr = null;
 
-            rdr = await Utils.V(CaseWitness.ALL(CaseFormID, startRowIndex, maximumRows));
+            rdr = await Utils.V(Models.CaseWitness.ALL(CaseFormID, startRowIndex, maximumRows));
 
             return DTO.CaseWitness(rdr);
         }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader rdr = null;
 
-            rdr = await Utils.V(CaseWitness.ALL(CaseFormID, startRowIndex, maximumRows) + filter);
+            rdr = await Utils.V(Models.CaseWitness.ALL(CaseFormID, startRowIndex, maximumRows) + filter);
 
             return DTO.CaseWitness(rdr);
         }
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader rdr = null;
 
-            rdr = await Utils.V(CaseWitness.ALL(CaseFormID, startRowIndex, maximumRows) + " and Raw = " + status + " and BasicInfoFK = " + basicInfoFK.ToString(CultureInfo.InvariantCulture));
+            rdr = await Utils.V(Models.CaseWitness.ALL(CaseFormID, startRowIndex, maximumRows) + " and Raw = " + status + " and BasicInfoFK = " + basicInfoFK.ToString(CultureInfo.InvariantCulture));
 
             return DTO.CaseWitness(rdr);
         }

@@ -41,19 +41,19 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DetentionRequestProcessingAction>> DetentionRequestProcessingAction(string DetentionRequestFK, int CreatedBy, int ActionTypeFK)
         {
-            SqlDataReader DAR = await Utils.V(DetentionRequestProcessingAction.ALL(DetentionRequestFK, CreatedBy, ActionTypeFK));
+            SqlDataReader DAR = await Utils.V(Models.DetentionRequestProcessingAction.ALL(DetentionRequestFK, CreatedBy, ActionTypeFK));
             return DTO.DetentionRequestProcessingAction(DAR);
 
         }
         public static async Task<List<DetentionRequestProcessingAction>> D(string DetentionRequestFK, string Field, int FieldValue, int CreatedBy, int ActionTypeFK)
         {
-            SqlDataReader DAR = await Utils.V(DetentionRequestProcessingAction.ALL(DetentionRequestFK, CreatedBy, ActionTypeFK) + OTWB.B(1493668) + Field + OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DAR = await Utils.V(Models.DetentionRequestProcessingAction.ALL(DetentionRequestFK, CreatedBy, ActionTypeFK) + OTWB.B(1493668) + Field + OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.DetentionRequestProcessingAction(DAR);
         }
         public static async Task<List<DetentionRequestProcessingAction>> DetentionRequestProcessingAction(string DetentionRequestFK, int CreatedBy, int ActionTypeFK, string EntrySQL)
         {
-            SqlDataReader DAR = await Utils.V(DetentionRequestProcessingAction.ALL(DetentionRequestFK, CreatedBy, ActionTypeFK) + EntrySQL);
+            SqlDataReader DAR = await Utils.V(Models.DetentionRequestProcessingAction.ALL(DetentionRequestFK, CreatedBy, ActionTypeFK) + EntrySQL);
 
 
             return DTO.DetentionRequestProcessingAction(DAR);

@@ -40,14 +40,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SearchWarrantProcessingException>> Post(string TicketID, int ProcessingID, int NextProcessingID)
         {
-            var sdr = await Utils.V(SearchWarrantProcessingException.ALL(TicketID,ProcessingID,NextProcessingID));
+            var sdr = await Utils.V(Models.SearchWarrantProcessingException.ALL(TicketID,ProcessingID,NextProcessingID));
 
             return DTO.SearchWarrantProcessingException(sdr);
         }
 
         public static async Task<List<SearchWarrantProcessingException>> Post(string TicketID, string Notes, int EmpID, int ProcessingID, int NextProcessingID)
         {
-            var sdr = await Utils.V(SearchWarrantProcessingException.ALL(TicketID,ProcessingID,NextProcessingID) + Strings._1913 + Notes + Strings._1914 + EmpID.ToString(CultureInfo.InvariantCulture));
+            var sdr = await Utils.V(Models.SearchWarrantProcessingException.ALL(TicketID,ProcessingID,NextProcessingID) + Strings._1913 + Notes + Strings._1914 + EmpID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.SearchWarrantProcessingException(sdr);
         }
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SearchWarrantProcessingException>> Post(string TicketID, int ProcessingID, int NextProcessingID, string Notes)
         {
-            var sdr = await Utils.V(SearchWarrantProcessingException.ALL(TicketID,ProcessingID,NextProcessingID) + Notes);
+            var sdr = await Utils.V(Models.SearchWarrantProcessingException.ALL(TicketID,ProcessingID,NextProcessingID) + Notes);
 
             return DTO.SearchWarrantProcessingException(sdr);
         }

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleRoadWorthiness>> GetData(string id, int StartIndex, int EndIndex)
         {
             var reader = await Utils.UDT(
-                VehicleRoadWorthiness.ALL(id, StartIndex, EndIndex)
+                Models.VehicleRoadWorthiness.ALL(id, StartIndex, EndIndex)
             );
             return DTO.VehicleRoadWorthiness(reader);
         } //End of GetData
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleRoadWorthiness>> GetData(string id, string SortColumn, int SortOrder, int StartIndex, int EndIndex)
         {
             var reader = await Utils.UDT(
-                VehicleRoadWorthiness.ALL(id, StartIndex, EndIndex) + 
+                Models.VehicleRoadWorthiness.ALL(id, StartIndex, EndIndex) + 
                 " ORDER BY " + SortColumn + 
                 " " + SortOrder.ToString(CultureInfo.InvariantCulture)
             );
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleRoadWorthiness>> GetData(string id, int StartIndex, int EndIndex, string SortColumn)
         {
             var reader = await Utils.UDT(
-                VehicleRoadWorthiness.ALL(id, StartIndex, EndIndex) + SortColumn
+                Models.VehicleRoadWorthiness.ALL(id, StartIndex, EndIndex) + SortColumn
             );
             return DTO.VehicleRoadWorthiness(reader);
         } //End of GetData

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<FsCard> FsCardGetForPost(FsCard oFsCard)
         {
-            List<FsCard> oFsCardExisting = await CRUD.FsCard(oFsCard.EntryID);
+            List<FsCard> oFsCardExisting = await CRUD.getSelectedProduct(oFsCard.EntryID);
             if (oFsCardExisting == null || oFsCardExisting.Count != 1) throw new Exception("Unable to post. Record no longer exists.");
 
             FsCard oFsCardDbObj = oFsCardExisting[0];

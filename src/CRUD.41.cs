@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             return DTO.CourierCustomerFeedback(dr);
         }
 
-        public static async Task<CourierCustomerFeedback> A(CourierCustomerFeedback s)
+        public static async Task<CourierCustomerFeedback> CourierCustomerFeedbackCheck(CourierCustomerFeedback s)
         {
             List<CourierCustomerFeedback> L = await CourierCustomerFeedback(s.EntryID);
             if ((L == null) || (L.Count != 1)) throw new Exception("خطای سیستم");
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(s, CrudAction.Edit);
 
             String Fields = "", Where = "", V = "", VOld = "";
-            CourierCustomerLogin sOld = await A(s); // Check Version
+            CourierCustomerLogin sOld = await CourierCustomerFeedbackCheck(s); // Check Version
 
             V = Utils.valNull(s.EntryID.ToString(), true); Where += " AND EntryID = " + V;
 

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(objBillItemTax, MyCode.Utils.CrudAction.Edit);
             string strUpdatedFields = "", strValues = "", strVal = "", strValue = "";
-            BillItemTax objBillItemTaxCrud = await CRUD.BillItemTaxOld(objBillItemTax);
+            BillItemTax objBillItemTaxCrud = await CRUD.BillItemTaxForUpdate(objBillItemTax);
             BillItemTax objBillItemTaxOld = objBillItemTaxCrud;
             objBillItemTaxCrud = null;
             strVal = MyCode.Utils.valNull((objBillItemTax.EntryID).ToString(CultureInfo.InvariantCulture), true);
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(objBillItemTax, MyCode.Utils.CrudAction.Delete);
             string strUpdatedFields = "", strEntryIDValue = "";
-            BillItemTax objBillItemTaxCrud = await CRUD.BillItemTaxOld(objBillItemTax);
+            BillItemTax objBillItemTaxCrud = await CRUD.BillItemTaxForUpdate(objBillItemTax);
             BillItemTax objBillItemTaxOld = objBillItemTaxCrud;
             objBillItemTaxCrud = null;
             strEntryIDValue = objBillItemTax.EntryID.ToString(CultureInfo.InvariantCulture);

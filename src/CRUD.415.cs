@@ -114,17 +114,17 @@ WHERE GradeID=" + GradeId + " and ModuleName=" + MyCode.Utils.SingleQuotesExcept
         {
             CheckGoodsReceivedNotesAttachmentGradeId(GradeId);
             return     DTO.GoodsReceivedNotesAttachment
-                           (await MyCode.Utils.V(GoodsReceivedNotesAttachment.ALL(GradeId, EntryID, userid)));
+                           (await MyCode.Utils.V(Models.GoodsReceivedNotesAttachment.ALL(GradeId, EntryID, userid)));
         }
         public static async Task<List<GoodsReceivedNotesAttachment>> GetGoodsReceivedNotesAttachments(String GradeID, String ModuleName, int EntryID, int pageSize, int pageIndex)
         {
             CheckGoodsReceivedNotesAttachmentGradeId(GradeID);
-            return DTO.GoodsReceivedNotesAttachment(await MyCode.Utils.V(GoodsReceivedNotesAttachment.ALL(GradeID, pageSize, pageIndex) + @" and ModuleName='" + (ModuleName ?? "").Replace("'", "''") + "' ORDER BY EntryID DESC OFFSET " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.GoodsReceivedNotesAttachment(await MyCode.Utils.V(Models.GoodsReceivedNotesAttachment.ALL(GradeID, pageSize, pageIndex) + @" and ModuleName='" + (ModuleName ?? "").Replace("'", "''") + "' ORDER BY EntryID DESC OFFSET " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<GoodsReceivedNotesAttachment>> Paged(String GradeID, int pageSize, int pageIndex, String ModuleName)
         {
             CheckGoodsReceivedNotesAttachmentGradeId(GradeID);
-            return DTO.GoodsReceivedNotesAttachment(await MyCode.Utils.V(GoodsReceivedNotesAttachment.ALL(GradeID, pageSize, pageIndex) + @" and ModuleName='" + (ModuleName ?? "").Replace("'", "''") + "'"));
+            return DTO.GoodsReceivedNotesAttachment(await MyCode.Utils.V(Models.GoodsReceivedNotesAttachment.ALL(GradeID, pageSize, pageIndex) + @" and ModuleName='" + (ModuleName ?? "").Replace("'", "''") + "'"));
         }
                                 
         public static async Task<List<GoodsReceivedNotesAttachmentType>> Insert(GoodsReceivedNotesAttachmentType i)

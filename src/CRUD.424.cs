@@ -42,14 +42,14 @@ namespace ErpWeb.Services.Models
             if ((que.UpdatedBy != null && orig.CreatedBy != null && orig.CreatedBy.Value != que.UpdatedBy.Value))
             {
                 List<Config>
-                lstCfg = await DTO.Config("where " + Config.FieldName.KeyName + " = 'AllowUpdatingOthersRecords' and UserEntryID = " + que.UpdatedBy.Value.ToString());
+                lstCfg = await DTO.Config("where " + Models.Config.FieldName.KeyName + " = 'AllowUpdatingOthersRecords' and UserEntryID = " + que.UpdatedBy.Value.ToString());
                 if (lstCfg == null)
                 {
                     List<UserData>
-                    lstRel = await DTO.UserData("where " + UserData.FieldName.UserEntryID + " = " +
+                    lstRel = await DTO.UserData("where " + Models.UserData.FieldName.UserEntryID + " = " +
                         Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID= " +
                         Utils.GetSessionValue(Sessions.SessionID, "") + " and RecordID = " + orig.CreatedBy.Value.ToString() +
-                         " and " + UserData.FieldName.IsActive + " = " + 1.ToString() + " and " + UserData.FieldName.IsDeleted + " = " + 1.ToString());
+                         " and " + Models.UserData.FieldName.IsActive + " = " + 1.ToString() + " and " + Models.UserData.FieldName.IsDeleted + " = " + 1.ToString());
 
                     if (lstRel != null && lstRel.Count > 0)
                     {

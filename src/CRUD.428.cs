@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<UserData> UserDatas;
                     List<UserData> UserDatasSP;
-                    UserDatasSP = await DTO.UserData("X.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND X.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND X.RelatedUserFK = " + MaintenanceTypeS.CreatedBy.Value.ToString() + " AND X.AssocType = " + UserData.enumUserDataAssocType.eAlias.GetHashCode().ToString() + " AND X.AssocCategory = " + UserData.enumUserDataAssocCategory.eConnection.GetHashCode().ToString());
+                    UserDatasSP = await DTO.UserData("X.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND X.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND X.RelatedUserFK = " + MaintenanceTypeS.CreatedBy.Value.ToString() + " AND X.AssocType = " + Models.UserData.enumUserDataAssocType.eAlias.GetHashCode().ToString() + " AND X.AssocCategory = " + Models.UserData.enumUserDataAssocCategory.eConnection.GetHashCode().ToString());
                     UserDatas = UserDatasSP;
                     UserDatasSP = null;
                     if (UserDatas != null && UserDatas.Count > 0 && UserDatas[0].IsActive && !UserDatas[0].IsDeleted)
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                         vtblSP = await Utils.GetDTAsync("SELECT X.AssocType FROM sysUserData X WHERE X.Interactive = 1 AND X.RalnotoUserFK = " + MaintenanceType.UpdatedBy.Value.ToString() + " AND X.RelatedUserFK = " + MaintenanceTypeS.CreatedBy.Value.ToString() + " ORDER BY X.AssocType, X.AssocCategory DESC", false, "", "");
                         vtbl = vtblSP;
                         vtblSP = null;
-                        if (vtbl == null || vtbl.Rows.Count == 0 || vtbl.Rows[0][0].ToString() == UserData.enumUserDataAssocType.eManagerApprover.GetHashCode().ToString())
+                        if (vtbl == null || vtbl.Rows.Count == 0 || vtbl.Rows[0][0].ToString() == Models.UserData.enumUserDataAssocType.eManagerApprover.GetHashCode().ToString())
                             throw new Exception(Constants.ResourceFailureMessage.DTO_MaintenanceTypeUpdateNotAllowed);
                         vtbl = null;
                     }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearance>> TaxClearance()
         {
-            return DTO.TaxClearance(await Utils.V(TaxClearance.ALL("", 1, 25)));
+            return DTO.TaxClearance(await Utils.V(Models.TaxClearance.ALL("", 1, 25)));
         }
 
         public static async Task<List<TaxClearance>> Detail(int EntryID)
@@ -37,17 +37,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearance>> TaxClearance(string SortExpression, int PageNumber, int PageSize)
         {
-            return DTO.TaxClearance(await Utils.V(TaxClearance.ALL(SortExpression, PageNumber, PageSize)));
+            return DTO.TaxClearance(await Utils.V(Models.TaxClearance.ALL(SortExpression, PageNumber, PageSize)));
         }
 
         public static async Task<List<TaxClearance>> Filter(string SortExpression, string SearchPhrase, int SearchLimit, int PageNumber, int PageSize)
         {
-            return DTO.TaxClearance(await Utils.V(TaxClearance.ALL(SortExpression, PageNumber, PageSize) + OTWB.B(1493668) + SearchPhrase + OTWB.B(1493675) + SearchLimit.ToString(CultureInfo.InvariantCulture)));
+            return DTO.TaxClearance(await Utils.V(Models.TaxClearance.ALL(SortExpression, PageNumber, PageSize) + OTWB.B(1493668) + SearchPhrase + OTWB.B(1493675) + SearchLimit.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<TaxClearance>> TaxClearance(string SortExpression, int PageNumber, int PageSize, string Entitylist)
         {
-            return DTO.TaxClearance(await Utils.V(TaxClearance.ALL(SortExpression, PageNumber, PageSize) + Entitylist));
+            return DTO.TaxClearance(await Utils.V(Models.TaxClearance.ALL(SortExpression, PageNumber, PageSize) + Entitylist));
         }
 
         public static async Task<TaxClearance> Detail(TaxClearance C)

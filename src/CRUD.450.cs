@@ -134,17 +134,17 @@ namespace ErpWeb.Services.Models
         #endif
         public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(string CenterCode, int subscriberid, int permissionvaluesString)
         {
-            SqlDataReader dr = await Utils.V(TaxClearanceProcessingException.ALL(CenterCode, subscriberid, permissionvaluesString));
+            SqlDataReader dr = await Utils.V(Models.TaxClearanceProcessingException.ALL(CenterCode, subscriberid, permissionvaluesString));
             return DTO.TaxClearanceProcessingException(dr);
         }
         public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(string CenterCode, string option, int optionValue, int subscriberid, int permissionvaluesString)
         {
-            SqlDataReader dr = await Utils.V(TaxClearanceProcessingException.ALL(CenterCode, subscriberid, permissionvaluesString) + " AND " + option + " = " + optionValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.TaxClearanceProcessingException.ALL(CenterCode, subscriberid, permissionvaluesString) + " AND " + option + " = " + optionValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxClearanceProcessingException(dr);
         }
         public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(string CenterCode, int subscriberid, int permissionvaluesString, string optionText)
         {
-            SqlDataReader dr = await Utils.V(TaxClearanceProcessingException.ALL(CenterCode, subscriberid, permissionvaluesString) + optionText);
+            SqlDataReader dr = await Utils.V(Models.TaxClearanceProcessingException.ALL(CenterCode, subscriberid, permissionvaluesString) + optionText);
             return DTO.TaxClearanceProcessingException(dr);
         }
         public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(string CenterCode, string subscriberid, string permissionvaluesString)

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<VerificationPin>> GetVerificationPins(string nWhere, int nEmpId, int nEmpAdminRights)
         {
-            SqlDataReader dr = await RunSpAsync(VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights));
+            SqlDataReader dr = await RunSpAsync(Models.VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights));
             
             List<VerificationPin> t = DTO.VerificationPin(dr);
 
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<VerificationPin>> GetVerificationPins(string nWhere, int nEmpId, int nEmpAdminRights, string nExtraWhere)
         {
-            SqlDataReader dr = await RunSpAsync(VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights) + nExtraWhere);
+            SqlDataReader dr = await RunSpAsync(Models.VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights) + nExtraWhere);
             
             List<VerificationPin> t = DTO.VerificationPin(dr);
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             if (nPinCount == null || (nPinCount.ToLower() != OTWB.B(1525) && !long.TryParse(nPinCount, NumberStyles.Integer, CultureInfo.InvariantCulture, out _)))
                 throw new ArgumentOutOfRangeException(nameof(nPinCount));
-            SqlDataReader dr = await RunSpAsync(VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights) + OTWB.B(1493668) + nPinCount + OTWB.B(1493675) + nCustomerFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await RunSpAsync(Models.VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights) + OTWB.B(1493668) + nPinCount + OTWB.B(1493675) + nCustomerFK.ToString(CultureInfo.InvariantCulture));
             
             List<VerificationPin> t = DTO.VerificationPin(dr);
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CourierStreet>> CourierStreet()
         {
-            return DTO.CourierStreet(await Utils.V(CourierStreet.ALL("", 1, 25)));
+            return DTO.CourierStreet(await Utils.V(Models.CourierStreet.ALL("", 1, 25)));
         }
         public static async Task<List<CourierStreet>> CourierStreet(int StreetID)
         {
@@ -28,16 +28,16 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourierStreet>> CourierStreet(string StreetName, int PageIndex, int PageLength)
         {
-            return DTO.CourierStreet(await Utils.V(CourierStreet.ALL(StreetName, PageIndex, PageLength)));
+            return DTO.CourierStreet(await Utils.V(Models.CourierStreet.ALL(StreetName, PageIndex, PageLength)));
         }
         public static async Task<List<CourierStreet>> CourierStreet(string StreetName, string FieldName, int FieldValue, int PageIndex, int PageLength)
         {
             if (!string.IsNullOrEmpty(FieldName) && !Regex.IsMatch(FieldName, "^[A-Za-z_][A-Za-z0-9_]*$")) throw new Exception("Invalid field name");
-            return DTO.CourierStreet(await Utils.V(CourierStreet.ALL(StreetName, PageIndex, PageLength) + Constants.AND + FieldName + Constants.EQUALS + FieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CourierStreet(await Utils.V(Models.CourierStreet.ALL(StreetName, PageIndex, PageLength) + Constants.AND + FieldName + Constants.EQUALS + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<CourierStreet>> CourierStreet(string StreetName, int PageIndex, int PageLength, string Filter)
         {
-            return DTO.CourierStreet(await Utils.V(CourierStreet.ALL(StreetName, PageIndex, PageLength) + Filter));
+            return DTO.CourierStreet(await Utils.V(Models.CourierStreet.ALL(StreetName, PageIndex, PageLength) + Filter));
         }
         public static async Task<List<CustomerFullName>> CREATE(CustomerFullName OBJ)
         {

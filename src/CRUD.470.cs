@@ -38,17 +38,17 @@ namespace ErpWeb.Services.Models
         //=================================================================
         public static async Task<List<TalviniaApplicationProcessingException>> GetExceptions(string Module, string Date, int top, int Action, int LogsID)
         {
-            return DTO.TalviniaApplicationProcessingException(await Utils.V(TalviniaApplicationProcessingException.ALL(Module, Action, LogsID) + global::A.OTWB.B(1493668) + Date + global::A.OTWB.B(1493675) + top.ToString(CultureInfo.InvariantCulture)));
+            return DTO.TalviniaApplicationProcessingException(await Utils.V(Models.TalviniaApplicationProcessingException.ALL(Module, Action, LogsID) + global::A.OTWB.B(1493668) + Date + global::A.OTWB.B(1493675) + top.ToString(CultureInfo.InvariantCulture)));
         }
         //=================================================================
         public static async Task<List<TalviniaApplicationProcessingException>> GetExceptions(string Module, int Action, int LogsID)
         {
-            return DTO.TalviniaApplicationProcessingException(await Utils.V(TalviniaApplicationProcessingException.ALL(Module, Action, LogsID)));
+            return DTO.TalviniaApplicationProcessingException(await Utils.V(Models.TalviniaApplicationProcessingException.ALL(Module, Action, LogsID)));
         }
         //=================================================================
         public static async Task<List<TalviniaApplicationProcessingException>> GetExceptions(string Module, int Action, int LogsID, string Condition)
         {
-            return DTO.TalviniaApplicationProcessingException(await Utils.V(TalviniaApplicationProcessingException.ALL(Module, Action, LogsID) + Condition));
+            return DTO.TalviniaApplicationProcessingException(await Utils.V(Models.TalviniaApplicationProcessingException.ALL(Module, Action, LogsID) + Condition));
         }
         //=================================================================
         public static async Task<List<TalviniaItems>> Create(TalviniaItems fi)

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var read = await  MyCode.Utils.GetDataReaderAsync(ItemShipment.ALL(search,page,pageSize));
+                var read = await  MyCode.Utils.GetDataReaderAsync(Models.ItemShipment.ALL(search,page,pageSize));
                 return DTO.ItemShipment(read);
 
             }
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var read = await  MyCode.Utils.GetDataReaderAsync(ItemShipment.ALL(search, page, pageSize) + " and Active=1 and DeleteFlag=0 " + filter + " order by a." + orderColumn.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                var read = await  MyCode.Utils.GetDataReaderAsync(Models.ItemShipment.ALL(search, page, pageSize) + " and Active=1 and DeleteFlag=0 " + filter + " order by a." + orderColumn.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 return DTO.ItemShipment(read);
 
             }
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var read = await  MyCode.Utils.GetDataReaderAsync(ItemShipment.ALL(search, page, pageSize) + filter);
+                var read = await  MyCode.Utils.GetDataReaderAsync(Models.ItemShipment.ALL(search, page, pageSize) + filter);
                 return DTO.ItemShipment(read);
 
             }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         #region Port Location
         public static async Task<List<PortLocation>> ReadPortLocation()
         {
-            return DTO.PortLocation(await Utils.V(PortLocation.ALL("", 1, 25)));
+            return DTO.PortLocation(await Utils.V(Models.PortLocation.ALL("", 1, 25)));
         }
 
         public static async Task<List<PortLocation>> ReadPortLocation(int EntryID)
@@ -27,17 +27,17 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PortLocation>> ReadPortLocation(string sortColumn, int pageIndex, int pageSize)
         {
-            return DTO.PortLocation(await Utils.V(PortLocation.ALL(sortColumn, pageIndex, pageSize)));
+            return DTO.PortLocation(await Utils.V(Models.PortLocation.ALL(sortColumn, pageIndex, pageSize)));
         }
 
         public static async Task<List<PortLocation>> ReadPortLocation(string sortColumn, string searchCondition, int filterValue, int pageIndex, int pageSize)
         {
-            return DTO.PortLocation(await Utils.V(PortLocation.ALL(sortColumn, pageIndex, pageSize) + global::A.OTWB.B(1493668) + searchCondition + global::A.OTWB.B(1493675) + filterValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.PortLocation(await Utils.V(Models.PortLocation.ALL(sortColumn, pageIndex, pageSize) + global::A.OTWB.B(1493668) + searchCondition + global::A.OTWB.B(1493675) + filterValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<PortLocation>> ReadPortLocation(string sortColumn, int pageIndex, int pageSize, string searchCondition)
         {
-            return DTO.PortLocation(await Utils.V(PortLocation.ALL(sortColumn, pageIndex, pageSize) + searchCondition));
+            return DTO.PortLocation(await Utils.V(Models.PortLocation.ALL(sortColumn, pageIndex, pageSize) + searchCondition));
         }
         #endregion
 

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorporateGroup>> CorporateGroup(string is_active, int firstRec, int lastRec)
         {
-            return DTO.CorporateGroup(await Utils.V(CorporateGroup.ALL(is_active, firstRec, lastRec)));
+            return DTO.CorporateGroup(await Utils.V(Models.CorporateGroup.ALL(is_active, firstRec, lastRec)));
         }
         public static async Task<List<CorporateGroup>> CorporateGroup(string is_active, string sortBy, int sortDir, int firstRec, int lastRec)
         {
@@ -51,11 +51,11 @@ namespace ErpWeb.Services.Models
                 throw new ArgumentException("Invalid sort column.", nameof(sortBy));
             }
 
-            return DTO.CorporateGroup(await Utils.V(CorporateGroup.ALL(is_active, firstRec, lastRec) + global::A.OTWB.B(1493668) + sortBy + global::A.OTWB.B(1493675) + sortDir.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CorporateGroup(await Utils.V(Models.CorporateGroup.ALL(is_active, firstRec, lastRec) + global::A.OTWB.B(1493668) + sortBy + global::A.OTWB.B(1493675) + sortDir.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<CorporateGroup>> CorporateGroup(string is_active, int firstRec, int lastRec, string orderBy)
         {
-            return DTO.CorporateGroup(await Utils.V(CorporateGroup.ALL(is_active, firstRec, lastRec) + orderBy));
+            return DTO.CorporateGroup(await Utils.V(Models.CorporateGroup.ALL(is_active, firstRec, lastRec) + orderBy));
         }
         #endregion
 

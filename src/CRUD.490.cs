@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List(Of EmployeeGroup)</returns>
         async public static Task<List<EmployeeGroup>> GetEmployeeGroupsByGroup(string groupId, int groupEmployeeArchived = 0, int groupArchived = 0)
         {
-            SqlDataReader reader = await Utils.V(EmployeeGroup.ALL(groupId, groupEmployeeArchived, groupArchived));
+            SqlDataReader reader = await Utils.V(Models.EmployeeGroup.ALL(groupId, groupEmployeeArchived, groupArchived));
             return DTO.EmployeeGroup(reader);
         }
 
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List(Of EmployeeGroup)</returns>
         async public static Task<List<EmployeeGroup>> GetEmployeeGroupsByName(string groupId, string groupName, int isDeleted = 0, int groupEmployeeArchived = 0, int groupArchived = 0)
         {
-            SqlDataReader reader = await Utils.V(EmployeeGroup.ALL(groupId, groupEmployeeArchived, groupArchived)
+            SqlDataReader reader = await Utils.V(Models.EmployeeGroup.ALL(groupId, groupEmployeeArchived, groupArchived)
                 + " AND emg.Name = " + groupName
                 + " AND emg.IsDeleted = " + isDeleted.ToString(CultureInfo.InvariantCulture));
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List(Of EmployeeGroup)</returns>
         async public static Task<List<EmployeeGroup>> GetEmployeeGroupsFiltered(string groupId, int groupEmployeeArchived, int groupArchived, string filter)
         {
-            SqlDataReader reader = await Utils.V(EmployeeGroup.ALL(groupId, groupEmployeeArchived, groupArchived) + filter);
+            SqlDataReader reader = await Utils.V(Models.EmployeeGroup.ALL(groupId, groupEmployeeArchived, groupArchived) + filter);
             return DTO.EmployeeGroup(reader);
         }
     }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpDriverToDestination>> GetCpDriverToDestination()
         {
-            SqlDataReader reader = await Utils.V(CpDriverToDestination.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.CpDriverToDestination.ALL("", 1, 25));
             return DTO.CpDriverToDestination(reader);
         }
 
@@ -43,19 +43,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpDriverToDestination>> GetCpDriverToDestination(string filter, int page, int pageSize)
         {
-            SqlDataReader reader = await Utils.V(CpDriverToDestination.ALL(filter, page, pageSize));
+            SqlDataReader reader = await Utils.V(Models.CpDriverToDestination.ALL(filter, page, pageSize));
             return DTO.CpDriverToDestination(reader);
         }
 
         public static async Task<List<CpDriverToDestination>> GetCpDriverToDestination(string filter, string column, int value, int page, int pageSize)
         {
-            SqlDataReader reader = await Utils.V(CpDriverToDestination.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.CpDriverToDestination.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.CpDriverToDestination(reader);
         }
 
         public static async Task<List<CpDriverToDestination>> GetCpDriverToDestination(string filter, int page, int pageSize, string condition)
         {
-            SqlDataReader reader = await Utils.V(CpDriverToDestination.ALL(filter, page, pageSize) + condition);
+            SqlDataReader reader = await Utils.V(Models.CpDriverToDestination.ALL(filter, page, pageSize) + condition);
             return DTO.CpDriverToDestination(reader);
         }
 

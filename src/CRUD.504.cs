@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async Task<List<CpTravelToDestination>> ReadAllCpTravelToDestination()
 		{
-			SqlDataReader Z = await Utils.V(CpTravelToDestination.ALL("", 1, 25));
+			SqlDataReader Z = await Utils.V(Models.CpTravelToDestination.ALL("", 1, 25));
 			return DTO.CpTravelToDestination(Z);
 		}
 		public static async Task<List<CpTravelToDestination>> ReadCpTravelToDestinationById(int id)
@@ -30,17 +30,17 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<CpTravelToDestination>> ReadCpTravelToDestinationPage(string filter, int page, int pageSize)
 		{
-			SqlDataReader Z = await Utils.V(CpTravelToDestination.ALL(filter, page, pageSize));
+			SqlDataReader Z = await Utils.V(Models.CpTravelToDestination.ALL(filter, page, pageSize));
 			return DTO.CpTravelToDestination(Z);
 		}
 		public static async Task<List<CpTravelToDestination>> ReadCpTravelToDestinationByField(string filter, string field, int value, int page, int pageSize)
 		{
-			SqlDataReader Z = await Utils.V(CpTravelToDestination.ALL(filter, page, pageSize) + "" + field + "" + value.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader Z = await Utils.V(Models.CpTravelToDestination.ALL(filter, page, pageSize) + "" + field + "" + value.ToString(CultureInfo.InvariantCulture));
 			return DTO.CpTravelToDestination(Z);
 		}
 		public static async Task<List<CpTravelToDestination>> ReadCpTravelToDestinationPage(string filter, int page, int pageSize, string suffix)
 		{
-			SqlDataReader Z = await Utils.V(CpTravelToDestination.ALL(filter, page, pageSize) + suffix);
+			SqlDataReader Z = await Utils.V(Models.CpTravelToDestination.ALL(filter, page, pageSize) + suffix);
 			return DTO.CpTravelToDestination(Z);
 		}
 		public static async Task<int> Delete(CpVehicle A)

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             F = "";
             L = "";
 
-            ChatAttachment B1 = await CRUD.GetChatAttachmentAsync(B);
+            ChatAttachment B1 = await CRUD.ChatAttachment(B);
 
             ChatAttachment B0 = B1;
 
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 
             string C, O;
             C = "";
-            ChatAttachment B1 = await CRUD.GetChatAttachmentAsync(B); ChatAttachment B0 = B1; B1 = null;
+            ChatAttachment B1 = await CRUD.ChatAttachment(B); ChatAttachment B0 = B1; B1 = null;
             O = B.EntryID.ToString(); if (string.IsNullOrEmpty(O)) O = "null";
             C += @",EntryID:" + O + "";
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #region Get
         public static async Task<List<NoncorporatePassport>> NoncorporatePassport(int EntryID)
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Config.NoncorporatePassportGET() + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.Config.NoncorporatePassportGET() + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.NoncorporatePassport(rdr);
         }
         #endregion Get
@@ -36,15 +36,15 @@ namespace ErpWeb.Services.Models
         #region GetFiltered
         public static async Task<List<NoncorporatePassport>> GetFiltered(string FilterID, string Filter)
         {
-            if (FilterID.ToLower() != Config.nullData && !int.TryParse(FilterID, out int searchId))
+            if (FilterID.ToLower() != Models.Config.nullData && !int.TryParse(FilterID, out int searchId))
             {
                 throw new Exception("Unable to convert search keyword to an integer value. Keyword Search bypass based on numeric search");
             }
-            if (Filter.ToLower() != Config.nullData && Filter.Length > 50)
+            if (Filter.ToLower() != Models.Config.nullData && Filter.Length > 50)
             {
                 throw new Exception("Keyword search text is too long");
             }
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Config.NoncorporatePassportFiltered() + FilterID + Config.sepWizTicks + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Filter));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.Config.NoncorporatePassportFiltered() + FilterID + Models.Config.sepWizTicks + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Filter));
             return DTO.NoncorporatePassport(rdr);
         }
         #endregion GetFiltered
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             NoncorporatePassport existingRecord = await GetExistingRecord(theRecord);
 
             newValue = ErpWeb.Services.MyCode.Utils.valNull(theRecord.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            theValues = theValues + Config.space + newValue;
+            theValues = theValues + Models.Config.space + newValue;
 
             newValue = ErpWeb.Services.MyCode.Utils.valNull(theRecord.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
             oldValue = ErpWeb.Services.MyCode.Utils.valNull(existingRecord.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (theColumns == "")
                 return null;
 
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.K(Config.NoncorporatePassportUPDATE(), theColumns.Substring(2), theValues.Substring(5).Replace(Config.sep, Config.sepWizTicks));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.K(Models.Config.NoncorporatePassportUPDATE(), theColumns.Substring(2), theValues.Substring(5).Replace(Models.Config.sep, Models.Config.sepWizTicks));
             return DTO.NoncorporatePassport(rdr);
         }
         #endregion Post
@@ -136,10 +136,10 @@ namespace ErpWeb.Services.Models
             NoncorporatePassport existingRecord = await GetExistingRecord(theRecord);
             theValues = theRecord.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(theValues))
-                theValues = Config.nullData;
+                theValues = Models.Config.nullData;
 
-            theColumns = theColumns + Config.space + theValues;
-            return await ErpWeb.Services.MyCode.Utils.M(Config.NoncorporatePassportUPDATE(), theColumns.Substring(5).Replace(Config.sep, Config.sepWizTicks));
+            theColumns = theColumns + Models.Config.space + theValues;
+            return await ErpWeb.Services.MyCode.Utils.M(Models.Config.NoncorporatePassportUPDATE(), theColumns.Substring(5).Replace(Models.Config.sep, Models.Config.sepWizTicks));
         }
         #endregion Delete
         #region GetExistingRecord
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 if (adminConfig != null)
                     return existingRecord;
 
-                List<UserData> creator = await DTO.UserData("@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Config.nullData) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Config.nullData) + ", @EntryID = " + existingRecord.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @RecordCountToReturn = " + 1.ToString());
+                List<UserData> creator = await DTO.UserData("@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Models.Config.nullData) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Models.Config.nullData) + ", @EntryID = " + existingRecord.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @RecordCountToReturn = " + 1.ToString());
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)
                 {
                     DataTable permission = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select count(*) from UserDelegate where DelegateFK = " + theRecord.UpdatedBy.Value.ToString() + " and OwnerFK = " + existingRecord.CreatedBy.Value.ToString() + " and IsDeleted = 0", false, "", "");

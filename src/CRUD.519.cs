@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// LearingForPassportTypeAtt-DB-Reader-[LIST]
         /// </summary>
-        public static async Task<List<NoncorporatePassportAttachment>> A(string pLeqIdInput, string pSearch)
+        public static async Task<List<NoncorporatePassportAttachment>> NoncorporatePassportAttachment(string pLeqIdInput, string pSearch)
         {
             if (pLeqIdInput.ToLower() != "null" && !int.TryParse(pLeqIdInput, out _))
             {
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// LearingForPassportTypeAtt-DB-Reader-Search
         /// </summary>
-        public static async Task<List<NoncorporatePassportAttachment>> A(string pLeqIdInput, string pSearch, int pRowNum, int pageNo = 0, int pagePerCount = 10000)
+        public static async Task<List<NoncorporatePassportAttachment>> NoncorporatePassportAttachment(string pLeqIdInput, string pSearch, int pRowNum, int pageNo = 0, int pagePerCount = 10000)
         {
             var T = DTO.NoncorporatePassportAttachment
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// LearingForPassportTypeAtt-DB-Reader-Search
         /// </summary>
-        public static async Task<List<NoncorporatePassportAttachment>> A(string pLeqIdInput, int pageNo = 0, int pagePerCount = 10000, string pSearch = null)
+        public static async Task<List<NoncorporatePassportAttachment>> NoncorporatePassportAttachment(string pLeqIdInput, int pageNo = 0, int pagePerCount = 10000, string pSearch = null)
         {
             var T = DTO.NoncorporatePassportAttachment(
 

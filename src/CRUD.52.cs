@@ -34,17 +34,17 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string companyID, int locationID, int roleID)
         {
-            var _Dr = await Utils.ToDataReader(DeliveryProgressAttachment.ALL(companyID, locationID, roleID));
+            var _Dr = await Utils.ToDataReader(Models.DeliveryProgressAttachment.ALL(companyID, locationID, roleID));
             return DTO.DeliveryProgressAttachment(_Dr);
         }
         public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string companyID, int locationID, int roleID, string where)
         {
-            var _Dr = await Utils.ToDataReader(DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + where);
+            var _Dr = await Utils.ToDataReader(Models.DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + where);
             return DTO.DeliveryProgressAttachment(_Dr);
         }
         public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string companyID, string orderBy, int skip, int locationID, int roleID)
         {
-            var _Dr = await Utils.ToDataReader(DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + " Order By " + orderBy + " Offset " + skip.ToString(CultureInfo.InvariantCulture));
+            var _Dr = await Utils.ToDataReader(Models.DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + " Order By " + orderBy + " Offset " + skip.ToString(CultureInfo.InvariantCulture));
             return DTO.DeliveryProgressAttachment(_Dr);
         }
 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                 whereQuery += " And EntryID = " + _DeliveryProgressAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
             }
 
-            var _Dr = await Utils.ToDataReader(DeliveryProgressAttachmentType.ALL("null", "null", "null", whereQuery));
+            var _Dr = await Utils.ToDataReader(Models.DeliveryProgressAttachmentType.ALL("null", "null", "null", whereQuery));
 
             var list = DTO.DeliveryProgressAttachmentType(_Dr);
             return list.FirstOrDefault();

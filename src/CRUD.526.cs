@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 var DuplicatedNoncorporateRightsData = await DTO.Config("WHERE C.ConfigName = dbo.SEC_RIGHTS_DuplicatedNoncorporate('" + DuplicatedNoncorporate.UpdatedBy.Value.ToString() + @"','D')");
                 if (DuplicatedNoncorporateRightsData == null)
                 {
-                    var UserDataSource = await DTO.UserData("WHERE EntryId = '" + Utils.GetSessionValue(Utils.Sessions.UserEntryID, "") + @"' AND SessionID = '" + Utils.GetSessionValue(Utils.Sessions.SessionID, "") + @"' AND EntryId <> " + DuplicatedNoncorporateExisting.CreatedBy.Value.ToString() + " AND ISNULL(VL.UltiInfinity,0) >= " + 1.ToString() + " AND IsActive = " + 1.ToString());
+                    var UserDataSource = await DTO.UserData("WHERE EntryId = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @"' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + @"' AND EntryId <> " + DuplicatedNoncorporateExisting.CreatedBy.Value.ToString() + " AND ISNULL(VL.UltiInfinity,0) >= " + 1.ToString() + " AND IsActive = " + 1.ToString());
                     if (UserDataSource != null && UserDataSource.Count > 0 && UserDataSource[0].IsActive && !UserDataSource[0].IsDeleted)
                     {
                         System.Data.DataTable dt2 = await Utils.GetDTAsync("SELECT dbo.SEC_RIGHTS_DuplicatedNoncorporate(" + DuplicatedNoncorporate.UpdatedBy.Value.ToString() + ", " + DuplicatedNoncorporateExisting.CreatedBy.Value.ToString() + ", '', '')", false); if (dt2 == null || dt2.Rows.Count == 0 || dt2.Rows[0][0].ToString() == "D") { throw new Exception("You don't have enough rights to modify this record."); } dt2 = null;

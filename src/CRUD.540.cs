@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<TaxTransTaxNuban>> ViewAll(string EntryID, int TaxID, int BranchId)
         {
-            SqlDataReader reader = await Utils.V(TaxTransTaxNuban.ALL(EntryID, TaxID, BranchId));
+            SqlDataReader reader = await Utils.V(Models.TaxTransTaxNuban.ALL(EntryID, TaxID, BranchId));
             return DTO.TaxTransTaxNuban(reader);
         }
 
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<TaxTransTaxNuban>> ViewAll(string EntryID, int TaxID, int BranchId, string sql)
         {
-            SqlDataReader reader = await Utils.V(TaxTransTaxNuban.ALL(EntryID, TaxID, BranchId) + sql);
+            SqlDataReader reader = await Utils.V(Models.TaxTransTaxNuban.ALL(EntryID, TaxID, BranchId) + sql);
             return DTO.TaxTransTaxNuban(reader);
         }
 
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<TaxTransTaxNuban>> ViewAll(string EntryID, string Field, int Value, int TaxID, int BranchId)
         {
-            SqlDataReader reader = await Utils.V(TaxTransTaxNuban.ALL(EntryID, TaxID, BranchId) + " AND " + Field + " = " + Value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.TaxTransTaxNuban.ALL(EntryID, TaxID, BranchId) + " AND " + Field + " = " + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxTransTaxNuban(reader);
         }
 

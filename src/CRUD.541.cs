@@ -72,7 +72,7 @@ WHERE Employee = {SingleQuotesExceptNull(Employee)}").V();
             return DTO.TaxTransTaxType(oDB);
         }
         //----                                                                            ----//
-        public static async Task<TaxTransTaxType> A(TaxTransTaxType TaxTransTaxType)
+        public static async Task<TaxTransTaxType> TaxTransTaxTypeCheck(TaxTransTaxType TaxTransTaxType)
         {
             //  1
             List<TaxTransTaxType> letaxTranstaxType = await CRUD.TaxTransTaxType(TaxTransTaxType.EntryID);
@@ -87,8 +87,8 @@ WHERE Employee = {SingleQuotesExceptNull(Employee)}").V();
                 if (Config == null)
                 {
                     List<UserData> UserData = await DTO.UserData("SP_TAX_TRANSACTION_TAX_TYPE " +
-                                                $@"'{ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0")}', 
-                                                '{ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")}', 
+                                                $@"'{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', 
+                                                '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', 
                                                 {TaxTransTaxType2.CreatedBy.Value.ToString()}, {1.ToString()}, {1.ToString()}");
                     if (UserData != null && UserData.Count > 0)
                     {
@@ -156,7 +156,7 @@ WHERE Employee = {SingleQuotesExceptNull(Employee)}").V();
             string Fields = "", Parameters = "", V = "", V1, V2;
             V = valNull(CsvCacAffiliates.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Fields += " AND EntryID = " + V;
-            CsvCacAffiliates CsvCacAffiliates1 = await A(CsvCacAffiliates);
+            CsvCacAffiliates CsvCacAffiliates1 = await TaxTransTaxTypeCheck(CsvCacAffiliates);
             V1 = valNull(CsvCacAffiliates.CsvCacCompanyFK.ToString(), true);
             V2 = valNull(CsvCacAffiliates1.CsvCacCompanyFK.ToString(), true);
             if (V1 != V2) Parameters = Parameters + ", " + "CsvCacCompanyFK = " + V1;

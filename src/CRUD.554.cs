@@ -38,28 +38,28 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AllatiaCorporateEmail>> AllatiaCorporateEmailPaged(string search, int page, int pageSize)
         {
-            SqlDataReader sdr = await Utils.V(AllatiaCorporateEmail.ALL(search, page, pageSize));
+            SqlDataReader sdr = await Utils.V(Models.AllatiaCorporateEmail.ALL(search, page, pageSize));
             List<AllatiaCorporateEmail> _result = DTO.AllatiaCorporateEmail(sdr);
             return _result;
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaCorporateEmail>> AllatiaCorporateEmailFiltered(string search, int page, int pageSize, string clause)
         {
-            SqlDataReader sdr = await Utils.V(AllatiaCorporateEmail.ALL(search, page, pageSize) + clause);
+            SqlDataReader sdr = await Utils.V(Models.AllatiaCorporateEmail.ALL(search, page, pageSize) + clause);
             List<AllatiaCorporateEmail> _result = DTO.AllatiaCorporateEmail(sdr);
             return _result;
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaCorporateEmail>> AllatiaCorporateEmailSorted(string search, string column, int value, int page, int pageSize)
         {
-            SqlDataReader sdr = await Utils.V(AllatiaCorporateEmail.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V(Models.AllatiaCorporateEmail.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             List<AllatiaCorporateEmail> _result = DTO.AllatiaCorporateEmail(sdr);
             return _result;
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaCorporateEmail>> AllatiaCorporateEmailAll()
         {
-            SqlDataReader sdr = await Utils.V(AllatiaCorporateEmail.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(Models.AllatiaCorporateEmail.ALL("", 1, 25));
             List<AllatiaCorporateEmail> _result = DTO.AllatiaCorporateEmail(sdr);
             return _result;
         }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
           int pageNumber,
           int pageSize)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(AllatiaSignatoryEmail.ALL(source, pageNumber, pageSize));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.AllatiaSignatoryEmail.ALL(source, pageNumber, pageSize));
             return DTO.AllatiaSignatoryEmail(reader);
         }
 
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
           int pageSize,
           string suffix)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(AllatiaSignatoryEmail.ALL(source, pageNumber, pageSize) + suffix);
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.AllatiaSignatoryEmail.ALL(source, pageNumber, pageSize) + suffix);
             return DTO.AllatiaSignatoryEmail(reader);
         }
 
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
           int pageNumber,
           int pageSize)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(AllatiaSignatoryEmail.ALL(source, pageNumber, pageSize) + global::A.OTWB.B(1493668) + condition + global::A.OTWB.B(1493675) + sortOrder.ToString((IFormatProvider)CultureInfo.InvariantCulture));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.AllatiaSignatoryEmail.ALL(source, pageNumber, pageSize) + global::A.OTWB.B(1493668) + condition + global::A.OTWB.B(1493675) + sortOrder.ToString((IFormatProvider)CultureInfo.InvariantCulture));
             return DTO.AllatiaSignatoryEmail(reader);
         }
 

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                var data = await Utils.RunSpGetData(PickupDetailsAttachment.ALL(orderNo, offset, recordcount));
+                var data = await Utils.RunSpGetData(Models.PickupDetailsAttachment.ALL(orderNo, offset, recordcount));
                 PickupDetailsAttachmentList = DTO.PickupDetailsAttachment(data);
             }
             catch (Exception ex)
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                var data = await Utils.RunSpGetData(PickupDetailsAttachment.ALL(orderNo, offset, recordcount) + ", " + statementNo.SingleQuotesExceptNull() + ", " + statementType.ToString(CultureInfo.InvariantCulture));
+                var data = await Utils.RunSpGetData(Models.PickupDetailsAttachment.ALL(orderNo, offset, recordcount) + ", " + statementNo.SingleQuotesExceptNull() + ", " + statementType.ToString(CultureInfo.InvariantCulture));
                 PickupDetailsAttachmentList = DTO.PickupDetailsAttachment(data);
             }
             catch (Exception ex)
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                var data = await Utils.RunSpGetData(PickupDetailsAttachment.ALL(orderNo, offset, recordcount) + orderBy);
+                var data = await Utils.RunSpGetData(Models.PickupDetailsAttachment.ALL(orderNo, offset, recordcount) + orderBy);
                 PickupDetailsAttachmentList = DTO.PickupDetailsAttachment(data);
             }
             catch (Exception ex)

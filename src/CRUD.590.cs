@@ -49,14 +49,14 @@ namespace ErpWeb.Services.Models
         // All List By Operation Area And IMO Number
         public static async Task<List<VesselNameAppnProcessingException>> VesselNameAppnProcessingExceptionListByArea(string columns, int operationalAreaFK, int ImoNumber)
         {
-            var DR = await ErpWeb.Services.MyCode.Utils.V(VesselNameAppnProcessingException.ALL(columns, operationalAreaFK, ImoNumber));
+            var DR = await ErpWeb.Services.MyCode.Utils.V(Models.VesselNameAppnProcessingException.ALL(columns, operationalAreaFK, ImoNumber));
             return DTO.VesselNameAppnProcessingException(DR);
         }
         //---------------------------------------------------------------------
         // All List By Condition
         public static async Task<List<VesselNameAppnProcessingException>> VesselNameAppnProcessingExceptionListByStatus(string columns, string processingStatusID, int id, int operationalAreaFK, int ImoNumber)
         {
-            var qry = VesselNameAppnProcessingException.ALL(columns, operationalAreaFK, ImoNumber) + global::A.OTWB.B(1493668) + processingStatusID + global::A.OTWB.B(1493675) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var qry = Models.VesselNameAppnProcessingException.ALL(columns, operationalAreaFK, ImoNumber) + global::A.OTWB.B(1493668) + processingStatusID + global::A.OTWB.B(1493675) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             var DR = await ErpWeb.Services.MyCode.Utils.V(qry);
             return DTO.VesselNameAppnProcessingException(DR);
         }
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         // All List By Condition
         public static async Task<List<VesselNameAppnProcessingException>> VesselNameAppnProcessingExceptionListWhere(string columns, int operationalAreaFK, int ImoNumber, string condition)
         {
-            var qry = VesselNameAppnProcessingException.ALL(columns, operationalAreaFK, ImoNumber) + condition;
+            var qry = Models.VesselNameAppnProcessingException.ALL(columns, operationalAreaFK, ImoNumber) + condition;
             var DR = await ErpWeb.Services.MyCode.Utils.V(qry);
             return DTO.VesselNameAppnProcessingException(DR);
         }

@@ -28,19 +28,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<VesselOwnershipAppn>> GALL(string SortExpression, int StartIndex, int PageSize)
         {
-            var reader = await Utils.V(VesselOwnershipAppn.ALL(SortExpression, StartIndex, PageSize));
+            var reader = await Utils.V(Models.VesselOwnershipAppn.ALL(SortExpression, StartIndex, PageSize));
             return DTO.VesselOwnershipAppn(reader);
         }
 
         public static async Task<System.Collections.Generic.List<VesselOwnershipAppn>> GALLBy(string SortExpression, string Column, int Value, int StartIndex, int PageSize)
         {
-            var reader = await Utils.V(VesselOwnershipAppn.ALL(SortExpression, StartIndex, PageSize) + ", @" + Column + " = " + Value.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Models.VesselOwnershipAppn.ALL(SortExpression, StartIndex, PageSize) + ", @" + Column + " = " + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselOwnershipAppn(reader);
         }
 
         public static async Task<System.Collections.Generic.List<VesselOwnershipAppn>> GALL(string SortExpression, int StartIndex, int PageSize, string Filter)
         {
-            var reader = await Utils.V(VesselOwnershipAppn.ALL(SortExpression, StartIndex, PageSize) + Filter);
+            var reader = await Utils.V(Models.VesselOwnershipAppn.ALL(SortExpression, StartIndex, PageSize) + Filter);
             return DTO.VesselOwnershipAppn(reader);
         }
 

@@ -27,8 +27,8 @@ namespace ErpWeb.Services.Models
                         return current;
 
                     var userData = await DTO.UserData("SELECT 1 FROM dbo.UserData " + 
-                        $"WHERE UserEntryID={Utils.GetSessionValue(Utils.Sessions.UserEntryID, "-1")} " +
-                        $"AND SessionID={Utils.GetSessionValue(Utils.Sessions.SessionID, "-1")} " +
+                        $"WHERE UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "-1")} " +
+                        $"AND SessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")} " +
                         $"AND CreatedBy={current.CreatedBy.Value.ToString()} " +
                         $"AND IsActive={1} " +
                         $"AND IsDeleted={1}"

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             fields = "";
             fieldsWhere = "";
             
-            VesselOwnershipAttachmentType oldVesselOwnershipAttachmentType = await CRUD.BringVesselOwnershipAttachmentType(VesselOwnershipAttachmentType);
+            VesselOwnershipAttachmentType oldVesselOwnershipAttachmentType = await CRUD.VesselOwnershipAttachmentType(VesselOwnershipAttachmentType);
             
             val = Utils.valNull(VesselOwnershipAttachmentType.EntryID.ToString(), true);
             fieldsWhere = fieldsWhere + " AND EntryID = " + val;
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 
             fieldsWhere = "";
 
-            VesselOwnershipAttachmentType oldVesselOwnershipAttachmentType = await CRUD.BringVesselOwnershipAttachmentType(VesselOwnershipAttachmentType);
+            VesselOwnershipAttachmentType oldVesselOwnershipAttachmentType = await CRUD.VesselOwnershipAttachmentType(VesselOwnershipAttachmentType);
            
             string val = VesselOwnershipAttachmentType.EntryID.ToString();
             if (string.IsNullOrEmpty(val)) val = "null";

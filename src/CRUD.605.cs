@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<VesselRegisterAppnAttachment> A(VesselRegisterAppnAttachment item)
+        public static async Task<VesselRegisterAppnAttachment> VesselRegisterAppnAttachmentCheck(VesselRegisterAppnAttachment item)
         {
             List<VesselRegisterAppnAttachment> existing = await VesselRegisterAppnAttachment(item.EntryID);
             if (existing == null || existing.Count != 1) throw new Exception(OTWB.B(1492669));
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(item, MyCode.Utils.CrudAction.Edit);
             string changes,oldValue,condition,newValue;changes = oldValue = condition = newValue = "";
-            VesselRegisterAppnAttachmentType loaded = await A(item);
+            VesselRegisterAppnAttachmentType loaded = await VesselRegisterAppnAttachmentCheck(item);
             VesselRegisterAppnAttachmentType dbItem = loaded;
             loaded = null;
             condition = condition + OTWB.B(1492638) + (newValue = ErpWeb.Services.MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true));

@@ -30,19 +30,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselRegisterAttachment>> GetVesselRegisterAttachments(string registerId, int rangeStart, int rangeEnd)
         {
-            var reader = await Utils.V(VesselRegisterAttachment.ALL(registerId, rangeStart, rangeEnd));
+            var reader = await Utils.V(Models.VesselRegisterAttachment.ALL(registerId, rangeStart, rangeEnd));
             return DTO.VesselRegisterAttachment(reader);
         }
 
         public static async Task<List<VesselRegisterAttachment>> GetVesselRegisterAttachments(string registerId, int rangeStart, int rangeEnd, string condition)
         {
-            var reader = await Utils.V(VesselRegisterAttachment.ALL(registerId, rangeStart, rangeEnd) + condition);
+            var reader = await Utils.V(Models.VesselRegisterAttachment.ALL(registerId, rangeStart, rangeEnd) + condition);
             return DTO.VesselRegisterAttachment(reader);
         }
 
         public static async Task<List<VesselRegisterAttachment>> GetVesselRegisterAttachments(string registerId, string sortExpression, int rowOffset, int rangeStart, int rangeEnd)
         {
-            var reader = await Utils.V(VesselRegisterAttachment.ALL(registerId, rangeStart, rangeEnd) + global::A.OTWB.B(1493668) + sortExpression + global::A.OTWB.B(1493675) + rowOffset.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Models.VesselRegisterAttachment.ALL(registerId, rangeStart, rangeEnd) + global::A.OTWB.B(1493668) + sortExpression + global::A.OTWB.B(1493675) + rowOffset.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselRegisterAttachment(reader);
         }
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
             if (item.EntryID != 0)
             {
-                RevisionHistory = await VesselRegisterAttachmentType.GetByEntryID(item.EntryID);
+                RevisionHistory = await Models.VesselRegisterAttachmentType.GetByEntryID(item.EntryID);
                 oldTable = RevisionHistory[0];
             }
 

@@ -167,8 +167,8 @@ namespace ErpWeb.Services.Models
 
                     List<UserData> _ModelUser = await DTO.UserData(
                         "select * from activeusersview " +
-                        "where UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "") + "' " +
-                        "and SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "") + "' " +
+                        "where UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' " +
+                        "and SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' " +
                         "and SenderFK = " + _WsRmtBankEnquiryHdr_Database.CreatedBy.Value.ToString() + " " +
                         "and ProductFK = " + 1.ToString() + " " +
                         "and RoleFK = " + 1.ToString());

@@ -36,17 +36,17 @@ namespace ErpWeb.Services.Models
         public async static Task<List<WsRmtBankEnquiryHdr>> GetWsRmtBankEnquiryHdr(string MasterCatId, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
             string ColumnName = new SqlCommandBuilder().QuoteIdentifier(FieldName);
-            return DTO.WsRmtBankEnquiryHdr(await MyCode.Utils.GetDataReaderAsync(WsRmtBankEnquiryHdr.ALL(MasterCatId, PageNo, PageSize) + " And " + ColumnName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WsRmtBankEnquiryHdr(await MyCode.Utils.GetDataReaderAsync(Models.WsRmtBankEnquiryHdr.ALL(MasterCatId, PageNo, PageSize) + " And " + ColumnName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public async static Task<List<WsRmtBankEnquiryHdr>> GetWsRmtBankEnquiryHdr(string MasterCatId, int PageNo, int PageSize)
         {
-            return DTO.WsRmtBankEnquiryHdr(await MyCode.Utils.GetDataReaderAsync(WsRmtBankEnquiryHdr.ALL(MasterCatId, PageNo, PageSize)));
+            return DTO.WsRmtBankEnquiryHdr(await MyCode.Utils.GetDataReaderAsync(Models.WsRmtBankEnquiryHdr.ALL(MasterCatId, PageNo, PageSize)));
         }
 
         public async static Task<List<WsRmtBankEnquiryHdr>> GetWsRmtBankEnquiryHdr(string MasterCatId, int PageNo, int PageSize, string WhereString)
         {
-            return DTO.WsRmtBankEnquiryHdr(await MyCode.Utils.GetDataReaderAsync(WsRmtBankEnquiryHdr.ALL(MasterCatId, PageNo, PageSize) + WhereString));
+            return DTO.WsRmtBankEnquiryHdr(await MyCode.Utils.GetDataReaderAsync(Models.WsRmtBankEnquiryHdr.ALL(MasterCatId, PageNo, PageSize) + WhereString));
         }
 
         public async static Task<List<WsRmtBankEnquiryIn>> InsertWsRmtBankEnquiryIn(WsRmtBankEnquiryIn input)

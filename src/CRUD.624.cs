@@ -16,13 +16,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr()
         {
-            var cmd = await Utils.V(WsRmtBulkSendPaymentReqStatusHdr.ALL("", 1, 25));
+            var cmd = await Utils.V(Models.WsRmtBulkSendPaymentReqStatusHdr.ALL("", 1, 25));
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> GetByPkId(int id)
         {
-            var cmd = await Utils.V("SELECT * FROM " + WsRmtBulkSendPaymentReqStatusHdr.TABLE_NAME + " WHERE ID=" + id.ToString(CultureInfo.InvariantCulture));
+            var cmd = await Utils.V("SELECT * FROM " + Models.WsRmtBulkSendPaymentReqStatusHdr.TABLE_NAME + " WHERE ID=" + id.ToString(CultureInfo.InvariantCulture));
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }
 
@@ -35,25 +35,25 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Bulk Referemce is not valid. You must not enter a text that excedds 500 characters. Or leave it blank for this field!");
             if (year.ToLower() != sqlNull && !int.TryParse(year, out i))
                 throw new Exception("Year is not valid. You must enter a year in YYYY format e.g 2019. Or leave it blank for this field!");
-            var cmd = await Utils.V("SELECT * FROM " + WsRmtBulkSendPaymentReqStatusHdr.TABLE_NAME + " WHERE TransactionId = " + transactionId + " OR bulkRef =" + Utils.SingleQuotesExceptNull(bulkRef) + " OR YEAR(DatePosted) = " + year);
+            var cmd = await Utils.V("SELECT * FROM " + Models.WsRmtBulkSendPaymentReqStatusHdr.TABLE_NAME + " WHERE TransactionId = " + transactionId + " OR bulkRef =" + Utils.SingleQuotesExceptNull(bulkRef) + " OR YEAR(DatePosted) = " + year);
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string whereClause, int pageNo, int pageSize)
         {
-            var cmd = await Utils.V(WsRmtBulkSendPaymentReqStatusHdr.ALL(whereClause, pageNo, pageSize));
+            var cmd = await Utils.V(Models.WsRmtBulkSendPaymentReqStatusHdr.ALL(whereClause, pageNo, pageSize));
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string whereClause, string orderColumn, int orderDir, int pageNo, int pageSize)
         {
-            var cmd = await Utils.V(WsRmtBulkSendPaymentReqStatusHdr.ALL(whereClause, pageNo, pageSize) + " ORDER BY " + orderColumn + " " + orderDir.ToString(CultureInfo.InvariantCulture));
+            var cmd = await Utils.V(Models.WsRmtBulkSendPaymentReqStatusHdr.ALL(whereClause, pageNo, pageSize) + " ORDER BY " + orderColumn + " " + orderDir.ToString(CultureInfo.InvariantCulture));
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }
 
         public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string whereClause, int pageNo, int pageSize, string orderBy)
         {
-            var cmd = await Utils.V(WsRmtBulkSendPaymentReqStatusHdr.ALL(whereClause, pageNo, pageSize) + orderBy);
+            var cmd = await Utils.V(Models.WsRmtBulkSendPaymentReqStatusHdr.ALL(whereClause, pageNo, pageSize) + orderBy);
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
         }
         #endregion
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             colsVal = "" + colsVal + ", " + tempval + "";
             colsSet = colsSet + ", TransactionId=" + tempval;
 
-            var cmd = await Utils.I(WsRmtBulkSendPaymentReqStatusHdr.TABLE_NAME, colsCur.Substring(2), colsVal.Substring(2), colsSet.Substring(2), duplicateWhere.Substring(5).Replace("''", "NULL"));
+            var cmd = await Utils.I(Models.WsRmtBulkSendPaymentReqStatusHdr.TABLE_NAME, colsCur.Substring(2), colsVal.Substring(2), colsSet.Substring(2), duplicateWhere.Substring(5).Replace("''", "NULL"));
             return DTO.WsRmtBulkSendPaymentReqStatusIn(cmd);
         }
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             if (cols == "")
                 return null;
 
-            var cmd = await Utils.K(WsRmtBulkSendPaymentReqStatusHdr.TABLE_NAME, cols.Substring(2), where.Substring(5).Replace("''", "NULL"));
+            var cmd = await Utils.K(Models.WsRmtBulkSendPaymentReqStatusHdr.TABLE_NAME, cols.Substring(2), where.Substring(5).Replace("''", "NULL"));
             return DTO.WsRmtBulkSendPaymentReqStatusIn(cmd);
         }
 

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsRmtDeactivateMerchantOut>> DeactivateMerchants(
             string SortCol, int eid, int pgNo, int PgSize)
         {
-            var reader = await Utils.V(WsRmtDeactivateMerchantOut.ALL
+            var reader = await Utils.V(Models.WsRmtDeactivateMerchantOut.ALL
                    (SortCol, pgNo, PgSize));
 
             var MrhntsLst = DTO.WsRmtDeactivateMerchantOut(reader);
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsRmtDeactivateMerchantOut>> SearchDeactivateMerchants
           (string SortCol, int eid, int pgNo, int PgSize, string SrcTrm, string SrcCol)
         {
-            var reader = await Utils.V(WsRmtDeactivateMerchantOut.ALL
+            var reader = await Utils.V(Models.WsRmtDeactivateMerchantOut.ALL
                     (SortCol, pgNo, PgSize) + global::A.OTWB.B(1493668) + SrcTrm
                     + global::A.OTWB.B(1493675) + eid.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsRmtGatewayFunctions>> WsRmtGatewayFunctions
            (string sortCol, int eid, int pgNo, int pgSize, string whereCond)
         {
-            var reader = await Utils.V(WsRmtDeactivateMerchantOut.ALL
+            var reader = await Utils.V(Models.WsRmtDeactivateMerchantOut.ALL
                    (sortCol, pgNo, pgSize) + whereCond);
 
             var MrhntsLst = DTO.WsRmtGatewayFunctions(reader);

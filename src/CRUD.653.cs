@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             string _paramChanged = "";
             string _paramEqual = "";
             string _val;
-            StaffIssueProgressAttachmentType _oldData = await CRUD.GetStaffIssueProgressAttachmentType(StaffIssueProgressAttachmentType);
+            StaffIssueProgressAttachmentType _oldData = await CRUD.GetV(StaffIssueProgressAttachmentType);
             StaffIssueProgressAttachmentType _newData = _oldData;
             _oldData = null;
             _val = Utils.valNull(StaffIssueProgressAttachmentType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(StaffIssueProgressAttachmentType, Utils.CrudAction.Delete);
             string _paramEqual = "";
             string _val;
-            StaffIssueProgressAttachmentType _oldData = await CRUD.GetStaffIssueProgressAttachmentType(StaffIssueProgressAttachmentType);
+            StaffIssueProgressAttachmentType _oldData = await CRUD.GetV(StaffIssueProgressAttachmentType);
             StaffIssueProgressAttachmentType _newData = _oldData;
             _oldData = null;
             _val = StaffIssueProgressAttachmentType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -153,19 +153,19 @@ namespace ErpWeb.Services.Models
         #region "OnetoMany"
         public static async Task<List<StaffIssueProgressAttachment>> GetStaffIssueProgressAttachment(string Entry, int StaffIssueProgressAttachmentTypeID, int EntryID)
         {
-            SqlDataReader _reader = await Utils.V(StaffIssueProgressAttachment.ALL(Entry, StaffIssueProgressAttachmentTypeID, EntryID));
+            SqlDataReader _reader = await Utils.V(Models.StaffIssueProgressAttachment.ALL(Entry, StaffIssueProgressAttachmentTypeID, EntryID));
             return DTO.StaffIssueProgressAttachment(_reader);
         }
 
         public static async Task<List<StaffIssueProgressAttachment>> GetStaffIssueProgressAttachment(string Entry, string RefKey, int RefID, int StaffIssueProgressAttachmentTypeID, int EntryID)
         {
-            SqlDataReader _reader = await Utils.V(StaffIssueProgressAttachment.ALL(Entry, StaffIssueProgressAttachmentTypeID, EntryID) + " and RefKey='" + (RefKey ?? "").Replace("'", "''") + "'" + RefID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader _reader = await Utils.V(Models.StaffIssueProgressAttachment.ALL(Entry, StaffIssueProgressAttachmentTypeID, EntryID) + " and RefKey='" + (RefKey ?? "").Replace("'", "''") + "'" + RefID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.StaffIssueProgressAttachment(_reader);
         }
 
         public static async Task<List<StaffIssueProgressAttachment>> GetStaffIssueProgressAttachment(string Entry, int StaffIssueProgressAttachmentTypeID, int EntryID, string FilterExp)
         {
-            SqlDataReader _reader = await Utils.V(StaffIssueProgressAttachment.ALL(Entry, StaffIssueProgressAttachmentTypeID, EntryID) + FilterExp);
+            SqlDataReader _reader = await Utils.V(Models.StaffIssueProgressAttachment.ALL(Entry, StaffIssueProgressAttachmentTypeID, EntryID) + FilterExp);
             return DTO.StaffIssueProgressAttachment(_reader);
         }
 

@@ -34,8 +34,8 @@ namespace ErpWeb.Services.Models
                 LEFT JOIN Users as UE ON UD.UpdatedBy = UE.EntryID
                 LEFT JOIN Users as UC ON UD.CreatedBy = UC.EntryID
                 LEFT JOIN Users as UU ON UD.DeletedBy = UU.EntryID
-                    JOIN Users as UA ON UA.EntryID= " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "null") + @"
-                    JOIN UserSessions SE ON SE.UserEntryID = UA.EntryID AND SE.EntryID= " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "null") + @"
+                    JOIN Users as UA ON UA.EntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @"
+                    JOIN UserSessions SE ON SE.UserEntryID = UA.EntryID AND SE.EntryID= " + Utils.GetSessionValue(Sessions.SessionID, "null") + @"
                 WHERE U.EntryID = " + A.CreatedBy.Value.ToString() + @"
                     AND UA.IsActive = " + 1.ToString() + @" AND UA.IsDeleted = " + 1.ToString());
                     if (UserDataRecord != null && UserDataRecord.Count > 0 && UserDataRecord[0].IsActive && !UserDataRecord[0].IsDeleted)

@@ -27,20 +27,20 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VisitorFeedbackAttachment>> GetByUpdatedOn(string updateMode, int autoRefreshPanelParam = 0, int addedCount = 0)
         {
-            SqlDataReader dr = await V(VisitorFeedbackAttachment.ALL(updateMode, autoRefreshPanelParam, addedCount));
+            SqlDataReader dr = await V(Models.VisitorFeedbackAttachment.ALL(updateMode, autoRefreshPanelParam, addedCount));
             return DTO.VisitorFeedbackAttachment(dr);
         }
 
         public async static Task<List<VisitorFeedbackAttachment>> FindRecords(string updateMode, string fieldName, int fieldValue, int autoRefreshPanelParam = 0, int addedCount = 0)
         {
-            SqlDataReader dr = await V(VisitorFeedbackAttachment.ALL(updateMode, autoRefreshPanelParam, addedCount) +
+            SqlDataReader dr = await V(Models.VisitorFeedbackAttachment.ALL(updateMode, autoRefreshPanelParam, addedCount) +
                 " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VisitorFeedbackAttachment(dr);
         }
 
         public async static Task<List<VisitorFeedbackAttachment>> RenderFilter(string updateMode, int autoRefreshPanelParam, int addedCount, string searchString)
         {
-            SqlDataReader dr = await V(VisitorFeedbackAttachment.ALL(updateMode, autoRefreshPanelParam, addedCount) + searchString);
+            SqlDataReader dr = await V(Models.VisitorFeedbackAttachment.ALL(updateMode, autoRefreshPanelParam, addedCount) + searchString);
             return DTO.VisitorFeedbackAttachment(dr);
         }
 

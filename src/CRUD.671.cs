@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<PaymentGateway> doConfirmPaymentGateway(PaymentGateway P)
         {
-            List<PaymentGateway> l = await CRUD.PaymentGateway(P.EntryID);
+            List<PaymentGateway> l = await CRUD.getApiById(P.EntryID);
             if (l == null || l.Count != 1) throw new System.Exception(global::A.OTWB.B(1492669));
             PaymentGateway O = l[0];
 

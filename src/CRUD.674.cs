@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             string rFilter = "";
             string b = "";
             string a = "";
-            var after = await A(o);
+            var after = await WsElvedorApiUploadFileCheck(o);
             b = valNull(o.EntryID.ToString(CultureInfo.InvariantCulture), true);
             rFilter += " AND EntryID=" + b;
             b = valNull(o.WsElvedorApiFK.ToString(CultureInfo.InvariantCulture), true);
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(o, CrudAction.Delete);
             string setT = "";
             string rFilter = "";
-            await A(o);
+            await WsElvedorApiUploadFileCheck(o);
             setT = o.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(setT)) setT = "null";
             rFilter += " AND EntryID=" + setT;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         }
         //---------------------------------------------------
 
-        public static async Task<WsElvedorApiUploadFile> A(WsElvedorApiUploadFile o)
+        public static async Task<WsElvedorApiUploadFile> WsElvedorApiUploadFileCheck(WsElvedorApiUploadFile o)
         {
             var r = await WsElvedorApiUploadFile(o.EntryID);
             if (r == null || r.Count != 1) throw new Exception(Resources.Resource.ErrDuplicatedRecordID);

@@ -217,25 +217,25 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingAction()
         {
-            var reader = await Utils.V(PropertyOwnershipChangeProcessingAction.ALL("", 1, 25));
+            var reader = await Utils.V(Models.PropertyOwnershipChangeProcessingAction.ALL("", 1, 25));
             return DTO.PropertyOwnershipChangeProcessingAction(reader);
         }
 
         public static async Task<List<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingAction(string expression, int pageNo, int pageSize)
         {
-            var reader = await Utils.V(PropertyOwnershipChangeProcessingAction.ALL(expression, pageNo, pageSize));
+            var reader = await Utils.V(Models.PropertyOwnershipChangeProcessingAction.ALL(expression, pageNo, pageSize));
             return DTO.PropertyOwnershipChangeProcessingAction(reader);
         }
 
         public static async Task<List<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingAction(string expression, int pageNo, int pageSize, string ssql)
         {
-            var reader = await Utils.V(PropertyOwnershipChangeProcessingAction.ALL(expression, pageNo, pageSize) + ssql);
+            var reader = await Utils.V(Models.PropertyOwnershipChangeProcessingAction.ALL(expression, pageNo, pageSize) + ssql);
             return DTO.PropertyOwnershipChangeProcessingAction(reader);
         }
 
         public static async Task<List<PropertyOwnershipChangeProcessingAction>> AllWhere(string expression, string fieldName, int fieldValue, int pageNo, int pageSize)
         {
-            var reader = await Utils.V(PropertyOwnershipChangeProcessingAction.ALL(expression, pageNo, pageSize) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Models.PropertyOwnershipChangeProcessingAction.ALL(expression, pageNo, pageSize) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PropertyOwnershipChangeProcessingAction(reader);
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<ServiceMenu>> ServiceMenu()
         {
 
-            SqlDataReader reader = await Utils.V(ServiceMenu.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V(Models.ServiceMenu.ALL("", 1, 25));
             return DTO.ServiceMenu(reader);
         }
         public async Task<List<ServiceMenu>> View(int id)
@@ -37,19 +37,19 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<ServiceMenu>> ServiceMenu(string search, int page, int pageSize)
         {
-            SqlDataReader reader = await Utils.V(ServiceMenu.ALL(search, page, pageSize));
+            SqlDataReader reader = await Utils.V(Models.ServiceMenu.ALL(search, page, pageSize));
             return DTO.ServiceMenu(reader);
         }
         public async Task<List<ServiceMenu>> ServiceMenu(string search, string field, int value, int page, int pageSize)
         {
             if (!Regex.IsMatch(field ?? "", @"^[A-Za-z_][A-Za-z0-9_]*$"))
             { throw new ArgumentException("Invalid field name."); }
-            SqlDataReader reader = await Utils.V(ServiceMenu.ALL(search, page, pageSize) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.ServiceMenu.ALL(search, page, pageSize) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.ServiceMenu(reader);
         }
         public async Task<List<ServiceMenu>> View(string search, int page, int pageSize, string searchKeyword)
         {
-            SqlDataReader reader = await Utils.V(ServiceMenu.ALL(search, page, pageSize) + searchKeyword);
+            SqlDataReader reader = await Utils.V(Models.ServiceMenu.ALL(search, page, pageSize) + searchKeyword);
             return DTO.ServiceMenu(reader);
         }
     }

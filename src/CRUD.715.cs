@@ -22,19 +22,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NfcCollection>> NfcCollection(string entryId, int cardId, int collectionTypeId)
         {
-            var dr = await Utils.V(NfcCollection.ALL(entryId, cardId, collectionTypeId));
+            var dr = await Utils.V(Models.NfcCollection.ALL(entryId, cardId, collectionTypeId));
             return DTO.NfcCollection(dr);
         }
 
         public static async Task<List<NfcCollection>> GetAll(string entryId, int cardId, int collectionTypeId, string where, string orderby, int offset, int nextrow)
         {
-            var dr = await Utils.V(NfcCollection.ALL(entryId, cardId, collectionTypeId) + OTWB.B(1493668) + where + OTWB.B(1493675) + offset.ToString(CultureInfo.InvariantCulture));
+            var dr = await Utils.V(Models.NfcCollection.ALL(entryId, cardId, collectionTypeId) + OTWB.B(1493668) + where + OTWB.B(1493675) + offset.ToString(CultureInfo.InvariantCulture));
             return DTO.NfcCollection(dr);
         }
 
         public static async Task<List<NfcCollection>> GetAll(string entryId, int cardId, int collectionTypeId, string orderby, int offset, int nextrow)
         {
-            var dr = await Utils.V(NfcCollection.ALL(entryId, cardId, collectionTypeId) + orderby);
+            var dr = await Utils.V(Models.NfcCollection.ALL(entryId, cardId, collectionTypeId) + orderby);
             return DTO.NfcCollection(dr);
         }
 

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
 	{
-		public static async Task<List<CmsClient>> A(string callback)
+		public static async Task<List<CmsClient>> CmsClient(string callback)
 		{
 			checked
 			{
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 			List<CmsClient> result;
 			try
 			{
-				SqlDataReader reader = await V(CmsClient.ALL(callback, CmsSiteFK, EntryID));
+				SqlDataReader reader = await V(Models.CmsClient.ALL(callback, CmsSiteFK, EntryID));
 				result = DTO.CmsClient(reader);
 			}
 			catch (Exception)
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 				List<CmsClient> result;
 				try
 				{
-					SqlDataReader reader = await V(CmsClient.ALL(callback, CmsSiteFK, EntryID) + ",SQLWhere = " + SQLWhere + ",SelectedRows = " + SelectedRows.ToString(CultureInfo.InvariantCulture));
+					SqlDataReader reader = await V(Models.CmsClient.ALL(callback, CmsSiteFK, EntryID) + ",SQLWhere = " + SQLWhere + ",SelectedRows = " + SelectedRows.ToString(CultureInfo.InvariantCulture));
 					result = DTO.CmsClient(reader);
 				}
 				catch (Exception)
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 			List<CmsClient> result;
 			try
 			{
-				SqlDataReader reader = await V(CmsClient.ALL(callback, CmsSiteFK, EntryID) + SQLWhere);
+				SqlDataReader reader = await V(Models.CmsClient.ALL(callback, CmsSiteFK, EntryID) + SQLWhere);
 				result = DTO.CmsClient(reader);
 			}
 			catch (Exception)
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 			string fields = "";
 			string values = "";
 			await BusinessLogic.ValidateBeforePost(c, CrudAction.Edit);
-			CmsFile cmsFile = await A(c);
+			CmsFile cmsFile = await Update(c);
 			CmsFile dbItem = cmsFile;
 			checked
 			{
@@ -218,11 +218,11 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		public static async Task<int> G(CmsFile c)
+		public static async Task<int> CmsFileDelete(CmsFile c)
 		{
 			string table = "";
 			await BusinessLogic.ValidateBeforePost(c, CrudAction.Delete);
-			CmsFile cmsFile = await A(c);
+			CmsFile cmsFile = await Update(c);
 			CmsFile dbItem = cmsFile;
             string value = c.EntryID.ToString(CultureInfo.InvariantCulture);
 			bool flag = string.IsNullOrEmpty(value);

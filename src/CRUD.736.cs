@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async System.Threading.Tasks.Task<NoncorporateOccupation> A(NoncorporateOccupation C)
+        public static async System.Threading.Tasks.Task<NoncorporateOccupation> NoncorporateOccupationCheck(NoncorporateOccupation C)
         {
             List<NoncorporateOccupation> a = null; NoncorporateOccupation U = null;
             try
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Edit);
 
                 now = ""; where = ""; fldlist = ""; old = "";
-                DB = await CRUD.A(C);
+                DB = await CRUD.NoncorporateOccupationCheck(C);
                 where = where + OTWB.B(1492638) + Utils.valNull(C.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
                 fldlist = Utils.valNull(C.OccupationName);
                 old = Utils.valNull(DB.OccupationName);

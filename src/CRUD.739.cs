@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(PlotOwnershipChange.ALL(FilterText, PageNumber, RowOfPage));
+                SqlDataReader dr = await Utils.V(Models.PlotOwnershipChange.ALL(FilterText, PageNumber, RowOfPage));
                 return DTO.PlotOwnershipChange(dr);
             }
             catch (Exception)
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(PlotOwnershipChange.ALL(FilterText, PageNumber, RowOfPage) + SqlWhere);
+                SqlDataReader dr = await Utils.V(Models.PlotOwnershipChange.ALL(FilterText, PageNumber, RowOfPage) + SqlWhere);
                 return DTO.PlotOwnershipChange(dr);
             }
             catch (Exception)
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(PlotOwnershipChange.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(Models.PlotOwnershipChange.ALL("", 1, 25));
                 return DTO.PlotOwnershipChange(dr);
             }
             catch (Exception)
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(PlotOwnershipChange.ALL(FilterText, PageNumber, RowOfPage) + OTWB.B(1493668) + ColumnName + OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));
+                SqlDataReader dr = await Utils.V(Models.PlotOwnershipChange.ALL(FilterText, PageNumber, RowOfPage) + OTWB.B(1493668) + ColumnName + OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));
                 return DTO.PlotOwnershipChange(dr);
             }
             catch (Exception)

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> PlotOwnerShipChangeProcessingException()
         {
-            SqlDataReader rdr = await Utils.V(PlotOwnerShipChangeProcessingException.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(Models.PlotOwnerShipChangeProcessingException.ALL("", 1, 25));
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }
 
@@ -35,19 +35,19 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> AllPlotOwnerShipChangeProcessingException(string SortColumnName, int currentpage, int PageSize)
         {
-            SqlDataReader rdr = await Utils.V(PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize));
+            SqlDataReader rdr = await Utils.V(Models.PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize));
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }
 
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> SelectedPlotOwnerShipChangeProcessingException(string SortColumnName, string VeriKodu, int RecordID, int currentpage, int PageSize)
         {
-            SqlDataReader rdr = await Utils.V(PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize) + B(1493668) + VeriKodu + B(1493675) + RecordID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(Models.PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize) + B(1493668) + VeriKodu + B(1493675) + RecordID.ToString(CultureInfo.InvariantCulture));
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }
 
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipChangeProcessingException>> SearchPlotOwnerShipChangeProcessingException(string SortColumnName, int currentpage, int PageSize, string SearchText)
         {
-            SqlDataReader rdr = await Utils.V(PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize) + SearchText);
+            SqlDataReader rdr = await Utils.V(Models.PlotOwnerShipChangeProcessingException.ALL(SortColumnName, currentpage, PageSize) + SearchText);
             return DTO.PlotOwnerShipChangeProcessingException(rdr);
         }
 

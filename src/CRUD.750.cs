@@ -22,21 +22,21 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> PropertyOwnershipChangeFrom(string ApplicantPropertyChangeEntersID, int ApplicantUserID, int AgentUserID)
         {
-            var dataTable = await Utils.V(PropertyOwnershipChangeFrom.ALL(ApplicantPropertyChangeEntersID, ApplicantUserID, AgentUserID));
+            var dataTable = await Utils.V(Models.PropertyOwnershipChangeFrom.ALL(ApplicantPropertyChangeEntersID, ApplicantUserID, AgentUserID));
             var dtos = DTO.PropertyOwnershipChangeFrom(dataTable);
             return dtos;
         }
 
         public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> PropertyOwnershipChangeFrom(string ApplicantPropertyChangeEntersID, int AgentUserID, int EntryID, string CustomWhereString)
         {
-            var dataTable = await Utils.V(PropertyOwnershipChangeFrom.ALL(ApplicantPropertyChangeEntersID, AgentUserID, EntryID) + CustomWhereString);
+            var dataTable = await Utils.V(Models.PropertyOwnershipChangeFrom.ALL(ApplicantPropertyChangeEntersID, AgentUserID, EntryID) + CustomWhereString);
             var dtos = DTO.PropertyOwnershipChangeFrom(dataTable);
             return dtos;
         }
 
         public static async System.Threading.Tasks.Task<List<PropertyOwnershipChangeFrom>> PropertyOwnershipChangeFrom(string ApplicantPropertyChangeEntersID, string ColumnName, int ColumnValue, int ApplicantUserID, int AgentUserID)
         {
-            var dataTable = await Utils.V(PropertyOwnershipChangeFrom.ALL(ApplicantPropertyChangeEntersID, ApplicantUserID, AgentUserID) + "\nWHERE [" + (ColumnName ?? "").Replace("]", "]]") + "] = " + ColumnValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var dataTable = await Utils.V(Models.PropertyOwnershipChangeFrom.ALL(ApplicantPropertyChangeEntersID, ApplicantUserID, AgentUserID) + "\nWHERE [" + (ColumnName ?? "").Replace("]", "]]") + "] = " + ColumnValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             var dtos = DTO.PropertyOwnershipChangeFrom(dataTable);
             return dtos;
         }

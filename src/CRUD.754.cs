@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<PublicEventPermitAttachment>> PublicEventPermitAttachment()
         {
-            var dr = await Utils.V(PublicEventPermitAttachment.ALL("", 1, 25));
+            var dr = await Utils.V(Models.PublicEventPermitAttachment.ALL("", 1, 25));
             return DTO.PublicEventPermitAttachment(dr);
         }
 
@@ -36,13 +36,13 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PublicEventPermitAttachment>> PublicEventPermitAttachment(string search, int pageIndex, int pageSize)
         {
-            var dr = await Utils.V(PublicEventPermitAttachment.ALL(search, pageIndex, pageSize));
+            var dr = await Utils.V(Models.PublicEventPermitAttachment.ALL(search, pageIndex, pageSize));
             return DTO.PublicEventPermitAttachment(dr);
         }
 
         public async static Task<List<PublicEventPermitAttachment>> PublicEventPermitAttachment(string search, string otherSql, int otherValue, int pageIndex, int pageSize)
         {
-            var sql = PublicEventPermitAttachment.ALL(search, pageIndex, pageSize);
+            var sql = Models.PublicEventPermitAttachment.ALL(search, pageIndex, pageSize);
             sql += Utils.I("92D4A7E0B3165FC8") + otherSql + Utils.I("113C358F3A4236E3") + otherValue.ToString(CultureInfo.InvariantCulture);
 
             var dr = await Utils.V(sql);
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PublicEventPermitAttachment>> SelectParentLatest(string search, int pageIndex, int pageSize, string otherSql)
         {
-            var sql = PublicEventPermitAttachment.ALL(search, pageIndex, pageSize);
+            var sql = Models.PublicEventPermitAttachment.ALL(search, pageIndex, pageSize);
             sql += otherSql;
             var dr = await Utils.V(sql);
             return DTO.PublicEventPermitAttachment(dr);

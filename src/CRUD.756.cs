@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<int> PublicEventPermitProcessingExceptionDelete(PublicEventPermitProcessingException _PublicEventPermitProcessingException)
         {
-            PublicEventPermitProcessingException _old = await CRUD.PublicEventPermitProcessingExceptionByPK(_PublicEventPermitProcessingException);
+            PublicEventPermitProcessingException _old = await CRUD.GetPublicEventPermitProcessingException(_PublicEventPermitProcessingException);
             var reader = await Utils.V("DELETE FROM parkevents.PublicEventPermitProcessingException WHERE EntryID = " + _PublicEventPermitProcessingException.EntryID + ";");
             List<PublicEventPermitProcessingException> _items = DTO.PublicEventPermitProcessingException(reader);
             return _items.Count; //# of records affected by the delete

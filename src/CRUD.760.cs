@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(pVehiclePlateNumberAppnAttachment, Utils.CrudAction.Edit);
             string vNames = "", Vals = "", sValue = "";
-            VehiclePlateNumberAppnAttachment objRecord = await CRUD.VehiclePlateNumberAppnAttachmentGET(pVehiclePlateNumberAppnAttachment);
+            VehiclePlateNumberAppnAttachment objRecord = await CRUD.VehiclePlateNumberAppnAttachmentCheckBeforeUpdate(pVehiclePlateNumberAppnAttachment);
             VehiclePlateNumberAppnAttachment originalRecord = objRecord;
             objRecord = null;
             vNames = vNames + "\r\n, EntryID = " + Utils.valNull(pVehiclePlateNumberAppnAttachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(pVehiclePlateNumberAppnAttachment, Utils.CrudAction.Delete);
             string SQL = "", sValue = "";
-            VehiclePlateNumberAppnAttachment originalRecord = await CRUD.VehiclePlateNumberAppnAttachmentGET(pVehiclePlateNumberAppnAttachment);
+            VehiclePlateNumberAppnAttachment originalRecord = await CRUD.VehiclePlateNumberAppnAttachmentCheckBeforeUpdate(pVehiclePlateNumberAppnAttachment);
             sValue = pVehiclePlateNumberAppnAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sValue)) { sValue = "null"; } SQL = SQL + "\r\n, EntryID = " + sValue;
             int recordsAffected = await Utils.EXECUTE("VehiclePlateNumberAppnAttachment", SQL.Substring(5).Replace(", ", "'; '"));

@@ -20,19 +20,19 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillingServiceDiscount>> BillingServiceDiscount(string BillCategoryFK, int status, int BSGroupFK)
         {
             CheckCategoryKey(BillCategoryFK);
-            SqlDataReader reader = await Utils.V(BillingServiceDiscount.ALL(BillCategoryFK, status, BSGroupFK));
+            SqlDataReader reader = await Utils.V(Models.BillingServiceDiscount.ALL(BillCategoryFK, status, BSGroupFK));
             return DTO.BillingServiceDiscount(reader);
         }
         public static async Task<List<BillingServiceDiscount>> BillingServiceDiscount(string BillCategoryFK, string searchBar, int lastEntryID, int status, int BSGroupFK)
         {
             CheckCategoryKey(BillCategoryFK);
-            SqlDataReader reader = await Utils.V(BillingServiceDiscount.ALL(BillCategoryFK, status, BSGroupFK) + " AND BS.[ServiceName] LIKE '%" + searchBar?.Replace("'", "''") + "%' AND BS.[EntryID] > " + lastEntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.BillingServiceDiscount.ALL(BillCategoryFK, status, BSGroupFK) + " AND BS.[ServiceName] LIKE '%" + searchBar?.Replace("'", "''") + "%' AND BS.[EntryID] > " + lastEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BillingServiceDiscount(reader);
         }
         public static async Task<List<BillingServiceDiscount>> BillingServiceDiscount(string BillCategoryFK, int status, int BSGroupFK, string whereClause)
         {
             CheckCategoryKey(BillCategoryFK);
-            SqlDataReader reader = await Utils.V(BillingServiceDiscount.ALL(BillCategoryFK, status, BSGroupFK) + whereClause);
+            SqlDataReader reader = await Utils.V(Models.BillingServiceDiscount.ALL(BillCategoryFK, status, BSGroupFK) + whereClause);
             return DTO.BillingServiceDiscount(reader);
         }
         private static void CheckCategoryKey(string BillCategoryFK)

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var rdr = await Utils.V(PayrollService.ALL(CreatedBy));
+                var rdr = await Utils.V(Models.PayrollService.ALL(CreatedBy));
                 return DTO.PayrollService(rdr);
 
             }
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var rdr = await Utils.V(PayrollService.ALL(CreatedBy, skip, take));
+                var rdr = await Utils.V(Models.PayrollService.ALL(CreatedBy, skip, take));
                 return DTO.PayrollService(rdr);
             }
             catch
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var rdr = await Utils.V(PayrollService.ALL(CreatedBy, skip, take) + " " + filter + " " + top.ToString(CultureInfo.InvariantCulture));
+                var rdr = await Utils.V(Models.PayrollService.ALL(CreatedBy, skip, take) + " " + filter + " " + top.ToString(CultureInfo.InvariantCulture));
                 return DTO.PayrollService(rdr);
             }
             catch
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var rdr = await Utils.V(PayrollService.ALL(CreatedBy, skip, take) + filter);
+                var rdr = await Utils.V(Models.PayrollService.ALL(CreatedBy, skip, take) + filter);
                 return DTO.PayrollService(rdr);
             }
             catch

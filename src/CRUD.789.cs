@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
 
 
-        public async static Task<List<PayRollProcessProcessingException>> A(PayRollProcessProcessingException P)
+        public async static Task<List<PayRollProcessProcessingException>> PayRollProcessProcessingExceptionCreate(PayRollProcessProcessingException P)
         {
             await BusinessLogic.ValidateBeforePost(P, CrudAction.Create);
             string F = "", G = "", T = "", V = "", D = "";

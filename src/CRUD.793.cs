@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         async public static Task<List<CustomerBankAccountGroup>> GetCustomerBankAccountGroups()
         {
-            var r = await Utils.V(CustomerBankAccountGroup.ALL("", 1, 25));
+            var r = await Utils.V(Models.CustomerBankAccountGroup.ALL("", 1, 25));
             return DTO.CustomerBankAccountGroup(r);
         }
 
@@ -40,19 +40,19 @@ namespace ErpWeb.Services.Models
 
         async public static Task<List<CustomerBankAccountGroup>> GetCustomerBankAccountGroups(string filterBy, int pageNo, int perPage)
         {
-            var r = await Utils.V(CustomerBankAccountGroup.ALL(filterBy, pageNo, perPage));
+            var r = await Utils.V(Models.CustomerBankAccountGroup.ALL(filterBy, pageNo, perPage));
             return DTO.CustomerBankAccountGroup(r);
         }
 
         async public static Task<List<CustomerBankAccountGroup>> GetCustomerBankAccountGroups(string filterBy, string column, int value, int pageNo, int perPage)
         {
-            var r = await Utils.V(CustomerBankAccountGroup.ALL(filterBy, pageNo, perPage) + "" + column + "" + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var r = await Utils.V(Models.CustomerBankAccountGroup.ALL(filterBy, pageNo, perPage) + "" + column + "" + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.CustomerBankAccountGroup(r);
         }
 
         async public static Task<List<CustomerBankAccountGroup>> GetCustomerBankAccountGroups(string filterBy, int pageNo, int perPage, string suffix)
         {
-            var r = await Utils.V(CustomerBankAccountGroup.ALL(filterBy, pageNo, perPage) + suffix);
+            var r = await Utils.V(Models.CustomerBankAccountGroup.ALL(filterBy, pageNo, perPage) + suffix);
             return DTO.CustomerBankAccountGroup(r);
         }
 

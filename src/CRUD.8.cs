@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             FsVehicle objBefore;
 
 
-            objBefore = await CRUD.GetFsVehicleBefore(objUpdate);
+            objBefore = await CRUD.CheckFsVehicle(objUpdate);
             strfield1value = Utils.valNull(objUpdate.EntryID.ToString(CultureInfo.InvariantCulture), validateNumber: true);
             strFieldValue = strFieldValue + " AND EntryID = " + strfield1value;
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             string strFieldValue = "";
             string strValue = "";
 
-            objBefore = await CRUD.GetFsVehicleBefore(objUpdate);
+            objBefore = await CRUD.CheckFsVehicle(objUpdate);
 
             strValue = objUpdate.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strValue)) strValue = "null";

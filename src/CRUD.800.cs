@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TitleDocValidationAppnAttachment>> GetAllTitleDocValidationAppnAttachment(string filter, int pageNumber, int pageSize)
         {
             SqlDataReader reader;
-            reader = await Utils.V(TitleDocValidationAppnAttachment.ALL(filter, pageNumber, pageSize));
+            reader = await Utils.V(Models.TitleDocValidationAppnAttachment.ALL(filter, pageNumber, pageSize));
             List<TitleDocValidationAppnAttachment> list;
             list = DTO.TitleDocValidationAppnAttachment(reader);
             return list;
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("EntryID is invalid");
             }
             SqlDataReader reader;
-            reader = await Utils.V(TitleDocValidationAppnAttachment.ALL(filter, pageNumber, pageSize) + @"
+            reader = await Utils.V(Models.TitleDocValidationAppnAttachment.ALL(filter, pageNumber, pageSize) + @"
 AND EntryID=" + entryId + @"
 AND CreatedBy=" + createdBy.ToString(CultureInfo.InvariantCulture));
             List<TitleDocValidationAppnAttachment> list;
@@ -55,7 +55,7 @@ AND CreatedBy=" + createdBy.ToString(CultureInfo.InvariantCulture));
         public static async Task<List<TitleDocValidationAppnAttachment>> GetAllTitleDocValidationAppnAttachment(string filter, int pageNumber, int pageSize, string condition)
         {
             SqlDataReader reader;
-            reader = await Utils.V(TitleDocValidationAppnAttachment.ALL(filter, pageNumber, pageSize) + condition);
+            reader = await Utils.V(Models.TitleDocValidationAppnAttachment.ALL(filter, pageNumber, pageSize) + condition);
             List<TitleDocValidationAppnAttachment> list;
             list = DTO.TitleDocValidationAppnAttachment(reader);
             return list;

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(dpo, MyCode.Utils.CrudAction.Edit);
             string Before = "", condition = "", col = "", oldCol = "";
-            PaymentGatewayRole dOld = await CRUD.RetrieveByPrimaryKeyAsync(dpo);
+            PaymentGatewayRole dOld = await CRUD.PaymentGatewayRole(dpo);
 
             col = MyCode.Utils.valNull(dpo.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition += " and EntryID = " + col;
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public async static Task<int> Delete(PaymentGatewayRole dpo)
         {
             await BusinessLogic.ValidateBeforePost(dpo, MyCode.Utils.CrudAction.Delete);
-            PaymentGatewayRole dOld = await CRUD.RetrieveByPrimaryKeyAsync(dpo);
+            PaymentGatewayRole dOld = await CRUD.PaymentGatewayRole(dpo);
 
             string condition = "", col = "";
             col = dpo.EntryID.ToString(CultureInfo.InvariantCulture);

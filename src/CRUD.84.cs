@@ -34,19 +34,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, int pageIndex, int pageSize)
         {
-            var oRs = await Utils.exeProc(InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize));
+            var oRs = await Utils.exeProc(Models.InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize));
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }
 
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, string wc, int column, int pageIndex, int pageSize)
         {
-            var oRs = await Utils.exeProc(InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + @" where " + wc + @" order by " + column.ToString(CultureInfo.InvariantCulture));
+            var oRs = await Utils.exeProc(Models.InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + @" where " + wc + @" order by " + column.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }
 
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, int pageIndex, int pageSize, string sqlSuffix)
         {
-            var oRs = await Utils.exeProc(InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + sqlSuffix);
+            var oRs = await Utils.exeProc(Models.InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + sqlSuffix);
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }
         #endregion

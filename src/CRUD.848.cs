@@ -26,14 +26,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacBodMeetingAttachment>> GetMeetingAllAttachments(string meetingCode, int indAdHoc, int indSched)
         {
-            var attachments = await Utils.GetRecords(CacBodMeetingAttachment.ALL(meetingCode, indAdHoc, indSched));
+            var attachments = await Utils.GetRecords(Models.CacBodMeetingAttachment.ALL(meetingCode, indAdHoc, indSched));
 
             return DTO.CacBodMeetingAttachment(attachments); // return
         }
 
         public static async Task<List<CacBodMeetingAttachment>> GetMeetingAttachments(string meetingCode, string meetingType, int meetingId, int indAdHoc, int indSched)
         {
-            string whereClause = CacBodMeetingAttachment.ALL(meetingCode, indAdHoc, indSched) + " AND MeetingType='" + (meetingType ?? "").Replace("'", "''") + "' AND MeetingId=" + meetingId.ToString(CultureInfo.InvariantCulture);
+            string whereClause = Models.CacBodMeetingAttachment.ALL(meetingCode, indAdHoc, indSched) + " AND MeetingType='" + (meetingType ?? "").Replace("'", "''") + "' AND MeetingId=" + meetingId.ToString(CultureInfo.InvariantCulture);
             var attachments = await Utils.GetRecords(whereClause);
 
             return DTO.CacBodMeetingAttachment(attachments); // return
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacBodMeetingAttachment>> GetMeetingUnverifiedAttachments(string meetingCode, int indAdHoc, int indSched, string condition)
         {
-            string whereClause = CacBodMeetingAttachment.ALL(meetingCode, indAdHoc, indSched) + condition;
+            string whereClause = Models.CacBodMeetingAttachment.ALL(meetingCode, indAdHoc, indSched) + condition;
             var attachments = await Utils.GetRecords(whereClause);
 
             return DTO.CacBodMeetingAttachment(attachments); // return

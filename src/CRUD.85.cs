@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InvoiceRequestLpoAttachmentType>>
         InvoiceRequestLpoAttachmentType()
         {
-            var srd = (await Utils.V(InvoiceRequestLpoAttachmentType.ALL(
+            var srd = (await Utils.V(Models.InvoiceRequestLpoAttachmentType.ALL(
                SQL: "", StartIndex: 1, Limit: 25)));
             return DTO.InvoiceRequestLpoAttachmentType(srd);
         }
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InvoiceRequestLpoAttachmentType>>
         SearchAll(string SQL, int StartIndex = 1, int Limit = 25)
         {
-            var srd = (await Utils.V(InvoiceRequestLpoAttachmentType.ALL(
+            var srd = (await Utils.V(Models.InvoiceRequestLpoAttachmentType.ALL(
                SQL: SQL, StartIndex: StartIndex, Limit: Limit)));
             return DTO.InvoiceRequestLpoAttachmentType(srd);
         }
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InvoiceRequestLpoAttachmentType>>
         More(string SQL, int StartIndex = 1, int Limit = 25, string SearchMore = "")
         {
-            var srd = (await Utils.V(InvoiceRequestLpoAttachmentType.ALL(
+            var srd = (await Utils.V(Models.InvoiceRequestLpoAttachmentType.ALL(
                SQL: SQL, StartIndex: StartIndex, Limit: Limit) + SearchMore));
             return DTO.InvoiceRequestLpoAttachmentType(srd);
         }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InvoiceRequestLpoAttachmentType>>
         More2(string SQL, string SearchMore, int ConfigFK, int StartIndex, int Limit)
         {
-            var srd = (await Utils.V(InvoiceRequestLpoAttachmentType.ALL(
+            var srd = (await Utils.V(Models.InvoiceRequestLpoAttachmentType.ALL(
                    SQL: SQL, StartIndex: StartIndex, Limit: Limit) +
                    @"AND ( t.InvoiceRequestLpoAttachmentTypeName LIKE N'%" + (SearchMore ?? "").Replace("'", "''") + @"%' ) " +
                    " AND t.ConfigFK = " + ConfigFK.ToString(System.Globalization.CultureInfo.InvariantCulture)));

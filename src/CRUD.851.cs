@@ -33,17 +33,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCapitalAllotment>> GetCacCapitalAllotment_ByStatus(string isShareholder, int cacCompanyFk, int status)
         {
-            return DTO.CacCapitalAllotment(await MyCode.Utils.V(CacCapitalAllotment.ALL(isShareholder, cacCompanyFk, status)));
+            return DTO.CacCapitalAllotment(await MyCode.Utils.V(Models.CacCapitalAllotment.ALL(isShareholder, cacCompanyFk, status)));
         }
 
         public static async Task<List<CacCapitalAllotment>> GetCacCapitalAllotment_ByField(string isShareholder, string field, int value, int cacCompanyFk, int status)
         {
-            return DTO.CacCapitalAllotment(await MyCode.Utils.V(CacCapitalAllotment.ALL(isShareholder, cacCompanyFk, status) + OTWB.B(1493668) + field + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CacCapitalAllotment(await MyCode.Utils.V(Models.CacCapitalAllotment.ALL(isShareholder, cacCompanyFk, status) + OTWB.B(1493668) + field + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<CacCapitalAllotment>> GetCacCapitalAllotment_ByCondition(string isShareholder, int cacCompanyFk, int status, string condition)
         {
-            return DTO.CacCapitalAllotment(await MyCode.Utils.V(CacCapitalAllotment.ALL(isShareholder, cacCompanyFk, status) + condition));
+            return DTO.CacCapitalAllotment(await MyCode.Utils.V(Models.CacCapitalAllotment.ALL(isShareholder, cacCompanyFk, status) + condition));
         }
         #endregion
         #region Capital change

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
             CacCompanyLienAttachmentType found = entry;
 
-            items = await CacCompanyLienAttachmentType.ALL(found);
+            items = await Models.CacCompanyLienAttachmentType.ALL(found);
 
             found = items[0];
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader;
 
-            string query = CacCompanyLienAttachment.ALL(clause, offset, count) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture);
+            string query = Models.CacCompanyLienAttachment.ALL(clause, offset, count) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture);
             reader = await Utils.V(query);
             return DTO.CacCompanyLienAttachment(reader);
         }
@@ -196,14 +196,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacCompanyLienAttachment>> CacCompanyLienAttachmentList(string clause, int offset, int count)
         {
-            SqlDataReader reader = await Utils.V(CacCompanyLienAttachment.ALL(clause, offset, count));
+            SqlDataReader reader = await Utils.V(Models.CacCompanyLienAttachment.ALL(clause, offset, count));
             return DTO.CacCompanyLienAttachment(reader);
         }
 
         public static async Task<List<CacCompanyLienAttachment>> CacCompanyLienAttachmentList(string clause, int offset, int count, string filter)
         {
             SqlDataReader reader;
-            string query = CacCompanyLienAttachment.ALL(clause, offset, count);
+            string query = Models.CacCompanyLienAttachment.ALL(clause, offset, count);
             reader = await Utils.V(query + filter);
             return DTO.CacCompanyLienAttachment(reader);
         }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         {
             List<CacShareholdersMeetingAttachment> result = null;
 
-            using (SqlDataReader dt = await Utils.V(CacShareholdersMeetingAttachment.ALL(Key, DecendingByEntryID, OffsetRows)))
+            using (SqlDataReader dt = await Utils.V(Models.CacShareholdersMeetingAttachment.ALL(Key, DecendingByEntryID, OffsetRows)))
             {
                 result = DTO.CacShareholdersMeetingAttachment(dt);
             }
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         {
             List<CacShareholdersMeetingAttachment> result = null;
 
-            using (SqlDataReader dt = await Utils.V(CacShareholdersMeetingAttachment.ALL(Key, DecendingByEntryID, OffsetRows) + " AND " + QuoteColumnName(Column) + "=" + ID.ToString(System.Globalization.CultureInfo.InvariantCulture)))
+            using (SqlDataReader dt = await Utils.V(Models.CacShareholdersMeetingAttachment.ALL(Key, DecendingByEntryID, OffsetRows) + " AND " + QuoteColumnName(Column) + "=" + ID.ToString(System.Globalization.CultureInfo.InvariantCulture)))
             {
                 result = DTO.CacShareholdersMeetingAttachment(dt);
             }
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             List<CacShareholdersMeetingAttachment> result = null;
 
-            using (SqlDataReader dt = await Utils.V(CacShareholdersMeetingAttachment.ALL(Key, DecendingByEntryID, OffsetRows)+jointext))
+            using (SqlDataReader dt = await Utils.V(Models.CacShareholdersMeetingAttachment.ALL(Key, DecendingByEntryID, OffsetRows)+jointext))
             {
                 result = DTO.CacShareholdersMeetingAttachment(dt);
             }

@@ -13,13 +13,13 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<CacNameReservation>> JOM(string filter, string column, int value, int start, int count)
         {
-            SqlDataReader reader = await Utils.V(CacNameReservation.ALL(filter, start, count) + IN.F + column + IN.G + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.CacNameReservation.ALL(filter, start, count) + IN.F + column + IN.G + value.ToString(CultureInfo.InvariantCulture));
             return DTO.CacNameReservation(reader);
         }
 
         public async static Task<List<CacNameReservation>> KOM(string filter, int start, int count, string condition)
         {
-            SqlDataReader reader = await Utils.V(CacNameReservation.ALL(filter, start, count) + condition);
+            SqlDataReader reader = await Utils.V(Models.CacNameReservation.ALL(filter, start, count) + condition);
             return DTO.CacNameReservation(reader);
         }
 
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CacNameReservation>> IOM(string filter, int start, int count)
         {
-            SqlDataReader reader = await Utils.V(CacNameReservation.ALL(filter, start, count));
+            SqlDataReader reader = await Utils.V(Models.CacNameReservation.ALL(filter, start, count));
             return DTO.CacNameReservation(reader);
         }
 
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             List<CacNameReservationAppn> list = await CRUD.LOM(item);
             item = list.First();
             List<Config> list2 = await Utils.A("BackOffice", "NameReservation");
-            List<UserData> list3 = await UserData.A();
+            List<UserData> list3 = await Models.UserData.A();
             item.ApplicantEN = (from i in list
                                 where i.EntryID == item.ApplicantFK
                                 select i).ToList().FirstOrDefault()
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
                  where i.EntryID == item.UpdatedBy
                  select i).ToList().FirstOrDefault();
             item.UpdatedByName = ((u == null) ? IN.Z : u.FullName);
-            DataTable root = await BillDetails.ALL(item.BillDetailsFK);
+            DataTable root = await Models.BillDetails.ALL(item.BillDetailsFK);
             item.BillDetailsDesc = Utils.getVal(root, "EN", 0);
             root = await Order.ALL(0, item.EntryID, item.ApplicantFK, item.ApplicantEN, null, null, null, null, 0, 0, false, 0, false);
             item.HasOrder = ((root.Rows.Count > 0) ? true : false);

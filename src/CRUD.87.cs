@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(F2)) F2 = _Null;
             F1 += LeftPar + F2;
 
-            var s = await Utils.M(TaxableTransactionAuthority.TABLE, F1.Substring(5).Replace(Space, Empty));
+            var s = await Utils.M(Models.TaxableTransactionAuthority.TABLE, F1.Substring(5).Replace(Space, Empty));
 
             return s;
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             F1 += Comma + IsDeleted;
             F5 += Comma + IsDeleted + Equals + F3;
 
-            var s = await Utils.I(TaxableTransactionAuthority.TABLE, F1.Substring(2), F4.Substring(2), F5.Substring(2), F2.Substring(5).Replace(Space, Empty));
+            var s = await Utils.I(Models.TaxableTransactionAuthority.TABLE, F1.Substring(2), F4.Substring(2), F5.Substring(2), F2.Substring(5).Replace(Space, Empty));
 
             return DTO.TaxableTransactionAuthority(s);
         }
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
             if (F2 == "") return null;
 
-            var s = await Utils.K(TaxableTransactionAuthority.TABLE, F2.Substring(2), F1.Substring(5).Replace(Space, Empty));
+            var s = await Utils.K(Models.TaxableTransactionAuthority.TABLE, F2.Substring(2), F1.Substring(5).Replace(Space, Empty));
 
             return DTO.TaxableTransactionAuthority(s);
         }

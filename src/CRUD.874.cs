@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         #region "CRUD"
 
-        public static async Task<List<CacRegistrationAppnAttachmentType>> T(CacRegistrationAppnAttachmentType m)
+        public static async Task<List<CacRegistrationAppnAttachmentType>> CacRegistrationAppnAttachmentTypeCreate(CacRegistrationAppnAttachmentType m)
         {
             await BusinessLogic.ValidateBeforePost(m, CrudAction.Create);
 

@@ -34,81 +34,81 @@ namespace ErpWeb.Services.Models
                 f = "";
 
                 f = Utils.valNull(p.FunctionName);
-                s1 = s1 + Config.Set.sqlFilterFunctionName + f;
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnFunctionName;
-                s = s + Config.Set.sqlFieldFunctionName + f;
+                s1 = s1 + Models.Config.Set.sqlFilterFunctionName + f;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnFunctionName;
+                s = s + Models.Config.Set.sqlFieldFunctionName + f;
 
                 f = Utils.valNull(p.HttpEndPoint);
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnHttpEndPoint;
-                s = s + Config.Set.sqlFieldHttpEndPoint + f;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnHttpEndPoint;
+                s = s + Models.Config.Set.sqlFieldHttpEndPoint + f;
 
                 f = Utils.valNull(p.HttpMethod);
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnHttpMethod;
-                s = s + Config.Set.sqlFieldHttpMethod + f;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnHttpMethod;
+                s = s + Models.Config.Set.sqlFieldHttpMethod + f;
 
                 f = Utils.valNull(p.XmlRoot);
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnXmlRoot;
-                s = s + Config.Set.sqlFieldXmlRoot + f;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnXmlRoot;
+                s = s + Models.Config.Set.sqlFieldXmlRoot + f;
 
                 f = Utils.valNull(p.XmlRootHdr);
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnXmlRootHdr;
-                s = s + Config.Set.sqlFieldXmlRootHdr + f;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnXmlRootHdr;
+                s = s + Models.Config.Set.sqlFieldXmlRootHdr + f;
 
                 f = Utils.valNull(p.XmlRootIn);
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnXmlRootIn;
-                s = s + Config.Set.sqlFieldXmlRootIn + f;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnXmlRootIn;
+                s = s + Models.Config.Set.sqlFieldXmlRootIn + f;
 
                 f = Utils.valNull(p.XmlRootOut);
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnXmlRootOut;
-                s = s + Config.Set.sqlFieldXmlRootOut + f;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnXmlRootOut;
+                s = s + Models.Config.Set.sqlFieldXmlRootOut + f;
 
                 f = Utils.valNull(p.Notes);
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnNotes;
-                s = s + Config.Set.sqlFieldNotes + f;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnNotes;
+                s = s + Models.Config.Set.sqlFieldNotes + f;
 
                 f = Utils.valNull(p.HttpResponseEndPoint);
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnHttpResponseEndPoint;
-                s = s + Config.Set.sqlFieldHttpResponseEndPoint + f;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnHttpResponseEndPoint;
+                s = s + Models.Config.Set.sqlFieldHttpResponseEndPoint + f;
 
                 f = Utils.valNull(p.CreatedBy.ToString(), true);
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnCreatedBy;
-                s = s + Config.Set.sqlFieldCreatedBy + f;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnCreatedBy;
+                s = s + Models.Config.Set.sqlFieldCreatedBy + f;
 
                 f = Utils.valNull(Utils.ToDateString(p.CreatedOn));
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnCreatedOn;
-                s = s + Config.Set.sqlFieldCreatedOn + f;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnCreatedOn;
+                s = s + Models.Config.Set.sqlFieldCreatedOn + f;
 
-                f = Config.Set.Null;
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnUpdatedBy;
-                s = s + Config.Set.sqlFieldUpdatedBy + f;
+                f = Models.Config.Set.Null;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnUpdatedBy;
+                s = s + Models.Config.Set.sqlFieldUpdatedBy + f;
 
-                f = Config.Set.Null;
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnUpdatedOn;
-                s = s + Config.Set.sqlFieldUpdatedOn + f;
+                f = Models.Config.Set.Null;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnUpdatedOn;
+                s = s + Models.Config.Set.sqlFieldUpdatedOn + f;
 
-                f = Config.Set.Zero;
-                s2 = s2 + Config.Set.sqlKommaDelimiter + f;
-                sql = sql + Config.Set.sqlColumnIsDeleted;
-                s = s + Config.Set.sqlFieldIsDeleted + f;
+                f = Models.Config.Set.Zero;
+                s2 = s2 + Models.Config.Set.sqlKommaDelimiter + f;
+                sql = sql + Models.Config.Set.sqlColumnIsDeleted;
+                s = s + Models.Config.Set.sqlFieldIsDeleted + f;
 
-                objSDR = await Utils.I(Config.Set.sqlTableSCmCalrariaDoSoap,
+                objSDR = await Utils.I(Models.Config.Set.sqlTableSCmCalrariaDoSoap,
                            sql.Substring(2),
                            s2.Substring(2),
                            s.Substring(2),
-                           s1.Substring(5).Replace(Config.Set.sqlNewLineDelimiter, Config.Set.sqlSpaceDelimiter));
+                           s1.Substring(5).Replace(Models.Config.Set.sqlNewLineDelimiter, Models.Config.Set.sqlSpaceDelimiter));
 
                 List<WsCalrariaApi> list = DTO.WsCalrariaApi(objSDR);
                 return list;
@@ -149,60 +149,60 @@ namespace ErpWeb.Services.Models
 
                 objWPFold = await GetExistingForPost(p);
 
-                sqlW = sqlW + Config.Set.sqlFieldEntryID + Utils.valNull(p.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+                sqlW = sqlW + Models.Config.Set.sqlFieldEntryID + Utils.valNull(p.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 
                 s = Utils.valNull(p.FunctionName);
                 u = Utils.valNull(objWPFold.FunctionName);
-                if (s != u) sql = sql + Config.Set.sqlFieldFunctionName + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldFunctionName + s;
 
                 s = Utils.valNull(p.HttpEndPoint);
                 u = Utils.valNull(objWPFold.HttpEndPoint);
-                if (s != u) sql = sql + Config.Set.sqlFieldHttpEndPoint + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldHttpEndPoint + s;
 
                 s = Utils.valNull(p.HttpMethod);
                 u = Utils.valNull(objWPFold.HttpMethod);
-                if (s != u) sql = sql + Config.Set.sqlFieldHttpMethod + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldHttpMethod + s;
 
                 s = Utils.valNull(p.XmlRoot);
                 u = Utils.valNull(objWPFold.XmlRoot);
-                if (s != u) sql = sql + Config.Set.sqlFieldXmlRoot + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldXmlRoot + s;
 
                 s = Utils.valNull(p.XmlRootHdr);
                 u = Utils.valNull(objWPFold.XmlRootHdr);
-                if (s != u) sql = sql + Config.Set.sqlFieldXmlRootHdr + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldXmlRootHdr + s;
 
                 s = Utils.valNull(p.XmlRootIn);
                 u = Utils.valNull(objWPFold.XmlRootIn);
-                if (s != u) sql = sql + Config.Set.sqlFieldXmlRootIn + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldXmlRootIn + s;
 
                 s = Utils.valNull(p.XmlRootOut);
                 u = Utils.valNull(objWPFold.XmlRootOut);
-                if (s != u) sql = sql + Config.Set.sqlFieldXmlRootOut + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldXmlRootOut + s;
 
                 s = Utils.valNull(p.Notes);
                 u = Utils.valNull(objWPFold.Notes);
-                if (s != u) sql = sql + Config.Set.sqlFieldNotes + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldNotes + s;
 
                 s = Utils.valNull(p.HttpResponseEndPoint);
                 u = Utils.valNull(objWPFold.HttpResponseEndPoint);
-                if (s != u) sql = sql + Config.Set.sqlFieldHttpResponseEndPoint + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldHttpResponseEndPoint + s;
 
                 s = Utils.valNull(p.UpdatedBy.ToString(), true);
                 u = Utils.valNull(objWPFold.UpdatedBy.ToString(), true);
-                if (s != u) sql = sql + Config.Set.sqlFieldUpdatedBy + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldUpdatedBy + s;
 
                 s = Utils.valNull(Utils.ToDateString(p.UpdatedOn));
                 u = Utils.valNull(Utils.ToDateString(objWPFold.UpdatedOn));
-                if (s != u) sql = sql + Config.Set.sqlFieldUpdatedOn + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldUpdatedOn + s;
 
                 s = Utils.valNull(p.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
                 u = Utils.valNull(objWPFold.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-                if (s != u) sql = sql + Config.Set.sqlFieldIsDeleted + s;
+                if (s != u) sql = sql + Models.Config.Set.sqlFieldIsDeleted + s;
                 if ("" == sql) return null;
 
-                objSDR = await Utils.K(Config.Set.sqlTableSCmCalrariaDoSoap,
+                objSDR = await Utils.K(Models.Config.Set.sqlTableSCmCalrariaDoSoap,
                            sql.Substring(2),
-                           sqlW.Substring(5).Replace(Config.Set.sqlNewLineDelimiter, Config.Set.sqlSpaceDelimiter));
+                           sqlW.Substring(5).Replace(Models.Config.Set.sqlNewLineDelimiter, Models.Config.Set.sqlSpaceDelimiter));
 
                 List<WsCalrariaApi> list = DTO.WsCalrariaApi(objSDR);
                 return list;
@@ -239,10 +239,10 @@ namespace ErpWeb.Services.Models
                 objWPFold = await GetExistingForPost(p);
 
                 s = p.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
-                if (string.IsNullOrEmpty(s)) s = Config.Set.Null;
-                sqlW = sqlW + Config.Set.sqlFieldEntryID + s;
-                int rowaffected = await Utils.M(Config.Set.sqlTableSCmCalrariaDoSoap,
-                           sqlW.Substring(5).Replace(Config.Set.sqlNewLineDelimiter, Config.Set.sqlSpaceDelimiter));
+                if (string.IsNullOrEmpty(s)) s = Models.Config.Set.Null;
+                sqlW = sqlW + Models.Config.Set.sqlFieldEntryID + s;
+                int rowaffected = await Utils.M(Models.Config.Set.sqlTableSCmCalrariaDoSoap,
+                           sqlW.Substring(5).Replace(Models.Config.Set.sqlNewLineDelimiter, Models.Config.Set.sqlSpaceDelimiter));
 
                 return rowaffected;
             }
@@ -263,31 +263,31 @@ namespace ErpWeb.Services.Models
         private static async System.Threading.Tasks.Task<WsCalrariaApi> GetExistingForPost(WsCalrariaApi p)
         {
             List<WsCalrariaApi> list = await WsCalrariaApi(p.EntryID);
-            if (null == list || list.Count != 1) throw new Exception(Config.Set.xerrgRecordNotFound);
+            if (null == list || list.Count != 1) throw new Exception(Models.Config.Set.xerrgRecordNotFound);
 
             WsCalrariaApi objWPFold = list[0];
-            if (objWPFold.SysRowVersion != p.SysRowVersion) throw new Exception(Config.Set.xerrgRecordChanged);
+            if (objWPFold.SysRowVersion != p.SysRowVersion) throw new Exception(Models.Config.Set.xerrgRecordChanged);
 
             if (p.UpdatedBy.HasValue && objWPFold.CreatedBy.HasValue && objWPFold.CreatedBy.Value != p.UpdatedBy.Value)
             {
-                List<Config> configs = await DTO.Config(Config.Set.sqlConfigByUserPrefix + p.UpdatedBy.Value.ToString() + Config.Set.sqlConfigByUserSuffix);
+                List<Config> configs = await DTO.Config(Models.Config.Set.sqlConfigByUserPrefix + p.UpdatedBy.Value.ToString() + Models.Config.Set.sqlConfigByUserSuffix);
                 if (null != configs) return objWPFold;
 
-                List<UserData> users = await DTO.UserData(Config.Set.sqlUserDataSessionUser + Utils.GetSessionValue(Sessions.UserEntryID, Config.Set.Null)
-                           + Config.Set.sqlUserDataSessionID + Utils.GetSessionValue(Sessions.SessionID, Config.Set.Null)
-                           + Config.Set.sqlUserDataEntryID + objWPFold.CreatedBy.Value.ToString()
-                           + Config.Set.sqlPageNumber + 1.ToString()
-                           + Config.Set.sqlPageSize + 1.ToString());
+                List<UserData> users = await DTO.UserData(Models.Config.Set.sqlUserDataSessionUser + Utils.GetSessionValue(Sessions.UserEntryID, Models.Config.Set.Null)
+                           + Models.Config.Set.sqlUserDataSessionID + Utils.GetSessionValue(Sessions.SessionID, Models.Config.Set.Null)
+                           + Models.Config.Set.sqlUserDataEntryID + objWPFold.CreatedBy.Value.ToString()
+                           + Models.Config.Set.sqlPageNumber + 1.ToString()
+                           + Models.Config.Set.sqlPageSize + 1.ToString());
 
                 if (null != users && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
-                    DataTable dt = await Utils.GetDTAsync(Config.Set.sqlEditRightPrefix + p.UpdatedBy.Value.ToString()
-                               + Config.Set.sqlKommaDelimiter + objWPFold.CreatedBy.Value.ToString()
-                               + Config.Set.sqlEditRightSuffix, false, "", "");
+                    DataTable dt = await Utils.GetDTAsync(Models.Config.Set.sqlEditRightPrefix + p.UpdatedBy.Value.ToString()
+                               + Models.Config.Set.sqlKommaDelimiter + objWPFold.CreatedBy.Value.ToString()
+                               + Models.Config.Set.sqlEditRightSuffix, false, "", "");
 
-                    if (null == dt || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == Config.Set.Zero)
+                    if (null == dt || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == Models.Config.Set.Zero)
                     {
-                        throw new Exception(Config.Set.xerrgNoEditRight);
+                        throw new Exception(Models.Config.Set.xerrgNoEditRight);
                     }
                 }
             }
@@ -320,9 +320,9 @@ namespace ErpWeb.Services.Models
         /// <returns>The WsPartnerCalraria API details</returns>
         public static async System.Threading.Tasks.Task<List<WsCalrariaApi>> WsCalrariaApi(string functionname)
         {
-            if (functionname.ToLower() != Config.Set.Null && functionname.Length > 250)
+            if (functionname.ToLower() != Models.Config.Set.Null && functionname.Length > 250)
             {
-                throw new Exception(Config.Set.xerrgTextExceedFieldLength + "FunctionName");
+                throw new Exception(Models.Config.Set.xerrgTextExceedFieldLength + "FunctionName");
             }
 
             SqlDataReader objSDR = await Utils.V(

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader DR = await Utils.V(PowerGenerator.ALL(sort, page, size));
+                SqlDataReader DR = await Utils.V(Models.PowerGenerator.ALL(sort, page, size));
                 return DTO.PowerGenerator(DR);
             }
             catch (Exception)
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader DR = await Utils.V(PowerGenerator.ALL(sort, page, size) + "" + field + "" + value.ToString());
+                SqlDataReader DR = await Utils.V(Models.PowerGenerator.ALL(sort, page, size) + "" + field + "" + value.ToString());
                 return DTO.PowerGenerator(DR);
             }
             catch (Exception)
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader DR = await Utils.V(PowerGenerator.ALL(sort, page, size) + where);
+                SqlDataReader DR = await Utils.V(Models.PowerGenerator.ALL(sort, page, size) + where);
                 return DTO.PowerGenerator(DR);
             }
             catch (Exception)

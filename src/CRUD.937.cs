@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<JobAllowance>> JobAllowance()
         {
-            var r = await Utils.V(JobAllowance.ALL("", 1, 25));
+            var r = await Utils.V(Models.JobAllowance.ALL("", 1, 25));
             return DTO.JobAllowance(r);
         }
         public async Task<List<JobAllowance>> JobAllowance(int Pkid)
@@ -33,17 +33,17 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<JobAllowance>> JobAllowance(string sF, int sS, int iD)
         {
-            var r = await Utils.V(JobAllowance.ALL(sF, sS, iD));
+            var r = await Utils.V(Models.JobAllowance.ALL(sF, sS, iD));
             return DTO.JobAllowance(r);
         }
         public async Task<List<JobAllowance>> JobAllowance(string sF, string sField, int iValue, int sS, int iD)
         {
-            var r = await Utils.V(JobAllowance.ALL(sF, sS, iD) + OTWB.B(1493668) + sField + OTWB.B(1493675) + iValue.ToString(CultureInfo.InvariantCulture));
+            var r = await Utils.V(Models.JobAllowance.ALL(sF, sS, iD) + OTWB.B(1493668) + sField + OTWB.B(1493675) + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.JobAllowance(r);
         }
         public async Task<List<JobAllowance>> JobAllowance(string sF, int sS, int iD, string sWhere)
         {
-            var r = await Utils.V(JobAllowance.ALL(sF, sS, iD) + sWhere);
+            var r = await Utils.V(Models.JobAllowance.ALL(sF, sS, iD) + sWhere);
             return DTO.JobAllowance(r);
         }
         public async Task<List<JobAuditFees>> POST(JobAuditFees f)

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 	{
 		public static async System.Threading.Tasks.Task<List<LicenseType>> LicenseType()
 		{
-			SqlDataReader dt = await V(LicenseType.ALL("", 1, 25));
+			SqlDataReader dt = await V(Models.LicenseType.ALL("", 1, 25));
 			return DTO.LicenseType(dt);
 		}
 
@@ -32,19 +32,19 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<LicenseType>> LicenseType(string name, int page, int size)
 		{
-			SqlDataReader dt = await V(LicenseType.ALL(name, page, size));
+			SqlDataReader dt = await V(Models.LicenseType.ALL(name, page, size));
 			return DTO.LicenseType(dt);
 		}
 
 		public static async System.Threading.Tasks.Task<List<LicenseType>> GET_ALL_LIC(string str, string filter, int tid, int page, int size)
 		{
-			SqlDataReader dt = await V(LicenseType.ALL(str, page, size) + " AND " + filter + " AND LicenseType.TenantFK =" + tid.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader dt = await V(Models.LicenseType.ALL(str, page, size) + " AND " + filter + " AND LicenseType.TenantFK =" + tid.ToString(CultureInfo.InvariantCulture));
 			return DTO.LicenseType(dt);
 		}
 
 		public static async System.Threading.Tasks.Task<List<LicenseType>> GET_ALL_LIC(string str, int page, int size, string tid)
 		{
-			SqlDataReader dt = await V(LicenseType.ALL(str, page, size) + tid);
+			SqlDataReader dt = await V(Models.LicenseType.ALL(str, page, size) + tid);
 			return DTO.LicenseType(dt);
 		}
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<MeetingAttachment>> D()
         {
-            return DTO.MeetingAttachment(await Utils.V(MeetingAttachment.ALL("", 1, 25)));
+            return DTO.MeetingAttachment(await Utils.V(Models.MeetingAttachment.ALL("", 1, 25)));
         }
 
         public async static Task<List<MeetingAttachment>> E(int id)
@@ -31,19 +31,19 @@ namespace ErpWeb.Services.Models
             return DTO.MeetingAttachment(await Utils.V(global::A.OTWB.B(2157357) + id + global::A.OTWB.B(1510186) + SingleQuotesExceptNull(name)));
         }
 
-        public async static Task<List<MeetingAttachment>> G(string search, int page, int pageSize)
+        public async static Task<List<MeetingAttachment>> MeetingAttachment(string search, int page, int pageSize)
         {
-            return DTO.MeetingAttachment(await Utils.V(MeetingAttachment.ALL(search, page, pageSize)));
+            return DTO.MeetingAttachment(await Utils.V(Models.MeetingAttachment.ALL(search, page, pageSize)));
         }
 
         public async static Task<List<MeetingAttachment>> H(string search, string sortColumn, int sortOrder, int page, int pageSize)
         {
-            return DTO.MeetingAttachment(await Utils.V(MeetingAttachment.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + sortColumn + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture)));
+            return DTO.MeetingAttachment(await Utils.V(Models.MeetingAttachment.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + sortColumn + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture)));
         }
 
         public async static Task<List<MeetingAttachment>> I(string search, int page, int pageSize, string condition)
         {
-            return DTO.MeetingAttachment(await Utils.V(MeetingAttachment.ALL(search, page, pageSize) + condition));
+            return DTO.MeetingAttachment(await Utils.V(Models.MeetingAttachment.ALL(search, page, pageSize) + condition));
         }
 
         public async static Task<List<MeetingAttachmentType>> J(MeetingAttachmentType entity)

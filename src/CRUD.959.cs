@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             // Connect to DB
             var dr = await ErpWeb.Services.MyCode.Utils.V(
-                ContractAward.ALL("", 1, 25));
+                Models.ContractAward.ALL("", 1, 25));
             // Return data_
             return DTO.ContractAward(dr);
         }
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             int limit)
         {
             var dr = await ErpWeb.Services.MyCode.Utils.V(
-                ContractAward.ALL(search, skip, limit));
+                Models.ContractAward.ALL(search, skip, limit));
             return DTO.ContractAward(dr);
         }
 
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             int limit)
         {
             var dr = await ErpWeb.Services.MyCode.Utils.V(
-                ContractAward.ALL(search, skip, limit) + "" + column + "" + value.ToString(CultureInfo.InvariantCulture));
+                Models.ContractAward.ALL(search, skip, limit) + "" + column + "" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.ContractAward(dr);
         }
 
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             string whereString)
         {
             var dr = await ErpWeb.Services.MyCode.Utils.V(
-                ContractAward.ALL(search, skip, limit) + whereString);
+                Models.ContractAward.ALL(search, skip, limit) + whereString);
             return DTO.ContractAward(dr);
         }
 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             string strError = "";
             string strName = "";
             string strWhere = "";
-            ContractAwardRole oCtrl = await A(oModel);
+            ContractAwardRole oCtrl = await ContractAwardRoleCheck(oModel);
 
                 strValue = Utils.valNull(oModel.EntryID.ToString(CultureInfo.InvariantCulture), true);
                 strWhere = strWhere + " and ContractAwardRoleID=" + strValue;
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
         
-        private static async Task<ContractAwardRole> A(ContractAwardRole oModel)
+        private static async Task<ContractAwardRole> ContractAwardRoleCheck(ContractAwardRole oModel)
         {
             List<ContractAwardRole> LST = null;
             ContractAwardRole o = null;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(oModel ,Utils.CrudAction.Delete);
             string strWhere = "";
             string strValue = "";
-            ContractAwardRole oCtrl = await A(oModel);
+            ContractAwardRole oCtrl = await ContractAwardRoleCheck(oModel);
             
             strValue = oModel.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strValue)) strValue = "";

@@ -36,19 +36,19 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiary(string whereClause, int clientId, int beneficiaryId)
         {
-            SqlDataReader drPosts = await V(BankTransactionBeneficiary.ALL(whereClause, clientId, beneficiaryId));
+            SqlDataReader drPosts = await V(Models.BankTransactionBeneficiary.ALL(whereClause, clientId, beneficiaryId));
             return DTO.BankTransactionBeneficiary(drPosts);
 
         }
         public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiaries(string whereClause, int clientId, int beneficiaryId, string orderClause)
         {
-            SqlDataReader drPosts = await V(BankTransactionBeneficiary.ALL(whereClause, clientId, beneficiaryId) + orderClause);
+            SqlDataReader drPosts = await V(Models.BankTransactionBeneficiary.ALL(whereClause, clientId, beneficiaryId) + orderClause);
             return DTO.BankTransactionBeneficiary(drPosts);
 
         }
         public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiary(string whereClause, string orderClause, int pageSize, int clientId, int beneficiaryId)
         {
-            SqlDataReader drPosts = await V(BankTransactionBeneficiary.ALL(whereClause, clientId, beneficiaryId) + " " + orderClause + $" LIMIT {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
+            SqlDataReader drPosts = await V(Models.BankTransactionBeneficiary.ALL(whereClause, clientId, beneficiaryId) + " " + orderClause + $" LIMIT {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
             return DTO.BankTransactionBeneficiary(drPosts);
 
         }

@@ -19,15 +19,15 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<BoreHoleCriteria>> GetBoreHoleCriteria(string filter, int PageIndex, int PageSize)
         {
-            return DTO.BoreHoleCriteria(await Utils.V(BoreHoleCriteria.ALL(filter, PageIndex, PageSize)));
+            return DTO.BoreHoleCriteria(await Utils.V(Models.BoreHoleCriteria.ALL(filter, PageIndex, PageSize)));
         }
         public async Task<List<BoreHoleCriteria>> GetBoreHoleCriteria(string filter, string orderBy, int offset, int PageIndex, int PageSize)
         {
-            return DTO.BoreHoleCriteria(await Utils.V(BoreHoleCriteria.ALL(filter, PageIndex, PageSize) + " order by " + orderBy + " asc offset " + offset.ToString(CultureInfo.InvariantCulture)));
+            return DTO.BoreHoleCriteria(await Utils.V(Models.BoreHoleCriteria.ALL(filter, PageIndex, PageSize) + " order by " + orderBy + " asc offset " + offset.ToString(CultureInfo.InvariantCulture)));
         }
         public async Task<List<BoreHoleCriteria>> GetBoreHoleCriteria(string filter, int PageIndex, int PageSize, string sWhere)
         {
-            return DTO.BoreHoleCriteria(await Utils.V(BoreHoleCriteria.ALL(filter, PageIndex, PageSize) + sWhere));
+            return DTO.BoreHoleCriteria(await Utils.V(Models.BoreHoleCriteria.ALL(filter, PageIndex, PageSize) + sWhere));
         }
 
         public async Task<List<BoreHoleIssue>> CreateBoreHoleIssue(BoreHoleIssue item)

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Retorna la lista de datos consultados.</returns>
         public static async System.Threading.Tasks.Task<List<EmployeeQueryResponse>> EmployeeQueryResponse(string filter_qry, int page_skip, int take_qry)
         {
-            var reader = await Utils.V(EmployeeQueryResponse.ALL(filter_qry, page_skip, take_qry));
+            var reader = await Utils.V(Models.EmployeeQueryResponse.ALL(filter_qry, page_skip, take_qry));
             var data = DTO.EmployeeQueryResponse(reader);
 
             return data;
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Retorna la lista de datos consultados.</returns>
         public static async System.Threading.Tasks.Task<List<EmployeeQueryResponse>> EmployeeQueryResponse(string filter_qry, string field_qry, int value_qry, int page_skip, int take_qry)
         {
-            var reader = await Utils.V(EmployeeQueryResponse.ALL(filter_qry, page_skip, take_qry) + "" + field_qry + "" + value_qry.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Models.EmployeeQueryResponse.ALL(filter_qry, page_skip, take_qry) + "" + field_qry + "" + value_qry.ToString(CultureInfo.InvariantCulture));
             var data = DTO.EmployeeQueryResponse(reader);
 
             return data;
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Retorna la lista de datos consultados.</returns>
         public static async System.Threading.Tasks.Task<List<EmployeeQueryResponse>> EmployeeQueryResponse(string filter_qry, int page_skip, int take_qry, string order_qry)
         {
-            var reader = await Utils.V(EmployeeQueryResponse.ALL(filter_qry, page_skip, take_qry) + order_qry);
+            var reader = await Utils.V(Models.EmployeeQueryResponse.ALL(filter_qry, page_skip, take_qry) + order_qry);
             var data = DTO.EmployeeQueryResponse(reader);
 
             return data;

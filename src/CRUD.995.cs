@@ -47,21 +47,21 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<SchoolYearCurricula>> SchoolYearCurricula(string SortCol, int Offset, int Range)
         {
-            string query = SchoolYearCurricula.ALL(SortCol, Offset, Range);
+            string query = Models.SchoolYearCurricula.ALL(SortCol, Offset, Range);
             SqlDataReader reader = await Utils.V(query);
             return DTO.SchoolYearCurricula(reader);
         }
 
         public async static Task<List<SchoolYearCurricula>> SchoolYearCurricula(string SortCol, string Filter, int FilterValue, int Offset, int Range)
         {
-            string query = SchoolYearCurricula.ALL(SortCol, Offset, Range) + OTWB.B(1493668) + Filter + OTWB.B(1493675) + FilterValue.ToString(CultureInfo.InvariantCulture);
+            string query = Models.SchoolYearCurricula.ALL(SortCol, Offset, Range) + OTWB.B(1493668) + Filter + OTWB.B(1493675) + FilterValue.ToString(CultureInfo.InvariantCulture);
             SqlDataReader reader = await Utils.V(query);
             return DTO.SchoolYearCurricula(reader);
         }
 
         public async static Task<List<SchoolYearCurricula>> SchoolYearCurricula(string SortCol, int Offset, int Range, string SortDir)
         {
-            string query = SchoolYearCurricula.ALL(SortCol, Offset, Range) + SortDir;
+            string query = Models.SchoolYearCurricula.ALL(SortCol, Offset, Range) + SortDir;
             SqlDataReader reader = await Utils.V(query);
             return DTO.SchoolYearCurricula(reader);
         }
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             string pars = "";
             string val = "";
             string old = "";
-            BillingServiceAttachment BillingServiceAttachment = await CRUD.GetDetails(a);
+            BillingServiceAttachment BillingServiceAttachment = await CRUD.Create(a);
             int bf = a.EntryID;
             val = Utils.valNull(bf.ToString(CultureInfo.InvariantCulture), true);
             pars = pars + OTWB.B(1492638) + val;
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(a, Utils.CrudAction.Delete);
             string pars = "";
-            BillingServiceAttachment BillingServiceAttachment = await CRUD.GetDetails(a);
+            BillingServiceAttachment BillingServiceAttachment = await CRUD.Create(a);
             string str = a.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(str))
             {

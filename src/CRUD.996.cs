@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             string var = "";
             string dbVar = "";
 
-            BillingServiceAttachmentType _BillingServiceAttachmentType = await CRUD.ReadStored(BillingServiceAttachmentType);
+            BillingServiceAttachmentType _BillingServiceAttachmentType = await CRUD.CheckBillingServiceAttachmentTypeDeletion(BillingServiceAttachmentType);
 
             var = Utils.valNull(BillingServiceAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true); Condition += " AND EntryID = " + var;
             var = Utils.valNull(BillingServiceAttachmentType.BillingServiceAttachmentTypeName); dbVar = Utils.valNull(_BillingServiceAttachmentType.BillingServiceAttachmentTypeName); if (var != dbVar) Fields += ", @BillingServiceAttachmentTypeName = " + var;

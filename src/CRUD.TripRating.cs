@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(_rec, Utils.CrudAction.Edit);
 
             string _Fields = "", _FieldsC = "";
-            TripRating _OldTripRating = await A(_rec);
+            TripRating _OldTripRating = await TripRatingCheck(_rec);
             TripRating _OldEntity = _OldTripRating;
             _OldTripRating = null;
             string _f = Utils.valNull(_rec.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(_rec, Utils.CrudAction.Delete);
 
             string _Fields = "";
-            TripRating _OldTripRating = await A(_rec);
+            TripRating _OldTripRating = await TripRatingCheck(_rec);
             TripRating _OldEntity = _OldTripRating;
             _OldTripRating = null;
             string _f = _rec.EntryID.ToString(CultureInfo.InvariantCulture);
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             return result;
         }
 
-        public static async Task<TripRating> A(TripRating _rec)
+        public static async Task<TripRating> TripRatingCheck(TripRating _rec)
         {
             var _M = await TripRating(_rec.EntryID);
 

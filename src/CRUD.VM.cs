@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         {
             return DTO.Diagnosis(await V(ErpWeb.Services.Models.Diagnosis.ALL(C, D, P) + Suffix));
         }
-        public static async Task<Diagnosis> A(Diagnosis X) // checks before edit/delete
+        public static async Task<Diagnosis> DiagnosisCheck(Diagnosis X) // checks before edit/delete
         {
             List<Diagnosis> DTs = await Diagnosis(X.EntryID);
             if (DTs == null || DTs.Count != 1) throw new Exception(DatabaseRowNotFound);
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             string orgV = "";
             string newV = "";
 
-            Diagnosis Orig = await A(X);
+            Diagnosis Orig = await DiagnosisCheck(X);
 
             newV = valNull(X.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where = where + ", EntryID = " + newV;
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string id = "";
 
-            Diagnosis Orig = await A(X);
+            Diagnosis Orig = await DiagnosisCheck(X);
             id = X.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(id)) id = "NULL";
 
             where = where + ", EntryID = " + id;

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(VehicleOvernightParkingFeeAAttachmentType.ALL(c.EntryID));
+                SqlDataReader dr = await Utils.V(Models.VehicleOvernightParkingFeeAAttachmentType.ALL(c.EntryID));
                 return DTO.VehicleOvernightParkingFeeAAttachmentType(dr)[0];
             }
             catch (Exception)

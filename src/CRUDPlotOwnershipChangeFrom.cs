@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-               SqlDataReader dr = await Utils.V(PlotOwnershipChangeFrom.ALL(""));
+               SqlDataReader dr = await Utils.V(Models.PlotOwnershipChangeFrom.ALL(""));
 
                 return DTO.PlotOwnershipChangeFrom(dr);
             }
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-               SqlDataReader dr = await Utils.V(PlotOwnershipChangeFrom.ALL("",  firstResult, maxResults));
+               SqlDataReader dr = await Utils.V(Models.PlotOwnershipChangeFrom.ALL("",  firstResult, maxResults));
 
 
                 return DTO.PlotOwnershipChangeFrom(dr);
@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-               SqlDataReader dr = await Utils.V(PlotOwnershipChangeFrom.ALL("",  firstResult, maxResults) + " order by " + OrderBy );
+               SqlDataReader dr = await Utils.V(Models.PlotOwnershipChangeFrom.ALL("",  firstResult, maxResults) + " order by " + OrderBy );
 
                 return DTO.PlotOwnershipChangeFrom(dr);
             }

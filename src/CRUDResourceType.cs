@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             _FieldsUpdate = "";
             _Params = "";
             _field = "";
-            var objBefEdit = await CRUD.ResourceTypeForEdit(_ResourceType);
+            var objBefEdit = await CRUD.PreDeleteCheck(_ResourceType);
             _field = Utils.valNull(_ResourceType.EntryID.ToString(CultureInfo.InvariantCulture), true); _Params = _Params + " and EntryID = " + _field;
             _field = Utils.valNull(_ResourceType.ResourceTypeName); if (_field != Utils.valNull(objBefEdit.ResourceTypeName)) _FieldsUpdate = _FieldsUpdate + ", ResourceTypeName = " + _field;
             _field = Utils.valNull(_ResourceType.UpdatedBy.ToString(), true); if (_field != Utils.valNull(objBefEdit.UpdatedBy.ToString(), true)) _FieldsUpdate = _FieldsUpdate + ", UpdatedBy = " + _field;

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VesselRegisterAttachmentType>> B()
         {
-            SqlDataReader reader=await Utils.V(VesselRegisterAttachmentType.ALL("", 1, 25));
+            SqlDataReader reader=await Utils.V(Models.VesselRegisterAttachmentType.ALL("", 1, 25));
             return DTO.VesselRegisterAttachmentType(reader);
         }
         
@@ -28,19 +28,19 @@ namespace ErpWeb.Services.Models
         //--------------
         public static async Task<List<VesselRegisterAttachmentType>> E(string where, int page, int records)
         {
-            SqlDataReader reader=await Utils.V(VesselRegisterAttachmentType.ALL(where, page, records));
+            SqlDataReader reader=await Utils.V(Models.VesselRegisterAttachmentType.ALL(where, page, records));
             return DTO.VesselRegisterAttachmentType(reader);
         }
 
-        public static async Task<List<VesselRegisterAttachmentType>> G(string where, int page, int records, string search)
+        public static async Task<List<VesselRegisterAttachmentType>> VesselRegisterAttachmentType(string where, int page, int records, string search)
         {
-            SqlDataReader reader=await Utils.V(VesselRegisterAttachmentType.ALL(where, page, records) + search);
+            SqlDataReader reader=await Utils.V(Models.VesselRegisterAttachmentType.ALL(where, page, records) + search);
             return DTO.VesselRegisterAttachmentType(reader);
         }
 
         public static async Task<List<VesselRegisterAttachmentType>> F(string where, string column, int id, int page, int records)
         {
-            SqlDataReader reader=await Utils.V(VesselRegisterAttachmentType.ALL(where, page, records) + "" + column + "" + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader=await Utils.V(Models.VesselRegisterAttachmentType.ALL(where, page, records) + "" + column + "" + id.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselRegisterAttachmentType(reader);
         }
 
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         //---------------
         //|| OPERATION ||
         //---------------
-        public static async Task<VesselRegisterAttachmentType> A(VesselRegisterAttachmentType Y)
+        public static async Task<VesselRegisterAttachmentType> VesselRegisterAttachmentTypeCheck(VesselRegisterAttachmentType Y)
         {
             List<VesselRegisterAttachmentType> X = await CRUD.VesselRegisterAttachmentType(Y.EntryID);
             if (X == null || X.Count != 1) throw new Exception("can't load original data");
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             string W = "";
             string V = "";
             string B = "";
-            VesselRegistry Z = await CRUD.A(Y);
+            VesselRegistry Z = await CRUD.VesselRegisterAttachmentTypeCheck(Y);
 
             B = Utils.valNull(Y.EntryID.ToString(CultureInfo.InvariantCulture), true);
             W = W + ", [EntryID]=" + B;

@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
             {
                 if (categoryB4Editing.CreatedBy != entry.UpdatedBy.Value)
                 {
-                    List<Config> configs = await DTO.Config("SELECT * FROM [Config] WHERE " + Config.Props.UserFK_Int + " = '" + entry.UpdatedBy.Value.ToString() + "'");
+                    List<Config> configs = await DTO.Config("SELECT * FROM [Config] WHERE " + Models.Config.Props.UserFK_Int + " = '" + entry.UpdatedBy.Value.ToString() + "'");
                     if (configs != null)
                     {
                         return categoryB4Editing;

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<MobileAppRating>> GetMobileAppRating(string FormType, int PageIndex, int PageSize)
         {
-            List<MobileAppRating> L = DTO.MobileAppRating((await ErpWeb.Services.MyCode.Utils.V(MobileAppRating.ALL(FormType, PageIndex, PageSize))));
+            List<MobileAppRating> L = DTO.MobileAppRating((await ErpWeb.Services.MyCode.Utils.V(Models.MobileAppRating.ALL(FormType, PageIndex, PageSize))));
             return L;
         }
 
@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             // nvp is appended to the paging filter as is, so any extra pairs need a leading comma,
             // as the Search overload adds.
-            List<MobileAppRating> L = DTO.MobileAppRating((await ErpWeb.Services.MyCode.Utils.V(MobileAppRating.ALL(FormType, PageIndex, PageSize) + nvp)));
+            List<MobileAppRating> L = DTO.MobileAppRating((await ErpWeb.Services.MyCode.Utils.V(Models.MobileAppRating.ALL(FormType, PageIndex, PageSize) + nvp)));
             return L;
         }
 
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             // Single quotes in Search are doubled so the value stays inside its quoted filter, and
             // a null Search is sent as empty. UserFK is formatted with invariant culture so locale
             // settings cannot change the digits.
-            List<MobileAppRating> L = DTO.MobileAppRating((await ErpWeb.Services.MyCode.Utils.V(MobileAppRating.ALL(FormType, PageIndex, PageSize) + ",Search='" + (Search ?? "").Replace("'", "''") + "',UserFK=" + UserFK.ToString(CultureInfo.InvariantCulture))));
+            List<MobileAppRating> L = DTO.MobileAppRating((await ErpWeb.Services.MyCode.Utils.V(Models.MobileAppRating.ALL(FormType, PageIndex, PageSize) + ",Search='" + (Search ?? "").Replace("'", "''") + "',UserFK=" + UserFK.ToString(CultureInfo.InvariantCulture))));
             return L;
         }
     }

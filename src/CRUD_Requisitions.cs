@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<System.Collections.Generic.List<GoodsReceivedNotes>> GoodsReceivedNotes()
         {
-            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(GoodsReceivedNotes.ALL("", 1, 25));
+            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.GoodsReceivedNotes.ALL("", 1, 25));
             return DTO.GoodsReceivedNotes(rdr);
         }
         public static async Task<System.Collections.Generic.List<GoodsReceivedNotes>> GoodsReceivedNotes(int count)
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                 string itemEntryID, int fromDays, int daysCount
             )
         {
-            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(GoodsReceivedNotes.ALL(itemEntryID, fromDays, daysCount));
+            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.GoodsReceivedNotes.ALL(itemEntryID, fromDays, daysCount));
             return DTO.GoodsReceivedNotes(rdr);
         }
         public static async Task<System.Collections.Generic.List<GoodsReceivedNotes>> ByItemID
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 string itemEntryID, string filterField, int filterValue, int fromDays, int daysCount
             )
         {
-            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(GoodsReceivedNotes.ALL(itemEntryID, fromDays, daysCount) + A.OTWB.B(1493668) + filterField + A.OTWB.B(1493675) + filterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.GoodsReceivedNotes.ALL(itemEntryID, fromDays, daysCount) + A.OTWB.B(1493668) + filterField + A.OTWB.B(1493675) + filterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.GoodsReceivedNotes(rdr);
         }
         public static async Task<System.Collections.Generic.List<GoodsReceivedNotes>> ByGroupID
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 string itemEntryID, int fromDays, int daysCount, string filter
             )
         {
-            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(GoodsReceivedNotes.ALL(itemEntryID, fromDays, daysCount) + filter);
+            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(Models.GoodsReceivedNotes.ALL(itemEntryID, fromDays, daysCount) + filter);
             return DTO.GoodsReceivedNotes(rdr);
         }
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<ShopLocationAttachment>> ShopLocationAttachment()
         {
-            SqlDataReader rd = await Utils.V(ShopLocationAttachment.ALL("", 1, 25));
+            SqlDataReader rd = await Utils.V(Models.ShopLocationAttachment.ALL("", 1, 25));
             return DTO.ShopLocationAttachment(rd);
         }
 
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<ShopLocationAttachment>> ShopLocationAttachment(string whereCondition , int pageNo , int recordsPerPage)
         {
-            SqlDataReader rd = await Utils.V(ShopLocationAttachment.ALL(whereCondition, pageNo, recordsPerPage));
+            SqlDataReader rd = await Utils.V(Models.ShopLocationAttachment.ALL(whereCondition, pageNo, recordsPerPage));
             return DTO.ShopLocationAttachment(rd);
         }
 
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             int pageNo , 
             int recordsPerPage)
         {
-            SqlDataReader rd = await Utils.V( ShopLocationAttachment.ALL(whereCondition, pageNo, recordsPerPage) + OTWB.B(1493668) + orderBy + OTWB.B(1493675) + number.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader rd = await Utils.V( Models.ShopLocationAttachment.ALL(whereCondition, pageNo, recordsPerPage) + OTWB.B(1493668) + orderBy + OTWB.B(1493675) + number.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ShopLocationAttachment(rd);
         }
 
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             int recordsPerPage , 
             string orderBy)
         {
-            SqlDataReader rd = await Utils.V( ShopLocationAttachment.ALL(whereCondition, pageNo, recordsPerPage) + orderBy);
+            SqlDataReader rd = await Utils.V( Models.ShopLocationAttachment.ALL(whereCondition, pageNo, recordsPerPage) + orderBy);
             return DTO.ShopLocationAttachment(rd);
         }
     }

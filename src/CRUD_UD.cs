@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        private static async System.Threading.Tasks.Task<BailRequestAttachment> A(BailRequestAttachment _BailRequestAttachment)
+        private static async System.Threading.Tasks.Task<BailRequestAttachment> BailRequestAttachmentCheck(BailRequestAttachment _BailRequestAttachment)
         {
             List<BailRequestAttachment> list = await BailRequestAttachment(_BailRequestAttachment.EntryID);
 
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
             string columns_values = "", keyfilter = "", val = "", valorg = "";
 
-            BailRequestAttachmentType orgVal = await A(BailRequestAttachmentType);
+            BailRequestAttachmentType orgVal = await BailRequestAttachmentCheck(BailRequestAttachmentType);
 
             val = valNull(BailRequestAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             keyfilter = keyfilter + " AND EntryID = " + val;

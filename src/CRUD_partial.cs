@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<NoncorporateDrivingLicenseAttachment>> OPEN(string remote_address, int limit, int totalPages, string condition)
         {
-            return DTO.NoncorporateDrivingLicenseAttachment(await Utils.V(NoncorporateDrivingLicenseAttachment.ALL(remote_address, limit, totalPages) + condition));
+            return DTO.NoncorporateDrivingLicenseAttachment(await Utils.V(Models.NoncorporateDrivingLicenseAttachment.ALL(remote_address, limit, totalPages) + condition));
         }
     }
 }

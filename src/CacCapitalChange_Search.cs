@@ -372,8 +372,8 @@ namespace ErpWeb.Services.Models
             string returnMsg = "SP=" + SysDataSP + "\r\n";
             // Reads the current session's user and session ID at the moment Search runs, so the
             // same criteria give different text under another session.
-            returnMsg = returnMsg + "User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "") + "\r\n";
-            returnMsg = returnMsg + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "") + "\r\n";
+            returnMsg = returnMsg + "User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "\r\n";
+            returnMsg = returnMsg + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "\r\n";
 
             // Criterion lines start with a line break while header lines end with one, so one
             // blank line separates the header from the first criterion. Unset values add nothing

@@ -236,17 +236,17 @@ namespace ErpWeb.Services.Models
         }
         // ALL
         public static string ALL (string search = "", int pageNo = 1, int pageSize = 25)
-            => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (MyCode.Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (MyCode.Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/PageNo=" + pageNo.ToString (System.Globalization.CultureInfo.InvariantCulture) + "/PageSize=" + pageSize.ToString (System.Globalization.CultureInfo.InvariantCulture);
+            => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/PageNo=" + pageNo.ToString (System.Globalization.CultureInfo.InvariantCulture) + "/PageSize=" + pageSize.ToString (System.Globalization.CultureInfo.InvariantCulture);
         private static string QuoteLiteral (string value)
             => value?.Replace ("'", "''");
         public static string RowFirst (int id, string search = "")
-            => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (MyCode.Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (MyCode.Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/NavigateFirst=true/CurrentEntryID=" + id.ToString (System.Globalization.CultureInfo.InvariantCulture);
+            => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/NavigateFirst=true/CurrentEntryID=" + id.ToString (System.Globalization.CultureInfo.InvariantCulture);
         public static string RowLast (int id, string search = "")
-            => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (MyCode.Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (MyCode.Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/NavigateLast=true/CurrentEntryID=" + id.ToString (System.Globalization.CultureInfo.InvariantCulture);
+            => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/NavigateLast=true/CurrentEntryID=" + id.ToString (System.Globalization.CultureInfo.InvariantCulture);
         public static string RowPrevious (int id, string search = "")
-            => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (MyCode.Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (MyCode.Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/NavigatePrevious=true/CurrentEntryID=" + id.ToString (System.Globalization.CultureInfo.InvariantCulture);
+            => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/NavigatePrevious=true/CurrentEntryID=" + id.ToString (System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext (int id, string search = "")
-            => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (MyCode.Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (MyCode.Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/NavigateNext=true/CurrentEntryID=" + id.ToString (System.Globalization.CultureInfo.InvariantCulture);
+            => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/NavigateNext=true/CurrentEntryID=" + id.ToString (System.Globalization.CultureInfo.InvariantCulture);
     }
 
 }

@@ -110,8 +110,8 @@ namespace ErpWeb.Services.Models
             // The header always comes first: the procedure name, then the current user under the
             // EntryID key, then the session id under the PageIndex key. Either session value falls
             // back to Resources.Resource.zero when it is absent.
-            return  SysDataSP + "|EntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, Resources.Resource.zero) +
-                "|PageIndex:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, Resources.Resource.zero) +
+            return  SysDataSP + "|EntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Resources.Resource.zero) +
+                "|PageIndex:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Resources.Resource.zero) +
 
           (EntryID_1 == null ? "" :        "|EntryID_1:" + Utils.valNull(EntryID_1 .ToString(),true)) +
           (EntryID_2 == null ? "" :        "|EntryID_2:" + Utils.valNull(EntryID_2 .ToString(),true)) +

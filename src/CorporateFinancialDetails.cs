@@ -105,8 +105,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 "exec " + MyCode.Settings.SysDataSP + " "
-                + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ",\r\n"
-                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ",\r\n"
+                + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n"
+                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",\r\n"
                 + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\r\n"
                 + "@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\r\n"
                 + "@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -119,8 +119,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 "exec " + MyCode.Settings.SysDataSP + " "
-                + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ",\r\n"
-                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ",\r\n"
+                + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n"
+                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",\r\n"
                 + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\r\n"
                 + "@FirstRowOfCurrent = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -129,8 +129,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 "exec " + MyCode.Settings.SysDataSP + " "
-                + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ",\r\n"
-                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ",\r\n"
+                + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n"
+                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",\r\n"
                 + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\r\n"
                 + "@LastRowOfCurrent = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -139,8 +139,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 "exec " + MyCode.Settings.SysDataSP + " "
-                + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ",\r\n"
-                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ",\r\n"
+                + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n"
+                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",\r\n"
                 + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\r\n"
                 + "@PrevRowOfCurrent = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -149,8 +149,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 "exec " + MyCode.Settings.SysDataSP + " "
-                + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + ",\r\n"
-                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") + ",\r\n"
+                + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n"
+                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",\r\n"
                 + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\r\n"
                 + "@NextRowOfCurrent = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -117,8 +117,8 @@ namespace ErpWeb.Services.Models
 			// The user and session IDs always come first and fall back to "0" when absent from the
 			// session. A null field adds no argument at all.
 			return "Exec " + sysDataSP + " "
-				+ Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "0")
-				+ "," + Utils.GetSessionValue(MyCode.Sessions.SessionID, "0")
+				+ Utils.GetSessionValue(Sessions.UserEntryID, "0")
+				+ "," + Utils.GetSessionValue(Sessions.SessionID, "0")
 				+ (this.EntryID_1 == null ? "" : "," + Utils.valNull(this.EntryID_1.ToString(), true))
 				+ (this.EntryID_2 == null ? "" : "," + Utils.valNull(this.EntryID_2.ToString(), true))
 				+ (this.NoncorporateFK_1 == null ? "" : "," + Utils.valNull(this.NoncorporateFK_1.ToString(), true))

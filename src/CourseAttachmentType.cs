@@ -87,8 +87,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + "_GCourseAttachmentType_ALL"
-                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.SessionID)
+                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -96,32 +96,32 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + "_GCourseAttachmentType_ALL"
-                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.SessionID)
+                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + "_GCourseAttachmentType_ALL"
-                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.SessionID)
+                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + "_GCourseAttachmentType_ALL"
-                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.SessionID)
+                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @FilterEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + "_GCourseAttachmentType_ALL"
-                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.SessionID)
+                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @FilterEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -30,8 +30,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string textSearch = "exec  " + SysDataSP + "_GCourseAttachment"
-                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(MyCode.Utils.Sessions.SessionID)
+                + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + (EntryID_1.HasValue ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (CourseFK_1.HasValue ? ", @CourseFK_1 = " + MyCode.Utils.valNull(CourseFK_1.ToString(), true) : "")

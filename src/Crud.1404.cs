@@ -152,7 +152,7 @@ public partial class CRUD
 
  public static async Task<EmailReportList> CheckBeforeEdit (EmailReportList item)
  {
-  List<EmailReportList> li = await CRUD.EmailReportList (item.EntryID);
+  List<EmailReportList> li = await CRUD.EmailReportListByID (item.EntryID);
   if (li == null || li.Count != 1) throw new Exception (global::A.OTWB.B (1492669));
 
 

@@ -23,36 +23,36 @@ namespace ErpWeb.Services.Models
         #region HUB
         public static async Task<List<BillBoardRate>> BillBoardRate(int EntryID)
         {
-            SqlDataReader rd = await Utils.V(Config.USP_BillBoardRateCRUD + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rd = await Utils.V(Models.Config.USP_BillBoardRateCRUD + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BillBoardRate(rd);
         }
         public static async Task<List<BillBoardRate>> BillBoardRate(string ClientID, int AgencyID, int BillBoardSizeID, string sqlWhere)
         {
-            SqlDataReader rd = await Utils.V(BillBoardRate.ALL(ClientID, AgencyID, BillBoardSizeID) + sqlWhere);
+            SqlDataReader rd = await Utils.V(Models.BillBoardRate.ALL(ClientID, AgencyID, BillBoardSizeID) + sqlWhere);
             return DTO.BillBoardRate(rd);
         }
         public static async Task<List<BillBoardRate>> BillBoardRate(string ClientID, int AgencyID, int BillBoardSizeID)
         {
-            SqlDataReader rd = await Utils.V(BillBoardRate.ALL(ClientID, AgencyID, BillBoardSizeID));
+            SqlDataReader rd = await Utils.V(Models.BillBoardRate.ALL(ClientID, AgencyID, BillBoardSizeID));
             return DTO.BillBoardRate(rd);
         }
         public static async Task<List<BillBoardRate>> BillBoardRate(string ClientID, string FieldName, int FieldValue, int AgencyID, int BillBoardSizeID)
         {
-            SqlDataReader rd = await Utils.V(BillBoardRate.ALL(ClientID, AgencyID, BillBoardSizeID) + $@" WHERE {FieldName} = {FieldValue.ToString(CultureInfo.InvariantCulture)}");
+            SqlDataReader rd = await Utils.V(Models.BillBoardRate.ALL(ClientID, AgencyID, BillBoardSizeID) + $@" WHERE {FieldName} = {FieldValue.ToString(CultureInfo.InvariantCulture)}");
             return DTO.BillBoardRate(rd);
         }
         public static async Task<List<BillBoardRate>> BillBoardRate(string ClientID, string AgencyID, string BillBoardSizeID , string Rate, string Discount, string ApplicableDate)
         {
-            if (ClientID.ToLower() != Config.Actions.Null && !int.TryParse(ClientID, out _)) throw new Exception("Client not defined.");
+            if (ClientID.ToLower() != Models.Config.Actions.Null && !int.TryParse(ClientID, out _)) throw new Exception("Client not defined.");
 
-            if (AgencyID.ToLower() != Config.Actions.Null && !int.TryParse(AgencyID, out _)) throw new Exception("AgencyID not defined.");
+            if (AgencyID.ToLower() != Models.Config.Actions.Null && !int.TryParse(AgencyID, out _)) throw new Exception("AgencyID not defined.");
 
-            if (BillBoardSizeID.ToLower() != Config.Actions.Null && !int.TryParse(BillBoardSizeID, out _)) throw new Exception("BillBoardSizeID not defined.");
+            if (BillBoardSizeID.ToLower() != Models.Config.Actions.Null && !int.TryParse(BillBoardSizeID, out _)) throw new Exception("BillBoardSizeID not defined.");
 
-            if (Rate.ToLower() != Config.Actions.Null && !int.TryParse(Rate, out _)) throw new Exception("Rate not defined.");
+            if (Rate.ToLower() != Models.Config.Actions.Null && !int.TryParse(Rate, out _)) throw new Exception("Rate not defined.");
 
-            if (Discount.ToLower() != Config.Actions.Null && !int.TryParse(Discount, out _)) throw new Exception("Discount not defined.");
-            if (ApplicableDate.ToLower() != Config.Actions.Null && !DateTime.TryParse(ApplicableDate, out _)) throw new Exception("Appilicable Date not defined.");
+            if (Discount.ToLower() != Models.Config.Actions.Null && !int.TryParse(Discount, out _)) throw new Exception("Discount not defined.");
+            if (ApplicableDate.ToLower() != Models.Config.Actions.Null && !DateTime.TryParse(ApplicableDate, out _)) throw new Exception("Appilicable Date not defined.");
 
 
             SqlDataReader rd = await Utils.V($@" 
@@ -116,13 +116,13 @@ AND Discount = {Discount} AND ApplicableDate like '{ApplicableDate}");
             sqlParams += $@", @CreatedOn = {_CreatedOn}";
 
             // -------------------------
-            _UpdatedBy = Config.Actions.Null;
+            _UpdatedBy = Models.Config.Actions.Null;
             sqlValues += $@", {_UpdatedBy}";
             sqlData += $@", UpdatedBy";
             sqlParams += $@", @UpdatedBy = {_UpdatedBy}";
 
             // -------------------------
-            _UpdatedOn = Config.Actions.Null;
+            _UpdatedOn = Models.Config.Actions.Null;
             sqlValues += $@", {_UpdatedOn}";
             sqlData += $@", UpdatedOn";
             sqlParams += $@", @UpdatedOn = {_UpdatedOn}";
@@ -226,7 +226,7 @@ AND Discount = {Discount} AND ApplicableDate like '{ApplicableDate}");
             var oldModel = _data;
             _data = null;
             string _EntryID = model.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(_EntryID)) _EntryID = Config.Actions.Null;
+            if (string.IsNullOrEmpty(_EntryID)) _EntryID = Models.Config.Actions.Null;
             sqlValues += $@" AND EntryID = {_EntryID}";
 
             return await

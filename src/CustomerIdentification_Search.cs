@@ -184,8 +184,8 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "Exec " + SysDataSP + " "
-				+ "@UserEntryID=" + Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ","
-				+ "@SessionID=" + Utils.GetSessionValue(MyCode.Sessions.SessionID)
+				+ "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ","
+				+ "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 

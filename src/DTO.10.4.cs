@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             TalviniaApplicationProcessingAction_X(
             string sql)
         {
-            var rdr = MyCode.Utils.QueryDB(sql);
+            var rdr = MyCode.Utils.W(sql);
             return TalviniaApplicationProcessingAction(rdr);
         }
     }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async System.Threading.Tasks.Task<List<PickupProduct>> PickupProduct(string sql)
 		{
-				using (SqlDataReader rdr = await Utils.CommandReaderAsync(sql))
+				using (SqlDataReader rdr = await Utils.V(sql))
 				{
 					return PickupProduct(rdr);
 				};

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<InsuranceCompany>> InsuranceCompany(string sql)
         {
-            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.ED(sql));
+            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.W(sql));
             // Disposal of the reader passes to the overload here.
             var res = InsuranceCompany(rdr);
             

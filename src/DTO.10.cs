@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 
 		#if REPEAT // built in DTO.207.cs
 		public static async Task<List<VehicleParkingRate>> VehicleParkingRate(string sql)
-        { return DTO.VehicleParkingRate(await Utils.W_(sql)); }
+        { return DTO.VehicleParkingRate(await Utils.V(sql)); }
 		#endif
 
         /// <summary>

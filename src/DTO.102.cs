@@ -54,7 +54,7 @@ public static async Task<List<MeetingRoles>> MeetingRoles(string sql)
 {
 // The async overload only awaits the query. Mapping then runs synchronously on the continuation,
 // so the whole result set is materialised before the task completes.
-List<MeetingRoles> u = MeetingRoles(await MyCode.Utils.WAsync(sql));
+List<MeetingRoles> u = MeetingRoles(await MyCode.Utils.V(sql));
 return u;
 }
 
@@ -101,7 +101,7 @@ return u;
         #region WsUniversalAPI                
         public static async Task<List<WsUniversalAPI>> WsUniversalAPI(string sql)
 {
-List<WsUniversalAPI> u = WsUniversalAPI(await MyCode.Utils.WAsync(sql));
+List<WsUniversalAPI> u = WsUniversalAPI(await MyCode.Utils.V(sql));
 return u;
 }
 
@@ -149,7 +149,7 @@ return u;
         #region WsUniversalRequest        
         public static async Task<List<WsUniversalRequest>> WsUniversalRequest(string sql)
 {
-List<WsUniversalRequest> u = WsUniversalRequest(await MyCode.Utils.WAsync(sql));
+List<WsUniversalRequest> u = WsUniversalRequest(await MyCode.Utils.V(sql));
 return u;
 }
 
@@ -200,7 +200,7 @@ return u;
         #region WsUniversalRequestPin        
         public static async Task<List<WsUniversalRequestPin>> WsUniversalRequestPin(string sql)
 {
-List<WsUniversalRequestPin> u = WsUniversalRequestPin(await MyCode.Utils.WAsync(sql));
+List<WsUniversalRequestPin> u = WsUniversalRequestPin(await MyCode.Utils.V(sql));
 return u;
 }
 
@@ -243,7 +243,7 @@ return u;
         #region WsUniversalRequestTrans        
         public static async Task<List<WsUniversalRequestTrans>> WsUniversalRequestTrans(string sql)
 {
-List<WsUniversalRequestTrans> u = WsUniversalRequestTrans(await MyCode.Utils.WAsync(sql));
+List<WsUniversalRequestTrans> u = WsUniversalRequestTrans(await MyCode.Utils.V(sql));
 return u;
 }
 
@@ -305,7 +305,7 @@ return u;
         #region VehicleInsuranceRate        
         public static async Task<List<VehicleInsuranceRate>> VehicleInsuranceRate(string sql)
 {
-List<VehicleInsuranceRate> u = VehicleInsuranceRate(await MyCode.Utils.WAsync(sql));
+List<VehicleInsuranceRate> u = VehicleInsuranceRate(await MyCode.Utils.V(sql));
 return u;
 }
 
@@ -350,7 +350,7 @@ return u;
         #region IppFundingAccount        
         public static async Task<List<IppFundingAccount>> IppFundingAccount(string sql)
 {
-List<IppFundingAccount> u = IppFundingAccount(await MyCode.Utils.WAsync(sql));
+List<IppFundingAccount> u = IppFundingAccount(await MyCode.Utils.V(sql));
 return u;
 }
 
@@ -393,7 +393,7 @@ return u;
         #region WsTsaRcMdaList        
         public static async Task<List<WsTsaRcMdaList>> WsTsaRcMdaList(string sql)
 {
-List<WsTsaRcMdaList> u = WsTsaRcMdaList(await MyCode.Utils.WAsync(sql));
+List<WsTsaRcMdaList> u = WsTsaRcMdaList(await MyCode.Utils.V(sql));
 return u;
 }
 
@@ -440,7 +440,7 @@ return u;
 
         public static async Task<List<SchoolActivity>> SchoolActivity(string sql)
         {
-            List<SchoolActivity> u = SchoolActivity(await MyCode.Utils.WAsync(sql));
+            List<SchoolActivity> u = SchoolActivity(await MyCode.Utils.V(sql));
             return u;
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<TripRatingItem>> TripRatingItem(string sql)
 		{
-			return TripRatingItem(await Utils.R(sql));
+			return TripRatingItem(await Utils.V(sql));
 		}
 		#endif
 		/// <summary>
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<Donation>> Donation(string sql)
 		{
-			return Donation(await Utils.R(sql));
+			return Donation(await Utils.V(sql));
 		}
 		#endif
 		public static List<Donation> Donation_X(string sql)
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<DonationPurpose>> DonationPurpose(string sql)
 		{
-			return DonationPurpose(await Utils.R(sql));
+			return DonationPurpose(await Utils.V(sql));
 		}
 		#endif
 		public static List<DonationPurpose> DonationPurpose_X(string sql)
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<DonationRequest>> DonationRequest(string sql)
 		{
-			return DonationRequest(await Utils.R(sql));
+			return DonationRequest(await Utils.V(sql));
 		}
 		#endif
 		public static List<DonationRequest> DonationRequest_X(string sql)
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<DonationRequestAttachment>> DonationRequestAttachment(string sql)
 		{
-			return DonationRequestAttachment(await Utils.R(sql));
+			return DonationRequestAttachment(await Utils.V(sql));
 		}
 		#endif
 		public static List<DonationRequestAttachment> DonationRequestAttachment_X(string sql)
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<DonationRequestAttachmentType>> DonationRequestAttachmentType(string sql)
 		{
-			return DonationRequestAttachmentType(await Utils.R(sql));
+			return DonationRequestAttachmentType(await Utils.V(sql));
 		}
 		#endif
 		public static List<DonationRequestAttachmentType> DonationRequestAttachmentType_X(string sql)
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<PlateLicenseType>> PlateLicenseType(string sql)
 		{
-			return PlateLicenseType(await Utils.R(sql));
+			return PlateLicenseType(await Utils.V(sql));
 		}
 		#endif
 		public static List<PlateLicenseType> PlateLicenseType_X(string sql)
@@ -375,7 +375,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.262.cs
 		public static async Task<List<SqlChangeRequest>> SqlChangeRequest(string sql)
 		{
-			return SqlChangeRequest(await Utils.R(sql));
+			return SqlChangeRequest(await Utils.V(sql));
 		}
 		#endif
 		public static List<SqlChangeRequest> SqlChangeRequest_X(string sql)
@@ -424,7 +424,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<SqlChangeRequestDetails>> SqlChangeRequestDetails(string sql)
 		{
-			return SqlChangeRequestDetails(await Utils.R(sql));
+			return SqlChangeRequestDetails(await Utils.V(sql));
 		}
 		public static List<SqlChangeRequestDetails> SqlChangeRequestDetails_X(string sql)
 		{
@@ -474,7 +474,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<VehiclePlateLicenseRate>> VehiclePlateLicenseRate(string sql)
 		{
-			return VehiclePlateLicenseRate(await Utils.R(sql));
+			return VehiclePlateLicenseRate(await Utils.V(sql));
 		}
 		public static List<VehiclePlateLicenseRate> VehiclePlateLicenseRate_X(string sql)
 		{
@@ -524,7 +524,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<ItemSize>> ItemSize(string sql)
 		{
-			return ItemSize(await Utils.R(sql));
+			return ItemSize(await Utils.V(sql));
 		}
 		public static List<ItemSize> ItemSize_X(string sql)
 		{

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is declared in the using statement, so this method owns it and closes it
             // when it returns.
-            using (SqlDataReader rdr = await Utils.AA(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // If no reader comes back, null is returned rather than an empty list.
                 if (rdr == null) return null;
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsUbaAccountStmt>> WsUbaAccountStmt(string sql)
         {
-            using (SqlDataReader rdr = await Utils.AA(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsUbaAccountStmtTrans>> WsUbaAccountStmtTrans(string sql)
         {
-            using (SqlDataReader rdr = await Utils.AA(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsUbaApi>> WsUbaApi(string sql)
         {
-            using (SqlDataReader rdr = await Utils.AA(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -494,7 +494,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsBankAccountBalance>> WsBankAccountBalance(string sql)
         {
-            using (SqlDataReader rdr = await Utils.AA(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -601,7 +601,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsBankAccountStmt>> WsBankAccountStmt(string sql)
         {
-            using (SqlDataReader rdr = await Utils.AA(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -707,7 +707,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsBankAccountStmtTrans>> WsBankAccountStmtTrans(string sql)
         {
-            using (SqlDataReader rdr = await Utils.AA(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(string sql)
         {
-            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.ED(sql));
+            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.W(sql));
             // Disposal and null handling of the reader belong to the overload called here.
             var res = InsuranceCompanyAttachment(rdr);
             

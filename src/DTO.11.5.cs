@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<VehicleTestFee>> VehicleTestFee(string sql)
 		{
-			using (SqlDataReader rdr = await Utils.CreateDataReader(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return DTO.VehicleTestFee(rdr);
 		}
 		

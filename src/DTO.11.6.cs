@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static async Task<List<VehicleRoadWorthiness>> VehicleRoadWorthinessAsync(string query) {
             // Map
-            var reader = await ErpWeb.Services.MyCode.Utils.ReadAsync(query);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(query);
             return VehicleRoadWorthiness(reader);
         }
 

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<BoreHoleUsageType>> BoreHoleUsageType(string sql)
-        { return DTO.BoreHoleUsageType(await Utils.W_(sql)); }
+        { return DTO.BoreHoleUsageType(await Utils.V(sql)); }
 
         /// <summary>
         /// unawaited

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MdaValidation>> MdaValidation(string sql)
         {
-            SqlDataReader rdr = await Utils.RDRAsync(sql).ConfigureAwait(false);
+            SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false);
             var l = new List<MdaValidation>();
             using (rdr)
             {
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             // Same context rule as the other async loaders: the `await` does not resume on the
             // request context, so a blocking caller does not deadlock.
-            SqlDataReader rdr = await Utils.RDRAsync(sql).ConfigureAwait(false);
+            SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false);
             var l = new List<WsRegencyRequest>();
             using (rdr)
             {
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsRegencyRequestTrans>> WsRegencyRequestTrans(string sql)
         {
-            SqlDataReader rdr = await Utils.RDRAsync(sql).ConfigureAwait(false);
+            SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false);
             var l = new List<WsRegencyRequestTrans>();
             using (rdr)
             {
@@ -373,7 +373,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsRegencyAPI>> WsRegencyAPI (string sql)
         {
-            SqlDataReader rdr = await Utils.RDRAsync(sql).ConfigureAwait(false);
+            SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false);
             var l = new List<WsRegencyAPI>();
             using (rdr)
             {
@@ -452,7 +452,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BusinessRule>> BusinessRule (string sql)
         {
-            SqlDataReader rdr = await Utils.RDRAsync(sql).ConfigureAwait(false);
+            SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false);
             var l = new List<BusinessRule>();
             using (rdr)
             {
@@ -521,7 +521,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BusinessRuleOverride>> BusinessRuleOverride (string sql)
         {
-            SqlDataReader rdr = await Utils.RDRAsync(sql).ConfigureAwait(false);
+            SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false);
             var l = new List<BusinessRuleOverride>();
             using (rdr)
             {
@@ -601,7 +601,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ReportDownload>> ReportDownload (string sql)
         {
-            SqlDataReader rdr = await Utils.RDRAsync(sql).ConfigureAwait(false);
+            SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false);
             var l = new List<ReportDownload>();
             using (rdr)
             {
@@ -685,7 +685,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ReportDownloadDuplicate>> ReportDownloadDuplicate(string sql)
         {
-            SqlDataReader rdr = await Utils.RDRAsync(sql).ConfigureAwait(false);
+            SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false);
             var l = new List<ReportDownloadDuplicate>();
             using (rdr)
             {

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
             // The mapping itself runs synchronously after the await. The asynchronous part ends
             // once the reader is obtained.
-            return DTO.AgentBankingTransactions(await Utils.Qs(sql));
+            return DTO.AgentBankingTransactions(await Utils.V(sql));
 
         }
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AgentProduct>> AgentProduct(string sql)
         {
 
-            return DTO.AgentProduct(await Utils.Qs(sql));
+            return DTO.AgentProduct(await Utils.V(sql));
 
         }
 
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AgentRole>> AgentRole(string sql)
         {
 
-            return DTO.AgentRole(await Utils.Qs(sql));
+            return DTO.AgentRole(await Utils.V(sql));
 
         }
 
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EquipmentAttachment>> EquipmentAttachment(string sql)
         {
 
-            return DTO.EquipmentAttachment(await Utils.Qs(sql));
+            return DTO.EquipmentAttachment(await Utils.V(sql));
 
         }
 
@@ -370,7 +370,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EquipmentAttachmentType>> EquipmentAttachmentType(string sql)
         {
 
-            return DTO.EquipmentAttachmentType(await Utils.Qs(sql));
+            return DTO.EquipmentAttachmentType(await Utils.V(sql));
 
         }
 
@@ -437,7 +437,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HospitalDiagnosis>> HospitalDiagnosis(string sql)
         {
 
-            return DTO.HospitalDiagnosis(await Utils.Qs(sql));
+            return DTO.HospitalDiagnosis(await Utils.V(sql));
 
         }
 
@@ -506,7 +506,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<OnlineJob>> OnlineJob(string sql)
         {
 
-            return DTO.OnlineJob(await Utils.Qs(sql));
+            return DTO.OnlineJob(await Utils.V(sql));
 
         }
 
@@ -590,7 +590,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<OnlineJobItem>> OnlineJobItem(string sql)
         {
 
-            return DTO.OnlineJobItem(await Utils.Qs(sql));
+            return DTO.OnlineJobItem(await Utils.V(sql));
 
         }
         #endif
@@ -667,7 +667,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<OnlineJobReport>> OnlineJobReport(string sql)
         {
 
-            return DTO.OnlineJobReport(await Utils.Qs(sql));
+            return DTO.OnlineJobReport(await Utils.V(sql));
 
         }
 
@@ -740,7 +740,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<OnlineJobReportAttachment>> OnlineJobReportAttachment(string sql)
         {
 
-            return DTO.OnlineJobReportAttachment(await Utils.Qs(sql));
+            return DTO.OnlineJobReportAttachment(await Utils.V(sql));
 
         }
 

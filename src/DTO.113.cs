@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 		{
 			// Only getting the reader is awaited. The rows are then read synchronously on the
 			// continuation by the reader overload.
-			var rdr = await Utils.GetReader(sql);
+			var rdr = await Utils.V(sql);
 			// The reader is handed off here and closed by the overload through its using block. A
 			// null reader from GetReader comes back to the caller as null.
 			return BackupCall(rdr);
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<BackupContact>> BackupContact(string sql)
 		{
-			var rdr = await Utils.GetReader(sql);
+			var rdr = await Utils.V(sql);
 			return BackupContact(rdr);
 		}
 		
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.271.cs
 		public static async Task<List<CallType>> CallType(string sql)
 		{
-			var rdr = await Utils.GetReader(sql);
+			var rdr = await Utils.V(sql);
 			return CallType(rdr);
 		}
 		#endif
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<WsBraberexApi>> WsBraberexApi(string sql)
 		{
-			var rdr = await Utils.GetReader(sql);
+			var rdr = await Utils.V(sql);
 			return WsBraberexApi(rdr);
 		}
 		
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<WsBraberexPmtRequest>> WsBraberexPmtRequest(string sql)
 		{
-			var rdr = await Utils.GetReader(sql);
+			var rdr = await Utils.V(sql);
 			return WsBraberexPmtRequest(rdr);
 		}
 		
@@ -335,7 +335,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTrans(string sql)
 		{
-			var rdr = await Utils.GetReader(sql);
+			var rdr = await Utils.V(sql);
 			return WsBraberexPmtRequestTrans(rdr);
 		}
 		
@@ -392,7 +392,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<BilledPreviousYearsArrears>> BilledPreviousYearsArrears(string sql)
 		{
-			var rdr = await Utils.GetReader(sql);
+			var rdr = await Utils.V(sql);
 			return BilledPreviousYearsArrears(rdr);
 		}
 		
@@ -450,7 +450,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<WsSynenexCppApi>> WsSynenexCppApi(string sql)
 		{
-			var rdr = await Utils.GetReader(sql);
+			var rdr = await Utils.V(sql);
 			return WsSynenexCppApi(rdr);
 		}
 		

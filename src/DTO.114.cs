@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		{
 			// The reader is disposed when this block ends, so the list must be fully built before
 			// returning. Objects made from it must not keep a link to the reader.
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				// Returning inside a using on a null reader is allowed in C#; there is nothing to
 				// dispose, and the caller gets null.
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsSynenexCppTrans>> WsSynenexCppTrans(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				if (rdr == null) return null;
 				var alst = new List<WsSynenexCppTrans>();
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<NqrBankNo>> NqrBankNo(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				if (rdr == null) return null;
 				var alst = new List<NqrBankNo>();
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<EtcCard>> EtcCard(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				if (rdr == null) return null;
 				var alst = new List<EtcCard>();
@@ -373,7 +373,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<NqrApplication>> NqrApplication(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				if (rdr == null) return null;
 				var alst = new List<NqrApplication>();
@@ -449,7 +449,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<NqrIssued>> NqrIssued(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				if (rdr == null) return null;
 				var alst = new List<NqrIssued>();
@@ -544,7 +544,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<NqrIssuedAttachment>> NqrIssuedAttachment(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				if (rdr == null) return null;
 				var alst = new List<NqrIssuedAttachment>();
@@ -621,7 +621,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<NqrIssuedAttachmentType>> NqrIssuedAttachmentType(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				if (rdr == null) return null;
 				var alst = new List<NqrIssuedAttachmentType>();
@@ -688,7 +688,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<NqrType>> NqrType(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				if (rdr == null) return null;
 				var alst = new List<NqrType>();
@@ -753,7 +753,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsNqrAPI>> WsNqrAPI(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.GetReaderAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				if (rdr == null) return null;
 				var alst = new List<WsNqrAPI>();

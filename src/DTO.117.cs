@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<SentChatAttachmentType>> SentChatAttachmentType(string sql)
         {
-            return SentChatAttachmentType(await Utils.R(sql));
+            return SentChatAttachmentType(await Utils.V(sql));
         }
         #endif
 	/// <summary>
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<ChatBlockedList>> ChatBlockedList(string sql)
         {
-            return ChatBlockedList(await Utils.R(sql));
+            return ChatBlockedList(await Utils.V(sql));
         }
         #endif
 	public static List<ChatBlockedList> ChatBlockedList_X(string sql)
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<ChatLogin>> ChatLogin(string sql)
         {
-            return ChatLogin(await Utils.R(sql));
+            return ChatLogin(await Utils.V(sql));
         }
         #endif
 	public static List<ChatLogin> ChatLogin_X(string sql)
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<ChatUser>> ChatUser(string sql)
         {
-            return ChatUser(await Utils.R(sql));
+            return ChatUser(await Utils.V(sql));
         }
         #endif
 	public static List<ChatUser> ChatUser_X(string sql)
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<ExpatriateQuota>> ExpatriateQuota(string sql)
         {
-            return ExpatriateQuota(await Utils.R(sql));
+            return ExpatriateQuota(await Utils.V(sql));
         }
         #endif
 	public static List<ExpatriateQuota> ExpatriateQuota_X(string sql)
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<TravelHistory>> TravelHistory(string sql)
         {
-            return TravelHistory(await Utils.R(sql));
+            return TravelHistory(await Utils.V(sql));
         }
         #endif
 	public static List<TravelHistory> TravelHistory_X(string sql)
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<IceCheckMandate>> IceCheckMandate(string sql)
         {
-            return IceCheckMandate(await Utils.R(sql));
+            return IceCheckMandate(await Utils.V(sql));
         }
         #endif
 	public static List<IceCheckMandate> IceCheckMandate_X(string sql)
@@ -364,7 +364,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<IcePaymentEscrow>> IcePaymentEscrow(string sql)
         {
-            return IcePaymentEscrow(await Utils.R(sql));
+            return IcePaymentEscrow(await Utils.V(sql));
         }
         #endif
 	public static List<IcePaymentEscrow> IcePaymentEscrow_X(string sql)
@@ -414,7 +414,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<IcePaymentEscrowAttachment>> IcePaymentEscrowAttachment(string sql)
         {
-            return IcePaymentEscrowAttachment(await Utils.R(sql));
+            return IcePaymentEscrowAttachment(await Utils.V(sql));
         }
         #endif
 	public static List<IcePaymentEscrowAttachment> IcePaymentEscrowAttachment_X(string sql)
@@ -461,7 +461,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb/Services/DTO.3.cs
         public static async Task<List<IcePaymentEscrowAttachmentType>> IcePaymentEscrowAttachmentType(string sql)
         {
-            return IcePaymentEscrowAttachmentType(await Utils.R(sql));
+            return IcePaymentEscrowAttachmentType(await Utils.V(sql));
         }
         #endif
 	public static List<IcePaymentEscrowAttachmentType> IcePaymentEscrowAttachmentType_X(string sql)

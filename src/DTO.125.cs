@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
 			// The reader is disposed when the block ends, including on an early return or an
 			// exception thrown while mapping.
-			using(SqlDataReader rdr = await  MyCode.Utils.ExecQuerySqlAsync(sql))
+			using(SqlDataReader rdr = await  MyCode.Utils.V(sql))
 			{ 
 				if(rdr == null)
 					return null;
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<MergeRequestOthers>> MergeRequestOthers(string sql)
 		{
 
-			using(SqlDataReader rdr = await  MyCode.Utils.ExecQuerySqlAsync(sql))
+			using(SqlDataReader rdr = await  MyCode.Utils.V(sql))
 			{ 
 				if(rdr == null)
 					return null;
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<WhtDeduction>> WhtDeduction(string sql)
 		{
 
-			using(SqlDataReader rdr = await  MyCode.Utils.ExecQuerySqlAsync(sql))
+			using(SqlDataReader rdr = await  MyCode.Utils.V(sql))
 			{ 
 				if(rdr == null)
 					return null;
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<WhtDeductionAttachment>> WhtDeductionAttachment(string sql)
 		{
 
-			using(SqlDataReader rdr = await  MyCode.Utils.ExecQuerySqlAsync(sql))
+			using(SqlDataReader rdr = await  MyCode.Utils.V(sql))
 			{ 
 				if(rdr == null)
 					return null;
@@ -386,7 +386,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<WhtDeductionAttachmentType>> WhtDeductionAttachmentType(string sql)
 		{
 
-			using(SqlDataReader rdr = await  MyCode.Utils.ExecQuerySqlAsync(sql))
+			using(SqlDataReader rdr = await  MyCode.Utils.V(sql))
 			{ 
 				if(rdr == null)
 					return null;
@@ -453,7 +453,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<WhtRate>> WhtRate(string sql)
 		{
 
-			using(SqlDataReader rdr = await  MyCode.Utils.ExecQuerySqlAsync(sql))
+			using(SqlDataReader rdr = await  MyCode.Utils.V(sql))
 			{ 
 				if(rdr == null)
 					return null;
@@ -533,7 +533,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<WhtType>> WhtType(string sql)
 		{
 
-			using(SqlDataReader rdr = await  MyCode.Utils.ExecQuerySqlAsync(sql))
+			using(SqlDataReader rdr = await  MyCode.Utils.V(sql))
 			{ 
 				if(rdr == null)
 					return null;
@@ -598,7 +598,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<NoncorporateDuplicateAllowed>> NoncorporateDuplicateAllowed(string sql)
 		{
 
-			using(SqlDataReader rdr = await  MyCode.Utils.ExecQuerySqlAsync(sql))
+			using(SqlDataReader rdr = await  MyCode.Utils.V(sql))
 			{ 
 				if(rdr == null)
 					return null;
@@ -676,7 +676,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<NoncorporateDuplicateFirstLastName>> NoncorporateDuplicateFirstLastName(string sql)
 		{
 
-			using(SqlDataReader rdr = await  MyCode.Utils.ExecQuerySqlAsync(sql))
+			using(SqlDataReader rdr = await  MyCode.Utils.V(sql))
 			{ 
 				if(rdr == null)
 					return null;
@@ -744,7 +744,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<NoncorporateDuplicateFullName>> NoncorporateDuplicateFullName(string sql)
 		{
 
-			using(SqlDataReader rdr = await  MyCode.Utils.ExecQuerySqlAsync(sql))
+			using(SqlDataReader rdr = await  MyCode.Utils.V(sql))
 			{ 
 				if(rdr == null)
 					return null;
@@ -811,7 +811,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<PostingAuthorisation>> PostingAuthorisation(string sql)
 		{
 
-			return PostingAuthorisation(await  MyCode.Utils.ExecQuerySqlAsync(sql));
+			return PostingAuthorisation(await  MyCode.Utils.V(sql));
 		}
 		#endif
 

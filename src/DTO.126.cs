@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is disposed when this block exits, including when a column lookup throws
             // partway through the rows.
-            using (SqlDataReader rdr = await Utils.ToDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Same null contract as the reader overload: null means no reader was produced,
                 // and an empty list means zero rows.
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is disposed as soon as the list is built, so nothing deferred keeps it
             // open.
-            using (SqlDataReader rdr = await Utils.ToDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null means no reader was produced. An empty list means the query ran and
                 // returned no rows.
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BilledMeterCustomer>> BilledMeterCustomer(string sql)
         {
             // The reader is disposed when the block exits, on both normal return and exception.
-            using (SqlDataReader rdr = await Utils.ToDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null result means no reader; callers should check for it before using Count.
                 if (rdr == null) return null;
@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader lives only for this block. The records are fully copied out before it
             // closes.
-            using (SqlDataReader rdr = await Utils.ToDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Returns null, not an empty list, when no reader is available.
                 if (rdr == null) return null;
@@ -404,7 +404,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleRegistration>> VehicleRegistration(string sql)
         {
             // The reader is disposed once every row has been copied into the list.
-            using (SqlDataReader rdr = await Utils.ToDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null is the "no reader" signal and is separate from an empty result.
                 if (rdr == null) return null;
@@ -488,7 +488,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseParty>> CaseParty(string sql)
         {
             // The reader is disposed on leaving the block.
-            using (SqlDataReader rdr = await Utils.ToDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null for no reader, empty list for no rows.
                 if (rdr == null) return null;
@@ -559,7 +559,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ObjectsMenu>> ObjectsMenu(string sql)
         {
             // The reader is closed once the list is filled.
-            using (SqlDataReader rdr = await Utils.ToDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Callers must handle null separately from an empty menu list.
                 if (rdr == null) return null;
@@ -632,7 +632,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ObjectsMenuRole>> ObjectsMenuRole(string sql)
         {
             // The reader is disposed when the block exits.
-            using (SqlDataReader rdr = await Utils.ToDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null means no reader, not "no roles".
                 if (rdr == null) return null;
@@ -702,7 +702,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<XSysCategoryMenu>> XSysCategoryMenu(string sql)
         {
             // The reader is disposed after all rows are read.
-            using (SqlDataReader rdr = await Utils.ToDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null for no reader, empty list for zero rows.
                 if (rdr == null) return null;
@@ -780,7 +780,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GuestRating>> GuestRating(string sql)
         {
             // The reader is disposed once the loop ends.
-            using (SqlDataReader rdr = await Utils.ToDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null when there is no reader. Otherwise the list length equals the number of
                 // rows returned.

@@ -90,7 +90,7 @@ public static partial class DTO
         public static async Task<List<ExceptionType>> ExceptionType(string sql) {
             // The query runs asynchronously, but the rows are then mapped synchronously on the
             // continuation. A large result set therefore blocks that thread while it is read.
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.ExecuteQuery(sql);
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             // The SqlDataReader overload disposes the reader, so nothing else may hold on to rdr
             // after this call.
             return ExceptionType(rdr);
@@ -162,7 +162,7 @@ public static partial class DTO
         public static async Task<List<IndustryClassificationManagement>> IndustryClassificationManagement(string sql) {
             // The reader comes back from ExecuteQuery and is owned and disposed by the mapping
             // overload below.
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.ExecuteQuery(sql);
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return IndustryClassificationManagement(rdr);
         }
 
@@ -242,7 +242,7 @@ public static partial class DTO
         public static async Task<List<InvoiceProcessingException>> InvoiceProcessingException(string sql) {
             // Awaits the query, then maps synchronously. The returned list is null only if
             // ExecuteQuery yields a null reader.
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.ExecuteQuery(sql);
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return InvoiceProcessingException(rdr);
         }
 
@@ -322,7 +322,7 @@ public static partial class DTO
         /// <param name ="sql">Needed Fields: EntryID,InvoiceRequestFK,ExceptionTypeFK,DateRaised,DateResolved,ExceptionNotes,ResolutionNotes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef - Defaults: ""</param>
         /// <returns>List of InvoiceRequestProcessingException</returns> 
         public static async Task<List<InvoiceRequestProcessingException>> InvoiceRequestProcessingException(string sql) {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.ExecuteQuery(sql);
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return InvoiceRequestProcessingException(rdr);
         }
 
@@ -394,7 +394,7 @@ public static partial class DTO
         /// <param name ="sql">Needed Fields: EntryID,LeaveScheduleFK,ExceptionTypeFK,DateRaised,DateResolved,ExceptionNotes,ResolutionNotes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef - Defaults: ""</param>
         /// <returns>List of LeaveScheduleProcessingException</returns> 
         public static async Task<List<LeaveScheduleProcessingException>> LeaveScheduleProcessingException(string sql) {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.ExecuteQuery(sql);
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return LeaveScheduleProcessingException(rdr);
         }
 
@@ -465,7 +465,7 @@ public static partial class DTO
         /// <param name ="sql">Needed Fields: EntryID,LicenseApplicationFK,ExceptionTypeFK,DateRaised,DateResolved,ExceptionNotes,ResolutionNotes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef - Defaults: ""</param>
         /// <returns>List of LicenseApplicationProcessingException</returns> 
         public static async Task<List<LicenseApplicationProcessingException>> LicenseApplicationProcessingException(string sql) {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.ExecuteQuery(sql);
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return LicenseApplicationProcessingException(rdr);
         }
 
@@ -535,7 +535,7 @@ public static partial class DTO
         /// <param name ="sql">Needed Fields: EntryID,OverTimeFK,ExceptionTypeFK,DateRaised,DateResolved,ExceptionNotes,ResolutionNotes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef - Defaults: ""</param>
         /// <returns>List of OverTimeProcessingException</returns> 
         public static async Task<List<OverTimeProcessingException>> OverTimeProcessingException(string sql) {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.ExecuteQuery(sql);
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return OverTimeProcessingException(rdr);
         }
 
@@ -605,7 +605,7 @@ public static partial class DTO
         /// <param name ="sql">Needed Fields: EntryID,PlotEncumberanceFK,ExceptionTypeFK,DateRaised,DateResolved,ExceptionNotes,ResolutionNotes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef - Defaults: ""</param>
         /// <returns>List of PlotEncumberanceProcessingException</returns> 
         public static async Task<List<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingException(string sql) {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.ExecuteQuery(sql);
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return PlotEncumberanceProcessingException(rdr);
         }
 
@@ -676,7 +676,7 @@ public static partial class DTO
         /// <param name ="sql">Needed Fields: EntryID,PlotOwnerShipFK,ExceptionTypeFK,DateRaised,DateResolved,ExceptionNotes,ResolutionNotes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef - Defaults: ""</param>
         /// <returns>List of PlotOwnerShipProcessingException</returns> 
         public static async Task<List<PlotOwnerShipProcessingException>> PlotOwnerShipProcessingException(string sql) {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.ExecuteQuery(sql);
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return PlotOwnerShipProcessingException(rdr);
         }
 
@@ -748,7 +748,7 @@ public static partial class DTO
         public static async Task<List<ReversalRequestProcessingException>> ReversalRequestProcessingException(string sql) {
             // The reader from ExecuteQuery is passed on to the ReversalRequestProcessingException
             // reader overload, which takes ownership of it.
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.ExecuteQuery(sql);
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return ReversalRequestProcessingException(rdr);
         }
 

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             // The await covers only obtaining the reader. The rows are then read synchronously on
             // the continuation by the reader overload, so a large result still blocks that thread
             // while it is consumed.
-            return InsuranceBrokerManager(await Utils.WA(sql));
+            return InsuranceBrokerManager(await Utils.V(sql));
         }
         public static List<InsuranceBrokerManager> InsuranceBrokerManager_X(string sql)
         {
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.282.cs
         public static async Task<List<Expertise>> Expertise(string sql)
         {
-            return Expertise(await Utils.WA(sql));
+            return Expertise(await Utils.V(sql));
         }
         #endif
         public static List<Expertise> Expertise_X(string sql)
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.282.cs
         public static async Task<List<ExpertiseArea>> ExpertiseArea(string sql)
         {
-            return ExpertiseArea(await Utils.WA(sql));
+            return ExpertiseArea(await Utils.V(sql));
         }
         #endif
         public static List<ExpertiseArea> ExpertiseArea_X(string sql)
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.282.cs
         public static async Task<List<ExpertiseLevel>> ExpertiseLevel(string sql)
         {
-            return ExpertiseLevel(await Utils.WA(sql));
+            return ExpertiseLevel(await Utils.V(sql));
         }
         #endif
         public static List<ExpertiseLevel> ExpertiseLevel_X(string sql)
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.282.cs
         public static async Task<List<JobApplicantEmail>> JobApplicantEmail(string sql)
         {
-            return JobApplicantEmail(await Utils.WA(sql));
+            return JobApplicantEmail(await Utils.V(sql));
         }
         #endif
         public static List<JobApplicantEmail> JobApplicantEmail_X(string sql)
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.283.cs
         public static async Task<List<JobApplicantPhone>> JobApplicantPhone(string sql)
         {
-            return JobApplicantPhone(await Utils.WA(sql));
+            return JobApplicantPhone(await Utils.V(sql));
         }
         #endif
         public static List<JobApplicantPhone> JobApplicantPhone_X(string sql)
@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.283.cs
         public static async Task<List<LicensedActivityAttachment>> LicensedActivityAttachment(string sql)
         {
-            return LicensedActivityAttachment(await Utils.WA(sql));
+            return LicensedActivityAttachment(await Utils.V(sql));
         }
         #endif
         public static List<LicensedActivityAttachment> LicensedActivityAttachment_X(string sql)
@@ -372,7 +372,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.283.cs
         public static async Task<List<LicensedActivityAttachmentType>> LicensedActivityAttachmentType(string sql)
         {
-            return LicensedActivityAttachmentType(await Utils.WA(sql));
+            return LicensedActivityAttachmentType(await Utils.V(sql));
         }
         #endif
         public static List<LicensedActivityAttachmentType> LicensedActivityAttachmentType_X(string sql)
@@ -412,7 +412,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.283.cs
         public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity(string sql)
         {
-            return LicensedCustomerActivity(await Utils.WA(sql));
+            return LicensedCustomerActivity(await Utils.V(sql));
         }
         #endif
         public static List<LicensedCustomerActivity> LicensedCustomerActivity_X(string sql)
@@ -455,7 +455,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.283.cs
         public static async Task<List<LicensedCustomerRating>> LicensedCustomerRating(string sql)
         {
-            return LicensedCustomerRating(await Utils.WA(sql));
+            return LicensedCustomerRating(await Utils.V(sql));
         }
         #endif
         public static List<LicensedCustomerRating> LicensedCustomerRating_X(string sql)
@@ -501,7 +501,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.283.cs
         public static async Task<List<LoanProvider>> LoanProvider(string sql)
         {
-            return LoanProvider(await Utils.WA(sql));
+            return LoanProvider(await Utils.V(sql));
         }
         #endif
         public static List<LoanProvider> LoanProvider_X(string sql)

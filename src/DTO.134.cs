@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<StaffLoanRepayment>> StaffLoanRepayment(string sql)
 		{
-			using (SqlDataReader rdr = await Utils.CreateDataReader(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return DTO.StaffLoanRepayment(rdr);
 		}
 		

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             // The inner overload disposes the reader and the using here disposes it again. A
             // second Dispose on a SqlDataReader does nothing, so the double disposal is harmless.
             // The using still closes the reader if the inner call is never reached.
-            using (var rdr = await Utils.RdrAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return AccountTax(rdr);
         }
 
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static List<AccountTax> AccountTax_X(string sql)
         {
-            using (var rdr = Utils.Rdr(sql))
+            using (var rdr = Utils.W(sql))
                 return AccountTax(rdr);
         }
 
@@ -121,13 +121,13 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AddressBookCustomer>> AddressBookCustomer(string sql)
         {
-            using (var rdr = await Utils.RdrAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return AddressBookCustomer(rdr);
         }
 
         public static List<AddressBookCustomer> AddressBookCustomer_X(string sql)
         {
-            using (var rdr = Utils.Rdr(sql))
+            using (var rdr = Utils.W(sql))
                 return AddressBookCustomer(rdr);
         }
 
@@ -183,13 +183,13 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AddressBookEmployee>> AddressBookEmployee(string sql)
         {
-            using (var rdr = await Utils.RdrAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return AddressBookEmployee(rdr);
         }
 
         public static List<AddressBookEmployee> AddressBookEmployee_X(string sql)
         {
-            using (var rdr = Utils.Rdr(sql))
+            using (var rdr = Utils.W(sql))
                 return AddressBookEmployee(rdr);
         }
 
@@ -243,13 +243,13 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AddressBookUser>> AddressBookUser(string sql)
         {
-            using (var rdr = await Utils.RdrAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return AddressBookUser(rdr);
         }
 
         public static List<AddressBookUser> AddressBookUser_X(string sql)
         {
-            using (var rdr = Utils.Rdr(sql))
+            using (var rdr = Utils.W(sql))
                 return AddressBookUser(rdr);
         }
 
@@ -302,13 +302,13 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AddressBuilding>> AddressBuilding(string sql)
         {
-            using (var rdr = await Utils.RdrAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return AddressBuilding(rdr);
         }
 
         public static List<AddressBuilding> AddressBuilding_X(string sql)
         {
-            using (var rdr = Utils.Rdr(sql))
+            using (var rdr = Utils.W(sql))
                 return AddressBuilding(rdr);
         }
 
@@ -358,13 +358,13 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AddressCountry>> AddressCountry(string sql)
         {
-            using (var rdr = await Utils.RdrAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return AddressCountry(rdr);
         }
 
         public static List<AddressCountry> AddressCountry_X(string sql)
         {
-            using (var rdr = Utils.Rdr(sql))
+            using (var rdr = Utils.W(sql))
                 return AddressCountry(rdr);
         }
 
@@ -411,14 +411,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.287.cs
         public async static Task<List<AddressLocation>> AddressLocation(string sql)
         {
-            using (var rdr = await Utils.RdrAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return AddressLocation(rdr);
         }
         #endif
 
         public static List<AddressLocation> AddressLocation_X(string sql)
         {
-            using (var rdr = Utils.Rdr(sql))
+            using (var rdr = Utils.W(sql))
                 return AddressLocation(rdr);
         }
 
@@ -478,13 +478,13 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AddressLocationAttachment>> AddressLocationAttachment(string sql)
         {
-            using (var rdr = await Utils.RdrAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return AddressLocationAttachment(rdr);
         }
 
         public static List<AddressLocationAttachment> AddressLocationAttachment_X(string sql)
         {
-            using (var rdr = Utils.Rdr(sql))
+            using (var rdr = Utils.W(sql))
                 return AddressLocationAttachment(rdr);
         }
 

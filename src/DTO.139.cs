@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.287.cs
         public static async Task<List<AffidavitAttachmentType>> AffidavitAttachmentType(string sql)
         {
-            return AffidavitAttachmentType(await Utils.ReadRdr(sql));
+            return AffidavitAttachmentType(await Utils.V(sql));
         }
         #endif
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.287.cs
         public static async Task<List<AffidavitRecipient>> AffidavitRecipient(string sql)
         {
-            return AffidavitRecipient(await Utils.ReadRdr(sql));
+            return AffidavitRecipient(await Utils.V(sql));
         }
         #endif
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.287.cs
         public static async Task<List<AllegedCriminals>> AllegedCriminals(string sql)
         {
-            return AllegedCriminals(await Utils.ReadRdr(sql));
+            return AllegedCriminals(await Utils.V(sql));
         }
         #endif
 
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllegedCriminalsAttachment>> AllegedCriminalsAttachment(string sql)
         {
-            return AllegedCriminalsAttachment(await Utils.ReadRdr(sql));
+            return AllegedCriminalsAttachment(await Utils.V(sql));
         }
 
         public static List<AllegedCriminalsAttachment> AllegedCriminalsAttachment_X(string sql)
@@ -297,7 +297,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllegedCriminalsAttachmentType>> AllegedCriminalsAttachmentType(string sql)
         {
-            return AllegedCriminalsAttachmentType(await Utils.ReadRdr(sql));
+            return AllegedCriminalsAttachmentType(await Utils.V(sql));
         }
 
         public static List<AllegedCriminalsAttachmentType> AllegedCriminalsAttachmentType_X(string sql)
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AnniversaryProfile>> AnniversaryProfile(string sql)
         {
-            return AnniversaryProfile(await Utils.ReadRdr(sql));
+            return AnniversaryProfile(await Utils.V(sql));
         }
 
         public static List<AnniversaryProfile> AnniversaryProfile_X(string sql)
@@ -395,7 +395,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AnniversaryType>> AnniversaryType(string sql)
         {
-            return AnniversaryType(await Utils.ReadRdr(sql));
+            return AnniversaryType(await Utils.V(sql));
         }
 
         public static List<AnniversaryType> AnniversaryType_X(string sql)
@@ -441,7 +441,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApplicationItem>> ApplicationItem(string sql)
         {
-            return ApplicationItem(await Utils.ReadRdr(sql));
+            return ApplicationItem(await Utils.V(sql));
         }
 
         public static List<ApplicationItem> ApplicationItem_X(string sql)
@@ -491,7 +491,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApplicationProcessingAction>> ApplicationProcessingAction(string sql)
         {
-            return ApplicationProcessingAction(await Utils.ReadRdr(sql));
+            return ApplicationProcessingAction(await Utils.V(sql));
         }
 
         public static List<ApplicationProcessingAction> ApplicationProcessingAction_X(string sql)
@@ -549,7 +549,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApplicationSubmitted>> ApplicationSubmitted(string sql)
         {
-            return ApplicationSubmitted(await Utils.ReadRdr(sql));
+            return ApplicationSubmitted(await Utils.V(sql));
         }
 
         public static List<ApplicationSubmitted> ApplicationSubmitted_X(string sql)

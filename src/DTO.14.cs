@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader comes from an awaited call and is disposed when this method finishes,
             // whether it returns normally or throws while mapping.
-            using (var rdr = await Utils.Q(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null reader makes the returned task complete with null, not with an empty
                 // list.
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is awaited here and released at the end of the block, including when a
             // column lookup throws partway through.
-            using (var rdr = await Utils.Q(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // The task completes with null for a missing reader. An empty list means the query
                 // ran but matched no rows.
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxFilingProcessingException>> TaxFilingProcessingException(string sql)
         {
             // The reader is disposed after mapping, so the returned objects must not depend on it.
-            using (var rdr = await Utils.Q(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // This completes with null, not with an empty list, when no reader is obtained.
                 if (rdr == null)
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxRegistrationProcessing>> TaxRegistrationProcessing(string sql)
         {
             // This disposes the awaited reader once all rows have been copied into objects.
-            using (var rdr = await Utils.Q(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A missing reader gives a null task result, while no rows gives an empty list.
                 if (rdr == null)
@@ -427,7 +427,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxRegistrationProcessingAction>> TaxRegistrationProcessingAction(string sql)
         {
             // The reader lives only for this block, so all fields are read before it closes.
-            using (var rdr = await Utils.Q(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // The task completes with null when no reader is available.
                 if (rdr == null)
@@ -517,7 +517,7 @@ namespace ErpWeb.Services.Models
         {
             // This row is keyed by CustomerTaxAuthorityFK rather than a registration key, unlike
             // TaxRegistrationProcessing.
-            using (var rdr = await Utils.Q(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // Null here means no reader was obtained, not that no rows matched.
                 if (rdr == null)
@@ -595,7 +595,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VacancyProcessingException>> VacancyProcessingException(string sql)
         {
             // The reader is disposed after the loop, including on a mapping exception.
-            using (var rdr = await Utils.Q(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // This returns null in the task for a missing reader and an empty list for zero
                 // rows.
@@ -677,7 +677,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOwnershipChangeProcessingException>> VehicleOwnershipChangeProcessingException(string sql)
         {
             // The awaited reader is disposed once every row has been materialised.
-            using (var rdr = await Utils.Q(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A missing reader yields null, so check for it before iterating.
                 if (rdr == null)
@@ -760,7 +760,7 @@ namespace ErpWeb.Services.Models
         {
             // Only three columns are read, so the query may return others, but it must include
             // these three.
-            using (var rdr = await Utils.Q(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null reader gives null, and zero rows give an empty list.
                 if (rdr == null)

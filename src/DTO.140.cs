@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader from Utils is handed to the reader overload below, which owns and
             // disposes it. A null reader comes back as a null list.
-            return ApplicationSubmittedAttachment(await Utils.SqlDataReaderTaskAsync(sql));
+            return ApplicationSubmittedAttachment(await Utils.V(sql));
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static List<ApplicationSubmittedAttachment> ApplicationSubmittedAttachment_X(string sql)
         {
-            return ApplicationSubmittedAttachment(Utils.SqlDataReaderTask(sql));
+            return ApplicationSubmittedAttachment(Utils.W(sql));
         }
 
         /// <summary>
@@ -80,12 +80,12 @@ namespace ErpWeb.Services.Models
         #region Table: ApplicationSubmittedAttachmentType (ApplicationSubmittedAttachmentType.cs)
         public static async Task<List<ApplicationSubmittedAttachmentType>> ApplicationSubmittedAttachmentType(string sql)
         {
-            return ApplicationSubmittedAttachmentType(await Utils.SqlDataReaderTaskAsync(sql));
+            return ApplicationSubmittedAttachmentType(await Utils.V(sql));
         }
 
         public static List<ApplicationSubmittedAttachmentType> ApplicationSubmittedAttachmentType_X(string sql)
         {
-            return ApplicationSubmittedAttachmentType(Utils.SqlDataReaderTask(sql));
+            return ApplicationSubmittedAttachmentType(Utils.W(sql));
         }
 
         /// <summary>
@@ -125,12 +125,12 @@ namespace ErpWeb.Services.Models
         #region Table: ApplicationSubmittedItems (ApplicationSubmittedItems.cs)
         public static async Task<List<ApplicationSubmittedItems>> ApplicationSubmittedItems(string sql)
         {
-            return ApplicationSubmittedItems(await Utils.SqlDataReaderTaskAsync(sql));
+            return ApplicationSubmittedItems(await Utils.V(sql));
         }
 
         public static List<ApplicationSubmittedItems> ApplicationSubmittedItems_X(string sql)
         {
-            return ApplicationSubmittedItems(Utils.SqlDataReaderTask(sql));
+            return ApplicationSubmittedItems(Utils.W(sql));
         }
 
         /// <summary>
@@ -171,12 +171,12 @@ namespace ErpWeb.Services.Models
         #region Table: ApplicationSubmittedProcessing (ApplicationSubmittedProcessing.cs)
         public static async Task<List<ApplicationSubmittedProcessing>> ApplicationSubmittedProcessing(string sql)
         {
-            return ApplicationSubmittedProcessing(await Utils.SqlDataReaderTaskAsync(sql));
+            return ApplicationSubmittedProcessing(await Utils.V(sql));
         }
 
         public static List<ApplicationSubmittedProcessing> ApplicationSubmittedProcessing_X(string sql)
         {
-            return ApplicationSubmittedProcessing(Utils.SqlDataReaderTask(sql));
+            return ApplicationSubmittedProcessing(Utils.W(sql));
         }
 
         /// <summary>
@@ -220,12 +220,12 @@ namespace ErpWeb.Services.Models
         #region Table: ApplicationTemplate (ApplicationTemplate.cs)
         public static async Task<List<ApplicationTemplate>> ApplicationTemplate(string sql)
         {
-            return ApplicationTemplate(await Utils.SqlDataReaderTaskAsync(sql));
+            return ApplicationTemplate(await Utils.V(sql));
         }
 
         public static List<ApplicationTemplate> ApplicationTemplate_X(string sql)
         {
-            return ApplicationTemplate(Utils.SqlDataReaderTask(sql));
+            return ApplicationTemplate(Utils.W(sql));
         }
 
         /// <summary>
@@ -267,12 +267,12 @@ namespace ErpWeb.Services.Models
         #region Table: ApplicationType (ApplicationType.cs)
         public static async Task<List<ApplicationType>> ApplicationType(string sql)
         {
-            return ApplicationType(await Utils.SqlDataReaderTaskAsync(sql));
+            return ApplicationType(await Utils.V(sql));
         }
 
         public static List<ApplicationType> ApplicationType_X(string sql)
         {
-            return ApplicationType(Utils.SqlDataReaderTask(sql));
+            return ApplicationType(Utils.W(sql));
         }
 
         /// <summary>
@@ -312,12 +312,12 @@ namespace ErpWeb.Services.Models
         #region Table: AppointmentRequest (AppointmentRequest.cs)
         public static async Task<List<AppointmentRequest>> AppointmentRequest(string sql)
         {
-            return AppointmentRequest(await Utils.SqlDataReaderTaskAsync(sql));
+            return AppointmentRequest(await Utils.V(sql));
         }
 
         public static List<AppointmentRequest> AppointmentRequest_X(string sql)
         {
-            return AppointmentRequest(Utils.SqlDataReaderTask(sql));
+            return AppointmentRequest(Utils.W(sql));
         }
 
         /// <summary>
@@ -368,12 +368,12 @@ namespace ErpWeb.Services.Models
         #region Table: AppointmentRequestAttachment (AppointmentRequestAttachment.cs)
         public static async Task<List<AppointmentRequestAttachment>> AppointmentRequestAttachment(string sql)
         {
-            return AppointmentRequestAttachment(await Utils.SqlDataReaderTaskAsync(sql));
+            return AppointmentRequestAttachment(await Utils.V(sql));
         }
 
         public static List<AppointmentRequestAttachment> AppointmentRequestAttachment_X(string sql)
         {
-            return AppointmentRequestAttachment(Utils.SqlDataReaderTask(sql));
+            return AppointmentRequestAttachment(Utils.W(sql));
         }
 
         /// <summary>
@@ -417,12 +417,12 @@ namespace ErpWeb.Services.Models
         #region Table: AppointmentRequestAttachmentType (AppointmentRequestAttachmentType.cs)
         public static async Task<List<AppointmentRequestAttachmentType>> AppointmentRequestAttachmentType(string sql)
         {
-            return AppointmentRequestAttachmentType(await Utils.SqlDataReaderTaskAsync(sql));
+            return AppointmentRequestAttachmentType(await Utils.V(sql));
         }
 
         public static List<AppointmentRequestAttachmentType> AppointmentRequestAttachmentType_X(string sql)
         {
-            return AppointmentRequestAttachmentType(Utils.SqlDataReaderTask(sql));
+            return AppointmentRequestAttachmentType(Utils.W(sql));
         }
 
         /// <summary>
@@ -459,12 +459,12 @@ namespace ErpWeb.Services.Models
         #region Table: AppointmentType (AppointmentType.cs)
         public static async Task<List<AppointmentType>> AppointmentType(string sql)
         {
-            return AppointmentType(await Utils.SqlDataReaderTaskAsync(sql));
+            return AppointmentType(await Utils.V(sql));
         }
 
         public static List<AppointmentType> AppointmentType_X(string sql)
         {
-            return AppointmentType(Utils.SqlDataReaderTask(sql));
+            return AppointmentType(Utils.W(sql));
         }
 
         /// <summary>
@@ -506,7 +506,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Appraisal>> Appraisal(string sql)
         {
-            return Appraisal(await Utils.SqlDataReaderTaskAsync(sql));
+            return Appraisal(await Utils.V(sql));
         }
 
         /// <summary>
@@ -515,7 +515,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static List<Appraisal> Appraisal_X(string sql)
         {
-            return Appraisal(Utils.SqlDataReaderTask(sql));
+            return Appraisal(Utils.W(sql));
         }
         #endregion
     }

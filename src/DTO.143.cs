@@ -14,7 +14,7 @@ public static partial class DTO {
 	 /// read.
 	 /// </summary>
 	 public static async System.Threading.Tasks.Task<List<BillBoardRate>> BillBoardRate(string sql) {
-		 var rdr = await Utils.GetDataReader(sql);
+		 var rdr = await Utils.V(sql);
 		 var result = BillBoardRate(rdr);
 		 return result;
 	 }
@@ -23,7 +23,7 @@ public static partial class DTO {
      /// the mapping and reader disposal are the same shared code.
      /// </summary>
      public static List<BillBoardRate> BillBoardRate_X(string sql) {
-			var rdr = Utils.GetDataReader_X(sql);
+			var rdr = Utils.W(sql);
 			var result = BillBoardRate(rdr);
 			return result;
 	}
@@ -79,12 +79,12 @@ public static partial class DTO {
 	
 
 	 public static async System.Threading.Tasks.Task<List<BillBoardSize>> BillBoardSize(string sql) {
-		 var rdr = await Utils.GetDataReader(sql);
+		 var rdr = await Utils.V(sql);
 		 var result = BillBoardSize(rdr);
 		 return result;
 	 }
      public static List<BillBoardSize> BillBoardSize_X(string sql) {
-			var rdr = Utils.GetDataReader_X(sql);
+			var rdr = Utils.W(sql);
 			var result = BillBoardSize(rdr);
 			return result;
 	}
@@ -118,13 +118,13 @@ public static partial class DTO {
 
 	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillBoardSizeAttachment>> BillBoardSizeAttachment(string sql) {
-		 var rdr = await Utils.GetDataReader(sql);
+		 var rdr = await Utils.V(sql);
 		 var result = BillBoardSizeAttachment(rdr);
 		 return result;
 	 }
 	 #endif
      public static List<BillBoardSizeAttachment> BillBoardSizeAttachment_X(string sql) {
-			var rdr = Utils.GetDataReader_X(sql);
+			var rdr = Utils.W(sql);
 			var result = BillBoardSizeAttachment(rdr);
 			return result;
 	}
@@ -162,13 +162,13 @@ public static partial class DTO {
 
 	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillBoardSizeAttachmentType>> BillBoardSizeAttachmentType(string sql) {
-		 var rdr = await Utils.GetDataReader(sql);
+		 var rdr = await Utils.V(sql);
 		 var result = BillBoardSizeAttachmentType(rdr);
 		 return result;
 	 }
 	 #endif
      public static List<BillBoardSizeAttachmentType> BillBoardSizeAttachmentType_X(string sql) {
-			var rdr = Utils.GetDataReader_X(sql);
+			var rdr = Utils.W(sql);
 			var result = BillBoardSizeAttachmentType(rdr);
 			return result;
 	}
@@ -201,13 +201,13 @@ public static partial class DTO {
 
 	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillComplaintNotes>> BillComplaintNotes(string sql) {
-		 var rdr = await Utils.GetDataReader(sql);
+		 var rdr = await Utils.V(sql);
 		 var result = BillComplaintNotes(rdr);
 		 return result;
 	 }
 	 #endif
      public static List<BillComplaintNotes> BillComplaintNotes_X(string sql) {
-			var rdr = Utils.GetDataReader_X(sql);
+			var rdr = Utils.W(sql);
 			var result = BillComplaintNotes(rdr);
 			return result;
 	}
@@ -242,13 +242,13 @@ public static partial class DTO {
 
 	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillComplaintType>> BillComplaintType(string sql) {
-		 var rdr = await Utils.GetDataReader(sql);
+		 var rdr = await Utils.V(sql);
 		 var result = BillComplaintType(rdr);
 		 return result;
 	 }
 	 #endif
      public static List<BillComplaintType> BillComplaintType_X(string sql) {
-			var rdr = Utils.GetDataReader_X(sql);
+			var rdr = Utils.W(sql);
 			var result = BillComplaintType(rdr);
 			return result;
 	}
@@ -279,13 +279,13 @@ public static partial class DTO {
 
 	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillComplaints>> BillComplaints(string sql) {
-		 var rdr = await Utils.GetDataReader(sql);
+		 var rdr = await Utils.V(sql);
 		 var result = BillComplaints(rdr);
 		 return result;
 	 }
 	 #endif
      public static List<BillComplaints> BillComplaints_X(string sql) {
-			var rdr = Utils.GetDataReader_X(sql);
+			var rdr = Utils.W(sql);
 			var result = BillComplaints(rdr);
 			return result;
 	}
@@ -328,13 +328,13 @@ public static partial class DTO {
 
 	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillDelivery>> BillDelivery(string sql) {
-		 var rdr = await Utils.GetDataReader(sql);
+		 var rdr = await Utils.V(sql);
 		 var result = BillDelivery(rdr);
 		 return result;
 	 }
 	 #endif
      public static List<BillDelivery> BillDelivery_X(string sql) {
-			var rdr = Utils.GetDataReader_X(sql);
+			var rdr = Utils.W(sql);
 			var result = BillDelivery(rdr);
 			return result;
 	}
@@ -372,13 +372,13 @@ public static partial class DTO {
 
 	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillDeliveryAttachment>> BillDeliveryAttachment(string sql) {
-		 var rdr = await Utils.GetDataReader(sql);
+		 var rdr = await Utils.V(sql);
 		 var result = BillDeliveryAttachment(rdr);
 		 return result;
 	 }
 	 #endif
      public static List<BillDeliveryAttachment> BillDeliveryAttachment_X(string sql) {
-			var rdr = Utils.GetDataReader_X(sql);
+			var rdr = Utils.W(sql);
 			var result = BillDeliveryAttachment(rdr);
 			return result;
 	}
@@ -416,13 +416,13 @@ public static partial class DTO {
 
 	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillDeliveryAttachmentType>> BillDeliveryAttachmentType(string sql) {
-		 var rdr = await Utils.GetDataReader(sql);
+		 var rdr = await Utils.V(sql);
 		 var result = BillDeliveryAttachmentType(rdr);
 		 return result;
 	 }
 	 #endif
      public static List<BillDeliveryAttachmentType> BillDeliveryAttachmentType_X(string sql) {
-			var rdr = Utils.GetDataReader_X(sql);
+			var rdr = Utils.W(sql);
 			var result = BillDeliveryAttachmentType(rdr);
 			return result;
 	}
@@ -458,7 +458,7 @@ public static partial class DTO {
 	 /// </summary>
 	 #if REPEAT // built in DTO.291.cs
 	 public static async System.Threading.Tasks.Task<List<BillDetails>> BillDetails(string sql) {
-		 var rdr = await Utils.GetDataReader(sql);
+		 var rdr = await Utils.V(sql);
 		 var result = BillDetails(rdr);
 		 return result;
 	 }
@@ -468,7 +468,7 @@ public static partial class DTO {
      /// awaitable overload.
      /// </summary>
      public static List<BillDetails> BillDetails_X(string sql) {
-			var rdr = Utils.GetDataReader_X(sql);
+			var rdr = Utils.W(sql);
 			var result = BillDetails(rdr);
 			return result;
 	}

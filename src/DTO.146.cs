@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is disposed when this block exits, including on the early null return and
             // on any exception thrown while mapping.
-            using (SqlDataReader rdr = await Utils.R(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 
                 // Null from Utils.R is passed on as null so callers can tell it apart from an
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BilledPropertyValuation>> BilledPropertyValuation(string sql)
         {
             // Disposing here also covers the early return and any exception thrown during mapping.
-            using (SqlDataReader rdr = await Utils.R(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 
                 // Null propagates; an empty result gives an empty list.
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Births>> Births(string sql)
         {
             // The reader is disposed on every exit path from this block.
-            using (SqlDataReader rdr = await Utils.R(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 
                 // Null from Utils.R is returned as null rather than as an empty list.
@@ -391,7 +391,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BirthsAttachment>> BirthsAttachment(string sql)
         {
             // Disposed on every exit path, including the null return.
-            using (SqlDataReader rdr = await Utils.R(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 
                 // Null propagates; no rows gives an empty list.
@@ -482,7 +482,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BirthsAttachmentType>> BirthsAttachmentType(string sql)
         {
             // Disposed on every exit path.
-            using (SqlDataReader rdr = await Utils.R(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 
                 // Null from Utils.R is returned as null.
@@ -562,7 +562,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Budget>> Budget(string sql)
         {
             // Disposed on every exit path.
-            using (SqlDataReader rdr = await Utils.R(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 
                 // Null propagates; an empty result gives an empty list.
@@ -656,7 +656,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BudgetAnalysis>> BudgetAnalysis(string sql)
         {
             // Disposed on every exit path.
-            using (SqlDataReader rdr = await Utils.R(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 
                 // Null from Utils.R is returned as null.
@@ -749,7 +749,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BudgetItem>> BudgetItem(string sql)
         {
             // Disposed on every exit path.
-            using (SqlDataReader rdr = await Utils.R(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 
                 // Null propagates; no rows gives an empty list.

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.293.cs
 		public async static Task<List<Building>> Building(string sql)
         {
-            return Building(await Utils.R(sql));
+            return Building(await Utils.V(sql));
         }
 		#endif
 		/// <summary>
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public async static Task<List<BuildingAttachment>> BuildingAttachment(string sql)
         {
-            return BuildingAttachment(await Utils.R(sql));
+            return BuildingAttachment(await Utils.V(sql));
         }
         #endif
 		public static List<BuildingAttachment> BuildingAttachment_X(string sql)
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public async static Task<List<BuildingAttachmentType>> BuildingAttachmentType(string sql)
         {
-            return BuildingAttachmentType(await Utils.R(sql));
+            return BuildingAttachmentType(await Utils.V(sql));
         }
         #endif
 		public static List<BuildingAttachmentType> BuildingAttachmentType_X(string sql)
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public async static Task<List<BuildingUnits>> BuildingUnits(string sql)
         {
-            return BuildingUnits(await Utils.R(sql));
+            return BuildingUnits(await Utils.V(sql));
         }
         #endif
 		public static List<BuildingUnits> BuildingUnits_X(string sql)
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public async static Task<List<CarriageMode>> CarriageMode(string sql)
         {
-            return CarriageMode(await Utils.R(sql));
+            return CarriageMode(await Utils.V(sql));
         }
         #endif
 		public static List<CarriageMode> CarriageMode_X(string sql)
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public async static Task<List<Category>> Category(string sql)
         {
-            return Category(await Utils.R(sql));
+            return Category(await Utils.V(sql));
         }
         #endif
 		public static List<Category> Category_X(string sql)
@@ -370,7 +370,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public async static Task<List<CauseOfDeath>> CauseOfDeath(string sql)
         {
-            return CauseOfDeath(await Utils.R(sql));
+            return CauseOfDeath(await Utils.V(sql));
         }
         #endif
 		public static List<CauseOfDeath> CauseOfDeath_X(string sql)
@@ -418,7 +418,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public async static Task<List<CertificateType>> CertificateType(string sql)
         {
-            return CertificateType(await Utils.R(sql));
+            return CertificateType(await Utils.V(sql));
         }
         #endif
 		public static List<CertificateType> CertificateType_X(string sql)
@@ -466,7 +466,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public async static Task<List<ChangeOfName>> ChangeOfName(string sql)
         {
-            return ChangeOfName(await Utils.R(sql));
+            return ChangeOfName(await Utils.V(sql));
         }
         #endif
 		public static List<ChangeOfName> ChangeOfName_X(string sql)
@@ -536,7 +536,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public async static Task<List<ChangeOfNameAttachment>> ChangeOfNameAttachment(string sql)
         {
-            return ChangeOfNameAttachment(await Utils.R(sql));
+            return ChangeOfNameAttachment(await Utils.V(sql));
         }
         #endif
 		public static List<ChangeOfNameAttachment> ChangeOfNameAttachment_X(string sql)
@@ -597,7 +597,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public async static Task<List<ChangeOfNameAttachmentType>> ChangeOfNameAttachmentType(string sql)
         {
-            return ChangeOfNameAttachmentType(await Utils.R(sql));
+            return ChangeOfNameAttachmentType(await Utils.V(sql));
         }
         #endif
 		public static List<ChangeOfNameAttachmentType> ChangeOfNameAttachmentType_X(string sql)
@@ -652,7 +652,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public async static Task<List<ChangeOfNameCorporate>> ChangeOfNameCorporate(string sql)
         {
-            return ChangeOfNameCorporate(await Utils.R(sql));
+            return ChangeOfNameCorporate(await Utils.V(sql));
         }
         #endif
         public static List<ChangeOfNameCorporate> ChangeOfNameCorporate_X(string sql)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             {
             // Only opening the reader is awaited. The rows are then read synchronously with
             // Read(), so the thread stays busy while all rows stream in.
-            using (var rdr = await Utils.ExecReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // The null check sits inside the using block. C# skips Dispose for a null
                 // resource, so returning here is allowed and disposes nothing.
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CorporateFinancial>> CorporateFinancial(string sql) 
             {
             // The execute step is awaited, but the Read() loop below is synchronous.
-            using (var rdr = await Utils.ExecReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
                 var s = new List<CorporateFinancial>();
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CorporateFinancialDetails>> CorporateFinancialDetails(string sql) 
             {
             // Only the execute call is asynchronous. Row reading is synchronous.
-            using (var rdr = await Utils.ExecReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
                 var s = new List<CorporateFinancialDetails>();
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CorporateIdentification>> CorporateIdentification(string sql) 
             {
             // Awaits the execute call only. Read() then runs synchronously.
-            using (var rdr = await Utils.ExecReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
                 var s = new List<CorporateIdentification>();
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CorporateIdentificationAttachment>> CorporateIdentificationAttachment(string sql) 
             {
             // Only the execute call is awaited.
-            using (var rdr = await Utils.ExecReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
                 var s = new List<CorporateIdentificationAttachment>();
@@ -424,7 +424,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CorporateIdentificationAttachmentType>> CorporateIdentificationAttachmentType(string sql) 
             {
             // The execute call is awaited. Rows are read synchronously.
-            using (var rdr = await Utils.ExecReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
                 var s = new List<CorporateIdentificationAttachmentType>();
@@ -495,7 +495,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CorporateIndustryClassification>> CorporateIndustryClassification(string sql) 
             {
             // Only the execute call is awaited.
-            using (var rdr = await Utils.ExecReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
                 var s = new List<CorporateIndustryClassification>();
@@ -567,7 +567,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CorporateLink>> CorporateLink(string sql) 
             {
             // Only the execute call is awaited. Read() runs synchronously.
-            using (var rdr = await Utils.ExecReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
                 var s = new List<CorporateLink>();
@@ -659,7 +659,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CorporateLocation>> CorporateLocation(string sql) 
             {
             // Only the execute call is awaited.
-            using (var rdr = await Utils.ExecReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
                 var s = new List<CorporateLocation>();
@@ -759,7 +759,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<CorporateOfficers>> CorporateOfficers(string sql) 
             {
             // Only the execute call is awaited.
-            using (var rdr = await Utils.ExecReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
                 var s = new List<CorporateOfficers>();

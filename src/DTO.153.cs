@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourtFilingAttachment>> CourtFilingAttachment(string sql)
         {
-            return CourtFilingAttachment(await Utils.R(sql));
+            return CourtFilingAttachment(await Utils.V(sql));
         }
         /// <summary>
         /// This is the synchronous counterpart of the async overload above. It goes through Utils.W
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         #region //#CourtFilingAttachmentType ==============================================================================
         public static async Task<List<CourtFilingAttachmentType>> CourtFilingAttachmentType(string sql)
         {
-            return CourtFilingAttachmentType(await Utils.R(sql));
+            return CourtFilingAttachmentType(await Utils.V(sql));
         }
         public static List<CourtFilingAttachmentType> CourtFilingAttachmentType_X(string sql)
         {
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         #region //#CourtFilingFee ==============================================================================
         public static async Task<List<CourtFilingFee>> CourtFilingFee(string sql)
         {
-            return CourtFilingFee(await Utils.R(sql));
+            return CourtFilingFee(await Utils.V(sql));
         }
         public static List<CourtFilingFee> CourtFilingFee_X(string sql)
         {
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         #region //#CourtFilingFeePayments ==============================================================================
         public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments(string sql)
         {
-            return CourtFilingFeePayments(await Utils.R(sql));
+            return CourtFilingFeePayments(await Utils.V(sql));
         }
         public static List<CourtFilingFeePayments> CourtFilingFeePayments_X(string sql)
         {
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         #region //#CourtFilingType ==============================================================================
         public static async Task<List<CourtFilingType>> CourtFilingType(string sql)
         {
-            return CourtFilingType(await Utils.R(sql));
+            return CourtFilingType(await Utils.V(sql));
         }
         public static List<CourtFilingType> CourtFilingType_X(string sql)
         {
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
         #region //#CreditNote ==============================================================================
         public static async Task<List<CreditNotesTransaction>> CreditNotesTransaction(string sql)
         {
-            return CreditNotesTransaction(await Utils.R(sql));
+            return CreditNotesTransaction(await Utils.V(sql));
         }
         public static List<CreditNotesTransaction> CreditNotesTransaction_X(string sql)
         {
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
         #region //#CrimeReportings ==============================================================================
         public static async Task<List<CrimeReporting>> CrimeReporting(string sql)
         {
-            return CrimeReporting(await Utils.R(sql));
+            return CrimeReporting(await Utils.V(sql));
         }
         public static List<CrimeReporting> CrimeReporting_X(string sql)
         {
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
         #region //#CrimeReportingAttachment ==============================================================================
         public static async Task<List<CrimeReportingAttachment>> CrimeReportingAttachment(string sql)
         {
-            return CrimeReportingAttachment(await Utils.R(sql));
+            return CrimeReportingAttachment(await Utils.V(sql));
         }
         public static List<CrimeReportingAttachment> CrimeReportingAttachment_X(string sql)
         {
@@ -385,7 +385,7 @@ namespace ErpWeb.Services.Models
         #region //#CrimeReportingAttachmentType ==============================================================================
         public static async Task<List<CrimeReportingAttachmentType>> CrimeReportingAttachmentType(string sql)
         {
-            return CrimeReportingAttachmentType(await Utils.R(sql));
+            return CrimeReportingAttachmentType(await Utils.V(sql));
         }
         public static List<CrimeReportingAttachmentType> CrimeReportingAttachmentType_X(string sql)
         {
@@ -422,7 +422,7 @@ namespace ErpWeb.Services.Models
         #region //#CrimeVictim ==============================================================================
         public static async Task<List<CrimeVictims>> CrimeVictims(string sql)
         {
-            return CrimeVictims(await Utils.R(sql));
+            return CrimeVictims(await Utils.V(sql));
         }
         public static List<CrimeVictims> CrimeVictims_X(string sql)
         {

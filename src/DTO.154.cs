@@ -18,7 +18,7 @@ public static partial class DTO
 	/// </summary>
 	public static async Task<List<CrimeVictimsAttachment>> CrimeVictimsAttachment(string sql)
 	{
-		return DTO.CrimeVictimsAttachment(await Utils.DBRead(sql));
+		return DTO.CrimeVictimsAttachment(await Utils.V(sql));
 	}
 
 	/// <summary>
@@ -82,7 +82,7 @@ public static partial class DTO
 
 	public static async Task<List<CrimeVictimsAttachmentType>> CrimeVictimsAttachmentType(string sql)
 	{
-		return DTO.CrimeVictimsAttachmentType(await Utils.DBRead(sql));
+		return DTO.CrimeVictimsAttachmentType(await Utils.V(sql));
 	}
 
 	public static List<CrimeVictimsAttachmentType> CrimeVictimsAttachmentType_X(string sql)
@@ -125,7 +125,7 @@ public static partial class DTO
 
 	public static async Task<List<Currency>> Currency(string sql)
 	{
-		return DTO.Currency(await Utils.DBRead(sql));
+		return DTO.Currency(await Utils.V(sql));
 	}
 
 	public static List<Currency> Currency_X(string sql)
@@ -179,7 +179,7 @@ public static partial class DTO
 
 	public static async Task<List<Customer>> Customer(string sql)
 	{
-		return DTO.Customer(await Utils.DBRead(sql));
+		return DTO.Customer(await Utils.V(sql));
 	}
 
 	public static List<Customer> Customer_X(string sql)
@@ -236,7 +236,7 @@ public static partial class DTO
 
 	public static async Task<List<CustomerAttachment>> CustomerAttachment(string sql)
 	{
-		return DTO.CustomerAttachment(await Utils.DBRead(sql));
+		return DTO.CustomerAttachment(await Utils.V(sql));
 	}
 
 	public static List<CustomerAttachment> CustomerAttachment_X(string sql)
@@ -285,7 +285,7 @@ public static partial class DTO
 
 	public static async Task<List<CustomerAttachmentType>> CustomerAttachmentType(string sql)
 	{
-		return DTO.CustomerAttachmentType(await Utils.DBRead(sql));
+		return DTO.CustomerAttachmentType(await Utils.V(sql));
 	}
 
 	public static List<CustomerAttachmentType> CustomerAttachmentType_X(string sql)
@@ -324,7 +324,7 @@ public static partial class DTO
 
 	public static async Task<List<CustomerBankAccount>> CustomerBankAccount(string sql)
 	{
-		return DTO.CustomerBankAccount(await Utils.DBRead(sql));
+		return DTO.CustomerBankAccount(await Utils.V(sql));
 	}
 
 	public static List<CustomerBankAccount> CustomerBankAccount_X(string sql)
@@ -385,7 +385,7 @@ public static partial class DTO
 
 	public static async Task<List<CustomerBankAccountBalance>> CustomerBankAccountBalance(string sql)
 	{
-		return DTO.CustomerBankAccountBalance(await Utils.DBRead(sql));
+		return DTO.CustomerBankAccountBalance(await Utils.V(sql));
 	}
 
 	public static List<CustomerBankAccountBalance> CustomerBankAccountBalance_X(string sql)
@@ -434,7 +434,7 @@ public static partial class DTO
 
 	public static async Task<List<CustomerMajorCustomers>> CustomerMajorCustomers(string sql)
 	{
-		return DTO.CustomerMajorCustomers(await Utils.DBRead(sql));
+		return DTO.CustomerMajorCustomers(await Utils.V(sql));
 	}
 
 	public static List<CustomerMajorCustomers> CustomerMajorCustomers_X(string sql)
@@ -487,7 +487,7 @@ public static partial class DTO
 	/// </summary>
 	public static async Task<List<CustomerTaxAuthority>> CustomerTaxAuthority(string sql)
 	{
-		return DTO.CustomerTaxAuthority(await Utils.DBRead(sql));
+		return DTO.CustomerTaxAuthority(await Utils.V(sql));
 	}
 
 	/// <summary>

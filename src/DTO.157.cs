@@ -80,7 +80,7 @@ public static List<EmailReceived> EmailReceived(SqlDataReader rdr)
 /// </summary>
 public static async System.Threading.Tasks.Task<List<EmailReceivedAttachment>> EmailReceivedAttachment(string sql)
             {
-                return DTO.EmailReceivedAttachment(await Utils.Q(sql));
+                return DTO.EmailReceivedAttachment(await Utils.V(sql));
             }
 
             /// <summary>
@@ -133,7 +133,7 @@ public static List<EmailReceivedAttachment> EmailReceivedAttachment(SqlDataReade
 
 public static async System.Threading.Tasks.Task<List<EmailReceivedAttachmentType>> EmailReceivedAttachmentType(string sql)
             {
-                return DTO.EmailReceivedAttachmentType(await Utils.Q(sql));
+                return DTO.EmailReceivedAttachmentType(await Utils.V(sql));
             }
 
             public static List<EmailReceivedAttachmentType> EmailReceivedAttachmentType_X(string sql)
@@ -180,7 +180,7 @@ public static List<EmailReceivedAttachmentType> EmailReceivedAttachmentType(SqlD
 /// </summary>
 public static async System.Threading.Tasks.Task<List<EmailSent>> EmailSent(string sql)
             {
-                return DTO.EmailSent(await Utils.Q(sql));
+                return DTO.EmailSent(await Utils.V(sql));
             }
 
             public static List<EmailSent> EmailSent_X(string sql)
@@ -231,7 +231,7 @@ public static List<EmailSent> EmailSent(SqlDataReader rdr)
 
 public static async System.Threading.Tasks.Task<List<EmailSentAttachment>> EmailSentAttachment(string sql)
             {
-                return DTO.EmailSentAttachment(await Utils.Q(sql));
+                return DTO.EmailSentAttachment(await Utils.V(sql));
             }
 
             public static List<EmailSentAttachment> EmailSentAttachment_X(string sql)
@@ -275,7 +275,7 @@ public static List<EmailSentAttachment> EmailSentAttachment(SqlDataReader rdr)
 
 public static async System.Threading.Tasks.Task<List<EmailSentAttachmentType>> EmailSentAttachmentType(string sql)
             {
-                return DTO.EmailSentAttachmentType(await Utils.Q(sql));
+                return DTO.EmailSentAttachmentType(await Utils.V(sql));
             }
 
             public static List<EmailSentAttachmentType> EmailSentAttachmentType_X(string sql)
@@ -316,7 +316,7 @@ public static List<EmailSentAttachmentType> EmailSentAttachmentType(SqlDataReade
 
 public static async System.Threading.Tasks.Task<List<EmailTemplate>> EmailTemplate(string sql)
             {
-                return DTO.EmailTemplate(await Utils.Q(sql));
+                return DTO.EmailTemplate(await Utils.V(sql));
             }
 
             public static List<EmailTemplate> EmailTemplate_X(string sql)
@@ -367,7 +367,7 @@ public static List<EmailTemplate> EmailTemplate(SqlDataReader rdr)
 
 public static async System.Threading.Tasks.Task<List<EmergencyReport>> EmergencyReport(string sql)
             {
-                return DTO.EmergencyReport(await Utils.Q(sql));
+                return DTO.EmergencyReport(await Utils.V(sql));
             }
 
             public static List<EmergencyReport> EmergencyReport_X(string sql)
@@ -417,7 +417,7 @@ public static List<EmergencyReport> EmergencyReport(SqlDataReader rdr)
 
 public static async System.Threading.Tasks.Task<List<EmergencyReportAttachment>> EmergencyReportAttachment(string sql)
             {
-                return DTO.EmergencyReportAttachment(await Utils.Q(sql));
+                return DTO.EmergencyReportAttachment(await Utils.V(sql));
             }
 
             public static List<EmergencyReportAttachment> EmergencyReportAttachment_X(string sql)
@@ -462,7 +462,7 @@ public static List<EmergencyReportAttachment> EmergencyReportAttachment(SqlDataR
 
 public static async System.Threading.Tasks.Task<List<EmergencyReportAttachmentType>> EmergencyReportAttachmentType(string sql)
             {
-                return DTO.EmergencyReportAttachmentType(await Utils.Q(sql));
+                return DTO.EmergencyReportAttachmentType(await Utils.V(sql));
             }
 
             public static List<EmergencyReportAttachmentType> EmergencyReportAttachmentType_X(string sql)
@@ -505,7 +505,7 @@ public static List<EmergencyReportAttachmentType> EmergencyReportAttachmentType(
 /// </summary>
 public static async System.Threading.Tasks.Task<List<Employee>> Employee(string sql)
             {
-                return DTO.Employee(await Utils.Q(sql));
+                return DTO.Employee(await Utils.V(sql));
             }
 
             public static List<Employee> Employee_X(string sql)

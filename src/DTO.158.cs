@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models {
             // thread-pool thread and the await frees the calling thread while the query opens. The
             // using then owns the returned reader and disposes it once the list is built or an
             // exception escapes.
-            using (var rdr = await Task.Run(() => Utils.DBExecuteSQLReader(sql))) {
+            using (var rdr = await Task.Run(() => Utils.W(sql))) {
                 // A null reader from the helper gives a null list. An empty result gives an empty
                 // list.
                 if (rdr == null) return null;
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<List<EmployeeAttachmentType>> EmployeeAttachmentType(string sql) {
             // The synchronous query call runs on the thread pool, and the using owns and disposes
             // the reader it returns.
-            using (var rdr = await Task.Run(() => Utils.DBExecuteSQLReader(sql))) {
+            using (var rdr = await Task.Run(() => Utils.W(sql))) {
                 if (rdr == null) return null;
                 var collection = new List<EmployeeAttachmentType>();
                 while (await rdr.ReadAsync()) {
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<List<EmployeeBankAccount>> EmployeeBankAccount(string sql) {
             // The query runs on the thread pool because the helper is synchronous. The reader is
             // disposed when the block exits.
-            using (var rdr = await Task.Run(() => Utils.DBExecuteSQLReader(sql))) {
+            using (var rdr = await Task.Run(() => Utils.W(sql))) {
                 if (rdr == null) return null;
                 var collection = new List<EmployeeBankAccount>();
                 while (await rdr.ReadAsync()) {
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<List<EmployeeCv>> EmployeeCv(string sql) {
             // The synchronous query helper is moved off the calling thread, and the using disposes
             // the reader.
-            using (var rdr = await Task.Run(() => Utils.DBExecuteSQLReader(sql))) {
+            using (var rdr = await Task.Run(() => Utils.W(sql))) {
                 if (rdr == null) return null;
                 var collection = new List<EmployeeCv>();
                 while (await rdr.ReadAsync()) {
@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<List<EmployeeCvAttachment>> EmployeeCvAttachment(string sql) {
             // The query runs on the thread pool, and the reader is disposed on exit from the
             // block.
-            using (var rdr = await Task.Run(() => Utils.DBExecuteSQLReader(sql))) {
+            using (var rdr = await Task.Run(() => Utils.W(sql))) {
                 if (rdr == null) return null;
                 var collection = new List<EmployeeCvAttachment>();
                 while (await rdr.ReadAsync()) {
@@ -473,7 +473,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(string sql) {
             // The synchronous query helper runs on the thread pool, and the using disposes the
             // reader.
-            using (var rdr = await Task.Run(() => Utils.DBExecuteSQLReader(sql))) {
+            using (var rdr = await Task.Run(() => Utils.W(sql))) {
                 if (rdr == null) return null;
                 var collection = new List<EmployeeCvAttachmentType>();
                 while (await rdr.ReadAsync()) {
@@ -536,7 +536,7 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static async Task<List<EmployeeGuarantor>> EmployeeGuarantor(string sql) {
             // The query is run off the calling thread, and the reader is disposed on exit.
-            using (var rdr = await Task.Run(() => Utils.DBExecuteSQLReader(sql))) {
+            using (var rdr = await Task.Run(() => Utils.W(sql))) {
                 if (rdr == null) return null;
                 var collection = new List<EmployeeGuarantor>();
                 while (await rdr.ReadAsync()) {
@@ -608,7 +608,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<List<EmployeeGuarantorAttachment>> EmployeeGuarantorAttachment(string sql) {
             // The synchronous query helper runs on the thread pool, and the using disposes the
             // reader.
-            using (var rdr = await Task.Run(() => Utils.DBExecuteSQLReader(sql))) {
+            using (var rdr = await Task.Run(() => Utils.W(sql))) {
                 if (rdr == null) return null;
                 var collection = new List<EmployeeGuarantorAttachment>();
                 while (await rdr.ReadAsync()) {
@@ -681,7 +681,7 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static async Task<List<EmployeeGuarantorAttachmentType>> EmployeeGuarantorAttachmentType(string sql) {
             // The query runs on the thread pool, and the reader is disposed when the block ends.
-            using (var rdr = await Task.Run(() => Utils.DBExecuteSQLReader(sql))) {
+            using (var rdr = await Task.Run(() => Utils.W(sql))) {
                 if (rdr == null) return null;
                 var collection = new List<EmployeeGuarantorAttachmentType>();
                 while (await rdr.ReadAsync()) {

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models {
         /// The async form owns the plain name, so the blocking form needs the _X suffix. Row
         /// reading after the await is still synchronous.
         /// </summary>
-        public static async Task<List<Invoice>> Invoice(String sql) { return Invoice(await Utils.W_Async(sql)); }
+        public static async Task<List<Invoice>> Invoice(String sql) { return Invoice(await Utils.V(sql)); }
         public static List<Invoice> Invoice_X(string sql) { return Invoice(Utils.W(sql)); }
         /// <summary>
         /// Same contract as the other mappers: a null reader gives null, no rows give an empty
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models {
             }
         }
         
-        public static async Task<List<InvoiceAdvancePayment>> InvoiceAdvancePayment(String sql) { return InvoiceAdvancePayment(await Utils.W_Async(sql)); }
+        public static async Task<List<InvoiceAdvancePayment>> InvoiceAdvancePayment(String sql) { return InvoiceAdvancePayment(await Utils.V(sql)); }
         public static List<InvoiceAdvancePayment> InvoiceAdvancePayment_X(string sql) { return InvoiceAdvancePayment(Utils.W(sql)); }
         /// <summary>
         /// InvoiceRequestFK here is read as a non-nullable int with 0 as fallback, while Invoice
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models {
             }
         }
         
-        public static async Task<List<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlement(String sql) { return InvoiceAdvancePaymentSettlement(await Utils.W_Async(sql)); }
+        public static async Task<List<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlement(String sql) { return InvoiceAdvancePaymentSettlement(await Utils.V(sql)); }
         public static List<InvoiceAdvancePaymentSettlement> InvoiceAdvancePaymentSettlement_X(string sql) { return InvoiceAdvancePaymentSettlement(Utils.W(sql)); }
         /// <summary>
         /// A settlement links one advance payment to one invoice. Both keys are read as
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models {
         }
         #endif
         
-        public static async Task<List<InvoiceAttachment>> InvoiceAttachment(String sql) { return InvoiceAttachment(await Utils.W_Async(sql)); }
+        public static async Task<List<InvoiceAttachment>> InvoiceAttachment(String sql) { return InvoiceAttachment(await Utils.V(sql)); }
         public static List<InvoiceAttachment> InvoiceAttachment_X(string sql) { return InvoiceAttachment(Utils.W(sql)); }
         /// <summary>
         /// FileSize and AttachmentType are nullable ints. AttachmentType holds a key value, not an
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models {
             }
         }
         
-        public static async Task<List<InvoiceAttachmentType>> InvoiceAttachmentType(String sql) { return InvoiceAttachmentType(await Utils.W_Async(sql)); }
+        public static async Task<List<InvoiceAttachmentType>> InvoiceAttachmentType(String sql) { return InvoiceAttachmentType(await Utils.V(sql)); }
         public static List<InvoiceAttachmentType> InvoiceAttachmentType_X(string sql) { return InvoiceAttachmentType(Utils.W(sql)); }
         /// <summary>
         /// IsRequired falls back to false, so a row with no value there is treated as not required
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models {
         }
         #endif
         
-        public static async Task<List<InvoiceDetails>> InvoiceDetails(String sql) { return InvoiceDetails(await Utils.W_Async(sql)); }
+        public static async Task<List<InvoiceDetails>> InvoiceDetails(String sql) { return InvoiceDetails(await Utils.V(sql)); }
         public static List<InvoiceDetails> InvoiceDetails_X(string sql) { return InvoiceDetails(Utils.W(sql)); }
         /// <summary>
         /// JobFK is non-nullable here with 0 as fallback, while Invoice reads JobFK as nullable. A
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models {
         #endif
         
         #if REPEAT // built in DTO.305.cs
-        public static async Task<List<InvoiceItem>> InvoiceItem(String sql) { return InvoiceItem(await Utils.W_Async(sql)); }
+        public static async Task<List<InvoiceItem>> InvoiceItem(String sql) { return InvoiceItem(await Utils.V(sql)); }
         #endif
         public static List<InvoiceItem> InvoiceItem_X(string sql) { return InvoiceItem(Utils.W(sql)); }
         /// <summary>
@@ -364,7 +364,7 @@ namespace ErpWeb.Services.Models {
         /// the way the mappers above do.
         /// </summary>
         #if REPEAT // built in DTO.305.cs
-        public static async Task<List<InvoiceProcessing>> InvoiceProcessing(String sql) { return InvoiceProcessing(await Utils.W_Async(sql)); }
+        public static async Task<List<InvoiceProcessing>> InvoiceProcessing(String sql) { return InvoiceProcessing(await Utils.V(sql)); }
         #endif
         public static List<InvoiceProcessing> InvoiceProcessing_X(string sql) { return InvoiceProcessing(Utils.W(sql)); }
     }

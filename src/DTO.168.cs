@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LegalProceedingParty>> LegalProceedingParty(string sql)
 		{
-			return LegalProceedingParty(await Utils.WAsync(sql));
+			return LegalProceedingParty(await Utils.V(sql));
 		}
 		#endif
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LegalProceedingRole>> LegalProceedingRole(string sql)
 		{
-			return LegalProceedingRole(await Utils.WAsync(sql));
+			return LegalProceedingRole(await Utils.V(sql));
 		}
 		#endif
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LicenseApplication>> LicenseApplication(string sql)
 		{
-			return LicenseApplication(await Utils.WAsync(sql));
+			return LicenseApplication(await Utils.V(sql));
 		}
 		#endif
 
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LicenseApplicationAddress>> LicenseApplicationAddress(string sql)
 		{
-			return LicenseApplicationAddress(await Utils.WAsync(sql));
+			return LicenseApplicationAddress(await Utils.V(sql));
 		}
 		#endif
 
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseApplicationAttachment>> LicenseApplicationAttachment(string sql)
 		{
-			return LicenseApplicationAttachment(await Utils.WAsync(sql));
+			return LicenseApplicationAttachment(await Utils.V(sql));
 		}
 		#endif
 
@@ -360,7 +360,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseApplicationAttachmentType>> LicenseApplicationAttachmentType(string sql)
 		{
-			return LicenseApplicationAttachmentType(await Utils.WAsync(sql));
+			return LicenseApplicationAttachmentType(await Utils.V(sql));
 		}
 		#endif
 
@@ -412,7 +412,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseApplicationOfficers>> LicenseApplicationOfficers(string sql)
 		{
-			return LicenseApplicationOfficers(await Utils.WAsync(sql));
+			return LicenseApplicationOfficers(await Utils.V(sql));
 		}
 		#endif
 
@@ -472,7 +472,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseApplicationProcessing>> LicenseApplicationProcessing(string sql)
 		{
-			return LicenseApplicationProcessing(await Utils.WAsync(sql));
+			return LicenseApplicationProcessing(await Utils.V(sql));
 		}
 		#endif
 
@@ -529,7 +529,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseApplicationProcessingAction>> LicenseApplicationProcessingAction(string sql)
 		{
-			return LicenseApplicationProcessingAction(await Utils.WAsync(sql));
+			return LicenseApplicationProcessingAction(await Utils.V(sql));
 		}
 		#endif
 
@@ -590,7 +590,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.308.cs
 		public static async Task<List<LicenseFee>> LicenseFee(string sql)
 		{
-			return LicenseFee(await Utils.WAsync(sql));
+			return LicenseFee(await Utils.V(sql));
 		}
 		#endif
 

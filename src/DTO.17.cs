@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		#if REPEAT // built in DTO.210.cs
 		public static async Task<List<BiometricFinger>> BiometricFinger(string sql) {
-				return BiometricFinger(await Utils.WA( sql ));
+				return BiometricFinger(await Utils.V( sql ));
 		}
 		#endif
 
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		#if REPEAT // built in DTO.210.cs
 		public static async Task<List<BiometricFingerAttachment>> BiometricFingerAttachment(string sql) {
-				return BiometricFingerAttachment(await Utils.WA( sql ));
+				return BiometricFingerAttachment(await Utils.V( sql ));
 		}
 		#endif
 
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		#if REPEAT // built in DTO.210.cs
 		public static async Task<List<BiometricFingerAttachmentType>> BiometricFingerAttachmentType(string sql) {
-				return BiometricFingerAttachmentType(await Utils.WA( sql ));
+				return BiometricFingerAttachmentType(await Utils.V( sql ));
 		}
 		#endif
 
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricFingerProcessing>> BiometricFingerProcessing(string sql) {
-				return BiometricFingerProcessing(await Utils.WA( sql ));
+				return BiometricFingerProcessing(await Utils.V( sql ));
 		}
 		#endif
 
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricFingerProcessingAction>> BiometricFingerProcessingAction(string sql) {
-				return BiometricFingerProcessingAction(await Utils.WA( sql ));
+				return BiometricFingerProcessingAction(await Utils.V( sql ));
 		}
 		#endif
 
@@ -368,7 +368,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricFingerProcessingException>> BiometricFingerProcessingException(string sql) {
-				return BiometricFingerProcessingException(await Utils.WA( sql ));
+				return BiometricFingerProcessingException(await Utils.V( sql ));
 		}
 		#endif
 
@@ -426,7 +426,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricIris>> BiometricIris(string sql) {
-				return BiometricIris(await Utils.WA( sql ));
+				return BiometricIris(await Utils.V( sql ));
 		}
 		#endif
 
@@ -484,7 +484,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricIrisAttachment>> BiometricIrisAttachment(string sql) {
-				return BiometricIrisAttachment(await Utils.WA( sql ));
+				return BiometricIrisAttachment(await Utils.V( sql ));
 		}
 		#endif
 
@@ -540,7 +540,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		#if REPEAT // built in DTO.211.cs
 		public static async Task<List<BiometricIrisAttachmentType>> BiometricIrisAttachmentType(string sql) {
-				return BiometricIrisAttachmentType(await Utils.WA( sql ));
+				return BiometricIrisAttachmentType(await Utils.V( sql ));
 		}
 		#endif
 

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<LoanPurpose>> LoanPurpose(string sql)
         {
-            using (var rdr = await Utils.GetReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // Null means there was no reader at all. An empty result set reaches the loop and
                 // comes back as an empty list.
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<LoanRepaymentSchedule>> LoanRepaymentSchedule(string sql)
         {
-            using (var rdr = await Utils.GetReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {if (rdr == null) { return null; }
 
                 var RowList = new List<LoanRepaymentSchedule> { };
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<LocationType>> LocationType(string sql)
         {
-            using (var rdr = await Utils.GetReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) { return null; }
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<LucBilling>> LucBilling(string sql)
         {
-            using (var rdr = await Utils.GetReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) { return null; }
 
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<LucBuilding>> LucBuilding(string sql)
         {
-            using (var rdr = await Utils.GetReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {if (rdr == null) { return null; }
 
                 var RowList = new List<LucBuilding> { };
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<LucBuildingAttachment>> LucBuildingAttachment(string sql)
         {
-            using (var rdr = await Utils.GetReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) { return null; }
 
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<LucBuildingAttachmentType>> LucBuildingAttachmentType(string sql)
         {
-            using (var rdr = await Utils.GetReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) { return null; }
 
@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<LucCharge>> LucCharge(string sql)
         {
-            using (var rdr = await Utils.GetReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) { return null; }
 
@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<LucPayments>> LucPayments(string sql)
         {
-            using (var rdr = await Utils.GetReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) { return null; }
 
@@ -433,7 +433,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<LucRate>> LucRate(string sql)
         {
-            using (var rdr = await Utils.GetReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) { return null; }
                 

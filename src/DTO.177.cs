@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PensionerVerificationAttachmentType>> PensionerVerificationAttachmentType(String sql)
         {
-            return PensionerVerificationAttachmentType(await Utils.WAsync(sql));
+            return PensionerVerificationAttachmentType(await Utils.V(sql));
         }
         /// <summary>
         /// Synchronous twin of the async overload. It shares the same row mapping, so a column
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Plot>> Plot(String sql)
         {
-            return Plot(await Utils.WAsync(sql));
+            return Plot(await Utils.V(sql));
         }
         public static List<Plot> Plot_X(String sql)
         {
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotAttachment>> PlotAttachment(String sql)
         {
-            return PlotAttachment(await Utils.WAsync(sql));
+            return PlotAttachment(await Utils.V(sql));
         }
         public static List<PlotAttachment> PlotAttachment_X(String sql)
         {
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotAttachmentType>> PlotAttachmentType(String sql)
         {
-            return PlotAttachmentType(await Utils.WAsync(sql));
+            return PlotAttachmentType(await Utils.V(sql));
         }
         public static List<PlotAttachmentType> PlotAttachmentType_X(String sql)
         {
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotCoordinates>> PlotCoordinates(String sql)
         {
-            return PlotCoordinates(await Utils.WAsync(sql));
+            return PlotCoordinates(await Utils.V(sql));
         }
         public static List<PlotCoordinates> PlotCoordinates_X(String sql)
         {
@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotEncumberance>> PlotEncumberance(String sql)
         {
-            return PlotEncumberance(await Utils.WAsync(sql));
+            return PlotEncumberance(await Utils.V(sql));
         }
         public static List<PlotEncumberance> PlotEncumberance_X(String sql)
         {
@@ -393,7 +393,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(String sql)
         {
-            return PlotEncumberanceAttachment(await Utils.WAsync(sql));
+            return PlotEncumberanceAttachment(await Utils.V(sql));
         }
         public static List<PlotEncumberanceAttachment> PlotEncumberanceAttachment_X(String sql)
         {
@@ -449,7 +449,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotEncumberanceAttachmentType>> PlotEncumberanceAttachmentType(String sql)
         {
-            return PlotEncumberanceAttachmentType(await Utils.WAsync(sql));
+            return PlotEncumberanceAttachmentType(await Utils.V(sql));
         }
         public static List<PlotEncumberanceAttachmentType> PlotEncumberanceAttachmentType_X(String sql)
         {
@@ -498,7 +498,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotEncumberanceProcessing>> PlotEncumberanceProcessing(String sql)
         {
-            return PlotEncumberanceProcessing(await Utils.WAsync(sql));
+            return PlotEncumberanceProcessing(await Utils.V(sql));
         }
         public static List<PlotEncumberanceProcessing> PlotEncumberanceProcessing_X(String sql)
         {
@@ -558,7 +558,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotEncumberanceProcessingAction>> PlotEncumberanceProcessingAction(String sql)
         {
-            return PlotEncumberanceProcessingAction(await Utils.WAsync(sql));
+            return PlotEncumberanceProcessingAction(await Utils.V(sql));
         }
         public static List<PlotEncumberanceProcessingAction> PlotEncumberanceProcessingAction_X(String sql)
         {

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxFilingProcessing>> TaxFilingProcessing(string sql)
         {
-            var rdr = await Utils.ReaderX(sql);
+            var rdr = await Utils.V(sql);
             // The reader is awaited before this block starts, so a failure inside ReaderX happens
             // before any disposal. Only a reader that was actually returned gets disposed.
             using (rdr)
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             // ReaderX is awaited first. The using block below covers only a reader it actually
             // returned.
-            var rdr = await Utils.ReaderX(sql);
+            var rdr = await Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives a null list, so callers must check for null before counting
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxFilingProcessingAssessment>> TaxFilingProcessingAssessment(string sql)
         {
             // The reader is disposed by the using block below once it has been returned.
-            var rdr = await Utils.ReaderX(sql);
+            var rdr = await Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null rather than an empty list.
@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxFilingProcessingPayments>> TaxFilingProcessingPayments(string sql)
         {
             // The reader is awaited here, then disposed by the using block below.
-            var rdr = await Utils.ReaderX(sql);
+            var rdr = await Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null rather than an empty list.
@@ -410,7 +410,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxFilingsPaymentsBeneficiaries>> TaxFilingsPaymentsBeneficiaries(string sql)
         {
             // The reader is disposed when this method returns, including when a row fails to map.
-            var rdr = await Utils.ReaderX(sql);
+            var rdr = await Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null rather than an empty list.
@@ -482,7 +482,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxFilingsProcessingPaymentsBeneficiaries>> TaxFilingsProcessingPaymentsBeneficiaries(string sql)
         {
             // The reader is disposed by the using block below once it has been returned.
-            var rdr = await Utils.ReaderX(sql);
+            var rdr = await Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null rather than an empty list.
@@ -555,7 +555,7 @@ namespace ErpWeb.Services.Models
         {
             // ReaderX is awaited before the using block, so only a reader that was returned is
             // disposed.
-            var rdr = await Utils.ReaderX(sql);
+            var rdr = await Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null rather than an empty list.
@@ -629,7 +629,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxNoticeAttachment>> TaxNoticeAttachment(string sql)
         {
             // The reader is disposed by the using block below once it has been returned.
-            var rdr = await Utils.ReaderX(sql);
+            var rdr = await Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null rather than an empty list.
@@ -707,7 +707,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxNoticeAttachmentType>> TaxNoticeAttachmentType(string sql)
         {
             // The reader is disposed by the using block below once it has been returned.
-            var rdr = await Utils.ReaderX(sql);
+            var rdr = await Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null rather than an empty list.

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             // Whatever Utils.ExecuteReader returns, including null, goes straight to the reader
             // overload, so this method returns null exactly when that call yields no reader.
-            return Trip(Utils.ExecuteReader(sql));
+            return Trip(Utils.W(sql));
         }
         /// <summary>
         /// Every column named below must be in the result set: the SqlDataReader indexer throws
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         }
         public static List<TripPassengers> TripPassengers_X(string sql)
         {
-            return TripPassengers(Utils.ExecuteReader(sql));
+            return TripPassengers(Utils.W(sql));
         }
         public static List<TripPassengers> TripPassengers(SqlDataReader rdr)
         {
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         }
         public static List<TripTicket> TripTicket_X(string sql)
         {
-            return TripTicket(Utils.ExecuteReader(sql));
+            return TripTicket(Utils.W(sql));
         }
         public static List<TripTicket> TripTicket(SqlDataReader rdr)
         {
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         #endif
         public static List<TruckRouting> TruckRouting_X(string sql)
         {
-            return TruckRouting(Utils.ExecuteReader(sql));
+            return TruckRouting(Utils.W(sql));
         }
         public static List<TruckRouting> TruckRouting(SqlDataReader rdr)
         {
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
         #endif
         public static List<TypeOfConfidentialReport> TypeOfConfidentialReport_X(string sql)
         {
-            return TypeOfConfidentialReport(Utils.ExecuteReader(sql));
+            return TypeOfConfidentialReport(Utils.W(sql));
         }
         public static List<TypeOfConfidentialReport> TypeOfConfidentialReport(SqlDataReader rdr)
         {
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         #endif
         public static List<TypeOfCrime> TypeOfCrime_X(string sql)
         {
-            return TypeOfCrime(Utils.ExecuteReader(sql));
+            return TypeOfCrime(Utils.W(sql));
         }
         public static List<TypeOfCrime> TypeOfCrime(SqlDataReader rdr)
         {
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
         #endif
         public static List<UnitsOfMeasure> UnitsOfMeasure_X(string sql)
         {
-            return UnitsOfMeasure(Utils.ExecuteReader(sql));
+            return UnitsOfMeasure(Utils.W(sql));
         }
         public static List<UnitsOfMeasure> UnitsOfMeasure(SqlDataReader rdr)
         {
@@ -361,7 +361,7 @@ namespace ErpWeb.Services.Models
         #endif
         public static List<UserData> UserData_X(string sql)
         {
-            return UserData(Utils.ExecuteReader(sql));
+            return UserData(Utils.W(sql));
         }
         public static List<UserData> UserData(SqlDataReader rdr)
         {
@@ -424,7 +424,7 @@ namespace ErpWeb.Services.Models
         #endif
         public static List<UserDataAttachment> UserDataAttachment_X(string sql)
         {
-            return UserDataAttachment(Utils.ExecuteReader(sql));
+            return UserDataAttachment(Utils.W(sql));
         }
         public static List<UserDataAttachment> UserDataAttachment(SqlDataReader rdr)
         {
@@ -468,7 +468,7 @@ namespace ErpWeb.Services.Models
         }
         public static List<UserDataAttachmentType> UserDataAttachmentType_X(string sql)
         {
-            return UserDataAttachmentType(Utils.ExecuteReader(sql));
+            return UserDataAttachmentType(Utils.W(sql));
         }
     }
 }

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             // Only getting the reader is awaited, and the rows are then read synchronously on the
             // continuation, so a large result set still blocks that thread while the list is
             // built.
-            SqlDataReader rdr = await Utils.getDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             // The reader is handed over and disposed by the overload that maps it, so this method
             // never closes it itself. A null reader from getDataReader comes back as a null list.
             List<ErpWeb.Services.Models.UserDevice> objectList = DTO.UserDevice(rdr);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ErpWeb.Services.Models.UserGroup>> UserGroup(string sql) 
         {
-            SqlDataReader rdr = await Utils.getDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             List<ErpWeb.Services.Models.UserGroup> objectList = DTO.UserGroup(rdr);
             return objectList;
         }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ErpWeb.Services.Models.UserRole>> UserRole(string sql) 
         {
-            SqlDataReader rdr = await Utils.getDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             List<ErpWeb.Services.Models.UserRole> objectList = DTO.UserRole(rdr);
             return objectList;
         }
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ErpWeb.Services.Models.UserSession>> UserSession(string sql) 
         {
-            SqlDataReader rdr = await Utils.getDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             List<ErpWeb.Services.Models.UserSession> objectList = DTO.UserSession(rdr);
             return objectList;
         }
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ErpWeb.Services.Models.UserTaxAuthority>> UserTaxAuthority(string sql) 
         {
-            SqlDataReader rdr = await Utils.getDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             List<ErpWeb.Services.Models.UserTaxAuthority> objectList = DTO.UserTaxAuthority(rdr);
             return objectList;
         }
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ErpWeb.Services.Models.Vacancy>> Vacancy(string sql) 
         {
-            SqlDataReader rdr = await Utils.getDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             List<ErpWeb.Services.Models.Vacancy> objectList = DTO.Vacancy(rdr);
             return objectList;
         }
@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ErpWeb.Services.Models.VacancyProcessing>> VacancyProcessing(string sql) 
         {
-            SqlDataReader rdr = await Utils.getDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             List<ErpWeb.Services.Models.VacancyProcessing> objectList = DTO.VacancyProcessing(rdr);
             return objectList;
         }
@@ -439,7 +439,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ErpWeb.Services.Models.VacancyProcessingAction>> VacancyProcessingAction(string sql) 
         {
-            SqlDataReader rdr = await Utils.getDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             List<ErpWeb.Services.Models.VacancyProcessingAction> objectList = DTO.VacancyProcessingAction(rdr);
             return objectList;
         }
@@ -492,7 +492,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ErpWeb.Services.Models.VatFiling>> VatFiling(string sql) 
         {
-            SqlDataReader rdr = await Utils.getDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             List<ErpWeb.Services.Models.VatFiling> objectList = DTO.VatFiling(rdr);
             return objectList;
         }

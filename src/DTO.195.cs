@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleOwnershipChangeFeePayments>> VehicleOwnershipChangeFeePayments(string sql)
         {
-            return VehicleOwnershipChangeFeePayments(await Utils.R(sql));
+            return VehicleOwnershipChangeFeePayments(await Utils.V(sql));
         }
         #endif
 
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessing(string sql)
         {
-            return VehicleOwnershipChangeProcessing(await Utils.R(sql));
+            return VehicleOwnershipChangeProcessing(await Utils.V(sql));
         }
         #endif
 
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleOwnershipChangeProcessingAction>> VehicleOwnershipChangeProcessingAction(string sql)
         {
-            return VehicleOwnershipChangeProcessingAction(await Utils.R(sql));
+            return VehicleOwnershipChangeProcessingAction(await Utils.V(sql));
         }
         #endif
 
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleParking>> VehicleParking(string sql)
         {
-            return VehicleParking(await Utils.R(sql));
+            return VehicleParking(await Utils.V(sql));
         }
         #endif
 
@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleParkingAttachment>> VehicleParkingAttachment(string sql)
         {
-            return VehicleParkingAttachment(await Utils.R(sql));
+            return VehicleParkingAttachment(await Utils.V(sql));
         }
         #endif
 
@@ -385,7 +385,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleParkingAttachmentType>> VehicleParkingAttachmentType(string sql)
         {
-            return VehicleParkingAttachmentType(await Utils.R(sql));
+            return VehicleParkingAttachmentType(await Utils.V(sql));
         }
         #endif
 
@@ -440,7 +440,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.327.cs
         public static async Task<List<VehicleParkingFee>> VehicleParkingFee(string sql)
         {
-            return VehicleParkingFee(await Utils.R(sql));
+            return VehicleParkingFee(await Utils.V(sql));
         }
         #endif
 
@@ -501,7 +501,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.328.cs
         public static async Task<List<VehicleParkingPayments>> VehicleParkingPayments(string sql)
         {
-            return VehicleParkingPayments(await Utils.R(sql));
+            return VehicleParkingPayments(await Utils.V(sql));
         }
         #endif
 
@@ -564,7 +564,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.328.cs
         public static async Task<List<VehicleTag>> VehicleTag(string sql)
         {
-            return VehicleTag(await Utils.R(sql));
+            return VehicleTag(await Utils.V(sql));
         }
         #endif
 

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is declared in the using statement, so it is disposed even when mapping a
             // row throws halfway through the result set.
-            using (SqlDataReader rdr = await Utils.GetSqlDataReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // A null reader means no result set was produced. The method returns null, not an
                 // empty list, and callers have to check for that before they iterate.
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WhtOnContractRemittance>> WhtOnContractRemittance(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetSqlDataReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Returns null when no reader could be obtained. An empty result set instead gives
                 // an empty list.
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WhtOnDividend>> WhtOnDividend(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetSqlDataReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -346,7 +346,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiaries(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetSqlDataReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -427,7 +427,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WhtOnDividendRemittance>> WhtOnDividendRemittance(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetSqlDataReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -517,7 +517,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WhtOnRent>> WhtOnRent(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetSqlDataReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Returns null, not an empty list, when there is no reader. The check is written
                 // on one line here but behaves the same as in the other methods.
@@ -598,7 +598,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WhtOnRentRemittance>> WhtOnRentRemittance(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetSqlDataReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {
@@ -686,7 +686,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<XValidation>> XValidation(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetSqlDataReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                 {

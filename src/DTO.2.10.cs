@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<FrequencyPerMonth>> FrequencyPerMonth(string sql)
         {
-            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.ED(sql));
+            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.W(sql));
             // The reader overload takes ownership and closes the reader, even when mapping throws.
             var res = FrequencyPerMonth(rdr);
             

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeePencom>> EmployeePencom(string sql)
         {
             // The reader is disposed when this block ends, even if mapping a row throws.
-            using (SqlDataReader rdr = await Utils.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null means no reader was returned, and an empty list means the query returned no
                 // rows.

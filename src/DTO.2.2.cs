@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
 
 		public static async Task<List<DiscountType>> DiscountType(string sql)
-        { return DTO.DiscountType(await Utils.W_(sql)); }
+        { return DTO.DiscountType(await Utils.V(sql)); }
 
         /// <summary>
         /// unawaited

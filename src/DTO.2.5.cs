@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             AuditPlan_X(
             string sql)
         {
-            var rdr = MyCode.Utils.QueryDB(sql);
+            var rdr = MyCode.Utils.W(sql);
             return AuditPlan(rdr);
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<WsBrarerexApi>> WsBrarerexApi(string sql)
         {
 
-            using (var rdr = await Utils.Reader(sql))
+            using (var rdr = await Utils.V(sql))
             {
 
                 // A null reader returns null rather than an empty list. The using statement does

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<CaseFilingAttachment>> CaseFilingAttachment(string sql)
         {
-            using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CaseFilingAttachment(rdr);
         }
         /// <summary>
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         public static List<CaseFilingAttachmentType> CaseFilingAttachmentType_X(string sql) { return CaseFilingAttachmentType(Utils.W(sql)); }
         public static async System.Threading.Tasks.Task<List<CaseFilingAttachmentType>> CaseFilingAttachmentType(string sql)
         {
-            using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CaseFilingAttachmentType(rdr);
         }
         /// <summary>
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         public static List<CaseFilingType> CaseFilingType_X(string sql) { return CaseFilingType(Utils.W(sql)); }
         public static async System.Threading.Tasks.Task<List<CaseFilingType>> CaseFilingType(string sql)
         {
-            using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CaseFilingType(rdr);
         }
         /// <summary>
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         public static List<CaseHearing> CaseHearing_X(string sql) { return CaseHearing(Utils.W(sql)); }
         public static async System.Threading.Tasks.Task<List<CaseHearing>> CaseHearing(string sql)
         {
-            using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CaseHearing(rdr);
         }
         /// <summary>
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         public static List<CaseHearingAppearance> CaseHearingAppearance_X(string sql) { return CaseHearingAppearance(Utils.W(sql)); }
         public static async System.Threading.Tasks.Task<List<CaseHearingAppearance>> CaseHearingAppearance(string sql)
         {
-            using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CaseHearingAppearance(rdr);
         }
         /// <summary>
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<CaseJudge>> CaseJudge(string sql)
         {
-            using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CaseJudge(rdr);
         }
 
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
         public static List<CaseRegistrar> CaseRegistrar_X(string sql) { return CaseRegistrar(Utils.W(sql)); }
         public static async System.Threading.Tasks.Task<List<CaseRegistrar>> CaseRegistrar(string sql)
         {
-            using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CaseRegistrar(rdr);
         }
         /// <summary>
@@ -339,7 +339,7 @@ namespace ErpWeb.Services.Models
         public static List<CaseRuling> CaseRuling_X(string sql) { return CaseRuling(Utils.W(sql)); }
         public static async System.Threading.Tasks.Task<List<CaseRuling>> CaseRuling(string sql)
         {
-            using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CaseRuling(rdr);
         }
         /// <summary>
@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models
         public static List<CaseRulingAttachment> CaseRulingAttachment_X(string sql) { return CaseRulingAttachment(Utils.W(sql)); }
         public static async System.Threading.Tasks.Task<List<CaseRulingAttachment>> CaseRulingAttachment(string sql)
         {
-            using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CaseRulingAttachment(rdr);
         }
         /// <summary>
@@ -415,7 +415,7 @@ namespace ErpWeb.Services.Models
         public static List<CaseRulingAttachmentType> CaseRulingAttachmentType_X(string sql) { return CaseRulingAttachmentType(Utils.W(sql)); }
         public static async System.Threading.Tasks.Task<List<CaseRulingAttachmentType>> CaseRulingAttachmentType(string sql)
         {
-            using (SqlDataReader rdr = await Utils.http_get_rdr(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CaseRulingAttachmentType(rdr);
         }
         /// <summary>

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static async Task<List<BilledVehicle>> BilledVehicleAsync(string query) {
             // Map
-            var reader = await ErpWeb.Services.MyCode.Utils.ReadAsync(query);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(query);
             return BilledVehicle(reader);
         }
 

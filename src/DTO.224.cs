@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.Enums;
 
 namespace ErpWeb.Services.Models
 {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<TaxTransTaxDetails>> GetTaxTransTaxDetail(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             // Only fetching the reader is awaited; turning the rows into the list runs
             // synchronously once the await resumes.
             return TaxTransTaxDetails(reader);
@@ -28,25 +28,25 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TaxTransTaxNuban>> GetTaxTransTaxNuban(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return TaxTransTaxNuban(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<TaxTransTaxType>> GetTaxTransTaxType(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return TaxTransTaxType(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<CsvCacAffiliates>> GetCsvCacAffiliates(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return CsvCacAffiliates(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<CsvCacCompany>> GetCsvCacCompany(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return CsvCacCompany(reader);
         }
 
@@ -56,43 +56,43 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<CsvTaxTrans>> GetCsvTaxTrans(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return CsvTaxTrans(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaAccountCorporate>> GetAllatiaAccountCorporate(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return AllatiaAccountCorporate(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaAccountSignatory>> GetAllatiaAccountSignatory(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return AllatiaAccountSignatory(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaBank>> GetAllatiaBank(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return AllatiaBank(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaBankAccount>> GetAllatiaBankAccount(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return AllatiaBankAccount(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaBankReport>> GetAllatiaBankReport(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return AllatiaBankReport(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaBankTrans>> GetAllatiaBankTrans(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return AllatiaBankTrans(reader);
         }
 
@@ -102,25 +102,25 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<AllatiaBankTransVat>> GetAllatiaBankTransVat(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return AllatiaBankTransVat(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaBankTransWht>> GetAllatiaBankTransWht(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return AllatiaBankTransWht(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaCorporateAddress>> GetAllatiaCorporateAddress(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return AllatiaCorporateAddress(reader);
         }
 
         public static async System.Threading.Tasks.Task<List<AllatiaCorporateEmail>> GetAllatiaCorporateEmail(string query)
         {
-            SqlDataReader reader = await Utils.GetReader(query);
+            SqlDataReader reader = await Utils.V(query);
             return AllatiaCorporateEmail(reader);
         }
 	}

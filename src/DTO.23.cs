@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<FilingServiceAttachmentType>> FilingServiceAttachmentType(string sql)
 		{
-			return FilingServiceAttachmentType(await Utils.sqlDataReader(sql));
+			return FilingServiceAttachmentType(await Utils.V(sql));
 		}
 		/// <summary>
 		/// Synchronous twin of the async loader. It feeds the same reader overload, so both paths
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<HealthProfileItem>> HealthProfileItem(string sql)
 		{
-			return HealthProfileItem(await Utils.sqlDataReader(sql));
+			return HealthProfileItem(await Utils.V(sql));
 		}
 		public static List<HealthProfileItem> HealthProfileItem_X(string sql)
 		{
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<HealthProfileItemRange>> HealthProfileItemRange(string sql)
 		{
-			return HealthProfileItemRange(await Utils.sqlDataReader(sql));
+			return HealthProfileItemRange(await Utils.V(sql));
 		}
 		public static List<HealthProfileItemRange> HealthProfileItemRange_X(string sql)
 		{
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<HospitalBeds>> HospitalBeds(string sql)
 		{
-			return HospitalBeds(await Utils.sqlDataReader(sql));
+			return HospitalBeds(await Utils.V(sql));
 		}
 		public static List<HospitalBeds> HospitalBeds_X(string sql)
 		{
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<HospitalityType>> HospitalityType(string sql)
 		{
-			return HospitalityType(await Utils.sqlDataReader(sql));
+			return HospitalityType(await Utils.V(sql));
 		}
 		public static List<HospitalityType> HospitalityType_X(string sql)
 		{
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<HospitalWards>> HospitalWards(string sql)
 		{
-			return HospitalWards(await Utils.sqlDataReader(sql));
+			return HospitalWards(await Utils.V(sql));
 		}
 		public static List<HospitalWards> HospitalWards_X(string sql)
 		{
@@ -341,7 +341,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<JudicialCase>> JudicialCase(string sql)
 		{
-			return JudicialCase(await Utils.sqlDataReader(sql));
+			return JudicialCase(await Utils.V(sql));
 		}
 		public static List<JudicialCase> JudicialCase_X(string sql)
 		{
@@ -392,7 +392,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<NoncorporateGroup>> NoncorporateGroup(string sql)
 		{
-			return NoncorporateGroup(await Utils.sqlDataReader(sql));
+			return NoncorporateGroup(await Utils.V(sql));
 		}
 		public static List<NoncorporateGroup> NoncorporateGroup_X(string sql)
 		{
@@ -438,7 +438,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<NoncorporateGroupMembers>> NoncorporateGroupMembers(string sql)
 		{
-			return NoncorporateGroupMembers(await Utils.sqlDataReader(sql));
+			return NoncorporateGroupMembers(await Utils.V(sql));
 		}
 		public static List<NoncorporateGroupMembers> NoncorporateGroupMembers_X(string sql)
 		{
@@ -482,7 +482,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<NoncorporateGroupMembersManagement>> NoncorporateGroupMembersManagement(string sql)
 		{
-			return NoncorporateGroupMembersManagement(await Utils.sqlDataReader(sql));
+			return NoncorporateGroupMembersManagement(await Utils.V(sql));
 		}
 		/// <summary>
 		/// Synchronous path into the same reader overload as the async version above.

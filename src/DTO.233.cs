@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Web;
-using ErpWeb.Services.Dal.Erp;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         {
             // Only running the query is awaited. Reading the rows into the list happens
             // synchronously inside the reader overload.
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             // The argument is a SqlDataReader rather than a string, so C# binds to the same-named
             // reader overload instead of calling this method again. Passing a string here would
             // recurse without end.
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.65.cs
         public static async Task<List<AddressLocationAmenity>> AddressLocationAmenity(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return AddressLocationAmenity(reader);
         }
         #endif
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.65.cs
         public static async Task<List<AddressLocationAmenityMtce>> AddressLocationAmenityMtce(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return AddressLocationAmenityMtce(reader);
         }
         #endif
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.65.cs
         public static async Task<List<DrivingLicenseAppn>> DrivingLicenseAppn(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppn(reader);
         }
         #endif
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.65.cs
         public static async Task<List<DrivingLicenseAppnAttachment>> DrivingLicenseAppnAttachment(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppnAttachment(reader);
         }
         #endif
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.65.cs
         public static async Task<List<DrivingLicenseAppnAttachmentType>> DrivingLicenseAppnAttachmentType(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppnAttachmentType(reader);
         }
         #endif
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.65.cs
         public static async Task<List<DrivingLicenseAppnProcessing>> DrivingLicenseAppnProcessing(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppnProcessing(reader);
         }
         #endif
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.65.cs
         public static async Task<List<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingAction(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppnProcessingAction(reader);
         }
         #endif
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.66.cs
         public static async Task<List<DrivingLicenseAppnProcessingException>> DrivingLicenseAppnProcessingException(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppnProcessingException(reader);
         }
         #endif
@@ -93,38 +93,38 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.66.cs
         public static async Task<List<DrivingLicenseClass>> DrivingLicenseClass(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseClass(reader);
         }
         #endif
 
         public static async Task<List<EventType>> EventType(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return EventType(reader);
         }
 
         public static async Task<List<HotelAmenityMtce>> HotelAmenityMtce(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return HotelAmenityMtce(reader);
         }
 
         public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return HotelRoomAmenityMtce(reader);
         }
 
         public static async Task<List<NoncorporateOccupation>> NoncorporateOccupation(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return NoncorporateOccupation(reader);
         }
 
         public static async Task<List<Occupation>> Occupation(string strSQL)
         {
-            SqlDataReader reader = await Utils.ExecuteReaderAsync(strSQL);
+            SqlDataReader reader = await Utils.V(strSQL);
             return Occupation(reader);
         }
     }

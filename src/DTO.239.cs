@@ -1,13 +1,3 @@
-using ErpWeb.Models;
-using ErpWeb.Models.Custom;
-using ErpWeb.Models.Custom.ClaimAssigment;
-using ErpWeb.Models.Custom.Codes;
-using ErpWeb.Models.Custom.Communication;
-using ErpWeb.Models.Custom.FieldVisit;
-using ErpWeb.Models.Custom.MailInward;
-using ErpWeb.Models.Custom.ProcessFile;
-using ErpWeb.Models.Custom.Reminders;
-using ErpWeb.Models.Custom.ToDo;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async System.Threading.Tasks.Task<List<PatientAccommodation>> PatientAccommodation(string sql)
 		{
-		    return PatientAccommodation(await Utils.W_Async(sql));
+		    return PatientAccommodation(await Utils.V(sql));
 		}
 
 		/// <summary>
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientCare>> PatientCare(string sql)
 		{
-		    return PatientCare(await Utils.W_Async(sql));
+		    return PatientCare(await Utils.V(sql));
 		}
 		#endif
 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientCareAttachment>> PatientCareAttachment(string sql)
 		{
-		    return PatientCareAttachment(await Utils.W_Async(sql));
+		    return PatientCareAttachment(await Utils.V(sql));
 		}
 		#endif
 
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientCareAttachmentType>> PatientCareAttachmentType(string sql)
 		{
-		    return PatientCareAttachmentType(await Utils.W_Async(sql));
+		    return PatientCareAttachmentType(await Utils.V(sql));
 		}
 		#endif
 
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientCarePharmacy>> PatientCarePharmacy(string sql)
 		{
-		    return PatientCarePharmacy(await Utils.W_Async(sql));
+		    return PatientCarePharmacy(await Utils.V(sql));
 		}
 		#endif
 
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientCareType>> PatientCareType(string sql)
 		{
-		    return PatientCareType(await Utils.W_Async(sql));
+		    return PatientCareType(await Utils.V(sql));
 		}
 		#endif
 
@@ -350,7 +350,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientComplaint>> PatientComplaint(string sql)
 		{
-		    return PatientComplaint(await Utils.W_Async(sql));
+		    return PatientComplaint(await Utils.V(sql));
 		}
 		#endif
 
@@ -395,7 +395,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientDiagnosis>> PatientDiagnosis(string sql)
 		{
-		    return PatientDiagnosis(await Utils.W_Async(sql));
+		    return PatientDiagnosis(await Utils.V(sql));
 		}
 		#endif
 
@@ -439,7 +439,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientHospitality>> PatientHospitality(string sql)
 		{
-		    return PatientHospitality(await Utils.W_Async(sql));
+		    return PatientHospitality(await Utils.V(sql));
 		}
 		#endif
 
@@ -485,7 +485,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientProfile>> PatientProfile(string sql)
 		{
-		    return PatientProfile(await Utils.W_Async(sql));
+		    return PatientProfile(await Utils.V(sql));
 		}
 		#endif
 
@@ -539,7 +539,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.215.cs
 		public static async System.Threading.Tasks.Task<List<PatientRegistration>> PatientRegistration(string sql)
 		{
-		    return PatientRegistration(await Utils.W_Async(sql));
+		    return PatientRegistration(await Utils.V(sql));
 		}
 		#endif
 

@@ -17,17 +17,17 @@ namespace ErpWeb.Services.Models
         {
             // The parameter string is passed on unchanged. This class adds no checks, so its
             // expected format is whatever Utils.SPAsync accepts.
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return PublicEventPermitProcessing(sqlDataReader);
         }
         public async static Task<List<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionAsync(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return PublicEventPermitProcessingAction(sqlDataReader);
         }
         public async static Task<List<PublicEventPermitProcessingException>> PublicEventPermitProcessingExceptionAsync(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return PublicEventPermitProcessingException(sqlDataReader);
         }
         #endregion
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<Religion>> Religion(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             // The SqlDataReader type of the argument is what selects the mapping overload. Keep
             // that type if this line changes.
             return Religion(sqlDataReader);
@@ -52,66 +52,66 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<VehiclePlateNumberAppn>> VehiclePlateNumberAppn(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return VehiclePlateNumberAppn(sqlDataReader);
         }
         public async static Task<List<VehiclePlateNumberAppnAttachment>> VehiclePlateNumberAppnAttachment(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return VehiclePlateNumberAppnAttachment(sqlDataReader);
         }
         public async static Task<List<VehiclePlateNumberAppnAttachmentType>> VehiclePlateNumberAppnAttachmentType(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return VehiclePlateNumberAppnAttachmentType(sqlDataReader);
         }
         public async static Task<List<VehiclePlateNumberAppnProcessing>> VehiclePlateNumberAppnProcessing(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return VehiclePlateNumberAppnProcessing(sqlDataReader);
         }
         public async static Task<List<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingAction(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return VehiclePlateNumberAppnProcessingAction(sqlDataReader);
         }
         public async static Task<List<VehiclePlateNumberAppnProcessingException>> VehiclePlateNumberAppnProcessingException(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return VehiclePlateNumberAppnProcessingException(sqlDataReader);
         }
         #endregion
         #region BillPaymentInstruction
         public async static Task<List<BillPaymentInstruction>> BillPaymentInstruction(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return BillPaymentInstruction(sqlDataReader);
         }
         #endregion
         #region BillingService
         public async static Task<List<BillingService>> BillingService(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return BillingService(sqlDataReader);
         }
         public async static Task<List<BillingServiceDiscount>> BillingServiceDiscount(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return BillingServiceDiscount(sqlDataReader);
         }
         public async static Task<List<BillingServiceItem>> BillingServiceItem(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return BillingServiceItem(sqlDataReader);
         }
         public async static Task<List<BillingServicePayment>> BillingServicePayment(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return BillingServicePayment(sqlDataReader);
         }
         public async static Task<List<BillingServicePaymentInstruction>> BillingServicePaymentInstruction(string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.SPAsync(parameters);
+            SqlDataReader sqlDataReader = await Utils.V(parameters);
             return BillingServicePaymentInstruction(sqlDataReader);
         }
         #endregion

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             // The text is handed on unchanged and nothing here adds parameters. It must already be
             // complete SQL whose select list carries every column the mapper reads.
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             // Any exception raised while mapping leaves this method, and the rows already mapped
             // are lost with the list. The caller gets either every row or an exception, never a
             // partial list.
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsElvedorGetAccountInElvedor>> WsElvedorGetAccountInElvedorList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<WsElvedorGetAccountInElvedor> returnData = WsElvedorGetAccountInElvedor(dr);
             return returnData;
         }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsElvedorGetAccountInOther>> WsElvedorGetAccountInOtherList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<WsElvedorGetAccountInOther> returnData = WsElvedorGetAccountInOther(dr);
             return returnData;
         }
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<WsElvedorUploadFileJson> returnData = WsElvedorUploadFileJson(dr);
             return returnData;
         }
@@ -317,7 +317,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTransList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<WsElvedorUploadFileJsonTrans> returnData = WsElvedorUploadFileJsonTrans(dr);
             return returnData;
         }
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<WsElvedorUploadFileXml> returnData = WsElvedorUploadFileXml(dr);
             return returnData;
         }
@@ -421,7 +421,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTransList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<WsElvedorUploadFileXmlTrans> returnData = WsElvedorUploadFileXmlTrans(dr);
             return returnData;
         }
@@ -460,7 +460,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CmsValueAttachment>> CmsValueAttachmentList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<CmsValueAttachment> returnData = CmsValueAttachment(dr);
             return returnData;
         }
@@ -498,7 +498,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CmsValueAttachmentType>> CmsValueAttachmentTypeList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<CmsValueAttachmentType> returnData = CmsValueAttachmentType(dr);
             return returnData;
         }
@@ -539,7 +539,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<SelectionPurpose>> SelectionPurposeList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<SelectionPurpose> returnData = SelectionPurpose(dr);
             return returnData;
         }
@@ -579,7 +579,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<SelectionRows>> SelectionRowsList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<SelectionRows> returnData = SelectionRows(dr);
             return returnData;
         }
@@ -617,7 +617,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PaymentGatewayRole>> PaymentGatewayRoleList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<PaymentGatewayRole> returnData = PaymentGatewayRole(dr);
             return returnData;
         }
@@ -684,7 +684,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsWrittenApi>> WsWrittenApiList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<WsWrittenApi> returnData = WsWrittenApi(dr);
             return returnData;
         }
@@ -773,7 +773,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsWrittenPayment>> WsWrittenPaymentList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<WsWrittenPayment> returnData = WsWrittenPayment(dr);
             return returnData;
         }
@@ -861,7 +861,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsWrittenPaymentTrans>> WsWrittenPaymentTransList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<WsWrittenPaymentTrans> returnData = WsWrittenPaymentTrans(dr);
             return returnData;
         }
@@ -916,7 +916,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PhoneLogCall>> PhoneLogCallList(string sqlCmdText)
         {
-            var dr = await Utils.RunQueryReadTransaction(sqlCmdText);
+            var dr = await Utils.V(sqlCmdText);
             List<PhoneLogCall> returnData = PhoneLogCall(dr);
             return returnData;
         }

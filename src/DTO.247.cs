@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
-using static ErpWeb.Services.MyCode.ValidationsHandler;
 using static ErpWeb.Services.Models.DTO;
 
 namespace ErpWeb.Services.Models

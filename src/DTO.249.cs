@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             // Only getting the reader is awaited; mapping the rows afterwards is a synchronous
             // call.
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             // No reader is closed in this method; it is passed on to the mapper just as it came
             // back.
             return WsUbnAccountBalance(_dr);
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static System.Threading.Tasks.Task<List<WsCalrariaGetStatement>> getTodayStatementAsync(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return WsCalrariaGetStatement(_dr);
         }
         /// <summary>
@@ -36,72 +36,72 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static System.Threading.Tasks.Task<List<WsCalrariaGetStatementTrans>> getTodayTransAsync(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return WsCalrariaGetStatementTrans(_dr);
         }
         public async static System.Threading.Tasks.Task<List<WsElvedorPayApi>> getGtbpayApi(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return WsElvedorPayApi(_dr);
         }
         public async static System.Threading.Tasks.Task<List<WsElvedorPayMerchant>> getGtbpayMerchant(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return WsElvedorPayMerchant(_dr);
         }
         public async static System.Threading.Tasks.Task<List<WsElvedorPayTrans>> getGtbpayTrans(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return WsElvedorPayTrans(_dr);
         }
         public async static System.Threading.Tasks.Task<List<CacReturns>> getCacReturns(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return CacReturns(_dr);
         }
         public async static System.Threading.Tasks.Task<List<CacReturnsFinancials>> getCacReturnsFinancials(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return CacReturnsFinancials(_dr);
         }
         public async static System.Threading.Tasks.Task<List<AssignedTask>> getAssignTasks(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return AssignedTask(_dr);
         }
         public async static System.Threading.Tasks.Task<List<ProjectBilling>> getBilling(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return ProjectBilling(_dr);
         }
         public async static System.Threading.Tasks.Task<List<AffiliateType>> getAffiliateType(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return AffiliateType(_dr);
         }
         public async static System.Threading.Tasks.Task<List<AssessmentType>> getAssessmentType(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return AssessmentType(_dr);
         }
         public async static System.Threading.Tasks.Task<List<IceCheck>> getIceCheck(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return IceCheck(_dr);
         }
         public async static System.Threading.Tasks.Task<List<IcePayment>> getIcePayment(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return IcePayment(_dr);
         }
         public async static System.Threading.Tasks.Task<List<ReturnsType>> getReturnsType(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return ReturnsType(_dr);
         }
         public async static System.Threading.Tasks.Task<List<ShareType>> getShareType(string sql)
         {
-            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.ExecuteSqlReader(sql);
+            SqlDataReader _dr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return ShareType(_dr);
         }
     }

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PatientTreatment>> PatientTreatment(string sql)
         {
-            var s = await MyCode.Utils.WAsync(sql);
+            var s = await MyCode.Utils.V(sql);
 
             return PatientTreatment(s);
         }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<RacialGroup>> RacialGroup(string sql)
         {
-            var s = await MyCode.Utils.WAsync(sql);
+            var s = await MyCode.Utils.V(sql);
 
             return RacialGroup(s);
         }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<RevenueAccount>> RevenueAccount(string sql)
         {
-            var s = await MyCode.Utils.WAsync(sql);
+            var s = await MyCode.Utils.V(sql);
 
             return RevenueAccount(s);
         }
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<RulingType>> RulingType(string sql)
         {
-            var s = await MyCode.Utils.WAsync(sql);
+            var s = await MyCode.Utils.V(sql);
 
             return RulingType(s);
         }
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffActivityType>> StaffActivityType(string sql)
         {
-            var s = await MyCode.Utils.WAsync(sql);
+            var s = await MyCode.Utils.V(sql);
 
             return StaffActivityType(s);
         }
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.215.cs
         public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string sql)
         {
-            var s = await MyCode.Utils.WAsync(sql);
+            var s = await MyCode.Utils.V(sql);
 
             return StaffReportByCustomer(s);
         }
@@ -387,7 +387,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.216.cs
         public static async Task<List<TreatmentProgram>> TreatmentProgram(string sql)
         {
-            var s = await MyCode.Utils.WAsync(sql);
+            var s = await MyCode.Utils.V(sql);
 
             return TreatmentProgram(s);
         }
@@ -448,7 +448,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TreatmentStopReason>> TreatmentStopReason(string sql)
         {
-            var s = await MyCode.Utils.WAsync(sql);
+            var s = await MyCode.Utils.V(sql);
 
             return TreatmentStopReason(s);
         }
@@ -495,7 +495,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<AccountChartBankAccount>> AccountChartBankAccount(string sql)
         {
-            var s = await MyCode.Utils.WAsync(sql);
+            var s = await MyCode.Utils.V(sql);
 
             return AccountChartBankAccount(s);
         }
@@ -548,7 +548,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<InvoiceBatch>> InvoiceBatch(string sql)
         {
-            var s = await MyCode.Utils.WAsync(sql);
+            var s = await MyCode.Utils.V(sql);
 
             return InvoiceBatch(s);
         }
@@ -599,7 +599,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<InvoiceItemsWithNoBidding>> InvoiceItemsWithNoBidding(string sql)
         {
-            var s = await MyCode.Utils.WAsync(sql);
+            var s = await MyCode.Utils.V(sql);
 
             return InvoiceItemsWithNoBidding(s);
         }

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Web;
 using System.Web.Mvc;
-using static ErpWeb.Services.MyCode.Enums;
 using static System.Net.Mime.MediaTypeNames;
 
 namespace ErpWeb.Services.Models

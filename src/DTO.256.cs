@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models {
             	) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return SchoolCourseCurricula(MyRow);
         }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return SchoolYear(MyRow);
         }
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return SchoolYearCurricula(MyRow);
         }
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return BillingServiceAttachment(MyRow);
         }
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return BillingServiceAttachmentType(MyRow);
         }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return VehicleAlert(MyRow);
         }
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return BilledMeterClass(MyRow);
         }
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return BilledMeterItem(MyRow);
         }
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return ClassAssignment(MyRow);
         }
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models {
 	                SELECT 'SUCCESS' AS ResultingStatus
                 ) AS CLIENT " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return ClassAssignmentDetails(MyRow);
         }
@@ -346,7 +346,7 @@ namespace ErpWeb.Services.Models {
                     SELECT 'SUCCESS' AS ResultingStatus
                 ) AS CLIENT " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return ClassAssignmentResult(MyRow);
         }
@@ -378,7 +378,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT  
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return ClassAssignmentSubmitted(MyRow);
         }
@@ -403,7 +403,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return ClassAssignmentSubmittedAttachment(MyRow);
         }
@@ -418,7 +418,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return ClassAssignmentSubmittedAttachmentType(MyRow);
         }
@@ -463,7 +463,7 @@ namespace ErpWeb.Services.Models {
                 ) AS CLIENT
                 " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return CourseAssignment(MyRow);
         }
@@ -476,7 +476,7 @@ namespace ErpWeb.Services.Models {
 	                SELECT 'SUCCESS' AS ResultingStatus
                 ) AS CLIENT " + WhereSQL;
 
-            var MyRow = await Utils.SqlDataReader(MySQL);
+            var MyRow = await Utils.V(MySQL);
 
             return CourseAssignmentDetails(MyRow);
         }

@@ -1,4 +1,3 @@
-using ErpWeb.Services.Models.EntityClasses;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader returned here is disposed inside the mapper, so the query's resources are
             // released when this task completes.
-            return InvoicePayment(await Utils.WAsync(sql));
+            return InvoicePayment(await Utils.V(sql));
         }
 
         public static List<InvoicePayment> InvoicePayment_X(string sql)
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.216.cs
         public static async Task<List<InvoiceTaxDeducted>> InvoiceTaxDeducted(string sql)
         {
-            return InvoiceTaxDeducted(await Utils.WAsync(sql));
+            return InvoiceTaxDeducted(await Utils.V(sql));
         }
         #endif
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.216.cs
         public static async Task<List<InvoiceTaxIncluded>> InvoiceTaxIncluded(string sql)
         {
-            return InvoiceTaxIncluded(await Utils.WAsync(sql));
+            return InvoiceTaxIncluded(await Utils.V(sql));
         }
         #endif
 
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.216.cs
         public static async Task<List<RevenueBankAccount>> RevenueBankAccount(string sql)
         {
-            return RevenueBankAccount(await Utils.WAsync(sql));
+            return RevenueBankAccount(await Utils.V(sql));
         }
         #endif
 
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.216.cs
         public static async Task<List<TelecomMast>> TelecomMast(string sql)
         {
-            return TelecomMast(await Utils.WAsync(sql));
+            return TelecomMast(await Utils.V(sql));
         }
         #endif
 
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.216.cs
         public static async Task<List<TelecomMastAttachment>> TelecomMastAttachment(string sql)
         {
-            return TelecomMastAttachment(await Utils.WAsync(sql));
+            return TelecomMastAttachment(await Utils.V(sql));
         }
         #endif
 
@@ -396,7 +396,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.216.cs
         public static async Task<List<TelecomMastAttachmentType>> TelecomMastAttachmentType(string sql)
         {
-            return TelecomMastAttachmentType(await Utils.WAsync(sql));
+            return TelecomMastAttachmentType(await Utils.V(sql));
         }
         #endif
 
@@ -446,7 +446,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.216.cs
         public static async Task<List<ParkingAttendant>> ParkingAttendant(string sql)
         {
-            return ParkingAttendant(await Utils.WAsync(sql));
+            return ParkingAttendant(await Utils.V(sql));
         }
         #endif
 
@@ -498,7 +498,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.216.cs
         public static async Task<List<ParkingLocationAttachment>> ParkingLocationAttachment(string sql)
         {
-            return ParkingLocationAttachment(await Utils.WAsync(sql));
+            return ParkingLocationAttachment(await Utils.V(sql));
         }
         #endif
 
@@ -554,7 +554,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.216.cs
         public static async Task<List<ParkingLocationAttachmentType>> ParkingLocationAttachmentType(string sql)
         {
-            return ParkingLocationAttachmentType(await Utils.WAsync(sql));
+            return ParkingLocationAttachmentType(await Utils.V(sql));
         }
         #endif
 

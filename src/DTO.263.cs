@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             // No null or error check happens here; whatever the reader call yields or throws goes
             // straight to the mapper or out to the caller.
-            return SqlChangeRequestDetails(await Utils.GetSqlDataReader(sql));
+            return SqlChangeRequestDetails(await Utils.V(sql));
         }
 
         /// <summary>
@@ -26,77 +26,77 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VehiclePlateLicenseRate>> GetVehiclePlateLicenseRates(string sql)
         {
-            return VehiclePlateLicenseRate(await Utils.GetSqlDataReader(sql));
+            return VehiclePlateLicenseRate(await Utils.V(sql));
         }
 
         public static async Task<List<ItemSize>> GetItemSizes(string sql)
         {
-            return ItemSize(await Utils.GetSqlDataReader(sql));
+            return ItemSize(await Utils.V(sql));
         }
 
         public static async Task<List<Sparepart>> GetSpareParts(string sql)
         {
-            return Sparepart(await Utils.GetSqlDataReader(sql));
+            return Sparepart(await Utils.V(sql));
         }
 
         public static async Task<List<SparePartCategory>> GetSparepartCategories(string sql)
         {
-            return SparePartCategory(await Utils.GetSqlDataReader(sql));
+            return SparePartCategory(await Utils.V(sql));
         }
 
         public static async Task<List<SparePartCategoryList>> GetSparepartCategoryLists(string sql)
         {
-            return SparePartCategoryList(await Utils.GetSqlDataReader(sql));
+            return SparePartCategoryList(await Utils.V(sql));
         }
 
         public static async Task<List<SparepartModel>> GetSparepartModels(string sql)
         {
-            return SparepartModel(await Utils.GetSqlDataReader(sql));
+            return SparepartModel(await Utils.V(sql));
         }
 
         public static async Task<List<SparepartPrice>> GetSparepartPrices(string sql)
         {
-            return SparepartPrice(await Utils.GetSqlDataReader(sql));
+            return SparepartPrice(await Utils.V(sql));
         }
 
         public static async Task<List<SparepartTrans>> GetSparepartTranss(string sql)
         {
-            return SparepartTrans(await Utils.GetSqlDataReader(sql));
+            return SparepartTrans(await Utils.V(sql));
         }
 
         public static async Task<List<SparepartTransRating>> GetSparepartTransRatings(string sql)
         {
-            return SparepartTransRating(await Utils.GetSqlDataReader(sql));
+            return SparepartTransRating(await Utils.V(sql));
         }
 
         public static async Task<List<SparepartTransRatingItem>> GetSparepartTransRatingItems(string sql)
         {
-            return SparepartTransRatingItem(await Utils.GetSqlDataReader(sql));
+            return SparepartTransRatingItem(await Utils.V(sql));
         }
 
         public static async Task<List<SparepartAttachment>> GetSparepartAttachments(string sql)
         {
-            return SparepartAttachment(await Utils.GetSqlDataReader(sql));
+            return SparepartAttachment(await Utils.V(sql));
         }
 
         public static async Task<List<SparepartAttachmentType>> GetSparepartAttachmentTypes(string sql)
         {
-            return SparepartAttachmentType(await Utils.GetSqlDataReader(sql));
+            return SparepartAttachmentType(await Utils.V(sql));
         }
 
         public static async Task<List<SparepartCombo>> GetSparepartCombos(string sql)
         {
-            return SparepartCombo(await Utils.GetSqlDataReader(sql));
+            return SparepartCombo(await Utils.V(sql));
         }
 
         public static async Task<List<SparePartCategoryAttachment>> GetSparePartCategoryAttachments(string sql)
         {
-            return SparePartCategoryAttachment(await Utils.GetSqlDataReader(sql));
+            return SparePartCategoryAttachment(await Utils.V(sql));
         }
 
         public static async Task<List<SparePartCategoryAttachmentType>> GetSparePartCategoryAttachmentTypes(string sql)
         {
-            return SparePartCategoryAttachmentType(await Utils.GetSqlDataReader(sql));
+            return SparePartCategoryAttachmentType(await Utils.V(sql));
         }
     }
 }

@@ -1,7 +1,4 @@
-using ErpWeb.Models.DomainModels;
 using ErpWeb.Services.MyCode;
-using MyTools.Interface;
-using MyTools.Services;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         private static async Task<List<WsBankApi>> GetWsBankApiAsync(string connectionString)
         {
             // Execute the stored procedure and read the results
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
 
             // Call WsBankApi to convert the SqlDataReader to a list of WsBankApi
             return WsBankApi(reader);
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             // Only the connection string is passed. Nothing in this call names the stored
             // procedure or supplies parameters, so which procedure runs is decided by
             // ExecStoreProcedureReader, not by anything visible here.
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             // The conversion must come after the await because it needs the reader that the call
             // returns. The same-named member builds the typed list from that reader's rows.
             return GarvaliaApp(reader);
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         {
             // This follows the same shape as every getter in this class: one awaited reader, then
             // one conversion call whose name matches the list's element type.
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
 
             // Call GarvaliaAppLock to convert SqlDataReader to a list
             return GarvaliaAppLock(reader);
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         {
             // These getters are private, so only members of the partial DTO class can call them.
             // Changing a signature affects only callers inside that class.
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return GarvaliaDevice(reader);
         }
         #endregion
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         // Get GarvaliaPhone
         private static async Task<List<GarvaliaPhone>> GetGarvaliaPhoneAsync(string connectionString)
         {
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return GarvaliaPhone(reader);
         }
         #endregion
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         // Get GarvaliaQuery
         private static async Task<List<GarvaliaQuery>> GetGarvaliaQueryAsync(string connectionString)
         {
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return GarvaliaQuery(reader);
         }
 
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         // Get GarvaliaTracking
         private static async Task<List<GarvaliaTracking>> GetGarvaliaTrackingAsync(string connectionString)
         {
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return GarvaliaTracking(reader);
         }
         #endregion
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         // Get GarvaliaVehicle
         private static async Task<List<GarvaliaVehicle>> GetGarvaliaVehicleAsync(string connectionString)
         {
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return GarvaliaVehicle(reader);
         }
         #endregion
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         // Get Customerq
         private static async Task<List<Customerq>> GetCustomerqAsync(string connectionString)
         {
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return Customerq(reader);
         }
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         // Get CustomerqAttachment
         private static async Task<List<CustomerqAttachment>> GetCustomerqAttachmentAsync(string connectionString)
         {
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return CustomerqAttachment(reader);
         }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         // Get CustomerqAttachmentType
         private static async Task<List<CustomerqAttachmentType>> GetCustomerqAttachmentTypeAsync(string connectionString)
         {
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return CustomerqAttachmentType(reader);
         }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         // Get DateRequestq
         private static async Task<List<DateRequestq>> GetDateRequestqAsync(string connectionString)
         {
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return DateRequestq(reader);
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             // No filter, paging or parameter is applied here, so any narrowing of the rows must
             // happen before the reader is returned or inside the conversion call.
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return PgActions(reader);
         }
 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         // Get PgLinks
         private static async Task<List<PgLinks>> GetPgLinksAsync(string connectionString)
         {
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return PgLinks(reader);
         }
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         // Get PgPayment
         private static async Task<List<PgPayment>> GetPgPaymentAsync(string connectionString)
         {
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return PgPayment(reader);
         }
 
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         // Get PgProcessing
         private static async Task<List<PgProcessing>> GetPgProcessingAsync(string connectionString)
         {
-            var reader = await Utils.ExecStoreProcedureReader(connectionString);
+            var reader = await Utils.V(connectionString);
             return PgProcessing(reader);
         }
 

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<AcademicPeriod>> AcademicPeriod(string sql)
         {
-            using (SqlDataReader rdr = await Utils.ExecSQL(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // A null reader from ExecSQL returns null to the caller. A result with no rows
                 // returns an empty list.
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<AdmissionStopReason>> AdmissionStopReason(string sql)
         {
-            using (SqlDataReader rdr = await Utils.ExecSQL(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null reader gives a null result. Zero rows give an empty list.
                 if (rdr == null) return null;
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Amenity>> Amenity(string sql)
         {
-            using (SqlDataReader rdr = await Utils.ExecSQL(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null reader gives null. No rows give an empty list.
                 if (rdr == null) return null;
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CaseFilingFee>> CaseFilingFee(string sql)
         {
-            using (SqlDataReader rdr = await Utils.ExecSQL(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null reader gives null. Zero rows give an empty list.
                 if (rdr == null) return null;
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ClassRegistration>> ClassRegistration(string sql)
         {
-            using (SqlDataReader rdr = await Utils.ExecSQL(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null reader gives null. No matching rows give an empty list.
                 if (rdr == null) return null;
@@ -447,7 +447,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ClassTeacher>> ClassTeacher(string sql)
         {
-            using (SqlDataReader rdr = await Utils.ExecSQL(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null reader gives null. Zero rows give an empty list.
                 if (rdr == null) return null;
@@ -527,7 +527,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CoursePrerequisite>> CoursePrerequisite(string sql)
         {
-            using (SqlDataReader rdr = await Utils.ExecSQL(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null reader gives null. No rows give an empty list.
                 if (rdr == null) return null;
@@ -601,7 +601,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourseResults>> CourseResults(string sql)
         {
-            using (SqlDataReader rdr = await Utils.ExecSQL(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null reader gives null. Zero rows give an empty list.
                 if (rdr == null) return null;
@@ -675,7 +675,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourseTimetable>> CourseTimetable(string sql)
         {
-            using (SqlDataReader rdr = await Utils.ExecSQL(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null reader gives null. No rows give an empty list.
                 if (rdr == null) return null;
@@ -755,7 +755,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourseVenueAvailability>> CourseVenueAvailability(string sql)
         {
-            using (SqlDataReader rdr = await Utils.ExecSQL(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null reader gives null. Zero rows give an empty list.
                 if (rdr == null) return null;
@@ -829,7 +829,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DegreeAward>> DegreeAward(string sql)
         {
-            using (SqlDataReader rdr = await Utils.ExecSQL(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null reader gives null. No rows give an empty list.
                 if (rdr == null) return null;

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Security.Policy;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.JCase;
-using ErpWeb.Services.MyCode.JStaffLoan;
 
 namespace ErpWeb.Services.Models
 {

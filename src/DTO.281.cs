@@ -1,4 +1,3 @@
-using ErpWeb.Data.Models;
 using ErpWeb.Services.MyCode;
 using Microsoft.VisualBasic;
 using System;

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             // dal is passed through unchanged, and nothing here checks it for null or empty. Any
             // handling of such values comes from DynamicALModel.
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             // This binds to the SqlDataReader overload only because r is typed as SqlDataReader.
             // If the argument became a string, the call would resolve to this method again and
             // recurse without end. Keep the declared reader type when editing any of these calls.
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ACLRole>> ACLRole(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.ACLRole(r);
         }
         #endregion "Role"
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.137.cs
         public static async Task<List<AddressCountry>> AddressCountry(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.AddressCountry(r);
         }
         #endif
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.137.cs
         public static async Task<List<AddressBuilding>> AddressBuilding(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.AddressBuilding(r);
         }
         #endif
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.137.cs
         public static async Task<List<AddressBookEmployee>> AddressBookEmployee(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.AddressBookEmployee(r);
         }
         #endif
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.137.cs
         public static async Task<List<AddressBookCustomer>> AddressBookCustomer(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.AddressBookCustomer(r);
         }
         #endif
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.137.cs
         public static async Task<List<AddressBookUser>> AddressBookUser(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.AddressBookUser(r);
         }
         #endif
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         #region AccountName
         public static async Task<List<AccountName>> AccountName(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.AccountName(r);
         }
         #endregion AccountName
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.137.cs
         public static async Task<List<AccountTax>> AccountTax(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.AccountTax(r);
         }
         #endif
@@ -105,14 +105,14 @@ namespace ErpWeb.Services.Models
         #region WeddingRegistrationPayment
         public static async Task<List<WeddingRegistrationPayment>> WeddingRegistrationPayment(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.WeddingRegistrationPayment(r);
         }
         #endregion WeddingRegistrationPayment
         #region WeddingRegistrationFee
         public static async Task<List<WeddingRegistrationFee>> WeddingRegistrationFee(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.WeddingRegistrationFee(r);
         }
         #endregion WeddingRegistrationFee
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.136.cs
         public static async Task<List<ProbateApplicationFee>> ProbateApplicationFee(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.ProbateApplicationFee(r);
         }
         #endif
@@ -129,14 +129,14 @@ namespace ErpWeb.Services.Models
         #region ProbateRegistrationPayment
         public static async Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.ProbateRegistrationPayment(r);
         }
         #endregion ProbateRegistrationPayment
         #region ProbateBeneficiary
         public static async Task<List<ProbateBeneficiary>> ProbateBeneficiary(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.ProbateBeneficiary(r);
         }
         #endregion ProbateBeneficiary
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         #region "Registration Type"
         public static async Task<List<RegistrationType>> RegistrationType(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.RegistrationType(r);
         }
         #endregion "Registration Type"
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         #region RegistryFees
         public static async Task<List<RegistryFees>> RegistryFees(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.RegistryFees(r);
         }
         #endregion RegistryFees
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         #region "PropertyValuationCode"
         public static async Task<List<PropertyValuationCode>> PropertyValuationCode(string dal)
         {
-            SqlDataReader r = await MyCode.Utils.DynamicALModel(dal);
+            SqlDataReader r = await MyCode.Utils.V(dal);
             return DTO.PropertyValuationCode(r);
         }
         #endregion "PropertyValuationCode"

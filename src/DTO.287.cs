@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         {
             // a_CallerProcedure is passed on unchanged as the procedure to run. Empty or null
             // names get no check in this method.
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             // This binds to the same-named overload that takes the reader, not back to this
             // method. A self-call would return a Task rather than a List and would not compile
             // here. This method neither closes nor disposes the reader itself.
@@ -35,62 +35,62 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.137.cs
         public async static Task<List<AddressLocationAttachment>> AddressLocationAttachment(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AddressLocationAttachment(l_Reader);
         }
         #endif
 
         public async static Task<List<AddressLocationAttachmentType>> AddressLocationAttachmentType(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AddressLocationAttachmentType(l_Reader);
         }
 
         public async static Task<List<AddressLocationOccupant>> AddressLocationOccupant(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AddressLocationOccupant(l_Reader);
         }
 
         public async static Task<List<AddressLocationOwner>> AddressLocationOwner(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AddressLocationOwner(l_Reader);
         }
 
         public async static Task<List<AddressLocationValuation>> AddressLocationValuation(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AddressLocationValuation(l_Reader);
         }
 
         public async static Task<List<AddressState>> AddressState(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AddressState(l_Reader);
         }
 
         public async static Task<List<AddressStreet>> AddressStreet(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AddressStreet(l_Reader);
         }
 
         public async static Task<List<AddressStreetValuation>> AddressStreetValuation(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AddressStreetValuation(l_Reader);
         }
 
         public async static Task<List<AddressTown>> AddressTown(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AddressTown(l_Reader);
         }
 
         public async static Task<List<AddressTypes>> AddressTypes(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AddressTypes(l_Reader);
         }
 
@@ -100,31 +100,31 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<Affidavit>> Affidavit(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return Affidavit(l_Reader);
         }
 
         public async static Task<List<AffidavitAttachment>> AffidavitAttachment(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AffidavitAttachment(l_Reader);
         }
 
         public async static Task<List<AffidavitAttachmentType>> AffidavitAttachmentType(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AffidavitAttachmentType(l_Reader);
         }
 
         public async static Task<List<AffidavitRecipient>> AffidavitRecipient(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AffidavitRecipient(l_Reader);
         }
 
         public async static Task<List<AllegedCriminals>> AllegedCriminals(string a_CallerProcedure)
         {
-            var l_Reader = await ErpWeb.Services.MyCode.Utils.ExecuteReaderAsync(a_CallerProcedure);
+            var l_Reader = await ErpWeb.Services.MyCode.Utils.V(a_CallerProcedure);
             return AllegedCriminals(l_Reader);
         }
     }

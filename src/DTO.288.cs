@@ -17,29 +17,29 @@ namespace ErpWeb.Services.Models
         {
             // The sql text is run exactly as given. Nothing here adds parameters or checks it, so
             // the caller must supply a complete statement.
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             // Mapping runs only after the await finishes. If the query throws, the exception
             // surfaces here before any list is built.
             return AllegedCriminals(reader);
         }
         public static async Task<List<AllegedCriminalsAttachment>> AsyncAllegedCriminalsAttachment(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return AllegedCriminalsAttachment(reader);
         }
         public static async Task<List<AllegedCriminalsAttachmentType>> AsyncAllegedCriminalsAttachmentType(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return AllegedCriminalsAttachmentType(reader);
         }
         public static async Task<List<AnniversaryProfile>> AsyncAnniversaryProfile(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return AnniversaryProfile(reader);
         }
         public static async Task<List<AnniversaryType>> AsyncAnniversaryType(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return AnniversaryType(reader);
         }
         /// <summary>
@@ -48,57 +48,57 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ApplicationItem>> AsyncApplicationItem(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return ApplicationItem(reader);
         }
         public static async Task<List<ApplicationProcessingAction>> AsyncApplicationProcessingAction(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return ApplicationProcessingAction(reader);
         }
         public static async Task<List<ApplicationSubmitted>> AsyncApplicationSubmitted(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return ApplicationSubmitted(reader);
         }
         public static async Task<List<ApplicationSubmittedAttachment>> AsyncApplicationSubmittedAttachment(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return ApplicationSubmittedAttachment(reader);
         }
         public static async Task<List<ApplicationSubmittedAttachmentType>> AsyncApplicationSubmittedAttachmentType(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return ApplicationSubmittedAttachmentType(reader);
         }
         public static async Task<List<ApplicationSubmittedItems>> AsyncApplicationSubmittedItems(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return ApplicationSubmittedItems(reader);
         }
         public static async Task<List<ApplicationSubmittedProcessing>> AsyncApplicationSubmittedProcessing(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return ApplicationSubmittedProcessing(reader);
         }
         public static async Task<List<ApplicationTemplate>> AsyncApplicationTemplate(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return ApplicationTemplate(reader);
         }
         public static async Task<List<ApplicationType>> AsyncApplicationType(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return ApplicationType(reader);
         }
         public static async Task<List<AppointmentRequest>> AsyncAppointmentRequest(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return AppointmentRequest(reader);
         }
         public static async Task<List<AppointmentRequestAttachment>> AsyncAppointmentRequestAttachment(string sql)
         {
-            var reader = await Utils.RunAsync(sql);
+            var reader = await Utils.V(sql);
             return AppointmentRequestAttachment(reader);
         }
     }

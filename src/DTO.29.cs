@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 		{
 			// The reader overload disposes this reader too, so it is disposed twice. Calling
 			// Dispose again on a SqlDataReader has no further effect.
-			using (SqlDataReader rdr =await Utils.GetReaderAsync(sql))
+			using (SqlDataReader rdr =await Utils.V(sql))
 			{
 				return SchoolClass(rdr);
 			}
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static List<SchoolClass> SchoolClass_X(string sql)
 		{
-			using (SqlDataReader rdr = Utils.GetReader(sql))
+			using (SqlDataReader rdr = Utils.W(sql))
 			{
 				return SchoolClass(rdr);
 			}
@@ -115,14 +115,14 @@ namespace ErpWeb.Services.Models
 				
 		public static async Task<List<SchoolCourse>> SchoolCourse(string sql)
 		{
-			using (SqlDataReader rdr =await Utils.GetReaderAsync(sql))
+			using (SqlDataReader rdr =await Utils.V(sql))
 			{
 				return SchoolCourse(rdr);
 			}
 		}	
 		public static List<SchoolCourse> SchoolCourse_X(string sql)
 		{
-			using (SqlDataReader rdr = Utils.GetReader(sql))
+			using (SqlDataReader rdr = Utils.W(sql))
 			{
 				return SchoolCourse(rdr);
 			}
@@ -165,14 +165,14 @@ namespace ErpWeb.Services.Models
 				
 		public static async Task<List<SchoolCourseRegistration>> SchoolCourseRegistration(string sql)
 		{
-			using (SqlDataReader rdr =await Utils.GetReaderAsync(sql))
+			using (SqlDataReader rdr =await Utils.V(sql))
 			{
 				return SchoolCourseRegistration(rdr);
 			}
 		}	
 		public static List<SchoolCourseRegistration> SchoolCourseRegistration_X(string sql)
 		{
-			using (SqlDataReader rdr = Utils.GetReader(sql))
+			using (SqlDataReader rdr = Utils.W(sql))
 			{
 				return SchoolCourseRegistration(rdr);
 			}
@@ -211,14 +211,14 @@ namespace ErpWeb.Services.Models
 				
 		public static async Task<List<SchoolDegree>> SchoolDegree(string sql)
 		{
-			using (SqlDataReader rdr =await Utils.GetReaderAsync(sql))
+			using (SqlDataReader rdr =await Utils.V(sql))
 			{
 				return SchoolDegree(rdr);
 			}
 		}	
 		public static List<SchoolDegree> SchoolDegree_X(string sql)
 		{
-			using (SqlDataReader rdr = Utils.GetReader(sql))
+			using (SqlDataReader rdr = Utils.W(sql))
 			{
 				return SchoolDegree(rdr);
 			}
@@ -253,14 +253,14 @@ namespace ErpWeb.Services.Models
 				
 		public static async Task<List<StudentExitMode>> StudentExitMode(string sql)
 		{
-			using (SqlDataReader rdr =await Utils.GetReaderAsync(sql))
+			using (SqlDataReader rdr =await Utils.V(sql))
 			{
 				return StudentExitMode(rdr);
 			}
 		}	
 		public static List<StudentExitMode> StudentExitMode_X(string sql)
 		{
-			using (SqlDataReader rdr = Utils.GetReader(sql))
+			using (SqlDataReader rdr = Utils.W(sql))
 			{
 				return StudentExitMode(rdr);
 			}
@@ -295,14 +295,14 @@ namespace ErpWeb.Services.Models
 				
 		public static async Task<List<StudentRegistration>> StudentRegistration(string sql)
 		{
-			using (SqlDataReader rdr =await Utils.GetReaderAsync(sql))
+			using (SqlDataReader rdr =await Utils.V(sql))
 			{
 				return StudentRegistration(rdr);
 			}
 		}	
 		public static List<StudentRegistration> StudentRegistration_X(string sql)
 		{
-			using (SqlDataReader rdr = Utils.GetReader(sql))
+			using (SqlDataReader rdr = Utils.W(sql))
 			{
 				return StudentRegistration(rdr);
 			}
@@ -344,14 +344,14 @@ namespace ErpWeb.Services.Models
 				
 		public static async Task<List<Absenteeism>> Absenteeism(string sql)
 		{
-			using (SqlDataReader rdr =await Utils.GetReaderAsync(sql))
+			using (SqlDataReader rdr =await Utils.V(sql))
 			{
 				return Absenteeism(rdr);
 			}
 		}	
 		public static List<Absenteeism> Absenteeism_X(string sql)
 		{
-			using (SqlDataReader rdr = Utils.GetReader(sql))
+			using (SqlDataReader rdr = Utils.W(sql))
 			{
 				return Absenteeism(rdr);
 			}
@@ -392,14 +392,14 @@ namespace ErpWeb.Services.Models
 				
 		public static async Task<List<MedicalSpecialists>> MedicalSpecialists(string sql)
 		{
-			using (SqlDataReader rdr =await Utils.GetReaderAsync(sql))
+			using (SqlDataReader rdr =await Utils.V(sql))
 			{
 				return MedicalSpecialists(rdr);
 			}
 		}	
 		public static List<MedicalSpecialists> MedicalSpecialists_X(string sql)
 		{
-			using (SqlDataReader rdr = Utils.GetReader(sql))
+			using (SqlDataReader rdr = Utils.W(sql))
 			{
 				return MedicalSpecialists(rdr);
 			}
@@ -437,14 +437,14 @@ namespace ErpWeb.Services.Models
 				
 		public static async Task<List<PatientProfileAttachment>> PatientProfileAttachment(string sql)
 		{
-			using (SqlDataReader rdr =await Utils.GetReaderAsync(sql))
+			using (SqlDataReader rdr =await Utils.V(sql))
 			{
 				return PatientProfileAttachment(rdr);
 			}
 		}	
 		public static List<PatientProfileAttachment> PatientProfileAttachment_X(string sql)
 		{
-			using (SqlDataReader rdr = Utils.GetReader(sql))
+			using (SqlDataReader rdr = Utils.W(sql))
 			{
 				return PatientProfileAttachment(rdr);
 			}
@@ -487,14 +487,14 @@ namespace ErpWeb.Services.Models
 				
 		public static async Task<List<PatientProfileAttachmentType>> PatientProfileAttachmentType(string sql)
 		{
-			using (SqlDataReader rdr =await Utils.GetReaderAsync(sql))
+			using (SqlDataReader rdr =await Utils.V(sql))
 			{
 				return PatientProfileAttachmentType(rdr);
 			}
 		}	
 		public static List<PatientProfileAttachmentType> PatientProfileAttachmentType_X(string sql)
 		{
-			using (SqlDataReader rdr = Utils.GetReader(sql))
+			using (SqlDataReader rdr = Utils.W(sql))
 			{
 				return PatientProfileAttachmentType(rdr);
 			}
@@ -536,14 +536,14 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<XSysClient>> XSysClient(string sql)
 		{
-			using (SqlDataReader rdr =await Utils.GetReaderAsync(sql))
+			using (SqlDataReader rdr =await Utils.V(sql))
 			{
 				return XSysClient(rdr);
 			}
 		}	
 		public static List<XSysClient> XSysClient_X(string sql)
 		{
-			using (SqlDataReader rdr = Utils.GetReader(sql))
+			using (SqlDataReader rdr = Utils.W(sql))
 			{
 				return XSysClient(rdr);
 			}

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.ModelBinding;
-using ErpWeb.Services.Framework.Filters;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models

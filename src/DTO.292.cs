@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             // There is no ConfigureAwait(false), so under ASP.NET the conversion below resumes on
             // the request context.
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             // This async method is typed Task<List<BillType>>, so the overload picked here must
             // return List<BillType> directly; an overload that returned the task would not compile
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BilledCustomer>> BilledCustomer(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BilledCustomer(tempTable);
         }
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         #region BilledCustomerClass
         public static async Task<List<BilledCustomerClass>> BilledCustomerClass(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BilledCustomerClass(tempTable);
         }
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         #region BilledCustomerItem
         public static async Task<List<BilledCustomerItem>> BilledCustomerItem(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BilledCustomerItem(tempTable);
         }
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledCustomerItemSchedule>> BilledCustomerItemSchedule(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BilledCustomerItemSchedule(tempTable);
         }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         #region BilledProperty
         public static async Task<List<BilledProperty>> BilledProperty(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BilledProperty(tempTable);
         }
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledPropertyClass>> BilledPropertyClass(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BilledPropertyClass(tempTable);
         }
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         #region BilledPropertyCustomer
         public static async Task<List<BilledPropertyCustomer>> BilledPropertyCustomer(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BilledPropertyCustomer(tempTable);
         }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledPropertyItem>> BilledPropertyItem(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BilledPropertyItem(tempTable);
         }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.146.cs
         public static async Task<List<BilledPropertyItemSchedule>> BilledPropertyItemSchedule(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BilledPropertyItemSchedule(tempTable);
         }
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.146.cs
         public static async Task<List<BilledPropertyValuation>> BilledPropertyValuation(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BilledPropertyValuation(tempTable);
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.146.cs
         public static async Task<List<Births>> Births(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return Births(tempTable);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.146.cs
         public static async Task<List<BirthsAttachment>> BirthsAttachment(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BirthsAttachment(tempTable);
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.146.cs
         public static async Task<List<BirthsAttachmentType>> BirthsAttachmentType(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BirthsAttachmentType(tempTable);
         }
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.146.cs
         public static async Task<List<Budget>> Budget(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return Budget(tempTable);
         }
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.146.cs
         public static async Task<List<BudgetAnalysis>> BudgetAnalysis(string lastModifiedDateTimeStart)
         {
-            var tempTable = await Utils.GetDataReader(lastModifiedDateTimeStart);
+            var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BudgetAnalysis(tempTable);
         }

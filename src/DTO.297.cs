@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         #region CourseVenue
         public static async Task<List<CourseVenue>> CourseVenueAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CourseVenue(reader);
         }
         #endregion
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         #region Court
         public static async Task<List<Court>> CourtAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return Court(reader);
         }
         #endregion
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         #region CourtFiling
         public static async Task<List<CourtFiling>> CourtFilingAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CourtFiling(reader);
         }
         #endregion
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         #region CourtFilingAttachment
         public static async Task<List<CourtFilingAttachment>> CourtFilingAttachmentAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CourtFilingAttachment(reader);
         }
         #endregion
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         #region CourtFilingAttachmentType
         public static async Task<List<CourtFilingAttachmentType>> CourtFilingAttachmentTypeAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CourtFilingAttachmentType(reader);
         }
         #endregion
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         #region CourtFilingFee
         public static async Task<List<CourtFilingFee>> CourtFilingFeeAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CourtFilingFee(reader);
         }
         #endregion
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         #region CourtFilingFeePayments
         public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePaymentsAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CourtFilingFeePayments(reader);
         }
         #endregion
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         #region CourtFilingType
         public static async Task<List<CourtFilingType>> CourtFilingTypeAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CourtFilingType(reader);
         }
         #endregion
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         #region CreditNotesTransaction
         public static async Task<List<CreditNotesTransaction>> CreditNotesTransactionAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CreditNotesTransaction(reader);
         }
         #endregion
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         #region CrimeReporting
         public static async Task<List<CrimeReporting>> CrimeReportingAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CrimeReporting(reader);
         }
         #endregion
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         #region CrimeReportingAttachment
         public static async Task<List<CrimeReportingAttachment>> CrimeReportingAttachmentAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CrimeReportingAttachment(reader);
         }
         #endregion
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         #region CrimeReportingAttachmentType
         public static async Task<List<CrimeReportingAttachmentType>> CrimeReportingAttachmentTypeAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CrimeReportingAttachmentType(reader);
         }
         #endregion
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CrimeVictims>> CrimeVictimsAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CrimeVictims(reader);
         }
         #endregion
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         #region CrimeVictimsAttachment
         public static async Task<List<CrimeVictimsAttachment>> CrimeVictimsAttachmentAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CrimeVictimsAttachment(reader);
         }
         #endregion
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         #region CrimeVictimsAttachmentType
         public static async Task<List<CrimeVictimsAttachmentType>> CrimeVictimsAttachmentTypeAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return CrimeVictimsAttachmentType(reader);
         }
         #endregion
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         #region Currency
         public static async Task<List<Currency>> CurrencyAsync(string whereQueery)
         {
-            SqlDataReader reader = await Utils.GetReaderAsync(whereQueery);
+            SqlDataReader reader = await Utils.V(whereQueery);
             return Currency(reader);
         }
         #endregion

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<FrequencyPerWeek>> FrequencyPerWeek(string sql)
         {
-            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.ED(sql));
+            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.W(sql));
             // Passing the reader on hands over its disposal, so it must not be touched after this
             // call.
             var res = FrequencyPerWeek(rdr);

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             // Disposing the reader when this block ends also covers an exception thrown partway
             // through the rows.
-            using (SqlDataReader rdr = await Utils.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null here means no reader came back, which is not the same as an empty result.
                 if (rdr == null) return null;

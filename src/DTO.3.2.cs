@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
 
 		public static async Task<List<InspectionTypeFees>> InspectionTypeFees(string sql)
-        { return DTO.InspectionTypeFees(await Utils.W_(sql)); }
+        { return DTO.InspectionTypeFees(await Utils.V(sql)); }
 
         /// <summary>
         /// unawaited

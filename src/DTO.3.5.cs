@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             AuditPlanWork_X(
             string sql)
         {
-            var rdr = MyCode.Utils.QueryDB(sql);
+            var rdr = MyCode.Utils.W(sql);
             return AuditPlanWork(rdr);
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<WsBrarerexApiPaymentRequest>> WsBrarerexApiPaymentRequest(string sql)
         {
 
-            using (var rdr = await Utils.Reader(sql))
+            using (var rdr = await Utils.V(sql))
             {
 
                 // Null and no rows are reported differently: null here, an empty list after the

@@ -41,7 +41,7 @@ s.Add(ob);
         /// await keeps the method inside the block.
         /// </summary>
         public static async Task<List<Tag>> Tag(string sql)
-        {using(SqlDataReader rdr = await Utils.ExecDataReaderAsync(sql)) {
+        {using(SqlDataReader rdr = await Utils.V(sql)) {
 
                 // A null reader from ExecDataReaderAsync ends the call with a null task result,
                 // not an empty list.
@@ -87,7 +87,7 @@ s.Add(ob);
             } }
 
         public static async Task<List<Todo>> Todo(string sql)
-        {using(SqlDataReader rdr = await Utils.ExecDataReaderAsync(sql)) {
+        {using(SqlDataReader rdr = await Utils.V(sql)) {
 
                 if (rdr==null )
                 { return null; }
@@ -120,7 +120,7 @@ s.Add(ob);
             } }
 
         public static async Task<List<TodoChat>> TodoChat(string sql)
-        {using(SqlDataReader rdr = await Utils.ExecDataReaderAsync(sql)) {
+        {using(SqlDataReader rdr = await Utils.V(sql)) {
 
                 if (rdr==null )
                 { return null; }
@@ -151,7 +151,7 @@ s.Add(ob);
             } }
 
         public static async Task<List<TodoChatAttachment>> TodoChatAttachment(string sql)
-        {using(SqlDataReader rdr = await Utils.ExecDataReaderAsync(sql)) {
+        {using(SqlDataReader rdr = await Utils.V(sql)) {
 
                 if (rdr==null )
                 { return null; }
@@ -185,7 +185,7 @@ s.Add(ob);
             } }
 
         public static async Task<List<TodoChatAttachmentType>> TodoChatAttachmentType(string sql)
-        {using(SqlDataReader rdr = await Utils.ExecDataReaderAsync(sql)) {
+        {using(SqlDataReader rdr = await Utils.V(sql)) {
 
                 if (rdr==null )
                 { return null; }
@@ -219,7 +219,7 @@ s.Add(ob);
             } }
 
         public static async Task<List<TodoGroup>> TodoGroup(string sql)
-        {using(SqlDataReader rdr = await Utils.ExecDataReaderAsync(sql)) {
+        {using(SqlDataReader rdr = await Utils.V(sql)) {
 
                 if (rdr==null )
                 { return null; }
@@ -250,7 +250,7 @@ s.Add(ob);
             } }
 
         public static async Task<List<TodoGroupMember>> TodoGroupMember(string sql)
-        {using(SqlDataReader rdr = await Utils.ExecDataReaderAsync(sql)) {
+        {using(SqlDataReader rdr = await Utils.V(sql)) {
 
                 if (rdr==null )
                 { return null; }
@@ -283,7 +283,7 @@ s.Add(ob);
             } }
 
         public static async Task<List<TodoRecurring>> TodoRecurring(string sql)
-        {using(SqlDataReader rdr = await Utils.ExecDataReaderAsync(sql)) {
+        {using(SqlDataReader rdr = await Utils.V(sql)) {
 
                 if (rdr==null )
                 { return null; }
@@ -317,7 +317,7 @@ s.Add(ob);
             } }
 
         public static async Task<List<TodoRescheduled>> TodoRescheduled(string sql)
-        {using(SqlDataReader rdr = await Utils.ExecDataReaderAsync(sql)) {
+        {using(SqlDataReader rdr = await Utils.V(sql)) {
 
                 if (rdr==null )
                 { return null; }
@@ -348,7 +348,7 @@ s.Add(ob);
             } }
 
         public static async Task<List<TodoShared>> TodoShared(string sql)
-        {using(SqlDataReader rdr = await Utils.ExecDataReaderAsync(sql)) {
+        {using(SqlDataReader rdr = await Utils.V(sql)) {
 
                 if (rdr==null )
                 { return null; }
@@ -381,7 +381,7 @@ s.Add(ob);
             } }
 
         public static async Task<List<TodoTag>> TodoTag(string sql)
-        {using(SqlDataReader rdr = await Utils.ExecDataReaderAsync(sql)) {
+        {using(SqlDataReader rdr = await Utils.V(sql)) {
 
                 if (rdr==null )
                 { return null; }

@@ -1,9 +1,6 @@
-using ErpWeb.Services.DomainModels.Attendance;
-using ErpWeb.Services.DomainModels.Rooms;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Resources;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -12,7 +9,6 @@ using System.Xml.Serialization;
 using static System.Data.SqlClient.SqlDataReader;
 using static System.DateTime;
 using static System.Math;
-using static StaticValues.HelperMethods;
 
 #pragma warning disable IDE1006
 #pragma warning disable IDE0011

@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.Mvc;
 using Newtonsoft.Json;
 using static ErpWeb.Services.MyCode.Utils;
-using static ErpWeb.Services.MyCode.GST;
 
 
 namespace ErpWeb.Services.Models

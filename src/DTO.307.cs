@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using ErpWeb.Models.App;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -15,30 +14,30 @@ namespace ErpWeb.Services.Models
         /// name LicenseApplication means this method group, not the model class. The same holds for
         /// every helper below.
         /// </summary>
-        public static async Task<List<ErpWeb.Models.App.LicenseApplication>> LicenseApplication(string query)
+        public static async Task<List<LicenseApplication>> LicenseApplication(string query)
         {
             // Callers supply the whole query text. Nothing here adds filters or parameters before
             // it runs.
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             // The argument's type picks the overload that takes the reader, so this does not call
             // back into the string version. If the awaited value were ever a string, this line
             // would recurse.
             return LicenseApplication(reader);
         }
 
-        public static async Task<List<ErpWeb.Models.App.LicenseApplicationAddress>> LicenseApplicationAddress(
+        public static async Task<List<LicenseApplicationAddress>> LicenseApplicationAddress(
             string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LicenseApplicationAddress(reader);
         }
 
 
         #if REPEAT // built in DTO.308.cs
-        public static async Task<List<ErpWeb.Models.App.LicenseApplicationAttachment>> LicenseApplicationAttachment(
+        public static async Task<List<LicenseApplicationAttachment>> LicenseApplicationAttachment(
             string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LicenseApplicationAttachment(reader);
         }
         #endif
@@ -50,46 +49,46 @@ namespace ErpWeb.Services.Models
         /// overload of the same name that takes it.
         /// </summary>
         #if REPEAT // built in DTO.167.cs
-        public static async Task<List<ErpWeb.Models.App.LegalProceeding>> LegalProceeding(string query)
+        public static async Task<List<LegalProceeding>> LegalProceeding(string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LegalProceeding(reader);
         }
         #endif
 
         #if REPEAT // built in DTO.167.cs
-        public static async Task<List<ErpWeb.Models.App.LegalProceedingAttachment>> LegalProceedingAttachment(string query)
+        public static async Task<List<LegalProceedingAttachment>> LegalProceedingAttachment(string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LegalProceedingAttachment(reader);
         }
         #endif
 
         #if REPEAT // built in DTO.167.cs
-        public static async Task<List<ErpWeb.Models.App.LegalProceedingAttachmentType>> LegalProceedingAttachmentType(string query)
+        public static async Task<List<LegalProceedingAttachmentType>> LegalProceedingAttachmentType(string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LegalProceedingAttachmentType(reader);
         }
         #endif
 
         #if REPEAT // built in DTO.167.cs
-        public static async Task<List<ErpWeb.Models.App.LegalProceedingDetails>> LegalProceedingDetails(string query)
+        public static async Task<List<LegalProceedingDetails>> LegalProceedingDetails(string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LegalProceedingDetails(reader);
         }
         #endif
 
-        public static async Task<List<ErpWeb.Models.App.LegalProceedingParty>> LegalProceedingParty(string query)
+        public static async Task<List<LegalProceedingParty>> LegalProceedingParty(string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LegalProceedingParty(reader);
         }
 
-        public static async Task<List<ErpWeb.Models.App.LegalProceedingRole>> LegalProceedingRole(string query)
+        public static async Task<List<LegalProceedingRole>> LegalProceedingRole(string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LegalProceedingRole(reader);
         }
         #endregion
@@ -100,55 +99,55 @@ namespace ErpWeb.Services.Models
         /// can be awaited in any order.
         /// </summary>
         #if REPEAT // built in DTO.166.cs
-        public static async Task<List<ErpWeb.Models.App.LeaveSchedule>> LeaveSchedule(string query)
+        public static async Task<List<LeaveSchedule>> LeaveSchedule(string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LeaveSchedule(reader);
         }
         #endif
 
         #if REPEAT // built in DTO.167.cs
-        public static async Task<List<ErpWeb.Models.App.LeaveScheduleAttachment>> LeaveScheduleAttachment(string query)
+        public static async Task<List<LeaveScheduleAttachment>> LeaveScheduleAttachment(string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LeaveScheduleAttachment(reader);
         }
         #endif
 
         #if REPEAT // built in DTO.167.cs
-        public static async Task<List<ErpWeb.Models.App.LeaveScheduleAttachmentType>> LeaveScheduleAttachmentType(string query)
+        public static async Task<List<LeaveScheduleAttachmentType>> LeaveScheduleAttachmentType(string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LeaveScheduleAttachmentType(reader);
         }
         #endif
 
-        public static async Task<List<ErpWeb.Models.App.LeaveScheduleProcessing>> LeaveScheduleProcessing(
+        public static async Task<List<LeaveScheduleProcessing>> LeaveScheduleProcessing(
             string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LeaveScheduleProcessing(reader);
         }
 
-        public static async Task<List<ErpWeb.Models.App.LeaveScheduleProcessingAction>> LeaveScheduleProcessingAction(
+        public static async Task<List<LeaveScheduleProcessingAction>> LeaveScheduleProcessingAction(
             string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LeaveScheduleProcessingAction(reader);
         }
 
         #if REPEAT // built in DTO.167.cs
-        public static async Task<List<ErpWeb.Models.App.LeaveType>> LeaveType(string query)
+        public static async Task<List<LeaveType>> LeaveType(string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LeaveType(reader);
         }
         #endif
 
         #if REPEAT // built in DTO.167.cs
-        public static async Task<List<ErpWeb.Models.App.LeaveUtilization>> LeaveUtilization(string query)
+        public static async Task<List<LeaveUtilization>> LeaveUtilization(string query)
         {
-            var reader = await Utils.GetSqlDataReaderAsync(query);
+            var reader = await Utils.V(query);
             return LeaveUtilization(reader);
         }
         #endif

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             // The caller supplies the whole SQL text, and this method adds no filter or parameters
             // to it. The default argument only makes Sql optional at the call site.
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             // The mapper runs only after the await completes, on the reader this query returned.
             // Only the query is awaited; reading rows into the list happens synchronously here.
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayRollProcessDetails>> PayRollProcessDetailsAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PayRollProcessDetails(dtr);
 
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollFiling>> PayrollFilingAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PayrollFiling(dtr);
 
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollFilingAttachment>> PayrollFilingAttachmentAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PayrollFilingAttachment(dtr);
 
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollFilingAttachmentType>> PayrollFilingAttachmentTypeAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PayrollFilingAttachmentType(dtr);
 
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollFilingDetail>> PayrollFilingDetailAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PayrollFilingDetail(dtr);
 
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollFilingPayment>> PayrollFilingPaymentAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PayrollFilingPayment(dtr);
 
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollItem>> PayrollItemAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PayrollItem(dtr);
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PensionEntitlement>> PensionEntitlementAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PensionEntitlement(dtr);
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PensionGroup>> PensionGroupAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PensionGroup(dtr);
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PensionPayment>> PensionPaymentAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PensionPayment(dtr);
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Pensioner>> PensionerAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.Pensioner(dtr);
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PensionerAttachment>> PensionerAttachmentAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PensionerAttachment(dtr);
 
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PensionerAttachmentType(dtr);
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PensionerVerification>> PensionerVerificationAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PensionerVerification(dtr);
 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PensionerVerificationAttachment>> PensionerVerificationAttachmentAsync(string Sql = "")
         {
 
-            var dtr = await Utils.ExecuteSqlReader(Sql);
+            var dtr = await Utils.V(Sql);
 
             var result = DTO.PensionerVerificationAttachment(dtr);
 

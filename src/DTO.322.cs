@@ -18,41 +18,41 @@ namespace ErpWeb.Services.Models
         {
             // Nothing is caught here, so an exception from getData or from mapping surfaces on the
             // returned task when the caller awaits it.
-            return TaxAuditProcessingAssessment(await Utils.getData(query));
+            return TaxAuditProcessingAssessment(await Utils.V(query));
         }
 
         #if REPEAT // built in DTO.186.cs
         private static async Task<List<TaxAuditProcessingPayments>> TaxAuditProcessingPayments(string query)
         {
-            return TaxAuditProcessingPayments(await Utils.getData(query));
+            return TaxAuditProcessingPayments(await Utils.V(query));
         }
         private static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiaries(string query)
         {
-            return TaxAuditProcessingPaymentsBeneficiaries(await Utils.getData(query));
+            return TaxAuditProcessingPaymentsBeneficiaries(await Utils.V(query));
         }
         private static async Task<List<TaxAuditTeamAgent>> TaxAuditTeamAgent(string query)
         {
-            return TaxAuditTeamAgent(await Utils.getData(query));
+            return TaxAuditTeamAgent(await Utils.V(query));
         }
         #endif
         private static async Task<List<TaxAuditTeamStaff>> TaxAuditTeamStaff(string query)
         {
-            return TaxAuditTeamStaff(await Utils.getData(query));
+            return TaxAuditTeamStaff(await Utils.V(query));
         }
         #if REPEAT // built in DTO.187.cs
         private static async Task<List<TaxAuthority>> TaxAuthority(string query)
         {
-            return TaxAuthority(await Utils.getData(query));
+            return TaxAuthority(await Utils.V(query));
         }
         #endif
         private static async Task<List<TaxCategory>> TaxCategory(string query)
         {
-            return TaxCategory(await Utils.getData(query));
+            return TaxCategory(await Utils.V(query));
         }
         #if REPEAT // built in DTO.187.cs
         private static async Task<List<TaxClassification>> TaxClassification(string query)
         {
-            return TaxClassification(await Utils.getData(query));
+            return TaxClassification(await Utils.V(query));
         }
         #endif
 
@@ -63,37 +63,37 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.187.cs
         private static async Task<List<TaxFiling>> TaxFiling(string query)
         {
-            return TaxFiling(await Utils.getData(query));
+            return TaxFiling(await Utils.V(query));
         }
         private static async Task<List<TaxFilingAttachment>> TaxFilingAttachment(string query)
         {
-            return TaxFilingAttachment(await Utils.getData(query));
+            return TaxFilingAttachment(await Utils.V(query));
         }
         private static async Task<List<TaxFilingAttachmentType>> TaxFilingAttachmentType(string query)
         {
-            return TaxFilingAttachmentType(await Utils.getData(query));
+            return TaxFilingAttachmentType(await Utils.V(query));
         }
         private static async Task<List<TaxFilingDetails>> TaxFilingDetails(string query)
         {
-            return TaxFilingDetails(await Utils.getData(query));
+            return TaxFilingDetails(await Utils.V(query));
         }
         private static async Task<List<TaxFilingParties>> TaxFilingParties(string query)
         {
-            return TaxFilingParties(await Utils.getData(query));
+            return TaxFilingParties(await Utils.V(query));
         }
         private static async Task<List<TaxFilingPayments>> TaxFilingPayments(string query)
         {
-            return TaxFilingPayments(await Utils.getData(query));
+            return TaxFilingPayments(await Utils.V(query));
         }
         #endif
         #if REPEAT // built in DTO.188.cs
         private static async Task<List<TaxFilingProcessing>> TaxFilingProcessing(string query)
         {
-            return TaxFilingProcessing(await Utils.getData(query));
+            return TaxFilingProcessing(await Utils.V(query));
         }
         private static async Task<List<TaxFilingProcessingAction>> TaxFilingProcessingAction(string query)
         {
-            return TaxFilingProcessingAction(await Utils.getData(query));
+            return TaxFilingProcessingAction(await Utils.V(query));
         }
         #endif
     }

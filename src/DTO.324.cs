@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using ErpWeb.Services.BLL;
 using ErpWeb.Services.MyCode;
-using ErpWeb.Services.MyCode.Entity.Security;
 using Newtonsoft.Json;
 
 namespace ErpWeb.Services.Models

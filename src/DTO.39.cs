@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VerificationLog>> VerificationLog(string sql)
         {
             // If this returns null, the overload below returns null rather than an empty list.
-            SqlDataReader rdr = await Utils.ReadRecord(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return VerificationLog(rdr);
         }
         /// <summary>
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VerificationPin>> VerificationPin(string sql)
         {
-            SqlDataReader rdr = await Utils.ReadRecord(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return VerificationPin(rdr);
         }
         /// <summary>
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VerificationPinAttempt>> VerificationPinAttempt(string sql)
         {
-            SqlDataReader rdr = await Utils.ReadRecord(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return VerificationPinAttempt(rdr);
         }
         /// <summary>
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VerifyResource>> VerifyResource(string sql)
         {
-            SqlDataReader rdr = await Utils.ReadRecord(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return VerifyResource(rdr);
         }
         /// <summary>
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CustomsDuty>> CustomsDuty(string sql)
         {
-            SqlDataReader rdr = await Utils.ReadRecord(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return CustomsDuty(rdr);
         }
         /// <summary>
@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VehiclePlateAssigned>> VehiclePlateAssigned(string sql)
         {
-            SqlDataReader rdr = await Utils.ReadRecord(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return VehiclePlateAssigned(rdr);
         }
         /// <summary>
@@ -384,7 +384,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.226.cs
         public static async Task<List<VehiclePlateNumber>> VehiclePlateNumber(string sql)
         {
-            SqlDataReader rdr = await Utils.ReadRecord(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return VehiclePlateNumber(rdr);
         }
         #endif
@@ -439,7 +439,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PrepaidParkingVehicle>> PrepaidParkingVehicle(string sql)
         {
-            SqlDataReader rdr = await Utils.ReadRecord(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return PrepaidParkingVehicle(rdr);
         }
         /// <summary>
@@ -491,7 +491,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<AddressBuildingLease>> AddressBuildingLease(string sql)
         {
-            SqlDataReader rdr = await Utils.ReadRecord(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return AddressBuildingLease(rdr);
         }
         /// <summary>

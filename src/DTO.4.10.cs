@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<HealthInsuranceBenefit>> HealthInsuranceBenefit(string sql)
         {
-            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.ED(sql));
+            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.W(sql));
             // The reader overload disposes the reader, so nothing else may hold on to it.
             var res = HealthInsuranceBenefit(rdr);
             

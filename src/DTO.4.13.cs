@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachment(string sql)
         {
             // The reader is disposed at the end of this block, whether mapping succeeds or throws.
-            using (SqlDataReader rdr = await Utils.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Callers should check for null before counting or looping over the result.
                 if (rdr == null) return null;

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
 
 		public static async Task<List<InvoiceDiscount>> InvoiceDiscount(string sql)
-        { return DTO.InvoiceDiscount(await Utils.W_(sql)); }
+        { return DTO.InvoiceDiscount(await Utils.V(sql)); }
 
         /// <summary>
         /// unawaited

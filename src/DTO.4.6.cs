@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<WsBrarerexApiPaymentRequestTrans>> WsBrarerexApiPaymentRequestTrans(string sql)
         {
 
-            using (var rdr = await Utils.Reader(sql))
+            using (var rdr = await Utils.V(sql))
             {
 
                 // A null reader gives null. An empty result gives an empty list.

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             // ConfigureAwait(false) resumes off the ASP.NET request context. This keeps callers
             // that block on the task from deadlocking, but HttpContext is not available after the
             // await.
-            using (SqlDataReader rdr = await Utils.GetRdrAsync(sql).ConfigureAwait(false))
+            using (SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false))
             {
                 // The reader overload disposes the reader itself when it returns. The surrounding
                 // using then disposes the same reader a second time.
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TopUpGloResponse>> TopUpGloResponse(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetRdrAsync(sql).ConfigureAwait(false))
+            using (SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false))
             {
                 return TopUpGloResponse(rdr);
             }
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<NewsLetterUnsubscribe>> NewsLetterUnsubscribe(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetRdrAsync(sql).ConfigureAwait(false))
+            using (SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false))
             {
                 return NewsLetterUnsubscribe(rdr);
             }
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TopUpGloTransDetails>> TopUpGloTransDetails(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetRdrAsync(sql).ConfigureAwait(false))
+            using (SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false))
             {
                 return TopUpGloTransDetails(rdr);
             }
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BillItemBudget>> BillItemBudget(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetRdrAsync(sql).ConfigureAwait(false))
+            using (SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false))
             {
                 return BillItemBudget(rdr);
             }
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<EmployeePaypoint>> EmployeePaypoint(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetRdrAsync(sql).ConfigureAwait(false))
+            using (SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false))
             {
                 return EmployeePaypoint(rdr);
             }
@@ -392,7 +392,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Paypoint>> Paypoint(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetRdrAsync(sql).ConfigureAwait(false))
+            using (SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false))
             {
                 return Paypoint(rdr);
             }
@@ -441,7 +441,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourierAddress>> CourierAddress(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetRdrAsync(sql).ConfigureAwait(false))
+            using (SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false))
             {
                 return CourierAddress(rdr);
             }
@@ -495,7 +495,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourierCustomer>> CourierCustomer(string sql)
         {
-            using (SqlDataReader rdr = await Utils.GetRdrAsync(sql).ConfigureAwait(false))
+            using (SqlDataReader rdr = await Utils.V(sql).ConfigureAwait(false))
             {
                 return CourierCustomer(rdr);
             }

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             AddressLocationLease_X(
             string sql)
         {
-            var rdr = MyCode.Utils.QueryDB(sql);
+            var rdr = MyCode.Utils.W(sql);
             return AddressLocationLease(rdr);
         }
 

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader overload disposes the reader, so nothing more is needed here to release
             // it.
-            return ChatBotq(await Utils.GetReaderAsync(sql));
+            return ChatBotq(await Utils.V(sql));
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ChatBotSession>> ChatBotSession(string sql)
         {
-            return ChatBotSession(await Utils.GetReaderAsync(sql));
+            return ChatBotSession(await Utils.V(sql));
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CpDestination>> CpDestination(string sql)
         {
-            return CpDestination(await Utils.GetReaderAsync(sql));
+            return CpDestination(await Utils.V(sql));
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CpDestinationSchedule>> CpDestinationSchedule(string sql)
         {
-            return CpDestinationSchedule(await Utils.GetReaderAsync(sql));
+            return CpDestinationSchedule(await Utils.V(sql));
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CpDriverFromDestination>> CpDriverFromDestination(string sql)
         {
-            return CpDriverFromDestination(await Utils.GetReaderAsync(sql));
+            return CpDriverFromDestination(await Utils.V(sql));
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CpDriverToDestination>> CpDriverToDestination(string sql)
         {
-            return CpDriverToDestination(await Utils.GetReaderAsync(sql));
+            return CpDriverToDestination(await Utils.V(sql));
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CpPatron>> CpPatron(string sql)
         {
-            return CpPatron(await Utils.GetReaderAsync(sql));
+            return CpPatron(await Utils.V(sql));
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CpRider>> CpRider(string sql)
         {
-            return CpRider(await Utils.GetReaderAsync(sql));
+            return CpRider(await Utils.V(sql));
         }
 
         /// <summary>
@@ -467,7 +467,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CpRiderClosing>> CpRiderClosing(string sql)
         {
-            return CpRiderClosing(await Utils.GetReaderAsync(sql));
+            return CpRiderClosing(await Utils.V(sql));
         }
 
         /// <summary>
@@ -515,7 +515,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CpTravelFromDestination>> CpTravelFromDestination(string sql)
         {
-            return CpTravelFromDestination(await Utils.GetReaderAsync(sql));
+            return CpTravelFromDestination(await Utils.V(sql));
         }
 
         /// <summary>
@@ -565,7 +565,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CpTravelToDestination>> CpTravelToDestination(string sql)
         {
-            return CpTravelToDestination(await Utils.GetReaderAsync(sql));
+            return CpTravelToDestination(await Utils.V(sql));
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachment(string sql) {
-            SqlDataReader rdr = await Utils.RunDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return NoncorporateDrivingLicenseAttachment(rdr);
         }
@@ -81,7 +81,7 @@ SysRef = Utils.GetDBString(rdr["SysRef"], "")
     public static partial class DTO {      
         #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<NoncorporateDrivingLicenseAttachmentType>> NoncorporateDrivingLicenseAttachmentType(string sql) {
-            SqlDataReader rdr = await Utils.RunDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return NoncorporateDrivingLicenseAttachmentType(rdr);
         }
@@ -130,7 +130,7 @@ SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
     public static partial class DTO {      
         #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<NoncorporatePassport>> NoncorporatePassport(string sql) {
-            SqlDataReader rdr = await Utils.RunDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return NoncorporatePassport(rdr);
         }
@@ -187,7 +187,7 @@ SysRef = Utils.GetDBString(rdr["SysRef"], "")
     public static partial class DTO {      
         #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<NoncorporatePassportAttachment>> NoncorporatePassportAttachment(string sql) {
-            SqlDataReader rdr = await Utils.RunDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return NoncorporatePassportAttachment(rdr);
         }
@@ -239,7 +239,7 @@ SysRef = Utils.GetDBString(rdr["SysRef"], "")
     public static partial class DTO {      
         #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<NoncorporatePassportAttachmentType>> NoncorporatePassportAttachmentType(string sql) {
-            SqlDataReader rdr = await Utils.RunDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return NoncorporatePassportAttachmentType(rdr);
         }
@@ -285,7 +285,7 @@ SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
     public static partial class DTO {      
         #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<PrepaidParkingRecharge>> PrepaidParkingRecharge(string sql) {
-            SqlDataReader rdr = await Utils.RunDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return PrepaidParkingRecharge(rdr);
         }
@@ -335,7 +335,7 @@ SysRef = Utils.GetDBString(rdr["SysRef"], "")
     public static partial class DTO {      
         #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<VatCollection>> VatCollection(string sql) {
-            SqlDataReader rdr = await Utils.RunDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return VatCollection(rdr);
         }
@@ -394,7 +394,7 @@ SysRef = Utils.GetDBString(rdr["SysRef"], "")
     public static partial class DTO {      
         #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<VatRemittance>> VatRemittance(string sql) {
-            SqlDataReader rdr = await Utils.RunDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return VatRemittance(rdr);
         }
@@ -448,7 +448,7 @@ VatFilingFK = Utils.GetDBInt32Null(rdr["VatFilingFK"])
     public static partial class DTO {      
         #if REPEAT // built in DTO.227.cs
         public async static System.Threading.Tasks.Task<List<WhtCollection>> WhtCollection(string sql) {
-            SqlDataReader rdr = await Utils.RunDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return WhtCollection(rdr);
         }
@@ -509,7 +509,7 @@ SysRef = Utils.GetDBString(rdr["SysRef"], "")
         /// in another part of this partial class.
         /// </summary>
         public async static System.Threading.Tasks.Task<List<WhtRemittance>> WhtRemittance(string sql) {
-            SqlDataReader rdr = await Utils.RunDataReader(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return WhtRemittance(rdr);
         }

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         /// unchanged, so it must name every column that the reader overload reads.
         /// </summary>
         public static async Task<List<TaxTransCode>> TaxTransCode(string sql) =>
-            TaxTransCode( await Utils.WAsync(sql) );
+            TaxTransCode( await Utils.V(sql) );
 
         /// <summary>
         /// Blocking counterpart of TaxTransCode(string). It gives the same list, or null when
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 		SysRef = Utils.GetDBString( rdr["SysRef"],"" ) }; s.Add( o ); } return s; } }
 
         public static async Task<List<TaxTransDetails>> TaxTransDetails(string sql) =>
-            TaxTransDetails( await Utils.WAsync(sql) );
+            TaxTransDetails( await Utils.V(sql) );
 
         public static
         List<TaxTransDetails> TaxTransDetails_X( string sql ) =>
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		SysRef = Utils.GetDBString( rdr["SysRef"],"" ) }; s.Add( o ); } return s; } }
 
         public static async Task<List<TaxTransPayee>> TaxTransPayee(string sql) =>
-            TaxTransPayee( await Utils.WAsync(sql) );
+            TaxTransPayee( await Utils.V(sql) );
 
         public static
         List<TaxTransPayee> TaxTransPayee_X( string sql ) =>
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 		SysRef = Utils.GetDBString( rdr["SysRef"],"" ) }; s.Add( o ); } return s; } }
 
         public static async Task<List<TaxTransPayeeNuban>> TaxTransPayeeNuban(string sql) =>
-            TaxTransPayeeNuban( await Utils.WAsync(sql) );
+            TaxTransPayeeNuban( await Utils.V(sql) );
 
         public static
         List<TaxTransPayeeNuban> TaxTransPayeeNuban_X( string sql ) =>
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 		SysRef = Utils.GetDBString( rdr["SysRef"],"" ) }; s.Add( o ); } return s; } }
 
         public static async Task<List<TaxTransPayeeUrl>> TaxTransPayeeUrl(string sql) =>
-            TaxTransPayeeUrl( await Utils.WAsync(sql) );
+            TaxTransPayeeUrl( await Utils.V(sql) );
 
         public static
         List<TaxTransPayeeUrl> TaxTransPayeeUrl_X( string sql ) =>
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 		SysRef = Utils.GetDBString( rdr["SysRef"],"" ) }; s.Add( o ); } return s; } }
 
         public static async Task<List<TaxTransTaxDetails>> TaxTransTaxDetails(string sql) =>
-            TaxTransTaxDetails( await Utils.WAsync(sql) );
+            TaxTransTaxDetails( await Utils.V(sql) );
 
         public static
         List<TaxTransTaxDetails> TaxTransTaxDetails_X( string sql ) =>
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 		SysRef = Utils.GetDBString( rdr["SysRef"],"" ) }; s.Add( o ); } return s; } }
 
         public static async Task<List<TaxTransTaxNuban>> TaxTransTaxNuban(string sql) =>
-            TaxTransTaxNuban( await Utils.WAsync(sql) );
+            TaxTransTaxNuban( await Utils.V(sql) );
 
         public static
         List<TaxTransTaxNuban> TaxTransTaxNuban_X( string sql ) =>
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
 		SysRef = Utils.GetDBString( rdr["SysRef"],"" ) }; s.Add( o ); } return s; } }
 
         public static async Task<List<TaxTransTaxType>> TaxTransTaxType(string sql) =>
-            TaxTransTaxType( await Utils.WAsync(sql) );
+            TaxTransTaxType( await Utils.V(sql) );
 
         public static
         List<TaxTransTaxType> TaxTransTaxType_X( string sql ) =>
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 		SysRowVersion = Utils.GetDBInt64( rdr["SysRowVersion"],0 ) }; s.Add( o ); } return s; } }
 
         public static async Task<List<CsvCacAffiliates>> CsvCacAffiliates(string sql) =>
-            CsvCacAffiliates( await Utils.WAsync(sql) );
+            CsvCacAffiliates( await Utils.V(sql) );
 
         public static
         List<CsvCacAffiliates> CsvCacAffiliates_X( string sql ) =>
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
 		SysRef = Utils.GetDBString( rdr["SysRef"],"" ) }; s.Add( o ); } return s; } }
 
         public static async Task<List<CsvCacCompany>> CsvCacCompany(string sql) =>
-            CsvCacCompany( await Utils.WAsync(sql) );
+            CsvCacCompany( await Utils.V(sql) );
 
         public static
         List<CsvCacCompany> CsvCacCompany_X( string sql ) =>

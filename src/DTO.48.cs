@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is handed over and the overload disposes it. Callers must not reuse or
             // close it themselves.
-            return CsvTaxTrans(await Utils.GetSqlRdrAsync(sql));
+            return CsvTaxTrans(await Utils.V(sql));
         }
         /// <summary>
         /// Synchronous counterpart of the async method. The _X suffix is what keeps the two
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AllatiaAccountCorporate>> AllatiaAccountCorporate(string sql)
         {
-            return AllatiaAccountCorporate(await Utils.GetSqlRdrAsync(sql));
+            return AllatiaAccountCorporate(await Utils.V(sql));
         }
         public static List<AllatiaAccountCorporate> AllatiaAccountCorporate_X(string sql)
         {
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AllatiaAccountSignatory>> AllatiaAccountSignatory(string sql)
         {
-            return AllatiaAccountSignatory(await Utils.GetSqlRdrAsync(sql));
+            return AllatiaAccountSignatory(await Utils.V(sql));
         }
         public static List<AllatiaAccountSignatory> AllatiaAccountSignatory_X(string sql)
         {
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AllatiaBank>> AllatiaBank(string sql)
         {
-            return AllatiaBank(await Utils.GetSqlRdrAsync(sql));
+            return AllatiaBank(await Utils.V(sql));
         }
         public static List<AllatiaBank> AllatiaBank_X(string sql)
         {
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AllatiaBankAccount>> AllatiaBankAccount(string sql)
         {
-            return AllatiaBankAccount(await Utils.GetSqlRdrAsync(sql));
+            return AllatiaBankAccount(await Utils.V(sql));
         }
         public static List<AllatiaBankAccount> AllatiaBankAccount_X(string sql)
         {
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AllatiaBankReport>> AllatiaBankReport(string sql)
         {
-            return AllatiaBankReport(await Utils.GetSqlRdrAsync(sql));
+            return AllatiaBankReport(await Utils.V(sql));
         }
         public static List<AllatiaBankReport> AllatiaBankReport_X(string sql)
         {
@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AllatiaBankTrans>> AllatiaBankTrans(string sql)
         {
-            return AllatiaBankTrans(await Utils.GetSqlRdrAsync(sql));
+            return AllatiaBankTrans(await Utils.V(sql));
         }
         public static List<AllatiaBankTrans> AllatiaBankTrans_X(string sql)
         {
@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AllatiaBankTransVat>> AllatiaBankTransVat(string sql)
         {
-            return AllatiaBankTransVat(await Utils.GetSqlRdrAsync(sql));
+            return AllatiaBankTransVat(await Utils.V(sql));
         }
         public static List<AllatiaBankTransVat> AllatiaBankTransVat_X(string sql)
         {
@@ -419,7 +419,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AllatiaBankTransWht>> AllatiaBankTransWht(string sql)
         {
-            return AllatiaBankTransWht(await Utils.GetSqlRdrAsync(sql));
+            return AllatiaBankTransWht(await Utils.V(sql));
         }
         public static List<AllatiaBankTransWht> AllatiaBankTransWht_X(string sql)
         {
@@ -467,7 +467,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<AllatiaCorporateAddress>> AllatiaCorporateAddress(string sql)
         {
-            return AllatiaCorporateAddress(await Utils.GetSqlRdrAsync(sql));
+            return AllatiaCorporateAddress(await Utils.V(sql));
         }
         /// <summary>
         /// Synchronous counterpart, using the reader from Utils.W like the other _X methods.

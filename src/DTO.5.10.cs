@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<HealthInsurancePlan>> HealthInsurancePlan(string sql)
         {
-            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.ED(sql));
+            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.W(sql));
             // The reader passed here is disposed by the overload once mapping finishes or fails.
             var res = HealthInsurancePlan(rdr);
             

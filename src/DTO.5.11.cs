@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.284.cs
 		public static async Task<List<SupportActions>> SupportActions(string sql)
 		{
-			using (SqlDataReader rdr = await Utils.CreateDataReader(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return DTO.SupportActions(rdr);
 		}
 		#endif

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(string sql)
         {
             // The reader is disposed at the end of this block.
-            using (SqlDataReader rdr = await Utils.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // A missing reader gives null, and no rows give an empty list.
                 if (rdr == null) return null;

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
 
 		public static async Task<List<Meeting>> Meeting(string sql)
-        { return DTO.Meeting(await Utils.W_(sql)); }
+        { return DTO.Meeting(await Utils.V(sql)); }
 
         /// <summary>
         /// unawaited

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             AuditPlanWorkAttachmentType_X(
             string sql)
         {
-            var rdr = MyCode.Utils.QueryDB(sql);
+            var rdr = MyCode.Utils.W(sql);
             return AuditPlanWorkAttachmentType(rdr);
         }
 

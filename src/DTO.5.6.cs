@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<WsZbApi>> WsZbApi(string sql)
         {
 
-            using (var rdr = await Utils.Reader(sql))
+            using (var rdr = await Utils.V(sql))
             {
 
                 // Null is returned for a null reader. No rows gives an empty list, not null.

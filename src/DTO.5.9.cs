@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async System.Threading.Tasks.Task<List<CacCompanyLienDiscount>> CacCompanyLienDiscount(string sql)
 		{
-				using (SqlDataReader rdr = await Utils.CommandReaderAsync(sql))
+				using (SqlDataReader rdr = await Utils.V(sql))
 				{
 					return CacCompanyLienDiscount(rdr);
 				};

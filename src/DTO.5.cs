@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         /// This is the blocking counterpart of the async overload. It gets its reader from
         /// Utils.GetReader instead of Db.rdrAsync and then maps the rows the same way.
         /// </summary>
-        public static List<CourierCustomerAddress> CourierCustomerAddress_X(string sql) { return CourierCustomerAddress(Utils.GetReader(sql)); }
+        public static List<CourierCustomerAddress> CourierCustomerAddress_X(string sql) { return CourierCustomerAddress(Utils.W(sql)); }
         /// <summary>
         /// Each record type uses the same pattern. A null reader gives null, zero rows give an
         /// empty list, and rows are mapped in the order the query returns them, with no sorting or
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.202.cs
         public static async Task<List<CourierCustomerFeedback>> CourierCustomerFeedback(string sql) { return CourierCustomerFeedback(await Db.rdrAsync(sql)); }
         #endif
-        public static List<CourierCustomerFeedback> CourierCustomerFeedback_X(string sql) { return CourierCustomerFeedback(Utils.GetReader(sql)); }
+        public static List<CourierCustomerFeedback> CourierCustomerFeedback_X(string sql) { return CourierCustomerFeedback(Utils.W(sql)); }
         public static List<CourierCustomerFeedback> CourierCustomerFeedback(SqlDataReader rdr)
         {
             using (rdr)
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.202.cs
         public static async Task<List<CourierCustomerLogin>> CourierCustomerLogin(string sql) { return CourierCustomerLogin(await Db.rdrAsync(sql)); }
         #endif
-        public static List<CourierCustomerLogin> CourierCustomerLogin_X(string sql) { return CourierCustomerLogin(Utils.GetReader(sql)); }
+        public static List<CourierCustomerLogin> CourierCustomerLogin_X(string sql) { return CourierCustomerLogin(Utils.W(sql)); }
         public static List<CourierCustomerLogin> CourierCustomerLogin(SqlDataReader rdr)
         {
             using (rdr)
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.202.cs
         public static async Task<List<CourierEmail>> CourierEmail(string sql) { return CourierEmail(await Db.rdrAsync(sql)); }
         #endif
-        public static List<CourierEmail> CourierEmail_X(string sql) { return CourierEmail(Utils.GetReader(sql)); }
+        public static List<CourierEmail> CourierEmail_X(string sql) { return CourierEmail(Utils.W(sql)); }
         public static List<CourierEmail> CourierEmail(SqlDataReader rdr)
         {
             using (rdr)
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.202.cs
         public static async Task<List<CourierFeedbackItem>> CourierFeedbackItem(string sql) { return CourierFeedbackItem(await Db.rdrAsync(sql)); }
         #endif
-        public static List<CourierFeedbackItem> CourierFeedbackItem_X(string sql) { return CourierFeedbackItem(Utils.GetReader(sql)); }
+        public static List<CourierFeedbackItem> CourierFeedbackItem_X(string sql) { return CourierFeedbackItem(Utils.W(sql)); }
         /// <summary>
         /// This select list has no SysRef column, so a shared query written for the other record
         /// types would include a column that is never read here.
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.202.cs
         public static async Task<List<CourierPhone>> CourierPhone(string sql) { return CourierPhone(await Db.rdrAsync(sql)); }
         #endif
-        public static List<CourierPhone> CourierPhone_X(string sql) { return CourierPhone(Utils.GetReader(sql)); }
+        public static List<CourierPhone> CourierPhone_X(string sql) { return CourierPhone(Utils.W(sql)); }
         /// <summary>
         /// Unlike CourierCustomer, Phone here is a non-nullable decimal, so a NULL in the database
         /// becomes 0.
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.203.cs
         public static async Task<List<CourierStreet>> CourierStreet(string sql) { return CourierStreet(await Db.rdrAsync(sql)); }
         #endif
-        public static List<CourierStreet> CourierStreet_X(string sql) { return CourierStreet(Utils.GetReader(sql)); }
+        public static List<CourierStreet> CourierStreet_X(string sql) { return CourierStreet(Utils.W(sql)); }
         public static List<CourierStreet> CourierStreet(SqlDataReader rdr)
         {
             using (rdr)
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.203.cs
         public static async Task<List<CustomerFullName>> CustomerFullName(string sql) { return CustomerFullName(await Db.rdrAsync(sql)); }
         #endif
-        public static List<CustomerFullName> CustomerFullName_X(string sql) { return CustomerFullName(Utils.GetReader(sql)); }
+        public static List<CustomerFullName> CustomerFullName_X(string sql) { return CustomerFullName(Utils.W(sql)); }
         /// <summary>
         /// Like CourierFeedbackItem, this type reads no SysRef column. Its query needs only the
         /// columns listed below.
@@ -348,7 +348,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.203.cs
         public static async Task<List<DeliveryAction>> DeliveryAction(string sql) { return DeliveryAction(await Db.rdrAsync(sql)); }
         #endif
-        public static List<DeliveryAction> DeliveryAction_X(string sql) { return DeliveryAction(Utils.GetReader(sql)); }
+        public static List<DeliveryAction> DeliveryAction_X(string sql) { return DeliveryAction(Utils.W(sql)); }
         public static List<DeliveryAction> DeliveryAction(SqlDataReader rdr)
         {
             using (rdr)
@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.203.cs
         public static async Task<List<DeliveryProgress>> DeliveryProgress(string sql) { return DeliveryProgress(await Db.rdrAsync(sql)); }
         #endif
-        public static List<DeliveryProgress> DeliveryProgress_X(string sql) { return DeliveryProgress(Utils.GetReader(sql)); }
+        public static List<DeliveryProgress> DeliveryProgress_X(string sql) { return DeliveryProgress(Utils.W(sql)); }
         public static List<DeliveryProgress> DeliveryProgress(SqlDataReader rdr)
         {
             using (rdr)

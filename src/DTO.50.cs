@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in DTO.230.cs
         public static async Task<List<OperationalArea>> OperationalArea(string sql) =>
-            OperationalArea(await Utils.R_(sql));
+            OperationalArea(await Utils.V(sql));
         #endif
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in DTO.230.cs
         public static async Task<List<Vessel>> Vessel(string sql) =>
-            Vessel(await Utils.R_(sql));
+            Vessel(await Utils.V(sql));
         #endif
 
         public static List<Vessel> Vessel_X(string sql) =>
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in DTO.230.cs
         public static async Task<List<VesselAttachment>> VesselAttachment(string sql) =>
-            VesselAttachment(await Utils.R_(sql));
+            VesselAttachment(await Utils.V(sql));
         #endif
 
         public static List<VesselAttachment> VesselAttachment_X(string sql) =>
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.230.cs
         public static async Task<List<VesselAttachmentType>> VesselAttachmentType(string sql) =>
-            VesselAttachmentType(await Utils.R_(sql));
+            VesselAttachmentType(await Utils.V(sql));
         #endif
 
         public static List<VesselAttachmentType> VesselAttachmentType_X(string sql) =>
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.230.cs
         public static async Task<List<VesselClass>> VesselClass(string sql) =>
-            VesselClass(await Utils.R_(sql));
+            VesselClass(await Utils.V(sql));
         #endif
 
         public static List<VesselClass> VesselClass_X(string sql) =>
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.230.cs
         public static async Task<List<VesselClassification>> VesselClassification(string sql) =>
-            VesselClassification(await Utils.R_(sql));
+            VesselClassification(await Utils.V(sql));
         #endif
 
         public static List<VesselClassification> VesselClassification_X(string sql) =>
@@ -360,7 +360,7 @@ namespace ErpWeb.Services.Models
         #region VesselCrew
 
         public static async Task<List<VesselCrew>> VesselCrew(string sql) =>
-            VesselCrew(await Utils.R_(sql));
+            VesselCrew(await Utils.V(sql));
 
         public static List<VesselCrew> VesselCrew_X(string sql) =>
             VesselCrew(Utils.W(sql)); // sync
@@ -403,7 +403,7 @@ namespace ErpWeb.Services.Models
         #region VesselCrewCertification
 
         public static async Task<List<VesselCrewCertification>> VesselCrewCertification(string sql) =>
-            VesselCrewCertification(await Utils.R_(sql));
+            VesselCrewCertification(await Utils.V(sql));
 
         public static List<VesselCrewCertification> VesselCrewCertification_X(string sql) =>
             VesselCrewCertification(Utils.W(sql)); // sync
@@ -441,7 +441,7 @@ namespace ErpWeb.Services.Models
         #region VesselCrewCertificationAttachment
 
         public static async Task<List<VesselCrewCertificationAttachment>> VesselCrewCertificationAttachment(string sql) =>
-            VesselCrewCertificationAttachment(await Utils.R_(sql));
+            VesselCrewCertificationAttachment(await Utils.V(sql));
 
         public static List<VesselCrewCertificationAttachment> VesselCrewCertificationAttachment_X(string sql) =>
             VesselCrewCertificationAttachment(Utils.W(sql)); // sync
@@ -485,7 +485,7 @@ namespace ErpWeb.Services.Models
         #region VesselCrewCertificationAttachmentType
 
         public static async Task<List<VesselCrewCertificationAttachmentType>> VesselCrewCertificationAttachmentType(string sql) =>
-            VesselCrewCertificationAttachmentType(await Utils.R_(sql));
+            VesselCrewCertificationAttachmentType(await Utils.V(sql));
 
         public static List<VesselCrewCertificationAttachmentType> VesselCrewCertificationAttachmentType_X(string sql) =>
             VesselCrewCertificationAttachmentType(Utils.W(sql)); // sync
@@ -527,7 +527,7 @@ namespace ErpWeb.Services.Models
         /// VesselCrewQualification in another part of this partial class.
         /// </summary>
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string sql) =>
-            VesselCrewQualification(await Utils.R_(sql));
+            VesselCrewQualification(await Utils.V(sql));
 
         #endregion // VesselCrewQualification
     }

@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VesselEngine>> VesselEngine(string sql)
         {
-            using (SqlDataReader rdr = await Utils.WAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VesselFlag>> VesselFlag(string sql)
         {
-            using (SqlDataReader rdr = await Utils.WAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -481,7 +481,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VesselFlagAttachment>> VesselFlagAttachment(string sql)
         {
-            using (SqlDataReader rdr = await Utils.WAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtAddMerchantOut>> WsRmtAddMerchantOut(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.ExecRdrAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				#pragma warning disable 0162
 				// Yields a null list when no reader came back, and an empty list when the reader
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtBankEnquiryHdr>> WsRmtBankEnquiryHdr(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.ExecRdrAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				#pragma warning disable 0162
 				// A null result means no reader was produced. It is distinct from an empty list.
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtBankEnquiryIn>> WsRmtBankEnquiryIn(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.ExecRdrAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				#pragma warning disable 0162
 				if (rdr == null) return null;
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtBankEnquiryOut>> WsRmtBankEnquiryOut(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.ExecRdrAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				#pragma warning disable 0162
 				if (rdr == null) return null;
@@ -416,7 +416,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtBulkSendPaymentReqHdr>> WsRmtBulkSendPaymentReqHdr(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.ExecRdrAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				#pragma warning disable 0162
 				if (rdr == null) return null;
@@ -513,7 +513,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqIn(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.ExecRdrAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				#pragma warning disable 0162
 				if (rdr == null) return null;
@@ -606,7 +606,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetails(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.ExecRdrAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				#pragma warning disable 0162
 				if (rdr == null) return null;
@@ -718,7 +718,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtBulkSendPaymentReqOut>> WsRmtBulkSendPaymentReqOut(string sql)
 		{
-			using (var rdr = await ErpWeb.Services.MyCode.Utils.ExecRdrAsync(sql))
+			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
 			{
 				#pragma warning disable 0162
 				if (rdr == null) return null;

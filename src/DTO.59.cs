@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             // The reader from WsqlReaderA is handed straight to the mapper, which takes ownership
             // and disposes it. Only the query is awaited; the row mapping runs synchronously on
             // the continuation.
-            rdr = await MyCode.Utils.WsqlReaderA(sql);
+            rdr = await MyCode.Utils.V(sql);
 
             return DTO.WsSynenexUploadPmtSchIn(rdr);
         } //end-method: WsSynenexUploadPmtSchIn
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             System.Data.SqlClient.SqlDataReader rdr = null;
             // The reader is passed on without its own using block, because the mapper disposes it.
-            rdr = await MyCode.Utils.WsqlReaderA(sql);
+            rdr = await MyCode.Utils.V(sql);
 
             return DTO.PayerPayee(rdr);
         } //end-method: PayerPayee
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
         {
             System.Data.SqlClient.SqlDataReader rdr = null;
             // The mapper owns and disposes the reader returned here.
-            rdr = await MyCode.Utils.WsqlReaderA(sql);
+            rdr = await MyCode.Utils.V(sql);
 
             return DTO.PayerPayeeTrans(rdr);
         } //end-method: PayerPayeeTrans
@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models
         {
             System.Data.SqlClient.SqlDataReader rdr = null;
             // The mapper takes over disposal of this reader.
-            rdr = await MyCode.Utils.WsqlReaderA(sql);
+            rdr = await MyCode.Utils.V(sql);
 
             return DTO.PaymentGateway(rdr);
         } //end-method: PaymentGateway
@@ -387,7 +387,7 @@ namespace ErpWeb.Services.Models
         {
             System.Data.SqlClient.SqlDataReader rdr = null;
             // The mapper disposes the reader once mapping ends or fails.
-            rdr = await MyCode.Utils.WsqlReaderA(sql);
+            rdr = await MyCode.Utils.V(sql);
 
             return DTO.WsElvedorApi(rdr);
         } //end-method: WsElvedorApi
@@ -451,7 +451,7 @@ namespace ErpWeb.Services.Models
         {
             System.Data.SqlClient.SqlDataReader rdr = null;
             // Disposal of this reader is left to the mapper.
-            rdr = await MyCode.Utils.WsqlReaderA(sql);
+            rdr = await MyCode.Utils.V(sql);
 
             return DTO.WsElvedorApiUploadFile(rdr);
         } //end-method: WsElvedorApiUploadFile
@@ -523,7 +523,7 @@ namespace ErpWeb.Services.Models
             System.Data.SqlClient.SqlDataReader rdr = null;
             // WsElvedorApiUploadTrans(rdr) must accept ownership of this reader and dispose it, as the
             // other mappers in this class do.
-            rdr = await MyCode.Utils.WsqlReaderA(sql);
+            rdr = await MyCode.Utils.V(sql);
 
             return DTO.WsElvedorApiUploadTrans(rdr);
         } //end-method: WsElvedorApiUploadTrans

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<HealthInsurancePremium>> HealthInsurancePremium(string sql)
         {
-            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.ED(sql));
+            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.W(sql));
             // The reader overload takes over disposal of the reader.
             var res = HealthInsurancePremium(rdr);
             

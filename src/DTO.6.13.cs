@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeePromotions>> EmployeePromotions(string sql)
         {
             // The reader is disposed when this block ends.
-            using (SqlDataReader rdr = await Utils.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null stands for no reader, which is different from a query with no rows.
                 if (rdr == null) return null;

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
 
 		public static async Task<List<MeetingMinutes>> MeetingMinutes(string sql)
-        { return DTO.MeetingMinutes(await Utils.W_(sql)); }
+        { return DTO.MeetingMinutes(await Utils.V(sql)); }
 
         /// <summary>
         /// unawaited

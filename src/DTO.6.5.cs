@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             TalviniaApplication_X(
             string sql)
         {
-            var rdr = MyCode.Utils.QueryDB(sql);
+            var rdr = MyCode.Utils.W(sql);
             return TalviniaApplication(rdr);
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<WsZbSendRequestTrans>> WsZbSendRequestTrans(string sql)
         {
 
-            using (var rdr = await Utils.Reader(sql))
+            using (var rdr = await Utils.V(sql))
             {
 
                 // A null reader gives null. A request with no lines gives an empty list, so

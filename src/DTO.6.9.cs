@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async System.Threading.Tasks.Task<List<SharesForfeitureType>> SharesForfeitureType(string sql)
 		{
-				using (SqlDataReader rdr = await Utils.CommandReaderAsync(sql))
+				using (SqlDataReader rdr = await Utils.V(sql))
 				{
 					return SharesForfeitureType(rdr);
 				};

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MobileApp>> MobileApp(string sql)
         {
-            return MobileApp(await Utils.GetDataReaderBySql(sql));
+            return MobileApp(await Utils.V(sql));
         }
         /// <summary>
         /// Same mapping as the async overload, with the reader taken from Utils.W instead.
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<UserDeviceApp>> UserDeviceApp(string sql)
         {
-            return UserDeviceApp(await Utils.GetDataReaderBySql(sql));
+            return UserDeviceApp(await Utils.V(sql));
         }
         public static List<UserDeviceApp> UserDeviceApp_X(string sql)
         {
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsRmtFirsPmtHdr>> WsRmtFirsPmtHdr(string sql)
         {
-            return WsRmtFirsPmtHdr(await Utils.GetDataReaderBySql(sql));
+            return WsRmtFirsPmtHdr(await Utils.V(sql));
         }
         public static List<WsRmtFirsPmtHdr> WsRmtFirsPmtHdr_X(string sql)
         {
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsRmtFirsPmtIn>> WsRmtFirsPmtIn(string sql)
         {
-            return WsRmtFirsPmtIn(await Utils.GetDataReaderBySql(sql));
+            return WsRmtFirsPmtIn(await Utils.V(sql));
         }
         public static List<WsRmtFirsPmtIn> WsRmtFirsPmtIn_X(string sql)
         {
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PropertyOwnershipChange>> PropertyOwnershipChange(string sql)
         {
-            return PropertyOwnershipChange(await Utils.GetDataReaderBySql(sql));
+            return PropertyOwnershipChange(await Utils.V(sql));
         }
         public static List<PropertyOwnershipChange> PropertyOwnershipChange_X(string sql)
         {
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PropertyOwnershipChangeAttachment>> PropertyOwnershipChangeAttachment(string sql)
         {
-            return PropertyOwnershipChangeAttachment(await Utils.GetDataReaderBySql(sql));
+            return PropertyOwnershipChangeAttachment(await Utils.V(sql));
         }
         public static List<PropertyOwnershipChangeAttachment> PropertyOwnershipChangeAttachment_X(string sql)
         {
@@ -352,7 +352,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PropertyOwnershipChangeAttachmentType>> PropertyOwnershipChangeAttachmentType(string sql)
         {
-            return PropertyOwnershipChangeAttachmentType(await Utils.GetDataReaderBySql(sql));
+            return PropertyOwnershipChangeAttachmentType(await Utils.V(sql));
         }
         public static List<PropertyOwnershipChangeAttachmentType> PropertyOwnershipChangeAttachmentType_X(string sql)
         {
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PropertyOwnershipChangeProcessing>> PropertyOwnershipChangeProcessing(string sql)
         {
-            return PropertyOwnershipChangeProcessing(await Utils.GetDataReaderBySql(sql));
+            return PropertyOwnershipChangeProcessing(await Utils.V(sql));
         }
         public static List<PropertyOwnershipChangeProcessing> PropertyOwnershipChangeProcessing_X(string sql)
         {
@@ -449,7 +449,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingAction(string sql)
         {
-            return PropertyOwnershipChangeProcessingAction(await Utils.GetDataReaderBySql(sql));
+            return PropertyOwnershipChangeProcessingAction(await Utils.V(sql));
         }
         public static List<PropertyOwnershipChangeProcessingAction> PropertyOwnershipChangeProcessingAction_X(string sql)
         {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         static public async Task<List<PropertyOwnershipChangeProcessingException>> PropertyOwnershipChangeProcessingException(string sql)
         {
-            return PropertyOwnershipChangeProcessingException(await Utils.Read(sql));
+            return PropertyOwnershipChangeProcessingException(await Utils.V(sql));
         }
         /// <summary>
         /// This is the synchronous counterpart. It gets its reader from Utils.W but maps rows with
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<PayrollManager>> PayrollManager(string sql)
         {
-            return PayrollManager(await Utils.Read(sql));
+            return PayrollManager(await Utils.V(sql));
         }
         static public List<PayrollManager> PayrollManager_X(string sql)
         {
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<ClientServiceManager>> ClientServiceManager(string sql)
         {
-            return ClientServiceManager(await Utils.Read(sql));
+            return ClientServiceManager(await Utils.V(sql));
         }
         static public List<ClientServiceManager> ClientServiceManager_X(string sql)
         {
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<ServiceMenu>> ServiceMenu(string sql)
         {
-            return ServiceMenu(await Utils.Read(sql));
+            return ServiceMenu(await Utils.V(sql));
         }
         static public List<ServiceMenu> ServiceMenu_X(string sql)
         {
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<SmsLog>> SmsLog(string sql)
         {
-            return SmsLog(await Utils.Read(sql));
+            return SmsLog(await Utils.V(sql));
         }
         static public List<SmsLog> SmsLog_X(string sql)
         {
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<WsElvedorTransactionRequery>> WsElvedorTransactionRequery(string sql)
         {
-            return WsElvedorTransactionRequery(await Utils.Read(sql));
+            return WsElvedorTransactionRequery(await Utils.V(sql));
         }
         static public List<WsElvedorTransactionRequery> WsElvedorTransactionRequery_X(string sql)
         {
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<WsElvedorUploadFileToken>> WsElvedorUploadFileToken(string sql)
         {
-            return WsElvedorUploadFileToken(await Utils.Read(sql));
+            return WsElvedorUploadFileToken(await Utils.V(sql));
         }
         static public List<WsElvedorUploadFileToken> WsElvedorUploadFileToken_X(string sql)
         {
@@ -345,7 +345,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans(string sql)
         {
-            return WsElvedorUploadFileTokenTrans(await Utils.Read(sql));
+            return WsElvedorUploadFileTokenTrans(await Utils.V(sql));
         }
         static public List<WsElvedorUploadFileTokenTrans> WsElvedorUploadFileTokenTrans_X(string sql)
         {
@@ -394,7 +394,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<WsElvedorValidateToken>> WsElvedorValidateToken(string sql)
         {
-            return WsElvedorValidateToken(await Utils.Read(sql));
+            return WsElvedorValidateToken(await Utils.V(sql));
         }
         static public List<WsElvedorValidateToken> WsElvedorValidateToken_X(string sql)
         {
@@ -451,7 +451,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         static public async Task<List<DataChangeRequest>> DataChangeRequest(string sql)
         {
-            return DataChangeRequest(await Utils.Read(sql));
+            return DataChangeRequest(await Utils.V(sql));
         }
         /// <summary>
         /// This is the synchronous form. It uses Utils.W and the same mapper as the async overload.

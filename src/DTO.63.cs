@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DataChangeRequestAttachment>> DataChangeRequestAttachment(string sql)
         {
             // If Utils.Execute yields null, the result here is null, not an empty list.
-            return DataChangeRequestAttachment(await Utils.Execute(sql));
+            return DataChangeRequestAttachment(await Utils.V(sql));
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DataChangeRequestAttachmentType>> DataChangeRequestAttachmentType(string sql)
         {
-            return DataChangeRequestAttachmentType(await Utils.Execute(sql));
+            return DataChangeRequestAttachmentType(await Utils.V(sql));
         }
 
         public static List<DataChangeRequestAttachmentType> DataChangeRequestAttachmentType_X(string sql)
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DataChangeRequestProcessing>> DataChangeRequestProcessing(string sql)
         {
-            return DataChangeRequestProcessing(await Utils.Execute(sql));
+            return DataChangeRequestProcessing(await Utils.V(sql));
         }
 
         public static List<DataChangeRequestProcessing> DataChangeRequestProcessing_X(string sql)
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DataChangeRequestProcessingAction>> DataChangeRequestProcessingAction(string sql)
         {
-            return DataChangeRequestProcessingAction(await Utils.Execute(sql));
+            return DataChangeRequestProcessingAction(await Utils.V(sql));
         }
 
         public static List<DataChangeRequestProcessingAction> DataChangeRequestProcessingAction_X(string sql)
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DataChangeRequestProcessingException>> DataChangeRequestProcessingException(string sql)
         {
-            return DataChangeRequestProcessingException(await Utils.Execute(sql));
+            return DataChangeRequestProcessingException(await Utils.V(sql));
         }
 
         public static List<DataChangeRequestProcessingException> DataChangeRequestProcessingException_X(string sql)
@@ -317,7 +317,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SubscriptionFeatures>> SubscriptionFeatures(string sql)
         {
-            return SubscriptionFeatures(await Utils.Execute(sql));
+            return SubscriptionFeatures(await Utils.V(sql));
         }
 
         public static List<SubscriptionFeatures> SubscriptionFeatures_X(string sql)
@@ -365,7 +365,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SubscriptionPayment>> SubscriptionPayment(string sql)
         {
-            return SubscriptionPayment(await Utils.Execute(sql));
+            return SubscriptionPayment(await Utils.V(sql));
         }
 
         public static List<SubscriptionPayment> SubscriptionPayment_X(string sql)
@@ -416,7 +416,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SubscriptionPricing>> SubscriptionPricing(string sql)
         {
-            return SubscriptionPricing(await Utils.Execute(sql));
+            return SubscriptionPricing(await Utils.V(sql));
         }
 
         public static List<SubscriptionPricing> SubscriptionPricing_X(string sql)
@@ -473,7 +473,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<SubscriptionService>> SubscriptionService(string sql)
         {
-            return SubscriptionService(await Utils.Execute(sql));
+            return SubscriptionService(await Utils.V(sql));
         }
 
         public static List<SubscriptionService> SubscriptionService_X(string sql)

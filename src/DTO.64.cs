@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static List<SubscriptionServiceFeatures> SubscriptionServiceFeatures_X(string sql)
         {
-            return SubscriptionServiceFeatures(Utils.DBGiveScrambledData(sql));
+            return SubscriptionServiceFeatures(Utils.W(sql));
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
         public static List<SubscriptionSubscribers> SubscriptionSubscribers_X(string sql)
         {
-            return SubscriptionSubscribers(Utils.DBGiveScrambledData(sql));
+            return SubscriptionSubscribers(Utils.W(sql));
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 
         public static List<CollectionType> CollectionType_X(string sql)
         {
-            return CollectionType(Utils.DBGiveScrambledData(sql));
+            return CollectionType(Utils.W(sql));
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 
         public static List<ExpectedFunding> ExpectedFunding_X(string sql)
         {
-            return ExpectedFunding(Utils.DBGiveScrambledData(sql));
+            return ExpectedFunding(Utils.W(sql));
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
 
         public static List<NfcCollection> NfcCollection_X(string sql)
         {
-            return NfcCollection(Utils.DBGiveScrambledData(sql));
+            return NfcCollection(Utils.W(sql));
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace ErpWeb.Services.Models
 
         public static List<NfcCollector> NfcCollector_X(string sql)
         {
-            return NfcCollector(Utils.DBGiveScrambledData(sql));
+            return NfcCollector(Utils.W(sql));
         }
 
         /// <summary>
@@ -395,7 +395,7 @@ namespace ErpWeb.Services.Models
 
         public static List<UserDeviceNotice> UserDeviceNotice_X(string sql)
         {
-            return UserDeviceNotice(Utils.DBGiveScrambledData(sql));
+            return UserDeviceNotice(Utils.W(sql));
         }
 
         /// <summary>
@@ -453,7 +453,7 @@ namespace ErpWeb.Services.Models
 
         public static List<CmsClient> CmsClient_X(string sql)
         {
-            return CmsClient(Utils.DBGiveScrambledData(sql));
+            return CmsClient(Utils.W(sql));
         }
 
         /// <summary>
@@ -501,7 +501,7 @@ namespace ErpWeb.Services.Models
 
         public static List<CmsFile> CmsFile_X(string sql)
         {
-            return CmsFile(Utils.DBGiveScrambledData(sql));
+            return CmsFile(Utils.W(sql));
         }
 
         /// <summary>
@@ -557,7 +557,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static List<CmsHtml> CmsHtml_X(string sql)
         {
-            return CmsHtml(Utils.DBGiveScrambledData(sql));
+            return CmsHtml(Utils.W(sql));
         }
 
     }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<HealthInsuranceSubscription>> HealthInsuranceSubscription(string sql)
         {
-            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.ED(sql));
+            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.W(sql));
             // From here on the reader belongs to the overload, which disposes it.
             var res = HealthInsuranceSubscription(rdr);
             

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<TaxableItemRate>> TaxableItemRate(string sql)
 		{
-			using (SqlDataReader rdr = await Utils.CreateDataReader(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return DTO.TaxableItemRate(rdr);
 		}
 		

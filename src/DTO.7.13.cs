@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeQueries>> EmployeeQueries(string sql)
         {
             // The reader is disposed when this block ends.
-            using (SqlDataReader rdr = await Utils.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Callers must handle null separately from an empty list.
                 if (rdr == null) return null;

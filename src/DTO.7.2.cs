@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
 
 		public static async Task<List<MeetingParticipants>> MeetingParticipants(string sql)
-        { return DTO.MeetingParticipants(await Utils.W_(sql)); }
+        { return DTO.MeetingParticipants(await Utils.V(sql)); }
 
         /// <summary>
         /// unawaited

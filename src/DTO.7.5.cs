@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             TalviniaApplicationAttachment_X(
             string sql)
         {
-            var rdr = MyCode.Utils.QueryDB(sql);
+            var rdr = MyCode.Utils.W(sql);
             return TalviniaApplicationAttachment(rdr);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<WsZbSendRequestUser>> WsZbSendRequestUser(string sql)
         {
 
-            using (var rdr = await Utils.Reader(sql))
+            using (var rdr = await Utils.V(sql))
             {
 
                 // Null reader gives null. No matching rows gives an empty list.

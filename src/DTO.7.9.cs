@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async System.Threading.Tasks.Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture(string sql)
 		{
-				using (SqlDataReader rdr = await Utils.CommandReaderAsync(sql))
+				using (SqlDataReader rdr = await Utils.V(sql))
 				{
 					return CacCapitalAllotmentForfeiture(rdr);
 				};

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models {
         /// Only the fetch is awaited. Mapping then runs synchronously on the awaited reader, so a
         /// large result set is read row by row without yielding.
         /// </summary>
-        public static async System.Threading.Tasks.Task<List<SelectionRows>> SelectionRows(string sql) { return SelectionRows(await Utils.R(sql)); }
+        public static async System.Threading.Tasks.Task<List<SelectionRows>> SelectionRows(string sql) { return SelectionRows(await Utils.V(sql)); }
         /// <summary>
         /// Synchronous variant using Utils.W. It shares the same mapper, so both paths give the
         /// same null or empty results.
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Async and sync loaders share the mapper below, so any mapping change applies to both.
         /// </summary>
-        public static async System.Threading.Tasks.Task<List<PaymentGatewayRole>> PaymentGatewayRole(string sql) { return PaymentGatewayRole(await Utils.R(sql)); }
+        public static async System.Threading.Tasks.Task<List<PaymentGatewayRole>> PaymentGatewayRole(string sql) { return PaymentGatewayRole(await Utils.V(sql)); }
         public static List<PaymentGatewayRole> PaymentGatewayRole_X(string sql) { return PaymentGatewayRole(Utils.W(sql)); }
         /// <summary>
         /// Same pattern as SelectionRows: null reader gives null, the reader is disposed on return,
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
-        public static async System.Threading.Tasks.Task<List<WsWrittenApi>> WsWrittenApi(string sql) { return WsWrittenApi(await Utils.R(sql)); }
+        public static async System.Threading.Tasks.Task<List<WsWrittenApi>> WsWrittenApi(string sql) { return WsWrittenApi(await Utils.V(sql)); }
         public static List<WsWrittenApi> WsWrittenApi_X(string sql) { return WsWrittenApi(Utils.W(sql)); }
         /// <summary>
         /// Same pattern as SelectionRows. All text columns fall back to an empty string, so a
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Async and sync loaders share the mapper below, so any mapping change applies to both.
         /// </summary>
-        public static async System.Threading.Tasks.Task<List<WsWrittenPayment>> WsWrittenPayment(string sql) { return WsWrittenPayment(await Utils.R(sql)); }
+        public static async System.Threading.Tasks.Task<List<WsWrittenPayment>> WsWrittenPayment(string sql) { return WsWrittenPayment(await Utils.V(sql)); }
         public static List<WsWrittenPayment> WsWrittenPayment_X(string sql) { return WsWrittenPayment(Utils.W(sql)); }
         /// <summary>
         /// Same pattern as SelectionRows. WsWrittenApiFK and SenderFK are required and default to
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models {
             }
         }
         #endif
-        public static async System.Threading.Tasks.Task<List<WsWrittenPaymentTrans>> WsWrittenPaymentTrans(string sql) { return WsWrittenPaymentTrans(await Utils.R(sql)); }
+        public static async System.Threading.Tasks.Task<List<WsWrittenPaymentTrans>> WsWrittenPaymentTrans(string sql) { return WsWrittenPaymentTrans(await Utils.V(sql)); }
         public static List<WsWrittenPaymentTrans> WsWrittenPaymentTrans_X(string sql) { return WsWrittenPaymentTrans(Utils.W(sql)); }
         /// <summary>
         /// Same pattern as SelectionRows. Each row is one transaction line tied to a
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models {
         }
         #endif
         #if REPEAT // built in DTO.245.cs
-        public static async System.Threading.Tasks.Task<List<PhoneLogCall>> PhoneLogCall(string sql) { return PhoneLogCall(await Utils.R(sql)); }
+        public static async System.Threading.Tasks.Task<List<PhoneLogCall>> PhoneLogCall(string sql) { return PhoneLogCall(await Utils.V(sql)); }
         #endif
         public static List<PhoneLogCall> PhoneLogCall_X(string sql) { return PhoneLogCall(Utils.W(sql)); }
         /// <summary>
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models {
         }
         #endif
         #if REPEAT // built in DTO.245.cs
-        public static async System.Threading.Tasks.Task<List<PhoneLogSms>> PhoneLogSms(string sql) { return PhoneLogSms(await Utils.R(sql)); }
+        public static async System.Threading.Tasks.Task<List<PhoneLogSms>> PhoneLogSms(string sql) { return PhoneLogSms(await Utils.V(sql)); }
         #endif
         public static List<PhoneLogSms> PhoneLogSms_X(string sql) { return PhoneLogSms(Utils.W(sql)); }
         /// <summary>
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models {
             }
         }
         #if REPEAT // built in DTO.245.cs
-        public static async System.Threading.Tasks.Task<List<WsSynenexAccountBalance>> WsSynenexAccountBalance(string sql) { return WsSynenexAccountBalance(await Utils.R(sql)); }
+        public static async System.Threading.Tasks.Task<List<WsSynenexAccountBalance>> WsSynenexAccountBalance(string sql) { return WsSynenexAccountBalance(await Utils.V(sql)); }
         #endif
         public static List<WsSynenexAccountBalance> WsSynenexAccountBalance_X(string sql) { return WsSynenexAccountBalance(Utils.W(sql)); }
         /// <summary>
@@ -362,7 +362,7 @@ namespace ErpWeb.Services.Models {
         /// the SqlDataReader overload of the same name.
         /// </summary>
         #if REPEAT // built in DTO.245.cs
-        public static async System.Threading.Tasks.Task<List<WsSynenexAccountBalanceTrans>> WsSynenexAccountBalanceTrans(string sql) { return WsSynenexAccountBalanceTrans(await Utils.R(sql)); }
+        public static async System.Threading.Tasks.Task<List<WsSynenexAccountBalanceTrans>> WsSynenexAccountBalanceTrans(string sql) { return WsSynenexAccountBalanceTrans(await Utils.V(sql)); }
         #endif
         /// <summary>
         /// Synchronous variant through Utils.W, feeding the same overload as the async loader.

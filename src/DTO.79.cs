@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             // finished result is wrapped in a task, so this is neither cancellable nor
             // asynchronous I/O.
             TaskCompletionSource<List<CacSharesTransfer>> tcs = new TaskCompletionSource<List<CacSharesTransfer>>();
-            tcs.SetResult(DTO.CacSharesTransfer(Utils.GetReader(sql)));
+            tcs.SetResult(DTO.CacSharesTransfer(Utils.W(sql)));
             return tcs.Task;
         }
         #endif
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static List<CacSharesTransfer> CacSharesTransfer_X(string sql)
         {
-            return DTO.CacSharesTransfer(Utils.GetReader(sql));
+            return DTO.CacSharesTransfer(Utils.W(sql));
         }
         /// <summary>
         /// This maps share-transfer rows. Null reader gives null, no rows give an empty list, and
@@ -132,12 +132,12 @@ namespace ErpWeb.Services.Models
         public static Task<List<LienType>> LienType(string sql)
         {
             TaskCompletionSource<List<LienType>> tcs = new TaskCompletionSource<List<LienType>>();
-            tcs.SetResult(DTO.LienType(Utils.GetReader(sql)));
+            tcs.SetResult(DTO.LienType(Utils.W(sql)));
             return tcs.Task;
         }
         public static List<LienType> LienType_X(string sql)
         {
-            return DTO.LienType(Utils.GetReader(sql));
+            return DTO.LienType(Utils.W(sql));
         }
         /// <summary>
         /// Lien type rows carry no SysRef column. Unlike the other mappers, this one does not need
@@ -177,12 +177,12 @@ namespace ErpWeb.Services.Models
         public static Task<List<PayrollPaymentInstruction>> PayrollPaymentInstruction(string sql)
         {
             TaskCompletionSource<List<PayrollPaymentInstruction>> tcs = new TaskCompletionSource<List<PayrollPaymentInstruction>>();
-            tcs.SetResult(DTO.PayrollPaymentInstruction(Utils.GetReader(sql)));
+            tcs.SetResult(DTO.PayrollPaymentInstruction(Utils.W(sql)));
             return tcs.Task;
         }
         public static List<PayrollPaymentInstruction> PayrollPaymentInstruction_X(string sql)
         {
-            return DTO.PayrollPaymentInstruction(Utils.GetReader(sql));
+            return DTO.PayrollPaymentInstruction(Utils.W(sql));
         }
         /// <summary>
         /// PaymentEndDate is nullable while PaymentStartDate is not. A row with no end date maps to
@@ -237,12 +237,12 @@ namespace ErpWeb.Services.Models
         public static Task<List<CacNameReservation>> CacNameReservation(string sql)
         {
             TaskCompletionSource<List<CacNameReservation>> tcs = new TaskCompletionSource<List<CacNameReservation>>();
-            tcs.SetResult(DTO.CacNameReservation(Utils.GetReader(sql)));
+            tcs.SetResult(DTO.CacNameReservation(Utils.W(sql)));
             return tcs.Task;
         }
         public static List<CacNameReservation> CacNameReservation_X(string sql)
         {
-            return DTO.CacNameReservation(Utils.GetReader(sql));
+            return DTO.CacNameReservation(Utils.W(sql));
         }
         public static List<CacNameReservation> CacNameReservation(SqlDataReader rdr)
         {
@@ -284,12 +284,12 @@ namespace ErpWeb.Services.Models
         public static Task<List<CacNameReservationAppn>> CacNameReservationAppn(string sql)
         {
             TaskCompletionSource<List<CacNameReservationAppn>> tcs = new TaskCompletionSource<List<CacNameReservationAppn>>();
-            tcs.SetResult(DTO.CacNameReservationAppn(Utils.GetReader(sql)));
+            tcs.SetResult(DTO.CacNameReservationAppn(Utils.W(sql)));
             return tcs.Task;
         }
         public static List<CacNameReservationAppn> CacNameReservationAppn_X(string sql)
         {
-            return DTO.CacNameReservationAppn(Utils.GetReader(sql));
+            return DTO.CacNameReservationAppn(Utils.W(sql));
         }
         public static List<CacNameReservationAppn> CacNameReservationAppn(SqlDataReader rdr)
         {
@@ -331,12 +331,12 @@ namespace ErpWeb.Services.Models
         public static Task<List<CacNameReservationAppnProcessing>> CacNameReservationAppnProcessing(string sql)
         {
             TaskCompletionSource<List<CacNameReservationAppnProcessing>> tcs = new TaskCompletionSource<List<CacNameReservationAppnProcessing>>();
-            tcs.SetResult(DTO.CacNameReservationAppnProcessing(Utils.GetReader(sql)));
+            tcs.SetResult(DTO.CacNameReservationAppnProcessing(Utils.W(sql)));
             return tcs.Task;
         }
         public static List<CacNameReservationAppnProcessing> CacNameReservationAppnProcessing_X(string sql)
         {
-            return DTO.CacNameReservationAppnProcessing(Utils.GetReader(sql));
+            return DTO.CacNameReservationAppnProcessing(Utils.W(sql));
         }
         public static List<CacNameReservationAppnProcessing> CacNameReservationAppnProcessing(SqlDataReader rdr)
         {
@@ -380,12 +380,12 @@ namespace ErpWeb.Services.Models
         public static Task<List<CacNameReservationAppnProcessingAction>> CacNameReservationAppnProcessingAction(string sql)
         {
             TaskCompletionSource<List<CacNameReservationAppnProcessingAction>> tcs = new TaskCompletionSource<List<CacNameReservationAppnProcessingAction>>();
-            tcs.SetResult(DTO.CacNameReservationAppnProcessingAction(Utils.GetReader(sql)));
+            tcs.SetResult(DTO.CacNameReservationAppnProcessingAction(Utils.W(sql)));
             return tcs.Task;
         }
         public static List<CacNameReservationAppnProcessingAction> CacNameReservationAppnProcessingAction_X(string sql)
         {
-            return DTO.CacNameReservationAppnProcessingAction(Utils.GetReader(sql));
+            return DTO.CacNameReservationAppnProcessingAction(Utils.W(sql));
         }
         public static List<CacNameReservationAppnProcessingAction> CacNameReservationAppnProcessingAction(SqlDataReader rdr)
         {
@@ -432,12 +432,12 @@ namespace ErpWeb.Services.Models
         public static Task<List<CacNameReservationAppnProcessingException>> CacNameReservationAppnProcessingException(string sql)
         {
             TaskCompletionSource<List<CacNameReservationAppnProcessingException>> tcs = new TaskCompletionSource<List<CacNameReservationAppnProcessingException>>();
-            tcs.SetResult(DTO.CacNameReservationAppnProcessingException(Utils.GetReader(sql)));
+            tcs.SetResult(DTO.CacNameReservationAppnProcessingException(Utils.W(sql)));
             return tcs.Task;
         }
         public static List<CacNameReservationAppnProcessingException> CacNameReservationAppnProcessingException_X(string sql)
         {
-            return DTO.CacNameReservationAppnProcessingException(Utils.GetReader(sql));
+            return DTO.CacNameReservationAppnProcessingException(Utils.W(sql));
         }
         public static List<CacNameReservationAppnProcessingException> CacNameReservationAppnProcessingException(SqlDataReader rdr)
         {
@@ -482,12 +482,12 @@ namespace ErpWeb.Services.Models
         public static Task<List<CacRegistrationAppn>> CacRegistrationAppn(string sql)
         {
             TaskCompletionSource<List<CacRegistrationAppn>> tcs = new TaskCompletionSource<List<CacRegistrationAppn>>();
-            tcs.SetResult(DTO.CacRegistrationAppn(Utils.GetReader(sql)));
+            tcs.SetResult(DTO.CacRegistrationAppn(Utils.W(sql)));
             return tcs.Task;
         }
         public static List<CacRegistrationAppn> CacRegistrationAppn_X(string sql)
         {
-            return DTO.CacRegistrationAppn(Utils.GetReader(sql));
+            return DTO.CacRegistrationAppn(Utils.W(sql));
         }
         public static List<CacRegistrationAppn> CacRegistrationAppn(SqlDataReader rdr)
         {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<HealthInsuranceHospital>> HealthInsuranceHospital(string sql)
         {
-            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.ED(sql));
+            SqlDataReader rdr = await Task.Run(()=> MyCode.Utils.W(sql));
             // The overload disposes the reader after mapping it.
             var res = HealthInsuranceHospital(rdr);
             

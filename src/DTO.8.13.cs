@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeRelatives>> EmployeeRelatives(string sql)
         {
             // The reader is disposed when this block ends.
-            using (SqlDataReader rdr = await Utils.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null means no reader, and an empty list means no relatives were returned.
                 if (rdr == null) return null;

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in DTO.6.3.cs
         public static async Task<List<VehicleLicenseAttachment>> VehicleLicenseAttachment(string query) {
             // Map
-            var reader = await ErpWeb.Services.MyCode.Utils.ReadAsync(query);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(query);
             return VehicleLicenseAttachment(reader);
         }
         #endif

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         { return DTO.MeetingToDos(Utils.W(sql)); }
 
 		public static async Task<List<MeetingToDos>> MeetingToDos(string sql)
-        { return DTO.MeetingToDos(await Utils.W_(sql)); }
+        { return DTO.MeetingToDos(await Utils.V(sql)); }
 
 				 public static List<MeetingToDos> MeetingToDos(SqlDataReader rdr)
         {

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<UserDeviceToken>> UserDeviceToken(string sql)
         {
 
-            using (var rdr = await Utils.Reader(sql))
+            using (var rdr = await Utils.V(sql))
             {
 
                 // Null reader gives null. No tokens gives an empty list.

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async System.Threading.Tasks.Task<List<ChatUserAttachment>> ChatUserAttachment(string sql)
 		{
-				using (SqlDataReader rdr = await Utils.CommandReaderAsync(sql))
+				using (SqlDataReader rdr = await Utils.V(sql))
 				{
 					return ChatUserAttachment(rdr);
 				};

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BillItemDiscount>> BillItemDiscount(String sql)
         {
-            return BillItemDiscount(await Utils.WAsync(sql));
+            return BillItemDiscount(await Utils.V(sql));
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<InvoiceRequestLpo>> InvoiceRequestLpo(String sql)
         {
-            return InvoiceRequestLpo(await Utils.WAsync(sql));
+            return InvoiceRequestLpo(await Utils.V(sql));
         }
 
         public static List<InvoiceRequestLpo> InvoiceRequestLpo_X(String sql)
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(String sql)
         {
-            return InvoiceRequestLpoAttachment(await Utils.WAsync(sql));
+            return InvoiceRequestLpoAttachment(await Utils.V(sql));
         }
 
         public static List<InvoiceRequestLpoAttachment> InvoiceRequestLpoAttachment_X(String sql)
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InvoiceRequestLpoAttachmentType>> InvoiceRequestLpoAttachmentType(String sql)
         {
-            return InvoiceRequestLpoAttachmentType(await Utils.WAsync(sql));
+            return InvoiceRequestLpoAttachmentType(await Utils.V(sql));
         }
 
         public static List<InvoiceRequestLpoAttachmentType> InvoiceRequestLpoAttachmentType_X(String sql)
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InvoiceRequestQuotesRanking>> InvoiceRequestQuotesRanking(String sql)
         {
-            return InvoiceRequestQuotesRanking(await Utils.WAsync(sql));
+            return InvoiceRequestQuotesRanking(await Utils.V(sql));
         }
 
         public static List<InvoiceRequestQuotesRanking> InvoiceRequestQuotesRanking_X(String sql)
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PaymentCheckout>> PaymentCheckout(String sql)
         {
-            return PaymentCheckout(await Utils.WAsync(sql));
+            return PaymentCheckout(await Utils.V(sql));
         }
 
         public static List<PaymentCheckout> PaymentCheckout_X(String sql)
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxableTransaction>> TaxableTransaction(String sql)
         {
-            return TaxableTransaction(await Utils.WAsync(sql));
+            return TaxableTransaction(await Utils.V(sql));
         }
 
         public static List<TaxableTransaction> TaxableTransaction_X(String sql)
@@ -353,7 +353,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxableTransactionAuthority>> TaxableTransactionAuthority(String sql)
         {
-            return TaxableTransactionAuthority(await Utils.WAsync(sql));
+            return TaxableTransactionAuthority(await Utils.V(sql));
         }
 
         public static List<TaxableTransactionAuthority> TaxableTransactionAuthority_X(String sql)
@@ -392,7 +392,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxResidency>> TaxResidency(String sql)
         {
-            return TaxResidency(await Utils.WAsync(sql));
+            return TaxResidency(await Utils.V(sql));
         }
 
         public static List<TaxResidency> TaxResidency_X(String sql)
@@ -437,7 +437,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BillDeliveryType>> BillDeliveryType(String sql)
         {
-            return BillDeliveryType(await Utils.WAsync(sql));
+            return BillDeliveryType(await Utils.V(sql));
         }
     }
 }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             // A using block accepts a null reader and simply skips Dispose, which is why the null
             // check can sit inside it.
-            using (SqlDataReader rdr = await MyCode.Utils.R(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<CacRegistrationAppnAttachment> oData = new List<CacRegistrationAppnAttachment>();
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CacRegistrationAppnAttachmentType>> CacRegistrationAppnAttachmentType(string sql)
         {
-            using (SqlDataReader rdr = await MyCode.Utils.R(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<CacRegistrationAppnAttachmentType> oData = new List<CacRegistrationAppnAttachmentType>();
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CacRegistrationAppnProcessing>> CacRegistrationAppnProcessing(string sql)
         {
-            using (SqlDataReader rdr = await MyCode.Utils.R(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<CacRegistrationAppnProcessing> oData = new List<CacRegistrationAppnProcessing>();
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CacRegistrationAppnProcessingAction>> CacRegistrationAppnProcessingAction(string sql)
         {
-            using (SqlDataReader rdr = await MyCode.Utils.R(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<CacRegistrationAppnProcessingAction> oData = new List<CacRegistrationAppnProcessingAction>();
@@ -355,7 +355,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CacRegistrationAppnProcessingException>> CacRegistrationAppnProcessingException(string sql)
         {
-            using (SqlDataReader rdr = await MyCode.Utils.R(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<CacRegistrationAppnProcessingException> oData = new List<CacRegistrationAppnProcessingException>();
@@ -435,7 +435,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<InvoiceItemDeductionBeneficiary>> InvoiceItemDeductionBeneficiary(string sql)
         {
-            using (SqlDataReader rdr = await MyCode.Utils.R(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<InvoiceItemDeductionBeneficiary> oData = new List<InvoiceItemDeductionBeneficiary>();
@@ -529,7 +529,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<InvoicePaymentInstruction>> InvoicePaymentInstruction(string sql)
         {
-            using (SqlDataReader rdr = await MyCode.Utils.R(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<InvoicePaymentInstruction> oData = new List<InvoicePaymentInstruction>();
@@ -626,7 +626,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiary(string sql)
         {
-            using (SqlDataReader rdr = await MyCode.Utils.R(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<PayItemDeductionBeneficiary> oData = new List<PayItemDeductionBeneficiary>();
@@ -722,7 +722,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsStanbicAccountBalance>> WsStanbicAccountBalance(string sql)
         {
-            using (SqlDataReader rdr = await MyCode.Utils.R(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<WsStanbicAccountBalance> oData = new List<WsStanbicAccountBalance>();

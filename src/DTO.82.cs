@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         /// continuation, using the blocking Read loop.
         /// </summary>
         public static async Task<List<WsUnityApi>> WsUnityApi(string sql)
-        { SqlDataReader rdr = await Utils.GetReader(sql); return WsUnityApi(rdr); }
+        { SqlDataReader rdr = await Utils.V(sql); return WsUnityApi(rdr); }
         /// <summary>
         /// Blocking form of the same query. It shares the row mapping with the awaitable form, so
         /// both return identical records for the same SQL.
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         /// part of it.
         /// </summary>
         public static async Task<List<WsZbCibUploadService>> WsZbCibUploadService(string sql)
-        { SqlDataReader rdr = await Utils.GetReader(sql); return WsZbCibUploadService(rdr); }
+        { SqlDataReader rdr = await Utils.V(sql); return WsZbCibUploadService(rdr); }
         public static List<WsZbCibUploadService> WsZbCibUploadService_X(string sql)
         { return WsZbCibUploadService(Utils.W(sql)); }
         /// <summary>
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         /// Awaitable fetch of the transaction lines under an upload header.
         /// </summary>
         public static async Task<List<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTrans(string sql)
-        { SqlDataReader rdr = await Utils.GetReader(sql); return WsZbCibUploadServiceTrans(rdr); }
+        { SqlDataReader rdr = await Utils.V(sql); return WsZbCibUploadServiceTrans(rdr); }
         public static List<WsZbCibUploadServiceTrans> WsZbCibUploadServiceTrans_X(string sql)
         { return WsZbCibUploadServiceTrans(Utils.W(sql)); }
         /// <summary>
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         /// Awaitable fetch of salary scale rows.
         /// </summary>
         public static async Task<List<PaySalaryScale>> PaySalaryScale(string sql)
-        { SqlDataReader rdr = await Utils.GetReader(sql); return PaySalaryScale(rdr); }
+        { SqlDataReader rdr = await Utils.V(sql); return PaySalaryScale(rdr); }
         public static List<PaySalaryScale> PaySalaryScale_X(string sql)
         { return PaySalaryScale(Utils.W(sql)); }
         /// <summary>
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         /// Awaitable fetch of API settings rows.
         /// </summary>
         public static async Task<List<WsCalrariaApi>> WsCalrariaApi(string sql)
-        { SqlDataReader rdr = await Utils.GetReader(sql); return WsCalrariaApi(rdr); }
+        { SqlDataReader rdr = await Utils.V(sql); return WsCalrariaApi(rdr); }
         public static List<WsCalrariaApi> WsCalrariaApi_X(string sql)
         { return WsCalrariaApi(Utils.W(sql)); }
         /// <summary>
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         /// Awaitable fetch of balance request rows.
         /// </summary>
         public static async Task<List<WsCalrariaGetBalance>> WsCalrariaGetBalance(string sql)
-        { SqlDataReader rdr = await Utils.GetReader(sql); return WsCalrariaGetBalance(rdr); }
+        { SqlDataReader rdr = await Utils.V(sql); return WsCalrariaGetBalance(rdr); }
         public static List<WsCalrariaGetBalance> WsCalrariaGetBalance_X(string sql)
         { return WsCalrariaGetBalance(Utils.W(sql)); }
         /// <summary>
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         /// Awaitable fetch of statement request rows.
         /// </summary>
         public static async Task<List<WsCalrariaGetStatement>> WsCalrariaGetStatement(string sql)
-        { SqlDataReader rdr = await Utils.GetReader(sql); return WsCalrariaGetStatement(rdr); }
+        { SqlDataReader rdr = await Utils.V(sql); return WsCalrariaGetStatement(rdr); }
         public static List<WsCalrariaGetStatement> WsCalrariaGetStatement_X(string sql)
         { return WsCalrariaGetStatement(Utils.W(sql)); }
         /// <summary>
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         /// entities.
         /// </summary>
         public static async Task<List<WsCalrariaGetStatementTrans>> WsCalrariaGetStatementTrans(string sql)
-        { SqlDataReader rdr = await Utils.GetReader(sql); return WsCalrariaGetStatementTrans(rdr); }
+        { SqlDataReader rdr = await Utils.V(sql); return WsCalrariaGetStatementTrans(rdr); }
         /// <summary>
         /// Blocking form of the statement transaction fetch.
         /// </summary>

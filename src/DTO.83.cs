@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<AssessmentType>> AssessmentType(string sql)
 		{
-			return AssessmentType(await Utils.Q(sql));
+			return AssessmentType(await Utils.V(sql));
 		}
 
 		/// <summary>
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<IceCheck>> IceCheck(string sql)
 		{
-			return IceCheck(await Utils.Q(sql));
+			return IceCheck(await Utils.V(sql));
 		}
 
 		/// <summary>
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<IcePayment>> IcePayment(string sql)
 		{
-			return IcePayment(await Utils.Q(sql));
+			return IcePayment(await Utils.V(sql));
 		}
 
 		/// <summary>
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsUbnAccountBalance>> WsUbnAccountBalance(string sql)
 		{
-			return WsUbnAccountBalance(await Utils.Q(sql));
+			return WsUbnAccountBalance(await Utils.V(sql));
 		}
 
 		/// <summary>
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsUbnAccountStmt>> WsUbnAccountStmt(string sql)
 		{
-			return WsUbnAccountStmt(await Utils.Q(sql));
+			return WsUbnAccountStmt(await Utils.V(sql));
 		}
 
 		/// <summary>
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsUbnAccountStmtTrans>> WsUbnAccountStmtTrans(string sql)
 		{
-			return WsUbnAccountStmtTrans(await Utils.Q(sql));
+			return WsUbnAccountStmtTrans(await Utils.V(sql));
 		}
 
 		/// <summary>

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsUbnApi>> WsUbnApi(string sql)
         {
-            return WsUbnApi(await Utils.GetSqlDataReader(sql));
+            return WsUbnApi(await Utils.V(sql));
         }
         /// <summary>
         /// Returns the list directly rather than a Task. The reader comes from Utils.W and is
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsUbnAuthorizationToken>> WsUbnAuthorizationToken(string sql)
         {
-            return WsUbnAuthorizationToken(await Utils.GetSqlDataReader(sql));
+            return WsUbnAuthorizationToken(await Utils.V(sql));
         }
         /// <summary>
         /// Returns without a Task, using the reader from Utils.W. Null handling and disposal are
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Equipment>> Equipment(string sql)
         {
-            return Equipment(await Utils.GetSqlDataReader(sql));
+            return Equipment(await Utils.V(sql));
         }
         /// <summary>
         /// Returns without a Task, using the reader from Utils.W. The mapping overload disposes of
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobBandwidth>> JobBandwidth(string sql)
         {
-            return JobBandwidth(await Utils.GetSqlDataReader(sql));
+            return JobBandwidth(await Utils.V(sql));
         }
         /// <summary>
         /// Returns without a Task, using the reader from Utils.W. The mapping overload disposes of
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobBuildingMtce>> JobBuildingMtce(string sql)
         {
-            return JobBuildingMtce(await Utils.GetSqlDataReader(sql));
+            return JobBuildingMtce(await Utils.V(sql));
         }
         /// <summary>
         /// Returns without a Task, using the reader from Utils.W.
@@ -486,7 +486,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobElectricty>> JobElectricty(string sql)
         {
-            return JobElectricty(await Utils.GetSqlDataReader(sql));
+            return JobElectricty(await Utils.V(sql));
         }
         /// <summary>
         /// Returns without a Task, using the reader from Utils.W.
@@ -566,7 +566,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobEquipmentMtce>> JobEquipmentMtce(string sql)
         {
-            return JobEquipmentMtce(await Utils.GetSqlDataReader(sql));
+            return JobEquipmentMtce(await Utils.V(sql));
         }
         /// <summary>
         /// Returns without a Task, using the reader from Utils.W.
@@ -648,7 +648,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobFuelSupply>> JobFuelSupply(string sql)
         {
-            return JobFuelSupply(await Utils.GetSqlDataReader(sql));
+            return JobFuelSupply(await Utils.V(sql));
         }
         /// <summary>
         /// Returns without a Task, using the reader from Utils.W and passing it to the same

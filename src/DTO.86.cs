@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<JobVehicleMtce>> JobVehicleMtce(string sql)
         {
             // Execute the command
-            return JobVehicleMtce( await Utils.RdrAsync(sql));
+            return JobVehicleMtce( await Utils.V(sql));
         }
         /// <summary>
         /// This is the non-async variant of the method above. Both feed the same reader overload,
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PowerGenerator>> PowerGenerator(string sql)
         {
             // Execute the command
-            return PowerGenerator(await Utils.RdrAsync(sql));
+            return PowerGenerator(await Utils.V(sql));
 
 
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<SuppliesType>> SuppliesType(string sql)
         {
             // Execute the command
-            return SuppliesType(await Utils.RdrAsync(sql));
+            return SuppliesType(await Utils.V(sql));
         }
         public static List<SuppliesType> SuppliesType_X(string sql)
         {
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TransportMode>> TransportMode(string sql)
         {
             // Execute the command
-            return TransportMode(await Utils.RdrAsync(sql));
+            return TransportMode(await Utils.V(sql));
 
 
         }
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsHeritageAccountBalance>> WsHeritageAccountBalance(string sql)
         {
             // Execute the command
-            return WsHeritageAccountBalance(await Utils.RdrAsync(sql));
+            return WsHeritageAccountBalance(await Utils.V(sql));
         }
         public static List<WsHeritageAccountBalance> WsHeritageAccountBalance_X(string sql)
         {
@@ -349,7 +349,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsHeritageAccountStmt>> WsHeritageAccountStmt(string sql)
         {
             // Execute the command
-            return WsHeritageAccountStmt(await Utils.RdrAsync(sql));
+            return WsHeritageAccountStmt(await Utils.V(sql));
 
 
         }
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsHeritageAccountStmtTrans>> WsHeritageAccountStmtTrans(string sql)
         {
             // Execute the command
-            return WsHeritageAccountStmtTrans(await Utils.RdrAsync(sql));
+            return WsHeritageAccountStmtTrans(await Utils.V(sql));
 
 
         }
@@ -474,7 +474,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsHeritageApi>> WsHeritageApi(string sql)
         {
             // Execute the command
-            return WsHeritageApi(await Utils.RdrAsync(sql));
+            return WsHeritageApi(await Utils.V(sql));
 
 
         }
@@ -530,7 +530,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsHeritageAuthorizationToken>> WsHeritageAuthorizationToken(string sql)
         {
             // Execute the command
-            return WsHeritageAuthorizationToken(await Utils.RdrAsync(sql));
+            return WsHeritageAuthorizationToken(await Utils.V(sql));
 
 
         }

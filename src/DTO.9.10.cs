@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeSuspended>> EmployeeSuspended(string sql)
         {
             // The reader is disposed when this block ends.
-            using (SqlDataReader rdr = await Utils.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null means no reader came back, which is not the same as no suspensions.
                 if (rdr == null) return null;

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static async Task<List<VehicleLicenseAttachmentType>> VehicleLicenseAttachmentTypeAsync(string query) {
             // Map
-            var reader = await ErpWeb.Services.MyCode.Utils.ReadAsync(query);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(query);
             return VehicleLicenseAttachmentType(reader);
         }
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
 
 		public static async Task<List<VehicleDriver>> VehicleDriver(string sql)
-        { return DTO.VehicleDriver(await Utils.W_(sql)); }
+        { return DTO.VehicleDriver(await Utils.V(sql)); }
 
         /// <summary>
         /// unawaited

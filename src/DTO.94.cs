@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             // The await must finish before the call below, since the reader overload needs an open
             // reader, or null, and not a task.
-            using var rdr = await Utils.ExecuteReaderAsync(sql);
+            using var rdr = await Utils.V(sql);
             return BiometricFaceVerification(rdr);
 
         }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsSterlingAccountBalance>> WsSterlingAccountBalance(string sql)
         {
-            using var rdr = await Utils.ExecuteReaderAsync(sql);
+            using var rdr = await Utils.V(sql);
             return WsSterlingAccountBalance(rdr);
 
         }
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.254.cs
         public static async Task<List<WsSterlingAccountStmt>> WsSterlingAccountStmt(string sql)
         {
-            using var rdr = await Utils.ExecuteReaderAsync(sql);
+            using var rdr = await Utils.V(sql);
             return WsSterlingAccountStmt(rdr);
         }
         #endif
@@ -345,7 +345,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.254.cs
         public static async Task<List<WsSterlingAccountStmtTrans>> WsSterlingAccountStmtTrans(string sql)
         {
-            using var rdr = await Utils.ExecuteReaderAsync(sql);
+            using var rdr = await Utils.V(sql);
             return WsSterlingAccountStmtTrans(rdr);
         }
         #endif
@@ -433,7 +433,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsSterlingApi>> WsSterlingApi(string sql)
         {
-            using var rdr = await Utils.ExecuteReaderAsync(sql);
+            using var rdr = await Utils.V(sql);
             return WsSterlingApi(rdr);
 
         }
@@ -507,7 +507,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.254.cs
         public static async Task<List<WsSterlingCustomerDetail>> WsSterlingCustomerDetail(string sql)
         {
-            using var rdr = await Utils.ExecuteReaderAsync(sql);
+            using var rdr = await Utils.V(sql);
             return WsSterlingCustomerDetail(rdr);
         }
         #endif
@@ -583,7 +583,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.255.cs
         public static async Task<List<WsSterlingRequery>> WsSterlingRequery(string sql)
         {
-            using var rdr = await Utils.ExecuteReaderAsync(sql);
+            using var rdr = await Utils.V(sql);
             return WsSterlingRequery(rdr);
         }
         #endif
@@ -653,7 +653,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<SmsPayment>> SmsPayment(string sql)
         {
-            using var rdr = await Utils.ExecuteReaderAsync(sql);
+            using var rdr = await Utils.V(sql);
             return SmsPayment(rdr);
 
         }

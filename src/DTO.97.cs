@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models {
     #if REPEAT // built in DTO.256.cs
     public static async Task<List<CourseAssignment>> CourseAssignment(string sql) {
       // The awaited reader belongs to this method and is disposed when the block exits.
-      using (var rdr = await Utils.GetSqlDataReader(sql)) {
+      using (var rdr = await Utils.V(sql)) {
         // Checking for null keeps Read from being called on a missing reader. The caller gets
         // null, not an empty list.
         if (rdr is null)
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static async Task<List<CourseAssignmentDetails>> CourseAssignmentDetails(string sql) {
       // This method owns the awaited reader and disposes it on exit.
-      using (var rdr = await Utils.GetSqlDataReader(sql)) {
+      using (var rdr = await Utils.V(sql)) {
         // No reader means null is returned; no rows means an empty list.
         if (rdr is null)
           return null;
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static async Task<List<CourseAssignmentResult>> CourseAssignmentResult(string sql) {
       // The reader is disposed when the block exits, including on a getter exception.
-      using (var rdr = await Utils.GetSqlDataReader(sql)) {
+      using (var rdr = await Utils.V(sql)) {
         // A null reader gives null, not an empty list.
         if (rdr is null)
           return null;
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static async Task<List<CourseAssignmentSubmitted>> CourseAssignmentSubmitted(string sql) {
       // The awaited reader is disposed at the end of the block.
-      using (var rdr = await Utils.GetSqlDataReader(sql)) {
+      using (var rdr = await Utils.V(sql)) {
         // Null reader means null result; zero rows means an empty list.
         if (rdr is null)
           return null;
@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static async Task<List<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachment(string sql) {
       // This method owns the reader and disposes it on exit.
-      using (var rdr = await Utils.GetSqlDataReader(sql)) {
+      using (var rdr = await Utils.V(sql)) {
         // Returns null rather than an empty list when no reader is produced.
         if (rdr is null)
           return null;
@@ -443,7 +443,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static async Task<List<CourseAssignmentSubmittedAttachmentType>> CourseAssignmentSubmittedAttachmentType(string sql) {
       // The reader is disposed when the block ends.
-      using (var rdr = await Utils.GetSqlDataReader(sql)) {
+      using (var rdr = await Utils.V(sql)) {
         // Null reader gives null; no rows give an empty list.
         if (rdr is null)
           return null;
@@ -510,7 +510,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static async Task<List<QuestionBank>> QuestionBank(string sql) {
       // This method owns the awaited reader and disposes it.
-      using (var rdr = await Utils.GetSqlDataReader(sql)) {
+      using (var rdr = await Utils.V(sql)) {
         // Returns null when no reader comes back.
         if (rdr is null)
           return null;
@@ -583,7 +583,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static async Task<List<QuestionBankAttachment>> QuestionBankAttachment(string sql) {
       // The reader is disposed on every exit.
-      using (var rdr = await Utils.GetSqlDataReader(sql)) {
+      using (var rdr = await Utils.V(sql)) {
         // Null reader gives null, not an empty list.
         if (rdr is null)
           return null;
@@ -659,7 +659,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static async Task<List<QuestionBankAttachmentType>> QuestionBankAttachmentType(string sql) {
       // This method owns the reader and disposes it.
-      using (var rdr = await Utils.GetSqlDataReader(sql)) {
+      using (var rdr = await Utils.V(sql)) {
         // Returns null when no reader is produced.
         if (rdr is null)
           return null;
@@ -726,7 +726,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static async Task<List<QuestionCategory>> QuestionCategory(string sql) {
       // The reader is disposed when the block ends.
-      using (var rdr = await Utils.GetSqlDataReader(sql)) {
+      using (var rdr = await Utils.V(sql)) {
         // Null reader gives null; zero rows give an empty list.
         if (rdr is null)
           return null;

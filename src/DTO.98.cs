@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<StudentAppraisalCriteria>> StudentAppraisalCriteria(string sql)
-        { return StudentAppraisalCriteria(await Utils.R(sql)); }
+        { return StudentAppraisalCriteria(await Utils.V(sql)); }
         #endif
         /// <summary>
         /// This is the same mapping as the async overload, but it blocks on Utils.W instead of
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<StudentAppraisalPeriod>> StudentAppraisalPeriod(string sql)
-        { return StudentAppraisalPeriod(await Utils.R(sql)); }
+        { return StudentAppraisalPeriod(await Utils.V(sql)); }
         #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<StudentAssessment>> StudentAssessment(string sql)
-        { return StudentAssessment(await Utils.R(sql)); }
+        { return StudentAssessment(await Utils.V(sql)); }
         #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<WsEcoApi>> WsEcoApi(string sql)
-        { return WsEcoApi(await Utils.R(sql)); }
+        { return WsEcoApi(await Utils.V(sql)); }
         #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<WsEcoGetBalance>> WsEcoGetBalance(string sql)
-        { return WsEcoGetBalance(await Utils.R(sql)); }
+        { return WsEcoGetBalance(await Utils.V(sql)); }
         #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<WsEcoGetStatement>> WsEcoGetStatement(string sql)
-        { return WsEcoGetStatement(await Utils.R(sql)); }
+        { return WsEcoGetStatement(await Utils.V(sql)); }
         #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
@@ -338,7 +338,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.257.cs
         public static async System.Threading.Tasks.Task<List<WsEcoGetStatementTrans>> WsEcoGetStatementTrans(string sql)
-        { return WsEcoGetStatementTrans(await Utils.R(sql)); }
+        { return WsEcoGetStatementTrans(await Utils.V(sql)); }
         #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.258.cs
         public static async System.Threading.Tasks.Task<List<Cadre>> Cadre(string sql)
-        { return Cadre(await Utils.R(sql)); }
+        { return Cadre(await Utils.V(sql)); }
         #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
@@ -441,7 +441,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.258.cs
         public static async System.Threading.Tasks.Task<List<SchoolFeesClass>> SchoolFeesClass(string sql)
-        { return SchoolFeesClass(await Utils.R(sql)); }
+        { return SchoolFeesClass(await Utils.V(sql)); }
         #endif
         /// <summary>
         /// This is the blocking variant; it runs the query through Utils.W.
@@ -493,7 +493,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DTO.258.cs
         public static async System.Threading.Tasks.Task<List<SchoolFeesCourse>> SchoolFeesCourse(string sql)
-        { return SchoolFeesCourse(await Utils.R(sql)); }
+        { return SchoolFeesCourse(await Utils.V(sql)); }
         #endif
         public static List<SchoolFeesCourse> SchoolFeesCourse_X(string sql) 
         { return SchoolFeesCourse(Utils.W(sql)); }

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<SchoolFeesMain>> SchoolFeesMain(string sql)
         {
-            var rdr = await Utils.GetSqlDataReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return SchoolFeesMain(rdr);
         }
         #endif
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static List<SchoolFeesMain> SchoolFeesMain_X(string sql)
         {
-            return SchoolFeesMain(Utils.GetSqlDataReader(sql));
+            return SchoolFeesMain(Utils.W(sql));
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<SchoolFeesScheduled>> SchoolFeesScheduled(string sql)
         {
-            var rdr = await Utils.GetSqlDataReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return SchoolFeesScheduled(rdr);
         }
         #endif
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
         public static List<SchoolFeesScheduled> SchoolFeesScheduled_X(string sql)
         {
-            return SchoolFeesScheduled(Utils.GetSqlDataReader(sql));
+            return SchoolFeesScheduled(Utils.W(sql));
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<SchoolFeesYear>> SchoolFeesYear(string sql)
         {
-            var rdr = await Utils.GetSqlDataReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return SchoolFeesYear(rdr);
         }
         #endif
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
         public static List<SchoolFeesYear> SchoolFeesYear_X(string sql)
         {
-            return SchoolFeesYear(Utils.GetSqlDataReader(sql));
+            return SchoolFeesYear(Utils.W(sql));
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<HotelAttachment>> HotelAttachment(string sql)
         {
-            var rdr = await Utils.GetSqlDataReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return HotelAttachment(rdr);
         }
         #endif
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 
         public static List<HotelAttachment> HotelAttachment_X(string sql)
         {
-            return HotelAttachment(Utils.GetSqlDataReader(sql));
+            return HotelAttachment(Utils.W(sql));
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<HotelAttachmentType>> HotelAttachmentType(string sql)
         {
-            var rdr = await Utils.GetSqlDataReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return HotelAttachmentType(rdr);
         }
         #endif
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
 
         public static List<HotelAttachmentType> HotelAttachmentType_X(string sql)
         {
-            return HotelAttachmentType(Utils.GetSqlDataReader(sql));
+            return HotelAttachmentType(Utils.W(sql));
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<HotelRoomCategoryAttachment>> HotelRoomCategoryAttachment(string sql)
         {
-            var rdr = await Utils.GetSqlDataReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return HotelRoomCategoryAttachment(rdr);
         }
         #endif
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models
 
         public static List<HotelRoomCategoryAttachment> HotelRoomCategoryAttachment_X(string sql)
         {
-            return HotelRoomCategoryAttachment(Utils.GetSqlDataReader(sql));
+            return HotelRoomCategoryAttachment(Utils.W(sql));
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<HotelRoomCategoryAttachmentType>> HotelRoomCategoryAttachmentType(string sql)
         {
-            var rdr = await Utils.GetSqlDataReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return HotelRoomCategoryAttachmentType(rdr);
         }
         #endif
@@ -399,7 +399,7 @@ namespace ErpWeb.Services.Models
 
         public static List<HotelRoomCategoryAttachmentType> HotelRoomCategoryAttachmentType_X(string sql)
         {
-            return HotelRoomCategoryAttachmentType(Utils.GetSqlDataReader(sql));
+            return HotelRoomCategoryAttachmentType(Utils.W(sql));
         }
 
         /// <summary>
@@ -440,7 +440,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<SchoolAttachment>> SchoolAttachment(string sql)
         {
-            var rdr = await Utils.GetSqlDataReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return SchoolAttachment(rdr);
         }
         #endif
@@ -448,7 +448,7 @@ namespace ErpWeb.Services.Models
 
         public static List<SchoolAttachment> SchoolAttachment_X(string sql)
         {
-            return SchoolAttachment(Utils.GetSqlDataReader(sql));
+            return SchoolAttachment(Utils.W(sql));
         }
 
         /// <summary>
@@ -494,7 +494,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<SchoolAttachmentType>> SchoolAttachmentType(string sql)
         {
-            var rdr = await Utils.GetSqlDataReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return SchoolAttachmentType(rdr);
         }
         #endif
@@ -502,7 +502,7 @@ namespace ErpWeb.Services.Models
 
         public static List<SchoolAttachmentType> SchoolAttachmentType_X(string sql)
         {
-            return SchoolAttachmentType(Utils.GetSqlDataReader(sql));
+            return SchoolAttachmentType(Utils.W(sql));
         }
 
         /// <summary>
@@ -543,7 +543,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<RecipientType>> RecipientType(string sql)
         {
-            var rdr = await Utils.GetSqlDataReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return RecipientType(rdr);
         }
         #endif
@@ -551,7 +551,7 @@ namespace ErpWeb.Services.Models
 
         public static List<RecipientType> RecipientType_X(string sql)
         {
-            return RecipientType(Utils.GetSqlDataReader(sql));
+            return RecipientType(Utils.W(sql));
         }
 
         /// <summary>

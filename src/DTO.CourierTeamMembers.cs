@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.129.cs
         public async static Task<List<CourierTeamMembers>> CourierTeamMembers(string query)
         {
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return CourierTeamMembers(ad);
         }
         #endif

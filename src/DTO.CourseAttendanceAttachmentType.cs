@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<CourseAttendanceAttachmentType>> CourseAttendanceAttachmentType(string query)
         {
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return CourseAttendanceAttachmentType(ad);
         }
     }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<CustomerMandate>> CustomerMandate(string query)
         {
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return CustomerMandate(ad);
         }
 
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<CustomerMandateApproval>> CustomerMandateApproval(string query)
         {
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return CustomerMandateApproval(ad);
         }
 
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<CustomerMandateLimit>> CustomerMandateLimit(string query)
         {
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return CustomerMandateLimit(ad);
         }
 
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<CustomerMandateSignatory>> CustomerMandateSignatory(string query)
         {
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return CustomerMandateSignatory(ad);
         }
     }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
             // This is the async entry point. The reader is awaited first and then mapped
             // synchronously on the same path as the _X variant, so both variants return identical
             // records for the same SQL.
-            return CustomerqAttachment(await Utils.R(sql));
+            return CustomerqAttachment(await Utils.V(sql));
         }
         //CustomerqAttachments
         public static List<CustomerqAttachment> CustomerqAttachment_X(string sql)
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         //CustomerqAttachmentTypes
         public static async Task<List<CustomerqAttachmentType>> CustomerqAttachmentType(string sql)
         {
-            return CustomerqAttachmentType(await Utils.R(sql));
+            return CustomerqAttachmentType(await Utils.V(sql));
         }
         //CustomerqattachmentTypes
         public static List<CustomerqAttachmentType> CustomerqAttachmentType_X(string sql)
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         //DateRequestqs
         public static async Task<List<DateRequestq>> DateRequestq(string sql)
         {
-            return DateRequestq(await Utils.R(sql));
+            return DateRequestq(await Utils.V(sql));
         }
         //DateRequestqs
         public static List<DateRequestq> DateRequestq_X(string sql)
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         //PgActions
         public static async Task<List<PgActions>> PgActions(string sql)
         {
-            return PgActions(await Utils.R(sql));
+            return PgActions(await Utils.V(sql));
         }
         //PgActions
         public static List<PgActions> PgActions_X(string sql)
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         //PgLinks
         public static async Task<List<PgLinks>> PgLinks(string sql)
         {
-            return PgLinks(await Utils.R(sql));
+            return PgLinks(await Utils.V(sql));
         }
         //PgLinks
         public static List<PgLinks> PgLinks_X(string sql)
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
         //PgPayment
         public static async Task<List<PgPayment>> PgPayment(string sql)
         {
-            return PgPayment(await Utils.R(sql));
+            return PgPayment(await Utils.V(sql));
         }
         //PgPayment
         public static List<PgPayment> PgPayment_X(string sql)
@@ -339,7 +339,7 @@ namespace ErpWeb.Services.Models
         //PgProcessing
         public static async Task<List<PgProcessing>> PgProcessing(string sql)
         {
-            return PgProcessing(await Utils.R(sql));
+            return PgProcessing(await Utils.V(sql));
         }
         //PgProcessing
         public static List<PgProcessing> PgProcessing_X(string sql)
@@ -383,7 +383,7 @@ namespace ErpWeb.Services.Models
         //PgSelf
         public static async Task<List<PgSelf>> PgSelf(string sql)
         {
-            return PgSelf(await Utils.R(sql));
+            return PgSelf(await Utils.V(sql));
         }
         //PgSelf
         public static List<PgSelf> PgSelf_X(string sql)
@@ -427,7 +427,7 @@ namespace ErpWeb.Services.Models
         //PgSource
         public static async Task<List<PgSource>> PgSource(string sql)
         {
-            return PgSource(await Utils.R(sql));
+            return PgSource(await Utils.V(sql));
         }
         //PgSource
         public static List<PgSource> PgSource_X(string sql)
@@ -498,7 +498,7 @@ namespace ErpWeb.Services.Models
         //ProcDateqs
         public static async Task<List<ProcessorDateq>> ProcessorDateq(string sql)
         {
-            return ProcessorDateq(await Utils.R(sql));
+            return ProcessorDateq(await Utils.V(sql));
         }
         //ProcDateqs
         public static List<ProcessorDateq> ProcessorDateq_X(string sql)
@@ -546,7 +546,7 @@ namespace ErpWeb.Services.Models
         {
             // This is the async Queue query. It hands the awaited reader to a Queue overload that
             // takes a reader.
-            return Queue(await Utils.R(sql));
+            return Queue(await Utils.V(sql));
         }
         //Queues
         public static List<Queue> Queue_X(string sql)

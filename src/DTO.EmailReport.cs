@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<EmailReport>> EmailReport(string query)
         {
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return EmailReport(ad);
         }
 
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<EmailReportList>> EmailReportList(string query)
         {
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return EmailReportList(ad);
         }
     }

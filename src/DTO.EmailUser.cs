@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<EmailUser>> EmailUser(string query)
         {
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return EmailUser(ad);
         }
     }

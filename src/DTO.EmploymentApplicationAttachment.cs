@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         {
             // Overload resolution picks the SqlDataReader version here, so this is not a recursive
             // call.
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return EmploymentApplicationAttachment(ad);
         }
     }

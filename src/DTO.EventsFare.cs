@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             // The async overload only obtains the reader. All mapping, disposal and null handling
             // happen in the reader overload below.
-            var rdr = await Utils.ReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return EventsFare(rdr);
         }
         #endif

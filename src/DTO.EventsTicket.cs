@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EventsTicket>> EventsTicket(string sql)
         {
             // Awaits the reader, then maps it synchronously. No cancellation token is passed.
-            var rdr = await Utils.ReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return EventsTicket(rdr);
         }
         #endif

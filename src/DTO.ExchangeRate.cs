@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ExchangeRate>> ExchangeRate(string sql)
         {
             // Async entry point. The mapping below is shared with the synchronous variant.
-            var rdr = await Utils.ReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return ExchangeRate(rdr);
         }
         #endif

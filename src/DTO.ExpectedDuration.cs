@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ExpectedDuration>> ExpectedDuration(string sql)
         {
             // Async wrapper. Mapping, null handling and disposal live in the reader overload.
-            var rdr = await Utils.ReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return ExpectedDuration(rdr);
         }
         #endif

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ExpenditureSource>> ExpenditureSource(string sql)
         {
             // Async wrapper over the reader overload.
-            var rdr = await Utils.ReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return ExpenditureSource(rdr);
         }
         #endif

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<FADisposals>> FADisposals(string sql)
         {
             // Async entry point. The rules are the same as the synchronous _X variant.
-            var rdr = await Utils.ReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return FADisposals(rdr);
         }
         #endif

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<FAQ>> FAQ(string sql)
         {
             // Async wrapper. The mapping is done by the reader overload.
-            var rdr = await Utils.ReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return FAQ(rdr);
         }
         #endif

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<FieldOfStudy>> FieldOfStudy(string sql)
         {
             // Async wrapper. The reader overload handles disposal and null.
-            var rdr = await Utils.ReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return FieldOfStudy(rdr);
         }
         #endif

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<FilingType>> FilingType(string sql)
         {
             // Async entry point. The result comes from the FilingType reader overload.
-            var rdr = await Utils.ReaderAsync(sql);
+            var rdr = await Utils.V(sql);
             return FilingType(rdr);
         }
         #endif

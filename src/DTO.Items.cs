@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             // inside the reader overload. Disposing a SqlDataReader more than once has no further
             // effect. The list is fully built before disposal, so no row is read from a closed
             // reader.
-            using (SqlDataReader rdr = await Utils.QueryReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // This call runs synchronously once the query has produced a reader. Every row is
                 // read into memory before the task completes.
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayHistoryRemittance>> PayHistoryRemittance(string sql)
         {
-            using (SqlDataReader rdr = await Utils.QueryReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return PayHistoryRemittance(rdr);
             }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrears(string sql)
         {
-            using (SqlDataReader rdr = await Utils.QueryReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return PayHistoryPreviousYearsArrears(rdr);
             }
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeStaging>> EmployeeStaging(string sql)
         {
-            using (SqlDataReader rdr = await Utils.QueryReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return EmployeeStaging(rdr);
             }
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayHistoryStaging>> PayHistoryStaging(string sql)
         {
-            using (SqlDataReader rdr = await Utils.QueryReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return PayHistoryStaging(rdr);
             }
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IssueCategory>> IssueCategory(string sql)
         {
-            using (SqlDataReader rdr = await Utils.QueryReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return IssueCategory(rdr);
             }
@@ -391,7 +391,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IssueCategoryAssignment>> IssueCategoryAssignment(string sql)
         {
-            using (SqlDataReader rdr = await Utils.QueryReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return IssueCategoryAssignment(rdr);
             }
@@ -437,7 +437,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Priority>> Priority(string sql)
         {
-            using (SqlDataReader rdr = await Utils.QueryReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return Priority(rdr);
             }
@@ -482,7 +482,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SavedDataDraft>> SavedDataDraft(string sql)
         {
-            using (SqlDataReader rdr = await Utils.QueryReader(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return SavedDataDraft(rdr);
             }

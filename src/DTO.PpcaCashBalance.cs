@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PpcaCashBalance>> PpcaCashBalance(string query)
         {
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return PpcaCashBalance(ad);
         }
     }

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is created on a pool thread but consumed here, so it must not be shared
             // with other work while this method holds it.
-            SqlDataReader rdr = await Task.Run(() => Utils.Sql(sql));
+            SqlDataReader rdr = await Task.Run(() => Utils.W(sql));
 
             // Disposal happens on every path, including the early null return and any exception
             // thrown by a column lookup.
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffActivityReportAttachmentType>> StaffActivityReportAttachmentType(string sql)
         {
-            SqlDataReader rdr = await Task.Run(() => Utils.Sql(sql));
+            SqlDataReader rdr = await Task.Run(() => Utils.W(sql));
 
             using (rdr)
             {

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffAttendance>> StaffAttendance(string sql)
         {
-            SqlDataReader rdr = await Task.Run(() => Utils.Sql(sql));
+            SqlDataReader rdr = await Task.Run(() => Utils.W(sql));
 
             // The using block also covers a null reader, because C# skips Dispose when the value
             // is null.
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffAttendanceAttachment>> StaffAttendanceAttachment(string sql)
         {
-            SqlDataReader rdr = await Task.Run(() => Utils.Sql(sql));
+            SqlDataReader rdr = await Task.Run(() => Utils.W(sql));
 
             using (rdr)
             {
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffAttendanceAttachmentType>> StaffAttendanceAttachmentType(string sql)
         {
-            SqlDataReader rdr = await Task.Run(() => Utils.Sql(sql));
+            SqlDataReader rdr = await Task.Run(() => Utils.W(sql));
 
             using (rdr)
             {

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffIssuesMonitoring>> StaffIssuesMonitoring(string sql)
         {
-            SqlDataReader rdr = await Task.Run(() => Utils.Sql(sql));
+            SqlDataReader rdr = await Task.Run(() => Utils.W(sql));
 
             using (rdr)
             {

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffLoanDetail>> StaffLoanDetail(string sql)
         {
-            SqlDataReader rdr = await Task.Run(() => Utils.Sql(sql));
+            SqlDataReader rdr = await Task.Run(() => Utils.W(sql));
 
             using (rdr)
             {
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffLoanRepmt>> StaffLoanRepmt(string sql)
         {
-            SqlDataReader rdr = await Task.Run(() => Utils.Sql(sql));
+            SqlDataReader rdr = await Task.Run(() => Utils.W(sql));
 
             using (rdr)
             {
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffLoanRequest>> StaffLoanRequest(string sql)
         {
-            SqlDataReader rdr = await Task.Run(() => Utils.Sql(sql));
+            SqlDataReader rdr = await Task.Run(() => Utils.W(sql));
 
             using (rdr)
             {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.129.cs
         public async static Task<List<WebServiceLogging>> WebServiceLogging(string query)
         {
-            SqlDataReader ad = await MyCode.Utils.GateSQLNT(query);
+            SqlDataReader ad = await MyCode.Utils.V(query);
             return WebServiceLogging(ad);
         }
         #endif

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models {
         /// built.
         /// </summary>
         public static async Task<List<PollQuestion>> PollQuestion(string sql) {
-            return PollQuestion(await Utils.QueryDatabase(sql));
+            return PollQuestion(await Utils.V(sql));
         }
         /// <summary>
         /// This is the non-async counterpart. It takes its reader from Utils.W instead of awaiting
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models {
         /// below.
         /// </summary>
         public static async Task<List<PriceCatalog>> PriceCatalog(string sql) {
-            return PriceCatalog(await Utils.QueryDatabase(sql));
+            return PriceCatalog(await Utils.V(sql));
         }
         public static List<PriceCatalog> PriceCatalog_X(string sql) {
             return PriceCatalog(Utils.W(sql));
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models {
         /// This loads probate records. Both overloads share the reader mapping below.
         /// </summary>
         public static async Task<List<Probate>> Probate(string sql) {
-            return Probate(await Utils.QueryDatabase(sql));
+            return Probate(await Utils.V(sql));
         }
         public static List<Probate> Probate_X(string sql) {
             return Probate(Utils.W(sql));
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models {
         /// below.
         /// </summary>
         public static async Task<List<ProbateApplicant>> ProbateApplicant(string sql) {
-            return ProbateApplicant(await Utils.QueryDatabase(sql));
+            return ProbateApplicant(await Utils.V(sql));
         }
         public static List<ProbateApplicant> ProbateApplicant_X(string sql) {
             return ProbateApplicant(Utils.W(sql));
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models {
         /// This loads probate attachments. Both overloads share the reader mapping below.
         /// </summary>
         public static async Task<List<ProbateAttachment>> ProbateAttachment(string sql) {
-            return ProbateAttachment(await Utils.QueryDatabase(sql));
+            return ProbateAttachment(await Utils.V(sql));
         }
         public static List<ProbateAttachment> ProbateAttachment_X(string sql) {
             return ProbateAttachment(Utils.W(sql));
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models {
         /// This loads attachment type rows. Both overloads share the reader mapping below.
         /// </summary>
         public static async Task<List<ProbateAttachmentType>> ProbateAttachmentType(string sql) {
-            return ProbateAttachmentType(await Utils.QueryDatabase(sql));
+            return ProbateAttachmentType(await Utils.V(sql));
         }
         public static List<ProbateAttachmentType> ProbateAttachmentType_X(string sql) {
             return ProbateAttachmentType(Utils.W(sql));
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models {
         /// This loads proceeding types. Both overloads share the reader mapping below.
         /// </summary>
         public static async Task<List<ProceedingType>> ProceedingType(string sql) {
-            return ProceedingType(await Utils.QueryDatabase(sql));
+            return ProceedingType(await Utils.V(sql));
         }
         public static List<ProceedingType> ProceedingType_X(string sql) {
             return ProceedingType(Utils.W(sql));
@@ -365,7 +365,7 @@ namespace ErpWeb.Services.Models {
         /// This loads processing actions. Both overloads share the reader mapping below.
         /// </summary>
         public static async Task<List<ProcessingAction>> ProcessingAction(string sql) {
-            return ProcessingAction(await Utils.QueryDatabase(sql));
+            return ProcessingAction(await Utils.V(sql));
         }
         public static List<ProcessingAction> ProcessingAction_X(string sql) {
             return ProcessingAction(Utils.W(sql));
@@ -401,7 +401,7 @@ namespace ErpWeb.Services.Models {
         /// This loads projects. Both overloads share the reader mapping below.
         /// </summary>
         public static async Task<List<Project>> Project(string sql) {
-            return Project(await Utils.QueryDatabase(sql));
+            return Project(await Utils.V(sql));
         }
         public static List<Project> Project_X(string sql) {
             return Project(Utils.W(sql));
@@ -454,7 +454,7 @@ namespace ErpWeb.Services.Models {
         /// the other loaders.
         /// </summary>
         public static async Task<List<ProjectReportCC>> ProjectReportCC(string sql) {
-            return ProjectReportCC(await Utils.QueryDatabase(sql));
+            return ProjectReportCC(await Utils.V(sql));
         }
         public static List<ProjectReportCC> ProjectReportCC_X(string sql) {
             return ProjectReportCC(Utils.W(sql));

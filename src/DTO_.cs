@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             // A using block over a null reference is allowed in C# and simply skips disposal, so a
             // null reader reaches the mapping overload's null check instead of failing here.
-            using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
+            using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
                 return BiometricIrisProcessing(rdr);
         }
         /// <summary>
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.211.cs
         public static async Task<List<BiometricIrisProcessingAction>> BiometricIrisProcessingAction(string sql)
         {
-            using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
+            using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
                 return BiometricIrisProcessingAction(rdr);
         }
         #endif
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.211.cs
         public static async Task<List<BiometricIrisProcessingException>> BiometricIrisProcessingException(string sql)
         {
-            using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
+            using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
                 return BiometricIrisProcessingException(rdr);
         }
         #endif
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.211.cs
         public static async Task<List<CorporateLocationAttachment>> CorporateLocationAttachment(string sql)
         {
-            using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
+            using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
                 return CorporateLocationAttachment(rdr);
         }
         #endif
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.211.cs
         public static async Task<List<CorporateLocationAttachmentType>> CorporateLocationAttachmentType(string sql)
         {
-            using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
+            using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
                 return CorporateLocationAttachmentType(rdr);
         }
         #endif
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.211.cs
         public static async Task<List<CustomerEmail>> CustomerEmail(string sql)
         {
-            using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
+            using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
                 return CustomerEmail(rdr);
         }
         #endif
@@ -371,7 +371,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.211.cs
         public static async Task<List<CustomerPhone>> CustomerPhone(string sql)
         {
-            using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
+            using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
                 return CustomerPhone(rdr);
         }
         #endif
@@ -439,7 +439,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.211.cs
         public static async Task<List<LocationServiceProvider>> LocationServiceProvider(string sql)
         {
-            using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
+            using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
                 return LocationServiceProvider(rdr);
         }
         #endif
@@ -493,7 +493,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.211.cs
         public static async Task<List<NoncorporateLocationAttachment>> NoncorporateLocationAttachment(string sql)
         {
-            using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
+            using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
                 return NoncorporateLocationAttachment(rdr);
         }
         #endif
@@ -547,7 +547,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.211.cs
         public static async Task<List<NoncorporateLocationAttachmentType>> NoncorporateLocationAttachmentType(string sql)
         {
-            using (var rdr = await ErpWeb.Services.MyCode.Utils.RdrAsync(sql))
+            using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
                 return NoncorporateLocationAttachmentType(rdr);
         }
         #endif

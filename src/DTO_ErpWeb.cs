@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         {
             // The async path awaits only obtaining the reader. Reading the rows and building the
             // objects then runs synchronously on the continuation.
-            return WsTsaRcRequest(await Utils.DR(sql));
+            return WsTsaRcRequest(await Utils.V(sql));
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsTsaRcAPI>> WsTsaRcAPI(string sql)
         {
             // Only fetching the reader is awaited. The row mapping afterwards is synchronous.
-            return WsTsaRcAPI(await Utils.DR(sql));
+            return WsTsaRcAPI(await Utils.V(sql));
         }
 
         public static List<WsTsaRcAPI> WsTsaRcAPI_X(string sql)
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ExpectedDeposit>> ExpectedDeposit(string sql)
         {
             // Only fetching the reader is awaited. The row mapping afterwards is synchronous.
-            return ExpectedDeposit(await Utils.DR(sql));
+            return ExpectedDeposit(await Utils.V(sql));
         }
 
         public static List<ExpectedDeposit> ExpectedDeposit_X(string sql)
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProcessingFeeBill>> ProcessingFeeBill(string sql)
         {
             // Only fetching the reader is awaited. The row mapping afterwards is synchronous.
-            return ProcessingFeeBill(await Utils.DR(sql));
+            return ProcessingFeeBill(await Utils.V(sql));
         }
 
         public static List<ProcessingFeeBill> ProcessingFeeBill_X(string sql)
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProcessingFeeBillingService>> ProcessingFeeBillingService(string sql)
         {
             // Only fetching the reader is awaited. The row mapping afterwards is synchronous.
-            return ProcessingFeeBillingService(await Utils.DR(sql));
+            return ProcessingFeeBillingService(await Utils.V(sql));
         }
 
         public static List<ProcessingFeeBillingService> ProcessingFeeBillingService_X(string sql)
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProcessingFeeInvoice>> ProcessingFeeInvoice(string sql)
         {
             // Only fetching the reader is awaited. The row mapping afterwards is synchronous.
-            return ProcessingFeeInvoice(await Utils.DR(sql));
+            return ProcessingFeeInvoice(await Utils.V(sql));
         }
 
         public static List<ProcessingFeeInvoice> ProcessingFeeInvoice_X(string sql)
@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProcessingFeePayroll>> ProcessingFeePayroll(string sql)
         {
             // Only fetching the reader is awaited. The row mapping afterwards is synchronous.
-            return ProcessingFeePayroll(await Utils.DR(sql));
+            return ProcessingFeePayroll(await Utils.V(sql));
         }
 
         public static List<ProcessingFeePayroll> ProcessingFeePayroll_X(string sql)
@@ -444,7 +444,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProcessingFeePayrollService>> ProcessingFeePayrollService(string sql)
         {
             // Only fetching the reader is awaited. The row mapping afterwards is synchronous.
-            return ProcessingFeePayrollService(await Utils.DR(sql));
+            return ProcessingFeePayrollService(await Utils.V(sql));
         }
 
         public static List<ProcessingFeePayrollService> ProcessingFeePayrollService_X(string sql)

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MembershipNoncorporate>> MembershipNoncorporate(string sql)
 		{
-			return MembershipNoncorporate(await Utils.R(sql));
+			return MembershipNoncorporate(await Utils.V(sql));
 		}
 		#endif
 

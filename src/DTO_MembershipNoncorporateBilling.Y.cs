@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MembershipNoncorporateBilling>> MembershipNoncorporateBilling(string sql)
 		{
-			return MembershipNoncorporateBilling(await Utils.R(sql));
+			return MembershipNoncorporateBilling(await Utils.V(sql));
 		}
 		#endif
 

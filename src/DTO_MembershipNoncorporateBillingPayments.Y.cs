@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MembershipNoncorporateBillingPayments>> MembershipNoncorporateBillingPayments(string sql)
 		{
-			return MembershipNoncorporateBillingPayments(await Utils.R(sql));
+			return MembershipNoncorporateBillingPayments(await Utils.V(sql));
 		}
 		#endif
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MenuAssign>> MenuAssign(string sql)
 		{
-			return MenuAssign(await Utils.R(sql));
+			return MenuAssign(await Utils.V(sql));
 		}
 		#endif
 

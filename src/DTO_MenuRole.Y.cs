@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MenuRole>> MenuRole(string sql)
 		{
-			return MenuRole(await Utils.R(sql));
+			return MenuRole(await Utils.V(sql));
 		}
 		#endif
 

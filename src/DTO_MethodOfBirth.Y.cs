@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MethodOfBirth>> MethodOfBirth(string sql)
 		{
-			return MethodOfBirth(await Utils.R(sql));
+			return MethodOfBirth(await Utils.V(sql));
 		}
 		#endif
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MissingPersonReport>> MissingPersonReport(string sql)
 		{
-			return MissingPersonReport(await Utils.R(sql));
+			return MissingPersonReport(await Utils.V(sql));
 		}
 		#endif
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MissingPersonReportAttachment>> MissingPersonReportAttachment(string sql)
 		{
-			return MissingPersonReportAttachment(await Utils.R(sql));
+			return MissingPersonReportAttachment(await Utils.V(sql));
 		}
 		#endif
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(string sql)
 		{
-			return MissingPersonReportAttachmentType(await Utils.R(sql));
+			return MissingPersonReportAttachmentType(await Utils.V(sql));
 		}
 		#endif
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MissingVehicleReport>> MissingVehicleReport(string sql)
 		{
-			return MissingVehicleReport(await Utils.R(sql));
+			return MissingVehicleReport(await Utils.V(sql));
 		}
 		#endif
 

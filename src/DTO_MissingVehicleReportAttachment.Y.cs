@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.310.cs
 		public static async Task<List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(string sql)
 		{
-			return MissingVehicleReportAttachment(await Utils.R(sql));
+			return MissingVehicleReportAttachment(await Utils.V(sql));
 		}
 		#endif
 

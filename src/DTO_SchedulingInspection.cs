@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.303.cs
         public async static Task<List<Inspection>> Inspection(string sql)
         {
-            return Inspection(await Utils.R(sql));
+            return Inspection(await Utils.V(sql));
         }
         #endif
         /// <summary>
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.303.cs
         public async static Task<List<InspectionAttachment>> InspectionAttachment(string sql)
         {
-            return InspectionAttachment(await Utils.R(sql));
+            return InspectionAttachment(await Utils.V(sql));
         }
         #endif
         public static List<InspectionAttachment> InspectionAttachment_X(string sql)
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<InspectionAttachmentType>> InspectionAttachmentType(string sql)
         {
-            return InspectionAttachmentType(await Utils.R(sql));
+            return InspectionAttachmentType(await Utils.V(sql));
         }
         public static List<InspectionAttachmentType> InspectionAttachmentType_X(string sql)
         {
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         #endif
         public async static Task<List<InspectionTeamAgent>> InspectionTeamAgent(string sql)
         {
-            return InspectionTeamAgent(await Utils.R(sql));
+            return InspectionTeamAgent(await Utils.V(sql));
         }
         public static List<InspectionTeamAgent> InspectionTeamAgent_X(string sql)
         {
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         #endif
         public async static Task<List<InspectionTeamStaff>> InspectionTeamStaff(string sql)
         {
-            return InspectionTeamStaff(await Utils.R(sql));
+            return InspectionTeamStaff(await Utils.V(sql));
         }
         public static List<InspectionTeamStaff> InspectionTeamStaff_X(string sql)
         {
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         #endif
         public async static Task<List<InspectionType>> InspectionType(string sql)
         {
-            return InspectionType(await Utils.R(sql));
+            return InspectionType(await Utils.V(sql));
         }
         public static List<InspectionType> InspectionType_X(string sql)
         {
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         #endif
         public async static Task<List<InsuranceType>> InsuranceType(string sql)
         {
-            return InsuranceType(await Utils.R(sql));
+            return InsuranceType(await Utils.V(sql));
         }
         public static List<InsuranceType> InsuranceType_X(string sql)
         {
@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<Interview>> Interview(string sql)
         {
-            return Interview(await Utils.R(sql));
+            return Interview(await Utils.V(sql));
         }
         public static List<Interview> Interview_X(string sql)
         {
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<Investment>> Investment(string sql)
         {
-            return Investment(await Utils.R(sql));
+            return Investment(await Utils.V(sql));
         }
         public static List<Investment> Investment_X(string sql)
         {
@@ -421,7 +421,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<InvestmentReturns>> InvestmentReturns(string sql)
         {
-            return InvestmentReturns(await Utils.R(sql));
+            return InvestmentReturns(await Utils.V(sql));
         }
         public static List<InvestmentReturns> InvestmentReturns_X(string sql)
         {
@@ -471,7 +471,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<InvestmentType>> InvestmentType(string sql)
         {
-            return InvestmentType(await Utils.R(sql));
+            return InvestmentType(await Utils.V(sql));
         }
     }
 }

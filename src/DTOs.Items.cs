@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<VesselNameAppnAttachmentType>> VesselNameAppnAttachmentType(string sql)
         {
-            SqlDataReader rdr = await Utils.ExecuteSqlDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             var result = VesselNameAppnAttachmentType(rdr);
             return result;
         }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<VesselNameAppnProcessing>> VesselNameAppnProcessing(string sql)
         {
-            SqlDataReader rdr = await Utils.ExecuteSqlDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             var result = VesselNameAppnProcessing(rdr);
             return result;
         }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<VesselNameAppnProcessingAction>> VesselNameAppnProcessingAction(string sql)
         {
-            SqlDataReader rdr = await Utils.ExecuteSqlDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             var result = VesselNameAppnProcessingAction(rdr);
             return result;
         }
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<VesselNameAppnProcessingException>> VesselNameAppnProcessingException(string sql)
         {
-            SqlDataReader rdr = await Utils.ExecuteSqlDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             var result = VesselNameAppnProcessingException(rdr);
             return result;
         }
@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<VesselOperation>> VesselOperation(string sql)
         {
-            SqlDataReader rdr = await Utils.ExecuteSqlDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             var result = VesselOperation(rdr);
             return result;
         }
@@ -361,7 +361,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<VesselOwnership>> VesselOwnership(string sql)
         {
-            SqlDataReader rdr = await Utils.ExecuteSqlDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             var result = VesselOwnership(rdr);
             return result;
         }
@@ -419,7 +419,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<VesselOwnershipAppn>> VesselOwnershipAppn(string sql)
         {
-            SqlDataReader rdr = await Utils.ExecuteSqlDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             var result = VesselOwnershipAppn(rdr);
             return result;
         }
@@ -478,7 +478,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<VesselOwnershipAppnAttachment>> VesselOwnershipAppnAttachment(string sql)
         {
-            SqlDataReader rdr = await Utils.ExecuteSqlDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             var result = VesselOwnershipAppnAttachment(rdr);
             return result;
         }
@@ -539,7 +539,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.232.cs
         public static async System.Threading.Tasks.Task<List<VesselOwnershipAppnAttachmentType>> VesselOwnershipAppnAttachmentType(string sql)
         {
-            SqlDataReader rdr = await Utils.ExecuteSqlDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             var result = VesselOwnershipAppnAttachmentType(rdr);
             return result;
         }
@@ -595,7 +595,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<VesselOwnershipAppnProcessing>> VesselOwnershipAppnProcessing(string sql)
         {
-            SqlDataReader rdr = await Utils.ExecuteSqlDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             var result = VesselOwnershipAppnProcessing(rdr);
             return result;
         }

@@ -144,35 +144,35 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
           return "SELECT * FROM [dbo].[fSys_CrimeReportingAttachment_All] (" + SysDataSP +
-            "@UserInfo = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "" +
+            "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
             "" + MyCode.Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
           return "SELECT * FROM [dbo].[sfSys_CrimeReportingAttachment_RowFirst] (" + SysDataSP +
-            "@UserInfo = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "" +
+            "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
             "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         } 
 
         public static string RowLast(int id, string search = "")
         {
           return "SELECT * FROM [dbo].[sfSys_CrimeReportingAttachment_RowLast] (" + SysDataSP +
-            "@UserInfo = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "" +
+            "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
             "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         } 
 
         public static string RowPrevious(int id, string search = "")
         {
           return "SELECT * FROM [dbo].[sfSys_CrimeReportingAttachment_RowPrevious] (" + SysDataSP +
-            "@UserInfo = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "" +
+            "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
             "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
            return "SELECT * FROM [dbo].[sfSys_CrimeReportingAttachment_RowNext] (" + SysDataSP +
-            "@UserInfo = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "" +
+            "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
             "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
 	}
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         public string Search()
 		{
             return "SELECT * FROM [dbo].[fSys_CrimeReportingAttachment_All] (" + SysDataSP +
-				"@UserInfo = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID) + "" +
+				"@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
 				(EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(CrimeReportingFK_1 == null ? "" : ",@CrimeReportingFK_1=" + MyCode.Utils.valNull(CrimeReportingFK_1.ToString(), true)) +

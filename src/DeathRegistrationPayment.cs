@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         public static
         string ALL(string search="", int pageNo=1, int pageSize=25)
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID,"''") + ", " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,"''") + ",  "+ Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"''") + ", " + Utils.GetSessionValue(Sessions.SessionID,"''") + ",  "+ Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         public static
         string RowFirst(int id, string search="")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID,"''") + ", " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,"''") + ", "+ Utils.valNull(search) + ", "+ "-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"''") + ", " + Utils.GetSessionValue(Sessions.SessionID,"''") + ", "+ Utils.valNull(search) + ", "+ "-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         public static
         string RowLast(int id, string search="")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID,"''") + ", " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,"''") + ", "+ Utils.valNull(search) + ", "+ "-2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"''") + ", " + Utils.GetSessionValue(Sessions.SessionID,"''") + ", "+ Utils.valNull(search) + ", "+ "-2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         public static
         string RowPrevious(int id, string search="")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID,"''") + ", " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,"''") + ", "+ Utils.valNull(search) + ", "+ "-3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"''") + ", " + Utils.GetSessionValue(Sessions.SessionID,"''") + ", "+ Utils.valNull(search) + ", "+ "-3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         ///<summary>
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
         public static
         string RowNext(int id, string search="")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID,"''") + ", " + Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID,"''") + ", "+ Utils.valNull(search) + ", "+ "-4," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"''") + ", " + Utils.GetSessionValue(Sessions.SessionID,"''") + ", "+ Utils.valNull(search) + ", "+ "-4," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

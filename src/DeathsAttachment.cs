@@ -141,8 +141,8 @@ namespace ErpWeb.Services.Models
             // PageSize use the invariant culture so the digits do not depend on the server's
             // locale.
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "&" +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                     "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -155,8 +155,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "&" +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     "&RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -164,8 +164,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "&" +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     "&RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -173,8 +173,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "&" +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -182,8 +182,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "&" +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"{""SPName"":""" + SysDataSP + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @", ""DepartmentKpiActual"", " + MyCode.Utils.valNull(search) + @", "+ pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return @"{""SPName"":""" + SysDataSP + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", ""DepartmentKpiActual"", " + MyCode.Utils.valNull(search) + @", "+ pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Navigation calls send 0 in the page slot followed by a direction code, F, L, P or N, and
@@ -182,19 +182,19 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return @"{""SPName"":""" + SysDataSP + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @", ""DepartmentKpiActual"", " + MyCode.Utils.valNull(search) + @", 0, ""F"", "+ id.ToString(CultureInfo.InvariantCulture);
+            return @"{""SPName"":""" + SysDataSP + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", ""DepartmentKpiActual"", " + MyCode.Utils.valNull(search) + @", 0, ""F"", "+ id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"{""SPName"":""" + SysDataSP + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @", ""DepartmentKpiActual"", " + MyCode.Utils.valNull(search) + @", 0, ""L"", " + id.ToString(CultureInfo.InvariantCulture);
+            return @"{""SPName"":""" + SysDataSP + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", ""DepartmentKpiActual"", " + MyCode.Utils.valNull(search) + @", 0, ""L"", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"{""SPName"":""" + SysDataSP + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @", ""DepartmentKpiActual"", " + MyCode.Utils.valNull(search) + @", 0, ""P"", " + id.ToString(CultureInfo.InvariantCulture);
+            return @"{""SPName"":""" + SysDataSP + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", ""DepartmentKpiActual"", " + MyCode.Utils.valNull(search) + @", 0, ""P"", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"{""SPName"":""" + SysDataSP + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + @", ""DepartmentKpiActual"", " + MyCode.Utils.valNull(search) + @", 0, ""N"", " + id.ToString(CultureInfo.InvariantCulture);
+            return @"{""SPName"":""" + SysDataSP + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", ""DepartmentKpiActual"", " + MyCode.Utils.valNull(search) + @", 0, ""N"", " + id.ToString(CultureInfo.InvariantCulture);
 
         }
         #endregion

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"{""SPName"":""" + SysDataSP
-                    + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)
+                    + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + (EntryID_1.HasValue ? @", " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                     + (EntryID_2.HasValue ? @", " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                     + (DepartmentKpiFK_1.HasValue ? @", " + MyCode.Utils.valNull(DepartmentKpiFK_1.ToString(), true) : "")

@@ -98,8 +98,8 @@ namespace ErpWeb.Services.Models
                    + SysDataSP
                    + "'"
 
-                   + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1")   //<<  for tracking
-                   + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "1") + "'"   //<<  for tracking
+                   + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")   //<<  for tracking
+                   + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"   //<<  for tracking
 
                    + ",@Search=" + MyCode.Utils.valNull(search)
                    + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -120,8 +120,8 @@ namespace ErpWeb.Services.Models
                    + SysDataSP
                    + "'"
 
-                   + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1")   //<<  for tracking
-                   + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "1") + "'"   //<<  for tracking
+                   + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")   //<<  for tracking
+                   + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"   //<<  for tracking
 
                    + ",@Search=" + MyCode.Utils.valNull(search)
                    + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -140,8 +140,8 @@ namespace ErpWeb.Services.Models
                    + SysDataSP
                    + "'"
 
-                   + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1")   //<<  for tracking
-                   + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "1") + "'"   //<<  for tracking
+                   + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")   //<<  for tracking
+                   + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"   //<<  for tracking
 
                    + ",@Search=" + MyCode.Utils.valNull(search)
                    + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -160,8 +160,8 @@ namespace ErpWeb.Services.Models
                    + SysDataSP
                    + "'"
 
-                   + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1")   //<<  for tracking
-                   + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "1") + "'"   //<<  for tracking
+                   + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")   //<<  for tracking
+                   + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"   //<<  for tracking
 
                    + ",@Search=" + MyCode.Utils.valNull(search)
                    + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -180,8 +180,8 @@ namespace ErpWeb.Services.Models
                    + SysDataSP
                    + "'"
 
-                   + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "1")   //<<  for tracking
-                   + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "1") + "'"   //<<  for tracking
+                   + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")   //<<  for tracking
+                   + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"   //<<  for tracking
 
                    + ",@Search=" + MyCode.Utils.valNull(search)
                    + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -124,8 +124,8 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "null") +
-                ", " + Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "null") +
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
+                ", " + Utils.GetSessionValue(Sessions.SessionID, "null") +
 				", " + Utils.valNull(EntryID_1.ToString(), true) +
 				", " + Utils.valNull(EntryID_2.ToString(), true) +
 				", " + Utils.valNull(DivorceRegistrationFeeFK_1.ToString(), true) +

@@ -207,8 +207,8 @@ namespace ErpWeb.Services.Models
       int pageSize = 25
       )
   {
-      return A.OTWB.B(5722) + DonationRequestAttachment.SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, A.OTWB.B(1525)) +
-          A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
+      return A.OTWB.B(5722) + DonationRequestAttachment.SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
+          A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
           ErpWeb.Services.MyCode.Utils.valNull(search) +
           A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
           A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -221,8 +221,8 @@ namespace ErpWeb.Services.Models
       string search = ""
       )
   {
-      return A.OTWB.B(5722) + DonationRequestAttachment.SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, A.OTWB.B(1525)) +
-          A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
+      return A.OTWB.B(5722) + DonationRequestAttachment.SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
+          A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
           ErpWeb.Services.MyCode.Utils.valNull(search) +
           A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 
@@ -234,8 +234,8 @@ namespace ErpWeb.Services.Models
       string search = ""
       )
       {
-      return A.OTWB.B(5722) + DonationRequestAttachment.SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, A.OTWB.B(1525)) +
-          A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
+      return A.OTWB.B(5722) + DonationRequestAttachment.SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
+          A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
           ErpWeb.Services.MyCode.Utils.valNull(search) +
           A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 
@@ -249,8 +249,8 @@ namespace ErpWeb.Services.Models
       string search = ""
       )
       {
-      return A.OTWB.B(5722) + DonationRequestAttachment.SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, A.OTWB.B(1525)) +
-          A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
+      return A.OTWB.B(5722) + DonationRequestAttachment.SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
+          A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
           ErpWeb.Services.MyCode.Utils.valNull(search) +
           A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 
@@ -265,8 +265,8 @@ namespace ErpWeb.Services.Models
       )
     {
 
-      return A.OTWB.B(5722) + DonationRequestAttachment.SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, A.OTWB.B(1525)) +
-          A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
+      return A.OTWB.B(5722) + DonationRequestAttachment.SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
+          A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) +
           ErpWeb.Services.MyCode.Utils.valNull(search) +
           A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 

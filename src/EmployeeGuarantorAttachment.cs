@@ -116,8 +116,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "[dbo].[" + SysDataSP + "]" +
-                " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID) +
-                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID) + "'" +
+                " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 " ,@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
                 " ,@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 " ,@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -127,8 +127,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "[dbo].[" + SysDataSP + "]" +
-                " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID) +
-                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID) + "'" +
+                " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 " ,@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
                 " ,@_First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -137,8 +137,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "[dbo].[" + SysDataSP + "]" +
-                " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID) +
-                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID) + "'" +
+                " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 " ,@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
                 " ,@_Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -147,8 +147,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "[dbo].[" + SysDataSP + "]" +
-                " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID) +
-                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID) + "'" +
+                " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 " ,@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
                 " ,@_Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -157,8 +157,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "[dbo].[" + SysDataSP + "]" +
-                " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID) +
-                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID) + "'" +
+                " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 " ,@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
                 " ,@_Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
     public String Search()
     {
-      string result = "EXEC "+ SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0") +
+      string result = "EXEC "+ SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
         (EntryID_1  == null ? "" : "',@EntryID_1='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) )+
         (EntryID_2  == null ? "" : "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) )+
         (EquipmentAttachmentTypeName_1  == null ? "" : "',@EquipmentAttachmentTypeName_1='" + ErpWeb.Services.MyCode.Utils.valNull(EquipmentAttachmentTypeName_1, false) )+

@@ -59,8 +59,8 @@ namespace ErpWeb.Services.Models
       return ""
            + "EXEC "
            + SysDataSP
-           + " @pUserName=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "Guest")
-           + ",@pSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "Guest")
+           + " @pUserName=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Guest")
+           + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Guest")
            + ((EntryID_1 == null) ? "" : (",@pEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), justNumbers: true)))
            + ((EntryID_2 == null) ? "" : (",@pEntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), justNumbers: true)))
            + ((HotelFK_1 == null) ? "" : (",@pHotelFK_1=" + MyCode.Utils.valNull(HotelFK_1.ToString(), justNumbers: true)))

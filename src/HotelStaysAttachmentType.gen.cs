@@ -143,8 +143,8 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo=1, int pageSize = 25 ) 
 		{
 			return "EXEC "+ SysDataSP +
-			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "NULL")+", "+
+			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+", "+ 
 			"@PageSize = "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -158,8 +158,8 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "") 
 		{
 			return "EXEC "+ SysDataSP +
-			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "NULL")+", "+
+			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 1, "+
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -176,8 +176,8 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "") 
 		{
 			return "EXEC "+ SysDataSP +
-			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "NULL")+", "+
+			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -194,8 +194,8 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "") 
 		{
 			return "EXEC "+ SysDataSP +
-			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "NULL")+", "+
+			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+ 
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -212,8 +212,8 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") 
 		{
 			return "EXEC "+ SysDataSP +
-			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "NULL")+", "+
+			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+ 
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);

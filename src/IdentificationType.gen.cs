@@ -226,8 +226,8 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo=1, int pageSize = 25 ) 
 		{
 			return "EXEC "+ SysDataSP +
-			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "NULL")+", "+
+			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+", "+ 
 			"@PageSize = "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -241,8 +241,8 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "") 
 		{
 			return "EXEC "+ SysDataSP +
-			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "NULL")+", "+
+			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 1, "+
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -259,8 +259,8 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "") 
 		{
 			return "EXEC "+ SysDataSP +
-			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "NULL")+", "+
+			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -277,8 +277,8 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "") 
 		{
 			return "EXEC "+ SysDataSP +
-			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "NULL")+", "+
+			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+ 
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -295,8 +295,8 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") 
 		{
 			return "EXEC "+ SysDataSP +
-			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "NULL")+", "+
+			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+ 
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -36,8 +36,8 @@ namespace ErpWeb.Services.Models
         {
             string sql = ""
             + " exec " + SysDataSP + " @Action = 'SEARCH'"
-            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + "'"
-            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") + "'"
+            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'"
+            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
             + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
             + (!InspectionFK_1.HasValue ? "" : ", @InspectionFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(InspectionFK_1.ToString(), true))

@@ -51,8 +51,8 @@ namespace ErpWeb.Services.Models {
         // ***************************************************
         public string Search() {
             return "exec " + SysDataSP
-                    + " @LoginEntryID = " + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                    + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
 
 
                     + (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")

@@ -347,8 +347,8 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + SysDataSP
-                    + " @LoginEntryID = " + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                    + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
                     + ", @Search = " + Utils.valNull(search)
                     + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -362,8 +362,8 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static string RowFirst(int id, string search = "") {
             return "exec " + SysDataSP
-                    + " @LoginEntryID = " + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                    + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
                     + ", @Search = " + Utils.valNull(search)
                     + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -376,8 +376,8 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static string RowLast(int id, string search = "") {
             return "exec " + SysDataSP
-                    + " @LoginEntryID = " + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                    + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
                     + ", @Search = " + Utils.valNull(search)
                     + ", @LastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -390,8 +390,8 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static string RowPrevious(int id, string search = "") {
             return "exec " + SysDataSP
-                    + " @LoginEntryID = " + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                    + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
                     + ", @Search = " + Utils.valNull(search)
                     + ", @PreviousEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -404,8 +404,8 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static string RowNext(int id, string search = "") {
             return "exec " + SysDataSP
-                    + " @LoginEntryID = " + Utils.GetSessionValue(Utils.Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Utils.Sessions.SessionID)
+                    + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
                     + ", @Search = " + Utils.valNull(search)
                     + ", @NextEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

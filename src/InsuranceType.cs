@@ -98,8 +98,8 @@ namespace ErpWeb.Services.Models
         {
             string sql = ""
             + " exec " + SysDataSP + " @Action = 'ALL'"
-            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + "'"
-            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") + "'"
+            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'"
+            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
             + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -111,8 +111,8 @@ namespace ErpWeb.Services.Models
         {
             string sql = ""
             + " exec " + SysDataSP + " @Action = 'ROW-FIRST'"
-            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + "'"
-            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") + "'"
+            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'"
+            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
             + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -123,8 +123,8 @@ namespace ErpWeb.Services.Models
         {
             string sql = ""
             + " exec " + SysDataSP + " @Action = 'ROW-LAST'"
-            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + "'"
-            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") + "'"
+            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'"
+            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
             + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -135,8 +135,8 @@ namespace ErpWeb.Services.Models
         {
             string sql = ""
             + " exec " + SysDataSP + " @Action = 'ROW-PREVIOUS'"
-            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + "'"
-            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") + "'"
+            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'"
+            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
             + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -147,8 +147,8 @@ namespace ErpWeb.Services.Models
         {
             string sql = ""
             + " exec " + SysDataSP + " @Action = 'ROW-NEXT'"
-            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.UserEntryID, "0") + "'"
-            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Sessions.SessionID, "0") + "'"
+            + ", @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'"
+            + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
             + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;

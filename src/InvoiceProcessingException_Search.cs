@@ -91,8 +91,8 @@ namespace ErpWeb.Services.Models
 		{
       return
       "EXEC " + SysDataSP + " " +
-      ", @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.UserEntryID, "") +
-      ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Utils.Sessions.SessionID, "") +
+      ", @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
+      ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
       (EntryID_1 == null ? "" : ", @EntryID_1 =" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
       (EntryID_2 == null ? "" : ", @EntryID_2 =" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
       (InvoiceFK_1 == null ? "" : ", @InvoiceFK_1 =" + ErpWeb.Services.MyCode.Utils.valNull(InvoiceFK_1.ToString(), true)) +

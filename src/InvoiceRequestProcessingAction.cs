@@ -136,8 +136,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @Method='ALL'"
-            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "0")
+            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
             + ",@SysTableID=" + 168            
             + ",@Search=" + MyCode.Utils.valNull(search)
             + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -147,8 +147,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Method='ROW','I'"
-            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "0")
+            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
             + ",@SysTableID=" + 168
             + ",@Search=" + MyCode.Utils.valNull(search)
             + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -157,8 +157,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Method='ROW','L'"
-            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "0")
+            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
             + ",@SysTableID=" + 168
             + ",@Search=" + MyCode.Utils.valNull(search)
             + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -167,8 +167,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Method='ROW','P'"
-            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "0")
+            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
             + ",@SysTableID=" + 168
             + ",@Search=" + MyCode.Utils.valNull(search)
             + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -177,8 +177,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Method='ROW','N'"
-            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "0")
+            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
             + ",@SysTableID=" + 168
             + ",@Search=" + MyCode.Utils.valNull(search)
             + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

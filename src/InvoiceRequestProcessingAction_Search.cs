@@ -21,8 +21,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
            return "EXEC " + SysDataSP + " @Method='ROW'"
-            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "0")
+            + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
             + ((!EntryID_1.HasValue) ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + ((!EntryID_2.HasValue) ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
             + ((!ProcessingActionFK_1.HasValue) ? "" : ",@ProcessingActionFK_1=" + MyCode.Utils.valNull(ProcessingActionFK_1.ToString(), true))

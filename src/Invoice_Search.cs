@@ -198,8 +198,8 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return @" EXEC " + SysDataSP + @"
-			@UserEntryID = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID, "null")				
-				+ @", @SessionID = " + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID, "null")									
+			@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")				
+				+ @", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")									
 				+ ((EntryID_1 == null) ? "" : @", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) 
 				+ ((EntryID_2 == null) ? "" : @", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) 
 				+ ((IsPayable_1 == null) ? "" : @", @IsPayable_1 = " + MyCode.Utils.valNull(IsPayable_1.ToString(), true)) 

@@ -34,8 +34,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec "
 				+ SysDataSP
-				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)
-				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID)
+				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ "'" + (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (ParentFK_1 == null ? "" : ", @ParentFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true))
@@ -252,8 +252,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec "
 				+ SysDataSP
-				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)
-				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'"
+				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ " , @WhereParam = '" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ "' , @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ " , @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -262,8 +262,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec "
 				+ SysDataSP
-				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)
-				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'"
+				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ " , @WhereParam = '" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ "' , @RowFirst_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -272,8 +272,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec "
 				+ SysDataSP
-				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)
-				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'"
+				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ " , @WhereParam = '" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ "' , @RowLast_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -282,8 +282,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec "
 				+ SysDataSP
-				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)
-				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'"
+				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ " , @WhereParam = '" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ "' , @RowPrevious_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -292,8 +292,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec "
 				+ SysDataSP
-				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID)
-				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID) + "'"
+				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ " , @WhereParam = '" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ "' , @RowNext_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

@@ -325,5 +325,7 @@ namespace ErpWeb.Services.Models
             return $"Call {SysDataSP}(#System.EntryObjectOwnerFK#={Utils.GetSessionValue(Sessions.UserEntryID)},#System.SessionID#={Utils.GetSessionValue(Sessions.SessionID)},#System.WhereClause#=$ BEGIN_OF_SQL_$ where {Utils.valNull(search)} END_OF_SQL$,#System.SortColumn#=$EntryID_ASC$,#System.PageNumber#=1,#System.PageSize#=1,#System.EntryID#={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
 }

@@ -131,5 +131,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
 }

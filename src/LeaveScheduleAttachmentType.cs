@@ -115,6 +115,14 @@ namespace ErpWeb.Services.Models
                 ", @id=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class LeaveScheduleAttachmentType_Search
@@ -154,5 +162,9 @@ public LeaveScheduleAttachmentType_Search()
                 (IsRequired_1 != null ? ", @IsRequired_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) : "") +
                 "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string LeaveScheduleAttachmentTypeName_1 { get; set; }
     }
 }

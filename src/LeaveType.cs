@@ -166,6 +166,15 @@ namespace ErpWeb.Services.Models {
             + id.ToString(CultureInfo.InvariantCulture);
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class LeaveType_Search {
@@ -195,5 +204,10 @@ namespace ErpWeb.Services.Models {
             + (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), setNullIfZero: true)) + ""
             + (LeaveTypeName_1 == null ? "" : ", N'" + (Utils.valNull(LeaveTypeName_1) ?? "").Replace("'", "''") + "'");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string LeaveTypeName_1 { get; set; }
+        public string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
     }
 }

@@ -269,5 +269,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endregion
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 	}
 }

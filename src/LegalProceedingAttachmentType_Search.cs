@@ -129,5 +129,7 @@ namespace ErpWeb.Services.Models
 
             }
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 	}
 }

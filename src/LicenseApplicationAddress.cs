@@ -125,6 +125,19 @@ namespace ErpWeb.Services.Models
 	}
 	private AddressLocation _AddressLocationAddressLocationFK;
 	/*	END PROPERTY: AddressLocationAddressLocationFK */
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int AddressLocationFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsActive { get; set; }
+		public bool IsDeleted { get; set; }
+		public int LicenseApplicationFK { get; set; }
+		public int? StaffCount { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	// ---------------------------------------------------------------------------------------
 }

@@ -169,6 +169,16 @@ namespace ErpWeb.Services.Models
             ";
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public string LicenseApplicationAttachmentTypeName { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     #endregion
 
@@ -214,6 +224,12 @@ namespace ErpWeb.Services.Models
             ";
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string LicenseApplicationAttachmentTypeName_1 { get; set; }
+        public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
     #endregion
 

@@ -139,5 +139,16 @@ namespace ErpWeb.Services.Models
 			",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string LicensedActivityTypeName { get; set; }
+        public int? ParentFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -28,5 +28,11 @@ namespace ErpWeb.Services.Models
 			(ParentFK_2 == null ? "" : ",@ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(),true)) ;
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string LicensedActivityTypeName_1 { get; set; }
+        public int? ParentFK_1 { get; set; }
+        public int? ParentFK_2 { get; set; }
     }
 }

@@ -176,6 +176,24 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + @", @SearchText=" + Utils.valNull(search) + @", @IdNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime DateDue { get; set; }
+        public int EntryID { get; set; }
+        public decimal? InterestAmountDue { get; set; }
+        public decimal? InterestAmountRepaid { get; set; }
+        public bool IsDeleted { get; set; }
+        public int LoanFK { get; set; }
+        public string Notes { get; set; }
+        public int? PostingChartFK { get; set; }
+        public decimal PrincipalAmountDue { get; set; }
+        public decimal PrincipalAmountRepaid { get; set; }
+        public decimal? RunningBalance { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class LoanRepaymentSchedule_Search

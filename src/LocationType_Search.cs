@@ -29,5 +29,7 @@ namespace ErpWeb.Services.Models
     ((EntryID_2 == null) ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
     ((LocationTypeName_1 == null) ? "" : ",@LocationTypeName_1=" + Utils.valNull(LocationTypeName_1, false));
     }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
   }
 }

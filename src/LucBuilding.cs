@@ -194,5 +194,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC [dbo].[pErpGetListing] @SysDataSP='" + SysDataSP + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@Sessions='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search=" + Utils.valNull(search) + ",@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
     }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
   }
 }

@@ -103,6 +103,11 @@ namespace ErpWeb.Services.Models
 				+$@"{(EntryID_1==null? "" : "," + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2==null? "" : "," + Utils.valNull(EntryID_2.ToString(), true))}{(LucBuildingAttachmentTypeName_1==null? "" : ",'" + Utils.valNull(LucBuildingAttachmentTypeName_1, false))}{(IsRequired_1==null? "" : ",'" + Utils.valNull(IsRequired_1.ToString(), true))}" 
 			+"";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
+		public String? LucBuildingAttachmentTypeName_1 { get; set; }
 	}
 
 }//end of namespace ErpWeb.Services.Models

@@ -94,6 +94,21 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},'{Utils.valNull(search)}',0,0, 0.2, {id.ToString(CultureInfo.InvariantCulture)}";}
 		public static string RowNext(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},'{Utils.valNull(search)}',0,0, 0.3, {id.ToString(CultureInfo.InvariantCulture)}";}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? BillDetailsFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? EndDate { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int LucBuildingFK { get; set; }
+		public int OccupantFK { get; set; }
+		public decimal? SquareMeterAreaOccupied { get; set; }
+		public DateTime StartDate { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 }//end of namespace ErpWeb.Services.Models

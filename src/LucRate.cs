@@ -176,6 +176,19 @@ namespace ErpWeb.Services.Models
                 + " , @Search= " + Utils.valNull(search) + " , @NextRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal AmountPerSquareUnit { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int LocationTypeFK { get; set; }
+        public int OccupantStatusFL { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public partial class LucRate_Search
     {

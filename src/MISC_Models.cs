@@ -102,6 +102,15 @@ namespace ErpWeb.Services.Models
 		}
 
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string ApprovalTypeName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class ApprovalType_Search
@@ -131,6 +140,10 @@ namespace ErpWeb.Services.Models
 
 				;
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string ApprovalTypeName_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
 	}
 
 

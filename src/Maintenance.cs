@@ -313,5 +313,13 @@ namespace ErpWeb.Services.Models
         /*search - end*/
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int ChatUserFK { get; set; }
+        public int CourierAddressFK { get; set; }
+        public DateTime DateReported { get; set; }
+        public int MaintenanceTypeFK { get; set; }
+        public string Notes { get; set; }
+        public int? ReportCount { get; set; }
+        public int? UrgencyFK { get; set; }
     }
 }

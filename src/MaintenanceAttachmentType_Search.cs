@@ -47,5 +47,10 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string MaintenanceAttachmentTypeName_1 { get; set; }
     }
 }

@@ -181,5 +181,21 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ActionBy { get; set; }
+        public DateTime ActionOn { get; set; }
+        public int? CompletedBy { get; set; }
+        public DateTime? CompletedOn { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int MaintenanceActionFK { get; set; }
+        public int MaintenanceFK { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -68,6 +68,15 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") => $"EXEC {SysDataSP} @Action='Next', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
 
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string MdaName { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	/// <summary>

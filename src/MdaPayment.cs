@@ -209,6 +209,27 @@ namespace ErpWeb.Services.Models
 					$"&{ErpWeb.Services.MyCode.Utils.valNull(search)}&Next={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public string AgencyCode { get; set; }
+    	public decimal AmountPaid { get; set; }
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public DateTime DatePaid { get; set; }
+    	public int? DuplicateCount { get; set; }
+    	public int EntryID { get; set; }
+    	public string FileNo { get; set; }
+    	public string Header { get; set; }
+    	public int? IcePaymentFK { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public int MdaCustomerFK { get; set; }
+    	public int MdaFK { get; set; }
+    	public int? MdaOfficerFK { get; set; }
+    	public string ReceiptNo { get; set; }
+    	public string RevCode { get; set; }
+    	public string SysRef { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
     }
 
     /// <summary>

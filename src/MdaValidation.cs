@@ -107,5 +107,16 @@ public string _SelectSQL {
             get { return MdaPaymentFK >= 1? _MdaPayment ?? (_MdaPayment = DTO.MdaPayment_X("MdaPayment?EntryID="+MdaPaymentFK)[0]) : null; }
         }
 	
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public decimal ActualAmount { get; set; }
+	    public int? CreatedBy { get; set; }
+	    public DateTime? CreatedOn { get; set; }
+	    public int EntryID { get; set; }
+	    public bool IsDeleted { get; set; }
+	    public int MdaPaymentFK { get; set; }
+	    public string SysRef { get; set; }
+	    public long SysRowVersion { get; set; }
+	    public int? UpdatedBy { get; set; }
+	    public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -35,5 +35,12 @@ namespace ErpWeb.Services.Models
 				+ (ActualAmount_2 != null ? ", @ActualAmount_2 = " + Utils.valNull(ActualAmount_2.ToString(), true)  : "") 
 				;
 		} 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal? ActualAmount_1 { get; set; }
+        public decimal? ActualAmount_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? MdaPaymentFK_1 { get; set; }
+        public int? MdaPaymentFK_2 { get; set; }
     }
 }

@@ -167,5 +167,20 @@ namespace ErpWeb.Services.Models
 							return cmd;
 					}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string Agenda { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public string FollowUpActionRequired { get; set; }
+		public int? FollowUpBy { get; set; }
+		public DateTime? FollowUpDeadline { get; set; }
+		public string FollowUpResult { get; set; }
+		public bool IsDeleted { get; set; }
+		public int MeetingFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

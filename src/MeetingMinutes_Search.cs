@@ -16,5 +16,12 @@ namespace ErpWeb.Services.Models {
 			;
 			return t;
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? MeetingFK_1 { get; set; }
+		public int? MeetingFK_2 { get; set; }
+		public string Minutes_1 { get; set; }
+		public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 	}
 }

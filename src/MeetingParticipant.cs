@@ -228,5 +228,24 @@ namespace ErpWeb.Services.Models
             ",@Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? ArrivalTime { get; set; }
+        public DateTime? Confirmation { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? DesignationFK { get; set; }
+        public int? EmployerFK { get; set; }
+        public int EntryID { get; set; }
+        public DateTime? ExitTime { get; set; }
+        public bool IsDeleted { get; set; }
+        public int MeetingFK { get; set; }
+        public int ParticipantFK { get; set; }
+        public byte? PriorConfirmationHours { get; set; }
+        public int? ReceptionistFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TagId { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

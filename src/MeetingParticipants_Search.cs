@@ -46,5 +46,16 @@ namespace ErpWeb.Services.Models {
 					+ ((IsPresent_1 == null) ? "" : ",@IsPresent_1 = " + Utils.valNull(IsPresent_1.ToString(),true))
 					;
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CustomerFK_1 { get; set; }
+		public int? CustomerFK_2 { get; set; }
+		public int? EmployeeFK_1 { get; set; }
+		public int? EmployeeFK_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsPresent_1 { get; set; }
+		public int? MeetingFK_1 { get; set; }
+		public int? MeetingFK_2 { get; set; }
+		public string ParticipantName_1 { get; set; }
 	}
 }

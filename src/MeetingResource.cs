@@ -233,5 +233,21 @@ namespace ErpWeb.Services.Models
         private Customer _object_Customer;
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int MeetingFK { get; set; }
+        public byte? PriorArrivalHours { get; set; }
+        public byte? PriorReservationHours { get; set; }
+        public int? ProvidedBy { get; set; }
+        public short? Quantity { get; set; }
+        public int ResourceTypeFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UnitsOfMeasureFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -192,6 +192,18 @@ public partial class MeetingRoles
             + ", " + id
             );
     }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int AddressLocationFK { get; set; }
+    public int CorporateStaffingFK { get; set; }
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public int EntryID { get; set; }
+    public bool IsDeleted { get; set; }
+    public int MeetingRoleFK { get; set; }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
 } //MeetingRoles
 public partial class MeetingRoles_Search
 {

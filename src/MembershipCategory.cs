@@ -206,5 +206,15 @@ namespace ErpWeb.Services.Models
         {
           return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @EntryID_4 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
     } //MembershipCategory
 } // ErpWeb.Services.Models

@@ -102,6 +102,10 @@ namespace ErpWeb.Services.Models
               $"{(EntryID_2 is null ? "" : $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}")}" +
               $"{(MembershipCategoryTypeName_1 is null ? "" : $", @MembershipCategoryTypeName_1 = {Utils.valNull(MembershipCategoryTypeName_1, false)}")}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string MembershipCategoryTypeName_1 { get; set; }
     }
 
 

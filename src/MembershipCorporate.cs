@@ -103,6 +103,20 @@ namespace ErpWeb.Services.Models
         public static String RowLast(int id, String search = "") => $"SELECT * FROM fsMembershipCorporate_RowLast{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         public static String RowPrevious(int id, String search = "") => $"SELECT * FROM fsMembershipCorporate_RowPrevious{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         public static String RowNext(int id, String search = "") => $"SELECT * FROM fsMembershipCorporate_RowNext{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int AssociationFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime DateJoined { get; set; }
+        public DateTime? DateLeft { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int MemberCorporateFK { get; set; }
+        public int? MembershipCategoryFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 

@@ -205,5 +205,20 @@ namespace ErpWeb.Services.Models
                 ", [Search]=" + Utils.valNull(search) +
                 ", [Next_ID]=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public decimal AmountDue { get; set; }
+	    public int? BillDetailsFK { get; set; }
+	    public int? CreatedBy { get; set; }
+	    public DateTime? CreatedOn { get; set; }
+	    public int? CurrencyFK { get; set; }
+	    public DateTime DueDate { get; set; }
+	    public int EntryID { get; set; }
+	    public bool IsDeleted { get; set; }
+	    public int MembershipCorporateFK { get; set; }
+	    public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+	    public string SysRef { get; set; }
+	    public long SysRowVersion { get; set; }
+	    public int? UpdatedBy { get; set; }
+	    public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -44,5 +44,18 @@ namespace ErpWeb.Services.Models
                     + (!BillDetailsFK_1.HasValue ? "" : " WHERE and main.BillDetailsFK >= " + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true)) 
                     + (!BillDetailsFK_2.HasValue ? "" : " WHERE and main.BillDetailsFK <= " + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal? AmountDue_1 { get; set; }
+        public decimal? AmountDue_2 { get; set; }
+        public int? BillDetailsFK_1 { get; set; }
+        public int? BillDetailsFK_2 { get; set; }
+        public int? CurrencyFK_1 { get; set; }
+        public int? CurrencyFK_2 { get; set; }
+        public System.DateTime? DueDate_1 { get; set; }
+        public System.DateTime? DueDate_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? MembershipNoncorporateFK_1 { get; set; }
+        public int? MembershipNoncorporateFK_2 { get; set; }
     }
 }

@@ -95,6 +95,25 @@ namespace ErpWeb.Services.Models
 			[InverseProperty("MergeRequestEmployeeEmployeeQueriesFKs")]
 			public virtual EmployeeQueries EmployeeQueriesEmployeeQueriesFK { get { return EmployeeQueriesFK == null ? null : _EmployeeQueriesEmployeeQueriesFK ?? (_EmployeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("EmployeeQueriesPK=" + EmployeeQueriesFK.ToString())[0]); } }
 		#endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ApprovedBy { get; set; }
+        public DateTime? ApprovedOn { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? EmployeeQueriesFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string NewEmployeeFullName { get; set; }
+        public int NewEntryId { get; set; }
+        public string OldEmployeeFullName { get; set; }
+        public int OldEntryId { get; set; }
+        public string ReasonForMerge { get; set; }
+        public int? ReviewedBy { get; set; }
+        public DateTime? ReviewedOn { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class MergeRequestEmployee_Search

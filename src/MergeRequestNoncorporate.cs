@@ -177,5 +177,24 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " '[#RowNext]',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@RowReference=" + id.ToString(CultureInfo.InvariantCulture);
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ApprovedBy { get; set; }
+        public DateTime? ApprovedOn { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? EmployeeQueriesFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int NewEntryId { get; set; }
+        public string NewNoncorporateFullName { get; set; }
+        public int OldEntryId { get; set; }
+        public string OldNoncorporateFullName { get; set; }
+        public string ReasonForMerge { get; set; }
+        public int? ReviewedBy { get; set; }
+        public DateTime? ReviewedOn { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

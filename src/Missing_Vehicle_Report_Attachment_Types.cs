@@ -181,6 +181,17 @@ namespace ErpWeb.Services.Models
                 );
         }
         #endregion Queries
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public string MissingVehicleReportAttachmentTypeName { get; set; }
+        public static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     [SuppressMessage("Microsoft.Naming", "CA1709:IdentifiersShouldBeCasedCorrectly", MessageId = "ERP")]
@@ -220,5 +231,11 @@ namespace ErpWeb.Services.Models
                 MissingVehicleReportAttachmentTypeName_1 != null ? ",'MissingVehicleReportAttachmentTypeName_1='" + MyCode.Utils.valNull(MissingVehicleReportAttachmentTypeName_1, false) : "",
                 IsRequired_1.HasValue ? ",'IsRequired_1='" + MyCode.Utils.valNull(IsRequired_1.ToString(), true) : "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string MissingVehicleReportAttachmentTypeName_1 { get; set; }
+        public string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
     }
 }

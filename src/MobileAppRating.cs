@@ -76,6 +76,19 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id, string search = "") => OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16535) + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
 		public static string RowPrevious(int id, string search = "") => OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16562) + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
 		public static string RowNext(int id, string search = "") => OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16597) + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string Comments { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int MobileAppFK { get; set; }
+		public int RatedBy { get; set; }
+		public int Rating { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class MobileAppRating_Search {
@@ -102,5 +115,15 @@ namespace ErpWeb.Services.Models {
 				+ (Rating_1 == null ? "" : OTWB.B(207413) + ErpWeb.Services.MyCode.Utils.valNull(Rating_1.ToString(), true)) + (Rating_2 == null ? "" : OTWB.B(207442) + ErpWeb.Services.MyCode.Utils.valNull(Rating_2.ToString(), true))
 				+ (Comments_1 == null ? "" : OTWB.B(1326399) + ErpWeb.Services.MyCode.Utils.valNull(Comments_1, false))
 				;
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string Comments_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? MobileAppFK_1 { get; set; }
+		public int? MobileAppFK_2 { get; set; }
+		public int? RatedBy_1 { get; set; }
+		public int? RatedBy_2 { get; set; }
+		public int? Rating_1 { get; set; }
+		public int? Rating_2 { get; set; }
 	}
 }

@@ -194,6 +194,18 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _SysRef;
 
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? AddressCountryFK { get; set; }
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public int EntryID { get; set; }
+      public bool IsDeleted { get; set; }
+      public string MobileNetworkName { get; set; }
+      public string NetworkCode { get; set; }
+      public string SysRef { get; set; }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
   }
 
   public partial class MobileNetwork_Search
@@ -258,5 +270,12 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _NetworkCode_2;
 
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? AddressCountryFK_1 { get; set; }
+      public int? AddressCountryFK_2 { get; set; }
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public string MobileNetworkName_1 { get; set; }
+      public string NetworkCode_1 { get; set; }
   }
 }

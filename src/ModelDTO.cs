@@ -89,6 +89,24 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + "" + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "" + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" + ",@search=" + Utils.valNull(search) + "" + ",@PeojectID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + "" + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "" + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" + ",@search=" + Utils.valNull(search) + "" + ",@PeojectID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? ArrivalTime { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public DateTime? ExitTime { get; set; }
+        public bool IsDeleted { get; set; }
+        public int MeetingParticipantFK { get; set; }
+        public string ParkingLocation { get; set; }
+        public int? SecurityFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string VehicleColour { get; set; }
+        public int? VehicleDriver { get; set; }
+        public string VehicleModel { get; set; }
+        public string VehiclePlateNumber { get; set; }
     }
 
     public partial class MeetingVehiclePass_Search

@@ -90,6 +90,16 @@ namespace ErpWeb.Services.Models{
         }
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public string DirectLoanRequestAttachmentTypeName { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
     }
 
     public partial class DirectLoanRequestAttachmentType_Search
@@ -116,5 +126,10 @@ namespace ErpWeb.Services.Models{
                                                     (IsRequired_1==null ? "" : ",@IsRequired_1="+MyCode.Utils.valNull(IsRequired_1.ToString(), true) );
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string DirectLoanRequestAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
     }
 }

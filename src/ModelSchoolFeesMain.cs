@@ -134,6 +134,23 @@ namespace ErpWeb.Services.Models
 			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",  @search=" + Utils.valNull(search) + @",  @next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal Amount { get; set; }
+		public int BillItemFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime DateStarted { get; set; }
+		public DateTime? DateStopped { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool OncePerAcademicPeriod { get; set; }
+		public bool OncePerAdmission { get; set; }
+		public bool OncePerYear { get; set; }
+		public int SchoolFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	public partial class SchoolFeesMain_Search {
 		public SchoolFeesMain_Search(){}	

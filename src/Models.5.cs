@@ -136,5 +136,24 @@ namespace ErpWeb.Services.Models
         #endregion
         #endregion
         #endregion 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerBankAccountFK { get; set; }
+        public DateTime? DatePosted { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TransactionId { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsRmtSinglePaymentReqHdrFK { get; set; }
+        public decimal amount { get; set; }
+        public string creditAccount { get; set; }
+        public string debitAccountToken { get; set; }
+        public string narration { get; set; }
+        public string toBank { get; set; }
+        public string transRef { get; set; }
     }
 }

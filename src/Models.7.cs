@@ -174,6 +174,14 @@ namespace ErpWeb.Services.Models
 
 
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 
@@ -218,6 +226,10 @@ namespace ErpWeb.Services.Models
 		private Boolean? _IsRequired_2;
 
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string SparepartAttachmentTypeName_1 { get; set; }
 	}
 
 
@@ -438,6 +450,20 @@ namespace ErpWeb.Services.Models
 
 
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int ColorFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? ItemSizeFK { get; set; }
+		public string Notes { get; set; }
+		public int? SparepartAttachmentFK { get; set; }
+		public int SparepartFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 
@@ -501,6 +527,18 @@ namespace ErpWeb.Services.Models
 		private String _Notes_2;
 
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? ColorFK_1 { get; set; }
+		public int? ColorFK_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? ItemSizeFK_1 { get; set; }
+		public int? ItemSizeFK_2 { get; set; }
+		public string Notes_1 { get; set; }
+		public int? SparepartAttachmentFK_1 { get; set; }
+		public int? SparepartAttachmentFK_2 { get; set; }
+		public int? SparepartFK_1 { get; set; }
+		public int? SparepartFK_2 { get; set; }
 	}
 
 	#endregion

@@ -33,6 +33,12 @@ namespace ErpWeb.Services.Models
                (CustomerFK_1 == null ? "" : ",@sys_search_CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), true)) +
                (CustomerFK_2 == null ? "" : ",@sys_search_CustomerFK_2 = " + Utils.valNull(CustomerFK_2.ToString(), true));
             }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CustomerFK_1 { get; set; }
+        public int? CustomerFK_2 { get; set; }
+        public string CustomerName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 
     /// <summary>
@@ -155,6 +161,17 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion Data Functions
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CustomerFK { get; set; }
+        public string CustomerName { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class MdaOfficer_Search
@@ -181,6 +198,12 @@ namespace ErpWeb.Services.Models
                (Phone_1 == null ? "" : ",@sys_search_Phone_1 = " + Utils.valNull(Phone_1.ToString(), true)) +
                (Phone_2 == null ? "" : ",@sys_search_Phone_2 = " + Utils.valNull(Phone_2.ToString(), true));
             }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string OfficerName_1 { get; set; }
+        public decimal? Phone_1 { get; set; }
+        public decimal? Phone_2 { get; set; }
     }
 
     /// <summary>
@@ -297,5 +320,15 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion Data Functions
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string OfficerName { get; set; }
+        public decimal? Phone { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

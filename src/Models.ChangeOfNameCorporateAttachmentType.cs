@@ -129,6 +129,16 @@ namespace ErpWeb.Services.Models
       ;
     }
     #endregion
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public string ChangeOfNameCorporateAttachmentTypeName { get; set; }
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public int EntryID { get; set; }
+      public bool IsDeleted { get; set; }
+      public bool IsRequired { get; set; }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
   }
 
   public partial class ChangeOfNameCorporateAttachmentType_Search
@@ -150,5 +160,10 @@ namespace ErpWeb.Services.Models
       + (!IsRequired_1.HasValue ? "" : ",@pIsRequired_1=" + MyCode.Utils.valNull(IsRequired_1.ToString(), true))
       ;
     }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public string ChangeOfNameCorporateAttachmentTypeName_1 { get; set; }
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public bool? IsRequired_1 { get; set; }
   }
 }

@@ -82,6 +82,23 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @Search = {Utils.valNull(search)}, @Next = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? DateExpired { get; set; }
+		public DateTime DateGranted { get; set; }
+		public int Employer { get; set; }
+		public int EmploymentAddress { get; set; }
+		public int EntryID { get; set; }
+		public int Expatriate { get; set; }
+		public decimal? ExpectedAnnualEmolument { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public string Ref { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class ExpatriateQuota_Search

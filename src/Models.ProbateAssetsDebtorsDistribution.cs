@@ -201,6 +201,15 @@ namespace ErpWeb.Services.Models
 			return
 					A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + (!this.EntryID_1.HasValue ? "" : A.OTWB.B(16669) + Utils.valNull(this.EntryID_1.ToString(), true)) + (!this.EntryID_2.HasValue ? "" : A.OTWB.B(16700) + Utils.valNull(this.EntryID_2.ToString(), true)) + (!this.ProbateAssetsDebtorsFK_1.HasValue ? "" : A.OTWB.B(1393542) + Utils.valNull(this.ProbateAssetsDebtorsFK_1.ToString(), true)) + (!this.ProbateAssetsDebtorsFK_2.HasValue ? "" : A.OTWB.B(1393603) + Utils.valNull(this.ProbateAssetsDebtorsFK_2.ToString(), true)) + (!this.ProbateRelativesFK_1.HasValue ? "" : A.OTWB.B(1391351) + Utils.valNull(this.ProbateRelativesFK_1.ToString(), true)) + (!this.ProbateRelativesFK_2.HasValue ? "" : A.OTWB.B(1391404) + Utils.valNull(this.ProbateRelativesFK_2.ToString(), true)) + (!this.AmountDue_1.HasValue ? "" : A.OTWB.B(289111) + Utils.valNull(this.AmountDue_1.ToString(), true)) + (!this.AmountDue_2.HasValue ? "" : A.OTWB.B(289146) + Utils.valNull(this.AmountDue_2.ToString(), true));
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal? AmountDue_1 { get; set; }
+		public decimal? AmountDue_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? ProbateAssetsDebtorsFK_1 { get; set; }
+		public int? ProbateAssetsDebtorsFK_2 { get; set; }
+		public int? ProbateRelativesFK_1 { get; set; }
+		public int? ProbateRelativesFK_2 { get; set; }
 	}
 
 }

@@ -201,6 +201,21 @@ namespace ErpWeb.Services.Models
 		{
 			return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int AddressLocationFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public decimal CurrentValuation { get; set; }
+		public int EntryID { get; set; }
+		public int EquipmentFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public int? ProbateAttachmentFK { get; set; }
+		public int ProbateFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 }

@@ -96,6 +96,17 @@ namespace ErpWeb.Services.Models {
         }
 
         #endregion SPs
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int Follower { get; set; }
+        public bool IsDeleted { get; set; }
+        public int JudicialCaseFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
     }
 
     public class JudicialCaseFollower_Search {
@@ -235,6 +246,19 @@ namespace ErpWeb.Services.Models {
         }
 
         #endregion SPs
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int GuarantorFK { get; set; }
+        public bool HasAgreedToGuarantorTermsAndConditions { get; set; }
+        public bool IsDeleted { get; set; }
+        public int StaffLoanRequestFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
+        public bool WasRepaidPromptly { get; set; }
     }
 
     public class StaffLoanRequestGuarantor_Search {

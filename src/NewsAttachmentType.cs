@@ -120,6 +120,16 @@ public partial class NewsAttachmentType
             + ", @NextRowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
         ;
     }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public int EntryID { get; set; }
+    public bool IsDeleted { get; set; }
+    public bool IsRequired { get; set; }
+    public string NewsAttachmentTypeName { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
 }
 
 
@@ -138,5 +148,10 @@ public partial class NewsAttachmentType_Search
             + "" + (!IsRequired_1.HasValue ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true))
             + "";
     }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int? EntryID_1 { get; set; }
+    public int? EntryID_2 { get; set; }
+    public bool? IsRequired_1 { get; set; }
+    public string NewsAttachmentTypeName_1 { get; set; }
 }
 }

@@ -125,6 +125,21 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'N',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsCategoryNext
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public System.DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public string HierachyID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int LanguageFK { get; set; }
+		public int? ModuleFK { get; set; }
+		public string NewsCategoryIcon { get; set; }
+		public string NewsCategoryName { get; set; }
+		public string NewsCategoryView { get; set; }
+		public int? ParentFK { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public System.DateTime? UpdatedOn { get; set; }
 	}// -- /Table Class: NewsCategory
 	
 	// --- TABLE SEARCH CLASS OBJECT ---
@@ -164,5 +179,9 @@ namespace ErpWeb.Services.Models
 							(EntryID_2 != null ? ", NULL, '[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + 
 							(NewsCategoryName_1 != null ? ", NULL, '[NewsCategoryName] LIKE ''%' + " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryName_1, false) : "");
 		} // -- /Search
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string NewsCategoryName_1 { get; set; }
 	}// -- /Search Table Class: NewsCategory_Search
 }// -- /Namespace

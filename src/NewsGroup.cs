@@ -138,6 +138,15 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'N',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsGroupNext
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public System.DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public System.DateTime? UpdatedOn { get; set; }
 	}// -- /Table Class: NewsGroup
 	
 	// --- TABLE SEARCH CLASS OBJECT ---
@@ -186,5 +195,12 @@ namespace ErpWeb.Services.Models
 							(NewsFK_1 != null ? ", NULL, '[NewsFK] = " + ErpWeb.Services.MyCode.Utils.valNull(NewsFK_1.ToString(), true) : "") + 
 							(NewsFK_2 != null ? ", NULL, '[NewsFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(NewsFK_2.ToString(), true) : "");
 		} // -- /Search
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? NewsCategoryFK_1 { get; set; }
+		public int? NewsCategoryFK_2 { get; set; }
+		public int? NewsFK_1 { get; set; }
+		public int? NewsFK_2 { get; set; }
 	}// -- /Search Table Class: NewsGroup_Search
 }// -- /Namespace

@@ -133,5 +133,19 @@ namespace ErpWeb.Services.Models
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + @"', @Id=" + id.ToString(CultureInfo.InvariantCulture); }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int? FrequencyFK { get; set; }
+        public bool IsDefault { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime? LastIssueDate { get; set; }
+        public string NewsLetterName { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

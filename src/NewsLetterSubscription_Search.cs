@@ -65,5 +65,12 @@ namespace ErpWeb.Services.Models
 				(NewsLetterFK_2 == null ? "" : 						"&NewsLetterFK_2=" + MyCode.Utils.valNull(NewsLetterFK_2.ToString(), true)) +
 				(IsActive_1 == null ? "" : 						"&IsActive_1=" + MyCode.Utils.valNull(IsActive_1.ToString(), true));
 		}
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public string Email_1 { get; set; }
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public bool? IsActive_1 { get; set; }
+      public int? NewsLetterFK_1 { get; set; }
+      public int? NewsLetterFK_2 { get; set; }
   }
 }

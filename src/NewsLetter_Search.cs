@@ -69,5 +69,14 @@ namespace ErpWeb.Services.Models
 				(LastIssueDate_2 == null ? "" : 						"&LastIssueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastIssueDate_2))) +
 				(IsDefault_1 == null ? "" : 						"&IsDefault_1=" + MyCode.Utils.valNull(IsDefault_1.ToString(), true));
 		}
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public string EntryName_1 { get; set; }
+      public int? FrequencyFK_1 { get; set; }
+      public int? FrequencyFK_2 { get; set; }
+      public bool? IsDefault_1 { get; set; }
+      public DateTime? LastIssueDate_1 { get; set; }
+      public DateTime? LastIssueDate_2 { get; set; }
   }
 }

@@ -145,6 +145,15 @@ namespace ErpWeb.Services.Models
                 + ", @Search_1 = " + Utils.valNull(search) + ", @Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string Body { get; set; }
+        public int ConfidentialClassificationFK { get; set; }
+        public int? EmailAddressEmployeeTypeFK { get; set; }
+        public int? EmployeeClassDivisionFK { get; set; }
+        public int? EmployeeClassFK { get; set; }
+        public int? EmployeeClassSubDivisionFK { get; set; }
+        public int? EmployeeStatusFK { get; set; }
+        public string Title { get; set; }
     }
 
 }

@@ -30,5 +30,11 @@ namespace ErpWeb.Services.Models {
         + (!Publisher_2.HasValue ? "" : ",@Publisher_2=" + Utils.valNull(Publisher_2.ToString(), true))
         ;
     }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public string NewsPaperName_1 { get; set; }
+      public int? Publisher_1 { get; set; }
+      public int? Publisher_2 { get; set; }
   }
 }

@@ -104,6 +104,21 @@ namespace ErpWeb.Services.Models
             return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "valnull")}, {Utils.GetSessionValue(Sessions.SessionID, "valnull")}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? CollectionEndDate { get; set; }
+        public DateTime CollectionStartDate { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public decimal FixedAmount { get; set; }
+        public bool IsDeleted { get; set; }
+        public int NfcCollectorFK { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? UserDeviceFK { get; set; }
     }
 
 }

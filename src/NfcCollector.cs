@@ -123,6 +123,19 @@ namespace ErpWeb.Services.Models
             {
                 return "'Execute " + NfcCollector.SysDataSP + " @Cmd=''GetRowNext'', @UserEntryID=''"+ Utils.GetSessionValue(Sessions.UserEntryID,"-1") +"'', @SessionID=''"+ Utils.GetSessionValue(Sessions.SessionID,"-1") +"'', @FilterWhereClause = '''+ Utils.valNull(search) +''', @OrderBy = '''' , @PageNo = " + id.ToString(CultureInfo.InvariantCulture);
             }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ApprovedBy { get; set; }
+        public int CollectionTypeFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateApproved { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int NfcCardFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class NfcCollector_Search
@@ -142,5 +155,16 @@ namespace ErpWeb.Services.Models
         {
             return "'Execute " + this.SysDataSP + " @Cmd=''Search'', @UserEntryID=''"+ Utils.GetSessionValue(Sessions.UserEntryID,"-1") +"'', @SessionID=''"+ Utils.GetSessionValue(Sessions.SessionID,"-1") + (this.EntryID_1 == null ? "" : @" And t1.[EntryID] >= " + Utils.valNull(this.EntryID_1.ToString(),true)) + (this.EntryID_2 == null ? "" : @" And t1.[EntryID] <= " + Utils.valNull(this.EntryID_2.ToString(),true)) + (this.NfcCardFK_1 == null ? "" : @" And t1.[NfcCardFK] >= " + Utils.valNull(this.NfcCardFK_1.ToString(),true)) + (this.NfcCardFK_2 == null ? "" : @" And t1.[NfcCardFK] <= " + Utils.valNull(this.NfcCardFK_2.ToString(),true)) + (this.CollectionTypeFK_1 == null ? "" : @" And t1.[CollectionTypeFK] >= " + Utils.valNull(this.CollectionTypeFK_1.ToString(),true)) + (this.CollectionTypeFK_2 == null ? "" : @" And t1.[CollectionTypeFK] <= " + Utils.valNull(this.CollectionTypeFK_2.ToString(),true)) + (this.DateApproved_1 == null ? "" : @" And t1.[DateApproved] >= " + Utils.valNull(Utils.ToDateString(this.DateApproved_1))) + (this.DateApproved_2 == null ? "" : @" And t1.[DateApproved] <= " + Utils.valNull(Utils.ToDateString(this.DateApproved_2))) + (this.ApprovedBy_1 == null ? "" : @" And t1.[ApprovedBy] >= " + Utils.valNull(this.ApprovedBy_1.ToString(),true)) + (this.ApprovedBy_2 == null ? "" : @" And t1.[ApprovedBy] <= " + Utils.valNull(this.ApprovedBy_2.ToString(),true));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ApprovedBy_1 { get; set; }
+        public int? ApprovedBy_2 { get; set; }
+        public int? CollectionTypeFK_1 { get; set; }
+        public int? CollectionTypeFK_2 { get; set; }
+        public DateTime? DateApproved_1 { get; set; }
+        public DateTime? DateApproved_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? NfcCardFK_1 { get; set; }
+        public int? NfcCardFK_2 { get; set; }
     }
 }

@@ -195,6 +195,28 @@ namespace  ErpWeb.Services.Models
      #endregion
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string EncryptedCardPIN { get; set; }
+        public int EntryID { get; set; }
+        public decimal? Fee { get; set; }
+        public string GoogleStreetName { get; set; }
+        public bool IsDeleted { get; set; }
+        public decimal? Lat { get; set; }
+        public decimal? Lng { get; set; }
+        public int? NfcCollectionFK { get; set; }
+        public string Notes { get; set; }
+        public int PayingCardFK { get; set; }
+        public int ReceivingCardFK { get; set; }
+        public string Ref { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime TransDate { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? UserDeviceFK { get; set; }
     }
 
 }

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 				if (PayingCardFK < 1)
 					return null;
 				if (_NfcCardPayingCardFK == null)
-					_NfcCardPayingCardFK = MyCode.DTO.NfcCard_X("SELECT * FROM [dbo].[vwNfcCard] WHERE EntryID = " + PayingCardFK)[0];
+					_NfcCardPayingCardFK = DTO.NfcCard_X("SELECT * FROM [dbo].[vwNfcCard] WHERE EntryID = " + PayingCardFK)[0];
 				return _NfcCardPayingCardFK;
 			}
 		}
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 				if (!ReceivingCardFK.HasValue)
 					return null;
 				if (_NfcCardReceivingCardFK == null)
-					_NfcCardReceivingCardFK = MyCode.DTO.NfcCard_X("SELECT * FROM [dbo].[vwNfcCard] WHERE EntryID = " + ReceivingCardFK)[0];
+					_NfcCardReceivingCardFK = DTO.NfcCard_X("SELECT * FROM [dbo].[vwNfcCard] WHERE EntryID = " + ReceivingCardFK)[0];
 				return _NfcCardReceivingCardFK;
 			}
 		}

@@ -150,6 +150,24 @@ namespace ErpWeb.Services.Models
                 return this._NoncorporateVerifiedBy;
             }
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int AddressCountryFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateCancelled { get; set; }
+        public DateTime DateIssued { get; set; }
+        public DateTime? DateVerified { get; set; }
+        public string DrivingLicenseNumber { get; set; }
+        public int EntryID { get; set; }
+        public DateTime ExpiryDate { get; set; }
+        public bool IsDeleted { get; set; }
+        public int NoncorporateFK { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? VerifiedBy { get; set; }
     }
     public partial class NoncorporateDrivingLicense_Search
     {

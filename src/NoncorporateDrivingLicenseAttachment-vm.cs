@@ -67,6 +67,21 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " , @search = " + Utils.valNull(search) + " , @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? AttachmentType { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int? FileSize { get; set; }
+        public string Filename { get; set; }
+        public bool IsDeleted { get; set; }
+        public string MimeType { get; set; }
+        public int NoncorporateDrivingLicenseFK { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class NoncorporateDrivingLicenseAttachment_Search

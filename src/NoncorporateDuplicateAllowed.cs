@@ -166,6 +166,16 @@ namespace ErpWeb.Services.Models
         #endregion Static
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     #region Search
@@ -203,6 +213,18 @@ namespace ErpWeb.Services.Models
                 (NoncorporateFK_1 == null ? "" : ",p1_NoncorporateFK:" + Utils.valNull(NoncorporateFK_1.ToString(), true)) +
                 (NoncorporateFK_2 == null ? "" : ",p2_NoncorporateFK:" + Utils.valNull(NoncorporateFK_2.ToString(), true));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? NoncorporateDuplicateFirstLastNameFK_1 { get; set; }
+        public int? NoncorporateDuplicateFirstLastNameFK_2 { get; set; }
+        public int? NoncorporateDuplicateFullNameFK_1 { get; set; }
+        public int? NoncorporateDuplicateFullNameFK_2 { get; set; }
+        public int? NoncorporateFK_1 { get; set; }
+        public int? NoncorporateFK_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public int? RequestedBy_1 { get; set; }
+        public int? RequestedBy_2 { get; set; }
     }
 
 

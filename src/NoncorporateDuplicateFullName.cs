@@ -76,6 +76,14 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP}__NoncorporateDuplicateFullName_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{ErpWeb.Services.MyCode.Utils.valNull(search)}',{nameof(EntryID)}>{id.ToString(CultureInfo.InvariantCulture)}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class NoncorporateDuplicateFullName_Search
@@ -89,5 +97,9 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP}_tbNoncorporateDuplicateFullName_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{(EntryID_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), notFor: true) : "")}{(EntryID_2 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), notFor: true) : "")}{(NoncorporateFullName_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFullName_1) : "")}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string NoncorporateFullName_1 { get; set; }
     }
 }

@@ -189,6 +189,25 @@ namespace ErpWeb.Services.Models
     }
 
     #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CodeVerifiedBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateCodeVerified { get; set; }
+        public DateTime? DateVerificationCodeSent { get; set; }
+        public int EntryID { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsPrimary { get; set; }
+        public string LinkAddress { get; set; }
+        public int LinkTypeFK { get; set; }
+        public int NoncorporateFK { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string VerificationCode { get; set; }
     }
     #endregion
 

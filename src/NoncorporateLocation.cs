@@ -349,5 +349,30 @@ namespace ErpWeb.Services.Models{
 				@searchQuery = " + Utils.valNull(search) + @", 
 				@currentEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int AddressLocationFK { get; set; }
+		public bool AddressVerified { get; set; }
+		public string AdjoiningStreets { get; set; }
+		public int? CostPaidBy { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime DateOccupied { get; set; }
+		public DateTime? DateVacated { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsGuestHouse { get; set; }
+		public bool IsHotel { get; set; }
+		public bool IsOffice { get; set; }
+		public bool IsResidence { get; set; }
+		public int? LandlordFK { get; set; }
+		public int? LastInspectionFK { get; set; }
+		public string LocationName { get; set; }
+		public int NoncorporateFK { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int? VerifiedBy { get; set; }
 	}
 }

@@ -170,5 +170,23 @@ namespace ErpWeb.Services.Models
                    ", @LookupSearch = '" + Utils.valNull(search) + "'" +
                    ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int AddressCountryFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateCancelled { get; set; }
+        public DateTime DateIssued { get; set; }
+        public DateTime? DateVerified { get; set; }
+        public int EntryID { get; set; }
+        public DateTime ExpiryDate { get; set; }
+        public bool IsDeleted { get; set; }
+        public int NoncorporateFK { get; set; }
+        public string Notes { get; set; }
+        public string PassportNumber { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? VerifiedBy { get; set; }
     }
 }

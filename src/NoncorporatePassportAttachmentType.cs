@@ -102,6 +102,16 @@ namespace ErpWeb.Services.Models
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525))
             + OTWB.B(16427) + MyCode.Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public string NoncorporatePassportAttachmentTypeName { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class NoncorporatePassportAttachmentType_Search
@@ -123,5 +133,10 @@ namespace ErpWeb.Services.Models
             + (IsRequired_1 == null ? "" : OTWB.B(25044) + MyCode.Utils.valNull(IsRequired_1.ToString(), true));
 
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string NoncorporatePassportAttachmentTypeName_1 { get; set; }
     }
 }

@@ -175,6 +175,18 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowNext(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTag_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)); }
 		#endregion  //statics
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? DateAchieved { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int NoncorporateFK { get; set; }
+		public int NoncorporateTypeFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	
 	public partial class NoncorporateTag_Search
@@ -234,5 +246,14 @@ namespace ErpWeb.Services.Models
 				(DateAchieved_1 == null ? "" : ",\r\n" + Utils.valNull(Utils.ToDateString(DateAchieved_1))) +
 				(DateAchieved_2 == null ? "" : ",\r\n" + Utils.valNull(Utils.ToDateString(DateAchieved_2)));
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public DateTime? DateAchieved_1 { get; set; }
+		public DateTime? DateAchieved_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? NoncorporateFK_1 { get; set; }
+		public int? NoncorporateFK_2 { get; set; }
+		public int? NoncorporateTypeFK_1 { get; set; }
+		public int? NoncorporateTypeFK_2 { get; set; }
 	}
 }

@@ -197,6 +197,18 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowNext(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)); }
 		#endregion  //statics
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int NoncorporateFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int TaxAuthorityFK { get; set; }
+		public int TaxClassificationFK { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	
 	public partial class NoncorporateTaxClassification_Search

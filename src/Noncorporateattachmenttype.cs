@@ -117,6 +117,16 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pUserID="  + Utils.GetSessionValue(Sessions.SessionID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pAction='Next', @pCurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public string NoncorporateAttachmentTypeName { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class NoncorporateAttachmentType_Search
@@ -159,5 +169,10 @@ namespace ErpWeb.Services.Models
                         + "";
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string NoncorporateAttachmentTypeName_1 { get; set; }
     }
 }

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.CustomerBankAccountFK < 1) return null;
                 if (this._customerBankAccount == null)
-                    this._customerBankAccount = ErpWeb.Services.DTO.CustomerBankAccount_X("EntryID = " + this.CustomerBankAccountFK.ToString())[0];
+                    this._customerBankAccount = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("EntryID = " + this.CustomerBankAccountFK.ToString())[0];
                 return this._customerBankAccount;
             }
         }
@@ -182,5 +182,17 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion Calling Stored Procedures
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerBankAccountFK { get; set; }
+        public int EntryID { get; set; }
+        public string InstitutionName { get; set; }
+        public bool IsDeleted { get; set; }
+        public string NIPCode { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -34,5 +34,12 @@ namespace ErpWeb.Services.Models
                 + ((this.InstitutionName_1 == null) ? "" : ", @InstitutionName_1 = " + Utils.valNull(this.InstitutionName_1, false))
                 + "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CustomerBankAccountFK_1 { get; set; }
+        public int? CustomerBankAccountFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string InstitutionName_1 { get; set; }
+        public string NIPCode_1 { get; set; }
     }
 }

@@ -233,5 +233,27 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@NextToEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int AddressLocationFK { get; set; }
+        public int? BankNameFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CustomerAccountNumber { get; set; }
+        public int? CustomerBankAccountFK { get; set; }
+        public DateTime? DateIssued { get; set; }
+        public string EmailAddress { get; set; }
+        public int EntryID { get; set; }
+        public decimal? FixedAmount { get; set; }
+        public int? IndustryClassificationFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? MarketerFK { get; set; }
+        public int NqrApplicationFK { get; set; }
+        public int NqrTypeFK { get; set; }
+        public decimal? PhoneNumber { get; set; }
+        public string SubMerchantName { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

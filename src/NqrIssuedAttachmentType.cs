@@ -209,6 +209,16 @@ namespace ErpWeb.Services.Models
 
         #endregion SQL query Helper Methods (*ALL*, *RowFirst*, *RowLast*, *RowPrevious*, *RowNext*)
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public string NqrIssuedAttachmentTypeName { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -270,5 +280,10 @@ namespace ErpWeb.Services.Models
 
         #endregion Public Properties and Fields (Database Fields and Parent table Linked fields)
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string NqrIssuedAttachmentTypeName_1 { get; set; }
     }
 }

@@ -205,6 +205,15 @@ namespace ErpWeb.Services.Models
 
         #endregion SQL query Helper Methods (*ALL*, *RowFirst*, *RowLast*, *RowPrevious*, *RowNext*)
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string NqrTypeName { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -260,5 +269,9 @@ namespace ErpWeb.Services.Models
 
         #endregion Public Properties and Fields (Database Fields and Parent table Linked fields)
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string NqrTypeName_1 { get; set; }
     }
 }

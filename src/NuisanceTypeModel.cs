@@ -117,5 +117,22 @@ namespace ErpWeb.Services.Models
         {
             return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") }, N'{MyCode.Utils.valNull(search)}', N'NEXT', {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string NuisanceTypeName { get; set; }
+        public int? PayWithinDays { get; set; }
+        public int? PostingChartFK { get; set; }
+        public int RevenueFK { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? ViolationCount { get; set; }
+        public decimal? ViolationFee { get; set; }
     }
 }

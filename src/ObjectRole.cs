@@ -189,6 +189,25 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int ACLRoleFK { get; set; }
+        public bool CanDelete { get; set; }
+        public bool CanExecute { get; set; }
+        public bool CanInsert { get; set; }
+        public bool CanRead { get; set; }
+        public bool CanReadAll { get; set; }
+        public bool CanUpdate { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int ObjectsFK { get; set; }
+        public static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     #region SearchClass

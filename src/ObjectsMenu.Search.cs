@@ -26,5 +26,15 @@ namespace ErpWeb.Services.Models
                 + (MenuName_1 == null ? "" : (", @MenuName_1 = " + Utils.valNull(MenuName_1, false)))
                 ;
         }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int? EntryID_1 { get; set; }
+    public int? EntryID_2 { get; set; }
+    public string MenuName_1 { get; set; }
+    public int? ObjectsFK_1 { get; set; }
+    public int? ObjectsFK_2 { get; set; }
+    public int? ParentFK_1 { get; set; }
+    public int? ParentFK_2 { get; set; }
+    public int? Roots_1 { get; set; }
+    public int? Roots_2 { get; set; }
 }
 }

@@ -23,5 +23,12 @@ namespace ErpWeb.Services.Models
                 + (ACLRoleFK_2 == null ? "" : (", @ACLRoleFK_2 = " + Utils.valNull(ACLRoleFK_2.ToString(), true)))
                 ;
         }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int? ACLRoleFK_1 { get; set; }
+    public int? ACLRoleFK_2 { get; set; }
+    public int? EntryID_1 { get; set; }
+    public int? EntryID_2 { get; set; }
+    public int? ObjectsMenuFK_1 { get; set; }
+    public int? ObjectsMenuFK_2 { get; set; }
 }
 }

@@ -95,5 +95,16 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ACLRoleFK")]
         public virtual ACLRole ACLRoleACLRoleFK {get { return ACLRoleFK >= 1 ? (aCLRoleACLRoleFK ?? (aCLRoleACLRoleFK = DTO.ACLRole_X("xACLRole_" + (ACLRoleFK).ToString())[0])): null;} }
         
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public int ACLRoleFK { get; set; }
+	    public int? CreatedBy { get; set; }
+	    public DateTime? CreatedOn { get; set; }
+	    public int EntryID { get; set; }
+	    public bool IsDeleted { get; set; }
+	    public int ObjectsMenuFK { get; set; }
+	    public string SysRef { get; set; }
+	    public long SysRowVersion { get; set; }
+	    public int? UpdatedBy { get; set; }
+	    public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -88,6 +88,15 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") => $"addsys.{SysDataSP} @p0, @p1 `userEntryID`:`{GetSessionValue(Sessions.UserEntryID)}`, `userSessionID`:`{GetSessionValue(Sessions.SessionID)}`, `search`:`{valNull(search)}`, `EntryNext`:`{id.ToString(CultureInfo.InvariantCulture)}";
 
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string OfficerDesignationName { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class OfficerDesignation_Search
@@ -100,5 +109,9 @@ namespace ErpWeb.Services.Models
 			+ (EntryID_1 == null ? "" : ("`, `EntryID_1`:`" + valNull(EntryID_1.ToString(), true))) + (EntryID_2 == null ? "" : ("`, `EntryID_2`:`" + valNull(EntryID_2.ToString(), true)))
 			+ (OfficerDesignationName_1 == null ? "" : ("`, `OfficerDesignationName_1`:`" + valNull(OfficerDesignationName_1, false)))
 			;
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string OfficerDesignationName_1 { get; set; }
 	}
 }

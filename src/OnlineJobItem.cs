@@ -130,5 +130,22 @@ namespace ErpWeb.Services.Models
     public static string RowNext(int id, string search = "") => OTWB.B(5722) + OnlineJobItem.SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
     #endregion
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public int? ActualDurationHours { get; set; }
+	    public int? CreatedBy { get; set; }
+	    public DateTime? CreatedOn { get; set; }
+	    public DateTime? DateCompleted { get; set; }
+	    public DateTime? DateStarted { get; set; }
+	    public int EntryID { get; set; }
+	    public int ExpectedDurationHours { get; set; }
+	    public bool IsDeleted { get; set; }
+	    public string Notes { get; set; }
+	    public int OnlineJobFK { get; set; }
+	    public int? ParentFK { get; set; }
+	    public string SysRef { get; set; }
+	    public long SysRowVersion { get; set; }
+	    public int? UpdatedBy { get; set; }
+	    public DateTime? UpdatedOn { get; set; }
+	    public int WorkItemFK { get; set; }
 	}
 }

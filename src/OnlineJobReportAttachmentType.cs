@@ -68,6 +68,14 @@ return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Uti
 public static string RowNext(int id, string search = "") {
 return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public int? CreatedBy { get; set; }
+	public DateTime? CreatedOn { get; set; }
+	public int EntryID { get; set; }
+	public bool IsDeleted { get; set; }
+	public long SysRowVersion { get; set; }
+	public int? UpdatedBy { get; set; }
+	public DateTime? UpdatedOn { get; set; }
 }
 
 /// <summary>
@@ -87,6 +95,10 @@ public string Search() {
  + (OnlineJobReportAttachmentTypeName_1 == null  ?  "" : global::A.OTWB.B(1336604) + MyCode.Utils.valNull(OnlineJobReportAttachmentTypeName_1))
  + (IsRequired_1 == null  ?  "" : global::A.OTWB.B(25044) + MyCode.Utils.valNull(IsRequired_1.ToString(),true));
 }
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public int? EntryID_1 { get; set; }
+	public int? EntryID_2 { get; set; }
+	public string OnlineJobReportAttachmentTypeName_1 { get; set; }
 }
 #endregion
 }

@@ -170,6 +170,22 @@ namespace ErpWeb.Services.Models
             return "" + "exec " + SysDataSP + " @Action='next'" + ",@UserEntryID=" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID='" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + ",@Search='" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime AppliedDate { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EmployeeFK { get; set; }
+        public int EntryID { get; set; }
+        public byte HoursOT { get; set; }
+        public bool IsApprovalComplete { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsHoliday { get; set; }
+        public bool IsWeekend { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     } //END class
 
     //

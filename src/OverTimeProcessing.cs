@@ -99,5 +99,21 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {OverTimeProcessing.SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @SQL='" + Utils.valNull(search) + "', @SeekType='NEXT', @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int ActionBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateCompleted { get; set; }
+        public DateTime DateStarted { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int OverTimeFK { get; set; }
+        public int OverTimeProcessingActionFK { get; set; }
+        public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -113,6 +113,15 @@ namespace ErpWeb.Services.Models
                   $",@MoreThanEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion Sys
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string OwnershipTitleTypeName { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     // DTO
@@ -141,5 +150,9 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion Sys
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string OwnershipTitleTypeName_1 { get; set; }
     }
 }

@@ -69,6 +69,15 @@ namespace ErpWeb.Services.Models {
         Utils.valNull(search) + A.OTWB.B(16597) +
         id.ToString(CultureInfo.InvariantCulture);
     }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public int EntryID { get; set; }
+      public bool IsDeleted { get; set; }
+      public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
   }
 
   public partial class PackageType_Search {
@@ -86,5 +95,9 @@ namespace ErpWeb.Services.Models {
         (!EntryID_2.HasValue ? "" : A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) +
         (PackageTypeName_1 == null ? "" : A.OTWB.B(212301) + Utils.valNull(PackageTypeName_1));
     }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public string PackageTypeName_1 { get; set; }
   }
 }

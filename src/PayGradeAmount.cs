@@ -58,6 +58,20 @@ namespace ErpWeb.Services.Models
 			sqlFilter += "EntryID="+ EntryID.ToString();
 			return await DTO.PayHistories(sqlFilter);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal Amount { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? EndDate { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int PayGradeFK { get; set; }
+		public int PayItemFK { get; set; }
+		public DateTime StartDate { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}	// Partial Class
 		
 	//ManyToOne

@@ -130,6 +130,21 @@ namespace ErpWeb.Services.Models {
 				',&quot;searchwords&quot;:' + " + ErpWeb.Services.MyCode.Utils.valNull(search) + @" + 
 				',&quot;next&quot;:' + " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public int FrequencyFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public int Limit { get; set; }
+		public string LimitBasis { get; set; }
+		public string Notes { get; set; }
+		public int PayEntitlementFK { get; set; }
+		public int PayGradeFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	public partial class PayGradeEntitlement_Search {
 		[DebuggerBrowsableAttribute  (DebuggerBrowsableState.Never)] private Nullable<int> _EntryID_1;

@@ -174,6 +174,20 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
     }
 
 
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public int? DepartmentFK { get; set; }
+    public string Email { get; set; }
+    public int EntryID { get; set; }
+    public bool IsDeleted { get; set; }
+    public int? ParentFK { get; set; }
+    public string PayGroupName { get; set; }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
+    public int? UserdataFK { get; set; }
 }
 }
 namespace ErpWeb.Services.Models

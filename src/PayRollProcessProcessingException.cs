@@ -209,5 +209,20 @@ namespace ErpWeb.Services.Models
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime DateRaised { get; set; }
+		public DateTime? DateResolved { get; set; }
+		public int EntryID { get; set; }
+		public string ExceptionNotes { get; set; }
+		public int ExceptionTypeFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public int PayRollProcessFK { get; set; }
+		public string ResolutionNotes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

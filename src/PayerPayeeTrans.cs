@@ -270,5 +270,32 @@ namespace ErpWeb.Services.Models
         {
             return global::A.OTWB.B(5722) + ErpWeb.Services.Models.PayerPayeeTrans.SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public string Clientname { get; set; }
+        public int? CodeVerifiedBy { get; set; }
+        public bool CompletedOk { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CreditAccount { get; set; }
+        public DateTime? DateCodeVerified { get; set; }
+        public DateTime? DateCompleted { get; set; }
+        public DateTime? DateRequested { get; set; }
+        public DateTime? DateVerificationCodeSent { get; set; }
+        public int DebitAccount { get; set; }
+        public int EntryID { get; set; }
+        public string GatewayReference { get; set; }
+        public int? IcePaymentFK { get; set; }
+        public int? IppFundingAccountFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Narration { get; set; }
+        public int? PaymentGatewayFK { get; set; }
+        public string PaymentReference { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string VerificationCode { get; set; }
+        public byte? VerificationCount { get; set; }
     }
 }

@@ -96,6 +96,17 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + "selectRowNext @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Text=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ApiName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int PaymentGatewayFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -120,5 +131,11 @@ namespace ErpWeb.Services.Models
 
         #endregion
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ApiName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? PaymentGatewayFK_1 { get; set; }
+        public int? PaymentGatewayFK_2 { get; set; }
     }
 }

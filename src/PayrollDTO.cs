@@ -186,6 +186,12 @@ namespace ErpWeb.Services.Models
                 (EmployeeGuarantorAttachmentTypeName_1 == null ? "" : ",@EmployeeGuarantorAttachmentTypeName_1=" + Utils.valNull(EmployeeGuarantorAttachmentTypeName_1, false)) +
                 (IsRequired_1.HasValue ? ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true): "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string EmployeeGuarantorAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
     [Table("tbEmployeePencom", Schema = "dbo")]
     public partial class EmployeePencom
@@ -321,6 +327,16 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public partial class EmployeePencom_Search
     {

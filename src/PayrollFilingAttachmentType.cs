@@ -172,5 +172,15 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 		#pragma warning restore 1591
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public int? CreatedBy { get; set; }
+	    public DateTime? CreatedOn { get; set; }
+	    public int EntryID { get; set; }
+	    public bool IsDeleted { get; set; }
+	    public bool IsRequired { get; set; }
+	    public string PayrollFilingAttachmentTypeName { get; set; }
+	    public long SysRowVersion { get; set; }
+	    public int? UpdatedBy { get; set; }
+	    public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -166,5 +166,26 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EmployeeFK { get; set; }
+        public int? EmployerBankFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? PayItemFK { get; set; }
+        public decimal? PayeeAmountFixed { get; set; }
+        public decimal? PayeeAmountPercent { get; set; }
+        public int PayeeBankAccountFK { get; set; }
+        public DateTime? PaymentEndDate { get; set; }
+        public DateTime PaymentStartDate { get; set; }
+        public decimal? ProcessingFeeFixedAmount { get; set; }
+        public decimal? ProcessingFeeMaxAmount { get; set; }
+        public decimal? ProcessingFeeMinAmount { get; set; }
+        public decimal? ProcessingFeePercent { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PayrollServiceRecurringFK >= 1 ? _PayrollServiceRecurringPayrollServiceRecurringFK ?? (_PayrollServiceRecurringPayrollServiceRecurringFK = ErpWeb.Services.DTO.PayrollServiceRecurring_X("WHERE EntryID = " + this.PayrollServiceRecurringFK.ToString())[0]) : null;
+                return this.PayrollServiceRecurringFK >= 1 ? _PayrollServiceRecurringPayrollServiceRecurringFK ?? (_PayrollServiceRecurringPayrollServiceRecurringFK = ErpWeb.Services.Models.DTO.PayrollServiceRecurring_X("WHERE EntryID = " + this.PayrollServiceRecurringFK.ToString())[0]) : null;
             }
         }
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.EmployeeFK >= 1 ? _CustomerEmployeeFK ?? (_CustomerEmployeeFK = ErpWeb.Services.DTO.Customer_X("WHERE EntryID = " + this.EmployeeFK.ToString())[0]) : null;
+                return this.EmployeeFK >= 1 ? _CustomerEmployeeFK ?? (_CustomerEmployeeFK = ErpWeb.Services.Models.DTO.Customer_X("WHERE EntryID = " + this.EmployeeFK.ToString())[0]) : null;
             }
         }
 
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PayItemFK.HasValue ? _PayItemPayItemFK ?? (_PayItemPayItemFK = ErpWeb.Services.DTO.PayItem_X("WHERE EntryID = " + this.PayItemFK.ToString())[0]) : null;
+                return this.PayItemFK.HasValue ? _PayItemPayItemFK ?? (_PayItemPayItemFK = ErpWeb.Services.Models.DTO.PayItem_X("WHERE EntryID = " + this.PayItemFK.ToString())[0]) : null;
             }
         }
 
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DeductionBeneficiaryFK.HasValue ? _CustomerDeductionBeneficiaryFK ?? (_CustomerDeductionBeneficiaryFK = ErpWeb.Services.DTO.Customer_X("WHERE EntryID = " + this.DeductionBeneficiaryFK.ToString())[0]) : null;
+                return this.DeductionBeneficiaryFK.HasValue ? _CustomerDeductionBeneficiaryFK ?? (_CustomerDeductionBeneficiaryFK = ErpWeb.Services.Models.DTO.Customer_X("WHERE EntryID = " + this.DeductionBeneficiaryFK.ToString())[0]) : null;
             }
         }
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DeductionBeneficiaryAccountFK.HasValue ? _CustomerBankAccountDeductionBeneficiaryAccountFK ?? (_CustomerBankAccountDeductionBeneficiaryAccountFK = ErpWeb.Services.DTO.CustomerBankAccount_X("WHERE EntryID = " + this.DeductionBeneficiaryAccountFK.ToString())[0]) : null;
+                return this.DeductionBeneficiaryAccountFK.HasValue ? _CustomerBankAccountDeductionBeneficiaryAccountFK ?? (_CustomerBankAccountDeductionBeneficiaryAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("WHERE EntryID = " + this.DeductionBeneficiaryAccountFK.ToString())[0]) : null;
             }
         }
 
@@ -117,16 +117,42 @@ namespace ErpWeb.Services.Models
 
         private static string _SysDataSP = "spPayrollServiceRecurringMembers";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"EXEC " + SysDataSP + $" @UserFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID)}, @SessionFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
-        public static string RowFirst(int id, string search = "") { return $"EXEC " + SysDataSP + $" @UserFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID)}, @SessionFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowFirstID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
-        public static string RowLast(int id, string search = "") { return $"EXEC " + SysDataSP + $" @UserFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID)}, @SessionFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowLastID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
-        public static string RowPrevious(int id, string search = "") { return $"EXEC " + SysDataSP + $" @UserFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID)}, @SessionFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowPreviousID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
-        public static string RowNext(int id, string search = "") { return $"EXEC " + SysDataSP + $" @UserFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID)}, @SessionFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNextID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"EXEC " + SysDataSP + $" @UserFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        public static string RowFirst(int id, string search = "") { return $"EXEC " + SysDataSP + $" @UserFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowFirstID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        public static string RowLast(int id, string search = "") { return $"EXEC " + SysDataSP + $" @UserFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowLastID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        public static string RowPrevious(int id, string search = "") { return $"EXEC " + SysDataSP + $" @UserFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowPreviousID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        public static string RowNext(int id, string search = "") { return $"EXEC " + SysDataSP + $" @UserFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionFK = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNextID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
 
         private PayrollServiceRecurring _PayrollServiceRecurringPayrollServiceRecurringFK = null;
         private Customer _CustomerEmployeeFK = null;
         private PayItem _PayItemPayItemFK = null;
         private Customer _CustomerDeductionBeneficiaryFK = null;
         private CustomerBankAccount _CustomerBankAccountDeductionBeneficiaryAccountFK = null;
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? DeductionBeneficiaryAccountFK { get; set; }
+        public int? DeductionBeneficiaryFK { get; set; }
+        public int EmployeeFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsAnnual { get; set; }
+        public bool IsDaily { get; set; }
+        public bool IsDeduction { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsMonthly { get; set; }
+        public bool IsQuarterly { get; set; }
+        public bool IsWeekly { get; set; }
+        public decimal? ItemAmount { get; set; }
+        public decimal? ItemRate { get; set; }
+        public DateTime? LastPaidDate { get; set; }
+        public string Notes { get; set; }
+        public int? PayItemFK { get; set; }
+        public DateTime? PayrollEndDate { get; set; }
+        public int PayrollServiceRecurringFK { get; set; }
+        public DateTime PayrollStartDate { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -131,6 +131,15 @@ namespace ErpWeb.Services.Models
                 ",@Actn=5" +
                 ",@Id=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }
 
@@ -159,5 +168,14 @@ namespace ErpWeb.Services.Models
 								(TaxAmount_1 == null ? "" : ",@TaxAmount_1=" + Utils.valNull(TaxAmount_1.ToString(), true)) +
 								(TaxAmount_2 == null ? "" : ",@TaxAmount_2=" + Utils.valNull(TaxAmount_2.ToString(), true));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? PayrollServiceFK_1 { get; set; }
+        public int? PayrollServiceFK_2 { get; set; }
+        public decimal? TaxAmount_1 { get; set; }
+        public decimal? TaxAmount_2 { get; set; }
+        public int? TaxTypeFK_1 { get; set; }
+        public int? TaxTypeFK_2 { get; set; }
     }
 }

@@ -51,6 +51,20 @@ namespace ErpWeb.Services.Models{
 		public static string RowLast(int id, string search = ""){ return "SELECT * FROM " + SysDataSP +"UI_Pensions WHERE SysUser = "+Utils.GetSessionValue(Sessions.UserEntryID)+" AND SysDate = "+Utils.GetSessionValue(Sessions.SessionID)+" AND [TableName] = "+Utils.valNull(search)+" ORDER BY [EntryID] OFFSET "+id.ToString(CultureInfo.InvariantCulture);}
 		public static string RowPrevious(int id, string search = ""){ return "SELECT * FROM " + SysDataSP +"UI_Pensions WHERE SysUser = "+Utils.GetSessionValue(Sessions.UserEntryID)+" AND SysDate = "+Utils.GetSessionValue(Sessions.SessionID)+" AND [TableName] = "+Utils.valNull(search)+" ORDER BY [EntryID] ASC OFFSET "+id.ToString(CultureInfo.InvariantCulture);}
 		public static string RowNext(int id, string search = ""){ return "SELECT * FROM " + SysDataSP +"UI_Pensions WHERE SysUser = "+Utils.GetSessionValue(Sessions.UserEntryID)+" AND SysDate = "+Utils.GetSessionValue(Sessions.SessionID)+" AND [TableName] = "+Utils.valNull(search)+" ORDER BY [EntryID] ASC OFFSET "+id.ToString(CultureInfo.InvariantCulture); }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? BelongsTo { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? DepartmentFK { get; set; }
+		public string Email { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? ParentFK { get; set; }
+		public string PensionGroupName { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	public partial class PensionGroup_Search {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Int32? _EntryID_1;

@@ -141,6 +141,23 @@ namespace ErpWeb.Services.Models
 		
 		public static string RowNext(int id, string search = "") => $"{SysDataSP}?entryType=&sessionUser={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}&filter={ErpWeb.Services.MyCode.Utils.valNull(search)}&action=next&IDInteger={id.ToString(CultureInfo.InvariantCulture)}";
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public string HashKey { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsVerifiedOk { get; set; }
+		public string Notes { get; set; }
+		public int PensionerFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int? VerificationModeFK { get; set; }
+		public int VerificationRoleFK { get; set; }
+		public int VerifiedByFK { get; set; }
+		public DateTime VerifiedOn { get; set; }
 	}
 
 	public partial class PensionerVerification_Search

@@ -106,6 +106,14 @@ namespace ErpWeb.Services.Models
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
     #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     // For Search function
     public partial class PgActions_Search {
@@ -120,5 +128,10 @@ namespace ErpWeb.Services.Models
             + (Href_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Href_1))
             + (Title_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Title_1))
             + ""; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string Href_1 { get; set; }
+        public string Title_1 { get; set; }
     }
 }

@@ -97,6 +97,14 @@ public static string RowFirst(int id, string search = "") {
 + ", @NextID="
 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 public partial class PgProcessing_Search
@@ -117,5 +125,10 @@ public partial class PgProcessing_Search
 + ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
 +(EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))  + (RetrievalReferenceNumber_1 == null ? "" : ", @RetrievalReferenceNumber_1=" + ErpWeb.Services.MyCode.Utils.valNull(RetrievalReferenceNumber_1, false))  + (AcquirerTransactionId_1 == null ? "" : ", @AcquirerTransactionId_1=" + ErpWeb.Services.MyCode.Utils.valNull(AcquirerTransactionId_1, false)) ;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AcquirerTransactionId_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string RetrievalReferenceNumber_1 { get; set; }
     }
 }

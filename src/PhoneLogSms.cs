@@ -120,5 +120,22 @@ namespace ErpWeb.Services.Models
         {
             return "\r\nexec " + (PhoneLogSms.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + (("" + (",\'" + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\',@RightEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)))))))))));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime ActionDate { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateProcessed { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string MessageContent { get; set; }
+        public string Notes { get; set; }
+        public int? ReceivingCustomerFK { get; set; }
+        public decimal ReceivingPhone { get; set; }
+        public int? SendingCustomerFK { get; set; }
+        public decimal SendingPhone { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -180,6 +180,19 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ActionDetails { get; set; }
+        public string ApplyTo { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int PickupActionFK { get; set; }
+        public int PickupRequestFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     #endregion

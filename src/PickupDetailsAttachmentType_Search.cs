@@ -38,5 +38,8 @@ namespace ErpWeb.Services.Models
 		private bool? _IsRequired_1;
 
 		private string _SysDataSP = "spPickupDetailsAttachmentType_SysData ";
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
 	}
 }

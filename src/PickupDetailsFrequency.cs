@@ -130,6 +130,15 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
                 ", @Search=" + Utils.valNull(search) + ", @RowOffset=2, @DataEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class PickupDetailsFrequency_Search
@@ -173,5 +182,18 @@ namespace ErpWeb.Services.Models
               (!DateStopped_1.HasValue ? "" : ", @DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1))) +
               (!DateStopped_2.HasValue ? "" : ", @DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? DateStarted_1 { get; set; }
+        public DateTime? DateStarted_2 { get; set; }
+        public DateTime? DateStopped_1 { get; set; }
+        public DateTime? DateStopped_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? FrequencyFK_1 { get; set; }
+        public int? FrequencyFK_2 { get; set; }
+        public int? PickupDetailsFK_1 { get; set; }
+        public int? PickupDetailsFK_2 { get; set; }
+        public int? PickupScheduleFK_1 { get; set; }
+        public int? PickupScheduleFK_2 { get; set; }
     }
 }

@@ -41,6 +41,17 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _PickupScheduleFK_2;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _SenderFK_1;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _SenderFK_2;
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public DateTime? PickupDate_1 { get; set; }
+        public DateTime? PickupDate_2 { get; set; }
+        public int? PickupRequestFK_1 { get; set; }
+        public int? PickupRequestFK_2 { get; set; }
+        public int? PickupScheduleFK_1 { get; set; }
+        public int? PickupScheduleFK_2 { get; set; }
+        public int? SenderFK_1 { get; set; }
+        public int? SenderFK_2 { get; set; }
     }
 
 }

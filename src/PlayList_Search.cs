@@ -34,5 +34,7 @@ namespace ErpWeb.Services.Models
         }   //Search
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_2 { get; set; }
     }
 }

@@ -86,6 +86,17 @@ namespace ErpWeb.Services.Models
               + ", @Search=" + Utils.valNull(search)
               + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
               + "";
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public string PlotAttachmentTypeName { get; set; }
+        public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
     }
 
     public partial class PlotAttachmentType_Search
@@ -107,6 +118,8 @@ namespace ErpWeb.Services.Models
              + (PlotAttachmentTypeName_1 == null ? "" : ", @PlotAttachmentTypeName1=" + Utils.valNull(PlotAttachmentTypeName_1, false))
              + (!IsRequired_1.HasValue ? "" : ", @IsRequired1=" + Utils.valNull(IsRequired_1.ToString(), true))
              + @"";
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
     }
 
     #endregion

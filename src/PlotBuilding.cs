@@ -109,5 +109,19 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @Mode='select', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @SearchValue=" + Utils.valNull(search) + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int BuildingTypeFK { get; set; }
+        public decimal BuildingValuation { get; set; }
+        public int ConstructionDurationMonths { get; set; }
+        public DateTime? ConstructionStartDate { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int PlotOwnershipChangeFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -19,5 +19,10 @@ namespace ErpWeb.Services.Models
 		}
 
 		#endregion Search
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
+		public string PlotEncumberanceAttachmentTypeName_1 { get; set; }
 	}
 }

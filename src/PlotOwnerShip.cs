@@ -251,5 +251,22 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int? FiledByFK { get; set; }
+        public bool IsApprovalComplete { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? LandFeeHeaderFK { get; set; }
+        public int OwnerFK { get; set; }
+        public decimal? OwnershipInterestPercent { get; set; }
+        public int PlotFK { get; set; }
+        public DateTime RegisteredDate { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime? TransferDate { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

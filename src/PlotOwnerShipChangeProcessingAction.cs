@@ -230,6 +230,23 @@ namespace ErpWeb.Services.Models
 				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowNext\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
         #endregion Static List methods for PlotOwnerShipChangeProcessingAction:
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int ActionBy { get; set; }
+    	public string ActionRequired { get; set; }
+    	public int? CreatedBy { get; set; }
+    	public System.DateTime? CreatedOn { get; set; }
+    	public int DurationUnit { get; set; }
+    	public int EntryID { get; set; }
+    	public int ExpectedDuration { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public bool IsRequired { get; set; }
+    	public int? ParentFK { get; set; }
+    	public int ProcessingActionFK { get; set; }
+    	public string SortOrder { get; set; }
+    	public string SysRef { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public System.DateTime? UpdatedOn { get; set; }
     }
     #region Class PlotOwnerShipChangeProcessingAction_Search:
 	

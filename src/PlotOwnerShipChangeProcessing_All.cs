@@ -160,5 +160,20 @@ namespace ErpWeb.Services.Models
                 ",'Next'," + id.ToString(CultureInfo.InvariantCulture);
             return QueryString;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int ActionBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateCompleted { get; set; }
+        public DateTime DateStarted { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int PlotOwnerShipChangeFK { get; set; }
+        public int PlotOwnerShipChangeProcessingActionFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -150,5 +150,18 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [spPlotOwnershipChangeFroms] " + PlotOwnershipChangeFrom.SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowNextId = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int OwnerFK { get; set; }
+        public decimal OwnershipInterestPercent { get; set; }
+        public int PlotOwnershipChangeFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? WitnessFK { get; set; }
     }
 }

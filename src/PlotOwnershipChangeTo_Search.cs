@@ -37,5 +37,16 @@ namespace ErpWeb.Services.Models
                    ErpWeb.Services.MyCode.Utils.valNull(WitnessFK_2 .ToString(),true));
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? OwnerFK_1 { get; set; }
+        public int? OwnerFK_2 { get; set; }
+        public decimal? OwnershipInterestPercent_1 { get; set; }
+        public decimal? OwnershipInterestPercent_2 { get; set; }
+        public int? PlotOwnershipChangeFK_1 { get; set; }
+        public int? PlotOwnershipChangeFK_2 { get; set; }
+        public int? WitnessFK_1 { get; set; }
+        public int? WitnessFK_2 { get; set; }
     }
 }

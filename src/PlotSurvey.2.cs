@@ -236,5 +236,20 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string Creator { get; set; }
+		public int Flag { get; set; }
+		public int ID { get; set; }
+		public string Modifier { get; set; }
+		public string Note { get; set; }
+		public string PlotCode { get; set; }
+		public string PlotName { get; set; }
+		public string SurveyCompany { get; set; }
+		public string SurveyCompanyTel { get; set; }
+		public string SurveyFolder { get; set; }
+		public string SurveyResponsibleMan { get; set; }
+		public string SurveyResponsibleManTel { get; set; }
+		public string SurveyResult { get; set; }
+		public string SurveyResultFolder { get; set; }
 	}
 }

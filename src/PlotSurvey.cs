@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PlotSurvey.2.cs
         public async virtual Task<ICollection<LandSurveyors>> LandSurveyorsPlotSurveyFKs(string sqlFilter = "")
         {
-            ICollection<LandSurveyors> list = await MyCode.DTO.LandSurveyors_List("SELECT * FROM [tbLandSurveyors] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");
+            ICollection<LandSurveyors> list = await DTO.LandSurveyors_List("SELECT * FROM [tbLandSurveyors] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");
             return list;
         }
         #endif
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PlotSurvey.2.cs
         public async virtual Task<ICollection<PlotCoordinates>> PlotCoordinatesPlotSurveyFKs(string sqlFilter = "")
         {
-            ICollection<PlotCoordinates> list = await MyCode.DTO.PlotCoordinates_List("SELECT * FROM [tbPlotCoordinates] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");
+            ICollection<PlotCoordinates> list = await DTO.PlotCoordinates_List("SELECT * FROM [tbPlotCoordinates] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");
             return list;
         }
         #endif
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PlotSurvey.2.cs
         public async virtual Task<ICollection<PlotSurveyAttachment>> PlotSurveyAttachmentPlotSurveyFKs(string sqlFilter = "")
         {
-            ICollection<PlotSurveyAttachment> list = await MyCode.DTO.PlotSurveyAttachment_List("SELECT * FROM [tbPlotSurveyAttachment] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");
+            ICollection<PlotSurveyAttachment> list = await DTO.PlotSurveyAttachment_List("SELECT * FROM [tbPlotSurveyAttachment] WHERE PlotSurveyFK = " + this.EntryID + " " + sqlFilter + "");
             return list;
         }
         #endif

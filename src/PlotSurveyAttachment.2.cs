@@ -273,6 +273,15 @@ namespace ErpWeb.Services.Models
 
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AttachmentName { get; set; }
+        public string AttachmentPath { get; set; }
+        public string Creator { get; set; }
+        public int Flag { get; set; }
+        public int ID { get; set; }
+        public string Modifier { get; set; }
+        public string Note { get; set; }
+        public string PlotCode { get; set; }
     }
 
 }

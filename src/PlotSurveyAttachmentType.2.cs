@@ -213,5 +213,13 @@ namespace ErpWeb.Services.Models
 			  + ", @Search = " + Utils.valNull(search)
 			  + ", @ID_Next = " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string Creator { get; set; }
+		public int Flag { get; set; }
+		public int ID { get; set; }
+		public string Modifier { get; set; }
+		public string Note { get; set; }
+		public string ttname { get; set; }
+		public string ttorder { get; set; }
 	}
 }

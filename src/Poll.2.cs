@@ -159,6 +159,15 @@ namespace ErpWeb.Services.Models
             return _retObj;
         }
         #endif
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string Creator { get; set; }
+        public int Flag { get; set; }
+        public int ID { get; set; }
+        public string Modifier { get; set; }
+        public string Note { get; set; }
+        public string PollCode { get; set; }
+        public string ProjectCode { get; set; }
+        public string ProjectName { get; set; }
     }
 
     public partial class Poll_Search

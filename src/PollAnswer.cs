@@ -31,6 +31,29 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public string AnswerCode { get; set; }
+	    public string AnswerName { get; set; }
+	    public int? CreatedBy { get; set; }
+	    public DateTime? CreatedOn { get; set; }
+	    public string Creator { get; set; }
+	    public int EntryID { get; set; }
+	    public int Flag { get; set; }
+	    public int ID { get; set; }
+	    public bool IsDeleted { get; set; }
+	    public string Modifier { get; set; }
+	    public int? NonCorporateFK { get; set; }
+	    public string Note { get; set; }
+	    public string Notes { get; set; }
+	    public int PollAnswerOptionFK { get; set; }
+	    public string PollCode { get; set; }
+	    public string PollQuestionCode { get; set; }
+	    public string PollQuestionName { get; set; }
+	    public string SysRef { get; set; }
+	    public long SysRowVersion { get; set; }
+	    public int? UpdatedBy { get; set; }
+	    public DateTime? UpdatedOn { get; set; }
+	    public string ipAddress { get; set; }
 	}
 
 

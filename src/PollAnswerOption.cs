@@ -125,6 +125,28 @@ public static string RowNext(int id, string search="") { return
 SysDataSP+
 "('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"','"+Utils.valNull(search)+"',"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public string Creator { get; set; }
+    public int EntryID { get; set; }
+    public int Flag { get; set; }
+    public int ID { get; set; }
+    public string IfOther { get; set; }
+    public bool IsDeleted { get; set; }
+    public string Modifier { get; set; }
+    public string Note { get; set; }
+    public string PollCode { get; set; }
+    public string PollOptionCode { get; set; }
+    public string PollOptionName { get; set; }
+    public string PollQuestionCode { get; set; }
+    public string PollQuestionName { get; set; }
+    public string QuestionOrder { get; set; }
+    public string QuestionType { get; set; }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
 }
 }
 namespace ErpWeb.Services.Models {
@@ -170,5 +192,10 @@ SysDataSP
 +(PollAnswer_1 == null ? "" : ",@PollAnswer_1="+Utils.valNull(PollAnswer_1.ToString(), true))
 +(PollAnswer_2 == null ? "" : ",@PollAnswer_2="+Utils.valNull(PollAnswer_2.ToString(), true));
 				}
+                // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+                public int? EntryID_1 { get; set; }
+                public int? EntryID_2 { get; set; }
+                public int? PollQuestionFK_1 { get; set; }
+                public int? PollQuestionFK_2 { get; set; }
             }
 }

@@ -125,6 +125,26 @@ public static string RowNext(int id, string search="") { return
 SysDataSP+
 "('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"','"+Utils.valNull(search)+"',"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public string Creator { get; set; }
+    public int EntryID { get; set; }
+    public int Flag { get; set; }
+    public int ID { get; set; }
+    public string IfMultiAnswer { get; set; }
+    public string IfRequest { get; set; }
+    public bool IsDeleted { get; set; }
+    public string Modifier { get; set; }
+    public string Note { get; set; }
+    public string PollCode { get; set; }
+    public string PollQuestionCode { get; set; }
+    public string PollQuestionName { get; set; }
+    public int PollQuestionOrder { get; set; }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
 }
 }
 namespace ErpWeb.Services.Models {
@@ -169,5 +189,11 @@ SysDataSP
 +(PollFK_2 == null ? "" : ",@PollFK_2="+Utils.valNull(PollFK_2.ToString(), true))
 +(Question_1 == null ? "" : ",@Question="+Utils.valNull(Question_1, false));
 				}
+                // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+                public int? EntryID_1 { get; set; }
+                public int? EntryID_2 { get; set; }
+                public int? PollFK_1 { get; set; }
+                public int? PollFK_2 { get; set; }
+                public string Question_1 { get; set; }
             }
 }

@@ -112,5 +112,22 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP}__PostingAuthorisation_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{ErpWeb.Services.MyCode.Utils.valNull(search)}',{nameof(EntryID)}>{id.ToString(CultureInfo.InvariantCulture)}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ApprovedBy { get; set; }
+        public string AuthorisationId { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int ExpectedRowCount { get; set; }
+        public DateTime ExpiryDate { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int ObjectsFK { get; set; }
+        public int? ReviewedBy { get; set; }
+        public int? RunningRowCount { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -149,5 +149,18 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int FuelTypeFK { get; set; }
+        public string GeneratorName { get; set; }
+        public int? GoodsReceivedNotesFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int KvaRating { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -38,6 +38,16 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? FuelTypeFK_1 { get; set; }
+        public int? FuelTypeFK_2 { get; set; }
+        public string GeneratorName_1 { get; set; }
+        public int? GoodsReceivedNotesFK_1 { get; set; }
+        public int? GoodsReceivedNotesFK_2 { get; set; }
+        public int? KvaRating_1 { get; set; }
+        public int? KvaRating_2 { get; set; }
     }
 
 }

@@ -236,5 +236,34 @@ namespace ErpWeb.Services.Models
 		#endregion
 		#endregion
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string CatalogCategory { get; set; }
+		public string CatalogCategoryName { get; set; }
+		public string CatalogName { get; set; }
+		public string CatalogSubCategory { get; set; }
+		public string CatalogSubCategoryName { get; set; }
+		public string CatalogType { get; set; }
+		public string CatalogTypeName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public string Creator { get; set; }
+		public int EntryID { get; set; }
+		public int Flag { get; set; }
+		public int ID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Modifier { get; set; }
+		public string Note { get; set; }
+		public string Notes { get; set; }
+		public string PriceUnit { get; set; }
+		public string Remark { get; set; }
+		public string ResourceCategory { get; set; }
+		public string ResourceCategoryName { get; set; }
+		public string ResourceType { get; set; }
+		public string ResourceTypeName { get; set; }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

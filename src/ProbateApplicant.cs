@@ -86,5 +86,35 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},'" + Utils.valNull(search) + "','NEXT'," + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ApplicantIdNo { get; set; }
+        public string ApplicantName { get; set; }
+        public string ApplicantTel { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Creator { get; set; }
+        public int EntryID { get; set; }
+        public int Flag { get; set; }
+        public int ID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Modifier { get; set; }
+        public string Note { get; set; }
+        public string OrgName { get; set; }
+        public string OrgTel { get; set; }
+        public string OrgUnitedCreditCode { get; set; }
+        public int ProbateId { get; set; }
+        public string QualificationCertificateNo { get; set; }
+        public int QualificationConstructorGradeId { get; set; }
+        public string QualificationConstructorGradeName { get; set; }
+        public string QualificationConstructorNo { get; set; }
+        public int QualificationGradeId { get; set; }
+        public string QualificationGradeName { get; set; }
+        public int QualificationSupervisorGradeId { get; set; }
+        public string QualificationSupervisorGradeName { get; set; }
+        public string QualificationSupervisorNo { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -149,6 +149,21 @@ namespace ErpWeb.Services.Models
 		{
 			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @rowID_Next = " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public DateTime BalanceDate { get; set; }
+		public decimal BankBalance { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int CustomerBankAccountFK { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public int? ProbateAttachmentFK { get; set; }
+		public int ProbateFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class ProbateAssetsBankAccounts_Search

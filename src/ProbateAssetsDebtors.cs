@@ -86,6 +86,21 @@ return "/?" + (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID + "&") + (Probate
         }
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal AmountReceivable { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerFK { get; set; }
+        public DateTime? DateDue { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int? ProbateAttachmentFK { get; set; }
+        public int ProbateFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class ProbateAssetsDebtors_Search

@@ -118,5 +118,17 @@ namespace ErpWeb.Services.Models
             + "\n	, @Search		= '" + Utils.valNull(search) + "'"
             + "\n	, @EntryID		= " + id.ToString();
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal AmountDue { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int ProbateAssetsLandFK { get; set; }
+        public int ProbateRelativesFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

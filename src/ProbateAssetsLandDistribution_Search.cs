@@ -37,5 +37,14 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal? AmountDue_1 { get; set; }
+        public decimal? AmountDue_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? ProbateAssetsLandFK_1 { get; set; }
+        public int? ProbateAssetsLandFK_2 { get; set; }
+        public int? ProbateRelativesFK_1 { get; set; }
+        public int? ProbateRelativesFK_2 { get; set; }
     }
 }

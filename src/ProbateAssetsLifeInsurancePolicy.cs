@@ -159,5 +159,19 @@ namespace ErpWeb.Services.Models
             return "SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int CorporateFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public decimal CurrentValuation { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int? ProbateAttachmentFK { get; set; }
+        public int ProbateFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

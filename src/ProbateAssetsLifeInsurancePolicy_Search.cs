@@ -36,5 +36,17 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CorporateFK_1 { get; set; }
+        public int? CorporateFK_2 { get; set; }
+        public decimal? CurrentValuation_1 { get; set; }
+        public decimal? CurrentValuation_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public int? ProbateAttachmentFK_1 { get; set; }
+        public int? ProbateAttachmentFK_2 { get; set; }
+        public int? ProbateFK_1 { get; set; }
+        public int? ProbateFK_2 { get; set; }
     }
 }

@@ -29,6 +29,17 @@ namespace ErpWeb.Services.Models
 
             return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.GetSessionValue(Sessions.SessionID) + fldEntryID_1 + fldEntryID_2 + fldProbateFK_1 + fldProbateFK_2 + fldItemDescription + fldCurrentValuation_1 + fldCurrentValuation_2 + fldNotes + fldProbateAttachmentFK_1 + fldProbateAttachmentFK_2;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal? CurrentValuation_1 { get; set; }
+        public decimal? CurrentValuation_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string ItemDescription_1 { get; set; }
+        public string Notes_1 { get; set; }
+        public int? ProbateAttachmentFK_1 { get; set; }
+        public int? ProbateAttachmentFK_2 { get; set; }
+        public int? ProbateFK_1 { get; set; }
+        public int? ProbateFK_2 { get; set; }
     }
 
     #endregion

@@ -166,6 +166,23 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@ClassName='ProbateAssetsShares',@Search = " + MyCode.Utils.valNull(search) + ",@EntryIDNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int CorporateFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public decimal CurrentPricePerShare { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public DateTime PriceDate { get; set; }
+        public int? ProbateAttachmentFK { get; set; }
+        public int ProbateFK { get; set; }
+        public int Quantity { get; set; }
+        public string QuotedStockSymbol { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public partial class ProbateAssetsShares_Search
     {

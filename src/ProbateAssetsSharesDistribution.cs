@@ -149,6 +149,18 @@ namespace ErpWeb.Services.Models
                 + @", @PageNo=1, @PageSize=3, @FindRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal AmountDue { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int ProbateAssetsSharesFK { get; set; }
+		public int ProbateRelativesFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
     public partial class ProbateAssetsSharesDistribution_Search
@@ -172,5 +184,14 @@ namespace ErpWeb.Services.Models
 				+ (AmountDue_2 == null ? "" : @", @AmountDue_2=" + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_2.ToString(), true)) 
 				;
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal? AmountDue_1 { get; set; }
+		public decimal? AmountDue_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? ProbateAssetsSharesFK_1 { get; set; }
+		public int? ProbateAssetsSharesFK_2 { get; set; }
+		public int? ProbateRelativesFK_1 { get; set; }
+		public int? ProbateRelativesFK_2 { get; set; }
 	}
 }

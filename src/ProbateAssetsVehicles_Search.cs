@@ -48,6 +48,18 @@ namespace ErpWeb.Services.Models
                     ? ""
                     : "&ProbateAttachmentFK_2=" + Utils.valNull(ProbateAttachmentFK_2.ToString(), true) + "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal? CurrentValuation_1 { get; set; }
+        public decimal? CurrentValuation_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public int? ProbateAttachmentFK_1 { get; set; }
+        public int? ProbateAttachmentFK_2 { get; set; }
+        public int? ProbateFK_1 { get; set; }
+        public int? ProbateFK_2 { get; set; }
+        public int? VehicleFK_1 { get; set; }
+        public int? VehicleFK_2 { get; set; }
     }
 
     public partial class ProbateAssetsVehiclesDistribution_Search

@@ -287,5 +287,17 @@ namespace ErpWeb.Services.Models
                 + ", @PageSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AttachmentName { get; set; }
+        public int AttachmentTypeId { get; set; }
+        public string AttachmentTypeName { get; set; }
+        public string Creator { get; set; }
+        public int Flag { get; set; }
+        public int ID { get; set; }
+        public int ItemOrder { get; set; }
+        public string Modifier { get; set; }
+        public string Note { get; set; }
+        public string Path { get; set; }
+        public int ProbateId { get; set; }
     } // Probate Attachment
 }

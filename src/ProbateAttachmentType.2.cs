@@ -217,5 +217,12 @@ namespace ErpWeb.Services.Models
 
 
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string Creator { get; set; }
+		public int Flag { get; set; }
+		public int ID { get; set; }
+		public string Modifier { get; set; }
+		public string Note { get; set; }
+		public string TypeName { get; set; }
 	}
 }

@@ -210,5 +210,22 @@ namespace ErpWeb.Services.Models
 		}
 
 		#endregion StaticTableOperations
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal? ActualAmount { get; set; }
+		public DateTime? ActualDate { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public decimal EstimatedAmount { get; set; }
+		public DateTime? EstimatedDate { get; set; }
+		public int ExpenseTypeFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public int? ProbateAttachmentFK { get; set; }
+		public int ProbateFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -73,6 +73,24 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=-1," + id.ToString(CultureInfo.InvariantCulture);
 		public static string RowPrevious(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=-2," + id.ToString(CultureInfo.InvariantCulture);
 		public static string RowNext(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=2," + id.ToString(CultureInfo.InvariantCulture);
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal? ActualAmount { get; set; }
+		public DateTime? ActualDate { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public decimal EstimatedAmount { get; set; }
+		public DateTime? EstimatedDate { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public bool PaymentProcessed { get; set; }
+		public string PaymentProcessedComment { get; set; }
+		public int ProbateExpensesFK { get; set; }
+		public int ProbateRelativesFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	//SEARCH
@@ -102,5 +120,14 @@ namespace ErpWeb.Services.Models
 			+ (AmountDue_2 == null ? "" : " AND AmountDue<=" + Utils.valNull(AmountDue_2.ToString(), true));
 			return generatedSQL;
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal? AmountDue_1 { get; set; }
+		public decimal? AmountDue_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? ProbateExpensesFK_1 { get; set; }
+		public int? ProbateExpensesFK_2 { get; set; }
+		public int? ProbateRelativesFK_1 { get; set; }
+		public int? ProbateRelativesFK_2 { get; set; }
 	}
 }

@@ -83,6 +83,16 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=-1," + id.ToString(CultureInfo.InvariantCulture);
 		public static string RowPrevious(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=-2," + id.ToString(CultureInfo.InvariantCulture);
 		public static string RowNext(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=2," + id.ToString(CultureInfo.InvariantCulture);
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 }

@@ -172,5 +172,20 @@ namespace ErpWeb.Services.Models
         }
 
 #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? BillDetailsFK { get; set; }
+        public decimal? BondAmount { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int PartyFK { get; set; }
+        public int ProbateFK { get; set; }
+        public int ProbateRoleFK { get; set; }
+        public int RelationshipToDeceased { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -123,6 +123,13 @@ namespace ErpWeb.Services.Models
                  + "@RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string Creator { get; set; }
+        public int Flag { get; set; }
+        public int ID { get; set; }
+        public string Modifier { get; set; }
+        public string Note { get; set; }
+        public string TypeName { get; set; }
     }
 
     public class ProceedingType_Search

@@ -576,5 +576,26 @@ namespace ErpWeb.Services.Models
              ", @Operation = 'NextRow', @CurrentRowKey = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion Extras
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string Creator { get; set; }
+        public int Flag { get; set; }
+        public int ID { get; set; }
+        public string Modifier { get; set; }
+        public string Note { get; set; }
+        public string PlotCode { get; set; }
+        public string ProceedingComment { get; set; }
+        public string ProceedingId { get; set; }
+        public string ProceedingName { get; set; }
+        public string ProceedingQuantityUtil { get; set; }
+        public string ProceedingRealQuantity { get; set; }
+        public string ProceedingResourceCategory { get; set; }
+        public string ProceedingResourceCategoryName { get; set; }
+        public string ProceedingResourceType { get; set; }
+        public string ProceedingResourceTypeName { get; set; }
+        public string ProceedingTypeId { get; set; }
+        public string ProceedingTypeName { get; set; }
+        public string ProcessingId { get; set; }
+        public string ProcessingName { get; set; }
+        public string ProjectCode { get; set; }
     }
 }

@@ -149,6 +149,24 @@ namespace ErpWeb.Services.Models {
             + ", @SearchText=" + Utils.valNull(search)  
 			+ ", @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int? CustomerBankAccountFK { get; set; }
+    	public int EntryID { get; set; }
+    	public bool IsAggregatorCharge { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public decimal? MaxTransAmount { get; set; }
+    	public decimal MinTransAmount { get; set; }
+    	public int? PayrollServicePaymentInstructionFK { get; set; }
+    	public decimal? ProcessingFeeFixedAmount { get; set; }
+    	public decimal? ProcessingFeeMaxAmount { get; set; }
+    	public decimal? ProcessingFeeMinAmount { get; set; }
+    	public decimal? ProcessingFeePercent { get; set; }
+    	public string SysRef { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
     }
 
     

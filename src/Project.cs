@@ -329,5 +329,23 @@ namespace ErpWeb.Services.Models
             return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" "+ Utils.GetSessionValue(Sessions.SessionID,"0") +" "+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Creator { get; set; }
+        public int EntryID { get; set; }
+        public int Flag { get; set; }
+        public int ID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Modifier { get; set; }
+        public string Note { get; set; }
+        public string Notes { get; set; }
+        public string ProjectCode { get; set; }
+        public string ProjectName { get; set; }
+        public string ProjectTypeName { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -54,5 +54,12 @@ namespace ErpWeb.Services.Models
 
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? BillHeaderFK_1 { get; set; }
+        public int? BillHeaderFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? ProjectFK_1 { get; set; }
+        public int? ProjectFK_2 { get; set; }
     }
 }

@@ -146,5 +146,25 @@ namespace ErpWeb.Services.Models
                                 + @", N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'"
                                 + @", 5, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string Creator { get; set; }
+        public int Flag { get; set; }
+        public int ID { get; set; }
+        public string Modifier { get; set; }
+        public string Note { get; set; }
+        public string ProjectCode { get; set; }
+        public string ProjectName { get; set; }
+        public string ResourceCategory { get; set; }
+        public string ResourceCategoryName { get; set; }
+        public string ResourceItem { get; set; }
+        public string ResourceItemName { get; set; }
+        public string ResourceItemType { get; set; }
+        public string ResourceItemTypeName { get; set; }
+        public int ResourceQuantityCount { get; set; }
+        public int ResourceQuantityMonCount { get; set; }
+        public int ResourceQuantityRest { get; set; }
+        public string ResourceQuantityUtil { get; set; }
+        public string ResourceType { get; set; }
+        public string ResourceTypeName { get; set; }
     }
 }

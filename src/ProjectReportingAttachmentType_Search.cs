@@ -37,5 +37,9 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Task='GET_SEARCH', @TimeZoneOffset='', @UserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + (EntryID_1.HasValue ? "@EntryID_1" + "=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + ", " : "") + (EntryID_2.HasValue ? "@EntryID_2" + "=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + ", " : "") + (ProjectReportingAttachmentTypeName_1 == null ? "" : "@ProjectReportingAttachmentTypeName_1" + "=" + ErpWeb.Services.MyCode.Utils.valNull(ProjectReportingAttachmentTypeName_1) + ", ") + (IsRequired_1.HasValue ? "@IsRequired_1" + "=" + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) + ", " : "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string ProjectReportingAttachmentTypeName_1 { get; set; }
     }
 }

@@ -21,6 +21,11 @@ namespace ErpWeb.Services.Models
             sSearch += IsRequired_1.HasValue? ", @IsRequired_1="+Utils.valNull(IsRequired_1.ToString(), true): "";
             return sSearch;
         }
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public int? EntryID_1 { get; set; }
+	    public int? EntryID_2 { get; set; }
+	    public bool? IsRequired_1 { get; set; }
+	    public string PropertyOwnershipChangeAttachmentTypeName_1 { get; set; }
 	}
 }
 #pragma warning restore 1591

@@ -417,5 +417,22 @@ namespace ErpWeb.Services.Models
 		private Customer DB = null; 
 		#pragma warning restore 1591
 		
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? AssignTo { get; set; }
+		public bool BusinessApplyFor { get; set; }
+		public DateTime? DateRecieve { get; set; }
+		public DateTime? DateSigned { get; set; }
+		public int ExpectedTotalAttendance { get; set; }
+		public DateTime? ExpiryDate { get; set; }
+		public string GoodsSold { get; set; }
+		public string PermitNumber { get; set; }
+		public int? PrincipalFK { get; set; }
+		public string PublicEventDescription { get; set; }
+		public int? PublicEventPermitHeaderFK { get; set; }
+		public string ReferenceNo { get; set; }
+		public int RegistrationStatus { get; set; }
+		public bool Taxable { get; set; }
+		public int? TownFK { get; set; }
+		public decimal ValueBeanstalkCrosed { get; set; }
 	}
 }

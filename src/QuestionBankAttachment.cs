@@ -87,5 +87,20 @@ namespace ErpWeb.Services.Models
     public static string RowLast(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}','{valNull(search)}','lkuprowlast','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     public static string RowPrevious(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}','{valNull(search)}','lkuprowprevious','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     public static string RowNext(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}','{valNull(search)}','lkuprownext','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? AttachmentType { get; set; }
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public int EntryID { get; set; }
+      public int? FileSize { get; set; }
+      public string Filename { get; set; }
+      public bool IsDeleted { get; set; }
+      public string MimeType { get; set; }
+      public string Notes { get; set; }
+      public int QuestionBankFK { get; set; }
+      public string SysRef { get; set; }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
   }
 }

@@ -14,5 +14,10 @@ namespace ErpWeb.Services.Models
       ((EntryID_2 != null) ? $",'[EntryID] <= " + valNull(EntryID_2.ToString(), true) : "") +
       ((QuestionBankAttachmentTypeName_1 != null) ? $",'[QuestionBankAttachmentTypeName] like {valNull(QuestionBankAttachmentTypeName_1, false)}" : "") +
       ((IsRequired_1 != null) ? $",'[IsRequired] = " + valNull(IsRequired_1.ToString(), true) : "");
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public bool? IsRequired_1 { get; set; }
+      public string QuestionBankAttachmentTypeName_1 { get; set; }
   }
 }

@@ -89,6 +89,17 @@ namespace ErpWeb.Services.Models
             return "[" + _SysDataSP + "] '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", Next, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? ParentFK { get; set; }
+        public string QuestionCategoryName { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public partial class QuestionCategory_Search
     {
@@ -102,5 +113,11 @@ namespace ErpWeb.Services.Models
                 + (QuestionCategoryName_1 != null ? ", " + MyCode.Utils.valNull(QuestionCategoryName_1.ToString(), false) : "")
                 + (ParentFK_1 != null ? ", " + MyCode.Utils.valNull(ParentFK_1.ToString(), true) : "") + (ParentFK_2 != null ? ", " + MyCode.Utils.valNull(ParentFK_2.ToString(), true) : "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? ParentFK_1 { get; set; }
+        public int? ParentFK_2 { get; set; }
+        public string QuestionCategoryName_1 { get; set; }
     }
 }

@@ -159,8 +159,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -172,8 +172,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @recordID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -184,8 +184,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -196,8 +196,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -209,8 +209,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -240,8 +240,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     (EntryID_1 == null? "": ", @EntryID_1 = " + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                     (EntryID_2 == null? "": ", @EntryID_2 = " + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                     (QueueFK_1 == null ? "" : ", @QueueFK_1 = " + Services.MyCode.Utils.valNull(QueueFK_1.ToString(), true)) +

@@ -31,5 +31,9 @@ namespace ErpWeb.Services.Models
                    (ReligionName_1 == null ? "" : ",@ReligionName_1=" + Utils.valNull(ReligionName_1, false));
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string ReligionName_1 { get; set; }
     }
 }

@@ -89,5 +89,16 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious( int id , string search =  ""  ) { return @" exec [ErpWeb.Services.dbo]." + QuoteName(SysDataSP) + @" @p_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL").ToString() + ", @p_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL").ToString() + @",@search=N'" + Utils.valNull(search) + @"',@_previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
 
 		public static string RowNext( int id , string search =  ""  ) { return @" exec [ErpWeb.Services.dbo]." + QuoteName(SysDataSP) + @" @p_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL").ToString() + ", @p_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL").ToString() + @",@search=N'" + Utils.valNull(search) + @"',@_next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int ChatUserFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public string Emailaddress { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -167,5 +167,18 @@ namespace ErpWeb.Services.Models {
             var val = "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
             return val;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int DuplicateCount { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string ReportFullPath { get; set; }
+        public int ReportNameUserFK { get; set; }
+        public int RequestedBy { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

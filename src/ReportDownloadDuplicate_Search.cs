@@ -42,5 +42,17 @@ namespace ErpWeb.Services.Models
                             (this.Notes_1 == null ? "" :
                       ",@Notes = " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1)) ;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? DuplicateAuthorisedBy_1 { get; set; }
+        public int? DuplicateAuthorisedBy_2 { get; set; }
+        public int? DuplicateCount_1 { get; set; }
+        public int? DuplicateCount_2 { get; set; }
+        public int? DuplicateRequestedBy_1 { get; set; }
+        public int? DuplicateRequestedBy_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public int? ReportDownloadFK_1 { get; set; }
+        public int? ReportDownloadFK_2 { get; set; }
     } //End class
 } //End Namespace

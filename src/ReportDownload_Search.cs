@@ -60,5 +60,15 @@ namespace ErpWeb.Services.Models {
                 (this.ReportFullPath_1 == null ? "" : ", __ 'ReportFullPath', " + MyCode.Utils.valNull(this.ReportFullPath_1,false));
             return val;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? DuplicateCount_1 { get; set; }
+        public int? DuplicateCount_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string ReportFullPath_1 { get; set; }
+        public int? ReportNameUserFK_1 { get; set; }
+        public int? ReportNameUserFK_2 { get; set; }
+        public int? RequestedBy_1 { get; set; }
+        public int? RequestedBy_2 { get; set; }
     }
 }

@@ -170,5 +170,20 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "EF6SysDataPelbeTia";
         private Objects _ObjectsMainSourceTable;
         private Objects _ObjectsSourceSP;
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsDuplicateAllowed { get; set; }
+        public bool IsEidRequired { get; set; }
+        public bool IsNotTracked { get; set; }
+        public int MainSourceTable { get; set; }
+        public string ReportBaseName { get; set; }
+        public int? SourceSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     } //End class
 } //End Namespace

@@ -133,6 +133,19 @@ namespace ErpWeb.Services.Models
 			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + Utils.valNull(search) + "', 0, 0, 3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? DepartmentFK { get; set; }
+		public int? Eid { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string ReportFullPath { get; set; }
+		public int ReportNameFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 
@@ -178,6 +191,16 @@ namespace ErpWeb.Services.Models
 				(ReportFullPath_1 == null ? "" : ",'" + Utils.valNull(ReportFullPath_1, allowQuote: false)) +
 				"";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? DepartmentFK_1 { get; set; }
+		public int? DepartmentFK_2 { get; set; }
+		public int? Eid_1 { get; set; }
+		public int? Eid_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string ReportFullPath_1 { get; set; }
+		public int? ReportNameFK_1 { get; set; }
+		public int? ReportNameFK_2 { get; set; }
 	}
 
 }

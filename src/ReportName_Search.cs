@@ -40,5 +40,16 @@ namespace ErpWeb.Services.Models
                             (this.IsNotTracked_1  == null ? "" :
                       ",@IsNotTracked_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.IsNotTracked_1.ToString(),true)) ;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsDuplicateAllowed_1 { get; set; }
+        public bool? IsEidRequired_1 { get; set; }
+        public bool? IsNotTracked_1 { get; set; }
+        public int? MainSourceTable_1 { get; set; }
+        public int? MainSourceTable_2 { get; set; }
+        public string ReportBaseName_1 { get; set; }
+        public int? SourceSP_1 { get; set; }
+        public int? SourceSP_2 { get; set; }
     } //End class
 } //End Namespace

@@ -121,6 +121,17 @@ public RequestProvider()
 			}
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int ProviderFK { get; set; }
+		public int RequestTemplateFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 
@@ -152,5 +163,12 @@ public RequestProvider()
 				$"";
         }
 
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? EntryID_1 { get; set; }
+    	public int? EntryID_2 { get; set; }
+    	public int? ProviderFK_1 { get; set; }
+    	public int? ProviderFK_2 { get; set; }
+    	public int? RequestTemplateFK_1 { get; set; }
+    	public int? RequestTemplateFK_2 { get; set; }
     }
 }

@@ -137,6 +137,18 @@ public RequestTemplate()
 			}
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int LicensedActivityTypeFK { get; set; }
+		public int? ParentFK { get; set; }
+		public string Request { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 
@@ -173,5 +185,13 @@ public RequestTemplate()
 				$"";
         }
 
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? EntryID_1 { get; set; }
+    	public int? EntryID_2 { get; set; }
+    	public int? LicensedActivityTypeFK_1 { get; set; }
+    	public int? LicensedActivityTypeFK_2 { get; set; }
+    	public int? ParentFK_1 { get; set; }
+    	public int? ParentFK_2 { get; set; }
+    	public string Request_1 { get; set; }
     }
 }

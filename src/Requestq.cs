@@ -134,8 +134,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -147,8 +147,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @recordID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -159,8 +159,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -171,8 +171,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -184,8 +184,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -216,8 +216,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 @"EXEC " + SysDataSP +
-                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.MyCode.Sessions.SessionID, "0") +
+                    " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                     (EntryID_1 == null? "": ", @EntryID_1 = " + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                     (EntryID_2 == null? "": ", @EntryID_2 = " + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                     (WeekDayqFK_1 == null ? "" : ", @WeekDayqFK_1 = " + Services.MyCode.Utils.valNull(WeekDayqFK_1.ToString(), true)) +

@@ -49,5 +49,20 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return "[" + SysDataSP + "] '@SearchXML=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",," + MyCode.Utils.valNull(search) + ",," + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "[" + SysDataSP + "] '@SearchXML=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",," + MyCode.Utils.valNull(search) + ",," + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "[" + SysDataSP + "] '@SearchXML=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",," + MyCode.Utils.valNull(search) + ",," + id.ToString(CultureInfo.InvariantCulture); }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public byte Cidr { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CustomerFK { get; set; }
+        public byte? EntryCount { get; set; }
+        public int EntryID { get; set; }
+        public string IpAddress { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? NoncorporateFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? UserDataFK { get; set; }
     }
 }

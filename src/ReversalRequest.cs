@@ -151,6 +151,18 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int BankTransactionFK { get; set; }
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public string RequestNotes { get; set; }
+    	public int? RequestedBy { get; set; }
+    	public string SysRef { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
     }
 
 	public partial class ReversalRequest_Search
@@ -195,5 +207,14 @@ $@"{ (!BankTransactionFK_2.HasValue ? "" : "/BankTransactionFK2/" + Utils.valNul
 		}
 
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? BankTransactionFK_1 { get; set; }
+		public int? BankTransactionFK_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string RequestNotes_1 { get; set; }
+		public int? RequestedBy_1 { get; set; }
+		public int? RequestedBy_2 { get; set; }
+		public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 	}
 }

@@ -149,6 +149,21 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? AttachmentType { get; set; }
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public int? FileSize { get; set; }
+    	public string Filename { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public string MimeType { get; set; }
+    	public string Notes { get; set; }
+    	public int ReversalRequestFK { get; set; }
+    	public string SysRef { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
     }
 
 }

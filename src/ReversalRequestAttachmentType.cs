@@ -130,5 +130,10 @@ namespace ErpWeb.Services.Models
                 (ReversalRequestAttachmentTypeName_1 == null ? "" : ",@ReversalRequestAttachmentTypeName_1=" + Utils.valNull(ReversalRequestAttachmentTypeName_1, false)) +
                 (IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string ReversalRequestAttachmentTypeName_1 { get; set; }
     }
 }

@@ -104,5 +104,21 @@ namespace ErpWeb.Services.Models
         {
             return $"Exec {RewardPoint.SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={ Utils.GetSessionValue( Sessions.SessionID, "0")}, @Search={ Utils.valNull(search)}, @RowNext={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int BillItemFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerGroupFK { get; set; }
+        public DateTime? DateEnded { get; set; }
+        public DateTime DateStarted { get; set; }
+        public decimal? EndAmount { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int PointsDue { get; set; }
+        public decimal StartAmount { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -191,6 +191,19 @@ namespace ErpWeb.Services.Models
 
     #endregion
 
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public int EarnedBy { get; set; }
+      public int EntryID { get; set; }
+      public bool IsDeleted { get; set; }
+      public int PointsEarned { get; set; }
+      public int RewardPointFK { get; set; }
+      public string SysRef { get; set; }
+      public long SysRowVersion { get; set; }
+      public int TransactionFK { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
   }
 
   public partial class RewardPointEarned_Search
@@ -253,5 +266,16 @@ namespace ErpWeb.Services.Models
 
     #endregion
 
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? EarnedBy_1 { get; set; }
+      public int? EarnedBy_2 { get; set; }
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public int? PointsEarned_1 { get; set; }
+      public int? PointsEarned_2 { get; set; }
+      public int? RewardPointFK_1 { get; set; }
+      public int? RewardPointFK_2 { get; set; }
+      public int? TransactionFK_1 { get; set; }
+      public int? TransactionFK_2 { get; set; }
   }
 }

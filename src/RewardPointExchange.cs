@@ -132,6 +132,16 @@ namespace ErpWeb.Services.Models
 
     #endregion
 
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public decimal Amount { get; set; }
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public int EntryID { get; set; }
+      public bool IsDeleted { get; set; }
+      public int RewardPoints { get; set; }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
   }
 
   public partial class RewardPointExchange_Search
@@ -178,5 +188,12 @@ namespace ErpWeb.Services.Models
 
     #endregion
 
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public decimal? Amount_1 { get; set; }
+      public decimal? Amount_2 { get; set; }
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public int? RewardPoints_1 { get; set; }
+      public int? RewardPoints_2 { get; set; }
   }
 }

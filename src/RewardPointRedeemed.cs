@@ -74,6 +74,18 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id, string search = "") => OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16535) + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
 		public static string RowPrevious(int id, string search = "") => OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16562) + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
 		public static string RowNext(int id, string search = "") => OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16597) + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public int IceCheckFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public int PointsRedeemed { get; set; }
+		public int RewardPointEarnedFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class RewardPointRedeemed_Search {
@@ -97,5 +109,14 @@ namespace ErpWeb.Services.Models {
 				+ (IceCheckFK_1 == null ? "" : OTWB.B(230188) + ErpWeb.Services.MyCode.Utils.valNull(IceCheckFK_1.ToString(), true)) + (IceCheckFK_2 == null ? "" : OTWB.B(230225) + ErpWeb.Services.MyCode.Utils.valNull(IceCheckFK_2.ToString(), true))
 				+ (PointsRedeemed_1 == null ? "" : OTWB.B(1326071) + ErpWeb.Services.MyCode.Utils.valNull(PointsRedeemed_1.ToString(), true)) + (PointsRedeemed_2 == null ? "" : OTWB.B(1326116) + ErpWeb.Services.MyCode.Utils.valNull(PointsRedeemed_2.ToString(), true))
 				;
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? IceCheckFK_1 { get; set; }
+		public int? IceCheckFK_2 { get; set; }
+		public int? PointsRedeemed_1 { get; set; }
+		public int? PointsRedeemed_2 { get; set; }
+		public int? RewardPointEarnedFK_1 { get; set; }
+		public int? RewardPointEarnedFK_2 { get; set; }
 	}
 }

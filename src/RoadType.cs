@@ -195,6 +195,10 @@ namespace ErpWeb.Services.Models
             return sql;
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string RoadTypeName_1 { get; set; }
     }
 
 }

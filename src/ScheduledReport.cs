@@ -89,6 +89,31 @@ namespace ErpWeb.Services.Models {
 			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search) + Sec._ResourcesFilter_ScheduledReport__LT_Equals + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = Sec._BlankString) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
 			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search) + Sec._ResourcesFilter_GT_Equals + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public string FileFormat { get; set; }
+    	public int FrequencyFK { get; set; }
+    	public int? GroupRecipientFK { get; set; }
+    	public bool IsColumnarFormat { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public bool IsEnabled { get; set; }
+    	public bool IsStopOnError { get; set; }
+    	public DateTime? LastEndDate { get; set; }
+    	public DateTime? LastStartDate { get; set; }
+    	public string Notes { get; set; }
+    	public string ReportName { get; set; }
+    	public string ReportSQL { get; set; }
+    	public string RowRecipient { get; set; }
+    	public string RowReportTemplate { get; set; }
+    	public string SummaryRecipient { get; set; }
+    	public string SummaryReportTemplate { get; set; }
+    	public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+    	public string SysRef { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
     }
 
 	public partial class ScheduledReport_Search {

@@ -70,5 +70,23 @@ namespace ErpWeb.Services.Models
 		{
 			return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public int FrequencyFK { get; set; }
+		public string Interval { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsEnabled { get; set; }
+		public bool IsStopOnError { get; set; }
+		public DateTime? LastEndDate { get; set; }
+		public DateTime? LastStartDate { get; set; }
+		public string Notes { get; set; }
+		public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public string TaskName { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -223,6 +223,22 @@ namespace ErpWeb.Services.Models
                 ", @search = " + MyCode.Utils.valNull(search) + ", @is = 3, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public System.DateTime? ActualGraduationDate { get; set; }
+        public System.DateTime AdmissionDate { get; set; }
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public System.DateTime? ExpectedGraduationDate { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int School { get; set; }
+        public int Student { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
     } 
 
 #endregion

@@ -65,6 +65,17 @@ A.OTWB.B(24846) + IsRequired.ToString() + A.OTWB.B(6461) +
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public string SchoolAdmissionsAttachmentTypeName { get; set; }
+        public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class SchoolAdmissionsAttachmentType_Search
@@ -83,5 +94,7 @@ A.OTWB.B(24846) + IsRequired.ToString() + A.OTWB.B(6461) +
             (SchoolAdmissionsAttachmentTypeName_1 == null ? "" : A.OTWB.B(581529) + ErpWeb.Services.MyCode.Utils.valNull(SchoolAdmissionsAttachmentTypeName_1, false)) +
             (IsRequired_1.HasValue == false ? "" : A.OTWB.B(25044) + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
     }
 }

@@ -165,6 +165,21 @@ namespace ErpWeb.Services.Models
             + "  @XNextid=" + id.ToString(CultureInfo.InvariantCulture);
         #endregion
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int AcademicPeriodFK { get; set; }
+        public decimal Amount { get; set; }
+        public int BillItemFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int SchoolYearFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class SchoolFeesAcademicPeriod_Search

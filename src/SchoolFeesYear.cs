@@ -156,6 +156,22 @@ namespace ErpWeb.Services.Models
             return "EXECUTE " + SchoolFeesYear.SysDataSP + " @Mode=4" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search='" + Utils.valNull(search) + "'" + ",@PageSize=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public int BillItemFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool OncePerAcademicPeriod { get; set; }
+        public bool OncePerYear { get; set; }
+        public int SchoolYearFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 }

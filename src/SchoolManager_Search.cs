@@ -25,5 +25,12 @@ namespace ErpWeb.Services.Models
                 (!NoncorporateFK_2.HasValue ? "" : ", NoncorporateFK_2="   + Utils.valNull(NoncorporateFK_2.ToString(), true)) +
             "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? NoncorporateFK_1 { get; set; }
+        public int? NoncorporateFK_2 { get; set; }
+        public int? SchoolFK_1 { get; set; }
+        public int? SchoolFK_2 { get; set; }
     }
 }

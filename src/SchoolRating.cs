@@ -137,5 +137,19 @@ namespace ErpWeb.Services.Models
 
 		#endregion // DTO Methods
 
+  	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+  	public int AssignedRating { get; set; }
+  	public int? CreatedBy { get; set; }
+  	public DateTime? CreatedOn { get; set; }
+  	public int EntryID { get; set; }
+  	public bool IsDeleted { get; set; }
+  	public string Notes { get; set; }
+  	public int RatedBy { get; set; }
+  	public int SchoolFK { get; set; }
+  	public int SchoolRatingItemFK { get; set; }
+  	public string SysRef { get; set; }
+  	public long SysRowVersion { get; set; }
+  	public int? UpdatedBy { get; set; }
+  	public DateTime? UpdatedOn { get; set; }
   }
 }

@@ -33,5 +33,9 @@ namespace ErpWeb.Services.Models
                         (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                         (SchoolRatingItemName_1 == null ? "" : ",@SchoolRatingItemName_1=" + Utils.valNull(SchoolRatingItemName_1, false));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string SchoolRatingItemName_1 { get; set; }
     }
  }

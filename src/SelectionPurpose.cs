@@ -133,6 +133,17 @@ namespace ErpWeb.Services.Models {
 				", @_Search = " + MyCode.Utils.valNull(search) +
 				", @_RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? ParentFK { get; set; }
+		public string SelectionPurposeName { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 
@@ -156,5 +167,11 @@ namespace ErpWeb.Services.Models {
 			set { _SysDataSP = value; }
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? ParentFK_1 { get; set; }
+		public int? ParentFK_2 { get; set; }
+		public string SelectionPurposeName_1 { get; set; }
 	}
 }

@@ -184,6 +184,26 @@ namespace ErpWeb.Services.Models
       return "EXEC " + SysDataSP + ".[spSel_SelectionRows_RowNext] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @SelectionRowsID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     #endregion
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? ConfirmedBy { get; set; }
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public DateTime? DateConfirmed { get; set; }
+      public DateTime? DateProcessed { get; set; }
+      public DateTime DateSelected { get; set; }
+      public int Eid { get; set; }
+      public int EntryID { get; set; }
+      public bool IsDeleted { get; set; }
+      public string Notes { get; set; }
+      public int ObjectsFK { get; set; }
+      public int? ProcessedBy { get; set; }
+      public int? ReplacementFK { get; set; }
+      public int SelectedBy { get; set; }
+      public int SelectionPurposeFK { get; set; }
+      public string SysRef { get; set; }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
   }
   public partial class SelectionRows_Search
   {

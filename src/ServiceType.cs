@@ -142,6 +142,15 @@ namespace ErpWeb.Services.Models
                 $" , @Navigator=4 " +
                 $" , @EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string ServiceTypeName { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -184,6 +193,10 @@ namespace ErpWeb.Services.Models
                 (this.EntryID_2 == null ? "" : $", @EntryID_2={MyCode.Utils.valNull(this.EntryID_2.ToString(), numeric:true)}") + 
                 (this.ServiceTypeName_1 == null ? "" : $", @ServiceTypeName_1={MyCode.Utils.valNull(this.ServiceTypeName_1, false)}");
         }
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public int? EntryID_1 { get; set; }
+	    public int? EntryID_2 { get; set; }
+	    public string ServiceTypeName_1 { get; set; }
 	}
 
 }

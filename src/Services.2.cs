@@ -181,6 +181,16 @@ namespace ErpWeb.Services.Models
 				+ " ,@PageNo " + "-11" 
 				+ " ,@PageSize " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string UserDataAttachmentTypeName { get; set; }
 	}
 }
 namespace ErpWeb.Services.Models
@@ -213,6 +223,11 @@ namespace ErpWeb.Services.Models
 				+ (!IsRequired_1.HasValue ? "" : " AND IsRequired >= " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true))
 				+ "";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
+		public string UserDataAttachmentTypeName_1 { get; set; }
 	}
 }
 #pragma warning restore 1591

@@ -201,6 +201,10 @@ namespace ErpWeb.Services.Models
                  + (AddressType_1 == null ? "" : @",
 @AddressType_1 = '" + Utils.valNull(AddressType_1, false));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AddressType_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 
     [Table(@"tbAffidavit", Schema = @"dbo")]

@@ -102,6 +102,15 @@ namespace ErpWeb.Services.Models
 			return "Exec " + SysDataSP + "  @Mode='NEXT', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @SelectID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SettlementTypeName { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class SettlementType_Search
@@ -125,5 +134,9 @@ namespace ErpWeb.Services.Models
 			 ((SettlementTypeName_1 == null) ? "" : ", @SettlementType_Name=" + Utils.valNull(SettlementTypeName_1)) +
 			"";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string SettlementTypeName_1 { get; set; }
 	}
 }

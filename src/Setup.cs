@@ -95,6 +95,17 @@ namespace ErpWeb.Services.Models
 			return "Exec " + SysDataSP + "  @Mode='NEXT', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @SelectID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string CompanyName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public string IPAddress { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Menu { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class Setup_Search
@@ -128,5 +139,11 @@ namespace ErpWeb.Services.Models
 			 ((Menu_1 == null) ? "" : ", @MENU=" + Utils.valNull(Menu_1)) +
 			"";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string CompanyName_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string IPAddress_1 { get; set; }
+		public string Menu_1 { get; set; }
 	}
 }

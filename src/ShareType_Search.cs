@@ -25,5 +25,9 @@ namespace ErpWeb.Services.Models
                 ((ShareTypeName_1 != null)? ", " + Utils.valNull(ShareTypeName_1, false) : "");
         }
         #endregion Generated Methods
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string ShareTypeName_1 { get; set; }
     }
 }

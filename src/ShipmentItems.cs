@@ -158,5 +158,25 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateManufactured { get; set; }
+        public DateTime? DatePurchased { get; set; }
+        public int EntryID { get; set; }
+        public int GoodsClassificationFK { get; set; }
+        public decimal? InitialCost { get; set; }
+        public int? InitialCurrencyFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string ItemDescription { get; set; }
+        public string ManufacturingCode { get; set; }
+        public decimal? PurchaseCost { get; set; }
+        public int? PurchaseCurrencyFK { get; set; }
+        public int? Seller { get; set; }
+        public int? SourceCountry { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -31,5 +31,14 @@ namespace ErpWeb.Services.Models
                        + (RankFK_2 == null ? "" : @",[RankFK]<=" + Utils.valNull(RankFK_2.ToString(), true));
             return search;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? Attendant_1 { get; set; }
+        public int? Attendant_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? RankFK_1 { get; set; }
+        public int? RankFK_2 { get; set; }
+        public int? ShopLocationFK_1 { get; set; }
+        public int? ShopLocationFK_2 { get; set; }
     }
 }

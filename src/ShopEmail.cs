@@ -117,5 +117,16 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + ShopEmail.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=-5, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string EmailAddress { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int ShopLocationFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -19,6 +19,12 @@ namespace ErpWeb.Services.Models
 (EmailAddress_1 == null ? "" : $", @EmailAddress_1='" + MyCode.Utils.valNull(EmailAddress_1)) +
 "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string EmailAddress_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? ShopLocationFK_1 { get; set; }
+        public int? ShopLocationFK_2 { get; set; }
     }
     #endregion
 }

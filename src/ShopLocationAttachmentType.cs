@@ -115,6 +115,11 @@ namespace ErpWeb.Services.Models
         }
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string ShopLocationAttachmentTypeName_1 { get; set; }
     }
 
 }

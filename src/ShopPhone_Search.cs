@@ -23,6 +23,13 @@ namespace ErpWeb.Services.Models {
         }
         #endregion
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public decimal? Phone_1 { get; set; }
+        public decimal? Phone_2 { get; set; }
+        public int? ShopLocationFK_1 { get; set; }
+        public int? ShopLocationFK_2 { get; set; }
     }
 
 }

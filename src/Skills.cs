@@ -150,6 +150,16 @@ namespace ErpWeb.Services.Models
 		{
 			return $"set context_info {SysDataSP};exec dbo.usp_tbSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",NEXT," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string Abbrev { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SkillsName { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 
@@ -178,5 +188,10 @@ namespace ErpWeb.Services.Models
 						(SkillsName_1== null  ? "" : ",LIKE:SkillsName = "+ Utils.valNull(SkillsName_1, false)) +
                         (Abbrev_1== null  ? "" : ",LIKE:Abbrev = "+ Utils.valNull(Abbrev_1, false));
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string Abbrev_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string SkillsName_1 { get; set; }
 	}
 }

@@ -123,5 +123,16 @@ namespace ErpWeb.Services.Models
             return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}&SearchAll={Utils.valNull(search)}&spFilter=>{id.ToString(CultureInfo.InvariantCulture)}";
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SkypeId { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? UserDataFK { get; set; }
     }
 }

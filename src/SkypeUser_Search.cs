@@ -21,5 +21,11 @@ namespace ErpWeb.Services.Models
                 (UserDataFK_2.HasValue ? $"&UserDataFK_2={Utils.valNull(UserDataFK_2.ToString(), true)}" : "") +
                 "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string SkypeId_1 { get; set; }
+        public int? UserDataFK_1 { get; set; }
+        public int? UserDataFK_2 { get; set; }
     }
 }

@@ -136,6 +136,14 @@ namespace ErpWeb.Services.Models
 			return _SysDataSP + ", @SearchString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @SelectedEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
     }
 	
 	public partial class SocialMedia_Search
@@ -174,5 +182,10 @@ namespace ErpWeb.Services.Models
 				(SocialMediaUrl_1 == null ? "" : ", @SocialMediaUrl_1=" + ErpWeb.Services.MyCode.Utils.valNull(SocialMediaUrl_1));
 		}
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string SocialMediaName_1 { get; set; }
+		public string SocialMediaUrl_1 { get; set; }
 	}
 }

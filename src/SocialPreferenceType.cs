@@ -145,6 +145,15 @@ namespace ErpWeb.Services.Models
         #endregion SysSocialPreferenceType
 
         #endregion SqlMethods
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SocialPreferenceTypeName { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 	#endregion SocialPreferenceType
 
@@ -189,5 +198,9 @@ namespace ErpWeb.Services.Models
 
 		#endregion Methods
 
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public int? EntryID_1 { get; set; }
+	    public int? EntryID_2 { get; set; }
+	    public string SocialPreferenceTypeName_1 { get; set; }
 	}
 }

@@ -84,6 +84,15 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id,string search="") {
 			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','SELECT TOP 1 * FROM [dbo].[vSparepartModel] WHERE {Utils.valNull(search)} AND EntryID> {id.ToString(CultureInfo.InvariantCulture)}";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	public partial class SparepartModel_Search {
 		#region Declarations
@@ -99,5 +108,8 @@ namespace ErpWeb.Services.Models {
 		public string Search() {
 			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}'"+(EntryID_1==null?"":",'EntryID>="+Utils.valNull(EntryID_1.ToString(),parseStr:true))+(EntryID_2==null?"":",'EntryID<="+Utils.valNull(EntryID_2.ToString(),parseStr:true))+(SparepartFK_1==null?"":",'SparepartFK>="+Utils.valNull(SparepartFK_1.ToString(),parseStr:true))+(SparepartFK_2==null?"":",'SparepartFK<="+Utils.valNull(SparepartFK_2.ToString(),parseStr:true))+(VehicleModelFK_1==null?"":",'VehicleModelFK>="+Utils.valNull(VehicleModelFK_1.ToString(),parseStr:true))+(VehicleModelFK_2==null?"":",'VehicleModelFK<="+Utils.valNull(VehicleModelFK_2.ToString(),parseStr:true));
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
 	}
 }

@@ -70,5 +70,14 @@ namespace ErpWeb.Services.Models
 																	;
 		}
 		
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public decimal? RatedBy_1 { get; set; }
+		public decimal? RatedBy_2 { get; set; }
+		public int? SparepartTransFK_1 { get; set; }
+		public int? SparepartTransFK_2 { get; set; }
+		public int? SparepartTransRatingItemFK_1 { get; set; }
+		public int? SparepartTransRatingItemFK_2 { get; set; }
 	}
 }

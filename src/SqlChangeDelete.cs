@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.SqlChangeDeleteDetails>> SqlChangeDeleteDetailsSqlChangeDeleteFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.MyCode.DTO.SqlChangeDeleteDetailss_SqlChangeDeleteFK(this.EntryID);
+            return await ErpWeb.Services.Models.DTO.SqlChangeDeleteDetailss_SqlChangeDeleteFK(this.EntryID);
         }
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("SqlChangeDeleteRequestedBys")]
         [ForeignKey("RequestedBy")]
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             {
                 if (RequestedBy < 1)
                     return null;
-                return _NoncorporateRequestedBy ?? (_NoncorporateRequestedBy = ErpWeb.Services.MyCode.DTO.Noncorporate_X("EntryID=" + RequestedBy)[0]);
+                return _NoncorporateRequestedBy ?? (_NoncorporateRequestedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("EntryID=" + RequestedBy)[0]);
             }
         }
         
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!ReviewedBy.HasValue)
                     return null;
-                return _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = ErpWeb.Services.MyCode.DTO.Noncorporate_X("EntryID=" + ReviewedBy)[0]);
+                return _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("EntryID=" + ReviewedBy)[0]);
             }
         }
         
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!ApprovedBy.HasValue)
                     return null;
-                return _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = ErpWeb.Services.MyCode.DTO.Noncorporate_X("EntryID=" + ApprovedBy)[0]);
+                return _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("EntryID=" + ApprovedBy)[0]);
             }
         }
         
@@ -214,10 +214,25 @@ namespace ErpWeb.Services.Models
             {
                 if (!SupportFK.HasValue)
                     return null;
-                return _SupportSupportFK ?? (_SupportSupportFK = ErpWeb.Services.MyCode.DTO.Support_X("EntryID=" + SupportFK)[0]);
+                return _SupportSupportFK ?? (_SupportSupportFK = ErpWeb.Services.Models.DTO.Support_X("EntryID=" + SupportFK)[0]);
             }
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ApprovedBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime DateRequested { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string RequestNotes { get; set; }
+        public int RequestedBy { get; set; }
+        public int? ReviewedBy { get; set; }
+        public int? SupportFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class SqlChangeDelete_Search

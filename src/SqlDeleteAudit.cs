@@ -129,5 +129,24 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("\"", "");
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ApprovedBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateCompleted { get; set; }
+        public DateTime DateRequested { get; set; }
+        public string DeleteSqlCmd { get; set; }
+        public int EntryID { get; set; }
+        public string ExecutionResult { get; set; }
+        public bool IsDeleted { get; set; }
+        public string ObjectName { get; set; }
+        public string RequestNotes { get; set; }
+        public int RequestedBy { get; set; }
+        public int? ReviewedBy { get; set; }
+        public int? SupportFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -193,5 +193,23 @@ namespace ErpWeb.Services.Models
 		}
  
 	    #endregion Custom Methods
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public int? CreatedBy { get; set; }
+	    public DateTime? CreatedOn { get; set; }
+	    public string DeviceID { get; set; }
+	    public int EntryID { get; set; }
+	    public DateTime EntryTime { get; set; }
+	    public DateTime? ExitTime { get; set; }
+	    public string GoogleStreetName { get; set; }
+	    public bool IsDeleted { get; set; }
+	    public decimal? Lat { get; set; }
+	    public decimal? Lng { get; set; }
+	    public int? NfcCardFK { get; set; }
+	    public string SysRef { get; set; }
+	    public long SysRowVersion { get; set; }
+	    public string TagId { get; set; }
+	    public int? UpdatedBy { get; set; }
+	    public DateTime? UpdatedOn { get; set; }
+	    public int? UserDeviceFK { get; set; }
 	}
 }

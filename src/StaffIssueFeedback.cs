@@ -139,6 +139,19 @@ namespace ErpWeb.Services.Models
    return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&nxt=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
 
+     // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+     public string ActionComment { get; set; }
+     public byte ActionRating { get; set; }
+     public int? CreatedBy { get; set; }
+     public DateTime? CreatedOn { get; set; }
+     public int EntryID { get; set; }
+     public int FeedbackBy { get; set; }
+     public bool IsDeleted { get; set; }
+     public int StaffIssueProgressFK { get; set; }
+     public string SysRef { get; set; }
+     public long SysRowVersion { get; set; }
+     public int? UpdatedBy { get; set; }
+     public DateTime? UpdatedOn { get; set; }
  }
 }
 
@@ -184,5 +197,15 @@ namespace ErpWeb.Services.Models
      + ((!this.FeedbackBy_2.HasValue) ? "" : "&FeedbackBy2=" + Utils.valNull(this.FeedbackBy_2.ToString(), true))
      + "";
   }
+     // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+     public string ActionComment_1 { get; set; }
+     public byte? ActionRating_1 { get; set; }
+     public byte? ActionRating_2 { get; set; }
+     public int? EntryID_1 { get; set; }
+     public int? EntryID_2 { get; set; }
+     public int? FeedbackBy_1 { get; set; }
+     public int? FeedbackBy_2 { get; set; }
+     public int? StaffIssueProgressFK_1 { get; set; }
+     public int? StaffIssueProgressFK_2 { get; set; }
  }
 }

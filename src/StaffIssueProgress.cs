@@ -138,5 +138,21 @@ namespace ErpWeb.Services.Models
    return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&nxt=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
 
+     // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+     public int? ActionCount { get; set; }
+     public string ActionTaken { get; set; }
+     public int? CreatedBy { get; set; }
+     public DateTime? CreatedOn { get; set; }
+     public DateTime? DateActionCompleted { get; set; }
+     public int? DaysUsed { get; set; }
+     public int EntryID { get; set; }
+     public int? HoursUsed { get; set; }
+     public bool IsDeleted { get; set; }
+     public DateTime? NextActionDate { get; set; }
+     public int StaffIssueAssignmentFK { get; set; }
+     public string SysRef { get; set; }
+     public long SysRowVersion { get; set; }
+     public int? UpdatedBy { get; set; }
+     public DateTime? UpdatedOn { get; set; }
  }
 }

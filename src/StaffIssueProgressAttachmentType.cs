@@ -64,25 +64,35 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Services.Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Services.Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Services.Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Services.Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Services.Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public string StaffIssueProgressAttachmentTypeName { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public partial class StaffIssueProgressAttachmentType_Search
     {
@@ -103,8 +113,13 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Services.Sessions.SessionID) + ((EntryID_1.HasValue) ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + ((EntryID_2.HasValue) ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + ((StaffIssueProgressAttachmentTypeName_1 != null) ? ", @StaffIssueProgressAttachmentTypeName_1 = " + MyCode.Utils.valNull(StaffIssueProgressAttachmentTypeName_1, false) : "") + ((IsRequired_1.HasValue) ? ", @IsRequired_1 = " + MyCode.Utils.valNull(IsRequired_1.ToString(), true) : "");
+            return "EXEC " + SysDataSP + ".Rv_StaffIssueProgressAttachmentType@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ((EntryID_1.HasValue) ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + ((EntryID_2.HasValue) ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + ((StaffIssueProgressAttachmentTypeName_1 != null) ? ", @StaffIssueProgressAttachmentTypeName_1 = " + MyCode.Utils.valNull(StaffIssueProgressAttachmentTypeName_1, false) : "") + ((IsRequired_1.HasValue) ? ", @IsRequired_1 = " + MyCode.Utils.valNull(IsRequired_1.ToString(), true) : "");
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string StaffIssueProgressAttachmentTypeName_1 { get; set; }
     }
 }

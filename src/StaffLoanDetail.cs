@@ -199,5 +199,26 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture) + "";
 
         public static string RowNext(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @RowNext = " + id.ToString(CultureInfo.InvariantCulture) + "";
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EntryID { get; set; }
+        public decimal? InterestRate { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime LoanStartDate { get; set; }
+        public int? LoanTenorMonths { get; set; }
+        public string Notes { get; set; }
+        public decimal? PeriodicRepmtAmount { get; set; }
+        public int? PostingChartInterestFK { get; set; }
+        public int? PostingChartPrincipalFK { get; set; }
+        public int RepmtFrequencyFK { get; set; }
+        public DateTime RepmtStartDate { get; set; }
+        public int StaffLoanRequestFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

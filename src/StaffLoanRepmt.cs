@@ -418,5 +418,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + StaffLoanRepmt.SysDataSP + " @EntryID=-5, @DukeUsername=\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\', @DukeSessionID=\'" + Utils.GetSessionValue(Sessions.SessionID) + "\', @Search=\'" + Utils.valNull(search) + "\', @FindID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
     }
 }

@@ -165,5 +165,50 @@ namespace ErpWeb.Services.Models
 			$"@search='{SearchLiteral(search)}'" +
 			$", @next={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" +
 			$"";
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal Amount { get; set; }
+		public decimal? ApprovedAmount { get; set; }
+		public decimal? ApprovedBalAmount { get; set; }
+		public int? ApprovedCurrencyFK { get; set; }
+		public decimal? ApprovedInterest { get; set; }
+		public int? ApprovedRepmtFrequencyFK { get; set; }
+		public int? ApprovedTenureMonths { get; set; }
+		public int? ArrearsFK { get; set; }
+		public string ClientName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CurrencyFK { get; set; }
+		public int? CustomerFK { get; set; }
+		public int? Eid { get; set; }
+		public int? EmployeeFK { get; set; }
+		public int? EndDepoRate { get; set; }
+		public int EntryID { get; set; }
+		public bool HasAgreedToBorrowerTermsAndConditions { get; set; }
+		public bool IsApproved { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsDeposit { get; set; }
+		public bool IsRepaidFully { get; set; }
+		public int? LoanProviderFK { get; set; }
+		public int LoanPurposeFK { get; set; }
+		public int LoanRequestStatusFK { get; set; }
+		public DateTime LoanStartDate { get; set; }
+		public int? LoanTenorMonths { get; set; }
+		public int? LoanTypeFK { get; set; }
+		public int? NoncorporateFK { get; set; }
+		public string Notes { get; set; }
+		public decimal? PeriodicRepmtAmount { get; set; }
+		public int? RejectedBy { get; set; }
+		public DateTime? RejectedOn { get; set; }
+		public string RejectionNotes { get; set; }
+		public string Remarks { get; set; }
+		public int? RepmtCount { get; set; }
+		public int RepmtFrequencyFK { get; set; }
+		public decimal? RequestedAmount { get; set; }
+		public int? RequestedTenureMonths { get; set; }
+		public int? StartDepoRate { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -134,6 +134,21 @@ namespace ErpWeb.Services.Models
         return "EXEC " + SysDataSP + " @Action = 'READ', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @PagNo = " + Utils.valNull(search) + ", @Search = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     #endregion Parametrized SQL
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int ActionBy { get; set; }
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public DateTime? DateCompleted { get; set; }
+      public DateTime DateStarted { get; set; }
+      public int EntryID { get; set; }
+      public bool IsDeleted { get; set; }
+      public string Notes { get; set; }
+      public int StaffLoanRequestFK { get; set; }
+      public int StaffLoanRequestProcessingActionFK { get; set; }
+      public string SysRef { get; set; }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
   }
 
   /// <summary>

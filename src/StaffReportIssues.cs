@@ -334,5 +334,29 @@ namespace ErpWeb.Services.Models
                 + (("\"ID\":")
                 + id.ToString(CultureInfo.InvariantCulture));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? BillComplaintsFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CustomerAffectedFK { get; set; }
+        public DateTime? DateResolved { get; set; }
+        public int EntryID { get; set; }
+        public int? EnvironmentalNuisanceComplaintFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsResolved { get; set; }
+        public string IssueDetails { get; set; }
+        public string IssueSummary { get; set; }
+        public string IssueTopic { get; set; }
+        public int IssueTypeFK { get; set; }
+        public int? ParentFK { get; set; }
+        public int? ProjectAffectedFK { get; set; }
+        public int? RaisedBy { get; set; }
+        public int? ReportedBy { get; set; }
+        public int? StaffActivityReportFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? TaxAuditComplaintsFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 } //END

@@ -124,6 +124,16 @@ using A;using ErpWeb.Services.MyCode;namespace ErpWeb.Services.Models
         }
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public string StaffReportIssuesAttachmentTypeName { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -165,5 +175,10 @@ using A;using ErpWeb.Services.MyCode;namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string StaffReportIssuesAttachmentTypeName_1 { get; set; }
     }
 }

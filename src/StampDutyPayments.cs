@@ -128,5 +128,25 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public int BankAccountFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? PaidBy { get; set; }
+        public string PaymentRef { get; set; }
+        public int? PostingChartFK { get; set; }
+        public string ReceiptRef { get; set; }
+        public int StampDutyFK { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime TransDate { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime? ValueDate { get; set; }
     }
 }

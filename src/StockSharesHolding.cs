@@ -200,6 +200,35 @@ namespace ErpWeb.Services.Models
         private StockSharesDividend _stockSharesDividend = null;
         #endregion Navigation parents
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? Buyer { get; set; }
+        public int? BuyerBankAcount { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateExecuted { get; set; }
+        public int EntryID { get; set; }
+        public int? ExchangeFK { get; set; }
+        public string ExchangeRef { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int Quantity { get; set; }
+        public int? Seller { get; set; }
+        public int? SellerBankAcount { get; set; }
+        public int? StockBrokerFK { get; set; }
+        public string StockBrokerRef { get; set; }
+        public int? StockSharesBonusFK { get; set; }
+        public int? StockSharesDividendFK { get; set; }
+        public int StockSharesFK { get; set; }
+        public int? StockSharesSplitFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public decimal TotalAmount { get; set; }
+        public DateTime TransDate { get; set; }
+        public string TransRef { get; set; }
+        public decimal? TransactionCharges { get; set; }
+        public decimal? UnitPrice { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public partial class StockSharesHolding
     {

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             ///Assuming primary key and not a foreign key, so PK is EntryID
             ///Checking number before going to database
-            List<StockSharesHolding> stockSharesHoldingList = EntryID < 1 ? new List<StockSharesHolding>() : await Task.Run(() => ErpWeb.Services.MyCode.DTO.StockSharesHolding_X("SplitFK=" + EntryID.ToString() + sqlFilter));
+            List<StockSharesHolding> stockSharesHoldingList = EntryID < 1 ? new List<StockSharesHolding>() : await Task.Run(() => ErpWeb.Services.Models.DTO.StockSharesHolding_X("SplitFK=" + EntryID.ToString() + sqlFilter));
            
             return stockSharesHoldingList;
         }
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                StockShares stockShares = StockSharesFK < 1 ? null : _StockSharesStockSharesFK ?? (_StockSharesStockSharesFK = ErpWeb.Services.MyCode.DTO.StockShares_X("EntryID=" + StockSharesFK.ToString())[0]);
+                StockShares stockShares = StockSharesFK < 1 ? null : _StockSharesStockSharesFK ?? (_StockSharesStockSharesFK = ErpWeb.Services.Models.DTO.StockShares_X("EntryID=" + StockSharesFK.ToString())[0]);
 
                 return stockShares;
             }

@@ -76,6 +76,15 @@ namespace ErpWeb.Services.Models
             return "[" + _SysDataSP + "] '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", Next, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CriteriaName { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public partial class StudentAppraisalCriteria_Search
     {
@@ -88,5 +97,9 @@ namespace ErpWeb.Services.Models
                 + (EntryID_1 != null ? ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (CriteriaName_1 != null ? ", " + MyCode.Utils.valNull(CriteriaName_1.ToString(), false) : "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string CriteriaName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

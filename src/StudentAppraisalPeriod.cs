@@ -126,5 +126,15 @@ Strings.B(24877));
 			id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public DateTime? AppraisalDate { get; set; }
+		public string AppraisalPeriodName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

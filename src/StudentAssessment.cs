@@ -189,5 +189,20 @@ Strings.B(6461) + (String.IsNullOrEmpty(SysRef)?Strings.B(16199):Strings.B(16176
 			id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string AlphabeticScore { get; set; }
+		public int ClassTeacherFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int CriteriaFK { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int NumericScore { get; set; }
+		public int PeriodFK { get; set; }
+		public int StudentFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

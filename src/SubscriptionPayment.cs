@@ -124,6 +124,23 @@ namespace ErpWeb.Services.Models
 			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + Utils.valNull(search) + "'" +
 			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //EntryID
 		}	
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? BankTransactionFK { get; set; }
+		public int? BankTransactionObjectFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? DatePaid { get; set; }
+		public int EntryID { get; set; }
+		public decimal InvoiceAmount { get; set; }
+		public DateTime InvoiceDate { get; set; }
+		public string InvoiceRef { get; set; }
+		public bool IsDeleted { get; set; }
+		public string PaymentRef { get; set; }
+		public int SubscriptionSubscribersFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	#endregion SubscriptionPayment
 }

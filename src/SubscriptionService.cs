@@ -113,6 +113,18 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		public static string RowLast(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search='{3}', @RowLast={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
 		public static string RowPrevious(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search='{3}', @RowPrevious={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
 		public static string RowNext(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search='{3}', @RowNext={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public string Notes { get; set; }
+    	public int? ParentFK { get; set; }
+    	public string ServiceName { get; set; }
+    	public string SysRef { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
     }
 
 	public partial class SubscriptionService_Search
@@ -157,6 +169,13 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 							+(Notes_1 == null ? "" : ", @Notes_1='" + Utils.valNull(Notes_1))
 							;
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string Notes_1 { get; set; }
+		public int? ParentFK_1 { get; set; }
+		public int? ParentFK_2 { get; set; }
+		public string ServiceName_1 { get; set; }
 	}
 
 	[Table("tbSubscriptionServiceFeatures",Schema="dbo")]
@@ -272,5 +291,19 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		public static string RowLast(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search='{3}', @RowLast={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
 		public static string RowPrevious(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search='{3}', @RowPrevious={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
 		public static string RowNext(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search='{3}', @RowNext={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public string ConfigMaxValue { get; set; }
+    	public string ConfigMinValue { get; set; }
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public string Notes { get; set; }
+    	public int SubscriptionFeaturesFK { get; set; }
+    	public int SubscriptionServiceFK { get; set; }
+    	public string SysRef { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
     }
 }

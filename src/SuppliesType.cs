@@ -121,5 +121,14 @@ namespace ErpWeb.Services.Models
         }
 
 
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public string SuppliesTypeName { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -231,5 +231,31 @@ namespace ErpWeb.Services.Models
 		private Department _departmentClientFK;
 		private BillDetails _billDetailsBillDetailsFK;
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? AddressLocationFK { get; set; }
+		public int? BillDetailsFK { get; set; }
+		public int? ChatGroupFK { get; set; }
+		public int? ClientFK { get; set; }
+		public int? ConfirmedBy { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CustomerAffectedFK { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public DateTime? DateResolved { get; set; }
+		public DateTime? DateReviewed { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int IssueCategoryFK { get; set; }
+		public string IssueDetails { get; set; }
+		public string IssueSummary { get; set; }
+		public int? ParentFK { get; set; }
+		public int? PriorityFK { get; set; }
+		public int? ProjectFK { get; set; }
+		public int ReportedBy { get; set; }
+		public int? ReviewedByFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

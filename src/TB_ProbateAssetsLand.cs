@@ -143,6 +143,20 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public decimal CurrentValuation { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int PlotFK { get; set; }
+        public int? ProbateAttachmentFK { get; set; }
+        public int ProbateFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class ProbateAssetsLand_Search
@@ -170,5 +184,17 @@ namespace ErpWeb.Services.Models
             + (!ProbateAttachmentFK_2.HasValue ? "" : "\n	, @ProbateAttachmentFK_2 = " + Utils.valNull(ProbateAttachmentFK_2.ToString(), true))
             + "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal? CurrentValuation_1 { get; set; }
+        public decimal? CurrentValuation_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public int? PlotFK_1 { get; set; }
+        public int? PlotFK_2 { get; set; }
+        public int? ProbateAttachmentFK_1 { get; set; }
+        public int? ProbateAttachmentFK_2 { get; set; }
+        public int? ProbateFK_1 { get; set; }
+        public int? ProbateFK_2 { get; set; }
     }
 }

@@ -137,6 +137,21 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + "_Search @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @EntryIDShift=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? Beneficiary { get; set; }
+		public int? BillDetailsFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public decimal? DividendAmount { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? StateOfResidence { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public decimal? WhtDeducted { get; set; }
+		public int WhtOnDividendFK { get; set; }
 	}
 	public partial class WhtOnDividendBeneficiaries_Search
 	{

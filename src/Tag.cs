@@ -161,5 +161,17 @@ namespace ErpWeb.Services.Models
         /// </summary>
         private static string _SysDataSP = "MyERP";
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int ChatUserFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TagName { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

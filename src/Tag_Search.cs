@@ -67,5 +67,11 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _TagName_2;
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ChatUserFK_1 { get; set; }
+        public int? ChatUserFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string TagName_1 { get; set; }
     }
 }

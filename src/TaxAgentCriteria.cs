@@ -126,5 +126,9 @@ namespace ErpWeb.Services.Models
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (CriteriaName_1 == null ? "" : ", @CriteriaName_1 = " + Utils.valNull(CriteriaName_1, false));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string CriteriaName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

@@ -101,5 +101,15 @@ namespace ErpWeb.Services.Models
 			{
 				return "EXEC " + SysDataSP + " @Action='Next', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TaxAuditComplaintNotesAttachmentTypeName { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

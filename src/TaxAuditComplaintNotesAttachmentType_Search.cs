@@ -14,6 +14,11 @@ namespace ErpWeb.Services.Models
 						(!this.IsRequired_1.HasValue ? "" : " AND [IsRequired] = " + MyCode.Utils.valNull(this.IsRequired_1.ToString(), true) + "");
 		}
 
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? EntryID_1 { get; set; }
+    	public int? EntryID_2 { get; set; }
+    	public bool? IsRequired_1 { get; set; }
+    	public string TaxAuditComplaintNotesAttachmentTypeName_1 { get; set; }
     }
 
 }

@@ -111,8 +111,8 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $@"EXEC {SysDataSP}
-				@UserID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID)}
+				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
+				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@EntryID_1 = NULL 
 				,@PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}
@@ -122,8 +122,8 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP}
-				@UserID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID)}
+				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
+				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@HasRow = 1
 				,@PageNo = 1
@@ -136,8 +136,8 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP}
-				@UserID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID)}
+				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
+				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@LastRow = 1
 				,@PageNo = 1
@@ -149,8 +149,8 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP}
-				@UserID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID)}
+				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
+				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@PreviousRow = 1
 				,@PageNo = 1
@@ -162,8 +162,8 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP}
-				@UserID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID)}
+				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
+				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@NextRow = 1
 				,@PageNo = 1
@@ -172,5 +172,15 @@ namespace ErpWeb.Services.Models
 				,@EntryID_1 = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string ComplaintTypeName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

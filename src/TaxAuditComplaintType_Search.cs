@@ -21,8 +21,8 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return $@"EXEC {SysDataSP}
-				@UserID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID)}"
+				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
+				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
 				+ (!EntryID_1.HasValue ? "" : $@"
 				,@EntryID_1 = {Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)}")
 				+ (!EntryID_2.HasValue ? "" : $@"
@@ -30,5 +30,10 @@ namespace ErpWeb.Services.Models
 				+ (ComplaintTypeName_1 == null ? "" : $@"
 				,@ComplaintTypeName_1 = {Services.MyCode.Utils.valNull(ComplaintTypeName_1, false)}");
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string ComplaintTypeName_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 	}
 }

@@ -203,8 +203,8 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $@"EXEC {SysDataSP}
-				@UserID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID)}
+				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
+				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@EntryID_1 = NULL 
 				,@PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}
@@ -214,8 +214,8 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP}
-				@UserID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID)}
+				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
+				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@HasRow = 1
 				,@PageNo = 1
@@ -228,8 +228,8 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP}
-				@UserID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID)}
+				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
+				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@LastRow = 1
 				,@PageNo = 1
@@ -241,8 +241,8 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP}
-				@UserID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID)}
+				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
+				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@PreviousRow = 1
 				,@PageNo = 1
@@ -254,8 +254,8 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "")
 		{
 			return $@"EXEC {SysDataSP}
-				@UserID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID)}
+				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
+				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@NextRow = 1
 				,@PageNo = 1
@@ -264,5 +264,22 @@ namespace ErpWeb.Services.Models
 				,@EntryID_1 = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? AssignedToStaffFK { get; set; }
+		public DateTime ComplaintDate { get; set; }
+		public string ComplaintDetails { get; set; }
+		public string ComplaintTitle { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public DateTime? ResolvedDate { get; set; }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int TaxAuditComplaintTypeFK { get; set; }
+		public int TaxAuditFK { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

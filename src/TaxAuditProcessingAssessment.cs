@@ -183,6 +183,8 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
                 + "' , @RowNext=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
     public partial class TaxAuditProcessingAssessment_Search
     {

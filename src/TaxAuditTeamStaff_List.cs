@@ -139,5 +139,19 @@ namespace ErpWeb.Services.Models
                 + ", @NextRecord = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 ;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateEnded { get; set; }
+        public DateTime? DateStarted { get; set; }
+        public int EmployeeFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsTeamLeader { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int TaxAuditFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -257,6 +257,29 @@ namespace ErpWeb.Services.Models
                 return null;
             }
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal? AmountReceived { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public DateTime? DateReceived { get; set; }
+        public int EntryID { get; set; }
+        public decimal ExpectedAmount { get; set; }
+        public DateTime ExpectedDate { get; set; }
+        public int? IceCheckFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int? PaidBy { get; set; }
+        public string PaymentRef { get; set; }
+        public string ReceiptRef { get; set; }
+        public int? ReceivingBankFK { get; set; }
+        public int? RemittingBankFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int TaxFilingFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 

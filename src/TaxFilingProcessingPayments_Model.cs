@@ -86,6 +86,25 @@ namespace ErpWeb.Services.Models
       public static string RowNext(int id, string search = "") { return B(5722) + SysDataSP + B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + B(16597) + id.ToString(CultureInfo.InvariantCulture); }
 
 
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public int? BillDetailsFK { get; set; }
+	    public int? CreatedBy { get; set; }
+	    public DateTime? CreatedOn { get; set; }
+	    public int? CurrencyFK { get; set; }
+	    public int EntryID { get; set; }
+	    public int IncomeSourceFK { get; set; }
+	    public bool IsDeleted { get; set; }
+	    public string Notes { get; set; }
+	    public DateTime PayableDueDate { get; set; }
+	    public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+	    public string SysRef { get; set; }
+	    public long SysRowVersion { get; set; }
+	    public int TaxFilingProcessingFK { get; set; }
+	    public decimal TaxPayableAmount { get; set; }
+	    public decimal TaxableAmount { get; set; }
+	    public int TaxableItemFK { get; set; }
+	    public int? UpdatedBy { get; set; }
+	    public DateTime? UpdatedOn { get; set; }
 	}
 
 

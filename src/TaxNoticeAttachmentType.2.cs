@@ -272,5 +272,15 @@ namespace ErpWeb.Services.Models
         #endif
 
         #endregion Static
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string FileNotes { get; set; }
+        public bool HasExpiryDate { get; set; }
+        public int? MaxFileSize { get; set; }
+        public string MimeType { get; set; }
+        public int? MinFileSize { get; set; }
+        public int? MustBeAttached { get; set; }
+        public string Name { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
     }
 }

@@ -136,6 +136,16 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + ";15 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	#endregion Model
 }

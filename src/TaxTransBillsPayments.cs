@@ -105,5 +105,14 @@ public partial class TaxTransBillsPayments
 	{
 		return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
 	}
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public int? CreatedBy { get; set; }
+	public DateTime? CreatedOn { get; set; }
+	public int EntryID { get; set; }
+	public bool IsDeleted { get; set; }
+	public string SysRef { get; set; }
+	public long SysRowVersion { get; set; }
+	public int? UpdatedBy { get; set; }
+	public DateTime? UpdatedOn { get; set; }
 }
 }

@@ -93,8 +93,8 @@ namespace ErpWeb.Services.Models
         {
             string s = "";
             s += "Exec " + SysDataSP;
-            s += " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.Sessions.UserEntryID, "0");
-            s += ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.Sessions.SessionID, "0");
+            s += " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0");
+            s += ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0");
 
             s += (!EntryID_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true));
             s += (!EntryID_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true));

@@ -76,5 +76,14 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") => "exec " + SysDataSP + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @TableName='vTaxableItem',@Search='" + valNull(search) + "', @PageActionFlag='L', @PK=" + id.ToString();
         public static string RowPrevious(int id, string search = "") => "exec " + SysDataSP + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @TableName='vTaxableItem',@Search='" + valNull(search) + "', @PageActionFlag='P', @PK=" + id.ToString();
         public static string RowNext(int id, string search = "") => "exec " + SysDataSP + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @TableName='vTaxableItem',@Search='" + valNull(search) + "', @PageActionFlag='N', @PK=" + id.ToString();
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -20,5 +20,11 @@ namespace ErpWeb.Services.Models
 				+ (!(RevenueFK_1 == null) ? ", @RevenueFK_1='" + valNull(RevenueFK_1.ToString(), true) : "") 
 				+ (!(RevenueFK_2 == null) ? ", @RevenueFK_2='" + valNull(RevenueFK_2.ToString(), true) : ""  );
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? RevenueFK_1 { get; set; }
+        public int? RevenueFK_2 { get; set; }
+        public string TaxableItemName_1 { get; set; }
     }
 }

@@ -61,5 +61,14 @@ namespace ErpWeb.Services.Models
                       + (Notes_1 == null ? "" :
                         global::A.OTWB.B(17503) + MyCode.Utils.valNull(Notes_1, false));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public string ReportingFormUrl_1 { get; set; }
+        public int? TaxAuthorityFK_1 { get; set; }
+        public int? TaxAuthorityFK_2 { get; set; }
+        public int? TaxableTransactionFK_1 { get; set; }
+        public int? TaxableTransactionFK_2 { get; set; }
     }
 }

@@ -26,5 +26,9 @@ namespace ErpWeb.Services.Models
                 + (!EntryID_2.HasValue ? "" : OTWB.B(16700) + valNull(EntryID_2.ToString(), true))
                 + (TaxableTransactionName_1 == null ? "" : OTWB.B(615499) + valNull(TaxableTransactionName_1, false));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string TaxableTransactionName_1 { get; set; }
     }
 }

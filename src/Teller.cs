@@ -212,6 +212,8 @@ System.Environment.NewLine + "EXEC " + SysDataSP
 
 
 
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 }//End of class Teller
 
 }//End of namespace

@@ -193,6 +193,15 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         { return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
         #endregion exec_sp
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TitleName { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class Title_Search
@@ -215,5 +224,9 @@ namespace ErpWeb.Services.Models
             + (EntryID_2 != null ? ("@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true)) : "")
             + (TitleName_1 != null ? ("@TitleName_1'" + Utils.valNull(TitleName_1, false)) : "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string TitleName_1 { get; set; }
     }
 }

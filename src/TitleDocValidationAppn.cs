@@ -196,5 +196,19 @@ namespace ErpWeb.Services.Models
                 ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int AddressLocationFK { get; set; }
+        public int ApplicantFK { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateCompleted { get; set; }
+        public DateTime DateSubmitted { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

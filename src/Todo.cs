@@ -94,5 +94,21 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionUserName='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @SessionSearch=" + Utils.valNull(search) + ", @ID=0, @ID_Next=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int ChatUserFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? DateCompleted { get; set; }
+		public DateTime DueDate { get; set; }
+		public int DueTime { get; set; }
+		public int EntryID { get; set; }
+		public bool IsCancelled { get; set; }
+		public bool IsDeleted { get; set; }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public string TodoTask { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

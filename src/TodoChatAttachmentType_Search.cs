@@ -18,5 +18,10 @@ namespace ErpWeb.Services.Models {
                 $"{(TodoChatAttachmentTypeName_1 == null ? "" : ",@TodoChatAttachmentTypeName_1=" + Utils.valNull(TodoChatAttachmentTypeName_1, false))}" +
                 $"{(!IsRequired_1.HasValue ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true))}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string TodoChatAttachmentTypeName_1 { get; set; }
     }
 }

@@ -102,5 +102,17 @@ namespace ErpWeb.Services.Models
         {
             return " EXECUTE " + _SysDataSP + " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchCriteria=" + Utils.valNull(search) + ",@MoveCursorBy=+1,@CurrentEntryFK=-" + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime NextDueDate { get; set; }
+        public int NextDueTime { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int TodoFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -22,5 +22,14 @@ namespace ErpWeb.Services.Models
             "" + ((NextDueTime_1.HasValue) ? (",@NextDueTime_1=" + Utils.valNull(NextDueTime_1.ToString(), true)) : "") +
             "" + ((NextDueTime_2.HasValue) ? (",@NextDueTime_2=" + Utils.valNull(NextDueTime_2.ToString(), true)) : "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public DateTime? NextDueDate_1 { get; set; }
+        public DateTime? NextDueDate_2 { get; set; }
+        public int? NextDueTime_1 { get; set; }
+        public int? NextDueTime_2 { get; set; }
+        public int? TodoFK_1 { get; set; }
+        public int? TodoFK_2 { get; set; }
     }
 }

@@ -133,6 +133,8 @@ return ToStringUrlParameters(false).Replace("api.json", "").Replace(".api", "").
         {
             return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID, "1") +",@search="+ Utils.valNull(search)+",@row="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
     /// <summary>Model TodoShared_Search class</summary>
     public class TodoShared_Search

@@ -128,6 +128,16 @@ FROM tbTopupGloChannel";
         {
             return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', 1, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string Channel { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     /* This class is used for the search function.*/
@@ -163,5 +173,9 @@ FROM tbTopupGloChannel";
         {
             return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + ((!EntryID_1.HasValue) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + ((!EntryID_2.HasValue) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + ((Channel_1 == null) ? "" : ", " + Utils.valNull(Channel_1, false));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string Channel_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

@@ -137,6 +137,18 @@ FROM tbTopupGloClient";
         {
             return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', 1, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ClientId { get; set; }
+        public string ClientReference { get; set; }
+        public int? ClientRequestTimeout { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     /* This class is used for the search function.*/
@@ -184,5 +196,12 @@ FROM tbTopupGloClient";
         {
             return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + ((!EntryID_1.HasValue) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + ((!EntryID_2.HasValue) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + ((ClientId_1 == null) ? "" : ", " + Utils.valNull(ClientId_1, false)) + ((ClientReference_1 == null) ? "" : ", " + Utils.valNull(ClientReference_1, false)) + ((!ClientRequestTimeout_1.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_1.ToString(), true)) + ((!ClientRequestTimeout_2.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_2.ToString(), true));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ClientId_1 { get; set; }
+        public string ClientReference_1 { get; set; }
+        public int? ClientRequestTimeout_1 { get; set; }
+        public int? ClientRequestTimeout_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

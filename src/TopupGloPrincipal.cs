@@ -158,6 +158,22 @@ namespace ErpWeb.Services.Models
         {
             return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_Next {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountType { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string PrincipalId { get; set; }
+        public string PrincipalType { get; set; }
+        public string PrinciplaUserId { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TopupAccountId { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     /// <summary>

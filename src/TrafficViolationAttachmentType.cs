@@ -93,6 +93,16 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @UserGuid='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search='" + Utils.valNull(search) + "',@RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TrafficViolationAttachmentTypeName { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class TrafficViolationAttachmentType_Search
@@ -117,5 +127,10 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP+" @UserGuid='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"+",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (TrafficViolationAttachmentTypeName_1 == null ? "" : ",@TrafficViolationAttachmentTypeName_1=" + Utils.valNull(TrafficViolationAttachmentTypeName_1, false)) + (!IsRequired_1.HasValue ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string TrafficViolationAttachmentTypeName_1 { get; set; }
     }
 }

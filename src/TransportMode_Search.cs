@@ -38,5 +38,9 @@ namespace ErpWeb.Services.Models
 								+ (TransportModeName_1 != null ? ", TransportModeName_1 = " + Utils.valNull(TransportModeName_1, false) : "")
 								;
         }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string TransportModeName_1 { get; set; }
 	}
 }

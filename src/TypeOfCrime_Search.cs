@@ -15,5 +15,9 @@ namespace ErpWeb.Services.Models
                 + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") + (TypeOfCrimeName_1 == null ? "" : ", @TypeOfCrimeName_1=" + Utils.valNull(TypeOfCrimeName_1, false));
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string TypeOfCrimeName_1 { get; set; }
     }
 }

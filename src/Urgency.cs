@@ -86,6 +86,14 @@ namespace ErpWeb.Services.Models
      + "'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
      + ", @search = " + Utils.valNull(search)
      + ", @id = " + id.ToString(CultureInfo.InvariantCulture);
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public int EntryID { get; set; }
+      public bool IsDeleted { get; set; }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
   }
 
 
@@ -101,5 +109,9 @@ namespace ErpWeb.Services.Models
     (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) ) + 
     (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) ) + 
     (UrgencyName_1 == null ? "" : ", @UrgencyName_1 = " + Utils.valNull(UrgencyName_1, false) );
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public string UrgencyName_1 { get; set; }
   }
 }

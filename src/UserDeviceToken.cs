@@ -83,5 +83,18 @@ namespace ErpWeb.Services.Models
 		{
             return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $", @pSearchText={Utils.valNull(search)}" + $", @pRowNum=-4, @pkEntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int MobileAppFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public DateTime TokenDate { get; set; }
+		public string TokenID { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int UserDeviceFK { get; set; }
 	}
 }

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 		{
 			get{
 				if (ParentFK != null && _UserGroupParentFK == null){
-					_UserGroupParentFK = ErpWeb.Services.MyCode.DTO.UserGroup_X("WHERE tbUserGroup.EntryID = " + ParentFK.ToString())[0];
+					_UserGroupParentFK = ErpWeb.Services.Models.DTO.UserGroup_X("WHERE tbUserGroup.EntryID = " + ParentFK.ToString())[0];
 				}
 				return ParentFK == null ? null : _UserGroupParentFK;
 			}
@@ -146,5 +146,17 @@ namespace ErpWeb.Services.Models
 				  + ",@EntryID_N = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
 			;
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public string Email { get; set; }
+		public int EntryID { get; set; }
+		public string GroupName { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? ParentFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

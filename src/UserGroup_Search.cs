@@ -27,5 +27,12 @@ namespace ErpWeb.Services.Models
 				  + (Email_1 == null ? "" : ", @Email_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Email_1))
 			;
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string Email_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string GroupName_1 { get; set; }
+		public int? ParentFK_1 { get; set; }
+		public int? ParentFK_2 { get; set; }
 	}
 }

@@ -40,5 +40,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ACLRoleFK_1 { get; set; }
+        public int? ACLRoleFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? UserDataFK_1 { get; set; }
+        public int? UserDataFK_2 { get; set; }
     }
 }

@@ -178,5 +178,27 @@ namespace ErpWeb.Services.Models
                 + ", @search=N'" + SqlText(search) + "'"
                 + ", @WebMethodEntryId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ACLRoleFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsAdminRole { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsEmployeeRole { get; set; }
+        public bool IsReadOnly { get; set; }
+        public bool IsSMS { get; set; }
+        public bool IsVoid { get; set; }
+        public string LastAction { get; set; }
+        public DateTime LastDate { get; set; }
+        public DateTime Logindate { get; set; }
+        public int? PwdCount { get; set; }
+        public string SessionID { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int UserDataFK { get; set; }
+        public string ipAddress { get; set; }
     }
 }

@@ -127,6 +127,25 @@ namespace ErpWeb.Services.Models {
 			+ "@search = " + Utils.valNull(search) + ", " + "@selectidNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
 		} 
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int CorporateOfficer { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public DateTime? ExpiryDate { get; set; }
+		public bool IsApprovalComplete { get; set; }
+		public bool IsDeleted { get; set; }
+		public byte? MaxAge { get; set; }
+		public byte? MinAge { get; set; }
+		public string Notes { get; set; }
+		public short NumberRequired { get; set; }
+		public string PreferredSex { get; set; }
+		public DateTime RequiredBy { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public string TitleOfPosition { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 

@@ -133,6 +133,19 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int ExpertiseAreaFK { get; set; }
+        public int ExpertiseLevelFK { get; set; }
+        public string ExpertiseType { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VacancyFK { get; set; }
     }
 
     public partial class VacancyExpertise_Search
@@ -157,6 +170,16 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? ExpertiseAreaFK_1 { get; set; }
+        public int? ExpertiseAreaFK_2 { get; set; }
+        public int? ExpertiseLevelFK_1 { get; set; }
+        public int? ExpertiseLevelFK_2 { get; set; }
+        public string ExpertiseType_1 { get; set; }
+        public int? VacancyFK_1 { get; set; }
+        public int? VacancyFK_2 { get; set; }
     }
 
 }

@@ -132,5 +132,20 @@ namespace ErpWeb.Services.Models
                                        + $", @Search={Utils.valNull(search)}, @NextEntryID={id}";
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int ActionBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateCompleted { get; set; }
+        public DateTime DateStarted { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VacancyFK { get; set; }
+        public int VacancyProcessingActionFK { get; set; }
     }
 }

@@ -151,6 +151,19 @@ namespace ErpWeb.Services.Models
            return "EXEC " + SysDataSP + $" 4, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int? FieldOfStudyFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int MinClassAwardedFK { get; set; }
+        public int QualificationTypeFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VacancyFK { get; set; }
     }
     public partial class VacancyQualification_Search
     {
@@ -171,5 +184,16 @@ namespace ErpWeb.Services.Models
              + (!MinClassAwardedFK_2.HasValue ? "" : $", {Utils.valNull(MinClassAwardedFK_2.ToString(), true)}")
              + "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? FieldOfStudyFK_1 { get; set; }
+        public int? FieldOfStudyFK_2 { get; set; }
+        public int? MinClassAwardedFK_1 { get; set; }
+        public int? MinClassAwardedFK_2 { get; set; }
+        public int? QualificationTypeFK_1 { get; set; }
+        public int? QualificationTypeFK_2 { get; set; }
+        public int? VacancyFK_1 { get; set; }
+        public int? VacancyFK_2 { get; set; }
     }
 }

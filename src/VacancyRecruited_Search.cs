@@ -44,5 +44,17 @@ namespace ErpWeb.Services.Models
                 (EmployeeFK_2 == null ? "" : ",@EmployeeFK_2=" + MyCode.Utils.valNull(EmployeeFK_2.ToString(), true)) +
                 (Notes_1 == null ? "" : ",@Notes_1=" + MyCode.Utils.valNull(Notes_1, false));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public System.DateTime? DateRecruited_1 { get; set; }
+        public System.DateTime? DateRecruited_2 { get; set; }
+        public int? EmployeeFK_1 { get; set; }
+        public int? EmployeeFK_2 { get; set; }
+        public int? EmploymentApplicationFK_1 { get; set; }
+        public int? EmploymentApplicationFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public int? VacancyFK_1 { get; set; }
+        public int? VacancyFK_2 { get; set; }
     }
 }

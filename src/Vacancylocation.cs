@@ -115,5 +115,20 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search="") { return "EXEC " + SysDataSP + " @Cmd='RowLast', @UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " , @Search='" + Utils.valNull(search) + "' , @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search="") { return "EXEC " + SysDataSP + " @Cmd='RowPrevious', @UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " , @Search='" + Utils.valNull(search) + "' , @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search="") { return "EXEC " + SysDataSP + " @Cmd='RowNext', @UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " , @Search='" + Utils.valNull(search) + "' , @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EntryID { get; set; }
+        public int? FrequencyFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsOnlineWork { get; set; }
+        public int? Location { get; set; }
+        public decimal? MinSalary { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VacancyFK { get; set; }
     }
 }

@@ -113,5 +113,25 @@ namespace ErpWeb.Services.Models
                   (_vatRemittanceVatRemittanceFK == null) ? _vatRemittanceVatRemittanceFK = DTO.VatRemittance_X("EntryID = " + VatRemittanceFK.ToString())[0] : _vatRemittanceVatRemittanceFK;
             }
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int CollectedBy { get; set; }
+        public int CollectedFrom { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public DateTime DateCollected { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public decimal PrincipalAmount { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? TransCount { get; set; }
+        public decimal? TransactionAmount { get; set; }
+        public int TransactionSourceFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public decimal VatAmount { get; set; }
+        public int? VatRemittanceFK { get; set; }
     }
 }

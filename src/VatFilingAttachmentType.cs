@@ -73,6 +73,16 @@ namespace ErpWeb.Services.Models
 
 		public static String RowNext(int id, string search =""){ 
 			return "Exec SysDataSP @Action='" + SysDataSP + "',@varUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID,null)+",@varSessionID="+Utils.GetSessionValue(Sessions.SessionID,null)+",@Search=" + Utils.valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public bool IsRequired { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
+    	public string VatFilingAttachmentTypeName { get; set; }
     }
 
     public class VatFilingAttachmentType_Search {

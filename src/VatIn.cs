@@ -155,6 +155,25 @@ namespace ErpWeb.Services.Models // VatIn
                  + ", " + Utils.valNull(search)
                  + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int? CustomerFK { get; set; }
+        public int EntryID { get; set; }
+        public decimal GrossAmount { get; set; }
+        public int? IceCheckFK { get; set; }
+        public int? IncomeSourceFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? SettlementTypeFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TransRef { get; set; }
+        public DateTime? TransactionDate { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VatFilingFK { get; set; }
+        public decimal? VatIncluded { get; set; }
     }
     #endregion // class VatIn Partial
 

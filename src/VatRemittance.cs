@@ -139,6 +139,22 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private long _SysRowVersion;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SysRef;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _VatFilingFK;
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CurrencyFK { get; set; }
+		public DateTime DateRemitted { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public string RemittanceRef { get; set; }
+		public int RemittedToFirsAccountFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public decimal VatAmountRemitted { get; set; }
+		public int? VatFilingFK { get; set; }
 	}
 	
 	public partial class VatRemittance_Search

@@ -262,5 +262,31 @@ namespace ErpWeb.Services.Models
         { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "")
         { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture); }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ChassisNumber { get; set; }
+        public decimal? CifValue { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int? CustomsDutyFK { get; set; }
+        public DateTime? DateImported { get; set; }
+        public string EngineNumber { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsPrivateUse { get; set; }
+        public bool IsRightHandDrive { get; set; }
+        public string Notes { get; set; }
+        public int? ParentFK { get; set; }
+        public string RegistrationNumber { get; set; }
+        public short? SeatingCapacity { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TagID { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? VehicleColorFK { get; set; }
+        public int VehicleModelFK { get; set; }
+        public int VehicleTypeFK { get; set; }
+        public short? YearOfManufacture { get; set; }
     } // end class Vehicle
 } // end namespace 

@@ -21,5 +21,15 @@ namespace ErpWeb.Services.Models
                 + (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, false));
         }
     
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public int? DriverFK_1 { get; set; }
+	    public int? DriverFK_2 { get; set; }
+	    public int? EntryID_1 { get; set; }
+	    public int? EntryID_2 { get; set; }
+	    public string Notes_1 { get; set; }
+	    public int? VehicleAccidentReportFK_1 { get; set; }
+	    public int? VehicleAccidentReportFK_2 { get; set; }
+	    public int? VehicleFK_1 { get; set; }
+	    public int? VehicleFK_2 { get; set; }
 	}
 }

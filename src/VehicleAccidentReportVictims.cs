@@ -112,5 +112,17 @@ namespace ErpWeb.Services.Models
                 + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = '" + Utils.valNull(search) 
                 + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int NoncorporateFK { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VehicleAccidentReportFK { get; set; }
     }
 }

@@ -22,5 +22,13 @@ namespace ErpWeb.Services.Models
 			(this.NoncorporateFK_2.HasValue ? ", @NoncorporateFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFK_2.ToString(), true) : "") +
 			(Notes_1 == null ? "" : ", @Notes=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
 		}
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public int? EntryID_1 { get; set; }
+	public int? EntryID_2 { get; set; }
+	public int? NoncorporateFK_1 { get; set; }
+	public int? NoncorporateFK_2 { get; set; }
+	public string Notes_1 { get; set; }
+	public int? VehicleAccidentReportFK_1 { get; set; }
+	public int? VehicleAccidentReportFK_2 { get; set; }
 }
 }

@@ -163,5 +163,20 @@ return "EXEC " + SysDataSP +
 ", @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
 #endregion
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public int AllocatedToFK { get; set; }
+	public int? CreatedBy { get; set; }
+	public DateTime? CreatedOn { get; set; }
+	public DateTime DateAllocated { get; set; }
+	public DateTime? DateRetrieved { get; set; }
+	public int? DrivenBy { get; set; }
+	public int EntryID { get; set; }
+	public int GoodsReceivedNotesFK { get; set; }
+	public bool IsDeleted { get; set; }
+	public string Notes { get; set; }
+	public string SysRef { get; set; }
+	public long SysRowVersion { get; set; }
+	public int? UpdatedBy { get; set; }
+	public DateTime? UpdatedOn { get; set; }
 }
 }

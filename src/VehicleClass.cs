@@ -138,6 +138,19 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +  "', '" + Utils.valNull(search) + "', 'ROW_NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public string EngineCapacityRangeFrom { get; set; }
+		public string EngineCapacityRangeTo { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsPrivateUse { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int VehicleTypeFK { get; set; }
 	}
 	public partial class VehicleClass_Search
 	{
@@ -156,5 +169,13 @@ namespace ErpWeb.Services.Models
 				(EngineCapacityRangeTo_1 == null ? "" : "\n AND EngineCapacityRangeTo LIKE " + Utils.valNull(EngineCapacityRangeTo_1 ,false)) +
 				(!IsPrivateUse_1.HasValue ? "" : "\n AND IsPrivateUse = " + Utils.valNull(IsPrivateUse_1.ToString() ,true));
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string EngineCapacityRangeFrom_1 { get; set; }
+		public string EngineCapacityRangeTo_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsPrivateUse_1 { get; set; }
+		public int? VehicleTypeFK_1 { get; set; }
+		public int? VehicleTypeFK_2 { get; set; }
 	}
 }

@@ -96,6 +96,16 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " 'Next' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string VehicleHackneyAttachmentTypeName { get; set; }
     }
     public partial class VehicleHackneyAttachmentType_Search
     {
@@ -110,5 +120,10 @@ namespace ErpWeb.Services.Models
      + $@"{(IsRequired_1 == null ? "" : ", @IsRequired_1=" + IsRequired_1.ToString().valNull(true) + "")}"
      + "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string VehicleHackneyAttachmentTypeName_1 { get; set; }
     }
 }

@@ -169,5 +169,20 @@ public string ToStringJson(bool withParents = true)
 		}
     #endregion
 
+  	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+  	public int? BillDetailsFK { get; set; }
+  	public int? CreatedBy { get; set; }
+  	public DateTime? CreatedOn { get; set; }
+  	public int EntryID { get; set; }
+  	public DateTime InspectionDate { get; set; }
+  	public int InspectionGarage { get; set; }
+  	public bool IsDeleted { get; set; }
+  	public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+  	public string SysRef { get; set; }
+  	public long SysRowVersion { get; set; }
+  	public int? UpdatedBy { get; set; }
+  	public DateTime? UpdatedOn { get; set; }
+  	public int VehicleFK { get; set; }
+  	public int VehicleInspectionTypeFK { get; set; }
   }
 }

@@ -39,5 +39,15 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") => "EXEC [dbo].[VehicleInspectionAttachmentType_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "'," + (Utils.valNull(search)) + ",2," + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         public static string RowPrevious(int id, string search = "") => "EXEC [dbo].[VehicleInspectionAttachmentType_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "'," + (Utils.valNull(search)) + ",-1," + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         public static string RowNext(int id, string search = "") => "EXEC [dbo].[VehicleInspectionAttachmentType_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "'," + (Utils.valNull(search)) + ",1," + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string VehicleInspectionAttachmentTypeName { get; set; }
     }
 }

@@ -13,5 +13,10 @@ namespace ErpWeb.Services.Models
                         + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
                         + (VehicleInspectionAttachmentTypeName_1 == null ? "" : "," + Utils.valNull(VehicleInspectionAttachmentTypeName_1))
                         + (!IsRequired_1.HasValue ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true));
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string VehicleInspectionAttachmentTypeName_1 { get; set; }
     }
 }

@@ -158,6 +158,24 @@ namespace ErpWeb.Services.Models
                 "&next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int AgeInYearsFrom { get; set; }
+        public int AgeInYearsTo { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int? FrequencyFK { get; set; }
+        public decimal InspectionFee { get; set; }
+        public bool IsCommericalUse { get; set; }
+        public bool IsDeleted { get; set; }
+        public int MileageFrom { get; set; }
+        public int MileageTo { get; set; }
+        public int? PostingChartFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VehicleClassFK { get; set; }
     }
 
     public partial class VehicleInspectionFrequency_Search

@@ -41,5 +41,9 @@ namespace ErpWeb.Services.Models
 				"" + (this.VehicleInspectionTypeName_1 == null ? "" : ",@VehicleInspectionTypeName_1='" + Utils.valNull(this.VehicleInspectionTypeName_1, false) + "' ") +
 				"";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
 	}
 }

@@ -180,5 +180,20 @@ namespace ErpWeb.Services.Models
         {
             return "spSysData " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "][Next";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateEnded { get; set; }
+        public DateTime DateStarted { get; set; }
+        public int EntryID { get; set; }
+        public int InsuranceCompany { get; set; }
+        public int InsuranceTypeFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public decimal Premium { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VehicleTypeFK { get; set; }
     }
 }

@@ -170,6 +170,25 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, String search = "") { return "WebAtu_VehicleModelAll '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 1, null, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowPrevious(int id, String search = "") { return "WebAtu_VehicleModelAll '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 0, null, -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowNext(int id, String search = "") { return "WebAtu_VehicleModelAll '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 0, null, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal? BrandnewPrice { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CurrencyFK { get; set; }
+		public decimal? EngineCapacity { get; set; }
+		public int EntryID { get; set; }
+		public decimal? FuelCapacity { get; set; }
+		public int? FuelTypeFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? KgWeight { get; set; }
+		public string ModelName { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int? VehicleMakeFK { get; set; }
+		public int VehicleManufacturerFK { get; set; }
+		public byte? WheelCount { get; set; }
 	}
 
 	/// <summary>

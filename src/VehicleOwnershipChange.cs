@@ -176,5 +176,23 @@ namespace ErpWeb.Services.Models
 
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? BillDetailsFK { get; set; }
+        public decimal? ConsiderationAmount { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public decimal? OdometerReading { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime? TransferDate { get; set; }
+        public int TransferFrom { get; set; }
+        public int? TransferTo { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? VehicleConditionFK { get; set; }
+        public int VehicleFK { get; set; }
     }
 }

@@ -137,6 +137,16 @@ namespace ErpWeb.Services.Models
 				", @search=" + Utils.valNull(search) +
 				", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string VehicleOwnershipChangeAttachmentTypeName { get; set; }
 	}
 
 	public partial class VehicleOwnershipChangeAttachmentType_Search
@@ -168,5 +178,10 @@ namespace ErpWeb.Services.Models
 				(!IsRequired_1.HasValue ? "" : ", @IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
 
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
+		public string VehicleOwnershipChangeAttachmentTypeName_1 { get; set; }
 	}
 }

@@ -206,6 +206,22 @@ namespace ErpWeb.Services.Models
 				", @search=" + Utils.valNull(search) +
 				", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CurrencyFK { get; set; }
+		public int EntryID { get; set; }
+		public DateTime ExpiryDate { get; set; }
+		public int FeeFrequencyFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public decimal OwnershipChangeFee { get; set; }
+		public int? PostingChartFK { get; set; }
+		public DateTime StartDate { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int VehicleClassFK { get; set; }
 	}
 
 }

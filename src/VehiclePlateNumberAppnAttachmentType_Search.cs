@@ -17,5 +17,10 @@ namespace ErpWeb.Services.Models {
 				+ (IsRequired_1.HasValue ? "," + Utils.valNull(IsRequired_1.ToString(), true) : "");
 		}
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string VehiclePlateNumberAppnAttachmentTypeName_1 { get; set; }
     }
 }

@@ -195,5 +195,23 @@ namespace ErpWeb.Services.Models
 				$@"&UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}" +
 				$@"&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&rowNext={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal Amount { get; set; }
+		public int? BillDetailsFK { get; set; }
+		public int BillItemFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public DateTime? ExpirationDate { get; set; }
+		public bool IsDeleted { get; set; }
+		public int RegisterCompanyFK { get; set; }
+		public int RegisteredByOwner { get; set; }
+		public DateTime RegistrationDate { get; set; }
+		public string RegistrationNumber { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int VehicleFK { get; set; }
 	}
 }

@@ -51,5 +51,12 @@ namespace ErpWeb.Services.Models {
       }
       
       #endregion Methods
+       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+       public int? CrimeReportingFK_1 { get; set; }
+       public int? CrimeReportingFK_2 { get; set; }
+       public int? EntryID_1 { get; set; }
+       public int? EntryID_2 { get; set; }
+       public int? VehicleFK_1 { get; set; }
+       public int? VehicleFK_2 { get; set; }
    }
 }

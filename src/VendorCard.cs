@@ -134,5 +134,20 @@ namespace ErpWeb.Services.Models
 				;
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public decimal? DailyLimitCr { get; set; }
+		public decimal? DailyLimitDr { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int NfcCardFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public decimal? TransactionLimitCr { get; set; }
+		public decimal? TransactionLimitDr { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int VendorFK { get; set; }
 	}
 }

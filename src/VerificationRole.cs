@@ -85,6 +85,14 @@ namespace ErpWeb.Services.Models
             var ci = await new Utils().GetFromApi("{EXEC [" + SysDataSP + "].PensionerVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters='" + (Utils.valNull(sqlFilter)) + "'}");
             return ci.Select(c => new PensionerVerification(c)).ToList();
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public partial class VerificationRole_Search
 {
@@ -95,5 +103,9 @@ namespace ErpWeb.Services.Models
     {
         return "{EXEC [" + SysDataSP + "].base_Search @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ", @EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true)) + (VerificationRoleName_1 == null ? "" : ", @VerificationRoleName_1='" + Utils.valNull(VerificationRoleName_1, false));
     }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string VerificationRoleName_1 { get; set; }
     }
 }

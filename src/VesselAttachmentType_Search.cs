@@ -39,5 +39,10 @@ public partial class VesselAttachmentType_Search
         + (IsRequired_1 == null ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true))
         ;
     }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public bool? IsRequired_1 { get; set; }
+      public string VesselAttachmentTypeName_1 { get; set; }
   }//End of class VesselAttachmentType_Search
 }//End of namespace ErpWeb.Services.Models

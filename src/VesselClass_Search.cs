@@ -34,5 +34,9 @@ public partial class VesselClass_Search
       + (VesselClassName_1 == null ? "" : ", @VesselClassName_1 = " + Utils.valNull(VesselClassName_1.ToString(), false))
         ;
     }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public string VesselClassName_1 { get; set; }
   }//End of class VesselClass_Search
 }//End of namespace ErpWeb.Services.Models

@@ -191,5 +191,20 @@ namespace ErpWeb.Services.Models
                 $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachment WHERE {nameof(EntryID)} > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? AttachmentType { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int? FileSize { get; set; }
+        public string Filename { get; set; }
+        public bool IsDeleted { get; set; }
+        public string MimeType { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VesselCrewCertificationFK { get; set; }
     }
 }

@@ -81,6 +81,14 @@ namespace ErpWeb.Services.Models
         [Range(1, 2147483647, ErrorMessage = "Please enter a value Greater than 0 and Less than 2147483647")]
         public int? BillDetailsFK { get; set; }
         #endregion Model
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class VesselInsurance

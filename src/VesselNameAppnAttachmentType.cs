@@ -82,6 +82,16 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 0, 2, 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string VesselNameAppnAttachmentTypeName { get; set; }
     }
 
     public partial class VesselNameAppnAttachmentType_Search
@@ -101,5 +111,10 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1.HasValue ? ", EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "") + (VesselNameAppnAttachmentTypeName_1 != null ? ", VesselNameAppnAttachmentTypeName = " + Utils.valNull(VesselNameAppnAttachmentTypeName_1, false) : "") + (IsRequired_1.HasValue ? ", IsRequired = " + Utils.valNull(IsRequired_1.ToString(), true) : "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string VesselNameAppnAttachmentTypeName_1 { get; set; }
     }
 }

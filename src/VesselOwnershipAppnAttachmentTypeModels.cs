@@ -127,6 +127,16 @@ namespace ErpWeb.Services.Models
 			return "EXEC dbo." + SysDataSP + @" 'Row', "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)+", "+ Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", "+ Utils.valNull(search) +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string VesselOwnershipAppnAttachmentTypeName { get; set; }
 	}
 
 	public partial class VesselOwnershipAppnAttachmentType_Search
@@ -165,5 +175,10 @@ namespace ErpWeb.Services.Models
 					;
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
+		public string VesselOwnershipAppnAttachmentTypeName_1 { get; set; }
 	}
 }

@@ -109,5 +109,15 @@ namespace ErpWeb.Services.Models
         }
 
 #endregion SQL_Select_Statements
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string VesselOwnershipAttachmentTypeName { get; set; }
     }
 }

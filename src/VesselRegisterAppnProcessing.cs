@@ -47,5 +47,20 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "") { return("EXEC " + SysDataSP + ".RowPrevious @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0" ) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0" ) + ", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 
 		public static string RowNext(int id, string search = "") { return("EXEC " + SysDataSP + ".RowNext @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0" ) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0" ) + ", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int ActionBy { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? DateCompleted { get; set; }
+		public DateTime DateStarted { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int VesselRegisterAppnFK { get; set; }
+		public int VesselRegisterAppnProcessingActionFK { get; set; }
 	}
 }

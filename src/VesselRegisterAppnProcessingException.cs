@@ -101,6 +101,21 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @FilterIsDeleted = -1" + ",@FilterUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@FilterSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ",@Search = " + Utils.valNull(search) + ",@PageNo = 1,@PageSize = 0,@FilterPreviousEntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @FilterIsDeleted = -1" + ",@FilterUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@FilterSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ",@Search = " + Utils.valNull(search) + ",@PageNo = 1,@PageSize = 0,@FilterNextEntryID = " + id.ToString(CultureInfo.InvariantCulture); }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime DateRaised { get; set; }
+        public DateTime? DateResolved { get; set; }
+        public int EntryID { get; set; }
+        public string ExceptionNotes { get; set; }
+        public int ExceptionTypeFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string ResolutionNotes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VesselRegisterAppnFK { get; set; }
     }
 
     // * * This class holds the search criteria for the VesselRegisterAppnProcessingException table * *

@@ -48,5 +48,10 @@ namespace ErpWeb.Services.Models
 				            + (this.IsRequired_1 == null ? "" : ", @IsRequired_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.IsRequired_1.ToString(), true))
 			                ;
 			    }
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? EntryID_1 { get; set; }
+    	public int? EntryID_2 { get; set; }
+    	public bool? IsRequired_1 { get; set; }
+    	public string VesselRegisterAttachmentTypeName_1 { get; set; }
     }
 }

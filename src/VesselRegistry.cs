@@ -168,5 +168,14 @@ namespace ErpWeb.Services.Models
 				    "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
 				    + ", @Search_Text=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Search_NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		 }
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
+    	public string VesselRegistryName { get; set; }
     }
 }

@@ -43,5 +43,9 @@ namespace ErpWeb.Services.Models
 				            + (this.VesselRegistryName_1 == null ? "" : ", @VesselRegistryName_1=N" + ErpWeb.Services.MyCode.Utils.valNull(this.VesselRegistryName_1, false))
 			                ;
 			    }
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? EntryID_1 { get; set; }
+    	public int? EntryID_2 { get; set; }
+    	public string VesselRegistryName_1 { get; set; }
     }
 }

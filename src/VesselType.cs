@@ -172,6 +172,15 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "53") + ", @TableName='tbVesselType'" + ", @Search='" + Utils.valNull(search) + "'" + ", @CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
+    	public string VesselTypeName { get; set; }
     }
 
     public partial class VesselType_Search
@@ -220,5 +229,9 @@ namespace ErpWeb.Services.Models
 		}
 
         #endregion
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? EntryID_1 { get; set; }
+    	public int? EntryID_2 { get; set; }
+    	public string VesselTypeName_1 { get; set; }
     }
 } //Namespace

@@ -186,6 +186,21 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion Methods
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool OnAppointment { get; set; }
+        public string Purpose { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime VisitDate { get; set; }
+        public int? VisitedEmployee { get; set; }
+        public int? VisitedMda { get; set; }
+        public int Visitor { get; set; }
     }
 
 }

@@ -111,6 +111,16 @@ namespace ErpWeb.Services.Models
 				", @Rowid         = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 		#endregion
+			// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+			public int? CreatedBy { get; set; }
+			public DateTime? CreatedOn { get; set; }
+			public int EntryID { get; set; }
+			public bool IsDeleted { get; set; }
+			public bool IsRequired { get; set; }
+			public long SysRowVersion { get; set; }
+			public int? UpdatedBy { get; set; }
+			public DateTime? UpdatedOn { get; set; }
+			public string VehicleAttachmentTypeName { get; set; }
 		}
 	public partial class VisitorFeedbackAttachmentType_Search {
 		public VisitorFeedbackAttachmentType_Search() { }
@@ -134,5 +144,10 @@ namespace ErpWeb.Services.Models
 				"";
 			}
 		#endregion
+			// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+			public int? EntryID_1 { get; set; }
+			public int? EntryID_2 { get; set; }
+			public bool? IsRequired_1 { get; set; }
+			public string VehicleAttachmentTypeName_1 { get; set; }
 		}
 	}

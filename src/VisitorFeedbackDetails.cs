@@ -143,6 +143,19 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} @SYS_SP='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SYS_MODEL_TABLE='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search= {valNull(search)},@NextID= {id.ToString(CultureInfo.InvariantCulture)}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int FeedbackItemFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int Rating { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VisitorFeedbackFK { get; set; }
     }
 
     public partial class VisitorFeedbackDetails_Search
@@ -189,5 +202,15 @@ namespace ErpWeb.Services.Models
                 (this.Notes_1 == null ? "" : $",@Notes_1= {valNull(Notes_1, false)}") +
                 "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? FeedbackItemFK_1 { get; set; }
+        public int? FeedbackItemFK_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public int? Rating_1 { get; set; }
+        public int? Rating_2 { get; set; }
+        public int? VisitorFeedbackFK_1 { get; set; }
+        public int? VisitorFeedbackFK_2 { get; set; }
     }
 }

@@ -217,6 +217,22 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int AddressStreetFk { get; set; }
+        public decimal BillRate { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int EntryID { get; set; }
+        public int? FrequencyFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? MaximumOccupants { get; set; }
+        public int PropertyUsageFK { get; set; }
+        public DateTime StartDate { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 #pragma warning restore IDE1006  // NamingStyle         
 }

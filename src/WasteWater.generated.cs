@@ -106,6 +106,19 @@ public static string RowNext(int id, string search="") { return
 
                 "EXEC [dbo].[SelectWasteWater] @ActionID='GET_ROW'" + ",@SysDataSP='" + SysDataSP + "'"+ ",@UserInfoEntryID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"+ ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ",@ForcedID=" + id.ToString(CultureInfo.InvariantCulture); }
 
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int AddressLocationFK { get; set; }
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public DateTime InspectionDate { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public string Notes { get; set; }
+    	public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+    	public string SysRef { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
     }//Class
 
 

@@ -33,6 +33,10 @@ namespace ErpWeb.Services.Models
 			+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 			+ (WasteWaterCriteriaName_1 == null ? "" : ",@WasteWaterCriteriaName_1=" + ErpWeb.Services.MyCode.Utils.valNull(WasteWaterCriteriaName_1));
 		}		
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string WasteWaterCriteriaName_1 { get; set; }
 	} // class
 
 } // namespace

@@ -50,6 +50,16 @@ namespace ErpWeb.Services.Models
 			+ (!MeasuredValue_2.HasValue ? "" : ",@MeasuredValue_2=" + ErpWeb.Services.MyCode.Utils.valNull(MeasuredValue_2.ToString(), true))
 			+ (Notes_1 == null ? "" : ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1));
 		}		
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? MeasuredValue_1 { get; set; }
+		public int? MeasuredValue_2 { get; set; }
+		public string Notes_1 { get; set; }
+		public int? WasteWaterCriteriaFK_1 { get; set; }
+		public int? WasteWaterCriteriaFK_2 { get; set; }
+		public int? WasteWaterFK_1 { get; set; }
+		public int? WasteWaterFK_2 { get; set; }
 	} // class
 
 } // namespace

@@ -46,6 +46,14 @@ namespace ErpWeb.Services.Models
 			+ (!InspectionDate_2.HasValue ? "" : ",@InspectionDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(InspectionDate_2)))
 			+ (Notes_1 == null ? "" : ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1));
 		}		
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? AddressLocationFK_1 { get; set; }
+		public int? AddressLocationFK_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public DateTime? InspectionDate_1 { get; set; }
+		public DateTime? InspectionDate_2 { get; set; }
+		public string Notes_1 { get; set; }
 	} // class
 
 } // namespace

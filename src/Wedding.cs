@@ -245,6 +245,24 @@ namespace ErpWeb.Services.Models
                 $"@Search = {Utils.valNull(search)}, " +
                 $"@ReturnSingleRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int Applicant { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int Bride { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int Groom { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int Officiating { get; set; }
+        public int Registry { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime WeddingDate { get; set; }
     }
     public partial class Wedding_Search
     {

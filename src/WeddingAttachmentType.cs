@@ -96,6 +96,16 @@ EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionV
 ,@search="+MyCode.Utils.valNull(search)+@" 
 ,@idNext="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string WeddingAttachmentTypeName { get; set; }
     }
 
     public partial class WeddingAttachmentType_Search
@@ -110,5 +120,10 @@ EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionV
 + (WeddingAttachmentTypeName_1 == null ? "" : "\n AND @WeddingAttachmentTypeName_1="+MyCode.Utils.valNull(WeddingAttachmentTypeName_1,false))
 + (!IsRequired_1.HasValue ? "" : "\n AND @IsRequired_1="+MyCode.Utils.valNull(IsRequired_1.ToString(),true));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string WeddingAttachmentTypeName_1 { get; set; }
     }
 }

@@ -220,6 +220,20 @@ namespace ErpWeb.Services.Models
     return @"SELECT * FROM " + SysDataSP + " WHERE " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " AND EntryID > " + id.ToString(CultureInfo.InvariantCulture);
   }
 
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public int EntryID { get; set; }
+      public bool IsDeleted { get; set; }
+      public bool IsForBride { get; set; }
+      public bool IsForGroom { get; set; }
+      public bool IsOfficial { get; set; }
+      public string SysRef { get; set; }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
+      public int WeddingFK { get; set; }
+      public int Witness { get; set; }
   }
   /// <summary>
   /// Searching helper class.
@@ -307,5 +321,15 @@ namespace ErpWeb.Services.Models
         (!IsOfficial_1.HasValue ? "" : "" + ErpWeb.Services.MyCode.Utils.valNull(IsOfficial_1.ToString(),true) + "")
         + "";
     }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? EntryID_1 { get; set; }
+      public int? EntryID_2 { get; set; }
+      public bool? IsForBride_1 { get; set; }
+      public bool? IsForGroom_1 { get; set; }
+      public bool? IsOfficial_1 { get; set; }
+      public int? WeddingFK_1 { get; set; }
+      public int? WeddingFK_2 { get; set; }
+      public int? Witness_1 { get; set; }
+      public int? Witness_2 { get; set; }
   }
 }

@@ -17,5 +17,8 @@ namespace ErpWeb.Services.Models
             return $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.GetSessionValue(Sessions.SessionID)}{((this.EntryID_1.HasValue) ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")}{((this.EntryID_2.HasValue) ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")}{((this.WeekDayName_1 !=null) ? "," + Utils.valNull(this.WeekDayName_1) : "")}";
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

@@ -141,6 +141,14 @@ namespace ErpWeb.Services.Models
 
 
         #endregion 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -191,5 +199,9 @@ namespace ErpWeb.Services.Models
 
         #endregion 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string WhtDeductionAttachmentTypeName_1 { get; set; }
     }
 }

@@ -251,5 +251,20 @@ namespace ErpWeb.Services.Models
     return @"SELECT * FROM " + SysDataSP + " WHERE " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " AND EntryID > " + id.ToString(CultureInfo.InvariantCulture);
   }
 
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int BankFK { get; set; }
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public int? CustomerBankAccountFK { get; set; }
+      public int EntryID { get; set; }
+      public decimal InvestmentAmount { get; set; }
+      public int InvestmentTypeFK { get; set; }
+      public bool IsDeleted { get; set; }
+      public string SysRef { get; set; }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
+      public decimal WhtDeducted { get; set; }
+      public int WhtDeductionFK { get; set; }
   }
 }

@@ -218,5 +218,23 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @SearchText = " + MyCode.Utils.valNull(search) + ", @IDNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion Static Methods
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal AmountPaid { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int CustomerBankAccountFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? PaidBy { get; set; }
+        public string PaymentRef { get; set; }
+        public string ReceiptRef { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime TransDate { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime? ValueDate { get; set; }
+        public int WhtOnBankInterestFK { get; set; }
     }
 }

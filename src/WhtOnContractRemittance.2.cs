@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_WhtOnContractWhtOnContractFK == null)
                 {
-                    _WhtOnContractWhtOnContractFK = ErpWeb.Services.DTO.WhtOnContract("WHERE tbWhtOnContract.EntryID=" + this.WhtOnContractFK.ToString()).Result[0];
+                    _WhtOnContractWhtOnContractFK = ErpWeb.Services.Models.DTO.WhtOnContract("WHERE tbWhtOnContract.EntryID=" + this.WhtOnContractFK.ToString()).Result[0];
                 }
                 return _WhtOnContractWhtOnContractFK;
             }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CurrencyCurrencyFK == null && this.CurrencyFK.HasValue)
                 {
-                    _CurrencyCurrencyFK = ErpWeb.Services.DTO.Currency("WHERE tbCurrency.EntryID=" + this.CurrencyFK.ToString()).Result[0];
+                    _CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency("WHERE tbCurrency.EntryID=" + this.CurrencyFK.ToString()).Result[0];
                 }
                 return _CurrencyCurrencyFK;
             }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_BankAccountBankAccountFK == null)
                 {
-                    _BankAccountBankAccountFK = ErpWeb.Services.DTO.BankAccount("WHERE tbBankAccount.EntryID=" + this.BankAccountFK.ToString()).Result[0];
+                    _BankAccountBankAccountFK = ErpWeb.Services.Models.DTO.BankAccount("WHERE tbBankAccount.EntryID=" + this.BankAccountFK.ToString()).Result[0];
                 }
                 return _BankAccountBankAccountFK;
             }
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerPaidBy == null && this.PaidBy.HasValue)
                 {
-                    _CustomerPaidBy = ErpWeb.Services.DTO.Customer("WHERE tbCustomer.EntryID=" + this.PaidBy.ToString()).Result[0];
+                    _CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer("WHERE tbCustomer.EntryID=" + this.PaidBy.ToString()).Result[0];
                 }
                 return _CustomerPaidBy;
             }

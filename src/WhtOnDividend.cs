@@ -214,5 +214,23 @@ namespace ErpWeb.Services.Models
 			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch {Utils.valNull(search)}, @ToNext={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public decimal DividendAmount { get; set; }
+		public int DividendDeclaredBy { get; set; }
+		public DateTime DividendPaymentDate { get; set; }
+		public DateTime EndPeriod { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? Registrar { get; set; }
+		public int? Shareholding { get; set; }
+		public DateTime StartPeriod { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public decimal WhtDeducted { get; set; }
+		public int WhtDeductionFK { get; set; }
 	}
 }

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __WhtOnDividendWhtOnDividendFK ?? (__WhtOnDividendWhtOnDividendFK = ErpWeb.Services.MyCode.DTO.WhtOnDividend($"where EntryID = {WhtOnDividendFK}").Result[0]);
+                return __WhtOnDividendWhtOnDividendFK ?? (__WhtOnDividendWhtOnDividendFK = ErpWeb.Services.Models.DTO.WhtOnDividend($"where EntryID = {WhtOnDividendFK}").Result[0]);
 
             }
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __TaxAuthorityTaxAuthorityFK ?? (__TaxAuthorityTaxAuthorityFK = ErpWeb.Services.MyCode.DTO.TaxAuthority($"where EntryID = {TaxAuthorityFK}").Result[0]);
+                return __TaxAuthorityTaxAuthorityFK ?? (__TaxAuthorityTaxAuthorityFK = ErpWeb.Services.Models.DTO.TaxAuthority($"where EntryID = {TaxAuthorityFK}").Result[0]);
 
             }
         }
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __CurrencyCurrencyFK ?? (__CurrencyCurrencyFK = ErpWeb.Services.MyCode.DTO.Currency($"where EntryID = {CurrencyFK}").Result[0]);
+                return __CurrencyCurrencyFK ?? (__CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency($"where EntryID = {CurrencyFK}").Result[0]);
 
             }
         }
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __BankAccountBankAccountFK ?? (__BankAccountBankAccountFK = ErpWeb.Services.MyCode.DTO.BankAccount($"where EntryID = {BankAccountFK}").Result[0]);
+                return __BankAccountBankAccountFK ?? (__BankAccountBankAccountFK = ErpWeb.Services.Models.DTO.BankAccount($"where EntryID = {BankAccountFK}").Result[0]);
 
             }
         }
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __CustomerPaidBy ?? (__CustomerPaidBy = ErpWeb.Services.MyCode.DTO.Customer($"where EntryID = {PaidBy}").Result[0]);
+                return __CustomerPaidBy ?? (__CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer($"where EntryID = {PaidBy}").Result[0]);
 
             }
         }
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = $" and ( {sqlFilter} )";
             }
 
-            var row = await ErpWeb.Services.MyCode.DTO.WhtOnDividendBeneficiaries($"where WhtOnDividendRemittanceFK = {EntryID}{sqlFilter}");
+            var row = await ErpWeb.Services.Models.DTO.WhtOnDividendBeneficiaries($"where WhtOnDividendRemittanceFK = {EntryID}{sqlFilter}");
 
             return row;
         }

@@ -192,5 +192,21 @@ namespace ErpWeb.Services.Models
             "SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&amp;" +
             "Search=" + MyCode.Utils.valNull(search) + "&amp;" +
             "Row=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int Landlord { get; set; }
+        public decimal RentalPeriodAmount { get; set; }
+        public DateTime? RentalPeriodEnd { get; set; }
+        public DateTime RentalPeriodStart { get; set; }
+        public int RentedProperty { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public decimal WhtDeducted { get; set; }
+        public int WhtDeductionFK { get; set; }
     }
 }

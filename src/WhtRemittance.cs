@@ -143,5 +143,23 @@ namespace ErpWeb.Services.Models
         private CustomerBankTsa _customerBankTsa;
         private Customer _customer;
         #endregion " VIRTUALS ADD-ONS - FK Lookups (),FK InverseProperty () "
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public DateTime DateRemitted { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public string RemittanceRef { get; set; }
+        public int RemittedBy { get; set; }
+        public int? RemittedFromAccountFK { get; set; }
+        public int RemittedToAccountFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public decimal WhtAmountRemitted { get; set; }
+        public int WhtDeductionFK { get; set; }
     }
 }

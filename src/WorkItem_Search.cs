@@ -23,5 +23,11 @@ namespace ErpWeb.Services.Models
                 + (BelongsTo_1 == null ? "" : ", @BelongsTo_1 = " + Utils.valNull(BelongsTo_1.ToString(), true))
                 + (BelongsTo_2 == null ? "" : ", @BelongsTo_2 = " + Utils.valNull(BelongsTo_2.ToString(), true));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? ParentFK_1 { get; set; }
+        public int? ParentFK_2 { get; set; }
+        public string WorkItemName_1 { get; set; }
     }
 }

@@ -144,6 +144,27 @@ CREATE TABLE [dbo].[tbWsAccessAccountStmt] (
             + @"','" + ErpWeb.Services.MyCode.Utils.valNull(search)
             + @"'), 4," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountNumber { get; set; }
+        public string BatchId { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerBankAccountFK { get; set; }
+        public DateTime EndDate { get; set; }
+        public int EntryID { get; set; }
+        public string Hash { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime RequestDate { get; set; }
+        public string ResponseCode { get; set; }
+        public string ResponseDesc { get; set; }
+        public string ResponseMsg { get; set; }
+        public DateTime StartDate { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? TraceID { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsAccessAuthorizationTokenFK { get; set; }
     }
 
 }

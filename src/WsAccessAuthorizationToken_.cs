@@ -94,6 +94,22 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") { return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/RowPrevious',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" +  Utils.valNull(search) + ",@ID=" +   id.ToString(CultureInfo.InvariantCulture) + "" + ""; }
         public static string RowNext(int id, string search = "") { return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/RowNext',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" +  Utils.valNull(search) + ",@ID=" +   id.ToString(CultureInfo.InvariantCulture) + "" + ""; }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AppId { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CustomerID { get; set; }
+        public int EntryID { get; set; }
+        public string ErrorMessage { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Password { get; set; }
+        public string ResponseCode { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string UserName { get; set; }
+        public int WsAccessApiFK { get; set; }
     }
 
     public partial class WsAccessAuthorizationToken_Search

@@ -210,5 +210,41 @@ namespace ErpWeb.Services.Models
         IcePayment IcePaymentFK_XSource;
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? AggregatorBankAccountFK { get; set; }
+        public decimal? AggregatorCharge { get; set; }
+        public decimal Amount { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CustomerMandateFK { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public string EncryptedPin { get; set; }
+        public string EndPoint { get; set; }
+        public int EntryID { get; set; }
+        public int? IceCheckFK { get; set; }
+        public int? IcePaymentFK { get; set; }
+        public int? IppFundingAccountFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? ProcessingBankAccountFK { get; set; }
+        public decimal? ProcessingCharge { get; set; }
+        public string ReferenceId { get; set; }
+        public string ReqAction { get; set; }
+        public string ReqDirection { get; set; }
+        public string ReqId { get; set; }
+        public int SenderFK { get; set; }
+        public string SenderName { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string Terminalcard { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsBraberexApiFK { get; set; }
+        public string companyName { get; set; }
+        public string error { get; set; }
+        public string message { get; set; }
+        public string terminalId { get; set; }
+        public decimal? totalFailed { get; set; }
+        public decimal? totalSuccess { get; set; }
+        public string transactionID { get; set; }
     }
 }

@@ -246,5 +246,30 @@ namespace ErpWeb.Services.Models
                 $" , @Navigator=4 " +
                 $" , @EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountNumber { get; set; }
+        public string BatchId { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CustomerId { get; set; }
+        public int? CustomerMandateFK { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int EntryID { get; set; }
+        public string Hash { get; set; }
+        public int? IppFundingAccountFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Password { get; set; }
+        public DateTime? RequestDate { get; set; }
+        public string Responsecode { get; set; }
+        public string Responsedesc { get; set; }
+        public int SenderFK { get; set; }
+        public DateTime? StartDate { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string Username { get; set; }
+        public int WsBrarerexApiFK { get; set; }
     }
 }

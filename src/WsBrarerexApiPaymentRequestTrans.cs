@@ -191,6 +191,28 @@ namespace ErpWeb.Services.Models
                         ;
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public string BeneficiaryAcctNumber { get; set; }
+        public string BeneficiaryBankCode { get; set; }
+        public string BeneficiaryCode { get; set; }
+        public int BeneficiaryFK { get; set; }
+        public string BeneficiaryName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime PaymentDate { get; set; }
+        public string PaymentStatusRef { get; set; }
+        public string Reference { get; set; }
+        public string Remarks { get; set; }
+        public string ResponseCode { get; set; }
+        public string ResponseDescription { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsBrarerexApiPaymentRequestFK { get; set; }
     }
     
     public partial class WsBrarerexApiPaymentRequestTrans_Search

@@ -234,5 +234,31 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") {
 			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @GoToNextIDfrom={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string BulkPaymentDebitType { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CustomerMandateFK { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public string DebitAccountNumber { get; set; }
+		public DateTime EffectiveDate { get; set; }
+		public int EntryID { get; set; }
+		public int? IcePaymentFK { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsSuccessful { get; set; }
+		public string MatrixId { get; set; }
+		public string Password { get; set; }
+		public string ResponseCode { get; set; }
+		public string ResponseMessage { get; set; }
+		public string ScheduleDescription { get; set; }
+		public string ScheduleReference { get; set; }
+		public int SenderFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string Username { get; set; }
+		public int WsCalrariaApiFK { get; set; }
 	}
 }

@@ -163,5 +163,29 @@ namespace ErpWeb.Services.Models
 
     #endregion
 
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public decimal Amount { get; set; }
+      public string BeneficiaryAccountName { get; set; }
+      public string BeneficiaryAccountNumber { get; set; }
+      public string BeneficiaryBankCode { get; set; }
+      public int? CreatedBy { get; set; }
+      public System.DateTime? CreatedOn { get; set; }
+      public int EntryID { get; set; }
+      public string Errors { get; set; }
+      public string Hash { get; set; }
+      public bool IsDeleted { get; set; }
+      public bool IsSuccessful { get; set; }
+      public string Narration { get; set; }
+      public System.DateTime PaymentDate { get; set; }
+      public string ReferenceNumber { get; set; }
+      public string ResponseCode { get; set; }
+      public string ResponseMessage { get; set; }
+      public string ScheduleId { get; set; }
+      public string SysRef { get; set; }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public System.DateTime? UpdatedOn { get; set; }
+      public int VendorFK { get; set; }
+      public int WsCalrariaBulkTransferFK { get; set; }
   }
 }

@@ -189,5 +189,31 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountCurrency { get; set; }
+        public string AccountName { get; set; }
+        public string AccountNumber { get; set; }
+        public string AppId { get; set; }
+        public string AppKey { get; set; }
+        public DateTime BalanceDate { get; set; }
+        public string BankSortCode { get; set; }
+        public decimal? CrAvailableBalance { get; set; }
+        public decimal? CrBookBalance { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerBankAccountFK { get; set; }
+        public DateTime? DateOfBalance { get; set; }
+        public decimal? DrAvailableBalance { get; set; }
+        public decimal? DrBookBalance { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Nuban { get; set; }
+        public string StatusCode { get; set; }
+        public string StatusMessage { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsEcoApiFK { get; set; }
     }
 }

@@ -133,5 +133,23 @@ namespace ErpWeb.Services.Models
 						+ @" , @Search=" + MyCode.Utils.valNull(search)
 						+ @" , @Next=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string AccountNumber { get; set; }
+		public string AppId { get; set; }
+		public string AppKey { get; set; }
+		public int? CreatedBy { get; set; }
+		public System.DateTime? CreatedOn { get; set; }
+		public int CustomerBankAccountFK { get; set; }
+		public System.DateTime EndDate { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public System.DateTime StartDate { get; set; }
+		public string StatusCode { get; set; }
+		public string StatusMessage { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public System.DateTime? UpdatedOn { get; set; }
+		public int WsEcoApiFK { get; set; }
 	}
 }

@@ -86,6 +86,29 @@ namespace ErpWeb.Services.Models{
         public static string RowLast(int id, string search = "") { return "CALL " + SysDataSP + "('RowLast', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "CALL " + SysDataSP + "('RowPrevious', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "CALL " + SysDataSP + "('RowNext', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Balance { get; set; }
+        public string BankUniqueID { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Narration { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public decimal TransAmount { get; set; }
+        public int? TransPartyBankAccountFK { get; set; }
+        public string TransPartyBankAccountNumber { get; set; }
+        public string TransPartyBankSortcode { get; set; }
+        public string TransPartyEmailCsv { get; set; }
+        public string TransPartyPhoneCsv { get; set; }
+        public string TransType { get; set; }
+        public DateTime TransactionDate { get; set; }
+        public string TransactionReference { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime? ValueDate { get; set; }
+        public int WsEcoGetStatementFK { get; set; }
     }
 
     public partial class WsEcoGetStatementTrans_Search

@@ -135,6 +135,21 @@ namespace ErpWeb.Services.Models
             "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'" + ",'O'" + ",'25'" + "," + id.ToString(CultureInfo.InvariantCulture);
 
         #endregion "Static Methods"
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountNumber { get; set; }
+        public decimal? AvailBal { get; set; }
+        public DateTime BalDate { get; set; }
+        public string Ccy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public decimal? LedgerBal { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsElvedorAccountBalanceFK { get; set; }
     }
     public partial class WsElvedorAccountBalanceTrans_Search
     {

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTransWsElvedorAccountStmtFKs(string sqlFilter = "")
         {
-            return await MyCode.DTO.WsElvedorAccountStmtTrans_XAsync("WsElvedorAccountStmtFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + " order by EntryID");
+            return await DTO.WsElvedorAccountStmtTrans_XAsync("WsElvedorAccountStmtFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + " order by EntryID");
         }
         #endregion [-- Properties & Members --]
 
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (WsElvedorApiFK >= 1)
-                    return _WsElvedorApiWsElvedorApiFK ?? (_WsElvedorApiWsElvedorApiFK = MyCode.DTO.WsElvedorApi_X("EntryID=" + WsElvedorApiFK.ToString())[0]); 
+                    return _WsElvedorApiWsElvedorApiFK ?? (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("EntryID=" + WsElvedorApiFK.ToString())[0]); 
                 else
                     return null; 
             }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (SenderFK >= 1)
-                    return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = MyCode.DTO.CustomerBankAccount_X("EntryID=" + SenderFK.ToString())[0]); 
+                    return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("EntryID=" + SenderFK.ToString())[0]); 
                 else
                     return null; 
             }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (CustomerMandateFK != null)
-                    return _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = MyCode.DTO.CustomerMandate_X("EntryID=" + CustomerMandateFK.ToString())[0]); 
+                    return _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("EntryID=" + CustomerMandateFK.ToString())[0]); 
                 else
                     return null; 
             }
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (IppFundingAccountFK != null)
-                    return _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = MyCode.DTO.IppFundingAccount_X("EntryID=" + IppFundingAccountFK.ToString())[0]); 
+                    return _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("EntryID=" + IppFundingAccountFK.ToString())[0]); 
                 else
                     return null; 
             }
@@ -180,6 +180,30 @@ namespace ErpWeb.Services.Models
                 + "',@search=" + Utils.valNull(search)
                 + ",@rownext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountNumber { get; set; }
+        public string BatchId { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CustomerId { get; set; }
+        public int? CustomerMandateFK { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int EntryID { get; set; }
+        public string Hash { get; set; }
+        public int? IppFundingAccountFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Password { get; set; }
+        public string Responsecode { get; set; }
+        public string Responsedesc { get; set; }
+        public int SenderFK { get; set; }
+        public DateTime? StartDate { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string Username { get; set; }
+        public int WsElvedorApiFK { get; set; }
     }
 
     public partial class WsElvedorAccountStmt_Search

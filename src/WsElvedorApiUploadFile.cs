@@ -152,6 +152,28 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID_2_NEXT=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CustomerId { get; set; }
+        public int? CustomerMandateFK { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public int EntryID { get; set; }
+        public string Filename { get; set; }
+        public int? IceCheckFK { get; set; }
+        public int? IcePaymentFK { get; set; }
+        public int? IppFundingAccountFK { get; set; }
+        public bool IsBinary { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Password { get; set; }
+        public int SenderFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? UploadFileResult { get; set; }
+        public string Username { get; set; }
+        public int WsElvedorApiFK { get; set; }
     }
 
     // PartialClassWsElvedorApiUploadFile_Search

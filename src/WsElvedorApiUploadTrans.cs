@@ -137,6 +137,27 @@ namespace ErpWeb.Services.Models
                 ",@RowNextNumber=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime PaymentDate { get; set; }
+        public string Reference { get; set; }
+        public string Remarks { get; set; }
+        public string ResponseCode { get; set; }
+        public string ResponseDescription { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string VendorAcctNumber { get; set; }
+        public string VendorBankCode { get; set; }
+        public string VendorCode { get; set; }
+        public int VendorFK { get; set; }
+        public string VendorName { get; set; }
+        public int WsElvedorApiUploadFileFK { get; set; }
     }
 
     public partial class WsElvedorApiUploadTrans_Search

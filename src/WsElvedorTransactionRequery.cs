@@ -108,5 +108,22 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion Views
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public string Customer_id { get; set; }
+        public int EntryID { get; set; }
+        public string Hash { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Password { get; set; }
+        public string Responsecode { get; set; }
+        public string Responsedesc { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TransRef { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
+        public string Username { get; set; }
+        public int WsElvedorUploadFileTokenTransFK { get; set; }
     }
 }

@@ -179,6 +179,29 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " @Action = 'ROWNEXT', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @PageName = '" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + "', @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string Accesscode { get; set; }
+		public string BatchId { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CustomerMandateFK { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public int EntryID { get; set; }
+		public string Hash { get; set; }
+		public int? IcePaymentFK { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Password { get; set; }
+		public string Responsecode { get; set; }
+		public string Responsedesc { get; set; }
+		public int SenderFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public string Token { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string Username { get; set; }
+		public int WsElvedorApiFK { get; set; }
 	}
 
 	public partial class WsElvedorUploadFileToken_Search

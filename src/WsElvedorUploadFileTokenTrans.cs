@@ -146,5 +146,25 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 2, " + id.ToString(CultureInfo.InvariantCulture); }
 
         #endregion NOTE_StaticFunctions
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public string Hash { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime Paymentdate { get; set; }
+        public string Reference { get; set; }
+        public string Remarks { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VendorFK { get; set; }
+        public string Vendoracctnumber { get; set; }
+        public string Vendorbankcode { get; set; }
+        public string Vendorcode { get; set; }
+        public string Vendorname { get; set; }
+        public int WsElvedorUploadFileTokenFK { get; set; }
     }
 }

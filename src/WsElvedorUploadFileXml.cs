@@ -177,5 +177,29 @@ namespace ErpWeb.Services.Models
 				+ ", @Search=" + Utils.valNull(search) + ",@Next = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string BatchId { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public string CustomerId { get; set; }
+		public int? CustomerMandateFK { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public int EntryID { get; set; }
+		public string Hash { get; set; }
+		public int? IceCheckFK { get; set; }
+		public int? IcePaymentFK { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Password { get; set; }
+		public string Responsecode { get; set; }
+		public string Responsedesc { get; set; }
+		public int SenderFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public string Token { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string Username { get; set; }
+		public int WsElvedorApiFK { get; set; }
 	}
 }

@@ -100,5 +100,27 @@ namespace ErpWeb.Services.Models
         #endregion C# code
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public string Hash { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime PaymentDate { get; set; }
+        public string Reference { get; set; }
+        public string Remarks { get; set; }
+        public string Responsecode { get; set; }
+        public string Responsedesc { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string VendorAcctNumber { get; set; }
+        public string VendorBankCode { get; set; }
+        public string VendorCode { get; set; }
+        public int VendorFK { get; set; }
+        public string VendorName { get; set; }
+        public int WsElvedorUploadFileXmlFK { get; set; }
     }
 }

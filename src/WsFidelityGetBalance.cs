@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.WsFidelityApiFK >= 1) return _WsFidelityApiWsFidelityApiFK = _WsFidelityApiWsFidelityApiFK ?? ErpWeb.Services.DTO.WsFidelityApi_X("A." + " ID = " + this.WsFidelityApiFK.ToString())[0]; else return null; 
+                if (this.WsFidelityApiFK >= 1) return _WsFidelityApiWsFidelityApiFK = _WsFidelityApiWsFidelityApiFK ?? ErpWeb.Services.Models.DTO.WsFidelityApi_X("A." + " ID = " + this.WsFidelityApiFK.ToString())[0]; else return null; 
             }
         }
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.CustomerBankAccountFK >= 1) return _CustomerBankAccountCustomerBankAccountFK = _CustomerBankAccountCustomerBankAccountFK ?? ErpWeb.Services.DTO.CustomerBankAccount_X("A." + " ID = " + this.CustomerBankAccountFK.ToString())[0]; else return null; 
+                if (this.CustomerBankAccountFK >= 1) return _CustomerBankAccountCustomerBankAccountFK = _CustomerBankAccountCustomerBankAccountFK ?? ErpWeb.Services.Models.DTO.CustomerBankAccount_X("A." + " ID = " + this.CustomerBankAccountFK.ToString())[0]; else return null; 
             }
         }
 

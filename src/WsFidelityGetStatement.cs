@@ -112,6 +112,24 @@ public partial class WsFidelityGetStatement
 	public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='ALL'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + Utils.valNull(search) + "'" + ",@PageNo=" + id.ToString(CultureInfo.InvariantCulture); }
 	public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='ALL'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search='" + Utils.valNull(search) + "'" + ",@PageNo=" + id.ToString(CultureInfo.InvariantCulture); }
 	#endregion
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public string AccountNumber { get; set; }
+	public string AppId { get; set; }
+	public string AppKey { get; set; }
+	public int? CreatedBy { get; set; }
+	public DateTime? CreatedOn { get; set; }
+	public int CustomerBankAccountFK { get; set; }
+	public DateTime EndDate { get; set; }
+	public int EntryID { get; set; }
+	public bool IsDeleted { get; set; }
+	public DateTime StartDate { get; set; }
+	public string StatusCode { get; set; }
+	public string StatusMessage { get; set; }
+	public string SysRef { get; set; }
+	public long SysRowVersion { get; set; }
+	public int? UpdatedBy { get; set; }
+	public DateTime? UpdatedOn { get; set; }
+	public int WsFidelityApiFK { get; set; }
 } // End Partial Class
 
 public partial class WsFidelityGetStatement_Search

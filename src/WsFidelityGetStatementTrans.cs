@@ -98,6 +98,30 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @Mode = 'Row-Next', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @__Search = " + MyCode.Utils.valNull(search) + ", @FilterEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion SQL Static Helper Methods
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string BankUniqueID { get; set; }
+        public decimal? CrBalance { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public decimal? Credit { get; set; }
+        public decimal? Debit { get; set; }
+        public decimal? DrBalance { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Narration { get; set; }
+        public string RecordType { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? TransPartyBankAccountFK { get; set; }
+        public string TransPartyBankAccountNumber { get; set; }
+        public string TransPartyBankSortcode { get; set; }
+        public string TransPartyEmailCsv { get; set; }
+        public string TransPartyPhoneCsv { get; set; }
+        public DateTime TransactionDate { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime? ValueDate { get; set; }
+        public int WsFidelityGetStatementFK { get; set; }
     }
 
 

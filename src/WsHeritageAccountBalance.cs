@@ -153,5 +153,29 @@ namespace ErpWeb.Services.Models
 			return "?SPName=" + _SysDataSP + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&OtherValue=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	    #endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string AccountNumber { get; set; }
+		public string BankSortcode { get; set; }
+		public string BatchId { get; set; }
+		public string Ccy { get; set; }
+		public decimal? CrAvailBal { get; set; }
+		public decimal? CrBookBal { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int CustomerBankAccountFK { get; set; }
+		public decimal? DrAvailBal { get; set; }
+		public decimal? DrBookBal { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public DateTime RequestDate { get; set; }
+		public string ResponseCode { get; set; }
+		public DateTime? ResponseDate { get; set; }
+		public string ResponseDesc { get; set; }
+		public string ResponseMsg { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int WsHeritageAuthorizationTokenFK { get; set; }
 	}
 }

@@ -133,6 +133,25 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + "dbmd158, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageIndex=1, ZNextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountNumber { get; set; }
+        public string BatchId { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerBankAccountFK { get; set; }
+        public DateTime EndDate { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime RequestDate { get; set; }
+        public string ResponseCode { get; set; }
+        public string ResponseDesc { get; set; }
+        public string ResponseMsg { get; set; }
+        public DateTime StartDate { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsHeritageAuthorizationTokenFK { get; set; }
     }
     // WsHeritageAccountStmt_Search
     public partial class WsHeritageAccountStmt_Search

@@ -197,5 +197,29 @@ namespace ErpWeb.Services.Models
                 return !TransPartyBankAccountFK.HasValue ? null : (_CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + TransPartyBankAccountFK.ToString())[0]));
             }
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string BankUniqueID { get; set; }
+        public decimal? CrTranBalance { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public decimal? Credit { get; set; }
+        public decimal? Debit { get; set; }
+        public decimal? DrTranBalance { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TranParticular { get; set; }
+        public DateTime TransDate { get; set; }
+        public int? TransPartyBankAccountFK { get; set; }
+        public string TransPartyBankAccountNumber { get; set; }
+        public string TransPartyBankSortcode { get; set; }
+        public string TransPartyEmailCsv { get; set; }
+        public string TransPartyPhoneCsv { get; set; }
+        public string TransactionId { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime ValueDate { get; set; }
+        public int WsHeritageAccountStmtFK { get; set; }
     }
 }

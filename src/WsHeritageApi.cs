@@ -203,6 +203,23 @@ namespace ErpWeb.Services.Models
 			);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public string FunctionName { get; set; }
+		public string HttpEndPoint { get; set; }
+		public string HttpMethod { get; set; }
+		public string HttpResponseEndPoint { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string XmlRoot { get; set; }
+		public string XmlRootHdr { get; set; }
+		public string XmlRootIn { get; set; }
+		public string XmlRootOut { get; set; }
 	}
 		//----------------------------------------------------------------------
 		// Class for Filter/Search/Query

@@ -126,5 +126,21 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CustomerID { get; set; }
+        public int EntryID { get; set; }
+        public string ErrorMessage { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Password { get; set; }
+        public string ResponseCode { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string Token { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string UserName { get; set; }
+        public int WsheritageApiFK { get; set; }
     }
 }

@@ -156,6 +156,31 @@ namespace ErpWeb.Services.Models
 		}
 
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string AccountNumber { get; set; }
+		public decimal? CrAvailableBalance { get; set; }
+		public decimal? CrBalance { get; set; }
+		public decimal? CrBookBalance { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public string Currency { get; set; }
+		public int CustomerBankAccountFK { get; set; }
+		public int? CustomerMandateFK { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public decimal? DrAvailableBalance { get; set; }
+		public decimal? DrBalance { get; set; }
+		public decimal? DrBookBalance { get; set; }
+		public int EntryID { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public DateTime RequestDate { get; set; }
+		public string ResponseCode { get; set; }
+		public DateTime ResponseDate { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int WsJalraviaApiFK { get; set; }
 	}
 
 }

@@ -208,6 +208,30 @@ public partial class WsNqrAPI
             ", @sqlSearch = " +  MyCode.Utils.valNull(search) +
             ", @sqlFilter = 'And EntryID > ', @pageNo = 1, @pageSize = 1, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
     }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public string BankCode { get; set; }
+    public string BatchAccountNumber { get; set; }
+    public string BatchReference { get; set; }
+    public string Country { get; set; }
+    public int? CreatedBy { get; set; }
+    public DateTime CreatedOn { get; set; }
+    public string Currency { get; set; }
+    public int EntryID { get; set; }
+    public bool IsDeleted { get; set; }
+    public string MCC { get; set; }
+    public string MerchantId { get; set; }
+    public string MerchantName { get; set; }
+    public string MerchantNameIssued { get; set; }
+    public int? NQRApplicationID { get; set; }
+    public string Notes { get; set; }
+    public string POSFixedAmount { get; set; }
+    public string ProcessorId { get; set; }
+    public string ResponseCode { get; set; }
+    public string ResponseDescription { get; set; }
+    public long SysRowVersion { get; set; }
+    public string Type { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
 }
 
 public partial class WsNqrAPI_Search

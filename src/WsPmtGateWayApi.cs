@@ -92,5 +92,15 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
                         => $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @sFilter = '{Utils.valNull(search)}', @sRelativePosition = '" + GeneralRetrieveType.Next + $"', @iRelativeEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -113,5 +113,21 @@ namespace ErpWeb.Services.Models
                     ? CustomerBankAccountMerchantFKValue = DTO.CustomerBankAccount_X("EntryID=" + MerchantFK)[0] : CustomerBankAccountMerchantFKValue;
             }
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DatePosted { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int MerchantFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TransactionId { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsRmtAddMerchantHdrFK { get; set; }
+        public string merchantCat { get; set; }
+        public string merchantId { get; set; }
+        public string merchantName { get; set; }
     }
 }

@@ -88,6 +88,22 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + Q + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"RowNext\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") + ", \"search\":" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int WsRmtAddMerchantHdrFK { get; set; }
+		public string merchantId { get; set; }
+		public string merchantStatus { get; set; }
+		public string responseCode { get; set; }
+		public string responseDescription { get; set; }
+		public string responseId { get; set; }
+		public string status { get; set; }
 	}
 	
 	public partial class WsRmtAddMerchantOut_Search

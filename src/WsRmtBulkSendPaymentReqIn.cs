@@ -118,5 +118,24 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int CustomerBankAccountFK { get; set; }
+		public DateTime? DatePosted { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public string TransactionId { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int WsRmtBulkSendPaymentReqHdrFK { get; set; }
+		public string batchRef { get; set; }
+		public string bulkRef { get; set; }
+		public string debitAccountToken { get; set; }
+		public string narration { get; set; }
+		public int? paymentDetailsCount { get; set; }
+		public decimal totalAmount { get; set; }
 	}
 }

@@ -78,5 +78,18 @@ namespace ErpWeb.Services.Models
 		A.OTWB.B(16597)+id.ToString(CultureInfo.InvariantCulture);
 	}
 	#endregion
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public DateTime? DatePosted { get; set; }
+    	public int EntryID { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public string SysRef { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public string TransactionId { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
+    	public int WsRmtBulkSendPaymentReqStatusHdrFK { get; set; }
+    	public string bulkRef { get; set; }
     }
 }

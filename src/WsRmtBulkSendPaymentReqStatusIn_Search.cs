@@ -27,5 +27,14 @@ namespace ErpWeb.Services.Models
 		(TransactionId_1 != null ?		    A.OTWB.B(980315)+Utils.valNull(TransactionId_1           ,false) :"")+
 		"";
 	}
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public System.DateTime? DatePosted_1 { get; set; }
+    	public System.DateTime? DatePosted_2 { get; set; }
+    	public int? EntryID_1 { get; set; }
+    	public int? EntryID_2 { get; set; }
+    	public string TransactionId_1 { get; set; }
+    	public int? WsRmtBulkSendPaymentReqStatusHdrFK_1 { get; set; }
+    	public int? WsRmtBulkSendPaymentReqStatusHdrFK_2 { get; set; }
+    	public string bulkRef_1 { get; set; }
     }
 }

@@ -66,5 +66,25 @@ public partial class WsRmtBulkSendPaymentReqStatusOutDetails
         { return WsRmtBulkSendPaymentReqStatusHdrFK< 1 ? null : _wsRmtBulkSendPaymentReqStatusHdr ?? (_wsRmtBulkSendPaymentReqStatusHdr = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("EXEC dbo.prWsRmtBulkSendPaymentReqStatusHdrRowSelect @RowTrace_EntryID=" + WsRmtBulkSendPaymentReqStatusHdrFK.ToString())[0]); }
     }
 
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public int EntryID { get; set; }
+    public bool IsDeleted { get; set; }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
+    public int WsRmtBulkSendPaymentReqStatusHdrFK { get; set; }
+    public string authorizationId { get; set; }
+    public string bulkRef { get; set; }
+    public DateTime paymentDate { get; set; }
+    public string paymentReference { get; set; }
+    public string responseCode { get; set; }
+    public string responseMessage { get; set; }
+    public string statusCode { get; set; }
+    public string statusMessage { get; set; }
+    public DateTime? transDate { get; set; }
+    public string transRef { get; set; }
 }
 }

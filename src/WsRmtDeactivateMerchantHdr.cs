@@ -169,6 +169,22 @@ int _EntryID;
         }
 
 //-------------------------------------------------------------
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public int EntryID { get; set; }
+    public bool IsDeleted { get; set; }
+    public string REQUEST_HASH { get; set; }
+    public string REQUEST_ID { get; set; }
+    public string REQUEST_TS { get; set; }
+    public int SenderFK { get; set; }
+    public string SenderId { get; set; }
+    public string SenderName { get; set; }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
+    public int WsRmtGatewayFunctionsFK { get; set; }
 }
 
 

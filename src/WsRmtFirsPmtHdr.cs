@@ -265,6 +265,26 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "") { return String.Concat("EXECUTE ", SysDataSP, " @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "NULL"), ",@SysSessionID=", Utils.GetSessionValue(Sessions.SessionID, "NULL"), ",@inSearch=", Utils.valNull(search), ",@inRowPrevious=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 		public static string RowNext(int id, string search = "") { return String.Concat("EXECUTE ", SysDataSP, " @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "NULL"), ",@SysSessionID=", Utils.GetSessionValue(Sessions.SessionID, "NULL"), ",@inSearch=", Utils.valNull(search), ",@inRowNext=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 		#endregion Get SP's for EachTable,  ALL(), RowFirst(), RowNext()
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CustomerMandateFK { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public int EntryID { get; set; }
+		public int? IcePaymentFK { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public string REQUEST_HASH { get; set; }
+		public string REQUEST_ID { get; set; }
+		public string REQUEST_TS { get; set; }
+		public int SenderFK { get; set; }
+		public string SenderId { get; set; }
+		public string SenderName { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int WsRmtGatewayFunctionsFK { get; set; }
 	}
     public partial class WsRmtFirsPmtHdr_Search
     {

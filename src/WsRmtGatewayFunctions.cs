@@ -87,5 +87,19 @@ namespace ErpWeb.Services.Models
 		{
 			return "REQUEST=[SEARCH]&SPNAME=" + SysDataSP + "&ACTION_USER_ENTRYID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SESSIONID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SEARCH=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&ROW_NEXT=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public int? CreatedBy { get; set; }
+    	public DateTime? CreatedOn { get; set; }
+    	public int EntryID { get; set; }
+    	public string FunctionCode { get; set; }
+    	public string FunctionName { get; set; }
+    	public string HttpEndPoint { get; set; }
+    	public string HttpMethod { get; set; }
+    	public string HttpResponseEndPoint { get; set; }
+    	public bool IsDeleted { get; set; }
+    	public string Notes { get; set; }
+    	public long SysRowVersion { get; set; }
+    	public int? UpdatedBy { get; set; }
+    	public DateTime? UpdatedOn { get; set; }
     }
 }

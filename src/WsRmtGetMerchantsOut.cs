@@ -160,5 +160,24 @@ namespace ErpWeb.Services.Models
                        + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
     }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public int EntryID { get; set; }
+      public bool IsDeleted { get; set; }
+      public string SysRef { get; set; }
+      public long SysRowVersion { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
+      public int WsRmtGetMerchantsHdrFK { get; set; }
+      public DateTime dateAdded { get; set; }
+      public string merchantCat { get; set; }
+      public string merchantId { get; set; }
+      public string merchantName { get; set; }
+      public string merchantStatus { get; set; }
+      public string responseCode { get; set; }
+      public string responseDescription { get; set; }
+      public string responseId { get; set; }
+      public string status { get; set; }
   }
 }

@@ -97,5 +97,24 @@ namespace ErpWeb.Services.Models
                 + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
         // ------------------------------------------------------------------------------------------------------------
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string RmtTransRef { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsRmtReqLinkAccountHdrFK { get; set; }
+        public string param1 { get; set; }
+        public string param1_description { get; set; }
+        public string param2 { get; set; }
+        public string param2_Description { get; set; }
+        public string responseCode { get; set; }
+        public string responseDescription { get; set; }
+        public string responseId { get; set; }
+        public string status { get; set; }
     } // public class WsRmtReqLinkAccountOut
 }

@@ -138,5 +138,21 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @SessionUserFk = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchExpr = " + Utils.valNull(search) + ", @Id =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DatePosted { get; set; }
+        public bool IsDeleted { get; set; }
+        public string RmtTransRef { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TransactionId { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsRmtValidateLinkAccountReqHdrFK { get; set; }
+        public string param1 { get; set; }
+        public string param1_value { get; set; }
+        public string param2 { get; set; }
+        public string param2_value { get; set; }
     }
 }

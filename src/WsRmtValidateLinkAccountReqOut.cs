@@ -154,6 +154,22 @@ namespace ErpWeb.Services.Models
                         ", @NeededEntry='next'" +
                       ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string RmtTransRef { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsRmtValidateLinkAccountReqHdrFK { get; set; }
+        public string accountToken { get; set; }
+        public string responseCode { get; set; }
+        public string responseDescription { get; set; }
+        public string responseId { get; set; }
+        public string status { get; set; }
     }
 
     public partial class WsRmtValidateLinkAccountReqOut_Search

@@ -158,6 +158,24 @@ namespace ErpWeb.Services.Models
         }
 
         //************************  DTO-END
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountNumber { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerBankAccountFK { get; set; }
+        public DateTime EndDate { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string ReferenceID { get; set; }
+        public DateTime RequestDate { get; set; }
+        public string RequestType { get; set; }
+        public string ResponseCode { get; set; }
+        public DateTime StartDate { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsSterlingApiFK { get; set; }
     }
 
     public partial class WsSterlingAccountStmt_Search

@@ -111,4 +111,29 @@ public partial class WsSterlingAccountStmtTrans
 	{
 		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowOption=2&RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public string BankUniqueID { get; set; }
+	public decimal? CrAmount { get; set; }
+	public decimal? CrBalanceAfterTransaction { get; set; }
+	public int? CreatedBy { get; set; }
+	public DateTime? CreatedOn { get; set; }
+	public string DC { get; set; }
+	public decimal? DrAmount { get; set; }
+	public decimal? DrBalanceAfterTransaction { get; set; }
+	public int EntryID { get; set; }
+	public bool IsDeleted { get; set; }
+	public string RefNumber { get; set; }
+	public string Remark { get; set; }
+	public string SysRef { get; set; }
+	public long SysRowVersion { get; set; }
+	public int? TransPartyBankAccountFK { get; set; }
+	public string TransPartyBankAccountNumber { get; set; }
+	public string TransPartyBankSortcode { get; set; }
+	public string TransPartyEmailCsv { get; set; }
+	public string TransPartyPhoneCsv { get; set; }
+	public DateTime TransactionDate { get; set; }
+	public int? UpdatedBy { get; set; }
+	public DateTime? UpdatedOn { get; set; }
+	public DateTime? ValueDate { get; set; }
+	public int WsSterlingAccountStmtFK { get; set; }
 }

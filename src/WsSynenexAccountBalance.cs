@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region DTO Foreign Keys
-        public virtual async Task<ICollection<WsSynenexAccountBalanceTrans>> WsSynenexAccountBalanceTransWsSynenexAccountBalanceFKs(string sqlFilter = "") { return await ErpWeb.Services.MyCode.DTO.WsSynenexAccountBalanceTrans_WsSynenexAccountBalanceFKs_Tolist(EntryID, sqlFilter); }
+        public virtual async Task<ICollection<WsSynenexAccountBalanceTrans>> WsSynenexAccountBalanceTransWsSynenexAccountBalanceFKs(string sqlFilter = "") { return await ErpWeb.Services.Models.DTO.WsSynenexAccountBalanceTrans_WsSynenexAccountBalanceFKs_Tolist(EntryID, sqlFilter); }
 
         #endregion
 
@@ -58,11 +58,11 @@ namespace ErpWeb.Services.Models
         private WsNibssppApi _WsNibssppApiWsNibssppApiFK;
         [ForeignKey("WsNibssppApiFK")]
         [InverseProperty("WsSynenexAccountBalanceWsNibssppApiFKs")]
-        public virtual WsNibssppApi WsNibssppApiWsNibssppApiFK { get { if (WsNibssppApiFK < 1) return null; return _WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK = MyCode.DTO.WsNibssppApi_X(OTWB.B( 1008845) + WsNibssppApiFK.ToString())[0]); } }
+        public virtual WsNibssppApi WsNibssppApiWsNibssppApiFK { get { if (WsNibssppApiFK < 1) return null; return _WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X(OTWB.B( 1008845) + WsNibssppApiFK.ToString())[0]); } }
         private WsSynenexChannelCode _WsSynenexChannelCodeWsSynenexChannelCodeFK;
         [ForeignKey("WsSynenexChannelCodeFK")]
         [InverseProperty("WsSynenexAccountBalanceWsSynenexChannelCodeFKs")]
-        public virtual WsSynenexChannelCode WsSynenexChannelCodeWsSynenexChannelCodeFK { get { if (WsSynenexChannelCodeFK == null) return null; return _WsSynenexChannelCodeWsSynenexChannelCodeFK ?? (_WsSynenexChannelCodeWsSynenexChannelCodeFK = MyCode.DTO.WsSynenexChannelCode_X(OTWB.B( 1108363) + WsSynenexChannelCodeFK.ToString())[0]); } }
+        public virtual WsSynenexChannelCode WsSynenexChannelCodeWsSynenexChannelCodeFK { get { if (WsSynenexChannelCodeFK == null) return null; return _WsSynenexChannelCodeWsSynenexChannelCodeFK ?? (_WsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X(OTWB.B( 1108363) + WsSynenexChannelCodeFK.ToString())[0]); } }
         #endregion
 
         #region Static Search Methods
@@ -99,5 +99,23 @@ namespace ErpWeb.Services.Models
             return OTWB.B( 5722) + SysDataSP + OTWB.B( 16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B( 1525)) + OTWB.B( 16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B( 1525)) + OTWB.B( 16427) + MyCode.Utils.valNull(search) + OTWB.B( 16597) + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public string HashedPassword { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? NumberOfRecords { get; set; }
+        public DateTime RequestDate { get; set; }
+        public string RequestID { get; set; }
+        public string ResponseCode { get; set; }
+        public DateTime? ResponseDate { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string Username { get; set; }
+        public int WsNibssppApiFK { get; set; }
+        public int? WsSynenexChannelCodeFK { get; set; }
     }
 }

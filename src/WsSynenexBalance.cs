@@ -104,5 +104,26 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "") => "~" + SysDataSP + "LST" + $"?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $"&SessionDownloadID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&search={Utils.valNull(search)}" + $"&rowLast={id}";
 		public static string RowPrevious(int id, string search = "") => "~" + SysDataSP + "LST" + $"?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $"&SessionDownloadID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&search={Utils.valNull(search)}" + $"&rowPrevious={id}";
 		public static string RowNext(int id, string search = "") => "~" + SysDataSP + "LST" + $"?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $"&SessionDownloadID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&search={Utils.valNull(search)}" + $"&rowNext={id}";
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string AccountName { get; set; }
+		public string AccountNumber { get; set; }
+		public DateTime BalanceDate { get; set; }
+		public string BankSortCode { get; set; }
+		public string ClientId { get; set; }
+		public decimal? CrAmount { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int CustomerBankAccountFK { get; set; }
+		public DateTime? DateStamp { get; set; }
+		public decimal? DrAmount { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Reason { get; set; }
+		public string Status { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int WsNibssppApiFK { get; set; }
 	}
 }

@@ -330,6 +330,28 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime Birthdate { get; set; }
+        public string Bvn { get; set; }
+        public string ClientId { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public string Firstname { get; set; }
+        public string HomeAddress { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? NoncorporateFK { get; set; }
+        public string Othernames { get; set; }
+        public string Phonenumber { get; set; }
+        public string Reason { get; set; }
+        public string Sex { get; set; }
+        public string Status { get; set; }
+        public string Surname { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsNibssppApiFK { get; set; }
     }
 
     /// <summary>

@@ -164,5 +164,28 @@ namespace ErpWeb.Services.Models
         {
             return ("" + SysDataSP + "_Browse @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@Direction=next,@RefferenceEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CurrencyFK { get; set; }
+        public string Display { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime? LastStatusCheckDate { get; set; }
+        public string Narration { get; set; }
+        public int PayingCustomerFK { get; set; }
+        public int? PaymentMethodFK { get; set; }
+        public string PaymentStatus { get; set; }
+        public string PaymentStatusRef { get; set; }
+        public string ResponseCode { get; set; }
+        public string ResponseDescription { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public decimal TransAmount { get; set; }
+        public DateTime TransDate { get; set; }
+        public string TransRef { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsSynenexCppMerchantFK { get; set; }
     }
 }

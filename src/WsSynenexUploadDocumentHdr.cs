@@ -348,6 +348,27 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ClientId { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CustomerMandateFK { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public int EntryID { get; set; }
+        public string HashValue { get; set; }
+        public int? IcePaymentFK { get; set; }
+        public int? IppFundingAccountFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string ScheduleId { get; set; }
+        public int SenderFK { get; set; }
+        public string SenderId { get; set; }
+        public string SenderName { get; set; }
+        public string Status { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsNibssppApiFK { get; set; }
     }
 
 

@@ -157,5 +157,26 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal AmountPayable { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Description { get; set; }
+        public string DocumentNumber { get; set; }
+        public int EntryID { get; set; }
+        public string ErrorReason { get; set; }
+        public DateTime? InvoiceDate { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Narration { get; set; }
+        public string Status { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TransactionId { get; set; }
+        public string URL { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int VendorFK { get; set; }
+        public string VendorName { get; set; }
+        public int WsSynenexUploadDocumentHdrFK { get; set; }
     }
 }

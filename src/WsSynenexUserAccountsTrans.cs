@@ -196,6 +196,15 @@ namespace ErpWeb.Services.Models
                 "&search=" + Utils.valNull(search) + "" +
                 "&RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -265,5 +274,15 @@ namespace ErpWeb.Services.Models
                 "" + (CustomerBankAccountFK_2 == null ? "" : "&CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true) + "") +
                 "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountName_1 { get; set; }
+        public string AccountNumber_1 { get; set; }
+        public int? CustomerBankAccountFK_1 { get; set; }
+        public int? CustomerBankAccountFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string InstitutionCode_1 { get; set; }
+        public int? WsSynenexUserAccountsFK_1 { get; set; }
+        public int? WsSynenexUserAccountsFK_2 { get; set; }
     }
 }

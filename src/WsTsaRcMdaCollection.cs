@@ -146,6 +146,22 @@ namespace ErpWeb.Services.Models
                        ",@Search=" + Utils.valNull(search) +
                        ",@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 	    }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public int BillItemFK { get; set; }
+        public string CollectionCode { get; set; }
+        public int CollectionTypeFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public decimal? Fee { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsReversible { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsTsaRcMdaListFK { get; set; }
     }
         
  

@@ -203,6 +203,27 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"exec {SysDataSP} 'RowNext', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}	// RowNext
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string Bearer { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CustomerMandateFK { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public string EncryptedPassword { get; set; }
+		public int EntryID { get; set; }
+		public int? IceCheckFK { get; set; }
+		public int? IcePaymentFK { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public string LoginUser { get; set; }
+		public int? PaymentGatewayFK { get; set; }
+		public string RX { get; set; }
+		public string ResponseCode { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int WsTsaRcAPIFK { get; set; }
 	}	// class WsTsaRcRequest
 	
 	public partial class WsTsaRcRequest_Search

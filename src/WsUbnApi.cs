@@ -207,5 +207,12 @@ namespace ErpWeb.Services.Models {
         [JsonProperty(PropertyName = "HttpResponseEndPoint")]
         public string HttpResponseEndPoint { get; set; }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

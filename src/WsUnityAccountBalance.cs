@@ -186,6 +186,15 @@ get { return "SELECT *, {BeforeUpdate: AC_Click|AddOns/mdlGlWsUnityAccountBalanc
 		public static string RowNext(int id, string search = "") {
 			return "Exec " + SysDataSP + ".WsUnityAccountBalance_All @EntryID= " + GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + valNull(search) + ", @rowNext=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	
 	public partial class WsUnityAccountBalance_Search {

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         #endregion // ToString
 
         #region "Navigation"
-        public async virtual Task<ICollection<WsUnityAccountStmtTrans>> WsUnityAccountStmtTransWsUnityAccountStmtFKs(string sqlFilter = "") { return await ErpWeb.Services.MyCode.DTO.WsUnityAccountStmtTrans_Select("WsUnityAccountStmtFK=" + this.EntryID.ToString() + sqlFilter); }
+        public async virtual Task<ICollection<WsUnityAccountStmtTrans>> WsUnityAccountStmtTransWsUnityAccountStmtFKs(string sqlFilter = "") { return await ErpWeb.Services.Models.DTO.WsUnityAccountStmtTrans_Select("WsUnityAccountStmtFK=" + this.EntryID.ToString() + sqlFilter); }
         #endregion // Navigation        
 
         #region "Joins"
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsUnityAccountStmtWsUnityApiFKs")]
         public virtual WsUnityApi WsUnityApiWsUnityApiFK
         { // variável privada para as constantes serem guardadas. Guarda objeto mantido pelo 'get'
-            get { return WsUnityApiFK < 1 ? null : _WsUnityApiWsUnityApiFK ?? (_WsUnityApiWsUnityApiFK = ErpWeb.Services.MyCode.DTO.WsUnityApi_X("EntryID=" + this.WsUnityApiFK.ToString())[0]); }
+            get { return WsUnityApiFK < 1 ? null : _WsUnityApiWsUnityApiFK ?? (_WsUnityApiWsUnityApiFK = ErpWeb.Services.Models.DTO.WsUnityApi_X("EntryID=" + this.WsUnityApiFK.ToString())[0]); }
         }
         private WsUnityApi _WsUnityApiWsUnityApiFK = null;
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsUnityAccountStmtCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         { // variável privada para as constantes serem guardadas. Guarda objeto mantido pelo 'get'
-            get { return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = ErpWeb.Services.MyCode.DTO.CustomerBankAccount_X("EntryID=" + this.CustomerBankAccountFK.ToString())[0]); }
+            get { return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("EntryID=" + this.CustomerBankAccountFK.ToString())[0]); }
         }
         private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK = null;
 
@@ -145,6 +145,15 @@ namespace ErpWeb.Services.Models
             return "EXECUTE " + SysDataSP + ",0,'" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ",null,null,null,null," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion // Geração de SQLs de SysData
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class WsUnityAccountStmt_Search

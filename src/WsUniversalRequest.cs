@@ -156,5 +156,26 @@ namespace ErpWeb.Services.Models
 
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccessToken { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string EncryptedPassword { get; set; }
+        public int EntryID { get; set; }
+        public string Error { get; set; }
+        public string ErrorDescription { get; set; }
+        public DateTime? Expires { get; set; }
+        public string ExpiresIn { get; set; }
+        public string GrantType { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime? Issued { get; set; }
+        public string MerchantCode { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TokenType { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string UserName { get; set; }
+        public int WsUniversalAPIFK { get; set; }
     }
 }

@@ -198,6 +198,28 @@ namespace ErpWeb.Services.Models
         { return "EXEC " + _sysDataSP + " 'NEXT', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture); }
 
         #endregion WsZbCibUploadService SP value Lists
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string CompanyCode { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CustomerMandateFK { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public int EntryID { get; set; }
+        public int? IcePaymentFK { get; set; }
+        public int? IppFundingAccountFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Password { get; set; }
+        public int SenderFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public short? TotalFailed { get; set; }
+        public short? TotalProcessed { get; set; }
+        public short? TotalRecordReceived { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public bool UseSingleDebitMultipleCredit { get; set; }
+        public string UserID { get; set; }
+        public int WsZbApiFK { get; set; }
     }
 
     public partial class WsZbCibUploadService_Search

@@ -114,5 +114,26 @@ namespace ErpWeb.Services.Models
         /// Fetches the next item
         /// </summary>
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'WsZbCibUploadServiceTrans','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "','ROW_NEXT','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public string BeneficiaryAccount { get; set; }
+        public string BeneficiaryBankCode { get; set; }
+        public int BeneficiaryFK { get; set; }
+        public string BeneficiaryName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DebitAccount { get; set; }
+        public string DebitCurrency { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime Payment_Due_Date { get; set; }
+        public string ResponseCode { get; set; }
+        public string ResponseDescription { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TransactionRef { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WsZbCibUploadServiceFK { get; set; }
     }
 }

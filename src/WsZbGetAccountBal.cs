@@ -299,6 +299,32 @@ namespace ErpWeb.Services.Models
                    "' , '" + Utils.valNull(search).Replace("'", "''") + @"' 
 				,1,1,0,0," + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountNumber { get; set; }
+        public string BatchId { get; set; }
+        public decimal? CrAvailableBalance { get; set; }
+        public decimal? CrCurrentBalance { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CustomerID { get; set; }
+        public int? CustomerMandateFK { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public decimal? DrAvailableBalance { get; set; }
+        public decimal? DrCurrentBalance { get; set; }
+        public int EntryID { get; set; }
+        public int? IppFundingAccountFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Password { get; set; }
+        public DateTime RequestDate { get; set; }
+        public string ResponseCode { get; set; }
+        public string ResponseDescription { get; set; }
+        public int SenderFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string Username { get; set; }
+        public int WsZbApiFK { get; set; }
     }
     #endregion
 }

@@ -105,6 +105,30 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + Utils.valNull(search) + "', 'RowLast', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + Utils.valNull(search) + "', 'RowPrevious', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + Utils.valNull(search) + "', 'RowNext', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string AccountNumber { get; set; }
+		public string BatchId { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int CustomerBankAccountFK { get; set; }
+		public string CustomerID { get; set; }
+		public int? CustomerMandateFK { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public int EntryID { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Password { get; set; }
+		public DateTime RequestDate { get; set; }
+		public string ResponseCode { get; set; }
+		public string ResponseDesc { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string Username { get; set; }
+		public int WsZbApiFK { get; set; }
+		public DateTime fromTransactionDate { get; set; }
+		public DateTime toTransactionDate { get; set; }
 	}
 
 	public partial class WsZbGetStatement_Search

@@ -251,6 +251,34 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string BulkDebitReference { get; set; }
+        public string CompanyCode { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CustomerMandateFK { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public int EntryID { get; set; }
+        public string HashValue { get; set; }
+        public int? IcePaymentFK { get; set; }
+        public int? IppFundingAccountFK { get; set; }
+        public bool IsAsynch { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsUseSingleDebitMultiplecredit { get; set; }
+        public string Password { get; set; }
+        public string ResponseCode { get; set; }
+        public string ResponseDescription { get; set; }
+        public int SenderFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public decimal? TotalFailed { get; set; }
+        public decimal? TotalProcessed { get; set; }
+        public decimal? TotalRecordReceived { get; set; }
+        public string TransactionId { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string UserID { get; set; }
+        public int WsZbApiFK { get; set; }
     }
 
 }

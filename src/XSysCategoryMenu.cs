@@ -142,5 +142,19 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Json='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @CMD='Next', @CurrentRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ACLRoleFK { get; set; }
+        public string ActionName { get; set; }
+        public int CategoryFK { get; set; }
+        public string ControllerName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string MenuName { get; set; }
+        public int? ObjectMenuFK { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -27,8 +27,8 @@ namespace ErpWeb.Services.Models
             // The session ID is appended after a bare '&' with no key name, the same as in the
             // other query builders.
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
-          ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "&" +
-          ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")+
+          ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
+          ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+
              (EntryID_1 == null ? "" : "&EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : "&EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (Hospital_1 == null ? "": "&Hospital_1=" + ErpWeb.Services.MyCode.Utils.valNull(Hospital_1.ToString(), true)) +
@@ -71,8 +71,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
-          ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.UserEntryID, "0") + "&" +
-          ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.MyCode.Sessions.SessionID, "0")+
+          ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
+          ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+
              (EntryID_1 == null ? "" : "&EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : "&EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (DeathsFK_1 == null ? "": "&DeathsFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(DeathsFK_1.ToString(), true)) +

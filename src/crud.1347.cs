@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Multiple Records</returns>
         public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans()
         {
-            SqlDataReader Dr = await LoadData(WsBrarerexAccountStmtTrans.ALL("", 1, 25));
+            SqlDataReader Dr = await LoadData(Models.WsBrarerexAccountStmtTrans.ALL("", 1, 25));
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }
 
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Multiple Records</returns>
         public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string pWhereCondition, int pFrom, int pTo)
         {
-            SqlDataReader Dr = await LoadData(WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo));
+            SqlDataReader Dr = await LoadData(Models.WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo));
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }
 
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Multiple Records</returns>
         public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string pWhereCondition, string pColumn, int pValue, int pFrom, int pTo)
         {
-            SqlDataReader Dr = await LoadData(WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo) + "" + pColumn + "" + pValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader Dr = await LoadData(Models.WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo) + "" + pColumn + "" + pValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }
 
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Multiple Records</returns>
         public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string pWhereCondition, int pFrom, int pTo, string pSuffix)
         {
-            SqlDataReader Dr = await LoadData(WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo) + pSuffix);
+            SqlDataReader Dr = await LoadData(Models.WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo) + pSuffix);
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }
 

@@ -140,8 +140,8 @@ namespace ErpWeb.Services.Models
         {
             string _SQL = "";
             _SQL = "EXEC " + _SysDataSP + " "
-                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + ", @xSearch='" + MyCode.Utils.valNull(search) + "'"
                     + ", @xPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                     + ", @xPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -152,8 +152,8 @@ namespace ErpWeb.Services.Models
         {            
             string _SQL = "";
             _SQL = "EXEC " + _SysDataSP + " "
-                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + ", @xSearch='" + MyCode.Utils.valNull(search) + "'"
                     + ", @xGetFirst=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
@@ -163,8 +163,8 @@ namespace ErpWeb.Services.Models
         {
             string _SQL = "";
             _SQL = "EXEC " + _SysDataSP + " "
-                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + ", @xSearch='" + MyCode.Utils.valNull(search) + "'"
                     + ", @xGetLast=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
@@ -174,8 +174,8 @@ namespace ErpWeb.Services.Models
         {
             string _SQL = "";
             _SQL = "EXEC " + _SysDataSP + " "
-                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + ", @xSearch='" + MyCode.Utils.valNull(search) + "'"
                     + ", @xGetPrevious=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
@@ -185,8 +185,8 @@ namespace ErpWeb.Services.Models
         {
             string _SQL = "";            
             _SQL = "EXEC " + _SysDataSP + " "
-                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + ", @xSearch='" + MyCode.Utils.valNull(search) + "'"
                     + ", @xGetNext=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
@@ -237,8 +237,8 @@ namespace ErpWeb.Services.Models
         {
             string _SQL = "";
             _SQL = "EXEC " + _SysDataSP + " "
-                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(MyCode.Sessions.SessionID)
+                    + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + (this.EntryID_1 == null ? "" : ", @xFilter_EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
                     + (this.EntryID_2 == null ? "" : ", @xFilter_EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
                     + (this.Id_1 == null ? "" : ", @xFilter_Id_1=" + MyCode.Utils.valNull(this.Id_1.ToString(), true))

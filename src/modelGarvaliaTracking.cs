@@ -133,6 +133,15 @@ namespace ErpWeb.Services.Models
         {
 			return "EXEC " + SysDataSP + " @Gateway=1711,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }   // End Class  
 	
 	///<summary>Search Object</summary>

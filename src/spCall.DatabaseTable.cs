@@ -84,6 +84,16 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @Next_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
+        public string VehicleAttachmentTypeName { get; set; }
     }
 
 
@@ -96,6 +106,11 @@ namespace ErpWeb.Services.Models
                 + "exec " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID), (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)), (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)), (VehicleAttachmentTypeName_1 == null ? "" : ", @VehicleAttachmentTypeName_1 = " + MyCode.Utils.valNull(VehicleAttachmentTypeName_1, false)), (!IsRequired_1.HasValue ? "" : ", @IsRequired_1 = " + MyCode.Utils.valNull(IsRequired_1.ToString(), true)), "")
 ;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string VehicleAttachmentTypeName_1 { get; set; }
     }
 
 }

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
 #pragma warning disable 8603
 
-            return ErpWeb.Services.MyCode.DTO.BillingServiceAttachment_X($"AttachmentType = {this.EntryID}" + sqlFilter);
+            return ErpWeb.Services.Models.DTO.BillingServiceAttachment_X($"AttachmentType = {this.EntryID}" + sqlFilter);
 
 #pragma warning restore 8603
         }

@@ -118,6 +118,15 @@ namespace ErpWeb.Services.Models
 
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ContractAwardTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     
@@ -168,5 +177,9 @@ namespace ErpWeb.Services.Models
 
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ContractAwardTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

@@ -162,5 +162,16 @@ SELECT VTbl.*
         }
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Description { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string ProductName { get; set; }
+        public string SKU { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

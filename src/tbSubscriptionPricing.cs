@@ -160,6 +160,25 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + MyCode.Utils.valNull(search) + ", @pageNo=-4, @entryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal Amount { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CurrencyFK { get; set; }
+		public int EntryID { get; set; }
+		public bool IsAnnual { get; set; }
+		public bool IsArrears { get; set; }
+		public bool IsDaily { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsHourly { get; set; }
+		public bool IsMonthly { get; set; }
+		public bool IsQuarterly { get; set; }
+		public int? PostingChartFK { get; set; }
+		public int SubscriptionServiceFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class SubscriptionPricing_Search

@@ -137,6 +137,16 @@ namespace ErpWeb.Services.Models
         public static String RowLast(int id, String search = "") { return $"EXEC {WsBankApi.SysDataSP} @UserEntryID='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}', @SessionID='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}', @Search='{ErpWeb.Services.MyCode.Utils.valNull(search)}', @OtherKeyValues=-1, @RelatedID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; } // return last record
         public static String RowPrevious(int id, String search = "") { return $"EXEC {WsBankApi.SysDataSP} @UserEntryID='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}', @SessionID='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}', @Search='{ErpWeb.Services.MyCode.Utils.valNull(search)}', @OtherKeyValues=2, @RelatedID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; } // return previous record
         public static String RowNext(int id, String search = "") { return $"EXEC {WsBankApi.SysDataSP} @UserEntryID='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}', @SessionID='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}', @Search='{ErpWeb.Services.MyCode.Utils.valNull(search)}', @OtherKeyValues=-2, @RelatedID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; } // return next record
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     /// <summary>

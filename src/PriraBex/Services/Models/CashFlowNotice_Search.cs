@@ -55,6 +55,29 @@ namespace PriraBex.Services.Models
             return search;
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CashFlowFK_1 { get; set; }
+        public int? CashFlowFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public System.DateTime? NotifyAppToBenefDate_1 { get; set; }
+        public System.DateTime? NotifyAppToBenefDate_2 { get; set; }
+        public System.DateTime? NotifyAppToPayerDate_1 { get; set; }
+        public System.DateTime? NotifyAppToPayerDate_2 { get; set; }
+        public System.DateTime? NotifyAppToReceiverDate_1 { get; set; }
+        public System.DateTime? NotifyAppToReceiverDate_2 { get; set; }
+        public System.DateTime? NotifyEmailToBenefDate_1 { get; set; }
+        public System.DateTime? NotifyEmailToBenefDate_2 { get; set; }
+        public System.DateTime? NotifyEmailToPayerDate_1 { get; set; }
+        public System.DateTime? NotifyEmailToPayerDate_2 { get; set; }
+        public System.DateTime? NotifyEmailToReceiverDate_1 { get; set; }
+        public System.DateTime? NotifyEmailToReceiverDate_2 { get; set; }
+        public System.DateTime? NotifySmsToBenefDate_1 { get; set; }
+        public System.DateTime? NotifySmsToBenefDate_2 { get; set; }
+        public System.DateTime? NotifySmsToPayerDate_1 { get; set; }
+        public System.DateTime? NotifySmsToPayerDate_2 { get; set; }
+        public System.DateTime? NotifySmsToReceiverDate_1 { get; set; }
+        public System.DateTime? NotifySmsToReceiverDate_2 { get; set; }
     }
 
 }

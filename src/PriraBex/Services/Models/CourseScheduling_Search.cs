@@ -120,22 +120,22 @@ namespace PriraBex.Services.Models
             // the text ends in ", @EntryID_1  =" followed by valNull's result for "5". Dates go
             // through ToDateString and call valNull without the true flag that the other values
             // pass.
-            return "DECLARE @spp sql_variant; Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",  " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
-                    (EntryID_1 == null ? "" : ", @EntryID_1  =" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
- (EntryID_2 == null ? "" : ", @EntryID_2  =" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
- (CourseFK_1 == null ? "" : ", @CourseFK_1  =" + MyCode.Utils.valNull(CourseFK_1.ToString(), true)) +
- (CourseFK_2 == null ? "" : ", @CourseFK_2  =" + MyCode.Utils.valNull(CourseFK_2.ToString(), true)) +
- (CourseVenueFK_1 == null ? "" : ", @CourseVenueFK_1  =" + MyCode.Utils.valNull(CourseVenueFK_1.ToString(), true)) +
- (CourseVenueFK_2 == null ? "" : ", @CourseVenueFK_2  =" + MyCode.Utils.valNull(CourseVenueFK_2.ToString(), true)) +
- (StartDate_1 == null ? "" : ", @StartDate_1  =" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1)))  +
- (StartDate_2 == null ? "" : ", @StartDate_2  =" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2))) +
- (DurationInHours_1 == null ? "" : ", @DurationInHours_1  =" + MyCode.Utils.valNull(DurationInHours_1.ToString(), true)) +
- (DurationInHours_2 == null ? "" : ", @DurationInHours_2  =" + MyCode.Utils.valNull(DurationInHours_2.ToString(), true)) +
- (IsRegistrationRequired_1 == null ? "" : ", @IsRegistrationRequired_1  =" + MyCode.Utils.valNull(IsRegistrationRequired_1.ToString(), true)) +
- (IsAutoRemind_1 == null ? "" : ", @IsAutoRemind_1  =" + MyCode.Utils.valNull(IsAutoRemind_1.ToString(), true)) +
- (IsAutoRenew_1 == null ? "" : ", @IsAutoRenew_1  =" + MyCode.Utils.valNull(IsAutoRenew_1.ToString(), true)) +
- (ParticipantFee_1 == null ? "" : ", @ParticipantFee_1  =" + MyCode.Utils.valNull(ParticipantFee_1.ToString(), true)) +
- (ParticipantFee_2 == null ? "" : ", @ParticipantFee_2  =" + MyCode.Utils.valNull(ParticipantFee_2.ToString(), true));
+            return "DECLARE @spp sql_variant; Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",  " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    (EntryID_1 == null ? "" : ", @EntryID_1  =" + Utils.valNull(EntryID_1.ToString(), true)) +
+ (EntryID_2 == null ? "" : ", @EntryID_2  =" + Utils.valNull(EntryID_2.ToString(), true)) +
+ (CourseFK_1 == null ? "" : ", @CourseFK_1  =" + Utils.valNull(CourseFK_1.ToString(), true)) +
+ (CourseFK_2 == null ? "" : ", @CourseFK_2  =" + Utils.valNull(CourseFK_2.ToString(), true)) +
+ (CourseVenueFK_1 == null ? "" : ", @CourseVenueFK_1  =" + Utils.valNull(CourseVenueFK_1.ToString(), true)) +
+ (CourseVenueFK_2 == null ? "" : ", @CourseVenueFK_2  =" + Utils.valNull(CourseVenueFK_2.ToString(), true)) +
+ (StartDate_1 == null ? "" : ", @StartDate_1  =" + Utils.valNull(Utils.ToDateString(StartDate_1)))  +
+ (StartDate_2 == null ? "" : ", @StartDate_2  =" + Utils.valNull(Utils.ToDateString(StartDate_2))) +
+ (DurationInHours_1 == null ? "" : ", @DurationInHours_1  =" + Utils.valNull(DurationInHours_1.ToString(), true)) +
+ (DurationInHours_2 == null ? "" : ", @DurationInHours_2  =" + Utils.valNull(DurationInHours_2.ToString(), true)) +
+ (IsRegistrationRequired_1 == null ? "" : ", @IsRegistrationRequired_1  =" + Utils.valNull(IsRegistrationRequired_1.ToString(), true)) +
+ (IsAutoRemind_1 == null ? "" : ", @IsAutoRemind_1  =" + Utils.valNull(IsAutoRemind_1.ToString(), true)) +
+ (IsAutoRenew_1 == null ? "" : ", @IsAutoRenew_1  =" + Utils.valNull(IsAutoRenew_1.ToString(), true)) +
+ (ParticipantFee_1 == null ? "" : ", @ParticipantFee_1  =" + Utils.valNull(ParticipantFee_1.ToString(), true)) +
+ (ParticipantFee_2 == null ? "" : ", @ParticipantFee_2  =" + Utils.valNull(ParticipantFee_2.ToString(), true));
         }
 	}
 }

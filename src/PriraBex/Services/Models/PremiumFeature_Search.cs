@@ -31,5 +31,9 @@ namespace PriraBex.Services.Models
             return search;
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string PremiumFeatureName_1 { get; set; }
     }
 }

@@ -38,22 +38,22 @@ namespace PriraBex.Services.Models {
 
 			string sSql = "EXEC "
 				+ SysDataSP
-				+ " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-				+ (this.EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
-				+ (this.EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
-				+ (this.SchoolFK_1 == null ? "" : ", @SchoolFK_1 = " + MyCode.Utils.valNull(this.SchoolFK_1.ToString(), true))
-				+ (this.SchoolFK_2 == null ? "" : ", @SchoolFK_2 = " + MyCode.Utils.valNull(this.SchoolFK_2.ToString(), true))
-				+ (this.ActivityFK_1 == null ? "" : ", @ActivityFK_1 = " + MyCode.Utils.valNull(this.ActivityFK_1.ToString(), true))
-				+ (this.ActivityFK_2 == null ? "" : ", @ActivityFK_2 = " + MyCode.Utils.valNull(this.ActivityFK_2.ToString(), true))
-				+ (this.Capacity_1 == null ? "" : ", @Capacity_1 = " + MyCode.Utils.valNull(this.Capacity_1.ToString(), true))
-				+ (this.Capacity_2 == null ? "" : ", @Capacity_2 = " + MyCode.Utils.valNull(this.Capacity_2.ToString(), true))
-				+ (this.DateSupplied_1 == null ? "" : ", @DateSupplied_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.DateSupplied_1)))
-				+ (this.DateSupplied_2 == null ? "" : ", @DateSupplied_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.DateSupplied_2)))
-				+ (this.DateRemoved_1 == null ? "" : ", @DateRemoved_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.DateRemoved_1)))
-				+ (this.DateRemoved_2 == null ? "" : ", @DateRemoved_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.DateRemoved_2)))
-				+ (this.Notes_1 == null ? "" : ", @Notes_1 = " + MyCode.Utils.valNull(this.Notes_1))
-				+ (this.SerialNo_1 == null ? "" : ", @SerialNo_1 = " + MyCode.Utils.valNull(this.SerialNo_1))
+				+ " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
+				+ ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ (this.EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true))
+				+ (this.EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))
+				+ (this.SchoolFK_1 == null ? "" : ", @SchoolFK_1 = " + Utils.valNull(this.SchoolFK_1.ToString(), true))
+				+ (this.SchoolFK_2 == null ? "" : ", @SchoolFK_2 = " + Utils.valNull(this.SchoolFK_2.ToString(), true))
+				+ (this.ActivityFK_1 == null ? "" : ", @ActivityFK_1 = " + Utils.valNull(this.ActivityFK_1.ToString(), true))
+				+ (this.ActivityFK_2 == null ? "" : ", @ActivityFK_2 = " + Utils.valNull(this.ActivityFK_2.ToString(), true))
+				+ (this.Capacity_1 == null ? "" : ", @Capacity_1 = " + Utils.valNull(this.Capacity_1.ToString(), true))
+				+ (this.Capacity_2 == null ? "" : ", @Capacity_2 = " + Utils.valNull(this.Capacity_2.ToString(), true))
+				+ (this.DateSupplied_1 == null ? "" : ", @DateSupplied_1 = " + Utils.valNull(Utils.ToDateString(this.DateSupplied_1)))
+				+ (this.DateSupplied_2 == null ? "" : ", @DateSupplied_2 = " + Utils.valNull(Utils.ToDateString(this.DateSupplied_2)))
+				+ (this.DateRemoved_1 == null ? "" : ", @DateRemoved_1 = " + Utils.valNull(Utils.ToDateString(this.DateRemoved_1)))
+				+ (this.DateRemoved_2 == null ? "" : ", @DateRemoved_2 = " + Utils.valNull(Utils.ToDateString(this.DateRemoved_2)))
+				+ (this.Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(this.Notes_1))
+				+ (this.SerialNo_1 == null ? "" : ", @SerialNo_1 = " + Utils.valNull(this.SerialNo_1))
 			;
 			return sSql;
 		}
