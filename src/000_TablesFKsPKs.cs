@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @next=1, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endregion
+        public int? PlateNumber { get; set; }
     }
 
     public partial class DealerPlateNumber_Search

@@ -158,6 +158,17 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+		public int BillingServiceFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public decimal DiscountAmount { get; set; }
+		public int? DiscountTypeFK { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	#endregion
 }

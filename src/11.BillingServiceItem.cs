@@ -159,6 +159,18 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+		public int BillItemFK { get; set; }
+		public int BillingServiceFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? Quantity { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public decimal? UnitPrice { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	#endregion
 }

@@ -25,5 +25,9 @@ namespace ErpWeb.Services.Models
 				+ ((HotelRoomCategoryAttachmentTypeName_1 == null) ? "" : ", @HotelRoomCategoryAttachmentTypeName_1=" + Utils.valNull(HotelRoomCategoryAttachmentTypeName_1, false))
 				+ ((!IsRequired_1.HasValue) ? "" : ", @IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
 		}
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string HotelRoomCategoryAttachmentTypeName_1 { get; set; }
+        public bool? IsRequired_1 { get; set; }
     }
 }

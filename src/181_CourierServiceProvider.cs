@@ -77,6 +77,19 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id,string search="") => A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+Utils.GetSessionValue(Sessions.UserEntryID,A.OTWB.B(1525))+A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID,A.OTWB.B(1525))+A.OTWB.B(16427)+Utils.valNull(search)+A.OTWB.B(16597)+id.ToString(CultureInfo.InvariantCulture);
 		#endregion Static
 
+		public int? CourierCustomerFK { get; set; }
+		public int CoverageTownFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CustomerFK { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string Url { get; set; }
 	}
 	/// <summary>
 	/// For Search

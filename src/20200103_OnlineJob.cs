@@ -95,6 +95,14 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int? DiagnosisFK_1 { get { return _DiagnosisFK_1; } set { _DiagnosisFK_1 = value; } }
+        public int? DiagnosisFK_2 { get { return _DiagnosisFK_2; } set { _DiagnosisFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? MedicalDeviceFK_1 { get { return _MedicalDeviceFK_1; } set { _MedicalDeviceFK_1 = value; } }
+        public int? MedicalDeviceFK_2 { get { return _MedicalDeviceFK_2; } set { _MedicalDeviceFK_2 = value; } }
+        public int? MedicalHospitalFK_1 { get { return _MedicalHospitalFK_1; } set { _MedicalHospitalFK_1 = value; } }
+        public int? MedicalHospitalFK_2 { get { return _MedicalHospitalFK_2; } set { _MedicalHospitalFK_2 = value; } }
     }
 
     [System.ComponentModel.DataAnnotations.Schema.Table("tbOnlineJob", Schema = "dbo")]
@@ -511,6 +519,36 @@ namespace ErpWeb.Services.Models
 
 
         #endregion
+        public int? ApplicationFormFK { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        public DateTime DateApplied { get; set; }
+        public DateTime DateOfferAccepted { get { return _DateOfferAccepted; } set { _DateOfferAccepted = value; } }
+        public DateTime? DatePlaced { get; set; }
+        public int? DepartmentFK { get { return _DepartmentFK; } set { _DepartmentFK = value; } }
+        public int? EmployeeAgencyFK { get { return _EmployeeAgencyFK; } set { _EmployeeAgencyFK = value; } }
+        public int EmployeeFK { get { return _EmployeeFK; } set { _EmployeeFK = value; } }
+        public int? EmployeeRankFK { get { return _EmployeeRankFK; } set { _EmployeeRankFK = value; } }
+        public DateTime? EndDate { get { return _EndDate; } set { _EndDate = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int? ExpectedDurationDays { get { return _ExpectedDurationDays; } set { _ExpectedDurationDays = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsPlaced { get; set; }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int? OrganizationUnitFK { get; set; }
+        public int? OrganizationUnitOrganizationUnitFK { get; set; }
+        public string Remarks { get; set; }
+        public int ReportingFrequencyFK { get { return _ReportingFrequencyFK; } set { _ReportingFrequencyFK = value; } }
+        public decimal Salary { get { return _Salary; } set { _Salary = value; } }
+        public int SalaryFrequencyFK { get { return _SalaryFrequencyFK; } set { _SalaryFrequencyFK = value; } }
+        public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public long UserFK { get; set; }
+        public int VacancyFK { get { return _VacancyFK; } set { _VacancyFK = value; } }
     }
 }
 

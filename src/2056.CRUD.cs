@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             string keyFilter = "";
             string value = "";
             string oldValue = "";
-            RewardPointExchange current = await CRUD.A(entity);
+            RewardPointExchange current = await CRUD.CheckRewardPointExchangeAccess(entity);
             value = MyCode.Utils.valNull(entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             keyFilter = keyFilter + OTWB.B(1492638) + value;
             value = MyCode.Utils.valNull(entity.RewardPoints.ToString(CultureInfo.InvariantCulture), true);
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             return DTO.RewardPointExchange(sqlRes);
         }
 
-        public async static System.Threading.Tasks.Task<RewardPointEarned> A(RewardPointEarned entity)
+        public async static System.Threading.Tasks.Task<RewardPointEarned> RewardPointEarnedCheck(RewardPointEarned entity)
         {
             List<RewardPointEarned> entries = await RewardPointEarned(entity.EntryID);
             if (entries == null || entries.Count != 1) throw new Exception(OTWB.B(1492669));

@@ -231,5 +231,6 @@ namespace ErpWeb.Services.Models
                     "@ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" + "";
         }
 #endregion
+        public static string SysDataSP { get; set; }
     }
 }

@@ -100,6 +100,25 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("PublicEventPermitProcessingActionDurationUnits")]
         [ForeignKey("DurationUnit")]
         public virtual Frequency FrequencyDurationUnit => DurationUnit < 1 ? null : FK_PublicEventPermitProcessingAction_Frequency ?? (FK_PublicEventPermitProcessingAction_Frequency = DTO.Frequency_X(id: DurationUnit.ToString())[0]);
+        public int ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
+        public string ActionRequired { get { return _ActionRequired; } set { _ActionRequired = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int DurationUnit { get { return _DurationUnit; } set { _DurationUnit = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int ExpectedDuration { get { return _ExpectedDuration; } set { _ExpectedDuration = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+        public string Notes { get; set; }
+        public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+        public int ProcessingActionFK { get { return _ProcessingActionFK; } set { _ProcessingActionFK = value; } }
+        public int? PublicEventPermitProcessingFK { get; set; }
+        public int? PublicEventProcessingActionFK { get; set; }
+        public string SortOrder { get { return _SortOrder; } set { _SortOrder = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class PublicEventPermitProcessingAction_Search {

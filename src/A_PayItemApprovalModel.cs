@@ -106,6 +106,18 @@ namespace ErpWeb.Services.Models
 		}
 
 
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EmployeeFK { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? PayItemFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int pMonth { get; set; }
+		public int pYear { get; set; }
 	}
 
 
@@ -233,5 +245,20 @@ namespace ErpWeb.Services.Models
 			return "exec " + CacCapitalAllotmentPayment.SysDataSP + " 4," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) +
 				"," + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public decimal AmountPaid { get; set; }
+		public int CacCapitalAllotmentFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime DatePaid { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsPaidInKind { get; set; }
+		public string NotesOnConsideration { get; set; }
+		public string PaymentRef { get; set; }
+		public int QuantityPaidFor { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

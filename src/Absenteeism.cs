@@ -278,5 +278,6 @@ namespace ErpWeb.Services.Models
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + global::ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
         }
+        public bool IsActive { get; set; }
     }
 }

@@ -76,5 +76,12 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + A.OTWB.B(236424) + ErpWeb.Services.MyCode.Utils.valNull(BankAccountName_1, false) + A.OTWB.B(236471) + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_1.ToString(), true) + A.OTWB.B(236506) + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_2.ToString(), true) + A.OTWB.B(236541) + ErpWeb.Services.MyCode.Utils.valNull(AccountFK_1.ToString(), true) + A.OTWB.B(236576) + ErpWeb.Services.MyCode.Utils.valNull(AccountFK_2.ToString(), true);
         }
+        public int? AccountFK_1 { get; set; }
+        public int? AccountFK_2 { get; set; }
+        public string BankAccountName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? RevenueFK_1 { get; set; }
+        public int? RevenueFK_2 { get; set; }
     }
 }

@@ -52,5 +52,19 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = ""){
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         } 
+        public int AccountChartFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsCreditTax { get; set; }
+        public bool IsDebitTax { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? TaxAuthorityFK { get; set; }
+        public int TaxTypeFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -205,5 +205,30 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', 'AddressBookCustomer_X', @filterWhere = " + Utils.valNull(search) + ",  @utid_row_next= " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public int AddressBuildingFK { get; set; }
+		public int? AddressCountryFK { get; set; }
+		public string AddressLine1 { get; set; }
+		public string AddressLine2 { get; set; }
+		public int? AddressStateFK { get; set; }
+		public int? AddressStreetFK { get; set; }
+		public int? AddressTownFK { get; set; }
+		public int? AddressTypesFK { get; set; }
+		public int? CountryCountryFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public string CustomerAddressFName { get; set; }
+		public int CustomerFK { get; set; }
+		public int EntryID { get; set; }
+		public bool IsActive { get; set; }
+		public bool IsBilling { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsPrimary { get; set; }
+		public bool IsShipping { get; set; }
+		public string Notes { get; set; }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

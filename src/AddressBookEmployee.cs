@@ -217,5 +217,6 @@ namespace ErpWeb.Services.Models
                 ",\"Id\": " + id.ToString(CultureInfo.InvariantCulture)
             );
         }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
 }

@@ -344,5 +344,10 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int? AddressBuildingTypeFK { get; set; }
+        public string Comments { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public int? UseType1FK { get; set; }
+        public int? UseType2FK { get; set; }
     }    
 }

@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
         private string _SysDataSP = "SEL_CalAddressBuilding";
         public  string  SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
+        #if REPEAT // built in Services.Models.Partials.cs
         public string Search()
         {
             return "EXEC " 
@@ -118,5 +119,6 @@ namespace ErpWeb.Services.Models
             + (PlotFK_2  == null?"":(", @PlotFK_2="  + Utils.valNull(PlotFK_2.ToString(), true) )) 
             ;
         }
+        #endif
     }
 }

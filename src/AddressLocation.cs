@@ -1235,5 +1235,36 @@ namespace ErpWeb.Services.Models
       string sql = " Exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchString = " + Utils.valNull(search) + ", @NextIndex = " + id.ToString(CultureInfo.InvariantCulture);
       return sql;
     }
+    public int? AddressBuildingFK { get { return _addressBuildingFK; } set { _addressBuildingFK = value; } }
+    public int AddressCountryFK { get { return _addressCountryFK; } set { _addressCountryFK = value; } }
+    public int? AddressGroupFK { get { return _addressGroupFK; } set { _addressGroupFK = value; } }
+    public int? AddressLgaFK { get { return _addressLgaFK; } set { _addressLgaFK = value; } }
+    public int? AddressStateFK { get { return _addressStateFK; } set { _addressStateFK = value; } }
+    public int AddressStreetFK { get { return _addressStreetFK; } set { _addressStreetFK = value; } }
+    public int? AddressTownFK { get { return _addressTownFK; } set { _addressTownFK = value; } }
+    public int? AddressWardFK { get { return _addressWardFK; } set { _addressWardFK = value; } }
+    public decimal? BuildingFootPrintSquareMeter { get; set; }
+    public string BuildingNameOrNumber { get; set; }
+    public static int ByEntryID { get; set; }
+    public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+    public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+    public int EntryID { get { return _entryID; } set { _entryID = value; } }
+    public string FileRef { get { return _fileRef; } set { _fileRef = value; } }
+    public decimal? FloorAreaSquareMeter { get { return _floorAreaSquareMeter; } set { _floorAreaSquareMeter = value; } }
+    public int? FloorCount { get; set; }
+    public string GoogleStreetName { get { return _googleStreetName; } set { _googleStreetName = value; } }
+    public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
+    public decimal? Lat { get { return _lat; } set { _lat = value; } }
+    public decimal? Lng { get { return _lng; } set { _lng = value; } }
+    public string LocationName { get { return _locationName; } set { _locationName = value; } }
+    public int MainUsage { get { return _mainUsage; } set { _mainUsage = value; } }
+    public int? PlotFK { get { return _plotFK; } set { _plotFK = value; } }
+    public int? PropertyValuationCodeFK { get { return _propertyValuationCodeFK; } set { _propertyValuationCodeFK = value; } }
+    public int StreetNumber { get { return _streetNumber; } set { _streetNumber = value; } }
+    public static string SysDataSP { get; set; }
+    public string SysRef { get { return _sysRef; } set { _sysRef = value; } }
+    public long SysRowVersion { get { return _sysRowVersion; } set { _sysRowVersion = value; } }
+    public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
   }
 }

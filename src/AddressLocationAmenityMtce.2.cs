@@ -196,5 +196,6 @@ namespace ErpWeb.Services.Models
             return sql;
         }
         #endregion
+        public static int? ByAddressLocationAmenityAddressLocationFK { get; set; }
     }
 }

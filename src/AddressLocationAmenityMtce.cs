@@ -118,6 +118,24 @@ namespace ErpWeb.Services.Models
         private BillDetails _BillDetailsBillDetailsFK;
 
 
+        public int? AddressFK { get; set; }
+        public int AddressLocationFK { get; set; }
+        public int AmenityFK { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? Capacity { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateInstalled { get; set; }
+        public DateTime? DateRemoved { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int OwnedBy { get; set; }
+        public string SerialNo { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 }

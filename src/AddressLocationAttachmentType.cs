@@ -22,5 +22,7 @@ namespace ErpWeb.Services.Models{
 		/// assigns without a cast.
 		/// </summary>
 		public long SysRowVersion {get; set ;}
+		public int AddressLocationAttachmentAttachmentTypesCount { get; set; }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 	}
 }

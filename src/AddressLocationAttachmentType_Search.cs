@@ -40,6 +40,10 @@ namespace ErpWeb.Services.Models
                         + ( IsRequired_1.HasValue ? @", @IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true) : "" );
                         ;
         }
+        public string AddressLocationAttachmentTypeName_1 { get { return _AddressLocationAttachmentTypeName_1; } set { _AddressLocationAttachmentTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
     }
 
 }

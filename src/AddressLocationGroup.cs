@@ -232,6 +232,13 @@ namespace ErpWeb.Services.Models
 		{
 			return $"Exec {SysDataSP} @Action='RowNext', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		public string BillingAddress { get; set; }
+		public string CorrespondenceAddress { get; set; }
+		public string CorrespondenceName { get; set; }
+		public string DeliveryAddress { get; set; }
+		public int? RadiusGroupFK { get; set; }
+		public string RadiusGroupName { get; set; }
+		public string ServiceInstallAddress { get; set; }
 	}
 
 public class AddressLocationGroup_Search

@@ -179,5 +179,7 @@ namespace ErpWeb.Services.Models
 				+ @",@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion
+        public static int? _AddressLocationGroupMembersFK { get; set; }
+        public static int _EntryID { get; set; }
 	}
 }

@@ -197,5 +197,10 @@ namespace ErpWeb.Services.Models
                     "@_NextRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        public static int? _AddressLocationGroupMembersFK { get; set; }
+        public static DateTime? _CreatedOn { get; set; }
+        public static int? _DepartmentFK { get; set; }
+        public static int _EntryID { get; set; }
+        public static DateTime? _UpdatedOn { get; set; }
     }
 }

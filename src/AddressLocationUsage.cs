@@ -131,5 +131,21 @@ namespace ErpWeb.Services.Models
                 "', @Search = " + Utils.valNull(search) +
                 ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int AddressLocationFK { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public int PropertyUsageFK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int UsageBy { get; set; }
     }
 }

@@ -312,5 +312,8 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",,,5," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion "Stored Procedures"
+        public int? AddressStreetFK { get; set; }
+        public decimal? Lat { get; set; }
+        public decimal? Lng { get; set; }
     }
 }

@@ -262,5 +262,16 @@ namespace ErpWeb.Services.Models
         #endregion
 
 
+        public AddressStreetList Adjoin0 { get { return _adjoin0; } set { _adjoin0 = value; } }
+        public AddressStreetList Adjoin1 { get { return _adjoin1; } set { _adjoin1 = value; } }
+        public AddressStreetList Adjoin2 { get { return _adjoin2; } set { _adjoin2 = value; } }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

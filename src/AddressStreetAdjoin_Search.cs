@@ -45,5 +45,7 @@ namespace ErpWeb.Services.Models
                 (AdjoinCount_1 == null ? "" : ",@AdjoinCount_1=" + MyCode.Utils.valNull(AdjoinCount_1.ToString(), true)) +
                 (AdjoinCount_2 == null ? "" : ",@AdjoinCount_2=" + MyCode.Utils.valNull(AdjoinCount_2.ToString(), true));
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

@@ -222,5 +222,19 @@ namespace ErpWeb.Services.Models
         }
         #endregion rowindex
         #endregion Services
+        public int? AddressStreetFK { get { return _AddressStreetFK; } set { _AddressStreetFK = value; } }
+        public int AddressTownFK { get { return _AddressTownFK; } set { _AddressTownFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string GoogleStreetName { get { return _GoogleStreetName; } set { _GoogleStreetName = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public decimal Lat { get { return _Lat; } set { _Lat = value; } }
+        public decimal Lng { get { return _Lng; } set { _Lng = value; } }
+        public string StreetAreaName { get { return _StreetAreaName; } set { _StreetAreaName = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     } // AddressStreetList
 }

@@ -240,6 +240,7 @@ namespace ErpWeb.Services.Models
 																			  ", @NextRowEntryID=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
 		}
 		#endif
+        public bool? IsActive { get; set; }
 	}
 	public partial class AddressTown_Search
 	{

@@ -120,5 +120,16 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        public int AddressLgaFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
+        public string WardName { get; set; }
     }
 }

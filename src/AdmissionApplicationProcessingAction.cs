@@ -195,5 +195,8 @@ namespace ErpWeb.Services.Models
                    "', @Search = " + Utils.valNull(search) +
                    ", @Navigate = 'Next', @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        public string ActionComment { get; set; }
+        public string ProcessingActionName { get; set; }
+        public DateTime? TimeStamp { get; set; }
     }
 }

@@ -183,6 +183,7 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public bool IsActive { get; set; }
     }
     #endregion
 

@@ -26,5 +26,6 @@ namespace ErpWeb.Services.Models{
 		public bool IsDeleted {get; set ;}
 		public long SysRowVersion {get; set ;}
 		public string SysRef {get; set ;}
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 	}
 }

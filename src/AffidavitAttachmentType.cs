@@ -81,6 +81,17 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
 
         public static string RowNext(int id, string search = "")
         { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -22, {id.ToString(CultureInfo.InvariantCulture)}"; }
+        public int AffidavitAttachmentTypeID { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DivorceAttachmentTypeName { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     
     public partial class AffidavitAttachmentType_Search
@@ -103,5 +114,9 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
                 (IsRequired_1.HasValue ? ", " + Utils.valNull(IsRequired_1.ToString(), true) : "");
             return strSql;
         }
+        public string DivorceAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
     }
 }

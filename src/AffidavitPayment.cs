@@ -133,5 +133,19 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, @SelectOption = @RowNext, EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
 
         }
+        public decimal AmountPaid { get; set; }
+        public string ApplicantName { get; set; }
+        public string ApplicantNameTitle { get; set; }
+        public string ApplicantPostalAddress { get; set; }
+        public string ApplicantResidentialAddress { get; set; }
+        public int CustomerFK { get; set; }
+        public DateTime? DateOfPayment { get; set; }
+        public string EmailAddress { get; set; }
+        public string MobileNumber { get; set; }
+        public string ReceiptNumber { get; set; }
+        public string ReferenceNumber { get; set; }
+        public string TelephoneNumber { get; set; }
+        public decimal? TotalRows { get; set; }
+        public string _TableName { get; set; }
     }
 }

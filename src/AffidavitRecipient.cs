@@ -131,5 +131,27 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
 
         public static string RowNext(int id, string search = "")
         { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -22, {id.ToString(CultureInfo.InvariantCulture)}"; }
+        public string Address1 { get; set; }
+        public string Address2 { get; set; }
+        public int AffidavitFK { get; set; }
+        public int? CorporateLocationFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CustomerEmailFK { get; set; }
+        public int? CustomerPhoneFK { get; set; }
+        public string Email { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? NoncorporateLocationFK { get; set; }
+        public string Notes { get; set; }
+        public decimal? Phone { get; set; }
+        public int Recipient { get; set; }
+        public RecipientType RecipientType { get { return _recipientType; } set { _recipientType = value; } }
+        public int RecipientTypeFK { get; set; }
+        public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

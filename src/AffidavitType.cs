@@ -225,6 +225,16 @@ namespace ErpWeb.Services.Models
         #endregion
         #endregion
         #endregion
+        public string AffidavitTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? ParentFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -287,5 +297,10 @@ namespace ErpWeb.Services.Models
                     ;
         }
         #endregion
+        public string AffidavitTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? ParentFK_1 { get; set; }
+        public int? ParentFK_2 { get; set; }
     }
 }

@@ -127,5 +127,13 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
             + ",@sysSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" + ",@sysRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        public string AffiliateTypeName { get { return _AffiliateTypeName; } set { _AffiliateTypeName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

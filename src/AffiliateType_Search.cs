@@ -46,5 +46,8 @@ namespace ErpWeb.Services.Models
 
 
 
+        public string AffiliateTypeName_1 { get { return _AffiliateTypeName_1; } set { _AffiliateTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get; set; }
     }
 }

@@ -209,6 +209,20 @@ string result =
 		}
 
 
+        public int AddressLocationFK { get; set; }
+        public int? AgentProductFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerBankAccountFK { get; set; }
+        public DateTime DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsSuspended { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 }

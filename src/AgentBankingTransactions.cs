@@ -114,5 +114,17 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(CommissionPaymentFK))]
         [InverseProperty(nameof(IcePayment.AgentBankingTransactionsCommissionPaymentFKs))]
         public virtual IcePayment IcePaymentCommissionPaymentFK { get { return (CommissionPaymentFK.HasValue ? _IcePaymentCommissionPaymentFK ?? (_IcePaymentCommissionPaymentFK = DTO.IcePayment_X("(Entry ID:=" + CommissionPaymentFK.ToString())[0]) : null); } }
+        public int AgentBankingFK { get; set; }
+        public int? CommissionPaymentFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int? IceCheckFK { get; set; }
+        public int? IcePaymentFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -121,5 +121,13 @@ namespace ErpWeb.Services.Models
 		}
 		#endregion
 
+		public string AgentRoleName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	} // end class AgentRole
 } // end namespace

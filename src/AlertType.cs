@@ -210,6 +210,7 @@ namespace ErpWeb.Services.Models
                 ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        public string SysRef { get; set; }
     }
 	
 }

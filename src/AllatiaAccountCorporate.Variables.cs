@@ -183,5 +183,19 @@ namespace ErpWeb.Services.Models
 				 ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
 	
+        public int AllatiaBankAccountFK { get { return _allatiaBankAccountFK; } set { _allatiaBankAccountFK = value; } }
+        public int AllatiaBankAccountId { get { return _allatiaBankAccountId; } set { _allatiaBankAccountId = value; } }
+        public string CompanyRegNumber { get { return _companyRegNumber; } set { _companyRegNumber = value; } }
+        public string CompanyTIN { get { return _companyTIN; } set { _companyTIN = value; } }
+        public string CorporateFullname { get { return _corporateFullname; } set { _corporateFullname = value; } }
+        public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+        public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+        public int EntryID { get { return _entryID; } set { _entryID = value; } }
+        public int Id { get { return _id; } set { _id = value; } }
+        public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
+        public string SysRef { get { return _sysRef; } set { _sysRef = value; } }
+        public long SysRowVersion { get { return _sysRowVersion; } set { _sysRowVersion = value; } }
+        public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
     }
 }

@@ -200,5 +200,11 @@ namespace ErpWeb.Services.Models
 
              ;
         #endregion Custom Code
+        public int AllatiaBankId { get; set; }
+        public string Currency { get; set; }
+        public decimal NUBAN { get; set; }
+        public string RoutingNumber { get; set; }
+        public string SortCode { get; set; }
+        public string URL_UserName { get; set; }
     }
 }

@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") => ExecSP.USP_SYSApiSQLData + SysDataSP + Strings.Com + Strings.SingleQuote + Sessions.UserEntryID.GetSessionValue() + Strings.SingleQuote + Strings.Com + Strings.SingleQuote + Sessions.SessionID.GetSessionValue() + Strings.SingleQuote + Strings.Com + Strings.SingleQuote + search.valNull() + Strings.SingleQuote + Strings.Com + @ValCore.rowPrevious + Strings.Com + id.ToString(CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = "") => ExecSP.USP_SYSApiSQLData + SysDataSP + Strings.Com + Strings.SingleQuote + Sessions.UserEntryID.GetSessionValue() + Strings.SingleQuote + Strings.Com + Strings.SingleQuote + Sessions.SessionID.GetSessionValue() + Strings.SingleQuote + Strings.Com + Strings.SingleQuote + search.valNull() + Strings.SingleQuote + Strings.Com + @ValCore.rowNext + Strings.Com + id.ToString(CultureInfo.InvariantCulture);
         #endregion
+        public static int ByEntryID { get; set; }
     }
     public class Amenity_Search
     {

@@ -88,6 +88,23 @@ namespace ErpWeb.Services.Models
         /// <summary>Next record</summary>
         public static string RowNext(int id, string search = "") =>
             "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public int ActionBy { get; set; }
+        public string ActionRequired { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int DurationUnit { get; set; }
+        public int EntryID { get; set; }
+        public int ExpectedDuration { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public int? ParentFK { get; set; }
+        public int ProcessingActionFK { get; set; }
+        public string Remarks { get; set; }
+        public string SortOrder { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     /// <summary>Application Names that required approval for renewal  Appn - Application</summary>
     public partial class VesselNameAppnProcessingAction_Search

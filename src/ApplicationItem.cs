@@ -187,6 +187,19 @@ namespace ErpWeb.Services.Models
         {
             return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Next + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public string ApplicationItemName { get { return _ApplicationItemName; } set { _ApplicationItemName = value; } }
+        public string ColSelect { get { return _ColSelect; } set { _ColSelect = value; } }
+        public string ColWhere { get { return _ColWhere; } set { _ColWhere = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int? ObjectsFK { get { return _ObjectsFK; } set { _ObjectsFK = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     //Additional properties used for searching
@@ -232,5 +245,12 @@ namespace ErpWeb.Services.Models
         {
             return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + (!EntryID_1.HasValue ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "," + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (ApplicationItemName_1 == null ? "" : ",'" + MyCode.Utils.valNull(ApplicationItemName_1, false)) + (!ObjectsFK_1.HasValue ? "" : "," + MyCode.Utils.valNull(ObjectsFK_1.ToString(), true)) + (!ObjectsFK_2.HasValue ? "" : "," + MyCode.Utils.valNull(ObjectsFK_2.ToString(), true)) + (ColWhere_1 == null ? "" : ",'" + MyCode.Utils.valNull(ColWhere_1, false)) + (ColSelect_1 == null ? "" : ",'" + MyCode.Utils.valNull(ColSelect_1, false));
         }
+        public string ApplicationItemName_1 { get { return _ApplicationItemName_1; } set { _ApplicationItemName_1 = value; } }
+        public string ColSelect_1 { get { return _ColSelect_1; } set { _ColSelect_1 = value; } }
+        public string ColWhere_1 { get { return _ColWhere_1; } set { _ColWhere_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? ObjectsFK_1 { get { return _ObjectsFK_1; } set { _ObjectsFK_1 = value; } }
+        public int? ObjectsFK_2 { get { return _ObjectsFK_2; } set { _ObjectsFK_2 = value; } }
     }
 }

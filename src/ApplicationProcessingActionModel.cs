@@ -266,5 +266,26 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int? ActionAfterFK { get; set; }
+        public int ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
+        public string ActionRequired { get { return _ActionRequired; } set { _ActionRequired = value; } }
+        public int ActiveStatusFK { get; set; }
+        public int ApplicationTypeFK { get { return _ApplicationTypeFK; } set { _ApplicationTypeFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int DurationUnit { get { return _DurationUnit; } set { _DurationUnit = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int ExpectedDuration { get { return _ExpectedDuration; } set { _ExpectedDuration = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+        public int ObjectsFK { get; set; }
+        public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+        public int ProcessingActionFK { get { return _ProcessingActionFK; } set { _ProcessingActionFK = value; } }
+        public string SortOrder { get { return _SortOrder; } set { _SortOrder = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -111,5 +111,21 @@ namespace ErpWeb.Services.Models
 			"";
 		}
 
+		public int ApplicationTypeFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CustomerEmailFK { get; set; }
+		public int CustomerFK { get; set; }
+		public int? CustomerPhoneFK { get; set; }
+		public DateTime? DateReceived { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public decimal? Latitude { get; set; }
+		public decimal? Longitude { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -101,5 +101,20 @@ namespace ErpWeb.Services.Models
 			", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 		""; }
+		public int ApplicationSubmittedFK { get; set; }
+		public int? AttachmentType { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public int? FileSize { get; set; }
+		public string Filename { get; set; }
+		public bool IsDeleted { get; set; }
+		public string MimeType { get; set; }
+		public string Notes { get; set; }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -22,5 +22,9 @@ namespace ErpWeb.Services.Models
 				(!IsRequired_1.HasValue ? "" : ", @isRequired_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)) +
 			"";
 		}
+		public string ApplicationSubmittedAttachmentTypeName_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
 	}
 }

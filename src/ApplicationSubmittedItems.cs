@@ -112,6 +112,18 @@ from tbApplicationSubmittedItems A";
 			 + "', @Search = " + Utils.valNull(search) + ", @PageRowNo=-4, @RowID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion
+		public int ApplicationItemFK { get; set; }
+		public int ApplicationSubmittedFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? RowID { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string ValueSupplied { get; set; }
 	}
 
 	public partial class ApplicationSubmittedItems_Search
@@ -138,5 +150,13 @@ from tbApplicationSubmittedItems A";
 			  ;
 		}
 		#endregion
+		public int? ApplicationItemFK_1 { get; set; }
+		public int? ApplicationItemFK_2 { get; set; }
+		public int? ApplicationSubmittedFK_1 { get; set; }
+		public int? ApplicationSubmittedFK_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? RowID_1 { get; set; }
+		public int? RowID_2 { get; set; }
 	}
 }

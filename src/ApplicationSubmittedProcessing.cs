@@ -129,5 +129,19 @@ from tbApplicationSubmittedProcessing A";
 			 + "', @Search = " + Utils.valNull(search) + ", @PageRowNo=-4, @RowID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion
+		public int ActionBy { get; set; }
+		public int ApplicationProcessingActionFK { get; set; }
+		public int ApplicationSubmittedFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? DateCompleted { get; set; }
+		public DateTime? DateStarted { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

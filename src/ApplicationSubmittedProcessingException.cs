@@ -138,5 +138,14 @@ namespace ErpWeb.Services.Models
                                             ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        public int? ApplicationScheduleFK { get; set; }
+        public string Notes { get; set; }
+        public int? PostingChartFK { get; set; }
+        public static int? _fApplicationSubmittedFK { get; set; }
+        public static DateTime? _fCreatedOn { get; set; }
+        public static string _fExceptionNotes { get; set; }
+        public static int? _fExceptionTypeFK { get; set; }
+        public static string _fResolutionNotes { get; set; }
+        public static DateTime? _fUpdatedOn { get; set; }
     }
 }

@@ -24,5 +24,14 @@ namespace ErpWeb.Services.Models
 				(Notes_1 == null ? "" : ", @Notes_1 = " + MyCode.Utils.valNull(Notes_1)) +
 			"";
 		}
+		public int? ApplicationTypeFK_1 { get; set; }
+		public int? ApplicationTypeFK_2 { get; set; }
+		public int? CustomerFK_1 { get; set; }
+		public int? CustomerFK_2 { get; set; }
+		public System.DateTime? DateReceived_1 { get; set; }
+		public System.DateTime? DateReceived_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string Notes_1 { get; set; }
 	}
 }

@@ -139,5 +139,25 @@ namespace ErpWeb.Services.Models
         {
             return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstAppointmentRequestExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000)) SELECT TOP(1) X.* FROM X WHERE X.EntryID > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        public int ApplicationSubmittedFK { get; set; }
+        public DateTime? AppointmentDateTime { get; set; }
+        public int AppointmentTypeFK { get; set; }
+        public string CancellationNotes { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateCancelled { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsFlexible { get; set; }
+        public string Notes { get; set; }
+        public string Purpose { get; set; }
+        public int RequestForName { get; set; }
+        public int RequestedBy { get; set; }
+        public int? SecurityEmployeeFK { get; set; }
+        public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

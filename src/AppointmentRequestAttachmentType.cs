@@ -98,6 +98,15 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', 'tbAppointmentRequestAttachmentType_Select', '{Utils.valNull(search)}', 'next', {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
+        public string AppointmentRequestAttachmentTypeName { get { return _AppointmentRequestAttachmentTypeName; } set { _AppointmentRequestAttachmentTypeName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class AppointmentRequestAttachmentType_Search
@@ -123,6 +132,10 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}'" + (EntryID_1 == null ? "" : $", @EntryID = {Utils.valNull(EntryID_1.ToString(), true)}") + (EntryID_2 == null ? "" : $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}") + (AppointmentRequestAttachmentTypeName_1 == null ? "" : $", @AppointmentRequestAttachmentTypeName = '{Utils.valNull(AppointmentRequestAttachmentTypeName_1)}'") + (IsRequired_1 == null ? "" : $", @IsRequired = {Utils.valNull(IsRequired_1.ToString(), true)}");
         }
 
+        public string AppointmentRequestAttachmentTypeName_1 { get { return _AppointmentRequestAttachmentTypeName_1; } set { _AppointmentRequestAttachmentTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
     }
 
 

@@ -95,6 +95,14 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', 'tbAppointmentType_Select', '{Utils.valNull(search)}', 'next', {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
+        public string AppointmentTypeName { get { return _AppointmentTypeName; } set { _AppointmentTypeName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class AppointmentType_Search
@@ -116,6 +124,9 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}'" + (EntryID_1 == null ? "" : $", @EntryID = {Utils.valNull(EntryID_1.ToString(), true)}") + (EntryID_2 == null ? "" : $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}") + (AppointmentTypeName_1 == null ? "" : $", @AppointmentTypeName = '{Utils.valNull(AppointmentTypeName_1)}'");
         }
 
+        public string AppointmentTypeName_1 { get { return _AppointmentTypeName_1; } set { _AppointmentTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
     }
 
 

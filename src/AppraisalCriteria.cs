@@ -9,6 +9,7 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
+using A;
 
 namespace ErpWeb.Services.Models
 {
@@ -129,6 +130,15 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CriteriaName { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     /// <summary>
@@ -148,5 +158,8 @@ namespace ErpWeb.Services.Models
                 (!EntryID_2.HasValue ? "" : (StringTable.Get(16700) + MyCode.Utils.valNull(EntryID_2.ToString(), true))) + // Key field (to)
                 (CriteriaName_1 == null ? "" : (StringTable.Get(268778) + MyCode.Utils.valNull(CriteriaName_1, false)));
         }
+        public string CriteriaName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

@@ -7,6 +7,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
+using A;
 
 namespace ErpWeb.Services.Models
 {
@@ -140,6 +141,20 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int ActualScore { get; set; }
+        public Appraisal AppraisalFK { get { return _AppraisalFK; } set { _AppraisalFK = value; } }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DepartmentAppraisalCriteria DepartmentAppraisalCriteriaFK { get { return _DepartmentAppraisalCriteriaFK; } set { _DepartmentAppraisalCriteriaFK = value; } }
+        public int EntryID { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     /// <summary>
@@ -165,5 +180,12 @@ namespace ErpWeb.Services.Models
                 (!ActualScore_2.HasValue ? "" : (StringTable.Get(269779) + MyCode.Utils.valNull(ActualScore_2.ToString(), true))) +
                 (Notes_1 == null ? "" : (StringTable.Get(17503) + MyCode.Utils.valNull(Notes_1, false)));
         }
+        public int? AppraisalFK_1 { get; set; }
+        public int? AppraisalFK_2 { get; set; }
+        public int? DepartmentAppraisalCriteriaFK_1 { get; set; }
+        public int? DepartmentAppraisalCriteriaFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string Notes_1 { get; set; }
     }
 }

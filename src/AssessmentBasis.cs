@@ -114,5 +114,13 @@ namespace ErpWeb.Services.Models
                    "@RecordFilter=" + Utils.valNull(search) + "," +
                    "@CurrentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public string AssessmentBasisName { get { return _AssessmentBasisName; } set { _AssessmentBasisName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

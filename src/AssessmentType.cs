@@ -106,5 +106,16 @@ namespace ErpWeb.Services.Models
 
 
 
+        public string AssessmentTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Description { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Name { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string Value { get; set; }
     }
 }

@@ -25,5 +25,8 @@ namespace ErpWeb.Services.Models
                 ((AssessmentTypeName_1 != null)? ", " + Utils.valNull(AssessmentTypeName_1, false) : "");
         }
         #endregion Generated Methods
+        public string AssessmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

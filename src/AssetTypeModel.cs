@@ -79,6 +79,16 @@ namespace ErpWeb.Services.Models
                 return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " And Entry_ID > " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
         #endregion
+        public string AssetTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DepreciationPolicy { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public class AssetType_Search {
             public int? EntryID_1                	{ get; set; }
@@ -145,6 +155,8 @@ namespace ErpWeb.Services.Models
                 ValidationType = "compareProperties"
             };
         }
+        public bool AllowEquality { get; set; }
+        public string OtherPropertyName { get; set; }
     }
     [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
     public partial class CompareNumbersAttribute : ValidationAttribute, IClientValidatable {
@@ -189,5 +201,7 @@ namespace ErpWeb.Services.Models
                 ValidationType = "comparenumbers"
             };
         }
+        public bool AllowEquality { get; set; }
+        public string OtherPropertyName { get; set; }
     }
 }

@@ -55,5 +55,10 @@ namespace ErpWeb.Services.Models
         }
         
         #endregion
+        public string AttendanceTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? RankFK_1 { get; set; }
+        public int? RankFK_2 { get; set; }
     }
 }

@@ -181,5 +181,6 @@ namespace ErpWeb.Services.Models
                 return Rows_AuditPlanWorkAttachmentTypeAttachmentType_;
             }
         }
+        public int AttachmentTypeID { get; set; }
     }
 }

@@ -155,6 +155,27 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #endregion
+        public decimal? ContractAmount { get; set; }
+        public int ContractAwardedBy { get; set; }
+        public DateTime? ContractEndDate { get; set; }
+        public string ContractName { get; set; }
+        public int ContractPayment { get; set; }
+        public string ContractRef { get; set; }
+        public DateTime? ContractStartDate { get; set; }
+        public int ContractTypeFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Description { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public decimal? WhtDeducted { get; set; }
+        public int WhtDeductionFK { get; set; }
+        public decimal? WhtOnContractAmount { get; set; }
     }
     #endregion
 

@@ -319,6 +319,29 @@ namespace ErpWeb.Services.Models
 
         #endregion SQL Friendly Stored Procedure Creation
 
+        public DateTime? BackupDate { get; set; }
+        public string Comments { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CreditAccount { get { return _CreditAccount; } set { _CreditAccount = value; } }
+        public int CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value; } }
+        public int DebitAccount { get { return _DebitAccount; } set { _DebitAccount = value; } }
+        public DateTime? EndDate { get { return _EndDate; } set { _EndDate = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int FrequencyFK { get { return _FrequencyFK; } set { _FrequencyFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public DateTime? LastProcessedDate { get { return _LastProcessedDate; } set { _LastProcessedDate = value; } }
+        public bool LastProcessedOk { get { return _LastProcessedOk; } set { _LastProcessedOk = value; } }
+        public string Narration { get { return _Narration; } set { _Narration = value; } }
+        public int? PaymentGatewayFK { get { return _PaymentGatewayFK; } set { _PaymentGatewayFK = value; } }
+        public string Reference { get { return _Reference; } set { _Reference = value; } }
+        public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
+        public decimal? SweepFixedAmount { get { return _SweepFixedAmount; } set { _SweepFixedAmount = value; } }
+        public decimal? SweepPercentBalance { get { return _SweepPercentBalance; } set { _SweepPercentBalance = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class AutoSweepSetup_Search

@@ -89,6 +89,29 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ParentID=0, @SearchString = '" + MyCode.Utils.valNull(search) + "', @ActionIs=' ROWLAST ', @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ParentID=0, @SearchString = '" + MyCode.Utils.valNull(search) + "', @ActionIs=' ROWPREVIOUS ', @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ParentID=0, @SearchString = '" + MyCode.Utils.valNull(search) + "', @ActionIs=' ROWNEXT ', @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public string BankUniqueID { get; set; }
+        public decimal? CrBalance { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public decimal? Credit { get; set; }
+        public decimal? Debit { get; set; }
+        public decimal? DrBalance { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Reference { get; set; }
+        public string Remarks { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime TransDate { get; set; }
+        public int? TransPartyBankAccountFK { get; set; }
+        public string TransPartyBankAccountNumber { get; set; }
+        public string TransPartyBankSortcode { get; set; }
+        public string TransPartyEmailCsv { get; set; }
+        public string TransPartyPhoneCsv { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime? ValueDate { get; set; }
+        public int WsElvedorAccountStmtFK { get; set; }
     }
 
     public partial class WsElvedorAccountStmtTrans_Search

@@ -110,6 +110,18 @@ namespace ErpWeb.Services.Models
             return "exec " + BackupContact.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search)
                 + ", @idNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int BackupContactId { get; set; }
+        public string ContactName { get; set; }
+        public int ContactNumber { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int GarvaliaDeviceFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class BackupContact_Search
@@ -135,5 +147,12 @@ namespace ErpWeb.Services.Models
                  (ContactNumber_2 == null ? "" : ", @w_ContactNumber_2=" + Utils.valNull(ContactNumber_2.ToString(), true)) +
                  "";
         }
+        public string ContactName_1 { get; set; }
+        public string ContactNumber_1 { get; set; }
+        public string ContactNumber_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? GarvaliaDeviceFK_1 { get; set; }
+        public int? GarvaliaDeviceFK_2 { get; set; }
     }
 }

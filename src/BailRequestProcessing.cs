@@ -292,5 +292,6 @@ namespace ErpWeb.Services.Models
                 .ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion
+        public int? BailProcessingActionFK { get; set; }
     }
 }

@@ -111,5 +111,11 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @UserEntry = '" + Utils.GetSessionValue(Sessions.UserEntryID)+ "', @Session = '" + Utils.GetSessionValue(Sessions.SessionID)+ "', @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? ChildCustomerBankAccountFK { get; set; }
+        public int? ChildDistributionAccountFK { get; set; }
+        public int? CreditCyclePeriodFK { get; set; }
+        public int? ParentCustomerBankAccountFK { get; set; }
+        public int? ParentDistributionAccountFK { get; set; }
+        public DateTime? RunDate { get; set; }
     }
 }

@@ -353,5 +353,6 @@ namespace ErpWeb.Services.Models
                 + ", Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // (*08) - TH-SysData-END
+        public static string FullTableName { get; set; }
     }
 }

@@ -27,6 +27,20 @@ namespace ErpWeb.Services.Models {
         public static string RowLast(int id, string search="") { return A.OTWB.B(5722)+(_SysDataSP)+A.OTWB.B(16373)+Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+A.OTWB.B(16427)+Utils.valNull(search)+A.OTWB.B(16535)+(id).ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search="") { return A.OTWB.B(5722)+(_SysDataSP)+A.OTWB.B(16373)+Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+A.OTWB.B(16427)+Utils.valNull(search)+A.OTWB.B(16562)+(id).ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search="") { return A.OTWB.B(5722)+(_SysDataSP)+A.OTWB.B(16373)+Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+A.OTWB.B(16427)+Utils.valNull(search)+A.OTWB.B(16597)+(id).ToString(CultureInfo.InvariantCulture); }
+        public decimal? COTRate { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public decimal? CreditInterestRate { get; set; }
+        public int CustomerBankAccountFK { get; set; }
+        public DateTime DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public decimal? DebitInterestRate { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     [Bind(Exclude = "SysDataSP")]
     public partial class BankAccountCharges_Search {//Bank Account Charges

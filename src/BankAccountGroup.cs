@@ -194,6 +194,24 @@ namespace ErpWeb.Services.Models
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				);
 		}
+		public string BankAccountGroupName { get; set; }
+		public static string CFieldBankAccountGroupName { get; set; }
+		public static DateTime? CFieldCreatedOn { get; set; }
+		public static int CFieldEntryID { get; set; }
+		public static string CFieldNotes { get; set; }
+		public static int? CFieldParentFK { get; set; }
+		public static DateTime? CFieldUpdatedOn { get; set; }
+		public static string CTableName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public int? ParentFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 }

@@ -159,5 +159,21 @@ namespace ErpWeb.Services.Models
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CustomerBankAccountFK { get { return _CustomerBankAccountFK; } set { _CustomerBankAccountFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsPerDay { get { return _IsPerDay; } set { _IsPerDay = value; } }
+        public bool IsPerMonth { get { return _IsPerMonth; } set { _IsPerMonth = value; } }
+        public bool IsPerTransaction { get { return _IsPerTransaction; } set { _IsPerTransaction = value; } }
+        public bool IsPerWeek { get { return _IsPerWeek; } set { _IsPerWeek = value; } }
+        public bool IsPerYear { get { return _IsPerYear; } set { _IsPerYear = value; } }
+        public decimal MaxAmount { get { return _MaxAmount; } set { _MaxAmount = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -28,5 +28,12 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private byte? _signatoryCount_1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private byte? _signatoryCount_2;
         string _sysDataSP = "dbo.spBankAccountMandateClass_SEL";
+        public int? BankAccountMandateFK_1 { get { return _bankAccountMandateFK_1; } set { _bankAccountMandateFK_1 = value; } }
+        public int? BankAccountMandateFK_2 { get { return _bankAccountMandateFK_2; } set { _bankAccountMandateFK_2 = value; } }
+        public int? EntryID_1 { get { return _entryID_1; } set { _entryID_1 = value; } }
+        public int? EntryID_2 { get { return _entryID_2; } set { _entryID_2 = value; } }
+        public string SignatoryClass_1 { get { return _signatoryClass_1; } set { _signatoryClass_1 = value; } }
+        public byte? SignatoryCount_1 { get { return _signatoryCount_1; } set { _signatoryCount_1 = value; } }
+        public byte? SignatoryCount_2 { get { return _signatoryCount_2; } set { _signatoryCount_2 = value; } }
     }
 }

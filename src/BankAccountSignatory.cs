@@ -101,5 +101,17 @@ namespace ErpWeb.Services.Models
         private CustomerBankAccount _customerBankAccountCustomerBankAccountFK;
         private Noncorporate _noncorporateNoncorporateFK;
         private static string _sysDataSP = "dbo.spBankAccountSignatory_SEL";
+        public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+        public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+        public int CustomerBankAccountFK { get { return _customerBankAccountFK; } set { _customerBankAccountFK = value; } }
+        public int EntryID { get { return _entryID; } set { _entryID = value; } }
+        public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
+        public int NoncorporateFK { get { return _noncorporateFK; } set { _noncorporateFK = value; } }
+        public string SignatoryClass { get { return _signatoryClass; } set { _signatoryClass = value; } }
+        public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        public string SysRef { get { return _sysRef; } set { _sysRef = value; } }
+        public long SysRowVersion { get { return _sysRowVersion; } set { _sysRowVersion = value; } }
+        public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
     }
 }

@@ -154,6 +154,16 @@ namespace ErpWeb.Services.Models
             return sql;
         }
         #endregion Procedures to get records
+        public bool? DateFrom { get; set; }
+        public bool? DateTo { get; set; }
+        public int Iid { get; set; }
+        public bool IsPopup { get; set; }
+        public string MailerBaseUrl { get; set; }
+        public bool? MaximumAmount { get; set; }
+        public bool? MinimumAmount { get; set; }
+        public string RequestUrl { get; set; }
+        public string TestAppReplAt { get; set; }
+        public string TestAppUrl { get; set; }
     }
 
     /// <summary>

@@ -369,5 +369,21 @@ namespace ErpWeb.Services.Models {
 		
 		
 		#endregion
+		public string AccountNumber { get; set; }
+		public int? BankAccountFK { get; set; }
+		public int BankNameFK { get; set; }
+		public string BsbCode { get; set; }
+		public DateTime? CreatedDate { get; set; }
+		public DateTime? DateClosed { get; set; }
+		public DateTime? DateOpened { get; set; }
+		public int FileImport_ErrorsFound { get; set; }
+		public string FileImport_FileName { get; set; }
+		public int FileImport_NoOfRowsCreated { get; set; }
+		public int FileImport_NoOfRowsImported { get; set; }
+		public int FileImport_NoOfRowsUpdated { get; set; }
+		public int FoundRecordsToProcessNext { get; set; }
+		public int IsImport { get; set; }
+		public DateTime? MaturityDate { get; set; }
+		public DateTime? ReceivedDate { get; set; }
 	}
 }

@@ -278,5 +278,27 @@ namespace ErpWeb.Services.Models
 			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowNext="}{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endregion
+		public string AgencyCode { get; set; }
+		public decimal Amount { get; set; }
+		public int BankDepositFK { get; set; }
+		public int BankDepositId { get; set; }
+		public int? BankTransactionFK { get; set; }
+		public int Beneficiary { get; set; }
+		public string BeneficiaryAccountName { get; set; }
+		public string BeneficiaryAccountNumber { get; set; }
+		public int BeneficiaryMemberId { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public int? PostingChartFK { get; set; }
+		public string RevenueCode { get; set; }
+		public int? RevenueFK { get; set; }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

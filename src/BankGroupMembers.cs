@@ -131,5 +131,15 @@ namespace ErpWeb.Services.Models
 
 
 
+        public int BankFK { get; set; }
+        public int BankGroupFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

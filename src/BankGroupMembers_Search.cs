@@ -30,5 +30,11 @@ namespace ErpWeb.Services.Models
 
 
 
+        public int? BankFK_1 { get; set; }
+        public int? BankFK_2 { get; set; }
+        public int? BankGroupFK_1 { get; set; }
+        public int? BankGroupFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

@@ -30,5 +30,11 @@ namespace ErpWeb.Services.Models
 
 
 
+        public string BankGroupName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public int? ParentFK_1 { get; set; }
+        public int? ParentFK_2 { get; set; }
     }
 }

@@ -118,5 +118,15 @@ namespace ErpWeb.Services.Models
         #endif
 
 
+        public int? ADDRESSLOCATIONFK_1 { get; set; }
+        public int? ADDRESSLOCATIONFK_2 { get; set; }
+        public int? BANKFK_1 { get; set; }
+        public int? BANKFK_2 { get; set; }
+        public int? CUSTOMERFK_1 { get; set; }
+        public int? CUSTOMERFK_2 { get; set; }
+        public int? ENTRYID_1 { get; set; }
+        public int? ENTRYID_2 { get; set; }
+        public int SESSIONID { get; set; }
+        public int? TERMINALID_1 { get; set; }
     }
 }

@@ -209,5 +209,62 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture); }
         #endregion
+        public string AgencyCode { get; set; }
+        public decimal Amount { get; set; }
+        public decimal AmountPaid { get; set; }
+        public int? BankAccountBalanceFK { get; set; }
+        public string BankName { get; set; }
+        public string BankNotes { get; set; }
+        public string BankRef { get; set; }
+        public int? BeneficiaryBankAccountFK { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? BillHeaderFK { get; set; }
+        public string BranchName { get; set; }
+        public string ChannelId { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public string CurrencyName { get; set; }
+        public int? DebitBankAccountFK { get; set; }
+        public int? EbsAssessID { get; set; }
+        public int? EbsPrepayID { get; set; }
+        public int? EbsTransID { get; set; }
+        public int EntryID { get; set; }
+        public int? InvoiceFK { get; set; }
+        public int? InvoiceRequestFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsReversal { get; set; }
+        public int? JobFK { get; set; }
+        public string Notes { get; set; }
+        public int? PayerAccountFK { get; set; }
+        public int? PayerBankFK { get; set; }
+        public int? PayerFK { get; set; }
+        public int? PayerPayerID { get; set; }
+        public int? PayerTaxId { get; set; }
+        public int? PayerVatId { get; set; }
+        public int? PaymentCount { get; set; }
+        public string PaymentRef { get; set; }
+        public int? PayrollProcessFK { get; set; }
+        public DateTime? PostDate { get; set; }
+        public int? PostedBy { get; set; }
+        public int? PostingChartFK { get; set; }
+        public int? Quantity { get; set; }
+        public string ReceiptRef { get; set; }
+        public string RevenueCode { get; set; }
+        public int? RevenueFK { get; set; }
+        public int? ReversalFK { get; set; }
+        public int? ReversedFK { get; set; }
+        public int? SendingChannelFK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TerminalId { get; set; }
+        public DateTime? TransDate { get; set; }
+        public string TransRef { get; set; }
+        public int? UnitsOfMeasureFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime? ValueDate { get; set; }
+        public string WebGuid { get; set; }
      }
 }

@@ -164,5 +164,6 @@ using ErpWeb.Services.Models;
 		}
 		
 		#endregion
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 	}//Model BankPaymentAuthorisation_ModelName
 }//namespace ErpWeb.Services.Models

@@ -170,5 +170,7 @@ using ErpWeb.Services.Models;
 		}
 		
 		#endregion
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public decimal? TotalAmount { get; set; }
 	}//Model BankPaymentBatch_ModelName
 }//namespace ErpWeb.Services.Models

@@ -219,6 +219,15 @@ namespace ErpWeb.Services.Models
         } }
 
         #endregion Parents
+        public int? BankAccountFK { get; set; }
+        public DateTime? CompletionDate { get; set; }
+        public DateTime? DateResolved { get; set; }
+        public DateTime? EmailedOn { get; set; }
+        public bool? IsCompleted { get; set; }
+        public DateTime? ModifiedOn { get; set; }
+        public DateTime? PrintedOn { get; set; }
+        public DateTime? StartDate { get; set; }
+        public DateTime? StatementEndDate { get; set; }
     }//Model
 
 }//Namespace

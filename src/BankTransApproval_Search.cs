@@ -25,5 +25,14 @@ namespace ErpWeb.Services.Models
             + "" + (Otp_1 != null ? @",@Otp_1=" + ErpWeb.Services.MyCode.Utils.valNull(Otp_1, false) : "")
             + "" + (OtpVerify_1 != null ? @",@OtpVerify_1=" + ErpWeb.Services.MyCode.Utils.valNull(OtpVerify_1, false) : "");
         }
+        public int? BankAccountSignatoryFK_1 { get; set; }
+        public int? BankAccountSignatoryFK_2 { get; set; }
+        public int? BankTransactionFK_1 { get; set; }
+        public int? BankTransactionFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string OtpVerify_1 { get; set; }
+        public string Otp_1 { get; set; }
+        public string SysDataSP { get; set; }
     }
 }

@@ -704,5 +704,43 @@ namespace ErpWeb.Services.Models
         }
 
 
+        public decimal Amount { get; set; }
+        public int BankTransactionID { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? BillHeaderFK { get; set; }
+        public int? BillingServiceFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateApproved { get; set; }
+        public DateTime? DateSettled { get; set; }
+        public int EntryID { get; set; }
+        public string GatewayReference { get; set; }
+        public int? InvoiceFK { get; set; }
+        public int? InvoiceRequestFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? JobFK { get; set; }
+        public string Notes { get; set; }
+        public int? ParentFK { get; set; }
+        public int? PaymentCount { get; set; }
+        public int? PaymentGatewayFK { get; set; }
+        public int? PayrollProcessFK { get; set; }
+        public int? PayrollServiceFK { get; set; }
+        public int? PostingChartFK { get; set; }
+        public int? Quantity { get; set; }
+        public int? RecipientBankAccountBalanceFK { get; set; }
+        public int RecipientBankAccountFK { get; set; }
+        public int? RecipientFK { get; set; }
+        public int? SenderBankAccountBalanceFK { get; set; }
+        public int SenderBankAccountFK { get; set; }
+        public int? SenderFK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime TransDate { get; set; }
+        public string TransRef { get; set; }
+        public int? UnitsOfMeasureFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime? ValueDate { get; set; }
     }
 }

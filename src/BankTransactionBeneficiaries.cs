@@ -233,5 +233,26 @@ namespace ErpWeb.Services.Models
 			// filtered set.
 			return $"{{\"SYSModelName\":\"SYS_DATASP\",\"SYSModelParameters\":{{\"SysDataSP\":\"{SysDataSP}\"}},\"SysEntry\":\"{Utils.GetSessionValue(Sessions.UserEntryID, "")}\",\"SysSessionID\":\"{Utils.GetSessionValue(Sessions.SessionID, "")}\",\"SysSearch\":\"{Utils.valNull(search)}\",\"SysFind\":\"NEXT|{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		public string AgencyCode { get; set; }
+		public decimal Amount { get; set; }
+		public decimal AmountPaid { get; set; }
+		public bool? BankTransactionCodeFK { get; set; }
+		public int BankTransactionFK { get; set; }
+		public int Beneficiary { get; set; }
+		public int? CreatedBy { get; set; }
+		public System.DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public decimal? ExchangeRate { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public int? PostingChartFK { get; set; }
+		public bool? ReceiptPaymentIDFK { get; set; }
+		public string RevenueCode { get; set; }
+		public int? RevenueFK { get; set; }
+		public int? StaffIDFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public System.DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -279,5 +279,14 @@ namespace ErpWeb.Services.Models {
       	       "3, " +
 	             id.ToString(CultureInfo.InvariantCulture);
     }
+    public int? AppUserId { get; set; }
+    public string BankName { get; set; }
+    public string Description { get; set; }
+    public DateTime? DownloadDateTime { get; set; }
+    public string Location { get; set; }
+    public DateTime? PostingDate { get; set; }
+    public decimal? TransactionAmount { get; set; }
+    public string TransactionReference { get; set; }
+    public string TransactionType { get; set; }
   }
 }

@@ -196,5 +196,20 @@ namespace ErpWeb.Services.Models
 
 		#endregion			
      
+        public int BenefitTypeFK { get { return _BenefitTypeFK; } set { _BenefitTypeFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CustomerTaxAuthorityFK { get { return _CustomerTaxAuthorityFK; } set { _CustomerTaxAuthorityFK = value; } }
+        public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+        public DateTime? DateStopped { get { return _DateStopped; } set { _DateStopped = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public decimal MonthlyMonetaryEquivalent { get { return _MonthlyMonetaryEquivalent; } set { _MonthlyMonetaryEquivalent = value; } }
+        public int Staff { get { return _Staff; } set { _Staff = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -25,5 +25,9 @@ namespace ErpWeb.Services.Models
 			+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true) + "")
 			+ (BenefitTypeName_1 is null? "" : ",@BenefitTypeName_1=" + Utils.valNull(BenefitTypeName_1, false) + "");
 		}
+		public string BenefitTypeName_1 { get { return _BenefitTypeName_1; } set { _BenefitTypeName_1 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public string SysDataSP { get; set; }
 	}
 }

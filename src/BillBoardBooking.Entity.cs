@@ -145,6 +145,40 @@ namespace ErpWeb.Services.Models
  ",4, 0, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
+        public int? AccountFK { get; set; }
+        public int AddressLocationFK { get; set; }
+        public decimal? AmountDue { get; set; }
+        public int BillBoardRateFK { get; set; }
+        public int? BillBoardSiteFK { get; set; }
+        public int? BillBoardSiteImageFK { get; set; }
+        public string BillBoardSiteImageFKBoardSiteImage { get; set; }
+        public int? BillBoardTypeFK { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? BillHeaderFK { get; set; }
+        public int? BillingServiceFK { get; set; }
+        public DateTime? BookingDate { get; set; }
+        public string BookingRef { get; set; }
+        public DateTime? ClientTransTime { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerFK { get; set; }
+        public int? DebtorsAccountFK { get; set; }
+        public DateTime? DisplayEndDate { get; set; }
+        public DateTime? DisplayStartDate { get; set; }
+        public DateTime DueDate { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int EntryID { get; set; }
+        public int? InvoiceFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? Quantity { get; set; }
+        public DateTime StartDate { get; set; }
+        public DateTime? SupplierTransTime { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UnitsOfMeasureFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class BillBoardBooking_Search

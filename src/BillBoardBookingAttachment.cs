@@ -231,6 +231,9 @@ namespace ErpWeb.Services.Models {
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
+		public int? FileExtFK { get; set; }
+		public string FileName { get; set; }
+		public string FileTitle { get; set; }
 	}//--- end-of-model
 
 	//Search Model

@@ -150,6 +150,16 @@ namespace ErpWeb.Services.Models {
 			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public string BillBoardBookingAttachmentTypeName { get { return _BillBoardBookingAttachmentTypeName; } set { _BillBoardBookingAttachmentTypeName = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+		public static string SysDataSP { get; set; }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}//--- end-of-model
 
 	//Search Model
@@ -192,5 +202,10 @@ namespace ErpWeb.Services.Models {
 				+ (!IsRequired_1.HasValue ? "" : "&x_IsRequired_1="+Utils.valNull(IsRequired_1.ToString(),true))
 				+ "";
 		}
+		public string BillBoardBookingAttachmentTypeName_1 { get { return _BillBoardBookingAttachmentTypeName_1; } set { _BillBoardBookingAttachmentTypeName_1 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+		public string SysDataSP { get; set; }
 	}//--- end-of-modelSearch
 }

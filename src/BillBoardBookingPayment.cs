@@ -341,5 +341,6 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        public string _TableName { get; set; }
     }
 }

@@ -147,5 +147,23 @@ namespace ErpWeb.Services.Models
             }
         }
         #endregion
+        public int BillBoardSizeFK { get; set; }
+        public int BillTypeFK { get; set; }
+        public int ContentTypeFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public string Duration { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int LocationTypeFK { get; set; }
+        public bool? RateEndDate { get; set; }
+        public bool? RatePerDayPerUnit { get; set; }
+        public System.DateTime? RateStartDate { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
     }
 }

@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion SQL
         
+        public static string SysDataSP { get; set; }
     }
 
 }

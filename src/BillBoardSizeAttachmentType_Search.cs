@@ -45,5 +45,6 @@ namespace ErpWeb.Services.Models
 
 
         #endregion  Search
+        public string SysDataSP { get; set; }
     }
 }

@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion SQL
         
+        public static string SysDataSP { get; set; }
     }
 
 }

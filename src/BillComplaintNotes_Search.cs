@@ -97,5 +97,6 @@ namespace ErpWeb.Services.Models
 			}
 
 			public string Operator { get; set; }
+				public string SysDataSP { get; set; }
 			}
 }

@@ -252,5 +252,6 @@ namespace ErpWeb.Services.Models
 				+ "";
 				}
 
+				public static string SysDataSP { get; set; }
 			}
 }

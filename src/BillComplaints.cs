@@ -255,6 +255,31 @@ namespace ErpWeb.Services.Models {
 				",@nextRowAfterRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 				"";
 		}
+		public int? AssignedToStaffFK { get { return _AssignedToStaffFK; } set { _AssignedToStaffFK = value; } }
+		public int? BillBookingFK { get; set; }
+		public int BillComplaintTypeFK { get { return _BillComplaintTypeFK; } set { _BillComplaintTypeFK = value; } }
+		public int? BilledCustomerFK { get { return _BilledCustomerFK; } set { _BilledCustomerFK = value; } }
+		public int? BilledPropertyFK { get { return _BilledPropertyFK; } set { _BilledPropertyFK = value; } }
+		public int? BilledVehicleFK { get { return _BilledVehicleFK; } set { _BilledVehicleFK = value; } }
+		public int ComplainantFK { get { return _ComplainantFK; } set { _ComplainantFK = value; } }
+		public int? ComplaintCategoryFK { get; set; }
+		public DateTime ComplaintDate { get { return _ComplaintDate; } set { _ComplaintDate = value; } }
+		public string ComplaintDetails { get { return _ComplaintDetails; } set { _ComplaintDetails = value; } }
+		public decimal? ComplaintLocationLongitude { get; set; }
+		public string ComplaintTitle { get { return _ComplaintTitle; } set { _ComplaintTitle = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? EmployeesFK { get; set; }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public DateTime? ResolvedDate { get { return _ResolvedDate; } set { _ResolvedDate = value; } }
+		public bool? ServiceItemSurveyFK { get; set; }
+		public static string SysDataSP { get; set; }
+		public int SysOriginalEntryID { get; set; }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	} //BillComplaints
 
 	///<summary>

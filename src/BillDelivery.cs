@@ -209,6 +209,21 @@ namespace ErpWeb.Services.Models
 		#endregion
 		#region Additional Code
 		#endregion
+		public int? BillDeliveryTypeFK { get; set; }
+		public int? BillHeaderFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? DateDelivered { get; set; }
+		public int DeliveredBy { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public int? ReceivedBy { get; set; }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	
 	public partial class BillDelivery_Search

@@ -154,5 +154,6 @@ namespace ErpWeb.Services.Models
         #endregion Sql
 
 
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
 }

@@ -109,6 +109,15 @@ namespace ErpWeb.Services.Models
 				return "SELECT * FROM tsql_BillDeliveryType";
 			}
 		}
+		public string BillDeliveryTypeName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public static string SysDataSP { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	#endregion
 
@@ -127,6 +136,10 @@ namespace ErpWeb.Services.Models
 				((!EntryID_2.HasValue) ? "" : ("EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString()))) + 
 				((BillDeliveryTypeName_1 == null) ? "" : ("BillDeliveryTypeName_1=" + MyCode.Utils.valNull(BillDeliveryTypeName_1, false)));
 		}
+		public string BillDeliveryTypeName_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string SysDataSP { get; set; }
 	}
 	#endregion
 }

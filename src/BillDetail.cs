@@ -39,5 +39,10 @@ namespace ErpWeb.Services.Models
             return DTO.Document_X("tbDocument.BillDetailsFK=" + EntryID.ToString());
         }
 		
+        public int BillFK { get; set; }
+        public int EntryID { get; set; }
+        public int ServiceFeeFK { get; set; }
+        public int? _BillBillFK { get; set; }
+        public int? _ServiceFeeServiceFeeFK { get; set; }
     }
 }

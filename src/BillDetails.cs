@@ -259,5 +259,33 @@ namespace ErpWeb.Services.Models
 				+ "', @searchQuery = '" + Utils.valNull(search) 
 				+ "', @RowNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+        public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+        public int? BillCount { get { return _BillCount; } set { _BillCount = value; } }
+        public int BillHeaderFK { get { return _BillHeaderFK; } set { _BillHeaderFK = value; } }
+        public int BillItemFK { get { return _BillItemFK; } set { _BillItemFK = value; } }
+        public int? BilledCustomerItemFK { get { return _BilledCustomerItemFK; } set { _BilledCustomerItemFK = value; } }
+        public int? BilledItemUnits { get { return _BilledItemUnits; } set { _BilledItemUnits = value; } }
+        public int? BilledMeterItemFK { get { return _BilledMeterItemFK; } set { _BilledMeterItemFK = value; } }
+        public int? BilledPropertyItemFK { get { return _BilledPropertyItemFK; } set { _BilledPropertyItemFK = value; } }
+        public int? BilledStockItemFK { get { return _BilledStockItemFK; } set { _BilledStockItemFK = value; } }
+        public int? BilledVehicleItemFK { get { return _BilledVehicleItemFK; } set { _BilledVehicleItemFK = value; } }
+        public static int ByEntryID { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        public DateTime? DueDate { get { return _DueDate; } set { _DueDate = value; } }
+        public int? Eid { get; set; }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int? ObjectsFK { get { return _ObjectsFK; } set { _ObjectsFK = value; } }
+        public int? PostingChartFK { get { return _PostingChartFK; } set { _PostingChartFK = value; } }
+        public int? SourceFK { get { return _SourceFK; } set { _SourceFK = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public string WebGUID { get { return _WebGUID; } set { _WebGUID = value; } }
     }
 }

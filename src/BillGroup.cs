@@ -356,5 +356,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
+        public int? BillLevelCodeFK { get; set; }
+        public int? CurrencyFK { get; set; }
     }
 }

@@ -666,6 +666,24 @@ namespace ErpWeb.Services.Models
             ;
         #endif
      
+        public int? ActivitiesActivitiesFK { get; set; }
+        public int? ActivitiesFK { get; set; }
+        public string ActivityName { get; set; }
+        public string AdhocBillItemName { get; set; }
+        public int? AssessmentFK { get; set; }
+        public decimal? BaseAmount { get; set; }
+        public int? BelongsToFK { get; set; }
+        public int? BillHeaderFK { get; set; }
+        public int? BillMeterFK { get; set; }
+        public bool CurrentReading { get; set; }
+        public decimal? DiscountedValue { get; set; }
+        public string FormulaDescription { get; set; }
+        public int? FormulaFK { get; set; }
+        public decimal? GrossAmount { get; set; }
+        public string Notes { get; set; }
+        public bool PreviousReading { get; set; }
+        public string SortOrder { get; set; }
+        public decimal? TotalBillAmount { get; set; }
     }
 
 }

@@ -176,5 +176,22 @@ namespace ErpWeb.Services.Models
         }
 
     #endregion
+        public int BillItemFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? DaysAfterDue { get; set; }
+        public int? DaysBeforeDue { get; set; }
+        public decimal? EarlyPaymentDiscountRate { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public decimal? LatePaymentInterestRate { get; set; }
+        public int? MonthsAfterDue { get; set; }
+        public int? MonthsBeforeDue { get; set; }
+        public string Notes { get; set; }
+        public int? PostingChartFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

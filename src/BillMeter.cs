@@ -92,6 +92,21 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'BillMeter_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DeploymentDate { get; set; }
+        public int EntryID { get; set; }
+        public int InitialReading { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsInActive { get; set; }
+        public string MakeModel { get; set; }
+        public string MeterSerial { get; set; }
+        public string Notes { get; set; }
+        public DateTime? PurchaseDate { get; set; }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     
     public partial class BillMeter_Search

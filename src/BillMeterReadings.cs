@@ -114,5 +114,6 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
+        public DateTime? DbServerTime { get; set; }
     }
 }

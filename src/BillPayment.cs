@@ -164,6 +164,10 @@ namespace ErpWeb.Services.Models
                 + " ,@pEntryID_NEXT=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion DTO methods
+        public decimal Amount { get; set; }
+        public string DBTableName { get; set; }
+        public DateTime Date { get; set; }
+        public string Reference { get; set; }
     }
     #endregion BillPayment
 

@@ -148,5 +148,29 @@ namespace ErpWeb.Services.Models
 				return (BillItemFK == null) ? null : _billItemBillItemFK ?? (_billItemBillItemFK = DTO.BillItem_X("WHERE EntryID = " + BillItemFK.ToString())[0]);
 			}
 		}
+		public int? BillHeaderFK { get; set; }
+		public int? BillItemFK { get; set; }
+		public int? BillerFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? EndDate { get; set; }
+		public int EntryID { get; set; }
+		public bool IsActive { get; set; }
+		public bool IsAutoDebit { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public int PayeeBankAccountFK { get; set; }
+		public int? PayerBankFK { get; set; }
+		public DateTime? PaymentEndDate { get; set; }
+		public DateTime? PaymentStartDate { get; set; }
+		public decimal? ProcessingFeeFixedAmount { get; set; }
+		public decimal? ProcessingFeeMaxAmount { get; set; }
+		public decimal? ProcessingFeeMinAmount { get; set; }
+		public decimal? ProcessingFeePercent { get; set; }
+		public DateTime? StartDate { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

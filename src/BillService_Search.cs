@@ -35,6 +35,11 @@ namespace ErpWeb.Services.Models
 				+ (BillProviderFK_2 == null ? "" : ", @billProviderFK_2 = " + Utils.valNull(BillProviderFK_2.ToString(), true))
 				+ (ServiceName_1 == null ? "" : ", @serviceName = N'" + Utils.valNull(ServiceName_1,false)); //string chars [same] - varchar normal search						
 		}
+		public int? BillProviderFK_1 { get; set; }
+		public int? BillProviderFK_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string ServiceName_1 { get; set; }
 	}
 
 	#endregion

@@ -163,6 +163,15 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@nextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        public string BillTrackerAttachmentTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class BillTrackerAttachmentType_Search
@@ -193,5 +202,9 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) + (BillTrackerAttachmentTypeName_1 == null ? "" : ",@BillTrackerAttachmentTypeName_1=" + Utils.valNull(BillTrackerAttachmentTypeName_1,false)) + (IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString()));
         }
+        public string BillTrackerAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
     }
 }

@@ -179,6 +179,19 @@ namespace ErpWeb.Services.Models
 			private get { return SysDataSP_; }
 			set { SysDataSP_ = value; }
 		}
+		public decimal AmountDue { get; set; }
+		public decimal? Balance { get; set; }
+		public int BillAccountFK { get; set; }
+		public int BillPeriodFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime DateDue { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	#endregion

@@ -174,6 +174,15 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion //sql
+        public string BillTypeName { get { return _BillTypeName; } set { _BillTypeName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class BillType_Search
@@ -208,5 +217,9 @@ namespace ErpWeb.Services.Models
              "";
         }
         #endregion //constructor and SQL
+        public string BillTypeName_1 { get { return _BillTypeName_1; } set { _BillTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
 }

@@ -441,5 +441,10 @@ namespace ErpWeb.Services.Models {
 
 			return BilledCustomerItemSchedules;
 		}
+		public int? DepartmentFK { get; set; }
+		public int? MinDiscountQuantity { get; set; }
+		public decimal? ParentDiscountRate { get; set; }
+		public int? RateHeaderFK { get; set; }
+		public string Reference { get; set; }
 	} // BilledCustomerItem
 } // ErpWeb.Services.Models

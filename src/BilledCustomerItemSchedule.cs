@@ -106,5 +106,20 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXECUTE [dbo].[" + SysDataSP + "] " + "0 , " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " , " + Utils.GetSessionValue(Sessions.SessionID, "null") + " , " + "@search = " + Utils.valNull(search) + " , " + "@nextOfID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
+		public decimal? Amount { get; set; }
+		public byte BillMonth { get; set; }
+		public short BillYear { get; set; }
+		public int BilledCustomerFK { get; set; }
+		public int BilledCustomerItemFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public int? PostingChartFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

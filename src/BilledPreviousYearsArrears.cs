@@ -179,5 +179,33 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") {
             return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @NextRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        public string AccountID { get; set; }
+        public string AccountNumber { get; set; }
+        public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+        public decimal? Balance { get; set; }
+        public int? BillHeaderFK { get { return _BillHeaderFK; } set { _BillHeaderFK = value; } }
+        public int BillItemFK { get { return _BillItemFK; } set { _BillItemFK = value; } }
+        public int? BilledCustomerFK { get { return _BilledCustomerFK; } set { _BilledCustomerFK = value; } }
+        public int? BilledMeterFK { get { return _BilledMeterFK; } set { _BilledMeterFK = value; } }
+        public int? BilledPropertyFK { get { return _BilledPropertyFK; } set { _BilledPropertyFK = value; } }
+        public int? BilledVehicleFK { get { return _BilledVehicleFK; } set { _BilledVehicleFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        public int CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value; } }
+        public string Email { get; set; }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int? IcePaymentFK { get { return _IcePaymentFK; } set { _IcePaymentFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool? IsDraft { get; set; }
+        public bool? IsSMS { get; set; }
+        public decimal? Phone { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public string WebGUID { get { return _WebGUID; } set { _WebGUID = value; } }
+        public byte pMonth { get { return _pMonth; } set { _pMonth = value; } }
+        public short pYear { get { return _pYear; } set { _pYear = value; } }
     }
 }

@@ -30,5 +30,10 @@ namespace ErpWeb.Services.Models
 				+ (BilledPropertyAttachmentTypeName_1 == null ? "" : "," + Utils.valNull(BilledPropertyAttachmentTypeName_1, false))
 				+ (IsRequired_1 == null ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true));
 		}
+		public string BilledPropertyAttachmentTypeName_1 { get { return _BilledPropertyAttachmentTypeName_1; } set { _BilledPropertyAttachmentTypeName_1 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+		public string SysDataSP { get; set; }
 	}
 }

@@ -380,5 +380,9 @@ namespace ErpWeb.Services.Models
 		}
 
 
+		public int BilledPropertyFK { get; set; }
+		public int? ItemFK { get; set; }
+		public int? ItemItemFK { get; set; }
+		public string PropertyRef { get; set; }
 	}
 }

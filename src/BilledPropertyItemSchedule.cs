@@ -165,5 +165,21 @@ namespace ErpWeb.Services.Models
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endregion
+		public decimal? Amount { get; set; }
+		public byte BillMonth { get; set; }
+		public short BillYear { get; set; }
+		public int BilledPropertyFK { get; set; }
+		public int BilledPropertyItemFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public int? PostingChartFK { get; set; }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

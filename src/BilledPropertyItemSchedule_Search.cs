@@ -42,5 +42,21 @@ namespace ErpWeb.Services.Models
 			return rtn;
 			}
 		#endregion
+		public decimal? Amount_1 { get; set; }
+		public decimal? Amount_2 { get; set; }
+		public byte? BillMonth_1 { get; set; }
+		public byte? BillMonth_2 { get; set; }
+		public short? BillYear_1 { get; set; }
+		public short? BillYear_2 { get; set; }
+		public int? BilledPropertyFK_1 { get; set; }
+		public int? BilledPropertyFK_2 { get; set; }
+		public int? BilledPropertyItemFK_1 { get; set; }
+		public int? BilledPropertyItemFK_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string Notes_1 { get; set; }
+		public int? PostingChartFK_1 { get; set; }
+		public int? PostingChartFK_2 { get; set; }
+		public string SysDataSP { get; set; }
 	}
 }

@@ -207,5 +207,31 @@ namespace ErpWeb.Services.Models {
 			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ @",@Search=" + Utils.valNull(search) + @",@TableName=dbo.BilledStockItem,@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);		
         }
+        public BillGroup BillGroupFK { get { return _billGroupFK; } set { _billGroupFK = value; } }
+        public BilledCustomerClass BilledCustomerClassFK { get { return _billedCustomerClassFK; } set { _billedCustomerClassFK = value; } }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public Currency CurrencyFK { get { return _currencyFK; } set { _currencyFK = value; } }
+        public DateTime? DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int EntryID { get; set; }
+        public decimal? FixedAmount { get; set; }
+        public InvoiceItem InvoiceItemFK { get { return _invoiceItemFK; } set { _invoiceItemFK = value; } }
+        public bool IsDeduction { get; set; }
+        public bool IsDeleted { get; set; }
+        public string ItemName { get; set; }
+        public decimal? MaxAmount { get; set; }
+        public decimal? MinAmount { get; set; }
+        public string Notes { get; set; }
+        public int? ParentFK { get; set; }
+        public decimal? ParentPercent { get; set; }
+        public PostingChart PostingChartFK { get { return _postingChartFK; } set { _postingChartFK = value; } }
+        public decimal? PricePerUnit { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public UnitsOfMeasure UnitsOfMeasureFK { get { return _unitsOfMeasureFK; } set { _unitsOfMeasureFK = value; } }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -134,31 +134,26 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("?", "").Replace("?", "").Replace("?", "");
         }
-        [JsonIgnore]
         public virtual async Task<ICollection<BillComplaints>> BillComplaintsBilledVehicleFKs(String sqlFilter = "")
         {
             return await DTO.BillComplaints_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
-        [JsonIgnore]
         public virtual async Task<ICollection<BilledVehicleAttachment>> BilledVehicleAttachmentBilledVehicleFKs(String sqlFilter = "")
         {
             return await DTO.BilledVehicleAttachment_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
-        [JsonIgnore]
         public virtual async Task<ICollection<BilledVehicleCustomer>> BilledVehicleCustomerBilledVehicleFKs(String sqlFilter = "")
         {
             return await DTO.BilledVehicleCustomer_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
-        [JsonIgnore]
         public virtual async Task<ICollection<BilledVehicleItemSchedule>> BilledVehicleItemScheduleBilledVehicleFKs(String sqlFilter = "")
         {
             return await DTO.BilledVehicleItemSchedule_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
-        [JsonIgnore]
         public virtual async Task<ICollection<BillHeader>> BillHeaderBilledVehicleFKs(String sqlFilter = "")
         {
             return await DTO.BillHeader_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
@@ -212,5 +207,18 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = ""){ return @"EXEC " + SysDataSP + @"_Search @UserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionFK = '" + Utils.GetSessionValue(Sessions.SessionID) + @"', @search = '" + Utils.valNull(EscapeSearch(search)) + @"', @lastRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = ""){ return @"EXEC " + SysDataSP + @"_Search @UserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionFK = '" + Utils.GetSessionValue(Sessions.SessionID) + @"', @search = '" + Utils.valNull(EscapeSearch(search)) + @"', @previousRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = ""){ return @"EXEC " + SysDataSP + @"_Search @UserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionFK = '" + Utils.GetSessionValue(Sessions.SessionID) + @"', @search = '" + Utils.valNull(EscapeSearch(search)) + @"', @NextRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public int BilledCustomerID { get; set; }
+        public int BilledVehicleID { get; set; }
+        public string DiscCode { get; set; }
+        public string EngineNumber { get; set; }
+        public int GCM { get; set; }
+        public string GVM { get; set; }
+        public bool IsCurrentRevision { get; set; }
+        public string NaTISLicenseCode { get; set; }
+        public string NaTISVehicleCode { get; set; }
+        public string RegistrationNumber { get; set; }
+        public int RevisionNumber { get; set; }
+        public int TARE { get; set; }
+        public string VIN { get; set; }
     }
 }

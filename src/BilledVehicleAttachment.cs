@@ -243,5 +243,11 @@ namespace ErpWeb.Services.Models
             return "EXEC " + BilledVehicleAttachment.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         } //eof
 
+        public byte[] AttachmentData { get; set; }
+        public string AttachmentFileName { get; set; }
+        public string AttachmentPath { get; set; }
+        public int BilledVehicleAttachmentID { get; set; }
+        public int BilledVehicleAttachmentTypeID { get; set; }
+        public int BilledVehicleID { get; set; }
     } //eoc
 } //eon

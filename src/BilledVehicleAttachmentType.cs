@@ -123,6 +123,9 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search = "") {
 			return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @pSearch = " + Utils.valNull(search) + @", @pRowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		public int BilledVehicleAttachmentTypeID { get; set; }
+		public string BilledVehicleAttachmentTypeVerbose { get; set; }
+		public string BilledVehicleAttachmentType_ { get; set; }
 	}
 	public class BilledVehicleAttachmentType_Search {
 		public BilledVehicleAttachmentType_Search() {

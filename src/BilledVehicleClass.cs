@@ -130,5 +130,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + "_rowNext " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		public int BilledVehicleClassID { get; set; }
+		public string BilledVehicleClassVerbose { get; set; }
+		public string BilledVehicleClass_ { get; set; }
 	}
 }

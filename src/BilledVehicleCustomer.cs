@@ -113,6 +113,17 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : CustomerCustomerFK2 ?? (CustomerCustomerFK2 = DTO.Customer_X("CustomerID=" + CustomerFK.ToString())[0]);
         private Customer CustomerCustomerFK2;
+        public string BilledCustomer { get; set; }
+        public string BilledCustomerCellphone1 { get; set; }
+        public string BilledCustomerCellphone2 { get; set; }
+        public string BilledCustomerContactPerson { get; set; }
+        public string BilledCustomerEmail { get; set; }
+        public string BilledCustomerFaximile { get; set; }
+        public string BilledCustomerPhysicalAddress { get; set; }
+        public string BilledCustomerPostalAddress { get; set; }
+        public string BilledCustomerTelephone { get; set; }
+        public string BilledCustomerVerbose { get; set; }
+        public int BilledVehicleCustomerID { get; set; }
     }
 
     public class BilledVehicleCustomer_Search

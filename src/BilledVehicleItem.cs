@@ -558,5 +558,13 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " @sys='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ":" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',@filter='" + Utils.valNull(search) + "',@rowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		public int? BilledAccountFK { get; set; }
+		public DateTime? BilledDate { get; set; }
+		public string Comments { get; set; }
+		public DateTime? InvoiceDate { get; set; }
+		public int? ItemFK { get; set; }
+		public DateTime? PaymentDate { get; set; }
+		public int? Quantity { get; set; }
+		public int? ToInventoryRerouteItemFK { get; set; }
 	}
 }

@@ -159,6 +159,19 @@ namespace ErpWeb.Services.Models
             return (await DTO.ExpectedDeposit_X("EntryID=" + EntryID + sqlFilter));
         }
 
+        public decimal? AboveThresholdAmount { get; set; }
+        public decimal? BelowThresholdAmount { get; set; }
+        public string BillingServiceCode { get; set; }
+        public string BillingServiceDescription { get; set; }
+        public string BillingServiceName { get; set; }
+        public decimal ChargeAmount { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int? DebtorGlSetupObjectFK { get; set; }
+        public decimal? MaxChargeAmount { get; set; }
+        public int? MaxValue { get; set; }
+        public decimal? MinChargeAmount { get; set; }
+        public int? MinValue { get; set; }
+        public int? RevenueGlSetupObjectFK { get; set; }
     }
 
     public partial class BillingService_Search{

@@ -130,5 +130,10 @@ public class BillingServicePayment
   {
     return OTWB.B(5722) + BillingServicePayment._SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16597) + id.ToString((IFormatProvider) CultureInfo.InvariantCulture);
   }
+  public string Notes { get; set; }
+  public int? PaymentMethodFK { get; set; }
+  public string Reference { get; set; }
+  public DateTime TransactionDate { get; set; }
+  public decimal? UnallocatedAmount { get; set; }
 }
 #nullable restore

@@ -231,6 +231,25 @@ namespace ErpWeb.Services.Models
 					"RowNext="+id.ToString(CultureInfo.InvariantCulture)
 			;
 		}
+		public int? BillerFK { get; set; }
+		public int? BillingServiceFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public int? InvoiceItemFK { get; set; }
+		public bool? IsDeleted { get; set; }
+		public int PayeeBankAccountFK { get; set; }
+		public int? PayerBankFK { get; set; }
+		public DateTime? PaymentEndDate { get; set; }
+		public DateTime? PaymentStartDate { get; set; }
+		public decimal? ProcessingFeeFixedAmount { get; set; }
+		public decimal? ProcessingFeeMaxAmount { get; set; }
+		public decimal? ProcessingFeeMinAmount { get; set; }
+		public decimal? ProcessingFeePercent { get; set; }
+		public string SysRef { get; set; }
+		public long? SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	public partial class BillingServicePaymentInstruction_Search
 	{

@@ -126,6 +126,16 @@ namespace ErpWeb.Services.Models
 				return _CustomerBillerFK;
             }
         }
+		public int BillerFK { get { return _BillerFK; } set { _BillerFK = value; } }
+		public string BillingName { get { return _BillingName; } set { _BillingName = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 	public partial class BillingServiceRecurring_Search
@@ -159,5 +169,10 @@ namespace ErpWeb.Services.Models
 							+ (BillingName_1 == null ? "" : " , @BillingName_1= " + Utils.valNull(BillingName_1, false) + "" )
 			+ "");
 		}
+		public int? BillerFK_1 { get { return _BillerFK_1; } set { _BillerFK_1 = value; } }
+		public int? BillerFK_2 { get { return _BillerFK_2; } set { _BillerFK_2 = value; } }
+		public string BillingName_1 { get { return _BillingName_1; } set { _BillingName_1 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 	}
 }

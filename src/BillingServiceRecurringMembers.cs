@@ -192,5 +192,33 @@ namespace ErpWeb.Services.Models
 
 
 
+        public int? BillItemFK { get { return _BillItemFK; } set { _BillItemFK = value; } }
+        public int BilledCustomerFK { get { return _BilledCustomerFK; } set { _BilledCustomerFK = value; } }
+        public DateTime? BillingEndDate { get { return _BillingEndDate; } set { _BillingEndDate = value; } }
+        public int BillingServiceFK { get; set; }
+        public int BillingServiceRecurringFK { get { return _BillingServiceRecurringFK; } set { _BillingServiceRecurringFK = value; } }
+        public DateTime BillingStartDate { get { return _BillingStartDate; } set { _BillingStartDate = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime? DateSetDue { get; set; }
+        public int? DepByMemberFK { get; set; }
+        public int? DepMemberFK { get; set; }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsAnnual { get { return _IsAnnual; } set { _IsAnnual = value; } }
+        public bool IsDaily { get { return _IsDaily; } set { _IsDaily = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsMonthly { get { return _IsMonthly; } set { _IsMonthly = value; } }
+        public bool IsQuarterly { get { return _IsQuarterly; } set { _IsQuarterly = value; } }
+        public bool IsWeekly { get { return _IsWeekly; } set { _IsWeekly = value; } }
+        public decimal? ItemAmount { get { return _ItemAmount; } set { _ItemAmount = value; } }
+        public decimal? ItemRate { get { return _ItemRate; } set { _ItemRate = value; } }
+        public DateTime? LastBilledDate { get { return _LastBilledDate; } set { _LastBilledDate = value; } }
+        public decimal? MemberAmount { get; set; }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int Quantity { get { return _Quantity; } set { _Quantity = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

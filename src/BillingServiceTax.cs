@@ -188,5 +188,16 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " 'BillingServiceTax','ALL','||=UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 "=EntryID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "' + " + MyCode.Utils.valNull(search) + " + ' and ( entryID > " + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int BillingServiceFK { get { return _BillingServiceFK; } set { _BillingServiceFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public decimal TaxAmount { get { return _TaxAmount; } set { _TaxAmount = value; } }
+        public int TaxTypeFK { get { return _TaxTypeFK; } set { _TaxTypeFK = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

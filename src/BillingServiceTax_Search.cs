@@ -64,5 +64,13 @@ namespace ErpWeb.Services.Models
                 				;
 		}
 		
+		public int? BillingServiceFK_1 { get { return _BillingServiceFK_1; } set { _BillingServiceFK_1 = value; } }
+		public int? BillingServiceFK_2 { get { return _BillingServiceFK_2; } set { _BillingServiceFK_2 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public decimal? TaxAmount_1 { get { return _TaxAmount_1; } set { _TaxAmount_1 = value; } }
+		public decimal? TaxAmount_2 { get { return _TaxAmount_2; } set { _TaxAmount_2 = value; } }
+		public int? TaxTypeFK_1 { get { return _TaxTypeFK_1; } set { _TaxTypeFK_1 = value; } }
+		public int? TaxTypeFK_2 { get { return _TaxTypeFK_2; } set { _TaxTypeFK_2 = value; } }
 	}
 }

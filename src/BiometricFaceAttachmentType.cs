@@ -161,6 +161,12 @@ namespace ErpWeb.Services.Models
 			", @Search = " + Utils.valNull(search) +
 			", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public string Description { get; set; }
+		public bool IsInActive { get; set; }
+		public DateTime LastRefreshDate { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public string ValuesOrDescription { get; set; }
 	}
 
 	public class BiometricFaceAttachmentType_Search

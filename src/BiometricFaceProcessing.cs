@@ -253,6 +253,7 @@ namespace ErpWeb.Services.Models {
 
         #endregion
 
+        public string Remarks { get; set; }
     } // BiometricFaceProcessing
 
 } // ErpWeb.Services.Models

@@ -230,5 +230,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " @jsonOUT OUT, @Operation='Row-Next', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@Option='BiometricFaceProcessingAction',@Filter=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		#endregion
+		public string RefEntryDTitle { get; set; }
+		public string Remarks { get; set; }
+		public string Status { get; set; }
 	}
 }

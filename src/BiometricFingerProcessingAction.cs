@@ -212,5 +212,7 @@ namespace ErpWeb.Services.Models
                     + " @pageNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        public int? DefaultStatusFK { get; set; }
+        public string Value { get; set; }
     }
 }

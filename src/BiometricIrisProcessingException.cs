@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
 		private BiometricIris _biometricirisbiometricirisfk;		
 		private ExceptionType _exceptiontypeexceptiontypefk;		
 #endregion PrivateVariables
+        public string IssueDescription { get; set; }
     }
 		
 }

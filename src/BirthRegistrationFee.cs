@@ -132,5 +132,9 @@ namespace ErpWeb.Services.Models
 			   return _BirthsBirthsFK;
              }
         }
+		public int CustomerFK { get; set; }
+		public DateTime? DateTimeStamp { get; set; }
+		public decimal? TotalAmount { get; set; }
+		public string _TableName { get; set; }
 	}
 }

@@ -165,5 +165,10 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Param='" + SqlText(Utils.valNull(search)) + "', @DtlEntryID=" + id.ToString(CultureInfo.InvariantCulture) + ", @Next=1";
         }
         #endregion
+        public int CustomerFK { get; set; }
+        public int? CustomerMeasurementFK { get; set; }
+        public bool IsPaid { get; set; }
+        public string ReceiptNumber { get; set; }
+        public string _TableName { get; set; }
     }
 }

@@ -197,5 +197,21 @@ namespace ErpWeb.Services.Models
                  ",@return='next'" +
                  ",@id=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int Applicant { get; set; }
+        public int Baby { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int Hospital { get; set; }
+        public bool IsDeleted { get; set; }
+        public int MethodOfBirthFK { get; set; }
+        public string Notes { get; set; }
+        public int PrimaryDoctor { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

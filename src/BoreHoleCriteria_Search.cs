@@ -36,5 +36,9 @@ namespace ErpWeb.Services.Models
 		
 		#endregion
 
+        public string BoreHoleCriteriaName_1 { get { return _BoreHoleCriteriaName_1; } set { _BoreHoleCriteriaName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string SysDataSP { get; set; }
     }
 }

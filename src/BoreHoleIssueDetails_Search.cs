@@ -50,5 +50,15 @@ namespace ErpWeb.Services.Models
                 (Notes_1 != null ? ", @Notes_1 = N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "");
         }
         #endregion
+        public int? BoreHoleCriteriaFK_1 { get { return _BoreHoleCriteriaFK_1; } set { _BoreHoleCriteriaFK_1 = value; } }
+        public int? BoreHoleCriteriaFK_2 { get { return _BoreHoleCriteriaFK_2; } set { _BoreHoleCriteriaFK_2 = value; } }
+        public int? BoreHoleIssueFK_1 { get { return _BoreHoleIssueFK_1; } set { _BoreHoleIssueFK_1 = value; } }
+        public int? BoreHoleIssueFK_2 { get { return _BoreHoleIssueFK_2; } set { _BoreHoleIssueFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? MeasuredValue_1 { get { return _MeasuredValue_1; } set { _MeasuredValue_1 = value; } }
+        public int? MeasuredValue_2 { get { return _MeasuredValue_2; } set { _MeasuredValue_2 = value; } }
+        public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+        public string SysDataSP { get; set; }
     }
 }

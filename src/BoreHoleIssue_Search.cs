@@ -49,5 +49,13 @@ namespace ErpWeb.Services.Models
 		
 		#endregion
 
+        public int? BoreHoleFK_1 { get { return _BoreHoleFK_1; } set { _BoreHoleFK_1 = value; } }
+        public int? BoreHoleFK_2 { get { return _BoreHoleFK_2; } set { _BoreHoleFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public DateTime? InspectionDate_1 { get { return _InspectionDate_1; } set { _InspectionDate_1 = value; } }
+        public DateTime? InspectionDate_2 { get { return _InspectionDate_2; } set { _InspectionDate_2 = value; } }
+        public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+        public string SysDataSP { get; set; }
     }
 }

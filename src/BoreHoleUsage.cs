@@ -157,5 +157,17 @@ FROM
         }
         #endregion
         #endregion
+        public int BoreHoleFK { get { return _BoreHoleFK; } set { _BoreHoleFK = value; } }
+        public int BoreHoleUsageTypeFK { get { return _BoreHoleUsageTypeFK; } set { _BoreHoleUsageTypeFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -44,6 +44,9 @@ public partial class BoreHoleUsageType_Search
             (BoreHoleUsageTypeName_1 == null ? "" : $",@search = {Utils.valNull(BoreHoleUsageTypeName_1, false)}");
     }
 
+    public string BoreHoleUsageTypeName_1 { get { return _BoreHoleUsageTypeName_1; } set { _BoreHoleUsageTypeName_1 = value; } }
+    public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+    public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 }// Model
 /// <summary>
 /// BoreHoleUsageType Class Model
@@ -274,4 +277,5 @@ public partial class BoreHoleUsageType
             $"@cmdSelect = 'Next',@id = {id.ToString(CultureInfo.InvariantCulture)}";
     }//RowNext;
 
+    public string BoreHoleUsageTypeDescription { get; set; }
 }// Model

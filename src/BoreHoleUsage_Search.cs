@@ -44,5 +44,13 @@ namespace ErpWeb.Services.Models
                 (Notes_1 != null ? ", @Notes_1 = N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "");
         }
         #endregion
+        public int? BoreHoleFK_1 { get { return _BoreHoleFK_1; } set { _BoreHoleFK_1 = value; } }
+        public int? BoreHoleFK_2 { get { return _BoreHoleFK_2; } set { _BoreHoleFK_2 = value; } }
+        public int? BoreHoleUsageTypeFK_1 { get { return _BoreHoleUsageTypeFK_1; } set { _BoreHoleUsageTypeFK_1 = value; } }
+        public int? BoreHoleUsageTypeFK_2 { get { return _BoreHoleUsageTypeFK_2; } set { _BoreHoleUsageTypeFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+        public string SysDataSP { get; set; }
     }
 }

@@ -144,6 +144,14 @@ public string _TableName { get { return "dbo.tbBroadcastMessages"; }  }
 public string _SelectSQL
 { get { return "[EntryID], [NoncorporateGroupFK], [CorporateGroupFK], [CustomerGroupFK], [EmployeeGroupFK], [MessageName], [EmailTemplateFile], [SmsTemplateFile], [EmailSql], [SmsSql], [AttachmentFormat], [FrequencyFK], [LastSentDate], [IsColumnarFormat], [IsEnabled], [Notes], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef], [UserGroupFK], [CustomerFK], [StartDate], [StopDate], [NoncorporateGroupNoncorporateGroupFK], [CorporateGroupCorporateGroupFK], [CustomerGroupCustomerGroupFK], [EmployeeGroupEmployeeGroupFK], [FrequencyFrequencyFK], [UserGroupUserGroupFK], [CustomerCustomerFK]"; }  
 }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
 }
 public partial class BroadcastMessages
 {

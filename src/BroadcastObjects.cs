@@ -158,5 +158,27 @@ using System.Globalization;using A;using ErpWeb.Services.MyCode;namespace ErpWeb
 
         #endregion
 
+        public int? CorporateGroupFK { get { return _corporateGroupFK; } set { _corporateGroupFK = value; } }
+        public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+        public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+        public string Currency { get; set; }
+        public int? CustomerGroupFK { get { return _customerGroupFK; } set { _customerGroupFK = value; } }
+        public DateTime? DateModified { get; set; }
+        public DateTime? DatePublished { get; set; }
+        public int? EmployeeGroupFK { get { return _employeeGroupFK; } set { _employeeGroupFK = value; } }
+        public int EntryID { get { return _entryID; } set { _entryID = value; } }
+        public string Frequency { get; set; }
+        public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
+        public string Message { get; set; }
+        public int? NoncorporateGroupFK { get { return _noncorporateGroupFK; } set { _noncorporateGroupFK = value; } }
+        public string NotifyEmail { get; set; }
+        public int ObjectsFK { get { return _objectsFK; } set { _objectsFK = value; } }
+        public DateTime? SavedDateTime { get; set; }
+        public string Subject { get; set; }
+        public string SysRef { get { return _sysRef; } set { _sysRef = value; } }
+        public long SysRowVersion { get { return _sysRowVersion; } set { _sysRowVersion = value; } }
+        public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
+        public int? UserGroupFK { get { return _userGroupFK; } set { _userGroupFK = value; } }
     }
 }

@@ -148,5 +148,21 @@ namespace ErpWeb.Services.Models
 				"";
 		}
 
+		public int AccountChartFK { get; set; }
+		public byte? BudgetMonth { get; set; }
+		public short BudgetYear { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EmployeeFK { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? JobFK { get; set; }
+		public int? MonthFK { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string VarianceNotes { get; set; }
 	}
 }

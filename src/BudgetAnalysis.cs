@@ -206,6 +206,22 @@ public partial class BudgetAnalysis
                     ;
     }
 
+    public int BudgetFK { get { return _BudgetFK; } set { _BudgetFK = value; } }
+    public int BudgetItemFK { get { return _BudgetItemFK; } set { _BudgetItemFK = value; } }
+    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    public int ItemCategoryFK { get { return _ItemCategoryFK; } set { _ItemCategoryFK = value; } }
+    public string Notes { get { return _Notes; } set { _Notes = value; } }
+    public int Quantity { get { return _Quantity; } set { _Quantity = value; } }
+    public static string SysDataSP { get; set; }
+    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    public decimal TotalCost { get { return _TotalCost; } set { _TotalCost = value; } }
+    public decimal? UnitCost { get { return _UnitCost; } set { _UnitCost = value; } }
+    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 }
 
 

@@ -194,5 +194,17 @@ namespace ErpWeb.Services.Models
 				$", @SearchString='" + Utils.valNull(search) + "'" +
 				", @Next="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		public string Address1 { get; set; }
+		public string Address2 { get; set; }
+		public string Address3 { get; set; }
+		public string BuildingCode { get; set; }
+		public string BuildingRef { get; set; }
+		public int? CountryFK { get; set; }
+		public int? CurrencyFK { get; set; }
+		public string Notes { get; set; }
+		public string Status { get; set; }
+		public string StreetName { get; set; }
+		public int? StreetNumber { get; set; }
+		public int? SubAreaFK { get; set; }
 	}
 }

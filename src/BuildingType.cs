@@ -79,6 +79,14 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " 'next',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + ",null,null," + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
+        public string BuildingTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public partial class BuildingType_Search
     {
@@ -94,5 +102,8 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " 'all',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + ((!EntryID_1.HasValue) ? "" : ",'" + Utils.valNull(EntryID_1.ToString(), true)) + "" + ((!EntryID_2.HasValue) ? "" : ",'" + Utils.valNull(EntryID_2.ToString(), true)) + "" + ((BuildingTypeName_1 == null) ? "" : ",'" + Utils.valNull(BuildingTypeName_1, false)) + "";
 
         }
+        public string BuildingTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

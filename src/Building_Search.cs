@@ -50,5 +50,8 @@ namespace ErpWeb.Services.Models
 				$"{(this.PlotFK_2.HasValue	? ",@PlotFK_2=" + Utils.valNull(this.PlotFK_2.ToString(),true) : "")}" +
 			"";
 		}
+		public int? EntryID_2 { get; set; }
+		public int? PlotFK_2 { get; set; }
+		public string SysDataSP { get; set; }
 	}
 }

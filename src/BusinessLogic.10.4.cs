@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             // The user id is read only after the null check above.
             var id = context.User.Identity.GetUserId();
 
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
               
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         public async static Task NotifyAfterPost(ChangeOfName cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             var context = HttpContext.Current;
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
                

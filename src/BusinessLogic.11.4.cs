@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(ChangeOfNameAttachment cc, CrudAction action)
         {
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
                
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         public async static Task NotifyAfterPost(ChangeOfNameAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
            
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
                 

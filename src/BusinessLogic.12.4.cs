@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(ChangeOfNameAttachmentType cc, CrudAction action)
         {
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
                

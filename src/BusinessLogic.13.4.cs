@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             // This is reached only when the user object is not null.
             var id = context.User.Identity.GetUserId();
 
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
                
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         {
             var context = HttpContext.Current;
             
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
               

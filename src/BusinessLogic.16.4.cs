@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(ChargeType cc, CrudAction action)
         {
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
              
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         public async static Task NotifyAfterPost(ChargeType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
           
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
                

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
             // The user is known not to be null at this point.
             var id = context.User.Identity.GetUserId();
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
               
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         {
           
             var context = HttpContext.Current;
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
               

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                 var EmailFrom = await CommonBusinessLogic.GetUserEmail();
                 // ClientName.ToUpper() throws if GetClientName returns null. In that case the
                 // email is not sent, and the SMS that follows is never reached.
-                await MyCode.Utils.SendMail(EmailTo, EmailFrom, "", "", EmailBody, OTWB.B(1490557) + ClientName.ToUpper() + OTWB.B(3257511), is_html: true, attachment_path: "");
+                await MyCode.Utils.SendMail(EmailTo, EmailFrom, "", "", EmailBody, OTWB.B(1490557) + ClientName.ToUpper() + OTWB.B(3257511), true, attachment_path: "");
             }
 
             // The SMS is decided separately from the email, so either one can go out without the
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
                 var EmailTo = Email;
                 var EmailFrom = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail(EmailTo, EmailFrom, "", "", EmailBody, OTWB.B(1490557) + ClientName.ToUpper() + OTWB.B(3258170), is_html: true, attachment_path: ""); 
+                await MyCode.Utils.SendMail(EmailTo, EmailFrom, "", "", EmailBody, OTWB.B(1490557) + ClientName.ToUpper() + OTWB.B(3258170), true, attachment_path: ""); 
             }
 
             if (!string.IsNullOrEmpty(SMS))
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
 
                 var EmailTo = Email;
                 var EmailFrom = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail(EmailTo, EmailFrom, "", "", EmailBody, OTWB.B(1490557) + ClientName.ToUpper() + OTWB.B(3258370), is_html: true, attachment_path: ""); 
+                await MyCode.Utils.SendMail(EmailTo, EmailFrom, "", "", EmailBody, OTWB.B(1490557) + ClientName.ToUpper() + OTWB.B(3258370), true, attachment_path: ""); 
             }
 
             if (!string.IsNullOrEmpty(SMS))

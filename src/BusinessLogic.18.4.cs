@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(CommunicationType cc, CrudAction action)
         {
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
                
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         public async static Task NotifyAfterPost(CommunicationType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
          
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
              

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
             // This is safe to call here because the check above has already ruled out a null user.
             var id = context.User.Identity.GetUserId();
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
                
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         {
           
             var context = HttpContext.Current;
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
               

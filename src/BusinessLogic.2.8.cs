@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             email = "";
             phone = "";
             // An empty address for either channel means that channel is not used for this record.
-            await Utils.GetEmailSmsAddress(ContainerType._TableName, ContainerType.EntryID, out email, out phone);
+            (email, phone) = await Utils.GetEmailSmsAddress(ContainerType._TableName, ContainerType.EntryID, "", "");
             if (email != "")
             {
                 string emailbody = "<b>Entry ID:</b> " + ContainerType.EntryID.ToString() + "<br>";

@@ -27,35 +27,35 @@ namespace ErpWeb.Services.Models
 
             if (approverEmail != "")
             {
-                var body = $"{global::A.OTWB.B(3351365)}{global::A.OTWB.B(2951020)}{data.EntryID}{global::A.OTWB.B(1490130)}";
+                var body = $"{A.OTWB.B(3351365)}{A.OTWB.B(2951020)}{data.EntryID}{A.OTWB.B(1490130)}";
 
                 // At most one of the three actor lines is added. Create shows CreatedBy, while
                 // Edit and Delete both show UpdatedBy.
-                if (action == MyCode.Utils.CrudAction.Create) body += $"{global::A.OTWB.B(2951041)}{data.CreatedBy}{global::A.OTWB.B(1490130)}";
-                if (action == MyCode.Utils.CrudAction.Edit) body += $"{global::A.OTWB.B(2951066)}{data.UpdatedBy}{global::A.OTWB.B(1490130)}";
-                if (action == MyCode.Utils.CrudAction.Delete) body += $"{global::A.OTWB.B(2951089)}{data.UpdatedBy}{global::A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Create) body += $"{A.OTWB.B(2951041)}{data.CreatedBy}{A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Edit) body += $"{A.OTWB.B(2951066)}{data.UpdatedBy}{A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Delete) body += $"{A.OTWB.B(2951089)}{data.UpdatedBy}{A.OTWB.B(1490130)}";
 
-                body += $"{global::A.OTWB.B(3351503)}{data.AWB}{global::A.OTWB.B(1490130)}";
+                body += $"{A.OTWB.B(3351503)}{data.AWB}{A.OTWB.B(1490130)}";
                 
                 // Optional fields are added only when they have a value, so the line order in the
                 // body follows the order of these checks.
-                if (data.ItemShipmentFK != null) body += $"{global::A.OTWB.B(3351514)}{data.ItemShipmentFK.Value.ToString(global::A.OTWB.B(1485974))}{global::A.OTWB.B(1490130)}";
-                if (data.ShipperFK != null) body += $"{global::A.OTWB.B(3351545)}{data.ShipperFK.Value.ToString(global::A.OTWB.B(1485974))}{global::A.OTWB.B(1490130)}";
-                if (data.SourceCountryFK != null) body += $"{global::A.OTWB.B(3351564)}{data.SourceCountryFK.Value.ToString(global::A.OTWB.B(1485974))}{global::A.OTWB.B(1490130)}";
-                if (data.ArrivalDate != null) body += $"{global::A.OTWB.B(3063631)}{data.ArrivalDate.Value.ToString(global::A.OTWB.B(2953735))}{global::A.OTWB.B(1490130)}";
-                if (data.ArrivalPort != null) body += $"{global::A.OTWB.B(3351597)}{data.ArrivalPort.Value.ToString(global::A.OTWB.B(1485974))}{global::A.OTWB.B(1490130)}";
-                if (data.AssessedDate != null) body += $"{global::A.OTWB.B(3351626)}{data.AssessedDate.Value.ToString(global::A.OTWB.B(2953735))}{global::A.OTWB.B(1490130)}";
-                if (data.AssessedDuty != null) body += $"{global::A.OTWB.B(3351657)}{data.AssessedDuty.Value.ToString(global::A.OTWB.B(1485974))}{global::A.OTWB.B(1490130)}";
+                if (data.ItemShipmentFK != null) body += $"{A.OTWB.B(3351514)}{data.ItemShipmentFK.Value.ToString(global::A.OTWB.B(1485974))}{A.OTWB.B(1490130)}";
+                if (data.ShipperFK != null) body += $"{A.OTWB.B(3351545)}{data.ShipperFK.Value.ToString(global::A.OTWB.B(1485974))}{A.OTWB.B(1490130)}";
+                if (data.SourceCountryFK != null) body += $"{A.OTWB.B(3351564)}{data.SourceCountryFK.Value.ToString(global::A.OTWB.B(1485974))}{A.OTWB.B(1490130)}";
+                if (data.ArrivalDate != null) body += $"{A.OTWB.B(3063631)}{data.ArrivalDate.Value.ToString(global::A.OTWB.B(2953735))}{A.OTWB.B(1490130)}";
+                if (data.ArrivalPort != null) body += $"{A.OTWB.B(3351597)}{data.ArrivalPort.Value.ToString(global::A.OTWB.B(1485974))}{A.OTWB.B(1490130)}";
+                if (data.AssessedDate != null) body += $"{A.OTWB.B(3351626)}{data.AssessedDate.Value.ToString(global::A.OTWB.B(2953735))}{A.OTWB.B(1490130)}";
+                if (data.AssessedDuty != null) body += $"{A.OTWB.B(3351657)}{data.AssessedDuty.Value.ToString(global::A.OTWB.B(1485974))}{A.OTWB.B(1490130)}";
                
                 
                 // CurrencyCurrencyFK is read whenever CurrencyFK is set. It must be loaded along
                 // with the record, or this line throws.
-                if (data.CurrencyFK != null) body += $"{global::A.OTWB.B(2961605)}{data.CurrencyFK}{global::A.OTWB.B(9524)}{data.CurrencyCurrencyFK.CurrencyName}{global::A.OTWB.B(1490130)}";
+                if (data.CurrencyFK != null) body += $"{A.OTWB.B(2961605)}{data.CurrencyFK}{A.OTWB.B(9524)}{data.CurrencyCurrencyFK.CurrencyName}{A.OTWB.B(1490130)}";
 
-                if (data.ClearingAgent != null) body += $"{global::A.OTWB.B(3064540)}{data.ClearingAgent.Value.ToString(global::A.OTWB.B(1485974))}{global::A.OTWB.B(1490130)}";
-                if (data.SysRef != null) body += $"{global::A.OTWB.B(2951187)}{data.SysRef}{global::A.OTWB.B(1490130)}";
-                if (data.BankTransactionFK != null) body += $"{global::A.OTWB.B(3089672)}{data.BankTransactionFK.Value.ToString(global::A.OTWB.B(1485974))}{global::A.OTWB.B(1490130)}";
-                if (data.BankTransactionObjectFK != null) body += $"{global::A.OTWB.B(3248172)}{data.BankTransactionObjectFK.Value.ToString(global::A.OTWB.B(1485974))}{global::A.OTWB.B(1490130)}";
+                if (data.ClearingAgent != null) body += $"{A.OTWB.B(3064540)}{data.ClearingAgent.Value.ToString(global::A.OTWB.B(1485974))}{A.OTWB.B(1490130)}";
+                if (data.SysRef != null) body += $"{A.OTWB.B(2951187)}{data.SysRef}{A.OTWB.B(1490130)}";
+                if (data.BankTransactionFK != null) body += $"{A.OTWB.B(3089672)}{data.BankTransactionFK.Value.ToString(global::A.OTWB.B(1485974))}{A.OTWB.B(1490130)}";
+                if (data.BankTransactionObjectFK != null) body += $"{A.OTWB.B(3248172)}{data.BankTransactionObjectFK.Value.ToString(global::A.OTWB.B(1485974))}{A.OTWB.B(1490130)}";
                 
                 var processingEmail = approverEmail;
 
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             {
                 // The SMS carries only the client name between fixed texts and none of the record
                 // details.
-                await MyCode.Utils.SendSMS(approverMobile, $"{global::A.OTWB.B(3351713)}{clientName}{global::A.OTWB.B(2951288)}", "", global::A.OTWB.B(9421), "", "");
+                await MyCode.Utils.SendSMS(approverMobile, $"{A.OTWB.B(3351713)}{clientName}{A.OTWB.B(2951288)}", "", global::A.OTWB.B(9421), "", "");
             }
         }
 
@@ -94,21 +94,21 @@ namespace ErpWeb.Services.Models
 
             if (approverEmail != "")
             {
-                var body = $"{global::A.OTWB.B(3352088)}{global::A.OTWB.B(2951020)}{data.EntryID}{global::A.OTWB.B(1490130)}";
+                var body = $"{A.OTWB.B(3352088)}{A.OTWB.B(2951020)}{data.EntryID}{A.OTWB.B(1490130)}";
 
-                if (action == MyCode.Utils.CrudAction.Create) body += $"{global::A.OTWB.B(2951041)}{data.CreatedBy}{global::A.OTWB.B(1490130)}";
-                if (action == MyCode.Utils.CrudAction.Edit) body += $"{global::A.OTWB.B(2951066)}{data.UpdatedBy}{global::A.OTWB.B(1490130)}";
-                if (action == MyCode.Utils.CrudAction.Delete) body += $"{global::A.OTWB.B(2951089)}{data.UpdatedBy}{global::A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Create) body += $"{A.OTWB.B(2951041)}{data.CreatedBy}{A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Edit) body += $"{A.OTWB.B(2951066)}{data.UpdatedBy}{A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Delete) body += $"{A.OTWB.B(2951089)}{data.UpdatedBy}{A.OTWB.B(1490130)}";
 
                 // The full plate number is always listed. Its parts follow only when present.
-                body += $"{global::A.OTWB.B(3011192)}{data.PlateNumberFull}{global::A.OTWB.B(1490130)}";
-                if (data.IssuedBy != null) body += $"{global::A.OTWB.B(3006572)}{data.IssuedBy.Value.ToString(global::A.OTWB.B(1485974))}{global::A.OTWB.B(1490130)}";
-                if (data.FancyNumber != null) body += $"{global::A.OTWB.B(3241441)}{data.FancyNumber}{global::A.OTWB.B(1490130)}";
-                if (data.PlateNumberPrefix != null) body += $"{global::A.OTWB.B(3060631)}{data.PlateNumberPrefix}{global::A.OTWB.B(1490130)}";
-                if (data.PlateNumber != null) body += $"{global::A.OTWB.B(2952653)}{data.PlateNumber.Value.ToString(global::A.OTWB.B(1485974))}{global::A.OTWB.B(1490130)}";
-                if (data.PlateNumberSuffix != null) body += $"{global::A.OTWB.B(3060674)}{data.PlateNumberSuffix}{global::A.OTWB.B(1490130)}";
-                if (data.SysRef != null) body += $"{global::A.OTWB.B(2951187)}{data.SysRef}{global::A.OTWB.B(1490130)}";
-                if (data.PlateLicenseTypeFK != null) body += $"{global::A.OTWB.B(3007962)}{data.PlateLicenseTypeFK.Value.ToString(global::A.OTWB.B(1485974))}{global::A.OTWB.B(1490130)}";
+                body += $"{A.OTWB.B(3011192)}{data.PlateNumberFull}{A.OTWB.B(1490130)}";
+                if (data.IssuedBy != null) body += $"{A.OTWB.B(3006572)}{data.IssuedBy.Value.ToString(global::A.OTWB.B(1485974))}{A.OTWB.B(1490130)}";
+                if (data.FancyNumber != null) body += $"{A.OTWB.B(3241441)}{data.FancyNumber}{A.OTWB.B(1490130)}";
+                if (data.PlateNumberPrefix != null) body += $"{A.OTWB.B(3060631)}{data.PlateNumberPrefix}{A.OTWB.B(1490130)}";
+                if (data.PlateNumber != null) body += $"{A.OTWB.B(2952653)}{data.PlateNumber.Value.ToString(global::A.OTWB.B(1485974))}{A.OTWB.B(1490130)}";
+                if (data.PlateNumberSuffix != null) body += $"{A.OTWB.B(3060674)}{data.PlateNumberSuffix}{A.OTWB.B(1490130)}";
+                if (data.SysRef != null) body += $"{A.OTWB.B(2951187)}{data.SysRef}{A.OTWB.B(1490130)}";
+                if (data.PlateLicenseTypeFK != null) body += $"{A.OTWB.B(3007962)}{data.PlateLicenseTypeFK.Value.ToString(global::A.OTWB.B(1485974))}{A.OTWB.B(1490130)}";
 
                 var processingEmail = approverEmail;
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
             if (approverMobile != "")
             {
-                await MyCode.Utils.SendSMS(approverMobile, $"{global::A.OTWB.B(3352281)}{clientName}{global::A.OTWB.B(2951288)}", "", global::A.OTWB.B(9421), "", "");
+                await MyCode.Utils.SendSMS(approverMobile, $"{A.OTWB.B(3352281)}{clientName}{A.OTWB.B(2951288)}", "", global::A.OTWB.B(9421), "", "");
             }
         }
 
@@ -141,21 +141,21 @@ namespace ErpWeb.Services.Models
 
             if (approverEmail != "")
             {
-                var body = $"{global::A.OTWB.B(3352374)}";
+                var body = $"{A.OTWB.B(3352374)}";
 
-                body += $"{global::A.OTWB.B(2951020)}{data.EntryID}{global::A.OTWB.B(1490130)}";
+                body += $"{A.OTWB.B(2951020)}{data.EntryID}{A.OTWB.B(1490130)}";
                 
-                if (action == MyCode.Utils.CrudAction.Create) body += $"{global::A.OTWB.B(2951041)}{data.CreatedBy}{global::A.OTWB.B(1490130)}";
-                if (action == MyCode.Utils.CrudAction.Edit) body += $"{global::A.OTWB.B(2951066)}{data.UpdatedBy}{global::A.OTWB.B(1490130)}";
-                if (action == MyCode.Utils.CrudAction.Delete) body += $"{global::A.OTWB.B(2951089)}{data.UpdatedBy}{global::A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Create) body += $"{A.OTWB.B(2951041)}{data.CreatedBy}{A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Edit) body += $"{A.OTWB.B(2951066)}{data.UpdatedBy}{A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Delete) body += $"{A.OTWB.B(2951089)}{data.UpdatedBy}{A.OTWB.B(1490130)}";
 
                 // These three fields are always written. A null tax authority key prints as an
                 // empty value.
-                body += $"{global::A.OTWB.B(3111031)}{data.CustomerTaxAuthorityFK}{global::A.OTWB.B(1490130)}";
-                body += $"{global::A.OTWB.B(3352514)}{data.AppliedYear}{global::A.OTWB.B(1490130)}";
-                body += $"{global::A.OTWB.B(3352543)}{data.DateApplied.ToString(global::A.OTWB.B(2953735))}{global::A.OTWB.B(1490130)}";
-                if (data.DateGranted != null) body += $"{global::A.OTWB.B(3134814)}{data.DateGranted.Value.ToString(global::A.OTWB.B(2953735))}{global::A.OTWB.B(1490130)}";
-                if (data.SysRef != null) body += $"{global::A.OTWB.B(2951187)}{data.SysRef}{global::A.OTWB.B(1490130)}";
+                body += $"{A.OTWB.B(3111031)}{data.CustomerTaxAuthorityFK}{A.OTWB.B(1490130)}";
+                body += $"{A.OTWB.B(3352514)}{data.AppliedYear}{A.OTWB.B(1490130)}";
+                body += $"{A.OTWB.B(3352543)}{data.DateApplied.ToString(global::A.OTWB.B(2953735))}{A.OTWB.B(1490130)}";
+                if (data.DateGranted != null) body += $"{A.OTWB.B(3134814)}{data.DateGranted.Value.ToString(global::A.OTWB.B(2953735))}{A.OTWB.B(1490130)}";
+                if (data.SysRef != null) body += $"{A.OTWB.B(2951187)}{data.SysRef}{A.OTWB.B(1490130)}";
 
                 body += global::A.OTWB.B(3153565);
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
                     // The folder is keyed by client name and then entry id. Links are added only
                     // when this folder exists on disk.
-                    var uploadPath = HttpContext.Current.Server.MapPath($"{global::A.OTWB.B(3352702)}{clientName}{global::A.OTWB.B(9524)}{data.EntryID}");
+                    var uploadPath = HttpContext.Current.Server.MapPath($"{A.OTWB.B(3352702)}{clientName}{A.OTWB.B(9524)}{data.EntryID}");
                     if (Directory.Exists(uploadPath))
                     {
                         body += global::A.OTWB.B(2954964);
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
                             // result is replaced again. This keeps the link valid for names with
                             // spaces or reserved characters.
                             var url = domainUploadPath + global::A.OTWB.B(9524) + HttpUtility.UrlEncode(attachment.Filename).Replace(global::A.OTWB.B(7514), global::A.OTWB.B(2955070));
-                            body += $"{global::A.OTWB.B(2955077)}{url}{global::A.OTWB.B(2955096)}{url}{global::A.OTWB.B(2955101)}";
+                            body += $"{A.OTWB.B(2955077)}{url}{A.OTWB.B(2955096)}{url}{A.OTWB.B(2955101)}";
 
                             url = null;
                         }
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
 
             if (approverMobile != "")
             {
-                await MyCode.Utils.SendSMS(approverMobile, $"{global::A.OTWB.B(3352822)}{clientName}{global::A.OTWB.B(2951288)}", "", global::A.OTWB.B(9421), "", "");
+                await MyCode.Utils.SendSMS(approverMobile, $"{A.OTWB.B(3352822)}{clientName}{A.OTWB.B(2951288)}", "", global::A.OTWB.B(9421), "", "");
             }
         }
 
@@ -272,17 +272,17 @@ namespace ErpWeb.Services.Models
             // recipient. Each channel is then sent separately below.
             if (approverEmail != "" || approverMobile != "")
             {
-                var body = $"{global::A.OTWB.B(3352858)}";
+                var body = $"{A.OTWB.B(3352858)}";
 
-                body += $"{global::A.OTWB.B(2951020)}{data.EntryID}{global::A.OTWB.B(1490130)}";
+                body += $"{A.OTWB.B(2951020)}{data.EntryID}{A.OTWB.B(1490130)}";
 
-                if (action == MyCode.Utils.CrudAction.Create) body += $"{global::A.OTWB.B(2951041)}{data.CreatedBy}{global::A.OTWB.B(1490130)}";
-                if (action == MyCode.Utils.CrudAction.Edit) body += $"{global::A.OTWB.B(2951066)}{data.UpdatedBy}{global::A.OTWB.B(1490130)}";
-                if (action == MyCode.Utils.CrudAction.Delete) body += $"{global::A.OTWB.B(2951089)}{data.UpdatedBy}{global::A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Create) body += $"{A.OTWB.B(2951041)}{data.CreatedBy}{A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Edit) body += $"{A.OTWB.B(2951066)}{data.UpdatedBy}{A.OTWB.B(1490130)}";
+                if (action == MyCode.Utils.CrudAction.Delete) body += $"{A.OTWB.B(2951089)}{data.UpdatedBy}{A.OTWB.B(1490130)}";
 
-                body += $"{global::A.OTWB.B(3113455)}";
+                body += $"{A.OTWB.B(3113455)}";
 
-                if (data.TaxClearanceFK != null) body += $"{global::A.OTWB.B(2961300)}{data.TaxClearanceFK.Value.ToString()}{global::A.OTWB.B(1490130)}";
+                if (data.TaxClearanceFK != null) body += $"{A.OTWB.B(2961300)}{data.TaxClearanceFK.Value.ToString()}{A.OTWB.B(1490130)}";
 
                 if (data.TaxClearanceFKFilter != null)
                 {
@@ -302,18 +302,18 @@ namespace ErpWeb.Services.Models
                     }
                 }
 
-                if (data.TaxClearanceAttachmentFK != null) body += $"{global::A.OTWB.B(3195812)}{data.TaxClearanceAttachmentFK.Value.ToString()}{global::A.OTWB.B(1490130)}";
-                if (data.TransactionDate != null) body += $"{global::A.OTWB.B(3351597)}{data.TransactionDate.Value.ToString(global::A.OTWB.B(2953735))}{global::A.OTWB.B(1490130)}";
-                if (data.TaxClearanceLogisticsCommentsFK != null) body += $"{global::A.OTWB.B(3350939)}{data.TaxClearanceLogisticsCommentsFK.Value.ToString()}{global::A.OTWB.B(1490130)}";
-                if (data.TaxClearanceLegalCommentsFK != null) body += $"{global::A.OTWB.B(3350916)}{data.TaxClearanceLegalCommentsFK.Value.ToString()}{global::A.OTWB.B(1490130)}";
-                if (data.TaxClearanceAccountantCommentsFK != null) body += $"{global::A.OTWB.B(3354107)}{data.TaxClearanceAccountantCommentsFK.Value.ToString()}{global::A.OTWB.B(1490130)}";
-                if (data.TaxClearanceTaxManagerCommentsFK != null) body += $"{global::A.OTWB.B(3352194)}{data.TaxClearanceTaxManagerCommentsFK.Value.ToString()}{global::A.OTWB.B(1490130)}";
-                if (data.TaxClearanceProcessingActionFK != null) body += $"{global::A.OTWB.B(3352061)}{data.TaxClearanceProcessingActionFK.Value.ToString()}{global::A.OTWB.B(1490130)}";
+                if (data.TaxClearanceAttachmentFK != null) body += $"{A.OTWB.B(3195812)}{data.TaxClearanceAttachmentFK.Value.ToString()}{A.OTWB.B(1490130)}";
+                if (data.TransactionDate != null) body += $"{A.OTWB.B(3351597)}{data.TransactionDate.Value.ToString(global::A.OTWB.B(2953735))}{A.OTWB.B(1490130)}";
+                if (data.TaxClearanceLogisticsCommentsFK != null) body += $"{A.OTWB.B(3350939)}{data.TaxClearanceLogisticsCommentsFK.Value.ToString()}{A.OTWB.B(1490130)}";
+                if (data.TaxClearanceLegalCommentsFK != null) body += $"{A.OTWB.B(3350916)}{data.TaxClearanceLegalCommentsFK.Value.ToString()}{A.OTWB.B(1490130)}";
+                if (data.TaxClearanceAccountantCommentsFK != null) body += $"{A.OTWB.B(3354107)}{data.TaxClearanceAccountantCommentsFK.Value.ToString()}{A.OTWB.B(1490130)}";
+                if (data.TaxClearanceTaxManagerCommentsFK != null) body += $"{A.OTWB.B(3352194)}{data.TaxClearanceTaxManagerCommentsFK.Value.ToString()}{A.OTWB.B(1490130)}";
+                if (data.TaxClearanceProcessingActionFK != null) body += $"{A.OTWB.B(3352061)}{data.TaxClearanceProcessingActionFK.Value.ToString()}{A.OTWB.B(1490130)}";
 
-                if (data.Status != null) body += $"{global::A.OTWB.B(2959525)}{data.Status}{global::A.OTWB.B(1490130)}";
+                if (data.Status != null) body += $"{A.OTWB.B(2959525)}{data.Status}{A.OTWB.B(1490130)}";
                 // IsCompleted is always listed because it is not nullable.
-                body += $"{global::A.OTWB.B(3347990)}{data.IsCompleted.ToString()}{global::A.OTWB.B(1490130)}";
-                if (data.IsActive != null) body += $"{global::A.OTWB.B(2954661)}{data.IsActive.Value.ToString()}{global::A.OTWB.B(1490130)}";
+                body += $"{A.OTWB.B(3347990)}{data.IsCompleted.ToString()}{A.OTWB.B(1490130)}";
+                if (data.IsActive != null) body += $"{A.OTWB.B(2954661)}{data.IsActive.Value.ToString()}{A.OTWB.B(1490130)}";
                 
                 var userEmail = await CommonBusinessLogic.GetUserEmail();
 
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
                 // per row.
                 if (!sendNotificationToSelected && notificationScope != global::A.OTWB.B(3152710))
                 {
-                    var sqlMarkers = $"{global::A.OTWB.B(3331401)}{data.TaxClearanceFK}{global::A.OTWB.B(3351472)}";
+                    var sqlMarkers = $"{A.OTWB.B(3331401)}{data.TaxClearanceFK}{A.OTWB.B(3351472)}";
                     var dtMarkers = await new Hr().GetData(sqlMarkers, null);
                     var strEmailMarkers = "";
                     var strMobileMarkers = "";
@@ -334,12 +334,12 @@ namespace ErpWeb.Services.Models
                         {
                             if (markers.Field<string>(global::A.OTWB.B(2962340)) != "")
                             {
-                                strEmailMarkers += $"{markers.Field<string>(global::A.OTWB.B(2962340))}{global::A.OTWB.B(3131829)}";
+                                strEmailMarkers += $"{markers.Field<string>(global::A.OTWB.B(2962340))}{A.OTWB.B(3131829)}";
                             }
 
                             if (markers.Field<string>(global::A.OTWB.B(2962406)) != "")
                             {
-                                strMobileMarkers += $"{markers.Field<string>(global::A.OTWB.B(2962406))}{global::A.OTWB.B(3131829)}";
+                                strMobileMarkers += $"{markers.Field<string>(global::A.OTWB.B(2962406))}{A.OTWB.B(3131829)}";
                             }
                         }
 
@@ -350,10 +350,10 @@ namespace ErpWeb.Services.Models
                         // The approver address is appended after a separator whenever it is not
                         // null, so an empty approver still leaves a trailing separator. When no
                         // row had an email, the list starts with the separator.
-                        if (approverEmail != null) strEmailMarkers += $"{global::A.OTWB.B(3131829)}{approverEmail}";
+                        if (approverEmail != null) strEmailMarkers += $"{A.OTWB.B(3131829)}{approverEmail}";
 
                         if (strMobileMarkers != "") strMobileMarkers = strMobileMarkers.Substring(0, strMobileMarkers.Length - 1);
-                        if (approverMobile != null) strMobileMarkers += $"{global::A.OTWB.B(3131829)}{approverMobile}";
+                        if (approverMobile != null) strMobileMarkers += $"{A.OTWB.B(3131829)}{approverMobile}";
 
                         // The recipient lists are replaced only when the query returned at least
                         // one row. Otherwise the approver values from the lookup stay as they
@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
                 // theirs from an encoded value. The processing reference is appended only when
                 // present.
                 var subject = "ERP " + clientName.ToUpper() + " - Tax Clearance Processing";
-                    if (!string.IsNullOrEmpty(data.ProcessingSysRef)) subject += $"{global::A.OTWB.B(1490557)}{data.ProcessingSysRef}";
+                    if (!string.IsNullOrEmpty(data.ProcessingSysRef)) subject += $"{A.OTWB.B(1490557)}{data.ProcessingSysRef}";
 
                 if (approverEmail != "")
                 {
@@ -382,7 +382,7 @@ namespace ErpWeb.Services.Models
                 if (approverMobile != "")
                 {
                     // This call passes only two arguments, while the other SMS calls pass six.
-                    await MyCode.Utils.SendSMS(approverMobile, $"{global::A.OTWB.B(3352883)}{clientName}{global::A.OTWB.B(2951288)}");
+                    await MyCode.Utils.SendSMS(approverMobile, $"{A.OTWB.B(3352883)}{clientName}{A.OTWB.B(2951288)}");
                 }
 
                 approverMobile = null;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using A;
+using RuntimeDefaultString = A.OTWB;
 using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 						email, userEmail, entriesProc.Rows[0]["CcEmail"].ToString(), "",
 						body,
 						"CONTROLLED SUBSTANCES DATABASE " + ClientName.ToUpper() + " - Bail Request Processing " + entriesProc.Rows[0]["SysRef"]?.ToString(),
-						isBodyHtml: true, null, null);
+						true, null, null);
 				}
 				else
 				{
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 						to, cc, "", "",
 						description,
 						"CONTROLLED SUBSTANCES DATABASE " + ClientName.ToUpper() + " - Bail Request Processing",
-						isBodyHtml: true, "");
+						true, "");
 			}
 
 			if (sms != "")
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 					to, cc, "", "",
 					description,
 					"CONTROLLED SUBSTANCES DATABASE " + ClientName.ToUpper() + " - Case Invitation",
-					isBodyHtml: true, "");
+					true, "");
 			}
 
 			if (sms != "")
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
 					to, cc, "", "",
 					description,
 					"CONTROLLED SUBSTANCES DATABASE " + ClientName.ToUpper() + " - Detained Suspect",
-					isBodyHtml: true, "");
+					true, "");
 			}
 
 			if (sms != "")

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             // This is reached only after the null check on the user above.
             var id = context.User.Identity.GetUserId();
 
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
              
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         public async static Task NotifyAfterPost(Config cc, CrudAction action, string newUrlPath, bool isPopup)
         {
           
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
              

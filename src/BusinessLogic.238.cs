@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
                 var ccEmailAddress = await CommonBusinessLogic.GetUserEmail();
                 // The subject is "ZHR " plus the upper-cased client name plus the record type, for
                 // example "ZHR ACME Appointment Request".
-                await Utils.SendMail(toEmailAddress, ccEmailAddress, "", "", emailBody, "ZHR " + clientName.ToUpper() + " Appointment Request", isHtmlBody: true, "");
+                await Utils.SendMail(toEmailAddress, ccEmailAddress, "", "", emailBody, "ZHR " + clientName.ToUpper() + " Appointment Request", true, "");
                 toEmailAddress = null;
                 ccEmailAddress = null;
                 emailBody = null;
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                 // send email
                 var toEmailAddress = _RequestTypeFrom;
                 var ccEmailAddress = await CommonBusinessLogic.GetUserEmail();
-                await Utils.SendMail(toEmailAddress, ccEmailAddress, "", "", emailBody, "ZHR " + clientName.ToUpper() + " Appraisal", isHtmlBody: true, "");
+                await Utils.SendMail(toEmailAddress, ccEmailAddress, "", "", emailBody, "ZHR " + clientName.ToUpper() + " Appraisal", true, "");
                 toEmailAddress = null;
                 ccEmailAddress = null;
                 emailBody = null;
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
                 // send email
                 var toEmailAddress = _RequestTypeFrom;
                 var ccEmailAddress = await CommonBusinessLogic.GetUserEmail();
-                await Utils.SendMail(toEmailAddress, ccEmailAddress, "", "", emailBody, "ZHR " + clientName.ToUpper() + " Ppca CashBalance", isHtmlBody: true, "");
+                await Utils.SendMail(toEmailAddress, ccEmailAddress, "", "", emailBody, "ZHR " + clientName.ToUpper() + " Ppca CashBalance", true, "");
                 toEmailAddress = null;
                 ccEmailAddress = null;
                 emailBody = null;
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
                 // send email
                 var toEmailAddress = _RequestTypeTo;
                 var ccEmailAddress = await CommonBusinessLogic.GetUserEmail();
-                await Utils.SendMail(toEmailAddress, ccEmailAddress, "", "", emailBody, "ZHR " + clientName.ToUpper() + " Balance Check", isHtmlBody: true, "");
+                await Utils.SendMail(toEmailAddress, ccEmailAddress, "", "", emailBody, "ZHR " + clientName.ToUpper() + " Balance Check", true, "");
                 toEmailAddress = null;
                 ccEmailAddress = null;
                 emailBody = null;

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
             // Both recipient lists are filled by reference for this table and entry. An empty
             // string means that channel is not set up, and the matching send is skipped.
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, ref toEmails, ref toPhones);
+            (toEmails, toPhones) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, toEmails, toPhones);
 
             if (toEmails != "") {
                 string body = @"<strong>Bill Item</strong><br/><br/>";
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             var toEmails = "";
             var toPhones = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, ref toEmails, ref toPhones);
+            (toEmails, toPhones) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, toEmails, toPhones);
 
             if (toEmails != "")
             {
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             var toEmails = "";
             var toPhones = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, ref toEmails, ref toPhones);
+            (toEmails, toPhones) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, toEmails, toPhones);
 
             if (toEmails != "") {
                 string CustomerName = "";

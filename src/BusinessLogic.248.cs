@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             phone = "";
             // Both addresses start as empty strings, so an empty result means that channel is
             // skipped entirely.
-            await Utils.GetEmailSmsAddress(ConfidentialReport._TableName, ConfidentialReport.EntryID, out email, out phone);
+            (email, phone) = await Utils.GetEmailSmsAddress(ConfidentialReport._TableName, ConfidentialReport.EntryID, "", "");
             if (email != "")
             {
                 string emailbody = "<b>Entry ID:</b> " + ConfidentialReport.EntryID.ToString() + "<br>";

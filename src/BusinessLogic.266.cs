@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string SmsAddress = "";
             // An empty address means that channel is not set up for this table and entry, and that
             // channel is skipped.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, out EmailAddress, out SmsAddress);
+            (EmailAddress, SmsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, "", "");
 
             if (EmailAddress != "")
             {
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
 			string EmailAddress = "";
 			string SmsAddress = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, out EmailAddress, out SmsAddress);
+			(EmailAddress, SmsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, "", "");
 
 
 
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 
 			string EmailAddress = "";
 			string SmsAddress = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, out EmailAddress, out SmsAddress);
+			(EmailAddress, SmsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, "", "");
 
 
 
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
             {
                 string EmailAddress = "";
                 string SmsAddress = "";
-                await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, out EmailAddress, out SmsAddress);
+                (EmailAddress, SmsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, "", "");
 
                 var profileName = "";
 

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 				string userEmail = await CommonBusinessLogic.GetUserEmail();
 				// The subject includes the client name in upper case, while the SMS text uses it
 				// as returned.
-				await Utils.SendMail(toAddress, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3707673), isHtml: true, "");
+				await Utils.SendMail(toAddress, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3707673), true, "");
 				toAddress = null;
 				userEmail = null;
 				body = null;
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 					body = body + OTWB.B(2951187) + pEntity.SysRef + OTWB.B(1490130);
 				string toAddress = email;
 				string userEmail = await CommonBusinessLogic.GetUserEmail();
-				await Utils.SendMail(toAddress, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3707983), isHtml: true, "");
+				await Utils.SendMail(toAddress, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3707983), true, "");
 				toAddress = null;
 				userEmail = null;
 				body = null;
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
 
 				string toAddress = email;
 				string userEmail = await CommonBusinessLogic.GetUserEmail();
-				await Utils.SendMail(toAddress, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3708399), isHtml: true, "");
+				await Utils.SendMail(toAddress, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3708399), true, "");
 				toAddress = null;
 				userEmail = null;
 				body = null;

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
       var emailAddress = "";
       var smsNumber = "";
 
-      await MyCode.Utils.GetEmailSmsAddress(plot._TableName, plot.EntryID, out emailAddress, out smsNumber);
+      (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(plot._TableName, plot.EntryID, "", "");
 
       if(emailAddress != "")
       {
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
       var emailAddress = "";
       var smsNumber = "";
 
-      await MyCode.Utils.GetEmailSmsAddress(encumberance._TableName, encumberance.EntryID, out emailAddress, out smsNumber);
+      (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(encumberance._TableName, encumberance.EntryID, "", "");
 
       if(emailAddress != "")
       {
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
       var emailAddress = "";
       var smsNumber = "";
 
-      await MyCode.Utils.GetEmailSmsAddress(processing._TableName, processing.EntryID, out emailAddress, out smsNumber);
+      (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(processing._TableName, processing.EntryID, "", "");
 
       if(emailAddress != "")
       {

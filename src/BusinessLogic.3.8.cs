@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string email, phone;
             email = "";
             phone = "";
-            await Utils.GetEmailSmsAddress(Contract._TableName, Contract.EntryID, out email, out phone);
+            (email, phone) = await Utils.GetEmailSmsAddress(Contract._TableName, Contract.EntryID, "", "");
             if (email != "")
             {
                 string emailbody = "<b>Entry ID:</b> " + Contract.EntryID.ToString() + "<br>";

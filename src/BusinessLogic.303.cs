@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                 // is used as the recipient list.
                 var fromEmailAddress = emailAddresses;
                 var toEmailAddresses = await CommonBusinessLogic.GetUserEmail();
-                await SendMail(fromEmailAddress, toEmailAddresses, "", "", emailBody, clientName.ToUpper() + " - Message: Scheduled Task created successfully", isBodyHtml: true);
+                await SendMail(fromEmailAddress, toEmailAddresses, "", "", emailBody, clientName.ToUpper() + " - Message: Scheduled Task created successfully", true);
             }
 
             if (mobileNumbers != "")
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
                 var fromEmailAddress = emailAddresses;
                 var toEmailAddresses = await CommonBusinessLogic.GetUserEmail();
-                await SendMail(fromEmailAddress, toEmailAddresses, "", "", emailBody, clientName.ToUpper() + " - Message: School admissions created successfully", isBodyHtml: true);
+                await SendMail(fromEmailAddress, toEmailAddresses, "", "", emailBody, clientName.ToUpper() + " - Message: School admissions created successfully", true);
             }
 
             if (mobileNumbers != "")
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
                 var fromEmailAddress = emailAddresses;
                 var toEmailAddresses = await CommonBusinessLogic.GetUserEmail();
-                await SendMail(fromEmailAddress, toEmailAddresses, "", "", emailBody, clientName.ToUpper() + " - Message: School certificate issued created successfully", isBodyHtml: true);
+                await SendMail(fromEmailAddress, toEmailAddresses, "", "", emailBody, clientName.ToUpper() + " - Message: School certificate issued created successfully", true);
             }
 
             if (mobileNumbers != "")
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
 
                 var fromEmailAddress = emailAddresses;
                 var toEmailAddresses = await CommonBusinessLogic.GetUserEmail();
-                await SendMail(fromEmailAddress, toEmailAddresses, "", "", emailBody, clientName.ToUpper() + " - Message: Shipment created successfully", isBodyHtml: true);
+                await SendMail(fromEmailAddress, toEmailAddresses, "", "", emailBody, clientName.ToUpper() + " - Message: Shipment created successfully", true);
             }
 
             if (mobileNumbers != "")

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
                 var emailBcc = await CommonBusinessLogic.GetUserEmail();
                 // The current user's address goes in as Bcc. The client name is upper-cased in the
                 // subject only, not in the SMS text.
-                await MyCode.Utils.SendMail(mailTo, emailBcc, "", "", body, "ERP: " + clientName.ToUpper() + " - KB", isBodyHtml: true);
+                await MyCode.Utils.SendMail(mailTo, emailBcc, "", "", body, "ERP: " + clientName.ToUpper() + " - KB", true);
             }
 
             if (smsTo != DBNull.Value.ToString())
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 
                 emailTo = emailTo + "";
                 var emailBcc = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail(emailTo, emailBcc, "", "", body, "ERP: " + clientName.ToUpper() + " - Support", isBodyHtml: true);
+                await MyCode.Utils.SendMail(emailTo, emailBcc, "", "", body, "ERP: " + clientName.ToUpper() + " - Support", true);
             }
 
             if (smsTo != DBNull.Value.ToString())
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 
                 emailTo = emailTo + "";
                 var emailBcc = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail(emailTo, emailBcc, "", "", body, "ERP: " + clientName.ToUpper() + " - SysMail", isBodyHtml: true);
+                await MyCode.Utils.SendMail(emailTo, emailBcc, "", "", body, "ERP: " + clientName.ToUpper() + " - SysMail", true);
             }
 
             if (smsTo != DBNull.Value.ToString())

@@ -219,8 +219,8 @@ namespace ErpWeb.Services.Models
 			else
 			{
 				// This overload fetches only the e-mail address.
-				await MyCode.Utils.GetEmailSmsAddress(pickupdetails._TableName, pickupdetails.EntryID,
-					ref _EmailAddress);
+				(_EmailAddress, _) = await MyCode.Utils.GetEmailSmsAddress(pickupdetails._TableName, pickupdetails.EntryID,
+					_EmailAddress, "");
 			}
 			//****************************************
 			if (_EmailAddress != "")

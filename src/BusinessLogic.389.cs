@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 				var ccEmail = await CommonBusinessLogic.GetUserEmail();
 
 				// The subject has the client name in capitals, then the record type.
-				await Utils.SendMail(toEmail, ccEmail, "", "", tt, ClientName.ToUpper() +" | HOTEL ATTACHMENT TYPE", eIsBodyHtml: true);
+				await Utils.SendMail(toEmail, ccEmail, "", "", tt, ClientName.ToUpper() +" | HOTEL ATTACHMENT TYPE", true);
 
 			}
 			// The text message is sent or skipped independently of the email, so a record with
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 				var toEmail = fromEmail;
 				var ccEmail = await CommonBusinessLogic.GetUserEmail();
 
-				await Utils.SendMail(toEmail, ccEmail, "", "", tt, ClientName.ToUpper() +" | HOTEL ROOM CATEGORY ATTACHMENT TYPE", eIsBodyHtml: true);
+				await Utils.SendMail(toEmail, ccEmail, "", "", tt, ClientName.ToUpper() +" | HOTEL ROOM CATEGORY ATTACHMENT TYPE", true);
 
 			}
 			if (fromPhoneNo != "")
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 				var toEmail = fromEmail;
 				var ccEmail = await CommonBusinessLogic.GetUserEmail();
 
-				await Utils.SendMail(toEmail, ccEmail, "", "", tt, ClientName.ToUpper() +" | SCHOOL FEES ACADEMIC PERIOD", eIsBodyHtml: true);
+				await Utils.SendMail(toEmail, ccEmail, "", "", tt, ClientName.ToUpper() +" | SCHOOL FEES ACADEMIC PERIOD", true);
 
 			}
 			if (fromPhoneNo != "")
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 				var toEmail = fromEmail;
 				var ccEmail = await CommonBusinessLogic.GetUserEmail();
 
-				await Utils.SendMail(toEmail, ccEmail, "", "", tt, ClientName.ToUpper() +" | SCHOOL FEES CLASS", eIsBodyHtml: true);
+				await Utils.SendMail(toEmail, ccEmail, "", "", tt, ClientName.ToUpper() +" | SCHOOL FEES CLASS", true);
 
 			}
 			if (fromPhoneNo != "")

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             // Both targets start as empty strings because they are passed by ref. An empty string
             // is what skips each channel below, so a lookup that leaves them untouched sends
             // nothing.
-            await Utils.GetEmailSmsAddress(curEntity._TableName, curEntity.EntryID, ref toEmailAddress, ref toPhone);
+            (toEmailAddress, toPhone) = await Utils.GetEmailSmsAddress(curEntity._TableName, curEntity.EntryID, toEmailAddress, toPhone);
 
 
             if (toEmailAddress != "")
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
             toEmailAddress = "";
             toPhone = "";
-            await Utils.GetEmailSmsAddress(curEntity._TableName, curEntity.EntryID, ref toEmailAddress, ref toPhone);
+            (toEmailAddress, toPhone) = await Utils.GetEmailSmsAddress(curEntity._TableName, curEntity.EntryID, toEmailAddress, toPhone);
 
 
             if (toEmailAddress != "")
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
             toEmailAddress = "";
             toPhone = "";
-            await Utils.GetEmailSmsAddress(curEntity._TableName, curEntity.EntryID, ref toEmailAddress, ref toPhone);
+            (toEmailAddress, toPhone) = await Utils.GetEmailSmsAddress(curEntity._TableName, curEntity.EntryID, toEmailAddress, toPhone);
 
 
             if (toEmailAddress != "")
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
 
             toEmailAddress = "";
             toPhone = "";
-            await Utils.GetEmailSmsAddress(curEntity._TableName, curEntity.EntryID, ref toEmailAddress, ref toPhone);
+            (toEmailAddress, toPhone) = await Utils.GetEmailSmsAddress(curEntity._TableName, curEntity.EntryID, toEmailAddress, toPhone);
 
 
             if (toEmailAddress != "")

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
                 // made the change is copied on the summary.
                 string userEmail =await CommonBusinessLogic.GetUserEmail();
 
-                await MyCode.Utils.SendMail(userMail, userEmail, "", "", text, "Integration Team From " + clientName.ToUpper() + " Regarding Shop Phone", isBodyHTML: true, "");
+                await MyCode.Utils.SendMail(userMail, userEmail, "", "", text, "Integration Team From " + clientName.ToUpper() + " Regarding Shop Phone", true, "");
                 userMail = null;
                 userEmail = null;
                 text = null;
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
 
                 string userEmail = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail(userMail, userEmail, "", "", text, "Integration Team From " + clientName.ToUpper() + " Regarding Project Billing", isBodyHTML: true, "");
+                await MyCode.Utils.SendMail(userMail, userEmail, "", "", text, "Integration Team From " + clientName.ToUpper() + " Regarding Project Billing", true, "");
                 userMail = null;
                 userEmail = null;
                 text = null;
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
 
                 string userEmail = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail(userMail, userEmail, "", "", text, "Integration Team From " + clientName.ToUpper() + " Regarding Shares Forfeiture Type", isBodyHTML: true, "");
+                await MyCode.Utils.SendMail(userMail, userEmail, "", "", text, "Integration Team From " + clientName.ToUpper() + " Regarding Shares Forfeiture Type", true, "");
                 userMail = null;
                 userEmail = null;
                 text = null;
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
                 string userEmail = await CommonBusinessLogic.GetUserEmail();
 
-                await MyCode.Utils.SendMail(userMail, userEmail, "", "", text, "Integration Team From " + clientName.ToUpper() + " Regarding Share Type", isBodyHTML: true, "");
+                await MyCode.Utils.SendMail(userMail, userEmail, "", "", text, "Integration Team From " + clientName.ToUpper() + " Regarding Share Type", true, "");
 
                 userMail = null;
                 userEmail = null;
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
                 // A one-element array, so the mail always carries exactly one CC entry.
                 string[] CCAddress = { userEmail };
 
-                await MyCode.Utils.SendMail(userMail, "", "", null, text, "Integration Team From " + clientName.ToUpper() + " Regarding Assigned Task Details", isBodyHTML: true, null, CCAddress);
+                await MyCode.Utils.SendMail(userMail, "", "", null, text, "Integration Team From " + clientName.ToUpper() + " Regarding Assigned Task Details", true, null, CCAddress);
 
                 userMail = null;
                 userEmail = null;

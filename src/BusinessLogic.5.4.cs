@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(BuildingUnits cc, CrudAction action)
         {
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
               
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BusinessLogic.617.cs
         public async static Task NotifyAfterPost(BuildingUnits cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
               

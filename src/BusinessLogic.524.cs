@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             string _EmailAddress = "";
             string _DestinationMobileNo = "";
             // An empty address or number returned here skips that channel.
-            await Utils.GetEmailSmsAddress(_Enumeration_Update._TableName, _Enumeration_Update.EntryID, out _EmailAddress, out _DestinationMobileNo);
+            (_EmailAddress, _DestinationMobileNo) = await Utils.GetEmailSmsAddress(_Enumeration_Update._TableName, _Enumeration_Update.EntryID, "", "");
 
             // Send Email
             if (_EmailAddress != "")
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             // Notify Business Owner by email and sms 
             string _EmailAddress = "";
             string _DestinationMobileNo = "";
-            await Utils.GetEmailSmsAddress(_EnumerationCustomer._TableName, _EnumerationCustomer.EntryID, out _EmailAddress, out _DestinationMobileNo);
+            (_EmailAddress, _DestinationMobileNo) = await Utils.GetEmailSmsAddress(_EnumerationCustomer._TableName, _EnumerationCustomer.EntryID, "", "");
 
             // Send Email
             if (_EmailAddress != "")
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             // Notify Business Owner by email and sms 
             string _EmailAddress = "";
             string _DestinationMobileNo = "";
-            await Utils.GetEmailSmsAddress(_AdmissionApplication._TableName, _AdmissionApplication.EntryID, out _EmailAddress, out _DestinationMobileNo);
+            (_EmailAddress, _DestinationMobileNo) = await Utils.GetEmailSmsAddress(_AdmissionApplication._TableName, _AdmissionApplication.EntryID, "", "");
 
             // Send Email
             if (_EmailAddress != "")

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             {
                 // The SMS text is the same for every record type and action and carries no record
                 // details, only the client name.
-                await SendSMS(smsAddress, "Dear Northwind Support,\r\n In " + clientName + " a CRUB was issued", companyName: "", templateID: "9421", username: "", amalert: "");
+                await SendSMS(smsAddress, "Dear Northwind Support,\r\n In " + clientName + " a CRUB was issued", "", "9421", "", "");
             }
         }
 
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
             if (smsAddress != "")
             {
-                await SendSMS(smsAddress, "Dear Northwind Support,\r\n In " + clientName + " a CRUB was issued", companyName: "", templateID: "9421", username: "", amalert: "");
+                await SendSMS(smsAddress, "Dear Northwind Support,\r\n In " + clientName + " a CRUB was issued", "", "9421", "", "");
             }
         }
 
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 
             if (smsAddress != "")
             {
-                await SendSMS(smsAddress, "Dear Northwind Support,\r\n In " + clientName + " a CRUB was issued", companyName: "", templateID: "9421", username: "", amalert: "");
+                await SendSMS(smsAddress, "Dear Northwind Support,\r\n In " + clientName + " a CRUB was issued", "", "9421", "", "");
             }
         }
 

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Threading.Tasks;
 using System.Web;
+using A;
 
 namespace ErpWeb.Services.Models
 {

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(CarriageMode cc, CrudAction action)
         {
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
                 
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BusinessLogic.617.cs
         public async static Task NotifyAfterPost(CarriageMode cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
                

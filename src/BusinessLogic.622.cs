@@ -26,8 +26,8 @@ public partial class BusinessLogic
 
         // The lookup is keyed by table name and EntryID and fills both outputs. An empty string
         // means that channel has no recipient for this record.
-        await Utils.GetEmailSmsAddress(confidentialReportAttachmentType._TableName,
-            confidentialReportAttachmentType.EntryID, out toEmail, out toSMS);
+        (toEmail, toSMS) = await Utils.GetEmailSmsAddress(confidentialReportAttachmentType._TableName,
+            confidentialReportAttachmentType.EntryID, "", "");
 
         // The e-mail and the SMS are decided separately, so a record can get a text message
         // without an e-mail, or the other way round.
@@ -93,8 +93,8 @@ public partial class BusinessLogic
         string toEmail = "";
         string toSMS = "";
 
-        await Utils.GetEmailSmsAddress(config._TableName,
-            config.EntryID, out toEmail, out toSMS);
+        (toEmail, toSMS) = await Utils.GetEmailSmsAddress(config._TableName,
+            config.EntryID, "", "");
 
         if (toEmail != "")
         {
@@ -159,8 +159,8 @@ public partial class BusinessLogic
         string toEmail = "";
         string toSMS = "";
 
-        await Utils.GetEmailSmsAddress(contactUs._TableName,
-            contactUs.EntryID, out toEmail, out toSMS);
+        (toEmail, toSMS) = await Utils.GetEmailSmsAddress(contactUs._TableName,
+            contactUs.EntryID, "", "");
 
         if (toEmail != "")
         {
@@ -227,8 +227,8 @@ public partial class BusinessLogic
         string toEmail = "";
         string toSMS = "";
 
-        await Utils.GetEmailSmsAddress(containerType._TableName,
-            containerType.EntryID, out toEmail, out toSMS);
+        (toEmail, toSMS) = await Utils.GetEmailSmsAddress(containerType._TableName,
+            containerType.EntryID, "", "");
 
         if (toEmail != "")
         {

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.IO;
 using A;
 using ErpWeb.Services.MyCode;
+using Str = A.OTWB;
 
 namespace ErpWeb.Services.Models
 {

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                 string _EmailSender = _EmailAddress;
                 string _UserEmail = await CommonBusinessLogic.GetUserEmail();
 
-                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, HTMLType: true, FileAttachment: "");
+                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, true, FileAttachment: "");
             }
 
             // The SMS check is independent of the email check, so an SMS can go out even when no
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 string _EmailSender = _EmailAddress;
                 string _UserEmail = await CommonBusinessLogic.GetUserEmail();
 
-                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, HTMLType: true, FileAttachment: "");
+                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, true, FileAttachment: "");
             }
 
             if (_SMSAddress != "")
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             string _EmailSubject = OTWB.B(1490557) + _ClientName.ToUpper() + OTWB.B(3683498);
             string _UserEmail = await CommonBusinessLogic.GetUserEmail();
 
-            await Utils.SendMail(OTWB.B(2953133), _UserEmail, OTWB.B(2953162), "", _Body, _EmailSubject, HTMLType: true, FileAttachment: "");
+            await Utils.SendMail(OTWB.B(2953133), _UserEmail, OTWB.B(2953162), "", _Body, _EmailSubject, true, FileAttachment: "");
         }
 
         public async Task SendNotificationMenuAssign(MenuAssign _Submission, Utils.CrudAction _CrudAction)
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
                 string _EmailSender = _EmailAddress;
                 string _UserEmail = await CommonBusinessLogic.GetUserEmail();
 
-                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, HTMLType: true, FileAttachment: "");
+                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, true, FileAttachment: "");
             }
 
             if (_SMSAddress != "")

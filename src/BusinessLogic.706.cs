@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                 string emailAdd = global::A.OTWB.B(2953133);
                 string emailAddCC = await CommonBusinessLogic.GetUserEmail();
                 
-                await Utils.SendMail(emailAdd, emailAddCC, $"{global::A.OTWB.B(2953162)}", "", smsMsg, global::A.OTWB.B(1490557) + strClientName.ToUpper() +
+                await Utils.SendMail(emailAdd, emailAddCC, $"{A.OTWB.B(2953162)}", "", smsMsg, global::A.OTWB.B(1490557) + strClientName.ToUpper() +
                         global::A.OTWB.B(3713133), true, "", []);
             }
             if (strSmsAddress != "")

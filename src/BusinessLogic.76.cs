@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             // Task.Delay with zero returns an already completed task, so this await continues at
             // once on the same thread and the hook finishes synchronously. It only exists to give
             // the async method an await.
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
         #endif
 
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(ShipmentItemsCharges cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         /// <summary>
@@ -39,17 +39,17 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task NotifyAfterPost(ShipmentItemsCharges cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task ValidateBeforePost(ShipmentTracking cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(ShipmentTracking cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         /// <summary>
@@ -58,42 +58,42 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(SkypeMessage cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(SkypeMessage cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task ValidateBeforePost(SkypeParticipants cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(SkypeParticipants cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task ValidateBeforePost(SkypeTopic cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(SkypeTopic cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task ValidateBeforePost(SkypeUser cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(SkypeUser cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         /// <summary>
@@ -103,84 +103,84 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(StaffActivityReport cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         #if REPEAT // built in BusinessLogic.729.cs
         public static async Task NotifyAfterPost(StaffActivityReport cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
         #endif
 
         public static async Task ValidateBeforePost(StaffActivityReportAttachment cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         #if REPEAT // built in BusinessLogic.729.cs
         public static async Task NotifyAfterPost(StaffActivityReportAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
         #endif
 
         public static async Task ValidateBeforePost(StaffActivityReportAttachmentType cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         #if REPEAT // built in BusinessLogic.730.cs
         public static async Task NotifyAfterPost(StaffActivityReportAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
         #endif
 
         public static async Task ValidateBeforePost(StaffAttendance cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         #if REPEAT // built in BusinessLogic.730.cs
         public static async Task NotifyAfterPost(StaffAttendance cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
         #endif
 
         public static async Task ValidateBeforePost(StaffAttendanceAttachment cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         #if REPEAT // built in BusinessLogic.730.cs
         public static async Task NotifyAfterPost(StaffAttendanceAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
         #endif
 
         public static async Task ValidateBeforePost(StaffAttendanceAttachmentType cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         #if REPEAT // built in BusinessLogic.730.cs
         public static async Task NotifyAfterPost(StaffAttendanceAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
         #endif
 
         public static async Task ValidateBeforePost(StaffIssuesMonitoring cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(StaffIssuesMonitoring cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         /// <summary>
@@ -189,22 +189,22 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(StaffLoanDetail cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(StaffLoanDetail cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task ValidateBeforePost(StaffLoanRepayment cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(StaffLoanRepayment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         /// <summary>
@@ -213,52 +213,52 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(StaffLoanRepmt cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(StaffLoanRepmt cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task ValidateBeforePost(StaffLoanRequest cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(StaffLoanRequest cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task ValidateBeforePost(StaffLoanRequestProcessing cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(StaffLoanRequestProcessing cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task ValidateBeforePost(StaffLoanRequestProcessingAction cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(StaffLoanRequestProcessingAction cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task ValidateBeforePost(StaffReportIssues cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(StaffReportIssues cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         /// <summary>
@@ -267,22 +267,22 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(StampDuty cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(StampDuty cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task ValidateBeforePost(StampDutyPayments cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         public static async Task NotifyAfterPost(StampDutyPayments cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task ValidateBeforePost(StockShares cc, CrudAction action)
         {
-            await Task.Delay(0L);
+            await Task.Delay(0);
         }
     }
 }

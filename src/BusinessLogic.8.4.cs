@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(CauseOfDeath cc, CrudAction action)
         {
             
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
               
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task NotifyAfterPost(CauseOfDeath cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
               

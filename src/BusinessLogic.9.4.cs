@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(CertificateType cc, CrudAction action)
         {
             
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
               
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         public async static Task NotifyAfterPost(CertificateType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
           
-            string conString = ConnectionString.getConnectionStringLive();
+            string conString = Utils.GetDataSource();
            
             {
               

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string MobilePhone = "";
             // Both outputs start as "" so that, if no address is configured, the checks below skip
             // sending. The lookup is keyed on the table name and this record's EntryID.
-            await Utils.GetEmailSmsAddress(ComplianceRecommendation._TableName, ComplianceRecommendation.EntryID, out Recipient, out MobilePhone);
+            (Recipient, MobilePhone) = await Utils.GetEmailSmsAddress(ComplianceRecommendation._TableName, ComplianceRecommendation.EntryID, "", "");
 
             // The e-mail and SMS are independent: a record can get either, both or neither.
             if (Recipient != "")

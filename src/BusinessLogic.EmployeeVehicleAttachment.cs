@@ -18,8 +18,8 @@ namespace ErpWeb.Services.Models
             var mobile = "";
 
             // Each channel is used only if this lookup filled in its address.
-            await MyCode.Utils.GetEmailSmsAddress(EmployeeVehicleAttachmentType._TableName,
-                EmployeeVehicleAttachmentType.EntryID, email: ref email, phone: ref mobile);
+            (email, mobile) = await MyCode.Utils.GetEmailSmsAddress(EmployeeVehicleAttachmentType._TableName,
+                EmployeeVehicleAttachmentType.EntryID, email, mobile);
 
             if (email != "")
             {

@@ -28,8 +28,8 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobile = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(EmploymentApplication._TableName,
-                EmploymentApplication.EntryID, email: ref email, phone: ref mobile);
+            (email, mobile) = await MyCode.Utils.GetEmailSmsAddress(EmploymentApplication._TableName,
+                EmploymentApplication.EntryID, email, mobile);
 
             if (email != "")
             {

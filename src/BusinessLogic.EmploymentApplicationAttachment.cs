@@ -17,8 +17,8 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobile = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(EmploymentApplicationAttachment._TableName,
-                EmploymentApplicationAttachment.EntryID, email: ref email, phone: ref mobile);
+            (email, mobile) = await MyCode.Utils.GetEmailSmsAddress(EmploymentApplicationAttachment._TableName,
+                EmploymentApplicationAttachment.EntryID, email, mobile);
 
             // No mail is built here. If an address was found and the parent key is positive, the
             // parent application's notice runs with its own recipient lookup.

@@ -24,8 +24,8 @@ namespace ErpWeb.Services.Models
 
             // This fills email and mobile by reference from the contacts on file for this table
             // and entry.
-            await MyCode.Utils.GetEmailSmsAddress(EmploymentApplicationAttachmentType._TableName,
-                EmploymentApplicationAttachmentType.EntryID, email: ref email, phone: ref mobile);
+            (email, mobile) = await MyCode.Utils.GetEmailSmsAddress(EmploymentApplicationAttachmentType._TableName,
+                EmploymentApplicationAttachmentType.EntryID, email, mobile);
 
             if (email != "")
             {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string Recipient = "";
             string MobilePhone = "";
-            await Utils.GetEmailSmsAddress(Donation._TableName, Donation.EntryID, out Recipient, out MobilePhone);
+            (Recipient, MobilePhone) = await Utils.GetEmailSmsAddress(Donation._TableName, Donation.EntryID, "", "");
 
             if (Recipient != "")
             {

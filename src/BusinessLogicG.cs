@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string MobilePhone = "";
             // The lookup uses this record's table name, so chatbot recipients are configured
             // separately from the other record types.
-            await Utils.GetEmailSmsAddress(ChatBotq._TableName, ChatBotq.EntryID, out Recipient, out MobilePhone);
+            (Recipient, MobilePhone) = await Utils.GetEmailSmsAddress(ChatBotq._TableName, ChatBotq.EntryID, "", "");
 
             if (Recipient != "")
             {

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string Recipient = "";
             string MobilePhone = "";
-            await Utils.GetEmailSmsAddress(ComplianceVisit._TableName, ComplianceVisit.EntryID, out Recipient, out MobilePhone);
+            (Recipient, MobilePhone) = await Utils.GetEmailSmsAddress(ComplianceVisit._TableName, ComplianceVisit.EntryID, "", "");
 
             // Photo links are built only inside this branch, so an SMS-only recipient causes no
             // attachment lookup.

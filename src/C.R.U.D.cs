@@ -31,23 +31,23 @@ namespace ErpWeb.Services.Models
                 " And (CONVERT(VARCHAR(10), E.[Date],23)) = " + P_3);
             return DTO.StockSharesRegistrar(_sqlDataReader);
         }
-        public static async Task<List<StockSharesRegistrar>> ALL(string P_1, int P_2, int P_3)
+        public static async Task<List<StockSharesRegistrar>> StockSharesRegistrar(string P_1, int P_2, int P_3)
         {
-            SqlDataReader _sqlDataReader = await MyCode.Utils.V(StockSharesRegistrar.ALL(P_1, P_2, P_3));
+            SqlDataReader _sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.StockSharesRegistrar.ALL(P_1, P_2, P_3));
             return DTO.StockSharesRegistrar(_sqlDataReader);
         }
-        public static async Task<List<StockSharesRegistrar>> ALL(string P_1, string P_2, int P_3, int P_4, int P_5)
+        public static async Task<List<StockSharesRegistrar>> StockSharesRegistrar(string P_1, string P_2, int P_3, int P_4, int P_5)
         {
-            SqlDataReader _sqlDataReader = await MyCode.Utils.V(StockSharesRegistrar.ALL(P_1, P_4, P_5) +
+            SqlDataReader _sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.StockSharesRegistrar.ALL(P_1, P_4, P_5) +
                 " And (CONVERT(VARCHAR(10), [Date],23)) >= cast(EOMONTH(convert(date, '" + (P_2 ?? "").Replace("'", "''") + "'),-" + P_3.ToString(CultureInfo.InvariantCulture));
             return DTO.StockSharesRegistrar(_sqlDataReader);
         }
-        public static async Task<List<StockSharesRegistrar>> ALL(string P_1, int P_2, int P_3, string P_4)
+        public static async Task<List<StockSharesRegistrar>> StockSharesRegistrar(string P_1, int P_2, int P_3, string P_4)
         {
-            SqlDataReader _sqlDataReader = await MyCode.Utils.V(StockSharesRegistrar.ALL(P_1, P_2, P_3) + P_4);
+            SqlDataReader _sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.StockSharesRegistrar.ALL(P_1, P_2, P_3) + P_4);
             return DTO.StockSharesRegistrar(_sqlDataReader);
         }
-        public static async Task<List<StockSharesSplit>> C(StockSharesSplit P)
+        public static async Task<List<StockSharesSplit>> StockSharesSplitCreate(StockSharesSplit P)
         {
             await BusinessLogic.ValidateBeforePost(P, MyCode.Utils.CrudAction.Create);
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             return DTO.StockSharesSplit(_sqlDataReader);
         }
         /// <summary> EntryID required </summary>
-        public static async Task<List<StockSharesSplit>> U(StockSharesSplit P)
+        public static async Task<List<StockSharesSplit>> StockSharesSplitUpdate(StockSharesSplit P)
         {
             await BusinessLogic.ValidateBeforePost(P, MyCode.Utils.CrudAction.Edit);
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             string P_2 = "";
             string P_3 = "";
 
-            StockSharesSplit O_1 = await A(P);
+            StockSharesSplit O_1 = await StockSharesSplitCheck(P);
             StockSharesSplit O_2 = O_1; O_1 = null;
 
             P_1 = P.EntryID.ToString(CultureInfo.InvariantCulture); P_1 = MyCode.Utils.valNull(P_1, true);
@@ -158,14 +158,14 @@ namespace ErpWeb.Services.Models
             return DTO.StockSharesSplit(_sqlDataReader);
         }
         /// <summary> EntryID required </summary>
-        public static async Task<int> D(StockSharesSplit P)
+        public static async Task<int> StockSharesSplitDelete(StockSharesSplit P)
         {
             await BusinessLogic.ValidateBeforePost(P, MyCode.Utils.CrudAction.Delete);
 
             string M_1 = "";
             string P_2 = "";
 
-            StockSharesSplit O_1 = await A(P);
+            StockSharesSplit O_1 = await StockSharesSplitCheck(P);
             StockSharesSplit O_2 = O_1; O_1 = null;
 
             P_2 = P.EntryID.ToString(CultureInfo.InvariantCulture);
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
 
         /// <summary> @param : EntryID </summary>
-        private static async Task<StockSharesSplit> A(StockSharesSplit P)
+        private static async Task<StockSharesSplit> StockSharesSplitCheck(StockSharesSplit P)
         {
             try
             {

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
             string sqlValues = "", sqlParams = "", qotes;
             DivorceAttachment objOLD;
-            objOLD = await CRUD.DivorceAttachment(obj);
+            objOLD = await CRUD.CheckDivorceAttachment(obj);
             DivorceAttachment objNEW;
             objNEW = objOLD;
             objOLD = null;
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(obj, CrudAction.Delete);
             var qotes = "";
-            var objOLD = await CRUD.DivorceAttachment(obj);
+            var objOLD = await CRUD.CheckDivorceAttachment(obj);
             DivorceAttachment objNEW;
             objNEW = objOLD;
             objOLD = null;

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             var validationResult = "";
             ClassAssignmentResult original_Values;
 
-            var originalValue = await A(classAssignment);
+            var originalValue = await ClassAssignmentResultPOST(classAssignment);
             original_Values = originalValue;
             originalValue = null;
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             var fields = "";
             ClassAssignmentResult original_Values;
 
-            var originalValue = await A(classAssignment);
+            var originalValue = await ClassAssignmentResultPOST(classAssignment);
             original_Values = originalValue;
             originalValue = null;
             fields = classAssignment.EntryID.ToString(CultureInfo.InvariantCulture);

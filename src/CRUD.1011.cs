@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="rec">CourseAssignmentResult object containing the values that will be saved to the table. The 'EntryID' field must be filled for existance check</param>
         /// <returns></returns>
-        public static async Task<List<CourseAssignmentResult>> V(CourseAssignmentResult rec)
+        public static async Task<List<CourseAssignmentResult>> CourseAssignmentResultUpdate(CourseAssignmentResult rec)
         {
             List<CourseAssignmentResult> result;
             //before
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             string v1 = "";
             string v2 = "";
 
-            CourseAssignmentResult oldRec = await A(rec);
+            CourseAssignmentResult oldRec = await ValidateBeforeUpdate(rec);
 
             v1 = rec.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             FieldValues += " AND CourseAssignmentID=" + v1;
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="rec">CourseAssignmentResult containing the ID of the record to be deleted</param>
         /// <returns>Total number of affected rows. 0 is failure, while 1 is a success</returns>
-        public static async Task<int> W(CourseAssignmentResult rec)
+        public static async Task<int> CourseAssignmentResultDelete(CourseAssignmentResult rec)
         {
             int result;
             // before
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
 
             // Get old entry
             string temp = "";
-            CourseAssignmentResult oldRec = await A(rec);
+            CourseAssignmentResult oldRec = await ValidateBeforeUpdate(rec);
             string v2 = "";
 
             v2 = rec.EntryID.ToString(CultureInfo.InvariantCulture);

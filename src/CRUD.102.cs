@@ -24,10 +24,10 @@ namespace ErpWeb.Services.Models
         {
             int iParsed;
 
-            if (boreholefk.ToLower() != Globalizationresarray.GetString(1525) && !int.TryParse(boreholefk, out iParsed)) throw new Exception(Globalizationresarray.GetString(1567524));
-            if (boreholeusagetypefk.ToLower() != Globalizationresarray.GetString(1525) && !int.TryParse(boreholeusagetypefk, out iParsed)) throw new Exception(Globalizationresarray.GetString(1570654));
+            if (boreholefk.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(boreholefk, out iParsed)) throw new Exception(global::A.OTWB.B(1567524));
+            if (boreholeusagetypefk.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(boreholeusagetypefk, out iParsed)) throw new Exception(global::A.OTWB.B(1570654));
 
-            System.Data.SqlClient.SqlDataReader oRd = await ErpWeb.Services.MyCode.Utils.V(Globalizationresarray.GetString(1570753) + boreholefk + Globalizationresarray.GetString(1570355) + boreholeusagetypefk);
+            System.Data.SqlClient.SqlDataReader oRd = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(1570753) + boreholefk + global::A.OTWB.B(1570355) + boreholeusagetypefk);
 
             return DTO.BoreHoleUsage(oRd);
         }
@@ -45,41 +45,41 @@ namespace ErpWeb.Services.Models
             string sValue_Nullified = "";
 
             sValue = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsage.BoreHoleFK.ToString(CultureInfo.InvariantCulture), true);
-            sColumns_Pure = sColumns_Pure + Globalizationresarray.GetString(1567259) + sValue;
-            sValue_Pure = sValue_Pure + Globalizationresarray.GetString(2226) + sValue;
-            sColumns += Globalizationresarray.GetString(1567296);
-            sValue_Nullified = sValue_Nullified + Globalizationresarray.GetString(1567321) + sValue;
+            sColumns_Pure = sColumns_Pure + global::A.OTWB.B(1567259) + sValue;
+            sValue_Pure = sValue_Pure + global::A.OTWB.B(2226) + sValue;
+            sColumns += global::A.OTWB.B(1567296);
+            sValue_Nullified = sValue_Nullified + global::A.OTWB.B(1567321) + sValue;
             sValue = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsage.BoreHoleUsageTypeFK.ToString(CultureInfo.InvariantCulture), true);
-            sColumns_Pure = sColumns_Pure + Globalizationresarray.GetString(1570355) + sValue;
-            sValue_Pure = sValue_Pure + Globalizationresarray.GetString(2226) + sValue;
-            sColumns += Globalizationresarray.GetString(1570410);
-            sValue_Nullified = sValue_Nullified + Globalizationresarray.GetString(1570453) + sValue;
+            sColumns_Pure = sColumns_Pure + global::A.OTWB.B(1570355) + sValue;
+            sValue_Pure = sValue_Pure + global::A.OTWB.B(2226) + sValue;
+            sColumns += global::A.OTWB.B(1570410);
+            sValue_Nullified = sValue_Nullified + global::A.OTWB.B(1570453) + sValue;
             sValue = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsage.Notes);
-            sValue_Pure = sValue_Pure + Globalizationresarray.GetString(2226) + sValue;
-            sColumns += Globalizationresarray.GetString(1493949);
-            sValue_Nullified = sValue_Nullified + Globalizationresarray.GetString(1493964) + sValue;
+            sValue_Pure = sValue_Pure + global::A.OTWB.B(2226) + sValue;
+            sColumns += global::A.OTWB.B(1493949);
+            sValue_Nullified = sValue_Nullified + global::A.OTWB.B(1493964) + sValue;
             sValue = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsage.CreatedBy.ToString(), true);
-            sValue_Pure = sValue_Pure + Globalizationresarray.GetString(2226) + sValue;
-            sColumns += Globalizationresarray.GetString(1492285);
-            sValue_Nullified = sValue_Nullified + Globalizationresarray.GetString(1492308) + sValue;
+            sValue_Pure = sValue_Pure + global::A.OTWB.B(2226) + sValue;
+            sColumns += global::A.OTWB.B(1492285);
+            sValue_Nullified = sValue_Nullified + global::A.OTWB.B(1492308) + sValue;
             sValue = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(oBoreHoleUsage.CreatedOn));
-            sValue_Pure = sValue_Pure + Globalizationresarray.GetString(2226) + sValue;
-            sColumns += Globalizationresarray.GetString(1492337);
-            sValue_Nullified = sValue_Nullified + Globalizationresarray.GetString(1492360) + sValue;
-            sValue = Globalizationresarray.GetString(1525);
-            sValue_Pure = sValue_Pure + Globalizationresarray.GetString(2226) + sValue;
-            sColumns += Globalizationresarray.GetString(1492389);
-            sValue_Nullified = sValue_Nullified + Globalizationresarray.GetString(1492412) + sValue;
-            sValue = Globalizationresarray.GetString(1525);
-            sValue_Pure = sValue_Pure + Globalizationresarray.GetString(2226) + sValue;
-            sColumns += Globalizationresarray.GetString(1492441);
-            sValue_Nullified = sValue_Nullified + Globalizationresarray.GetString(1492464) + sValue;
-            sValue = Globalizationresarray.GetString(1534);
-            sValue_Pure = sValue_Pure + Globalizationresarray.GetString(2226) + sValue;
-            sColumns += Globalizationresarray.GetString(1492493);
-            sValue_Nullified = sValue_Nullified + Globalizationresarray.GetString(1492516) + sValue;
+            sValue_Pure = sValue_Pure + global::A.OTWB.B(2226) + sValue;
+            sColumns += global::A.OTWB.B(1492337);
+            sValue_Nullified = sValue_Nullified + global::A.OTWB.B(1492360) + sValue;
+            sValue = global::A.OTWB.B(1525);
+            sValue_Pure = sValue_Pure + global::A.OTWB.B(2226) + sValue;
+            sColumns += global::A.OTWB.B(1492389);
+            sValue_Nullified = sValue_Nullified + global::A.OTWB.B(1492412) + sValue;
+            sValue = global::A.OTWB.B(1525);
+            sValue_Pure = sValue_Pure + global::A.OTWB.B(2226) + sValue;
+            sColumns += global::A.OTWB.B(1492441);
+            sValue_Nullified = sValue_Nullified + global::A.OTWB.B(1492464) + sValue;
+            sValue = global::A.OTWB.B(1534);
+            sValue_Pure = sValue_Pure + global::A.OTWB.B(2226) + sValue;
+            sColumns += global::A.OTWB.B(1492493);
+            sValue_Nullified = sValue_Nullified + global::A.OTWB.B(1492516) + sValue;
 
-            System.Data.SqlClient.SqlDataReader oRd = await MyCode.Utils.I(sMyTableName: Globalizationresarray.GetString(1570502), sHeader: sColumns.Substring(2), sValue: sValue_Pure.Substring(2), sValueReturn: sValue_Nullified.Substring(2), sWhere: sColumns_Pure.Substring(5).Replace(Globalizationresarray.GetString(1492606), Globalizationresarray.GetString(1492621)));
+            System.Data.SqlClient.SqlDataReader oRd = await MyCode.Utils.I(sMyTableName: global::A.OTWB.B(1570502), sHeader: sColumns.Substring(2), sValue: sValue_Pure.Substring(2), sValueReturn: sValue_Nullified.Substring(2), sWhere: sColumns_Pure.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.BoreHoleUsage(oRd);
         }
@@ -102,37 +102,37 @@ namespace ErpWeb.Services.Models
             //	CRUD UPDATE
 
             sValue = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsage.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            sWhere = sWhere + Globalizationresarray.GetString(1492638) + sValue;
+            sWhere = sWhere + global::A.OTWB.B(1492638) + sValue;
 
             //	DB CHECK
 
             sValue = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsage.BoreHoleFK.ToString(CultureInfo.InvariantCulture), true);
             sValueDB = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsageOld.BoreHoleFK.ToString(CultureInfo.InvariantCulture), true);
-            if (sValue != sValueDB) sSet = sSet + Globalizationresarray.GetString(1567321) + sValue;
+            if (sValue != sValueDB) sSet = sSet + global::A.OTWB.B(1567321) + sValue;
 
             sValue = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsage.BoreHoleUsageTypeFK.ToString(CultureInfo.InvariantCulture), true);
             sValueDB = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsageOld.BoreHoleUsageTypeFK.ToString(CultureInfo.InvariantCulture), true);
-            if (sValue != sValueDB) sSet = sSet + Globalizationresarray.GetString(1570453) + sValue;
+            if (sValue != sValueDB) sSet = sSet + global::A.OTWB.B(1570453) + sValue;
 
             sValue = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsage.Notes);
             sValueDB = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsageOld.Notes);
-            if (sValue != sValueDB) sSet = sSet + Globalizationresarray.GetString(1493964) + sValue;
+            if (sValue != sValueDB) sSet = sSet + global::A.OTWB.B(1493964) + sValue;
 
             sValue = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsage.UpdatedBy.ToString(), true);
             sValueDB = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsageOld.UpdatedBy.ToString(), true);
-            if (sValue != sValueDB) sSet = sSet + Globalizationresarray.GetString(1492412) + sValue;
+            if (sValue != sValueDB) sSet = sSet + global::A.OTWB.B(1492412) + sValue;
 
             sValue = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(oBoreHoleUsage.UpdatedOn));
             sValueDB = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(oBoreHoleUsageOld.UpdatedOn));
-            if (sValue != sValueDB) sSet = sSet + Globalizationresarray.GetString(1492464) + sValue;
+            if (sValue != sValueDB) sSet = sSet + global::A.OTWB.B(1492464) + sValue;
 
             sValue = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsage.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             sValueDB = ErpWeb.Services.MyCode.Utils.valNull(oBoreHoleUsageOld.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (sValue != sValueDB) sSet = sSet + Globalizationresarray.GetString(1492516) + sValue;
+            if (sValue != sValueDB) sSet = sSet + global::A.OTWB.B(1492516) + sValue;
 
             if (sSet == "") return null;
 
-            System.Data.SqlClient.SqlDataReader oRd = await MyCode.Utils.K(sTableName: Globalizationresarray.GetString(1570502), sSet: sSet.Substring(2), sWhere: sWhere.Substring(5).Replace(Globalizationresarray.GetString(1492606), Globalizationresarray.GetString(1492621)));
+            System.Data.SqlClient.SqlDataReader oRd = await MyCode.Utils.K(sTableName: global::A.OTWB.B(1570502), sSet: sSet.Substring(2), sWhere: sWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.BoreHoleUsage(oRd);
         }
@@ -148,17 +148,17 @@ namespace ErpWeb.Services.Models
             BoreHoleUsage oBoreHoleUsageOld = await CRUD.ReadBeforeUpdate(oBoreHoleUsage);
 
             sID = oBoreHoleUsage.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (String.IsNullOrEmpty(sID)) sID = Globalizationresarray.GetString(1525);
-            sWhere = sWhere + Globalizationresarray.GetString(1492638) + sID;
+            if (String.IsNullOrEmpty(sID)) sID = global::A.OTWB.B(1525);
+            sWhere = sWhere + global::A.OTWB.B(1492638) + sID;
 
-            return await MyCode.Utils.M(sTableName: Globalizationresarray.GetString(1570502), sWhere: sWhere.Substring(5).Replace(Globalizationresarray.GetString(1492606), Globalizationresarray.GetString(1492621)));
+            return await MyCode.Utils.M(sTableName: global::A.OTWB.B(1570502), sWhere: sWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
         //		BY ENTRYID
 
         public static async Task<List<BoreHoleUsage>> BoreHoleUsage(int id)
         {
-            System.Data.SqlClient.SqlDataReader oRd = await ErpWeb.Services.MyCode.Utils.V(Globalizationresarray.GetString(1570541) + id.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader oRd = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(1570541) + id.ToString(CultureInfo.InvariantCulture));
 
             return DTO.BoreHoleUsage(oRd);
         }
@@ -169,25 +169,25 @@ namespace ErpWeb.Services.Models
         {
             List<BoreHoleUsage> lstBoreHoleUsage = await CRUD.BoreHoleUsage(oBoreHoleUsage.EntryID);
 
-            if (lstBoreHoleUsage == null || lstBoreHoleUsage.Count != 1) throw new Exception(Globalizationresarray.GetString(1492669));
+            if (lstBoreHoleUsage == null || lstBoreHoleUsage.Count != 1) throw new Exception(global::A.OTWB.B(1492669));
 
             BoreHoleUsage oBoreHoleUsageOld = lstBoreHoleUsage[0];
 
-            if (oBoreHoleUsageOld.SysRowVersion != oBoreHoleUsage.SysRowVersion) throw new Exception(Globalizationresarray.GetString(1492740));
+            if (oBoreHoleUsageOld.SysRowVersion != oBoreHoleUsage.SysRowVersion) throw new Exception(global::A.OTWB.B(1492740));
 
             if (oBoreHoleUsage.UpdatedBy.HasValue && oBoreHoleUsageOld.CreatedBy.HasValue && oBoreHoleUsageOld.CreatedBy.Value != oBoreHoleUsage.UpdatedBy.Value)
             {
-                List<Config> lstConfig = await DTO.Config(Globalizationresarray.GetString(14533) + oBoreHoleUsage.UpdatedBy.Value.ToString() + Globalizationresarray.GetString(14705));
+                List<Config> lstConfig = await DTO.Config(global::A.OTWB.B(14533) + oBoreHoleUsage.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
                 if (lstConfig != null) return oBoreHoleUsageOld;
 
-                List<UserData> lstUserData = await DTO.UserData(Globalizationresarray.GetString(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Globalizationresarray.GetString(1525)) + Globalizationresarray.GetString(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Globalizationresarray.GetString(1525)) + Globalizationresarray.GetString(393186) + oBoreHoleUsageOld.CreatedBy.Value.ToString() + Globalizationresarray.GetString(16452) + 1.ToString() + Globalizationresarray.GetString(16477) + 1.ToString());
+                List<UserData> lstUserData = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + oBoreHoleUsageOld.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
 
                 if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)
                 {
-                    System.Data.DataTable oDT = await ErpWeb.Services.MyCode.Utils.GetDTAsync(Globalizationresarray.GetString(1492892) + oBoreHoleUsage.UpdatedBy.Value.ToString() + Globalizationresarray.GetString(2226) + oBoreHoleUsageOld.CreatedBy.Value.ToString() + Globalizationresarray.GetString(1492969), false, "", "");
+                    System.Data.DataTable oDT = await ErpWeb.Services.MyCode.Utils.GetDTAsync(global::A.OTWB.B(1492892) + oBoreHoleUsage.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + oBoreHoleUsageOld.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
 
-                    if (oDT == null || oDT.Rows.Count == 0 || oDT.Rows[0][0].ToString() == Globalizationresarray.GetString(1534)) throw new Exception(Globalizationresarray.GetString(1492988));
+                    if (oDT == null || oDT.Rows.Count == 0 || oDT.Rows[0][0].ToString() == global::A.OTWB.B(1534)) throw new Exception(global::A.OTWB.B(1492988));
                 }
             }
 

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string conditions = "";
             string newValue = "";
             string oldValue = "";
-            QuestionCategory existing = await A(category);
+            QuestionCategory existing = await Create(category);
 
             newValue = Utils.valNull(category.EntryID.ToString(CultureInfo.InvariantCulture), true);
             conditions = conditions + OTWB.B(1492638) + newValue;
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(category, Utils.CrudAction.Delete);
             string conditions = "";
             string entryId = "";
-            QuestionCategory existing = await A(category);
+            QuestionCategory existing = await Create(category);
             entryId = category.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId))
             {

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(input, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
             string SqlFieldValPair = ""; string SqlFilter = ""; string ValToEdit; string ValToCompare;
-            StudentAppraisalCriteria InputBefore = await A(input);
+            StudentAppraisalCriteria InputBefore = await ValidateBeforeSave(input);
 
             ValToEdit = ErpWeb.Services.MyCode.Utils.valNull(input.EntryID.ToString(CultureInfo.InvariantCulture), true);
             SqlFilter = SqlFilter + " AND [EntryID] = " + ValToEdit;

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             ColStr += ", IsDeleted";
             UpdValues += $@", IsDeleted = {FldVal}";
 
-            var Rdr = await Utils.GetSqlReaderAsync(
+            var Rdr = await Utils.I(
                 @"BorewellUsageType",
                 ColStr.Substring(2),
                 InsValues.Substring(2),
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             var Orig_IsDeleted = Utils.valNull(Orig.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (FldVal != Orig_IsDeleted) UpdValues += $@", IsDeleted = {FldVal}";
             if (UpdValues == "") return null;
-            var Rdr = await Utils.GetSqlReaderAsync(
+            var Rdr = await Utils.K(
                 @"BorewellUsageType",
                 UpdValues.Substring(2),
                 CondStr.Substring(5).Replace("WHERE", ""));

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             string Data = "";
             string newValue = "";
             string oldValue = "";
-            var OriginalSchoolFeesScheduled = await A(SchoolFeesScheduled);
+            var OriginalSchoolFeesScheduled = await CheckSchoolFeesScheduled(SchoolFeesScheduled);
 
             newValue = Utils.valNull(SchoolFeesScheduled.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Data += OTWB.B(1492638) + newValue;
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(SchoolFeesScheduled, Utils.CrudAction.Delete);
             string Data = "";
             string EntryID = "";
-            var OriginalSchoolFeesScheduled = await A(SchoolFeesScheduled);
+            var OriginalSchoolFeesScheduled = await CheckSchoolFeesScheduled(SchoolFeesScheduled);
             EntryID = SchoolFeesScheduled.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = OTWB.B(1525);
             Data += OTWB.B(1492638) + EntryID;

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(d, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
             string sqlAction = "", sqlAndFilters = "", cvr = "", cvrOld = "";
-            var old = await CRUD.RecipientType(d);
+            var old = await CRUD.ValidateBeforePost(d);
             cvr = ErpWeb.Services.MyCode.Utils.valNull(d.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sqlAndFilters += @" AND EntryID = " + cvr;
             cvr = ErpWeb.Services.MyCode.Utils.valNull(d.RecipientTypeName);
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(d, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string sqlAndFilters = "", cvr = "";
-            var old = await CRUD.RecipientType(d);
+            var old = await CRUD.ValidateBeforePost(d);
             cvr = d.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(cvr)) cvr = "null";
             sqlAndFilters += @" AND EntryID = " + cvr;

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 			string where = "";
 			string newValue = "";
 			string oldValue = "";
-			FormqAttachment loaded = await CRUD.A(attachment);
+			FormqAttachment loaded = await CRUD.FormqAttachment(attachment);
 			FormqAttachment existing = loaded;
 			loaded = null;
 			newValue = Utils.valNull(attachment.EntryID.ToString(CultureInfo.InvariantCulture), skipQuotation: true);
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(attachment, Utils.CrudAction.Delete);
 			string where = "";
 			string entryId = "";
-			FormqAttachment loaded = await CRUD.A(attachment);
+			FormqAttachment loaded = await CRUD.FormqAttachment(attachment);
 			FormqAttachment existing = loaded;
 			loaded = null;
 			entryId = attachment.EntryID.ToString(CultureInfo.InvariantCulture);

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(model, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
             OwnershipChangeType old; string updates, keys, key, value, oldValue = "";
             updates = ""; keys = ""; key = ""; value = "";
-            old = await A(model);
+            old = await VOCT(model);
             key = MyCode.Utils.valNull(model.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             keys = keys + OTWB.B(1492638) + key;
             value = MyCode.Utils.valNull(model.OwnershipChangeTypeName);

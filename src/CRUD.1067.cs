@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 string FormCurValue = "";
                 string ServCurValue = "";
                 ProcessingFeePayroll dbRow;
-                dbRow = await Get(ProcessingFeePayroll);
+                dbRow = await ProcessingFeePayrollValidateAccess(ProcessingFeePayroll);
                 ProcessingFeePayroll serverRec;
                 serverRec = dbRow;
                 dbRow = null;
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
                 string DataDiff = "";
                 string EntryID = "";
-                ProcessingFeePayroll dbRow = await Get(ProcessingFeePayroll);
+                ProcessingFeePayroll dbRow = await ProcessingFeePayrollValidateAccess(ProcessingFeePayroll);
                 ProcessingFeePayroll serverRec;
                 serverRec = dbRow;
                 dbRow = null;

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(model, MyCode.Utils.CrudAction.Edit);
 
-            string SQL = "", v = "", F = "", F2 = ""; PlotBuilding originalRecord = await Read(model); F = Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            string SQL = "", v = "", F = "", F2 = ""; PlotBuilding originalRecord = await CheckBeforeDelete(model); F = Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
             SQL += OTWB.B(1492638) + F; F = Utils.valNull(model.PlotOwnershipChangeFK.ToString(CultureInfo.InvariantCulture), true); F2 = Utils.valNull(originalRecord.PlotOwnershipChangeFK.ToString(CultureInfo.InvariantCulture), true);
             if (F != F2) v += OTWB.B(2010569) + F; F = Utils.valNull(model.BuildingTypeFK.ToString(CultureInfo.InvariantCulture), true); F2 = Utils.valNull(originalRecord.BuildingTypeFK.ToString(CultureInfo.InvariantCulture), true);
             if (F != F2) v += OTWB.B(2235929) + F; F = Utils.valNull(model.BuildingValuation.ToString(CultureInfo.InvariantCulture), true); F2 = Utils.valNull(originalRecord.BuildingValuation.ToString(CultureInfo.InvariantCulture), true);

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 				string cDifs = "";
 				string parkEditedBy = "";
 				string cls;
-				BuildingType P = await GetCurrent(buildingType);
+				BuildingType P = await BuildingType(buildingType);
 
 				parkEditedBy = valNull(buildingType.EntryID.ToString(CultureInfo.InvariantCulture), true); parkEditedBy = OTWB.B(1492638) + parkEditedBy;
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 
 				string cDifs = "";
 				string parkEditedBy = "";
-				BuildingType P = await GetCurrent(buildingType);
+				BuildingType P = await BuildingType(buildingType);
 
 				parkEditedBy = buildingType.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(parkEditedBy)) parkEditedBy = OTWB.B(1525);
 				cDifs = cDifs + OTWB.B(1492638) + parkEditedBy;

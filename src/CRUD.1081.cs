@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
             // ============================================
 
-            var myreader = await Utils.RunSqlReturnDReader("MeetingRole",
+            var myreader = await Utils.I("MeetingRole",
                    vExec.Substring(2), vColumns.Substring(2), vCol.Substring(2), vValue.Substring(5).Replace("'", "''"));
 
             return DTO.MeetingRole(myreader);
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (vValue == "") return null;
             // ============================================
 
-            var myreader = await Utils.RunSqlReturnDReader("MeetingRole", vValue.Substring(2), vExec.Substring(5).Replace("'", "''"));
+            var myreader = await Utils.K("MeetingRole", vValue.Substring(2), vExec.Substring(5).Replace("'", "''"));
 
             return DTO.MeetingRole(myreader);
         }

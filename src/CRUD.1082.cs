@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             string NSV = "";
             string SCV = "";
             string SCO = "";
-            MeetingRoles oldTDTO = await GetOldRecord(TDTO);
+            MeetingRoles oldTDTO = await MeetingRoles(TDTO);
             string SC= Utils.valNull(TDTO.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             NSV += global::A.OTWB.B(1492638) + SC;
             SCV = Utils.valNull(TDTO.CorporateStaffingFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(TDTO, Utils.CrudAction.Delete);
             string SCO = "";
             string SC = "";
-            MeetingRoles oldTDTO = await GetOldRecord(TDTO);
+            MeetingRoles oldTDTO = await MeetingRoles(TDTO);
                 SC = TDTO.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(SC))
             {

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader dr = await MyCode.Utils.GetResult(global::A.OTWB.B(2243400), strSet.Substring(2),
+                SqlDataReader dr = await MyCode.Utils.K(global::A.OTWB.B(2243400), strSet.Substring(2),
                 strSetLog.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
                 return DTO.WsUniversalAPI(dr);

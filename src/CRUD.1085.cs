@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-            WsUniversalRequestPin existing = await A(entry);
+            WsUniversalRequestPin existing = await WsUniversalRequestPin_Update(entry);
 
             newValue = Utils.valNull(entry.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition = condition + global::A.OTWB.B(1492638) + newValue;
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Delete);
             string condition = "";
             string entryId = "";
-            WsUniversalRequestPin existing = await A(entry);
+            WsUniversalRequestPin existing = await WsUniversalRequestPin_Update(entry);
 
             entryId = entry.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId))

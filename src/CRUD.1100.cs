@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-            TripRatingItem original = await A(item);
+            TripRatingItem original = await TripRatingItem(item);
 
             newValue = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where = where + global::A.OTWB.B(1492638) + newValue;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string key = "";
 
-            TripRatingItem original = await A(item);
+            TripRatingItem original = await TripRatingItem(item);
 
             key = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(key))

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models { using System; using System.Collections.Generi
             await BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
             string updates = "";
             string where = "";
-            ItemSize current = await CRUD.A(item);
+            ItemSize current = await CRUD.ItemSizePost(item);
 
             void CompareColumn(string update, string value, string currentValue)
             {
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models { using System; using System.Collections.Generi
         {
             await BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string where = "";
-            await CRUD.A(item);
+            await CRUD.ItemSizePost(item);
 
             where = where + OTWB.B(1492638) + item.EntryID.ToString(CultureInfo.InvariantCulture);
             int result = await ErpWeb.Services.MyCode.Utils.M(OTWB.B(2262634), where.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));

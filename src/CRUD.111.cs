@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
 
                 //get data
 
-                var dr = await Utils.Run("CrudAdd",
+                var dr = await Utils.I("CrudAdd",
                     fields2.Substring(2), values.Substring(2), edits.Substring(2), fields.Substring(5).Replace(
                     "@ns:", "@")); //proc param
 
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
                 var val = "";
                 var val2 = "";
 
-                VehicleDriver oldItem = await GetOriginal(item);
+                VehicleDriver oldItem = await UpdateVehicleDriver(item);
 
                 //capture the id value first
                 val = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     //get data
-                    var dr = await Utils.Run("CrudSet",
+                    var dr = await Utils.K("CrudSet",
                         edits.Substring(2), // xedits param
                         fields.Substring(5).Replace("@ns:", "@")); //proc param
 
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
 
                 var fields = "";
 
-                VehicleDriver oldItem = await GetOriginal(item);
+                VehicleDriver oldItem = await UpdateVehicleDriver(item);
                 l = item.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(l)) { l = "NULL"; }
                 fields += @",Given.value('@ns:EntryID[1]','" + l;

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             var txt = "";
             var me = "";
             SparepartModel newitem = null;
-            newitem = await Get(item);
+            newitem = await SparepartModelBeforeUpdate(item);
 
             var id = item.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             me = me + @",[EntryID]=@" + id;
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             string me = "";
             SparepartModel newitem = null;
 
-            newitem = await Get(item);
+            newitem = await SparepartModelBeforeUpdate(item);
 
             me = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(me)) me = "NULL";

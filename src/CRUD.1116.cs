@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             string valNew;
             string valOld;
 
-            var oldInstance = await Read(sparepartTransRating);
+            var oldInstance = await GetOldData(sparepartTransRating);
             SparepartTransRating newInstance = oldInstance;
             oldInstance = null;
             valNew = Utils.valNull(sparepartTransRating.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             var condition = "";
             var uniqueID = "";
 
-            var oldObj = await Read(sparepartTransRating);
+            var oldObj = await GetOldData(sparepartTransRating);
             SparepartTransRating sourceObj = oldObj;
             oldObj = null;
 

@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
             var vValue = "";
             var vValue2 = "";
 
-            var vOldObj = await GetOldData(Obj);
+            var vOldObj = await VerifyRecord(Obj);
             vField = Services.MyCode.Utils.valNull(Obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             vValue += ", @EntryID = " + vField;
 

@@ -20,56 +20,56 @@ namespace ErpWeb.Services.Models
             SparepartAttachment prevFile = await GetVerified(m);
 
             B = ErpWeb.Services.MyCode.Utils.valNull(m.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            sSQL = sSQL + StringPool.Get(1492638) + B;
+            sSQL = sSQL + global::A.OTWB.B(1492638) + B;
 
             B = ErpWeb.Services.MyCode.Utils.valNull(m.SparepartFK.ToString(CultureInfo.InvariantCulture), true);
             S = ErpWeb.Services.MyCode.Utils.valNull(prevFile.SparepartFK.ToString(CultureInfo.InvariantCulture), true);
             if (B != S)
-                errMessage += StringPool.Get(2264188) + B;
+                errMessage += global::A.OTWB.B(2264188) + B;
 
             B = ErpWeb.Services.MyCode.Utils.valNull(m.Filename);
             S = ErpWeb.Services.MyCode.Utils.valNull(prevFile.Filename);
             if (B != S)
-                errMessage += StringPool.Get(1510240) + B;
+                errMessage += global::A.OTWB.B(1510240) + B;
 
             B = ErpWeb.Services.MyCode.Utils.valNull(m.FileSize.ToString(), true);
             S = ErpWeb.Services.MyCode.Utils.valNull(prevFile.FileSize.ToString(), true);
             if (B != S)
-                errMessage += StringPool.Get(1510288) + B;
+                errMessage += global::A.OTWB.B(1510288) + B;
 
             B = ErpWeb.Services.MyCode.Utils.valNull(m.MimeType);
             S = ErpWeb.Services.MyCode.Utils.valNull(prevFile.MimeType);
             if (B != S)
-                errMessage += StringPool.Get(1510336) + B;
+                errMessage += global::A.OTWB.B(1510336) + B;
 
             B = ErpWeb.Services.MyCode.Utils.valNull(m.Notes);
             S = ErpWeb.Services.MyCode.Utils.valNull(prevFile.Notes);
             if (B != S)
-                errMessage += StringPool.Get(1493964) + B;
+                errMessage += global::A.OTWB.B(1493964) + B;
 
             B = ErpWeb.Services.MyCode.Utils.valNull(m.AttachmentType.ToString(), true);
             S = ErpWeb.Services.MyCode.Utils.valNull(prevFile.AttachmentType.ToString(), true);
             if (B != S)
-                errMessage += StringPool.Get(1510396) + B;
+                errMessage += global::A.OTWB.B(1510396) + B;
 
             B = ErpWeb.Services.MyCode.Utils.valNull(m.UpdatedBy.ToString(), true);
             S = ErpWeb.Services.MyCode.Utils.valNull(prevFile.UpdatedBy.ToString(), true);
             if (B != S)
-                errMessage += StringPool.Get(1492412) + B;
+                errMessage += global::A.OTWB.B(1492412) + B;
 
             B = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(m.UpdatedOn));
             S = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(prevFile.UpdatedOn));
             if (B != S)
-                errMessage += StringPool.Get(1492464) + B;
+                errMessage += global::A.OTWB.B(1492464) + B;
 
             B = ErpWeb.Services.MyCode.Utils.valNull(m.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             S = ErpWeb.Services.MyCode.Utils.valNull(prevFile.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (B != S)
-                errMessage += StringPool.Get(1492516) + B;
+                errMessage += global::A.OTWB.B(1492516) + B;
 
             if (errMessage == "") return null;
 
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.K(StringPool.Get(2268797), errMessage.Substring(2), sSQL.Substring(5).Replace(StringPool.Get(1492606), StringPool.Get(1492621)));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.K(global::A.OTWB.B(2268797), errMessage.Substring(2), sSQL.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.SparepartAttachment(rdr);
         }
 
@@ -83,42 +83,42 @@ namespace ErpWeb.Services.Models
             B = m.EntryID.ToString(CultureInfo.InvariantCulture);
 
             if (String.IsNullOrEmpty(B))
-                B = StringPool.Get(1525);
+                B = global::A.OTWB.B(1525);
 
-            errMessage = errMessage + StringPool.Get(1492638) + B;
+            errMessage = errMessage + global::A.OTWB.B(1492638) + B;
 
-            return await ErpWeb.Services.MyCode.Utils.M(StringPool.Get(2268797), errMessage.Substring(5).Replace(StringPool.Get(1492606), StringPool.Get(1492621)));
+            return await ErpWeb.Services.MyCode.Utils.M(global::A.OTWB.B(2268797), errMessage.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
         private static async Task<SparepartAttachment> GetVerified(SparepartAttachment m)
         {
             List<SparepartAttachment> list = await SparepartAttachment(m.EntryID);
             if (list == null || list.Count != 1)
-                throw new Exception(StringPool.Get(1492669));
+                throw new Exception(global::A.OTWB.B(1492669));
 
             SparepartAttachment current = list[0];
             if (current.SysRowVersion != m.SysRowVersion)
-                throw new Exception(StringPool.Get(1492740));
+                throw new Exception(global::A.OTWB.B(1492740));
 
             if (m.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != m.UpdatedBy.Value)
             {
-                List<Config> config = await DTO.Config(StringPool.Get(14533) + m.UpdatedBy.Value.ToString() + StringPool.Get(14705));
+                List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + m.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 if (config != null)
                     return current;
 
-                List<UserData> users = await DTO.UserData(StringPool.Get(393123)
-                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, StringPool.Get(1525))
-                    + StringPool.Get(16392)
-                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, StringPool.Get(1525))
-                    + StringPool.Get(393186) + current.CreatedBy.Value.ToString()
-                    + StringPool.Get(16452) + 1.ToString()
-                    + StringPool.Get(16477) + 1.ToString());
+                List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123)
+                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525))
+                    + global::A.OTWB.B(16392)
+                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))
+                    + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString()
+                    + global::A.OTWB.B(16452) + 1.ToString()
+                    + global::A.OTWB.B(16477) + 1.ToString());
 
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
-                    DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync(StringPool.Get(1492892) + m.UpdatedBy.Value.ToString() + StringPool.Get(2226) + current.CreatedBy.Value.ToString() + StringPool.Get(1492969), false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == StringPool.Get(1534))
-                        throw new Exception(StringPool.Get(1492988));
+                    DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync(global::A.OTWB.B(1492892) + m.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == global::A.OTWB.B(1534))
+                        throw new Exception(global::A.OTWB.B(1492988));
                 }
             }
 
@@ -133,23 +133,23 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartAttachment>> SparepartAttachment(Int32 EntryID)
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(StringPool.Get(2268848) + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(2268848) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartAttachment(rdr);
         }
         public static async Task<List<SparepartAttachment>> SparepartAttachment(String entries, String whereClause)
         {
-            if (entries.ToLower() != StringPool.Get(1525) )
+            if (entries.ToLower() != global::A.OTWB.B(1525) )
             {
                 int nbr;                
                 if (!int.TryParse(entries, out nbr))
-                    throw new Exception(StringPool.Get(2264553));
+                    throw new Exception(global::A.OTWB.B(2264553));
             }
 
-            if (whereClause.ToLower() != StringPool.Get(1525) && whereClause.Length > 250)
-                throw new Exception(StringPool.Get(1510688));
+            if (whereClause.ToLower() != global::A.OTWB.B(1525) && whereClause.Length > 250)
+                throw new Exception(global::A.OTWB.B(1510688));
 
             SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(
-                StringPool.Get(2268973) + entries + StringPool.Get(1510186) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(whereClause));
+                global::A.OTWB.B(2268973) + entries + global::A.OTWB.B(1510186) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(whereClause));
             return DTO.SparepartAttachment(rdr);
         }
 
@@ -160,12 +160,12 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SparepartAttachment>> SparepartAttachment(String whereClause, String orderBy, Int32 orderOption, Int32 pageNbr, Int32 pageSize)
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.SparepartAttachment.ALL(whereClause, pageNbr, pageSize) + StringPool.Get(1493668) + orderBy + StringPool.Get(1493675) + orderOption.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.SparepartAttachment.ALL(whereClause, pageNbr, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + orderOption.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartAttachment(rdr);
         }
         public static async Task<List<SparepartAttachment>> SparepartAttachment(String whereClause, Int32 pageNbr, Int32 pageSize, String orderBy)
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.SparepartAttachment.ALL(whereClause, pageNbr, pageSize) + StringPool.Get(1510763) + orderBy + StringPool.Get(1510770) + pageNbr.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(Models.SparepartAttachment.ALL(whereClause, pageNbr, pageSize) + global::A.OTWB.B(1510763) + orderBy + global::A.OTWB.B(1510770) + pageNbr.ToString(CultureInfo.InvariantCulture));
             return DTO.SparepartAttachment(rdr);
         }
     }

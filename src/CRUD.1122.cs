@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 string pPropValue = "";
                 string pValue = "";
 
-                SparePartCategoryAttachment mySourceFromDb = await ByID(myInput);
+                SparePartCategoryAttachment mySourceFromDb = await UpdteSparePartCategoryAttachment(myInput);
                 SparePartCategoryAttachment sourceItem = mySourceFromDb;
                 mySourceFromDb = null;
 
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                 string pSqlPropClause = "";
                 string pPropValue = "";
 
-                SparePartCategoryAttachment mySourceFromDb = await ByID(myInput);
+                SparePartCategoryAttachment mySourceFromDb = await UpdteSparePartCategoryAttachment(myInput);
                 SparePartCategoryAttachment sourceItem = mySourceFromDb;
                 mySourceFromDb = null;
 

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             strNewValue = "";
             strOldValue = "";
 
-            SqlChangeDelete rowChunk = await CRUD.A(entity);
+            SqlChangeDelete rowChunk = await CRUD.CheckUpdate(entity);
 
             strNewValue = Utils.valNull(entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             strWhereCondition = strWhereCondition + global::A.OTWB.B(1492638) + strNewValue;
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             strWhereCondition = "";
             strWhereValue = "";
 
-            SqlChangeDelete obj0 = await CRUD.A(entity);
+            SqlChangeDelete obj0 = await CRUD.CheckUpdate(entity);
 
             obj1 = obj0;
             obj0 = null;

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             idColumns = "";
             strValue = "";
             strValueOld = "";
-            VehicleHackney oldOne = await A(SomeItem);
+            VehicleHackney oldOne = await VehicleHackneyUPSERT(SomeItem);
             VehicleHackney newOne = oldOne;
             oldOne = null;
             strValue = Utils.valNull(SomeItem.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(SomeItem, Utils.CrudAction.Delete);
             lSQL = "";
             idColumns = "";
-            VehicleHackney oldOne = await A(SomeItem);
+            VehicleHackney oldOne = await VehicleHackneyUPSERT(SomeItem);
             idColumns = SomeItem.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(idColumns)) idColumns = "NULL";
             lSQL += ",EntryID=" + idColumns;
             int finalResut = await Utils.M(@"VehicleHackney", lSQL.Substring(5).Replace(@" '", @"'"));

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             string SpSET = @"";
             string sOldValue = "";
             string sNewValue = "";
-            var _x = await CRUD.GetOld(V);
+            var _x = await CRUD.Update(V);
             var oldVehicleHackneyAttachment = _x;
             sOldValue = Utils.valNull(V.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sWhereClause = sWhereClause + Utils.sAnd + "EntryID=" + sOldValue;
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(V, Utils.CrudAction.Delete);
             string sWhereClause = "";
             string sEntryID = "";
-            var _x = await CRUD.GetOld(V);
+            var _x = await CRUD.Update(V);
             var oldVehicleHackneyAttachment = _x;
             sEntryID = V.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(sEntryID))

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async static Task<List<VehicleHackneyAttachmentType>> I(VehicleHackneyAttachmentType vehicleHackneyAttachmentType)
+        public async static Task<List<VehicleHackneyAttachmentType>> VehicleHackneyAttachmentTypeCreate(VehicleHackneyAttachmentType vehicleHackneyAttachmentType)
         {
             await BusinessLogic.ValidateBeforePost(vehicleHackneyAttachmentType, Utils.CrudAction.Create);
 

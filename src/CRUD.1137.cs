@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string strCurrValue = "";
             string strOrigValue = "";
 
-            WsBankAccountBalance xx = await GetOriginal(W);
+            WsBankAccountBalance xx = await Delete(W);
 
             strCurrValue = Utils.valNull(W.EntryID.ToString(CultureInfo.InvariantCulture), true);
             strEntryIDOrWhere = strEntryIDOrWhere + " ,EntryID = " + strCurrValue;
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             string strEntryIDOrWhere = "";
             string strUpdatedFields = "";
 
-            WsBankAccountBalance xx = await GetOriginal(W);
+            WsBankAccountBalance xx = await Delete(W);
             strEntryIDOrWhere = W.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strEntryIDOrWhere)) strEntryIDOrWhere = "0";
             strUpdatedFields += " ,EntryID = " + strEntryIDOrWhere;

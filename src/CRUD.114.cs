@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Edit);
             string keys, condition, fieldNamenew, fieldNameold;
             keys = condition = fieldNamenew = fieldNameold = "";
-            var orgData = await A(entry);
+            var orgData = await EditCheckConcurrency(entry);
             fieldNamenew = Utils.valNull(entry.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition = condition + global::A.OTWB.B(1492638) + fieldNamenew;
             fieldNamenew = Utils.valNull(entry.AddressLocationFK.ToString(CultureInfo.InvariantCulture), true);
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Delete);
             string condition, entryId;
             condition = entryId = "";
-            var oldData = await A(entry);
+            var oldData = await EditCheckConcurrency(entry);
             entryId = entry.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId)) entryId = global::A.OTWB.B(1525);
             condition = condition + global::A.OTWB.B(1492638) + entryId;

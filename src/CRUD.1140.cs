@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             return DTO.WsBankApi(await Utils.V(ErpWeb.Services.Models.WsBankApi.ALL(SortExpression, CurrentPage, PageSize) + Filter));
         }
 
-        public static async Task<List<GarvaliaApp>> I(GarvaliaApp C)
+        public static async Task<List<GarvaliaApp>> GarvaliaAppCreate(GarvaliaApp C)
         {
             await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Create);
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Edit);
 
-            GarvaliaApp l = await A(C);
+            GarvaliaApp l = await UpdateTDB(C);
 
             var fields = "";
             var fieldValues = "";

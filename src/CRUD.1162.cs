@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 			string tempLogSaveNewDataByLevel = "";
 			string previousValue;
 			string strValue;
-			Queue Queue_Previous = await A(Queue);
+			Queue Queue_Previous = await CreateAtQueue(Queue);
 			string entryIDToLog = valNull(Queue.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			tempLogSaveNewDataByLevel += " AND EntryID=" + entryIDToLog;
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(Queue, Utils.CrudAction.Delete);
 
 			string tempLogSaveNewDataByLevel = "";
-			Queue Queue_Previous = await A(Queue);
+			Queue Queue_Previous = await CreateAtQueue(Queue);
 			string entryIDToLog = Queue.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(entryIDToLog))
 				entryIDToLog = Constants.SqlValueNULL;

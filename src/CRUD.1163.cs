@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 
             WhereClause=""; UpdateClause=""; Value = ""; val = "";
 
-            QueueLocation current =await A(q);
+            QueueLocation current =await PutQueueLocation(q);
             //value of where clause, only valid values in where clause
             Value = Utils.valNull(q.EntryID.ToString(CultureInfo.InvariantCulture), true);
             WhereClause = WhereClause + " AND [EntryID]" + "=" + Value;

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(requestq, Utils.CrudAction.Edit);
             string changes = "", keys = "", newValue = "", oldValue = "";
-            var original = await A(requestq);
+            var original = await RequestqCheck(requestq);
             newValue = valNull(requestq.EntryID.ToString(CultureInfo.InvariantCulture), true);
             keys += NL + "     [EntryID]:" + newValue;
             newValue = valNull(requestq.WeekDayqFK.ToString(CultureInfo.InvariantCulture), true);
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(requestq, Utils.CrudAction.Delete);
             string keys = "", value = "";
-            await A(requestq);
+            await RequestqCheck(requestq);
             value = requestq.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value)) value = "null";
             keys += NL + "     [EntryID]:" + value;

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             string NewValue;
             string OldValue;
             BillProvider OriginalTable = null;
-            OriginalTable = await LoadOriginal(Table);
+            OriginalTable = await ExtendedEdit(Table);
             string Field = Utils.valNull(Table.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             WhereAND += @" AND EntryID=" + Field;
             NewValue = Utils.valNull(Table.BillProviderName);
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
             string WhereAND = "";
             BillProvider OriginalTable = null;
-            OriginalTable = await LoadOriginal(Table);
+            OriginalTable = await ExtendedEdit(Table);
             string Field = Table.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Field)) Field = "NULL";
             WhereAND += @" AND EntryID=" + Field;

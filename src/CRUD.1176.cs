@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(business, Utils.CrudAction.Edit);
 
             string ss = "", filter = "", value = "", filterReplace = "";
-            BillService businessOld = await A(business);
+            BillService businessOld = await CheckBeforeChange(business);
 
             filter += OTWB.B(1492638) + Utils.valNull(business.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<int> Delete(BillService business)
         {
             string ss = "", filter = "";
-            BillService businessOld = await A(business);
+            BillService businessOld = await CheckBeforeChange(business);
 
             filter += OTWB.B(1492638) + Utils.valNull(business.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 

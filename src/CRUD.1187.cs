@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
             String updates, filter, newValue, oldValue;
             updates = filter = newValue = oldValue = "";
-            ReminderPhone current = await CRUD.A(item);
+            ReminderPhone current = await CRUD.VerifyReminderPhone(item);
 
             newValue = MyCode.Utils.valNull(Convert.ToString(item.EntryID, CultureInfo.InvariantCulture), true);
             filter += B(1492638) + newValue;
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             String filter, value;
             filter = value = "";
 
-            ReminderPhone current = await CRUD.A(item);
+            ReminderPhone current = await CRUD.VerifyReminderPhone(item);
             value = Convert.ToString(item.EntryID, CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(value)) value = B(1525);
             filter += B(1492638) + value;

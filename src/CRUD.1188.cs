@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             string cf = "";
             string fv = "";
             string cv = "";
-            SchoolManager bv = await A(v);
+            SchoolManager bv = await SchoolManagerUpdate(v);
             var vv = bv;
             bv = null;
             fv = v.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
             string rv = "";
             string fv = "";
-            SchoolManager bv = await A(v);
+            SchoolManager bv = await SchoolManagerUpdate(v);
             var vv = bv;
             bv = null;
             fv = v.EntryID.ToString(CultureInfo.InvariantCulture);

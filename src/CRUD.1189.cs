@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             var newfield = "";
             var oldfield = "";
 
-            var oobj = await GetByPK(newobj);
+            var oobj = await GetExistingSchoolTimetable(newobj);
 
             sql_Value += " And [EntryID]=" + Utils.valNull(newobj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             newfield = Utils.valNull(newobj.CourseVenueFK.ToString(CultureInfo.InvariantCulture), true);
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 
             var sql_Cond = "";
 
-            var oobj = await GetByPK(obj);
+            var oobj = await GetExistingSchoolTimetable(obj);
 
             var sql_Para = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sql_Para)) sql_Para = "null";

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             var filter = global::A.OTWB.B(1525);
             var value = global::A.OTWB.B(1525), previousValue = global::A.OTWB.B(1525);
 
-            var existing = await CRUD.A(item);
+            var existing = await CRUD.UPD(item);
 
             value = MyCode.Utils.valNull(item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             filter = filter + global::A.OTWB.B(1492638) + value;

@@ -32,10 +32,10 @@ namespace ErpWeb.Services.Models
             //1. Get Orignal values
             BusinessRule OriginalDBValues = await SubmitPutDB(PostData);
 
-            SSource = PostData.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(SSource)) SSource = Utils.uTB(1525);//For Identity
-            SInsert += Utils.uTB(1492638) + SSource;
+            SSource = PostData.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(SSource)) SSource = global::A.OTWB.B(1525);//For Identity
+            SInsert += global::A.OTWB.B(1492638) + SSource;
 
-            var ret = await Utils.M(Utils.uTB(2313002), SInsert.Substring(5).Replace(Utils.uTB(1492606), Utils.uTB(1492621)));
+            var ret = await Utils.M(global::A.OTWB.B(2313002), SInsert.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return ret;
         }// submitpost1 ends here
@@ -49,11 +49,11 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BusinessRule>> TitleSearch(string titleSearchValue)
         {
-            if (titleSearchValue.ToLower() != Utils.uTB(1525))
+            if (titleSearchValue.ToLower() != global::A.OTWB.B(1525))
                 if (titleSearchValue.Length > 250)
-                    throw new Exception(Utils.uTB(2313104));
+                    throw new Exception(global::A.OTWB.B(2313104));
 
-            SqlDataReader sqlDataReader = await Utils.V(Utils.uTB(2313215) + Utils.SingleQuotesExceptNull(titleSearchValue));
+            SqlDataReader sqlDataReader = await Utils.V(global::A.OTWB.B(2313215) + Utils.SingleQuotesExceptNull(titleSearchValue));
             //2. Now convert
             return DTO.BusinessRule(sqlDataReader);
         }
@@ -67,13 +67,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BusinessRule>> LinkPartySearch(int PartyID)
         {
-            SqlDataReader sqlDataReader = await Utils.V(Utils.uTB(2313039) + PartyID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await Utils.V(global::A.OTWB.B(2313039) + PartyID.ToString(CultureInfo.InvariantCulture));
             return DTO.BusinessRule(sqlDataReader);
         }
 
         public static async Task<List<BusinessRule>> AdvancedSearch(string FKName, string SortName, int currentValue, int FKData, int seperatorValue)
         {
-            SqlDataReader sqlDataReader = await Utils.V(Models.BusinessRule.ALL(FKName, FKData, seperatorValue) + Utils.uTB(1493668) + SortName + Utils.uTB(1493675) + currentValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await Utils.V(Models.BusinessRule.ALL(FKName, FKData, seperatorValue) + global::A.OTWB.B(1493668) + SortName + global::A.OTWB.B(1493675) + currentValue.ToString(CultureInfo.InvariantCulture));
             return DTO.BusinessRule(sqlDataReader);
         }
         public static async Task<List<BusinessRule>> RegularSearch(string FKName, int FKData, int seperatorValue, string searchString)
@@ -91,42 +91,42 @@ namespace ErpWeb.Services.Models
             SInsert = ""; SWhere = ""; S = ""; SInsertVal = ""; SUpate = "";
 
             S = Utils.valNull(PostData.BusinessRuleFK.ToString(CultureInfo.InvariantCulture), true);
-            SWhere = SWhere + Utils.uTB(2313328) + S; SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(2313373); SUpate = SUpate + Utils.uTB(2313406) + S;
+            SWhere = SWhere + global::A.OTWB.B(2313328) + S; SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(2313373); SUpate = SUpate + global::A.OTWB.B(2313406) + S;
 
             S = Utils.valNull(PostData.ReasonForOverride);
-            SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(2313445); SUpate = SUpate + Utils.uTB(2313484) + S;
+            SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(2313445); SUpate = SUpate + global::A.OTWB.B(2313484) + S;
 
             S = Utils.valNull(Utils.ToDateString(PostData.ExpiryDate));
-            SWhere = SWhere + Utils.uTB(2313529) + S; SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(1593240); SUpate = SUpate + Utils.uTB(1593265) + S;
+            SWhere = SWhere + global::A.OTWB.B(2313529) + S; SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(1593240); SUpate = SUpate + global::A.OTWB.B(1593265) + S;
 
             S = Utils.valNull(PostData.RequestedBy.ToString(CultureInfo.InvariantCulture), true);
-            SWhere = SWhere + Utils.uTB(2257139) + S; SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(1586476); SUpate = SUpate + Utils.uTB(1586503) + S;
+            SWhere = SWhere + global::A.OTWB.B(2257139) + S; SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(1586476); SUpate = SUpate + global::A.OTWB.B(1586503) + S;
 
             S = Utils.valNull(PostData.ReviewedBy.ToString(), true);
-            SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(1493893); SUpate = SUpate + Utils.uTB(1493918) + S;
+            SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(1493893); SUpate = SUpate + global::A.OTWB.B(1493918) + S;
 
             S = Utils.valNull(PostData.ApprovedBy.ToString(), true);
-            SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(1556826); SUpate = SUpate + Utils.uTB(1556851) + S;
+            SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(1556826); SUpate = SUpate + global::A.OTWB.B(1556851) + S;
 
             S = Utils.valNull(PostData.CreatedBy.ToString(), true);
-            SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(1492285); SUpate = SUpate + Utils.uTB(1492308) + S;
+            SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(1492285); SUpate = SUpate + global::A.OTWB.B(1492308) + S;
 
             S = Utils.valNull(Utils.ToDateString(PostData.CreatedOn));
-            SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(1492337); SUpate = SUpate + Utils.uTB(1492360) + S;
+            SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(1492337); SUpate = SUpate + global::A.OTWB.B(1492360) + S;
 
-            S = Utils.uTB(1525);
-            SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(1492389); SUpate = SUpate + Utils.uTB(1492412) + S;
+            S = global::A.OTWB.B(1525);
+            SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(1492389); SUpate = SUpate + global::A.OTWB.B(1492412) + S;
 
-            S = Utils.uTB(1525);
-            SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(1492441); SUpate = SUpate + Utils.uTB(1492464) + S;
+            S = global::A.OTWB.B(1525);
+            SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(1492441); SUpate = SUpate + global::A.OTWB.B(1492464) + S;
 
-            S = Utils.uTB(1534);
-            SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(1492493); SUpate = SUpate + Utils.uTB(1492516) + S;
+            S = global::A.OTWB.B(1534);
+            SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(1492493); SUpate = SUpate + global::A.OTWB.B(1492516) + S;
 
             S = Utils.valNull(PostData.ClientName);
-            SWhere = SWhere + Utils.uTB(1841604) + S; SInsertVal = SInsertVal + Utils.uTB(2226) + S; SInsert += Utils.uTB(1546949); SUpate = SUpate + Utils.uTB(1546974) + S;
+            SWhere = SWhere + global::A.OTWB.B(1841604) + S; SInsertVal = SInsertVal + global::A.OTWB.B(2226) + S; SInsert += global::A.OTWB.B(1546949); SUpate = SUpate + global::A.OTWB.B(1546974) + S;
 
-            SqlDataReader sqlDataReader = await Utils.I(Utils.uTB(2313566), SInsert.Substring(2), SInsertVal.Substring(2), SUpate.Substring(2), SWhere.Substring(5).Replace(Utils.uTB(1492606), Utils.uTB(1492621)));
+            SqlDataReader sqlDataReader = await Utils.I(global::A.OTWB.B(2313566), SInsert.Substring(2), SInsertVal.Substring(2), SUpate.Substring(2), SWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.BusinessRuleOverride(sqlDataReader);
         }// submitpost2 ends here
 
@@ -134,30 +134,30 @@ namespace ErpWeb.Services.Models
         {
             List<BusinessRule> data = await Models.CRUD.BusinessRule(PostData.EntryID);
 
-            if (data == null || data.Count != 1) throw new Exception(Utils.uTB(1492669));
+            if (data == null || data.Count != 1) throw new Exception(global::A.OTWB.B(1492669));
             else
             {
                 var DBValue = data[0];
 
                 if (DBValue.SysRowVersion != PostData.SysRowVersion)
-                    throw new Exception(Utils.uTB(1492740));
+                    throw new Exception(global::A.OTWB.B(1492740));
                 if (PostData.UpdatedBy != null && DBValue.CreatedBy != null && DBValue.CreatedBy.Value != PostData.UpdatedBy.Value)
                 {
-                    var UserConfigData = await DTO.Config(Utils.uTB(14533) + PostData.UpdatedBy.Value + Utils.uTB(14705));
+                    var UserConfigData = await DTO.Config(global::A.OTWB.B(14533) + PostData.UpdatedBy.Value + global::A.OTWB.B(14705));
 
                     if (UserConfigData != null)
                     {
                         return DBValue;
                     }
 
-                    var UserDetails = await DTO.UserData(Utils.uTB(393123) + Utils.GetSessionValue(Sessions.UserEntryID) + Utils.uTB(16392) + Utils.GetSessionValue(Sessions.SessionID) + Utils.uTB(393186) + DBValue.CreatedBy.Value + Utils.uTB(16452) + 1 + Utils.uTB(16477) + 1);
+                    var UserDetails = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + global::A.OTWB.B(393186) + DBValue.CreatedBy.Value + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);
 
                     if (UserDetails != null && UserDetails.Count > 0 && UserDetails[0].IsActive && !UserDetails[0].IsDeleted)//Exclude user inactive and deleted 
                     {
-                        var dt = await Utils.GetDTAsync(Utils.uTB(1492892) + PostData.UpdatedBy.Value + Utils.uTB(2226) + DBValue.CreatedBy.Value + Utils.uTB(1492969), false);
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == Utils.uTB(1534))
+                        var dt = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + PostData.UpdatedBy.Value + global::A.OTWB.B(2226) + DBValue.CreatedBy.Value + global::A.OTWB.B(1492969), false);
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == global::A.OTWB.B(1534))
                         {
-                            throw new Exception(Utils.uTB(1492988));
+                            throw new Exception(global::A.OTWB.B(1492988));
                         }
                         dt = null;
                     }

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             string Values = string.Empty;
             string FieldValue = string.Empty;
             string iv = string.Empty;
-            ReportDownloadDuplicate DataTransferOLD = await A(DataTransfer);
+            ReportDownloadDuplicate DataTransferOLD = await ReportDownloadDuplicate(DataTransfer);
             FieldValue = MyCode.Utils.valNull(DataTransfer.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Values += ",EntryID=" + FieldValue;
             FieldValue = MyCode.Utils.valNull(DataTransfer.ReportDownloadFK.ToString(CultureInfo.InvariantCulture), true);
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(DataTransfer, MyCode.Utils.CrudAction.Delete);
             string Columns = string.Empty;
             string Values = string.Empty;
-            ReportDownloadDuplicate DataTransferOLD = await A(DataTransfer);
+            ReportDownloadDuplicate DataTransferOLD = await ReportDownloadDuplicate(DataTransfer);
             Values = DataTransfer.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Values))
             {

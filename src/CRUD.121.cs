@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models {
             await BusinessLogic.ValidateBeforePost(Data, Utils.CrudAction.Edit);
             string C = "", D = "", F = "", G = "";
 
-            PaymentChannel OldData = await A(Data);
+            PaymentChannel OldData = await ReadForUpdate(Data);
 
             F = Utils.valNull(Data.EntryID.ToString(CultureInfo.InvariantCulture), true);
             D = D + ErpWeb.Services.Models.PaymentChannel.B + F;

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
             string val = "";
 
-            var old = await EquipmentAttachmentType(fields);
+            var old = await U(fields);
 
             val = fields.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(true); sqlWhere += OTWB.B(1492638) + val;
             val = fields.EquipmentAttachmentTypeName.valNull(); newVal = old.EquipmentAttachmentTypeName.valNull(); if(val != newVal) sqlPair += OTWB.B(2324771) + val;

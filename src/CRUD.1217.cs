@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             return o;
         }
 
-        public static async Task<List<HospitalDiagnosis>> V(HospitalDiagnosis m)
+        public static async Task<List<HospitalDiagnosis>> HospitalDiagnosisDelete(HospitalDiagnosis m)
         {
 
             await BusinessLogic.ValidateBeforePost(m, Utils.CrudAction.Delete);
@@ -490,7 +490,7 @@ namespace ErpWeb.Services.Models
             return o;
         }
 
-        public static async Task<int> V(EquipmentAttachmentType m)
+        public static async Task<int> EquipmentAttachmentTypeDelete(EquipmentAttachmentType m)
         {
 
             await BusinessLogic.ValidateBeforePost(m, Utils.CrudAction.Delete);
@@ -498,7 +498,7 @@ namespace ErpWeb.Services.Models
             string Where = "";
             string EntryID = "";
 
-            EquipmentAttachmentType o = await CRUD.A(m);
+            EquipmentAttachmentType o = await CRUD.U(m);
 
             EntryID = m.EntryID.ToString(CultureInfo.InvariantCulture);
 

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(CC1, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
 
             string R = "", sVal = "";
-            ReversalRequest ClassOld = await CRUD.ReadForUpdate(CC1);
+            ReversalRequest ClassOld = await CRUD.GetOriginal(CC1);
             ReversalRequest ClassNew = ClassOld;
             ClassNew = CC1;
 

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
             if (sSaveFields == "") { return null; }
 
-            var EN = await Utils.GetSqlReaderAsync("OnlineJobReport", sSaveFields.Substring(2), sWhere.Substring(5).Replace("<VALnull>", "null"));
+            var EN = await Utils.K("OnlineJobReport", sSaveFields.Substring(2), sWhere.Substring(5).Replace("<VALnull>", "null"));
 
             return DTO.OnlineJobReport(EN);
         }

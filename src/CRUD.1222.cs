@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader E = await Utils.V(Models.OnlineJobReportAttachment.ALL(RS, PG, RC) + WC);
             return DTO.OnlineJobReportAttachment(E);
         }
-        public async static Task<List<OnlineJobReportAttachmentType>> I(OnlineJobReportAttachmentType D)
+        public async static Task<List<OnlineJobReportAttachmentType>> OnlineJobReportAttachmentTypeCreate(OnlineJobReportAttachmentType D)
         {
             string DATA = "";
             string DATA_KEY = "";

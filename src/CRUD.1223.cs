@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
             //Business Logic + Concurrency Check
             string strV = "", strE = "";
-            WorkItem old = await ErpWeb.Services.Models.CRUD.ConcurrencyCheck(WorkItem);
+            WorkItem old = await ErpWeb.Services.Models.CRUD.WorkItemBeforeChange(WorkItem);
 
             //Save the Data
             string val = "";

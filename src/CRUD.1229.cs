@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             SQLValues = "";
             StrTemp = "";
             StrTempDB = "";
-            DBRow = await CRUD.GalriniaClientProjectSettingsCheck(Rec);
+            DBRow = await CRUD.GetGalriniaFrameworkOldRecord(Rec);
             StrTemp = valNull(Rec.EntryID.ToString(CultureInfo.InvariantCulture), true);
             SQLValues = SQLValues + ", " + StrTemp;
             StrTemp = valNull(Rec.FrameworkName);

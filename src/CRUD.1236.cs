@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             string fields = "";
             string plmfields = "";
 
-            WsBraberexApi OrigCal = await A(ca);
+            WsBraberexApi OrigCal = await SetWsBraberexApi(ca);
             WsBraberexApi CalBef = OrigCal;
             OrigCal = null;
 
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             string PlmCols = "";
 
 
-            WsBraberexApi priorVal = await A(ca);
+            WsBraberexApi priorVal = await SetWsBraberexApi(ca);
             WsBraberexApi priorVal__ = priorVal;
             priorVal = null;
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
 
             // get the current (old values)
-            WsBraberexPmtRequestTrans _obj = await ReadCurrent(obj);
+            WsBraberexPmtRequestTrans _obj = await VerifyAccess(obj);
 
             oldValue = obj.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             value = value + ",EntryID=" + oldValue;
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string value = "";
 
             // get the current (old values)
-            WsBraberexPmtRequestTrans _obj = await ReadCurrent(obj);
+            WsBraberexPmtRequestTrans _obj = await VerifyAccess(obj);
 
             // using / define
             value = obj.EntryID.ToString(CultureInfo.InvariantCulture);

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 
             string setter = "", fields = "", tempstrA, tempstrB;
 
-            NqrType oldNqrType = (await A(nqrType));
+            NqrType oldNqrType = (await GetNqrType(nqrType));
 
             tempstrA = valNull(nqrType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             fields += ", EntryID = " + tempstrA;
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 
 
                 string tempstrA, tempstrB;
-                NqrType oldNqrType = await CRUD.A(nqrType);
+                NqrType oldNqrType = await CRUD.GetNqrType(nqrType);
 
 
                 tempstrB = valNull(oldNqrType.NqrTypeName);

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string fieldnames = "";
             string val = "";
             string val1 = "";
-            RestrictionType r = await GetByPK(restrictionType);
+            RestrictionType r = await Delete(restrictionType);
             RestrictionType original = r;
             r = null;
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 
             string fields = "";
             string val = "";
-            RestrictionType r = await GetByPK(restrictionType);
+            RestrictionType r = await Delete(restrictionType);
             RestrictionType original = r;
             r = null;
 

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             string value = "";
             string oldValue = "";
 
-            SocialMedia current = await GetCurrentRecord(item);
+            SocialMedia current = await GetSocialMedia(item);
 
             value = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where = where + global::A.OTWB.B(1492638) + value;

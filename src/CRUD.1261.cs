@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             var condition = "";
             var value = "";
             var oldValue = "";
-            var existing = await A(item);
+            var existing = await UpdateSocialMediaTalneViotachmentType(item);
             value = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition += global::A.OTWB.B(1492638) + value;
             value = Utils.valNull(item.SocialMediaTalneViotachmentTypeName);
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Delete);
             var condition = "";
             var id = "";
-            var existing = await A(item);
+            var existing = await UpdateSocialMediaTalneViotachmentType(item);
             id = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id))
             {

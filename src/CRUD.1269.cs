@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-            ChatBlockedList loaded = await A(item);
+            ChatBlockedList loaded = await ChatBlockedList_UpdateValidation(item);
             ChatBlockedList existing = loaded;
             loaded = null;
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             string keyFilter = "";
             string id = "";
 
-            ChatBlockedList loaded = await A(item);
+            ChatBlockedList loaded = await ChatBlockedList_UpdateValidation(item);
             ChatBlockedList existing = loaded;
             loaded = null;
 

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(EE,Utils.CrudAction.Delete);
             int Result;
-            string SqlParams = ""; TravelHistory SelectData = await CRUD.TravelHistory(EE);
+            string SqlParams = ""; TravelHistory SelectData = await CRUD.R(EE);
             string RowEntry; RowEntry = EE.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(RowEntry)) { RowEntry = A.OTWB.B(1525); }
             SqlParams += A.OTWB.B(1492638) + RowEntry;
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             List<TravelHistory> Result = null; await BusinessLogic.ValidateBeforePost(EE, Utils.CrudAction.Edit);
             string SqlParams = ""; string SqlVals = ""; string One = ""; string Another = "";
-            TravelHistory Man = await CRUD.TravelHistory(EE);
+            TravelHistory Man = await CRUD.R(EE);
             One = Utils.valNull(EE.EntryID.ToString(CultureInfo.InvariantCulture), true);
             SqlVals += A.OTWB.B(1492638) + One;
             One = Utils.valNull(EE.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true); Another = Utils.valNull(Man.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);

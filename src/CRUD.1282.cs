@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(record, Utils.CrudAction.Edit);
             string fields = "", id = "", temp = "", oldValue = "";
 
-            CacCapitalChangeDiscount oldRecord = await GetCurrent(record);
+            CacCapitalChangeDiscount oldRecord = await OnValidateBeforePost_CacCapitalChangeDiscount(record);
 
             temp = Utils.valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true); id += " and EntryID=" + temp;
             temp = Utils.valNull(record.CacCapitalChangeFK.ToString(CultureInfo.InvariantCulture), true); oldValue = Utils.valNull(oldRecord.CacCapitalChangeFK.ToString(CultureInfo.InvariantCulture), true); if (temp != oldValue) fields += ", CacCapitalChangeFK=" + temp;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(record, Utils.CrudAction.Delete);
             string fields = "", keys = "";
 
-            await GetCurrent(record);
+            await OnValidateBeforePost_CacCapitalChangeDiscount(record);
 
             keys = record.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(keys)) { keys = "null"; }

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string Edit_OldValue = "";
 
             // Get Current Record
-            ShopAttendant Current = await CRUD.GetCurrent(UpdatedRecord);
+            ShopAttendant Current = await CRUD.ShopAttendantForUpdate(UpdatedRecord);
 
             Edit_NewValue = Utils.valNull(UpdatedRecord.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Edit_DetailedValue += global::A.OTWB.B(1492638) + Edit_NewValue;

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string oldValue = "";
             string sets = "";
-            DeploymentPayrollApproval old = await CRUD.Get(O);
+            DeploymentPayrollApproval old = await CRUD.CheckConcurrency(O);
 
             value = MyCode.Utils.valNull(O.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where += ",WHERE EntryID= " + value;
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(O, MyCode.Utils.CrudAction.Delete);
             string value = "";
             string where = "";
-            await CRUD.Get(O);
+            await CRUD.CheckConcurrency(O);
 
             value = O.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value))

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(f, Utils.CrudAction.Edit);
 
             string _e, _f, a = "", b = "";
-            EmployeeSkills k = await CheckConcurrency(f);
+            EmployeeSkills k = await EmployeeSkillBefore(f);
 
             _e = Utils.valNull(f.EntryID.ToString(CultureInfo.InvariantCulture), true);
             b = b + " AND EntryID = " + _e;

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AddressLga>> AGX(AddressLga model2)
         {
             await BusinessLogic.ValidateBeforePost(model2, Utils.CrudAction.Edit);
-            AddressLga data = await CRUD.A(model2);
+            AddressLga data = await CRUD.GetOriginal(model2);
 
             string Result = "";
             string WResult = "";
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> AGY(AddressLga model2)
         {
             await BusinessLogic.ValidateBeforePost(model2, Utils.CrudAction.Delete);
-            AddressLga data = await CRUD.A(model2);
+            AddressLga data = await CRUD.GetOriginal(model2);
             string WResult = "";
             string sData = model2.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sData)) sData = "null";

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             string colNameVal = "", condStr = "", valNullTmp;
             string awardfkTmp1;
             string awardfkTmp2;
-            AddressWard origObj = await CRUD.A(pObj);
+            AddressWard origObj = await CRUD.CheckAddressWard(pObj);
             valNullTmp = ErpWeb.Services.MyCode.Utils.valNull(pObj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true).ToString(System.Globalization.CultureInfo.InvariantCulture);
             condStr += " AND EntryID = " + valNullTmp;
             valNullTmp = ErpWeb.Services.MyCode.Utils.valNull(pObj.AddressLgaFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true).ToString(System.Globalization.CultureInfo.InvariantCulture);

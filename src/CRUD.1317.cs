@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             string value = "";
             string value2 = "";
             string value4 = "", value5 = "";
-            ProbateAssetsBuildingDistribution probateAssetsBuildingDistribution = await CRUD.ProbateAssetsBuildingDistribution(input);
+            ProbateAssetsBuildingDistribution probateAssetsBuildingDistribution = await CRUD.ProbateAssetsBuildingDistributionForUpdate(input);
 
             value4 = input.EntryID.ToString(CultureInfo.InvariantCulture).valNull(format: true);
             value2 = value2 + " and [EntryID]=" + value4;
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
             string group = "";
             string id = "";
-            ProbateAssetsBuildingDistribution probateAssetsBuildingDistribution = await CRUD.ProbateAssetsBuildingDistribution(input);
+            ProbateAssetsBuildingDistribution probateAssetsBuildingDistribution = await CRUD.ProbateAssetsBuildingDistributionForUpdate(input);
 
             id = input.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id))

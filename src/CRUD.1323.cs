@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string Update = "";
             string Audit = "";
 
-            ProbateAssetsLandDistribution oT = await CRUD.Read(T);
+            ProbateAssetsLandDistribution oT = await CRUD.ProbateAssetsLandDistribution_CheckBeforeEdit(T);
 
             string v;
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             int Results;
             await BusinessLogic.ValidateBeforePost(T, Utils.CrudAction.Delete);
             string Audit = "";
-            ProbateAssetsLandDistribution oT = await CRUD.Read(T);
+            ProbateAssetsLandDistribution oT = await CRUD.ProbateAssetsLandDistribution_CheckBeforeEdit(T);
             string v;
             v = T.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(v)) v = "null";

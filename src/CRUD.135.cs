@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 			string nval = "";
 			string values = "";
 
-			var Old = await Get(obj);
+			var Old = await Update(obj);
 
 			sql = " AND EntryID = " + MyCode.Utils.valNull(obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true) + "";
 
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 
             string sql = "";
 			string value = "";
-			var Old = await Get(obj);
+			var Old = await Update(obj);
 			value = obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if (String.IsNullOrEmpty(value)) value = "null";
 			sql += " AND EntryID = " + value;

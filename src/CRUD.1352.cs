@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             string condition = "";
             string newValue = "";
             string oldValue = "";
-            NewsCategory original = await A(item);
+            NewsCategory original = await UpdatedOrNot(item);
             string key = Utils.valNull(item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             condition = condition + OTWB.B(1492638) + key;
             newValue = Utils.valNull(item.NewsCategoryName);
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Delete);
             string condition = "";
             string key = "";
-            await A(item);
+            await UpdatedOrNot(item);
             key = item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(key))
                 key = OTWB.B(1525);

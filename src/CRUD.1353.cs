@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Edit);
             string X = "", Y = "", Z = "", t = "";
-            NewsGroup oldOBJ = await A(C);
+            NewsGroup oldOBJ = await NewsGroup(C);
             Z = Utils.valNull(C.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             Y = Y + " and EntryID=" + Z;
             Z = Utils.valNull(C.NewsCategoryFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             string Value = "";
             string OriginalValue = "";
 
-            var original = await GetOriginal(record);
+            var original = await WhtTypeLockCheck(record);
 
             Value = Utils.valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true);
             currentValues += " AND [EntryID] = '" + Value;
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             string WhereCondition = "";
             string Value = "";
 
-            var original = await GetOriginal(record);
+            var original = await WhtTypeLockCheck(record);
             
             Value = record.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Value)) Value = ErpWebResource.Zero;

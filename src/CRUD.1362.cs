@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         )
         {
             return DTO.NoncorporateDuplicateAllowed(
-                await Utils.GetReaderAsync("sp_QUERY_Noncorporate" + "_GRID"
+                await Utils.M("sp_QUERY_Noncorporate" + "_GRID"
                               , strWhere: SearchList.Replace("'", "''") + ", " + CurrentPage + ", " + RecordPerPage + ", "
                                           + "'" + SortColumn?.Replace("'", "''") + "'"));
         }

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(Element, Utils.CrudAction.Modify);
 
-            VehicleRegistrationRate E = (await ID(Element));
+            VehicleRegistrationRate E = (await VehicleRegistrationRate(Element));
 
             string SET = ",RegisterCompanyFK = " + Utils.valNull(Element.RegisterCompanyFK.ToString(), true) +
                             ",VehicleModelFK = " + Utils.valNull(Element.VehicleModelFK.ToString(), true) +

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             string sql1 = "";
             string sql2 = "";
 
-            CaseParty currentItem = await CRUD.A(item);
+            CaseParty currentItem = await CRUD.Update(item);
             CaseParty lastItem = currentItem;
             currentItem = null;
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string sql2 = "";
 
-            CaseParty currentItem = await CRUD.A(item);
+            CaseParty currentItem = await CRUD.Update(item);
             CaseParty lastItem = currentItem;
             currentItem = null;
 

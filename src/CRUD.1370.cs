@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<List<ObjectsMenu>> Update(ObjectsMenu oMenu) {
             string strColsVals = "", strCV = "", strWhere = "";
             await BusinessLogic.ValidateBeforePost(oMenu, MyCode.Utils.CrudAction.Edit);
-            ObjectsMenu currentMenu = await A(oMenu);
+            ObjectsMenu currentMenu = await ObjectsMenuCheckAccess(oMenu);
             strColsVals = "";
 
             strCV = oMenu.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             string keys = "";
             string newValue = "";
             string oldValue = "";
-            GuestRating stored = await A(item);
+            GuestRating stored = await E(item);
 
             newValue = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             keys = keys + global::A.OTWB.B(1492638) + newValue;
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Delete);
             string keys = "";
             string value = "";
-            GuestRating stored = await A(item);
+            GuestRating stored = await E(item);
 
             value = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value))

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         #region GuestRating Item
 
-        public static async Task<List<GuestRatingItem>> I(GuestRatingItem m)
+        public static async Task<List<GuestRatingItem>> GuestRatingItemCreate(GuestRatingItem m)
         {
             await BusinessLogic.ValidateBeforePost(m, MyCode.Utils.CrudAction.Create);
             string f, v, cv, cn, cp = f = v = cv = cn = cp= "";

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             string condition = "";
             string value = "";
             string dbValue = "";
-            DirectLoanRequestAttachmentType current = await CRUD.A(obj);
+            DirectLoanRequestAttachmentType current = await CRUD.UpdateDirectLoanRequestAttachmentType(obj);
             value = ErpWeb.Services.MyCode.Utils.valNull(obj.EntryID.ToString((global::System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
             condition = condition + global::A.OTWB.B(1492638) + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(obj.DirectLoanRequestAttachmentTypeName);

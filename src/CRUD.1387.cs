@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             string vValue1;
             string vValue2;
 
-            ExpertiseAssessment vRetrievedItem = await GetByID(pItem);
+            ExpertiseAssessment vRetrievedItem = await ExpertiseAssessment(pItem);
             var vDbItem = vRetrievedItem;
             vRetrievedItem = null;
             vValue = MyCode.Utils.valNull(pItem.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             string vConditions = "";
             string vValue;
 
-            var vDbItem = await GetByID(pItem);
+            var vDbItem = await ExpertiseAssessment(pItem);
             vValue = pItem.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(vValue))
                 vValue = "null";

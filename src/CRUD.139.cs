@@ -18,21 +18,21 @@ namespace ErpWeb.Services.Models
         public async static Task<LeaveScheduleProcessingException> EditLeaveScheduleProcessingException(LeaveScheduleProcessingException obj)
         {
             List<LeaveScheduleProcessingException> PreviousVersionRecord = await LeaveScheduleProcessingException(obj.EntryID);
-            if (PreviousVersionRecord == null || PreviousVersionRecord.Count != 1) { throw new Exception(Utils.MessagaDictionaryFun(1492669)); }
+            if (PreviousVersionRecord == null || PreviousVersionRecord.Count != 1) { throw new Exception(global::A.OTWB.B(1492669)); }
             LeaveScheduleProcessingException phPV = PreviousVersionRecord[0];
-            if (phPV.SysRowVersion != obj.SysRowVersion) { throw new Exception(Utils.MessagaDictionaryFun(1492740)); }
+            if (phPV.SysRowVersion != obj.SysRowVersion) { throw new Exception(global::A.OTWB.B(1492740)); }
             if (obj.UpdatedBy != null && phPV.CreatedBy != null && phPV.CreatedBy.Value != obj.UpdatedBy.Value)
             {
-                List<Config> userExceptHierarchyType = await DTO.Config(Utils.MessagaDictionaryFun(14533) + obj.UpdatedBy.Value.ToString() + Utils.MessagaDictionaryFun(14705));
+                List<Config> userExceptHierarchyType = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 if (userExceptHierarchyType == null)
                 {
-                    List<UserData> hrow1 = await DTO.UserData(Utils.MessagaDictionaryFun(393123) + Utils.GetSessionValue(Sessions.UserEntryID, Utils.MessagaDictionaryFun(1525)) + Utils.MessagaDictionaryFun(16392) + Utils.GetSessionValue(Sessions.SessionID, Utils.MessagaDictionaryFun(1525)) + Utils.MessagaDictionaryFun(393186) + phPV.CreatedBy.Value.ToString() + Utils.MessagaDictionaryFun(16452) + 1.ToString() + Utils.MessagaDictionaryFun(16477) + 1.ToString());
+                    List<UserData> hrow1 = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + phPV.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (hrow1 != null && hrow1.Count > 0 && hrow1[0].IsActive && !hrow1[0].IsDeleted)
                     {
-                        DataTable dtHierarchy = await Utils.GetDTAsync(Utils.MessagaDictionaryFun(1492892) + obj.UpdatedBy.Value.ToString() + Utils.MessagaDictionaryFun(2226) + phPV.CreatedBy.Value.ToString() + Utils.MessagaDictionaryFun(1492969), false, "", "");
-                        if (dtHierarchy == null || dtHierarchy.Rows.Count == 0 || dtHierarchy.Rows[0][0].ToString() == Utils.MessagaDictionaryFun(1534))
+                        DataTable dtHierarchy = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + phPV.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
+                        if (dtHierarchy == null || dtHierarchy.Rows.Count == 0 || dtHierarchy.Rows[0][0].ToString() == global::A.OTWB.B(1534))
                         {
-                            throw new Exception(Utils.MessagaDictionaryFun(1492988));
+                            throw new Exception(global::A.OTWB.B(1492988));
                         }
                         dtHierarchy = null;
                     }
@@ -48,17 +48,17 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LeaveScheduleProcessingException>> LeaveScheduleProcessingException(int entryID)
         {
-            SqlDataReader drLeaveScheduleProcessingException = await Utils.V(Utils.MessagaDictionaryFun(1598091) + entryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader drLeaveScheduleProcessingException = await Utils.V(global::A.OTWB.B(1598091) + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.LeaveScheduleProcessingException(drLeaveScheduleProcessingException);
         }
         
         public async static Task<List<LeaveScheduleProcessingException>> LeaveScheduleProcessingExceptionsByMonthYear(string monthNumber, string year, string asOfDate)
         {
             int monthYear;
-            if ((monthNumber.ToLower() != Utils.MessagaDictionaryFun(1525)) && !int.TryParse(monthNumber, out monthYear)) { throw new Exception(Utils.MessagaDictionaryFun(1598243)); }
-            if ((year.ToLower() != Utils.MessagaDictionaryFun(1525)) && !int.TryParse(year, out monthYear)) { throw new Exception(Utils.MessagaDictionaryFun(1591069)); }
-            if ((asOfDate.ToLower() != Utils.MessagaDictionaryFun(1525)) && !DateTime.TryParse(asOfDate, out DateTime Month)) { throw new Exception(Utils.MessagaDictionaryFun(1591160)); }
-            string s = Utils.MessagaDictionaryFun(1598334) + monthNumber + Utils.MessagaDictionaryFun(1590279) + year + Utils.MessagaDictionaryFun(1590402) + asOfDate;
+            if ((monthNumber.ToLower() != global::A.OTWB.B(1525)) && !int.TryParse(monthNumber, out monthYear)) { throw new Exception(global::A.OTWB.B(1598243)); }
+            if ((year.ToLower() != global::A.OTWB.B(1525)) && !int.TryParse(year, out monthYear)) { throw new Exception(global::A.OTWB.B(1591069)); }
+            if ((asOfDate.ToLower() != global::A.OTWB.B(1525)) && !DateTime.TryParse(asOfDate, out DateTime Month)) { throw new Exception(global::A.OTWB.B(1591160)); }
+            string s = global::A.OTWB.B(1598334) + monthNumber + global::A.OTWB.B(1590279) + year + global::A.OTWB.B(1590402) + asOfDate;
             SqlDataReader drLeaveScheduleProcessingException = await Utils.V(s);
             return DTO.LeaveScheduleProcessingException(drLeaveScheduleProcessingException);
         }
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LeaveScheduleProcessingException>> LeaveScheduleProcessingExceptionsForNewWorkCalc(string strWhr, string employeeEntryID, int companyEntryID, int pageNumber, int pageSize)
         {
-            SqlDataReader drLeaveScheduleProcessingException = await Utils.V(ErpWeb.Services.Models.LeaveScheduleProcessingException.ALL(strWhr, pageNumber, pageSize) + Utils.MessagaDictionaryFun(1493668) + employeeEntryID + Utils.MessagaDictionaryFun(1493675) + companyEntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader drLeaveScheduleProcessingException = await Utils.V(ErpWeb.Services.Models.LeaveScheduleProcessingException.ALL(strWhr, pageNumber, pageSize) + global::A.OTWB.B(1493668) + employeeEntryID + global::A.OTWB.B(1493675) + companyEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.LeaveScheduleProcessingException(drLeaveScheduleProcessingException);
         }
 
@@ -86,35 +86,35 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Create);
             string strFiels, strValues, strFields2, strParams, tt;
             strFields2 = ""; strFiels = ""; strValues = ""; strParams = ""; tt = "";
-            strValues = strValues + Utils.MessagaDictionaryFun(1598502) + (tt = Utils.valNull(obj.LicenseApplicationFK.ToString(CultureInfo.InvariantCulture), true)); strParams = strParams + Utils.MessagaDictionaryFun(2226) + tt; strFields2 += Utils.MessagaDictionaryFun(1598559); strFiels = strFiels + Utils.MessagaDictionaryFun(1598604) + tt;
-            strValues = strValues + Utils.MessagaDictionaryFun(1590279) + (tt = Utils.valNull(obj.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true)); strParams = strParams + Utils.MessagaDictionaryFun(2226) + tt; strFields2 += Utils.MessagaDictionaryFun(1590326); strFiels = strFiels + Utils.MessagaDictionaryFun(1590361) + tt;
+            strValues = strValues + global::A.OTWB.B(1598502) + (tt = Utils.valNull(obj.LicenseApplicationFK.ToString(CultureInfo.InvariantCulture), true)); strParams = strParams + global::A.OTWB.B(2226) + tt; strFields2 += global::A.OTWB.B(1598559); strFiels = strFiels + global::A.OTWB.B(1598604) + tt;
+            strValues = strValues + global::A.OTWB.B(1590279) + (tt = Utils.valNull(obj.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true)); strParams = strParams + global::A.OTWB.B(2226) + tt; strFields2 += global::A.OTWB.B(1590326); strFiels = strFiels + global::A.OTWB.B(1590361) + tt;
             tt = Utils.valNull(Utils.ToDateString(obj.DateRaised));
-            strValues = strValues + Utils.MessagaDictionaryFun(1590402) + tt; strParams = strParams + Utils.MessagaDictionaryFun(2226) + tt; strFields2 += Utils.MessagaDictionaryFun(1590439); strFiels = strFiels + Utils.MessagaDictionaryFun(1590464) + tt;
+            strValues = strValues + global::A.OTWB.B(1590402) + tt; strParams = strParams + global::A.OTWB.B(2226) + tt; strFields2 += global::A.OTWB.B(1590439); strFiels = strFiels + global::A.OTWB.B(1590464) + tt;
             tt = Utils.valNull(Utils.ToDateString(obj.DateResolved));
-            strParams = strParams + Utils.MessagaDictionaryFun(2226) + tt; strFields2 += Utils.MessagaDictionaryFun(1590495);
-            strFiels = strFiels + Utils.MessagaDictionaryFun(1590524) + tt;
+            strParams = strParams + global::A.OTWB.B(2226) + tt; strFields2 += global::A.OTWB.B(1590495);
+            strFiels = strFiels + global::A.OTWB.B(1590524) + tt;
             tt = Utils.valNull(obj.ExceptionNotes);
-            strParams = strParams + Utils.MessagaDictionaryFun(2226) + tt; strFields2 += Utils.MessagaDictionaryFun(1590559);
-            strFiels = strFiels + Utils.MessagaDictionaryFun(1590592) + tt;
+            strParams = strParams + global::A.OTWB.B(2226) + tt; strFields2 += global::A.OTWB.B(1590559);
+            strFiels = strFiels + global::A.OTWB.B(1590592) + tt;
             tt = Utils.valNull(obj.ResolutionNotes);
-            strParams = strParams + Utils.MessagaDictionaryFun(2226) + tt; strFields2 += Utils.MessagaDictionaryFun(1590631);
-            strFiels = strFiels + Utils.MessagaDictionaryFun(1590666) + tt;
+            strParams = strParams + global::A.OTWB.B(2226) + tt; strFields2 += global::A.OTWB.B(1590631);
+            strFiels = strFiels + global::A.OTWB.B(1590666) + tt;
             tt = Utils.valNull(obj.CreatedBy.ToString(), true);
-            strParams = strParams + Utils.MessagaDictionaryFun(2226) + tt; strFields2 += Utils.MessagaDictionaryFun(1492285);
-            strFiels = strFiels + Utils.MessagaDictionaryFun(1492308) + tt;
+            strParams = strParams + global::A.OTWB.B(2226) + tt; strFields2 += global::A.OTWB.B(1492285);
+            strFiels = strFiels + global::A.OTWB.B(1492308) + tt;
             tt = Utils.valNull(Utils.ToDateString(obj.CreatedOn));
-            strParams = strParams + Utils.MessagaDictionaryFun(2226) + tt; strFields2 += Utils.MessagaDictionaryFun(1492337);
-            strFiels = strFiels + Utils.MessagaDictionaryFun(1492360) + tt;
-            tt = Utils.MessagaDictionaryFun(1525);
-            strParams = strParams + Utils.MessagaDictionaryFun(2226) + tt; strFields2 += Utils.MessagaDictionaryFun(1492389);
-            strFiels = strFiels + Utils.MessagaDictionaryFun(1492412) + tt;
-            tt = Utils.MessagaDictionaryFun(1525);
-            strParams = strParams + Utils.MessagaDictionaryFun(2226) + tt; strFields2 += Utils.MessagaDictionaryFun(1492441);
-            strFiels = strFiels + Utils.MessagaDictionaryFun(1492464) + tt;
-            tt = Utils.MessagaDictionaryFun(1534);
-            strParams = strParams + Utils.MessagaDictionaryFun(2226) + tt; strFields2 += Utils.MessagaDictionaryFun(1492493);
-            strFiels = strFiels + Utils.MessagaDictionaryFun(1492516) + tt;
-            SqlDataReader dr = await Utils.I(Utils.MessagaDictionaryFun(1598655), strFields2.Substring(2), strParams.Substring(2), strFiels.Substring(2), strValues.Substring(5).Replace(Utils.MessagaDictionaryFun(1492606), Utils.MessagaDictionaryFun(1492621)));
+            strParams = strParams + global::A.OTWB.B(2226) + tt; strFields2 += global::A.OTWB.B(1492337);
+            strFiels = strFiels + global::A.OTWB.B(1492360) + tt;
+            tt = global::A.OTWB.B(1525);
+            strParams = strParams + global::A.OTWB.B(2226) + tt; strFields2 += global::A.OTWB.B(1492389);
+            strFiels = strFiels + global::A.OTWB.B(1492412) + tt;
+            tt = global::A.OTWB.B(1525);
+            strParams = strParams + global::A.OTWB.B(2226) + tt; strFields2 += global::A.OTWB.B(1492441);
+            strFiels = strFiels + global::A.OTWB.B(1492464) + tt;
+            tt = global::A.OTWB.B(1534);
+            strParams = strParams + global::A.OTWB.B(2226) + tt; strFields2 += global::A.OTWB.B(1492493);
+            strFiels = strFiels + global::A.OTWB.B(1492516) + tt;
+            SqlDataReader dr = await Utils.I(global::A.OTWB.B(1598655), strFields2.Substring(2), strParams.Substring(2), strFiels.Substring(2), strValues.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.LicenseApplicationProcessingException(dr);
         }
     }

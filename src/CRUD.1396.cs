@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string value = "";
             string oldValue = "";
-            CourseAttendanceAttachment original = await A(xA);
+            CourseAttendanceAttachment original = await CourseAttendanceAttachment_Save(xA);
 
             value = Utils.valNull(xA.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where = where + OTWB.B(1492638) + value;
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(xA, Utils.CrudAction.Delete);
             string where = "";
             string value = "";
-            await A(xA);
+            await CourseAttendanceAttachment_Save(xA);
 
             value = xA.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value))

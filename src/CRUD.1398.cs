@@ -272,9 +272,9 @@ namespace ErpWeb.Services.Models
             filter = "";
             value = "";
             assignments = "";
-            existing = await CRUD.A(entity);
+            existing = await CRUD.GetPreCustomerMandate(entity);
 
-            current = await CRUD.ValidateUpdate(entity, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
+            current = await CRUD.GetPreCustomerMandate(entity, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
 
             value = ErpWeb.Services.MyCode.Utils.valNull(entity.UpdatedBy.ToString());
             filter = filter + " and [UpdatedBy] = " + value;

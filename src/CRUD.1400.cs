@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 			  )
 			);
 		}
-		public static async Task<List<CustomerMandateApproval>> W(string Search, string WHERE, int Value, int Page, int Size)
+		public static async Task<List<CustomerMandateApproval>> CustomerMandateApproval(string Search, string WHERE, int Value, int Page, int Size)
 		{
 			return DTO.CustomerMandateApproval(
 				await Utils.V(

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             string whereClause = "";
             string oldValue = "";
             string newValue = "";
-            EmailUser current = await CRUD.A(user);
+            EmailUser current = await CRUD.GetCurrentEmailUser(user);
             EmailUser emailUser = current;
             current = null;
             newValue = Utils.valNull(user.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(user, Utils.CrudAction.Delete);
             string whereClause = "";
             string entryId = "";
-            EmailUser current = await CRUD.A(user);
+            EmailUser current = await CRUD.GetCurrentEmailUser(user);
             EmailUser emailUser = current;
             current = null;
             entryId = user.EntryID.ToString(CultureInfo.InvariantCulture);

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, MyCode.Utils.CrudAction.Edit);
             string updates = "";
             string where = "";
-            CourierTeamMembers existing = await A(item);
+            CourierTeamMembers existing = await CheckBeforeUpdate(item);
             string newValue = MyCode.Utils.valNull(((item.EntryID).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
             where = where + global::A.OTWB.B(1492638) + newValue;
             newValue = MyCode.Utils.valNull(((item.CourierTeamFK).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture)), true);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, MyCode.Utils.CrudAction.Delete);
             string where = "";
             string key = "";
-            CourierTeamMembers existing = await A(item);
+            CourierTeamMembers existing = await CheckBeforeUpdate(item);
             key = ((item.EntryID).ToString((System.IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture));
             if (string.IsNullOrEmpty(key)) key = global::A.OTWB.B(1525);
             where = where + global::A.OTWB.B(1492638) + key;

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             string filter = "";
             string value = "";
             string oldValue = "";
-            WebServiceLogging loaded = await A(item);
+            WebServiceLogging loaded = await Edit(item);
             WebServiceLogging existing = loaded;
             loaded = null;
             value = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Delete);
             string filter = "";
             string id = "";
-            WebServiceLogging loaded = await A(item);
+            WebServiceLogging loaded = await Edit(item);
             WebServiceLogging existing = loaded;
             loaded = null;
             id = item.EntryID.ToString(CultureInfo.InvariantCulture);

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             string Flds = global::A.OTWB.B(286);
             string val2 = global::A.OTWB.B(286);
 
-            FrequencyPerDay _OriginalDAT = await A(DAT);
+            FrequencyPerDay _OriginalDAT = await EFrequencyPerDay(DAT);
             FrequencyPerDay OriginalDAT = _OriginalDAT; _OriginalDAT = null;
 
             //////// EntryID ////////////
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             string Q = global::A.OTWB.B(286);
             string strV = global::A.OTWB.B(286);
 
-            FrequencyPerDay _OriginalDAT = await A(DAT);
+            FrequencyPerDay _OriginalDAT = await EFrequencyPerDay(DAT);
             FrequencyPerDay OriginalDAT = _OriginalDAT; _OriginalDAT = null;
 
             //////// EntryID ////////////

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             return Prev;
         }
 
-        public static async Task<List<FrequencyPerHour>> M(FrequencyPerHour M)
+        public static async Task<List<FrequencyPerHour>> FrequencyPerHourUpdate(FrequencyPerHour M)
         {
             await BusinessLogic.ValidateBeforePost(M, Utils.CrudAction.Edit);
 

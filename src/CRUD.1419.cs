@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<FrequencyPerMonth>> V(FrequencyPerMonth frequencyperweek)
+        public static async Task<List<FrequencyPerMonth>> FrequencyPerMonthCreate(FrequencyPerMonth frequencyperweek)
         {
             SqlDataReader DR = await MyCode.Utils.V(ErpWeb.Services.Models.FrequencyPerMonth.ALL("", 1, 25));
             return DTO.FrequencyPerMonth(DR);

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
             string strWhere = "";
             string strFieldNValue = "";
-            HealthInsuranceHospital orig = await A(plan);
+            HealthInsuranceHospital orig = await VerifyHealthInsuranceHospital(plan);
             string strOldVal;
             string strNewVal;
 
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(plan, Utils.CrudAction.Delete);
 
             string strWhere = "";
-            HealthInsuranceHospital orig = await A(plan);
+            HealthInsuranceHospital orig = await VerifyHealthInsuranceHospital(plan);
             string strOldVal;
 
             strOldVal = plan.EntryID.ToString(CultureInfo.InvariantCulture);

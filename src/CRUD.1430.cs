@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string newval = "";
             string oldval = "";
-            var InsuranceCompanyManagerDB = await CRUD.EDIT(InsuranceCompanyManager);
+            var InsuranceCompanyManagerDB = await CRUD.InsuranceCompanyUpdate(InsuranceCompanyManager);
             newval = MyCode.Utils.valNull(InsuranceCompanyManager.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where += " AND EntryID = " + newval;
             newval = MyCode.Utils.valNull(InsuranceCompanyManager.InsuranceCompanyFK.ToString(CultureInfo.InvariantCulture), true);

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 			string where = String.Empty;
 			string entryId;
 
-			await ErpWeb.Services.Models.CRUD.A(record);
+			await ErpWeb.Services.Models.CRUD.UpdateInsurancePlanBenefits(record);
 
 			entryId = record.EntryID.ToString(CultureInfo.InvariantCulture);
 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			string where = String.Empty;
 			string value = String.Empty;
 			string originalValue = String.Empty;
-			InsurancePlanBenefits original = await ErpWeb.Services.Models.CRUD.A(record);
+			InsurancePlanBenefits original = await ErpWeb.Services.Models.CRUD.UpdateInsurancePlanBenefits(record);
 
 			value = ErpWeb.Services.MyCode.Utils.valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			where = where + " AND EntryID = " + value;

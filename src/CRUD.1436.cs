@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             if (vUPD == "")
                 return null;
 
-            var data = await Utils.GetReaderAsync("sp_InsurancePlanPremiumUpdate", vUPD.Substring(2), vLogValueNew.Substring(5).Replace(",", "~1`1~"));
+            var data = await Utils.K("sp_InsurancePlanPremiumUpdate", vUPD.Substring(2), vLogValueNew.Substring(5).Replace(",", "~1`1~"));
 
             return DTO.InsurancePlanPremium(data);
         }

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
             string Upds = "";
             string XEntryID = "";
-            var Current_Rec = await InsuranceSubscriptionBeneficiary(xEntry);
+            var Current_Rec = await UPDATE(xEntry);
 
             XEntryID = xEntry.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(XEntryID)) XEntryID = "NULL"; //NULL will trigger The reconized exception
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             string xVal = "";
             string OldVal = "";
 
-            var Current_Rec = await InsuranceSubscriptionBeneficiary(xEntry);
+            var Current_Rec = await UPDATE(xEntry);
 
             xVal = MyCode.Utils.valNull(xEntry.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Vals = Vals + " Where EntryID =" + xVal;

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
       string where = "";
       string newValue = "";
       string oldValue = "";
-      JobApplicantEmail existing = await CRUD.A(item);
+      JobApplicantEmail existing = await CRUD.GetEditableJobApplicantEmail(item);
       newValue = MyCode.Utils.valNull(item.EntryID.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
       where = where + global::A.OTWB.B(1492638) + newValue;
       newValue = MyCode.Utils.valNull(item.JobApplicantFK.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
       await BusinessLogic.ValidateBeforePost(item, MyCode.Utils.CrudAction.Delete);
       string where = "";
       string entryId = "";
-      await CRUD.A(item);
+      await CRUD.GetEditableJobApplicantEmail(item);
       entryId = item.EntryID.ToString((IFormatProvider) CultureInfo.InvariantCulture);
       if (string.IsNullOrEmpty(entryId))
         entryId = global::A.OTWB.B(1525);

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 		{
 			await BusinessLogic.ValidateBeforePost(item, MyCode.Utils.CrudAction.Edit);
 			string names = "", values = "";
-			JobApplicantPhone s = await CRUD.A(item);
+			JobApplicantPhone s = await CRUD.GetJobApplicantPhoneForChange(item);
 			string v_s = MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			values = values + "Id=" + v_s;
 			string vo_s = MyCode.Utils.valNull(s.JobApplicantFK.ToString(CultureInfo.InvariantCulture), true);

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(rd, Utils.CrudAction.Edit);
             string sqlp = "", v = "", v2 = "", sqlc = "";
-            ReversalRequestProcessingException old = await CRUD.A(rd);
+            ReversalRequestProcessingException old = await CRUD.validate(rd);
             v = rd.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             sqlp += global::A.OTWB.B(1492638) + v;
             v2 = rd.ReversalRequestFK.ToString(CultureInfo.InvariantCulture).valNull(true);
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(rd, Utils.CrudAction.Delete);
             string sqlp = "", v = "";
-            ReversalRequestProcessingException old = await CRUD.A(rd);
+            ReversalRequestProcessingException old = await CRUD.validate(rd);
             v = rd.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(v))
                 v = global::A.OTWB.B(1525);

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LoanProvider>> LoanProvider(int EntryID)
         {
             //Read where ...
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(Message.B(2474413) + EntryID.ToString(CultureInfo.InvariantCulture)));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(global::A.OTWB.B(2474413) + EntryID.ToString(CultureInfo.InvariantCulture)));
             return _obj;
         }
 
@@ -30,15 +30,15 @@ namespace ErpWeb.Services.Models
         {
             //Read where ...
             int _id;
-            if (FirstEntryID.ToLower() != Message.B(1525) && !int.TryParse(FirstEntryID, out _id))
+            if (FirstEntryID.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(FirstEntryID, out _id))
             {
-                throw new Exception(Message.B(1495302));
+                throw new Exception(global::A.OTWB.B(1495302));
             }
-            if (SecondEntryID.ToLower() != Message.B(1525) && !int.TryParse(SecondEntryID, out _id))
+            if (SecondEntryID.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(SecondEntryID, out _id))
             {
-                throw new Exception(Message.B(2427601));
+                throw new Exception(global::A.OTWB.B(2427601));
             }
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(Message.B(2474478) + FirstEntryID + Message.B(2426219) + SecondEntryID));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(global::A.OTWB.B(2474478) + FirstEntryID + global::A.OTWB.B(2426219) + SecondEntryID));
             return _obj;
         }
 
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LoanProvider>> LoanProvider(string FilterWhereCondition, string OrderBy, int SortDirection, int PageIndex, int PageSize)
         {
             //Read ...
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(ErpWeb.Services.Models.LoanProvider.ALL(FilterWhereCondition, PageIndex, PageSize) + Message.B(1493668) + OrderBy + Message.B(1493675) + SortDirection.ToString(CultureInfo.InvariantCulture)));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.V(ErpWeb.Services.Models.LoanProvider.ALL(FilterWhereCondition, PageIndex, PageSize) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + SortDirection.ToString(CultureInfo.InvariantCulture)));
             return _obj;
         }
 
@@ -67,23 +67,23 @@ namespace ErpWeb.Services.Models
         {
             List<LoanProvider> _list = await CRUD.LoanProvider(LoanProvider.EntryID);
             if ((_list == null) || (_list.Count != 1))
-                throw new Exception(Message.B(1492669));
+                throw new Exception(global::A.OTWB.B(1492669));
 
             LoanProvider _old = _list[0];
 
             if (_old.SysRowVersion != LoanProvider.SysRowVersion)
-                throw new Exception(Message.B(1492740));
+                throw new Exception(global::A.OTWB.B(1492740));
 
             if (LoanProvider.UpdatedBy.HasValue && _old.CreatedBy.HasValue && _old.CreatedBy.Value != LoanProvider.UpdatedBy.Value)
-                if (await DTO.Config(Message.B(14533) + LoanProvider.UpdatedBy.Value.ToString() + Message.B(14705)) == null)
+                if (await DTO.Config(global::A.OTWB.B(14533) + LoanProvider.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705)) == null)
                 {
-                    List<UserData> _obj = await DTO.UserData(Message.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, Message.B(1525)) + Message.B(16392) + Utils.GetSessionValue(Sessions.SessionID, Message.B(1525)) + Message.B(393186) + _old.CreatedBy.Value.ToString() + Message.B(16452) + (1).ToString() + Message.B(16477) + (1).ToString());
+                    List<UserData> _obj = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + _old.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + (1).ToString() + global::A.OTWB.B(16477) + (1).ToString());
                     if ((_obj != null) && (_obj.Count > 0) && _obj[0].IsActive && !_obj[0].IsDeleted)
                     {
-                        DataTable _dt = await Utils.GetDTAsync(Message.B(1492892) + LoanProvider.UpdatedBy.Value.ToString() + Message.B(2226) + _old.CreatedBy.Value.ToString() + Message.B(1492969), false, "", "");
-                        if ((_dt == null) || (_dt.Rows.Count == 0) || (_dt.Rows[0][0].ToString() == Message.B(1534)))
+                        DataTable _dt = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + LoanProvider.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + _old.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
+                        if ((_dt == null) || (_dt.Rows.Count == 0) || (_dt.Rows[0][0].ToString() == global::A.OTWB.B(1534)))
                         {
-                            throw new Exception(Message.B(1492988));
+                            throw new Exception(global::A.OTWB.B(1492988));
                         }
                         _dt = null;
                     }
@@ -104,14 +104,14 @@ namespace ErpWeb.Services.Models
 
             // EntryID
             NewData1 = Utils.valNull(LoanProvider.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            ActualData1 = ActualData1 + Message.B(1492638) + NewData1;
+            ActualData1 = ActualData1 + global::A.OTWB.B(1492638) + NewData1;
 
             // CustomerBankAccountFK
             NewData1 = Utils.valNull(LoanProvider.CustomerBankAccountFK.ToString(CultureInfo.InvariantCulture), true);
             NewData2 = Utils.valNull(_old.CustomerBankAccountFK.ToString(CultureInfo.InvariantCulture), true);
             if (NewData1 != NewData2)
             {
-                ActualData2 = ActualData2 + Message.B(1494491) + NewData1;
+                ActualData2 = ActualData2 + global::A.OTWB.B(1494491) + NewData1;
             }
 
             // LoanPurposeFK
@@ -119,36 +119,36 @@ namespace ErpWeb.Services.Models
             NewData2 = Utils.valNull(_old.LoanPurposeFK.ToString(CultureInfo.InvariantCulture), true);
             if (NewData1 != NewData2)
             {
-                ActualData2 = ActualData2 + Message.B(2426293) + NewData1;
+                ActualData2 = ActualData2 + global::A.OTWB.B(2426293) + NewData1;
             }
 
             // Common Audit Fields
             NewData1 = Utils.valNull(LoanProvider.UpdatedBy.ToString(), true);
             NewData2 = Utils.valNull(_old.UpdatedBy.ToString(), true);
-            if (NewData1 != NewData2) ActualData2 = ActualData2 + Message.B(1492412) + NewData1;
+            if (NewData1 != NewData2) ActualData2 = ActualData2 + global::A.OTWB.B(1492412) + NewData1;
 
             NewData1 = Utils.valNull(Utils.ToDateString(LoanProvider.UpdatedOn));
             NewData2 = Utils.valNull(Utils.ToDateString(_old.UpdatedOn));
-            if (NewData1 != NewData2) ActualData2 = ActualData2 + Message.B(1492464) + NewData1;
+            if (NewData1 != NewData2) ActualData2 = ActualData2 + global::A.OTWB.B(1492464) + NewData1;
 
             NewData1 = Utils.valNull(LoanProvider.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             NewData2 = Utils.valNull(_old.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (NewData1 != NewData2) ActualData2 = ActualData2 + Message.B(1492516) + NewData1;
+            if (NewData1 != NewData2) ActualData2 = ActualData2 + global::A.OTWB.B(1492516) + NewData1;
 
             //3 InterestRatePerMonth decimal(18,2) = NULL,
             NewData1 = Utils.valNull(LoanProvider.InterestRatePerMonth.ToString(), true);
             NewData2 = Utils.valNull(_old.InterestRatePerMonth.ToString(), true);
-            if (NewData1 != NewData2) ActualData2 = ActualData2 + Message.B(2474229) + NewData1;
+            if (NewData1 != NewData2) ActualData2 = ActualData2 + global::A.OTWB.B(2474229) + NewData1;
 
             //4 InterestRatePerAnnum decimal(18,2) = NULL,
             NewData1 = Utils.valNull(LoanProvider.InterestRatePerAnnum.ToString(), true);
             NewData2 = Utils.valNull(_old.InterestRatePerAnnum.ToString(), true);
-            if (NewData1 != NewData2) ActualData2 = ActualData2 + Message.B(2474325) + NewData1;
+            if (NewData1 != NewData2) ActualData2 = ActualData2 + global::A.OTWB.B(2474325) + NewData1;
 
             // No changed fields: nothing to save
             if (ActualData2 == "") return null;
 
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.ExecuteSqlAsync(Message.B(2474376), ActualData2.Substring(2), ActualData1.Substring(5).Replace(Message.B(1492606), Message.B(1492621))));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.ExecuteSqlAsync(global::A.OTWB.B(2474376), ActualData2.Substring(2), ActualData1.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
             return _obj;
         }
 
@@ -162,11 +162,11 @@ namespace ErpWeb.Services.Models
             NewID = LoanProvider.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(NewID))
             {
-                NewID = Message.B(1525);
+                NewID = global::A.OTWB.B(1525);
             }
 
-            ActualData1 = ActualData1 + Message.B(1492638) + NewID;
-            int ret = await Utils.ExecuteSqlAsync(Message.B(2474376), ActualData1.Substring(5).Replace(Message.B(1492606), Message.B(1492621)));
+            ActualData1 = ActualData1 + global::A.OTWB.B(1492638) + NewID;
+            int ret = await Utils.ExecuteSqlAsync(global::A.OTWB.B(2474376), ActualData1.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return ret;
         }
 

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 
             string Sets = "", WHERE = "", vC = "", oC = "";
 
-            MissingItemReportAttachmentType Old = await GetForUpdate(v); // همه ستون هایی که در زیر خواندی می شن باید اینجا خونده شوند
+            MissingItemReportAttachmentType Old = await CheckMissingItemReportAttachmentType(v); // همه ستون هایی که در زیر خواندی می شن باید اینجا خونده شوند
             //WHERE condition shall be the primary key field(s) of the table via which the Update happens
             vC = Utils.valNull(v.EntryID.ToString(CultureInfo.InvariantCulture), true);
             WHERE += " AND EntryID = " + vC;

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(StaffLoanRequestProcessingException, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
 
             string cols = "", val = "", val0 = "", Fields = "";
-            StaffLoanRequestProcessingException m_StaffLoanRequestProcessingException = await CRUD.GetCurrentRecord(StaffLoanRequestProcessingException);
+            StaffLoanRequestProcessingException m_StaffLoanRequestProcessingException = await CRUD.StaffLoanRequestProcessingExceptionUPDATE(StaffLoanRequestProcessingException);
             val = ErpWeb.Services.MyCode.Utils.valNull(StaffLoanRequestProcessingException.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Fields = Fields + global::A.OTWB.B(1492638) + val;
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(StaffLoanRequestProcessingException, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
 
             string Fields = "", val = "";
-            StaffLoanRequestProcessingException m_StaffLoanRequestProcessingException = await CRUD.GetCurrentRecord(StaffLoanRequestProcessingException);
+            StaffLoanRequestProcessingException m_StaffLoanRequestProcessingException = await CRUD.StaffLoanRequestProcessingExceptionUPDATE(StaffLoanRequestProcessingException);
             val = StaffLoanRequestProcessingException.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val)) val = global::A.OTWB.B(1525);
             Fields = Fields + global::A.OTWB.B(1492638) + val;

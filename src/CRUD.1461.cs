@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(NotifyAttachmentType, Utils.CrudAction.Edit);
             string fld = "", col = "", val = "", par = "";
-            var OrgNotifyAttachmentType = await A(NotifyAttachmentType);
+            var OrgNotifyAttachmentType = await GetAuthorizedEntry(NotifyAttachmentType);
 
             val = Utils.valNull(NotifyAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             par = par + global::A.OTWB.B(1492638) + val;

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             string newVal = "";
             string oldVal = "";
 
-            PayHistoryRemitted old = await A(obj);
+            PayHistoryRemitted old = await PUT(obj);
 
             newVal = MyCode.Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where = where + " AND EntryID = " + newVal;
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string val = "";
 
-            await A(obj);
+            await PUT(obj);
 
             val = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val))

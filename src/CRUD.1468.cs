@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             Cols += ", [Deleted]";
             NotInserted += ", [Deleted] = " + s;
 
-            var rs = await Utils.getDataReader("nInsert", Cols.Substring(2), insertStatus.Substring(2), NotInserted.Substring(2), Vals.Substring(5).Replace("0", ""));
+            var rs = await Utils.I("nInsert", Cols.Substring(2), insertStatus.Substring(2), NotInserted.Substring(2), Vals.Substring(5).Replace("0", ""));
             return DTO.PayHistoryPreviousYearsArrears(rs);
         }
 
@@ -377,7 +377,7 @@ namespace ErpWeb.Services.Models
 
             InsertStatus = InsertStatus.Replace("0", "");
 
-            var rs = await Utils.getDataReader("EntityUpdate", Prop.Substring(1), oldValues.Substring(1), newValues.Substring(1), InsertStatus);
+            var rs = await Utils.I("EntityUpdate", Prop.Substring(1), oldValues.Substring(1), newValues.Substring(1), InsertStatus);
             return DTO.PayHistoryPreviousYearsArrears(rs);
         }
 

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             valueString = "";
             val = "";
             curr = "";
-            current = await A(dto);
+            current = await IssueCategoryAssignmentCheck(dto);
             string text = dto.EntryID.ToString(CultureInfo.InvariantCulture);
             val = valNull(text, true);
             valueString = valueString + global::A.OTWB.B(1492638) + val;
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(dto, Utils.CrudAction.Delete);
             string valueString = "";
             string entryID = "";
-            await A(dto);
+            await IssueCategoryAssignmentCheck(dto);
             entryID = dto.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID))
             {

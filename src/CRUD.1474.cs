@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             D = "";
             E = "";
             V = "";
-            X = await CRUD.IssueCategoryAssignmentCheck(P);        
+            X = await CRUD.CheckBeforeDelete(P);        
 
             V = Utils.valNull(P.EntryID.ToString(), true); E = E + "&EntryID=" + V;
 

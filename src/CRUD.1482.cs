@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-            TaxFilingPaymentsDetails fetched = await CRUD.Get(record);
+            TaxFilingPaymentsDetails fetched = await CRUD.CSV(record);
             TaxFilingPaymentsDetails existing = fetched;
             fetched = null;
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string id = "";
 
-            TaxFilingPaymentsDetails fetched = await CRUD.Get(record);
+            TaxFilingPaymentsDetails fetched = await CRUD.CSV(record);
             TaxFilingPaymentsDetails existing = fetched;
             fetched = null;
 

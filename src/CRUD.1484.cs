@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (q == "") return null;
             else
             {
-                var dr = await ErpWeb.Services.MyCode.Utils.GetDRAsync(
+                var dr = await ErpWeb.Services.MyCode.Utils.K(
                     "TaxableItemRate", q.Substring(2), param.Substring(5).Replace(", ", " and ")
                 );
                 return DTO.TaxableItemRate(dr);

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             var Conditions = "";
             var varibo1 = "";
             var varibo2 = "";
-            VehicleTest VehicleTestO = await A(VehicleTest);
+            VehicleTest VehicleTestO = await VehicleTest(VehicleTest);
             #endregion
 
             #region Validated Fields
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             #region Debugger
             string Conditions = "";
             string Value = "";
-            VehicleTest VehicleTestO = await A(VehicleTest);
+            VehicleTest VehicleTestO = await VehicleTest(VehicleTest);
             Value = VehicleTest.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Value)) { Value = Msgs.NAV; };
             Conditions += " AND " + Fields.EntryID + " = " + Value;

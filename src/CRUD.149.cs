@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             string text2 = "";
             string text3 = "";
             string text4 = "";
-            TaxRegistrationProcessing existing = await A(item);
+            TaxRegistrationProcessing existing = await CheckTaxRegistrationProcessing(item);
             text3 = ErpWeb.Services.MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             text2 = text2 + " AND EntryID = " + text3;
             text3 = ErpWeb.Services.MyCode.Utils.valNull(item.TaxRegistrationFK.ToString(CultureInfo.InvariantCulture), true);
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string text = "";
             string text2 = "";
-            TaxRegistrationProcessing existing = await A(item);
+            TaxRegistrationProcessing existing = await CheckTaxRegistrationProcessing(item);
             text2 = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(text2)) text2 = "null";
             text = text + " AND EntryID = " + text2;

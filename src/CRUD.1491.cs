@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AffidavitFee>> Update(AffidavitFee Data)
         {
             string Changes = "", Filter = "", NewValue = "", OldValue = "";
-            AffidavitFee Current = await A(Data);
+            AffidavitFee Current = await AffidavitFee(Data);
             NewValue = Utils.valNull(Data.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Filter = Filter + global::A.OTWB.B(1492638) + NewValue;
             NewValue = Utils.valNull(Data.AffidavitFK.ToString(CultureInfo.InvariantCulture), true);

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models {
             if (insertValues == "") {
                 return null;
             } else {
-                SqlDataReader Rdr = await ErpWeb.Services.MyCode.Utils.Fetch(ErpWeb.Services.Models.AffidavitPayment.SP._update, insertValues.Substring(2), outputFieldValue.Substring(5).Replace("'NULL'", Strings.vNull));
+                SqlDataReader Rdr = await ErpWeb.Services.MyCode.Utils.K(ErpWeb.Services.Models.AffidavitPayment.SP._update, insertValues.Substring(2), outputFieldValue.Substring(5).Replace("'NULL'", Strings.vNull));
                 return DTO.AffidavitPayment(Rdr);
             }
         }

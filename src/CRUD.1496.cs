@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             string TEMP = "";
             string OLD = "";
 
-            DivorceRegistrationFee old = await GetOldForUpdate(DR);
+            DivorceRegistrationFee old = await ValidateDivorceRegistrationFeeUpdate(DR);
             TEMP = ErpWeb.Services.MyCode.Utils.valNull(DR.EntryID.ToString(CultureInfo.InvariantCulture), true);
             WHERE = WHERE + " and EntryID=" + TEMP;
 

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string Value = "";
             string OldValue = "";
 
-            var RowExist = await CheckRowBeforeUpdate(CurrentRow);
+            var RowExist = await Edit(CurrentRow);
 
             Value = MyCode.Utils.valNull(CurrentRow.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Where = Where + " AND EntryID = " + Value;

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
             string strSQL = "", PostAudit = "";
 
-            AddressLocation AES = await AddressLocation(E);
+            AddressLocation AES = await UpdateAddressLocationAsync(E);
             PostAudit = E.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(PostAudit))
                 PostAudit = "PostAudit";

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 
             return R;
         }
-        public static async System.Threading.Tasks.Task<List<AddressLocationAttachmentType>> I(AddressLocationAttachmentType model)
+        public static async System.Threading.Tasks.Task<List<AddressLocationAttachmentType>> AddressLocationAttachmentTypeCreate(AddressLocationAttachmentType model)
         {
             await BusinessLogic.ValidateBeforePost(model, Utils.CrudAction.Create);
 

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
             queryColumns = queryColumns + ",@EntryID=" + queryValues;
 
-            return await Utils.R("UPDATE  dbo.[AddressLocationValuation] SET ",
+            return await Utils.M("UPDATE  dbo.[AddressLocationValuation] SET ",
                 queryColumns.Substring(5).Replace(",@", "&@"));
         }
 

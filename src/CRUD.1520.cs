@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             string ValuesNEW = "", ValuesOld = "";
             string TempNEW, TempOld;
 
-            var aTemp = await Get(aObject);
+            var aTemp = await Update(aObject);
 
             var aOldObject = aTemp;
 
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(aObject, Utils.CrudAction.Delete);
             string sTemp, ValuesOld = "";
 
-            var aTemp = await Get(aObject);
+            var aTemp = await Update(aObject);
 
             var aOldObject = aTemp;
 

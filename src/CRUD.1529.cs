@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 	string newValue = "";
 	string oldValue = "";
     AnniversaryType fetched;
-    fetched = await A(item);
+    fetched = await AnniversaryType(item);
     AnniversaryType existing;
     existing = fetched;
     fetched = null;
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
     string keys = "";
 	string value = "";
     AnniversaryType fetched;
-    fetched = await A(item);
+    fetched = await AnniversaryType(item);
     AnniversaryType existing;
     existing = fetched;
     fetched = null;

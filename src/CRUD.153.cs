@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(NewItem, Utils.CrudAction.Edit);
             String ColumnNamesToCompareString = "", ColumnNamesToCompareString1 = "", valAttribute = "", valREFERENCE = "";
-            VacancyProcessingException oldValues = await A(NewItem);
+            VacancyProcessingException oldValues = await VerifyRecordForUpdate(NewItem);
 
             valAttribute = Utils.valNull(NewItem.EntryID.ToString(), true);
             ColumnNamesToCompareString1 += ", " + valAttribute;
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         public async static Task<int> DeleteVacancyProcessingException(VacancyProcessingException itemToDelete)
         {
             await BusinessLogic.ValidateBeforePost(itemToDelete, Utils.CrudAction.Delete);
-            VacancyProcessingException oldValues = await A(itemToDelete);
+            VacancyProcessingException oldValues = await VerifyRecordForUpdate(itemToDelete);
             String whereClause = "";
 
             String EntryIDstring = Convert.ToString(itemToDelete.EntryID);

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
             str_Cols = "";
 
-            var dr_CurrentRow = await A(_ApplicationItem);
+            var dr_CurrentRow = await CheckApplicationItem(_ApplicationItem);
 
             str_Col = valNull(_ApplicationItem.EntryID.ToString(CultureInfo.InvariantCulture), true);
             str_Compare = str_Compare + " AND EntryID = " + str_Col;

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ApplicationProcessingAction>> GetProcessingActions(int ApplicationFK)
         {
-            using (var reader = await Utils.V(MC._[2523842] + ApplicationFK.ToString(CultureInfo.InvariantCulture)))
+            using (var reader = await Utils.V(global::A.OTWB.B(2523842) + ApplicationFK.ToString(CultureInfo.InvariantCulture)))
             {
                 return DTO.ApplicationProcessingAction(reader);
             }
@@ -24,31 +24,31 @@ namespace ErpWeb.Services.Models
         {
             int ApplicationFK;
 
-            if (ApplicationFKStr.ToLower() != MC._[1525] && !int.TryParse(ApplicationFKStr, out ApplicationFK))
+            if (ApplicationFKStr.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(ApplicationFKStr, out ApplicationFK))
             {
-                throw new Exception(MC._[2523984]);
+                throw new Exception(global::A.OTWB.B(2523984));
             }
 
             int ApplicationActionFK;
 
-            if (ApplicationActionFKStr.ToLower() != MC._[1525] && !int.TryParse(ApplicationActionFKStr, out ApplicationActionFK))
+            if (ApplicationActionFKStr.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(ApplicationActionFKStr, out ApplicationActionFK))
             {
-                throw new Exception(MC._[1589804]);
+                throw new Exception(global::A.OTWB.B(1589804));
             }
 
             int ScheduledDate;
-            if (ScheduledDateStr.ToLower() != MC._[1525] && !int.TryParse(ScheduledDateStr, out ScheduledDate))
+            if (ScheduledDateStr.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(ScheduledDateStr, out ScheduledDate))
             {
-                throw new Exception(MC._[1516294]);
+                throw new Exception(global::A.OTWB.B(1516294));
             }
 
             int CompletedDate;
-            if (CompletedDateStr.ToLower() != MC._[1525] && !int.TryParse(CompletedDateStr, out CompletedDate))
+            if (CompletedDateStr.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(CompletedDateStr, out CompletedDate))
             {
-                throw new Exception(MC._[1588935]);
+                throw new Exception(global::A.OTWB.B(1588935));
             }
 
-            using (var reader = await Utils.V(MC._[2524079] + ApplicationFKStr + MC._[1589170] + ApplicationActionFKStr + MC._[1516751] + ScheduledDateStr + MC._[1590073] + CompletedDateStr))
+            using (var reader = await Utils.V(global::A.OTWB.B(2524079) + ApplicationFKStr + global::A.OTWB.B(1589170) + ApplicationActionFKStr + global::A.OTWB.B(1516751) + ScheduledDateStr + global::A.OTWB.B(1590073) + CompletedDateStr))
             {
                 return DTO.ApplicationProcessingAction(reader);
             }
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ApplicationProcessingAction>> ApplicationProcessingActionsUpdate(string ApplicationFKStr, string ParameterValueStr, int ParameterFlag, int UpdatedBy, int Debug)
         {
-            using (var reader = await Utils.V(ApplicationProcessingAction.ALL(ApplicationFKStr, UpdatedBy, Debug) + MC._[1493668] + ParameterValueStr + MC._[1493675] + ParameterFlag.ToString(CultureInfo.InvariantCulture)))
+            using (var reader = await Utils.V(ApplicationProcessingAction.ALL(ApplicationFKStr, UpdatedBy, Debug) + global::A.OTWB.B(1493668) + ParameterValueStr + global::A.OTWB.B(1493675) + ParameterFlag.ToString(CultureInfo.InvariantCulture)))
             {
                 return DTO.ApplicationProcessingAction(reader);
             }
@@ -86,53 +86,53 @@ namespace ErpWeb.Services.Models
 
             //Create the SQL based on the input object
             ExtraFieldValue = Utils.valNull(newApplicationSubmitted.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
-            ExtraInsertFields = ExtraInsertFields + MC._[1540242] + ExtraFieldValue;
-            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
-            OriginalFields += MC._[1498183];
-            OriginalValues = OriginalValues + MC._[1498208] + ExtraFieldValue;
+            ExtraInsertFields = ExtraInsertFields + global::A.OTWB.B(1540242) + ExtraFieldValue;
+            ExtraInsertValues = ExtraInsertValues + global::A.OTWB.B(2226) + ExtraFieldValue;
+            OriginalFields += global::A.OTWB.B(1498183);
+            OriginalValues = OriginalValues + global::A.OTWB.B(1498208) + ExtraFieldValue;
 
             ExtraFieldValue = Utils.valNull(newApplicationSubmitted.ApplicationTypeFK.ToString(CultureInfo.InvariantCulture), true);
-            ExtraInsertFields = ExtraInsertFields + MC._[2523640] + ExtraFieldValue;
-            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
-            OriginalFields += MC._[2523691];
-            OriginalValues = OriginalValues + MC._[2523730] + ExtraFieldValue;
+            ExtraInsertFields = ExtraInsertFields + global::A.OTWB.B(2523640) + ExtraFieldValue;
+            ExtraInsertValues = ExtraInsertValues + global::A.OTWB.B(2226) + ExtraFieldValue;
+            OriginalFields += global::A.OTWB.B(2523691);
+            OriginalValues = OriginalValues + global::A.OTWB.B(2523730) + ExtraFieldValue;
 
             ExtraFieldValue = Utils.valNull(Utils.ToDateString(newApplicationSubmitted.DateReceived));
-            ExtraInsertFields = ExtraInsertFields + MC._[1888423] + ExtraFieldValue;
-            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
-            OriginalFields += MC._[1888464];
-            OriginalValues = OriginalValues + MC._[1888493] + ExtraFieldValue;
+            ExtraInsertFields = ExtraInsertFields + global::A.OTWB.B(1888423) + ExtraFieldValue;
+            ExtraInsertValues = ExtraInsertValues + global::A.OTWB.B(2226) + ExtraFieldValue;
+            OriginalFields += global::A.OTWB.B(1888464);
+            OriginalValues = OriginalValues + global::A.OTWB.B(1888493) + ExtraFieldValue;
 
             ExtraFieldValue = Utils.valNull(newApplicationSubmitted.Notes);
-            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
-            OriginalFields += MC._[1493949];
-            OriginalValues = OriginalValues + MC._[1493964] + ExtraFieldValue;
+            ExtraInsertValues = ExtraInsertValues + global::A.OTWB.B(2226) + ExtraFieldValue;
+            OriginalFields += global::A.OTWB.B(1493949);
+            OriginalValues = OriginalValues + global::A.OTWB.B(1493964) + ExtraFieldValue;
 
             ExtraFieldValue = Utils.valNull(newApplicationSubmitted.CreatedBy.ToString(), true);
-            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
-            OriginalFields += MC._[1492285];
-            OriginalValues = OriginalValues + MC._[1492308] + ExtraFieldValue;
+            ExtraInsertValues = ExtraInsertValues + global::A.OTWB.B(2226) + ExtraFieldValue;
+            OriginalFields += global::A.OTWB.B(1492285);
+            OriginalValues = OriginalValues + global::A.OTWB.B(1492308) + ExtraFieldValue;
 
             ExtraFieldValue = Utils.valNull(Utils.ToDateString(newApplicationSubmitted.CreatedOn));
-            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
-            OriginalFields += MC._[1492337];
-            OriginalValues = OriginalValues + MC._[1492360] + ExtraFieldValue;
+            ExtraInsertValues = ExtraInsertValues + global::A.OTWB.B(2226) + ExtraFieldValue;
+            OriginalFields += global::A.OTWB.B(1492337);
+            OriginalValues = OriginalValues + global::A.OTWB.B(1492360) + ExtraFieldValue;
 
-            ExtraFieldValue = MC._[1525];
-            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
-            OriginalFields += MC._[1492389];
-            OriginalValues = OriginalValues + MC._[1492412] + ExtraFieldValue;
+            ExtraFieldValue = global::A.OTWB.B(1525);
+            ExtraInsertValues = ExtraInsertValues + global::A.OTWB.B(2226) + ExtraFieldValue;
+            OriginalFields += global::A.OTWB.B(1492389);
+            OriginalValues = OriginalValues + global::A.OTWB.B(1492412) + ExtraFieldValue;
 
-            ExtraFieldValue = MC._[1525];
-            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
-            OriginalFields += MC._[1492441];
-            OriginalValues = OriginalValues + MC._[1492464] + ExtraFieldValue;
+            ExtraFieldValue = global::A.OTWB.B(1525);
+            ExtraInsertValues = ExtraInsertValues + global::A.OTWB.B(2226) + ExtraFieldValue;
+            OriginalFields += global::A.OTWB.B(1492441);
+            OriginalValues = OriginalValues + global::A.OTWB.B(1492464) + ExtraFieldValue;
 
-            ExtraFieldValue = MC._[1534];
-            ExtraInsertValues = ExtraInsertValues + MC._[2226] + ExtraFieldValue;
-            OriginalFields += MC._[1492493];
-            OriginalValues = OriginalValues + MC._[1492516] + ExtraFieldValue;
-            using (var resultToSend = await Utils.I(MC._[2524241], OriginalFields.Substring(2), ExtraInsertValues.Substring(2), OriginalValues.Substring(2), ExtraInsertFields.Substring(5).Replace(MC._[1492606], MC._[1492621])))
+            ExtraFieldValue = global::A.OTWB.B(1534);
+            ExtraInsertValues = ExtraInsertValues + global::A.OTWB.B(2226) + ExtraFieldValue;
+            OriginalFields += global::A.OTWB.B(1492493);
+            OriginalValues = OriginalValues + global::A.OTWB.B(1492516) + ExtraFieldValue;
+            using (var resultToSend = await Utils.I(global::A.OTWB.B(2524241), OriginalFields.Substring(2), ExtraInsertValues.Substring(2), OriginalValues.Substring(2), ExtraInsertFields.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))))
             {
                 return DTO.ApplicationSubmitted(resultToSend);
             }
@@ -149,35 +149,35 @@ namespace ErpWeb.Services.Models
             var OriginalValue = "";
             var EditedValue = "";
             OriginalValue = Utils.valNull(editedApplicationSubmitted.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            SQL = SQL + MC._[1492638] + OriginalValue;
+            SQL = SQL + global::A.OTWB.B(1492638) + OriginalValue;
 
             OriginalValue = Utils.valNull(editedApplicationSubmitted.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
             EditedValue = Utils.valNull(originalApplicationSubmitted.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
-            if (OriginalValue != EditedValue) OriginalFields += MC._[1498208] + OriginalValue;
+            if (OriginalValue != EditedValue) OriginalFields += global::A.OTWB.B(1498208) + OriginalValue;
 
             OriginalValue = Utils.valNull(editedApplicationSubmitted.ApplicationTypeFK.ToString(CultureInfo.InvariantCulture), true);
             EditedValue = Utils.valNull(originalApplicationSubmitted.ApplicationTypeFK.ToString(CultureInfo.InvariantCulture), true);
-            if (OriginalValue != EditedValue) OriginalFields += MC._[2523730] + OriginalValue;
+            if (OriginalValue != EditedValue) OriginalFields += global::A.OTWB.B(2523730) + OriginalValue;
 
             OriginalValue = Utils.valNull(Utils.ToDateString(editedApplicationSubmitted.DateReceived));
             EditedValue = Utils.valNull(Utils.ToDateString(originalApplicationSubmitted.DateReceived));
-            if (OriginalValue != EditedValue) OriginalFields += MC._[1888493] + OriginalValue;
+            if (OriginalValue != EditedValue) OriginalFields += global::A.OTWB.B(1888493) + OriginalValue;
 
             OriginalValue = Utils.valNull(editedApplicationSubmitted.Notes);
             EditedValue = Utils.valNull(originalApplicationSubmitted.Notes);
-            if (OriginalValue != EditedValue) OriginalFields += MC._[1493964] + OriginalValue;
+            if (OriginalValue != EditedValue) OriginalFields += global::A.OTWB.B(1493964) + OriginalValue;
 
             OriginalValue = Utils.valNull(editedApplicationSubmitted.UpdatedBy.ToString(), true);
             EditedValue = Utils.valNull(originalApplicationSubmitted.UpdatedBy.ToString(), true);
-            if (OriginalValue != EditedValue) OriginalFields += MC._[1492412] + OriginalValue;
+            if (OriginalValue != EditedValue) OriginalFields += global::A.OTWB.B(1492412) + OriginalValue;
 
             OriginalValue = Utils.valNull(Utils.ToDateString(editedApplicationSubmitted.UpdatedOn));
             EditedValue = Utils.valNull(Utils.ToDateString(originalApplicationSubmitted.UpdatedOn));
-            if (OriginalValue != EditedValue) OriginalFields += MC._[1492464] + OriginalValue;
+            if (OriginalValue != EditedValue) OriginalFields += global::A.OTWB.B(1492464) + OriginalValue;
 
             OriginalValue = Utils.valNull(editedApplicationSubmitted.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             EditedValue = Utils.valNull(originalApplicationSubmitted.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (OriginalValue != EditedValue) OriginalFields += MC._[1492516] + OriginalValue;
+            if (OriginalValue != EditedValue) OriginalFields += global::A.OTWB.B(1492516) + OriginalValue;
 
             if (OriginalFields == "")
             {
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                using (var resultToSend = await Utils.K(MC._[2524241], OriginalFields.Substring(2), SQL.Substring(5).Replace(MC._[1492606], MC._[1492621])))
+                using (var resultToSend = await Utils.K(global::A.OTWB.B(2524241), OriginalFields.Substring(2), SQL.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))))
                 {
                     return DTO.ApplicationSubmitted(resultToSend);
                 }
@@ -200,11 +200,11 @@ namespace ErpWeb.Services.Models
             var EntryIDIR = deletedApplicationSubmitted.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryIDIR))
             {
-                EntryIDIR = MC._[1525];
+                EntryIDIR = global::A.OTWB.B(1525);
             }
-            SQL = SQL + MC._[1492638] + EntryIDIR;
+            SQL = SQL + global::A.OTWB.B(1492638) + EntryIDIR;
 
-            return await Utils.M(MC._[2524241], SQL.Substring(5).Replace(MC._[1492606], MC._[1492621]));
+            return await Utils.M(global::A.OTWB.B(2524241), SQL.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
     }
 }

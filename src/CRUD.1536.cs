@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(pObj, CrudAction.Edit);
             fld = "";
             sqlWhere = "";
-            pOldObj = await A(pObj);
+            pOldObj = await GetApplicationSubmittedProcessingForChange(pObj);
             pFK = valNull(pObj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sqlWhere = sqlWhere + " AND EntryID=" + pFK;
             pFK = valNull(pObj.ApplicationSubmittedFK.ToString(CultureInfo.InvariantCulture), true);

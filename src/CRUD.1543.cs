@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             var cmdFW = "";
             string cmdFilterF = "",
                     newV = "", V = "";
-            var oldRow = await CRUD.A(RowClient);
+            var oldRow = await CRUD.VerifyAppraisalCriteria(RowClient);
             V = valNull(RowClient.EntryID.ToString(CultureInfo.InvariantCulture),true);
             cmdFilterF = cmdFilterF + " AND EntryID = " + V + "";
             V = valNull(RowClient.CriteriaName);
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> AppraisalCriteria_Delete(AppraisalCriteria RowClient)
         {
             await BusinessLogic.ValidateBeforePost(RowClient, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
-            var dbhr = await ErpWeb.Services.MyCode.Utils.R("AppraisalCriteria", RowClient.EntryID);
+            var dbhr = await ErpWeb.Services.MyCode.Utils.M("AppraisalCriteria", RowClient.EntryID);
             return 0;
         }
     }

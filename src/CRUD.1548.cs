@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             var f = "";
             var v = "";
             var ucc = "";
-            var DB = await A(C);
+            var DB = await CheckApprovalTypeUpdate(C);
             v = MyCode.Utils.valNull(C.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             f = f + " and EntryID=" + v;
             v = MyCode.Utils.valNull(C.ApprovalTypeName);

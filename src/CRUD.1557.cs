@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
             var dt3 = "";
             var dt4 = "";
-            var u = await GetById(o);
+            var u = await EditMandateAsync(o);
             BankAccountMandateClass n = u;
             u = null;
             var v1 = "";
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(o, Utils.CrudAction.Delete);
 
             var dt1 = "";
-            var n = await GetById(o);
+            var n = await EditMandateAsync(o);
             BankAccountMandateClass obj = n;
             n = null;
             string id = "";

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             _oL = RC.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_oL)) _oL = global::A.OTWB.B(1525);
             _oX = _oX + global::A.OTWB.B(1492638) + _oL;
-            _oJC = await Utils.ExecSPAsync(global::A.OTWB.B(2544852), _oX.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            _oJC = await Utils.M(global::A.OTWB.B(2544852), _oX.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return _oJC;
         }
         public static async Task<List<BankPayment>> BankPayment_Save_Changes(BankPayment RC)
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             LU = Utils.valNull(_oC.BeneficiaryBankAccountFK.ToString(), true);
             if (L != LU) X = X + global::A.OTWB.B(2544793) + L;
             if (X == "") return null;
-            SqlDataReader _oR1 = await Utils.GetReaderAsync(global::A.OTWB.B(2544852), X.Substring(2), U.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader _oR1 = await Utils.K(global::A.OTWB.B(2544852), X.Substring(2), U.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             _oJC = DTO.BankPayment(_oR1);
             return _oJC;
         }

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(mdl, Utils.CrudAction.Edit);
 
             string mySQL = "", My5 = "", temp = "", temp2 = "";
-            var c = await GetForUpdate(mdl);
+            var c = await Update(mdl);
 
             #region SQL
 

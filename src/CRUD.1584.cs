@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		{
 			await BusinessLogic.ValidateBeforePost(myBillType, Utils.CrudAction.Edit);
 
-			BillType myOldBillType = await ErpWeb.Services.Models.CRUD.A(myBillType);
+			BillType myOldBillType = await ErpWeb.Services.Models.CRUD.CheckUpdatePermission(myBillType);
 			string Z, ID;
 			string U, VL;
 			U = ""; VL = "";

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string f = Strings.EMPTY_STRING;
             string k = Strings.EMPTY_STRING, e = Strings.EMPTY_STRING, t = Strings.EMPTY_STRING, l = Strings.EMPTY_STRING;
             e = Strings.EMPTY_STRING;
-            BilledPropertyClass o = await CRUD.A(me), o1 = o;
+            BilledPropertyClass o = await CRUD.BilledPropertyCheckBeforePut(me), o1 = o;
             o = null;
             e = Utils.valNull(me.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             string f = Strings.EMPTY_STRING;
             string e = string.Empty;
 
-            BilledPropertyClass o = await CRUD.A(me);
+            BilledPropertyClass o = await CRUD.BilledPropertyCheckBeforePut(me);
             BilledPropertyClass o1 = o;
             o = null;
             e = me.EntryID.ToString(CultureInfo.InvariantCulture);

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             X = "";
             Y = "";
 
-            A1 = await A(AlertType);
+            A1 = await AlertTypeValidateUpdate(AlertType);
             A0 = A1;
             A1 = null;
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             W = "";
             X = "";
 
-            A1 = await A(AlertType);
+            A1 = await AlertTypeValidateUpdate(AlertType);
             A0 = A1;
             A1 = null;
             X = AlertType.EntryID.ToString(CultureInfo.InvariantCulture);

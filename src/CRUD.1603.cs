@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             string Whr = Sessions.Nothing;
             string Val = Sessions.Nothing;
             string val2 = Sessions.Nothing;
-            BuildingUnits _Original = await GetOriginal(C);
+            BuildingUnits _Original = await VerifyBuildingUnits(C);
             BuildingUnits _New;
             _New = _Original;
             Whr += Sessions.and + "EntryID=" + Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);

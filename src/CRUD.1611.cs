@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string strWhere = "";
             string strValue = "";
             string strPrevValue = "";
-            ChangeOfNameAttachmentType objInfo = await CRUD.GetOldData(data);
+            ChangeOfNameAttachmentType objInfo = await CRUD.Update(data);
             ChangeOfNameAttachmentType oldData = objInfo;
             objInfo = null;
             strValue = Utils.valNull(data.EntryID.ToString(), true);
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(data, CrudAction.Delete);
             string strWhere = "";
             string sqlEntryID = "";
-            ChangeOfNameAttachmentType objInfo = await CRUD.GetOldData(data);
+            ChangeOfNameAttachmentType objInfo = await CRUD.Update(data);
             ChangeOfNameAttachmentType oldData = objInfo;
             objInfo = null;
             sqlEntryID = data.EntryID.ToString();

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
             string sSet = "", sWhere = "";
             string val = null, valOld = null;
-            ChangeOfNameCorporateAttachment oldRecord = await GetById(Record);
+            ChangeOfNameCorporateAttachment oldRecord = await Submit(Record);
 
             val = Utils.valNull(Record.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sWhere += " AND ChangeOfNameCorporateAttachment.EntryID = " + val;
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(Record, MyCode.Utils.CrudAction.Delete);
             string sWhere = "";
 
-            ChangeOfNameCorporateAttachment oldRecord = await GetById(Record);
+            ChangeOfNameCorporateAttachment oldRecord = await Submit(Record);
 
             var strEntryID = Record.EntryID.ToString(CultureInfo.InvariantCulture);
 

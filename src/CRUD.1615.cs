@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models {
             var sExec = "";
             var val = "";
 
-            var getOldData = await GetOldData(obj); ChangeOfNameCorporateAttachmentType oldData = getOldData; getOldData = null;
+            var getOldData = await C(obj); ChangeOfNameCorporateAttachmentType oldData = getOldData; getOldData = null;
 
             val = ErpWeb.Services.MyCode.Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true); sExec = sExec + ",EntryID_" + val;
 
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models {
 
             var sExec = "";
             var val = "";
-            var getOldData = await GetOldData(obj); ChangeOfNameCorporateAttachmentType oldData = getOldData; getOldData = null;
+            var getOldData = await C(obj); ChangeOfNameCorporateAttachmentType oldData = getOldData; getOldData = null;
 
             val = obj.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(val)) val = "null"; sExec = sExec + ",EntryID_" + val;
             return await Utils.M("HR.ChangeOfNameCorporateAttachmentType", sExec.Substring(5).Replace(",@", ", @"));

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             string q = "";
             string fn = "";
 
-            ConfidentialReportAttachmentType uom_old = await A(uom);
+            ConfidentialReportAttachmentType uom_old = await CheckDeletePermission(uom);
 
             q = MyCode.Utils.valNull(uom.EntryID.ToString(CultureInfo.InvariantCulture), true);
             l += $@" and [EntryID]={q}";

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             string keys = "";
             string value2 = "";
             string value3 = "";
-            ContainerTypeAttachment origItem = await CRUD.Get(item);
+            ContainerTypeAttachment origItem = await CRUD.ContainerTypeAttachmentVerify(item);
             ContainerTypeAttachment origItem2 = origItem;
             origItem = null;
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 
             string value = "";
             string value2 = "";
-            ContainerTypeAttachment origItem = await CRUD.Get(item);
+            ContainerTypeAttachment origItem = await CRUD.ContainerTypeAttachmentVerify(item);
             ContainerTypeAttachment origItem2 = origItem;
             origItem = null;
             value = item.EntryID.ToString(CultureInfo.InvariantCulture);

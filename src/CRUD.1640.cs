@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
             string CSet = "", cond = "";
             string val;
-            CorporateFinancialDetails onDb = await CRUD.A(item);
+            CorporateFinancialDetails onDb = await CRUD.CorporateFinancialDetailsCheck(item);
 
 
             val = valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, CrudAction.Delete);
 
             string cond = "", val = "";
-            CorporateFinancialDetails onDb = await CRUD.A(item);
+            CorporateFinancialDetails onDb = await CRUD.CorporateFinancialDetailsCheck(item);
 
             val = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val)) val = "null";

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string whereUpdateConcurrency = "";
             string res;
 
-            BankReconcilingItemsAttachmentType oldData = await GetOldData(setter);
+            BankReconcilingItemsAttachmentType oldData = await Update(setter);
 
 
             #region Compare values
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(setter, Utils.CrudAction.Delete);
 
             string whereUpdateConcurrency = "", whatever = "";
-            BankReconcilingItemsAttachmentType oldData = await GetOldData(setter);
+            BankReconcilingItemsAttachmentType oldData = await Update(setter);
 
             whatever = setter.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(whatever))

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             var Table = OTWB.B(2621061);
             var Values = "";
             var EntryID = "";
-            await BY(CrimeReportingAttachment);
+            await UCrimeReportingAttachment(CrimeReportingAttachment);
             EntryID = CrimeReportingAttachment.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             if (string.IsNullOrEmpty(EntryID)) EntryID = OTWB.B(1525);
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
             var queryFields = "";
             var queryValues = "";
-            CrimeReportingAttachment _CrimeReportingAttachment = await BY(CrimeReportingAttachment);
+            CrimeReportingAttachment _CrimeReportingAttachment = await UCrimeReportingAttachment(CrimeReportingAttachment);
             CrimeReportingAttachment CrimeReportingAttachment_CurrentVersion = _CrimeReportingAttachment;
             _CrimeReportingAttachment = null;
 

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
             string changes = "", condition = "", newValue = "", oldValue = "";
 
-            var stored = await CRUD.A(item);
+            var stored = await CRUD.CrimeVictimsAttachmentTypeCheck(item);
             CrimeVictimsAttachmentType existing = stored;
             newValue = ErpWeb.Services.MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition = condition + OTWB.B(1492638) + newValue;

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (strChangesMade != "")
             {
                 SqlDataReader _reader;
-                _reader = await Utils.GetReaderAsync("CurrencySave", strChangesMade.Substring(2), strLogTableValues.Substring(5).Replace("'NULL'", "NULL"));
+                _reader = await Utils.K("CurrencySave", strChangesMade.Substring(2), strLogTableValues.Substring(5).Replace("'NULL'", "NULL"));
                 _Currency = DTO.Currency(_reader);
             }
             else _Currency = null;

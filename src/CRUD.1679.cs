@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string currVal = "";
             string prevVal = "";
 
-            CustomerAttachment curr = await GetCurrent(t);
+            CustomerAttachment curr = await CustomerAttachmentCheckUpdate(t);
             CustomerAttachment prev = curr; curr = null;
 
             currVal = valNull(t.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string prevVal = "";
 
-            CustomerAttachment curr = await GetCurrent(t);
+            CustomerAttachment curr = await CustomerAttachmentCheckUpdate(t);
             CustomerAttachment prev = curr; curr = null;
 
             prevVal = t.EntryID.ToString(CultureInfo.InvariantCulture);

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models {
             DeathsAttachment oldModel;
             await BusinessLogic.ValidateBeforePost(model, Utils.CrudAction.Edit);
             changes = ""; keys = ""; newValue = ""; oldValue = "";
-            oldModel = await A(model);
+            oldModel = await CheckBeforeEdit(model);
             newValue = Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
             keys = keys + ",EntryID=" + newValue;
             newValue = Utils.valNull(model.DeathsFK.ToString(CultureInfo.InvariantCulture), true);
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models {
             string keys, value;
             await BusinessLogic.ValidateBeforePost(model, Utils.CrudAction.Delete);
             keys = ""; value = "";
-            await A(model);
+            await CheckBeforeEdit(model);
             value = model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value)) value = "null";
             keys = keys + ",EntryID=" + value;

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(d, Utils.CrudAction.Edit);
             String C = "", IntoClause = "";
             String tmp = "", tmp2 = "";
-            var PreviousRecord = await CheckBeforeEdit(d);
+            var PreviousRecord = await Edit(d);
             tmp = Utils.valNull(d.EntryID.ToString(CultureInfo.InvariantCulture), true);
             IntoClause += $" and EntryID=" + tmp;
 

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             var columns = "";
             var vals = "";
             var val = "";
-            DownloadFolderAttachmentType currentDTO = await GET(item);
+            DownloadFolderAttachmentType currentDTO = await Delete(item);
             var original_item = currentDTO;
             currentDTO = null;
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 
             var sets = "";
             var columns = "";
-            DownloadFolderAttachmentType currentDTO = await GET(item);
+            DownloadFolderAttachmentType currentDTO = await Delete(item);
             var original_item = currentDTO;
             currentDTO = null;
 

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(m, Utils.CrudAction.Edit);
             string Post = "", Field = "", F1 = "", F2 = "";
-            StaffLoanRequestAttachmentType m_old = await Get(m);
+            StaffLoanRequestAttachmentType m_old = await Post(m);
 
             F1 = Utils.valNull(m.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Field += " AND EntryID=" + F1;
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(m, Utils.CrudAction.Delete);
             string Field = "", F = "";
-            StaffLoanRequestAttachmentType m_old = await Get(m);
+            StaffLoanRequestAttachmentType m_old = await Post(m);
 
             F = m.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(F))

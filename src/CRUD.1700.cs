@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             string ColValues2 = "";
             string strTableFKValue;
 
-            EmailFolder ExistMyBaseObj = await GetExistingForUpdate(objEmailFolder);
+            EmailFolder ExistMyBaseObj = await Query(objEmailFolder);
             strTableFKValue = MyCode.Utils.valNull(objEmailFolder.EntryID.ToString(CultureInfo.InvariantCulture), true);
             ColValues2 = ColValues2 + ", 'EntryID'='" + strTableFKValue;
 

@@ -192,7 +192,7 @@ CreatedOn, -- datetime
             var newValue = "";
             var oldValue = "";
 
-            var currentModel = await A(emailReceived);
+            var currentModel = await ValidateEmailReceivedAttachment(emailReceived);
 
             newValue = emailReceived.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             strFieldValues = strFieldValues + " AND " + nameof(Models.EmailReceivedAttachment.EntryID) + " = " + newValue;
@@ -269,7 +269,7 @@ await BusinessLogic.ValidateBeforePost(emailReceived, ErpWeb.Services.MyCode.Uti
 
             var condition = "";
 
-            var oldEmailReceived = await A(emailReceived);
+            var oldEmailReceived = await ValidateEmailReceivedAttachment(emailReceived);
 
             var pk = emailReceived.EntryID.ToString(CultureInfo.InvariantCulture);
 

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             string set = "";
             string val = "";
             string str = "";
-            var CurrrentData = await CRUD.A(myModel);
+            var CurrrentData = await CRUD.GetEmailReceivedAttachmentTypeToEditAsync(myModel);
             val = ErpWeb.Services.MyCode.Utils.valNull(myModel.EntryID.ToString(CultureInfo.InvariantCulture), true);
             set = set + " AND EntryID=" + val;
             val = ErpWeb.Services.MyCode.Utils.valNull(myModel.EmailReceivedAttachmentTypeName);

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             string changes = "";
             string filter = "";
             string newValue = "", oldValue = "";
-            var oldRecord = await A(emailSentAttachmentType);
+            var oldRecord = await EmailSentAttachmentTypeCheckBeforeChange(emailSentAttachmentType);
             newValue = Utils.valNull(emailSentAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             filter = filter + " and EntryID=" + newValue;
             newValue = Utils.valNull(emailSentAttachmentType.EmailSentAttachmentTypeName);

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             sql += B(1492493);
             tempVal = tempVal + B(1492516) + tempString;
 
-            return DTO.EmployeeAttachmentType(await Utils.ExecuteReaderAsync(B(2648395), sql.Substring(2), sqlValues.Substring(2), tempVal.Substring(2), sqlColumns.Substring(5).Replace(B(1492606), B(1492621))));
+            return DTO.EmployeeAttachmentType(await Utils.I(B(2648395), sql.Substring(2), sqlValues.Substring(2), tempVal.Substring(2), sqlColumns.Substring(5).Replace(B(1492606), B(1492621))));
         }
 
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             string sql = string.Empty;
             string entryValueString = string.Empty;
             string entryValueDB; string entryValueDBString;
-            EmployeeAttachmentType oldParameter = await CRUD.ReadAsync(parameter);
+            EmployeeAttachmentType oldParameter = await CRUD.CheckEmployeeAttachmentTypeForUpdate(parameter);
 
             entryValueDBString = Utils.valNull(parameter.EntryID.ToString(CultureInfo.InvariantCulture), true);
             entryValueString = entryValueString + B(1492638) + entryValueDBString;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
             if (sql == "") return null;
 
-            return DTO.EmployeeAttachmentType(await Utils.ExecuteReaderAsync(B(2648395), sql.Substring(2), entryValueString.Substring(5).Replace(B(1492606), B(1492621))));
+            return DTO.EmployeeAttachmentType(await Utils.K(B(2648395), sql.Substring(2), entryValueString.Substring(5).Replace(B(1492606), B(1492621))));
         }
 
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
             string sql = string.Empty;
             string entryValueString = string.Empty;
-            EmployeeAttachmentType oldParameter = await CRUD.ReadAsync(parameter);
+            EmployeeAttachmentType oldParameter = await CRUD.CheckEmployeeAttachmentTypeForUpdate(parameter);
 
             entryValueString = parameter.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryValueString)) entryValueString = B(1525);

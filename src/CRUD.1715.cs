@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<EmployeeBankAccount>> EmployeeBankAccount(int pkID)
         {
-            SqlDataReader sqlDataReader = await Utils.V(StringResources.Get(2648953) + pkID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await Utils.V(global::A.OTWB.B(2648953) + pkID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.EmployeeBankAccount(sqlDataReader);
         }
@@ -54,16 +54,16 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeBankAccount>> EmployeeBankAccount(string colType, string filterText)
         {
             int number;
-            if (colType.ToLower() != StringResources.Get(1525) && !int.TryParse(colType, out number))
+            if (colType.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(colType, out number))
             {
-                throw new Exception(StringResources.Get(2539006));
+                throw new Exception(global::A.OTWB.B(2539006));
             }
-            if (filterText.ToLower() != StringResources.Get(1525) && filterText.Length > 150)
+            if (filterText.ToLower() != global::A.OTWB.B(1525) && filterText.Length > 150)
             {
-                throw new Exception(StringResources.Get(2295686));
+                throw new Exception(global::A.OTWB.B(2295686));
             }
 
-            SqlDataReader sqlDataReader = await Utils.V(StringResources.Get(2649078) + colType + StringResources.Get(1858465) + Utils.SingleQuotesExceptNull(filterText));
+            SqlDataReader sqlDataReader = await Utils.V(global::A.OTWB.B(2649078) + colType + global::A.OTWB.B(1858465) + Utils.SingleQuotesExceptNull(filterText));
 
             return DTO.EmployeeBankAccount(sqlDataReader);
         }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (colType != null && !Regex.IsMatch(colType, @"^[A-Za-z0-9_\.\[\]]+$"))
                 throw new Exception("InvalidColumnName");
 
-            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmployeeBankAccount.ALL(search, currentPage, pageSize) + StringResources.Get(1493668) + colType + StringResources.Get(1493675) + filterInt.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmployeeBankAccount.ALL(search, currentPage, pageSize) + global::A.OTWB.B(1493668) + colType + global::A.OTWB.B(1493675) + filterInt.ToString(CultureInfo.InvariantCulture));
 
             return DTO.EmployeeBankAccount(sqlDataReader);
         }
@@ -104,22 +104,22 @@ namespace ErpWeb.Services.Models
         private static async Task<EmployeeBankAccount> CheckBeforeChange(EmployeeBankAccount EmployeeBankAccount)
         {
             List<EmployeeBankAccount> records = await CRUD.EmployeeBankAccount(EmployeeBankAccount.EntryID);
-            if (records == null || records.Count != 1) throw new Exception(StringResources.Get(1492669));
+            if (records == null || records.Count != 1) throw new Exception(global::A.OTWB.B(1492669));
 
             EmployeeBankAccount current = records[0];
-            if (current.SysRowVersion != EmployeeBankAccount.SysRowVersion) throw new Exception(StringResources.Get(1492740));
+            if (current.SysRowVersion != EmployeeBankAccount.SysRowVersion) throw new Exception(global::A.OTWB.B(1492740));
 
             if (EmployeeBankAccount.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != EmployeeBankAccount.UpdatedBy.Value)
             {
-                List<Config> configs = await DTO.Config(StringResources.Get(14533) + EmployeeBankAccount.UpdatedBy.Value.ToString() + StringResources.Get(14705));
+                List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + EmployeeBankAccount.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 if (configs != null && configs.Count > 0) return current;
 
-                List<UserData> users = await DTO.UserData(StringResources.Get(393123) + Utils.GetSessionValue(Sessions.UserEntryID, StringResources.Get(1525)) + StringResources.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, StringResources.Get(1525)) + StringResources.Get(393186) + current.CreatedBy.Value.ToString() + StringResources.Get(16452) + 1.ToString() + StringResources.Get(16477) + 1.ToString());
+                List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
-                    DataTable dt = await Utils.GetDTAsync(StringResources.Get(1492892) + EmployeeBankAccount.UpdatedBy.Value.ToString() + StringResources.Get(2226) + current.CreatedBy.Value.ToString() + StringResources.Get(1492969), false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == StringResources.Get(1534))
-                        throw new Exception(StringResources.Get(1492988));
+                    DataTable dt = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + EmployeeBankAccount.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == global::A.OTWB.B(1534))
+                        throw new Exception(global::A.OTWB.B(1492988));
                 }
             }
 
@@ -141,67 +141,67 @@ namespace ErpWeb.Services.Models
             EmployeeBankAccount EmployeeBankAccountOld = await CheckBeforeChange(EmployeeBankAccount);
 
             oldVal = Utils.valNull(EmployeeBankAccount.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            strOldData += StringResources.Get(1492638) + oldVal;
+            strOldData += global::A.OTWB.B(1492638) + oldVal;
 
             oldVal = Utils.valNull(EmployeeBankAccount.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
             newVal = Utils.valNull(EmployeeBankAccountOld.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
-            if (oldVal != newVal) strChangedFields += StringResources.Get(1521642) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(1521642) + oldVal;
 
             oldVal = Utils.valNull(EmployeeBankAccount.BankNameFK.ToString(CultureInfo.InvariantCulture), true);
             newVal = Utils.valNull(EmployeeBankAccountOld.BankNameFK.ToString(CultureInfo.InvariantCulture), true);
-            if (oldVal != newVal) strChangedFields += StringResources.Get(2345672) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(2345672) + oldVal;
 
             oldVal = Utils.valNull(EmployeeBankAccount.AccountName);
             newVal = Utils.valNull(EmployeeBankAccountOld.AccountName);
-            if (oldVal != newVal) strChangedFields += StringResources.Get(1858369) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(1858369) + oldVal;
 
             oldVal = Utils.valNull(EmployeeBankAccount.AccountNumber);
             newVal = Utils.valNull(EmployeeBankAccountOld.AccountNumber);
-            if (oldVal != newVal) strChangedFields += StringResources.Get(1858539) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(1858539) + oldVal;
 
             oldVal = Utils.valNull(EmployeeBankAccount.IBAN);
             newVal = Utils.valNull(EmployeeBankAccountOld.IBAN);
-            if (oldVal != newVal) strChangedFields += StringResources.Get(2538543) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(2538543) + oldVal;
 
             oldVal = Utils.valNull(EmployeeBankAccount.CurrencyFK.ToString(), true);
             newVal = Utils.valNull(EmployeeBankAccountOld.CurrencyFK.ToString(), true);
-            if (oldVal != newVal) strChangedFields += StringResources.Get(1506558) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(1506558) + oldVal;
 
             oldVal = Utils.valNull(Utils.ToDateString(EmployeeBankAccount.DateOpened));
             newVal = Utils.valNull(Utils.ToDateString(EmployeeBankAccountOld.DateOpened));
-            if (oldVal != newVal) strChangedFields += StringResources.Get(1858724) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(1858724) + oldVal;
 
             oldVal = Utils.valNull(Utils.ToDateString(EmployeeBankAccount.DateClosed));
             newVal = Utils.valNull(Utils.ToDateString(EmployeeBankAccountOld.DateClosed));
-            if (oldVal != newVal) strChangedFields += StringResources.Get(1858780) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(1858780) + oldVal;
 
             oldVal = Utils.valNull(EmployeeBankAccount.BVN);
             newVal = Utils.valNull(EmployeeBankAccountOld.BVN);
-            if (oldVal != newVal) strChangedFields += StringResources.Get(2538845) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(2538845) + oldVal;
 
             oldVal = Utils.valNull(EmployeeBankAccount.AccountID);
             newVal = Utils.valNull(EmployeeBankAccountOld.AccountID);
-            if (oldVal != newVal) strChangedFields += StringResources.Get(2340901) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(2340901) + oldVal;
 
             oldVal = Utils.valNull(EmployeeBankAccount.Notes);
             newVal = Utils.valNull(EmployeeBankAccountOld.Notes);
-            if (oldVal != newVal) strChangedFields += StringResources.Get(1493964) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(1493964) + oldVal;
 
             oldVal = Utils.valNull(EmployeeBankAccount.UpdatedBy.ToString(), true);
             newVal = Utils.valNull(EmployeeBankAccountOld.UpdatedBy.ToString(), true);
-            if (oldVal != newVal) strChangedFields += StringResources.Get(1492412) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(1492412) + oldVal;
 
             oldVal = Utils.valNull(Utils.ToDateString(EmployeeBankAccount.UpdatedOn));
             newVal = Utils.valNull(Utils.ToDateString(EmployeeBankAccountOld.UpdatedOn));
-            if (oldVal != newVal) strChangedFields += StringResources.Get(1492464) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(1492464) + oldVal;
 
             oldVal = Utils.valNull(EmployeeBankAccount.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             newVal = Utils.valNull(EmployeeBankAccountOld.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (oldVal != newVal) strChangedFields += StringResources.Get(1492516) + oldVal;
+            if (oldVal != newVal) strChangedFields += global::A.OTWB.B(1492516) + oldVal;
 
             if (strChangedFields == "") return null;
 
-            SqlDataReader sqlDataReader = await Utils.UpdateWithAudit(StringResources.Get(2648902), strChangedFields.Substring(2), strOldData.Substring(5).Replace(StringResources.Get(1492606), StringResources.Get(1492621)));
+            SqlDataReader sqlDataReader = await Utils.UpdateWithAudit(global::A.OTWB.B(2648902), strChangedFields.Substring(2), strOldData.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.EmployeeBankAccount(sqlDataReader);
         }
@@ -219,10 +219,10 @@ namespace ErpWeb.Services.Models
             EmployeeBankAccount EmployeeBankAccountOld = await CheckBeforeChange(EmployeeBankAccount);
 
             oldVal = EmployeeBankAccount.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(oldVal)) oldVal = StringResources.Get(1525);
-            strConditions += StringResources.Get(1492638) + oldVal;
+            if (string.IsNullOrEmpty(oldVal)) oldVal = global::A.OTWB.B(1525);
+            strConditions += global::A.OTWB.B(1492638) + oldVal;
 
-            int result = await Utils.DeleteWithAudit(StringResources.Get(2648902), strConditions.Substring(5).Replace(StringResources.Get(1492606), StringResources.Get(1492621)));
+            int result = await Utils.DeleteWithAudit(global::A.OTWB.B(2648902), strConditions.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return result;
         }

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 			string text2 = "";
 			string text3 = "";
 			string text4 = "";
-			EnvironmentalNuisanceComplaintAttachment existing = await A(attachment);
+			EnvironmentalNuisanceComplaintAttachment existing = await EnvironmentalNuisanceComplaintAttachmentPatch(attachment);
 			text3 = Utils.valNull(attachment.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			text2 = text2 + global::A.OTWB.B(1492638) + text3;
 			text3 = Utils.valNull(attachment.EnvironmentalNuisanceComplaintFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(attachment, Utils.CrudAction.Delete);
 			string text = "";
 			string text2 = "";
-			await A(attachment);
+			await EnvironmentalNuisanceComplaintAttachmentPatch(attachment);
 			text2 = attachment.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(text2))
 			{

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(T, CrudAction.Edit);
             string query = "", val = "", F = "";
-            var prev = await Get(T);
+            var prev = await CheckConcurrency(T);
             var temp = prev;
             prev = null;
             F = valNull(T.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(T, CrudAction.Delete);
             string sql = "", val = "";
-            var prev = await Get(T);
+            var prev = await CheckConcurrency(T);
             prev = null;
             val = T.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val))

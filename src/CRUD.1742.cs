@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string Ps, Columns, XValue, XValueINIT;
             Ps = "";
             Columns = "";
-            EventsActivity X = await A(Y);
+            EventsActivity X = await EventActivity(Y);
             XValueINIT = Utils.valNull(Y.EntryID.ToString(CultureInfo.InvariantCulture), true); Ps += " and EntryID = " + XValueINIT;
             XValueINIT = Utils.valNull(Y.EventsFK.ToString(CultureInfo.InvariantCulture), true);
             XValue = Utils.valNull(X.EventsFK.ToString(CultureInfo.InvariantCulture), true);
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string Ps, ForDel;
             Ps = "";
             ForDel = "";
-            EventsActivity X = await A(D);
+            EventsActivity X = await EventActivity(D);
             ForDel = D.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(ForDel))
                 ForDel = "NULL";

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 var xColumnNames = "";
                 var xColumnParmValue = "";
 
-                var xUnchangedExchangeRate = await CRUD.A(xExchangeRate);
+                var xUnchangedExchangeRate = await CRUD.Update(xExchangeRate);
 
                 var xValue = Utils.valNull(xExchangeRate.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 
                 var xColumnNames = "";
 
-                var xUnchangedExchangeRate = await CRUD.A(xExchangeRate);
+                var xUnchangedExchangeRate = await CRUD.Update(xExchangeRate);
 
                 var xValue = xExchangeRate.EntryID.ToString(CultureInfo.InvariantCulture);
 

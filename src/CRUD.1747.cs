@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ExpectedDuration>> UpdateExpectedDuration(ExpectedDuration C)
         {
             await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Update);
-            var E = await CRUD.Update(C);
+            var E = await CRUD.ValidatePost(C);
             string A = "", R = "";
             string T = "";
             string U = "";

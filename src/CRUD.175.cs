@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             newValue = "";
             oldValue = "";
             Models.BiometricFaceAttachmentType stored;
-            stored = await (CRUD.A(attachmentType));
+            stored = await (CRUD.GetServerData(attachmentType));
             newValue = ErpWeb.Services.MyCode.Utils.valNull(attachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition = condition + global::A.OTWB.B(1492638) + newValue;
 

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             string fldValues = "";
             string fldValue = "";
             string fldValueDB = "";
-            FilingType rowDB = await CRUD.A(FilingType);
+            FilingType rowDB = await CRUD.FilingTypeCheck(FilingType);
             fldValue = Utils.valNull(FilingType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             fldValues = fldValues + OTWB.B(1492638) + fldValue;
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
             string fldNames = "";
             string fldID = "";
-            FilingType rowDB = await CRUD.A(FilingType);
+            FilingType rowDB = await CRUD.FilingTypeCheck(FilingType);
             fldID = FilingType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(fldID))
                 fldID = OTWB.B(1525);

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
             wherecol = wherecol + " AND EntryID = " + col;
 
-            FinancialItem PreValue = await CRUD.Update(FinancialItem);
+            FinancialItem PreValue = await CRUD.FinancialItem(FinancialItem);
 
             col = Utils.valNull(FinancialItem.FinancialItemName);
             string PreValueCol = Utils.valNull(PreValue.FinancialItemName);

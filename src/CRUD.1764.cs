@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
             // The stored row is read first so that each field below is compared with it and only
             // differing fields are sent.
-            var original = await CRUD.Original(u);
+            var original = await CRUD.Duplicate(u);
 
 
 
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
             var SQL_T = "";
 
 
-            var original = await CRUD.Original(u);
+            var original = await CRUD.Duplicate(u);
 
 
             string EntryID = "";

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             string L = "";
             string Flds = "";
             GatePass cLive;
-            cLive = await (A(co));
+            cLive = await (GatePassBeforeUpdate(co));
             string F = "";
             F = Utils.valNull(co.EntryID.ToString(CultureInfo.InvariantCulture), true);
             L = L + ", OldId = " + F;
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(co, Utils.CrudAction.Delete);
             string Val = "";
-            GatePass cLive = await (A(co));
+            GatePass cLive = await (GatePassBeforeUpdate(co));
             string O = co.EntryID.ToString(CultureInfo.InvariantCulture);
             string Id = O;
             if (string.IsNullOrEmpty(Id))

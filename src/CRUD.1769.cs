@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             NewValue = "";
             OldValue = "";
 
-            sOB = await CRUD.CheckRecord(oOB);
+            sOB = await CRUD.UpdateHealthInsuranceType(oOB);
 
             NewValue = ErpWeb.Services.MyCode.Utils.valNull(oOB.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             Filter = Filter + " AND [EntryID] = " + NewValue;

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 
 
             BiometricFaceProcessingException Existing;
-            Existing = await A(Object);
+            Existing = await Put(Object);
 
             existing = (Object.EntryID).ToString(CultureInfo.InvariantCulture).valNull(true);
             EntryID += Strings.B(1492638) + existing;
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
 
             string Sql = "",
             EntryID = "";
-            BiometricFaceProcessingException Existing = await A(Object);
+            BiometricFaceProcessingException Existing = await Put(Object);
 
             EntryID = (Object.EntryID).ToString(CultureInfo.InvariantCulture).valNull(true);
             Sql += Strings.B(1492638) + EntryID;

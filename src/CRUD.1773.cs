@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(entity, ErpWeb.Services.MyCode.Utils.CrudAction.Update);
             string updates = "";
             string values = "";
-            HospitalVisitsAttachment existing = await CRUD.GetExistingForUpdate(entity);
+            HospitalVisitsAttachment existing = await CRUD.FindHospitalVisitsAttachment(entity);
             if (existing != null)
             {
                 string value = ErpWeb.Services.MyCode.Utils.valNull(entity.HospitalVisitsFK.ToString(CultureInfo.InvariantCulture), true);

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 			string newValue = "";
 			string OldValue = "";
 
-			HotelStaysAttachmentTypeOLD = await CRUD.A(HotelStaysAttachmentType);
+			HotelStaysAttachmentTypeOLD = await CRUD.VerifyBeforeChange(HotelStaysAttachmentType);
 
 			newValue = MyCode.Utils.valNull(HotelStaysAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			WHERE += " and [EntryID] = " + newValue;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 			string WHERE = "";
 			string PK = "";
 
-			HotelStaysAttachmentTypeOLD = await CRUD.A(HotelStaysAttachmentType);
+			HotelStaysAttachmentTypeOLD = await CRUD.VerifyBeforeChange(HotelStaysAttachmentType);
 
 			PK = HotelStaysAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(PK))

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             var _val = "";
             var colVal = "";
 
-            var _IdentificationType_O = await VerifyBeforeChange(_IdentificationType);
+            var _IdentificationType_O = await Update(_IdentificationType);
 
             _val = Utils.valNull(_IdentificationType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             vals += $@" And EntryID = {_val}";

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(IdentificationType, CrudAction.Delete);
 
             string sValues = "";
-            IdentificationType portfolioPlan = await Select(IdentificationType);
+            IdentificationType portfolioPlan = await Update(IdentificationType);
             string sID = IdentificationType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sID))
                 sID = 1525.S() as string;

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             Pfx = "" + valNull(InvestmentTypes.EntryID.ToString(), true);
             KeyVals += "EntryID=" + Pfx;
 
-            var Obj =  await A(InvestmentTypes);
+            var Obj =  await InvestmentType(InvestmentTypes);
             InvestmentType ObjOld = Obj;
 
             Pfx = "" + valNull(InvestmentTypes.InvestmentTypeName);

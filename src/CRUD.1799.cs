@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             var critria = "";
             var tmp = "";
             var old = "";
-            var rOld = await CRUD.InvoiceAttachmentCheck(r);
+            var rOld = await CRUD.CheckInvoiceAttachmentTypeForEdit(r);
             tmp = Utils.valNull(r.EntryID.ToString(CultureInfo.InvariantCulture), true);
             critria += ",[EntryID] = " + tmp + "";
             old = Utils.valNull(rOld.InvoiceAttachmentTypeName);

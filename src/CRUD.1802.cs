@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(row, CrudAction.Edit);
             string sqlSet = "", sqlWhere = "", sqlNew = "", sqlOriginal = "", sqlUpdatedID = "";
-            InvoiceItem rowOriginal = await GetOriginal(row);
+            InvoiceItem rowOriginal = await Approve(row);
             sqlUpdatedID = valNull(row.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sqlWhere += " AND EntryID = " + sqlUpdatedID;
             sqlOriginal = valNull(row.InvoiceItemName);
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(row, CrudAction.Delete);
             string sql = "", sqlID = "";
-            InvoiceItem rowOriginal = await GetOriginal(row);
+            InvoiceItem rowOriginal = await Approve(row);
             sqlID = row.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sqlID)) sqlID = "null";
             sql += " AND EntryID = " + sqlID;

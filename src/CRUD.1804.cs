@@ -118,7 +118,7 @@ public partial class CRUD
 			var statements = "";
 			var entryId = "";
 			var value = "";
-			InvoiceRequestAttachment originalInvoiceRequestAttachment = await Read(invoiceRequestAttachment);
+			InvoiceRequestAttachment originalInvoiceRequestAttachment = await GetCurrentForEdit(invoiceRequestAttachment);
 			InvoiceRequestAttachment tmpInvoiceRequestAttachment = originalInvoiceRequestAttachment;
 			originalInvoiceRequestAttachment = null;
 			value = Utils.valNull(invoiceRequestAttachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -170,7 +170,7 @@ public partial class CRUD
 			await BusinessLogic.ValidateBeforePost(invoiceRequestAttachment, Utils.CrudAction.Delete);
 			var entryId = "";
 			var value = "";
-			InvoiceRequestAttachment originalInvoiceRequestAttachment = await Read(invoiceRequestAttachment);
+			InvoiceRequestAttachment originalInvoiceRequestAttachment = await GetCurrentForEdit(invoiceRequestAttachment);
 			value = invoiceRequestAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(value))
 				value = "NULL";

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             var x = "";
             var x1 = "";
 
-            var itemtest = await GetCurrentForEdit(o);
+            var itemtest = await InvoiceRequestAttachmentType_Update(o);
             var z = itemtest;
             var lv = Utils.valNull((o.EntryID.ToString(CultureInfo.InvariantCulture)), numeric: true);
             x1 += " AND EntryID=" + lv;

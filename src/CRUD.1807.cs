@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             fields += StringTable.Get(1492493);
             pSet = pSet + StringTable.Get(1492516) + Value;
 
-            var reader = await Utils.ReaderAsync(StringTable.Get(2707871), fields.Substring(2), pValues.Substring(2), pSet.Substring(2), pfields.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
+            var reader = await Utils.I(StringTable.Get(2707871), fields.Substring(2), pValues.Substring(2), pSet.Substring(2), pfields.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
             List<InvoiceRequestProcessing> list = DTO.InvoiceRequestProcessing(reader);
             return list;
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
             if (fields == "")
                 return null;
-            var reader = await Utils.QueryAsync(StringTable.Get(2707871), fields.Substring(2), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
+            var reader = await Utils.K(StringTable.Get(2707871), fields.Substring(2), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
             List<InvoiceRequestProcessing> list = DTO.InvoiceRequestProcessing(reader);
             return list;
         }

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models {
             await BusinessLogic.ValidateBeforePost(obj, MyCode.Utils.CrudAction.Edit);
             var fields = ""; var values = ""; var varObj = ""; var varObj2 = "";
 
-            var oldObj = await A(obj);
+            var oldObj = await CheckInvoiceRequestQuotesAttachment(obj);
             var oldObject = oldObj;
             oldObj = null;
 
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models {
             await BusinessLogic.ValidateBeforePost(obj, MyCode.Utils.CrudAction.Delete);
             var fields = "";
 
-            var oldObj = await A(obj);
+            var oldObj = await CheckInvoiceRequestQuotesAttachment(obj);
             var oldObject = oldObj;
             oldObj = null;
 

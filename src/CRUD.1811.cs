@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             OV = "";
             PK = "";
 
-            oldEntry = await GetById(entry);
+            oldEntry = await VALIDATE_STATE_BEFORE_MODIFY(entry);
             newentry = oldEntry;
             oldEntry = null;
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             F = "";
             PK = "";
 
-            oldEntry = await CRUD.GetById(entry);
+            oldEntry = await CRUD.VALIDATE_STATE_BEFORE_MODIFY(entry);
             PK = entry.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             if (string.IsNullOrEmpty(PK)) PK = "NULL";

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             string condition = "";
             string newValue = "";
             string oldValue = "";
-            IssueType found = await IpListCheck(item);
+            IssueType found = await ValidateUpdate(item);
             IssueType existing = found;
             newValue = Utils.valNull(item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             condition = condition + global::A.OTWB.B(1492638) + newValue;
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<int> IssueTypeDelete(IssueType item)
         {
-            IssueType found = await IpListCheck(item);
+            IssueType found = await ValidateUpdate(item);
             IssueType existing = found;
             string condition = global::A.OTWB.B(1492638) + Utils.valNull(item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             int result = await Utils.N(global::A.OTWB.B(2713478), condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));

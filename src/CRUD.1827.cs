@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             string local        = "";
 
             LandLayout LLOLD;
-            LLOLD = await CRUD.A(instance);
+            LLOLD = await CRUD.GetForEdit(instance);
             LandLayout CurrentData = LLOLD;
             LLOLD = null;
 
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             string current_EntryID     = "";
 
             LandLayout LLOLD;
-            LLOLD = await CRUD.A(instance);
+            LLOLD = await CRUD.GetForEdit(instance);
             LandLayout ld = LLOLD;
             LLOLD = null;
 

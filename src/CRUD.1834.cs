@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         }
 
-        public static async Task<List<LeaveScheduleProcessing>> I(
+        public static async Task<List<LeaveScheduleProcessing>> LeaveScheduleProcessingCreate(
             LeaveScheduleProcessing _LeaveScheduleProcessing)
         {
             //validate data before any save

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<LeaveScheduleProcessing>> LeaveScheduleProcessing(string filter, string column, int value, int pageIndex, int pageSize)
         {
-            SqlDataReader sda = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.LeaveScheduleProcessing.ALL(filter, pageIndex, pageSize) + ndX(1493668) + column + ndX(1493675) + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sda = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.LeaveScheduleProcessing.ALL(filter, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.LeaveScheduleProcessing(sda);
         }
         public static async Task<List<LeaveScheduleProcessing>> LeaveScheduleProcessing(string filter, int pageIndex, int pageSize, string suffix)
@@ -45,12 +45,12 @@ namespace ErpWeb.Services.Models
         {
             int parsedInt;
             DateTime parsedDate;
-            if (EmpPK.ToLower() != ndX(1525) && !int.TryParse(EmpPK, out parsedInt)) throw new Exception(ndX(1598243));
-            if (PeriodPK.ToLower() != ndX(1525) && !int.TryParse(PeriodPK, out parsedInt)) throw new Exception(ndX(2723383));
-            if (LeaveFK.ToLower() != ndX(1525) && !int.TryParse(LeaveFK, out parsedInt)) throw new Exception(ndX(1588935));
-            if (ForDate.ToLower() != ndX(1525) && !DateTime.TryParse(ForDate, out parsedDate)) throw new Exception(ndX(1495405));
+            if (EmpPK.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(EmpPK, out parsedInt)) throw new Exception(global::A.OTWB.B(1598243));
+            if (PeriodPK.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(PeriodPK, out parsedInt)) throw new Exception(global::A.OTWB.B(2723383));
+            if (LeaveFK.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(LeaveFK, out parsedInt)) throw new Exception(global::A.OTWB.B(1588935));
+            if (ForDate.ToLower() != global::A.OTWB.B(1525) && !DateTime.TryParse(ForDate, out parsedDate)) throw new Exception(global::A.OTWB.B(1495405));
 
-            SqlDataReader sda = await Utils.GetDataReaderAsync("Select * from [LeaveScheduleProcessing] where EmpPK=" + EmpPK + " and  PeriodPK=" + PeriodPK + " and  LeaveFK=" + LeaveFK + ndX(1494544) + ForDate);
+            SqlDataReader sda = await Utils.GetDataReaderAsync("Select * from [LeaveScheduleProcessing] where EmpPK=" + EmpPK + " and  PeriodPK=" + PeriodPK + " and  LeaveFK=" + LeaveFK + global::A.OTWB.B(1494544) + ForDate);
             return DTO.LeaveScheduleProcessing(sda);
         }
 
@@ -69,27 +69,27 @@ namespace ErpWeb.Services.Models
             List<LeaveScheduleProcessing> dataList = data;
             int cnt = dataList == null ? 0 : dataList.Count;
 
-            if (cnt != 1) throw new Exception(ndX(1492669));
+            if (cnt != 1) throw new Exception(global::A.OTWB.B(1492669));
 
             LeaveScheduleProcessing data1 = dataList[0];
 
-            if (data1.SysRowVersion != c.SysRowVersion) throw new Exception(ndX(1492740));
+            if (data1.SysRowVersion != c.SysRowVersion) throw new Exception(global::A.OTWB.B(1492740));
 
             if (c.UpdatedBy.HasValue && data1.CreatedBy.HasValue)
                 if (data1.CreatedBy.Value != c.UpdatedBy.Value)
                 {
-                    var user_settings = await DTO.Config(ndX(14533) + c.UpdatedBy.Value.ToString() + ndX(14705));
+                    var user_settings = await DTO.Config(global::A.OTWB.B(14533) + c.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                     if (user_settings != null) return data1;
 
-                    List<UserData> dataList1 = await DTO.UserData(ndX(393123) + GetSessionValue(Sessions.UserEntryID, ndX(1525)) + ndX(16392) + GetSessionValue(Sessions.SessionID, ndX(1525)) + ndX(393186) + data1.CreatedBy.Value.ToString() + ndX(16452) + 1.ToString() + ndX(16477) + 1.ToString());
+                    List<UserData> dataList1 = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + data1.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     int cnt1 = dataList1 == null ? 0 : dataList1.Count;
                     if (cnt1 > 0)
                     {
                         if (dataList1[0].IsActive && !dataList1[0].IsDeleted)
                         {
-                            var list = await Utils.GetDTAsync(ndX(1492892) + c.UpdatedBy.Value.ToString() + ndX(2226) + data1.CreatedBy.Value.ToString() + ndX(1492969), false, "", "");
+                            var list = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + c.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + data1.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
                             DataTable dtt = list;
-                            if (dtt == null || dtt.Rows.Count == 0 || (dtt.Rows[0][0].ToString() == "0")) throw new Exception(ndX(1492988));
+                            if (dtt == null || dtt.Rows.Count == 0 || (dtt.Rows[0][0].ToString() == "0")) throw new Exception(global::A.OTWB.B(1492988));
 
                         }
                     }
@@ -109,74 +109,74 @@ namespace ErpWeb.Services.Models
             string updates = "";
 
             value = valNull(c.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
-            where = where + ndX(1589170) + value;
-            values = values + ndX(2226) + value;
-            columns += ndX(1589223);
-            updates = updates + ndX(1589264) + value;
+            where = where + global::A.OTWB.B(1589170) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1589223);
+            updates = updates + global::A.OTWB.B(1589264) + value;
 
             value = valNull(c.ParentFK.ToString(), true);
-            where = where + ndX(1515402) + value;
-            values = values + ndX(2226) + value;
-            columns += ndX(1515435);
-            updates = updates + ndX(1515456) + value;
+            where = where + global::A.OTWB.B(1515402) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1515435);
+            updates = updates + global::A.OTWB.B(1515456) + value;
 
             value = valNull(c.ActionBy.ToString(CultureInfo.InvariantCulture), true);
-            where = where + ndX(1588574) + value;
-            values = values + ndX(2226) + value;
-            columns += ndX(1529909);
-            updates = updates + ndX(1529930) + value;
+            where = where + global::A.OTWB.B(1588574) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1529909);
+            updates = updates + global::A.OTWB.B(1529930) + value;
 
             value = valNull(c.ActionRequired);
-            values = values + ndX(2226) + value;
-            columns += ndX(1589311);
-            updates = updates + ndX(1589344) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1589311);
+            updates = updates + global::A.OTWB.B(1589344) + value;
 
             value = valNull(c.ExpectedDuration.ToString(CultureInfo.InvariantCulture), true);
-            values = values + ndX(2226) + value;
-            columns += ndX(1589383);
-            updates = updates + ndX(1589420) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1589383);
+            updates = updates + global::A.OTWB.B(1589420) + value;
 
             value = valNull(c.DurationUnit.ToString(CultureInfo.InvariantCulture), true);
-            values = values + ndX(2226) + value;
-            columns += ndX(1589463);
-            updates = updates + ndX(1589492) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1589463);
+            updates = updates + global::A.OTWB.B(1589492) + value;
 
             value = valNull(c.SortOrder);
-            values = values + ndX(2226) + value;
-            columns += ndX(1589527);
-            updates = updates + ndX(1589550) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1589527);
+            updates = updates + global::A.OTWB.B(1589550) + value;
 
             value = valNull(c.IsRequired.ToString(CultureInfo.InvariantCulture), true);
-            values = values + ndX(2226) + value;
-            columns += ndX(1511118);
-            updates = updates + ndX(1511143) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1511118);
+            updates = updates + global::A.OTWB.B(1511143) + value;
 
             value = valNull(c.CreatedBy.ToString(), true);
-            values = values + ndX(2226) + value;
-            columns += ndX(1492285);
-            updates = updates + ndX(1492308) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1492285);
+            updates = updates + global::A.OTWB.B(1492308) + value;
 
             value = valNull(Utils.ToDateString(c.CreatedOn));
-            values = values + ndX(2226) + value;
-            columns += ndX(1492337);
-            updates = updates + ndX(1492360) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1492337);
+            updates = updates + global::A.OTWB.B(1492360) + value;
 
-            value = ndX(1525);
-            values = values + ndX(2226) + value;
-            columns += ndX(1492389);
-            updates = updates + ndX(1492412) + value;
+            value = global::A.OTWB.B(1525);
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1492389);
+            updates = updates + global::A.OTWB.B(1492412) + value;
 
-            value = ndX(1525);
-            values = values + ndX(2226) + value;
-            columns += ndX(1492441);
-            updates = updates + ndX(1492464) + value;
+            value = global::A.OTWB.B(1525);
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1492441);
+            updates = updates + global::A.OTWB.B(1492464) + value;
 
-            value = ndX(1534);
-            values = values + ndX(2226) + value;
-            columns += ndX(1492493);
-            updates = updates + ndX(1492516) + value;
+            value = global::A.OTWB.B(1534);
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1492493);
+            updates = updates + global::A.OTWB.B(1492516) + value;
 
-            SqlDataReader sda = await Utils.I(ndX(2723656), columns.Substring(2), values.Substring(2), updates.Substring(2), where.Substring(5).Replace(ndX(1492606), ndX(1492621)));
+            SqlDataReader sda = await Utils.I(global::A.OTWB.B(2723656), columns.Substring(2), values.Substring(2), updates.Substring(2), where.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.LeaveScheduleProcessingAction(sda);
         }
         #endregion

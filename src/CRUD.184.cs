@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
             string fields = "";
             string where = "";
-            BiometricIrisAttachment qOld = await Get(q);
+            BiometricIrisAttachment qOld = await CheckBeforeUpdate(q);
             BiometricIrisAttachment qNew = qOld;
             qOld = null;
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(q, Utils.CrudAction.Delete);
 
             string where = "";
-            BiometricIrisAttachment qOld = await Get(q);
+            BiometricIrisAttachment qOld = await CheckBeforeUpdate(q);
             BiometricIrisAttachment qNew = qOld;
             qOld = null;
 

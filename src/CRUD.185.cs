@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             string sdMatch = "";
             string sdLocalFields = "";
 
-            var E1 = await CRUD.A(E);
+            var E1 = await CRUD.BiometricIrisAttachmentType(E);
 
             string EntryID = Utils.valNull(E.EntryID.ToString(CultureInfo.InvariantCulture), all: true);
             sdMatch = sdMatch + global::A.OTWB.B(1492638) + EntryID;

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             string ColumnValue = "";
 
             IndividualColumnValue = "";
-            LicenseApplicationAttachmentType LicenseApplicationAttachmentTypeOld = await CRUD.GetOriginalForEdit(LicenseApplicationAttachmentType) ;
+            LicenseApplicationAttachmentType LicenseApplicationAttachmentTypeOld = await CRUD.VerifyExisting(LicenseApplicationAttachmentType) ;
             IndividualColumnValue = Utils.valNull(LicenseApplicationAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             ColumnValue = ColumnValue + "AND EntryID = " + IndividualColumnValue;
 

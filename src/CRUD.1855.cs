@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             string val, val1;
 
             // get values of the record
-            LicenseRevocation oldObj = await Get(obj);
+            LicenseRevocation oldObj = await CheckLicenseRevocationUpdate(obj);
 
             // CONST
             val = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             string keys = "", val = "";
 
             // get values of the record
-            LicenseRevocation oldObj = await Get(obj);
+            LicenseRevocation oldObj = await CheckLicenseRevocationUpdate(obj);
 
             val = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val)) val = OTWB.B(1525);

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 			string keys = "";
 			string c = "";
 			string _c = "";
-			var dowymni = await Read(x);
+			var dowymni = await GetOldRecord(x);
 			var y = dowymni;
 			dowymni = null;
 
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 			var keys = "";
 			var c = "";
 
-			var r = await Read(x);
+			var r = await GetOldRecord(x);
 			r = null;
 
 			c = x.EntryID.ToString(CultureInfo.InvariantCulture);

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerAttachmentType>> LicensedCustomerAttachmentType_UPDATE(LicensedCustomerAttachmentType e)
         {
-                LicensedCustomerAttachmentType OldObj = await GetOldRecord(e);
+                LicensedCustomerAttachmentType OldObj = await EditLicensedCustomerAttachmentType(e);
 				string ColumnValue = "";
 				string Condition = "";
 				string Value = "";
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
                 string Condition = "";
 				string Value = "";
-				LicensedCustomerAttachmentType OldObj = await GetOldRecord(e);
+				LicensedCustomerAttachmentType OldObj = await EditLicensedCustomerAttachmentType(e);
 				Value = e.EntryID.ToString(CultureInfo.InvariantCulture);
 
                 if (string.IsNullOrEmpty(Value))

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             string sqlExpression = "";
             string sVal = "";
             string strVal = "";
-            LoanPurpose modelVal = await GetForUpdate(model);
+            LoanPurpose modelVal = await UpdateBeforeInit(model);
 
             sVal = ErpWeb.Services.MyCode.Utils.valNull(model.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             sqlExpression += global::A.OTWB.B(1492638) + sVal;

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             string varField = "";
             string varValue = "";
 
-            var data = await A (obj);
+            var data = await LucBuilding (obj);
             LucBuilding dataOld;
             dataOld = data;
             data = null;
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string fld = "";
             string varValue = "";
 
-            var data = await A (obj);
+            var data = await LucBuilding (obj);
             LucBuilding dataOld;
             dataOld = data;
             data = null;

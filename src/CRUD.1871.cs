@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if(lucbuildingattachmentVar.File != null) 
             {               
                 SqlCommandParameters += ",[File]";
-                SqlCommandValues += "," + Utils.valNull2(Convert.ToBase64String(lucbuildingattachmentVar.File));
+                SqlCommandValues += "," + Utils.valNull(Convert.ToBase64String(lucbuildingattachmentVar.File));
             }
             else
             {

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models {
             var Where = "";
             var NewValue = "";
             var OldValue = "";
-            var Current = await VerifyForUpdate(Data);
+            var Current = await GetForEdit(Data);
             NewValue = ErpWeb.Services.MyCode.Utils.valNull(Data.EntryID.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             Where = Where + A.OTWB.B(1492638) + NewValue;
             NewValue = ErpWeb.Services.MyCode.Utils.valNull(Data.StatusName);

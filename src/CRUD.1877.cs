@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             string v = "";//value
             string entityID = "";
 
-            var oldEntity = await CRUD.GetForEdit(entity);
+            var oldEntity = await CRUD.CheckConcurrency(entity);
 
             v = Utils.valNull(entity.Ailment);
             p = p + ", [Ailment] = " + v;

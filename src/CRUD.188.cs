@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             string val = "";
 
 
-            BiometricIrisProcessingException oldData = await CRUD.Select(BiometricIrisProcessingExceptionIn);
+            BiometricIrisProcessingException oldData = await CRUD.ValidateForUpdate(BiometricIrisProcessingExceptionIn);
             val = Utils.valNull(BiometricIrisProcessingExceptionIn.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition = condition + " AND EntryID=" + val;
 
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(BiometricIrisProcessingExceptionIn, Utils.CrudAction.Delete);
 
-            BiometricIrisProcessingException BiometricIrisProcessingExceptionOld = await CRUD.Select(BiometricIrisProcessingExceptionIn);
+            BiometricIrisProcessingException BiometricIrisProcessingExceptionOld = await CRUD.ValidateForUpdate(BiometricIrisProcessingExceptionIn);
 
             string qry = "";
 

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             string value = "";
             string g = "";
 
-            var Ascat = await CRUD.A(category);
+            var Ascat = await CRUD.GetCurrent(category);
 
             //EntryID
             value = Utils.valNull(category.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             string condition = "";
             string id = "";
 
-            var Ascat = await CRUD.A(category);
+            var Ascat = await CRUD.GetCurrent(category);
 
             id = category.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id))

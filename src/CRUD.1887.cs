@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
             String ValueNew = "", strWhere = "", value = "", strValueActual = "";
 
-            MenuAssign current = await CRUD.A(item);
+            MenuAssign current = await CRUD.MenuAssignCheckBeforeDelete(item);
             value = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             strWhere += OTWB.B(1492638) + value;
 

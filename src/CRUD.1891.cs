@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 					string strNewVal = "";
 					string strOldVal = "";
 
-					MissingPersonReportAttachment OldA = await CRUD.A(attachment);
+					MissingPersonReportAttachment OldA = await CRUD.GetPersisted(attachment);
 					MissingPersonReportAttachment dbVal = OldA;
 					OldA = null;
 
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 					string where_cond = "";
 					string strNewVal = "";
 
-					MissingPersonReportAttachment OldA = await CRUD.A(attachment);
+					MissingPersonReportAttachment OldA = await CRUD.GetPersisted(attachment);
 					MissingPersonReportAttachment dbVal = OldA;
 					OldA = null;
 

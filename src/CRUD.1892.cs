@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 	        condition = "";
 	        newValue = "";
 	        oldValue = "";
-	        MissingPersonReportAttachmentType persisted = await GetPersisted(item);
+	        MissingPersonReportAttachmentType persisted = await GetOldData(item);
 	        attachmentType1 = persisted;
 	        int entryId = item.EntryID;
 	        newValue = Utils.valNull(entryId.ToString((IFormatProvider) CultureInfo.InvariantCulture), true);

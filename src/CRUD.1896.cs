@@ -15,16 +15,16 @@ namespace ErpWeb.Services.Models
         //Retrieve Attachment by CSN
         async private static System.Threading.Tasks.Task<System.Collections.Generic.List<MissingVehicleReportAttachment>> RetrieveByCSN(string csn, string attachmentName)
         {
-            if (csn.ToLower() != O.I(1525) && !int.TryParse(csn, out int CSN))
+            if (csn.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(csn, out int CSN))
             {
-                throw new Exception(O.I(2756772)); //invalid CSN
+                throw new Exception(global::A.OTWB.B(2756772)); //invalid CSN
             }
-            if (attachmentName.ToLower() != O.I(1525) && attachmentName.Length > 250)
+            if (attachmentName.ToLower() != global::A.OTWB.B(1525) && attachmentName.Length > 250)
             {
-                throw new Exception(O.I(1510688)); //Attachment Name out of range
+                throw new Exception(global::A.OTWB.B(1510688)); //Attachment Name out of range
             }
 
-            return DTO.MissingVehicleReportAttachment(await Utils.V(O.I(2756877) + csn + O.I(1510186) + Utils.SingleQuotesExceptNull(attachmentName)));
+            return DTO.MissingVehicleReportAttachment(await Utils.V(global::A.OTWB.B(2756877) + csn + global::A.OTWB.B(1510186) + Utils.SingleQuotesExceptNull(attachmentName)));
         }
 
         //paging attachment
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
         async public static System.Threading.Tasks.Task<System.Collections.Generic.List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(string search, string column, int value, int page, int pageSize)
         {
-            return DTO.MissingVehicleReportAttachment(await Utils.V(Models.MissingVehicleReportAttachment.ALL(search, page, pageSize) + O.I(1493668) + column + O.I(1493675)
+            return DTO.MissingVehicleReportAttachment(await Utils.V(Models.MissingVehicleReportAttachment.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675)
                                         + value.ToString(CultureInfo.InvariantCulture)));
         }
 
@@ -58,15 +58,15 @@ namespace ErpWeb.Services.Models
             string condition, value;
             condition = ""; value = "";
 
-            MissingVehicleReportAttachmentType fetched = await A(type);
+            MissingVehicleReportAttachmentType fetched = await Get(type);
             MissingVehicleReportAttachmentType existing = fetched;
             fetched = null;
 
             value = type.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(value)) value = O.I(1525);
-            condition = condition + O.I(1492638) + value;
+            if (string.IsNullOrEmpty(value)) value = global::A.OTWB.B(1525);
+            condition = condition + global::A.OTWB.B(1492638) + value;
 
-            return (await Utils.M(O.I(2757316), condition.Substring(5).Replace(O.I(1492606), O.I(1492621))));
+            return (await Utils.M(global::A.OTWB.B(2757316), condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
 
         }
 
@@ -84,40 +84,40 @@ namespace ErpWeb.Services.Models
             assignments = "";
             value = Utils.valNull(type.MissingVehicleReportAttachmentTypeName);
 
-            condition = condition + O.I(2757055) + value;
-            values = values + O.I(2226) + value;
-            columns += O.I(2757148);
-            assignments = assignments + O.I(2757229) + value;
+            condition = condition + global::A.OTWB.B(2757055) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(2757148);
+            assignments = assignments + global::A.OTWB.B(2757229) + value;
 
             value = Utils.valNull(type.IsRequired.ToString(CultureInfo.InvariantCulture), true);
 
-            values = values + O.I(2226) + value;
-            columns += O.I(1511118);
-            assignments = assignments + O.I(1511143) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1511118);
+            assignments = assignments + global::A.OTWB.B(1511143) + value;
             value = Utils.valNull(type.CreatedBy.ToString(), true);
 
-            values = values + O.I(2226) + value;
-            columns += O.I(1492285);
-            assignments = assignments + O.I(1492308) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1492285);
+            assignments = assignments + global::A.OTWB.B(1492308) + value;
             value = Utils.valNull(type.CreatedOn.ToDateString());
-            values = values + O.I(2226) + value;
-            columns += O.I(1492337);
-            assignments = assignments + O.I(1492360) + value;
-            value = O.I(1525);
-            values = values + O.I(2226) + value;
-            columns += O.I(1492389);
-            assignments = assignments + O.I(1492412) + value;
-            value = O.I(1525);
-            values = values + O.I(2226) + value;
-            columns += O.I(1492441);
-            assignments = assignments + O.I(1492464) + value;
-            value = O.I(1534);
-            values = values + O.I(2226) + value;
-            columns += O.I(1492493);
-            assignments = assignments + O.I(1492516) + value;
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1492337);
+            assignments = assignments + global::A.OTWB.B(1492360) + value;
+            value = global::A.OTWB.B(1525);
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1492389);
+            assignments = assignments + global::A.OTWB.B(1492412) + value;
+            value = global::A.OTWB.B(1525);
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1492441);
+            assignments = assignments + global::A.OTWB.B(1492464) + value;
+            value = global::A.OTWB.B(1534);
+            values = values + global::A.OTWB.B(2226) + value;
+            columns += global::A.OTWB.B(1492493);
+            assignments = assignments + global::A.OTWB.B(1492516) + value;
 
-            return DTO.MissingVehicleReportAttachmentType(await Utils.I(O.I(2757316), columns.Substring(2), values.Substring(2), assignments.Substring(2),
-                                                    condition.Substring(5).Replace(O.I(1492606), O.I(1492621))));
+            return DTO.MissingVehicleReportAttachmentType(await Utils.I(global::A.OTWB.B(2757316), columns.Substring(2), values.Substring(2), assignments.Substring(2),
+                                                    condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
         }
 
         // Update new type data against typr id
@@ -129,25 +129,25 @@ namespace ErpWeb.Services.Models
             condition = "";
             newValue = "";
             oldValue = "";
-            MissingVehicleReportAttachmentType fetched = await A(type);
+            MissingVehicleReportAttachmentType fetched = await Get(type);
             MissingVehicleReportAttachmentType existing = fetched;
             fetched = null;
-            condition = condition + O.I(1492638) + Utils.valNull(type.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            condition = condition + global::A.OTWB.B(1492638) + Utils.valNull(type.EntryID.ToString(CultureInfo.InvariantCulture), true);
             newValue = Utils.valNull(type.MissingVehicleReportAttachmentTypeName); oldValue = Utils.valNull(existing.MissingVehicleReportAttachmentTypeName);
-            if (newValue != oldValue) changes = changes + O.I(2757229) + newValue;
+            if (newValue != oldValue) changes = changes + global::A.OTWB.B(2757229) + newValue;
 
             newValue = Utils.valNull(type.IsRequired.ToString(CultureInfo.InvariantCulture), true); oldValue = Utils.valNull(existing.IsRequired.ToString(CultureInfo.InvariantCulture), true);
-            if (newValue != oldValue) changes = changes + O.I(1511143) + newValue;
+            if (newValue != oldValue) changes = changes + global::A.OTWB.B(1511143) + newValue;
             newValue = Utils.valNull(type.UpdatedBy.ToString(), true); oldValue = Utils.valNull(existing.UpdatedBy.ToString(), true);
-            if (newValue != oldValue) changes = changes + O.I(1492412) + newValue;
+            if (newValue != oldValue) changes = changes + global::A.OTWB.B(1492412) + newValue;
             newValue = Utils.valNull(type.UpdatedOn.ToDateString()); oldValue = Utils.valNull(existing.UpdatedOn.ToDateString());
-            if (newValue != oldValue) changes = changes + O.I(1492464) + newValue;
+            if (newValue != oldValue) changes = changes + global::A.OTWB.B(1492464) + newValue;
 
             newValue = Utils.valNull(type.IsDeleted.ToString(CultureInfo.InvariantCulture), true); oldValue = Utils.valNull(existing.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (newValue != oldValue) changes = changes + O.I(1492516) + newValue;
+            if (newValue != oldValue) changes = changes + global::A.OTWB.B(1492516) + newValue;
             if (changes == "") return null;
 
-            return DTO.MissingVehicleReportAttachmentType(await Utils.K(O.I(2757316), changes.Substring(2), condition.Substring(5).Replace(O.I(1492606), O.I(1492621))));
+            return DTO.MissingVehicleReportAttachmentType(await Utils.K(global::A.OTWB.B(2757316), changes.Substring(2), condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
         }
 
     }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         )
         {
             SqlDataReader dr = await
-                Utils.V(Models.News.ALL(Search, PageNo, PageSize) + Model.OTWB.B(1493668) + FieldName + Model.OTWB.B(1493675) + EntryId.ToString(CultureInfo.InvariantCulture));
+                Utils.V(Models.News.ALL(Search, PageNo, PageSize) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + EntryId.ToString(CultureInfo.InvariantCulture));
 
             return DTO.News(dr);
         }
@@ -59,65 +59,65 @@ namespace ErpWeb.Services.Models
             string FieldStr = "";
 
             P = Utils.valNull(NewsAttachment.NewsFK.ToString(CultureInfo.InvariantCulture), true);
-            InsertCols += Model.OTWB.B(2409553) + P;
-            UpdateStr += Model.OTWB.B(2226) + P;
-            InsertVals += Model.OTWB.B(2409582);
-            FieldStr += Model.OTWB.B(2409599) + P;
+            InsertCols += global::A.OTWB.B(2409553) + P;
+            UpdateStr += global::A.OTWB.B(2226) + P;
+            InsertVals += global::A.OTWB.B(2409582);
+            FieldStr += global::A.OTWB.B(2409599) + P;
 
             P = Utils.valNull(NewsAttachment.Filename);
-            InsertCols += Model.OTWB.B(1510186) + P;
-            UpdateStr += Model.OTWB.B(2226) + P;
-            InsertVals += Model.OTWB.B(1510219);
-            FieldStr += Model.OTWB.B(1510240) + P;
+            InsertCols += global::A.OTWB.B(1510186) + P;
+            UpdateStr += global::A.OTWB.B(2226) + P;
+            InsertVals += global::A.OTWB.B(1510219);
+            FieldStr += global::A.OTWB.B(1510240) + P;
 
             P = Utils.valNull(NewsAttachment.FileSize.ToString(), true);
-            UpdateStr += Model.OTWB.B(2226) + P;
-            InsertVals += Model.OTWB.B(1510267);
-            FieldStr += Model.OTWB.B(1510288) + P;
+            UpdateStr += global::A.OTWB.B(2226) + P;
+            InsertVals += global::A.OTWB.B(1510267);
+            FieldStr += global::A.OTWB.B(1510288) + P;
 
             P = Utils.valNull(NewsAttachment.MimeType);
-            UpdateStr += Model.OTWB.B(2226) + P;
-            InsertVals += Model.OTWB.B(1510315);
-            FieldStr += Model.OTWB.B(1510336) + P;
+            UpdateStr += global::A.OTWB.B(2226) + P;
+            InsertVals += global::A.OTWB.B(1510315);
+            FieldStr += global::A.OTWB.B(1510336) + P;
 
             P = Utils.valNull(NewsAttachment.Notes);
-            UpdateStr += Model.OTWB.B(2226) + P;
-            InsertVals += Model.OTWB.B(1493949);
-            FieldStr += Model.OTWB.B(1493964) + P;
+            UpdateStr += global::A.OTWB.B(2226) + P;
+            InsertVals += global::A.OTWB.B(1493949);
+            FieldStr += global::A.OTWB.B(1493964) + P;
 
             P = Utils.valNull(NewsAttachment.AttachmentType.ToString(), true);
-            UpdateStr += Model.OTWB.B(2226) + P;
-            InsertVals += Model.OTWB.B(1510363);
-            FieldStr += Model.OTWB.B(1510396) + P;
+            UpdateStr += global::A.OTWB.B(2226) + P;
+            InsertVals += global::A.OTWB.B(1510363);
+            FieldStr += global::A.OTWB.B(1510396) + P;
 
             P = Utils.valNull(NewsAttachment.CreatedBy.ToString(), true);
-            UpdateStr += Model.OTWB.B(2226) + P;
-            InsertVals += Model.OTWB.B(1492285);
-            FieldStr += Model.OTWB.B(1492308) + P;
+            UpdateStr += global::A.OTWB.B(2226) + P;
+            InsertVals += global::A.OTWB.B(1492285);
+            FieldStr += global::A.OTWB.B(1492308) + P;
 
             P = Utils.valNull(Utils.ToDateString(NewsAttachment.CreatedOn));
-            UpdateStr += Model.OTWB.B(2226) + P;
-            InsertVals += Model.OTWB.B(1492337);
-            FieldStr += Model.OTWB.B(1492360) + P;
+            UpdateStr += global::A.OTWB.B(2226) + P;
+            InsertVals += global::A.OTWB.B(1492337);
+            FieldStr += global::A.OTWB.B(1492360) + P;
 
-            P = Model.OTWB.B(1525);
-            UpdateStr += Model.OTWB.B(2226) + P;
-            InsertVals += Model.OTWB.B(1492389);
-            FieldStr += Model.OTWB.B(1492412) + P;
+            P = global::A.OTWB.B(1525);
+            UpdateStr += global::A.OTWB.B(2226) + P;
+            InsertVals += global::A.OTWB.B(1492389);
+            FieldStr += global::A.OTWB.B(1492412) + P;
 
-            P = Model.OTWB.B(1525);
-            UpdateStr += Model.OTWB.B(2226) + P;
-            InsertVals += Model.OTWB.B(1492441);
-            FieldStr += Model.OTWB.B(1492464) + P;
+            P = global::A.OTWB.B(1525);
+            UpdateStr += global::A.OTWB.B(2226) + P;
+            InsertVals += global::A.OTWB.B(1492441);
+            FieldStr += global::A.OTWB.B(1492464) + P;
 
-            P = Model.OTWB.B(1534);
-            UpdateStr += Model.OTWB.B(2226) + P;
-            InsertVals += Model.OTWB.B(1492493);
-            FieldStr += Model.OTWB.B(1492516) + P;
+            P = global::A.OTWB.B(1534);
+            UpdateStr += global::A.OTWB.B(2226) + P;
+            InsertVals += global::A.OTWB.B(1492493);
+            FieldStr += global::A.OTWB.B(1492516) + P;
 
-            SqlDataReader dr = await Utils.I(Model.OTWB.B(2758969),
+            SqlDataReader dr = await Utils.I(global::A.OTWB.B(2758969),
                 InsertVals.Substring(2), UpdateStr.Substring(2), FieldStr.Substring(2),
-                InsertCols.Substring(5).Replace(Model.OTWB.B(1492606), Model.OTWB.B(1492621)));
+                InsertCols.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.NewsAttachment(dr);
         }
@@ -144,62 +144,62 @@ namespace ErpWeb.Services.Models
             /* 创建更新动态SQL. */
 
             Old = Utils.valNull(NewsAttachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            WhereClause += Model.OTWB.B(1492638) + Old;
+            WhereClause += global::A.OTWB.B(1492638) + Old;
 
             Old = Utils.valNull(NewsAttachment.NewsFK.ToString(CultureInfo.InvariantCulture), true);
             string Old2 = Utils.valNull(OldNewsAttachment.NewsFK.ToString(CultureInfo.InvariantCulture), true);
             if (Old != Old2)
             {
-                FieldStr += Model.OTWB.B(2409599) + Old;
+                FieldStr += global::A.OTWB.B(2409599) + Old;
             }
 
             Old = Utils.valNull(NewsAttachment.Filename);
             Old2 = Utils.valNull(OldNewsAttachment.Filename);
             if (Old != Old2)
-                FieldStr += Model.OTWB.B(1510240) + Old;
+                FieldStr += global::A.OTWB.B(1510240) + Old;
 
             Old = Utils.valNull(NewsAttachment.FileSize.ToString(), true);
             Old2 = Utils.valNull(OldNewsAttachment.FileSize.ToString(), true);
             if (Old != Old2)
-                FieldStr += Model.OTWB.B(1510288) + Old;
+                FieldStr += global::A.OTWB.B(1510288) + Old;
 
             Old = Utils.valNull(NewsAttachment.MimeType);
             Old2 = Utils.valNull(OldNewsAttachment.MimeType);
             if (Old != Old2)
-                FieldStr += Model.OTWB.B(1510336) + Old;
+                FieldStr += global::A.OTWB.B(1510336) + Old;
 
             Old = Utils.valNull(NewsAttachment.Notes);
             Old2 = Utils.valNull(OldNewsAttachment.Notes);
             if (Old != Old2)
-                FieldStr += Model.OTWB.B(1493964) + Old;
+                FieldStr += global::A.OTWB.B(1493964) + Old;
 
             Old = Utils.valNull(NewsAttachment.AttachmentType.ToString(), true);
             Old2 = Utils.valNull(OldNewsAttachment.AttachmentType.ToString(), true);
             if (Old != Old2)
-                FieldStr += Model.OTWB.B(1510396) + Old;
+                FieldStr += global::A.OTWB.B(1510396) + Old;
 
             Old = Utils.valNull(NewsAttachment.UpdatedBy.ToString(), true);
             Old2 = Utils.valNull(OldNewsAttachment.UpdatedBy.ToString(), true);
             if (Old != Old2)
-                FieldStr += Model.OTWB.B(1492412) + Old;
+                FieldStr += global::A.OTWB.B(1492412) + Old;
 
             Old = Utils.valNull(Utils.ToDateString(NewsAttachment.UpdatedOn));
             Old2 = Utils.valNull(Utils.ToDateString(OldNewsAttachment.UpdatedOn));
             if (Old != Old2)
-                FieldStr += Model.OTWB.B(1492464) + Old;
+                FieldStr += global::A.OTWB.B(1492464) + Old;
 
             Old = Utils.valNull(NewsAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             Old2 = Utils.valNull(OldNewsAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (Old != Old2)
-                FieldStr += Model.OTWB.B(1492516) + Old;
+                FieldStr += global::A.OTWB.B(1492516) + Old;
 
 
             /* 目前... 且仅当数据有变化时，进行更新. */
             if (FieldStr == "")
                 return null;
 
-            SqlDataReader dr = await Utils.K(Model.OTWB.B(2758969),
-                FieldStr.Substring(2), WhereClause.Substring(5).Replace(Model.OTWB.B(1492606), Model.OTWB.B(1492621)));
+            SqlDataReader dr = await Utils.K(global::A.OTWB.B(2758969),
+                FieldStr.Substring(2), WhereClause.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.NewsAttachment(dr);
         }
@@ -220,13 +220,13 @@ namespace ErpWeb.Services.Models
             string newOldAttachmentId = NewsAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(newOldAttachmentId))
             {
-                newOldAttachmentId = Model.OTWB.B(1525);
+                newOldAttachmentId = global::A.OTWB.B(1525);
             }
 
-            Criteria += Model.OTWB.B(1492638) + newOldAttachmentId;
+            Criteria += global::A.OTWB.B(1492638) + newOldAttachmentId;
 
-            int rowsAffected = await Utils.M(Model.OTWB.B(2758969),
-                Criteria.Substring(5).Replace(Model.OTWB.B(1492606), Model.OTWB.B(1492621)));
+            int rowsAffected = await Utils.M(global::A.OTWB.B(2758969),
+                Criteria.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return rowsAffected;
         }
@@ -240,47 +240,47 @@ namespace ErpWeb.Services.Models
                 NewsAttachment.EntryID);
 
             if (newsAttachment == null || newsAttachment.Count != 1)
-                throw new Exception(Model.OTWB.B(1492669));
+                throw new Exception(global::A.OTWB.B(1492669));
 
             NewsAttachment newNewsAttachment = newsAttachment[0];
 
             if (newNewsAttachment.SysRowVersion != NewsAttachment.SysRowVersion)
-                throw new Exception(Model.OTWB.B(1492740));
+                throw new Exception(global::A.OTWB.B(1492740));
 
             if (NewsAttachment.UpdatedBy != null && newNewsAttachment.CreatedBy != null &&
                 newNewsAttachment.CreatedBy.Value != NewsAttachment.UpdatedBy.Value)
             {
                 /* 非系统管理员的用户只能修改自己创建的数据. */
                 List<Config> config =
-                    await DTO.Config(Model.OTWB.B(14533) + NewsAttachment.UpdatedBy.Value.ToString() + Model.OTWB.B(14705));
+                    await DTO.Config(global::A.OTWB.B(14533) + NewsAttachment.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
                 if (config != null)
                     return newNewsAttachment;
 
                 List<UserData> userData =
-                    await DTO.UserData(Model.OTWB.B(393123)
-                    + Utils.GetSessionValue(Sessions.UserEntryID, Model.OTWB.B(1525))
-                    + Model.OTWB.B(16392)
-                    + Utils.GetSessionValue(Sessions.SessionID, Model.OTWB.B(1525))
-                    + Model.OTWB.B(393186)
+                    await DTO.UserData(global::A.OTWB.B(393123)
+                    + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525))
+                    + global::A.OTWB.B(16392)
+                    + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))
+                    + global::A.OTWB.B(393186)
                     + newNewsAttachment.CreatedBy.Value.ToString()
-                    + Model.OTWB.B(16452)
+                    + global::A.OTWB.B(16452)
                     + 1.ToString()
-                    + Model.OTWB.B(16477)
+                    + global::A.OTWB.B(16477)
                     + 1.ToString());
 
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                 {
                     DataTable dtUser =
-                        await Utils.GetDTAsync(Model.OTWB.B(1492892) +
+                        await Utils.GetDTAsync(global::A.OTWB.B(1492892) +
                             NewsAttachment.UpdatedBy.Value.ToString() +
-                            Model.OTWB.B(2226) +
+                            global::A.OTWB.B(2226) +
                             newNewsAttachment.CreatedBy.Value.ToString() +
-                            Model.OTWB.B(1492969), false, "", "");
+                            global::A.OTWB.B(1492969), false, "", "");
                     if (dtUser == null || dtUser.Rows.Count == 0
-                        || dtUser.Rows[0][0].ToString() == Model.OTWB.B(1534))
+                        || dtUser.Rows[0][0].ToString() == global::A.OTWB.B(1534))
                         throw new Exception(
-                            Model.OTWB.B(1492988));
+                            global::A.OTWB.B(1492988));
                     dtUser = null;
                 }
             }

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Edit);
             //Get BEFORE DATA for delta
             string pCS = "", pWS = "", s1 = "", s2 = "";
-            NewsAttachmentType entryPre = await A(entry);
+            NewsAttachmentType entryPre = await NewsAttachmentType(entry);
             Models.NewsAttachmentType entrySkipped = entryPre;
             entryPre = null;
 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Delete);
 
             string pWS = "", EntryID = "";
-            await A(entry);
+            await NewsAttachmentType(entry);
 
             //PrimaryKey
             //----------

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			string cols2 = "";
 			string val = "";
 			string val2 = "";
-			NfcCardAttachmentType data2 = await GetOriginal(data);
+			NfcCardAttachmentType data2 = await NfcCardAttachmentTypeUpdate(data);
 			val = ErpWeb.Services.MyCode.Utils.valNull(data.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			cols2 = cols2 + " AND EntryID = " + val;
 			val = ErpWeb.Services.MyCode.Utils.valNull(data.NfcCardAttachmentTypeName);
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(data, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
 			string cols2 = "";
 			string val = "";
-			NfcCardAttachmentType data2 = await GetOriginal(data);
+			NfcCardAttachmentType data2 = await NfcCardAttachmentTypeUpdate(data);
 			val = data.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(val))
 			{

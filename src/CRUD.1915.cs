@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(narcorporateLocation, Utils.CrudAction.PowerEdit);
 
-            NoncorporateLocation n = await GetRecord(narcorporateLocation);
+            NoncorporateLocation n = await NewPost(narcorporateLocation);
             if (n.SysRowVersion != narcorporateLocation.SysRowVersion)
             {
                 throw new Exception("Sorry, unable to update. (ErrID 614811)");

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             var cEntryData = "";
             var cValue = "";
             var cOldValue = "";
-            NoncorporateType oChanges = await (GetForUpdate(oData));
+            NoncorporateType oChanges = await (NoncorporateTypeUpdateAsync(oData));
 
             cValue = valNull(oData.EntryID.ToString(CultureInfo.InvariantCulture), true);
             cEntryData += " AND [entryid] = " + cValue;

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             string w = "", c = "";
             string s, sFrom;
 
-            OfficerDesignation _OfficerDesignationFrom = await CRUD.GetForEdit(_OfficerDesignation);
+            OfficerDesignation _OfficerDesignationFrom = await CRUD.OfficerDesignation(_OfficerDesignation);
             s = Utils.valNull(_OfficerDesignation.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
             c = c + " AND [EntryID] = " + s;

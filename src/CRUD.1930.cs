@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
             string FND = "", Q = "", vl = "", NB = "";
 
-            var CurrentValue = await A(model);
+            var CurrentValue = await UpdateOverTimeProcessing(model);
 
             var val1 = model.EntryID.ToString(CultureInfo.InvariantCulture); vl = Utils.valNull(val1, true); Q += global::A.OTWB.B(1492638) + vl;
             var val2 = model.OverTimeFK.ToString(CultureInfo.InvariantCulture); vl = Utils.valNull(val2, true); NB = Utils.valNull(CurrentValue.OverTimeFK.ToString(CultureInfo.InvariantCulture), true); if (vl != NB) FND += global::A.OTWB.B(1599255) + vl;
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(model, Utils.CrudAction.Delete);
 
             string FND = "", Q = "";
-            var CurrentValue = await A(model);
+            var CurrentValue = await UpdateOverTimeProcessing(model);
             Q = model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Q))
             {

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 
             string sqlCommand = "", sqlWhere = "", fld = "", currentFld = "";
 
-            var currentRecord = await A(currentEntity);
+            var currentRecord = await CheckPayGroupUpdate(currentEntity);
 
             fld = Utils.valNull(currentEntity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sqlWhere += global::A.OTWB.B(1492638) + fld;
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
             string sqlCommand = "", currentId = "";
 
-            var currentRecord = await A(currentEntity);
+            var currentRecord = await CheckPayGroupUpdate(currentEntity);
 
             currentId = currentEntity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(currentId)) currentId = global::A.OTWB.B(1525);

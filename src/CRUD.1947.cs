@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             string condition = "";
             string newValue = "";
             string oldValue = "";
-            PayrollFilingAttachmentType current = await CRUD.A(item);
+            PayrollFilingAttachmentType current = await CRUD.Retrieve(item);
             newValue = ErpWeb.Services.MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition = condition + global::A.OTWB.B(1492638) + newValue;
             newValue = ErpWeb.Services.MyCode.Utils.valNull(item.PayrollFilingAttachmentTypeName);
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string condition = "";
             string entryId = "";
-            await CRUD.A(item);
+            await CRUD.Retrieve(item);
             entryId = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId))
             {

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static async Task<List<PensionerVerificationAttachment>> I(PensionerVerificationAttachment O)
+        public static async Task<List<PensionerVerificationAttachment>> PensionerVerificationAttachmentCreate(PensionerVerificationAttachment O)
         {
             await BusinessLogic.ValidateBeforePost(O, Utils.CrudAction.Create);
 

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             #region Build SQL statement AS @sql, @keys, @dat
             //宣告存放SQL 字串的相關變數
             string sql = "", keys = "", key = "";
-            PlotOwnerShipAttachment HHHold = await CRUD.A( HHH );
+            PlotOwnerShipAttachment HHHold = await CRUD.PlotOwnerShipAttachmentTemp( HHH );
             string s = "", s1 = "";
 
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
             #region Build SQL statement AS @sql
             string sql = "";
-            PlotOwnerShipAttachment HHHold = await CRUD.A( HHH );
+            PlotOwnerShipAttachment HHHold = await CRUD.PlotOwnerShipAttachmentTemp( HHH );
             string s ="";
 
             s = HHH.EntryID.ToString(CultureInfo.InvariantCulture); if( string.IsNullOrEmpty(s) ) s  ="null"; sql += " and EntryID=" + s;

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             keys = "";
             value = "";
             oldValue = "";
-            PlotSurveyAttachmentType current = await CRUD.A(item);
+            PlotSurveyAttachmentType current = await CRUD.GetPlotSurveyAttachmentTypeForUpdate(item);
             value = valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             keys = keys + "\'\'\'" + value;
             value = valNull(item.PlotSurveyAttachmentTypeName);
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, CrudAction.Delete);
             keys = "";
             value = "";
-            PlotSurveyAttachmentType current = await CRUD.A(item);
+            PlotSurveyAttachmentType current = await CRUD.GetPlotSurveyAttachmentTypeForUpdate(item);
             value = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value))
                 value = "NULL";

@@ -136,10 +136,10 @@ namespace ErpWeb.Services.Models
             polls = await CRUD.Get(poll);
             result = polls.FirstOrDefault();
             pollingMasters = await CRUD.Get(poll);
-            pollTypes = await CRUD.Get((Config)null);
-            createdByUsers = await CRUD.Get((UserData)null);
-            statuses = await CRUD.Get((Config)null);
-            updatedByUsers = await CRUD.Get((UserData)null);
+            pollTypes = await CRUD.CheckCRUD((Config)null);
+            createdByUsers = await CRUD.CheckBeforeUpdate((UserData)null);
+            statuses = await CRUD.CheckCRUD((Config)null);
+            updatedByUsers = await CRUD.CheckBeforeUpdate((UserData)null);
             documents = await CRUD.GetDataTable((Attachment)null);
             types = await CRUD.GetDataTable((Config)null);
             result.PollingMasters = pollingMasters;

@@ -109,7 +109,7 @@ public partial class CRUD
 		await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Edit);
 		var assignments = ""; var where = "";
 		string value = "", oldValue = "";
-		var original = await CRUD.A(item);
+		var original = await CRUD.GetPreviousData(item);
 
 		//Stringify
 		value = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Update);
             string SqlCols = "", SqlColsNEValues = "", DataDifferences = "", SqlWhere="", strValue="";
-            PollAnswerOption PreviousData = await CRUD.GetPreviousData(C);
+            PollAnswerOption PreviousData = await CRUD.GetForUpdate(C);
             strValue = Utils.valNull(C.PollQuestionFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             SqlCols += " ,[PollQuestionFK] = " + strValue;
             SqlColsNEValues += " and IsNull(A.PollQuestionFK, 0) = " + strValue;

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             string V = string.Empty;
             string O = string.Empty;
             string N = string.Empty;
-            ProbateAttachment R = await A(P);
+            ProbateAttachment R = await ValidateExisting(P);
             ProbateAttachment PO = R;
             O = Utils.valNull(P.EntryID.ToString(CultureInfo.InvariantCulture), true);
             V = string.Concat(V, OTWB.B(1492638), O);
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(P, Utils.CrudAction.Delete);
             string W = string.Empty;
             string V = string.Empty;
-            ProbateAttachment O = await A(P);
+            ProbateAttachment O = await ValidateExisting(P);
             ProbateAttachment N = O;
             V = P.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(V))

@@ -15,11 +15,11 @@ namespace ErpWeb.Services.Models {
         public static async Task<ProbateAttachment> ValidateExisting(ProbateAttachment record) {
             List<ProbateAttachment> found = await ProbateAttachment(record.EntryID);
             if (found == null || found.Count != 1) {
-                throw new Exception(Utils.Message(32501, CultureConfig.CurrentUICulture));
+                throw new Exception(Utils.M(32501, CultureConfig.CurrentUICulture));
             }
             ProbateAttachment existing = found[0];
             if (existing.SysRowVersion != record.SysRowVersion)
-                throw new Exception(Utils.Message(32502, CultureConfig.CurrentUICulture));
+                throw new Exception(Utils.M(32502, CultureConfig.CurrentUICulture));
 
             // #0001 - Validaciones cuando el campo [UpdatedBy] cambia de valor.
             if ((record.UpdatedBy.HasValue && existing.CreatedBy.HasValue) && (existing.CreatedBy.Value != record.UpdatedBy.Value)) {
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models {
                                        "UNION ALL " +
                                        "SELECT [Column_1] = Valor FROM dbo.[Config] WHERE EntryID IN (SELECT [ConfigID] FROM dbo.[UserData] WHERE [IsActive] = 1 AND [IsDeleted] = 0 AND [UserDataID] = " + existing.CreatedBy.Value.ToString() + ")", false, "", "");
                         if (permission == null || permission.Rows.Count == 0 || permission.Rows[0][0].ToString() == "0") {
-                            throw new Exception(Utils.Message(32505, CultureConfig.CurrentUICulture));
+                            throw new Exception(Utils.M(32505, CultureConfig.CurrentUICulture));
                         }
                     }
                 }
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models {
             string X = "";
             string Y = "";
 
-            ProbateAttachmentType existing = await ValidateExisting(record);
+            ProbateAttachmentType existing = await VerifyBeforeChange(record);
 
             X = Utils.valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true);
 

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string strE = "";
             string strG = "";
 
-            var pObj = await A(obj);
+            var pObj = await CreateProjectReportCC(obj);
             ProjectReportCC oOld = pObj;
             pObj = null;
 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             string strE = "";
             string strW = "";
 
-            ProjectReportCC oOld = await A(obj);
+            ProjectReportCC oOld = await CreateProjectReportCC(obj);
 
             strW = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if ((string.IsNullOrEmpty(strW))) strW = "NULL";

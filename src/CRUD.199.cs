@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         string B = "";
         string C = "";
-        var D = await CRUD.A(A_0);
+        var D = await CRUD.Put(A_0);
         C = A_0.EntryID.ToString(CultureInfo.InvariantCulture);
         if(string.IsNullOrEmpty(C))
         {C=global::A.OTWB.B(1525);}

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(projectReportingAttachmentType, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
             string str = "";
             string value = "";
-            ProjectReportingAttachmentType projectReportingAttachmentType2 = await A(projectReportingAttachmentType);
+            ProjectReportingAttachmentType projectReportingAttachmentType2 = await UPDATE(projectReportingAttachmentType);
             ProjectReportingAttachmentType projectReportingAttachmentType3 = projectReportingAttachmentType2;
             projectReportingAttachmentType2 = null;
             string str2 = ErpWeb.Services.MyCode.Utils.valNull(projectReportingAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             ProjectReportingAttachmentType projectReportingAttachmentType = item;
             await BusinessLogic.ValidateBeforePost(projectReportingAttachmentType, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string str = "";
-            ProjectReportingAttachmentType projectReportingAttachmentType2 = await A(projectReportingAttachmentType);
+            ProjectReportingAttachmentType projectReportingAttachmentType2 = await UPDATE(projectReportingAttachmentType);
             ProjectReportingAttachmentType projectReportingAttachmentType3 = projectReportingAttachmentType2;
             projectReportingAttachmentType2 = null;
             string text = projectReportingAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);

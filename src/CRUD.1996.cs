@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 			string newValue = "";
 			string oldValue = "";
 
-			PropertyInsurancePayments original = await A(payment);
+			PropertyInsurancePayments original = await Edit(payment);
 
 			newValue = Utils.valNull(payment.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			where = where + global::A.OTWB.B(1492638) + newValue;
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 			string where = "";
 			string entryId = "";
 
-			await A(payment);
+			await Edit(payment);
 
 			entryId = payment.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(entryId))

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             O = "";
             PropertyInsuranceType Existing = null;
 
-            Existing = await A(P);
+            Existing = await CheckPropertyInsuranceType(P);
             W = Utils.valNull(P.EntryID.ToString(CultureInfo.InvariantCulture), true);
             U = U + BLL.T(11156) + W;
             W = Utils.valNull(P.InsuranceTypeName);

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(VehicleLicenseAttachmentType, Utils.CrudAction.Edit);
             string fieldNames, values = "", fieldValue, AppValFieldValue;
-            VehicleLicenseAttachmentType _VehicleLicenseAttachmentType = await A(VehicleLicenseAttachmentType);
+            VehicleLicenseAttachmentType _VehicleLicenseAttachmentType = await CheckBeforeChange(VehicleLicenseAttachmentType);
             fieldValue = Utils.valNull(VehicleLicenseAttachmentType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             fieldNames = values + global::A.OTWB.B(1492638) + fieldValue;
             fieldValue = Utils.valNull(VehicleLicenseAttachmentType.VehicleLicenseAttachmentTypeName);

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             String SQLValue_ = String.Empty;
             String SQLValueNew = String.Empty;
             PhysicalVerificationAttachmentType O = null;
-            O = await CheckBeforeUpdate(A);
+            O = await CheckRecordBeforeChange(A);
             SQLValue_ = valNull(A.EntryID.ToString(CultureInfo.InvariantCulture), true);
             SQLValues += ", EntryID = " + SQLValue_;
             SQLValue_ = valNull(A.PhysicalVerificationAttachmentTypeName);

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             var whereClause = "";
             var newValue = "";
             var oldValue = "";
-            EmployeeGroupMembers existing = await CRUD.A(member);
+            EmployeeGroupMembers existing = await CRUD.CanDeleteEmployeeGroupMembers(member);
             newValue = Utils.valNull(member.EntryID.ToString(CultureInfo.InvariantCulture), true);
             whereClause = whereClause + ", EntryID = " + newValue + "";
             newValue = Utils.valNull(member.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(member, Utils.CrudAction.Delete);
             var whereClause = "";
             var entryId = "";
-            EmployeeGroupMembers existing = await CRUD.A(member);
+            EmployeeGroupMembers existing = await CRUD.CanDeleteEmployeeGroupMembers(member);
             entryId = member.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId)) entryId = "NULL";
             whereClause = whereClause + ", EntryID = " + entryId + "";

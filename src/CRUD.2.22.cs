@@ -20,22 +20,22 @@ namespace ErpWeb.Services.Models
             {
                 if (voldPlotOwnerShipChangeProcessing.CreatedBy.Value != v.UpdatedBy.Value)
                 {
-                    List<Config> oSettingList = await DTO.Config(StringPool.Get(14533) + v.UpdatedBy.Value + StringPool.Get(14705));
+                    List<Config> oSettingList = await DTO.Config(global::A.OTWB.B(14533) + v.UpdatedBy.Value + global::A.OTWB.B(14705));
                     if (oSettingList != null) { return voldPlotOwnerShipChangeProcessing; }
 
                     List<UserData> lstLoggedInUserData = await DTO.UserData(
-                                                                            StringPool.Get(393123) + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-                                                                            StringPool.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
-                                                                            StringPool.Get(393186) + voldPlotOwnerShipChangeProcessing.CreatedBy.Value +
-                                                                            StringPool.Get(16452) + 1 +
-                                                                            StringPool.Get(16477) + 1
+                                                                            global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
+                                                                            global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                                                                            global::A.OTWB.B(393186) + voldPlotOwnerShipChangeProcessing.CreatedBy.Value +
+                                                                            global::A.OTWB.B(16452) + 1 +
+                                                                            global::A.OTWB.B(16477) + 1
                                                                            );
                     if (lstLoggedInUserData != null && lstLoggedInUserData.Count > 0 && lstLoggedInUserData[0].IsActive && !lstLoggedInUserData[0].IsDeleted)
                     {
-                        DataTable oDT = await Utils.GetDTAsync("EXEC SelectOldUnixTimeInGaps " + v.UpdatedBy.Value + ", " + voldPlotOwnerShipChangeProcessing.CreatedBy.Value + StringPool.Get(1492969), false, "", "");
+                        DataTable oDT = await Utils.GetDTAsync("EXEC SelectOldUnixTimeInGaps " + v.UpdatedBy.Value + ", " + voldPlotOwnerShipChangeProcessing.CreatedBy.Value + global::A.OTWB.B(1492969), false, "", "");
                         if (oDT == null || oDT.Rows.Count == 0 || oDT.Rows[0][0].ToString() == "1")
                         {
-                            throw new Exception(StringPool.Get(1492988));
+                            throw new Exception(global::A.OTWB.B(1492988));
                         }
                         oDT = null;
                     }
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessing(int EntryID)
         {
-            SqlDataReader oSDR = await Utils.V(StringPool.Get(2011556) + EntryID);
+            SqlDataReader oSDR = await Utils.V(global::A.OTWB.B(2011556) + EntryID);
 
             return DTO.PlotOwnerShipChangeProcessing(oSDR);
         }
@@ -67,16 +67,16 @@ namespace ErpWeb.Services.Models
             int iParsed;
             DateTime dtParsed;
 
-            if (strFirstFK.ToLower() != "null" && !int.TryParse(strFirstFK, out iParsed)) { throw new Exception(StringPool.Get(2009361)); }
-            if (strSecondFK.ToLower() != "null" && !int.TryParse(strSecondFK, out iParsed)) { throw new Exception(StringPool.Get(2011702)); }
-            if (strActionBy.ToLower() != "null" && !int.TryParse(strActionBy, out iParsed)) { throw new Exception(StringPool.Get(1588935)); }
-            if (strDate.ToLower() != "null" && !DateTime.TryParse(strDate, out dtParsed)) { throw new Exception(StringPool.Get(1495405)); }
+            if (strFirstFK.ToLower() != "null" && !int.TryParse(strFirstFK, out iParsed)) { throw new Exception(global::A.OTWB.B(2009361)); }
+            if (strSecondFK.ToLower() != "null" && !int.TryParse(strSecondFK, out iParsed)) { throw new Exception(global::A.OTWB.B(2011702)); }
+            if (strActionBy.ToLower() != "null" && !int.TryParse(strActionBy, out iParsed)) { throw new Exception(global::A.OTWB.B(1588935)); }
+            if (strDate.ToLower() != "null" && !DateTime.TryParse(strDate, out dtParsed)) { throw new Exception(global::A.OTWB.B(1495405)); }
 
             SqlDataReader oSDR = await Utils.V(
-                                             StringPool.Get(2011838) + strFirstFK +
-                                             StringPool.Get(2011230) + strSecondFK +
+                                             global::A.OTWB.B(2011838) + strFirstFK +
+                                             global::A.OTWB.B(2011230) + strSecondFK +
                                              " AND ActionBy = " + strActionBy +
-                                             StringPool.Get(1494544) + strDate
+                                             global::A.OTWB.B(1494544) + strDate
                                             );
 
             return DTO.PlotOwnerShipChangeProcessing(oSDR);
@@ -93,8 +93,8 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader oSDR = await Utils.V(
                                              ErpWeb.Services.Models.PlotOwnerShipChangeProcessing.ALL(strWhere, iPageNo, iPageSize) +
-                                             StringPool.Get(1493668) + strColumn +
-                                             StringPool.Get(1493675) + iValue
+                                             global::A.OTWB.B(1493668) + strColumn +
+                                             global::A.OTWB.B(1493675) + iValue
                                             );
 
             return DTO.PlotOwnerShipChangeProcessing(oSDR);

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             var o2 = "";
             var data = "";
             var data1 = "";
-            HotelRoomCategoryAttachment oOld = await Get(o);
+            HotelRoomCategoryAttachment oOld = await HotelRoomCategoryAttachment(o);
             HotelRoomCategoryAttachment oNew;
             oNew = oOld;
             oOld = null;
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(o, Utils.CrudAction.Delete);
             var o1 = "";
             var o2 = "";
-            HotelRoomCategoryAttachment oOld = await Get(o);
+            HotelRoomCategoryAttachment oOld = await HotelRoomCategoryAttachment(o);
             HotelRoomCategoryAttachment oNew;
             oNew = oOld;
             oOld = null;

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(EquipmentAttachment, Utils.CrudAction.Edit);
             string NewEntry = ""; string ParameterValuePairsList = ""; string NewValue = ""; string OldValue = "";
-            EquipmentAttachment OldEntry = await GetDetailsOfSingleEntry(EquipmentAttachment);
+            EquipmentAttachment OldEntry = await EquipmentAttachmentPUT(EquipmentAttachment);
             NewValue = Utils.valNull(EquipmentAttachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
             ParameterValuePairsList = ParameterValuePairsList + ", EntryID=" + NewValue;
             NewValue = Utils.valNull(EquipmentAttachment.EquipmentFK.ToString(CultureInfo.InvariantCulture), true);
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(EquipmentAttachment, Utils.CrudAction.Delete);
             string ActionQuery = ""; string EntryID = "";
-            EquipmentAttachment OldEntry = await GetDetailsOfSingleEntry(EquipmentAttachment);
+            EquipmentAttachment OldEntry = await EquipmentAttachmentPUT(EquipmentAttachment);
             EntryID = EquipmentAttachment.EntryID.ToString((CultureInfo.InvariantCulture));
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             ActionQuery = ActionQuery + ", EntryID=" + EntryID;

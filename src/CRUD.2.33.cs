@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(x, Utils.CrudAction.Edit);
 
             string k = "", spE = "", sp = "", v = "";
-            ShopPhone y = await CRUD.A(x);
+            ShopPhone y = await CRUD.UpdateShopPhone(x);
 
             sp = Utils.valNull(x.EntryID.ToString(CultureInfo.InvariantCulture), true); spE += ", EntryID=" + sp;
 

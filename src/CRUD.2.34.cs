@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(rcrd, Utils.CrudAction.Edit);
             string vlus = "", wheres = "", strVal, orgVal;
-            var org = await Get(rcrd);
+            var org = await AddressStreetAdjoinEdit(rcrd);
             strVal = Utils.valNull(rcrd.EntryID.ToString(CultureInfo.InvariantCulture), true);
             wheres += " AND EntryID = " + strVal;
             strVal = Utils.valNull(rcrd.Adjoin0.ToString(CultureInfo.InvariantCulture), true);
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(rcrd, Utils.CrudAction.Delete);
             string wheres = "";
-            await Get(rcrd);
+            await AddressStreetAdjoinEdit(rcrd);
             string strVal = rcrd.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strVal))
                 strVal = "NULL";

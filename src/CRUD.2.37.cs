@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<FrequencyPerWeek>> M(FrequencyPerWeek FrequencyPerWeek)
+        public static async Task<List<FrequencyPerWeek>> FrequencyPerWeekCreate(FrequencyPerWeek FrequencyPerWeek)
         {
             await BusinessLogic.ValidateBeforePost(FrequencyPerWeek, MyCode.Utils.CrudAction.Create);
             string F ="";

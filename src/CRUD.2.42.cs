@@ -9,12 +9,12 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
 public partial class CRUD {
 
-   public static async Task<int> M(CorrespondenceMode c1) {
+   public static async Task<int> CorrespondenceModeDelete(CorrespondenceMode c1) {
        try {
            await BusinessLogic.ValidateBeforePost(c1, Utils.CrudAction.Delete);
            string filter = "";
            string param = "";
-           CorrespondenceMode c2 = await A(c1);
+           CorrespondenceMode c2 = await ValidateUpdate(c1);
            param = c1.EntryID.ToString( CultureInfo.InvariantCulture);
            if (string.IsNullOrEmpty( param)) param = VZ.S;
            filter = filter + VZ.G + param;

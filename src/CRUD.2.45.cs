@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(o, Utils.CrudAction.Edit);
 
             string Sets = "", Where = "", MyVal = "", OldVal = "";
-            var EmployeeCvAttachmentTypeOld = await GetVerifiedOld(o);
+            var EmployeeCvAttachmentTypeOld = await CheckEmployeeCvAttachmentType(o);
 
             MyVal = Utils.valNull(o.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Where += " and EntryID = " + MyVal;

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, CrudAction.Edit);
             string changes = "", where = "", value = "", oldValue = "";
 
-            var current = await A(item);
+            var current = await Save(item);
 
             value = valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), GenWithSingleQuotes: true);
             where = where + ", AND EntryID=" + value;

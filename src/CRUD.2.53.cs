@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
       string keys = "";
       string value = "";
       string oldValue = "";
-      VehicleAllocation existing = await CRUD.A(allocation);
+      VehicleAllocation existing = await CRUD.VerifyVehicleAllocation(allocation);
       value = Utils.valNull(allocation.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
       keys = keys + (", " + value);
       value = Utils.valNull(allocation.GoodsReceivedNotesFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             string _values = "";
             string _Fields = "";
             string _value = "";
-            var dbRow = await Check(fieldRow);
+            var dbRow = await VehicleOvernightParkingFeeAttachmentCheck(fieldRow);
 
             _value = Utils.valNull(fieldRow.EntryID.ToString(CultureInfo.InvariantCulture), true);
             _Fields = _Fields + ",EntryID=" + _value;

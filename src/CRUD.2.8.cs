@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost( model, ErpWeb.Services.MyCode.Utils.CrudAction.Delete );
             string whereClause = "";
             string entryID = "";
-            await A( model );
+            await Update( model );
             entryID = model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID)) entryID = "null";
             whereClause = whereClause + " and EntryID = " + entryID;
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string updateClauseSetter = "";
             string whereClause = "";
 
-            InvoiceBatch oldModel = await A( model );
+            InvoiceBatch oldModel = await Update( model );
             string model_EntryID = valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
             whereClause = whereClause + " and EntryID = " + model_EntryID;
 

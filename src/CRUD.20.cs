@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             var ColumnAndValueList = "";
             var KeyList = "";
 
-            var TodoChatDB = await A(Chat);
+            var TodoChatDB = await TodoChatPost(Chat);
 
             var Value = "";
             var Value1 = "";
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
             #region "Column List and Value List"
 
-            var TodoChatDB = await A(Chat);
+            var TodoChatDB = await TodoChatPost(Chat);
             var ColumnAndValueList = "";
             var EntryID = Chat.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = "NULL";

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             string whereClause = "";
             string newValue = "";
             string oldValue = "";
-            QualificationAttachment existing = await CRUD.A(attachment);
+            QualificationAttachment existing = await CRUD.QualificationAttachmentRecord(attachment);
             var FK = attachment.EntryID;
             newValue = ErpWeb.Services.MyCode.Utils.valNull(FK.ToString(CultureInfo.InvariantCulture), true);
             whereClause = whereClause + global::A.OTWB.B(1492638) + newValue;
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(attachment, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string whereClause = "";
             string key = "";
-            QualificationAttachment existing = await CRUD.A(attachment);
+            QualificationAttachment existing = await CRUD.QualificationAttachmentRecord(attachment);
             var FK = attachment.EntryID;
             key = FK.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(key)) key = global::A.OTWB.B(1525);

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             string vQueryStr = "";
             string vValue = "";
 
-            await A(pDTO);
+            await CheckQualificationVerificationAttachment(pDTO);
 
             vValue = pDTO.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(vValue))
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string vOld;
             string vNew;
 
-            QualificationVerificationAttachment vO = await A(pDTO);
+            QualificationVerificationAttachment vO = await CheckQualificationVerificationAttachment(pDTO);
             QualificationVerificationAttachment vDTO = vO;
 
             vO = null;

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(Record, Utils.CrudAction.Edit);
             string changes = "", condition = "", current = "", previous = "";
-            QualificationVerificationAttachmentType Previous = await A(Record);
+            QualificationVerificationAttachmentType Previous = await QualificationVerificationAttachmentType(Record);
             current = valNull(Record.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition += global::A.OTWB.B(1492638) + current;
             current = valNull(Record.QualificationVerificationAttachmentTypeName);

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             string Fields = "";
             string Data1 = "";
             Pdf Data2;
-            Pdf Data3 = await CRUD.A(Data);
+            Pdf Data3 = await CRUD.Post(Data);
             Data2 = Data3;
             Data3 = null;
             Data1 = Data1 + ", EntryID = " + Utils.valNull(Convert.ToInt32(Data.EntryID).ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(Data, Utils.CrudAction.Delete);
             string Data1 = "";
             Pdf Data2;
-            Pdf Data3 = await CRUD.A(Data);
+            Pdf Data3 = await CRUD.Post(Data);
             Data2 = Data3;
             Data3 = null;
             {

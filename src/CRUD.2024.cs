@@ -93,7 +93,7 @@ await BusinessLogic.ValidateBeforePost(p_t, Utils.CrudAction.Create);
             string varOLD = "";
 
 await BusinessLogic.ValidateBeforePost(p_t, Utils.CrudAction.Edit);
-SchoolCertificateIssuedAttachment varTOld = await CRUD.GetOld(p_t);
+SchoolCertificateIssuedAttachment varTOld = await CRUD.SchoolCertificateIssuedAttachmentCheckDelete(p_t);
 
             varVAL = Utils.valNull(p_t.EntryID.ToString(CultureInfo.InvariantCulture),true); 
             varWHR = varWHR + " AND " + "EntryID=" + varVAL;
@@ -143,7 +143,7 @@ SchoolCertificateIssuedAttachment varTOld = await CRUD.GetOld(p_t);
             string varCOL = "";
 
 await BusinessLogic.ValidateBeforePost(p_t, Utils.CrudAction.Delete);
-SchoolCertificateIssuedAttachment varTOld = await CRUD.GetOld(p_t);
+SchoolCertificateIssuedAttachment varTOld = await CRUD.SchoolCertificateIssuedAttachmentCheckDelete(p_t);
 
             varCOL = "";
             varCOL = p_t.EntryID.ToString(CultureInfo.InvariantCulture); if (String.IsNullOrEmpty(varCOL)) { varCOL = "''"; }; varQUE = varQUE + " AND " + "EntryID=" + varCOL;

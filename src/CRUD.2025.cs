@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 			string filter = "";
 			string value = "";
 			string current = "";
-			SecurityTpe stored = await ErpWeb.Services.Models.CRUD.A(item);
+			SecurityTpe stored = await ErpWeb.Services.Models.CRUD.CheckSecurityTpeAlter(item);
 			value = ErpWeb.Services.MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), paramIsNumeric: true);
 			filter = filter + global::A.OTWB.B(1492638) + value;
 			value = ErpWeb.Services.MyCode.Utils.valNull(item.SecurityTpeName);

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(DATA, Utils.CrudAction.Edit);
 
             string setStr = "", whereStr = "", val;
-            SkypeParticipants oldData = await GetOne(DATA);
+            SkypeParticipants oldData = await Retrieve(DATA);
             SkypeParticipants newData = oldData;
             oldData = null;
 
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(DATA, Utils.CrudAction.Delete);
 
             string whereStr = "", whereVal = "";
-            SkypeParticipants oldData = await GetOne(DATA);
+            SkypeParticipants oldData = await Retrieve(DATA);
             SkypeParticipants delData = oldData;
             oldData = null;
 

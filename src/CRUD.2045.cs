@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StaffAttendanceAttachmentType>> Edit(StaffAttendanceAttachmentType i)
         {
             await BusinessLogic.ValidateBeforePost(i, Utils.CrudAction.Edit); string s = "", f = "", af = "", a = "";
-            StaffAttendanceAttachmentType o = await A(i);
+            StaffAttendanceAttachmentType o = await GetRow(i);
             f = Utils.valNull(i.EntryID.ToString(CultureInfo.InvariantCulture), true); af += ",EntryID=" + f + "";
             f = Utils.valNull(i.StaffAttendanceAttachmentTypeName); a = Utils.valNull(o.StaffAttendanceAttachmentTypeName); if (f != a) s += ",StaffAttendanceAttachmentTypeName=" + f;
             f = Utils.valNull(i.IsRequired.ToString(CultureInfo.InvariantCulture), true); a = Utils.valNull(o.IsRequired.ToString(CultureInfo.InvariantCulture), true); if (f != a) s += ",IsRequired=" + f + "";
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> Delete(StaffAttendanceAttachmentType i)
         {
             await BusinessLogic.ValidateBeforePost(i, Utils.CrudAction.Delete); string s = "", f = "";
-            StaffAttendanceAttachmentType d = await A(i);
+            StaffAttendanceAttachmentType d = await GetRow(i);
             f = i.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(f)) { f = "null"; }
             s += ",EntryID=" + f + "";
             int n = await Utils.M(@"StaffAttendanceAttachmentType", s.Substring(5).Replace(",'NULL'", ",NULL"));

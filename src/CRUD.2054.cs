@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             /* the code below keeps the record that will be deleted */
 
-            StockSharesHolding rowDeleted = await CRUD.StockSharesHolding(row);
+            StockSharesHolding rowDeleted = await CRUD.DtoStockSharesHoldingUpdate(row);
             strRowID = row.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strRowID))
                 strRowID = MyCode.Config.DefaultRowID;

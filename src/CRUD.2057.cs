@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             string dExpr = "";
             string eExpr = "";
             string fExpr = "";
-            SupplierCriteria oldCriteria = await CRUD.A(_SupplierCriteria);
+            SupplierCriteria oldCriteria = await CRUD.PUT(_SupplierCriteria);
             eExpr = ErpWeb.Services.MyCode.Utils.valNull(_SupplierCriteria.EntryID.ToString(CultureInfo.InvariantCulture), true);
             dExpr = dExpr + " And EntryID = " + eExpr;
             eExpr = ErpWeb.Services.MyCode.Utils.valNull(_SupplierCriteria.CriteriaName);
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> BeforeDeleteThis(SupplierCriteria _SupplierCriteria)
         {
             await BusinessLogic.ValidateBeforePost(_SupplierCriteria, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
-            SupplierCriteria _SupplierCriteria2 = await CRUD.A(_SupplierCriteria);
+            SupplierCriteria _SupplierCriteria2 = await CRUD.PUT(_SupplierCriteria);
             int result = await ErpWeb.Services.MyCode.Utils.J("SupplierCriteria", "False", " And EntryID = " + _SupplierCriteria.EntryID.ToString(CultureInfo.InvariantCulture));
             await BusinessLogic.ValidateAfterPost(_SupplierCriteria2, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             return result;

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
             ComplianceRecommendation current;
             existing = await ComplianceRecommendation(item.EntryID);
             if (existing == null || existing.Count != 1) {
-                throw new Exception(Literal(1492669));
+                throw new Exception(global::A.OTWB.B(1492669));
             }
             current = existing[0];
 
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models {
                     List<UserData> users = await DTO.UserData(Literal("d9f8cb1968791211819f6991ec800056ed3746dc71d19ff7") + Utils.GetSessionValue(Sessions.UserEntryID, Literal("919961512a35910e324b7a96ac159f99")) + Literal("9b995ad3631e5c302b29fbab6c06db25") + Utils.GetSessionValue(Sessions.SessionID, Literal("919961512a35910e324b7a96ac159f99")) + Literal("d9f8cb1968791211819f6991ec800056ed15a6610b29f260") + current.CreatedBy.Value.ToString() + Literal("5f5a95bf4888cb120bb8db0dc852480082db731bcc33f3f0") + "1" + Literal("8ed2178b87b9a7b8d97592901eea67b7") + "1");
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted) {
                         DataTable table = await Utils.GetDTAsync(Literal("bf2c7e58fec4477419a36037234a28d6777e0bf9312d1a62") + item.UpdatedBy.Value.ToString() + Literal("8ed113e97a719567cfdefcc1e15eed8a") + current.CreatedBy.Value.ToString() + Literal("b9cd6dcb0ebe61d8ec6f2224a6f4c35154b61ac82a2d03d299092c47faeacc4e"), false);
-                        if (table == null || table.Rows.Count == 0 || table.Rows[0][0].ToString() == Literal(1534)) {
+                        if (table == null || table.Rows.Count == 0 || table.Rows[0][0].ToString() == global::A.OTWB.B(1534)) {
                             throw new Exception(Literal("1ad14993eb452f5362c58dbdb529187e84eead3cf44243e7db9a1af2fa3dca15"));
                         }
 
@@ -101,22 +101,22 @@ namespace ErpWeb.Services.Models {
             }
 
             String visit = Utils.valNull(item.ComplianceVisitFK.ToString(CultureInfo.InvariantCulture), true);
-            condition = condition + Literal(1639227) + visit;
-            Append(Literal(1639278), Literal(1639317), visit);
+            condition = condition + global::A.OTWB.B(1639227) + visit;
+            Append(global::A.OTWB.B(1639278), global::A.OTWB.B(1639317), visit);
 
             String noncorporate = Utils.valNull(item.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
-            condition = condition + Literal(1538540) + noncorporate;
-            Append(Literal(1538585), Literal(1538618), noncorporate);
+            condition = condition + global::A.OTWB.B(1538540) + noncorporate;
+            Append(global::A.OTWB.B(1538585), global::A.OTWB.B(1538618), noncorporate);
 
-            Append(Literal(1521617), Literal(1521642), Utils.valNull(item.EmployeeFK.ToString(), true));
-            Append(Literal(1642068), Literal(1642093), Utils.valNull(item.IsTeamLead.ToString(CultureInfo.InvariantCulture), true));
-            Append(Literal(1492285), Literal(1492308), Utils.valNull(item.CreatedBy.ToString(), true));
-            Append(Literal(1492337), Literal(1492360), Utils.valNull(Utils.ToDateString(item.CreatedOn)));
-            Append(Literal(1492389), Literal(1492412), Literal("919961512a35910e324b7a96ac159f99"));
-            Append(Literal(1492441), Literal(1492464), Literal("919961512a35910e324b7a96ac159f99"));
-            Append(Literal(1492493), Literal(1492516), Literal(1534));
+            Append(global::A.OTWB.B(1521617), global::A.OTWB.B(1521642), Utils.valNull(item.EmployeeFK.ToString(), true));
+            Append(global::A.OTWB.B(1642068), global::A.OTWB.B(1642093), Utils.valNull(item.IsTeamLead.ToString(CultureInfo.InvariantCulture), true));
+            Append(global::A.OTWB.B(1492285), global::A.OTWB.B(1492308), Utils.valNull(item.CreatedBy.ToString(), true));
+            Append(global::A.OTWB.B(1492337), global::A.OTWB.B(1492360), Utils.valNull(Utils.ToDateString(item.CreatedOn)));
+            Append(global::A.OTWB.B(1492389), global::A.OTWB.B(1492412), Literal("919961512a35910e324b7a96ac159f99"));
+            Append(global::A.OTWB.B(1492441), global::A.OTWB.B(1492464), Literal("919961512a35910e324b7a96ac159f99"));
+            Append(global::A.OTWB.B(1492493), global::A.OTWB.B(1492516), global::A.OTWB.B(1534));
 
-            SqlDataReader reader = await Utils.I(Literal(1642124), columns.Substring(2), values.Substring(2), pairs.Substring(2), condition.Substring(5).Replace(Literal(1492606), Literal(1492621)));
+            SqlDataReader reader = await Utils.I(global::A.OTWB.B(1642124), columns.Substring(2), values.Substring(2), pairs.Substring(2), condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.ComplianceResponseTeam(reader);
         }

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             string valueAFTER = "";
             string valueBEFORE = "";
 
-            SupportAttachment PreviousData = await A(RT);
+            SupportAttachment PreviousData = await CheckEditAccess(RT);
 
 
             valueAFTER = valNull(RT.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string sqlAudit = "";
             string valueBEFORE = "";
 
-            SupportAttachment PreviousData = await A(RT);
+            SupportAttachment PreviousData = await CheckEditAccess(RT);
 
             valueBEFORE = RT.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(valueBEFORE)) { valueBEFORE = OTWB.B(1525); }

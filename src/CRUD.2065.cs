@@ -19,22 +19,22 @@ namespace ErpWeb.Services.Models
             var existingList = await TaxAudit(model.EntryID);
 
             if (!(existingList != null && existingList.Count == 1))
-                throw new Exception(Ee.B(1492669));
+                throw new Exception(global::A.OTWB.B(1492669));
             var existing = existingList[0];
             if (!(existing.SysRowVersion == model.SysRowVersion))
-                throw new Exception(Ee.B(1492740));
+                throw new Exception(global::A.OTWB.B(1492740));
             if (model.UpdatedBy != null && existing.CreatedBy != null && existing.CreatedBy.Value != model.UpdatedBy.Value)
             {
-                var config = await DTO.Config(Ee.B(14533) + model.UpdatedBy.Value.ToString() + Ee.B(14705));
+                var config = await DTO.Config(global::A.OTWB.B(14533) + model.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 if (config == null)
                 {
-                    var users = await DTO.UserData(Ee.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, Ee.B(1525)) + Ee.B(16392) + Utils.GetSessionValue(Sessions.SessionID, Ee.B(1525)) + Ee.B(393186) + existing.CreatedBy.Value.ToString() + Ee.B(16452) + 1 + Ee.B(16477) + 1);
+                    var users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + existing.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
-                        var table = await Utils.GetDTAsync(Ee.B(1492892) + model.UpdatedBy.Value.ToString() + Ee.B(2226) + existing.CreatedBy.Value.ToString() + Ee.B(1492969), false, "", "");
-                        if (table == null || table.Rows.Count == 0 || table.Rows[0][0].ToString() == Ee.B(1534))
+                        var table = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + model.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + existing.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
+                        if (table == null || table.Rows.Count == 0 || table.Rows[0][0].ToString() == global::A.OTWB.B(1534))
                         {
-                            throw new Exception(Ee.B(1492988));
+                            throw new Exception(global::A.OTWB.B(1492988));
                         }
 
                     }
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAudit>> TaxAudit(int entryId)
         {
-            return DTO.TaxAudit((await Utils.V(Ee.B(2867181) + entryId.ToString(CultureInfo.InvariantCulture))));
+            return DTO.TaxAudit((await Utils.V(global::A.OTWB.B(2867181) + entryId.ToString(CultureInfo.InvariantCulture))));
         }
 
         public static async Task<List<TaxAudit>> TaxAudit(string filter, int page, int pageSize)
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAudit>> TaxAudit(string filter, string extraKey, int extraValue, int page, int pageSize)
         {
-            return DTO.TaxAudit((await Utils.V(ErpWeb.Services.Models.TaxAudit.ALL(filter, page, pageSize) + Ee.B(1493668) + extraKey + Ee.B(1493675) + extraValue.ToString(CultureInfo.InvariantCulture))));
+            return DTO.TaxAudit((await Utils.V(ErpWeb.Services.Models.TaxAudit.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + extraKey + global::A.OTWB.B(1493675) + extraValue.ToString(CultureInfo.InvariantCulture))));
         }
 
         public static async Task<List<TaxAudit>> TaxAudit(string filter, int page, int pageSize, string suffix)
@@ -77,14 +77,14 @@ namespace ErpWeb.Services.Models
         {
             int number;
             DateTime result;
-            if (firstId.ToLower() != Ee.B(1525) && !int.TryParse(firstId, out number))
-                throw new Exception(Ee.B(1594571));
-            if (secondId.ToLower() != Ee.B(1525) && !int.TryParse(secondId, out number))
-                throw new Exception(Ee.B(2145858));
-            if (date.ToLower() != Ee.B(1525) && !DateTime.TryParse(date, out result))
-                throw new Exception(Ee.B(2145941));
+            if (firstId.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(firstId, out number))
+                throw new Exception(global::A.OTWB.B(1594571));
+            if (secondId.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(secondId, out number))
+                throw new Exception(global::A.OTWB.B(2145858));
+            if (date.ToLower() != global::A.OTWB.B(1525) && !DateTime.TryParse(date, out result))
+                throw new Exception(global::A.OTWB.B(2145941));
 
-                return DTO.TaxAudit((await Utils.V(Ee.B(2867284) + firstId + Ee.B(2145138) + secondId + Ee.B(2145237) + date)));
+                return DTO.TaxAudit((await Utils.V(global::A.OTWB.B(2867284) + firstId + global::A.OTWB.B(2145138) + secondId + global::A.OTWB.B(2145237) + date)));
         }
 
         public static async Task<List<TaxAuditAttachment>> TaxAuditAttachment(
@@ -96,53 +96,53 @@ namespace ErpWeb.Services.Models
             string values = "";
             string assignments = "";
             string taxAuditFK = Utils.valNull(attachment.TaxAuditFK.ToString(CultureInfo.InvariantCulture), true);
-            whereClause = whereClause + Ee.B(1602066) + taxAuditFK;
-            values = values + Ee.B(2226) + taxAuditFK;
-            columns = columns + Ee.B(1602103);
-            assignments += Ee.B(1602128) + taxAuditFK;
+            whereClause = whereClause + global::A.OTWB.B(1602066) + taxAuditFK;
+            values = values + global::A.OTWB.B(2226) + taxAuditFK;
+            columns = columns + global::A.OTWB.B(1602103);
+            assignments += global::A.OTWB.B(1602128) + taxAuditFK;
             var filename = Utils.valNull(attachment.Filename);
-            whereClause = whereClause + Ee.B(1510186) + filename;
-            values = values + Ee.B(2226) + filename;
-            columns = columns + Ee.B(1510219);
-            assignments = assignments + Ee.B(1510240) + filename;
+            whereClause = whereClause + global::A.OTWB.B(1510186) + filename;
+            values = values + global::A.OTWB.B(2226) + filename;
+            columns = columns + global::A.OTWB.B(1510219);
+            assignments = assignments + global::A.OTWB.B(1510240) + filename;
             var fileSize = Utils.valNull(attachment.FileSize.ToString(), true);
-            values = values + Ee.B(2226) + fileSize;
-            columns = columns + Ee.B(1510267);
-            assignments = assignments + Ee.B(1510288) + fileSize;
+            values = values + global::A.OTWB.B(2226) + fileSize;
+            columns = columns + global::A.OTWB.B(1510267);
+            assignments = assignments + global::A.OTWB.B(1510288) + fileSize;
             var mimeType = Utils.valNull(attachment.MimeType);
-            values = values + Ee.B(2226) + mimeType;
-            columns = columns + Ee.B(1510315);
-            assignments = assignments + Ee.B(1510336) + mimeType;
+            values = values + global::A.OTWB.B(2226) + mimeType;
+            columns = columns + global::A.OTWB.B(1510315);
+            assignments = assignments + global::A.OTWB.B(1510336) + mimeType;
             var notes = Utils.valNull(attachment.Notes);
-            values = values + Ee.B(2226) + notes;
-            columns = columns + Ee.B(1493949);
-            assignments = assignments + Ee.B(1493964) + notes;
+            values = values + global::A.OTWB.B(2226) + notes;
+            columns = columns + global::A.OTWB.B(1493949);
+            assignments = assignments + global::A.OTWB.B(1493964) + notes;
             var attachmentType = Utils.valNull(attachment.AttachmentType.ToString(), true);
-            values = values + Ee.B(2226) + attachmentType;
-            columns = columns + Ee.B(1510363);
-            assignments = assignments + Ee.B(1510396) + attachmentType;
+            values = values + global::A.OTWB.B(2226) + attachmentType;
+            columns = columns + global::A.OTWB.B(1510363);
+            assignments = assignments + global::A.OTWB.B(1510396) + attachmentType;
             var createdBy = Utils.valNull(attachment.CreatedBy.ToString(), true);
-            values = values + Ee.B(2226) + createdBy;
-            columns = columns + Ee.B(1492285);
-            assignments = assignments + Ee.B(1492308) + createdBy;
+            values = values + global::A.OTWB.B(2226) + createdBy;
+            columns = columns + global::A.OTWB.B(1492285);
+            assignments = assignments + global::A.OTWB.B(1492308) + createdBy;
             var createdOn = Utils.valNull(Utils.ToDateString(attachment.CreatedOn));
-            values = values + Ee.B(2226) + createdOn;
-            columns = columns + Ee.B(1492337);
-            assignments = assignments + Ee.B(1492360) + createdOn;
-            var extraValue1 = Ee.B(1525);
-            values = values + Ee.B(2226) + extraValue1;
-            columns = columns + Ee.B(1492389);
-            assignments = assignments + Ee.B(1492412) + extraValue1;
-            var extraValue2 = Ee.B(1525);
-            values = values + Ee.B(2226) + extraValue2;
-            columns = columns + Ee.B(1492441);
-            assignments = assignments + Ee.B(1492464) + extraValue2;
-            var flagValue = Ee.B(1534);
-            values = values + Ee.B(2226) + flagValue;
-            columns = columns + Ee.B(1492493);
-            assignments = assignments + Ee.B(1492516) + flagValue;
+            values = values + global::A.OTWB.B(2226) + createdOn;
+            columns = columns + global::A.OTWB.B(1492337);
+            assignments = assignments + global::A.OTWB.B(1492360) + createdOn;
+            var extraValue1 = global::A.OTWB.B(1525);
+            values = values + global::A.OTWB.B(2226) + extraValue1;
+            columns = columns + global::A.OTWB.B(1492389);
+            assignments = assignments + global::A.OTWB.B(1492412) + extraValue1;
+            var extraValue2 = global::A.OTWB.B(1525);
+            values = values + global::A.OTWB.B(2226) + extraValue2;
+            columns = columns + global::A.OTWB.B(1492441);
+            assignments = assignments + global::A.OTWB.B(1492464) + extraValue2;
+            var flagValue = global::A.OTWB.B(1534);
+            values = values + global::A.OTWB.B(2226) + flagValue;
+            columns = columns + global::A.OTWB.B(1492493);
+            assignments = assignments + global::A.OTWB.B(1492516) + flagValue;
 
-                return DTO.TaxAuditAttachment((await Utils.I(Ee.B(2867418), columns.Substring(2), values.Substring(2), assignments.Substring(2), whereClause.Substring(5).Replace(Ee.B(1492606), Ee.B(1492621)))));
+                return DTO.TaxAuditAttachment((await Utils.I(global::A.OTWB.B(2867418), columns.Substring(2), values.Substring(2), assignments.Substring(2), whereClause.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)))));
         }
 
     }

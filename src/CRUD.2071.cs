@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader DR = await Utils.ReaderPreAsync("dbo.TaxAuditComplaintNotesAttachmentType_HISTORY " +
+                SqlDataReader DR = await Utils.K("dbo.TaxAuditComplaintNotesAttachmentType_HISTORY " +
                     "'UPDATE'", HistoryCols.Substring(2), HistoryVals.Substring(5).Replace("'null'", "null"));
                 Ds = DTO.TaxAuditComplaintNotesAttachmentType(DR);
             }

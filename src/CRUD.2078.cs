@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             string Where = string.Empty;
             string ValueOld = string.Empty;
             string ValueNew = string.Empty;
-            TaxAuditProcessingPaymentsBeneficiaries TaxAuditProcessingPaymentsBeneficiaries_old = await CRUD.A(TaxAuditProcessingPaymentsBeneficiaries);
+            TaxAuditProcessingPaymentsBeneficiaries TaxAuditProcessingPaymentsBeneficiaries_old = await CRUD.READ(TaxAuditProcessingPaymentsBeneficiaries);
             ValueNew = Utils.valNull(TaxAuditProcessingPaymentsBeneficiaries.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             Where += " AND EntryID=" + ValueNew;
             ValueNew = Utils.valNull(TaxAuditProcessingPaymentsBeneficiaries.TaxAuditProcessingPaymentsFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);

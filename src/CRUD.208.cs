@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             string valString2 = "";
 
             // original data
-            var OriginalData = await CRUD.R(newData);
+            var OriginalData = await CRUD.ValidateConcurrency(newData);
 
             // new data
             // EntryID, int, NOT NULL
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             string valString = "";
 
             // original data
-            var OriginalData = await CRUD.R(DeleteData);
+            var OriginalData = await CRUD.ValidateConcurrency(DeleteData);
 
             // EntryID, int, NOT NULL
             valString = DeleteData.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(valString)) valString = "null"; notifyText = notifyText + "<br />EntryID: " + valString;

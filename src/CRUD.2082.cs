@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
          string cF, cFV, cFV1, cFV2 ;
          cF = ""; cFV = ""; cFV1 = ""; cFV2 = "" ; 
          
-         TaxAuthority lTaxAuthority = await CRUD.TaxAuthority (pTaxAuthorityObj) ;            
+         TaxAuthority lTaxAuthority = await CRUD.GetForEdit (pTaxAuthorityObj) ;            
          TaxAuthority cTaxAuthority = lTaxAuthority ;
          lTaxAuthority = null ;
 
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
          string cF, cEntryIDV1 ; 
          cF = ""; cEntryIDV1 = "" ;
 
-         TaxAuthority lTaxAuthority = await CRUD.TaxAuthority(pTaxAuthorityObj);
+         TaxAuthority lTaxAuthority = await CRUD.GetForEdit(pTaxAuthorityObj);
          TaxAuthority cTaxAuthority = lTaxAuthority ;
          lTaxAuthority = null ;
 

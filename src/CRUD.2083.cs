@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             where = "";
             value = "";
             oldValue = "";
-            existing = await CRUD.A(item);
+            existing = await CRUD.Post(item);
             value = ErpWeb.Services.MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where = where + OTWB.B(1492638) + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(item.TaxCategoryName);

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = "";
             string ef = "";
 
-            TaxCategory TaxCategoryItem = await CRUD.Get(TaxCategory);
+            TaxCategory TaxCategoryItem = await CRUD.Post(TaxCategory);
 
             ef = TaxCategory.EntryID.ToString(CultureInfo.InvariantCulture);
 

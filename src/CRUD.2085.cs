@@ -266,7 +266,7 @@ FROM
 				string changes = "", where = "", newValue = "", oldValue = "";
 				await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Edit);
 
-				TaxFilingAttachmentType existing = await CRUD.A(item);
+				TaxFilingAttachmentType existing = await CRUD.CheckTaxFilingAttachmentType(item);
 
 				{
 					newValue = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-            TaxFilingParties existing = await A(item);
+            TaxFilingParties existing = await TaxFilingPartiesAsync(item);
 
             newValue =
                 MyCode.Utils.valNull(
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
 
             string keys = "";
 
-            await A(item);
+            await TaxFilingPartiesAsync(item);
 
             string entryId =
                     item.EntryID

@@ -97,7 +97,7 @@ ComplianceVisitAttachmentType.ComplianceVisitAttachmentTypeName LIKE " + ErpWeb.
             string R_Dump = "";
             string R_Ref = "";
             string R_OldRef = "";
-            ComplianceVisitAttachmentType R_Old_ComplianceVisitAttachmentType = await CRUD.ValidateConcurrency(Data);
+            ComplianceVisitAttachmentType R_Old_ComplianceVisitAttachmentType = await CRUD.PutComplianceVisitAttachmentType(Data);
             R_Ref = ErpWeb.Services.MyCode.Utils.valNull(Data.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             R_Dump = R_Dump + ", EntryID=" + R_Ref;
             R_Ref = ErpWeb.Services.MyCode.Utils.valNull(Data.ComplianceVisitAttachmentTypeName);

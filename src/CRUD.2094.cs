@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             string NewVal = "";
             string OldVal = "";
 
-            var OldMod = await CRUD.Read(mod);
+            var OldMod = await CRUD.GetForEdit(mod);
 
             TaxNoticeAttachment _is = OldMod;
             OldMod = null;
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             string W = "";
             string EntryID;
 
-            var OldMod = await CRUD.Read(mod);
+            var OldMod = await CRUD.GetForEdit(mod);
 
             TaxNoticeAttachment _is = OldMod;
             OldMod = null;

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string criteria = "";
             string value = "";
             string oldValue = "";
-            TaxNoticeAttachmentType existing = await A(item);
+            TaxNoticeAttachmentType existing = await ValidateTaxNoticeAttachmentTypeChange(item);
             value = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             criteria = criteria + " AND EntryID = " + value;
             value = Utils.valNull(item.TaxNoticeAttachmentTypeName);

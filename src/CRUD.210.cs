@@ -144,22 +144,22 @@ namespace ErpWeb.Services.Models
 
             k = Utils.valNull(c.CreatedBy.ToString(), true);
             l = l + Constants.ParamSeparator + k;
-            m += Constants.CreatedBy;
+            m += ", " + Constants.CreatedBy;
             ml = ml + Constants.ValCreatedBy + k;
 
             k = Utils.valNull(Utils.ToDateString(c.CreatedOn));
             l = l + Constants.ParamSeparator + k;
-            m += Constants.CreatedOn;
+            m += ", " + Constants.CreatedOn;
             ml = ml + Constants.ValCreatedOn + k;
 
             k = Constants.DBNull;
             l = l + Constants.ParamSeparator + k;
-            m += Constants.UpdatedBy;
+            m += ", " + Constants.UpdatedBy;
             ml = ml + Constants.ValUpdatedBy + k;
 
             k = Constants.DBNull;
             l = l + Constants.ParamSeparator + k;
-            m += Constants.UpdatedOn;
+            m += ", " + Constants.UpdatedOn;
             ml = ml + Constants.ValUpdatedOn + k;
 
             k = Constants.Y;

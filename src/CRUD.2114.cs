@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(transType, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
             string text2 = "";
             string text3 = "";
-            TransType existing = await CRUD.A(transType);
+            TransType existing = await CRUD.Add(transType);
             string text = ErpWeb.Services.MyCode.Utils.valNull(transType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             text2 = text2 + global::A.OTWB.B(1492638) + text;
             text = ErpWeb.Services.MyCode.Utils.valNull(transType.TransTypeName);
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(transType, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string text = "";
-            TransType existing = await CRUD.A(transType);
+            TransType existing = await CRUD.Add(transType);
             string entryid = transType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryid))
             {

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
 			string call = "", where = "";
 			string p = "", p2 = "";
-			ComplianceReported CR_original = await CRUD.GetOriginal(CR), CROG;
+			ComplianceReported CR_original = await CRUD.ComplianceReportedCheckBeforeUpdate(CR), CROG;
 			CROG = CR_original; CR_original = null;
 
 			p = Utils.valNull(CR.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 
 
 			string call = "", p = "";
-			ComplianceReported CRDB = await CRUD.GetOriginal(CR);
+			ComplianceReported CRDB = await CRUD.ComplianceReportedCheckBeforeUpdate(CR);
 
 			p = CR.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(p))

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models {
             keys = "";
             newValue = "";
             oldValue = "";
-            TypeOfCrime OldRecord = await A(input);
+            TypeOfCrime OldRecord = await Delete(input);
             newValue = valNull(input.EntryID.ToString(CultureInfo.InvariantCulture), true);
             keys = keys + @", `TypeOfCrimeId`='" + newValue;
             newValue = valNull(input.TypeOfCrimeName);
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models {
             string id;
             keys = "";
             id = "";
-            TypeOfCrime OldRecord = await A(input);
+            TypeOfCrime OldRecord = await Delete(input);
 
             id = input.EntryID.ToString(CultureInfo.InvariantCulture);
 

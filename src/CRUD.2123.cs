@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Edit);
             var joinStr = "";
             var field = "";
-            var _OriginalReg = await GetOriginal(obj);
+            var _OriginalReg = await Update(obj);
 
             var whereStr = " AND [EntryID] = " + Utils.valNull(obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             entryID = x.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID)) entryID = "null";
             ids += "," + entryID;
-            return await Utils.ExecuteQueryAsync(
+            return await Utils.M(
                 "EXEC [dbo].[sp_DeleteUnitsOfMeasures] @PrimaryKeys = ", ids.Substring(5).Replace("UnitsOfMeasureEntryID", "EntryID")
             );
         }

@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
                 string fieldValue = "";
                 string valuesLog = "";
 
-                UserGroup usergroupO = await A(usergroup);
+                UserGroup usergroupO = await Edit(usergroup);
 
                 fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.EntryID.ToString(CultureInfo.InvariantCulture), IsNumeric: true);
                 valuesLog += Strings.SCIndex + fieldValue;
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
             {
                 await BusinessLogic.ValidateBeforePost(usergroup, MyCode.Utils.CrudAction.Delete);
 
-                UserGroup usergroupO = await A(usergroup);
+                UserGroup usergroupO = await Edit(usergroup);
                 int entryIDa = usergroupO.EntryID;
                 return entryIDa;
 

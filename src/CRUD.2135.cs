@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             string new_values = "", key = "";
             string old_txtValue, new_txtValue;
 
-            var Current = await VatFilingAttachmentCheck(item);
+            var Current = await VatFilingAttachmentTypeValidate(item);
             new_txtValue = Utils.valNull((item as VatFilingAttachmentType).EntryID.ToString(CultureInfo.InvariantCulture), true);
             key = key + @",""EntryID"":" + new_txtValue;
 

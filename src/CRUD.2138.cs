@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
             string F1 = "";
 
-            VehicleAccidentReport DBR = await CRUD.VehicleAccidentReport(C);
+            VehicleAccidentReport DBR = await CRUD.VERIFY(C);
 
             VehicleAccidentReport DBC = DBR;
 
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 
             string Fv = "";
 
-            VehicleAccidentReport D = await CRUD.VehicleAccidentReport(C);
+            VehicleAccidentReport D = await CRUD.VERIFY(C);
 
             Fv = C.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             var fields = "";
             var sqlWhere = "";
 
-            var old = await A(item);
+            var old = await Update(item);
 
             string n, o;
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             var sqlWhere = "";
             var EntryID = "";
 
-            var old = await A(item);
+            var old = await Update(item);
 
             EntryID = item.EntryID.ToString(CultureInfo.InvariantCulture);
 

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             newValue = "";
             oldValue = "";
 
-            loaded = await A(attachment);
+            loaded = await VehicleOwnershipChangeAttachmentCheck(attachment);
             existing = loaded;
             loaded = null;
 
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 
             whereClause = "";
             entryId = "";
-            loaded = await A(attachment);
+            loaded = await VehicleOwnershipChangeAttachmentCheck(attachment);
             existing = loaded;
             loaded = null;
 

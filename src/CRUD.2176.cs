@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-             VehicleTag existing = await CRUD.VehicleParkingPaymentsCheck(record);
+             VehicleTag existing = await CRUD.VerifyVehicleTag(record);
              newValue = Utils.valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true);
              where += " and EntryID=" + newValue;
              newValue = Utils.valNull(record.VehicleFK.ToString(CultureInfo.InvariantCulture), true);

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             return DTO.VehiclesInvolvedAttachmentType(result);
         }
 
-        public static async Task<List<VehiclesInvolvedAttachmentType>> W(string strFilter)
+        public static async Task<List<VehiclesInvolvedAttachmentType>> VehiclesInvolvedAttachmentType(string strFilter)
         {
             if (strFilter.ToLower() != "null" && strFilter.Length > 150)
             {

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             where = global::A.OTWB.B(1525);
             value = global::A.OTWB.B(1525);
             oldValue = global::A.OTWB.B(1525);
-            existing = await ErpWeb.Services.Models.CRUD.A(vendorCard);
+            existing = await ErpWeb.Services.Models.CRUD.GetData(vendorCard);
 
             //compare
             value = Utils.valNull(vendorCard.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 
             where = global::A.OTWB.B(1525);
             id = null;
-            var existing = await CRUD.A(vendorCard);
+            var existing = await CRUD.GetData(vendorCard);
             //compare
 
             id = vendorCard.EntryID.ToString(CultureInfo.InvariantCulture);

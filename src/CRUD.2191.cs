@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             string text2 = "";
             string text3 = "";
             string text4 = "";
-            WasteTruck existing = await CRUD.A(module);
+            WasteTruck existing = await CRUD.FetchWasteTruck(module);
             text2 = text2 + global::A.OTWB.B(1492638) + (text3 = ErpWeb.Services.MyCode.Utils.valNull(module.EntryID.ToString(CultureInfo.InvariantCulture), true));
             text3 = ErpWeb.Services.MyCode.Utils.valNull(module.VehicleFK.ToString(CultureInfo.InvariantCulture), true);
             text4 = ErpWeb.Services.MyCode.Utils.valNull(existing.VehicleFK.ToString(CultureInfo.InvariantCulture), true);
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(module, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string text = "";
-            await CRUD.A(module);
+            await CRUD.FetchWasteTruck(module);
             string text2 = module.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(text2))
             {

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             return entity;
         }
 
-        public static async Task<List<Wedding>> I(Wedding item)
+        public static async Task<List<Wedding>> WeddingCreate(Wedding item)
         {
             await BusinessLogic.ValidateBeforePost(item, MyCode.Utils.CrudAction.Create);
 

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             SQL = "";
 
             // Check If Data Changed
-            WeddingWitness objCurrent = await WeddingWitness(objEdit);
+            WeddingWitness objCurrent = await ValidateBeforeDelete(objEdit);
 
             // ID
             Column = Utils.valNull(objEdit.EntryID.ToString(CultureInfo.InvariantCulture), true);

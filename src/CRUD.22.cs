@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                         {            
                                 var userData = await ErpWeb.Services.Models.DTO.UserData
                                                             (
-                                                                @"ED -1 SPC dbo.pRptMasterPageGetSystemDetails 1001, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(global::Sessions.UserEntryID, "-1") + ", '' " 
+                                                                @"ED -1 SPC dbo.pRptMasterPageGetSystemDetails 1001, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(global::ErpWeb.Services.Models.Sessions.UserEntryID, "-1") + ", '' " 
                                                                     + @" PPRM1 EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @"||ActionPageTitle = "
                                                                     + record.CreatedBy.Value.ToString() + @"|| ResultTitle = " + "1" + @"||ResultType = " + "1" 
                                                              );

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                 string set = "", fv, fv2;
 
                 AddressLocationGroupMembersManagement currentRecord;
-                currentRecord = await A(toUpdate);
+                currentRecord = await AddressLocationGroupMembersManagement(toUpdate);
 
                 fv = toUpdate.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
 
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
                 string sqlProc = "AddressLocationGroupMembersManagement";
 
                 AddressLocationGroupMembersManagement currentRecord;
-                currentRecord = await A(toRemove);
+                currentRecord = await AddressLocationGroupMembersManagement(toRemove);
 
                 string eId = toRemove.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(eId))

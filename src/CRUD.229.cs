@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                 string OpsEdit = "", LogSql = "", FVal = "", StVal = "";
 
                 // Get a old data
-                CaseFilingType oldData = await A(t);
+                CaseFilingType oldData = await CaseFilingTypeValidateUpdate(t);
 
                 #region Action by
                 FVal = Utils.valNull(t.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
                 string LogSql = "", EntryID = "";
 
                 // Get a old data
-                CaseFilingType oldData = await A(t);
+                CaseFilingType oldData = await CaseFilingTypeValidateUpdate(t);
 
                 #region Action by
                 EntryID = t.EntryID.ToString(CultureInfo.InvariantCulture);

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string valueNew = "";
             string valueOld = "";
 
-            TodoChatAttachmentType objExisting = await TodoChatAttachmentType(obj);
+            TodoChatAttachmentType objExisting = await Upsert(obj);
 
             valueNew = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             whereClauseForUniqueness = whereClauseForUniqueness + OTWB.B(1492638) + valueNew;
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
             string whereClauseForUniqueness = "";
             string actionMethodLog = "";
-            TodoChatAttachmentType objExisting = await TodoChatAttachmentType(obj);
+            TodoChatAttachmentType objExisting = await Upsert(obj);
             actionMethodLog = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(actionMethodLog))
                 actionMethodLog = OTWB.B(1525);

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             string B = "";
             string C = "";
             string D = "";
-            CaseRulingAttachmentType S2 = await CRUD.A(caseRulingAttachmentType);
+            CaseRulingAttachmentType S2 = await CRUD.UndoCommitCaseRulingAttachmentType(caseRulingAttachmentType);
             C = Utils.valNull(caseRulingAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             B = B + ", EntryID=" + C;
             C = Utils.valNull(caseRulingAttachmentType.CaseRulingAttachmentTypeName);
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(caseRulingAttachmentType, Utils.CrudAction.Delete);
             string A = "";
             string C = "";
-            CaseRulingAttachmentType S2 = await CRUD.A(caseRulingAttachmentType);
+            CaseRulingAttachmentType S2 = await CRUD.UndoCommitCaseRulingAttachmentType(caseRulingAttachmentType);
             C = caseRulingAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(C)) { C = "NULL"; };
             A = A + ", EntryID=" + C;

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             string oValueString = "";
             await BusinessLogic.ValidateBeforePost(oEmployeeTerminatedProcessing, Utils.CrudAction.Edit);
 
-            EmployeeTerminatedProcessing oAuditOEmployeeTerminatedProcessing = await EmployeeTerminatedProcessing(oEmployeeTerminatedProcessing);
+            EmployeeTerminatedProcessing oAuditOEmployeeTerminatedProcessing = await EmployeeTerminatedProcessingAPD(oEmployeeTerminatedProcessing);
             EmployeeTerminatedProcessing oOldEmployeeTerminatedProcessing = oAuditOEmployeeTerminatedProcessing;
             oAuditOEmployeeTerminatedProcessing = null;
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(oEmployeeTerminatedProcessing, Utils.CrudAction.Delete);
             string sqlValues = "";
 
-            EmployeeTerminatedProcessing oAuditOEmployeeTerminatedProcessing = await EmployeeTerminatedProcessing(oEmployeeTerminatedProcessing);
+            EmployeeTerminatedProcessing oAuditOEmployeeTerminatedProcessing = await EmployeeTerminatedProcessingAPD(oEmployeeTerminatedProcessing);
             EmployeeTerminatedProcessing oOldEmployeeTerminatedProcessing = oAuditOEmployeeTerminatedProcessing;
             oAuditOEmployeeTerminatedProcessing = null;
 

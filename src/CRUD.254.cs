@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(c, Utils.CrudAction.Delete);
             
             var Q = "";
-            await GetCurrent(c);
+            await New(c);
             var EntryID = c.EntryID.ToString(CultureInfo.InvariantCulture);
 
             if (string.IsNullOrEmpty(EntryID))
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             var Q = "";
             var V = "";
 
-            var p = GetCurrent(c);
+            var p = New(c);
             HospitalBeds a2;
             a2 = await p;
 

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             string valorNuevo = "";
             string valorViejo = "";
 
-            var item = await CRUD.Get(entity);
+            var item = await CRUD.UpdateNoncorporateGroupMembers(entity);
             NoncorporateGroupMembers entityEdit = item;
             item = null;
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             string strFields = "";
             string valorViejo = "";
 
-            var item = await CRUD.Get(entity);
+            var item = await CRUD.UpdateNoncorporateGroupMembers(entity);
             NoncorporateGroupMembers entityEdit = item;
             item = null;
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                 Y = "",
                 Z;
 
-            PatientCareType E = await CRUD.A(P);
+            PatientCareType E = await CRUD.UpdatePatientCareType(P);
 
             Y = Utils.valNull(P.EntryID.ToString(CultureInfo.InvariantCulture), true);
             W = W + global::A.OTWB.B(1492638) + Y;
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 Q = "",
                 W = "";
 
-            PatientCareType E = await CRUD.A(P);
+            PatientCareType E = await CRUD.UpdatePatientCareType(P);
 
             W = P.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(W)) W = global::A.OTWB.B(1525);

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
             string query = F(1683137);
 
-            SqlDataReader dr = await Utils.GetReaderAsync(query, PatientFK.Substring(2), PatientFKValQuest.Substring(2), PatientFKValHome.Substring(2), PatientFKVal2.Substring(5).Replace(F(1492606), F(1492621)));
+            SqlDataReader dr = await Utils.I(query, PatientFK.Substring(2), PatientFKValQuest.Substring(2), PatientFKValHome.Substring(2), PatientFKVal2.Substring(5).Replace(F(1492606), F(1492621)));
             return DTO.PatientComplaint(dr);
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PatientDiagnosis>> PatientDiagnosis(string strCondition, string gws, int PatientDiagnosesPK, int PatientHospitalityPK, int IsActive)
         {
-            var reader = await Utils.V(Models.PatientDiagnosis.ALL(strCondition, PatientHospitalityPK, IsActive) + T._(1493668) + gws + T._(1493675) + PatientDiagnosesPK.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Models.PatientDiagnosis.ALL(strCondition, PatientHospitalityPK, IsActive) + global::A.OTWB.B(1493668) + gws + global::A.OTWB.B(1493675) + PatientDiagnosesPK.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.PatientDiagnosis(reader);
         }
 
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             return DTO.PatientDiagnosis(reader);
         }
 
-        public async static Task<List<PatientHospitality>> I(PatientHospitality X)
+        public async static Task<List<PatientHospitality>> PatientHospitalityCreate(PatientHospitality X)
         {
             await BusinessLogic.ValidateBeforePost(X, Utils.CrudAction.Create);
 
@@ -33,55 +33,55 @@ namespace ErpWeb.Services.Models
 
 
             strFieldval = valNull(X.PatientFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            Fieldvalue += T._(1679102) + strFieldval; ParaColumns += T._(2226) + strFieldval; ParaColumnsVal += T._(1679160) + strFieldval;
-            Columns += T._(1679137);
+            Fieldvalue += global::A.OTWB.B(1679102) + strFieldval; ParaColumns += global::A.OTWB.B(2226) + strFieldval; ParaColumnsVal += global::A.OTWB.B(1679160) + strFieldval;
+            Columns += global::A.OTWB.B(1679137);
 
 
             strFieldval = valNull(X.HospitalityTypeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            ParaColumns += T._(2226) + strFieldval;
-            ParaColumnsVal += T._(1683909) + strFieldval;
-            Columns += T._(1683870);
+            ParaColumns += global::A.OTWB.B(2226) + strFieldval;
+            ParaColumnsVal += global::A.OTWB.B(1683909) + strFieldval;
+            Columns += global::A.OTWB.B(1683870);
 
 
             strFieldval = valNull(Utils.ToDateString(X.DateStarted));
-            Fieldvalue += T._(1494544) + strFieldval; ParaColumns += T._(2226) + strFieldval; ParaColumnsVal += T._(1494610) + strFieldval;
-            Columns += T._(1494583);
+            Fieldvalue += global::A.OTWB.B(1494544) + strFieldval; ParaColumns += global::A.OTWB.B(2226) + strFieldval; ParaColumnsVal += global::A.OTWB.B(1494610) + strFieldval;
+            Columns += global::A.OTWB.B(1494583);
 
             strFieldval = valNull(Utils.ToDateString(X.DateStopped));
-            ParaColumns += T._(2226) + strFieldval;
-            ParaColumnsVal += T._(1494709) + strFieldval;
-            Columns += T._(1494682);
+            ParaColumns += global::A.OTWB.B(2226) + strFieldval;
+            ParaColumnsVal += global::A.OTWB.B(1494709) + strFieldval;
+            Columns += global::A.OTWB.B(1494682);
 
             strFieldval = valNull(X.BillingServiceItemFK.ToString(), true);
-            ParaColumns += T._(2226) + strFieldval; ParaColumnsVal += T._(1679351) + strFieldval;
-            Columns += T._(1679306);
+            ParaColumns += global::A.OTWB.B(2226) + strFieldval; ParaColumnsVal += global::A.OTWB.B(1679351) + strFieldval;
+            Columns += global::A.OTWB.B(1679306);
 
             strFieldval = valNull(X.CreatedBy.ToString(), true);
-            ParaColumns += T._(2226) + strFieldval;
-            ParaColumnsVal += T._(1492308) + strFieldval;
-            Columns += T._(1492285);
+            ParaColumns += global::A.OTWB.B(2226) + strFieldval;
+            ParaColumnsVal += global::A.OTWB.B(1492308) + strFieldval;
+            Columns += global::A.OTWB.B(1492285);
 
             strFieldval = valNull(Utils.ToDateString(X.CreatedOn));
-            ParaColumns += T._(2226) + strFieldval;
-            ParaColumnsVal += T._(1492360) + strFieldval;
-            Columns += T._(1492337);
+            ParaColumns += global::A.OTWB.B(2226) + strFieldval;
+            ParaColumnsVal += global::A.OTWB.B(1492360) + strFieldval;
+            Columns += global::A.OTWB.B(1492337);
 
-            strFieldval = T._(1525);
-            ParaColumns += T._(2226) + strFieldval;
-            ParaColumnsVal += T._(1492412) + strFieldval;
-            Columns += T._(1492389);
+            strFieldval = global::A.OTWB.B(1525);
+            ParaColumns += global::A.OTWB.B(2226) + strFieldval;
+            ParaColumnsVal += global::A.OTWB.B(1492412) + strFieldval;
+            Columns += global::A.OTWB.B(1492389);
 
-            strFieldval = T._(1525);
-            ParaColumns += T._(2226) + strFieldval;
-            ParaColumnsVal += T._(1492464) + strFieldval;
-            Columns += T._(1492441);
+            strFieldval = global::A.OTWB.B(1525);
+            ParaColumns += global::A.OTWB.B(2226) + strFieldval;
+            ParaColumnsVal += global::A.OTWB.B(1492464) + strFieldval;
+            Columns += global::A.OTWB.B(1492441);
 
-            strFieldval = T._(1534);
-            ParaColumns += T._(2226) + strFieldval;
-            ParaColumnsVal += T._(1492516) + strFieldval;
-            Columns += T._(1492493);
+            strFieldval = global::A.OTWB.B(1534);
+            ParaColumns += global::A.OTWB.B(2226) + strFieldval;
+            ParaColumnsVal += global::A.OTWB.B(1492516) + strFieldval;
+            Columns += global::A.OTWB.B(1492493);
 
-            var reader = await Utils.I(T._(1683954), Columns.Substring(2), ParaColumns.Substring(2), ParaColumnsVal.Substring(2), Fieldvalue.Substring(5).Replace(T._(1492606), T._(1492621)));
+            var reader = await Utils.I(global::A.OTWB.B(1683954), Columns.Substring(2), ParaColumns.Substring(2), ParaColumnsVal.Substring(2), Fieldvalue.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.PatientHospitality(reader);
         }
 
@@ -95,47 +95,47 @@ namespace ErpWeb.Services.Models
 
 
             strTxt = valNull(X.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            Fieldvalue += T._(1492638) + strTxt;
+            Fieldvalue += global::A.OTWB.B(1492638) + strTxt;
 
 
             strTxt = valNull(X.PatientFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             strFieldval = valNull(y.PatientFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            if (strTxt != strFieldval) Fieldnames = Fieldnames + T._(1679160) + strTxt;
+            if (strTxt != strFieldval) Fieldnames = Fieldnames + global::A.OTWB.B(1679160) + strTxt;
 
 
             strTxt = valNull(X.HospitalityTypeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             strFieldval = valNull(y.HospitalityTypeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            if (strTxt != strFieldval) Fieldnames = Fieldnames + T._(1683909) + strTxt;
+            if (strTxt != strFieldval) Fieldnames = Fieldnames + global::A.OTWB.B(1683909) + strTxt;
 
 
             strTxt = valNull(Utils.ToDateString(X.DateStarted));
             strFieldval = valNull(Utils.ToDateString(y.DateStarted));
-            if (strTxt != strFieldval) Fieldnames = Fieldnames + T._(1494610) + strTxt;
+            if (strTxt != strFieldval) Fieldnames = Fieldnames + global::A.OTWB.B(1494610) + strTxt;
 
             strTxt = valNull(Utils.ToDateString(X.DateStopped));
             strFieldval = valNull(Utils.ToDateString(y.DateStopped));
-            if (strTxt != strFieldval) Fieldnames = Fieldnames + T._(1494709) + strTxt;
+            if (strTxt != strFieldval) Fieldnames = Fieldnames + global::A.OTWB.B(1494709) + strTxt;
 
 
             strTxt = valNull(X.BillingServiceItemFK.ToString(), true);
             strFieldval = valNull(y.BillingServiceItemFK.ToString(), true);
-            if (strTxt != strFieldval) Fieldnames = Fieldnames + T._(1679351) + strTxt;
+            if (strTxt != strFieldval) Fieldnames = Fieldnames + global::A.OTWB.B(1679351) + strTxt;
 
 
             strTxt = valNull(X.UpdatedBy.ToString(), true);
             strFieldval = valNull(y.UpdatedBy.ToString(), true);
-            if (strTxt != strFieldval) Fieldnames = Fieldnames + T._(1492412) + strTxt;
+            if (strTxt != strFieldval) Fieldnames = Fieldnames + global::A.OTWB.B(1492412) + strTxt;
 
             strTxt = valNull(Utils.ToDateString(X.UpdatedOn));
             strFieldval = valNull(Utils.ToDateString(y.UpdatedOn));
-            if (strTxt != strFieldval) Fieldnames = Fieldnames + T._(1492464) + strTxt;
+            if (strTxt != strFieldval) Fieldnames = Fieldnames + global::A.OTWB.B(1492464) + strTxt;
 
             strTxt = valNull(X.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             strFieldval = valNull(y.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            if (strTxt != strFieldval) Fieldnames = Fieldnames + T._(1492516) + strTxt;
+            if (strTxt != strFieldval) Fieldnames = Fieldnames + global::A.OTWB.B(1492516) + strTxt;
 
             if (Fieldnames == "") return null;
-            var reader = await Utils.K(T._(1683954), Fieldnames.Substring(2), Fieldvalue.Substring(5).Replace(T._(1492606), T._(1492621)));
+            var reader = await Utils.K(global::A.OTWB.B(1683954), Fieldnames.Substring(2), Fieldvalue.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.PatientHospitality(reader);
         }
 
@@ -148,29 +148,29 @@ namespace ErpWeb.Services.Models
             strFieldval = X.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 
-            if (string.IsNullOrEmpty(strFieldval)) strFieldval = T._(1525);
-            Fieldnames = Fieldnames + T._(1492638) + strFieldval;
+            if (string.IsNullOrEmpty(strFieldval)) strFieldval = global::A.OTWB.B(1525);
+            Fieldnames = Fieldnames + global::A.OTWB.B(1492638) + strFieldval;
 
-            return await Utils.M(T._(1683954), Fieldnames.Substring(5).Replace(T._(1492606), T._(1492621)));
+            return await Utils.M(global::A.OTWB.B(1683954), Fieldnames.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
         public async static Task<PatientHospitality> PatientHospitalityCheck(PatientHospitality X)
         {
             List<PatientHospitality> list = await PatientHospitality(X.EntryID);
-            if (list == null || list.Count != 1) throw new Exception(T._(1492669));
+            if (list == null || list.Count != 1) throw new Exception(global::A.OTWB.B(1492669));
             PatientHospitality current = list[0];
-            if (current.SysRowVersion != X.SysRowVersion) throw new Exception(T._(1492740));
+            if (current.SysRowVersion != X.SysRowVersion) throw new Exception(global::A.OTWB.B(1492740));
 
             if (X.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != X.UpdatedBy.Value)
             {
-                List<Config> configs = await DTO.Config(T._(14533) + X.UpdatedBy.Value.ToString() + T._(14705));
+                List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + X.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 if (configs != null) return current;
 
-                List<UserData> users = await DTO.UserData(T._(393123) + Utils.GetSessionValue(Sessions.UserEntryID, T._(1525)) + T._(16392) + Utils.GetSessionValue(Sessions.SessionID, T._(1525)) + T._(393186) + current.CreatedBy.Value.ToString() + T._(16452) + 1.ToString() + T._(16477) + 1.ToString());
+                List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
-                    System.Data.DataTable dt = await Utils.GetDTAsync(T._(1492892) + X.UpdatedBy.Value.ToString() + T._(2226) + current.CreatedBy.Value.ToString() + T._(1492969), false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == T._(1534)) throw new Exception(T._(1492988));
+                    System.Data.DataTable dt = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + X.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == global::A.OTWB.B(1534)) throw new Exception(global::A.OTWB.B(1492988));
                 }
             }
             return current;

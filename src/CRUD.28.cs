@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string sqlUpdateFieldNames = "";
             string sqlUpdateFieldValues = "";
             string sOldBodyChanged = "", sNewBodyChanged = "";
-            TodoRescheduled itemBeforeUpdate = await GetBeforeUpdate(Item);
+            TodoRescheduled itemBeforeUpdate = await TodoRescheduled_Created(Item);
             sOldBodyChanged = Utils.valNull(Item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sqlUpdateFieldValues += ", EntryID = " + sOldBodyChanged;
             sOldBodyChanged = Utils.valNull(Item.TodoFK.ToString(CultureInfo.InvariantCulture), true);
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(Item, Utils.CrudAction.Delete);
             string sqlUpdateFieldValues = "", itemEntryID = "";
-            TodoRescheduled itemBeforeUpdate = await GetBeforeUpdate(Item);
+            TodoRescheduled itemBeforeUpdate = await TodoRescheduled_Created(Item);
             itemEntryID = Item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(itemEntryID)) { itemEntryID = ""; }
             sqlUpdateFieldValues += ", EntryID = " + itemEntryID;

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
             string UpdatedFields, CommaSepFieldValues, OriginalRowFieldValue, EditRowFieldValue, InterimFieldValue;
             UpdatedFields = CommaSepFieldValues = OriginalRowFieldValue = EditRowFieldValue = InterimFieldValue = A.OTWB.B(1525);
-            TelecomMastAttachmentType OriginalRow = await CRUD.GetOriginalRow(TelecomMastAttachmentTypeData);
+            TelecomMastAttachmentType OriginalRow = await CRUD.TelecomMastAttachmentType(TelecomMastAttachmentTypeData);
 
             InterimFieldValue = Utils.valNull(TelecomMastAttachmentTypeData.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             CommaSepFieldValues = CommaSepFieldValues += A.OTWB.B(1492638) + InterimFieldValue;

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             string condition = "";
             string oldValue = "";
             string newValue = "";
-            AcademicPeriod academicPeriod = await global::ErpWeb.Services.Models.CRUD.A(item);
+            AcademicPeriod academicPeriod = await global::ErpWeb.Services.Models.CRUD.AcademicPeriodForUpdate(item);
 
             AcademicPeriod academicPeriod2 = academicPeriod;
             newValue = MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);

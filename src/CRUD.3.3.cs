@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(searchWarrantProcessingAction, Utils.CrudAction.Delete);
             string fieldChanges = "";
             string fieldOlds = "";
-            SearchWarrantProcessingAction Original_searchWarrantProcessingAction = await A(searchWarrantProcessingAction);
+            SearchWarrantProcessingAction Original_searchWarrantProcessingAction = await SearchWarrantProcessingActionCheck(searchWarrantProcessingAction);
             fieldOlds = searchWarrantProcessingAction.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(fieldOlds))
             {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string message = "";
             string prefix = "";
             string where = "";
-            SmsLog SmsLog__ = await CRUD.GetStored(SmsLog_);
+            SmsLog SmsLog__ = await CRUD.CreateUpdateDelete(SmsLog_);
 
             prefix = Utils.valNull(SmsLog_.EntryID.ToString(CultureInfo.InvariantCulture), true); where += " AND EntryID = " + (prefix); prefix = Utils.valNull(SmsLog_.DestinationNumber.ToString(CultureInfo.InvariantCulture), true); string prefix__ = Utils.valNull(SmsLog__.DestinationNumber.ToString(CultureInfo.InvariantCulture), true); if (prefix != prefix__)  message += ", DestinationNumber = " + prefix; 
             prefix = Utils.valNull(SmsLog_.MsgCount.ToString(), true); prefix__ = Utils.valNull(SmsLog__.MsgCount.ToString(), true); if (prefix != prefix__)  message += ", MsgCount = " + prefix; 

@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
 public partial class CRUD {
-   public static async Task<List<CorrespondenceMode>> I(CorrespondenceMode c) {
+   public static async Task<List<CorrespondenceMode>> CorrespondenceModeCreate(CorrespondenceMode c) {
        try {
             await BusinessLogic.ValidateBeforePost(c, Utils.CrudAction.Create);
             string fields = "";

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             var old = "";
 
 
-            var CurrentItem = await A(Model);
+            var CurrentItem = await HotelRoomAmenityCheck(Model);
 
 
             val = Utils.valNull(Model.EntryID.ToString(CultureInfo.InvariantCulture),true);
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             sw = "";
             val = "";
 
-            var CurrentItem = await A(Model);
+            var CurrentItem = await HotelRoomAmenityCheck(Model);
 
 
             val = Model.EntryID.ToString(CultureInfo.InvariantCulture);

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
             string _ss = "", _qt = "", _pd = "", _gd = "";
 
-            MedicalHospital _cmh = await CRUD.A(mh);
+            MedicalHospital _cmh = await CRUD.VerifyMedicalHospitalUpdate(mh);
 
             _pd = Utils.valNull(mh.EntryID.ToString(CultureInfo.InvariantCulture), true); _qt = _qt + global::A.OTWB.B(1492638) + _pd;
 
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
             string _ss = "", _ee = "";
 
-            await CRUD.A(mh);
+            await CRUD.VerifyMedicalHospitalUpdate(mh);
 
             _ee = mh.EntryID.ToString(CultureInfo.InvariantCulture);
 

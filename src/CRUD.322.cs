@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 			string NewValues = "";
 			string Where = "";
 			SchoolCourse oldio;
-			oldio = await A(data);
+			oldio = await SchoolCourse(data);
 			string arg = Utils.valNull(data.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			Where += OTWB.B(1492638) + arg;
 			arg = Utils.valNull(data.SchoolFK.ToString(CultureInfo.InvariantCulture), true);
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(data, Utils.CrudAction.Delete);
 			string Where = "";
 			SchoolCourse oldio;
-			oldio = await A(data);
+			oldio = await SchoolCourse(data);
 			string arg;
 			arg = data.EntryID.ToString(CultureInfo.InvariantCulture);
 			string empty = string.IsNullOrEmpty(arg) ? OTWB.B(1525) : arg;

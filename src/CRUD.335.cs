@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             string stmt2 = "";
             string columnValue = "";
             string storedColumnValue = "";
-            XSysClientCategory xSysClientCategoryValueBefore = await GetById(Data);
+            XSysClientCategory xSysClientCategoryValueBefore = await GetExistingRecord(Data);
             columnValue = Utils.valNull(Data.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             stmt2 = stmt2 + ",EntryID=" + columnValue;
             columnValue = Utils.valNull(Data.ParentFK.ToString(), true);

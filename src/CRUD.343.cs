@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             var valsWhere = "";
             var ok = "";
             var nk = "";
-            var originalEntity = await CRUD.AdmissionApplicationAttachmentType(entity);
+            var originalEntity = await CRUD.UpdateChecked(entity);
 
             ok = Utils.valNull(entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             valsWhere = valsWhere + " AND " + $" EntryID = {ok}";
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
             var valsWhere = "";
 
-            var originalEntity = await CRUD.AdmissionApplicationAttachmentType(entity);
+            var originalEntity = await CRUD.UpdateChecked(entity);
 
             valsWhere = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(valsWhere))

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             string UPDATE = "";
             string tbl = "";
             string val = "";
-            AdmissionApplicationProcessingException currentModel = await GetCurrent(pModel);
+            AdmissionApplicationProcessingException currentModel = await GetExisting(pModel);
 
             tbl = Utils.valNull(pModel.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             WHERE = WHERE + " AND\nEntryID = " + (tbl);

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             varDescValues = varDescValues + ", " + control;
             varFields = varFields + ", IsDeleted";
             varFieldDescValues = varFieldDescValues + ", IsDeleted = " + control;
-            var trxReader = await Utils.ExecuteReaderAsync("BailRequests",
+            var trxReader = await Utils.I("BailRequests",
                     varFields.Substring(2),
                     varDescValues.Substring(2),
                     varFieldDescValues.Substring(2),
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             if (varFieldDescValues == ""){ return null; }
             else
             {
-                var trxReader = await Utils.ExecuteReaderAsync("BailRequests",
+                var trxReader = await Utils.K("BailRequests",
                         varFieldDescValues.Substring(2),
                         strCondition.Substring(5).Replace("= NULL", "IS NULL"));
                 return DTO.BailRequest(trxReader);

@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
                 oldFKStr = "";
                 newFKStr = "";
 
-                BailRequestProcessingException oldFK = await A(P3);
+                BailRequestProcessingException oldFK = await SELECTONE(P3);
 
                 oldFKStr = Utils.valNull(P3.EntryID.ToString(CultureInfo.InvariantCulture), true);
                 ID = ID + global::A.OTWB.B(1492638) + oldFKStr;
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
                 await BusinessLogic.ValidateBeforePost(P4, 
                     Utils.CrudAction.Delete);
 
-                await A(P4);
+                await SELECTONE(P4);
 
 
                 return await Utils.O(global::A.OTWB.B(1750789) + 

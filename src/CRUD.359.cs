@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 			string whereClause = "";
 			string newValue = "";
 			string oldValue = "";
-			CaseHearingType stored = await GetStored(pEntity);
+			CaseHearingType stored = await ExistsBeforePost_CaseHearingType(pEntity);
 
 			newValue = Utils.valNull(pEntity.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			whereClause = whereClause + " AND EntryID=" + newValue;
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(pEntity, Utils.CrudAction.Delete);
 			string whereClause = "";
 			string entryId = "";
-			await GetStored(pEntity);
+			await ExistsBeforePost_CaseHearingType(pEntity);
 
 			entryId = pEntity.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(entryId))

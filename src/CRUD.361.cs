@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             var _int = "";
             var _intOriginal = "";
 
-            var original = await GetOriginalRecord(_CaseInvestigatingPoliceOfficer);
+            var original = await CaseInvestigatingPoliceOfficer_POST(_CaseInvestigatingPoliceOfficer);
 
             _int = _CaseInvestigatingPoliceOfficer.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             sqlValues += ",EntryID=" + _int;
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
             var sqlValues = "";
 
-            var original = await GetOriginalRecord(_CaseInvestigatingPoliceOfficer);
+            var original = await CaseInvestigatingPoliceOfficer_POST(_CaseInvestigatingPoliceOfficer);
 
             var _stringValue = _CaseInvestigatingPoliceOfficer.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_stringValue)) _stringValue = "NULL";

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
             updString = ColValue = pk = oldColValue = "";
 
-            CaseInvitationAttachment pOld = await A(pCaseInvitationAttachment);
+            CaseInvitationAttachment pOld = await Post(pCaseInvitationAttachment);
 
             ColValue = Utils.valNull(pCaseInvitationAttachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
             pk = pk + " and EntryID=" + ColValue;
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             string pk, ColValue;
 
             pk = ColValue = "";
-            CaseInvitationAttachment pOld = await A(pCaseInvitationAttachment);
+            CaseInvitationAttachment pOld = await Post(pCaseInvitationAttachment);
 
             ColValue = pCaseInvitationAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(ColValue)) ColValue = Constants.NullValue;

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         }
 
         /*<<=====EDIT=====>>*/
-        public static async Task<List<DetentionRequestProcessingException>> K(DetentionRequestProcessingException DetentionRequestProcessingException)
+        public static async Task<List<DetentionRequestProcessingException>> DetentionRequestProcessingExceptionUpdate(DetentionRequestProcessingException DetentionRequestProcessingException)
         {
             await BusinessLogic.ValidateBeforePost(DetentionRequestProcessingException, Utils.CrudAction.Edit);
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             Key = Key + OTWB.B(1492638) + Value;
 
 
-            _Old = await A(DetentionRequestProcessingException);
+            _Old = await CheckDetentionRequestProcessingException(DetentionRequestProcessingException);
 
             Value = Utils.valNull(DetentionRequestProcessingException.DetentionRequestFK.ToString(CultureInfo.InvariantCulture), true);
             ValueOld = Utils.valNull(_Old.DetentionRequestFK.ToString(CultureInfo.InvariantCulture), true);
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             return DTO.DetentionRequestProcessingException(DAR);
         }
         /*<<=====DELETE=====>>*/
-        public static async Task<int> M(DetentionRequestProcessingException DetentionRequestProcessingException)
+        public static async Task<int> DetentionRequestProcessingExceptionDelete(DetentionRequestProcessingException DetentionRequestProcessingException)
         {
             await BusinessLogic.ValidateBeforePost(DetentionRequestProcessingException, Utils.CrudAction.Delete);
 
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             EntryID = "";
 
 
-            _Old = await A(DetentionRequestProcessingException);
+            _Old = await CheckDetentionRequestProcessingException(DetentionRequestProcessingException);
 
             EntryID = DetentionRequestProcessingException.EntryID.ToString(CultureInfo.InvariantCulture);
 

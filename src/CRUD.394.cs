@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             string value2 = "";
             VehicleRoadWorthinessAttachment res;
 
-            var itemOld = await Get(item);
+            var itemOld = await VehicleRoadWorthinessAttachment(item);
             res = itemOld;
             itemOld = null;
 
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             string whereClause = "";
             string value = "";
             VehicleRoadWorthinessAttachment res;
-            var itemOld = await Get(item);
+            var itemOld = await VehicleRoadWorthinessAttachment(item);
             res = itemOld;
             itemOld = null;
 

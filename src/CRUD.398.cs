@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             string Value = "";
             string OldValue = "";
 
-            var pOld = await GetRecordForUpdate(aRecord);
+            var pOld = await Authorize(aRecord);
 
             Value = Utils.valNull(aRecord.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Where = Where + " and EntryID=" + Value;

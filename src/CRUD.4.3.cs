@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string fieldOlds = "";
             string includeFieldsNew = "";
             string includeFieldsOld = "";
-            SearchWarrantProcessingAction Original_searchWarrantProcessingAction = await A(searchWarrantProcessingAction);
+            SearchWarrantProcessingAction Original_searchWarrantProcessingAction = await SearchWarrantProcessingActionCheck(searchWarrantProcessingAction);
             includeFieldsNew = Utils.valNull(searchWarrantProcessingAction.EntryID.ToString(CultureInfo.InvariantCulture), true);
             fieldOlds = fieldOlds + OTWB.B(1492638) + includeFieldsNew;
             includeFieldsNew = Utils.valNull(searchWarrantProcessingAction.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(SmsLog_, Utils.CrudAction.Delete);
             string message = "";
             string where = "";
-            SmsLog SmsLog__ = await CRUD.GetStored(SmsLog_);
+            SmsLog SmsLog__ = await CRUD.CreateUpdateDelete(SmsLog_);
 
             where = SmsLog_.EntryID.ToString(CultureInfo.InvariantCulture); if (String.IsNullOrEmpty(where)) where = Constants.Zero;
             message += " AND EntryID = " + where;

@@ -9,12 +9,12 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
 public partial class CRUD {
-   public static async Task<List<CorrespondenceMode>> K(CorrespondenceMode c1) {
+   public static async Task<List<CorrespondenceMode>> CorrespondenceModeUpdate(CorrespondenceMode c1) {
        try {
            await BusinessLogic.ValidateBeforePost(c1, Utils.CrudAction.Edit);
            var fields = "";
            var filter = "";
-           var c2 = await A(c1);
+           var c2 = await ValidateUpdate(c1);
            var param = Utils.valNull(c1.EntryID.ToString( CultureInfo.InvariantCulture), true);
            filter = filter + VZ.G + param;
            var field = Utils.valNull(c1.CorrespondenceModeName);

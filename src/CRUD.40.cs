@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                 tmp = "",
                 tmpOld = "";
             CourierCustomerFeedback e;
-            var original = await GetSingle(data);
+            var original = await CourierCustomerFeedbackCheck(data);
             e = original;
             original = null;
             tmp = data.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(data, Utils.CrudAction.Delete);
             string qry = "",
                 tmp = "";
-            var  original = await GetSingle(data);
+            var  original = await CourierCustomerFeedbackCheck(data);
             tmp = data.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(tmp))
                 tmp = "null";

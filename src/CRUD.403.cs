@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(BilledVehicleClass,
                                      ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
             string StringSql = A.OTWB.B(14), SortBy = A.OTWB.B(14), FieldValue = A.OTWB.B(14), DBFieldValue = A.OTWB.B(14);
-            BilledVehicleClass DBBilledVehicleClass = await CRUD.GetDbRecord(BilledVehicleClass);
+            BilledVehicleClass DBBilledVehicleClass = await CRUD.Update(BilledVehicleClass);
 
             FieldValue = ErpWeb.Services.MyCode.Utils.valNull(BilledVehicleClass.EntryID.ToString(
                                      System.Globalization.CultureInfo.InvariantCulture), true);
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(BilledVehicleClass,
                       ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
-            var DBBilledVehicleClass = await CRUD.GetDbRecord(BilledVehicleClass);
+            var DBBilledVehicleClass = await CRUD.Update(BilledVehicleClass);
             string FieldValue = A.OTWB.B(14), SortBy = A.OTWB.B(14);
 
             FieldValue = ErpWeb.Services.MyCode.Utils.valNull(BilledVehicleClass.EntryID.ToString(

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
         #region CourierCustomerLogin -----------------------------------------------------------------------------------
 
-        public static async Task<List<CourierCustomerLogin>> I(CourierCustomerLogin s)
+        public static async Task<List<CourierCustomerLogin>> CourierCustomerLoginCreate(CourierCustomerLogin s)
         {
             await BusinessLogic.ValidateBeforePost(s, CrudAction.Create);
 
@@ -106,12 +106,12 @@ namespace ErpWeb.Services.Models
             return DTO.CourierCustomerLogin(dr);
         }
 
-        public static async Task<List<CourierCustomerLogin>> K(CourierCustomerLogin s)
+        public static async Task<List<CourierCustomerLogin>> CourierCustomerLoginUpdate(CourierCustomerLogin s)
         {
             await BusinessLogic.ValidateBeforePost(s, CrudAction.Edit);
 
             String Fields = "", Where = "", V = "", VOld = "";
-            CourierCustomerLogin sOld = await CourierCustomerFeedbackCheck(s); // Check Version
+            CourierCustomerLogin sOld = await Update(s); // Check Version
 
             V = Utils.valNull(s.EntryID.ToString(), true); Where += " AND EntryID = " + V;
 

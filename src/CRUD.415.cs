@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
             await BusinessLogic.ValidateBeforePost(i, MyCode.Utils.CrudAction.Edit);
 
-            var obj = await A(i);
+            var obj = await CheckBeforeUpdate(i);
             GoodsReceivedNotesAttachmentType newobj = obj;
             obj = null;
 
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
             await BusinessLogic.ValidateBeforePost(i, MyCode.Utils.CrudAction.Delete);
 
-            var obj = await A(i);
+            var obj = await CheckBeforeUpdate(i);
             GoodsReceivedNotesAttachmentType olditem = obj;
             obj = null;
 

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             aFields += ", Column_IsDeleted";
             aFormattedSQLAuditValues = aFormattedSQLAuditValues + ", Column_IsDeleted /* col:IsDeleted */ = " + aItem;
 
-            var reader = await Utils.ExecuteReader("tr_PhysicalVerificationAttachment", aFields.Substring(2), aItemValues.Substring(2), aFormattedSQLAuditValues.Substring(2), aValues.Substring(5).Replace(", N''", ", NULL"));
+            var reader = await Utils.I("tr_PhysicalVerificationAttachment", aFields.Substring(2), aItemValues.Substring(2), aFormattedSQLAuditValues.Substring(2), aValues.Substring(5).Replace(", N''", ", NULL"));
 
             return DTO.PhysicalVerificationAttachment(reader);
         }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
            string anItems = string.Empty;
            string aFormattedSQLAuditKeys = String.Empty;
-           PhysicalVerificationAttachment aCurrentPhysicalVerificationAttachment = await CRUD.PhysicalVerificationAttachment(aPhysicalVerificationAttachment);
+           PhysicalVerificationAttachment aCurrentPhysicalVerificationAttachment = await CRUD.CheckBeforeUpdate(aPhysicalVerificationAttachment);
 
             string aOldValue = String.Empty;
             string aNewValue = String.Empty;
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             if (aOldValue != aNewValue) anItems += ", Column_IsDeleted /* col:IsDeleted */ = " + aNewValue;
             if (anItems == "") return null;
 
-            var reader = await Utils.ExecuteReader("tr_PhysicalVerificationAttachment", anItems.Substring(2), aFormattedSQLAuditKeys.Substring(5).Replace(", N''", ", NULL"));
+            var reader = await Utils.K("tr_PhysicalVerificationAttachment", anItems.Substring(2), aFormattedSQLAuditKeys.Substring(5).Replace(", N''", ", NULL"));
            return DTO.PhysicalVerificationAttachment(reader);
         }
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(aPhysicalVerificationAttachment, CrudAction.Delete);
 
            string aFormattedSQLAuditValues = String.Empty;
-           PhysicalVerificationAttachment aCurrentPhysicalVerificationAttachment = await CRUD.PhysicalVerificationAttachment(aPhysicalVerificationAttachment);
+           PhysicalVerificationAttachment aCurrentPhysicalVerificationAttachment = await CRUD.CheckBeforeUpdate(aPhysicalVerificationAttachment);
 
            string aCurrentValue = aPhysicalVerificationAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
            if (String.IsNullOrEmpty(aCurrentValue))

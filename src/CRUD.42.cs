@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(uc, CrudAction.Delete);
             string strWhere = "", configx = "";
-            CourierCustomerLogin ocl = await GetStored(uc);
+            CourierCustomerLogin ocl = await Update(uc);
             configx = uc.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(configx)) configx = OTWB.B(1525);
             strWhere += OTWB.B(1492638) + configx;

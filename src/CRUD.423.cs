@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string whereclause;
             sqlpair = "";
             whereclause = "";
-            XSysMenuCategory OldRecord = await CRUD.XSysMenuCategory(XSysMenuCategoryobj);
+            XSysMenuCategory OldRecord = await CRUD.Put(XSysMenuCategoryobj);
             
             //Build sql
             string EntryID = Utils.valNull(XSysMenuCategoryobj.EntryID.ToString(CultureInfo.InvariantCulture), isNumberField: true);

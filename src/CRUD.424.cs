@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
             string strCol = "";
             string strVal = "";
-            XSysMenuCategory oOrig = await Get(que);
+            XSysMenuCategory oOrig = await Put(que);
             //pre delete
             CultureInfo cul = CultureInfo.InvariantCulture;
 

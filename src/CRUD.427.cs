@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Edit);
             string R = "", strWhere = "", F2 = "", F2Value = "";
-            MaintenanceType ExRecord = await CRUD.CheckConcurrency(C);
+            MaintenanceType ExRecord = await CRUD.MaintenanceTypeForUpdate(C);
             F2 = Utils.valNull(C.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             strWhere = strWhere + " AND [EntryID]=" + F2;
             F2 = Utils.valNull(C.MaintenanceTypeName);

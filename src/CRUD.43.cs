@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             var qry = "";
             var pk = "";
 
-            await CRUD.A(cl);
+            await CRUD.CourierEmailCheck(cl);
 
             pk = cl.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(pk)) pk = "null";
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             var chg = "";
             var pk = Utils.valNull(cl.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
-            var saved = await CRUD.A(cl);
+            var saved = await CRUD.CourierEmailCheck(cl);
             var DBcl = saved;
 
             u = u + "entryid=" + pk;

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string validatedNewValue = "";
             string validatedCurrValue = "";
 
-            PrepaidDuration dbRow = await CRUD.A(item);
+            PrepaidDuration dbRow = await CRUD.PrepaidDuration(item);
 
             PrepaidDuration currentRow = dbRow;
             dbRow = null;
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             string Includes = "";
             string FieldNames = "";
 
-            PrepaidDuration dbRow = await CRUD.A(item);
+            PrepaidDuration dbRow = await CRUD.PrepaidDuration(item);
             PrepaidDuration currentRow = dbRow;
             dbRow = null;
             int entryId = item.EntryID;

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(X, MyCode.Utils.CrudAction.Edit);
             String CriteriaString = "", UpdateString = "";
             string MyStringA, MyStringB;
-            PrepaidParkingZone originalrecord = await CRUD.GetOriginalRecord(X);
+            PrepaidParkingZone originalrecord = await CRUD.PUT(X);
             MyStringA = MyCode.Utils.valNull(X.EntryID.ToString(CultureInfo.InvariantCulture), true);
             CriteriaString = CriteriaString + ", @EntryID = " + MyStringA;
             MyStringA = MyCode.Utils.valNull(X.ZoneName);

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             string valNew = "";
             string valOld = "";
 
-            RelatedTransactionType RelatedTransactionTypeBeforeEdit = await CRUD.RelatedTransactionType(RelatedTransactionType);
+            RelatedTransactionType RelatedTransactionTypeBeforeEdit = await CRUD.READ(RelatedTransactionType);
 
             // [EntryID] not changable
             valNew = Utils.valNull((RelatedTransactionType.EntryID).ToString(CultureInfo.InvariantCulture), true);

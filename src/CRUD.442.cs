@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             string reqV = "";
             string oriV = "";
 
-            TaxClearance oldo = await Models.CRUD.Read(newo); var ooldo = oldo; oldo = null;
+            TaxClearance oldo = await Models.CRUD.Detail(newo); var ooldo = oldo; oldo = null;
             colVal = Utils.valNull(newo.EntryID.ToString(CultureInfo.InvariantCulture), true);
             ValusList += ",@EntryID" + colVal;
             reqV = Utils.valNull(newo.CustomerTaxAuthorityFK.ToString(CultureInfo.InvariantCulture), true);
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             string ColumnList;
             ValusList = "";
             ColumnList = "";
-            TaxClearance xoldo = await Models.CRUD.Read(oldo);
+            TaxClearance xoldo = await Models.CRUD.Detail(oldo);
             TaxClearance tempo = xoldo;
             xoldo = null;
             ValusList = oldo.EntryID.ToString(CultureInfo.InvariantCulture);

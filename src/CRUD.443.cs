@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxClearanceAttachment>> Update(TaxClearanceAttachment C)
         {
             await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Update);
-            TaxClearanceAttachment O = await Detail(C);
+            TaxClearanceAttachment O = await ValidateChange(C);
             string psv, pfv, pvv;
             psv = ""; pfv = ""; pvv = "";
             if (C.EntryID != O.EntryID) { pvv = Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true); pfv += OTWB.B(1492136) + pvv; psv += OTWB.B(1492153); pvv = OTWB.B(1492156) + pvv; }

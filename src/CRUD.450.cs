@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(editRecord, Utils.CrudAction.Edit);
             string postFields = "", valuesForComment = "", val1 = "", val2 = "";
-            var originalRecord = await VerificationAuthorisation(editRecord);
+            var originalRecord = await VerificationAuthorisationSimpleUpdate(editRecord);
             VerificationAuthorisation myOriginalRecord = originalRecord;
             originalRecord = null;
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
             string valuesForComment = "", EntryID = "";
 
-            var originalRecord = await VerificationAuthorisation(editRecord);
+            var originalRecord = await VerificationAuthorisationSimpleUpdate(editRecord);
             var myOriginalRecord = originalRecord;
             originalRecord = null;
 

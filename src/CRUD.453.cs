@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
             string wc = "", what = "", val, valNULL;
 
-            VerificationPinAttempt oVerificationPinAttempt = await A(nParam);
+            VerificationPinAttempt oVerificationPinAttempt = await Update(nParam);
 
             val = valNull(nParam.EntryID.ToString(CultureInfo.InvariantCulture), true);
             what += OTWB.B(1492638) + val;
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 
             string wc = "";
             
-            VerificationPinAttempt oVerificationPinAttempt = await A(nParam);
+            VerificationPinAttempt oVerificationPinAttempt = await Update(nParam);
 
             string val = nParam.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val))

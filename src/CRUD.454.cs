@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             string value = "";
             string oldValue = "";
 
-            var currVerifyResource = await A(_VerifyResource);
+            var currVerifyResource = await VerifyUpdate(_VerifyResource);
 
             value = Utils.valNull(_VerifyResource.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             where = where + global::A.OTWB.B(1492638) + value;

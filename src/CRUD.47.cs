@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             string ObjectStr = "";
             string _FIELD = "";
             string _VALUE = "";
-            CustomerFullName orgOBJ = await READ(OBJ);
+            CustomerFullName orgOBJ = await CustomerFullName(OBJ);
             CustomerFullName tmpOBJ = orgOBJ;
             orgOBJ = null;
             var _EntryID = Utils.valNull(OBJ.EntryID.ToString(CultureInfo.InvariantCulture), true); ObjectStr += "|" + ("[EntryID]" + C.C_CA + _EntryID);
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(OBJ, Utils.CrudAction.Delete);
             string tmpObjectStr = "";
             string _EntryID = "";
-            var orgOBJ = await READ(OBJ);
+            var orgOBJ = await CustomerFullName(OBJ);
             CustomerFullName tmpOBJ = orgOBJ;
             orgOBJ = null;
             _EntryID = OBJ.EntryID.ToString(CultureInfo.InvariantCulture);

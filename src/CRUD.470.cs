@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string SQL_Where = "";
             string value;
             string value2;
-            TalviniaItems essentialEntry = await A(fi);
+            TalviniaItems essentialEntry = await Talvinia_UPDATE(fi);
             value = Utils.valNull(fi.EntryID.ToString(CultureInfo.InvariantCulture), isNumber: true);
             SQL_Where += global::A.OTWB.B(1492638) + value;
             value = Utils.valNull(fi.TalviniaApplicationFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(fi, Utils.CrudAction.Delete);
             string SQL_Where = "";
             string text = "";
-            await A(fi);
+            await Talvinia_UPDATE(fi);
             text = fi.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(text))
             {

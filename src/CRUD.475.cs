@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(BillDetailsDiscount, Utils.CrudAction.Edit);
             string SetValues = "", oldValue = "", DataValue = "";
-            BillDetailsDiscount objRecord = await CRUD.A(BillDetailsDiscount);
+            BillDetailsDiscount objRecord = await CRUD.BillDetailsDiscount(BillDetailsDiscount);
             DataValue = Utils.valNull(BillDetailsDiscount.EntryID.ToString(CultureInfo.InvariantCulture), true);
             oldValue += global::A.OTWB.B(1492638) + DataValue;
             DataValue = Utils.valNull(BillDetailsDiscount.BillDetailsFK.ToString(CultureInfo.InvariantCulture), true);
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(BillDetailsDiscount, Utils.CrudAction.Delete);
             string WhereValues = "", DataValue = "";
-            var objRecord = await CRUD.A(BillDetailsDiscount);
+            var objRecord = await CRUD.BillDetailsDiscount(BillDetailsDiscount);
 
             DataValue = BillDetailsDiscount.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(DataValue))

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
             string setClause = "";
             string whereClause = "";
-            ParkingReservation ParkingReservationRowPrevious = await A(ParkingReservationRow);
+            ParkingReservation ParkingReservationRowPrevious = await ParkingReservationPOST(ParkingReservationRow);
 
             string currentValue = Utils.valNull(ParkingReservationRow.EntryID.ToString(CultureInfo.InvariantCulture), true);
             whereClause += OTWB.B(1492638) + currentValue;
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(ParkingReservationRow, Utils.CrudAction.Delete);
 
             string whereClause = "";
-            ParkingReservation ParkingReservationRowPrevious = await A(ParkingReservationRow);
+            ParkingReservation ParkingReservationRowPrevious = await ParkingReservationPOST(ParkingReservationRow);
             string entryId = ParkingReservationRow.EntryID.ToString(CultureInfo.InvariantCulture);
 
             if (string.IsNullOrEmpty(entryId))

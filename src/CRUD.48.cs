@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(a, Utils.CrudAction.Edit);
             string fieldsName = "", where = "";
 
-            DeliveryAction old = await DeliveryAction(a);
+            DeliveryAction old = await Reload(a);
 
             string fieldValue = Utils.valNull(a.EntryID.ToString(CultureInfo.InvariantCulture), true); where += $" And [EntryID] = {fieldValue}";
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                 _set5 = "",
                 _N = "",
                 _O = "";
-            CorporateGroupMembers _ORIGOBJ = await CRUD.GetOriginal(ObjData);
+            CorporateGroupMembers _ORIGOBJ = await CRUD.CorporateGroupMembersCheck(ObjData);
 
             _N = Utils.valNull(ObjData.EntryID.ToString(CultureInfo.InvariantCulture), true);
             _set5 += global::A.OTWB.B(1492638) + _N;
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
             string _set1 = "",
                 _N = "";
-            CorporateGroupMembers _ORIGOBJ = await CRUD.GetOriginal(ObjData);
+            CorporateGroupMembers _ORIGOBJ = await CRUD.CorporateGroupMembersCheck(ObjData);
 
             _N = ObjData.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_N))

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                 string keys = "";
                 string newValue = "";
                 string oldValue = "";
-                ChatBotSession existing = await CRUD.A(session);
+                ChatBotSession existing = await CRUD.ChatBotSessionCheck(session);
                 newValue = Utils.valNull(session.EntryID.ToString(CultureInfo.InvariantCulture), true);
                 keys = keys + OTWB.B(1492638) + newValue;
                 newValue = Utils.valNull(session.ChatLoginFK.ToString(CultureInfo.InvariantCulture), true);
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
                 await BusinessLogic.ValidateBeforePost(session, Utils.CrudAction.Delete);
                 string keys = "";
                 string id = "";
-                await CRUD.A(session);
+                await CRUD.ChatBotSessionCheck(session);
                 id = session.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(id)) id = OTWB.B(1525);
                 keys = keys + OTWB.B(1492638) + id;

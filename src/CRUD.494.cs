@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
             string Params = "", LOGWhere = "", NewValue = "";
 
-            CpDestination PreviousObject = await A(P);
+            CpDestination PreviousObject = await Read(P);
 
 
             string _EntryID = ErpWeb.Services.MyCode.Utils.valNull(P.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> Delete(CpDestination P)
         {
             await BusinessLogic.ValidateBeforePost(P, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
-            CpDestination PreviousObject = await A(P);
+            CpDestination PreviousObject = await Read(P);
             return await ErpWeb.Services.MyCode.Utils.XAsync("DELETE FROM [cpDestination] WHERE EntryID=" + PreviousObject.EntryID, "cpDestination", " and  EntryID= " + PreviousObject.EntryID, "");
         }
     }

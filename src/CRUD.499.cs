@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-            CpPatron existing = await A(item);
+            CpPatron existing = await CRPatron(item);
 
             newValue = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where = where + global::A.OTWB.B(1492638) + newValue;
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string value = "";
 
-            await A(item);
+            await CRPatron(item);
 
             value = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value))

@@ -27,9 +27,9 @@ namespace ErpWeb.Services.Models
         // Insert data
         public static async System.Threading.Tasks.Task<List<FsCard>> AddProduct(string CardName)
         {
-            if (CardName.ToLower() != c.B(1525) && CardName.Length > 50) throw new Exception(c.B(1497754));
+            if (CardName.ToLower() != global::A.OTWB.B(1525) && CardName.Length > 50) throw new Exception(global::A.OTWB.B(1497754));
 
-            SqlDataReader rdr = await Utils.V(c.B(1497865) + Utils.SingleQuotesExceptNull(CardName));
+            SqlDataReader rdr = await Utils.V(global::A.OTWB.B(1497865) + Utils.SingleQuotesExceptNull(CardName));
             return DTO.FsCard(rdr);
         }
 
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<FsCard>> ShowFilter(string Filter, string FilterV, int FilterID, int PageNumber, int PageSize)
         {
-            SqlDataReader rdr = await Utils.V(FsCard.ALL(Filter, PageNumber, PageSize) + c.B(1493668) + FilterV + c.B(1493675) + FilterID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(FsCard.ALL(Filter, PageNumber, PageSize) + global::A.OTWB.B(1493668) + FilterV + global::A.OTWB.B(1493675) + FilterID.ToString(CultureInfo.InvariantCulture));
             return DTO.FsCard(rdr);
         }
 
@@ -58,38 +58,38 @@ namespace ErpWeb.Services.Models
             SqlDataReader rdr;
             String Column = "", Join = "", Value = "", Where = "";
             String valFullName = Utils.valNull(fsOwner.FullName);
-            Value = Value + c.B(2226) + valFullName; Column = Column + c.B(1497970);
-            Join = Join + c.B(1497991) + valFullName;
+            Value = Value + global::A.OTWB.B(2226) + valFullName; Column = Column + global::A.OTWB.B(1497970);
+            Join = Join + global::A.OTWB.B(1497991) + valFullName;
             String valEmailAddress = Utils.valNull(fsOwner.EmailAddress);
-            Where = Where + c.B(1498018) + valEmailAddress;
-            Value = Value + c.B(2226) + valEmailAddress; Column = Column + c.B(1498059);
-            Join = Join + c.B(1498088) + valEmailAddress;
+            Where = Where + global::A.OTWB.B(1498018) + valEmailAddress;
+            Value = Value + global::A.OTWB.B(2226) + valEmailAddress; Column = Column + global::A.OTWB.B(1498059);
+            Join = Join + global::A.OTWB.B(1498088) + valEmailAddress;
             String valPhoneNumber = Utils.valNull(fsOwner.PhoneNumber.ToString(), true);
-            Value = Value + c.B(2226) + valPhoneNumber; Column = Column + c.B(1498123);
-            Join = Join + c.B(1498150) + valPhoneNumber;
+            Value = Value + global::A.OTWB.B(2226) + valPhoneNumber; Column = Column + global::A.OTWB.B(1498123);
+            Join = Join + global::A.OTWB.B(1498150) + valPhoneNumber;
             String valCustomerFK = Utils.valNull(fsOwner.CustomerFK.ToString(), true);
-            Value = Value + c.B(2226) + valCustomerFK; Column = Column + c.B(1498183);
-            Join = Join + c.B(1498208) + valCustomerFK;
+            Value = Value + global::A.OTWB.B(2226) + valCustomerFK; Column = Column + global::A.OTWB.B(1498183);
+            Join = Join + global::A.OTWB.B(1498208) + valCustomerFK;
             String valCreatedBy = Utils.valNull(fsOwner.CreatedBy.ToString(), true);
-            Value = Value + c.B(2226) + valCreatedBy; Column = Column + c.B(1492285);
-            Join = Join + c.B(1492308) + valCreatedBy;
+            Value = Value + global::A.OTWB.B(2226) + valCreatedBy; Column = Column + global::A.OTWB.B(1492285);
+            Join = Join + global::A.OTWB.B(1492308) + valCreatedBy;
             String valCreatedOn = Utils.valNull(Utils.ToDateString(fsOwner.CreatedOn));
-            Value = Value + c.B(2226) + valCreatedOn; Column = Column + c.B(1492337);
-            Join = Join + c.B(1492360) + valCreatedOn;
-            String valUpdatedBy = c.B(1525);
-            Value = Value + c.B(2226) + valUpdatedBy; Column = Column + c.B(1492389);
-            Join = Join + c.B(1492412) + valUpdatedBy;
-            String valUpdatedOn = c.B(1525);
-            Value = Value + c.B(2226) + valUpdatedOn; Column = Column + c.B(1492441);
-            Join = Join + c.B(1492464) + valUpdatedOn;
-            String valIsDeleted = c.B(1534);
-            Value = Value + c.B(2226) + valIsDeleted; Column = Column + c.B(1492493);
-            Join = Join + c.B(1492516) + valIsDeleted;
-            rdr = await Utils.I(c.B(1498239),
+            Value = Value + global::A.OTWB.B(2226) + valCreatedOn; Column = Column + global::A.OTWB.B(1492337);
+            Join = Join + global::A.OTWB.B(1492360) + valCreatedOn;
+            String valUpdatedBy = global::A.OTWB.B(1525);
+            Value = Value + global::A.OTWB.B(2226) + valUpdatedBy; Column = Column + global::A.OTWB.B(1492389);
+            Join = Join + global::A.OTWB.B(1492412) + valUpdatedBy;
+            String valUpdatedOn = global::A.OTWB.B(1525);
+            Value = Value + global::A.OTWB.B(2226) + valUpdatedOn; Column = Column + global::A.OTWB.B(1492441);
+            Join = Join + global::A.OTWB.B(1492464) + valUpdatedOn;
+            String valIsDeleted = global::A.OTWB.B(1534);
+            Value = Value + global::A.OTWB.B(2226) + valIsDeleted; Column = Column + global::A.OTWB.B(1492493);
+            Join = Join + global::A.OTWB.B(1492516) + valIsDeleted;
+            rdr = await Utils.I(global::A.OTWB.B(1498239),
                         Column.Substring(2),
                         Value.Substring(2),
                         Join.Substring(2),
-                        Where.Substring(5).Replace(c.B(1492606), c.B(1492621)))
+                        Where.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)))
                 ;
             return DTO.FsOwner(rdr);
         }
@@ -103,35 +103,35 @@ namespace ErpWeb.Services.Models
             FsOwner fsOwnerIN = fsOwnerTRY; fsOwnerTRY = null;
 
             String ZZZ = Utils.valNull(fsOwner.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            Value = Value + c.B(1492638) + ZZZ;
+            Value = Value + global::A.OTWB.B(1492638) + ZZZ;
             String fsOwnerFullName = Utils.valNull(fsOwner.FullName), fsOwnerINFullName = Utils.valNull(fsOwnerIN.FullName);
             if (fsOwnerFullName != fsOwnerINFullName)
-                Column = Column + c.B(1497991) + fsOwnerFullName;
+                Column = Column + global::A.OTWB.B(1497991) + fsOwnerFullName;
             String fsOwnerEmailAddress = Utils.valNull(fsOwner.EmailAddress), fsOwnerINEmailAddress = Utils.valNull(fsOwnerIN.EmailAddress);
             if (fsOwnerEmailAddress != fsOwnerINEmailAddress)
-                Column = Column + c.B(1498088) + fsOwnerEmailAddress;
+                Column = Column + global::A.OTWB.B(1498088) + fsOwnerEmailAddress;
             String fsOwnerPhoneNumber = Utils.valNull(fsOwner.PhoneNumber.ToString(), true), fsOwnerINPhoneNumber = Utils.valNull(fsOwnerIN.PhoneNumber.ToString(), true);
             if (fsOwnerPhoneNumber != fsOwnerINPhoneNumber)
-                Column = Column + c.B(1498150) + fsOwnerPhoneNumber;
+                Column = Column + global::A.OTWB.B(1498150) + fsOwnerPhoneNumber;
             String fsOwnerCustomerFK = Utils.valNull(fsOwner.CustomerFK.ToString(), true), fsOwnerINCustomerFK = Utils.valNull(fsOwnerIN.CustomerFK.ToString(), true);
             if (fsOwnerCustomerFK != fsOwnerINCustomerFK)
-                Column = Column + c.B(1498208) + fsOwnerCustomerFK;
+                Column = Column + global::A.OTWB.B(1498208) + fsOwnerCustomerFK;
 
             String fsOwnerUpdatedBy = Utils.valNull(fsOwner.UpdatedBy.ToString(), true), fsOwnerINUpdatedBy = Utils.valNull(fsOwnerIN.UpdatedBy.ToString(), true);
             if (fsOwnerUpdatedBy != fsOwnerINUpdatedBy)
-                Column = Column + c.B(1492412) + fsOwnerUpdatedBy;
+                Column = Column + global::A.OTWB.B(1492412) + fsOwnerUpdatedBy;
             String fsOwnerUpdatedOn = Utils.valNull(Utils.ToDateString(fsOwner.UpdatedOn)), fsOwnerINUpdatedOn = Utils.valNull(Utils.ToDateString(fsOwnerIN.UpdatedOn));
             if (fsOwnerUpdatedOn != fsOwnerINUpdatedOn)
-                Column = Column + c.B(1492464) + fsOwnerUpdatedOn;
+                Column = Column + global::A.OTWB.B(1492464) + fsOwnerUpdatedOn;
             String fsOwnerIsDeleted = Utils.valNull(fsOwner.IsDeleted.ToString(CultureInfo.InvariantCulture), true),
                 fsOwnerINIsDeleted = Utils.valNull(fsOwnerIN.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (fsOwnerIsDeleted != fsOwnerINIsDeleted)
-                Column = Column + c.B(1492516) + fsOwnerIsDeleted;
+                Column = Column + global::A.OTWB.B(1492516) + fsOwnerIsDeleted;
             if (Column == "") return null;
 
-            SqlDataReader rdr = await Utils.K(c.B(1498239),
+            SqlDataReader rdr = await Utils.K(global::A.OTWB.B(1498239),
                 Column.Substring(2),
-                Value.Substring(5).Replace(c.B(1492606), c.B(1492621)))
+                Value.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)))
                 ;
             return DTO.FsOwner(rdr);
         }
@@ -147,12 +147,12 @@ namespace ErpWeb.Services.Models
 
             if (string.IsNullOrEmpty(ZZZ))
             {
-                ZZZ = c.B(1525);
+                ZZZ = global::A.OTWB.B(1525);
             }
-            Value = Value + c.B(1492638) + ZZZ;
+            Value = Value + global::A.OTWB.B(1492638) + ZZZ;
 
-            return await Utils.M(c.B(1498239),
-                Value.Substring(5).Replace(c.B(1492606), c.B(1492621)));
+            return await Utils.M(global::A.OTWB.B(1498239),
+                Value.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
     }
 }

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 			string where = "";
 			string value = "";
 			string oldValue = "";
-			ChatBotClient original = await GetOriginal(item);
+			ChatBotClient original = await CurrentChatBotClient(item);
 			value = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			where = where + global::A.OTWB.B(1492638) + value;
 			value = Utils.valNull(item.ClientName);

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string strSQL = "";
             string columnAttributes = "";
             string name = "";
-            NoncorporateDrivingLicenseAttachmentType BFOR = await Get(d);
+            NoncorporateDrivingLicenseAttachmentType BFOR = await ValidateForUpdate(d);
             NoncorporateDrivingLicenseAttachmentType temp_BFOR = BFOR;
             BFOR = null;
             columnAttributes = Utils.valNull(d.EntryID.ToString(), true);
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(d, Utils.CrudAction.Delete);
             string strSQL = "";
             string valFields = "";
-            NoncorporateDrivingLicenseAttachmentType BFOR = await Get(d);
+            NoncorporateDrivingLicenseAttachmentType BFOR = await ValidateForUpdate(d);
             NoncorporateDrivingLicenseAttachmentType temp_BFOR = BFOR;
             BFOR = null;
             valFields = d.EntryID.ToString();

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             string C, L;
             C = ""; L = "";
 
-            var T1 = await CRUD.A(T);
+            var T1 = await CRUD.CheckPruneAndBasicValidation(T);
 
             L = T.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(L)) { L = "null"; }
             C += " AND EntryID=" + L;
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             A = "";
             B = "";
 
-            var T1 = await CRUD.A(T);
+            var T1 = await CRUD.CheckPruneAndBasicValidation(T);
             NoncorporatePassportAttachmentType T01 = T1;
             T1 = null;
 

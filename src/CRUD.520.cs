@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
                 Check = "";
                 PartString = "";
 
-                Current = await CheckPruneAndBasicValidation(pPrepaidParkingRecharge);
+                Current = await PrepaidParkingRecharge(pPrepaidParkingRecharge);
 
                 if (Current.PrepaidParkingFK != pPrepaidParkingRecharge.PrepaidParkingFK)
                 {

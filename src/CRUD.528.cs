@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 			string where = "";
 			string current = "";
 			string previous = "";
-			TaxTransType stored = await GetCurrentForUpdate(value);
+			TaxTransType stored = await CheckTaxTransType(value);
 
 			current = ErpWeb.Services.MyCode.Utils.valNull(value.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			where = where + " AND EntryID = " + current;

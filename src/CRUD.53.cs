@@ -164,7 +164,7 @@ select ErpUser.IsUserManager({E.UpdatedBy.Value}, {CurrentDeliveryProgressAttach
             string Sets = "", Wheres = "", NewValue = "", OldValue = "";
 
             // بررسی بروز بودن ردیف
-            var CurrentPackageType = await ValidateCurrentRecord(E);
+            var CurrentPackageType = await CheckPackageType(E);
 
             NewValue = Ut.valNull(E.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Wheres = Wheres + " and EntryID = " + NewValue;

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
             var upd_script = string.Empty;
 
-            var taxtranscode = await A(editTransCodeData);
+            var taxtranscode = await TaxTransCode(editTransCodeData);
             var old_taxtranscode = taxtranscode;
             taxtranscode = null;
 
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
             var id = string.Empty;
             var cJ = string.Empty;
 
-            var taxtranscode = await A(deleteTaxTransCode);
+            var taxtranscode = await TaxTransCode(deleteTaxTransCode);
 
             taxtranscode = null;
 

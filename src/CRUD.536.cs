@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string sqlWhereKeys = "";
             string val;
             string val2;
-            TaxTransPayeeUrl recordBeforeChange = await TaxTransPayeeUrl(taxTransPayeeUrl);
+            TaxTransPayeeUrl recordBeforeChange = await UpdateBE(taxTransPayeeUrl);
 
             val = valNull(taxTransPayeeUrl.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(taxTransPayeeUrl, MyCode.Utils.CrudAction.Delete);
             string sqlWhereKeys = "";
             string entryId;
-            TaxTransPayeeUrl recordBeforeChange = await TaxTransPayeeUrl(taxTransPayeeUrl);
+            TaxTransPayeeUrl recordBeforeChange = await UpdateBE(taxTransPayeeUrl);
             
             entryId = taxTransPayeeUrl.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId)) entryId = global::A.OTWB.B(1525);

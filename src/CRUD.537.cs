@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
+using static A.OTWB;
 
 namespace ErpWeb.Services.Models
 {

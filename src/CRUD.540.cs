@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             string main = "";
             TaxTransTaxType obj2 = null;
 
-            obj2 = await CRUD.A(obj1);
+            obj2 = await CRUD.TaxTransTaxTypeCheck(obj1);
 
             field = Utils.valNull(obj1.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition = condition + " AND EntryID = " + field;
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 
             string condition = "";
             string data = "";
-            TaxTransTaxType obj2 = await CRUD.A(obj);
+            TaxTransTaxType obj2 = await CRUD.TaxTransTaxTypeCheck(obj);
 
             //get changes
             data = obj.EntryID.ToString(CultureInfo.InvariantCulture);

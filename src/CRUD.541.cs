@@ -156,7 +156,7 @@ WHERE Employee = {SingleQuotesExceptNull(Employee)}").V();
             string Fields = "", Parameters = "", V = "", V1, V2;
             V = valNull(CsvCacAffiliates.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Fields += " AND EntryID = " + V;
-            CsvCacAffiliates CsvCacAffiliates1 = await TaxTransTaxTypeCheck(CsvCacAffiliates);
+            CsvCacAffiliates CsvCacAffiliates1 = await CheckOwnership(CsvCacAffiliates);
             V1 = valNull(CsvCacAffiliates.CsvCacCompanyFK.ToString(), true);
             V2 = valNull(CsvCacAffiliates1.CsvCacCompanyFK.ToString(), true);
             if (V1 != V2) Parameters = Parameters + ", " + "CsvCacCompanyFK = " + V1;

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             condition = "",
             oldValue = "",
             newValue = "";
-            AllatiaAccountCorporate loaded = await A(model);
+            AllatiaAccountCorporate loaded = await AllatiaAccountCorporateCheck(model);
             AllatiaAccountCorporate current = loaded;
             loaded = null;
 
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             string
             condition = "",
             entryId = "";
-            AllatiaAccountCorporate loaded = await A(model);
+            AllatiaAccountCorporate loaded = await AllatiaAccountCorporateCheck(model);
             AllatiaAccountCorporate current = loaded;
             loaded = null;
 

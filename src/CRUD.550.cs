@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		{
 			await BusinessLogic.ValidateBeforePost(UserPost, Utils.CrudAction.Edit);
 			string postedFields = "", changes = "";
-			var OldCopy = await A(UserPost);
+			var OldCopy = await DeleteAllatiaBankTransVat(UserPost);
 
 			string vq, oldVq;
 			vq = Utils.valNull(UserPost.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 		{
 			await BusinessLogic.ValidateBeforePost(UserPost, Utils.CrudAction.Delete);
 			string Id = "";
-			var OldCopy = await A(UserPost);
+			var OldCopy = await DeleteAllatiaBankTransVat(UserPost);
 			Id = UserPost.EntryID.ToString(CultureInfo.InvariantCulture);
 			string Values = "";
 			if (string.IsNullOrEmpty(Id)) Id = OTWB.B(1525);

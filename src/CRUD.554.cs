@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             string query_string = "";
             string current;
             string previous;
-            AllatiaCorporatePhone temp_original = await A(item);
+            AllatiaCorporatePhone temp_original = await AllatiaCorporatePhone(item);
             query_string = query_string + global::A.OTWB.B(1492638) + Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             current = Utils.valNull(item.Id.ToString(CultureInfo.InvariantCulture), true);
             previous = Utils.valNull(temp_original.Id.ToString(CultureInfo.InvariantCulture), true);
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Delete);
             string query_string = "";
             string entryId;
-            await A(item);
+            await AllatiaCorporatePhone(item);
             entryId = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId))
             {

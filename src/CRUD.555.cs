@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception("Invalid Parameters or Selected Fields");
 			}
 
-			SqlDataReader reader = (await Utils.S("UPDATE [AllatiaSignatoryAddress] SET " + updateQuery.Substring(0, updateQuery.Length - 1) + " WHERE Id = " + C.Id + ";"));
+			SqlDataReader reader = (await Utils.V("UPDATE [AllatiaSignatoryAddress] SET " + updateQuery.Substring(0, updateQuery.Length - 1) + " WHERE Id = " + C.Id + ";"));
 
 			List<AllatiaSignatoryAddress> s = DTO.AllatiaSignatoryAddress(reader);
 

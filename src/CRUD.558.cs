@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string value = "";
             string oldValue = "";
-            AllatiaSignatoryPhone original = await CRUD.A(phone);
+            AllatiaSignatoryPhone original = await CRUD.AllatiaSignatoryPhoneCheckUpdate(phone);
 
             value = ErpWeb.Services.MyCode.Utils.valNull(phone.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
             where = where + global::A.OTWB.B(1492638) + value;
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(phone, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string where = "";
             string value = "";
-            var data = await CRUD.A(phone);
+            var data = await CRUD.AllatiaSignatoryPhoneCheckUpdate(phone);
             value = phone.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value))
                 value = global::A.OTWB.B(1525);

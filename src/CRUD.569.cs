@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string newValue = "";
             string oldValue = "";
-            VesselClassification current = await A(item);
+            VesselClassification current = await VesselClassificationEditCheckSafe(item);
             newValue = ErpWeb.Services.MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where = where + OTWB.B(1492638) + newValue;
             newValue = ErpWeb.Services.MyCode.Utils.valNull(item.VesselFK.ToString(CultureInfo.InvariantCulture), true);
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string where = "";
             string id = "";
-            await A(item);
+            await VesselClassificationEditCheckSafe(item);
             id = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id)) {
                 id = OTWB.B(1525);

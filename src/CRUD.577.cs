@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 				{
 					return null;
 				}
-				var dr = await Utils.QuerySPAsync("M_VesselCrewRoleQualification"
+				var dr = await Utils.K("M_VesselCrewRoleQualification"
 									, set.Substring(2)
 									, whr.Substring(5).Replace(",", ", ")
 					);
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
 				cols += ", IsDeleted";
 				bvals += ", IsDeleted=" + val;
 
-				var dr = await Utils.QuerySPAsync("M_VesselCrewRoleQualification"
+				var dr = await Utils.I("M_VesselCrewRoleQualification"
 					, cols.Substring(2)
 					, vals.Substring(2)
 					, bvals.Substring(2)

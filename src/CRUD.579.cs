@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(vesselflag, MyCode.Utils.CrudAction.Edit);
             presentVals = "";
             oldVals = "";
-            VesselFlag vesselflagByID = await CRUD.VerifyRecord(vesselflag);
+            VesselFlag vesselflagByID = await CRUD.POST(vesselflag);
             presentVals = MyCode.Utils.valNull(vesselflag.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sqlSuites += OTW.XRM1("BCMNVcXfsYcR") + presentVals;
             presentVals = MyCode.Utils.valNull(vesselflag.VesselFK.ToString(CultureInfo.InvariantCulture), true);
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             string sqlSuites = "";
             await BusinessLogic.ValidateBeforePost(vesselflag, MyCode.Utils.CrudAction.Delete);
             sqlSuites = "";
-            VesselFlag vesselflagByID = await CRUD.VerifyRecord(vesselflag);
+            VesselFlag vesselflagByID = await CRUD.POST(vesselflag);
             sqlSuites = vesselflag.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sqlSuites)) sqlSuites = OTW.XRM1("O^^");
             swhSuites += OTW.XRM1("BCMNVcXfsYcR") + sqlSuites;
@@ -76,10 +76,10 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> o = await DTO.Config("And Entryid = " + vesselflag.UpdatedBy.Value.ToString() + "");
                 if (o != null) return current;
-                List<UserData> users = await DTO.UserData(OTW.Get(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + OTW.Get(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + OTW.Get(393186) + current.CreatedBy.Value.ToString() + OTW.Get(16452) + 1.ToString() + OTW.Get(16477) + 1.ToString());
+                List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
-                    DataTable dtbl = await MyCode.Utils.GetDTAsync("select EntryID from userdata where EntryID = " + vesselflag.UpdatedBy.Value.ToString() + OTW.Get(2226) + current.CreatedBy.Value.ToString() + " And fk IN (select entryid from userclass where AccessTypeFK = 1)", false, "", "");
+                    DataTable dtbl = await MyCode.Utils.GetDTAsync("select EntryID from userdata where EntryID = " + vesselflag.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + current.CreatedBy.Value.ToString() + " And fk IN (select entryid from userclass where AccessTypeFK = 1)", false, "", "");
                     if (dtbl == null || dtbl.Rows.Count == 0 || (dtbl.Rows[0][0].ToString()) != "1") throw (new Exception("Not Authorized"));
                     dtbl = null;
                 }

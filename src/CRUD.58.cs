@@ -18,20 +18,20 @@ namespace ErpWeb.Services.Models
             List<PickupDetailsAttachmentType> ExistModel;
             PickupDetailsAttachmentType model;
             ExistModel = await PickupDetailsAttachmentType(C.EntryID);
-            if (ExistModel == null || ExistModel.Count != 1) throw new Exception(EXS.G(1492669));
+            if (ExistModel == null || ExistModel.Count != 1) throw new Exception(global::A.OTWB.B(1492669));
             model = ExistModel[0];
-            if (model.SysRowVersion != C.SysRowVersion) throw new Exception(EXS.G(1492740));
+            if (model.SysRowVersion != C.SysRowVersion) throw new Exception(global::A.OTWB.B(1492740));
             if (C.UpdatedBy != null && model.CreatedBy != null && model.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> AdminConfig;
                 List<UserData> AdminUser;
-                AdminConfig = await DTO.Config(EXS.G(14533) + C.UpdatedBy.Value.ToString() + EXS.G(14705));
+                AdminConfig = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 if (AdminConfig != null) return model;
-                AdminUser = await DTO.UserData(EXS.G(393123) + Utils.GetSessionValue(Sessions.UserEntryID, EXS.G(1525)) + EXS.G(16392) + Utils.GetSessionValue(Sessions.SessionID, EXS.G(1525)) + EXS.G(393186) + model.CreatedBy.Value.ToString() + EXS.G(16452) + (1).ToString() + EXS.G(16477) + (1).ToString());
+                AdminUser = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + model.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + (1).ToString() + global::A.OTWB.B(16477) + (1).ToString());
                 if (AdminUser != null && AdminUser.Count > 0 && AdminUser[0].IsActive && !AdminUser[0].IsDeleted)
                 {
-                    DataTable dt = await Utils.GetDTAsync(EXS.G(1492892) + C.UpdatedBy.Value.ToString() + EXS.G(2226) + model.CreatedBy.Value.ToString() + EXS.G(1492969), false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == EXS.G(1534)) throw new Exception(EXS.G(1492988));
+                    DataTable dt = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + model.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == global::A.OTWB.B(1534)) throw new Exception(global::A.OTWB.B(1492988));
                 }
             }
             return model;
@@ -44,14 +44,14 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PickupDetailsAttachmentType>> _PickupDetailsAttachmentType(int CompanyParentPK)
         {
-            SqlDataReader dr = await Utils.V(EXS.G(1534012) + CompanyParentPK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(global::A.OTWB.B(1534012) + CompanyParentPK.ToString(CultureInfo.InvariantCulture));
             List<PickupDetailsAttachmentType> list = DTO.PickupDetailsAttachmentType(dr);
             return list;
         }
         public async static Task<List<PickupDetailsAttachmentType>> _PickupDetailsAttachmentType(string CompanyCodeName)
         {
-            if (CompanyCodeName.ToLower() != EXS.G(1525) && CompanyCodeName.Length > 150) throw new Exception(EXS.G(1534107));
-            SqlDataReader dr = await Utils.V(EXS.G(1534265) + Utils.SingleQuotesExceptNull(CompanyCodeName));
+            if (CompanyCodeName.ToLower() != global::A.OTWB.B(1525) && CompanyCodeName.Length > 150) throw new Exception(global::A.OTWB.B(1534107));
+            SqlDataReader dr = await Utils.V(global::A.OTWB.B(1534265) + Utils.SingleQuotesExceptNull(CompanyCodeName));
 
             List<PickupDetailsAttachmentType> list = DTO.PickupDetailsAttachmentType(dr);
             return list;
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<PickupDetailsAttachmentType>> _PickupDetailsAttachmentType(string query, string OrderBy, int sortColumnIndex, int page, int pageSize)
         {
             if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^[\w\s,\.\[\]]+$")) throw new ArgumentException("Invalid sort expression.", nameof(OrderBy));
-            SqlDataReader dr = await Utils.V(Models.PickupDetailsAttachmentType.ALL(query, page, pageSize) + EXS.G(1493668) + OrderBy + EXS.G(1493675) + sortColumnIndex.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.PickupDetailsAttachmentType.ALL(query, page, pageSize) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + sortColumnIndex.ToString(CultureInfo.InvariantCulture));
             List<PickupDetailsAttachmentType> list = DTO.PickupDetailsAttachmentType(dr);
             return list;
         }
@@ -85,53 +85,53 @@ namespace ErpWeb.Services.Models
             string _UpdateString = "", _MyID = "";
             string _TypeID = "";
             _MyID = Utils.valNull(CModel.PickupDetailsFK.ToString(CultureInfo.InvariantCulture), true);
-            _TypeID = _TypeID + EXS.G(1525363) + _MyID;
-            _UpdateString = _UpdateString + EXS.G(2226) + _MyID;
-            _ColumnName = _ColumnName + EXS.G(1525410);
-            _Values = _Values + EXS.G(1525445) + _MyID;
+            _TypeID = _TypeID + global::A.OTWB.B(1525363) + _MyID;
+            _UpdateString = _UpdateString + global::A.OTWB.B(2226) + _MyID;
+            _ColumnName = _ColumnName + global::A.OTWB.B(1525410);
+            _Values = _Values + global::A.OTWB.B(1525445) + _MyID;
             string _PickupDayFK = Utils.valNull(CModel.WeightRangeFK.ToString(), true);
-            _UpdateString = _UpdateString + EXS.G(2226) + _PickupDayFK;
-            _ColumnName += EXS.G(1534455);
-            _Values = _Values + EXS.G(1534486) + _PickupDayFK;
+            _UpdateString = _UpdateString + global::A.OTWB.B(2226) + _PickupDayFK;
+            _ColumnName += global::A.OTWB.B(1534455);
+            _Values = _Values + global::A.OTWB.B(1534486) + _PickupDayFK;
             bool _IsFragile = CModel.IsFragile;
             _PickupDayFK = Utils.valNull(_IsFragile.ToString(CultureInfo.InvariantCulture), true);
-            _UpdateString = _UpdateString + EXS.G(2226) + _PickupDayFK;
-            _ColumnName += EXS.G(1534523);
-            _Values = _Values + EXS.G(1534546) + _PickupDayFK;
+            _UpdateString = _UpdateString + global::A.OTWB.B(2226) + _PickupDayFK;
+            _ColumnName += global::A.OTWB.B(1534523);
+            _Values = _Values + global::A.OTWB.B(1534546) + _PickupDayFK;
             _IsFragile = CModel.IsPerishable;
             _PickupDayFK = Utils.valNull(_IsFragile.ToString(CultureInfo.InvariantCulture), true);
-            _UpdateString = _UpdateString + EXS.G(2226) + _PickupDayFK;
-            _ColumnName += EXS.G(1534575);
-            _Values = _Values + EXS.G(1534604) + _PickupDayFK;
+            _UpdateString = _UpdateString + global::A.OTWB.B(2226) + _PickupDayFK;
+            _ColumnName += global::A.OTWB.B(1534575);
+            _Values = _Values + global::A.OTWB.B(1534604) + _PickupDayFK;
             _PickupDayFK = Utils.valNull(CModel.UrgencyFK.ToString(), true);
-            _UpdateString = _UpdateString + EXS.G(2226) + _PickupDayFK;
-            _ColumnName += EXS.G(1534639);
-            _Values = _Values + EXS.G(1534662) + _PickupDayFK;
+            _UpdateString = _UpdateString + global::A.OTWB.B(2226) + _PickupDayFK;
+            _ColumnName += global::A.OTWB.B(1534639);
+            _Values = _Values + global::A.OTWB.B(1534662) + _PickupDayFK;
             _PickupDayFK = Utils.valNull(CModel.CreatedBy.ToString(), true);
-            _UpdateString = _UpdateString + EXS.G(2226) + _PickupDayFK;
-            _ColumnName = _ColumnName + EXS.G(1492285);
-            _Values = _Values + EXS.G(1492308) + _PickupDayFK;
+            _UpdateString = _UpdateString + global::A.OTWB.B(2226) + _PickupDayFK;
+            _ColumnName = _ColumnName + global::A.OTWB.B(1492285);
+            _Values = _Values + global::A.OTWB.B(1492308) + _PickupDayFK;
             _PickupDayFK = Utils.valNull(Utils.ToDateString(CModel.CreatedOn));
-            _UpdateString = _UpdateString + EXS.G(2226) + _PickupDayFK;
-            _ColumnName = _ColumnName + EXS.G(1492337);
-            _Values = _Values + EXS.G(1492360) + _PickupDayFK;
-            _PickupDayFK = EXS.G(1525);
-            _UpdateString = _UpdateString + EXS.G(2226) + _PickupDayFK;
-            _ColumnName = _ColumnName + EXS.G(1492389);
-            _Values = _Values + EXS.G(1492412) + _PickupDayFK;
-            _PickupDayFK = EXS.G(1525);
-            _UpdateString = _UpdateString + EXS.G(2226) + _PickupDayFK;
-            _ColumnName = _ColumnName + EXS.G(1492441);
-            _Values = _Values + EXS.G(1492464) + _PickupDayFK;
-            _PickupDayFK = EXS.G(1534);
-            _UpdateString = _UpdateString + EXS.G(2226) + _PickupDayFK;
-            _ColumnName = _ColumnName + EXS.G(1492493);
-            _Values = _Values + EXS.G(1492516) + _PickupDayFK;
+            _UpdateString = _UpdateString + global::A.OTWB.B(2226) + _PickupDayFK;
+            _ColumnName = _ColumnName + global::A.OTWB.B(1492337);
+            _Values = _Values + global::A.OTWB.B(1492360) + _PickupDayFK;
+            _PickupDayFK = global::A.OTWB.B(1525);
+            _UpdateString = _UpdateString + global::A.OTWB.B(2226) + _PickupDayFK;
+            _ColumnName = _ColumnName + global::A.OTWB.B(1492389);
+            _Values = _Values + global::A.OTWB.B(1492412) + _PickupDayFK;
+            _PickupDayFK = global::A.OTWB.B(1525);
+            _UpdateString = _UpdateString + global::A.OTWB.B(2226) + _PickupDayFK;
+            _ColumnName = _ColumnName + global::A.OTWB.B(1492441);
+            _Values = _Values + global::A.OTWB.B(1492464) + _PickupDayFK;
+            _PickupDayFK = global::A.OTWB.B(1534);
+            _UpdateString = _UpdateString + global::A.OTWB.B(2226) + _PickupDayFK;
+            _ColumnName = _ColumnName + global::A.OTWB.B(1492493);
+            _Values = _Values + global::A.OTWB.B(1492516) + _PickupDayFK;
             _PickupDayFK = Utils.valNull(CModel.PackageVolumeCm3.ToString(), true);
-            _UpdateString = _UpdateString + EXS.G(2226) + _PickupDayFK;
-            _ColumnName += EXS.G(1534691);
-            _Values = _Values + EXS.G(1534728) + _PickupDayFK;
-            SqlDataReader dr = await Utils.I(EXS.G(1534771), _ColumnName.Substring(2), _UpdateString.Substring(2), _Values.Substring(2), _TypeID.Substring(5).Replace(EXS.G(1492606), EXS.G(1492621)));
+            _UpdateString = _UpdateString + global::A.OTWB.B(2226) + _PickupDayFK;
+            _ColumnName += global::A.OTWB.B(1534691);
+            _Values = _Values + global::A.OTWB.B(1534728) + _PickupDayFK;
+            SqlDataReader dr = await Utils.I(global::A.OTWB.B(1534771), _ColumnName.Substring(2), _UpdateString.Substring(2), _Values.Substring(2), _TypeID.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             List<PickupDetailsExtra> list = DTO.PickupDetailsExtra(dr);
             return list;
         }

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string val = "";
             string valO = "";
 
-            VesselFlagAttachment dtoO = (await CRUD.GetOriginal(dto));
+            VesselFlagAttachment dtoO = (await CRUD.Create_Edit_Delete(dto));
 
             val = Utils.valNull(dto.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             listVars = listVars + a.u("25ce") + val;
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             string wvar = "";
             string val = "";
 
-            VesselFlagAttachment dtoO = (await CRUD.GetOriginal(dto));
+            VesselFlagAttachment dtoO = (await CRUD.Create_Edit_Delete(dto));
 
             val = dto.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val)) val = a.u("db93deb5026bcacb6260dd18911ab0e44e109083");

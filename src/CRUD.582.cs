@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(theData, Utils.CrudAction.Create);
             string columns = "",columns1 = "", var1 = "", EntryID = "";
-            var data = await VesselMaterial(theData);
+            var data = await VerifyBeforeUpdate(theData);
             EntryID = Utils.G(data.EntryID);
             columns = columns + ",EntryID = " + EntryID;
             columns = columns + ",VesselMaterialName = " + Utils.G(theData.VesselMaterialName);

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             var SetVal = "";
             var SQL = "";
 
-            var oldValues = await A(item);
+            var oldValues = await VerifyBeforePATCH(item);
             var oldI = oldValues;
             oldValues = null;
 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Delete);
             var SQL = "";
 
-            var oldValues = await A(item);
+            var oldValues = await VerifyBeforePATCH(item);
             var oldI = oldValues;
             oldValues = null;
 

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(VesselOwnershipAppnAttachmentType, Utils.CrudAction.Edit);
             string Set = "";
             string Where = "";
-            VesselOwnershipAppnAttachmentType Current = await CRUD.read(VesselOwnershipAppnAttachmentType);
+            VesselOwnershipAppnAttachmentType Current = await CRUD.UpdateVesselOwnershipAppnAttachmentType(VesselOwnershipAppnAttachmentType);
             string T1 = ErpWeb.Services.MyCode.Utils.valNull(VesselOwnershipAppnAttachmentType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             Where = Where + global::A.OTWB.B(1492638) + T1;
             string T2 = ErpWeb.Services.MyCode.Utils.valNull(VesselOwnershipAppnAttachmentType.VesselOwnershipAppnAttachmentTypeName);

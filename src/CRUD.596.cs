@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             string w = global::A.OTWB.B(1525);
             
             VesselOwnershipAppnAttachmentType el = 
-                        await A(o);
+                        await UpdateVesselOwnershipAppnAttachmentType(o);
             string ewv = o.EntryID.ToString(CultureInfo.InvariantCulture);
 
             if(string.IsNullOrEmpty(ewv)) ewv = global::A.OTWB.B(1525);

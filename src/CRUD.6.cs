@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             var newValue = string.Empty;
             var oldValue = string.Empty;
 
-            var current = await GetForUpdate(Obj);
+            var current = await FsPos_APIPut(Obj);
 
             newValue = Utils.valNull(Obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             criteria += $", [EntryID]:{newValue}";
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.BeforeDeletePos(Obj);
             var criteria = string.Empty;
             var changes = string.Empty;
-            var current = await GetForUpdate(Obj);
+            var current = await FsPos_APIPut(Obj);
 
             if (Obj.SysRowVersion != current.SysRowVersion)
                 throw new Exception(nameof(UniversalResources.DATA_EDITED_BY_OTHER));

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
 
             System.Data.SqlClient.SqlDataReader dr =
-                await Utils.ExecReaderAsync("SL.PR_C_VesselOwnershipAttachmentType", fields.Substring(2),
+                await Utils.I("SL.PR_C_VesselOwnershipAttachmentType", fields.Substring(2),
                 values.Substring(2), fieldsValues.Substring(2), fieldsWhere.Substring(5).Replace(", ", "], ["));
 
             return DTO.VesselOwnershipAttachmentType(dr);
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             if (fields == "") return null;
 
             System.Data.SqlClient.SqlDataReader dr =
-                await Utils.ExecReaderAsync("SL.PR_U_VesselOwnershipAttachmentType", fields.Substring(2),
+                await Utils.K("SL.PR_U_VesselOwnershipAttachmentType", fields.Substring(2),
                 fieldsWhere.Substring(5).Replace(", ", "], ["));
 
             return DTO.VesselOwnershipAttachmentType(dr);

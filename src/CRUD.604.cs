@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(X, Utils.CrudAction.Edit);
             string cmd = "";
             string queryStringValues = "";
-            VesselRegisterAppnAttachment oldData = await CRUD.A(X);
+            VesselRegisterAppnAttachment oldData = await CRUD.VesselRegisterAppnAttachmentCheck(X);
 
             VesselRegisterAppnAttachment Z = oldData;
             oldData = null;
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(X, Utils.CrudAction.Delete);
             string cmd = "";
             string queryStringValues = "";
-            VesselRegisterAppnAttachment oldData = await CRUD.A(X);
+            VesselRegisterAppnAttachment oldData = await CRUD.VesselRegisterAppnAttachmentCheck(X);
 
             VesselRegisterAppnAttachment Z = oldData;
             oldData = null;

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(item, MyCode.Utils.CrudAction.Edit);
             string changes,oldValue,condition,newValue;changes = oldValue = condition = newValue = "";
-            VesselRegisterAppnAttachmentType loaded = await VesselRegisterAppnAttachmentCheck(item);
+            VesselRegisterAppnAttachmentType loaded = await Update(item);
             VesselRegisterAppnAttachmentType dbItem = loaded;
             loaded = null;
             condition = condition + OTWB.B(1492638) + (newValue = ErpWeb.Services.MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true));

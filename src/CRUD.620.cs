@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(WsRmtBankEnquiryOut, Utils.CrudAction.Edit);
 
-            WsRmtBankEnquiryOut r = await Validate(WsRmtBankEnquiryOut);
+            WsRmtBankEnquiryOut r = await GetVerifiedOldValues(WsRmtBankEnquiryOut);
 
             bool MasterExist = false;
             String Field = "";

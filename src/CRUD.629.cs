@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(P, Utils.CrudAction.Delete);
 
             WsRmtDeactivateMerchantOut G;
-            G = await GetOriginal(P);
+            G = await Save(P);
 
             string Str2 = P.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(Str2)) Str2 = "NULL";
             string Str4 = " AND EntryID = " + Str2;
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(P, Utils.CrudAction.Edit);
 
             WsRmtDeactivateMerchantOut G;
-            G = await GetOriginal(P);
+            G = await Save(P);
             string Str2 = valNull(P.EntryID.ToString(CultureInfo.InvariantCulture), true);
             string Str3 = " AND EntryID = " + Str2;
 

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
             await BusinessLogic.ValidateBeforePost(q, CrudAction.Edit);
 
-            var qOld = await A(q);
+            var qOld = await WsRmtGatewayFunctions(q);
             var qNew = qOld;
             qOld = null;
             fld = Utils.valNull(q.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(q, CrudAction.Delete);
             string fld_lft = "", fld_rt = "";
-            var qOld = await A(q);
+            var qOld = await WsRmtGatewayFunctions(q);
             fld_rt = q.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(fld_rt)) fld_rt = global::A.OTWB.B(1525);
             fld_lft = fld_lft + global::A.OTWB.B(1492638) + fld_rt;

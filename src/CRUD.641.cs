@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(value, Utils.CrudAction.Edit);
             string q = "", q2 = "", q3 = "";
 
-            var dbrec = await CRUD.A(value); WsRmtSinglePaymentReqStatusIn dbrecIn = dbrec; dbrec = null;
+            var dbrec = await CRUD.Validate_WsRmtSinglePaymentReqStatusIn_Update(value); WsRmtSinglePaymentReqStatusIn dbrecIn = dbrec; dbrec = null;
             string currVal = null;
             currVal = value.EntryID.ToString(CultureInfo.InvariantCulture); q3 += " and [EntryID] = " + ErpWeb.Services.MyCode.Utils.valNull(currVal, true);
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(value, Utils.CrudAction.Delete);
             string q3 = "";
 
-            var dbrec = await CRUD.A(value); WsRmtSinglePaymentReqStatusIn dbrecIn = dbrec; dbrec = null;
+            var dbrec = await CRUD.Validate_WsRmtSinglePaymentReqStatusIn_Update(value); WsRmtSinglePaymentReqStatusIn dbrecIn = dbrec; dbrec = null;
             string currVal = value.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(currVal)) currVal = "null"; q3 += " and [EntryID] = " + currVal;
 

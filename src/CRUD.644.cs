@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             string fieldFilter = "";
             string fieldFilter2 = "";
 
-            var rec0 = await CRUD.A(recordToUpdate);
+            var rec0 = await CRUD.WsRmtUnLinkAccountIn(recordToUpdate);
             var rec1 = rec0;
             rec0 = null;
 
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             string fieldValue = "";
             string qfieldValue = "";
 
-            var rec0 = await CRUD.A(recordToDelete);
+            var rec0 = await CRUD.WsRmtUnLinkAccountIn(recordToDelete);
             var rec1 = rec0;
             rec0 = null;
 

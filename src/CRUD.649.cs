@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             string condition = "";
             string newValue = "";
             string oldValue = "";
-            StaffIssueFeedback oldItem = await CRUD.A(item);
+            StaffIssueFeedback oldItem = await CRUD.StaffIssueFeedback(item);
             newValue = Utils.valNull(item.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
             condition = condition + OTWB.B(1492638) + newValue;
             newValue = Utils.valNull(item.StaffIssueProgressFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Delete);
             string condition = "";
             string entryId = "";
-            await CRUD.A(item);
+            await CRUD.StaffIssueFeedback(item);
             entryId = item.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId)) entryId = OTWB.B(1525);
             condition = condition + OTWB.B(1492638) + entryId;

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
             string Values = "", ColumnsName = "", FI = "", FeedbackItemVAL = "";
 
-            FeedbackItem A = await CRUD.FeedbackItem(C);
+            FeedbackItem A = await CRUD.CheckFeedbackItem(C);
 
             FI = Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);
             ColumnsName = ColumnsName + @" AND [EntryID] = " + FI;

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                 , updFieldVp = ""
                 , updFieldVp2 = "";
 
-            var currentData = await A(VFAttachmentType1);
+            var currentData = await VisitorFeedbackAttachmentType(VFAttachmentType1);
 
             var entryID = VFAttachmentType1.EntryID.ToString(CultureInfo.InvariantCulture);
             updFieldVp = valNull(entryID, true);
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string conField = ""
                 , updField = "";
 
-            var currentData = await A(VFAttachmentType1);
+            var currentData = await VisitorFeedbackAttachmentType(VFAttachmentType1);
 
             updField = VFAttachmentType1.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(updField))

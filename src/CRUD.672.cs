@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
             string nField="", sql="", EntryName="", oldValue="";
 
-            WsElvedorApi tmp = await GetExistingRecord(model); var temp = tmp;
+            WsElvedorApi tmp = await ValidateWsElvedorApiUpdate(model); var temp = tmp;
 
             EntryName=Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sql += ",@EntryID=" + EntryName;
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 
             string sql="";
 
-            WsElvedorApi tmp = await GetExistingRecord(model); var temp = tmp;
+            WsElvedorApi tmp = await ValidateWsElvedorApiUpdate(model); var temp = tmp;
 
             var EntryName=model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryName)) { EntryName="NULL"; }

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string Columns = "", Pair = "", Value = "", StoredValue = "";
             // Each field is compared as the same formatted text that would be written, so only
             // fields whose text differs reach Columns.
-            CashFlowMandate StoredMandate = await A(CashFlowMandate);
+            CashFlowMandate StoredMandate = await D(CashFlowMandate);
             // EntryID goes only into Pair, the row condition, and never into Columns, so the key
             // itself is never updated.
             Value = Utils.valNull(CashFlowMandate.EntryID.ToString(CultureInfo.InvariantCulture), true); Pair += OTWB.B(1492638) + Value;
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             string Columns = ""; string Value = "";
             await BusinessLogic.ValidateBeforePost(CashFlowMandate, Utils.CrudAction.Delete);
-            CashFlowMandate StoredMandate = await A(CashFlowMandate);
+            CashFlowMandate StoredMandate = await D(CashFlowMandate);
             Value = CashFlowMandate.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Value)) Value = OTWB.B(1525);
             Columns += OTWB.B(1492638) + Value;

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string changes = "";
             string val, pval;
             //
-            var YetOnAnotherMatrix = await Read(matrix);
+            var YetOnAnotherMatrix = await GetCheckedOriginal(matrix);
             val = Utils.valNull(matrix.EntryID.ToString(CultureInfo.InvariantCulture), true);
             changes = changes + ",EntryID=" + val;
             //
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string changes = "";
             string val, pval;
             //
-            var YetOnAnotherMatrix = await Read(matrix);
+            var YetOnAnotherMatrix = await GetCheckedOriginal(matrix);
             val = Utils.valNull(matrix.EntryID.ToString(CultureInfo.InvariantCulture));
             changes = changes + ",EntryID=" + val;
             //

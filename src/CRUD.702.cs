@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
           DataChangeRequestProcessingAction DataChangeRequestProcessingAction)
         {
             await BusinessLogic.ValidateBeforePost(DataChangeRequestProcessingAction, Utils.CrudAction.Update);
-            DataChangeRequestProcessingAction OldModel = await CRUD.ValidateBeforeUpdate(DataChangeRequestProcessingAction);
+            DataChangeRequestProcessingAction OldModel = await CRUD.GetExistingObject(DataChangeRequestProcessingAction);
 
             string Fields = "";
             string Params = "";

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (sNewValue != sOldValue) sNotes = sNotes + ", BankTransactionObjectFK: " + sNewValue;
             if (sNotes != "")
             {
-                SqlDataReader oSqlDataReader_PLog = await ErpWeb.Services.MyCode.Utils.SqlDataReaderAsync(Tokens.SubscriptionPaymentSP, sNotes.Substring(2), sText.Substring(5).Replace(Tokens.ValueSeparator, Tokens.CommaSeparator));
+                SqlDataReader oSqlDataReader_PLog = await ErpWeb.Services.MyCode.Utils.K(Tokens.SubscriptionPaymentSP, sNotes.Substring(2), sText.Substring(5).Replace(Tokens.ValueSeparator, Tokens.CommaSeparator));
                 return DTO.SubscriptionPayment(oSqlDataReader_PLog);
             }
             return null;

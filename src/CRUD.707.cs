@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(Obj, Utils.CrudAction.Edit);
             string sqlSTR = "",tmpOldValue= "", tmpColValue = "", WSQL="";
-            SubscriptionService OldObj = await A(Obj);
+            SubscriptionService OldObj = await GetSubscriptionServiceForUpdate(Obj);
 
             tmpColValue = Utils.valNull(Obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             WSQL = WSQL + " and EntryID =" + tmpColValue;

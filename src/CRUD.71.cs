@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             var rec_value = "";
             var value1 = "";
 
-            var previous = await A(attachment);
+            var previous = await UpdateLogStatus(attachment);
 
             rec_value = Utils.valNull(attachment.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             criteria += global::A.OTWB.B(1492638) + rec_value;
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             var criteria = "";
             var value = "";
 
-            await A(attachment);
+            await UpdateLogStatus(attachment);
 
             value = attachment.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value)) { value = global::A.OTWB.B(1525); }

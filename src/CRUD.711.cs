@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			string ssql = "";
 
 			// read old record from db
-			obPropOld = await CRUD.A(collectionTypeInput);
+			obPropOld = await CRUD.UpdateCollectionType(collectionTypeInput);
 
 			// prepare values for sql
 			fieldValues = ErpWeb.Services.MyCode.Utils.valNull(obProp.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 			string ssql = "";
 
 			// read old record from db
-			obProp = await CRUD.A(collectionTypeInput);
+			obProp = await CRUD.UpdateCollectionType(collectionTypeInput);
 
 			// prepare values for sql
 			obPropSQL = collectionTypeInput.EntryID.ToString(CultureInfo.InvariantCulture);

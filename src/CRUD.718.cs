@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		public static async Task<List<CmsClient>> B(string callback, int CmsSiteFK, int EntryID)
+		public static async Task<List<CmsClient>> CmsClient(string callback, int CmsSiteFK, int EntryID)
 		{
 			List<CmsClient> result;
 			try

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(drivinglicenseclass, MyCode.Utils.CrudAction.Edit);
 
             string WhereClause = "", UpdateSet = "", CurrentValue = "", PreviousValue = "";
-            DrivingLicenseClass PreviousLicenseClass = await Read(drivinglicenseclass);
+            DrivingLicenseClass PreviousLicenseClass = await GetForUpdate(drivinglicenseclass);
 
             CurrentValue = MyCode.Utils.valNull(drivinglicenseclass.EntryID.ToString(CultureInfo.InvariantCulture), true);
             WhereClause = WhereClause + " AND [LicenseClassID]=" + CurrentValue;
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(drivinglicenseclass, MyCode.Utils.CrudAction.Delete);
             string WhereClause = "", CurrentValue = "";
-            await Read(drivinglicenseclass);
+            await GetForUpdate(drivinglicenseclass);
             CurrentValue = drivinglicenseclass.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(CurrentValue))
                 CurrentValue = "false";

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string fs = "";
             string strFS = "";
 
-            EventType ent = await GetForUpdate(rec);
+            EventType ent = await VerifyRecordAccess(rec);
             fs = ErpWeb.Services.MyCode.Utils.valNull(rec.EntryID.ToString(CultureInfo.InvariantCulture), true);
             strFV = strFV + " and EntryID = " + fs;
             // 'EventTypeName'

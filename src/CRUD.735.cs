@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             var value = "";
             var outputs = "";
 
-            var oldItem = await ReadAsync(item);
+            var oldItem = await NoncorporateOccupationCheck(item);
 
             value = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             outputs += " and [EntryID] = " + value;
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             var script = "";
             var output = "";
 
-            var oldItem = await ReadAsync(item);
+            var oldItem = await NoncorporateOccupationCheck(item);
 
             output = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(output)) output = "NULL";

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Edit);
 
                 now = ""; where = ""; fldlist = ""; old = "";
-                DB = await CRUD.NoncorporateOccupationCheck(C);
+                DB = await CRUD.Update(C);
                 where = where + OTWB.B(1492638) + Utils.valNull(C.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
                 fldlist = Utils.valNull(C.OccupationName);
                 old = Utils.valNull(DB.OccupationName);

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
             string query = "";
             string id = "";
-            Occupation existing = await A(request);
+            Occupation existing = await Update(request);
 
             id = request.EntryID.ToString(CultureInfo.InvariantCulture);
 

@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
                 string sqlcolumn = "";
                 string sqlwhere = "";
                 string Eksisting = "", Baru = "";
-                var r = await GetExisting(Row);
+                var r = await ChangePlotOwnerShipChangeAttachment(Row);
                 string EntryID = Utils.valNull(Row.EntryID.ToString(CultureInfo.InvariantCulture), true);
                 sqlwhere += OTWB.B(1492638) + EntryID;
                 Eksisting = Utils.valNull(Row.PlotOwnerShipChangeFK.ToString(CultureInfo.InvariantCulture), true);
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
                 await BusinessLogic.ValidateBeforePost(Row, Utils.CrudAction.Delete);
                 string SWHERE = "";
                 string EntryIDString = "";
-                var Pengguna = await GetExisting(Row);
+                var Pengguna = await ChangePlotOwnerShipChangeAttachment(Row);
                 EntryIDString = Row.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(EntryIDString)) EntryIDString = OTWB.B(1525);
                 SWHERE = SWHERE + OTWB.B(1492638) + EntryIDString;

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                                              strQueryFields.Substring(2),
                                              strQueryValuesInQuotesForSQLQuery.Substring(2),
                                              strQueryRowVersionCheckFieldValuesCommatedForSQLQuery.Substring(2),
-                                             strQueryFieldsValuesCommatedForSQLQuery.Substring(5).Replace(StringPool.Get(1492606), StringPool.Get(1492621))
+                                             strQueryFieldsValuesCommatedForSQLQuery.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))
                                             );
 
             return DTO.PlotOwnerShipChangeProcessingAction(oSDR);

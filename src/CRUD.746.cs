@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             ValueString += B(1750460);
             ParametreAlanAdlari += B(1750483) + Value;
 
-            SqlDataReader rdr = await Utils.GetSqlResult(B(2012878), ValueString.Substring(2), ParametreString.Substring(2), ParametreAlanAdlari.Substring(2), FieldNameString.Substring(5).Replace(B(1492606), B(1492621)));
+            SqlDataReader rdr = await Utils.I(B(2012878), ValueString.Substring(2), ParametreString.Substring(2), ParametreAlanAdlari.Substring(2), FieldNameString.Substring(5).Replace(B(1492606), B(1492621)));
             return DTO.PlotOwnershipChangeTo(rdr);
         }
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             string NewValue = "";
             string OldValue = "";
 
-            PlotOwnershipChangeTo OldValues = await A(itemUpdate);
+            PlotOwnershipChangeTo OldValues = await PlotOwnershipChangeToCheck(itemUpdate);
             NewValue = Utils.valNull(itemUpdate.EntryID.ToString(CultureInfo.InvariantCulture), true);
             FieldNameString += B(1492638) + NewValue;
             NewValue = Utils.valNull(itemUpdate.PlotOwnershipChangeFK.ToString(CultureInfo.InvariantCulture), true);
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 
             if (ValueString == "") { return null; }
 
-            SqlDataReader rdr = await Utils.GetSqlResult(B(2012878), ValueString.Substring(2), FieldNameString.Substring(5).Replace(B(1492606), B(1492621)));
+            SqlDataReader rdr = await Utils.K(B(2012878), ValueString.Substring(2), FieldNameString.Substring(5).Replace(B(1492606), B(1492621)));
             return DTO.PlotOwnershipChangeTo(rdr);
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             string WhereString = "";
             string EntryID = "";
 
-            PlotOwnershipChangeTo OldValues = await A(itemDelete);
+            PlotOwnershipChangeTo OldValues = await PlotOwnershipChangeToCheck(itemDelete);
             EntryID = itemDelete.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) { EntryID = B(1525); }
             WhereString += B(1492638) + EntryID;

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string strValue = "";
             string strOldValue = "";
 
-            var oldItem = await CRUD.A(oddto);
+            var oldItem = await CRUD.PropertyOwnershipChangeTo_Put(oddto);
             var oldRecord = oldItem;
             oldItem = null;
             strValue = Utils.valNull(oddto.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
             string sqlParameters = "";
 
-            var oldRecord = await CRUD.A(oddto);
+            var oldRecord = await CRUD.PropertyOwnershipChangeTo_Put(oddto);
             string strValue = oddto.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strValue)) strValue = "null";
             sqlParameters += ",\n@EntryID = " + strValue;

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             var currentValue = string.Empty;
 
 
-            var cEntityPublicEventPermitAttachmentType = await CRUD.GetExisting(entity);
+            var cEntityPublicEventPermitAttachmentType = await CRUD.PublicEventPermitAttachmentType(entity);
             var bCEntityPublicEventPermitAttachmentType = cEntityPublicEventPermitAttachmentType;
             cEntityPublicEventPermitAttachmentType = null;
 
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             var condition = string.Empty;
 
 
-            var cEntityPublicEventPermitAttachmentType = await CRUD.GetExisting(entity);
+            var cEntityPublicEventPermitAttachmentType = await CRUD.PublicEventPermitAttachmentType(entity);
             var bCEntityPublicEventPermitAttachmentType = cEntityPublicEventPermitAttachmentType;
             cEntityPublicEventPermitAttachmentType = null;
 

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             CourierCustomerAttachmentType _N;
             string val = "";
             string new_val = "";
-            _N= await CRUD.ByID(N); 
+            _N= await CRUD.CheckConcurrency(N); 
             val = Utils.valNull(N.EntryID.ToString(CultureInfo.InvariantCulture), true);
             C_ = C_ + " AND EntryID="+val;
             
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             string ID = "";
 
             CourierCustomerAttachmentType _N;
-            _N = await CRUD.ByID(N);
+            _N = await CRUD.CheckConcurrency(N);
             ID = N.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(ID)) ID = "null";
             C = C + " AND EntryID="+ID;

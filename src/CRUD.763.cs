@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             string oldVal = "", newVal = "";
             // Each field below compares the incoming value (oldVal) with the stored one (newVal).
             // Only columns that differ are appended, each led by ", ".
-            VehiclePlateNumberAppnProcessingException oldData = await GetOldData(c);
+            VehiclePlateNumberAppnProcessingException oldData = await Write(c);
 
             oldVal = Utils.valNull(c.EntryID.ToString(CultureInfo.InvariantCulture), true);
             VALUEcsv += ",EntryID:" + oldVal;
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 
             string VALUEcsv = "";
 
-            var oldData = await GetOldData(c);
+            var oldData = await Write(c);
 
             string strVal = c.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strVal)) strVal = "null";

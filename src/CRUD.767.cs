@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(model, Utils.CrudAction.Edit);
             string UpdateSQL = "", EntryID = "", BSDFK = "";
-            BillingServiceItem oldModel = await Get(model);
+            BillingServiceItem oldModel = await BillingServiceItemPut(model);
 
             BSDFK = Utils.valNull(model.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             EntryID = EntryID + ", @EntryID = " + BSDFK;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(model, Utils.CrudAction.Delete);
             string EntryID = "", BSDFK = "";
-            BillingServiceItem oldModel = await Get(model);
+            BillingServiceItem oldModel = await BillingServiceItemPut(model);
             BSDFK = model.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(BSDFK)) BSDFK = "null";
             EntryID = EntryID + ", @EntryID = " + BSDFK;

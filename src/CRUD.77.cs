@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             string condition = "";
             string newValue = "";
             string oldValue = "";
-            var CurTable = await CheckConcurrency(item);
+            var CurTable = await GetRecordForChange(item);
             newValue = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition = condition + global::A.OTWB.B(1492638) + newValue;
             newValue = Utils.valNull(item.PickupActionName);

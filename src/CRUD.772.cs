@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             fld = Utils.valNull(entry.IsDeleted.ToString(CultureInfo.InvariantCulture), true); prvFld = Utils.valNull(entryInDB.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (fld != prvFld) { prvData = prvData + ", " + "IsDeleted" + ":" + fld; }
             if (prvData == "") { return null; }
-            var rdr = await Utils.ExecSPAsync("spInsAuditLog", prvData.Substring(2), newData.Substring(5).Replace("'", "~"));
+            var rdr = await Utils.K("spInsAuditLog", prvData.Substring(2), newData.Substring(5).Replace("'", "~"));
 
             return DTO.BillingServiceTax(rdr);
         }

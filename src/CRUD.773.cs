@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
                 string oldValue;
                 PayrollServiceItem OldPayrollServiceItem;
 
-                var OldPayrollServiceItemTemp = await Read(PayrollServiceItemParam);
+                var OldPayrollServiceItemTemp = await UPDATE(PayrollServiceItemParam);
                 OldPayrollServiceItem = OldPayrollServiceItemTemp;
                 OldPayrollServiceItemTemp = null;
                 dataValue = PayrollServiceItemParam.EntryID.ToString(CultureInfo.InvariantCulture);
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
                 PayrollServiceItem OldPayrollServiceItem;
 
 
-                var OldPayrollServiceItemTemp = await Read(PayrollServiceItemParam);
+                var OldPayrollServiceItemTemp = await UPDATE(PayrollServiceItemParam);
                 OldPayrollServiceItem = OldPayrollServiceItemTemp;
                 OldPayrollServiceItemTemp = null;
                 oldValue = PayrollServiceItemParam.EntryID.ToString(CultureInfo.InvariantCulture);

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(p, Utils.CrudAction.Update);
 
-            PayrollServiceRecurring current = await Update(p);
+            PayrollServiceRecurring current = await ValidateExisting(p);
                         
             string str = @"UPDATE " + @"PayrollServiceRecurring" + " SET ";
             str += @"EntryID = '" + Utils.valNull(p.EntryID.ToString()) + "'";

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 				,FieldNames.Substring(Utils.TwoChars)
             	,FieldContents.Substring(Utils.TwoChars)
             	,FieldParameters.Substring(Utils.TwoChars)
-				,FieldVariables.Substring(Utils.FiveChars).Replace(Utils.TellTale,Utils.Empty));
+				,FieldVariables.Substring(Utils.FiveChars).Replace(Utils.TellTale,string.Empty));
 
             return DTO.BankAccountGroup(o);
         }
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader o = await Utils.K(
                 Models.BankAccountGroup.CTableName
                 ,FieldNames.Substring(Utils.TwoChars)
-                , FieldContents.Substring(Utils.FiveChars).Replace(Utils.TellTale,Utils.Empty));
+                , FieldContents.Substring(Utils.FiveChars).Replace(Utils.TellTale,string.Empty));
 
             return DTO.BankAccountGroup(o);
         }
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             sEntryID = oBankAccountGroup.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sEntryID)) sEntryID = Utils.Null;
             FieldContents += Models.BankAccountGroup.CFieldEntryID + Utils.Eq + sEntryID;
-            return await Utils.M(Models.BankAccountGroup.CTableName, FieldContents.Substring(Utils.FiveChars).Replace(Utils.TellTale,Utils.Empty));
+            return await Utils.M(Models.BankAccountGroup.CTableName, FieldContents.Substring(Utils.FiveChars).Replace(Utils.TellTale,string.Empty));
         }
 
         private static async System.Threading.Tasks.Task<BankAccountGroup> RetrieveForUpdate(BankAccountGroup oBankAccountGroup)

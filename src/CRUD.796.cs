@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
                     str2 = "";
 
                     //fetch model before new data
-                    OwnershipTitleType maif = await A(OwnershipTitleType);
+                    OwnershipTitleType maif = await IUD(OwnershipTitleType);
                     OwnershipTitleType main = maif; maif = null;
 
                     str1 = Utils.valNull(OwnershipTitleType.EntryID.ToString(CultureInfo.InvariantCulture), true); strWCols = strWCols + " AND EntryID = " + str1;
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
 
 
 
-                    OwnershipTitleType maif = await A(OwnershipTitleType);
+                    OwnershipTitleType maif = await IUD(OwnershipTitleType);
                     OwnershipTitleType maix = maif; maif = null;
 
 

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             string tField;
             string tForm;
             TitleDocValidationAppnProcessingException tTable;
-            tTable = await A(v);
+            tTable = await GetCurrent(v);
             tField = "";
             tForm = "";
 

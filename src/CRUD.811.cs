@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(entity, Utils.CrudAction.Edit);
             string updates = "", keys = "", newValue = "", oldValue = "";
-            PaymentGatewayApi existing = await A(entity);
+            PaymentGatewayApi existing = await ALLToEdit(entity);
             newValue = Utils.valNull(entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             keys = keys + " , EntryID" + newValue;
             newValue = Utils.valNull(entity.PaymentGatewayFK.ToString(CultureInfo.InvariantCulture), true);
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(entity, Utils.CrudAction.Delete);
             string keys = "", entryId = "";
-            await A(entity);
+            await ALLToEdit(entity);
             entryId = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId))
                 entryId = "NULL";

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(getAccountInElvedor, Utils.CrudAction.Edit);
             string fc = "";
             string fd = "";
-            WsElvedorGetAccountInElvedor oldRow = await Find(getAccountInElvedor);
+            WsElvedorGetAccountInElvedor oldRow = await CheckRowAccess(getAccountInElvedor);
             WsElvedorGetAccountInElvedor oldData = oldRow;
             oldRow = null;
             string f = "", nf = "";
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> Delete(WsElvedorGetAccountInElvedor getAccountInElvedor)
         {
             await Utils.deleteRelationChecker(getAccountInElvedor, Utils.CrudAction.Delete);
-            WsElvedorGetAccountInElvedor oldData = await Find(getAccountInElvedor);
+            WsElvedorGetAccountInElvedor oldData = await CheckRowAccess(getAccountInElvedor);
             return await Utils.Delete("WsElvedorGetAccountInElvedor", "EntryID", oldData.EntryID.ToString());
         }
     }

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 string F, P;
                 F = P = "";
 
-                var ASelectionPurpose = (await GetBeforeSave(Item));
+                var ASelectionPurpose = (await SelectionPurpose_Security(Item));
                 P = P + " AND EntryID=" + Utils.valNull(Item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 
                 if (Utils.valNull(Item.SelectionPurposeName) != Utils.valNull(ASelectionPurpose.SelectionPurposeName)) F = F + ", SelectionPurposeName=" + Utils.valNull(Item.SelectionPurposeName);

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
             string ColumnsValues = "", KEfn0 = "", Dfn0 = "", Dfn2 = "";
 
-            var OldC = await Models.CRUD.GetVerified(C);
+            var OldC = await Models.CRUD.Update(C);
             CacBodMeetingAttachmentType Old = OldC;
             OldC = null;
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
             string KEfn0 = "", KEfn1 = "";
 
-            var OldC = await Models.CRUD.GetVerified(C);
+            var OldC = await Models.CRUD.Update(C);
             CacBodMeetingAttachmentType Old = OldC;
             OldC = null;
 

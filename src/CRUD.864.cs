@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             var L3 = string.Empty;
             var L4 = string.Empty;
 
-            var current = await CRUD.A(LienType);
+            var current = await CRUD.UpdateRecordLienType(LienType);
             L4 = Utils.valNull(LienType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             secondaryTerms += global::A.OTWB.B(1492638) + L4;
             L4 = Utils.valNull(LienType.LienTypeName);
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             var primaryTerm = string.Empty;
             var secondaryTerms = string.Empty;
             
-            var current = await CRUD.A(LienType);
+            var current = await CRUD.UpdateRecordLienType(LienType);
             secondaryTerms = LienType.EntryID.ToString(CultureInfo.InvariantCulture);
             if(string.IsNullOrEmpty(secondaryTerms))
                 secondaryTerms = global::A.OTWB.B(1525);

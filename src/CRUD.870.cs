@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string BOX_PLMB_VALUE = "";
             string BOX_PLMB_VALUE2 = "";
 
-            CacNameReservationAppnProcessingException BOX_PLMB = await A(item);
+            CacNameReservationAppnProcessingException BOX_PLMB = await CacNameReservationAppnProcessingExceptionVerify(item);
 
             BOX_PLMB_VALUE = Utils.valNull(item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             SQL_WHERE = SQL_WHERE + " AND [EntryID] = " + BOX_PLMB_VALUE;

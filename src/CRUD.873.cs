@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             String FieldAndValues = "";
             String ParamValues = "";
 
-            var rO = await GetExistingRecord(PostedData);
+            var rO = await Post(PostedData);
             CacRegistrationAppnAttachment ExistingData = rO;
             rO = null;
 
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             String ParamValues = "";
             String Val = "";
 
-            var rO = await GetExistingRecord(PostedData);
+            var rO = await Post(PostedData);
             CacRegistrationAppnAttachment ExistingData = rO;
             rO = null;
 

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
             S = ""; W = ""; V = ""; S1 = "";
 
-            CacRegistrationAppnAttachmentType bm = await A(m); //get original record
+            CacRegistrationAppnAttachmentType bm = await CacRegistrationAppnAttachmentTypeCU(m); //get original record
 
             V = valNull(m.EntryID.ToString(CultureInfo.InvariantCulture), true);
             W = W + ", EntryID = " + V;
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             return DTO.CacRegistrationAppnAttachmentType(dr);
         }
 
-        public static async Task<int> X(CacRegistrationAppnAttachmentType m)
+        public static async Task<int> CacRegistrationAppnAttachmentTypeDelete(CacRegistrationAppnAttachmentType m)
         {
             await BusinessLogic.ValidateBeforePost(m, CrudAction.Delete);
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
             S = ""; W = "";
 
-            CacRegistrationAppnAttachmentType bm = await A(m); //get original record
+            CacRegistrationAppnAttachmentType bm = await CacRegistrationAppnAttachmentTypeCU(m); //get original record
 
             W = m.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(W)) W = "NULL";

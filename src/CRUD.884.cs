@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             string sqlWS = "";
             string preID = "";
 
-            var _WsUnityAccountStmt = await WsUnityAccountStmt(Obj);
+            var _WsUnityAccountStmt = await Update(Obj);
 
             preID = Obj.EntryID.ToString(CultureInfo.InvariantCulture);
 

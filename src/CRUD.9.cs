@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string Temp = "";
             string oldVal = "";
 
-            BankPaymentBeneficiaries SourceOld = await CRUD.A(Source);
+            BankPaymentBeneficiaries SourceOld = await CRUD.CheckBeforeUpdate(Source);
 
             Temp = Utils.valNull(Source.EntryID.ToString(CultureInfo.InvariantCulture), true);
             newVal = newVal + global::A.OTWB.B(1492638) + Temp;

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             SPValue = objAssessmentType.EntryID.ToString();
             if(string.IsNullOrEmpty(SPValue)) SPValue = "NULL";
             Where = Where + " AND [EntryID]=" + SPValue;
-            var RetValue = await Utils.GetData("EntDataAssessmentType",  Where.Substring(5).Replace("[UpdatedOn]=0","[UpdatedOn]='-130198075200000'"));
+            var RetValue = await Utils.M("EntDataAssessmentType",  Where.Substring(5).Replace("[UpdatedOn]=0","[UpdatedOn]='-130198075200000'"));
             return RetValue;
         }
     }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(entity, MyCode.Utils.CrudAction.Delete);
             var SP = "";
             var entryID = "";
-            var entityOld = await CRUD.WsUbnAccountStmt(entity);
+            var entityOld = await CRUD.UpdateAndReturn(entity);
             entryID = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID)) entryID = "NULL";
             SP = (SP + ("" + "exec Webs_WsUbnAccountStmt_Delete " + entryID));

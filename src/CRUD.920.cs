@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                 string VWD = "";
                 string VD = "";
                 string VDR = "";
-                SuppliesType O2 = await A(O);
+                SuppliesType O2 = await GetSavedCopy(O);
                 VD = Utils.valNull(O.EntryID.ToString(), true);
                 VWD = VWD + ", EntryID = " + VD;
                 VD = Utils.valNull(O.SuppliesTypeName);
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                 await BusinessLogic.ValidateBeforePost(O, Utils.CrudAction.Delete);
                 string VCON = "";
                 string WC = "";
-                SuppliesType O2 = await A(O);
+                SuppliesType O2 = await GetSavedCopy(O);
                 WC = O.EntryID.ToString();
                 if (string.IsNullOrEmpty(WC))
                     WC = "null";

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
             //Build : Get saved copy for comparison 
             string c = "", l = "", x, y;
-            TransportMode S = await ErpWeb.Services.Models.CRUD.GetSavedCopy(T);
+            TransportMode S = await ErpWeb.Services.Models.CRUD.CheckBeforeChange(T);
             int d = E.EntryID;
             l = l + " and " + "EntryID" + "=" + Utils.valNull(d.ToString(), true);
             x = Utils.valNull(E.TransportModeName);

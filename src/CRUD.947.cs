@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 			string log_before = "";
 			string value = "";
 			string value2 = "";
-			EmployeeEquipment original_obj = await GET(obj);
+			EmployeeEquipment original_obj = await ValidateBeforePost(obj);
 			EmployeeEquipment obj_b4 = original_obj;
 			original_obj = null;
 			value = valNull(Convert.ToString(obj.EntryID, CultureInfo.InvariantCulture), true);
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(obj, CrudAction.Delete);
 			string upd = "";
 			string log_before = "";
-			EmployeeEquipment original_obj = await GET(obj);
+			EmployeeEquipment original_obj = await ValidateBeforePost(obj);
 			EmployeeEquipment obj_b4 = original_obj;
 			original_obj = null;
 			log_before = obj.EntryID.ToString(CultureInfo.InvariantCulture);

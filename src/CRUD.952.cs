@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             return DTO.MeetingAttachment(await Utils.V(Models.MeetingAttachment.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + sortColumn + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture)));
         }
 
-        public async static Task<List<MeetingAttachment>> I(string search, int page, int pageSize, string condition)
+        public async static Task<List<MeetingAttachment>> MeetingAttachment(string search, int page, int pageSize, string condition)
         {
             return DTO.MeetingAttachment(await Utils.V(Models.MeetingAttachment.ALL(search, page, pageSize) + condition));
         }
@@ -82,11 +82,11 @@ namespace ErpWeb.Services.Models
             return DTO.MeetingAttachmentType(await Utils.I(global::A.OTWB.B(2157665), update.Substring(2), f.Substring(2), o.Substring(2), filter.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
         }
 
-        public async static Task<List<MeetingAttachmentType>> K(MeetingAttachmentType entity)
+        public async static Task<List<MeetingAttachmentType>> MeetingAttachmentTypeUpdate(MeetingAttachmentType entity)
         {
             await BusinessLogic.ValidateBeforePost(entity, Utils.CrudAction.Edit);
             string u = "", f = "", v = "", v1 = "";
-            MeetingAttachmentType current = await A(entity);
+            MeetingAttachmentType current = await CheckMeetingAttachmentType(entity);
             var org = current;
             current = null;
             v = valNull(entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(entity, Utils.CrudAction.Delete);
             string filter = "", f = "";
-            MeetingAttachmentType current = await A(entity);
+            MeetingAttachmentType current = await CheckMeetingAttachmentType(entity);
             var org = current;
             current = null;
             f = entity.EntryID.ToString(CultureInfo.InvariantCulture);

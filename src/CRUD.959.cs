@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             string value = "";
             string originalValue = "";
 
-            var original = await A(d);
+            var original = await CheckEmailMilestoneCommentPost(d);
 
             value = d.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             filter = filter + "@EntryID = " + value;

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             string condition = "";
             string newValue = "";
             string oldValue = "";
-            SocialPreference current = await ValidateUpdate(record);
+            SocialPreference current = await UpdateAsync(record);
             newValue = ErpWeb.Services.MyCode.Utils.valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition += OTWB.B(1492638) + newValue;
             newValue = ErpWeb.Services.MyCode.Utils.valNull(record.SocialPreferenceTypeFK.ToString(CultureInfo.InvariantCulture), true);

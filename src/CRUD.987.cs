@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             }
             return R;
         }
-        public static async Task<List<CourseTeacher>> I(CourseTeacher C)
+        public static async Task<List<CourseTeacher>> CourseTeacherCreate(CourseTeacher C)
         {
             string S = "";
             string V = "";

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             // buscar en la base de datos para actualizar sólo los campos que cambiaron
 
             // PASO 1:  Buscar datos anteriores y actualizacion
-            EmployeeQuerySanction response_obj = await A(employee_query);
+            EmployeeQuerySanction response_obj = await SaveChanges(employee_query);
             EmployeeQuerySanction old_data = response_obj;
             response_obj = null;
 
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
 
 
             // PASO 1:  Buscar datos anteriores
-            EmployeeQuerySanction response_obj = await A(employee_query);
+            EmployeeQuerySanction response_obj = await SaveChanges(employee_query);
             EmployeeQuerySanction old_data = response_obj;
             response_obj = null;
 

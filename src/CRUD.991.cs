@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             V = V + AppFlags.Comma + U;
             L += AppFields.SysRowVersion;
             SC = SC + AppParameters.Value7 + U;
-            var RecSet = await Utils.ExecSqlAsync(AppProcedures.CreateNewSchoolCourseCurricula_DbProc, L.Substring(2), V.Substring(2), SC.Substring(2), F.Substring(5).Replace(AppFlags.EqualsNull, AppFlags.IsNull));
+            var RecSet = await Utils.I(AppProcedures.CreateNewSchoolCourseCurricula_DbProc, L.Substring(2), V.Substring(2), SC.Substring(2), F.Substring(5).Replace(AppFlags.EqualsNull, AppFlags.IsNull));
             return DTO.SchoolCourseCurricula(RecSet);
         }
         public static async Task<List<SchoolCourseCurricula>> SaveChanges(SchoolCourseCurricula R)
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             L = "";
             F = "";
             SchoolCourseCurricula OldRecord;
-            OldRecord = await GetOldRecord(R);
+            OldRecord = await CheckSchoolCourseCurriculaUpdate(R);
             string N;
             N = Utils.valNull(R.EntryID.ToString(CultureInfo.InvariantCulture), true);
             F = F + AppParameters.original_EntryID + N;
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var RecSet = await Utils.ExecSqlAsync(AppProcedures.CreateNewSchoolCourseCurricula_DbProc, L.Substring(2), F.Substring(5).Replace(AppFlags.EqualsNull, AppFlags.IsNull));
+            var RecSet = await Utils.K(AppProcedures.CreateNewSchoolCourseCurricula_DbProc, L.Substring(2), F.Substring(5).Replace(AppFlags.EqualsNull, AppFlags.IsNull));
             return DTO.SchoolCourseCurricula(RecSet);
         }
 

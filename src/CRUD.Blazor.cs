@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             string sqlColumns = "";
             string val = "";
             string sqlSets = "";
-            InvoicePayment DataRecord = await CheckAccess(invoicePayment);
+            InvoicePayment DataRecord = await InvoicePaymentForUpdate(invoicePayment);
 
             val = Utils.valNull(invoicePayment.InvoiceFK.ToString(System.Globalization.CultureInfo.InvariantCulture),true);
             sqlColumns += ", InvoiceFK";

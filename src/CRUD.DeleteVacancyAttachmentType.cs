@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 #pragma warning disable 219
             string PropertyNames = "";
 #pragma warning restore 219
-            VacancyAttachmentType O = await CRUD.A(C);
+            VacancyAttachmentType O = await CRUD.VacancyAttachmentTypeCheck(C);
 #pragma warning disable 219
             VacancyAttachmentType OriginalValue = O;
             O = null;

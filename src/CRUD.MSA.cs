@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(lookup, Utils.CrudAction.Delete);
 
             string SQLstr = "", Additional = "";
-            var dtad = await Details(lookup);
+            var dtad = await PUT(lookup);
 
             Additional = lookup.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Additional)) Additional = global::A.OTWB.B(1525);

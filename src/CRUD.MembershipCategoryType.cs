@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(c, MyCode.Utils.CrudAction.Edit);
             string strWhere = "", strUpdate = "", Val = "", sVal = "";
-            MembershipCategoryType current = await CRUD.GetCurrent(c);
+            MembershipCategoryType current = await CRUD.Get(c);
             Val = MyCode.Utils.valNull(c.EntryID.ToString(CultureInfo.InvariantCulture), true);
             strWhere += " AND current.[EntryID] = " + Val;
             Val = MyCode.Utils.valNull(c.MembershipCategoryTypeName);

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 			string strLogSetNames = "";
 			string strFieldValueNew = "";
 			string strFieldValueOld = "";
-			NoncorporateSocialPreference OldRecord = (await A(record));
+			NoncorporateSocialPreference OldRecord = (await ValidateUpdate(record));
 			strFieldValueNew = valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			strLogSetNames = strLogSetNames + "||EntryID" + strFieldValueNew;
 			strFieldValueNew = valNull(record.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
 			string strLogSetNames = "";
 			string strLogSetValues;
-			NoncorporateSocialPreference OldRecord = (await A(record));
+			NoncorporateSocialPreference OldRecord = (await ValidateUpdate(record));
 			strLogSetValues = record.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(strLogSetValues)) strLogSetValues = c.RowUnselected;
 			strLogSetNames = strLogSetNames + "||EntryID" + strLogSetValues;

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
             string ChangedPropertyNames = "";
             string PropertyNames = "";
 #pragma warning restore 219
-            VacancyAttachmentType O = await CRUD.A(C);
+            VacancyAttachmentType O = await CRUD.VacancyAttachmentTypeCheck(C);
 #pragma warning disable 219
             VacancyAttachmentType OriginalValue = O;
             O = null;

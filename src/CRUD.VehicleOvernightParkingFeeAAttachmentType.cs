@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                 fields += A.OTWB.B(1492493);
                 updates += A.OTWB.B(1492516) + value;
 
-                SqlDataReader dr = await Utils.ExecuteReader(A.OTWB.B(2924954), fields.Substring(2), values.Substring(2), updates.Substring(2), condition.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
+                SqlDataReader dr = await Utils.I(A.OTWB.B(2924954), fields.Substring(2), values.Substring(2), updates.Substring(2), condition.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
 
                 return DTO.VehicleOvernightParkingFeeAAttachmentType(dr);
             }
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
                 if (fields == "") return null;
 
-                SqlDataReader dr = await Utils.ExecuteReader(A.OTWB.B(2924954), fields.Substring(2), condition.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
+                SqlDataReader dr = await Utils.K(A.OTWB.B(2924954), fields.Substring(2), condition.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
                 return DTO.VehicleOvernightParkingFeeAAttachmentType(dr);
             }
             catch (Exception)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 			return DTO.NfcCollector(await utils);
 		}
 		
-		public async static Task<List<NfcCollector>> V(string SearchQ, string FieldName, int FieldValue, int PageNumber, int PageSize){
+		public async static Task<List<NfcCollector>> NfcCollector(string SearchQ, string FieldName, int FieldValue, int PageNumber, int PageSize){
 			var utils = (Utils.V(ErpWeb.Services.Models.NfcCollector.ALL(SearchQ, PageNumber, PageSize) + " AND " + QuoteIdentifier(FieldName) + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 			return DTO.NfcCollector(await utils);
 		}
@@ -42,12 +42,12 @@ namespace ErpWeb.Services.Models
 			var utils = (Utils.V(ErpWeb.Services.Models.NfcCollector.ALL(SearchQ, PageNumber, PageSize)));
 			return DTO.NfcCollector(await utils);
 		}
-        public async static Task<List<NfcCollector>> V(string SearchQ, int PageNumber, int PageSize, string WH){
+        public async static Task<List<NfcCollector>> NfcCollector(string SearchQ, int PageNumber, int PageSize, string WH){
 			var utils = (Utils.V(ErpWeb.Services.Models.NfcCollector.ALL(SearchQ, PageNumber, PageSize) + WH));
 			return DTO.NfcCollector(await utils);
 		}
 		
-		public async static Task<NfcCollector> V(NfcCollector x)
+		public async static Task<NfcCollector> NfcCollectorCheck(NfcCollector x)
         {
 			var DATA = await NfcCollector(x.EntryID);
 			if(DATA == null || DATA.Count != 1) throw new Exception("PJK=2.K41.K1.V: Failed Read Data.");

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public static async Task<List<VesselRegisterAttachmentType>> B()
+        public static async Task<List<VesselRegisterAttachmentType>> VesselRegisterAttachmentType()
         {
             SqlDataReader reader=await Utils.V(Models.VesselRegisterAttachmentType.ALL("", 1, 25));
             return DTO.VesselRegisterAttachmentType(reader);
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             return DTO.VesselRegistry(reader);
         }
 
-        public static async Task<List<VesselRegistry>> I(VesselRegistry Y)
+        public static async Task<List<VesselRegistry>> VesselRegistryUpdate(VesselRegistry Y)
         {
             await BusinessLogic.ValidateBeforePost(Y, Utils.CrudAction.Edit);
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             string W = "";
             string V = "";
             string B = "";
-            VesselRegistry Z = await CRUD.VesselRegisterAttachmentTypeCheck(Y);
+            VesselRegistry Z = await CRUD.Validate(Y);
 
             B = Utils.valNull(Y.EntryID.ToString(CultureInfo.InvariantCulture), true);
             W = W + ", [EntryID]=" + B;

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             
             string Set1Text, Set3Text;
             Set1Text = Set3Text = "";
-            ShopLocationAttachmentType oldData = await A(E);
+            ShopLocationAttachmentType oldData = await ShopLocationAttachmentTypeD(E);
             string EntryID, ShopLocationAttachmentTypeName, IsRequired, UpdatedBy, UpdatedOn, IsDeleted;
             EntryID = Utils.valNull(E.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             Set1Text += OTWB.B(1492638) + EntryID;
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             
             string Set1Text;
             Set1Text = "";
-            ShopLocationAttachmentType oldData = await A(E);
+            ShopLocationAttachmentType oldData = await ShopLocationAttachmentTypeD(E);
             string EntryID;
             EntryID = E.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) { EntryID = OTWB.B(1525); }

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             {
                 SqlDataReader DR;
 
-                DR = await Utils.GetDRAsync("spUpdateBoreHoleAttachment"
+                DR = await Utils.K("spUpdateBoreHoleAttachment"
                     , MyColumns.Substring(2)
                     , MyeValue.Substring(5).Replace("<!comma!>", ",")
                 );

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(val, Utils.CrudAction.Edit);
             string[] COLUMN = { "", "", "", "", "" };
 
-            var _old = await GetByEntryID(val);
+            var _old = await SchoolCertificateIssuedAttachmentTypeCheckUpdate(val);
             SchoolCertificateIssuedAttachmentType old = _old;
             _old = null;
             string _VAL, _OLD;
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(val, Utils.CrudAction.Delete);
             string[] COLUMN = { "", "", "", "" };
 
-            SchoolCertificateIssuedAttachmentType old = await GetByEntryID(val);
+            SchoolCertificateIssuedAttachmentType old = await SchoolCertificateIssuedAttachmentTypeCheckUpdate(val);
             string _VAL;
             _VAL = val.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_VAL)) _VAL = "null";

@@ -237,6 +237,30 @@ namespace ErpWeb.Services.Models
 			", MoveNo=1, LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endregion
+		public int? AffiliateTypeFK { get; set; }
+		public int? BillDetailsFK { get; set; }
+		public int CacCompanyFK { get; set; }
+		public bool CanCollect { get; set; }
+		public bool CanInvoice { get; set; }
+		public int? CompanyFK { get; set; }
+		public int? ConfirmedBy { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public int? DirectorFK { get; set; }
+		public string DirectorName { get; set; }
+		public int? EmployeeFK { get; set; }
+		public int? EntityTypeEntityTypeFK { get; set; }
+		public int? EntityTypeFK { get; set; }
+		public int EntryID { get; set; }
+		public int FiledBy { get; set; }
+		public DateTime FilingDate { get; set; }
+		public short? FilingYear { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	/// <summary>

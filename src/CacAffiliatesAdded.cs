@@ -212,5 +212,22 @@ namespace ErpWeb.Services.Models
                     ", @NextID = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
+        public int? AffiliateTypeFK { get { return _AffiliateTypeFK; } set { _AffiliateTypeFK = value; } }
+        public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+        public int CacCompanyFK { get { return _CacCompanyFK; } set { _CacCompanyFK = value; } }
+        public int? ConfirmedBy { get { return _ConfirmedBy; } set { _ConfirmedBy = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime DateAdded { get { return _DateAdded; } set { _DateAdded = value; } }
+        public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+        public int DirectorAddedFK { get { return _DirectorAddedFK; } set { _DirectorAddedFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int FiledBy { get { return _FiledBy; } set { _FiledBy = value; } }
+        public DateTime FilingDate { get { return _FilingDate; } set { _FilingDate = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -164,6 +164,11 @@ namespace ErpWeb.Services.Models
 		BillDetails _BillDetailsBillDetailsFK;
 //</gen>
 
+		public string Comments { get; set; }
+		public int? DirectorTypeFK { get; set; }
+		public int? MeetingTypeFK { get; set; }
+		public int? ServiceTypeFK { get; set; }
+		public int? StatusFK { get; set; }
 	}
 }
 //_namespace_

@@ -107,5 +107,17 @@ namespace ErpWeb.Services.Models
                 ", Search=" + Utils.valNull(search) +
                 ", RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public bool AlternateFKNull { get; set; }
+        public string BoardAddress { get; set; }
+        public bool CacAffiliatesFKNull { get; set; }
+        public int? CacBodFK { get; set; }
+        public bool CacBodMeetingFKNull { get; set; }
+        public int CacBodMeetingID { get; set; }
+        public int? CacBodMeetingTypeFK { get; set; }
+        public int? CacBodOrgInfoFK { get; set; }
+        public int? FinancialYearFK { get; set; }
+        public DateTime MeetingDate { get; set; }
+        public DateTime? MeetingTime { get; set; }
+        public DateTime? RecordDate { get; set; }
     }
 }

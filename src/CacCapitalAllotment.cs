@@ -221,5 +221,32 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
                 + @", @Search = " + Utils.valNull(search) + @", @NextNotCurrentTargetRow = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
+        public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+        public DateTime? BoardApprovalDate { get; set; }
+        public string BoardApprovalRef { get; set; }
+        public int CacCapitalChangeFK { get { return _CacCapitalChangeFK; } set { _CacCapitalChangeFK = value; } }
+        public int? ConfirmedBy { get { return _ConfirmedBy; } set { _ConfirmedBy = value; } }
+        public string ConsiderationName { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime DateAlloted { get { return _DateAlloted; } set { _DateAlloted = value; } }
+        public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int FiledBy { get { return _FiledBy; } set { _FiledBy = value; } }
+        public DateTime FilingDate { get { return _FilingDate; } set { _FilingDate = value; } }
+        public bool HasBoardApproved { get; set; }
+        public bool IsCapitalExtinguished { get; set; }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsFullPaidUp { get; set; }
+        public bool IsIssuedAsCash { get; set; }
+        public DateTime IssueDate { get; set; }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int QuantityAlloted { get { return _QuantityAlloted; } set { _QuantityAlloted = value; } }
+        public int ShareholderFK { get { return _ShareholderFK; } set { _ShareholderFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public decimal? TotalAmount { get; set; }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

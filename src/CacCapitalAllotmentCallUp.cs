@@ -98,6 +98,17 @@ namespace ErpWeb.Services.Models
                 return _CacCapitalAllotmentCacCapitalAllotmentFK;
             }
         }
+        public int CacCapitalAllotmentFK { get { return _CacCapitalAllotmentFK; } set { _CacCapitalAllotmentFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime DateCalledUp { get { return _DateCalledUp; } set { _DateCalledUp = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int QuantityCalledUp { get { return _QuantityCalledUp; } set { _QuantityCalledUp = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class CacCapitalAllotmentCallUp_Search
@@ -135,5 +146,13 @@ namespace ErpWeb.Services.Models
             + (QuantityCalledUp_1.HasValue ? (",@QuantityCalledUp_1=" + Utils.valNull(QuantityCalledUp_1.ToString(), true)) : "")
             + (QuantityCalledUp_2.HasValue ? (",@QuantityCalledUp_2=" + Utils.valNull(QuantityCalledUp_2.ToString(), true)) : "");
         }
+        public int? CacCapitalAllotmentFK_1 { get { return _CacCapitalAllotmentFK_1; } set { _CacCapitalAllotmentFK_1 = value; } }
+        public int? CacCapitalAllotmentFK_2 { get { return _CacCapitalAllotmentFK_2; } set { _CacCapitalAllotmentFK_2 = value; } }
+        public DateTime? DateCalledUp_1 { get { return _DateCalledUp_1; } set { _DateCalledUp_1 = value; } }
+        public DateTime? DateCalledUp_2 { get { return _DateCalledUp_2; } set { _DateCalledUp_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? QuantityCalledUp_1 { get { return _QuantityCalledUp_1; } set { _QuantityCalledUp_1 = value; } }
+        public int? QuantityCalledUp_2 { get { return _QuantityCalledUp_2; } set { _QuantityCalledUp_2 = value; } }
     }
 }

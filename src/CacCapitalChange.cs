@@ -351,5 +351,28 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(Utils.valNull(search)) + "', @_NextID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+        public int? CacBodMeetingFK { get { return _CacBodMeetingFK; } set { _CacBodMeetingFK = value; } }
+        public int CacCompanyFK { get { return _CacCompanyFK; } set { _CacCompanyFK = value; } }
+        public int CacShareholdersMeetingFK { get { return _CacShareholdersMeetingFK; } set { _CacShareholdersMeetingFK = value; } }
+        public int? ConfirmedBy { get { return _ConfirmedBy; } set { _ConfirmedBy = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+        public DateTime EffectiveDate { get { return _EffectiveDate; } set { _EffectiveDate = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int FiledBy { get { return _FiledBy; } set { _FiledBy = value; } }
+        public DateTime FilingDate { get { return _FilingDate; } set { _FilingDate = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsReduction { get { return _IsReduction; } set { _IsReduction = value; } }
+        public decimal NominalValuePerShare { get { return _NominalValuePerShare; } set { _NominalValuePerShare = value; } }
+        public int Quantity { get { return _Quantity; } set { _Quantity = value; } }
+        public int RevisionId { get; set; }
+        public int ShareTypeFK { get { return _ShareTypeFK; } set { _ShareTypeFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public decimal? TotalIssuingExpensesAndCommission { get { return _TotalIssuingExpensesAndCommission; } set { _TotalIssuingExpensesAndCommission = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

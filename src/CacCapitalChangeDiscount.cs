@@ -101,6 +101,7 @@ namespace ErpWeb.Services.Models
                 return _CacCapitalChangeCacCapitalChangeFK;
             }
         }
+        public DateTime? DateApproved { get; set; }
     }
 
     public partial class CacCapitalChangeDiscount_Search

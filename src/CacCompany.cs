@@ -177,5 +177,14 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " 7," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + SqlText(Utils.valNull(search)) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
 		#endif
+		public int? BillDetailsFK { get; set; }
+		public DateTime? CACForm2Date { get; set; }
+		public int? CacBusinessCategoryFK { get; set; }
+		public int? ConfirmedBy { get; set; }
+		public string Currency { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public int? FiledBy { get; set; }
+		public DateTime? FilingDate { get; set; }
+		public string Name { get; set; }
 	}
 }

@@ -191,5 +191,25 @@ namespace ErpWeb.Services.Models
              + (" , @search = " + Utils.valNull(search))
              + " ,@xEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int? BillDetailsFK { get; set; }
+        public int CacCompanyFK { get; set; }
+        public int? ConfirmedBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public int EntryID { get; set; }
+        public int FiledBy { get; set; }
+        public DateTime? FilingDate { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime? LienEndDate { get; set; }
+        public int LienID { get; set; }
+        public DateTime? LienStartDate { get; set; }
+        public int LienTypeFK { get; set; }
+        public string Notes { get; set; }
+        public int? ShareholdersApprovalFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

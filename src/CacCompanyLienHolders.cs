@@ -288,6 +288,25 @@ namespace ErpWeb.Services.Models
         }
 
 
+        public decimal AmountSecured { get { return _AmountSecured; } set { _AmountSecured = value; } }
+        public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+        public int CacCompanyLienFK { get { return _CacCompanyLienFK; } set { _CacCompanyLienFK = value; } }
+        public int? ConfirmedBy { get { return _ConfirmedBy; } set { _ConfirmedBy = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+        public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+        public DateTime? DateStopped { get { return _DateStopped; } set { _DateStopped = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int FiledBy { get { return _FiledBy; } set { _FiledBy = value; } }
+        public DateTime FilingDate { get { return _FilingDate; } set { _FilingDate = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int LienHolderFK { get { return _LienHolderFK; } set { _LienHolderFK = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 }

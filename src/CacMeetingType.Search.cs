@@ -29,5 +29,8 @@ namespace ErpWeb.Services.Models
            ",@BodMeetingTypeName_1=" + Utils.valNull(BodMeetingTypeName_1, false));
         }
         #endregion
+        public string BodMeetingTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

@@ -98,6 +98,21 @@ namespace ErpWeb.Services.Models
         {
             return Obf.ObfuscatedString(5722) + SysDataSP + Obf.ObfuscatedString(16373) + Utils.GetSessionValue(Sessions.UserEntryID, Obf.ObfuscatedString(1525)) + Obf.ObfuscatedString(16392) + Utils.GetSessionValue(Sessions.SessionID, Obf.ObfuscatedString(1525)) + Obf.ObfuscatedString(16427) + Utils.valNull(search) + Obf.ObfuscatedString(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int ApplicantFK { get; set; }
+        public DateTime? ApplicationDate { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public string CreatedByName { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool HasOrder { get; set; }
+        public int? IncorporationTypeFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public string UpdatedByName { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -112,6 +127,16 @@ namespace ErpWeb.Services.Models
         {
             return Obf.ObfuscatedString(5722) + SysDataSP + Obf.ObfuscatedString(16373) + Utils.GetSessionValue(Sessions.UserEntryID, Obf.ObfuscatedString(1525)) + Obf.ObfuscatedString(16392) + Utils.GetSessionValue(Sessions.SessionID, Obf.ObfuscatedString(1525)) + (EntryID_1 == null ? "" : Obf.ObfuscatedString(16669) + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : Obf.ObfuscatedString(16700) + Utils.valNull(EntryID_2.ToString(), true)) + (ApplicantFK_1 == null ? "" : Obf.ObfuscatedString(476738) + Utils.valNull(ApplicantFK_1.ToString(), true)) + (ApplicantFK_2 == null ? "" : Obf.ObfuscatedString(476777) + Utils.valNull(ApplicantFK_2.ToString(), true)) + (ApplicationDate_1 == null ? "" : Obf.ObfuscatedString(555667) + Utils.valNull(Utils.ToDateString(ApplicationDate_1))) + (ApplicationDate_2 == null ? "" : Obf.ObfuscatedString(555714) + Utils.valNull(Utils.ToDateString(ApplicationDate_2))) + (IncorporationTypeFK_1 == null ? "" : Obf.ObfuscatedString(339541) + Utils.valNull(IncorporationTypeFK_1.ToString(), true)) + (IncorporationTypeFK_2 == null ? "" : Obf.ObfuscatedString(339596) + Utils.valNull(IncorporationTypeFK_2.ToString(), true)) + (BillDetailsFK_1 == null ? "" : Obf.ObfuscatedString(229645) + Utils.valNull(BillDetailsFK_1.ToString(), true)) + (BillDetailsFK_2 == null ? "" : Obf.ObfuscatedString(229688) + Utils.valNull(BillDetailsFK_2.ToString(), true));
         }
+        public int? ApplicantFK_1 { get; set; }
+        public int? ApplicantFK_2 { get; set; }
+        public DateTime? ApplicationDate_1 { get; set; }
+        public DateTime? ApplicationDate_2 { get; set; }
+        public int? BillDetailsFK_1 { get; set; }
+        public int? BillDetailsFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? IncorporationTypeFK_1 { get; set; }
+        public int? IncorporationTypeFK_2 { get; set; }
     }
 }
 

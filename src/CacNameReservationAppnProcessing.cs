@@ -134,6 +134,20 @@ namespace ErpWeb.Services.Models
 		#region "Parents"
 		#endregion
 
+		public int ActionBy { get; set; }
+		public int CacNameReservationAppnFK { get; set; }
+		public int CacNameReservationAppnProcessingActionFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? DateCompleted { get; set; }
+		public DateTime? DateStarted { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	public partial class CacNameReservationAppnProcessing_Search
 	{

@@ -183,6 +183,25 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int ActionBy { get; set; }
+        public string ActionRequired { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int DurationUnit { get; set; }
+        public int EntryID { get; set; }
+        public int ExpectedDuration { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public string Name { get; set; }
+        public int? ParentFK { get; set; }
+        public int ProcessingActionFK { get; set; }
+        public string SortOrder { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string Type { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string Value { get; set; }
     }
 
     public class CacNameReservationAppnProcessingAction_Search

@@ -147,5 +147,19 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return "?sqlString='" + SysDataSP + "'" + "&StrStrUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&StrSessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         #endregion
+        public int CacNameReservationAppnFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateRaised { get; set; }
+        public DateTime? DateResolved { get; set; }
+        public int EntryID { get; set; }
+        public string ExceptionNotes { get; set; }
+        public int ExceptionTypeFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string ResolutionNotes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

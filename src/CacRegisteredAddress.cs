@@ -184,5 +184,19 @@ namespace ErpWeb.Services.Models
          return SysDataSP + "?Action=Next&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&Search=" + Utils.valNull( search ) + "&id=" + id.ToString( CultureInfo.InvariantCulture )  ; 
          }
 
+          public int? BillDetailsFK { get; set; }
+          public int CacCompanyFK { get; set; }
+          public int? CreatedBy { get; set; }
+          public DateTime? CreatedOn { get; set; }
+          public int DirectorFK { get; set; }
+          public int EntryID { get; set; }
+          public int FiledBy { get; set; }
+          public bool IsDeleted { get; set; }
+          public string Notes { get; set; }
+          public int RegisteredAddressFK { get; set; }
+          public string SysRef { get; set; }
+          public long SysRowVersion { get; set; }
+          public int? UpdatedBy { get; set; }
+          public DateTime? UpdatedOn { get; set; }
       }
    }

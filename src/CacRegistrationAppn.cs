@@ -222,6 +222,26 @@ namespace ErpWeb.Services.Models
 				}
 			#endregion
 		#endregion
+		public int ApplicantFK { get { return _ApplicantFK; } set { _ApplicantFK = value; } }
+		public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+		public int CacNameReservationFK { get { return _CacNameReservationFK; } set { _CacNameReservationFK = value; } }
+		public bool CompanyHasShareCapital { get; set; }
+		public bool CompanyIsGuarantyByShares { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public DateTime? DateCompleted { get { return _DateCompleted; } set { _DateCompleted = value; } }
+		public DateTime? DateReserved { get; set; }
+		public DateTime DateSubmitted { get { return _DateSubmitted; } set { _DateSubmitted = value; } }
+		public string Email { get; set; }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public int IncorporationTypeFK { get { return _IncorporationTypeFK; } set { _IncorporationTypeFK = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public int? ProceedingTypeFK { get; set; }
+		public int? ReservedForCompanyFK { get; set; }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 	
 	public partial class CacRegistrationAppn_Search

@@ -89,6 +89,15 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<CacRegistrationAppnAttachment>> CacRegistrationAppnAttachmentAttachmentTypes(string sqlFilter = "") { return (EntryID < 1) ? null : await DTO.CacRegistrationAppnAttachment_X("WHERE tbCacRegistrationAppnAttachment.AttachmentType = " + EntryID.ToString() + " " + sqlFilter); }
 
+        public string CacRegistrationAppnAttachmentTypeName { get { return _CacRegistrationAppnAttachmentTypeName; } set { _CacRegistrationAppnAttachmentTypeName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class CacRegistrationAppnAttachmentType_Search
@@ -123,5 +132,9 @@ namespace ErpWeb.Services.Models
             ((IsRequired_1.HasValue)? ", @IsRequired_1=" + MyCode.Utils.valNull(IsRequired_1.ToString(), true) : "");
 
         }
+        public string CacRegistrationAppnAttachmentTypeName_1 { get { return _CacRegistrationAppnAttachmentTypeName_1; } set { _CacRegistrationAppnAttachmentTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
     }
 }

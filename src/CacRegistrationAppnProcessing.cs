@@ -143,5 +143,24 @@ namespace ErpWeb.Services.Models
 		{
 			return "?" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public int ActionBy { get; set; }
+		public string AppId { get; set; }
+		public int AssignedBy { get; set; }
+		public int AssignedTo { get; set; }
+		public int CacRegistrationAppnFK { get; set; }
+		public int CacRegistrationAppnProcessingActionFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? DateCompleted { get; set; }
+		public DateTime DateStarted { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public string RequestType { get; set; }
+		public string Status { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -42,5 +42,29 @@ namespace ErpWeb.Services.Models
         /// <summary>String format for URLs and searches. Use .Replace("&" , " and ").Replace("?", "Where ") to get ToStringSQL for a search.</summary>
         public string ToStringUrl() =>
             ToStringUrlParameters().Replace("[#]", "").Replace("[#]", "").Replace("[#]", "");
+        public int ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
+        public string ActionRequired { get { return _ActionRequired; } set { _ActionRequired = value; } }
+        public int AppnProcessingId { get; set; }
+        public int AssignBackToId { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int DurationUnit { get { return _DurationUnit; } set { _DurationUnit = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int ExpectedDuration { get { return _ExpectedDuration; } set { _ExpectedDuration = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+        public string Name { get; set; }
+        public string Notes { get; set; }
+        public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+        public int ProcessingActionFK { get { return _ProcessingActionFK; } set { _ProcessingActionFK = value; } }
+        public string Remark { get; set; }
+        public string RqtypeFlag { get; set; }
+        public string SortOrder { get { return _SortOrder; } set { _SortOrder = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int TargetEmployeeId { get; set; }
+        public decimal TargetMdaId { get; set; }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -331,6 +331,9 @@ namespace ErpWeb.Services.Models{
 
 
 #endregion // Statics
+    public int? Fin01FK { get; set; }
+    public string Notes { get; set; }
+    public int? ShareClassTypeFK { get; set; }
 	} 
 
     public partial class CacShareholder_Search {

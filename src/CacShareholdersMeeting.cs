@@ -274,6 +274,24 @@ namespace ErpWeb.Services.Models
             ", @Search = " + Utils.valNull(search) +
             " , @RowNo = @v + 1 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int? BillDetailsFK { get; set; }
+        public int CacCompanyFK { get; set; }
+        public int? CacMeetingTypeFK { get; set; }
+        public int? ConfirmedBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public int EntryID { get; set; }
+        public int FiledBy { get; set; }
+        public DateTime? FilingDate { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime? MeetingDate { get; set; }
+        public int? MeetingVenue { get; set; }
+        public DateTime? NextMeetingDate { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class CacShareholdersMeeting_Search

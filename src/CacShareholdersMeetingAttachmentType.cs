@@ -84,6 +84,15 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("&ErrorCode='990000'", "").Replace("'", "");
 		}
+		public string CacShareholdersMeetingAttachmentTypeName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	public partial class CacShareholdersMeetingAttachmentType_Search
 	{
@@ -109,5 +118,9 @@ namespace ErpWeb.Services.Models
 		{
             return "[" + SysDataSP + "]" + ",ErrorCode='990000'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "SysSeesionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ((!EntryID_1.HasValue) ? "" : (",EntryID>=" + Utils.valNull(EntryID_1.ToString(), true))) + ((!EntryID_2.HasValue) ? "" : (",EntryID<=" + Utils.valNull(EntryID_2.ToString(), true))) + ((CacShareholdersMeetingAttachmentTypeName_1 == null) ? "" : (",CacShareholdersMeetingAttachmentTypeName LIKE N'%'+" + Utils.valNull(CacShareholdersMeetingAttachmentTypeName_1, false))) + ((!IsRequired_1.HasValue) ? "" : (",IsRequired=" + Utils.valNull(IsRequired_1.ToString(), true)));
 		}
+		public string CacShareholdersMeetingAttachmentTypeName_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
 	}
 }

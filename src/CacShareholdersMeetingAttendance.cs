@@ -145,5 +145,16 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        public int CacShareholderFK { get { return _CacShareholderFK; } set { _CacShareholderFK = value; } }
+        public int CacShareholdersMeetingFK { get { return _CacShareholdersMeetingFK; } set { _CacShareholdersMeetingFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int? ProxyFK { get { return _ProxyFK; } set { _ProxyFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

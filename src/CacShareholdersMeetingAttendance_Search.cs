@@ -53,5 +53,13 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ProxyFK_2;
 
         #endregion
+        public int? CacShareholderFK_1 { get { return _CacShareholderFK_1; } set { _CacShareholderFK_1 = value; } }
+        public int? CacShareholderFK_2 { get { return _CacShareholderFK_2; } set { _CacShareholderFK_2 = value; } }
+        public int? CacShareholdersMeetingFK_1 { get { return _CacShareholdersMeetingFK_1; } set { _CacShareholdersMeetingFK_1 = value; } }
+        public int? CacShareholdersMeetingFK_2 { get { return _CacShareholdersMeetingFK_2; } set { _CacShareholdersMeetingFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? ProxyFK_1 { get { return _ProxyFK_1; } set { _ProxyFK_1 = value; } }
+        public int? ProxyFK_2 { get { return _ProxyFK_2; } set { _ProxyFK_2 = value; } }
     }
 }

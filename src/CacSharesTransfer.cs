@@ -129,5 +129,23 @@ namespace ErpWeb.Services.Models
       {
         return "exec "+ SysDataSP + "\r\n@UserEntryFK="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "\r\n,@SessionsFK="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\r\n,@Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+"\r\n,@RowNext="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
       }
+      public int? BillDetailsFK { get; set; }
+      public int CacCompanyFK { get; set; }
+      public int? ConfirmedBy { get; set; }
+      public int? CreatedBy { get; set; }
+      public DateTime? CreatedOn { get; set; }
+      public DateTime? DateConfirmed { get; set; }
+      public int DivestingShareholderFK { get; set; }
+      public int EntryID { get; set; }
+      public int FiledBy { get; set; }
+      public DateTime FilingDate { get; set; }
+      public int InvestingShareholderFK { get; set; }
+      public bool IsDeleted { get; set; }
+      public int QuantityTransferred { get; set; }
+      public string SysRef { get; set; }
+      public long SysRowVersion { get; set; }
+      public DateTime TransferDate { get; set; }
+      public int? UpdatedBy { get; set; }
+      public DateTime? UpdatedOn { get; set; }
   }
 }

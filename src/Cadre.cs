@@ -65,5 +65,6 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") => SpHeader(search) + OTWB.B(16562) + id.ToString(CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = "") => SpHeader(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         #endregion
+        public int CadreId { get; set; }
     }
 }

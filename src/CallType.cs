@@ -92,6 +92,15 @@ namespace ErpWeb.Services.Models
             return "exec " + CallType.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search)
                 + ", @idNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int CallTypeId { get; set; }
+        public string CallTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class CallType_Search
@@ -113,5 +122,8 @@ namespace ErpWeb.Services.Models
                  (CallTypeName_1 == null ? "" : ", @w_CallTypeName=" + Utils.valNull(CallTypeName_1)) +
                  "";
         }
+        public string CallTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

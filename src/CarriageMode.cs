@@ -112,6 +112,15 @@ namespace ErpWeb.Services.Models {
       return "EXEC " + Models.ErpDbContext.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", _RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    public string CarriageModeName { get { return _CarriageModeName; } set { _CarriageModeName = value; } }
+    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+    public string SysRef { get; set; }
   } //partial Class CarriageMode
 
   ///<Summary>
@@ -137,5 +146,8 @@ namespace ErpWeb.Services.Models {
         + (this.CarriageModeName_1 == null ? "" : @" AND CarriageModeName LIKE '%" + MyCode.Utils.valNull(this.CarriageModeName_1, false));
     }
 
+    public string CarriageModeName_1 { get { return _CarriageModeName_1; } set { _CarriageModeName_1 = value; } }
+    public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+    public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
   } //class CarriageMode_Search
 }

@@ -301,5 +301,21 @@ namespace ErpWeb.Services.Models
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion Helper Functions
+        public DateTime? BatchingEndTime { get; set; }
+        public DateTime? BatchingTime { get; set; }
+        public int CaseFilingFK { get; set; }
+        public string CaseFilingName { get; set; }
+        public string Comments { get; set; }
+        public DateTime? CompletedOn { get; set; }
+        public DateTime? DateAdjournTo { get; set; }
+        public string DestinationName { get; set; }
+        public DateTime HearingDate { get; set; }
+        public DateTime? HearingEndTime { get; set; }
+        public DateTime? HearingTime { get; set; }
+        public DateTime? NextHearingDate { get; set; }
+        public DateTime? NextHearingEndTime { get; set; }
+        public DateTime? NextHearingTime { get; set; }
+        public int? ResultFK { get; set; }
+        public string TableName { get; set; }
     }
 }

@@ -183,6 +183,8 @@ namespace ErpWeb.Services.Models
 			+ ",@Criteria = '" + Utils.valNull(search) + "'"
 			+ ",@CaseHearingTypeID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public string CaseHearingTypeCode { get; set; }
+		public string CaseHearingTypeName { get; set; }
 	}
 
 }

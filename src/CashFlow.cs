@@ -510,5 +510,6 @@ namespace ErpWeb.Services.Models
         {
             return "/DataSources_b/JsonDataCsv3/" + SysDataSP + "?src=3&usr=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&sesid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&qry=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&next=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public static string SysDataSP { get; set; }
     }
 }

@@ -149,5 +149,23 @@ namespace ErpWeb.Services.Models
 			return "[SysData$" + SysDataSP + "]@DataView=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 
+		public DateTime? BalanceDate { get; set; }
+		public int CashFlowFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public DateTime? NoticeDate { get; set; }
+		public int? ParentFK { get; set; }
+		public int? PayerBankAccount { get; set; }
+		public int? ReceiverBankAccount { get; set; }
+		public int? ReceiverParentFK { get; set; }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public DateTime TransactionDate { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

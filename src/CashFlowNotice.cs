@@ -247,6 +247,10 @@ namespace ErpWeb.Services.Models
             => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/NavigatePrevious=true/CurrentEntryID=" + id.ToString (System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext (int id, string search = "")
             => "exec " + SysDataSP + " '/?EntryID=" + MyCode.Utils.GetSessionValue (Sessions.UserEntryID) + "/SessionID=" + MyCode.Utils.GetSessionValue (Sessions.SessionID) + "/Search=" + MyCode.Utils.valNull (QuoteLiteral (search)) + "/NavigateNext=true/CurrentEntryID=" + id.ToString (System.Globalization.CultureInfo.InvariantCulture);
+        public int? CustomerMandateFK { get; set; }
+        public int? CustomerNoticeFK { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public decimal RequestedAmount { get; set; }
     }
 
 }

@@ -153,6 +153,18 @@ namespace ErpWeb.Services.Models {
       return "EXEC " + Models.ErpDbContext.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", _RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    public string CategoryName { get { return _CategoryName; } set { _CategoryName = value; } }
+    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    public bool IsDashboard { get { return _IsDashboard; } set { _IsDashboard = value; } }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    public bool IsHidden { get { return _IsHidden; } set { _IsHidden = value; } }
+    public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
   } //partial Class Category
 
   ///<Summary>

@@ -206,6 +206,32 @@ namespace ErpWeb.Services.Models
         }
 
         private static string SysDataSP_Field = "EXECUTE SysDataSP";
+        public int Applicant { get; set; }
+        public DateTime? AppointmentDate { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? CauseOfDeathFK { get; set; }
+        public string CauseOfDeathName { get; set; }
+        public int? CertificateTypeFK { get; set; }
+        public string CertificateTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime DateOfChange { get; set; }
+        public DateTime EntryDate { get; set; }
+        public int EntryID { get; set; }
+        public bool HandleCompleted { get; set; }
+        public bool IsAmendedIndicator { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsExpired { get; set; }
+        public DateTime? NameEffectDate { get; set; }
+        public string NewNoncorporateFullName { get; set; }
+        public string Notes { get; set; }
+        public string OldNoncorporateFullName { get; set; }
+        public string State { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 

@@ -110,5 +110,12 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @ModelName=''ChangeOfNameCorporate'', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @NEXT_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        public string ItemNumber { get; set; }
+        public string NewCrNumber { get; set; }
+        public string NewCustomerName { get; set; }
+        public string NewVatNumber { get; set; }
+        public string OldCrNumber { get; set; }
+        public string OldCustomerName { get; set; }
+        public string OldVatNumber { get; set; }
     }
 }

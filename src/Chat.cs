@@ -212,5 +212,20 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #endregion
+        public int? ChatGroupFK { get { return _ChatGroupFK; } set { _ChatGroupFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsHidden { get { return _IsHidden; } set { _IsHidden = value; } }
+        public bool IsPinned { get { return _IsPinned; } set { _IsPinned = value; } }
+        public bool IsRead { get { return _IsRead; } set { _IsRead = value; } }
+        public int RecipientFK { get { return _RecipientFK; } set { _RecipientFK = value; } }
+        public int SentChatFK { get { return _SentChatFK; } set { _SentChatFK = value; } }
+        public int? StaffReportIssuesFK { get { return _StaffReportIssuesFK; } set { _StaffReportIssuesFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -124,6 +124,15 @@ namespace ErpWeb.Services.Models {
         }
         //End sysData
         
+        public string ChatAttachmentTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     
     public partial class ChatAttachmentType_Search {
@@ -152,5 +161,9 @@ namespace ErpWeb.Services.Models {
             ;
         }
         // END SEARCH
+        public string ChatAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
     }
 }

@@ -93,6 +93,17 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return "EXEC " + recSysDataSP + " 'ChatBlockedList_Last','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + recSysDataSP + " 'ChatBlockedList_Previous','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "EXEC " + recSysDataSP + " 'ChatBlockedList_Next','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public int BlockedBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsUnBlocked { get; set; }
+        public int SenderFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class ChatBlockedList_Search
@@ -125,6 +136,11 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'ChatBlockedList_Search','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (SenderFK_1.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true) : "") + (SenderFK_2.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true) : "") + (BlockedBy_1.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(BlockedBy_1.ToString(), true) : "") + (BlockedBy_2.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(BlockedBy_2.ToString(), true) : "") + (IsUnBlocked_1.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(IsUnBlocked_1.ToString(), true) : "");
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsUnBlocked_1 { get; set; }
+        public int? SenderFK_1 { get; set; }
+        public int? SenderFK_2 { get; set; }
     }
 
 }

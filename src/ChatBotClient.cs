@@ -138,4 +138,17 @@ public partial class ChatBotClient
             + @", @Search=" + Utils.valNull(search)
             + @", @NextRowFK=" + id.ToString(CultureInfo.InvariantCulture);
     }
+    public int ChatBotClientFK { get; set; }
+    public string ChatBotClientNumber { get; set; }
+    public string ClientName { get { return _ClientName; } set { _ClientName = value; } }
+    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    public string DbName { get { return _DbName; } set { _DbName = value; } }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+    public string Url { get { return _Url; } set { _Url = value; } }
 }

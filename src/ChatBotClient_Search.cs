@@ -48,4 +48,9 @@ public partial class ChatBotClient_Search {
             + (Url_1 == null ? "" : @", @Url_1=" + Utils.valNull(Url_1))
             + "";
     }
+    public string ClientName_1 { get { return _ClientName_1; } set { _ClientName_1 = value; } }
+    public string DbName_1 { get { return _DbName_1; } set { _DbName_1 = value; } }
+    public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+    public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+    public string Url_1 { get { return _Url_1; } set { _Url_1 = value; } }
 }

@@ -21,5 +21,10 @@ namespace ErpWeb.Services.Models
             string[] strArrays = new string[] { global::A.OTWB.B(5722), this.SysDataSP, global::A.OTWB.B(16373), ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)), global::A.OTWB.B(16392), ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)), (this.EntryID_1.HasValue ? global::A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : ""), (this.EntryID_2.HasValue ? global::A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true) : ""), (this.ChatBotClientFK_1.HasValue ? global::A.OTWB.B(915830) + ErpWeb.Services.MyCode.Utils.valNull(this.ChatBotClientFK_1.ToString(), true) : ""), (this.ChatBotClientFK_2.HasValue ? global::A.OTWB.B(915877) + ErpWeb.Services.MyCode.Utils.valNull(this.ChatBotClientFK_2.ToString(), true) : ""), (this.MessageText_1 == null ? "" : global::A.OTWB.B(922279) + ErpWeb.Services.MyCode.Utils.valNull(this.MessageText_1, false)) };
             return string.Concat(strArrays);
         }
+        public int? ChatBotClientFK_1 { get; set; }
+        public int? ChatBotClientFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string MessageText_1 { get; set; }
     }
 }

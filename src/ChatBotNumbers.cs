@@ -126,4 +126,15 @@ public partial class ChatBotNumbers
             + @", @Search=" + Utils.valNull(search)
             + @", @NextRowFK=" + id.ToString(CultureInfo.InvariantCulture);
     }
+    public int ChatBotClientFK { get { return _ChatBotClientFK; } set { _ChatBotClientFK = value; } }
+    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    public string DeviceID { get { return _DeviceID; } set { _DeviceID = value; } }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    public decimal? ReceivingNumber { get { return _ReceivingNumber; } set { _ReceivingNumber = value; } }
+    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 }

@@ -33,5 +33,12 @@ namespace ErpWeb.Services.Models
             };
             return string.Concat(strArrays);
         }
+        public int? ChatBotClientFK_1 { get; set; }
+        public int? ChatBotClientFK_2 { get; set; }
+        public string DeviceID_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string ReceivingNumber_1 { get; set; }
+        public string ReceivingNumber_2 { get; set; }
     }
 }

@@ -222,5 +222,18 @@ namespace ErpWeb.Services.Models {
         }
         //End sysData
         
+        public int? BelongsTo { get; set; }
+        public string ChatGroupName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? DepartmentFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsEmployeeOnly { get; set; }
+        public int? ParentFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -278,6 +278,7 @@ namespace ErpWeb.Services.Models {
 				",@Search=" + Utils.valNull(search) +
 				",@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public bool IsActive { get; set; }
 	}
 	public partial class ChatLogin_Search {
 		// Properties

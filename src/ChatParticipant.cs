@@ -129,5 +129,19 @@ namespace ErpWeb.Services.Models
 			" rowNext_Or_EntryID " +id.ToString(System.Globalization.CultureInfo.InvariantCulture);							
 		}
 		
+		public int ChatGroupFK { get; set; }
+		public int? ChatUserFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime DateJoined { get; set; }
+		public DateTime? DateLeft { get; set; }
+		public int EntryID { get; set; }
+		public bool IsAdmin { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? ParticipantGroupFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 } 

@@ -115,5 +115,19 @@ namespace ErpWeb.Services.Models
             return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search=" + MyCode.Utils.valNull(search) + ",@next=" + id.ToString(CultureInfo.InvariantCulture);
     }
         #endregion
+        public int ClassAssignmentDetailsId { get; set; }
+        public int ClassAssignmentFK { get; set; }
+        public byte? CorrectAnswerPoints { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public byte? MultipleChoiceCount { get; set; }
+        public int QuestionBankFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public byte? WrongAnswerPoints { get; set; }
     }
 }

@@ -104,5 +104,23 @@ namespace ErpWeb.Services.Models
             return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search=" + MyCode.Utils.valNull(search) + ",@next=" + id.ToString(CultureInfo.InvariantCulture);
     }
         #endregion
+        public int ClassAssignmentFK { get; set; }
+        public int ClassAssignmentResultId { get; set; }
+        public int ClassAssignmentSubmittedFK { get; set; }
+        public int ClassTeacherFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int MarksAwarded { get; set; }
+        public short? MaxScore { get; set; }
+        public byte? QuestionCount { get; set; }
+        public int SchoolClassFK { get; set; }
+        public int SchoolCourseFK { get; set; }
+        public int StudentFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

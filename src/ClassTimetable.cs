@@ -177,6 +177,21 @@ namespace ErpWeb.Services.Models
                 + ", @Model = " + MyCode.Utils.valNull(search)
                 + ", @Param7 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int ClassTeacherFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int DaysOfWeekFK { get; set; }
+        public DateTime? EndTime { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int SchoolClassFK { get; set; }
+        public int SchoolCourseFK { get; set; }
+        public int? SchoolTimetableFK { get; set; }
+        public DateTime StartTime { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class ClassTimetable_Search

@@ -169,6 +169,7 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
+		public static string SysData { get; set; }
 	}
 
 	#endregion
@@ -214,6 +215,7 @@ namespace ErpWeb.Services.Models
 				  (EndDate_2 == null ? "" : ", @EndDate_2 = " + Utils.valNull(Utils.ToDateString(EndDate_2))) +
 				  "";
 		}
+		public string SysData { get; set; }
 	}
 	#endregion
 }

@@ -134,5 +134,14 @@ namespace ErpWeb.Services.Models
         #endif
 
         #endregion
+        public string CaseNumber { get; set; }
+        public int? ClientCodeFK { get; set; }
+        public DateTime? CloseDate { get; set; }
+        public int? CourtFK { get; set; }
+        public int? FeeSheetFK { get; set; }
+        public int? FeeTypeFK { get; set; }
+        public string FileNotes { get; set; }
+        public DateTime? OpenDate { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -302,5 +302,11 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #endregion
+        public int? CmsHtmlFK { get; set; }
+        public int? CmsValueTypeFK { get; set; }
+        public int? ParentFK { get; set; }
+        public int Priority { get; set; }
+        public char Text1 { get; set; }
+        public string Title { get; set; }
     }
 }

@@ -210,6 +210,7 @@ namespace ErpWeb.Services.Models
             + ", @PagingMove=1, @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + "";
         }
+        public string name { get; set; }
     }
 
     public partial class CmsValueAttachment_Search

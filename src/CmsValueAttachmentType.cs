@@ -96,6 +96,15 @@ namespace ErpWeb.Services.Models {
 				", @_Search = " + MyCode.Utils.valNull(search) +
 				", @_RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public string CmsValueAttachmentTypeName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 
@@ -118,5 +127,9 @@ namespace ErpWeb.Services.Models {
 			set { _SysDataSP = value; }
 		}
 
+		public string CmsValueAttachmentTypeName_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
 	}
 }

@@ -43,6 +43,15 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return SysDataSP + "@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @SearchField='" + Utils.valNull(search) + "', @GreaterThanOrLessThanColumn=-1, @Value=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return SysDataSP + "@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @SearchField='" + Utils.valNull(search) + "', @GreaterThanOrLessThanColumn=-1, @Value=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return SysDataSP + "@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @SearchField='" + Utils.valNull(search) + "', @GreaterThanOrLessThanColumn=1, @Value=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public string CommType { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public partial class CommunicationType_Search
     {
@@ -54,6 +63,9 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + "@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), numField: true) : "") + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), numField: true) : "") + (CommType_1 == null ? "" : ", @CommType_1=" + Utils.valNull(CommType_1, false)) + "";
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
 
 

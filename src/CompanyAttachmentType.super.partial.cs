@@ -110,6 +110,15 @@ namespace ErpWeb.Services.Models
             + A.OTWB.B(16427) + MyCode.Utils.valNull(search)
             + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string VehicleAccidentReportAttachmentTypeName { get; set; }
     }
 
     public partial class VehicleAccidentReportAttachmentType_Search
@@ -138,5 +147,9 @@ namespace ErpWeb.Services.Models
             + (!IsRequired_1.HasValue ? "" : A.OTWB.B(25044) + MyCode.Utils.valNull(IsRequired_1.ToString(), true))
         ;
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string VehicleAccidentReportAttachmentTypeName_1 { get; set; }
     }
 }

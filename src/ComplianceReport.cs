@@ -223,5 +223,6 @@ namespace ErpWeb.Services.Models
         id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        public string Attachment { get; set; }
     }
 }

@@ -121,6 +121,8 @@ namespace ErpWeb.Services.Models
 		{ return "exec " + SysDataSP + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + Utils.valNull(search) + "', @ToID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowNext(int id, string search = "")
 		{ return "exec " + SysDataSP + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + Utils.valNull(search) + "', @FromID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public string Name { get; set; }
+		public int Uid { get; set; }
 	}
 
 	public class ComplianceReportAttachment_Search

@@ -172,6 +172,8 @@ namespace ErpWeb.Services.Models
                 ;
         }
         #endregion
+        public string Name { get; set; }
+        public int Uid { get; set; }
     }
 
     public class ComplianceReportAttachmentType_Search

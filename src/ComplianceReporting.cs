@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("|", "").Replace("&amp;", "").Replace("<br />", "");
         }
         
+        public string Attachment { get; set; }
     }
 
     public class ComplianceReporting_Search

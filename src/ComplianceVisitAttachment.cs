@@ -221,6 +221,7 @@ namespace ErpWeb.Services.Models
                 + ",@SearchPhrase=" + Utils.valNull(search)
                 + ",@RowIdentifier=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public string Attachment { get; set; }
     }
     #endregion
     #region Client

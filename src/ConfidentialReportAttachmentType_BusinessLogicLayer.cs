@@ -84,6 +84,16 @@ namespace ErpWeb.Services.Models
                 + ", [RowNext]=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CrimeReportingAttachmentTypeName { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -116,6 +126,7 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
+        public string SysDataSP { get; set; }
     }
 
 

@@ -94,5 +94,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SQLToRun=@SelectSQL, @search=" + Utils.valNull(search) + ", @rn=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public static string SysDataSP { get; set; }
+        public DateTime? SysModStamp { get; set; }
     }
 }

@@ -28,5 +28,6 @@ namespace ErpWeb.Services.Models
 
 			return search;
         }
+        public string SysDataSP { get; set; }
     }
 }

@@ -25,5 +25,6 @@ namespace ErpWeb.Services.Models
 
 			return search;
         }
+        public string SysDataSP { get; set; }
     }
 }

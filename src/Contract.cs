@@ -117,5 +117,31 @@ namespace ErpWeb.Services.Models
 		public static String RowNext(int id, string search = "") { return " EXEC " + SysDataSP + "@pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + "@pLoggedInSessionID = '"   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + "@pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "  + "@pRow = Next, @pAppSessionID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)  	; }
 
 		#endregion Methods
+		public DateTime? ContractDate { get; set; }
+		public DateTime? ContractEndDate { get; set; }
+		public DateTime? ContractExecutionDate { get; set; }
+		public string ContractNumber { get; set; }
+		public DateTime? ContractStartDate { get; set; }
+		public string ContractSubject { get; set; }
+		public decimal ContractSum { get; set; }
+		public int ContractTypeFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CreditorFK { get; set; }
+		public int? CurrencyFK { get; set; }
+		public int? DebtorFK { get; set; }
+		public string Description { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Location { get; set; }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public string UnverifiedClientName { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string ipAddress { get; set; }
+		public int ContractParty { get; set; }
+		public int Party { get; set; }
 	}
 }

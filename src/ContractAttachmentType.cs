@@ -166,6 +166,8 @@ namespace ErpWeb.Services.Models
 		public string _SelectSQL { get { return @"SELECT EntryID AS [EntryID] ,ContractAttachmentTypeName AS [ContractAttachmentTypeName] ,(CONVERT(int, [IsRequired])) AS [IsRequired] ,CreatedBy AS [CreatedBy] ,CreatedOn AS [CreatedOn] ,UpdatedBy AS [UpdatedBy] ,UpdatedOn AS [UpdatedOn] ,(CONVERT(int, [IsDeleted])) AS [IsDeleted] ,[SysRowVersion] AS [SysRowVersion]  FROM dbo.tbContractAttachmentType"; } }
 	
 		#endregion Meta Properties
+		public static string SysDataSP { get; set; }
+		public static string TableName { get; set; }
 	}
 	#endregion ContractAttachmentType
     
@@ -202,6 +204,7 @@ namespace ErpWeb.Services.Models
 		#region Meta Properties
 		#endregion Meta Properties
     
+		public string SysDataSP { get; set; }
 	}
 	#endregion ContractAttachmentType_Search
 }

@@ -98,6 +98,12 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
+        public int Iid { get; set; }
+        public bool IsPopup { get; set; }
+        public string MailerBaseUrl { get; set; }
+        public string RequestUrl { get; set; }
+        public string TestAppReplAt { get; set; }
+        public string TestAppUrl { get; set; }
     }
 
     public partial class ContractAwardMilestone_Search
@@ -115,5 +121,8 @@ namespace ErpWeb.Services.Models
                     (MilestoneName_1 != null ? ", " + Utils.valNull(MilestoneName_1, false) : "")
                    ;
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string MilestoneName_1 { get; set; }
     }
 }

@@ -117,6 +117,27 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'Next', " + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int AwardeeFK { get; set; }
+        public int ContractAwardFK { get; set; }
+        public bool? ContractAwardRoleFK { get; set; }
+        public bool? ContractSum { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int EntryID { get; set; }
+        public int Iid { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsPopup { get; set; }
+        public string MailerBaseUrl { get; set; }
+        public string Notes { get; set; }
+        public string RequestUrl { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TestAppReplAt { get; set; }
+        public string TestAppUrl { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class ContractAwardee_Search

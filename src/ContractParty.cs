@@ -228,6 +228,19 @@ namespace ErpWeb.Services.Models
                 ,@id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
+        public int ContractFK { get { return _ContractFK; } set { _ContractFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int Party { get { return _Party; } set { _Party = value; } }
+        public int Signatory { get { return _Signatory; } set { _Signatory = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int? Witness { get { return _Witness; } set { _Witness = value; } }
     }
 
     public partial class ContractParty_Search
@@ -284,6 +297,17 @@ namespace ErpWeb.Services.Models
                  {(!this.Witness_1.HasValue ? "" : $",@Witness_1 = {MyCode.Utils.valNull(this.Witness_1.ToString(), true)}")}
                  {(!this.Witness_2.HasValue ? "" : $",@Witness_2 = {MyCode.Utils.valNull(this.Witness_2.ToString(), true)}")}";
         }
+        public int? ContractFK_1 { get { return _ContractFK_1; } set { _ContractFK_1 = value; } }
+        public int? ContractFK_2 { get { return _ContractFK_2; } set { _ContractFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? Party_1 { get { return _Party_1; } set { _Party_1 = value; } }
+        public int? Party_2 { get { return _Party_2; } set { _Party_2 = value; } }
+        public int? Signatory_1 { get { return _Signatory_1; } set { _Signatory_1 = value; } }
+        public int? Signatory_2 { get { return _Signatory_2; } set { _Signatory_2 = value; } }
+        public string SysDataSP { get; set; }
+        public int? Witness_1 { get { return _Witness_1; } set { _Witness_1 = value; } }
+        public int? Witness_2 { get { return _Witness_2; } set { _Witness_2 = value; } }
     }
 
 }

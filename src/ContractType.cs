@@ -145,6 +145,15 @@ namespace ErpWeb.Services.Models
                 ,@id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
+        public string ContractTypeName { get { return _ContractTypeName; } set { _ContractTypeName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class ContractType_Search
@@ -176,6 +185,10 @@ namespace ErpWeb.Services.Models
                  {(!this.EntryID_2.HasValue ? "" : $",@EntryID_2 = {MyCode.Utils.valNull(this.EntryID_2.ToString(), true)}")}
                  {(this.ContractTypeName_1 == null ? "" : $",@ContractTypeName_1 = {MyCode.Utils.valNull(this.ContractTypeName_1, false)}")}";
         }
+        public string ContractTypeName_1 { get { return _ContractTypeName_1; } set { _ContractTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string SysDataSP { get; set; }
     }
 
 }

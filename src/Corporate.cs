@@ -895,6 +895,32 @@ namespace ErpWeb.Services.Models
             ", @PageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + "";
         }
+        public int? AcctOfficer { get { return _AcctOfficer; } set { _AcctOfficer = value; } }
+        public string CorporateFullName { get { return _CorporateFullName; } set { _CorporateFullName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public static string EB { get; set; }
+        public int? EbsPayerID { get { return _EbsPayerID; } set { _EbsPayerID = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public DateTime? IncorpnDate { get { return _IncorpnDate; } set { _IncorpnDate = value; } }
+        public int? IncorporationCountry { get { return _IncorporationCountry; } set { _IncorporationCountry = value; } }
+        public int? IncorporationState { get { return _IncorporationState; } set { _IncorporationState = value; } }
+        public int? IncorporationTypeFK { get { return _IncorporationTypeFK; } set { _IncorporationTypeFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsFromJtb { get { return _IsFromJtb; } set { _IsFromJtb = value; } }
+        public int? JtbAllocatedTin { get { return _JtbAllocatedTin; } set { _JtbAllocatedTin = value; } }
+        public int? JtbTaxPayerNo { get { return _JtbTaxPayerNo; } set { _JtbTaxPayerNo = value; } }
+        public string NameClean { get { return _NameClean; } set { _NameClean = value; } }
+        public string NameCleanCode { get { return _NameCleanCode; } set { _NameCleanCode = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+        public decimal? RCNo { get { return _RCNo; } set { _RCNo = value; } }
+        public string ShortName { get { return _ShortName; } set { _ShortName = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public byte? YearEndMonth { get { return _YearEndMonth; } set { _YearEndMonth = value; } }
     }
 
 }

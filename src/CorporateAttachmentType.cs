@@ -119,5 +119,14 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CorporateAttachment>> CorporateAttachmentAttachmentTypes(string sqlFilter="") {
             return await CorporateAttachment.CorporateAttachments_X("Where _Corporate_AttachmentType.EntryID = " + EntryID.ToString() + " " + sqlFilter);
         }
+        public string CorporateAttachmentTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -26,5 +26,9 @@ namespace ErpWeb.Services.Models
                                             + (this.IsRequired_1 == null ? "" : "@IsRequired_1BOOL=" + MyCode.Utils.valNull(this.IsRequired_1.ToString(), true) + "");
         }
 
+        public string CorporateAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
     }
 }

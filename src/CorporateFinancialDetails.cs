@@ -154,5 +154,17 @@ namespace ErpWeb.Services.Models
                 + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\r\n"
                 + "@NextRowOfCurrent = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public decimal Amount { get; set; }
+        public int CorporateFinancialFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EntryID { get; set; }
+        public int FinancialItemFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

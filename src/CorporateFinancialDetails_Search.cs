@@ -23,5 +23,15 @@ namespace ErpWeb.Services.Models
 
         }
 
+        public decimal? Amount_1 { get; set; }
+        public decimal? Amount_2 { get; set; }
+        public int? CorporateFinancialFK_1 { get; set; }
+        public int? CorporateFinancialFK_2 { get; set; }
+        public int? CurrencyFK_1 { get; set; }
+        public int? CurrencyFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? FinancialItemFK_1 { get; set; }
+        public int? FinancialItemFK_2 { get; set; }
     }
 }

@@ -152,5 +152,20 @@ namespace ErpWeb.Services.Models
               + "\",search:\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\""
               + ",rowId:\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int? BelongsTo { get; set; }
+        public string CorporateGroupName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? DepartmentFK { get; set; }
+        public string Email { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string MemberSql { get; set; }
+        public string Notes { get; set; }
+        public int? ParentFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -152,6 +152,18 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+        public int CorporateGroupMembersFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int? DepartmentFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
 	}
 	#endregion
 

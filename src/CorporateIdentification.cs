@@ -144,6 +144,29 @@ namespace ErpWeb.Services.Models
 		}
 
 		#endregion Advanced
+		public int CorporateFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public DateTime? DateEstablished { get; set; }
+		public DateTime? DateRegistered { get; set; }
+		public int EntryID { get; set; }
+		public DateTime? ExpiryDate { get; set; }
+		public int IdentificationTypeFK { get; set; }
+		public DateTime? IdentityValidityDate { get; set; }
+		public string IdstatusCode { get; set; }
+		public string InterpolQueryFillInDescription { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool? IsStamped { get; set; }
+		public int? IssuedBy { get; set; }
+		public DateTime? IssuedDate { get; set; }
+		public string RccCategoryCode { get; set; }
+		public string RefCode { get; set; }
+		public int? StateOfIssue { get; set; }
+		public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }
 

@@ -132,6 +132,16 @@ EXEC {SysDataSP}
 		private static string stringDef = "^5!pnk=BB>Yl^0%2";
 
 
+		public string CorporateIdentificationAttachmentTypeName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public static string SysDataSP { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class CorporateIdentificationAttachmentType_Search
@@ -153,6 +163,11 @@ EXEC {SysDataSP}
 "";
 		}
 		private string stringDef = "^5!pnk=BB>Yl^0%2";
+		public string CorporateIdentificationAttachmentTypeName_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
+		public string SysDataSP { get; set; }
 	}
 } // namespace ErpWeb.Services.Models
 #pragma warning restore 1591

@@ -180,6 +180,8 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int? MainFK { get; set; }
+        public int? SubFK { get; set; }
     }
 
     public class CorporateIndustryClassification_Search

@@ -107,5 +107,23 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
+        public string Address1 { get; set; }
+        public string Address2 { get; set; }
+        public string Address3 { get; set; }
+        public int? CodeVerifiedBy { get; set; }
+        public string ContactName { get; set; }
+        public DateTime? DateCodeVerified { get; set; }
+        public DateTime? DateVerificationCodeSent { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsBranch { get; set; }
+        public string LocationImageFileName { get; set; }
+        public string LocationRef { get; set; }
+        public int? LocationTypeFK { get; set; }
+        public string Name { get; set; }
+        public string PostCode { get; set; }
+        public string StoreReferenceNumber { get; set; }
+        public string StreetName { get; set; }
+        public int? TownCityStateFK { get; set; }
+        public string VerificationCode { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     using System;
+    using global::A;
 
     [System.ComponentModel.DataAnnotations.Schema.Table("tbCorporateOfficers", Schema = "dbo")]
     public partial class CorporateOfficers
@@ -78,5 +79,20 @@ private string _SysRef;
 
         public static string RowNext(int id, string search = "") { return OTWB.@W + SysDataSP + OTWB.@X + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.@Y) + OTWB.@Z + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.@Y) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
+        public int CorporateFK { get { return _CorporateFK; } set { _CorporateFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime DateAppointed { get { return _DateAppointed; } set { _DateAppointed = value; } }
+        public DateTime? DateTerminated { get { return _DateTerminated; } set { _DateTerminated = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int Officer { get { return _Officer; } set { _Officer = value; } }
+        public int? OfficerDesignationFK { get { return _OfficerDesignationFK; } set { _OfficerDesignationFK = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -256,6 +256,22 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        public decimal? AnnualGrossSalary { get { return _annualGrossSalary; } set { _annualGrossSalary = value; } }
+        public int CorporateFK { get { return _corporateFK; } set { _corporateFK = value; } }
+        public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+        public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+        public int? CurrencyFK { get { return _currencyFK; } set { _currencyFK = value; } }
+        public DateTime? DateLeft { get { return _dateLeft; } set { _dateLeft = value; } }
+        public DateTime DateResumed { get { return _dateResumed; } set { _dateResumed = value; } }
+        public int EntryID { get { return _entryID; } set { _entryID = value; } }
+        public bool IsDeleted { get; set; }
+        public int NoncorporateFK { get { return _noncorporateFK; } set { _noncorporateFK = value; } }
+        public int? RankFK { get { return _rankFK; } set { _rankFK = value; } }
+        public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        public string SysRef { get { return _sysRef; } set { _sysRef = value; } }
+        public long SysRowVersion { get { return _sysRowVersion; } set { _sysRowVersion = value; } }
+        public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
     }
     #endregion
 }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         // Distinct Methods:
-        public static async Task<List<Correspondence>> ALLAsync()
+        public static async Task<List<Correspondence>> Correspondence()
         {
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.Correspondence.ALL("", 1, 25));
 

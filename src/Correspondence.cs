@@ -287,5 +287,30 @@ namespace ErpWeb.Services.Models
 		private long _SysRowVersion;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _SysRef;
+		public string Body { get; set; }
+		public int? ContactMethodFK { get; set; }
+		public string Content { get { return _Content; } set { _Content = value; } }
+		public DateTime CorrespondenceDate { get { return _CorrespondenceDate; } set { _CorrespondenceDate = value; } }
+		public int? CorrespondenceModeFK { get { return _CorrespondenceModeFK; } set { _CorrespondenceModeFK = value; } }
+		public int? CorrespondenceTypeFK { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public DateTime? DateReceived { get { return _DateReceived; } set { _DateReceived = value; } }
+		public int? EnquiryFK { get; set; }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsResponseRequired { get { return _IsResponseRequired; } set { _IsResponseRequired = value; } }
+		public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+		public decimal? Phone { get; set; }
+		public int? ProjectFK { get { return _ProjectFK; } set { _ProjectFK = value; } }
+		public string Reference { get { return _Reference; } set { _Reference = value; } }
+		public int? SentBy { get { return _SentBy; } set { _SentBy = value; } }
+		public int? SentTo { get { return _SentTo; } set { _SentTo = value; } }
+		public string Subject { get { return _Subject; } set { _Subject = value; } }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

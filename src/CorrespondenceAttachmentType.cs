@@ -79,6 +79,16 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        public string CorrespondenceAttachmentTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }//CorrespondenceAttachmentType
 
     #endregion //Entity
@@ -98,6 +108,11 @@ namespace ErpWeb.Services.Models
         {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+(!EntryID_1.HasValue? "":","+_ModelName+".EntryID_1="+Utils.valNull(EntryID_1.ToString(),true))+(!EntryID_2.HasValue? "":","+_ModelName+".EntryID_2="+Utils.valNull(EntryID_2.ToString(),true))+(CorrespondenceAttachmentTypeName_1 == null? "":","+_ModelName+".CorrespondenceAttachmentTypeName_1="+Utils.valNull(CorrespondenceAttachmentTypeName_1))+(!IsRequired_1.HasValue? "":","+_ModelName+".IsRequired_1="+Utils.valNull(IsRequired_1.ToString(),true));
         }
 
+        public string CorrespondenceAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string SysDataSP { get; set; }
     }//CorrespondenceAttachmentType_Search
 
     #endregion //Search

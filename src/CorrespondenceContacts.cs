@@ -126,6 +126,17 @@ namespace ErpWeb.Services.Models
                 "@StartId=" + id.ToString(CultureInfo.InvariantCulture);
         } // RowNext
 
+        public int CorrespondenceFK { get { return _CorrespondenceFK; } set { _CorrespondenceFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     } // CorrespondenceContacts
 
     public partial class CorrespondenceContacts_Search
@@ -161,6 +172,13 @@ namespace ErpWeb.Services.Models
                 "";
         } // Search
 
+        public int? CorrespondenceFK_1 { get { return _CorrespondenceFK_1; } set { _CorrespondenceFK_1 = value; } }
+        public int? CorrespondenceFK_2 { get { return _CorrespondenceFK_2; } set { _CorrespondenceFK_2 = value; } }
+        public int? CustomerFK_1 { get { return _CustomerFK_1; } set { _CustomerFK_1 = value; } }
+        public int? CustomerFK_2 { get { return _CustomerFK_2; } set { _CustomerFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string SysDataSP { get; set; }
     } // CorrespondenceContacts_Search
 
 } // ErpWeb.Services.Models

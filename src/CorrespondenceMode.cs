@@ -120,6 +120,15 @@ namespace ErpWeb.Services.Models
                 "@StartId=" + id.ToString(CultureInfo.InvariantCulture);
         } // RowNext
 
+        public string CorrespondenceModeName { get { return _CorrespondenceModeName; } set { _CorrespondenceModeName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     } // CorrespondenceMode
 
     public partial class CorrespondenceMode_Search
@@ -148,6 +157,10 @@ namespace ErpWeb.Services.Models
                 "";
         } // Search
 
+        public string CorrespondenceModeName_1 { get { return _CorrespondenceModeName_1; } set { _CorrespondenceModeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string SysDataSP { get; set; }
     } // CorrespondenceMode_Search
 
 } // ErpWeb.Services.Models

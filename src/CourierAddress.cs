@@ -230,6 +230,14 @@ namespace ErpWeb.Services.Models
             + "," + "4" //-- @RowStatus
             + "," + id.ToString(CultureInfo.InvariantCulture); //-- @EntryID
         }
+        public string ContactNumber { get; set; }
+        public int? CourierServiceProviderFK { get; set; }
+        public int? CoverageBarangayFK { get; set; }
+        public int? CoverageStreetFK { get; set; }
+        public int? CoverageTownFK { get; set; }
+        public bool IsMain { get; set; }
+        public int? PickupStreetFK { get; set; }
+        public static string SysDataSP { get; set; }
     }
 
 

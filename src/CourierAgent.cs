@@ -231,5 +231,43 @@ namespace ErpWeb.Services.Models
             @"@Search=" + Utils.valNull(search) + "," +
             @"@EntryIDNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public DateTime? AgreedStartDate { get; set; }
+        public decimal? BackloadInvRate { get; set; }
+        public decimal? BackloadPenaltyRate { get; set; }
+        public string CompanyRegistrationNumber { get; set; }
+        public DateTime? ComplianceExpiryDate { get; set; }
+        public DateTime? ComplianceSubmissionDate { get; set; }
+        public string CourierAgentAddress { get; set; }
+        public string CourierAgentEmail { get; set; }
+        public string CourierAgentName { get; set; }
+        public string CourierAgentNotes { get; set; }
+        public string CourierAgentReference { get; set; }
+        public int? CourierAgentRunsheetTypeCourierAgentRunsheetTypeFK { get; set; }
+        public int? CourierAgentRunsheetTypeFK { get; set; }
+        public int? CourierAgentStatusCourierAgentStatusFK { get; set; }
+        public int? CourierAgentStatusFK { get; set; }
+        public int? CourierAgentTypeCourierAgentTypeFK { get; set; }
+        public int? CourierAgentTypeFK { get; set; }
+        public int? CourierAgentVehicleTypeCourierAgentVehicleTypeFK { get; set; }
+        public int? CourierAgentVehicleTypeFK { get; set; }
+        public string CourierAgentWorkAddress { get; set; }
+        public DateTime? DateCreated { get; set; }
+        public DateTime? DateModified { get; set; }
+        public DateTime? DriverLicenceExpirationDate { get; set; }
+        public string DriverLicenceNotes { get; set; }
+        public string DriverLicenceNumber { get; set; }
+        public int? GradeFK { get; set; }
+        public int? GradeGradeFK { get; set; }
+        public int? ImmediateDNSFromTimeFK { get; set; }
+        public int? ImmediateDNSToTimeFK { get; set; }
+        public decimal? Latitude { get; set; }
+        public decimal? Longitude { get; set; }
+        public int? ModifiedBy { get; set; }
+        public int? NormalDNSFromFK { get; set; }
+        public int? NormalDNSToFK { get; set; }
+        public int? PostId { get; set; }
+        public DateTime? ProofOfAddressDate { get; set; }
+        public string SwapSelectedAddress { get; set; }
+        public string _Description { get; set; }
     }
 }

@@ -119,6 +119,18 @@ namespace ErpWeb.Services.Models
 			return "select * from "+SysDataSP+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+" " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		public string CourierAgentAttachmentTypeDescription { get; set; }
+		public string CourierAgentAttachmentTypeName { get { return _CourierAgentAttachmentTypeName; } set { _CourierAgentAttachmentTypeName = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
     ///<summary>
@@ -146,6 +158,10 @@ namespace ErpWeb.Services.Models
 		   return "select * from "+SysDataSP+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+""+((EntryID_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)+"" : "")+""+((EntryID_2 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)+"" : "")+""+((CourierAgentAttachmentTypeName_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(CourierAgentAttachmentTypeName_1, false)+"" : "")+""+((IsRequired_1 != null)? " " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)+"" : "")+"";
 		}
 
+        public string CourierAgentAttachmentTypeName_1 { get { return _CourierAgentAttachmentTypeName_1; } set { _CourierAgentAttachmentTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
     }
 
 }

@@ -78,6 +78,43 @@ public partial class CourierCharges
         return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search)+ global::A.OTWB.B(16597) + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
     }
 
+    public decimal Amount { get; set; }
+    public decimal? BalanceFromBank { get; set; }
+    public int BankAccountFK { get; set; }
+    public string ClientName { get; set; }
+    public int? CourierCustomerFK { get; set; }
+    public int? CourierServiceTypeFK { get; set; }
+    public int? CreatedBy { get; set; }
+    public System.DateTime? CreatedOn { get; set; }
+    public int? CurrencyFK { get; set; }
+    public System.DateTime? DateStopped { get; set; }
+    public decimal DeliveryFee { get; set; }
+    public int EntryID { get; set; }
+    public System.DateTime? EscrowDate { get; set; }
+    public int FromFK { get; set; }
+    public bool IsDeleted { get; set; }
+    public string Narration { get; set; }
+    public string Notes { get; set; }
+    public int? PackageTypeFK { get; set; }
+    public int? PackageVolumeCm3 { get; set; }
+    public int? PaidOnBehalfOfCompanyFK { get; set; }
+    public int? PaidOnBehalfOfProjectFK { get; set; }
+    public int? PaidOnBehalfOfUserFK { get; set; }
+    public int? PayHistoryRemittanceFK { get; set; }
+    public int? PayerFK { get; set; }
+    public string PaymentReference { get; set; }
+    public decimal? ProcessingFee { get; set; }
+    public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public int ToFK { get; set; }
+    public System.DateTime TransactionDate { get; set; }
+    public int? UpdatedBy { get; set; }
+    public System.DateTime? UpdatedOn { get; set; }
+    public decimal? VatOnProcessingFee { get; set; }
+    public int? WeightRangeFK { get; set; }
+    public string _Description { get; set; }
+    public string ipAddress { get; set; }
 }
 
 }

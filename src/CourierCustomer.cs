@@ -338,5 +338,12 @@ namespace ErpWeb.Services.Models
 			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
+		public DateTime? BRExpiryDate { get; set; }
+		public int? ClientPersonFK { get; set; }
+		public int? ContractFK { get; set; }
+		public decimal? Lat { get; set; }
+		public int? LeadFK { get; set; }
+		public decimal? Lng { get; set; }
+		public string _Description { get; set; }
 	}
 }

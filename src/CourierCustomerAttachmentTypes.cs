@@ -211,5 +211,9 @@ namespace ErpWeb.Services.Models
                         + (IsRequired_1 == null        ? "" : ", " + Utils.valNull(IsRequired_1.ToString(),true))
                     ;
         }
+        public string CourierCustomerAttachmentTypeName_1 { get { return _CourierCustomerAttachmentTypeName_1; } set { _CourierCustomerAttachmentTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
     }
 }

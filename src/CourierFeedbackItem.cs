@@ -154,6 +154,16 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
 
         #endregion
 
+		public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+		public System.DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+		public int EntryID { get { return _entryID; } set { _entryID = value; } }
+		public string FeedbackItemName { get { return _FeedbackItemName; } set { _FeedbackItemName = value; } }
+		public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public long SysRowVersion { get { return _sysRowVersion; } set { _sysRowVersion = value; } }
+		public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+		public System.DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
+		public string _FeedbackItemName { get; set; }
 	}
 
     public partial class CourierFeedbackItem_Search {
@@ -192,6 +202,9 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
 		}
 
 
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string FeedbackItemName_1 { get { return _FeedbackItemName_1; } set { _FeedbackItemName_1 = value; } }
     }
 
 }

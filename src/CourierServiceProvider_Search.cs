@@ -1,6 +1,6 @@
 using ErpWeb.Services.MyCode;
 using System;
-using System.ComponentModel;
+using DataAnnotations = System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations;
 
 namespace ErpWeb.Services.Models

@@ -146,6 +146,22 @@ namespace ErpWeb.Services.Models
 			return "select * from "+SysDataSP+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+" "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+" " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		public int? CourierCharges_CourierServiceTypeFK { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public byte? DurationDays { get { return _DurationDays; } set { _DurationDays = value; } }
+		public byte? DurationHours { get { return _DurationHours; } set { _DurationHours = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsUrgent { get { return _IsUrgent; } set { _IsUrgent = value; } }
+		public int? PickupDetailsExtra_UrgencyFK { get; set; }
+		public int? PremiumFeatureFK { get { return _PremiumFeatureFK; } set { _PremiumFeatureFK = value; } }
+		public string ServiceTypeName { get { return _ServiceTypeName; } set { _ServiceTypeName = value; } }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
     ///<summary>

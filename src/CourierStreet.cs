@@ -87,5 +87,20 @@ namespace ErpWeb.Services.Models
 		{
 			return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public int? AddressTownFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public string Description { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public decimal? Lat { get; set; }
+		public string StreetAreaName { get; set; }
+		public string StreetName { get; set; }
+		public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public string ZipCode { get; set; }
 	}
 }

@@ -171,6 +171,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        public int Id { get; set; }
     }
 
     #endregion

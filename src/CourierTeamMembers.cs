@@ -209,6 +209,20 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        public int? ChatUserFK { get { return _ChatUserFK; } set { _ChatUserFK = value; } }
+        public int? CourierCustomerFK { get { return _CourierCustomerFK; } set { _CourierCustomerFK = value; } }
+        public int CourierTeamFK { get { return _CourierTeamFK; } set { _CourierTeamFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int Id { get; set; }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool SendEarlyNotice { get { return _SendEarlyNotice; } set { _SendEarlyNotice = value; } }
+        public bool SendLateNotice { get { return _SendLateNotice; } set { _SendLateNotice = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     #endregion

@@ -239,6 +239,7 @@ namespace ErpWeb.Services.Models
         
 
 
+        public static string SysDataSP { get; set; }
     }
 
     // Entity Search Model Class
@@ -281,6 +282,7 @@ namespace ErpWeb.Services.Models
 
 
 
+        public string SysDataSP { get; set; }
     }
 
 }

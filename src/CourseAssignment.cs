@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")            { return $"EXEC {SysDataSP} @UV={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@LastOf=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "")        { return $"EXEC {SysDataSP} @UV={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@PreviousOf=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "")            { return $"EXEC {SysDataSP} @UV={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@NextOf=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public int CourseAssignmentId { get; set; }
     }
     public partial class CourseAssignment_Search
     {

@@ -127,5 +127,6 @@ namespace ErpWeb.Services.Models
         {
             return await Task.FromResult<ICollection<CourseAssignmentSubmitted>>(DTO.CourseAssignmentSubmitted_X(sqlFilter));
         }
+        public int CourseAssignmentDetailsId { get; set; }
     }
 }

@@ -117,5 +117,6 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ", -2, " + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ", -3, " + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ", -4, " + id.ToString(CultureInfo.InvariantCulture) + ""; }
+        public int CourseAssignmentResultId { get; set; }
     }
 }

@@ -152,5 +152,20 @@ namespace ErpWeb.Services.Models
                 "), @Search NVARCHAR(MAX) = " + Utils.valNull(search) +
                 ", @RowNext int = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int CourseAssignmentDetailsFK { get; set; }
+        public int CourseAssignmentFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateSubmitted { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsPending { get; set; }
+        public int? QuestionBankOptionFK { get; set; }
+        public int StudentFK { get; set; }
+        public string SubmittedComment { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -190,6 +190,20 @@ namespace ErpWeb.Services.Models
 				+ $",{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"
 				;
 		}
+		public int? AttachmentType { get; set; }
+		public int CourseAssignmentSubmittedFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public int? FileSize { get; set; }
+		public string Filename { get; set; }
+		public bool IsDeleted { get; set; }
+		public string MimeType { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }
 

@@ -160,6 +160,15 @@ namespace ErpWeb.Services.Models
 				+ $",{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"
 				;
 		}
+		public string CourseAssignmentSubmittedAttachmentTypeName { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }
 

@@ -32,6 +32,17 @@ namespace ErpWeb.Services.Models
 				+ (!(AttachmentType_2 == null) ? $",AttachmentType_2|{MyCode.Utils.valNull(AttachmentType_2.ToString(), true)}" : "")
 				;
 		}
+		public int? AttachmentType_1 { get; set; }
+		public int? AttachmentType_2 { get; set; }
+		public int? CourseAssignmentSubmittedFK_1 { get; set; }
+		public int? CourseAssignmentSubmittedFK_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? FileSize_1 { get; set; }
+		public int? FileSize_2 { get; set; }
+		public string Filename_1 { get; set; }
+		public string MimeType_1 { get; set; }
+		public string Notes_1 { get; set; }
 	}
 }
 

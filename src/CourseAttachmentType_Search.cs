@@ -32,5 +32,10 @@ namespace ErpWeb.Services.Models
             return textSearch;
         }
     
+        public string CourseAttachmentTypeName_1 { get { return _CourseAttachmentTypeName_1; } set { _CourseAttachmentTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+        public string SysDataSP { get; set; }
     }
 }

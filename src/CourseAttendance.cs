@@ -155,5 +155,23 @@ namespace ErpWeb.Services.Models
                 + ", @FilterEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
+        public int? CourseFK { get; set; }
+        public int CourseProceedingsFK { get { return _CourseProceedingsFK; } set { _CourseProceedingsFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int? CustomerFK { get; set; }
+        public DateTime? EntryDate { get; set; }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsLecturer { get { return _IsLecturer; } set { _IsLecturer = value; } }
+        public int NoncorporateFK { get { return _NoncorporateFK; } set { _NoncorporateFK = value; } }
+        public int? Rating { get; set; }
+        public int? StatusFK { get; set; }
+        public int? StatusTypeStatusFK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -26,5 +26,9 @@ namespace ErpWeb.Services.Models
 		}
 
 		private string _sysDataSP = "CourseAttendanceAttachmentType_Sel";
+		public string CourseAttendanceAttachmentTypeName_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
 	}
 }

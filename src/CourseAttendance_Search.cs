@@ -45,5 +45,6 @@ namespace ErpWeb.Services.Models
                             (IsLecturer_1 == null ? "" : ", @IsLecturer_1=" + Utils.valNull(IsLecturer_1.ToString(), true));
         }
 
+        public string SysDataSP { get; set; }
     }
 }

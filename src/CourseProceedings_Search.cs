@@ -49,5 +49,6 @@ namespace ErpWeb.Services.Models
                             (ProceedingDate_2 == null ? "" : ", @ProceedingDate_2=" + Utils.valNull(Utils.ToDateString(ProceedingDate_2)));
         }
 
+        public string SysDataSP { get; set; }
     }
 }

@@ -144,5 +144,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', +, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public bool IsFirstAttendance { get; set; }
+        public DateTime RegistrationDate { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -156,6 +156,23 @@ namespace ErpWeb.Services.Models {
 
         #endregion
 
+        public int CourseFK { get { return _CourseFK; } set { _CourseFK = value; } }
+        public int CourseVenueFK { get { return _CourseVenueFK; } set { _CourseVenueFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public byte DurationInHours { get { return _DurationInHours; } set { _DurationInHours = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsAutoRemind { get { return _IsAutoRemind; } set { _IsAutoRemind = value; } }
+        public bool IsAutoRenew { get { return _IsAutoRenew; } set { _IsAutoRenew = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsRegistrationRequired { get { return _IsRegistrationRequired; } set { _IsRegistrationRequired = value; } }
+        public decimal? ParticipantFee { get { return _ParticipantFee; } set { _ParticipantFee = value; } }
+        public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
     
     public partial class CourseScheduling_Search
@@ -229,6 +246,22 @@ namespace ErpWeb.Services.Models {
 
         #endregion
 
+        public int? CourseFK_1 { get { return _CourseFK_1; } set { _CourseFK_1 = value; } }
+        public int? CourseFK_2 { get { return _CourseFK_2; } set { _CourseFK_2 = value; } }
+        public int? CourseVenueFK_1 { get { return _CourseVenueFK_1; } set { _CourseVenueFK_1 = value; } }
+        public int? CourseVenueFK_2 { get { return _CourseVenueFK_2; } set { _CourseVenueFK_2 = value; } }
+        public byte? DurationInHours_1 { get { return _DurationInHours_1; } set { _DurationInHours_1 = value; } }
+        public byte? DurationInHours_2 { get { return _DurationInHours_2; } set { _DurationInHours_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public bool? IsAutoRemind_1 { get { return _IsAutoRemind_1; } set { _IsAutoRemind_1 = value; } }
+        public bool? IsAutoRenew_1 { get { return _IsAutoRenew_1; } set { _IsAutoRenew_1 = value; } }
+        public bool? IsRegistrationRequired_1 { get { return _IsRegistrationRequired_1; } set { _IsRegistrationRequired_1 = value; } }
+        public decimal? ParticipantFee_1 { get { return _ParticipantFee_1; } set { _ParticipantFee_1 = value; } }
+        public decimal? ParticipantFee_2 { get { return _ParticipantFee_2; } set { _ParticipantFee_2 = value; } }
+        public DateTime? StartDate_1 { get { return _StartDate_1; } set { _StartDate_1 = value; } }
+        public DateTime? StartDate_2 { get { return _StartDate_2; } set { _StartDate_2 = value; } }
+        public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
 
 }

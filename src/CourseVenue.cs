@@ -177,6 +177,8 @@ namespace ErpWeb.Services.Models
         #endif
 
         #endregion Static
+		public int CourseFK { get; set; }
+		public int VenueFK { get; set; }
 	}
 }
 // ReSharper restore InconsistentNaming

@@ -5,6 +5,7 @@ using System;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Web.Mvc;
+using A;
 
 namespace ErpWeb.Services.Models
 {

@@ -32,6 +32,16 @@ namespace ErpWeb.Services.Models
 	        );
 	    }
 		#endregion Methods
+        public int? AddressLocationFK_1 { get; set; }
+        public int? AddressLocationFK_2 { get; set; }
+        public int? BelongsTo_1 { get; set; }
+        public int? BelongsTo_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsUnavailable_1 { get; set; }
+        public short? SeatingCapacity_1 { get; set; }
+        public short? SeatingCapacity_2 { get; set; }
+        public string SysDataSP { get; set; }
 	}
 }
 // ReSharper restore InconsistentNaming

@@ -123,6 +123,17 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion Static
+	    public int? AddressLocationFK { get; set; }
+	    public int CorporateFK { get; set; }
+	    public int? CreatedBy { get; set; }
+	    public DateTime? CreatedOn { get; set; }
+	    public int EntryID { get; set; }
+	    public bool IsDeleted { get; set; }
+	    public static string SysDataSP { get; set; }
+	    public string SysRef { get; set; }
+	    public long SysRowVersion { get; set; }
+	    public int? UpdatedBy { get; set; }
+	    public DateTime? UpdatedOn { get; set; }
 	}
 }
 // ReSharper restore InconsistentNaming

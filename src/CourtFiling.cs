@@ -321,5 +321,22 @@ namespace ErpWeb.Services.Models
 				;
 		}
 		// End of NativeRow + Referenced static members:
+        public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+        public int? CertifiedBy { get { return _CertifiedBy; } set { _CertifiedBy = value; } }
+        public int CourtFilingTypeFK { get { return _CourtFilingTypeFK; } set { _CourtFilingTypeFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public DateTime FilingDate { get { return _FilingDate; } set { _FilingDate = value; } }
+        public string FilingRef { get { return _FilingRef; } set { _FilingRef = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int? LegalProceedingFK { get { return _LegalProceedingFK; } set { _LegalProceedingFK = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

@@ -73,5 +73,15 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ",TableName=tbCourtFilingAttachmentType,SearchString=" + Utils.valNull(search) + ",GoPosRow=1,GoToRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        public string CourtFilingAttachmentTypeName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -264,5 +264,30 @@ namespace ErpWeb.Services.Models
 			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search)+ ", 'N', " + id.ToString(CultureInfo.InvariantCulture) ; 
 		}
 		#endregion Spp
+		public int? AdvisorFK { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+		public DateTime? EndDate { get { return _EndDate; } set { _EndDate = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public int FeeFrequencyFK { get { return _FeeFrequencyFK; } set { _FeeFrequencyFK = value; } }
+		public decimal FilingFee { get { return _FilingFee; } set { _FilingFee = value; } }
+		public string FilingNumber { get; set; }
+		public int FilingTypeFK { get { return _FilingTypeFK; } set { _FilingTypeFK = value; } }
+		public string FilingTypeName { get; set; }
+		public bool? IsActive { get; set; }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsRestrictedToLawyers { get { return _IsRestrictedToLawyers; } set { _IsRestrictedToLawyers = value; } }
+		public int? LegalCaseFK { get; set; }
+		public int? PostingChartFK { get { return _PostingChartFK; } set { _PostingChartFK = value; } }
+		public int RevenueFK { get { return _RevenueFK; } set { _RevenueFK = value; } }
+		public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public DateTime TransDate { get; set; }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public string WebGUID { get; set; }
 	}
 }

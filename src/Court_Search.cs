@@ -80,5 +80,12 @@ namespace ErpWeb.Services.Models
 				+ (AddressLocationFK_2 == null ? "" : ", @AddressLocationFK_2 ='" + Utils.valNull(AddressLocationFK_2.ToString(), true))
 			;
         }
+        public int? AddressLocationFK_1 { get { return _AddressLocationFK_1; } set { _AddressLocationFK_1 = value; } }
+        public int? AddressLocationFK_2 { get { return _AddressLocationFK_2; } set { _AddressLocationFK_2 = value; } }
+        public int? CorporateFK_1 { get { return _CorporateFK_1; } set { _CorporateFK_1 = value; } }
+        public int? CorporateFK_2 { get { return _CorporateFK_2; } set { _CorporateFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string SysDataSP { get; set; }
 	}
 }

@@ -188,5 +188,17 @@ namespace ErpWeb.Services.Models
 
       return CpDriverToDestinationDestinationScheduleFKs;
     }
+    public int ClosingTime { get; set; }
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public int DaysOfWeekFK { get; set; }
+    public int DestinationFK { get; set; }
+    public int EntryID { get; set; }
+    public bool IsDeleted { get; set; }
+    public int ResumptionTime { get; set; }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
   }
 }

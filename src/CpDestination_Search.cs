@@ -22,5 +22,10 @@ namespace ErpWeb.Services.Models
       + (DestinationAddress_2 == null ? "" : ", @DestinationAddress_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DestinationAddress_2.ToString(), true))
       ;
     }
+    public int? DestinationAddress_1 { get; set; }
+    public int? DestinationAddress_2 { get; set; }
+    public string DestinationName_1 { get; set; }
+    public int? EntryID_1 { get; set; }
+    public int? EntryID_2 { get; set; }
   }
 }

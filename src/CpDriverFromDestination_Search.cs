@@ -30,5 +30,13 @@ public partial class CpDriverFromDestination_Search {
 
     #endregion
 
+    public int? DestinationScheduleFK_1 { get; set; }
+    public int? DestinationScheduleFK_2 { get; set; }
+    public int? EntryID_1 { get; set; }
+    public int? EntryID_2 { get; set; }
+    public System.DateTime? ScheduledDate_1 { get; set; }
+    public System.DateTime? ScheduledDate_2 { get; set; }
+    public int? VehicleFK_1 { get; set; }
+    public int? VehicleFK_2 { get; set; }
 }
 }

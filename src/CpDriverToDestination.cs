@@ -131,5 +131,16 @@ public partial class CpDriverToDestination
         return await Common.CreateList(DTO.CpTravelToDestination_X("CpDriverToDestinationFK="+EntryID.ToString() + sqlFilter));
     }
     #endregion
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public int DestinationScheduleFK { get; set; }
+    public int EntryID { get; set; }
+    public bool IsDeleted { get; set; }
+    public DateTime? ScheduledDate { get; set; }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
+    public int VehicleFK { get; set; }
 }
 }

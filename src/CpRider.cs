@@ -81,5 +81,16 @@ namespace ErpWeb.Services.Models
 
         private CpPatron _CpPatronPatronFK;
         private CpDestination _CpDestinationDestinationFK;
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int DestinationFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int PatronFK { get; set; }
+        public string RiderName { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -72,5 +72,16 @@ namespace ErpWeb.Services.Models
         private CpRider _CpRiderRiderFK;
         private PickupSchedule _PickupScheduleClosingTime;
         private DaysOfWeek _DaysOfWeekDaysOfWeekFK;
+        public int ClosingTime { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int DaysOfWeekFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int RiderFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

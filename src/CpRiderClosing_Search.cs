@@ -66,6 +66,14 @@ namespace ErpWeb.Services.Models
                 + (DaysOfWeekFK_2 == null ? "" : $",\"DaysOfWeekFK_2\":{Utils.valNull(DaysOfWeekFK_2.ToString(), true)}");
         }
         #endregion
+        public int? ClosingTime_1 { get { return _ClosingTime_1; } set { _ClosingTime_1 = value; } }
+        public int? ClosingTime_2 { get { return _ClosingTime_2; } set { _ClosingTime_2 = value; } }
+        public int? DaysOfWeekFK_1 { get { return _DaysOfWeekFK_1; } set { _DaysOfWeekFK_1 = value; } }
+        public int? DaysOfWeekFK_2 { get { return _DaysOfWeekFK_2; } set { _DaysOfWeekFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? RiderFK_1 { get { return _RiderFK_1; } set { _RiderFK_1 = value; } }
+        public int? RiderFK_2 { get { return _RiderFK_2; } set { _RiderFK_2 = value; } }
     } 
 
 }

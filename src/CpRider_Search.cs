@@ -27,5 +27,12 @@ namespace ErpWeb.Services.Models
             + (!DestinationFK_2.HasValue ? "" : ",@_DestinationFK_2="   + Utils.valNull(DestinationFK_2.ToString(), true))
             ;
         }
+        public int? DestinationFK_1 { get; set; }
+        public int? DestinationFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? PatronFK_1 { get; set; }
+        public int? PatronFK_2 { get; set; }
+        public string RiderName_1 { get; set; }
     }
 }

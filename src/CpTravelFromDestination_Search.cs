@@ -72,6 +72,16 @@ namespace ErpWeb.Services.Models
                 + (DropOff_2 == null ? "" : $",\"DropOff_2\":{Utils.valNull(Utils.ToDateString(DropOff_2))}");
         }
         #endregion
+        public int? CpDriverFromDestinationFK_1 { get { return _CpDriverFromDestinationFK_1; } set { _CpDriverFromDestinationFK_1 = value; } }
+        public int? CpDriverFromDestinationFK_2 { get { return _CpDriverFromDestinationFK_2; } set { _CpDriverFromDestinationFK_2 = value; } }
+        public DateTime? DropOff_1 { get { return _DropOff_1; } set { _DropOff_1 = value; } }
+        public DateTime? DropOff_2 { get { return _DropOff_2; } set { _DropOff_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public DateTime? Pickup_1 { get { return _Pickup_1; } set { _Pickup_1 = value; } }
+        public DateTime? Pickup_2 { get { return _Pickup_2; } set { _Pickup_2 = value; } }
+        public int? RiderFK_1 { get { return _RiderFK_1; } set { _RiderFK_1 = value; } }
+        public int? RiderFK_2 { get { return _RiderFK_2; } set { _RiderFK_2 = value; } }
     } 
 
 }

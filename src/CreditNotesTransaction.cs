@@ -124,5 +124,28 @@ namespace ErpWeb.Services.Models
         #endregion
 
 
+        public decimal Amount { get; set; }
+        public DateTime? CreateTime { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Credit { get; set; }
+        public int? Debit { get; set; }
+        public string DocumentRef { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? JobFK { get; set; }
+        public string Notes { get; set; }
+        public int? PostingChartFK { get; set; }
+        public int? Quantity { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime TransDate { get; set; }
+        public string TransRef { get; set; }
+        public DateTime TransactionDate { get; set; }
+        public int? UnitsOfMeasureFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime? ValueDate { get; set; }
     }
 }

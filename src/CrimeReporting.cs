@@ -197,5 +197,19 @@ namespace ErpWeb.Services.Models
 
 
 
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CrimeScene { get { return _CrimeScene; } set { _CrimeScene = value; } }
+        public DateTime DateOfCrime { get { return _DateOfCrime; } set { _DateOfCrime = value; } }
+        public DateTime? DateReportedPolice { get { return _DateReportedPolice; } set { _DateReportedPolice = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int? LegalProceedingFK { get { return _LegalProceedingFK; } set { _LegalProceedingFK = value; } }
+        public int? PoliceStationReportedTo { get { return _PoliceStationReportedTo; } set { _PoliceStationReportedTo = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int TypeOfCrimeFK { get { return _TypeOfCrimeFK; } set { _TypeOfCrimeFK = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -161,6 +161,21 @@ namespace ErpWeb.Services.Models
         }
 
         
+        public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+        public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+        public int CrimeReportingFK { get { return _crimeReportingFK; } set { _crimeReportingFK = value; } }
+        public int EntryID { get { return _entryID; } set { _entryID = value; } }
+        public int? GenderFK { get; set; }
+        public bool IsCaseOwner { get; set; }
+        public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
+        public string NoncorporateVictimRef { get; set; }
+        public string Notes { get { return _notes; } set { _notes = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _sysRef; } set { _sysRef = value; } }
+        public long SysRowVersion { get { return _sysRowVersion; } set { _sysRowVersion = value; } }
+        public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
+        public int Victim { get { return _victim; } set { _victim = value; } }
 }
 
     public partial class CrimeVictims_Search
@@ -191,5 +206,10 @@ namespace ErpWeb.Services.Models
                                 + (this.Victim_2 == null ? "" : ", " + MyCode.Utils.valNull( this.Victim_2.ToString(), true));
         }
         
+        public int? CrimeReportingFK_1 { get; set; }
+        public int? CrimeReportingFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string SysDataSP { get; set; }
     }
 }

@@ -100,5 +100,15 @@ from b0 "; } }
         {
             return "exec " + SysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@findNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CrimeVictimsAttachmentTypeName { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -21,5 +21,10 @@ namespace ErpWeb.Services.Models
 			+ (!IsRequired_1.HasValue ? "" : ",@IsRequired_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true))
 			;
         }
+        public string CrimeVictimsAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string SysDataSP { get; set; }
     }
 }

@@ -120,7 +120,7 @@ public partial class CRUD
   string y = "";
 
 
-  EmailReportList old = await CRUD.A (item);
+  EmailReportList old = await CRUD.CheckBeforeEdit (item);
 
 
   x = ErpWeb.Services.MyCode.Utils.valNull (item.EntryID.ToString (CultureInfo.InvariantCulture), true);
@@ -195,7 +195,7 @@ public partial class CRUD
   string x = "";
 
 
-  EmailReportList old = await CRUD.A (item);
+  EmailReportList old = await CRUD.CheckBeforeEdit (item);
 
 
   x=item.EntryID.ToString (CultureInfo.InvariantCulture);

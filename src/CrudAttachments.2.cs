@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(request, Utils.CrudAction.Edit);
             var criteriaOld = "";
             var criteria = "";
-            var oldObj = await GetExisting(request);
+            var oldObj = await ChatUserAttachmentBeforeUpdate(request);
             {
                 var fval = Utils.valNull(request.EntryID.ToString(CultureInfo.InvariantCulture), true);
                 criteria += " and `EntryID` = " + fval;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(request, Utils.CrudAction.Delete);
             var criteria = "";
             var keyValue = "";
-            var oldObj = await GetExisting(request);
+            var oldObj = await ChatUserAttachmentBeforeUpdate(request);
             {
                 keyValue = request.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(keyValue)) keyValue = "";

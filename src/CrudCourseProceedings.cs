@@ -136,13 +136,13 @@ namespace ErpWeb.Services.Models
             return DTO.CourseProceedings(DRr);
         }
 
-        public static async Task<List<CourseProceedings>> GetDataTable(string request, int PageNumber, int PageSize)
+        public static async Task<List<CourseProceedings>> CourseProceedings(string request, int PageNumber, int PageSize)
         {
             SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL(request, PageNumber, PageSize));
             return DTO.CourseProceedings(DRr);
         }
 
-        public static async Task<List<CourseProceedings>> GetDataTable(string CN, string CV, string CD, int skip, int take)
+        public static async Task<List<CourseProceedings>> CourseProceedings(string CN, string CV, string CD, int skip, int take)
         {
             if (CN.ToLower() != "all" && !int.TryParse(CN, out int _intCN))
                 throw new Exception("Invalid CN value.");
@@ -158,13 +158,13 @@ namespace ErpWeb.Services.Models
             return DTO.CourseProceedings(DRr);
         }
 
-        public static async Task<List<CourseProceedings>> GetDataTable(string CN, int SchedulingID, int take, string QS)
+        public static async Task<List<CourseProceedings>> CourseProceedings(string CN, int SchedulingID, int take, string QS)
         {
             SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL(CN, SchedulingID, take) + QS);
             return DTO.CourseProceedings(DRr);
         }
 
-        public static async Task<List<CourseProceedings>> GetDataTable(string CN, string CV, int skip, int SchedulingID, int take)
+        public static async Task<List<CourseProceedings>> CourseProceedings(string CN, string CV, int skip, int SchedulingID, int take)
         {
             SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL(CN, SchedulingID, take) + " and CreatedBy = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CV) + " Order by EntryID desc OFFSET " + skip.ToString());
             return DTO.CourseProceedings(DRr);

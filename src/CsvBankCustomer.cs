@@ -265,6 +265,24 @@ namespace ErpWeb.Services.Models
 
         //==================================================
 
+        public string AccountCode { get; set; }
+        public string AccountType { get; set; }
+        public int BranchId { get; set; }
+        public string ChargeCode { get; set; }
+        public string CustomerFormImage { get; set; }
+        public string CustomerFormNumber { get; set; }
+        public string CustomerName { get; set; }
+        public DateTime DueDate { get; set; }
+        public DateTime EntryDate { get; set; }
+        public decimal? HighAmount { get; set; }
+        public string IPAddress { get; set; }
+        public decimal? Latitude { get; set; }
+        public decimal? Longitude { get; set; }
+        public decimal? LowAmount { get; set; }
+        public string MobileNo { get; set; }
+        public string PermanentAddress { get; set; }
+        public static string Ref { get; set; }
+        public string SysRef { get; set; }
     }
 
 }

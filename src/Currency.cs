@@ -1724,5 +1724,28 @@ namespace ErpWeb.Services.Models
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public string AbbreviatedDescription { get; set; }
+        public int? AddressCountryFK { get { return _AddressCountryFK; } set { _AddressCountryFK = value; } }
+        public string Code { get { return _Code; } set { _Code = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public string CurrencyMajor { get { return _CurrencyMajor; } set { _CurrencyMajor = value; } }
+        public string CurrencyMajorNameLong { get { return _CurrencyMajorNameLong; } set { _CurrencyMajorNameLong = value; } }
+        public string CurrencyMajorNameShort { get { return _CurrencyMajorNameShort; } set { _CurrencyMajorNameShort = value; } }
+        public string CurrencyMajorSymbol { get { return _CurrencyMajorSymbol; } set { _CurrencyMajorSymbol = value; } }
+        public string CurrencyMinor { get { return _CurrencyMinor; } set { _CurrencyMinor = value; } }
+        public string CurrencyMinorNameLong { get { return _CurrencyMinorNameLong; } set { _CurrencyMinorNameLong = value; } }
+        public string CurrencyMinorNameShort { get { return _CurrencyMinorNameShort; } set { _CurrencyMinorNameShort = value; } }
+        public string CurrencyMinorSymbol { get { return _CurrencyMinorSymbol; } set { _CurrencyMinorSymbol = value; } }
+        public string CurrencyName { get { return _CurrencyName; } set { _CurrencyName = value; } }
+        public string Description { get; set; }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public bool HasValue { get; set; }
     }
 }

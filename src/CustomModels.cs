@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
         private Models.QuestionBankOption _QuestionBankOptionQuestionBankOptionFK;
         #endregion
         #region Model Properties
+        #if REPEAT // built in QuestionBankAnswer.cs
         public int EntryID { get; set; }
         public int QuestionBankFK { get; set; }
         public int QuestionBankOptionFK { get; set; }
@@ -36,6 +37,7 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        #endif
         #endregion
         #region Model Variables
         public string _ModelName { get { return "QuestionBankAnswer"; } }
@@ -48,11 +50,14 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters().Replace("'NULL'", "NULL").Replace("?", "?").Replace("&", "");
         }
+        #if REPEAT // built in QuestionBankAnswer.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("'NULL'", "NULL").Replace("?", "?").Replace("{", "").Replace("}", "").Replace(":", "");
         }
+        #endif
 
+        #if REPEAT // built in QuestionBankAnswer.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -72,6 +77,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
+        #endif
 
         #endregion
 
@@ -106,6 +112,7 @@ namespace ErpWeb.Services.Models
         #region Class Functions
         public static string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
         //--SELECT
+        #if REPEAT // built in QuestionBankAnswer.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -114,6 +121,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)}, 2, {id.ToString(CultureInfo.InvariantCulture)}"; }
         public static string RowPrevious(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)}, 3, {id.ToString(CultureInfo.InvariantCulture)}"; }
         public static string RowNext(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)}, 4, {id.ToString(CultureInfo.InvariantCulture)}"; }
+        #endif
         #endregion
     }
     public class QuestionBankAnswer_Search

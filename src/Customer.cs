@@ -845,5 +845,13 @@ namespace ErpWeb.Services.Models {
 			return await QA.LoadFKMultiple<BilledVehicleCustomer, Customer>(this, sqlFilter);
 		}
 		#endregion
+		public static int ByEntryID { get; set; }
+		public string CustomerId { get; set; }
+		public string EmailAddress { get; set; }
+		public int Id { get; set; }
+		public string SMSPhoneNumber { get; set; }
+		public int? SalesRepresentativeFK { get; set; }
+		public static string SysDataSP { get; set; }
+		public string Value { get; set; }
 	}
 }

@@ -365,6 +365,7 @@ public static string RowNext(int id, string search = "")
  	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search )
  	+ ", >" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
+	public static string SysDataSP { get; set; }
 }
  
 //--------------- SEARCH OBJECT --------------------------------------------- 
@@ -387,5 +388,6 @@ public string Search()
 	+ (!IsRequired_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) ); 
 }
 
+	public string SysDataSP { get; set; }
 } 
 }

@@ -1981,5 +1981,34 @@ namespace ErpWeb.Services.Models
 		}
 		#endregion
 
+		public string AccountID { get { return _AccountID; } set { _AccountID = value; } }
+		public string AccountName { get { return _AccountName; } set { _AccountName = value; } }
+		public string AccountNumber { get { return _AccountNumber; } set { _AccountNumber = value; } }
+		public bool AllowApi { get; set; }
+		public string BVN { get { return _BVN; } set { _BVN = value; } }
+		public int? BankFK { get { return _BankFK; } set { _BankFK = value; } }
+		public int BankNameFK { get { return _BankNameFK; } set { _BankNameFK = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+		public int CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value; } }
+		public DateTime? DateClosed { get { return _DateClosed; } set { _DateClosed = value; } }
+		public DateTime? DateOpened { get { return _DateOpened; } set { _DateOpened = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public string IBAN { get { return _IBAN; } set { _IBAN = value; } }
+		public bool IsActive { get; set; }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsInactive { get; set; }
+		public bool IsNibbsVerified { get; set; }
+		public string KycLevel { get; set; }
+		public string Notes { get { return _Notes; } set { _Notes = value; } }
+		public int? PostingChartFK { get; set; }
+		public int? SettlementAccountFK { get; set; }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public bool HasValue { get; set; }
+		public string Value { get; set; }
 	}
 }

@@ -148,5 +148,6 @@ WHERE	m.IsDeleted = 0
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", '" + Utils.valNull(search) + "', @pON=2, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
 }

@@ -251,5 +251,6 @@ namespace ErpWeb.Services.Models
 
         #endregion SysData Stored Procedure and screen paging
 
+        public bool IsPrimary { get; set; }
     } /* CustomerEmail */
 } /* ErpWeb.Services.Models */

@@ -333,6 +333,23 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int? BelongsTo { get { return _BelongsTo; } set { _BelongsTo = value; } }
+        public int? CorporateFK { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public string CustomerGroupName { get { return _CustomerGroupName; } set { _CustomerGroupName = value; } }
+        public int? DepartmentFK { get { return _DepartmentFK; } set { _DepartmentFK = value; } }
+        public string Email { get { return _Email; } set { _Email = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string MemberSql { get { return _MemberSql; } set { _MemberSql = value; } }
+        public int? NoncorporateFK { get; set; }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
     ///<summary>Search criteria for groups of customers</summary>
     public partial class CustomerGroup_Search
@@ -409,5 +426,16 @@ namespace ErpWeb.Services.Models
         {
             return "@Html.Action(EE.PageTab/EResultsView/0?usp=" + SysDataSP + "&p0=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&p1=" + Utils.GetSessionValue(Sessions.SessionID) + "" + (EntryID_1 != null ? "&p2=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 == null ? "" : "&p3=" + Utils.valNull(EntryID_2.ToString(), true)) + (ParentFK_1 == null ? "" : "&p4=" + Utils.valNull(ParentFK_1.ToString(), true)) + (ParentFK_2 == null ? "" : "&p5=" + Utils.valNull(ParentFK_2.ToString(), true)) + (CustomerGroupName_1 == null ? "" : "&p6=" + Utils.valNull(CustomerGroupName_1, false)) + (DepartmentFK_1 == null ? "" : "&p7=" + Utils.valNull(DepartmentFK_1.ToString(), true)) + (DepartmentFK_2 == null ? "" : "&p8=" + Utils.valNull(DepartmentFK_2.ToString(), true)) + (Notes_1 == null ? "" : "&p9=" + Utils.valNull(Notes_1, false)) + (Email_1 == null ? "" : "&p10=" + Utils.valNull(Email_1, false)) + (BelongsTo_1 == null ? "" : "&p11=" + Utils.valNull(BelongsTo_1.ToString(), true)) + (BelongsTo_2 == null ? "" : "&p12=" + Utils.valNull(BelongsTo_2.ToString(), true)) + "";
         }
+        public int? BelongsTo_1 { get { return _BelongsTo_1; } set { _BelongsTo_1 = value; } }
+        public int? BelongsTo_2 { get { return _BelongsTo_2; } set { _BelongsTo_2 = value; } }
+        public string CustomerGroupName_1 { get { return _CustomerGroupName_1; } set { _CustomerGroupName_1 = value; } }
+        public int? DepartmentFK_1 { get { return _DepartmentFK_1; } set { _DepartmentFK_1 = value; } }
+        public int? DepartmentFK_2 { get { return _DepartmentFK_2; } set { _DepartmentFK_2 = value; } }
+        public string Email_1 { get { return _Email_1; } set { _Email_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+        public int? ParentFK_1 { get { return _ParentFK_1; } set { _ParentFK_1 = value; } }
+        public int? ParentFK_2 { get { return _ParentFK_2; } set { _ParentFK_2 = value; } }
     }
 }

@@ -141,5 +141,17 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @UID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Mode = '~RNext~', @Filter = " + Utils.valNull(search)+", @ID = "+id.ToString(CultureInfo.InvariantCulture)+"";
 
 		}
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int CustomerGroupMembersFK { get { return _CustomerGroupMembersFK; } set { _CustomerGroupMembersFK = value; } }
+		public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+		public DateTime? DateStopped { get { return _DateStopped; } set { _DateStopped = value; } }
+		public int DepartmentFK { get { return _DepartmentFK; } set { _DepartmentFK = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

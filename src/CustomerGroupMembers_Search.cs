@@ -28,5 +28,11 @@ namespace ErpWeb.Services.Models
 				"";
 
         }
+		public int? CustomerFK_1 { get { return _CustomerFK_1; } set { _CustomerFK_1 = value; } }
+		public int? CustomerFK_2 { get { return _CustomerFK_2; } set { _CustomerFK_2 = value; } }
+		public int? CustomerGroupFK_1 { get { return _CustomerGroupFK_1; } set { _CustomerGroupFK_1 = value; } }
+		public int? CustomerGroupFK_2 { get { return _CustomerGroupFK_2; } set { _CustomerGroupFK_2 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 	}
 }

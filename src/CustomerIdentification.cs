@@ -331,5 +331,20 @@ namespace ErpWeb.Services.Models
                 ", @SysRow='Next'" +
                 ", @SysPK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public string AddressLocation { get; set; }
+        public string BearerName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Emails { get; set; }
+        public int EntryID { get; set; }
+        public DateTime? ExpiryDate { get; set; }
+        public string IdentificationNumber { get; set; }
+        public int IdentificationTypeFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime? IssuedDate { get; set; }
+        public string Phones { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

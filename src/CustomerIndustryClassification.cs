@@ -19,7 +19,9 @@ namespace ErpWeb.Services.Models
         }
 
         private static string _SysDataSP = "wdbCustomerIndustryClassification_Data";
+        #if REPEAT // built in ModelExtensions.CustomerIndustryClassification.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        #endif
 
         #region Entity fields
 
@@ -98,6 +100,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(withParents).Replace("[", "%5b").Replace("]", "%5d").Replace("=", "%3d").Replace(" ", "%20").Replace("+", "%2B");
         }
         
+        #if REPEAT // built in ModelExtensions.CustomerIndustryClassification.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "[" + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "")
@@ -110,11 +113,14 @@ namespace ErpWeb.Services.Models
                 + "SysRowVersion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&")
                 + "]";
         }
+        #endif
 
+        #if REPEAT // built in ModelExtensions.CustomerIndustryClassification.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("[", "").Replace("]", "").Replace("&", "");
         }
+        #endif
 
         #endregion
 

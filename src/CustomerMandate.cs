@@ -201,5 +201,16 @@ namespace ErpWeb.Services.Models
 		private Customer _customer;
 
 		private CustomerBankAccount _customerBankAccount;
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CustomerBankAccountFK { get; set; }
+		public int CustomerFK { get; set; }
+		public string CustomerMandateName { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -267,5 +267,6 @@ namespace ErpWeb.Services.Models
 		}
 
 		#endregion -- Stored Procedures --
+		public DateTime? DateCreated { get; set; }
 	}
 }

@@ -209,5 +209,11 @@ public string ToStringJson(bool withParents = true) {
         }
         #endif
 		#endregion
+		public decimal Amount { get; set; }
+		public int? CustconfigServiceTypeFK { get; set; }
+		public DateTime Date { get; set; }
+		public string Description { get; set; }
+		public string SourceTable { get; set; }
+		public int? SourceTableFK { get; set; }
 	}
 }

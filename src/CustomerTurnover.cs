@@ -219,6 +219,9 @@ public string _SelectSQL
 
         #endregion
 
+        public string CustomerID { get; set; }
+        public DateTime Date { get; set; }
+        public int Turnover { get; set; }
     }
 
     public partial class CustomerTurnover_Search

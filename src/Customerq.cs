@@ -140,5 +140,22 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+        public DateTime? ActualEndTime { get; set; }
+        public DateTime? ActualStartTime { get; set; }
+        public int CourierCustomerFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? DateConfirmedFK { get; set; }
+        public int DateRequestedFK { get; set; }
+        public int EntryID { get; set; }
+        public DateTime? EstimatedStartTime { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsPriority { get; set; }
+        public string Notes { get; set; }
+        public string PaymentRef { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

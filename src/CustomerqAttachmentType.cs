@@ -111,6 +111,15 @@ namespace ErpWeb.Services.Models
 
 
 
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CustomerqAttachmentTypeName { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class CustomerqAttachmentType_Search
@@ -134,5 +143,9 @@ namespace ErpWeb.Services.Models
                 (IsRequired_1 == null ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true)) +
                 "");
         }
+        public string CustomerqAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
     }
 }

@@ -83,21 +83,27 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         public string SysRef { set; get; }
 
+        #if REPEAT // built in WsRmtBankEnquiryOut.cs
         public string _ModelName { get { return "WsRmtBankEnquiryOut"; } }
         public string _TableName { get { return "tbWsRmtBankEnquiryOut"; } }
         public string _SelectSQL { get { return @"
 SELECT a.EntryID, a.WsRmtBankEnquiryHdrFK, a.bankCode, a.bankName, a.bankType, a.responseId, a.responseCode, a.status, a.responseDescription, a.CreatedBy, a.CreatedOn, a.UpdatedBy, a.UpdatedOn, a.IsDeleted, a.SysRowVersion, a.SysRef from tbWsRmtBankEnquiryOut a
 "; } }
+        #endif
 
+        #if REPEAT // built in WsRmtBankEnquiryOut.cs
         public override string ToString()
         {
             return ToStringUrlParameters(false).Replace("{", "{{").Replace("}", "}}").Replace("&amp;", "&");
         }
+        #endif
 
+        #if REPEAT // built in WsRmtBankEnquiryOut.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("{", "{{").Replace("}", "}}").Replace("=", "\":\"").Replace("?", "{\"").Replace("&amp;", "\",\"");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -125,11 +131,15 @@ SELECT a.EntryID, a.WsRmtBankEnquiryHdrFK, a.bankCode, a.bankName, a.bankType, a
         {
             return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&amp;", "");
         }
+        #if REPEAT // built in WsRmtBankEnquiryOut.cs
         [ForeignKey("WsRmtBankEnquiryHdrFK")]
         [InverseProperty("WsRmtBankEnquiryOutWsRmtBankEnquiryHdrFKs")]
         public virtual WsRmtBankEnquiryHdr WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK { get { return WsRmtBankEnquiryHdrFK < 1 ? null : _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK ?? (_WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK = DTO.WsRmtBankEnquiryHdr_X("EntryID=" + WsRmtBankEnquiryHdrFK)[0]); } }
+        #endif
         private WsRmtBankEnquiryHdr _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK;
+        #if REPEAT // built in WsRmtBankEnquiryOut.cs
         public static string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
+        #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + @"  'tbWsRmtBankEnquiryOut'

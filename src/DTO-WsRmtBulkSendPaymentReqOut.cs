@@ -29,23 +29,23 @@ namespace ErpWeb.Services.Models
                     // column fails on the indexer.
                     WsRmtBulkSendPaymentReqOut Emp = new WsRmtBulkSendPaymentReqOut()
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsRmtBulkSendPaymentReqOut.EntryID)],0),
-                        WsRmtBulkSendPaymentReqHdrFK = Utils.GetDBInt32(rdr[nameof(WsRmtBulkSendPaymentReqOut.WsRmtBulkSendPaymentReqHdrFK)],0),
-                        authorizationId = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqOut.authorizationId)],""),
-                        transRef = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqOut.transRef)],""),
-                        transDate = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqOut.transDate)]),
-                        paymentDate = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqOut.paymentDate)]),
-                        responseId = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqOut.responseId)],""),
-                        responseCode = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqOut.responseCode)],""),
-                        status = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqOut.status)],""),
-                        responseDescription = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqOut.responseDescription)],""),
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqOut.CreatedBy)]),
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqOut.CreatedOn)]),
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqOut.UpdatedBy)]),
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqOut.UpdatedOn)]),
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsRmtBulkSendPaymentReqOut.IsDeleted)],false),
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsRmtBulkSendPaymentReqOut.SysRowVersion)],0),
-                        SysRef = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqOut.SysRef)],"")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.EntryID)],0),
+                        WsRmtBulkSendPaymentReqHdrFK = Utils.GetDBInt32(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.WsRmtBulkSendPaymentReqHdrFK)],0),
+                        authorizationId = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.authorizationId)],""),
+                        transRef = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.transRef)],""),
+                        transDate = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.transDate)]),
+                        paymentDate = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.paymentDate)]),
+                        responseId = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.responseId)],""),
+                        responseCode = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.responseCode)],""),
+                        status = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.status)],""),
+                        responseDescription = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.responseDescription)],""),
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.CreatedBy)]),
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.CreatedOn)]),
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.UpdatedBy)]),
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.UpdatedOn)]),
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.IsDeleted)],false),
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.SysRowVersion)],0),
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqOut.SysRef)],"")
 
                     };
 

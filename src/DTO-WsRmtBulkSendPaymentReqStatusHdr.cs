@@ -59,25 +59,25 @@ namespace ErpWeb.Services.Models
                     // fields stay nullable instead. REQUEST_TS is read as text, not as a date.
                     WsRmtBulkSendPaymentReqStatusHdr Emp = new WsRmtBulkSendPaymentReqStatusHdr()
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.EntryID)],0),
-                        WsRmtGatewayFunctionsFK = Utils.GetDBInt32(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.WsRmtGatewayFunctionsFK)],0),
-                        REQUEST_ID = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.REQUEST_ID)],""),
-                        MERCHANT_ID = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.MERCHANT_ID)],""),
-                        REQUEST_TS = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.REQUEST_TS)],""),
-                        REQUEST_HASH = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.REQUEST_HASH)],""),
-                        SenderName = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.SenderName)],""),
-                        SenderId = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.SenderId)],""),
-                        SenderFK = Utils.GetDBInt32(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.SenderFK)],0),
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.CreatedBy)]),
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.CreatedOn)]),
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.UpdatedBy)]),
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.UpdatedOn)]),
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.IsDeleted)],false),
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.SysRowVersion)],0),
-                        SysRef = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.SysRef)],""),
-                        IcePaymentFK = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.IcePaymentFK)]),
-                        DateConfirmed = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.DateConfirmed)]),
-                        CustomerMandateFK = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqStatusHdr.CustomerMandateFK)])
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.EntryID)],0),
+                        WsRmtGatewayFunctionsFK = Utils.GetDBInt32(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.WsRmtGatewayFunctionsFK)],0),
+                        REQUEST_ID = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.REQUEST_ID)],""),
+                        MERCHANT_ID = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.MERCHANT_ID)],""),
+                        REQUEST_TS = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.REQUEST_TS)],""),
+                        REQUEST_HASH = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.REQUEST_HASH)],""),
+                        SenderName = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.SenderName)],""),
+                        SenderId = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.SenderId)],""),
+                        SenderFK = Utils.GetDBInt32(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.SenderFK)],0),
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.CreatedBy)]),
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.CreatedOn)]),
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.UpdatedBy)]),
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.UpdatedOn)]),
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.IsDeleted)],false),
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.SysRowVersion)],0),
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.SysRef)],""),
+                        IcePaymentFK = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.IcePaymentFK)]),
+                        DateConfirmed = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.DateConfirmed)]),
+                        CustomerMandateFK = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusHdr.CustomerMandateFK)])
 
                     };
 

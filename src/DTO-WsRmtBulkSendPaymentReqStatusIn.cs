@@ -56,18 +56,18 @@ namespace ErpWeb.Services.Models
                     // DatePosted stays null when the database holds no value.
                     WsRmtBulkSendPaymentReqStatusIn Emp = new WsRmtBulkSendPaymentReqStatusIn()
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.EntryID)],0),
-                        WsRmtBulkSendPaymentReqStatusHdrFK = Utils.GetDBInt32(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.WsRmtBulkSendPaymentReqStatusHdrFK)],0),
-                        bulkRef = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.bulkRef)],""),
-                        DatePosted = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.DatePosted)]),
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.CreatedBy)]),
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.CreatedOn)]),
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.UpdatedBy)]),
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.UpdatedOn)]),
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.IsDeleted)],false),
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.SysRowVersion)],0),
-                        SysRef = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.SysRef)],""),
-                        TransactionId = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusIn.TransactionId)],"")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.EntryID)],0),
+                        WsRmtBulkSendPaymentReqStatusHdrFK = Utils.GetDBInt32(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.WsRmtBulkSendPaymentReqStatusHdrFK)],0),
+                        bulkRef = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.bulkRef)],""),
+                        DatePosted = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.DatePosted)]),
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.CreatedBy)]),
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.CreatedOn)]),
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.UpdatedBy)]),
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.UpdatedOn)]),
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.IsDeleted)],false),
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.SysRowVersion)],0),
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.SysRef)],""),
+                        TransactionId = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusIn.TransactionId)],"")
 
                     };
 

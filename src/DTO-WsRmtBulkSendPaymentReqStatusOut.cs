@@ -58,20 +58,20 @@ namespace ErpWeb.Services.Models
                     // fall back to empty strings.
                     WsRmtBulkSendPaymentReqStatusOut Emp = new WsRmtBulkSendPaymentReqStatusOut()
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.EntryID)],0),
-                        WsRmtBulkSendPaymentReqStatusHdrFK = Utils.GetDBInt32(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.WsRmtBulkSendPaymentReqStatusHdrFK)],0),
-                        bulkRef = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.bulkRef)],""),
-                        debitAccountToken = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.debitAccountToken)],""),
-                        totalAmount = Utils.GetDBDecimal(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.totalAmount)],0),
-                        statusCode = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.statusCode)],""),
-                        statusMessage = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.statusMessage)],""),
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.CreatedBy)]),
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.CreatedOn)]),
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.UpdatedBy)]),
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.UpdatedOn)]),
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.IsDeleted)],false),
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.SysRowVersion)],0),
-                        SysRef = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOut.SysRef)],"")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.EntryID)],0),
+                        WsRmtBulkSendPaymentReqStatusHdrFK = Utils.GetDBInt32(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.WsRmtBulkSendPaymentReqStatusHdrFK)],0),
+                        bulkRef = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.bulkRef)],""),
+                        debitAccountToken = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.debitAccountToken)],""),
+                        totalAmount = Utils.GetDBDecimal(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.totalAmount)],0),
+                        statusCode = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.statusCode)],""),
+                        statusMessage = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.statusMessage)],""),
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.CreatedBy)]),
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.CreatedOn)]),
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.UpdatedBy)]),
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.UpdatedOn)]),
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.IsDeleted)],false),
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.SysRowVersion)],0),
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOut.SysRef)],"")
 
                     };
 

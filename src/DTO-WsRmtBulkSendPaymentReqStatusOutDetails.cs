@@ -58,25 +58,25 @@ namespace ErpWeb.Services.Models
                     // the matching property name.
                     WsRmtBulkSendPaymentReqStatusOutDetails Emp = new WsRmtBulkSendPaymentReqStatusOutDetails()
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.EntryID)],0),
-                        WsRmtBulkSendPaymentReqStatusHdrFK = Utils.GetDBInt32(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.WsRmtBulkSendPaymentReqStatusHdrFK)],0),
-                        transRef = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.transRef)],""),
-                        paymentReference = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.paymentReference)],""),
-                        authorizationId = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.authorizationId)],""),
-                        bulkRef = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.bulkRef)],""),
-                        transDate = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.transDate)]),
-                        paymentDate = Utils.GetDBDateTime(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.paymentDate)]),
-                        statusCode = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.statusCode)],""),
-                        statusMessage = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.statusMessage)],""),
-                        responseMessage = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.responseMessage)],""),
-                        responseCode = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.responseCode)],""),
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.CreatedBy)]),
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.CreatedOn)]),
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.UpdatedBy)]),
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.UpdatedOn)]),
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.IsDeleted)],false),
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.SysRowVersion)],0),
-                        SysRef = Utils.GetDBString(rdr[nameof(WsRmtBulkSendPaymentReqStatusOutDetails.SysRef)],"")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.EntryID)],0),
+                        WsRmtBulkSendPaymentReqStatusHdrFK = Utils.GetDBInt32(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.WsRmtBulkSendPaymentReqStatusHdrFK)],0),
+                        transRef = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.transRef)],""),
+                        paymentReference = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.paymentReference)],""),
+                        authorizationId = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.authorizationId)],""),
+                        bulkRef = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.bulkRef)],""),
+                        transDate = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.transDate)]),
+                        paymentDate = Utils.GetDBDateTime(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.paymentDate)]),
+                        statusCode = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.statusCode)],""),
+                        statusMessage = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.statusMessage)],""),
+                        responseMessage = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.responseMessage)],""),
+                        responseCode = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.responseCode)],""),
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.CreatedBy)]),
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.CreatedOn)]),
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.UpdatedBy)]),
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.UpdatedOn)]),
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.IsDeleted)],false),
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.SysRowVersion)],0),
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.WsRmtBulkSendPaymentReqStatusOutDetails.SysRef)],"")
 
                     };
 

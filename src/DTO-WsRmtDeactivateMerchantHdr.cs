@@ -57,21 +57,21 @@ namespace ErpWeb.Services.Models
                     // REQUEST_TS stays a string.
                     WsRmtDeactivateMerchantHdr Emp = new WsRmtDeactivateMerchantHdr()
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsRmtDeactivateMerchantHdr.EntryID)],0),
-                        WsRmtGatewayFunctionsFK = Utils.GetDBInt32(rdr[nameof(WsRmtDeactivateMerchantHdr.WsRmtGatewayFunctionsFK)],0),
-                        REQUEST_ID = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantHdr.REQUEST_ID)],""),
-                        REQUEST_TS = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantHdr.REQUEST_TS)],""),
-                        REQUEST_HASH = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantHdr.REQUEST_HASH)],""),
-                        SenderName = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantHdr.SenderName)],""),
-                        SenderId = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantHdr.SenderId)],""),
-                        SenderFK = Utils.GetDBInt32(rdr[nameof(WsRmtDeactivateMerchantHdr.SenderFK)],0),
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtDeactivateMerchantHdr.CreatedBy)]),
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtDeactivateMerchantHdr.CreatedOn)]),
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtDeactivateMerchantHdr.UpdatedBy)]),
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtDeactivateMerchantHdr.UpdatedOn)]),
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsRmtDeactivateMerchantHdr.IsDeleted)],false),
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsRmtDeactivateMerchantHdr.SysRowVersion)],0),
-                        SysRef = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantHdr.SysRef)],"")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.EntryID)],0),
+                        WsRmtGatewayFunctionsFK = Utils.GetDBInt32(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.WsRmtGatewayFunctionsFK)],0),
+                        REQUEST_ID = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.REQUEST_ID)],""),
+                        REQUEST_TS = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.REQUEST_TS)],""),
+                        REQUEST_HASH = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.REQUEST_HASH)],""),
+                        SenderName = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.SenderName)],""),
+                        SenderId = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.SenderId)],""),
+                        SenderFK = Utils.GetDBInt32(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.SenderFK)],0),
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.CreatedBy)]),
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.CreatedOn)]),
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.UpdatedBy)]),
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.UpdatedOn)]),
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.IsDeleted)],false),
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.SysRowVersion)],0),
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantHdr.SysRef)],"")
 
                     };
 

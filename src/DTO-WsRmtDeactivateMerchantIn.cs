@@ -57,19 +57,19 @@ namespace ErpWeb.Services.Models
                     // was found. DatePosted stays nullable.
                     WsRmtDeactivateMerchantIn Emp = new WsRmtDeactivateMerchantIn()
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsRmtDeactivateMerchantIn.EntryID)],0),
-                        WsRmtDeactivateMerchantHdrFK = Utils.GetDBInt32(rdr[nameof(WsRmtDeactivateMerchantIn.WsRmtDeactivateMerchantHdrFK)],0),
-                        merchantId = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantIn.merchantId)],""),
-                        DatePosted = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtDeactivateMerchantIn.DatePosted)]),
-                        TransactionId = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantIn.TransactionId)],""),
-                        MerchantFK = Utils.GetDBInt32(rdr[nameof(WsRmtDeactivateMerchantIn.MerchantFK)],0),
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtDeactivateMerchantIn.CreatedBy)]),
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtDeactivateMerchantIn.CreatedOn)]),
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtDeactivateMerchantIn.UpdatedBy)]),
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtDeactivateMerchantIn.UpdatedOn)]),
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsRmtDeactivateMerchantIn.IsDeleted)],false),
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsRmtDeactivateMerchantIn.SysRowVersion)],0),
-                        SysRef = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantIn.SysRef)],"")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsRmtDeactivateMerchantIn.EntryID)],0),
+                        WsRmtDeactivateMerchantHdrFK = Utils.GetDBInt32(rdr[nameof(Models.WsRmtDeactivateMerchantIn.WsRmtDeactivateMerchantHdrFK)],0),
+                        merchantId = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantIn.merchantId)],""),
+                        DatePosted = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtDeactivateMerchantIn.DatePosted)]),
+                        TransactionId = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantIn.TransactionId)],""),
+                        MerchantFK = Utils.GetDBInt32(rdr[nameof(Models.WsRmtDeactivateMerchantIn.MerchantFK)],0),
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtDeactivateMerchantIn.CreatedBy)]),
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtDeactivateMerchantIn.CreatedOn)]),
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtDeactivateMerchantIn.UpdatedBy)]),
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtDeactivateMerchantIn.UpdatedOn)]),
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsRmtDeactivateMerchantIn.IsDeleted)],false),
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsRmtDeactivateMerchantIn.SysRowVersion)],0),
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantIn.SysRef)],"")
 
                     };
 

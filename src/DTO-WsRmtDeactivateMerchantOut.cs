@@ -56,19 +56,19 @@ namespace ErpWeb.Services.Models
                     // holds no value for them reads the same as a blank response.
                     WsRmtDeactivateMerchantOut Emp = new WsRmtDeactivateMerchantOut()
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsRmtDeactivateMerchantOut.EntryID)],0),
-                        WsRmtDeactivateMerchantHdrFK = Utils.GetDBInt32(rdr[nameof(WsRmtDeactivateMerchantOut.WsRmtDeactivateMerchantHdrFK)],0),
-                        responseId = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantOut.responseId)],""),
-                        responseCode = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantOut.responseCode)],""),
-                        status = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantOut.status)],""),
-                        responseDescription = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantOut.responseDescription)],""),
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtDeactivateMerchantOut.CreatedBy)]),
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtDeactivateMerchantOut.CreatedOn)]),
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtDeactivateMerchantOut.UpdatedBy)]),
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtDeactivateMerchantOut.UpdatedOn)]),
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsRmtDeactivateMerchantOut.IsDeleted)],false),
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsRmtDeactivateMerchantOut.SysRowVersion)],0),
-                        SysRef = Utils.GetDBString(rdr[nameof(WsRmtDeactivateMerchantOut.SysRef)],"")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsRmtDeactivateMerchantOut.EntryID)],0),
+                        WsRmtDeactivateMerchantHdrFK = Utils.GetDBInt32(rdr[nameof(Models.WsRmtDeactivateMerchantOut.WsRmtDeactivateMerchantHdrFK)],0),
+                        responseId = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantOut.responseId)],""),
+                        responseCode = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantOut.responseCode)],""),
+                        status = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantOut.status)],""),
+                        responseDescription = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantOut.responseDescription)],""),
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtDeactivateMerchantOut.CreatedBy)]),
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtDeactivateMerchantOut.CreatedOn)]),
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtDeactivateMerchantOut.UpdatedBy)]),
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtDeactivateMerchantOut.UpdatedOn)]),
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsRmtDeactivateMerchantOut.IsDeleted)],false),
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsRmtDeactivateMerchantOut.SysRowVersion)],0),
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.WsRmtDeactivateMerchantOut.SysRef)],"")
 
                     };
 

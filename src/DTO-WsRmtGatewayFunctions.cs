@@ -57,19 +57,19 @@ namespace ErpWeb.Services.Models
                     // before using them.
                     WsRmtGatewayFunctions Emp = new WsRmtGatewayFunctions()
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsRmtGatewayFunctions.EntryID)],0),
-                        FunctionName = Utils.GetDBString(rdr[nameof(WsRmtGatewayFunctions.FunctionName)],""),
-                        FunctionCode = Utils.GetDBString(rdr[nameof(WsRmtGatewayFunctions.FunctionCode)],""),
-                        HttpEndPoint = Utils.GetDBString(rdr[nameof(WsRmtGatewayFunctions.HttpEndPoint)],""),
-                        HttpMethod = Utils.GetDBString(rdr[nameof(WsRmtGatewayFunctions.HttpMethod)],""),
-                        Notes = Utils.GetDBString(rdr[nameof(WsRmtGatewayFunctions.Notes)],""),
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtGatewayFunctions.CreatedBy)]),
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtGatewayFunctions.CreatedOn)]),
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsRmtGatewayFunctions.UpdatedBy)]),
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsRmtGatewayFunctions.UpdatedOn)]),
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsRmtGatewayFunctions.IsDeleted)],false),
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsRmtGatewayFunctions.SysRowVersion)],0),
-                        HttpResponseEndPoint = Utils.GetDBString(rdr[nameof(WsRmtGatewayFunctions.HttpResponseEndPoint)],"")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsRmtGatewayFunctions.EntryID)],0),
+                        FunctionName = Utils.GetDBString(rdr[nameof(Models.WsRmtGatewayFunctions.FunctionName)],""),
+                        FunctionCode = Utils.GetDBString(rdr[nameof(Models.WsRmtGatewayFunctions.FunctionCode)],""),
+                        HttpEndPoint = Utils.GetDBString(rdr[nameof(Models.WsRmtGatewayFunctions.HttpEndPoint)],""),
+                        HttpMethod = Utils.GetDBString(rdr[nameof(Models.WsRmtGatewayFunctions.HttpMethod)],""),
+                        Notes = Utils.GetDBString(rdr[nameof(Models.WsRmtGatewayFunctions.Notes)],""),
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtGatewayFunctions.CreatedBy)]),
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtGatewayFunctions.CreatedOn)]),
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsRmtGatewayFunctions.UpdatedBy)]),
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsRmtGatewayFunctions.UpdatedOn)]),
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsRmtGatewayFunctions.IsDeleted)],false),
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsRmtGatewayFunctions.SysRowVersion)],0),
+                        HttpResponseEndPoint = Utils.GetDBString(rdr[nameof(Models.WsRmtGatewayFunctions.HttpResponseEndPoint)],"")
 
                     };
 

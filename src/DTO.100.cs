@@ -46,19 +46,19 @@ namespace ErpWeb.Services.Models
                     // without aliasing the column makes the lookup fail for every row.
                     var adr = new CustomerTurnover
                     { 
-						EntryID = rdr[nameof(adr.EntryID)].GetDBInt32(0),
-						CustomerFK = rdr[nameof(adr.CustomerFK)].GetDBInt32(0),
-						pYear = rdr[nameof(adr.pYear)].GetDBInt16Null(),
-						AnnualTurnOver = rdr[nameof(adr.AnnualTurnOver)].GetDBDecimal(0),
-						ActivityFK = rdr[nameof(adr.ActivityFK)].GetDBInt32Null(),
-						Notes = rdr[nameof(adr.Notes)].GetDBString(""),
-						CreatedBy = rdr[nameof(adr.CreatedBy)].GetDBInt32Null(),
-						CreatedOn = rdr[nameof(adr.CreatedOn)].GetDBDateTimeNull(),
-						UpdatedBy = rdr[nameof(adr.UpdatedBy)].GetDBInt32Null(),
-						UpdatedOn = rdr[nameof(adr.UpdatedOn)].GetDBDateTimeNull(),
-						IsDeleted = rdr[nameof(adr.IsDeleted)].GetDBBool(false),
-						SysRowVersion = rdr[nameof(adr.SysRowVersion)].GetDBInt64(0),
-						SysRef = rdr[nameof(adr.SysRef)].GetDBString("")
+						EntryID = rdr[nameof(Models.CustomerTurnover.EntryID)].GetDBInt32(0),
+						CustomerFK = rdr[nameof(Models.CustomerTurnover.CustomerFK)].GetDBInt32(0),
+						pYear = rdr[nameof(Models.CustomerTurnover.pYear)].GetDBInt16Null(),
+						AnnualTurnOver = rdr[nameof(Models.CustomerTurnover.AnnualTurnOver)].GetDBDecimal(0),
+						ActivityFK = rdr[nameof(Models.CustomerTurnover.ActivityFK)].GetDBInt32Null(),
+						Notes = rdr[nameof(Models.CustomerTurnover.Notes)].GetDBString(""),
+						CreatedBy = rdr[nameof(Models.CustomerTurnover.CreatedBy)].GetDBInt32Null(),
+						CreatedOn = rdr[nameof(Models.CustomerTurnover.CreatedOn)].GetDBDateTimeNull(),
+						UpdatedBy = rdr[nameof(Models.CustomerTurnover.UpdatedBy)].GetDBInt32Null(),
+						UpdatedOn = rdr[nameof(Models.CustomerTurnover.UpdatedOn)].GetDBDateTimeNull(),
+						IsDeleted = rdr[nameof(Models.CustomerTurnover.IsDeleted)].GetDBBool(false),
+						SysRowVersion = rdr[nameof(Models.CustomerTurnover.SysRowVersion)].GetDBInt64(0),
+						SysRef = rdr[nameof(Models.CustomerTurnover.SysRef)].GetDBString("")
                     };
 
                     lst_adr.Add(adr);
@@ -90,27 +90,27 @@ namespace ErpWeb.Services.Models
                 {
                     var adr = new Formq
                     { 
-						EntryID = rdr[nameof(adr.EntryID)].GetDBInt32(0),
-						ApplicantFK = rdr[nameof(adr.ApplicantFK)].GetDBInt32(0),
-						ApplicationDate = rdr[nameof(adr.ApplicationDate)].GetDBDateTime(),
-						ImportValue = rdr[nameof(adr.ImportValue)].GetDBDecimal(0),
-						CurrencyFK = rdr[nameof(adr.CurrencyFK)].GetDBInt32Null(),
-						ApplicantBankAccountFK = rdr[nameof(adr.ApplicantBankAccountFK)].GetDBInt32(0),
-						SupplierFK = rdr[nameof(adr.SupplierFK)].GetDBInt32(0),
-						SupplierBankAccountFK = rdr[nameof(adr.SupplierBankAccountFK)].GetDBInt32(0),
-						SupplierInvoiceRef = rdr[nameof(adr.SupplierInvoiceRef)].GetDBString(""),
-						OriginPortFK = rdr[nameof(adr.OriginPortFK)].GetDBInt32(0),
-						ShipmentDate = rdr[nameof(adr.ShipmentDate)].GetDBDateTimeNull(),
-						ArrivalDate = rdr[nameof(adr.ArrivalDate)].GetDBDateTimeNull(),
-						CarriageModeFK = rdr[nameof(adr.CarriageModeFK)].GetDBInt32Null(),
-						BillDetailsFK = rdr[nameof(adr.BillDetailsFK)].GetDBInt32Null(),
-						CreatedBy = rdr[nameof(adr.CreatedBy)].GetDBInt32Null(),
-						CreatedOn = rdr[nameof(adr.CreatedOn)].GetDBDateTimeNull(),
-						UpdatedBy = rdr[nameof(adr.UpdatedBy)].GetDBInt32Null(),
-						UpdatedOn = rdr[nameof(adr.UpdatedOn)].GetDBDateTimeNull(),
-						IsDeleted = rdr[nameof(adr.IsDeleted)].GetDBBool(false),
-						SysRowVersion = rdr[nameof(adr.SysRowVersion)].GetDBInt64(0),
-						SysRef = rdr[nameof(adr.SysRef)].GetDBString("")
+						EntryID = rdr[nameof(Models.Formq.EntryID)].GetDBInt32(0),
+						ApplicantFK = rdr[nameof(Models.Formq.ApplicantFK)].GetDBInt32(0),
+						ApplicationDate = rdr[nameof(Models.Formq.ApplicationDate)].GetDBDateTime(),
+						ImportValue = rdr[nameof(Models.Formq.ImportValue)].GetDBDecimal(0),
+						CurrencyFK = rdr[nameof(Models.Formq.CurrencyFK)].GetDBInt32Null(),
+						ApplicantBankAccountFK = rdr[nameof(Models.Formq.ApplicantBankAccountFK)].GetDBInt32(0),
+						SupplierFK = rdr[nameof(Models.Formq.SupplierFK)].GetDBInt32(0),
+						SupplierBankAccountFK = rdr[nameof(Models.Formq.SupplierBankAccountFK)].GetDBInt32(0),
+						SupplierInvoiceRef = rdr[nameof(Models.Formq.SupplierInvoiceRef)].GetDBString(""),
+						OriginPortFK = rdr[nameof(Models.Formq.OriginPortFK)].GetDBInt32(0),
+						ShipmentDate = rdr[nameof(Models.Formq.ShipmentDate)].GetDBDateTimeNull(),
+						ArrivalDate = rdr[nameof(Models.Formq.ArrivalDate)].GetDBDateTimeNull(),
+						CarriageModeFK = rdr[nameof(Models.Formq.CarriageModeFK)].GetDBInt32Null(),
+						BillDetailsFK = rdr[nameof(Models.Formq.BillDetailsFK)].GetDBInt32Null(),
+						CreatedBy = rdr[nameof(Models.Formq.CreatedBy)].GetDBInt32Null(),
+						CreatedOn = rdr[nameof(Models.Formq.CreatedOn)].GetDBDateTimeNull(),
+						UpdatedBy = rdr[nameof(Models.Formq.UpdatedBy)].GetDBInt32Null(),
+						UpdatedOn = rdr[nameof(Models.Formq.UpdatedOn)].GetDBDateTimeNull(),
+						IsDeleted = rdr[nameof(Models.Formq.IsDeleted)].GetDBBool(false),
+						SysRowVersion = rdr[nameof(Models.Formq.SysRowVersion)].GetDBInt64(0),
+						SysRef = rdr[nameof(Models.Formq.SysRef)].GetDBString("")
                     };
 
                     lst_adr.Add(adr);
@@ -140,20 +140,20 @@ namespace ErpWeb.Services.Models
                 {
                     var adr = new FormqAttachment
                     { 
-						EntryID = rdr[nameof(adr.EntryID)].GetDBInt32(0),
-						FormqFK = rdr[nameof(adr.FormqFK)].GetDBInt32(0),
-						Filename = rdr[nameof(adr.Filename)].GetDBString(""),
-						FileSize = rdr[nameof(adr.FileSize)].GetDBInt32Null(),
-						MimeType = rdr[nameof(adr.MimeType)].GetDBString(""),
-						Notes = rdr[nameof(adr.Notes)].GetDBString(""),
-						AttachmentType = rdr[nameof(adr.AttachmentType)].GetDBInt32Null(),
-						CreatedBy = rdr[nameof(adr.CreatedBy)].GetDBInt32Null(),
-						CreatedOn = rdr[nameof(adr.CreatedOn)].GetDBDateTimeNull(),
-						UpdatedBy = rdr[nameof(adr.UpdatedBy)].GetDBInt32Null(),
-						UpdatedOn = rdr[nameof(adr.UpdatedOn)].GetDBDateTimeNull(),
-						IsDeleted = rdr[nameof(adr.IsDeleted)].GetDBBool(false),
-						SysRowVersion = rdr[nameof(adr.SysRowVersion)].GetDBInt64(0),
-						SysRef = rdr[nameof(adr.SysRef)].GetDBString("")
+						EntryID = rdr[nameof(Models.FormqAttachment.EntryID)].GetDBInt32(0),
+						FormqFK = rdr[nameof(Models.FormqAttachment.FormqFK)].GetDBInt32(0),
+						Filename = rdr[nameof(Models.FormqAttachment.Filename)].GetDBString(""),
+						FileSize = rdr[nameof(Models.FormqAttachment.FileSize)].GetDBInt32Null(),
+						MimeType = rdr[nameof(Models.FormqAttachment.MimeType)].GetDBString(""),
+						Notes = rdr[nameof(Models.FormqAttachment.Notes)].GetDBString(""),
+						AttachmentType = rdr[nameof(Models.FormqAttachment.AttachmentType)].GetDBInt32Null(),
+						CreatedBy = rdr[nameof(Models.FormqAttachment.CreatedBy)].GetDBInt32Null(),
+						CreatedOn = rdr[nameof(Models.FormqAttachment.CreatedOn)].GetDBDateTimeNull(),
+						UpdatedBy = rdr[nameof(Models.FormqAttachment.UpdatedBy)].GetDBInt32Null(),
+						UpdatedOn = rdr[nameof(Models.FormqAttachment.UpdatedOn)].GetDBDateTimeNull(),
+						IsDeleted = rdr[nameof(Models.FormqAttachment.IsDeleted)].GetDBBool(false),
+						SysRowVersion = rdr[nameof(Models.FormqAttachment.SysRowVersion)].GetDBInt64(0),
+						SysRef = rdr[nameof(Models.FormqAttachment.SysRef)].GetDBString("")
                     };
 
                     lst_adr.Add(adr);
@@ -184,15 +184,15 @@ namespace ErpWeb.Services.Models
                     // loader.
                     var adr = new FormqAttachmentType
                     { 
-						EntryID = rdr[nameof(adr.EntryID)].GetDBInt32(0),
-						FormqAttachmentTypeName = rdr[nameof(adr.FormqAttachmentTypeName)].GetDBString(""),
-						IsRequired = rdr[nameof(adr.IsRequired)].GetDBBool(false),
-						CreatedBy = rdr[nameof(adr.CreatedBy)].GetDBInt32Null(),
-						CreatedOn = rdr[nameof(adr.CreatedOn)].GetDBDateTimeNull(),
-						UpdatedBy = rdr[nameof(adr.UpdatedBy)].GetDBInt32Null(),
-						UpdatedOn = rdr[nameof(adr.UpdatedOn)].GetDBDateTimeNull(),
-						IsDeleted = rdr[nameof(adr.IsDeleted)].GetDBBool(false),
-						SysRowVersion = rdr[nameof(adr.SysRowVersion)].GetDBInt64(0)
+						EntryID = rdr[nameof(Models.FormqAttachmentType.EntryID)].GetDBInt32(0),
+						FormqAttachmentTypeName = rdr[nameof(Models.FormqAttachmentType.FormqAttachmentTypeName)].GetDBString(""),
+						IsRequired = rdr[nameof(Models.FormqAttachmentType.IsRequired)].GetDBBool(false),
+						CreatedBy = rdr[nameof(Models.FormqAttachmentType.CreatedBy)].GetDBInt32Null(),
+						CreatedOn = rdr[nameof(Models.FormqAttachmentType.CreatedOn)].GetDBDateTimeNull(),
+						UpdatedBy = rdr[nameof(Models.FormqAttachmentType.UpdatedBy)].GetDBInt32Null(),
+						UpdatedOn = rdr[nameof(Models.FormqAttachmentType.UpdatedOn)].GetDBDateTimeNull(),
+						IsDeleted = rdr[nameof(Models.FormqAttachmentType.IsDeleted)].GetDBBool(false),
+						SysRowVersion = rdr[nameof(Models.FormqAttachmentType.SysRowVersion)].GetDBInt64(0)
                     };
 
                     lst_adr.Add(adr);
@@ -220,23 +220,23 @@ namespace ErpWeb.Services.Models
                 {
                     var adr = new FormqDutyAssessment
                     { 
-						EntryID = rdr[nameof(adr.EntryID)].GetDBInt32(0),
-						FormqFK = rdr[nameof(adr.FormqFK)].GetDBInt32(0),
-						DestinationPortFK = rdr[nameof(adr.DestinationPortFK)].GetDBInt32(0),
-						ClearanceDate = rdr[nameof(adr.ClearanceDate)].GetDBDateTimeNull(),
-						CarrierFK = rdr[nameof(adr.CarrierFK)].GetDBInt32Null(),
-						ClearingAgentFK = rdr[nameof(adr.ClearingAgentFK)].GetDBInt32Null(),
-						DutyAssessed = rdr[nameof(adr.DutyAssessed)].GetDBDecimal(0),
-						DateAssessed = rdr[nameof(adr.DateAssessed)].GetDBDateTimeNull(),
-						ExpectedPaymentDate = rdr[nameof(adr.ExpectedPaymentDate)].GetDBDateTimeNull(),
-						Notes = rdr[nameof(adr.Notes)].GetDBString(""),
-						CreatedBy = rdr[nameof(adr.CreatedBy)].GetDBInt32Null(),
-						CreatedOn = rdr[nameof(adr.CreatedOn)].GetDBDateTimeNull(),
-						UpdatedBy = rdr[nameof(adr.UpdatedBy)].GetDBInt32Null(),
-						UpdatedOn = rdr[nameof(adr.UpdatedOn)].GetDBDateTimeNull(),
-						IsDeleted = rdr[nameof(adr.IsDeleted)].GetDBBool(false),
-						SysRowVersion = rdr[nameof(adr.SysRowVersion)].GetDBInt64(0),
-						SysRef = rdr[nameof(adr.SysRef)].GetDBString("")
+						EntryID = rdr[nameof(Models.FormqDutyAssessment.EntryID)].GetDBInt32(0),
+						FormqFK = rdr[nameof(Models.FormqDutyAssessment.FormqFK)].GetDBInt32(0),
+						DestinationPortFK = rdr[nameof(Models.FormqDutyAssessment.DestinationPortFK)].GetDBInt32(0),
+						ClearanceDate = rdr[nameof(Models.FormqDutyAssessment.ClearanceDate)].GetDBDateTimeNull(),
+						CarrierFK = rdr[nameof(Models.FormqDutyAssessment.CarrierFK)].GetDBInt32Null(),
+						ClearingAgentFK = rdr[nameof(Models.FormqDutyAssessment.ClearingAgentFK)].GetDBInt32Null(),
+						DutyAssessed = rdr[nameof(Models.FormqDutyAssessment.DutyAssessed)].GetDBDecimal(0),
+						DateAssessed = rdr[nameof(Models.FormqDutyAssessment.DateAssessed)].GetDBDateTimeNull(),
+						ExpectedPaymentDate = rdr[nameof(Models.FormqDutyAssessment.ExpectedPaymentDate)].GetDBDateTimeNull(),
+						Notes = rdr[nameof(Models.FormqDutyAssessment.Notes)].GetDBString(""),
+						CreatedBy = rdr[nameof(Models.FormqDutyAssessment.CreatedBy)].GetDBInt32Null(),
+						CreatedOn = rdr[nameof(Models.FormqDutyAssessment.CreatedOn)].GetDBDateTimeNull(),
+						UpdatedBy = rdr[nameof(Models.FormqDutyAssessment.UpdatedBy)].GetDBInt32Null(),
+						UpdatedOn = rdr[nameof(Models.FormqDutyAssessment.UpdatedOn)].GetDBDateTimeNull(),
+						IsDeleted = rdr[nameof(Models.FormqDutyAssessment.IsDeleted)].GetDBBool(false),
+						SysRowVersion = rdr[nameof(Models.FormqDutyAssessment.SysRowVersion)].GetDBInt64(0),
+						SysRef = rdr[nameof(Models.FormqDutyAssessment.SysRef)].GetDBString("")
                     };
 
                     lst_adr.Add(adr);
@@ -264,19 +264,19 @@ namespace ErpWeb.Services.Models
                 {
                     var adr = new FormqDutyPayment
                     { 
-						EntryID = rdr[nameof(adr.EntryID)].GetDBInt32(0),
-						FormqDutyAssessmentFK = rdr[nameof(adr.FormqDutyAssessmentFK)].GetDBInt32(0),
-						AmountPaid = rdr[nameof(adr.AmountPaid)].GetDBDecimal(0),
-						DatePaid = rdr[nameof(adr.DatePaid)].GetDBDateTime(),
-						PayerBankAccountFK = rdr[nameof(adr.PayerBankAccountFK)].GetDBInt32(0),
-						PayeeBankAccountFK = rdr[nameof(adr.PayeeBankAccountFK)].GetDBInt32(0),
-						CreatedBy = rdr[nameof(adr.CreatedBy)].GetDBInt32Null(),
-						CreatedOn = rdr[nameof(adr.CreatedOn)].GetDBDateTimeNull(),
-						UpdatedBy = rdr[nameof(adr.UpdatedBy)].GetDBInt32Null(),
-						UpdatedOn = rdr[nameof(adr.UpdatedOn)].GetDBDateTimeNull(),
-						IsDeleted = rdr[nameof(adr.IsDeleted)].GetDBBool(false),
-						SysRowVersion = rdr[nameof(adr.SysRowVersion)].GetDBInt64(0),
-						SysRef = rdr[nameof(adr.SysRef)].GetDBString("")
+						EntryID = rdr[nameof(Models.FormqDutyPayment.EntryID)].GetDBInt32(0),
+						FormqDutyAssessmentFK = rdr[nameof(Models.FormqDutyPayment.FormqDutyAssessmentFK)].GetDBInt32(0),
+						AmountPaid = rdr[nameof(Models.FormqDutyPayment.AmountPaid)].GetDBDecimal(0),
+						DatePaid = rdr[nameof(Models.FormqDutyPayment.DatePaid)].GetDBDateTime(),
+						PayerBankAccountFK = rdr[nameof(Models.FormqDutyPayment.PayerBankAccountFK)].GetDBInt32(0),
+						PayeeBankAccountFK = rdr[nameof(Models.FormqDutyPayment.PayeeBankAccountFK)].GetDBInt32(0),
+						CreatedBy = rdr[nameof(Models.FormqDutyPayment.CreatedBy)].GetDBInt32Null(),
+						CreatedOn = rdr[nameof(Models.FormqDutyPayment.CreatedOn)].GetDBDateTimeNull(),
+						UpdatedBy = rdr[nameof(Models.FormqDutyPayment.UpdatedBy)].GetDBInt32Null(),
+						UpdatedOn = rdr[nameof(Models.FormqDutyPayment.UpdatedOn)].GetDBDateTimeNull(),
+						IsDeleted = rdr[nameof(Models.FormqDutyPayment.IsDeleted)].GetDBBool(false),
+						SysRowVersion = rdr[nameof(Models.FormqDutyPayment.SysRowVersion)].GetDBInt64(0),
+						SysRef = rdr[nameof(Models.FormqDutyPayment.SysRef)].GetDBString("")
                     };
 
                     lst_adr.Add(adr);
@@ -304,20 +304,20 @@ namespace ErpWeb.Services.Models
                 {
                     var adr = new FormqItems
                     { 
-						EntryID = rdr[nameof(adr.EntryID)].GetDBInt32(0),
-						FormqFK = rdr[nameof(adr.FormqFK)].GetDBInt32(0),
-						ItemDescription = rdr[nameof(adr.ItemDescription)].GetDBString(""),
-						Quantity = rdr[nameof(adr.Quantity)].GetDBInt32(0),
-						UnitsOfMeasureFK = rdr[nameof(adr.UnitsOfMeasureFK)].GetDBInt32Null(),
-						UnitCost = rdr[nameof(adr.UnitCost)].GetDBDecimalNull(0),
-						IsDiscount = rdr[nameof(adr.IsDiscount)].GetDBBool(false),
-						CreatedBy = rdr[nameof(adr.CreatedBy)].GetDBInt32Null(),
-						CreatedOn = rdr[nameof(adr.CreatedOn)].GetDBDateTimeNull(),
-						UpdatedBy = rdr[nameof(adr.UpdatedBy)].GetDBInt32Null(),
-						UpdatedOn = rdr[nameof(adr.UpdatedOn)].GetDBDateTimeNull(),
-						IsDeleted = rdr[nameof(adr.IsDeleted)].GetDBBool(false),
-						SysRowVersion = rdr[nameof(adr.SysRowVersion)].GetDBInt64(0),
-						SysRef = rdr[nameof(adr.SysRef)].GetDBString("")
+						EntryID = rdr[nameof(Models.FormqItems.EntryID)].GetDBInt32(0),
+						FormqFK = rdr[nameof(Models.FormqItems.FormqFK)].GetDBInt32(0),
+						ItemDescription = rdr[nameof(Models.FormqItems.ItemDescription)].GetDBString(""),
+						Quantity = rdr[nameof(Models.FormqItems.Quantity)].GetDBInt32(0),
+						UnitsOfMeasureFK = rdr[nameof(Models.FormqItems.UnitsOfMeasureFK)].GetDBInt32Null(),
+						UnitCost = rdr[nameof(Models.FormqItems.UnitCost)].GetDBDecimalNull(0),
+						IsDiscount = rdr[nameof(Models.FormqItems.IsDiscount)].GetDBBool(false),
+						CreatedBy = rdr[nameof(Models.FormqItems.CreatedBy)].GetDBInt32Null(),
+						CreatedOn = rdr[nameof(Models.FormqItems.CreatedOn)].GetDBDateTimeNull(),
+						UpdatedBy = rdr[nameof(Models.FormqItems.UpdatedBy)].GetDBInt32Null(),
+						UpdatedOn = rdr[nameof(Models.FormqItems.UpdatedOn)].GetDBDateTimeNull(),
+						IsDeleted = rdr[nameof(Models.FormqItems.IsDeleted)].GetDBBool(false),
+						SysRowVersion = rdr[nameof(Models.FormqItems.SysRowVersion)].GetDBInt64(0),
+						SysRef = rdr[nameof(Models.FormqItems.SysRef)].GetDBString("")
                     };
 
                     lst_adr.Add(adr);
@@ -345,18 +345,18 @@ namespace ErpWeb.Services.Models
                 {
                     var adr = new FormqWireTransfer
                     { 
-						EntryID = rdr[nameof(adr.EntryID)].GetDBInt32(0),
-						FormqFK = rdr[nameof(adr.FormqFK)].GetDBInt32(0),
-						TransferDate = rdr[nameof(adr.TransferDate)].GetDBDateTime(),
-						Amount = rdr[nameof(adr.Amount)].GetDBDecimal(0),
-						TransferRef = rdr[nameof(adr.TransferRef)].GetDBString(""),
-						CreatedBy = rdr[nameof(adr.CreatedBy)].GetDBInt32Null(),
-						CreatedOn = rdr[nameof(adr.CreatedOn)].GetDBDateTimeNull(),
-						UpdatedBy = rdr[nameof(adr.UpdatedBy)].GetDBInt32Null(),
-						UpdatedOn = rdr[nameof(adr.UpdatedOn)].GetDBDateTimeNull(),
-						IsDeleted = rdr[nameof(adr.IsDeleted)].GetDBBool(false),
-						SysRowVersion = rdr[nameof(adr.SysRowVersion)].GetDBInt64(0),
-						SysRef = rdr[nameof(adr.SysRef)].GetDBString("")
+						EntryID = rdr[nameof(Models.FormqWireTransfer.EntryID)].GetDBInt32(0),
+						FormqFK = rdr[nameof(Models.FormqWireTransfer.FormqFK)].GetDBInt32(0),
+						TransferDate = rdr[nameof(Models.FormqWireTransfer.TransferDate)].GetDBDateTime(),
+						Amount = rdr[nameof(Models.FormqWireTransfer.Amount)].GetDBDecimal(0),
+						TransferRef = rdr[nameof(Models.FormqWireTransfer.TransferRef)].GetDBString(""),
+						CreatedBy = rdr[nameof(Models.FormqWireTransfer.CreatedBy)].GetDBInt32Null(),
+						CreatedOn = rdr[nameof(Models.FormqWireTransfer.CreatedOn)].GetDBDateTimeNull(),
+						UpdatedBy = rdr[nameof(Models.FormqWireTransfer.UpdatedBy)].GetDBInt32Null(),
+						UpdatedOn = rdr[nameof(Models.FormqWireTransfer.UpdatedOn)].GetDBDateTimeNull(),
+						IsDeleted = rdr[nameof(Models.FormqWireTransfer.IsDeleted)].GetDBBool(false),
+						SysRowVersion = rdr[nameof(Models.FormqWireTransfer.SysRowVersion)].GetDBInt64(0),
+						SysRef = rdr[nameof(Models.FormqWireTransfer.SysRef)].GetDBString("")
                     };
 
                     lst_adr.Add(adr);
@@ -384,16 +384,16 @@ namespace ErpWeb.Services.Models
                 {
                     var adr = new AttendanceType
                     { 
-						EntryID = rdr[nameof(adr.EntryID)].GetDBInt32(0),
-						AttendanceTypeName = rdr[nameof(adr.AttendanceTypeName)].GetDBString(""),
-						RankFK = rdr[nameof(adr.RankFK)].GetDBInt32Null(),
-						CreatedBy = rdr[nameof(adr.CreatedBy)].GetDBInt32Null(),
-						CreatedOn = rdr[nameof(adr.CreatedOn)].GetDBDateTimeNull(),
-						UpdatedBy = rdr[nameof(adr.UpdatedBy)].GetDBInt32Null(),
-						UpdatedOn = rdr[nameof(adr.UpdatedOn)].GetDBDateTimeNull(),
-						IsDeleted = rdr[nameof(adr.IsDeleted)].GetDBBool(false),
-						SysRowVersion = rdr[nameof(adr.SysRowVersion)].GetDBInt64(0),
-						SysRef = rdr[nameof(adr.SysRef)].GetDBString("")
+						EntryID = rdr[nameof(Models.AttendanceType.EntryID)].GetDBInt32(0),
+						AttendanceTypeName = rdr[nameof(Models.AttendanceType.AttendanceTypeName)].GetDBString(""),
+						RankFK = rdr[nameof(Models.AttendanceType.RankFK)].GetDBInt32Null(),
+						CreatedBy = rdr[nameof(Models.AttendanceType.CreatedBy)].GetDBInt32Null(),
+						CreatedOn = rdr[nameof(Models.AttendanceType.CreatedOn)].GetDBDateTimeNull(),
+						UpdatedBy = rdr[nameof(Models.AttendanceType.UpdatedBy)].GetDBInt32Null(),
+						UpdatedOn = rdr[nameof(Models.AttendanceType.UpdatedOn)].GetDBDateTimeNull(),
+						IsDeleted = rdr[nameof(Models.AttendanceType.IsDeleted)].GetDBBool(false),
+						SysRowVersion = rdr[nameof(Models.AttendanceType.SysRowVersion)].GetDBInt64(0),
+						SysRef = rdr[nameof(Models.AttendanceType.SysRef)].GetDBString("")
                     };
 
                     lst_adr.Add(adr);
@@ -421,19 +421,19 @@ namespace ErpWeb.Services.Models
                 {
                     var adr = new EmployeeAttendance
                     { 
-						EntryID = rdr[nameof(adr.EntryID)].GetDBInt32(0),
-						EmployeeFK = rdr[nameof(adr.EmployeeFK)].GetDBInt32(0),
-						AttendanceTypeFK = rdr[nameof(adr.AttendanceTypeFK)].GetDBInt32Null(),
-						StartDate = rdr[nameof(adr.StartDate)].GetDBDateTime(),
-						EndDate = rdr[nameof(adr.EndDate)].GetDBDateTimeNull(),
-						AddressLocationFK = rdr[nameof(adr.AddressLocationFK)].GetDBInt32Null(),
-						CreatedBy = rdr[nameof(adr.CreatedBy)].GetDBInt32Null(),
-						CreatedOn = rdr[nameof(adr.CreatedOn)].GetDBDateTimeNull(),
-						UpdatedBy = rdr[nameof(adr.UpdatedBy)].GetDBInt32Null(),
-						UpdatedOn = rdr[nameof(adr.UpdatedOn)].GetDBDateTimeNull(),
-						IsDeleted = rdr[nameof(adr.IsDeleted)].GetDBBool(false),
-						SysRowVersion = rdr[nameof(adr.SysRowVersion)].GetDBInt64(0),
-						SysRef = rdr[nameof(adr.SysRef)].GetDBString("")
+						EntryID = rdr[nameof(Models.EmployeeAttendance.EntryID)].GetDBInt32(0),
+						EmployeeFK = rdr[nameof(Models.EmployeeAttendance.EmployeeFK)].GetDBInt32(0),
+						AttendanceTypeFK = rdr[nameof(Models.EmployeeAttendance.AttendanceTypeFK)].GetDBInt32Null(),
+						StartDate = rdr[nameof(Models.EmployeeAttendance.StartDate)].GetDBDateTime(),
+						EndDate = rdr[nameof(Models.EmployeeAttendance.EndDate)].GetDBDateTimeNull(),
+						AddressLocationFK = rdr[nameof(Models.EmployeeAttendance.AddressLocationFK)].GetDBInt32Null(),
+						CreatedBy = rdr[nameof(Models.EmployeeAttendance.CreatedBy)].GetDBInt32Null(),
+						CreatedOn = rdr[nameof(Models.EmployeeAttendance.CreatedOn)].GetDBDateTimeNull(),
+						UpdatedBy = rdr[nameof(Models.EmployeeAttendance.UpdatedBy)].GetDBInt32Null(),
+						UpdatedOn = rdr[nameof(Models.EmployeeAttendance.UpdatedOn)].GetDBDateTimeNull(),
+						IsDeleted = rdr[nameof(Models.EmployeeAttendance.IsDeleted)].GetDBBool(false),
+						SysRowVersion = rdr[nameof(Models.EmployeeAttendance.SysRowVersion)].GetDBInt64(0),
+						SysRef = rdr[nameof(Models.EmployeeAttendance.SysRef)].GetDBString("")
                     };
 
                     lst_adr.Add(adr);

@@ -32,21 +32,21 @@ namespace ErpWeb.Services.Models
                     // IndexOutOfRangeException for the missing column.
                     var ba = new SchoolActivity
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(SchoolActivity.EntryID)], 0),
-        SchoolFK = Utils.GetDBInt32(rdr[nameof(SchoolActivity.SchoolFK)], 0),
-        ActivityFK = Utils.GetDBInt32(rdr[nameof(SchoolActivity.ActivityFK)], 0),
-        Capacity = Utils.GetDBInt32Null(rdr[nameof(SchoolActivity.Capacity)]),
-        DateSupplied = Utils.GetDBDateTime(rdr[nameof(SchoolActivity.DateSupplied)]),
-        DateRemoved = Utils.GetDBDateTimeNull(rdr[nameof(SchoolActivity.DateRemoved)]),
-        Notes = Utils.GetDBString(rdr[nameof(SchoolActivity.Notes)], ""),
-        SerialNo = Utils.GetDBString(rdr[nameof(SchoolActivity.SerialNo)], ""),
-        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(SchoolActivity.CreatedBy)]),
-        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(SchoolActivity.CreatedOn)]),
-        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(SchoolActivity.UpdatedBy)]),
-        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(SchoolActivity.UpdatedOn)]),
-        IsDeleted = Utils.GetDBBool(rdr[nameof(SchoolActivity.IsDeleted)], false),
-        SysRowVersion = Utils.GetDBInt64(rdr[nameof(SchoolActivity.SysRowVersion)], 0),
-        SysRef = Utils.GetDBString(rdr[nameof(SchoolActivity.SysRef)], "")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.SchoolActivity.EntryID)], 0),
+        SchoolFK = Utils.GetDBInt32(rdr[nameof(Models.SchoolActivity.SchoolFK)], 0),
+        ActivityFK = Utils.GetDBInt32(rdr[nameof(Models.SchoolActivity.ActivityFK)], 0),
+        Capacity = Utils.GetDBInt32Null(rdr[nameof(Models.SchoolActivity.Capacity)]),
+        DateSupplied = Utils.GetDBDateTime(rdr[nameof(Models.SchoolActivity.DateSupplied)]),
+        DateRemoved = Utils.GetDBDateTimeNull(rdr[nameof(Models.SchoolActivity.DateRemoved)]),
+        Notes = Utils.GetDBString(rdr[nameof(Models.SchoolActivity.Notes)], ""),
+        SerialNo = Utils.GetDBString(rdr[nameof(Models.SchoolActivity.SerialNo)], ""),
+        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.SchoolActivity.CreatedBy)]),
+        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.SchoolActivity.CreatedOn)]),
+        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.SchoolActivity.UpdatedBy)]),
+        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.SchoolActivity.UpdatedOn)]),
+        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.SchoolActivity.IsDeleted)], false),
+        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.SchoolActivity.SysRowVersion)], 0),
+        SysRef = Utils.GetDBString(rdr[nameof(Models.SchoolActivity.SysRef)], "")
                     };
                     // Rows are added in the order the reader yields them. The list keeps whatever
                     // ORDER BY the query used; without one, the order is not fixed.
@@ -92,17 +92,17 @@ namespace ErpWeb.Services.Models
                     // these property names exactly.
                     var ba = new SchoolCurriculum
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(SchoolCurriculum.EntryID)], 0),
-        SchoolYearFK = Utils.GetDBInt32(rdr[nameof(SchoolCurriculum.SchoolYearFK)], 0),
-        SchoolCourseFK = Utils.GetDBInt32(rdr[nameof(SchoolCurriculum.SchoolCourseFK)], 0),
-        Notes = Utils.GetDBString(rdr[nameof(SchoolCurriculum.Notes)], ""),
-        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(SchoolCurriculum.CreatedBy)]),
-        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(SchoolCurriculum.CreatedOn)]),
-        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(SchoolCurriculum.UpdatedBy)]),
-        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(SchoolCurriculum.UpdatedOn)]),
-        IsDeleted = Utils.GetDBBool(rdr[nameof(SchoolCurriculum.IsDeleted)], false),
-        SysRowVersion = Utils.GetDBInt64(rdr[nameof(SchoolCurriculum.SysRowVersion)], 0),
-        SysRef = Utils.GetDBString(rdr[nameof(SchoolCurriculum.SysRef)], "")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.SchoolCurriculum.EntryID)], 0),
+        SchoolYearFK = Utils.GetDBInt32(rdr[nameof(Models.SchoolCurriculum.SchoolYearFK)], 0),
+        SchoolCourseFK = Utils.GetDBInt32(rdr[nameof(Models.SchoolCurriculum.SchoolCourseFK)], 0),
+        Notes = Utils.GetDBString(rdr[nameof(Models.SchoolCurriculum.Notes)], ""),
+        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.SchoolCurriculum.CreatedBy)]),
+        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.SchoolCurriculum.CreatedOn)]),
+        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.SchoolCurriculum.UpdatedBy)]),
+        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.SchoolCurriculum.UpdatedOn)]),
+        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.SchoolCurriculum.IsDeleted)], false),
+        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.SchoolCurriculum.SysRowVersion)], 0),
+        SysRef = Utils.GetDBString(rdr[nameof(Models.SchoolCurriculum.SysRef)], "")
                     };
                     s.Add(ba);
                 }
@@ -134,19 +134,19 @@ namespace ErpWeb.Services.Models
                     // AssignedRating is stored as read. No range check is applied to it here.
                     var ba = new SchoolRating
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(SchoolRating.EntryID)], 0),
-        SchoolFK = Utils.GetDBInt32(rdr[nameof(SchoolRating.SchoolFK)], 0),
-        SchoolRatingItemFK = Utils.GetDBInt32(rdr[nameof(SchoolRating.SchoolRatingItemFK)], 0),
-        AssignedRating = Utils.GetDBInt32(rdr[nameof(SchoolRating.AssignedRating)], 0),
-        RatedBy = Utils.GetDBInt32(rdr[nameof(SchoolRating.RatedBy)], 0),
-        Notes = Utils.GetDBString(rdr[nameof(SchoolRating.Notes)], ""),
-        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(SchoolRating.CreatedBy)]),
-        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(SchoolRating.CreatedOn)]),
-        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(SchoolRating.UpdatedBy)]),
-        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(SchoolRating.UpdatedOn)]),
-        IsDeleted = Utils.GetDBBool(rdr[nameof(SchoolRating.IsDeleted)], false),
-        SysRowVersion = Utils.GetDBInt64(rdr[nameof(SchoolRating.SysRowVersion)], 0),
-        SysRef = Utils.GetDBString(rdr[nameof(SchoolRating.SysRef)], "")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.SchoolRating.EntryID)], 0),
+        SchoolFK = Utils.GetDBInt32(rdr[nameof(Models.SchoolRating.SchoolFK)], 0),
+        SchoolRatingItemFK = Utils.GetDBInt32(rdr[nameof(Models.SchoolRating.SchoolRatingItemFK)], 0),
+        AssignedRating = Utils.GetDBInt32(rdr[nameof(Models.SchoolRating.AssignedRating)], 0),
+        RatedBy = Utils.GetDBInt32(rdr[nameof(Models.SchoolRating.RatedBy)], 0),
+        Notes = Utils.GetDBString(rdr[nameof(Models.SchoolRating.Notes)], ""),
+        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.SchoolRating.CreatedBy)]),
+        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.SchoolRating.CreatedOn)]),
+        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.SchoolRating.UpdatedBy)]),
+        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.SchoolRating.UpdatedOn)]),
+        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.SchoolRating.IsDeleted)], false),
+        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.SchoolRating.SysRowVersion)], 0),
+        SysRef = Utils.GetDBString(rdr[nameof(Models.SchoolRating.SysRef)], "")
                     };
                     s.Add(ba);
                 }
@@ -180,14 +180,14 @@ namespace ErpWeb.Services.Models
                     // columns are never read.
                     var ba = new SchoolRatingItem
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(SchoolRatingItem.EntryID)], 0),
-        SchoolRatingItemName = Utils.GetDBString(rdr[nameof(SchoolRatingItem.SchoolRatingItemName)], ""),
-        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(SchoolRatingItem.CreatedBy)]),
-        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(SchoolRatingItem.CreatedOn)]),
-        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(SchoolRatingItem.UpdatedBy)]),
-        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(SchoolRatingItem.UpdatedOn)]),
-        IsDeleted = Utils.GetDBBool(rdr[nameof(SchoolRatingItem.IsDeleted)], false),
-        SysRowVersion = Utils.GetDBInt64(rdr[nameof(SchoolRatingItem.SysRowVersion)], 0)
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.SchoolRatingItem.EntryID)], 0),
+        SchoolRatingItemName = Utils.GetDBString(rdr[nameof(Models.SchoolRatingItem.SchoolRatingItemName)], ""),
+        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.SchoolRatingItem.CreatedBy)]),
+        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.SchoolRatingItem.CreatedOn)]),
+        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.SchoolRatingItem.UpdatedBy)]),
+        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.SchoolRatingItem.UpdatedOn)]),
+        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.SchoolRatingItem.IsDeleted)], false),
+        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.SchoolRatingItem.SysRowVersion)], 0)
                     };
                     s.Add(ba);
                 }
@@ -221,21 +221,21 @@ namespace ErpWeb.Services.Models
                     // a missing value shows up as 0 or as null.
                     var ba = new WsTsaRcMdaCollection
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsTsaRcMdaCollection.EntryID)], 0),
-        WsTsaRcMdaListFK = Utils.GetDBInt32(rdr[nameof(WsTsaRcMdaCollection.WsTsaRcMdaListFK)], 0),
-        CollectionTypeFK = Utils.GetDBInt32(rdr[nameof(WsTsaRcMdaCollection.CollectionTypeFK)], 0),
-        CollectionCode = Utils.GetDBString(rdr[nameof(WsTsaRcMdaCollection.CollectionCode)], ""),
-        Amount = Utils.GetDBDecimal(rdr[nameof(WsTsaRcMdaCollection.Amount)], (decimal)0.0),
-        Fee = Utils.GetDBDecimalNull(rdr[nameof(WsTsaRcMdaCollection.Fee)], (decimal)0.0),
-        IsReversible = Utils.GetDBBool(rdr[nameof(WsTsaRcMdaCollection.IsReversible)], false),
-        BillItemFK = Utils.GetDBInt32(rdr[nameof(WsTsaRcMdaCollection.BillItemFK)], 0),
-        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsTsaRcMdaCollection.CreatedBy)]),
-        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsTsaRcMdaCollection.CreatedOn)]),
-        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsTsaRcMdaCollection.UpdatedBy)]),
-        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsTsaRcMdaCollection.UpdatedOn)]),
-        IsDeleted = Utils.GetDBBool(rdr[nameof(WsTsaRcMdaCollection.IsDeleted)], false),
-        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsTsaRcMdaCollection.SysRowVersion)], 0),
-        SysRef = Utils.GetDBString(rdr[nameof(WsTsaRcMdaCollection.SysRef)], "")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsTsaRcMdaCollection.EntryID)], 0),
+        WsTsaRcMdaListFK = Utils.GetDBInt32(rdr[nameof(Models.WsTsaRcMdaCollection.WsTsaRcMdaListFK)], 0),
+        CollectionTypeFK = Utils.GetDBInt32(rdr[nameof(Models.WsTsaRcMdaCollection.CollectionTypeFK)], 0),
+        CollectionCode = Utils.GetDBString(rdr[nameof(Models.WsTsaRcMdaCollection.CollectionCode)], ""),
+        Amount = Utils.GetDBDecimal(rdr[nameof(Models.WsTsaRcMdaCollection.Amount)], (decimal)0.0),
+        Fee = Utils.GetDBDecimalNull(rdr[nameof(Models.WsTsaRcMdaCollection.Fee)], (decimal)0.0),
+        IsReversible = Utils.GetDBBool(rdr[nameof(Models.WsTsaRcMdaCollection.IsReversible)], false),
+        BillItemFK = Utils.GetDBInt32(rdr[nameof(Models.WsTsaRcMdaCollection.BillItemFK)], 0),
+        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsTsaRcMdaCollection.CreatedBy)]),
+        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsTsaRcMdaCollection.CreatedOn)]),
+        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsTsaRcMdaCollection.UpdatedBy)]),
+        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsTsaRcMdaCollection.UpdatedOn)]),
+        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsTsaRcMdaCollection.IsDeleted)], false),
+        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsTsaRcMdaCollection.SysRowVersion)], 0),
+        SysRef = Utils.GetDBString(rdr[nameof(Models.WsTsaRcMdaCollection.SysRef)], "")
                     };
                     s.Add(ba);
                 }
@@ -266,16 +266,16 @@ namespace ErpWeb.Services.Models
                 {
                     var ba = new QuestionBankAnswer
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(QuestionBankAnswer.EntryID)], 0),
-        QuestionBankFK = Utils.GetDBInt32(rdr[nameof(QuestionBankAnswer.QuestionBankFK)], 0),
-        QuestionBankOptionFK = Utils.GetDBInt32(rdr[nameof(QuestionBankAnswer.QuestionBankOptionFK)], 0),
-        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(QuestionBankAnswer.CreatedBy)]),
-        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(QuestionBankAnswer.CreatedOn)]),
-        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(QuestionBankAnswer.UpdatedBy)]),
-        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(QuestionBankAnswer.UpdatedOn)]),
-        IsDeleted = Utils.GetDBBool(rdr[nameof(QuestionBankAnswer.IsDeleted)], false),
-        SysRowVersion = Utils.GetDBInt64(rdr[nameof(QuestionBankAnswer.SysRowVersion)], 0),
-        SysRef = Utils.GetDBString(rdr[nameof(QuestionBankAnswer.SysRef)], "")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.QuestionBankAnswer.EntryID)], 0),
+        QuestionBankFK = Utils.GetDBInt32(rdr[nameof(Models.QuestionBankAnswer.QuestionBankFK)], 0),
+        QuestionBankOptionFK = Utils.GetDBInt32(rdr[nameof(Models.QuestionBankAnswer.QuestionBankOptionFK)], 0),
+        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.QuestionBankAnswer.CreatedBy)]),
+        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.QuestionBankAnswer.CreatedOn)]),
+        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.QuestionBankAnswer.UpdatedBy)]),
+        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.QuestionBankAnswer.UpdatedOn)]),
+        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.QuestionBankAnswer.IsDeleted)], false),
+        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.QuestionBankAnswer.SysRowVersion)], 0),
+        SysRef = Utils.GetDBString(rdr[nameof(Models.QuestionBankAnswer.SysRef)], "")
                     };
                     s.Add(ba);
                 }
@@ -305,16 +305,16 @@ namespace ErpWeb.Services.Models
                 {
                     var ba = new QuestionBankOption
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(QuestionBankOption.EntryID)], 0),
-        QuestionBankFK = Utils.GetDBInt32(rdr[nameof(QuestionBankOption.QuestionBankFK)], 0),
-        AnswerOption = Utils.GetDBString(rdr[nameof(QuestionBankOption.AnswerOption)], ""),
-        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(QuestionBankOption.CreatedBy)]),
-        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(QuestionBankOption.CreatedOn)]),
-        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(QuestionBankOption.UpdatedBy)]),
-        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(QuestionBankOption.UpdatedOn)]),
-        IsDeleted = Utils.GetDBBool(rdr[nameof(QuestionBankOption.IsDeleted)], false),
-        SysRowVersion = Utils.GetDBInt64(rdr[nameof(QuestionBankOption.SysRowVersion)], 0),
-        SysRef = Utils.GetDBString(rdr[nameof(QuestionBankOption.SysRef)], "")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.QuestionBankOption.EntryID)], 0),
+        QuestionBankFK = Utils.GetDBInt32(rdr[nameof(Models.QuestionBankOption.QuestionBankFK)], 0),
+        AnswerOption = Utils.GetDBString(rdr[nameof(Models.QuestionBankOption.AnswerOption)], ""),
+        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.QuestionBankOption.CreatedBy)]),
+        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.QuestionBankOption.CreatedOn)]),
+        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.QuestionBankOption.UpdatedBy)]),
+        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.QuestionBankOption.UpdatedOn)]),
+        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.QuestionBankOption.IsDeleted)], false),
+        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.QuestionBankOption.SysRowVersion)], 0),
+        SysRef = Utils.GetDBString(rdr[nameof(Models.QuestionBankOption.SysRef)], "")
                     };
                     s.Add(ba);
                 }
@@ -348,31 +348,31 @@ namespace ErpWeb.Services.Models
                     // before it is confirmed or linked.
                     var ba = new WsCalrariaBulkTransfer
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsCalrariaBulkTransfer.EntryID)], 0),
-        WsCalrariaApiFK = Utils.GetDBInt32(rdr[nameof(WsCalrariaBulkTransfer.WsCalrariaApiFK)], 0),
-        ScheduleReference = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransfer.ScheduleReference)], ""),
-        ScheduleDescription = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransfer.ScheduleDescription)], ""),
-        EffectiveDate = Utils.GetDBDateTime(rdr[nameof(WsCalrariaBulkTransfer.EffectiveDate)]),
-        DebitAccountNumber = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransfer.DebitAccountNumber)], ""),
-        Username = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransfer.Username)], ""),
-        Password = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransfer.Password)], ""),
-        SenderFK = Utils.GetDBInt32(rdr[nameof(WsCalrariaBulkTransfer.SenderFK)], 0),
-        BulkPaymentDebitType = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransfer.BulkPaymentDebitType)], ""),
-        MatrixId = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransfer.MatrixId)], ""),
-        ResponseCode = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransfer.ResponseCode)], ""),
-        ResponseMessage = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransfer.ResponseMessage)], ""),
-        IsSuccessful = Utils.GetDBBool(rdr[nameof(WsCalrariaBulkTransfer.IsSuccessful)], false),
-        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsCalrariaBulkTransfer.CreatedBy)]),
-        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsCalrariaBulkTransfer.CreatedOn)]),
-        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsCalrariaBulkTransfer.UpdatedBy)]),
-        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsCalrariaBulkTransfer.UpdatedOn)]),
-        IsDeleted = Utils.GetDBBool(rdr[nameof(WsCalrariaBulkTransfer.IsDeleted)], false),
-        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsCalrariaBulkTransfer.SysRowVersion)], 0),
-        SysRef = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransfer.SysRef)], ""),
-        IcePaymentFK = Utils.GetDBInt32Null(rdr[nameof(WsCalrariaBulkTransfer.IcePaymentFK)]),
-        DateConfirmed = Utils.GetDBDateTimeNull(rdr[nameof(WsCalrariaBulkTransfer.DateConfirmed)]),
-        CustomerMandateFK = Utils.GetDBInt32Null(rdr[nameof(WsCalrariaBulkTransfer.CustomerMandateFK)]),
-        IppFundingAccountFK = Utils.GetDBInt32Null(rdr[nameof(WsCalrariaBulkTransfer.IppFundingAccountFK)])
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsCalrariaBulkTransfer.EntryID)], 0),
+        WsCalrariaApiFK = Utils.GetDBInt32(rdr[nameof(Models.WsCalrariaBulkTransfer.WsCalrariaApiFK)], 0),
+        ScheduleReference = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransfer.ScheduleReference)], ""),
+        ScheduleDescription = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransfer.ScheduleDescription)], ""),
+        EffectiveDate = Utils.GetDBDateTime(rdr[nameof(Models.WsCalrariaBulkTransfer.EffectiveDate)]),
+        DebitAccountNumber = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransfer.DebitAccountNumber)], ""),
+        Username = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransfer.Username)], ""),
+        Password = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransfer.Password)], ""),
+        SenderFK = Utils.GetDBInt32(rdr[nameof(Models.WsCalrariaBulkTransfer.SenderFK)], 0),
+        BulkPaymentDebitType = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransfer.BulkPaymentDebitType)], ""),
+        MatrixId = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransfer.MatrixId)], ""),
+        ResponseCode = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransfer.ResponseCode)], ""),
+        ResponseMessage = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransfer.ResponseMessage)], ""),
+        IsSuccessful = Utils.GetDBBool(rdr[nameof(Models.WsCalrariaBulkTransfer.IsSuccessful)], false),
+        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsCalrariaBulkTransfer.CreatedBy)]),
+        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsCalrariaBulkTransfer.CreatedOn)]),
+        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsCalrariaBulkTransfer.UpdatedBy)]),
+        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsCalrariaBulkTransfer.UpdatedOn)]),
+        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsCalrariaBulkTransfer.IsDeleted)], false),
+        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsCalrariaBulkTransfer.SysRowVersion)], 0),
+        SysRef = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransfer.SysRef)], ""),
+        IcePaymentFK = Utils.GetDBInt32Null(rdr[nameof(Models.WsCalrariaBulkTransfer.IcePaymentFK)]),
+        DateConfirmed = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsCalrariaBulkTransfer.DateConfirmed)]),
+        CustomerMandateFK = Utils.GetDBInt32Null(rdr[nameof(Models.WsCalrariaBulkTransfer.CustomerMandateFK)]),
+        IppFundingAccountFK = Utils.GetDBInt32Null(rdr[nameof(Models.WsCalrariaBulkTransfer.IppFundingAccountFK)])
                     };
                     s.Add(ba);
                 }
@@ -405,29 +405,29 @@ namespace ErpWeb.Services.Models
                     // date reader, so it always holds a value in the record.
                     var ba = new WsCalrariaBulkTransferTrans
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsCalrariaBulkTransferTrans.EntryID)], 0),
-        WsCalrariaBulkTransferFK = Utils.GetDBInt32(rdr[nameof(WsCalrariaBulkTransferTrans.WsCalrariaBulkTransferFK)], 0),
-        Amount = Utils.GetDBDecimal(rdr[nameof(WsCalrariaBulkTransferTrans.Amount)], (decimal)0.0),
-        PaymentDate = Utils.GetDBDateTime(rdr[nameof(WsCalrariaBulkTransferTrans.PaymentDate)]),
-        ScheduleId = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransferTrans.ScheduleId)], ""),
-        Narration = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransferTrans.Narration)], ""),
-        ReferenceNumber = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransferTrans.ReferenceNumber)], ""),
-        BeneficiaryAccountName = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransferTrans.BeneficiaryAccountName)], ""),
-        BeneficiaryAccountNumber = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransferTrans.BeneficiaryAccountNumber)], ""),
-        BeneficiaryBankCode = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransferTrans.BeneficiaryBankCode)], ""),
-        Hash = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransferTrans.Hash)], ""),
-        VendorFK = Utils.GetDBInt32(rdr[nameof(WsCalrariaBulkTransferTrans.VendorFK)], 0),
-        ResponseCode = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransferTrans.ResponseCode)], ""),
-        ResponseMessage = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransferTrans.ResponseMessage)], ""),
-        IsSuccessful = Utils.GetDBBool(rdr[nameof(WsCalrariaBulkTransferTrans.IsSuccessful)], false),
-        Errors = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransferTrans.Errors)], ""),
-        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsCalrariaBulkTransferTrans.CreatedBy)]),
-        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsCalrariaBulkTransferTrans.CreatedOn)]),
-        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsCalrariaBulkTransferTrans.UpdatedBy)]),
-        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsCalrariaBulkTransferTrans.UpdatedOn)]),
-        IsDeleted = Utils.GetDBBool(rdr[nameof(WsCalrariaBulkTransferTrans.IsDeleted)], false),
-        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsCalrariaBulkTransferTrans.SysRowVersion)], 0),
-        SysRef = Utils.GetDBString(rdr[nameof(WsCalrariaBulkTransferTrans.SysRef)], "")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsCalrariaBulkTransferTrans.EntryID)], 0),
+        WsCalrariaBulkTransferFK = Utils.GetDBInt32(rdr[nameof(Models.WsCalrariaBulkTransferTrans.WsCalrariaBulkTransferFK)], 0),
+        Amount = Utils.GetDBDecimal(rdr[nameof(Models.WsCalrariaBulkTransferTrans.Amount)], (decimal)0.0),
+        PaymentDate = Utils.GetDBDateTime(rdr[nameof(Models.WsCalrariaBulkTransferTrans.PaymentDate)]),
+        ScheduleId = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransferTrans.ScheduleId)], ""),
+        Narration = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransferTrans.Narration)], ""),
+        ReferenceNumber = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransferTrans.ReferenceNumber)], ""),
+        BeneficiaryAccountName = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransferTrans.BeneficiaryAccountName)], ""),
+        BeneficiaryAccountNumber = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransferTrans.BeneficiaryAccountNumber)], ""),
+        BeneficiaryBankCode = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransferTrans.BeneficiaryBankCode)], ""),
+        Hash = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransferTrans.Hash)], ""),
+        VendorFK = Utils.GetDBInt32(rdr[nameof(Models.WsCalrariaBulkTransferTrans.VendorFK)], 0),
+        ResponseCode = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransferTrans.ResponseCode)], ""),
+        ResponseMessage = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransferTrans.ResponseMessage)], ""),
+        IsSuccessful = Utils.GetDBBool(rdr[nameof(Models.WsCalrariaBulkTransferTrans.IsSuccessful)], false),
+        Errors = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransferTrans.Errors)], ""),
+        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsCalrariaBulkTransferTrans.CreatedBy)]),
+        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsCalrariaBulkTransferTrans.CreatedOn)]),
+        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsCalrariaBulkTransferTrans.UpdatedBy)]),
+        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsCalrariaBulkTransferTrans.UpdatedOn)]),
+        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsCalrariaBulkTransferTrans.IsDeleted)], false),
+        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsCalrariaBulkTransferTrans.SysRowVersion)], 0),
+        SysRef = Utils.GetDBString(rdr[nameof(Models.WsCalrariaBulkTransferTrans.SysRef)], "")
                     };
                     s.Add(ba);
                 }
@@ -460,19 +460,19 @@ namespace ErpWeb.Services.Models
                     // renaming the column alias in every query that feeds this method.
                     var ba = new TripRating
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(TripRating.EntryID)], 0),
-        TripFK = Utils.GetDBInt32(rdr[nameof(TripRating.TripFK)], 0),
-        TripRatingItemFK = Utils.GetDBInt32(rdr[nameof(TripRating.TripRatingItemFK)], 0),
-        AssignedRating = Utils.GetDBInt32(rdr[nameof(TripRating.AssignedRating)], 0),
-        RatedBy = Utils.GetDBInt32(rdr[nameof(TripRating.RatedBy)], 0),
-        Notes = Utils.GetDBString(rdr[nameof(TripRating.Notes)], ""),
-        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(TripRating.CreatedBy)]),
-        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(TripRating.CreatedOn)]),
-        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(TripRating.UpdatedBy)]),
-        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(TripRating.UpdatedOn)]),
-        IsDeleted = Utils.GetDBBool(rdr[nameof(TripRating.IsDeleted)], false),
-        SysRowVersion = Utils.GetDBInt64(rdr[nameof(TripRating.SysRowVersion)], 0),
-        SysRef = Utils.GetDBString(rdr[nameof(TripRating.SysRef)], "")
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.TripRating.EntryID)], 0),
+        TripFK = Utils.GetDBInt32(rdr[nameof(Models.TripRating.TripFK)], 0),
+        TripRatingItemFK = Utils.GetDBInt32(rdr[nameof(Models.TripRating.TripRatingItemFK)], 0),
+        AssignedRating = Utils.GetDBInt32(rdr[nameof(Models.TripRating.AssignedRating)], 0),
+        RatedBy = Utils.GetDBInt32(rdr[nameof(Models.TripRating.RatedBy)], 0),
+        Notes = Utils.GetDBString(rdr[nameof(Models.TripRating.Notes)], ""),
+        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.TripRating.CreatedBy)]),
+        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.TripRating.CreatedOn)]),
+        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.TripRating.UpdatedBy)]),
+        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.TripRating.UpdatedOn)]),
+        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.TripRating.IsDeleted)], false),
+        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.TripRating.SysRowVersion)], 0),
+        SysRef = Utils.GetDBString(rdr[nameof(Models.TripRating.SysRef)], "")
                     };
                     s.Add(ba);
                 }

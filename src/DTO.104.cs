@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using ErpWeb.Services.MyCode;
 using Utils=ErpWeb.Services.MyCode.Utils;
+using C = A.OTWB;
 namespace ErpWeb.Services.Models
 {
 	public static partial class DTO

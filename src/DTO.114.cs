@@ -35,15 +35,15 @@ namespace ErpWeb.Services.Models
 								// stay null instead.
 								var rVal = new WsSynenexCppMerchant()
 				{
-				EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
-				WsSynenexCppApiFK = Utils.GetDBInt32(rdr["WsSynenexCppApiFK"], defaultVal: 0),
+				EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+				WsSynenexCppApiFK = Utils.GetDBInt32(rdr["WsSynenexCppApiFK"], 0),
 				MerchantName = Utils.GetDBString(rdr["MerchantName"]),
 				BatchId = Utils.GetDBString(rdr["BatchId"]),
 				MerchantID = Utils.GetDBString(rdr["MerchantID"]),
 				MerchantPassword = Utils.GetDBString(rdr["MerchantPassword"]),
-				SenderFK = Utils.GetDBInt32(rdr["SenderFK"], defaultVal: 0),
+				SenderFK = Utils.GetDBInt32(rdr["SenderFK"], 0),
 				GwayName = Utils.GetDBString(rdr["GwayName"]),
-				IsGwayFirst = Utils.GetDBBool(rdr["IsGwayFirst"], defaultVal: false),
+				IsGwayFirst = Utils.GetDBBool(rdr["IsGwayFirst"], false),
 				IcePaymentFK = Utils.GetDBInt32Null(rdr["IcePaymentFK"]),
 				DateConfirmed = Utils.GetDBDateTimeNull(rdr["DateConfirmed"]),
 				CustomerMandateFK = Utils.GetDBInt32Null(rdr["CustomerMandateFK"]),
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 				CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 				UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 				UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],defaultVal: false),
+				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],false),
 				SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"],0),
 				SysRef = Utils.GetDBString(rdr["SysRef"])
 				};
@@ -90,15 +90,15 @@ namespace ErpWeb.Services.Models
 					// path.
 					var rVal = new WsSynenexCppMerchant()
 					{
-						EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
-						WsSynenexCppApiFK = Utils.GetDBInt32(rdr["WsSynenexCppApiFK"], defaultVal: 0),
+						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+						WsSynenexCppApiFK = Utils.GetDBInt32(rdr["WsSynenexCppApiFK"], 0),
 						MerchantName = Utils.GetDBString(rdr["MerchantName"]),
 						BatchId = Utils.GetDBString(rdr["BatchId"]),
 						MerchantID = Utils.GetDBString(rdr["MerchantID"]),
 						MerchantPassword = Utils.GetDBString(rdr["MerchantPassword"]),
-						SenderFK = Utils.GetDBInt32(rdr["SenderFK"], defaultVal: 0),
+						SenderFK = Utils.GetDBInt32(rdr["SenderFK"], 0),
 						GwayName = Utils.GetDBString(rdr["GwayName"]),
-						IsGwayFirst = Utils.GetDBBool(rdr["IsGwayFirst"], defaultVal: false),
+						IsGwayFirst = Utils.GetDBBool(rdr["IsGwayFirst"], false),
 						IcePaymentFK = Utils.GetDBInt32Null(rdr["IcePaymentFK"]),
 						DateConfirmed = Utils.GetDBDateTimeNull(rdr["DateConfirmed"]),
 						CustomerMandateFK = Utils.GetDBInt32Null(rdr["CustomerMandateFK"]),
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], defaultVal: false),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
 						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
 						SysRef = Utils.GetDBString(rdr["SysRef"])
 					};
@@ -133,12 +133,12 @@ namespace ErpWeb.Services.Models
 								// uses rather than null.
 								var rVal = new WsSynenexCppTrans()
 				{
-				EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
-				WsSynenexCppMerchantFK = Utils.GetDBInt32(rdr["WsSynenexCppMerchantFK"], defaultVal: 0),
-				PayingCustomerFK = Utils.GetDBInt32(rdr["PayingCustomerFK"], defaultVal: 0),
+				EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+				WsSynenexCppMerchantFK = Utils.GetDBInt32(rdr["WsSynenexCppMerchantFK"], 0),
+				PayingCustomerFK = Utils.GetDBInt32(rdr["PayingCustomerFK"], 0),
 				TransRef = Utils.GetDBString(rdr["TransRef"]),
-				TransAmount = Utils.GetDBDecimal(rdr["TransAmount"], defaultVal: 0.0M),
-				CurrencyFK = Utils.GetDBInt32(rdr["CurrencyFK"], defaultVal: 0),
+				TransAmount = Utils.GetDBDecimal(rdr["TransAmount"], 0.0M),
+				CurrencyFK = Utils.GetDBInt32(rdr["CurrencyFK"], 0),
 				TransDate = Utils.GetDBDateTime(rdr["TransDate"]),
 				PaymentMethodFK = Utils.GetDBInt32Null(rdr["PaymentMethodFK"]),
 				PaymentStatus = Utils.GetDBString(rdr["PaymentStatus"]),
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 				CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 				UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 				UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],defaultVal: false),
+				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],false),
 				SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"],0),
 				SysRef = Utils.GetDBString(rdr["SysRef"])
 				};
@@ -184,12 +184,12 @@ namespace ErpWeb.Services.Models
 				{
 					var rVal = new WsSynenexCppTrans()
 					{
-						EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
-						WsSynenexCppMerchantFK = Utils.GetDBInt32(rdr["WsSynenexCppMerchantFK"], defaultVal: 0),
-						PayingCustomerFK = Utils.GetDBInt32(rdr["PayingCustomerFK"], defaultVal: 0),
+						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+						WsSynenexCppMerchantFK = Utils.GetDBInt32(rdr["WsSynenexCppMerchantFK"], 0),
+						PayingCustomerFK = Utils.GetDBInt32(rdr["PayingCustomerFK"], 0),
 						TransRef = Utils.GetDBString(rdr["TransRef"]),
-						TransAmount = Utils.GetDBDecimal(rdr["TransAmount"], defaultVal: 0.0M),
-						CurrencyFK = Utils.GetDBInt32(rdr["CurrencyFK"], defaultVal: 0),
+						TransAmount = Utils.GetDBDecimal(rdr["TransAmount"], 0.0M),
+						CurrencyFK = Utils.GetDBInt32(rdr["CurrencyFK"], 0),
 						TransDate = Utils.GetDBDateTime(rdr["TransDate"]),
 						PaymentMethodFK = Utils.GetDBInt32Null(rdr["PaymentMethodFK"]),
 						PaymentStatus = Utils.GetDBString(rdr["PaymentStatus"]),
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], defaultVal: false),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
 						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
 						SysRef = Utils.GetDBString(rdr["SysRef"])
 					};
@@ -227,15 +227,15 @@ namespace ErpWeb.Services.Models
 				{
 								var rVal = new NqrBankNo()
 				{
-				EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
+				EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 				NIPCode = Utils.GetDBString(rdr["NIPCode"]),
-				CustomerBankAccountFK = Utils.GetDBInt32(rdr["CustomerBankAccountFK"], defaultVal: 0),
+				CustomerBankAccountFK = Utils.GetDBInt32(rdr["CustomerBankAccountFK"], 0),
 				InstitutionName = Utils.GetDBString(rdr["InstitutionName"]),
 				CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 				CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 				UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 				UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],defaultVal: false),
+				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],false),
 				SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"],0),
 				SysRef = Utils.GetDBString(rdr["SysRef"])
 				};
@@ -266,15 +266,15 @@ namespace ErpWeb.Services.Models
 				{
 					var rVal = new NqrBankNo()
 					{
-						EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
+						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 						NIPCode = Utils.GetDBString(rdr["NIPCode"]),
-						CustomerBankAccountFK = Utils.GetDBInt32(rdr["CustomerBankAccountFK"], defaultVal: 0),
+						CustomerBankAccountFK = Utils.GetDBInt32(rdr["CustomerBankAccountFK"], 0),
 						InstitutionName = Utils.GetDBString(rdr["InstitutionName"]),
 						CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], defaultVal: false),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
 						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
 						SysRef = Utils.GetDBString(rdr["SysRef"])
 					};
@@ -298,8 +298,8 @@ namespace ErpWeb.Services.Models
 				{
 								var rVal = new EtcCard()
 				{
-				EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
-				NoncorporateFK = Utils.GetDBInt32(rdr["NoncorporateFK"], defaultVal: 0),
+				EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+				NoncorporateFK = Utils.GetDBInt32(rdr["NoncorporateFK"], 0),
 				ClientName = Utils.GetDBString(rdr["ClientName"]),
 				PrintBatch = Utils.GetDBString(rdr["PrintBatch"]),
 				FileUrlFront = Utils.GetDBString(rdr["FileUrlFront"]),
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
 				CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 				UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 				UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],defaultVal: false),
+				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],false),
 				SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"],0),
 				SysRef = Utils.GetDBString(rdr["SysRef"])
 				};
@@ -343,8 +343,8 @@ namespace ErpWeb.Services.Models
 				{
 					var rVal = new EtcCard()
 					{
-						EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
-						NoncorporateFK = Utils.GetDBInt32(rdr["NoncorporateFK"], defaultVal: 0),
+						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+						NoncorporateFK = Utils.GetDBInt32(rdr["NoncorporateFK"], 0),
 						ClientName = Utils.GetDBString(rdr["ClientName"]),
 						PrintBatch = Utils.GetDBString(rdr["PrintBatch"]),
 						FileUrlFront = Utils.GetDBString(rdr["FileUrlFront"]),
@@ -357,7 +357,7 @@ namespace ErpWeb.Services.Models
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], defaultVal: false),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
 						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
 						SysRef = Utils.GetDBString(rdr["SysRef"])
 					};
@@ -384,16 +384,16 @@ namespace ErpWeb.Services.Models
 								// decimal. The two record types differ on this field.
 								var rVal = new NqrApplication()
 				{
-				EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
+				EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 				EmailAddress = Utils.GetDBString(rdr["EmailAddress"]),
-				PhoneNumber = Utils.GetDBDecimal(rdr["PhoneNumber"], defaultVal: 0.0M),
+				PhoneNumber = Utils.GetDBDecimal(rdr["PhoneNumber"], 0.0M),
 				MerchantName = Utils.GetDBString(rdr["MerchantName"]),
 				CustomerFK = Utils.GetDBInt32Null(rdr["CustomerFK"]),
 				CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 				CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 				UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 				UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],defaultVal: false),
+				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],false),
 				SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"],0),
 				SysRef = Utils.GetDBString(rdr["SysRef"])
 				};
@@ -424,16 +424,16 @@ namespace ErpWeb.Services.Models
 				{
 					var rVal = new NqrApplication()
 					{
-						EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
+						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 						EmailAddress = Utils.GetDBString(rdr["EmailAddress"]),
-						PhoneNumber = Utils.GetDBDecimal(rdr["PhoneNumber"], defaultVal: 0.0M),
+						PhoneNumber = Utils.GetDBDecimal(rdr["PhoneNumber"], 0.0M),
 						MerchantName = Utils.GetDBString(rdr["MerchantName"]),
 						CustomerFK = Utils.GetDBInt32Null(rdr["CustomerFK"]),
 						CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], defaultVal: false),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
 						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
 						SysRef = Utils.GetDBString(rdr["SysRef"])
 					};
@@ -460,23 +460,23 @@ namespace ErpWeb.Services.Models
 								// GetDBDecimalNull, not on this call.
 								var rVal = new NqrIssued()
 				{
-				EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
-				NqrApplicationFK = Utils.GetDBInt32(rdr["NqrApplicationFK"], defaultVal: 0),
-				AddressLocationFK = Utils.GetDBInt32(rdr["AddressLocationFK"], defaultVal: 0),
-				NqrTypeFK = Utils.GetDBInt32(rdr["NqrTypeFK"], defaultVal: 0),
+				EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+				NqrApplicationFK = Utils.GetDBInt32(rdr["NqrApplicationFK"], 0),
+				AddressLocationFK = Utils.GetDBInt32(rdr["AddressLocationFK"], 0),
+				NqrTypeFK = Utils.GetDBInt32(rdr["NqrTypeFK"], 0),
 				CustomerBankAccountFK = Utils.GetDBInt32Null(rdr["CustomerBankAccountFK"]),
 				SubMerchantName = Utils.GetDBString(rdr["SubMerchantName"]),
 				IndustryClassificationFK = Utils.GetDBInt32Null(rdr["IndustryClassificationFK"]),
 				EmailAddress = Utils.GetDBString(rdr["EmailAddress"]),
-				PhoneNumber = Utils.GetDBDecimalNull(rdr["PhoneNumber"],defaultVal: 0.0M), 
-				FixedAmount = Utils.GetDBDecimalNull(rdr["FixedAmount"],defaultVal: 0.0M),
+				PhoneNumber = Utils.GetDBDecimalNull(rdr["PhoneNumber"],0.0M), 
+				FixedAmount = Utils.GetDBDecimalNull(rdr["FixedAmount"],0.0M),
 				DateIssued = Utils.GetDBDateTimeNull(rdr["DateIssued"]),
 				MarketerFK = Utils.GetDBInt32Null(rdr["MarketerFK"]),
 				CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 				CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 				UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 				UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],defaultVal: false),
+				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],false),
 				SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"],0),
 				SysRef = Utils.GetDBString(rdr["SysRef"]),
 				CustomerAccountNumber = Utils.GetDBString(rdr["CustomerAccountNumber"]),
@@ -510,23 +510,23 @@ namespace ErpWeb.Services.Models
 				{
 					var rVal = new NqrIssued()
 					{
-						EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
-						NqrApplicationFK = Utils.GetDBInt32(rdr["NqrApplicationFK"], defaultVal: 0),
-						AddressLocationFK = Utils.GetDBInt32(rdr["AddressLocationFK"], defaultVal: 0),
-						NqrTypeFK = Utils.GetDBInt32(rdr["NqrTypeFK"], defaultVal: 0),
+						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+						NqrApplicationFK = Utils.GetDBInt32(rdr["NqrApplicationFK"], 0),
+						AddressLocationFK = Utils.GetDBInt32(rdr["AddressLocationFK"], 0),
+						NqrTypeFK = Utils.GetDBInt32(rdr["NqrTypeFK"], 0),
 						CustomerBankAccountFK = Utils.GetDBInt32Null(rdr["CustomerBankAccountFK"]),
 						SubMerchantName = Utils.GetDBString(rdr["SubMerchantName"]),
 						IndustryClassificationFK = Utils.GetDBInt32Null(rdr["IndustryClassificationFK"]),
 						EmailAddress = Utils.GetDBString(rdr["EmailAddress"]),
-						PhoneNumber = Utils.GetDBDecimalNull(rdr["PhoneNumber"], defaultVal: 0.0M),
-						FixedAmount = Utils.GetDBDecimalNull(rdr["FixedAmount"], defaultVal: 0.0M),
+						PhoneNumber = Utils.GetDBDecimalNull(rdr["PhoneNumber"], 0.0M),
+						FixedAmount = Utils.GetDBDecimalNull(rdr["FixedAmount"], 0.0M),
 						DateIssued = Utils.GetDBDateTimeNull(rdr["DateIssued"]),
 						MarketerFK = Utils.GetDBInt32Null(rdr["MarketerFK"]),
 						CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], defaultVal: false),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
 						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
 						SysRef = Utils.GetDBString(rdr["SysRef"]),
 						CustomerAccountNumber = Utils.GetDBString(rdr["CustomerAccountNumber"]),
@@ -552,8 +552,8 @@ namespace ErpWeb.Services.Models
 				{
 								var rVal = new NqrIssuedAttachment()
 				{
-				EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
-				NqrIssuedFK = Utils.GetDBInt32(rdr["NqrIssuedFK"], defaultVal: 0),
+				EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+				NqrIssuedFK = Utils.GetDBInt32(rdr["NqrIssuedFK"], 0),
 				Filename = Utils.GetDBString(rdr["Filename"]),
 				FileSize = Utils.GetDBInt32Null(rdr["FileSize"]),
 				MimeType = Utils.GetDBString(rdr["MimeType"]),
@@ -563,7 +563,7 @@ namespace ErpWeb.Services.Models
 				CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 				UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 				UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],defaultVal: false),
+				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],false),
 				SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"],0),
 				SysRef = Utils.GetDBString(rdr["SysRef"])
 				};
@@ -594,8 +594,8 @@ namespace ErpWeb.Services.Models
 				{
 					var rVal = new NqrIssuedAttachment()
 					{
-						EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
-						NqrIssuedFK = Utils.GetDBInt32(rdr["NqrIssuedFK"], defaultVal: 0),
+						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
+						NqrIssuedFK = Utils.GetDBInt32(rdr["NqrIssuedFK"], 0),
 						Filename = Utils.GetDBString(rdr["Filename"]),
 						FileSize = Utils.GetDBInt32Null(rdr["FileSize"]),
 						MimeType = Utils.GetDBString(rdr["MimeType"]),
@@ -605,7 +605,7 @@ namespace ErpWeb.Services.Models
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], defaultVal: false),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
 						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
 						SysRef = Utils.GetDBString(rdr["SysRef"])
 					};
@@ -629,14 +629,14 @@ namespace ErpWeb.Services.Models
 				{
 								var rVal = new NqrIssuedAttachmentType()
 				{
-				EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
+				EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 				NqrIssuedAttachmentTypeName = Utils.GetDBString(rdr["NqrIssuedAttachmentTypeName"]),
-				IsRequired = Utils.GetDBBool(rdr["IsRequired"], defaultVal: false),
+				IsRequired = Utils.GetDBBool(rdr["IsRequired"], false),
 				CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 				CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 				UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 				UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],defaultVal: false),
+				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],false),
 				SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"],0)
 				};
 				alst.Add(rVal);
@@ -666,14 +666,14 @@ namespace ErpWeb.Services.Models
 				{
 					var rVal = new NqrIssuedAttachmentType()
 					{
-						EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
+						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 						NqrIssuedAttachmentTypeName = Utils.GetDBString(rdr["NqrIssuedAttachmentTypeName"]),
-						IsRequired = Utils.GetDBBool(rdr["IsRequired"], defaultVal: false),
+						IsRequired = Utils.GetDBBool(rdr["IsRequired"], false),
 						CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], defaultVal: false),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
 						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
 					};
 					alst.Add(rVal);
@@ -696,13 +696,13 @@ namespace ErpWeb.Services.Models
 				{
 								var rVal = new NqrType()
 				{
-				EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
+				EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 				NqrTypeName = Utils.GetDBString(rdr["NqrTypeName"]),
 				CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 				CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 				UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 				UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],defaultVal: false),
+				IsDeleted = Utils.GetDBBool(rdr["IsDeleted"],false),
 				SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"],0)
 				};
 				alst.Add(rVal);
@@ -732,13 +732,13 @@ namespace ErpWeb.Services.Models
 				{
 					var rVal = new NqrType()
 					{
-						EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
+						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 						NqrTypeName = Utils.GetDBString(rdr["NqrTypeName"]),
 						CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
 						UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
-						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], defaultVal: false),
+						IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
 						SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0)
 					};
 					alst.Add(rVal);
@@ -763,7 +763,7 @@ namespace ErpWeb.Services.Models
 								// NQRApplicationID stays null when NULL.
 								var rVal = new WsNqrAPI()
 				{
-				EntryID = Utils.GetDBInt32(rdr["EntryID"], defaultVal: 0),
+				EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 				NQRApplicationID = Utils.GetDBInt32Null(rdr["NQRApplicationID"]),
 				BatchReference = Utils.GetDBString(rdr["BatchReference"]),
 				ResponseCode = Utils.GetDBString(rdr["ResponseCode"]),
@@ -779,7 +779,7 @@ namespace ErpWeb.Services.Models
 				Country = Utils.GetDBString(rdr["Country"]),
 				Type = Utils.GetDBString(rdr["Type"]),
 				MerchantName = Utils.GetDBString(rdr["MerchantName"]),
-				CreatedOn = Utils.GetDBDateTime(rdr["CreatedOn"], defaultVal: new DateTime(1900, 1, 1))
+				CreatedOn = Utils.GetDBDateTime(rdr["CreatedOn"], new DateTime(1900, 1, 1))
 				};
 				alst.Add(rVal);
 				}

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
+using B = A.OTWB;
 
 namespace ErpWeb.Services.Models
 {

@@ -31,53 +31,53 @@ namespace ErpWeb.Services.Models
                     // Renaming a property silently changes the column the query has to supply.
                     var Item = new WsUbnAccountStmtTrans
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsUbnAccountStmtTrans.EntryID)], 0)
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsUbnAccountStmtTrans.EntryID)], 0)
                     ,
-                        WsUbnAccountStmtFK = Utils.GetDBInt32(rdr[nameof(WsUbnAccountStmtTrans.WsUbnAccountStmtFK)], 0)
+                        WsUbnAccountStmtFK = Utils.GetDBInt32(rdr[nameof(Models.WsUbnAccountStmtTrans.WsUbnAccountStmtFK)], 0)
                     ,
-                        RefNo = Utils.GetDBString(rdr[nameof(WsUbnAccountStmtTrans.RefNo)], "")
+                        RefNo = Utils.GetDBString(rdr[nameof(Models.WsUbnAccountStmtTrans.RefNo)], "")
                     ,
-                        Lodgement = Utils.GetDBDecimalNull(rdr[nameof(WsUbnAccountStmtTrans.Lodgement)], 0)
+                        Lodgement = Utils.GetDBDecimalNull(rdr[nameof(Models.WsUbnAccountStmtTrans.Lodgement)], 0)
                     ,
-                        Withdraw = Utils.GetDBDecimalNull(rdr[nameof(WsUbnAccountStmtTrans.Withdraw)], 0)
+                        Withdraw = Utils.GetDBDecimalNull(rdr[nameof(Models.WsUbnAccountStmtTrans.Withdraw)], 0)
                     ,
-                        Narration = Utils.GetDBString(rdr[nameof(WsUbnAccountStmtTrans.Narration)], "")
+                        Narration = Utils.GetDBString(rdr[nameof(Models.WsUbnAccountStmtTrans.Narration)], "")
                     ,
-                        TxnDate = Utils.GetDBDateTime(rdr[nameof(WsUbnAccountStmtTrans.TxnDate)])
+                        TxnDate = Utils.GetDBDateTime(rdr[nameof(Models.WsUbnAccountStmtTrans.TxnDate)])
                     ,
-                        ValueDate = Utils.GetDBDateTime(rdr[nameof(WsUbnAccountStmtTrans.ValueDate)])
+                        ValueDate = Utils.GetDBDateTime(rdr[nameof(Models.WsUbnAccountStmtTrans.ValueDate)])
                     ,
-                        xrownumber = Utils.GetDBInt32Null(rdr[nameof(WsUbnAccountStmtTrans.xrownumber)])
+                        xrownumber = Utils.GetDBInt32Null(rdr[nameof(Models.WsUbnAccountStmtTrans.xrownumber)])
                     ,
-                        DrXybalance = Utils.GetDBDecimalNull(rdr[nameof(WsUbnAccountStmtTrans.DrXybalance)], 0)
+                        DrXybalance = Utils.GetDBDecimalNull(rdr[nameof(Models.WsUbnAccountStmtTrans.DrXybalance)], 0)
                     ,
-                        TransPartyBankSortcode = Utils.GetDBString(rdr[nameof(WsUbnAccountStmtTrans.TransPartyBankSortcode)], "")
+                        TransPartyBankSortcode = Utils.GetDBString(rdr[nameof(Models.WsUbnAccountStmtTrans.TransPartyBankSortcode)], "")
                     ,
-                        TransPartyBankAccountNumber = Utils.GetDBString(rdr[nameof(WsUbnAccountStmtTrans.TransPartyBankAccountNumber)], "")
+                        TransPartyBankAccountNumber = Utils.GetDBString(rdr[nameof(Models.WsUbnAccountStmtTrans.TransPartyBankAccountNumber)], "")
                     ,
-                        TransPartyEmailCsv = Utils.GetDBString(rdr[nameof(WsUbnAccountStmtTrans.TransPartyEmailCsv)], "")
+                        TransPartyEmailCsv = Utils.GetDBString(rdr[nameof(Models.WsUbnAccountStmtTrans.TransPartyEmailCsv)], "")
                     ,
-                        TransPartyPhoneCsv = Utils.GetDBString(rdr[nameof(WsUbnAccountStmtTrans.TransPartyPhoneCsv)], "")
+                        TransPartyPhoneCsv = Utils.GetDBString(rdr[nameof(Models.WsUbnAccountStmtTrans.TransPartyPhoneCsv)], "")
                     ,
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsUbnAccountStmtTrans.CreatedBy)])
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsUbnAccountStmtTrans.CreatedBy)])
                     ,
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsUbnAccountStmtTrans.CreatedOn)])
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsUbnAccountStmtTrans.CreatedOn)])
                     ,
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsUbnAccountStmtTrans.UpdatedBy)])
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsUbnAccountStmtTrans.UpdatedBy)])
                     ,
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsUbnAccountStmtTrans.UpdatedOn)])
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsUbnAccountStmtTrans.UpdatedOn)])
                     ,
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsUbnAccountStmtTrans.IsDeleted)], false)
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsUbnAccountStmtTrans.IsDeleted)], false)
                     ,
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsUbnAccountStmtTrans.SysRowVersion)], 0)
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsUbnAccountStmtTrans.SysRowVersion)], 0)
                     ,
-                        SysRef = Utils.GetDBString(rdr[nameof(WsUbnAccountStmtTrans.SysRef)], "")
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.WsUbnAccountStmtTrans.SysRef)], "")
                     ,
-                        BankUniqueID = Utils.GetDBString(rdr[nameof(WsUbnAccountStmtTrans.BankUniqueID)], "")
+                        BankUniqueID = Utils.GetDBString(rdr[nameof(Models.WsUbnAccountStmtTrans.BankUniqueID)], "")
                     ,
-                        TransPartyBankAccountFK = Utils.GetDBInt32Null(rdr[nameof(WsUbnAccountStmtTrans.TransPartyBankAccountFK)])
+                        TransPartyBankAccountFK = Utils.GetDBInt32Null(rdr[nameof(Models.WsUbnAccountStmtTrans.TransPartyBankAccountFK)])
                     ,
-                        CrXybalance = Utils.GetDBDecimalNull(rdr[nameof(WsUbnAccountStmtTrans.CrXybalance)], 0)
+                        CrXybalance = Utils.GetDBDecimalNull(rdr[nameof(Models.WsUbnAccountStmtTrans.CrXybalance)], 0)
                     ,
 
                     };
@@ -126,37 +126,37 @@ namespace ErpWeb.Services.Models
                     // up through nameof. A missing column makes the indexer throw.
                     var Item = new WsUbnApi
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsUbnApi.EntryID)], 0)
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsUbnApi.EntryID)], 0)
                     ,
-                        FunctionName = Utils.GetDBString(rdr[nameof(WsUbnApi.FunctionName)], "")
+                        FunctionName = Utils.GetDBString(rdr[nameof(Models.WsUbnApi.FunctionName)], "")
                     ,
-                        HttpEndPoint = Utils.GetDBString(rdr[nameof(WsUbnApi.HttpEndPoint)], "")
+                        HttpEndPoint = Utils.GetDBString(rdr[nameof(Models.WsUbnApi.HttpEndPoint)], "")
                     ,
-                        HttpMethod = Utils.GetDBString(rdr[nameof(WsUbnApi.HttpMethod)], "")
+                        HttpMethod = Utils.GetDBString(rdr[nameof(Models.WsUbnApi.HttpMethod)], "")
                     ,
-                        XmlRoot = Utils.GetDBString(rdr[nameof(WsUbnApi.XmlRoot)], "")
+                        XmlRoot = Utils.GetDBString(rdr[nameof(Models.WsUbnApi.XmlRoot)], "")
                     ,
-                        XmlRootHdr = Utils.GetDBString(rdr[nameof(WsUbnApi.XmlRootHdr)], "")
+                        XmlRootHdr = Utils.GetDBString(rdr[nameof(Models.WsUbnApi.XmlRootHdr)], "")
                     ,
-                        XmlRootIn = Utils.GetDBString(rdr[nameof(WsUbnApi.XmlRootIn)], "")
+                        XmlRootIn = Utils.GetDBString(rdr[nameof(Models.WsUbnApi.XmlRootIn)], "")
                     ,
-                        XmlRootOut = Utils.GetDBString(rdr[nameof(WsUbnApi.XmlRootOut)], "")
+                        XmlRootOut = Utils.GetDBString(rdr[nameof(Models.WsUbnApi.XmlRootOut)], "")
                     ,
-                        Notes = Utils.GetDBString(rdr[nameof(WsUbnApi.Notes)], "")
+                        Notes = Utils.GetDBString(rdr[nameof(Models.WsUbnApi.Notes)], "")
                     ,
-                        HttpResponseEndPoint = Utils.GetDBString(rdr[nameof(WsUbnApi.HttpResponseEndPoint)], "")
+                        HttpResponseEndPoint = Utils.GetDBString(rdr[nameof(Models.WsUbnApi.HttpResponseEndPoint)], "")
                     ,
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsUbnApi.CreatedBy)])
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsUbnApi.CreatedBy)])
                     ,
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsUbnApi.CreatedOn)])
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsUbnApi.CreatedOn)])
                     ,
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsUbnApi.UpdatedBy)])
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsUbnApi.UpdatedBy)])
                     ,
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsUbnApi.UpdatedOn)])
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsUbnApi.UpdatedOn)])
                     ,
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsUbnApi.IsDeleted)], false)
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsUbnApi.IsDeleted)], false)
                     ,
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsUbnApi.SysRowVersion)], 0)
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsUbnApi.SysRowVersion)], 0)
                     ,
 
                     };
@@ -204,35 +204,35 @@ namespace ErpWeb.Services.Models
                     // indexer throws.
                     var Item = new WsUbnAuthorizationToken
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(WsUbnAuthorizationToken.EntryID)], 0)
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.WsUbnAuthorizationToken.EntryID)], 0)
                     ,
-                        WsUbnApiFK = Utils.GetDBInt32(rdr[nameof(WsUbnAuthorizationToken.WsUbnApiFK)], 0)
+                        WsUbnApiFK = Utils.GetDBInt32(rdr[nameof(Models.WsUbnAuthorizationToken.WsUbnApiFK)], 0)
                     ,
-                        CustomerID = Utils.GetDBString(rdr[nameof(WsUbnAuthorizationToken.CustomerID)], "")
+                        CustomerID = Utils.GetDBString(rdr[nameof(Models.WsUbnAuthorizationToken.CustomerID)], "")
                     ,
-                        UserName = Utils.GetDBString(rdr[nameof(WsUbnAuthorizationToken.UserName)], "")
+                        UserName = Utils.GetDBString(rdr[nameof(Models.WsUbnAuthorizationToken.UserName)], "")
                     ,
-                        Password = Utils.GetDBString(rdr[nameof(WsUbnAuthorizationToken.Password)], "")
+                        Password = Utils.GetDBString(rdr[nameof(Models.WsUbnAuthorizationToken.Password)], "")
                     ,
-                        Token = Utils.GetDBString(rdr[nameof(WsUbnAuthorizationToken.Token)], "")
+                        Token = Utils.GetDBString(rdr[nameof(Models.WsUbnAuthorizationToken.Token)], "")
                     ,
-                        ResponseCode = Utils.GetDBString(rdr[nameof(WsUbnAuthorizationToken.ResponseCode)], "")
+                        ResponseCode = Utils.GetDBString(rdr[nameof(Models.WsUbnAuthorizationToken.ResponseCode)], "")
                     ,
-                        ErrorMessage = Utils.GetDBString(rdr[nameof(WsUbnAuthorizationToken.ErrorMessage)], "")
+                        ErrorMessage = Utils.GetDBString(rdr[nameof(Models.WsUbnAuthorizationToken.ErrorMessage)], "")
                     ,
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(WsUbnAuthorizationToken.CreatedBy)])
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsUbnAuthorizationToken.CreatedBy)])
                     ,
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsUbnAuthorizationToken.CreatedOn)])
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsUbnAuthorizationToken.CreatedOn)])
                     ,
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(WsUbnAuthorizationToken.UpdatedBy)])
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.WsUbnAuthorizationToken.UpdatedBy)])
                     ,
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(WsUbnAuthorizationToken.UpdatedOn)])
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.WsUbnAuthorizationToken.UpdatedOn)])
                     ,
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(WsUbnAuthorizationToken.IsDeleted)], false)
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.WsUbnAuthorizationToken.IsDeleted)], false)
                     ,
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(WsUbnAuthorizationToken.SysRowVersion)], 0)
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.WsUbnAuthorizationToken.SysRowVersion)], 0)
                     ,
-                        SysRef = Utils.GetDBString(rdr[nameof(WsUbnAuthorizationToken.SysRef)], "")
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.WsUbnAuthorizationToken.SysRef)], "")
                     ,
 
                     };
@@ -278,27 +278,27 @@ namespace ErpWeb.Services.Models
                     // alias its columns to these names.
                     var Item = new Equipment
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(Equipment.EntryID)], 0)
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.Equipment.EntryID)], 0)
                     ,
-                        EquipmentName = Utils.GetDBString(rdr[nameof(Equipment.EquipmentName)], "")
+                        EquipmentName = Utils.GetDBString(rdr[nameof(Models.Equipment.EquipmentName)], "")
                     ,
-                        GoodsReceivedNotesFK = Utils.GetDBInt32Null(rdr[nameof(Equipment.GoodsReceivedNotesFK)])
+                        GoodsReceivedNotesFK = Utils.GetDBInt32Null(rdr[nameof(Models.Equipment.GoodsReceivedNotesFK)])
                     ,
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Equipment.CreatedBy)])
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.Equipment.CreatedBy)])
                     ,
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Equipment.CreatedOn)])
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.Equipment.CreatedOn)])
                     ,
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Equipment.UpdatedBy)])
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.Equipment.UpdatedBy)])
                     ,
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Equipment.UpdatedOn)])
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.Equipment.UpdatedOn)])
                     ,
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(Equipment.IsDeleted)], false)
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.Equipment.IsDeleted)], false)
                     ,
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Equipment.SysRowVersion)], 0)
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.Equipment.SysRowVersion)], 0)
                     ,
-                        SysRef = Utils.GetDBString(rdr[nameof(Equipment.SysRef)], "")
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.Equipment.SysRef)], "")
                     ,
-                        SerialNumber = Utils.GetDBString(rdr[nameof(Equipment.SerialNumber)], "")
+                        SerialNumber = Utils.GetDBString(rdr[nameof(Models.Equipment.SerialNumber)], "")
                     ,
 
                     };
@@ -346,49 +346,49 @@ namespace ErpWeb.Services.Models
                     // between types without checking each property's type.
                     var Item = new JobBandwidth
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(JobBandwidth.EntryID)], 0)
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.JobBandwidth.EntryID)], 0)
                     ,
-                        JobFK = Utils.GetDBInt32(rdr[nameof(JobBandwidth.JobFK)], 0)
+                        JobFK = Utils.GetDBInt32(rdr[nameof(Models.JobBandwidth.JobFK)], 0)
                     ,
-                        NoncorporateFK = Utils.GetDBInt32Null(rdr[nameof(JobBandwidth.NoncorporateFK)])
+                        NoncorporateFK = Utils.GetDBInt32Null(rdr[nameof(Models.JobBandwidth.NoncorporateFK)])
                     ,
-                        EquipmentFK = Utils.GetDBInt32Null(rdr[nameof(JobBandwidth.EquipmentFK)])
+                        EquipmentFK = Utils.GetDBInt32Null(rdr[nameof(Models.JobBandwidth.EquipmentFK)])
                     ,
-                        AddressLocationFK = Utils.GetDBInt32Null(rdr[nameof(JobBandwidth.AddressLocationFK)])
+                        AddressLocationFK = Utils.GetDBInt32Null(rdr[nameof(Models.JobBandwidth.AddressLocationFK)])
                     ,
-                        ServiceProviderFK = Utils.GetDBInt32(rdr[nameof(JobBandwidth.ServiceProviderFK)], 0)
+                        ServiceProviderFK = Utils.GetDBInt32(rdr[nameof(Models.JobBandwidth.ServiceProviderFK)], 0)
                     ,
-                        Amount = Utils.GetDBDecimal(rdr[nameof(JobBandwidth.Amount)], 0)
+                        Amount = Utils.GetDBDecimal(rdr[nameof(Models.JobBandwidth.Amount)], 0)
                     ,
-                        CurrencyFK = Utils.GetDBInt32Null(rdr[nameof(JobBandwidth.CurrencyFK)])
+                        CurrencyFK = Utils.GetDBInt32Null(rdr[nameof(Models.JobBandwidth.CurrencyFK)])
                     ,
-                        TransDate = Utils.GetDBDateTime(rdr[nameof(JobBandwidth.TransDate)])
+                        TransDate = Utils.GetDBDateTime(rdr[nameof(Models.JobBandwidth.TransDate)])
                     ,
-                        Reference = Utils.GetDBString(rdr[nameof(JobBandwidth.Reference)], "")
+                        Reference = Utils.GetDBString(rdr[nameof(Models.JobBandwidth.Reference)], "")
                     ,
-                        Notes = Utils.GetDBString(rdr[nameof(JobBandwidth.Notes)], "")
+                        Notes = Utils.GetDBString(rdr[nameof(Models.JobBandwidth.Notes)], "")
                     ,
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(JobBandwidth.CreatedBy)])
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.JobBandwidth.CreatedBy)])
                     ,
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(JobBandwidth.CreatedOn)])
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.JobBandwidth.CreatedOn)])
                     ,
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(JobBandwidth.UpdatedBy)])
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.JobBandwidth.UpdatedBy)])
                     ,
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(JobBandwidth.UpdatedOn)])
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.JobBandwidth.UpdatedOn)])
                     ,
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(JobBandwidth.IsDeleted)], false)
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.JobBandwidth.IsDeleted)], false)
                     ,
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(JobBandwidth.SysRowVersion)], 0)
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.JobBandwidth.SysRowVersion)], 0)
                     ,
-                        SysRef = Utils.GetDBString(rdr[nameof(JobBandwidth.SysRef)], "")
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.JobBandwidth.SysRef)], "")
                     ,
-                        BandWidthCapacityMB = Utils.GetDBInt32Null(rdr[nameof(JobBandwidth.BandWidthCapacityMB)])
+                        BandWidthCapacityMB = Utils.GetDBInt32Null(rdr[nameof(Models.JobBandwidth.BandWidthCapacityMB)])
                     ,
-                        DataLimitGB = Utils.GetDBInt32Null(rdr[nameof(JobBandwidth.DataLimitGB)])
+                        DataLimitGB = Utils.GetDBInt32Null(rdr[nameof(Models.JobBandwidth.DataLimitGB)])
                     ,
-                        CostAllocation = Utils.GetDBInt32Null(rdr[nameof(JobBandwidth.CostAllocation)])
+                        CostAllocation = Utils.GetDBInt32Null(rdr[nameof(Models.JobBandwidth.CostAllocation)])
                     ,
-                        ItemCount = Utils.GetDBInt32Null(rdr[nameof(JobBandwidth.ItemCount)])
+                        ItemCount = Utils.GetDBInt32Null(rdr[nameof(Models.JobBandwidth.ItemCount)])
                     ,
 
                     };
@@ -434,43 +434,43 @@ namespace ErpWeb.Services.Models
                     // AddressLocationFK in JobBandwidth.
                     var Item = new JobBuildingMtce
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(JobBuildingMtce.EntryID)], 0)
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.JobBuildingMtce.EntryID)], 0)
                     ,
-                        JobFK = Utils.GetDBInt32(rdr[nameof(JobBuildingMtce.JobFK)], 0)
+                        JobFK = Utils.GetDBInt32(rdr[nameof(Models.JobBuildingMtce.JobFK)], 0)
                     ,
-                        AddressLocationFK = Utils.GetDBInt32(rdr[nameof(JobBuildingMtce.AddressLocationFK)], 0)
+                        AddressLocationFK = Utils.GetDBInt32(rdr[nameof(Models.JobBuildingMtce.AddressLocationFK)], 0)
                     ,
-                        MaintenanceTypeFK = Utils.GetDBInt32(rdr[nameof(JobBuildingMtce.MaintenanceTypeFK)], 0)
+                        MaintenanceTypeFK = Utils.GetDBInt32(rdr[nameof(Models.JobBuildingMtce.MaintenanceTypeFK)], 0)
                     ,
-                        ServiceProviderFK = Utils.GetDBInt32(rdr[nameof(JobBuildingMtce.ServiceProviderFK)], 0)
+                        ServiceProviderFK = Utils.GetDBInt32(rdr[nameof(Models.JobBuildingMtce.ServiceProviderFK)], 0)
                     ,
-                        Amount = Utils.GetDBDecimal(rdr[nameof(JobBuildingMtce.Amount)], 0)
+                        Amount = Utils.GetDBDecimal(rdr[nameof(Models.JobBuildingMtce.Amount)], 0)
                     ,
-                        CurrencyFK = Utils.GetDBInt32Null(rdr[nameof(JobBuildingMtce.CurrencyFK)])
+                        CurrencyFK = Utils.GetDBInt32Null(rdr[nameof(Models.JobBuildingMtce.CurrencyFK)])
                     ,
-                        TransDate = Utils.GetDBDateTime(rdr[nameof(JobBuildingMtce.TransDate)])
+                        TransDate = Utils.GetDBDateTime(rdr[nameof(Models.JobBuildingMtce.TransDate)])
                     ,
-                        Reference = Utils.GetDBString(rdr[nameof(JobBuildingMtce.Reference)], "")
+                        Reference = Utils.GetDBString(rdr[nameof(Models.JobBuildingMtce.Reference)], "")
                     ,
-                        Notes = Utils.GetDBString(rdr[nameof(JobBuildingMtce.Notes)], "")
+                        Notes = Utils.GetDBString(rdr[nameof(Models.JobBuildingMtce.Notes)], "")
                     ,
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(JobBuildingMtce.CreatedBy)])
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.JobBuildingMtce.CreatedBy)])
                     ,
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(JobBuildingMtce.CreatedOn)])
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.JobBuildingMtce.CreatedOn)])
                     ,
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(JobBuildingMtce.UpdatedBy)])
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.JobBuildingMtce.UpdatedBy)])
                     ,
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(JobBuildingMtce.UpdatedOn)])
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.JobBuildingMtce.UpdatedOn)])
                     ,
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(JobBuildingMtce.IsDeleted)], false)
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.JobBuildingMtce.IsDeleted)], false)
                     ,
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(JobBuildingMtce.SysRowVersion)], 0)
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.JobBuildingMtce.SysRowVersion)], 0)
                     ,
-                        SysRef = Utils.GetDBString(rdr[nameof(JobBuildingMtce.SysRef)], "")
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.JobBuildingMtce.SysRef)], "")
                     ,
-                        CostAllocation = Utils.GetDBInt32Null(rdr[nameof(JobBuildingMtce.CostAllocation)])
+                        CostAllocation = Utils.GetDBInt32Null(rdr[nameof(Models.JobBuildingMtce.CostAllocation)])
                     ,
-                        ItemCount = Utils.GetDBInt32Null(rdr[nameof(JobBuildingMtce.ItemCount)])
+                        ItemCount = Utils.GetDBInt32Null(rdr[nameof(Models.JobBuildingMtce.ItemCount)])
                     ,
 
                     };
@@ -514,43 +514,43 @@ namespace ErpWeb.Services.Models
                     // property is.
                     var Item = new JobElectricty
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(JobElectricty.EntryID)], 0)
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.JobElectricty.EntryID)], 0)
                     ,
-                        JobFK = Utils.GetDBInt32(rdr[nameof(JobElectricty.JobFK)], 0)
+                        JobFK = Utils.GetDBInt32(rdr[nameof(Models.JobElectricty.JobFK)], 0)
                     ,
-                        AddressLocationFK = Utils.GetDBInt32(rdr[nameof(JobElectricty.AddressLocationFK)], 0)
+                        AddressLocationFK = Utils.GetDBInt32(rdr[nameof(Models.JobElectricty.AddressLocationFK)], 0)
                     ,
-                        MetreReading = Utils.GetDBInt32Null(rdr[nameof(JobElectricty.MetreReading)])
+                        MetreReading = Utils.GetDBInt32Null(rdr[nameof(Models.JobElectricty.MetreReading)])
                     ,
-                        ServiceProviderFK = Utils.GetDBInt32(rdr[nameof(JobElectricty.ServiceProviderFK)], 0)
+                        ServiceProviderFK = Utils.GetDBInt32(rdr[nameof(Models.JobElectricty.ServiceProviderFK)], 0)
                     ,
-                        Amount = Utils.GetDBDecimal(rdr[nameof(JobElectricty.Amount)], 0)
+                        Amount = Utils.GetDBDecimal(rdr[nameof(Models.JobElectricty.Amount)], 0)
                     ,
-                        CurrencyFK = Utils.GetDBInt32Null(rdr[nameof(JobElectricty.CurrencyFK)])
+                        CurrencyFK = Utils.GetDBInt32Null(rdr[nameof(Models.JobElectricty.CurrencyFK)])
                     ,
-                        TransDate = Utils.GetDBDateTime(rdr[nameof(JobElectricty.TransDate)])
+                        TransDate = Utils.GetDBDateTime(rdr[nameof(Models.JobElectricty.TransDate)])
                     ,
-                        Reference = Utils.GetDBString(rdr[nameof(JobElectricty.Reference)], "")
+                        Reference = Utils.GetDBString(rdr[nameof(Models.JobElectricty.Reference)], "")
                     ,
-                        Notes = Utils.GetDBString(rdr[nameof(JobElectricty.Notes)], "")
+                        Notes = Utils.GetDBString(rdr[nameof(Models.JobElectricty.Notes)], "")
                     ,
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(JobElectricty.CreatedBy)])
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.JobElectricty.CreatedBy)])
                     ,
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(JobElectricty.CreatedOn)])
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.JobElectricty.CreatedOn)])
                     ,
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(JobElectricty.UpdatedBy)])
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.JobElectricty.UpdatedBy)])
                     ,
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(JobElectricty.UpdatedOn)])
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.JobElectricty.UpdatedOn)])
                     ,
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(JobElectricty.IsDeleted)], false)
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.JobElectricty.IsDeleted)], false)
                     ,
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(JobElectricty.SysRowVersion)], 0)
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.JobElectricty.SysRowVersion)], 0)
                     ,
-                        SysRef = Utils.GetDBString(rdr[nameof(JobElectricty.SysRef)], "")
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.JobElectricty.SysRef)], "")
                     ,
-                        CostAllocation = Utils.GetDBInt32Null(rdr[nameof(JobElectricty.CostAllocation)])
+                        CostAllocation = Utils.GetDBInt32Null(rdr[nameof(Models.JobElectricty.CostAllocation)])
                     ,
-                        ItemCount = Utils.GetDBInt32Null(rdr[nameof(JobElectricty.ItemCount)])
+                        ItemCount = Utils.GetDBInt32Null(rdr[nameof(Models.JobElectricty.ItemCount)])
                     ,
 
                     };
@@ -593,45 +593,45 @@ namespace ErpWeb.Services.Models
                     // whereas JobBandwidth reads it as nullable.
                     var Item = new JobEquipmentMtce
                     {
-                        EntryID = Utils.GetDBInt32(rdr[nameof(JobEquipmentMtce.EntryID)], 0)
+                        EntryID = Utils.GetDBInt32(rdr[nameof(Models.JobEquipmentMtce.EntryID)], 0)
                     ,
-                        JobFK = Utils.GetDBInt32(rdr[nameof(JobEquipmentMtce.JobFK)], 0)
+                        JobFK = Utils.GetDBInt32(rdr[nameof(Models.JobEquipmentMtce.JobFK)], 0)
                     ,
-                        EquipmentFK = Utils.GetDBInt32(rdr[nameof(JobEquipmentMtce.EquipmentFK)], 0)
+                        EquipmentFK = Utils.GetDBInt32(rdr[nameof(Models.JobEquipmentMtce.EquipmentFK)], 0)
                     ,
-                        AddressLocationFK = Utils.GetDBInt32(rdr[nameof(JobEquipmentMtce.AddressLocationFK)], 0)
+                        AddressLocationFK = Utils.GetDBInt32(rdr[nameof(Models.JobEquipmentMtce.AddressLocationFK)], 0)
                     ,
-                        MaintenanceTypeFK = Utils.GetDBInt32(rdr[nameof(JobEquipmentMtce.MaintenanceTypeFK)], 0)
+                        MaintenanceTypeFK = Utils.GetDBInt32(rdr[nameof(Models.JobEquipmentMtce.MaintenanceTypeFK)], 0)
                     ,
-                        ServiceProviderFK = Utils.GetDBInt32(rdr[nameof(JobEquipmentMtce.ServiceProviderFK)], 0)
+                        ServiceProviderFK = Utils.GetDBInt32(rdr[nameof(Models.JobEquipmentMtce.ServiceProviderFK)], 0)
                     ,
-                        Amount = Utils.GetDBDecimal(rdr[nameof(JobEquipmentMtce.Amount)], 0)
+                        Amount = Utils.GetDBDecimal(rdr[nameof(Models.JobEquipmentMtce.Amount)], 0)
                     ,
-                        CurrencyFK = Utils.GetDBInt32Null(rdr[nameof(JobEquipmentMtce.CurrencyFK)])
+                        CurrencyFK = Utils.GetDBInt32Null(rdr[nameof(Models.JobEquipmentMtce.CurrencyFK)])
                     ,
-                        TransDate = Utils.GetDBDateTime(rdr[nameof(JobEquipmentMtce.TransDate)])
+                        TransDate = Utils.GetDBDateTime(rdr[nameof(Models.JobEquipmentMtce.TransDate)])
                     ,
-                        Reference = Utils.GetDBString(rdr[nameof(JobEquipmentMtce.Reference)], "")
+                        Reference = Utils.GetDBString(rdr[nameof(Models.JobEquipmentMtce.Reference)], "")
                     ,
-                        Notes = Utils.GetDBString(rdr[nameof(JobEquipmentMtce.Notes)], "")
+                        Notes = Utils.GetDBString(rdr[nameof(Models.JobEquipmentMtce.Notes)], "")
                     ,
-                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(JobEquipmentMtce.CreatedBy)])
+                        CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.JobEquipmentMtce.CreatedBy)])
                     ,
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(JobEquipmentMtce.CreatedOn)])
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.JobEquipmentMtce.CreatedOn)])
                     ,
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(JobEquipmentMtce.UpdatedBy)])
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.JobEquipmentMtce.UpdatedBy)])
                     ,
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(JobEquipmentMtce.UpdatedOn)])
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.JobEquipmentMtce.UpdatedOn)])
                     ,
-                        IsDeleted = Utils.GetDBBool(rdr[nameof(JobEquipmentMtce.IsDeleted)], false)
+                        IsDeleted = Utils.GetDBBool(rdr[nameof(Models.JobEquipmentMtce.IsDeleted)], false)
                     ,
-                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(JobEquipmentMtce.SysRowVersion)], 0)
+                        SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.JobEquipmentMtce.SysRowVersion)], 0)
                     ,
-                        SysRef = Utils.GetDBString(rdr[nameof(JobEquipmentMtce.SysRef)], "")
+                        SysRef = Utils.GetDBString(rdr[nameof(Models.JobEquipmentMtce.SysRef)], "")
                     ,
-                        CostAllocation = Utils.GetDBInt32Null(rdr[nameof(JobEquipmentMtce.CostAllocation)])
+                        CostAllocation = Utils.GetDBInt32Null(rdr[nameof(Models.JobEquipmentMtce.CostAllocation)])
                     ,
-                        ItemCount = Utils.GetDBInt32Null(rdr[nameof(JobEquipmentMtce.ItemCount)])
+                        ItemCount = Utils.GetDBInt32Null(rdr[nameof(Models.JobEquipmentMtce.ItemCount)])
                     ,
 
                     };

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 using System.Threading.Tasks;
+using A;
 
 namespace ErpWeb.Services.Models
 {

@@ -31,16 +31,16 @@ namespace ErpWeb.Services.Models
                         // Renaming a property therefore changes the column that must appear in the
                         // SELECT.
                         var IP = new EventsActivity {
-                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
-                            EventsFK = Utils.GetDBInt32(rdr[nameof(IP.EventsFK)], 0),
-                            EventDate = Utils.GetDBDateTimeNull(rdr[nameof(IP.EventDate)]),
-                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
-                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
-                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
-                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
-                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
-                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
-                            SysRef = Utils.GetDBString(rdr[nameof(IP.SysRef)],""),
+                            EntryID = Utils.GetDBInt32(rdr[nameof(Models.EventsActivity.EntryID)], 0),
+                            EventsFK = Utils.GetDBInt32(rdr[nameof(Models.EventsActivity.EventsFK)], 0),
+                            EventDate = Utils.GetDBDateTimeNull(rdr[nameof(Models.EventsActivity.EventDate)]),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.EventsActivity.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.EventsActivity.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.EventsActivity.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.EventsActivity.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(Models.EventsActivity.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.EventsActivity.SysRowVersion)], 0),
+                            SysRef = Utils.GetDBString(rdr[nameof(Models.EventsActivity.SysRef)],""),
                         };
                         L.Add(IP);
                     }

@@ -50,19 +50,19 @@ namespace ErpWeb.Services.Models
                         // properties and receive the second argument as their fallback. CurrencyFK
                         // stays nullable.
                         var IP = new EventsFare {
-                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
-                            EventsFK = Utils.GetDBInt32(rdr[nameof(IP.EventsFK)], 0),
-                            TicketTypeFK = Utils.GetDBInt32(rdr[nameof(IP.TicketTypeFK)], 0),
-                            EventsLocation = Utils.GetDBInt32(rdr[nameof(IP.EventsLocation)], 0),
-                            FareAmount = Utils.GetDBDecimal(rdr[nameof(IP.FareAmount)], 0),
-                            CurrencyFK = Utils.GetDBInt32Null(rdr[nameof(IP.CurrencyFK)]),
-                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
-                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
-                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
-                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
-                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
-                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
-                            SysRef = Utils.GetDBString(rdr[nameof(IP.SysRef)],""),
+                            EntryID = Utils.GetDBInt32(rdr[nameof(Models.EventsFare.EntryID)], 0),
+                            EventsFK = Utils.GetDBInt32(rdr[nameof(Models.EventsFare.EventsFK)], 0),
+                            TicketTypeFK = Utils.GetDBInt32(rdr[nameof(Models.EventsFare.TicketTypeFK)], 0),
+                            EventsLocation = Utils.GetDBInt32(rdr[nameof(Models.EventsFare.EventsLocation)], 0),
+                            FareAmount = Utils.GetDBDecimal(rdr[nameof(Models.EventsFare.FareAmount)], 0),
+                            CurrencyFK = Utils.GetDBInt32Null(rdr[nameof(Models.EventsFare.CurrencyFK)]),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.EventsFare.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.EventsFare.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.EventsFare.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.EventsFare.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(Models.EventsFare.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.EventsFare.SysRowVersion)], 0),
+                            SysRef = Utils.GetDBString(rdr[nameof(Models.EventsFare.SysRef)],""),
                         };
                         L.Add(IP);
                     }

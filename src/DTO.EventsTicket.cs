@@ -49,21 +49,21 @@ namespace ErpWeb.Services.Models
                         // helper choices matched to the property types when editing. Columns are
                         // found by property name, so a renamed property needs a renamed column.
                         var IP = new EventsTicket {
-                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
-                            DeviceID = Utils.GetDBString(rdr[nameof(IP.DeviceID)], ""),
-                            TagId = Utils.GetDBString(rdr[nameof(IP.TagId)], ""),
-                            EventsActivityFK = Utils.GetDBInt32(rdr[nameof(IP.EventsActivityFK)], 0),
-                            TicketTypeFK = Utils.GetDBInt32Null(rdr[nameof(IP.TicketTypeFK)]),
-                            AmountPaid = Utils.GetDBDecimalNull(rdr[nameof(IP.AmountPaid)], 0),
-                            TransactionFee = Utils.GetDBDecimalNull(rdr[nameof(IP.TransactionFee)], 0),
-                            TicketID = Utils.GetDBString(rdr[nameof(IP.TicketID)], ""),
-                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
-                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
-                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
-                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
-                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
-                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
-                            SysRef = Utils.GetDBString(rdr[nameof(IP.SysRef)],""),
+                            EntryID = Utils.GetDBInt32(rdr[nameof(Models.EventsTicket.EntryID)], 0),
+                            DeviceID = Utils.GetDBString(rdr[nameof(Models.EventsTicket.DeviceID)], ""),
+                            TagId = Utils.GetDBString(rdr[nameof(Models.EventsTicket.TagId)], ""),
+                            EventsActivityFK = Utils.GetDBInt32(rdr[nameof(Models.EventsTicket.EventsActivityFK)], 0),
+                            TicketTypeFK = Utils.GetDBInt32Null(rdr[nameof(Models.EventsTicket.TicketTypeFK)]),
+                            AmountPaid = Utils.GetDBDecimalNull(rdr[nameof(Models.EventsTicket.AmountPaid)], 0),
+                            TransactionFee = Utils.GetDBDecimalNull(rdr[nameof(Models.EventsTicket.TransactionFee)], 0),
+                            TicketID = Utils.GetDBString(rdr[nameof(Models.EventsTicket.TicketID)], ""),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.EventsTicket.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.EventsTicket.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.EventsTicket.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.EventsTicket.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(Models.EventsTicket.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.EventsTicket.SysRowVersion)], 0),
+                            SysRef = Utils.GetDBString(rdr[nameof(Models.EventsTicket.SysRef)],""),
                         };
                         L.Add(IP);
                     }

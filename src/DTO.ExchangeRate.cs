@@ -46,18 +46,18 @@ namespace ErpWeb.Services.Models
                         // OpenMarketPerUSD is nullable. All twelve columns must be present in the
                         // query.
                         var IP = new ExchangeRate {
-                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
-                            CurrencyFK = Utils.GetDBInt32(rdr[nameof(IP.CurrencyFK)], 0),
-                            EquivalentPerUSD = Utils.GetDBDecimal(rdr[nameof(IP.EquivalentPerUSD)], 0),
-                            ExchangeDate = Utils.GetDBDateTime(rdr[nameof(IP.ExchangeDate)]),
-                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
-                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
-                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
-                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
-                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
-                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
-                            SysRef = Utils.GetDBString(rdr[nameof(IP.SysRef)],""),
-                            OpenMarketPerUSD = Utils.GetDBDecimalNull(rdr[nameof(IP.OpenMarketPerUSD)], 0),
+                            EntryID = Utils.GetDBInt32(rdr[nameof(Models.ExchangeRate.EntryID)], 0),
+                            CurrencyFK = Utils.GetDBInt32(rdr[nameof(Models.ExchangeRate.CurrencyFK)], 0),
+                            EquivalentPerUSD = Utils.GetDBDecimal(rdr[nameof(Models.ExchangeRate.EquivalentPerUSD)], 0),
+                            ExchangeDate = Utils.GetDBDateTime(rdr[nameof(Models.ExchangeRate.ExchangeDate)]),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.ExchangeRate.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.ExchangeRate.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.ExchangeRate.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.ExchangeRate.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(Models.ExchangeRate.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.ExchangeRate.SysRowVersion)], 0),
+                            SysRef = Utils.GetDBString(rdr[nameof(Models.ExchangeRate.SysRef)],""),
+                            OpenMarketPerUSD = Utils.GetDBDecimalNull(rdr[nameof(Models.ExchangeRate.OpenMarketPerUSD)], 0),
                         };
                         L.Add(IP);
                     }

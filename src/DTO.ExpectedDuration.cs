@@ -46,19 +46,19 @@ namespace ErpWeb.Services.Models
                         // separate columns. This method combines none of them. There is no SysRef
                         // here, unlike several sibling DTOs, so the query need not select it.
                         var IP = new ExpectedDuration {
-                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
-                            ExpectedDurationName = Utils.GetDBString(rdr[nameof(IP.ExpectedDurationName)], ""),
-                            ExpectedMinutes = Utils.GetDBInt32Null(rdr[nameof(IP.ExpectedMinutes)]),
-                            ExpectedHours = Utils.GetDBInt32Null(rdr[nameof(IP.ExpectedHours)]),
-                            ExpectedDays = Utils.GetDBInt32Null(rdr[nameof(IP.ExpectedDays)]),
-                            ExpectedWeeks = Utils.GetDBInt32Null(rdr[nameof(IP.ExpectedWeeks)]),
-                            ExpectedMonths = Utils.GetDBInt32Null(rdr[nameof(IP.ExpectedMonths)]),
-                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
-                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
-                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
-                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
-                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
-                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
+                            EntryID = Utils.GetDBInt32(rdr[nameof(Models.ExpectedDuration.EntryID)], 0),
+                            ExpectedDurationName = Utils.GetDBString(rdr[nameof(Models.ExpectedDuration.ExpectedDurationName)], ""),
+                            ExpectedMinutes = Utils.GetDBInt32Null(rdr[nameof(Models.ExpectedDuration.ExpectedMinutes)]),
+                            ExpectedHours = Utils.GetDBInt32Null(rdr[nameof(Models.ExpectedDuration.ExpectedHours)]),
+                            ExpectedDays = Utils.GetDBInt32Null(rdr[nameof(Models.ExpectedDuration.ExpectedDays)]),
+                            ExpectedWeeks = Utils.GetDBInt32Null(rdr[nameof(Models.ExpectedDuration.ExpectedWeeks)]),
+                            ExpectedMonths = Utils.GetDBInt32Null(rdr[nameof(Models.ExpectedDuration.ExpectedMonths)]),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.ExpectedDuration.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.ExpectedDuration.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.ExpectedDuration.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.ExpectedDuration.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(Models.ExpectedDuration.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.ExpectedDuration.SysRowVersion)], 0),
                         };
                         // The list keeps the query's row order.
                         L.Add(IP);

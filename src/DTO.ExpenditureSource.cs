@@ -45,14 +45,14 @@ namespace ErpWeb.Services.Models
                         // Eight columns are required, and SysRef is not read. Column names come
                         // from nameof, so property renames must follow the schema.
                         var IP = new ExpenditureSource {
-                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
-                            ExpenditureSourceName = Utils.GetDBString(rdr[nameof(IP.ExpenditureSourceName)], ""),
-                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
-                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
-                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
-                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
-                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
-                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
+                            EntryID = Utils.GetDBInt32(rdr[nameof(Models.ExpenditureSource.EntryID)], 0),
+                            ExpenditureSourceName = Utils.GetDBString(rdr[nameof(Models.ExpenditureSource.ExpenditureSourceName)], ""),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.ExpenditureSource.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.ExpenditureSource.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.ExpenditureSource.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.ExpenditureSource.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(Models.ExpenditureSource.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.ExpenditureSource.SysRowVersion)], 0),
                         };
                         L.Add(IP);
                     }

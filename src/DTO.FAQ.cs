@@ -46,20 +46,20 @@ namespace ErpWeb.Services.Models
                         // null rather than becoming 0. The lower-case property names must match
                         // the column names exactly as written, because nameof supplies them.
                         var IP = new FAQ {
-                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
-                            Question = Utils.GetDBString(rdr[nameof(IP.Question)], ""),
-                            Answer = Utils.GetDBString(rdr[nameof(IP.Answer)], ""),
-                            upVoteCount = Utils.GetDBInt32Null(rdr[nameof(IP.upVoteCount)]),
-                            downVoteCount = Utils.GetDBInt32Null(rdr[nameof(IP.downVoteCount)]),
-                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
-                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
-                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
-                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
-                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
-                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
-                            CategoryFK = Utils.GetDBInt32Null(rdr[nameof(IP.CategoryFK)]),
-                            SysRef = Utils.GetDBString(rdr[nameof(IP.SysRef)],""),
-                            ClientUrl = Utils.GetDBString(rdr[nameof(IP.ClientUrl)], ""),
+                            EntryID = Utils.GetDBInt32(rdr[nameof(Models.FAQ.EntryID)], 0),
+                            Question = Utils.GetDBString(rdr[nameof(Models.FAQ.Question)], ""),
+                            Answer = Utils.GetDBString(rdr[nameof(Models.FAQ.Answer)], ""),
+                            upVoteCount = Utils.GetDBInt32Null(rdr[nameof(Models.FAQ.upVoteCount)]),
+                            downVoteCount = Utils.GetDBInt32Null(rdr[nameof(Models.FAQ.downVoteCount)]),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.FAQ.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.FAQ.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.FAQ.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.FAQ.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(Models.FAQ.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.FAQ.SysRowVersion)], 0),
+                            CategoryFK = Utils.GetDBInt32Null(rdr[nameof(Models.FAQ.CategoryFK)]),
+                            SysRef = Utils.GetDBString(rdr[nameof(Models.FAQ.SysRef)],""),
+                            ClientUrl = Utils.GetDBString(rdr[nameof(Models.FAQ.ClientUrl)], ""),
                         };
                         L.Add(IP);
                     }

@@ -44,14 +44,14 @@ namespace ErpWeb.Services.Models
                         // Only eight columns are read, with no SysRef. A query that selects extra
                         // columns still works, but one missing any of these throws.
                         var IP = new FareType {
-                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
-                            FareTypeName = Utils.GetDBString(rdr[nameof(IP.FareTypeName)], ""),
-                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
-                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
-                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
-                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
-                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
-                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
+                            EntryID = Utils.GetDBInt32(rdr[nameof(Models.FareType.EntryID)], 0),
+                            FareTypeName = Utils.GetDBString(rdr[nameof(Models.FareType.FareTypeName)], ""),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.FareType.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.FareType.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.FareType.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.FareType.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(Models.FareType.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.FareType.SysRowVersion)], 0),
                         };
                         L.Add(IP);
                     }

@@ -44,14 +44,14 @@ namespace ErpWeb.Services.Models
                         // Column names come from the property names through nameof. All eight must
                         // be in the query, and SysRef is not read.
                         var IP = new FieldOfStudy {
-                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
-                            FieldOfStudyName = Utils.GetDBString(rdr[nameof(IP.FieldOfStudyName)], ""),
-                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
-                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
-                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
-                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
-                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
-                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
+                            EntryID = Utils.GetDBInt32(rdr[nameof(Models.FieldOfStudy.EntryID)], 0),
+                            FieldOfStudyName = Utils.GetDBString(rdr[nameof(Models.FieldOfStudy.FieldOfStudyName)], ""),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.FieldOfStudy.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.FieldOfStudy.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.FieldOfStudy.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.FieldOfStudy.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(Models.FieldOfStudy.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.FieldOfStudy.SysRowVersion)], 0),
                         };
                         L.Add(IP);
                     }

@@ -44,14 +44,14 @@ namespace ErpWeb.Services.Models
                         // Eight required columns, with no SysRef. Renaming a property requires
                         // renaming the selected column to match.
                         var IP = new FilingRole {
-                            EntryID = Utils.GetDBInt32(rdr[nameof(IP.EntryID)], 0),
-                            FilingRoleName = Utils.GetDBString(rdr[nameof(IP.FilingRoleName)], ""),
-                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.CreatedBy)]),
-                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.CreatedOn)]),
-                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(IP.UpdatedBy)]),
-                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(IP.UpdatedOn)]),
-                            IsDeleted = Utils.GetDBBool(rdr[nameof(IP.IsDeleted)], false),
-                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(IP.SysRowVersion)], 0),
+                            EntryID = Utils.GetDBInt32(rdr[nameof(Models.FilingRole.EntryID)], 0),
+                            FilingRoleName = Utils.GetDBString(rdr[nameof(Models.FilingRole.FilingRoleName)], ""),
+                            CreatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.FilingRole.CreatedBy)]),
+                            CreatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.FilingRole.CreatedOn)]),
+                            UpdatedBy = Utils.GetDBInt32Null(rdr[nameof(Models.FilingRole.UpdatedBy)]),
+                            UpdatedOn = Utils.GetDBDateTimeNull(rdr[nameof(Models.FilingRole.UpdatedOn)]),
+                            IsDeleted = Utils.GetDBBool(rdr[nameof(Models.FilingRole.IsDeleted)], false),
+                            SysRowVersion = Utils.GetDBInt64(rdr[nameof(Models.FilingRole.SysRowVersion)], 0),
                         };
                         L.Add(IP);
                     }

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
+using A;
 
 namespace ErpWeb.Services.Models
 {

@@ -155,6 +155,27 @@ namespace ErpWeb.Services.Models
         public virtual Customer CustomerRejectedBy { get { return RejectedBy.HasValue ? _CustomerRejectedBy ?? (_CustomerRejectedBy = DTO.Customer_X(Customer_.SQL_ + RejectedBy.ToString())[0]) : null; } }
 
         #endregion
+        public string BatchId { get; set; }
+        public int? ChangedBy { get; set; }
+        public DateTime? ChangedOn { get; set; }
+        public string ColumnName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Eid { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string NewValue { get; set; }
+        public int ObjectsFK { get; set; }
+        public string OldValue { get; set; }
+        public string ReasonForChange { get; set; }
+        public bool? RejectedBy { get; set; }
+        public DateTime? RejectedOn { get; set; }
+        public int RequestedBy { get; set; }
+        public DateTime RequestedOn { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     /// <summary>

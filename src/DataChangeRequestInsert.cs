@@ -227,6 +227,21 @@ namespace ErpWeb.Services.Models
                 + ", 1, 0, 0, 0, " + id.ToString(CultureInfo.InvariantCulture)
 				+ "";
         }
+        public int? ApprovedBy { get; set; }
+        public DateTime? ApprovedOn { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Eid { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Message { get; set; }
+        public int ObjectsFK { get; set; }
+        public int? ReviewedBy { get; set; }
+        public DateTime? ReviewedOn { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     
     public partial class DataChangeRequestInsert_Search

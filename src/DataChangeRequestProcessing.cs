@@ -152,6 +152,21 @@ SysRowVersion.ToString() + "&" +
     {
       return "EXEC " + SysDataSP + " 'DataChangeRequestProcessing_ALL', " + Utils.GetSessionValue(Sessions.UserEntryID,"19001") + "," + Utils.GetSessionValue(Sessions.SessionID,"19001") + ",'" + Utils.valNull(search) + "',0,0,3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    public int ActionBy { get; set; }
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public int DataChangeRequestFK { get; set; }
+    public int DataChangeRequestProcessingActionFK { get; set; }
+    public DateTime? DateCompleted { get; set; }
+    public DateTime DateStarted { get; set; }
+    public int EntryID { get; set; }
+    public bool IsDeleted { get; set; }
+    public string Message { get; set; }
+    public string Notes { get; set; }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
   }
 
   public partial class DataChangeRequestProcessing_Search

@@ -128,5 +128,20 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return "Exec " + SysDataSP + ".spDataChangeRequestProcessingException_ALL @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endregion
         #endregion
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int DataChangeRequestFK { get { return _DataChangeRequestFK; } set { _DataChangeRequestFK = value; } }
+        public DateTime DateRaised { get { return _DateRaised; } set { _DateRaised = value; } }
+        public DateTime? DateResolved { get { return _DateResolved; } set { _DateResolved = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string ExceptionNotes { get { return _ExceptionNotes; } set { _ExceptionNotes = value; } }
+        public int ExceptionTypeFK { get { return _ExceptionTypeFK; } set { _ExceptionTypeFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Message { get; set; }
+        public string ResolutionNotes { get { return _ResolutionNotes; } set { _ResolutionNotes = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -146,5 +146,27 @@ namespace ErpWeb.Services.Models
                 ", @CurID =  " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        public string ActionTaken { get; set; }
+        public int? ApprovedBy { get; set; }
+        public DateTime? ApprovedOn { get; set; }
+        public string ColumnName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Eid { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Message { get; set; }
+        public string NewValue { get; set; }
+        public string ObjectOIDFKName { get; set; }
+        public int ObjectsFK { get; set; }
+        public string OldValue { get; set; }
+        public string ReviewComments { get; set; }
+        public int? ReviewStatesFK { get; set; }
+        public int? ReviewedBy { get; set; }
+        public DateTime? ReviewedOn { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -203,6 +203,18 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _SysRef;
 
+    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    public string DataPlanName { get { return _DataPlanName; } set { _DataPlanName = value; } }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    public int MobileNetworkFK { get { return _MobileNetworkFK; } set { _MobileNetworkFK = value; } }
+    public string Notes { get { return _Notes; } set { _Notes = value; } }
+    public decimal Price { get { return _Price; } set { _Price = value; } }
+    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
   }
 
   public partial class DataPlan_Search
@@ -279,5 +291,13 @@ namespace ErpWeb.Services.Models
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _Notes_2;
 
+    public string DataPlanName_1 { get { return _DataPlanName_1; } set { _DataPlanName_1 = value; } }
+    public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+    public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+    public int? MobileNetworkFK_1 { get { return _MobileNetworkFK_1; } set { _MobileNetworkFK_1 = value; } }
+    public int? MobileNetworkFK_2 { get { return _MobileNetworkFK_2; } set { _MobileNetworkFK_2 = value; } }
+    public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+    public decimal? Price_1 { get { return _Price_1; } set { _Price_1 = value; } }
+    public decimal? Price_2 { get { return _Price_2; } set { _Price_2 = value; } }
   }
 }

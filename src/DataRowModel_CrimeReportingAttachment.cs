@@ -175,6 +175,21 @@ namespace ErpWeb.Services.Models
             "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
             "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? AttachmentType { get { return _AttachmentType; } set { _AttachmentType = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CrimeReportingFK { get; set; }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int? FileSize { get { return _FileSize; } set { _FileSize = value; } }
+        public string Filename { get { return _Filename; } set { _Filename = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string MimeType { get { return _MimeType; } set { _MimeType = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 
@@ -229,6 +244,18 @@ namespace ErpWeb.Services.Models
 				(AttachmentType_1 == null ? "" : ",@AttachmentType_1=" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
 				(AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
 		}
+		public int? AttachmentType_1 { get { return _AttachmentType_1; } set { _AttachmentType_1 = value; } }
+		public int? AttachmentType_2 { get { return _AttachmentType_2; } set { _AttachmentType_2 = value; } }
+		public int? CrimeReportingFK_1 { get { return _CrimeReportingFK_1; } set { _CrimeReportingFK_1 = value; } }
+		public int? CrimeReportingFK_2 { get { return _CrimeReportingFK_2; } set { _CrimeReportingFK_2 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public int? FileSize_1 { get { return _FileSize_1; } set { _FileSize_1 = value; } }
+		public int? FileSize_2 { get { return _FileSize_2; } set { _FileSize_2 = value; } }
+		public string Filename_1 { get { return _Filename_1; } set { _Filename_1 = value; } }
+		public string MimeType_1 { get { return _MimeType_1; } set { _MimeType_1 = value; } }
+		public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+		public string SysDataSP { get; set; }
 	} 
 
 }

@@ -133,6 +133,16 @@ namespace ErpWeb.Services.Models
             "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
             "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public string CrimeReportingAttachmentTypeName { get { return _CrimeReportingAttachmentTypeName; } set { _CrimeReportingAttachmentTypeName = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 
@@ -164,6 +174,11 @@ namespace ErpWeb.Services.Models
 				(CrimeReportingAttachmentTypeName_1 == null ? "" : ",@CrimeReportingAttachmentTypeName_1=" + MyCode.Utils.valNull(CrimeReportingAttachmentTypeName_1)) +
 				(IsRequired_1 == null ? "" : ",@IsRequired_1=" + MyCode.Utils.valNull(IsRequired_1.ToString(), true));
 		}
+		public string CrimeReportingAttachmentTypeName_1 { get { return _CrimeReportingAttachmentTypeName_1; } set { _CrimeReportingAttachmentTypeName_1 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+		public string SysDataSP { get; set; }
 	} 
 
 }

@@ -116,6 +116,16 @@ namespace ErpWeb.Services.Models
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
     #endregion
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime RequestDate { get; set; }
+        public Requestq RequestqFK { get { return _RequestqFK; } set { _RequestqFK = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     // For Search function
     public partial class DateRequestq_Search {
@@ -132,5 +142,11 @@ namespace ErpWeb.Services.Models
             + (RequestqFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RequestqFK_1.ToString(), true))
             + (RequestqFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RequestqFK_2.ToString(), true))
             + ""; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public DateTime? RequestDate_1 { get; set; }
+        public DateTime? RequestDate_2 { get; set; }
+        public int? RequestqFK_1 { get; set; }
+        public int? RequestqFK_2 { get; set; }
     }
 }

@@ -30,5 +30,9 @@ namespace ErpWeb.Services.Models
 
 			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{EntryID_1 + EntryID_2 + DaysOfWeekName_1}";
 		}
+		public string DaysOfWeekName_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string SysDataSP { get; set; }
 	}
 }

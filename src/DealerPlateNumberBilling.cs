@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SearchModel=" + MyCode.Utils.valNull(search) + "&RecordID=" + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowPrevious(int id, string search = "") { return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SearchModel=" + MyCode.Utils.valNull(search) + "&RecordID=" + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowNext(int id, string search = "") { return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SearchModel=" + MyCode.Utils.valNull(search) + "&RecordID=" + id.ToString(CultureInfo.InvariantCulture) + ""; }
+         public int? DealerPlateNumberBillingFK { get; set; }
     }
 
 

@@ -132,6 +132,10 @@ namespace ErpWeb.Services.Models{
 				", @Id =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+        public int CustomerFK { get; set; }
+        public DateTime? DateTimeStamp { get; set; }
+        public decimal? TotalAmount { get; set; }
+        public string _TableName { get; set; }
     }
 
 	public class DeathRegistrationFee_Search{

@@ -245,5 +245,10 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"''") + ", " + Utils.GetSessionValue(Sessions.SessionID,"''") + ", "+ Utils.valNull(search) + ", "+ "-4," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int CustomerFK { get; set; }
+        public int? CustomerMesurementFK { get; set; }
+        public bool IsPaid { get; set; }
+        public string ReceiptNumber { get; set; }
+        public string _TableName { get; set; }
     }
 }

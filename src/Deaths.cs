@@ -143,6 +143,12 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search = "") { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&id>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endregion
+        public DateTime? AuthOn { get; set; }
+        public string BookletNumber { get; set; }
+        public int DepartmentID { get; set; }
+        public int EmployeeID { get; set; }
+        public int? PersonFK { get; set; }
+        public int? PersonPersonFK { get; set; }
     }
 
 }

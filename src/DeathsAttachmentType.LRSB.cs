@@ -124,5 +124,10 @@ namespace ErpWeb.Services.Models
 			;
         }
 
+        public string BirthsAttachmentTypeName_1 { get { return _BirthsAttachmentTypeName_1; } set { _BirthsAttachmentTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+        public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
 }

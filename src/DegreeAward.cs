@@ -5,6 +5,7 @@ using System;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Web.Mvc;
+using A;
 
 namespace ErpWeb.Services.Models
 {
@@ -151,5 +152,7 @@ namespace ErpWeb.Services.Models
 			return OTWB.B(5722) + DegreeAward.SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+        public int DegreeAwardID { get; set; }
+        public string DegreeAwardName { get; set; }
     }
 }

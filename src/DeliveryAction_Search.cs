@@ -38,6 +38,10 @@ namespace ErpWeb.Services.Models
 
 
         #endregion
+        public string DeliveryActionName_1 { get { return _DeliveryActionName_1; } set { _DeliveryActionName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
     }
     #endregion
 

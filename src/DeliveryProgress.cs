@@ -196,5 +196,7 @@ namespace ErpWeb.Services.Models {
 
 
 		#endregion
+		public bool? IsCancel { get; set; }
+		public DateTime? RegDateTime { get; set; }
 	}
 }

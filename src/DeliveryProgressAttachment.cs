@@ -42,6 +42,8 @@ namespace ErpWeb.Services.Models
         #endif
 
 
+        public int DeliveryProgressId { get; set; }
+        public string Extension { get; set; }
     }
 
     public partial class DeliveryProgressAttachment_Search

@@ -30,11 +30,27 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture); }
 
 
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DeliveryProgressAttachmentTypeName { get; set; }
+        public int? EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public string Name { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public long SysRowVersion { get; set; }
+        public int Uid { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class DeliveryProgressAttachmentType_Search
     {
         public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }  string _SysDataSP = A.OTWB.B(211909);
         public string Search() { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + (EntryID_1 != null ? A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), true) : A.OTWB.B(85)) + (EntryID_2 == null ? A.OTWB.B(85) : A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), true)) + (DeliveryProgressAttachmentTypeName_1 == null ? A.OTWB.B(85) : A.OTWB.B(211982) + Utils.valNull(DeliveryProgressAttachmentTypeName_1)) + (IsRequired_1 == null ? A.OTWB.B(85) : A.OTWB.B(25044) + Utils.valNull(IsRequired_1.ToString(), true)); }
+        public string DeliveryProgressAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
     }
 }

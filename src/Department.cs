@@ -149,5 +149,26 @@ namespace ErpWeb.Services.Models
             List< CustomerGroupMembersManagement > TM = await DTO.CustomerGroupMembersManagement(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
         }
+        public string Abbreviation { get; set; }
+        public int? AddressLocationFK { get; set; }
+        public string AgencyCode { get; set; }
+        public string AltCode { get; set; }
+        public int? CorporateFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DepartmentName { get; set; }
+        public string EmailAll { get; set; }
+        public string EmailDhod { get; set; }
+        public string EmailHod { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsInternal { get; set; }
+        public int? JobFK { get; set; }
+        public int? ParentFK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

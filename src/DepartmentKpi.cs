@@ -179,6 +179,21 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
             + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "0," + "0,'RowNext'," + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int AssessmentFrequencyFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? DepartmentFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int KeyPerformanceIndicatorFK { get; set; }
+        public string Notes { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime? TargetDate { get; set; }
+        public int TargetQuantity { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     #endregion

@@ -156,6 +156,7 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
             + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "0," + "0,'RowNext'," + id.ToString(CultureInfo.InvariantCulture);
         }
+        public string DepartmentName { get; set; }
     }
 
     #endregion

@@ -279,6 +279,12 @@ WHERE DeploymentHours.DeploymentFK = " + EntryID.ToString()
                 +", @_Search=" + Utils.valNull(search)
                 +", @_NextToID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int Active { get; set; }
+        public int AssessmentFrequencyFK { get; set; }
+        public int KeyPerformanceIndicatorFK { get; set; }
+        public string Notes { get; set; }
+        public DateTime? TargetDate { get; set; }
+        public int TargetQuantity { get; set; }
     }
 
 	public partial class Deployment_Search

@@ -134,5 +134,19 @@ namespace ErpWeb.Services.Models
                 , @rowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        public int? ApprovedBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? DeploymentFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int WeekdayNormalHoursWorked { get; set; }
+        public int pMonth { get; set; }
+        public int pYear { get; set; }
     }
 }

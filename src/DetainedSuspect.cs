@@ -163,5 +163,12 @@ namespace ErpWeb.Services.Models
 	public static string RowNext(int id, string search = "")
 	{ return 	"EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'DetainedSuspect', '" + SqlText(MyCode.Utils.valNull(search)) + "', 'NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
+      public int? CaseInvitationFK { get; set; }
+      public DateTime DateStarted { get; set; }
+      public DateTime? DateStopped { get; set; }
+      public int? DetainedFK { get; set; }
+      public int JudicialCaseFK { get; set; }
+      public string Notes { get; set; }
+      public int SuspectFK { get; set; }
   }
 }

@@ -238,6 +238,8 @@ namespace ErpWeb.Services.Models
 		}
 		
 		#endregion
+        public string Comment { get; set; }
+        public DateTime StartDate { get; set; }
 	}
 }
 #pragma warning restore

@@ -241,5 +241,8 @@ namespace ErpWeb.Services.Models
   ",@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
+		public int EXCCATID { get; set; }
+		public string EXCEPTIONNAME { get; set; }
+		public int EXCID { get; set; }
 	}
 }

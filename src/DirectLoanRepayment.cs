@@ -131,5 +131,18 @@ namespace ErpWeb.Services.Models {
 				+ ",@EntryIDNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion TableSPs
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int DirectLoanRequestFK { get; set; }
+		public int EntryID { get; set; }
+		public int? IceCheckFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsInterestRepayment { get; set; }
+		public bool IsPrincipalRepayment { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

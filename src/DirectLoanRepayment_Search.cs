@@ -26,5 +26,14 @@ namespace ErpWeb.Services.Models {
 				+ (!IsInterestRepayment_1.HasValue ? "" : ",@IsInterestRepayment_1=" + Utils.valNull(IsInterestRepayment_1.ToString(),true))
 				+ (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1,false)); 
 		}
+		public int? DirectLoanRequestFK_1 { get; set; }
+		public int? DirectLoanRequestFK_2 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? IceCheckFK_1 { get; set; }
+		public int? IceCheckFK_2 { get; set; }
+		public bool? IsInterestRepayment_1 { get; set; }
+		public bool? IsPrincipalRepayment_1 { get; set; }
+		public string Notes_1 { get; set; }
 	}
 }

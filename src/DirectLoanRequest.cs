@@ -232,5 +232,8 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+        public DateTime? DateDeclined { get; set; }
+        public int? LoanRequestStatusesFK { get; set; }
+        public string LoanTypeFK { get; set; }
     }
 }

@@ -210,6 +210,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("=\"\"", "");
         }
+        public string AttachmentTypeFK { get; set; }
     }
 
     public partial class DirectLoanRequestAttachment_Search

@@ -181,6 +181,9 @@ namespace ErpWeb.Services.Models
             return await DTO.DivorceAttachment_XAsync($"DivorceFK={this.EntryID.ToString()} {sqlFilter}");
         }
 
+        public int EmployeeFK { get; set; }
+        public DateTime? MarriageDate { get; set; }
+        public static string SysDataSP { get; set; }
     }
 
     public partial class Divorce_Search

@@ -174,6 +174,17 @@ namespace ErpWeb.Services.Models
 							"FullReturn=0&Search=" + Utils.valNull(search) +
 							"&RowNextId=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int DivorceAttachmentTypeID { get; set; }
+		public string DivorceAttachmentTypeName { get { return _DivorceAttachmentTypeName; } set { _DivorceAttachmentTypeName = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+		public static string SysDataSP { get; set; }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 	public partial class DivorceAttachmentType_Search
@@ -215,5 +226,10 @@ namespace ErpWeb.Services.Models
 
 			return str;
 		}
+		public string DivorceAttachmentTypeName_1 { get { return _DivorceAttachmentTypeName_1; } set { _DivorceAttachmentTypeName_1 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+		public string SysDataSP { get; set; }
 	}
 }

@@ -143,6 +143,10 @@ namespace ErpWeb.Services.Models
         return "EXEC " + SysDataSP + " 'Next', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); 
         }
         #endregion
+        public int CustomerFK { get; set; }
+        public DateTime? DateTimeStamp { get; set; }
+        public decimal? TotalAmount { get; set; }
+        public string _TableName { get; set; }
     }
 
     [Bind(Exclude = "SysDataSP")]

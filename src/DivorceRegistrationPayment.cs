@@ -150,5 +150,10 @@ namespace ErpWeb.Services.Models {
         {
             return $"EXEC {SysDataSP} 'Next', '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{SqlText(Utils.valNull(search))}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
+        public int CustomerFK { get; set; }
+        public int? CustomerMeasurementFK { get; set; }
+        public bool IsPaid { get; set; }
+        public string ReceiptNumber { get; set; }
+        public string _TableName { get; set; }
     }
 }

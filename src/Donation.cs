@@ -173,5 +173,16 @@ namespace ErpWeb.Services.Models
         [ForeignKey("FrequencyFK")]
         public virtual Frequency FrequencyFrequencyFK { get { return !FrequencyFK.HasValue ? null : _FrequencyFrequencyFK == null ? _FrequencyFrequencyFK = DTO.Frequency_X("EntryID = " + FrequencyFK.ToString())[0] : _FrequencyFrequencyFK; } }
 
+        public decimal Amount { get; set; }
+        public string BranchName { get; set; }
+        public string ColName { get; set; }
+        public DateTime? DonationOn { get; set; }
+        public string DonorName { get; set; }
+        public bool HasLocalContribution { get; set; }
+        public string PaymentMethodRef { get; set; }
+        public DateTime? ProjEndDate { get; set; }
+        public DateTime? ProjStartDate { get; set; }
+        public int? ProjectFK { get; set; }
+        public string ReceiptNumber { get; set; }
     }
 }

@@ -185,5 +185,15 @@ namespace ErpWeb.Services.Models
             return sql;
         }
 
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DonationPurposeName { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? ParentFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -22,5 +22,10 @@ namespace ErpWeb.Services.Models
                 ;
             return sql;
         }
+       public string DonationPurposeName_1 { get; set; }
+       public int? EntryID_1 { get; set; }
+       public int? EntryID_2 { get; set; }
+       public int? ParentFK_1 { get; set; }
+       public int? ParentFK_2 { get; set; }
     }
 }

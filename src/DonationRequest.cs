@@ -137,6 +137,26 @@ namespace ErpWeb.Services.Models
       Utils.GetSessionValue(Sessions.SessionID) + ", -1, " + Utils.valNull(search) + ", 'Next', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     #endregion Public Static
+    public bool CanExceedTarget { get; set; }
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public int? CurrencyFK { get; set; }
+    public int? DonationFrequency { get; set; }
+    public int DonationPurposeFK { get; set; }
+    public int EntryID { get; set; }
+    public bool IsDeleted { get; set; }
+    public decimal? MaxAmountPerDonor { get; set; }
+    public decimal? MinAmountPerDonor { get; set; }
+    public int RequestedBy { get; set; }
+    public DateTime StartDate { get; set; }
+    public DateTime? StopDate { get; set; }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public decimal TargetAmount { get; set; }
+    public int? TargetGroupFK { get; set; }
+    public bool TrackExpenditure { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
   } // DonationRequest // tbDonationRequest
 
   public partial class DonationRequest_Search // Search

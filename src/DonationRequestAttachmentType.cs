@@ -71,6 +71,15 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @EntryID=" + Utils.valNull(search) + ", @NextRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DonationRequestAttachmentTypeName { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class DonationRequestAttachmentType_Search
@@ -96,6 +105,10 @@ namespace ErpWeb.Services.Models
                     (DonationRequestAttachmentTypeName_1 == null ? "" : ", @DonationRequestAttachmentTypeName=" + Utils.valNull(DonationRequestAttachmentTypeName_1, false)) +
                     (!IsRequired_1.HasValue ? "" : ", @IsRequired=" + Utils.valNull(IsRequired_1.ToString(), true));
         }
+        public string DonationRequestAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
     }
 }
 #pragma warning restore 1591

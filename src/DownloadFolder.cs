@@ -112,5 +112,19 @@ namespace ErpWeb.Services.Models
                    + Utils.valNull(search) + " and EntryID > "
                    + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public string FolderName { get; set; }
+        public bool IsCustomer { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsEmployee { get; set; }
+        public bool IsPublic { get; set; }
+        public int? ParentFK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -124,6 +124,21 @@ namespace ErpWeb.Services.Models
                    + Utils.valNull(search) + " and EntryID > "
                    + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int? AttachmentType { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int DownloadFolderFK { get; set; }
+        public int EntryID { get; set; }
+        public int? FileSize { get; set; }
+        public string Filename { get; set; }
+        public bool IsDeleted { get; set; }
+        public string MimeType { get; set; }
+        public string Notes { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 }

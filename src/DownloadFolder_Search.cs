@@ -23,6 +23,15 @@ namespace ErpWeb.Services.Models
                 + (!IsCustomer_1.HasValue ? "" : " and IsCustomer = " + Utils.valNull(IsCustomer_1.ToString(), true))
                 + "";
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string FolderName_1 { get; set; }
+        public bool? IsCustomer_1 { get; set; }
+        public bool? IsEmployee_1 { get; set; }
+        public bool? IsPublic_1 { get; set; }
+        public int? ParentFK_1 { get; set; }
+        public int? ParentFK_2 { get; set; }
+        public string SysDataSP { get; set; }
     }
 
 }

@@ -205,5 +205,9 @@ namespace ErpWeb.Services.Models
         #endif
 
         #endregion
+        public DateTime? ApplicationDateTime { get; set; }
+        public int? LicenseTypeFK { get; set; }
+        public string Remarks { get; set; }
+        public string VehicleNumber { get; set; }
     }
 }

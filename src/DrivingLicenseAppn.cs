@@ -216,6 +216,21 @@ namespace ErpWeb.Services.Models
 		#endregion
 		#region Methods
 		#endregion
+		public int ApplicantFK { get { return _ApplicantFK; } set { _ApplicantFK = value; } }
+		public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public DateTime? DateCompleted { get { return _DateCompleted; } set { _DateCompleted = value; } }
+		public DateTime DateSubmitted { get { return _DateSubmitted; } set { _DateSubmitted = value; } }
+		public int? DrivingLicenseClassFK { get { return _DrivingLicenseClassFK; } set { _DrivingLicenseClassFK = value; } }
+		public int? DrivingSchoolFK { get { return _DrivingSchoolFK; } set { _DrivingSchoolFK = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public int? RoadTypeFK { get { return _RoadTypeFK; } set { _RoadTypeFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 	#endregion
 

@@ -106,5 +106,44 @@ namespace ErpWeb.Services.Models
             }
         }
 #endregion
+        public int ActionBy { get; set; }
+        public int? ActionTypeFK { get; set; }
+        public string Comment { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedDate { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateCompleted { get; set; }
+        public DateTime? DateEmailCchSkPby { get; set; }
+        public DateTime? DateEmailSkPbyStakeholders { get; set; }
+        public DateTime? DateEmailToCoordinator { get; set; }
+        public DateTime? DateEmailToStakeholders { get; set; }
+        public DateTime? DateEntered { get; set; }
+        public DateTime DateStarted { get; set; }
+        public DateTime? DateWrittenApplication { get; set; }
+        public DateTime? DateWrittenReceived { get; set; }
+        public int? DrivingLicenseAppnFK { get; set; }
+        public int DrivingLicenseAppnProcessingActionFK { get; set; }
+        public int? DrivingLicenseAppnStatusTypeFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? KeyPersonRefusalReasonFK { get; set; }
+        public string Notes { get; set; }
+        public string ORCandidateWitnessAddress { get; set; }
+        public DateTime? ORCandidateWitnessDate { get; set; }
+        public string ORCandidateWitnessName { get; set; }
+        public int? OnHoldReasonFK { get; set; }
+        public int? ProcessingTypeFK { get; set; }
+        public int? StakeholderCategoryFK { get; set; }
+        public int? StakeholderFK { get; set; }
+        public string StatusListName { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime? TestingDate { get; set; }
+        public DateTime? TestingEndTime { get; set; }
+        public int TestingSequenceNo1 { get; set; }
+        public DateTime? TestingStartTime { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int TestingSequenceNo2 { get; set; }
     }
 }

@@ -44,5 +44,24 @@ namespace ErpWeb.Services.Models {
                                                     ", @pageSize=1, @next=1, @entryid=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
+        public Department ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
+        public string ActionRequired { get; set; }
+        public string Comment { get; set; }
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public Frequency DurationUnit { get { return _DurationUnit; } set { _DurationUnit = value; } }
+        public int EntryID { get; set; }
+        public int ExpectedDuration { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public DrivingLicenseAppnProcessingAction ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+        public ProcessingAction ProcessingActionFK { get { return _ProcessingActionFK; } set { _ProcessingActionFK = value; } }
+        public string SortOrder { get; set; }
+        public string Status { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
+        public string Value { get; set; }
     }//class
 }//ns

@@ -16,5 +16,10 @@ namespace ErpWeb.Services.Models
     	public DrivingLicenseAttachmentType_Search()
     	{
     	}
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string SysDataSP { get; set; }
+        public string VehicleInspectionAttachmentTypeName_1 { get; set; }
     }
 }

@@ -32,5 +32,9 @@ namespace ErpWeb.Services.Models
 					(CodeName_1 != null ?
 						",&CodeName_1=" + Utils.valNull(CodeName_1, false) : "");
 		}
+		public string CodeName_1 { get; set; }
+		public string DrivingLicenseClassName_1 { get; set; }
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
 	}
 }

@@ -208,5 +208,17 @@ namespace ErpWeb.Services.Models
 
 #endregion
 
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public string FolderName { get; set; }
+        public bool IsDeleted { get; set; }
+        public int NoncorporateFK { get; set; }
+        public int? ParentFK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -171,6 +171,17 @@ namespace ErpWeb.Services.Models
 				;
 		}
 		#endregion RowFirst RowLast RowPrevious RowNext
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? EmailReportScheduleFK { get { return _EmailReportScheduleFK; } set { _EmailReportScheduleFK = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public string ErrorMessage { get { return _ErrorMessage; } set { _ErrorMessage = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public DateTime LastRunTime { get { return _LastRunTime; } set { _LastRunTime = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 	#endregion EmailReportHistory
 
@@ -217,6 +228,13 @@ namespace ErpWeb.Services.Models
 				+ (ErrorMessage_1 == null ? "" : "&ErrorMessage_1=" + Utils.valNull(ErrorMessage_1,false))
 				;
 		}
+		public int? EmailReportScheduleFK_1 { get { return _EmailReportScheduleFK_1; } set { _EmailReportScheduleFK_1 = value; } }
+		public int? EmailReportScheduleFK_2 { get { return _EmailReportScheduleFK_2; } set { _EmailReportScheduleFK_2 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public string ErrorMessage_1 { get { return _ErrorMessage_1; } set { _ErrorMessage_1 = value; } }
+		public DateTime? LastRunTime_1 { get { return _LastRunTime_1; } set { _LastRunTime_1 = value; } }
+		public DateTime? LastRunTime_2 { get { return _LastRunTime_2; } set { _LastRunTime_2 = value; } }
 	}
 	#endregion EmailReportHistory_Search
 

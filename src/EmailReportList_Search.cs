@@ -53,5 +53,11 @@ namespace ErpWeb.Services.Models
 ;
         }
         #endregion
+       public int? EmailReportFK_1 { get { return _EmailReportFK_1; } set { _EmailReportFK_1 = value; } }
+       public int? EmailReportFK_2 { get { return _EmailReportFK_2; } set { _EmailReportFK_2 = value; } }
+       public int? EmailUserFK_1 { get { return _EmailUserFK_1; } set { _EmailUserFK_1 = value; } }
+       public int? EmailUserFK_2 { get { return _EmailUserFK_2; } set { _EmailUserFK_2 = value; } }
+       public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+       public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
     }
 }

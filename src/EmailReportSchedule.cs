@@ -341,6 +341,27 @@ namespace ErpWeb.Services.Models
                                                       + Utils.valNull(search) + CL.B(16597) +
                                                       id.ToString(CultureInfo.InvariantCulture);
         }
+        public bool? Active { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EmailReportFK { get { return _EmailReportFK; } set { _EmailReportFK = value; } }
+        public int? EmailReportScheduleReportsPaperFK { get; set; }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int? FrequencyPerDayFK { get { return _FrequencyPerDayFK; } set { _FrequencyPerDayFK = value; } }
+        public int? FrequencyPerHourFK { get { return _FrequencyPerHourFK; } set { _FrequencyPerHourFK = value; } }
+        public int? FrequencyPerMinuteFK { get { return _FrequencyPerMinuteFK; } set { _FrequencyPerMinuteFK = value; } }
+        public int? FrequencyPerMonthFK { get { return _FrequencyPerMonthFK; } set { _FrequencyPerMonthFK = value; } }
+        public int? FrequencyPerWeekFK { get { return _FrequencyPerWeekFK; } set { _FrequencyPerWeekFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsSuspended { get { return _IsSuspended; } set { _IsSuspended = value; } }
+        public bool IsTesting { get { return _IsTesting; } set { _IsTesting = value; } }
+        public bool OnlyOnceAtStartDate { get { return _OnlyOnceAtStartDate; } set { _OnlyOnceAtStartDate = value; } }
+        public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public string TestEmails { get { return _TestEmails; } set { _TestEmails = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class EmailReportSchedule_Search

@@ -244,5 +244,9 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 
+		public int? CorporateFK { get; set; }
+		public bool IsOpened { get; set; }
+		public DateTime? SendDate { get; set; }
+		public string ToEmail { get; set; }
 	}
 }

@@ -217,6 +217,11 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
+		public string ExpName { get; set; }
+		public string FileContent { get; set; }
+		public string FileName { get; set; }
+		public int Std_Id { get; set; }
+		public string Std_SqlText { get; set; }
 	}
 
 	/// <summary>
@@ -425,6 +430,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		{
 			return "EXEC " + SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		public static string SysDataSP { get; set; }
 	}
 
 	/// <summary>
@@ -454,6 +460,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 				(EmailSentAttachmentTypeName_1 == null ? "" : @", @EmailSentAttachmentTypeName\[1\]=" + Utils.valNull(EmailSentAttachmentTypeName_1)) +
 				(!IsRequired_1.HasValue ? "" : @", @IsRequired\[1\]=" + Utils.valNull(IsRequired_1.ToString(),true));
 		}
+		public string SysDataSP { get; set; }
 	}
 }
 #pragma warning restore 1591

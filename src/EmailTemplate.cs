@@ -149,6 +149,26 @@ namespace ErpWeb.Services.Models {
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public string Body { get { return _Body; } set { _Body = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public string EmailBcc { get { return _EmailBcc; } set { _EmailBcc = value; } }
+        public string EmailCc { get { return _EmailCc; } set { _EmailCc = value; } }
+        public int? EmailFolderFK { get { return _EmailFolderFK; } set { _EmailFolderFK = value; } }
+        public string EmailFrom { get { return _EmailFrom; } set { _EmailFrom = value; } }
+        public string EmailID { get { return _EmailID; } set { _EmailID = value; } }
+        public string EmailTo { get { return _EmailTo; } set { _EmailTo = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsPlaintext { get { return _IsPlaintext; } set { _IsPlaintext = value; } }
+        public string Name { get; set; }
+        public int NoncorporateFK { get { return _NoncorporateFK; } set { _NoncorporateFK = value; } }
+        public string Subject { get { return _Subject; } set { _Subject = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public string TemplateName { get { return _TemplateName; } set { _TemplateName = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }
 namespace ErpWeb.Services.Models {

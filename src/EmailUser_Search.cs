@@ -49,5 +49,9 @@ namespace ErpWeb.Services.Models
 ;
         }
         #endregion
+       public string EmailAddress_1 { get { return _EmailAddress_1; } set { _EmailAddress_1 = value; } }
+       public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+       public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+       public string UserRole_1 { get { return _UserRole_1; } set { _UserRole_1 = value; } }
     }
 }

@@ -226,6 +226,20 @@ namespace ErpWeb.Services.Models
 		}
 
 		#endregion
+		public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+		public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+		public DateTime EmergencyDate { get { return _emergencyDate; } set { _emergencyDate = value; } }
+		public int EmergencyLocation { get { return _emergencyLocation; } set { _emergencyLocation = value; } }
+		public int EntryID { get { return _entryID; } set { _entryID = value; } }
+		public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
+		public int NonCorporateFK { get { return _nonCorporateFK; } set { _nonCorporateFK = value; } }
+		public DateTime? PoliceReportDate { get { return _policeReportDate; } set { _policeReportDate = value; } }
+		public int ReportedBy { get { return _reportedBy; } set { _reportedBy = value; } }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get { return _sysRef; } set { _sysRef = value; } }
+		public long SysRowVersion { get { return _sysRowVersion; } set { _sysRowVersion = value; } }
+		public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
 	}
 	#endregion
 

@@ -850,5 +850,14 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+        public string Address { get; set; }
+        public DateTime? DOB { get; set; }
+        public string EmailAddress { get; set; }
+        public string MobileNo { get; set; }
+        public int? NonCorporateFK { get; set; }
+        public string SMSPhoneNumber { get; set; }
+        public static string SysDataSP { get; set; }
+        public int? TitleID_FK { get; set; }
+        public string UserName { get; set; }
     }
 }

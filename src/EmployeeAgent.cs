@@ -124,5 +124,18 @@ namespace ErpWeb.Services.Models
 		}
 		#endregion Methods
 
+		public int AgentFK { get; set; }
+		public int AgentID { get; set; }
+		public int CompanyID { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EmployeeFK { get; set; }
+		public int EntryID { get; set; }
+		public string FullName { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}//class
 }//namespace

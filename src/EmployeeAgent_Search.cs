@@ -37,5 +37,11 @@ namespace ErpWeb.Services.Models
         }//method
         #endregion Methods
 
+        public int? AgentFK_1 { get; set; }
+        public int? AgentFK_2 { get; set; }
+        public int? EmployeeFK_1 { get; set; }
+        public int? EmployeeFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }//class
 }//namespace

@@ -58,6 +58,16 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @SearchString = '" + Utils.valNull(search) + "', @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @SearchString = '" + Utils.valNull(search) + "', @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @SearchString = '" + Utils.valNull(search) + "', @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public string EmployeeAttachmentTypeName { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 
@@ -75,5 +85,10 @@ namespace ErpWeb.Services.Models
 			+ (!IsRequired_1.HasValue ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true))
 			;
 		}
+        public string EmployeeAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string SysDataSP { get; set; }
 	}//Search
 }

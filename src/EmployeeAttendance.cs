@@ -222,5 +222,18 @@ namespace ErpWeb.Services.Models
         }
         private AddressLocation __AddressLocationAddressLocationFK;
         #endregion
+        public int? AddressLocationFK { get; set; }
+        public int? AttendanceTypeFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EmployeeFK { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime? StartDate { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

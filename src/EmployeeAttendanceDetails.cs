@@ -145,5 +145,17 @@ namespace ErpWeb.Services.Models
                 ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        public int AttendedPersonFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime Date { get; set; }
+        public int EmployeeAttendanceFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

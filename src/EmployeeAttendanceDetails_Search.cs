@@ -21,5 +21,12 @@ namespace ErpWeb.Services.Models
                 (AttendedPersonFK_2 != null ? (", @AttendedPersonFK_2=" + Utils.valNull(AttendedPersonFK_2.ToString())) : "") +
                 (Notes_1 != null ? (", @Notes_1=" + Utils.valNull(Notes_1, false)) : "");
         }
+        public int? AttendedPersonFK_1 { get; set; }
+        public int? AttendedPersonFK_2 { get; set; }
+        public int? EmployeeAttendanceFK_1 { get; set; }
+        public int? EmployeeAttendanceFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string Notes_1 { get; set; }
     }
 }

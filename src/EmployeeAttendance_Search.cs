@@ -27,5 +27,17 @@ namespace ErpWeb.Services.Models
                 (AddressLocationFK_1 != null ? (", @AddressLocationFK_1=" + Utils.valNull(AddressLocationFK_1.ToString())) : "") +
                 (AddressLocationFK_2 != null ? (", @AddressLocationFK_2=" + Utils.valNull(AddressLocationFK_2.ToString())) : "");
         }
+        public int? AddressLocationFK_1 { get; set; }
+        public int? AddressLocationFK_2 { get; set; }
+        public int? AttendanceTypeFK_1 { get; set; }
+        public int? AttendanceTypeFK_2 { get; set; }
+        public int? EmployeeFK_1 { get; set; }
+        public int? EmployeeFK_2 { get; set; }
+        public System.DateTime? EndDate_1 { get; set; }
+        public System.DateTime? EndDate_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public System.DateTime? StartDate_1 { get; set; }
+        public System.DateTime? StartDate_2 { get; set; }
     }
 }

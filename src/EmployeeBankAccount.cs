@@ -145,6 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = ''" + Utils.valNull(search) + "'',@CurrentRowID = 2" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public static string SysDataSP { get; set; }
     }
     #endregion
 }

@@ -74,6 +74,9 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectLast', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
         public static string RowPrevious(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectPrevious', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
         public static string RowNext(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectNext', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
+        public DateTime? DateUploaded { get; set; }
+        public string Description { get; set; }
+        public static string SysDataSP { get; set; }
     }
     public partial class EmployeeCv_Search
     {
@@ -97,5 +100,12 @@ namespace ErpWeb.Services.Models
                 + (!CvDate_2.HasValue ? "" : $"'{ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CvDate_2))}")
                 + "";
         }
+        public DateTime? CvDate_1 { get; set; }
+        public DateTime? CvDate_2 { get; set; }
+        public int? EmployeeFK_1 { get; set; }
+        public int? EmployeeFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string SysDataSP { get; set; }
     }
 }

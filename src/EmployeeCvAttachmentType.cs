@@ -138,6 +138,16 @@ public static string RowNext (int id, string search="") {
 
 		#endregion Main Queries: -------------------
 
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public string EmployeeCvAttachmentTypeName { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public static string SysDataSP { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	} //end of root class
 
 }

@@ -21,6 +21,11 @@ namespace ErpWeb.Services.Models
 
             return _filterStr;
         }
+        public string EmployeeCvAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string SysDataSP { get; set; }
     }
 
 

@@ -110,6 +110,12 @@ namespace ErpWeb.Services.Models
 			}
 			#endif
 		#endregion
+		public int Iid { get; set; }
+		public bool IsPopup { get; set; }
+		public string MailerBaseUrl { get; set; }
+		public string RequestUrl { get; set; }
+		public string TestAppReplAt { get; set; }
+		public string TestAppUrl { get; set; }
 	}
 	public partial class EmployeeEquipment_Search
 	{

@@ -217,5 +217,11 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+        public int? EmployeeFK_1 { get { return _EmployeeFK_1; } set { _EmployeeFK_1 = value; } }
+        public int? EmployeeFK_2 { get { return _EmployeeFK_2; } set { _EmployeeFK_2 = value; } }
+        public int? EmployeeGroupFK_1 { get { return _EmployeeGroupFK_1; } set { _EmployeeGroupFK_1 = value; } }
+        public int? EmployeeGroupFK_2 { get { return _EmployeeGroupFK_2; } set { _EmployeeGroupFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
     }
 }

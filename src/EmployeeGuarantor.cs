@@ -160,6 +160,19 @@ public static string RowNext (int id, string search="") {
 
 		#endregion Main Queries: -------------------
 
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EmployeeFK { get; set; }
+		public int EntryID { get; set; }
+		public int Guarantor { get; set; }
+		public bool IsDeleted { get; set; }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int? VerifiedBy { get; set; }
+		public DateTime? VerifiedOn { get; set; }
 	} //end of root class
 
 }

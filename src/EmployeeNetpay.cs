@@ -157,6 +157,32 @@ namespace ErpWeb.Services.Models
             return await Task.Run(() => new ErpDB().EmployeeNetpays_X("EXEC [dbo].[getWsSynenexUploadPmtSchIn_1245040] " + ErpWeb.Services.MyCode.Utils.valNull(Utils.GetSessionValue(Sessions.UserEntryID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(sqlFilter)));
         }
         #endregion
+        public decimal Amount { get; set; }
+        public int? ArrearsPayRollProcessFK { get; set; }
+        public int? ClientLocationFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public System.DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public System.DateTime? EmailSent { get; set; }
+        public int EmployeeFK { get; set; }
+        public int EntryID { get; set; }
+        public int GrossPay { get; set; }
+        public bool IsArrears { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? JobFK { get; set; }
+        public int? MainDeploymentFK { get; set; }
+        public string Notes { get; set; }
+        public int? PayGradeFK { get; set; }
+        public int? PayPackageTemplateFK { get; set; }
+        public System.DateTime? PayProcessingDate { get; set; }
+        public int PayRollProcessFK { get; set; }
+        public string PaySlipUrl { get; set; }
+        public int? PayeeBankAccountFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public System.DateTime? UpdatedOn { get; set; }
+        public string VatCode { get; set; }
     }
     #endregion
     // ORM of EmployeeNetpay 

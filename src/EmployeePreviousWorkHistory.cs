@@ -107,5 +107,24 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC" + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",[" + MyCode.Utils.valNull(search) + "]," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        public int Company { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateReferenceReceived { get; set; }
+        public DateTime? DateReferenceRequested { get; set; }
+        public int EmployeeFK { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsEmployerReferenceAttached { get; set; }
+        public string PositionAtLeaving { get; set; }
+        public DateTime StartDate { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? VerifiedBy { get; set; }
+        public DateTime? VerifiedOn { get; set; }
     }
 }

@@ -102,6 +102,21 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         { return "EXEC " + SysDataSP + " 'EmployeePreviousWorkHistoryAttachment' , @pUserFK = "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionFK = "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pNextEquivalentTo = " + id.ToString(CultureInfo.InvariantCulture.NumberFormat) + ""; }
         #endregion
+        public int? AttachmentType { get { return _AttachmentType; } set { _AttachmentType = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EmployeePreviousWorkHistoryFK { get { return _EmployeePreviousWorkHistoryFK; } set { _EmployeePreviousWorkHistoryFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int? FileSize { get { return _FileSize; } set { _FileSize = value; } }
+        public string Filename { get { return _Filename; } set { _Filename = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string MimeType { get { return _MimeType; } set { _MimeType = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     #region Filtering 

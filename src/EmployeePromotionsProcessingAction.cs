@@ -304,6 +304,23 @@ namespace ErpWeb.Services.Models
                         "@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion Column Properties
+        public int ActionBy { get; set; }
+        public string ActionRequired { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int DurationUnit { get; set; }
+        public int EntryID { get; set; }
+        public int ExpectedDuration { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public int? ParentFK { get; set; }
+        public int ProcessingActionFK { get; set; }
+        public string SortOrder { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public string AllowedActionsFKName { get; set; }
     }
 
 

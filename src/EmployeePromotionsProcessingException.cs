@@ -108,6 +108,20 @@ namespace ErpWeb.Services.Models
                               " @search='" + Utils.valNull(search) + "', @next=" + id.ToString(CultureInfo.InvariantCulture);
         }
                             
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime DateRaised { get; set; }
+        public DateTime? DateResolved { get; set; }
+        public int? EmployeePromotionsFK { get; set; }
+        public int EntryID { get; set; }
+        public string ExceptionNotes { get; set; }
+        public int ExceptionTypeFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string ResolutionNotes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class EmployeePromotionsProcessingException_Search

@@ -210,5 +210,19 @@ namespace ErpWeb.Services.Models
     #endregion // Rest API Methods
 
     #endregion // Methods
+    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    public int EmployeeQueriedFK { get { return _EmployeeQueriedFK; } set { _EmployeeQueriedFK = value; } }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    public int QueriedByFK { get { return _QueriedByFK; } set { _QueriedByFK = value; } }
+    public DateTime QueriedOn { get { return _QueriedOn; } set { _QueriedOn = value; } }
+    public string QueryNotes { get { return _QueryNotes; } set { _QueryNotes = value; } }
+    public string QueySubject { get { return _QueySubject; } set { _QueySubject = value; } }
+    public static string SysDataSP { get; set; }
+    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
   }
 }

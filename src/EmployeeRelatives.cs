@@ -215,5 +215,19 @@ namespace ErpWeb.Services.Models
     #endregion // Rest API Methods
 
     #endregion // Methods
+    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    public int EmployeeFK { get { return _EmployeeFK; } set { _EmployeeFK = value; } }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    public bool IsDependentRelative { get { return _IsDependentRelative; } set { _IsDependentRelative = value; } }
+    public bool IsNextOfKin { get { return _IsNextOfKin; } set { _IsNextOfKin = value; } }
+    public int NoncorporateFK { get { return _NoncorporateFK; } set { _NoncorporateFK = value; } }
+    public int RelationTypeFK { get { return _RelationTypeFK; } set { _RelationTypeFK = value; } }
+    public static string SysDataSP { get; set; }
+    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
   }
 }

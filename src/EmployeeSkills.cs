@@ -163,6 +163,16 @@ namespace ErpWeb.Services.Models
 		{
 			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",NEXT," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EmployeeFK { get { return _EmployeeFK; } set { _EmployeeFK = value; } }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public int SkillsFK { get { return _SkillsFK; } set { _SkillsFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 
@@ -193,5 +203,11 @@ namespace ErpWeb.Services.Models
 						(SkillsFK_1   == null ? "" : ",SkillsFK = "   + Utils.valNull(SkillsFK_1.ToString(), true)) +
 						(SkillsFK_2   == null ? "" : ","            + Utils.valNull(SkillsFK_2.ToString(), true));
 		}
+		public int? EmployeeFK_1 { get { return _EmployeeFK_1; } set { _EmployeeFK_1 = value; } }
+		public int? EmployeeFK_2 { get { return _EmployeeFK_2; } set { _EmployeeFK_2 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public int? SkillsFK_1 { get { return _SkillsFK_1; } set { _SkillsFK_1 = value; } }
+		public int? SkillsFK_2 { get { return _SkillsFK_2; } set { _SkillsFK_2 = value; } }
 	}
 }

@@ -245,5 +245,22 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateResumed { get; set; }
+        public DateTime? DateSuspended { get; set; }
+        public int EmployeeFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public decimal? PayBalancePercent { get; set; }
+        public decimal? PayDeductionPercent { get; set; }
+        public int? PayItemFK { get; set; }
+        public int? SuspensionTypeFK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -228,5 +228,20 @@ namespace ErpWeb.Services.Models
                 "@Id=" + id.ToString((System.Globalization.CultureInfo.InvariantCulture));
         }
         #endregion
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int EmployeeFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int TaxAuthorityFK { get; set; }
+        public string TaxID { get; set; }
+        public int? TaxTypeFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -146,6 +146,7 @@ namespace ErpWeb.Services.Models
 
 		#endregion SelectSQLs
 
+        public static string SysDataSP { get; set; }
     }
 
 	public partial class EmployeeTerminated_Search

@@ -199,6 +199,13 @@ public class EmployeeTerminatedProcessing
         return $"{( "EXEC " + SysDataSP + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID,"") + ", @search='" + Utils.valNull( search?.Replace( "'", "''" ) ) + "', @next=" + id.ToString( CultureInfo.InvariantCulture ) )}";
     }
 
+	public int? CompletedByPersonFK { get; set; }
+	public DateTime? DateProcessingCompleted { get; set; }
+	public DateTime? EmailDate { get; set; }
+	public int EmployeeFK { get; set; }
+	public string EntryReference { get; set; }
+	public int? ProcessingTypeFK { get; set; }
+	public DateTime? TerminationDate { get; set; }
 }
 
 }

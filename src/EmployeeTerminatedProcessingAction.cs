@@ -285,6 +285,8 @@ public class EmployeeTerminatedProcessingAction
 			", " + id.ToString(CultureInfo.InvariantCulture) + "";
 	}
 
+    public string PostSaveProcessingActionDescription { get; set; }
+    public string PostSaveProcessingActionNotes { get; set; }
 } // END ROW
 
 } // END NAMESPACE

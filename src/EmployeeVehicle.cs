@@ -139,5 +139,6 @@ namespace ErpWeb.Services.Models
 
 		#endregion SelectSQLs
 
+        public static string SysDataSP { get; set; }
     }
 }

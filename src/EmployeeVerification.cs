@@ -147,6 +147,14 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        public int? AddressesFK { get; set; }
+        public int EmployeeVerificationID { get; set; }
+        public string Narration { get; set; }
+        public int? PriorityFK { get; set; }
+        public int? RecepientFK { get; set; }
+        public int? RecepientRecepientFK { get; set; }
+        public DateTime RequestDate { get; set; }
+        public int? VerificationFK { get; set; }
     }
 
     public partial class EmployeeVerification_Search

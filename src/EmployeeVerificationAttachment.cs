@@ -233,6 +233,11 @@ namespace ErpWeb.Services.Models
         public string SysRef { get { return _SysRef ; } set { _SysRef = value;  } } // SysRef (SysRef: a documentation feature for table rows, used in special circumstances)
         #endif
 
+        public DateTime CreatedWhen { get; set; }
+        public DateTime DateDue { get; set; }
+        public int EmployeeVerificationAttachmentID { get; set; }
+        public bool Inactive { get; set; }
+        public string Narration { get; set; }
     } // End of class EmployeeVerificationAttachment
 
     //Search Class for :EmployeeVerificationAttachment

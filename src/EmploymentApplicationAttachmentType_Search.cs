@@ -24,6 +24,10 @@ namespace ErpWeb.Services.Models
                          (EmploymentApplicationAttachmentTypeName_1 != null ? " AND i.EmploymentApplicationAttachmentTypeName LIKE " + Utils.valNull( EmploymentApplicationAttachmentTypeName_1, false) : "") +
                          (IsRequired_1.HasValue ? " AND i.IsRequired >= " + Utils.valNull(IsRequired_1.ToString(), true) : "") ;
                     }
+            public string EmploymentApplicationAttachmentTypeName_1 { get; set; }
+            public int? EntryID_1 { get; set; }
+            public int? EntryID_2 { get; set; }
+            public bool? IsRequired_1 { get; set; }
         }
 
 }

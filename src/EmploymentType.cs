@@ -134,6 +134,14 @@ namespace ErpWeb.Services.Models
             + "  @XNextid=" + id.ToString(CultureInfo.InvariantCulture);
         #endregion
 
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public string EmploymentTypeName { get { return _EmploymentTypeName; } set { _EmploymentTypeName = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class EmploymentType_Search
@@ -161,5 +169,8 @@ namespace ErpWeb.Services.Models
                                                     + (!EntryID_2.HasValue ? "" : " ,@XEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                                                     + (EmploymentTypeName_1 == null ? "" : " ,@XEmploymentTypeName_1=" + Utils.valNull(EmploymentTypeName_1))
                                                     + "";
+        public string EmploymentTypeName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
 }

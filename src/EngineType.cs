@@ -152,5 +152,6 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		#endregion
+        public string EngineName { get; set; }
 	}
 }

@@ -330,5 +330,9 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+        public DateTime? EnumerationDate { get; set; }
+        public string NoncorporateCustomerName { get; set; }
+        public int? OrganizationFK { get; set; }
+        public DateTime? ReportedFraudulentActivityDate { get; set; }
 	}
 }

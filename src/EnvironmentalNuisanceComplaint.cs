@@ -157,5 +157,33 @@ namespace ErpWeb.Services.Models
 		{
 			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @pSearch=" + Utils.valNull(search) + ", @pNextRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		public bool AEC { get; set; }
+		public decimal? AmountDue { get { return _AmountDue; } set { _AmountDue = value; } }
+		public DateTime? AuditDate { get; set; }
+		public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+		public int? BookedBy { get { return _BookedBy; } set { _BookedBy = value; } }
+		public bool COApproved { get; set; }
+		public bool CompTrackingRep { get; set; }
+		public string ComplainantContactName { get; set; }
+		public string ComplainantEmailAddress { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public DateTime? DueDate { get { return _DueDate; } set { _DueDate = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public int EnvironmentalNuisanceComplaintID { get; set; }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string Location { get; set; }
+		public DateTime? MeetingDate { get; set; }
+		public bool NRCommunication { get; set; }
+		public int NuisanceBy { get { return _NuisanceBy; } set { _NuisanceBy = value; } }
+		public int NuisanceTypeFK { get { return _NuisanceTypeFK; } set { _NuisanceTypeFK = value; } }
+		public int? ReportedBy { get { return _ReportedBy; } set { _ReportedBy = value; } }
+		public DateTime? ResponseDate { get; set; }
+		public static string SysDataSP { get; set; }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public DateTime ViolationDate { get { return _ViolationDate; } set { _ViolationDate = value; } }
 	}
 }

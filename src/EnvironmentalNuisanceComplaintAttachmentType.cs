@@ -217,5 +217,9 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public static string ColumnTypeName { get; set; }
+        public static string SetTypeName { get; set; }
+        public static string TableName { get; set; }
+        public static string WhereTypeName { get; set; }
     }
 }

@@ -236,6 +236,23 @@ namespace ErpWeb.Services.Models
                     + " = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND pkSessionID"
                     + " = '" + Utils.GetSessionValue(Sessions.SessionID) + "' AND pkSearchString = " + Utils.valNull(search) + " AND pkFindNextRowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? AttachmentType { get { return _attachmentType; } set { _attachmentType = value; } }
+        public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+        public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+        public int EntryID { get { return _entryID; } set { _entryID = value; } }
+        public int EnvironmentalNuisanceComplaintFK { get { return _environmentalNuisanceComplaintFK; } set { _environmentalNuisanceComplaintFK = value; } }
+        public int? FileSize { get { return _fileSize; } set { _fileSize = value; } }
+        public string Filename { get { return _filename; } set { _filename = value; } }
+        public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
+        public string MimeType { get { return _mimeType; } set { _mimeType = value; } }
+        public string Notes { get { return _notes; } set { _notes = value; } }
+        public static int SelectByEntryID { get; set; }
+        public static string SelectByNumber { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _sysRef; } set { _sysRef = value; } }
+        public long SysRowVersion { get { return _sysRowVersion; } set { _sysRowVersion = value; } }
+        public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
     }
 
     /// <summary>

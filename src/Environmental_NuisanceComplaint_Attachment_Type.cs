@@ -230,5 +230,10 @@ namespace ErpWeb.Services.Models
 
             ;
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string EnvironmentalNuisanceComplaintAttachmentTypeName_1 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string SysDataSP { get; set; }
     }
 }

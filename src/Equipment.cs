@@ -131,6 +131,17 @@ namespace ErpWeb.Services.Models
 
 		}
 
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public string EquipmentName { get; set; }
+		public int? GoodsReceivedNotesFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public string SerialNumber { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 

@@ -108,5 +108,16 @@ namespace ErpWeb.Services.Models
       return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@First=null,@Last=null,@Previous=null,@Next=" + id.ToString(CultureInfo.InvariantCulture);
     }
 
+    public string Code { get; set; }
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public string Description { get; set; }
+    public int EntryID { get; set; }
+    public string EquipmentAttachmentTypeName { get; set; }
+    public bool IsDeleted { get; set; }
+    public bool IsRequired { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
 }
   }

@@ -129,10 +129,12 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", ",").Replace("=", ":");
         }
 
+        #if REPEAT // built in WebServiceLogging.cs
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ",").Replace("'", @"\'").Replace("(", "{").Replace(")", "}");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {

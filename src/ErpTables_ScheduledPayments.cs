@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", '"+ Utils.valNull(search) +"', @id=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
+		public static string SysDataSP { get; set; }
 	}
 
 	public partial class ScheduledPayments_Search

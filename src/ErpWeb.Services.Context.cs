@@ -181,6 +181,15 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " + SysDataSP + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Action = '0', @Search = " + Utils.valNull(search) + ", @NextFromEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public bool? ClaimDate { get; set; }
+        public decimal? ContractAmount { get; set; }
+        public int? ContractorFK { get; set; }
+        public decimal GrossAmount { get; set; }
+        public decimal NetAmount { get; set; }
+        public string Notes { get; set; }
+        public decimal? VatAmount { get; set; }
+        public decimal? VatIncluded { get; set; }
+        public decimal? WhtAmount { get; set; }
 	}
 #endregion
 	

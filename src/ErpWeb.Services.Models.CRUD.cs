@@ -130,21 +130,21 @@ namespace ErpWeb.Services.Models
             return DTO.SchoolAccreditation(r);
         }
 
-        public static async Task<List<SchoolAccreditation>> All()
+        public static async Task<List<SchoolAccreditation>> SchoolAccreditation()
         {
             SqlDataReader r = await MyCode.Utils.V(Models.SchoolAccreditation.ALL("", 1, 25));
 
             return DTO.SchoolAccreditation(r);
         }
 
-        public static async Task<List<SchoolAccreditation>> All(string SortOrder, int PageNo, int PageSize)
+        public static async Task<List<SchoolAccreditation>> SchoolAccreditation(string SortOrder, int PageNo, int PageSize)
         {
             SqlDataReader r = await MyCode.Utils.V(Models.SchoolAccreditation.ALL(SortOrder, PageNo, PageSize));
 
             return DTO.SchoolAccreditation(r);
         }
 
-        public static async Task<List<SchoolAccreditation>> All(string SortOrder, int PageNo, int PageSize, string c)
+        public static async Task<List<SchoolAccreditation>> SchoolAccreditation(string SortOrder, int PageNo, int PageSize, string c)
         {
             SqlDataReader r;
 

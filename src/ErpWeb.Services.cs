@@ -12,21 +12,21 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async Task<List<EmployeePromotionsProcessingAction>> R()
+        public async Task<List<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingAction()
         {
-            var reader = await Utils.V(EmployeePromotionsProcessingAction.ALL("", 1, 25));
+            var reader = await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessingAction.ALL("", 1, 25));
             List<EmployeePromotionsProcessingAction> blog = DTO.EmployeePromotionsProcessingAction(reader);
 
             return blog;
         }
-        public async Task<List<EmployeePromotionsProcessingAction>> R(int PK)
+        public async Task<List<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingAction(int PK)
         {
             var reader = await Utils.V("select * from EmployeePromotionsProcessingAction where EntryID=" + PK.ToString());
             List<EmployeePromotionsProcessingAction> blog = DTO.EmployeePromotionsProcessingAction(reader);
 
             return blog;
         }
-        public async Task<List<EmployeePromotionsProcessingAction>> R(string PageSize, string PageNumber, string SortColumn)
+        public async Task<List<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingAction(string PageSize, string PageNumber, string SortColumn)
         {
             if (PageSize.ToLower() != "all" && !int.TryParse(PageSize, out _))
                  throw new Exception("PageSize value is invalid");
@@ -40,29 +40,29 @@ namespace ErpWeb.Services.Models
 
             return blog;
         }
-        public async Task<List<EmployeePromotionsProcessingAction>> R(string PageSize, int PageNumber, int SortColumn)
+        public async Task<List<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingAction(string PageSize, int PageNumber, int SortColumn)
         {
-            var reader = await Utils.V(EmployeePromotionsProcessingAction.ALL(PageSize, PageNumber, SortColumn));
+            var reader = await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessingAction.ALL(PageSize, PageNumber, SortColumn));
             List<EmployeePromotionsProcessingAction> blog = DTO.EmployeePromotionsProcessingAction(reader);
 
             return blog;
         }
-        public async Task<List<EmployeePromotionsProcessingAction>> R(string PageSize, string Filter, int FilterID, int PageNumber, int SortColumn)
+        public async Task<List<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingAction(string PageSize, string Filter, int FilterID, int PageNumber, int SortColumn)
         {
-            var reader = await Utils.V(EmployeePromotionsProcessingAction.ALL(PageSize, PageNumber, SortColumn) + " and LastName='" + (Filter ?? "").Replace("'", "''") + "'" + FilterID.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessingAction.ALL(PageSize, PageNumber, SortColumn) + " and LastName='" + (Filter ?? "").Replace("'", "''") + "'" + FilterID.ToString(CultureInfo.InvariantCulture));
             List<EmployeePromotionsProcessingAction> blog = DTO.EmployeePromotionsProcessingAction(reader);
 
             return blog;
         }
-        public async Task<List<EmployeePromotionsProcessingAction>> R(string PageSize, int PageNumber, int SortColumn, string Condition)
+        public async Task<List<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingAction(string PageSize, int PageNumber, int SortColumn, string Condition)
         {
-            var reader = await Utils.V(EmployeePromotionsProcessingAction.ALL(PageSize, PageNumber, SortColumn) + Condition);
+            var reader = await Utils.V(ErpWeb.Services.Models.EmployeePromotionsProcessingAction.ALL(PageSize, PageNumber, SortColumn) + Condition);
             List<EmployeePromotionsProcessingAction> blog = DTO.EmployeePromotionsProcessingAction(reader);
 
             return blog;
         }
 
-        public async Task<List<EmployeePromotionsProcessingException>> C(EmployeePromotionsProcessingException pa)
+        public async Task<List<EmployeePromotionsProcessingException>> EmployeePromotionsProcessingExceptionCreate(EmployeePromotionsProcessingException pa)
         {
             await BusinessLogic.ValidateBeforePost(pa, MyCode.Utils.CrudAction.Create);
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             return blog;
         }
 
-        public async Task<List<EmployeePromotionsProcessingException>> U(EmployeePromotionsProcessingException pa)
+        public async Task<List<EmployeePromotionsProcessingException>> EmployeePromotionsProcessingExceptionUpdate(EmployeePromotionsProcessingException pa)
         {
             await BusinessLogic.ValidateBeforePost(pa, MyCode.Utils.CrudAction.Edit);
 

@@ -311,6 +311,21 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int? ApprovedBy { get { return _ApprovedBy; } set { _ApprovedBy = value; } }
+        public int BusinessRuleFK { get { return _BusinessRuleFK; } set { _BusinessRuleFK = value; } }
+        public string ClientName { get { return _ClientName; } set { _ClientName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public System.DateTime ExpiryDate { get { return _ExpiryDate; } set { _ExpiryDate = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string ReasonForOverride { get { return _ReasonForOverride; } set { _ReasonForOverride = value; } }
+        public int RequestedBy { get { return _RequestedBy; } set { _RequestedBy = value; } }
+        public int? ReviewedBy { get { return _ReviewedBy; } set { _ReviewedBy = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     /// <summary>
@@ -366,5 +381,11 @@ namespace ErpWeb.Services.Models
                 + (ACLRoleFK_1.HasValue ? ", @ACLRoleFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(ACLRoleFK_1.ToString(), true) : "")
                 + (ACLRoleFK_2.HasValue ? ", @ACLRoleFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(ACLRoleFK_2.ToString(), true) : "");
         }
+        public int? ACLRoleFK_1 { get { return _ACLRoleFK_1; } set { _ACLRoleFK_1 = value; } }
+        public int? ACLRoleFK_2 { get { return _ACLRoleFK_2; } set { _ACLRoleFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string Rulename_1 { get { return _Rulename_1; } set { _Rulename_1 = value; } }
+        public string WhyNeeded_1 { get { return _WhyNeeded_1; } set { _WhyNeeded_1 = value; } }
     }
 }

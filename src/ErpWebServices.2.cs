@@ -96,43 +96,55 @@ namespace  ErpWeb.Services.Models
 
         #region ToString and Url Parameters Methods
 
+        #if REPEAT // built in ServiceMenu.cs
         public  override string ToString()
         {
             return ToStringUrlParameters(false).Replace("&", "<br/>").Replace("?SmsLogID=", "  ").Replace("&", "");
         }
+        #endif
 
+        #if REPEAT // built in ServiceMenu.cs
         public  string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("&", "<br/>").Replace("?SmsLogID=", "  ").Replace("=", ": ").Replace("SmsLogID", "\"SmsLogID\"").Replace(", withParents: False", "");
         }
+        #endif
 
+        #if REPEAT // built in ServiceMenu.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?SmsLogID=" + (EntryID < 1 ? "null" : EntryID.ToString()) + "&ServiceMenuName=" + (string.IsNullOrEmpty(ServiceMenuName) ? "null" : ServiceMenuName) + "&CreatedBy=" + (CreatedBy == null ? "null" : CreatedBy.ToString()) + "&CreatedOn=" + (CreatedOn == null ? "null" : CreatedOn.ToString()) + "&UpdatedBy=" + (UpdatedBy == null ? "null" : UpdatedBy.ToString()) + "&UpdatedOn=" + (UpdatedOn == null ? "null" : UpdatedOn.ToString()) + "&IsDeleted=" + IsDeleted.ToString() + "&SysRowVersion=" + SysRowVersion.ToString() + "&withParents=False";
         }
+        #endif
 
+        #if REPEAT // built in ServiceMenu.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("?SmsLogID=", "").Replace("SmsLogID=", "").Replace("&", "");
         }
+        #endif
 
         #endregion
 
         #region Parent Objects.
 
+        #if REPEAT // built in ServiceMenu.cs
         public virtual async Task<ICollection<ClientServiceManager>> ClientServiceManagerServiceMenuFKs(string sqlFilter = "")
         {
             string sqlCommand = "";
 
             return await ClientServiceManager.LoadAsync(sqlCommand);
         }
+        #endif
 
+        #if REPEAT // built in ServiceMenu.cs
         public virtual async Task<ICollection<CustomerServiceFee>> CustomerServiceFeeServiceMenuFKs(string sqlFilter = "")
         {
             string sqlCommand = "";
 
             return await CustomerServiceFee.LoadAsync(sqlCommand);
         }
+        #endif
 
         #endregion
 
@@ -142,30 +154,40 @@ namespace  ErpWeb.Services.Models
             { private get { return _SysDataSP; } set { _SysDataSP = value; } }
             static string _SysDataSP = "[SP_settings]";
            
+      	   #if REPEAT // built in ServiceMenu.cs
       	   public static string ALL(string search="", int pageNo =1, int pageSize=25)
             {
                 return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search)+"', " + pageNo.ToString(CultureInfo.InvariantCulture)+", " + pageSize.ToString(CultureInfo.InvariantCulture);
             }
+      	   #endif
 
+            #if REPEAT // built in ServiceMenu.cs
             public static string RowFirst(int id, string search="")
             {
                 return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search) +"', 0, 0,"+ id.ToString(CultureInfo.InvariantCulture);
             }
+            #endif
 
+            #if REPEAT // built in ServiceMenu.cs
             public static string RowLast(int id, string search="")
             {
                 return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search) +"', 0, 0, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
+            #endif
 
+            #if REPEAT // built in ServiceMenu.cs
             public static string RowPrevious(int id, string search="")
             {
                 return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search) +"', 0, 0, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
+            #endif
 
+            #if REPEAT // built in ServiceMenu.cs
             public static string RowNext(int id, string search="")
             {
                 return "exec " + SysDataSP + "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search)+"', 0, 0, null, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
+            #endif
 
         #endregion
 	}
@@ -392,6 +414,7 @@ namespace  ErpWeb.Services.Models
             }
 
         #endregion
+		public string Message { get; set; }
 	}
 	
 	public partial class SmsLog_Search

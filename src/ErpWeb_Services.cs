@@ -211,6 +211,16 @@ namespace ErpWeb.Services.Models {
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public string ShipmentAttachmentTypeName { get; set; }
+		public static string SysDataSP { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	
 	
@@ -254,6 +264,11 @@ namespace ErpWeb.Services.Models {
 		    (this.IsRequired_1 == null ? "" : (" and tb.[IsRequired]=" + ErpWeb.Services.MyCode.Utils.valNull(this.IsRequired_1.ToString(), true)));
 		}
 		
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
+		public string ShipmentAttachmentTypeName_1 { get; set; }
+		public string SysDataSP { get; set; }
 	}
 	
 	#endregion

@@ -89,6 +89,20 @@ namespace ErpWeb.Services.Models
         {
             return "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'next', " + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime? DateResolved { get { return _DateResolved; } set { _DateResolved = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string ErrorMessage { get { return _ErrorMessage; } set { _ErrorMessage = value; } }
+        public DateTime Errordate { get { return _Errordate; } set { _Errordate = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string MenuName { get { return _MenuName; } set { _MenuName = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int UserDataFK { get { return _UserDataFK; } set { _UserDataFK = value; } }
     }
 
     public partial class ErrorLogging_Search

@@ -188,5 +188,21 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion Calling Stored Procedures
+        public string ClientName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DatePrinted { get; set; }
+        public int EntryID { get; set; }
+        public string FileUrlBack { get; set; }
+        public string FileUrlFront { get; set; }
+        public string ImageFileLocation { get; set; }
+        public bool IsDeleted { get; set; }
+        public int NoncorporateFK { get; set; }
+        public string PrintBatch { get; set; }
+        public string SignatureFileLocation { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

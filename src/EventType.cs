@@ -142,6 +142,14 @@ namespace ErpWeb.Services.Models
 					",&Search=" + Utils.valNull(search) +
 					",&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public string EventTypeName { get; set; }
+		public bool IsDeleted { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class EventType_Search
@@ -171,5 +179,8 @@ namespace ErpWeb.Services.Models
 					(EventTypeName_1 != null ?
 						",&EventTypeName_1=" + Utils.valNull(EventTypeName_1, false) : "");
 		}
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string EventTypeName_1 { get; set; }
 	}
 }

@@ -173,5 +173,24 @@ namespace ErpWeb.Services.Models
                 + ",@Search=" + Utils.valNull(search)
                 + ",@Id2=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EntryID { get; set; }
+        public string EventFareCode { get; set; }
+        public string EventFareName { get; set; }
+        public int? EventID_FK { get; set; }
+        public int EventsFK { get; set; }
+        public int EventsLocation { get; set; }
+        public int FareAmount { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? SeatTypeID_FK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? TicketTypeFK { get; set; }
+        public int? TicketTypeID_FK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

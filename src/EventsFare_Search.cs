@@ -66,5 +66,16 @@ namespace ErpWeb.Services.Models
                 !this.CurrencyFK_2.HasValue ? "" : OTWB.B(190556) + Utils.valNull(this.CurrencyFK_2.ToString(), true);
             return string.Concat(value);
         }
+        public int? CurrencyFK_1 { get; set; }
+        public int? CurrencyFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? EventsFK_1 { get; set; }
+        public int? EventsFK_2 { get; set; }
+        public decimal? FareAmount_1 { get; set; }
+        public decimal? FareAmount_2 { get; set; }
+        public string SysDataSP { get; set; }
+        public int? TicketTypeFK_1 { get; set; }
+        public int? TicketTypeFK_2 { get; set; }
     }
 }

@@ -188,5 +188,26 @@ namespace ErpWeb.Services.Models
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        public decimal? AmountPaid { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DeviceID { get; set; }
+        public int EntryID { get; set; }
+        public int? EventID_FK { get; set; }
+        public int EventsActivityFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? SeatID_FK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string TagId { get; set; }
+        public string TicketID { get; set; }
+        public int? TicketTypeFK { get; set; }
+        public int? TicketTypeID_FK { get; set; }
+        public decimal? TransactionFee { get; set; }
+        public int? TripID_FK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? UserID_FK { get; set; }
     }
 }

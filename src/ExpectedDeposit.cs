@@ -267,5 +267,36 @@ namespace ErpWeb.Services.Models
         private WsNqrRequest _WsNqrRequestWsNqrRequestFK;
 
         #endregion
+        public decimal? ActualAmount { get { return _ActualAmount; } set { _ActualAmount = value; } }
+        public DateTime? ActualDate { get { return _ActualDate; } set { _ActualDate = value; } }
+        public string BankNarration { get { return _BankNarration; } set { _BankNarration = value; } }
+        public string BankUniqueReference { get { return _BankUniqueReference; } set { _BankUniqueReference = value; } }
+        public int? BillItemFK { get { return _BillItemFK; } set { _BillItemFK = value; } }
+        public string BillRef { get { return _BillRef; } set { _BillRef = value; } }
+        public int? BillingServiceFK { get { return _BillingServiceFK; } set { _BillingServiceFK = value; } }
+        public string ClientName { get { return _ClientName; } set { _ClientName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CreditBankAccountFK { get { return _CreditBankAccountFK; } set { _CreditBankAccountFK = value; } }
+        public string CustomerData { get { return _CustomerData; } set { _CustomerData = value; } }
+        public string CustomerNarration { get { return _CustomerNarration; } set { _CustomerNarration = value; } }
+        public int DebitBankAccountFK { get { return _DebitBankAccountFK; } set { _DebitBankAccountFK = value; } }
+        public int? Eid { get { return _Eid; } set { _Eid = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public decimal ExpectedAmount { get { return _ExpectedAmount; } set { _ExpectedAmount = value; } }
+        public DateTime ExpectedDate { get { return _ExpectedDate; } set { _ExpectedDate = value; } }
+        public int? IceCheckFK { get { return _IceCheckFK; } set { _IceCheckFK = value; } }
+        public int? InvoiceFK { get { return _InvoiceFK; } set { _InvoiceFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int? ObjectsFK { get { return _ObjectsFK; } set { _ObjectsFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public string UniqueDepositReference { get { return _UniqueDepositReference; } set { _UniqueDepositReference = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public DateTime ValueDate { get { return _ValueDate; } set { _ValueDate = value; } }
+        public int? WsNqrRequestFK { get { return _WsNqrRequestFK; } set { _WsNqrRequestFK = value; } }
+        public string ipAddress { get { return _ipAddress; } set { _ipAddress = value; } }
     }
 }

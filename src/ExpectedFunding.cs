@@ -200,5 +200,23 @@ namespace ErpWeb.Services.Models
 					+ ",'" + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
 					+ "',Next," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+        public int BankFK { get; set; }
+        public int? BankTransactionFK { get; set; }
+        public int? BankTransactionObjectFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CustomerBankAccountFK { get; set; }
+        public string CustomerRef { get; set; }
+        public DateTime? DateReceived { get; set; }
+        public int EntryID { get; set; }
+        public int ExpectedAmount { get; set; }
+        public DateTime? ExpectedDate { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Message { get; set; }
+        public int? NfcCardFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
 	}
 }

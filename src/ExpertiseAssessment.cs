@@ -143,5 +143,25 @@ namespace ErpWeb.Services.Models
                    "@RecordFilter=" + Utils.valNull(search) + "," +
                    "@CurrentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int AssessedBy { get { return _AssessedBy; } set { _AssessedBy = value; } }
+        public int AssessmentBasisFK { get { return _AssessmentBasisFK; } set { _AssessmentBasisFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int ExpertAssessmentId { get; set; }
+        public string ExpertName { get; set; }
+        public int ExpertiseFK { get { return _ExpertiseFK; } set { _ExpertiseFK = value; } }
+        public int ExpertiseLevelFK { get { return _ExpertiseLevelFK; } set { _ExpertiseLevelFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int NumberOfFloors { get; set; }
+        public int OccupancyCategoryId { get; set; }
+        public int ParkingSpaces { get; set; }
+        public int RateId { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public string TableName { get; set; }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

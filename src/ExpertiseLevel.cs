@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
             return items;
         }
         #endregion
+        public string SysRef { get; set; }
     }
 
     [Bind(Exclude = "SysDataSP")]

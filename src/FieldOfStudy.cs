@@ -174,6 +174,14 @@ namespace ErpWeb.Services.Models
         { 
 			return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture); 
 		} 
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public string FieldOfStudyName { get { return _FieldOfStudyName; } set { _FieldOfStudyName = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	} 
 	 
 	public partial class FieldOfStudy_Search  
@@ -193,6 +201,9 @@ namespace ErpWeb.Services.Models
 				(!EntryID_2.HasValue ? "" : OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +  
 				(FieldOfStudyName_1 == null ? "" : OTWB.B(417252) + ErpWeb.Services.MyCode.Utils.valNull(FieldOfStudyName_1, false)); 
 		} 
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public string FieldOfStudyName_1 { get { return _FieldOfStudyName_1; } set { _FieldOfStudyName_1 = value; } }
 	} 
 } 
 #endregion Auto Generated 

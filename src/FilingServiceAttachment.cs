@@ -169,6 +169,8 @@ namespace ErpWeb.Services.Models
         static public string RowPrevious(int id, string search = "") { return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&gotoPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         static public string RowNext(int id, string search = "") { return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&gotoNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
+        public bool IsActive { get; set; }
+        public bool IsDefaultItem { get; set; }
     }
 
     public class FilingServiceAttachment_Search

@@ -339,5 +339,31 @@ namespace ErpWeb.Services.Models
 		}
 
         #endregion
+        public int ApplicantBankAccountFK { get; set; }
+        public int ApplicantFK { get; set; }
+        public DateTime ApplicationDate { get; set; }
+        public DateTime? ArrivalDate { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? CarriageModeFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? CreationDate { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EmployeeFK { get; set; }
+        public int EntryID { get; set; }
+        public string FormDescription { get; set; }
+        public int? FormqTypeFK { get; set; }
+        public int? FormqTypeFormqTypeFK { get; set; }
+        public int ImportValue { get; set; }
+        public bool IsDeleted { get; set; }
+        public int OriginPortFK { get; set; }
+        public DateTime? ShipmentDate { get; set; }
+        public int SupplierBankAccountFK { get; set; }
+        public int SupplierFK { get; set; }
+        public string SupplierInvoiceRef { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

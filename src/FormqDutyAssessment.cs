@@ -256,5 +256,24 @@ namespace ErpWeb.Services.Models
         }
 
     #endregion
+        public int? CarrierFK { get; set; }
+        public DateTime? ClearanceDate { get; set; }
+        public int? ClearingAgentFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateAssessed { get; set; }
+        public int DestinationPortFK { get; set; }
+        public decimal? Discount { get; set; }
+        public int DutyAssessed { get; set; }
+        public int EntryID { get; set; }
+        public DateTime? ExpectedPaymentDate { get; set; }
+        public int FormqFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? MethodOfValuationFK { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

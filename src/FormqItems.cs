@@ -165,6 +165,19 @@ namespace ErpWeb.Services.Models
                 + "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
 		
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int FormqFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsDiscount { get; set; }
+        public string ItemDescription { get; set; }
+        public int? Quantity { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UnitsOfMeasureFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class FormqItems_Search

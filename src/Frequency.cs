@@ -1499,5 +1499,7 @@ namespace ErpWeb.Services.Models
 
 		#endregion Relational members
 
+        public bool HasValue { get; set; }
+        public string Value { get; set; }
 	}
 }

@@ -165,5 +165,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
+        public DateTime? DeletedOn { get; set; }
+        public bool IsActive { get; set; }
     }
 }

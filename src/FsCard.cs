@@ -112,6 +112,18 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public string CardNumber { get; set; }
+        public int? ChatLoginFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int FsOwnerFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 }

@@ -23,6 +23,13 @@ namespace ErpWeb.Services.Models
                 $"{(ChatLoginFK_1.HasValue ? ",@ChatLoginFK_1="+ Utils.valNull(ChatLoginFK_1.ToString(), true) : "")}" +
                 $"{(ChatLoginFK_2.HasValue ? ",@ChatLoginFK_2="+ Utils.valNull(ChatLoginFK_2.ToString(), true) : "")}" ;
             }
+        public string CardNumber_1 { get; set; }
+        public int? ChatLoginFK_1 { get; set; }
+        public int? ChatLoginFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? FsOwnerFK_1 { get; set; }
+        public int? FsOwnerFK_2 { get; set; }
     }
 
 }

@@ -130,5 +130,17 @@ namespace ErpWeb.Services.Models
 
         #endregion
        
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public decimal? Lat { get; set; }
+        public decimal? Lng { get; set; }
+        public string PosNumber { get; set; }
+        public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public bool IsActive { get; set; }
     }
 }

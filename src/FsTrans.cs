@@ -134,5 +134,21 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         { return "" + SysDataSP + ", @UserEntryID" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @search='" + Utils.valNull(search) + "', @Action='select_next', @id=" + id.ToString(CultureInfo.InvariantCulture); }
         #endregion
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int FsCardFK { get { return _FsCardFK; } set { _FsCardFK = value; } }
+        public int FsPosFK { get { return _FsPosFK; } set { _FsPosFK = value; } }
+        public int FsVehicleFk { get { return _FsVehicleFk; } set { _FsVehicleFk = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public decimal? Lat { get { return _Lat; } set { _Lat = value; } }
+        public decimal? Lng { get { return _Lng; } set { _Lng = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public decimal TransAmount { get { return _TransAmount; } set { _TransAmount = value; } }
+        public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

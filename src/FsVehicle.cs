@@ -258,5 +258,19 @@ namespace ErpWeb.Services.Models
             return $@"EXEC {SysDataSP}dbo.FsVehicle_ALL '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', @pSearch = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowNo_Next = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endregion Custom Methods
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int FsOwnerFK { get { return _FsOwnerFK; } set { _FsOwnerFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int PassengerCapacity { get { return _PassengerCapacity; } set { _PassengerCapacity = value; } }
+        public string PlateNumber { get { return _PlateNumber; } set { _PlateNumber = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int TankCapacity { get { return _TankCapacity; } set { _TankCapacity = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int? VehicleModelFK { get { return _VehicleModelFK; } set { _VehicleModelFK = value; } }
     }
 }

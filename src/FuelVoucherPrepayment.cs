@@ -132,5 +132,19 @@ namespace ErpWeb.Services.Models
         }
         
         #endregion
+        public int? BankTransactionFK { get; set; }
+        public int? BankTransactionObjectFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int FuelSupplierFK { get; set; }
+        public int? FuelTypeFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -26,5 +26,17 @@ namespace ErpWeb.Services.Models
      	   	(!BankTransactionObjectFK_2.HasValue ? "" : "" + ErpWeb.Services.MyCode.Utils.valNull(BankTransactionObjectFK_2.ToString(), true) + "") + 
      	   	 "";
      	}
+        public int? BankTransactionFK_1 { get; set; }
+        public int? BankTransactionFK_2 { get; set; }
+        public int? BankTransactionObjectFK_1 { get; set; }
+        public int? BankTransactionObjectFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? FuelSupplierFK_1 { get; set; }
+        public int? FuelSupplierFK_2 { get; set; }
+        public int? FuelTypeFK_1 { get; set; }
+        public int? FuelTypeFK_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public string SysDataSP { get; set; }
     }
 }

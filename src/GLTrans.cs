@@ -199,5 +199,41 @@ namespace ErpWeb.Services.Models
                 ", " + Utils.valNull(search) +
                 ", " + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int AccountCreditFK { get; set; }
+        public int AccountDebitFK { get; set; }
+        public string ActionTaken { get; set; }
+        public decimal Amount { get; set; }
+        public int? CaseFK { get; set; }
+        public int? ChartFK { get; set; }
+        public int? ChartTypeFK { get; set; }
+        public string ClientName { get; set; }
+        public string CompanyName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public decimal? Credit { get; set; }
+        public int? CurrencyFK { get; set; }
+        public decimal? Debit { get; set; }
+        public string DisplayAction { get; set; }
+        public int EntryID { get; set; }
+        public bool IsCreditDetailsPosted { get; set; }
+        public bool IsDebitDetailsPosted { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsMemo { get; set; }
+        public bool IsRecurring { get; set; }
+        public int? JobFK { get; set; }
+        public int? ModuleFK { get; set; }
+        public string Narration { get; set; }
+        public string Notes { get; set; }
+        public int? PeriodFK { get; set; }
+        public int? Quantity { get; set; }
+        public int? ReversalFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime? TransDate { get; set; }
+        public string TransRef { get; set; }
+        public int TransTypeFK { get; set; }
+        public int? UnitsOfMeasureFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     } // GLTrans SQL-DTO Class
 } // ErpWeb.Services.Models

@@ -191,5 +191,19 @@ namespace ErpWeb.Services.Models {
                 + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + ",@P_4=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int FrequencyFK { get { return _FrequencyFK; } set { _FrequencyFK = value; } }
+        public int GLTransFK { get { return _GLTransFK; } set { _GLTransFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public DateTime? LastPostedDate { get { return _LastPostedDate; } set { _LastPostedDate = value; } }
+        public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
+        public DateTime? StopDate { get { return _StopDate; } set { _StopDate = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

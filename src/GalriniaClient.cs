@@ -123,5 +123,9 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
+        public string Address { get; set; }
+        public string FirstName { get; set; }
+        public string PostCode { get; set; }
+        public string State { get; set; }
     }
 }

@@ -141,6 +141,18 @@ FROM tbGalriniaClientProject
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         #endregion
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public string DbName { get { return _DbName; } set { _DbName = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int GalriniaClientFK { get { return _GalriniaClientFK; } set { _GalriniaClientFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string ProjName { get { return _ProjName; } set { _ProjName = value; } }
+        public string ProjUrl { get { return _ProjUrl; } set { _ProjUrl = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
     #endregion
 
@@ -199,6 +211,13 @@ FROM tbGalriniaClientProject
             + (this.DbName_1 == null ? "" : ", @DbName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.DbName_1, false));
             return sSQL;
         }
+        public string DbName_1 { get { return _DbName_1; } set { _DbName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? GalriniaClientFK_1 { get { return _GalriniaClientFK_1; } set { _GalriniaClientFK_1 = value; } }
+        public int? GalriniaClientFK_2 { get { return _GalriniaClientFK_2; } set { _GalriniaClientFK_2 = value; } }
+        public string ProjName_1 { get { return _ProjName_1; } set { _ProjName_1 = value; } }
+        public string ProjUrl_1 { get { return _ProjUrl_1; } set { _ProjUrl_1 = value; } }
     }
 
     #region GalriniaClientProjectFramework
@@ -330,6 +349,18 @@ FROM tbGalriniaClientProjectFramework
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         #endregion
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string FolderPath { get { return _FolderPath; } set { _FolderPath = value; } }
+        public int GalriniaClientProjectFK { get { return _GalriniaClientProjectFK; } set { _GalriniaClientProjectFK = value; } }
+        public int GalriniaFrameworkFK { get { return _GalriniaFrameworkFK; } set { _GalriniaFrameworkFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string ReferenceUrl { get { return _ReferenceUrl; } set { _ReferenceUrl = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
     #endregion
 }

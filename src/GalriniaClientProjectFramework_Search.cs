@@ -17,5 +17,12 @@ namespace ErpWeb.Services.Models
                     +  (ReferenceUrl_1 == null ? "" : $",@ReferenceUrl_1={MyCode.Utils.valNull(ReferenceUrl_1)}")
                     ;
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? GalriniaClientProjectFK_1 { get; set; }
+        public int? GalriniaClientProjectFK_2 { get; set; }
+        public int? GalriniaFrameworkFK_1 { get; set; }
+        public int? GalriniaFrameworkFK_2 { get; set; }
+        public string ReferenceUrl_1 { get; set; }
     }
 }

@@ -103,5 +103,17 @@ namespace ErpWeb.Services.Models
         }
         public static string SysDataSP { private get; set; } = global::A.OTWB.B(1339561);
         #endregion
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int GalriniaClientProjectFK { get; set; }
+        public int? GalriniaClientProjectFrameworkFK { get; set; }
+        public int GalriniaSettingsFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SettingsValueOrFilePath { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

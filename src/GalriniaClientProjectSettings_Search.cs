@@ -18,5 +18,13 @@ namespace ErpWeb.Services.Models
                     +  (SettingsValueOrFilePath_1 == null ? "" : $",@SettingsValueOrFilePath_1={MyCode.Utils.valNull(SettingsValueOrFilePath_1)}")
                     ;
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? GalriniaClientProjectFK_1 { get; set; }
+        public int? GalriniaClientProjectFK_2 { get; set; }
+        public int? GalriniaClientProjectFrameworkFK_1 { get; set; }
+        public int? GalriniaClientProjectFrameworkFK_2 { get; set; }
+        public int? GalriniaSettingsFK_1 { get; set; }
+        public int? GalriniaSettingsFK_2 { get; set; }
     }
 }

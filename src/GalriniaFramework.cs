@@ -95,5 +95,17 @@ namespace ErpWeb.Services.Models
         }
         public static string SysDataSP { private get; set; } = global::A.OTWB.B(1340110);
         #endregion
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DbName { get; set; }
+        public int EntryID { get; set; }
+        public string FrameworkName { get; set; }
+        public int? FrameworkTypeFK { get; set; }
+        public string FrameworkUrl { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

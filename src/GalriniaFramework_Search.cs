@@ -32,5 +32,8 @@ namespace ErpWeb.Services.Models
         }//method
         #endregion Methods
 
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string FrameworkName_1 { get; set; }
     }//class
 }//namespace

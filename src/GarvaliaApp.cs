@@ -144,6 +144,15 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        public string AppId { get; set; }
+        public string AppName { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class GarvaliaApp_Search
@@ -187,6 +196,10 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public string AppId_1 { get; set; }
+        public string AppName_1 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
     }
   #endregion
 }

@@ -156,6 +156,17 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int EntryID { get; set; }
+        public int GarvaliaAppFK { get; set; }
+        public int GarvaliaDeviceFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class GarvaliaAppLock_Search
@@ -203,6 +214,14 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public DateTime? DateStopped_1 { get; set; }
+        public DateTime? DateStopped_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? GarvaliaAppFK_1 { get; set; }
+        public int? GarvaliaAppFK_2 { get; set; }
+        public int? GarvaliaDeviceFK_1 { get; set; }
+        public int? GarvaliaDeviceFK_2 { get; set; }
     }
   #endregion
 }

@@ -69,5 +69,13 @@ namespace ErpWeb.Services.Models
 			(DeviceFcmToken_1 == null ? "" : ", '" + MyCode.Utils.valNull(DeviceFcmToken_1, false)) + 
 			(Phone_1 == null ? "" : ", " + MyCode.Utils.valNull(Phone_1.ToString(), true))  + (Phone_2 == null ? "" : ", " + MyCode.Utils.valNull(Phone_2.ToString(), true));
 	}
+			public string DeviceFcmToken_1 { get { return _DeviceFcmToken_1; } set { _DeviceFcmToken_1 = value; } }
+			public string DeviceID_1 { get { return _DeviceID_1; } set { _DeviceID_1 = value; } }
+			public string EmailAddress_1 { get { return _EmailAddress_1; } set { _EmailAddress_1 = value; } }
+			public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+			public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+			public string IpAddress_1 { get { return _IpAddress_1; } set { _IpAddress_1 = value; } }
+			public decimal? Phone_1 { get { return _Phone_1; } set { _Phone_1 = value; } }
+			public decimal? Phone_2 { get { return _Phone_2; } set { _Phone_2 = value; } }
 }
 }

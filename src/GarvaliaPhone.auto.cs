@@ -228,5 +228,16 @@ namespace ErpWeb.Services.Models
 			id.ToString(CultureInfo.InvariantCulture);
 	}
 	#endregion
+			public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+			public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+			public int? CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value; } }
+			public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+			public int GarvaliaDeviceFK { get { return _GarvaliaDeviceFK; } set { _GarvaliaDeviceFK = value; } }
+			public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+			public decimal Phone { get { return _Phone; } set { _Phone = value; } }
+			public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+			public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+			public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+			public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 }
 }

@@ -428,5 +428,30 @@ namespace ErpWeb.Services.Models
         }
 
 
+        public bool? Active { get; set; }
+        public int CreatedByPersID { get; set; }
+        public string CreatedFromIP { get; set; }
+        public decimal? Expenditure { get; set; }
+        public decimal? ExpenditureCurrencyRate { get; set; }
+        public int? ExpenditureCurrencyTypeID { get; set; }
+        public decimal? ExpenditureQualificationCurrencyRate { get; set; }
+        public int? ExpenditureQualificationCurrencyTypeID { get; set; }
+        public decimal? ExpenditureReplacementCurrencyRate { get; set; }
+        public int? ExpenditureReplacementCurrencyTypeID { get; set; }
+        public decimal? ExpenditureReplacementValue { get; set; }
+        public int? FrequencyOfMaintenanceCheckTypeID { get; set; }
+        public int? InsertOrder { get; set; }
+        public DateTime? LastMaintenanceCheckDate { get; set; }
+        public int? LastModifiedByPersID { get; set; }
+        public string LastModifiedFromIP { get; set; }
+        public DateTime? LastModifiedOn { get; set; }
+        public int MedicalID { get; set; }
+        public int? MedicalItemID { get; set; }
+        public int? ModifiedBy { get; set; }
+        public DateTime? ModifiedOn { get; set; }
+        public DateTime? NextMaintenanceCheckDate { get; set; }
+        public string RowVersion { get; set; }
+        public string ServiceProvider { get; set; }
+        public int TenantID { get; set; }
     }
 }

@@ -342,5 +342,16 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search=" + MyCode.Utils.valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
+        public bool? Approved { get; set; }
+        public int? ApprovedById { get; set; }
+        public DateTime? ApprovedDate { get; set; }
+        public string ClosedDescription { get; set; }
+        public DateTime? DocDate { get; set; }
+        public string DocStatusTrackingCode { get; set; }
+        public int? InactiveById { get; set; }
+        public DateTime? InactiveDate { get; set; }
+        public DateTime? IssuanceDateTime { get; set; }
+        public DateTime? OriginalDocDate { get; set; }
+        public int? WarehouseFK { get; set; }
     } // class
 }

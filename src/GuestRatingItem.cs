@@ -118,5 +118,8 @@ namespace ErpWeb.Services.Models
         [Newtonsoft.Json.JsonIgnore]
         public long SysRowVersion { get; set; }
 
+        public string CriteriaName { get; set; }
+        public int GuestRatingItemFK { get; set; }
+        public string SysRef { get; set; }
     }
 }

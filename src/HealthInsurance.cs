@@ -120,5 +120,21 @@ namespace ErpWeb.Services.Models
                       + ", @search=" + Utils.valNull(search)
                       + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int BeneficiaryFK { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public DateTime CoverageExpiryDate { get; set; }
+        public DateTime CoverageStartDate { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int HealthInsuranceTypeFK { get; set; }
+        public int InsuranceCompany { get; set; }
+        public string InsuranceRef { get; set; }
+        public bool IsDeleted { get; set; }
+        public int PayingCustomerFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

@@ -153,6 +153,12 @@ namespace ErpWeb.Services.Models
         }
 
         private static string PrivateSqlFilter = "";
+        public int? AmountPaidCurrencyFK { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? CurrencyRateFK { get; set; }
+        public int HealthInsurancePlanFK { get; set; }
+        public System.DateTime PaymentDate { get; set; }
+        public string Remarks { get; set; }
     }
 
     public partial class HealthInsurancePayments_Search

@@ -187,5 +187,11 @@ namespace ErpWeb.Services.Models
 				+ ", @NextRowId=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         #endregion StoredProcedure
+        public int BillItemFK { get; set; }
+        public DateTime? EffectiveDate { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int HealthInsuranceFK { get; set; }
+        public int? MaximumBenefitFK { get; set; }
+        public static string TableName { get; set; }
     }
 }

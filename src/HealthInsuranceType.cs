@@ -119,6 +119,15 @@ namespace ErpWeb.Services.Models
         }
 
         private static string PrivateSqlFilter = "";
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public string InsuranceTypeName { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class HealthInsuranceType_Search
@@ -139,5 +148,9 @@ namespace ErpWeb.Services.Models
                 (InsuranceTypeName_1 == null ? "" : "', @InsuranceTypeName = N'" + Utils.valNull(InsuranceTypeName_1, false)) +
             "";
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string InsuranceTypeName_1 { get; set; }
+        public string SysDataSP { get; set; }
     }
 }

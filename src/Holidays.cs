@@ -97,5 +97,16 @@ namespace ErpWeb.Services.Models {
 		#region Navigation 
 		#endregion
 
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public DateTime Holiday { get { return _Holiday; } set { _Holiday = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsRecurring { get { return _IsRecurring; } set { _IsRecurring = value; } }
+		public string Notes { get { return _Notes; } set { _Notes = value; } }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

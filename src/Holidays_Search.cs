@@ -38,5 +38,12 @@ namespace ErpWeb.Services.Models {
 
 			;
 		}
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public DateTime? Holiday_1 { get { return _Holiday_1; } set { _Holiday_1 = value; } }
+		public DateTime? Holiday_2 { get { return _Holiday_2; } set { _Holiday_2 = value; } }
+		public bool? IsRecurring_1 { get { return _IsRecurring_1; } set { _IsRecurring_1 = value; } }
+		public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+		public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 	}
 }

@@ -138,5 +138,20 @@ namespace ErpWeb.Services.Models {
 		#region Navigation 
 		#endregion
 
+		public int? AddressLocationFK { get { return _AddressLocationFK; } set { _AddressLocationFK = value; } }
+		public decimal? AnnualRetainerShip { get { return _AnnualRetainerShip; } set { _AnnualRetainerShip = value; } }
+		public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+		public int CorporateFK { get { return _CorporateFK; } set { _CorporateFK = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public DateTime DateAdded { get { return _DateAdded; } set { _DateAdded = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsSuspended { get { return _IsSuspended; } set { _IsSuspended = value; } }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

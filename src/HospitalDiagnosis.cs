@@ -142,5 +142,17 @@ namespace ErpWeb.Services.Models
       return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@First=null,@Last=null,@Previous=null,@Next=" + id.ToString(CultureInfo.InvariantCulture);
     }
 
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public int DiagnosisFK { get; set; }
+    public int EntryID { get; set; }
+    public bool IsDeleted { get; set; }
+    public int? MedicalDeviceFK { get; set; }
+    public int MedicalHospitalFK { get; set; }
+    public int NoLog { get; set; }
+    public string SysRef { get; set; }
+    public long SysRowVersion { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
 }
   }

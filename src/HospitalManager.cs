@@ -213,6 +213,16 @@ namespace ErpWeb.Services.Models
         #endregion
         #endregion
         #endregion
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int MedicalHospitalFK { get; set; }
+        public int NoncorporateFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -277,5 +287,11 @@ namespace ErpWeb.Services.Models
                     ;
         }
         #endregion
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? MedicalHospitalFK_1 { get; set; }
+        public int? MedicalHospitalFK_2 { get; set; }
+        public int? NoncorporateFK_1 { get; set; }
+        public int? NoncorporateFK_2 { get; set; }
     }
 }

@@ -218,5 +218,8 @@ namespace ErpWeb.Services.Models
 		}	
 
 		#endregion
+		public decimal? RefundReclaimAmount { get; set; }
+		public static string SysDataSP { get; set; }
+		public DateTime? ValidatedAtDate { get; set; }
 	}
 }

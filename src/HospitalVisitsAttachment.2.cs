@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @", '" + Utils.valNull(search) + "', @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 
+        public DateTime? DeletedOn { get; set; }
     }
 
     public partial class HospitalVisitsAttachment_Search

@@ -102,6 +102,16 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} @procName = 'sp_RowNext', @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},					@SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}',					@search = {Utils.valNull(search)},					@id = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public string HospitalVisitsAttachmentTypeName { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class HospitalVisitsAttachmentType_Search
@@ -116,6 +126,11 @@ namespace ErpWeb.Services.Models
                    (!this.IsRequired_1.HasValue                    ? "" : $",@IsRequired_1                    = {Utils.valNull(this.IsRequired_1.ToString(), true)}")
                    ;
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string HospitalVisitsAttachmentTypeName_1 { get; set; }
+        public bool? IsRequired_1 { get; set; }
+        public string SysDataSP { get; set; }
     }
 
 }

@@ -248,5 +248,6 @@ public string _SelectSQL { get { return "SELECT [EntryID] ,[SectionFK] ,[WardNam
         {
             return "EXEC " + SysDataSP + " @jUsrEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @jSesEntryIP='" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "', @search='" + SqlText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public static DateTime? AllWhereModifiedOn { get; set; }
     }
 }

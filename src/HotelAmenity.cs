@@ -554,5 +554,12 @@ namespace ErpWeb.Services.Models
 						+ $", @TargetEntryID = {id.ToString(CultureInfo.InvariantCulture)}"
                         ;
         }
+        public bool? Active { get; set; }
+        public int? DepartmentFK { get; set; }
+        public string HotelHotelName { get; set; }
+        public int? StandardItemFK { get; set; }
+        public int? StandardItemStandardItemFK { get; set; }
+        public int? UnitFK { get; set; }
+        public int? UnitUnitFK { get; set; }
     }
 }

@@ -181,6 +181,18 @@ namespace ErpWeb.Services.Models
 					",&Search=" + Utils.valNull(search) +
 					",&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public int HotelAmenityFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? MaintainedBy { get; set; }
+		public DateTime? MaintenanceDate { get; set; }
+		public string Notes { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class HotelAmenityMtce_Search
@@ -222,5 +234,14 @@ namespace ErpWeb.Services.Models
 					(Notes_1 != null ?
 						",&Notes_1=" + Utils.valNull(Notes_1, false) : "");
 		}
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? HotelAmenityFK_1 { get; set; }
+		public int? HotelAmenityFK_2 { get; set; }
+		public int? MaintainedBy_1 { get; set; }
+		public int? MaintainedBy_2 { get; set; }
+		public DateTime? MaintenanceDate_1 { get; set; }
+		public DateTime? MaintenanceDate_2 { get; set; }
+		public string Notes_1 { get; set; }
 	}
 }

@@ -37,6 +37,25 @@ namespace ErpWeb.Services.Models
                    ;
             return B;
         }
+        public decimal? Amount_1 { get; set; }
+        public decimal? Amount_2 { get; set; }
+        public int? CurrencyFK_1 { get; set; }
+        public int? CurrencyFK_2 { get; set; }
+        public int? Duration_1 { get; set; }
+        public int? Duration_2 { get; set; }
+        public int? EmployeeFK_1 { get; set; }
+        public int? EmployeeFK_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? GLTransFK_1 { get; set; }
+        public int? GLTransFK_2 { get; set; }
+        public int? JobFK_1 { get; set; }
+        public int? JobFK_2 { get; set; }
+        public string Notes_1 { get; set; }
+        public int? SupplierFK_1 { get; set; }
+        public int? SupplierFK_2 { get; set; }
+        public string SupplierRef_1 { get; set; }
+        public string SysDataSP { get; set; }
     }
     #endregion
 

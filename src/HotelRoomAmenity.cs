@@ -187,5 +187,6 @@ namespace ErpWeb.Services.Models
             return "EXEC dbo." + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", -8501, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        public int AmenityFK { get; set; }
     }
 }

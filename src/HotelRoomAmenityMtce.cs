@@ -65,6 +65,18 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search=" + MyCode.Utils.valNull(search) + ",@last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search=" + MyCode.Utils.valNull(search) + ",@previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search=" + MyCode.Utils.valNull(search) + ",@next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int? HotelRoomAmenityFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? MaintainedBy { get; set; }
+        public DateTime? MaintenanceDate { get; set; }
+        public string Notes { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class HotelRoomAmenityMtce_Search
@@ -85,5 +97,14 @@ namespace ErpWeb.Services.Models
                     + (this.Notes_1 != null ? ",@Notes_1=" + MyCode.Utils.valNull(this.Notes_1) + "" : "") + ""
                     + "";
         }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public int? HotelRoomAmenityFK_1 { get; set; }
+        public int? HotelRoomAmenityFK_2 { get; set; }
+        public int? MaintainedBy_1 { get; set; }
+        public int? MaintainedBy_2 { get; set; }
+        public DateTime? MaintenanceDate_1 { get; set; }
+        public DateTime? MaintenanceDate_2 { get; set; }
+        public string Notes_1 { get; set; }
     }
 }

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             return DTO.HotelStays(dr);
         }
         //------------------------------------------------------------------
-        public static async Task<List<HotelStays>> Search(string SearchText, string Filter, int hotel, int page, int rows)
+        public static async Task<List<HotelStays>> HotelStays(string SearchText, string Filter, int hotel, int page, int rows)
         {
             SqlDataReader dr = await Utils.GetDRAsync(ErpWeb.Services.Models.HotelStays.ALL(SearchText, page, rows) + global::A.OTWB.B(1493668) + Filter + global::A.OTWB.B(1493675) + hotel.ToString(CultureInfo.InvariantCulture));
             return DTO.HotelStays(dr);

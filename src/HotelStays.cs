@@ -215,5 +215,20 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public DateTime Checkin { get; set; }
+        public DateTime? Checkout { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public int Guest { get; set; }
+        public int Hotel { get; set; }
+        public int Identification { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

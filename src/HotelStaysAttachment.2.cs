@@ -187,5 +187,6 @@ namespace ErpWeb.Services.Models
 			return A.OTWB.B(5722)+SysDataSP+A.OTWB.B(16373)+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+A.OTWB.B(16392)+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+A.OTWB.B(16427)+ErpWeb.Services.MyCode.Utils.valNull(search)
 			+A.OTWB.B(16597)+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		public int Id { get; set; }
 	}
 }

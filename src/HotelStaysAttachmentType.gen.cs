@@ -220,5 +220,16 @@ namespace ErpWeb.Services.Models
 
 		}
 		#endregion
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public string HotelStaysAttachmentTypeName { get { return _HotelStaysAttachmentTypeName; } set { _HotelStaysAttachmentTypeName = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+		public static string SysDataSP { get; set; }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public static string TableName { get; set; }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	} // End Class
 } // End Namespace

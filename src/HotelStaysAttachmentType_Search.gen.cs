@@ -70,5 +70,6 @@ namespace ErpWeb.Services.Models
 				;			
 		}
 		#endregion
+		public string SysDataSP { get; set; }
 	} // End search clsss
 } // End Namespace

@@ -115,6 +115,36 @@ namespace ErpWeb.Services.Models
 			{
 				return "EXEC " + SysDataSP + " @UserEntryID=" + Sessions.UserEntryID.GetSessionValue("NULL") + ",@SessionID=" + Sessions.SessionID.GetSessionValue("NULL") + ",@Search=" + search.valNull() + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
+		public decimal AmountPaid { get; set; }
+		public int? ApprovedBy { get { return _ApprovedBy; } set { _ApprovedBy = value; } }
+		public DateTime? ApprovedOn { get { return _ApprovedOn; } set { _ApprovedOn = value; } }
+		public decimal? AssessmentAmount { get; set; }
+		public int? AssessmentCurrencyFK { get; set; }
+		public int? AssessmentLocationFK { get; set; }
+		public string AssessmentReference { get; set; }
+		public int? BeneficiaryTaxID { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public DateTime CurrentPaymentDate { get { return _CurrentPaymentDate; } set { _CurrentPaymentDate = value; } }
+		public DateTime? EmailSentDate { get; set; }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public int IceCheckFK { get { return _IceCheckFK; } set { _IceCheckFK = value; } }
+		public int? IceCheckMandateFK { get; set; }
+		public int? IceCheckPurposeFK { get; set; }
+		public string IceReference { get; set; }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public DateTime NewPaymentDate { get { return _NewPaymentDate; } set { _NewPaymentDate = value; } }
+		public int? Notes { get { return _Notes; } set { _Notes = value; } }
+		public int? PaymentCount { get; set; }
+		public int? ReviewedBy { get { return _ReviewedBy; } set { _ReviewedBy = value; } }
+		public DateTime? ReviewedOn { get { return _ReviewedOn; } set { _ReviewedOn = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public DateTime? TransactDate { get; set; }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public decimal? WhtContractAmount { get; set; }
+		public int? WhtContractTypeFK { get; set; }
 	}
     public partial class IceCheckDate_Search
     {

@@ -196,6 +196,19 @@ namespace ErpWeb.Services.Models {
 
         #endregion SQLClient
 
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int? CustomerMandateFK { get { return _CustomerMandateFK; } set { _CustomerMandateFK = value; } }
+        public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int IceCheckFK { get { return _IceCheckFK; } set { _IceCheckFK = value; } }
+        public int IcePaymentLastEid { get { return _IcePaymentLastEid; } set { _IcePaymentLastEid = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public decimal? RequestedAmount { get { return _RequestedAmount; } set { _RequestedAmount = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }//class
 
     public partial class IceCheckMandate_Search {

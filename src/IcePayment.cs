@@ -1039,5 +1039,62 @@ namespace ErpWeb.Services.Models
 				+ @", @rowidnext = " +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);  
 		}
 		#endregion Data Source
+		public decimal AmountPaid { get; set; }
+		public string ApiMessage { get; set; }
+		public bool ApiStatus { get; set; }
+		public decimal? AssessmentAmount { get; set; }
+		public int? AssessmentCurrencyFK { get; set; }
+		public int? AssessmentLocationFK { get; set; }
+		public DateTime? AssessmentPeriodEnd { get; set; }
+		public DateTime? AssessmentPeriodStart { get; set; }
+		public string AssessmentReference { get; set; }
+		public int? AssessmentTypeFK { get; set; }
+		public string BeneficiaryTaxID { get; set; }
+		public int? BillDetailsFK { get; set; }
+		public string Clientname { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public string CustomerPaymentBeneficiaryName { get; set; }
+		public string CustomerPaymentToName { get; set; }
+		public DateTime? DateSwept { get; set; }
+		public int? EbsEntryID { get; set; }
+		public int? Eid { get; set; }
+		public DateTime? EmailSentDate { get; set; }
+		public int EntryID { get; set; }
+		public string FirsTin { get; set; }
+		public int? IceCheckFK { get; set; }
+		public int? IceCheckMandateFK { get; set; }
+		public string IceReference { get; set; }
+		public int? InvoiceFK { get; set; }
+		public int? InvoiceItemFK { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsReversal { get; set; }
+		public int? JobFK { get; set; }
+		public string JtbTin { get; set; }
+		public string NoncorporatePostedByName { get; set; }
+		public string Notes { get; set; }
+		public int? ObjectsFK { get; set; }
+		public int? PayHistoryRemittanceFK { get; set; }
+		public int? PayItemFK { get; set; }
+		public int PaymentBeneficiary { get; set; }
+		public int? PaymentCount { get; set; }
+		public DateTime PaymentDate { get; set; }
+		public int PaymentTo { get; set; }
+		public int? PostedBy { get; set; }
+		public string PostedByName { get; set; }
+		public decimal? ProcessingFee { get; set; }
+		public string ReceiptUrl { get; set; }
+		public int? SelectionPurposeFK { get; set; }
+		public int? SweepAccountFK { get; set; }
+		public string SweepReference { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public decimal? WhtContractAmount { get; set; }
+		public int? WhtContractTypeFK { get; set; }
+		public decimal? WhtRatePercent { get; set; }
+		public int? WsWrittenPaymentTransFK { get; set; }
 	}
 }

@@ -118,6 +118,22 @@ namespace ErpWeb.Services.Models
              + ",@Search=" + Utils.valNull(search) 
              + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? ApprovedBy { get; set; }
+        public DateTime? ApprovedOn { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? CurrentPaymentDate { get; set; }
+        public int EntryID { get; set; }
+        public int? IcePaymentFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public DateTime? NewPaymentDate { get; set; }
+        public string Notes { get; set; }
+        public int? ReviewedBy { get; set; }
+        public DateTime? ReviewedOn { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     
     public partial class IcePaymentDate_Search

@@ -170,6 +170,28 @@ namespace ErpWeb.Services.Models
 				", @FilterWhereClause=" + Utils.valNull(search) + ", @Row=4" +
 				", @I=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		public int AccountPaidIntoFK { get; set; }
+		public decimal AmountPaid { get; set; }
+		public DateTime? ApiCheckDate { get; set; }
+		public DateTime? ApiConfirmedDate { get; set; }
+		public decimal? BalanceFromBank { get; set; }
+		public int BankPaidIntoFK { get; set; }
+		public string BankUniqueID { get; set; }
+		public string Clientname { get; set; }
+		public int? CurrencyFK { get; set; }
+		public int? CustomerMandateFK { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public int? Eid { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public bool IsWithdrawal { get; set; }
+		public int ObjectsFK { get; set; }
+		public int? PayerAccountFK { get; set; }
+		public int? PayerFK { get; set; }
+		public DateTime PaymentDate { get; set; }
+		public int PaymentModeFK { get; set; }
+		public string PaymentReference { get; set; }
+		public int? PostedBy { get; set; }
+		public string ipAddress { get; set; }
 	}
 
 	public partial class IcePaymentEscrow_Search

@@ -128,6 +128,15 @@ namespace ErpWeb.Services.Models
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 		#endregion
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public string IcePaymentEscrowAttachmentTypeName { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	#endregion
 
@@ -152,6 +161,10 @@ namespace ErpWeb.Services.Models
                    "";
 					}
 
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string IcePaymentEscrowAttachmentTypeName_1 { get; set; }
+		public bool? IsRequired_1 { get; set; }
 	}
 	#endregion
 

@@ -303,5 +303,6 @@ namespace ErpWeb.Services.Models
 
 		}
 		#endregion
+		public static string TableName { get; set; }
 	} // End Class
 } // End Namespace

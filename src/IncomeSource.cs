@@ -117,6 +117,16 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public string CalcSql { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public string IncomeSourceName { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 	public partial class IncomeSource_Search
@@ -130,5 +140,9 @@ namespace ErpWeb.Services.Models
 		{
 			return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ((null != EntryID_1) ? (",	@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) : "") + ((null != EntryID_2) ? (",	@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) : "") + ((null != IncomeSourceName_1) ? (",	@IncomeSourceName_1=" + Utils.TwoPipes + Utils.valNull(IncomeSourceName_1, addQuotes: false)) : "") + ((null != CalcSql_1) ? (",	@CalcSql_1=" + Utils.TwoPipes + Utils.valNull(CalcSql_1, addQuotes: false)) : "") + "";
 		}
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string IncomeSourceName_1 { get; set; }
+        public string SysDataSP { get; set; }
 	}
 }

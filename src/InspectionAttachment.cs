@@ -134,6 +134,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        public int Id { get; set; }
     }
 
 

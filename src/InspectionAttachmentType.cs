@@ -97,6 +97,23 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        public string AttachmentName { get; set; }
+        public int? AttachmentType { get; set; }
+        public int AttachmentTypeId { get; set; }
+        public string AttachmentTypeName { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int Id { get; set; }
+        public string Image { get; set; }
+        public string InspectionAttachmentTypeName { get { return _InspectionAttachmentTypeName; } set { _InspectionAttachmentTypeName = value; } }
+        public int InspectionInformationId { get; set; }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+        public static string SysDataSP { get; set; }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
 
@@ -136,5 +153,10 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string InspectionAttachmentTypeName_1 { get { return _InspectionAttachmentTypeName_1; } set { _InspectionAttachmentTypeName_1 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+        public string SysDataSP { get; set; }
     }
 }

@@ -153,6 +153,15 @@ namespace ErpWeb.Services.Models
                 ", RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
+        public string AgentCompanyName { get; set; }
+        public string AgentName { get; set; }
+        public string DelegateIDNumber { get; set; }
+        public DateTime ExpiryDate { get; set; }
+        public int Id { get; set; }
+        public int InspectionInformationId { get; set; }
+        public string PermitName { get; set; }
+        public DateTime? PermitValidityTime { get; set; }
+        public string TheBusinessAddress { get; set; }
     }
     public partial class InspectionTeamAgent_Search
     {

@@ -195,6 +195,19 @@ namespace ErpWeb.Services.Models
                     + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        public string CategoryName { get; set; }
+        public string ColumnName { get; set; }
+        public string EducationLevelName { get; set; }
+        public string Gender { get; set; }
+        public string GenderName { get; set; }
+        public int Id { get; set; }
+        public int InspectionInformationId { get; set; }
+        public string ProcessCode { get; set; }
+        public string ProfessionalTitle { get; set; }
+        public string Remarks { get; set; }
+        public string SpecializedSkillTypesName { get; set; }
+        public string TeamMemberName { get; set; }
+        public string TimeToJobSiteName { get; set; }
     }
     #endregion
 }

@@ -143,5 +143,27 @@ namespace ErpWeb.Services.Models
 
 		#endregion static string 
 
+		public decimal? AccumulatedQualifiedAmountsRate { get; set; }
+		public int? AttachmentType { get; set; }
+		public string AttachmentTypeName { get; set; }
+		public string BuildingName { get; set; }
+		public string CommunicationTypeName { get; set; }
+		public string ComponentCode { get; set; }
+		public string Display { get; set; }
+		public decimal? ExaminationAndApprovalAmount { get; set; }
+		public decimal? ExaminationAndApprovalAmountRate { get; set; }
+		public string ExaminationRecordName { get; set; }
+		public int Id { get; set; }
+		public string Image { get; set; }
+		public DateTime? InspectionDate { get; set; }
+		public int InspectionInformationId { get; set; }
+		public int InterviewRecordsId { get; set; }
+		public string InterviewRecordsName { get; set; }
+		public string MainProcessName { get; set; }
+		public decimal? OriginalPaymentAmount { get; set; }
+		public decimal? OriginalPaymentAmountRate { get; set; }
+		public decimal? PaymentSupervisionAmount { get; set; }
+		public decimal? PaymentSupervisionRate { get; set; }
+		public string ProcessSegmentationName { get; set; }
 	}
 }

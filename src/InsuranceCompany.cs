@@ -211,5 +211,14 @@ namespace ErpWeb.Services.Models
                 "@_sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
                 "@_search=" + MyCode.Utils.valNull(search)  +",@_nextRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? AddressFK { get; set; }
+        public string CompanyName { get; set; }
+        public string Email { get; set; }
+        public string GroupName { get; set; }
+        public int Id { get; set; }
+        public int? InsuranceClassFK { get; set; }
+        public int? InsuranceGroupFK { get; set; }
+        public int? MobileContactCountryRegionFK { get; set; }
+        public string Remarks { get; set; }
     }
 }

@@ -274,5 +274,8 @@ namespace ErpWeb.Services.Models
                 ", @Condition='Next'" + 
                 "";
         }
+        public string Description { get; set; }
+        public static int GET_BY_ID { get; set; }
+        public int Id { get; set; }
     }
 }

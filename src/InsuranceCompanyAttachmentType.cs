@@ -175,5 +175,6 @@ namespace ErpWeb.Services.Models
         }
 
 
+        public static int GET_BY_ID { get; set; }
     }
 }

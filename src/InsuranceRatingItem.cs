@@ -167,6 +167,7 @@ namespace ErpWeb.Services.Models
 				 + ", @SelectedID_Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		public static int ById { get; set; }
 	}
 
 }

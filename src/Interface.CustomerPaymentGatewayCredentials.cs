@@ -256,5 +256,33 @@ namespace ErpWeb.Services.Models
                 + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 + "";
         }
+        public int? ConfirmedBy { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value; } }
+        public string CustomerId { get { return _CustomerId; } set { _CustomerId = value; } }
+        public DateTime? DateConfirmed { get; set; }
+        public DateTime? DateProcessed { get; set; }
+        public DateTime? DateSelected { get; set; }
+        public int? Eid { get; set; }
+        public string EntityCode { get; set; }
+        public string EntityDescription { get; set; }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsLive { get; set; }
+        public string Notes { get; set; }
+        public int ObjectsFK { get; set; }
+        public string Password { get { return _Password; } set { _Password = value; } }
+        public string PasswordNotes { get { return _PasswordNotes; } set { _PasswordNotes = value; } }
+        public int? PaymentGatewayApiFK { get { return _PaymentGatewayApiFK; } set { _PaymentGatewayApiFK = value; } }
+        public int PaymentGatewayFK { get { return _PaymentGatewayFK; } set { _PaymentGatewayFK = value; } }
+        public int? PaymentGatewayRoleFK { get { return _PaymentGatewayRoleFK; } set { _PaymentGatewayRoleFK = value; } }
+        public int? ReplacementFK { get; set; }
+        public int? SelectionPurposeFK { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public string UserName { get { return _UserName; } set { _UserName = value; } }
     }
 }

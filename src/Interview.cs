@@ -187,5 +187,21 @@ namespace ErpWeb.Services.Models
 
 
         }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EmploymentApplicationFK { get { return _EmploymentApplicationFK; } set { _EmploymentApplicationFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string HODNotes { get { return _HODNotes; } set { _HODNotes = value; } }
+        public string HRNotes { get { return _HRNotes; } set { _HRNotes = value; } }
+        public DateTime InterviewDate { get { return _InterviewDate; } set { _InterviewDate = value; } }
+        public int Interviewer { get { return _Interviewer; } set { _Interviewer = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string MDNotes { get { return _MDNotes; } set { _MDNotes = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

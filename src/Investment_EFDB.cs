@@ -275,5 +275,33 @@ namespace ErpWeb.Services.Models
 
 
 
+		public int AddressLocationFK { get; set; }
+		public int? BankFK { get; set; }
+		public int? BillDetailsFK { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? DaysTenor { get; set; }
+		public CustomerBankAccount DebtorFK { get { return _DebtorFK; } set { _DebtorFK = value; } }
+		public int EntryID { get; set; }
+		public decimal? InterestRate { get; set; }
+		public int InvestmentAmount { get; set; }
+		public PostingChart InvestmentPrincipalPostingFK { get { return _InvestmentPrincipalPostingFK; } set { _InvestmentPrincipalPostingFK = value; } }
+		public PostingChart InvestmentRepaymentPostingFK { get { return _InvestmentRepaymentPostingFK; } set { _InvestmentRepaymentPostingFK = value; } }
+		public PostingChart InvestmentReturnsPostingFK { get { return _InvestmentReturnsPostingFK; } set { _InvestmentReturnsPostingFK = value; } }
+		public InvestmentType InvestmentTypeFK { get { return _InvestmentTypeFK; } set { _InvestmentTypeFK = value; } }
+		public CustomerBankAccount InvestorFK { get { return _InvestorFK; } set { _InvestorFK = value; } }
+		public bool IsDeleted { get; set; }
+		public bool IsUpfrontInterest { get; set; }
+		public DateTime? MaturityDate { get; set; }
+		public string Notes { get; set; }
+		public Frequency ReturnsFrequencyFK { get { return _ReturnsFrequencyFK; } set { _ReturnsFrequencyFK = value; } }
+		public DateTime? StartDate { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? TotalActualSumInsured { get; set; }
+		public int? TotalAddonSumInsured { get; set; }
+		public int? TotalTotalSumInsured { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -435,5 +435,67 @@ namespace ErpWeb.Services.Models
         $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RowNext={id.ToString(CultureInfo.InvariantCulture)}";
 
         #endregion
+        public DateTime? ActualPaymentDate { get; set; }
+        public decimal? AgencyCommisionPaymentAmount { get; set; }
+        public int? AgencyCommissionPayablePostingChartFK { get; set; }
+        public int? AgencyCommissionPaymentFK { get; set; }
+        public int? AgencyCommissionPostingChartFK { get; set; }
+        public decimal Amount { get; set; }
+        public decimal? BankChargesAmount { get; set; }
+        public int? BankChargesPostingChartFK { get; set; }
+        public int? BankLedgerFK { get; set; }
+        public decimal? ClawbackCommissionAmount { get; set; }
+        public int? ContractorContractorFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int? CustomerFK { get; set; }
+        public int? CustomerRecipientAccountFK { get; set; }
+        public DateTime? DateCreated { get; set; }
+        public DateTime DateReceived { get; set; }
+        public int DebtorFK { get; set; }
+        public decimal? DiscountAllowedAmount { get; set; }
+        public int? DiscountAllowedPostingChartFK { get; set; }
+        public DateTime? DueDate { get; set; }
+        public int? DueDays { get; set; }
+        public int? EmployeeRecipientAccountFK { get; set; }
+        public int EntryID { get; set; }
+        public decimal GrossInvoiceAmount { get; set; }
+        public decimal? InvoiceAmount { get; set; }
+        public DateTime InvoiceDate { get; set; }
+        public string InvoiceRef { get; set; }
+        public int? InvoiceRequestFK { get; set; }
+        public int? InvoiceTypeFK { get; set; }
+        public bool IsApprovalComplete { get; set; }
+        public bool IsCancelled { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsPayable { get; set; }
+        public bool IsRecurring { get; set; }
+        public int? IssuedBy { get; set; }
+        public int? JobFK { get; set; }
+        public string Notes { get; set; }
+        public int? PayableBy { get; set; }
+        public string PaymentRef { get; set; }
+        public int? PaymentTypeFK { get; set; }
+        public int? PostingChartFK { get; set; }
+        public decimal? ProcessingFeeEarnedAmount { get; set; }
+        public int? ProcessingFeeEarnedPostingChartFK { get; set; }
+        public string PurchaseOrderRef { get; set; }
+        public int? RecurringFrequencyFK { get; set; }
+        public string Reference { get; set; }
+        public string ReferenceRef { get; set; }
+        public decimal? SettlementAmount { get; set; }
+        public string SettlementNotes { get; set; }
+        public int? SettlementPostingChartFK { get; set; }
+        public int? SettlementReferenceFK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public string SystemRef { get; set; }
+        public decimal? TaxDeducted { get; set; }
+        public int? ToFromCustomerFK { get; set; }
+        public int? ToFromEmployeeFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

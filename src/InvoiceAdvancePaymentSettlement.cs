@@ -152,6 +152,26 @@ namespace ErpWeb.Services.Models
 
             return exec;
         }
+        public decimal? AdvancePaymentAmount { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public string CustomerName { get; set; }
+        public string Display { get; set; }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int Id { get; set; }
+        public int InvoiceAdvancePaymentFK { get { return _InvoiceAdvancePaymentFK; } set { _InvoiceAdvancePaymentFK = value; } }
+        public int InvoiceFK { get { return _InvoiceFK; } set { _InvoiceFK = value; } }
+        public int InvoiceInformationId { get; set; }
+        public string InvoiceInformationNumber { get; set; }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int LoingCompanyId { get; set; }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public decimal? VatExcludedAdvanceAmount { get; set; }
     }
 
     public partial class InvoiceAdvancePaymentSettlement_Search
@@ -199,5 +219,13 @@ namespace ErpWeb.Services.Models
 
             return exec;
         }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? InvoiceAdvancePaymentFK_1 { get { return _InvoiceAdvancePaymentFK_1; } set { _InvoiceAdvancePaymentFK_1 = value; } }
+        public int? InvoiceAdvancePaymentFK_2 { get { return _InvoiceAdvancePaymentFK_2; } set { _InvoiceAdvancePaymentFK_2 = value; } }
+        public int? InvoiceFK_1 { get { return _InvoiceFK_1; } set { _InvoiceFK_1 = value; } }
+        public int? InvoiceFK_2 { get { return _InvoiceFK_2; } set { _InvoiceFK_2 = value; } }
+        public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+        public string SysDataSP { get; set; }
     }
 }

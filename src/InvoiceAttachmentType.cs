@@ -105,5 +105,12 @@ where tbInvoiceAttachmentType.EntryID=@EntryID");
                 "SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
                 "Search=" + MyCode.Utils.valNull(search) + "&NextId=" + id;
         }
+        public string AttachmentName { get; set; }
+        public int? AttachmentType { get; set; }
+        public int AttachmentTypeId { get; set; }
+        public string AttachmentTypeName { get; set; }
+        public int Id { get; set; }
+        public string Image { get; set; }
+        public int InvoiceInformationId { get; set; }
     }
 }

@@ -335,5 +335,49 @@ namespace ErpWeb.Services.Models
         }
 
         //-------------------- END Class helper DTO functions        
+        public decimal? ApplyForAmount { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? CustomerReceptionTime { get; set; }
+        public int? EmployeeFK { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int EntryID { get; set; }
+        public DateTime? FinancialManagementTime { get; set; }
+        public int? FuelTypeFK { get; set; }
+        public int? GoodsReceivedNotesFK { get; set; }
+        public DateTime? HandlerArrivalTime { get; set; }
+        public DateTime? HandlingTime { get; set; }
+        public int Id { get; set; }
+        public decimal? InvoiceAmount { get; set; }
+        public DateTime? InvoiceCompletionTime { get; set; }
+        public int InvoiceFK { get; set; }
+        public int InvoiceInformationId { get; set; }
+        public int InvoiceItemFK { get; set; }
+        public int? InvoiceRequestItemListFK { get; set; }
+        public string InvoiceTypeName { get; set; }
+        public bool IsDeleted { get; set; }
+        public int JobFK { get; set; }
+        public int LineTotal { get; set; }
+        public int? Mileage { get; set; }
+        public string Notes { get; set; }
+        public int? PostingChartFK { get; set; }
+        public string ProjectCenterCode { get; set; }
+        public int? Quantity { get; set; }
+        public DateTime? ReceivingTaxOfficeTime { get; set; }
+        public DateTime? StartDate { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime? TaxBureauCompletionTime { get; set; }
+        public string TaxIDName { get; set; }
+        public string TaxId { get; set; }
+        public decimal? TaxRate { get; set; }
+        public string TelephoneNumber { get; set; }
+        public decimal? UnitPrice { get; set; }
+        public int? UnitsOfMeasureFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public decimal? VatIncludedAmount { get; set; }
+        public int? WithHoldingTaxSetupFK { get; set; }
     }
 }

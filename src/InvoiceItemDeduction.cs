@@ -189,5 +189,6 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "' ,'" + Utils.valNull(search) + "' ,'" + "ROWNEXT" + "' ," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endregion
+		public string Remarks { get; set; }
 	}
 }

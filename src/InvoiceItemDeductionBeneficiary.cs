@@ -330,5 +330,24 @@ namespace ErpWeb.Services.Models
 				.Replace(__c.B(6461), "");
 		}
 		#endregion
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value; } }
+		public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+		public DateTime? DateStopped { get { return _DateStopped; } set { _DateStopped = value; } }
+		public int? DeductionBeneficiaryAccountFK { get { return _DeductionBeneficiaryAccountFK; } set { _DeductionBeneficiaryAccountFK = value; } }
+		public int DeductionBeneficiaryFK { get { return _DeductionBeneficiaryFK; } set { _DeductionBeneficiaryFK = value; } }
+		public string DeductionID { get { return _DeductionID; } set { _DeductionID = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public decimal? FixedAmount { get { return _FixedAmount; } set { _FixedAmount = value; } }
+		public int InvoiceItemFK { get { return _InvoiceItemFK; } set { _InvoiceItemFK = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string Notes { get { return _Notes; } set { _Notes = value; } }
+		public int? ParentInvoiceItemFK { get { return _ParentInvoiceItemFK; } set { _ParentInvoiceItemFK = value; } }
+		public decimal? ParentPercent { get { return _ParentPercent; } set { _ParentPercent = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

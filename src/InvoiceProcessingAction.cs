@@ -183,5 +183,6 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion      
+        public string Notes { get; set; }
     }
 }

@@ -324,6 +324,9 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int InvoiceRequestFK { get; set; }
+        public char Sp1 { get; set; }
+        public char Sp2 { get; set; }
     }
 
     public partial class InvoiceRequest_Search

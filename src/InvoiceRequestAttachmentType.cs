@@ -133,6 +133,15 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int EntryID { get; set; }
+        public string InvoiceRequestAttachmentTypeName { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     public partial class InvoiceRequestAttachmentType_Search
     {
@@ -156,6 +165,10 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string InvoiceRequestAttachmentTypeName_1 { get; set; }
+        public bool? IsRequired_1 { get; set; }
     }
 // ReSharper restore InconsistentNaming
 }

@@ -115,5 +115,19 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") => @"select * from " + SysDataSP + "InvoiceRequestDetails_ALL " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'RowLast', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowPrevious(int id, string search = "") => @"select * from " + SysDataSP + "InvoiceRequestDetails_ALL " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'RowPrevious', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = "") => @"select * from " + SysDataSP + "InvoiceRequestDetails_ALL " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'RowNext', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int InvoiceItemFK { get { return _InvoiceItemFK; } set { _InvoiceItemFK = value; } }
+        public int InvoiceRequestFK { get { return _InvoiceRequestFK; } set { _InvoiceRequestFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int Quantity { get { return _Quantity; } set { _Quantity = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public decimal UnitPrice { get { return _UnitPrice; } set { _UnitPrice = value; } }
+        public int? UnitsOfMeasureFK { get { return _UnitsOfMeasureFK; } set { _UnitsOfMeasureFK = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -38,5 +38,9 @@ namespace ErpWeb.Services.Models
         #endregion
 
 
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string InvoiceRequestLpoAttachmentTypeName_1 { get { return _InvoiceRequestLpoAttachmentTypeName_1; } set { _InvoiceRequestLpoAttachmentTypeName_1 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
     }
 }

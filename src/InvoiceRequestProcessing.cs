@@ -167,6 +167,27 @@ namespace ErpWeb.Services.Models
                 ", @id = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        public int ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
+        public DateTime? ActualActionDateTime { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime? DateCompleted { get { return _DateCompleted; } set { _DateCompleted = value; } }
+        public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int InvoiceRequestFK { get { return _InvoiceRequestFK; } set { _InvoiceRequestFK = value; } }
+        public int InvoiceRequestProcessingActionFK { get { return _InvoiceRequestProcessingActionFK; } set { _InvoiceRequestProcessingActionFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsPassed { get; set; }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public string Remarks { get; set; }
+        public string SortOrder { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public string _EntityTitle { get; set; }
+        public string _EntryDatabasePropertyName { get; set; }
     }
 
     public partial class InvoiceRequestProcessing_Search

@@ -183,5 +183,24 @@ namespace ErpWeb.Services.Models
             + ",@Search=" + MyCode.Utils.valNull(search)
             + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int ActionBy { get; set; }
+        public string ActionRequired { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int DurationUnit { get; set; }
+        public int EntryID { get; set; }
+        public int ExpectedDuration { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
+        public int? ParentFK { get; set; }
+        public int ProcessingActionFK { get; set; }
+        public string SortOrder { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public DateTime? ActionDate { get; set; }
+        public int? InvoiceRequestProcessingActionFK { get; set; }
     }
 }

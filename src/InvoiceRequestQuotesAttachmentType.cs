@@ -86,6 +86,16 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Command=Last&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		public static string RowPrevious(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Command=Previous&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		public static string RowNext(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Command=Next&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public string InvoiceRequestQuotesAttachmentTypeName { get { return _InvoiceRequestQuotesAttachmentTypeName; } set { _InvoiceRequestQuotesAttachmentTypeName = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+		public static string SysDataSP { get; set; }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 	public partial class InvoiceRequestQuotesAttachmentType_Search
@@ -104,5 +114,10 @@ namespace ErpWeb.Services.Models
 		/// when it is null. IsRequired_1 is sent only when it has a value.
 		/// </summary>
 		public string Search() => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ((!EntryID_1.HasValue) ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + ((InvoiceRequestQuotesAttachmentTypeName_1 == null) ? "" : "&InvoiceRequestQuotesAttachmentTypeName_1=" + Utils.valNull(InvoiceRequestQuotesAttachmentTypeName_1, false)) + (!IsRequired_1.HasValue ? "" : "&IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public string InvoiceRequestQuotesAttachmentTypeName_1 { get { return _InvoiceRequestQuotesAttachmentTypeName_1; } set { _InvoiceRequestQuotesAttachmentTypeName_1 = value; } }
+		public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+		public string SysDataSP { get; set; }
 	}
 }

@@ -191,6 +191,23 @@ namespace ErpWeb.Services.Models
                 "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.valNull(search) + " ', " +
                 "@_PrimaryKeyID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? ApprovedBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateApproved { get; set; }
+        public int EntryID { get; set; }
+        public int InvoiceItemFK { get; set; }
+        public int InvoiceRequestQuotesFK { get; set; }
+        public bool IsApprovalComplete { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? Quantity { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public decimal? UnitPrice { get; set; }
+        public int? UnitsOfMeasureFK { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class InvoiceRequestQuotesDetails_Search

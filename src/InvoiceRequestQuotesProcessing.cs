@@ -143,5 +143,20 @@ namespace ErpWeb.Services.Models
               + ",NID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        public int ActionBy { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public DateTime? DateCompleted { get; set; }
+        public DateTime? DateStarted { get; set; }
+        public int EntryID { get; set; }
+        public int InvoiceRequestQuotesFK { get; set; }
+        public int InvoiceRequestQuotesProcessingActionFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get; set; }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

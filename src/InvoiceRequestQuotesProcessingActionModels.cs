@@ -328,6 +328,9 @@ namespace ErpWeb.Services.Models
 
 
 
+        public int? ActionContactFK { get; set; }
+        public string ActionDescription { get; set; }
+        public int? InvoiceRequestQuotesProcessingActionFK { get; set; }
     }
 
 

@@ -276,5 +276,22 @@ namespace ErpWeb.Services.Models
                 + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime DateRanked { get { return _DateRanked; } set { _DateRanked = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int InvoiceRequestQuotesFK { get { return _InvoiceRequestQuotesFK; } set { _InvoiceRequestQuotesFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int? OtherRank { get { return _OtherRank; } set { _OtherRank = value; } }
+        public decimal PriceRank { get { return _PriceRank; } set { _PriceRank = value; } }
+        public int QualityRank { get { return _QualityRank; } set { _QualityRank = value; } }
+        public int RankedBy { get { return _RankedBy; } set { _RankedBy = value; } }
+        public int RelationshipRank { get { return _RelationshipRank; } set { _RelationshipRank = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

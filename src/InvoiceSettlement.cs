@@ -153,5 +153,7 @@ namespace ErpWeb.Services.Models
             return $"{SysDataSP} " + Utils.GetSessionValue(Sessions.UserEntryID) + $"," + Utils.GetSessionValue(Sessions.SessionID) + $",ALL,{Utils.valNull(search)},0,1," + $"&RowNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion
+        public decimal Discount { get; set; }
+        public int? HeaderFK { get; set; }
     }
 }

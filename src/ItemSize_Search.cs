@@ -28,5 +28,8 @@ namespace ErpWeb.Services.Models
                 + $"{(ItemSizeName_1 != null ? $", @ItemSizeName_1={Utils.valNull(ItemSizeName_1,false)}" : "")}";
         }
 
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string ItemSizeName_1 { get; set; }
     }
 }

@@ -169,5 +169,12 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int CustomerBankAccountFK { get; set; }
+        public int Iid { get; set; }
+        public bool IsPopup { get; set; }
+        public string MailerBaseUrl { get; set; }
+        public string RequestUrl { get; set; }
+        public string TestAppReplAt { get; set; }
+        public string TestAppUrl { get; set; }
     }
 }

@@ -207,5 +207,28 @@ namespace ErpWeb.Services.Models
 		{
 			return $"exec { SysDataSP } 'ListRowNext', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}, '{MyCode.Utils.valNull(search)}', { id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		public int AirlineFK { get; set; }
+		public decimal Amount { get; set; }
+		public bool Approved { get; set; }
+		public int? ApproverUserFK { get; set; }
+		public int? CostAllocation { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CurrencyFK { get; set; }
+		public int EndLocationFK { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? ItemCount { get; set; }
+		public int JobFK { get; set; }
+		public int NoncorporateFK { get; set; }
+		public string Notes { get; set; }
+		public string Reference { get; set; }
+		public int StartLocationFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public DateTime TransDate { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public int? VerifierUserFK { get; set; }
 	}
 }

@@ -166,6 +166,24 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+		public string AllowanceDescription { get; set; }
+		public decimal Amount { get; set; }
+		public int? CostAllocation { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CurrencyFK { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? ItemCount { get; set; }
+		public int JobFK { get; set; }
+		public int NoncorporateFK { get; set; }
+		public string Notes { get; set; }
+		public string Reference { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public DateTime TransDate { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 	public partial class JobAllowance_Search

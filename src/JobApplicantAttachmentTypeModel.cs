@@ -110,5 +110,15 @@ namespace ErpWeb.Services.Models
 		#endregion StoreProcedure.
 		#endregion Basic CRUD.
 		#endregion Methods
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsRequired { get; set; }
+		public string JobApplicantAttachmentTypeName { get; set; }
+		public static string SysDataSP { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -26,5 +26,10 @@ namespace ErpWeb.Services.Models
 			return qParameter;
 		}
 		#endregion
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public bool? IsRequired_1 { get; set; }
+		public string JobApplicantAttachmentTypeName_1 { get; set; }
+		public string SysDataSP { get; set; }
 	}
 }

@@ -119,5 +119,26 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search = "") {
 			return $@"EXEC {SysDataSP} 0, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}', '{ ErpWeb.Services.MyCode.Utils.valNull(search) }', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
+		public decimal Amount { get; set; }
+		public int Auditors { get; set; }
+		public int? BillingFrequencyFK { get; set; }
+		public decimal? BillingRate { get; set; }
+		public int? CostAllocation { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CurrencyFK { get; set; }
+		public int EntryID { get; set; }
+		public int FinancialAuditFK { get; set; }
+		public bool IsDeleted { get; set; }
+		public int? ItemCount { get; set; }
+		public int JobFK { get; set; }
+		public string Notes { get; set; }
+		public string Reference { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public byte TeamSize { get; set; }
+		public DateTime TransDate { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 }

@@ -200,6 +200,36 @@ namespace ErpWeb.Services.Models
         }
 
 
+        public DateTime? ActualTimeOfCompletionOn { get; set; }
+        public int? AddressLocationFK { get; set; }
+        public decimal Amount { get; set; }
+        public string ContactNumber { get; set; }
+        public int? CostAllocation { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int? CustomerServiceProviderSMCFK { get; set; }
+        public DateTime? DateofInstallation { get; set; }
+        public string Duration { get; set; }
+        public int EntryID { get; set; }
+        public int? EquipmentFK { get; set; }
+        public DateTime? EstimatedTimeOfCompletionOn { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsOrder { get; set; }
+        public int? ItemCount { get; set; }
+        public int JobFK { get; set; }
+        public int? NoncorporateFK { get; set; }
+        public int? NoncorporateNoncorporateSMCFK { get; set; }
+        public string Notes { get; set; }
+        public string Reference { get; set; }
+        public string RequestType { get; set; }
+        public int ServiceProviderFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime TransDate { get; set; }
+        public string TransactionType { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class JobBandwidth_Search

@@ -231,5 +231,28 @@ namespace ErpWeb.Services.Models
 		}
 
 		
+		public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+		public int? BankChargesTypeFK { get { return _BankChargesTypeFK; } set { _BankChargesTypeFK = value; } }
+		public int? CostAllocation { get { return _CostAllocation; } set { _CostAllocation = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int CustomerBankAccountFK { get { return _CustomerBankAccountFK; } set { _CustomerBankAccountFK = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public int Iid { get; set; }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsPopup { get; set; }
+		public int? ItemCount { get { return _ItemCount; } set { _ItemCount = value; } }
+		public int JobFK { get { return _JobFK; } set { _JobFK = value; } }
+		public string MailerBaseUrl { get; set; }
+		public string Notes { get { return _Notes; } set { _Notes = value; } }
+		public string Reference { get { return _Reference; } set { _Reference = value; } }
+		public string RequestUrl { get; set; }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public string TestAppReplAt { get; set; }
+		public string TestAppUrl { get; set; }
+		public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

@@ -203,5 +203,29 @@ namespace ErpWeb.Services.Models
             }
         }
         #endregion
+        public decimal Amount { get; set; }
+        public int ClearancePortFK { get; set; }
+        public int? ClearingAgent { get; set; }
+        public int? CostAllocation { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EntryID { get; set; }
+        public int? GoodsCurrencyFK { get; set; }
+        public int? GoodsReceivedNotesFK { get; set; }
+        public decimal? GoodsValue { get; set; }
+        public short? GoodsWeightKg { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? ItemCount { get; set; }
+        public int JobFK { get; set; }
+        public int? MarineServiceTypeFK { get; set; }
+        public string Notes { get; set; }
+        public string Reference { get; set; }
+        public int ShippedFrom { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime TransDate { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 }

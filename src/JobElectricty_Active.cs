@@ -138,6 +138,25 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("JobElectrictyCostAllocations")]
 		public virtual Job JobCostAllocation => CostAllocation == null ? null : _jobCostAllocation ?? (_jobCostAllocation = DTO.Job_X(OTWB.B(227505) + CostAllocation.ToString())[0]);
 
+        public int AddressLocationFK { get { return _addressLocationFK; } set { _addressLocationFK = value; } }
+        public decimal Amount { get { return _amount; } set { _amount = value; } }
+        public int? CostAllocation { get { return _costAllocation; } set { _costAllocation = value; } }
+        public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+        public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+        public int? CurrencyFK { get { return _currencyFK; } set { _currencyFK = value; } }
+        public int EntryID { get { return _entryID; } set { _entryID = value; } }
+        public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
+        public int? ItemCount { get { return _itemCount; } set { _itemCount = value; } }
+        public int JobFK { get { return _jobFK; } set { _jobFK = value; } }
+        public int? MetreReading { get { return _metreReading; } set { _metreReading = value; } }
+        public string Notes { get { return _notes; } set { _notes = value; } }
+        public string Reference { get { return _reference; } set { _reference = value; } }
+        public int ServiceProviderFK { get { return _serviceProviderFK; } set { _serviceProviderFK = value; } }
+        public string SysRef { get { return _sysRef; } set { _sysRef = value; } }
+        public long SysRowVersion { get { return _sysRowVersion; } set { _sysRowVersion = value; } }
+        public DateTime TransDate { get { return _transDate; } set { _transDate = value; } }
+        public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
     }
 
 

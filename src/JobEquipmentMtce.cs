@@ -326,6 +326,26 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+		public int AddressLocationFK { get { return _AddressLocationFK; } set { _AddressLocationFK = value; } }
+		public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+		public int? CostAllocation { get { return _CostAllocation; } set { _CostAllocation = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public int EquipmentFK { get { return _EquipmentFK; } set { _EquipmentFK = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public int? ItemCount { get { return _ItemCount; } set { _ItemCount = value; } }
+		public int JobFK { get { return _JobFK; } set { _JobFK = value; } }
+		public int MaintenanceTypeFK { get { return _MaintenanceTypeFK; } set { _MaintenanceTypeFK = value; } }
+		public string Notes { get { return _Notes; } set { _Notes = value; } }
+		public string Reference { get { return _Reference; } set { _Reference = value; } }
+		public int ServiceProviderFK { get { return _ServiceProviderFK; } set { _ServiceProviderFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
     public partial class JobEquipmentMtce_Search

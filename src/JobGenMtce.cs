@@ -170,6 +170,27 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public int AddressLocationFK { get; set; }
+        public decimal Amount { get; set; }
+        public int? CostAllocation { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? ItemCount { get; set; }
+        public int JobFK { get; set; }
+        public int MaintenanceTypeFK { get; set; }
+        public string Notes { get; set; }
+        public int PowerGeneratorFK { get; set; }
+        public string Reference { get; set; }
+        public int ServiceProviderFK { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime TransDate { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public decimal? UsageReading { get; set; }
     }
 
     public partial class JobGenMtce_Search

@@ -247,6 +247,30 @@ namespace ErpWeb.Services.Models
                     + $"@Next={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion
+        public decimal Amount { get; set; }
+        public int? BillingFrequencyFK { get; set; }
+        public decimal? BillingRate { get; set; }
+        public int? CostAllocation { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EntryID { get; set; }
+        public int? FeeTypeFK { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? ItemCount { get; set; }
+        public int JobFK { get; set; }
+        public int JudicialCaseFK { get; set; }
+        public int LawyerFK { get; set; }
+        public string Notes { get; set; }
+        public int PKID { get; set; }
+        public int RecordIndex { get; set; }
+        public string Reference { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public byte TeamSize { get; set; }
+        public DateTime TransDate { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class JobLegalFees_Search

@@ -184,6 +184,31 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " 'DataRowNext', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + Utils.valNull(search) + @"', '," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+        public int? BillingFrequencyFK { get { return _BillingFrequencyFK; } set { _BillingFrequencyFK = value; } }
+        public decimal? BillingRate { get { return _BillingRate; } set { _BillingRate = value; } }
+        public int? CostAllocation { get { return _CostAllocation; } set { _CostAllocation = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int Id { get; set; }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int? ItemCount { get { return _ItemCount; } set { _ItemCount = value; } }
+        public int JobFK { get { return _JobFK; } set { _JobFK = value; } }
+        public int? ModifiedBy { get; set; }
+        public DateTime? ModifiedOn { get; set; }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public string Reference { get { return _Reference; } set { _Reference = value; } }
+        public int ServiceProvider { get { return _ServiceProvider; } set { _ServiceProvider = value; } }
+        public int ServiceTypeFK { get { return _ServiceTypeFK; } set { _ServiceTypeFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public byte TeamSize { get { return _TeamSize; } set { _TeamSize = value; } }
+        public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+        public decimal? TurnOver { get { return _TurnOver; } set { _TurnOver = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class JobProfessionalFees_Search

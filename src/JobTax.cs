@@ -266,6 +266,33 @@ namespace ErpWeb.Services.Models
 			;
 		}
 		#endregion Properties
+		public decimal Amount { get; set; }
+		public int? CostAllocation { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? CurrencyFK { get; set; }
+		public int? CustomerTaxAuthorityFK { get; set; }
+		public string CustomerTaxID { get; set; }
+		public int EntryID { get; set; }
+		public int Iid { get; set; }
+		public bool IsDeleted { get; set; }
+		public bool IsPopup { get; set; }
+		public int? ItemCount { get; set; }
+		public int JobFK { get; set; }
+		public string MailerBaseUrl { get; set; }
+		public string Notes { get; set; }
+		public string Reference { get; set; }
+		public string RequestUrl { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? TaxAuthorityFK { get; set; }
+		public decimal? TaxRate { get; set; }
+		public int TaxTypeFK { get; set; }
+		public string TestAppReplAt { get; set; }
+		public string TestAppUrl { get; set; }
+		public DateTime TransDate { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 	public partial class JobTax_Search
 	{

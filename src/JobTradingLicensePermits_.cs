@@ -167,6 +167,24 @@ namespace ErpWeb.Services.Models
                 + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ",@Search=" + MyCode.Utils.valNull(search) + ",@NextRowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public decimal Amount { get; set; }
+        public int? CostAllocation { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int EntryID { get; set; }
+        public DateTime? ExpirationDate { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? ItemCount { get; set; }
+        public int JobFK { get; set; }
+        public int LicenseTypeFK { get; set; }
+        public string Notes { get; set; }
+        public string Reference { get; set; }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public DateTime? TransDate { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
     /* ---- _Search Class ---- */
     public partial class JobTradingLicensePermits_Search

@@ -323,5 +323,25 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+        public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+        public int? CostAllocation { get { return _CostAllocation; } set { _CostAllocation = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        public int EndLocationFK { get { return _EndLocationFK; } set { _EndLocationFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int? ItemCount { get { return _ItemCount; } set { _ItemCount = value; } }
+        public int JobFK { get { return _JobFK; } set { _JobFK = value; } }
+        public int NoncorporateFK { get { return _NoncorporateFK; } set { _NoncorporateFK = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public string Reference { get { return _Reference; } set { _Reference = value; } }
+        public int StartLocationFK { get { return _StartLocationFK; } set { _StartLocationFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+        public int TransportModeFK { get { return _TransportModeFK; } set { _TransportModeFK = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

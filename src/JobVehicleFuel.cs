@@ -184,5 +184,8 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #endregion
+        public string Comments { get; set; }
+        public string SlipNoteNumber { get; set; }
+        public decimal? UnitPrice { get; set; }
     }
 }

@@ -199,6 +199,14 @@ namespace ErpWeb.Services.Models
             return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.GetSessionValue(Sessions.SessionID)+ @", '" + Utils.valNull(search) + @"', 9, " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        public DateTime? BookKeepingFeePayableDate { get; set; }
+        public DateTime? FinancialStatementsFeePayableDate { get; set; }
+        public int? JobAccountingTaxFeesFK { get; set; }
+        public DateTime? SalariesFeePayableDate { get; set; }
+        public DateTime? TaxAssessmentFeePayableDate { get; set; }
+        public DateTime? TaxFeePayableDate { get; set; }
+        public DateTime? VATFeePayableDate { get; set; }
+        public DateTime? VATafterAssessmentFeePayableDate { get; set; }
     }
 
     public partial class JobAccountingTaxFees_Search

@@ -141,5 +141,7 @@ namespace ErpWeb.Services.Models
     #endif
 
 
+        public int? NumberOfRecords { get; set; }
+        public string PageName { get; set; }
 }
 }

@@ -11,6 +11,8 @@ namespace ErpWeb.Services.Models
     [Table("tbLeaveScheduleAttachmentType", Schema = "dbo")]
     public partial class LeaveScheduleAttachmentType
     {
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]    
         private int _EntryID;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]    
@@ -117,16 +119,20 @@ namespace ErpWeb.Services.Models
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public long SysRowVersion { get; set; }
+        public Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string LeaveScheduleAttachmentTypeName { get { return _LeaveScheduleAttachmentTypeName; } set { _LeaveScheduleAttachmentTypeName = value; } }
     }
 
     public partial class LeaveScheduleAttachmentType_Search
     {
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int?  _EntryID_1;
 
@@ -163,8 +169,8 @@ public LeaveScheduleAttachmentType_Search()
                 "";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public string LeaveScheduleAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string LeaveScheduleAttachmentTypeName_1 { get { return _LeaveScheduleAttachmentTypeName_1; } set { _LeaveScheduleAttachmentTypeName_1 = value; } }
     }
 }

@@ -153,13 +153,19 @@ namespace ErpWeb.Services.Models
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string Notes { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
+        public Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
+        public Nullable<System.DateTime> DateCompleted { get { return _DateCompleted; } set { _DateCompleted = value; } }
+        public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+        public int LeaveScheduleFK { get { return _LeaveScheduleFK; } set { _LeaveScheduleFK = value; } }
+        public int LeaveScheduleProcessingActionFK { get { return _LeaveScheduleProcessingActionFK; } set { _LeaveScheduleProcessingActionFK = value; } }
     }
 }

@@ -253,6 +253,15 @@ namespace ErpWeb.Services.Models {
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ActualReliefStaff { get; set; }
+        public DateTime DateResumed { get; set; }
+        public DateTime DateStarted { get; set; }
+        public int EmployeeFK { get; set; }
+        public bool IsConfirmed { get; set; }
+        public int? IsConfirmedByFK { get; set; }
+        public int? LeaveScheduleFK { get; set; }
+        public int LeaveTypeFK { get; set; }
     }
 
 }

@@ -74,6 +74,8 @@ namespace ErpWeb.Services.Models {
         public static string RowLast(int id, string search = "") { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "' AND Name = " + Utils.valNull(search) + " AND LastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "' AND Name = " + Utils.valNull(search) + " AND PreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "' AND Name = " + Utils.valNull(search) + " AND NextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class LegalProceedingParty_Search
@@ -92,5 +94,7 @@ namespace ErpWeb.Services.Models {
 /*< MvcSearch >*/
 public string Search()      { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID = '"  + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID = '"  + Utils.GetSessionValue(Sessions.SessionID) +     (!EntryID_1.HasValue ? "" : " AND EntryID_1 = " + Utils.valNull(EntryID_1.ToString(),                  true) )    + (!EntryID_2.HasValue ? "" : " AND EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),                  true) )   + (!LegalProceedingFK_1.HasValue ? "" : " AND LegalProceedingFK_1 = " + Utils.valNull(LegalProceedingFK_1.ToString(),                  true) )  + (!LegalProceedingFK_2.HasValue ? "" : " AND LegalProceedingFK_2 = " + Utils.valNull(LegalProceedingFK_2.ToString(),                  true) )  + (!Party_1.HasValue ? "" : " AND Party_1 = " + Utils.valNull(Party_1.ToString(),                  true) )  + (!Party_2.HasValue ? "" : " AND Party_2 = " + Utils.valNull(Party_2.ToString(),                  true) )  + (!LegalProceedingRoleFK_1.HasValue ? "" : " AND LegalProceedingRoleFK_1 = " + Utils.valNull(LegalProceedingRoleFK_1.ToString(),                  true) )  + (!LegalProceedingRoleFK_2.HasValue ? "" : " AND LegalProceedingRoleFK_2 = " + Utils.valNull(LegalProceedingRoleFK_2.ToString(),                  true) )                                                                     + (!SendNotification_1.HasValue ? "" : " AND SendNotification_1 = " + Utils.valNull(SendNotification_1.ToString(),                  true) ) ; }
 /*</ MvcSearch >*/
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

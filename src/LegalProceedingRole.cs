@@ -47,6 +47,8 @@ namespace ErpWeb.Services.Models {
         public static string RowLast(int id, string search = "") { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "' AND Name = " + Utils.valNull(search) + " AND LastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "' AND Name = " + Utils.valNull(search) + " AND PreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "' AND Name = " + Utils.valNull(search) + " AND NextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class LegalProceedingRole_Search
@@ -59,5 +61,7 @@ namespace ErpWeb.Services.Models {
 /*< MvcSearch >*/
 public string Search()      { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID = '"  + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID = '"  + Utils.GetSessionValue(Sessions.SessionID) +     (!EntryID_1.HasValue ? "" : " AND EntryID_1 = " + Utils.valNull(EntryID_1.ToString(),                  true) )    + (!EntryID_2.HasValue ? "" : " AND EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),                  true) )  + (LegalProceedingRoleName_1 == null ? "" : " AND LegalProceedingRoleName_1 = " + Utils.valNull(LegalProceedingRoleName_1,                   false) )  ; }
 /*</ MvcSearch >*/
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

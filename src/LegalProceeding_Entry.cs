@@ -211,5 +211,13 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CourtFK { get; set; }
+        public int FileRef { get; set; }
+        public int InitiatedBy { get; set; }
+        public int? JudgeFK { get; set; }
+        public int? ParentFK { get; set; }
+        public int ProceedingTypeFK { get; set; }
+        public static string SysDataSP { get; set; }
     }
 }

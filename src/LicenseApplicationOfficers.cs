@@ -325,6 +325,8 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
 

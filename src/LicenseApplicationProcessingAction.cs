@@ -216,6 +216,8 @@ namespace ErpWeb.Services.Models
 			+ "', '" + MyCode.Utils.valNull(search) 
 			+ "', 0, +2,"  +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 
 	public partial class LicenseApplicationProcessingAction_Search

@@ -183,5 +183,7 @@ namespace ErpWeb.Services.Models
 					", @FilterCol1 = EntryID, @FilterOp1 = ComparisonGREATERTHAN, @FilterVal1 = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         
         public async virtual Task<ICollection<LoanRepaymentSchedule>> LoanRepaymentScheduleLoanFKs(string sqlFilter="")
         {
-            return await DTO.LoanRepaymentSchedule_X($"?LoanFK:{this.EntryID.ToString()}&{sqlFilter}");
+            return DTO.LoanRepaymentSchedule_X($"?LoanFK:{this.EntryID.ToString()}&{sqlFilter}");
         }
         
 
@@ -215,5 +215,7 @@ namespace ErpWeb.Services.Models
      
         #endregion
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

@@ -177,23 +177,25 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + @", @SearchText=" + Utils.valNull(search) + @", @IdNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public DateTime DateDue { get; set; }
-        public int EntryID { get; set; }
-        public decimal? InterestAmountDue { get; set; }
-        public decimal? InterestAmountRepaid { get; set; }
-        public bool IsDeleted { get; set; }
-        public int LoanFK { get; set; }
-        public string Notes { get; set; }
-        public int? PostingChartFK { get; set; }
-        public decimal PrincipalAmountDue { get; set; }
-        public decimal PrincipalAmountRepaid { get; set; }
-        public decimal? RunningBalance { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime DateDue { get { return _DateDue; } set { _DateDue = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public decimal? InterestAmountDue { get { return _InterestAmountDue; } set { _InterestAmountDue = value; } }
+        public decimal? InterestAmountRepaid { get { return _InterestAmountRepaid; } set { _InterestAmountRepaid = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int LoanFK { get { return _LoanFK; } set { _LoanFK = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int? PostingChartFK { get { return _PostingChartFK; } set { _PostingChartFK = value; } }
+        public decimal PrincipalAmountDue { get { return _PrincipalAmountDue; } set { _PrincipalAmountDue = value; } }
+        public decimal PrincipalAmountRepaid { get { return _PrincipalAmountRepaid; } set { _PrincipalAmountRepaid = value; } }
+        public decimal? RunningBalance { get { return _RunningBalance; } set { _RunningBalance = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class LoanRepaymentSchedule_Search

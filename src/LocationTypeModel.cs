@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<BillBoardRate>> BillBoardRateLocationTypeFKs(string sqlFilter = "")
         {
-            return await DTO.BillBoardRate_X(String.IsNullOrWhiteSpace(sqlFilter) ? "where tbBillBoardRate.IsDeleted != 1 and LocationTypeFK=" + EntryID : sqlFilter);
+            return DTO.BillBoardRate_X(String.IsNullOrWhiteSpace(sqlFilter) ? "where tbBillBoardRate.IsDeleted != 1 and LocationTypeFK=" + EntryID : sqlFilter);
         }
         #endregion
 
@@ -123,13 +123,15 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + @", @SearchText=" + Utils.valNull(search) + @", @IdNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string LocationTypeName { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string LocationTypeName { get { return _LocationTypeName; } set { _LocationTypeName = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

@@ -95,20 +95,22 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},'{Utils.valNull(search)}',0,0, 0.3, {id.ToString(CultureInfo.InvariantCulture)}";}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? BillDetailsFK { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public DateTime? EndDate { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public int LucBuildingFK { get; set; }
-		public int OccupantFK { get; set; }
-		public decimal? SquareMeterAreaOccupied { get; set; }
-		public DateTime StartDate { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public DateTime? EndDate { get { return _EndDate; } set { _EndDate = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public int LucBuildingFK { get { return _LucBuildingFK; } set { _LucBuildingFK = value; } }
+		public int OccupantFK { get { return _OccupantFK; } set { _OccupantFK = value; } }
+		public decimal? SquareMeterAreaOccupied { get { return _SquareMeterAreaOccupied; } set { _SquareMeterAreaOccupied = value; } }
+		public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 
 }//end of namespace ErpWeb.Services.Models

@@ -178,17 +178,24 @@ namespace ErpWeb.Services.Models
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public decimal AmountPerSquareUnit { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public int LocationTypeFK { get; set; }
         public int OccupantStatusFL { get; set; }
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int AddressStreetFk { get { return _AddressStreetFk; } set { _AddressStreetFk = value; } }
+        public DateTime? EndDate { get { return _EndDate; } set { _EndDate = value; } }
+        public int? FrequencyFK { get { return _FrequencyFK; } set { _FrequencyFK = value; } }
+        public int PropertyUsageFK { get { return _PropertyUsageFK; } set { _PropertyUsageFK = value; } }
+        public decimal RatePerSquareMeter { get { return _RatePerSquareMeter; } set { _RatePerSquareMeter = value; } }
+        public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
     }
     public partial class LucRate_Search
     {

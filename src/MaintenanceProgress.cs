@@ -182,20 +182,20 @@ namespace ErpWeb.Services.Models
 
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? ActionBy { get; set; }
-        public DateTime ActionOn { get; set; }
-        public int? CompletedBy { get; set; }
-        public DateTime? CompletedOn { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public int MaintenanceActionFK { get; set; }
-        public int MaintenanceFK { get; set; }
-        public string Notes { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public System.Nullable<System.Int32> ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
+        public System.DateTime ActionOn { get { return _ActionOn; } set { _ActionOn = value; } }
+        public System.Nullable<System.Int32> CompletedBy { get { return _CompletedBy; } set { _CompletedBy = value; } }
+        public System.Nullable<System.DateTime> CompletedOn { get { return _CompletedOn; } set { _CompletedOn = value; } }
+        public System.Nullable<System.Int32> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public System.Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public System.Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public System.Int32 MaintenanceActionFK { get { return _MaintenanceActionFK; } set { _MaintenanceActionFK = value; } }
+        public System.Int32 MaintenanceFK { get { return _MaintenanceFK; } set { _MaintenanceFK = value; } }
+        public System.String Notes { get { return _Notes; } set { _Notes = value; } }
+        public System.String SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public System.Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public System.Nullable<System.Int32> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public virtual async Task<ICollection<MdaPayment>> MdaPaymentMdaFKs(string sqlFilter = "") =>
 			// Table [dbo].[tbMdaPayment] dbo.tbMdaPayment as [MdaPayment] on [MdaPayment].[MdaFK] = [Mda].[EntryID]
-			await DTO.MdaPayment_X("Select * FROM dbo.tbMdaPayment Where MdaFK = " + EntryID.ToString() + (sqlFilter.Contains("Where") ? $" AND {sqlFilter}" : ""));
+			DTO.MdaPayment_X("Select * FROM dbo.tbMdaPayment Where MdaFK = " + EntryID.ToString() + (sqlFilter.Contains("Where") ? $" AND {sqlFilter}" : ""));
 
 		#endregion
 

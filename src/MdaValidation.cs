@@ -108,15 +108,15 @@ public string _SelectSQL {
         }
 	
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-	    public decimal ActualAmount { get; set; }
-	    public int? CreatedBy { get; set; }
-	    public DateTime? CreatedOn { get; set; }
-	    public int EntryID { get; set; }
-	    public bool IsDeleted { get; set; }
-	    public int MdaPaymentFK { get; set; }
-	    public string SysRef { get; set; }
-	    public long SysRowVersion { get; set; }
-	    public int? UpdatedBy { get; set; }
-	    public DateTime? UpdatedOn { get; set; }
+	    public decimal ActualAmount { get { return _ActualAmount; } set { _ActualAmount = value; } }
+	    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+	    public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+	    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+	    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+	    public int MdaPaymentFK { get { return _MdaPaymentFK; } set { _MdaPaymentFK = value; } }
+	    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+	    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+	    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+	    public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

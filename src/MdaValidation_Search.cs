@@ -36,11 +36,11 @@ namespace ErpWeb.Services.Models
 				;
 		} 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public decimal? ActualAmount_1 { get; set; }
-        public decimal? ActualAmount_2 { get; set; }
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public int? MdaPaymentFK_1 { get; set; }
-        public int? MdaPaymentFK_2 { get; set; }
+        public decimal? ActualAmount_1 { get { return _ActualAmount_1; } set { _ActualAmount_1 = value; } }
+        public decimal? ActualAmount_2 { get { return _ActualAmount_2; } set { _ActualAmount_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? MdaPaymentFK_1 { get { return _MdaPaymentFK_1; } set { _MdaPaymentFK_1 = value; } }
+        public int? MdaPaymentFK_2 { get { return _MdaPaymentFK_2; } set { _MdaPaymentFK_2 = value; } }
     }
 }

@@ -80,11 +80,11 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Referential Integrity
-        public virtual async System.Threading.Tasks.Task<ICollection<HospitalManager>> HospitalManagerMedicalHospitalFKs(string sqlFilter = "") { return await DTO.HospitalManager_X("msSQL_X*" + "WHERE [HospitalSectionFK] = " + EntryID.ToString()); }
-        public virtual async System.Threading.Tasks.Task<ICollection<HospitalWards>> HospitalWardsSectionFKs(string sqlFilter = "") { return await DTO.HospitalWards_X("msSQL_X*" + "WHERE [SectionFK] = " + EntryID.ToString()); }
-        public virtual async System.Threading.Tasks.Task<ICollection<PatientAdmission>> PatientAdmissionRetainershipFKs(string sqlFilter = "") { return await DTO.PatientAdmission_X("msSQL_X*" + "WHERE [RetainershipFK] = " + EntryID.ToString()); }
-        public virtual async System.Threading.Tasks.Task<ICollection<PatientCare>> PatientCareMedicalHospitalFKs(string sqlFilter = "") { return await DTO.PatientCare_X("msSQL_X*" + "WHERE [HospitalSectionFK] = " + EntryID.ToString()); }
-        public virtual async System.Threading.Tasks.Task<ICollection<PatientRegistration>> PatientRegistrationMedicalHospitalFKs(string sqlFilter = "") { return await DTO.PatientRegistration_X("msSQL_X*" + "WHERE [HospitalSectionFK] = " + EntryID.ToString()); }
+        public virtual async System.Threading.Tasks.Task<ICollection<HospitalManager>> HospitalManagerMedicalHospitalFKs(string sqlFilter = "") { return DTO.HospitalManager_X("msSQL_X*" + "WHERE [HospitalSectionFK] = " + EntryID.ToString()); }
+        public virtual async System.Threading.Tasks.Task<ICollection<HospitalWards>> HospitalWardsSectionFKs(string sqlFilter = "") { return DTO.HospitalWards_X("msSQL_X*" + "WHERE [SectionFK] = " + EntryID.ToString()); }
+        public virtual async System.Threading.Tasks.Task<ICollection<PatientAdmission>> PatientAdmissionRetainershipFKs(string sqlFilter = "") { return DTO.PatientAdmission_X("msSQL_X*" + "WHERE [RetainershipFK] = " + EntryID.ToString()); }
+        public virtual async System.Threading.Tasks.Task<ICollection<PatientCare>> PatientCareMedicalHospitalFKs(string sqlFilter = "") { return DTO.PatientCare_X("msSQL_X*" + "WHERE [HospitalSectionFK] = " + EntryID.ToString()); }
+        public virtual async System.Threading.Tasks.Task<ICollection<PatientRegistration>> PatientRegistrationMedicalHospitalFKs(string sqlFilter = "") { return DTO.PatientRegistration_X("msSQL_X*" + "WHERE [HospitalSectionFK] = " + EntryID.ToString()); }
         [ForeignKey("AddressLocationFK"), InverseProperty("MedicalHospitalAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : AddressLocationAddressLocationFK_ ?? (AddressLocationAddressLocationFK_ = DTO.AddressLocation_X("msSQL_X*" + "WHERE [EntryID] = " + AddressLocationFK.ToString())[0]); } }
         [ForeignKey("DepartmentFK"), InverseProperty("MedicalHospitalDepartmentFKs")]

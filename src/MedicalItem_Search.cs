@@ -19,5 +19,7 @@ namespace ErpWeb.Services.Models {
         "";
     }
     #endregion
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public string SysDataSP { get; set; }
   }
 }

@@ -168,19 +168,19 @@ namespace ErpWeb.Services.Models
 					}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public string Agenda { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public string FollowUpActionRequired { get; set; }
-		public int? FollowUpBy { get; set; }
-		public DateTime? FollowUpDeadline { get; set; }
-		public string FollowUpResult { get; set; }
-		public bool IsDeleted { get; set; }
-		public int MeetingFK { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public string Agenda { get { return _Agenda; } set { _Agenda = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public string FollowUpActionRequired { get { return _FollowUpActionRequired; } set { _FollowUpActionRequired = value; } }
+		public int? FollowUpBy { get { return _FollowUpBy; } set { _FollowUpBy = value; } }
+		public DateTime? FollowUpDeadline { get { return _FollowUpDeadline; } set { _FollowUpDeadline = value; } }
+		public string FollowUpResult { get { return _FollowUpResult; } set { _FollowUpResult = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public int MeetingFK { get { return _MeetingFK; } set { _MeetingFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

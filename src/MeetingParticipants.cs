@@ -148,18 +148,20 @@ namespace ErpWeb.Services.Models {
 		#endregion
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int? CustomerFK { get; set; }
-		public int? EmployeeFK { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public bool IsPresent { get; set; }
-		public int MeetingFK { get; set; }
-		public string ParticipantName { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value; } }
+		public int? EmployeeFK { get { return _EmployeeFK; } set { _EmployeeFK = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsPresent { get { return _IsPresent; } set { _IsPresent = value; } }
+		public int MeetingFK { get { return _MeetingFK; } set { _MeetingFK = value; } }
+		public string ParticipantName { get { return _ParticipantName; } set { _ParticipantName = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 } 

@@ -47,15 +47,17 @@ namespace ErpWeb.Services.Models {
 					;
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CustomerFK_1 { get; set; }
-		public int? CustomerFK_2 { get; set; }
-		public int? EmployeeFK_1 { get; set; }
-		public int? EmployeeFK_2 { get; set; }
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
-		public bool? IsPresent_1 { get; set; }
-		public int? MeetingFK_1 { get; set; }
-		public int? MeetingFK_2 { get; set; }
-		public string ParticipantName_1 { get; set; }
+		public int? CustomerFK_1 { get { return _CustomerFK_1; } set { _CustomerFK_1 = value; } }
+		public int? CustomerFK_2 { get { return _CustomerFK_2; } set { _CustomerFK_2 = value; } }
+		public int? EmployeeFK_1 { get { return _EmployeeFK_1; } set { _EmployeeFK_1 = value; } }
+		public int? EmployeeFK_2 { get { return _EmployeeFK_2; } set { _EmployeeFK_2 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public bool? IsPresent_1 { get { return _IsPresent_1; } set { _IsPresent_1 = value; } }
+		public int? MeetingFK_1 { get { return _MeetingFK_1; } set { _MeetingFK_1 = value; } }
+		public int? MeetingFK_2 { get { return _MeetingFK_2; } set { _MeetingFK_2 = value; } }
+		public string ParticipantName_1 { get { return _ParticipantName_1; } set { _ParticipantName_1 = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 }

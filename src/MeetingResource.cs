@@ -234,20 +234,20 @@ namespace ErpWeb.Services.Models
 
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public int MeetingFK { get; set; }
-        public byte? PriorArrivalHours { get; set; }
-        public byte? PriorReservationHours { get; set; }
-        public int? ProvidedBy { get; set; }
-        public short? Quantity { get; set; }
-        public int ResourceTypeFK { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UnitsOfMeasureFK { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int MeetingFK { get { return _MeetingFK; } set { _MeetingFK = value; } }
+        public byte? PriorArrivalHours { get { return _PriorArrivalHours; } set { _PriorArrivalHours = value; } }
+        public byte? PriorReservationHours { get { return _PriorReservationHours; } set { _PriorReservationHours = value; } }
+        public int? ProvidedBy { get { return _ProvidedBy; } set { _ProvidedBy = value; } }
+        public short? Quantity { get { return _Quantity; } set { _Quantity = value; } }
+        public int ResourceTypeFK { get { return _ResourceTypeFK; } set { _ResourceTypeFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UnitsOfMeasureFK { get { return _UnitsOfMeasureFK; } set { _UnitsOfMeasureFK = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

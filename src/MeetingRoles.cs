@@ -193,17 +193,17 @@ public partial class MeetingRoles
             );
     }
     // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-    public int AddressLocationFK { get; set; }
-    public int CorporateStaffingFK { get; set; }
-    public int? CreatedBy { get; set; }
-    public DateTime? CreatedOn { get; set; }
-    public int EntryID { get; set; }
-    public bool IsDeleted { get; set; }
-    public int MeetingRoleFK { get; set; }
-    public string SysRef { get; set; }
-    public long SysRowVersion { get; set; }
-    public int? UpdatedBy { get; set; }
-    public DateTime? UpdatedOn { get; set; }
+    public int AddressLocationFK { get { return _AddressLocationFK; } set { _AddressLocationFK = value; } }
+    public int CorporateStaffingFK { get { return _CorporateStaffingFK; } set { _CorporateStaffingFK = value; } }
+    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    public int MeetingRoleFK { get { return _MeetingRoleFK; } set { _MeetingRoleFK = value; } }
+    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    public System.Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 } //MeetingRoles
 public partial class MeetingRoles_Search
 {

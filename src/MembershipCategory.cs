@@ -207,14 +207,21 @@ namespace ErpWeb.Services.Models
           return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @EntryID_4 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public System.DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
+        public System.Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public System.DateTime? UpdatedOn { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public System.Nullable<int> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        public System.Nullable<System.DateTime> EndDate { get { return _EndDate; } set { _EndDate = value; } }
+        public int MembershipCategoryTypeFK { get { return _MembershipCategoryTypeFK; } set { _MembershipCategoryTypeFK = value; } }
+        public decimal? MembershipFee { get { return _MembershipFee; } set { _MembershipFee = value; } }
+        public int? MembershipFeeFrequencyFK { get { return _MembershipFeeFrequencyFK; } set { _MembershipFeeFrequencyFK = value; } }
+        public System.DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
     } //MembershipCategory
 } // ErpWeb.Services.Models

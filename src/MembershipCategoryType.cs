@@ -103,9 +103,11 @@ namespace ErpWeb.Services.Models
               $"{(MembershipCategoryTypeName_1 is null ? "" : $", @MembershipCategoryTypeName_1 = {Utils.valNull(MembershipCategoryTypeName_1, false)}")}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public string MembershipCategoryTypeName_1 { get; set; }
+        public Int32? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public Int32? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public String MembershipCategoryTypeName_1 { get { return _MembershipCategoryTypeName_1; } set { _MembershipCategoryTypeName_1 = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 
 

@@ -87,14 +87,14 @@ namespace ErpWeb.Services.Models
         {
             String sql = $"{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(sqlFilter)}" +
                          $"SELECT * FROM tbLicenseApplication WHERE ProfessionalMembershipCorporateFK = {EntryID} ORDER BY LicenseYear";
-            return await DTO.LicenseApplication_X(sql);
+            return DTO.LicenseApplication_X(sql);
         }
 
         public virtual async Task<ICollection<MembershipCorporateBilling>> MembershipCorporateBillingMembershipCorporateFKs(string sqlFilter = "")
         {
             String sql = $"{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(sqlFilter)}" +
                          $"SELECT * FROM tbMembershipCorporateBilling WHERE MembershipCorporateFK = {EntryID} ORDER BY BillInvoiceDate";
-            return await DTO.MembershipCorporateBilling_X(sql);
+            return DTO.MembershipCorporateBilling_X(sql);
         }
 
 
@@ -104,19 +104,21 @@ namespace ErpWeb.Services.Models
         public static String RowPrevious(int id, String search = "") => $"SELECT * FROM fsMembershipCorporate_RowPrevious{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         public static String RowNext(int id, String search = "") => $"SELECT * FROM fsMembershipCorporate_RowNext{SysDataSP}{Utils.GetSessionValue(Sessions.UserEntryID)}{Utils.GetSessionValue(Sessions.SessionID)}{Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int AssociationFK { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public DateTime DateJoined { get; set; }
-        public DateTime? DateLeft { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public int MemberCorporateFK { get; set; }
-        public int? MembershipCategoryFK { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int AssociationFK { get { return _AssociationFK; } set { _AssociationFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime DateJoined { get { return _DateJoined; } set { _DateJoined = value; } }
+        public DateTime? DateLeft { get { return _DateLeft; } set { _DateLeft = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int MemberCorporateFK { get { return _MemberCorporateFK; } set { _MemberCorporateFK = value; } }
+        public int? MembershipCategoryFK { get { return _MembershipCategoryFK; } set { _MembershipCategoryFK = value; } }
+        public String SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
 

@@ -206,19 +206,19 @@ namespace ErpWeb.Services.Models
                 ", [Next_ID]=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-	    public decimal AmountDue { get; set; }
-	    public int? BillDetailsFK { get; set; }
-	    public int? CreatedBy { get; set; }
-	    public DateTime? CreatedOn { get; set; }
-	    public int? CurrencyFK { get; set; }
-	    public DateTime DueDate { get; set; }
-	    public int EntryID { get; set; }
-	    public bool IsDeleted { get; set; }
-	    public int MembershipCorporateFK { get; set; }
+	    public decimal AmountDue { get { return _AmountDue; } set { _AmountDue = value; } }
+	    public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+	    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+	    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+	    public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+	    public DateTime DueDate { get { return _DueDate; } set { _DueDate = value; } }
+	    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+	    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+	    public int MembershipCorporateFK { get { return _MembershipCorporateFK; } set { _MembershipCorporateFK = value; } }
 	    public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-	    public string SysRef { get; set; }
-	    public long SysRowVersion { get; set; }
-	    public int? UpdatedBy { get; set; }
-	    public DateTime? UpdatedOn { get; set; }
+	    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+	    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+	    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+	    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

@@ -192,5 +192,12 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public System.DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal AmountDue { get; set; }
+        public int? BillDetailsFK { get; set; }
+        public int? CurrencyFK { get; set; }
+        public System.DateTime DueDate { get; set; }
+        public int MembershipNoncorporateFK { get; set; }
+        public static string SysDataSP { get { return sysdatasp; } set { sysdatasp = value; } }
     }
 }

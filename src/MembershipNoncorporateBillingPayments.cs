@@ -168,5 +168,16 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public System.DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public int BankAccountFK { get; set; }
+        public int? CurrencyFK { get; set; }
+        public int MembershipNoncorporateBillingFK { get; set; }
+        public int? PaidBy { get; set; }
+        public string PaymentRef { get; set; }
+        public string ReceiptRef { get; set; }
+        public static string SysDataSP { get { return sysdatasp; } set { sysdatasp = value; } }
+        public System.DateTime? TransDate { get; set; }
+        public System.DateTime? ValueDate { get; set; }
     }
 }

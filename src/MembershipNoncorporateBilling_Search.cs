@@ -57,5 +57,7 @@ namespace ErpWeb.Services.Models
         public int? EntryID_2 { get; set; }
         public int? MembershipNoncorporateFK_1 { get; set; }
         public int? MembershipNoncorporateFK_2 { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get { return sysdatasp; } set { sysdatasp = value; } }
     }
 }

@@ -225,6 +225,14 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? FoundDate { get; set; }
+        public DateTime MissingDate { get; set; }
+        public int MissingLocation { get; set; }
+        public int NonCorporateFK { get; set; }
+        public DateTime? PoliceReportDate { get; set; }
+        public int ReportedBy { get; set; }
+        public static string SysDataSP { get; set; }
     }
 
 

@@ -182,16 +182,16 @@ namespace ErpWeb.Services.Models
         }
         #endregion Queries
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public bool IsRequired { get; set; }
-        public string MissingVehicleReportAttachmentTypeName { get; set; }
+        public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public Boolean IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+        public String MissingVehicleReportAttachmentTypeName { get { return _MissingVehicleReportAttachmentTypeName; } set { _MissingVehicleReportAttachmentTypeName = value; } }
         public static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     [SuppressMessage("Microsoft.Naming", "CA1709:IdentifiersShouldBeCasedCorrectly", MessageId = "ERP")]
@@ -232,10 +232,10 @@ namespace ErpWeb.Services.Models
                 IsRequired_1.HasValue ? ",'IsRequired_1='" + MyCode.Utils.valNull(IsRequired_1.ToString(), true) : "");
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public bool? IsRequired_1 { get; set; }
-        public string MissingVehicleReportAttachmentTypeName_1 { get; set; }
+        public Int32? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public Int32? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public Boolean? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+        public String MissingVehicleReportAttachmentTypeName_1 { get { return _MissingVehicleReportAttachmentTypeName_1; } set { _MissingVehicleReportAttachmentTypeName_1 = value; } }
         public string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
     }
 }

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 		// Child DataPlanMobileNetworkFKReferences
     public async virtual Task<ICollection<DataPlan>> DataPlanMobileNetworkFKs(string sqlFilter = "")
     {
-      return await DTO.DataPlan_X(@"Select * from dbo.tbDataPlan where MobileNetworkFK = " + EntryID.ToString() + sqlFilter);
+      return DTO.DataPlan_X(@"Select * from dbo.tbDataPlan where MobileNetworkFK = " + EntryID.ToString() + sqlFilter);
     }
 
 		// FK Lookup AddressCountryAddressCountryFK
@@ -195,17 +195,17 @@ namespace ErpWeb.Services.Models
     private string _SysRef;
 
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int? AddressCountryFK { get; set; }
-      public int? CreatedBy { get; set; }
-      public DateTime? CreatedOn { get; set; }
-      public int EntryID { get; set; }
-      public bool IsDeleted { get; set; }
-      public string MobileNetworkName { get; set; }
-      public string NetworkCode { get; set; }
-      public string SysRef { get; set; }
-      public long SysRowVersion { get; set; }
-      public int? UpdatedBy { get; set; }
-      public DateTime? UpdatedOn { get; set; }
+      public int? AddressCountryFK { get { return _AddressCountryFK; } set { _AddressCountryFK = value; } }
+      public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+      public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+      public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+      public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+      public string MobileNetworkName { get { return _MobileNetworkName; } set { _MobileNetworkName = value; } }
+      public string NetworkCode { get { return _NetworkCode; } set { _NetworkCode = value; } }
+      public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+      public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+      public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+      public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
   }
 
   public partial class MobileNetwork_Search
@@ -271,11 +271,11 @@ namespace ErpWeb.Services.Models
     private string _NetworkCode_2;
 
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int? AddressCountryFK_1 { get; set; }
-      public int? AddressCountryFK_2 { get; set; }
-      public int? EntryID_1 { get; set; }
-      public int? EntryID_2 { get; set; }
-      public string MobileNetworkName_1 { get; set; }
-      public string NetworkCode_1 { get; set; }
+      public int? AddressCountryFK_1 { get { return _AddressCountryFK_1; } set { _AddressCountryFK_1 = value; } }
+      public int? AddressCountryFK_2 { get { return _AddressCountryFK_2; } set { _AddressCountryFK_2 = value; } }
+      public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+      public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+      public string MobileNetworkName_1 { get { return _MobileNetworkName_1; } set { _MobileNetworkName_1 = value; } }
+      public string NetworkCode_1 { get { return _NetworkCode_1; } set { _NetworkCode_1 = value; } }
   }
 }

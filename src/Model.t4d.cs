@@ -254,6 +254,8 @@ namespace ErpWeb.Services.Models
 
 		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_4\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 	#endregion LandSurveyors
 
@@ -285,6 +287,8 @@ namespace ErpWeb.Services.Models
                    s += SurveyDate_2 == null ? "" : ",\"SurveyDate_2\":" + G.valNull(G.ToDateString(SurveyDate_2));
             return s;
         }
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public string SysDataSP { get; set; }
     }
     #endregion LandSurveyors
 

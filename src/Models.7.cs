@@ -25,6 +25,8 @@ namespace ErpWeb.Services.Models
 	#region Models
 	[Table("tbSparepartAttachmentType", Schema = "dbo")]
 	public partial class SparepartAttachmentType{
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public Boolean IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
 
 		public SparepartAttachmentType(){
 		}
@@ -175,17 +177,21 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public String SparepartAttachmentTypeName { get { return _SparepartAttachmentTypeName; } set { _SparepartAttachmentTypeName = value; } }
 	}
 
 
 	public partial class SparepartAttachmentType_Search{
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public Boolean? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
 
 		public SparepartAttachmentType_Search(){
 		}
@@ -227,9 +233,9 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
-		public string SparepartAttachmentTypeName_1 { get; set; }
+		public Int32? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public Int32? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public String SparepartAttachmentTypeName_1 { get { return _SparepartAttachmentTypeName_1; } set { _SparepartAttachmentTypeName_1 = value; } }
 	}
 
 
@@ -451,19 +457,19 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int ColorFK { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public int? ItemSizeFK { get; set; }
-		public string Notes { get; set; }
-		public int? SparepartAttachmentFK { get; set; }
-		public int SparepartFK { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public Int32 ColorFK { get { return _ColorFK; } set { _ColorFK = value; } }
+		public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public Int32? ItemSizeFK { get { return _ItemSizeFK; } set { _ItemSizeFK = value; } }
+		public String Notes { get { return _Notes; } set { _Notes = value; } }
+		public Int32? SparepartAttachmentFK { get { return _SparepartAttachmentFK; } set { _SparepartAttachmentFK = value; } }
+		public Int32 SparepartFK { get { return _SparepartFK; } set { _SparepartFK = value; } }
+		public String SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 
@@ -528,17 +534,17 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? ColorFK_1 { get; set; }
-		public int? ColorFK_2 { get; set; }
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
-		public int? ItemSizeFK_1 { get; set; }
-		public int? ItemSizeFK_2 { get; set; }
-		public string Notes_1 { get; set; }
-		public int? SparepartAttachmentFK_1 { get; set; }
-		public int? SparepartAttachmentFK_2 { get; set; }
-		public int? SparepartFK_1 { get; set; }
-		public int? SparepartFK_2 { get; set; }
+		public Int32? ColorFK_1 { get { return _ColorFK_1; } set { _ColorFK_1 = value; } }
+		public Int32? ColorFK_2 { get { return _ColorFK_2; } set { _ColorFK_2 = value; } }
+		public Int32? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public Int32? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public Int32? ItemSizeFK_1 { get { return _ItemSizeFK_1; } set { _ItemSizeFK_1 = value; } }
+		public Int32? ItemSizeFK_2 { get { return _ItemSizeFK_2; } set { _ItemSizeFK_2 = value; } }
+		public String Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+		public Int32? SparepartAttachmentFK_1 { get { return _SparepartAttachmentFK_1; } set { _SparepartAttachmentFK_1 = value; } }
+		public Int32? SparepartAttachmentFK_2 { get { return _SparepartAttachmentFK_2; } set { _SparepartAttachmentFK_2 = value; } }
+		public Int32? SparepartFK_1 { get { return _SparepartFK_1; } set { _SparepartFK_1 = value; } }
+		public Int32? SparepartFK_2 { get { return _SparepartFK_2; } set { _SparepartFK_2 = value; } }
 	}
 
 	#endregion

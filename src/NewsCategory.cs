@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<NewsGroup>> NewsGroupNewsCategoryFKs(string sqlFilter = "")
 		{
-			var result = await DTO.NewsGroup_X("[NewsCategoryFK] = " + EntryID.ToString() + " " + sqlFilter);
+			var result = DTO.NewsGroup_X("[NewsCategoryFK] = " + EntryID.ToString() + " " + sqlFilter);
 			return result;
 		}
 		
@@ -126,20 +126,20 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'N',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsCategoryNext
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public System.DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
 		public string HierachyID { get; set; }
-		public bool IsDeleted { get; set; }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
 		public int LanguageFK { get; set; }
 		public int? ModuleFK { get; set; }
 		public string NewsCategoryIcon { get; set; }
-		public string NewsCategoryName { get; set; }
+		public string NewsCategoryName { get { return _NewsCategoryName; } set { _NewsCategoryName = value; } }
 		public string NewsCategoryView { get; set; }
 		public int? ParentFK { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public System.DateTime? UpdatedOn { get; set; }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}// -- /Table Class: NewsCategory
 	
 	// --- TABLE SEARCH CLASS OBJECT ---
@@ -180,8 +180,8 @@ namespace ErpWeb.Services.Models
 							(NewsCategoryName_1 != null ? ", NULL, '[NewsCategoryName] LIKE ''%' + " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryName_1, false) : "");
 		} // -- /Search
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
-		public string NewsCategoryName_1 { get; set; }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public string NewsCategoryName_1 { get { return _NewsCategoryName_1; } set { _NewsCategoryName_1 = value; } }
 	}// -- /Search Table Class: NewsCategory_Search
 }// -- /Namespace

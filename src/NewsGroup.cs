@@ -139,14 +139,17 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'N',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsGroupNext
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public System.DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public System.DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int NewsCategoryFK { get { return _NewsCategoryFK; } set { _NewsCategoryFK = value; } }
+		public int NewsFK { get { return _NewsFK; } set { _NewsFK = value; } }
 	}// -- /Table Class: NewsGroup
 	
 	// --- TABLE SEARCH CLASS OBJECT ---
@@ -196,11 +199,11 @@ namespace ErpWeb.Services.Models
 							(NewsFK_2 != null ? ", NULL, '[NewsFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(NewsFK_2.ToString(), true) : "");
 		} // -- /Search
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
-		public int? NewsCategoryFK_1 { get; set; }
-		public int? NewsCategoryFK_2 { get; set; }
-		public int? NewsFK_1 { get; set; }
-		public int? NewsFK_2 { get; set; }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public int? NewsCategoryFK_1 { get { return _NewsCategoryFK_1; } set { _NewsCategoryFK_1 = value; } }
+		public int? NewsCategoryFK_2 { get { return _NewsCategoryFK_2; } set { _NewsCategoryFK_2 = value; } }
+		public int? NewsFK_1 { get { return _NewsFK_1; } set { _NewsFK_1 = value; } }
+		public int? NewsFK_2 { get { return _NewsFK_2; } set { _NewsFK_2 = value; } }
 	}// -- /Search Table Class: NewsGroup_Search
 }// -- /Namespace

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<NewsLetterSubscription>> NewsLetterSubscriptionNewsLetterFKs(string sqlFilter = "")
         {
-            return await DTO.NewsLetterSubscription_X("" + EntryID.ToString() + sqlFilter);
+            return DTO.NewsLetterSubscription_X("" + EntryID.ToString() + sqlFilter);
         }
         
         [ForeignKey("FrequencyFK")]
@@ -134,18 +134,18 @@ namespace ErpWeb.Services.Models
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search='" + Utils.valNull(search) + @"', @Id=" + id.ToString(CultureInfo.InvariantCulture); }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public int? FrequencyFK { get; set; }
-        public bool IsDefault { get; set; }
-        public bool IsDeleted { get; set; }
-        public DateTime? LastIssueDate { get; set; }
-        public string NewsLetterName { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int? FrequencyFK { get { return _FrequencyFK; } set { _FrequencyFK = value; } }
+        public bool IsDefault { get { return _IsDefault; } set { _IsDefault = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public DateTime? LastIssueDate { get { return _LastIssueDate; } set { _LastIssueDate = value; } }
+        public String NewsLetterName { get { return _NewsLetterName; } set { _NewsLetterName = value; } }
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

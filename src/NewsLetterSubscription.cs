@@ -218,16 +218,18 @@ namespace ErpWeb.Services.Models
 		}
 		#endregion
   	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-  	public int? CreatedBy { get; set; }
-  	public DateTime? CreatedOn { get; set; }
-  	public string Email { get; set; }
-  	public int EntryID { get; set; }
-  	public bool IsActive { get; set; }
-  	public bool IsDeleted { get; set; }
-  	public int NewsLetterFK { get; set; }
-  	public string SysRef { get; set; }
-  	public long SysRowVersion { get; set; }
-  	public int? UpdatedBy { get; set; }
-  	public DateTime? UpdatedOn { get; set; }
+  	public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+  	public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+  	public string Email { get { return _Email; } set { _Email = value; } }
+  	public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+  	public bool IsActive { get { return _IsActive; } set { _IsActive = value; } }
+  	public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+  	public int NewsLetterFK { get { return _NewsLetterFK; } set { _NewsLetterFK = value; } }
+  	public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+  	public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+  	public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+  	public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+  	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+  	public static string SysDataSP { get; set; }
   }
 }

@@ -66,11 +66,13 @@ namespace ErpWeb.Services.Models
 				(IsActive_1 == null ? "" : 						"&IsActive_1=" + MyCode.Utils.valNull(IsActive_1.ToString(), true));
 		}
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public string Email_1 { get; set; }
-      public int? EntryID_1 { get; set; }
-      public int? EntryID_2 { get; set; }
-      public bool? IsActive_1 { get; set; }
-      public int? NewsLetterFK_1 { get; set; }
-      public int? NewsLetterFK_2 { get; set; }
+      public string Email_1 { get { return _Email_1; } set { _Email_1 = value; } }
+      public Int32? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+      public Int32? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+      public Boolean? IsActive_1 { get { return _IsActive_1; } set { _IsActive_1 = value; } }
+      public Int32? NewsLetterFK_1 { get { return _NewsLetterFK_1; } set { _NewsLetterFK_1 = value; } }
+      public Int32? NewsLetterFK_2 { get { return _NewsLetterFK_2; } set { _NewsLetterFK_2 = value; } }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public string SysDataSP { get; set; }
   }
 }

@@ -70,13 +70,15 @@ namespace ErpWeb.Services.Models
 				(IsDefault_1 == null ? "" : 						"&IsDefault_1=" + MyCode.Utils.valNull(IsDefault_1.ToString(), true));
 		}
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int? EntryID_1 { get; set; }
-      public int? EntryID_2 { get; set; }
-      public string EntryName_1 { get; set; }
-      public int? FrequencyFK_1 { get; set; }
-      public int? FrequencyFK_2 { get; set; }
-      public bool? IsDefault_1 { get; set; }
-      public DateTime? LastIssueDate_1 { get; set; }
+      public Int32? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+      public Int32? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+      public string EntryName_1 { get { return _EntryName_1; } set { _EntryName_1 = value; } }
+      public Int32? FrequencyFK_1 { get { return _FrequencyFK_1; } set { _FrequencyFK_1 = value; } }
+      public Int32? FrequencyFK_2 { get { return _FrequencyFK_2; } set { _FrequencyFK_2 = value; } }
+      public Boolean? IsDefault_1 { get { return _IsDefault_1; } set { _IsDefault_1 = value; } }
+      public DateTime? LastIssueDate_1 { get { return _LastIssueDate_1; } set { _LastIssueDate_1 = value; } }
       public DateTime? LastIssueDate_2 { get; set; }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public string SysDataSP { get; set; }
   }
 }

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ProbateNotice>> ProbateNoticeNewsPaperFKs(string sqlFilter = "")
         {
             List<ProbateNotice> objs;
-            objs = await DTO.ProbateNotice_X("NewsPaperFK=" + this.EntryID.ToString() + sqlFilter);
+            objs = DTO.ProbateNotice_X("NewsPaperFK=" + this.EntryID.ToString() + sqlFilter);
             return objs;
         }
 

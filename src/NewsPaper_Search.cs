@@ -31,10 +31,10 @@ namespace ErpWeb.Services.Models {
         ;
     }
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int? EntryID_1 { get; set; }
-      public int? EntryID_2 { get; set; }
-      public string NewsPaperName_1 { get; set; }
-      public int? Publisher_1 { get; set; }
-      public int? Publisher_2 { get; set; }
+      public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+      public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+      public string NewsPaperName_1 { get { return _NewsPaperName_1; } set { _NewsPaperName_1 = value; } }
+      public int? Publisher_1 { get { return _Publisher_1; } set { _Publisher_1 = value; } }
+      public int? Publisher_2 { get { return _Publisher_2; } set { _Publisher_2 = value; } }
   }
 }

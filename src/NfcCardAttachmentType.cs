@@ -91,7 +91,7 @@ namespace  ErpWeb.Services.Models
 
             public virtual async Task<ICollection<NfcCardAttachment>> NfcCardAttachmentAttachmentTypes(string sqlFilter="" ) 
             {
-                return await DTO.NfcCardAttachment_X(sqlFilter=" Where AttachmentTypeFK="+this.EntryID.ToString() +sqlFilter);
+                return DTO.NfcCardAttachment_X(sqlFilter=" Where AttachmentTypeFK="+this.EntryID.ToString() +sqlFilter);
             }
 
 
@@ -132,15 +132,17 @@ namespace  ErpWeb.Services.Models
 
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public bool IsRequired { get; set; }
-        public string NfcCardAttachmentTypeName { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public Nullable<DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+        public string NfcCardAttachmentTypeName { get { return _NfcCardAttachmentTypeName; } set { _NfcCardAttachmentTypeName = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public Nullable<int> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public Nullable<DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
 }

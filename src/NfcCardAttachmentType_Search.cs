@@ -58,10 +58,12 @@ namespace  ErpWeb.Services.Models
      #endregion
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? EntryID_1 { get; set; }
+        public Nullable<int> EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
         public int? EntryID_2 { get; set; }
-        public bool? IsRequired_1 { get; set; }
-        public string NfcCardAttachmentTypeName_1 { get; set; }
+        public Nullable<bool> IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+        public string NfcCardAttachmentTypeName_1 { get { return _NfcCardAttachmentTypeName_1; } set { _NfcCardAttachmentTypeName_1 = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 
 }

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<NfcCollection>> NfcCollectionNfcCollectorFKs(string sqlFilter = "")
         {
-            NfcCollection[] objs = await DTO.NfcCollection_X("Select Top 50 * from dbo.tbNfcCollection Where NfcCollectorFK = " + this.EntryID.ToString() + sqlFilter);
+            NfcCollection[] objs = DTO.NfcCollection_X("Select Top 50 * from dbo.tbNfcCollection Where NfcCollectorFK = " + this.EntryID.ToString() + sqlFilter);
             return objs;
         }
 

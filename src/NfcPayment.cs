@@ -115,7 +115,7 @@ namespace  ErpWeb.Services.Models
 
             public virtual async Task<ICollection<SmsPayment>> SmsPaymentNfcPaymentFKs(string sqlFilter="" ) 
             {
-                return await DTO.SmsPayment_X(sqlFilter=" Where NfcPaymentFK="+this.EntryID.ToString() +sqlFilter);
+                return DTO.SmsPayment_X(sqlFilter=" Where NfcPaymentFK="+this.EntryID.ToString() +sqlFilter);
             }
 
             private NfcCard _NfcCardPayingCardFK;
@@ -196,27 +196,29 @@ namespace  ErpWeb.Services.Models
 
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public decimal Amount { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public string EncryptedCardPIN { get; set; }
-        public int EntryID { get; set; }
-        public decimal? Fee { get; set; }
-        public string GoogleStreetName { get; set; }
-        public bool IsDeleted { get; set; }
-        public decimal? Lat { get; set; }
-        public decimal? Lng { get; set; }
-        public int? NfcCollectionFK { get; set; }
-        public string Notes { get; set; }
-        public int PayingCardFK { get; set; }
-        public int ReceivingCardFK { get; set; }
-        public string Ref { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public DateTime TransDate { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int? UserDeviceFK { get; set; }
+        public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+        public Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public Nullable<DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public string EncryptedCardPIN { get { return _EncryptedCardPIN; } set { _EncryptedCardPIN = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public Nullable<decimal> Fee { get { return _Fee; } set { _Fee = value; } }
+        public string GoogleStreetName { get { return _GoogleStreetName; } set { _GoogleStreetName = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public Nullable<decimal> Lat { get { return _Lat; } set { _Lat = value; } }
+        public Nullable<decimal> Lng { get { return _Lng; } set { _Lng = value; } }
+        public Nullable<int> NfcCollectionFK { get { return _NfcCollectionFK; } set { _NfcCollectionFK = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int PayingCardFK { get { return _PayingCardFK; } set { _PayingCardFK = value; } }
+        public int ReceivingCardFK { get { return _ReceivingCardFK; } set { _ReceivingCardFK = value; } }
+        public string Ref { get { return _Ref; } set { _Ref = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+        public Nullable<int> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public Nullable<DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public Nullable<int> UserDeviceFK { get { return _UserDeviceFK; } set { _UserDeviceFK = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
 }

@@ -12,6 +12,11 @@ namespace ErpWeb.Services.Models
     [Table(@"tbNoncorporate" , Schema = "dbo")]
     public partial class Noncorporate
     {
+        // Inverse navigations named by [InverseProperty] on the child classes.
+        public virtual ICollection<SchoolManager> SchoolManagerNoncorporateFKs { get; set; }
+        public virtual ICollection<SqlDeleteAudit> SqlDeleteAuditRequestedBys { get; set; }
+        public virtual ICollection<SqlDeleteAudit> SqlDeleteAuditReviewedBys { get; set; }
+        public virtual ICollection<SqlDeleteAudit> SqlDeleteAuditApprovedBys { get; set; }
         private Title _titleTitleFK;
         private Noncorporate _noncorporateMotherFK;
         private Noncorporate _noncorporateFatherFK;
@@ -111,7 +116,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<AddressLocationGroup>> AddressLocationGroupBelongsTos(string sqlFilter = "")
         {
             int addressLocationGroupEntryID = EntryID;
-            ICollection<AddressLocationGroup> obj = await DTO.AddressLocationGroup_X(global::A.OTWB.B(280556) + addressLocationGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<AddressLocationGroup> obj = DTO.AddressLocationGroup_X(global::A.OTWB.B(280556) + addressLocationGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<AddressLocationGroup> result = obj;
             if (result == null)
             {
@@ -125,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             int admissionApplicationApplicantFKEntryID = EntryID;
             string admissionApplicationApplicantFKNoncorporateName = NoncorporateFullName?.Replace("'", "''");
-            ICollection<AdmissionApplication> obj = await DTO.AdmissionApplication_X(global::A.OTWB.B(282598) + admissionApplicationApplicantFKEntryID + global::A.OTWB.B(282582) + sqlFilter + global::A.OTWB.B(282630) + admissionApplicationApplicantFKNoncorporateName + global::A.OTWB.B(282643) + sqlFilter);
+            ICollection<AdmissionApplication> obj = DTO.AdmissionApplication_X(global::A.OTWB.B(282598) + admissionApplicationApplicantFKEntryID + global::A.OTWB.B(282582) + sqlFilter + global::A.OTWB.B(282630) + admissionApplicationApplicantFKNoncorporateName + global::A.OTWB.B(282643) + sqlFilter);
             ICollection<AdmissionApplication> result = obj;
             if (result == null)
             {
@@ -138,7 +143,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<AllegedCriminals>> AllegedCriminalsAllegedCriminals(string sqlFilter = "")
         {
             int allegedCriminalsAllegedCriminalEntryID = EntryID;
-            ICollection<AllegedCriminals> obj = await DTO.AllegedCriminals_X(global::A.OTWB.B(282662) + allegedCriminalsAllegedCriminalEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<AllegedCriminals> obj = DTO.AllegedCriminals_X(global::A.OTWB.B(282662) + allegedCriminalsAllegedCriminalEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<AllegedCriminals> result = obj;
             if (result == null)
             {
@@ -151,7 +156,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<AnniversaryProfile>> AnniversaryProfileNoncorporateFKs(string sqlFilter = "")
         {
             int anniversaryProfileNoncorporateFKEntryID = EntryID;
-            ICollection<AnniversaryProfile> obj = await DTO.AnniversaryProfile_X(global::A.OTWB.B(282689) + anniversaryProfileNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<AnniversaryProfile> obj = DTO.AnniversaryProfile_X(global::A.OTWB.B(282689) + anniversaryProfileNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<AnniversaryProfile> result = obj;
             if (result == null)
             {
@@ -164,7 +169,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<AppointmentRequest>> AppointmentRequestRequestedBys(string sqlFilter = "")
         {
             int appointmentRequestRequestedByEntryID = EntryID;
-            ICollection<AppointmentRequest> obj = await DTO.AppointmentRequest_X(global::A.OTWB.B(282716) + appointmentRequestRequestedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<AppointmentRequest> obj = DTO.AppointmentRequest_X(global::A.OTWB.B(282716) + appointmentRequestRequestedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<AppointmentRequest> result = obj;
             if (result == null)
             {
@@ -177,7 +182,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Appraisal>> AppraisalAppraiseeFKs(string sqlFilter = "")
         {
             int appraisalAppraiseeFKEntryID = EntryID;
-            ICollection<Appraisal> obj = await DTO.Appraisal_X(global::A.OTWB.B(282741) + appraisalAppraiseeFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Appraisal> obj = DTO.Appraisal_X(global::A.OTWB.B(282741) + appraisalAppraiseeFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Appraisal> result = obj;
             if (result == null)
             {
@@ -190,7 +195,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Appraisal>> AppraisalAppraiserFKs(string sqlFilter = "")
         {
             int appraisalAppraiserFKEntryID = EntryID;
-            ICollection<Appraisal> obj = await DTO.Appraisal_X(global::A.OTWB.B(282763) + appraisalAppraiserFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Appraisal> obj = DTO.Appraisal_X(global::A.OTWB.B(282763) + appraisalAppraiserFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Appraisal> result = obj;
             if (result == null)
             {
@@ -203,7 +208,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BailSurety>> BailSuretySuretys(string sqlFilter = "")
         {
             int bailSuretySuretyEntryID = EntryID;
-            ICollection<BailSurety> obj = await DTO.BailSurety_X(global::A.OTWB.B(282783) + bailSuretySuretyEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<BailSurety> obj = DTO.BailSurety_X(global::A.OTWB.B(282783) + bailSuretySuretyEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<BailSurety> result = obj;
             if (result == null)
             {
@@ -216,7 +221,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BankAccountSignatory>> BankAccountSignatoryNoncorporateFKs(string sqlFilter = "")
         {
             int bankAccountSignatoryNoncorporateFKEntryID = EntryID;
-            ICollection<BankAccountSignatory> obj = await DTO.BankAccountSignatory_X(global::A.OTWB.B(282808) + bankAccountSignatoryNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<BankAccountSignatory> obj = DTO.BankAccountSignatory_X(global::A.OTWB.B(282808) + bankAccountSignatoryNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<BankAccountSignatory> result = obj;
             if (result == null)
             {
@@ -229,7 +234,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BenefitInKind>> BenefitInKindStaffs(string sqlFilter = "")
         {
             int benefitInKindStaffEntryID = EntryID;
-            ICollection<BenefitInKind> obj = await DTO.BenefitInKind_X(global::A.OTWB.B(282835) + benefitInKindStaffEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<BenefitInKind> obj = DTO.BenefitInKind_X(global::A.OTWB.B(282835) + benefitInKindStaffEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<BenefitInKind> result = obj;
             if (result == null)
             {
@@ -242,7 +247,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BillGroup>> BillGroupBelongsTos(string sqlFilter = "")
         {
             int billGroupEntryID = EntryID;
-            ICollection<BillGroup> obj = await DTO.BillGroup_X(global::A.OTWB.B(282857) + billGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<BillGroup> obj = DTO.BillGroup_X(global::A.OTWB.B(282857) + billGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<BillGroup> result = obj;
             if (result == null)
             {
@@ -255,7 +260,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BillItem>> BillItemBelongsTos(string sqlFilter = "")
         {
             int billItemEntryID = EntryID;
-            ICollection<BillItem> obj = await DTO.BillItem_X(global::A.OTWB.B(282872) + billItemEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<BillItem> obj = DTO.BillItem_X(global::A.OTWB.B(282872) + billItemEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<BillItem> result = obj;
             if (result == null)
             {
@@ -268,7 +273,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BiometricFace>> BiometricFaceNoncorporateFKs(string sqlFilter = "")
         {
             int biometricFaceNoncorporateFKEntryID = EntryID;
-            ICollection<BiometricFace> obj = await DTO.BiometricFace_X(global::A.OTWB.B(282885) + biometricFaceNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<BiometricFace> obj = DTO.BiometricFace_X(global::A.OTWB.B(282885) + biometricFaceNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<BiometricFace> result = obj;
             if (result == null)
             {
@@ -281,7 +286,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BiometricFaceVerification>> BiometricFaceVerificationVerifiedByFKs(string sqlFilter = "")
         {
             int biometricFaceVerificationVerifiedByFKEntryID = EntryID;
-            ICollection<BiometricFaceVerification> obj = await DTO.BiometricFaceVerification_X(global::A.OTWB.B(282910) + biometricFaceVerificationVerifiedByFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<BiometricFaceVerification> obj = DTO.BiometricFaceVerification_X(global::A.OTWB.B(282910) + biometricFaceVerificationVerifiedByFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<BiometricFaceVerification> result = obj;
             if (result == null)
             {
@@ -294,7 +299,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BiometricFinger>> BiometricFingerNoncorporateFKs(string sqlFilter = "")
         {
             int biometricFingerNoncorporateFKEntryID = EntryID;
-            ICollection<BiometricFinger> obj = await DTO.BiometricFinger_X(global::A.OTWB.B(282938) + biometricFingerNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<BiometricFinger> obj = DTO.BiometricFinger_X(global::A.OTWB.B(282938) + biometricFingerNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<BiometricFinger> result = obj;
             if (result == null)
             {
@@ -307,7 +312,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BiometricIris>> BiometricIrisNoncorporateFKs(string sqlFilter = "")
         {
             int biometricIrisNoncorporateFKEntryID = EntryID;
-            ICollection<BiometricIris> obj = await DTO.BiometricIris_X(global::A.OTWB.B(282963) + biometricIrisNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<BiometricIris> obj = DTO.BiometricIris_X(global::A.OTWB.B(282963) + biometricIrisNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<BiometricIris> result = obj;
             if (result == null)
             {
@@ -320,7 +325,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Births>> BirthsBabys(string sqlFilter = "")
         {
             int birthsBabyEntryID = EntryID;
-            ICollection<Births> obj = await DTO.Births_X(global::A.OTWB.B(282986) + birthsBabyEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Births> obj = DTO.Births_X(global::A.OTWB.B(282986) + birthsBabyEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Births> result = obj;
             if (result == null)
             {
@@ -333,7 +338,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Births>> BirthsPrimaryDoctors(string sqlFilter = "")
         {
             int birthsPrimaryDoctorEntryID = EntryID;
-            ICollection<Births> obj = await DTO.Births_X(global::A.OTWB.B(283004) + birthsPrimaryDoctorEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Births> obj = DTO.Births_X(global::A.OTWB.B(283004) + birthsPrimaryDoctorEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Births> result = obj;
             if (result == null)
             {
@@ -346,7 +351,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacAffiliates>> CacAffiliatesConfirmedBys(string sqlFilter = "")
         {
             int cacAffiliatesConfirmedByEntryID = EntryID;
-            ICollection<CacAffiliates> obj = await DTO.CacAffiliates_X(global::A.OTWB.B(283031) + cacAffiliatesConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacAffiliates> obj = DTO.CacAffiliates_X(global::A.OTWB.B(283031) + cacAffiliatesConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacAffiliates> result = obj;
             if (result == null)
             {
@@ -359,7 +364,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacAffiliatesAdded>> CacAffiliatesAddedConfirmedBys(string sqlFilter = "")
         {
             int cacAffiliatesAddedConfirmedByEntryID = EntryID;
-            ICollection<CacAffiliatesAdded> obj = await DTO.CacAffiliatesAdded_X(global::A.OTWB.B(283054) + cacAffiliatesAddedConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacAffiliatesAdded> obj = DTO.CacAffiliatesAdded_X(global::A.OTWB.B(283054) + cacAffiliatesAddedConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacAffiliatesAdded> result = obj;
             if (result == null)
             {
@@ -372,7 +377,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacAffiliatesRemoved>> CacAffiliatesRemovedConfirmedBys(string sqlFilter = "")
         {
             int cacAffiliatesRemovedConfirmedByEntryID = EntryID;
-            ICollection<CacAffiliatesRemoved> obj = await DTO.CacAffiliatesRemoved_X(global::A.OTWB.B(283079) + cacAffiliatesRemovedConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacAffiliatesRemoved> obj = DTO.CacAffiliatesRemoved_X(global::A.OTWB.B(283079) + cacAffiliatesRemovedConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacAffiliatesRemoved> result = obj;
             if (result == null)
             {
@@ -385,7 +390,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacBodMeeting>> CacBodMeetingConfirmedBys(string sqlFilter = "")
         {
             int cacBodMeetingConfirmedByEntryID = EntryID;
-            ICollection<CacBodMeeting> obj = await DTO.CacBodMeeting_X(global::A.OTWB.B(283108) + cacBodMeetingConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacBodMeeting> obj = DTO.CacBodMeeting_X(global::A.OTWB.B(283108) + cacBodMeetingConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacBodMeeting> result = obj;
             if (result == null)
             {
@@ -398,7 +403,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacCapitalAllotment>> CacCapitalAllotmentConfirmedBys(string sqlFilter = "")
         {
             int cacCapitalAllotmentConfirmedByEntryID = EntryID;
-            ICollection<CacCapitalAllotment> obj = await DTO.CacCapitalAllotment_X(global::A.OTWB.B(283137) + cacCapitalAllotmentConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacCapitalAllotment> obj = DTO.CacCapitalAllotment_X(global::A.OTWB.B(283137) + cacCapitalAllotmentConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacCapitalAllotment> result = obj;
             if (result == null)
             {
@@ -411,7 +416,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacCapitalChange>> CacCapitalChangeConfirmedBys(string sqlFilter = "")
         {
             int cacCapitalChangeConfirmedByEntryID = EntryID;
-            ICollection<CacCapitalChange> obj = await DTO.CacCapitalChange_X(global::A.OTWB.B(283167) + cacCapitalChangeConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacCapitalChange> obj = DTO.CacCapitalChange_X(global::A.OTWB.B(283167) + cacCapitalChangeConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacCapitalChange> result = obj;
             if (result == null)
             {
@@ -424,7 +429,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacCompanyLien>> CacCompanyLienConfirmedBys(string sqlFilter = "")
         {
             int cacCompanyLienConfirmedByEntryID = EntryID;
-            ICollection<CacCompanyLien> obj = await DTO.CacCompanyLien_X(global::A.OTWB.B(283193) + cacCompanyLienConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacCompanyLien> obj = DTO.CacCompanyLien_X(global::A.OTWB.B(283193) + cacCompanyLienConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacCompanyLien> result = obj;
             if (result == null)
             {
@@ -437,7 +442,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacCompanyLienHolders>> CacCompanyLienHoldersConfirmedBys(string sqlFilter = "")
         {
             int cacCompanyLienHoldersConfirmedByEntryID = EntryID;
-            ICollection<CacCompanyLienHolders> obj = await DTO.CacCompanyLienHolders_X(global::A.OTWB.B(283224) + cacCompanyLienHoldersConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacCompanyLienHolders> obj = DTO.CacCompanyLienHolders_X(global::A.OTWB.B(283224) + cacCompanyLienHoldersConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacCompanyLienHolders> result = obj;
             if (result == null)
             {
@@ -450,7 +455,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacReturns>> CacReturnsConfirmedBys(string sqlFilter = "")
         {
             int cacReturnsConfirmedByEntryID = EntryID;
-            ICollection<CacReturns> obj = await DTO.CacReturns_X(global::A.OTWB.B(283261) + cacReturnsConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacReturns> obj = DTO.CacReturns_X(global::A.OTWB.B(283261) + cacReturnsConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacReturns> result = obj;
             if (result == null)
             {
@@ -463,7 +468,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacShareholder>> CacShareholderConfirmedBys(string sqlFilter = "")
         {
             int cacShareholderConfirmedByEntryID = EntryID;
-            ICollection<CacShareholder> obj = await DTO.CacShareholder_X(global::A.OTWB.B(283286) + cacShareholderConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacShareholder> obj = DTO.CacShareholder_X(global::A.OTWB.B(283286) + cacShareholderConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacShareholder> result = obj;
             if (result == null)
             {
@@ -476,7 +481,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacShareholdersMeeting>> CacShareholdersMeetingConfirmedBys(string sqlFilter = "")
         {
             int cacShareholdersMeetingConfirmedByEntryID = EntryID;
-            ICollection<CacShareholdersMeeting> obj = await DTO.CacShareholdersMeeting_X(global::A.OTWB.B(283312) + cacShareholdersMeetingConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacShareholdersMeeting> obj = DTO.CacShareholdersMeeting_X(global::A.OTWB.B(283312) + cacShareholdersMeetingConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacShareholdersMeeting> result = obj;
             if (result == null)
             {
@@ -489,7 +494,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacSharesTransfer>> CacSharesTransferConfirmedBys(string sqlFilter = "")
         {
             int cacSharesTransferConfirmedByEntryID = EntryID;
-            ICollection<CacSharesTransfer> obj = await DTO.CacSharesTransfer_X(global::A.OTWB.B(283346) + cacSharesTransferConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CacSharesTransfer> obj = DTO.CacSharesTransfer_X(global::A.OTWB.B(283346) + cacSharesTransferConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CacSharesTransfer> result = obj;
             if (result == null)
             {
@@ -502,7 +507,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CaseHearingAppearance>> CaseHearingAppearanceAppearances(string sqlFilter = "")
         {
             int caseHearingAppearanceAppearanceEntryID = EntryID;
-            ICollection<CaseHearingAppearance> obj = await DTO.CaseHearingAppearance_X(global::A.OTWB.B(283373) + caseHearingAppearanceAppearanceEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CaseHearingAppearance> obj = DTO.CaseHearingAppearance_X(global::A.OTWB.B(283373) + caseHearingAppearanceAppearanceEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CaseHearingAppearance> result = obj;
             if (result == null)
             {
@@ -515,7 +520,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CaseSuspect>> CaseSuspectSuspectFKs(string sqlFilter = "")
         {
             int caseSuspectSuspectFKEntryID = EntryID;
-            ICollection<CaseSuspect> obj = await DTO.CaseSuspect_X(global::A.OTWB.B(283403) + caseSuspectSuspectFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CaseSuspect> obj = DTO.CaseSuspect_X(global::A.OTWB.B(283403) + caseSuspectSuspectFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CaseSuspect> result = obj;
             if (result == null)
             {
@@ -528,7 +533,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CaseWitness>> CaseWitnessWitnessFKs(string sqlFilter = "")
         {
             int caseWitnessWitnessFKEntryID = EntryID;
-            ICollection<CaseWitness> obj = await DTO.CaseWitness_X(global::A.OTWB.B(283430) + caseWitnessWitnessFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CaseWitness> obj = DTO.CaseWitness_X(global::A.OTWB.B(283430) + caseWitnessWitnessFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CaseWitness> result = obj;
             if (result == null)
             {
@@ -541,7 +546,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Chat>> ChatSenderFKs(string sqlFilter = "")
         {
             int chatSenderFKEntryID = EntryID;
-            ICollection<Chat> obj = await DTO.Chat_X(global::A.OTWB.B(283457) + chatSenderFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Chat> obj = DTO.Chat_X(global::A.OTWB.B(283457) + chatSenderFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Chat> result = obj;
             if (result == null)
             {
@@ -554,7 +559,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Chat>> ChatRecipientFKs(string sqlFilter = "")
         {
             int chatRecipientFKEntryID = EntryID;
-            ICollection<Chat> obj = await DTO.Chat_X(global::A.OTWB.B(283478) + chatRecipientFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Chat> obj = DTO.Chat_X(global::A.OTWB.B(283478) + chatRecipientFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Chat> result = obj;
             if (result == null)
             {
@@ -567,7 +572,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ChatGroup>> ChatGroupBelongsTos(string sqlFilter = "")
         {
             int chatGroupEntryID = EntryID;
-            ICollection<ChatGroup> obj = await DTO.ChatGroup_X(global::A.OTWB.B(283499) + chatGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<ChatGroup> obj = DTO.ChatGroup_X(global::A.OTWB.B(283499) + chatGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<ChatGroup> result = obj;
             if (result == null)
             {
@@ -580,7 +585,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ChatNotes>> ChatNotesNotedBys(string sqlFilter = "")
         {
             int chatNotesNotedByEntryID = EntryID;
-            ICollection<ChatNotes> obj = await DTO.ChatNotes_X(global::A.OTWB.B(283517) + chatNotesNotedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<ChatNotes> obj = DTO.ChatNotes_X(global::A.OTWB.B(283517) + chatNotesNotedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<ChatNotes> result = obj;
             if (result == null)
             {
@@ -593,7 +598,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ChatParticipant>> ChatParticipantParticipantFKs(string sqlFilter = "")
         {
             int chatParticipantParticipantFKEntryID = EntryID;
-            ICollection<ChatParticipant> obj = await DTO.ChatParticipant_X(global::A.OTWB.B(283540) + chatParticipantParticipantFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<ChatParticipant> obj = DTO.ChatParticipant_X(global::A.OTWB.B(283540) + chatParticipantParticipantFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<ChatParticipant> result = obj;
             if (result == null)
             {
@@ -606,7 +611,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ClassTeacher>> ClassTeacherTeacherFKs(string sqlFilter = "")
         {
             int classTeacherTeacherFKEntryID = EntryID;
-            ICollection<ClassTeacher> obj = await DTO.ClassTeacher_X(global::A.OTWB.B(283567) + classTeacherTeacherFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<ClassTeacher> obj = DTO.ClassTeacher_X(global::A.OTWB.B(283567) + classTeacherTeacherFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<ClassTeacher> result = obj;
             if (result == null)
             {
@@ -619,7 +624,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CorporateGroup>> CorporateGroupBelongsTos(string sqlFilter = "")
         {
             int corporateGroupEntryID = EntryID;
-            ICollection<CorporateGroup> obj = await DTO.CorporateGroup_X(global::A.OTWB.B(283605) + corporateGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CorporateGroup> obj = DTO.CorporateGroup_X(global::A.OTWB.B(283605) + corporateGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CorporateGroup> result = obj;
             if (result == null)
             {
@@ -632,7 +637,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CorporateLink>> CorporateLinkCodeVerifiedBys(string sqlFilter = "")
         {
             int corporateLinkCodeVerifiedByEntryID = EntryID;
-            ICollection<CorporateLink> obj = await DTO.CorporateLink_X(global::A.OTWB.B(283630) + corporateLinkCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CorporateLink> obj = DTO.CorporateLink_X(global::A.OTWB.B(283630) + corporateLinkCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CorporateLink> result = obj;
             if (result == null)
             {
@@ -645,7 +650,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CorporateLocation>> CorporateLocationVerifiedBys(string sqlFilter = "")
         {
             int corporateLocationVerifiedByEntryID = EntryID;
-            ICollection<CorporateLocation> obj = await DTO.CorporateLocation_X(global::A.OTWB.B(283654) + corporateLocationVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CorporateLocation> obj = DTO.CorporateLocation_X(global::A.OTWB.B(283654) + corporateLocationVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CorporateLocation> result = obj;
             if (result == null)
             {
@@ -658,7 +663,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CorporateStaffing>> CorporateStaffingNoncorporateFKs(string sqlFilter = "")
         {
             int corporateStaffingNoncorporateFKEntryID = EntryID;
-            ICollection<CorporateStaffing> obj = await DTO.CorporateStaffing_X(global::A.OTWB.B(283679) + corporateStaffingNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CorporateStaffing> obj = DTO.CorporateStaffing_X(global::A.OTWB.B(283679) + corporateStaffingNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CorporateStaffing> result = obj;
             if (result == null)
             {
@@ -671,7 +676,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CourseAttendance>> CourseAttendanceNoncorporateFKs(string sqlFilter = "")
         {
             int courseAttendanceNoncorporateFKEntryID = EntryID;
-            ICollection<CourseAttendance> obj = await DTO.CourseAttendance_X(global::A.OTWB.B(283705) + courseAttendanceNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CourseAttendance> obj = DTO.CourseAttendance_X(global::A.OTWB.B(283705) + courseAttendanceNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CourseAttendance> result = obj;
             if (result == null)
             {
@@ -684,7 +689,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CourseRegistration>> CourseRegistrationNoncorporateFKs(string sqlFilter = "")
         {
             int courseRegistrationNoncorporateFKEntryID = EntryID;
-            ICollection<CourseRegistration> obj = await DTO.CourseRegistration_X(global::A.OTWB.B(283736) + courseRegistrationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CourseRegistration> obj = DTO.CourseRegistration_X(global::A.OTWB.B(283736) + courseRegistrationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CourseRegistration> result = obj;
             if (result == null)
             {
@@ -697,7 +702,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CourseTeacher>> CourseTeacherTeacherFKs(string sqlFilter = "")
         {
             int courseTeacherTeacherFKEntryID = EntryID;
-            ICollection<CourseTeacher> obj = await DTO.CourseTeacher_X(global::A.OTWB.B(283764) + courseTeacherTeacherFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CourseTeacher> obj = DTO.CourseTeacher_X(global::A.OTWB.B(283764) + courseTeacherTeacherFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CourseTeacher> result = obj;
             if (result == null)
             {
@@ -710,7 +715,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CourseToDoList>> CourseToDoListNoncorporateFKs(string sqlFilter = "")
         {
             int courseToDoListNoncorporateFKEntryID = EntryID;
-            ICollection<CourseToDoList> obj = await DTO.CourseToDoList_X(global::A.OTWB.B(283794) + courseToDoListNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CourseToDoList> obj = DTO.CourseToDoList_X(global::A.OTWB.B(283794) + courseToDoListNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CourseToDoList> result = obj;
             if (result == null)
             {
@@ -723,7 +728,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CourseVenue>> CourseVenueBelongsTos(string sqlFilter = "")
         {
             int courseVenueEntryID = EntryID;
-            ICollection<CourseVenue> obj = await DTO.CourseVenue_X(global::A.OTWB.B(283823) + courseVenueEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CourseVenue> obj = DTO.CourseVenue_X(global::A.OTWB.B(283823) + courseVenueEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CourseVenue> result = obj;
             if (result == null)
             {
@@ -736,7 +741,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CrimeVictims>> CrimeVictimsVictims(string sqlFilter = "")
         {
             int crimeVictimsVictimEntryID = EntryID;
-            ICollection<CrimeVictims> obj = await DTO.CrimeVictims_X(global::A.OTWB.B(283841) + crimeVictimsVictimEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CrimeVictims> obj = DTO.CrimeVictims_X(global::A.OTWB.B(283841) + crimeVictimsVictimEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CrimeVictims> result = obj;
             if (result == null)
             {
@@ -749,7 +754,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Customer>> CustomerNoncorporateFKs(string sqlFilter = "")
         {
             int customerNoncorporateFKEntryID = EntryID;
-            ICollection<Customer> obj = await DTO.Customer_X(global::A.OTWB.B(283859) + customerNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Customer> obj = DTO.Customer_X(global::A.OTWB.B(283859) + customerNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Customer> result = obj;
             if (result == null)
             {
@@ -762,7 +767,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CustomerEmail>> CustomerEmailCodeVerifiedBys(string sqlFilter = "")
         {
             int customerEmailCodeVerifiedByEntryID = EntryID;
-            ICollection<CustomerEmail> obj = await DTO.CustomerEmail_X(global::A.OTWB.B(283885) + customerEmailCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CustomerEmail> obj = DTO.CustomerEmail_X(global::A.OTWB.B(283885) + customerEmailCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CustomerEmail> result = obj;
             if (result == null)
             {
@@ -775,7 +780,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CustomerGroup>> CustomerGroupBelongsTos(string sqlFilter = "")
         {
             int customerGroupEntryID = EntryID;
-            ICollection<CustomerGroup> obj = await DTO.CustomerGroup_X(global::A.OTWB.B(283854) + customerGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CustomerGroup> obj = DTO.CustomerGroup_X(global::A.OTWB.B(283854) + customerGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CustomerGroup> result = obj;
             if (result == null)
             {
@@ -788,7 +793,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CustomerIdentification>> CustomerIdentificationNoncorporateFKs(string sqlFilter = "")
         {
             int customerIdentificationNoncorporateFKEntryID = EntryID;
-            ICollection<CustomerIdentification> obj = await DTO.CustomerIdentification_X(global::A.OTWB.B(283914) + customerIdentificationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CustomerIdentification> obj = DTO.CustomerIdentification_X(global::A.OTWB.B(283914) + customerIdentificationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CustomerIdentification> result = obj;
             if (result == null)
             {
@@ -801,7 +806,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CustomerIdentification>> CustomerIdentificationVerifiedBys(string sqlFilter = "")
         {
             int customerIdentificationVerifiedByEntryID = EntryID;
-            ICollection<CustomerIdentification> obj = await DTO.CustomerIdentification_X(global::A.OTWB.B(283944) + customerIdentificationVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CustomerIdentification> obj = DTO.CustomerIdentification_X(global::A.OTWB.B(283944) + customerIdentificationVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CustomerIdentification> result = obj;
             if (result == null)
             {
@@ -814,7 +819,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CustomerPhone>> CustomerPhoneCodeVerifiedBys(string sqlFilter = "")
         {
             int customerPhoneCodeVerifiedByEntryID = EntryID;
-            ICollection<CustomerPhone> obj = await DTO.CustomerPhone_X(global::A.OTWB.B(283970) + customerPhoneCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<CustomerPhone> obj = DTO.CustomerPhone_X(global::A.OTWB.B(283970) + customerPhoneCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<CustomerPhone> result = obj;
             if (result == null)
             {
@@ -827,7 +832,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Deaths>> DeathsDeceaseds(string sqlFilter = "")
         {
             int deathsDeceasedEntryID = EntryID;
-            ICollection<Deaths> obj = await DTO.Deaths_X(global::A.OTWB.B(283994) + deathsDeceasedEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Deaths> obj = DTO.Deaths_X(global::A.OTWB.B(283994) + deathsDeceasedEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Deaths> result = obj;
             if (result == null)
             {
@@ -840,7 +845,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Deaths>> DeathsPrimaryDoctors(string sqlFilter = "")
         {
             int deathsPrimaryDoctorEntryID = EntryID;
-            ICollection<Deaths> obj = await DTO.Deaths_X(global::A.OTWB.B(284016) + deathsPrimaryDoctorEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Deaths> obj = DTO.Deaths_X(global::A.OTWB.B(284016) + deathsPrimaryDoctorEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Deaths> result = obj;
             if (result == null)
             {
@@ -853,7 +858,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Divorce>> DivorceWifes(string sqlFilter = "")
         {
             int divorceWifeEntryID = EntryID;
-            ICollection<Divorce> obj = await DTO.Divorce_X(global::A.OTWB.B(284043) + divorceWifeEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Divorce> obj = DTO.Divorce_X(global::A.OTWB.B(284043) + divorceWifeEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Divorce> result = obj;
             if (result == null)
             {
@@ -866,7 +871,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Divorce>> DivorceHusbands(string sqlFilter = "")
         {
             int divorceHusbandEntryID = EntryID;
-            ICollection<Divorce> obj = await DTO.Divorce_X(global::A.OTWB.B(284066) + divorceHusbandEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Divorce> obj = DTO.Divorce_X(global::A.OTWB.B(284066) + divorceHusbandEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Divorce> result = obj;
             if (result == null)
             {
@@ -879,7 +884,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<DrivingLicense>> DrivingLicenseNoncorporateFKs(string sqlFilter = "")
         {
             int drivingLicenseNoncorporateFKEntryID = EntryID;
-            ICollection<DrivingLicense> obj = await DTO.DrivingLicense_X(global::A.OTWB.B(284090) + drivingLicenseNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<DrivingLicense> obj = DTO.DrivingLicense_X(global::A.OTWB.B(284090) + drivingLicenseNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<DrivingLicense> result = obj;
             if (result == null)
             {
@@ -892,7 +897,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<DrivingLicenseAppn>> DrivingLicenseAppnApplicantFKs(string sqlFilter = "")
         {
             int drivingLicenseAppnApplicantFKEntryID = EntryID;
-            ICollection<DrivingLicenseAppn> obj = await DTO.DrivingLicenseAppn_X(global::A.OTWB.B(284115) + drivingLicenseAppnApplicantFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<DrivingLicenseAppn> obj = DTO.DrivingLicenseAppn_X(global::A.OTWB.B(284115) + drivingLicenseAppnApplicantFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<DrivingLicenseAppn> result = obj;
             if (result == null)
             {
@@ -905,7 +910,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<DuplicatedNoncorporate>> DuplicatedNoncorporateDuplicatedNoncorporateNameFKs(string sqlFilter = "")
         {
             int duplicatedNoncorporateDuplicatedNoncorporateNameFKEntryID = EntryID;
-            ICollection<DuplicatedNoncorporate> obj = await DTO.DuplicatedNoncorporate_X(global::A.OTWB.B(284144) + duplicatedNoncorporateDuplicatedNoncorporateNameFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<DuplicatedNoncorporate> obj = DTO.DuplicatedNoncorporate_X(global::A.OTWB.B(284144) + duplicatedNoncorporateDuplicatedNoncorporateNameFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<DuplicatedNoncorporate> result = obj;
             if (result == null)
             {
@@ -918,7 +923,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<DuplicatedNoncorporate>> DuplicatedNoncorporateCorrectedNoncorporateNameFKs(string sqlFilter = "")
         {
             int duplicatedNoncorporateCorrectedNoncorporateNameFKEntryID = EntryID;
-            ICollection<DuplicatedNoncorporate> obj = await DTO.DuplicatedNoncorporate_X(global::A.OTWB.B(284180) + duplicatedNoncorporateCorrectedNoncorporateNameFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<DuplicatedNoncorporate> obj = DTO.DuplicatedNoncorporate_X(global::A.OTWB.B(284180) + duplicatedNoncorporateCorrectedNoncorporateNameFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<DuplicatedNoncorporate> result = obj;
             if (result == null)
             {
@@ -931,7 +936,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EmailFolder>> EmailFolderNoncorporateFKs(string sqlFilter = "")
         {
             int emailFolderNoncorporateFKEntryID = EntryID;
-            ICollection<EmailFolder> obj = await DTO.EmailFolder_X(global::A.OTWB.B(284220) + emailFolderNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<EmailFolder> obj = DTO.EmailFolder_X(global::A.OTWB.B(284220) + emailFolderNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<EmailFolder> result = obj;
             if (result == null)
             {
@@ -944,7 +949,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EmailReceived>> EmailReceivedNoncorporateFKs(string sqlFilter = "")
         {
             int emailReceivedNoncorporateFKEntryID = EntryID;
-            ICollection<EmailReceived> obj = await DTO.EmailReceived_X(global::A.OTWB.B(284247) + emailReceivedNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<EmailReceived> obj = DTO.EmailReceived_X(global::A.OTWB.B(284247) + emailReceivedNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<EmailReceived> result = obj;
             if (result == null)
             {
@@ -957,7 +962,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EmailSent>> EmailSentNoncorporateFKs(string sqlFilter = "")
         {
             int emailSentNoncorporateFKEntryID = EntryID;
-            ICollection<EmailSent> obj = await DTO.EmailSent_X(global::A.OTWB.B(284272) + emailSentNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<EmailSent> obj = DTO.EmailSent_X(global::A.OTWB.B(284272) + emailSentNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<EmailSent> result = obj;
             if (result == null)
             {
@@ -970,7 +975,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EmailTemplate>> EmailTemplateNoncorporateFKs(string sqlFilter = "")
         {
             int emailTemplateNoncorporateFKEntryID = EntryID;
-            ICollection<EmailTemplate> obj = await DTO.EmailTemplate_X(global::A.OTWB.B(284297) + emailTemplateNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<EmailTemplate> obj = DTO.EmailTemplate_X(global::A.OTWB.B(284297) + emailTemplateNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<EmailTemplate> result = obj;
             if (result == null)
             {
@@ -983,7 +988,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EmergencyReport>> EmergencyReportNonCorporateFKs(string sqlFilter = "")
         {
             int emergencyReportNonCorporateFKEntryID = EntryID;
-            ICollection<EmergencyReport> obj = await DTO.EmergencyReport_X(global::A.OTWB.B(284324) + emergencyReportNonCorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<EmergencyReport> obj = DTO.EmergencyReport_X(global::A.OTWB.B(284324) + emergencyReportNonCorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<EmergencyReport> result = obj;
             if (result == null)
             {
@@ -996,7 +1001,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EmergencyReport>> EmergencyReportReportedBys(string sqlFilter = "")
         {
             int emergencyReportReportedByEntryID = EntryID;
-            ICollection<EmergencyReport> obj = await DTO.EmergencyReport_X(global::A.OTWB.B(284350) + emergencyReportReportedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<EmergencyReport> obj = DTO.EmergencyReport_X(global::A.OTWB.B(284350) + emergencyReportReportedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<EmergencyReport> result = obj;
             if (result == null)
             {
@@ -1009,7 +1014,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Employee>> EmployeeNoncorporateFKs(string sqlFilter = "")
         {
             int employeeNoncorporateFKEntryID = EntryID;
-            ICollection<Employee> obj = await DTO.Employee_X(global::A.OTWB.B(284374) + employeeNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Employee> obj = DTO.Employee_X(global::A.OTWB.B(284374) + employeeNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Employee> result = obj;
             if (result == null)
             {
@@ -1022,7 +1027,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EmployeeGuarantor>> EmployeeGuarantorGuarantors(string sqlFilter = "")
         {
             int employeeGuarantorGuarantorEntryID = EntryID;
-            ICollection<EmployeeGuarantor> obj = await DTO.EmployeeGuarantor_X(global::A.OTWB.B(284392) + employeeGuarantorGuarantorEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<EmployeeGuarantor> obj = DTO.EmployeeGuarantor_X(global::A.OTWB.B(284392) + employeeGuarantorGuarantorEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<EmployeeGuarantor> result = obj;
             if (result == null)
             {
@@ -1035,7 +1040,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EmployeeGuarantor>> EmployeeGuarantorVerifiedBys(string sqlFilter = "")
         {
             int employeeGuarantorVerifiedByEntryID = EntryID;
-            ICollection<EmployeeGuarantor> obj = await DTO.EmployeeGuarantor_X(global::A.OTWB.B(284420) + employeeGuarantorVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<EmployeeGuarantor> obj = DTO.EmployeeGuarantor_X(global::A.OTWB.B(284420) + employeeGuarantorVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<EmployeeGuarantor> result = obj;
             if (result == null)
             {
@@ -1048,7 +1053,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EmployeeRelatives>> EmployeeRelativesNoncorporateFKs(string sqlFilter = "")
         {
             int employeeRelativesNoncorporateFKEntryID = EntryID;
-            ICollection<EmployeeRelatives> obj = await DTO.EmployeeRelatives_X(global::A.OTWB.B(284448) + employeeRelativesNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<EmployeeRelatives> obj = DTO.EmployeeRelatives_X(global::A.OTWB.B(284448) + employeeRelativesNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<EmployeeRelatives> result = obj;
             if (result == null)
             {
@@ -1061,7 +1066,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EnumerationArea>> EnumerationAreaEnumeratedBys(string sqlFilter = "")
         {
             int enumerationAreaEnumeratedByEntryID = EntryID;
-            ICollection<EnumerationArea> obj = await DTO.EnumerationArea_X(global::A.OTWB.B(284477) + enumerationAreaEnumeratedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<EnumerationArea> obj = DTO.EnumerationArea_X(global::A.OTWB.B(284477) + enumerationAreaEnumeratedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<EnumerationArea> result = obj;
             if (result == null)
             {
@@ -1074,7 +1079,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<FilingService>> FilingServiceAcknowledgedBys(string sqlFilter = "")
         {
             int filingServiceAcknowledgedByEntryID = EntryID;
-            ICollection<FilingService> obj = await DTO.FilingService_X(global::A.OTWB.B(284505) + filingServiceAcknowledgedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<FilingService> obj = DTO.FilingService_X(global::A.OTWB.B(284505) + filingServiceAcknowledgedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<FilingService> result = obj;
             if (result == null)
             {
@@ -1087,7 +1092,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<GuestBooking>> GuestBookingBookedBys(string sqlFilter = "")
         {
             int guestBookingBookedByEntryID = EntryID;
-            ICollection<GuestBooking> obj = await DTO.GuestBooking_X(global::A.OTWB.B(284529) + guestBookingBookedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<GuestBooking> obj = DTO.GuestBooking_X(global::A.OTWB.B(284529) + guestBookingBookedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<GuestBooking> result = obj;
             if (result == null)
             {
@@ -1100,7 +1105,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<GuestRegistration>> GuestRegistrationGuests(string sqlFilter = "")
         {
             int guestRegistrationGuestEntryID = EntryID;
-            ICollection<GuestRegistration> obj = await DTO.GuestRegistration_X(global::A.OTWB.B(284554) + guestRegistrationGuestEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<GuestRegistration> obj = DTO.GuestRegistration_X(global::A.OTWB.B(284554) + guestRegistrationGuestEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<GuestRegistration> result = obj;
             if (result == null)
             {
@@ -1113,7 +1118,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<HealthInsurance>> HealthInsuranceBeneficiaryFKs(string sqlFilter = "")
         {
             int healthInsuranceBeneficiaryFKEntryID = EntryID;
-            ICollection<HealthInsurance> obj = await DTO.HealthInsurance_X(global::A.OTWB.B(284580) + healthInsuranceBeneficiaryFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<HealthInsurance> obj = DTO.HealthInsurance_X(global::A.OTWB.B(284580) + healthInsuranceBeneficiaryFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<HealthInsurance> result = obj;
             if (result == null)
             {
@@ -1126,7 +1131,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<HospitalVisits>> HospitalVisitsPatientFKs(string sqlFilter = "")
         {
             int hospitalVisitsPatientFKEntryID = EntryID;
-            ICollection<HospitalVisits> obj = await DTO.HospitalVisits_X(global::A.OTWB.B(284609) + hospitalVisitsPatientFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<HospitalVisits> obj = DTO.HospitalVisits_X(global::A.OTWB.B(284609) + hospitalVisitsPatientFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<HospitalVisits> result = obj;
             if (result == null)
             {
@@ -1139,7 +1144,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<HotelManager>> HotelManagerNoncorporateFKs(string sqlFilter = "")
         {
             int hotelManagerNoncorporateFKEntryID = EntryID;
-            ICollection<HotelManager> obj = await DTO.HotelManager_X(global::A.OTWB.B(284634) + hotelManagerNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<HotelManager> obj = DTO.HotelManager_X(global::A.OTWB.B(284634) + hotelManagerNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<HotelManager> result = obj;
             if (result == null)
             {
@@ -1152,7 +1157,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<HotelStays>> HotelStaysGuests(string sqlFilter = "")
         {
             int hotelStaysGuestEntryID = EntryID;
-            ICollection<HotelStays> obj = await DTO.HotelStays_X(global::A.OTWB.B(284660) + hotelStaysGuestEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<HotelStays> obj = DTO.HotelStays_X(global::A.OTWB.B(284660) + hotelStaysGuestEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<HotelStays> result = obj;
             if (result == null)
             {
@@ -1165,7 +1170,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<JobAirfare>> JobAirfareNoncorporateFKs(string sqlFilter = "")
         {
             int jobAirfareNoncorporateFKEntryID = EntryID;
-            ICollection<JobAirfare> obj = await DTO.JobAirfare_X(global::A.OTWB.B(284684) + jobAirfareNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<JobAirfare> obj = DTO.JobAirfare_X(global::A.OTWB.B(284684) + jobAirfareNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<JobAirfare> result = obj;
             if (result == null)
             {
@@ -1178,7 +1183,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<JobAllowance>> JobAllowanceNoncorporateFKs(string sqlFilter = "")
         {
             int jobAllowanceNoncorporateFKEntryID = EntryID;
-            ICollection<JobAllowance> obj = await DTO.JobAllowance_X(global::A.OTWB.B(284707) + jobAllowanceNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<JobAllowance> obj = DTO.JobAllowance_X(global::A.OTWB.B(284707) + jobAllowanceNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<JobAllowance> result = obj;
             if (result == null)
             {
@@ -1191,7 +1196,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<JobBandwidth>> JobBandwidthNoncorporateFKs(string sqlFilter = "")
         {
             int jobBandwidthNoncorporateFKEntryID = EntryID;
-            ICollection<JobBandwidth> obj = await DTO.JobBandwidth_X(global::A.OTWB.B(284731) + jobBandwidthNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<JobBandwidth> obj = DTO.JobBandwidth_X(global::A.OTWB.B(284731) + jobBandwidthNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<JobBandwidth> result = obj;
             if (result == null)
             {
@@ -1204,7 +1209,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<JobEntertainement>> JobEntertainementNoncorporateFKs(string sqlFilter = "")
         {
             int jobEntertainementNoncorporateFKEntryID = EntryID;
-            ICollection<JobEntertainement> obj = await DTO.JobEntertainement_X(global::A.OTWB.B(284758) + jobEntertainementNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<JobEntertainement> obj = DTO.JobEntertainement_X(global::A.OTWB.B(284758) + jobEntertainementNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<JobEntertainement> result = obj;
             if (result == null)
             {
@@ -1217,7 +1222,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<JobHotelStay>> JobHotelStayNoncorporateFKs(string sqlFilter = "")
         {
             int jobHotelStayNoncorporateFKEntryID = EntryID;
-            ICollection<JobHotelStay> obj = await DTO.JobHotelStay_X(global::A.OTWB.B(284788) + jobHotelStayNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<JobHotelStay> obj = DTO.JobHotelStay_X(global::A.OTWB.B(284788) + jobHotelStayNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<JobHotelStay> result = obj;
             if (result == null)
             {
@@ -1230,7 +1235,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<JobMedical>> JobMedicalNoncorporateFKs(string sqlFilter = "")
         {
             int jobMedicalNoncorporateFKEntryID = EntryID;
-            ICollection<JobMedical> obj = await DTO.JobMedical_X(global::A.OTWB.B(284812) + jobMedicalNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<JobMedical> obj = DTO.JobMedical_X(global::A.OTWB.B(284812) + jobMedicalNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<JobMedical> result = obj;
             if (result == null)
             {
@@ -1243,7 +1248,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<JobTraining>> JobTrainingNoncorporateFKs(string sqlFilter = "")
         {
             int jobTrainingNoncorporateFKEntryID = EntryID;
-            ICollection<JobTraining> obj = await DTO.JobTraining_X(global::A.OTWB.B(284835) + jobTrainingNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<JobTraining> obj = DTO.JobTraining_X(global::A.OTWB.B(284835) + jobTrainingNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<JobTraining> result = obj;
             if (result == null)
             {
@@ -1256,7 +1261,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<JobTransportFare>> JobTransportFareNoncorporateFKs(string sqlFilter = "")
         {
             int jobTransportFareNoncorporateFKEntryID = EntryID;
-            ICollection<JobTransportFare> obj = await DTO.JobTransportFare_X(global::A.OTWB.B(284860) + jobTransportFareNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<JobTransportFare> obj = DTO.JobTransportFare_X(global::A.OTWB.B(284860) + jobTransportFareNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<JobTransportFare> result = obj;
             if (result == null)
             {
@@ -1269,7 +1274,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<LegalProceeding>> LegalProceedingJudgeFKs(string sqlFilter = "")
         {
             int legalProceedingJudgeFKEntryID = EntryID;
-            ICollection<LegalProceeding> obj = await DTO.LegalProceeding_X(global::A.OTWB.B(284889) + legalProceedingJudgeFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<LegalProceeding> obj = DTO.LegalProceeding_X(global::A.OTWB.B(284889) + legalProceedingJudgeFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<LegalProceeding> result = obj;
             if (result == null)
             {
@@ -1282,7 +1287,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<LicenseApplicationOfficers>> LicenseApplicationOfficersOfficers(string sqlFilter = "")
         {
             int licenseApplicationOfficersOfficerEntryID = EntryID;
-            ICollection<LicenseApplicationOfficers> obj = await DTO.LicenseApplicationOfficers_X(global::A.OTWB.B(284915) + licenseApplicationOfficersOfficerEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<LicenseApplicationOfficers> obj = DTO.LicenseApplicationOfficers_X(global::A.OTWB.B(284915) + licenseApplicationOfficersOfficerEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<LicenseApplicationOfficers> result = obj;
             if (result == null)
             {
@@ -1295,7 +1300,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<LinkBook>> LinkBookCodeVerifiedBys(string sqlFilter = "")
         {
             int linkBookCodeVerifiedByEntryID = EntryID;
-            ICollection<LinkBook> obj = await DTO.LinkBook_X(global::A.OTWB.B(284943) + linkBookCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<LinkBook> obj = DTO.LinkBook_X(global::A.OTWB.B(284943) + linkBookCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<LinkBook> result = obj;
             if (result == null)
             {
@@ -1308,7 +1313,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MedicalProfile>> MedicalProfileNoncorporateFKs(string sqlFilter = "")
         {
             int medicalProfileNoncorporateFKEntryID = EntryID;
-            ICollection<MedicalProfile> obj = await DTO.MedicalProfile_X(global::A.OTWB.B(284969) + medicalProfileNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<MedicalProfile> obj = DTO.MedicalProfile_X(global::A.OTWB.B(284969) + medicalProfileNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<MedicalProfile> result = obj;
             if (result == null)
             {
@@ -1321,7 +1326,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Meeting>> MeetingConvenedBys(string sqlFilter = "")
         {
             int meetingConvenedByEntryID = EntryID;
-            ICollection<Meeting> obj = await DTO.Meeting_X(global::A.OTWB.B(284995) + meetingConvenedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Meeting> obj = DTO.Meeting_X(global::A.OTWB.B(284995) + meetingConvenedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Meeting> result = obj;
             if (result == null)
             {
@@ -1334,7 +1339,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Meeting>> MeetingAuthorisedBys(string sqlFilter = "")
         {
             int meetingAuthorisedByEntryID = EntryID;
-            ICollection<Meeting> obj = await DTO.Meeting_X(global::A.OTWB.B(285019) + meetingAuthorisedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Meeting> obj = DTO.Meeting_X(global::A.OTWB.B(285019) + meetingAuthorisedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Meeting> result = obj;
             if (result == null)
             {
@@ -1347,7 +1352,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MeetingAgenda>> MeetingAgendaFollowUpBys(string sqlFilter = "")
         {
             int meetingAgendaFollowUpByEntryID = EntryID;
-            ICollection<MeetingAgenda> obj = await DTO.MeetingAgenda_X(global::A.OTWB.B(285043) + meetingAgendaFollowUpByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<MeetingAgenda> obj = DTO.MeetingAgenda_X(global::A.OTWB.B(285043) + meetingAgendaFollowUpByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<MeetingAgenda> result = obj;
             if (result == null)
             {
@@ -1360,7 +1365,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MeetingParticipant>> MeetingParticipantParticipantFKs(string sqlFilter = "")
         {
             int meetingParticipantParticipantFKEntryID = EntryID;
-            ICollection<MeetingParticipant> obj = await DTO.MeetingParticipant_X(global::A.OTWB.B(285071) + meetingParticipantParticipantFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<MeetingParticipant> obj = DTO.MeetingParticipant_X(global::A.OTWB.B(285071) + meetingParticipantParticipantFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<MeetingParticipant> result = obj;
             if (result == null)
             {
@@ -1373,7 +1378,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MeetingParticipant>> MeetingParticipantReceptionistFKs(string sqlFilter = "")
         {
             int meetingParticipantReceptionistFKEntryID = EntryID;
-            ICollection<MeetingParticipant> obj = await DTO.MeetingParticipant_X(global::A.OTWB.B(285100) + meetingParticipantReceptionistFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<MeetingParticipant> obj = DTO.MeetingParticipant_X(global::A.OTWB.B(285100) + meetingParticipantReceptionistFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<MeetingParticipant> result = obj;
             if (result == null)
             {
@@ -1386,7 +1391,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MeetingResource>> MeetingResourceProvidedBys(string sqlFilter = "")
         {
             int meetingResourceProvidedByEntryID = EntryID;
-            ICollection<MeetingResource> obj = await DTO.MeetingResource_X(global::A.OTWB.B(285128) + meetingResourceProvidedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<MeetingResource> obj = DTO.MeetingResource_X(global::A.OTWB.B(285128) + meetingResourceProvidedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<MeetingResource> result = obj;
             if (result == null)
             {
@@ -1399,7 +1404,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MeetingVehiclePass>> MeetingVehiclePassVehicleDrivers(string sqlFilter = "")
         {
             int meetingVehiclePassVehicleDriverEntryID = EntryID;
-            ICollection<MeetingVehiclePass> obj = await DTO.MeetingVehiclePass_X(global::A.OTWB.B(285153) + meetingVehiclePassVehicleDriverEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<MeetingVehiclePass> obj = DTO.MeetingVehiclePass_X(global::A.OTWB.B(285153) + meetingVehiclePassVehicleDriverEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<MeetingVehiclePass> result = obj;
             if (result == null)
             {
@@ -1412,7 +1417,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MeetingVehiclePass>> MeetingVehiclePassSecurityFKs(string sqlFilter = "")
         {
             int meetingVehiclePassSecurityFKEntryID = EntryID;
-            ICollection<MeetingVehiclePass> obj = await DTO.MeetingVehiclePass_X(global::A.OTWB.B(285183) + meetingVehiclePassSecurityFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<MeetingVehiclePass> obj = DTO.MeetingVehiclePass_X(global::A.OTWB.B(285183) + meetingVehiclePassSecurityFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<MeetingVehiclePass> result = obj;
             if (result == null)
             {
@@ -1425,7 +1430,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MembershipNoncorporate>> MembershipNoncorporateMemberNoncorporateFKs(string sqlFilter = "")
         {
             int membershipNoncorporateMemberNoncorporateFKEntryID = EntryID;
-            ICollection<MembershipNoncorporate> obj = await DTO.MembershipNoncorporate_X(global::A.OTWB.B(285211) + membershipNoncorporateMemberNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<MembershipNoncorporate> obj = DTO.MembershipNoncorporate_X(global::A.OTWB.B(285211) + membershipNoncorporateMemberNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<MembershipNoncorporate> result = obj;
             if (result == null)
             {
@@ -1438,7 +1443,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MissingPersonReport>> MissingPersonReportNonCorporateFKs(string sqlFilter = "")
         {
             int missingPersonReportNonCorporateFKEntryID = EntryID;
-            ICollection<MissingPersonReport> obj = await DTO.MissingPersonReport_X(global::A.OTWB.B(285242) + missingPersonReportNonCorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<MissingPersonReport> obj = DTO.MissingPersonReport_X(global::A.OTWB.B(285242) + missingPersonReportNonCorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<MissingPersonReport> result = obj;
             if (result == null)
             {
@@ -1451,7 +1456,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MissingPersonReport>> MissingPersonReportReportedBys(string sqlFilter = "")
         {
             int missingPersonReportReportedByEntryID = EntryID;
-            ICollection<MissingPersonReport> obj = await DTO.MissingPersonReport_X(global::A.OTWB.B(285269) + missingPersonReportReportedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<MissingPersonReport> obj = DTO.MissingPersonReport_X(global::A.OTWB.B(285269) + missingPersonReportReportedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<MissingPersonReport> result = obj;
             if (result == null)
             {
@@ -1464,7 +1469,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MissingVehicleReport>> MissingVehicleReportReportedBys(string sqlFilter = "")
         {
             int missingVehicleReportReportedByEntryID = EntryID;
-            ICollection<MissingVehicleReport> obj = await DTO.MissingVehicleReport_X(global::A.OTWB.B(285299) + missingVehicleReportReportedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<MissingVehicleReport> obj = DTO.MissingVehicleReport_X(global::A.OTWB.B(285299) + missingVehicleReportReportedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<MissingVehicleReport> result = obj;
             if (result == null)
             {
@@ -1477,7 +1482,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Noncorporate>> NoncorporateMotherFKs(string sqlFilter = "")
         {
             int noncorporateMotherFKEntryID = EntryID;
-            ICollection<Noncorporate> obj = await DTO.Noncorporate_X(global::A.OTWB.B(285329) + noncorporateMotherFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Noncorporate> obj = DTO.Noncorporate_X(global::A.OTWB.B(285329) + noncorporateMotherFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Noncorporate> result = obj;
             if (result == null)
             {
@@ -1490,7 +1495,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Noncorporate>> NoncorporateFatherFKs(string sqlFilter = "")
         {
             int noncorporateFatherFKEntryID = EntryID;
-            ICollection<Noncorporate> obj = await DTO.Noncorporate_X(global::A.OTWB.B(285351) + noncorporateFatherFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Noncorporate> obj = DTO.Noncorporate_X(global::A.OTWB.B(285351) + noncorporateFatherFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Noncorporate> result = obj;
             if (result == null)
             {
@@ -1503,7 +1508,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateAttachment>> NoncorporateAttachmentNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateAttachmentNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateAttachment> obj = await DTO.NoncorporateAttachment_X(global::A.OTWB.B(285373) + noncorporateAttachmentNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateAttachment> obj = DTO.NoncorporateAttachment_X(global::A.OTWB.B(285373) + noncorporateAttachmentNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateAttachment> result = obj;
             if (result == null)
             {
@@ -1516,7 +1521,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateDrivingLicense>> NoncorporateDrivingLicenseNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateDrivingLicenseNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateDrivingLicense> obj = await DTO.NoncorporateDrivingLicense_X(global::A.OTWB.B(285404) + noncorporateDrivingLicenseNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateDrivingLicense> obj = DTO.NoncorporateDrivingLicense_X(global::A.OTWB.B(285404) + noncorporateDrivingLicenseNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateDrivingLicense> result = obj;
             if (result == null)
             {
@@ -1529,7 +1534,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateDrivingLicense>> NoncorporateDrivingLicenseVerifiedBys(string sqlFilter = "")
         {
             int noncorporateDrivingLicenseVerifiedByEntryID = EntryID;
-            ICollection<NoncorporateDrivingLicense> obj = await DTO.NoncorporateDrivingLicense_X(global::A.OTWB.B(285439) + noncorporateDrivingLicenseVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateDrivingLicense> obj = DTO.NoncorporateDrivingLicense_X(global::A.OTWB.B(285439) + noncorporateDrivingLicenseVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateDrivingLicense> result = obj;
             if (result == null)
             {
@@ -1542,7 +1547,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateGroup>> NoncorporateGroupBelongsTos(string sqlFilter = "")
         {
             int noncorporateGroupEntryID = EntryID;
-            ICollection<NoncorporateGroup> obj = await DTO.NoncorporateGroup_X(global::A.OTWB.B(285471) + noncorporateGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateGroup> obj = DTO.NoncorporateGroup_X(global::A.OTWB.B(285471) + noncorporateGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateGroup> result = obj;
             if (result == null)
             {
@@ -1555,7 +1560,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateGroupMembers>> NoncorporateGroupMembersNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateGroupMembersNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateGroupMembers> obj = await DTO.NoncorporateGroupMembers_X(global::A.OTWB.B(285501) + noncorporateGroupMembersNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateGroupMembers> obj = DTO.NoncorporateGroupMembers_X(global::A.OTWB.B(285501) + noncorporateGroupMembersNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateGroupMembers> result = obj;
             if (result == null)
             {
@@ -1568,7 +1573,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateIdentification>> NoncorporateIdentificationNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateIdentificationNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateIdentification> obj = await DTO.NoncorporateIdentification_X(global::A.OTWB.B(285535) + noncorporateIdentificationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateIdentification> obj = DTO.NoncorporateIdentification_X(global::A.OTWB.B(285535) + noncorporateIdentificationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateIdentification> result = obj;
             if (result == null)
             {
@@ -1581,7 +1586,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateLink>> NoncorporateLinkNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateLinkNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateLink> obj = await DTO.NoncorporateLink_X(global::A.OTWB.B(285564) + noncorporateLinkNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateLink> obj = DTO.NoncorporateLink_X(global::A.OTWB.B(285564) + noncorporateLinkNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateLink> result = obj;
             if (result == null)
             {
@@ -1594,7 +1599,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateLink>> NoncorporateLinkCodeVerifiedBys(string sqlFilter = "")
         {
             int noncorporateLinkCodeVerifiedByEntryID = EntryID;
-            ICollection<NoncorporateLink> obj = await DTO.NoncorporateLink_X(global::A.OTWB.B(285588) + noncorporateLinkCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateLink> obj = DTO.NoncorporateLink_X(global::A.OTWB.B(285588) + noncorporateLinkCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateLink> result = obj;
             if (result == null)
             {
@@ -1607,7 +1612,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateLocation>> NoncorporateLocationNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateLocationNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateLocation> obj = await DTO.NoncorporateLocation_X(global::A.OTWB.B(285614) + noncorporateLocationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateLocation> obj = DTO.NoncorporateLocation_X(global::A.OTWB.B(285614) + noncorporateLocationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateLocation> result = obj;
             if (result == null)
             {
@@ -1620,7 +1625,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateLocation>> NoncorporateLocationVerifiedBys(string sqlFilter = "")
         {
             int noncorporateLocationVerifiedByEntryID = EntryID;
-            ICollection<NoncorporateLocation> obj = await DTO.NoncorporateLocation_X(global::A.OTWB.B(285642) + noncorporateLocationVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateLocation> obj = DTO.NoncorporateLocation_X(global::A.OTWB.B(285642) + noncorporateLocationVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateLocation> result = obj;
             if (result == null)
             {
@@ -1633,7 +1638,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateMaritalProfile>> NoncorporateMaritalProfileNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateMaritalProfileNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateMaritalProfile> obj = await DTO.NoncorporateMaritalProfile_X(global::A.OTWB.B(285670) + noncorporateMaritalProfileNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateMaritalProfile> obj = DTO.NoncorporateMaritalProfile_X(global::A.OTWB.B(285670) + noncorporateMaritalProfileNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateMaritalProfile> result = obj;
             if (result == null)
             {
@@ -1646,7 +1651,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateMaritalProfile>> NoncorporateMaritalProfileSpouseFKs(string sqlFilter = "")
         {
             int noncorporateMaritalProfileSpouseFKEntryID = EntryID;
-            ICollection<NoncorporateMaritalProfile> obj = await DTO.NoncorporateMaritalProfile_X(global::A.OTWB.B(285572) + noncorporateMaritalProfileSpouseFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateMaritalProfile> obj = DTO.NoncorporateMaritalProfile_X(global::A.OTWB.B(285572) + noncorporateMaritalProfileSpouseFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateMaritalProfile> result = obj;
             if (result == null)
             {
@@ -1659,7 +1664,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateOccupation>> NoncorporateOccupationNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateOccupationNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateOccupation> obj = await DTO.NoncorporateOccupation_X(global::A.OTWB.B(285700) + noncorporateOccupationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateOccupation> obj = DTO.NoncorporateOccupation_X(global::A.OTWB.B(285700) + noncorporateOccupationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateOccupation> result = obj;
             if (result == null)
             {
@@ -1672,7 +1677,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporatePassport>> NoncorporatePassportNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporatePassportNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporatePassport> obj = await DTO.NoncorporatePassport_X(global::A.OTWB.B(285730) + noncorporatePassportNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporatePassport> obj = DTO.NoncorporatePassport_X(global::A.OTWB.B(285730) + noncorporatePassportNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporatePassport> result = obj;
             if (result == null)
             {
@@ -1685,7 +1690,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporatePassport>> NoncorporatePassportVerifiedBys(string sqlFilter = "")
         {
             int noncorporatePassportVerifiedByEntryID = EntryID;
-            ICollection<NoncorporatePassport> obj = await DTO.NoncorporatePassport_X(global::A.OTWB.B(285757) + noncorporatePassportVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporatePassport> obj = DTO.NoncorporatePassport_X(global::A.OTWB.B(285757) + noncorporatePassportVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporatePassport> result = obj;
             if (result == null)
             {
@@ -1698,7 +1703,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateQualification>> NoncorporateQualificationNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateQualificationNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateQualification> obj = await DTO.NoncorporateQualification_X(global::A.OTWB.B(285787) + noncorporateQualificationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateQualification> obj = DTO.NoncorporateQualification_X(global::A.OTWB.B(285787) + noncorporateQualificationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateQualification> result = obj;
             if (result == null)
             {
@@ -1711,7 +1716,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateRelatives>> NoncorporateRelativesNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateRelativesNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateRelatives> obj = await DTO.NoncorporateRelatives_X(global::A.OTWB.B(285827) + noncorporateRelativesNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateRelatives> obj = DTO.NoncorporateRelatives_X(global::A.OTWB.B(285827) + noncorporateRelativesNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateRelatives> result = obj;
             if (result == null)
             {
@@ -1724,7 +1729,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateRelatives>> NoncorporateRelativesRelatives(string sqlFilter = "")
         {
             int noncorporateRelativesRelativeEntryID = EntryID;
-            ICollection<NoncorporateRelatives> obj = await DTO.NoncorporateRelatives_X(global::A.OTWB.B(285857) + noncorporateRelativesRelativeEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateRelatives> obj = DTO.NoncorporateRelatives_X(global::A.OTWB.B(285857) + noncorporateRelativesRelativeEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateRelatives> result = obj;
             if (result == null)
             {
@@ -1737,7 +1742,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateSocialPreference>> NoncorporateSocialPreferenceNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateSocialPreferenceNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateSocialPreference> obj = await DTO.NoncorporateSocialPreference_X(global::A.OTWB.B(285892) + noncorporateSocialPreferenceNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateSocialPreference> obj = DTO.NoncorporateSocialPreference_X(global::A.OTWB.B(285892) + noncorporateSocialPreferenceNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateSocialPreference> result = obj;
             if (result == null)
             {
@@ -1750,7 +1755,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateTag>> NoncorporateTagNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateTagNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateTag> obj = await DTO.NoncorporateTag_X(global::A.OTWB.B(285925) + noncorporateTagNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateTag> obj = DTO.NoncorporateTag_X(global::A.OTWB.B(285925) + noncorporateTagNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateTag> result = obj;
             if (result == null)
             {
@@ -1763,7 +1768,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateTaxClassification>> NoncorporateTaxClassificationNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateTaxClassificationNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateTaxClassification> obj = await DTO.NoncorporateTaxClassification_X(global::A.OTWB.B(285954) + noncorporateTaxClassificationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateTaxClassification> obj = DTO.NoncorporateTaxClassification_X(global::A.OTWB.B(285954) + noncorporateTaxClassificationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateTaxClassification> result = obj;
             if (result == null)
             {
@@ -1776,7 +1781,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateWorkHistory>> NoncorporateWorkHistoryNoncorporateFKs(string sqlFilter = "")
         {
             int noncorporateWorkHistoryNoncorporateFKEntryID = EntryID;
-            ICollection<NoncorporateWorkHistory> obj = await DTO.NoncorporateWorkHistory_X(global::A.OTWB.B(285987) + noncorporateWorkHistoryNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<NoncorporateWorkHistory> obj = DTO.NoncorporateWorkHistory_X(global::A.OTWB.B(285987) + noncorporateWorkHistoryNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<NoncorporateWorkHistory> result = obj;
             if (result == null)
             {
@@ -1789,7 +1794,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PatientRegistration>> PatientRegistrationPatientFKs(string sqlFilter = "")
         {
             int patientRegistrationPatientFKEntryID = EntryID;
-            ICollection<PatientRegistration> obj = await DTO.PatientRegistration_X(global::A.OTWB.B(286022) + patientRegistrationPatientFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<PatientRegistration> obj = DTO.PatientRegistration_X(global::A.OTWB.B(286022) + patientRegistrationPatientFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<PatientRegistration> result = obj;
             if (result == null)
             {
@@ -1802,7 +1807,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PayerPayee>> PayerPayeeCodeVerifiedBys(string sqlFilter = "")
         {
             int payerPayeeCodeVerifiedByEntryID = EntryID;
-            ICollection<PayerPayee> obj = await DTO.PayerPayee_X(global::A.OTWB.B(286050) + payerPayeeCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<PayerPayee> obj = DTO.PayerPayee_X(global::A.OTWB.B(286050) + payerPayeeCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<PayerPayee> result = obj;
             if (result == null)
             {
@@ -1815,7 +1820,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransCodeVerifiedBys(string sqlFilter = "")
         {
             int payerPayeeTransCodeVerifiedByEntryID = EntryID;
-            ICollection<PayerPayeeTrans> obj = await DTO.PayerPayeeTrans_X(global::A.OTWB.B(286076) + payerPayeeTransCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<PayerPayeeTrans> obj = DTO.PayerPayeeTrans_X(global::A.OTWB.B(286076) + payerPayeeTransCodeVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<PayerPayeeTrans> result = obj;
             if (result == null)
             {
@@ -1828,7 +1833,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PayrollFilingDetail>> PayrollFilingDetailStaffs(string sqlFilter = "")
         {
             int payrollFilingDetailStaffEntryID = EntryID;
-            ICollection<PayrollFilingDetail> obj = await DTO.PayrollFilingDetail_X(global::A.OTWB.B(286107) + payrollFilingDetailStaffEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<PayrollFilingDetail> obj = DTO.PayrollFilingDetail_X(global::A.OTWB.B(286107) + payrollFilingDetailStaffEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<PayrollFilingDetail> result = obj;
             if (result == null)
             {
@@ -1841,7 +1846,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Pensioner>> PensionerNoncorporateFKs(string sqlFilter = "")
         {
             int pensionerNoncorporateFKEntryID = EntryID;
-            ICollection<Pensioner> obj = await DTO.Pensioner_X(global::A.OTWB.B(286133) + pensionerNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Pensioner> obj = DTO.Pensioner_X(global::A.OTWB.B(286133) + pensionerNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Pensioner> result = obj;
             if (result == null)
             {
@@ -1854,7 +1859,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PensionGroup>> PensionGroupBelongsTos(string sqlFilter = "")
         {
             int pensionGroupEntryID = EntryID;
-            ICollection<PensionGroup> obj = await DTO.PensionGroup_X(global::A.OTWB.B(286158) + pensionGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<PensionGroup> obj = DTO.PensionGroup_X(global::A.OTWB.B(286158) + pensionGroupEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<PensionGroup> result = obj;
             if (result == null)
             {
@@ -1867,7 +1872,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PhysicalVerification>> PhysicalVerificationVerifiedBys(string sqlFilter = "")
         {
             int physicalVerificationVerifiedByEntryID = EntryID;
-            ICollection<PhysicalVerification> obj = await DTO.PhysicalVerification_X(global::A.OTWB.B(286182) + physicalVerificationVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<PhysicalVerification> obj = DTO.PhysicalVerification_X(global::A.OTWB.B(286182) + physicalVerificationVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<PhysicalVerification> result = obj;
             if (result == null)
             {
@@ -1880,7 +1885,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PhysicalVerification>> PhysicalVerificationConfirmedBys(string sqlFilter = "")
         {
             int physicalVerificationConfirmedByEntryID = EntryID;
-            ICollection<PhysicalVerification> obj = await DTO.PhysicalVerification_X(global::A.OTWB.B(286212) + physicalVerificationConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<PhysicalVerification> obj = DTO.PhysicalVerification_X(global::A.OTWB.B(286212) + physicalVerificationConfirmedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<PhysicalVerification> result = obj;
             if (result == null)
             {
@@ -1893,7 +1898,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PollAnswer>> PollAnswerNonCorporateFKs(string sqlFilter = "")
         {
             int pollAnswerNonCorporateFKEntryID = EntryID;
-            ICollection<PollAnswer> obj = await DTO.PollAnswer_X(global::A.OTWB.B(286240) + pollAnswerNonCorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<PollAnswer> obj = DTO.PollAnswer_X(global::A.OTWB.B(286240) + pollAnswerNonCorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<PollAnswer> result = obj;
             if (result == null)
             {
@@ -1906,7 +1911,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Probate>> ProbateGrantedByJudges(string sqlFilter = "")
         {
             int probateGrantedByJudgeEntryID = EntryID;
-            ICollection<Probate> obj = await DTO.Probate_X(global::A.OTWB.B(286266) + probateGrantedByJudgeEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Probate> obj = DTO.Probate_X(global::A.OTWB.B(286266) + probateGrantedByJudgeEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Probate> result = obj;
             if (result == null)
             {
@@ -1919,7 +1924,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Project>> ProjectTeamLeadFKs(string sqlFilter = "")
         {
             int projectTeamLeadFKEntryID = EntryID;
-            ICollection<Project> obj = await DTO.Project_X(global::A.OTWB.B(286286) + projectTeamLeadFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Project> obj = DTO.Project_X(global::A.OTWB.B(286286) + projectTeamLeadFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Project> result = obj;
             if (result == null)
             {
@@ -1932,7 +1937,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ProjectReportCC>> ProjectReportCCReportTos(string sqlFilter = "")
         {
             int projectReportCCReportToEntryID = EntryID;
-            ICollection<ProjectReportCC> obj = await DTO.ProjectReportCC_X(global::A.OTWB.B(286309) + projectReportCCReportToEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<ProjectReportCC> obj = DTO.ProjectReportCC_X(global::A.OTWB.B(286309) + projectReportCCReportToEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<ProjectReportCC> result = obj;
             if (result == null)
             {
@@ -1945,7 +1950,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ProjectStaffing>> ProjectStaffingAssignedPersonFKs(string sqlFilter = "")
         {
             int projectStaffingAssignedPersonFKEntryID = EntryID;
-            ICollection<ProjectStaffing> obj = await DTO.ProjectStaffing_X(global::A.OTWB.B(286335) + projectStaffingAssignedPersonFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<ProjectStaffing> obj = DTO.ProjectStaffing_X(global::A.OTWB.B(286335) + projectStaffingAssignedPersonFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<ProjectStaffing> result = obj;
             if (result == null)
             {
@@ -1958,7 +1963,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ProjectStaffing>> ProjectStaffingTestedBys(string sqlFilter = "")
         {
             int projectStaffingTestedByEntryID = EntryID;
-            ICollection<ProjectStaffing> obj = await DTO.ProjectStaffing_X(global::A.OTWB.B(286363) + projectStaffingTestedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<ProjectStaffing> obj = DTO.ProjectStaffing_X(global::A.OTWB.B(286363) + projectStaffingTestedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<ProjectStaffing> result = obj;
             if (result == null)
             {
@@ -1971,7 +1976,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<SchoolAdmissions>> SchoolAdmissionsStudents(string sqlFilter = "")
         {
             int schoolAdmissionsStudentEntryID = EntryID;
-            ICollection<SchoolAdmissions> obj = await DTO.SchoolAdmissions_X(global::A.OTWB.B(286387) + schoolAdmissionsStudentEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<SchoolAdmissions> obj = DTO.SchoolAdmissions_X(global::A.OTWB.B(286387) + schoolAdmissionsStudentEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<SchoolAdmissions> result = obj;
             if (result == null)
             {
@@ -1984,7 +1989,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<StaffIssueAssignment>> StaffIssueAssignmentAssignedPersonFKs(string sqlFilter = "")
         {
             int staffIssueAssignmentAssignedPersonFKEntryID = EntryID;
-            ICollection<StaffIssueAssignment> obj = await DTO.StaffIssueAssignment_X(global::A.OTWB.B(286412) + staffIssueAssignmentAssignedPersonFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<StaffIssueAssignment> obj = DTO.StaffIssueAssignment_X(global::A.OTWB.B(286412) + staffIssueAssignmentAssignedPersonFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<StaffIssueAssignment> result = obj;
             if (result == null)
             {
@@ -1997,7 +2002,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<StaffReportIssues>> StaffReportIssuesReportedBys(string sqlFilter = "")
         {
             int staffReportIssuesReportedByEntryID = EntryID;
-            ICollection<StaffReportIssues> obj = await DTO.StaffReportIssues_X(global::A.OTWB.B(286441) + staffReportIssuesReportedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<StaffReportIssues> obj = DTO.StaffReportIssues_X(global::A.OTWB.B(286441) + staffReportIssuesReportedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<StaffReportIssues> result = obj;
             if (result == null)
             {
@@ -2010,7 +2015,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<StudentRegistration>> StudentRegistrationStudentFKs(string sqlFilter = "")
         {
             int studentRegistrationStudentFKEntryID = EntryID;
-            ICollection<StudentRegistration> obj = await DTO.StudentRegistration_X(global::A.OTWB.B(286470) + studentRegistrationStudentFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<StudentRegistration> obj = DTO.StudentRegistration_X(global::A.OTWB.B(286470) + studentRegistrationStudentFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<StudentRegistration> result = obj;
             if (result == null)
             {
@@ -2023,7 +2028,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Teller>> TellerTellerFKs(string sqlFilter = "")
         {
             int tellerTellerFKEntryID = EntryID;
-            ICollection<Teller> obj = await DTO.Teller_X(global::A.OTWB.B(286498) + tellerTellerFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Teller> obj = DTO.Teller_X(global::A.OTWB.B(286498) + tellerTellerFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Teller> result = obj;
             if (result == null)
             {
@@ -2036,7 +2041,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TripPassengers>> TripPassengersPassengers(string sqlFilter = "")
         {
             int tripPassengersPassengerEntryID = EntryID;
-            ICollection<TripPassengers> obj = await DTO.TripPassengers_X(global::A.OTWB.B(286524) + tripPassengersPassengerEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<TripPassengers> obj = DTO.TripPassengers_X(global::A.OTWB.B(286524) + tripPassengersPassengerEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<TripPassengers> result = obj;
             if (result == null)
             {
@@ -2049,7 +2054,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VehicleAccidentReportVictims>> VehicleAccidentReportVictimsNoncorporateFKs(string sqlFilter = "")
         {
             int vehicleAccidentReportVictimsNoncorporateFKEntryID = EntryID;
-            ICollection<VehicleAccidentReportVictims> obj = await DTO.VehicleAccidentReportVictims_X(global::A.OTWB.B(286550) + vehicleAccidentReportVictimsNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<VehicleAccidentReportVictims> obj = DTO.VehicleAccidentReportVictims_X(global::A.OTWB.B(286550) + vehicleAccidentReportVictimsNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<VehicleAccidentReportVictims> result = obj;
             if (result == null)
             {
@@ -2062,7 +2067,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VerificationLog>> VerificationLogVerifiedBys(string sqlFilter = "")
         {
             int verificationLogVerifiedByEntryID = EntryID;
-            ICollection<VerificationLog> obj = await DTO.VerificationLog_X(global::A.OTWB.B(286583) + verificationLogVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<VerificationLog> obj = DTO.VerificationLog_X(global::A.OTWB.B(286583) + verificationLogVerifiedByEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<VerificationLog> result = obj;
             if (result == null)
             {
@@ -2075,7 +2080,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VesselCrew>> VesselCrewNoncorporateFKs(string sqlFilter = "")
         {
             int vesselCrewNoncorporateFKEntryID = EntryID;
-            ICollection<VesselCrew> obj = await DTO.VesselCrew_X(global::A.OTWB.B(286606) + vesselCrewNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<VesselCrew> obj = DTO.VesselCrew_X(global::A.OTWB.B(286606) + vesselCrewNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<VesselCrew> result = obj;
             if (result == null)
             {
@@ -2088,7 +2093,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VesselCrewCertification>> VesselCrewCertificationNoncorporateFKs(string sqlFilter = "")
         {
             int vesselCrewCertificationNoncorporateFKEntryID = EntryID;
-            ICollection<VesselCrewCertification> obj = await DTO.VesselCrewCertification_X(global::A.OTWB.B(286634) + vesselCrewCertificationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<VesselCrewCertification> obj = DTO.VesselCrewCertification_X(global::A.OTWB.B(286634) + vesselCrewCertificationNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<VesselCrewCertification> result = obj;
             if (result == null)
             {
@@ -2101,7 +2106,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VisitorFeedback>> VisitorFeedbackVisitors(string sqlFilter = "")
         {
             int visitorFeedbackVisitorEntryID = EntryID;
-            ICollection<VisitorFeedback> obj = await DTO.VisitorFeedback_X(global::A.OTWB.B(286662) + visitorFeedbackVisitorEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<VisitorFeedback> obj = DTO.VisitorFeedback_X(global::A.OTWB.B(286662) + visitorFeedbackVisitorEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<VisitorFeedback> result = obj;
             if (result == null)
             {
@@ -2114,7 +2119,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Wedding>> WeddingBrides(string sqlFilter = "")
         {
             int weddingBrideEntryID = EntryID;
-            ICollection<Wedding> obj = await DTO.Wedding_X(global::A.OTWB.B(286686) + weddingBrideEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Wedding> obj = DTO.Wedding_X(global::A.OTWB.B(286686) + weddingBrideEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Wedding> result = obj;
             if (result == null)
             {
@@ -2127,7 +2132,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Wedding>> WeddingGrooms(string sqlFilter = "")
         {
             int weddingGroomEntryID = EntryID;
-            ICollection<Wedding> obj = await DTO.Wedding_X(global::A.OTWB.B(286709) + weddingGroomEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Wedding> obj = DTO.Wedding_X(global::A.OTWB.B(286709) + weddingGroomEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Wedding> result = obj;
             if (result == null)
             {
@@ -2140,7 +2145,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Wedding>> WeddingOfficiatings(string sqlFilter = "")
         {
             int weddingOfficiatingEntryID = EntryID;
-            ICollection<Wedding> obj = await DTO.Wedding_X(global::A.OTWB.B(286732) + weddingOfficiatingEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<Wedding> obj = DTO.Wedding_X(global::A.OTWB.B(286732) + weddingOfficiatingEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<Wedding> result = obj;
             if (result == null)
             {
@@ -2153,7 +2158,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WeddingWitness>> WeddingWitnessWitnesss(string sqlFilter = "")
         {
             int weddingWitnessWitnessEntryID = EntryID;
-            ICollection<WeddingWitness> obj = await DTO.WeddingWitness_X(global::A.OTWB.B(286760) + weddingWitnessWitnessEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<WeddingWitness> obj = DTO.WeddingWitness_X(global::A.OTWB.B(286760) + weddingWitnessWitnessEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<WeddingWitness> result = obj;
             if (result == null)
             {
@@ -2166,7 +2171,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WsSynenexBvn>> WsSynenexBvnNoncorporateFKs(string sqlFilter = "")
         {
             int wsSynenexBvnNoncorporateFKEntryID = EntryID;
-            ICollection<WsSynenexBvn> obj = await DTO.WsSynenexBvn_X(global::A.OTWB.B(286789) + wsSynenexBvnNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
+            ICollection<WsSynenexBvn> obj = DTO.WsSynenexBvn_X(global::A.OTWB.B(286789) + wsSynenexBvnNoncorporateFKEntryID + global::A.OTWB.B(282582) + sqlFilter);
             ICollection<WsSynenexBvn> result = obj;
             if (result == null)
             {
@@ -2364,5 +2369,7 @@ namespace ErpWeb.Services.Models
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

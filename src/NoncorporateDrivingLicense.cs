@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachmentNoncorporateDrivingLicenseFKs(string sqlFilter = "")
         {
-            return (await DTO.NoncorporateDrivingLicenseAttachment_X("NoncorporateDrivingLicenseFK = " + EntryID.ToString() +
+            return (DTO.NoncorporateDrivingLicenseAttachment_X("NoncorporateDrivingLicenseFK = " + EntryID.ToString() +
                 (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }
 

@@ -176,6 +176,11 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? NoncorporateDuplicateFirstLastNameFK { get; set; }
+        public int? NoncorporateDuplicateFullNameFK { get; set; }
+        public int NoncorporateFK { get; set; }
+        public int RequestedBy { get; set; }
     }
 
     #region Search

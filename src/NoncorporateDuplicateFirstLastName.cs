@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 Params += " AND " + this._ModelName + "." + sqlFilter;
             }
 
-            var tmpDTO = await DTO.NoncorporateDuplicateAllowed_X(Params);
+            var tmpDTO = DTO.NoncorporateDuplicateAllowed_X(Params);
             return tmpDTO;
         }
         #endregion Children
@@ -159,6 +159,9 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string FirstName { get; set; }
+        public string SurName { get; set; }
     }
 
 

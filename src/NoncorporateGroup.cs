@@ -149,28 +149,28 @@ namespace ErpWeb.Services.Models
         //Child Properties || ICollection
 
         public virtual async Task<ICollection<BroadcastMessages>> BroadcastMessagesNoncorporateGroupFKs(string sqlFilter = "")
-        {                    var list = await DTO.BroadcastMessages_X("SELECT * FROM tbBroadcastMessages WHERE NoncorporateGroupFK = " + EntryID.ToString());
+        {                    var list = DTO.BroadcastMessages_X("SELECT * FROM tbBroadcastMessages WHERE NoncorporateGroupFK = " + EntryID.ToString());
             
             return list;
         }
         
                     
         public virtual async Task<ICollection<BroadcastObjects>> BroadcastObjectsNoncorporateGroupFKs(string sqlFilter = "")
-        {                    var list = await DTO.BroadcastObjects_X("SELECT * FROM tbBroadcastObjects WHERE NoncorporateGroupFK = " + EntryID.ToString());
+        {                    var list = DTO.BroadcastObjects_X("SELECT * FROM tbBroadcastObjects WHERE NoncorporateGroupFK = " + EntryID.ToString());
             
             return list;
         }
         
                     
         public virtual async Task<ICollection<NoncorporateGroup>> NoncorporateGroupParentFKs(string sqlFilter = "")
-        {                    var list = await DTO.NoncorporateGroup_X("SELECT * FROM tbNoncorporateGroup WHERE ParentFK = " + EntryID.ToString());
+        {                    var list = DTO.NoncorporateGroup_X("SELECT * FROM tbNoncorporateGroup WHERE ParentFK = " + EntryID.ToString());
             
             return list;
         }
         
                     
         public virtual async Task<ICollection<NoncorporateGroupMembers>> NoncorporateGroupMembersNoncorporateGroupFKs(string sqlFilter = "")
-        {                    var list = await DTO.NoncorporateGroupMembers_X("SELECT * FROM tbNoncorporateGroupMembers WHERE NoncorporateGroupFK = " + EntryID.ToString());
+        {                    var list = DTO.NoncorporateGroupMembers_X("SELECT * FROM tbNoncorporateGroupMembers WHERE NoncorporateGroupFK = " + EntryID.ToString());
             
             return list;
         }

@@ -276,5 +276,7 @@ namespace ErpWeb.Services.Models
       }
 
       #endregion "Basic"
+       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+       public static string SysDataSP { get; set; }
    }
 }

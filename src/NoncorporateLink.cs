@@ -208,6 +208,8 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public string VerificationCode { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get { return sysdatasp; } set { sysdatasp = value; } }
     }
     #endregion
 

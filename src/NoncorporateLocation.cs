@@ -350,29 +350,31 @@ namespace ErpWeb.Services.Models{
 				@currentEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int AddressLocationFK { get; set; }
-		public bool AddressVerified { get; set; }
-		public string AdjoiningStreets { get; set; }
-		public int? CostPaidBy { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public DateTime DateOccupied { get; set; }
-		public DateTime? DateVacated { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public bool IsGuestHouse { get; set; }
-		public bool IsHotel { get; set; }
-		public bool IsOffice { get; set; }
-		public bool IsResidence { get; set; }
-		public int? LandlordFK { get; set; }
-		public int? LastInspectionFK { get; set; }
-		public string LocationName { get; set; }
-		public int NoncorporateFK { get; set; }
-		public string Notes { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public int? VerifiedBy { get; set; }
+		public int AddressLocationFK { get { return _AddressLocationFK; } set { _AddressLocationFK = value; } }
+		public bool AddressVerified { get { return _AddressVerified; } set { _AddressVerified = value; } }
+		public string AdjoiningStreets { get { return _AdjoiningStreets; } set { _AdjoiningStreets = value; } }
+		public int? CostPaidBy { get { return _CostPaidBy; } set { _CostPaidBy = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public System.DateTime DateOccupied { get { return _DateOccupied; } set { _DateOccupied = value; } }
+		public System.DateTime? DateVacated { get { return _DateVacated; } set { _DateVacated = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsGuestHouse { get { return _IsGuestHouse; } set { _IsGuestHouse = value; } }
+		public bool IsHotel { get { return _IsHotel; } set { _IsHotel = value; } }
+		public bool IsOffice { get { return _IsOffice; } set { _IsOffice = value; } }
+		public bool IsResidence { get { return _IsResidence; } set { _IsResidence = value; } }
+		public int? LandlordFK { get { return _LandlordFK; } set { _LandlordFK = value; } }
+		public int? LastInspectionFK { get { return _LastInspectionFK; } set { _LastInspectionFK = value; } }
+		public string LocationName { get { return _LocationName; } set { _LocationName = value; } }
+		public int NoncorporateFK { get { return _NoncorporateFK; } set { _NoncorporateFK = value; } }
+		public string Notes { get { return _Notes; } set { _Notes = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public int? VerifiedBy { get { return _VerifiedBy; } set { _VerifiedBy = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }

@@ -18,6 +18,10 @@ namespace ErpWeb.Services.Models
 	[Table("tbNoncorporateRelatives", Schema = "dbo")]
 	public partial class NoncorporateRelatives
 	{
+		// Inverse navigations named by [InverseProperty] on the child classes.
+		public virtual ICollection<TreatmentProgram> TreatmentProgramNextOfKin01s { get; set; }
+		public virtual ICollection<TreatmentProgram> TreatmentProgramNextOfKin02s { get; set; }
+		public virtual ICollection<TreatmentProgram> TreatmentProgramNextOfKin03s { get; set; }
 		public string _ModelName { get { return "DB.Elvarex.NoncorporateRelatives"; } }
 		public string _TableName { get { return "tbNoncorporateRelatives"; } }
 		public string _SelectSQL { get { return "SELECT * FROM tbNoncorporateRelatives"; } }
@@ -191,6 +195,8 @@ namespace ErpWeb.Services.Models
 		private RelationType _RelationTypeRelationTypeFK;
 		
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 	#endregion
 	#region NoncorporateRelatives_Search
@@ -240,6 +246,8 @@ namespace ErpWeb.Services.Models
 		public bool? IsNextOfKin_2 { get; set; }
 		
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 	#endregion
 }

@@ -176,17 +176,19 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTag_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)); }
 		#endregion  //statics
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public DateTime? DateAchieved { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public int NoncorporateFK { get; set; }
-		public int NoncorporateTypeFK { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public DateTime? DateAchieved { get { return _DateAchieved; } set { _DateAchieved = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public int NoncorporateFK { get { return _NoncorporateFK; } set { _NoncorporateFK = value; } }
+		public int NoncorporateTypeFK { get { return _NoncorporateTypeFK; } set { _NoncorporateTypeFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 	
 	public partial class NoncorporateTag_Search
@@ -247,13 +249,15 @@ namespace ErpWeb.Services.Models
 				(DateAchieved_2 == null ? "" : ",\r\n" + Utils.valNull(Utils.ToDateString(DateAchieved_2)));
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public DateTime? DateAchieved_1 { get; set; }
-		public DateTime? DateAchieved_2 { get; set; }
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
-		public int? NoncorporateFK_1 { get; set; }
-		public int? NoncorporateFK_2 { get; set; }
-		public int? NoncorporateTypeFK_1 { get; set; }
-		public int? NoncorporateTypeFK_2 { get; set; }
+		public DateTime? DateAchieved_1 { get { return _DateAchieved_1; } set { _DateAchieved_1 = value; } }
+		public DateTime? DateAchieved_2 { get { return _DateAchieved_2; } set { _DateAchieved_2 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public int? NoncorporateFK_1 { get { return _NoncorporateFK_1; } set { _NoncorporateFK_1 = value; } }
+		public int? NoncorporateFK_2 { get { return _NoncorporateFK_2; } set { _NoncorporateFK_2 = value; } }
+		public int? NoncorporateTypeFK_1 { get { return _NoncorporateTypeFK_1; } set { _NoncorporateTypeFK_1 = value; } }
+		public int? NoncorporateTypeFK_2 { get { return _NoncorporateTypeFK_2; } set { _NoncorporateTypeFK_2 = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 }

@@ -198,17 +198,19 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)); }
 		#endregion  //statics
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public int NoncorporateFK { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int TaxAuthorityFK { get; set; }
-		public int TaxClassificationFK { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public int NoncorporateFK { get { return _NoncorporateFK; } set { _NoncorporateFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int TaxAuthorityFK { get { return _TaxAuthorityFK; } set { _TaxAuthorityFK = value; } }
+		public int TaxClassificationFK { get { return _TaxClassificationFK; } set { _TaxClassificationFK = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 	
 	public partial class NoncorporateTaxClassification_Search

@@ -118,15 +118,17 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public bool IsRequired { get; set; }
-        public string NoncorporateAttachmentTypeName { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+        public string NoncorporateAttachmentTypeName { get { return _NoncorporateAttachmentTypeName; } set { _NoncorporateAttachmentTypeName = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class NoncorporateAttachmentType_Search
@@ -170,9 +172,11 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public bool? IsRequired_1 { get; set; }
-        public string NoncorporateAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+        public string NoncorporateAttachmentTypeName_1 { get { return _NoncorporateAttachmentTypeName_1; } set { _NoncorporateAttachmentTypeName_1 = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

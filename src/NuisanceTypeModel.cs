@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         public virtual async System.Threading.Tasks.Task<ICollection<EnvironmentalNuisanceComplaint>> EnvironmentalNuisanceComplaintNuisanceTypeFKs(string sqlFilter = "")
-        {                    return string.IsNullOrEmpty(sqlFilter)? await DTO.EnvironmentalNuisanceComplaint_X($@"{{# 1:M scripts #}}".Replace("^", "'")) : await DTO.EnvironmentalNuisanceComplaint_X($@"{{# 1:M scripts #}}".Replace("^", "'") + $@" {sqlFilter} ");}
+        {                    return string.IsNullOrEmpty(sqlFilter)? DTO.EnvironmentalNuisanceComplaint_X($@"{{# 1:M scripts #}}".Replace("^", "'")) : DTO.EnvironmentalNuisanceComplaint_X($@"{{# 1:M scripts #}}".Replace("^", "'") + $@" {sqlFilter} ");}
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("NuisanceTypeCurrencyFKs")]

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Config>> ConfigParentFKs(string sqlFilter = "")
         {
-            return await DTO.Config_X("" + EntryID.ToString());
+            return DTO.Config_X("" + EntryID.ToString());
         }
         private Config _ConfigParentFK = null;
         [InverseProperty("ConfigParentFKs")]
@@ -118,6 +118,8 @@ namespace ErpWeb.Services.Models
             ;
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     } 
 
     public class Config_Search
@@ -150,6 +152,8 @@ namespace ErpWeb.Services.Models
                ;
             }
  
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 
 

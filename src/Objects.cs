@@ -164,7 +164,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.ApplicationItem_X(sqlFilter);
+			return DTO.ApplicationItem_X(sqlFilter);
 		}
 
 
@@ -180,7 +180,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.BankReconcilingItems_X(sqlFilter);
+			return DTO.BankReconcilingItems_X(sqlFilter);
 		}
 
 
@@ -196,7 +196,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.BankTransactionObject_X(sqlFilter);
+			return DTO.BankTransactionObject_X(sqlFilter);
 		}
 
 
@@ -212,7 +212,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.BillDetails_X(sqlFilter);
+			return DTO.BillDetails_X(sqlFilter);
 		}
 
 
@@ -228,7 +228,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.BroadcastObjects_X(sqlFilter);
+			return DTO.BroadcastObjects_X(sqlFilter);
 		}
 
 
@@ -244,7 +244,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.DataChangeRequest_X(sqlFilter);
+			return DTO.DataChangeRequest_X(sqlFilter);
 		}
 
 
@@ -260,7 +260,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.ExpectedDeposit_X(sqlFilter);
+			return DTO.ExpectedDeposit_X(sqlFilter);
 		}
 
 
@@ -276,7 +276,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.IceCheck_X(sqlFilter);
+			return DTO.IceCheck_X(sqlFilter);
 		}
 
 
@@ -292,7 +292,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.IcePayment_X(sqlFilter);
+			return DTO.IcePayment_X(sqlFilter);
 		}
 
 
@@ -308,7 +308,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.ObjectMenu_X(sqlFilter);
+			return DTO.ObjectMenu_X(sqlFilter);
 		}
 
 
@@ -324,7 +324,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.ObjectRole_X(sqlFilter);
+			return DTO.ObjectRole_X(sqlFilter);
 		}
 
 
@@ -340,7 +340,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.ObjectsLinks_X(sqlFilter);
+			return DTO.ObjectsLinks_X(sqlFilter);
 		}
 
 
@@ -356,7 +356,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.ObjectsMenu_X(sqlFilter);
+			return DTO.ObjectsMenu_X(sqlFilter);
 		}
 
 
@@ -372,7 +372,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.SelectionRows_X(sqlFilter);
+			return DTO.SelectionRows_X(sqlFilter);
 		}
 
 
@@ -388,7 +388,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.WsSynenexUploadPmtSchHdr_X(sqlFilter);
+			return DTO.WsSynenexUploadPmtSchHdr_X(sqlFilter);
 		}
 
 
@@ -404,7 +404,7 @@ public partial class Objects
 			else
 				sqlFilter = "?$filter=ObjectsFK eq " + EntryID.ToString() + " and (" + sqlFilter.Replace("?$filter=", "") + " )";
 
-			return await DTO.WsSynenexUploadPmtSchIn_X(sqlFilter);
+			return DTO.WsSynenexUploadPmtSchIn_X(sqlFilter);
 		}
 
 

@@ -76,6 +76,8 @@ return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Uti
 	public long SysRowVersion { get; set; }
 	public int? UpdatedBy { get; set; }
 	public DateTime? UpdatedOn { get; set; }
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public string OnlineJobReportAttachmentTypeName { get; set; }
 }
 
 /// <summary>

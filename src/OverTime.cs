@@ -171,21 +171,23 @@ namespace ErpWeb.Services.Models
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public DateTime AppliedDate { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EmployeeFK { get; set; }
-        public int EntryID { get; set; }
-        public byte HoursOT { get; set; }
-        public bool IsApprovalComplete { get; set; }
-        public bool IsDeleted { get; set; }
-        public bool IsHoliday { get; set; }
-        public bool IsWeekend { get; set; }
-        public string Notes { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public DateTime AppliedDate { get { return _AppliedDate; } set { _AppliedDate = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EmployeeFK { get { return _EmployeeFK; } set { _EmployeeFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public byte HoursOT { get { return _HoursOT; } set { _HoursOT = value; } }
+        public bool IsApprovalComplete { get { return _IsApprovalComplete; } set { _IsApprovalComplete = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsHoliday { get { return _IsHoliday; } set { _IsHoliday = value; } }
+        public bool IsWeekend { get { return _IsWeekend; } set { _IsWeekend = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     } //END class
 
     //

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models {
     }
 
     public virtual async Task<ICollection<PickupDetails>> PickupDetailsPackageTypeFKs(String sqlFilter = "") {
-      return await DTO.PickupDetails_X(A.OTWB.B(213190) + EntryID.ToString() + " " + sqlFilter);
+      return DTO.PickupDetails_X(A.OTWB.B(213190) + EntryID.ToString() + " " + sqlFilter);
     }
 
     public static String ALL(String search = "", Int32 pageNo=1, Int32 pageSize=25) {
@@ -78,6 +78,8 @@ namespace ErpWeb.Services.Models {
       public long SysRowVersion { get; set; }
       public int? UpdatedBy { get; set; }
       public DateTime? UpdatedOn { get; set; }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public string PackageTypeName { get; set; }
   }
 
   public partial class PackageType_Search {

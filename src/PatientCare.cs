@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PatientAccommodation>> PatientAccommodationPatientFKs(string sqlFilter = "")
 		{
-			return await DTO.PatientAccommodation_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientFK=" + this.EntryID.ToString());
+			return DTO.PatientAccommodation_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientFK=" + this.EntryID.ToString());
 		}
 
 		/// <summary>
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PatientCareAttachment>> PatientCareAttachmentPatientCareFKs(string sqlFilter = "")
 		{
-			return await DTO.PatientCareAttachment_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientCareFK=" + this.EntryID.ToString());
+			return DTO.PatientCareAttachment_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientCareFK=" + this.EntryID.ToString());
 		}
 
 		/// <summary>
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PatientComplaint>> PatientComplaintPatientFKs(string sqlFilter = "")
 		{
-			return await DTO.PatientComplaint_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientFK=" + this.EntryID.ToString());
+			return DTO.PatientComplaint_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientFK=" + this.EntryID.ToString());
 		}
 
 		/// <summary>
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PatientDiagnosis>> PatientDiagnosisPatientFKs(string sqlFilter = "")
 		{
-			return await DTO.PatientDiagnosis_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientFK=" + this.EntryID.ToString());
+			return DTO.PatientDiagnosis_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientFK=" + this.EntryID.ToString());
 		}
 
 		/// <summary>
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PatientHospitality>> PatientHospitalityPatientFKs(string sqlFilter = "")
 		{
-			return await DTO.PatientHospitality_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientFK=" + this.EntryID.ToString());
+			return DTO.PatientHospitality_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientFK=" + this.EntryID.ToString());
 		}
 
 		/// <summary>
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PatientProfile>> PatientProfilePatientFKs(string sqlFilter = "")
 		{
-			return await DTO.PatientProfile_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientFK=" + this.EntryID.ToString());
+			return DTO.PatientProfile_X((sqlFilter == "" ? "" : (sqlFilter + " AND ")) + " PatientFK=" + this.EntryID.ToString());
 		}
 
 		/// <summary>

@@ -17,6 +17,8 @@ namespace ErpWeb.Services.Models
     [Table("tbPatientRegistration", Schema = "dbo")]
 	public class PatientRegistration
 	{
+		// Inverse navigations named by [InverseProperty] on the child classes.
+		public virtual ICollection<TreatmentProgram> TreatmentProgramPatientFKs { get; set; }
 		// Parameterless constructor
 		public PatientRegistration() {} 
 

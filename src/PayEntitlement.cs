@@ -87,6 +87,8 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbPayEntitlement]"
 		{
 			return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 
 	public partial class PayEntitlement_Search
@@ -106,5 +108,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbPayEntitlement]"
 				+	(this.PayEntitlementName_1 == null ? "" : ", @PayEntitlementName_1=" + MyCode.Utils.valNull(this.PayEntitlementName_1));
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 }

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<EmployeePromotions>> EmployeePromotionsFromGLFKs(string sqlFilter = "")
         {
-            return await DTO.EmployeePromotions_X("WHERE EmployeePromotions.PromoteToGradeFK = " + EntryID + sqlFilter);
+            return DTO.EmployeePromotions_X("WHERE EmployeePromotions.PromoteToGradeFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<EmployeePromotions>> EmployeePromotionsToGLFKs(string sqlFilter = "")
         {
-            return await DTO.EmployeePromotions_X("WHERE EmployeePromotions.PromoteFromGradeFK = " + EntryID + sqlFilter);
+            return DTO.EmployeePromotions_X("WHERE EmployeePromotions.PromoteFromGradeFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<LeaveEntitlement>> LeaveEntitlementPayGradeFKs(string sqlFilter = "")
         {
-            return await DTO.LeaveEntitlement_X("WHERE LeaveEntitlement.PayGradeFK = " + EntryID + sqlFilter);
+            return DTO.LeaveEntitlement_X("WHERE LeaveEntitlement.PayGradeFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayGrade>> PayGradeNextHigherStepWithinGrades(string sqlFilter = "")
         {
-            return await DTO.PayGrade_X("WHERE tbPayGrade.NextHigherStepWithinGrade = " + EntryID + sqlFilter);
+            return DTO.PayGrade_X("WHERE tbPayGrade.NextHigherStepWithinGrade = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayGrade>> PayGradeNextHigherGrades(string sqlFilter = "")
         {
-            return await DTO.PayGrade_X("WHERE tbPayGrade.NextHigherGrade = " + EntryID + sqlFilter);
+            return DTO.PayGrade_X("WHERE tbPayGrade.NextHigherGrade = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayGradeAmount>> PayGradeAmountPayGradeFKs(string sqlFilter = "")
         {
-            return await DTO.PayGradeAmount_X("WHERE PayGradeAmount.PayGradeFK = " + EntryID + sqlFilter);
+            return DTO.PayGradeAmount_X("WHERE PayGradeAmount.PayGradeFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayGradeEmployee>> PayGradeEmployeePayGradeFKs(string sqlFilter = "")
         {
-            return await DTO.PayGradeEmployee_X("WHERE PayGradeEmployee.PayGradeFK = " + EntryID + sqlFilter);
+            return DTO.PayGradeEmployee_X("WHERE PayGradeEmployee.PayGradeFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayGradeEntitlement>> PayGradeEntitlementPayGradeFKs(string sqlFilter = "")
         {
-            return await DTO.PayGradeEntitlement_X("WHERE PayGradeEntitlement.PayGradeFK = " + EntryID + sqlFilter);
+            return DTO.PayGradeEntitlement_X("WHERE PayGradeEntitlement.PayGradeFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayHistory>> PayHistoryPayGradeFKs(string sqlFilter = "")
         {
-            return await DTO.PayHistory_X("WHERE PayHistory.PayHistoryPayGradeFK = " + EntryID + sqlFilter);
+            return DTO.PayHistory_X("WHERE PayHistory.PayHistoryPayGradeFK = " + EntryID + sqlFilter);
         }
 
 
@@ -458,5 +458,7 @@ namespace ErpWeb.Services.Models
             get { return _IsTaxFree; }
             set { if (!value.Equals(_IsTaxFree)) { _IsTaxFree = value; IsModified = true; } }
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

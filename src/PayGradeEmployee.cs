@@ -186,6 +186,8 @@ where PayGradeEmployeeFK = " + this.EntryID + sqlFilter
         {
             return "exec " + SysDataSP + "PayGradeEmployee_ALL @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@search=" + Utils.valNull(search) + ",@Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class PayGradeEmployee_Search

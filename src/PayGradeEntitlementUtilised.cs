@@ -148,5 +148,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
             { return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_Row_Next', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" + ", '" + Utils.valNull(search) + "'" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

@@ -117,19 +117,19 @@ namespace ErpWeb.Services.Models
 		}
         public virtual async Task<ICollection<PayHistoryUnremitted>> PayHistoryUnremittedPayHistoryFKs(string sqlFilter = "")
         {
-            return await DTO.PayHistoryUnremitted_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
+            return DTO.PayHistoryUnremitted_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
         }
         public virtual async Task<ICollection<StaffLoanRepayment>> StaffLoanRepaymentPayHistoryFKs(string sqlFilter = "")
         {
-            return await DTO.StaffLoanRepayment_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
+            return DTO.StaffLoanRepayment_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
         }
         public virtual async Task<ICollection<StaffLoanRepmt>> StaffLoanRepmtPayHistoryFKs(string sqlFilter = "")
         {
-            return await DTO.StaffLoanRepmt_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
+            return DTO.StaffLoanRepmt_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
         }
         public virtual async Task<ICollection<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchInPayHistoryFKs(string sqlFilter = "")
         {
-            return await DTO.WsSynenexUploadPmtSchIn_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
+            return DTO.WsSynenexUploadPmtSchIn_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
         }
 		[ForeignKey("PayItemFK")]
         [InverseProperty("PayHistoryPayItemFKs")]

@@ -505,7 +505,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<IcePayment>> IcePaymentPayHistoryRemittanceFKs(string sqlFilter = "")
         {
-            return (await DTO.IcePayment_X(@"PayHistoryRemittanceFK = " + this.EntryID)).ToList();
+            return (DTO.IcePayment_X(@"PayHistoryRemittanceFK = " + this.EntryID)).ToList();
         }
         #endregion
 

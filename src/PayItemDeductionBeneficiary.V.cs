@@ -59,13 +59,13 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PayHistory>> PayHistoryPayItemDeductionBeneficiaryFKs(string sqlFilter = "")
         {
-            return await DTO.PayHistory_X(" WHERE tb.PayItemDeductionBeneficiaryFK = " + EntryID + " " + sqlFilter);
+            return DTO.PayHistory_X(" WHERE tb.PayItemDeductionBeneficiaryFK = " + EntryID + " " + sqlFilter);
         }
 
 
         public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsPayItemDeductionBeneficiaryFKs(string sqlFilter = "")
         {
-            return await DTO.PayHistoryPreviousYearsArrears_X(" WHERE tb.PayItemDeductionBeneficiaryFK = " + EntryID + " " + sqlFilter);
+            return DTO.PayHistoryPreviousYearsArrears_X(" WHERE tb.PayItemDeductionBeneficiaryFK = " + EntryID + " " + sqlFilter);
         }
 
         PayItem _DBPayItemPayItemFK;
@@ -193,5 +193,18 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int? DeductionBeneficiaryAccountFK { get; set; }
+        public int DeductionBeneficiaryFK { get; set; }
+        public string DeductionID { get; set; }
+        public int EmployeeFK { get; set; }
+        public decimal? FixedAmount { get; set; }
+        public int? ParentPayItemFK { get; set; }
+        public decimal? ParentPercent { get; set; }
+        public int? PayGradeFK { get; set; }
+        public int PayItemFK { get; set; }
+        public int? StaffLoanRequestFK { get; set; }
     }
 }

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CustomerPaymentGatewayCredentials>> CustomerPaymentGatewayCredentialsPaymentGatewayApiFKs(string sqlFilter = "")
         {
-            return await DTO.CustomerPaymentGatewayCredentials_X("CustomerPaymentGatewayCredentials.PaymentGatewayApiFK=" + EntryID.ToString() + " " + sqlFilter);
+            return DTO.CustomerPaymentGatewayCredentials_X("CustomerPaymentGatewayCredentials.PaymentGatewayApiFK=" + EntryID.ToString() + " " + sqlFilter);
         }
 
 

@@ -187,10 +187,10 @@ namespace ErpWeb.Services.Models
                 (IsRequired_1.HasValue ? ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true): "");
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string EmployeeGuarantorAttachmentTypeName_1 { get; set; }
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public bool? IsRequired_1 { get; set; }
+        public string EmployeeGuarantorAttachmentTypeName_1 { get { return _EmployeeGuarantorAttachmentTypeName_1; } set { _EmployeeGuarantorAttachmentTypeName_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
         public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
     [Table("tbEmployeePencom", Schema = "dbo")]
@@ -328,15 +328,21 @@ namespace ErpWeb.Services.Models
             return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+        public DateTime? DateStopped { get { return _DateStopped; } set { _DateStopped = value; } }
+        public int EmployeeFK { get { return _EmployeeFK; } set { _EmployeeFK = value; } }
+        public string PencomID { get { return _PencomID; } set { _PencomID = value; } }
+        public int PencomManagerFK { get { return _PencomManagerFK; } set { _PencomManagerFK = value; } }
     }
     public partial class EmployeePencom_Search
     {

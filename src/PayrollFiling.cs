@@ -139,11 +139,11 @@ namespace ErpWeb.Services.Models
 		}
 
 		public virtual async Task<ICollection<PayrollFilingAttachment>> PayrollFilingAttachmentPayrollFilingFKs(string sqlFilter = "") {
-			return await DTO.PayrollFilingAttachment_X(sqlFilter + " AND x.PayrollFilingFK=" + EntryID.ToString());
+			return DTO.PayrollFilingAttachment_X(sqlFilter + " AND x.PayrollFilingFK=" + EntryID.ToString());
 		}
 
 		public virtual async Task<ICollection<PayrollFilingDetail>> PayrollFilingDetailPayrollFilingFKs(string sqlFilter = "") {
-			return await DTO.PayrollFilingDetail_X(sqlFilter + " AND x.PayrollFilingFK=" + EntryID.ToString());
+			return DTO.PayrollFilingDetail_X(sqlFilter + " AND x.PayrollFilingFK=" + EntryID.ToString());
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return("exec dbo." + SysDataSP + " " +
@@ -195,6 +195,8 @@ namespace ErpWeb.Services.Models
 			"@RowID=" + id.ToString(CultureInfo.InvariantCulture)
 			);
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 
 	public partial class PayrollFiling_Search {

@@ -173,14 +173,16 @@ namespace ErpWeb.Services.Models
 		#endregion
 		#pragma warning restore 1591
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-	    public int? CreatedBy { get; set; }
-	    public DateTime? CreatedOn { get; set; }
-	    public int EntryID { get; set; }
-	    public bool IsDeleted { get; set; }
-	    public bool IsRequired { get; set; }
-	    public string PayrollFilingAttachmentTypeName { get; set; }
-	    public long SysRowVersion { get; set; }
-	    public int? UpdatedBy { get; set; }
-	    public DateTime? UpdatedOn { get; set; }
+	    public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+	    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+	    public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+	    public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+	    public Boolean IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+	    public string PayrollFilingAttachmentTypeName { get { return _PayrollFilingAttachmentTypeName; } set { _PayrollFilingAttachmentTypeName = value; } }
+	    public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+	    public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+	    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public static string SysDataSP { get; set; }
 	}
 }

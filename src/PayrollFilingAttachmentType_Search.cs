@@ -57,9 +57,11 @@ namespace ErpWeb.Services.Models
 
 		#endregion
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-    	public int? EntryID_1 { get; set; }
-    	public int? EntryID_2 { get; set; }
-    	public bool? IsRequired_1 { get; set; }
-    	public string PayrollFilingAttachmentTypeName_1 { get; set; }
+    	public Int32? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+    	public Int32? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+    	public Boolean? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+    	public string PayrollFilingAttachmentTypeName_1 { get { return _PayrollFilingAttachmentTypeName_1; } set { _PayrollFilingAttachmentTypeName_1 = value; } }
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public string SysDataSP { get; set; }
     }
 }

@@ -106,6 +106,8 @@ namespace ErpWeb.Services.Models
                 Utils.urlParamBool + "Search=" + Utils.valNull(search) + Utils.Sep1 +
                 Utils.urlParamBool + "EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
     public partial class PayrollItem_Search
     {
@@ -130,5 +132,7 @@ namespace ErpWeb.Services.Models
                 (PayrollItemName_1 != null ? Utils.urlParamBool + "PayrollItemName=" + Utils.valNull(PayrollItemName_1, false) : "");
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

@@ -140,6 +140,10 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int PayrollServiceFK { get; set; }
+        public decimal TaxAmount { get; set; }
+        public int TaxTypeFK { get; set; }
     }
 }
 

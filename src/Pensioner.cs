@@ -104,15 +104,15 @@ public string SysRef { get; set; }
 
         public virtual async Task<ICollection<PensionerAttachment>> PensionerAttachmentPensionerFKs(string sqlFilter = "")
         {
-            return await DTO.PensionerAttachment_X("WHERE " + nameof(PensionerAttachment.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
+            return DTO.PensionerAttachment_X("WHERE " + nameof(PensionerAttachment.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
         }
         public virtual async Task<ICollection<PensionerVerification>> PensionerVerificationPensionerFKs(string sqlFilter = "")
         {
-            return await DTO.PensionerVerification_X("WHERE " + nameof(PensionerVerification.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
+            return DTO.PensionerVerification_X("WHERE " + nameof(PensionerVerification.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
         }
         public virtual async Task<ICollection<PensionPayment>> PensionPaymentPensionerFKs(string sqlFilter = "")
         {
-            return await DTO.PensionPayment_X("WHERE " + nameof(PensionPayment.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
+            return DTO.PensionPayment_X("WHERE " + nameof(PensionPayment.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
         }
 
         private Noncorporate _NoncorporateNoncorporateFK;
@@ -195,5 +195,7 @@ public string SysRef { get; set; }
         #endregion
 
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

@@ -90,6 +90,8 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     /// <summary>
@@ -110,5 +112,7 @@ namespace ErpWeb.Services.Models
             (PensionerAttachmentTypeName_1 == null ? "" : @",@PensionerAttachmentTypeName_1=" + Utils.valNull(this.PensionerAttachmentTypeName_1)) +
             (IsRequired_1 == null ? "" : @",@IsRequired_1=" + Utils.valNull(this.IsRequired_1.ToString(), true));
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

@@ -158,6 +158,8 @@ namespace ErpWeb.Services.Models
 		public int VerificationRoleFK { get; set; }
 		public int VerifiedByFK { get; set; }
 		public DateTime VerifiedOn { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 
 	public partial class PensionerVerification_Search

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PensionerVerificationAttachment>> PensionerVerificationAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return (await DTO.PensionerVerificationAttachment_X("?["+ sqlFilter + "|AttachmentType=" + this.EntryID + "&]"));
+            return (DTO.PensionerVerificationAttachment_X("?["+ sqlFilter + "|AttachmentType=" + this.EntryID + "&]"));
         }
 
 

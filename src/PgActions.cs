@@ -114,6 +114,9 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string Href { get; set; }
+        public string Title { get; set; }
     }
     // For Search function
     public partial class PgActions_Search {

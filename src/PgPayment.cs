@@ -255,5 +255,24 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ActionId { get; set; }
+        public decimal Amount { get; set; }
+        public int? AuthCode { get; set; }
+        public int CurrencyFK { get; set; }
+        public int? Eci { get; set; }
+        public string Id { get; set; }
+        public bool IsApproved { get; set; }
+        public bool IsFlagged { get; set; }
+        public int? PgLinksFK { get; set; }
+        public int? PgProcessingFK { get; set; }
+        public int? PgSourceFK { get; set; }
+        public DateTime? ProcessedOn { get; set; }
+        public string Reference { get; set; }
+        public int? ResponseCode { get; set; }
+        public string ResponseSummary { get; set; }
+        public string SchemeId { get; set; }
+        public string Status { get; set; }
+        public string ThreeDS { get; set; }
     }
 }

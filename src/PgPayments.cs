@@ -105,6 +105,9 @@ public static string RowFirst(int id, string search = "") {
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AcquirerTransactionId { get; set; }
+        public string RetrievalReferenceNumber { get; set; }
     }
 
 public partial class PgProcessing_Search

@@ -73,19 +73,19 @@ namespace ErpWeb.Services.Models {
     private PickupSchedule _PickupSchedule;
 
     public virtual async Task<ICollection<CourierCustomerFeedback>> CourierCustomerFeedbackPickupDetailsFKs(String sqlFilter = "") {
-      return await DTO.CourierCustomerFeedback_X(A.OTWB.B(213151) + EntryID.ToString() + " " + sqlFilter);
+      return DTO.CourierCustomerFeedback_X(A.OTWB.B(213151) + EntryID.ToString() + " " + sqlFilter);
     }
 
     public virtual async Task<ICollection<PickupDetailsAttachment>> PickupDetailsAttachmentPickupDetailsFKs(String sqlFilter = "") {
-      return await DTO.PickupDetailsAttachment_X(A.OTWB.B(213127) + EntryID.ToString() + " " + sqlFilter);
+      return DTO.PickupDetailsAttachment_X(A.OTWB.B(213127) + EntryID.ToString() + " " + sqlFilter);
     }
 
     public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraPickupDetailsFKs(String sqlFilter = "") {
-      return await DTO.PickupDetailsExtra_X(A.OTWB.B(213103) + EntryID.ToString() + " " + sqlFilter);
+      return DTO.PickupDetailsExtra_X(A.OTWB.B(213103) + EntryID.ToString() + " " + sqlFilter);
     }
 
     public virtual async Task<ICollection<PickupDetailsFrequency>> PickupDetailsFrequencyPickupDetailsFKs(String sqlFilter = "") {
-      return await DTO.PickupDetailsFrequency_X(A.OTWB.B(213175) + EntryID.ToString() + " " + sqlFilter);
+      return DTO.PickupDetailsFrequency_X(A.OTWB.B(213175) + EntryID.ToString() + " " + sqlFilter);
     }
 
     public static String ALL(String search = "", Int32 pageNo=1, Int32 pageSize=25) {
@@ -137,5 +137,15 @@ namespace ErpWeb.Services.Models {
       public long SysRowVersion { get; set; }
       public int? UpdatedBy { get; set; }
       public DateTime? UpdatedOn { get; set; }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public decimal? DeliveryFee { get; set; }
+      public int? DeliveryScheduleFK { get; set; }
+      public DateTime? ExpectedDeliveryDate { get; set; }
+      public int? IcePaymentFK { get; set; }
+      public int? PackageTypeFK { get; set; }
+      public int? PickupRequestScheduleFK { get; set; }
+      public string QrCode { get; set; }
+      public int? ReceiverFK { get; set; }
+      public string SenderReference { get; set; }
   }
 }

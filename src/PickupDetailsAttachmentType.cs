@@ -10,6 +10,9 @@ namespace ErpWeb.Services.Models
     [Table("tbPickupDetailsAttachmentType", Schema = "dbo")]
     public partial class PickupDetailsAttachmentType
     {
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+		public string PickupDetailsAttachmentTypeName { get { return _PickupDetailsAttachmentTypeName; } set { _PickupDetailsAttachmentTypeName = value; } }
 		public string _ModelName
 		{
 			get { return "PickupDetailsAttachmentType"; }
@@ -56,7 +59,7 @@ namespace ErpWeb.Services.Models
 		{
 			if (sqlFilter.Length > 0) { sqlFilter = " AND " + sqlFilter; }
 
-			var retVal = await DTO.PickupDetailsAttachment_X("AttachmentType = " + this.EntryID.ToString() + sqlFilter);
+			var retVal = DTO.PickupDetailsAttachment_X("AttachmentType = " + this.EntryID.ToString() + sqlFilter);
 
 			return retVal;
 		}
@@ -158,12 +161,12 @@ namespace ErpWeb.Services.Models
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private Int64 _SysRowVersion;
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

@@ -4,6 +4,9 @@ namespace ErpWeb.Services.Models
 
 	public partial class PickupDetailsAttachmentType_Search
 	{
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+		public string PickupDetailsAttachmentTypeName_1 { get { return _PickupDetailsAttachmentTypeName_1; } set { _PickupDetailsAttachmentTypeName_1 = value; } }
 		public PickupDetailsAttachmentType_Search() { }
 
 		public string SysDataSP
@@ -39,7 +42,7 @@ namespace ErpWeb.Services.Models
 
 		private string _SysDataSP = "spPickupDetailsAttachmentType_SysData ";
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 	}
 }

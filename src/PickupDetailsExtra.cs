@@ -189,13 +189,20 @@ namespace ErpWeb.Services.Models
 
 		private Models.CourierServiceType _CourierServiceTypeUrgencyFK;
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public bool IsFragile { get { return _IsFragile; } set { _IsFragile = value; } }
+		public bool IsPerishable { get { return _IsPerishable; } set { _IsPerishable = value; } }
+		public int? PackageVolumeCm3 { get { return _PackageVolumeCm3; } set { _PackageVolumeCm3 = value; } }
+		public int PickupDetailsFK { get { return _PickupDetailsFK; } set { _PickupDetailsFK = value; } }
+		public int? UrgencyFK { get { return _UrgencyFK; } set { _UrgencyFK = value; } }
+		public int? WeightRangeFK { get { return _WeightRangeFK; } set { _WeightRangeFK = value; } }
 	}
 }

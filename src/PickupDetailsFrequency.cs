@@ -139,6 +139,12 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int FrequencyFK { get; set; }
+        public int PickupDetailsFK { get; set; }
+        public int PickupScheduleFK { get; set; }
     }
 
     public partial class PickupDetailsFrequency_Search

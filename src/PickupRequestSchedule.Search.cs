@@ -42,16 +42,16 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _SenderFK_1;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private int? _SenderFK_2;
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public DateTime? PickupDate_1 { get; set; }
-        public DateTime? PickupDate_2 { get; set; }
-        public int? PickupRequestFK_1 { get; set; }
-        public int? PickupRequestFK_2 { get; set; }
-        public int? PickupScheduleFK_1 { get; set; }
-        public int? PickupScheduleFK_2 { get; set; }
-        public int? SenderFK_1 { get; set; }
-        public int? SenderFK_2 { get; set; }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public DateTime? PickupDate_1 { get { return _PickupDate_1; } set { _PickupDate_1 = value; } }
+        public DateTime? PickupDate_2 { get { return _PickupDate_2; } set { _PickupDate_2 = value; } }
+        public int? PickupRequestFK_1 { get { return _PickupRequestFK_1; } set { _PickupRequestFK_1 = value; } }
+        public int? PickupRequestFK_2 { get { return _PickupRequestFK_2; } set { _PickupRequestFK_2 = value; } }
+        public int? PickupScheduleFK_1 { get { return _PickupScheduleFK_1; } set { _PickupScheduleFK_1 = value; } }
+        public int? PickupScheduleFK_2 { get { return _PickupScheduleFK_2; } set { _PickupScheduleFK_2 = value; } }
+        public int? SenderFK_1 { get { return _SenderFK_1; } set { _SenderFK_1 = value; } }
+        public int? SenderFK_2 { get { return _SenderFK_2; } set { _SenderFK_2 = value; } }
     }
 
 }

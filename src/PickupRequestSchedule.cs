@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         private static string SysDataSP { get; set; } = "spLINQSelect";
 
         public string ToStringUrl()  { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
-        public virtual async System.Threading.Tasks.Task<ICollection<PickupDetails>> PickupDetailsPickupRequestScheduleFKs (string sqlFilter = "") { return await DTO.PickupDetails_X(" PickupRequestScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
+        public virtual async System.Threading.Tasks.Task<ICollection<PickupDetails>> PickupDetailsPickupRequestScheduleFKs (string sqlFilter = "") { return DTO.PickupDetails_X(" PickupRequestScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
 
 
 
@@ -125,13 +125,18 @@ namespace ErpWeb.Services.Models
         #endregion //{ Methods }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime PickupDate { get { return _PickupDate; } set { _PickupDate = value; } }
+        public int PickupRequestFK { get { return _PickupRequestFK; } set { _PickupRequestFK = value; } }
+        public int PickupScheduleFK { get { return _PickupScheduleFK; } set { _PickupScheduleFK = value; } }
+        public int SenderFK { get { return _SenderFK; } set { _SenderFK = value; } }
     }
 }

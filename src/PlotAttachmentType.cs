@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 .Replace(@"", "");
 
         public virtual async Task<ICollection<PlotAttachment>> PlotAttachmentAttachmentTypes(string sqlFilter = "")
-        => await DTO.PlotAttachment_X("AttachmentType=" + EntryID + sqlFilter);
+        => DTO.PlotAttachment_X("AttachmentType=" + EntryID + sqlFilter);
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => @"" + SysDataSP

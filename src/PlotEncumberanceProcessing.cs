@@ -244,6 +244,8 @@ namespace ErpWeb.Services.Models
             (ErpWeb.Services.MyCode.Utils.valNull(search)) + "," +
             "'next'," + (id).ToString(CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class PlotEncumberanceProcessing_Search

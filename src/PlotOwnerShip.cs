@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PlotOwnerShipAttachment>> PlotOwnerShipAttachmentPlotOwnerShipFKs(string sqlFilter = "")
         {
-            return await DTO.PlotOwnerShipAttachment_X(" tbPlotOwnerShipAttachment.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
+            return DTO.PlotOwnerShipAttachment_X(" tbPlotOwnerShipAttachment.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PlotOwnerShipProcessing>> PlotOwnerShipProcessingPlotOwnerShipFKs(string sqlFilter = "")
         {
-            return await DTO.PlotOwnerShipProcessing_X(" tbPlotOwnerShipProcessing.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
+            return DTO.PlotOwnerShipProcessing_X(" tbPlotOwnerShipProcessing.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PlotOwnerShipProcessingException>> PlotOwnerShipProcessingExceptionPlotOwnerShipFKs(string sqlFilter = "")
         {
-            return await DTO.PlotOwnerShipProcessingException_X(" tbPlotOwnerShipProcessingException.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
+            return DTO.PlotOwnerShipProcessingException_X(" tbPlotOwnerShipProcessingException.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
         }
 
         Plot _plotPlotFK;
@@ -268,5 +268,7 @@ namespace ErpWeb.Services.Models
         public DateTime? TransferDate { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

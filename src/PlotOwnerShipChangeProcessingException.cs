@@ -125,20 +125,20 @@ namespace ErpWeb.Services.Models
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public DateTime DateRaised { get; set; }
-        public DateTime? DateResolved { get; set; }
-        public int EntryID { get; set; }
-        public string ExceptionNotes { get; set; }
-        public int ExceptionTypeFK { get; set; }
-        public bool IsDeleted { get; set; }
-        public int PlotOwnerShipChangeFK { get; set; }
-        public string ResolutionNotes { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime DateRaised { get { return _DateRaised; } set { _DateRaised = value; } }
+        public DateTime? DateResolved { get { return _DateResolved; } set { _DateResolved = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string ExceptionNotes { get { return _ExceptionNotes; } set { _ExceptionNotes = value; } }
+        public int ExceptionTypeFK { get { return _ExceptionTypeFK; } set { _ExceptionTypeFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int PlotOwnerShipChangeFK { get { return _PlotOwnerShipChangeFK; } set { _PlotOwnerShipChangeFK = value; } }
+        public string ResolutionNotes { get { return _ResolutionNotes; } set { _ResolutionNotes = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
 

@@ -286,6 +286,8 @@ namespace ErpWeb.Services.Models{
                    "";
         }
         #endregion sps
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
     
     public partial class PlotOwnerShipProcessingAction_Search {

@@ -133,18 +133,18 @@ namespace ErpWeb.Services.Models
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public int OwnerFK { get; set; }
-        public decimal OwnershipInterestPercent { get; set; }
-        public int PlotOwnershipChangeFK { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int? WitnessFK { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int OwnerFK { get { return _OwnerFK; } set { _OwnerFK = value; } }
+        public decimal OwnershipInterestPercent { get { return _OwnershipInterestPercent; } set { _OwnershipInterestPercent = value; } }
+        public int PlotOwnershipChangeFK { get { return _PlotOwnershipChangeFK; } set { _PlotOwnershipChangeFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int? WitnessFK { get { return _WitnessFK; } set { _WitnessFK = value; } }
     }
 
 

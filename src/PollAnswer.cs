@@ -54,6 +54,8 @@ namespace ErpWeb.Services.Models
 	    public int? UpdatedBy { get; set; }
 	    public DateTime? UpdatedOn { get; set; }
 	    public string ipAddress { get; set; }
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public static string SysDataSP { get; set; }
 	}
 
 
@@ -87,5 +89,7 @@ namespace ErpWeb.Services.Models
 
             return returnString;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

@@ -14,6 +14,8 @@ namespace ErpWeb.Services.Models {
 [Table("tbPollAnswerOption", Schema = "dbo")]
 public partial class PollAnswerOption
 {
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int PollAnswer { get { return _PollAnswer; } set { _PollAnswer = value; } }
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 private int _EntryID = default(int);
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -126,14 +128,14 @@ SysDataSP+
 "('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"','"+Utils.valNull(search)+"',"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
     // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-    public int? CreatedBy { get; set; }
-    public DateTime? CreatedOn { get; set; }
+    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
     public string Creator { get; set; }
-    public int EntryID { get; set; }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
     public int Flag { get; set; }
     public int ID { get; set; }
     public string IfOther { get; set; }
-    public bool IsDeleted { get; set; }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
     public string Modifier { get; set; }
     public string Note { get; set; }
     public string PollCode { get; set; }
@@ -143,10 +145,13 @@ SysDataSP+
     public string PollQuestionName { get; set; }
     public string QuestionOrder { get; set; }
     public string QuestionType { get; set; }
-    public string SysRef { get; set; }
-    public long SysRowVersion { get; set; }
-    public int? UpdatedBy { get; set; }
-    public DateTime? UpdatedOn { get; set; }
+    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int PollQuestionFK { get { return _PollQuestionFK; } set { _PollQuestionFK = value; } }
+    public static string SysDataSP { get; set; }
 }
 }
 namespace ErpWeb.Services.Models {
@@ -164,6 +169,9 @@ namespace ErpWeb.Services.Models {
 
 public partial class PollAnswerOption_Search
 {
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int? PollAnswer_1 { get { return _PollAnswer_1; } set { _PollAnswer_1 = value; } }
+    public int? PollAnswer_2 { get { return _PollAnswer_2; } set { _PollAnswer_2 = value; } }
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 private int? _EntryID_1 = default(int?);
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -193,9 +201,11 @@ SysDataSP
 +(PollAnswer_2 == null ? "" : ",@PollAnswer_2="+Utils.valNull(PollAnswer_2.ToString(), true));
 				}
                 // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-                public int? EntryID_1 { get; set; }
-                public int? EntryID_2 { get; set; }
-                public int? PollQuestionFK_1 { get; set; }
-                public int? PollQuestionFK_2 { get; set; }
+                public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+                public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+                public int? PollQuestionFK_1 { get { return _PollQuestionFK_1; } set { _PollQuestionFK_1 = value; } }
+                public int? PollQuestionFK_2 { get { return _PollQuestionFK_2; } set { _PollQuestionFK_2 = value; } }
+                // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+                public string SysDataSP { get; set; }
             }
 }

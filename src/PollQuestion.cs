@@ -126,25 +126,29 @@ SysDataSP+
 "('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"','"+Utils.valNull(search)+"',"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
     // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-    public int? CreatedBy { get; set; }
-    public DateTime? CreatedOn { get; set; }
+    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
     public string Creator { get; set; }
-    public int EntryID { get; set; }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
     public int Flag { get; set; }
     public int ID { get; set; }
     public string IfMultiAnswer { get; set; }
     public string IfRequest { get; set; }
-    public bool IsDeleted { get; set; }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
     public string Modifier { get; set; }
     public string Note { get; set; }
     public string PollCode { get; set; }
     public string PollQuestionCode { get; set; }
     public string PollQuestionName { get; set; }
     public int PollQuestionOrder { get; set; }
-    public string SysRef { get; set; }
-    public long SysRowVersion { get; set; }
-    public int? UpdatedBy { get; set; }
-    public DateTime? UpdatedOn { get; set; }
+    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int PollFK { get { return _PollFK; } set { _PollFK = value; } }
+    public string Question { get { return _Question; } set { _Question = value; } }
+    public static string SysDataSP { get; set; }
 }
 }
 namespace ErpWeb.Services.Models {
@@ -190,10 +194,12 @@ SysDataSP
 +(Question_1 == null ? "" : ",@Question="+Utils.valNull(Question_1, false));
 				}
                 // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-                public int? EntryID_1 { get; set; }
-                public int? EntryID_2 { get; set; }
-                public int? PollFK_1 { get; set; }
-                public int? PollFK_2 { get; set; }
-                public string Question_1 { get; set; }
+                public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+                public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+                public int? PollFK_1 { get { return _PollFK_1; } set { _PollFK_1 = value; } }
+                public int? PollFK_2 { get { return _PollFK_2; } set { _PollFK_2 = value; } }
+                public string Question_1 { get { return _Question_1; } set { _Question_1 = value; } }
+                // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+                public string SysDataSP { get; set; }
             }
 }

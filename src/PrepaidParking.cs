@@ -134,15 +134,15 @@ namespace ErpWeb.Services.Models  {
         }
         
         public virtual  async Task<ICollection<PrepaidParkingAttachment>> PrepaidParkingAttachmentPrepaidParkingFKs(string sqlFilter = "") {
-            return await DTO.PrepaidParkingAttachment_X("prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
+            return DTO.PrepaidParkingAttachment_X("prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
         }
         
         public virtual  async Task<ICollection<PrepaidParkingRecharge>> PrepaidParkingRechargePrepaidParkingFKs(string sqlFilter = "") {
-            return await DTO.PrepaidParkingRecharge_X("prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
+            return DTO.PrepaidParkingRecharge_X("prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
         }
         
         public virtual  async Task<ICollection<PrepaidParkingVehicle>> PrepaidParkingVehiclePrepaidParkingFKs(string sqlFilter = "") {
-            return await DTO.PrepaidParkingVehicle_X("prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
+            return DTO.PrepaidParkingVehicle_X("prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
         }
         
         public static string SysDataSP { private get; set; } = "ExecSysData_PrepaidParking";

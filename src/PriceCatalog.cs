@@ -244,16 +244,16 @@ namespace ErpWeb.Services.Models
 		public string CatalogSubCategoryName { get; set; }
 		public string CatalogType { get; set; }
 		public string CatalogTypeName { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
 		public string Creator { get; set; }
-		public int EntryID { get; set; }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
 		public int Flag { get; set; }
 		public int ID { get; set; }
-		public bool IsDeleted { get; set; }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
 		public string Modifier { get; set; }
 		public string Note { get; set; }
-		public string Notes { get; set; }
+		public string Notes { get { return _Notes; } set { _Notes = value; } }
 		public string PriceUnit { get; set; }
 		public string Remark { get; set; }
 		public string ResourceCategory { get; set; }
@@ -261,9 +261,18 @@ namespace ErpWeb.Services.Models
 		public string ResourceType { get; set; }
 		public string ResourceTypeName { get; set; }
 		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value; } }
+		public int MerchandiseFK { get { return _MerchandiseFK; } set { _MerchandiseFK = value; } }
+		public decimal PricePerUnitOfMeasure { get { return _PricePerUnitOfMeasure; } set { _PricePerUnitOfMeasure = value; } }
+		public DateTime? PriceValidFrom { get { return _PriceValidFrom; } set { _PriceValidFrom = value; } }
+		public DateTime? PriceValidTo { get { return _PriceValidTo; } set { _PriceValidTo = value; } }
+		public int? QuantityMax { get { return _QuantityMax; } set { _QuantityMax = value; } }
+		public int QuantityMin { get { return _QuantityMin; } set { _QuantityMin = value; } }
+		public int UnitsOfMeasureFK { get { return _UnitsOfMeasureFK; } set { _UnitsOfMeasureFK = value; } }
 	}
 }

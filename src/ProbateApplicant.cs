@@ -116,5 +116,10 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? Applicant { get; set; }
+        public int? ProbateFK { get; set; }
+        public int? RelationshipToDeceased { get; set; }
+        public static string SysDataSP { get; set; }
     }
 }

@@ -150,20 +150,20 @@ namespace ErpWeb.Services.Models
 			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @rowID_Next = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public DateTime BalanceDate { get; set; }
-		public decimal BankBalance { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int CustomerBankAccountFK { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string Notes { get; set; }
-		public int? ProbateAttachmentFK { get; set; }
-		public int ProbateFK { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public DateTime BalanceDate { get { return _BalanceDate; } set { _BalanceDate = value; } }
+		public decimal BankBalance { get { return _BankBalance; } set { _BankBalance = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int CustomerBankAccountFK { get { return _CustomerBankAccountFK; } set { _CustomerBankAccountFK = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string Notes { get { return _Notes; } set { _Notes = value; } }
+		public int? ProbateAttachmentFK { get { return _ProbateAttachmentFK; } set { _ProbateAttachmentFK = value; } }
+		public int ProbateFK { get { return _ProbateFK; } set { _ProbateFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 	public partial class ProbateAssetsBankAccounts_Search

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         [DebuggerStepThrough]
         public virtual async Task<ICollection<ProbateAssetsBuildingDistribution>> ProbateAssetsBuildingDistributionProbateAssetsBuildingFKs(String sqlFilter = "")
         {   //-----根据当前表的实体属性获得指定辅助类[ProbateAssetsBuildingDistribution]符合条件的数据行集
-            return await ErpWeb.Services.Models.DTO.ProbateAssetsBuildingDistribution_X(
+            return ErpWeb.Services.Models.DTO.ProbateAssetsBuildingDistribution_X(
                 "ProbateAssetsBuildingFK:" + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : ";" + sqlFilter));
         }
 

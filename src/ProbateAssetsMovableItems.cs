@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateAssetsMovableItemsDistribution>> ProbateAssetsMovableItemsDistributionProbateAssetsMovableItemsFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsMovableItemsDistribution_X(OTWB.B(4820) + EntryID + OTWB.B(4451) + OTWB.B(932716) + sqlFilter);
+            return DTO.ProbateAssetsMovableItemsDistribution_X(OTWB.B(4820) + EntryID + OTWB.B(4451) + OTWB.B(932716) + sqlFilter);
         }
 
         #endregion Children

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProbateAssetsVehiclesDistribution>> ProbateAssetsVehiclesDistributionProbateAssetsVehiclesFKs(string sqlFilter = "")
 		{
-			return await DTO.ProbateAssetsVehiclesDistribution_X(@"ProbateAssetsVehiclesFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+			return DTO.ProbateAssetsVehiclesDistribution_X(@"ProbateAssetsVehiclesFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter));
 		}
         /// <summary>
 		/// DOM lazy-load access -child accessor for property EntryID_Parent(EntryID)

@@ -76,21 +76,23 @@ namespace ErpWeb.Services.Models
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public decimal? ActualAmount { get; set; }
 		public DateTime? ActualDate { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
 		public decimal EstimatedAmount { get; set; }
 		public DateTime? EstimatedDate { get; set; }
-		public bool IsDeleted { get; set; }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
 		public string Notes { get; set; }
 		public bool PaymentProcessed { get; set; }
 		public string PaymentProcessedComment { get; set; }
-		public int ProbateExpensesFK { get; set; }
-		public int ProbateRelativesFK { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int ProbateExpensesFK { get { return _ProbateExpensesFK; } set { _ProbateExpensesFK = value; } }
+		public int ProbateRelativesFK { get { return _ProbateRelativesFK; } set { _ProbateRelativesFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal AmountDue { get { return _AmountDue; } set { _AmountDue = value; } }
 	}
 
 	//SEARCH
@@ -121,13 +123,13 @@ namespace ErpWeb.Services.Models
 			return generatedSQL;
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public decimal? AmountDue_1 { get; set; }
-		public decimal? AmountDue_2 { get; set; }
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
-		public int? ProbateExpensesFK_1 { get; set; }
-		public int? ProbateExpensesFK_2 { get; set; }
-		public int? ProbateRelativesFK_1 { get; set; }
-		public int? ProbateRelativesFK_2 { get; set; }
+		public decimal? AmountDue_1 { get { return _AmountDue_1; } set { _AmountDue_1 = value; } }
+		public decimal? AmountDue_2 { get { return _AmountDue_2; } set { _AmountDue_2 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public int? ProbateExpensesFK_1 { get { return _ProbateExpensesFK_1; } set { _ProbateExpensesFK_1 = value; } }
+		public int? ProbateExpensesFK_2 { get { return _ProbateExpensesFK_2; } set { _ProbateExpensesFK_2 = value; } }
+		public int? ProbateRelativesFK_1 { get { return _ProbateRelativesFK_1; } set { _ProbateRelativesFK_1 = value; } }
+		public int? ProbateRelativesFK_2 { get { return _ProbateRelativesFK_2; } set { _ProbateRelativesFK_2 = value; } }
 	}
 }

@@ -84,15 +84,21 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=-2," + id.ToString(CultureInfo.InvariantCulture);
 		public static string RowNext(int id, string search = "") => "Exec " + SysDataSP + "_Constraint_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "'," + "@EntrySelector=2," + id.ToString(CultureInfo.InvariantCulture);
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string Notes { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string Notes { get { return _Notes; } set { _Notes = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal AmountPayable { get { return _AmountPayable; } set { _AmountPayable = value; } }
+		public DateTime? DateDue { get { return _DateDue; } set { _DateDue = value; } }
+		public int OwedTo { get { return _OwedTo; } set { _OwedTo = value; } }
+		public int? ProbateAttachmentFK { get { return _ProbateAttachmentFK; } set { _ProbateAttachmentFK = value; } }
+		public int ProbateFK { get { return _ProbateFK; } set { _ProbateFK = value; } }
 	}
 
 }

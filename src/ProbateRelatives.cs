@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsBankAccountsDistribution>> ProbateAssetsBankAccountsDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsBankAccountsDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsBankAccountsDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsBuildingDistribution>> ProbateAssetsBuildingDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsBuildingDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsBuildingDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsDebtorsDistribution>> ProbateAssetsDebtorsDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsDebtorsDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsDebtorsDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsEquipmentDistribution>> ProbateAssetsEquipmentDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsEquipmentDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsEquipmentDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsLandDistribution>> ProbateAssetsLandDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsLandDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsLandDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsLifeInsurancePolicyDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsLifeInsurancePolicyDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsMovableItemsDistribution>> ProbateAssetsMovableItemsDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsMovableItemsDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsMovableItemsDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsSharesDistribution>> ProbateAssetsSharesDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsSharesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsSharesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsVehiclesDistribution>> ProbateAssetsVehiclesDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsVehiclesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsVehiclesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateExpensesDistribution>> ProbateExpensesDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateExpensesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateExpensesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateLiabilitiesDistribution>> ProbateLiabilitiesDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateLiabilitiesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateLiabilitiesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         #endregion CRUD methods
@@ -303,5 +303,9 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int NoncorporateFK { get; set; }
+        public int ProbateFK { get; set; }
+        public int RelationTypeFK { get; set; }
     }
 }

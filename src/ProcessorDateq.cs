@@ -189,5 +189,9 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int DateRequestqFK { get; set; }
+        public int ProcessorFK { get; set; }
+        public int QueueLocationFK { get; set; }
     }
 }

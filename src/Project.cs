@@ -347,5 +347,16 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? ActualCompletionDate { get; set; }
+        public DateTime? ActualStartDate { get; set; }
+        public int? BillingFrequencyFK { get; set; }
+        public int? Client { get; set; }
+        public int? DepartmentFK { get; set; }
+        public int? ParentFK { get; set; }
+        public static string SysDataSP { get; set; }
+        public DateTime? TargetCompletionDate { get; set; }
+        public DateTime? TargetStartDate { get; set; }
+        public int? TeamLeadFK { get; set; }
     }
 }

@@ -55,11 +55,11 @@ namespace ErpWeb.Services.Models
 
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? BillHeaderFK_1 { get; set; }
-        public int? BillHeaderFK_2 { get; set; }
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public int? ProjectFK_1 { get; set; }
-        public int? ProjectFK_2 { get; set; }
+        public int? BillHeaderFK_1 { get { return _BillHeaderFK_1; } set { _BillHeaderFK_1 = value; } }
+        public int? BillHeaderFK_2 { get { return _BillHeaderFK_2; } set { _BillHeaderFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? ProjectFK_1 { get { return _ProjectFK_1; } set { _ProjectFK_1 = value; } }
+        public int? ProjectFK_2 { get { return _ProjectFK_2; } set { _ProjectFK_2 = value; } }
     }
 }

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         
         public async virtual Task<ICollection<ProjectReportingAttachment>> ProjectReportingAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return ((await DTO.ProjectReportingAttachment_X(sqlFilter)).Where(child => child.AttachmentType == this.EntryID).ToList());
+            return ((DTO.ProjectReportingAttachment_X(sqlFilter)).Where(child => child.AttachmentType == this.EntryID).ToList());
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -102,5 +102,8 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string ProjectReportingAttachmentTypeName { get; set; }
+        public static string SysDataSP { get; set; }
     }
 }

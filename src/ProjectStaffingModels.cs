@@ -86,12 +86,12 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Appraisal>> AppraisalProjectStaffingFKs(string sqlFilter = "")
         {
             if( sqlFilter == "" ) sqlFilter = "ProjectStaffingFK == " + this.EntryID;
-            return await DTO.Appraisal_X("WHERE " + sqlFilter);
+            return DTO.Appraisal_X("WHERE " + sqlFilter);
         }
         public virtual async Task<ICollection<ProjectReporting>> ProjectReportingProjectStaffingFKs(string sqlFilter = "")
         {
             if( sqlFilter == "" ) sqlFilter = "ProjectStaffingFK == " + this.EntryID;
-            return await DTO.ProjectReporting_X("WHERE " + sqlFilter);
+            return DTO.ProjectReporting_X("WHERE " + sqlFilter);
         }
         #region Navigation Properties
         // ************************************************************************************
@@ -157,13 +157,24 @@ namespace ErpWeb.Services.Models
 
         #endregion Model Dynamic Methods 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? ActualCompletionDate { get { return _ActualCompletionDate; } set { _ActualCompletionDate = value; } }
+        public int AssignedPersonFK { get { return _AssignedPersonFK; } set { _AssignedPersonFK = value; } }
+        public int AssignedTaskFK { get { return _AssignedTaskFK; } set { _AssignedTaskFK = value; } }
+        public DateTime DateAssigned { get { return _DateAssigned; } set { _DateAssigned = value; } }
+        public DateTime? DateLeft { get { return _DateLeft; } set { _DateLeft = value; } }
+        public DateTime? DateTested { get { return _DateTested; } set { _DateTested = value; } }
+        public int ProjectFK { get { return _ProjectFK; } set { _ProjectFK = value; } }
+        public static string SysDataSP { get; set; }
+        public DateTime? TargetCompletionDate { get { return _TargetCompletionDate; } set { _TargetCompletionDate = value; } }
+        public int? TestedBy { get { return _TestedBy; } set { _TestedBy = value; } }
     } // End Model 
 }

@@ -266,6 +266,8 @@ namespace ErpWeb.Services.Models
             ") ORDER BY 1 OFFSET " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class PropertyInsurance_Search

@@ -174,6 +174,9 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string InsuranceTypeName { get; set; }
+        public static string SysDataSP { get; set; }
     } //PropertyInsuranceType
 
     public partial class PropertyInsuranceType_Search
@@ -210,6 +213,8 @@ namespace ErpWeb.Services.Models
             #endregion
                 ;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     } //PropertyInsuranceType_Search
 
 } //Models

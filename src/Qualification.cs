@@ -378,6 +378,16 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int ClassAwardedFK { get; set; }
+		public int? FieldOfStudyFK { get; set; }
+		public int Institution { get; set; }
+		public int NoncorporateFK { get; set; }
+		public int QualificationTypeFK { get; set; }
+		public DateTime StudyEndDate { get; set; }
+		public DateTime StudyStartDate { get; set; }
+		public static string SysDataSP { get; set; }
+		public Int16? YearObtained { get; set; }
 	}
 
 	#endregion Models

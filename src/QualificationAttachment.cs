@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models {
 		}
 	
 		public virtual async Task<ICollection<Expertise>> ExpertiseCertifications(string sqlFilter="") {
-			return await DTO.Expertise_X("select * from dbo.vQualificationAttachmentExpertise where " + "QualificationAttachmentFK" + "=" + this.EntryID.ToString());
+			return DTO.Expertise_X("select * from dbo.vQualificationAttachmentExpertise where " + "QualificationAttachmentFK" + "=" + this.EntryID.ToString());
 		}
 		 
 		 
@@ -127,6 +127,8 @@ namespace ErpWeb.Services.Models {
 			return "EXEC " + SysDataSP + " _sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", _sysPassword=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "" + ", _search=" + Utils.valNull(search) + "" + ", _next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 	
 	public partial class QualificationAttachment_Search {

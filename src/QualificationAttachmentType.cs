@@ -143,6 +143,8 @@ namespace ErpWeb.Services.Models {
 				"";
 		}
 		
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 	
 }

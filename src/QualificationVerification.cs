@@ -135,5 +135,7 @@ namespace ErpWeb.Services.Models
 			+ _G102.x + id.ToString(CultureInfo.InvariantCulture);
 
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }

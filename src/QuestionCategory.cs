@@ -49,8 +49,8 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
         }
         #region Virtual Properties ToMany
-        public async virtual Task<ICollection<QuestionBank>> QuestionBankQuestionCategoryFKs(string sqlFilter = "") { return await DTO.QuestionBank_X("SELECT * FROM \"tbQuestionBank\" WHERE \"QuestionCategoryFK\" = " + EntryID.ToString() + sqlFilter); }
-        public async virtual Task<ICollection<QuestionCategory>> QuestionCategoryParentFKs(string sqlFilter = "") { return await DTO.QuestionCategory_X("SELECT * FROM \"tbQuestionCategory\" WHERE \"ParentFK\" = " + EntryID.ToString() + sqlFilter); }
+        public async virtual Task<ICollection<QuestionBank>> QuestionBankQuestionCategoryFKs(string sqlFilter = "") { return DTO.QuestionBank_X("SELECT * FROM \"tbQuestionBank\" WHERE \"QuestionCategoryFK\" = " + EntryID.ToString() + sqlFilter); }
+        public async virtual Task<ICollection<QuestionCategory>> QuestionCategoryParentFKs(string sqlFilter = "") { return DTO.QuestionCategory_X("SELECT * FROM \"tbQuestionCategory\" WHERE \"ParentFK\" = " + EntryID.ToString() + sqlFilter); }
 
         #endregion
         #region Virtual Properties ToOne

@@ -134,18 +134,18 @@ namespace ErpWeb.Services.Models
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int? DepartmentFK { get; set; }
-		public int? Eid { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string ReportFullPath { get; set; }
-		public int ReportNameFK { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? DepartmentFK { get { return _DepartmentFK; } set { _DepartmentFK = value; } }
+		public int? Eid { get { return _Eid; } set { _Eid = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string ReportFullPath { get { return _ReportFullPath; } set { _ReportFullPath = value; } }
+		public int ReportNameFK { get { return _ReportNameFK; } set { _ReportNameFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 
@@ -192,15 +192,15 @@ namespace ErpWeb.Services.Models
 				"";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? DepartmentFK_1 { get; set; }
-		public int? DepartmentFK_2 { get; set; }
-		public int? Eid_1 { get; set; }
-		public int? Eid_2 { get; set; }
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
-		public string ReportFullPath_1 { get; set; }
-		public int? ReportNameFK_1 { get; set; }
-		public int? ReportNameFK_2 { get; set; }
+		public int? DepartmentFK_1 { get { return _DepartmentFK_1; } set { _DepartmentFK_1 = value; } }
+		public int? DepartmentFK_2 { get { return _DepartmentFK_2; } set { _DepartmentFK_2 = value; } }
+		public int? Eid_1 { get { return _Eid_1; } set { _Eid_1 = value; } }
+		public int? Eid_2 { get { return _Eid_2; } set { _Eid_2 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public string ReportFullPath_1 { get { return _ReportFullPath_1; } set { _ReportFullPath_1 = value; } }
+		public int? ReportNameFK_1 { get { return _ReportNameFK_1; } set { _ReportNameFK_1 = value; } }
+		public int? ReportNameFK_2 { get { return _ReportNameFK_2; } set { _ReportNameFK_2 = value; } }
 	}
 
 }

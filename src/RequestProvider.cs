@@ -122,16 +122,16 @@ public RequestProvider()
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public int ProviderFK { get; set; }
-		public int RequestTemplateFK { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public int ProviderFK { get { return _ProviderFK; } set { _ProviderFK = value; } }
+		public int RequestTemplateFK { get { return _RequestTemplateFK; } set { _RequestTemplateFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 
@@ -164,11 +164,11 @@ public RequestProvider()
         }
 
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-    	public int? EntryID_1 { get; set; }
-    	public int? EntryID_2 { get; set; }
-    	public int? ProviderFK_1 { get; set; }
-    	public int? ProviderFK_2 { get; set; }
-    	public int? RequestTemplateFK_1 { get; set; }
-    	public int? RequestTemplateFK_2 { get; set; }
+    	public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+    	public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+    	public int? ProviderFK_1 { get { return _ProviderFK_1; } set { _ProviderFK_1 = value; } }
+    	public int? ProviderFK_2 { get { return _ProviderFK_2; } set { _ProviderFK_2 = value; } }
+    	public int? RequestTemplateFK_1 { get { return _RequestTemplateFK_1; } set { _RequestTemplateFK_1 = value; } }
+    	public int? RequestTemplateFK_2 { get { return _RequestTemplateFK_2; } set { _RequestTemplateFK_2 = value; } }
     }
 }

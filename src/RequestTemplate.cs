@@ -107,13 +107,13 @@ public RequestTemplate()
 
 
         public virtual async Task<ICollection<RequestProvider>> RequestProviderRequestTemplateFKs(string sqlFilter = "") {
-            return await DTO.RequestProvider_X($"&RequestTemplateFK={EntryID}{sqlFilter}");
+            return DTO.RequestProvider_X($"&RequestTemplateFK={EntryID}{sqlFilter}");
         }
         public virtual async Task<ICollection<RequestTemplate>> RequestTemplateParentFKs(string sqlFilter = "") {
-            return await DTO.RequestTemplate_X($"&ParentFK={EntryID}{sqlFilter}");
+            return DTO.RequestTemplate_X($"&ParentFK={EntryID}{sqlFilter}");
         }
         public virtual async Task<ICollection<RequestTemplateProvider>> RequestTemplateProviderRequestTemplateFKs(string sqlFilter = "") {
-            return await DTO.RequestTemplateProvider_X($"&RequestTemplateFK={EntryID}{sqlFilter}");
+            return DTO.RequestTemplateProvider_X($"&RequestTemplateFK={EntryID}{sqlFilter}");
         }
 
 		[InverseProperty("RequestTemplateLicensedActivityTypeFKs")]
@@ -138,17 +138,17 @@ public RequestTemplate()
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public int LicensedActivityTypeFK { get; set; }
-		public int? ParentFK { get; set; }
-		public string Request { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public int LicensedActivityTypeFK { get { return _LicensedActivityTypeFK; } set { _LicensedActivityTypeFK = value; } }
+		public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+		public string Request { get { return _Request; } set { _Request = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 
@@ -186,12 +186,12 @@ public RequestTemplate()
         }
 
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-    	public int? EntryID_1 { get; set; }
-    	public int? EntryID_2 { get; set; }
-    	public int? LicensedActivityTypeFK_1 { get; set; }
-    	public int? LicensedActivityTypeFK_2 { get; set; }
-    	public int? ParentFK_1 { get; set; }
-    	public int? ParentFK_2 { get; set; }
-    	public string Request_1 { get; set; }
+    	public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+    	public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+    	public int? LicensedActivityTypeFK_1 { get { return _LicensedActivityTypeFK_1; } set { _LicensedActivityTypeFK_1 = value; } }
+    	public int? LicensedActivityTypeFK_2 { get { return _LicensedActivityTypeFK_2; } set { _LicensedActivityTypeFK_2 = value; } }
+    	public int? ParentFK_1 { get { return _ParentFK_1; } set { _ParentFK_1 = value; } }
+    	public int? ParentFK_2 { get { return _ParentFK_2; } set { _ParentFK_2 = value; } }
+    	public string Request_1 { get { return _Request_1; } set { _Request_1 = value; } }
     }
 }

@@ -192,18 +192,18 @@ namespace ErpWeb.Services.Models
     #endregion
 
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int? CreatedBy { get; set; }
-      public DateTime? CreatedOn { get; set; }
-      public int EarnedBy { get; set; }
-      public int EntryID { get; set; }
-      public bool IsDeleted { get; set; }
-      public int PointsEarned { get; set; }
-      public int RewardPointFK { get; set; }
-      public string SysRef { get; set; }
-      public long SysRowVersion { get; set; }
-      public int TransactionFK { get; set; }
-      public int? UpdatedBy { get; set; }
-      public DateTime? UpdatedOn { get; set; }
+      public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+      public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+      public int EarnedBy { get { return _EarnedBy; } set { _EarnedBy = value; } }
+      public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+      public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+      public int PointsEarned { get { return _PointsEarned; } set { _PointsEarned = value; } }
+      public int RewardPointFK { get { return _RewardPointFK; } set { _RewardPointFK = value; } }
+      public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+      public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+      public int TransactionFK { get { return _TransactionFK; } set { _TransactionFK = value; } }
+      public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+      public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
   }
 
   public partial class RewardPointEarned_Search
@@ -267,15 +267,15 @@ namespace ErpWeb.Services.Models
     #endregion
 
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int? EarnedBy_1 { get; set; }
-      public int? EarnedBy_2 { get; set; }
-      public int? EntryID_1 { get; set; }
-      public int? EntryID_2 { get; set; }
-      public int? PointsEarned_1 { get; set; }
-      public int? PointsEarned_2 { get; set; }
-      public int? RewardPointFK_1 { get; set; }
-      public int? RewardPointFK_2 { get; set; }
-      public int? TransactionFK_1 { get; set; }
-      public int? TransactionFK_2 { get; set; }
+      public int? EarnedBy_1 { get { return _EarnedBy_1; } set { _EarnedBy_1 = value; } }
+      public int? EarnedBy_2 { get { return _EarnedBy_2; } set { _EarnedBy_2 = value; } }
+      public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+      public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+      public int? PointsEarned_1 { get { return _PointsEarned_1; } set { _PointsEarned_1 = value; } }
+      public int? PointsEarned_2 { get { return _PointsEarned_2; } set { _PointsEarned_2 = value; } }
+      public int? RewardPointFK_1 { get { return _RewardPointFK_1; } set { _RewardPointFK_1 = value; } }
+      public int? RewardPointFK_2 { get { return _RewardPointFK_2; } set { _RewardPointFK_2 = value; } }
+      public int? TransactionFK_1 { get { return _TransactionFK_1; } set { _TransactionFK_1 = value; } }
+      public int? TransactionFK_2 { get { return _TransactionFK_2; } set { _TransactionFK_2 = value; } }
   }
 }

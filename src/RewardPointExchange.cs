@@ -133,15 +133,15 @@ namespace ErpWeb.Services.Models
     #endregion
 
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public decimal Amount { get; set; }
-      public int? CreatedBy { get; set; }
-      public DateTime? CreatedOn { get; set; }
-      public int EntryID { get; set; }
-      public bool IsDeleted { get; set; }
-      public int RewardPoints { get; set; }
-      public long SysRowVersion { get; set; }
-      public int? UpdatedBy { get; set; }
-      public DateTime? UpdatedOn { get; set; }
+      public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+      public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+      public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+      public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+      public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+      public int RewardPoints { get { return _RewardPoints; } set { _RewardPoints = value; } }
+      public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+      public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+      public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
   }
 
   public partial class RewardPointExchange_Search
@@ -189,11 +189,11 @@ namespace ErpWeb.Services.Models
     #endregion
 
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public decimal? Amount_1 { get; set; }
-      public decimal? Amount_2 { get; set; }
-      public int? EntryID_1 { get; set; }
-      public int? EntryID_2 { get; set; }
-      public int? RewardPoints_1 { get; set; }
-      public int? RewardPoints_2 { get; set; }
+      public decimal? Amount_1 { get { return _Amount_1; } set { _Amount_1 = value; } }
+      public decimal? Amount_2 { get { return _Amount_2; } set { _Amount_2 = value; } }
+      public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+      public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+      public int? RewardPoints_1 { get { return _RewardPoints_1; } set { _RewardPoints_1 = value; } }
+      public int? RewardPoints_2 { get { return _RewardPoints_2; } set { _RewardPoints_2 = value; } }
   }
 }

@@ -192,6 +192,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         { return "EXEC " + SysDataSP + ".RouteFare_Row_Next " + Utils.GetSessionValue(Sessions.UserEntryID, ValNullEnum.InIEntryIDError) + ", " + Utils.GetSessionValue(Sessions.SessionID, ValNullEnum.InIEntryIDError) + ", " + Utils.valNull(search) + ", " + "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
     public partial class RouteFare_Search
     {

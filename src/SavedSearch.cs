@@ -130,6 +130,8 @@ Target Table: tbUserData, Target Column: UserDataID
         /////////////////////////////////////////////////////
 
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}													// SavedSearch
 
 	public partial class SavedSearch_Search {				// SavedSearch_Search
@@ -149,6 +151,8 @@ Target Table: tbUserData, Target Column: UserDataID
             return "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "" +((!EntryID_1.HasValue) ? "" : ", @EntryID_1="+ Utils.valNull(EntryID_1.ToString(), true)) +((!EntryID_2.HasValue) ? "" : ", @EntryID_2="+ Utils.valNull(EntryID_2.ToString(), true)) +((!UserDataFK_1.HasValue) ? "" : ", @UserDataFK_1="+ Utils.valNull(UserDataFK_1.ToString(), true)) +((!UserDataFK_2.HasValue) ? "" : ", @UserDataFK_2="+ Utils.valNull(UserDataFK_2.ToString(), true)) +((SearchName_1 == null) ? "" : ", @SearchName_1="+ Utils.valNull(SearchName_1, false)) +((SearchSQL_1 == null) ? "" : ", @SearchSQL_1="+ Utils.valNull(SearchSQL_1, false));
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}													// SavedSearch_Search
 
 

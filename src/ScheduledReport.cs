@@ -90,30 +90,30 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = Sec._BlankString) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
 			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search) + Sec._ResourcesFilter_GT_Equals + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-    	public int? CreatedBy { get; set; }
-    	public DateTime? CreatedOn { get; set; }
-    	public int EntryID { get; set; }
-    	public string FileFormat { get; set; }
-    	public int FrequencyFK { get; set; }
-    	public int? GroupRecipientFK { get; set; }
-    	public bool IsColumnarFormat { get; set; }
-    	public bool IsDeleted { get; set; }
-    	public bool IsEnabled { get; set; }
-    	public bool IsStopOnError { get; set; }
-    	public DateTime? LastEndDate { get; set; }
-    	public DateTime? LastStartDate { get; set; }
-    	public string Notes { get; set; }
-    	public string ReportName { get; set; }
-    	public string ReportSQL { get; set; }
-    	public string RowRecipient { get; set; }
-    	public string RowReportTemplate { get; set; }
-    	public string SummaryRecipient { get; set; }
-    	public string SummaryReportTemplate { get; set; }
+    	public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    	public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    	public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    	public string FileFormat { get { return _FileFormat; } set { _FileFormat = value; } }
+    	public int FrequencyFK { get { return _FrequencyFK; } set { _FrequencyFK = value; } }
+    	public int? GroupRecipientFK { get { return _GroupRecipientFK; } set { _GroupRecipientFK = value; } }
+    	public bool IsColumnarFormat { get { return _IsColumnarFormat; } set { _IsColumnarFormat = value; } }
+    	public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    	public bool IsEnabled { get { return _IsEnabled; } set { _IsEnabled = value; } }
+    	public bool IsStopOnError { get { return _IsStopOnError; } set { _IsStopOnError = value; } }
+    	public DateTime? LastEndDate { get { return _LastEndDate; } set { _LastEndDate = value; } }
+    	public DateTime? LastStartDate { get { return _LastStartDate; } set { _LastStartDate = value; } }
+    	public string Notes { get { return _Notes; } set { _Notes = value; } }
+    	public string ReportName { get { return _ReportName; } set { _ReportName = value; } }
+    	public string ReportSQL { get { return _ReportSQL; } set { _ReportSQL = value; } }
+    	public string RowRecipient { get { return _RowRecipient; } set { _RowRecipient = value; } }
+    	public string RowReportTemplate { get { return _RowReportTemplate; } set { _RowReportTemplate = value; } }
+    	public string SummaryRecipient { get { return _SummaryRecipient; } set { _SummaryRecipient = value; } }
+    	public string SummaryReportTemplate { get { return _SummaryReportTemplate; } set { _SummaryReportTemplate = value; } }
     	public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-    	public string SysRef { get; set; }
-    	public long SysRowVersion { get; set; }
-    	public int? UpdatedBy { get; set; }
-    	public DateTime? UpdatedOn { get; set; }
+    	public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    	public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    	public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    	public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
 	public partial class ScheduledReport_Search {

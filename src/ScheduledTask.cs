@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<global::System.Collections.Generic.ICollection<ScheduledTaskHistory>> ScheduledTaskHistoryScheduledTaskFKs(string sqlFilter = "")
 		{
-			return await DTO.ScheduledTaskHistory_X(global::A.OTWB.B(194927) + EntryID.ToString() + sqlFilter);
+			return DTO.ScheduledTaskHistory_X(global::A.OTWB.B(194927) + EntryID.ToString() + sqlFilter);
 		}
 
 		[global::System.ComponentModel.DataAnnotations.Schema.ForeignKey("FrequencyFK")]

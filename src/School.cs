@@ -14,6 +14,8 @@ namespace ErpWeb.Services.Models {
 	/// </summary>
 	[Table("tbSchool", Schema = "dbo")]
 	public  class School {
+	    // Inverse navigations named by [InverseProperty] on the child classes.
+	    public virtual ICollection<SchoolManager> SchoolManagerSchoolFKs { get; set; }
 	    /// <summary>
 	    /// Unique Id.
 	    /// </summary>

@@ -226,18 +226,18 @@ namespace ErpWeb.Services.Models
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public System.DateTime? ActualGraduationDate { get; set; }
         public System.DateTime AdmissionDate { get; set; }
-        public int? CreatedBy { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         public System.DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
         public System.DateTime? ExpectedGraduationDate { get; set; }
-        public bool IsDeleted { get; set; }
-        public string Notes { get; set; }
-        public int School { get; set; }
-        public int Student { get; set; }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int School { get { return _School; } set { _School = value; } }
+        public int Student { get { return _Student; } set { _Student = value; } }
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public System.DateTime? UpdatedOn { get; set; }
     } 
 

@@ -82,5 +82,7 @@ namespace ErpWeb.Services.Models {
 				+ ", @EntryID_NextRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			;
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }

@@ -103,22 +103,22 @@ namespace ErpWeb.Services.Models
         #region Children
         public async virtual System.Threading.Tasks.Task<ICollection<AdmissionApplication>> AdmissionApplicationSchoolClassFKs(string sqlFilter = "")
         {
-            return await DTO.AdmissionApplication_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
+            return DTO.AdmissionApplication_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
         }
 
         public async virtual System.Threading.Tasks.Task<ICollection<ClassRegistration>> ClassRegistrationSchoolClassFKs(string sqlFilter = "")
         {
-            return await DTO.ClassRegistration_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
+            return DTO.ClassRegistration_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
         }
 
         public async virtual System.Threading.Tasks.Task<ICollection<ClassTeacher>> ClassTeacherSchoolClassFKs(string sqlFilter = "")
         {
-            return await DTO.ClassTeacher_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
+            return DTO.ClassTeacher_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
         }
 
         public async virtual System.Threading.Tasks.Task<ICollection<ClassTimetable>> ClassTimetableSchoolClassFKs(string sqlFilter = "")
         {
-            return await DTO.ClassTimetable_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
+            return DTO.ClassTimetable_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
         }
         #endregion
         #region ToString

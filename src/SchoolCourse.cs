@@ -158,43 +158,43 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ClassTimetable>> ClassTimetableSchoolCourseFKs(string sqlFilter = "")
         {
-            return (await DTO.ClassTimetable_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.ClassTimetable_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<CoursePrerequisite>> CoursePrerequisiteCourseFKs(string sqlFilter = "")
         {
-            return (await DTO.CoursePrerequisite_X("CourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.CoursePrerequisite_X("CourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<CoursePrerequisite>> CoursePrerequisitePrerequisiteFKs(string sqlFilter = "")
         {
-            return (await DTO.CoursePrerequisite_X("PrerequisiteFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.CoursePrerequisite_X("PrerequisiteFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<CourseTeacher>> CourseTeacherSchoolCourseFKs(string sqlFilter = "")
         {
-            return (await DTO.CourseTeacher_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.CourseTeacher_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<CourseTimetable>> CourseTimetableSchoolCourseFKs(string sqlFilter = "")
         {
-            return (await DTO.CourseTimetable_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.CourseTimetable_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<ExamScoreGrade>> ExamScoreGradeCourseFKs(string sqlFilter = "")
         {
-            return (await DTO.ExamScoreGrade_X("CourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.ExamScoreGrade_X("CourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<SchoolCourse>> SchoolCourseParentFKs(string sqlFilter = "")
         {
-            return (await DTO.SchoolCourse_X("ParentFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.SchoolCourse_X("ParentFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<SchoolCourseCurricula>> SchoolCourseCurriculaSchoolCourseFKs(string sqlFilter = "")
         {
-            return (await DTO.SchoolCourseCurricula_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.SchoolCourseCurricula_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<SchoolCourseRegistration>> SchoolCourseRegistrationCourseFKs(string sqlFilter = "")
         {
-            return (await DTO.SchoolCourseRegistration_X("CourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.SchoolCourseRegistration_X("CourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<SchoolYearCurricula>> SchoolYearCurriculaSchoolCourseFKs(string sqlFilter = "")
         {
-            return (await DTO.SchoolYearCurricula_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.SchoolYearCurricula_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
 
 

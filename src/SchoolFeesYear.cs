@@ -157,21 +157,21 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public decimal Amount { get; set; }
-        public int BillItemFK { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public DateTime DateStarted { get; set; }
-        public DateTime? DateStopped { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public bool OncePerAcademicPeriod { get; set; }
-        public bool OncePerYear { get; set; }
-        public int SchoolYearFK { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+        public int BillItemFK { get { return _BillItemFK; } set { _BillItemFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+        public DateTime? DateStopped { get { return _DateStopped; } set { _DateStopped = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool OncePerAcademicPeriod { get { return _OncePerAcademicPeriod; } set { _OncePerAcademicPeriod = value; } }
+        public bool OncePerYear { get { return _OncePerYear; } set { _OncePerYear = value; } }
+        public int SchoolYearFK { get { return _SchoolYearFK; } set { _SchoolYearFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
 }

@@ -34,8 +34,8 @@ namespace ErpWeb.Services.Models
                         (SchoolRatingItemName_1 == null ? "" : ",@SchoolRatingItemName_1=" + Utils.valNull(SchoolRatingItemName_1, false));
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public string SchoolRatingItemName_1 { get; set; }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string SchoolRatingItemName_1 { get { return _SchoolRatingItemName_1; } set { _SchoolRatingItemName_1 = value; } }
     }
  }

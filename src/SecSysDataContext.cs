@@ -68,6 +68,8 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id,string search="") { return "EXEC [dbo].[" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 3, 1, '', " + id.ToString(CultureInfo.InvariantCulture); }
 		public static string RowNext(int id,string search="") { return "EXEC [dbo].[" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 4, 1, '', " + id.ToString(CultureInfo.InvariantCulture); }
 		#endregion
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 	#endregion
 	#region TaxAuditProcessing_Search

@@ -25,5 +25,7 @@ namespace ErpWeb.Services.Models
             ;
             return search;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

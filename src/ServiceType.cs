@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.JobProfessionalFees>> JobProfessionalFeesServiceTypeFKs(string sqlFilter = "")
         {
-            return await DTO.JobProfessionalFees_X(sqlFilter + " AND ServiceTypeFK = " + this.EntryID.ToString());
+            return DTO.JobProfessionalFees_X(sqlFilter + " AND ServiceTypeFK = " + this.EntryID.ToString());
         }
 
         //-----------------
@@ -143,14 +143,14 @@ namespace ErpWeb.Services.Models
                 $" , @EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string ServiceTypeName { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string ServiceTypeName { get { return _ServiceTypeName; } set { _ServiceTypeName = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
 
@@ -194,9 +194,9 @@ namespace ErpWeb.Services.Models
                 (this.ServiceTypeName_1 == null ? "" : $", @ServiceTypeName_1={MyCode.Utils.valNull(this.ServiceTypeName_1, false)}");
         }
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-	    public int? EntryID_1 { get; set; }
-	    public int? EntryID_2 { get; set; }
-	    public string ServiceTypeName_1 { get; set; }
+	    public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+	    public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+	    public string ServiceTypeName_1 { get { return _ServiceTypeName_1; } set { _ServiceTypeName_1 = value; } }
 	}
 
 }

@@ -191,6 +191,8 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 		public string UserDataAttachmentTypeName { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }
 namespace ErpWeb.Services.Models
@@ -228,6 +230,8 @@ namespace ErpWeb.Services.Models
 		public int? EntryID_2 { get; set; }
 		public bool? IsRequired_1 { get; set; }
 		public string UserDataAttachmentTypeName_1 { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 }
 #pragma warning restore 1591

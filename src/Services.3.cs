@@ -471,19 +471,19 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		public virtual async Task<ICollection<Chat>>ChatSentChatFKs(string sqlFilter="")
 		{
-			return await DTO.Chat_X(" [SentChatFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
+			return DTO.Chat_X(" [SentChatFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
 		}
 
 
 		public virtual async Task<ICollection<SentChatAttachment>>SentChatAttachmentSentChatFKs(string sqlFilter="")
 		{
-			return await DTO.SentChatAttachment_X(" [SentChatFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
+			return DTO.SentChatAttachment_X(" [SentChatFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
 		}
 
 
 		public virtual async Task<ICollection<SentChat>>SentChatParentFKs(string sqlFilter="")
 		{
-			return await DTO.SentChat_X(" [ParentFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
+			return DTO.SentChat_X(" [ParentFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
 		}
 
 		/// <summary>
@@ -568,14 +568,20 @@ namespace ErpWeb.Services.Models {
 			+ " 1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string ChatMessage { get { return _ChatMessage; } set { _ChatMessage = value; } }
+		public bool IsBroadcast { get { return _IsBroadcast; } set { _IsBroadcast = value; } }
+		public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+		public int SenderFK { get { return _SenderFK; } set { _SenderFK = value; } }
+		public DateTime TimeSent { get { return _TimeSent; } set { _TimeSent = value; } }
 	}//End SentChat Model
 
 

@@ -206,5 +206,7 @@ namespace ErpWeb.Services.Models
 
             return ( await DTO.VehicleLicenseAttachment( sql ) );
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

@@ -202,9 +202,9 @@ namespace ErpWeb.Services.Models
 @AddressType_1 = '" + Utils.valNull(AddressType_1, false));
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string AddressType_1 { get; set; }
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
+        public string AddressType_1 { get { return _AddressType_1; } set { _AddressType_1 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
     }
 
     [Table(@"tbAffidavit", Schema = @"dbo")]
@@ -310,7 +310,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AffidavitAttachment>> AffidavitAttachmentAffidavitFKs(string sqlFilter = "")
         {
-            var AffidavitAttachments = await DTO.AffidavitAttachment_X(@"
+            var AffidavitAttachments = DTO.AffidavitAttachment_X(@"
                 WHERE [tbAffidavitAttachment].[_AffidavitFK] = " + EntryID + @" " + sqlFilter);
 
             return AffidavitAttachments;
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AffidavitRecipient>> AffidavitRecipientAffidavitFKs(string sqlFilter = "")
         {
-            var AffidavitRecipients = await DTO.AffidavitRecipient_X(@"
+            var AffidavitRecipients = DTO.AffidavitRecipient_X(@"
                 WHERE [tbAffidavitRecipient].[_AffidavitFK] = " + EntryID + @" " + sqlFilter);
 
             return AffidavitRecipients;

@@ -111,6 +111,8 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 
 	public partial class SettlementType_Search
@@ -138,5 +140,7 @@ namespace ErpWeb.Services.Models
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public string SettlementTypeName_1 { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 }

@@ -106,6 +106,8 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 
 	public partial class Setup_Search
@@ -145,5 +147,7 @@ namespace ErpWeb.Services.Models
 		public int? EntryID_2 { get; set; }
 		public string IPAddress_1 { get; set; }
 		public string Menu_1 { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 }

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models {
         }
         public virtual async Task<ICollection<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeitureSharesForfeitureTypeFKs(string sqlFilter = "")
                 { 
-            return await DTO.CacCapitalAllotmentForfeiture_X(@"&SharesForfeitureTypeFK="+ EntryID +"&PageSize=0&GetPostSearch=" + sqlFilter);
+            return DTO.CacCapitalAllotmentForfeiture_X(@"&SharesForfeitureTypeFK="+ EntryID +"&PageSize=0&GetPostSearch=" + sqlFilter);
         }
 
         public static string ALL(string search = "", 

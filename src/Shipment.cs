@@ -648,5 +648,7 @@ public partial class Shipment
 			return text == null ? "" : text.Replace("'", "''");
 		}
 		#endregion
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public static string SysDataSP { get; set; }
 }
 }

@@ -20,6 +20,8 @@ namespace ErpWeb.Services.Models
 			+ (!IsRequired_1.HasValue ? "" : ",@IsRequired_1=" + valNull(this.IsRequired_1.ToString(), true))
 			+ "";
 	}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 
 }

@@ -235,5 +235,7 @@ namespace ErpWeb.Services.Models
         return "EXEC " + SysDataSP + " @UserFK='" + GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + GetSessionValue(Sessions.SessionID) +
             "',@Search = " + valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }

@@ -151,15 +151,15 @@ namespace ErpWeb.Services.Models
 			return $"set context_info {SysDataSP};exec dbo.usp_tbSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",NEXT," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public string Abbrev { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
+		public string Abbrev { get { return _Abbrev; } set { _Abbrev = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
 		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string SkillsName { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string SkillsName { get { return _SkillsName; } set { _SkillsName = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 
 
@@ -189,9 +189,9 @@ namespace ErpWeb.Services.Models
                         (Abbrev_1== null  ? "" : ",LIKE:Abbrev = "+ Utils.valNull(Abbrev_1, false));
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public string Abbrev_1 { get; set; }
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
-		public string SkillsName_1 { get; set; }
+		public string Abbrev_1 { get { return _Abbrev_1; } set { _Abbrev_1 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public string SkillsName_1 { get { return _SkillsName_1; } set { _SkillsName_1 = value; } }
 	}
 }

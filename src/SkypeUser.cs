@@ -60,17 +60,17 @@ namespace ErpWeb.Services.Models
         {
             // The filter always starts with "EntryID=0"; a non-empty sqlFilter is appended after
             // "&".
-            return await DTO.SkypeMessage_X("EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
+            return DTO.SkypeMessage_X("EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
         }
         
 		public async virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SkypeParticipants>> SkypeParticipantsSkypeUserFKs(string sqlFilter = "")
         {
-            return await DTO.SkypeParticipants_X("EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
+            return DTO.SkypeParticipants_X("EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
         }
         
 		public async virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SkypeTopic>> SkypeTopicStartedBys(string sqlFilter = "")
         {
-            return await DTO.SkypeTopic_X("EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
+            return DTO.SkypeTopic_X("EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
         }
         
         private UserData _UserDataUserDataFK;
@@ -134,5 +134,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int? UserDataFK { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

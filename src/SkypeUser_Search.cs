@@ -27,5 +27,7 @@ namespace ErpWeb.Services.Models
         public string SkypeId_1 { get; set; }
         public int? UserDataFK_1 { get; set; }
         public int? UserDataFK_2 { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

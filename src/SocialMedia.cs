@@ -144,6 +144,9 @@ namespace ErpWeb.Services.Models
     	public long SysRowVersion { get; set; }
     	public int? UpdatedBy { get; set; }
     	public DateTime? UpdatedOn { get; set; }
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public string SocialMediaName { get; set; }
+    	public string SocialMediaUrl { get; set; }
     }
 	
 	public partial class SocialMedia_Search

@@ -190,6 +190,14 @@ namespace ErpWeb.Services.Models
     	public long SysRowVersion { get; set; }
     	public int? UpdatedBy { get; set; }
     	public DateTime? UpdatedOn { get; set; }
+    	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    	public string AccountName { get; set; }
+    	public string AccountUrl { get; set; }
+    	public DateTime? BirthDate { get; set; }
+    	public string FirstName { get; set; }
+    	public string LastName { get; set; }
+    	public string Password { get; set; }
+    	public int SocialMediaFK { get; set; }
     }
 	
 }

@@ -146,14 +146,14 @@ namespace ErpWeb.Services.Models
 
         #endregion SqlMethods
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string SocialPreferenceTypeName { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public Nullable<Int32> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public Nullable<DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public String SocialPreferenceTypeName { get { return _SocialPreferenceTypeName; } set { _SocialPreferenceTypeName = value; } }
+        public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public Nullable<Int32> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public Nullable<DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 	#endregion SocialPreferenceType
 
@@ -199,8 +199,8 @@ namespace ErpWeb.Services.Models
 		#endregion Methods
 
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-	    public int? EntryID_1 { get; set; }
-	    public int? EntryID_2 { get; set; }
-	    public string SocialPreferenceTypeName_1 { get; set; }
+	    public Nullable<Int32> EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+	    public Nullable<Int32> EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+	    public String SocialPreferenceTypeName_1 { get { return _SocialPreferenceTypeName_1; } set { _SocialPreferenceTypeName_1 = value; } }
 	}
 }

@@ -251,5 +251,14 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? ColorFK { get; set; }
+        public int? ItemSizeFK { get; set; }
+        public int? ParentFK { get; set; }
+        public string Reference { get; set; }
+        public string SparepartName { get; set; }
+        public int? VehicleModelFK { get; set; }
+        public int? Weight { get; set; }
+        public short? YearOfManufacture { get; set; }
     }//c.
 }

@@ -7,6 +7,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
 	[Table(name: "tbSparepartModel", Schema = "dbo")]
 	public partial class SparepartModel {
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int SparepartFK { get { return _SparepartFK; } set { _SparepartFK = value; } }
+		public int VehicleModelFK { get { return _VehicleModelFK; } set { _VehicleModelFK = value; } }
 		#region Declarations
 		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private int _EntryID;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private int _SparepartFK;
@@ -85,16 +88,21 @@ namespace ErpWeb.Services.Models {
 			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','SELECT TOP 1 * FROM [dbo].[vSparepartModel] WHERE {Utils.valNull(search)} AND EntryID> {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 	public partial class SparepartModel_Search {
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int? SparepartFK_1 { get { return _SparepartFK_1; } set { _SparepartFK_1 = value; } }
+		public int? SparepartFK_2 { get { return _SparepartFK_2; } set { _SparepartFK_2 = value; } }
+		public int? VehicleModelFK_1 { get { return _VehicleModelFK_1; } set { _VehicleModelFK_1 = value; } }
+		public int? VehicleModelFK_2 { get { return _VehicleModelFK_2; } set { _VehicleModelFK_2 = value; } }
 		#region Declarations
 		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private int? _EntryID_1;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private int? _EntryID_2;
@@ -109,7 +117,7 @@ namespace ErpWeb.Services.Models {
 			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}'"+(EntryID_1==null?"":",'EntryID>="+Utils.valNull(EntryID_1.ToString(),parseStr:true))+(EntryID_2==null?"":",'EntryID<="+Utils.valNull(EntryID_2.ToString(),parseStr:true))+(SparepartFK_1==null?"":",'SparepartFK>="+Utils.valNull(SparepartFK_1.ToString(),parseStr:true))+(SparepartFK_2==null?"":",'SparepartFK<="+Utils.valNull(SparepartFK_2.ToString(),parseStr:true))+(VehicleModelFK_1==null?"":",'VehicleModelFK>="+Utils.valNull(VehicleModelFK_1.ToString(),parseStr:true))+(VehicleModelFK_2==null?"":",'VehicleModelFK<="+Utils.valNull(VehicleModelFK_2.ToString(),parseStr:true));
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 	}
 }

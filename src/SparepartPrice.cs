@@ -9,6 +9,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
 	[Table(name: "tbSparepartPrice", Schema = "dbo")]
 	public partial class SparepartPrice {
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+		public DateTime? DateStopped { get { return _DateStopped; } set { _DateStopped = value; } }
 		#region Declarations
 		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private int _EntryID;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never) ] private int _SparepartFK;
@@ -95,13 +98,19 @@ namespace ErpWeb.Services.Models {
 			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','SELECT TOP 1 * FROM [dbo].[vSparepartPrice] WHERE {Utils.valNull(search)} AND EntryID> {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal? DiscountedPrice { get { return _DiscountedPrice; } set { _DiscountedPrice = value; } }
+		public decimal Price { get { return _Price; } set { _Price = value; } }
+		public string PromoCode { get { return _PromoCode; } set { _PromoCode = value; } }
+		public int SellerFK { get { return _SellerFK; } set { _SellerFK = value; } }
+		public int SparepartFK { get { return _SparepartFK; } set { _SparepartFK = value; } }
 	}
 }

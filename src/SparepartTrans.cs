@@ -328,5 +328,18 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string BatchOrderId { get; set; }
+		public int? BuyerFK { get; set; }
+		public int? DeliveryAddressFK { get; set; }
+		public int? IcePaymentFK { get; set; }
+		public string PromoCode { get; set; }
+		public int Quantity { get; set; }
+		public int SellerFK { get; set; }
+		public int SparepartFK { get; set; }
+		public int? SparepartPriceFK { get; set; }
+		public int? StartingAddressFK { get; set; }
+		public DateTime TransDate { get; set; }
+		public decimal? TransactionPrice { get; set; }
 	}
 }

@@ -316,5 +316,9 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int RatedBy { get; set; }
+		public int SparepartTransFK { get; set; }
+		public int SparepartTransRatingItemFK { get; set; }
 	}
 }

@@ -219,20 +219,20 @@ namespace ErpWeb.Services.Models
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? ApprovedBy { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public DateTime DateRequested { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string RequestNotes { get; set; }
-        public int RequestedBy { get; set; }
-        public int? ReviewedBy { get; set; }
-        public int? SupportFK { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public System.Nullable<int> ApprovedBy { get { return _ApprovedBy; } set { _ApprovedBy = value; } }
+        public System.Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public System.DateTime DateRequested { get { return _DateRequested; } set { _DateRequested = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string RequestNotes { get { return _RequestNotes; } set { _RequestNotes = value; } }
+        public int RequestedBy { get { return _RequestedBy; } set { _RequestedBy = value; } }
+        public System.Nullable<int> ReviewedBy { get { return _ReviewedBy; } set { _ReviewedBy = value; } }
+        public System.Nullable<int> SupportFK { get { return _SupportFK; } set { _SupportFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public System.Nullable<int> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class SqlChangeDelete_Search

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 					 sqlFilterOK = sqlFilter
 					 + " and ";
 				}
-				return await DTO.StaffAttendanceAttachment_X("select * from tbStaffAttendanceAttachment where " + sqlFilterOK + "StaffAttendanceFK=" + this.EntryID);
+				return DTO.StaffAttendanceAttachment_X("select * from tbStaffAttendanceAttachment where " + sqlFilterOK + "StaffAttendanceFK=" + this.EntryID);
           }
 
 	      #region Refs
@@ -211,5 +211,7 @@ namespace ErpWeb.Services.Models
 	    public int? UpdatedBy { get; set; }
 	    public DateTime? UpdatedOn { get; set; }
 	    public int? UserDeviceFK { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }

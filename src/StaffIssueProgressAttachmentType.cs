@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         //  Queries
         public virtual async Task<System.Collections.Generic.ICollection<Models.StaffIssueProgressAttachment>> StaffIssueProgressAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.StaffIssueProgressAttachment_X("rvStaffIssueProgressAttachment WHERE rvStaffIssueProgressAttachment.AttachmentType = " + this.EntryID.ToString() + ((sqlFilter.Length > 0) ? " AND " + sqlFilter : ""));
+            return DTO.StaffIssueProgressAttachment_X("rvStaffIssueProgressAttachment WHERE rvStaffIssueProgressAttachment.AttachmentType = " + this.EntryID.ToString() + ((sqlFilter.Length > 0) ? " AND " + sqlFilter : ""));
         }
         // Static functions
         public static string SysDataSP

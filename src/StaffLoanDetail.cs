@@ -200,25 +200,27 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @RowNext = " + id.ToString(CultureInfo.InvariantCulture) + "";
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public decimal Amount { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int? CurrencyFK { get; set; }
-        public int EntryID { get; set; }
-        public decimal? InterestRate { get; set; }
-        public bool IsDeleted { get; set; }
-        public DateTime LoanStartDate { get; set; }
-        public int? LoanTenorMonths { get; set; }
-        public string Notes { get; set; }
-        public decimal? PeriodicRepmtAmount { get; set; }
-        public int? PostingChartInterestFK { get; set; }
-        public int? PostingChartPrincipalFK { get; set; }
-        public int RepmtFrequencyFK { get; set; }
-        public DateTime RepmtStartDate { get; set; }
-        public int StaffLoanRequestFK { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+        public System.Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public System.Nullable<int> CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public System.Nullable<decimal> InterestRate { get { return _InterestRate; } set { _InterestRate = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public DateTime LoanStartDate { get { return _LoanStartDate; } set { _LoanStartDate = value; } }
+        public System.Nullable<int> LoanTenorMonths { get { return _LoanTenorMonths; } set { _LoanTenorMonths = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public System.Nullable<decimal> PeriodicRepmtAmount { get { return _PeriodicRepmtAmount; } set { _PeriodicRepmtAmount = value; } }
+        public System.Nullable<int> PostingChartInterestFK { get { return _PostingChartInterestFK; } set { _PostingChartInterestFK = value; } }
+        public System.Nullable<int> PostingChartPrincipalFK { get { return _PostingChartPrincipalFK; } set { _PostingChartPrincipalFK = value; } }
+        public int RepmtFrequencyFK { get { return _RepmtFrequencyFK; } set { _RepmtFrequencyFK = value; } }
+        public DateTime RepmtStartDate { get { return _RepmtStartDate; } set { _RepmtStartDate = value; } }
+        public int StaffLoanRequestFK { get { return _StaffLoanRequestFK; } set { _StaffLoanRequestFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public System.Nullable<int> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

@@ -135,20 +135,22 @@ namespace ErpWeb.Services.Models
     }
     #endregion Parametrized SQL
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int ActionBy { get; set; }
-      public int? CreatedBy { get; set; }
-      public DateTime? CreatedOn { get; set; }
-      public DateTime? DateCompleted { get; set; }
-      public DateTime DateStarted { get; set; }
-      public int EntryID { get; set; }
-      public bool IsDeleted { get; set; }
-      public string Notes { get; set; }
-      public int StaffLoanRequestFK { get; set; }
-      public int StaffLoanRequestProcessingActionFK { get; set; }
-      public string SysRef { get; set; }
-      public long SysRowVersion { get; set; }
-      public int? UpdatedBy { get; set; }
-      public DateTime? UpdatedOn { get; set; }
+      public int ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
+      public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+      public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+      public DateTime? DateCompleted { get { return _DateCompleted; } set { _DateCompleted = value; } }
+      public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+      public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+      public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+      public string Notes { get { return _Notes; } set { _Notes = value; } }
+      public int StaffLoanRequestFK { get { return _StaffLoanRequestFK; } set { _StaffLoanRequestFK = value; } }
+      public int StaffLoanRequestProcessingActionFK { get { return _StaffLoanRequestProcessingActionFK; } set { _StaffLoanRequestProcessingActionFK = value; } }
+      public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+      public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+      public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+      public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public static string SysDataSP { get; set; }
   }
 
   /// <summary>

@@ -129,5 +129,7 @@ namespace ErpWeb.Services.Models
         { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + "NULL" + ", " + "1" + ") WHERE EntryID > " + id.ToString(CultureInfo.InvariantCulture); }
 
         //-------------------
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

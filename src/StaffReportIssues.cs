@@ -150,30 +150,30 @@ namespace ErpWeb.Services.Models
         // Collections of Childs Parents:
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.Chat>> ChatStaffReportIssuesFKs(string sqlFilter = "")
         {
-            return await DTO.Chat_X("{\"SQL\":\"Select * from tbChat where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
+            return DTO.Chat_X("{\"SQL\":\"Select * from tbChat where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
         }
         
         
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.StaffIssueAssignment>> StaffIssueAssignmentStaffReportIssuesFKs(string sqlFilter = "")
         {
-            return await DTO.StaffIssueAssignment_X("{\"SQL\":\"Select * from tbStaffIssueAssignment where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
+            return DTO.StaffIssueAssignment_X("{\"SQL\":\"Select * from tbStaffIssueAssignment where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
         }
         
         
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.StaffIssuesMonitoring>> StaffIssuesMonitoringStaffReportIssuesFKs(string sqlFilter = "")
         {
-            return await DTO.StaffIssuesMonitoring_X("{\"SQL\":\"Select * from tbStaffIssuesMonitoring where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
+            return DTO.StaffIssuesMonitoring_X("{\"SQL\":\"Select * from tbStaffIssuesMonitoring where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
         }
         
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.StaffReportIssues>> StaffReportIssuesParentFKs(string sqlFilter = "")
         {
-            return await DTO.StaffReportIssues_X("{\"SQL\":\"Select * from tbStaffReportIssues where ParentFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
+            return DTO.StaffReportIssues_X("{\"SQL\":\"Select * from tbStaffReportIssues where ParentFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
         }
         
         
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.StaffReportIssuesAttachment>> StaffReportIssuesAttachmentStaffReportIssuesFKs(string sqlFilter = "")
         {
-            return await DTO.StaffReportIssuesAttachment_X("{\"SQL\":\"Select * from tbStaffReportIssuesAttachment where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
+            return DTO.StaffReportIssuesAttachment_X("{\"SQL\":\"Select * from tbStaffReportIssuesAttachment where StaffReportIssuesFK = " + EntryID + (!string.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "") + "\"}"); 
         }
         
 		
@@ -358,5 +358,7 @@ namespace ErpWeb.Services.Models
         public int? TaxAuditComplaintsFK { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 } //END

@@ -129,24 +129,24 @@ namespace ErpWeb.Services.Models
 
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public decimal Amount { get; set; }
-        public int BankAccountFK { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int? CurrencyFK { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public int? PaidBy { get; set; }
-        public string PaymentRef { get; set; }
-        public int? PostingChartFK { get; set; }
-        public string ReceiptRef { get; set; }
-        public int StampDutyFK { get; set; }
+        public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+        public int BankAccountFK { get { return _BankAccountFK; } set { _BankAccountFK = value; } }
+        public Nullable<Int32> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public Nullable<DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public Nullable<Int32> CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public Nullable<Int32> PaidBy { get { return _PaidBy; } set { _PaidBy = value; } }
+        public string PaymentRef { get { return _PaymentRef; } set { _PaymentRef = value; } }
+        public Nullable<Int32> PostingChartFK { get { return _PostingChartFK; } set { _PostingChartFK = value; } }
+        public string ReceiptRef { get { return _ReceiptRef; } set { _ReceiptRef = value; } }
+        public int StampDutyFK { get { return _StampDutyFK; } set { _StampDutyFK = value; } }
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public DateTime TransDate { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public DateTime? ValueDate { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+        public Nullable<Int32> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public Nullable<DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public Nullable<DateTime> ValueDate { get { return _ValueDate; } set { _ValueDate = value; } }
     }
 }

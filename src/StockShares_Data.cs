@@ -86,32 +86,32 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StockSharesBonus>> StockSharesBonusStockSharesFKs(string sqlFilter = "")
         {
-            return (await DTO.StockSharesBonus_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesBonus].[EntryID]"));
+            return (DTO.StockSharesBonus_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesBonus].[EntryID]"));
         }
 
         public virtual async Task<ICollection<StockSharesDividend>> StockSharesDividendStockSharesFKs(string sqlFilter = "")
         {
-            return (await DTO.StockSharesDividend_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesDividend].[EntryID]"));
+            return (DTO.StockSharesDividend_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesDividend].[EntryID]"));
         }
 
         public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingStockSharesFKs(string sqlFilter = "")
         {
-            return (await DTO.StockSharesHolding_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesHolding].[EntryID]"));
+            return (DTO.StockSharesHolding_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesHolding].[EntryID]"));
         }
 
         public virtual async Task<ICollection<StockSharesPricingHistory>> StockSharesPricingHistoryStockSharesFKs(string sqlFilter = "")
         {
-            return (await DTO.StockSharesPricingHistory_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesPricingHistory].[EntryID]"));
+            return (DTO.StockSharesPricingHistory_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesPricingHistory].[EntryID]"));
         }
 
         public virtual async Task<ICollection<StockSharesRegistrar>> StockSharesRegistrarStockSharesFKs(string sqlFilter = "")
         {
-            return (await DTO.StockSharesRegistrar_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesRegistrar].[EntryID]"));
+            return (DTO.StockSharesRegistrar_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesRegistrar].[EntryID]"));
         }
 
         public virtual async Task<ICollection<StockSharesSplit>> StockSharesSplitStockSharesFKs(string sqlFilter = "")
         {
-            return (await DTO.StockSharesSplit_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesSplit].[EntryID]"));
+            return (DTO.StockSharesSplit_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesSplit].[EntryID]"));
         }
 
         // M-1 relations
@@ -167,6 +167,8 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM [" + SysDataSP + "_ALL" + "]('[{\"ID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SID\":" + Utils.GetSessionValue(Sessions.SessionID) + ",\"EntityName\":\"" + Utils.valNull(search) + "\",\"NextRow\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
 

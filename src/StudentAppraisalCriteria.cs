@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("&", "");
         }
         #region Virtual Properties ToMany
-        public async virtual Task<ICollection<StudentAssessment>> StudentAssessmentCriteriaFKs(string sqlFilter = "") { return await DTO.StudentAssessment_X("SELECT * FROM \"tbStudentAssessment\" WHERE \"CriteriaFK\" = " + EntryID.ToString() + sqlFilter); }
+        public async virtual Task<ICollection<StudentAssessment>> StudentAssessmentCriteriaFKs(string sqlFilter = "") { return DTO.StudentAssessment_X("SELECT * FROM \"tbStudentAssessment\" WHERE \"CriteriaFK\" = " + EntryID.ToString() + sqlFilter); }
 
         #endregion
         #region Virtual Properties ToOne

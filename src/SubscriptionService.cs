@@ -114,17 +114,17 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		public static string RowPrevious(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search='{3}', @RowPrevious={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
 		public static string RowNext(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search='{3}', @RowNext={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-    	public int? CreatedBy { get; set; }
-    	public DateTime? CreatedOn { get; set; }
-    	public int EntryID { get; set; }
-    	public bool IsDeleted { get; set; }
-    	public string Notes { get; set; }
-    	public int? ParentFK { get; set; }
-    	public string ServiceName { get; set; }
-    	public string SysRef { get; set; }
-    	public long SysRowVersion { get; set; }
-    	public int? UpdatedBy { get; set; }
-    	public DateTime? UpdatedOn { get; set; }
+    	public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    	public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    	public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    	public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    	public string Notes { get { return _Notes; } set { _Notes = value; } }
+    	public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+    	public string ServiceName { get { return _ServiceName; } set { _ServiceName = value; } }
+    	public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    	public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    	public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    	public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
 	public partial class SubscriptionService_Search
@@ -170,12 +170,12 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 							;
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
-		public string Notes_1 { get; set; }
-		public int? ParentFK_1 { get; set; }
-		public int? ParentFK_2 { get; set; }
-		public string ServiceName_1 { get; set; }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+		public int? ParentFK_1 { get { return _ParentFK_1; } set { _ParentFK_1 = value; } }
+		public int? ParentFK_2 { get { return _ParentFK_2; } set { _ParentFK_2 = value; } }
+		public string ServiceName_1 { get { return _ServiceName_1; } set { _ServiceName_1 = value; } }
 	}
 
 	[Table("tbSubscriptionServiceFeatures",Schema="dbo")]
@@ -292,18 +292,18 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		public static string RowPrevious(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search='{3}', @RowPrevious={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
 		public static string RowNext(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search='{3}', @RowNext={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-    	public string ConfigMaxValue { get; set; }
-    	public string ConfigMinValue { get; set; }
-    	public int? CreatedBy { get; set; }
-    	public DateTime? CreatedOn { get; set; }
-    	public int EntryID { get; set; }
-    	public bool IsDeleted { get; set; }
-    	public string Notes { get; set; }
-    	public int SubscriptionFeaturesFK { get; set; }
-    	public int SubscriptionServiceFK { get; set; }
-    	public string SysRef { get; set; }
-    	public long SysRowVersion { get; set; }
-    	public int? UpdatedBy { get; set; }
-    	public DateTime? UpdatedOn { get; set; }
+    	public string ConfigMaxValue { get { return _ConfigMaxValue; } set { _ConfigMaxValue = value; } }
+    	public string ConfigMinValue { get { return _ConfigMinValue; } set { _ConfigMinValue = value; } }
+    	public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    	public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+    	public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    	public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+    	public string Notes { get { return _Notes; } set { _Notes = value; } }
+    	public int SubscriptionFeaturesFK { get { return _SubscriptionFeaturesFK; } set { _SubscriptionFeaturesFK = value; } }
+    	public int SubscriptionServiceFK { get { return _SubscriptionServiceFK; } set { _SubscriptionServiceFK = value; } }
+    	public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+    	public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    	public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    	public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -28,5 +28,7 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion Search
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

@@ -148,5 +148,7 @@ namespace ErpWeb.Services.Models {
 			return "exec "+ SysDataSP +"..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @ParentID=-1, @SearchTerms=" + Utils.valNull(search) + ", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }

@@ -38,5 +38,7 @@ namespace ErpWeb.Services.Models
 				+ (null != Notes_1 ? ", @Notes_1=" + Utils.valNull(Notes_1) : "")
 				+ "";
 		}
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 }

@@ -39,8 +39,8 @@ namespace ErpWeb.Services.Models
 								;
         }
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
-		public string SuppliesTypeName_1 { get; set; }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+		public string SuppliesTypeName_1 { get { return _SuppliesTypeName_1; } set { _SuppliesTypeName_1 = value; } }
 	}
 }

@@ -11,6 +11,8 @@ namespace ErpWeb.Services.Models
 	[Table("tbSupport", Schema="dbo")]
 	public partial class Support
 	{
+		// Inverse navigations named by [InverseProperty] on the child classes.
+		public virtual ICollection<SqlDeleteAudit> SqlDeleteAuditSupportFKs { get; set; }
 		public string _ModelName { get { return "Support"; } }
 		public string _TableName { get { return "tbSupport";} }
 		public string _SelectSQL { get { return "select * from dbo.tbSupport_X(0) "; } }
@@ -129,10 +131,10 @@ namespace ErpWeb.Services.Models
 		
 
 		public virtual async Task<ICollection<Support>> SupportParentFKs(string sqlFilter = "")
-			{ return await DTO.Support_X("(parentFK="+EntryID.ToString()+")"+sqlFilter); }
+			{ return DTO.Support_X("(parentFK="+EntryID.ToString()+")"+sqlFilter); }
 		
 		public virtual async Task<ICollection<SupportAttachment>> SupportAttachmentSupportFKs(string sqlFilter = "")
-			{ return await DTO.SupportAttachment_X("(supportFK="+EntryID.ToString()+")"+sqlFilter); }
+			{ return DTO.SupportAttachment_X("(supportFK="+EntryID.ToString()+")"+sqlFilter); }
 		
 
 		public static string ALL(
@@ -257,5 +259,7 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         // 1 to Many
         public virtual async Task<ICollection<ProbateAssetsLandDistribution>> ProbateAssetsLandDistributionProbateAssetsLandFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsLandDistribution_X("ProbateAssetsLandFK=" + this.EntryID + (sqlFilter == "" ? "" : "&" + sqlFilter));
+            return DTO.ProbateAssetsLandDistribution_X("ProbateAssetsLandFK=" + this.EntryID + (sqlFilter == "" ? "" : "&" + sqlFilter));
         }
 
         #endregion

@@ -152,6 +152,8 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		public decimal? WhtDeducted { get; set; }
 		public int WhtOnDividendFK { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 	public partial class WhtOnDividendBeneficiaries_Search
 	{

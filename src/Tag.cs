@@ -162,16 +162,16 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = "MyERP";
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int ChatUserFK { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
+        public int ChatUserFK { get { return _ChatUserFK; } set { _ChatUserFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public string SysRef { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
         public long SysRowVersion { get; set; }
-        public string TagName { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public string TagName { get { return _TagName; } set { _TagName = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

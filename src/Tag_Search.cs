@@ -68,10 +68,10 @@ namespace ErpWeb.Services.Models
         private string _TagName_2;
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? ChatUserFK_1 { get; set; }
-        public int? ChatUserFK_2 { get; set; }
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public string TagName_1 { get; set; }
+        public int? ChatUserFK_1 { get { return _ChatUserFK_1; } set { _ChatUserFK_1 = value; } }
+        public int? ChatUserFK_2 { get { return _ChatUserFK_2; } set { _ChatUserFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string TagName_1 { get { return _TagName_1; } set { _TagName_1 = value; } }
     }
 }

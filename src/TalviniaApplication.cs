@@ -123,22 +123,22 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Talvinia Application Attachments")]
         public virtual async Task<ICollection<TalviniaApplicationAttachment>> TalviniaApplicationAttachmentTalviniaApplicationFKs(string sqlFilter = "")
         {
-            return await DTO.TalviniaApplicationAttachment_X(OTWB.B(420423) + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : OTWB.B(235501) + sqlFilter));
+            return DTO.TalviniaApplicationAttachment_X(OTWB.B(420423) + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : OTWB.B(235501) + sqlFilter));
         }
         [Display(Name = "Talvinia Application Processings")]
         public virtual async Task<ICollection<TalviniaApplicationProcessing>> TalviniaApplicationProcessingTalviniaApplicationFKs(string sqlFilter = "")
         {
-            return await DTO.TalviniaApplicationProcessing_X(OTWB.B(420421) + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : OTWB.B(235501) + sqlFilter));
+            return DTO.TalviniaApplicationProcessing_X(OTWB.B(420421) + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : OTWB.B(235501) + sqlFilter));
         }
         [Display(Name = "Talvinia Application Processing Exceptions")]
         public virtual async Task<ICollection<TalviniaApplicationProcessingException>> TalviniaApplicationProcessingExceptionTalviniaApplicationFKs(string sqlFilter = "")
         {
-            return await DTO.TalviniaApplicationProcessingException_X(OTWB.B(420419) + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : OTWB.B(235501) + sqlFilter));
+            return DTO.TalviniaApplicationProcessingException_X(OTWB.B(420419) + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : OTWB.B(235501) + sqlFilter));
         }
         [Display(Name = "Talvinia Items")]
         public virtual async Task<ICollection<TalviniaItems>> TalviniaItemsTalviniaApplicationFKs(string sqlFilter = "")
         {
-            return await DTO.TalviniaItems_X(OTWB.B(420417) + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : OTWB.B(235501) + sqlFilter));
+            return DTO.TalviniaItems_X(OTWB.B(420417) + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : OTWB.B(235501) + sqlFilter));
         }
         private Customer customerImporter;
         private TalviniaPurpose talviniaPurpose;

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
     		.Replace("?", "").Replace("TaxAuditAttachmentType/?", "").Replace("&", "");
     				
     	public virtual async Task<ICollection<TaxAuditAttachment>> TaxAuditAttachmentAttachmentTypes(string sqlFilter = "")
-      => await DTO.TaxAuditAttachment_X(@"WHERE(tbTaxAuditAttachment.AttachmentTypeFK=" + EntryID + @")" + sqlFilter);
+      => DTO.TaxAuditAttachment_X(@"WHERE(tbTaxAuditAttachment.AttachmentTypeFK=" + EntryID + @")" + sqlFilter);
 
         #region " _ / Search /_ "
         
@@ -105,6 +105,8 @@ namespace ErpWeb.Services.Models
         #endregion
 
         // End of TaxAuditAttachmentType
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     // Here we create the model for the search page: TaxAuditAttachmentType_Search
@@ -128,6 +130,8 @@ namespace ErpWeb.Services.Models
           (!IsRequired_1.HasValue ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true));
 
     	// End of Search
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }
 #pragma warning restore 1591

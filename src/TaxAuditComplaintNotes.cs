@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 (_TaxAuditComplaintsTaxAuditComplaintsFK = DTO.TaxAuditComplaints_X(@"WHERE tbTaxAuditComplaints.EntryID=" + TaxAuditComplaintsFK.ToString())[0]); }}
     
     	public virtual async Task<ICollection<TaxAuditComplaintNotesAttachment>> TaxAuditComplaintNotesAttachmentTaxAuditComplaintNotesFKs(string sqlFilter = "")
-      => await DTO.TaxAuditComplaintNotesAttachment_X(@"WHERE(tbTaxAuditComplaintNotesAttachment.TaxAuditComplaintNotesFK=" + EntryID + @")" + sqlFilter);
+      => DTO.TaxAuditComplaintNotesAttachment_X(@"WHERE(tbTaxAuditComplaintNotesAttachment.TaxAuditComplaintNotesFK=" + EntryID + @")" + sqlFilter);
 
         #region " _ / Search /_ "
         
@@ -111,6 +111,8 @@ namespace ErpWeb.Services.Models
         #endregion
 
         // End of TaxAuditComplaintNotes
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     // Here we create the model for the search page: TaxAuditComplaintNotes_Search
@@ -138,6 +140,8 @@ namespace ErpWeb.Services.Models
           (ComplaintDetails_1 == null ? "" : ", @ComplaintDetails_1 = " + Utils.valNull(ComplaintDetails_1, false));
 
     	// End of Search
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }
 #pragma warning restore 1591

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<TaxAuditComplaintNotesAttachment>> TaxAuditComplaintNotesAttachmentAttachmentTypes(string sqlFilter = "")
 		{
-			return await DTO.TaxAuditComplaintNotesAttachment_X(
+			return DTO.TaxAuditComplaintNotesAttachment_X(
 					 (
 						sqlFilter == "" ? "" : (sqlFilter + ";")
 					 )
@@ -111,5 +111,7 @@ namespace ErpWeb.Services.Models
         public string TaxAuditComplaintNotesAttachmentTypeName { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

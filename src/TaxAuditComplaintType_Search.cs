@@ -31,9 +31,9 @@ namespace ErpWeb.Services.Models
 				,@ComplaintTypeName_1 = {Services.MyCode.Utils.valNull(ComplaintTypeName_1, false)}");
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public string ComplaintTypeName_1 { get; set; }
-		public int? EntryID_1 { get; set; }
-		public int? EntryID_2 { get; set; }
+		public string ComplaintTypeName_1 { get { return _ComplaintTypeName_1; } set { _ComplaintTypeName_1 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 		public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 	}
 }

@@ -265,21 +265,21 @@ namespace ErpWeb.Services.Models
 		}
 		#endregion
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? AssignedToStaffFK { get; set; }
-		public DateTime ComplaintDate { get; set; }
-		public string ComplaintDetails { get; set; }
-		public string ComplaintTitle { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public DateTime? ResolvedDate { get; set; }
+		public int? AssignedToStaffFK { get { return _AssignedToStaffFK; } set { _AssignedToStaffFK = value; } }
+		public DateTime ComplaintDate { get { return _ComplaintDate; } set { _ComplaintDate = value; } }
+		public string ComplaintDetails { get { return _ComplaintDetails; } set { _ComplaintDetails = value; } }
+		public string ComplaintTitle { get { return _ComplaintTitle; } set { _ComplaintTitle = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public DateTime? ResolvedDate { get { return _ResolvedDate; } set { _ResolvedDate = value; } }
 		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int TaxAuditComplaintTypeFK { get; set; }
-		public int TaxAuditFK { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int TaxAuditComplaintTypeFK { get { return _TaxAuditComplaintTypeFK; } set { _TaxAuditComplaintTypeFK = value; } }
+		public int TaxAuditFK { get { return _TaxAuditFK; } set { _TaxAuditFK = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 }

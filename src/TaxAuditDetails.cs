@@ -174,6 +174,8 @@ namespace ErpWeb.Services.Models
 			'{""SP"":""spTaxAuditDetails_X"", ""Search"":""" + MyCode.Utils.valNull(search) + @""", ""EntryID"":""top1 where t0.ID > " + id.ToString(CultureInfo.InvariantCulture)
                     ;
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class TaxAuditDetails_Search

@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TaxAgentRating>> TaxAgentRatingTaxAuditTeamAgentFKs(string sqlFilter = "")
         {
             // Lazy Loading                 
-            return (await DTO.TaxAgentRating_X(String.IsNullOrEmpty(sqlFilter) ? " AND child.[DateEnded]<getdate()" : sqlFilter));            
+            return (DTO.TaxAgentRating_X(String.IsNullOrEmpty(sqlFilter) ? " AND child.[DateEnded]<getdate()" : sqlFilter));            
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         }
         public async virtual Task<ICollection<AuditPlanWork>> AuditPlanWorkTaxAuditTeamStaffFKs(string sqlFilter = "")
         {
-            return await DTO.AuditPlanWork_X(sqlFilter + "  AND (TaxAuditTeamStaffFK = " + this.EntryID + ")");
+            return DTO.AuditPlanWork_X(sqlFilter + "  AND (TaxAuditTeamStaffFK = " + this.EntryID + ")");
         }
 
         [ForeignKey("TaxAuditFK")]
@@ -140,18 +140,20 @@ namespace ErpWeb.Services.Models
                 ;
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public DateTime? DateEnded { get; set; }
-        public DateTime? DateStarted { get; set; }
-        public int EmployeeFK { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public bool IsTeamLeader { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int TaxAuditFK { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public System.Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public System.DateTime? DateEnded { get { return _DateEnded; } set { _DateEnded = value; } }
+        public System.DateTime? DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+        public System.Int32 EmployeeFK { get { return _EmployeeFK; } set { _EmployeeFK = value; } }
+        public System.Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public System.Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public System.Boolean IsTeamLeader { get { return _IsTeamLeader; } set { _IsTeamLeader = value; } }
+        public System.String SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public System.Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public System.Int32 TaxAuditFK { get { return _TaxAuditFK; } set { _TaxAuditFK = value; } }
+        public System.Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

@@ -127,6 +127,8 @@ from ""tbTaxFilingAttachmentType"" ""TaxFilingAttachmentType""
         }
 
         #endregion SQL
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
     public class TaxFilingAttachmentType_Search
     {
@@ -159,5 +161,7 @@ from ""tbTaxFilingAttachmentType"" ""TaxFilingAttachmentType""
                 ;
         }
         #endregion SQL
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

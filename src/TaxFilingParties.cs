@@ -135,6 +135,8 @@ namespace ErpWeb.Services.Models
             ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
     public partial class TaxFilingParties_Search
     {
@@ -168,5 +170,7 @@ namespace ErpWeb.Services.Models
         "";
         }
         #endregion
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

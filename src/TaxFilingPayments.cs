@@ -258,28 +258,30 @@ namespace ErpWeb.Services.Models
             }
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public decimal? AmountReceived { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int? CurrencyFK { get; set; }
-        public DateTime? DateConfirmed { get; set; }
-        public DateTime? DateReceived { get; set; }
-        public int EntryID { get; set; }
-        public decimal ExpectedAmount { get; set; }
-        public DateTime ExpectedDate { get; set; }
-        public int? IceCheckFK { get; set; }
-        public bool IsDeleted { get; set; }
-        public string Notes { get; set; }
-        public int? PaidBy { get; set; }
-        public string PaymentRef { get; set; }
-        public string ReceiptRef { get; set; }
-        public int? ReceivingBankFK { get; set; }
-        public int? RemittingBankFK { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int TaxFilingFK { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public decimal? AmountReceived { get { return _AmountReceived; } set { _AmountReceived = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+        public DateTime? DateReceived { get { return _DateReceived; } set { _DateReceived = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public decimal ExpectedAmount { get { return _ExpectedAmount; } set { _ExpectedAmount = value; } }
+        public DateTime ExpectedDate { get { return _ExpectedDate; } set { _ExpectedDate = value; } }
+        public int? IceCheckFK { get { return _IceCheckFK; } set { _IceCheckFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int? PaidBy { get { return _PaidBy; } set { _PaidBy = value; } }
+        public string PaymentRef { get { return _PaymentRef; } set { _PaymentRef = value; } }
+        public string ReceiptRef { get { return _ReceiptRef; } set { _ReceiptRef = value; } }
+        public int? ReceivingBankFK { get { return _ReceivingBankFK; } set { _ReceivingBankFK = value; } }
+        public int? RemittingBankFK { get { return _RemittingBankFK; } set { _RemittingBankFK = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int TaxFilingFK { get { return _TaxFilingFK; } set { _TaxFilingFK = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get { return sSysDataSp; } set { sSysDataSp = value; } }
     }
 
 

@@ -210,6 +210,8 @@ namespace ErpWeb.Services.Models
             => "exec " + SysDataSP + "sp_GridTaxFilingProcessing_GD '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + " , -4 , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int ActionBy { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class TaxFilingProcessing_Search

@@ -215,22 +215,24 @@ namespace ErpWeb.Services.Models {
         #endregion
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int ActionBy { get; set; }
-        public string ActionRequired { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int DurationUnit { get; set; }
-        public int EntryID { get; set; }
-        public int ExpectedDuration { get; set; }
-        public bool IsDeleted { get; set; }
-        public bool IsRequired { get; set; }
-        public int? ParentFK { get; set; }
-        public int ProcessingActionFK { get; set; }
-        public string SortOrder { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
+        public string ActionRequired { get { return _ActionRequired; } set { _ActionRequired = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int DurationUnit { get { return _DurationUnit; } set { _DurationUnit = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int ExpectedDuration { get { return _ExpectedDuration; } set { _ExpectedDuration = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+        public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+        public int ProcessingActionFK { get { return _ProcessingActionFK; } set { _ProcessingActionFK = value; } }
+        public string SortOrder { get { return _SortOrder; } set { _SortOrder = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
     public partial class TaxFilingProcessingAction_Search {
 

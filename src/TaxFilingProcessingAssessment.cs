@@ -356,6 +356,8 @@ namespace ErpWeb.Services.Models
             return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&NextEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion Static
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
 

@@ -49,12 +49,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TaxNoticeAttachment>> TaxNoticeAttachmentTaxNoticeFKs(string sqlFilter = "")
         {
-            return await DTO.TaxNoticeAttachment_X("_EntryID = " + EntryID.ToString() + $" {(String.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}")}");
+            return DTO.TaxNoticeAttachment_X("_EntryID = " + EntryID.ToString() + $" {(String.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}")}");
         }
 
         public virtual async Task<ICollection<TaxNoticeDelivery>> TaxNoticeDeliveryTaxNoticeFKs(string sqlFilter = "")
         {
-            return await DTO.TaxNoticeDelivery_X("_EntryID = " + EntryID.ToString() + $" {(String.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}")}");
+            return DTO.TaxNoticeDelivery_X("_EntryID = " + EntryID.ToString() + $" {(String.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}")}");
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

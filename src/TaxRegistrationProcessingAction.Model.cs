@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<TaxRegistrationProcessing>> TaxRegistrationProcessingTaxRegistrationProcessingActionFKs(string sqlFilter = "")
         {
-            return await DTO.TaxRegistrationProcessing_X("TaxRegistrationProcessingActionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "," + sqlFilter));
+            return DTO.TaxRegistrationProcessing_X("TaxRegistrationProcessingActionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "," + sqlFilter));
         }
 
         [InverseProperty("TaxRegistrationProcessingActionParentFKs")]
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<TaxRegistrationProcessingAction>> TaxRegistrationProcessingActionParentFKs(string sqlFilter = "")
         {
-            return await DTO.TaxRegistrationProcessingAction_X("ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "," + sqlFilter));
+            return DTO.TaxRegistrationProcessingAction_X("ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "," + sqlFilter));
         }
 
         [InverseProperty("TaxRegistrationProcessingActionActionBys")]

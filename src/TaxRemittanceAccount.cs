@@ -207,5 +207,7 @@ namespace ErpWeb.Services.Models
             return sSQL;
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

@@ -146,6 +146,12 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public int CustomerEmailFK { get; set; }
+		public decimal? InvoiceAmount { get; set; }
+		public DateTime? InvoiceDate { get; set; }
+		public string InvoiceRef { get; set; }
+		public int TaxTransPayeeFK { get; set; }
 	}
 	#endregion Model
 }

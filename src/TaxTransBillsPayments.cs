@@ -114,5 +114,12 @@ public partial class TaxTransBillsPayments
 	public long SysRowVersion { get; set; }
 	public int? UpdatedBy { get; set; }
 	public DateTime? UpdatedOn { get; set; }
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public decimal? AmountPaid { get; set; }
+	public DateTime? DatePaid { get; set; }
+	public decimal? PayeeNuban { get; set; }
+	public decimal? PayerNuban { get; set; }
+	public string PmtRef { get; set; }
+	public int TaxTransBillsFK { get; set; }
 }
 }

@@ -134,5 +134,11 @@ namespace ErpWeb.Services.Models
 	    public long SysRowVersion { get; set; }
 	    public int? UpdatedBy { get; set; }
 	    public DateTime? UpdatedOn { get; set; }
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public decimal AmountReceived { get; set; }
+	    public string BankUniqueTransRef { get; set; }
+	    public DateTime DateReceived { get; set; }
+	    public string PayerNuban { get; set; }
+	    public int TaxTransPayeeNubanFK { get; set; }
 	}
 }

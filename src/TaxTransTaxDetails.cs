@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<TaxTransDeductions>> TaxTransDeductionsTaxTransTaxDetailsFKs(string sqlFilter = "")
         {
-            return await DTO.TaxTransDeductions_X("SELECT TaxTransDeductions.* FROM vwTaxTransDeductions AS TaxTransDeductions WHERE TaxTransTaxDetailsFK = " + EntryID.ToString() + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return DTO.TaxTransDeductions_X("SELECT TaxTransDeductions.* FROM vwTaxTransDeductions AS TaxTransDeductions WHERE TaxTransTaxDetailsFK = " + EntryID.ToString() + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
 
         #endregion

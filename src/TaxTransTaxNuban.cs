@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<TaxTransDeductions>> TaxTransDeductionsTaxTransTaxNubanFKs(string sqlFilter = "")
         {
-            return await DTO.TaxTransDeductions_X("SELECT TaxTransDeductions.* FROM vwTaxTransDeductions AS TaxTransDeductions WHERE TaxTransTaxNubanFK = " + EntryID.ToString() + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return DTO.TaxTransDeductions_X("SELECT TaxTransDeductions.* FROM vwTaxTransDeductions AS TaxTransDeductions WHERE TaxTransTaxNubanFK = " + EntryID.ToString() + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
 
         #endregion

@@ -46,17 +46,17 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("/TaxableItem", "").Replace("/action:Update", "").Replace("&", "");
         }
         #region children
-        public virtual async Task<ICollection<Models.TaxableItemRate>> TaxableItemRateTaxableItemFKs(string sqlFilter = "") => await DTO.TaxableItemRate_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxableItemRate>> TaxableItemRateTaxableItemFKs(string sqlFilter = "") => DTO.TaxableItemRate_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
-        public virtual async Task<ICollection<Models.TaxAuditDetails>> TaxAuditDetailsTaxableItemFKs(string sqlFilter = "") => await DTO.TaxAuditDetails_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxAuditDetails>> TaxAuditDetailsTaxableItemFKs(string sqlFilter = "") => DTO.TaxAuditDetails_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
-        public virtual async Task<ICollection<Models.TaxAuditProcessingAssessment>> TaxAuditProcessingAssessmentTaxableItemFKs(string sqlFilter = "") => await DTO.TaxAuditProcessingAssessment_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxAuditProcessingAssessment>> TaxAuditProcessingAssessmentTaxableItemFKs(string sqlFilter = "") => DTO.TaxAuditProcessingAssessment_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
-        public virtual async Task<ICollection<Models.TaxFilingDetails>> TaxFilingDetailsTaxableItemFKs(string sqlFilter = "") => await DTO.TaxFilingDetails_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxFilingDetails>> TaxFilingDetailsTaxableItemFKs(string sqlFilter = "") => DTO.TaxFilingDetails_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
-        public virtual async Task<ICollection<Models.TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentTaxableItemFKs(string sqlFilter = "") => await DTO.TaxFilingProcessingAssessment_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentTaxableItemFKs(string sqlFilter = "") => DTO.TaxFilingProcessingAssessment_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
-        public virtual async Task<ICollection<Models.TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsTaxableItemFKs(string sqlFilter = "") => await DTO.TaxFilingProcessingPayments_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsTaxableItemFKs(string sqlFilter = "") => DTO.TaxFilingProcessingPayments_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
         #endregion children
         #region parents
@@ -85,5 +85,9 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int? RevenueFK { get; set; }
+        public static string SysDataSP { get; set; }
+        public string TaxableItemName { get; set; }
     }
 }

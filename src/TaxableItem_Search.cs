@@ -26,5 +26,7 @@ namespace ErpWeb.Services.Models
         public int? RevenueFK_1 { get; set; }
         public int? RevenueFK_2 { get; set; }
         public string TaxableItemName_1 { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

@@ -62,13 +62,15 @@ namespace ErpWeb.Services.Models
                         global::A.OTWB.B(17503) + MyCode.Utils.valNull(Notes_1, false));
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public string Notes_1 { get; set; }
-        public string ReportingFormUrl_1 { get; set; }
-        public int? TaxAuthorityFK_1 { get; set; }
-        public int? TaxAuthorityFK_2 { get; set; }
-        public int? TaxableTransactionFK_1 { get; set; }
-        public int? TaxableTransactionFK_2 { get; set; }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+        public string ReportingFormUrl_1 { get { return _ReportingFormUrl_1; } set { _ReportingFormUrl_1 = value; } }
+        public int? TaxAuthorityFK_1 { get { return _TaxAuthorityFK_1; } set { _TaxAuthorityFK_1 = value; } }
+        public int? TaxAuthorityFK_2 { get { return _TaxAuthorityFK_2; } set { _TaxAuthorityFK_2 = value; } }
+        public int? TaxableTransactionFK_1 { get { return _TaxableTransactionFK_1; } set { _TaxableTransactionFK_1 = value; } }
+        public int? TaxableTransactionFK_2 { get { return _TaxableTransactionFK_2; } set { _TaxableTransactionFK_2 = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

@@ -49,6 +49,8 @@ namespace ErpWeb.Services.Models
             return newLine;
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 
 

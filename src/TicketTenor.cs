@@ -247,5 +247,7 @@ namespace ErpWeb.Services.Models
         }
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

@@ -197,18 +197,18 @@ namespace ErpWeb.Services.Models
                 ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int AddressLocationFK { get; set; }
-        public int ApplicantFK { get; set; }
-        public int? BillDetailsFK { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public DateTime? DateCompleted { get; set; }
-        public DateTime DateSubmitted { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int AddressLocationFK { get { return _AddressLocationFK; } set { _AddressLocationFK = value; } }
+        public int ApplicantFK { get { return _ApplicantFK; } set { _ApplicantFK = value; } }
+        public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime? DateCompleted { get { return _DateCompleted; } set { _DateCompleted = value; } }
+        public DateTime DateSubmitted { get { return _DateSubmitted; } set { _DateSubmitted = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     {
         #region Attributes
         //children
-        public virtual async Task<ICollection<TitleDocValidationAppnAttachment>> TitleDocValidationAppnAttachmentAttachmentTypes(string sqlFilter = "") { return (await DTO.TitleDocValidationAppnAttachment_X(sqlFilter + " AND [AttachmentType] = " + EntryID.ToString())); }
+        public virtual async Task<ICollection<TitleDocValidationAppnAttachment>> TitleDocValidationAppnAttachmentAttachmentTypes(string sqlFilter = "") { return (DTO.TitleDocValidationAppnAttachment_X(sqlFilter + " AND [AttachmentType] = " + EntryID.ToString())); }
         #endregion Attributes
 
         #region Methods

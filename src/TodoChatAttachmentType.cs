@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<TodoChatAttachment>> TodoChatAttachmentAttachmentTypes(string sqlFilter="")
         {
-            System.Collections.Generic.ICollection<TodoChatAttachment> data_ICollection_TodoChatAttachment_AttachmentTypes = await DTO.TodoChatAttachment_X("SELECT TodoChatAttachment.* from TodoChatAttachment WHERE TodoChatAttachment.AttachmentType=" + EntryID + " " + sqlFilter);
+            System.Collections.Generic.ICollection<TodoChatAttachment> data_ICollection_TodoChatAttachment_AttachmentTypes = DTO.TodoChatAttachment_X("SELECT TodoChatAttachment.* from TodoChatAttachment WHERE TodoChatAttachment.AttachmentType=" + EntryID + " " + sqlFilter);
             return data_ICollection_TodoChatAttachment_AttachmentTypes;
         }
         #endregion relational original methods

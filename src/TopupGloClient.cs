@@ -138,17 +138,17 @@ FROM tbTopupGloClient";
             return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', 1, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string ClientId { get; set; }
-        public string ClientReference { get; set; }
-        public int? ClientRequestTimeout { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
+        public string ClientId { get { return _ClientId; } set { _ClientId = value; } }
+        public string ClientReference { get { return _ClientReference; } set { _ClientReference = value; } }
+        public System.Nullable<int> ClientRequestTimeout { get { return _ClientRequestTimeout; } set { _ClientRequestTimeout = value; } }
+        public System.Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public System.Nullable<int> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     /* This class is used for the search function.*/
@@ -197,11 +197,11 @@ FROM tbTopupGloClient";
             return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + ((!EntryID_1.HasValue) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + ((!EntryID_2.HasValue) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + ((ClientId_1 == null) ? "" : ", " + Utils.valNull(ClientId_1, false)) + ((ClientReference_1 == null) ? "" : ", " + Utils.valNull(ClientReference_1, false)) + ((!ClientRequestTimeout_1.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_1.ToString(), true)) + ((!ClientRequestTimeout_2.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_2.ToString(), true));
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string ClientId_1 { get; set; }
-        public string ClientReference_1 { get; set; }
-        public int? ClientRequestTimeout_1 { get; set; }
-        public int? ClientRequestTimeout_2 { get; set; }
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
+        public string ClientId_1 { get { return _ClientId_1; } set { _ClientId_1 = value; } }
+        public string ClientReference_1 { get { return _ClientReference_1; } set { _ClientReference_1 = value; } }
+        public System.Nullable<int> ClientRequestTimeout_1 { get { return _ClientRequestTimeout_1; } set { _ClientRequestTimeout_1 = value; } }
+        public System.Nullable<int> ClientRequestTimeout_2 { get { return _ClientRequestTimeout_2; } set { _ClientRequestTimeout_2 = value; } }
+        public System.Nullable<int> EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public System.Nullable<int> EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
     }
 }

@@ -159,21 +159,21 @@ namespace ErpWeb.Services.Models
             return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_Next {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string AccountType { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int CustomerFK { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string PrincipalId { get; set; }
-        public string PrincipalType { get; set; }
-        public string PrinciplaUserId { get; set; }
+        public string AccountType { get { return _AccountType; } set { _AccountType = value; } }
+        public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CustomerFK { get { return _CustomerFK; } set { _CustomerFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string PrincipalId { get { return _PrincipalId; } set { _PrincipalId = value; } }
+        public string PrincipalType { get { return _PrincipalType; } set { _PrincipalType = value; } }
+        public string PrinciplaUserId { get { return _PrinciplaUserId; } set { _PrinciplaUserId = value; } }
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public string TopupAccountId { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public string TopupAccountId { get { return _TopupAccountId; } set { _TopupAccountId = value; } }
+        public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     /// <summary>

@@ -299,5 +299,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">'Current' page's id number</param>
 		/// <param name="search">search text for those columns which is of type string</param>
 		public static string RowNext(int id, string search = "") => $"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@sqlWhere={Utils.valNull(search)} , @RowsNext=1, @rowsPageID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }

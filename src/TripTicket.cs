@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<TripPassengers>> TripPassengersTripTicketFKs(string sqlFilter = "")
 		{
-			return await DTO.TripPassengers_X("" +
+			return DTO.TripPassengers_X("" +
 				$"t.TripTicketFK={EntryID}" +
 				sqlFilter);
 		}

@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
 using System.Globalization;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
@@ -16,6 +16,8 @@ namespace ErpWeb.Services.Models
     {
         public string _ModelName { get { return "userdata"; } }
         public string _TableName { get { return "tbUserData"; } }
+        // the callers add their WHERE on alias T (Title.cs: " WHERE T.titleENT = ")
+        public static string SelectSQL { get; set; } = "SELECT * FROM tbUserData T";
         public string _SelectSQL { get { return SelectSQL; } }
 
         public override string ToString()
@@ -583,5 +585,29 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime BirthDate { get; set; }
+        public string CompanyName { get; set; }
+        public string DeviceToken { get; set; }
+        public string DisplayName { get; set; }
+        public string Email { get; set; }
+        public string EmailGuid { get; set; }
+        public string FirstName { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsAdmin { get; set; }
+        public bool IsAgreeWithTermsAndConditions { get; set; }
+        public bool IsCustomer { get; set; }
+        public bool IsEmailVerified { get; set; }
+        public bool IsEmployee { get; set; }
+        public bool IsSubscribeToNewsLetter { get; set; }
+        public bool IsSuspended { get; set; }
+        public string LastName { get; set; }
+        public string MiddleName { get; set; }
+        public string Password { get; set; }
+        public string ReadOnlyPassword { get; set; }
+        public string SmsPassword { get; set; }
+        public static string SysDataSP { get; set; }
+        public int? TitleFK { get; set; }
+        public string ipAddress { get; set; }
     }
 }

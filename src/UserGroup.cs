@@ -64,22 +64,22 @@ namespace ErpWeb.Services.Models
 
 		// Child-table datasets:
 		public virtual async Task<ICollection<BroadcastMessages>> BroadcastMessagesUserGroupFKs(String sqlFilter = ""){
-			return await DTO.BroadcastMessages_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.BroadcastMessages_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		public virtual async Task<ICollection<BroadcastObjects>> BroadcastObjectsUserGroupFKs(String sqlFilter = ""){
-			return await DTO.BroadcastObjects_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.BroadcastObjects_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		public virtual async Task<ICollection<Course>> CourseTargetGroupFKs(String sqlFilter = ""){
-			return await DTO.Course_X("WHERE Tablefk.TargetGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.Course_X("WHERE Tablefk.TargetGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		public virtual async Task<ICollection<GroupMembers>> GroupMembersUserGroupFKs(String sqlFilter = ""){
-			return await DTO.GroupMembers_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.GroupMembers_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		public virtual async Task<ICollection<ScheduledReport>> ScheduledReportGroupRecipientFKs(String sqlFilter = ""){
-			return await DTO.ScheduledReport_X("WHERE Tablefk.GroupRecipientFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.ScheduledReport_X("WHERE Tablefk.GroupRecipientFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		public virtual async Task<ICollection<UserGroup>> UserGroupParentFKs(String sqlFilter = ""){
-			return await DTO.UserGroup_X("WHERE Tablefk.ParentFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.UserGroup_X("WHERE Tablefk.ParentFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 
 
@@ -158,5 +158,7 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }

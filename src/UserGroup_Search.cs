@@ -34,5 +34,7 @@ namespace ErpWeb.Services.Models
 		public string GroupName_1 { get; set; }
 		public int? ParentFK_1 { get; set; }
 		public int? ParentFK_2 { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 }

@@ -41,11 +41,13 @@ namespace ErpWeb.Services.Models
 
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? ACLRoleFK_1 { get; set; }
-        public int? ACLRoleFK_2 { get; set; }
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public int? UserDataFK_1 { get; set; }
-        public int? UserDataFK_2 { get; set; }
+        public int? ACLRoleFK_1 { get { return _ACLRoleFK_1; } set { _ACLRoleFK_1 = value; } }
+        public int? ACLRoleFK_2 { get { return _ACLRoleFK_2; } set { _ACLRoleFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? UserDataFK_1 { get { return _UserDataFK_1; } set { _UserDataFK_1 = value; } }
+        public int? UserDataFK_2 { get { return _UserDataFK_2; } set { _UserDataFK_2 = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

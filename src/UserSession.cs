@@ -57,6 +57,8 @@ namespace ErpWeb.Services.Models
         private int? _ACLRoleFK;
 
         private static String _SearchTableName = "";
+        // name of the primary key column in the url parameters
+        private static String PK = "EntryID";
 
         public override String ToString()
         {
@@ -179,26 +181,28 @@ namespace ErpWeb.Services.Models
                 + ", @WebMethodEntryId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? ACLRoleFK { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsAdminRole { get; set; }
-        public bool IsDeleted { get; set; }
-        public bool IsEmployeeRole { get; set; }
-        public bool IsReadOnly { get; set; }
-        public bool IsSMS { get; set; }
-        public bool IsVoid { get; set; }
-        public string LastAction { get; set; }
-        public DateTime LastDate { get; set; }
-        public DateTime Logindate { get; set; }
-        public int? PwdCount { get; set; }
-        public string SessionID { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int UserDataFK { get; set; }
-        public string ipAddress { get; set; }
+        public int? ACLRoleFK { get { return _ACLRoleFK; } set { _ACLRoleFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsAdminRole { get { return _IsAdminRole; } set { _IsAdminRole = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsEmployeeRole { get { return _IsEmployeeRole; } set { _IsEmployeeRole = value; } }
+        public bool IsReadOnly { get { return _IsReadOnly; } set { _IsReadOnly = value; } }
+        public bool IsSMS { get { return _IsSMS; } set { _IsSMS = value; } }
+        public bool IsVoid { get { return _IsVoid; } set { _IsVoid = value; } }
+        public String LastAction { get { return _LastAction; } set { _LastAction = value; } }
+        public DateTime LastDate { get { return _LastDate; } set { _LastDate = value; } }
+        public DateTime Logindate { get { return _Logindate; } set { _Logindate = value; } }
+        public int? PwdCount { get { return _PwdCount; } set { _PwdCount = value; } }
+        public String SessionID { get { return _SessionID; } set { _SessionID = value; } }
+        public String SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int UserDataFK { get { return _UserDataFK; } set { _UserDataFK = value; } }
+        public String ipAddress { get { return _ipAddress; } set { _ipAddress = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

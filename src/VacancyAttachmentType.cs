@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<VacancyAttachment>> VacancyAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.VacancyAttachment_X((string.IsNullOrEmpty(sqlFilter) ?
+            return DTO.VacancyAttachment_X((string.IsNullOrEmpty(sqlFilter) ?
                 (" AttachmentTypeFK='" + this.EntryID.ToString() + "'") : sqlFilter));
         }
 

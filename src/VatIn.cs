@@ -174,6 +174,8 @@ namespace ErpWeb.Services.Models // VatIn
         public DateTime? UpdatedOn { get; set; }
         public int VatFilingFK { get; set; }
         public decimal? VatIncluded { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
     #endregion // class VatIn Partial
 

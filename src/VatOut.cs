@@ -240,6 +240,8 @@ namespace ErpWeb.Services.Models
             return CallPrefix(search) + global::A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
     
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class VatOut_Search

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 	
 		public virtual async Task<System.Collections.Generic.ICollection<VatCollection>> VatCollectionVatRemittanceFKs(string sqlFilter = "")
 		{
-			return await DTO.VatCollection_X("WHERE [VatRemittanceFK] = " + this.EntryID.ToString() + ((string.IsNullOrWhiteSpace(sqlFilter)) ? "" : " AND " + sqlFilter));
+			return DTO.VatCollection_X("WHERE [VatRemittanceFK] = " + this.EntryID.ToString() + ((string.IsNullOrWhiteSpace(sqlFilter)) ? "" : " AND " + sqlFilter));
 		}
 	
 		private Currency _CurrencyCurrencyFK;
@@ -140,21 +140,21 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SysRef;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _VatFilingFK;
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int? CurrencyFK { get; set; }
-		public DateTime DateRemitted { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string Notes { get; set; }
-		public string RemittanceRef { get; set; }
-		public int RemittedToFirsAccountFK { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public decimal VatAmountRemitted { get; set; }
-		public int? VatFilingFK { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+		public System.DateTime DateRemitted { get { return _DateRemitted; } set { _DateRemitted = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string Notes { get { return _Notes; } set { _Notes = value; } }
+		public string RemittanceRef { get { return _RemittanceRef; } set { _RemittanceRef = value; } }
+		public int RemittedToFirsAccountFK { get { return _RemittedToFirsAccountFK; } set { _RemittedToFirsAccountFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public decimal VatAmountRemitted { get { return _VatAmountRemitted; } set { _VatAmountRemitted = value; } }
+		public int? VatFilingFK { get { return _VatFilingFK; } set { _VatFilingFK = value; } }
 	}
 	
 	public partial class VatRemittance_Search

@@ -127,6 +127,8 @@ namespace ErpWeb.Services.Models
                                 "0" + ", " + "1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class VehicleTag_Search
@@ -153,5 +155,7 @@ namespace ErpWeb.Services.Models
                                                     + (NfcCardFK_1 != null ? ", " + (MyCode.Utils.valNull(NfcCardFK_1.ToString(), true)) : "")
                                                             + (NfcCardFK_2 != null ? ", " + (MyCode.Utils.valNull(NfcCardFK_2.ToString(), true)) : "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

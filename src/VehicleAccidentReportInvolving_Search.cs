@@ -31,5 +31,7 @@ namespace ErpWeb.Services.Models
 	    public int? VehicleAccidentReportFK_2 { get; set; }
 	    public int? VehicleFK_1 { get; set; }
 	    public int? VehicleFK_2 { get; set; }
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public string SysDataSP { get; set; }
 	}
 }

@@ -30,5 +30,7 @@ namespace ErpWeb.Services.Models
 	public string Notes_1 { get; set; }
 	public int? VehicleAccidentReportFK_1 { get; set; }
 	public int? VehicleAccidentReportFK_2 { get; set; }
+	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	public string SysDataSP { get; set; }
 }
 }

@@ -151,6 +151,8 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 		public int VehicleTypeFK { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 	public partial class VehicleClass_Search
 	{
@@ -177,5 +179,7 @@ namespace ErpWeb.Services.Models
 		public bool? IsPrivateUse_1 { get; set; }
 		public int? VehicleTypeFK_1 { get; set; }
 		public int? VehicleTypeFK_2 { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 }

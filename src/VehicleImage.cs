@@ -150,6 +150,17 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int CapturedBy { get; set; }
+        public DateTime DateCaptured { get; set; }
+        public DateTime? DateProcessed { get; set; }
+        public int? FileSize { get; set; }
+        public string Filename { get; set; }
+        public string GoogleStreetName { get; set; }
+        public decimal? Lat { get; set; }
+        public decimal? Lng { get; set; }
+        public string MimeType { get; set; }
+        public int? ProcessedBy { get; set; }
     } // ./ class VehicleImage
 }// ./ namespace ErpWeb.Services.Models
 

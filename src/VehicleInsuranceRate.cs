@@ -181,19 +181,19 @@ namespace ErpWeb.Services.Models
             return "spSysData " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "][Next";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public DateTime? DateEnded { get; set; }
-        public DateTime DateStarted { get; set; }
-        public int EntryID { get; set; }
-        public int InsuranceCompany { get; set; }
-        public int InsuranceTypeFK { get; set; }
-        public bool IsDeleted { get; set; }
-        public decimal Premium { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int VehicleTypeFK { get; set; }
+        public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public DateTime? DateEnded { get { return _DateEnded; } set { _DateEnded = value; } }
+        public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+        public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public Int32 InsuranceCompany { get { return _InsuranceCompany; } set { _InsuranceCompany = value; } }
+        public Int32 InsuranceTypeFK { get { return _InsuranceTypeFK; } set { _InsuranceTypeFK = value; } }
+        public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public Decimal Premium { get { return _Premium; } set { _Premium = value; } }
+        public String SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public Int32 VehicleTypeFK { get { return _VehicleTypeFK; } set { _VehicleTypeFK = value; } }
     }
 }

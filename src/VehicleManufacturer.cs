@@ -98,13 +98,15 @@ private Int64 _SysRowVersion;
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public String ManufacturerName { get { return _ManufacturerName; } set { _ManufacturerName = value; } }
 	}
 
 
@@ -131,9 +133,9 @@ private String _CreatedOn_1 = null;
 					
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? EntryID_1 { get; set; }
+		public Int32? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 		public int? EntryID_2 { get; set; }
-		public string ManufacturerName_1 { get; set; }
+		public String ManufacturerName_1 { get { return _ManufacturerName_1; } set { _ManufacturerName_1 = value; } }
 	}
 	
 }

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemVehicleModelFKs(String sqlFilter = "")
 		{
-			return (await DTO.BilledVehicleItem_X("EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
+			return (DTO.BilledVehicleItem_X("EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
 		}
 
 		// <summary>
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Vehicle>> VehicleVehicleModelFKs(String sqlFilter = "")
 		{
-			return (await DTO.Vehicle_X("EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
+			return (DTO.Vehicle_X("EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
 		}
 
 		// <summary>
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<VehicleRegistrationRate>> VehicleRegistrationRateVehicleModelFKs(String sqlFilter = "")
 		{
-			return (await DTO.VehicleRegistrationRate_X("EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
+			return (DTO.VehicleRegistrationRate_X("EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
 		}
 
 		private VehicleManufacturer _VehicleManufacturerVehicleManufacturerFK;
@@ -171,24 +171,26 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, String search = "") { return "WebAtu_VehicleModelAll '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 0, null, -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowNext(int id, String search = "") { return "WebAtu_VehicleModelAll '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 0, null, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public decimal? BrandnewPrice { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int? CurrencyFK { get; set; }
-		public decimal? EngineCapacity { get; set; }
-		public int EntryID { get; set; }
-		public decimal? FuelCapacity { get; set; }
-		public int? FuelTypeFK { get; set; }
-		public bool IsDeleted { get; set; }
-		public int? KgWeight { get; set; }
+		public decimal? BrandnewPrice { get { return _BrandnewPrice; } set { _BrandnewPrice = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+		public decimal? EngineCapacity { get { return _EngineCapacity; } set { _EngineCapacity = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public decimal? FuelCapacity { get { return _FuelCapacity; } set { _FuelCapacity = value; } }
+		public int? FuelTypeFK { get { return _FuelTypeFK; } set { _FuelTypeFK = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public int? KgWeight { get { return _KgWeight; } set { _KgWeight = value; } }
 		public string ModelName { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public int? VehicleMakeFK { get; set; }
-		public int VehicleManufacturerFK { get; set; }
-		public byte? WheelCount { get; set; }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public int? VehicleMakeFK { get { return _VehicleMakeFK; } set { _VehicleMakeFK = value; } }
+		public int VehicleManufacturerFK { get { return _VehicleManufacturerFK; } set { _VehicleManufacturerFK = value; } }
+		public byte? WheelCount { get { return _WheelCount; } set { _WheelCount = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 
 	/// <summary>

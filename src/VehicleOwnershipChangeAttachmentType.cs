@@ -138,15 +138,17 @@ namespace ErpWeb.Services.Models
 				", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public bool IsRequired { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public string VehicleOwnershipChangeAttachmentTypeName { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public string VehicleOwnershipChangeAttachmentTypeName { get { return _VehicleOwnershipChangeAttachmentTypeName; } set { _VehicleOwnershipChangeAttachmentTypeName = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 
 	public partial class VehicleOwnershipChangeAttachmentType_Search
@@ -179,9 +181,11 @@ namespace ErpWeb.Services.Models
 
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? EntryID_1 { get; set; }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 		public int? EntryID_2 { get; set; }
-		public bool? IsRequired_1 { get; set; }
-		public string VehicleOwnershipChangeAttachmentTypeName_1 { get; set; }
+		public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+		public string VehicleOwnershipChangeAttachmentTypeName_1 { get { return _VehicleOwnershipChangeAttachmentTypeName_1; } set { _VehicleOwnershipChangeAttachmentTypeName_1 = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	}
 }

@@ -207,21 +207,23 @@ namespace ErpWeb.Services.Models
 				", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int? CurrencyFK { get; set; }
-		public int EntryID { get; set; }
-		public DateTime ExpiryDate { get; set; }
-		public int FeeFrequencyFK { get; set; }
-		public bool IsDeleted { get; set; }
-		public decimal OwnershipChangeFee { get; set; }
-		public int? PostingChartFK { get; set; }
-		public DateTime StartDate { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public int VehicleClassFK { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public DateTime ExpiryDate { get { return _ExpiryDate; } set { _ExpiryDate = value; } }
+		public int FeeFrequencyFK { get { return _FeeFrequencyFK; } set { _FeeFrequencyFK = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public decimal OwnershipChangeFee { get { return _OwnershipChangeFee; } set { _OwnershipChangeFee = value; } }
+		public int? PostingChartFK { get { return _PostingChartFK; } set { _PostingChartFK = value; } }
+		public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public int VehicleClassFK { get { return _VehicleClassFK; } set { _VehicleClassFK = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 
 }

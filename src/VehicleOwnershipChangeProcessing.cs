@@ -220,5 +220,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public int VehicleOwnershipChangeFK { get; set; }
         public int VehicleOwnershipChangeProcessingActionFK { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }//eof class
 }//eof namespace

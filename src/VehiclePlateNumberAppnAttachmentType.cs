@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
         #region Navigation Functions
 		public virtual async Task<ICollection<VehiclePlateNumberAppnAttachment>> VehiclePlateNumberAppnAttachmentAttachmentTypes(string sqlFilter = "") {
-			return await DTO.VehiclePlateNumberAppnAttachment_X("&search=AttachmentType='" + EntryID + "'" + sqlFilter);
+			return DTO.VehiclePlateNumberAppnAttachment_X("&search=AttachmentType='" + EntryID + "'" + sqlFilter);
 		}
 		#endregion
 

@@ -9,6 +9,8 @@ namespace ErpWeb.Services.Models
     [Table("tbVehicleType", Schema = "dbo")]
     public partial class VehicleType
     {
+        // Inverse navigations named by [InverseProperty] on the child classes.
+        public virtual ICollection<VehicleInsurance> VehicleInsuranceVehicleTypeFKs { get; set; }
         public int EntryID { get; set; }
         public string VehicleTypeName { get; set; }
         public int? CreatedBy { get; set; }
@@ -131,6 +133,8 @@ namespace ErpWeb.Services.Models
                                 "0" + ", " + "1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class VehicleType_Search
@@ -151,5 +155,7 @@ namespace ErpWeb.Services.Models
                                                             + (EntryID_2 != null ? ", " + (MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "")
                                                     + (VehicleTypeName_1 != null ? ", " + (MyCode.Utils.valNull(VehicleTypeName_1, false)) : "");
         }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleUsage>> VehicleUsageVehicleUsageCategoryFKs(string sqlFilter = "")
 		{
-			return (await DTO.VehicleUsage_X($"WHERE VehicleUsageCategoryFK = {this.EntryID}{sqlFilter}"));
+			return (DTO.VehicleUsage_X($"WHERE VehicleUsageCategoryFK = {this.EntryID}{sqlFilter}"));
 		}
 
 		#endregion children
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleUsageCategory>> VehicleUsageCategoryParentFKs(string sqlFilter = "")
         {
-            return (await DTO.VehicleUsageCategory_X($"WHERE ParentFK = {this.EntryID}{sqlFilter}"));
+            return (DTO.VehicleUsageCategory_X($"WHERE ParentFK = {this.EntryID}{sqlFilter}"));
         }
 
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("VehicleUsageCategoryParentFKs")]

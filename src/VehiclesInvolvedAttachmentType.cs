@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return await DTO.VehiclesInvolvedAttachment_X("    WHERE "+(string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter + " AND ")+"A.VehiclesInvolvedAttachmentTypeFK = " + EntryID + "");
+                return DTO.VehiclesInvolvedAttachment_X("    WHERE "+(string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter + " AND ")+"A.VehiclesInvolvedAttachmentTypeFK = " + EntryID + "");
             } catch (Exception) { return null; }
         }
 

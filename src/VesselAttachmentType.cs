@@ -116,14 +116,14 @@ namespace ErpWeb.Services.Models
     }
 
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int? CreatedBy { get; set; }
-      public DateTime? CreatedOn { get; set; }
-      public int EntryID { get; set; }
-      public bool IsDeleted { get; set; }
-      public bool IsRequired { get; set; }
-      public long SysRowVersion { get; set; }
-      public int? UpdatedBy { get; set; }
-      public DateTime? UpdatedOn { get; set; }
-      public string VesselAttachmentTypeName { get; set; }
+      public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+      public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+      public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+      public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+      public Boolean IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
+      public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+      public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+      public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+      public String VesselAttachmentTypeName { get { return _VesselAttachmentTypeName; } set { _VesselAttachmentTypeName = value; } }
   }//End of class VesselAttachmentType
 }//End of namespace ErpWeb.Services.Models

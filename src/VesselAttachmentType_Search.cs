@@ -40,9 +40,9 @@ public partial class VesselAttachmentType_Search
         ;
     }
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int? EntryID_1 { get; set; }
+      public Int32? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
       public int? EntryID_2 { get; set; }
-      public bool? IsRequired_1 { get; set; }
-      public string VesselAttachmentTypeName_1 { get; set; }
+      public Boolean? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+      public String VesselAttachmentTypeName_1 { get { return _VesselAttachmentTypeName_1; } set { _VesselAttachmentTypeName_1 = value; } }
   }//End of class VesselAttachmentType_Search
 }//End of namespace ErpWeb.Services.Models

@@ -113,13 +113,13 @@ namespace ErpWeb.Services.Models
     }
 
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int? CreatedBy { get; set; }
-      public DateTime? CreatedOn { get; set; }
-      public int EntryID { get; set; }
-      public bool IsDeleted { get; set; }
-      public long SysRowVersion { get; set; }
-      public int? UpdatedBy { get; set; }
-      public DateTime? UpdatedOn { get; set; }
-      public string VesselClassName { get; set; }
+      public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+      public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+      public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+      public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+      public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+      public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+      public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+      public String VesselClassName { get { return _VesselClassName; } set { _VesselClassName = value; } }
   }//End of class VesselClass
 }//End of namespace ErpWeb.Services.Models

@@ -35,8 +35,8 @@ public partial class VesselClass_Search
         ;
     }
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int? EntryID_1 { get; set; }
+      public Int32? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
       public int? EntryID_2 { get; set; }
-      public string VesselClassName_1 { get; set; }
+      public String VesselClassName_1 { get { return _VesselClassName_1; } set { _VesselClassName_1 = value; } }
   }//End of class VesselClass_Search
 }//End of namespace ErpWeb.Services.Models

@@ -192,19 +192,19 @@ namespace ErpWeb.Services.Models
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? AttachmentType { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public int? FileSize { get; set; }
-        public string Filename { get; set; }
-        public bool IsDeleted { get; set; }
-        public string MimeType { get; set; }
-        public string Notes { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int VesselCrewCertificationFK { get; set; }
+        public int? AttachmentType { get { return _AttachmentType; } set { _AttachmentType = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int? FileSize { get { return _FileSize; } set { _FileSize = value; } }
+        public string Filename { get { return _Filename; } set { _Filename = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string MimeType { get { return _MimeType; } set { _MimeType = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int VesselCrewCertificationFK { get { return _VesselCrewCertificationFK; } set { _VesselCrewCertificationFK = value; } }
     }
 }

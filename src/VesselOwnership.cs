@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 "";
         }
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
-        public virtual async Task<ICollection<VesselOwnershipAttachment>> VesselOwnershipAttachmentVesselOwnershipFKs(string sqlFilter = "") { return await DTO.VesselOwnershipAttachment_X("EXEC usp_VesselOwnershipAttachment_Select @VesselOwnershipFK=" + EntryID.ToString()); }
+        public virtual async Task<ICollection<VesselOwnershipAttachment>> VesselOwnershipAttachmentVesselOwnershipFKs(string sqlFilter = "") { return DTO.VesselOwnershipAttachment_X("EXEC usp_VesselOwnershipAttachment_Select @VesselOwnershipFK=" + EntryID.ToString()); }
         private VesselRegister vesselRegisterVesselRegisterFK;
         [ForeignKey("VesselRegisterFK"), InverseProperty("VesselOwnershipVesselRegisterFKs")]
         public virtual VesselRegister VesselRegisterVesselRegisterFK {

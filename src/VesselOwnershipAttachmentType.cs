@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 #region 1-M
         public virtual async Task<ICollection<VesselOwnershipAttachment>> VesselOwnershipAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.VesselOwnershipAttachment_X(OTWB.B(27837) + EntryID + OTWB.B(6461) + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : sqlFilter));
+            return DTO.VesselOwnershipAttachment_X(OTWB.B(27837) + EntryID + OTWB.B(6461) + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : sqlFilter));
         }
 #endregion
 

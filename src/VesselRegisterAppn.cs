@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VesselRegister>> VesselRegisterVesselRegisterAppnFKs(string sqlFilter = "")
         {
-            return await DTO.VesselRegister_X(A.OTWB.B(8485) + EntryID + A.OTWB.B(977195) + sqlFilter);
+            return DTO.VesselRegister_X(A.OTWB.B(8485) + EntryID + A.OTWB.B(977195) + sqlFilter);
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VesselRegisterAppnAttachment>> VesselRegisterAppnAttachmentVesselRegisterAppnFKs(string sqlFilter = "")
         {
-            return await DTO.VesselRegisterAppnAttachment_X(A.OTWB.B(977263) + EntryID + A.OTWB.B(977195) + sqlFilter);
+            return DTO.VesselRegisterAppnAttachment_X(A.OTWB.B(977263) + EntryID + A.OTWB.B(977195) + sqlFilter);
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VesselRegisterAppnProcessing>> VesselRegisterAppnProcessingVesselRegisterAppnFKs(string sqlFilter = "")
         {
-            return await DTO.VesselRegisterAppnProcessing_X(A.OTWB.B(977263) + EntryID + A.OTWB.B(977195) + sqlFilter);
+            return DTO.VesselRegisterAppnProcessing_X(A.OTWB.B(977263) + EntryID + A.OTWB.B(977195) + sqlFilter);
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VesselRegisterAppnProcessingException>> VesselRegisterAppnProcessingExceptionVesselRegisterAppnFKs(string sqlFilter = "")
         {
-            return await DTO.VesselRegisterAppnProcessingException_X(A.OTWB.B(977263) + EntryID + A.OTWB.B(977195) + sqlFilter);
+            return DTO.VesselRegisterAppnProcessingException_X(A.OTWB.B(977263) + EntryID + A.OTWB.B(977195) + sqlFilter);
         }
         #endregion ApiCalls
 

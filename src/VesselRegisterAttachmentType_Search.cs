@@ -49,9 +49,9 @@ namespace ErpWeb.Services.Models
 			                ;
 			    }
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-    	public int? EntryID_1 { get; set; }
-    	public int? EntryID_2 { get; set; }
-    	public bool? IsRequired_1 { get; set; }
-    	public string VesselRegisterAttachmentTypeName_1 { get; set; }
+    	public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+    	public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+    	public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
+    	public string VesselRegisterAttachmentTypeName_1 { get { return _VesselRegisterAttachmentTypeName_1; } set { _VesselRegisterAttachmentTypeName_1 = value; } }
     }
 }

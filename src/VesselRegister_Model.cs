@@ -212,19 +212,19 @@ namespace ErpWeb.Services.Models
         #endregion 1/Multi-record stored procs
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public DateTime DateStarted { get; set; }
-		public DateTime? DateStopped { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public int VesselFK { get; set; }
-		public int? VesselRegisterAppnFK { get; set; }
-		public int VesselRegistryFK { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public DateTime DateStarted { get { return _DateStarted; } set { _DateStarted = value; } }
+		public DateTime? DateStopped { get { return _DateStopped; } set { _DateStopped = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public int VesselFK { get { return _VesselFK; } set { _VesselFK = value; } }
+		public int? VesselRegisterAppnFK { get { return _VesselRegisterAppnFK; } set { _VesselRegisterAppnFK = value; } }
+		public int VesselRegistryFK { get { return _VesselRegistryFK; } set { _VesselRegistryFK = value; } }
 	}
 
     public partial class VesselRegister_Search

@@ -44,8 +44,8 @@ namespace ErpWeb.Services.Models
 			                ;
 			    }
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-    	public int? EntryID_1 { get; set; }
-    	public int? EntryID_2 { get; set; }
-    	public string VesselRegistryName_1 { get; set; }
+    	public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+    	public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+    	public string VesselRegistryName_1 { get { return _VesselRegistryName_1; } set { _VesselRegistryName_1 = value; } }
     }
 }

@@ -204,5 +204,7 @@ namespace ErpWeb.Services.Models
 				+ ((ViolationTypeName_1 == null)?"":", @ViolationTypeName_1=" + Utils.valNull(ViolationTypeName_1))
 			;
 		}
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

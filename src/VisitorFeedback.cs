@@ -177,12 +177,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VisitorFeedbackAttachment>> VisitorFeedbackAttachmentVisitorFeedbackFKs(string sqlFilter = "")
         {
-            return await DTO.VisitorFeedbackAttachment_X("VisitorFeedback=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); ;
+            return DTO.VisitorFeedbackAttachment_X("VisitorFeedback=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); ;
         }
 
         public virtual async Task<ICollection<VisitorFeedbackDetails>> VisitorFeedbackDetailsVisitorFeedbackFKs(string sqlFilter = "")
         {
-            return await DTO.VisitorFeedbackDetails_X("VisitorFeedback=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); ;
+            return DTO.VisitorFeedbackDetails_X("VisitorFeedback=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); ;
         }
 
         #endregion Methods

@@ -144,18 +144,18 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} @SYS_SP='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SYS_MODEL_TABLE='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search= {valNull(search)},@NextID= {id.ToString(CultureInfo.InvariantCulture)}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public int FeedbackItemFK { get; set; }
-        public bool IsDeleted { get; set; }
-        public string Notes { get; set; }
-        public int Rating { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int VisitorFeedbackFK { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int FeedbackItemFK { get { return _FeedbackItemFK; } set { _FeedbackItemFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int Rating { get { return _Rating; } set { _Rating = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int VisitorFeedbackFK { get { return _VisitorFeedbackFK; } set { _VisitorFeedbackFK = value; } }
     }
 
     public partial class VisitorFeedbackDetails_Search
@@ -203,14 +203,14 @@ namespace ErpWeb.Services.Models
                 "";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public int? FeedbackItemFK_1 { get; set; }
-        public int? FeedbackItemFK_2 { get; set; }
-        public string Notes_1 { get; set; }
-        public int? Rating_1 { get; set; }
-        public int? Rating_2 { get; set; }
-        public int? VisitorFeedbackFK_1 { get; set; }
-        public int? VisitorFeedbackFK_2 { get; set; }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public int? FeedbackItemFK_1 { get { return _FeedbackItemFK_1; } set { _FeedbackItemFK_1 = value; } }
+        public int? FeedbackItemFK_2 { get { return _FeedbackItemFK_2; } set { _FeedbackItemFK_2 = value; } }
+        public string Notes_1 { get { return _Notes_1; } set { _Notes_1 = value; } }
+        public int? Rating_1 { get { return _Rating_1; } set { _Rating_1 = value; } }
+        public int? Rating_2 { get { return _Rating_2; } set { _Rating_2 = value; } }
+        public int? VisitorFeedbackFK_1 { get { return _VisitorFeedbackFK_1; } set { _VisitorFeedbackFK_1 = value; } }
+        public int? VisitorFeedbackFK_2 { get { return _VisitorFeedbackFK_2; } set { _VisitorFeedbackFK_2 = value; } }
     }
 }

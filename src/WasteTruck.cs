@@ -129,6 +129,8 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP + " @_Action='PAGE', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @RowNext=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class WasteTruck_Search
@@ -172,6 +174,8 @@ namespace ErpWeb.Services.Models
         }
 
 
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 
 }

@@ -72,7 +72,7 @@ FROM [dbo].[tbWasteWater]
 
 		public virtual async Task<ICollection<WasteWaterDetails>> WasteWaterDetailsWasteWaterFKs(string sqlFilter = "")
         {
-            return await DTO.WasteWaterDetails_X("SELECT * FROM WasteWaterDetails WHERE WasteWaterFK = " + EntryID + sqlFilter);
+            return DTO.WasteWaterDetails_X("SELECT * FROM WasteWaterDetails WHERE WasteWaterFK = " + EntryID + sqlFilter);
         }
 
         [ForeignKey("AddressLocationFK")]

@@ -160,6 +160,8 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		public int WasteWaterCriteriaFK { get; set; }
 		public int WasteWaterFK { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	} // class
 
 } // namespace

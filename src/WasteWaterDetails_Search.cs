@@ -60,6 +60,8 @@ namespace ErpWeb.Services.Models
 		public int? WasteWaterCriteriaFK_2 { get; set; }
 		public int? WasteWaterFK_1 { get; set; }
 		public int? WasteWaterFK_2 { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	} // class
 
 } // namespace

@@ -54,6 +54,8 @@ namespace ErpWeb.Services.Models
 		public DateTime? InspectionDate_1 { get; set; }
 		public DateTime? InspectionDate_2 { get; set; }
 		public string Notes_1 { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string SysDataSP { get; set; }
 	} // class
 
 } // namespace

@@ -246,23 +246,23 @@ namespace ErpWeb.Services.Models
                 $"@ReturnSingleRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int Applicant { get; set; }
-        public int? BillDetailsFK { get; set; }
-        public int Bride { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public int Groom { get; set; }
-        public bool IsDeleted { get; set; }
-        public string Notes { get; set; }
-        public int Officiating { get; set; }
-        public int Registry { get; set; }
+        public int Applicant { get { return _Applicant; } set { _Applicant = value; } }
+        public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }
+        public int Bride { get { return _Bride; } set { _Bride = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int Groom { get { return _Groom; } set { _Groom = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public int Officiating { get { return _Officiating; } set { _Officiating = value; } }
+        public int Registry { get { return _Registry; } set { _Registry = value; } }
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public DateTime WeddingDate { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public DateTime WeddingDate { get { return _WeddingDate; } set { _WeddingDate = value; } }
     }
     public partial class Wedding_Search
     {

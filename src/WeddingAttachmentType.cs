@@ -106,6 +106,8 @@ EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionV
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public string WeddingAttachmentTypeName { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
     public partial class WeddingAttachmentType_Search
@@ -125,5 +127,7 @@ EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionV
         public int? EntryID_2 { get; set; }
         public bool? IsRequired_1 { get; set; }
         public string WeddingAttachmentTypeName_1 { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 }

@@ -234,6 +234,8 @@ namespace ErpWeb.Services.Models
       public DateTime? UpdatedOn { get; set; }
       public int WeddingFK { get; set; }
       public int Witness { get; set; }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public static string SysDataSP { get; set; }
   }
   /// <summary>
   /// Searching helper class.
@@ -331,5 +333,7 @@ namespace ErpWeb.Services.Models
       public int? WeddingFK_2 { get; set; }
       public int? Witness_1 { get; set; }
       public int? Witness_2 { get; set; }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public string SysDataSP { get; set; }
   }
 }

@@ -10,6 +10,8 @@ namespace ErpWeb.Services.Models
     [Table("tbWhtDeductionAttachmentType", Schema = "dbo")]
     public partial class WhtDeductionAttachmentType
     {
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;
                 
@@ -142,19 +144,23 @@ namespace ErpWeb.Services.Models
 
         #endregion 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string WhtDeductionAttachmentTypeName { get { return _WhtDeductionAttachmentTypeName; } set { _WhtDeductionAttachmentTypeName = value; } }
     }
 
 
 
     public partial class WhtDeductionAttachmentType_Search
     {
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int?     _EntryID_1;
 
@@ -200,8 +206,8 @@ namespace ErpWeb.Services.Models
         #endregion 
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public string WhtDeductionAttachmentTypeName_1 { get; set; }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string WhtDeductionAttachmentTypeName_1 { get { return _WhtDeductionAttachmentTypeName_1; } set { _WhtDeductionAttachmentTypeName_1 = value; } }
     }
 }

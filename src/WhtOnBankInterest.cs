@@ -266,5 +266,7 @@ namespace ErpWeb.Services.Models
       public DateTime? UpdatedOn { get; set; }
       public decimal WhtDeducted { get; set; }
       public int WhtDeductionFK { get; set; }
+      // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+      public static string SysDataSP { get; set; }
   }
 }

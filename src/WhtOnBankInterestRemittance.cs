@@ -219,22 +219,24 @@ namespace ErpWeb.Services.Models
         }
         #endregion Static Methods
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public decimal AmountPaid { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int? CurrencyFK { get; set; }
-        public int CustomerBankAccountFK { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public int? PaidBy { get; set; }
-        public string PaymentRef { get; set; }
-        public string ReceiptRef { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public DateTime TransDate { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public DateTime? ValueDate { get; set; }
-        public int WhtOnBankInterestFK { get; set; }
+        public decimal AmountPaid { get { return _AmountPaid; } set { _AmountPaid = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        public int CustomerBankAccountFK { get { return _CustomerBankAccountFK; } set { _CustomerBankAccountFK = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int? PaidBy { get { return _PaidBy; } set { _PaidBy = value; } }
+        public string PaymentRef { get { return _PaymentRef; } set { _PaymentRef = value; } }
+        public string ReceiptRef { get { return _ReceiptRef; } set { _ReceiptRef = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public DateTime? ValueDate { get { return _ValueDate; } set { _ValueDate = value; } }
+        public int WhtOnBankInterestFK { get { return _WhtOnBankInterestFK; } set { _WhtOnBankInterestFK = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

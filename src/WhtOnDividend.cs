@@ -215,22 +215,24 @@ namespace ErpWeb.Services.Models
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public decimal DividendAmount { get; set; }
-		public int DividendDeclaredBy { get; set; }
-		public DateTime DividendPaymentDate { get; set; }
-		public DateTime EndPeriod { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public int? Registrar { get; set; }
-		public int? Shareholding { get; set; }
-		public DateTime StartPeriod { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public decimal WhtDeducted { get; set; }
-		public int WhtDeductionFK { get; set; }
+		public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public Decimal DividendAmount { get { return _DividendAmount; } set { _DividendAmount = value; } }
+		public Int32 DividendDeclaredBy { get { return _DividendDeclaredBy; } set { _DividendDeclaredBy = value; } }
+		public System.DateTime DividendPaymentDate { get { return _DividendPaymentDate; } set { _DividendPaymentDate = value; } }
+		public System.DateTime EndPeriod { get { return _EndPeriod; } set { _EndPeriod = value; } }
+		public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public Int32? Registrar { get { return _Registrar; } set { _Registrar = value; } }
+		public Int32? Shareholding { get { return _Shareholding; } set { _Shareholding = value; } }
+		public System.DateTime StartPeriod { get { return _StartPeriod; } set { _StartPeriod = value; } }
+		public String SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public Decimal WhtDeducted { get { return _WhtDeducted; } set { _WhtDeducted = value; } }
+		public Int32 WhtDeductionFK { get { return _WhtDeductionFK; } set { _WhtDeductionFK = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public static string SysDataSP { get; set; }
 	}
 }

@@ -193,20 +193,22 @@ namespace ErpWeb.Services.Models
             "Search=" + MyCode.Utils.valNull(search) + "&amp;" +
             "Row=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public int Landlord { get; set; }
-        public decimal RentalPeriodAmount { get; set; }
-        public DateTime? RentalPeriodEnd { get; set; }
-        public DateTime RentalPeriodStart { get; set; }
-        public int RentedProperty { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public decimal WhtDeducted { get; set; }
-        public int WhtDeductionFK { get; set; }
+        public System.Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public System.Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public System.Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public System.Int32 Landlord { get { return _Landlord; } set { _Landlord = value; } }
+        public System.Decimal RentalPeriodAmount { get { return _RentalPeriodAmount; } set { _RentalPeriodAmount = value; } }
+        public System.DateTime? RentalPeriodEnd { get { return _RentalPeriodEnd; } set { _RentalPeriodEnd = value; } }
+        public System.DateTime RentalPeriodStart { get { return _RentalPeriodStart; } set { _RentalPeriodStart = value; } }
+        public System.Int32 RentedProperty { get { return _RentedProperty; } set { _RentedProperty = value; } }
+        public System.String SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public System.Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public System.Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public System.Decimal WhtDeducted { get { return _WhtDeducted; } set { _WhtDeducted = value; } }
+        public System.Int32 WhtDeductionFK { get { return _WhtDeductionFK; } set { _WhtDeductionFK = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 }

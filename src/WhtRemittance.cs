@@ -11,6 +11,8 @@ namespace ErpWeb.Services.Models
     [Table("tbWhtRemittance", Schema = "dbo")]
     public partial class WhtRemittance
     {
+        // Inverse navigations named by [InverseProperty] on the child classes.
+        public virtual System.Collections.Generic.ICollection<WhtCollection> WhtCollectionWhtRemittanceFKs { get; set; }
         #region Model
         public string _ModelName => "WhtRemittance";
         public string _TableName => "tbWhtRemittance";

@@ -195,5 +195,22 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string AccountNumber { get; set; }
+		public string BatchId { get; set; }
+		public string CustomerId { get; set; }
+		public int? CustomerMandateFK { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public DateTime? EndDate { get; set; }
+		public string Hash { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public string Password { get; set; }
+		public DateTime RequestDate { get; set; }
+		public string Responsecode { get; set; }
+		public string Responsedesc { get; set; }
+		public int SenderFK { get; set; }
+		public DateTime? StartDate { get; set; }
+		public string Username { get; set; }
+		public int WsBankApiFK { get; set; }
 	}
 }

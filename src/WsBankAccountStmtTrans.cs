@@ -460,5 +460,29 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string BankUniqueID { get; set; }
+        public decimal? CrBalance { get; set; }
+        public decimal? Credit { get; set; }
+        public decimal? Debit { get; set; }
+        public decimal? DrBalance { get; set; }
+        public decimal? ErpBalance { get; set; }
+        public int? IceCheckFK { get; set; }
+        public int? IcePaymentFK { get; set; }
+        public int? JobFK { get; set; }
+        public int? PayeeFK { get; set; }
+        public int? PayerFK { get; set; }
+        public int? PostingChartFK { get; set; }
+        public string Reference { get; set; }
+        public string Remarks { get; set; }
+        public int? TaxableTransactionFK { get; set; }
+        public DateTime TransDate { get; set; }
+        public int? TransPartyBankAccountFK { get; set; }
+        public string TransPartyBankAccountNumber { get; set; }
+        public string TransPartyBankSortcode { get; set; }
+        public string TransPartyEmailCsv { get; set; }
+        public string TransPartyPhoneCsv { get; set; }
+        public DateTime ValueDate { get; set; }
+        public int WsBankAccountStmtFK { get; set; }
     }
 }

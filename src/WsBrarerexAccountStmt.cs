@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTransWsBrarerexAccountStmtFKs(string sqlFilter = "")
         {
-            return await DTO.WsBrarerexAccountStmtTrans_X(sqlFilter + " AND WsBrarerexAccountStmtFK = " + this.EntryID.ToString());
+            return DTO.WsBrarerexAccountStmtTrans_X(sqlFilter + " AND WsBrarerexAccountStmtFK = " + this.EntryID.ToString());
         }
         
         WsBrarerexApi _WsBrarerexApiWsBrarerexApiFK;
@@ -247,29 +247,29 @@ namespace ErpWeb.Services.Models
                 $" , @EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string AccountNumber { get; set; }
-        public string BatchId { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public string CustomerId { get; set; }
-        public int? CustomerMandateFK { get; set; }
-        public DateTime? DateConfirmed { get; set; }
-        public DateTime? EndDate { get; set; }
-        public int EntryID { get; set; }
-        public string Hash { get; set; }
-        public int? IppFundingAccountFK { get; set; }
-        public bool IsDeleted { get; set; }
-        public string Password { get; set; }
-        public DateTime? RequestDate { get; set; }
-        public string Responsecode { get; set; }
-        public string Responsedesc { get; set; }
-        public int SenderFK { get; set; }
-        public DateTime? StartDate { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public string Username { get; set; }
-        public int WsBrarerexApiFK { get; set; }
+        public string AccountNumber { get { return _AccountNumber; } set { _AccountNumber = value; } }
+        public string BatchId { get { return _BatchId; } set { _BatchId = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public string CustomerId { get { return _CustomerId; } set { _CustomerId = value; } }
+        public int? CustomerMandateFK { get { return _CustomerMandateFK; } set { _CustomerMandateFK = value; } }
+        public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+        public DateTime? EndDate { get { return _EndDate; } set { _EndDate = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string Hash { get { return _Hash; } set { _Hash = value; } }
+        public int? IppFundingAccountFK { get { return _IppFundingAccountFK; } set { _IppFundingAccountFK = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Password { get { return _Password; } set { _Password = value; } }
+        public DateTime? RequestDate { get { return _RequestDate; } set { _RequestDate = value; } }
+        public string Responsecode { get { return _Responsecode; } set { _Responsecode = value; } }
+        public string Responsedesc { get { return _Responsedesc; } set { _Responsedesc = value; } }
+        public int SenderFK { get { return _SenderFK; } set { _SenderFK = value; } }
+        public DateTime? StartDate { get { return _StartDate; } set { _StartDate = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public string Username { get { return _Username; } set { _Username = value; } }
+        public int WsBrarerexApiFK { get { return _WsBrarerexApiFK; } set { _WsBrarerexApiFK = value; } }
     }
 }

@@ -235,30 +235,30 @@ namespace ErpWeb.Services.Models
 			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @GoToNextIDfrom={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public string BulkPaymentDebitType { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int? CustomerMandateFK { get; set; }
-		public DateTime? DateConfirmed { get; set; }
-		public string DebitAccountNumber { get; set; }
-		public DateTime EffectiveDate { get; set; }
-		public int EntryID { get; set; }
-		public int? IcePaymentFK { get; set; }
-		public int? IppFundingAccountFK { get; set; }
-		public bool IsDeleted { get; set; }
-		public bool IsSuccessful { get; set; }
-		public string MatrixId { get; set; }
-		public string Password { get; set; }
-		public string ResponseCode { get; set; }
-		public string ResponseMessage { get; set; }
-		public string ScheduleDescription { get; set; }
-		public string ScheduleReference { get; set; }
-		public int SenderFK { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public string Username { get; set; }
-		public int WsCalrariaApiFK { get; set; }
+		public string BulkPaymentDebitType { get { return _BulkPaymentDebitType; } set { _BulkPaymentDebitType = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? CustomerMandateFK { get { return _CustomerMandateFK; } set { _CustomerMandateFK = value; } }
+		public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+		public string DebitAccountNumber { get { return _DebitAccountNumber; } set { _DebitAccountNumber = value; } }
+		public DateTime EffectiveDate { get { return _EffectiveDate; } set { _EffectiveDate = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public int? IcePaymentFK { get { return _IcePaymentFK; } set { _IcePaymentFK = value; } }
+		public int? IppFundingAccountFK { get { return _IppFundingAccountFK; } set { _IppFundingAccountFK = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public bool IsSuccessful { get { return _IsSuccessful; } set { _IsSuccessful = value; } }
+		public string MatrixId { get { return _MatrixId; } set { _MatrixId = value; } }
+		public string Password { get { return _Password; } set { _Password = value; } }
+		public string ResponseCode { get { return _ResponseCode; } set { _ResponseCode = value; } }
+		public string ResponseMessage { get { return _ResponseMessage; } set { _ResponseMessage = value; } }
+		public string ScheduleDescription { get { return _ScheduleDescription; } set { _ScheduleDescription = value; } }
+		public string ScheduleReference { get { return _ScheduleReference; } set { _ScheduleReference = value; } }
+		public int SenderFK { get { return _SenderFK; } set { _SenderFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public string Username { get { return _Username; } set { _Username = value; } }
+		public int WsCalrariaApiFK { get { return _WsCalrariaApiFK; } set { _WsCalrariaApiFK = value; } }
 	}
 }

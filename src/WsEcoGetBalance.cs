@@ -190,30 +190,30 @@ namespace ErpWeb.Services.Models
         #endregion
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string AccountCurrency { get; set; }
-        public string AccountName { get; set; }
-        public string AccountNumber { get; set; }
-        public string AppId { get; set; }
-        public string AppKey { get; set; }
-        public DateTime BalanceDate { get; set; }
-        public string BankSortCode { get; set; }
-        public decimal? CrAvailableBalance { get; set; }
-        public decimal? CrBookBalance { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int CustomerBankAccountFK { get; set; }
-        public DateTime? DateOfBalance { get; set; }
-        public decimal? DrAvailableBalance { get; set; }
-        public decimal? DrBookBalance { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string Nuban { get; set; }
-        public string StatusCode { get; set; }
-        public string StatusMessage { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int WsEcoApiFK { get; set; }
+        public string AccountCurrency { get { return _AccountCurrency; } set { _AccountCurrency = value; } }
+        public string AccountName { get { return _AccountName; } set { _AccountName = value; } }
+        public string AccountNumber { get { return _AccountNumber; } set { _AccountNumber = value; } }
+        public string AppId { get { return _AppId; } set { _AppId = value; } }
+        public string AppKey { get { return _AppKey; } set { _AppKey = value; } }
+        public DateTime BalanceDate { get { return _BalanceDate; } set { _BalanceDate = value; } }
+        public string BankSortCode { get { return _BankSortCode; } set { _BankSortCode = value; } }
+        public decimal? CrAvailableBalance { get { return _CrAvailableBalance; } set { _CrAvailableBalance = value; } }
+        public decimal? CrBookBalance { get { return _CrBookBalance; } set { _CrBookBalance = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CustomerBankAccountFK { get { return _CustomerBankAccountFK; } set { _CustomerBankAccountFK = value; } }
+        public DateTime? DateOfBalance { get { return _DateOfBalance; } set { _DateOfBalance = value; } }
+        public decimal? DrAvailableBalance { get { return _DrAvailableBalance; } set { _DrAvailableBalance = value; } }
+        public decimal? DrBookBalance { get { return _DrBookBalance; } set { _DrBookBalance = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Nuban { get { return _Nuban; } set { _Nuban = value; } }
+        public string StatusCode { get { return _StatusCode; } set { _StatusCode = value; } }
+        public string StatusMessage { get { return _StatusMessage; } set { _StatusMessage = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int WsEcoApiFK { get { return _WsEcoApiFK; } set { _WsEcoApiFK = value; } }
     }
 }

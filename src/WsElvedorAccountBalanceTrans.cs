@@ -136,20 +136,20 @@ namespace ErpWeb.Services.Models
 
         #endregion "Static Methods"
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string AccountNumber { get; set; }
-        public decimal? AvailBal { get; set; }
-        public DateTime BalDate { get; set; }
-        public string Ccy { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public decimal? LedgerBal { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int WsElvedorAccountBalanceFK { get; set; }
+        public string AccountNumber { get { return _AccountNumber; } set { _AccountNumber = value; } }
+        public decimal? AvailBal { get { return _AvailBal; } set { _AvailBal = value; } }
+        public DateTime BalDate { get { return _BalDate; } set { _BalDate = value; } }
+        public string Ccy { get { return _Ccy; } set { _Ccy = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public decimal? LedgerBal { get { return _LedgerBal; } set { _LedgerBal = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int WsElvedorAccountBalanceFK { get { return _WsElvedorAccountBalanceFK; } set { _WsElvedorAccountBalanceFK = value; } }
     }
     public partial class WsElvedorAccountBalanceTrans_Search
     {

@@ -180,28 +180,28 @@ namespace ErpWeb.Services.Models
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public string Accesscode { get; set; }
-		public string BatchId { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int? CustomerMandateFK { get; set; }
-		public DateTime? DateConfirmed { get; set; }
-		public int EntryID { get; set; }
-		public string Hash { get; set; }
-		public int? IcePaymentFK { get; set; }
-		public int? IppFundingAccountFK { get; set; }
-		public bool IsDeleted { get; set; }
-		public string Password { get; set; }
-		public string Responsecode { get; set; }
-		public string Responsedesc { get; set; }
-		public int SenderFK { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public string Token { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public string Username { get; set; }
-		public int WsElvedorApiFK { get; set; }
+		public string Accesscode { get { return _Accesscode; } set { _Accesscode = value; } }
+		public string BatchId { get { return _BatchId; } set { _BatchId = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int? CustomerMandateFK { get { return _CustomerMandateFK; } set { _CustomerMandateFK = value; } }
+		public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public string Hash { get { return _Hash; } set { _Hash = value; } }
+		public int? IcePaymentFK { get { return _IcePaymentFK; } set { _IcePaymentFK = value; } }
+		public int? IppFundingAccountFK { get { return _IppFundingAccountFK; } set { _IppFundingAccountFK = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string Password { get { return _Password; } set { _Password = value; } }
+		public string Responsecode { get { return _Responsecode; } set { _Responsecode = value; } }
+		public string Responsedesc { get { return _Responsedesc; } set { _Responsedesc = value; } }
+		public int SenderFK { get { return _SenderFK; } set { _SenderFK = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public string Token { get { return _Token; } set { _Token = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public string Username { get { return _Username; } set { _Username = value; } }
+		public int WsElvedorApiFK { get { return _WsElvedorApiFK; } set { _WsElvedorApiFK = value; } }
 	}
 
 	public partial class WsElvedorUploadFileToken_Search

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsElvedorTransactionRequery>> WsElvedorTransactionRequeryWsElvedorUploadFileTokenTransFKs(string sqlFilter = "")
         {
-            return await DTO.WsElvedorTransactionRequery_X((string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter + " AND ") + " x.WsElvedorUploadFileTokenTransFK = " + this.EntryID.ToString());
+            return DTO.WsElvedorTransactionRequery_X((string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter + " AND ") + " x.WsElvedorUploadFileTokenTransFK = " + this.EntryID.ToString());
         }
 
 
@@ -147,24 +147,24 @@ namespace ErpWeb.Services.Models
 
         #endregion NOTE_StaticFunctions
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public decimal Amount { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public string Hash { get; set; }
-        public bool IsDeleted { get; set; }
-        public DateTime Paymentdate { get; set; }
-        public string Reference { get; set; }
-        public string Remarks { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int VendorFK { get; set; }
-        public string Vendoracctnumber { get; set; }
-        public string Vendorbankcode { get; set; }
-        public string Vendorcode { get; set; }
-        public string Vendorname { get; set; }
-        public int WsElvedorUploadFileTokenFK { get; set; }
+        public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string Hash { get { return _Hash; } set { _Hash = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public DateTime Paymentdate { get { return _Paymentdate; } set { _Paymentdate = value; } }
+        public string Reference { get { return _Reference; } set { _Reference = value; } }
+        public string Remarks { get { return _Remarks; } set { _Remarks = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int VendorFK { get { return _VendorFK; } set { _VendorFK = value; } }
+        public string Vendoracctnumber { get { return _Vendoracctnumber; } set { _Vendoracctnumber = value; } }
+        public string Vendorbankcode { get { return _Vendorbankcode; } set { _Vendorbankcode = value; } }
+        public string Vendorcode { get { return _Vendorcode; } set { _Vendorcode = value; } }
+        public string Vendorname { get { return _Vendorname; } set { _Vendorname = value; } }
+        public int WsElvedorUploadFileTokenFK { get { return _WsElvedorUploadFileTokenFK; } set { _WsElvedorUploadFileTokenFK = value; } }
     }
 }

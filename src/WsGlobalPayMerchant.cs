@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsGlobalPayTrans>> WsGlobalPayTransWsGlobalPayMerchantFKs(string sqlFilter = "")
 		{
-			return await DTO.WsGlobalPayTrans_X(@"WHERE WsGlobalPayTrans.WsGlobalPayMerchantFK = " + (EntryID) + (sqlFilter != "" ? " AND " + sqlFilter : ""));
+			return DTO.WsGlobalPayTrans_X(@"WHERE WsGlobalPayTrans.WsGlobalPayMerchantFK = " + (EntryID) + (sqlFilter != "" ? " AND " + sqlFilter : ""));
 		}
 
         #endregion

@@ -235,5 +235,17 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int CurrencyFK { get; set; }
+        public DateTime? LastStatusCheckDate { get; set; }
+        public string Narration { get; set; }
+        public int PayingCustomerFK { get; set; }
+        public int? PaymentMethodFK { get; set; }
+        public string PaymentStatus { get; set; }
+        public string PaymentStatusRef { get; set; }
+        public decimal TransAmount { get; set; }
+        public DateTime TransDate { get; set; }
+        public string TransRef { get; set; }
+        public int WsGlobalPayMerchantFK { get; set; }
     }
 }

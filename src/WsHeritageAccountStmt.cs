@@ -134,24 +134,24 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + "dbmd158, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageIndex=1, ZNextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string AccountNumber { get; set; }
-        public string BatchId { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int CustomerBankAccountFK { get; set; }
-        public DateTime EndDate { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public DateTime RequestDate { get; set; }
-        public string ResponseCode { get; set; }
-        public string ResponseDesc { get; set; }
-        public string ResponseMsg { get; set; }
-        public DateTime StartDate { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int WsHeritageAuthorizationTokenFK { get; set; }
+        public String AccountNumber { get { return _AccountNumber; } set { _AccountNumber = value; } }
+        public String BatchId { get { return _BatchId; } set { _BatchId = value; } }
+        public Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public Int32 CustomerBankAccountFK { get { return _CustomerBankAccountFK; } set { _CustomerBankAccountFK = value; } }
+        public DateTime EndDate { get { return _EndDate; } set { _EndDate = value; } }
+        public Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public DateTime RequestDate { get { return _RequestDate; } set { _RequestDate = value; } }
+        public String ResponseCode { get { return _ResponseCode; } set { _ResponseCode = value; } }
+        public String ResponseDesc { get { return _ResponseDesc; } set { _ResponseDesc = value; } }
+        public String ResponseMsg { get { return _ResponseMsg; } set { _ResponseMsg = value; } }
+        public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
+        public String SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public Int32 WsHeritageAuthorizationTokenFK { get { return _WsHeritageAuthorizationTokenFK; } set { _WsHeritageAuthorizationTokenFK = value; } }
     }
     // WsHeritageAccountStmt_Search
     public partial class WsHeritageAccountStmt_Search

@@ -198,28 +198,28 @@ namespace ErpWeb.Services.Models
             }
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string BankUniqueID { get; set; }
-        public decimal? CrTranBalance { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public decimal? Credit { get; set; }
-        public decimal? Debit { get; set; }
-        public decimal? DrTranBalance { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public string TranParticular { get; set; }
-        public DateTime TransDate { get; set; }
-        public int? TransPartyBankAccountFK { get; set; }
-        public string TransPartyBankAccountNumber { get; set; }
-        public string TransPartyBankSortcode { get; set; }
-        public string TransPartyEmailCsv { get; set; }
-        public string TransPartyPhoneCsv { get; set; }
-        public string TransactionId { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public DateTime ValueDate { get; set; }
-        public int WsHeritageAccountStmtFK { get; set; }
+        public string BankUniqueID { get { return _BankUniqueID; } set { _BankUniqueID = value; } }
+        public decimal? CrTranBalance { get { return _CrTranBalance; } set { _CrTranBalance = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public decimal? Credit { get { return _Credit; } set { _Credit = value; } }
+        public decimal? Debit { get { return _Debit; } set { _Debit = value; } }
+        public decimal? DrTranBalance { get { return _DrTranBalance; } set { _DrTranBalance = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public string TranParticular { get { return _TranParticular; } set { _TranParticular = value; } }
+        public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+        public int? TransPartyBankAccountFK { get { return _TransPartyBankAccountFK; } set { _TransPartyBankAccountFK = value; } }
+        public string TransPartyBankAccountNumber { get { return _TransPartyBankAccountNumber; } set { _TransPartyBankAccountNumber = value; } }
+        public string TransPartyBankSortcode { get { return _TransPartyBankSortcode; } set { _TransPartyBankSortcode = value; } }
+        public string TransPartyEmailCsv { get { return _TransPartyEmailCsv; } set { _TransPartyEmailCsv = value; } }
+        public string TransPartyPhoneCsv { get { return _TransPartyPhoneCsv; } set { _TransPartyPhoneCsv = value; } }
+        public string TransactionId { get { return _TransactionId; } set { _TransactionId = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public DateTime ValueDate { get { return _ValueDate; } set { _ValueDate = value; } }
+        public int WsHeritageAccountStmtFK { get { return _WsHeritageAccountStmtFK; } set { _WsHeritageAccountStmtFK = value; } }
     }
 }

@@ -204,22 +204,22 @@ namespace ErpWeb.Services.Models
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public string FunctionName { get; set; }
-		public string HttpEndPoint { get; set; }
-		public string HttpMethod { get; set; }
-		public string HttpResponseEndPoint { get; set; }
-		public bool IsDeleted { get; set; }
-		public string Notes { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public string XmlRoot { get; set; }
-		public string XmlRootHdr { get; set; }
-		public string XmlRootIn { get; set; }
-		public string XmlRootOut { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public string FunctionName { get { return _FunctionName; } set { _FunctionName = value; } }
+		public string HttpEndPoint { get { return _HttpEndPoint; } set { _HttpEndPoint = value; } }
+		public string HttpMethod { get { return _HttpMethod; } set { _HttpMethod = value; } }
+		public string HttpResponseEndPoint { get { return _HttpResponseEndPoint; } set { _HttpResponseEndPoint = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string Notes { get { return _Notes; } set { _Notes = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public string XmlRoot { get { return _XmlRoot; } set { _XmlRoot = value; } }
+		public string XmlRootHdr { get { return _XmlRootHdr; } set { _XmlRootHdr = value; } }
+		public string XmlRootIn { get { return _XmlRootIn; } set { _XmlRootIn = value; } }
+		public string XmlRootOut { get { return _XmlRootOut; } set { _XmlRootOut = value; } }
 	}
 		//----------------------------------------------------------------------
 		// Class for Filter/Search/Query

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsJalraviaAccountStmtTrans>> WsJalraviaAccountStmtTransWsJalraviaAccountStmtFKs(string sqlFilter = "")
 		{
-			return await DTO.WsJalraviaAccountStmtTrans_X("&WsJalraviaAccountStmtFK=" + EntryID + sqlFilter);
+			return DTO.WsJalraviaAccountStmtTrans_X("&WsJalraviaAccountStmtFK=" + EntryID + sqlFilter);
 		}
 
 		/// <summary>

@@ -213,25 +213,37 @@ public partial class WsNqrAPI
     public string BatchAccountNumber { get; set; }
     public string BatchReference { get; set; }
     public string Country { get; set; }
-    public int? CreatedBy { get; set; }
-    public DateTime CreatedOn { get; set; }
+    public Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+    public Nullable<DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
     public string Currency { get; set; }
-    public int EntryID { get; set; }
-    public bool IsDeleted { get; set; }
+    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
     public string MCC { get; set; }
     public string MerchantId { get; set; }
     public string MerchantName { get; set; }
     public string MerchantNameIssued { get; set; }
     public int? NQRApplicationID { get; set; }
-    public string Notes { get; set; }
+    public string Notes { get { return _Notes; } set { _Notes = value; } }
     public string POSFixedAmount { get; set; }
     public string ProcessorId { get; set; }
     public string ResponseCode { get; set; }
     public string ResponseDescription { get; set; }
-    public long SysRowVersion { get; set; }
+    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
     public string Type { get; set; }
-    public int? UpdatedBy { get; set; }
-    public DateTime? UpdatedOn { get; set; }
+    public Nullable<int> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+    public Nullable<DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public string FunctionName { get { return _FunctionName; } set { _FunctionName = value; } }
+    public string HttpEndPoint { get { return _HttpEndPoint; } set { _HttpEndPoint = value; } }
+    public string HttpMethod { get { return _HttpMethod; } set { _HttpMethod = value; } }
+    public string HttpResponseEndPoint { get { return _HttpResponseEndPoint; } set { _HttpResponseEndPoint = value; } }
+    public string RequestFields { get { return _RequestFields; } set { _RequestFields = value; } }
+    public string RequestTransFields { get { return _RequestTransFields; } set { _RequestTransFields = value; } }
+    public string ResponseFields { get { return _ResponseFields; } set { _ResponseFields = value; } }
+    public string ResponseTransFields { get { return _ResponseTransFields; } set { _ResponseTransFields = value; } }
+    public string XmlRoot { get { return _XmlRoot; } set { _XmlRoot = value; } }
+    public string XmlRootTrans { get { return _XmlRootTrans; } set { _XmlRootTrans = value; } }
+    public string XmlRootUser { get { return _XmlRootUser; } set { _XmlRootUser = value; } }
 }
 
 public partial class WsNqrAPI_Search

@@ -102,5 +102,17 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string FunctionName { get; set; }
+        public string HttpEndPoint { get; set; }
+        public string HttpMethod { get; set; }
+        public string HttpResponseEndPoint { get; set; }
+        public int ProviderNameFK { get; set; }
+        public string XmlRoot { get; set; }
+        public string XmlRootHdr { get; set; }
+        public string XmlRootIn { get; set; }
+        public string XmlRootOut { get; set; }
+        public string XmlRootTrans { get; set; }
+        public string XmlRootUser { get; set; }
     }
 }

@@ -195,6 +195,17 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public decimal Amount { get; set; }
+        public int BillerAccountFK { get; set; }
+        public string ClientName { get; set; }
+        public int? Eid { get; set; }
+        public int? IceCheckFK { get; set; }
+        public int? ObjectsFK { get; set; }
+        public int PayerFK { get; set; }
+        public DateTime TransactionDate { get; set; }
+        public string TransactionRef { get; set; }
+        public int WsPmtGateWayApiFK { get; set; }
     }
 
 }

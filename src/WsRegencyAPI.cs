@@ -160,21 +160,21 @@ namespace ErpWeb.Services.Models
                                        + "";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public string FunctionName { get; set; }
-        public string HttpEndPoint { get; set; }
-        public string HttpMethod { get; set; }
-        public string HttpResponseEndPoint { get; set; }
-        public bool IsDeleted { get; set; }
-        public string Notes { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public string XmlRoot { get; set; }
-        public string XmlRootTrans { get; set; }
-        public string XmlRootUser { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string FunctionName { get { return _FunctionName; } set { _FunctionName = value; } }
+        public string HttpEndPoint { get { return _HttpEndPoint; } set { _HttpEndPoint = value; } }
+        public string HttpMethod { get { return _HttpMethod; } set { _HttpMethod = value; } }
+        public string HttpResponseEndPoint { get { return _HttpResponseEndPoint; } set { _HttpResponseEndPoint = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string Notes { get { return _Notes; } set { _Notes = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public string XmlRoot { get { return _XmlRoot; } set { _XmlRoot = value; } }
+        public string XmlRootTrans { get { return _XmlRootTrans; } set { _XmlRootTrans = value; } }
+        public string XmlRootUser { get { return _XmlRootUser; } set { _XmlRootUser = value; } }
     }
 
     public partial class WsRegencyAPI_Search

@@ -127,24 +127,24 @@ public string _SelectSQL {
         }
 	
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-	    public string AccessToken { get; set; }
-	    public int? CreatedBy { get; set; }
-	    public DateTime? CreatedOn { get; set; }
-	    public string EncryptedPassword { get; set; }
-	    public int EntryID { get; set; }
-	    public string Error { get; set; }
-	    public string ErrorDescription { get; set; }
-	    public DateTime? Expires { get; set; }
-	    public string ExpiresIn { get; set; }
-	    public string GrantType { get; set; }
-	    public bool IsDeleted { get; set; }
-	    public DateTime? Issued { get; set; }
-	    public string SysRef { get; set; }
-	    public long SysRowVersion { get; set; }
-	    public string TokenType { get; set; }
-	    public int? UpdatedBy { get; set; }
-	    public DateTime? UpdatedOn { get; set; }
-	    public string UserName { get; set; }
-	    public int WsRegencyAPIFK { get; set; }
+	    public string AccessToken { get { return _AccessToken; } set { _AccessToken = value; } }
+	    public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+	    public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+	    public string EncryptedPassword { get { return _EncryptedPassword; } set { _EncryptedPassword = value; } }
+	    public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+	    public string Error { get { return _Error; } set { _Error = value; } }
+	    public string ErrorDescription { get { return _ErrorDescription; } set { _ErrorDescription = value; } }
+	    public System.DateTime? Expires { get { return _Expires; } set { _Expires = value; } }
+	    public string ExpiresIn { get { return _ExpiresIn; } set { _ExpiresIn = value; } }
+	    public string GrantType { get { return _GrantType; } set { _GrantType = value; } }
+	    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+	    public System.DateTime? Issued { get { return _Issued; } set { _Issued = value; } }
+	    public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+	    public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+	    public string TokenType { get { return _TokenType; } set { _TokenType = value; } }
+	    public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+	    public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+	    public string UserName { get { return _UserName; } set { _UserName = value; } }
+	    public int WsRegencyAPIFK { get { return _WsRegencyAPIFK; } set { _WsRegencyAPIFK = value; } }
 	}
 }

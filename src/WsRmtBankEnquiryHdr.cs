@@ -150,21 +150,21 @@ namespace ErpWeb.Services.Models
         private WsRmtGatewayFunctions _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = null;
         private CustomerBankAccount _CustomerBankAccountSenderFK = null;
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string REQUEST_HASH { get; set; }
-        public string REQUEST_ID { get; set; }
-        public string REQUEST_TS { get; set; }
-        public int SenderFK { get; set; }
-        public string SenderId { get; set; }
-        public string SenderName { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int WsRmtGatewayFunctionsFK { get; set; }
+        public Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string REQUEST_HASH { get { return _REQUEST_HASH; } set { _REQUEST_HASH = value; } }
+        public string REQUEST_ID { get { return _REQUEST_ID; } set { _REQUEST_ID = value; } }
+        public string REQUEST_TS { get { return _REQUEST_TS; } set { _REQUEST_TS = value; } }
+        public int SenderFK { get { return _SenderFK; } set { _SenderFK = value; } }
+        public string SenderId { get { return _SenderId; } set { _SenderId = value; } }
+        public string SenderName { get { return _SenderName; } set { _SenderName = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public Nullable<int> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int WsRmtGatewayFunctionsFK { get { return _WsRmtGatewayFunctionsFK; } set { _WsRmtGatewayFunctionsFK = value; } }
     }
 
     public partial class WsRmtBankEnquiryHdr_Search

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetailsWsRmtBulkSendPaymentReqInFKs(string sqlFilter= "")
 		{
-			return await DTO.WsRmtBulkSendPaymentReqInDetails_X("WsRmtBulkSendPaymentReqInFK = " + this.EntryID + " " + sqlFilter);
+			return DTO.WsRmtBulkSendPaymentReqInDetails_X("WsRmtBulkSendPaymentReqInFK = " + this.EntryID + " " + sqlFilter);
 		}
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

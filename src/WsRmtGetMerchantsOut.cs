@@ -161,23 +161,23 @@ namespace ErpWeb.Services.Models
                        ;
     }
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-      public int? CreatedBy { get; set; }
-      public DateTime? CreatedOn { get; set; }
-      public int EntryID { get; set; }
-      public bool IsDeleted { get; set; }
-      public string SysRef { get; set; }
-      public long SysRowVersion { get; set; }
-      public int? UpdatedBy { get; set; }
-      public DateTime? UpdatedOn { get; set; }
-      public int WsRmtGetMerchantsHdrFK { get; set; }
-      public DateTime dateAdded { get; set; }
-      public string merchantCat { get; set; }
-      public string merchantId { get; set; }
-      public string merchantName { get; set; }
-      public string merchantStatus { get; set; }
-      public string responseCode { get; set; }
-      public string responseDescription { get; set; }
-      public string responseId { get; set; }
-      public string status { get; set; }
+      public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+      public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+      public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+      public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+      public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+      public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+      public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+      public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+      public int WsRmtGetMerchantsHdrFK { get { return _WsRmtGetMerchantsHdrFK; } set { _WsRmtGetMerchantsHdrFK = value; } }
+      public DateTime dateAdded { get { return _dateAdded; } set { _dateAdded = value; } }
+      public string merchantCat { get { return _merchantCat; } set { _merchantCat = value; } }
+      public string merchantId { get { return _merchantId; } set { _merchantId = value; } }
+      public string merchantName { get { return _merchantName; } set { _merchantName = value; } }
+      public string merchantStatus { get { return _merchantStatus; } set { _merchantStatus = value; } }
+      public string responseCode { get { return _responseCode; } set { _responseCode = value; } }
+      public string responseDescription { get { return _responseDescription; } set { _responseDescription = value; } }
+      public string responseId { get { return _responseId; } set { _responseId = value; } }
+      public string status { get { return _status; } set { _status = value; } }
   }
 }

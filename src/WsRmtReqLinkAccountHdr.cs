@@ -102,13 +102,13 @@ namespace ErpWeb.Services.Models
         //IEnumerable
         public virtual async Task<ICollection<WsRmtReqLinkAccountIn>> WsRmtReqLinkAccountInWsRmtReqLinkAccountHdrFKs(string sqlFilter = "")
         {
-            return await DTO.WsRmtReqLinkAccountIn_X("WsRmtReqLinkAccountHdrFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+            return DTO.WsRmtReqLinkAccountIn_X("WsRmtReqLinkAccountHdrFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 
         //IEnumerable
         public virtual async Task<ICollection<WsRmtReqLinkAccountOut>> WsRmtReqLinkAccountOutWsRmtReqLinkAccountHdrFKs(string sqlFilter = "")
         {
-            return await DTO.WsRmtReqLinkAccountOut_X("WsRmtReqLinkAccountHdrFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+            return DTO.WsRmtReqLinkAccountOut_X("WsRmtReqLinkAccountHdrFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 
         #endregion

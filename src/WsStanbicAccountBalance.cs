@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("y0yy", "").Replace("y0yy", "").Replace("y0yy", ""); 
         }
         /// <returns><see cref="WsStanbicAccountBalanceDetail"/></returns>
-        public virtual async Task<ICollection<WsStanbicAccountBalanceDetail>> WsStanbicAccountBalanceDetailWsStanbicAccountBalanceFKs(string sqlFilter = "") { return await DTO.WsStanbicAccountBalanceDetail_X("WsStanbicAccountBalanceFK = " + EntryID.ToString()); }
+        public virtual async Task<ICollection<WsStanbicAccountBalanceDetail>> WsStanbicAccountBalanceDetailWsStanbicAccountBalanceFKs(string sqlFilter = "") { return DTO.WsStanbicAccountBalanceDetail_X("WsStanbicAccountBalanceFK = " + EntryID.ToString()); }
         [ForeignKey("WsStanbicApiFK")][InverseProperty("WsStanbicAccountBalanceWsStanbicApiFKs")]
         public virtual WsStanbicApi WsStanbicApiWsStanbicApiFK { get { return WsStanbicApiFK < 1 ? null : _wsStanbicApiWsStanbicApiFK ?? (_wsStanbicApiWsStanbicApiFK = DTO.WsStanbicApi_X("EntryID = " + WsStanbicApiFK.ToString())[0]); } }
         
@@ -111,5 +111,20 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountNumber { get; set; }
+        public string AccountStatus { get; set; }
+        public decimal? CrAvailableBalance { get; set; }
+        public string CurrencyCode { get; set; }
+        public int CustomerBankAccountFK { get; set; }
+        public decimal? DrAvailableBalance { get; set; }
+        public string ModuleTranReferenceId { get; set; }
+        public DateTime RequestDate { get; set; }
+        public string ResponseCode { get; set; }
+        public string ResponseDescription { get; set; }
+        public string ResponseStatus { get; set; }
+        public bool ShowDetailedBalances { get; set; }
+        public string SinkTransactionRef { get; set; }
+        public int WsStanbicApiFK { get; set; }
     }
 }

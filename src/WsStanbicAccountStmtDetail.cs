@@ -69,5 +69,20 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string BankUniqueID { get; set; }
+        public decimal? CrBalance { get; set; }
+        public decimal? CreditAmount { get; set; }
+        public decimal? DebitAmount { get; set; }
+        public decimal? DrBalance { get; set; }
+        public string Narration { get; set; }
+        public DateTime PostingDate { get; set; }
+        public int? TransPartyBankAccountFK { get; set; }
+        public string TransPartyBankAccountNumber { get; set; }
+        public string TransPartyBankSortcode { get; set; }
+        public string TransPartyEmailCsv { get; set; }
+        public string TransPartyPhoneCsv { get; set; }
+        public DateTime? ValueDate { get; set; }
+        public int WsStanbicAccountStmtFK { get; set; }
     }
 }

@@ -263,14 +263,23 @@ namespace ErpWeb.Services.Models
 
 
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-	    public int? CreatedBy { get; set; }
-	    public DateTime? CreatedOn { get; set; }
-	    public int EntryID { get; set; }
-	    public bool IsDeleted { get; set; }
-	    public string Notes { get; set; }
-	    public long SysRowVersion { get; set; }
-	    public int? UpdatedBy { get; set; }
-	    public DateTime? UpdatedOn { get; set; }
+	    public System.Nullable<System.Int32> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+	    public System.Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+	    public System.Int32 EntryID { get { return _EntryID; } set { _EntryID = value; } }
+	    public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+	    public string Notes { get { return _Notes; } set { _Notes = value; } }
+	    public System.Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+	    public System.Nullable<System.Int32> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+	    public System.Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public string FunctionName { get { return _FunctionName; } set { _FunctionName = value; } }
+	    public string HttpEndPoint { get { return _HttpEndPoint; } set { _HttpEndPoint = value; } }
+	    public string HttpMethod { get { return _HttpMethod; } set { _HttpMethod = value; } }
+	    public string HttpResponseEndPoint { get { return _HttpResponseEndPoint; } set { _HttpResponseEndPoint = value; } }
+	    public string XmlRoot { get { return _XmlRoot; } set { _XmlRoot = value; } }
+	    public string XmlRootHdr { get { return _XmlRootHdr; } set { _XmlRootHdr = value; } }
+	    public string XmlRootIn { get { return _XmlRootIn; } set { _XmlRootIn = value; } }
+	    public string XmlRootOut { get { return _XmlRootOut; } set { _XmlRootOut = value; } }
 	} // Class
 
 } // Namespace

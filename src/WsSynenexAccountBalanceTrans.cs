@@ -101,5 +101,13 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountName { get; set; }
+        public string AccountNumber { get; set; }
+        public decimal? CrAccountBalance { get; set; }
+        public int? CustomerBankAccountFK { get; set; }
+        public decimal? DrAccountBalance { get; set; }
+        public string InstitutionCode { get; set; }
+        public int? WsSynenexAccountBalanceFK { get; set; }
     }
 }

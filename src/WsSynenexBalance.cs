@@ -105,25 +105,25 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "") => "~" + SysDataSP + "LST" + $"?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $"&SessionDownloadID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&search={Utils.valNull(search)}" + $"&rowPrevious={id}";
 		public static string RowNext(int id, string search = "") => "~" + SysDataSP + "LST" + $"?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $"&SessionDownloadID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&search={Utils.valNull(search)}" + $"&rowNext={id}";
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public string AccountName { get; set; }
-		public string AccountNumber { get; set; }
-		public DateTime BalanceDate { get; set; }
-		public string BankSortCode { get; set; }
-		public string ClientId { get; set; }
-		public decimal? CrAmount { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int CustomerBankAccountFK { get; set; }
-		public DateTime? DateStamp { get; set; }
-		public decimal? DrAmount { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string Reason { get; set; }
-		public string Status { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public int WsNibssppApiFK { get; set; }
+		public System.String AccountName { get { return _AccountName; } set { _AccountName = value; } }
+		public System.String AccountNumber { get { return _AccountNumber; } set { _AccountNumber = value; } }
+		public System.DateTime BalanceDate { get { return _BalanceDate; } set { _BalanceDate = value; } }
+		public System.String BankSortCode { get { return _BankSortCode; } set { _BankSortCode = value; } }
+		public System.String ClientId { get { return _ClientId; } set { _ClientId = value; } }
+		public System.Nullable<System.Decimal> CrAmount { get { return _CrAmount; } set { _CrAmount = value; } }
+		public System.Nullable<System.Int32> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public System.Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public System.Int32 CustomerBankAccountFK { get { return _CustomerBankAccountFK; } set { _CustomerBankAccountFK = value; } }
+		public System.Nullable<System.DateTime> DateStamp { get { return _DateStamp; } set { _DateStamp = value; } }
+		public System.Nullable<System.Decimal> DrAmount { get { return _DrAmount; } set { _DrAmount = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public System.Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public System.String Reason { get { return _Reason; } set { _Reason = value; } }
+		public System.String Status { get { return _Status; } set { _Status = value; } }
+		public System.String SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public System.Int64 SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public System.Nullable<System.Int32> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public System.Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public System.Int32 WsNibssppApiFK { get { return _WsNibssppApiFK; } set { _WsNibssppApiFK = value; } }
 	}
 }

@@ -165,27 +165,27 @@ namespace ErpWeb.Services.Models
             return ("" + SysDataSP + "_Browse @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@Direction=next,@RefferenceEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int CurrencyFK { get; set; }
-        public string Display { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public DateTime? LastStatusCheckDate { get; set; }
-        public string Narration { get; set; }
-        public int PayingCustomerFK { get; set; }
-        public int? PaymentMethodFK { get; set; }
-        public string PaymentStatus { get; set; }
-        public string PaymentStatusRef { get; set; }
-        public string ResponseCode { get; set; }
-        public string ResponseDescription { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public decimal TransAmount { get; set; }
-        public DateTime TransDate { get; set; }
-        public string TransRef { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int WsSynenexCppMerchantFK { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
+        public string Display { get { return _Display; } set { _Display = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public DateTime? LastStatusCheckDate { get { return _LastStatusCheckDate; } set { _LastStatusCheckDate = value; } }
+        public string Narration { get { return _Narration; } set { _Narration = value; } }
+        public int PayingCustomerFK { get { return _PayingCustomerFK; } set { _PayingCustomerFK = value; } }
+        public int? PaymentMethodFK { get { return _PaymentMethodFK; } set { _PaymentMethodFK = value; } }
+        public string PaymentStatus { get { return _PaymentStatus; } set { _PaymentStatus = value; } }
+        public string PaymentStatusRef { get { return _PaymentStatusRef; } set { _PaymentStatusRef = value; } }
+        public string ResponseCode { get { return _ResponseCode; } set { _ResponseCode = value; } }
+        public string ResponseDescription { get { return _ResponseDescription; } set { _ResponseDescription = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public decimal TransAmount { get { return _TransAmount; } set { _TransAmount = value; } }
+        public DateTime TransDate { get { return _TransDate; } set { _TransDate = value; } }
+        public string TransRef { get { return _TransRef; } set { _TransRef = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int WsSynenexCppMerchantFK { get { return _WsSynenexCppMerchantFK; } set { _WsSynenexCppMerchantFK = value; } }
     }
 }

@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         /// </param>	
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsSynenexUploadDocumentHdrFKs(string sqlFilter = "")
 		{ 
-		return await DTO.CustomerMandateApproval_X(" WsSynenexUploadDocumentHdrFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		return DTO.CustomerMandateApproval_X(" WsSynenexUploadDocumentHdrFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		} 
 		         
           ///<Summary>
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
         /// </param>	
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<WsSynenexUploadDocumentIn>> WsSynenexUploadDocumentInWsSynenexUploadDocumentHdrFKs(string sqlFilter = "")
 		{ 
-		return await DTO.WsSynenexUploadDocumentIn_X(" ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		return DTO.WsSynenexUploadDocumentIn_X(" ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
         #endregion
 
@@ -349,26 +349,26 @@ namespace ErpWeb.Services.Models
         #endregion
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string ClientId { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int? CustomerMandateFK { get; set; }
-        public DateTime? DateConfirmed { get; set; }
-        public int EntryID { get; set; }
-        public string HashValue { get; set; }
-        public int? IcePaymentFK { get; set; }
-        public int? IppFundingAccountFK { get; set; }
-        public bool IsDeleted { get; set; }
-        public string ScheduleId { get; set; }
-        public int SenderFK { get; set; }
-        public string SenderId { get; set; }
-        public string SenderName { get; set; }
-        public string Status { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int WsNibssppApiFK { get; set; }
+        public string ClientId { get { return _ClientId; } set { _ClientId = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int? CustomerMandateFK { get { return _CustomerMandateFK; } set { _CustomerMandateFK = value; } }
+        public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string HashValue { get { return _HashValue; } set { _HashValue = value; } }
+        public int? IcePaymentFK { get { return _IcePaymentFK; } set { _IcePaymentFK = value; } }
+        public int? IppFundingAccountFK { get { return _IppFundingAccountFK; } set { _IppFundingAccountFK = value; } }
+        public System.Boolean IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string ScheduleId { get { return _ScheduleId; } set { _ScheduleId = value; } }
+        public int SenderFK { get { return _SenderFK; } set { _SenderFK = value; } }
+        public string SenderId { get { return _SenderId; } set { _SenderId = value; } }
+        public string SenderName { get { return _SenderName; } set { _SenderName = value; } }
+        public string Status { get { return _Status; } set { _Status = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int WsNibssppApiFK { get { return _WsNibssppApiFK; } set { _WsNibssppApiFK = value; } }
     }
 
 

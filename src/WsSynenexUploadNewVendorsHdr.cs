@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models {
 		public virtual async System.Threading.Tasks.Task<ICollection<WsSynenexUploadNewVendorsIn>> WsSynenexUploadNewVendorsInWsSynenexUploadNewVendorsHdrFKs(string sqlFilter = ""){
 			if (EntryID < 1) return new List<WsSynenexUploadNewVendorsIn>();
 
-			var _WsSynenexUploadNewVendorsInWsSynenexUploadNewVendorsHdrFKs = await DTO.WsSynenexUploadNewVendorsIn_X(sqlFilter + "EntryID?long=" + EntryID + "&");
+			var _WsSynenexUploadNewVendorsInWsSynenexUploadNewVendorsHdrFKs = DTO.WsSynenexUploadNewVendorsIn_X(sqlFilter + "EntryID?long=" + EntryID + "&");
             return _WsSynenexUploadNewVendorsInWsSynenexUploadNewVendorsHdrFKs;
 		}
 
@@ -234,21 +234,21 @@ namespace ErpWeb.Services.Models {
 
 		#endregion
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public string ClientId { get; set; }
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public string HashValue { get; set; }
-		public bool IsDeleted { get; set; }
-		public string ScheduleId { get; set; }
-		public int SenderFK { get; set; }
-		public string SenderId { get; set; }
-		public string SenderName { get; set; }
-		public string Status { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
-		public int WsNibssppApiFK { get; set; }
+		public string ClientId { get { return _ClientId; } set { _ClientId = value; } }
+		public System.Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public System.Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public string HashValue { get { return _HashValue; } set { _HashValue = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string ScheduleId { get { return _ScheduleId; } set { _ScheduleId = value; } }
+		public int SenderFK { get { return _SenderFK; } set { _SenderFK = value; } }
+		public string SenderId { get { return _SenderId; } set { _SenderId = value; } }
+		public string SenderName { get { return _SenderName; } set { _SenderName = value; } }
+		public string Status { get { return _Status; } set { _Status = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public System.Nullable<int> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public System.Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public int WsNibssppApiFK { get { return _WsNibssppApiFK; } set { _WsNibssppApiFK = value; } }
 	}
 }

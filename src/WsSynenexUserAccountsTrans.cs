@@ -197,14 +197,20 @@ namespace ErpWeb.Services.Models
                 "&RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountName { get { return _AccountName; } set { _AccountName = value; } }
+        public string AccountNumber { get { return _AccountNumber; } set { _AccountNumber = value; } }
+        public int? CustomerBankAccountFK { get { return _CustomerBankAccountFK; } set { _CustomerBankAccountFK = value; } }
+        public string InstitutionCode { get { return _InstitutionCode; } set { _InstitutionCode = value; } }
+        public int WsSynenexUserAccountsFK { get { return _WsSynenexUserAccountsFK; } set { _WsSynenexUserAccountsFK = value; } }
     }
 
 
@@ -275,14 +281,14 @@ namespace ErpWeb.Services.Models
                 "";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public string AccountName_1 { get; set; }
-        public string AccountNumber_1 { get; set; }
-        public int? CustomerBankAccountFK_1 { get; set; }
-        public int? CustomerBankAccountFK_2 { get; set; }
-        public int? EntryID_1 { get; set; }
-        public int? EntryID_2 { get; set; }
-        public string InstitutionCode_1 { get; set; }
-        public int? WsSynenexUserAccountsFK_1 { get; set; }
-        public int? WsSynenexUserAccountsFK_2 { get; set; }
+        public string AccountName_1 { get { return _AccountName_1; } set { _AccountName_1 = value; } }
+        public string AccountNumber_1 { get { return _AccountNumber_1; } set { _AccountNumber_1 = value; } }
+        public int? CustomerBankAccountFK_1 { get { return _CustomerBankAccountFK_1; } set { _CustomerBankAccountFK_1 = value; } }
+        public int? CustomerBankAccountFK_2 { get { return _CustomerBankAccountFK_2; } set { _CustomerBankAccountFK_2 = value; } }
+        public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+        public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
+        public string InstitutionCode_1 { get { return _InstitutionCode_1; } set { _InstitutionCode_1 = value; } }
+        public int? WsSynenexUserAccountsFK_1 { get { return _WsSynenexUserAccountsFK_1; } set { _WsSynenexUserAccountsFK_1 = value; } }
+        public int? WsSynenexUserAccountsFK_2 { get { return _WsSynenexUserAccountsFK_2; } set { _WsSynenexUserAccountsFK_2 = value; } }
     }
 }

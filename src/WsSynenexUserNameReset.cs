@@ -175,13 +175,21 @@ namespace ErpWeb.Services.Models
                 "&RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string HashedPassword { get { return _HashedPassword; } set { _HashedPassword = value; } }
+        public int PrincipalInstitutionCode { get { return _PrincipalInstitutionCode; } set { _PrincipalInstitutionCode = value; } }
+        public string RequestID { get { return _RequestID; } set { _RequestID = value; } }
+        public string ResponseCode { get { return _ResponseCode; } set { _ResponseCode = value; } }
+        public DateTime? ResponseDate { get { return _ResponseDate; } set { _ResponseDate = value; } }
+        public string Username { get { return _Username; } set { _Username = value; } }
+        public int WsNibssppApiFK { get { return _WsNibssppApiFK; } set { _WsNibssppApiFK = value; } }
     }
 }

@@ -147,21 +147,21 @@ namespace ErpWeb.Services.Models
                        ",@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 	    }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public decimal Amount { get; set; }
-        public int BillItemFK { get; set; }
-        public string CollectionCode { get; set; }
-        public int CollectionTypeFK { get; set; }
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public decimal? Fee { get; set; }
-        public bool IsDeleted { get; set; }
-        public bool IsReversible { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
-        public int WsTsaRcMdaListFK { get; set; }
+        public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+        public int BillItemFK { get { return _BillItemFK; } set { _BillItemFK = value; } }
+        public string CollectionCode { get { return _CollectionCode; } set { _CollectionCode = value; } }
+        public int CollectionTypeFK { get { return _CollectionTypeFK; } set { _CollectionTypeFK = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public decimal? Fee { get { return _Fee; } set { _Fee = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool IsReversible { get { return _IsReversible; } set { _IsReversible = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int WsTsaRcMdaListFK { get { return _WsTsaRcMdaListFK; } set { _WsTsaRcMdaListFK = value; } }
     }
         
  

@@ -272,13 +272,30 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public int? CreatedBy { get; set; }
-        public DateTime? CreatedOn { get; set; }
-        public int EntryID { get; set; }
-        public bool IsDeleted { get; set; }
-        public string SysRef { get; set; }
-        public long SysRowVersion { get; set; }
-        public int? UpdatedBy { get; set; }
-        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountNumber { get { return _AccountNumber; } set { _AccountNumber = value; } }
+        public string CountryCode { get { return _CountryCode; } set { _CountryCode = value; } }
+        public decimal? CrAvailableBalance { get { return _CrAvailableBalance; } set { _CrAvailableBalance = value; } }
+        public string CurrencyCode { get { return _CurrencyCode; } set { _CurrencyCode = value; } }
+        public int CustomerBankAccountFK { get { return _CustomerBankAccountFK; } set { _CustomerBankAccountFK = value; } }
+        public int? CustomerMandateFK { get { return _CustomerMandateFK; } set { _CustomerMandateFK = value; } }
+        public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
+        public decimal? DrAvailableBalance { get { return _DrAvailableBalance; } set { _DrAvailableBalance = value; } }
+        public DateTime EndDate { get { return _EndDate; } set { _EndDate = value; } }
+        public int? IppFundingAccountFK { get { return _IppFundingAccountFK; } set { _IppFundingAccountFK = value; } }
+        public int? NumTrans { get { return _NumTrans; } set { _NumTrans = value; } }
+        public string ProcessingCode { get { return _ProcessingCode; } set { _ProcessingCode = value; } }
+        public DateTime RequestDate { get { return _RequestDate; } set { _RequestDate = value; } }
+        public string ResponseCode { get { return _ResponseCode; } set { _ResponseCode = value; } }
+        public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
+        public int WsUbaApiFK { get { return _WsUbaApiFK; } set { _WsUbaApiFK = value; } }
     }
 }

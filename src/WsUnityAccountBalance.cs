@@ -187,14 +187,28 @@ get { return "SELECT *, {BeforeUpdate: AC_Click|AddOns/mdlGlWsUnityAccountBalanc
 			return "Exec " + SysDataSP + ".WsUnityAccountBalance_All @EntryID= " + GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + valNull(search) + ", @rowNext=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public string AccountNumber { get { return _AccountNumber; } set { _AccountNumber = value; } }
+		public decimal? CrAvailableBalance { get { return _CrAvailableBalance; } set { _CrAvailableBalance = value; } }
+		public decimal? CrBalance { get { return _CrBalance; } set { _CrBalance = value; } }
+		public decimal? CrBookBalance { get { return _CrBookBalance; } set { _CrBookBalance = value; } }
+		public string Currency { get { return _Currency; } set { _Currency = value; } }
+		public int CustomerBankAccountFK { get { return _CustomerBankAccountFK; } set { _CustomerBankAccountFK = value; } }
+		public decimal? DrAvailableBalance { get { return _DrAvailableBalance; } set { _DrAvailableBalance = value; } }
+		public decimal? DrBalance { get { return _DrBalance; } set { _DrBalance = value; } }
+		public decimal? DrBookBalance { get { return _DrBookBalance; } set { _DrBookBalance = value; } }
+		public DateTime RequestDate { get { return _RequestDate; } set { _RequestDate = value; } }
+		public string ResponseCode { get { return _ResponseCode; } set { _ResponseCode = value; } }
+		public DateTime ResponseDate { get { return _ResponseDate; } set { _ResponseDate = value; } }
+		public int WsUnityApiFK { get { return _WsUnityApiFK; } set { _WsUnityApiFK = value; } }
 	}
 	
 	public partial class WsUnityAccountBalance_Search {

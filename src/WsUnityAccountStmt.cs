@@ -154,6 +154,14 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string AccountNumber { get; set; }
+        public int CustomerBankAccountFK { get; set; }
+        public DateTime EndDate { get; set; }
+        public DateTime RequestDate { get; set; }
+        public string ResponseCode { get; set; }
+        public DateTime StartDate { get; set; }
+        public int WsUnityApiFK { get; set; }
     }
 
     public partial class WsUnityAccountStmt_Search

@@ -222,6 +222,21 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public Int32? AggregatorBankAccountFK { get; set; }
+        public Decimal? AggregatorCharge { get; set; }
+        public string BatchId { get; set; }
+        public string CustomerId { get; set; }
+        public Int32? CustomerMandateFK { get; set; }
+        public DateTime? DateConfirmed { get; set; }
+        public Int32? IceCheckFK { get; set; }
+        public Int32? IcePaymentFK { get; set; }
+        public Int32? IppFundingAccountFK { get; set; }
+        public Int32? PaymentGatewayFK { get; set; }
+        public Int32? ProcessingBankAccountFK { get; set; }
+        public Int32? SelectionPurposeFK { get; set; }
+        public Int32? SenderFK { get; set; }
+        public Int32? WsWrittenApiFK { get; set; }
     }
 
 

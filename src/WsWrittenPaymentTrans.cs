@@ -182,13 +182,31 @@ namespace ErpWeb.Services.Models
 			A.OTWB.B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + A.OTWB.B(16597) + id.ToString((IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
-		public int EntryID { get; set; }
-		public bool IsDeleted { get; set; }
-		public string SysRef { get; set; }
-		public long SysRowVersion { get; set; }
-		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public decimal Amount { get { return _Amount; } set { _Amount = value; } }
+		public string BeneficiaryAcctNumber { get { return _BeneficiaryAcctNumber; } set { _BeneficiaryAcctNumber = value; } }
+		public string BeneficiaryBankCode { get { return _BeneficiaryBankCode; } set { _BeneficiaryBankCode = value; } }
+		public string BeneficiaryCode { get { return _BeneficiaryCode; } set { _BeneficiaryCode = value; } }
+		public int BeneficiaryFK { get { return _BeneficiaryFK; } set { _BeneficiaryFK = value; } }
+		public string BeneficiaryName { get { return _BeneficiaryName; } set { _BeneficiaryName = value; } }
+		public int? IcePaymentFK { get { return _IcePaymentFK; } set { _IcePaymentFK = value; } }
+		public DateTime? LastStatusCheckDate { get { return _LastStatusCheckDate; } set { _LastStatusCheckDate = value; } }
+		public DateTime PaymentDate { get { return _PaymentDate; } set { _PaymentDate = value; } }
+		public string PaymentStatus { get { return _PaymentStatus; } set { _PaymentStatus = value; } }
+		public string PaymentStatusRef { get { return _PaymentStatusRef; } set { _PaymentStatusRef = value; } }
+		public string Reference { get { return _Reference; } set { _Reference = value; } }
+		public string Remarks { get { return _Remarks; } set { _Remarks = value; } }
+		public string ResponseCode { get { return _ResponseCode; } set { _ResponseCode = value; } }
+		public string ResponseDescription { get { return _ResponseDescription; } set { _ResponseDescription = value; } }
+		public int? SelectionRowsFK { get { return _SelectionRowsFK; } set { _SelectionRowsFK = value; } }
+		public int WsWrittenPaymentFK { get { return _WsWrittenPaymentFK; } set { _WsWrittenPaymentFK = value; } }
 	}
 }

@@ -105,12 +105,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsZbSendRequestUserFKs(string sqlFilter = "")
         {
-            return await DTO.CustomerMandateApproval_X(A.OTWB.B(944) + EntryID.ToString() + sqlFilter);
+            return DTO.CustomerMandateApproval_X(A.OTWB.B(944) + EntryID.ToString() + sqlFilter);
         }
 
         public virtual async Task<ICollection<WsZbSendRequestTrans>> WsZbSendRequestTransWsZbSendRequestUserFKs(string sqlFilter = "")
         {
-            return await DTO.WsZbSendRequestTrans_X(A.OTWB.B(944) + EntryID.ToString() + sqlFilter);
+            return DTO.WsZbSendRequestTrans_X(A.OTWB.B(944) + EntryID.ToString() + sqlFilter);
         }
 
         [ForeignKey("WsZbApiFK")]

@@ -128,6 +128,14 @@ namespace ErpWeb.Services.Models
 			 + "&Search=" + Utils.valNull(search)
 			 + "&RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
+		public string AdvertMediumName { get { return _AdvertMediumName; } set { _AdvertMediumName = value; } }
+		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 	}
 	public partial class AdvertMedium_Search
 	{
@@ -153,5 +161,8 @@ namespace ErpWeb.Services.Models
 				+ (AdvertMediumName_1 == null ? "" : "&AdvertMediumName_1=" + Utils.valNull(AdvertMediumName_1, false))
 				;
 		}
+		public string AdvertMediumName_1 { get { return _AdvertMediumName_1; } set { _AdvertMediumName_1 = value; } }
+		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
+		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 	}
 }

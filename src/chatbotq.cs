@@ -263,5 +263,25 @@ namespace ErpWeb.Services.Models
                 return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")  + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")  + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowPreviousFromID = " +  id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowNext(int id, string search = "") {
                 return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowNextFromID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public int ChatBotClientFK { get { return _ChatBotClientFK; } set { _ChatBotClientFK = value; } }
+        public int? ChatBotIntroFK { get { return _ChatBotIntroFK; } set { _ChatBotIntroFK = value; } }
+        public string ChatRequest { get { return _ChatRequest; } set { _ChatRequest = value; } }
+        public string ChoiceLetter { get { return _ChoiceLetter; } set { _ChoiceLetter = value; } }
+        public string ColName { get { return _ColName; } set { _ColName = value; } }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public bool DeleteNotesAfterValidation { get { return _DeleteNotesAfterValidation; } set { _DeleteNotesAfterValidation = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string FailureMessage { get { return _FailureMessage; } set { _FailureMessage = value; } }
+        public int? FailureStep { get { return _FailureStep; } set { _FailureStep = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public bool NotesRequired { get { return _NotesRequired; } set { _NotesRequired = value; } }
+        public int? ObjectsFK { get { return _ObjectsFK; } set { _ObjectsFK = value; } }
+        public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+        public string SortOrder { get { return _SortOrder; } set { _SortOrder = value; } }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 }

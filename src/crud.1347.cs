@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string Updates = "", Original, Modified, NameValuePairs = "";
             Original = Modified = NameValuePairs = "";
 
-            PlayList OldTable = (await CRUD.SingleRead(Table));
+            PlayList OldTable = (await CRUD.UpdateNoAsync(Table));
 
             Original = Utils.valNull(Table.EntryID.ToString(), true);
             NameValuePairs = NameValuePairs + " AND EntryID=" + Original;
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
             string PrimaryKeyPairs;
 
-            PlayList Table2 = (await CRUD.SingleRead(Table));
+            PlayList Table2 = (await CRUD.UpdateNoAsync(Table));
 
             PrimaryKeyPairs = Table.EntryID.ToString();
             if (string.IsNullOrEmpty(PrimaryKeyPairs)) PrimaryKeyPairs = "NULL";

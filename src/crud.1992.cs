@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             return (DTO.ProjectReportingAttachment(myReader));
         }
 
-        public static async Task<List<ProjectReportingAttachment>> I(ProjectReportingAttachment I)
+        public static async Task<List<ProjectReportingAttachment>> ProjectReportingAttachmentCreate(ProjectReportingAttachment I)
         {
 
 

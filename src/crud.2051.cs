@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             string fieldValUpdated = "";
             string fieldValCurrent = "";
 
-            StampDuty current = await CRUD.GetCurrent(obj);
+            StampDuty current = await CRUD.StampDutyPost(obj);
 
             fieldValCurrent = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             entryId = entryId + ", EntryID=" + fieldValCurrent;
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             String query = "";
             String entryId = "";
 
-            StampDuty current = await CRUD.GetCurrent(obj);
+            StampDuty current = await CRUD.StampDutyPost(obj);
 
             entryId = obj.EntryID.ToString(CultureInfo.InvariantCulture);
 

@@ -142,6 +142,14 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int CourierCustomerFK { get; set; }
+        public int? GsnFK { get; set; }
+        public string IpAddress { get; set; }
+        public decimal Lat { get; set; }
+        public decimal Lng { get; set; }
+        public int? PickupRequestScheduleFK { get; set; }
+        public DateTime TrackTime { get; set; }
     }   // End Class  
 	
 	///<summary>Search Object</summary>

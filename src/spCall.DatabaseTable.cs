@@ -94,6 +94,8 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public System.DateTime? UpdatedOn { get; set; }
         public string VehicleAttachmentTypeName { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public static string SysDataSP { get; set; }
     }
 
 
@@ -111,6 +113,8 @@ namespace ErpWeb.Services.Models
         public int? EntryID_2 { get; set; }
         public bool? IsRequired_1 { get; set; }
         public string VehicleAttachmentTypeName_1 { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public string SysDataSP { get; set; }
     }
 
 }

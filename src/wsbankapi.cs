@@ -105,11 +105,11 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<WsBankAccountBalance>> WsBankAccountBalanceWsBankApiFKs(String sqlFilter = "")
         {
-            return await DTO.WsBankAccountBalance_X($"[WsBankApiFK] = {this.EntryID}" + (sqlFilter.StartsWith("AND ") ? sqlFilter : (String.IsNullOrEmpty(sqlFilter) ? "" : "AND " + sqlFilter)));
+            return DTO.WsBankAccountBalance_X($"[WsBankApiFK] = {this.EntryID}" + (sqlFilter.StartsWith("AND ") ? sqlFilter : (String.IsNullOrEmpty(sqlFilter) ? "" : "AND " + sqlFilter)));
         }
         public async virtual Task<ICollection<WsBankAccountStmt>> WsBankAccountStmtWsBankApiFKs(String sqlFilter = "")
         {
-            return await DTO.WsBankAccountStmt_X($"[WsBankApiFK] = {this.EntryID}" + (sqlFilter.StartsWith("AND ") ? sqlFilter : (String.IsNullOrEmpty(sqlFilter) ? "" : "AND " + sqlFilter)));
+            return DTO.WsBankAccountStmt_X($"[WsBankApiFK] = {this.EntryID}" + (sqlFilter.StartsWith("AND ") ? sqlFilter : (String.IsNullOrEmpty(sqlFilter) ? "" : "AND " + sqlFilter)));
         }
 
         /// <summary>
@@ -147,6 +147,18 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int BankFK { get; set; }
+        public string FunctionName { get; set; }
+        public string HttpEndPoint { get; set; }
+        public string HttpMethod { get; set; }
+        public string HttpResponseEndPoint { get; set; }
+        public string XmlRoot { get; set; }
+        public string XmlRootHdr { get; set; }
+        public string XmlRootIn { get; set; }
+        public string XmlRootOut { get; set; }
+        public string XmlRootTrans { get; set; }
+        public string XmlRootUser { get; set; }
     }
 
     /// <summary>

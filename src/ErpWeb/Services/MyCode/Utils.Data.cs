@@ -19,7 +19,7 @@ namespace ErpWeb.Services.MyCode
         /// </summary>
         public static ConcurrentDictionary<string, object> offLineSession = new ConcurrentDictionary<string, object>();
 
-        public static string GetSessionValue(this string key)
+        public static string GetSessionValue(string key)
         {
             return GetSessionValue(key, null);
         }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.MyCode
         /// <summary>
         /// The value stored under key in the session, or defaultValue when there is none.
         /// </summary>
-        public static string GetSessionValue(this string key, string defaultValue)
+        public static string GetSessionValue(string key, string defaultValue)
         {
             object value = null;
             HttpContext context = HttpContext.Current;
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.MyCode
             return value.ToString();
         }
 
-        public static T GetSessionValue<T>(this string key, T defaultValue = default(T))
+        public static T GetSessionValue<T>(string key, T defaultValue = default(T))
         {
             string value = GetSessionValue(key, null);
             if (value == null)
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.MyCode
         /// <summary>
         /// Stores value under key in the session; keep also keeps it for work outside a web request.
         /// </summary>
-        public static void SetSessionValue(this string key, string value, bool keep)
+        public static void SetSessionValue(string key, string value, bool keep)
         {
             HttpContext context = HttpContext.Current;
             if (context != null && context.Session != null)
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.MyCode
         /// <summary>
         /// SQL literal of a value: null gives null, text is quoted.
         /// </summary>
-        public static string valNull(this string value)
+        public static string valNull(string value)
         {
             return valNull(value, false);
         }
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.MyCode
         /// SQL literal of a value: null (or, for a number, empty text) gives null; a number is written as it is
         /// (True/False as 1/0), text is quoted.
         /// </summary>
-        public static string valNull(this string value, bool isNumber)
+        public static string valNull(string value, bool isNumber)
         {
             if (value == null)
                 return "null";
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.MyCode
         /// <summary>
         /// Text in single quotes, with its quotes doubled.
         /// </summary>
-        public static string SingleQuotes(this string value)
+        public static string SingleQuotes(string value)
         {
             return "'" + (value ?? "").Replace("'", "''") + "'";
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.MyCode
         /// <summary>
         /// Text in single quotes, except null (or the text null), which gives null.
         /// </summary>
-        public static string SingleQuotesExceptNull(this string value)
+        public static string SingleQuotesExceptNull(string value)
         {
             if (value == null || string.Equals(value.Trim(), "null", StringComparison.OrdinalIgnoreCase))
                 return "null";
@@ -122,9 +122,17 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
+        /// Text with its single quotes doubled, to stand inside a quoted SQL literal.
+        /// </summary>
+        public static string ReplaceQuote(string value)
+        {
+            return (value ?? "").Replace("'", "''");
+        }
+
+        /// <summary>
         /// Text with its single quotes taken out.
         /// </summary>
-        public static string SingleQuotesNone(this string value)
+        public static string SingleQuotesNone(string value)
         {
             return (value ?? "").Replace("'", "");
         }
@@ -133,7 +141,7 @@ namespace ErpWeb.Services.MyCode
 
         #region dates
 
-        public static string ToDateString(this DateTime? value)
+        public static string ToDateString(DateTime? value)
         {
             if (!value.HasValue)
                 return null;
@@ -143,7 +151,7 @@ namespace ErpWeb.Services.MyCode
         /// <summary>
         /// Date and time as SQL takes it: yyyy-MM-dd HH:mm:ss.fff.
         /// </summary>
-        public static string ToDateString(this DateTime value)
+        public static string ToDateString(DateTime value)
         {
             return value.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
         }
@@ -226,6 +234,13 @@ namespace ErpWeb.Services.MyCode
             return Convert.ToBoolean(value, CultureInfo.InvariantCulture);
         }
 
+        public static bool? GetDBBoolNull(object value)
+        {
+            if (IsDBNull(value))
+                return null;
+            return GetDBBool(value);
+        }
+
         public static decimal GetDBDecimal(object value, decimal defaultValue = 0)
         {
             if (IsDBNull(value))
@@ -283,9 +298,25 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
+        /// A new (closed) connection to the DefaultConnection database.
+        /// </summary>
+        public static SqlConnection NewConnection()
+        {
+            return new SqlConnection(GetDataSource());
+        }
+
+        /// <summary>
         /// Runs sql and returns its reader; closing the reader closes the connection.
         /// </summary>
-        public static async Task<SqlDataReader> V(this string sql)
+        public static Task<SqlDataReader> V(string sql)
+        {
+            return V(sql, (SqlParameter[])null);
+        }
+
+        /// <summary>
+        /// Runs sql with its parameters and returns its reader; closing the reader closes the connection.
+        /// </summary>
+        public static async Task<SqlDataReader> V(string sql, params SqlParameter[] parameters)
         {
             SqlConnection connection = new SqlConnection(GetDataSource("", "", sql));
             try
@@ -294,6 +325,8 @@ namespace ErpWeb.Services.MyCode
                 using (SqlCommand command = new SqlCommand(sql, connection))
                 {
                     command.CommandTimeout = 0;
+                    if (parameters != null)
+                        command.Parameters.AddRange(parameters);
                     return await command.ExecuteReaderAsync(CommandBehavior.CloseConnection);
                 }
             }
@@ -323,7 +356,7 @@ namespace ErpWeb.Services.MyCode
         /// <summary>
         /// Runs sql and returns its reader (synchronously); closing the reader closes the connection.
         /// </summary>
-        public static SqlDataReader W(this string sql)
+        public static SqlDataReader W(string sql)
         {
             SqlConnection connection = new SqlConnection(GetDataSource("", "", sql));
             try
@@ -465,6 +498,41 @@ namespace ErpWeb.Services.MyCode
                     return await command.ExecuteNonQueryAsync();
                 }
             }
+        }
+
+        /// <summary>
+        /// The rows of sql as T objects (columns set the properties of the same name; case ignored), at most pageRows
+        /// of them (0: all).
+        /// </summary>
+        public static async Task<System.Collections.Generic.ICollection<T>> GetModelsAsync<T>(int pageRows, string sql) where T : new()
+        {
+            System.Collections.Generic.List<T> list = new System.Collections.Generic.List<T>();
+            System.Collections.Generic.Dictionary<string, System.Reflection.PropertyInfo> properties = new System.Collections.Generic.Dictionary<string, System.Reflection.PropertyInfo>(StringComparer.OrdinalIgnoreCase);
+            foreach (System.Reflection.PropertyInfo property in typeof(T).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+                if (property.CanWrite && property.GetIndexParameters().Length == 0 && !properties.ContainsKey(property.Name))
+                    properties.Add(property.Name, property);
+            using (SqlDataReader reader = await V(sql))
+            {
+                while ((pageRows <= 0 || list.Count < pageRows) && await reader.ReadAsync())
+                {
+                    T item = new T();
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        System.Reflection.PropertyInfo property;
+                        if (reader.IsDBNull(i) || !properties.TryGetValue(reader.GetName(i), out property))
+                            continue;
+                        object value = reader.GetValue(i);
+                        Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                        if (type.IsEnum)
+                            value = Enum.ToObject(type, value);
+                        else if (!type.IsInstanceOfType(value))
+                            value = Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+                        property.SetValue(item, value);
+                    }
+                    list.Add(item);
+                }
+            }
+            return list;
         }
 
         #endregion

@@ -37,6 +37,20 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
+        /// Reads url (HTTP GET) and returns its JSON answer as T.
+        /// </summary>
+        public static async Task<T> ReadUrl<T>(string url)
+        {
+            using (HttpClient client = new HttpClient())
+            {
+                HttpResponseMessage response = await client.GetAsync(url);
+                response.EnsureSuccessStatusCode();
+                string json = await response.Content.ReadAsStringAsync();
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json);
+            }
+        }
+
+        /// <summary>
         /// Sends message to each number of numbers (separated by commas or semicolons) through the SMS gateway whose
         /// address the appSettings key SmsGatewayUrl gives, with {to}, {message} and {sender} in it; without a gateway
         /// the message is written to the flat log. referenceTable and referenceID name the record the message is about.

@@ -107,5 +107,16 @@ namespace PriraBex.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public int CashFlowFK { get; set; }
+        public DateTime? NotifyAppToBenefDate { get; set; }
+        public DateTime? NotifyAppToPayerDate { get; set; }
+        public DateTime? NotifyAppToReceiverDate { get; set; }
+        public DateTime? NotifyEmailToBenefDate { get; set; }
+        public DateTime? NotifyEmailToPayerDate { get; set; }
+        public DateTime? NotifyEmailToReceiverDate { get; set; }
+        public DateTime? NotifySmsToBenefDate { get; set; }
+        public DateTime? NotifySmsToPayerDate { get; set; }
+        public DateTime? NotifySmsToReceiverDate { get; set; }
     }
 }

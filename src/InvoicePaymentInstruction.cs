@@ -1,0 +1,68 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Globalization;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    [Table("tbInvoicePaymentInstruction", Schema = "dbo")]
+    public partial class InvoicePaymentInstruction
+    {
+        static String SysDataSP = "sp_tbInvoicePaymentInstruction_ALL";
+
+        [Key]
+        public int EntryID { get; set; }
+        public int PayeeFK { get; set; }
+        public int? InvoiceItemFK { get; set; }
+        public int? PayerBankFK { get; set; }
+        public int PayeeBankAccountFK { get; set; }
+        public DateTime PaymentStartDate { get; set; }
+        public DateTime? PaymentEndDate { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public string SysRef { get; set; }
+        public decimal? ProcessingFeePercent { get; set; }
+        public decimal? ProcessingFeeMinAmount { get; set; }
+        public decimal? ProcessingFeeFixedAmount { get; set; }
+        public decimal? ProcessingFeeMaxAmount { get; set; }
+        public decimal? PayeeAmountPercent { get; set; }
+        public decimal? PayeeAmountFixed { get; set; }
+
+        public string _ModelName
+        {
+            get { return "InvoicePaymentInstruction"; }
+        }
+
+        public string _TableName
+        {
+            get { return "tbInvoicePaymentInstruction"; }
+        }
+
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
+        {
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static string RowFirst(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowLast(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowPrevious(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+        public static string RowNext(int id, string search = "")
+        {
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+}
