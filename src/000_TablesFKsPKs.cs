@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         #region "Methods - DAL collection properties... e.g. customer.CustomerAccesses_CustomerIDs"
         public virtual async Task<ICollection<DealerPlateNumberDetails>> DealerPlateNumberDetailsDealerPlateNumberFKs(string sqlFilter = "")
         {
-            return await DTO.DealerPlateNumberDetails_X(" fkDealerPlateNumberDetails_DealerPlateNumber__EntryID = " + this.EntryID.ToString());
+            return DTO.DealerPlateNumberDetails_X(" fkDealerPlateNumberDetails_DealerPlateNumber__EntryID = " + this.EntryID.ToString());
         }
         #endregion
 

@@ -31,20 +31,20 @@ namespace ErpWeb.Services.Models
 			return "SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue (Sessions.UserEntryID, "0") + "', '"
 			+ Utils.GetSessionValue (Sessions.SessionID, "0") + "', "
 			// EntryID
-			+ (!EntryID_1.HasValue ? "" : "EntryID >= " + Utils.valNull (EntryID_1.ToString (), query: true))
-			+ (!EntryID_2.HasValue ? "" : "AND EntryID <= " + Utils.valNull (EntryID_2.ToString (), query: true))
+			+ (!EntryID_1.HasValue ? "" : "EntryID >= " + Utils.valNull (EntryID_1.ToString (), isNumeric: true))
+			+ (!EntryID_2.HasValue ? "" : "AND EntryID <= " + Utils.valNull (EntryID_2.ToString (), isNumeric: true))
 			// BillingServiceFK
-			+ (!BillingServiceFK_1.HasValue ? "" : "AND BillingServiceFK >= " + Utils.valNull (BillingServiceFK_1.ToString (), query: true))
-			+ (!BillingServiceFK_2.HasValue ? "" : "AND BillingServiceFK <= " + Utils.valNull (BillingServiceFK_2.ToString (), query: true))
+			+ (!BillingServiceFK_1.HasValue ? "" : "AND BillingServiceFK >= " + Utils.valNull (BillingServiceFK_1.ToString (), isNumeric: true))
+			+ (!BillingServiceFK_2.HasValue ? "" : "AND BillingServiceFK <= " + Utils.valNull (BillingServiceFK_2.ToString (), isNumeric: true))
 			// BillItemFK
-			+ (!BillItemFK_1.HasValue ? "" : "AND BillItemFK >= " + Utils.valNull (BillItemFK_1.ToString (), query: true))
-			+ (!BillItemFK_2.HasValue ? "" : "AND BillItemFK <= " + Utils.valNull (BillItemFK_2.ToString (), query: true))
+			+ (!BillItemFK_1.HasValue ? "" : "AND BillItemFK >= " + Utils.valNull (BillItemFK_1.ToString (), isNumeric: true))
+			+ (!BillItemFK_2.HasValue ? "" : "AND BillItemFK <= " + Utils.valNull (BillItemFK_2.ToString (), isNumeric: true))
 			// UnitPrice
-			+ (!UnitPrice_1.HasValue ? "" : "AND UnitPrice >= " + Utils.valNull (UnitPrice_1.ToString (), query: true))
-			+ (!UnitPrice_2.HasValue ? "" : "AND UnitPrice <= " + Utils.valNull (UnitPrice_2.ToString (), query: true))
+			+ (!UnitPrice_1.HasValue ? "" : "AND UnitPrice >= " + Utils.valNull (UnitPrice_1.ToString (), isNumeric: true))
+			+ (!UnitPrice_2.HasValue ? "" : "AND UnitPrice <= " + Utils.valNull (UnitPrice_2.ToString (), isNumeric: true))
 			// Quantity
-			+ (!Quantity_1.HasValue ? "" : "AND Quantity >= " + Utils.valNull (Quantity_1.ToString (), query: true))
-			+ (!Quantity_2.HasValue ? "" : "AND Quantity <= " + Utils.valNull (Quantity_2.ToString (), query: true))
+			+ (!Quantity_1.HasValue ? "" : "AND Quantity >= " + Utils.valNull (Quantity_1.ToString (), isNumeric: true))
+			+ (!Quantity_2.HasValue ? "" : "AND Quantity <= " + Utils.valNull (Quantity_2.ToString (), isNumeric: true))
 			;
 		}
 

@@ -521,16 +521,16 @@ namespace ErpWeb.Services.Models
         #endregion
         public int? ApplicationFormFK { get; set; }
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
-        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public System.DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
         public int? CurrencyFK { get { return _CurrencyFK; } set { _CurrencyFK = value; } }
-        public DateTime DateApplied { get; set; }
-        public DateTime DateOfferAccepted { get { return _DateOfferAccepted; } set { _DateOfferAccepted = value; } }
-        public DateTime? DatePlaced { get; set; }
+        public System.DateTime DateApplied { get; set; }
+        public System.DateTime DateOfferAccepted { get { return _DateOfferAccepted; } set { _DateOfferAccepted = value; } }
+        public System.DateTime? DatePlaced { get; set; }
         public int? DepartmentFK { get { return _DepartmentFK; } set { _DepartmentFK = value; } }
         public int? EmployeeAgencyFK { get { return _EmployeeAgencyFK; } set { _EmployeeAgencyFK = value; } }
         public int EmployeeFK { get { return _EmployeeFK; } set { _EmployeeFK = value; } }
         public int? EmployeeRankFK { get { return _EmployeeRankFK; } set { _EmployeeRankFK = value; } }
-        public DateTime? EndDate { get { return _EndDate; } set { _EndDate = value; } }
+        public System.DateTime? EndDate { get { return _EndDate; } set { _EndDate = value; } }
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
         public int? ExpectedDurationDays { get { return _ExpectedDurationDays; } set { _ExpectedDurationDays = value; } }
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
@@ -542,11 +542,11 @@ namespace ErpWeb.Services.Models
         public int ReportingFrequencyFK { get { return _ReportingFrequencyFK; } set { _ReportingFrequencyFK = value; } }
         public decimal Salary { get { return _Salary; } set { _Salary = value; } }
         public int SalaryFrequencyFK { get { return _SalaryFrequencyFK; } set { _SalaryFrequencyFK = value; } }
-        public DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
+        public System.DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
         public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
-        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public System.DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         public long UserFK { get; set; }
         public int VacancyFK { get { return _VacancyFK; } set { _VacancyFK = value; } }
     }

@@ -193,28 +193,28 @@ namespace ErpWeb.Services.Models
         /// Get all the rows using LINQ for DiagnosisParentFK
         /// </summary>
         public virtual async Task<ICollection<Diagnosis>> DiagnosisParentFKs(string sqlFilter = "") {
-            return await DTO.Diagnosis_X("select " + _TableName + ".* from " + _TableName + " WHERE ParentFK = " + ParentFK.ToString() + " " + sqlFilter);
+            return DTO.Diagnosis_X("select " + _TableName + ".* from " + _TableName + " WHERE ParentFK = " + ParentFK.ToString() + " " + sqlFilter);
         }
 
         /// <summary>
         /// Get all the rows using LINQ for DiagnosisTreatmentDiagnosisFK
         /// </summary>
         public virtual async Task<ICollection<DiagnosisTreatment>> DiagnosisTreatmentDiagnosisFKs(string sqlFilter = "") {
-            return await DTO.DiagnosisTreatment_X("select " + _TableName + ".* from " + _TableName + " WHERE DiagnosisFK = " + EntryID.ToString() + " " + sqlFilter);
+            return DTO.DiagnosisTreatment_X("select " + _TableName + ".* from " + _TableName + " WHERE DiagnosisFK = " + EntryID.ToString() + " " + sqlFilter);
         }
 
         /// <summary>
         /// Get all the rows using LINQ for MedicalSpecialistsSpecialisation
         /// </summary>
         public virtual async Task<ICollection<MedicalSpecialists>> MedicalSpecialistsSpecialisations(string sqlFilter = "") {
-            return await DTO.MedicalSpecialists_X("select " + _TableName + ".* from " + _TableName + " WHERE Specialisation = " + EntryID.ToString() + " " + sqlFilter);
+            return DTO.MedicalSpecialists_X("select " + _TableName + ".* from " + _TableName + " WHERE Specialisation = " + EntryID.ToString() + " " + sqlFilter);
         }
 
         /// <summary>
         /// Get all the rows using LINQ for PatientDiagnosisDiagnosisFK
         /// </summary>
         public virtual async Task<ICollection<PatientDiagnosis>> PatientDiagnosisDiagnosisFKs(string sqlFilter = "") {
-            return await DTO.PatientDiagnosis_X("select " + _TableName + ".* from " + _TableName + " WHERE DiagnosisFK = " + EntryID.ToString() + " " + sqlFilter);
+            return DTO.PatientDiagnosis_X("select " + _TableName + ".* from " + _TableName + " WHERE DiagnosisFK = " + EntryID.ToString() + " " + sqlFilter);
         }
 
         [ForeignKey("ParentFK"), InverseProperty("DiagnosisParentFKs")]

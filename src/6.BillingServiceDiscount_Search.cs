@@ -31,17 +31,17 @@ namespace ErpWeb.Services.Models
 			return "SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue (Sessions.UserEntryID, "0") + "', '"
 			+ Utils.GetSessionValue (Sessions.SessionID, "0") + "', "
 			// EntryID
-			+ (!EntryID_1.HasValue ? "" : "EntryID >= " + Utils.valNull (EntryID_1.ToString (), query: true))
-			+ (!EntryID_2.HasValue ? "" : "AND EntryID <= " + Utils.valNull (EntryID_2.ToString (), query: true))
+			+ (!EntryID_1.HasValue ? "" : "EntryID >= " + Utils.valNull (EntryID_1.ToString (), isNumeric: true))
+			+ (!EntryID_2.HasValue ? "" : "AND EntryID <= " + Utils.valNull (EntryID_2.ToString (), isNumeric: true))
 			// BillingServiceFK
-			+ (!BillingServiceFK_1.HasValue ? "" : "AND BillingServiceFK >= " + Utils.valNull (BillingServiceFK_1.ToString (), query: true))
-			+ (!BillingServiceFK_2.HasValue ? "" : "AND BillingServiceFK <= " + Utils.valNull (BillingServiceFK_2.ToString (), query: true))
+			+ (!BillingServiceFK_1.HasValue ? "" : "AND BillingServiceFK >= " + Utils.valNull (BillingServiceFK_1.ToString (), isNumeric: true))
+			+ (!BillingServiceFK_2.HasValue ? "" : "AND BillingServiceFK <= " + Utils.valNull (BillingServiceFK_2.ToString (), isNumeric: true))
 			// DiscountTypeFK
-			+ (!DiscountTypeFK_1.HasValue ? "" : "AND DiscountTypeFK >= " + Utils.valNull (DiscountTypeFK_1.ToString (), query: true))
-			+ (!DiscountTypeFK_2.HasValue ? "" : "AND DiscountTypeFK <= " + Utils.valNull (DiscountTypeFK_2.ToString (), query: true))
+			+ (!DiscountTypeFK_1.HasValue ? "" : "AND DiscountTypeFK >= " + Utils.valNull (DiscountTypeFK_1.ToString (), isNumeric: true))
+			+ (!DiscountTypeFK_2.HasValue ? "" : "AND DiscountTypeFK <= " + Utils.valNull (DiscountTypeFK_2.ToString (), isNumeric: true))
 			// DiscountAmount
-			+ (!DiscountAmount_1.HasValue ? "" : "AND DiscountAmount >= " + Utils.valNull (DiscountAmount_1.ToString (), query: true))
-			+ (!DiscountAmount_2.HasValue ? "" : "AND DiscountAmount <= " + Utils.valNull (DiscountAmount_2.ToString (), query: true))
+			+ (!DiscountAmount_1.HasValue ? "" : "AND DiscountAmount >= " + Utils.valNull (DiscountAmount_1.ToString (), isNumeric: true))
+			+ (!DiscountAmount_2.HasValue ? "" : "AND DiscountAmount <= " + Utils.valNull (DiscountAmount_2.ToString (), isNumeric: true))
 			;
 		}
 

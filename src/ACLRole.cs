@@ -73,21 +73,21 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MenuAssign>> MenuAssignACLRoleFKs(string sqlFilter = "")
         {
             if (_MenuAssignACLRoleFKs == null)
-                _MenuAssignACLRoleFKs = await DTO.MenuAssign_X("SELECT * FROM " +
+                _MenuAssignACLRoleFKs = DTO.MenuAssign_X("SELECT * FROM " +
                    " vw_tbMenuAssign WHERE vw_tbMenuAssign.ACLRoleFK = " + this.EntryID + sqlFilter);
             return _MenuAssignACLRoleFKs;
         } ICollection<MenuAssign> _MenuAssignACLRoleFKs;
         public virtual async Task<ICollection<ObjectRole>> ObjectRoleACLRoleFKs(string sqlFilter = "")
         {
             if (_ObjectRoleACLRoleFKs == null)
-                _ObjectRoleACLRoleFKs = await DTO.ObjectRole_X("SELECT * FROM " +
+                _ObjectRoleACLRoleFKs = DTO.ObjectRole_X("SELECT * FROM " +
                    " vw_tbObjectRole WHERE vw_tbObjectRole.ACLRoleFK = " + this.EntryID + sqlFilter);
             return _ObjectRoleACLRoleFKs;
         } ICollection<ObjectRole> _ObjectRoleACLRoleFKs;
         public virtual async Task<ICollection<UserRole>> UserRoleACLRoleFKs(string sqlFilter = "")
         {
             if (_UserRoleACLRoleFKs == null)
-                _UserRoleACLRoleFKs = await DTO.UserRole_X("SELECT * FROM " +
+                _UserRoleACLRoleFKs = DTO.UserRole_X("SELECT * FROM " +
                    " vw_tbUserRole WHERE vw_tbUserRole.ACLRoleFK = " + this.EntryID + sqlFilter);
             return _UserRoleACLRoleFKs;
         } ICollection<UserRole> _UserRoleACLRoleFKs;

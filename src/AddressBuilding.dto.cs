@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressBuildingFKs(string sqlFilter = "")
         {
-            return await DTO.AddressBookCustomer_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
+            return DTO.AddressBookCustomer_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressBuildingFKs(string sqlFilter = "")
         {
-            return await DTO.AddressBookEmployee_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
+            return DTO.AddressBookEmployee_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressBuildingFKs(string sqlFilter = "")
         {
-            return await DTO.AddressBookUser_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
+            return DTO.AddressBookUser_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<AddressBuildingLease>> AddressBuildingLeaseAddressBuildingFKs(string sqlFilter = "")
         {
-            return await DTO.AddressBuildingLease_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
+            return DTO.AddressBuildingLease_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressBuildingFKs(string sqlFilter = "")
         {
-            return await DTO.AddressLocation_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
+            return DTO.AddressLocation_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
         }
 
         /// <summary>Foreign entity: AddressStreet>AddressBuildings.</summary>

@@ -262,9 +262,9 @@ namespace ErpWeb.Services.Models
         #endregion
 
 
-        public AddressStreetList Adjoin0 { get { return _adjoin0; } set { _adjoin0 = value; } }
-        public AddressStreetList Adjoin1 { get { return _adjoin1; } set { _adjoin1 = value; } }
-        public AddressStreetList Adjoin2 { get { return _adjoin2; } set { _adjoin2 = value; } }
+        public int Adjoin0 { get; set; }
+        public int Adjoin1 { get; set; }
+        public int Adjoin2 { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
         public int EntryID { get; set; }
@@ -273,5 +273,6 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public int? AdjoinCount { get; set; }
     }
 }

@@ -47,5 +47,7 @@ namespace ErpWeb.Services.Models
         }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        public int? AdjoinCount_1 { get; set; }
+        public int? AdjoinCount_2 { get; set; }
     }
 }

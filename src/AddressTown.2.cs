@@ -241,6 +241,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
         public bool? IsActive { get; set; }
+        public int? TownPK { get; set; }
 	}
 	public partial class AddressTown_Search
 	{

@@ -198,5 +198,6 @@ namespace ErpWeb.Services.Models
         public string ActionComment { get; set; }
         public string ProcessingActionName { get; set; }
         public DateTime? TimeStamp { get; set; }
+        public string ActionedBy { get; set; }
     }
 }

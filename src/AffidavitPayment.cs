@@ -147,5 +147,6 @@ namespace ErpWeb.Services.Models
         public string TelephoneNumber { get; set; }
         public decimal? TotalRows { get; set; }
         public string _TableName { get; set; }
+        public string Service { get; set; }
     }
 }

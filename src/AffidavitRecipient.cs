@@ -146,12 +146,19 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         public string Notes { get; set; }
         public decimal? Phone { get; set; }
         public int Recipient { get; set; }
-        public RecipientType RecipientType { get { return _recipientType; } set { _recipientType = value; } }
+        public int RecipientType { get; set; }
         public int RecipientTypeFK { get; set; }
         public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
         public string SysRef { get; set; }
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public string City { get; set; }
+        public string Country { get; set; }
+        public string NameAttention { get; set; }
+        public string NameLine1 { get; set; }
+        public string NameLine2 { get; set; }
+        public string StateProvince { get; set; }
+        public string ZipPostcode { get; set; }
     }
 }

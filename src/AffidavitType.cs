@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Last list or empty null category list.</returns>
         public virtual async Task<ICollection<Affidavit>> AffidavitAffidavitTypeFKs(string sqlFilter = "")
         {
-            return await DTO.Affidavit_X("AffidavitTypeFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : ("&" + sqlFilter.Replace("?", "")).ToString()));
+            return DTO.Affidavit_X("AffidavitTypeFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : ("&" + sqlFilter.Replace("?", "")).ToString()));
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Last list or empty null category list.</returns>
         public virtual async Task<ICollection<AffidavitType>> AffidavitTypeParentFKs(string sqlFilter = "")
         {
-            return await DTO.AffidavitType_X("ParentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : ("&" + sqlFilter.Replace("?", "")).ToString()));
+            return DTO.AffidavitType_X("ParentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : ("&" + sqlFilter.Replace("?", "")).ToString()));
         }
 
 

@@ -223,6 +223,10 @@ string result =
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public decimal? CashInLimitPerTransaction { get; set; }
+        public decimal? CashInLimitTotal { get; set; }
+        public decimal? CashOutLimitPerTransaction { get; set; }
+        public decimal? CashOutLimitTotal { get; set; }
     }
 
 }

@@ -126,5 +126,6 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public decimal? CommissionDue { get; set; }
     }
 }

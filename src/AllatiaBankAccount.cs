@@ -206,5 +206,7 @@ namespace ErpWeb.Services.Models
         public string RoutingNumber { get; set; }
         public string SortCode { get; set; }
         public string URL_UserName { get; set; }
+        public string URL_Link { get; set; }
+        public string URL_Password { get; set; }
     }
 }

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models {
         //
 
         public async virtual Task<ICollection<AllegedCriminalsAttachment>> AllegedCriminalsAttachmentAllegedCriminalsFKs(string sqlFilter = "") {
-            return await DTO.AllegedCriminalsAttachment_X("AllegedCriminalsAttachment_Select @AllegedCriminalsFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : (", " + sqlFilter)));
+            return DTO.AllegedCriminalsAttachment_X("AllegedCriminalsAttachment_Select @AllegedCriminalsFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : (", " + sqlFilter)));
             }
 
 

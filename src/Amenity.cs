@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         /// <returns>String in JSON format</returns>
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace(Environment.NewLine, Strings.Space).Replace(Strings.Quote, Strings.SingleQuote).Replace(Strings.Colon, Strings.CommaSign).Replace(Strings.Comma, Strings.Colon).Replace(Strings.LCurlyBracket, Strings.RCurlyBracket);
+            return ToStringUrlParameters(withParents).Replace(Environment.NewLine, Strings.Space).Replace(Strings.Quote, Strings.SingleQuote).Replace(Strings.Colon, Strings.CommaSign).Replace(Strings.Comma(), Strings.Colon).Replace(Strings.LCurlyBracket, Strings.RCurlyBracket);
         }
         /// <summary>
         ///  Retrive data in a string format to be used as parameters in other urls eg &Quantity=10&UnitPrice=100

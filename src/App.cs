@@ -105,6 +105,7 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public int? UniqueNo { get; set; }
     }
     /// <summary>Application Names that required approval for renewal  Appn - Application</summary>
     public partial class VesselNameAppnProcessingAction_Search

@@ -30,13 +30,13 @@ namespace ErpWeb.Services.Models
         {
             return
                 "exec "+ SysDataSP + " @SUserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', @SSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                + (EntryID_1 == null ? "" : (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), convertToString: true)))
-                + (EntryID_2 == null ? "" : (", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), convertToString: true)))
-                + (ApplicantCounselFK_1 == null ? "" : (", @ApplicantCounselFK_1=" + Utils.valNull(ApplicantCounselFK_1.ToString(), convertToString: true)))
-                + (ApplicantCounselFK_2 == null ? "" : (", @ApplicantCounselFK_2=" + Utils.valNull(ApplicantCounselFK_2.ToString(), convertToString: true)))
-                + (BillDetailsFK_1 == null ? "" : (", @BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), convertToString: true)))
-                + (BillDetailsFK_2 == null ? "" : (", @BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), convertToString: true)))
-                + (Notes_1 == null ? "" : (", @Notes_1=" + Utils.valNull(Notes_1, convertToString: false)))
+                + (EntryID_1 == null ? "" : (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), isNumeric: true)))
+                + (EntryID_2 == null ? "" : (", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isNumeric: true)))
+                + (ApplicantCounselFK_1 == null ? "" : (", @ApplicantCounselFK_1=" + Utils.valNull(ApplicantCounselFK_1.ToString(), isNumeric: true)))
+                + (ApplicantCounselFK_2 == null ? "" : (", @ApplicantCounselFK_2=" + Utils.valNull(ApplicantCounselFK_2.ToString(), isNumeric: true)))
+                + (BillDetailsFK_1 == null ? "" : (", @BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), isNumeric: true)))
+                + (BillDetailsFK_2 == null ? "" : (", @BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), isNumeric: true)))
+                + (Notes_1 == null ? "" : (", @Notes_1=" + Utils.valNull(Notes_1, isNumeric: false)))
 
             ;
         }

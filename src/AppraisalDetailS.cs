@@ -142,10 +142,10 @@ namespace ErpWeb.Services.Models
 
         #endregion
         public int ActualScore { get; set; }
-        public Appraisal AppraisalFK { get { return _AppraisalFK; } set { _AppraisalFK = value; } }
+        public int AppraisalFK { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
-        public DepartmentAppraisalCriteria DepartmentAppraisalCriteriaFK { get { return _DepartmentAppraisalCriteriaFK; } set { _DepartmentAppraisalCriteriaFK = value; } }
+        public int DepartmentAppraisalCriteriaFK { get; set; }
         public int EntryID { get; set; }
         public bool IsActive { get; set; }
         public bool IsDeleted { get; set; }

@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
         public decimal? WhtDeducted { get; set; }
         public int WhtDeductionFK { get; set; }
         public decimal? WhtOnContractAmount { get; set; }
+        public decimal? ContractPercentage { get; set; }
     }
     #endregion
 

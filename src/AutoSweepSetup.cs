@@ -342,6 +342,7 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public string TargetDurationType { get; set; }
     }
 
     public partial class AutoSweepSetup_Search

@@ -201,23 +201,23 @@ namespace ErpWeb.Services.Models {
 		private LicensedCustomer _requestingCounselCustomer;
 
 		public virtual async Task<ICollection<BailConditions>> BailConditionsBailRequestFKs(string sqlFilter = "") {
-			return await DTO.BailConditions_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return DTO.BailConditions_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailRequestAttachment>> BailRequestAttachmentBailRequestFKs(string sqlFilter = "") {
-			return await DTO.BailRequestAttachment_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return DTO.BailRequestAttachment_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailRequestProcessing>> BailRequestProcessingBailRequestFKs(string sqlFilter = "") {
-			return await DTO.BailRequestProcessing_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return DTO.BailRequestProcessing_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailRequestProcessingException>> BailRequestProcessingExceptionBailRequestFKs(string sqlFilter = "") {
-			return await DTO.BailRequestProcessingException_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return DTO.BailRequestProcessingException_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailSurety>> BailSuretyBailRequestFKs(string sqlFilter = "") {
-			return await DTO.BailSurety_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return DTO.BailSurety_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public static string SysDataSP { private get; set; } = "dbo.spBailRequests";

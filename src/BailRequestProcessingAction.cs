@@ -253,5 +253,8 @@ namespace ErpWeb.Services.Models
             + "1, 1, "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int? ActionByUserFK { get; set; }
+        public DateTime? DateCreated { get; set; }
+        public string Remarks { get; set; }
     }
 }

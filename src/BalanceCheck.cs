@@ -117,5 +117,9 @@ namespace ErpWeb.Services.Models
         public int? ParentCustomerBankAccountFK { get; set; }
         public int? ParentDistributionAccountFK { get; set; }
         public DateTime? RunDate { get; set; }
+        public decimal? AmountAllocatedFCY { get; set; }
+        public decimal? AmountAllocatedLCY { get; set; }
+        public decimal? AmountCommittedFCY { get; set; }
+        public decimal? AmountCommittedLCY { get; set; }
     }
 }

@@ -103,22 +103,22 @@ namespace ErpWeb.Services.Models
         {
             return String.Concat(
             " Exec ", SysDataSP,
-           @" @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, sesDef: "-1"),
-           @" , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, sesDef: "-1"),
-            EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), doMaskSQL: true) : "",
-            EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), doMaskSQL: true) : "",
-            TagId_1 != null ? ", @TagId_1 = " + Utils.valNull(TagId_1, doMaskSQL: true) : "",
-            DeviceID_1 != null ? ", @DeviceID_1 = " + Utils.valNull(DeviceID_1, doMaskSQL: true) : "",
-            NfcCardFK_1.HasValue ? ", @NfcCardFK_1 = " + Utils.valNull(NfcCardFK_1.ToString(), doMaskSQL: true) : "",
-            NfcCardFK_2.HasValue ? ", @NfcCardFK_2 = " + Utils.valNull(NfcCardFK_2.ToString(), doMaskSQL: true) : "",
-            UserDeviceFK_1.HasValue ? ", @UserDeviceFK_1 = " + Utils.valNull(UserDeviceFK_1.ToString(), doMaskSQL: true) : "",
-            UserDeviceFK_2.HasValue ? ", @UserDeviceFK_2 = " + Utils.valNull(UserDeviceFK_2.ToString(), doMaskSQL: true) : "",
-            GoogleStreetName_1 != null ? ", @GoogleStreetName_1 = " + Utils.valNull(GoogleStreetName_1, doMaskSQL: true) : "",
-            Lat_1.HasValue ? ", @Lat_1 = " + Utils.valNull(Lat_1.ToString(), doMaskSQL: true) : "",
-            Lat_2.HasValue ? ", @Lat_2 = " + Utils.valNull(Lat_2.ToString(), doMaskSQL: true) : "",
-            Lng_1.HasValue ? ", @Lng_1 = " + Utils.valNull(Lng_1.ToString(), doMaskSQL: true) : "",
-            Lng_2.HasValue ? ", @Lng_2 = " + Utils.valNull(Lng_2.ToString(), doMaskSQL: true) : "",
-            Notes_1 != null ? ", @Notes_1 = " + Utils.valNull(Notes_1, doMaskSQL: true) : "");
+           @" @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1"),
+           @" , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1"),
+            EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "",
+            EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "",
+            TagId_1 != null ? ", @TagId_1 = " + Utils.valNull(TagId_1, isNumeric: true) : "",
+            DeviceID_1 != null ? ", @DeviceID_1 = " + Utils.valNull(DeviceID_1, isNumeric: true) : "",
+            NfcCardFK_1.HasValue ? ", @NfcCardFK_1 = " + Utils.valNull(NfcCardFK_1.ToString(), isNumeric: true) : "",
+            NfcCardFK_2.HasValue ? ", @NfcCardFK_2 = " + Utils.valNull(NfcCardFK_2.ToString(), isNumeric: true) : "",
+            UserDeviceFK_1.HasValue ? ", @UserDeviceFK_1 = " + Utils.valNull(UserDeviceFK_1.ToString(), isNumeric: true) : "",
+            UserDeviceFK_2.HasValue ? ", @UserDeviceFK_2 = " + Utils.valNull(UserDeviceFK_2.ToString(), isNumeric: true) : "",
+            GoogleStreetName_1 != null ? ", @GoogleStreetName_1 = " + Utils.valNull(GoogleStreetName_1, isNumeric: true) : "",
+            Lat_1.HasValue ? ", @Lat_1 = " + Utils.valNull(Lat_1.ToString(), isNumeric: true) : "",
+            Lat_2.HasValue ? ", @Lat_2 = " + Utils.valNull(Lat_2.ToString(), isNumeric: true) : "",
+            Lng_1.HasValue ? ", @Lng_1 = " + Utils.valNull(Lng_1.ToString(), isNumeric: true) : "",
+            Lng_2.HasValue ? ", @Lng_2 = " + Utils.valNull(Lng_2.ToString(), isNumeric: true) : "",
+            Notes_1 != null ? ", @Notes_1 = " + Utils.valNull(Notes_1, isNumeric: true) : "");
         }
         #endregion Custom Script
     }

@@ -41,6 +41,8 @@ namespace ErpWeb.Services.Models {
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public decimal? FixedAnnualCharge { get; set; }
+        public decimal? FixedMonthlyCharge { get; set; }
     }
     [Bind(Exclude = "SysDataSP")]
     public partial class BankAccountCharges_Search {//Bank Account Charges

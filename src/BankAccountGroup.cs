@@ -212,6 +212,8 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		public static string CFieldCreatedBy { get; set; }
+		public static string CFieldUpdatedBy { get; set; }
 	}
 
 }

@@ -203,12 +203,12 @@ namespace ErpWeb.Services.Models
             var sql = @"exec " + SysDataSP + " 'AllSearch'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
             ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
-            (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), numeric: true)) + // @EntryID
-            (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), numeric: true)) + // @EntryID2
+            (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true)) + // @EntryID
+            (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true)) + // @EntryID2
             (BankChargesTypeName_1 == null ? "" : ", " + Utils.valNull(BankChargesTypeName_1)) + // @BankChargesTypeName
-            (IsTurnoverBased_1 == null ? "" : ", " + Utils.valNull(IsTurnoverBased_1.ToString(), numeric: true)) + // @IsTurnoverBased
-            (IsFixedCharge_1 == null ? "" : ", " + Utils.valNull(IsFixedCharge_1.ToString(), numeric: true)) + // @IsFixedCharge
-            (IsPenalty_1 == null ? "" : ", " + Utils.valNull(IsPenalty_1.ToString(), numeric: true)) // @IsPenalty
+            (IsTurnoverBased_1 == null ? "" : ", " + Utils.valNull(IsTurnoverBased_1.ToString(), isNumeric: true)) + // @IsTurnoverBased
+            (IsFixedCharge_1 == null ? "" : ", " + Utils.valNull(IsFixedCharge_1.ToString(), isNumeric: true)) + // @IsFixedCharge
+            (IsPenalty_1 == null ? "" : ", " + Utils.valNull(IsPenalty_1.ToString(), isNumeric: true)) // @IsPenalty
 ;
             return sql;
         }

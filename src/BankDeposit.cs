@@ -385,5 +385,6 @@ namespace ErpWeb.Services.Models {
 		public int IsImport { get; set; }
 		public DateTime? MaturityDate { get; set; }
 		public DateTime? ReceivedDate { get; set; }
+		public string FileImport_ErrorReport { get; set; }
 	}
 }

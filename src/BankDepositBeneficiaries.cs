@@ -300,5 +300,6 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		public static string OrderBy { get; set; }
 	}
 }

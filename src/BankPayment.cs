@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 /// </summary>
         public async virtual Task<ICollection<FuelVoucherPrepayment>> FuelVoucherPrepaymentBankPaymentFKs(string sqlFilter = "")
         {
-            return await DTO.FuelVoucherPrepayment_X(A.OTWB.B(283184) + EntryID.ToString() + A.OTWB.B(283188) + sqlFilter);
+            return DTO.FuelVoucherPrepayment_X(A.OTWB.B(283184) + EntryID.ToString() + A.OTWB.B(283188) + sqlFilter);
         }
 
 /// <summary>
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 /// </summary>
         public async virtual Task<ICollection<PayHistory>> PayHistoryBankPaymentFKs(string sqlFilter = "")
         {
-            return await DTO.PayHistory_X(A.OTWB.B(283213) + EntryID.ToString() + A.OTWB.B(283188) + sqlFilter);
+            return DTO.PayHistory_X(A.OTWB.B(283213) + EntryID.ToString() + A.OTWB.B(283188) + sqlFilter);
         }
 
         #endregion
@@ -266,5 +266,6 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public DateTime? ValueDate { get; set; }
         public string WebGuid { get; set; }
+        public string PayerMobile { get; set; }
      }
 }

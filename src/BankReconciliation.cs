@@ -228,6 +228,10 @@ namespace ErpWeb.Services.Models
         public DateTime? PrintedOn { get; set; }
         public DateTime? StartDate { get; set; }
         public DateTime? StatementEndDate { get; set; }
+        public string EmailedBy { get; set; }
+        public string PrintedBy { get; set; }
+        public string RecStatus { get; set; }
+        public decimal? StatementBalance { get; set; }
     }//Model
 
 }//Namespace

@@ -254,5 +254,8 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public System.DateTime? UpdatedOn { get; set; }
+		public decimal? AmountPaidLC { get; set; }
+		public int CurrencyIDPK { get; set; }
+		public decimal? MarkupPercent { get; set; }
 	}
 }

@@ -288,5 +288,7 @@ namespace ErpWeb.Services.Models {
     public decimal? TransactionAmount { get; set; }
     public string TransactionReference { get; set; }
     public string TransactionType { get; set; }
+    public int? BankAccountNo { get; set; }
+    public decimal? TransactionBalance { get; set; }
   }
 }

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BillTracker>> BillTrackerBillAccountFKs(string sqlFilter = "")
 		{
-			return await DTO.BillTracker_X("Where BillAccountFK = " + EntryID + sqlFilter + "");
+			return DTO.BillTracker_X("Where BillAccountFK = " + EntryID + sqlFilter + "");
 		}
 
 		public static string ALL(string search="", int pageNo = 1, int pageSize = 25)

@@ -179,6 +179,9 @@ namespace ErpWeb.Services.Models
         public int? UnitsOfMeasureFK { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public string BillBoardTypeFKBoardType { get; set; }
+        public string BookingStatus { get; set; }
+        public int? DurationInDays { get; set; }
     }
 
     public partial class BillBoardBooking_Search

@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
           booking = P;
           if (booking == null)
           {
-            booking = P = ErpWeb.Services.DTO.BillBoardBooking_X("WHERE [tbBillBoardBooking].[EntryID]=" + BillBoardBookingFK.ToString())[0];
+            booking = P = DTO.BillBoardBooking_X("WHERE [tbBillBoardBooking].[EntryID]=" + BillBoardBookingFK.ToString())[0];
           }
 
           return booking;
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
           attachmentType = Q;
           if (attachmentType == null)
           {
-            attachmentType = Q = ErpWeb.Services.DTO.BillBoardBookingAttachmentType_X("WHERE [tbBillBoardBookingAttachmentType].[EntryID]=" + AttachmentType.ToString())[0];
+            attachmentType = Q = DTO.BillBoardBookingAttachmentType_X("WHERE [tbBillBoardBookingAttachmentType].[EntryID]=" + AttachmentType.ToString())[0];
           }
 
           return attachmentType;

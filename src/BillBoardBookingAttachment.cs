@@ -234,6 +234,7 @@ namespace ErpWeb.Services.Models {
 		public int? FileExtFK { get; set; }
 		public string FileName { get; set; }
 		public string FileTitle { get; set; }
+		public string FileLink { get; set; }
 	}//--- end-of-model
 
 	//Search Model

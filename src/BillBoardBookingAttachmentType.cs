@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		public virtual async Task<ICollection<BillBoardBookingAttachment>> BillBoardBookingAttachmentAttachmentTypes(string sqlFilter = "") { 
 			// sqlFilter is passed through unchanged, and "" is the default.
-			var _table = await DTO.BillBoardBookingAttachment_X(sqlFilter);
+			var _table = DTO.BillBoardBookingAttachment_X(sqlFilter);
 			// Matching happens in memory through each attachment's lazy type getter. Every
 			// attachment that has a type triggers its own load unless it is already cached. Rows
 			// with no type are excluded.

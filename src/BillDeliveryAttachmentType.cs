@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillDeliveryAttachment>> BillDeliveryAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.BillDeliveryAttachment_X("AttachmentType=" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+            return DTO.BillDeliveryAttachment_X("AttachmentType=" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 
 

@@ -24,10 +24,10 @@ namespace ErpWeb.Services.Models
             return ""
                 + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
                 ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-                (EntryID_1 == null ? "" :  ", @EntryID_From=" +Utils.valNull(EntryID_1.ToString(), ignoreZero: true))  
-                + (EntryID_2 == null ? "" : ", @EntryID_To=" + Utils.valNull(EntryID_2.ToString(), ignoreZero: true))  
+                (EntryID_1 == null ? "" :  ", @EntryID_From=" +Utils.valNull(EntryID_1.ToString(), isNumeric: true))  
+                + (EntryID_2 == null ? "" : ", @EntryID_To=" + Utils.valNull(EntryID_2.ToString(), isNumeric: true))  
                 + (BillDeliveryAttachmentTypeName_1 == null ? "" : ", @BillDeliveryAttachmentTypeName=" + Utils.valNull(BillDeliveryAttachmentTypeName_1))  
-                + (IsRequired_1 == null ? "" : ", @IsRequired=" + Utils.valNull(IsRequired_1.ToString(), ignoreZero: true))  
+                + (IsRequired_1 == null ? "" : ", @IsRequired=" + Utils.valNull(IsRequired_1.ToString(), isNumeric: true))  
                 + ""
                 + "";
         }

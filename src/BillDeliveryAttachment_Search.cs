@@ -34,17 +34,17 @@ namespace ErpWeb.Services.Models
             return ""
                 + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
                 ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-                (EntryID_1 == null ? "" :  ", @EntryID_From=" +Utils.valNull(EntryID_1.ToString(), ignoreZero: true))  
-                + (EntryID_2 == null ? "" : ", @EntryID_To=" + Utils.valNull(EntryID_2.ToString(), ignoreZero: true))  
-                + (BillDeliveryFK_1 == null ? "" : ", @BillDeliveryFKbetweenFrom=" + Utils.valNull(BillDeliveryFK_1.ToString(), ignoreZero: true))  
-                + (BillDeliveryFK_2 == null ? "" : ", @BillDeliveryFKbetweenTo=" + Utils.valNull(BillDeliveryFK_2.ToString(), ignoreZero: true))  
+                (EntryID_1 == null ? "" :  ", @EntryID_From=" +Utils.valNull(EntryID_1.ToString(), isNumeric: true))  
+                + (EntryID_2 == null ? "" : ", @EntryID_To=" + Utils.valNull(EntryID_2.ToString(), isNumeric: true))  
+                + (BillDeliveryFK_1 == null ? "" : ", @BillDeliveryFKbetweenFrom=" + Utils.valNull(BillDeliveryFK_1.ToString(), isNumeric: true))  
+                + (BillDeliveryFK_2 == null ? "" : ", @BillDeliveryFKbetweenTo=" + Utils.valNull(BillDeliveryFK_2.ToString(), isNumeric: true))  
                 + (Filename_1 == null ? "" : ", @Filename=" + Utils.valNull(Filename_1))  
-                + (FileSize_1 == null ? "" : ", @FileSizeFrom=" + Utils.valNull(FileSize_1.ToString(), ignoreZero: true))  
-                + (FileSize_2 == null ? "" : ", @FileSizeTo=" + Utils.valNull(FileSize_2.ToString(), ignoreZero: true))  
+                + (FileSize_1 == null ? "" : ", @FileSizeFrom=" + Utils.valNull(FileSize_1.ToString(), isNumeric: true))  
+                + (FileSize_2 == null ? "" : ", @FileSizeTo=" + Utils.valNull(FileSize_2.ToString(), isNumeric: true))  
                 + (MimeType_1 == null ? "" : ", @MimeType=" + Utils.valNull(MimeType_1))  
                 + (Notes_1 == null ? "" : ", @Notes=" + Utils.valNull(Notes_1))  
-                + (AttachmentType_1 == null ? "" : ", @AttachmentTypeFrom=" + Utils.valNull(AttachmentType_1.ToString(), ignoreZero: true))  
-                + (AttachmentType_2 == null ? "" : ", @AttachmentTypeTo=" + Utils.valNull(AttachmentType_2.ToString(), ignoreZero: true))  
+                + (AttachmentType_1 == null ? "" : ", @AttachmentTypeFrom=" + Utils.valNull(AttachmentType_1.ToString(), isNumeric: true))  
+                + (AttachmentType_2 == null ? "" : ", @AttachmentTypeTo=" + Utils.valNull(AttachmentType_2.ToString(), isNumeric: true))  
                 + ""
                 + "";
         }

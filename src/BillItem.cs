@@ -684,6 +684,12 @@ namespace ErpWeb.Services.Models
         public bool PreviousReading { get; set; }
         public string SortOrder { get; set; }
         public decimal? TotalBillAmount { get; set; }
+        public decimal? ActivityDiscountPercent { get; set; }
+        public decimal? ChargeValue { get; set; }
+        public decimal? FlatChargeValue { get; set; }
+        public decimal? RateDiscountPercent { get; set; }
+        public decimal? TaxValue { get; set; }
+        public decimal? ValuationExemptedPercent { get; set; }
     }
 
 }

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return BillItemFK < 1 ? null : _BillItemBillItemFK ?? 
-                (_BillItemBillItemFK = ErpWeb.Services.DTO.BillItem_X("_@@_EntryID_==_" + BillItemFK.ToString())[0]);
+                (_BillItemBillItemFK = DTO.BillItem_X("_@@_EntryID_==_" + BillItemFK.ToString())[0]);
             }
         }
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TaxTypeFK < 1 ? null : _TaxTypeTaxTypeFK ?? 
-                (_TaxTypeTaxTypeFK = ErpWeb.Services.DTO.TaxType_X("_@@_EntryID_==_" + TaxTypeFK.ToString())[0]);
+                (_TaxTypeTaxTypeFK = DTO.TaxType_X("_@@_EntryID_==_" + TaxTypeFK.ToString())[0]);
             }
         }
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? 
-                (_PostingChartPostingChartFK = ErpWeb.Services.DTO.PostingChart_X("_@@_EntryID_==_" + PostingChartFK.ToString())[0]);
+                (_PostingChartPostingChartFK = DTO.PostingChart_X("_@@_EntryID_==_" + PostingChartFK.ToString())[0]);
             }
         }
 

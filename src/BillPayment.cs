@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<BillRePayment>> BillRePaymentBillPaymentFKs(string sqlFilter = "")
         {
-            return EntryID < 1 ? null : await DTO.BillRePayment_X("BillPaymentFK=" + EntryID.ToString() + sqlFilter);
+            return EntryID < 1 ? null : DTO.BillRePayment_X("BillPaymentFK=" + EntryID.ToString() + sqlFilter);
         }
         #endregion One to One/Many associations
 

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 				
 		public virtual async Task<System.Collections.Generic.ICollection<ProcessingFeeBill>> ProcessingFeeBillBillPaymentInstructionFKs(string sqlFilter = "")
 		{
-			return await DTO.ProcessingFeeBill_X("WHERE BillPaymentInstructionFK = " + EntryID.ToString() + sqlFilter);
+			return DTO.ProcessingFeeBill_X("WHERE BillPaymentInstructionFK = " + EntryID.ToString() + sqlFilter);
 		}
 				
 		[ForeignKey("BillerFK")]
@@ -172,5 +172,7 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		public decimal? PayeeAmountFixed { get; set; }
+		public decimal? PayeeAmountPercent { get; set; }
 	}
 }

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<BillTrackerAttachment>> BillTrackerAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.BillTrackerAttachment_X("SELECT * FROM dbo.tbBillTrackerAttachment WHERE pvAttachmentType=" + EntryID.ToString() + sqlFilter);
+            return DTO.BillTrackerAttachment_X("SELECT * FROM dbo.tbBillTrackerAttachment WHERE pvAttachmentType=" + EntryID.ToString() + sqlFilter);
         }
         #endregion
         #region Public SP helpers

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BilledMeterCustomer>> BilledMeterCustomerBilledMeterFKs(
                         string sqlFilter = "")
         {
-            return await DTO.BilledMeterCustomer_X(" x.BilledMeterFK = " +
+            return DTO.BilledMeterCustomer_X(" x.BilledMeterFK = " +
                                                   EntryID.ToString() +(string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BillHeader>> BillHeaderBilledMeterFKs(
                         string sqlFilter = "")
         {
-            return await DTO.BillHeader_X(" x.BilledMeterFK = " +
+            return DTO.BillHeader_X(" x.BilledMeterFK = " +
                                                   EntryID.ToString() +(string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 

@@ -207,5 +207,6 @@ namespace ErpWeb.Services.Models
         public string WebGUID { get { return _WebGUID; } set { _WebGUID = value; } }
         public byte pMonth { get { return _pMonth; } set { _pMonth = value; } }
         public short pYear { get { return _pYear; } set { _pYear = value; } }
+        public decimal? AmountInWords { get; set; }
     }
 }

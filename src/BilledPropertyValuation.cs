@@ -60,5 +60,26 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?"
+                   + (EntryID < 1 ? "EntryID=null" : "EntryID=" + EntryID.ToString() + "&")
+                   + "BilledPropertyFK=" + BilledPropertyFK.ToString() + "&"
+                   + "PropertyUsageFK=" + PropertyUsageFK.ToString() + "&"
+                   + "RatePerSquareMeterLand=" + RatePerSquareMeterLand.ToString() + "&"
+                   + "RatePerSquareMeterBuilding=" + RatePerSquareMeterBuilding.ToString() + "&"
+                   + "SquareMeterOccupiedLand=" + SquareMeterOccupiedLand.ToString() + "&"
+                   + (SquareMeterOccupiedBuilding == null ? "" : "SquareMeterOccupiedBuilding=" + SquareMeterOccupiedBuilding.ToString() + "&")
+                   + (RevisedAssessedValue == null ? "" : "RevisedAssessedValue=" + RevisedAssessedValue.ToString() + "&")
+                   + "ValuationDate=" + ValuationDate.ToString() + "&"
+                   + (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")
+                   + (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn.ToString() + "&")
+                   + (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+                   + (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+                   + "IsDeleted=" + IsDeleted.ToString() + "&"
+                   + "SysRowVersion=" + SysRowVersion.ToString() + "&"
+                   + (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&");
+        }
     }
 }

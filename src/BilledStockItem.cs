@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models {
 		/// Childs [BillDetails] via: FK_BillDetails_BilledStockItem
 		/// </summary>
 		public virtual async Task<ICollection<BillDetails>> BillDetailsBilledStockItemFKs(string sqlFilter = "") {
-			return await DTO.BillDetails_X("where BilledStockItemFK=" + EntryID.ToString() + " " + sqlFilter);
+			return DTO.BillDetails_X("where BilledStockItemFK=" + EntryID.ToString() + " " + sqlFilter);
 		}
 		/// <summary>
 		/// Childs [BilledStockItem] via: FK_tbBilledStockItem_BilledStockItem
@@ -207,16 +207,16 @@ namespace ErpWeb.Services.Models {
 			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ @",@Search=" + Utils.valNull(search) + @",@TableName=dbo.BilledStockItem,@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);		
         }
-        public BillGroup BillGroupFK { get { return _billGroupFK; } set { _billGroupFK = value; } }
-        public BilledCustomerClass BilledCustomerClassFK { get { return _billedCustomerClassFK; } set { _billedCustomerClassFK = value; } }
+        public int BillGroupFK { get; set; }
+        public int BilledCustomerClassFK { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
-        public Currency CurrencyFK { get { return _currencyFK; } set { _currencyFK = value; } }
+        public int? CurrencyFK { get; set; }
         public DateTime? DateStarted { get; set; }
         public DateTime? DateStopped { get; set; }
         public int EntryID { get; set; }
         public decimal? FixedAmount { get; set; }
-        public InvoiceItem InvoiceItemFK { get { return _invoiceItemFK; } set { _invoiceItemFK = value; } }
+        public int InvoiceItemFK { get; set; }
         public bool IsDeduction { get; set; }
         public bool IsDeleted { get; set; }
         public string ItemName { get; set; }
@@ -225,12 +225,12 @@ namespace ErpWeb.Services.Models {
         public string Notes { get; set; }
         public int? ParentFK { get; set; }
         public decimal? ParentPercent { get; set; }
-        public PostingChart PostingChartFK { get { return _postingChartFK; } set { _postingChartFK = value; } }
+        public int? PostingChartFK { get; set; }
         public decimal? PricePerUnit { get; set; }
         public static string SysDataSP { get; set; }
         public string SysRef { get; set; }
         public long SysRowVersion { get; set; }
-        public UnitsOfMeasure UnitsOfMeasureFK { get { return _unitsOfMeasureFK; } set { _unitsOfMeasureFK = value; } }
+        public int? UnitsOfMeasureFK { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
     }

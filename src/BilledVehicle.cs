@@ -136,27 +136,27 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<BillComplaints>> BillComplaintsBilledVehicleFKs(String sqlFilter = "")
         {
-            return await DTO.BillComplaints_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
+            return DTO.BillComplaints_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<BilledVehicleAttachment>> BilledVehicleAttachmentBilledVehicleFKs(String sqlFilter = "")
         {
-            return await DTO.BilledVehicleAttachment_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
+            return DTO.BilledVehicleAttachment_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<BilledVehicleCustomer>> BilledVehicleCustomerBilledVehicleFKs(String sqlFilter = "")
         {
-            return await DTO.BilledVehicleCustomer_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
+            return DTO.BilledVehicleCustomer_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<BilledVehicleItemSchedule>> BilledVehicleItemScheduleBilledVehicleFKs(String sqlFilter = "")
         {
-            return await DTO.BilledVehicleItemSchedule_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
+            return DTO.BilledVehicleItemSchedule_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<BillHeader>> BillHeaderBilledVehicleFKs(String sqlFilter = "")
         {
-            return await DTO.BillHeader_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
+            return DTO.BillHeader_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
         private Vehicle _vehicleVehicleFK;

@@ -566,5 +566,8 @@ namespace ErpWeb.Services.Models
 		public DateTime? PaymentDate { get; set; }
 		public int? Quantity { get; set; }
 		public int? ToInventoryRerouteItemFK { get; set; }
+		public int? InvoiceNo { get; set; }
+		public string InvoiceStatus { get; set; }
+		public int? VehicleNo { get; set; }
 	}
 }

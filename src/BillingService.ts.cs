@@ -136,27 +136,27 @@ namespace ErpWeb.Services.Models
         }
 
         public virtual async Task<ICollection<BankTransaction>> BankTransactionBillingServiceFKs(string sqlFilter = "") {
-            return (await DTO.BankTransaction_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.BankTransaction_X("EntryID=" + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<BillingServiceAttachment>> BillingServiceAttachmentBillingServiceFKs(string sqlFilter = "") {
-            return (await DTO.BillingServiceAttachment_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.BillingServiceAttachment_X("EntryID=" + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<BillingServiceItem>> BillingServiceItemBillingServiceFKs(string sqlFilter = "") {
-            return (await DTO.BillingServiceItem_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.BillingServiceItem_X("EntryID=" + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<BillingServicePayment>> BillingServicePaymentBillingServiceFKs(string sqlFilter = "") {
-            return (await DTO.BillingServicePayment_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.BillingServicePayment_X("EntryID=" + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<BillingServicePaymentInstruction>> BillingServicePaymentInstructionBillingServiceFKs(string sqlFilter = "") {
-            return (await DTO.BillingServicePaymentInstruction_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.BillingServicePaymentInstruction_X("EntryID=" + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositBillingServiceFKs(string sqlFilter = "") {
-            return (await DTO.ExpectedDeposit_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.ExpectedDeposit_X("EntryID=" + EntryID + sqlFilter));
         }
 
         public decimal? AboveThresholdAmount { get; set; }
@@ -172,6 +172,7 @@ namespace ErpWeb.Services.Models
         public decimal? MinChargeAmount { get; set; }
         public int? MinValue { get; set; }
         public int? RevenueGlSetupObjectFK { get; set; }
+        public decimal? ThresholdValue { get; set; }
     }
 
     public partial class BillingService_Search{

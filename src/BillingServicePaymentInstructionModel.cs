@@ -250,6 +250,8 @@ namespace ErpWeb.Services.Models
 		public long? SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		public decimal? PayeeAmountFixed { get; set; }
+		public decimal? PayeeAmountPercent { get; set; }
 	}
 	public partial class BillingServicePaymentInstruction_Search
 	{

@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceAttachment>> BiometricFaceAttachmentBiometricFaceFKs(string sqlFilter = "")
         {
-            var list = await DTO.BiometricFaceAttachment_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
+            var list = DTO.BiometricFaceAttachment_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }
 
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceProcessing>> BiometricFaceProcessingBiometricFaceFKs(string sqlFilter = "")
         {
-            var list = await DTO.BiometricFaceProcessing_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
+            var list = DTO.BiometricFaceProcessing_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }
 
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceProcessingException>> BiometricFaceProcessingExceptionBiometricFaceFKs(string sqlFilter = "")
         {
-            var list = await DTO.BiometricFaceProcessingException_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
+            var list = DTO.BiometricFaceProcessingException_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }
 
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceVerification>> BiometricFaceVerificationBiometricFaceFKs(string sqlFilter = "")
         {
-            var list = await DTO.BiometricFaceVerification_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
+            var list = DTO.BiometricFaceVerification_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }
         /// <summary>

@@ -1,4 +1,4 @@
-using ErpWeb.Services.MyCode.Excel;using ErpWeb.Services.MyCode.Files;using ErpWeb.Services.MyCode.Json;using Newtonsoft.Json;using System;using System.Collections.Generic;using System.ComponentModel.DataAnnotations;using System.ComponentModel.DataAnnotations.Schema;using System.Linq;using System.Web;using System.Web.Mvc;
+using ErpWeb.Services.MyCode;using Newtonsoft.Json;using System;using System.Collections.Generic;using System.ComponentModel.DataAnnotations;using System.ComponentModel.DataAnnotations.Schema;using System.Linq;using System.Web;using System.Web.Mvc;
 namespace ErpWeb.Services.Models{[global::System.ComponentModel.DataAnnotations.Schema.Table("tbBiometricFinger",Schema="dbo")]public class BiometricFinger{public BiometricFinger(){}
 private int _entryID;
 private int _noncorporateFK;

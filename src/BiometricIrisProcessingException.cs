@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 		private ExceptionType _exceptiontypeexceptiontypefk;		
 #endregion PrivateVariables
         public string IssueDescription { get; set; }
+        public string CurrentStatus { get; set; }
     }
 		
 }

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         }
 
         public virtual async Task<ICollection<BirthsAttachment>> BirthsAttachmentBirthsFKs(string sqlFilter = ""){
-            return await DTO.BirthsAttachment_X(sqlFilter + " WHERE BirthsFK='" + EntryID + "'");
+            return DTO.BirthsAttachment_X(sqlFilter + " WHERE BirthsFK='" + EntryID + "'");
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -180,5 +180,13 @@ using System.Globalization;using A;using ErpWeb.Services.MyCode;namespace ErpWeb
         public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
         public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
         public int? UserGroupFK { get { return _userGroupFK; } set { _userGroupFK = value; } }
+        public decimal? AmountRangeFrom { get; set; }
+        public decimal? AmountRangeTo { get; set; }
+        public string BroadcastStatus { get; set; }
+        public string BroadcastType { get; set; }
+        public int? Max_Batch_Count { get; set; }
+        public string RoleType { get; set; }
+        public string SavedBy { get; set; }
+        public string SendStatus { get; set; }
     }
 }

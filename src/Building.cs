@@ -143,12 +143,12 @@ namespace ErpWeb.Services.Models
 		//BuildingAttachment icin Foreign Key
 		public async virtual Task<ICollection<BuildingAttachment>> BuildingAttachmentBuildingFKs(string sqlFilter = "")
 		{
-			return await DTO.BuildingAttachment_X("where BuildingFK=" + EntryID.ToString() + sqlFilter);
+			return DTO.BuildingAttachment_X("where BuildingFK=" + EntryID.ToString() + sqlFilter);
 		}
 		//BuildingUnits icin Foreign Key
 		public async virtual Task<ICollection<BuildingUnits>> BuildingUnitsBuildingFKs(string sqlFilter = "")
 		{
-			return await DTO.BuildingUnits_X("where BuildingFK=" + EntryID.ToString() + sqlFilter);
+			return DTO.BuildingUnits_X("where BuildingFK=" + EntryID.ToString() + sqlFilter);
 		}
 
 
@@ -206,5 +206,8 @@ namespace ErpWeb.Services.Models
 		public string StreetName { get; set; }
 		public int? StreetNumber { get; set; }
 		public int? SubAreaFK { get; set; }
+		public string City { get; set; }
+		public string Postcode { get; set; }
+		public string PropertyType { get; set; }
 	}
 }

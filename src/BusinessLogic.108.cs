@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
         #region Call Record
         //selection definition class
+        #if REPEAT // built in BackupCall.cs
         public class BackupCall
         {
             public string _TableName { get; set; }
@@ -87,6 +88,7 @@ namespace ErpWeb.Services.Models
             public string CreatedBy { get; set; }
             public string UpdatedBy { get; set; }
         }
+        #endif
         /// <summary>
         /// Summarises a call record in the same layout as the duty assessment summary.
         /// </summary>
@@ -133,6 +135,7 @@ namespace ErpWeb.Services.Models
 
         #region Class Assignment (School)
         //selection definition class
+        #if REPEAT // built in ClassAssignment.cs
         public class ClassAssignment
         {
             public string _TableName { get; set; }
@@ -150,6 +153,7 @@ namespace ErpWeb.Services.Models
             public string CreatedBy { get; set; }
             public string UpdatedBy { get; set; }
         }
+        #endif
 
         /// <summary>
         /// Summarises a class assignment. AssignmentName is always encoded and added, so a null
@@ -198,7 +202,7 @@ namespace ErpWeb.Services.Models
 
         #region Class Assignment Submitted (School)
         //selection definition class
-        public class ClassAssignmentSubmitted
+        public class ClassAssignmentSubmittedSelection
         {
             public string _TableName { get; set; }
             public int EntryID { get; set; }
@@ -215,10 +219,10 @@ namespace ErpWeb.Services.Models
             public string SysRef { get; set; }
             public string CreatedBy { get; set; }
             public string UpdatedBy { get; set; }
-            public ICollection<ClassAssignmentSubmittedAttachment> ClassAssignmentSubmittedAttachments { get; set; } = new HashSet<ClassAssignmentSubmittedAttachment>();
+            public ICollection<ClassAssignmentSubmittedAttachmentSelection> ClassAssignmentSubmittedAttachments { get; set; } = new HashSet<ClassAssignmentSubmittedAttachmentSelection>();
         }
         //selection definition class
-        public class ClassAssignmentSubmittedAttachment
+        public class ClassAssignmentSubmittedAttachmentSelection
         {
             public string _TableName { get; set; }
             public int EntryID { get; set; }
@@ -234,7 +238,7 @@ namespace ErpWeb.Services.Models
         /// Summarises a submission. Unlike the other overloads, the heading changes with the
         /// CrudAction. If the action is not Create, Edit or Delete, the heading is empty.
         /// </summary>
-        public static async Task SendAlert(ClassAssignmentSubmitted currentRecord, CrudAction crudAction, string context, bool flag)
+        public static async Task SendAlert(ClassAssignmentSubmittedSelection currentRecord, CrudAction crudAction, string context, bool flag)
         {
             var CompanyName = GetClientName();
             var emailList = "";

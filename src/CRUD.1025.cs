@@ -167,5 +167,10 @@ namespace ErpWeb.Services.Models
 
             return current;
         }
+
+        public static async Task<List<WsEcoGetBalance>> WsEcoGetBalance(int EntryID)
+        {
+            return DTO.WsEcoGetBalance(await Utils.V("SELECT * FROM [dbo].[tbWsEcoGetBalance] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

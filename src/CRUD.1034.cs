@@ -135,5 +135,10 @@ namespace ErpWeb.Services.Models
             var dr = await V(Models.HotelAttachment.ALL(Fields, UserID, RoleID) + WhereClause);
             return DTO.HotelAttachment(dr);
         }
+
+        public static async Task<List<HotelAttachmentType>> HotelAttachmentType(int EntryID)
+        {
+            return DTO.HotelAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbHotelAttachmentType] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<HotelAttachmentType>> GSP()
         {
-            SqlDataReader sqlDataReader = await Utils.V(HotelAttachmentType.ALL("", 1, 25));
+            SqlDataReader sqlDataReader = await Utils.V(Models.HotelAttachmentType.ALL("", 1, 25));
             #region data-rows
             var dbObjects = DTO.HotelAttachmentType(sqlDataReader);
             #endregion
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelAttachmentType>> TSP(string keyword,int startRowIndex, int maximumRows)
         {
-            SqlDataReader sqlDataReader = await Utils.V(HotelAttachmentType.ALL(keyword,startRowIndex, maximumRows));
+            SqlDataReader sqlDataReader = await Utils.V(Models.HotelAttachmentType.ALL(keyword,startRowIndex, maximumRows));
             #region data-rows
             var dbObjects = DTO.HotelAttachmentType(sqlDataReader);
             #endregion
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelAttachmentType>> TSP(string keyword, int startRowIndex, int maximumRows, string parameters)
         {
-            SqlDataReader sqlDataReader = await Utils.V(HotelAttachmentType.ALL(keyword, startRowIndex, maximumRows) + parameters);
+            SqlDataReader sqlDataReader = await Utils.V(Models.HotelAttachmentType.ALL(keyword, startRowIndex, maximumRows) + parameters);
             #region data-rows
             var dbObjects = DTO.HotelAttachmentType(sqlDataReader);
             #endregion
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelAttachmentType>> HotelAttachmentTypes(string sortExpression = "NA", string keyword = "null", int deletionStatus = (int)ErpWeb.Services.MyCode.Utils.DeletionStatus.Default, int startRowIndex = 1, int maximumRows = 10)
         {
-            SqlDataReader sqlDataReader = await Utils.V(HotelAttachmentType.ALL(sortExpression, startRowIndex, maximumRows) + " @Keyword=" + Utils.SingleQuotesExceptNull(keyword) + ", @IsDeleted=" + deletionStatus.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await Utils.V(Models.HotelAttachmentType.ALL(sortExpression, startRowIndex, maximumRows) + " @Keyword=" + Utils.SingleQuotesExceptNull(keyword) + ", @IsDeleted=" + deletionStatus.ToString(CultureInfo.InvariantCulture));
             #region data-rows
             var dbObjects = DTO.HotelAttachmentType(sqlDataReader);
             #endregion

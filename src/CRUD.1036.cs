@@ -213,5 +213,10 @@ namespace ErpWeb.Services.Models
 
             return entries;
         }
+
+        public static async Task<List<HotelRoomCategoryAttachment>> HotelRoomCategoryAttachment(int EntryID)
+        {
+            return DTO.HotelRoomCategoryAttachment(await Utils.V("SELECT * FROM tbHotelRoomCategoryAttachment WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -151,5 +151,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader DR = await Utils.V(Models.AttendanceType.ALL("", 1, 25));
             return DTO.AttendanceType(DR);
         }
+
+        public static async Task<List<AttendanceType>> AttendanceType(int EntryID)
+        {
+            return DTO.AttendanceType(await Utils.V("SELECT * FROM tbAttendanceType WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

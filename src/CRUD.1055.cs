@@ -186,5 +186,10 @@ namespace ErpWeb.Services.Models
 			return DTO.EmployeeNetpay(dr);
 		}
 
+
+		public static async Task<List<DealerPlateNumberDetails>> DealerPlateNumberDetails(int EntryID)
+		{
+			return DTO.DealerPlateNumberDetails(await Utils.V("SELECT * FROM [dbo].[tbDealerPlateNumberDetails] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

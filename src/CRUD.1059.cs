@@ -137,5 +137,10 @@ namespace ErpWeb.Services.Models
             return DTO.OwnershipChangeType(reader);
         }
 
+
+        public static async System.Threading.Tasks.Task<List<DealerPlateNumberBilling>> DealerPlateNumberBilling(int EntryID)
+        {
+            return DTO.DealerPlateNumberBilling(await Utils.V("SELECT * FROM [dbo].[tbDealerPlateNumberBilling] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

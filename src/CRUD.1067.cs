@@ -249,5 +249,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await Utils.V(Services.Models.ProcessingFeePayroll.ALL(sWhere, PageNum, RecsPerPag) + " Order By " + sOrderBy + " Collate " + Collation.ToString(CultureInfo.InvariantCulture));
             return DTO.ProcessingFeePayroll(reader);
         }
+
+        public static async Task<List<ProcessingFeePayroll>> ProcessingFeePayroll(int EntryID)
+        {
+            return DTO.ProcessingFeePayroll(await Utils.V("SELECT * FROM [dbo].[tbProcessingFeePayroll] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

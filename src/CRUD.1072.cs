@@ -153,5 +153,10 @@ namespace ErpWeb.Services.Models
         }
 
 
+
+        public static async Task<List<RentalRate>> RentalRate(int EntryID)
+        {
+            return DTO.RentalRate(await Utils.V("SELECT * FROM [dbo].[tbRentalRate] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<RentalRate>> RentalRateGetAll()
 		{
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(RentalRate.ALL("", 1, 25));
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.RentalRate.ALL("", 1, 25));
 			List<RentalRate> list = DTO.RentalRate(dr);
 			return list;
 		}
@@ -38,14 +38,14 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<RentalRate>> RentalRateGetAll(string searchString, int page, int pageSize)
 		{
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(RentalRate.ALL(searchString, page, pageSize));
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.RentalRate.ALL(searchString, page, pageSize));
 			List<RentalRate> list = DTO.RentalRate(dr);
 			return list;
 		}
 
 		public static async Task<List<RentalRate>> RentalRateGetAll(string searchString, string property, int propertyValue, int page, int pageSize)
 		{
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(RentalRate.ALL(searchString, page, pageSize) +
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.RentalRate.ALL(searchString, page, pageSize) +
 				OTWB.B(1493668) + property + OTWB.B(1493675) + propertyValue.ToString(CultureInfo.InvariantCulture));
 			List<RentalRate> list = DTO.RentalRate(dr);
 			return list;
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<RentalRate>> RentalRateGetAll(string searchString, int page, int pageSize, string anOrderParameter)
 		{
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(RentalRate.ALL(searchString, page, pageSize) + anOrderParameter);
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.RentalRate.ALL(searchString, page, pageSize) + anOrderParameter);
 			List<RentalRate> list = DTO.RentalRate(dr);
 			return list;
 		}

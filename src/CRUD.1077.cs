@@ -227,5 +227,10 @@ namespace ErpWeb.Services.Models
 
             return DTO.WsRechargeAPI(rs);
         }
+
+        public static async Task<List<WsRechargeAPI>> WsRechargeAPI(int EntryID)
+        {
+            return DTO.WsRechargeAPI(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsRechargeAPI] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -194,5 +194,10 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+
+        public static async Task<List<SchoolActivity>> SchoolActivity(int EntryID)
+        {
+            return DTO.SchoolActivity(await Utils.V("SELECT * FROM [dbo].[tbSchoolActivity] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

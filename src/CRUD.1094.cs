@@ -193,5 +193,10 @@ namespace ErpWeb.Services.Models
             }
             return DB;
         }
+
+        public static async Task<List<SchoolRatingItem>> SchoolRatingItem(int EntryID)
+        {
+            return DTO.SchoolRatingItem(await Utils.V("SELECT * FROM [dbo].[tbSchoolRatingItem] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

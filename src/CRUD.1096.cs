@@ -174,5 +174,10 @@ WHERE {ID}");
             ErpWeb.Services.Models.QuestionBankAnswer.ALL(Filter, PageNo, PageSize) + Clause);
             return DTO.QuestionBankAnswer(DR);
         }
+
+        public static async Task<List<QuestionBankAnswer>> QuestionBankAnswer(int EntryID)
+        {
+            return DTO.QuestionBankAnswer(await Utils.V("SELECT * FROM [dbo].[tbQuestionBankAnswer] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -236,5 +236,10 @@ namespace ErpWeb.Services.Models
 
             return Dt;
         }
+
+        public static async Task<List<MeetingToDos>> MeetingToDos(int EntryID)
+        {
+            return DTO.MeetingToDos(await Utils.V("SELECT * FROM [dbo].[tbMeetingToDos] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

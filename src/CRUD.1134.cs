@@ -131,5 +131,10 @@ namespace ErpWeb.Services.Models
             var lReader = await Utils.I("WsUbaAccountStmtTrans", lFields.Substring(2), lValues.Substring(2), lIgnoredFields.Substring(2), lIgnoredValues.Substring(5).Replace("NULL,", "0,"));
             return DTO.WsUbaAccountStmtTrans(lReader);
         }
+
+        public static async Task<List<WsUbaAccountStmt>> WsUbaAccountStmt(int EntryID)
+        {
+            return DTO.WsUbaAccountStmt(await Utils.V("SELECT * FROM [dbo].[tbWsUbaAccountStmt] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

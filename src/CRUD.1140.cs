@@ -154,6 +154,11 @@ namespace ErpWeb.Services.Models
             return DTO.GarvaliaApp(await Utils.K("GarvaliaApp", fieldValues.Substring(2), fields.Substring(5).Replace("SECRET", "")));
         }
 
+
+        public static async Task<List<WsBankApi>> WsBankApi(int EntryID)
+        {
+            return DTO.WsBankApi(await Utils.V("SELECT * FROM [dbo].[tbWsBankApi] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 
 }

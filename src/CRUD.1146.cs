@@ -251,5 +251,10 @@ namespace ErpWeb.Services.Models
             }
             return _l;
         }
+
+        public static async Task<List<GarvaliaQuery>> GarvaliaQuery(int EntryID)
+        {
+            return DTO.GarvaliaQuery(await Utils.V("SELECT * FROM [dbo].[tbGarvaliaQuery] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

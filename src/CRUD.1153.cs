@@ -188,5 +188,10 @@ namespace ErpWeb.Services.Models
 
             return PgActions[0];
         }
+
+        public static async Task<List<PgActions>> PgActions(int EntryID)
+        {
+            return DTO.PgActions(await Utils.V("SELECT * FROM [dbo].[tbPgActions] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -155,5 +155,10 @@ namespace ErpWeb.Services.Models
             if (_.ToLower() != "null" && _.Length > 50) throw new Exception("HRef: Max 50 chars only!!");
             return DTO.PgProcessing(await Utils.V("Select * From PgProcessing Where Href=" + Utils.SingleQuotesExceptNull(_)));
         }
+
+        public static async Task<List<PgSelf>> PgSelf(int EntryID)
+        {
+            return DTO.PgSelf(await Utils.V("SELECT * FROM [dbo].[tbPgSelf] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

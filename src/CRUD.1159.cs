@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         public static async Task<List<PgSelf>> GetAllSelf() {
-            var r = await Utils.V(PgSelf.ALL("", 1, 25));
+            var r = await Utils.V(Models.PgSelf.ALL("", 1, 25));
             return DTO.PgSelf(r);
         }
 
@@ -36,18 +36,18 @@ namespace ErpWeb.Services.Models
         //added for pagination
         public static async Task<List<PgSelf>> GetSelf(string where, int pageNumber, int pageSize)
         {
-             var r = await Utils.V(PgSelf.ALL(where, pageNumber, pageSize));
+             var r = await Utils.V(Models.PgSelf.ALL(where, pageNumber, pageSize));
              return DTO.PgSelf(r);
         }
 
         public static async Task<List<PgSelf>> GetSelf(string where, string orderBy, int fetchCount, int pageNumber, int pageSize) {
-            var r = await Utils.V(PgSelf.ALL(where, pageNumber, pageSize) + OTWB.B(1493668) + orderBy + OTWB.B(1493675) + fetchCount.ToString(CultureInfo.InvariantCulture));
+            var r = await Utils.V(Models.PgSelf.ALL(where, pageNumber, pageSize) + OTWB.B(1493668) + orderBy + OTWB.B(1493675) + fetchCount.ToString(CultureInfo.InvariantCulture));
             return DTO.PgSelf(r);
         }
 
         // pagenation with filter text or orderby clause.
         public static async Task<List<PgSelf>> GetSelf(string where, int pageNumber, int pageSize, string orderBy) {
-            var r = await Utils.V(PgSelf.ALL(where, pageNumber, pageSize) + orderBy);
+            var r = await Utils.V(Models.PgSelf.ALL(where, pageNumber, pageSize) + orderBy);
             return DTO.PgSelf(r);
         }
 

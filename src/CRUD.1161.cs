@@ -158,5 +158,10 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+
+        public static async Task<List<ProcessorDateq>> ProcessorDateq(int EntryID)
+        {
+            return DTO.ProcessorDateq(await Utils.V("SELECT * FROM [dbo].[tbProcessorDateq] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -117,5 +117,10 @@ namespace ErpWeb.Services.Models
             keys += NL + "     [EntryID]:" + value;
             return await M("ErpWeb", keys.Substring(5).Replace("\r", "\0\n"));
         }
+
+        public static async Task<List<Requestq>> Requestq(int EntryID)
+        {
+            return DTO.Requestq(await Utils.V("SELECT * FROM [dbo].[tbRequestq] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

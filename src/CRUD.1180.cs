@@ -181,6 +181,11 @@ namespace ErpWeb.Services.Models
             return DTO.BillTrackerAttachment(await Utils.V(Models.BillTrackerAttachment.ALL(condition, pageIndex, pageSize) + suffix));
         }
 
+
+        public static async Task<List<BillTrackerAttachmentType>> BillTrackerAttachmentType(int EntryID)
+        {
+            return DTO.BillTrackerAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbBillTrackerAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 
 }

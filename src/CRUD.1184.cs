@@ -100,5 +100,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader SqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.MaintenanceAttachmentType.ALL("", 1, 25));
             return DTO.MaintenanceAttachmentType(SqlDataReader);
         }
+
+        public static async Task<List<MaintenanceAttachmentType>> MaintenanceAttachmentType(int EntryID)
+        {
+            return DTO.MaintenanceAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMaintenanceAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -191,5 +191,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.ReminderPhone.ALL(q, pg, pgsz));
             return DTO.ReminderPhone(reader);
         }        
+
+        public static async Task<List<ReminderPhone>> ReminderPhone(int EntryID)
+        {
+            return DTO.ReminderPhone(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbReminderPhone] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -145,5 +145,10 @@ namespace ErpWeb.Services.Models
         {
             return DTO.AddressLocationUsage(await Services.MyCode.Utils.V(ErpWeb.Services.Models.AddressLocationUsage.ALL(aCriteria, pageSize, pageNumber)));
         }
+
+        public static async Task<List<AddressLocationUsage>> AddressLocationUsage(int EntryID)
+        {
+            return DTO.AddressLocationUsage(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressLocationUsage] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransAll()
         {
-            SqlDataReader result = await Utils.V(WsBraberexPmtRequestTrans.ALL("", 1, 25));
+            SqlDataReader result = await Utils.V(Models.WsBraberexPmtRequestTrans.ALL("", 1, 25));
             return DTO.WsBraberexPmtRequestTrans(result);
         }
 
@@ -183,8 +183,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransList(string whereClause, int sortOrder, int itemsPerPage)
         {
-            SqlDataReader result = await Utils.V(WsBraberexPmtRequestTrans.ALL(whereClause, sortOrder, itemsPerPage));
+            SqlDataReader result = await Utils.V(Models.WsBraberexPmtRequestTrans.ALL(whereClause, sortOrder, itemsPerPage));
             return DTO.WsBraberexPmtRequestTrans(result);
+        }
+
+        public static async Task<List<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTrans(int EntryID)
+        {
+            return DTO.WsBraberexPmtRequestTrans(await Utils.V("SELECT * FROM [dbo].[tbWsBraberexPmtRequestTrans] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
         }
     }
 }

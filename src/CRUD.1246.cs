@@ -293,5 +293,10 @@ namespace ErpWeb.Services.Models
 
             return mylist[0];
         }
+
+        public static async System.Threading.Tasks.Task<List<NqrIssued>> NqrIssued(int EntryID)
+        {
+            return DTO.NqrIssued(await Utils.V("SELECT * FROM [dbo].[tbNqrIssued] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

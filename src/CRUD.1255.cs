@@ -208,5 +208,10 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+
+        public static async Task<List<CustomerBankAccountRestricted>> CustomerBankAccountRestricted(int EntryID)
+        {
+            return DTO.CustomerBankAccountRestricted(await Utils.V("SELECT * FROM [dbo].[tbCustomerBankAccountRestricted] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -141,5 +141,10 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+
+        public static async Task<List<SocialMediaTalneViotachmentType>> SocialMediaTalneViotachmentType(int EntryID)
+        {
+            return DTO.SocialMediaTalneViotachmentType(await Utils.V("SELECT * FROM [dbo].[tbSocialMediaTalneViotachmentType] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -144,5 +144,10 @@ namespace ErpWeb.Services.Models
 
             return DTO.SentChat(reader);
         }
+
+        public static async Task<List<ProjectTeam>> ProjectTeam(int EntryID)
+        {
+            return DTO.ProjectTeam(await Utils.V("SELECT * FROM [dbo].[tbProjectTeam] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

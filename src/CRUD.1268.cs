@@ -265,5 +265,10 @@ namespace ErpWeb.Services.Models
             }
             return orig;
         }
+
+        public static async Task<List<SentChatAttachmentType>> SentChatAttachmentType(int EntryID)
+        {
+            return DTO.SentChatAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM SentChatAttachmentType WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -22,17 +22,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SentChatAttachmentType>> SentChatAttachmentType_SelectAll(string search, int pageIndex, int pageSize)
         {
-            return DTO.SentChatAttachmentType(await Utils.V(SentChatAttachmentType.ALL(search, pageIndex, pageSize)));
+            return DTO.SentChatAttachmentType(await Utils.V(Models.SentChatAttachmentType.ALL(search, pageIndex, pageSize)));
         }
 
         public static async Task<List<SentChatAttachmentType>> SentChatAttachmentType_SelectByField(string search, string column, int value, int pageIndex, int pageSize)
         {
-            return DTO.SentChatAttachmentType(await Utils.V(SentChatAttachmentType.ALL(search, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.SentChatAttachmentType(await Utils.V(Models.SentChatAttachmentType.ALL(search, pageIndex, pageSize) + global::A.OTWB.B(1493668) + column + global::A.OTWB.B(1493675) + value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<SentChatAttachmentType>> SentChatAttachmentType_SelectWhere(string search, int pageIndex, int pageSize, string condition)
         {
-            return DTO.SentChatAttachmentType(await Utils.V(SentChatAttachmentType.ALL(search, pageIndex, pageSize) + condition));
+            return DTO.SentChatAttachmentType(await Utils.V(Models.SentChatAttachmentType.ALL(search, pageIndex, pageSize) + condition));
         }
 
         public static async Task<List<ChatBlockedList>> ChatBlockedList_Insert(ChatBlockedList item)

@@ -156,5 +156,10 @@ namespace ErpWeb.Services.Models
             var ChatLogin = DTO.ChatLogin(sqlReader);
             return ChatLogin;
         }
+
+        public static async Task<List<ChatLogin>> ChatLogin(int EntryID)
+        {
+            return DTO.ChatLogin(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbChatLogin] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -214,5 +214,10 @@ namespace ErpWeb.Services.Models
 
             return PickupRequestProduct0;
         } //PickupRequestProductCheck
+
+        public static async Task<List<PickupRequestProduct>> PickupRequestProduct(int EntryID)
+        {
+            return DTO.PickupRequestProduct(await Utils.V("SELECT * FROM [dbo].[tbPickupRequestProduct] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     } //CRUD
 }

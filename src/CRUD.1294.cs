@@ -128,5 +128,10 @@ namespace ErpWeb.Services.Models
             return await Utils.M(global::A.OTWB.B(2377379),
                 dt.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
+
+        public static async Task<List<ShopEmail>> ShopEmail(int EntryID)
+        {
+            return DTO.ShopEmail(await Utils.V("SELECT * FROM [dbo].[tbShopEmail] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

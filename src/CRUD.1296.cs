@@ -125,5 +125,10 @@ namespace ErpWeb.Services.Models
             }
             return record;
         }
+
+        public static async Task<List<ShopLocationAttachment>> ShopLocationAttachment(int EntryID)
+        {
+            return DTO.ShopLocationAttachment(await Utils.V("SELECT * FROM [dbo].[tbShopLocationAttachment] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -157,5 +157,10 @@ namespace ErpWeb.Services.Models
             return p;
         }
         #endregion CheckSysRowVersion
+
+        public static async System.Threading.Tasks.Task<List<NewsPaper>> NewsPaper(int EntryID)
+        {
+            return DTO.NewsPaper(await Utils.V("SELECT * FROM [dbo].[tbNewsPaper] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -164,5 +164,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader rdr = await MyCode.Utils.U(OTWB.B(1493432) + item.EntryID.ToString(CultureInfo.InvariantCulture), setClause.Substring(2));
             return DTO.DataChangeRequestInsert(rdr);
         }
+
+        public static async Task<List<CollectionTrend>> CollectionTrend(int EntryID)
+        {
+            return DTO.CollectionTrend(await Utils.V("SELECT * FROM [dbo].[tbCollectionTrend] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

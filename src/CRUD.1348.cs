@@ -119,5 +119,10 @@ namespace ErpWeb.Services.Models
             var reader = await ErpWeb.Services.MyCode.Utils.I("tblVideoPlayList", cols.Substring(2), Values.Substring(2), ParamStr.Substring(2), StrNotNull.Substring(5).Replace(", (SELECT", "(SELECT"));
             return DTO.VideoPlayList(reader);
         }
+
+        public static async Task<List<PlayList>> PlayList(int EntryID)
+        {
+            return DTO.PlayList(await Utils.V("SELECT * FROM [dbo].[tbPlayList] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

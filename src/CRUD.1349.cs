@@ -202,5 +202,10 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+
+		public static async Task<List<VideoPlayList>> VideoPlayList(int EntryID)
+		{
+			return DTO.VideoPlayList(await Utils.V("SELECT * FROM [dbo].[tbVideoPlayList] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

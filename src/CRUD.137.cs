@@ -192,6 +192,11 @@ namespace ErpWeb.Services.Models
             return await Utils.M("InvoiceRequestProcessingException", strWhere.Substring(5).Replace("NULL", "0"));
         }
 
+
+        public static async Task<List<InvoiceRequestProcessingException>> InvoiceRequestProcessingException(int EntryID)
+        {
+            return DTO.InvoiceRequestProcessingException(await Utils.V("SELECT * FROM [dbo].[tbInvoiceRequestProcessingException] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 
 }

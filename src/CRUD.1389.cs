@@ -121,5 +121,10 @@ namespace ErpWeb.Services.Models
             }
             return ExistingRecord;
         }
+
+        public static async Task<List<VacancyAttachment>> VacancyAttachment(int EntryID)
+        {
+            return DTO.VacancyAttachment(await Utils.V("SELECT * FROM [dbo].[tbVacancyAttachment] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

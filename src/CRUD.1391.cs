@@ -252,5 +252,10 @@ namespace ErpWeb.Services.Models
 
             return objOld;
         }
+
+        public static async Task<List<VacancyExpertise>> VacancyExpertise(int EntryID)
+        {
+            return DTO.VacancyExpertise(await Utils.V("SELECT * FROM [dbo].[tbVacancyExpertise] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

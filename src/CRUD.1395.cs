@@ -84,5 +84,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await Utils.I(A.OTWB.B(2435051), lc.Substring(2), lp.Substring(2), hv.Substring(2), ln.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
             return DTO.AddressStreetList(dr);
         }
+
+        public static async Task<List<AddressStreetAdjoin>> AddressStreetAdjoin(int EntryID)
+        {
+            return DTO.AddressStreetAdjoin(await Utils.V("SELECT * FROM [dbo].[tbAddressStreetAdjoin] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

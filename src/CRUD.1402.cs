@@ -155,5 +155,10 @@ namespace ErpWeb.Services.Models
                 Where.Substring(5).Replace("=null", " IS NULL"));
             return DTO.EmailReport(rdr1);
         }
+
+        public static async System.Threading.Tasks.Task<List<CustomerMandateSignatory>> CustomerMandateSignatory(int EntryID)
+        {
+            return DTO.CustomerMandateSignatory(await Utils.V("SELECT * FROM [dbo].[tbCustomerMandateSignatory] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

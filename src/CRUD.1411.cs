@@ -257,5 +257,10 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+
+        public static async Task<List<EmploymentApplicationAttachmentType>> EmploymentApplicationAttachmentType(int EntryID)
+        {
+            return DTO.EmploymentApplicationAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbEmploymentApplicationAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<EmploymentApplicationAttachmentType>> GetEmploymentApplicationAttachmentTypes()
         {
-            SqlDataReader rdr = await Utils.V(EmploymentApplicationAttachmentType.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(Models.EmploymentApplicationAttachmentType.ALL("", 1, 25));
             return DTO.EmploymentApplicationAttachmentType(rdr);
         }
 
@@ -33,19 +33,19 @@ namespace ErpWeb.Services.Models
         // Search
         public static async Task<List<EmploymentApplicationAttachmentType>> SearchEmploymentApplicationAttachmentTypes(string search, int page, int pageSize)
         {
-            SqlDataReader rdr = await Utils.V(EmploymentApplicationAttachmentType.ALL(search, page, pageSize));
+            SqlDataReader rdr = await Utils.V(Models.EmploymentApplicationAttachmentType.ALL(search, page, pageSize));
             return DTO.EmploymentApplicationAttachmentType(rdr);
         }
 
         public static async Task<List<EmploymentApplicationAttachmentType>> SearchEmploymentApplicationAttachmentTypes(string search, string fieldName, int fieldValue, int page, int pageSize)
         {
-            SqlDataReader rdr = await Utils.V(EmploymentApplicationAttachmentType.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(Models.EmploymentApplicationAttachmentType.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EmploymentApplicationAttachmentType(rdr);
         }
 
         public static async Task<List<EmploymentApplicationAttachmentType>> SearchEmploymentApplicationAttachmentTypes(string search, int page, int pageSize, string sqlSuffix)
         {
-            SqlDataReader rdr = await Utils.V(EmploymentApplicationAttachmentType.ALL(search, page, pageSize) + sqlSuffix);
+            SqlDataReader rdr = await Utils.V(Models.EmploymentApplicationAttachmentType.ALL(search, page, pageSize) + sqlSuffix);
             return DTO.EmploymentApplicationAttachmentType(rdr);
         }
 

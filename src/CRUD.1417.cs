@@ -145,6 +145,11 @@ namespace ErpWeb.Services.Models
 
         /* FrequencyPerHour END */
 
+
+        public static async Task<List<FrequencyPerHour>> FrequencyPerHour(int EntryID)
+        {
+            return DTO.FrequencyPerHour(await Utils.V("SELECT * FROM [dbo].[tbFrequencyPerHour] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 
 }

@@ -161,5 +161,10 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+
+        public static async Task<List<InsuranceBrokerage>> InsuranceBrokerage(int EntryID)
+        {
+            return DTO.InsuranceBrokerage(await Utils.V("SELECT * FROM [dbo].[tbInsuranceBrokerage] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         //InsuranceBrokerage
         public async static Task<List<InsuranceBrokerage>> getInsuranceBrokerageList()
         {
-            SqlDataReader dr = await MyCode.Utils.V(InsuranceBrokerage.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(Models.InsuranceBrokerage.ALL("", 1, 25));
             return DTO.InsuranceBrokerage(dr);
         }
 
@@ -34,19 +34,19 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<InsuranceBrokerage>> getInsuranceBrokerageList(string Filter, int StartPage, int PageSize)
         {
-            SqlDataReader dr = await MyCode.Utils.V(InsuranceBrokerage.ALL(Filter, StartPage, PageSize));
+            SqlDataReader dr = await MyCode.Utils.V(Models.InsuranceBrokerage.ALL(Filter, StartPage, PageSize));
             return DTO.InsuranceBrokerage(dr);
         }
 
         public async static Task<List<InsuranceBrokerage>> getInsuranceBrokerageList(string Filter, string Sort, int Direction, int StartPage, int PageSize)
         {
-            SqlDataReader dr = await MyCode.Utils.V(InsuranceBrokerage.ALL(Filter, StartPage, PageSize) + " ORDER BY " + SafeSqlClause(Sort) + " " + Direction.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await MyCode.Utils.V(Models.InsuranceBrokerage.ALL(Filter, StartPage, PageSize) + " ORDER BY " + SafeSqlClause(Sort) + " " + Direction.ToString(CultureInfo.InvariantCulture));
             return DTO.InsuranceBrokerage(dr);
         }
 
         public async static Task<List<InsuranceBrokerage>> getInsuranceBrokerageList(string Filter, int PageSize, int PageCount, string Sort)
         {
-            SqlDataReader dr = await MyCode.Utils.V(InsuranceBrokerage.ALL(Filter, PageSize, PageCount) + SafeSqlClause(Sort));
+            SqlDataReader dr = await MyCode.Utils.V(Models.InsuranceBrokerage.ALL(Filter, PageSize, PageCount) + SafeSqlClause(Sort));
             return DTO.InsuranceBrokerage(dr);
         }
 

@@ -121,5 +121,10 @@ namespace ErpWeb.Services.Models
             List<ExpertiseLevel> l = ErpWeb.Services.Models.DTO.ExpertiseLevel(dr);
             return l;
         }
+
+        public static async Task<List<ExpertiseLevel>> ExpertiseLevel(int EntryID)
+        {
+            return DTO.ExpertiseLevel(await Utils.V("SELECT * FROM [dbo].[tbExpertiseLevel] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -181,5 +181,10 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+
+        public static async Task<List<ReversalRequestProcessingException>> ReversalRequestProcessingException(int EntryID)
+        {
+            return DTO.ReversalRequestProcessingException(await Utils.V("SELECT * FROM [dbo].[tbReversalRequestProcessingException] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -251,6 +251,11 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+
+        public static async Task<List<NotifySms>> NotifySms(int EntryID)
+        {
+            return DTO.NotifySms(await Utils.V("SELECT * FROM [NotifySms] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 
 

@@ -188,5 +188,10 @@ namespace ErpWeb.Services.Models
             var obj1 = DTO.PayHistoryStaging(odr);
             return obj1;
         }
+
+        public static async Task<List<IssueCategory>> IssueCategory(int EntryID)
+        {
+            return DTO.IssueCategory(await Utils.V("SELECT * FROM [dbo].[tbIssueCategory] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

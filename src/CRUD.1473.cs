@@ -31,18 +31,18 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IssueCategory>> GetIssueCategories(string nameSearch, int pageIndex, int recordsPerPage)
         {
-            return DTO.IssueCategory(await V(IssueCategory.ALL(nameSearch, pageIndex, recordsPerPage)));
+            return DTO.IssueCategory(await V(Models.IssueCategory.ALL(nameSearch, pageIndex, recordsPerPage)));
         }
 
         public static async Task<List<IssueCategory>> GetIssueCategories(string nameSearch, string orderByClause, int recordCount, int pageIndex, int recordsPerPage)
         {
-            string text = IssueCategory.ALL(nameSearch, pageIndex, recordsPerPage) + global::A.OTWB.B(1493668) + orderByClause + global::A.OTWB.B(1493675) + recordCount.ToString(CultureInfo.InvariantCulture);
+            string text = Models.IssueCategory.ALL(nameSearch, pageIndex, recordsPerPage) + global::A.OTWB.B(1493668) + orderByClause + global::A.OTWB.B(1493675) + recordCount.ToString(CultureInfo.InvariantCulture);
             return DTO.IssueCategory(await V(text));
         }
 
         public static async Task<List<IssueCategory>> GetIssueCategories(string nameSearch, int pageIndex, int recordsPerPage, string whereClause)
         {
-            string text = IssueCategory.ALL(nameSearch, pageIndex, recordsPerPage) + whereClause;
+            string text = Models.IssueCategory.ALL(nameSearch, pageIndex, recordsPerPage) + whereClause;
             return DTO.IssueCategory(await V(text));
         }
 

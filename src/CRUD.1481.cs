@@ -199,5 +199,10 @@ namespace ErpWeb.Services.Models
         {
             return DTO.SupportActions(await MyCode.Utils.V(ErpWeb.Services.Models.SupportActions.ALL("", 1, 25)));
         }
+
+        public static async Task<List<SupportActions>> SupportActions(int EntryID)
+        {
+            return DTO.SupportActions(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSupportActions] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -202,5 +202,10 @@ namespace ErpWeb.Services.Models
 		return DTO.TaxableItemRate(await Utils.I(OTWB.B(2491169), queryColumns.Substring(2), updateColumns.Substring(2), a.EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 	
+
+	public static async Task<List<TaxFilingPaymentsDetails>> TaxFilingPaymentsDetails(int EntryID)
+	{
+		return DTO.TaxFilingPaymentsDetails(await Utils.V("SELECT * FROM [dbo].[tbTaxFilingPaymentsDetails] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+	}
     }
 }

@@ -191,5 +191,10 @@ namespace ErpWeb.Services.Models
             else
                 throw new Exception("Record Not Found");
         }
+
+        public static async Task<List<VehicleTest>> VehicleTest(int EntryID)
+        {
+            return DTO.VehicleTest(await Utils.V("SELECT * FROM [dbo].[tbVehicleTest] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -172,5 +172,10 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #endregion
+
+        public static async Task<List<VehicleTestAttachmentType>> VehicleTestAttachmentType(int EntryID)
+        {
+            return DTO.VehicleTestAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleTestAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VehicleTestAttachmentType>> getVehicleTestAttachmentTypes()
         {
-            SqlDataReader dr = await Utils.V(VehicleTestAttachmentType.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.VehicleTestAttachmentType.ALL("", 1, 25));
 
             List<VehicleTestAttachmentType> ATs = DTO.VehicleTestAttachmentType(dr);
 
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleTestAttachmentType>> getVehicleTestAttachmentTypes(string searchKey, int pageIndex, int rowsPerPage)
         {
-            SqlDataReader dr = await Utils.V(VehicleTestAttachmentType.ALL(searchKey, pageIndex, rowsPerPage));
+            SqlDataReader dr = await Utils.V(Models.VehicleTestAttachmentType.ALL(searchKey, pageIndex, rowsPerPage));
 
             List<VehicleTestAttachmentType> ATs = DTO.VehicleTestAttachmentType(dr);
 
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
             orderField = new string((orderField ?? "").Where(c => char.IsLetterOrDigit(c) || c == '_').ToArray());
 
-            SqlDataReader dr = await Utils.V(VehicleTestAttachmentType.ALL(searchKey, pageIndex, rowsPerPage) + @" Order By VTAT_" + orderField + " " + IsAnd.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.VehicleTestAttachmentType.ALL(searchKey, pageIndex, rowsPerPage) + @" Order By VTAT_" + orderField + " " + IsAnd.ToString(CultureInfo.InvariantCulture));
 
             List<VehicleTestAttachmentType> ATs = DTO.VehicleTestAttachmentType(dr);
 
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleTestAttachmentType>> getVehicleTestAttachmentTypes(string searchKey, int pageIndex, int rowsPerPage, string condition)
         {
 
-            SqlDataReader dr = await Utils.V(VehicleTestAttachmentType.ALL(searchKey, pageIndex, rowsPerPage) + condition);
+            SqlDataReader dr = await Utils.V(Models.VehicleTestAttachmentType.ALL(searchKey, pageIndex, rowsPerPage) + condition);
 
             List<VehicleTestAttachmentType> ATs = DTO.VehicleTestAttachmentType(dr);
 

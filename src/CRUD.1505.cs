@@ -114,5 +114,10 @@ namespace ErpWeb.Services.Models
             }
             return existRole;
         }
+
+        public static async Task<List<ACLRole>> ACLRole(int EntryID)
+        {
+            return DTO.ACLRole(await Utils.V("SELECT * FROM [dbo].[tbACLRole] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<ACLRole>> ACL1()
         {
-            SqlDataReader dr = await Utils.V(ACLRole.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(Models.ACLRole.ALL("", 1, 25));
             return DTO.ACLRole(dr);
         }
 
@@ -33,19 +33,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ACLRole>> ACL4(string uid, string userId, int groupFk, int page, int pageOffset)
         {
-            SqlDataReader dr = await Utils.V(ACLRole.ALL(uid, page, pageOffset) + global::A.OTWB.B(1493668) + (userId ?? "").Replace("'", "''") + global::A.OTWB.B(1493675) + groupFk.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.ACLRole.ALL(uid, page, pageOffset) + global::A.OTWB.B(1493668) + (userId ?? "").Replace("'", "''") + global::A.OTWB.B(1493675) + groupFk.ToString(CultureInfo.InvariantCulture));
             return DTO.ACLRole(dr);
         }
 
         public static async Task<List<ACLRole>> ACL5(string uid, int page, int pageOffset)
         {
-            SqlDataReader dr = await Utils.V(ACLRole.ALL(uid, page, pageOffset));
+            SqlDataReader dr = await Utils.V(Models.ACLRole.ALL(uid, page, pageOffset));
             return DTO.ACLRole(dr);
         }
 
         public static async Task<List<ACLRole>> ACL6(string uid, int page, int pageOffset, string searchKeyword)
         {
-            SqlDataReader dr = await Utils.V(ACLRole.ALL(uid, page, pageOffset) + searchKeyword);
+            SqlDataReader dr = await Utils.V(Models.ACLRole.ALL(uid, page, pageOffset) + searchKeyword);
             return DTO.ACLRole(dr);
         }
 
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         #region "helpers"
         public static async Task<AccountName> GetAccountNameDetail(AccountName M)
         {
-            SqlDataReader dr = await Utils.V(AccountName.Detail(M));
+            SqlDataReader dr = await Utils.V(Models.AccountName.Detail(M));
             List<AccountName> VM = DTO.AccountName(dr);
             return VM[0];
         }

@@ -195,6 +195,11 @@ namespace ErpWeb.Services.Models
 
         }
 
+
+        public static async Task<List<AccountName>> AccountName(int EntryID)
+        {
+            return DTO.AccountName(await Utils.V("SELECT * FROM [dbo].[tbAccountName] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 
 }

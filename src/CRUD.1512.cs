@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             if (AllPostalAreasOrEmpty.ToLower() != global::A.OTWB.B(1525) && AllPostalAreasOrEmpty.Length > 150)
                 throw new Exception(global::A.OTWB.B(2507915));
 
-            var vRet = await V($"{global::A.OTWB.B(2508051)}{Keyword}{global::A.OTWB.B(2507053)}{OnlySellers}{global::A.OTWB.B(2378520)}{SingleQuotesExceptNull(StreetEntryIDsOrEmpty)}{global::A.OTWB.B(2508185)}{SingleQuotesExceptNull(AllPostalAreasOrEmpty)}").ConfigureAwait(true);
+            var vRet = await V($"{A.OTWB.B(2508051)}{Keyword}{A.OTWB.B(2507053)}{OnlySellers}{A.OTWB.B(2378520)}{SingleQuotesExceptNull(StreetEntryIDsOrEmpty)}{A.OTWB.B(2508185)}{SingleQuotesExceptNull(AllPostalAreasOrEmpty)}").ConfigureAwait(true);
             return DTO.AddressBuilding(vRet);
         }
 
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             valForDB = AddressBuilding.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(valForDB))
                 valForDB = global::A.OTWB.B(1525);
-            QSValues = $"{QSValues}{global::A.OTWB.B(1492638)}{valForDB}";
+            QSValues = $"{QSValues}{A.OTWB.B(1492638)}{valForDB}";
 
             return await M(global::A.OTWB.B(2507495), QSValues.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))).ConfigureAwait(true);
         }
@@ -72,14 +72,14 @@ namespace ErpWeb.Services.Models
                 throw new Exception(global::A.OTWB.B(1492740));
             if (AddressBuilding.UpdatedBy.HasValue && item.CreatedBy.HasValue && item.CreatedBy.Value != AddressBuilding.UpdatedBy.Value)
             {
-                var configs = await DTO.Config($"{global::A.OTWB.B(14533)}{AddressBuilding.UpdatedBy.Value.ToString()}{global::A.OTWB.B(14705)}").ConfigureAwait(true);
+                var configs = await DTO.Config($"{A.OTWB.B(14533)}{AddressBuilding.UpdatedBy.Value.ToString()}{A.OTWB.B(14705)}").ConfigureAwait(true);
                 if (configs != null)
                     return item;
 
-                var users = await DTO.UserData($"{global::A.OTWB.B(393123)}{GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525))}{global::A.OTWB.B(16392)}{GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))}{global::A.OTWB.B(393186)}{item.CreatedBy.Value.ToString()}{global::A.OTWB.B(16452)}{1.ToString()}{global::A.OTWB.B(16477)}{1.ToString()}").ConfigureAwait(true);
+                var users = await DTO.UserData($"{A.OTWB.B(393123)}{GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525))}{A.OTWB.B(16392)}{GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))}{A.OTWB.B(393186)}{item.CreatedBy.Value.ToString()}{A.OTWB.B(16452)}{1.ToString()}{A.OTWB.B(16477)}{1.ToString()}").ConfigureAwait(true);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
-                    var dt = await GetDTAsync($"{global::A.OTWB.B(1492892)}{AddressBuilding.UpdatedBy.Value.ToString()}{global::A.OTWB.B(2226)}{item.CreatedBy.Value.ToString()}{global::A.OTWB.B(1492969)}", false, "", "").ConfigureAwait(true);
+                    var dt = await GetDTAsync($"{A.OTWB.B(1492892)}{AddressBuilding.UpdatedBy.Value.ToString()}{A.OTWB.B(2226)}{item.CreatedBy.Value.ToString()}{A.OTWB.B(1492969)}", false, "", "").ConfigureAwait(true);
                     if (dt is null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == global::A.OTWB.B(1534))
                         throw new Exception(global::A.OTWB.B(1492988));
                 }
@@ -98,59 +98,59 @@ namespace ErpWeb.Services.Models
 
             var OldValues = await CRUD.AddressBuildingCheckBeforeChange(AddressBuilding).ConfigureAwait(true);
             valForDB = valNull(AddressBuilding.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            QSValues = $"{QSValues}{global::A.OTWB.B(1492638)}{valForDB}";
+            QSValues = $"{QSValues}{A.OTWB.B(1492638)}{valForDB}";
             valForDB = valNull(AddressBuilding.AddressStreetFK.ToString(CultureInfo.InvariantCulture), true);
             valForDBOld = valNull(OldValues.AddressStreetFK.ToString(CultureInfo.InvariantCulture), true);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(1763464)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(1763464)}{valForDB}";
             valForDB = valNull(AddressBuilding.StreetNumber.ToString(CultureInfo.InvariantCulture), true);
             valForDBOld = valNull(OldValues.StreetNumber.ToString(CultureInfo.InvariantCulture), true);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(2507123)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(2507123)}{valForDB}";
             valForDB = valNull(AddressBuilding.LocationName);
             valForDBOld = valNull(OldValues.LocationName);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(2377773)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(2377773)}{valForDB}";
             valForDB = valNull(AddressBuilding.GoogleStreetName);
             valForDBOld = valNull(OldValues.GoogleStreetName);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(1530046)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(1530046)}{valForDB}";
             valForDB = valNull(AddressBuilding.Lat.ToString(), true);
             valForDBOld = valNull(OldValues.Lat.ToString(), true);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(1498695)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(1498695)}{valForDB}";
             valForDB = valNull(AddressBuilding.Lng.ToString(), true);
             valForDBOld = valNull(OldValues.Lng.ToString(), true);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(1498723)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(1498723)}{valForDB}";
             valForDB = valNull(AddressBuilding.BuildingNameOrNumber);
             valForDBOld = valNull(OldValues.BuildingNameOrNumber);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(2507260)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(2507260)}{valForDB}";
             valForDB = valNull(AddressBuilding.BuildingFootPrintSquareMeter.ToString(), true);
             valForDBOld = valNull(OldValues.BuildingFootPrintSquareMeter.ToString(), true);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(2507372)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(2507372)}{valForDB}";
             valForDB = valNull(AddressBuilding.FloorCount.ToString(), true);
             valForDBOld = valNull(OldValues.FloorCount.ToString(), true);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(2507464)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(2507464)}{valForDB}";
             valForDB = valNull(AddressBuilding.PlotFK.ToString(), true);
             valForDBOld = valNull(OldValues.PlotFK.ToString(), true);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(2008152)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(2008152)}{valForDB}";
             valForDB = valNull(AddressBuilding.UpdatedBy.ToString(), true);
             valForDBOld = valNull(OldValues.UpdatedBy.ToString(), true);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(1492412)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(1492412)}{valForDB}";
             valForDB = valNull(ToDateString(AddressBuilding.UpdatedOn));
             valForDBOld = valNull(ToDateString(OldValues.UpdatedOn));
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(1492464)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(1492464)}{valForDB}";
             valForDB = valNull(AddressBuilding.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             valForDBOld = valNull(OldValues.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (valForDB != valForDBOld)
-                sqlValues = $"{sqlValues}{global::A.OTWB.B(1492516)}{valForDB}";
+                sqlValues = $"{sqlValues}{A.OTWB.B(1492516)}{valForDB}";
 
             // No changes
             if (sqlValues == "")
@@ -178,6 +178,11 @@ namespace ErpWeb.Services.Models
                 quotedFilterColumn = commandBuilder.QuoteIdentifier(FilterColumn);
             var vRet = await V(ErpWeb.Services.Models.AddressBuilding.ALL(Keyword, Offset, FetchLimit) + global::A.OTWB.B(1493668) + quotedFilterColumn + global::A.OTWB.B(1493675) + FilterValue.ToString(CultureInfo.InvariantCulture)).ConfigureAwait(true);
             return DTO.AddressBuilding(vRet);
+        }
+
+        public static async Task<List<AddressBuilding>> AddressBuilding(int EntryID)
+        {
+            return DTO.AddressBuilding(await Utils.V("SELECT * FROM [dbo].[tbAddressBuilding] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
         }
     }
 }

@@ -178,5 +178,10 @@ namespace ErpWeb.Services.Models
 
             return Current;
         }
+
+        public static async Task<List<AddressLocationOccupant>> AddressLocationOccupant(int EntryID)
+        {
+            return DTO.AddressLocationOccupant(await Utils.V("SELECT * FROM [tbAddressLocationOccupant] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

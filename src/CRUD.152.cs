@@ -280,5 +280,10 @@ namespace ErpWeb.Services.Models
     );
             return Result;
         }
+
+        public static async System.Threading.Tasks.Task<List<TaxRegistrationProcessingException>> TaxRegistrationProcessingException(int EntryID)
+        {
+            return DTO.TaxRegistrationProcessingException(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxRegistrationProcessingException] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -200,5 +200,10 @@ namespace ErpWeb.Services.Models
             return s;
         }
 
+
+        public static async Task<List<BankTransApproval>> BankTransApproval(int EntryID)
+        {
+            return DTO.BankTransApproval(await Utils.V("SELECT * FROM [dbo].[tbBankTransApproval] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -294,5 +294,10 @@ namespace ErpWeb.Services.Models
 
             return DTO.BillBoardBookingAttachment(rdr);
         }
+
+        public static async Task<List<BillBoardBookingAttachment>> BillBoardBookingAttachment(int EntryID)
+        {
+            return DTO.BillBoardBookingAttachment(await Utils.V("SELECT * FROM [dbo].[tbBillBoardBookingAttachment] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -194,5 +194,10 @@ namespace ErpWeb.Services.Models
 			return objEntities;
 		}
    
+
+		public static async Task<List<BillDeliveryAttachment>> BillDeliveryAttachment(int EntryID)
+		{
+			return DTO.BillDeliveryAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBillDeliveryAttachment] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

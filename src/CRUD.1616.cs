@@ -45,5 +45,10 @@ namespace ErpWeb.Services.Models
             }
             throw new Exception("C_13");
         }
+
+        public static async Task<List<ChangeOfNameCorporateAttachmentType>> ChangeOfNameCorporateAttachmentType(int EntryID)
+        {
+            return DTO.ChangeOfNameCorporateAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbChangeOfNameCorporateAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

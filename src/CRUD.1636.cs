@@ -207,5 +207,10 @@ namespace ErpWeb.Services.Models
             var res = await Utils.V(query);
             return DTO.Corporate(res);
         }//CorporateResident
+
+        public static async Task<List<Corporate>> Corporate(int EntryID)
+        {
+            return DTO.Corporate(await Utils.V("SELECT * FROM [dbo].[tbCorporate] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }//Class
 }//Namespace

@@ -245,5 +245,10 @@ namespace ErpWeb.Services.Models {
 
 
 
+
+        public static async Task<List<CorporateFinancial>> CorporateFinancial(int EntryID)
+        {
+            return DTO.CorporateFinancial(await Utils.V("SELECT * FROM tbCorporateFinancial WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -224,5 +224,10 @@ namespace ErpWeb.Services.Models
             return DTO.CorporateIdentificationAttachment(SqlDR);
         }
         #endregion
+
+        public static async Task<List<CorporateIdentificationAttachment>> CorporateIdentificationAttachment(int EntryID)
+        {
+            return DTO.CorporateIdentificationAttachment(await Utils.V("SELECT * FROM [dbo].[tbCorporateIdentificationAttachment] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -19,17 +19,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateIdentificationAttachment>> GetCorporateIdentificationAttachmentService(string CorporateID, int StartRowIndex, int MaximumRows)
         {
-            return DTO.CorporateIdentificationAttachment(await Utils.V(CorporateIdentificationAttachment.ALL(CorporateID, StartRowIndex, MaximumRows)));
+            return DTO.CorporateIdentificationAttachment(await Utils.V(Models.CorporateIdentificationAttachment.ALL(CorporateID, StartRowIndex, MaximumRows)));
         }
 
         public static async Task<List<CorporateIdentificationAttachment>> CorporateIdentificationAttachmentPager(string CorporateID, string SearchValue, int PageButtonCount, int StartRowIndex, int MaximumRows)
         {
-            return DTO.CorporateIdentificationAttachment(await Utils.V($"{CorporateIdentificationAttachment.ALL(CorporateID, StartRowIndex, MaximumRows)} {SearchValue} FETCH NEXT {PageButtonCount.ToString(CultureInfo.InvariantCulture)}"));
+            return DTO.CorporateIdentificationAttachment(await Utils.V($"{Models.CorporateIdentificationAttachment.ALL(CorporateID, StartRowIndex, MaximumRows)} {SearchValue} FETCH NEXT {PageButtonCount.ToString(CultureInfo.InvariantCulture)}"));
         }
 
         public static async Task<List<CorporateIdentificationAttachment>> GetCorporateIdentificationAttachmentListByEntryIDandIsDeleted(string CorporateID, int StartRowIndex, int MaximumRows, string Value)
         {
-            return DTO.CorporateIdentificationAttachment(await Utils.V(CorporateIdentificationAttachment.ALL(CorporateID, StartRowIndex, MaximumRows) + Value));
+            return DTO.CorporateIdentificationAttachment(await Utils.V(Models.CorporateIdentificationAttachment.ALL(CorporateID, StartRowIndex, MaximumRows) + Value));
         }
 
         public async static Task<List<CorporateIdentificationAttachmentType>> InsertCorporateIdentificationAttachmentType(CorporateIdentificationAttachmentType A)

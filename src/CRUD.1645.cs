@@ -185,5 +185,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader sdr = await MyCode.Utils.K(@"[CorporateIndustryClassification]", P.Substring(2), W.Substring(5).Replace("AND", "OR"));
             return DTO.CorporateIndustryClassification(sdr);
         }
+
+        public static async Task<List<CorporateIdentificationAttachmentType>> CorporateIdentificationAttachmentType(int EntryID)
+        {
+            return DTO.CorporateIdentificationAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbCorporateIdentificationAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -226,5 +226,10 @@ namespace ErpWeb.Services.Models
 
             return result;
         }
+
+        public static async Task<List<Court>> Court(int EntryID)
+        {
+            return DTO.Court(await Utils.V("SELECT * FROM [dbo].[tbCourt] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -205,5 +205,10 @@ namespace ErpWeb.Services.Models
                 return result;
             }
         }
+
+        public static async Task<List<BiometricFace>> BiometricFace(int EntryID)
+        {
+            return DTO.BiometricFace(await Utils.V("SELECT * FROM tbBiometricFace WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

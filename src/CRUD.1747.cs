@@ -277,5 +277,10 @@ namespace ErpWeb.Services.Models
 
             return N;
         }
+
+        public static async Task<List<ExchangeRate>> ExchangeRate(int EntryID)
+        {
+            return DTO.ExchangeRate(await Utils.V("SELECT * FROM [dbo].[tbExchangeRate] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -175,5 +175,10 @@ namespace ErpWeb.Services.Models
         }
 
          #endregion
+
+        public static async Task<List<ExpectedDuration>> ExpectedDuration(int EntryID)
+        {
+            return DTO.ExpectedDuration(await Utils.V("SELECT * FROM [dbo].[tbExpectedDuration] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -148,5 +148,10 @@ namespace ErpWeb.Services.Models
             return p1;
         }
 
+
+        public static async Task<List<FuelSupplierOutlet>> FuelSupplierOutlet(int EntryID)
+        {
+            return DTO.FuelSupplierOutlet(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbFuelSupplierOutlet] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<GLChart>> ListTop25()
         {
-            return DTO.GLChart(await Utils.V(GLChart.ALL("", 1, 25)));
+            return DTO.GLChart(await Utils.V(Models.GLChart.ALL("", 1, 25)));
         }
         public static async Task<List<GLChart>> ListTop(int ItemsToListOnPg)
         {
@@ -36,15 +36,15 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GLChart>> SearchTop(string Filter, string WhereClauseOnly, int ReferenceFK, int ItemsToListOnPg, int page)
         {
-            return DTO.GLChart(await Utils.V(GLChart.ALL(Filter, ItemsToListOnPg, page) + " where " + WhereClauseOnly + " and ReferenceFK = " + ReferenceFK.ToString(CultureInfo.InvariantCulture)));
+            return DTO.GLChart(await Utils.V(Models.GLChart.ALL(Filter, ItemsToListOnPg, page) + " where " + WhereClauseOnly + " and ReferenceFK = " + ReferenceFK.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<GLChart>> SearchTop(string WhereClauseOnly, int ItemsToListOnPg, int page, string ReferenceFK)
         {
-            return DTO.GLChart(await Utils.V(GLChart.ALL(WhereClauseOnly, ItemsToListOnPg, page) + ReferenceFK));
+            return DTO.GLChart(await Utils.V(Models.GLChart.ALL(WhereClauseOnly, ItemsToListOnPg, page) + ReferenceFK));
         }
         public static async Task<List<GLChart>> SearchTop(string WhereClauseOnly, int ItemsToListOnPg, int page)
         {
-            return DTO.GLChart(await Utils.V(GLChart.ALL(WhereClauseOnly, ItemsToListOnPg, page)));
+            return DTO.GLChart(await Utils.V(Models.GLChart.ALL(WhereClauseOnly, ItemsToListOnPg, page)));
         }
         public static async Task<GLChart> Delete(GLChart R)
         {
@@ -183,6 +183,11 @@ namespace ErpWeb.Services.Models
                                                            SELECT  TOP 1 * 
                                                            FROM    GLTrans 
                                                            where EntryID = SCOPE_IDENTITY();", FieldList.Substring(2), ExpandedSystemChangeNotes.Substring(2), BeforeEPrice.Substring(2), ValuesList.Substring(5).Replace("SystemNote:", "")));
+        }
+
+        public static async Task<List<GLChart>> GLChart(int EntryID)
+        {
+            return DTO.GLChart(await Utils.V("SELECT * FROM [dbo].[tbGLChart] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
         }
     }
 }

@@ -146,5 +146,10 @@ namespace ErpWeb.Services.Models
             return DTO.GoodsClassification(dr);
         }
         #endregion
+
+        public static async Task<List<GatePass>> GatePass(int EntryID)
+        {
+            return DTO.GatePass(await Utils.V("SELECT * FROM [dbo].[tbGatePass] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

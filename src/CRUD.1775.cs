@@ -182,5 +182,10 @@ namespace ErpWeb.Services.Models
                 " @HospitalVisitsAttachmentTypeName =" + Utils.SingleQuotesExceptNull(name) + ""
                 )));
         }
+
+        public static async Task<List<HospitalVisitsAttachmentType>> HospitalVisitsAttachmentType(int EntryID)
+        {
+            return DTO.HospitalVisitsAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbHospitalVisitsAttachmentType] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

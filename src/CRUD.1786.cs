@@ -157,5 +157,10 @@ namespace ErpWeb.Services.Models
             }
             return data[0];
         }
+
+        public static async Task<List<InspectionTeamAgent>> InspectionTeamAgent(int EntryID)
+        {
+            return DTO.InspectionTeamAgent(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInspectionTeamAgent] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InspectionTeamAgent>> InspectionTeamAgents()
             => DTO.InspectionTeamAgent(
                     await Utils.V(
-                        InspectionTeamAgent.ALL("", 1, 25)
+                        Models.InspectionTeamAgent.ALL("", 1, 25)
                     )
                 );
 
@@ -52,19 +52,19 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InspectionTeamAgent>> InspectionTeamAgents(string team, int isTeamlead, int isTeamMember)
             => DTO.InspectionTeamAgent(
                     await Utils.V(
-                        InspectionTeamAgent.ALL(team, isTeamlead, isTeamMember)
+                        Models.InspectionTeamAgent.ALL(team, isTeamlead, isTeamMember)
                     )
                 );
         public async static Task<List<InspectionTeamAgent>> InspectionTeamAgents(string team, int isTeamlead, int isTeamMember, string where)
             => DTO.InspectionTeamAgent(
                     await Utils.V(
-                        InspectionTeamAgent.ALL(team, isTeamlead, isTeamMember) + where
+                        Models.InspectionTeamAgent.ALL(team, isTeamlead, isTeamMember) + where
                     )
                 );
         public async static Task<List<InspectionTeamAgent>> InspectionTeamAgents(string team, string where, int status, int isTeamlead, int isTeamMember)
             => DTO.InspectionTeamAgent(
                     await Utils.V(
-                        InspectionTeamAgent.ALL(team, isTeamlead, isTeamMember) + " " + where + " AND b.StatusFK = " + status.ToString(CultureInfo.InvariantCulture)
+                        Models.InspectionTeamAgent.ALL(team, isTeamlead, isTeamMember) + " " + where + " AND b.StatusFK = " + status.ToString(CultureInfo.InvariantCulture)
                     )
                 );
 

@@ -14,12 +14,12 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<InsuranceType>> QueryListForUser()
         {
-            return DTO.InsuranceType(await Utils.V(InsuranceType.ALL("", 1, 25)));
+            return DTO.InsuranceType(await Utils.V(Models.InsuranceType.ALL("", 1, 25)));
         }
          
         public static async Task<List<InsuranceType>> QueryListForAdmin(string SearchText, int PageNo, int PageSize)
         {
-            return DTO.InsuranceType(await Utils.V(InsuranceType.ALL(SearchText, PageNo, PageSize)));
+            return DTO.InsuranceType(await Utils.V(Models.InsuranceType.ALL(SearchText, PageNo, PageSize)));
         }
 
         public static async Task<List<InsuranceType>> QueryListForAdminOld(string SearchText)
@@ -190,5 +190,10 @@ namespace ErpWeb.Services.Models
             return d;
         }
 
+
+        public static async Task<List<InsuranceType>> InsuranceType(int EntryID)
+        {
+            return DTO.InsuranceType(await Utils.V("SELECT * FROM [dbo].[tbInsuranceType] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {

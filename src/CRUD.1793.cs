@@ -188,5 +188,10 @@ namespace ErpWeb.Services.Models
             return Obj;
         }
         #endregion ChangedRecords
+
+        public static async Task<List<InvestmentReturns>> InvestmentReturns(int EntryID)
+        {
+            return DTO.InvestmentReturns(await Utils.V("SELECT * FROM [dbo].[tbInvestmentReturns] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

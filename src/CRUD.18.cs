@@ -164,5 +164,10 @@ namespace ErpWeb.Services.Models
         }
 
 
+
+        public static async Task<List<Tag>> Tag(int EntryID)
+        {
+            return DTO.Tag(await Utils.V("SELECT * FROM [dbo].[tbTag] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -220,5 +220,10 @@ namespace ErpWeb.Services.Models
             return list;
         }
 
+
+        public static async Task<List<InvoiceRequestProcessing>> InvoiceRequestProcessing(int EntryID)
+        {
+            return DTO.InvoiceRequestProcessing(await Utils.V("SELECT * FROM [dbo].[tbInvoiceRequestProcessing] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -153,5 +153,10 @@ namespace ErpWeb.Services.Models
         {
             return DTO.InvoiceRequestQuotesProcessing(await Utils.V(Models.InvoiceRequestQuotesProcessing.ALL("", 1, 25)));
         }
+
+        public static async Task<List<InvoiceRequestQuotesProcessing>> InvoiceRequestQuotesProcessing(int EntryID)
+        {
+            return DTO.InvoiceRequestQuotesProcessing(await Utils.V("SELECT * FROM [dbo].[tbInvoiceRequestQuotesProcessing] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
 	}
 }

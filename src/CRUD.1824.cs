@@ -253,5 +253,10 @@ namespace ErpWeb.Services.Models
             }
             return value;
         }
+
+        public static async Task<List<KeyPerformanceIndicator>> KeyPerformanceIndicator(int EntryID)
+        {
+            return DTO.KeyPerformanceIndicator(await Utils.V("SELECT * FROM [dbo].[tbKeyPerformanceIndicator] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

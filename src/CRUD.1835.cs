@@ -181,5 +181,10 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+
+        public static async Task<List<LeaveScheduleProcessing>> LeaveScheduleProcessing(int EntryID)
+        {
+            return DTO.LeaveScheduleProcessing(await Utils.V("SELECT * FROM [dbo].[tbLeaveScheduleProcessing] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -6,6 +6,7 @@ using System.Web;
 using System.Threading.Tasks;
 
 using MM = ErpWeb.Services.MyCode;
+using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
     public partial class CRUD {
@@ -160,6 +161,11 @@ namespace ErpWeb.Services.Models {
         public async static Task<List<LegalProceeding>> SearchLegalProceedingsPageAsync(string Mode, int PageNumber, int PageSize, string txt) {
             string Condition = MM.Utils.valNull(txt, true, true);
             return DTO.LegalProceeding(await MM.Utils.V(ErpWeb.Services.Models.LegalProceeding.ALL(Mode, PageNumber, PageSize, true, Condition)));
+        }
+
+        public static async Task<List<LegalProceeding>> LegalProceeding(int EntryID)
+        {
+            return DTO.LegalProceeding(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLegalProceeding] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
         }
     }
 }

@@ -213,5 +213,10 @@ var list = DTO.LegalProceedingRole(dr);
             return ret;
 
         }
+
+        public static async Task<List<LegalProceedingRole>> LegalProceedingRole(int EntryID)
+        {
+            return DTO.LegalProceedingRole(await Utils.V("SELECT * FROM [dbo].[tbLegalProceedingRole] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

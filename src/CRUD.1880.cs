@@ -194,5 +194,10 @@ namespace ErpWeb.Services.Models
             return original;
         }
 
+
+        public static async Task<List<MedicalProfile>> MedicalProfile(int EntryID)
+        {
+            return DTO.MedicalProfile(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tbMedicalProfile WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

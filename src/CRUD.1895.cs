@@ -197,5 +197,10 @@ namespace ErpWeb.Services.Models
             return current;
         }
         #endregion
+
+        public static async Task<List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(int EntryID)
+        {
+            return DTO.MissingVehicleReportAttachment(await Utils.V("SELECT * FROM [dbo].[tbMissingVehicleReportAttachment] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

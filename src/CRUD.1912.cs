@@ -133,5 +133,10 @@ namespace ErpWeb.Services.Models
         {
             return DTO.NoncorporateIdentification(await Utils.V(ErpWeb.Services.Models.NoncorporateIdentification.ALL(SortCol, take, skip) + SortDir));
         }
+
+        public static async Task<List<NoncorporateIdentification>> NoncorporateIdentification(int EntryID)
+        {
+            return DTO.NoncorporateIdentification(await Utils.V("SELECT * FROM [dbo].[tbNoncorporateIdentification] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -180,5 +180,10 @@ SQL.SqlDataReader dr = await MC.I(global::A.OTWB.B(2772378), Fields.Substring(2)
         }
 
         #endregion
+
+        public static async Task<List<NuisanceType>> NuisanceType(int EntryID)
+        {
+            return DTO.NuisanceType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbNuisanceType] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -190,5 +190,10 @@ public static async Task < List < PayGrade >> PayGradeInsert(PayGrade o)
 	System.Data.SqlClient.SqlDataReader r = await ErpWeb.Services.MyCode.Utils.I(PayGradeTable, parameters.Substring(2), values.Substring(2), assignments.Substring(2), columns.Substring(5).Replace(ConditionPrefixOld, ConditionPrefixNew));
 	return DTO.PayGrade(r);
 }
+
+        public static async Task<List<PayEntitlement>> PayEntitlement(int EntryID)
+        {
+            return DTO.PayEntitlement(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPayEntitlement] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -173,5 +173,10 @@ namespace ErpWeb.Services.Models
             return DTO.PayGrade(reader);
         }
 
+
+        public static async Task<List<PayGrade>> PayGrade(int EntryID)
+        {
+            return DTO.PayGrade(await Utils.V("SELECT * FROM [dbo].[tbPayGrade] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -265,5 +265,10 @@ namespace ErpWeb.Services.Models
             return Rows;
         }
 
+
+        public static async Task<List<PayGradeAmount>> PayGradeAmount(int EntryID)
+        {
+            return DTO.PayGradeAmount(await Utils.V("SELECT * FROM [dbo].[tbPayGradeAmount] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
 	}
 }

@@ -139,5 +139,10 @@ namespace ErpWeb.Services.Models
 
             return DTO.PensionGroup(await MyCode.Utils.I("PensionGroup", fields.Substring(2), values.Substring(2), sets.Substring(2), where.Substring(5).Replace(" = null", " is null")));
         }
+
+        public static async System.Threading.Tasks.Task<List<PensionEntitlement>> PensionEntitlement(int EntryID)
+        {
+            return DTO.PensionEntitlement(await Utils.V("SELECT * FROM [dbo].[tbPensionEntitlement] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -137,6 +137,11 @@ namespace ErpWeb.Services.Models {
             return DTO.PensionGroup (nSDR);
         }
         #endregion
+
+        public static async System.Threading.Tasks.Task<List<PensionGroup>> PensionGroup(int EntryID)
+        {
+            return DTO.PensionGroup(await Utils.V("SELECT * FROM [dbo].[tbPensionGroup] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
     #endregion
 }

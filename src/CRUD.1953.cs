@@ -111,5 +111,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader PensionPayment = await Utils.V("SELECT TOP(1000) [EntryID],[PensionerFK],[pYear],[pMonth],[DueDate],[PaidDate],[PaymentRef],[CreatedBy],[CreatedOn],[SysRowVersion],[SysStatus],[IsDeleted] FROM [dbo].[PensionPayment] where PensionerFK=" + ByID.ToString(CultureInfo.InvariantCulture));
             return DTO.PensionPayment(PensionPayment);
         }
+
+        public static async Task<List<PensionPayment>> PensionPayment(int EntryID)
+        {
+            return DTO.PensionPayment(await Utils.V("SELECT * FROM [dbo].[tbPensionPayment] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -186,5 +186,10 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+
+        public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling(int EntryID)
+        {
+            return DTO.ServiceProviderBilling(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbServiceProviderBilling] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -113,19 +113,19 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<PlotSurveyAttachment>> SearchPlotSurveyAttachments(string orderBy, string field, int value, int page, int pageSize)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(PlotSurveyAttachment.ALL(orderBy, page, pageSize) + field + "%" + value.ToString((IFormatProvider)CultureInfo.InvariantCulture));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.PlotSurveyAttachment.ALL(orderBy, page, pageSize) + field + "%" + value.ToString((IFormatProvider)CultureInfo.InvariantCulture));
             return DTO.PlotSurveyAttachment(reader);
         }
 
         public async static System.Threading.Tasks.Task<List<PlotSurveyAttachment>> FilterPlotSurveyAttachments(string orderBy, int page, int pageSize, string filter)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(PlotSurveyAttachment.ALL(orderBy, page, pageSize) + filter);
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.PlotSurveyAttachment.ALL(orderBy, page, pageSize) + filter);
             return DTO.PlotSurveyAttachment(reader);
         }
 
         public async static System.Threading.Tasks.Task<List<PlotSurveyAttachment>> GetPlotSurveyAttachments(string orderBy, int page, int pageSize)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(PlotSurveyAttachment.ALL(orderBy, page, pageSize));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.PlotSurveyAttachment.ALL(orderBy, page, pageSize));
             return DTO.PlotSurveyAttachment(reader);
         }
 

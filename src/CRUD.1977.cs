@@ -145,5 +145,10 @@ public partial class CRUD
 		if (assignments == "") return null;
 		return DTO.PollAnswer(await Utils.K("[PollAnswer]", assignments.Substring(2), where.Substring(5).Replace("  ", " ")));
 	}
+
+	public static async Task<List<Poll>> Poll(int EntryID)
+	{
+		return DTO.Poll(await Utils.V("SELECT * FROM [dbo].[tbPoll] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+	}
 }
 }

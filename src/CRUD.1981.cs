@@ -419,5 +419,10 @@ namespace ErpWeb.Services.Models
             reader = await O(A.OTWB.B(2812672), columns.Substring(2), values.Substring(2), assignments.Substring(2), ErpWeb.Services.Models.Probate.KEY(probate));
             return DTO.Probate(reader);
         }
+
+        public static async Task<List<PriceCatalog>> PriceCatalog(int EntryID)
+        {
+            return DTO.PriceCatalog(await Utils.V("SELECT * FROM [dbo].[tbPriceCatalog] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

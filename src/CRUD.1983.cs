@@ -190,5 +190,10 @@ namespace ErpWeb.Services.Models
 
             return original;
         }
+
+        public static async Task<List<ProbateApplicant>> ProbateApplicant(int EntryID)
+        {
+            return DTO.ProbateApplicant(await Utils.V("SELECT * FROM [dbo].[tbProbateApplicant] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -216,5 +216,10 @@ namespace ErpWeb.Services.Models
             return DTO.ProjectReporting(rdr);
 
         }
+
+        public static async Task<List<ProjectReportCC>> ProjectReportCC(int EntryID)
+        {
+            return DTO.ProjectReportCC(await Utils.V("SELECT * FROM [dbo].[tbProjectReportCC] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -144,5 +144,10 @@ namespace ErpWeb.Services.Models
             }
             return r;
         }
+
+        public static async Task<List<ServiceMenu>> ServiceMenu(int EntryID)
+        {
+            return DTO.ServiceMenu(await Utils.V("SELECT * FROM [dbo].[tbServiceMenu] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -224,5 +224,10 @@ namespace ErpWeb.Services.Models
             return TodoChatEntry;
         }
 
+
+        public static async Task<List<TodoChat>> TodoChat(int EntryID)
+        {
+            return DTO.TodoChat(await Utils.V("SELECT * FROM [dbo].[tbTodoChat] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

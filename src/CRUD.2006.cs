@@ -160,5 +160,10 @@ namespace ErpWeb.Services.Models
             }
             return Type;
         }
+
+        public static async Task<List<QualificationVerificationAttachment>> QualificationVerificationAttachment(int EntryID)
+        {
+            return DTO.QualificationVerificationAttachment(await Utils.V("SELECT * FROM [dbo].[tbQualificationVerificationAttachment] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -51,5 +51,10 @@ found = loaded; if (found == null || found.Count != 1) throw new Exception("Rank
             var ranks = DTO.Rank(await Utils.V(ErpWeb.Services.Models.Rank.ALL(filter, page, pageSize) + condition));
             return ranks;
         }
+
+        public static async Task<List<Rank>> Rank(int EntryID)
+        {
+            return DTO.Rank(await Utils.V("SELECT * FROM [dbo].[tbRank] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -193,5 +193,10 @@ namespace ErpWeb.Services.Models
             }
             return OldValue;
         }
+
+        public static async Task<List<ScheduledReportHistory>> ScheduledReportHistory(int EntryID)
+        {
+            return DTO.ScheduledReportHistory(await Utils.V("SELECT * FROM [dbo].[tbScheduledReportHistory] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -183,5 +183,10 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+
+        public static async Task<List<SchoolAdmissionsAttachmentType>> SchoolAdmissionsAttachmentType(int EntryID)
+        {
+            return DTO.SchoolAdmissionsAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbSchoolAdmissionsAttachmentType] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

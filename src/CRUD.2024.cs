@@ -202,7 +202,7 @@ SchoolCertificateIssuedAttachment varTOld = await CRUD.SchoolCertificateIssuedAt
 		 public static async Task<List<SchoolCertificateIssuedAttachment>> SchoolCertificateIssuedAttachmentFirstPage()
 		{
 
-            SqlDataReader dr = await Utils.V(SchoolCertificateIssuedAttachment.ALL("",1,25));
+            SqlDataReader dr = await Utils.V(Models.SchoolCertificateIssuedAttachment.ALL("",1,25));
 
             return DTO.SchoolCertificateIssuedAttachment(dr);
 
@@ -220,6 +220,11 @@ SchoolCertificateIssuedAttachment varTOld = await CRUD.SchoolCertificateIssuedAt
 
         } // SchoolCertificateIssuedAttachmentByIssued
 
+
+		 public static async Task<List<SchoolCertificateIssuedAttachment>> SchoolCertificateIssuedAttachment(int EntryID)
+		 {
+		 	return DTO.SchoolCertificateIssuedAttachment(await Utils.V("SELECT * FROM [dbo].[tbSchoolCertificateIssuedAttachment] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		 }
     } // CRUD
 
 } // ErpWeb.Services.Models

@@ -99,5 +99,10 @@ namespace ErpWeb.Services.Models
             return DTO.StaffAttendanceAttachmentType(dr);
         }
         #endregion
+
+        public static async Task<List<StaffAttendanceAttachmentType>> StaffAttendanceAttachmentType(int EntryID)
+        {
+            return DTO.StaffAttendanceAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbStaffAttendanceAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -206,5 +206,10 @@ namespace ErpWeb.Services.Models
 
             return oriRow;
         }
+
+        public static async Task<List<StaffIssuesMonitoring>> StaffIssuesMonitoring(int EntryID)
+        {
+            return DTO.StaffIssuesMonitoring(await Utils.V("SELECT * FROM [dbo].[tbStaffIssuesMonitoring] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

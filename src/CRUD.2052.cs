@@ -117,5 +117,10 @@ namespace ErpWeb.Services.Models
             var rdr = await Utils.I("StockSharesBonus", c.Substring(2), v.Substring(2), s.Substring(2), w.Substring(5).Replace("nullnull(null)", "null"));
             return DTO.StockSharesBonus(rdr);
         }
+
+        public static async Task<List<StockShares>> StockShares(int EntryID)
+        {
+            return DTO.StockShares(await Utils.V("SELECT * FROM [dbo].[tbStockShares] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -211,5 +211,10 @@ namespace ErpWeb.Services.Models
             //return the result
             return DTO.SysMail(r);
         }
+
+        public static async Task<List<SysMail>> SysMail(int EntryID)
+        {
+            return DTO.SysMail(await Utils.V("SELECT * FROM tbSysMail WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

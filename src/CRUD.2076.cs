@@ -233,5 +233,10 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+
+        public static async Task<List<TaxAuditProcessing>> TaxAuditProcessing(int EntryID)
+        {
+            return DTO.TaxAuditProcessing(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tbTaxAuditProcessing WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -184,5 +184,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxNotice.ALL("", 1, 25));
             return DTO.TaxNotice(reader);
         }
+
+        public static async Task<List<TaxNotice>> TaxNotice(int EntryID)
+        {
+            return DTO.TaxNotice(await Utils.V("SELECT * FROM [dbo].[tbTaxNotice] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

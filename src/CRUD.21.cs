@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         //TodoChat CRUD
         public async Task<List<TodoChat>> GetTodoChats()
         {
-            SqlDataReader r = await Utils.V(TodoChat.ALL("", 1, 25));
+            SqlDataReader r = await Utils.V(Models.TodoChat.ALL("", 1, 25));
             return DTO.TodoChat(r);
         }
 
@@ -56,19 +56,19 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<TodoChat>> GetTodoChat(string p, int pt, int ps)
         {
-            SqlDataReader r = await Utils.V(TodoChat.ALL(p, pt, ps));
+            SqlDataReader r = await Utils.V(Models.TodoChat.ALL(p, pt, ps));
             return DTO.TodoChat(r);
         }
 
         public async Task<List<TodoChat>> GetTodoChat(string p, string field, int value, int pageIndex, int pageSize)
         {
-            SqlDataReader r = await Utils.V(TodoChat.ALL(p, pageIndex, pageSize) + " Where " + field + " = " + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader r = await Utils.V(Models.TodoChat.ALL(p, pageIndex, pageSize) + " Where " + field + " = " + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TodoChat(r);
         }
 
         public async Task<List<TodoChat>> GetTodoChat(string p, int pt, int ps, string orderBy)
         {
-            SqlDataReader r = await Utils.V(TodoChat.ALL(p, pt, ps) + orderBy);
+            SqlDataReader r = await Utils.V(Models.TodoChat.ALL(p, pt, ps) + orderBy);
             return DTO.TodoChat(r);
         }
         //End(TodoChat CRUD)

@@ -96,5 +96,10 @@ namespace ErpWeb.Services.Models
             return list;
         }
 
+
+        public static async Task<List<TransType>> TransType(int EntryID)
+        {
+            return DTO.TransType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTransType] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

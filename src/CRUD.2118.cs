@@ -155,5 +155,10 @@ namespace ErpWeb.Services.Models
             }
             return D;
         }
+
+        public static async System.Threading.Tasks.Task<List<TripPassengers>> TripPassengers(int EntryID)
+        {
+            return DTO.TripPassengers(await Utils.V("SELECT * FROM tbTripPassengers WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -192,5 +192,10 @@ namespace ErpWeb.Services.Models
             return OldTypeofconfidentialreport;
         }
 
+
+        public static async Task<List<TypeOfConfidentialReport>> TypeOfConfidentialReport(int EntryID)
+        {
+            return DTO.TypeOfConfidentialReport(await Utils.V("SELECT * FROM [dbo].[tbTypeOfConfidentialReport] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

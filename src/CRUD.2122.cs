@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<System.Collections.Generic.List<TypeOfConfidentialReport>> GetTypeOfConfidentialReports()
         {
             SqlDataReader reader;
-            reader = await MyCode.Utils.V(TypeOfConfidentialReport.ALL("", 1, 25));
+            reader = await MyCode.Utils.V(Models.TypeOfConfidentialReport.ALL("", 1, 25));
             return DTO.TypeOfConfidentialReport(reader);
         }
         public static async Task<System.Collections.Generic.List<TypeOfConfidentialReport>> GetCrimeTypeCountsByCase(int caseId)
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<System.Collections.Generic.List<TypeOfConfidentialReport>> GetTypeOfConfidentialReportsPage(string search = "", int pageno = 1, int recordsperpage = 25)
         {
             SqlDataReader reader;
-            reader = await MyCode.Utils.V(TypeOfConfidentialReport.ALL(search, pageno, recordsperpage));
+            reader = await MyCode.Utils.V(Models.TypeOfConfidentialReport.ALL(search, pageno, recordsperpage));
 
             return DTO.TypeOfConfidentialReport(reader);
         }
@@ -44,13 +44,13 @@ namespace ErpWeb.Services.Models {
                 throw new ArgumentException("Invalid sort column");
             }
             SqlDataReader reader;
-            reader = await MyCode.Utils.V(TypeOfConfidentialReport.ALL(search, pageno, recordsperpage) + " ORDER BY " + orderBy + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
+            reader = await MyCode.Utils.V(Models.TypeOfConfidentialReport.ALL(search, pageno, recordsperpage) + " ORDER BY " + orderBy + " " + sortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.TypeOfConfidentialReport(reader);
         }
         public static async Task<System.Collections.Generic.List<TypeOfConfidentialReport>> GetTypeOfConfidentialReportsWith(string search = "", int pageno = 1, int recordsperpage = 25, string additionalSql = "")
         {
             SqlDataReader reader;
-            reader = await MyCode.Utils.V(TypeOfConfidentialReport.ALL(search, pageno, recordsperpage) + additionalSql);
+            reader = await MyCode.Utils.V(Models.TypeOfConfidentialReport.ALL(search, pageno, recordsperpage) + additionalSql);
             return DTO.TypeOfConfidentialReport(reader);
 
         }

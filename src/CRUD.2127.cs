@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {

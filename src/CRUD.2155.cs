@@ -128,6 +128,11 @@ namespace ErpWeb.Services.Models
             SqlDataReader D = await MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsurancePayments.ALL(T, P, A));
             return DTO.VehicleInsurancePayments(D);
         }
+
+        public static async Task<List<VehicleInsurancePayments>> VehicleInsurancePayments(int EntryID)
+        {
+            return DTO.VehicleInsurancePayments(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleInsurancePayments] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 
 }

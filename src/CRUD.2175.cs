@@ -201,5 +201,10 @@ namespace ErpWeb.Services.Models
             return DTO.VehicleParkingFee(sqlDr);
         }
 
+
+        public static async Task<List<VehicleParkingFee>> VehicleParkingFee(int EntryID)
+        {
+            return DTO.VehicleParkingFee(await Utils.V("SELECT * FROM [dbo].[tbVehicleParkingFee] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -186,5 +186,10 @@ public partial class CRUD {
     return rt;
   }
 
+
+  public static async Task<List<VehiclesInvolvedAttachment>> VehiclesInvolvedAttachment(int EntryID)
+  {
+      return DTO.VehiclesInvolvedAttachment(await Utils.V("SELECT * FROM [dbo].[tbVehiclesInvolvedAttachment] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+  }
 }
 }

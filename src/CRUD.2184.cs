@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VendorCard>> AllVendorCards()
         {            
             // Always passes page 1 and a size of 25 to ALL.
-            return DTO.VendorCard((await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VendorCard.ALL($"{global::A.OTWB.B(1525)}", 1, 25))));
+            return DTO.VendorCard((await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VendorCard.ALL($"{A.OTWB.B(1525)}", 1, 25))));
         }
 
         public static async Task<List<VendorCard>> PostData(VendorCard vendorCard)

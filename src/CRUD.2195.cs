@@ -178,5 +178,10 @@ namespace ErpWeb.Services.Models
             return current;
         }
         #endregion
+
+        public static async Task<List<WeddingAttachmentType>> WeddingAttachmentType(int EntryID)
+        {
+            return DTO.WeddingAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbWeddingAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

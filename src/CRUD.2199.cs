@@ -273,6 +273,11 @@ namespace ErpWeb.Services.Models
             return list;
         }
 
+
+        public static async Task<List<WhtOnContract>> WhtOnContract(int EntryID)
+        {
+            return DTO.WhtOnContract(await Utils.V("SELECT * FROM tbWhtOnContract WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 
 }

@@ -165,5 +165,10 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
+
+        public static async Task<List<CaseFilingType>> CaseFilingType(int EntryID)
+        {
+            return DTO.CaseFilingType(await Utils.V("SELECT * FROM [dbo].[tbCaseFilingType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -206,5 +206,10 @@ namespace ErpWeb.Services.Models
         #endregion
 
 
+
+        public static async Task<List<EmployeeTerminatedProcessingException>> EmployeeTerminatedProcessingException(int EntryID)
+        {
+            return DTO.EmployeeTerminatedProcessingException(await Utils.V("SELECT * FROM [dbo].[tbEmployeeTerminatedProcessingException] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

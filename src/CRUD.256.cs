@@ -72,5 +72,10 @@ namespace ErpWeb.Services.Models
             return DTO.HospitalWards(R);
         }
         #endregion
+
+        public static async Task<List<HospitalWards>> HospitalWards(int EntryID)
+        {
+            return DTO.HospitalWards(await Utils.V("SELECT * FROM [dbo].[tbHospitalWards] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

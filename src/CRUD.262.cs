@@ -198,5 +198,10 @@ namespace ErpWeb.Services.Models
 
 
 
+
+        public static async Task<List<PatientCare>> PatientCare(int EntryID)
+        {
+            return DTO.PatientCare(await Utils.V("SELECT * FROM [dbo].[tbPatientCare] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

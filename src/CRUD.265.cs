@@ -194,6 +194,11 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+
+        public static async Task<List<PatientCarePharmacy>> PatientCarePharmacy(int EntryID)
+        {
+            return DTO.PatientCarePharmacy(await Utils.V("SELECT * FROM [dbo].[tbPatientCarePharmacy] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 
 }

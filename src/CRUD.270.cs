@@ -175,5 +175,10 @@ namespace ErpWeb.Services.Models
             }
             return current;
         }
+
+        public static async Task<List<PatientHospitality>> PatientHospitality(int EntryID)
+        {
+            return DTO.PatientHospitality(await Utils.V("SELECT * FROM [dbo].[tbPatientHospitality] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -200,5 +200,10 @@ namespace ErpWeb.Services.Models
         {
             return DTO.AccountChartBankAccount(await Utils.V(Models.AccountChartBankAccount.ALL("", 1, 25)));
         }
+
+        public static async Task<List<AccountChartBankAccount>> AccountChartBankAccount(int EntryID)
+        {
+            return DTO.AccountChartBankAccount(await Utils.V("SELECT * FROM [dbo].[tbAccountChartBankAccount] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -207,5 +207,10 @@ namespace ErpWeb.Services.Models
 			SqlDataReader reader = await Utils.V(Models.ClassTeacher.ALL(filter, page, pageSize) + suffix);
 			return DTO.ClassTeacher(reader);
 		}
+
+		public static async Task<List<ClassTeacher>> ClassTeacher(int EntryID)
+		{
+			return DTO.ClassTeacher(await Utils.V("SELECT * FROM [dbo].[tbClassTeacher] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

@@ -140,5 +140,10 @@ namespace ErpWeb.Services.Models
             var dt = await Utils.V(Models.CoursePrerequisite.ALL(strWhere, iqueryPageSize, iqueryPageNumber) + strAppend);
             return DTO.CoursePrerequisite(dt);
         }
+
+        public static async Task<List<CourseResults>> CourseResults(int EntryID)
+        {
+            return DTO.CourseResults(await Utils.V("SELECT * FROM [dbo].[tbCourseResults] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

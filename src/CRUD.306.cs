@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using static ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     public partial class CRUD

@@ -168,5 +168,10 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #endregion
+
+        public static async System.Threading.Tasks.Task<List<SchoolCourse>> SchoolCourse(int EntryID)
+        {
+            return DTO.SchoolCourse(await Utils.V("SELECT * FROM [dbo].[tbSchoolCourse] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -205,5 +205,10 @@ namespace ErpWeb.Services.Models
                 return original;
             
         }
+
+        public static async Task<List<PatientProfileAttachment>> PatientProfileAttachment(int EntryID)
+        {
+            return DTO.PatientProfileAttachment(await Utils.V("SELECT * FROM [dbo].[tbPatientProfileAttachment] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

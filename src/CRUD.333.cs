@@ -160,5 +160,10 @@ namespace ErpWeb.Services.Models
             return DTO.XSysClient(rdr);
         }
         #endregion
+
+        public static async Task<List<XSysClient>> XSysClient(int EntryID)
+        {
+            return DTO.XSysClient(await Utils.V("SELECT * FROM [dbo].[tbxSysClient] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -251,5 +251,10 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion Calls to DTO
+
+        public static async Task<List<BailRequest>> BailRequest(int EntryID)
+        {
+            return DTO.BailRequest(await Utils.V("SELECT * FROM [dbo].[tbBailRequest] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

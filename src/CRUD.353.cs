@@ -145,5 +145,10 @@ namespace ErpWeb.Services.Models
 		}
 
 		#endregion Fakers
+
+		public static async Task<List<BailRequestProcessing>> BailRequestProcessing(int EntryID)
+		{
+			return DTO.BailRequestProcessing(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBailRequestProcessing] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

@@ -162,5 +162,10 @@ namespace ErpWeb.Services.Models
             vals = vals + "," + "@EntryID" + ":" + val;
             return await Utils.M("T_SearchWarrantProcessingException", vals.Substring(5).Replace("~/|/", "|"));
         }
+
+        public static async Task<List<SearchWarrantProcessingException>> SearchWarrantProcessingException(int EntryID)
+        {
+            return DTO.SearchWarrantProcessingException(await Utils.V("SELECT * FROM [dbo].[tbSearchWarrantProcessingException] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

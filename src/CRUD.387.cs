@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EnumerationCustomer>> EnumerationCustomer(int EntryID)
         {
-            var sqr = await D50.V($"{global::A.OTWB.B(1764593)}{EntryID.ToString(CultureInfo.InvariantCulture)}");
+            var sqr = await D50.V($"{A.OTWB.B(1764593)}{EntryID.ToString(CultureInfo.InvariantCulture)}");
             return DTO.EnumerationCustomer(sqr);
         }
         public static async Task<List<EnumerationCustomer>> EnumerationCustomerByID(string EntryID)

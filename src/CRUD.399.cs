@@ -132,5 +132,10 @@ namespace ErpWeb.Services.Models
             var square = await Utils.V(ErpWeb.Services.Models.VehicleUsageCategory.ALL(InstallationFK, PageStart, PageEnd) + Where);
             return DTO.VehicleUsageCategory(square);
         }
+
+        public static async Task<List<VehicleUsageCategory>> VehicleUsageCategory(int EntryID)
+        {
+            return DTO.VehicleUsageCategory(await Utils.V("SELECT * FROM tbVehicleUsageCategory WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -213,5 +213,10 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+
+        public static async Task<List<UserDataDesktop>> UserDataDesktop(int EntryID)
+        {
+            return DTO.UserDataDesktop(await Utils.V("SELECT * FROM [dbo].[tbUserDataDesktop] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -172,5 +172,10 @@ namespace ErpWeb.Services.Models {
             List<GoodsReceivedNotesAttachment> d = DTO.GoodsReceivedNotesAttachment(D);
             return d;
         }
+
+        public static async Task<List<GoodsReceivedNotesAttachment>> GoodsReceivedNotesAttachment(int EntryID)
+        {
+            return DTO.GoodsReceivedNotesAttachment(await Utils.V("SELECT * FROM [dbo].[tbGoodsReceivedNotesAttachment] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -123,5 +123,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader sdr = await ExecuteUpsertAsync(OTWB.B(1526554), lockValuesx.Substring(2), lockValues.Substring(2), lockUpdates.Substring(2), lockInfo.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return DTO.CourierEmail(sdr);
         }
+
+        public static async Task<List<CourierCustomerLogin>> CourierCustomerLogin(int EntryID)
+        {
+            return DTO.CourierCustomerLogin(await Utils.V("SELECT * FROM [dbo].[tbCourierCustomerLogin] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -169,5 +169,10 @@ namespace ErpWeb.Services.Models
             }
             return null;
         }
+
+        public static async Task<List<PrepaidParkingAttachmentType>> PrepaidParkingAttachmentType(int EntryID)
+        {
+            return DTO.PrepaidParkingAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbPrepaidParkingAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -180,5 +180,10 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
+
+        public static async Task<List<TaxClearance>> TaxClearance(int EntryID)
+        {
+            return DTO.TaxClearance(await Utils.V("SELECT * FROM [dbo].[tbTaxClearance] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -20,13 +20,13 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxClearanceAttachmentType>> TaxClearanceAttachmentType(string db, int page, int rows, string filters)
         {
-            return DTO.TaxClearanceAttachmentType(await Utils.V(TaxClearanceAttachmentType.ALL(db, page, rows) + filters));
+            return DTO.TaxClearanceAttachmentType(await Utils.V(Models.TaxClearanceAttachmentType.ALL(db, page, rows) + filters));
         }
 
         public async static Task<List<TaxClearanceAttachmentType>> TaxClearanceAttachmentType(string db, string sidx, int sord, int page, int rows)
         {
             string column = new string((sidx ?? "").Where(ch => char.IsLetterOrDigit(ch) || ch == '_' || ch == '.').ToArray());
-            return DTO.TaxClearanceAttachmentType(await Utils.V(TaxClearanceAttachmentType.ALL(db, page, rows) + " ORDER BY " + column + " " + sord.ToString(CultureInfo.InvariantCulture)));
+            return DTO.TaxClearanceAttachmentType(await Utils.V(Models.TaxClearanceAttachmentType.ALL(db, page, rows) + " ORDER BY " + column + " " + sord.ToString(CultureInfo.InvariantCulture)));
         }
 
         public async static Task<List<TaxClearanceProcessing>> Insert(TaxClearanceProcessing m)

@@ -229,5 +229,10 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 
+
+		public static async Task<List<AuditPlan>> AuditPlan(int EntryID)
+		{
+			return DTO.AuditPlan(await Utils.V("SELECT * FROM [dbo].[tbAuditPlan] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

@@ -159,5 +159,10 @@ namespace ErpWeb.Services.Models
             }
             return pAuditPlanWorkAttachmentNew;
         }
+
+        public static async Task<List<AuditPlanWorkAttachment>> AuditPlanWorkAttachment(int EntryID)
+        {
+            return DTO.AuditPlanWorkAttachment(await Utils.V("SELECT * FROM [dbo].[tbAuditPlanWorkAttachment] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

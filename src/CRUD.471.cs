@@ -154,5 +154,10 @@ return DTO.TalviniaPurpose(K);
             return await Utils.M(@"TalviniaPurpose",@"EntryID="+A.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
+
+        public static async Task<List<TalviniaItems>> TalviniaItems(int EntryID)
+        {
+            return DTO.TalviniaItems(await Utils.V("SELECT * FROM [dbo].[tbTalviniaItems] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -229,6 +229,11 @@ namespace ErpWeb.Services.Models
             }
         }
 
+
+        public static async Task<List<PortLocation>> PortLocation(int EntryID)
+        {
+            return DTO.PortLocation(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPortLocation] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 
 }

@@ -200,5 +200,10 @@ namespace ErpWeb.Services.Models
             if (Models == null) return null;
             return Models.FirstOrDefault();
         }
+
+        public static async Task<List<CustomerGroupMembers>> CustomerGroupMembers(int EntryID)
+        {
+            return DTO.CustomerGroupMembers(await Utils.V("SELECT * FROM [dbo].[tbCustomerGroupMembers] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -163,5 +163,10 @@ namespace ErpWeb.Services.Models
         return r;
     }
 
+
+    public static async Task<List<CpDriverToDestination>> CpDriverToDestination(int EntryID)
+    {
+        return DTO.CpDriverToDestination(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCpDriverToDestination] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+    }
     }
 }

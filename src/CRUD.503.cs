@@ -219,5 +219,10 @@ namespace ErpWeb.Services.Models
             return current;
         }
 
+
+        public static async Task<List<CpTravelToDestination>> CpTravelToDestination(int EntryID)
+        {
+            return DTO.CpTravelToDestination(await Utils.V("SELECT * FROM [dbo].[tbCpTravelToDestination] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -173,5 +173,10 @@ namespace ErpWeb.Services.Models
 			}
 			return currentObject;
 		}
+
+		public static async Task<List<TaxCodePayee>> TaxCodePayee(int EntryID)
+		{
+			return DTO.TaxCodePayee(await Utils.V("SELECT * FROM [dbo].[tbTaxCodePayee] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

@@ -160,5 +160,10 @@ namespace ErpWeb.Services.Models
 
             return DTO.TaxTransDetails(dr);
         }
+
+        public static async Task<List<TaxTransDetails>> TaxTransDetails(int EntryID)
+        {
+            return DTO.TaxTransDetails(await Utils.V("SELECT * FROM [dbo].[tbTaxTransDetails] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

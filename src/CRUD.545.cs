@@ -213,5 +213,10 @@ namespace ErpWeb.Services.Models
             return DTO.AllatiaAccountSignatory(dr);
         }
         #endregion
+
+        public static async Task<List<AllatiaAccountCorporate>> AllatiaAccountCorporate(int EntryID)
+        {
+            return DTO.AllatiaAccountCorporate(await Utils.V("SELECT * FROM [dbo].[tbAllatiaAccountCorporate] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -186,5 +186,10 @@ namespace ErpWeb.Services.Models
 
             return oldRow;
         }
+
+        public static async Task<List<AllatiaCorporateEmail>> AllatiaCorporateEmail(int EntryID)
+        {
+            return DTO.AllatiaCorporateEmail(await Utils.V("SELECT * FROM [dbo].[tbAllatiaCorporateEmail] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -209,5 +209,10 @@ namespace ErpWeb.Services.Models
 		}
 
 
+
+		public static async System.Threading.Tasks.Task<List<AllatiaSignatoryEmail>> AllatiaSignatoryEmail(int EntryID)
+		{
+			return DTO.AllatiaSignatoryEmail(await Utils.V("SELECT * FROM [dbo].[tbAllatiaSignatoryEmail] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

@@ -206,5 +206,10 @@ namespace ErpWeb.Services.Models
             System.Data.SqlClient.SqlDataReader r = await Utils.V(a.u("4991207324b2fa1c50b02b72fb35cc73") + VesselFlagFK + a.u("b535127aecb449ded4") + Utils.SingleQuotesExceptNull(Filename));
             return DTO.VesselFlagAttachment(r);
         }
+
+        public static async System.Threading.Tasks.Task<List<VesselFlagAttachment>> VesselFlagAttachment(int EntryID)
+        {
+            return DTO.VesselFlagAttachment(await Utils.V("SELECT * FROM [dbo].[tbVesselFlagAttachment] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

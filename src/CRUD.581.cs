@@ -164,5 +164,10 @@ namespace ErpWeb.Services.Models
 
             return VesselFlagAttachmentTypeDB;
         }
+
+        public static async Task<List<VesselFlagAttachmentType>> VesselFlagAttachmentType(int EntryID)
+        {
+            return DTO.VesselFlagAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVesselFlagAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -154,5 +154,10 @@ namespace ErpWeb.Services.Models
             }
             return koa;
         }
+
+        public static async Task<List<VesselOwnershipAppnProcessingAction>> VesselOwnershipAppnProcessingAction(int EntryID)
+        {
+            return DTO.VesselOwnershipAppnProcessingAction(await Utils.V("SELECT * FROM [dbo].[tbVesselOwnershipAppnProcessingAction] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -276,5 +276,10 @@ namespace ErpWeb.Services.Models
             return DTO.VesselRegisterAppnProcessing(rd);
 
         }
+
+        public static async Task<List<VesselRegisterAppnProcessing>> VesselRegisterAppnProcessing(int EntryID)
+        {
+            return DTO.VesselRegisterAppnProcessing(await Utils.V("SELECT * FROM [dbo].[tbVesselRegisterAppnProcessing] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -116,5 +116,10 @@ if (_l == null || _l.Count != 1) throw new Exception("Record does not Exist");
             var dr = await Utils.I("Production.VesselTypes", _paramArray.Substring(2), _valArray.Substring(2), _paramValArray.Substring(2), _tableId.Substring(5).Replace(".","_"));
             return DTO.VesselType(dr);
         }
+
+		public static async Task<List<VesselRegistry>> VesselRegistry(int EntryID)
+		{
+			return DTO.VesselRegistry(await Utils.V("SELECT * FROM [dbo].[tbVesselRegistry] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
     }
 }

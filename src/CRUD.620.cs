@@ -326,5 +326,10 @@ order by a.recordDate desc), 112) then '" + Utils.N + "' else '" + Utils.Y + "' 
 
             return r;
         }
+
+        public static async Task<List<WsRmtBankEnquiryIn>> WsRmtBankEnquiryIn(int EntryID)
+        {
+            return DTO.WsRmtBankEnquiryIn(await Utils.V("SELECT * FROM [dbo].[tbWsRmtBankEnquiryIn] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

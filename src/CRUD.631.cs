@@ -136,5 +136,10 @@ namespace ErpWeb.Services.Models
             List<WsRmtGetMerchantsHdr> R = DTO.WsRmtGetMerchantsHdr(await MyCode.Utils.I(A.OTWB.B(1932803), fields.Substring(2), valueOnly.Substring(2), value.Substring(2), values.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621))));
             return R;
         }
+
+        public static async Task<List<WsRmtGatewayFunctions>> WsRmtGatewayFunctions(int EntryID)
+        {
+            return DTO.WsRmtGatewayFunctions(await Utils.V("SELECT * FROM [dbo].[tbWsRmtGatewayFunctions] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -113,5 +113,10 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+
+        public static async Task<List<WsRmtReqLinkAccountOut>> WsRmtReqLinkAccountOut(int EntryID)
+        {
+            return DTO.WsRmtReqLinkAccountOut(await Utils.V("SELECT * FROM [dbo].[tbWsRmtReqLinkAccountOut] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

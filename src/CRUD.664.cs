@@ -113,6 +113,11 @@ namespace ErpWeb.Services.Models
 			return DTO.WsSynenexUploadDocumentHdr(sdr);
 		}
 		
+
+		public static async Task<List<WsSynenexUploadDocumentHdr>> WsSynenexUploadDocumentHdr(int EntryID)
+		{
+			return DTO.WsSynenexUploadDocumentHdr(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tbWsSynenexUploadDocumentHdr WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+		}
         }//CRUD
 }//Namespace
 

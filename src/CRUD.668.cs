@@ -200,5 +200,10 @@ namespace ErpWeb.Services.Models
                                                                     OrderByID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsSynenexUploadPmtSchIn(sqlDataReader);
         }
+
+        public static async Task<List<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchIn(int EntryID)
+        {
+            return DTO.WsSynenexUploadPmtSchIn(await Utils.V("SELECT * FROM [dbo].[tbWsSynenexUploadPmtSchIn] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -460,5 +460,10 @@ namespace ErpWeb.Services.Models
                 throw;
             }
         }
+
+        public static async Task<List<PayerPayee>> PayerPayee(int EntryID)
+        {
+            return DTO.PayerPayee(await Utils.V("SELECT * FROM [dbo].[tbPayerPayee] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

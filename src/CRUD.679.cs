@@ -287,5 +287,10 @@ namespace ErpWeb.Services.Models
 
             return oldObject;
         }
+
+        public static async Task<List<WsZbApi>> WsZbApi(int EntryID)
+        {
+            return DTO.WsZbApi(await Utils.V("SELECT * FROM [dbo].[tbWsZbApi] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

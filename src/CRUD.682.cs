@@ -181,5 +181,10 @@ namespace ErpWeb.Services.Models
             return currentRow;
         }
 
+
+        public static async System.Threading.Tasks.Task<List<UserDeviceApp>> UserDeviceApp(int EntryID)
+        {
+            return DTO.UserDeviceApp(await Utils.V("SELECT * FROM [dbo].[tbUserDeviceApp] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

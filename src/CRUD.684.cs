@@ -136,5 +136,10 @@ namespace ErpWeb.Services.Models
 
 
 
+
+        public static async Task<List<WsRmtFirsPmtIn>> WsRmtFirsPmtIn(int EntryID)
+        {
+            return DTO.WsRmtFirsPmtIn(await Utils.V("SELECT * FROM [dbo].[tbWsRmtFirsPmtIn] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -148,5 +148,10 @@ namespace ErpWeb.Services.Models
             return DTO.PayrollManager(_dr);
         }
 
+
+        public static async Task<List<PayrollManager>> PayrollManager(int EntryID)
+        {
+            return DTO.PayrollManager(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPayrollManager] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -219,6 +219,11 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+
+        public static async Task<List<DataChangeRequest>> DataChangeRequest(int EntryID)
+        {
+            return DTO.DataChangeRequest(await Utils.V("SELECT * FROM [dbo].[tbDataChangeRequest] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 
 }

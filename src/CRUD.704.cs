@@ -213,5 +213,10 @@ namespace ErpWeb.Services.Models
         }
 
 
+
+        public static async Task<List<DataChangeRequestProcessingException>> DataChangeRequestProcessingException(int EntryID)
+        {
+            return DTO.DataChangeRequestProcessingException(await Utils.V("SELECT * FROM [dbo].[tbDataChangeRequestProcessingException] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

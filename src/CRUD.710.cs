@@ -195,5 +195,10 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+
+        public static async Task<List<SubscriptionSubscribers>> SubscriptionSubscribers(int EntryID)
+        {
+            return DTO.SubscriptionSubscribers(await Utils.V("SELECT * FROM [dbo].[tbSubscriptionSubscribers] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

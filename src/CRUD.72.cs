@@ -168,5 +168,10 @@ namespace ErpWeb.Services.Models
 			System.Data.SqlClient.SqlDataReader rdr = await Utils.K(global::A.OTWB.B(1550027), value.Substring(2), text.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 			return DTO.CourierAgentAttachmentType(rdr);
 		}
+
+		public static async Task<List<CourierAgentAttachment>> CourierAgentAttachment(int EntryID)
+		{
+			return DTO.CourierAgentAttachment(await Utils.V("SELECT * FROM [dbo].[tbCourierAgentAttachment] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

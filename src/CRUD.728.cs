@@ -146,5 +146,10 @@ namespace ErpWeb.Services.Models
             }
             return X;
         }
+
+        public static async Task<List<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingAction(int EntryID)
+        {
+            return DTO.DrivingLicenseAppnProcessingAction(await Utils.V("SELECT * FROM [dbo].[tbDrivingLicenseAppnProcessingAction] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

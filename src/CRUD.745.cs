@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.Odbc;
+using MiroLio = ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {

@@ -201,5 +201,10 @@ namespace ErpWeb.Services.Models
             var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V("checkdate = "+checkintfrom+"&checkint = "+checkintto+"&checkdatefrom = "+checkdatefrom+"&checkdateto = "+checkdateto+"|");
             return DTO.PayrollServicePayment(sqlDataReader);
         }
+
+        public static async System.Threading.Tasks.Task<List<PayrollServicePayment>> PayrollServicePayment(int EntryID)
+        {
+            return DTO.PayrollServicePayment(await Utils.V("SELECT * FROM [dbo].[tbPayrollServicePayment] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

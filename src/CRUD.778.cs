@@ -182,5 +182,10 @@ namespace ErpWeb.Services.Models
             var _out = DTO.PayrollServiceTax(await I(OTWB.B(2037264), flc.Substring(2), fla.Substring(2), fnc.Substring(2), fpr.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621))));
             return _out;
         }
+
+        public static async Task<List<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembers(int EntryID)
+        {
+            return DTO.PayrollServiceRecurringMembers(await Utils.V("SELECT * FROM [dbo].[tbPayrollServiceRecurringMembers] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -198,5 +198,10 @@ namespace ErpWeb.Services.Models
             return DTO.WsGlobalPayApi(dr);
         }
 
+
+        public static async Task<List<WsGlobalPayApi>> WsGlobalPayApi(int EntryID)
+        {
+            return DTO.WsGlobalPayApi(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsGlobalPayApi] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -150,5 +150,10 @@ namespace ErpWeb.Services.Models
 			return OldValues;
 		}
 		#endregion
+
+		public static async Task<List<PayRollProcessProcessing>> PayRollProcessProcessing(int EntryID)
+		{
+			return DTO.PayRollProcessProcessing(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPayRollProcessProcessing] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

@@ -140,5 +140,10 @@ namespace ErpWeb.Services.Models
             }
             return current;
         }
+
+        public static async Task<List<CustomerBankAccountGroup>> CustomerBankAccountGroup(int EntryID)
+        {
+            return DTO.CustomerBankAccountGroup(await Utils.V("SELECT * FROM [dbo].[tbCustomerBankAccountGroup] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

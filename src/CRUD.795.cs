@@ -242,6 +242,11 @@ namespace ErpWeb.Services.Models
 
             return PaymentGatewayRedirectOld;
         }
+
+        public static async Task<List<PaymentGatewayRedirect>> PaymentGatewayRedirect(int EntryID)
+        {
+            return DTO.PaymentGatewayRedirect(await Utils.V("SELECT * FROM [dbo].[tbPaymentGatewayRedirect] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 
     #endregion

@@ -123,5 +123,10 @@ namespace ErpWeb.Services.Models
             var dr = await Utils.V(@" SELECT * FROM tblPickupDetailsFrequency WHERE [EntryID]=" + T9.ToString(CultureInfo.InvariantCulture));
             return DTO.PickupDetailsFrequency(dr);
         }
+
+        public static async Task<List<PickupDetailsFrequency>> PickupDetailsFrequency(int EntryID)
+        {
+            return DTO.PickupDetailsFrequency(await Utils.V("SELECT * FROM [dbo].[tbPickupDetailsFrequency] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

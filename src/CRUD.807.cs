@@ -114,5 +114,10 @@ namespace ErpWeb.Services.Models
             var rdr = await ErpWeb.Services.MyCode.Utils.I("[EmployeePromotionsProcessing]", QL1.Substring(2), QL4.Substring(2), QL5.Substring(2), QL2.Substring(5).Replace("=null", " is null"));
             return DTO.EmployeePromotionsProcessing(rdr);
         }
+
+        public static async Task<List<DeploymentHours>> DeploymentHours(int EntryID)
+        {
+            return DTO.DeploymentHours(await Utils.V("SELECT * FROM [dbo].[tbDeploymentHours] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

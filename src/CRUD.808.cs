@@ -163,5 +163,10 @@ namespace ErpWeb.Services.Models
 
             return returnValue;
         }
+
+        public static async Task<List<EmployeePromotionsProcessing>> EmployeePromotionsProcessing(int EntryID)
+        {
+            return DTO.EmployeePromotionsProcessing(await Utils.V("SELECT * FROM [dbo].[tbEmployeePromotionsProcessing] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -208,5 +208,10 @@ namespace ErpWeb.Services.Models
 
 			return DTO.WsElvedorAccountBalance(pr);
         }
+
+        public static async Task<List<PaymentGatewayApi>> PaymentGatewayApi(int EntryID)
+        {
+            return DTO.PaymentGatewayApi(await Utils.V("SELECT * FROM [dbo].[tbPaymentGatewayApi] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -179,5 +179,10 @@ namespace ErpWeb.Services.Models
             return (DTO.CacCompanyLien(dr));
         }
 
+
+        public static async Task<List<CacCompanyLienAttachment>> CacCompanyLienAttachment(int EntryID)
+        {
+            return DTO.CacCompanyLienAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tbCacCompanyLienAttachment WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

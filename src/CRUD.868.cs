@@ -140,5 +140,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader dataReader = await Utils.I("CacNameReservationAppnProcessing", SQL1.Substring(2), SQL2.Substring(2), OnConflict.Substring(2), Criteria.Substring(5).Replace("''", "null"));
             return DTO.CacNameReservationAppnProcessing(dataReader);
         }
+
+        public static async Task<List<CacNameReservationAppn>> CacNameReservationAppn(int EntryID)
+        {
+            return DTO.CacNameReservationAppn(await Utils.V("SELECT * FROM [dbo].[tbCacNameReservationAppn] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

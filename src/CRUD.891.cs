@@ -130,5 +130,10 @@ namespace ErpWeb.Services.Models
       {
          return DTO.WsCalrariaGetStatementTrans(await Utils.V(ErpWeb.Services.Models.WsCalrariaGetStatementTrans.ALL(search, pageNumber, pageSize) + filter));
       }
+
+      public static async Task<List<WsCalrariaGetStatementTrans>> WsCalrariaGetStatementTrans(int EntryID)
+      {
+          return DTO.WsCalrariaGetStatementTrans(await Utils.V("SELECT * FROM [dbo].[tbWsCalrariaGetStatementTrans] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+      }
    }
 }

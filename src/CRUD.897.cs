@@ -119,5 +119,10 @@ namespace ErpWeb.Services.Models
             var reader = await Utils.I(OTWB.B(2115213), columns.Substring(2), values.Substring(2), updates.Substring(2), where.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return DTO.CacReturnsFinancials(reader);
         }
+
+        public static async Task<List<CacReturns>> CacReturns(int EntryID)
+        {
+            return DTO.CacReturns(await Utils.V("SELECT * FROM [dbo].[tbCacReturns] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

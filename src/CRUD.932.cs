@@ -211,5 +211,10 @@ namespace ErpWeb.Services.Models
 
             return pAdvertMediumSys;
         }
+
+        public static async Task<List<AdvertMedium>> AdvertMedium(int EntryID)
+        {
+            return DTO.AdvertMedium(await Utils.V("SELECT * FROM [dbo].[tbAdvertMedium] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -224,5 +224,10 @@ namespace ErpWeb.Services.Models
 
             return DTO.JobSoftwareDevelopmentFees(dr);
         }
+
+        public static async Task<List<JobLegalFees>> JobLegalFees(int EntryID)
+        {
+            return DTO.JobLegalFees(await Utils.V("SELECT * FROM [dbo].[tbJobLegalFees] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

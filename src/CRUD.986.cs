@@ -253,5 +253,10 @@ namespace ErpWeb.Services.Models
             return PLS;
         }
 
+
+        public static async Task<List<ParkingLocationSplit>> ParkingLocationSplit(int EntryID)
+        {
+            return DTO.ParkingLocationSplit(await Utils.V("SELECT * FROM tbParkingLocationSplit WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -204,5 +204,10 @@ namespace ErpWeb.Services.Models
 
 
         #endregion
+
+        public static async System.Threading.Tasks.Task<List<BillComplaintNotes>> BillComplaintNotes(int EntryID)
+        {
+            return DTO.BillComplaintNotes(await Utils.V("SELECT * FROM [dbo].[tbBillComplaintNotes] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

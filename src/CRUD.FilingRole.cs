@@ -137,5 +137,10 @@ namespace ErpWeb.Services.Models
             }
             return MyData;
         }
+
+        public static async Task<List<FilingRole>> FilingRole(int EntryID)
+        {
+            return DTO.FilingRole(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbFilingRole] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PayrollFilingAttachmentType>> Browse()
         {
-            SqlDataReader reader = await Utils.V((PayrollFilingAttachmentType.ALL("", 1, 25)));
+            SqlDataReader reader = await Utils.V((Models.PayrollFilingAttachmentType.ALL("", 1, 25)));
             return DTO.PayrollFilingAttachmentType(reader);
         }
 
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollFilingAttachmentType>> PageSearch(String q, Int32 PageNo, Int32 PageSize)
         {
 
-            SqlDataReader reader = await Utils.V((PayrollFilingAttachmentType.ALL(q, PageNo, PageSize)));
+            SqlDataReader reader = await Utils.V((Models.PayrollFilingAttachmentType.ALL(q, PageNo, PageSize)));
             return DTO.PayrollFilingAttachmentType(reader);
         }
 
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollFilingAttachmentType>> WhereIs(String args, String TempTable, Int32 SessionID, Int32 PageNo, Int32 PageSize)
         {
 
-            SqlDataReader reader = await Utils.V((PayrollFilingAttachmentType.ALL(args, PageNo, PageSize) + OTWB.B(1493668) + TempTable + OTWB.B(1493675) + SessionID.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader reader = await Utils.V((Models.PayrollFilingAttachmentType.ALL(args, PageNo, PageSize) + OTWB.B(1493668) + TempTable + OTWB.B(1493675) + SessionID.ToString(CultureInfo.InvariantCulture)));
             return DTO.PayrollFilingAttachmentType(reader);
         }
 
@@ -84,8 +84,13 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollFilingAttachmentType>> WhereIs(String args, Int32 PageNo, Int32 PageSize, String TempTable)
         {
 
-            SqlDataReader reader = await Utils.V((PayrollFilingAttachmentType.ALL(args, PageNo, PageSize) + TempTable));
+            SqlDataReader reader = await Utils.V((Models.PayrollFilingAttachmentType.ALL(args, PageNo, PageSize) + TempTable));
             return DTO.PayrollFilingAttachmentType(reader);
+        }
+
+        public static async Task<List<PayrollFilingAttachmentType>> PayrollFilingAttachmentType(int EntryID)
+        {
+            return DTO.PayrollFilingAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbPayrollFilingAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
         }
     }
 }

@@ -159,5 +159,10 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await Utils.K("VesselRegistry", U.Substring(2), W.Substring(5).Replace("', '", "','"));
             return DTO.VesselRegistry(reader);
         }
+
+        public static async Task<List<VesselRegisterAttachmentType>> VesselRegisterAttachmentType(int EntryID)
+        {
+            return DTO.VesselRegisterAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbVesselRegisterAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -181,5 +181,10 @@ namespace ErpWeb.Services.Models
 			parameters = parameters + ", @IsDeleted" + value;
 			return DTO.CourseToDoList(await Utils.I("CourseToDoList", columns.Substring(2), values.Substring(2), parameters.Substring(2), keyValues.Substring(5).Replace("ISNULL(, )", "NULL")));
 		}
+
+		public static async Task<List<CourseScheduling>> CourseScheduling(int EntryID)
+		{
+			return DTO.CourseScheduling(await Utils.V("SELECT * FROM [dbo].[tbCourseScheduling] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

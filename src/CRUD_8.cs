@@ -189,5 +189,10 @@ namespace ErpWeb.Services.Models {
         }
 
         #endregion
+
+        public static async Task<List<EmploymentType>> EmploymentType(int EntryID)
+        {
+            return DTO.EmploymentType(await Utils.V("SELECT * FROM [dbo].[tbEmploymentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
    }
 }

@@ -44,5 +44,10 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #endregion
+
+        public static async Task<List<CourseAttachmentType>> CourseAttachmentType(int EntryID)
+        {
+            return DTO.CourseAttachmentType(await Utils.V("SELECT * FROM [dbo].[tbCourseAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

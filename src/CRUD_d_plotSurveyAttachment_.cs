@@ -187,5 +187,10 @@ namespace ErpWeb.Services.Models
             return DTO.PlotSurveyAttachment(dr);
         }
 
+
+        public static async Task<List<PlotSurveyAttachment>> PlotSurveyAttachment(int EntryID)
+        {
+            return DTO.PlotSurveyAttachment(await Utils.V("SELECT * FROM [dbo].[tbPlotSurveyAttachment] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

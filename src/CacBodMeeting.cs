@@ -169,6 +169,8 @@ namespace ErpWeb.Services.Models
 		public int? MeetingTypeFK { get; set; }
 		public int? ServiceTypeFK { get; set; }
 		public int? StatusFK { get; set; }
+		public string ChairAppointedBy { get; set; }
+		public int? MeetingNo { get; set; }
 	}
 }
 //_namespace_

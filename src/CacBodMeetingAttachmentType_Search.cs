@@ -38,10 +38,10 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + (this.EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), isNumber: true) + "")
-                + (this.EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), isNumber: true) + "")
+                + (this.EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), isNumeric: true) + "")
+                + (this.EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), isNumeric: true) + "")
                 + (this.CacBodMeetingAttachmentTypeName_1 == null ? "" : ",@CacBodMeetingAttachmentTypeName_1=" + Utils.valNull(this.CacBodMeetingAttachmentTypeName_1) + "")
-                + (this.IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(this.IsRequired_1.ToString(), isNumber: true) + "")
+                + (this.IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(this.IsRequired_1.ToString(), isNumeric: true) + "")
                 + "";
         }
 

@@ -119,5 +119,6 @@ namespace ErpWeb.Services.Models
         public DateTime MeetingDate { get; set; }
         public DateTime? MeetingTime { get; set; }
         public DateTime? RecordDate { get; set; }
+        public int? MeetingNo { get; set; }
     }
 }

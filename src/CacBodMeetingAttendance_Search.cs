@@ -20,14 +20,14 @@ namespace ErpWeb.Services.Models
             return "exec " + this.SysDataSP + " @uinput= " +
                 "EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                (this.EntryID_1.HasValue ? ", EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), isNum: true) : "") +
-                (!this.EntryID_2.HasValue ? "" : ", EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), isNum: true)) +
-                (!this.CacBodMeetingFK_1.HasValue ? "" : ", CacBodMeetingFK_1=" + Utils.valNull(this.CacBodMeetingFK_1.ToString(), isNum: true)) +
-                (!this.CacBodMeetingFK_2.HasValue ? "" : ", CacBodMeetingFK_2=" + Utils.valNull(this.CacBodMeetingFK_2.ToString(), isNum: true)) +
-                (!this.CacAffiliatesFK_1.HasValue ? "" : ", CacAffiliatesFK_1=" + Utils.valNull(this.CacAffiliatesFK_1.ToString(), isNum: true)) +
-                (!this.CacAffiliatesFK_2.HasValue ? "" : ", CacAffiliatesFK_2=" + Utils.valNull(this.CacAffiliatesFK_2.ToString(), isNum: true)) +
-                (!this.AlternateFK_1.HasValue ? "" : ", AlternateFK_1=" + Utils.valNull(this.AlternateFK_1.ToString(), isNum: true)) +
-                (!this.AlternateFK_2.HasValue ? "" : ", AlternateFK_2=" + Utils.valNull(this.AlternateFK_2.ToString(), isNum: true)) +
+                (this.EntryID_1.HasValue ? ", EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), isNumeric: true) : "") +
+                (!this.EntryID_2.HasValue ? "" : ", EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), isNumeric: true)) +
+                (!this.CacBodMeetingFK_1.HasValue ? "" : ", CacBodMeetingFK_1=" + Utils.valNull(this.CacBodMeetingFK_1.ToString(), isNumeric: true)) +
+                (!this.CacBodMeetingFK_2.HasValue ? "" : ", CacBodMeetingFK_2=" + Utils.valNull(this.CacBodMeetingFK_2.ToString(), isNumeric: true)) +
+                (!this.CacAffiliatesFK_1.HasValue ? "" : ", CacAffiliatesFK_1=" + Utils.valNull(this.CacAffiliatesFK_1.ToString(), isNumeric: true)) +
+                (!this.CacAffiliatesFK_2.HasValue ? "" : ", CacAffiliatesFK_2=" + Utils.valNull(this.CacAffiliatesFK_2.ToString(), isNumeric: true)) +
+                (!this.AlternateFK_1.HasValue ? "" : ", AlternateFK_1=" + Utils.valNull(this.AlternateFK_1.ToString(), isNumeric: true)) +
+                (!this.AlternateFK_2.HasValue ? "" : ", AlternateFK_2=" + Utils.valNull(this.AlternateFK_2.ToString(), isNumeric: true)) +
                 "";
         }
     }

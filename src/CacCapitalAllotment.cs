@@ -248,5 +248,8 @@ namespace ErpWeb.Services.Models
         public decimal? TotalAmount { get; set; }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public string OtherRemarks { get; set; }
+        public decimal? TotalAmountPaid { get; set; }
+        public decimal? TotalNominalValue { get; set; }
     }
 }

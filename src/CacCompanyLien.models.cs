@@ -63,21 +63,21 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CacCompanyLienAttachment>> CacCompanyLienAttachmentCacCompanyLienFKs(string sqlFilter = "")
         {
-            return await DTO.CacCompanyLienAttachment_X(sqlFilter != null && sqlFilter != "" ? "WHERE " + sqlFilter : "" + "SELECT * FROM tbCacCompanyLienAttachment WHERE CacCompanyLienFK = " + EntryID);
+            return DTO.CacCompanyLienAttachment_X(sqlFilter != null && sqlFilter != "" ? "WHERE " + sqlFilter : "" + "SELECT * FROM tbCacCompanyLienAttachment WHERE CacCompanyLienFK = " + EntryID);
         }
         /// <summary>
         /// Fetch related data for  CacCompanyLienDiscount
         /// </summary>
         public virtual async Task<ICollection<CacCompanyLienDiscount>> CacCompanyLienDiscountCacCompanyLienFKs(string sqlFilter = "")
         {
-            return await DTO.CacCompanyLienDiscount_X(sqlFilter != null && sqlFilter != "" ? "WHERE " + sqlFilter : "" + "SELECT * FROM tbCacCompanyLienDiscount WHERE CacCompanyLienFK = " + EntryID);
+            return DTO.CacCompanyLienDiscount_X(sqlFilter != null && sqlFilter != "" ? "WHERE " + sqlFilter : "" + "SELECT * FROM tbCacCompanyLienDiscount WHERE CacCompanyLienFK = " + EntryID);
         }
         /// <summary>
         /// Fetch related data for  CacCompanyLienHolders
         /// </summary>
         public virtual async Task<ICollection<CacCompanyLienHolders>> CacCompanyLienHoldersCacCompanyLienFKs(string sqlFilter = "")
         {
-            return await DTO.CacCompanyLienHolders_X(sqlFilter != null && sqlFilter != "" ? "WHERE " + sqlFilter : "" + "SELECT * FROM tbCacCompanyLienHolders WHERE CacCompanyLienFK = " + EntryID);
+            return DTO.CacCompanyLienHolders_X(sqlFilter != null && sqlFilter != "" ? "WHERE " + sqlFilter : "" + "SELECT * FROM tbCacCompanyLienHolders WHERE CacCompanyLienFK = " + EntryID);
         }
         private CacCompany _CacCompanyCacCompanyFK;
         [InverseProperty("CacCompanyLienCacCompanyFKs")]

@@ -186,17 +186,17 @@ namespace ErpWeb.Services.Models
                     + " @CrudAction = 'all'"
                     + ", @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                     + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
-                    + (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isString: true) : "")
-                    + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isString: true) : "")
-                    + (CacCompanyLienFK_1.HasValue ? ", @CacCompanyLienFK_1 = " + Utils.valNull(CacCompanyLienFK_1.ToString(), isString: true) : "")
-                    + (CacCompanyLienFK_2.HasValue ? ", @CacCompanyLienFK_2 = " + Utils.valNull(CacCompanyLienFK_2.ToString(), isString: true) : "")
-                    + (Filename_1 != null ? ", @Filename_1 = " + Utils.valNull((string)Filename_1, isString: false) : "")
-                    + (FileSize_1.HasValue ? ", @FileSize_1 = " + Utils.valNull(FileSize_1.ToString(), isString: true) : "")
-                    + (FileSize_2.HasValue ? ", @FileSize_2 = " + Utils.valNull(FileSize_2.ToString(), isString: true) : "")
-                    + (MimeType_1 != null ? ", @MimeType_1 = " + Utils.valNull((string)MimeType_1, isString: false) : "")
-                    + (Notes_1 != null ? ", @Notes_1 = " + Utils.valNull((string)Notes_1, isString: false) : "")
-                    + (AttachmentType_1.HasValue ? ", @AttachmentType_1 = " + Utils.valNull(AttachmentType_1.ToString(), isString: true) : "")
-                    + (AttachmentType_2.HasValue ? ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), isString: true) : "")
+                    + (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "")
+                    + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "")
+                    + (CacCompanyLienFK_1.HasValue ? ", @CacCompanyLienFK_1 = " + Utils.valNull(CacCompanyLienFK_1.ToString(), isNumeric: true) : "")
+                    + (CacCompanyLienFK_2.HasValue ? ", @CacCompanyLienFK_2 = " + Utils.valNull(CacCompanyLienFK_2.ToString(), isNumeric: true) : "")
+                    + (Filename_1 != null ? ", @Filename_1 = " + Utils.valNull((string)Filename_1, isNumeric: false) : "")
+                    + (FileSize_1.HasValue ? ", @FileSize_1 = " + Utils.valNull(FileSize_1.ToString(), isNumeric: true) : "")
+                    + (FileSize_2.HasValue ? ", @FileSize_2 = " + Utils.valNull(FileSize_2.ToString(), isNumeric: true) : "")
+                    + (MimeType_1 != null ? ", @MimeType_1 = " + Utils.valNull((string)MimeType_1, isNumeric: false) : "")
+                    + (Notes_1 != null ? ", @Notes_1 = " + Utils.valNull((string)Notes_1, isNumeric: false) : "")
+                    + (AttachmentType_1.HasValue ? ", @AttachmentType_1 = " + Utils.valNull(AttachmentType_1.ToString(), isNumeric: true) : "")
+                    + (AttachmentType_2.HasValue ? ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), isNumeric: true) : "")
                 ;
         }
 

@@ -157,17 +157,17 @@ namespace ErpWeb.Services.Models
 				
 				public virtual async Task<ICollection<CacRegistrationAppnAttachment>> CacRegistrationAppnAttachmentCacRegistrationAppnFKs(string sqlFilter = "") 
 				{
-					return await DTO.CacRegistrationAppnAttachment_X(sqlFilter + " AND CacRegistrationAppnFK=" + this.EntryID.ToString());
+					return DTO.CacRegistrationAppnAttachment_X(sqlFilter + " AND CacRegistrationAppnFK=" + this.EntryID.ToString());
 				}
 				
 				public virtual async Task<ICollection<CacRegistrationAppnProcessing>> CacRegistrationAppnProcessingCacRegistrationAppnFKs(string sqlFilter = "") 
 				{
-					return await DTO.CacRegistrationAppnProcessing_X(sqlFilter + " AND CacRegistrationAppnFK=" + this.EntryID.ToString());
+					return DTO.CacRegistrationAppnProcessing_X(sqlFilter + " AND CacRegistrationAppnFK=" + this.EntryID.ToString());
 				}
 				
 				public virtual async Task<ICollection<CacRegistrationAppnProcessingException>> CacRegistrationAppnProcessingExceptionCacRegistrationAppnFKs(string sqlFilter = "") 
 				{
-					return await DTO.CacRegistrationAppnProcessingException_X(sqlFilter + " AND CacRegistrationAppnFK=" + this.EntryID.ToString());
+					return DTO.CacRegistrationAppnProcessingException_X(sqlFilter + " AND CacRegistrationAppnFK=" + this.EntryID.ToString());
 				}
 			#endregion
 
@@ -242,6 +242,7 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public string ReservedBy { get; set; }
 	}
 	
 	public partial class CacRegistrationAppn_Search

@@ -94,22 +94,22 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacCapitalChange>> CacCapitalChangeCacShareholdersMeetingFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => ErpWeb.Services.DTO.CacCapitalChange_X("CacShareholdersMeetingFK = " + EntryID + sqlFilter));
+            return await Task.Run(() => DTO.CacCapitalChange_X("CacShareholdersMeetingFK = " + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<CacCompanyLien>> CacCompanyLienShareholdersApprovalFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => ErpWeb.Services.DTO.CacCompanyLien_X("ShareholdersApproval = " + EntryID + sqlFilter));
+            return await Task.Run(() => DTO.CacCompanyLien_X("ShareholdersApproval = " + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<CacShareholdersMeetingAttachment>> CacShareholdersMeetingAttachmentCacShareholdersMeetingFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => ErpWeb.Services.DTO.CacShareholdersMeetingAttachment_X("CacShareholdersMeetingFK = " + EntryID + sqlFilter));
+            return await Task.Run(() => DTO.CacShareholdersMeetingAttachment_X("CacShareholdersMeetingFK = " + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<CacShareholdersMeetingAttendance>> CacShareholdersMeetingAttendanceCacShareholdersMeetingFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => ErpWeb.Services.DTO.CacShareholdersMeetingAttendance_X("CacShareholdersMeetingFK = " + EntryID + sqlFilter));
+            return await Task.Run(() => DTO.CacShareholdersMeetingAttendance_X("CacShareholdersMeetingFK = " + EntryID + sqlFilter));
         }
         /// <summary>
         /// FK form label 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CacCompanyFK < 1 ? null : _cacCompanyCacCompanyFK ?? (_cacCompanyCacCompanyFK = ErpWeb.Services.DTO.CacCompany_X("EntryID = " + CacCompanyFK)[0]);
+                return CacCompanyFK < 1 ? null : _cacCompanyCacCompanyFK ?? (_cacCompanyCacCompanyFK = DTO.CacCompany_X("EntryID = " + CacCompanyFK)[0]);
             }
         }
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CacMeetingTypeFK.HasValue ? null : _cacMeetingTypeCacMeetingTypeFK ?? (_cacMeetingTypeCacMeetingTypeFK = ErpWeb.Services.DTO.CacMeetingType_X("EntryID = " + CacMeetingTypeFK)[0]);
+                return !CacMeetingTypeFK.HasValue ? null : _cacMeetingTypeCacMeetingTypeFK ?? (_cacMeetingTypeCacMeetingTypeFK = DTO.CacMeetingType_X("EntryID = " + CacMeetingTypeFK)[0]);
             }
         }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !MeetingVenue.HasValue ? null : _addressLocationMeetingVenue ?? (_addressLocationMeetingVenue = ErpWeb.Services.DTO.AddressLocation_X("EntryID = " + MeetingVenue)[0]);
+                return !MeetingVenue.HasValue ? null : _addressLocationMeetingVenue ?? (_addressLocationMeetingVenue = DTO.AddressLocation_X("EntryID = " + MeetingVenue)[0]);
             }
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return FiledBy < 1 ? null : _customerFiledBy ?? (_customerFiledBy = ErpWeb.Services.DTO.Customer_X("EntryID = " + FiledBy)[0]);
+                return FiledBy < 1 ? null : _customerFiledBy ?? (_customerFiledBy = DTO.Customer_X("EntryID = " + FiledBy)[0]);
             }
         }
 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ConfirmedBy.HasValue ? null : _noncorporateConfirmedBy ?? (_noncorporateConfirmedBy = ErpWeb.Services.DTO.Noncorporate_X("EntryID = " + ConfirmedBy)[0]);
+                return !ConfirmedBy.HasValue ? null : _noncorporateConfirmedBy ?? (_noncorporateConfirmedBy = DTO.Noncorporate_X("EntryID = " + ConfirmedBy)[0]);
             }
         }
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = ErpWeb.Services.DTO.BillDetails_X("EntryID = " + BillDetailsFK)[0]);
+                return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("EntryID = " + BillDetailsFK)[0]);
             }
         }
 

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models {
       return ToStringUrlParameters().Replace("&", "").Replace("SysRef", "").Replace("=", ": ");
     }
     public virtual async Task<ICollection<Shipment>> ShipmentCarriageModeFKs(string sqlFilter = "") {
-      var x = await DTO.Shipment_X("ShipmentCarriageModeFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      var x = DTO.Shipment_X("ShipmentCarriageModeFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x.Data;
     }
 

@@ -212,27 +212,27 @@ public class CaseSuspect
 
 	public virtual async Task<ICollection<BailRequest>> BailRequestCaseSuspectFKs(string sqlFilter = "")
 	{
-		return await DTO.BailRequest_X(sqlFilter + " WHERE CaseSuspectFK = " + this.EntryID);
+		return DTO.BailRequest_X(sqlFilter + " WHERE CaseSuspectFK = " + this.EntryID);
 	}
 
 	public virtual async Task<ICollection<CaseDefendant>> CaseDefendantCaseSuspectFKs(string sqlFilter = "")
 	{
-		return await DTO.CaseDefendant_X(sqlFilter + " WHERE CaseSuspectFK = " + this.EntryID);
+		return DTO.CaseDefendant_X(sqlFilter + " WHERE CaseSuspectFK = " + this.EntryID);
 	}
 
 	public virtual async Task<ICollection<DetainedSuspect>> DetainedSuspectCaseSuspectFKs(string sqlFilter = "")
 	{
-		return await DTO.DetainedSuspect_X(sqlFilter + " WHERE CaseSuspectFK = " + this.EntryID);
+		return DTO.DetainedSuspect_X(sqlFilter + " WHERE CaseSuspectFK = " + this.EntryID);
 	}
 
 	public virtual async Task<ICollection<DetentionRequest>> DetentionRequestCaseSuspectFKs(string sqlFilter = "")
 	{
-		return await DTO.DetentionRequest_X(sqlFilter + " WHERE CaseSuspectFK = " + this.EntryID);
+		return DTO.DetentionRequest_X(sqlFilter + " WHERE CaseSuspectFK = " + this.EntryID);
 	}
 
 	public virtual async Task<ICollection<SearchWarrant>> SearchWarrantCaseSuspectFKs(string sqlFilter = "")
 	{
-		return await DTO.SearchWarrant_X(sqlFilter + " WHERE CaseSuspectFK = " + this.EntryID);
+		return DTO.SearchWarrant_X(sqlFilter + " WHERE CaseSuspectFK = " + this.EntryID);
 	}
 
 }

@@ -143,12 +143,12 @@ namespace ErpWeb.Services.Models
 
 				public virtual async Task<System.Collections.Generic.ICollection<CaseType>> CaseTypeParentFKs(string sqlFilter = "")
 				{ 
-					return await DTO.CaseType_X("" + EntryID);
+					return DTO.CaseType_X("" + EntryID);
 				}
 				
 				public virtual async Task<System.Collections.Generic.ICollection<JudicialCase>> JudicialCaseCaseTypeFKs(string sqlFilter = "")
 				{ 
-					return await DTO.JudicialCase_X("" + EntryID);
+					return DTO.JudicialCase_X("" + EntryID);
 				}
 				
 				private CaseType _CaseTypeParentFK;

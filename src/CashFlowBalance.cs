@@ -167,5 +167,9 @@ namespace ErpWeb.Services.Models
 		public DateTime TransactionDate { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		public decimal? LastRunningBalance { get; set; }
+		public decimal? PayerEndBalance { get; set; }
+		public decimal? PayerStartBalance { get; set; }
+		public decimal? ReceiverStartBalance { get; set; }
 	}
 }

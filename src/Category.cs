@@ -83,27 +83,27 @@ namespace ErpWeb.Services.Models {
     }
     private Category _CategoryParentFK;
     public virtual async Task<ICollection<Category>> CategoryParentFKs(string sqlFilter = "") {
-      var x = await DTO.Category_X("ParentFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      var x = DTO.Category_X("ParentFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x.Data;
     }
     public virtual async Task<ICollection<FAQ>> FAQCategoryFKs(string sqlFilter = "") {
-      var x = await DTO.FAQ_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      var x = DTO.FAQ_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x.Data;
     }
     public virtual async Task<ICollection<ObjectMenu>> ObjectMenuCategoryFKs(string sqlFilter = "") {
-      var x = await DTO.ObjectMenu_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      var x = DTO.ObjectMenu_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x.Data;
     }
     public virtual async Task<ICollection<Objects>> ObjectsCategoryFKs(string sqlFilter = "") {
-      var x = await DTO.Objects_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      var x = DTO.Objects_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x.Data;
     }
     public virtual async Task<ICollection<XSysClientMenu>> XSysClientMenuCategoryFKs(string sqlFilter = "") {
-      var x = await DTO.XSysClientMenu_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      var x = DTO.XSysClientMenu_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x.Data;
     }
     public virtual async Task<ICollection<XSysMenuCategory>> XSysMenuCategoryCategoryFKs(string sqlFilter = "") {
-      var x = await DTO.XSysMenuCategory_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      var x = DTO.XSysMenuCategory_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
       return x.Data;
     }
 

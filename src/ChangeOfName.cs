@@ -232,6 +232,8 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public int? ChallengeNo { get; set; }
+        public string ConsultedPersonPhone { get; set; }
     }
 
 

@@ -143,5 +143,8 @@ namespace ErpWeb.Services.Models
         public string FileNotes { get; set; }
         public DateTime? OpenDate { get; set; }
         public string Status { get; set; }
+        public decimal? ConsultancyFeePercentage { get; set; }
+        public decimal? LegalServiceFeePercentage { get; set; }
+        public decimal? VatPercentage { get; set; }
     }
 }

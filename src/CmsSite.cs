@@ -117,19 +117,19 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CmsFile>> CmsFileCmsSiteFKs(string sqlFilter = "")
         {
             var tableChildren = new CmsFile();
-            var data = ErpWeb.Services.DTO.CmsFile_X(sqlFilter + (sqlFilter.Length == 0 ? " WHERE " : " AND ") + tableChildren._TableName + ".CmsSiteFK=" + this.EntryID);
+            var data = DTO.CmsFile_X(sqlFilter + (sqlFilter.Length == 0 ? " WHERE " : " AND ") + tableChildren._TableName + ".CmsSiteFK=" + this.EntryID);
             return data.Count == 0 ? null : data;
         }
         public virtual async Task<ICollection<CmsHtml>> CmsHtmlCmsSiteFKs(string sqlFilter = "")
         {
             var tableChildren = new CmsHtml();
-            var data = ErpWeb.Services.DTO.CmsHtml_X(sqlFilter + (sqlFilter.Length == 0 ? " WHERE " : " AND ") + tableChildren._TableName + ".CmsSiteFK=" + this.EntryID);
+            var data = DTO.CmsHtml_X(sqlFilter + (sqlFilter.Length == 0 ? " WHERE " : " AND ") + tableChildren._TableName + ".CmsSiteFK=" + this.EntryID);
             return data.Count == 0 ? null : data;
         }
         public virtual async Task<ICollection<CmsValue>> CmsValueCmsSiteFKs(string sqlFilter = "")
         {
             var tableChildren = new CmsValue();
-            var data = ErpWeb.Services.DTO.CmsValue_X(sqlFilter + (sqlFilter.Length == 0 ? " WHERE " : " AND ") + tableChildren._TableName + ".CmsSiteFK=" + this.EntryID);
+            var data = DTO.CmsValue_X(sqlFilter + (sqlFilter.Length == 0 ? " WHERE " : " AND ") + tableChildren._TableName + ".CmsSiteFK=" + this.EntryID);
             return data.Count == 0 ? null : data;
         }
         #endif
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsClientFK < 1)
                     return null;
                 bool parentExist = _CmsClientCmsClientFK != null;
-                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (ErpWeb.Services.DTO.CmsClient_X("WHERE CmsClient.EntryID=" + obj.CmsClientFK)[0]);
+                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (DTO.CmsClient_X("WHERE CmsClient.EntryID=" + obj.CmsClientFK)[0]);
                 return _CmsClientCmsClientFK;
             }
         }

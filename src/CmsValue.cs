@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CmsValueAttachment>> CmsValueAttachmentCmsValueFKs(string sqlFilter = "")
         {
             var tableChildren = new CmsValueAttachment();
-            var data = ErpWeb.Services.DTO.CmsValueAttachment_X(sqlFilter + (sqlFilter.Length == 0 ? " WHERE " : " AND ") + tableChildren._TableName + ".CmsValueFK=" + this.EntryID);
+            var data = DTO.CmsValueAttachment_X(sqlFilter + (sqlFilter.Length == 0 ? " WHERE " : " AND ") + tableChildren._TableName + ".CmsValueFK=" + this.EntryID);
             return data.Count == 0 ? null : data;
         }
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsFileFK == null)
                     return null;
                 bool parentExist = _CmsFileCmsFileFK != null;
-                _CmsFileCmsFileFK = parentExist ? _CmsFileCmsFileFK : (ErpWeb.Services.DTO.CmsFile_X("WHERE CmsFile.EntryID=" + obj.CmsFileFK)[0]);
+                _CmsFileCmsFileFK = parentExist ? _CmsFileCmsFileFK : (DTO.CmsFile_X("WHERE CmsFile.EntryID=" + obj.CmsFileFK)[0]);
                 return _CmsFileCmsFileFK;
             }
         }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsSiteFK == null)
                     return null;
                 bool parentExist = _CmsSiteCmsSiteFK != null;
-                _CmsSiteCmsSiteFK = parentExist ? _CmsSiteCmsSiteFK : (ErpWeb.Services.DTO.CmsSite_X("WHERE CmsSite.EntryID=" + obj.CmsSiteFK)[0]);
+                _CmsSiteCmsSiteFK = parentExist ? _CmsSiteCmsSiteFK : (DTO.CmsSite_X("WHERE CmsSite.EntryID=" + obj.CmsSiteFK)[0]);
                 return _CmsSiteCmsSiteFK;
             }
         }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsClientFK == null)
                     return null;
                 bool parentExist = _CmsClientCmsClientFK != null;
-                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (ErpWeb.Services.DTO.CmsClient_X("WHERE CmsClient.EntryID=" + obj.CmsClientFK)[0]);
+                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (DTO.CmsClient_X("WHERE CmsClient.EntryID=" + obj.CmsClientFK)[0]);
                 return _CmsClientCmsClientFK;
             }
         }
@@ -308,5 +308,6 @@ namespace ErpWeb.Services.Models
         public int Priority { get; set; }
         public char Text1 { get; set; }
         public string Title { get; set; }
+        public string CustomType { get; set; }
     }
 }

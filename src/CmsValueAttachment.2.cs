@@ -211,6 +211,7 @@ namespace ErpWeb.Services.Models
             + "";
         }
         public string name { get; set; }
+        public string CmsFile { get; set; }
     }
 
     public partial class CmsValueAttachment_Search

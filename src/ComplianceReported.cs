@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             // 1:M
 
-            return await DTO.ComplianceReportedAttachment_X(sqlFilter + " and EntryID = " + EntryID.ToString());
+            return DTO.ComplianceReportedAttachment_X(sqlFilter + " and EntryID = " + EntryID.ToString());
         }
 
         // Parent properties (belongs_to).
@@ -209,5 +209,6 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + Utils.valNull(search) + "' where EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public string ResponsibleBody { get; set; }
     }
 }

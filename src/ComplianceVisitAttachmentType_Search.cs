@@ -42,13 +42,13 @@ namespace ErpWeb.Services.Models
               + ",@MyUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
               + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
               +( EntryID_1.HasValue ?
-                ",@incEntryID="                                   + MyCode.Utils.valNull(EntryID_1.ToString(), is_num:true):"")
+                ",@incEntryID="                                   + MyCode.Utils.valNull(EntryID_1.ToString(), isNumeric:true):"")
               +( EntryID_2.HasValue ?
-                ",@incEntryID_2="                                   + MyCode.Utils.valNull(EntryID_2.ToString(), is_num:true):"")
+                ",@incEntryID_2="                                   + MyCode.Utils.valNull(EntryID_2.ToString(), isNumeric:true):"")
               +( ComplianceVisitAttachmentTypeName_1 != null ?
                 ",@incComplianceVisitAttachmentTypeName="                                   + MyCode.Utils.valNull(ComplianceVisitAttachmentTypeName_1):"")
               + (IsRequired_1.HasValue ?
-                ",@incIsRequired="                                   + MyCode.Utils.valNull(IsRequired_1.ToString(), is_num:true):"");
+                ",@incIsRequired="                                   + MyCode.Utils.valNull(IsRequired_1.ToString(), isNumeric:true):"");
     }
   }
 }

@@ -79,27 +79,27 @@ namespace ErpWeb.Services.Models
               + ",@MyUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
               + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
               +( EntryID_1.HasValue ?
-                ",@incEntryID="                                   + MyCode.Utils.valNull(EntryID_1.ToString(), is_num:true):"")
+                ",@incEntryID="                                   + MyCode.Utils.valNull(EntryID_1.ToString(), isNumeric:true):"")
               +( EntryID_2.HasValue ?
-                ",@incEntryID_2="                                   + MyCode.Utils.valNull(EntryID_2.ToString(), is_num:true):"")
+                ",@incEntryID_2="                                   + MyCode.Utils.valNull(EntryID_2.ToString(), isNumeric:true):"")
               +( ComplianceVisitFK_1.HasValue ?
-                ",@incComplianceVisitFK="                                   + MyCode.Utils.valNull(ComplianceVisitFK_1.ToString(), is_num:true):"")
+                ",@incComplianceVisitFK="                                   + MyCode.Utils.valNull(ComplianceVisitFK_1.ToString(), isNumeric:true):"")
               +( ComplianceVisitFK_2.HasValue ?
-                ",@incComplianceVisitFK_2="                                   + MyCode.Utils.valNull(ComplianceVisitFK_2.ToString(), is_num:true):"")
+                ",@incComplianceVisitFK_2="                                   + MyCode.Utils.valNull(ComplianceVisitFK_2.ToString(), isNumeric:true):"")
               +( Filename_1 != null ?
                 ",@incFilename="                                   + MyCode.Utils.valNull(Filename_1):"")
               +( FileSize_1.HasValue ?
-                ",@incFileSize="                                   + MyCode.Utils.valNull(FileSize_1.ToString(), is_num:true):"")
+                ",@incFileSize="                                   + MyCode.Utils.valNull(FileSize_1.ToString(), isNumeric:true):"")
               +( FileSize_2.HasValue ?
-                ",@incFileSize_2="                                   + MyCode.Utils.valNull(FileSize_2.ToString(), is_num:true):"")
+                ",@incFileSize_2="                                   + MyCode.Utils.valNull(FileSize_2.ToString(), isNumeric:true):"")
               +( MimeType_1 != null ?
                 ",@incMimeType="                                   + MyCode.Utils.valNull(MimeType_1):"")
               +( Notes_1 != null ?
                 ",@incNotes="                                   + MyCode.Utils.valNull(Notes_1):"")
               +( AttachmentType_1.HasValue ?
-                ",@incAttachmentType="                                   + MyCode.Utils.valNull(AttachmentType_1.ToString(), is_num:true):"")
+                ",@incAttachmentType="                                   + MyCode.Utils.valNull(AttachmentType_1.ToString(), isNumeric:true):"")
               + (AttachmentType_2.HasValue ?
-                ",@incAttachmentType_2="                                   + MyCode.Utils.valNull(AttachmentType_2.ToString(), is_num:true):"");
+                ",@incAttachmentType_2="                                   + MyCode.Utils.valNull(AttachmentType_2.ToString(), isNumeric:true):"");
     }
   }
 }

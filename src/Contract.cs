@@ -143,5 +143,6 @@ namespace ErpWeb.Services.Models
 		public string ipAddress { get; set; }
 		public int ContractParty { get; set; }
 		public int Party { get; set; }
+		public string CertifiedBy { get; set; }
 	}
 }

@@ -10,16 +10,16 @@ namespace ErpWeb.Services.Models
               "exec " + MyCode.Settings.SysDataSP + " " +
               "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n" +
               "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-              (!(EntryID_1.HasValue) ? "" : ",\r\n@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull((EntryID_1).ToString(), ref_true: true)) +
-              (!(EntryID_2.HasValue) ? "" : ",\r\n@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull((EntryID_2).ToString(), ref_true: true)) +
-              (!(CorporateFinancialFK_1.HasValue) ? "" : ",\r\n@CorporateFinancialFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull((CorporateFinancialFK_1).ToString(), ref_true: true)) +
-              (!(CorporateFinancialFK_2.HasValue) ? "" : ",\r\n@CorporateFinancialFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull((CorporateFinancialFK_2).ToString(), ref_true: true)) +
-              (!(FinancialItemFK_1.HasValue) ? "" : ",\r\n@FinancialItemFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull((FinancialItemFK_1).ToString(), ref_true: true)) +
-              (!(FinancialItemFK_2.HasValue) ? "" : ",\r\n@FinancialItemFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull((FinancialItemFK_2).ToString(), ref_true: true)) +
-              (!(Amount_1.HasValue) ? "" : ",\r\n@Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull((Amount_1).ToString(), ref_true: true)) +
-              (!(Amount_2.HasValue) ? "" : ",\r\n@Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull((Amount_2).ToString(), ref_true: true)) +
-              (!(CurrencyFK_1.HasValue) ? "" : ",\r\n@CurrencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull((CurrencyFK_1).ToString(), ref_true: true)) +
-              (!(CurrencyFK_2.HasValue) ? "" : ",\r\n@CurrencyFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull((CurrencyFK_2).ToString(), ref_true: true));
+              (!(EntryID_1.HasValue) ? "" : ",\r\n@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull((EntryID_1).ToString(), isNumeric: true)) +
+              (!(EntryID_2.HasValue) ? "" : ",\r\n@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull((EntryID_2).ToString(), isNumeric: true)) +
+              (!(CorporateFinancialFK_1.HasValue) ? "" : ",\r\n@CorporateFinancialFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull((CorporateFinancialFK_1).ToString(), isNumeric: true)) +
+              (!(CorporateFinancialFK_2.HasValue) ? "" : ",\r\n@CorporateFinancialFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull((CorporateFinancialFK_2).ToString(), isNumeric: true)) +
+              (!(FinancialItemFK_1.HasValue) ? "" : ",\r\n@FinancialItemFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull((FinancialItemFK_1).ToString(), isNumeric: true)) +
+              (!(FinancialItemFK_2.HasValue) ? "" : ",\r\n@FinancialItemFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull((FinancialItemFK_2).ToString(), isNumeric: true)) +
+              (!(Amount_1.HasValue) ? "" : ",\r\n@Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull((Amount_1).ToString(), isNumeric: true)) +
+              (!(Amount_2.HasValue) ? "" : ",\r\n@Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull((Amount_2).ToString(), isNumeric: true)) +
+              (!(CurrencyFK_1.HasValue) ? "" : ",\r\n@CurrencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull((CurrencyFK_1).ToString(), isNumeric: true)) +
+              (!(CurrencyFK_2.HasValue) ? "" : ",\r\n@CurrencyFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull((CurrencyFK_2).ToString(), isNumeric: true));
 
         }
 

@@ -167,6 +167,11 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		public int? CbamaRegNo { get; set; }
+		public string CorporateCountryCodeFkCountry { get; set; }
+		public int? NationalityOrRegistrationNo { get; set; }
+		public int? RccNo { get; set; }
+		public int? TinNo { get; set; }
 	}
 }
 

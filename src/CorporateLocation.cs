@@ -125,5 +125,7 @@ namespace ErpWeb.Services.Models
         public string StreetName { get; set; }
         public int? TownCityStateFK { get; set; }
         public string VerificationCode { get; set; }
+        public int? StreetNo { get; set; }
+        public int? UnitNo { get; set; }
     }
 }

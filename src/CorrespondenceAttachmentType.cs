@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         //EntryID <- tbCorrespondenceAttachment.AttachmentType
         public virtual async Task<ICollection<CorrespondenceAttachment>> CorrespondenceAttachmentAttachmentTypes(string sqlFilter="")
-        {return this.EntryID==0? null : await DTO.CorrespondenceAttachment_X(sqlFilter + "#where#List_1#obj.AttachmentType="+EntryID);}
+        {return this.EntryID==0? null : DTO.CorrespondenceAttachment_X(sqlFilter + "#where#List_1#obj.AttachmentType="+EntryID);}
         
 
         #endregion

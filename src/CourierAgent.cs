@@ -269,5 +269,10 @@ namespace ErpWeb.Services.Models
         public DateTime? ProofOfAddressDate { get; set; }
         public string SwapSelectedAddress { get; set; }
         public string _Description { get; set; }
+        public decimal? BackloadValue { get; set; }
+        public int? ConfirmationDays { get; set; }
+        public string CourierAgentPostcode { get; set; }
+        public string CourierAgentWorkPostcode { get; set; }
+        public decimal? GradePercentage { get; set; }
     }
 }

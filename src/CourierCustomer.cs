@@ -345,5 +345,7 @@ namespace ErpWeb.Services.Models
 		public int? LeadFK { get; set; }
 		public decimal? Lng { get; set; }
 		public string _Description { get; set; }
+		public int? BRNo { get; set; }
+		public int? CustomerNo { get; set; }
 	}
 }

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                                          + (CourierAddressFK_2 == null ? "" : ", @CourierAddressFK_2 = " + Utils.valNull(CourierAddressFK_2.ToString(), true)) 
                                          + (BelongsTo_1 == null ? "" : ", @BelongsTo_1 = " + Utils.valNull(BelongsTo_1.ToString(), true)) 
                                          + (BelongsTo_2 == null ? "" : ", @BelongsTo_2 = " + Utils.valNull(BelongsTo_2.ToString(), true)) 
-                                         + (AddressType_1 == null ? "" : ", @AddressType_1 = " + Utils.valNull(AddressType_1, quoteValue:false) ) 
+                                         + (AddressType_1 == null ? "" : ", @AddressType_1 = " + Utils.valNull(AddressType_1, isNumeric:false) ) 
                                          + (DateStopped_1 == null ? "" : ", @DateStopped_1 = " + Utils.valNull(Utils.ToDateString(DateStopped_1))) 
                                          + (DateStopped_2 == null ? "" : ", @DateStopped_2 = " + Utils.valNull(Utils.ToDateString(DateStopped_2))) 
                                         ;

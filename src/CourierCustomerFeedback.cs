@@ -163,14 +163,14 @@ namespace ErpWeb.Services.Models
 				"@fromid = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			;
 		}
-		public CourierCustomer CourierCustomerFK { get { return _CourierCustomerFK; } set { _CourierCustomerFK = value; } }
-		public CourierFeedbackItem CourierFeedbackItemFK { get { return _CourierFeedbackItemFK; } set { _CourierFeedbackItemFK = value; } }
+		public int CourierCustomerFK { get; set; }
+		public int CourierFeedbackItemFK { get; set; }
 		public int? CreatedBy { get; set; }
 		public DateTime? CreatedOn { get; set; }
 		public int EntryID { get; set; }
 		public bool IsDeleted { get; set; }
 		public string Notes { get; set; }
-		public PickupDetails PickupDetailsFK { get { return _PickupDetailsFK; } set { _PickupDetailsFK = value; } }
+		public int PickupDetailsFK { get; set; }
 		public int Rating { get; set; }
 		public string SysRef { get; set; }
 		public long SysRowVersion { get; set; }

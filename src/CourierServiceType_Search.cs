@@ -80,16 +80,16 @@ namespace ErpWeb.Services.Models
 				+ "EXEC " + SysDataSP + " "
 				+ " @AuthUserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
 				+ ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
-				+ (EntryID_1!=null ? ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumber: true) + "" : "")
-				+ (EntryID_2!=null ? " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumber: true) + "" : "")
-				+ (ServiceTypeName_1!=null ? " ,@ServiceTypeName_1 = " + Utils.valNull(ServiceTypeName_1, isNumber: false) + "" : "")
-				+ (DurationHours_1!=null ? " ,@DurationHours_1 = " + Utils.valNull(DurationHours_1.ToString(), isNumber: true) + "" : "")
-				+ (DurationHours_2!=null ? " ,@DurationHours_2 = " + Utils.valNull(DurationHours_2.ToString(), isNumber: true) + "" : "")
-				+ (DurationDays_1!=null ? " ,@DurationDays_1 = " + Utils.valNull(DurationDays_1.ToString(), isNumber: true) + "" : "")
-				+ (DurationDays_2!=null ? " ,@DurationDays_2 = " + Utils.valNull(DurationDays_2.ToString(), isNumber: true) + "" : "")
-				+ (IsUrgent_1!=null ? " ,@IsUrgent_1 = " + Utils.valNull(IsUrgent_1.ToString(), isNumber: true) + "" : "")
-				+ (PremiumFeatureFK_1!=null ? " ,@PremiumFeatureFK_1 = " + Utils.valNull(PremiumFeatureFK_1.ToString(), isNumber: true) + "" : "")
-				+ (PremiumFeatureFK_2!=null ? " ,@PremiumFeatureFK_2 = " + Utils.valNull(PremiumFeatureFK_2.ToString(), isNumber: true) + "" : "")
+				+ (EntryID_1!=null ? ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) + "" : "")
+				+ (EntryID_2!=null ? " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) + "" : "")
+				+ (ServiceTypeName_1!=null ? " ,@ServiceTypeName_1 = " + Utils.valNull(ServiceTypeName_1, isNumeric: false) + "" : "")
+				+ (DurationHours_1!=null ? " ,@DurationHours_1 = " + Utils.valNull(DurationHours_1.ToString(), isNumeric: true) + "" : "")
+				+ (DurationHours_2!=null ? " ,@DurationHours_2 = " + Utils.valNull(DurationHours_2.ToString(), isNumeric: true) + "" : "")
+				+ (DurationDays_1!=null ? " ,@DurationDays_1 = " + Utils.valNull(DurationDays_1.ToString(), isNumeric: true) + "" : "")
+				+ (DurationDays_2!=null ? " ,@DurationDays_2 = " + Utils.valNull(DurationDays_2.ToString(), isNumeric: true) + "" : "")
+				+ (IsUrgent_1!=null ? " ,@IsUrgent_1 = " + Utils.valNull(IsUrgent_1.ToString(), isNumeric: true) + "" : "")
+				+ (PremiumFeatureFK_1!=null ? " ,@PremiumFeatureFK_1 = " + Utils.valNull(PremiumFeatureFK_1.ToString(), isNumeric: true) + "" : "")
+				+ (PremiumFeatureFK_2!=null ? " ,@PremiumFeatureFK_2 = " + Utils.valNull(PremiumFeatureFK_2.ToString(), isNumeric: true) + "" : "")
 				+ ""
 				;
 		}

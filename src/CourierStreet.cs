@@ -102,5 +102,7 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 		public string ZipCode { get; set; }
+		public string AddLine1 { get; set; }
+		public string RecStatus { get; set; }
 	}
 }

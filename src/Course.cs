@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CourseAttachment>> CourseAttachmentCourseFKs(string sqlFilter = "")
         {
-			return (await DTO.CourseAttachment_X("CourseFK = " + EntryID.ToString())).ToList();
+			return (DTO.CourseAttachment_X("CourseFK = " + EntryID.ToString())).ToList();
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CourseScheduling>> CourseSchedulingCourseFKs(string sqlFilter = "")
         {
-			return (await DTO.CourseScheduling_X("CourseFK = " + EntryID.ToString())).ToList();
+			return (DTO.CourseScheduling_X("CourseFK = " + EntryID.ToString())).ToList();
         }
 
         /// <summary>

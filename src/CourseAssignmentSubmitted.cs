@@ -167,5 +167,7 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public int CourseAssignmentSubmittedPK { get; set; }
+        public string SubmittedType { get; set; }
     }
 }

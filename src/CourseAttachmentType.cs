@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CourseAttachment>> CourseAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.CourseAttachment_X(_SelectSQL
+            return DTO.CourseAttachment_X(_SelectSQL
                 + " and __sys_jointable__ = 'CourseAttachmentTypes' and __sys_joinid__ = " + EntryID
                 + (string.IsNullOrEmpty(sqlFilter) ? "" : " and (" + sqlFilter + ")"));
         }

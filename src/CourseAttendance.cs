@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CourseAttendanceAttachment>> CourseAttendanceAttachmentCourseAttendanceFKs(string sqlFilter = "")
         {
-            return await DTO.CourseAttendanceAttachment_X(_SelectSQL
+            return DTO.CourseAttendanceAttachment_X(_SelectSQL
                 + " and __sys_jointable__ = 'CourseAttendanceFKs' and __sys_joinid__ = " + EntryID
                 + (string.IsNullOrEmpty(sqlFilter) ? "" : " and (" + sqlFilter + ")"));
         }

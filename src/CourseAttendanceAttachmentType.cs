@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
 
         public virtual async Task<ICollection<CourseAttendanceAttachment>> CourseAttendanceAttachmentAttachmentTypes(string sqlFilter = "") {
-            return await DTO.CourseAttendanceAttachment_X("30," + EntryID.ToString() + sqlFilter);
+            return DTO.CourseAttendanceAttachment_X("30," + EntryID.ToString() + sqlFilter);
         }
 
         // LIST

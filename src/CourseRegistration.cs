@@ -147,5 +147,6 @@ namespace ErpWeb.Services.Models
         public bool IsFirstAttendance { get; set; }
         public DateTime RegistrationDate { get; set; }
         public string Status { get; set; }
+        public decimal? FinalPercentage { get; set; }
     }
 }

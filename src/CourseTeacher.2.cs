@@ -148,7 +148,7 @@ public virtual SchoolCourse SchoolCourseSchoolCourseFK
             return null;
         } 
         return this._SchoolCourseSchoolCourseFK ?? 
-            (this._SchoolCourseSchoolCourseFK = ErpWeb.Services.MyCode.DTO.SchoolCourse_X("?EntryId=" + this.SchoolCourseFK.ToString())[0]);
+            (this._SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("?EntryId=" + this.SchoolCourseFK.ToString())[0]);
     } 
 }
 
@@ -164,7 +164,7 @@ public virtual Noncorporate NoncorporateTeacherFK
             return null;
         } 
         return this._NoncorporateTeacherFK ?? 
-            (this._NoncorporateTeacherFK = ErpWeb.Services.MyCode.DTO.Noncorporate_X("?EntryId=" + this.TeacherFK.ToString())[0]);
+            (this._NoncorporateTeacherFK = DTO.Noncorporate_X("?EntryId=" + this.TeacherFK.ToString())[0]);
     } 
 }
 

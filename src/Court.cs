@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
 	    public virtual async Task<ICollection<LegalProceeding>> LegalProceedingCourtFKs(string sqlFilter = "")
 	    {
-	        return await DTO.LegalProceeding_X(string.Concat(OTWB.B(340452), EntryID.ToString(), sqlFilter));
+	        return DTO.LegalProceeding_X(string.Concat(OTWB.B(340452), EntryID.ToString(), sqlFilter));
 	    }
 	    #endregion Methods
 

@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 			get {
 		    	return CustomerFK < 1 ? null// = 0
 					: _CustomerCustomerFK 
-					?? (_CustomerCustomerFK = ErpWeb.Services.MyCode.DTO.Customer_X("" + CustomerFK)[0]);
+					?? (_CustomerCustomerFK = DTO.Customer_X("" + CustomerFK)[0]);
 			}
 		}
         
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 			get {
 		    	return CourtFilingTypeFK < 1 ? null// = 0
 					: _CourtFilingTypeCourtFilingTypeFK 
-					?? (_CourtFilingTypeCourtFilingTypeFK = ErpWeb.Services.MyCode.DTO.CourtFilingType_X("" + CourtFilingTypeFK)[0]);
+					?? (_CourtFilingTypeCourtFilingTypeFK = DTO.CourtFilingType_X("" + CourtFilingTypeFK)[0]);
 			}
 		}
         
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 			get {
 		    	return LegalProceedingFK == null ? null
 					: _LegalProceedingLegalProceedingFK 
-					?? (_LegalProceedingLegalProceedingFK = ErpWeb.Services.MyCode.DTO.LegalProceeding_X("" + LegalProceedingFK)[0]);
+					?? (_LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("" + LegalProceedingFK)[0]);
 			}
 		}
         
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
 			get {
 		    	return CertifiedBy == null ? null
 					: _LicensedCustomerCertifiedBy 
-					?? (_LicensedCustomerCertifiedBy = ErpWeb.Services.MyCode.DTO.LicensedCustomer_X("" + CertifiedBy)[0]);
+					?? (_LicensedCustomerCertifiedBy = DTO.LicensedCustomer_X("" + CertifiedBy)[0]);
 			}
 		}
         
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 			get {
 		    	return BillDetailsFK == null ? null
 					: _BillDetailsBillDetailsFK 
-					?? (_BillDetailsBillDetailsFK = ErpWeb.Services.MyCode.DTO.BillDetails_X("" + BillDetailsFK)[0]);
+					?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("" + BillDetailsFK)[0]);
 			}
 		}
 

@@ -289,5 +289,6 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 		public string WebGUID { get; set; }
+		public string Filed { get; set; }
 	}
 }

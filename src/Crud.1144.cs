@@ -139,5 +139,10 @@ namespace ErpWeb.Services.Models
             return r ;
         }
 
+
+		public static async Task<List<GarvaliaPhone>> GarvaliaPhone(int EntryID)
+		{
+			return DTO.GarvaliaPhone(await Utils.V("SELECT * FROM [dbo].[tbGarvaliaPhone] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
     }
 }

@@ -146,5 +146,10 @@ namespace ErpWeb.Services.Models
             return DTO.RevenueBankAccount(sdr);
 		}
 
+
+		public static async Task<List<InvoiceTaxIncluded>> InvoiceTaxIncluded(int EntryID)
+		{
+			return DTO.InvoiceTaxIncluded(await Utils.V("SELECT * FROM [dbo].[tbInvoiceTaxIncluded] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+		}
 	}
 }

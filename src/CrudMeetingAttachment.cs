@@ -210,5 +210,10 @@ namespace ErpWeb.Services.Models
             }
             return M;
         }
+
+        public static async Task<List<MeetingAttachment>> MeetingAttachment(int EntryID)
+        {
+            return DTO.MeetingAttachment(await Utils.V("SELECT * FROM tbMeetingAttachment WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -181,5 +181,10 @@ namespace ErpWeb.Services.Models
         #endregion
         #endregion
         #endregion
+
+        public static async Task<List<NoncorporateDuplicateFullName>> NoncorporateDuplicateFullName(int EntryID)
+        {
+            return DTO.NoncorporateDuplicateFullName(await Utils.V("SELECT * FROM [dbo].[tbNoncorporateDuplicateFullName] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
     }
 }

@@ -283,6 +283,8 @@ namespace ErpWeb.Services.Models
         public string PermanentAddress { get; set; }
         public static string Ref { get; set; }
         public string SysRef { get; set; }
+        public decimal? AmountIn { get; set; }
+        public decimal? AmountOut { get; set; }
     }
 
 }

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             // The currency restriction always comes first and cannot be dropped by the caller;
             // join only adds to it. "@UserID" is sent as literal text. With EntryID 7 and an empty
             // join the string is "UserID=@UserID|filter=CurrencyID_EQ_7|WebMode!join=".
-            return await ErpWeb.Services.DTO.DonationRequest("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.DonationRequest("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.EmployeeBankAccount("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.EmployeeBankAccount("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<EventsFare>> FetchEventsFareAsync(string join)
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.EventsFare("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.EventsFare("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<ExchangeRate>> FetchExchangeRateAsync(string join)
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.ExchangeRate("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.ExchangeRate("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<FADisposals>> FetchFADisposalsAsync(string join)
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.FADisposals("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.FADisposals("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<Formq>> FetchFormqAsync(string join)
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.Formq("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.Formq("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<GLTrans>> FetchGLTransAsync(string join)
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.GLTrans("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.GLTrans("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<IceCheck>> FetchIceCheckAsync(string join)
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.IceCheck("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.IceCheck("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<IcePayment>> FetchIcePaymentAsync(string join)
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.IcePayment("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.IcePayment("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<InspectionTypeFees>> FetchInspectionTypeFeesAsync(string join)
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.InspectionTypeFees("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.InspectionTypeFees("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<Invoice>> FetchInvoiceAsync(string join)
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.Invoice("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.Invoice("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<InvoiceRequest>> FetchInvoiceRequestAsync(string join)
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.InvoiceRequest("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.InvoiceRequest("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<InvoiceRequestQuotes>> FetchInvoiceRequestQuotesAsync(string join)
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.InvoiceRequestQuotes("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.InvoiceRequestQuotes("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<ItemShipment>> FetchItemShipmentAsync(string join)
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.ItemShipment("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.ItemShipment("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<JobAccountingTaxFees>> FetchJobAccountingTaxFeesAsync(string join)
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.JobAccountingTaxFees("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.JobAccountingTaxFees("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
 
         public async System.Threading.Tasks.Task<ICollection<JobAdvancePayment>> FetchJobAdvancePaymentAsync(string join)
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             {
                 join = "filter=" + join;
             }
-            return await ErpWeb.Services.DTO.JobAdvancePayment("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
+            return await DTO.JobAdvancePayment("UserID=@UserID|filter=CurrencyID_EQ_" + this.EntryID.ToString() + join + "|WebMode!join=");
         }
     }
 }

@@ -395,7 +395,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return fTaxAuditPaymentsTaxAuditPaymentsFK ?? (fTaxAuditPaymentsTaxAuditPaymentsFK = ErpWeb.Services.DTO.TaxAuditPayments("cstp_TaxAuditPaymentsPrimaryRetrieveUser 0,'','','" + TaxAuditPaymentsFK.ToString()).Result[0]);
+                return fTaxAuditPaymentsTaxAuditPaymentsFK ?? (fTaxAuditPaymentsTaxAuditPaymentsFK = DTO.TaxAuditPayments("cstp_TaxAuditPaymentsPrimaryRetrieveUser 0,'','','" + TaxAuditPaymentsFK.ToString()).Result[0]);
             }
         }
 
@@ -408,7 +408,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return fTaxPayerBeneficiary ?? (fTaxPayerBeneficiary = ErpWeb.Services.DTO.TaxPayer("cstp_TaxPayerPrimaryRetrieveUser 0,''," + Beneficiary.ToString()).Result[0]);
+                return fTaxPayerBeneficiary ?? (fTaxPayerBeneficiary = DTO.TaxPayer("cstp_TaxPayerPrimaryRetrieveUser 0,''," + Beneficiary.ToString()).Result[0]);
             }
         }
 

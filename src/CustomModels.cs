@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<Models.ClassAssignmentSubmitted>> ClassAssignmentSubmittedQuestionBankOptionFKs(string sqlFilter = "")
         {
-            return await Models.DTO.ClassAssignmentSubmitted_X($" AND EntryID IN (SELECT EntryID FROM dbo.tbClassAssignmentSubmitted WHERE QuestionBankOptionFK={this.EntryID.ToString()})" + sqlFilter);
+            return Models.DTO.ClassAssignmentSubmitted_X($" AND EntryID IN (SELECT EntryID FROM dbo.tbClassAssignmentSubmitted WHERE QuestionBankOptionFK={this.EntryID.ToString()})" + sqlFilter);
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<Models.CourseAssignmentSubmitted>> CourseAssignmentSubmittedQuestionBankOptionFKs(string sqlFilter = "")
         {
-            return await Models.DTO.CourseAssignmentSubmitted_X($" AND EntryID IN (SELECT EntryID FROM dbo.tbCourseAssignmentSubmitted WHERE QuestionBankOptionFK={this.EntryID.ToString()})" + sqlFilter);
+            return Models.DTO.CourseAssignmentSubmitted_X($" AND EntryID IN (SELECT EntryID FROM dbo.tbCourseAssignmentSubmitted WHERE QuestionBankOptionFK={this.EntryID.ToString()})" + sqlFilter);
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<Models.QuestionBankAnswer>> QuestionBankAnswerQuestionBankOptionFKs(string sqlFilter = "")
         {
-            return await Models.DTO.QuestionBankAnswer_X($" AND EntryID IN (SELECT EntryID FROM dbo.tbQuestionBankAnswer WHERE QuestionBankOptionFK={this.EntryID.ToString()})" + sqlFilter);
+            return Models.DTO.QuestionBankAnswer_X($" AND EntryID IN (SELECT EntryID FROM dbo.tbQuestionBankAnswer WHERE QuestionBankOptionFK={this.EntryID.ToString()})" + sqlFilter);
         }
 
         /// <summary>

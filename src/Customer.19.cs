@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
 using System.Collections.Generic;
+using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 		#region Supporting Child Record Lists for Linq2SQL
 		public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.AccountChartBankAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.AccountChartBankAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<AgentBanking>> AgentBankingCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.AgentBanking_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.AgentBanking_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupDebitAccounts(string sqlFilter = "")
         {
-            var recs = await DTO.AutoSweepSetup_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.AutoSweepSetup_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -212,19 +212,19 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupCreditAccounts(string sqlFilter = "")
         {
-            var recs = await DTO.AutoSweepSetup_X("CreditAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.AutoSweepSetup_X("CreditAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
 		public virtual async Task<ICollection<BankAccountBalance>> BankAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.BankAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BankAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
 		public virtual async Task<ICollection<BankAccountCharges>> BankAccountChargesCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.BankAccountCharges_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BankAccountCharges_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -233,13 +233,13 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankAccountMandate>> BankAccountMandateCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.BankAccountMandate_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankAccountMandate_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
 		public virtual async Task<ICollection<BankAccountSignatory>> BankAccountSignatoryCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.BankAccountSignatory_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BankAccountSignatory_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankDeposit>> BankDepositReceivingBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.BankDeposit_X("ReceivingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankDeposit_X("ReceivingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankDeposit>> BankDepositSenderAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.BankDeposit_X("SenderAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankDeposit_X("SenderAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankPayment>> BankPaymentDebitBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.BankPayment_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankPayment_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankPayment>> BankPaymentBeneficiaryBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.BankPayment_X("BeneficiaryBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankPayment_X("BeneficiaryBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsDebitBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.BankReconcilingItems_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BankReconcilingItems_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsCreditBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.BankReconcilingItems_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BankReconcilingItems_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionSenderBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.BankTransaction_X("SenderBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankTransaction_X("SenderBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionRecipientBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.BankTransaction_X("RecipientBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankTransaction_X("RecipientBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransactionDownload>> BankTransactionDownloadCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.BankTransactionDownload_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankTransactionDownload_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransactionDownload>> BankTransactionDownloadTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.BankTransactionDownload_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankTransactionDownload_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -338,7 +338,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BillingServicePaymentInstruction>> BillingServicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.BillingServicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BillingServicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BillPaymentInstruction>> BillPaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.BillPaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BillPaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -356,7 +356,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountSettlementAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.CustomerBankAccount_X("SettlementAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.CustomerBankAccount_X("SettlementAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -365,7 +365,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankAccountBalance>> CustomerBankAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.CustomerBankAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.CustomerBankAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankAccountGroup>> CustomerBankAccountGroupCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.CustomerBankAccountGroup_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.CustomerBankAccountGroup_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -383,13 +383,13 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankTsa>> CustomerBankTsaCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.CustomerBankTsa_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.CustomerBankTsa_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
 		public virtual async Task<ICollection<CustomerMandate>> CustomerMandateCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.CustomerMandate_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.CustomerMandate_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<EmployeeNetpay>> EmployeeNetpayPayeeBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.EmployeeNetpay_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.EmployeeNetpay_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -407,7 +407,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositDebitBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.ExpectedDeposit_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ExpectedDeposit_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -416,13 +416,13 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositCreditBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.ExpectedDeposit_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ExpectedDeposit_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
 		public virtual async Task<ICollection<ExpectedFunding>> ExpectedFundingCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.ExpectedFunding_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ExpectedFunding_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -431,7 +431,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Formq>> FormqApplicantBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.Formq_X("ApplicantBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.Formq_X("ApplicantBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -440,7 +440,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Formq>> FormqSupplierBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.Formq_X("SupplierBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.Formq_X("SupplierBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -449,7 +449,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<FormqDutyPayment>> FormqDutyPaymentPayerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.FormqDutyPayment_X("PayerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.FormqDutyPayment_X("PayerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -458,7 +458,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<FormqDutyPayment>> FormqDutyPaymentPayeeBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.FormqDutyPayment_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.FormqDutyPayment_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -467,7 +467,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IceCheck>> IceCheckPayerAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.IceCheck_X("PayerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.IceCheck_X("PayerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -476,7 +476,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IceCheck>> IceCheckAccountPaidIntoFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.IceCheck_X("AccountPaidIntoFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.IceCheck_X("AccountPaidIntoFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -485,7 +485,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IcePayment>> IcePaymentSweepAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.IcePayment_X("SweepAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.IcePayment_X("SweepAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -494,7 +494,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Investment>> InvestmentDebtorFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.Investment_X("DebtorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.Investment_X("DebtorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -503,7 +503,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Investment>> InvestmentInvestorFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.Investment_X("InvestorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.Investment_X("InvestorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -512,7 +512,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Invoice>> InvoiceCustomerRecipientAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.Invoice_X("CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.Invoice_X("CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -521,7 +521,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentCustomerRecipientAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.InvoiceAdvancePayment_X("CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.InvoiceAdvancePayment_X("CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -530,7 +530,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoiceItemDeduction>> InvoiceItemDeductionDeductionBeneficiaryAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.InvoiceItemDeduction_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.InvoiceItemDeduction_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -539,7 +539,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoiceItemDeductionBeneficiary>> InvoiceItemDeductionBeneficiaryDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.InvoiceItemDeductionBeneficiary_X("DeActivateDate<NOW() And DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.InvoiceItemDeductionBeneficiary_X("DeActivateDate<NOW() And DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -548,7 +548,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoicePaymentInstruction>> InvoicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.InvoicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.InvoicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -557,7 +557,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.InvoiceRequestLpo_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.InvoiceRequestLpo_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -566,7 +566,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IppFundingAccount>> IppFundingAccountCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.IppFundingAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.IppFundingAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -575,7 +575,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<JobBankCharges>> JobBankChargesCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.JobBankCharges_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.JobBankCharges_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -584,7 +584,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<LoanProvider>> LoanProviderCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.LoanProvider_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.LoanProvider_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -593,7 +593,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<LoanReconciliation>> LoanReconciliationCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.LoanReconciliation_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.LoanReconciliation_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -602,7 +602,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<NqrBankNo>> NqrBankNoCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.NqrBankNo_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.NqrBankNo_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -611,7 +611,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayerPayee>> PayerPayeePayees(string sqlFilter = "")
 		{
-			var recs = await DTO.PayerPayee_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayerPayee_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -620,7 +620,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransDebitAccounts(string sqlFilter = "")
 		{
-			var recs = await DTO.PayerPayeeTrans_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayerPayeeTrans_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -629,7 +629,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransCreditAccounts(string sqlFilter = "")
 		{
-			var recs = await DTO.PayerPayeeTrans_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayerPayeeTrans_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -638,7 +638,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistory>> PayHistoryCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.PayHistory_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayHistory_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -647,7 +647,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistory>> PayHistoryDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.PayHistory_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayHistory_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -656,7 +656,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.PayHistoryPreviousYearsArrears_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayHistoryPreviousYearsArrears_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -665,7 +665,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.PayHistoryPreviousYearsArrears_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayHistoryPreviousYearsArrears_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -674,7 +674,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistoryStaging>> PayHistoryStagingDeductionBeneficiaryAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.PayHistoryStaging_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.PayHistoryStaging_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -683,7 +683,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayItem>> PayItemCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.PayItem_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.PayItem_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -692,7 +692,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.PayItemDeductionBeneficiary_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayItemDeductionBeneficiary_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -701,7 +701,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.PayrollPaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayrollPaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -710,7 +710,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollService>> PayrollServiceDeductionBeneficiaryAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.PayrollService_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.PayrollService_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -719,7 +719,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollServicePaymentInstruction>> PayrollServicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.PayrollServicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.PayrollServicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -728,7 +728,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembersDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.PayrollServiceRecurringMembers_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayrollServiceRecurringMembers_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -737,7 +737,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Pensioner>> PensionerCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.Pensioner_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.Pensioner_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -746,7 +746,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PpcaCashBalance>> PpcaCashBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.PpcaCashBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.PpcaCashBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -755,7 +755,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountsCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.ProbateAssetsBankAccounts_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProbateAssetsBankAccounts_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -764,7 +764,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingCharge>> ProcessingChargeDebitAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.ProcessingCharge_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.ProcessingCharge_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -773,7 +773,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingCharge>> ProcessingChargeProcessingChargeAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.ProcessingCharge_X("ProcessingChargeAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.ProcessingCharge_X("ProcessingChargeAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -782,7 +782,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeeBill>> ProcessingFeeBillCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.ProcessingFeeBill_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProcessingFeeBill_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -791,7 +791,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeeBillingService>> ProcessingFeeBillingServiceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.ProcessingFeeBillingService_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProcessingFeeBillingService_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -800,7 +800,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeeInvoice>> ProcessingFeeInvoiceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.ProcessingFeeInvoice_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProcessingFeeInvoice_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -809,7 +809,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeePayroll>> ProcessingFeePayrollCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.ProcessingFeePayroll_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProcessingFeePayroll_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -818,7 +818,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeePayrollService>> ProcessingFeePayrollServiceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.ProcessingFeePayrollService_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProcessingFeePayrollService_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -827,7 +827,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<RevenueBankAccount>> RevenueBankAccountCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.RevenueBankAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.RevenueBankAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -836,7 +836,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingBuyerBankAcounts(string sqlFilter = "")
         {
-            var recs = await DTO.StockSharesHolding_X("BuyerBankAcountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.StockSharesHolding_X("BuyerBankAcountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -845,7 +845,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingSellerBankAcounts(string sqlFilter = "")
         {
-            var recs = await DTO.StockSharesHolding_X("SellerBankAcountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.StockSharesHolding_X("SellerBankAcountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -854,7 +854,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<TaxRemittanceAccount>> TaxRemittanceAccountCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.TaxRemittanceAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.TaxRemittanceAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -863,7 +863,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<VatRemittance>> VatRemittanceRemittedToFirsAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.VatRemittance_X("RemittedToFirsAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.VatRemittance_X("RemittedToFirsAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -872,7 +872,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WhtOnBankInterest_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WhtOnBankInterest_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -881,7 +881,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WhtRemittance>> WhtRemittanceRemittedFromAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WhtRemittance_X("RemittedFromAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WhtRemittance_X("RemittedFromAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -890,7 +890,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsAccessAccountBalance>> WsAccessAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsAccessAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsAccessAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -899,7 +899,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsAccessAccountStmt>> WsAccessAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsAccessAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsAccessAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -908,7 +908,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsAccessAccountStmtTrans>> WsAccessAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsAccessAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsAccessAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -917,7 +917,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBankAccountBalance>> WsBankAccountBalanceSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsBankAccountBalance_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsBankAccountBalance_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -926,7 +926,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBankAccountStmt>> WsBankAccountStmtSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsBankAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsBankAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -935,7 +935,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBankAccountStmtTrans>> WsBankAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsBankAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBankAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -944,7 +944,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsEcoGetBalance>> WsEcoGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsEcoGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsEcoGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -953,7 +953,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsEcoGetStatement>> WsEcoGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsEcoGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsEcoGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -962,7 +962,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsEcoGetStatementTrans>> WsEcoGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsEcoGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsEcoGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -971,7 +971,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsBraberexPmtRequest_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsBraberexPmtRequest_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -980,7 +980,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestProcessingBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsBraberexPmtRequest_X("ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBraberexPmtRequest_X("ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -989,7 +989,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestAggregatorBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsBraberexPmtRequest_X("AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBraberexPmtRequest_X("AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -998,7 +998,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsBraberexPmtRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBraberexPmtRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1007,7 +1007,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaBulkTransfer>> WsCalrariaBulkTransferSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsCalrariaBulkTransfer_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsCalrariaBulkTransfer_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1016,7 +1016,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaBulkTransferTrans>> WsCalrariaBulkTransferTransVendorFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsCalrariaBulkTransferTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsCalrariaBulkTransferTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1025,7 +1025,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaGetBalance>> WsCalrariaGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsCalrariaGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsCalrariaGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1034,7 +1034,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaGetStatement>> WsCalrariaGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsCalrariaGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsCalrariaGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1043,7 +1043,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaGetStatementTrans>> WsCalrariaGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsCalrariaGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsCalrariaGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1052,7 +1052,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsFidelityGetBalance>> WsFidelityGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsFidelityGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsFidelityGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1061,7 +1061,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsFidelityGetStatement>> WsFidelityGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsFidelityGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsFidelityGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1070,7 +1070,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsFidelityGetStatementTrans>> WsFidelityGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsFidelityGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsFidelityGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1079,7 +1079,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsGlobalPayMerchant>> WsGlobalPayMerchantSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsGlobalPayMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsGlobalPayMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1088,7 +1088,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsGlobalPayTrans>> WsGlobalPayTransPayingCustomerFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsGlobalPayTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsGlobalPayTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1097,7 +1097,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorAccountBalance>> WsElvedorAccountBalanceSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsElvedorAccountBalance_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorAccountBalance_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1106,7 +1106,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorAccountStmt>> WsElvedorAccountStmtSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsElvedorAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1115,7 +1115,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsElvedorAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1124,7 +1124,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorApiUploadFile>> WsElvedorApiUploadFileSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsElvedorApiUploadFile_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorApiUploadFile_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1133,7 +1133,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorApiUploadTrans>> WsElvedorApiUploadTransVendorFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsElvedorApiUploadTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorApiUploadTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1142,7 +1142,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorPayMerchant>> WsElvedorPayMerchantSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsElvedorPayMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorPayMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1151,7 +1151,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorPayTrans>> WsElvedorPayTransPayingCustomerFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsElvedorPayTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorPayTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1160,7 +1160,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsElvedorUploadFileJson_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorUploadFileJson_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1169,7 +1169,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTransVendorFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsElvedorUploadFileJsonTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorUploadFileJsonTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1178,7 +1178,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileToken>> WsElvedorUploadFileTokenSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsElvedorUploadFileToken_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorUploadFileToken_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1187,7 +1187,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTransVendorFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsElvedorUploadFileTokenTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorUploadFileTokenTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1196,7 +1196,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsElvedorUploadFileXml_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorUploadFileXml_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1205,7 +1205,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTransVendorFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsElvedorUploadFileXmlTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorUploadFileXmlTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1214,7 +1214,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorValidateToken>> WsElvedorValidateTokenSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsElvedorValidateToken_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorValidateToken_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1223,7 +1223,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsHeritageAccountBalance>> WsHeritageAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsHeritageAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsHeritageAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1232,7 +1232,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsHeritageAccountStmt>> WsHeritageAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsHeritageAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsHeritageAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1241,7 +1241,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsHeritageAccountStmtTrans>> WsHeritageAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsHeritageAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsHeritageAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1250,7 +1250,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexAccountBalanceTrans>> WsSynenexAccountBalanceTransCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsSynenexAccountBalanceTrans_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexAccountBalanceTrans_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1259,7 +1259,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexBalance>> WsSynenexBalanceCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsSynenexBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1268,7 +1268,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexCppMerchant>> WsSynenexCppMerchantSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsSynenexCppMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexCppMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1277,7 +1277,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexCppTrans>> WsSynenexCppTransPayingCustomerFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsSynenexCppTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexCppTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1286,7 +1286,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexFundTransfer>> WsSynenexFundTransferDebitAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsSynenexFundTransfer_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexFundTransfer_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1295,7 +1295,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexFundTransfer>> WsSynenexFundTransferCreditAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsSynenexFundTransfer_X("CreditAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexFundTransfer_X("CreditAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1304,7 +1304,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadDocumentHdr>> WsSynenexUploadDocumentHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsSynenexUploadDocumentHdr_X("UploadingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexUploadDocumentHdr_X("UploadingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1313,7 +1313,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadDocumentIn>> WsSynenexUploadDocumentInVendorFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsSynenexUploadDocumentIn_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexUploadDocumentIn_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1322,7 +1322,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadNewVendorsHdr>> WsSynenexUploadNewVendorsHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsSynenexUploadNewVendorsHdr_X("UploadingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexUploadNewVendorsHdr_X("UploadingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1331,7 +1331,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadNewVendorsIn>> WsSynenexUploadNewVendorsInVendorFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsSynenexUploadNewVendorsIn_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexUploadNewVendorsIn_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1340,7 +1340,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsSynenexUploadPmtSchHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexUploadPmtSchHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1349,7 +1349,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrProcessingBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsSynenexUploadPmtSchHdr_X("ProcessingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexUploadPmtSchHdr_X("ProcessingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1358,7 +1358,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrAggregatorBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsSynenexUploadPmtSchHdr_X("AggregatorBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexUploadPmtSchHdr_X("AggregatorBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1367,7 +1367,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchInBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsSynenexUploadPmtSchIn_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexUploadPmtSchIn_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1376,7 +1376,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUserAccountsTrans>> WsSynenexUserAccountsTransCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsSynenexUserAccountsTrans_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexUserAccountsTrans_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1385,7 +1385,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsNqrRequest>> WsNqrRequestPayerFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsNqrRequest_X("PayerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsNqrRequest_X("PayerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1394,7 +1394,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsNqrRequest>> WsNqrRequestPayeeFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsNqrRequest_X("PayeeFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsNqrRequest_X("PayeeFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1403,7 +1403,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsPmtGateWayRequest>> WsPmtGateWayRequestBillerAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsPmtGateWayRequest_X("BillerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsPmtGateWayRequest_X("BillerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1412,7 +1412,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtAccountEnquiryHdr>> WsRmtAccountEnquiryHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtAccountEnquiryHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtAccountEnquiryHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1421,7 +1421,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtAddMerchantHdr>> WsRmtAddMerchantHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtAddMerchantHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtAddMerchantHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1430,7 +1430,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtAddMerchantIn>> WsRmtAddMerchantInMerchantFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsRmtAddMerchantIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtAddMerchantIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1439,7 +1439,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBankEnquiryHdr>> WsRmtBankEnquiryHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtBankEnquiryHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtBankEnquiryHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1448,7 +1448,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqHdr>> WsRmtBulkSendPaymentReqHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtBulkSendPaymentReqHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtBulkSendPaymentReqHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1457,7 +1457,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqInCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsRmtBulkSendPaymentReqIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtBulkSendPaymentReqIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1466,7 +1466,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetailsBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsRmtBulkSendPaymentReqInDetails_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtBulkSendPaymentReqInDetails_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1475,7 +1475,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtBulkSendPaymentReqStatusHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1484,7 +1484,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtDeactivateMerchantHdr>> WsRmtDeactivateMerchantHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtDeactivateMerchantHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtDeactivateMerchantHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1493,7 +1493,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtDeactivateMerchantIn>> WsRmtDeactivateMerchantInMerchantFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsRmtDeactivateMerchantIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtDeactivateMerchantIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1502,7 +1502,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtFirsPmtHdr>> WsRmtFirsPmtHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtFirsPmtHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtFirsPmtHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1511,7 +1511,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtFirsPmtIn>> WsRmtFirsPmtInCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsRmtFirsPmtIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtFirsPmtIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1520,7 +1520,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtGetMerchantsHdr>> WsRmtGetMerchantsHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtGetMerchantsHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtGetMerchantsHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1529,7 +1529,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtGetMerchantsIn>> WsRmtGetMerchantsInMerchantFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsRmtGetMerchantsIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtGetMerchantsIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1538,7 +1538,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtReqLinkAccountHdr>> WsRmtReqLinkAccountHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtReqLinkAccountHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtReqLinkAccountHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1547,7 +1547,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtSinglePaymentReqHdr>> WsRmtSinglePaymentReqHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtSinglePaymentReqHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtSinglePaymentReqHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1556,7 +1556,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtSinglePaymentReqIn>> WsRmtSinglePaymentReqInCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsRmtSinglePaymentReqIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtSinglePaymentReqIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1565,7 +1565,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtSinglePaymentReqStatusHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtSinglePaymentReqStatusHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1574,7 +1574,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtUnLinkAccountHdr>> WsRmtUnLinkAccountHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtUnLinkAccountHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtUnLinkAccountHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1583,7 +1583,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtValidateLinkAccountReqHdr>> WsRmtValidateLinkAccountReqHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsRmtValidateLinkAccountReqHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtValidateLinkAccountReqHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1592,7 +1592,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexAccountStmt>> WsBrarerexAccountStmtSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsBrarerexAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsBrarerexAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1601,7 +1601,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsBrarerexAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBrarerexAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1610,7 +1610,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexApiPaymentRequest>> WsBrarerexApiPaymentRequestSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsBrarerexApiPaymentRequest_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsBrarerexApiPaymentRequest_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1619,7 +1619,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexApiPaymentRequestTrans>> WsBrarerexApiPaymentRequestTransBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsBrarerexApiPaymentRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBrarerexApiPaymentRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1628,7 +1628,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsStanbicAccountBalance>> WsStanbicAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsStanbicAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsStanbicAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1637,7 +1637,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsStanbicAccountStmt>> WsStanbicAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsStanbicAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsStanbicAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1646,7 +1646,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetailTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsStanbicAccountStmtDetail_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsStanbicAccountStmtDetail_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1655,7 +1655,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingAccountBalance>> WsSterlingAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsSterlingAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSterlingAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1664,7 +1664,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingAccountStmt>> WsSterlingAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsSterlingAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSterlingAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1673,7 +1673,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingAccountStmtTrans>> WsSterlingAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsSterlingAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSterlingAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1682,7 +1682,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingCustomerDetail>> WsSterlingCustomerDetailCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsSterlingCustomerDetail_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSterlingCustomerDetail_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1691,7 +1691,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingRequery>> WsSterlingRequeryCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsSterlingRequery_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSterlingRequery_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1700,7 +1700,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbaAccountStmt>> WsUbaAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsUbaAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsUbaAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1709,7 +1709,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbaAccountStmtTrans>> WsUbaAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsUbaAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsUbaAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1718,7 +1718,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbnAccountBalance>> WsUbnAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsUbnAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsUbnAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1727,7 +1727,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbnAccountStmt>> WsUbnAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsUbnAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsUbnAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1736,7 +1736,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbnAccountStmtTrans>> WsUbnAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsUbnAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsUbnAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1745,7 +1745,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUnityAccountBalance>> WsUnityAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsUnityAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsUnityAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1754,7 +1754,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUnityAccountStmt>> WsUnityAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsUnityAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsUnityAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1763,7 +1763,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUnityAccountStmtTrans>> WsUnityAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsUnityAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsUnityAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1772,7 +1772,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsJalraviaAccountBalance>> WsJalraviaAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsJalraviaAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsJalraviaAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1781,7 +1781,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsJalraviaAccountStmt>> WsJalraviaAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsJalraviaAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsJalraviaAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1790,7 +1790,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsJalraviaAccountStmtTrans>> WsJalraviaAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsJalraviaAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsJalraviaAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1799,7 +1799,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsWrittenPayment_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsWrittenPayment_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1808,7 +1808,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentProcessingBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsWrittenPayment_X("ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsWrittenPayment_X("ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1817,7 +1817,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentAggregatorBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsWrittenPayment_X("AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsWrittenPayment_X("AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1826,7 +1826,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPaymentTrans>> WsWrittenPaymentTransBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsWrittenPaymentTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsWrittenPaymentTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1835,7 +1835,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbCibUploadService>> WsZbCibUploadServiceSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsZbCibUploadService_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsZbCibUploadService_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1844,7 +1844,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTransBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsZbCibUploadServiceTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsZbCibUploadServiceTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1853,7 +1853,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbGetAccountBal>> WsZbGetAccountBalSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsZbGetAccountBal_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsZbGetAccountBal_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1862,7 +1862,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbGetStatement>> WsZbGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsZbGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsZbGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1871,7 +1871,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbGetStatementTrans>> WsZbGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsZbGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsZbGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1880,7 +1880,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbSendRequestTrans>> WsZbSendRequestTransBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = await DTO.WsZbSendRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsZbSendRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1889,7 +1889,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbSendRequestUser>> WsZbSendRequestUserSenderFKs(string sqlFilter = "")
         {
-            var recs = await DTO.WsZbSendRequestUser_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsZbSendRequestUser_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 

@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             {
                 if (EntryID < 1) return null;
                 var where = "[CustomerEmailFK] = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")");
-                var list = await DTO.AffidavitRecipient_X(where);
+                var list = DTO.AffidavitRecipient_X(where);
                 return list;
             }
             catch ( Exception e ) { Console.WriteLine(e.Message); } return null;
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             {
                 if (EntryID < 1) return null;
                 var where = "[CustomerEmailFK] = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")");
-                var result = await DTO.TaxTransBills_X(where);
+                var result = DTO.TaxTransBills_X(where);
                 return result;
             }
             catch ( Exception e ) { Console.WriteLine(e.Message); } return null;

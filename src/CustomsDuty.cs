@@ -278,6 +278,8 @@ namespace ErpWeb.Services.Models
         public bool? MonthCleared { get; set; }
         public int TalviniaApplicationFK { get; set; }
         public int? TradePolicyFK { get; set; }
+        public string ClearedBy { get; set; }
+        public string TestedBy { get; set; }
     }
 
 }

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
         /// reads every row before returning, so the connection can be disposed safely once this
         /// method returns.
         /// </summary>
+        #if REPEAT // built in DTO.234.cs
         public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string sql)
         {
             using (SqlConnection cOnnEction = new SqlConnection(DB.erpConnStr))
@@ -29,6 +30,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
 
         /// <summary>
         /// Synchronous variant that passes the SQL through Utils.W and maps the reader it returns.

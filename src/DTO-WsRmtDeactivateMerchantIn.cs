@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         /// Opens a dedicated connection, runs the SQL text and maps the rows. All rows are read
         /// before the connection closes.
         /// </summary>
+        #if REPEAT // built in DTO.234.cs
         public static async Task<List<WsRmtDeactivateMerchantIn>> WsRmtDeactivateMerchantIn(string sql)
         {
             using (SqlConnection cOnnEction = new SqlConnection(DB.erpConnStr))
@@ -27,6 +28,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
 
         /// <summary>
         /// Synchronous variant that maps the reader produced by Utils.W for the given SQL.

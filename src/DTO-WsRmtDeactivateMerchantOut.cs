@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         /// Opens its own connection, runs the SQL text and maps every row. The reader is fully
         /// consumed before the connection is disposed.
         /// </summary>
+        #if REPEAT // built in DTO.234.cs
         public static async Task<List<WsRmtDeactivateMerchantOut>> WsRmtDeactivateMerchantOut(string sql)
         {
             using (SqlConnection cOnnEction = new SqlConnection(DB.erpConnStr))
@@ -27,6 +28,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #endif
 
         /// <summary>
         /// Synchronous variant that maps the reader produced by Utils.W for the given SQL.

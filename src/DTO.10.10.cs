@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models {
         /// Builds one record per row. All three columns must be selected. An empty set gives an
         /// empty list.
         /// </summary>
+        #if REPEAT // built in DTO.8.3.cs
         public static List<VehicleMake> VehicleMake(SqlDataReader reader) {
             var list = new List<VehicleMake>();
             while (reader.Read()) {
@@ -46,5 +47,6 @@ namespace ErpWeb.Services.Models {
             }
             return list;
         }
+        #endif
     }
 }

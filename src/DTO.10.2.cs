@@ -44,7 +44,6 @@ public static List<VehicleRoadWorthinessAttachment> VehicleRoadWorthinessAttachm
 /// <summary>
 /// Maps the remaining rows of the given reader to VehicleRoadWorthinessAttachment records.
 /// </summary>
-#if REPEAT // built in DTO.12.2.cs
 public static List<VehicleRoadWorthinessAttachment> VehicleRoadWorthinessAttachment(SqlDataReader rdr) {
 	// The caller's reader is disposed here and cannot be read again.
 	using (rdr) {
@@ -71,6 +70,5 @@ public static List<VehicleRoadWorthinessAttachment> VehicleRoadWorthinessAttachm
 		return items;
 	}
 }
-#endif
 	}
 }

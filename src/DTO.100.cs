@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
         /// query; the reader is then consumed and disposed by the SqlDataReader overload on that
         /// same pool thread.
         /// </summary>
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<CustomerTurnover>> CustomerTurnover(string sql) => await Task.Run(() =>
         {
             // data_reader may hand back null, which the reader overload turns into a null list
@@ -20,6 +21,7 @@ namespace ErpWeb.Services.Models
             var adr = App.data_reader(sql);
             return CustomerTurnover(adr);
         }); 
+        #endif
 
         /// <summary>
         /// The _X form runs synchronously, passing sql through W and handing the resulting reader
@@ -68,11 +70,13 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region *Formq
+        #if REPEAT // built in DTO.258.cs
         public static async Task<List<Formq>> Formq(string sql) => await Task.Run(() =>
         {
             var adr = App.data_reader(sql);
             return Formq(adr);
         }); 
+        #endif
 
         public static List<Formq> Formq_X(string sql) => Formq(sql.W());
 

@@ -705,6 +705,7 @@ namespace ErpWeb.Services.Models
         /// Async mapping of WsBankAccountStmtTrans rows. ValueDate is read as non-nullable here,
         /// unlike in WsUbaAccountStmtTrans.
         /// </summary>
+        #if REPEAT // built in DTO.264.cs
         public static async Task<List<WsBankAccountStmtTrans>> WsBankAccountStmtTrans(string sql)
         {
             using (SqlDataReader rdr = await Utils.V(sql))
@@ -754,6 +755,7 @@ namespace ErpWeb.Services.Models
                 return lst;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous form: the reader from Utils.W is passed to the reader-based
         /// WsBankAccountStmtTrans overload, which is expected to own and dispose it in the same way

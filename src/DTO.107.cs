@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 		{
 			// The mapper disposes the reader too. The outer using only matters if mapping throws
 			// before the inner using is reached. Disposing a SqlDataReader twice does no harm.
-			using ( var rdr = await Utils.W(sql) ) return QueueLocation(rdr);
+			using ( var rdr = await Utils.V(sql) ) return QueueLocation(rdr);
 		}
 	
 		/// <summary>
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 	
 		public static async Task<List<Requestq> >Requestq( string sql )
 		{
-			using ( var rdr = await Utils.W(sql) ) return Requestq(rdr);
+			using ( var rdr = await Utils.V(sql) ) return Requestq(rdr);
 		}
 	
 		public static List<Requestq> Requestq_X( string sql )
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 	
 		public static async Task<List<WeekDayq> >WeekDayq( string sql )
 		{
-			using ( var rdr = await Utils.W(sql) ) return WeekDayq(rdr);
+			using ( var rdr = await Utils.V(sql) ) return WeekDayq(rdr);
 		}
 	
 		public static List<WeekDayq> WeekDayq_X( string sql )
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.266.cs
 		public static async Task<List<WsPmtGateWayApi> >WsPmtGateWayApi( string sql )
 		{
-			using ( var rdr = await Utils.W(sql) ) return WsPmtGateWayApi(rdr);
+			using ( var rdr = await Utils.V(sql) ) return WsPmtGateWayApi(rdr);
 		}
 		#endif
 	
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 	
 		public static async Task<List<WsPmtGateWayRequest> >WsPmtGateWayRequest( string sql )
 		{
-			using ( var rdr = await Utils.W(sql) ) return WsPmtGateWayRequest(rdr);
+			using ( var rdr = await Utils.V(sql) ) return WsPmtGateWayRequest(rdr);
 		}
 	
 		public static List<WsPmtGateWayRequest> WsPmtGateWayRequest_X( string sql )
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 	
 		public static async Task<List<WsPmtGateWayResponse> >WsPmtGateWayResponse( string sql )
 		{
-			using ( var rdr = await Utils.W(sql) ) return WsPmtGateWayResponse(rdr);
+			using ( var rdr = await Utils.V(sql) ) return WsPmtGateWayResponse(rdr);
 		}
 	
 		public static List<WsPmtGateWayResponse> WsPmtGateWayResponse_X( string sql )
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 	
 		public static async Task<List<GarvaliaContact> >GarvaliaContact( string sql )
 		{
-			using ( var rdr = await Utils.W(sql) ) return GarvaliaContact(rdr);
+			using ( var rdr = await Utils.V(sql) ) return GarvaliaContact(rdr);
 		}
 	
 		public static List<GarvaliaContact> GarvaliaContact_X( string sql )
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 	
 		public static async Task<List<BillAccount> >BillAccount( string sql )
 		{
-			using ( var rdr = await Utils.W(sql) ) return BillAccount(rdr);
+			using ( var rdr = await Utils.V(sql) ) return BillAccount(rdr);
 		}
 	
 		public static List<BillAccount> BillAccount_X( string sql )
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 	
 		public static async Task<List<BillPayment> >BillPayment( string sql )
 		{
-			using ( var rdr = await Utils.W(sql) ) return BillPayment(rdr);
+			using ( var rdr = await Utils.V(sql) ) return BillPayment(rdr);
 		}
 	
 		public static List<BillPayment> BillPayment_X( string sql )
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<BillPeriod> >BillPeriod( string sql )
 		{
-			using ( var rdr = await Utils.W(sql) ) return BillPeriod(rdr);
+			using ( var rdr = await Utils.V(sql) ) return BillPeriod(rdr);
 		}
 	
 		/// <summary>

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<MaintenanceAttachment>> MaintenanceAttachment(string sql) {
             // The reader is handed straight to the overload below, which disposes it.
-            return MaintenanceAttachment(await ErpWeb.Services.MyCode.Utils.W(sql));
+            return MaintenanceAttachment(await ErpWeb.Services.MyCode.Utils.V(sql));
         }
         #endif
 
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models {
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<MaintenanceAttachmentType>> MaintenanceAttachmentType(string sql) {
-            return MaintenanceAttachmentType(await ErpWeb.Services.MyCode.Utils.W(sql));
+            return MaintenanceAttachmentType(await ErpWeb.Services.MyCode.Utils.V(sql));
         }
         #endif
 
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models {
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<MaintenanceProgress>> MaintenanceProgress(string sql) {
-            return MaintenanceProgress(await ErpWeb.Services.MyCode.Utils.W(sql));
+            return MaintenanceProgress(await ErpWeb.Services.MyCode.Utils.V(sql));
         }
         #endif
 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models {
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ReminderEmail>> ReminderEmail(string sql) {
-            return ReminderEmail(await ErpWeb.Services.MyCode.Utils.W(sql));
+            return ReminderEmail(await ErpWeb.Services.MyCode.Utils.V(sql));
         }
         #endif
 
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models {
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ReminderPhone>> ReminderPhone(string sql) {
-            return ReminderPhone(await ErpWeb.Services.MyCode.Utils.W(sql));
+            return ReminderPhone(await ErpWeb.Services.MyCode.Utils.V(sql));
         }
         #endif
 
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models {
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         #if REPEAT // built in DTO.267.cs
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<SchoolManager>> SchoolManager(string sql) {
-            return SchoolManager(await ErpWeb.Services.MyCode.Utils.W(sql));
+            return SchoolManager(await ErpWeb.Services.MyCode.Utils.V(sql));
         }
         #endif
 
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models {
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<SchoolTimetable>> SchoolTimetable(string sql) {
-            return SchoolTimetable(await ErpWeb.Services.MyCode.Utils.W(sql));
+            return SchoolTimetable(await ErpWeb.Services.MyCode.Utils.V(sql));
         }
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models {
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<Mda>> Mda(string sql) {
-            return Mda(await ErpWeb.Services.MyCode.Utils.W(sql));
+            return Mda(await ErpWeb.Services.MyCode.Utils.V(sql));
         }
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models {
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<MdaCustomer>> MdaCustomer(string sql) {
-            return MdaCustomer(await ErpWeb.Services.MyCode.Utils.W(sql));
+            return MdaCustomer(await ErpWeb.Services.MyCode.Utils.V(sql));
         }
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models {
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<MdaOfficer>> MdaOfficer(string sql) {
-            return MdaOfficer(await ErpWeb.Services.MyCode.Utils.W(sql));
+            return MdaOfficer(await ErpWeb.Services.MyCode.Utils.V(sql));
         }
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.
@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models {
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<MdaPayment>> MdaPayment(string sql) {
             // Hands the reader to the MdaPayment overload that takes a reader, which owns it from
             // then on.
-            return MdaPayment(await ErpWeb.Services.MyCode.Utils.W(sql));
+            return MdaPayment(await ErpWeb.Services.MyCode.Utils.V(sql));
         }
 
         //This returns a List of classes which reflects the query/stored procedure (using sql text) given in the argument.

@@ -38,7 +38,6 @@ public static List<VehicleRoadWorthinessAttachmentType> VehicleRoadWorthinessAtt
 /// <summary>
 /// Maps the remaining rows of the given reader to VehicleRoadWorthinessAttachmentType records.
 /// </summary>
-#if REPEAT // built in DTO.13.2.cs
 public static List<VehicleRoadWorthinessAttachmentType> VehicleRoadWorthinessAttachmentType(SqlDataReader rdr) {
 	// The caller's reader is disposed here.
 	using (rdr) {
@@ -60,6 +59,5 @@ public static List<VehicleRoadWorthinessAttachmentType> VehicleRoadWorthinessAtt
 		return items;
 	}
 }
-#endif
 	}
 }

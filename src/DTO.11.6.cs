@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models {
         /// empty set gives an empty list. A type mismatch on any row throws, and the rows mapped so
         /// far are lost.
         /// </summary>
+        #if REPEAT // built in DTO.9.3.cs
         public static List<VehicleRoadWorthiness> VehicleRoadWorthiness(SqlDataReader reader) {
             var list = new List<VehicleRoadWorthiness>();
             while (reader.Read()) {
@@ -89,6 +90,7 @@ namespace ErpWeb.Services.Models {
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Reads only the ID and registration number, so a query that selects just those two

@@ -189,7 +189,6 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// GalriniaClientFK passes 0 as its fallback, unlike the nullable audit fields.
         /// </summary>
-        #if REPEAT // built in DTO.270.cs
         public static List<GalriniaClientProject> GalriniaClientProject(SqlDataReader rdr) {
             using (rdr) {
                 if ((rdr == null)) {
@@ -215,7 +214,6 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
-        #endif
         
         #if REPEAT // built in DTO.270.cs
         public static async Task<List<GalriniaClientProjectFramework>> GalriniaClientProjectFramework(string sql) {
@@ -339,7 +337,6 @@ namespace ErpWeb.Services.Models {
             return GalriniaSettings(Utils.W(sql));
         }
         
-        #if REPEAT // built in DTO.270.cs
         public static List<GalriniaSettings> GalriniaSettings(SqlDataReader rdr) {
             using (rdr) {
                 if ((rdr == null)) {
@@ -361,7 +358,6 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
-        #endif
         
         #if REPEAT // built in DTO.270.cs
         public static async Task<List<EmployeeAgent>> EmployeeAgent(string sql) {
@@ -377,7 +373,6 @@ namespace ErpWeb.Services.Models {
         /// AgentCount is read through the nullable byte helper, so the field holds a byte value or
         /// null.
         /// </summary>
-        #if REPEAT // built in DTO.270.cs
         public static List<EmployeeAgent> EmployeeAgent(SqlDataReader rdr) {
             using (rdr) {
                 if ((rdr == null)) {
@@ -404,7 +399,6 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
-        #endif
         
         #if REPEAT // built in DTO.270.cs
         public static async Task<List<EmploymentType>> EmploymentType(string sql) {

@@ -288,6 +288,7 @@ namespace ErpWeb.Services.Models
 		/// Loads printed-card rows. Only DatePrinted and the audit fields keep NULL as null; string
 		/// columns go through GetDBString.
 		/// </summary>
+		#if REPEAT // built in DTO.271.cs
 		public static async Task<List<EtcCard>> EtcCard(string sql)
 		{
 			using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
@@ -321,6 +322,7 @@ namespace ErpWeb.Services.Models
 				return alst;
             }
 		}
+		#endif
 
 		/// <summary>
 		/// Synchronous path for cards through Utils.W.

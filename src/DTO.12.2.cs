@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models {
         /// Builds one record per row until Read returns false. An empty set gives an empty list.
         /// Every column named below must be selected.
         /// </summary>
+        #if REPEAT // built in DTO.10.2.cs
         public static List<VehicleRoadWorthinessAttachment> VehicleRoadWorthinessAttachment(SqlDataReader reader) {
             var list = new List<VehicleRoadWorthinessAttachment>();
             while (reader.Read()) {
@@ -64,5 +65,6 @@ namespace ErpWeb.Services.Models {
             }
             return list;
         }
+        #endif
     }
 }

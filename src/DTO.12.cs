@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ReversalRequest>> ReversalRequest(string sql)
         {
-            return ReversalRequest(await W(sql));
+            return ReversalRequest(await V(sql));
         }
         #endif
         /// <summary>
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ReversalRequestAttachment>> ReversalRequestAttachment(string sql)
         {
-            return ReversalRequestAttachment(await W(sql));
+            return ReversalRequestAttachment(await V(sql));
         }
         #endif
         public static List<S.ReversalRequestAttachment> ReversalRequestAttachment_X(string sql)
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ReversalRequestAttachmentType>> ReversalRequestAttachmentType(string sql)
         {
-            return ReversalRequestAttachmentType(await W(sql));
+            return ReversalRequestAttachmentType(await V(sql));
         }
         #endif
         public static List<S.ReversalRequestAttachmentType> ReversalRequestAttachmentType_X(string sql)
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ReversalRequestProcessing>> ReversalRequestProcessing(string sql)
         {
-            return ReversalRequestProcessing(await W(sql));
+            return ReversalRequestProcessing(await V(sql));
         }
         #endif
         public static List<S.ReversalRequestProcessing> ReversalRequestProcessing_X(string sql)
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ReversalRequestProcessingAction>> ReversalRequestProcessingAction(string sql)
         {
-            return ReversalRequestProcessingAction(await W(sql));
+            return ReversalRequestProcessingAction(await V(sql));
         }
         #endif
         public static List<S.ReversalRequestProcessingAction> ReversalRequestProcessingAction_X(string sql)
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.207.cs
         public static async Task<List<S.ApplicationSubmittedProcessingException>> ApplicationSubmittedProcessingException(string sql)
         {
-            return ApplicationSubmittedProcessingException(await W(sql));
+            return ApplicationSubmittedProcessingException(await V(sql));
         }
         #endif
         public static List<S.ApplicationSubmittedProcessingException> ApplicationSubmittedProcessingException_X(string sql)
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<S.BilledStockItem>> BilledStockItem(string sql)
         {
-            return BilledStockItem(await W(sql));
+            return BilledStockItem(await V(sql));
         }
         public static List<S.BilledStockItem> BilledStockItem_X(string sql)
         {
@@ -377,7 +377,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<S.CustomerIdentification>> CustomerIdentification(string sql)
         {
-            return CustomerIdentification(await W(sql));
+            return CustomerIdentification(await V(sql));
         }
         public static List<S.CustomerIdentification> CustomerIdentification_X(string sql)
         {
@@ -432,7 +432,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<S.CustomerTaxAuthorityAttachment>> CustomerTaxAuthorityAttachment(string sql)
         {
-            return CustomerTaxAuthorityAttachment(await W(sql));
+            return CustomerTaxAuthorityAttachment(await V(sql));
         }
         public static List<S.CustomerTaxAuthorityAttachment> CustomerTaxAuthorityAttachment_X(string sql)
         {
@@ -482,7 +482,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<S.CustomerTaxAuthorityAttachmentType>> CustomerTaxAuthorityAttachmentType(string sql)
         {
-            return CustomerTaxAuthorityAttachmentType(await W(sql));
+            return CustomerTaxAuthorityAttachmentType(await V(sql));
         }
         /// <summary>
         /// Blocking twin: passes W(sql) straight to the same-named overload without awaiting.

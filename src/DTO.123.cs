@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.276.cs
         public static async Task<List<ProbateLiabilities>> ProbateLiabilities(string sql)
         {
-            return ProbateLiabilities(await W(sql));
+            return ProbateLiabilities(await V(sql));
         }
         #endif
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.276.cs
         public static async Task<List<ProbateLiabilitiesDistribution>> ProbateLiabilitiesDistribution(string sql)
         {
-            return ProbateLiabilitiesDistribution(await W(sql));
+            return ProbateLiabilitiesDistribution(await V(sql));
         }
         #endif
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.276.cs
         public static async Task<List<ProbateNotice>> ProbateNotice(string sql)
         {
-            return ProbateNotice(await W(sql));
+            return ProbateNotice(await V(sql));
         }
         #endif
 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.276.cs
         public static async Task<List<ProbateRelatives>> ProbateRelatives(string sql)
         {
-            return ProbateRelatives(await W(sql));
+            return ProbateRelatives(await V(sql));
         }
         #endif
 
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.276.cs
         public static async Task<List<ProbateRole>> ProbateRole(string sql)
         {
-            return ProbateRole(await W(sql));
+            return ProbateRole(await V(sql));
         }
         #endif
 
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.276.cs
         public static async Task<List<CollectionTrend>> CollectionTrend(string sql)
         {
-            return CollectionTrend(await W(sql));
+            return CollectionTrend(await V(sql));
         }
         #endif
 
@@ -377,7 +377,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.276.cs
         public static async Task<List<DataChangeRequestInsert>> DataChangeRequestInsert(string sql)
         {
-            return DataChangeRequestInsert(await W(sql));
+            return DataChangeRequestInsert(await V(sql));
         }
         #endif
 
@@ -427,7 +427,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.276.cs
         public static async Task<List<DataChangeRequestUpdate>> DataChangeRequestUpdate(string sql)
         {
-            return DataChangeRequestUpdate(await W(sql));
+            return DataChangeRequestUpdate(await V(sql));
         }
         #endif
 
@@ -484,7 +484,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.276.cs
         public static async Task<List<JobProfessionalFees>> JobProfessionalFees(string sql)
         {
-            return JobProfessionalFees(await W(sql));
+            return JobProfessionalFees(await V(sql));
         }
         #endif
 
@@ -548,7 +548,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.276.cs
         public static async Task<List<ServiceType>> ServiceType(string sql)
         {
-            return ServiceType(await W(sql));
+            return ServiceType(await V(sql));
         }
         #endif
 

@@ -55,16 +55,17 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// Runs the given SQL through Db.Rdr and maps each row into a WsBrarerexAccountStmt. The SQL
-        /// text goes to Db.Rdr as it stands, so the caller is responsible for what it contains. The
+        /// Runs the given SQL through Utils.V and maps each row into a WsBrarerexAccountStmt. The SQL
+        /// text goes to Utils.V as it stands, so the caller is responsible for what it contains. The
         /// result set must carry every column named in the initializer.
         /// </summary>
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<WsBrarerexAccountStmt>> WsBrarerexAccountStmt(string sql)
         {
-            // The reader comes from Db.Rdr and is disposed by this using block once mapping ends
+            // The reader comes from Utils.V and is disposed by this using block once mapping ends
             // or a column read throws. A null reader is permitted by the using statement and is
             // caught on the next line.
-            using (var rdr = await Db.Rdr(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null reader yields null rather than an empty list, the same contract as the
                 // reader-based overloads.
@@ -111,6 +112,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
 
         /// <summary>
         /// The synchronous counterpart of the async WsBrarerexAccountStmt. Whatever Utils.W returns for
@@ -174,11 +176,12 @@ namespace ErpWeb.Services.Models
 
         /// <summary>
         /// Runs the SQL and maps each row into a WsBrarerexAccountStmtTrans. The reader is disposed and
-        /// null is returned when Db.Rdr gives none.
+        /// null is returned when Utils.V gives none.
         /// </summary>
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string sql)
         {
-            using (var rdr = await Db.Rdr(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -221,6 +224,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
 
         /// <summary>
         /// Synchronous form that passes the reader from Utils.W to the overload below, which
@@ -280,12 +284,13 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// Maps rows into PlayList records. A null reader from Db.Rdr gives null, and zero rows
+        /// Maps rows into PlayList records. A null reader from Utils.V gives null, and zero rows
         /// give an empty list.
         /// </summary>
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<PlayList>> PlayList(string sql)
         {
-            using (var rdr = await Db.Rdr(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -311,6 +316,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
 
         /// <summary>
         /// Synchronous wrapper. The reader from Utils.W is consumed and disposed by the reader
@@ -358,9 +364,10 @@ namespace ErpWeb.Services.Models
         /// Maps rows into VideoPlayList records. PlayCount is read as nullable, so a row with no
         /// count stays null instead of becoming 0.
         /// </summary>
+        #if REPEAT // built in DTO.276.cs
         public static async Task<List<VideoPlayList>> VideoPlayList(string sql)
         {
-            using (var rdr = await Db.Rdr(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -387,6 +394,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
 
         /// <summary>
         /// Synchronous wrapper around the reader overload, which disposes the reader it is given.
@@ -436,7 +444,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VideoUpoad>> VideoUpoad(string sql)
         {
-            using (var rdr = await Db.Rdr(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -511,7 +519,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MergeRequestCorporate>> MergeRequestCorporate(string sql)
         {
-            using (var rdr = await Db.Rdr(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -601,7 +609,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MergeRequestEmployee>> MergeRequestEmployee(string sql)
         {
-            using (var rdr = await Db.Rdr(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -691,7 +699,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MergeRequestNoncorporate>> MergeRequestNoncorporate(string sql)
         {
-            using (var rdr = await Db.Rdr(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -782,7 +790,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<NewsCategory>> NewsCategory(string sql)
         {
-            using (var rdr = await Db.Rdr(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 

@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models {
         /// Builds one record per row. All three columns must be selected, because GetOrdinal throws
         /// on a missing one. An empty set gives an empty list.
         /// </summary>
+        #if REPEAT // built in DTO.11.2.cs
         public static List<VehicleRoadWorthinessAttachmentType> VehicleRoadWorthinessAttachmentType(SqlDataReader reader) {
             var list = new List<VehicleRoadWorthinessAttachmentType>();
             while (reader.Read()) {
@@ -46,5 +47,6 @@ namespace ErpWeb.Services.Models {
             }
             return list;
         }
+        #endif
     }
 }

@@ -174,6 +174,7 @@ namespace ErpWeb.Services.Models
                 return entities;
             }
         }
+        #if REPEAT // built in DTO.282.cs
         [DebuggerStepThrough()]
 
         public static async Task<List<InsuranceCompanyRating>> InsuranceCompanyRating(string sql)
@@ -181,6 +182,7 @@ namespace ErpWeb.Services.Models
 
             return InsuranceCompanyRating(await DataAccess.GetDataReader(sql, null));
         }
+        #endif
         public static List<InsuranceCompanyRating> InsuranceCompanyRating_X(string sql)
         {
             return InsuranceCompanyRating(Utils.W(sql));
@@ -231,6 +233,7 @@ namespace ErpWeb.Services.Models
 
 
         }
+        #if REPEAT // built in DTO.282.cs
         [DebuggerStepThrough()]
 
 
@@ -239,6 +242,7 @@ namespace ErpWeb.Services.Models
 
             return InsurancePlan(await DataAccess.GetDataReader(sql, null));
         }
+        #endif
         public static List<InsurancePlan> InsurancePlan_X(string sql)
         {
             return InsurancePlan(Utils.W(sql));
@@ -284,6 +288,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in DTO.282.cs
         [DebuggerStepThrough()]
 
 
@@ -293,6 +298,7 @@ namespace ErpWeb.Services.Models
 
             return InsurancePlanBenefits(await DataAccess.GetDataReader(sql, null));
         }
+        #endif
         public static List<InsurancePlanBenefits> InsurancePlanBenefits_X(string sql)
         {
             return InsurancePlanBenefits(Utils.W(sql));
@@ -338,6 +344,7 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #if REPEAT // built in DTO.282.cs
         [DebuggerStepThrough()]
 
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremium(string sql)
@@ -345,6 +352,7 @@ namespace ErpWeb.Services.Models
 
             return InsurancePlanPremium(await DataAccess.GetDataReader(sql, null));
         }
+        #endif
         public static List<InsurancePlanPremium> InsurancePlanPremium_X(string sql)
         {
             return InsurancePlanPremium(Utils.W(sql));
@@ -392,6 +400,7 @@ namespace ErpWeb.Services.Models
 
         }
 
+        #if REPEAT // built in DTO.282.cs
         [DebuggerStepThrough()]
 
 
@@ -399,6 +408,7 @@ namespace ErpWeb.Services.Models
         {
             return InsuranceRatingItem(await DataAccess.GetDataReader(sql, null));
         }
+        #endif
         public static List<InsuranceRatingItem> InsuranceRatingItem_X(string sql)
         {
             return InsuranceRatingItem(Utils.W(sql));
@@ -439,12 +449,14 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #if REPEAT // built in DTO.282.cs
         [DebuggerStepThrough()]
 
         public static async Task<List<InsuranceSubscription>> InsuranceSubscription(string sql)
         {
             return InsuranceSubscription(await DataAccess.GetDataReader(sql, null));
         }
+        #endif
         public static List<InsuranceSubscription> InsuranceSubscription_X(string sql)
         {
             return InsuranceSubscription(Utils.W(sql));
@@ -493,12 +505,14 @@ namespace ErpWeb.Services.Models
             }
 
         }
+        #if REPEAT // built in DTO.282.cs
         [DebuggerStepThrough()]
 
         public static async Task<List<InsuranceSubscriptionBeneficiary>> InsuranceSubscriptionBeneficiary(string sql)
         {
             return InsuranceSubscriptionBeneficiary(await DataAccess.GetDataReader(sql, null));
         }
+        #endif
         public static List<InsuranceSubscriptionBeneficiary> InsuranceSubscriptionBeneficiary_X(string sql)
         {
             return InsuranceSubscriptionBeneficiary(Utils.W(sql));
@@ -543,12 +557,14 @@ namespace ErpWeb.Services.Models
 
 
         }
+        #if REPEAT // built in DTO.282.cs
         [DebuggerStepThrough()]
 
         public static async Task<List<InsuranceBroker>> InsuranceBroker(string sql)
         {
             return InsuranceBroker(await DataAccess.GetDataReader(sql, null));
         }
+        #endif
         public static List<InsuranceBroker> InsuranceBroker_X(string sql)
         {
             return InsuranceBroker(Utils.W(sql));
@@ -595,6 +611,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The debugger steps over this async overload as well.
         /// </summary>
+        #if REPEAT // built in DTO.282.cs
         [DebuggerStepThrough()]
 
         public static async Task<List<InsuranceBrokerage>> InsuranceBrokerage(string sql)
@@ -604,5 +621,6 @@ namespace ErpWeb.Services.Models
             // is available.
             return InsuranceBrokerage(await DataAccess.GetDataReader(sql, null));
         }
+        #endif
     }
 }

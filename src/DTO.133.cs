@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
       {
          // The query text runs exactly as given. Any values placed in it must already be built
          // into the string by the caller.
-         return MissingItemReport( await Utils.W( sql ) );
+         return MissingItemReport( await Utils.V( sql ) );
       }
       /// <summary>
       /// Same mapping as the async overload, but the result of Utils.W is passed straight through
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
       public static async Task<List<MissingItemReportAttachment>> MissingItemReportAttachment(string sql)
       {
          // The query text runs exactly as given and must select every column mapped below.
-         return MissingItemReportAttachment( await Utils.W( sql ) );
+         return MissingItemReportAttachment( await Utils.V( sql ) );
       }
       /// <summary>
       /// Same mapping as the async overload, but the result of Utils.W is passed straight through
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
       public static async Task<List<MissingItemReportAttachmentType>> MissingItemReportAttachmentType(string sql)
       {
          // The query must select EntryID, the type name, IsRequired and the audit columns.
-         return MissingItemReportAttachmentType( await Utils.W( sql ) );
+         return MissingItemReportAttachmentType( await Utils.V( sql ) );
       }
       /// <summary>
       /// Same mapping as the async overload, but the result of Utils.W is passed straight through
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
       public static async Task<List<MissingItemType>> MissingItemType(string sql)
       {
          // The query must select EntryID, MissingItemTypeName and the audit columns.
-         return MissingItemType( await Utils.W( sql ) );
+         return MissingItemType( await Utils.V( sql ) );
       }
       /// <summary>
       /// Same mapping as the async overload, but the result of Utils.W is passed straight through
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
       public static async Task<List<Notify>> Notify(string sql)
       {
          // The query must select every column mapped below, including all three channel flags.
-         return Notify( await Utils.W( sql ) );
+         return Notify( await Utils.V( sql ) );
       }
       /// <summary>
       /// Same mapping as the async overload, but the result of Utils.W is passed straight through
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
       public static async Task<List<NotifyAttachment>> NotifyAttachment(string sql)
       {
          // The query must select NotifyFK and the file columns mapped below.
-         return NotifyAttachment( await Utils.W( sql ) );
+         return NotifyAttachment( await Utils.V( sql ) );
       }
       /// <summary>
       /// Same mapping as the async overload, but the result of Utils.W is passed straight through
@@ -352,7 +352,7 @@ namespace ErpWeb.Services.Models
       public static async Task<List<NotifyAttachmentType>> NotifyAttachmentType(string sql)
       {
          // The query must select EntryID, the type name, IsRequired and the audit columns.
-         return NotifyAttachmentType( await Utils.W( sql ) );
+         return NotifyAttachmentType( await Utils.V( sql ) );
       }
       /// <summary>
       /// Same mapping as the async overload, but the result of Utils.W is passed straight through
@@ -394,7 +394,7 @@ namespace ErpWeb.Services.Models
       public static async Task<List<NotifyEmail>> NotifyEmail(string sql)
       {
          // The query must select the sender, receiver and send-date columns mapped below.
-         return NotifyEmail( await Utils.W( sql ) );
+         return NotifyEmail( await Utils.V( sql ) );
       }
       /// <summary>
       /// Same mapping as the async overload, but the result of Utils.W is passed straight through
@@ -441,7 +441,7 @@ namespace ErpWeb.Services.Models
       public static async Task<List<NotifyPush>> NotifyPush(string sql)
       {
          // The query must select the same column set as the e-mail and SMS readers.
-         return NotifyPush( await Utils.W( sql ) );
+         return NotifyPush( await Utils.V( sql ) );
       }
       /// <summary>
       /// Same mapping as the async overload, but the result of Utils.W is passed straight through
@@ -488,7 +488,7 @@ namespace ErpWeb.Services.Models
       public static async Task<List<NotifySms>> NotifySms(string sql)
       {
          // The query must select the same column set as the e-mail and push readers.
-         return NotifySms( await Utils.W( sql ) );
+         return NotifySms( await Utils.V( sql ) );
       }
       /// <summary>
       /// Same mapping as the async overload, but the result of Utils.W is passed straight through
@@ -537,7 +537,7 @@ namespace ErpWeb.Services.Models
       public static async Task<List<PayHistoryRemitted>> PayHistoryRemitted(string sql)
       {
          // Hands the result of the query to the PayHistoryRemitted overload that takes a reader.
-         return PayHistoryRemitted( await Utils.W( sql ) );
+         return PayHistoryRemitted( await Utils.V( sql ) );
       }
       #endif
       /// <summary>

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             // sql goes through unchanged. Whatever builds it must also have built the column list
             // that the mapper expects.
-            return ProbateApplicationFee(await MyCode.Utils.W(sql)); 
+            return ProbateApplicationFee(await MyCode.Utils.V(sql)); 
         }
         /// <summary>
         /// The blocking counterpart of the async overload above. It takes the same sql and gives
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.286.cs
         public static async Task<List<ProbateBeneficiary>> ProbateBeneficiary(string sql)
         {
-            return ProbateBeneficiary(await MyCode.Utils.W(sql)); 
+            return ProbateBeneficiary(await MyCode.Utils.V(sql)); 
         }
         #endif
         /// <summary>
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.286.cs
         public static async Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(string sql)
         {
-            return ProbateRegistrationPayment(await MyCode.Utils.W(sql)); 
+            return ProbateRegistrationPayment(await MyCode.Utils.V(sql)); 
         }
         #endif
         public static List<ProbateRegistrationPayment> ProbateRegistrationPayment_X(string sql)
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.286.cs
         public static async Task<List<PropertyValuationCode>> PropertyValuationCode(string sql)
         {
-            return PropertyValuationCode(await MyCode.Utils.W(sql)); 
+            return PropertyValuationCode(await MyCode.Utils.V(sql)); 
         }
         #endif
         public static List<PropertyValuationCode> PropertyValuationCode_X(string sql)
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.286.cs
         public static async Task<List<RegistrationType>> RegistrationType(string sql)
         {
-            return RegistrationType(await MyCode.Utils.W(sql)); 
+            return RegistrationType(await MyCode.Utils.V(sql)); 
         }
         #endif
         public static List<RegistrationType> RegistrationType_X(string sql)
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.286.cs
         public static async Task<List<RegistryFees>> RegistryFees(string sql)
         {
-            return RegistryFees(await  MyCode.Utils.W(sql)); 
+            return RegistryFees(await  MyCode.Utils.V(sql)); 
         }
         #endif
         public static List<RegistryFees> RegistryFees_X(string sql)
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.286.cs
         public static async Task<List<WeddingRegistrationFee>> WeddingRegistrationFee(string sql)
         {
-            return WeddingRegistrationFee(await MyCode.Utils.W(sql)); 
+            return WeddingRegistrationFee(await MyCode.Utils.V(sql)); 
         }
         #endif
         public static List<WeddingRegistrationFee> WeddingRegistrationFee_X(string sql)
@@ -386,7 +386,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.286.cs
         public static async Task<List<WeddingRegistrationPayment>> WeddingRegistrationPayment(string sql)
         {
-            return WeddingRegistrationPayment(await MyCode.Utils.W(sql)); 
+            return WeddingRegistrationPayment(await MyCode.Utils.V(sql)); 
         }
         #endif
         public static List<WeddingRegistrationPayment> WeddingRegistrationPayment_X(string sql)
@@ -434,7 +434,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.286.cs
         public static async Task<List<ACLRole>> ACLRole(string sql)
         {
-            return ACLRole(await MyCode.Utils.W(sql)); 
+            return ACLRole(await MyCode.Utils.V(sql)); 
         }
         #endif
         public static List<ACLRole> ACLRole_X(string sql)
@@ -478,7 +478,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.286.cs
         public static async Task<List<AccountName>> AccountName(string sql)
         {
-            return AccountName(await MyCode.Utils.W(sql)); 
+            return AccountName(await MyCode.Utils.V(sql)); 
         }
         #endif
         /// <summary>

@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models {
         /// Fee rows carry no ID. Records are told apart only by FeeCode, and duplicate codes come
         /// back as separate records.
         /// </summary>
+        #if REPEAT // built in DTO.34.cs
         public static List<VehicleRoadWorthinessFee> VehicleRoadWorthinessFee(SqlDataReader reader) {
             var list = new List<VehicleRoadWorthinessFee>();
             while (reader.Read()) {
@@ -59,5 +60,6 @@ namespace ErpWeb.Services.Models {
             }
             return list;
         }
+        #endif
     }
 }

@@ -73,12 +73,14 @@ namespace ErpWeb.Services.Models
         /// Each Read call in the mapping blocks the thread, so only opening the query is
         /// asynchronous.
         /// </summary>
+        #if REPEAT // built in DTO.291.cs
         public static async Task<List<BillGroup>> BillGroup(string sql)
         {
             // The sql text is passed on as given; this method adds no parameters.
             SqlDataReader rdr = await MyCode.TX.SqlReaderAsync(TX.DBErp, sql);
             return BillGroup(rdr);
         }
+        #endif
 
         /// <summary>
         /// Blocking counterpart of the async overload. It takes its reader from Utils.W instead of

@@ -102,6 +102,7 @@ namespace ErpWeb.Services.Models
         /// read synchronously in the loop below. The field list must match the reader overload of
         /// the same name, or the two forms will fill objects differently.
         /// </summary>
+        #if REPEAT // built in DTO.292.cs
         public static async Task<List<BilledPropertyItemSchedule>> BilledPropertyItemSchedule(string sql)
         {
             // The reader is disposed when this block exits, including on the early null return and
@@ -144,6 +145,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous form. It compiles only because Utils.W gives something usable as a
         /// SqlDataReader. The reader overload takes ownership of that reader and disposes it.
@@ -559,6 +561,7 @@ namespace ErpWeb.Services.Models
         /// byte. Column types that do not fit these helpers have to be changed here and in the
         /// reader overload together.
         /// </summary>
+        #if REPEAT // built in DTO.292.cs
         public static async Task<List<Budget>> Budget(string sql)
         {
             // Disposed on every exit path.
@@ -600,6 +603,7 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper over the reader overload, which disposes the reader.
         /// </summary>

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public static async Task<List<ChangeOfNameCorporateAttachment>> ChangeOfNameCorporateAttachment(string sql)
         {
-            return ChangeOfNameCorporateAttachment(await Sql(sql));
+            return ChangeOfNameCorporateAttachment(await V(sql));
         }
         #endif
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.293.cs
         public static async Task<List<ChangeOfNameCorporateAttachmentType>> ChangeOfNameCorporateAttachmentType(string sql)
         {
-            return ChangeOfNameCorporateAttachmentType(await Sql(sql));
+            return ChangeOfNameCorporateAttachmentType(await V(sql));
         }
         #endif
 
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ChargeType>> ChargeType(string sql)
         {
-            return ChargeType(await Sql(sql));
+            return ChargeType(await V(sql));
         }
 
         public static List<ChargeType> ChargeType_X(string sql)
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ClassAwarded>> ClassAwarded(string sql)
         {
-            return ClassAwarded(await Sql(sql));
+            return ClassAwarded(await V(sql));
         }
 
         public static List<ClassAwarded> ClassAwarded_X(string sql)
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CommunicationType>> CommunicationType(string sql)
         {
-            return CommunicationType(await Sql(sql));
+            return CommunicationType(await V(sql));
         }
 
         public static List<CommunicationType> CommunicationType_X(string sql)
@@ -319,7 +319,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ConfidentialReport>> ConfidentialReport(string sql)
         {
-            return ConfidentialReport(await Sql(sql));
+            return ConfidentialReport(await V(sql));
         }
 
         public static List<ConfidentialReport> ConfidentialReport_X(string sql)
@@ -370,7 +370,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ConfidentialReportAttachment>> ConfidentialReportAttachment(string sql)
         {
-            return ConfidentialReportAttachment(await Sql(sql));
+            return ConfidentialReportAttachment(await V(sql));
         }
 
         public static List<ConfidentialReportAttachment> ConfidentialReportAttachment_X(string sql)
@@ -423,7 +423,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ConfidentialReportAttachmentType>> ConfidentialReportAttachmentType(string sql)
         {
-            return ConfidentialReportAttachmentType(await Sql(sql));
+            return ConfidentialReportAttachmentType(await V(sql));
         }
 
         public static List<ConfidentialReportAttachmentType> ConfidentialReportAttachmentType_X(string sql)
@@ -469,7 +469,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Config>> Config(string sql)
         {
-            return Config(await Sql(sql));
+            return Config(await V(sql));
         }
 
         public static List<Config> Config_X(string sql)
@@ -517,7 +517,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ContactUs>> ContactUs(string sql)
         {
-            return ContactUs(await Sql(sql));
+            return ContactUs(await V(sql));
         }
 
         public static List<ContactUs> ContactUs_X(string sql)
@@ -570,7 +570,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ContainerType>> ContainerType(string sql)
         {
-            return ContainerType(await Sql(sql));
+            return ContainerType(await V(sql));
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         {
             // This is the asynchronous form. It awaits the query before mapping, so the reader is
             // consumed after the await and disposed by the mapper below.
-            return ContainerTypeAttachment(await Utils.W(sql));
+            return ContainerTypeAttachment(await Utils.V(sql));
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         // ContainerTypeAttachmentType
         public static async Task<List<ContainerTypeAttachmentType>> ContainerTypeAttachmentType(string sql)
         {
-            return ContainerTypeAttachmentType(await Utils.W(sql));
+            return ContainerTypeAttachmentType(await Utils.V(sql));
         }
 
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         // ContentType
         public static async Task<List<ContentType>> ContentType(string sql)
         {
-            return ContentType(await Utils.W(sql));
+            return ContentType(await Utils.V(sql));
         }
 
         
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         // Contract
         public static async Task<List<Contract>> Contract(string sql)
         {
-            return Contract(await Utils.W(sql));
+            return Contract(await Utils.V(sql));
         }
 
         public static List<Contract> Contract_X(string sql)
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         // ContractAttachment
         public static async Task<List<ContractAttachment>> ContractAttachment(string sql)
         {
-            return ContractAttachment(await Utils.W(sql));
+            return ContractAttachment(await Utils.V(sql));
         }
 
         public static List<ContractAttachment> ContractAttachment_X(string sql)
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         // ContractAttachmentType
         public  static async Task<List<ContractAttachmentType>> ContractAttachmentType(string sql)
         {
-            return ContractAttachmentType(await Utils.W(sql));
+            return ContractAttachmentType(await Utils.V(sql));
         }
 
         public static List<ContractAttachmentType> ContractAttachmentType_X(string sql)
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
         // ContractParty
         public static async Task<List<ContractParty>> ContractParty(string sql)
         {
-            return ContractParty(await Utils.W(sql));
+            return ContractParty(await Utils.V(sql));
         }
 
 
@@ -382,7 +382,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.295.cs
         public static async Task<List<ContractType>> ContractType(string sql)
         {
-            return ContractType(await Utils.W(sql));
+            return ContractType(await Utils.V(sql));
         }
         #endif
 
@@ -426,7 +426,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.295.cs
         public static async Task<List<Corporate>> Corporate(string sql)
         {
-            return Corporate(await Utils.W(sql));
+            return Corporate(await Utils.V(sql));
         }
         #endif
 
@@ -489,7 +489,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.295.cs
         public static async Task<List<CorporateAttachment>> CorporateAttachment(string sql)
         {
-            return CorporateAttachment(await Utils.W(sql));
+            return CorporateAttachment(await Utils.V(sql));
         }
         #endif
 

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<InvoiceItemAttachmentType>> InvoiceItemAttachmentType
             (string sql)
         {
-            return InvoiceItemAttachmentType(await Utils.W(sql));
+            return InvoiceItemAttachmentType(await Utils.V(sql));
         }
 		
 		
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<InvoiceItemCategory>> InvoiceItemCategory
             (string sql)
         {
-            return InvoiceItemCategory(await Utils.W(sql));
+            return InvoiceItemCategory(await Utils.V(sql));
         }
 		
 		
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LicensedActivityRate>> LicensedActivityRate
             (string sql)
         {
-            return LicensedActivityRate(await Utils.W(sql));
+            return LicensedActivityRate(await Utils.V(sql));
         }
 		
 		
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AlertType>> AlertType
             (string sql)
         {
-            return AlertType(await Utils.W(sql));
+            return AlertType(await Utils.V(sql));
         }
 		
 		
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankAccountBalanceAttachment>> BankAccountBalanceAttachment
             (string sql)
         {
-            return BankAccountBalanceAttachment(await Utils.W(sql));
+            return BankAccountBalanceAttachment(await Utils.V(sql));
         }
 		
 		
@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankAccountBalanceAttachmentType>> BankAccountBalanceAttachmentType
             (string sql)
         {
-            return BankAccountBalanceAttachmentType(await Utils.W(sql));
+            return BankAccountBalanceAttachmentType(await Utils.V(sql));
         }
 		
 		
@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankReconciliation>> BankReconciliation
             (string sql)
         {
-            return BankReconciliation(await Utils.W(sql));
+            return BankReconciliation(await Utils.V(sql));
         }
 		
 		
@@ -432,7 +432,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankReconcilingItems>> BankReconcilingItems
             (string sql)
         {
-            return BankReconcilingItems(await Utils.W(sql));
+            return BankReconcilingItems(await Utils.V(sql));
         }
         #endif
 		
@@ -500,7 +500,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment
             (string sql)
         {
-            return BankReconcilingItemsAttachment(await Utils.W(sql));
+            return BankReconcilingItemsAttachment(await Utils.V(sql));
         }
 		
 		
@@ -557,7 +557,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankReconcilingItemsAttachmentType>> BankReconcilingItemsAttachmentType
             (string sql)
         {
-            return BankReconcilingItemsAttachmentType(await Utils.W(sql));
+            return BankReconcilingItemsAttachmentType(await Utils.V(sql));
         }		
 	}
 }

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is disposed when the block ends, on every path, including a thrown
             // mapping error.
-            using (var rdr = await Utils.W(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // Null is passed on as null rather than turned into an empty list.
                 if (rdr == null) return null;
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffLoanRequestAttachment>> StaffLoanRequestAttachment(string sql)
         {
-            using (var rdr = await Utils.W(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<StaffLoanRequestAttachmentType>> StaffLoanRequestAttachmentType(string sql)
         {
-            using (var rdr = await Utils.W(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -387,7 +387,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<UserDeviceMotion>> UserDeviceMotion(string sql)
         {
-            using (var rdr = await Utils.W(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -499,7 +499,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BiometricFace>> BiometricFace(string sql)
         {
-            using (var rdr = await Utils.W(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -614,7 +614,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BiometricFaceAttachment>> BiometricFaceAttachment(string sql)
         {
-            using (var rdr = await Utils.W(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -713,7 +713,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BiometricFaceAttachmentType>> BiometricFaceAttachmentType(string sql)
         {
-            using (var rdr = await Utils.W(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -803,7 +803,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BiometricFaceProcessing>> BiometricFaceProcessing(string sql)
         {
-            using (var rdr = await Utils.W(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -903,7 +903,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BiometricFaceProcessingAction>> BiometricFaceProcessingAction(string sql)
         {
-            using (var rdr = await Utils.W(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -1004,7 +1004,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BiometricFaceProcessingException>> BiometricFaceProcessingException(string sql)
         {
-            using (var rdr = await Utils.W(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null reader gives null rather than an empty list, the same as the other async
                 // readers, so callers must check for both outcomes.

@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
         /// Runs the SQL through Connection.GetDataReaderAsync and maps the rows. Only opening the
         /// reader is awaited; the row loop below reads synchronously.
         /// </summary>
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<FinancialItem>> FinancialItem(string sql)
         {
             // The reader is created here, so this method owns it and disposes it when mapping ends
@@ -120,6 +121,7 @@ namespace ErpWeb.Services.Models
                 return repL;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous entry point. It returns List&lt;FinancialItem&gt;, not a Task, so
         /// Utils.W(sql) must bind to the SqlDataReader overload. That overload then disposes the
@@ -164,6 +166,7 @@ namespace ErpWeb.Services.Models
         /// Async form of the Frequency mapping. Its column list is duplicated from the reader
         /// overload, so a schema change must touch both.
         /// </summary>
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<Frequency>> Frequency(string sql)
         {
             using (SqlDataReader rdr = await Connection.GetDataReaderAsync(sql))
@@ -190,6 +193,7 @@ namespace ErpWeb.Services.Models
                 return repL;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper. Because the return type is List&lt;Frequency&gt;, the call goes to
         /// the reader overload, which disposes whatever Utils.W returns.
@@ -202,6 +206,7 @@ namespace ErpWeb.Services.Models
         /// Async FuelSupplier mapping. DateRegistered uses the non-null date helper, so the query
         /// must supply that column for each row.
         /// </summary>
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<FuelSupplier>> FuelSupplier(string sql)
         {
             using (SqlDataReader rdr = await Connection.GetDataReaderAsync(sql))
@@ -235,6 +240,7 @@ namespace ErpWeb.Services.Models
                 return repL;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper bound to FuelSupplier(SqlDataReader) by its List return type.
         /// </summary>
@@ -280,6 +286,7 @@ namespace ErpWeb.Services.Models
         /// Async FuelSupplierOutlet mapping. FuelSupplierFK and Outlet are read as plain Int32 with
         /// fallback 0, so a null in either shows up as 0, not null.
         /// </summary>
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<FuelSupplierOutlet>> FuelSupplierOutlet(string sql)
         {
             using (SqlDataReader rdr = await Connection.GetDataReaderAsync(sql))
@@ -309,6 +316,7 @@ namespace ErpWeb.Services.Models
                 return repL;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper bound to FuelSupplierOutlet(SqlDataReader) by its List return type.
         /// </summary>
@@ -353,6 +361,7 @@ namespace ErpWeb.Services.Models
         /// Async FuelVoucherAllocation mapping. StartDate uses the non-null helper, while
         /// ExpiryDate, FuelTypeFK, Mileage and PostingChartFK stay nullable.
         /// </summary>
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<FuelVoucherAllocation>> FuelVoucherAllocation(string sql)
         {
             using (SqlDataReader rdr = await Connection.GetDataReaderAsync(sql))
@@ -388,6 +397,7 @@ namespace ErpWeb.Services.Models
                 return repL;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper bound to FuelVoucherAllocation(SqlDataReader) by its List return
         /// type.
@@ -437,6 +447,7 @@ namespace ErpWeb.Services.Models
         /// Async FuelVoucherPrepayment mapping. The two bank transaction links are nullable, and
         /// the query must still select both columns.
         /// </summary>
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<FuelVoucherPrepayment>> FuelVoucherPrepayment(string sql)
         {
             using (SqlDataReader rdr = await Connection.GetDataReaderAsync(sql))
@@ -468,6 +479,7 @@ namespace ErpWeb.Services.Models
                 return repL;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper bound to FuelVoucherPrepayment(SqlDataReader) by its List return
         /// type.
@@ -515,6 +527,7 @@ namespace ErpWeb.Services.Models
         /// Async FuelVoucherUsage mapping. FuelSupplierOutlet is read as an Int32 column and not as
         /// a nested record.
         /// </summary>
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<FuelVoucherUsage>> FuelVoucherUsage(string sql)
         {
             using (SqlDataReader rdr = await Connection.GetDataReaderAsync(sql))
@@ -548,6 +561,7 @@ namespace ErpWeb.Services.Models
                 return repL;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper bound to FuelVoucherUsage(SqlDataReader) by its List return type.
         /// </summary>
@@ -593,6 +607,7 @@ namespace ErpWeb.Services.Models
         /// Async GLChart mapping. ParentFK stays nullable, so a null parent reaches the record as
         /// null, not 0. The four Is* type flags each fall back to false independently.
         /// </summary>
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<GLChart>> GLChart(string sql)
         {
             using (SqlDataReader rdr = await  Connection.GetDataReaderAsync(sql))
@@ -629,6 +644,7 @@ namespace ErpWeb.Services.Models
                 return repL;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper bound to GLChart(SqlDataReader) by its List return type.
         /// </summary>
@@ -680,6 +696,7 @@ namespace ErpWeb.Services.Models
         /// Async GLTrans mapping. AccountDebitFK, AccountCreditFK and TransTypeFK fall back to 0,
         /// while CurrencyFK, JobFK and ReversalFK stay nullable.
         /// </summary>
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<GLTrans>> GLTrans(string sql)
         {
             using (SqlDataReader rdr = await  Connection.GetDataReaderAsync(sql))
@@ -724,6 +741,7 @@ namespace ErpWeb.Services.Models
                 return repL;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper bound to GLTrans(SqlDataReader) by its List return type.
         /// </summary>
@@ -780,6 +798,7 @@ namespace ErpWeb.Services.Models
         /// Async GLTransRecurring mapping. EndDate and TransCount are both nullable, and
         /// FrequencyFK falls back to 0.
         /// </summary>
+        #if REPEAT // built in DTO.302.cs
         public static async Task<List<GLTransRecurring>> GLTransRecurring(string sql)
         {
             using (SqlDataReader rdr = await  Connection.GetDataReaderAsync(sql))
@@ -810,6 +829,7 @@ namespace ErpWeb.Services.Models
                 return repL;
             }
         }
+        #endif
         /// <summary>
         /// Synchronous wrapper. It compiles only if Utils.W(sql) returns something that binds to a
         /// GLTransRecurring overload returning a List.

@@ -53,12 +53,14 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		#if REPEAT // built in DTO.305.cs
 		public static async Task<List<InvoiceRequestQuotesAttachmentType>> InvoiceRequestQuotesAttachmentType(string sql)
 		{
 			// The reader is awaited first and then mapped on the same call. The row loop itself is
 			// synchronous, so a large result still blocks the continuation while it is read.
 			return InvoiceRequestQuotesAttachmentType(await DbUtils.GetDataReaderAsync(sql));
 		}
+		#endif
 
 		public static List<InvoiceRequestQuotesAttachmentType> InvoiceRequestQuotesAttachmentType_X(string sql)
 		{

@@ -67,7 +67,6 @@ namespace ErpWeb.Services.Models
         /// Maps rows from a reader the caller has already opened. This method takes ownership of
         /// the reader and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<LoanPurpose> LoanPurpose(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -82,7 +81,6 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
-        #endif
 
         /// <summary>
         /// Maps repayment schedule rows from the query. Returns null when no reader is produced and
@@ -112,7 +110,6 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it, including on the early null return.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<LoanRepaymentSchedule> LoanRepaymentSchedule(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -126,7 +123,6 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
-        #endif
 
         /// <summary>
         /// LocationType rows carry no SysRef, so the query does not need to select that column.
@@ -155,7 +151,6 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<LocationType> LocationType(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -168,7 +163,6 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
-        #endif
 
         /// <summary>
         /// Maps billing rows for a land-use charge. Returns null when no reader is produced.
@@ -197,7 +191,6 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<LucBilling> LucBilling(SqlDataReader rdr)
         {
             using (rdr) {
@@ -212,7 +205,6 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
-        #endif
 
         /// <summary>
         /// Maps building rows. FloorCount is nullable here, while the per-floor area is not.
@@ -240,7 +232,6 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<LucBuilding> LucBuilding(SqlDataReader rdr)
         {
             using (rdr) {
@@ -254,7 +245,6 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
-        #endif
 
         /// <summary>
         /// Maps attachment rows for a building. FileSize and AttachmentType are nullable.
@@ -283,7 +273,6 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<LucBuildingAttachment> LucBuildingAttachment(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -296,7 +285,6 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
-        #endif
 
         /// <summary>
         /// Attachment type rows carry no SysRef column.
@@ -325,7 +313,6 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<LucBuildingAttachmentType> LucBuildingAttachmentType(SqlDataReader rdr)
         {
             using (rdr) {
@@ -339,7 +326,6 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
-        #endif
 
         /// <summary>
         /// Maps charge rows. EndDate and SquareMeterAreaOccupied are nullable, while StartDate is
@@ -369,7 +355,6 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<LucCharge> LucCharge(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -382,7 +367,6 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
-        #endif
 
         /// <summary>
         /// Maps payment rows against a billing. ValueDate is nullable, while TransDate is not.
@@ -412,7 +396,6 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Takes ownership of the reader and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<LucPayments> LucPayments(SqlDataReader rdr)
         {
             using (rdr) { if (rdr == null) { return null; }
@@ -425,7 +408,6 @@ namespace ErpWeb.Services.Models
                 return RowList;
             }
         }
-        #endif
 
         /// <summary>
         /// Maps rate rows. Returns null when no reader is produced and an empty list when there are

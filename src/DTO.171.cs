@@ -11,7 +11,6 @@ namespace ErpWeb.Services.Models
         /// Reads every row of an open reader into a LucRate list. The reader is disposed on return,
         /// even if reading fails, so the caller must not use it again.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<LucRate> LucRate(SqlDataReader rdr)
         {
             // A using block on a null reference is legal in C# and skips Dispose. That is why the
@@ -53,13 +52,12 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
-        #endif
 
         /// <summary>
         /// The async form awaits Utils.W and then maps the result with the reader overload. The
         /// mapping itself runs synchronously once the await finishes.
         /// </summary>
-        public static async Task<List<MaritalProfile>> MaritalProfile(string sql) { return MaritalProfile(await Utils.W(sql)); }
+        public static async Task<List<MaritalProfile>> MaritalProfile(string sql) { return MaritalProfile(await Utils.V(sql)); }
         /// <summary>
         /// The _X suffix marks the synchronous form. It has the same parameter list as the async
         /// overload, so it needs a different name.
@@ -68,7 +66,6 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Maps marital profile rows. The reader is consumed and disposed here.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<MaritalProfile> MaritalProfile(SqlDataReader rdr)
         {
             using (rdr)
@@ -101,15 +98,13 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
-        #endif
 
-        public static async Task<List<MaritalStatus>> MaritalStatus(string sql) { return MaritalStatus(await Utils.W(sql)); }
+        public static async Task<List<MaritalStatus>> MaritalStatus(string sql) { return MaritalStatus(await Utils.V(sql)); }
         public static List<MaritalStatus> MaritalStatus_X(string sql) { return MaritalStatus(Utils.W(sql)); }
         /// <summary>
         /// Maps marital status lookup rows. This reader reads no SysRef column, so queries for it
         /// need not select one.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<MaritalStatus> MaritalStatus(SqlDataReader rdr)
         {
             using (rdr)
@@ -137,9 +132,8 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
-        #endif
 
-        public static async Task<List<Medical>> Medical(string sql) { return Medical(await Utils.W(sql)); }
+        public static async Task<List<Medical>> Medical(string sql) { return Medical(await Utils.V(sql)); }
         public static List<Medical> Medical_X(string sql) { return Medical(Utils.W(sql)); }
         /// <summary>
         /// Maps medical request rows. The reader is disposed when the method exits.
@@ -185,13 +179,12 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        public static async Task<List<MedicalItem>> MedicalItem(string sql) { return MedicalItem(await Utils.W(sql)); }
+        public static async Task<List<MedicalItem>> MedicalItem(string sql) { return MedicalItem(await Utils.V(sql)); }
         public static List<MedicalItem> MedicalItem_X(string sql) { return MedicalItem(Utils.W(sql)); }
         /// <summary>
         /// Maps medical item lookup rows. There is no SysRef column here, matching the other lookup
         /// readers.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<MedicalItem> MedicalItem(SqlDataReader rdr)
         {
             using (rdr)
@@ -218,15 +211,13 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
-        #endif
 
-        public static async Task<List<MedicalProfile>> MedicalProfile(string sql) { return MedicalProfile(await Utils.W(sql)); }
+        public static async Task<List<MedicalProfile>> MedicalProfile(string sql) { return MedicalProfile(await Utils.V(sql)); }
         public static List<MedicalProfile> MedicalProfile_X(string sql) { return MedicalProfile(Utils.W(sql)); }
         /// <summary>
         /// Maps medical profile rows, which are keyed by NoncorporateFK and MedicalItemFK. The
         /// reader is disposed on exit.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<MedicalProfile> MedicalProfile(SqlDataReader rdr)
         {
             using (rdr)
@@ -257,15 +248,13 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
-        #endif
 
-        public static async Task<List<MembershipCategory>> MembershipCategory(string sql) { return MembershipCategory(await Utils.W(sql)); }
+        public static async Task<List<MembershipCategory>> MembershipCategory(string sql) { return MembershipCategory(await Utils.V(sql)); }
         public static List<MembershipCategory> MembershipCategory_X(string sql) { return MembershipCategory(Utils.W(sql)); }
         /// <summary>
         /// Maps membership category rows. MembershipFee is read as nullable, so a category may have
         /// no fee, and consumers must handle null.
         /// </summary>
-        #if REPEAT // built in DTO.309.cs
         public static List<MembershipCategory> MembershipCategory(SqlDataReader rdr)
         {
             using (rdr)
@@ -300,10 +289,9 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
-        #endif
 
         #if REPEAT // built in DTO.310.cs
-        public static async Task<List<MembershipCategoryType>> MembershipCategoryType(string sql) { return MembershipCategoryType(await Utils.W(sql)); }
+        public static async Task<List<MembershipCategoryType>> MembershipCategoryType(string sql) { return MembershipCategoryType(await Utils.V(sql)); }
         #endif
         public static List<MembershipCategoryType> MembershipCategoryType_X(string sql) { return MembershipCategoryType(Utils.W(sql)); }
         /// <summary>
@@ -337,7 +325,7 @@ namespace ErpWeb.Services.Models
 
 
         #if REPEAT // built in DTO.310.cs
-        public static async Task<List<MembershipCorporate>> MembershipCorporate(string sql) { return MembershipCorporate(await Utils.W(sql)); }
+        public static async Task<List<MembershipCorporate>> MembershipCorporate(string sql) { return MembershipCorporate(await Utils.V(sql)); }
         #endif
         public static List<MembershipCorporate> MembershipCorporate_X(string sql) { return MembershipCorporate(Utils.W(sql)); }
         /// <summary>
@@ -379,7 +367,7 @@ namespace ErpWeb.Services.Models
         }
 
         #if REPEAT // built in DTO.310.cs
-        public static async Task<List<MembershipCorporateBilling>> MembershipCorporateBilling(string sql) { return MembershipCorporateBilling(await Utils.W(sql)); }
+        public static async Task<List<MembershipCorporateBilling>> MembershipCorporateBilling(string sql) { return MembershipCorporateBilling(await Utils.V(sql)); }
         #endif
         public static List<MembershipCorporateBilling> MembershipCorporateBilling_X(string sql) { return MembershipCorporateBilling(Utils.W(sql)); }
         /// <summary>
@@ -419,7 +407,7 @@ namespace ErpWeb.Services.Models
         }
 
         #if REPEAT // built in DTO.310.cs
-        public static async Task<List<MembershipCorporateBillingPayments>> MembershipCorporateBillingPayments(string sql) { return MembershipCorporateBillingPayments(await Utils.W(sql)); }
+        public static async Task<List<MembershipCorporateBillingPayments>> MembershipCorporateBillingPayments(string sql) { return MembershipCorporateBillingPayments(await Utils.V(sql)); }
         #endif
         public static List<MembershipCorporateBillingPayments> MembershipCorporateBillingPayments_X(string sql) { return MembershipCorporateBillingPayments(Utils.W(sql)); }
         /// <summary>

@@ -82,7 +82,6 @@ namespace ErpWeb.Services.Models
         /// Same rules as the other mappers: the reader is disposed on return, null in gives null
         /// out, and zero rows give an empty list.
         /// </summary>
-        #if REPEAT // built in DTO.212.cs
         public static List<ServiceProviderBilling> ServiceProviderBilling(SqlDataReader rdr)
         {
 
@@ -121,7 +120,6 @@ namespace ErpWeb.Services.Models
 
             }
         }
-        #endif
         #endregion    
 
         #region "TaxPaymentExpected"
@@ -143,7 +141,6 @@ namespace ErpWeb.Services.Models
         /// EndDate is nullable while StartDate is not. A null EndDate comes through as a null
         /// value, so code that checks date ranges must handle a period with no end.
         /// </summary>
-        #if REPEAT // built in DTO.212.cs
         public static List<TaxPaymentExpected> TaxPaymentExpected(SqlDataReader rdr)
         {
 
@@ -180,7 +177,6 @@ namespace ErpWeb.Services.Models
 
             }
         }
-        #endif
         #endregion    
 
         #region "TaxPaymentFromAudit"
@@ -483,7 +479,6 @@ namespace ErpWeb.Services.Models
         /// DateRequested is required, while DateProvided and ComplianceVisitAttachmentFK are
         /// nullable, so an outstanding request comes through with both of them null.
         /// </summary>
-        #if REPEAT // built in DTO.212.cs
         public static List<ComplianceDocumentsRequested> ComplianceDocumentsRequested(SqlDataReader rdr)
         {
 
@@ -519,7 +514,6 @@ namespace ErpWeb.Services.Models
 
             }
         }
-        #endif
         #endregion    
 
         #region "ComplianceExpense"

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 		/// Awaits the query and then maps it with the reader overload below, so the reader is
 		/// disposed once mapping ends.
 		/// </summary>
-		public static async Task<List<SalesTaxPayment>> SalesTaxPayment(string sql) => SalesTaxPayment(await Utils.W(sql));
+		public static async Task<List<SalesTaxPayment>> SalesTaxPayment(string sql) => SalesTaxPayment(await Utils.V(sql));
 
 		/// <summary>
 		/// Synchronous form of the async loader above. It blocks the caller while the query runs
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		/// Async loader. The returned list holds whatever SearchSQL text is stored. It is only
 		/// copied into the record here and never run.
 		/// </summary>
-		public static async Task<List<SavedSearch>> SavedSearch(string sql) => SavedSearch(await Utils.W(sql));
+		public static async Task<List<SavedSearch>> SavedSearch(string sql) => SavedSearch(await Utils.V(sql));
 
 		public static List<SavedSearch> SavedSearch_X(string sql) => SavedSearch(Utils.W(sql));
 
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for ScheduledPayments, mapped through the reader overload below.
 		/// </summary>
-		public static async Task<List<ScheduledPayments>> ScheduledPayments(string sql) => ScheduledPayments(await Utils.W(sql));
+		public static async Task<List<ScheduledPayments>> ScheduledPayments(string sql) => ScheduledPayments(await Utils.V(sql));
 
 		public static List<ScheduledPayments> ScheduledPayments_X(string sql) => ScheduledPayments(Utils.W(sql));
 
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for ScheduledReport, mapped through the reader overload below.
 		/// </summary>
-		public static async Task<List<ScheduledReport>> ScheduledReport(string sql) => ScheduledReport(await Utils.W(sql));
+		public static async Task<List<ScheduledReport>> ScheduledReport(string sql) => ScheduledReport(await Utils.V(sql));
 
 		public static List<ScheduledReport> ScheduledReport_X(string sql) => ScheduledReport(Utils.W(sql));
 
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for report run history rows.
 		/// </summary>
-		public static async Task<List<ScheduledReportHistory>> ScheduledReportHistory(string sql) => ScheduledReportHistory(await Utils.W(sql));
+		public static async Task<List<ScheduledReportHistory>> ScheduledReportHistory(string sql) => ScheduledReportHistory(await Utils.V(sql));
 
 		public static List<ScheduledReportHistory> ScheduledReportHistory_X(string sql) => ScheduledReportHistory(Utils.W(sql));
 
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for ScheduledTask, mapped through the reader overload below.
 		/// </summary>
-		public static async Task<List<ScheduledTask>> ScheduledTask(string sql) => ScheduledTask(await Utils.W(sql));
+		public static async Task<List<ScheduledTask>> ScheduledTask(string sql) => ScheduledTask(await Utils.V(sql));
 
 		public static List<ScheduledTask> ScheduledTask_X(string sql) => ScheduledTask(Utils.W(sql));
 
@@ -377,7 +377,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for task run history rows.
 		/// </summary>
-		public static async Task<List<ScheduledTaskHistory>> ScheduledTaskHistory(string sql) => ScheduledTaskHistory(await Utils.W(sql));
+		public static async Task<List<ScheduledTaskHistory>> ScheduledTaskHistory(string sql) => ScheduledTaskHistory(await Utils.V(sql));
 
 		public static List<ScheduledTaskHistory> ScheduledTaskHistory_X(string sql) => ScheduledTaskHistory(Utils.W(sql));
 
@@ -423,7 +423,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async loader for SchoolAdmissions, mapped through the reader overload below.
 		/// </summary>
-		public static async Task<List<SchoolAdmissions>> SchoolAdmissions(string sql) => SchoolAdmissions(await Utils.W(sql));
+		public static async Task<List<SchoolAdmissions>> SchoolAdmissions(string sql) => SchoolAdmissions(await Utils.V(sql));
 
 		public static List<SchoolAdmissions> SchoolAdmissions_X(string sql) => SchoolAdmissions(Utils.W(sql));
 
@@ -472,7 +472,7 @@ namespace ErpWeb.Services.Models
 		/// Delegates to a SchoolAdmissionsAttachment overload that takes the reader, the same way
 		/// the other async loaders do.
 		/// </summary>
-		public static async Task<List<SchoolAdmissionsAttachment>> SchoolAdmissionsAttachment(string sql) => SchoolAdmissionsAttachment(await Utils.W(sql));
+		public static async Task<List<SchoolAdmissionsAttachment>> SchoolAdmissionsAttachment(string sql) => SchoolAdmissionsAttachment(await Utils.V(sql));
 
 		public static List<SchoolAdmissionsAttachment> SchoolAdmissionsAttachment_X(string sql) => SchoolAdmissionsAttachment(Utils.W(sql));
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is handed to the mapping overload, which takes ownership and disposes it.
             // Callers must not use or close it again after this call.
-            SqlDataReader rdr = await Db.Rdr(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return SysMail(rdr);
         }
 
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxAgentCriteria>> TaxAgentCriteria(string sql)
         {
-            SqlDataReader rdr = await Db.Rdr(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return TaxAgentCriteria(rdr);
         }
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxAgentRating>> TaxAgentRating(string sql)
         {
-            SqlDataReader rdr = await Db.Rdr(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return TaxAgentRating(rdr);
         }
 
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxAudit>> TaxAudit(string sql)
         {
-            SqlDataReader rdr = await Db.Rdr(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return TaxAudit(rdr);
         }
 
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxAuditAttachment>> TaxAuditAttachment(string sql)
         {
-            SqlDataReader rdr = await Db.Rdr(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return TaxAuditAttachment(rdr);
         }
 
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxAuditAttachmentType>> TaxAuditAttachmentType(string sql)
         {
-            SqlDataReader rdr = await Db.Rdr(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return TaxAuditAttachmentType(rdr);
         }
 
@@ -368,7 +368,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxAuditComplaintNotes>> TaxAuditComplaintNotes(string sql)
         {
-            SqlDataReader rdr = await Db.Rdr(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return TaxAuditComplaintNotes(rdr);
         }
 
@@ -420,7 +420,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxAuditComplaintNotesAttachment>> TaxAuditComplaintNotesAttachment(string sql)
         {
-            SqlDataReader rdr = await Db.Rdr(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return TaxAuditComplaintNotesAttachment(rdr);
         }
 
@@ -476,7 +476,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxAuditComplaintNotesAttachmentType>> TaxAuditComplaintNotesAttachmentType(
             string sql)
         {
-            SqlDataReader rdr = await Db.Rdr(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return TaxAuditComplaintNotesAttachmentType(rdr);
         }
 
@@ -528,7 +528,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxAuditComplaintType>> TaxAuditComplaintType(string sql)
         {
-            SqlDataReader rdr = await Db.Rdr(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return TaxAuditComplaintType(rdr);
         }
 
@@ -578,7 +578,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxAuditComplaints>> TaxAuditComplaints(string sql)
         {
-            SqlDataReader rdr = await Db.Rdr(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return TaxAuditComplaints(rdr);
         }
 

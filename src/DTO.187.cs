@@ -89,10 +89,12 @@ namespace ErpWeb.Services.Models
                 return s;
         }}
         /*****************************************************************************/
+        #if REPEAT // built in DTO.322.cs
         public static async Task<List<TaxAuthority>> TaxAuthority(string sql)
         { using (SqlDataReader rdr = await MyCode.Sql.SqlDataReaderAsync(sql))
             { return TaxAuthority(rdr); }
         }
+        #endif
         /// <summary>
         /// The synchronous variant; the reader it builds is owned and closed by the overload below.
         /// </summary>
@@ -163,10 +165,12 @@ namespace ErpWeb.Services.Models
                 return s;
         }}
         /*****************************************************************************/
+        #if REPEAT // built in DTO.322.cs
         public static async Task<List<TaxClassification>> TaxClassification(string sql)
         { using (SqlDataReader rdr = await MyCode.Sql.SqlDataReaderAsync(sql))
             { return TaxClassification(rdr); }
         }
+        #endif
         /// <summary>
         /// The synchronous variant; the reader is closed by the overload below.
         /// </summary>
@@ -199,10 +203,12 @@ namespace ErpWeb.Services.Models
                 return s;
         }}
         /*****************************************************************************/
+        #if REPEAT // built in DTO.322.cs
         public static async Task<List<TaxFiling>> TaxFiling(string sql)
         { using (SqlDataReader rdr = await MyCode.Sql.SqlDataReaderAsync(sql))
             { return TaxFiling(rdr); }
         }
+        #endif
         /// <summary>
         /// The synchronous variant; the reader overload owns and closes the reader.
         /// </summary>
@@ -242,10 +248,12 @@ namespace ErpWeb.Services.Models
                 return s;
         }}
         /*****************************************************************************/
+        #if REPEAT // built in DTO.322.cs
         public static async Task<List<TaxFilingAttachment>> TaxFilingAttachment(string sql)
         { using (SqlDataReader rdr = await MyCode.Sql.SqlDataReaderAsync(sql))
             { return TaxFilingAttachment(rdr); }
         }
+        #endif
         /// <summary>
         /// The synchronous variant; the reader is closed by the overload below.
         /// </summary>
@@ -281,10 +289,12 @@ namespace ErpWeb.Services.Models
                 return s;
         }}
         /*****************************************************************************/
+        #if REPEAT // built in DTO.322.cs
         public static async Task<List<TaxFilingAttachmentType>> TaxFilingAttachmentType(string sql)
         { using (SqlDataReader rdr = await MyCode.Sql.SqlDataReaderAsync(sql))
             { return TaxFilingAttachmentType(rdr); }
         }
+        #endif
         /// <summary>
         /// The synchronous variant; the reader overload closes the reader.
         /// </summary>
@@ -315,10 +325,12 @@ namespace ErpWeb.Services.Models
                 return s;
         }}
         /*****************************************************************************/
+        #if REPEAT // built in DTO.322.cs
         public static async Task<List<TaxFilingDetails>> TaxFilingDetails(string sql)
         { using (SqlDataReader rdr = await MyCode.Sql.SqlDataReaderAsync(sql))
             { return TaxFilingDetails(rdr); }
         }
+        #endif
         /// <summary>
         /// The synchronous variant; the reader is closed by the overload below.
         /// </summary>
@@ -357,10 +369,12 @@ namespace ErpWeb.Services.Models
                 return s;
         }}
         /*****************************************************************************/
+        #if REPEAT // built in DTO.322.cs
         public static async Task<List<TaxFilingParties>> TaxFilingParties(string sql)
         { using (SqlDataReader rdr = await MyCode.Sql.SqlDataReaderAsync(sql))
             { return TaxFilingParties(rdr); }
         }
+        #endif
         /// <summary>
         /// The synchronous variant; the reader overload owns and closes the reader.
         /// </summary>
@@ -394,10 +408,12 @@ namespace ErpWeb.Services.Models
                 return s;
         }}
         /*****************************************************************************/
+        #if REPEAT // built in DTO.322.cs
         public static async Task<List<TaxFilingPayments>> TaxFilingPayments(string sql)
         { using (SqlDataReader rdr = await MyCode.Sql.SqlDataReaderAsync(sql))
             { return TaxFilingPayments(rdr); }
         }
+        #endif
         public static List<TaxFilingPayments> TaxFilingPayments_X(string sql)
         { return TaxFilingPayments(Utils.W(sql)); }
     }

@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
         /// Runs the query and reads the rows asynchronously. The reader comes from Utils.ReaderX
         /// and is disposed here, even if reading fails part way through.
         /// </summary>
+        #if REPEAT // built in DTO.322.cs
         public static async Task<List<TaxFilingProcessing>> TaxFilingProcessing(string sql)
         {
             var rdr = await Utils.V(sql);
@@ -104,6 +105,7 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
+        #endif
         /// <summary>
         /// This is the synchronous form of the async loader above. It passes the result of Utils.W
         /// to the reader overload, which then owns and disposes that reader.

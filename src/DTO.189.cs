@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TerminationType>> TerminationType(string sql)
         {
-			return TerminationType(await Utils.W(sql));
+			return TerminationType(await Utils.V(sql));
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TicketTenor>> TicketTenor(string sql)
         {
-			return TicketTenor(await Utils.W(sql));
+			return TicketTenor(await Utils.V(sql));
         }
 
         public static List<TicketTenor> TicketTenor_X(string sql)
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TicketType>> TicketType(string sql)
         {
-			return TicketType(await Utils.W(sql));
+			return TicketType(await Utils.V(sql));
         }
 
         public static List<TicketType> TicketType_X(string sql)
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Title>> Title(string sql)
         {
-			return Title(await Utils.W(sql));
+			return Title(await Utils.V(sql));
         }
 
         public static List<Title> Title_X(string sql)
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TrafficViolation>> TrafficViolation(string sql)
         {
-			return TrafficViolation(await Utils.W(sql));
+			return TrafficViolation(await Utils.V(sql));
         }
 
         public static List<TrafficViolation> TrafficViolation_X(string sql)
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TrafficViolationAttachment>> TrafficViolationAttachment(string sql)
         {
-			return TrafficViolationAttachment(await Utils.W(sql));
+			return TrafficViolationAttachment(await Utils.V(sql));
         }
 
         public static List<TrafficViolationAttachment> TrafficViolationAttachment_X(string sql)
@@ -340,7 +340,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TrafficViolationAttachmentType>> TrafficViolationAttachmentType(string sql)
         {
-			return TrafficViolationAttachmentType(await Utils.W(sql));
+			return TrafficViolationAttachmentType(await Utils.V(sql));
         }
 
         public static List<TrafficViolationAttachmentType> TrafficViolationAttachmentType_X(string sql)
@@ -383,7 +383,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TrafficViolationPayments>> TrafficViolationPayments(string sql)
         {
-			return TrafficViolationPayments(await Utils.W(sql));
+			return TrafficViolationPayments(await Utils.V(sql));
         }
 
         public static List<TrafficViolationPayments> TrafficViolationPayments_X(string sql)
@@ -437,7 +437,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TransType>> TransType(string sql)
         {
-			return TransType(await Utils.W(sql));
+			return TransType(await Utils.V(sql));
         }
 
         public static List<TransType> TransType_X(string sql)
@@ -478,7 +478,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TransTypeCredit>> TransTypeCredit(string sql)
         {
-			return TransTypeCredit(await Utils.W(sql));
+			return TransTypeCredit(await Utils.V(sql));
         }
 
         public static List<TransTypeCredit> TransTypeCredit_X(string sql)
@@ -522,7 +522,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TransTypeDebit>> TransTypeDebit(string sql)
         {
-			return TransTypeDebit(await Utils.W(sql));
+			return TransTypeDebit(await Utils.V(sql));
         }
 
         /// <summary>

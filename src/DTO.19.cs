@@ -129,7 +129,6 @@ namespace ErpWeb.Services.Models
 		/// Maps a caller-supplied reader to recommendations and disposes it. Null in means null
 		/// out. A reader with no rows gives an empty list.
 		/// </summary>
-		#if REPEAT // built in DTO.212.cs
 		public static List<ComplianceRecommendation> ComplianceRecommendation(SqlDataReader rdr)
         {
             using (rdr)
@@ -166,7 +165,6 @@ namespace ErpWeb.Services.Models
                 return resultList;
             }
         }
-		#endif
 
         #endregion
         
@@ -317,7 +315,6 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Takes ownership of the reader. Null gives null and no rows gives an empty list.
 		/// </summary>
-		#if REPEAT // built in DTO.212.cs
 		public static List<ComplianceVisit> ComplianceVisit(SqlDataReader rdr)
         {
             using (rdr)
@@ -356,7 +353,6 @@ namespace ErpWeb.Services.Models
                 return resultList;
             }
         }
-		#endif
 
         #endregion
         

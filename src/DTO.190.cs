@@ -459,6 +459,7 @@ namespace ErpWeb.Services.Models
         }
 
         //UserDataAttachmentType Template ------------------------------------------------
+        #if REPEAT // built in DTO.324.cs
         public static async Task<List<UserDataAttachmentType>> UserDataAttachmentType(string sql)
         {
             // The async loader depends on a UserDataAttachmentType overload that takes a
@@ -466,6 +467,7 @@ namespace ErpWeb.Services.Models
             // string so overload resolution still picks it.
             return await Task.Run(() => UserDataAttachmentType(new SqlCommand(sql, WzSqlConnection.WzSqlCon()).ExecuteReader()));
         }
+        #endif
         public static List<UserDataAttachmentType> UserDataAttachmentType_X(string sql)
         {
             return UserDataAttachmentType(Utils.W(sql));

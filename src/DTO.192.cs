@@ -13,6 +13,7 @@ namespace  ErpWeb.Services.Models
 		/// reader was produced. An empty result set gives an empty list, so callers can tell the
 		/// two apart.
 		/// </summary>
+		#if REPEAT // built in DTO.325.cs
 		public static async Task<List<VatFilingAttachment>> VatFilingAttachment(string sql)
 		{
 			// Only the reader is opened asynchronously. The rows below are still read with the
@@ -58,6 +59,7 @@ namespace  ErpWeb.Services.Models
 				return list;
 			}
 		}
+		#endif
 		//+X
 		public static List<VatFilingAttachment> VatFilingAttachment_X(string sql)
 		{
@@ -104,6 +106,7 @@ namespace  ErpWeb.Services.Models
 		/// Maps attachment-type rows. These rows have no SysRef column, so the query needs only the
 		/// columns read here.
 		/// </summary>
+		#if REPEAT // built in DTO.325.cs
 		public static async Task<List<VatFilingAttachmentType>> VatFilingAttachmentType(string sql)
 		{
 			// A null reader returns null. An empty result set returns an empty list.
@@ -131,6 +134,7 @@ namespace  ErpWeb.Services.Models
 				return list;
 			}
 		}
+		#endif
 		//+X
 		public static List<VatFilingAttachmentType> VatFilingAttachmentType_X(string sql)
 		{
@@ -168,6 +172,7 @@ namespace  ErpWeb.Services.Models
 		/// Maps income-side rows to VatIn records. GrossAmount falls back to 0 on NULL. The
 		/// nullable keys stay null, so an unset key is not confused with 0.
 		/// </summary>
+		#if REPEAT // built in DTO.325.cs
 		public static async Task<List<VatIn>> VatIn(string sql)
 		{
 			// A null reader returns null. An empty result set returns an empty list.
@@ -206,6 +211,7 @@ namespace  ErpWeb.Services.Models
 				return list;
 			}
 		}
+		#endif
 		//+X
 		public static List<VatIn> VatIn_X(string sql)
 		{
@@ -252,6 +258,7 @@ namespace  ErpWeb.Services.Models
 		/// Maps expense-side rows to VatOut records. The layout matches VatIn except for the
 		/// supplier, expenditure source and IcePaymentFK columns.
 		/// </summary>
+		#if REPEAT // built in DTO.325.cs
 		public static async Task<List<VatOut>> VatOut(string sql)
 		{
 			// A null reader returns null. An empty result set returns an empty list.
@@ -288,6 +295,7 @@ namespace  ErpWeb.Services.Models
 				return list;
 			}
 		}
+		#endif
 		//+X
 		public static List<VatOut> VatOut_X(string sql)
 		{
@@ -334,6 +342,7 @@ namespace  ErpWeb.Services.Models
 		/// Maps payment rows. PaymentDate is read with the non-nullable date helper, unlike the
 		/// audit dates, which stay nullable.
 		/// </summary>
+		#if REPEAT // built in DTO.325.cs
 		public static async Task<List<VatPayment>> VatPayment(string sql)
 		{
 			// A null reader returns null. An empty result set returns an empty list.
@@ -365,6 +374,7 @@ namespace  ErpWeb.Services.Models
 				return list;
 			}
 		}
+		#endif
 		//+X
 		public static List<VatPayment> VatPayment_X(string sql)
 		{
@@ -407,6 +417,7 @@ namespace  ErpWeb.Services.Models
 		/// currency, customs duty and parent keys stay null. SeatingCapacity and YearOfManufacture
 		/// are read as nullable 16-bit values.
 		/// </summary>
+		#if REPEAT // built in DTO.325.cs
 		public static async Task<List<Vehicle>> Vehicle(string sql)
 		{
 			// A null reader returns null. An empty result set returns an empty list.
@@ -450,6 +461,7 @@ namespace  ErpWeb.Services.Models
 				return list;
 			}
 		}
+		#endif
 		//+X
 		public static List<Vehicle> Vehicle_X(string sql)
 		{
@@ -502,6 +514,7 @@ namespace  ErpWeb.Services.Models
 		/// <summary>
 		/// Maps accident report rows. AccidentLocation is read as an integer with 0 for NULL.
 		/// </summary>
+		#if REPEAT // built in DTO.325.cs
 		public static async Task<List<VehicleAccidentReport>> VehicleAccidentReport(string sql)
 		{
 			// A null reader returns null. An empty result set returns an empty list.
@@ -531,6 +544,7 @@ namespace  ErpWeb.Services.Models
 				return list;
 			}
 		}
+		#endif
 		//+X
 		public static List<VehicleAccidentReport> VehicleAccidentReport_X(string sql)
 		{
@@ -573,6 +587,7 @@ namespace  ErpWeb.Services.Models
 		/// Maps attachment rows for accident reports. The layout matches VatFilingAttachment, but
 		/// the parent key is VehicleAccidentReportFK.
 		/// </summary>
+		#if REPEAT // built in DTO.325.cs
 		public static async Task<List<VehicleAccidentReportAttachment>> VehicleAccidentReportAttachment(string sql)
 		{
 			// A null reader returns null. An empty result set returns an empty list.
@@ -605,6 +620,7 @@ namespace  ErpWeb.Services.Models
 				return list;
 			}
 		}
+		#endif
 		//+X
 		public static List<VehicleAccidentReportAttachment> VehicleAccidentReportAttachment_X(string sql)
 		{
@@ -646,6 +662,7 @@ namespace  ErpWeb.Services.Models
 		/// <summary>
 		/// Maps attachment-type rows for accident reports. These rows have no SysRef column.
 		/// </summary>
+		#if REPEAT // built in DTO.325.cs
 		public static async Task<List<VehicleAccidentReportAttachmentType>> VehicleAccidentReportAttachmentType(string sql)
 		{
 			// A null reader returns null. An empty result set returns an empty list.
@@ -673,6 +690,7 @@ namespace  ErpWeb.Services.Models
 				return list;
 			}
 		}
+		#endif
 		//+X
 		public static List<VehicleAccidentReportAttachmentType> VehicleAccidentReportAttachmentType_X(string sql)
 		{
@@ -710,6 +728,7 @@ namespace  ErpWeb.Services.Models
 		/// Rather than mapping the rows here, this hands the open reader to the reader overload.
 		/// That overload becomes responsible for disposing it.
 		/// </summary>
+		#if REPEAT // built in DTO.325.cs
 		public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving(string sql)
 		{
 			var rdr = await SQL.SqlReaderAsync(sql);
@@ -718,6 +737,7 @@ namespace  ErpWeb.Services.Models
 			if (rdr == null) { return null; }
 			return VehicleAccidentReportInvolving(rdr);
 		}
+		#endif
 		//+X
 		public static List<VehicleAccidentReportInvolving> VehicleAccidentReportInvolving_X(string sql)
 		{

@@ -366,11 +366,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for inspection attachments. It shares the column layout of vehicle
         /// attachments, except that it uses VehicleInspectionFK.
         /// </summary>
+        #if REPEAT // built in DTO.326.cs
         public static async System.Threading.Tasks.Task<List<VehicleInspectionAttachment>> VehicleInspectionAttachment(string sql)
         {
             using (var rdr = await SqlHelper.ExecuteReaderAsync(sql))
                 return VehicleInspectionAttachment(rdr);
         }
+        #endif
 
         public static List<VehicleInspectionAttachment> VehicleInspectionAttachment_X(string sql)
         {
@@ -415,11 +417,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for the inspection attachment type lookup.
         /// </summary>
+        #if REPEAT // built in DTO.326.cs
         public static async System.Threading.Tasks.Task<List<VehicleInspectionAttachmentType>> VehicleInspectionAttachmentType(string sql)
         {
             using (var rdr = await SqlHelper.ExecuteReaderAsync(sql))
                 return VehicleInspectionAttachmentType(rdr);
         }
+        #endif
 
         public static List<VehicleInspectionAttachmentType> VehicleInspectionAttachmentType_X(string sql)
         {
@@ -458,11 +462,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for the inspection frequency rules.
         /// </summary>
+        #if REPEAT // built in DTO.326.cs
         public static async System.Threading.Tasks.Task<List<VehicleInspectionFrequency>> VehicleInspectionFrequency(string sql)
         {
             using (var rdr = await SqlHelper.ExecuteReaderAsync(sql))
                 return VehicleInspectionFrequency(rdr);
         }
+        #endif
 
         public static List<VehicleInspectionFrequency> VehicleInspectionFrequency_X(string sql)
         {
@@ -514,11 +520,13 @@ namespace ErpWeb.Services.Models
         /// Async loader for inspection payments. It calls the overload that takes a reader, which
         /// performs the row mapping and disposes the reader.
         /// </summary>
+        #if REPEAT // built in DTO.326.cs
         public static async System.Threading.Tasks.Task<List<VehicleInspectionPayments>> VehicleInspectionPayments(string sql)
         {
             using (var rdr = await SqlHelper.ExecuteReaderAsync(sql))
                 return VehicleInspectionPayments(rdr);
         }
+        #endif
 
         /// <summary>
         /// Synchronous counterpart. It passes the reader from W(sql) to the same mapping overload.

@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Data Transfer {der [<c>VehicleInspectionType</c>] result}
         /// </summary>
+        #if REPEAT // built in DTO.326.cs
         public static async Task<List<VehicleInspectionType>>
         VehicleInspectionType(string sql)
         {
@@ -106,6 +107,7 @@ namespace ErpWeb.Services.Models
                 return ret_val;
             }
         }
+        #endif
 
         /// <summary>
         /// Data Transfer {der [<c>VehicleInspectionType</c>] result}
@@ -811,6 +813,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Data Transfer {der [<c>VehicleModel</c>] result}
         /// </summary>
+        #if REPEAT // built in DTO.326.cs
         public static async Task<List<VehicleModel>>
         VehicleModel(string sql)
         {
@@ -841,6 +844,7 @@ namespace ErpWeb.Services.Models
                 return ret_val;
             }
         }
+        #endif
 
         /// <summary>
         /// Data Transfer {der [<c>VehicleModel</c>] result}

@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
         /// Runs the query and maps every row to a contract deduction. Only opening the reader is
         /// awaited; the row loop below runs synchronously on the continuation.
         /// </summary>
+        #if REPEAT // built in DTO.329.cs
         public static async Task<List<WhtOnContract>> WhtOnContract(string sql)
         {
             // The reader is declared in the using statement, so it is disposed even when mapping a
@@ -110,6 +111,7 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
+        #endif
 
         /// <summary>
         /// The synchronous overload is chosen because the result is a List, not a Task. This means

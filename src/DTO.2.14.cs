@@ -10,18 +10,18 @@ namespace ErpWeb.Services.Models
     public static partial class DTO
     {
         /// <summary>
-        /// Async overload: runs the query through Db.GetItems and hands the reader to the
+        /// Async overload: runs the query through Utils.V and hands the reader to the
         /// synchronous mapper below, which disposes it.
         /// </summary>
         public async static Task<List<ObjectRole>> ObjectRole(string sql)
         {
             // The mapping itself runs synchronously once the reader is back; only fetching the
             // reader is awaited.
-            var rdr = await Db.GetItems(sql); return ObjectRole(rdr);
+            var rdr = await Utils.V(sql); return ObjectRole(rdr);
         }
         /// <summary>
         /// Synchronous counterpart of the async overload, fetching the reader through Utils.W
-        /// instead of Db.GetItems.
+        /// instead of Utils.V.
         /// </summary>
         public static List<ObjectRole> ObjectRole_X(string sql)
         {

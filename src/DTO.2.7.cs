@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 	    public static async Task <List< WsSynenexChannelCode>> WsSynenexChannelCode ( string sql)
 	    {
 			// Utils.W is awaited here and then passed to the reader overload, which disposes it.
-			return WsSynenexChannelCode(await Utils.W(sql));
+			return WsSynenexChannelCode(await Utils.V(sql));
 		}
 		
 	    /// <summary>

@@ -9,12 +9,14 @@ namespace ErpWeb.Services.Models
 	public static partial class DTO
 	{
 		//Load Operations
+		#if REPEAT // built in DTO.254.cs
 		public static async Task<List<SocialPreferenceType>> SocialPreferenceType(string sql)
 		{
 			// Awaits the reader from SqlHelper.W and maps it; the reader is disposed by the
 			// mapping overload.
 			return SocialPreferenceType(await SqlHelper.W(sql));
 		}
+		#endif
 
 		//TryParseX Operations
 		public static List<SocialPreferenceType> SocialPreferenceType_X(string sql)

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ComplianceReporting>> ComplianceReporting(string sql)
         {
-            return ComplianceReporting((await Utils.W(sql)));
+            return ComplianceReporting((await Utils.V(sql)));
         }
         /// <summary>
         /// This is the synchronous twin of the async loader above. Both must go through the same
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ComplianceReportAttachment>> ComplianceReportAttachment(string sql)
         {
-            return ComplianceReportAttachment((await Utils.W(sql)));
+            return ComplianceReportAttachment((await Utils.V(sql)));
         }
         public static List<ComplianceReportAttachment> ComplianceReportAttachment_X(string sql)
         {
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentType(string sql)
         {
-            return ComplianceReportAttachmentType((await Utils.W(sql)));
+            return ComplianceReportAttachmentType((await Utils.V(sql)));
         }
         public static List<ComplianceReportAttachmentType> ComplianceReportAttachmentType_X(string sql)
         {
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressLocationGroup>> AddressLocationGroup(string sql)
         {
-            return AddressLocationGroup((await Utils.W(sql)));
+            return AddressLocationGroup((await Utils.V(sql)));
         }
         public static List<AddressLocationGroup> AddressLocationGroup_X(string sql)
         {
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressLocationGroupMembers>> AddressLocationGroupMembers(string sql)
         {
-            return AddressLocationGroupMembers((await Utils.W(sql)));
+            return AddressLocationGroupMembers((await Utils.V(sql)));
         }
         public static List<AddressLocationGroupMembers> AddressLocationGroupMembers_X(string sql)
         {
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressLocationGroupMembersManagement>> AddressLocationGroupMembersManagement(string sql)
         {
-            return AddressLocationGroupMembersManagement((await Utils.W(sql)));
+            return AddressLocationGroupMembersManagement((await Utils.V(sql)));
         }
         public static List<AddressLocationGroupMembersManagement> AddressLocationGroupMembersManagement_X(string sql)
         {
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ApplicantCounsel>> ApplicantCounsel(string sql)
         {
-            return ApplicantCounsel((await Utils.W(sql)));
+            return ApplicantCounsel((await Utils.V(sql)));
         }
         public static List<ApplicantCounsel> ApplicantCounsel_X(string sql)
         {
@@ -349,7 +349,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CaseApplicant>> CaseApplicant(string sql)
         {
-            return CaseApplicant((await Utils.W(sql)));
+            return CaseApplicant((await Utils.V(sql)));
         }
         public static List<CaseApplicant> CaseApplicant_X(string sql)
         {
@@ -390,7 +390,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CaseDefendant>> CaseDefendant(string sql)
         {
-            return CaseDefendant((await Utils.W(sql)));
+            return CaseDefendant((await Utils.V(sql)));
         }
         public static List<CaseDefendant> CaseDefendant_X(string sql)
         {
@@ -436,7 +436,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CaseFiling>> CaseFiling(string sql)
         {
-            return CaseFiling((await Utils.W(sql)));
+            return CaseFiling((await Utils.V(sql)));
         }
         /// <summary>
         /// This is the synchronous twin of the CaseFiling loader above.

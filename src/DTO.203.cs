@@ -47,7 +47,6 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="query">The query<see cref="string"/>.</param>
         /// <returns>The <see cref="Task{List{WeightRange}}"/>.</returns>
-        #if REPEAT // built in DTODecorator.cs
         public static async Task<List<WeightRange>> WeightRange(string query)
         {
             SqlDataReader sqlDataReader = await query.V();
@@ -55,7 +54,6 @@ namespace ErpWeb.Services.Models
             // nor filters, so any ordering must come from the query text.
             return WeightRange(sqlDataReader);
         }
-        #endif
 
         /// <summary>
         /// The Create the package type list.

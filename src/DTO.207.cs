@@ -25,13 +25,11 @@ namespace ErpWeb.Services.Models
          /// <summary>
         /// خدمة الحصول على بيانات مياة الصرف الصحي
         /// </summary>
-        #if REPEAT // built in DTO.Part12.cs
         public async static Task<List<WasteWater>> WasteWater(string query)
         {
             var pR = await MyCode.Utils.V(query);
             return WasteWater(pR);
         }
-        #endif
 
         /// <summary>
         /// خدمة الحصول على بيانات مياة الصرف الصحي - بيانات مياه الصرف الصحي المسجلة بالأشتراط البلدية   

@@ -52,7 +52,8 @@ namespace ErpWeb.Services.Models
             SqlDataReader srd = await Utils.V(uri);
             return ServiceProviderBilling(srd);
         }
-        static List<ServiceProviderBilling> ServiceProviderBilling(SqlDataReader srd)
+        #if REPEAT // built in DTO.18.cs
+        public static List<ServiceProviderBilling> ServiceProviderBilling(SqlDataReader srd)
         {
             List<ServiceProviderBilling> serviceProviderBillings = new List<ServiceProviderBilling>();
             while (srd.Read())
@@ -126,6 +127,7 @@ namespace ErpWeb.Services.Models
 
             return serviceProviderBillings;
         }
+        #endif
 
         /// <summary>
         /// The uri is passed through unchanged, and this method adds nothing to it.
@@ -173,7 +175,8 @@ namespace ErpWeb.Services.Models
         /// TaxPaymentExpectedStatus are int? yet also become 0, so a NULL cannot be told apart from
         /// a stored 0 for them. The remaining nullable fields stay null.
         /// </summary>
-        static List<TaxPaymentExpected> TaxPaymentExpected(SqlDataReader srd)
+        #if REPEAT // built in DTO.18.cs
+        public static List<TaxPaymentExpected> TaxPaymentExpected(SqlDataReader srd)
         {
             List<TaxPaymentExpected> taxPaymentExpecteds = new List<TaxPaymentExpected>();
             while (srd.Read())
@@ -268,6 +271,7 @@ namespace ErpWeb.Services.Models
 
             return taxPaymentExpecteds;
         }
+        #endif
 
         /// <summary>
         /// processingStatus is read here as text through ToString. The expected-payment mapper
@@ -451,7 +455,8 @@ namespace ErpWeb.Services.Models
         /// Only the ids fall back to 0. ComplianceVisitIdDocumentsRequested and LocationId are int?
         /// and stay null on NULL, so callers should check those two for null rather than 0.
         /// </summary>
-        static List<ComplianceDocumentsRequested> ComplianceDocumentsRequested(SqlDataReader srd)
+        #if REPEAT // built in DTO.18.cs
+        public static List<ComplianceDocumentsRequested> ComplianceDocumentsRequested(SqlDataReader srd)
         {
             List<ComplianceDocumentsRequested> complianceDocumentsRequesteds= new List<ComplianceDocumentsRequested> ();
             while (srd.Read())
@@ -501,6 +506,7 @@ namespace ErpWeb.Services.Models
 
             return complianceDocumentsRequesteds;
         }
+        #endif
 
         /// <summary>
         /// A NULL paid becomes false, so "not paid" and "unknown" look the same to callers.
@@ -552,7 +558,8 @@ namespace ErpWeb.Services.Models
         /// null. Column names such as implemationAssignedDue and recomendationsPhotos are read
         /// exactly as spelled, so renaming the SQL column means changing these strings.
         /// </summary>
-        static List<ComplianceRecommendation> ComplianceRecommendation(SqlDataReader srd)
+        #if REPEAT // built in DTO.19.cs
+        public static List<ComplianceRecommendation> ComplianceRecommendation(SqlDataReader srd)
         {
             List<ComplianceRecommendation> complianceRecommendations = new List<ComplianceRecommendation>();
             while (srd.Read())
@@ -602,6 +609,7 @@ namespace ErpWeb.Services.Models
 
             return complianceRecommendations;
         }
+        #endif
 
         /// <summary>
         /// A NULL roleId becomes 0 and a NULL id or complianceVisitId also becomes 0, so 0 in any
@@ -638,7 +646,8 @@ namespace ErpWeb.Services.Models
         /// LocationId, TaxPaymentExpectedId and StaffId become 0 on NULL, while the other ids stay
         /// null.
         /// </summary>
-        static List<ComplianceVisit> ComplianceVisit(SqlDataReader srd)
+        #if REPEAT // built in DTO.19.cs
+        public static List<ComplianceVisit> ComplianceVisit(SqlDataReader srd)
         {
             List<ComplianceVisit> complianceVisits = new List<ComplianceVisit>();
             while (srd.Read())
@@ -715,6 +724,7 @@ namespace ErpWeb.Services.Models
 
             return complianceVisits;
         }
+        #endif
 
         /// <summary>
         /// A NULL isDelete stays null rather than false, so a filter on IsDelete == false skips

@@ -34,33 +34,27 @@ namespace ErpWeb.Services.Models
         /// Same pattern as XSysMenuCategory. A new lookup needs both this async wrapper and a
         /// matching overload that takes the query result.
         /// </summary>
-        #if REPEAT // built in DTO.36.cs
         public static async Task<List<FacilityType>> FacilityType(string querystring)
         {
             var dr = await MyCode.Utils.V(querystring);
             return FacilityType(dr);
         }
-        #endif
         #endregion
 
         #region PostingChart
-        #if REPEAT // built in DTO.36.cs
         public static async Task<List<PostingChart>> PostingChart(string querystring)
         {
             var dr = await MyCode.Utils.V(querystring);
             return PostingChart(dr);
         }
-        #endif
         #endregion
 
         #region MaintenanceSchedule
-        #if REPEAT // built in DTO.36.cs
         public static async Task<List<MaintenanceSchedule>> MaintenanceSchedule(string querystring)
         {
             var dr = await MyCode.Utils.V(querystring);
             return MaintenanceSchedule(dr);
         }
-        #endif
         #endregion
 
         #region MaintenanceType

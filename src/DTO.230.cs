@@ -68,13 +68,11 @@ namespace ErpWeb.Services.Models
             return AllatiaCorporatePhone(reader);
         }
 
-        #if REPEAT // built in DTO.49.cs
         public static async Task<List<AllatiaCorporateEmail>> AllatiaCorporateEmail(string query)
         {
             SqlDataReader reader = await Utils.V(query);
             return AllatiaCorporateEmail(reader);
         }
-        #endif
 
         public static async Task<List<AllatiaSignatoryPhone>> AllatiaSignatoryPhone(string query)
         {

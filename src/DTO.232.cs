@@ -114,14 +114,12 @@ namespace ErpWeb.Services.Models
         #endif
 
         // HANDLE VESSEL OWNERSHIP APPLICATION PROCESSING
-        #if REPEAT // built in DTO.52.cs
         public static async Task<List<VesselOwnershipAppnProcessingException>> VesselOwnershipAppnProcessingException(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql);
             return VesselOwnershipAppnProcessingException(R);
         }
-        #endif
         #if REPEAT // built in DTOs.Items.cs
         public static async Task<List<VesselOwnershipAppnProcessing>> VesselOwnershipAppnProcessing(string sSql)
         {
@@ -129,18 +127,15 @@ namespace ErpWeb.Services.Models
             SqlDataReader R = await Utils.V(sSql); return VesselOwnershipAppnProcessing(R);
         }
         #endif
-        #if REPEAT // built in DTO.52.cs
         public static async Task<List<VesselOwnershipAppnProcessingAction>> VesselOwnershipAppnProcessingAction(string sSql)
         {
             // Initialisations
             SqlDataReader R = await Utils.V(sSql);
             return VesselOwnershipAppnProcessingAction(R);
         }
-        #endif
         #endregion VESSEL OWNERSHIP APPLICATION
 
         #region VESSEL OWNERSHIP ATTACHMENT
-        #if REPEAT // built in DTO.52.cs
         public static async Task<List<VesselOwnershipAttachmentType>> VesselOwnershipAttachmentType(string sSql)
         {
             // Initialisations
@@ -152,7 +147,6 @@ namespace ErpWeb.Services.Models
             // Initialisations
             SqlDataReader R = await Utils.V(sSql); return VesselOwnershipAttachment(R);
         }
-        #endif
         #endregion VESSEL OWNERSHIP ATTACHMENT
 
         #region VESSEL OPERATION

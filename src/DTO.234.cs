@@ -30,32 +30,26 @@ namespace ErpWeb.Services.Models
         #endif
         // ADD MERCHANT END.
         // DEACTIVATE MERCHANT.
-        #if REPEAT // built in DTO-WsRmtDeactivateMerchantHdr.cs
         public async static Task<List<WsRmtDeactivateMerchantHdr>> WsRmtDeactivateMerchantHdr(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtDeactivateMerchantHdr(dr);
         }
-        #endif
 
-        #if REPEAT // built in DTO-WsRmtDeactivateMerchantIn.cs
         public async static Task<List<WsRmtDeactivateMerchantIn>> WsRmtDeactivateMerchantIn(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtDeactivateMerchantIn(dr);
         }
-        #endif
 
-        #if REPEAT // built in DTO-WsRmtDeactivateMerchantOut.cs
         public async static Task<List<WsRmtDeactivateMerchantOut>> WsRmtDeactivateMerchantOut(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtDeactivateMerchantOut(dr);
         }
-        #endif
         // DEACTIVATE MERCHANT END.
         // BULK SEND.
         #if REPEAT // built in DTO.54.cs
@@ -99,41 +93,33 @@ namespace ErpWeb.Services.Models
         #endif
         // BULK SEND END.
         // BULK SEND STATUS.
-        #if REPEAT // built in DTO-WsRmtBulkSendPaymentReqStatusHdr.cs
         public async static Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtBulkSendPaymentReqStatusHdr(dr);
         }
-        #endif
 
-        #if REPEAT // built in DTO-WsRmtBulkSendPaymentReqStatusIn.cs
         public async static Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn(string PxmlIn)
         {
             SqlDataReader dr = await Utils.V(PxmlIn);
 
             return WsRmtBulkSendPaymentReqStatusIn(dr);
         }
-        #endif
 
-        #if REPEAT // built in DTO-WsRmtBulkSendPaymentReqStatusOut.cs
         public async static Task<List<WsRmtBulkSendPaymentReqStatusOut>> WsRmtBulkSendPaymentReqStatusOut(string PxmlOut)
         {
             SqlDataReader dr = await Utils.V(PxmlOut);
 
             return WsRmtBulkSendPaymentReqStatusOut(dr);
         }
-        #endif
 
-        #if REPEAT // built in DTO-WsRmtBulkSendPaymentReqStatusOutDetails.cs
         public async static Task<List<WsRmtBulkSendPaymentReqStatusOutDetails>> WsRmtBulkSendPaymentReqStatusOutDetails(string PxmlOut)
         {
             SqlDataReader dr = await Utils.V(PxmlOut);
 
             return WsRmtBulkSendPaymentReqStatusOutDetails(dr);
         }
-        #endif
         // BULK SEND STATUS END.
         // BANK ENQUIRY.
         #if REPEAT // built in DTO.54.cs

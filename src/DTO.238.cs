@@ -26,77 +26,59 @@ namespace ErpWeb.Services.Models
         /// This follows the same pattern as CmsValue: one query, one reader, one typed list, with
         /// nothing kept between calls.
         /// </summary>
-        #if REPEAT // built in DTO.65.cs
         public static async Task<List<AddressLocationAmenity>> AddressLocationAmenity(string strSQL)
         {
             SqlDataReader reader = await Utils.V(strSQL);
             return AddressLocationAmenity(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.65.cs
         public static async Task<List<AddressLocationAmenityMtce>> AddressLocationAmenityMtce(string strSQL)
         {
             SqlDataReader reader = await Utils.V(strSQL);
             return AddressLocationAmenityMtce(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.65.cs
         public static async Task<List<DrivingLicenseAppn>> DrivingLicenseAppn(string strSQL)
         {
             SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppn(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.65.cs
         public static async Task<List<DrivingLicenseAppnAttachment>> DrivingLicenseAppnAttachment(string strSQL)
         {
             SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppnAttachment(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.65.cs
         public static async Task<List<DrivingLicenseAppnAttachmentType>> DrivingLicenseAppnAttachmentType(string strSQL)
         {
             SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppnAttachmentType(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.65.cs
         public static async Task<List<DrivingLicenseAppnProcessing>> DrivingLicenseAppnProcessing(string strSQL)
         {
             SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppnProcessing(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.65.cs
         public static async Task<List<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingAction(string strSQL)
         {
             SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppnProcessingAction(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.66.cs
         public static async Task<List<DrivingLicenseAppnProcessingException>> DrivingLicenseAppnProcessingException(string strSQL)
         {
             SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseAppnProcessingException(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.66.cs
         public static async Task<List<DrivingLicenseClass>> DrivingLicenseClass(string strSQL)
         {
             SqlDataReader reader = await Utils.V(strSQL);
             return DrivingLicenseClass(reader);
         }
-        #endif
 
         public static async Task<List<EventType>> EventType(string strSQL)
         {

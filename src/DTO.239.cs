@@ -51,13 +51,11 @@ namespace ErpWeb.Services.Models
             return PlotOwnershipChangeTo(x);
         }
         #endif
-        #if REPEAT // built in DTO.66.cs
         public static async Task<List<PlotOwnerShipChangeAttachment>> PlotOwnerShipChangeAttachment(string   connectionString)
         {
             var x = await Utils.V(connectionString);
             return PlotOwnerShipChangeAttachment(x);
         }
-        #endif
         #if REPEAT // built in DTO.67.cs
         public static async Task<List<PlotOwnerShipChangeAttachmentType>> PlotOwnerShipChangeAttachmentType(string   connectionString)
         {

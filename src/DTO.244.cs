@@ -21,7 +21,8 @@ namespace ErpWeb.Services.Models
         /// public ...List method, which runs the SQL and passes the reader on. The mapper reads the
         /// reader to its end.
         /// </summary>
-        private static List<WsElvedorAccountStmtTrans> WsElvedorAccountStmtTrans(SqlDataReader dr)
+        #if REPEAT // built in DTO.73.cs
+        public static List<WsElvedorAccountStmtTrans> WsElvedorAccountStmtTrans(SqlDataReader dr)
         {
             // A new list is always created, so a query with no rows yields an empty list, never
             // null.
@@ -82,6 +83,7 @@ namespace ErpWeb.Services.Models
             // ordering must be done in the SQL.
             return list;
         }
+        #endif
 
 
         /// <summary>
@@ -108,7 +110,8 @@ namespace ErpWeb.Services.Models
         /// Maps one row per account. Balances, type codes and branch codes that are null all read
         /// as 0, so a zero balance and a missing balance look alike.
         /// </summary>
-        private static List<WsElvedorGetAccountInElvedor> WsElvedorGetAccountInElvedor(SqlDataReader dr)
+        #if REPEAT // built in DTO.74.cs
+        public static List<WsElvedorGetAccountInElvedor> WsElvedorGetAccountInElvedor(SqlDataReader dr)
         {
             var list = new List<WsElvedorGetAccountInElvedor>();
             while (dr.Read())
@@ -143,6 +146,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Returns the accounts of the first result set. An empty result gives an empty list.
@@ -630,7 +634,8 @@ namespace ErpWeb.Services.Models
         /// Maps one row per API record. TransactionTime is read as a number separately from
         /// TransactionDate and is not combined with it here.
         /// </summary>
-        private static List<WsWrittenApi> WsWrittenApi(SqlDataReader dr)
+        #if REPEAT // built in DTO.75.cs
+        public static List<WsWrittenApi> WsWrittenApi(SqlDataReader dr)
         {
             var list = new List<WsWrittenApi>();
             while (dr.Read())
@@ -678,6 +683,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and maps the rows to WsWrittenApi.
@@ -698,7 +704,7 @@ namespace ErpWeb.Services.Models
         /// fits the other. Fields that hold identity numbers and IBANs are kept as text exactly as
         /// the query returns them.
         /// </summary>
-        private static List<WsWrittenPayment> WsWrittenPayment(SqlDataReader dr)
+        public static List<WsWrittenPayment> WsWrittenPayment(SqlDataReader dr)
         {
             var list = new List<WsWrittenPayment>();
             while (dr.Read())
@@ -786,7 +792,8 @@ namespace ErpWeb.Services.Models
         /// A column added to or dropped from the written payment query has to be matched in both
         /// this mapper and the one above if both are fed from the same select.
         /// </summary>
-        private static List<WsWrittenPaymentTrans> WsWrittenPaymentTrans(SqlDataReader dr)
+        #if REPEAT // built in DTO.75.cs
+        public static List<WsWrittenPaymentTrans> WsWrittenPaymentTrans(SqlDataReader dr)
         {
             var list = new List<WsWrittenPaymentTrans>();
             while (dr.Read())
@@ -855,6 +862,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and maps the rows to WsWrittenPaymentTrans.
@@ -874,7 +882,8 @@ namespace ErpWeb.Services.Models
         /// Maps call log rows. IsInbound defaults to false on null, so a call with no direction
         /// recorded reads as outbound.
         /// </summary>
-        private static List<PhoneLogCall> PhoneLogCall(SqlDataReader dr)
+        #if REPEAT // built in DTO.75.cs
+        public static List<PhoneLogCall> PhoneLogCall(SqlDataReader dr)
         {
             var list = new List<PhoneLogCall>();
             while (dr.Read())
@@ -910,6 +919,7 @@ namespace ErpWeb.Services.Models
             }
             return list;
         }
+        #endif
 
         /// <summary>
         /// Runs the SQL and maps the call log rows in query order.

@@ -94,37 +94,29 @@ namespace ErpWeb.Services.Models
 			return CacAffiliates(SqlRept);
 		}
 
-		#if REPEAT // built in DTO.77.cs
 		public static async Task<List<CacAffiliatesAdded>> CacAffiliatesAdded(string IfCacAffiliatesAdded)
 		{
 			SqlDataReader SqlRept = await Utils.V(IfCacAffiliatesAdded); ;
 			return CacAffiliatesAdded(SqlRept);
 		}
-		#endif
 
-		#if REPEAT // built in DTO.77.cs
 		public static async Task<List<CacAffiliatesRemoved>> CacAffiliatesRemoved(string IfCacAffiliatesRemoved)
 		{
 			SqlDataReader SqlRept = await Utils.V(IfCacAffiliatesRemoved); ;
 			return CacAffiliatesRemoved(SqlRept);
 		}
-		#endif
 
-		#if REPEAT // built in DTO.77.cs
 		public static async Task<List<CacBodMeeting>> CacBodMeeting(string IfCacBodMeeting)
 		{
 			SqlDataReader SqlRept = await Utils.V(IfCacBodMeeting); ;
 			return CacBodMeeting(SqlRept);
 		}
-		#endif
 
-		#if REPEAT // built in DTO.77.cs
 		public static async Task<List<CacBodMeetingAttachment>> CacBodMeetingAttachment(string IfCacBodMeetingAttachment)
 		{
 			SqlDataReader SqlRept = await Utils.V(IfCacBodMeetingAttachment); ;
 			return CacBodMeetingAttachment(SqlRept);
 		}
-		#endif
 
 	}
 }

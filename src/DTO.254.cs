@@ -15,7 +15,6 @@ namespace ErpWeb.Services.Models
         /// Each method here awaits a SqlDataReader for the given query text and passes it to the
         /// overload of the same name that takes a SqlDataReader, which returns the typed list.
         /// </summary>
-        #if REPEAT // built in DTO.92.cs
         public static async System.Threading.Tasks.Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiary(string sSQL)
         {
             // Because the method is async, an exception raised while getting the reader surfaces
@@ -27,9 +26,7 @@ namespace ErpWeb.Services.Models
             // overload; passing a string here would call this method again and recurse.
             return BankTransactionBeneficiary(rdr);
         }
-        #endif
 
-        #if REPEAT // built in DTO.92.cs
         public static async System.Threading.Tasks.Task<List<NoncorporateSocialPreference>> NoncorporateSocialPreference(string sSQL)
         {
             SqlDataReader rdr = await MyCode.Utils.V(sSQL);
@@ -40,14 +37,11 @@ namespace ErpWeb.Services.Models
             SqlDataReader rdr = await MyCode.Utils.V(sSQL);
             return SocialPreference(rdr);
         }
-        #endif
-        #if REPEAT // built in DTO.2.8.cs
         public static async System.Threading.Tasks.Task<List<SocialPreferenceType>> SocialPreferenceType(string sSQL)
         {
             SqlDataReader rdr = await MyCode.Utils.V(sSQL);
             return SocialPreferenceType(rdr);
         }
-        #endif
         public static async System.Threading.Tasks.Task<List<BilledCacItem>> BilledCacItem(string sSQL)
         {
             SqlDataReader rdr = await MyCode.Utils.V(sSQL);

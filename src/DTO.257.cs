@@ -86,19 +86,19 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        static async Task<List<StudentAppraisalCriteria>> StudentAppraisalCriteria(string TransType)
+        public static async Task<List<StudentAppraisalCriteria>> StudentAppraisalCriteria(string TransType)
         {
             var Comm = await Utils.V(TransType);
             return StudentAppraisalCriteria(Comm);
         }
 
-        static async Task<List<StudentAppraisalPeriod>> StudentAppraisalPeriod(string TransType)
+        public static async Task<List<StudentAppraisalPeriod>> StudentAppraisalPeriod(string TransType)
         {
             var Comm = await Utils.V(TransType);
             return StudentAppraisalPeriod(Comm);
         }
 
-        static async Task<List<StudentAssessment>> StudentAssessment(string TransType)
+        public static async Task<List<StudentAssessment>> StudentAssessment(string TransType)
         {
             var Comm = await Utils.V(TransType);
             return StudentAssessment(Comm);
@@ -107,25 +107,25 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The WsEco loaders follow the same pattern as the school loaders above.
         /// </summary>
-        static async Task<List<WsEcoApi>> WsEcoApi(string TransType)
+        public static async Task<List<WsEcoApi>> WsEcoApi(string TransType)
         {
             var Comm = await Utils.V(TransType);
             return WsEcoApi(Comm);
         }
 
-        static async Task<List<WsEcoGetBalance>> WsEcoGetBalance(string TransType)
+        public static async Task<List<WsEcoGetBalance>> WsEcoGetBalance(string TransType)
         {
             var Comm = await Utils.V(TransType);
             return WsEcoGetBalance(Comm);
         }
 
-        static async Task<List<WsEcoGetStatement>> WsEcoGetStatement(string TransType)
+        public static async Task<List<WsEcoGetStatement>> WsEcoGetStatement(string TransType)
         {
             var Comm = await Utils.V(TransType);
             return WsEcoGetStatement(Comm);
         }
 
-        static async Task<List<WsEcoGetStatementTrans>> WsEcoGetStatementTrans(string TransType)
+        public static async Task<List<WsEcoGetStatementTrans>> WsEcoGetStatementTrans(string TransType)
         {
             var Comm = await Utils.V(TransType);
             return WsEcoGetStatementTrans(Comm);

@@ -87,7 +87,6 @@ namespace ErpWeb.Services.Models
             SqlDataReader D = await Utils.V(A);
             return RecipientType(D);
         }
-        #if REPEAT // built in DTO.100.cs
         public async static Task<List<CustomerTurnover>> CustomerTurnover(string A)
         {
             SqlDataReader D = await Utils.V(A);
@@ -98,7 +97,6 @@ namespace ErpWeb.Services.Models
             SqlDataReader D = await Utils.V(A);
             return Formq(D);
         }
-        #endif
         public async static Task<List<FormqAttachment>> FormqAttachment(string A)
         {
             // The using block disposes the reader once FormqAttachment(D) has returned its list or

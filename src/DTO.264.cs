@@ -100,11 +100,11 @@ namespace ErpWeb.Services.Models
             SqlDataReader R = await V(P);
             return WsBankAccountStmt(R);
         }
+        #endif
         public static async Task<List<WsBankAccountStmtTrans>> WsBankAccountStmtTrans(string P)
         {
             SqlDataReader R = await V(P);
             return WsBankAccountStmtTrans(R);
         }
-        #endif
     }
 }

@@ -24,21 +24,17 @@ namespace ErpWeb.Services.Models
             return RewardPointEarned(rdr);
         }
 
-        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<RewardPointExchange>> RewardPointExchange(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return RewardPointExchange(rdr);
         }
-        #endif
 
-        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<RewardPointRedeemed>> RewardPointRedeemed(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return RewardPointRedeemed(rdr);
         }
-        #endif
 
 
         /// <summary>
@@ -52,29 +48,23 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<RequestProvider>> RequestProvider(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return RequestProvider(rdr);
         }
-        #endif
 
-        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<RequestTemplate>> RequestTemplate(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return RequestTemplate(rdr);
         }
-        #endif
 
-        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<RequestTemplateProvider>> RequestTemplateProvider(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return RequestTemplateProvider(rdr);
         }
-        #endif
 
         /// <summary>
         /// Rows are mapped by the ReportNameUser overload, not by a ReportNameByUser one.
@@ -85,13 +75,11 @@ namespace ErpWeb.Services.Models
             return ReportNameUser(rdr);
         }
 
-        #if REPEAT // built in DTO.ReportName.cs
         public static async Task<List<AgentBanking>> AgentBanking(string Fields)
         {
             SqlDataReader rdr = await Utils.V(Fields);
             return AgentBanking(rdr);
         }
-        #endif
 
         #if REPEAT // built in DTO.111.cs
         public static async Task<List<AgentBankingTransactions>> AgentBankingTransactions(string Fields)

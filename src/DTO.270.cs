@@ -212,7 +212,8 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await V(SQL);
             return GalriniaClientProject(dr);
         }
-        private static List<GalriniaClientProject> GalriniaClientProject(SqlDataReader dr)
+        #if REPEAT // built in DTO.112.cs
+        public static List<GalriniaClientProject> GalriniaClientProject(SqlDataReader dr)
         {
             List<GalriniaClientProject> l = new List<GalriniaClientProject>();
             while (dr.Read())
@@ -246,6 +247,7 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
         public async static Task<List<GalriniaClientProjectFramework>> GalriniaClientProjectFramework(string SQL)
         {
@@ -332,7 +334,8 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await V(SQL);
             return GalriniaSettings(dr);
         }
-        private static List<GalriniaSettings> GalriniaSettings(SqlDataReader dr)
+        #if REPEAT // built in DTO.112.cs
+        public static List<GalriniaSettings> GalriniaSettings(SqlDataReader dr)
         {
             List<GalriniaSettings> l = new List<GalriniaSettings>();
             while (dr.Read())
@@ -363,13 +366,15 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
         public async static Task<List<EmployeeAgent>> EmployeeAgent(string SQL)
         {
             SqlDataReader dr = await V(SQL);
             return EmployeeAgent(dr);
         }
-        private static List<EmployeeAgent> EmployeeAgent(SqlDataReader dr)
+        #if REPEAT // built in DTO.112.cs
+        public static List<EmployeeAgent> EmployeeAgent(SqlDataReader dr)
         {
             List<EmployeeAgent> l = new List<EmployeeAgent>();
             while (dr.Read())
@@ -415,6 +420,7 @@ namespace ErpWeb.Services.Models
             dr.Dispose();
             return l;
         }
+        #endif
 
         public async static Task<List<EmploymentType>> EmploymentType(string SQL)
         {

@@ -72,10 +72,12 @@ namespace ErpWeb.Services.Models
         {
             return NqrBankNo(await Utils.V(controller));
         }
+        #endif
         public static async Task<List<EtcCard>> EtcCard(string controller)
         {
             return EtcCard(await Utils.V(controller));
         }
+        #if REPEAT // built in DTO.114.cs
         public static async Task<List<NqrApplication>> NqrApplication(string controller)
         {
             return NqrApplication(await Utils.V(controller));

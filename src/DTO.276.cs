@@ -89,7 +89,6 @@ namespace ErpWeb.Services.Models
             return ServiceType(reader);
         }
 
-        #if REPEAT // built in DTO.124.cs
         public async static Task<List<WsBrarerexAccountStmt>> WsBrarerexAccountStmt(string arg)
         {
             SqlDataReader reader = await Utils.V(arg);
@@ -100,22 +99,17 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await Utils.V(arg);
             return WsBrarerexAccountStmtTrans(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.124.cs
         public async static Task<List<PlayList>> PlayList(string arg)
         {
             SqlDataReader reader = await Utils.V(arg);
             return PlayList(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.124.cs
         public async static Task<List<VideoPlayList>> VideoPlayList(string arg)
         {
             SqlDataReader reader = await Utils.V(arg);
             return VideoPlayList(reader);
         }
-        #endif
     }
 }

@@ -36,93 +36,75 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns the InsuranceCompanyRating rows of the given query asynchronously.
         /// </summary>
-        #if REPEAT // built in DTO.131.cs
         public static async Task<List<InsuranceCompanyRating>> InsuranceCompanyRating(string where)
         {
             var objDR = await Utils.V(where);
             return InsuranceCompanyRating(objDR);
         }
-        #endif
         /// <summary>
         /// Returns the InsurancePlan rows of the given query asynchronously.
         /// </summary>
-        #if REPEAT // built in DTO.131.cs
         public static async Task<List<InsurancePlan>> InsurancePlan(string where)
         {
             var objDR = await Utils.V(where);
             return InsurancePlan(objDR);
         }
-        #endif
         /// <summary>
         /// Returns the InsurancePlanBenefits rows of the given query asynchronously.
         /// </summary>
-        #if REPEAT // built in DTO.131.cs
         public static async Task<List<InsurancePlanBenefits>> InsurancePlanBenefits(string where)
         {
             var objDR = await Utils.V(where);
             return InsurancePlanBenefits(objDR);
         }
-        #endif
         /// <summary>
         /// Returns the InsurancePlanPremium rows of the given query asynchronously.
         /// </summary>
-        #if REPEAT // built in DTO.131.cs
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremium(string where)
         {
             var objDR = await Utils.V(where);
             return InsurancePlanPremium(objDR);
         }
-        #endif
         /// <summary>
         /// Returns the InsuranceRatingItem rows of the given query asynchronously.
         /// </summary>
-        #if REPEAT // built in DTO.131.cs
         public static async Task<List<InsuranceRatingItem>> InsuranceRatingItem(string where)
         {
             var objDR = await Utils.V(where);
             return InsuranceRatingItem(objDR);
         }
-        #endif
         /// <summary>
         /// Returns the InsuranceSubscription rows of the given query asynchronously.
         /// </summary>
-        #if REPEAT // built in DTO.131.cs
         public static async Task<List<InsuranceSubscription>> InsuranceSubscription(string where)
         {
             var objDR = await Utils.V(where);
             return InsuranceSubscription(objDR);
         }
-        #endif
         /// <summary>
         /// Returns the InsuranceSubscriptionBeneficiary rows of the given query asynchronously.
         /// </summary>
-        #if REPEAT // built in DTO.131.cs
         public static async Task<List<InsuranceSubscriptionBeneficiary>> InsuranceSubscriptionBeneficiary(string where)
         {
             var objDR = await Utils.V(where);
             return InsuranceSubscriptionBeneficiary(objDR);
         }
-        #endif
         /// <summary>
         /// Returns the InsuranceBroker rows of the given query asynchronously.
         /// </summary>
-        #if REPEAT // built in DTO.131.cs
         public static async Task<List<InsuranceBroker>> InsuranceBroker(string where)
         {
             var objDR = await Utils.V(where);
             return InsuranceBroker(objDR);
         }
-        #endif
         /// <summary>
         /// Returns the InsuranceBrokerage rows of the given query asynchronously.
         /// </summary>
-        #if REPEAT // built in DTO.131.cs
         public static async Task<List<InsuranceBrokerage>> InsuranceBrokerage(string where)
         {
             var objDR = await Utils.V(where);
             return InsuranceBrokerage(objDR);
         }
-        #endif
         /// <summary>
         /// Returns the InsuranceBrokerManager rows of the given query asynchronously.
         /// </summary>

@@ -73,14 +73,12 @@ namespace ErpWeb.Services.Models
             SqlDataReader rd = await Utils.V(where);
             return BillDetails(rd);
         }
-        #if REPEAT // built in DTO.144.cs
         public static async Task<List<BillGroup>> BillGroup(string where)
         {
 
             SqlDataReader rd = await Utils.V(where);
             return BillGroup(rd);
         }
-        #endif
 
         public static async Task<List<BillHeader>> BillHeader(string where)
         {

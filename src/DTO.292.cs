@@ -117,14 +117,12 @@ namespace ErpWeb.Services.Models
 
         #region BilledPropertyItemSchedule
 
-        #if REPEAT // built in DTO.146.cs
         public static async Task<List<BilledPropertyItemSchedule>> BilledPropertyItemSchedule(string lastModifiedDateTimeStart)
         {
             var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return BilledPropertyItemSchedule(tempTable);
         }
-        #endif
 
         #endregion
 
@@ -182,14 +180,12 @@ namespace ErpWeb.Services.Models
 
         #region Budget
 
-        #if REPEAT // built in DTO.146.cs
         public static async Task<List<Budget>> Budget(string lastModifiedDateTimeStart)
         {
             var tempTable = await Utils.V(lastModifiedDateTimeStart);
 
             return Budget(tempTable);
         }
-        #endif
         #endregion
 
         #region BudgetAnalysis

@@ -10,13 +10,13 @@ namespace ErpWeb.Services.Models
     public static partial class DTO
     {
         /// <summary>
-        /// Async overload: awaits Db.GetItems for the reader, then maps it with the reader
+        /// Async overload: awaits Utils.V for the reader, then maps it with the reader
         /// overload, which owns and disposes it.
         /// </summary>
         public async static Task<List<Objects>> Objects(string sql)
         {
-            // A null reader from Db.GetItems propagates as a null result, not an exception.
-            var rdr = await Db.GetItems(sql); return Objects(rdr);
+            // A null reader from Utils.V propagates as a null result, not an exception.
+            var rdr = await Utils.V(sql); return Objects(rdr);
         }
         /// <summary>
         /// Synchronous variant using Utils.W; same null and empty-result rules as the reader

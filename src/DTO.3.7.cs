@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	    public static async Task <List< WsSynenexFundTransfer>> WsSynenexFundTransfer ( string sql)
 	    {
 			// Awaits Utils.W and hands the reader to the overload below, which disposes it.
-			return WsSynenexFundTransfer(await Utils.W(sql));
+			return WsSynenexFundTransfer(await Utils.V(sql));
 		}
 	    #endif
 		

@@ -44,7 +44,7 @@ rt.Add(t); } return rt; } }
 /// </summary>
 #if REPEAT // built in DTO.DataBase.cs
 public static async Task<List<BailRequestProcessing>> BailRequestProcessing(String sql)
-{ return(BailRequestProcessing(await Utils.W(sql)));  }
+{ return(BailRequestProcessing(await Utils.V(sql)));  }
 #endif
 
 /// <summary>
@@ -80,7 +80,7 @@ t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
 #if REPEAT // built in DTO.DataBase.cs
 public static async Task<List<BailRequestProcessingAction>> BailRequestProcessingAction(String sql)
-{ return(BailRequestProcessingAction(await Utils.W(sql)));  }
+{ return(BailRequestProcessingAction(await Utils.V(sql)));  }
 #endif
 
 public static List<BailRequestProcessingAction> BailRequestProcessingAction_X(String sql)
@@ -112,7 +112,7 @@ t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
 #if REPEAT // built in DTO.DataBase.cs
 public static async Task<List<BailRequestProcessingException>> BailRequestProcessingException(String sql)
-{ return(BailRequestProcessingException(await Utils.W(sql)));  }
+{ return(BailRequestProcessingException(await Utils.V(sql)));  }
 #endif
 
 public static List<BailRequestProcessingException> BailRequestProcessingException_X(String sql)
@@ -139,7 +139,7 @@ t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
 #if REPEAT // built in DTO.DataBase.cs
 public static async Task<List<BailSurety>> BailSurety(String sql)
-{ return(BailSurety(await Utils.W(sql)));  }
+{ return(BailSurety(await Utils.V(sql)));  }
 #endif
 
 public static List<BailSurety> BailSurety_X(String sql)
@@ -162,7 +162,7 @@ t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
 #if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseHearingAttachment>> CaseHearingAttachment(String sql)
-{ return(CaseHearingAttachment(await Utils.W(sql)));  }
+{ return(CaseHearingAttachment(await Utils.V(sql)));  }
 #endif
 
 public static List<CaseHearingAttachment> CaseHearingAttachment_X(String sql)
@@ -191,7 +191,7 @@ t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
 #if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(String sql)
-{ return(CaseHearingAttachmentType(await Utils.W(sql)));  }
+{ return(CaseHearingAttachmentType(await Utils.V(sql)));  }
 #endif
 
 public static List<CaseHearingAttachmentType> CaseHearingAttachmentType_X(String sql)
@@ -215,7 +215,7 @@ t.IsRequired = Utils.GetDBBool(rdr["IsRequired"], false);
 rt.Add(t); } return rt; } }
 #if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseHearingType>> CaseHearingType(String sql)
-{ return(CaseHearingType(await Utils.W(sql)));  }
+{ return(CaseHearingType(await Utils.V(sql)));  }
 #endif
 
 public static List<CaseHearingType> CaseHearingType_X(String sql)
@@ -238,7 +238,7 @@ t.HearingTypeName = Utils.GetDBString(rdr["HearingTypeName"], "");
 rt.Add(t); } return rt; } }
 #if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficer(String sql)
-{ return(CaseInvestigatingPoliceOfficer(await Utils.W(sql)));  }
+{ return(CaseInvestigatingPoliceOfficer(await Utils.V(sql)));  }
 #endif
 
 public static List<CaseInvestigatingPoliceOfficer> CaseInvestigatingPoliceOfficer_X(String sql)
@@ -263,7 +263,7 @@ t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
 #if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseInvitation>> CaseInvitation(String sql)
-{ return(CaseInvitation(await Utils.W(sql)));  }
+{ return(CaseInvitation(await Utils.V(sql)));  }
 #endif
 
 public static List<CaseInvitation> CaseInvitation_X(String sql)
@@ -294,7 +294,7 @@ t.SysRef = Utils.GetDBString(rdr["SysRef"], "");
 rt.Add(t); } return rt; } }
 #if REPEAT // built in DTO.220.cs
 public static async Task<List<CaseInvitationAttachment>> CaseInvitationAttachment(String sql)
-{ return(CaseInvitationAttachment(await Utils.W(sql)));  }
+{ return(CaseInvitationAttachment(await Utils.V(sql)));  }
 #endif
 
 public static List<CaseInvitationAttachment> CaseInvitationAttachment_X(String sql)

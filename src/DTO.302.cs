@@ -17,7 +17,6 @@ namespace ErpWeb.Services.Models
         /// the same-named overload that builds the list. None of these wrappers adds filtering,
         /// paging or error handling of its own.
         /// </summary>
-        #if REPEAT // built in DTO.161.cs
         public static async Task<List<FinancialItem>> FinancialItem(string qry)
         {
             // Any exception from V or from the awaited result comes out through this method's
@@ -93,7 +92,6 @@ namespace ErpWeb.Services.Models
             var resp = GLTransRecurring(rdr);
             return resp;
         }
-        #endif
         public static async Task<List<GatePass>> GatePass(string qry)
         {
             var rdr = await V(qry);

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         /// Same shape as the attachment mapper, plus Image and AttachmentTypeId. An Image column
         /// must be present in this result set.
         /// </summary>
-        static List<InspectionAttachmentType> InspectionAttachmentType(SqlDataReader reader)
+        public static List<InspectionAttachmentType> InspectionAttachmentType(SqlDataReader reader)
         {
             List<InspectionAttachmentType> list = new List<InspectionAttachmentType>();
             if (reader.HasRows)
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         /// Both date columns go through Export_NULL_V_DTS, and everything else is a text or number
         /// field. The query must return all fourteen named columns plus CreatePerson.
         /// </summary>
-        static List<InspectionTeamAgent> InspectionTeamAgent(SqlDataReader reader)
+        public static List<InspectionTeamAgent> InspectionTeamAgent(SqlDataReader reader)
         {
             List<InspectionTeamAgent> list = new List<InspectionTeamAgent>();
             if (reader.HasRows)
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         /// This mapper reads more than twenty columns. Any one of them missing from the query makes
         /// the whole call fail, not just that field.
         /// </summary>
-        static List<InspectionTeamStaff> InspectionTeamStaff(SqlDataReader reader)
+        public static List<InspectionTeamStaff> InspectionTeamStaff(SqlDataReader reader)
         {
             List<InspectionTeamStaff> list = new List<InspectionTeamStaff>();
             if (reader.HasRows)
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         /// This mapper needs the widest result set in this class, covering dates, two time columns,
         /// amounts and rates, and attachment fields.
         /// </summary>
-        static List<InspectionType> InspectionType(SqlDataReader reader)
+        public static List<InspectionType> InspectionType(SqlDataReader reader)
         {
             List<InspectionType> list = new List<InspectionType>();
             if (reader.HasRows)
@@ -568,7 +568,7 @@ namespace ErpWeb.Services.Models
         /// Unlike the other mappers, this one keeps CreatePerson on the record as well as passing
         /// it to the permission check.
         /// </summary>
-        static List<InvoiceAdvancePaymentSettlement> InvoiceAdvancePaymentSettlement(SqlDataReader reader)
+        public static List<InvoiceAdvancePaymentSettlement> InvoiceAdvancePaymentSettlement(SqlDataReader reader)
         {
             List<InvoiceAdvancePaymentSettlement> list = new List<InvoiceAdvancePaymentSettlement>();
             if (reader.HasRows)
@@ -636,7 +636,7 @@ namespace ErpWeb.Services.Models
         {
             return InvoiceAttachmentType(await ErpWeb.Services.MyCode.Utils.V(query));
         }
-        static List<InvoiceAttachmentType> InvoiceAttachmentType(SqlDataReader reader)
+        public static List<InvoiceAttachmentType> InvoiceAttachmentType(SqlDataReader reader)
         {
             List<InvoiceAttachmentType> list = new List<InvoiceAttachmentType>();
             if (reader.HasRows)
@@ -673,7 +673,7 @@ namespace ErpWeb.Services.Models
         /// TaxId here goes through Export_NULL_V_I, while the Invoice mapper reads its TaxId
         /// through Export_DB_V_S. The two record types hold that field in different forms.
         /// </summary>
-        static List<InvoiceDetails> InvoiceDetails(SqlDataReader reader)
+        public static List<InvoiceDetails> InvoiceDetails(SqlDataReader reader)
         {
             List<InvoiceDetails> list = new List<InvoiceDetails>();
             if (reader.HasRows)

@@ -66,13 +66,11 @@ namespace ErpWeb.Services.Models
             return InvoiceRequestQuotesProcessing(reader);
         }
 
-        #if REPEAT // built in DTO.165.cs
         public async static System.Threading.Tasks.Task<List<InvoiceRequestQuotesAttachmentType>> InvoiceRequestQuotesAttachmentType(string cmdParameters)
         {
             var reader = await Utils.V(cmdParameters);
             return InvoiceRequestQuotesAttachmentType(reader);
         }
-        #endif
 
         public async static System.Threading.Tasks.Task<List<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetails(string cmdParameters)
         {

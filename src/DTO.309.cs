@@ -36,7 +36,8 @@ namespace ErpWeb.Services.Models
         /// indexer throws IndexOutOfRangeException for an unknown column name, and reading into a
         /// nullable type does not make a column optional.
         /// </summary>
-        private static List<LoanPurpose> LoanPurpose(SqlDataReader drBl)
+        #if REPEAT // built in DTO.170.cs
+        public static List<LoanPurpose> LoanPurpose(SqlDataReader drBl)
         {
             List<LoanPurpose> newBl = null;
 
@@ -92,6 +93,7 @@ namespace ErpWeb.Services.Models
             // returned them.
             return newBl;
         }
+        #endif
 
         #endregion LoanPurpose
 
@@ -102,7 +104,8 @@ namespace ErpWeb.Services.Models
             return LoanRepaymentSchedule(await Utils.V(filter));
         }
 
-        private static List<LoanRepaymentSchedule> LoanRepaymentSchedule(SqlDataReader drBl)
+        #if REPEAT // built in DTO.170.cs
+        public static List<LoanRepaymentSchedule> LoanRepaymentSchedule(SqlDataReader drBl)
         {
             List<LoanRepaymentSchedule> newBl = null;
 
@@ -142,6 +145,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion LoanRepaymentSchedule
 
@@ -153,7 +157,8 @@ namespace ErpWeb.Services.Models
             return LocationType(await Utils.V(filter));
         }
 
-        private static List<LocationType> LocationType(SqlDataReader drBl)
+        #if REPEAT // built in DTO.170.cs
+        public static List<LocationType> LocationType(SqlDataReader drBl)
         {
             List<LocationType> newBl = null;
 
@@ -190,6 +195,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion LocationType
 
@@ -201,7 +207,8 @@ namespace ErpWeb.Services.Models
             return LucBilling(await Utils.V(filter));
         }
 
-        private static List<LucBilling> LucBilling(SqlDataReader drBl)
+        #if REPEAT // built in DTO.170.cs
+        public static List<LucBilling> LucBilling(SqlDataReader drBl)
         {
             List<LucBilling> newBl = null;
 
@@ -240,6 +247,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion LucBilling
 
@@ -251,7 +259,8 @@ namespace ErpWeb.Services.Models
             return LucBuilding(await Utils.V(filter));
         }
 
-        private static List<LucBuilding> LucBuilding(SqlDataReader drBl)
+        #if REPEAT // built in DTO.170.cs
+        public static List<LucBuilding> LucBuilding(SqlDataReader drBl)
         {
             List<LucBuilding> newBl = null;
 
@@ -295,6 +304,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion LucBuilding
 
@@ -306,7 +316,8 @@ namespace ErpWeb.Services.Models
             return LucBuildingAttachment(await Utils.V(filter));
         }
 
-        private static List<LucBuildingAttachment> LucBuildingAttachment(SqlDataReader drBl)
+        #if REPEAT // built in DTO.170.cs
+        public static List<LucBuildingAttachment> LucBuildingAttachment(SqlDataReader drBl)
         {
             List<LucBuildingAttachment> newBl = null;
 
@@ -354,6 +365,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion LucBuildingAttachment
 
@@ -365,7 +377,8 @@ namespace ErpWeb.Services.Models
             return LucBuildingAttachmentType(await Utils.V(filter));
         }
 
-        private static List<LucBuildingAttachmentType> LucBuildingAttachmentType(SqlDataReader drBl)
+        #if REPEAT // built in DTO.170.cs
+        public static List<LucBuildingAttachmentType> LucBuildingAttachmentType(SqlDataReader drBl)
         {
             List<LucBuildingAttachmentType> newBl = null;
 
@@ -402,6 +415,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion LucBuildingAttachmentType
 
@@ -413,7 +427,8 @@ namespace ErpWeb.Services.Models
             return LucCharge(await Utils.V(filter));
         }
 
-        private static List<LucCharge> LucCharge(SqlDataReader drBl)
+        #if REPEAT // built in DTO.170.cs
+        public static List<LucCharge> LucCharge(SqlDataReader drBl)
         {
             List<LucCharge> newBl = null;
 
@@ -472,6 +487,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion LucCharge
 
@@ -483,7 +499,8 @@ namespace ErpWeb.Services.Models
             return LucPayments(await Utils.V(filter));
         }
 
-        private static List<LucPayments> LucPayments(SqlDataReader drBl)
+        #if REPEAT // built in DTO.170.cs
+        public static List<LucPayments> LucPayments(SqlDataReader drBl)
         {
             List<LucPayments> newBl = null;
 
@@ -542,6 +559,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion LucPayments
 
@@ -553,7 +571,8 @@ namespace ErpWeb.Services.Models
             return LucRate(await Utils.V(filter));
         }
 
-        private static List<LucRate> LucRate(SqlDataReader drBl)
+        #if REPEAT // built in DTO.171.cs
+        public static List<LucRate> LucRate(SqlDataReader drBl)
         {
             List<LucRate> newBl = null;
 
@@ -611,6 +630,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion LucRate
 
@@ -622,7 +642,8 @@ namespace ErpWeb.Services.Models
             return MaritalProfile(await Utils.V(filter));
         }
 
-        private static List<MaritalProfile> MaritalProfile(SqlDataReader drBl)
+        #if REPEAT // built in DTO.171.cs
+        public static List<MaritalProfile> MaritalProfile(SqlDataReader drBl)
         {
             List<MaritalProfile> newBl = null;
 
@@ -663,6 +684,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion MaritalProfile
 
@@ -674,7 +696,8 @@ namespace ErpWeb.Services.Models
             return MaritalStatus(await Utils.V(filter));
         }
 
-        private static List<MaritalStatus> MaritalStatus(SqlDataReader drBl)
+        #if REPEAT // built in DTO.171.cs
+        public static List<MaritalStatus> MaritalStatus(SqlDataReader drBl)
         {
             List<MaritalStatus> newBl = null;
 
@@ -711,6 +734,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion MaritalStatus
 
@@ -722,7 +746,7 @@ namespace ErpWeb.Services.Models
             return Medical(await Utils.V(filter));
         }
 
-        private static List<Medical> Medical(SqlDataReader drBl)
+        public static List<Medical> Medical(SqlDataReader drBl)
         {
             List<Medical> newBl = null;
 
@@ -786,7 +810,8 @@ namespace ErpWeb.Services.Models
             return MedicalItem(await Utils.V(filter));
         }
 
-        private static List<MedicalItem> MedicalItem(SqlDataReader drBl)
+        #if REPEAT // built in DTO.171.cs
+        public static List<MedicalItem> MedicalItem(SqlDataReader drBl)
         {
             List<MedicalItem> newBl = null;
 
@@ -824,6 +849,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion MedicalItem
 
@@ -835,7 +861,8 @@ namespace ErpWeb.Services.Models
             return MedicalProfile(await Utils.V(filter));
         }
 
-        private static List<MedicalProfile> MedicalProfile(SqlDataReader drBl)
+        #if REPEAT // built in DTO.171.cs
+        public static List<MedicalProfile> MedicalProfile(SqlDataReader drBl)
         {
             List<MedicalProfile> newBl = null;
 
@@ -875,6 +902,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
 
         #endregion MedicalProfile
 
@@ -886,7 +914,8 @@ namespace ErpWeb.Services.Models
             return MembershipCategory(await Utils.V(filter));
         }
 
-        private static List<MembershipCategory> MembershipCategory(SqlDataReader drBl)
+        #if REPEAT // built in DTO.171.cs
+        public static List<MembershipCategory> MembershipCategory(SqlDataReader drBl)
         {
             List<MembershipCategory> newBl = null;
 
@@ -925,6 +954,7 @@ namespace ErpWeb.Services.Models
 
             return newBl;
         }
+        #endif
         #endregion MembershipCategory
 
         #region MembershipMember

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// the result to the same-named overload that builds the typed list. Being private, these
         /// loaders can only be called from within DTO.
         /// </summary>
-        private static async Task<List<MembershipCategoryType>> MembershipCategoryType(string query)
+        public static async Task<List<MembershipCategoryType>> MembershipCategoryType(string query)
         {
             // Mapping starts only after this await completes, and any exception raised here
             // reaches the caller through the returned task.
@@ -27,87 +27,87 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// A new loader needs both a string overload and a mapping overload of the same name.
         /// </summary>
-        private static async Task<List<MembershipCorporate>> MembershipCorporate(string query)
+        public static async Task<List<MembershipCorporate>> MembershipCorporate(string query)
         {
             var reader = await Utils.V(query);
             return MembershipCorporate(reader);
         }
 
-        private static async Task<List<MembershipCorporateBilling>> MembershipCorporateBilling(string query)
+        public static async Task<List<MembershipCorporateBilling>> MembershipCorporateBilling(string query)
         {
             var reader = await Utils.V(query);
             return MembershipCorporateBilling(reader);
         }
 
-        private static async Task<List<MembershipCorporateBillingPayments>> MembershipCorporateBillingPayments(string query)
+        public static async Task<List<MembershipCorporateBillingPayments>> MembershipCorporateBillingPayments(string query)
         {
             var reader = await Utils.V(query);
             return MembershipCorporateBillingPayments(reader);
         }
 
-        private static async Task<List<MembershipNoncorporate>> MembershipNoncorporate(string query)
+        public static async Task<List<MembershipNoncorporate>> MembershipNoncorporate(string query)
         {
             var reader = await Utils.V(query);
             return MembershipNoncorporate(reader);
         }
 
-        private static async Task<List<MembershipNoncorporateBilling>> MembershipNoncorporateBilling(string query)
+        public static async Task<List<MembershipNoncorporateBilling>> MembershipNoncorporateBilling(string query)
         {
             var reader = await Utils.V(query);
             return MembershipNoncorporateBilling(reader);
         }
 
-        private static async Task<List<MembershipNoncorporateBillingPayments>> MembershipNoncorporateBillingPayments(
+        public static async Task<List<MembershipNoncorporateBillingPayments>> MembershipNoncorporateBillingPayments(
             string query)
         {
             var reader = await Utils.V(query);
             return MembershipNoncorporateBillingPayments(reader);
         }
 
-        private static async Task<List<MenuAssign>> MenuAssign(string query)
+        public static async Task<List<MenuAssign>> MenuAssign(string query)
         {
             var reader = await Utils.V(query);
             return MenuAssign(reader);
         }
 
-        private static async Task<List<MenuRole>> MenuRole(string query)
+        public static async Task<List<MenuRole>> MenuRole(string query)
         {
             var reader = await Utils.V(query);
             return MenuRole(reader);
         }
 
-        private static async Task<List<MethodOfBirth>> MethodOfBirth(string query)
+        public static async Task<List<MethodOfBirth>> MethodOfBirth(string query)
         {
             var reader = await Utils.V(query);
             return MethodOfBirth(reader);
         }
 
-        private static async Task<List<MissingPersonReport>> MissingPersonReport(string query)
+        public static async Task<List<MissingPersonReport>> MissingPersonReport(string query)
         {
             var reader = await Utils.V(query);
             return MissingPersonReport(reader);
         }
 
-        private static async Task<List<MissingPersonReportAttachment>> MissingPersonReportAttachment(string query)
+        public static async Task<List<MissingPersonReportAttachment>> MissingPersonReportAttachment(string query)
         {
             var reader = await Utils.V(query);
             return MissingPersonReportAttachment(reader);
         }
 
-        private static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(
+        public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(
             string query)
         {
             var reader = await Utils.V(query);
             return MissingPersonReportAttachmentType(reader);
         }
 
-        private static async Task<List<MissingVehicleReport>> MissingVehicleReport(string query)
+        public static async Task<List<MissingVehicleReport>> MissingVehicleReport(string query)
         {
             var reader = await Utils.V(query);
             return MissingVehicleReport(reader);
         }
 
-        private static async Task<List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(string query)
+        public static async Task<List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(string query)
         {
             var reader = await Utils.V(query);
             return MissingVehicleReportAttachment(reader);

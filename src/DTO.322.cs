@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// which builds the typed list. That argument is not a string, so the call binds to the
         /// mapping overload instead of recursing into this one.
         /// </summary>
-        private static async Task<List<TaxAuditProcessingAssessment>> TaxAuditProcessingAssessment(string query)
+        public static async Task<List<TaxAuditProcessingAssessment>> TaxAuditProcessingAssessment(string query)
         {
             // Nothing is caught here, so an exception from getData or from mapping surfaces on the
             // returned task when the caller awaits it.
@@ -35,32 +35,27 @@ namespace ErpWeb.Services.Models
             return TaxAuditTeamAgent(await Utils.V(query));
         }
         #endif
-        private static async Task<List<TaxAuditTeamStaff>> TaxAuditTeamStaff(string query)
+        public static async Task<List<TaxAuditTeamStaff>> TaxAuditTeamStaff(string query)
         {
             return TaxAuditTeamStaff(await Utils.V(query));
         }
-        #if REPEAT // built in DTO.187.cs
         private static async Task<List<TaxAuthority>> TaxAuthority(string query)
         {
             return TaxAuthority(await Utils.V(query));
         }
-        #endif
-        private static async Task<List<TaxCategory>> TaxCategory(string query)
+        public static async Task<List<TaxCategory>> TaxCategory(string query)
         {
             return TaxCategory(await Utils.V(query));
         }
-        #if REPEAT // built in DTO.187.cs
         private static async Task<List<TaxClassification>> TaxClassification(string query)
         {
             return TaxClassification(await Utils.V(query));
         }
-        #endif
 
         /// <summary>
         /// The filing loaders follow the same pattern. They are private, so only members of DTO can
         /// run a query through them.
         /// </summary>
-        #if REPEAT // built in DTO.187.cs
         private static async Task<List<TaxFiling>> TaxFiling(string query)
         {
             return TaxFiling(await Utils.V(query));
@@ -85,12 +80,11 @@ namespace ErpWeb.Services.Models
         {
             return TaxFilingPayments(await Utils.V(query));
         }
-        #endif
-        #if REPEAT // built in DTO.188.cs
         private static async Task<List<TaxFilingProcessing>> TaxFilingProcessing(string query)
         {
             return TaxFilingProcessing(await Utils.V(query));
         }
+        #if REPEAT // built in DTO.188.cs
         private static async Task<List<TaxFilingProcessingAction>> TaxFilingProcessingAction(string query)
         {
             return TaxFilingProcessingAction(await Utils.V(query));

@@ -55,13 +55,11 @@ namespace ErpWeb.Services.Models
             var sqlDataReader = await Utils.V(query);
             return UserDataAttachment(sqlDataReader);
         }
-        #if REPEAT // built in DTO.190.cs
         public static async Task<List<UserDataAttachmentType>> UserDataAttachmentType(string query)
         {
             var sqlDataReader = await Utils.V(query);
             return UserDataAttachmentType(sqlDataReader);
         }
-        #endif
         public static async Task<List<TruckRouting>> TruckRouting(string query)
         {
             var sqlDataReader = await Utils.V(query);

@@ -15,7 +15,6 @@ namespace ErpWeb.Services.Models
         /// the reader, then hands it to the same-named overload that builds the list. A new record
         /// type needs both overloads under the same name.
         /// </summary>
-        #if REPEAT // built in DTO.192.cs
         private static async Task<List<VatFilingAttachment>> VatFilingAttachment(string uid)
         {
             // The list is built only after this await completes. Because the method is async, any
@@ -28,125 +27,106 @@ namespace ErpWeb.Services.Models
             // same pairing.
             return VatFilingAttachment(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.192.cs
         private static async Task<List<VatFilingAttachmentType>> VatFilingAttachmentType(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VatFilingAttachmentType(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.192.cs
         private static async Task<List<VatIn>> VatIn(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VatIn(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.192.cs
         private static async Task<List<VatOut>> VatOut(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VatOut(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.192.cs
         private static async Task<List<VatPayment>> VatPayment(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VatPayment(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.192.cs
         private static async Task<List<Vehicle>> Vehicle(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return Vehicle(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.192.cs
         private static async Task<List<VehicleAccidentReport>> VehicleAccidentReport(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VehicleAccidentReport(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.192.cs
         private static async Task<List<VehicleAccidentReportAttachment>> VehicleAccidentReportAttachment(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VehicleAccidentReportAttachment(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.192.cs
         private static async Task<List<VehicleAccidentReportAttachmentType>> VehicleAccidentReportAttachmentType(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VehicleAccidentReportAttachmentType(reader);
         }
-        #endif
 
-        #if REPEAT // built in DTO.192.cs
         private static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VehicleAccidentReportInvolving(reader);
         }
-        #endif
 
-        private static async Task<List<VehicleAccidentReportVictims>> VehicleAccidentReportVictims(string uid)
+        public static async Task<List<VehicleAccidentReportVictims>> VehicleAccidentReportVictims(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VehicleAccidentReportVictims(reader);
         }
 
-        private static async Task<List<VehicleAllocation>> VehicleAllocation(string uid)
+        public static async Task<List<VehicleAllocation>> VehicleAllocation(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VehicleAllocation(reader);
         }
 
-        private static async Task<List<VehicleAttachment>> VehicleAttachment(string uid)
+        public static async Task<List<VehicleAttachment>> VehicleAttachment(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VehicleAttachment(reader);
         }
 
-        private static async Task<List<VehicleAttachmentType>> VehicleAttachmentType(string uid)
+        public static async Task<List<VehicleAttachmentType>> VehicleAttachmentType(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VehicleAttachmentType(reader);
         }
 
-        private static async Task<List<VehicleClass>> VehicleClass(string uid)
+        public static async Task<List<VehicleClass>> VehicleClass(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VehicleClass(reader);
         }
 
-        private static async Task<List<VehicleInspection>> VehicleInspection(string uid)
+        public static async Task<List<VehicleInspection>> VehicleInspection(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 

@@ -24,13 +24,10 @@ namespace ErpWeb.Services.Models
         /// Method names match the model type names. In a return type the name means the type, and
         /// in a call it means the method.
         /// </summary>
-        #if REPEAT // built in DTO.194.cs
         public static async Task<List<VehicleInspectionType>> VehicleInspectionType(string query)
         {
             return VehicleInspectionType(await Utils.V(query));
         }
-        #endif
-        #if REPEAT // built in DTO.193.cs
         public static async Task<List<VehicleInspectionFrequency>> VehicleInspectionFrequency(string query)
         {
             return VehicleInspectionFrequency(await Utils.V(query));
@@ -47,16 +44,17 @@ namespace ErpWeb.Services.Models
         {
             return VehicleInspectionPayments(await Utils.V(query));
         }
-        #endif
         #if REPEAT // built in DTO.194.cs
         public static async Task<List<VehicleManufacturer>> VehicleManufacturer(string query)
         {
             return VehicleManufacturer(await Utils.V(query));
         }
+        #endif
         public static async Task<List<VehicleModel>> VehicleModel(string query)
         {
             return VehicleModel(await Utils.V(query));
         }
+        #if REPEAT // built in DTO.194.cs
         public static async Task<List<VehicleLicense>> VehicleLicense(string query)
         {
             return VehicleLicense(await Utils.V(query));

@@ -82,13 +82,11 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region 其他所得-工程技術顧問費
-        #if REPEAT // built in DTO.198.cs
         public static async Task<List<WhtOnContract>> WhtOnContract(string strSQL)
         {
             SqlDataReader SQLReader = await Utils.V(strSQL);
             return WhtOnContract(SQLReader);
         }
-        #endif
         #endregion
 
         #region 其他所得-工程技術顧問費 - 匯款列表

@@ -31,7 +31,6 @@ namespace ErpWeb.Services.Models
         /// with no rows gives an empty list. A column missing from the result throws, because every
         /// column is looked up by name.
         /// </summary>
-        #if REPEAT // built in DTO.14.2.cs
         public static List<VehicleRoadWorthinessFee> VehicleRoadWorthinessFee(System.Data.SqlClient.SqlDataReader rdr)
         {
             using (rdr)
@@ -68,6 +67,5 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #endif
     }
 }

@@ -439,12 +439,14 @@ namespace ErpWeb.Services.Models
 
         #region [ FacilityType ]
 
+        #if REPEAT // built in DTO.224.cs
         public async static Task<List<FacilityType>> FacilityType(string sql)
         {
             using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
                 return DTO.FacilityType(rdr);
 
         }
+        #endif
         public static List<FacilityType> FacilityType_X(string sql)
         {
             return DTO.FacilityType(Utils.W(sql));
@@ -483,12 +485,14 @@ namespace ErpWeb.Services.Models
 
         #region [ PostingChart ]
 
+        #if REPEAT // built in DTO.224.cs
         public async static Task<List<PostingChart>> PostingChart(string sql)
         {
             using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
                 return DTO.PostingChart(rdr);
 
         }
+        #endif
         public static List<PostingChart> PostingChart_X(string sql)
         {
             return DTO.PostingChart(Utils.W(sql));
@@ -532,12 +536,14 @@ namespace ErpWeb.Services.Models
 
         #region [ MaintenanceSchedule ]
 
+        #if REPEAT // built in DTO.224.cs
         public async static Task<List<MaintenanceSchedule>> MaintenanceSchedule(string sql)
         {
             using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
                 return DTO.MaintenanceSchedule(rdr);
 
         }
+        #endif
         public static List<MaintenanceSchedule> MaintenanceSchedule_X(string sql)
         {
             return DTO.MaintenanceSchedule(Utils.W(sql));

@@ -13,7 +13,7 @@ public static partial class DTO
 /// below does the same work without awaiting, which blocks the calling thread.
 /// </summary>
 #if REPEAT // built in DTO.224.cs
-public static async Task<List<MaintenanceType>> MaintenanceType(string sql) {return MaintenanceType(await Utils.W(sql));}
+public static async Task<List<MaintenanceType>> MaintenanceType(string sql) {return MaintenanceType(await Utils.V(sql));}
 #endif
 public static List<MaintenanceType> MaintenanceType_X(string sql) {return
 MaintenanceType(Utils.W(sql));}
@@ -52,7 +52,7 @@ return t;
 }
 }
 #if REPEAT // built in DTO.224.cs
-public static async Task<List<ParkingZoneCoverage>> ParkingZoneCoverage(string sql) {return ParkingZoneCoverage(await Utils.W(sql));}
+public static async Task<List<ParkingZoneCoverage>> ParkingZoneCoverage(string sql) {return ParkingZoneCoverage(await Utils.V(sql));}
 #endif
 public static List<ParkingZoneCoverage> ParkingZoneCoverage_X(string sql) {return
 ParkingZoneCoverage(Utils.W(sql));}
@@ -90,7 +90,7 @@ return t;
 }
 }
 #if REPEAT // built in DTO.224.cs
-public static async Task<List<ParkingZoneRate>> ParkingZoneRate(string sql) {return ParkingZoneRate(await Utils.W(sql));}
+public static async Task<List<ParkingZoneRate>> ParkingZoneRate(string sql) {return ParkingZoneRate(await Utils.V(sql));}
 #endif
 public static List<ParkingZoneRate> ParkingZoneRate_X(string sql) {return
 ParkingZoneRate(Utils.W(sql));}
@@ -123,7 +123,7 @@ return t;
 }
 }
 #if REPEAT // built in DTO.224.cs
-public static async Task<List<PrepaidDuration>> PrepaidDuration(string sql) {return PrepaidDuration(await Utils.W(sql));}
+public static async Task<List<PrepaidDuration>> PrepaidDuration(string sql) {return PrepaidDuration(await Utils.V(sql));}
 #endif
 public static List<PrepaidDuration> PrepaidDuration_X(string sql) {return
 PrepaidDuration(Utils.W(sql));}
@@ -152,7 +152,7 @@ return t;
 }
 }
 #if REPEAT // built in DTO.224.cs
-public static async Task<List<PrepaidParking>> PrepaidParking(string sql) {return PrepaidParking(await Utils.W(sql));}
+public static async Task<List<PrepaidParking>> PrepaidParking(string sql) {return PrepaidParking(await Utils.V(sql));}
 #endif
 public static List<PrepaidParking> PrepaidParking_X(string sql) {return
 PrepaidParking(Utils.W(sql));}
@@ -193,7 +193,7 @@ return t;
 }
 }
 #if REPEAT // built in DTO.224.cs
-public static async Task<List<PrepaidParkingAttachment>> PrepaidParkingAttachment(string sql) {return PrepaidParkingAttachment(await Utils.W(sql));}
+public static async Task<List<PrepaidParkingAttachment>> PrepaidParkingAttachment(string sql) {return PrepaidParkingAttachment(await Utils.V(sql));}
 #endif
 public static List<PrepaidParkingAttachment> PrepaidParkingAttachment_X(string sql) {return
 PrepaidParkingAttachment(Utils.W(sql));}
@@ -226,7 +226,7 @@ return t;
 }
 }
 #if REPEAT // built in DTO.224.cs
-public static async Task<List<PrepaidParkingAttachmentType>> PrepaidParkingAttachmentType(string sql) {return PrepaidParkingAttachmentType(await Utils.W(sql));}
+public static async Task<List<PrepaidParkingAttachmentType>> PrepaidParkingAttachmentType(string sql) {return PrepaidParkingAttachmentType(await Utils.V(sql));}
 #endif
 public static List<PrepaidParkingAttachmentType> PrepaidParkingAttachmentType_X(string sql) {return
 PrepaidParkingAttachmentType(Utils.W(sql));}
@@ -254,7 +254,7 @@ return t;
 }
 }
 #if REPEAT // built in DTO.224.cs
-public static async Task<List<PrepaidParkingZone>> PrepaidParkingZone(string sql) {return PrepaidParkingZone(await Utils.W(sql));}
+public static async Task<List<PrepaidParkingZone>> PrepaidParkingZone(string sql) {return PrepaidParkingZone(await Utils.V(sql));}
 #endif
 public static List<PrepaidParkingZone> PrepaidParkingZone_X(string sql) {return
 PrepaidParkingZone(Utils.W(sql));}
@@ -282,7 +282,7 @@ return t;
 }
 }
 #if REPEAT // built in DTO.224.cs
-public static async Task<List<BillDetailsPenalty>> BillDetailsPenalty(string sql) {return BillDetailsPenalty(await Utils.W(sql));}
+public static async Task<List<BillDetailsPenalty>> BillDetailsPenalty(string sql) {return BillDetailsPenalty(await Utils.V(sql));}
 #endif
 public static List<BillDetailsPenalty> BillDetailsPenalty_X(string sql) {return
 BillDetailsPenalty(Utils.W(sql));}
@@ -316,7 +316,7 @@ return t;
 }
 }
 #if REPEAT // built in DTO.224.cs
-public static async Task<List<BillDetailsTax>> BillDetailsTax(string sql) {return BillDetailsTax(await Utils.W(sql));}
+public static async Task<List<BillDetailsTax>> BillDetailsTax(string sql) {return BillDetailsTax(await Utils.V(sql));}
 #endif
 public static List<BillDetailsTax> BillDetailsTax_X(string sql) {return
 BillDetailsTax(Utils.W(sql));}
@@ -352,7 +352,7 @@ return t;
 /// of this partial class.
 /// </summary>
 #if REPEAT // built in DTO.224.cs
-public static async Task<List<CustomerTaxAgent>> CustomerTaxAgent(string sql) {return CustomerTaxAgent(await Utils.W(sql));}
+public static async Task<List<CustomerTaxAgent>> CustomerTaxAgent(string sql) {return CustomerTaxAgent(await Utils.V(sql));}
 #endif
 public static List<CustomerTaxAgent> CustomerTaxAgent_X(string sql) {return
 CustomerTaxAgent(Utils.W(sql));}

@@ -10,12 +10,12 @@ namespace ErpWeb.Services.Models
     public static partial class DTO
     {
         /// <summary>
-        /// Async overload: awaits the reader from Db.GetItems and maps it synchronously.
+        /// Async overload: awaits the reader from Utils.V and maps it synchronously.
         /// </summary>
         public async static Task<List<OfficerDesignation>> OfficerDesignation(string sql)
         {
             // The reader overload takes ownership of the reader and disposes it.
-            var rdr = await Db.GetItems(sql); return OfficerDesignation(rdr);
+            var rdr = await Utils.V(sql); return OfficerDesignation(rdr);
         }
         /// <summary>
         /// Synchronous variant that fetches the reader through Utils.W.

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	    public static async Task <List< WsSynenexNameEnquiry>> WsSynenexNameEnquiry ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
-			return WsSynenexNameEnquiry(await Utils.W(sql));
+			return WsSynenexNameEnquiry(await Utils.V(sql));
 		}
 	    #endif
 		

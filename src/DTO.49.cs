@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
         /// Async loader. It awaits Server.OpenReader and then maps on the continuation. The reader
         /// is disposed by the mapping overload.
         /// </summary>
+        #if REPEAT // built in DTO.230.cs
         public static async Task<List<AllatiaCorporateEmail>> AllatiaCorporateEmail(string sql)
         {
             
@@ -65,6 +66,7 @@ namespace ErpWeb.Services.Models
             // null rather than an empty list.
             return AllatiaCorporateEmail(await Server.OpenReader(sql)); 
         }
+        #endif
         /// <summary>
         /// Synchronous counterpart of the async loader, with the same mapping. It gets its reader
         /// from Utils.W instead of Server.OpenReader.

@@ -10,11 +10,11 @@ namespace ErpWeb.Services.Models
     public static partial class DTO
     {
         /// <summary>
-        /// Async overload: awaits Db.GetItems, then maps the reader with the overload below.
+        /// Async overload: awaits Utils.V, then maps the reader with the overload below.
         /// </summary>
         public async static Task<List<OtherExpense>> OtherExpense(string sql)
         {
-            var rdr = await Db.GetItems(sql); return OtherExpense(rdr);
+            var rdr = await Utils.V(sql); return OtherExpense(rdr);
         }
         /// <summary>
         /// Synchronous variant using Utils.W.

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	    public static async Task <List< WsSynenexUserAccounts>> WsSynenexUserAccounts ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
-			return WsSynenexUserAccounts(await Utils.W(sql));
+			return WsSynenexUserAccounts(await Utils.V(sql));
 		}
 	    #endif
 		

@@ -103,6 +103,7 @@ namespace ErpWeb.Services.Models
         /// The only awaited part is obtaining the reader. The row loop in the reader overload calls
         /// the synchronous Read, so mapping still blocks the thread while rows stream in.
         /// </summary>
+        #if REPEAT // built in DTO.232.cs
         public static async Task<List<VesselOwnershipAppnProcessingAction>> VesselOwnershipAppnProcessingAction(string sql)
         {
             // The reader overload already disposes this reader, so this using disposes it a second
@@ -112,6 +113,7 @@ namespace ErpWeb.Services.Models
                 return VesselOwnershipAppnProcessingAction(rdr);
             }
         }
+        #endif
         
         /// <summary>
         /// This synchronous variant carries the _X suffix because C# cannot overload on return type
@@ -166,6 +168,7 @@ namespace ErpWeb.Services.Models
         /// Awaits only the reader. Mapping and disposal happen in the reader overload, as with the
         /// other async loaders in this class.
         /// </summary>
+        #if REPEAT // built in DTO.232.cs
         public static async Task<List<VesselOwnershipAppnProcessingException>> VesselOwnershipAppnProcessingException(string sql)
         {
             using (SqlDataReader rdr = await Connections.GetReaderASync("conString", sql))
@@ -173,6 +176,7 @@ namespace ErpWeb.Services.Models
                 return VesselOwnershipAppnProcessingException(rdr);
             }
         }
+        #endif
         
         /// <summary>
         /// Synchronous counterpart to the async loader, named with _X so that its string-only
@@ -221,6 +225,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.232.cs
         public static async Task<List<VesselOwnershipAttachment>> VesselOwnershipAttachment(string sql)
         {
             using (SqlDataReader rdr = await Connections.GetReaderASync("conString", sql))
@@ -228,6 +233,7 @@ namespace ErpWeb.Services.Models
                 return VesselOwnershipAttachment(rdr);
             }
         }
+        #endif
         
         public static List<VesselOwnershipAttachment> VesselOwnershipAttachment_X(string sql)
         {
@@ -270,6 +276,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        #if REPEAT // built in DTO.232.cs
         public static async Task<List<VesselOwnershipAttachmentType>> VesselOwnershipAttachmentType(string sql)
         {
             using (SqlDataReader rdr = await Connections.GetReaderASync("conString", sql))
@@ -277,6 +284,7 @@ namespace ErpWeb.Services.Models
                 return VesselOwnershipAttachmentType(rdr);
             }
         }
+        #endif
         
         public static List<VesselOwnershipAttachmentType> VesselOwnershipAttachmentType_X(string sql)
         {

@@ -44,7 +44,6 @@ public static List<VehicleLicenseAttachment> VehicleLicenseAttachment_X(String s
 /// <summary>
 /// Maps the remaining rows of the given reader to VehicleLicenseAttachment records.
 /// </summary>
-#if REPEAT // built in DTO.8.16.cs
 public static List<VehicleLicenseAttachment> VehicleLicenseAttachment(SqlDataReader rdr) {
 	// The caller's reader is disposed here, so it cannot be reused.
 	using (rdr) {
@@ -71,6 +70,5 @@ public static List<VehicleLicenseAttachment> VehicleLicenseAttachment(SqlDataRea
 		return items;
 	}
 }
-#endif
 	}
 }

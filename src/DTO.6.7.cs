@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	    public static async Task <List< WsSynenexUserAccountsTrans>> WsSynenexUserAccountsTrans ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
-			return WsSynenexUserAccountsTrans(await Utils.W(sql));
+			return WsSynenexUserAccountsTrans(await Utils.V(sql));
 		}
 	    #endif
 		

@@ -172,12 +172,14 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Opens the reader asynchronously; mapping and disposal happen in the reader overload.
         /// </summary>
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<AddressLocationAmenity>> AddressLocationAmenity(string sql) {
             
             SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
             return AddressLocationAmenity(rdr);
             
         }
+        #endif
         
         /// <summary>
         /// Synchronous path to the same mapping.
@@ -228,12 +230,14 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Opens the reader asynchronously; mapping and disposal happen in the reader overload.
         /// </summary>
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<AddressLocationAmenityMtce>> AddressLocationAmenityMtce(string sql) {
             
             SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
             return AddressLocationAmenityMtce(rdr);
             
         }
+        #endif
         
         /// <summary>
         /// Synchronous path to the same mapping.
@@ -285,12 +289,14 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Opens the reader asynchronously; mapping and disposal happen in the reader overload.
         /// </summary>
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseAppn>> DrivingLicenseAppn(string sql) {
             
             SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
             return DrivingLicenseAppn(rdr);
             
         }
+        #endif
         
         /// <summary>
         /// Synchronous path to the same mapping.
@@ -338,12 +344,14 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Opens the reader asynchronously; mapping and disposal happen in the reader overload.
         /// </summary>
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseAppnAttachment>> DrivingLicenseAppnAttachment(string sql) {
             
             SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
             return DrivingLicenseAppnAttachment(rdr);
             
         }
+        #endif
         
         /// <summary>
         /// Synchronous path to the same mapping.
@@ -390,12 +398,14 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Opens the reader asynchronously; mapping and disposal happen in the reader overload.
         /// </summary>
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseAppnAttachmentType>> DrivingLicenseAppnAttachmentType(string sql) {
             
             SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
             return DrivingLicenseAppnAttachmentType(rdr);
             
         }
+        #endif
         
         /// <summary>
         /// Synchronous path to the same mapping.
@@ -439,12 +449,14 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Opens the reader asynchronously; mapping and disposal happen in the reader overload.
         /// </summary>
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseAppnProcessing>> DrivingLicenseAppnProcessing(string sql) {
             
             SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
             return DrivingLicenseAppnProcessing(rdr);
             
         }
+        #endif
         
         /// <summary>
         /// Synchronous path to the same mapping.
@@ -492,12 +504,14 @@ namespace ErpWeb.Services.Models {
         /// Opens the reader asynchronously and passes it to the reader overload of the same name,
         /// which takes over disposal.
         /// </summary>
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingAction(string sql) {
             
             SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
             return DrivingLicenseAppnProcessingAction(rdr);
             
         }
+        #endif
         
         /// <summary>
         /// Synchronous path that hands its reader to the same reader overload.

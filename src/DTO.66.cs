@@ -64,12 +64,14 @@ namespace ErpWeb.Services.Models
         }
 
         // runs [sql] and unpacks the rows into a list of [DrivingLicenseAppnProcessingException]
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseAppnProcessingException>> DrivingLicenseAppnProcessingException(string sql)
         {
             // The reader is awaited first and then unpacked synchronously, so row reading after
             // the await runs on the continuation without further awaits.
             return DTO.DrivingLicenseAppnProcessingException(await MyCode.DB.GetReaderX(sql));
         }
+        #endif
 
         // runs [sql] synchronously and unpacks the rows into a list of [DrivingLicenseAppnProcessingException]
         public static List<DrivingLicenseAppnProcessingException> DrivingLicenseAppnProcessingException_X(string sql)
@@ -123,12 +125,14 @@ namespace ErpWeb.Services.Models
         }
 
         // runs [sql] and unpacks the rows into a list of [DrivingLicenseClass]
+        #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseClass>> DrivingLicenseClass(string sql)
         {
             // Same pattern as the other async loaders: await the reader, then unpack it with the
             // reader overload, which also disposes it.
             return DTO.DrivingLicenseClass(await MyCode.DB.GetReaderX(sql));
         }
+        #endif
 
         // runs [sql] synchronously and unpacks the rows into a list of [DrivingLicenseClass]
         public static List<DrivingLicenseClass> DrivingLicenseClass_X(string sql)
@@ -550,12 +554,14 @@ namespace ErpWeb.Services.Models
         }
 
         // runs [sql] and unpacks the rows into a list of [PlotOwnerShipChangeAttachment]
+        #if REPEAT // built in DTO.239.cs
         public static async Task<List<PlotOwnerShipChangeAttachment>> PlotOwnerShipChangeAttachment(string sql)
         {
             // Depends on a reader overload of PlotOwnerShipChangeAttachment that unpacks and
             // disposes the reader.
             return DTO.PlotOwnerShipChangeAttachment(await MyCode.DB.GetReaderX(sql));
         }
+        #endif
 
         // runs [sql] synchronously and unpacks the rows into a list of [PlotOwnerShipChangeAttachment]
         public static List<PlotOwnerShipChangeAttachment> PlotOwnerShipChangeAttachment_X(string sql)

@@ -38,7 +38,6 @@ public static List<VehicleLicenseAttachmentType> VehicleLicenseAttachmentType_X(
 /// <summary>
 /// Maps the remaining rows of the given reader to VehicleLicenseAttachmentType records.
 /// </summary>
-#if REPEAT // built in DTO.9.12.cs
 public static List<VehicleLicenseAttachmentType> VehicleLicenseAttachmentType(SqlDataReader rdr) {
 	// The caller's reader is disposed here.
 	using (rdr) {
@@ -60,6 +59,5 @@ public static List<VehicleLicenseAttachmentType> VehicleLicenseAttachmentType(Sq
 		return items;
 	}
 }
-#endif
 	}
 }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	    public static async Task <List< WsSynenexUserNameReset>> WsSynenexUserNameReset ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
-			return WsSynenexUserNameReset(await Utils.W(sql));
+			return WsSynenexUserNameReset(await Utils.V(sql));
 		}
 	    #endif
 		

@@ -407,7 +407,6 @@ namespace ErpWeb.Services.Models
         /// TransDate and ValueDate use the non-nullable date helper, while Debit, Credit, DrBalance
         /// and CrBalance are nullable decimals. A row can carry a debit, a credit, or neither.
         /// </summary>
-        #if REPEAT // built in DTO.244.cs
         public static List<WsElvedorAccountStmtTrans> WsElvedorAccountStmtTrans(SqlDataReader rdr)
         {
             using (rdr)
@@ -448,7 +447,6 @@ namespace ErpWeb.Services.Models
                 return models;
             }
         }
-        #endif
         
         /// <summary>
         /// This follows the same pattern as the other pairs: it awaits the async reader helper and

@@ -12,7 +12,6 @@ namespace ErpWeb.Services.Models
         /// This loader has only the reader overload. There is no query-text or async entry point
         /// for account lookups here.
         /// </summary>
-        #if REPEAT // built in DTO.244.cs
         public static List<WsElvedorGetAccountInElvedor> WsElvedorGetAccountInElvedor(System.Data.SqlClient.SqlDataReader rdr)
         {
             using (rdr)
@@ -47,7 +46,6 @@ namespace ErpWeb.Services.Models
                 return ss;
             }
         }
-        #endif
         public async static Task<List<WsElvedorGetAccountInOther>> WsElvedorGetAccountInOther(string sql)
         {
             // If SQLGetRdrAsync yields null, the using block accepts it and the reader overload

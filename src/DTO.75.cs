@@ -107,7 +107,6 @@ namespace ErpWeb.Services.Models {
         /// Same pattern as SelectionRows. All text columns fall back to an empty string, so a
         /// caller cannot tell a DBNull endpoint or XML root from an empty one.
         /// </summary>
-        #if REPEAT // built in DTO.244.cs
         public static List<WsWrittenApi> WsWrittenApi(SqlDataReader rdr) {
             using (rdr) {
                 if (rdr == null) return null;
@@ -138,7 +137,6 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
-        #endif
         /// <summary>
         /// Async and sync loaders share the mapper below, so any mapping change applies to both.
         /// </summary>
@@ -194,7 +192,6 @@ namespace ErpWeb.Services.Models {
         /// Same pattern as SelectionRows. Each row is one transaction line tied to a
         /// WsWrittenPayment through WsWrittenPaymentFK.
         /// </summary>
-        #if REPEAT // built in DTO.244.cs
         public static List<WsWrittenPaymentTrans> WsWrittenPaymentTrans(SqlDataReader rdr) {
             using (rdr) {
                 if (rdr == null) return null;
@@ -236,7 +233,6 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
-        #endif
         #if REPEAT // built in DTO.245.cs
         public static async System.Threading.Tasks.Task<List<PhoneLogCall>> PhoneLogCall(string sql) { return PhoneLogCall(await Utils.V(sql)); }
         #endif
@@ -245,7 +241,6 @@ namespace ErpWeb.Services.Models {
         /// Same pattern as SelectionRows. The phone numbers are read as decimals with 0 as the
         /// DBNull fallback, so an absent number reads as 0.
         /// </summary>
-        #if REPEAT // built in DTO.244.cs
         public static List<PhoneLogCall> PhoneLogCall(SqlDataReader rdr) {
             using (rdr) {
                 if (rdr == null) return null;
@@ -278,7 +273,6 @@ namespace ErpWeb.Services.Models {
                 return s;
             }
         }
-        #endif
         #if REPEAT // built in DTO.245.cs
         public static async System.Threading.Tasks.Task<List<PhoneLogSms>> PhoneLogSms(string sql) { return PhoneLogSms(await Utils.V(sql)); }
         #endif

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 	public static partial class DTO
 	{
 		#region CacAffiliatesAdded
+		#if REPEAT // built in DTO.245.cs
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacAffiliatesAdded>> CacAffiliatesAdded(string sql)
 		{
 			// The connection is not wrapped in a using block. It is released only when the reader
@@ -23,6 +24,7 @@ namespace ErpWeb.Services.Models
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacAffiliatesAdded(rdr);
 		}
+		#endif
 
 		/// <summary>
 		/// Version of CacAffiliatesAdded() that runs a simple SQL command.
@@ -93,6 +95,7 @@ namespace ErpWeb.Services.Models
 
 
 		#region CacAffiliatesRemoved
+		#if REPEAT // built in DTO.245.cs
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacAffiliatesRemoved>> CacAffiliatesRemoved(string sql)
 		{
 			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
@@ -100,6 +103,7 @@ namespace ErpWeb.Services.Models
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacAffiliatesRemoved(rdr);
 		}
+		#endif
 
 		/// <summary>
 		/// Version of CacAffiliatesRemoved() that runs a simple SQL command.
@@ -153,6 +157,7 @@ namespace ErpWeb.Services.Models
 
 
 		#region CacBodMeeting
+		#if REPEAT // built in DTO.245.cs
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacBodMeeting>> CacBodMeeting(string sql)
 		{
 			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
@@ -160,6 +165,7 @@ namespace ErpWeb.Services.Models
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacBodMeeting(rdr);
 		}
+		#endif
 
 		/// <summary>
 		/// Version of CacBodMeeting() that runs a simple SQL command.
@@ -212,6 +218,7 @@ namespace ErpWeb.Services.Models
 
 
 		#region CacBodMeetingAttachment
+		#if REPEAT // built in DTO.245.cs
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacBodMeetingAttachment>> CacBodMeetingAttachment(string sql)
 		{
 			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
@@ -219,6 +226,7 @@ namespace ErpWeb.Services.Models
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacBodMeetingAttachment(rdr);
 		}
+		#endif
 
 		/// <summary>
 		/// Version of CacBodMeetingAttachment() that runs a simple SQL command.

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models {
 		/// list, because SqlDataReader's string indexer throws IndexOutOfRangeException for an
 		/// unknown column name. Columns the query returns but this code does not name are ignored.
 		/// </summary>
+		#if REPEAT // built in DTO.246.cs
 		public static List<CacCompanyLien> CacCompanyLien(SqlDataReader rdr) {
 			// Returns null, not an empty list, when no reader was produced; an empty list means
 			// the query ran and matched no rows. Callers must check for both. The using block
@@ -48,6 +49,7 @@ namespace ErpWeb.Services.Models {
 							TotalIssuingExpensesAndCommission = Utils.GetDBDecimalNull (rdr["TotalIssuingExpensesAndCommission"], 0),
 						};ls.Add(o);}return ls;}
 		}
+		#endif
 		/// <summary>
 		/// Asynchronous only while the query runs. Mapping the rows happens synchronously on the
 		/// continuation after the await.

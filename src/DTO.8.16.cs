@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models {
         /// Builds one record per row until Read returns false. An empty set gives an empty list.
         /// GetOrdinal throws on any column the query leaves out.
         /// </summary>
+        #if REPEAT // built in DTO.6.3.cs
         public static List<VehicleLicenseAttachment> VehicleLicenseAttachment(SqlDataReader reader) {
             var list = new List<VehicleLicenseAttachment>();
             while (reader.Read()) {
@@ -67,5 +68,6 @@ namespace ErpWeb.Services.Models {
             }
             return list;
         }
+        #endif
     }
 }

@@ -37,7 +37,6 @@ public static List<VehicleMake> VehicleMake_X(String sql) { return VehicleMake(U
 /// <summary>
 /// Maps the remaining rows of the given reader to VehicleMake records.
 /// </summary>
-#if REPEAT // built in DTO.10.10.cs
 public static List<VehicleMake> VehicleMake(SqlDataReader rdr) {
 	// The caller's reader is disposed here and cannot be reused.
 	using (rdr) {
@@ -58,6 +57,5 @@ public static List<VehicleMake> VehicleMake(SqlDataReader rdr) {
 		return items;
 	}
 }
-#endif
 	}
 }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	    public static async Task <List< VerificationRole>> VerificationRole ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
-			return VerificationRole(await Utils.W(sql));
+			return VerificationRole(await Utils.V(sql));
 		}
 	    #endif
 		

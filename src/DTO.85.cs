@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobGenFuel>> JobGenFuel(string sql)
         {
-            return JobGenFuel(await Utils.W(sql));
+            return JobGenFuel(await Utils.V(sql));
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobGenMtce>> JobGenMtce(string sql)
         {
-            return JobGenMtce(await Utils.W(sql));
+            return JobGenMtce(await Utils.V(sql));
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobHotelStay>> JobHotelStay(string sql)
         {
-            return JobHotelStay(await Utils.W(sql));
+            return JobHotelStay(await Utils.V(sql));
         }
 
         /// <summary>
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobMedical>> JobMedical(string sql)
         {
-            return JobMedical(await Utils.W(sql));
+            return JobMedical(await Utils.V(sql));
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobSupplies>> JobSupplies(string sql)
         {
-            return JobSupplies(await Utils.W(sql));
+            return JobSupplies(await Utils.V(sql));
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobTelephone>> JobTelephone(string sql)
         {
-            return JobTelephone(await Utils.W(sql));
+            return JobTelephone(await Utils.V(sql));
         }
 
         /// <summary>
@@ -469,7 +469,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobTransportFare>> JobTransportFare(string sql)
         {
-            return JobTransportFare(await Utils.W(sql));
+            return JobTransportFare(await Utils.V(sql));
         }
 
         /// <summary>
@@ -534,7 +534,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobVehicleFuel>> JobVehicleFuel(string sql)
         {
-            return JobVehicleFuel(await Utils.W(sql));
+            return JobVehicleFuel(await Utils.V(sql));
         }
 
         /// <summary>

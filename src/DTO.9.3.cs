@@ -44,7 +44,6 @@ public static List<VehicleRoadWorthiness> VehicleRoadWorthiness_X(String sql) { 
 /// <summary>
 /// Maps the remaining rows of the given reader to VehicleRoadWorthiness records.
 /// </summary>
-#if REPEAT // built in DTO.11.6.cs
 public static List<VehicleRoadWorthiness> VehicleRoadWorthiness(SqlDataReader rdr) {
 	// The caller's reader is disposed here, so ownership passes to this method.
 	using (rdr) {
@@ -71,6 +70,5 @@ public static List<VehicleRoadWorthiness> VehicleRoadWorthiness(SqlDataReader rd
 		return items;
 	}
 }
-#endif
 	}
 }

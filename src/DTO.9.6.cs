@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 	    public static async Task <List< CacAffiliates>> CacAffiliates ( string sql)
 	    {
 			// Awaits Utils.W, then maps and disposes the reader in the overload below.
-			return CacAffiliates(await Utils.W(sql));
+			return CacAffiliates(await Utils.V(sql));
 		}
 	    #endif
 		

@@ -768,6 +768,7 @@ namespace ErpWeb.Services.Models
         /// This loads BankTransactionBeneficiary rows asynchronously. Null means no reader, and an
         /// empty list means no rows.
         /// </summary>
+        #if REPEAT // built in DTO.254.cs
         public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiary(string sql)
         {
             BankTransactionBeneficiary ba;
@@ -814,6 +815,7 @@ namespace ErpWeb.Services.Models
                 }
             });
         }
+        #endif
         /// <summary>
         /// This is the synchronous form. The reader from W(sql) is disposed by the overload below.
         /// </summary>
@@ -869,6 +871,7 @@ namespace ErpWeb.Services.Models
         /// This loads NoncorporateSocialPreference rows asynchronously, with the same null and
         /// empty-list rules as the other loaders.
         /// </summary>
+        #if REPEAT // built in DTO.254.cs
         public static async Task<List<NoncorporateSocialPreference>> NoncorporateSocialPreference(string sql)
         {
             NoncorporateSocialPreference ba;
@@ -911,6 +914,7 @@ namespace ErpWeb.Services.Models
                 }
             });
         }
+        #endif
         /// <summary>
         /// This is the synchronous form. The reader from W(sql) is disposed by the overload it is
         /// passed to.
@@ -963,6 +967,7 @@ namespace ErpWeb.Services.Models
         /// This loads SocialPreference rows asynchronously. The query needs SocialPreferenceCatFK
         /// and the audit columns, with no SysRef.
         /// </summary>
+        #if REPEAT // built in DTO.254.cs
         public static async Task<List<SocialPreference>> SocialPreference(string sql)
         {
             SocialPreference ba;
@@ -1005,6 +1010,7 @@ namespace ErpWeb.Services.Models
                 }
             });
         }
+        #endif
         /// <summary>
         /// This is the synchronous form of SocialPreference. It passes the result of W(sql) on for
         /// mapping.

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 		/// parts of the partial DTO class. Each one runs the SQL text and hands the reader to a
 		/// same-named overload for row mapping.
 		/// </summary>
-		static async Task<List<AdmissionApplication>> AdmissionApplication(string SQL)
+		public static async Task<List<AdmissionApplication>> AdmissionApplication(string SQL)
 		{
 			// The reader must be fully obtained before mapping starts, because the mapping
 			// overload takes a reader rather than a task.
@@ -36,37 +36,37 @@ namespace ErpWeb.Services.Models
 			return AdmissionApplicationAttachmentType(queryReader);
 		}
 		#endif
-		static async Task<List<AdmissionApplicationProcessing>> AdmissionApplicationProcessing(string SQL)
+		public static async Task<List<AdmissionApplicationProcessing>> AdmissionApplicationProcessing(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return AdmissionApplicationProcessing(queryReader);
 		}
-		static async Task<List<AdmissionApplicationProcessingAction>> AdmissionApplicationProcessingAction(string SQL)
+		public static async Task<List<AdmissionApplicationProcessingAction>> AdmissionApplicationProcessingAction(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return AdmissionApplicationProcessingAction(queryReader);
 		}
-		static async Task<List<AdmissionApplicationProcessingException>> AdmissionApplicationProcessingException(string SQL)
+		public static async Task<List<AdmissionApplicationProcessingException>> AdmissionApplicationProcessingException(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return AdmissionApplicationProcessingException(queryReader);
 		}
-		static async Task<List<AppearanceRole>> AppearanceRole(string SQL)
+		public static async Task<List<AppearanceRole>> AppearanceRole(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return AppearanceRole(queryReader);
 		}
-		static async Task<List<BailConditions>> BailConditions(string SQL)
+		public static async Task<List<BailConditions>> BailConditions(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return BailConditions(queryReader);
 		}
-		static async Task<List<BailRequest>> BailRequest(string SQL)
+		public static async Task<List<BailRequest>> BailRequest(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return BailRequest(queryReader);
 		}
-		static async Task<List<BailRequestAttachment>> BailRequestAttachment(string SQL)
+		public static async Task<List<BailRequestAttachment>> BailRequestAttachment(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return BailRequestAttachment(queryReader);
@@ -78,22 +78,22 @@ namespace ErpWeb.Services.Models
 			return BailRequestAttachmentType(queryReader);
 		}
 		#endif
-		static async Task<List<BailRequestProcessing>> BailRequestProcessing(string SQL)
+		public static async Task<List<BailRequestProcessing>> BailRequestProcessing(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return BailRequestProcessing(queryReader);
 		}
-		static async Task<List<BailRequestProcessingAction>> BailRequestProcessingAction(string SQL)
+		public static async Task<List<BailRequestProcessingAction>> BailRequestProcessingAction(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return BailRequestProcessingAction(queryReader);
 		}
-		static async Task<List<BailRequestProcessingException>> BailRequestProcessingException(string SQL)
+		public static async Task<List<BailRequestProcessingException>> BailRequestProcessingException(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return BailRequestProcessingException(queryReader);
 		}
-		static async Task<List<BailSurety>> BailSurety(string SQL)
+		public static async Task<List<BailSurety>> BailSurety(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return BailSurety(queryReader);

@@ -80,12 +80,14 @@ namespace ErpWeb.Services.Models
         /// Only fetching the reader is awaited. The rows are then read synchronously by the reader
         /// overload on the resumed thread.
         /// </summary>
+        #if REPEAT // built in DTO.207.cs
         public static async Task<List<WasteWater>> WasteWater(string sql)
         {
             // The "as" cast gives null if the helper returns a reader of any other type, or null
             // itself. In that case this method returns null rather than an empty list.
             return DTO.WasteWater((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
         }
+        #endif
         /// <summary>
         /// Synchronous variant that passes whatever Utils.W returns straight to the reader
         /// overload. The null-versus-empty rule of that overload applies unchanged.

@@ -184,12 +184,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
+        #if REPEAT // built in DTO.269.cs
         public static async Task<List<RewardPointExchange>> RewardPointExchange(string sql)
         {
             SqlDataReader rdr = await AccessData.QuerySqlX(sql);
             return  RewardPointExchange(rdr);
 
         }
+        #endif
         public static List<RewardPointExchange> RewardPointExchange_X(string sql)
         {
             SqlDataReader rdr = AccessData.QuerySql(sql);
@@ -230,12 +232,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
+        #if REPEAT // built in DTO.269.cs
         public static async Task<List<RewardPointRedeemed>> RewardPointRedeemed(string sql)
         {
             SqlDataReader rdr = await AccessData.QuerySqlX(sql);
             return  RewardPointRedeemed(rdr);
 
         }
+        #endif
         public static List<RewardPointRedeemed> RewardPointRedeemed_X(string sql)
         {
             SqlDataReader rdr = AccessData.QuerySql(sql);
@@ -327,12 +331,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
+        #if REPEAT // built in DTO.269.cs
         public static async Task<List<RequestProvider>> RequestProvider(string sql)
         {
             SqlDataReader rdr = await AccessData.QuerySqlX(sql);
             return  RequestProvider(rdr);
 
         }
+        #endif
         public static List<RequestProvider> RequestProvider_X(string sql)
         {
             SqlDataReader rdr = AccessData.QuerySql(sql);
@@ -372,12 +378,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
+        #if REPEAT // built in DTO.269.cs
         public static async Task<List<RequestTemplate>> RequestTemplate(string sql)
         {
             SqlDataReader rdr = await AccessData.QuerySqlX(sql);
             return  RequestTemplate(rdr);
 
         }
+        #endif
         public static List<RequestTemplate> RequestTemplate_X(string sql)
         {
             SqlDataReader rdr = AccessData.QuerySql(sql);
@@ -420,12 +428,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
+        #if REPEAT // built in DTO.269.cs
         public static async Task<List<RequestTemplateProvider>> RequestTemplateProvider(string sql)
         {
             SqlDataReader rdr = await AccessData.QuerySqlX(sql);
             return  RequestTemplateProvider(rdr);
 
         }
+        #endif
         public static List<RequestTemplateProvider> RequestTemplateProvider_X(string sql)
         {
             SqlDataReader rdr = AccessData.QuerySql(sql);
@@ -525,12 +535,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         /// Async loader: awaits the query and hands the reader to the reader overload, which takes
         /// ownership and disposes it.
         /// </summary>
+        #if REPEAT // built in DTO.269.cs
         public static async Task<List<AgentBanking>> AgentBanking(string sql)
         {
             SqlDataReader rdr = await AccessData.QuerySqlX(sql);
             return  AgentBanking(rdr);
 
         }
+        #endif
         /// <summary>
         /// Synchronous loader: the reader overload takes ownership of the reader and disposes it.
         /// </summary>

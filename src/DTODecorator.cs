@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
         /// null only when no reader comes back, and an empty list when the query matches no rows.
         /// Callers must tell these two cases apart.
         /// </summary>
+        #if REPEAT // built in DTO.203.cs
         public static async Task<List<WeightRange>> WeightRange(string sql)
         {
             // The cast means ExecSqlReader must yield a SqlDataReader; any other reader type fails
@@ -53,6 +54,7 @@ namespace ErpWeb.Services.Models
                 return w;
             }
         }
+        #endif
 
         /// <summary>
         /// Synchronous form. This compiles only because the result of Utils.W binds to the

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CustomerIndustryClassification>> CustomerIndustryClassification(string sql)
         {
-            return CustomerIndustryClassification(await WebTools.GetReaderAsync(sql));
+            return CustomerIndustryClassification(await Utils.V(sql));
         }
 
         /// <summary>

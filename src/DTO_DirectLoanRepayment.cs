@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DirectLoanRepayment>> DirectLoanRepayment(string sql)
         {
-            return DirectLoanRepayment(await WebTools.GetReaderAsync(sql));
+            return DirectLoanRepayment(await Utils.V(sql));
         }
 
         /// <summary>

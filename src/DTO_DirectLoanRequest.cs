@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DirectLoanRequest>> DirectLoanRequest(string sql)
         {
-            return DirectLoanRequest(await WebTools.GetReaderAsync(sql));
+            return DirectLoanRequest(await Utils.V(sql));
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DirectLoanRequestAttachment>> DirectLoanRequestAttachment(string sql)
         {
-            return DirectLoanRequestAttachment(await WebTools.GetReaderAsync(sql));
+            return DirectLoanRequestAttachment(await Utils.V(sql));
         }
 
         /// <summary>

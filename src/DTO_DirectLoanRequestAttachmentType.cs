@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DirectLoanRequestAttachmentType>> DirectLoanRequestAttachmentType(string sql)
         {
-            return DirectLoanRequestAttachmentType(await WebTools.GetReaderAsync(sql));
+            return DirectLoanRequestAttachmentType(await Utils.V(sql));
         }
 
         /// <summary>

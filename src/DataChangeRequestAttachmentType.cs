@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<DataChangeRequestAttachment>> DataChangeRequestAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.DataChangeRequestAttachment_X($" AND (DataChangeRequestAttachment.AttachmentType = {EntryID}){sqlFilter}");
+            return DTO.DataChangeRequestAttachment_X($" AND (DataChangeRequestAttachment.AttachmentType = {EntryID}){sqlFilter}");
         }
     }
     public class DataChangeRequestAttachmentType_Search

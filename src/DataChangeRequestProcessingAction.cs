@@ -169,6 +169,8 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public string ActionType { get; set; }
+        public string ResolvedBy { get; set; }
     }
     public partial class DataChangeRequestProcessingAction_Search
     {

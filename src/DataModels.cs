@@ -42,8 +42,8 @@ namespace ErpWeb.Services.Models
                 "@AppRequest = '[VesselMaterial]'," +
                 "@Username = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
                 "@SessionInstanceID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                (EntryID_1 == null   ? "" : (",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), ignoreCommas: true))) +
-                (EntryID_2 == null   ? "" : (",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), ignoreCommas: true))) +
+                (EntryID_1 == null   ? "" : (",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true))) +
+                (EntryID_2 == null   ? "" : (",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true))) +
                 (null == VesselMaterialName_1 ? "" : (",@VesselMaterialName_1 = " + Utils.valNull(VesselMaterialName_1)));
         }
 
@@ -416,17 +416,17 @@ namespace ErpWeb.Services.Models
                 "@AppRequest = '[VesselName]'," +
                 "@Username = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
                 "@SessionInstanceID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                (EntryID_1 == null ? "" : (",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), ignoreCommas: true))) +
-                (EntryID_2 == null ? "" : (",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), ignoreCommas: true))) +
-                (VesselFK_1 == null ? "" : (",@VesselFK_1 = " + Utils.valNull(VesselFK_1.ToString(), ignoreCommas: true))) +
-                (VesselFK_2 == null ? "" : (",@VesselFK_2 = " + Utils.valNull(VesselFK_2.ToString(), ignoreCommas: true))) +
+                (EntryID_1 == null ? "" : (",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true))) +
+                (EntryID_2 == null ? "" : (",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true))) +
+                (VesselFK_1 == null ? "" : (",@VesselFK_1 = " + Utils.valNull(VesselFK_1.ToString(), isNumeric: true))) +
+                (VesselFK_2 == null ? "" : (",@VesselFK_2 = " + Utils.valNull(VesselFK_2.ToString(), isNumeric: true))) +
                 (null == VesselFullName_1 ? "" : (",@VesselFullName_1 = " + Utils.valNull(VesselFullName_1))) +
                 (DateStarted_1 == null ? "" : (",@DateStarted_1 = " + Utils.valNull(Utils.ToDateString(DateStarted_1)))) +
                 (DateStarted_2 == null ? "" : (",@DateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2)))) +
                 (DateStopped_1 == null ? "" : (",@DateStopped_1 = " + Utils.valNull(Utils.ToDateString(DateStopped_1)))) +
                 (DateStopped_2 == null ? "" : (",@DateStopped_2 = " + Utils.valNull(Utils.ToDateString(DateStopped_2)))) +
-                (VesselNameAppnFK_1 == null ? "" : (",@VesselNameAppnFK_1 = " + Utils.valNull(VesselNameAppnFK_1.ToString(), ignoreCommas: true))) +
-                (VesselNameAppnFK_2 == null ? "" : (",@VesselNameAppnFK_2 = " + Utils.valNull(VesselNameAppnFK_2.ToString(), ignoreCommas: true)));
+                (VesselNameAppnFK_1 == null ? "" : (",@VesselNameAppnFK_1 = " + Utils.valNull(VesselNameAppnFK_1.ToString(), isNumeric: true))) +
+                (VesselNameAppnFK_2 == null ? "" : (",@VesselNameAppnFK_2 = " + Utils.valNull(VesselNameAppnFK_2.ToString(), isNumeric: true)));
         }
 
     }

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		// Child WsRechargeTransDataPlanFKReferences
     public async virtual Task<ICollection<WsRechargeTrans>> WsRechargeTransDataPlanFKs(string sqlFilter = "")
     {
-      return await DTO.WsRechargeTrans_X(@"Select * from dbo.tbWsRechargeTrans where DataPlanFK = " + EntryID.ToString() + sqlFilter);
+      return DTO.WsRechargeTrans_X(@"Select * from dbo.tbWsRechargeTrans where DataPlanFK = " + EntryID.ToString() + sqlFilter);
     }
 
 		// FK Lookup MobileNetworkMobileNetworkFK

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         public int EntryID { get; set; }
         public bool IsDeleted { get; set; }
         public DateTime RequestDate { get; set; }
-        public Requestq RequestqFK { get { return _RequestqFK; } set { _RequestqFK = value; } }
+        public int RequestqFK { get; set; }
         public string SysRef { get; set; }
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }

@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
         public int EmployeeID { get; set; }
         public int? PersonFK { get; set; }
         public int? PersonPersonFK { get; set; }
+        public string AuthBy { get; set; }
     }
 
 }

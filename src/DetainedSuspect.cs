@@ -170,5 +170,6 @@ namespace ErpWeb.Services.Models
       public int JudicialCaseFK { get; set; }
       public string Notes { get; set; }
       public int SuspectFK { get; set; }
+      public string OffenseType { get; set; }
   }
 }

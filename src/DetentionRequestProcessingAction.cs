@@ -240,6 +240,7 @@ namespace ErpWeb.Services.Models
 		#endregion
         public string Comment { get; set; }
         public DateTime StartDate { get; set; }
+        public string DetentionStatus { get; set; }
 	}
 }
 #pragma warning restore

@@ -235,5 +235,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateDeclined { get; set; }
         public int? LoanRequestStatusesFK { get; set; }
         public string LoanTypeFK { get; set; }
+        public decimal? AmountGranted { get; set; }
+        public decimal? AmountRequested { get; set; }
     }
 }

@@ -184,5 +184,6 @@ namespace ErpWeb.Services.Models
         public DateTime? ProjStartDate { get; set; }
         public int? ProjectFK { get; set; }
         public string ReceiptNumber { get; set; }
+        public decimal? ProjValue { get; set; }
     }
 }

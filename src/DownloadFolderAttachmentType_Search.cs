@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         //  ================================================
         public string Search()
         {
-            return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (EntryID_1.HasValue ? global::A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), bNum: true) : "") + (EntryID_2.HasValue ? global::A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), bNum: true) : "") + ((object)DocumentDownloadAttachmentTypeName_1 == null ? "" : global::A.OTWB.B(383239) + Utils.valNull(DocumentDownloadAttachmentTypeName_1)) + (IsRequired_1.HasValue ? global::A.OTWB.B(25044) + Utils.valNull(IsRequired_1.ToString(), bNum: true) : "");
+            return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + (EntryID_1.HasValue ? global::A.OTWB.B(16669) + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "") + (EntryID_2.HasValue ? global::A.OTWB.B(16700) + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "") + ((object)DocumentDownloadAttachmentTypeName_1 == null ? "" : global::A.OTWB.B(383239) + Utils.valNull(DocumentDownloadAttachmentTypeName_1)) + (IsRequired_1.HasValue ? global::A.OTWB.B(25044) + Utils.valNull(IsRequired_1.ToString(), isNumeric: true) : "");
         }
     }
 }

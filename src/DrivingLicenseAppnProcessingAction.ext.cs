@@ -44,18 +44,18 @@ namespace ErpWeb.Services.Models {
                                                     ", @pageSize=1, @next=1, @entryid=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
-        public Department ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
+        public int ActionBy { get; set; }
         public string ActionRequired { get; set; }
         public string Comment { get; set; }
         public int? CreatedBy { get; set; }
         public System.DateTime? CreatedOn { get; set; }
-        public Frequency DurationUnit { get { return _DurationUnit; } set { _DurationUnit = value; } }
+        public int DurationUnit { get; set; }
         public int EntryID { get; set; }
         public int ExpectedDuration { get; set; }
         public bool IsDeleted { get; set; }
         public bool IsRequired { get; set; }
-        public DrivingLicenseAppnProcessingAction ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
-        public ProcessingAction ProcessingActionFK { get { return _ProcessingActionFK; } set { _ProcessingActionFK = value; } }
+        public int ParentFK { get; set; }
+        public int ProcessingActionFK { get; set; }
         public string SortOrder { get; set; }
         public string Status { get; set; }
         public string SysRef { get; set; }

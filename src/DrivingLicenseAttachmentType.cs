@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<DrivingLicenseAttachment>> DrivingLicenseAttachmentAttachmentTypes(string sqlFilter = "")
         {
-           return await DTO.DrivingLicenseAttachment_X("AttachmentTypeFK=" + this.EntryID + sqlFilter);
+           return DTO.DrivingLicenseAttachment_X("AttachmentTypeFK=" + this.EntryID + sqlFilter);
         }
 
 

@@ -161,17 +161,17 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<EmailReceived>> EmailReceivedEmailFolderFKs(string sqlFilter = "")
         {
-           return await DTO.EmailReceived_X("EmailFolderFK=" + this.EntryID + sqlFilter);
+           return DTO.EmailReceived_X("EmailFolderFK=" + this.EntryID + sqlFilter);
         }
 
         public virtual async Task<ICollection<EmailSent>> EmailSentEmailFolderFKs(string sqlFilter = "")
         {
-           return await DTO.EmailSent_X("EmailFolderFK=" + this.EntryID + sqlFilter);
+           return DTO.EmailSent_X("EmailFolderFK=" + this.EntryID + sqlFilter);
         }
 
         public virtual async Task<ICollection<EmailTemplate>> EmailTemplateEmailFolderFKs(string sqlFilter = "")
         {
-           return await DTO.EmailTemplate_X("EmailFolderFK=" + this.EntryID + sqlFilter);
+           return DTO.EmailTemplate_X("EmailFolderFK=" + this.EntryID + sqlFilter);
         }
 
 

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 				sqlFilter += " and EmailReceivedAttachment.EmailReceivedFK = '" + this.EntryID.ToString() + "' ";
 			}
 
-			ICollection<EmailReceivedAttachment> rst = await DTO.EmailReceivedAttachment_X(sqlFilter);
+			ICollection<EmailReceivedAttachment> rst = DTO.EmailReceivedAttachment_X(sqlFilter);
 			return rst;
 		}
 

@@ -362,6 +362,7 @@ namespace ErpWeb.Services.Models
         public string TestEmails { get { return _TestEmails; } set { _TestEmails = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public int? IntervalDays { get; set; }
     }
 
     public partial class EmailReportSchedule_Search

@@ -137,5 +137,6 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		public int? AgentCount { get; set; }
 	}//class
 }//namespace

@@ -43,5 +43,7 @@ namespace ErpWeb.Services.Models
         public int? EmployeeFK_2 { get; set; }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        public int? AgentCount_1 { get; set; }
+        public int? AgentCount_2 { get; set; }
     }//class
 }//namespace

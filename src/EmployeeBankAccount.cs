@@ -90,12 +90,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<Invoice>> InvoiceEmployeeRecipientAccountFKs(string sqlFilter = "")
         {
-            return await DTO.Invoice_X(sqlFilter + "EmployeeRecipientAccountFK=" + this.EntryID.ToString());
+            return DTO.Invoice_X(sqlFilter + "EmployeeRecipientAccountFK=" + this.EntryID.ToString());
         }
 
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentEmployeeRecipientAccountFKs(string sqlFilter = "")
         {
-            return await DTO.InvoiceAdvancePayment_X(sqlFilter + "EmployeeRecipientAccountFK=" + this.EntryID.ToString());
+            return DTO.InvoiceAdvancePayment_X(sqlFilter + "EmployeeRecipientAccountFK=" + this.EntryID.ToString());
         }
 
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("EmployeeBankAccountEmployeeFKs")]

@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
     using System.ComponentModel.DataAnnotations.Schema;    
     using System.Linq;
     using System.Threading.Tasks;
+    using ErpWeb.Services.MyCode;
 
     public partial class Employee
     {

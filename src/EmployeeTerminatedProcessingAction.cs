@@ -154,12 +154,12 @@ public class EmployeeTerminatedProcessingAction
 
     public virtual async Task<ICollection<EmployeeTerminatedProcessing>> EmployeeTerminatedProcessingEmployeeTerminatedProcessingActionFKs(string sqlFilter = "")
     {
-        return await DTO.EmployeeTerminatedProcessing_X(" WHERE EmployeeTerminatedProcessingActionFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+        return DTO.EmployeeTerminatedProcessing_X(" WHERE EmployeeTerminatedProcessingActionFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
     }
 
     public virtual async Task<ICollection<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingActionParentFKs(string sqlFilter = "")
     {
-        return await DTO.EmployeeTerminatedProcessingAction_X(" WHERE ParentFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+        return DTO.EmployeeTerminatedProcessingAction_X(" WHERE ParentFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
     }
 
 

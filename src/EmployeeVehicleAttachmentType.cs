@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 		{
 			ICollection<EmployeeVehicleAttachment> ret;
 			
-			List<EmployeeVehicleAttachment> list = await DTO.EmployeeVehicleAttachment_X(" and AttachmentTypeFK=" + this.EntryID);
+			List<EmployeeVehicleAttachment> list = DTO.EmployeeVehicleAttachment_X(" and AttachmentTypeFK=" + this.EntryID);
 			ret = list.ToList();
 			
 			return ret;

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 		{
 			ICollection<Interview> ret;
 			
-			List<Interview> list = await DTO.Interview_X(" and EmploymentApplicationFK=" + this.EntryID);
+			List<Interview> list = DTO.Interview_X(" and EmploymentApplicationFK=" + this.EntryID);
 			ret = list.ToList();
 			
 			return ret;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
 			ICollection<VacancyRecruited> ret;
 			
-			List<VacancyRecruited> list = await DTO.VacancyRecruited_X(" and EmploymentApplicationFK=" + this.EntryID);
+			List<VacancyRecruited> list = DTO.VacancyRecruited_X(" and EmploymentApplicationFK=" + this.EntryID);
 			ret = list.ToList();
 			
 			return ret;

@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<EnumerationCustomer>> EnumerationCustomerEnumerationAreaFKs(string sqlFilter = "")
 		{
-			return await DTO.EnumerationCustomer_X("EnumerationCustomer.EnumerationAreaFK=" + this.EntryID + sqlFilter);
+			return DTO.EnumerationCustomer_X("EnumerationCustomer.EnumerationAreaFK=" + this.EntryID + sqlFilter);
 		}
 		
         #endregion Generated Children

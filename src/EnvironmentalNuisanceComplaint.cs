@@ -185,5 +185,6 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 		public DateTime ViolationDate { get { return _ViolationDate; } set { _ViolationDate = value; } }
+		public int? ComplainantContactNo { get; set; }
 	}
 }

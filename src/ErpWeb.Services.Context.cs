@@ -190,6 +190,8 @@ namespace ErpWeb.Services.Models
         public decimal? VatAmount { get; set; }
         public decimal? VatIncluded { get; set; }
         public decimal? WhtAmount { get; set; }
+        public decimal? GrossPercentage { get; set; }
+        public decimal? WhtPercentage { get; set; }
 	}
 #endregion
 	

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             return DTO.SchoolAccreditation(r);
         }
 
-        public static async Task<List<SchoolAccreditation>> SchoolAccreditation(string SortOrder, int PageNo, int PageSize, string c)
+        public static async Task<List<SchoolAccreditation>> All(string SortOrder, int PageNo, int PageSize, string c)
         {
             SqlDataReader r;
 

@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models {
 		}
 		
 		public int? CreatedBy { get; set; }
-		public DateTime? CreatedOn { get; set; }
+		public System.DateTime? CreatedOn { get; set; }
 		public int EntryID { get; set; }
 		public bool IsDeleted { get; set; }
 		public bool IsRequired { get; set; }
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models {
 		public static string SysDataSP { get; set; }
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
-		public DateTime? UpdatedOn { get; set; }
+		public System.DateTime? UpdatedOn { get; set; }
 	}
 	
 	

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<PublicEventPermit>> PublicEventPermitEventTypeFKs(string sqlFilter = "")
 		{
-			var lst = await DTO.PublicEventPermit_X(
+			var lst = DTO.PublicEventPermit_X(
 				"PublicEventPermit_EventTypeFK_Rows " +
 					"@EntryID=" + EntryID.ToString() +
 					sqlFilter);

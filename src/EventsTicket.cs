@@ -209,5 +209,6 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int? UserID_FK { get; set; }
+        public int? EventTicketNo { get; set; }
     }
 }

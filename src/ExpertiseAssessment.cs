@@ -163,5 +163,7 @@ namespace ErpWeb.Services.Models
         public string TableName { get; set; }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        public string RejectOfAssessmentBy { get; set; }
+        public string SubmittedBy { get; set; }
     }
 }

@@ -196,22 +196,22 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<FormqAttachment>> FormqAttachmentFormqFKs(string sqlFilter = "")
         {
-            return await DTO.FormqAttachment_X($"spw=1;Id=tbFormqEntryId;Val={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : ";" + sqlFilter));
+            return DTO.FormqAttachment_X($"spw=1;Id=tbFormqEntryId;Val={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : ";" + sqlFilter));
         }
 
         public virtual async Task<ICollection<FormqDutyAssessment>> FormqDutyAssessmentFormqFKs(string sqlFilter = "")
         {
-            return await DTO.FormqDutyAssessment_X($"spw=1;Id=tbFormqEntryId;Val={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : ";" + sqlFilter));
+            return DTO.FormqDutyAssessment_X($"spw=1;Id=tbFormqEntryId;Val={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : ";" + sqlFilter));
         }
 
         public virtual async Task<ICollection<FormqItems>> FormqItemsFormqFKs(string sqlFilter = "")
         {
-            return await DTO.FormqItems_X($"spw=1;Id=tbFormqEntryId;Val={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : ";" + sqlFilter));
+            return DTO.FormqItems_X($"spw=1;Id=tbFormqEntryId;Val={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : ";" + sqlFilter));
         }
 
         public virtual async Task<ICollection<FormqWireTransfer>> FormqWireTransferFormqFKs(string sqlFilter = "")
         {
-            return await DTO.FormqWireTransfer_X($"spw=1;Id=tbFormqEntryId;Val={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : ";" + sqlFilter));
+            return DTO.FormqWireTransfer_X($"spw=1;Id=tbFormqEntryId;Val={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : ";" + sqlFilter));
         }
 
         #endregion Child Records - Navigation Properties
@@ -365,5 +365,6 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public string FormStatus { get; set; }
     }
 }

@@ -62,13 +62,13 @@ namespace ErpWeb.Services.Models
             " @UserEntryID = "  + Utils.GetSessionValue(Sessions.UserEntryID) +
             ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
             /*filters*/
-            (EntryID_1.HasValue ? ", @EntryID_start = " + Utils.valNull(EntryID_1.ToString(), isNumber: true) : "") +
-            (EntryID_2.HasValue ? ", @EntryID_end = " + Utils.valNull(EntryID_2.ToString(), isNumber: true) : "") +  
+            (EntryID_1.HasValue ? ", @EntryID_start = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "") +
+            (EntryID_2.HasValue ? ", @EntryID_end = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "") +  
             (FrequencyName_1 != null ? ", @FrequencyName = " + Utils.valNull(FrequencyName_1) : "") +
-            (MinutesInterval_1.HasValue ? ", @MinutesInterval_start = " + Utils.valNull(MinutesInterval_1.ToString(), isNumber: true) : "") +
-            (MinutesInterval_2.HasValue ? ", @MinutesInterval_end = " + Utils.valNull(MinutesInterval_2.ToString(), isNumber: true) : "") +
-            (SecondOfMinute_1.HasValue ? ", @SecondOfMinute_start = " + Utils.valNull(SecondOfMinute_1.ToString(), isNumber: true) : "") +
-            (SecondOfMinute_2.HasValue ? ", @SecondOfMinute_end = " + Utils.valNull(SecondOfMinute_2.ToString(), isNumber: true) : "");
+            (MinutesInterval_1.HasValue ? ", @MinutesInterval_start = " + Utils.valNull(MinutesInterval_1.ToString(), isNumeric: true) : "") +
+            (MinutesInterval_2.HasValue ? ", @MinutesInterval_end = " + Utils.valNull(MinutesInterval_2.ToString(), isNumeric: true) : "") +
+            (SecondOfMinute_1.HasValue ? ", @SecondOfMinute_start = " + Utils.valNull(SecondOfMinute_1.ToString(), isNumeric: true) : "") +
+            (SecondOfMinute_2.HasValue ? ", @SecondOfMinute_end = " + Utils.valNull(SecondOfMinute_2.ToString(), isNumeric: true) : "");
         }
     }
 }

@@ -83,12 +83,12 @@ namespace ErpWeb.Services.Models
         #region FKs ICollections
         public virtual async Task<ICollection<FsCard>> FsCardFsOwnerFKs(string sqlFilter = "")
         {
-            return await DTO.FsCard_X($"select * from [dbo].[vwFsCard] where FsOwnerFK={EntryID.ToString()}");
+            return DTO.FsCard_X($"select * from [dbo].[vwFsCard] where FsOwnerFK={EntryID.ToString()}");
         }
 
         public virtual async Task<ICollection<FsVehicle>> FsVehicleFsOwnerFKs(string sqlFilter = "")
         {
-            return await DTO.FsVehicle_X($"select * from [dbo].[vwFsVehicle] where FsOwnerFK={EntryID.ToString()}");
+            return DTO.FsVehicle_X($"select * from [dbo].[vwFsVehicle] where FsOwnerFK={EntryID.ToString()}");
         }
 
         #endregion

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         #region FKs ICollections
         public virtual async Task<ICollection<FsTrans>> FsTransFsPosFKs(string sqlFilter = "")
         {
-            return await DTO.FsTrans_X($"select * from [dbo].[vwFsTrans] where FsPosFK={EntryID.ToString()}");
+            return DTO.FsTrans_X($"select * from [dbo].[vwFsTrans] where FsPosFK={EntryID.ToString()}");
         }
 
         #endregion

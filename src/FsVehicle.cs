@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<FsTrans>> FsTransFsVehicleFks(string sqlFilter = "")
         {
-            return await DTO.FsTrans_X($"WHERE [FsVehiclefk] = {EntryID}");
+            return DTO.FsTrans_X($"WHERE [FsVehiclefk] = {EntryID}");
         }
         #endregion Queried Virtual Properties
 

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         //Children
         public virtual async Task<ICollection<FuelVoucherUsage>> FuelVoucherUsageFuelVoucherAllocationFKs(string sqlFilter = "")
         {
-            return await DTO.FuelVoucherUsage_X("Where FuelVoucherUsage.FuelVoucherAllocationFK = " + EntryID + " " + sqlFilter + "");
+            return DTO.FuelVoucherUsage_X("Where FuelVoucherUsage.FuelVoucherAllocationFK = " + EntryID + " " + sqlFilter + "");
         }
     }
 

@@ -235,5 +235,8 @@ namespace ErpWeb.Services.Models
         public int? UnitsOfMeasureFK { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public string PartTransType { get; set; }
+        public string TaxType { get; set; }
+        public int? TransDocNo { get; set; }
     } // GLTrans SQL-DTO Class
 } // ErpWeb.Services.Models

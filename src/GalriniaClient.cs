@@ -11,7 +11,9 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in DTO.GalriniaClient.cs
     [Table("tbGalriniaClient", Schema = "dbo")]
+    #endif
     public partial class GalriniaClient
     {
         #if REPEAT // built in DTO.GalriniaClient.cs
@@ -127,5 +129,6 @@ namespace ErpWeb.Services.Models
         public string FirstName { get; set; }
         public string PostCode { get; set; }
         public string State { get; set; }
+        public int? WhatsAppNo { get; set; }
     }
 }

@@ -24,5 +24,6 @@ namespace ErpWeb.Services.Models
         public int? GalriniaFrameworkFK_1 { get; set; }
         public int? GalriniaFrameworkFK_2 { get; set; }
         public string ReferenceUrl_1 { get; set; }
+        public string FolderPath_1 { get; set; }
     }
 }

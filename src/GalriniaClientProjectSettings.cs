@@ -29,21 +29,21 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return $"{global::A.OTWB.B(8419)}"
-                +  (EntryID < 1 ? $"{global::A.OTWB.B(15109)}" : $"{global::A.OTWB.B(15084)}{EntryID}{global::A.OTWB.B(6461)}")
-                +  (GalriniaClientProjectFK < 1 ? "" : withParents ? $"{global::A.OTWB.B(1338214)}{GalriniaClientProjectGalriniaClientProjectFK.ToStringUrlParameters(withParents)}{global::A.OTWB.B(3607)}" : $"{global::A.OTWB.B(1338167)}{GalriniaClientProjectFK}{global::A.OTWB.B(6461)}")
-                +  ( GalriniaClientProjectFrameworkFK == null ? "" : withParents ? $"{global::A.OTWB.B(1339180)}{GalriniaClientProjectFrameworkGalriniaClientProjectFrameworkFK.ToStringUrlParameters(withParents)}{global::A.OTWB.B(3607)}" : $"{global::A.OTWB.B(1339115)}{GalriniaClientProjectFrameworkFK}{global::A.OTWB.B(6461)}")
-                +  (GalriniaSettingsFK < 1 ? "" : withParents ? $"{global::A.OTWB.B(1339282)}{GalriniaSettingsGalriniaSettingsFK.ToStringUrlParameters(withParents)}{global::A.OTWB.B(3607)}" : $"{global::A.OTWB.B(1339245)}{GalriniaSettingsFK}{global::A.OTWB.B(6461)}")
-                +  (string.IsNullOrEmpty(SettingsValueOrFilePath) ? $"{global::A.OTWB.B(1339376)}" : $"{global::A.OTWB.B(1339319)}{SettingsValueOrFilePath}{global::A.OTWB.B(6461)}")
-                +  ( CreatedBy == null ? $"{global::A.OTWB.B(15897)}" : $"{global::A.OTWB.B(15868)}{CreatedBy}{global::A.OTWB.B(6461)}")
-                +  ( CreatedOn == null ? $"{global::A.OTWB.B(15957)}" : $"{global::A.OTWB.B(15928)}{CreatedOn}{global::A.OTWB.B(6461)}")
-                +  ( UpdatedBy == null ? $"{global::A.OTWB.B(16017)}" : $"{global::A.OTWB.B(15988)}{UpdatedBy}{global::A.OTWB.B(6461)}")
-                +  ( UpdatedOn == null ? $"{global::A.OTWB.B(16077)}" : $"{global::A.OTWB.B(16048)}{UpdatedOn}{global::A.OTWB.B(6461)}")
-                +  $"{global::A.OTWB.B(16108)}{IsDeleted}"
-                +  $"{global::A.OTWB.B(16137)}{SysRowVersion}"
-                +  $"{global::A.OTWB.B(6461)}"
-                +  (string.IsNullOrEmpty(SysRef) ? $"{global::A.OTWB.B(16199)}" : $"{global::A.OTWB.B(16176)}{SysRef}{global::A.OTWB.B(6461)}")
-                +  $"{global::A.OTWB.B(16224)}";
+            return $"{A.OTWB.B(8419)}"
+                +  (EntryID < 1 ? $"{A.OTWB.B(15109)}" : $"{A.OTWB.B(15084)}{EntryID}{A.OTWB.B(6461)}")
+                +  (GalriniaClientProjectFK < 1 ? "" : withParents ? $"{A.OTWB.B(1338214)}{GalriniaClientProjectGalriniaClientProjectFK.ToStringUrlParameters(withParents)}{A.OTWB.B(3607)}" : $"{A.OTWB.B(1338167)}{GalriniaClientProjectFK}{A.OTWB.B(6461)}")
+                +  ( GalriniaClientProjectFrameworkFK == null ? "" : withParents ? $"{A.OTWB.B(1339180)}{GalriniaClientProjectFrameworkGalriniaClientProjectFrameworkFK.ToStringUrlParameters(withParents)}{A.OTWB.B(3607)}" : $"{A.OTWB.B(1339115)}{GalriniaClientProjectFrameworkFK}{A.OTWB.B(6461)}")
+                +  (GalriniaSettingsFK < 1 ? "" : withParents ? $"{A.OTWB.B(1339282)}{GalriniaSettingsGalriniaSettingsFK.ToStringUrlParameters(withParents)}{A.OTWB.B(3607)}" : $"{A.OTWB.B(1339245)}{GalriniaSettingsFK}{A.OTWB.B(6461)}")
+                +  (string.IsNullOrEmpty(SettingsValueOrFilePath) ? $"{A.OTWB.B(1339376)}" : $"{A.OTWB.B(1339319)}{SettingsValueOrFilePath}{A.OTWB.B(6461)}")
+                +  ( CreatedBy == null ? $"{A.OTWB.B(15897)}" : $"{A.OTWB.B(15868)}{CreatedBy}{A.OTWB.B(6461)}")
+                +  ( CreatedOn == null ? $"{A.OTWB.B(15957)}" : $"{A.OTWB.B(15928)}{CreatedOn}{A.OTWB.B(6461)}")
+                +  ( UpdatedBy == null ? $"{A.OTWB.B(16017)}" : $"{A.OTWB.B(15988)}{UpdatedBy}{A.OTWB.B(6461)}")
+                +  ( UpdatedOn == null ? $"{A.OTWB.B(16077)}" : $"{A.OTWB.B(16048)}{UpdatedOn}{A.OTWB.B(6461)}")
+                +  $"{A.OTWB.B(16108)}{IsDeleted}"
+                +  $"{A.OTWB.B(16137)}{SysRowVersion}"
+                +  $"{A.OTWB.B(6461)}"
+                +  (string.IsNullOrEmpty(SysRef) ? $"{A.OTWB.B(16199)}" : $"{A.OTWB.B(16176)}{SysRef}{A.OTWB.B(6461)}")
+                +  $"{A.OTWB.B(16224)}";
         }
         public string ToStringUrl()
         {

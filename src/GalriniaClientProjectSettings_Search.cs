@@ -26,5 +26,6 @@ namespace ErpWeb.Services.Models
         public int? GalriniaClientProjectFrameworkFK_2 { get; set; }
         public int? GalriniaSettingsFK_1 { get; set; }
         public int? GalriniaSettingsFK_2 { get; set; }
+        public string SettingsValueOrFilePath_1 { get; set; }
     }
 }

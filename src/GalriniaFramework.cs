@@ -30,16 +30,16 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return $"{global::A.OTWB.B(8419)}"
-                +  (EntryID < 1 ? $"{global::A.OTWB.B(15109)}" : $"{global::A.OTWB.B(15084)}{EntryID}{global::A.OTWB.B(6461)}")
-                +  (string.IsNullOrEmpty(FrameworkName) ? $"{global::A.OTWB.B(1340071)}" : $"{global::A.OTWB.B(1340034)}{FrameworkName}{global::A.OTWB.B(6461)}")
-                +  ( CreatedBy == null ? $"{global::A.OTWB.B(15897)}" : $"{global::A.OTWB.B(15868)}{CreatedBy}{global::A.OTWB.B(6461)}")
-                +  ( CreatedOn == null ? $"{global::A.OTWB.B(15957)}" : $"{global::A.OTWB.B(15928)}{CreatedOn}{global::A.OTWB.B(6461)}")
-                +  ( UpdatedBy == null ? $"{global::A.OTWB.B(16017)}" : $"{global::A.OTWB.B(15988)}{UpdatedBy}{global::A.OTWB.B(6461)}")
-                +  ( UpdatedOn == null ? $"{global::A.OTWB.B(16077)}" : $"{global::A.OTWB.B(16048)}{UpdatedOn}{global::A.OTWB.B(6461)}")
-                +  $"{global::A.OTWB.B(16108)}{IsDeleted}"
-                +  $"{global::A.OTWB.B(16137)}{SysRowVersion}"
-                +  $"{global::A.OTWB.B(24877)}";
+            return $"{A.OTWB.B(8419)}"
+                +  (EntryID < 1 ? $"{A.OTWB.B(15109)}" : $"{A.OTWB.B(15084)}{EntryID}{A.OTWB.B(6461)}")
+                +  (string.IsNullOrEmpty(FrameworkName) ? $"{A.OTWB.B(1340071)}" : $"{A.OTWB.B(1340034)}{FrameworkName}{A.OTWB.B(6461)}")
+                +  ( CreatedBy == null ? $"{A.OTWB.B(15897)}" : $"{A.OTWB.B(15868)}{CreatedBy}{A.OTWB.B(6461)}")
+                +  ( CreatedOn == null ? $"{A.OTWB.B(15957)}" : $"{A.OTWB.B(15928)}{CreatedOn}{A.OTWB.B(6461)}")
+                +  ( UpdatedBy == null ? $"{A.OTWB.B(16017)}" : $"{A.OTWB.B(15988)}{UpdatedBy}{A.OTWB.B(6461)}")
+                +  ( UpdatedOn == null ? $"{A.OTWB.B(16077)}" : $"{A.OTWB.B(16048)}{UpdatedOn}{A.OTWB.B(6461)}")
+                +  $"{A.OTWB.B(16108)}{IsDeleted}"
+                +  $"{A.OTWB.B(16137)}{SysRowVersion}"
+                +  $"{A.OTWB.B(24877)}";
         }
         public string ToStringUrl()
         {

@@ -146,11 +146,11 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<MaritalProfile>> MaritalProfileMaritalStatusFKs(string sqlFilter = "")
         {
-            return await DTO.MaritalProfile_X(@" [tbMaritalProfile].[MaritalStatusFK] = " + this.EntryID + " " + sqlFilter);
+            return DTO.MaritalProfile_X(@" [tbMaritalProfile].[MaritalStatusFK] = " + this.EntryID + " " + sqlFilter);
         }
         public virtual async Task<ICollection<NoncorporateMaritalProfile>> NoncorporateMaritalProfileMaritalStatusFKs(string sqlFilter = "")
         {
-            return await DTO.NoncorporateMaritalProfile_X(@" [tbNoncorporateMaritalProfile].[MaritalStatusFK] = " + this.EntryID + " " + sqlFilter);
+            return DTO.NoncorporateMaritalProfile_X(@" [tbNoncorporateMaritalProfile].[MaritalStatusFK] = " + this.EntryID + " " + sqlFilter);
         }
 
 

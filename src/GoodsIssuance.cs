@@ -353,5 +353,8 @@ namespace ErpWeb.Services.Models
         public DateTime? IssuanceDateTime { get; set; }
         public DateTime? OriginalDocDate { get; set; }
         public int? WarehouseFK { get; set; }
+        public int? DocNo { get; set; }
+        public int? DocRevisionNo { get; set; }
+        public int? OriginalDocNo { get; set; }
     } // class
 }

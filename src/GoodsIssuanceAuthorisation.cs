@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<Models.GoodsIssuance>> GoodsIssuanceGoodsIssuanceAuthorisationFKs(string sqlFilter = "")
         {
-            return await DTO.GoodsIssuance_X(sqlFilter + " and (downlinetable.[GoodsIssuanceAuthorisationFK] = " + EntryID + ")");
+            return DTO.GoodsIssuance_X(sqlFilter + " and (downlinetable.[GoodsIssuanceAuthorisationFK] = " + EntryID + ")");
         }
 
         private Models.GoodsReceivedNotes _GoodsReceivedNotesGoodsReceivedNotesFK;

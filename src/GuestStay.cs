@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         #region "Relationship Model Props"
         public async virtual Task<ICollection<GuestRating>> GuestRatingGuestStayFKs(string sqlFilter = "")
         {
-            return await DTO.GuestRating_X(" AND GuestStayFK = " + EntryID.ToString()  + sqlFilter );
+            return DTO.GuestRating_X(" AND GuestStayFK = " + EntryID.ToString()  + sqlFilter );
         }
         #endregion
 

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         { get { return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("where EntryID = " + BillDetailsFK.ToString())[0]); } }
 
         public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionHealthInsuranceFKs(string sqlFilter = "")
-        { return await DTO.PatientAdmission_X("where HealthInsuranceFK = " + EntryID.ToString() + " " + sqlFilter); }
+        { return DTO.PatientAdmission_X("where HealthInsuranceFK = " + EntryID.ToString() + " " + sqlFilter); }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -125,14 +125,14 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		/// <param name="sqlFilter">Optional WHERE clause without the actual "WHERE" word</param>
 		public virtual async Task<ICollection<HospitalVisits>> HospitalVisitsHospitalFKs(string sqlFilter = "") {
-			return await DTO.HospitalVisits_X("WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[HospitalFK]= " + this.EntryID);
+			return DTO.HospitalVisits_X("WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[HospitalFK]= " + this.EntryID);
 		}
 		/// <summary>
 		/// Get all the collection of Medical in the tbMedical table by their foreign key HospitalFK
 		/// </summary>
 		/// <param name="sqlFilter">Optional WHERE clause without the actual "WHERE" word</param>
 		public virtual async Task<ICollection<Medical>> MedicalHospitalFKs(string sqlFilter = "") {
-			return await DTO.Medical_X("WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[HospitalFK]= " + this.EntryID);
+			return DTO.Medical_X("WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[HospitalFK]= " + this.EntryID);
 		}
 		#endregion
 		#region Navigation 

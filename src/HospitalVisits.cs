@@ -221,5 +221,6 @@ namespace ErpWeb.Services.Models
 		public decimal? RefundReclaimAmount { get; set; }
 		public static string SysDataSP { get; set; }
 		public DateTime? ValidatedAtDate { get; set; }
+		public string ClaimStatus { get; set; }
 	}
 }

@@ -61,12 +61,12 @@ namespace ErpWeb.Services.Models
            + SysDataSP
            + " @pUserName=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Guest")
            + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Guest")
-           + ((EntryID_1 == null) ? "" : (",@pEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), justNumbers: true)))
-           + ((EntryID_2 == null) ? "" : (",@pEntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), justNumbers: true)))
-           + ((HotelFK_1 == null) ? "" : (",@pHotelFK_1=" + MyCode.Utils.valNull(HotelFK_1.ToString(), justNumbers: true)))
-           + ((HotelFK_2 == null) ? "" : (",@pHotelFK_2=" + MyCode.Utils.valNull(HotelFK_2.ToString(), justNumbers: true)))
-           + ((NoncorporateFK_1 == null) ? "" : (",@pNoncorporateFK_1=" + MyCode.Utils.valNull(NoncorporateFK_1.ToString(), justNumbers: true)))
-           + ((NoncorporateFK_2 == null) ? "" : (",@pNoncorporateFK_2=" + MyCode.Utils.valNull(NoncorporateFK_2.ToString(), justNumbers: true)));
+           + ((EntryID_1 == null) ? "" : (",@pEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), isNumeric: true)))
+           + ((EntryID_2 == null) ? "" : (",@pEntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), isNumeric: true)))
+           + ((HotelFK_1 == null) ? "" : (",@pHotelFK_1=" + MyCode.Utils.valNull(HotelFK_1.ToString(), isNumeric: true)))
+           + ((HotelFK_2 == null) ? "" : (",@pHotelFK_2=" + MyCode.Utils.valNull(HotelFK_2.ToString(), isNumeric: true)))
+           + ((NoncorporateFK_1 == null) ? "" : (",@pNoncorporateFK_1=" + MyCode.Utils.valNull(NoncorporateFK_1.ToString(), isNumeric: true)))
+           + ((NoncorporateFK_2 == null) ? "" : (",@pNoncorporateFK_2=" + MyCode.Utils.valNull(NoncorporateFK_2.ToString(), isNumeric: true)));
     }
 	}
 

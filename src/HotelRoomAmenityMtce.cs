@@ -86,14 +86,14 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ""
-                    + (this.EntryID_1.HasValue ? ",@EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), asNumber: true) + "" : "") + ""
-                    + (this.EntryID_2.HasValue ? ",@EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), asNumber: true) + "" : "") + ""
-                    + (this.HotelRoomAmenityFK_1.HasValue ? ",@HotelRoomAmenityFK_1=" + MyCode.Utils.valNull(this.HotelRoomAmenityFK_1.ToString(), asNumber: true) + "" : "") + ""
-                    + (this.HotelRoomAmenityFK_2.HasValue ? ",@HotelRoomAmenityFK_2=" + MyCode.Utils.valNull(this.HotelRoomAmenityFK_2.ToString(), asNumber: true) + "" : "") + ""
+                    + (this.EntryID_1.HasValue ? ",@EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), isNumeric: true) + "" : "") + ""
+                    + (this.EntryID_2.HasValue ? ",@EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), isNumeric: true) + "" : "") + ""
+                    + (this.HotelRoomAmenityFK_1.HasValue ? ",@HotelRoomAmenityFK_1=" + MyCode.Utils.valNull(this.HotelRoomAmenityFK_1.ToString(), isNumeric: true) + "" : "") + ""
+                    + (this.HotelRoomAmenityFK_2.HasValue ? ",@HotelRoomAmenityFK_2=" + MyCode.Utils.valNull(this.HotelRoomAmenityFK_2.ToString(), isNumeric: true) + "" : "") + ""
                     + (this.MaintenanceDate_1.HasValue ? ",@MaintenanceDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.MaintenanceDate_1)) + "" : "") + ""
                     + (this.MaintenanceDate_2.HasValue ? ",@MaintenanceDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.MaintenanceDate_2)) + "" : "") + ""
-                    + (this.MaintainedBy_1.HasValue ? ",@MaintainedBy_1=" + MyCode.Utils.valNull(this.MaintainedBy_1.ToString(), asNumber: true) + "" : "") + ""
-                    + (this.MaintainedBy_2.HasValue ? ",@MaintainedBy_2=" + MyCode.Utils.valNull(this.MaintainedBy_2.ToString(), asNumber: true) + "" : "") + ""
+                    + (this.MaintainedBy_1.HasValue ? ",@MaintainedBy_1=" + MyCode.Utils.valNull(this.MaintainedBy_1.ToString(), isNumeric: true) + "" : "") + ""
+                    + (this.MaintainedBy_2.HasValue ? ",@MaintainedBy_2=" + MyCode.Utils.valNull(this.MaintainedBy_2.ToString(), isNumeric: true) + "" : "") + ""
                     + (this.Notes_1 != null ? ",@Notes_1=" + MyCode.Utils.valNull(this.Notes_1) + "" : "") + ""
                     + "";
         }

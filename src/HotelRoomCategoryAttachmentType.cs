@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Parents' rows</returns>
         public virtual async Task<ICollection <HotelRoomCategoryAttachment>> HotelRoomCategoryAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.HotelRoomCategoryAttachment_X(
+            return DTO.HotelRoomCategoryAttachment_X(
                 new HotelRoomCategoryAttachment()._SelectSQL +
                 " WHERE "
                 + " (AttachmentType=" + EntryID.ToString() + ")" +
@@ -192,5 +192,6 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public string SysOriginType { get; set; }
     }
 }

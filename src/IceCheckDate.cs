@@ -145,6 +145,8 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 		public decimal? WhtContractAmount { get; set; }
 		public int? WhtContractTypeFK { get; set; }
+		public int? ChequeNo { get; set; }
+		public decimal? WhtRatePercent { get; set; }
 	}
     public partial class IceCheckDate_Search
     {

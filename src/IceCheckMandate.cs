@@ -163,11 +163,11 @@ namespace ErpWeb.Services.Models {
         }//prop
 
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalIceCheckMandateFKs(string sqlFilter = "") {
-            return await DTO.CustomerMandateApproval_X("CustomerMandateApproval.[IceCheckMandateFK] = " + _EntryID + " " + sqlFilter);
+            return DTO.CustomerMandateApproval_X("CustomerMandateApproval.[IceCheckMandateFK] = " + _EntryID + " " + sqlFilter);
         }//method
 
         public virtual async Task<ICollection<IcePayment>> IcePaymentIceCheckMandateFKs(string sqlFilter = "") {
-            return await DTO.IcePayment_X("IcePayment.[IceCheckMandateFK] = " + _EntryID + " " + sqlFilter);
+            return DTO.IcePayment_X("IcePayment.[IceCheckMandateFK] = " + _EntryID + " " + sqlFilter);
         }//method
 
         #endregion Virtuals

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ((null != EntryID_1) ? (",	@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) : "") + ((null != EntryID_2) ? (",	@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) : "") + ((null != IncomeSourceName_1) ? (",	@IncomeSourceName_1=" + Utils.TwoPipes + Utils.valNull(IncomeSourceName_1, addQuotes: false)) : "") + ((null != CalcSql_1) ? (",	@CalcSql_1=" + Utils.TwoPipes + Utils.valNull(CalcSql_1, addQuotes: false)) : "") + "";
+			return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ((null != EntryID_1) ? (",	@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) : "") + ((null != EntryID_2) ? (",	@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) : "") + ((null != IncomeSourceName_1) ? (",	@IncomeSourceName_1=" + Utils.TwoPipes + Utils.valNull(IncomeSourceName_1, isNumeric: false)) : "") + ((null != CalcSql_1) ? (",	@CalcSql_1=" + Utils.TwoPipes + Utils.valNull(CalcSql_1, isNumeric: false)) : "") + "";
 		}
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }

@@ -162,6 +162,8 @@ namespace ErpWeb.Services.Models
         public string PermitName { get; set; }
         public DateTime? PermitValidityTime { get; set; }
         public string TheBusinessAddress { get; set; }
+        public string AgentContactPhone { get; set; }
+        public string CompanyRemark { get; set; }
     }
     public partial class InspectionTeamAgent_Search
     {

@@ -208,6 +208,7 @@ namespace ErpWeb.Services.Models
         public string SpecializedSkillTypesName { get; set; }
         public string TeamMemberName { get; set; }
         public string TimeToJobSiteName { get; set; }
+        public int? RelevantExperienceYears { get; set; }
     }
     #endregion
 }

@@ -165,5 +165,8 @@ namespace ErpWeb.Services.Models
 		public decimal? PaymentSupervisionAmount { get; set; }
 		public decimal? PaymentSupervisionRate { get; set; }
 		public string ProcessSegmentationName { get; set; }
+		public decimal? AccumulatedQualifiedAmounts { get; set; }
+		public decimal? AccumulatedQualifiedAmountsProportion { get; set; }
+		public string CommunicationType { get; set; }
 	}
 }

@@ -220,5 +220,7 @@ namespace ErpWeb.Services.Models
         public int? InsuranceGroupFK { get; set; }
         public int? MobileContactCountryRegionFK { get; set; }
         public string Remarks { get; set; }
+        public int? MobileContactNo { get; set; }
+        public string PhoneNo { get; set; }
     }
 }

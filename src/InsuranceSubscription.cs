@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models {
 
 
         public virtual async System.Threading.Tasks.Task<ICollection<InsuranceSubscriptionBeneficiary>> InsuranceSubscriptionBeneficiaryInsuranceSubscriptionFKs(string sqlFilter = "") {
-            return (await DTO.InsuranceSubscriptionBeneficiary_X("exec InsuranceSubscriptionBeneficiary_Sel @InsuranceSubscriptionFK = " + EntryID.ToString() + sqlFilter)).ToList();
+            return (DTO.InsuranceSubscriptionBeneficiary_X("exec InsuranceSubscriptionBeneficiary_Sel @InsuranceSubscriptionFK = " + EntryID.ToString() + sqlFilter)).ToList();
         }
 
 

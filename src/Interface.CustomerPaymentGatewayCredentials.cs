@@ -284,5 +284,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         public string UserName { get { return _UserName; } set { _UserName = value; } }
+        public string ProcessedBy { get; set; }
+        public string SelectedBy { get; set; }
     }
 }

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async Task<ICollection<InvestmentReturns>> InvestmentReturnsInvestmentFKs(string sqlFilter = "")
 		{
-			return await DTO.InvestmentReturns_X(" InvestmentFK=" + this.EntryID + sqlFilter);
+			return DTO.InvestmentReturns_X(" InvestmentFK=" + this.EntryID + sqlFilter);
 		}
 
 		//####Parents
@@ -281,20 +281,20 @@ namespace ErpWeb.Services.Models
 		public int? CreatedBy { get; set; }
 		public DateTime? CreatedOn { get; set; }
 		public int? DaysTenor { get; set; }
-		public CustomerBankAccount DebtorFK { get { return _DebtorFK; } set { _DebtorFK = value; } }
+		public int? DebtorFK { get; set; }
 		public int EntryID { get; set; }
 		public decimal? InterestRate { get; set; }
 		public int InvestmentAmount { get; set; }
-		public PostingChart InvestmentPrincipalPostingFK { get { return _InvestmentPrincipalPostingFK; } set { _InvestmentPrincipalPostingFK = value; } }
-		public PostingChart InvestmentRepaymentPostingFK { get { return _InvestmentRepaymentPostingFK; } set { _InvestmentRepaymentPostingFK = value; } }
-		public PostingChart InvestmentReturnsPostingFK { get { return _InvestmentReturnsPostingFK; } set { _InvestmentReturnsPostingFK = value; } }
-		public InvestmentType InvestmentTypeFK { get { return _InvestmentTypeFK; } set { _InvestmentTypeFK = value; } }
-		public CustomerBankAccount InvestorFK { get { return _InvestorFK; } set { _InvestorFK = value; } }
+		public int? InvestmentPrincipalPostingFK { get; set; }
+		public int? InvestmentRepaymentPostingFK { get; set; }
+		public int? InvestmentReturnsPostingFK { get; set; }
+		public int InvestmentTypeFK { get; set; }
+		public int InvestorFK { get; set; }
 		public bool IsDeleted { get; set; }
 		public bool IsUpfrontInterest { get; set; }
 		public DateTime? MaturityDate { get; set; }
 		public string Notes { get; set; }
-		public Frequency ReturnsFrequencyFK { get { return _ReturnsFrequencyFK; } set { _ReturnsFrequencyFK = value; } }
+		public int? ReturnsFrequencyFK { get; set; }
 		public DateTime? StartDate { get; set; }
 		public string SysRef { get; set; }
 		public long SysRowVersion { get; set; }
@@ -303,5 +303,7 @@ namespace ErpWeb.Services.Models
 		public int? TotalTotalSumInsured { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		public int? OldPolicyNo { get; set; }
+		public int? PolicyNo { get; set; }
 	}
 }

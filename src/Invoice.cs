@@ -497,5 +497,6 @@ namespace ErpWeb.Services.Models
         public int? ToFromEmployeeFK { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public string DocumentType { get; set; }
     }
 }

@@ -379,5 +379,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public decimal? VatIncludedAmount { get; set; }
         public int? WithHoldingTaxSetupFK { get; set; }
+        public string InvoiceType { get; set; }
+        public string TaxType { get; set; }
     }
 }

@@ -154,5 +154,6 @@ namespace ErpWeb.Services.Models
             => "SELECT EntryID, InvoiceFK, InvoiceProcessingActionFK, ActionBy, DateStarted, DateCompleted, Notes, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM tbInvoiceProcessing";
 
         #endregion
+        public string InitiatedBy { get; set; }
     }
 }

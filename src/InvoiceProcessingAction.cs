@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<InvoiceProcessing>> InvoiceProcessingInvoiceProcessingActionFKs(string sqlFilter = "")
         {
-            return await DTO.InvoiceProcessing_X(sqlFilter + ",iProcessingActionFK=" + this.EntryID.ToString());
+            return DTO.InvoiceProcessing_X(sqlFilter + ",iProcessingActionFK=" + this.EntryID.ToString());
         }
 
         public virtual async Task<ICollection<InvoiceProcessingAction>> InvoiceProcessingActionParentFKs(string sqlFilter = "")
@@ -184,5 +184,8 @@ namespace ErpWeb.Services.Models
 
         #endregion      
         public string Notes { get; set; }
+        public string FromStatus { get; set; }
+        public string ProcessedBy { get; set; }
+        public string ToStatus { get; set; }
     }
 }

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<InvoiceRequestAttachment>> InvoiceRequestAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.InvoiceRequestAttachment_X("WITH InvoiceRequestAttachment AS (SELECT 'InvoiceRequestAttachment' [_ModelName], 'tbInvoiceRequestAttachment' [_TableName], [EntryID], [InvoiceRequestFK], [Filename], [FileSize], [MimeType], [Notes], [AttachmentType], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef] FROM [tbInvoiceRequestAttachment] WHERE [IsDeleted] = 0) SELECT TOP 100 * FROM InvoiceRequestAttachment WHERE [AttachmentType] = " + EntryID.ToString() + " " + sqlFilter);
+            return DTO.InvoiceRequestAttachment_X("WITH InvoiceRequestAttachment AS (SELECT 'InvoiceRequestAttachment' [_ModelName], 'tbInvoiceRequestAttachment' [_TableName], [EntryID], [InvoiceRequestFK], [Filename], [FileSize], [MimeType], [Notes], [AttachmentType], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef] FROM [tbInvoiceRequestAttachment] WHERE [IsDeleted] = 0) SELECT TOP 100 * FROM InvoiceRequestAttachment WHERE [AttachmentType] = " + EntryID.ToString() + " " + sqlFilter);
         }
         #endregion
 

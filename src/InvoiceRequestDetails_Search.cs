@@ -41,18 +41,18 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "select * from " + SysDataSP + "InvoiceRequestDetails_ALL " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '"
-                + (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), quotes: true) + "")
-                + (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), quotes: true) + "")
-                + (InvoiceRequestFK_1 == null ? "" : " and InvoiceRequestFK >= " + Utils.valNull(InvoiceRequestFK_1.ToString(), quotes: true) + "")
-                + (InvoiceRequestFK_2 == null ? "" : " and InvoiceRequestFK <= " + Utils.valNull(InvoiceRequestFK_2.ToString(), quotes: true) + "")
-                + (InvoiceItemFK_1 == null ? "" : " and InvoiceItemFK >= " + Utils.valNull(InvoiceItemFK_1.ToString(), quotes: true) + "")
-                + (InvoiceItemFK_2 == null ? "" : " and InvoiceItemFK <= " + Utils.valNull(InvoiceItemFK_2.ToString(), quotes: true) + "")
-                + (UnitPrice_1 == null ? "" : " and UnitPrice >= " + Utils.valNull(UnitPrice_1.ToString(), quotes: true) + "")
-                + (UnitPrice_2 == null ? "" : " and UnitPrice <= " + Utils.valNull(UnitPrice_2.ToString(), quotes: true) + "")
-                + (Quantity_1 == null ? "" : " and Quantity >= " + Utils.valNull(Quantity_1.ToString(), quotes: true) + "")
-                + (Quantity_2 == null ? "" : " and Quantity <= " + Utils.valNull(Quantity_2.ToString(), quotes: true) + "")
-                + (UnitsOfMeasureFK_1 == null ? "" : " and UnitsOfMeasureFK >= " + Utils.valNull(UnitsOfMeasureFK_1.ToString(), quotes: true) + "")
-                + (UnitsOfMeasureFK_2 == null ? "" : " and UnitsOfMeasureFK <= " + Utils.valNull(UnitsOfMeasureFK_2.ToString(), quotes: true) + "");
+                + (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) + "")
+                + (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) + "")
+                + (InvoiceRequestFK_1 == null ? "" : " and InvoiceRequestFK >= " + Utils.valNull(InvoiceRequestFK_1.ToString(), isNumeric: true) + "")
+                + (InvoiceRequestFK_2 == null ? "" : " and InvoiceRequestFK <= " + Utils.valNull(InvoiceRequestFK_2.ToString(), isNumeric: true) + "")
+                + (InvoiceItemFK_1 == null ? "" : " and InvoiceItemFK >= " + Utils.valNull(InvoiceItemFK_1.ToString(), isNumeric: true) + "")
+                + (InvoiceItemFK_2 == null ? "" : " and InvoiceItemFK <= " + Utils.valNull(InvoiceItemFK_2.ToString(), isNumeric: true) + "")
+                + (UnitPrice_1 == null ? "" : " and UnitPrice >= " + Utils.valNull(UnitPrice_1.ToString(), isNumeric: true) + "")
+                + (UnitPrice_2 == null ? "" : " and UnitPrice <= " + Utils.valNull(UnitPrice_2.ToString(), isNumeric: true) + "")
+                + (Quantity_1 == null ? "" : " and Quantity >= " + Utils.valNull(Quantity_1.ToString(), isNumeric: true) + "")
+                + (Quantity_2 == null ? "" : " and Quantity <= " + Utils.valNull(Quantity_2.ToString(), isNumeric: true) + "")
+                + (UnitsOfMeasureFK_1 == null ? "" : " and UnitsOfMeasureFK >= " + Utils.valNull(UnitsOfMeasureFK_1.ToString(), isNumeric: true) + "")
+                + (UnitsOfMeasureFK_2 == null ? "" : " and UnitsOfMeasureFK <= " + Utils.valNull(UnitsOfMeasureFK_2.ToString(), isNumeric: true) + "");
         }
     }
 }

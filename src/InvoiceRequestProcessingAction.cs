@@ -202,5 +202,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public DateTime? ActionDate { get; set; }
         public int? InvoiceRequestProcessingActionFK { get; set; }
+        public string ActionRemarks { get; set; }
+        public string ActionerType { get; set; }
     }
 }

@@ -230,5 +230,6 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 		public int? VerifierUserFK { get; set; }
+		public string RecordStatus { get; set; }
 	}
 }

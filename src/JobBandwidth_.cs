@@ -230,6 +230,7 @@ namespace ErpWeb.Services.Models
         public string TransactionType { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public decimal? DataLimitGB { get; set; }
     }
 
     public partial class JobBandwidth_Search

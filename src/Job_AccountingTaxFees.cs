@@ -207,6 +207,13 @@ namespace ErpWeb.Services.Models
         public DateTime? TaxFeePayableDate { get; set; }
         public DateTime? VATFeePayableDate { get; set; }
         public DateTime? VATafterAssessmentFeePayableDate { get; set; }
+        public decimal? BookKeepingFee { get; set; }
+        public decimal? FinancialStatementsFee { get; set; }
+        public decimal? SalariesFee { get; set; }
+        public decimal? TaxAssessmentFee { get; set; }
+        public decimal? TaxFee { get; set; }
+        public decimal? VATFee { get; set; }
+        public decimal? VATafterAssessmentFee { get; set; }
     }
 
     public partial class JobAccountingTaxFees_Search

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateGroup>> NoncorporateGroup(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateGroupMembers>> NoncorporateGroupMembers(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateIdentification>> NoncorporateIdentification(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateLink>> NoncorporateLink(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateLink>> NoncorporateLinks(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateLocation>> NoncorporateLocation(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateLocation>> NoncorporateLocations(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateMaritalProfile>> NoncorporateMaritalProfile(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateMaritalProfile>> NoncorporateMaritalProfiles(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateOccupation>> NoncorporateOccupation(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporatePassport>> NoncorporatePassport(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporatePassport>> NoncorporatePassports(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateQualification>> NoncorporateQualification(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateRelatives>> NoncorporateRelative(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateRelatives>> NoncorporateRelationships(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateSocialPreference>> NoncorporateSocialPreference(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateTag>> NoncorporateTags(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateTaxClassification>> NoncorporateTaxClassification(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<NoncorporateWorkHistory>> NoncorporateWorkHistory(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<PatientRegistration>> PatientRegistration(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<PayerPayee>> PayerPayee(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<PayerPayeeTrans>> PayerPayeeTrans(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         
         public async Task<ICollection<PayrollFilingDetail>> PayrollFilingDetail(string d)
         {
-            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith(nameof(WHERE).ToLower()))
+            if (d.Trim() != string.Empty && !d.Trim().ToLower().StartsWith("WHERE".ToLower()))
             {
                 d = WHERE + d;
             }

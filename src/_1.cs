@@ -109,7 +109,11 @@ namespace ErpWeb.Services.Models
 		private int? _IcePaymentFK_2; // IcePaymentFK ... 
 
         private string _SysDataSP = "spR_WsWrittenPaymentTrans_Search";
+        #if REPEAT // built in WsWrittenPaymentTrans_Search.cs
+        #if REPEAT // built in WsWrittenPaymentTrans_Search.cs
+        #endif
         public string SysDataSP { private get{ return _SysDataSP; } set{ _SysDataSP = value; } }
+        #endif
 
         public string Search()
         {
@@ -321,6 +325,28 @@ public partial class PhoneLogCall
     public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
 	+ ErpWeb.Services.MyCode.Utils.valNull(search)
 	+ ", 'RowNext', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;}
+	public DateTime ActionDate { get { return _ActionDate; } set { _ActionDate = value; } }
+	public DateTime? CallDate { get; set; }
+	public int? CallingCustomerFK { get { return _CallingCustomerFK; } set { _CallingCustomerFK = value; } }
+	public decimal CallingPhone { get { return _CallingPhone; } set { _CallingPhone = value; } }
+	public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+	public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+	public DateTime? DateProcessed { get { return _DateProcessed; } set { _DateProcessed = value; } }
+	public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+	public string FromName { get; set; }
+	public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+	public string Message { get; set; }
+	public string MessageContent { get { return _MessageContent; } set { _MessageContent = value; } }
+	public string MobileNo { get; set; }
+	public string Notes { get { return _Notes; } set { _Notes = value; } }
+	public int? ReceivingCustomerFK { get { return _ReceivingCustomerFK; } set { _ReceivingCustomerFK = value; } }
+	public decimal ReceivingPhone { get { return _ReceivingPhone; } set { _ReceivingPhone = value; } }
+	public int? RelatedAccountFK { get; set; }
+	public int? RelatedLeadFK { get; set; }
+	public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+	public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+	public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+	public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 }
 // EOF PhoneLogCall
 

@@ -37,15 +37,20 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _SysRef;
                             
+        #if REPEAT // built in NoncorporateType.cs
         public string _ModelName { get { return "NoncorporateType"; } }
         public string _TableName { get { return "tbNoncorporateType"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbNoncorporateType]"; } }
+        #endif
 
+        #if REPEAT // built in NoncorporateType.cs
         private NoncorporateType _NoncorporateTypeParentFK;        
         private Employee _EmployeeAcctOfficer;
+        #endif
 
         private static string _StaticModelName = "NoncorporateType";
         
+        #if REPEAT // built in NoncorporateType.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&amp;", "&").Replace("&quot;", "\"").Replace("?", "");
@@ -54,12 +59,14 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&quot;", "\"").Replace("\\", "/").Replace("\"", "'").Replace("\t", " ");
         }
+        #endif
 
         /// <summary>
         /// Export class object to URL query parameter string
         /// </summary>
         /// <param name="withParents"></param>
         /// <returns></returns>
+        #if REPEAT // built in NoncorporateType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -76,17 +83,21 @@ namespace ErpWeb.Services.Models
                             (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&amp;") +
                             "";
         }
+        #endif
         /// <summary>
         /// Only dispay as url
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in NoncorporateType.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("EntryID=&", "").Replace("&amp;", "");
         }
+        #endif
         #endregion
 
         #region Navigation Scripts
+        #if REPEAT // built in NoncorporateType.cs
         public virtual async Task<System.Collections.Generic.ICollection<NoncorporateTag>> NoncorporateTagNoncorporateTypeFKs(string sqlFilter = "")
         {
             var NoncorporateTagNoncorporateTypeFKs = DTO.NoncorporateTag_X("SELECT * FROM [dbo].[tbNoncorporateTag] WHERE NoncorporateTypeFK = " + EntryID + sqlFilter);
@@ -97,6 +108,7 @@ namespace ErpWeb.Services.Models
             var NoncorporateTypeParentFKs = DTO.NoncorporateType_X("SELECT * FROM [dbo].[tbNoncorporateType] WHERE ParentFK = " + EntryID + sqlFilter);
             return NoncorporateTypeParentFKs;
         }
+        #endif
         [ForeignKey("ParentFK")]
         [InverseProperty("NoncorporateTypeParentFKs")]
         public virtual NoncorporateType NoncorporateTypeParentFK
@@ -111,6 +123,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+        #if REPEAT // built in NoncorporateType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec dbo.[" + SysDataSP + "App_Json] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -131,6 +144,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec dbo.[" + SysDataSP + "App_Json] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = " + Utils.valNull(search) + ", @rowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 
     public partial class NoncorporateType_Search
@@ -155,6 +169,7 @@ namespace ErpWeb.Services.Models
                             
         private string _ModelName = "NoncorporateType";
 
+        #if REPEAT // built in NoncorporateType_Search.cs
         public string Search()
         {
             return "exec dbo.[" + SysDataSP + "App_Json] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + 
@@ -167,6 +182,7 @@ namespace ErpWeb.Services.Models
                 (!AcctOfficer_2.HasValue ? "" : ", @AcctOfficer_2 = " + Utils.valNull(AcctOfficer_2.ToString(), true)) +
                 ""; 
         }
+        #endif
         #endregion
     }
 }

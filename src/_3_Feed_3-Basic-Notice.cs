@@ -31,12 +31,15 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Int64 _SysRowVersion;
                             
+        #if REPEAT // built in NoticeType.Properties.cs
         public string _ModelName { get { return "NoticeType"; } }
         public string _TableName { get { return "tbNoticeType"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbNoticeType]"; } }
+        #endif
 
         private static string _StaticModelName = "NoticeType";
         
+        #if REPEAT // built in NoticeType.Properties.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("&amp;", "&").Replace("&quot;", "\"").Replace("?", "");
@@ -45,12 +48,14 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&quot;", "\"").Replace("\\", "/").Replace("\"", "'").Replace("\t", " ");
         }
+        #endif
 
         /// <summary>
         /// Export class object to URL query parameter string
         /// </summary>
         /// <param name="withParents"></param>
         /// <returns></returns>
+        #if REPEAT // built in NoticeType.Properties.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
@@ -64,24 +69,30 @@ namespace ErpWeb.Services.Models
                             "SysRowVersion=" + SysRowVersion + "&amp;" +
                             "";
         }
+        #endif
         /// <summary>
         /// Only dispay as url
         /// </summary>
         /// <returns></returns>
+        #if REPEAT // built in NoticeType.Properties.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("EntryID=&", "").Replace("&amp;", "");
         }
+        #endif
         #endregion
 
         #region Navigation Scripts
+        #if REPEAT // built in NoticeType.Relations.cs
         public virtual async Task<System.Collections.Generic.ICollection<TaxNotice>> TaxNoticeNoticeTypeFKs(string sqlFilter = "")
         {
             var TaxNoticeNoticeTypeFKs = DTO.TaxNotice_X("SELECT * FROM [dbo].[tbTaxNotice] WHERE NoticeTypeFK = " + EntryID + sqlFilter);
             return TaxNoticeNoticeTypeFKs;
         }
+        #endif
         #endregion
 
+        #if REPEAT // built in NoticeType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec dbo.[" + SysDataSP + "App_Json] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -102,6 +113,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec dbo.[" + SysDataSP + "App_Json] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = " + Utils.valNull(search) + ", @rowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
         
     public partial class NoticeType_Search
@@ -118,6 +130,7 @@ namespace ErpWeb.Services.Models
                             
         private string _ModelName = "NoticeType";
 
+        #if REPEAT // built in NoticeType_Search.cs
         public string Search()
         {
             return "exec dbo.[" + SysDataSP + "App_Json] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + 
@@ -126,6 +139,7 @@ namespace ErpWeb.Services.Models
                 (NoticeTypeName_1 == null ? "" : ", @NoticeTypeName_1 = " + Utils.valNull(NoticeTypeName_1, false)) +
                 ""; 
         }
+        #endif
         #endregion
     }
 }

@@ -153,6 +153,31 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { 
             return "exec " + BilledCustomer.SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@Search_nextID= " + id.ToString(CultureInfo.InvariantCulture);
         }
+        public int? AdjsutmentReasonFK { get; set; }
+        public decimal Amount { get; set; }
+        public int BillGroupFK { get; set; }
+        public int? BillProcessDetailsFK { get; set; }
+        public int? BilledCustomerClassFK { get; set; }
+        public string BlockedBy { get; set; }
+        public DateTime? BlockedOn { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? CustomerFK { get; set; }
+        public string CustomerId { get; set; }
+        public DateTime? DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public string Description { get; set; }
+        public int EntryID { get; set; }
+        public string ExemptionDescription { get; set; }
+        public decimal? FineAmount { get; set; }
+        public bool IsAdjusted { get; set; }
+        public bool IsBlocked { get; set; }
+        public bool IsDeleted { get; set; }
+        public string Notes { get { return _notes; } set { _notes = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
     public partial class BilledCustomer_Search 
@@ -191,9 +216,11 @@ namespace ErpWeb.Services.Models
         private string _customerid_2;
         private string _sysdatasp = BilledCustomer.SysDataSP;
        public BilledCustomer_Search() { }
+       #if REPEAT // built in BilledCustomer_Search.cs
        public string Search()
        {
            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ((EntryID_1 == null) ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + ((EntryID_2 == null) ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + ((CustomerFK_1 == null) ? "" : ",@CustomerFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_1.ToString(), true)) + ((CustomerFK_2 == null) ? "" : ",@CustomerFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_2.ToString(), true)) + ((BilledCustomerClassFK_1 == null) ? "" : ",@BilledCustomerClassFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BilledCustomerClassFK_1.ToString(), true)) + ((BilledCustomerClassFK_2 == null) ? "" : ",@BilledCustomerClassFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(BilledCustomerClassFK_2.ToString(), true)) + ((BillGroupFK_1 == null) ? "" : ",@BillGroupFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BillGroupFK_1.ToString(), true)) + ((BillGroupFK_2 == null) ? "" : ",@BillGroupFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(BillGroupFK_2.ToString(), true)) + ((DateStarted_1 == null) ? "" : ",@DateStarted_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1))) + ((DateStarted_2 == null) ? "" : ",@DateStarted_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2))) + ((DateStopped_1 == null) ? "" : ",@DateStopped_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_1))) + ((DateStopped_2 == null) ? "" : ",@DateStopped_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_2))) + ((Notes_1 == null) ? "" : ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) + ((CustomerId_1 == null) ? "" : ",@CustomerId_1=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerId_1, false));
        }
+       #endif
     }
 }

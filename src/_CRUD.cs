@@ -106,19 +106,19 @@ namespace ErpWeb.Services.Models
             reader = await Utils.I("AddressTown", insertNames.Substring(2), insertValues.Substring(2), insertNamesWithoutUpdateValue.Substring(2), duplicateCheck.Substring(5).Replace("],[", ", "));
             return (DTO.AddressTown(reader));
         }
-        public static async Task<List<AddressStreetValuation>> P()
+        public static async Task<List<AddressStreetValuation>> AddressStreetValuation()
         {
             SqlDataReader reader;
             reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL("", 1, 25));
             return (DTO.AddressStreetValuation(reader));
         }
-        public static async Task<List<AddressStreetValuation>> R(string s, int startPage, int pageSize)
+        public static async Task<List<AddressStreetValuation>> AddressStreetValuation(string s, int startPage, int pageSize)
         {
             SqlDataReader reader;
             reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL(s, startPage, pageSize));
             return (DTO.AddressStreetValuation(reader));
         }
-        public static async Task<List<AddressStreetValuation>> R(string g, string boxID)
+        public static async Task<List<AddressStreetValuation>> AddressStreetValuation(string g, string boxID)
         {
 
             SqlDataReader reader;
@@ -129,19 +129,19 @@ namespace ErpWeb.Services.Models
             reader = await Utils.V("exec Procs_ScrollableData N'' ,1 ,200 ,''" + g + "'',''" + boxID);
             return (DTO.AddressStreetValuation(reader));
         }
-        public static async Task<List<AddressStreetValuation>> R(string Skip, string field, int value, int pageSize, int startPage)
+        public static async Task<List<AddressStreetValuation>> AddressStreetValuation(string Skip, string field, int value, int pageSize, int startPage)
         {
             SqlDataReader reader;
             reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL(Skip, pageSize, startPage) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
             return (DTO.AddressStreetValuation(reader));
         }
-        public static async Task<List<AddressStreetValuation>> R(string Skip, int pageSize, int startPage, string where)
+        public static async Task<List<AddressStreetValuation>> AddressStreetValuation(string Skip, int pageSize, int startPage, string where)
         {
             SqlDataReader reader;
             reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL(Skip, pageSize, startPage) + where);
             return (DTO.AddressStreetValuation(reader));
         }
-        public static async Task<List<AddressTown>> U(AddressTown c)
+        public static async Task<List<AddressTown>> AddressTownUpdate(AddressTown c)
         {
             await BusinessLogic.ValidateBeforePost(c, Utils.CrudAction.Update);
             try

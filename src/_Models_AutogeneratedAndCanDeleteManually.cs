@@ -133,6 +133,18 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowNEXT_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
+        public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
+        public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string IndustryName { get { return _IndustryName; } set { _IndustryName = value; } }
+        public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
+        public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }
+        public string SicCode { get { return _SicCode; } set { _SicCode = value; } }
+        public static string SysDataSP { get; set; }
+        public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+        public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
+        public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     }
 
     public partial class IndustryClassification_Search
@@ -162,13 +174,17 @@ namespace ErpWeb.Services.Models
         private string _SicCode_2;
 
         private string sqlCSELECT = @"SELECT * FROM dbo.tbIndustryClassification";
+        #if REPEAT // built in IndustryClassification_Search.cs
         public IndustryClassification_Search()
         {
         }
+        #endif
 
+        #if REPEAT // built in IndustryClassification_Search.cs
         public string Search()
         {
             return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1.HasValue ? " AND EntryID >=" + Utils.valNull(EntryID_1.ToString(), isReal: true) : "") + (EntryID_2.HasValue ? " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), isReal: true) : "") + (ParentFK_1.HasValue ? " AND ParentFK >=" + Utils.valNull(ParentFK_1.ToString(), isReal: true) : "") + (ParentFK_2.HasValue ? " AND ParentFK <= " + Utils.valNull(ParentFK_2.ToString(), isReal: true) : "") + (IndustryName_1 == null ? "" : " AND IndustryName LIKE " + Utils.valNull(IndustryName_1, isReal: false)) + (SicCode_1 == null ? "" : " AND SicCode LIKE " + Utils.valNull(SicCode_1, isReal: false));
         }
+        #endif
     }
 }

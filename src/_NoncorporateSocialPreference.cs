@@ -131,6 +131,17 @@ namespace ErpWeb.Services.Models
 						"";
 		}
 		#endregion
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public int NoncorporateFK { get; set; }
+		public string Notes { get; set; }
+		public int SocialPreferenceFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 
@@ -159,5 +170,12 @@ namespace ErpWeb.Services.Models
 								;
 		}
 		#endregion
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public int? NoncorporateFK_1 { get; set; }
+		public int? NoncorporateFK_2 { get; set; }
+		public string Notes_1 { get; set; }
+		public int? SocialPreferenceFK_1 { get; set; }
+		public int? SocialPreferenceFK_2 { get; set; }
 	}
 }

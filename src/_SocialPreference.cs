@@ -123,6 +123,16 @@ namespace ErpWeb.Services.Models
 						"";
 		}
 		#endregion
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int EntryID { get; set; }
+		public bool IsDeleted { get; set; }
+		public string Notes { get; set; }
+		public int SocialPreferenceTypeFK { get; set; }
+		public string SysRef { get; set; }
+		public long SysRowVersion { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
 	}
 
 
@@ -147,5 +157,10 @@ namespace ErpWeb.Services.Models
 								;
 		}
 		#endregion
+		public int? EntryID_1 { get; set; }
+		public int? EntryID_2 { get; set; }
+		public string Notes_1 { get; set; }
+		public int? SocialPreferenceTypeFK_1 { get; set; }
+		public int? SocialPreferenceTypeFK_2 { get; set; }
 	}
 }

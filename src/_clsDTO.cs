@@ -12,7 +12,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.IO.Ports;
-using After.DataAccess;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
@@ -21,11 +20,15 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Models
 {
     // tbBilledPropertyClass
+    #if REPEAT // built in BilledPropertyClass.cs
     [Table("tbBilledPropertyClass", Schema = "dbo")]
+    #endif
     public partial class BilledPropertyClass
     {
 
+        #if REPEAT // built in BilledPropertyClass.cs
         private static string _SysDataSP = "dtSP_BilledPropertyClass";
+        #endif
 
         public string _ModelName
         {
@@ -58,10 +61,12 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", "\r\n").Replace("=", " = ");
         }
 
+        #if REPEAT // built in BilledPropertyClass.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "\",\r\n\"").Replace("=", "\":\"").Replace("&", "\r\n");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -78,10 +83,12 @@ namespace ErpWeb.Services.Models
             + "";
         }
 
+        #if REPEAT // built in BilledPropertyClass.cs
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
         }
+        #endif
 
 
 
@@ -90,6 +97,7 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in BilledPropertyClass.cs
         public virtual async Task<ICollection<BilledMeter>> BilledMeterBilledPropertyClassFKs(string sqlFilter = "")
         {
             BilledMeterFilter BilledMeterFilter_Filter = new BilledMeterFilter();
@@ -130,6 +138,7 @@ namespace ErpWeb.Services.Models
             }
             return await BillHeaderFilter_Filter.RowsAsync();
         }
+        #endif
 
 
         #region --- dtSP_LIST ALL, RowFirst, RowLast, RowPrevious, RowNext ---
@@ -178,17 +187,19 @@ namespace ErpWeb.Services.Models
     public partial class BilledPropertyClass_Search
     {
 
+        #if REPEAT // built in BilledPropertyClass_Search.cs
         private string _SysDataSP = "dtSP_BilledPropertyClass";
+        #endif
 
 
         public string Search()
         {
             string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "")
-            + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), convertNumeric: true))
-            + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), convertNumeric: true))
+            + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true))
+            + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true))
             + (BilledPropertyClassName_1 == null ? "" : ", @BilledPropertyClassName_1 = " + Utils.valNull(BilledPropertyClassName_1))
-            + (PropertyClassRate_1 == null ? "" : ", @PropertyClassRate_1 = " + Utils.valNull(PropertyClassRate_1.ToString(), convertNumeric: true))
-            + (PropertyClassRate_2 == null ? "" : ", @PropertyClassRate_2 = " + Utils.valNull(PropertyClassRate_2.ToString(), convertNumeric: true));
+            + (PropertyClassRate_1 == null ? "" : ", @PropertyClassRate_1 = " + Utils.valNull(PropertyClassRate_1.ToString(), isNumeric: true))
+            + (PropertyClassRate_2 == null ? "" : ", @PropertyClassRate_2 = " + Utils.valNull(PropertyClassRate_2.ToString(), isNumeric: true));
 
             return sql;
         }
@@ -347,6 +358,19 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion --- dtSP_LIST ALL, RowFirst, RowLast, RowPrevious, RowNext ---
+        public int BilledPropertyFK { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int CustomerFK { get; set; }
+        public DateTime? DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public int EntryID { get; set; }
+        public bool IsDeleted { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public string SysRef { get; set; }
+        public long SysRowVersion { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
     }
 
 
@@ -366,12 +390,12 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "")
-            + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), convertNumeric: true))
-            + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), convertNumeric: true))
-            + (BilledPropertyFK_1 == null ? "" : ", @BilledPropertyFK_1 = " + Utils.valNull(BilledPropertyFK_1.ToString(), convertNumeric: true))
-            + (BilledPropertyFK_2 == null ? "" : ", @BilledPropertyFK_2 = " + Utils.valNull(BilledPropertyFK_2.ToString(), convertNumeric: true))
-            + (CustomerFK_1 == null ? "" : ", @CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), convertNumeric: true))
-            + (CustomerFK_2 == null ? "" : ", @CustomerFK_2 = " + Utils.valNull(CustomerFK_2.ToString(), convertNumeric: true))
+            + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true))
+            + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true))
+            + (BilledPropertyFK_1 == null ? "" : ", @BilledPropertyFK_1 = " + Utils.valNull(BilledPropertyFK_1.ToString(), isNumeric: true))
+            + (BilledPropertyFK_2 == null ? "" : ", @BilledPropertyFK_2 = " + Utils.valNull(BilledPropertyFK_2.ToString(), isNumeric: true))
+            + (CustomerFK_1 == null ? "" : ", @CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), isNumeric: true))
+            + (CustomerFK_2 == null ? "" : ", @CustomerFK_2 = " + Utils.valNull(CustomerFK_2.ToString(), isNumeric: true))
             + (DateStarted_1 == null ? "" : ", @DateStarted_1 = " + Utils.valNull(Utils.ToDateString(DateStarted_1)))
             + (DateStarted_2 == null ? "" : ", @DateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2)))
             + (DateStopped_1 == null ? "" : ", @DateStopped_1 = " + Utils.valNull(Utils.ToDateString(DateStopped_1)))
@@ -379,5 +403,16 @@ namespace ErpWeb.Services.Models
 
             return sql;
         }
+        public int? BilledPropertyFK_1 { get; set; }
+        public int? BilledPropertyFK_2 { get; set; }
+        public int? CustomerFK_1 { get; set; }
+        public int? CustomerFK_2 { get; set; }
+        public DateTime? DateStarted_1 { get; set; }
+        public DateTime? DateStarted_2 { get; set; }
+        public DateTime? DateStopped_1 { get; set; }
+        public DateTime? DateStopped_2 { get; set; }
+        public int? EntryID_1 { get; set; }
+        public int? EntryID_2 { get; set; }
+        public string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
     }
 }

@@ -11,22 +11,30 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace ErpWeb.Services.Models
 {
+    #if REPEAT // built in ChangeOfNameAttachment.2.cs
     [Table("tbChangeOfNameAttachment", Schema = "dbo")]
-    public class ChangeOfNameAttachment
+    #endif
+    public partial class ChangeOfNameAttachment
     {
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         public string _ModelName { get { return "ChangeOfNameAttachment"; } }
         public string _TableName { get { return "tbChangeOfNameAttachment"; } }
         public string _SelectSQL { get { return "dbo.sp_Scr_ChangeOfNameAttachment_DropDown"; } }
+        #endif
 
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "?").Replace("`", ""); ;
         }
+        #endif
 
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "?").Replace("&amp;", "&").Replace("`", "'");
         }
+        #endif
 
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -50,10 +58,12 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("`", ""); ;
         }
+        #endif
 
         private Models.ChangeOfName _changeOfNameChangeOfNameFK; //Navigation property in scaffolding
         [InverseProperty("ChangeOfNameAttachmentChangeOfNameFKs")]
@@ -87,58 +97,82 @@ namespace ErpWeb.Services.Models
         }
 
         private int _entryID = 0;
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = "ID", Description = "")]
         public int EntryID { get { return _entryID; } set { _entryID = value; } }
+        #endif
 
         private int _changeOfNameFK = 0;
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [ForeignKey("ChangeOfNameChangeOfNameFK")]
         [Display(Name = "Change Of Name")]
         public int ChangeOfNameFK { get { return _changeOfNameFK; } set { _changeOfNameFK = value; } }
+        #endif
 
         private string _filename = "";
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [MaxLength(250)]
         [Display(Name = "Filename")]
         public string Filename { get { return _filename; } set { if (value != null) { value = value.Trim(); } _filename = value; } }
+        #endif
 
         private int? _fileSize = null;
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Display(Name = "File Size")]
         public int? FileSize { get { return _fileSize; } set { _fileSize = value; } }
+        #endif
 
         private string _mimeType = "";
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [MaxLength(50)]
         [Display(Name = "Mime Type")]
         public string MimeType { get { return _mimeType; } set { if (value != null) { value = value.Trim(); } _mimeType = value; } }
+        #endif
 
         private string _notes = "";
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Display(Name = "Notes")]
         public string Notes { get { return _notes; } set { if (value != null) { value = value.Trim(); } _notes = value; } }
+        #endif
 
         private int? _attachmentType = null;
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [ForeignKey("ChangeOfNameAttachmentTypeAttachmentType")]
         [Display(Name = "Attachment Type")]
         public int? AttachmentType { get { return _attachmentType; } set { _attachmentType = value; } }
+        #endif
 
         private int? _createdBy = null;
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Display(Name = "Created By")]
         public int? CreatedBy { get { return _createdBy; } set { _createdBy = value; } }
+        #endif
 
         private DateTime? _createdOn = null;
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Display(Name = "Created On")]
         public DateTime? CreatedOn { get { return _createdOn; } set { _createdOn = value; } }
+        #endif
 
         private int? _updatedBy = null;
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Display(Name = "Updated By")]
         public int? UpdatedBy { get { return _updatedBy; } set { _updatedBy = value; } }
+        #endif
 
         private DateTime? _updatedOn = null;
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Display(Name = "Updated On")]
         public DateTime? UpdatedOn { get { return _updatedOn; } set { _updatedOn = value; } }
+        #endif
 
         private bool _isDeleted = false;
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         [Display(Name = "Is Deleted")]
         public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
+        #endif
 
         private long _sysRowVersion = 0;
         [SysAdminRequired]
@@ -159,8 +193,11 @@ namespace ErpWeb.Services.Models
         public string SysForServer { get { return _sysForServer; } set { if (value != null) { value = value.Trim(); } _sysForServer = value; } }
 
         private static string _sysDataSP = "sysData.sp_sys_ex";
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         public static string SysDataSP { get { return _sysDataSP; } }
+        #endif
 
+        #if REPEAT // built in ChangeOfNameAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return SysDataSP + ".'ChangeOfNameAttachment','ALL','SessionUserEntryID:'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'SessionID:'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'search:'" + MyCode.Utils.valNull(search) + ",'pageNo:'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'pageSize:'" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "")
@@ -171,35 +208,52 @@ namespace ErpWeb.Services.Models
         { return SysDataSP + ".'ChangeOfNameAttachment','RowPrevious','SessionUserEntryID:'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'SessionID:'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'search:'" + MyCode.Utils.valNull(search) + ",'id:'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "")
         { return SysDataSP + ".'ChangeOfNameAttachment','RowNext','SessionUserEntryID:'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'SessionID:'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'search:'" + MyCode.Utils.valNull(search) + ",'id:'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        #endif
 
     }
 
-    public class ChangeOfNameAttachment_Search
+    public partial class ChangeOfNameAttachment_Search
     {
         private string _sysDataSP = "sysData.sp_sys_ex";
+        #if REPEAT // built in ChangeOfNameAttachment_Search.cs
         public string SysDataSP { get { return _sysDataSP; } }
+        #endif
 
 
+        #if REPEAT // built in ChangeOfNameAttachment_Search.cs
         private int? _entryID1 = null; public int? EntryID_1 { get { return _entryID1; } set { _entryID1 = value; } }
         private int? _entryID2 = null; public int? EntryID_2 { get { return _entryID2; } set { _entryID2 = value; } }
+        #endif
 
+        #if REPEAT // built in ChangeOfNameAttachment_Search.cs
         private int? _changeOfNameFK1 = null; public int? ChangeOfNameFK_1 { get { return _changeOfNameFK1; } set { _changeOfNameFK1 = value; } }
         private int? _changeOfNameFK2 = null; public int? ChangeOfNameFK_2 { get { return _changeOfNameFK2; } set { _changeOfNameFK2 = value; } }
+        #endif
 
+        #if REPEAT // built in ChangeOfNameAttachment_Search.cs
         private string _filename1 = null; public string Filename_1 { get { return _filename1; } set { _filename1 = value; } }
         private string _filename2 = null; public string Filename_2 { get { return _filename2; } set { _filename2 = value; } }
+        #endif
 
+        #if REPEAT // built in ChangeOfNameAttachment_Search.cs
         private int? _fileSize1 = null; public int? FileSize_1 { get { return _fileSize1; } set { _fileSize1 = value; } }
         private int? _fileSize2 = null; public int? FileSize_2 { get { return _fileSize2; } set { _fileSize2 = value; } }
+        #endif
 
+        #if REPEAT // built in ChangeOfNameAttachment_Search.cs
         private string _mimeType1 = null; public string MimeType_1 { get { return _mimeType1; } set { _mimeType1 = value; } }
         private string _mimeType2 = null; public string MimeType_2 { get { return _mimeType2; } set { _mimeType2 = value; } }
+        #endif
 
+        #if REPEAT // built in ChangeOfNameAttachment_Search.cs
         private string _notes1 = null; public string Notes_1 { get { return _notes1; } set { _notes1 = value; } }
         private string _notes2 = null; public string Notes_2 { get { return _notes2; } set { _notes2 = value; } }
+        #endif
 
+        #if REPEAT // built in ChangeOfNameAttachment_Search.cs
         private int? _attachmentType1 = null; public int? AttachmentType_1 { get { return _attachmentType1; } set { _attachmentType1 = value; } }
         private int? _attachmentType2 = null; public int? AttachmentType_2 { get { return _attachmentType2; } set { _attachmentType2 = value; } }
+        #endif
 
         public string Search()
         {

@@ -8,7 +8,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbVesselOwnershipAttachment", Schema = "dbo")]
-    public class VesselOwnershipAttachment
+    public partial class VesselOwnershipAttachment
     {
 
         public VesselOwnershipAttachment() //constructor
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    public class VesselOwnershipAttachment_Search
+    public partial class VesselOwnershipAttachment_Search
     {
         ////////////////////////////////////  Display Search ////////////////
 

@@ -1,5 +1,3 @@
-using ErpWeb.Services.Models.SP;
-using ErpWeb.Services.Models.SP10;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -11,7 +9,6 @@ using System.Globalization;
 using Newtonsoft.Json.Serialization;
 using System.Data.SqlClient;
 using System.Dynamic;
-using ErpWeb.Services.Security;
 
 /// <summary>
 /// object model for table:tbBuildingAttachmentType(12/4/2018 9:09:01 AM)
@@ -142,6 +139,7 @@ namespace ErpWeb.Services.Models
             "" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        public static string SysDataSP { get; set; }
     }
 
 
@@ -181,6 +179,7 @@ namespace ErpWeb.Services.Models
             "";
         }
 
+        public string SysDataSP { get; set; }
     }
 
 

@@ -1,5 +1,3 @@
-using ErpWeb.Services.Models.SP;
-using ErpWeb.Services.Models.SP10;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -9,7 +7,6 @@ using System.Globalization;
 using Newtonsoft.Json.Serialization;
 using System.Data.SqlClient;
 using System.Dynamic;
-using ErpWeb.Services.Security;
 
 
 /// <summary>
@@ -157,6 +154,7 @@ namespace ErpWeb.Services.Models
             "" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
+        public static string SysDataSP { get; set; }
     }
 
 
@@ -197,6 +195,7 @@ namespace ErpWeb.Services.Models
             "";
         }
 
+        public string SysDataSP { get; set; }
     }
 
 

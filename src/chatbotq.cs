@@ -177,11 +177,11 @@ namespace ErpWeb.Services.Models
 		}
 
 		public virtual async Task<ICollection<ChatBota>> ChatBotaChatBotqFKs(string sqlFilter = "") { 
-			return await DTO.ChatBota_X("ChatbotqFK = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+			return DTO.ChatBota_X("ChatbotqFK = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
 		public virtual async Task<ICollection<ChatBotq>> ChatBotqParentFKs(string sqlFilter = "") { 
-			return await DTO.ChatBotq_X("ParentFK = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+			return DTO.ChatBotq_X("ParentFK = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
 		public virtual async Task<ICollection<ChatBotq>> ChatBotqFailureSteps(string sqlFilter = "") { 
-			return await DTO.ChatBotq_X("FailureStep = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+			return DTO.ChatBotq_X("FailureStep = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
 
     [InverseProperty("ChatBotqParentFKs")]
 	[ForeignKey("ParentFK")]

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		
 	
 		public virtual async Task<ICollection<PatientAccommodation>> PatientAccommodationHospitalBedsFKs(string sqlFilter = "") {
-			return await DTO.PatientAccommodation_X(((this.EntryID > 0) ? "HospitalBedsFK/=" + this.EntryID.ToString() : "") + ((sqlFilter == "") ? "" :  " && " + sqlFilter));
+			return DTO.PatientAccommodation_X(((this.EntryID > 0) ? "HospitalBedsFK/=" + this.EntryID.ToString() : "") + ((sqlFilter == "") ? "" :  " && " + sqlFilter));
 		}
 	
 	

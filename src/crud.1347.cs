@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             Columns += ", IsDeleted";
             Updates = Updates + ", IsDeleted= " + Original;
 
-            SqlDataReader Dr = await Utils.I(PlayList.TableSource, Columns.Substring(2), Values.Substring(2), Updates.Substring(2), NameValuePairs.Substring(5).Replace(" AND ", ""));
+            SqlDataReader Dr = await Utils.I(Models.PlayList.TableSource, Columns.Substring(2), Values.Substring(2), Updates.Substring(2), NameValuePairs.Substring(5).Replace(" AND ", ""));
             return DTO.PlayList(Dr);
         }
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 
             if (Updates == "") return null;
 
-            SqlDataReader Dr = await Utils.K(PlayList.TableSource, Updates.Substring(2), NameValuePairs.Substring(5).Replace(" AND ", ""));
+            SqlDataReader Dr = await Utils.K(Models.PlayList.TableSource, Updates.Substring(2), NameValuePairs.Substring(5).Replace(" AND ", ""));
             return DTO.PlayList(Dr);
         }
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             PrimaryKeyPairs = Table.EntryID.ToString();
             if (string.IsNullOrEmpty(PrimaryKeyPairs)) PrimaryKeyPairs = "NULL";
 
-            return await Utils.M(PlayList.TableSource, ("EntryID=" + PrimaryKeyPairs).Replace(" AND ", ""));
+            return await Utils.M(Models.PlayList.TableSource, ("EntryID=" + PrimaryKeyPairs).Replace(" AND ", ""));
         }
     }
 }

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<ICollection<ErpWeb.Services.Models.ApplicantCounselLegalFees>> ApplicantCounselLegalFeesApplicantCounselFKs(string sqlFilter = "")
         {
-          return await DTO.ApplicantCounselLegalFees_X((@"AND [tbApplicantCounselLegalFees].[ApplicantCounselFK] = " + EntryID) + sqlFilter);
+          return DTO.ApplicantCounselLegalFees_X((@"AND [tbApplicantCounselLegalFees].[ApplicantCounselFK] = " + EntryID) + sqlFilter);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<ICollection<ErpWeb.Services.Models.CaseFiling>> CaseFilingFiledByApplicantFKs(string sqlFilter = "")
         {
-          return await DTO.CaseFiling_X((@"AND [tbCaseFiling].[FiledByApplicantCounselFK] = " + EntryID) + sqlFilter);
+          return DTO.CaseFiling_X((@"AND [tbCaseFiling].[FiledByApplicantCounselFK] = " + EntryID) + sqlFilter);
         }
 
         /// <summary>

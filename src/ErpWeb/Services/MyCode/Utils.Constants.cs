@@ -25,6 +25,29 @@ namespace ErpWeb.Services.MyCode
         public const string cs10 = "'%'";
 
         /// <summary>
+        /// Whether riders share trips (the app's sharing mode); off unless set.
+        /// </summary>
+        public static bool SharingMode;
+
+        /// <summary>
+        /// HTML pieces of the notification mails: a block, one line of it (label, Tab, value), line breaks.
+        /// </summary>
+        public const string DivStart = "<div>";
+        public const string RowStart = "<div>";
+        public const string Tab = "&nbsp;";
+        public const string RowEnd = "</div>";
+
+        public static string BR()
+        {
+            return "<br />";
+        }
+
+        public static string BR2()
+        {
+            return "<br /><br />";
+        }
+
+        /// <summary>
         /// Page size and page number when a list call names none (as the ALL queries take them: page 1 of 25).
         /// </summary>
         public const int PageSizeDefault = 25;

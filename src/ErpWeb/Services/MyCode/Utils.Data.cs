@@ -33,7 +33,7 @@ namespace ErpWeb.Services.MyCode
             HttpContext context = HttpContext.Current;
             if (context != null && context.Session != null)
                 value = context.Session[key];
-            if (value == null)
+            else
                 offLineSession.TryGetValue(key, out value);
             if (value == null || string.IsNullOrWhiteSpace(value.ToString()))
                 return defaultValue;
@@ -50,7 +50,8 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// Stores value under key in the session; keep also keeps it for work outside a web request.
+        /// Stores value under key in the session; keep also keeps it for work outside a web request (which reads
+        /// offLineSession, as a request with no session does).
         /// </summary>
         public static void SetSessionValue(string key, string value, bool keep)
         {
@@ -87,11 +88,11 @@ namespace ErpWeb.Services.MyCode
         /// SQL literal of a value: null (or, for a number, empty text) gives null; a number is written as it is
         /// (True/False as 1/0), text is quoted.
         /// </summary>
-        public static string valNull(string value, bool isNumber)
+        public static string valNull(string value, bool isNumeric)
         {
             if (value == null)
                 return "null";
-            if (!isNumber)
+            if (!isNumeric)
                 return SingleQuotes(value);
             value = value.Trim();
             if (value == "")
@@ -773,6 +774,24 @@ namespace ErpWeb.Services.MyCode
         #endregion
 
         #region HTML
+
+        /// <summary>
+        /// The display name of a property of model ([Display(Name)], else [DisplayName], else the property name).
+        /// </summary>
+        public static string DisplayPropertyName<T, TProperty>(T model, System.Linq.Expressions.Expression<Func<T, TProperty>> property)
+        {
+            System.Linq.Expressions.Expression body = property.Body;
+            if (body is System.Linq.Expressions.UnaryExpression unary)
+                body = unary.Operand;
+            System.Reflection.MemberInfo member = ((System.Linq.Expressions.MemberExpression)body).Member;
+            System.ComponentModel.DataAnnotations.DisplayAttribute display = (System.ComponentModel.DataAnnotations.DisplayAttribute)Attribute.GetCustomAttribute(member, typeof(System.ComponentModel.DataAnnotations.DisplayAttribute));
+            if (display != null && !string.IsNullOrEmpty(display.GetName()))
+                return display.GetName();
+            System.ComponentModel.DisplayNameAttribute displayName = (System.ComponentModel.DisplayNameAttribute)Attribute.GetCustomAttribute(member, typeof(System.ComponentModel.DisplayNameAttribute));
+            if (displayName != null && !string.IsNullOrEmpty(displayName.DisplayName))
+                return displayName.DisplayName;
+            return member.Name;
+        }
 
         /// <summary>
         /// The rows of table as an HTML table, with a header row of its column names.
