@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 			}
 
 			// Build filter and load the related bank reports
-			var childList = await ErpWeb.Services.Controllers.DTO.AllatiaBankReport("AppId=0" + this.EntryID.ToString() + sqlFilter + "&_filter=true");
+			var childList = await DTO.AllatiaBankReport("AppId=0" + this.EntryID.ToString() + sqlFilter + "&_filter=true");
 
 			// Return results
 			return childList;

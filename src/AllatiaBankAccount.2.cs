@@ -194,13 +194,13 @@ namespace ErpWeb.Services.Models
 		public async virtual Task<ICollection<AllatiaAccountCorporate>> AllatiaAccountCorporateAllatiaBankAccountFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by") && !sqlFilter.Trim().ToLower().StartsWith("where")) sqlFilter = "WHERE " + sqlFilter;
-            return await MyCode.DTO.AllatiaAccountCorporate("WHERE AllatiaBankAccountFK=" + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID DESC");
+            return await DTO.AllatiaAccountCorporate("WHERE AllatiaBankAccountFK=" + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID DESC");
         }
 
 		public async virtual Task<ICollection<AllatiaAccountSignatory>> AllatiaAccountSignatoryAllatiaBankAccountFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by") && !sqlFilter.Trim().ToLower().StartsWith("where")) sqlFilter = "WHERE " + sqlFilter;
-            return await MyCode.DTO.AllatiaAccountSignatory("WHERE AllatiaBankAccountFK=" + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID DESC");
+            return await DTO.AllatiaAccountSignatory("WHERE AllatiaBankAccountFK=" + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID DESC");
         }
 
         #endregion

@@ -158,5 +158,6 @@ from tbApplicationSubmittedItems A";
 		public int? EntryID_2 { get; set; }
 		public int? RowID_1 { get; set; }
 		public int? RowID_2 { get; set; }
+		public string ValueSupplied_1 { get; set; }
 	}
 }

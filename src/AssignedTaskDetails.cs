@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models {
         #endif
         #endregion
         #endregion
+        public string Priority { get; set; }
     }
 
 }

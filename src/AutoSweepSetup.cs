@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
         {
-            get { return (CustomerFK < 1 ? null : (_CustomerCustomerFK == null ? _CustomerCustomerFK = Services.DTO.Customer_X("Select * From Customer Where EntryID=" + CustomerFK.ToString())[0] : _CustomerCustomerFK)); }
+            get { return (CustomerFK < 1 ? null : (_CustomerCustomerFK == null ? _CustomerCustomerFK = DTO.Customer_X("Select * From Customer Where EntryID=" + CustomerFK.ToString())[0] : _CustomerCustomerFK)); }
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("DebitAccount")]
         public virtual CustomerBankAccount CustomerBankAccountDebitAccount
         {
-            get { return (DebitAccount < 1 ? null : (_CustomerBankAccountDebitAccount == null ? _CustomerBankAccountDebitAccount = Services.DTO.CustomerBankAccount_X("Select * From CustomerBankAccount Where EntryID=" + DebitAccount.ToString())[0] : _CustomerBankAccountDebitAccount)); }
+            get { return (DebitAccount < 1 ? null : (_CustomerBankAccountDebitAccount == null ? _CustomerBankAccountDebitAccount = DTO.CustomerBankAccount_X("Select * From CustomerBankAccount Where EntryID=" + DebitAccount.ToString())[0] : _CustomerBankAccountDebitAccount)); }
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CreditAccount")]
         public virtual CustomerBankAccount CustomerBankAccountCreditAccount
         {
-            get { return (CreditAccount < 1 ? null : (_CustomerBankAccountCreditAccount == null ? _CustomerBankAccountCreditAccount = Services.DTO.CustomerBankAccount_X("Select * From CustomerBankAccount Where EntryID=" + CreditAccount.ToString())[0] : _CustomerBankAccountCreditAccount)); }
+            get { return (CreditAccount < 1 ? null : (_CustomerBankAccountCreditAccount == null ? _CustomerBankAccountCreditAccount = DTO.CustomerBankAccount_X("Select * From CustomerBankAccount Where EntryID=" + CreditAccount.ToString())[0] : _CustomerBankAccountCreditAccount)); }
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("FrequencyFK")]
         public virtual Frequency FrequencyFrequencyFK
         {
-            get { return (FrequencyFK < 1 ? null : (_FrequencyFrequencyFK == null ? _FrequencyFrequencyFK = Services.DTO.Frequency_X("Select * From Frequency Where EntryID=" + FrequencyFK.ToString())[0] : _FrequencyFrequencyFK)); }
+            get { return (FrequencyFK < 1 ? null : (_FrequencyFrequencyFK == null ? _FrequencyFrequencyFK = DTO.Frequency_X("Select * From Frequency Where EntryID=" + FrequencyFK.ToString())[0] : _FrequencyFrequencyFK)); }
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PaymentGatewayFK")]
         public virtual PaymentGateway PaymentGatewayPaymentGatewayFK
         {
-            get { return (PaymentGatewayFK.HasValue == false ? null : (_PaymentGatewayPaymentGatewayFK == null ? _PaymentGatewayPaymentGatewayFK = Services.DTO.PaymentGateway_X("Select * From PaymentGateway Where EntryID=" + PaymentGatewayFK.ToString())[0] : _PaymentGatewayPaymentGatewayFK)); }
+            get { return (PaymentGatewayFK.HasValue == false ? null : (_PaymentGatewayPaymentGatewayFK == null ? _PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("Select * From PaymentGateway Where EntryID=" + PaymentGatewayFK.ToString())[0] : _PaymentGatewayPaymentGatewayFK)); }
         }
         #endregion External Model Members
 

@@ -128,5 +128,9 @@ namespace ErpWeb.Services.Models
         public int? ENTRYID_2 { get; set; }
         public int SESSIONID { get; set; }
         public int? TERMINALID_1 { get; set; }
+        public string BRANCHCODE_1 { get; set; }
+        public string BRANCHNAME_1 { get; set; }
+        public string SORTCODE_1 { get; set; }
+        public string SWIFTCODE_1 { get; set; }
     }
 }

@@ -232,6 +232,11 @@ namespace ErpWeb.Services.Models
         public string PrintedBy { get; set; }
         public string RecStatus { get; set; }
         public decimal? StatementBalance { get; set; }
+        public string AccountBalanceUnresolved { get; set; }
+        public string AccountsBalanceBefore { get; set; }
+        public string Oid { get; set; }
+        public string TotalCreditItems { get; set; }
+        public string TotalDebitItems { get; set; }
     }//Model
 
 }//Namespace

@@ -261,5 +261,6 @@ namespace ErpWeb.Services.Models
 			string sql = A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
 			return sql;
 		}
+		public string Oid { get; set; }
 	}
 }

@@ -257,5 +257,6 @@ namespace ErpWeb.Services.Models
 		public decimal? AmountPaidLC { get; set; }
 		public int CurrencyIDPK { get; set; }
 		public decimal? MarkupPercent { get; set; }
+		public string ChargeToExpense { get; set; }
 	}
 }

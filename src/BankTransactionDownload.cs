@@ -290,5 +290,6 @@ namespace ErpWeb.Services.Models {
     public string TransactionType { get; set; }
     public int? BankAccountNo { get; set; }
     public decimal? TransactionBalance { get; set; }
+    public string Source { get; set; }
   }
 }

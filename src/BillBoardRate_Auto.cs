@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         public int? CreatedBy { get; set; }
         public System.DateTime? CreatedOn { get; set; }
         public int? CurrencyFK { get; set; }
-        public string Duration { get; set; }
+        public int? Duration { get; set; }
         public int EntryID { get; set; }
         public bool IsDeleted { get; set; }
         public int LocationTypeFK { get; set; }

@@ -280,6 +280,8 @@ namespace ErpWeb.Services.Models {
 		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public string FromTalabat { get; set; }
+		public string SystemIT { get; set; }
 	} //BillComplaints
 
 	///<summary>

@@ -690,6 +690,11 @@ namespace ErpWeb.Services.Models
         public decimal? RateDiscountPercent { get; set; }
         public decimal? TaxValue { get; set; }
         public decimal? ValuationExemptedPercent { get; set; }
+        public string OccupiedBuilding { get; set; }
+        public string OccupiedLand { get; set; }
+        public string RateBuilding { get; set; }
+        public string RateLand { get; set; }
+        public string TotalForIAS { get; set; }
     }
 
 }

@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
     
         public async virtual System.Threading.Tasks.Task<ICollection<BilledCacItem>> BilledCacItemParentFKs(string sqlFilter = "")
         {
-            return (await DTO.BilledCacItem_X(WB.x[1199529]+ ParentFK + sqlFilter));
+            return (DTO.BilledCacItem_X(WB.x[1199529]+ ParentFK + sqlFilter));
         }
     
         [ForeignKey("ParentFK"), InverseProperty("BilledCacItemParentFKs")]

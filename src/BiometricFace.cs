@@ -326,5 +326,6 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         { return "EXEC " + SysDataSP + " @action='" + "grid" + "',@userid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@keyid='" + Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + Utils.valNull(search) + "',@nextid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string Links { get; set; }
     }
 }

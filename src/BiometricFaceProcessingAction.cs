@@ -233,5 +233,6 @@ namespace ErpWeb.Services.Models
 		public string RefEntryDTitle { get; set; }
 		public string Remarks { get; set; }
 		public string Status { get; set; }
+		public string Action { get; set; }
 	}
 }

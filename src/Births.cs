@@ -213,5 +213,6 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public static string SelectAll { get; set; }
     }
 }

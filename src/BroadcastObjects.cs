@@ -188,5 +188,14 @@ using System.Globalization;using A;using ErpWeb.Services.MyCode;namespace ErpWeb
         public string RoleType { get; set; }
         public string SavedBy { get; set; }
         public string SendStatus { get; set; }
+        public string BCCList { get; set; }
+        public string BroadcastItem { get; set; }
+        public string CarbonCopy { get; set; }
+        public string MailProvider { get; set; }
+        public string No_Of_Items_Per_Batch { get; set; }
+        public string Receipient { get; set; }
+        public string RecipientList { get; set; }
+        public string TemplateScope { get; set; }
+        public string Unit { get; set; }
     }
 }

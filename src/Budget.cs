@@ -164,5 +164,7 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 		public string VarianceNotes { get; set; }
+		public decimal? MonthActual { get; set; }
+		public decimal? MonthBudget { get; set; }
 	}
 }

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
                 var body = "<table border=1>";
 
-                body = body + "<tr><td colspan=2 >" + WsSynenexUploadPmtSchIn._TableName + " Previous details: </td></tr>";
+                body = body + "<tr><td colspan=2 >" + iWsSynenexUploadPmtSchIn._TableName + " Previous details: </td></tr>";
 
                 body = body + "<tr><td>EntryID: </td><td>" + HttpUtility.HtmlEncode(iWsSynenexUploadPmtSchIn.EntryID) + "</td></tr>";
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 
                 var body = "<table border=1>";
 
-                body = body + "<tr><td colspan=2 >" + StaffIssueAssignment._TableName + " Previous details: </td></tr>";
+                body = body + "<tr><td colspan=2 >" + iStaffIssueAssignment._TableName + " Previous details: </td></tr>";
 
                 body = body + "<tr><td>EntryID: </td><td>" + HttpUtility.HtmlEncode(iStaffIssueAssignment.EntryID) + "</td></tr>";
 
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 ;
                 var body = "<table border=1>";
 
-                body = body + "<tr><td colspan=2 >" + StaffIssueProgress._TableName + " Previous details: </td></tr>";
+                body = body + "<tr><td colspan=2 >" + iStaffIssueProgress._TableName + " Previous details: </td></tr>";
 
                 body = body + "<tr><td>EntryID: </td><td>" + HttpUtility.HtmlEncode(iStaffIssueProgress.EntryID) + "</td></tr>";
 
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
 
                 var body = "<table border=1>";
 
-                body = body + "<tr><td colspan=2 >" + EngineType._TableName + " Previous details: </td></tr>";
+                body = body + "<tr><td colspan=2 >" + iEngineType._TableName + " Previous details: </td></tr>";
 
                 body = body + "<tr><td>EntryID: </td><td>" + HttpUtility.HtmlEncode(iEngineType.EntryID) + "</td></tr>";
 

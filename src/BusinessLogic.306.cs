@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
                     toUploadDirectorycon = null;
                 }
                 var toAddress = adminEmail;
-                var fromAddress = await Services.CommonBusinessLogic.GetUserEmail();
+                var fromAddress = await CommonBusinessLogic.GetUserEmail();
                 // The subject carries the client name in upper case, so clientName must not be
                 // null here. The true argument sends the body as HTML.
                 await Utils.SendMail(toAddress, fromAddress, "", "", bodyText, "ERP - " + clientName.ToUpper() + ": Staff Loan Request", true, "", Array.Empty<string>());

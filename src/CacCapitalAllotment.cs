@@ -251,5 +251,6 @@ namespace ErpWeb.Services.Models
         public string OtherRemarks { get; set; }
         public decimal? TotalAmountPaid { get; set; }
         public decimal? TotalNominalValue { get; set; }
+        public string NoOfSharesAlloted { get; set; }
     }
 }

@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models {
             ", @pNext  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             "";
         }
+        public static string GET { get; set; }
     }
 
     public partial class CacCompanyLienDiscount_Search {

@@ -243,6 +243,8 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 		public string ReservedBy { get; set; }
+		public static string COLUMNS { get; set; }
+		public string NoOfShares { get; set; }
 	}
 	
 	public partial class CacRegistrationAppn_Search

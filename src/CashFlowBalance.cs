@@ -171,5 +171,8 @@ namespace ErpWeb.Services.Models
 		public decimal? PayerEndBalance { get; set; }
 		public decimal? PayerStartBalance { get; set; }
 		public decimal? ReceiverStartBalance { get; set; }
+		public int? MaxRows { get; set; }
+		public decimal? ReceiverEndBalanceConfirmed { get; set; }
+		public decimal? ReceiverEndBalanceUnconfirmed { get; set; }
 	}
 }

@@ -141,8 +141,8 @@ namespace ErpWeb.Services.Models
         public bool? IsUnBlocked_1 { get; set; }
         public int? SenderFK_1 { get; set; }
         public int? SenderFK_2 { get; set; }
-        public string BlockedBy_1 { get; set; }
-        public string BlockedBy_2 { get; set; }
+        public int? BlockedBy_1 { get; set; }
+        public int? BlockedBy_2 { get; set; }
     }
 
 }

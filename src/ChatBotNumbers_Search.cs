@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         public string DeviceID_1 { get; set; }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
-        public string ReceivingNumber_1 { get; set; }
-        public string ReceivingNumber_2 { get; set; }
+        public int? ReceivingNumber_1 { get; set; }
+        public int? ReceivingNumber_2 { get; set; }
     }
 }

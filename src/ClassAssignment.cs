@@ -265,6 +265,7 @@ namespace ErpWeb.Services.Models
                 + "N'" + Utils.valNull(search)   + "'," 
                 +  id.ToString(System.Globalization.CultureInfo.InvariantCulture );
         }
+        public int ClassAssignmentId { get; set; }
     }
     
 }

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 		public string Description { get; set; }
 		public int EntryID { get; set; }
 		public bool IsDeleted { get; set; }
-		public string Location { get; set; }
+		public int? Location { get; set; }
 		public static string SysDataSP { get; set; }
 		public string SysRef { get; set; }
 		public long SysRowVersion { get; set; }
@@ -143,6 +143,10 @@ namespace ErpWeb.Services.Models
 		public string ipAddress { get; set; }
 		public int ContractParty { get; set; }
 		public int Party { get; set; }
-		public string CertifiedBy { get; set; }
+		public int? CertifiedBy { get; set; }
+		public string ContractValueExTax { get; set; }
+		public string ContractValueIncTax { get; set; }
+		public string PaymentTerm { get; set; }
+		public int? RenewalFrequency { get; set; }
 	}
 }

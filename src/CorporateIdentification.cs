@@ -172,6 +172,9 @@ namespace ErpWeb.Services.Models
 		public int? NationalityOrRegistrationNo { get; set; }
 		public int? RccNo { get; set; }
 		public int? TinNo { get; set; }
+		public string CountryCodeFk { get; set; }
+		public string IncorporationTypeFk { get; set; }
+		public string JurisdictionFk { get; set; }
 	}
 }
 

@@ -274,5 +274,26 @@ namespace ErpWeb.Services.Models
         public string CourierAgentPostcode { get; set; }
         public string CourierAgentWorkPostcode { get; set; }
         public decimal? GradePercentage { get; set; }
+        public string AverageDeliveryTimeMins { get; set; }
+        public string CollectionDelay { get; set; }
+        public string ConfirmationRadioOption { get; set; }
+        public string CourierAgentCityCountyFreeTxt { get; set; }
+        public string CourierAgentFax { get; set; }
+        public string CourierAgentTel { get; set; }
+        public string CourierAgentWeb { get; set; }
+        public string CourierAgentWorkCityCountyFreeTxt { get; set; }
+        public string DeliveryDelay { get; set; }
+        public string MinedCalculation { get; set; }
+        public string MultipleHopAnchorOption { get; set; }
+        public string VatRegistration { get; set; }
+        public string VehicleLicenceExpirationDate1 { get; set; }
+        public string VehicleLicenceExpirationDate2 { get; set; }
+        public string VehicleLicenceExpirationDate3 { get; set; }
+        public string VehicleLicenceNotes1 { get; set; }
+        public string VehicleLicenceNotes2 { get; set; }
+        public string VehicleLicenceNotes3 { get; set; }
+        public string VehicleRegNumber1 { get; set; }
+        public string VehicleRegNumber2 { get; set; }
+        public string VehicleRegNumber3 { get; set; }
     }
 }

@@ -285,6 +285,15 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
         public decimal? AmountIn { get; set; }
         public decimal? AmountOut { get; set; }
+        public string Account { get; set; }
+        public string CustomerAcc { get; set; }
+        public string CustomerGroup { get; set; }
+        public string DueFrom { get; set; }
+        public string Dzongkhag { get; set; }
+        public string DzongkhagOrNationality { get; set; }
+        public string MarkedForDeletion { get; set; }
+        public string TransCountHigh { get; set; }
+        public string TransCountLow { get; set; }
     }
 
 }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         {
             // The list comes from the reader overload for this type, and this method awaits P to
             // get the reader.
-            using var rdr = await ErpWeb.Services.MyCode.Utils.P(sql);
+            using var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return BilledVehicleItemSchedule(rdr);
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             Task<List<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingAction(
             string sql)
         {
-            var rdr = await MyCode.Utils.QueryDBAsync(sql, null);
+            var rdr = await MyCode.Utils.V(sql);
             return TalviniaApplicationProcessingAction(rdr);
         }
 

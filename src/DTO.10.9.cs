@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.SuspensionType>> SuspensionType(string sql)
         {
             // The mapping overload disposes the reader again, which is allowed.
-            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.SqlStatement(sql, false))
+            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
             {
                 return SuspensionType(rdr);
             }

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 {
                     BoreHoleUsage ba = new BoreHoleUsage
                     {
-                        EntryID = Utils.GetDBInt32(rdr[ErpWeb.Services.MyCode.Utils.EntryIdColumn], 0),
+                        EntryID = Utils.GetDBInt32(rdr[Constants._EntryID], 0),
                         BoreHoleFK = Utils.GetDBInt32(rdr[ColumnNames.Names[445]], 0),
                         BoreHoleUsageTypeFK = Utils.GetDBInt32(rdr[ColumnNames.Names[446]], 0),
                         Notes = Utils.GetDBString(rdr[ColumnNames.Names[447]], ""),
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                 {
                     BoreHoleUsageType ba = new BoreHoleUsageType
                     {
-                        EntryID = Utils.GetDBInt32(rdr[ErpWeb.Services.MyCode.Utils.EntryIdColumn], 0),
+                        EntryID = Utils.GetDBInt32(rdr[Constants._EntryID], 0),
                         BoreHoleUsageTypeName = Utils.GetDBString(rdr[ColumnNames.Names[455]], ""),
                         CreatedBy = Utils.GetDBInt32Null(rdr[ColumnNames.Names[448]]),
                         CreatedOn = Utils.GetDBDateTimeNull(rdr[ColumnNames.Names[449]]),

@@ -18,11 +18,11 @@ namespace ErpWeb.Services.Models
 	   /// </summary>
 	   public static async Task<List<EmployeeTerminated>> EmployeeTerminated(String sql)
        {
-           using (var rdr = await Utils.I(sql))
+           using (var rdr = await Utils.V(sql))
                return EmployeeTerminated(rdr);
        }
 	   /// <summary>
-	   /// This synchronous twin goes through Utils.W instead of Utils.I. It returns exactly what
+	   /// This synchronous twin goes through Utils.W instead of Utils.V. It returns exactly what
 	   /// the reader-based overload returns for that reader, including null.
 	   /// </summary>
 	   public static List<EmployeeTerminated> EmployeeTerminated_X(String sql)
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 	   /// </summary>
 	   public static async Task<List<EmployeeVehicle>> EmployeeVehicle(String sql)
        {
-           using (var rdr = await Utils.I(sql))
+           using (var rdr = await Utils.V(sql))
                return EmployeeVehicle(rdr);
        }
 	   public static List<EmployeeVehicle> EmployeeVehicle_X(String sql)
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 	   /// </summary>
 	   public static async Task<List<EmployeeVehicleAttachment>> EmployeeVehicleAttachment(String sql)
        {
-           using (var rdr = await Utils.I(sql))
+           using (var rdr = await Utils.V(sql))
                return EmployeeVehicleAttachment(rdr);
        }
 	   public static List<EmployeeVehicleAttachment> EmployeeVehicleAttachment_X(String sql)
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 	   /// </summary>
 	   public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentType(String sql)
        {
-           using (var rdr = await Utils.I(sql))
+           using (var rdr = await Utils.V(sql))
                return EmployeeVehicleAttachmentType(rdr);
        }
 	   public static List<EmployeeVehicleAttachmentType> EmployeeVehicleAttachmentType_X(String sql)
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 	   /// </summary>
 	   public static async Task<List<EmploymentApplication>> EmploymentApplication(String sql)
        {
-           using (var rdr = await Utils.I(sql))
+           using (var rdr = await Utils.V(sql))
                return EmploymentApplication(rdr);
        }
 	   public static List<EmploymentApplication> EmploymentApplication_X(String sql)
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
 	   /// </summary>
 	   public static async Task<List<EnvironmentalNuisanceComplaint>> EnvironmentalNuisanceComplaint(String sql)
        {
-           using (var rdr = await Utils.I(sql))
+           using (var rdr = await Utils.V(sql))
                return EnvironmentalNuisanceComplaint(rdr);
        }
 	   public static List<EnvironmentalNuisanceComplaint> EnvironmentalNuisanceComplaint_X(String sql)
@@ -372,7 +372,7 @@ namespace ErpWeb.Services.Models
 	   #if REPEAT // built in DTO.301.cs
 	   public static async Task<List<EnvironmentalNuisanceComplaintAttachment>> EnvironmentalNuisanceComplaintAttachment(String sql)
        {
-           using (var rdr = await Utils.I(sql))
+           using (var rdr = await Utils.V(sql))
                return EnvironmentalNuisanceComplaintAttachment(rdr);
        }
 	   #endif
@@ -429,7 +429,7 @@ namespace ErpWeb.Services.Models
 	   #if REPEAT // built in DTO.301.cs
 	   public static async Task<List<EnvironmentalNuisanceComplaintAttachmentType>> EnvironmentalNuisanceComplaintAttachmentType(String sql)
        {
-           using (var rdr = await Utils.I(sql))
+           using (var rdr = await Utils.V(sql))
                return EnvironmentalNuisanceComplaintAttachmentType(rdr);
        }
 	   #endif
@@ -481,7 +481,7 @@ namespace ErpWeb.Services.Models
 	   #if REPEAT // built in DTO.301.cs
 	   public static async Task<List<ErrorLogging>> ErrorLogging(String sql)
        {
-           using (var rdr = await Utils.I(sql))
+           using (var rdr = await Utils.V(sql))
                return ErrorLogging(rdr);
        }
 	   #endif
@@ -537,7 +537,7 @@ namespace ErpWeb.Services.Models
 	   #if REPEAT // built in DTO.301.cs
 	   public static async Task<List<Events>> Events(String sql)
        {
-           using (var rdr = await Utils.I(sql))
+           using (var rdr = await Utils.V(sql))
                return Events(rdr);
        }
 	   #endif
@@ -592,7 +592,7 @@ namespace ErpWeb.Services.Models
 	   #if REPEAT // built in DTO.301.cs
 	   public static async Task<List<EventsActivity>> EventsActivity(String sql)
        {
-           using (var rdr = await Utils.I(sql))
+           using (var rdr = await Utils.V(sql))
                return EventsActivity(rdr);
        }
 	   #endif

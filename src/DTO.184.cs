@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
 	public static partial class DTO
     {
         /// <summary>
-        /// Runs the given SQL text as is through Utils.SqlStatement and maps every row it returns.
+        /// Runs the given SQL text as is through Utils.V and maps every row it returns.
         /// Any values inside the text must already be prepared by the caller, since no parameters
         /// are passed.
         /// </summary>
@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader overload below also disposes this reader. This using block is a second
             // Dispose, which the IDisposable contract allows.
-            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.SqlStatement(sql, false))
+            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
             {
                 return StockSharesHolding(rdr);
             }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is disposed again by the mapping overload, and a repeated Dispose is
             // permitted.
-            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.SqlStatement(sql, false))
+            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
             {
                 return StockSharesPricingHistory(rdr);
             }

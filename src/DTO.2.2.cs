@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 {
                     DiscountType ba = new DiscountType
                     {
-                        EntryID = Utils.GetDBInt32(rdr[ErpWeb.Services.MyCode.Utils.EntryIdColumn], 0),
+                        EntryID = Utils.GetDBInt32(rdr[Constants._EntryID], 0),
                         DiscountTypeName = Utils.GetDBString(rdr[ColumnNames.Names[456]], ""),
                         CreatedBy = Utils.GetDBInt32Null(rdr[ColumnNames.Names[448]]),
                         CreatedOn = Utils.GetDBDateTimeNull(rdr[ColumnNames.Names[449]]),

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader declared here is disposed twice: once by this using and once by the
             // reader overload.
-            using var rdr = await ErpWeb.Services.MyCode.Utils.P(sql);
+            using var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             // If P returns null, this method returns null, not an empty list.
             return VehicleUsage(rdr);
         }

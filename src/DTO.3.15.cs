@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         {
             // The mapping overload disposes the reader as well, so this Dispose is a repeat, which
             // is allowed.
-            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.SqlStatement(sql, false))
+            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
             {
                 return StockSharesRegistrar(rdr);
             }

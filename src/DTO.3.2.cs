@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 {
                     InspectionTypeFees ba = new InspectionTypeFees
                     {
-                        EntryID = Utils.GetDBInt32(rdr[ErpWeb.Services.MyCode.Utils.EntryIdColumn], 0),
+                        EntryID = Utils.GetDBInt32(rdr[Constants._EntryID], 0),
                         InspectionTypeFK = Utils.GetDBInt32(rdr[ColumnNames.Names[457]], 0),
                         InspectionFee = Utils.GetDBDecimal(rdr[ColumnNames.Names[458]], 0.0m),
                         CurrencyFK = Utils.GetDBInt32Null(rdr[ColumnNames.Names[459]]),

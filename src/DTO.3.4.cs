@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader declared here is disposed again after the reader overload has already
             // disposed it.
-            using var rdr = await ErpWeb.Services.MyCode.Utils.P(sql);
+            using var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return VehicleUsageCategory(rdr);
         }
 

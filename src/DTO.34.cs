@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader declared here is disposed again when this method exits, after the reader
             // overload has already disposed it in its own using block.
-            using var rdr = await ErpWeb.Services.MyCode.Utils.P(sql);
+            using var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             // If P returns null, the reader overload returns null rather than an empty list, so
             // callers must check for null.
             return VehicleRoadWorthinessFee(rdr);

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.StockSharesSplit>> StockSharesSplit(string sql)
         {
             // This using block repeats the Dispose done by the mapping overload, which is allowed.
-            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.SqlStatement(sql, false))
+            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
             {
                 return StockSharesSplit(rdr);
             }

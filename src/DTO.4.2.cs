@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 {
                     InvoiceDiscount ba = new InvoiceDiscount
                     {
-                        EntryID = Utils.GetDBInt32(rdr[ErpWeb.Services.MyCode.Utils.EntryIdColumn], 0),
+                        EntryID = Utils.GetDBInt32(rdr[Constants._EntryID], 0),
                         InvoiceFK = Utils.GetDBInt32(rdr[ColumnNames.Names[465]], 0),
                         DiscountTypeFK = Utils.GetDBInt32Null(rdr[ColumnNames.Names[466]]),
                         DiscountAmount = Utils.GetDBDecimalNull(rdr[ColumnNames.Names[467]], 0.0m),

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader declared here is disposed both by this using and inside the reader
             // overload.
-            using var rdr = await ErpWeb.Services.MyCode.Utils.P(sql);
+            using var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             // If P returns null, the caller receives null rather than an empty list.
             return BilledVehicle(rdr);
         }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             Task<List<AuditPlanWorkAttachment>> AuditPlanWorkAttachment(
             string sql)
         {
-            var rdr = await MyCode.Utils.QueryDBAsync(sql, null);
+            var rdr = await MyCode.Utils.V(sql);
             return AuditPlanWorkAttachment(rdr);
         }
 

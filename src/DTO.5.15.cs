@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.SupplierCriteria>> SupplierCriteria(string sql)
         {
             // The reader overload disposes the reader too, so this is a permitted second Dispose.
-            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.SqlStatement(sql, false))
+            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
             {
                 return SupplierCriteria(rdr);
             }

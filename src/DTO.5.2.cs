@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 {
                     Meeting ba = new Meeting
                     {
-                        EntryID = Utils.GetDBInt32(rdr[ErpWeb.Services.MyCode.Utils.EntryIdColumn], 0),
+                        EntryID = Utils.GetDBInt32(rdr[Constants._EntryID], 0),
                         CorporateFK = Utils.GetDBInt32(rdr[ColumnNames.Names[468]], 0),
                         ParentFK = Utils.GetDBInt32Null(rdr[ColumnNames.Names[469]]),
                         MeetingVenueFK = Utils.GetDBInt32(rdr[ColumnNames.Names[470]], 0),

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader declared here is disposed again after the reader overload's own using
             // block.
-            using var rdr = await ErpWeb.Services.MyCode.Utils.P(sql);
+            using var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             // If P returns null, this method returns null, not an empty list.
             return BilledVehicleAttachment(rdr);
         }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         {
             // A second Dispose of the same reader happens in the mapping overload, and that is
             // allowed.
-            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.SqlStatement(sql, false))
+            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
             {
                 return SupplierRating(rdr);
             }

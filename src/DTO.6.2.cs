@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 {
                     MeetingMinutes ba = new MeetingMinutes
                     {
-                        EntryID = Utils.GetDBInt32(rdr[ErpWeb.Services.MyCode.Utils.EntryIdColumn], 0),
+                        EntryID = Utils.GetDBInt32(rdr[Constants._EntryID], 0),
                         MeetingFK = Utils.GetDBInt32(rdr[ColumnNames.Names[484]], 0),
                         Minutes = Utils.GetDBString(rdr[ColumnNames.Names[485]], ""),
                         CreatedBy = Utils.GetDBInt32Null(rdr[ColumnNames.Names[448]]),

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         {
             // The mapping overload disposes this reader again, which the IDisposable contract
             // allows.
-            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.SqlStatement(sql, false))
+            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
             {
                 return Support(rdr);
             }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 {
                     MeetingParticipants ba = new MeetingParticipants
                     {
-                        EntryID = Utils.GetDBInt32(rdr[ErpWeb.Services.MyCode.Utils.EntryIdColumn], 0),
+                        EntryID = Utils.GetDBInt32(rdr[Constants._EntryID], 0),
                         MeetingFK = Utils.GetDBInt32(rdr[ColumnNames.Names[484]], 0),
                         EmployeeFK = Utils.GetDBInt32Null(rdr[ColumnNames.Names[486]]),
                         CustomerFK = Utils.GetDBInt32Null(rdr[ColumnNames.Names[487]]),

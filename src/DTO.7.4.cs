@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BilledVehicleClass>> BilledVehicleClass(string sql)
         {
             // The reader declared here is disposed here and again inside the reader overload.
-            using var rdr = await ErpWeb.Services.MyCode.Utils.P(sql);
+            using var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return BilledVehicleClass(rdr);
         }
 

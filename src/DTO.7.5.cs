@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             Task<List<TalviniaApplicationAttachment>> TalviniaApplicationAttachment(
             string sql)
         {
-            var rdr = await MyCode.Utils.QueryDBAsync(sql, null);
+            var rdr = await MyCode.Utils.V(sql);
             return TalviniaApplicationAttachment(rdr);
         }
 

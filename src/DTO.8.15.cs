@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         {
             // This is a repeat Dispose, since the mapping overload disposes the reader too. That
             // is allowed.
-            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.SqlStatement(sql, false))
+            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
             {
                 return SupportAttachment(rdr);
             }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 {
                     MeetingToDos ba = new MeetingToDos
                     {
-                        EntryID = Utils.GetDBInt32(rdr[ErpWeb.Services.MyCode.Utils.EntryIdColumn], 0),
+                        EntryID = Utils.GetDBInt32(rdr[Constants._EntryID], 0),
                         MeetingFK = Utils.GetDBInt32(rdr[ColumnNames.Names[484]], 0),
                         EmployeeFK = Utils.GetDBInt32(rdr[ColumnNames.Names[486]], 0),
                         Deadline = Utils.GetDBDateTime(rdr[ColumnNames.Names[490]]),

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BilledVehicleCustomer>> BilledVehicleCustomer(string sql)
         {
             // The reader declared here is disposed again after the reader overload has closed it.
-            using var rdr = await ErpWeb.Services.MyCode.Utils.P(sql);
+            using var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             return BilledVehicleCustomer(rdr);
         }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             Task<List<TalviniaApplicationAttachmentType>> TalviniaApplicationAttachmentType(
             string sql)
         {
-            var rdr = await MyCode.Utils.QueryDBAsync(sql, null);
+            var rdr = await MyCode.Utils.V(sql);
             return TalviniaApplicationAttachmentType(rdr);
         }
 

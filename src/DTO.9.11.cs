@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.SupportAttachmentType>> SupportAttachmentType(string sql)
         {
             // The mapping overload disposes the reader as well. A second Dispose is allowed.
-            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.SqlStatement(sql, false))
+            using (System.Data.SqlClient.SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
             {
                 return SupportAttachmentType(rdr);
             }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 {
                     VehicleDriver ba = new VehicleDriver
                     {
-                        EntryID = Utils.GetDBInt32(rdr[ErpWeb.Services.MyCode.Utils.EntryIdColumn], 0),
+                        EntryID = Utils.GetDBInt32(rdr[Constants._EntryID], 0),
                         VehicleFK = Utils.GetDBInt32(rdr[ColumnNames.Names[492]], 0),
                         DriverFK = Utils.GetDBInt32(rdr[ColumnNames.Names[493]], 0),
                         StartDate = Utils.GetDBDateTime(rdr[ColumnNames.Names[461]]),

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BilledVehicleItem>> BilledVehicleItem(string sql)
         {
             // The reader declared here is disposed both by this using and by the reader overload.
-            using var rdr = await ErpWeb.Services.MyCode.Utils.P(sql);
+            using var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             // If P returns null, this method returns null, not an empty list.
             return BilledVehicleItem(rdr);
         }

@@ -20,9 +20,7 @@ namespace ErpWeb.Services.Models
     public partial class DiscountType
     {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;
-		#if REPEAT // built in DiscountType.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _DiscountTypeName;
-		#endif
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _CreatedBy;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _CreatedOn;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _UpdatedBy;
@@ -38,12 +36,10 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Id")]
 		public int EntryID { get { return _EntryID;} set { _EntryID = value; } }
 		
-		#if REPEAT // built in DiscountType.cs
 		[Display(Name = "Discount Type Name")]
 		[Required]
 		[MaxLength(150)]
 		public string DiscountTypeName { get { return _DiscountTypeName; } set { _DiscountTypeName = value; } }
-		#endif
 		
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "Created By")]
@@ -113,7 +109,6 @@ namespace ErpWeb.Services.Models
 
 		#region Joins
 		
-		#if REPEAT // built in DiscountType.cs
 		public virtual async Task<ICollection<BillingServiceDiscount>> BillingServiceDiscountDiscountTypeFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
@@ -123,8 +118,6 @@ namespace ErpWeb.Services.Models
 			List<BillingServiceDiscount> listFKs = await DTO.BillingServiceDiscount(BillingServiceDiscount.SELECT + " FROM " + BillingServiceDiscount._TableName + " WHERE tbDiscountType_Id_DiscountType_Fk = " + this.EntryID + sqlFilter + BillingServiceDiscount.GROUPBY);
             return listFKs;
 		}
-		#endif
-		#if REPEAT // built in DiscountType.cs
 		public virtual async Task<ICollection<InvoiceDiscount>> InvoiceDiscountDiscountTypeFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
@@ -134,7 +127,6 @@ namespace ErpWeb.Services.Models
 			List<InvoiceDiscount> listFKs = await DTO.InvoiceDiscount(InvoiceDiscount.SELECT + " FROM " + InvoiceDiscount._TableName + " WHERE tbDiscountType_Id_DiscountType_Fk = " + this.EntryID + sqlFilter + InvoiceDiscount.GROUPBY);
             return listFKs;
 		}
-		#endif
 		#endregion Joins
 
 		#region Sync Functions

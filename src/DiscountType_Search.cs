@@ -15,13 +15,9 @@ namespace ErpWeb.Services.Models
     {
         #region Atributes
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_1;
-		#if REPEAT // built in DiscountType.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _DiscountTypeName_1;
-		#endif
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _EntryID_2;
-		#if REPEAT // built in DiscountType.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _DiscountTypeName_2;
-		#endif
 		private string _SysDataSP = "DiscountType_SysData";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endregion 

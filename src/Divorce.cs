@@ -184,6 +184,7 @@ namespace ErpWeb.Services.Models
         public int EmployeeFK { get; set; }
         public DateTime? MarriageDate { get; set; }
         public static string SysDataSP { get; set; }
+        public string EmployeeFK2 { get; set; }
     }
 
     public partial class Divorce_Search

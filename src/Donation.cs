@@ -185,5 +185,9 @@ namespace ErpWeb.Services.Models
         public int? ProjectFK { get; set; }
         public string ReceiptNumber { get; set; }
         public decimal? ProjValue { get; set; }
+        public string Deleted { get; set; }
+        public string DonationFlag { get; set; }
+        public string ExcludeDonorFromDonorGroup { get; set; }
+        public string PaymentMethod { get; set; }
     }
 }

@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = " WHERE " + sqlFilter;
             }
 
-            var DownloadFolderAttachmentAttachmentTypes = await Services.DTO.DownloadFolderAttachment(_SelectSQL + " WHERE INNER JOIN tbDownloadFolderAttachment tb ON " + this.EntryID + sqlFilter + " ORDER BY tb.EntryID ");
+            var DownloadFolderAttachmentAttachmentTypes = await DTO.DownloadFolderAttachment(_SelectSQL + " WHERE INNER JOIN tbDownloadFolderAttachment tb ON " + this.EntryID + sqlFilter + " ORDER BY tb.EntryID ");
             return DownloadFolderAttachmentAttachmentTypes;
         }
 

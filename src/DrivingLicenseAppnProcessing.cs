@@ -145,5 +145,13 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int TestingSequenceNo2 { get; set; }
+        public static string ALL_SP { get; set; }
+        public string EmailAudiology { get; set; }
+        public string EmailVisualAcuity { get; set; }
+        public string EmailVisualFields { get; set; }
+        public string InspIssuesReceivedDescrip { get; set; }
+        public string ORCandidateWitnessTown { get; set; }
+        public string RefusalsReceivedDescrip { get; set; }
+        public string TransferInOut { get; set; }
     }
 }

@@ -63,5 +63,6 @@ namespace ErpWeb.Services.Models {
         public int? UpdatedBy { get; set; }
         public System.DateTime? UpdatedOn { get; set; }
         public string Value { get; set; }
+        public static string ALL_SP { get; set; }
     }//class
 }//ns

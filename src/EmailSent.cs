@@ -248,5 +248,7 @@ namespace ErpWeb.Services.Models
 		public bool IsOpened { get; set; }
 		public DateTime? SendDate { get; set; }
 		public string ToEmail { get; set; }
+		public string RequestJsonString { get; set; }
+		public string SendGridResult { get; set; }
 	}
 }

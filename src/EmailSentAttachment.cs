@@ -222,6 +222,25 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		public string FileName { get; set; }
 		public int Std_Id { get; set; }
 		public string Std_SqlText { get; set; }
+		public string Encoding { get; set; }
+		public string ExpSize { get; set; }
+		public string Std_Bool1 { get; set; }
+		public string Std_Bool2 { get; set; }
+		public string Std_Char1 { get; set; }
+		public string Std_Char2 { get; set; }
+		public string Std_Date1 { get; set; }
+		public string Std_Date2 { get; set; }
+		public string Std_Decimal1 { get; set; }
+		public string Std_Decimal2 { get; set; }
+		public string Std_Double1 { get; set; }
+		public string Std_Double2 { get; set; }
+		public string Std_Int1 { get; set; }
+		public string Std_Int2 { get; set; }
+		public string Std_Money1 { get; set; }
+		public string Std_Money2 { get; set; }
+		public string Std_Text1 { get; set; }
+		public string Std_Text2 { get; set; }
+		public string Std_Xml { get; set; }
 	}
 
 	/// <summary>

@@ -859,5 +859,6 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
         public int? TitleID_FK { get; set; }
         public string UserName { get; set; }
+        public string PencomID2 { get; set; }
     }
 }

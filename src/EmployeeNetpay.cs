@@ -183,6 +183,13 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public System.DateTime? UpdatedOn { get; set; }
         public string VatCode { get; set; }
+        public string DaysWorked { get; set; }
+        public string HoursWorkedLateNight { get; set; }
+        public string HoursWorkedOvertime { get; set; }
+        public string HoursWorkedRegular { get; set; }
+        public string QtyItems { get; set; }
+        public string TotalAdditions { get; set; }
+        public string TotalDeductions { get; set; }
     }
     #endregion
     // ORM of EmployeeNetpay 

@@ -206,6 +206,8 @@ public class EmployeeTerminatedProcessing
 	public string EntryReference { get; set; }
 	public int? ProcessingTypeFK { get; set; }
 	public DateTime? TerminationDate { get; set; }
+	public string EmailAddressesCC { get; set; }
+	public string EmailAddressesTo { get; set; }
 }
 
 }

@@ -119,5 +119,6 @@ namespace ErpWeb.Services.Models
     public long SysRowVersion { get; set; }
     public int? UpdatedBy { get; set; }
     public DateTime? UpdatedOn { get; set; }
+    public string WindowsApp { get; set; }
 }
   }

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { get; set; }
         public int? TicketTypeFK_1 { get; set; }
         public int? TicketTypeFK_2 { get; set; }
-        public string EventsLocation_1 { get; set; }
-        public string EventsLocation_2 { get; set; }
+        public int? EventsLocation_1 { get; set; }
+        public int? EventsLocation_2 { get; set; }
     }
 }

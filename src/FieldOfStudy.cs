@@ -182,6 +182,8 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public string ALL_NoncorporateQualification { get; set; }
+		public string ALL_Qualification { get; set; }
 	} 
 	 
 	public partial class FieldOfStudy_Search  

@@ -130,5 +130,8 @@ namespace ErpWeb.Services.Models
         public string PostCode { get; set; }
         public string State { get; set; }
         public int? WhatsAppNo { get; set; }
+        public string EmailClick { get; set; }
+        public string EmailNoClick { get; set; }
+        public string Surname { get; set; }
     }
 }

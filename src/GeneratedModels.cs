@@ -453,5 +453,6 @@ namespace ErpWeb.Services.Models
         public string RowVersion { get; set; }
         public string ServiceProvider { get; set; }
         public int TenantID { get; set; }
+        public string Submitted { get; set; }
     }
 }

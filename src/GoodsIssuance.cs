@@ -356,5 +356,6 @@ namespace ErpWeb.Services.Models
         public int? DocNo { get; set; }
         public int? DocRevisionNo { get; set; }
         public int? OriginalDocNo { get; set; }
+        public string Closed { get; set; }
     } // class
 }

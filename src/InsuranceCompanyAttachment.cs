@@ -277,5 +277,6 @@ namespace ErpWeb.Services.Models
         public string Description { get; set; }
         public static int GET_BY_ID { get; set; }
         public int Id { get; set; }
+        public string AttachmentData { get; set; }
     }
 }

@@ -498,5 +498,8 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public string DocumentType { get; set; }
+        public int? RecurringStartMonth { get; set; }
+        public int? RecurringStartYear { get; set; }
+        public bool? TaxIncluded { get; set; }
     }
 }

@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
             @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         #endif
+        public static string SelectColumns { get; set; }
     }
     #endregion JobApplicantAttachment
 

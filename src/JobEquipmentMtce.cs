@@ -431,6 +431,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        #if REPEAT // built in JobEquipmentMtce_Search.cs
         String _SysDataSP = "dbo.sp_tbJobEquipmentMtce";
         public String SysDataSP {
             private get { return _SysDataSP; }
@@ -493,5 +494,6 @@ namespace ErpWeb.Services.Models
 				,@ItemCount_2 = " + Utils.valNull(ItemCount_2.ToString(), true));
             return _search;
         }
+        #endif
     }
 }

@@ -187,5 +187,10 @@ namespace ErpWeb.Services.Models
         public string Comments { get; set; }
         public string SlipNoteNumber { get; set; }
         public decimal? UnitPrice { get; set; }
+        public string AddressLocationFk { get; set; }
+        public string CurrencyFk { get; set; }
+        public string FleetFk { get; set; }
+        public string FuelTypeFk { get; set; }
+        public string SupplierFk { get; set; }
     }
 }

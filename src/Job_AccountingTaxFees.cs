@@ -214,6 +214,13 @@ namespace ErpWeb.Services.Models
         public decimal? TaxFee { get; set; }
         public decimal? VATFee { get; set; }
         public decimal? VATafterAssessmentFee { get; set; }
+        public string BookKeepingFeePayable { get; set; }
+        public string FinancialStatementsFeePayable { get; set; }
+        public string SalariesFeePayable { get; set; }
+        public string TaxAssessmentFeePayable { get; set; }
+        public string TaxFeePayable { get; set; }
+        public string VATFeePayable { get; set; }
+        public string VATafterAssessmentFeePayable { get; set; }
     }
 
     public partial class JobAccountingTaxFees_Search

@@ -143,5 +143,6 @@ namespace ErpWeb.Services.Models
 
         public int? NumberOfRecords { get; set; }
         public string PageName { get; set; }
+        public string Audit { get; set; }
 }
 }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services
         public static string GetSessionValue(this string key, string defaultValue) { return Utils.GetSessionValue(key, defaultValue); }
         public static void SetSessionValue(this string key, string value, bool keep) { Utils.SetSessionValue(key, value, keep); }
         public static string valNull(this string value) { return Utils.valNull(value); }
-        public static string valNull(this string value, bool isNumber) { return Utils.valNull(value, isNumber); }
+        public static string valNull(this string value, bool isNumeric) { return Utils.valNull(value, isNumeric); }
         public static string SingleQuotes(this string value) { return Utils.SingleQuotes(value); }
         public static string SingleQuotesExceptNull(this string value) { return Utils.SingleQuotesExceptNull(value); }
         public static string SingleQuotesNone(this string value) { return Utils.SingleQuotesNone(value); }

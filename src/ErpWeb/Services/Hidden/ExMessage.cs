@@ -1,0 +1,20 @@
+// A hidden-string table of the program: callers take its strings by coded name or number (ExMessage.Invalid.Global.NoEditRight, ExMessage.Invalid.Global.PrimaryKeyCtrl250Char ...).
+// It is declared only so that its callers compile; the strings are not decoded or written here, so each member
+// throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	internal static class @ExMessage
+	{
+		internal static class @Invalid
+		{
+			internal static class @Global
+			{
+				internal static string @NoEditRight { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+				internal static string @PrimaryKeyCtrl250Char { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+				internal static string @RecordChanged { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+				internal static string @RecordNotFound { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+				internal static string @WhereCriteria { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+			}
+		}
+	}
+}

@@ -1,0 +1,24 @@
+// A hidden-string table of the program: callers take its strings by coded name or number (FinancialAuditStr.s234, FinancialAuditStr.s326 ...).
+// It is declared only so that its callers compile; the strings are not decoded or written here, so each member
+// throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	internal static class @FinancialAuditStr
+	{
+		internal static string @s234 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s326 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s349 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s386 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s419 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s451 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s452 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s470 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s481 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s489 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s508 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s527 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s546 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s573 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @s674 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
+}

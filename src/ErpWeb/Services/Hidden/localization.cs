@@ -1,0 +1,13 @@
+// A hidden-string table of the program: callers take its strings by coded name or number (localization.InvalidParameter, localization.NotAuthorized ...).
+// It is declared only so that its callers compile; the strings are not decoded or written here, so each member
+// throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	internal static class @localization
+	{
+		internal static string @InvalidParameter { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @NotAuthorized { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @RecordChanged { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @RecordNotFound { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
+}
