@@ -65,8 +65,8 @@ namespace ErpWeb.Services.Models
 		#endregion Parent properties
 
 		#region Child properties
-		public virtual async Task<ICollection<CourierAgent>> CourierAgentCourierServiceProviderFKs(string sqlFilter="") => await DTO.CourierAgent_XList(A.OTWB.B(212553)+EntryID.ToString()+A.OTWB.B(16251)+EntryID.ToString()+A.OTWB.B(16258)+EntryID.ToString()+ sqlFilter ?? A.OTWB.B(220057));
-		public virtual async Task<ICollection<PickupRequest>> PickupRequestCourierServiceProviderFKs(string sqlFilter="") => await DTO.PickupRequest_XList(A.OTWB.B(191156)+EntryID.ToString()+A.OTWB.B(16251)+EntryID.ToString()+A.OTWB.B(16258)+EntryID.ToString()+ sqlFilter ?? A.OTWB.B(220057));
+		public virtual async Task<ICollection<CourierAgent>> CourierAgentCourierServiceProviderFKs(string sqlFilter="") => await DTO.CourierAgent(A.OTWB.B(212553)+EntryID.ToString()+A.OTWB.B(16251)+EntryID.ToString()+A.OTWB.B(16258)+EntryID.ToString()+ sqlFilter ?? A.OTWB.B(220057));
+		public virtual async Task<ICollection<PickupRequest>> PickupRequestCourierServiceProviderFKs(string sqlFilter="") => await DTO.PickupRequest(A.OTWB.B(191156)+EntryID.ToString()+A.OTWB.B(16251)+EntryID.ToString()+A.OTWB.B(16258)+EntryID.ToString()+ sqlFilter ?? A.OTWB.B(220057));
 		#endregion Child properties
 
 		#region Static

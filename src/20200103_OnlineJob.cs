@@ -432,7 +432,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<OnlineJobItem>> OnlineJobItemOnlineJobFKs(string sqlFilter = "")
         {
-            return DTO.OnlineJobItem_X("EXEC " + "spx_OnlineJobItem" + " @OnlineJobFK=" + this.EntryID.ToString() + (Utils.isEmpty(sqlFilter, true) 
+            return DTO.OnlineJobItem_X("EXEC " + "spx_OnlineJobItem" + " @OnlineJobFK=" + this.EntryID.ToString() + (string.IsNullOrWhiteSpace(sqlFilter) 
                                                         ? "" : (" ," + sqlFilter)));
         }
 

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
   {
    if( !String.IsNullOrWhiteSpace( Filters ) && !Filters.Trim().ToLower().StartsWith( "and" ) )
     Filters = $" And { Filters }";
-   List<Court> Reply = await DTO.Courts( $"Select * From tbCourts Where AddressID = { EntryID }{ Filters } Order By Date Desc" );
+   List<Court> Reply = await DTO.Court( $"Select * From tbCourts Where AddressID = { EntryID }{ Filters } Order By Date Desc" );
    return Reply;
   }
 

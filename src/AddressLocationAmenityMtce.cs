@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Child Collection for AddressLocationAmenityAddressLocationFK</summary>
         public virtual async Task<ICollection<AddressLocationAmenityMtce>> AddressLocationAmenityMtceAddressLocationAmenityFKs(string sqlFilter = "")
         {
-            return DTO.AddressLocationAmenityList(AddressLocationAmenityMtce.ByAddressLocationAmenityAddressLocationFK + EntryID.ToString() + sqlFilter);
+            return DTO.AddressLocationAmenityMtce_X(AddressLocationAmenityMtce.ByAddressLocationAmenityAddressLocationFK + EntryID.ToString() + sqlFilter);
         }
 
         /* Relational Data Methods */

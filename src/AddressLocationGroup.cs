@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<AddressLocationGroup>> AddressLocationGroupParentFKs(string sqlFilter = "")
 		{
-			return await DTO.AddressLocationGroup_XAsync("ParentFK=" + this.EntryID + sqlFilter);
+			return await DTO.AddressLocationGroup("ParentFK=" + this.EntryID + sqlFilter);
 		}
 
 		AddressLocationGroup _AddressLocationGroupParentFK = null;
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<AddressLocationGroupMembers>> AddressLocationGroupMembersAddressLocationGroupFKs(string sqlFilter = "")
 		{
-			return await DTO.AddressLocationGroupMembers_XAsync("AddressLocationGroupFK=" + this.EntryID + sqlFilter);
+			return await DTO.AddressLocationGroupMembers("AddressLocationGroupFK=" + this.EntryID + sqlFilter);
 		}
 
 		static public string SysDataSP { private get; set; } = "System_SystemDataSP";

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<AddressLocationGroupMembersManagement>> AddressLocationGroupMembersManagementAddressLocationGroupMembersFKs(string sqlFilter = @"")
         {
-            return await DTO.AddressLocationGroupMembersManagementAddressLocationGroupMembersFKs(@"AddressLocationGroupMembersFK=" + EntryID.ToString() + sqlFilter);
+            return await DTO.AddressLocationGroupMembersManagement(@"AddressLocationGroupMembersFK=" + EntryID.ToString() + sqlFilter);
         }
 		#endregion
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 
 
 
@@ -83,6 +85,12 @@ string result =
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace("?", "").Replace("",  "").Replace("&", "");
+		}
+		
+		
+		public virtual async Task<ICollection<AgentBankingTransactions>> AgentBankingTransactionsAgentBankingFKs(string sqlFilter = "")
+		{
+			return await DTO.AgentBankingTransactions(new AgentBankingTransactions()._SelectSQL + " where AgentBankingFK=" + EntryID.ToString() + sqlFilter);
 		}
 		
 		

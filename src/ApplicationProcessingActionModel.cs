@@ -167,12 +167,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ApplicationProcessingAction>> ApplicationProcessingActionParentFKs(string sqlFilter = "")
         {
-            return await DTO.ApplicationProcessingActions("SELECT * FROM [dbo].[tbApplicationProcessingAction] ea WHERE ea.ParentFK = " + _EntryID + " AND ea.IsDeleted = 0 " + sqlFilter);
+            return await DTO.ApplicationProcessingAction("SELECT * FROM [dbo].[tbApplicationProcessingAction] ea WHERE ea.ParentFK = " + _EntryID + " AND ea.IsDeleted = 0 " + sqlFilter);
         }
 
         public virtual async Task<ICollection<ApplicationSubmittedProcessing>> ApplicationSubmittedProcessingApplicationProcessingActionFKs(string sqlFilter = "")
         {
-            return await DTO.ApplicationSubmittedProcessings("SELECT * FROM [dbo].[tbApplicationSubmittedProcessing] ea WHERE ea.ApplicationProcessingActionFK = " + _EntryID + " AND ea.IsDeleted = 0 " + sqlFilter);
+            return await DTO.ApplicationSubmittedProcessing("SELECT * FROM [dbo].[tbApplicationSubmittedProcessing] ea WHERE ea.ApplicationProcessingActionFK = " + _EntryID + " AND ea.IsDeleted = 0 " + sqlFilter);
         }
 
         #endregion

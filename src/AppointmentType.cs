@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             /// </summary>
         public virtual async Task<ICollection<AppointmentRequest>> AppointmentRequestAppointmentTypeFKs(string sqlFilter = "")
         {
-            return await DataUtil.GetAppointmentRequestByAppointmentTypeIDs(new string[] { Convert.ToString(EntryID) }, sqlFilter);
+            return await DTO.AppointmentRequest(new AppointmentRequest()._SelectSQL + " WHERE AppointmentTypeFK=" + Convert.ToString(EntryID) + sqlFilter);
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

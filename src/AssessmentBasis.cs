@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         // Remote relationship
         public virtual async Task<ICollection<ExpertiseAssessment>> ExpertiseAssessmentAssessmentBasisFKs(string sqlFilter = "")
         {
-            return await DTO.ExpertiseAssessment_X("J00yvk" + EntryID,sqlFilter);
+            return await DTO.ExpertiseAssessment("J00yvk" + EntryID + sqlFilter);
         }
 
         private static string _SysDataSP = "J00yvy";

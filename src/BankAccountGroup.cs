@@ -82,12 +82,12 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<BankAccountGroup>> BankAccountGroupParentFKs(string sqlFilter = "")
 		{
-			return await DTO.BankAccountGroup_XAsync("ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return await DTO.BankAccountGroup("ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 		
 		public virtual async Task<ICollection<CustomerBankAccountGroup>> CustomerBankAccountGroupBankAccountGroupFKs(string sqlFilter = "")
 		{
-			return await DTO.CustomerBankAccountGroup_XAsync("BankAccountGroupFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return await DTO.CustomerBankAccountGroup("BankAccountGroupFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         /// </summary> <a href="#BillBoardBooking">See: BillBoardBooking</a>
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<BillBoardBooking>> BillBoardBookingBillBoardRateFKs(string sqlFilter = "")
         {
-            var r = await DTO.BillBoardBooking_S("?BillBoardRateFK=" + EntryID + "&");
+            var r = await DTO.BillBoardBooking("?BillBoardRateFK=" + EntryID + "&");
             foreach (var d in r)
                 d.BillBoardRateBillBoardRateFK = this;
             return r;

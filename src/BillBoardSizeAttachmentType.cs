@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BillBoardSizeAttachment>> BillBoardSizeAttachmentAttachmentTypes(string sqlFilter = "")
         {
 
-            return DTO.BillBoardSizeAttachments( (sqlFilter != "" ? " (" + sqlFilter + ") " : "") + " AND A.AttachmentType = " + EntryID);
+            return DTO.BillBoardSizeAttachment_X( (sqlFilter != "" ? " (" + sqlFilter + ") " : "") + " AND A.AttachmentType = " + EntryID);
         }
 
         #region SQL

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<Models.BillHeader>> BillHeaderBillItemDiscountFKs(string sqlFilter="")
         {
-            var result = await DTO.BillHeader_List("" + "B_il" + "l" + "Item" + "Disc" + "o" + "unt" + "FK"+ " " + "=" + " " + "'" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "'" + "" + "" + " " + "+" + " " + "CAST" + "(" + "" + "E" + "" + "n" + "" + "tr" + "y" + "ID" + " " + "as" + " " + "" + "" + "" + "s" + "tr" + "" + "in" + "g" + "" + ")" + " " + "+" + " " + "'");
+            var result = await DTO.BillHeader("" + "B_il" + "l" + "Item" + "Disc" + "o" + "unt" + "FK"+ " " + "=" + " " + "'" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "" + "'" + "" + "" + " " + "+" + " " + "CAST" + "(" + "" + "E" + "" + "n" + "" + "tr" + "y" + "ID" + " " + "as" + " " + "" + "" + "" + "s" + "tr" + "" + "in" + "g" + "" + ")" + " " + "+" + " " + "'");
             return result;
         }
     #endregion

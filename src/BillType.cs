@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async virtual Task<ICollection<BillBoardRate>> BillBoardRateBillTypeFKs(string sqlFilter = "")
         {
-            return await DTO.BillBoardRates(OTWB.B(159178) + EntryID + OTWB.B(16376) + sqlFilter);
+            return await DTO.BillBoardRate(OTWB.B(159178) + EntryID + OTWB.B(16376) + sqlFilter);
         }
 
         #endregion

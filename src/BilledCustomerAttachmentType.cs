@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models {
     
         public virtual async Task<ICollection<BilledCustomerAttachment>> BilledCustomerAttachmentAttachmentTypes (string sqlFilter = "") {
 
-            return (await DTO.BilledCustomerAttachment_XAsync("WHERE [_Entry].[AttachmentType]=N_" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter) + "" ));
+            return (await DTO.BilledCustomerAttachment("WHERE [_Entry].[AttachmentType]=N_" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter) + "" ));
 
         }
 

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models {
 		// Returns a collection of all Billed Vehicle Attachment requested by BilledVehicleAttachmentType
 		public virtual async Task<ICollection<BilledVehicleAttachment>> BilledVehicleAttachmentAttachmentTypes(string sqlFilter="") {
 			return await Task.Run(() => {
-				return BilledVehicleAttachment.All(@"AND AttachmentTypeRef = " + EntryID + sqlFilter);
+				return DTO.BilledVehicleAttachment_X(BilledVehicleAttachment.ALL(@"AND AttachmentTypeRef = " + EntryID + sqlFilter));
 			});
 		}
 

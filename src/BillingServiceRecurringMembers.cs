@@ -92,6 +92,11 @@ namespace ErpWeb.Services.Models
             return ("EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1000000") + "','" + Utils.GetSessionValue(Sessions.SessionID, "1000000") + "' ,@Search='" + Utils.valNull(search) + "',@PageNo=1 , @PageSize=2 , @FilterCol='T1.[EntryID]', @FilterOp='>=', @FilterValue=" + id.ToString(CultureInfo.InvariantCulture));
         }
 
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<BillingServiceRecurringMembers>> Search(string search = "")
+        {
+            return await DTO.BillingServiceRecurringMembers(ALL(search));
+        }
+
         public override string ToString()
         {
 			return ToStringUrlParameters().Replace("&","&amp;").Replace("?", "").Replace("=", "");

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
 		public async virtual Task<ICollection<BudgetAnalysis>> BudgetAnalysisBudgetFKs(string sqlFilter = "")
 		{
-			return await BudgetAnalysisBudgetFK.__LoadByKeysAsync(sqlFilter: $"BudgetFK = {EntryID}");
+			return await DTO.BudgetAnalysis(new BudgetAnalysis()._SelectSQL + $" WHERE BudgetFK = {EntryID}");
 		}
 
 

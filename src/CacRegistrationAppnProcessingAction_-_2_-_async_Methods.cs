@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacRegistrationAppnProcessing>> CacRegistrationAppnProcessingCacRegistrationAppnProcessingActionFKs(string sqlFilter = "")
         {
-            return (await DTO.CacRegistrationAppnProcessing_ListSafe("CacRegistrationAppnProcessingActionFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) )).Set;
+            return (await DTO.CacRegistrationAppnProcessing("CacRegistrationAppnProcessingActionFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) )).Set;
         }
 
         #endregion
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacRegistrationAppnProcessingAction>> CacRegistrationAppnProcessingActionParentFKs(string sqlFilter = "")
         {
-            return (await DTO.CacRegistrationAppnProcessingAction_ListSafe("ParentFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) )).Set;
+            return (await DTO.CacRegistrationAppnProcessingAction("ParentFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) )).Set;
         }
 
         #endregion

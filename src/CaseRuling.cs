@@ -217,12 +217,12 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<CaseRulingAttachment>> CaseRulingAttachmentCaseRulingFKs(string sqlFilter = "")
         {
-	    return await DTO.CaseRulingAttachment_WhereAsync("CaseRulingFK=" + EntryID);
+	    return await DTO.CaseRulingAttachment("CaseRulingFK=" + EntryID);
         }
 
         public async virtual Task<ICollection<CaseRulingDetails>> CaseRulingDetailsCaseRulingFKs(string sqlFilter = "")
         {
-	    return await DTO.CaseRulingDetails_WhereAsync("CaseRulingFK=" + EntryID);
+	    return await DTO.CaseRulingDetails("CaseRulingFK=" + EntryID);
         }
 
         private static string _SysDataSP = "App.Case_Ruling_X";

@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ClassAssignmentDetails>> ClassAssignmentDetailsClassAssignmentFKs(string sqlFilter = "")
         {
 
-            return await DTO.ClassAssignmentDetails_X_Async("[ClassAssignmentFK]=" + this.EntryID+ sqlFilter + " ORDER BY ID DESC");
+            return await DTO.ClassAssignmentDetails("[ClassAssignmentFK]=" + this.EntryID+ sqlFilter + " ORDER BY ID DESC");
 
         }// GET CLASS: [ClassAssignmentDetails]
 

@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     public partial class CmsSite_Search

@@ -710,7 +710,7 @@ namespace ErpWeb.Services.Models
             ErrorLogging error = new ErrorLogging();
             error.Errordate = System.DateTime.Now;
             error.MenuName = menuName; error.ErrorMessage = errorList;
-            await CRUD.Insert(error);
+            await CRUD.Create(error);
         }
 
         public static DataTable GetDataTableFromCsvNew(string strFilePath, bool isFirstRowHeader)

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 		#region ChildrenTables
 		public virtual async Task<ICollection<CorporateIdentificationAttachment>> CorporateIdentificationAttachmentAttachmentTypes(string sqlFilter = "") 
 		{
-			return await DTO.CorporateIdentificationAttachment_S("SELECT * FROM [dbo].[vCorporateIdentificationAttachment] WHERE AttachmentType = " + this.EntryID.ToString() + sqlFilter);
+			return await DTO.CorporateIdentificationAttachment("SELECT * FROM [dbo].[vCorporateIdentificationAttachment] WHERE AttachmentType = " + this.EntryID.ToString() + sqlFilter);
 		}
 
 		#endregion ChildrenTables

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         //#region One to many
         public virtual async Task<ICollection<Correspondence>> CorrespondenceCorrespondenceModeFKs(string sqlFilter = "")
         {
-            return await DTO.Correspondence_(DataAccess.Correspondence.SqlKeyField + " IN (SELECT " + DataAccess.Correspondence.SqlKeyField +
+            return await DTO.Correspondence(DataAccess.Correspondence.SqlKeyField + " IN (SELECT " + DataAccess.Correspondence.SqlKeyField +
                 " FROM " + DataAccess.Correspondence.SqlSelectFrom +
                 " WHERE " + DataAccess.Correspondence.SqlKeyFieldCorrespondenceMode + " = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")") + ")");
         }

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CourseAssignmentResult>> CourseAssignmentResultCourseAssignmentSubmittedFKs(string sqlFilter = "")
         {
-            return await DTO.CourseAssignmentResult_XWhere("TB.CourseAssignmentSubmittedFK = " + this.EntryID + sqlFilter);
+            return await DTO.CourseAssignmentResult("TB.CourseAssignmentSubmittedFK = " + this.EntryID + sqlFilter);
         }
 
         [ForeignKey("CourseAssignmentDetailsFK")]
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         public virtual CourseAssignmentDetails CourseAssignmentDetailsCourseAssignmentDetailsFK => CourseAssignmentDetailsFK < 1 ? null : _CourseAssignmentDetailsCourseAssignmentDetailsFK ?? (_CourseAssignmentDetailsCourseAssignmentDetailsFK = DTO.CourseAssignmentDetails_X("WHERE TB.Entry_ID = " + CourseAssignmentDetailsFK.ToString())[0]);
         public virtual async Task<ICollection<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachmentCourseAssignmentSubmittedFKs(string sqlFilter = "")
         {
-            return await DTO.CourseAssignmentSubmittedAttachment_XWhere("TB.CourseAssignmentSubmittedFK = " + this.EntryID + sqlFilter);
+            return await DTO.CourseAssignmentSubmittedAttachment("TB.CourseAssignmentSubmittedFK = " + this.EntryID + sqlFilter);
         }
 
         [ForeignKey("StudentFK")]

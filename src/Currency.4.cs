@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             if (Condition.Trim() != "")
                 if (!Condition.Trim().ToLower().StartsWith("where "))
                     Condition = " Where " + Condition;
-            List<JobHotelStay> J = await DTO.JobHotelStays("Select * From vtJobHotelStays Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
+            List<JobHotelStay> J = await DTO.JobHotelStay("Select * From vtJobHotelStays Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
     }  

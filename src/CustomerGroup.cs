@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return (await DTO.BroadcastMessages_XS("EE.BroadcastMessages/Select/0?filter=BroadcastMessages.CustomerGroupFK=" + EntryID + sqlFilter));
+                return (await DTO.BroadcastMessages("EE.BroadcastMessages/Select/0?filter=BroadcastMessages.CustomerGroupFK=" + EntryID + sqlFilter));
             }
             catch { } return new List<BroadcastMessages>();
         }
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return (await DTO.BroadcastObjects_XS("EE.BroadcastObjects/Select/0?filter=BroadcastObjects.CustomerGroupFK=" + EntryID + sqlFilter));
+                return (await DTO.BroadcastObjects("EE.BroadcastObjects/Select/0?filter=BroadcastObjects.CustomerGroupFK=" + EntryID + sqlFilter));
             }
             catch { } return new List<BroadcastObjects>();
         }
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             {
                 // Courses use MultiSelect and wrap the id in brackets, because TargetGroupFK is
                 // matched as a list of groups rather than a single key.
-                return (await DTO.Course_XS("EE.Course/MultiSelect/0?filter=Course.TargetGroupFK=[" + EntryID + "]" + sqlFilter));
+                return (await DTO.Course("EE.Course/MultiSelect/0?filter=Course.TargetGroupFK=[" + EntryID + "]" + sqlFilter));
             }
             catch { } return new List<Course>();
         }
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 // Returns the groups whose ParentFK is this group, one level down only.
-                return (await DTO.CustomerGroup_XS("EE.CustomerGroup/Select/0?filter=CustomerGroup.ParentFK=" + EntryID + sqlFilter));
+                return (await DTO.CustomerGroup("EE.CustomerGroup/Select/0?filter=CustomerGroup.ParentFK=" + EntryID + sqlFilter));
             }
             catch { } return new List<CustomerGroup>();
         }
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return (await DTO.CustomerGroupMembers_XS("EE.CustomerGroupMembers/Select/0?filter=CustomerGroupMembers.CustomerGroupFK=" + EntryID + sqlFilter));
+                return (await DTO.CustomerGroupMembers("EE.CustomerGroupMembers/Select/0?filter=CustomerGroupMembers.CustomerGroupFK=" + EntryID + sqlFilter));
             }
             catch { } return new List<CustomerGroupMembers>();
         }

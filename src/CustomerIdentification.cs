@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<CustomerIdentification>> CustomerIdentificationParentFKs(string sqlFilter = "")
         {
-            return await DTO.CustomerIdentifications(sqlFilter);
+            return await DTO.CustomerIdentification(sqlFilter);
         }
 
         [InverseProperty("CustomerIdentificationIdentificationTypeFKs"), ForeignKey("IdentificationTypeFK")]

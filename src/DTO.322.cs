@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         {
             return TaxAuditTeamStaff(await Utils.V(query));
         }
-        private static async Task<List<TaxAuthority>> TaxAuthority(string query)
+        public static async Task<List<TaxAuthority>> TaxAuthority(string query)
         {
             return TaxAuthority(await Utils.V(query));
         }
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         {
             return TaxCategory(await Utils.V(query));
         }
-        private static async Task<List<TaxClassification>> TaxClassification(string query)
+        public static async Task<List<TaxClassification>> TaxClassification(string query)
         {
             return TaxClassification(await Utils.V(query));
         }
@@ -56,11 +56,11 @@ namespace ErpWeb.Services.Models
         /// The filing loaders follow the same pattern. They are private, so only members of DTO can
         /// run a query through them.
         /// </summary>
-        private static async Task<List<TaxFiling>> TaxFiling(string query)
+        public static async Task<List<TaxFiling>> TaxFiling(string query)
         {
             return TaxFiling(await Utils.V(query));
         }
-        private static async Task<List<TaxFilingAttachment>> TaxFilingAttachment(string query)
+        public static async Task<List<TaxFilingAttachment>> TaxFilingAttachment(string query)
         {
             return TaxFilingAttachment(await Utils.V(query));
         }
@@ -68,19 +68,19 @@ namespace ErpWeb.Services.Models
         {
             return TaxFilingAttachmentType(await Utils.V(query));
         }
-        private static async Task<List<TaxFilingDetails>> TaxFilingDetails(string query)
+        public static async Task<List<TaxFilingDetails>> TaxFilingDetails(string query)
         {
             return TaxFilingDetails(await Utils.V(query));
         }
-        private static async Task<List<TaxFilingParties>> TaxFilingParties(string query)
+        public static async Task<List<TaxFilingParties>> TaxFilingParties(string query)
         {
             return TaxFilingParties(await Utils.V(query));
         }
-        private static async Task<List<TaxFilingPayments>> TaxFilingPayments(string query)
+        public static async Task<List<TaxFilingPayments>> TaxFilingPayments(string query)
         {
             return TaxFilingPayments(await Utils.V(query));
         }
-        private static async Task<List<TaxFilingProcessing>> TaxFilingProcessing(string query)
+        public static async Task<List<TaxFilingProcessing>> TaxFilingProcessing(string query)
         {
             return TaxFilingProcessing(await Utils.V(query));
         }

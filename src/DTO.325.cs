@@ -35,14 +35,14 @@ namespace ErpWeb.Services.Models
             return VatFilingAttachmentType(reader);
         }
 
-        private static async Task<List<VatIn>> VatIn(string uid)
+        public static async Task<List<VatIn>> VatIn(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return VatIn(reader);
         }
 
-        private static async Task<List<VatOut>> VatOut(string uid)
+        public static async Task<List<VatOut>> VatOut(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
@@ -56,14 +56,14 @@ namespace ErpWeb.Services.Models
             return VatPayment(reader);
         }
 
-        private static async Task<List<Vehicle>> Vehicle(string uid)
+        public static async Task<List<Vehicle>> Vehicle(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
             return Vehicle(reader);
         }
 
-        private static async Task<List<VehicleAccidentReport>> VehicleAccidentReport(string uid)
+        public static async Task<List<VehicleAccidentReport>> VehicleAccidentReport(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             return VehicleAccidentReportAttachmentType(reader);
         }
 
-        private static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving(string uid)
+        public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolving(string uid)
         {
             SqlDataReader reader = await Utils.V(uid);
 

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ProcessorDateq>> ProcessorDateqDateRequestqFKs(string sqlFilter = "")  
         {
-            return await DTO.ProcessorDateq_XAsync("DateRequestqFK=" + EntryID.ToString() + (!string.IsNullOrEmpty(sqlFilter) ? " And " : "") + sqlFilter);
+            return await DTO.ProcessorDateq("DateRequestqFK=" + EntryID.ToString() + (!string.IsNullOrEmpty(sqlFilter) ? " And " : "") + sqlFilter);
         }
     #endregion
     

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<Probate>> ProbateDeathsFKs(string sqlFilter = "")
         {
-            return await DTO.Probate_Browse("Deceased=" + this.EntryID.ToString()+ sqlFilter.Replace("|", "&"));
+            return await DTO.Probate("Deceased=" + this.EntryID.ToString()+ sqlFilter.Replace("|", "&"));
         }
 
         [ForeignKey("Hospital")]

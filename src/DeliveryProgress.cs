@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models {
 		#region Associations
 
 		public virtual async Task<ICollection<DeliveryProgressAttachment>> DeliveryProgressAttachmentDeliveryProgressFKs(string sqlFilter = "") {
-			return await DTO.DeliveryProgressAttachment_MX(
+			return await DTO.DeliveryProgressAttachment(
 				 "DeliveryProgressFK=" + this.EntryID.ToString()
 				+ " AND DeliveryProgressAttachment.IsDeleted=0" 
 				+ (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")")

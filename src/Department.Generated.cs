@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbAddressGroup WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.AddressGroup_X2(sqlCommand, entryIdParam);
+            return DTO.AddressGroup(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of AddressLocationGroup filtered by: DepartmentFK</summary>
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbAddressLocationGroup WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.AddressLocationGroup_X2(sqlCommand, entryIdParam);
+            return DTO.AddressLocationGroup(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of AddressLocationGroupMembersManagement filtered by: DepartmentFK</summary>
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbAddressLocationGroupMembersManagement WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.AddressLocationGroupMembersManagement_X2(sqlCommand, entryIdParam);
+            return DTO.AddressLocationGroupMembersManagement(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of AdmissionApplicationProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbAdmissionApplicationProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.AdmissionApplicationProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.AdmissionApplicationProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of ApplicationProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbApplicationProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.ApplicationProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.ApplicationProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of Appraisal filtered by: DepartmentFK</summary>
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbAppraisal WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.Appraisal_X2(sqlCommand, entryIdParam);
+            return DTO.Appraisal(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of BailRequestProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbBailRequestProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.BailRequestProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.BailRequestProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of BankAccount filtered by: DepartmentFK</summary>
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbBankAccount WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.BankAccount_X2(sqlCommand, entryIdParam);
+            return DTO.BankAccount(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of BillGroup filtered by: DepartmentFK</summary>
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbBillGroup WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.BillGroup_X2(sqlCommand, entryIdParam);
+            return DTO.BillGroup(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of BillItem filtered by: DepartmentFK</summary>
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbBillItem WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.BillItem_X2(sqlCommand, entryIdParam);
+            return DTO.BillItem(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of BiometricFaceProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbBiometricFaceProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.BiometricFaceProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.BiometricFaceProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of BiometricFingerProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbBiometricFingerProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.BiometricFingerProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.BiometricFingerProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of BiometricIrisProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbBiometricIrisProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.BiometricIrisProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.BiometricIrisProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of CacNameReservationAppnProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbCacNameReservationAppnProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.CacNameReservationAppnProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.CacNameReservationAppnProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of CacRegistrationAppnProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbCacRegistrationAppnProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.CacRegistrationAppnProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.CacRegistrationAppnProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of ChatGroup filtered by: DepartmentFK</summary>
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbChatGroup WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.ChatGroup_X2(sqlCommand, entryIdParam);
+            return DTO.ChatGroup(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of ClientServiceManager filtered by: ClientFK</summary>
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbClientServiceManager WHERE [ClientFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.ClientServiceManager_X2(sqlCommand, entryIdParam);
+            return DTO.ClientServiceManager(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of CorporateGroup filtered by: DepartmentFK</summary>
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbCorporateGroup WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.CorporateGroup_X2(sqlCommand, entryIdParam);
+            return DTO.CorporateGroup(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of CorporateGroupMembersManagement filtered by: DepartmentFK</summary>
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbCorporateGroupMembersManagement WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.CorporateGroupMembersManagement_X2(sqlCommand, entryIdParam);
+            return DTO.CorporateGroupMembersManagement(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of CustomerGroup filtered by: DepartmentFK</summary>
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbCustomerGroup WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.CustomerGroup_X2(sqlCommand, entryIdParam);
+            return DTO.CustomerGroup(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of CustomerGroupMembersManagement filtered by: DepartmentFK</summary>
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbCustomerGroupMembersManagement WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.CustomerGroupMembersManagement_X2(sqlCommand, entryIdParam);
+            return DTO.CustomerGroupMembersManagement(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of DataChangeRequestProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbDataChangeRequestProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.DataChangeRequestProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.DataChangeRequestProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of Department filtered by: ParentFK</summary>
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbDepartment WHERE [ParentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.Department_X2(sqlCommand, entryIdParam);
+            return DTO.Department(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of DepartmentAppraisalCriteria filtered by: DepartmentFK</summary>
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbDepartmentAppraisalCriteria WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.DepartmentAppraisalCriteria_X2(sqlCommand, entryIdParam);
+            return DTO.DepartmentAppraisalCriteria(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of DepartmentKpi filtered by: DepartmentFK</summary>
@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbDepartmentKpi WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.DepartmentKpi_X2(sqlCommand, entryIdParam);
+            return DTO.DepartmentKpi(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of DepartmentMapping filtered by: DepartmentFK</summary>
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbDepartmentMapping WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.DepartmentMapping_X2(sqlCommand, entryIdParam);
+            return DTO.DepartmentMapping(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of Deployment filtered by: DepartmentFK</summary>
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbDeployment WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.Deployment_X2(sqlCommand, entryIdParam);
+            return DTO.Deployment(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of DetentionRequestProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbDetentionRequestProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.DetentionRequestProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.DetentionRequestProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of DrivingLicenseAppnProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbDrivingLicenseAppnProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.DrivingLicenseAppnProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.DrivingLicenseAppnProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of EmployeeGroup filtered by: DepartmentFK</summary>
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbEmployeeGroup WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.EmployeeGroup_X2(sqlCommand, entryIdParam);
+            return DTO.EmployeeGroup(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of EmployeePromotionsProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbEmployeePromotionsProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.EmployeePromotionsProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.EmployeePromotionsProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of EmployeeTerminatedProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -352,7 +352,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbEmployeeTerminatedProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.EmployeeTerminatedProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.EmployeeTerminatedProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of GoodsReceivedNotes filtered by: WarehouseFK</summary>
@@ -361,7 +361,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbGoodsReceivedNotes WHERE [WarehouseFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.GoodsReceivedNotes_X2(sqlCommand, entryIdParam);
+            return DTO.GoodsReceivedNotes(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of Hotel filtered by: DepartmentFK</summary>
@@ -370,7 +370,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbHotel WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.Hotel_X2(sqlCommand, entryIdParam);
+            return DTO.Hotel(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of TalviniaApplicationProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbTalviniaApplicationProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.TalviniaApplicationProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.TalviniaApplicationProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of IndustryClassificationManagement filtered by: DepartmentFK</summary>
@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbIndustryClassificationManagement WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.IndustryClassificationManagement_X2(sqlCommand, entryIdParam);
+            return DTO.IndustryClassificationManagement(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of InsuranceBroker filtered by: DepartmentFK</summary>
@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbInsuranceBroker WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.InsuranceBroker_X2(sqlCommand, entryIdParam);
+            return DTO.InsuranceBroker(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of InsuranceCompany filtered by: DepartmentFK</summary>
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbInsuranceCompany WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.InsuranceCompany_X2(sqlCommand, entryIdParam);
+            return DTO.InsuranceCompany(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of InvoiceItem filtered by: DepartmentFK</summary>
@@ -415,7 +415,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbInvoiceItem WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.InvoiceItem_X2(sqlCommand, entryIdParam);
+            return DTO.InvoiceItem(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of InvoiceProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -424,7 +424,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbInvoiceProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.InvoiceProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.InvoiceProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of InvoiceRequestProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -433,7 +433,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbInvoiceRequestProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.InvoiceRequestProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.InvoiceRequestProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of InvoiceRequestQuotesProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -442,7 +442,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbInvoiceRequestQuotesProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.InvoiceRequestQuotesProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.InvoiceRequestQuotesProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of Job filtered by: DepartmentFK</summary>
@@ -451,7 +451,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbJob WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.Job_X2(sqlCommand, entryIdParam);
+            return DTO.Job(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of JudicialCourt filtered by: DepartmentFK</summary>
@@ -460,7 +460,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbJudicialCourt WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.JudicialCourt_X2(sqlCommand, entryIdParam);
+            return DTO.JudicialCourt(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of LeaveScheduleProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -469,7 +469,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbLeaveScheduleProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.LeaveScheduleProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.LeaveScheduleProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of LicenseApplicationProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -478,7 +478,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbLicenseApplicationProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.LicenseApplicationProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.LicenseApplicationProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of MedicalHospital filtered by: DepartmentFK</summary>
@@ -487,7 +487,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbMedicalHospital WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.MedicalHospital_X2(sqlCommand, entryIdParam);
+            return DTO.MedicalHospital(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of NoncorporateGroup filtered by: DepartmentFK</summary>
@@ -496,7 +496,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbNoncorporateGroup WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.NoncorporateGroup_X2(sqlCommand, entryIdParam);
+            return DTO.NoncorporateGroup(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of NoncorporateGroupMembersManagement filtered by: DepartmentFK</summary>
@@ -505,7 +505,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbNoncorporateGroupMembersManagement WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.NoncorporateGroupMembersManagement_X2(sqlCommand, entryIdParam);
+            return DTO.NoncorporateGroupMembersManagement(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of OnlineJob filtered by: DepartmentFK</summary>
@@ -514,7 +514,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbOnlineJob WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.OnlineJob_X2(sqlCommand, entryIdParam);
+            return DTO.OnlineJob(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of OverTimeProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -523,7 +523,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbOverTimeProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.OverTimeProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.OverTimeProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of PayGrade filtered by: DepartmentFK</summary>
@@ -532,7 +532,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbPayGrade WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.PayGrade_X2(sqlCommand, entryIdParam);
+            return DTO.PayGrade(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of PayGroup filtered by: DepartmentFK</summary>
@@ -541,7 +541,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbPayGroup WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.PayGroup_X2(sqlCommand, entryIdParam);
+            return DTO.PayGroup(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of PayRollProcess filtered by: DepartmentFK</summary>
@@ -550,7 +550,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbPayRollProcess WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.PayRollProcess_X2(sqlCommand, entryIdParam);
+            return DTO.PayRollProcess(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of PayRollProcessProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -559,7 +559,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbPayRollProcessProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.PayRollProcessProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.PayRollProcessProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of Pensioner filtered by: AgencyLastWorkedFK</summary>
@@ -568,7 +568,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbPensioner WHERE [AgencyLastWorkedFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.Pensioner_X2(sqlCommand, entryIdParam);
+            return DTO.Pensioner(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of PensionGroup filtered by: DepartmentFK</summary>
@@ -577,7 +577,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbPensionGroup WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.PensionGroup_X2(sqlCommand, entryIdParam);
+            return DTO.PensionGroup(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of PlotEncumberanceProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -586,7 +586,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbPlotEncumberanceProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.PlotEncumberanceProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.PlotEncumberanceProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of PlotOwnerShipChangeProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -595,7 +595,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbPlotOwnerShipChangeProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.PlotOwnerShipChangeProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.PlotOwnerShipChangeProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of PlotOwnerShipProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -604,7 +604,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbPlotOwnerShipProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.PlotOwnerShipProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.PlotOwnerShipProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of Project filtered by: DepartmentFK</summary>
@@ -613,7 +613,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbProject WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.Project_X2(sqlCommand, entryIdParam);
+            return DTO.Project(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of PropertyOwnershipChangeProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -622,7 +622,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbPropertyOwnershipChangeProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.PropertyOwnershipChangeProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.PropertyOwnershipChangeProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of PublicEventPermitProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -631,7 +631,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbPublicEventPermitProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.PublicEventPermitProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.PublicEventPermitProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of ReportNameUser filtered by: DepartmentFK</summary>
@@ -640,7 +640,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbReportNameUser WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.ReportNameUser_X2(sqlCommand, entryIdParam);
+            return DTO.ReportNameUser(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of Revenue filtered by: AgencyCode</summary>
@@ -649,7 +649,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbRevenue WHERE [AgencyCode] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.Revenue_X2(sqlCommand, entryIdParam);
+            return DTO.Revenue(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of ReversalRequestProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -658,7 +658,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbReversalRequestProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.ReversalRequestProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.ReversalRequestProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of School filtered by: DepartmentFK</summary>
@@ -667,7 +667,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbSchool WHERE [DepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.School_X2(sqlCommand, entryIdParam);
+            return DTO.School(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of SearchWarrantProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -676,7 +676,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbSearchWarrantProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.SearchWarrantProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.SearchWarrantProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of StaffLoanRequestProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -685,7 +685,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbStaffLoanRequestProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.StaffLoanRequestProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.StaffLoanRequestProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of Support filtered by: ClientFK</summary>
@@ -694,7 +694,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbSupport WHERE [ClientFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.Support_X2(sqlCommand, entryIdParam);
+            return DTO.Support(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of TaxAuditProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -703,7 +703,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbTaxAuditProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.TaxAuditProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.TaxAuditProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of TaxClearanceProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -712,7 +712,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbTaxClearanceProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.TaxClearanceProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.TaxClearanceProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of TaxFilingProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -721,7 +721,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbTaxFilingProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.TaxFilingProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.TaxFilingProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of TaxRegistrationProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -730,7 +730,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbTaxRegistrationProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.TaxRegistrationProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.TaxRegistrationProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of TitleDocValidationAppnProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -739,7 +739,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbTitleDocValidationAppnProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.TitleDocValidationAppnProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.TitleDocValidationAppnProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of VacancyProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -748,7 +748,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbVacancyProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.VacancyProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.VacancyProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of VehicleOwnershipChangeProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -757,7 +757,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbVehicleOwnershipChangeProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.VehicleOwnershipChangeProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.VehicleOwnershipChangeProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of VehiclePlateNumberAppnProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -766,7 +766,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbVehiclePlateNumberAppnProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.VehiclePlateNumberAppnProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of VesselNameAppnProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -775,7 +775,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbVesselNameAppnProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.VesselNameAppnProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.VesselNameAppnProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of VesselOwnershipAppnProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -784,7 +784,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbVesselOwnershipAppnProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.VesselOwnershipAppnProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.VesselOwnershipAppnProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         /// <summary>Retrieve the collection of VesselRegisterAppnProcessingAction filtered by: ActionByDepartmentFK</summary>
@@ -793,7 +793,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = @"SELECT * FROM dbo.tbVesselRegisterAppnProcessingAction WHERE [ActionByDepartmentFK] = @EntryID and IsDeleted=0 " + sqlFilter;
             SqlParameter entryIdParam = new SqlParameter("@EntryID", EntryID); entryIdParam.DbType = System.Data.DbType.Int32;
 
-            return await DTO.VesselRegisterAppnProcessingAction_X2(sqlCommand, entryIdParam);
+            return DTO.VesselRegisterAppnProcessingAction(await Utils.V(sqlCommand, entryIdParam));
         }
 
         private Department parentFK;

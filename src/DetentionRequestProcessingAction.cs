@@ -189,12 +189,12 @@ namespace ErpWeb.Services.Models
 		//childs
 		public virtual async Task<ICollection<DetentionRequestProcessing>> DetentionRequestProcessingDetentionRequestProcessingActionFKs(string sqlFilter = "")
 		{
-			return await DTO.DetentionRequestProcessing_XAsync($"EntryID=0{sqlFilter}");
+			return await DTO.DetentionRequestProcessing($"EntryID=0{sqlFilter}");
 		}
 		//childs
 		public virtual async Task<ICollection<DetentionRequestProcessingAction>> DetentionRequestProcessingActionParentFKs(string sqlFilter = "")
 		{
-			return await DTO.DetentionRequestProcessingAction_XAsync($"EntryID=0{sqlFilter}");
+			return await DTO.DetentionRequestProcessingAction($"EntryID=0{sqlFilter}");
 		}
 
 		

@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<DivorceAttachment>> DivorceAttachmentDivorceFKs(string sqlFilter = "")
         {
-            return await DTO.DivorceAttachment_XAsync($"DivorceFK={this.EntryID.ToString()} {sqlFilter}");
+            return await DTO.DivorceAttachment($"DivorceFK={this.EntryID.ToString()} {sqlFilter}");
         }
 
         public int EmployeeFK { get; set; }

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachmentEmployeePreviousWorkHistoryFKs(string sqlFilter = "")
 		{
-			return (List<EmployeePreviousWorkHistoryAttachment>) await DTO.EmployeePreviousWorkHistoryAttachment_XAsync("Source" + this.EntryID.ToString() + ((sqlFilter=="")? "" : ("&" + sqlFilter)));
+			return (List<EmployeePreviousWorkHistoryAttachment>) await DTO.EmployeePreviousWorkHistoryAttachment("Source" + this.EntryID.ToString() + ((sqlFilter=="")? "" : ("&" + sqlFilter)));
 		}
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

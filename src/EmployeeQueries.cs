@@ -111,12 +111,12 @@ namespace ErpWeb.Services.Models
     /// <summary>Get multiple child EmployeeQueryResponse(s).</summary>
     public virtual async Task<ICollection<EmployeeQueryResponse>> EmployeeQueryResponseEmployeeQueriesFKs(string sqlFilter = "")
     {
-      return await DTO.EmployeeQueryResponse_LoadWhere("EmployeeQueriesFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return await DTO.EmployeeQueryResponse("EmployeeQueriesFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
     }
     /// <summary>Get multiple child EmployeeQuerySanction(s).</summary>
     public virtual async Task<ICollection<EmployeeQuerySanction>> EmployeeQuerySanctionEmployeeQueriesFKs(string sqlFilter = "")
     {
-      return await DTO.EmployeeQuerySanction_LoadWhere("EmployeeQueriesFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return await DTO.EmployeeQuerySanction("EmployeeQueriesFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
     }
     #region Foreign Key Tables
 

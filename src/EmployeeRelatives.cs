@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
     /// <summary>Get multiple child Medical(s).</summary>
     public virtual async Task<ICollection<Medical>> MedicalPatientFKs(string sqlFilter = "")
     {
-      return await DTO.Medical_LoadWhere("PatientFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return await DTO.Medical("PatientFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
     }
     #region Foreign Key Tables
 

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<EnvironmentalNuisanceComplaintAttachment>>
 			EnvironmentalNuisanceComplaintAttachmentEnvironmentalNuisanceComplaintFKs(string sqlFilter = "")
 		{
-			var jc = await DTO.EnvironmentalNuisanceComplaintAttachment_SelectWhere(" WHERE (EnvironmentalNuisanceComplaintFK = " + EntryID.ToString() + ") " + sqlFilter);
+			var jc = await DTO.EnvironmentalNuisanceComplaintAttachment(" WHERE (EnvironmentalNuisanceComplaintFK = " + EntryID.ToString() + ") " + sqlFilter);
             return jc;
 		}
 		public virtual async Task<ICollection<StaffReportIssues>>

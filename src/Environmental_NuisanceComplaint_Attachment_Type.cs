@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         // @note 如此可以確保沒有reference error
         public virtual async Task<ICollection<EnvironmentalNuisanceComplaintAttachment>> EnvironmentalNuisanceComplaintAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return (EntryID >= 1 ? await DTO.EnvironmentalNuisanceComplaintAttachment_SYNC(
+            return (EntryID >= 1 ? await DTO.EnvironmentalNuisanceComplaintAttachment(
                 "WHERE tbEnvironmentalNuisanceComplaintAttachment.AttachmentType="
                 + EntryID.ToString() + " " + sqlFilter) : null);
         }

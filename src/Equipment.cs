@@ -61,31 +61,31 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<EmployeeEquipment>> EmployeeEquipmentEquipmentFKs(string sqlFilter = "")
 		{
 
-			return await DTO.EmployeeEquipments_X(sqlFilter != "" ? sqlFilter : "WHERE EquipmentFK = " + EntryID);
+			return await DTO.EmployeeEquipment(sqlFilter != "" ? sqlFilter : "WHERE EquipmentFK = " + EntryID);
 		}
 		//Navigation Source
 		public virtual async Task<ICollection<EquipmentAttachment>> EquipmentAttachmentEquipmentFKs(string sqlFilter = "")
 		{
 
-			return await DTO.EquipmentAttachments_X(sqlFilter != "" ? sqlFilter : "WHERE EquipmentFK = " + EntryID);
+			return await DTO.EquipmentAttachment(sqlFilter != "" ? sqlFilter : "WHERE EquipmentFK = " + EntryID);
 		}
 		//Navigation Source
 		public virtual async Task<ICollection<HospitalDiagnosis>> HospitalDiagnosisMedicalDeviceFKs(string sqlFilter = "")
 		{
 
-			return await DTO.HospitalDiagnosiss_X(sqlFilter != "" ? sqlFilter : "WHERE MedicalDeviceFK = " + EntryID);
+			return await DTO.HospitalDiagnosis(sqlFilter != "" ? sqlFilter : "WHERE MedicalDeviceFK = " + EntryID);
 		}
 		//Navigation Source
 		public virtual async Task<ICollection<JobBandwidth>> JobBandwidthEquipmentFKs(string sqlFilter = "")
 		{
 
-			return await DTO.JobBandwidths_X(sqlFilter != "" ? sqlFilter : "WHERE EquipmentFK = " + EntryID);
+			return await DTO.JobBandwidth(sqlFilter != "" ? sqlFilter : "WHERE EquipmentFK = " + EntryID);
 		}
 		//Navigation Source
 		public virtual async Task<ICollection<JobEquipmentMtce>> JobEquipmentMtceEquipmentFKs(string sqlFilter = "")
 		{
 
-			return await DTO.JobEquipmentMtces_X(sqlFilter != "" ? sqlFilter : "WHERE EquipmentFK = " + EntryID);
+			return await DTO.JobEquipmentMtce(sqlFilter != "" ? sqlFilter : "WHERE EquipmentFK = " + EntryID);
 		}
 		//Navigation Parent Column
 

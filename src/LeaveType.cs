@@ -83,19 +83,19 @@ namespace ErpWeb.Services.Models {
         public async virtual Task<ICollection<LeaveEntitlement>> LeaveEntitlementLeaveTypeFKs(
             String sqlFilter = "")
         {
-            return (await DTO.LeaveEntitlement_XAsync(
+            return (await DTO.LeaveEntitlement(
                 "LWHERELeaveEntitlement.LeaveTypeFK=" + EntryID.ToString() + sqlFilter));
         }
         public async virtual Task<ICollection<LeaveSchedule>> LeaveScheduleLeaveTypeFKs(
             String sqlFilter = "")
         {
-            return (await DTO.LeaveSchedule_XAsync(
+            return (await DTO.LeaveSchedule(
                 "LWHERELeaveSchedule.LeaveTypeFK=" + EntryID.ToString() + sqlFilter));
         }
         public async virtual Task<ICollection<LeaveUtilization>> LeaveUtilizationLeaveTypeFKs(
             String sqlFilter = "")
         {
-            return (await DTO.LeaveUtilization_XAsync(
+            return (await DTO.LeaveUtilization(
                 "LWHERELeaveUtilization.LeaveTypeFK=" + EntryID.ToString() + sqlFilter));
         }
 

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateGroupMembersManagement>> NoncorporateGroupMembersManagementNoncorporateGroupMembersFKs(string sqlFilter = "")
         {
             sqlFilter = sqlFilter.Replace("'", "''");
-            return (EntryID < 1 ? null : await DTO.NoncorporateGroupMembersManagements_XAsync(sqlFilter + "{'C':'NoncorporateGroupMembersFK'" +
+            return (EntryID < 1 ? null : await DTO.NoncorporateGroupMembersManagement(sqlFilter + "{'C':'NoncorporateGroupMembersFK'" +
                 ",'T':'" + EntryID.ToString() + "'}"));
         }
 

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models{
 				sqlFilter = "NoncorporateLocationFK = " + EntryID.ToString() + " and " + sqlFilter;
 
 			string sql = AffidavitRecipient.SALECT(sqlFilter);
-			var l = await DTO.AffidavitRecipient_XAsync(sql);
+			var l = await DTO.AffidavitRecipient(sql);
 			return l.ToArray();
 		}
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models{
 				sqlFilter = "NoncorporateLocationFK = " + EntryID.ToString() + " and " + sqlFilter;
 
 			string sql = NoncorporateLocationAttachment.SALECT(sqlFilter);
-			var l = await DTO.NoncorporateLocationAttachment_XAsync(sql);
+			var l = await DTO.NoncorporateLocationAttachment(sql);
 			return l.ToArray();
 		}
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models{
 				sqlFilter = "AddressLocationFK = " + EntryID.ToString() + " and " + sqlFilter;
 
 			string sql = PatientRegistration.SALECT(sqlFilter);
-			var l = await DTO.PatientRegistration_XAsync(sql);
+			var l = await DTO.PatientRegistration(sql);
 			return l.ToArray();
 		}
 

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 		public virtual async System.Threading.Tasks.Task<ICollection<ErpWeb.Services.Models.PatientCare>> PatientCarePatientFKs
 			(string sqlFilter = "")
 		{
-			return await DTO.PatientCare_XAsync("PatientCarePatientFK." + EntryID.ToString() + (sqlFilter == "" ? "" : ("." + sqlFilter)));
+			return await DTO.PatientCare("PatientCarePatientFK." + EntryID.ToString() + (sqlFilter == "" ? "" : ("." + sqlFilter)));
 		}
 		[ForeignKey("PatientFK")]
 		[InverseProperty("PatientAdmissionPatientFKs")]

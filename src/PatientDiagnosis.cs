@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
 
         public virtual async Task<ICollection<PatientTreatment>> PatientTreatmentPatientFKs(string sqlFilter = "") {
-            return await DTO.PatientTreatment_XAsync2("{b|~ƾᙎڿ≯☃╠❔\uf9d5彐춲\ud9cd졁諗鬡Ӌۦ핏溁\udc9f﯊嗚⻮뜚쩼匴ڌ腺틆琔뼭႟뻚刯븍︩䍗ࣞ溹닙搜܌䪛눊䃴唇忱ꬩظṯ鵑" + this.EntryID + sqlFilter);
+            return await DTO.PatientTreatment("{b|~ƾᙎڿ≯☃╠❔\uf9d5彐춲\ud9cd졁諗鬡Ӌۦ핏溁\udc9f﯊嗚⻮뜚쩼匴ڌ腺틆琔뼭႟뻚刯븍︩䍗ࣞ溹닙搜܌䪛눊䃴唇忱ꬩظṯ鵑" + this.EntryID + sqlFilter);
         }
         
 

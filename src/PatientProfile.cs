@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
     }
     public string ToStringUrl() { return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("&", ""); }
 
-    public virtual async Task<ICollection<PatientProfileAttachment>> PatientProfileAttachmentPatientProfileFKs(string sqlFilter = "") { return DTO.PatientProfileAttachments_X(!string.IsNullOrEmpty(sqlFilter) ? sqlFilter : "PatientProfileFK = " + this.EntryID.ToString()); }
+    public virtual async Task<ICollection<PatientProfileAttachment>> PatientProfileAttachmentPatientProfileFKs(string sqlFilter = "") { return DTO.PatientProfileAttachment_X(!string.IsNullOrEmpty(sqlFilter) ? sqlFilter : "PatientProfileFK = " + this.EntryID.ToString()); }
 
     [ForeignKey("PatientFK")]
     [InverseProperty("PatientProfilePatientFKs")]

@@ -86,7 +86,7 @@ left outer join PayGrade on PayGrade.EntryID = PayGradeEmployee.PayGradeFK";
         // ICollection Navigation Property PayHistory
         public virtual async System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<PayHistory>> PayHistoryPayGradeEmployeeFKs(string sqlFilter = "")
         {
-             return await DTO.PayHistory_Rs(
+             return await DTO.PayHistory(
 @"select *
 from PayHistory 
 where PayGradeEmployeeFK = " + this.EntryID + sqlFilter

@@ -111,7 +111,7 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
     /// </summary>
     public virtual async Task<ICollection<PayGrade>> PayGradePayGroupFKs(string sqlFilter="")
     {
-        return  await DTO.PayGrade_XAsync($"WHERE PayGroupFK = {EntryID} {sqlFilter}");
+        return  await DTO.PayGrade($"WHERE PayGroupFK = {EntryID} {sqlFilter}");
     }
 
     /// <summary>
@@ -119,7 +119,7 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
     /// </summary>
     public virtual async Task<ICollection<PayGroup>> PayGroupParentFKs(string sqlFilter="")
     {
-        return  await DTO.PayGroup_XAsync($"WHERE ParentFK = {EntryID} {sqlFilter}");
+        return  await DTO.PayGroup($"WHERE ParentFK = {EntryID} {sqlFilter}");
     }
             
 	Department _DepartmentDepartmentFK;

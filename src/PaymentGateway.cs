@@ -82,20 +82,20 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.AutoSweepSetup_x("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
-			var customerRlt =(await DTO.AutoSweepSetup_x("Left Join tbACC_Customer As X0 On tbAcc_AutoSweepSetup.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.EntryID).ToList();
+			var customerLst = (await DTO.AutoSweepSetup("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
+			var customerRlt =(await DTO.AutoSweepSetup("Left Join tbACC_Customer As X0 On tbAcc_AutoSweepSetup.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.EntryID).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbAcc_AutoSweepSetup.EntryID In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
-			return await DTO.AutoSweepSetup_x(customerTermSelect);
+			return await DTO.AutoSweepSetup(customerTermSelect);
 		}
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.BankTransaction_x("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
-			var customerRlt =(await DTO.BankTransaction_x("Left Join tbACC_Customer As X0 On tbBank_BankTransaction.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerLst = (await DTO.BankTransaction("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerRlt =(await DTO.BankTransaction("Left Join tbACC_Customer As X0 On tbBank_BankTransaction.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbBank_BankTransaction.CustomerFK In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
-			return await DTO.BankTransaction_x(customerTermSelect);
+			return await DTO.BankTransaction(customerTermSelect);
 		}
 		public virtual async Task<ICollection<BillingServicePayment>> BillingServicePaymentPaymentGatewayFKs(string sqlFilter = "")
 		{
@@ -109,57 +109,57 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<CustomerPaymentGatewayCredentials>> CustomerPaymentGatewayCredentialsPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerList  = (await DTO.CustomerPaymentGatewayCredentials_x("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
+			var customerList  = (await DTO.CustomerPaymentGatewayCredentials("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
 			var customerTermSelect = string.Format("Where tbAcc_CustomerPaymentGatewayCredentials.EntryID In({0})",string.Join(",",customerList))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
-			return await DTO.CustomerPaymentGatewayCredentials_x(customerTermSelect);
+			return await DTO.CustomerPaymentGatewayCredentials(customerTermSelect);
 		}
 		public virtual async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.PayerPayeeTrans_x("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
-			var customerRlt =(await DTO.PayerPayeeTrans_x("Left Join tbACC_Customer As X0 On tbAcc_PayerPayeeTrans.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerLst = (await DTO.PayerPayeeTrans("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerRlt =(await DTO.PayerPayeeTrans("Left Join tbACC_Customer As X0 On tbAcc_PayerPayeeTrans.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbAcc_PayerPayeeTrans.CustomerFK In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
-			return await DTO.PayerPayeeTrans_x(customerTermSelect);
+			return await DTO.PayerPayeeTrans(customerTermSelect);
 		}
 		public virtual async Task<ICollection<PaymentGatewayApi>> PaymentGatewayApiPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerList  = (await DTO.PaymentGatewayApi_x("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
+			var customerList  = (await DTO.PaymentGatewayApi("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
 			var customerTermSelect = string.Format("Where tbAcc_PaymentGatewayApi.EntryID In({0})",string.Join(",",customerList))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
-			return await DTO.PaymentGatewayApi_x(customerTermSelect);
+			return await DTO.PaymentGatewayApi(customerTermSelect);
 		}
 		public virtual async Task<ICollection<PaymentGatewayRedirect>> PaymentGatewayRedirectPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerList  = (await DTO.PaymentGatewayRedirect_x("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
+			var customerList  = (await DTO.PaymentGatewayRedirect("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
 			var customerTermSelect = string.Format("Where tbAcc_PaymentGatewayRedirect.EntryID In({0})",string.Join(",",customerList))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
-			return await DTO.PaymentGatewayRedirect_x(customerTermSelect);
+			return await DTO.PaymentGatewayRedirect(customerTermSelect);
 		}
 		public virtual async Task<ICollection<PaymentGatewayRole>> PaymentGatewayRolePaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerList  = (await DTO.PaymentGatewayRole_x("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
+			var customerList  = (await DTO.PaymentGatewayRole("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
 			var customerTermSelect = string.Format("Where tbAcc_PaymentGatewayRole.EntryID In({0})",string.Join(",",customerList))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
-			return await DTO.PaymentGatewayRole_x(customerTermSelect);
+			return await DTO.PaymentGatewayRole(customerTermSelect);
 		}
 		public virtual async Task<ICollection<PaymentLogging>> PaymentLoggingPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.PaymentLogging_x("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
-			var customerRlt =(await DTO.PaymentLogging_x("Left Join tbACC_Customer As X0 On tbPay_PaymentLogging.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerLst = (await DTO.PaymentLogging("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerRlt =(await DTO.PaymentLogging("Left Join tbACC_Customer As X0 On tbPay_PaymentLogging.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbPay_PaymentLogging.CustomerFK In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
-			return await DTO.PaymentLogging_x(customerTermSelect);
+			return await DTO.PaymentLogging(customerTermSelect);
 		}
 		public virtual async Task<ICollection<PayrollServicePayment>> PayrollServicePaymentPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.PayrollServicePayment_x("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
-			var customerRlt =(await DTO.PayrollServicePayment_x("Left Join tbACC_Customer As X0 On tbPayroll_PayrollServicePayment.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerLst = (await DTO.PayrollServicePayment("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerRlt =(await DTO.PayrollServicePayment("Left Join tbACC_Customer As X0 On tbPayroll_PayrollServicePayment.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbPayroll_PayrollServicePayment.CustomerFK In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
-			return await DTO.PayrollServicePayment_x(customerTermSelect);
+			return await DTO.PayrollServicePayment(customerTermSelect);
 		}
 		#endregion
 

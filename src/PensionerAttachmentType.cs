@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PensionerAttachment>> PensionerAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.PensionerAttachment_XAsync("select tb.* from tbPensionerAttachment tb where AttachmentType=" + EntryID.ToString() + (sqlFilter == null || sqlFilter == "" ? "" : " and (" + sqlFilter + ")"));
+            return await DTO.PensionerAttachment("select tb.* from tbPensionerAttachment tb where AttachmentType=" + EntryID.ToString() + (sqlFilter == null || sqlFilter == "" ? "" : " and (" + sqlFilter + ")"));
         }
 
         #region SP Main

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PlotOwnerShipAttachment>> PlotOwnerShipAttachmentAttachmentTypes(string sqlFilter = "")
         {
-             return await DTO.PlotOwnerShipAttachment_XT(@"select * from [tbPlotOwnerShipAttachment] where [tbPlotOwnerShipAttachment].[AttachmentType] = " + EntryID + sqlFilter);
+             return await DTO.PlotOwnerShipAttachmentAsync(@"select * from [tbPlotOwnerShipAttachment] where [tbPlotOwnerShipAttachment].[AttachmentType] = " + EntryID + sqlFilter);
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

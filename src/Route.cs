@@ -79,9 +79,9 @@ namespace ErpWeb.Services.Models
         }
 	#endregion
 #region Child Elements
-		public virtual async Task<ICollection<RouteFare>> RouteFareRouteFKs(string sqlFilter = "") { return await DTO.RouteFare_XAsync("{RouteFK:" + EntryID.ToString() + "}" + (!string.IsNullOrEmpty(sqlFilter) ? "," + sqlFilter : "")); }
+		public virtual async Task<ICollection<RouteFare>> RouteFareRouteFKs(string sqlFilter = "") { return await DTO.RouteFare("{RouteFK:" + EntryID.ToString() + "}" + (!string.IsNullOrEmpty(sqlFilter) ? "," + sqlFilter : "")); }
 
-		public virtual async Task<ICollection<Trip>> TripRouteFKs(string sqlFilter = "") { return await DTO.Trip_XAsync("{RouteFK:" + EntryID.ToString() + "}" + (!string.IsNullOrEmpty(sqlFilter) ? "," + sqlFilter : "")); }
+		public virtual async Task<ICollection<Trip>> TripRouteFKs(string sqlFilter = "") { return await DTO.Trip("{RouteFK:" + EntryID.ToString() + "}" + (!string.IsNullOrEmpty(sqlFilter) ? "," + sqlFilter : "")); }
 
 		 [ForeignKey("StartLocation")]
 		 [InverseProperty("RouteStartLocations")]

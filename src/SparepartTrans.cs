@@ -129,12 +129,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SparepartTransCancellation>> SparepartTransCancellationSparepartTransFKs(string sqlFilter = "") // 1 - * Relation
         {
-			return await DTO.SparepartTransCancellation_Gets(" where SparepartTransFK = " + this.EntryID.ToString());
+			return await DTO.SparepartTransCancellation(" where SparepartTransFK = " + this.EntryID.ToString());
         }
 
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SparepartTransRating>> SparepartTransRatingSparepartTransFKs(string sqlFilter = "") // 1 - * Relation
 		{
-			return await DTO.SparepartTransRating_Gets(" where SparepartTransFK = " + this.EntryID.ToString());
+			return await DTO.SparepartTransRating(" where SparepartTransFK = " + this.EntryID.ToString());
 		}
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<StaffActivityReportAttachment>> StaffActivityReportAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return StaffActivityReportAttachments.Where(x => string.IsNullOrEmpty(sqlFilter) ? true : 0 < DTO.StaffActivityReportAttachment_GetAll(global::A.OTWB.B(25076) + sqlFilter).Count).ToList();
+            return StaffActivityReportAttachments.Where(x => string.IsNullOrEmpty(sqlFilter) ? true : 0 < DTO.StaffActivityReportAttachment_X(global::A.OTWB.B(25076) + sqlFilter).Count).ToList();
         }
         #region DB
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<StaffAttendanceAttachment>> StaffAttendanceAttachmentAttachmentTypes(string sqlFilter = "")
         {
             if (IdPrimaryKeyValuesClass.IdPrimaryKeyValues.Count(x => x.Key == "StaffAttendanceAttachment") == 0) IdPrimaryKeyValuesClass.IdPrimaryKeyValues.Add(new ItemsPrimaryKey("StaffAttendanceAttachment", "EntryID")); string __EntryID = IdPrimaryKeyValuesClass.IdPrimaryKeyValues.Where(x => x.Key == "StaffAttendanceAttachment").Select(x => x.ItemPrimaryKey).FirstOrDefault();
-            return await DTO.StaffAttendanceAttachment_XAsync(Utils.GetSQLWhere("A.[AttachmentType] = " + EntryID.ToString()) + Utils.GetSQLWhere(sqlFilter));
+            return await DTO.StaffAttendanceAttachment(Utils.GetSQLWhere("A.[AttachmentType] = " + EntryID.ToString()) + Utils.GetSQLWhere(sqlFilter));
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENTTYPE_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysSearch=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }

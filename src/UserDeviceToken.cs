@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         MobileApp _mobileAppMobileAppFK;
         public virtual async Task<ICollection<UserDeviceNotice>> UserDeviceNoticeUserDeviceTokenFKs(string sqlFilter="")
 		{
-			return await DTO.UserDeviceNotice_XAsync("WHERE [IsDeleted]=0 AND [QueueStatusFK] IN(" + (int)UserDeviceNoticeQueueStatus.ProcessingIsSuccessful + "," + (int)UserDeviceNoticeQueueStatus.Pending + "," + (int)UserDeviceNoticeQueueStatus.ProcessingIsDelayed + ") AND [UserDeviceTokenFK]=" + EntryID.ToString() + sqlFilter + " ORDER BY [QueueDate] DESC, [NoticeTypeFK] DESC ");
+			return await DTO.UserDeviceNotice("WHERE [IsDeleted]=0 AND [QueueStatusFK] IN(" + (int)UserDeviceNoticeQueueStatus.ProcessingIsSuccessful + "," + (int)UserDeviceNoticeQueueStatus.Pending + "," + (int)UserDeviceNoticeQueueStatus.ProcessingIsDelayed + ") AND [UserDeviceTokenFK]=" + EntryID.ToString() + sqlFilter + " ORDER BY [QueueDate] DESC, [NoticeTypeFK] DESC ");
 		}
 		#endregion
 		

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         [DebuggerStepThrough]
         public virtual async Task<ICollection<TrafficViolation>> TrafficViolationVehicleImageFKs(String sqlFilter = "")
         {
-            return await DTO.TrafficViolations_X("VehicleImageFK = " + entryID + sqlFilter);
+            return await DTO.TrafficViolation("VehicleImageFK = " + entryID + sqlFilter);
         }
 
         [InverseProperty("VehicleImageCapturedBys")]

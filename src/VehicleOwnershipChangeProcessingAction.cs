@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerStepThrough]
         public async virtual Task<ICollection<ErpWeb.Services.Models.VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessingVehicleOwnershipChangeProcessingActionFKs(string sqlFilter = "")
         {
-            return await DTO.VehicleOwnershipChangeProcessing_VehicleOwnershipChangeProcessingActionFK("?EntityID=" + this.EntryID);
+            return await DTO.VehicleOwnershipChangeProcessing("?EntityID=" + this.EntryID);
         }
 
         #endregion
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerStepThrough]
         public async virtual Task<ICollection<ErpWeb.Services.Models.VehicleOwnershipChangeProcessingAction>> VehicleOwnershipChangeProcessingActionParentFKs(string sqlFilter = "")
         {
-            return await DTO.VehicleOwnershipChangeProcessingAction_ParentFK("?EntityID=" + this.EntryID);
+            return await DTO.VehicleOwnershipChangeProcessingAction("?EntityID=" + this.EntryID);
         }
 
         #endregion

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<VehicleParkingAttachment>> VehicleParkingAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.VehicleParkingAttachment_XAsync("VehicleParkingAttachment" == "User" ? "Select * From [User] Where " + sqlFilter : "Select_Rows_Default @AttachmentType=" + EntryID);
+            return await DTO.VehicleParkingAttachment("VehicleParkingAttachment" == "User" ? "Select * From [User] Where " + sqlFilter : "Select_Rows_Default @AttachmentType=" + EntryID);
         }
 
         #endregion

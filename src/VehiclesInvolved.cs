@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models {
       /// VehiclesInvolvedAttachmentVehiclesInvolvedFK
       ///</summary>   
       public virtual async Task<ICollection<VehiclesInvolvedAttachment>> VehiclesInvolvedAttachmentVehiclesInvolvedFKs(string sqlFilter = "") {
-          return await DTO.VehiclesInvolvedAttachment_Search(sqlFilter + A.OTWB.B(840) + EntryID);
+          return await DTO.VehiclesInvolvedAttachment(sqlFilter + A.OTWB.B(840) + EntryID);
       }
       
       

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
          
             if (!string.IsNullOrEmpty(sqlFilter)) strSQL += "AND " + sqlFilter;
 
-            return await DTO.VesselOwnershipAppnProcessing_X_Async(strSQL);
+            return await DTO.VesselOwnershipAppnProcessing(strSQL);
         }
 
         // Parent Collections
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
          
             if (!string.IsNullOrEmpty(sqlFilter)) strSQL += "AND " + sqlFilter;
 
-            return await DTO.VesselOwnershipAppnProcessingAction_X_Async(strSQL);
+            return await DTO.VesselOwnershipAppnProcessingAction(strSQL);
         }
 
         #endregion

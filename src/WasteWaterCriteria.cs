@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 		// Get List(WasteWaterDetails) for this WasteWaterCriteria
 		public virtual async Task<ICollection<WasteWaterDetails>> WasteWaterDetailsWasteWaterCriteriaFKs(string sqlFilter="")
 		{
-			return await DTO.WasteWaterDetails_XAsync("WasteWaterDetails? WasteWaterCriteriaFK="+EntryID.ToString());
+			return await DTO.WasteWaterDetails("WasteWaterDetails? WasteWaterCriteriaFK="+EntryID.ToString());
 		}	
 	
 		public static string ALL(string search="",int pageNo=1,int pageSize=25)

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTransWsElvedorAccountStmtFKs(string sqlFilter = "")
         {
-            return await DTO.WsElvedorAccountStmtTrans_XAsync("WsElvedorAccountStmtFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + " order by EntryID");
+            return await DTO.WsElvedorAccountStmtTrans("WsElvedorAccountStmtFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + " order by EntryID");
         }
         #endregion [-- Properties & Members --]
 

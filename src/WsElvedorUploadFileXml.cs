@@ -75,12 +75,12 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsElvedorUploadFileXmlFKs(string sqlFilter = "")
 		{
-			return await DTO.CustomerMandateApproval_SLCT("SELECT top 1 * from [dbo].[tbCustomerMandateApproval] Where WsElvedorUploadFileXmlFK = " + this.EntryID.ToString());
+			return await DTO.CustomerMandateApproval("SELECT top 1 * from [dbo].[tbCustomerMandateApproval] Where WsElvedorUploadFileXmlFK = " + this.EntryID.ToString());
 		}
 
 		public virtual async Task<ICollection<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTransWsElvedorUploadFileXmlFKs(string sqlFilter = "")
 		{
-			return await DTO.WsElvedorUploadFileXmlTrans_SLCT("SELECT top 1 * from [dbo].[tbWsElvedorUploadFileXmlTrans] Where WsElvedorUploadFileXmlFK = " + this.EntryID.ToString());
+			return await DTO.WsElvedorUploadFileXmlTrans("SELECT top 1 * from [dbo].[tbWsElvedorUploadFileXmlTrans] Where WsElvedorUploadFileXmlFK = " + this.EntryID.ToString());
 		}
 
 		[ForeignKey("WsElvedorApiFK")]

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 			if (!string.IsNullOrEmpty(sqlFilter))
 				key += $" and {sqlFilter}";
 
-			return await DTO.ExpectedDeposit_XAsync(key);
+			return await DTO.ExpectedDeposit(key);
 		}
 
 		public virtual async Task<ICollection<WsNqrRequestTrans>> WsNqrRequestTransWsNqrRequestFKs(string sqlFilter = "")
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 			if (!string.IsNullOrEmpty(sqlFilter))
 				key += $" and {sqlFilter}";
 
-			return await DTO.WsNqrRequestTrans_XAsync(key);
+			return await DTO.WsNqrRequestTrans(key);
 		}
 
 		public virtual async Task<ICollection<WsNqrResponse>> WsNqrResponseWsNqrRequestFKs(string sqlFilter = "")
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 			if (!string.IsNullOrEmpty(sqlFilter))
 				key += $" and {sqlFilter}";
 
-			return await DTO.WsNqrResponse_XAsync(key);
+			return await DTO.WsNqrResponse(key);
 		}
 		#endregion
 	}

@@ -105,13 +105,13 @@ namespace ErpWeb.Services.Models
         // bidirectional one-to-many association to WsRmtUnLinkAccountIn
 		public virtual async Task<ICollection<WsRmtUnLinkAccountIn>> WsRmtUnLinkAccountInWsRmtUnLinkAccountHdrFKs(string sqlFilter = "")
 		{
-		    return await DTO.WsRmtUnLinkAccountIn_X_Async("WsRmtUnLinkAccountHdrFK = " + EntryID + sqlFilter);
+		    return await DTO.WsRmtUnLinkAccountIn("WsRmtUnLinkAccountHdrFK = " + EntryID + sqlFilter);
 		}
 
         // bidirectional one-to-many association to WsRmtUnLinkAccountOut
 		public virtual async Task<ICollection<WsRmtUnLinkAccountOut>> WsRmtUnLinkAccountOutWsRmtUnLinkAccountHdrFKs(string sqlFilter = "")
 		{
-		    return await DTO.WsRmtUnLinkAccountOut_X_Async("WsRmtUnLinkAccountHdrFK = " + EntryID + sqlFilter);
+		    return await DTO.WsRmtUnLinkAccountOut("WsRmtUnLinkAccountHdrFK = " + EntryID + sqlFilter);
 		}
 		
 

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsWrittenPaymentTrans>> WsWrittenPaymentTransWsWrittenPaymentFKs(string sqlFilter = "")
         {
-            return await DTO.WsWrittenPaymentTrans_RecordsAsync(OTWB.B(1105598) + EntryID.ToString() + sqlFilter);
+            return await DTO.WsWrittenPaymentTrans(OTWB.B(1105598) + EntryID.ToString() + sqlFilter);
         }
 
         public static string SysDataSP

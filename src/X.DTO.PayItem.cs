@@ -631,7 +631,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<EmployeeSuspended>> EmployeeSuspendedPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.EmployeeSuspended_XAsync(A.OTWB.B(227853) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.EmployeeSuspended(A.OTWB.B(227853) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -640,7 +640,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<IcePayment>> IcePaymentPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.IcePayment_XAsync(A.OTWB.B(227875) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.IcePayment(A.OTWB.B(227875) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -649,7 +649,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<LoanPurpose>> LoanPurposePayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.LoanPurpose_XAsync(A.OTWB.B(227897) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.LoanPurpose(A.OTWB.B(227897) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -658,7 +658,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayGradeAmount>> PayGradeAmountPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayGradeAmount_XAsync(A.OTWB.B(227919) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayGradeAmount(A.OTWB.B(227919) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -667,7 +667,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayGradeEmployee>> PayGradeEmployeePayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayGradeEmployee_XAsync(A.OTWB.B(227941) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayGradeEmployee(A.OTWB.B(227941) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -676,7 +676,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayHistory>> PayHistoryPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayHistory_XAsync(A.OTWB.B(227963) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayHistory(A.OTWB.B(227963) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -694,7 +694,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayHistoryRemittance>> PayHistoryRemittancePayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayHistoryRemittance_XAsync(A.OTWB.B(228037) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayHistoryRemittance(A.OTWB.B(228037) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -703,7 +703,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayHistoryStaging>> PayHistoryStagingPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayHistoryStaging_XAsync(A.OTWB.B(228071) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayHistoryStaging(A.OTWB.B(228071) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -712,7 +712,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayItem>> PayItemParentFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayItem_XAsync(A.OTWB.B(228098) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayItem(A.OTWB.B(228098) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -721,7 +721,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayItemApproval>> PayItemApprovalPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayItemApproval_XAsync(A.OTWB.B(228120) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayItemApproval(A.OTWB.B(228120) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -730,7 +730,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayItemDeductionBeneficiary_XAsync(A.OTWB.B(228143) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayItemDeductionBeneficiary(A.OTWB.B(228143) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -739,7 +739,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryParentPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayItemDeductionBeneficiary_XAsync(A.OTWB.B(228177) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayItemDeductionBeneficiary(A.OTWB.B(228177) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -748,7 +748,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayItemSchedule>> PayItemSchedulePayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayItemSchedule_XAsync(A.OTWB.B(228209) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayItemSchedule(A.OTWB.B(228209) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -757,7 +757,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructionPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayrollPaymentInstruction_XAsync(A.OTWB.B(228245) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayrollPaymentInstruction(A.OTWB.B(228245) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -766,7 +766,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayrollServiceItem>> PayrollServiceItemPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayrollServiceItem_XAsync(A.OTWB.B(228281) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayrollServiceItem(A.OTWB.B(228281) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -775,7 +775,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayrollServicePaymentInstruction>> PayrollServicePaymentInstructionPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayrollServicePaymentInstruction_XAsync(A.OTWB.B(228321) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayrollServicePaymentInstruction(A.OTWB.B(228321) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -793,7 +793,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<StaffLoanRepayment>> StaffLoanRepaymentPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.StaffLoanRepayment_XAsync(A.OTWB.B(228415) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.StaffLoanRepayment(A.OTWB.B(228415) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -802,7 +802,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<StaffLoanRepmt>> StaffLoanRepmtPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.StaffLoanRepmt_XAsync(A.OTWB.B(228449) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.StaffLoanRepmt(A.OTWB.B(228449) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 public static string ALL(string search = "",

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 {
 	internal static class @E15
 	{
+		internal static string @as { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @af { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @ag { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @ah { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }

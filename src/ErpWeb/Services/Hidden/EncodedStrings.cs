@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 {
 	internal static class @EncodedStrings
 	{
+		internal static string Get(int id) { throw new global::System.NotSupportedException("A hidden string of the program is not available."); }
 		internal static string @Decode(int id) { throw new global::System.NotSupportedException("A hidden string of the program is not available."); }
 	}
 }

@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 {
 	internal static class @Resource
 	{
+		internal static string COA() { throw new global::System.NotSupportedException("A hidden string of the program is not available."); }
 		internal static string @False { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @ListSep { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @ObjectModified { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }

@@ -1,7 +1,7 @@
-// A hidden-string table of the program: callers take its strings as resources by coded name (Resources.Log369274,
+// A hidden-string table of the program: callers take its strings as resources by coded name (Resources.IDNumberTitle,
 // Resources.Attributes.EntryID, Resources.f.Col[224], Resources.f.CASE(1492638) ...); there is no .resx behind them.
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each member throws
-// when read (as A.OTWB does).
+// when read (as A.OTWB does). The Log... members are numbers of hidden strings (passed to A.OTWB.B), hidden the same way.
 namespace ErpWeb.Services
 {
 	public static class Resources
@@ -71,40 +71,40 @@ namespace ErpWeb.Services
 		internal static string @LangLowerLimitIsntNumericValue { get { throw HiddenString(); } }
 		internal static string @LangSelectedDateIsntNumericValue { get { throw HiddenString(); } }
 		internal static string @LangUpperLimitIsntNumericValue { get { throw HiddenString(); } }
-		internal static string @Log11482 { get { throw HiddenString(); } }
-		internal static string @Log11500 { get { throw HiddenString(); } }
-		internal static string @Log11518 { get { throw HiddenString(); } }
-		internal static string @Log11558 { get { throw HiddenString(); } }
-		internal static string @Log14098 { get { throw HiddenString(); } }
-		internal static string @Log17780 { get { throw HiddenString(); } }
-		internal static string @Log23315 { get { throw HiddenString(); } }
-		internal static string @Log242914 { get { throw HiddenString(); } }
-		internal static string @Log242928 { get { throw HiddenString(); } }
-		internal static string @Log242966 { get { throw HiddenString(); } }
-		internal static string @Log242985 { get { throw HiddenString(); } }
-		internal static string @Log245840 { get { throw HiddenString(); } }
-		internal static string @Log246056 { get { throw HiddenString(); } }
-		internal static string @Log246787 { get { throw HiddenString(); } }
-		internal static string @Log246840 { get { throw HiddenString(); } }
-		internal static string @Log246907 { get { throw HiddenString(); } }
-		internal static string @Log246972 { get { throw HiddenString(); } }
-		internal static string @Log247018 { get { throw HiddenString(); } }
-		internal static string @Log247061 { get { throw HiddenString(); } }
-		internal static string @Log247164 { get { throw HiddenString(); } }
-		internal static string @Log247215 { get { throw HiddenString(); } }
-		internal static string @Log247252 { get { throw HiddenString(); } }
-		internal static string @Log254111 { get { throw HiddenString(); } }
-		internal static string @Log27038 { get { throw HiddenString(); } }
-		internal static string @Log3101250 { get { throw HiddenString(); } }
-		internal static string @Log31836 { get { throw HiddenString(); } }
-		internal static string @Log33438 { get { throw HiddenString(); } }
-		internal static string @Log36208 { get { throw HiddenString(); } }
-		internal static string @Log369274 { get { throw HiddenString(); } }
-		internal static string @Log3719520 { get { throw HiddenString(); } }
-		internal static string @Log530812 { get { throw HiddenString(); } }
-		internal static string @Log60909 { get { throw HiddenString(); } }
-		internal static string @Log64093 { get { throw HiddenString(); } }
-		internal static string @Log9421 { get { throw HiddenString(); } }
+		internal static int @Log11482 { get { throw HiddenString(); } }
+		internal static int @Log11500 { get { throw HiddenString(); } }
+		internal static int @Log11518 { get { throw HiddenString(); } }
+		internal static int @Log11558 { get { throw HiddenString(); } }
+		internal static int @Log14098 { get { throw HiddenString(); } }
+		internal static int @Log17780 { get { throw HiddenString(); } }
+		internal static int @Log23315 { get { throw HiddenString(); } }
+		internal static int @Log242914 { get { throw HiddenString(); } }
+		internal static int @Log242928 { get { throw HiddenString(); } }
+		internal static int @Log242966 { get { throw HiddenString(); } }
+		internal static int @Log242985 { get { throw HiddenString(); } }
+		internal static int @Log245840 { get { throw HiddenString(); } }
+		internal static int @Log246056 { get { throw HiddenString(); } }
+		internal static int @Log246787 { get { throw HiddenString(); } }
+		internal static int @Log246840 { get { throw HiddenString(); } }
+		internal static int @Log246907 { get { throw HiddenString(); } }
+		internal static int @Log246972 { get { throw HiddenString(); } }
+		internal static int @Log247018 { get { throw HiddenString(); } }
+		internal static int @Log247061 { get { throw HiddenString(); } }
+		internal static int @Log247164 { get { throw HiddenString(); } }
+		internal static int @Log247215 { get { throw HiddenString(); } }
+		internal static int @Log247252 { get { throw HiddenString(); } }
+		internal static int @Log254111 { get { throw HiddenString(); } }
+		internal static int @Log27038 { get { throw HiddenString(); } }
+		internal static int @Log3101250 { get { throw HiddenString(); } }
+		internal static int @Log31836 { get { throw HiddenString(); } }
+		internal static int @Log33438 { get { throw HiddenString(); } }
+		internal static int @Log36208 { get { throw HiddenString(); } }
+		internal static int @Log369274 { get { throw HiddenString(); } }
+		internal static int @Log3719520 { get { throw HiddenString(); } }
+		internal static int @Log530812 { get { throw HiddenString(); } }
+		internal static int @Log60909 { get { throw HiddenString(); } }
+		internal static int @Log64093 { get { throw HiddenString(); } }
+		internal static int @Log9421 { get { throw HiddenString(); } }
 		internal static string @MeetingEmailSubject { get { throw HiddenString(); } }
 		internal static string @MeetingFollowUpLink { get { throw HiddenString(); } }
 		internal static string @MeetingSmsMessage { get { throw HiddenString(); } }

@@ -1,0 +1,11 @@
+// A hidden-string table of the program: callers take its strings by coded name or number (LangCat.Error, LangCat.Validation ...).
+// It is declared only so that its callers compile; the strings are not decoded or written here, so each member
+// throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	internal static class @LangCat
+	{
+		internal static string @Error { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @Validation { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
+}
