@@ -90,7 +90,7 @@ string result =
 		
 		public virtual async Task<ICollection<AgentBankingTransactions>> AgentBankingTransactionsAgentBankingFKs(string sqlFilter = "")
 		{
-			return await DTO.AgentBankingTransactions(new AgentBankingTransactions()._SelectSQL + " where AgentBankingFK=" + EntryID.ToString() + sqlFilter);
+			return DTO.AgentBankingTransactions(await MyCode.Utils.V(new AgentBankingTransactions()._SelectSQL + " where AgentBankingFK=@AgentBankingFK" + sqlFilter, new System.Data.SqlClient.SqlParameter("@AgentBankingFK", EntryID)));
 		}
 		
 		

@@ -51,10 +51,10 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
 
         /// <summary>One(0) is related to many(M) ones</summary>
-        public virtual async Task<ICollection<VesselNameAppnProcessing>> VesselNameAppnProcessingVesselNameAppnProcessingActionFKs(string sqlFilter = "") => await VesselNameAppnProcessing.GetAll(
+        public virtual async Task<ICollection<VesselNameAppnProcessing>> VesselNameAppnProcessingVesselNameAppnProcessingActionFKs(string sqlFilter = "") => await DTO.VesselNameAppnProcessing(
             "VesselNameAppnProcessingActionFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + sqlFilter));
         /// <summary>One(0) is related to many(M) ones</summary>
-        public virtual async Task<ICollection<VesselNameAppnProcessingAction>> VesselNameAppnProcessingActionParentFKs(string sqlFilter = "") => await VesselNameAppnProcessingAction.GetAll(
+        public virtual async Task<ICollection<VesselNameAppnProcessingAction>> VesselNameAppnProcessingActionParentFKs(string sqlFilter = "") => await DTO.VesselNameAppnProcessingAction(
             "ParentFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + sqlFilter));
 
         /// <summary>Many(M) is related to one(1) of these ones</summary>

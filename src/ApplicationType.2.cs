@@ -172,21 +172,21 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = "AND " + sqlFilter;
 
-            return await ApplicationProcessingAction.ALL("AND _ViwApplicationProcessingAction.ApplicationTypeFK = " + this.EntryID + sqlFilter + " order by Heading");
+            return await DTO.ApplicationProcessingAction(ApplicationProcessingAction.ALL("AND _ViwApplicationProcessingAction.ApplicationTypeFK = " + this.EntryID + sqlFilter + " order by Heading"));
         }
         public virtual async Task<ICollection<ApplicationSubmitted>> ApplicationSubmittedApplicationTypeFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = "AND " + sqlFilter;
 
-            return await ApplicationSubmitted.ALL("AND _ViwApplicationSubmitted.ApplicationTypeFK = " + this.EntryID + sqlFilter + " order by SessionNo");
+            return await DTO.ApplicationSubmitted(ApplicationSubmitted.ALL("AND _ViwApplicationSubmitted.ApplicationTypeFK = " + this.EntryID + sqlFilter + " order by SessionNo"));
         }
         public virtual async Task<ICollection<ApplicationTemplate>> ApplicationTemplateApplicationTypeFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = "AND " + sqlFilter;
 
-            return await ApplicationTemplate.ALL("AND _ViwApplicationTemplate.ApplicationTypeFK = " + this.EntryID + sqlFilter + " order by LastUpdatedByUser");
+            return await DTO.ApplicationTemplate(ApplicationTemplate.ALL("AND _ViwApplicationTemplate.ApplicationTypeFK = " + this.EntryID + sqlFilter + " order by LastUpdatedByUser"));
         }
 
 

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             /// </summary>
         public virtual async Task<ICollection<AppointmentRequest>> AppointmentRequestAppointmentTypeFKs(string sqlFilter = "")
         {
-            return await DTO.AppointmentRequest(new AppointmentRequest()._SelectSQL + " WHERE AppointmentTypeFK=" + Convert.ToString(EntryID) + sqlFilter);
+            return DTO.AppointmentRequest(await Utils.V(new AppointmentRequest()._SelectSQL + " WHERE AppointmentTypeFK=@AppointmentTypeFK" + sqlFilter, new System.Data.SqlClient.SqlParameter("@AppointmentTypeFK", EntryID)));
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

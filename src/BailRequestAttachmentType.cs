@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         // --- relations ---
         public virtual async Task<ICollection<BailRequestAttachment>> BailRequestAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await BailRequestAttachment.ALL("AttachmentType = " + this.EntryID + (!string.IsNullOrWhiteSpace(sqlFilter) ? " AND " + sqlFilter : ""));
+            return await DTO.BailRequestAttachment(BailRequestAttachment.ALL("AttachmentType = " + this.EntryID + (!string.IsNullOrWhiteSpace(sqlFilter) ? " AND " + sqlFilter : "")));
         }
 
         // --- static functions ---

@@ -133,13 +133,13 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<BailRequestProcessing>> BailRequestProcessingBailRequestProcessingActionFKs(string sqlFilter = "")
         {
-            var data = await DTO.BailRequestProcessing_X(sqlFilter: sqlFilter + "BailRequestProcessingActionFK=" + this.EntryID.ToString());
+            var data = await DTO.BailRequestProcessing(sqlFilter + "BailRequestProcessingActionFK=" + this.EntryID.ToString());
             return data;
         }
 
         public virtual async Task<ICollection<BailRequestProcessingAction>> BailRequestProcessingActionParentFKs(string sqlFilter = "")
         {
-            var data = await DTO.BailRequestProcessingAction_X(sqlFilter: sqlFilter + "ParentFK=" + this.EntryID.ToString());
+            var data = await DTO.BailRequestProcessingAction(sqlFilter + "ParentFK=" + this.EntryID.ToString());
             return data;
         }
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ProcessingActionFK < 1) ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X(sqlFilter: "EntryId=" + ProcessingActionFK.ToString())[0]);
+                return (ProcessingActionFK < 1) ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X(sql: "EntryId=" + ProcessingActionFK.ToString())[0]);
             }
         }
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!ParentFK.HasValue) ? null : _BailRequestProcessingActionParentFK ?? (_BailRequestProcessingActionParentFK = DTO.BailRequestProcessingAction_X(sqlFilter: "EntryId=" + ParentFK.ToString())[0]);
+                return (!ParentFK.HasValue) ? null : _BailRequestProcessingActionParentFK ?? (_BailRequestProcessingActionParentFK = DTO.BailRequestProcessingAction_X(sql: "EntryId=" + ParentFK.ToString())[0]);
             }
         }
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ActionBy < 1) ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X(sqlFilter: "EntryId=" + ActionBy.ToString())[0]);
+                return (ActionBy < 1) ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X(sql: "EntryId=" + ActionBy.ToString())[0]);
             }
         }
 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DurationUnit < 1) ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X(sqlFilter: "EntryId=" + DurationUnit.ToString())[0]);
+                return (DurationUnit < 1) ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X(sql: "EntryId=" + DurationUnit.ToString())[0]);
             }
         }
 

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? 
-                       (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(whereClause:global::A.OTWB.B(22075) + CustomerBankAccountFK.ToString())[0]);
+                       (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(global::A.OTWB.B(22075) + CustomerBankAccountFK.ToString())[0]);
             }
         }
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<BankAccountMandateClass>> BankAccountMandateClassBankAccountMandateFKs(string sqlFilter="")
         {
-            return await DTO.BankAccountMandateClass_X(whereClause:global::A.OTWB.B(22173) + EntryID.ToString());
+            return await DTO.BankAccountMandateClass_X(global::A.OTWB.B(22173) + EntryID.ToString());
         }
 #endregion
 #endregion

@@ -742,5 +742,6 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public DateTime? ValueDate { get; set; }
+        public int CustomerFK { get; set; }
     }
 }

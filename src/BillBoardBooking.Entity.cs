@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         public virtual BillBoardRate BillBoardRateBillBoardRateFK
         {
             get => this.BillBoardRateFK < 1 ? null : this.billBoardRate ?? (this.billBoardRate = DTO.BillBoardRate_X("SELECT * FROM tbBillBoardRate WHERE " + " EntryID = " + this.BillBoardRateFK)[0]);
+            set => this.billBoardRate = value;
         }
 
         [InverseProperty("BillBoardBookingCustomerFKs")]

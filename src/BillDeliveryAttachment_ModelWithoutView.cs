@@ -137,9 +137,7 @@ namespace ErpWeb.Services.Models
 				if (BillDeliveryFK >= 1) { return _BillDeliveryBillDeliveryFK ?? (_BillDeliveryBillDeliveryFK = DTO.BillDelivery_X(" where EntryID = " + BillDeliveryFK.ToString() + "")[0]); } else { return null; }
 			}
 		}
-		#if REPEAT // built in BillDeliveryAttachment.cs
 		private BillDelivery _BillDeliveryBillDeliveryFK;
-		#endif
 
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("BillDeliveryAttachmentAttachmentTypes")]
@@ -150,9 +148,7 @@ namespace ErpWeb.Services.Models
 				if (AttachmentType.HasValue) { return _BillDeliveryAttachmentTypeAttachmentType ?? (_BillDeliveryAttachmentTypeAttachmentType = DTO.BillDeliveryAttachmentType_X(" where EntryID = " + AttachmentType.ToString() + "")[0]); } else { return null; }
 			}
 		}
-		#if REPEAT // built in BillDeliveryAttachment.cs
 		private BillDeliveryAttachmentType _BillDeliveryAttachmentTypeAttachmentType;
-		#endif
 
 		#if REPEAT // built in BillDeliveryAttachment.cs
 		private static string _SysDataSP = "spSelectLinkedData";

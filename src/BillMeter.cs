@@ -56,15 +56,15 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BilledMeter>> BilledMeterBillMeterFKs(string sqlFilter = "")
         {
-            return await DTO.BilledMeter_X("BillMeterFK"+"=" + EntryID.ToString(), sqlFilter);
+            return await DTO.BilledMeter("BillMeterFK"+"=" + EntryID.ToString() + sqlFilter);
         }
         public virtual async Task<ICollection<BillHeader>> BillHeaderBillMeterFKs(string sqlFilter = "")
         {
-            return await DTO.BillHeader_X("BillMeterFK"+"=" + EntryID.ToString(), sqlFilter);
+            return await DTO.BillHeader("BillMeterFK"+"=" + EntryID.ToString() + sqlFilter);
         }
         public virtual async Task<ICollection<BillMeterReadings>> BillMeterReadingsBillMeterFKs(string sqlFilter = "")
         {
-            return await DTO.BillMeterReadings_X("BillMeterFK"+"=" + EntryID.ToString(), sqlFilter);
+            return await DTO.BillMeterReadings("BillMeterFK"+"=" + EntryID.ToString() + sqlFilter);
         }
 
         // Methods   

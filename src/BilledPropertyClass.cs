@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " WHERE " + sqlFilter;
             }
-            List<BilledMeter> _BilledMeter = await BilledMeter.Get("SELECT * FROM [erp].[vwBilledMeter_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
+            List<BilledMeter> _BilledMeter = await DTO.BilledMeter("SELECT * FROM [erp].[vwBilledMeter_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
 
             return _BilledMeter;
         }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " WHERE " + sqlFilter;
             }
-            List<BilledProperty> _BilledProperty = await BilledProperty.Get("SELECT * FROM [erp].[vwBilledProperty_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
+            List<BilledProperty> _BilledProperty = await DTO.BilledProperty("SELECT * FROM [erp].[vwBilledProperty_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
 
             return _BilledProperty;
         }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " WHERE " + sqlFilter;
             }
-            List<BilledPropertyItem> _BilledPropertyItem = await BilledPropertyItem.Get("SELECT * FROM [erp].[vwBilledPropertyItem_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
+            List<BilledPropertyItem> _BilledPropertyItem = await DTO.BilledPropertyItem("SELECT * FROM [erp].[vwBilledPropertyItem_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
 
             return _BilledPropertyItem;
         }
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " WHERE " + sqlFilter;
             }
-            List<BillHeader> _BillHeader = await BillHeader.Get("SELECT * FROM [erp].[vwBillHeader_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
+            List<BillHeader> _BillHeader = await DTO.BillHeader("SELECT * FROM [erp].[vwBillHeader_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
 
             return _BillHeader;
         }

@@ -10,7 +10,6 @@ using System;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using System.Web;
-using Microsoft.Reporting.WebForms;
 using System.IO;
 using System.Net.Mime;
 namespace ErpWeb.Services.Models

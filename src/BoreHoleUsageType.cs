@@ -221,7 +221,7 @@ public partial class BoreHoleUsageType
     {
         return await Task.Run(async () =>
         {
-            string Sql = $"{BoreHoleUsage._SelectSQL} WHERE EntryID IN (Select BoreHoleUsageTypeFK From awBoreHoleUsageType" +
+            string Sql = $"{new BoreHoleUsage()._SelectSQL} WHERE EntryID IN (Select BoreHoleUsageTypeFK From awBoreHoleUsageType" +
                 $" WHERE (BoreHoleUsageTypeFK = { EntryID }) {sqlFilter})";
             DataTable dt = await Task.Run(() => DbLayer.SqlToDt(Sql));
             return BoreHoleUsage.GetList(dt);

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
 		public async virtual Task<ICollection<BudgetAnalysis>> BudgetAnalysisBudgetFKs(string sqlFilter = "")
 		{
-			return await DTO.BudgetAnalysis(new BudgetAnalysis()._SelectSQL + $" WHERE BudgetFK = {EntryID}");
+			return DTO.BudgetAnalysis(await MyCode.Utils.V(new BudgetAnalysis()._SelectSQL + " WHERE BudgetFK = @BudgetFK", new System.Data.SqlClient.SqlParameter("@BudgetFK", EntryID)));
 		}
 
 

@@ -192,6 +192,7 @@ namespace ErpWeb.Services.Models
              + " ,@xEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public int? BillDetailsFK { get; set; }
+        public int? BodApproval { get; set; }
         public int CacCompanyFK { get; set; }
         public int? ConfirmedBy { get; set; }
         public int? CreatedBy { get; set; }
@@ -209,6 +210,7 @@ namespace ErpWeb.Services.Models
         public int? ShareholdersApprovalFK { get; set; }
         public string SysRef { get; set; }
         public long SysRowVersion { get; set; }
+        public decimal? TotalIssuingExpensesAndCommission { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
     }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacRegistrationAppnProcessing>> CacRegistrationAppnProcessingCacRegistrationAppnProcessingActionFKs(string sqlFilter = "")
         {
-            return (await DTO.CacRegistrationAppnProcessing("CacRegistrationAppnProcessingActionFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) )).Set;
+            return (await DTO.CacRegistrationAppnProcessing("CacRegistrationAppnProcessingActionFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) ));
         }
 
         #endregion
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacRegistrationAppnProcessingAction>> CacRegistrationAppnProcessingActionParentFKs(string sqlFilter = "")
         {
-            return (await DTO.CacRegistrationAppnProcessingAction("ParentFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) )).Set;
+            return (await DTO.CacRegistrationAppnProcessingAction("ParentFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) ));
         }
 
         #endregion

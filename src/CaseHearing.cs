@@ -225,13 +225,13 @@ namespace ErpWeb.Services.Models
         [DebuggerStepThrough]
         public virtual async Task<ICollection<CaseHearingAppearance>> CaseHearingAppearanceCaseHearingFKs(string sqlFilter = "")
         {
-            return await _DTO.CaseHearingAppearance("CaseHearingFK = " + this.EntryID + " " + sqlFilter);
+            return await DTO.CaseHearingAppearance("CaseHearingFK = " + this.EntryID + " " + sqlFilter);
         }
 
         [DebuggerStepThrough]
         public virtual async Task<ICollection<CaseHearingAttachment>> CaseHearingAttachmentCaseHearingFKs(string sqlFilter = "")
         {
-            return await _DTO.CaseHearingAttachment("CaseHearingFK = " + this.EntryID + " " + sqlFilter);
+            return await DTO.CaseHearingAttachment("CaseHearingFK = " + this.EntryID + " " + sqlFilter);
         }
 
         #endregion Child Relationships

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return JudicialCaseFK < 1 ? null : (_JudicialCaseJudicialCaseFK 
-								?? (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X(WhereSql: "EntryID=" + JudicialCaseFK.ToString())[0])
+								?? (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X(sql: "EntryID=" + JudicialCaseFK.ToString())[0])
 								);
             }
         }
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IpoFK < 1 ? null : (_EmployeeIpoFK 
-								?? (_EmployeeIpoFK = DTO.Employee_X(WhereSql: "EntryID=" + IpoFK.ToString())[0])
+								?? (_EmployeeIpoFK = DTO.Employee_X(sql: "EntryID=" + IpoFK.ToString())[0])
 								);
             }
         }

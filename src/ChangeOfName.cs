@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         /// <returns>ChangeOfNameAttachment</returns>
         public async virtual Task<ICollection<ChangeOfNameAttachment>> ChangeOfNameAttachmentChangeOfNameFKs(string sqlFilter = "")
         {
-            return DTO.ChangeOfNameAttachment_X(@" ChangeOfNameFK = " + EntryID, sqlFilter) ;
+            return DTO.ChangeOfNameAttachment_X(@" ChangeOfNameFK = " + EntryID + sqlFilter) ;
         }
         
         /// <summary>
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         /// <returns>NoncorporateMaritalProfile</returns>
         public async virtual Task<ICollection<NoncorporateMaritalProfile>> NoncorporateMaritalProfileChangeOfNameFKs(string sqlFilter = "")
         {
-            return DTO.NoncorporateMaritalProfile_X(@" FormerChangeOfNameFK = " + EntryID, sqlFilter) ;
+            return DTO.NoncorporateMaritalProfile_X(@" FormerChangeOfNameFK = " + EntryID + sqlFilter) ;
         }
         
       /// <summary>

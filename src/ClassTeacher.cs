@@ -236,5 +236,8 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl() => 
             this.ToStringUrlParameters(false).Replace(OTWB.B(0x20E3), "").Replace(OTWB.B(0x3F60), "").Replace(OTWB.B(0x193D), "");
+
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<StudentAssessment>> StudentAssessmentClassTeacherFKs(string sqlFilter = "") =>
+            DTO.StudentAssessment(await Utils.V("SELECT * FROM [dbo].[tbStudentAssessment] WHERE ClassTeacherFK = @ClassTeacherFK " + sqlFilter, new System.Data.SqlClient.SqlParameter("@ClassTeacherFK", this.EntryID)));
     }
 }

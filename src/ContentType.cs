@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             sqlFilter = " and tb.ContentTypeFK = " + EntryID + (sqlFilter == "" ? "" : " " + sqlFilter);
             
-            var result = await BillBoardRate.Search(sqlFilter: sqlFilter);
+            var result = await DTO.BillBoardRate(sqlFilter);
             return result;
         }
 

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
 
         public virtual async Task<ICollection<CorporateAttachment>> CorporateAttachmentAttachmentTypes(string sqlFilter="") {
-            return await CorporateAttachment.CorporateAttachments_X("Where _Corporate_AttachmentType.EntryID = " + EntryID.ToString() + " " + sqlFilter);
+            return await DTO.CorporateAttachment("Where _Corporate_AttachmentType.EntryID = " + EntryID.ToString() + " " + sqlFilter);
         }
         public string CorporateAttachmentTypeName { get; set; }
         public int? CreatedBy { get; set; }

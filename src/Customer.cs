@@ -427,6 +427,9 @@ namespace ErpWeb.Services.Models {
 			// given.
 			return await QA.LoadFKMultiple<AddressBookCustomer, Customer>(this, sqlFilter);
 		}
+		public virtual async Task<ICollection<BroadcastMessages>> BroadcastMessagesCustomerFKs(string sqlFilter = "") {
+			return DTO.BroadcastMessages(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBroadcastMessages] WHERE CustomerFK = @CustomerFK " + sqlFilter, new System.Data.SqlClient.SqlParameter("@CustomerFK", EntryID)));
+		}
 		/// <summary>
 		/// Foreign Key Method: AddressBuildingLeaseLandlordFK [dbo].[tbAddressBuildingLease]
 		/// Alias method: AddressBuildingLeaseLandlordFKs

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         ICollection<DeliveryProgress> _DeliveryProgressDeliveryActionFKs;
         public virtual async Task<ICollection<DeliveryProgress>> DeliveryProgressDeliveryActionFKs(string sqlFilter = "")
         {
-            return _DeliveryProgressDeliveryActionFKs = await DeliveryProgress.SelectBy(" [DeliveryAction]=" + EntryID + " " + sqlFilter);
+            return _DeliveryProgressDeliveryActionFKs = await DTO.DeliveryProgress(" [DeliveryAction]=" + EntryID + " " + sqlFilter);
         }
 
 

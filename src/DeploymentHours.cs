@@ -146,6 +146,9 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int WeekdayNormalHoursWorked { get; set; }
+        public byte? WeekdayOvertimeHoursWorked { get; set; }
+        public byte? WeekendOvertimeHoursWorked { get; set; }
+        public byte? HolidayOvertimeHoursWorked { get; set; }
         public int pMonth { get; set; }
         public int pYear { get; set; }
     }

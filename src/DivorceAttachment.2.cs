@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         public virtual Divorce DivorceDivorceFK { get { 
         return ((DivorceFK < 1) ? default(Divorce) : 
                 (_DivorceDivorceFK ??
-                    (_DivorceDivorceFK = ErpWeb.Services.MyCode.DTO.Divorce_X("" +
+                    (_DivorceDivorceFK = DTO.Divorce_X("" +
                         "ERP.Divorce.EntryID = " + DivorceFK
                         )[0])
                 )); } } //with parents
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         public virtual DivorceAttachmentType DivorceAttachmentTypeAttachmentType { get { 
         return (AttachmentType == null ? default(DivorceAttachmentType) : 
                 (_DivorceAttachmentTypeAttachmentType ??
-                    (_DivorceAttachmentTypeAttachmentType = ErpWeb.Services.MyCode.DTO.DivorceAttachmentType_X("" +
+                    (_DivorceAttachmentTypeAttachmentType = DTO.DivorceAttachmentType_X("" +
                         "ERP.DivorceAttachmentType.EntryID = " + AttachmentType
                         )[0])
                 )); } } //with parents
@@ -228,9 +228,7 @@ namespace ErpWeb.Services.Models
 
         #region SQL
 
-        #if REPEAT // built in DivorceAttachment.cs
         private static string _SysDataSP = "spDivorceAttachment_Sys_Data";
-        #endif
         /// <summary>
         /// Grid SP. Defaults to "spDivorceAttachment_Sys_Data".
         /// </summary>

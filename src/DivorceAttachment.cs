@@ -57,8 +57,10 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _SysRef;
 		#endif
+		#if REPEAT // built in DivorceAttachment.2.cs
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _SysDataSP;
+		#endif
 
 
 		private static string _SysDataSP_S = "DivorceAttachment_X";

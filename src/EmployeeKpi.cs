@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 	    #endregion
         #region Children
         public async virtual Task<ICollection<EmployeeKpiActual>> EmployeeKpiActualEmployeeKpiFKs(string sqlFilter = "") {
-            ICollection<EmployeeKpiActual> result = await EmployeeKpiActual.List($"{EmployeeKpiActual.SelectSQL} WHERE EmployeeKpiFK = {EntryID} {sqlFilter}");
+            ICollection<EmployeeKpiActual> result = await DTO.EmployeeKpiActual($"{new EmployeeKpiActual()._SelectSQL} WHERE EmployeeKpiFK = {EntryID} {sqlFilter}");
             return result;
         }
 

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 			sb.Append(OTWB.B(5032)); 
 			sb.Append(TaxFilingParties.ColumnList); 
 			sb.Append(OTWB.B(5041)); 
-			sb.Append(TaxFilingParties._TableName); 
+			sb.Append(new TaxFilingParties()._TableName); 
 			sb.Append(OTWB.B(5117)); 
 			sb.Append(TaxFilingParties.SearchFieldWhere); 
 			sb.Append(OTWB.B(2114)); 

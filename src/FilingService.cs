@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
         [DebuggerStepThrough]
         public virtual async Task<ICollection<FilingServiceAttachment>> FilingServiceAttachmentFilingServiceFKs(string sqlFilter=""){
-        return await FilingServiceAttachment.SelectAll(" WHERE FilingServiceFK = '" + this.EntryID + "'" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+        return await DTO.FilingServiceAttachment(" WHERE FilingServiceFK = '" + this.EntryID + "'" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         private CaseFiling _CaseFilingCaseFilingFK;

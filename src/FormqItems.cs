@@ -175,6 +175,7 @@ namespace ErpWeb.Services.Models
         public int? Quantity { get; set; }
         public string SysRef { get; set; }
         public long SysRowVersion { get; set; }
+        public decimal? UnitCost { get; set; }
         public int? UnitsOfMeasureFK { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }

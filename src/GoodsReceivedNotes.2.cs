@@ -9,7 +9,6 @@ using System.Data.Entity;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
-using WebMatrix.WebData;
 using System.Web.Script.Serialization;
 using ErpWeb.Services.MyCode;
 using System.Globalization;

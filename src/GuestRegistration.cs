@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             string _sql = A.OTWB.B(4444);
             _sql = _sql.Replace(A.OTWB.B(19296), sqlFilter);
             _sql += A.OTWB.B(16439) + this.EntryID + A.OTWB.B(530996);
-            return await GuestBookingAmenity.SqlAsync(_sql);
+            return await DTO.GuestBookingAmenity(_sql);
         }
 
         public virtual async Task<ICollection<GuestStay>> GuestStayGuestRegistrationFKs(string sqlFilter = "")
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             string _sql = A.OTWB.B(4440);
             _sql = _sql.Replace(A.OTWB.B(19296), sqlFilter);
             _sql += A.OTWB.B(16439) + this.EntryID + A.OTWB.B(530996);
-            return await GuestStay.SqlAsync(_sql);
+            return await DTO.GuestStay(_sql);
         }
         #endregion
         #region "Parent Models"

@@ -386,7 +386,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<GuestBookingAmenity>> GuestBookingAmenityHotelAmenityFKs(string sqlFilter = "")
 		{
-			return await GuestBookingAmenityDTO.GuestBookingAmenity_XAsync("EXEC APIErpGetTableEntry "
+			return await DTO.GuestBookingAmenity("EXEC APIErpGetTableEntry "
 				+ "'tbGuestBookingAmenity', "
 				+ $"@TargetEntryID = {EntryID}, "
 				+ $"@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, "
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<HotelAmenityMtce>> HotelAmenityMtceHotelAmenityFKs(string sqlFilter = "")
 		{
-			return await HotelAmenityMtceDTO.HotelAmenityMtce_XAsync("EXEC APIErpGetTableEntry "
+			return await DTO.HotelAmenityMtce("EXEC APIErpGetTableEntry "
 				+ "'tbHotelAmenityMtce', "
 				+ $"@TargetEntryID = {EntryID}, "
 				+ $"@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, "
@@ -410,7 +410,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<HotelRoomAmenity>> HotelRoomAmenityHotelAmenityFKs(string sqlFilter = "")
 		{
-			return await HotelRoomAmenityDTO.HotelRoomAmenity_XAsync("EXEC APIErpGetTableEntry "
+			return await DTO.HotelRoomAmenity("EXEC APIErpGetTableEntry "
 				+ "'tbHotelRoomAmenity', "
 				+ $"@TargetEntryID = {EntryID}, "
 				+ $"@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, "

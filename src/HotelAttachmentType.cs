@@ -32,6 +32,22 @@ namespace ErpWeb.Services.Models
             get { return "tbHotelAttachmentType"; }
         }
 
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?"
+                +   (this.EntryID < 1 ? "" : "entryID="+this.EntryID.ToString()+"&")
+                +   (string.IsNullOrEmpty(this.HotelAttachmentTypeName) ? "" : "hotelAttachmentTypeName="+this.HotelAttachmentTypeName+"&")
+                +   "isRequired="+this.IsRequired+"&"
+                +   (!this.CreatedBy.HasValue ? "" : "createdBy="+this.CreatedBy.ToString()+"&")
+                +   (!this.CreatedOn.HasValue ? "" : "createdOn="+this.CreatedOn.ToString()+"&")
+                +   (!this.UpdatedBy.HasValue ? "" : "updatedBy="+this.UpdatedBy.ToString()+"&")
+                +   (!this.UpdatedOn.HasValue ? "" : "updatedOn="+this.UpdatedOn.ToString()+"&")
+                +   "isDeleted="+this.IsDeleted+"&"
+                +   "sysRowVersion="+this.SysRowVersion+"&"
+                +   ""
+                ;
+        }
+
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);

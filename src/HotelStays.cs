@@ -34,9 +34,17 @@ namespace ErpWeb.Services.Models
 			var f = "HotelStaysEntryID={EntryID}";
 			if (!string.IsNullOrEmpty(sqlFilter))
 				f += " AND (" + sqlFilter + ")";
-			result = await DTO.HotelStaysAttachment_X(this.EntryIDFmt(f));
+			result = await DTO.HotelStaysAttachment(this.EntryIDFmt(f));
 
             return result;
+        }
+
+        /// <summary>
+        /// The text with {EntryID} replaced by this row's EntryID.
+        /// </summary>
+        public string EntryIDFmt(string format)
+        {
+            return format.Replace("{EntryID}", EntryID.ToString());
         }
 
 

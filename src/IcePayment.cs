@@ -1041,6 +1041,7 @@ namespace ErpWeb.Services.Models
 		#endregion Data Source
 		public decimal AmountPaid { get; set; }
 		public string ApiMessage { get; set; }
+		public string ApiResponse { get; set; }
 		public bool ApiStatus { get; set; }
 		public decimal? AssessmentAmount { get; set; }
 		public int? AssessmentCurrencyFK { get; set; }

@@ -355,6 +355,7 @@ namespace ErpWeb.Services.Models
         public int InvoiceItemFK { get; set; }
         public int? InvoiceRequestItemListFK { get; set; }
         public string InvoiceTypeName { get; set; }
+        public int? Durationdays { get; set; }
         public bool IsDeleted { get; set; }
         public int JobFK { get; set; }
         public int LineTotal { get; set; }

@@ -325,8 +325,8 @@ namespace ErpWeb.Services.Models
 
         #endregion
         public int InvoiceRequestFK { get; set; }
-        public char Sp1 { get; set; }
-        public char Sp2 { get; set; }
+        public string Sp1 { get; set; }
+        public string Sp2 { get; set; }
     }
 
     public partial class InvoiceRequest_Search

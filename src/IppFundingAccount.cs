@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.IceCheck> > IceCheckIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbIceCheck] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.IceCheck.SelectSqlAsync(sql, "");
+            return await DTO.IceCheck(sql);
 
         }
 
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.IcePayment> > IcePaymentIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbIcePayment] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.IcePayment.SelectSqlAsync(sql, "");
+            return await DTO.IcePayment(sql);
 
         }
 
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.PaymentGateway> > PaymentGatewayIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbPaymentGateway] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.PaymentGateway.SelectSqlAsync(sql, "");
+            return await DTO.PaymentGateway(sql);
 
         }
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsCalrariaBulkTransfer> > WsCalrariaBulkTransferIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsCalrariaBulkTransfer] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsCalrariaBulkTransfer.SelectSqlAsync(sql, "");
+            return await DTO.WsCalrariaBulkTransfer(sql);
 
         }
 
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsElvedorApiUploadFile> > WsElvedorApiUploadFileIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsElvedorApiUploadFile] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsElvedorApiUploadFile.SelectSqlAsync(sql, "");
+            return await DTO.WsElvedorApiUploadFile(sql);
 
         }
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsElvedorUploadFileJson> > WsElvedorUploadFileJsonIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsElvedorUploadFileJson] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsElvedorUploadFileJson.SelectSqlAsync(sql, "");
+            return await DTO.WsElvedorUploadFileJson(sql);
 
         }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsElvedorUploadFileXml> > WsElvedorUploadFileXmlIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsElvedorUploadFileXml] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsElvedorUploadFileXml.SelectSqlAsync(sql, "");
+            return await DTO.WsElvedorUploadFileXml(sql);
 
         }
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsSynenexFundTransfer> > WsSynenexFundTransferIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsSynenexFundTransfer] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsSynenexFundTransfer.SelectSqlAsync(sql, "");
+            return await DTO.WsSynenexFundTransfer(sql);
 
         }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsSynenexUploadDocumentHdr> > WsSynenexUploadDocumentHdrIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsSynenexUploadDocumentHdr] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsSynenexUploadDocumentHdr.SelectSqlAsync(sql, "");
+            return await DTO.WsSynenexUploadDocumentHdr(sql);
 
         }
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsSynenexUploadPmtSchHdr> > WsSynenexUploadPmtSchHdrIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsSynenexUploadPmtSchHdr] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsSynenexUploadPmtSchHdr.SelectSqlAsync(sql, "");
+            return await DTO.WsSynenexUploadPmtSchHdr(sql);
 
         }
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsRmtBulkSendPaymentReqHdr> > WsRmtBulkSendPaymentReqHdrIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsRmtBulkSendPaymentReqHdr] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsRmtBulkSendPaymentReqHdr.SelectSqlAsync(sql, "");
+            return await DTO.WsRmtBulkSendPaymentReqHdr(sql);
 
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsRmtFirsPmtHdr> > WsRmtFirsPmtHdrIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsRmtFirsPmtHdr] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsRmtFirsPmtHdr.SelectSqlAsync(sql, "");
+            return await DTO.WsRmtFirsPmtHdr(sql);
 
         }
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsRmtSinglePaymentReqHdr> > WsRmtSinglePaymentReqHdrIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsRmtSinglePaymentReqHdr] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsRmtSinglePaymentReqHdr.SelectSqlAsync(sql, "");
+            return await DTO.WsRmtSinglePaymentReqHdr(sql);
 
         }
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsBrarerexApiPaymentRequest> > WsBrarerexApiPaymentRequestIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsBrarerexApiPaymentRequest] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsBrarerexApiPaymentRequest.SelectSqlAsync(sql, "");
+            return await DTO.WsBrarerexApiPaymentRequest(sql);
 
         }
 
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsWrittenPayment> > WsWrittenPaymentIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsWrittenPayment] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsWrittenPayment.SelectSqlAsync(sql, "");
+            return DTO.WsWrittenPayment(await ErpWeb.Services.MyCode.Utils.V(sql));
 
         }
 
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsZbCibUploadService> > WsZbCibUploadServiceIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsZbCibUploadService] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsZbCibUploadService.SelectSqlAsync(sql, "");
+            return await DTO.WsZbCibUploadService(sql);
 
         }
 
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsZbSendRequestUser> > WsZbSendRequestUserIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsZbSendRequestUser] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsZbSendRequestUser.SelectSqlAsync(sql, "");
+            return await DTO.WsZbSendRequestUser(sql);
 
         }
 

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerStepThrough]
         public virtual async Task<ICollection<StaffReportIssues>> StaffReportIssuesIssueTypeFKs(string sqlFilter = "")
         {
-            return await StaffReportIssues.LoadListBySql(StaffReportIssues._SelectSQL + " WHERE IssueType_FK=" + EntryID  + " " + sqlFilter );
+            return await DTO.StaffReportIssues(new StaffReportIssues()._SelectSQL + " WHERE IssueType_FK=" + EntryID  + " " + sqlFilter );
         }
 
         #endregion

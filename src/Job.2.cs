@@ -383,6 +383,13 @@ private ContractAward _ContractAwardContractAwardFK;
 				return collection;
 		}
 
+        public virtual async Task<ICollection<JobAccountingTaxFees>> JobAccountingTaxFeesCostAllocations(string sqlFilter="") {
+				List<JobAccountingTaxFees> collection;
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				collection = DTO.JobAccountingTaxFees(await MyCode.Utils.V("select * from tbJobAccountingTaxFees where CostAllocation = @CostAllocation " + sqlFilter + " Order By EntryID", new System.Data.SqlClient.SqlParameter("@CostAllocation", this.EntryID)));
+				return collection;
+		}
+
         	// Child lists ...
         
         public virtual async Task<ICollection<JobAdvancePayment>> JobAdvancePaymentJobFKs(string sqlFilter="") {

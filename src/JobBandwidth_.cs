@@ -203,6 +203,7 @@ namespace ErpWeb.Services.Models
         public DateTime? ActualTimeOfCompletionOn { get; set; }
         public int? AddressLocationFK { get; set; }
         public decimal Amount { get; set; }
+        public int? BandWidthCapacityMB { get; set; }
         public string ContactNumber { get; set; }
         public int? CostAllocation { get; set; }
         public int? CreatedBy { get; set; }

@@ -337,6 +337,7 @@ namespace ErpWeb.Services.Models
 		public int? ItemCount { get; set; }
 		public int JobFK { get; set; }
 		public string Notes { get; set; }
+		public int PropertyInsuranceFK { get; set; }
 		public string Reference { get; set; }
 		public string SysRef { get; set; }
 		public long SysRowVersion { get; set; }

@@ -126,9 +126,9 @@ namespace ErpWeb.Services.Models
                         ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
                    +
                     (!this.EntryID_1.HasValue ? "" : ",\"search-entryid-from\": "
-                        + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), canNumeric: true)) +
+                        + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), isNumeric: true)) +
                     (!this.EntryID_2.HasValue ? "" : ",\"search-entryid-to\": "
-                        + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), canNumeric: true)) +
+                        + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), isNumeric: true)) +
                     (this.LandFeeRef_1 == null ? "" : ",\"search-landfeeref-from\": \""
                         + ErpWeb.Services.MyCode.Utils.valNull(this.LandFeeRef_1.ToString(), false)) +
                     (this.LandFeeRef_2 == null ? "" : ",\"search-landfeeref-to\": \""
@@ -138,17 +138,17 @@ namespace ErpWeb.Services.Models
                     (!this.BillDate_2.HasValue ? "" : ",\"search-billdate-to\": \""
                         + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.BillDate_2))) +
                     (!this.PlotFK_1.HasValue ? "" : ",\"search-plotfk-from\": "
-                        + ErpWeb.Services.MyCode.Utils.valNull(this.PlotFK_1.ToString(), canNumeric: true)) +
+                        + ErpWeb.Services.MyCode.Utils.valNull(this.PlotFK_1.ToString(), isNumeric: true)) +
                     (!this.PlotFK_2.HasValue ? "" : ",\"search-plotfk-to\": "
-                        + ErpWeb.Services.MyCode.Utils.valNull(this.PlotFK_2.ToString(), canNumeric: true)) +
+                        + ErpWeb.Services.MyCode.Utils.valNull(this.PlotFK_2.ToString(), isNumeric: true)) +
                     (!this.CustomerFK_1.HasValue ? "" : ",\"search-customerfk-from\": "
-                        + ErpWeb.Services.MyCode.Utils.valNull(this.CustomerFK_1.ToString(), canNumeric: true)) +
+                        + ErpWeb.Services.MyCode.Utils.valNull(this.CustomerFK_1.ToString(), isNumeric: true)) +
                     (!this.CustomerFK_2.HasValue ? "" : ",\"search-customerfk-to\": "
-                        + ErpWeb.Services.MyCode.Utils.valNull(this.CustomerFK_2.ToString(), canNumeric: true)) +
+                        + ErpWeb.Services.MyCode.Utils.valNull(this.CustomerFK_2.ToString(), isNumeric: true)) +
                     (!this.BillDetailsFK_1.HasValue ? "" : ",\"search-billdetailsfk-from\": "
-                        + ErpWeb.Services.MyCode.Utils.valNull(this.BillDetailsFK_1.ToString(), canNumeric: true)) +
+                        + ErpWeb.Services.MyCode.Utils.valNull(this.BillDetailsFK_1.ToString(), isNumeric: true)) +
                     (!this.BillDetailsFK_2.HasValue ? "" : ",\"search-billdetailsfk-to\": "
-                        + ErpWeb.Services.MyCode.Utils.valNull(this.BillDetailsFK_2.ToString(), canNumeric: true));
+                        + ErpWeb.Services.MyCode.Utils.valNull(this.BillDetailsFK_2.ToString(), isNumeric: true));
         }
     }
 }

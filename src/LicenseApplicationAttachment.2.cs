@@ -173,9 +173,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 		
 		#region ALL/PAGED/FIRST/LAST/NEXT/PREVIOUS
-		#if REPEAT // built in LicenseApplicationAttachment.cs
 		static string _SysDataSP = "LicenseApplicationAttachment_X";
-		#endif
 		public static string SysDataSP {
             set { _SysDataSP = value; }
             private get { return _SysDataSP; }

@@ -40,8 +40,10 @@ namespace ErpWeb.Services.Models
         private bool _IsDeleted;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private long _SysRowVersion;
+        #if REPEAT // built in LicenseApplicationAttachment.2.cs
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _SysDataSP;
+        #endif
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _SysRef;
         #endregion

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>Returns a list of LicenseApplicationProcessingActionFK related to 'this' by LicenseApplicationProcessingActionFK</returns> 
 		public virtual  async System.Threading.Tasks.Task<ICollection<LicenseApplicationProcessing>> LicenseApplicationProcessingLicenseApplicationProcessingActionFKs(string sqlFilter = "")
 		{
-			var result = await DTO.LicenseApplicationProcessing_X("AND " + nameof(LicenseApplicationProcessingActionFK) + " = " + EntryID.ToString() + "\n" + sqlFilter);
+			var result = await DTO.LicenseApplicationProcessing("AND " + nameof(LicenseApplicationProcessing.LicenseApplicationProcessingActionFK) + " = " + EntryID.ToString() + "\n" + sqlFilter);
 			return (from data in result orderby data.ProcessingFK select data).ToList();
 		}
 		/// <summary>Accessor for child items LicenseApplicationProcessingActionParentFK in LicenseApplicationProcessingActionParentFK</summary>

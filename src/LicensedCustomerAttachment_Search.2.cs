@@ -94,17 +94,17 @@ namespace ErpWeb.Services.Models
                 EXEC " + SysDataSP + @"
                     @UserEntryFK						= '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',
                     @sessionID							= '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
-    		        @EntryID_1							= " + Utils.valNull(EntryID_1.ToString(), isNumber: true) + @",
-    		        @EntryID_2							= " + Utils.valNull(EntryID_2.ToString(), isNumber: true) + @",
-    		        @LicensedCustomerFK_1				= " + Utils.valNull(LicensedCustomerFK_1.ToString(), isNumber: true) + @",
-    		        @LicensedCustomerFK_2				= " + Utils.valNull(LicensedCustomerFK_2.ToString(), isNumber: true) + @",
+    		        @EntryID_1							= " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) + @",
+    		        @EntryID_2							= " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) + @",
+    		        @LicensedCustomerFK_1				= " + Utils.valNull(LicensedCustomerFK_1.ToString(), isNumeric: true) + @",
+    		        @LicensedCustomerFK_2				= " + Utils.valNull(LicensedCustomerFK_2.ToString(), isNumeric: true) + @",
     		        @Filename_1							= " + Utils.valNull(Filename_1) + @",
-    		        @FileSize_1							= " + Utils.valNull(FileSize_1.ToString(), isNumber: true) + @",
-    		        @FileSize_2							= " + Utils.valNull(FileSize_2.ToString(), isNumber: true) + @",
+    		        @FileSize_1							= " + Utils.valNull(FileSize_1.ToString(), isNumeric: true) + @",
+    		        @FileSize_2							= " + Utils.valNull(FileSize_2.ToString(), isNumeric: true) + @",
     		        @MimeType_1							= " + Utils.valNull(MimeType_1) + @",
     		        @Notes_1							= " + Utils.valNull(Notes_1) + @",
-    		        @AttachmentType_1					= " + Utils.valNull(AttachmentType_1.ToString(), isNumber: true) + @",
-    		        @AttachmentType_2					= " + Utils.valNull(AttachmentType_2.ToString(), isNumber: true));
+    		        @AttachmentType_1					= " + Utils.valNull(AttachmentType_1.ToString(), isNumeric: true) + @",
+    		        @AttachmentType_2					= " + Utils.valNull(AttachmentType_2.ToString(), isNumeric: true));
         }
         #endregion [SP Generators]
     }

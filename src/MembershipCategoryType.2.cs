@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models {
 			{
 				sqlFilter = " and " + sqlFilter;
 			}
-			return await MembershipCategory.Do_SelectList("Select * from tbMembershipCategory where MembershipCategoryTypeFK = " + this.EntryID + sqlFilter + "");
+			return await DTO.MembershipCategory("Select * from tbMembershipCategory where MembershipCategoryTypeFK = " + this.EntryID + sqlFilter + "");
 		}
 		#endregion
 		#endregion

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<MissingPersonReportAttachment>> MissingPersonReportAttachmentMissingPersonReportFKs(string sqlFilter = "")
         {
-            return await MissingPersonReportAttachment.SelectAsync(MissingPersonReportAttachment._SelectSQL + " inner join [tbMissingPersonReport] on [tbMissingPersonReport].[EntryID] = [tbMissingPersonReportAttachment].[MissingPersonReportFK] where [tbMissingPersonReport].[EntryID] = " + EntryID.ToString() + " " + sqlFilter);
+            return await DTO.MissingPersonReportAttachment(new MissingPersonReportAttachment()._SelectSQL + " inner join [tbMissingPersonReport] on [tbMissingPersonReport].[EntryID] = [tbMissingPersonReportAttachment].[MissingPersonReportFK] where [tbMissingPersonReport].[EntryID] = " + EntryID.ToString() + " " + sqlFilter);
         }
 
         [ForeignKey("NonCorporateFK")]

@@ -432,17 +432,17 @@ namespace ErpWeb.Services.Models
         #region FromParent [pX]
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsRmtBulkSendPaymentReqHdrFKs(string sqlFilter = "")
         {
-            return await CustomerMandateApproval.SelectWhereAsync(@"where _parentTable_._pkFieldName_ = " + EntryID.ToString() + " " + sqlFilter);
+            return DTO.CustomerMandateApproval_X(@"where _parentTable_._pkFieldName_ = " + EntryID.ToString() + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqHdrFKs(string sqlFilter = "")
         {
-            return await WsRmtBulkSendPaymentReqIn.SelectWhereAsync(@"where _parentTable_._pkFieldName_ = " + EntryID.ToString() + " " + sqlFilter);
+            return await DTO.WsRmtBulkSendPaymentReqIn(@"where _parentTable_._pkFieldName_ = " + EntryID.ToString() + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<WsRmtBulkSendPaymentReqOut>> WsRmtBulkSendPaymentReqOutWsRmtBulkSendPaymentReqHdrFKs(string sqlFilter = "")
         {
-            return await WsRmtBulkSendPaymentReqOut.SelectWhereAsync(@"where _parentTable_._pkFieldName_ = " + EntryID.ToString() + " " + sqlFilter);
+            return await DTO.WsRmtBulkSendPaymentReqOut(@"where _parentTable_._pkFieldName_ = " + EntryID.ToString() + " " + sqlFilter);
         }
         #endregion FromParent [pX]
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<NfcCollection>> NfcCollectionNfcCollectorFKs(string sqlFilter = "")
         {
-            NfcCollection[] objs = DTO.NfcCollection_X("Select Top 50 * from dbo.tbNfcCollection Where NfcCollectorFK = " + this.EntryID.ToString() + sqlFilter);
+            NfcCollection[] objs = DTO.NfcCollection_X("Select Top 50 * from dbo.tbNfcCollection Where NfcCollectorFK = " + this.EntryID.ToString() + sqlFilter).ToArray();
             return objs;
         }
 

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             sqlFilter = "[NoncorporateLocationAttachmentTypeEntryID] =" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter);
             string sSQL = @"SELECT [EntryID], [NoncorporateLocationAttachmentEntryID], [NoncorporateLocationAttachmentTypeEntryID], [AttachmentFilePath],
                 [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [NoncorporateLocationAttachment]  WHERE " + sqlFilter + "";
-            return await NoncorporateLocationAttachment.QueryAsync(sSQL);
+            return await DTO.NoncorporateLocationAttachment(sSQL);
         }
 
 

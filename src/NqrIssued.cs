@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<NqrIssuedAttachment>> NqrIssuedAttachmentNqrIssuedFKs(string sqlFilter = "")
         {
-            return (await DTO.NqrIssuedAttachment_X(NqrIssuedAttachment._SelectSQL + " WHERE IsDeleted=0 AND NqrIssuedAttachment.NqrIssuedFK=" + EntryID.ToString() + sqlFilter));
+            return (await DTO.NqrIssuedAttachment(new NqrIssuedAttachment()._SelectSQL + " WHERE IsDeleted=0 AND NqrIssuedAttachment.NqrIssuedFK=" + EntryID.ToString() + sqlFilter));
         }
 		
 		
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 		
         public virtual async Task<ICollection<ShopLocation>> ShopLocationNqrIssuedFKs(string sqlFilter = "")
         {
-            return (await DTO.ShopLocation_X(ShopLocation._SelectSQL + " WHERE IsDeleted=0 AND ShopLocation.NqrIssuedFK=" + EntryID.ToString() + sqlFilter));
+            return (await DTO.ShopLocationAsync(new ShopLocation()._SelectSQL + " WHERE IsDeleted=0 AND ShopLocation.NqrIssuedFK=" + EntryID.ToString() + sqlFilter));
         }	
 
 

@@ -239,7 +239,7 @@ public string ToStringUrl()
             /// cannot widen past this attendant. The filter is joined as raw SQL text.
             /// </summary>
             public virtual async Task<ICollection<VehicleParking>> VehicleParkingParkingAttendantFKs(string sqlFilter="")
-                 { return await VehicleParking.VehicleParking_XAsync(" Where VehicleParkings.ParkingAttendantFK=" + EntryID + ""+ (sqlFilter==""?"":" AND (" + sqlFilter + ")")); }
+                 { return await DTO.VehicleParking(" Where VehicleParkings.ParkingAttendantFK=" + EntryID + ""+ (sqlFilter==""?"":" AND (" + sqlFilter + ")")); }
             #endregion
 
             #region Get Properties

@@ -460,5 +460,7 @@ namespace ErpWeb.Services.Models
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
+        // Set by the column setters when a value changes.
+        public bool IsModified { get; set; }
     }
 }

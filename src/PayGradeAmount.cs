@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<System.Collections.Generic.ICollection<PayHistory>> PayHistoryPayGradeAmountFKs(string sqlFilter = "")
 		{
 			sqlFilter += "EntryID="+ EntryID.ToString();
-			return await DTO.PayHistories(sqlFilter);
+			return await DTO.PayHistory(sqlFilter);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public decimal Amount { get; set; }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("&gt;", "").Replace("&lt;", ""); }
         public virtual async Task<ICollection<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembersPayrollServiceRecurringFKs(string sqlFilter = "")
         {
-            return PayrollServiceRecurringMembers.PayrollServiceRecurringMembersPayrollServiceRecurringFK_X("WHERE isnull(IsDeleted, 0) = 0 AND PayrollServiceRecurringFK =" + EntryID.ToString() + " " + sqlFilter);
+            return DTO.PayrollServiceRecurringMembers_X("WHERE isnull(IsDeleted, 0) = 0 AND PayrollServiceRecurringFK =" + EntryID.ToString() + " " + sqlFilter);
         }
         [InverseProperty("PayrollServiceRecurringEmployerFKs")]
         [ForeignKey("EmployerFK")]

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<PhysicalVerificationAttachment>> PhysicalVerificationAttachmentPhysicalVerificationFKs(string sqlFilter = "")
         {
-            return await PhysicalVerificationAttachment.PopulateListFromSQL("EXEC VELLANO_sel_tbPhysicalVerificationAttachment_datas @sql=\"Select * from [tbPhysicalVerificationAttachment] where (PhysicalVerificationFK=" + EntryID + ") " + sqlFilter + "\"");
+            return await DTO.PhysicalVerificationAttachment("EXEC VELLANO_sel_tbPhysicalVerificationAttachment_datas @sql=\"Select * from [tbPhysicalVerificationAttachment] where (PhysicalVerificationFK=" + EntryID + ") " + sqlFilter + "\"");
         }
 
         [ForeignKey("GoodsReceivedNotesFK")]

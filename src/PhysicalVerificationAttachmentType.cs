@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PhysicalVerificationAttachment>> PhysicalVerificationAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await PhysicalVerificationAttachment.Load(sqlFilter + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND ") + "AttachmentTypeEntryID=" + EntryID.ToString());
+            return await DTO.PhysicalVerificationAttachmentAsync(sqlFilter + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND ") + "AttachmentTypeEntryID=" + EntryID.ToString());
         }
         #endregion
 

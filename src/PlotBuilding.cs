@@ -84,6 +84,11 @@ namespace ErpWeb.Services.Models
 
         public static string SysDataSP { private get; set; } = "pPlotBuilding";
 
+        public static async Task<List<PlotBuilding>> SelectWhere(string sqlWhere)
+        {
+            return await DTO.PlotBuilding(new PlotBuilding()._SelectSQL + " WHERE " + sqlWhere);
+        }
+
         public static string ALL(string search = "", int pageNo=1, int pageSize=25)
         {
             return "EXEC " + SysDataSP + " @Mode='select', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @SearchValue=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>System.Collections.Generic.ICollection&lt;PlotOwnerShipChangeProcessing&gt;</returns>
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessingPlotOwnerShipChangeProcessingActionFKs(string sqlFilter = "")
 		{
-			return DTO.PlotOwnerShipChangeProcessing_X("ProcessingActionFKlteq" + EntryID, sqlFilter);
+			return DTO.PlotOwnerShipChangeProcessing_X("ProcessingActionFKlteq" + EntryID + sqlFilter);
 		}
 		#endregion Nav_PlotOwnerShipChangeProcessingAction_PlotOwnerShipChangeProcessings
 
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>System.Collections.Generic.ICollection&lt;PlotOwnerShipChangeProcessingAction&gt;</returns>
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingActionParentFKs(string sqlFilter = "")
 		{
-			return DTO.PlotOwnerShipChangeProcessingAction_X("ParentFKlteq" + EntryID, sqlFilter);
+			return DTO.PlotOwnerShipChangeProcessingAction_X("ParentFKlteq" + EntryID + sqlFilter);
 		}
 		#endregion Nav_PlotOwnerShipChangeProcessingAction_PlotOwnerShipChangeProcessingActions
         #endregion Methods:

@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
 
-            List<PlotBuilding> childTable = await DTO.PlotBuilding(PlotBuilding._SelectSQL
+            List<PlotBuilding> childTable = await DTO.PlotBuilding(new PlotBuilding()._SelectSQL
                         + " where PlotOwnershipChangeFK=" + this.EntryID
                         + sqlFilter
                         + " order by SysRowVersion desc");
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
 
-            List<PlotOwnershipByRelatives> childTable = await DTO.PlotOwnershipByRelatives(PlotOwnershipByRelatives._SelectSQL
+            List<PlotOwnershipByRelatives> childTable = await DTO.PlotOwnershipByRelatives(new PlotOwnershipByRelatives()._SelectSQL
                         + " where PlotOwnershipChangeFK=" + this.EntryID
                         + sqlFilter
                         + " order by SysRowVersion desc");
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
 
-            List<PlotOwnerShipChangeAttachment> childTable = await DTO.PlotOwnerShipChangeAttachment(PlotOwnerShipChangeAttachment._SelectSQL
+            List<PlotOwnerShipChangeAttachment> childTable = await DTO.PlotOwnerShipChangeAttachment(new PlotOwnerShipChangeAttachment()._SelectSQL
                         + " where PlotOwnershipChangeFK=" + this.EntryID
                         + sqlFilter
                         + " order by SysRowVersion desc");
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
 
-            List<PlotOwnershipChangeFrom> childTable = await DTO.PlotOwnershipChangeFrom(PlotOwnershipChangeFrom._SelectSQL
+            List<PlotOwnershipChangeFrom> childTable = await DTO.PlotOwnershipChangeFrom(new PlotOwnershipChangeFrom()._SelectSQL
                         + " where PlotOwnershipChangeFK=" + this.EntryID
                         + sqlFilter
                         + " order by SysRowVersion desc");
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
 
-            List<PlotOwnerShipChangeProcessing> childTable = await DTO.PlotOwnerShipChangeProcessing(PlotOwnerShipChangeProcessing._SelectSQL
+            List<PlotOwnerShipChangeProcessing> childTable = await DTO.PlotOwnerShipChangeProcessing(new PlotOwnerShipChangeProcessing()._SelectSQL
                         + " where PlotOwnershipChangeFK=" + this.EntryID
                         + sqlFilter
                         + " order by SysRowVersion desc");
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
 
-            List<PlotOwnerShipChangeProcessingException> childTable = await DTO.PlotOwnerShipChangeProcessingException(PlotOwnerShipChangeProcessingException._SelectSQL
+            List<PlotOwnerShipChangeProcessingException> childTable = await DTO.PlotOwnerShipChangeProcessingException(new PlotOwnerShipChangeProcessingException()._SelectSQL
                         + " where PlotOwnershipChangeFK=" + this.EntryID
                         + sqlFilter
                         + " order by SysRowVersion desc");
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
 
-            List<PlotOwnershipChangeTo> childTable = await DTO.PlotOwnershipChangeTo(PlotOwnershipChangeTo._SelectSQL
+            List<PlotOwnershipChangeTo> childTable = await DTO.PlotOwnershipChangeTo(new PlotOwnershipChangeTo()._SelectSQL
                         + " where PlotOwnershipChangeFK=" + this.EntryID
                         + sqlFilter
                         + " order by SysRowVersion desc");
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
 
                 if (_PlotPlotFK == null)
                 {
-                    _PlotPlotFK = DTO.Plot_X(Plot._SelectSQL + " where EntryID=" + this.PlotFK)[0];
+                    _PlotPlotFK = DTO.Plot_X(new Plot()._SelectSQL + " where EntryID=" + this.PlotFK)[0];
                 }
 
                 return _PlotPlotFK;
@@ -358,7 +358,7 @@ namespace ErpWeb.Services.Models
 
                 if (_BillDetailsBillDetailsFK == null)
                 {
-                    _BillDetailsBillDetailsFK = DTO.BillDetails_X(BillDetails._SelectSQL + " where EntryID=" + this.BillDetailsFK)[0];
+                    _BillDetailsBillDetailsFK = DTO.BillDetails_X(new BillDetails()._SelectSQL + " where EntryID=" + this.BillDetailsFK)[0];
                 }
 
                 return _BillDetailsBillDetailsFK;
@@ -382,7 +382,7 @@ namespace ErpWeb.Services.Models
 
                 if (_CustomerApplicant == null)
                 {
-                    _CustomerApplicant = DTO.Customer_X(Customer._SelectSQL + " where EntryID=" + this.Applicant)[0];
+                    _CustomerApplicant = DTO.Customer_X(new Customer()._SelectSQL + " where EntryID=" + this.Applicant)[0];
                 }
 
                 return _CustomerApplicant;
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
 
                 if (_OwnershipChangeTypeOwnershipChangeTypeFK == null)
                 {
-                    _OwnershipChangeTypeOwnershipChangeTypeFK = DTO.OwnershipChangeType_X(OwnershipChangeType._SelectSQL + " where EntryID=" + this.OwnershipChangeTypeFK)[0];
+                    _OwnershipChangeTypeOwnershipChangeTypeFK = DTO.OwnershipChangeType_X(new OwnershipChangeType()._SelectSQL + " where EntryID=" + this.OwnershipChangeTypeFK)[0];
                 }
 
                 return _OwnershipChangeTypeOwnershipChangeTypeFK;
@@ -430,7 +430,7 @@ namespace ErpWeb.Services.Models
 
                 if (_PropertyUsagePropertyUsageFK == null)
                 {
-                    _PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X(PropertyUsage._SelectSQL + " where EntryID=" + this.PropertyUsageFK)[0];
+                    _PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X(new PropertyUsage()._SelectSQL + " where EntryID=" + this.PropertyUsageFK)[0];
                 }
 
                 return _PropertyUsagePropertyUsageFK;
@@ -454,7 +454,7 @@ namespace ErpWeb.Services.Models
 
                 if (_RentalRateRentalRateFK == null)
                 {
-                    _RentalRateRentalRateFK = DTO.RentalRate_X(RentalRate._SelectSQL + " where EntryID=" + this.RentalRateFK)[0];
+                    _RentalRateRentalRateFK = DTO.RentalRate_X(new RentalRate()._SelectSQL + " where EntryID=" + this.RentalRateFK)[0];
                 }
 
                 return _RentalRateRentalRateFK;
@@ -478,7 +478,7 @@ namespace ErpWeb.Services.Models
 
                 if (_CurrencyCurrencyFK == null)
                 {
-                    _CurrencyCurrencyFK = DTO.Currency_X(Currency._SelectSQL + " where EntryID=" + this.CurrencyFK)[0];
+                    _CurrencyCurrencyFK = DTO.Currency_X(new Currency()._SelectSQL + " where EntryID=" + this.CurrencyFK)[0];
                 }
 
                 return _CurrencyCurrencyFK;

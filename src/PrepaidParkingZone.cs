@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns a collection one more child ParkingZoneCoverage objects</returns>
         public virtual async Task<ICollection<ParkingZoneCoverage>> ParkingZoneCoveragePrepaidParkingZoneFKs(string sqlFilter = "")
         {
-            return await ParkingZoneCoverage.SelectManyAsync(@"SELECT * FROM tbParkingZoneCoverage WHERE ZoneID = '" + EntryID + @"' AND TenantID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.TenantID) + @"' " + sqlFilter + @" ORDER BY CoverageName"); 
+            return await DTO.ParkingZoneCoverage(@"SELECT * FROM tbParkingZoneCoverage WHERE ZoneID = '" + EntryID + @"' AND TenantID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.TenantID) + @"' " + sqlFilter + @" ORDER BY CoverageName"); 
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns a collection one more child ParkingZoneRate objects</returns>
         public virtual async Task<ICollection<ParkingZoneRate>> ParkingZoneRatePrepaidParkingZoneFKs(string sqlFilter = "")
         {
-            return await ParkingZoneRate.SelectManyAsync(@"SELECT * FROM tbParkingZoneRate WHERE ZoneID = '" + EntryID + @"' AND TenantID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.TenantID) + @"' " + sqlFilter + @" "); 
+            return await DTO.ParkingZoneRate(@"SELECT * FROM tbParkingZoneRate WHERE ZoneID = '" + EntryID + @"' AND TenantID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.TenantID) + @"' " + sqlFilter + @" "); 
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns a collection one more child PrepaidParking objects</returns>
         public virtual async Task<ICollection<PrepaidParking>> PrepaidParkingPrepaidParkingZoneFKs(string sqlFilter = "")
         {
-            return await PrepaidParking.SelectManyAsync(@"SELECT * FROM tbPrepaidParking WHERE ZoneEntryID = '" + EntryID + @"' AND TenantID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.TenantID) + @"' " + sqlFilter + @" "); 
+            return await DTO.PrepaidParking(@"SELECT * FROM tbPrepaidParking WHERE ZoneEntryID = '" + EntryID + @"' AND TenantID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.TenantID) + @"' " + sqlFilter + @" "); 
         }
 
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.ProbateFK < 1) ? null : this._P ?? (this._P = ERPWeb.Data.DTO.Probate_X("EntryID = " + this.ProbateFK.ToString())[0]);
+				return (this.ProbateFK < 1) ? null : this._P ?? (this._P = DTO.Probate_X("EntryID = " + this.ProbateFK.ToString())[0]);
 			}
 		}
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.CustomerBankAccountFK < 1) ? null : this._CB ?? (this._CB = ERPWeb.Data.DTO.CustomerBankAccount_X("EntryID = " + this.CustomerBankAccountFK.ToString())[0]);
+				return (this.CustomerBankAccountFK < 1) ? null : this._CB ?? (this._CB = DTO.CustomerBankAccount_X("EntryID = " + this.CustomerBankAccountFK.ToString())[0]);
 			}
 		}
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!this.ProbateAttachmentFK.HasValue) ? null : this._PA ?? (this._PA = ERPWeb.Data.DTO.ProbateAttachment_X("EntryID = " + this.ProbateAttachmentFK.ToString())[0]);
+				return (!this.ProbateAttachmentFK.HasValue) ? null : this._PA ?? (this._PA = DTO.ProbateAttachment_X("EntryID = " + this.ProbateAttachmentFK.ToString())[0]);
 			}
 		}
 		#endregion

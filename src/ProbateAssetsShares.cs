@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ProbateAssetsSharesDistribution>> ProbateAssetsSharesDistributionProbateAssetsSharesFKs(string sqlFilter = "")
         {
-             return await ProbateAssetsSharesDistribution.All(sqlFilter);
+             return await DTO.ProbateAssetsSharesDistribution(ProbateAssetsSharesDistribution.ALL(sqlFilter));
         }
         
         #region 1 - 1..n Probate

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
        public  async virtual Task<ICollection<Correspondence>> CorrespondenceProjectFKs(string sqlFilter = "")
         {
-            return await Correspondence.Correspondence_X(sqlFilter: "" 
+            return await DTO.Correspondence("" 
                 + " ProjectFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
        public  async virtual Task<ICollection<Project>> ProjectParentFKs(string sqlFilter = "")
         {
-            return await Project_X(sqlFilter: "" 
+            return await DTO.Project("" 
                 + " ParentFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
        public  async virtual Task<ICollection<ProjectBilling>> ProjectBillingProjectFKs(string sqlFilter = "")
         {
-            return await ProjectBilling.ProjectBilling_X(sqlFilter: "" 
+            return await DTO.ProjectBilling("" 
                 + " ProjectFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 
        public  async virtual Task<ICollection<ProjectPhase>> ProjectPhaseProjectFKs(string sqlFilter = "")
         {
-            return await ProjectPhase.ProjectPhase_X(sqlFilter: "" 
+            return await DTO.ProjectPhase("" 
                 + " ProjectFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
        public  async virtual Task<ICollection<ProjectReportCC>> ProjectReportCCProjectFKs(string sqlFilter = "")
         {
-            return await ProjectReportCC.ProjectReportCC_X(sqlFilter: "" 
+            return await DTO.ProjectReportCC("" 
                 + " ProjectFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
        public  async virtual Task<ICollection<ProjectStaffing>> ProjectStaffingProjectFKs(string sqlFilter = "")
         {
-            return await ProjectStaffing.ProjectStaffing_X(sqlFilter: "" 
+            return await DTO.ProjectStaffing("" 
                 + " ProjectFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 
        public  async virtual Task<ICollection<StaffReportIssues>> StaffReportIssuesProjectAffectedFKs(string sqlFilter = "")
         {
-            return await StaffReportIssues.StaffReportIssues_X(sqlFilter: "" 
+            return await DTO.StaffReportIssues("" 
                 + " ProjectAffected  = " + this.EntryID      +sqlFilter);
         }
 		

@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<JobBuildingInsurance>> JobBuildingInsurancePropertyInsuranceFKs(string sqlFilter = "")
         {
-            return JobBuildingInsurance.PropertyInsuranceFK(EntryID, sqlFilter);
+            return DTO.JobBuildingInsurance(await MyCode.Utils.V("SELECT * FROM [dbo].[tbJobBuildingInsurance] WHERE PropertyInsuranceFK = @PropertyInsuranceFK " + sqlFilter, new System.Data.SqlClient.SqlParameter("@PropertyInsuranceFK", EntryID)));
         }
 
         [ForeignKey("AddressLocationFK")]

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
     /// <returns>ICollection<SelectionRows></returns>
     public async virtual Task<ICollection<SelectionRows>> SelectionRowsReplacementFKs(string sqlFilter = "")
     {
-      return await DTO.SelectionRows_X("ReplacementFK:" + ReplacementFK.ToString(), sqlFilter);
+      return await DTO.SelectionRows("ReplacementFK:" + ReplacementFK.ToString() + sqlFilter);
     }
     /// <summary>
     /// Get a collection of "WsWrittenPaymentTrans" objects by its "WsWrittenPaymentTransSelectionRowsFK" relationship.
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
     /// <returns>ICollection<WsWrittenPaymentTrans></returns>
     public async virtual Task<ICollection<WsWrittenPaymentTrans>> WsWrittenPaymentTransSelectionRowsFKs(string sqlFilter = "")
     {
-      return await DTO.WsWrittenPaymentTrans_X("SelectionRowsFK:" + EntryID.ToString(), sqlFilter);
+      return await DTO.WsWrittenPaymentTrans("SelectionRowsFK:" + EntryID.ToString() + sqlFilter);
     }
     /// <summary>
     /// Get the "Objects" of the "SelectionRows".

@@ -189,8 +189,8 @@ namespace ErpWeb.Services.Models
         { 
             return "exec " + SysDataSP +
                 $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " + 
-                (this.EntryID_1 == null ? "" : $", @EntryID_1={MyCode.Utils.valNull(this.EntryID_1.ToString(), numeric:true)}" ) + 
-                (this.EntryID_2 == null ? "" : $", @EntryID_2={MyCode.Utils.valNull(this.EntryID_2.ToString(), numeric:true)}") + 
+                (this.EntryID_1 == null ? "" : $", @EntryID_1={MyCode.Utils.valNull(this.EntryID_1.ToString(), isNumeric:true)}" ) + 
+                (this.EntryID_2 == null ? "" : $", @EntryID_2={MyCode.Utils.valNull(this.EntryID_2.ToString(), isNumeric:true)}") + 
                 (this.ServiceTypeName_1 == null ? "" : $", @ServiceTypeName_1={MyCode.Utils.valNull(this.ServiceTypeName_1, false)}");
         }
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -196,13 +196,13 @@ namespace ErpWeb.Services.Models
         //This is a 1:m Association
         public virtual async Task<ICollection<JobVehicleLicense>> JobVehicleLicenseVehicleLicenseFKs( string sqlFilter = "" )
         {
-            string sql = global::A.OTWB.B(14007) + JobVehicleLicense._SelectSQL + global::A.OTWB.B(14012) + sqlFilter;
+            string sql = global::A.OTWB.B(14007) + new JobVehicleLicense()._SelectSQL + global::A.OTWB.B(14012) + sqlFilter;
 
             return ( await DTO.JobVehicleLicense( sql ) );
         }
         public virtual async Task<ICollection<VehicleLicenseAttachment>> VehicleLicenseAttachmentVehicleLicenseFKs( string sqlFilter = "" )
         {
-            string sql = global::A.OTWB.B(14007) + VehicleLicenseAttachment._SelectSQL + global::A.OTWB.B(14012) + sqlFilter;
+            string sql = global::A.OTWB.B(14007) + new VehicleLicenseAttachment()._SelectSQL + global::A.OTWB.B(14012) + sqlFilter;
 
             return ( await DTO.VehicleLicenseAttachment( sql ) );
         }

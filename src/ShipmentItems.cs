@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<TalviniaItems>> TalviniaItemsShipmentItemsFKs(string sqlFilter = "")
         {
-            return await DTO.TalviniaItems_X("ShipmentItemsFK = " + EntryID, sqlFilter: sqlFilter);
+            return await DTO.TalviniaItems("ShipmentItemsFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ItemShipment>> ItemShipmentShipmentItemsFKs(string sqlFilter = "")
         {
-            return await DTO.ItemShipment_X("ShipmentItemsFK = " + EntryID, sqlFilter: sqlFilter);
+            return await DTO.ItemShipment("ShipmentItemsFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ShipmentItemsAttachment>> ShipmentItemsAttachmentShipmentItemsFKs(string sqlFilter = "")
         {
-            return await DTO.ShipmentItemsAttachment_X("ShipmentItemsFK = " + EntryID, sqlFilter: sqlFilter);
+            return await DTO.ShipmentItemsAttachment("ShipmentItemsFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ShipmentItemsCharges>> ShipmentItemsChargesShipmentItemsFKs(string sqlFilter = "")
         {
-            return await DTO.ShipmentItemsCharges_X("ShipmentItemsFK = " + EntryID, sqlFilter: sqlFilter);
+            return await DTO.ShipmentItemsCharges("ShipmentItemsFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>

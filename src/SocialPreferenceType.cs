@@ -190,8 +190,8 @@ namespace ErpWeb.Services.Models
             return " EXEC " + SysDataSP + " 'SocialPreferenceType' " +
                 " , @UserEntryID_ = " + Utils.GetSessionValue(Sessions.UserEntryID, "''") +
                 " , @SessionID_ = " + Utils.GetSessionValue(Sessions.SessionID, "''") +
-                ((EntryID_1==null) ? "" : " , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), toString: true)) +
-                ((EntryID_2==null) ? "" : " , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), toString: true)) +
+                ((EntryID_1==null) ? "" : " , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true)) +
+                ((EntryID_2==null) ? "" : " , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true)) +
                 ((SocialPreferenceTypeName_1==null) ? "" : " , @SocialPreferenceTypeName_1 = " + Utils.valNull(SocialPreferenceTypeName_1)) +
                 "";
         }

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models {
 		public string SysDataSP { private get; set; } = "sps_Data";
 
 		public string Search() {
-			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}'"+(EntryID_1==null?"":",'EntryID>="+Utils.valNull(EntryID_1.ToString(),parseStr:true))+(EntryID_2==null?"":",'EntryID<="+Utils.valNull(EntryID_2.ToString(),parseStr:true))+(SparepartFK_1==null?"":",'SparepartFK>="+Utils.valNull(SparepartFK_1.ToString(),parseStr:true))+(SparepartFK_2==null?"":",'SparepartFK<="+Utils.valNull(SparepartFK_2.ToString(),parseStr:true))+(VehicleModelFK_1==null?"":",'VehicleModelFK>="+Utils.valNull(VehicleModelFK_1.ToString(),parseStr:true))+(VehicleModelFK_2==null?"":",'VehicleModelFK<="+Utils.valNull(VehicleModelFK_2.ToString(),parseStr:true));
+			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}'"+(EntryID_1==null?"":",'EntryID>="+Utils.valNull(EntryID_1.ToString(),isNumeric:true))+(EntryID_2==null?"":",'EntryID<="+Utils.valNull(EntryID_2.ToString(),isNumeric:true))+(SparepartFK_1==null?"":",'SparepartFK>="+Utils.valNull(SparepartFK_1.ToString(),isNumeric:true))+(SparepartFK_2==null?"":",'SparepartFK<="+Utils.valNull(SparepartFK_2.ToString(),isNumeric:true))+(VehicleModelFK_1==null?"":",'VehicleModelFK>="+Utils.valNull(VehicleModelFK_1.ToString(),isNumeric:true))+(VehicleModelFK_2==null?"":",'VehicleModelFK<="+Utils.valNull(VehicleModelFK_2.ToString(),isNumeric:true));
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 		#region Methods to navigate through objects
 
 		public async virtual Task<ICollection<StampDutyPayments>> StampDutyPaymentsStampDutyFKs(string sqlFilter = "") {
-			return await StampDutyPayments.WhereAsync("StampDutyFK = " + EntryID + " " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return await DTO.StampDutyPayments("StampDutyFK = " + EntryID + " " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 

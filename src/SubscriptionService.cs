@@ -161,10 +161,10 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		{
 			return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"))
 
-							+(EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), isNumber:true))
-							+(EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isNumber:true))
-							+(ParentFK_1 == null ? "" : ", @ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), isNumber:true))
-							+(ParentFK_2 == null ? "" : ", @ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), isNumber:true))
+							+(EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), isNumeric:true))
+							+(EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isNumeric:true))
+							+(ParentFK_1 == null ? "" : ", @ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), isNumeric:true))
+							+(ParentFK_2 == null ? "" : ", @ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), isNumeric:true))
 							+(ServiceName_1 == null ? "" : ", @ServiceName_1='" + Utils.valNull(ServiceName_1))
 							+(Notes_1 == null ? "" : ", @Notes_1='" + Utils.valNull(Notes_1))
 							;

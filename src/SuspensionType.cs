@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            var q = await DTO.EmployeeSuspended.ALL("WHERE SuspensionTypeFK = " + this.EntryID + sqlFilter);
+            var q = await DTO.EmployeeSuspended(EmployeeSuspended.ALL("WHERE SuspensionTypeFK = " + this.EntryID + sqlFilter));
             ICollection<EmployeeSuspended> list = q;
             return list;
         }

@@ -184,12 +184,12 @@ namespace ErpWeb.Services.Models {
 
         public virtual async Task<ICollection<TaxClearanceProcessing>> TaxClearanceProcessingTaxClearanceProcessingActionFKs(string sqlFilter = "")
         {
-            return await TaxClearanceProcessing.ListOf(sqlFilter);
+            return await DTO.TaxClearanceProcessing(sqlFilter);
         }
 
         public virtual async Task<ICollection<TaxClearanceProcessingAction>> TaxClearanceProcessingActionParentFKs(string sqlFilter = "")
         {
-            return await TaxClearanceProcessingAction.ListOf(sqlFilter);
+            return await DTO.TaxClearanceProcessingAction(sqlFilter);
         }
 
         [ForeignKey("ProcessingActionFK")]

@@ -156,15 +156,15 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.TaxFilingFK >= 1)
-                    return taxFilingTaxFilingFK ?? (taxFilingTaxFilingFK = DTO.TaxFiling_X(sqlFilter: "TaxFilingID=" + this.TaxFilingFK)[0]);
+                    return taxFilingTaxFilingFK ?? (taxFilingTaxFilingFK = DTO.TaxFiling_X("TaxFilingID=" + this.TaxFilingFK)[0]);
                 else
                     return null;
             }
         }
 
-        public virtual async Task<ICollection<TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentTaxFilingProcessingFKs(string sqlFilter = "") => await DTO.TaxFilingProcessingAssessment_X(sqlFilter: "TaxFilingProcessingFK = " + this.EntryID + " " + sqlFilter);
+        public virtual async Task<ICollection<TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentTaxFilingProcessingFKs(string sqlFilter = "") => await DTO.TaxFilingProcessingAssessment("TaxFilingProcessingFK = " + this.EntryID + " " + sqlFilter);
 
-        public virtual async Task<ICollection<TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsTaxFilingProcessingFKs(string sqlFilter = "") => await DTO.TaxFilingProcessingPayments_X(sqlFilter: "TaxFilingProcessingFK = " + this.EntryID + " " + sqlFilter);
+        public virtual async Task<ICollection<TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsTaxFilingProcessingFKs(string sqlFilter = "") => await DTO.TaxFilingProcessingPayments("TaxFilingProcessingFK = " + this.EntryID + " " + sqlFilter);
 
         TaxFilingProcessingAction taxFilingProcessingActionTaxFilingProcessingActionFK;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("TaxFilingProcessingActionFK")]
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.TaxFilingProcessingActionFK >= 1)
-                    return taxFilingProcessingActionTaxFilingProcessingActionFK ?? (taxFilingProcessingActionTaxFilingProcessingActionFK = DTO.TaxFilingProcessingAction_X(sqlFilter: "TaxFilingProcessingActionID=" + this.TaxFilingProcessingActionFK)[0]);
+                    return taxFilingProcessingActionTaxFilingProcessingActionFK ?? (taxFilingProcessingActionTaxFilingProcessingActionFK = DTO.TaxFilingProcessingAction_X("TaxFilingProcessingActionID=" + this.TaxFilingProcessingActionFK)[0]);
                 else
                     return null;
             }
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.ActionBy >= 1)
-                    return employeeActionBy ?? (employeeActionBy = DTO.Employee_X(sqlFilter: "EmployeeID=" + this.ActionBy)[0]);
+                    return employeeActionBy ?? (employeeActionBy = DTO.Employee_X("EmployeeID=" + this.ActionBy)[0]);
                 else
                     return null;
             }

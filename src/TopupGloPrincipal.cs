@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransSenderFKs(string sqlFilter = "")
         {
-            string sql = TopupGloTrans._SelectSQL + " where SenderFK = " + this.EntryID.ToString() + sqlFilter;
+            string sql = new TopupGloTrans()._SelectSQL + " where SenderFK = " + this.EntryID.ToString() + sqlFilter;
             return await Task.FromResult(DTO.TopupGloTrans_X(sql));
         }
         /// <summary>
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransTopupFKs(string sqlFilter = "")
         {
-            string sql = TopupGloTrans._SelectSQL + " where TopupFK = " + this.EntryID.ToString() + sqlFilter;
+            string sql = new TopupGloTrans()._SelectSQL + " where TopupFK = " + this.EntryID.ToString() + sqlFilter;
             return await Task.FromResult(DTO.TopupGloTrans_X(sql));
         }
         /// <summary>
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransReceiverFKs(string sqlFilter = "")
         {
-            string sql = TopupGloTrans._SelectSQL + " where ReceiverFK = " + this.EntryID.ToString() + sqlFilter;
+            string sql = new TopupGloTrans()._SelectSQL + " where ReceiverFK = " + this.EntryID.ToString() + sqlFilter;
             return await Task.FromResult(DTO.TopupGloTrans_X(sql));
         }
         #endregion

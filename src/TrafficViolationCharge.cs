@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (ViolationTypeFK < 1) ? null : this._ViolationTypeViolationTypeFK ?? (this._ViolationTypeViolationTypeFK = Services.DTO.ViolationType_X("?ca%5FEntryID=" + ViolationTypeFK.ToString())[0]);
+				return (ViolationTypeFK < 1) ? null : this._ViolationTypeViolationTypeFK ?? (this._ViolationTypeViolationTypeFK = DTO.ViolationType_X("?ca%5FEntryID=" + ViolationTypeFK.ToString())[0]);
 			}
 		}
 		private ViolationType _ViolationTypeViolationTypeFK;
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (BillItemFK < 1) ? null : this._BillItemBillItemFK ?? (this._BillItemBillItemFK = Services.DTO.BillItem_X("?ca%5FEntryID=" + BillItemFK.ToString())[0]);
+				return (BillItemFK < 1) ? null : this._BillItemBillItemFK ?? (this._BillItemBillItemFK = DTO.BillItem_X("?ca%5FEntryID=" + BillItemFK.ToString())[0]);
 			}
 		}
 		private BillItem _BillItemBillItemFK;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!CurrencyFK.HasValue) ? null : this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = Services.DTO.Currency_X("?ca%5FEntryID=" + CurrencyFK.ToString())[0]);
+				return (!CurrencyFK.HasValue) ? null : this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("?ca%5FEntryID=" + CurrencyFK.ToString())[0]);
 			}
 		}
 		private Currency _CurrencyCurrencyFK;

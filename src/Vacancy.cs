@@ -50,49 +50,49 @@ namespace ErpWeb.Services.Models {
 		{
 
 			int id = this.EntryID;
-			return await ErpWeb.Services.Models.EmploymentApplication.EmploymentApplication_X("SELECT tbEmploymentApplication.* FROM dbo.tbEmploymentApplication WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.EmploymentApplication("SELECT tbEmploymentApplication.* FROM dbo.tbEmploymentApplication WHERE Vacancy = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyAttachment>> VacancyAttachmentVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await VacancyAttachment.VacancyAttachment_X("SELECT tbVacancyAttachment.* FROM dbo.tbVacancyAttachment WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyAttachment("SELECT tbVacancyAttachment.* FROM dbo.tbVacancyAttachment WHERE Vacancy = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyExpertise>> VacancyExpertiseVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await VacancyExpertise.VacancyExpertise_X("SELECT tbVacancyExpertise.* FROM dbo.tbVacancyExpertise WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyExpertise("SELECT tbVacancyExpertise.* FROM dbo.tbVacancyExpertise WHERE Vacancy = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<Vacancylocation>> VacancylocationVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await Vacancylocation.Vacancylocation_X("SELECT tbVacancylocation.* FROM dbo.tbVacancylocation WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.Vacancylocation("SELECT tbVacancylocation.* FROM dbo.tbVacancylocation WHERE Vacancy = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyProcessing>> VacancyProcessingVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await VacancyProcessing.VacancyProcessing_X("SELECT tbVacancyProcessing.* FROM dbo.tbVacancyProcessing WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyProcessing("SELECT tbVacancyProcessing.* FROM dbo.tbVacancyProcessing WHERE Vacancy = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyProcessingException>> VacancyProcessingExceptionVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await VacancyProcessingException.VacancyProcessingException_X("SELECT tbVacancyProcessingException.* FROM dbo.tbVacancyProcessingException WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyProcessingException("SELECT tbVacancyProcessingException.* FROM dbo.tbVacancyProcessingException WHERE Vacancy = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyQualification>> VacancyQualificationVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await VacancyQualification.VacancyQualification_X("SELECT tbVacancyQualification.* FROM dbo.tbVacancyQualification WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyQualification("SELECT tbVacancyQualification.* FROM dbo.tbVacancyQualification WHERE Vacancy = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyRecruited>> VacancyRecruitedVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await VacancyRecruited.VacancyRecruited_X("SELECT tbVacancyRecruited.* FROM dbo.tbVacancyRecruited WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyRecruited("SELECT tbVacancyRecruited.* FROM dbo.tbVacancyRecruited WHERE Vacancy = " + id.ToString() + sqlFilter);  
 		} 
 		[InverseProperty("VacancyCorporateOfficers")]
 		[ForeignKey("CorporateOfficer")]

@@ -79,12 +79,12 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<VehiclePlateAssigned>> VehiclePlateAssignedVehiclePlateNumberAppnFKs(string sqlFilter = "")
 		{
-			return await VehiclePlateAssigned.SearchAsync(sqlFilter, "VehiclePlateNumberAppnFK = " + EntryID);
+			return await DTO.VehiclePlateAssigned("VehiclePlateNumberAppnFK = " + EntryID + sqlFilter);
 		}
 		
 		public virtual async Task<ICollection<VehiclePlateNumberAppnAttachment>> VehiclePlateNumberAppnAttachmentVehiclePlateNumberAppnFKs(string sqlFilter = "")
 		{
-			return await VehiclePlateNumberAppnAttachment.SearchAsync(sqlFilter, "VehiclePlateNumberAppnFK = " + EntryID);
+			return await DTO.VehiclePlateNumberAppnAttachment("VehiclePlateNumberAppnFK = " + EntryID + sqlFilter);
 		}
 		
 		public virtual async Task<ICollection<VehiclePlateNumberAppnProcessing>> VehiclePlateNumberAppnProcessingVehiclePlateNumberAppnFKs(string sqlFilter = "")

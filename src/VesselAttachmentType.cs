@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<VesselAttachment>> VesselAttachmentAttachmentTypes(string sqlFilter = "")
     {//One2Many
-      return await VesselAttachment.SELECT(sqlFilter + " AttachmentTypeFK  = '" + this.EntryID + "'" );
+      return await DTO.VesselAttachment(sqlFilter + " AttachmentTypeFK  = '" + this.EntryID + "'" );
     }
 
 

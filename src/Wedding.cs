@@ -332,39 +332,39 @@ public Wedding_Search()
                 $"@pLoggedInUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
                 $"@pLoggedInUserSessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}" +
                 (EntryID_1 == null ? "" :
-                $", @EntryID_1 = {Utils.valNull(EntryID_1.ToString(), includeComma: true)}") +
+                $", @EntryID_1 = {Utils.valNull(EntryID_1.ToString(), isNumeric: true)}") +
                 (EntryID_2 == null ? "" :
-                $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), includeComma: true)}") +
+                $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), isNumeric: true)}") +
                 (Registry_1 == null ? "" :
-                $", @Registry_1 = {Utils.valNull(Registry_1.ToString(), includeComma: true)}") +
+                $", @Registry_1 = {Utils.valNull(Registry_1.ToString(), isNumeric: true)}") +
                 (Registry_2 == null ? "" :
-                $", @Registry_2 = {Utils.valNull(Registry_2.ToString(), includeComma: true)}") +
+                $", @Registry_2 = {Utils.valNull(Registry_2.ToString(), isNumeric: true)}") +
                 (Bride_1 == null ? "" :
-                $", @Bride_1 = {Utils.valNull(Bride_1.ToString(), includeComma: true)}") +
+                $", @Bride_1 = {Utils.valNull(Bride_1.ToString(), isNumeric: true)}") +
                 (Bride_2 == null ? "" :
-                $", @Bride_2 = {Utils.valNull(Bride_2.ToString(), includeComma: true)}") +
+                $", @Bride_2 = {Utils.valNull(Bride_2.ToString(), isNumeric: true)}") +
                 (Groom_1 == null ? "" :
-                $", @Groom_1 = {Utils.valNull(Groom_1.ToString(), includeComma: true)}") +
+                $", @Groom_1 = {Utils.valNull(Groom_1.ToString(), isNumeric: true)}") +
                 (Groom_2 == null ? "" :
-                $", @Groom_2 = {Utils.valNull(Groom_2.ToString(), includeComma: true)}") +
+                $", @Groom_2 = {Utils.valNull(Groom_2.ToString(), isNumeric: true)}") +
                 (WeddingDate_1 == null ? "" :
                 $", @WeddingDate_1 = {Utils.valNull(Utils.ToDateString(WeddingDate_1))}") +
                 (WeddingDate_2 == null ? "" :
                 $", @WeddingDate_2 = {Utils.valNull(Utils.ToDateString(WeddingDate_2))}") +
                 (Officiating_1 == null ? "" :
-                $", @Officiating_1 = {Utils.valNull(Officiating_1.ToString(), includeComma: true)}") +
+                $", @Officiating_1 = {Utils.valNull(Officiating_1.ToString(), isNumeric: true)}") +
                 (Officiating_2 == null ? "" :
-                $", @Officiating_2 = {Utils.valNull(Officiating_2.ToString(), includeComma: true)}") +
+                $", @Officiating_2 = {Utils.valNull(Officiating_2.ToString(), isNumeric: true)}") +
                 (Notes_1 == null ? "" :
                 $", @Notes_1 = {Utils.valNull(Notes_1, false)}") +
                 (BillDetailsFK_1 == null ? "" :
-                $", @BillDetailsFK_1 = {Utils.valNull(BillDetailsFK_1.ToString(), includeComma: true)}") +
+                $", @BillDetailsFK_1 = {Utils.valNull(BillDetailsFK_1.ToString(), isNumeric: true)}") +
                 (BillDetailsFK_2 == null ? "" :
-                $", @BillDetailsFK_2 = {Utils.valNull(BillDetailsFK_2.ToString(), includeComma: true)}") +
+                $", @BillDetailsFK_2 = {Utils.valNull(BillDetailsFK_2.ToString(), isNumeric: true)}") +
                 (Applicant_1 == null ? "" :
-                $", @Applicant_1 = {Utils.valNull(Applicant_1.ToString(), includeComma: true)}") +
+                $", @Applicant_1 = {Utils.valNull(Applicant_1.ToString(), isNumeric: true)}") +
                 (Applicant_2 == null ? "" :
-                $", @Applicant_2 = {Utils.valNull(Applicant_2.ToString(), includeComma: true)}") +
+                $", @Applicant_2 = {Utils.valNull(Applicant_2.ToString(), isNumeric: true)}") +
                 "";
         }
     }

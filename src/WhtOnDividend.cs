@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
 				if (_WhtDeductionWhtDeductionFK == null)
 				{
-					_WhtDeductionWhtDeductionFK = SysData.DTO.WhtDeduction_X($@"WhtDeduction_X {WhtDeductionFK}")[0];
+					_WhtDeductionWhtDeductionFK = DTO.WhtDeduction_X($@"WhtDeduction_X {WhtDeductionFK}")[0];
 				}
 
 				return _WhtDeductionWhtDeductionFK;
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
 				if (_CorporateDividendDeclaredBy == null)
 				{
-					_CorporateDividendDeclaredBy = SysData.DTO.Corporate_X($@"Corporate_X {DividendDeclaredBy}")[0];
+					_CorporateDividendDeclaredBy = DTO.Corporate_X($@"Corporate_X {DividendDeclaredBy}")[0];
 				}
 
 				return _CorporateDividendDeclaredBy;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
 				if (_CorporateRegistrar == null)
 				{
-					_CorporateRegistrar = SysData.DTO.Corporate_X($@"Corporate_X {Registrar}")[0];
+					_CorporateRegistrar = DTO.Corporate_X($@"Corporate_X {Registrar}")[0];
 				}
 
 				return _CorporateRegistrar;

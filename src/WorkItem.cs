@@ -85,11 +85,11 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<OnlineJobItem>> OnlineJobItemWorkItemFKs(string sqlFilter="")
         {
-            return await OnlineJobItem.Get(sqlFilter + " and WorkItemFK = " + this.ID.ToString());
+            return await OnlineJobItem.Get(sqlFilter + " and WorkItemFK = " + this.EntryID.ToString());
         }
         public virtual async Task<ICollection<WorkItem>> WorkItemParentFKs(string sqlFilter="")
         {
-            return await WorkItem.Get(sqlFilter + " and ParentFK = " + this.ID.ToString());
+            return await WorkItem.Get(sqlFilter + " and ParentFK = " + this.EntryID.ToString());
         }
 
         [InverseProperty("WorkItemParentFKs")]

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 		#region Model Methods
 
 		public virtual async Task<ICollection<WsBankAccountStmtTrans>> WsBankAccountStmtTransWsBankAccountStmtFKs(string sqlFilter = "") =>
-			await WsBankAccountStmtTrans.WsBankAccountStmtFKSp_WsBankAccountStmt(EntryID + sqlFilter);
+			await DTO.WsBankAccountStmtTrans(EntryID + sqlFilter);
 
 		public override string ToString() =>
 			 this.ToStringUrlParameters().Replace("'undefined'", "null").Replace("'null'", "null").Replace("'", "");

@@ -146,17 +146,17 @@ namespace ErpWeb.Services.Models
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " //EntryID User used for Security Checking
 				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " //Session Logging
 				+ (!this.EntryID_1.HasValue ? ""
-										: "@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), isInt: true))  //Gets, EntryID, 
+										: "@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), isNumeric: true))  //Gets, EntryID, 
 				+ (!this.EntryID_2.HasValue ? ""
-										: "@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), isInt: true))  //Gets, EntryID, 
+										: "@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), isNumeric: true))  //Gets, EntryID, 
 				+ (!this.WsBrarerexApiPaymentRequestFK_1.HasValue ? ""
-										: "@WsBrarerexApiPaymentRequestFK_1=" + Utils.valNull(this.WsBrarerexApiPaymentRequestFK_1.ToString(), isInt: true))  //Gets, WsBrarerexApiPaymentRequestFK, 
+										: "@WsBrarerexApiPaymentRequestFK_1=" + Utils.valNull(this.WsBrarerexApiPaymentRequestFK_1.ToString(), isNumeric: true))  //Gets, WsBrarerexApiPaymentRequestFK, 
 				+ (!this.WsBrarerexApiPaymentRequestFK_2.HasValue ? ""
-										: "@WsBrarerexApiPaymentRequestFK_2=" + Utils.valNull(this.WsBrarerexApiPaymentRequestFK_2.ToString(), isInt: true))  //Gets, WsBrarerexApiPaymentRequestFK, 
+										: "@WsBrarerexApiPaymentRequestFK_2=" + Utils.valNull(this.WsBrarerexApiPaymentRequestFK_2.ToString(), isNumeric: true))  //Gets, WsBrarerexApiPaymentRequestFK, 
 				+ (!this.Amount_1.HasValue ? ""
-										: "@Amount_1=" + Utils.valNull(this.Amount_1.ToString(), isInt: true))  //Gets, Amount, 
+										: "@Amount_1=" + Utils.valNull(this.Amount_1.ToString(), isNumeric: true))  //Gets, Amount, 
 				+ (!this.Amount_2.HasValue ? ""
-										: "@Amount_2=" + Utils.valNull(this.Amount_2.ToString(), isInt: true))  //Gets, Amount, 
+										: "@Amount_2=" + Utils.valNull(this.Amount_2.ToString(), isNumeric: true))  //Gets, Amount, 
 				+ (!this.PaymentDate_1.HasValue ? ""
 										: "@PaymentDate_1=" + Utils.valNull(Utils.ToDateString(this.PaymentDate_1)))  //Gets, PaymentDate, 
 				+ (!this.PaymentDate_2.HasValue ? ""
@@ -178,9 +178,9 @@ namespace ErpWeb.Services.Models
 				+ (this.ResponseCode_1 == null ? ""
 										: "@ResponseCode_1=" + Utils.valNull(this.ResponseCode_1))  //Gets, ResponseCode, 
 				+ (!this.BeneficiaryFK_1.HasValue ? ""
-										: "@BeneficiaryFK_1=" + Utils.valNull(this.BeneficiaryFK_1.ToString(), isInt: true))  //Gets, BeneficiaryFK, 
+										: "@BeneficiaryFK_1=" + Utils.valNull(this.BeneficiaryFK_1.ToString(), isNumeric: true))  //Gets, BeneficiaryFK, 
 				+ (!this.BeneficiaryFK_2.HasValue ? ""
-										: "@BeneficiaryFK_2=" + Utils.valNull(this.BeneficiaryFK_2.ToString(), isInt: true))  //Gets, BeneficiaryFK, 
+										: "@BeneficiaryFK_2=" + Utils.valNull(this.BeneficiaryFK_2.ToString(), isNumeric: true))  //Gets, BeneficiaryFK, 
 				+ (this.PaymentStatusRef_1 == null ? ""
 										: "@PaymentStatusRef_1=" + Utils.valNull(this.PaymentStatusRef_1));  //Gets, PaymentStatusRef, 
 		}

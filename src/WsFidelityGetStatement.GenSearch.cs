@@ -103,21 +103,21 @@ namespace ErpWeb.Services.Models
         {
             string query = $"";
             query += $"EXEC {this.SysDataSP} @P_SessionUserFK = {Utils.GetSessionValue(SessionsModel.Sessions.UserEntryID, "null")}, @P_SessionID = {Utils.GetSessionValue(SessionsModel.Sessions.SessionID, "null")}";
-            query += this.EntryID_1 == null ? "" : $",@P_EntryID = {Utils.valNull(this.EntryID_1.ToString(), isNumber: true)}";
-            query += this.EntryID_2 == null ? "" : $",@r2_EntryID = {Utils.valNull(this.EntryID_2.ToString(), isNumber: true)}";
-            query += this.WsFidelityApiFK_1 == null ? "" : $",@P_WsFidelityApiFK = {Utils.valNull(this.WsFidelityApiFK_1.ToString(), isNumber: true)}";
-            query += this.WsFidelityApiFK_2 == null ? "" : $",@r2_WsFidelityApiFK = {Utils.valNull(this.WsFidelityApiFK_2.ToString(), isNumber: true)}";
-            query += this.AppId_1 == null ? "" : $",@p_AppId = {Utils.valNull(this.AppId_1, isNumber: false)}";
-            query += this.AppKey_1 == null ? "" : $",@p_AppKey = {Utils.valNull(this.AppKey_1, isNumber: false)}";
-            query += this.AccountNumber_1 == null ? "" : $",@p_AccountNumber = {Utils.valNull(this.AccountNumber_1, isNumber: false)}";
+            query += this.EntryID_1 == null ? "" : $",@P_EntryID = {Utils.valNull(this.EntryID_1.ToString(), isNumeric: true)}";
+            query += this.EntryID_2 == null ? "" : $",@r2_EntryID = {Utils.valNull(this.EntryID_2.ToString(), isNumeric: true)}";
+            query += this.WsFidelityApiFK_1 == null ? "" : $",@P_WsFidelityApiFK = {Utils.valNull(this.WsFidelityApiFK_1.ToString(), isNumeric: true)}";
+            query += this.WsFidelityApiFK_2 == null ? "" : $",@r2_WsFidelityApiFK = {Utils.valNull(this.WsFidelityApiFK_2.ToString(), isNumeric: true)}";
+            query += this.AppId_1 == null ? "" : $",@p_AppId = {Utils.valNull(this.AppId_1, isNumeric: false)}";
+            query += this.AppKey_1 == null ? "" : $",@p_AppKey = {Utils.valNull(this.AppKey_1, isNumeric: false)}";
+            query += this.AccountNumber_1 == null ? "" : $",@p_AccountNumber = {Utils.valNull(this.AccountNumber_1, isNumeric: false)}";
             query += this.StartDate_1 == null ? "" : $",@p_StartDate = {Utils.valNull(Utils.ToDateString(this.StartDate_1))}";
             query += this.StartDate_2 == null ? "" : $",@r2_StartDate = {Utils.valNull(Utils.ToDateString(this.StartDate_2))}";
             query += this.EndDate_1 == null ? "" : $",@p_EndDate = {Utils.valNull(Utils.ToDateString(this.EndDate_1))}";
             query += this.EndDate_2 == null ? "" : $",@r2_EndDate = {Utils.valNull(Utils.ToDateString(this.EndDate_2))}";
-            query += this.StatusCode_1 == null ? "" : $",@p_StatusCode = {Utils.valNull(this.StatusCode_1, isNumber: false)}";
-            query += this.StatusMessage_1 == null ? "" : $",@p_StatusMessage = {Utils.valNull(this.StatusMessage_1, isNumber: false)}";
-            query += this.CustomerBankAccountFK_1 == null ? "" : $",@p_CustomerBankAccountFK = {Utils.valNull(this.CustomerBankAccountFK_1.ToString(), isNumber: true)}";
-            query += this.CustomerBankAccountFK_2 == null ? "" : $",@r2_CustomerBankAccountFK = {Utils.valNull(this.CustomerBankAccountFK_2.ToString(), isNumber: true)}";
+            query += this.StatusCode_1 == null ? "" : $",@p_StatusCode = {Utils.valNull(this.StatusCode_1, isNumeric: false)}";
+            query += this.StatusMessage_1 == null ? "" : $",@p_StatusMessage = {Utils.valNull(this.StatusMessage_1, isNumeric: false)}";
+            query += this.CustomerBankAccountFK_1 == null ? "" : $",@p_CustomerBankAccountFK = {Utils.valNull(this.CustomerBankAccountFK_1.ToString(), isNumeric: true)}";
+            query += this.CustomerBankAccountFK_2 == null ? "" : $",@r2_CustomerBankAccountFK = {Utils.valNull(this.CustomerBankAccountFK_2.ToString(), isNumeric: true)}";
             return query;
         }
     }

@@ -144,14 +144,14 @@ namespace ErpWeb.Services.Models
             + " @ParCtrl='Search'"
             + ", @ParUserENtryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
             + ", @ParUserSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-            + (EntryID_1.HasValue ? ", @ParEntryID ~ " + Utils.valNull(EntryID_1.ToString(), excludeQuote: true) : "")
-            + (EntryID_2.HasValue ? ", WsRmtDeactivateMerchantOut_Search.EntryID <= " + Utils.valNull(EntryID_2.ToString(), excludeQuote: true) : "")
-            + (WsRmtDeactivateMerchantHdrFK_1.HasValue ? ", @ParWsRmtDeactivateMerchantHdrFK ~ " + Utils.valNull(WsRmtDeactivateMerchantHdrFK_1.ToString(), excludeQuote: true) : "")
-            + (WsRmtDeactivateMerchantHdrFK_2.HasValue ? ", WsRmtDeactivateMerchantOut_Search.WsRmtDeactivateMerchantHdrFK <= " + Utils.valNull(WsRmtDeactivateMerchantHdrFK_2.ToString(), excludeQuote: true) : "")
-            + (responseId_1 != null ? ", @ParResponseId ~ " + Utils.valNull(responseId_1, excludeQuote: false) : "")
-            + (responseCode_1 != null ? ", @ParResponseCode ~ " + Utils.valNull(responseCode_1, excludeQuote: false) : "")
-            + (status_1 != null ? ", @ParStatus ~ " + Utils.valNull(status_1, excludeQuote: false) : "")
-            + (responseDescription_1 != null ? ", @ParResponseDescription ~ " + Utils.valNull(responseDescription_1, excludeQuote: false) : "")
+            + (EntryID_1.HasValue ? ", @ParEntryID ~ " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "")
+            + (EntryID_2.HasValue ? ", WsRmtDeactivateMerchantOut_Search.EntryID <= " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "")
+            + (WsRmtDeactivateMerchantHdrFK_1.HasValue ? ", @ParWsRmtDeactivateMerchantHdrFK ~ " + Utils.valNull(WsRmtDeactivateMerchantHdrFK_1.ToString(), isNumeric: true) : "")
+            + (WsRmtDeactivateMerchantHdrFK_2.HasValue ? ", WsRmtDeactivateMerchantOut_Search.WsRmtDeactivateMerchantHdrFK <= " + Utils.valNull(WsRmtDeactivateMerchantHdrFK_2.ToString(), isNumeric: true) : "")
+            + (responseId_1 != null ? ", @ParResponseId ~ " + Utils.valNull(responseId_1, isNumeric: false) : "")
+            + (responseCode_1 != null ? ", @ParResponseCode ~ " + Utils.valNull(responseCode_1, isNumeric: false) : "")
+            + (status_1 != null ? ", @ParStatus ~ " + Utils.valNull(status_1, isNumeric: false) : "")
+            + (responseDescription_1 != null ? ", @ParResponseDescription ~ " + Utils.valNull(responseDescription_1, isNumeric: false) : "")
 
                 ;
             return ret;

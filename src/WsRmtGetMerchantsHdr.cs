@@ -115,12 +115,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.WsRmtGetMerchantsIn>> WsRmtGetMerchantsInWsRmtGetMerchantsHdrFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.Models.WsRmtGetMerchantsIn.SearchAsync("WsRmtGetMerchantsIn.WsRmtGetMerchantsHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return ErpWeb.Services.Models.DTO.WsRmtGetMerchantsIn_X("WsRmtGetMerchantsIn.WsRmtGetMerchantsHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.WsRmtGetMerchantsOut>> WsRmtGetMerchantsOutWsRmtGetMerchantsHdrFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.Models.WsRmtGetMerchantsOut.SearchAsync("WsRmtGetMerchantsOut.WsRmtGetMerchantsHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return ErpWeb.Services.Models.DTO.WsRmtGetMerchantsOut_X("WsRmtGetMerchantsOut.WsRmtGetMerchantsHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
         #endregion

@@ -84,22 +84,22 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsSterlingAccountBalance>> WsSterlingAccountBalanceWsSterlingApiFKs(string sqlFilter = "")
         {
-            return await WsSterlingAccountBalance.Search($@" Select * from tbWsSterlingAccountBalance where SterlingApiEntryID = {EntryID}" + sqlFilter);
+            return await DTO.WsSterlingAccountBalance($@" Select * from tbWsSterlingAccountBalance where SterlingApiEntryID = {EntryID}" + sqlFilter);
         }
 
         public virtual async Task<ICollection<WsSterlingAccountStmt>> WsSterlingAccountStmtWsSterlingApiFKs(string sqlFilter = "")
         {
-            return await WsSterlingAccountStmt.Search($@" Select * from tbWsSterlingAccountStmt where SterlingApiEntryID = {EntryID}" + sqlFilter);
+            return await DTO.WsSterlingAccountStmt($@" Select * from tbWsSterlingAccountStmt where SterlingApiEntryID = {EntryID}" + sqlFilter);
         }
 
         public virtual async Task<ICollection<WsSterlingCustomerDetail>> WsSterlingCustomerDetailWsSterlingApiFKs(string sqlFilter = "")
         {
-            return await WsSterlingCustomerDetail.Search($@" Select * from tbWsSterlingCustomerDetail where SterlingApiEntryID = {EntryID}" + sqlFilter);
+            return await DTO.WsSterlingCustomerDetail($@" Select * from tbWsSterlingCustomerDetail where SterlingApiEntryID = {EntryID}" + sqlFilter);
         }
 
         public virtual async Task<ICollection<WsSterlingRequery>> WsSterlingRequeryWsSterlingApiFKs(string sqlFilter = "")
         {
-            return await WsSterlingRequery.Search($@" Select * from tbWsSterlingRequery where SterlingApiEntryID = {EntryID}" + sqlFilter);
+            return await DTO.WsSterlingRequery($@" Select * from tbWsSterlingRequery where SterlingApiEntryID = {EntryID}" + sqlFilter);
         }
 
         private static string _SysDataSP = $@"sp_Select_Details_tbWsSterlingApi";

@@ -685,7 +685,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayHistoryPreviousYearsArrears_XAsync(A.OTWB.B(228001) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayHistoryPreviousYearsArrears(A.OTWB.B(228001) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
@@ -784,7 +784,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
                 public virtual async Task<ICollection<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembersPayItemFKs(string sqlFilter = "") 
                 {
-			return await DTO.PayrollServiceRecurringMembers_XAsync(A.OTWB.B(228366) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
+			return await DTO.PayrollServiceRecurringMembers(A.OTWB.B(228366) + this.EntryID + (A.OTWB.B(5517) + sqlFilter));
                 }
 
                 /// <summary>
