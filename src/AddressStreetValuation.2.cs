@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models {
 		
 		private Task<ICollection<BillHeader>> GetListBillHeaderAddressStreetValuationFKs(string sqlFilter = "")
 		{
-			return Task.Run(() => DTO.BillHeader_X(sqlFilter + (string.IsNullOrEmpty(sqlFilter) ? "" : ", ") + "AddressStreetValuationFK[" + EntryID.ToString() + "]"));
+			return Task.Run<ICollection<BillHeader>>(() => DTO.BillHeader_X(sqlFilter + (string.IsNullOrEmpty(sqlFilter) ? "" : ", ") + "AddressStreetValuationFK[" + EntryID.ToString() + "]"));
 		}
 
 		public virtual async Task<ICollection<BillHeader>> BillHeaderAddressStreetValuationFKs(string sqlFilter = "")

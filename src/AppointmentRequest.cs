@@ -154,6 +154,11 @@ namespace ErpWeb.Services.Models
         public int RequestForName { get; set; }
         public int RequestedBy { get; set; }
         public int? SecurityEmployeeFK { get; set; }
+        public int? RequestForRank { get; set; }
+        public DateTime ExpectedStart { get; set; }
+        public DateTime ExpectedEnd { get; set; }
+        public DateTime? ActualStart { get; set; }
+        public DateTime? ActualEnd { get; set; }
         public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
         public string SysRef { get; set; }
         public long SysRowVersion { get; set; }

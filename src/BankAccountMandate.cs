@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<BankAccountMandateClass>> BankAccountMandateClassBankAccountMandateFKs(string sqlFilter="")
         {
-            return await DTO.BankAccountMandateClass_X(global::A.OTWB.B(22173) + EntryID.ToString());
+            return await DTO.BankAccountMandateClass(global::A.OTWB.B(22173) + EntryID.ToString());
         }
 #endregion
 #endregion

@@ -188,6 +188,7 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion Calling Stored Procedures
+        public string AccessCode { get; set; }
         public string ClientName { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }

@@ -78,6 +78,7 @@ return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Uti
 	public DateTime? UpdatedOn { get; set; }
 	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 	public string OnlineJobReportAttachmentTypeName { get; set; }
+	public bool IsRequired { get; set; }
 }
 
 /// <summary>

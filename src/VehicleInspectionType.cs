@@ -173,6 +173,7 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		public string VehicleInspectionTypeName { get; set; }
 	}
 
 

@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? ParentFK { get; set; }
+        public int? BelongsTo { get; set; }
         public string WorkItemName { get; set; }
     }
 }

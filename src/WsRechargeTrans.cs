@@ -196,5 +196,30 @@ namespace ErpWeb.Services.Models
     {
       return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
         @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @currentId=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
-    }  }
+    }
+    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public int EntryID { get; set; }
+    public int WsRechargeRequestFK { get; set; }
+    public int CustomerFK { get; set; }
+    public decimal MobileNumber { get; set; }
+    public int DataPlanFK { get; set; }
+    public decimal Amount { get; set; }
+    public string TransRef { get; set; }
+    public DateTime TransactionDate { get; set; }
+    public int IcePaymentFK { get; set; }
+    public string OrderId { get; set; }
+    public string Status { get; set; }
+    public string StatusCode { get; set; }
+    public string Remarks { get; set; }
+    public string OrderType { get; set; }
+    public DateTime? OrderReceived { get; set; }
+    public DateTime? OrderCompleted { get; set; }
+    public int? CreatedBy { get; set; }
+    public DateTime? CreatedOn { get; set; }
+    public int? UpdatedBy { get; set; }
+    public DateTime? UpdatedOn { get; set; }
+    public bool IsDeleted { get; set; }
+    public long SysRowVersion { get; set; }
+    public string SysRef { get; set; }
+  }
 }
