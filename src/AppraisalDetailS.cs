@@ -180,6 +180,8 @@ namespace ErpWeb.Services.Models
                 (!ActualScore_2.HasValue ? "" : (StringTable.Get(269779) + MyCode.Utils.valNull(ActualScore_2.ToString(), true))) +
                 (Notes_1 == null ? "" : (StringTable.Get(17503) + MyCode.Utils.valNull(Notes_1, false)));
         }
+        public int? ActualScore_1 { get; set; }
+        public int? ActualScore_2 { get; set; }
         public int? AppraisalFK_1 { get; set; }
         public int? AppraisalFK_2 { get; set; }
         public int? DepartmentAppraisalCriteriaFK_1 { get; set; }

@@ -21,7 +21,6 @@ namespace ErpWeb.Services.Models
 
 
 
-        #if REPEAT // built in _3_Feed_3-Basic-Nonstaff.cs
         private int _EntryID; [Display(Name = "Id")][RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] [DatabaseGenerated(DatabaseGeneratedOption.Identity)] [Key] public int EntryID        { get { return _EntryID; } set { _EntryID = value; } }
         private string _NoncorporateTypeName; [Display(Name = "Noncorporate Type Name")]                                     [MaxLength(150)] [Required] public string NoncorporateTypeName        { get { return _NoncorporateTypeName; } set { _NoncorporateTypeName = value; } }
         private int? _ParentFK; [ForeignKey("NoncorporateTypeParentFK")] [Display(Name = "Parent")]                    [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")] public int? ParentFK        { get { return _ParentFK; } set { _ParentFK = value; } }
@@ -33,17 +32,14 @@ namespace ErpWeb.Services.Models
         private bool _IsDeleted; [Display(Name = "Deleted?")] [Required]                                                public bool IsDeleted        { get { return _IsDeleted; } set { _IsDeleted = value; } }
         private Int64 _SysRowVersion; [HiddenInput] [Display(Name = "Sys Row Version")]                                 public Int64 SysRowVersion        { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         private string _SysRef; [Display(Name = "Sys Ref")]                                                             [MaxLength(150)] public string SysRef        { get { return _SysRef; } set { _SysRef = value; } }
-        #endif
 
 
         public string _ModelName { get { return "NoncorporateType"; } }
         public string _TableName { get { return "tbNoncorporateType"; } }
         public string _SelectSQL { get { return "select * from dbo.viwNoncorporateType"; } }
 
-        #if REPEAT // built in _3_Feed_3-Basic-Nonstaff.cs
         private Models.NoncorporateType _NoncorporateTypeParentFK; [InverseProperty("NoncorporateTypeParentFKs")] [ForeignKey("ParentFK")]     public virtual Models.NoncorporateType NoncorporateTypeParentFK   { get { return _ParentFK     == null ? null : _NoncorporateTypeParentFK  = _NoncorporateTypeParentFK  ?? DTO.NoncorporateType_X( "  " + _SelectSQL + " where EntryID = " + _ParentFK.ToString())[0] ; } }
         private Models.Employee _EmployeeAcctOfficer; [InverseProperty("NoncorporateTypeAcctOfficers")] [ForeignKey("AcctOfficer")]           public virtual Models.Employee EmployeeAcctOfficer                { get { return _AcctOfficer   == null ? null : _EmployeeAcctOfficer       = _EmployeeAcctOfficer       ?? DTO.Employee_X("  " + Employee._SelectSQL + " where EntryID = " + _AcctOfficer.ToString())[0]; } }
-        #endif
 
 
         private static string _SysDataSP = "dbo.sysCreateData_tbNoncorporateType";

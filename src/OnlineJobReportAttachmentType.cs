@@ -102,6 +102,7 @@ public string Search() {
 	public int? EntryID_1 { get; set; }
 	public int? EntryID_2 { get; set; }
 	public string OnlineJobReportAttachmentTypeName_1 { get; set; }
+	public bool? IsRequired_1 { get; set; }
 }
 #endregion
 }

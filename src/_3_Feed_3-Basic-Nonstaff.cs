@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
     public partial class NoncorporateType
     {
         #region Generated Scripts
+        #if REPEAT // built in NoncorporateType.cs
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;        
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -36,6 +37,7 @@ namespace ErpWeb.Services.Models
         private Int64 _SysRowVersion;        
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _SysRef;
+        #endif
                             
         #if REPEAT // built in NoncorporateType.cs
         public string _ModelName { get { return "NoncorporateType"; } }

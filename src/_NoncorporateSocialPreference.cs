@@ -178,5 +178,7 @@ namespace ErpWeb.Services.Models
 		public string Notes_1 { get; set; }
 		public int? SocialPreferenceFK_1 { get; set; }
 		public int? SocialPreferenceFK_2 { get; set; }
+		public int? Top5_1 { get; set; }
+		public int? Top5_2 { get; set; }
 	}
 }

@@ -143,6 +143,16 @@ namespace A
 		internal static string @jD { get { throw Hidden(); } }
 		internal static string @rN { get { throw Hidden(); } }
 		internal static string @yyyy { get { throw Hidden(); } }
+		internal static string @新疆农业大学_5651 { get { throw Hidden(); } }
+		internal static string @新疆农业大学_9123 { get { throw Hidden(); } }
+		internal static string @新疆农业大学_9266 { get { throw Hidden(); } }
+		internal static string @新疆农业大学_9280 { get { throw Hidden(); } }
+		internal static string @新疆农业大学_9375 { get { throw Hidden(); } }
+		internal static string @新疆农业大学_9436 { get { throw Hidden(); } }
+		internal static string @新疆农业大学_9473 { get { throw Hidden(); } }
+		internal static string @新疆农业大学_9530 { get { throw Hidden(); } }
+		internal static string @新疆农业大学_9570 { get { throw Hidden(); } }
+		internal static string @新疆维吾尔自治区_5128 { get { throw Hidden(); } }
 		internal static class Custom_Messages
 		{
 			internal static string Invalid_Date { get { throw Hidden(); } }

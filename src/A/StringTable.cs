@@ -5,7 +5,7 @@ using System.Text;
 
 namespace A
 {
-	internal class StringTable
+	internal partial class StringTable
 	{
 		static StringTable()
 		{

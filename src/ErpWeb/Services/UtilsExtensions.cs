@@ -24,14 +24,14 @@ namespace ErpWeb.Services
         public static string ToDateString(this DateTime value) { return Utils.ToDateString(value); }
         public static Task<SqlDataReader> V(this string sql) { return Utils.V(sql); }
         public static SqlDataReader W(this string sql) { return Utils.W(sql); }
-        public static string GetDBString(this object value) { return Utils.GetDBString(value); }
-        public static int GetDBInt32(this object value) { return Utils.GetDBInt32(value); }
+        public static string GetDBString(this object value, string defaultValue = null) { return Utils.GetDBString(value, defaultValue); }
+        public static int GetDBInt32(this object value, int defaultValue = 0) { return Utils.GetDBInt32(value, defaultValue); }
         public static int? GetDBInt32Null(this object value) { return Utils.GetDBInt32Null(value); }
-        public static long GetDBInt64(this object value) { return Utils.GetDBInt64(value); }
-        public static bool GetDBBool(this object value) { return Utils.GetDBBool(value); }
-        public static decimal GetDBDecimal(this object value) { return Utils.GetDBDecimal(value); }
+        public static long GetDBInt64(this object value, long defaultValue = 0) { return Utils.GetDBInt64(value, defaultValue); }
+        public static bool GetDBBool(this object value, bool defaultValue = false) { return Utils.GetDBBool(value, defaultValue); }
+        public static decimal GetDBDecimal(this object value, decimal defaultValue = 0) { return Utils.GetDBDecimal(value, defaultValue); }
         public static decimal? GetDBDecimalNull(this object value) { return Utils.GetDBDecimalNull(value); }
-        public static DateTime GetDBDateTime(this object value) { return Utils.GetDBDateTime(value); }
+        public static DateTime GetDBDateTime(this object value, DateTime defaultValue = default(DateTime)) { return Utils.GetDBDateTime(value, defaultValue); }
         public static DateTime? GetDBDateTimeNull(this object value) { return Utils.GetDBDateTimeNull(value); }
     }
 }
