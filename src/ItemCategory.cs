@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerStepThrough]
         public virtual async Task<ICollection<BudgetAnalysis>> BudgetAnalysisItemCategoryFKs(string sqlFilter = "")
         {
-            return await BudgetAnalysis.LoadListBySql(new BudgetAnalysis()._SelectSQL + " WHERE ItemCategory_FK=" + EntryID  + " " + sqlFilter );
+            return await DTO.BudgetAnalysis(new BudgetAnalysis()._SelectSQL + " WHERE ItemCategory_FK=" + EntryID  + " " + sqlFilter );
         }
 
         #endregion

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
 
-        public virtual async Task<ICollection<NoncorporateIdentificationAttachment>> NoncorporateIdentificationAttachmentAttachmentTypes(string sqlFilter = "") { try { return await DTO.NoncorporateIdentificationAttachment_X(EncodedStrings.Get(0x095f) + EntryID.ToString() + (sqlFilter ?? "")); } catch (Exception) { throw; } }
+        public virtual async Task<ICollection<NoncorporateIdentificationAttachment>> NoncorporateIdentificationAttachmentAttachmentTypes(string sqlFilter = "") { try { return await DTO.NoncorporateIdentificationAttachment(EncodedStrings.Get(0x095f) + EntryID.ToString() + (sqlFilter ?? "")); } catch (Exception) { throw; } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(CultureInfo.InvariantCulture); }

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             NoncorporatePassportAttachment[] eb;
             eb = DTO.NoncorporatePassportAttachment_X("NoncorporatePassportFK=" + EntryID.ToString() +
-                            (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + "");
+                            (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + "").ToArray();
             return eb;
         }
         //==============================================--STATIC CRUD API WEB METHODS--=================================================================

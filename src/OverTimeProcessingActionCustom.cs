@@ -120,12 +120,12 @@ namespace ErpWeb.Services.Models
 
        public virtual async System.Threading.Tasks.Task<ICollection<OverTimeProcessing>> OverTimeProcessingOverTimeProcessingActionFKs(string sqlFilter = "")
     {
-      return await DTO.OverTimeProcessing_LU("select * from tbOverTimeProcessing where OverTimeProcessingActionFK = " + EntryID.ToString() + " " + sqlFilter);
+      return DTO.OverTimeProcessing_X("select * from tbOverTimeProcessing where OverTimeProcessingActionFK = " + EntryID.ToString() + " " + sqlFilter);
     }
 
        public virtual async System.Threading.Tasks.Task<ICollection<OverTimeProcessingAction>> OverTimeProcessingActionParentFKs(string sqlFilter = "")
     {
-      return await DTO.OverTimeProcessingAction_LU("select * from tbOverTimeProcessingAction where ParentFK = " + EntryID.ToString() + " " + sqlFilter);
+      return DTO.OverTimeProcessingAction_X("select * from tbOverTimeProcessingAction where ParentFK = " + EntryID.ToString() + " " + sqlFilter);
     }
 
         [InverseProperty("OverTimeProcessingActionProcessingActionFKs")]

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<Models.ProbateAssetsBankAccountsDistribution>> ProbateAssetsBankAccountsDistributionProbateAssetsBankAccountsFKs(string sqlFilter = "")
 		{
-			return await ERPWeb.Data.DTO.ProbateAssetsBankAccountsDistribution_ARWR("ProbateAssetsBankAccountsFK = " + this.EntryID.ToString() + " AND (" + sqlFilter + ")");
+			return await DTO.ProbateAssetsBankAccountsDistribution("ProbateAssetsBankAccountsFK = " + this.EntryID.ToString() + " AND (" + sqlFilter + ")");
 		}
 
 		[InverseProperty("ProbateAssetsBankAccountsCustomerBankAccountFKs")]

@@ -318,6 +318,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int RatedBy { get; set; }
+		public int Rating { get; set; }
 		public int SparepartTransFK { get; set; }
 		public int SparepartTransRatingItemFK { get; set; }
 	}
