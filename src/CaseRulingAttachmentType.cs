@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             if (!ErpWeb.Services.MyCode.Utils.HasPermission("CaseRulingAttachmentType", "Read")) { return new HashSet<CaseRulingAttachment>(); }
 
             string sql = Utils.DynamicSql("CaseRulingAttachmentType") + _TableName + " WHERE " + _TableName + ".EntryID" + " = " + EntryID;
-            return await CaseRulingAttachment.ListAsync(sql + (sqlFilter.Length > 0 ? " AND " + sqlFilter : ""));
+            return await DTO.CaseRulingAttachment(sql + (sqlFilter.Length > 0 ? " AND " + sqlFilter : ""));
         }
 
         public static string SysDataSP { private get; set; } = "ErpWeb.SysDataSP";

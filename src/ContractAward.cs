@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 
 			sql += ";";
 
-			return await DataHelper.SqlData<ContractAward>(sql);
+			return await DTO.ContractAward(sql);
 		}
 
 		public virtual async Task<ICollection<ContractAwardee>> ContractAwardeeContractAwardFKs(string sqlFilter = "")
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 
 			sql += ";";
 
-			return await DataHelper.SqlData<ContractAwardee>(sql);
+			return await DTO.ContractAwardee(sql);
 		}
 
 		public virtual async Task<ICollection<Job>> JobContractAwardFKs(string sqlFilter = "")
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
 
 			sql += ";";
 
-			return await DataHelper.SqlData<Job>(sql);
+			return await DTO.Job(sql);
 		}
 
 	}

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<JobTradingLicensePermits>> JobTradingLicensePermitsLicenseTypeFKs(String sqlFilter = "") {
 
 			String sqlCommand = $"Select * from tbJobTradingLicensePermits where LicenseTypeFK={(this.EntryID)}" + (sqlFilter == "" ? "" : " and (" + sqlFilter + ")");
-			ICollection<JobTradingLicensePermits> list = await DTO.JobTradingLicensePermits.SqlAsync(sqlCommand);
+			ICollection<JobTradingLicensePermits> list = await DTO.JobTradingLicensePermits(sqlCommand);
 			return list;
 		}
 

@@ -171,9 +171,9 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporateWorkHistoryAttachment>> NoncorporateWorkHistoryAttachmentNoncorporateWorkHistoryFKs(string sqlFilter = "")
         {
             if (string.IsNullOrEmpty(sqlFilter))
-                return await NoncorporateWorkHistoryAttachment.NoncorporateWorkHistoryAttachment_XAsync($"{A.OTWB.B(8445)}{NoncorporateWorkHistoryAttachment.tableName}{A.OTWB.B(430627)}{EntryID}");
+                return await DTO.NoncorporateWorkHistoryAttachment($"{A.OTWB.B(8445)}{new NoncorporateWorkHistoryAttachment()._TableName}{A.OTWB.B(430627)}{EntryID}");
             else
-                return await NoncorporateWorkHistoryAttachment.NoncorporateWorkHistoryAttachment_XAsync($"{A.OTWB.B(8445)}{NoncorporateWorkHistoryAttachment.tableName}{A.OTWB.B(430627)}{EntryID}{A.OTWB.B(430664)}{sqlFilter}");
+                return await DTO.NoncorporateWorkHistoryAttachment($"{A.OTWB.B(8445)}{new NoncorporateWorkHistoryAttachment()._TableName}{A.OTWB.B(430627)}{EntryID}{A.OTWB.B(430664)}{sqlFilter}");
         }
 
         [ForeignKey("NoncorporateFK")]

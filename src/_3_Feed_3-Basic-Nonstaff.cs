@@ -45,10 +45,8 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbNoncorporateType]"; } }
         #endif
 
-        #if REPEAT // built in NoncorporateType.cs
         private NoncorporateType _NoncorporateTypeParentFK;        
         private Employee _EmployeeAcctOfficer;
-        #endif
 
         private static string _StaticModelName = "NoncorporateType";
         
