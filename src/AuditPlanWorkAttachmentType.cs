@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<AuditPlanWorkAttachment>> AuditPlanWorkAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            IList<AuditPlanWorkAttachment> rows = await AuditPlanWorkAttachment.GetRowsAsyncWhere(code: sqlFilter);
+            IList<AuditPlanWorkAttachment> rows = await DTO.AuditPlanWorkAttachment(new AuditPlanWorkAttachment()._SelectSQL + ((sqlFilter == "") ? "" : " WHERE (" + sqlFilter + ")"));
             return rows.Where(a =>(a.AttachmentTypeID == EntryID)).ToList();
         }
 
