@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AdmissionApplicationAttachment>> AdmissionApplicationAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return APIs.AdmissionApplicationAttachment.AdmissionApplicationAttachmentAdmissionApplicationAttachmentTypes(this.EntryID, sqlFilter);
+            return DTO.AdmissionApplicationAttachment(await Utils.V("SELECT * FROM [dbo].[tbAdmissionApplicationAttachment] WHERE [AttachmentType] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         #endregion Related Child Collections

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<AppointmentRequestAttachment>> AppointmentRequestAttachmentAppointmentRequestFKs(string sqlFilter = "")
         {
             string theSQLSelect = "SELECT * FROM dbo.tbAppointmentRequestAttachment WHERE AppointmentRequestFK = " + this.EntryID.ToString() + " " + (!string.IsNullOrEmpty(sqlFilter) ? " AND (" + sqlFilter.Trim() + ")" : "");
-            var returnValue = await DTO.tbAppointmentRequestAttachment_LST(theSQLSelect);
+            var returnValue = await DTO.AppointmentRequestAttachment(theSQLSelect);
             return returnValue.ToList();
         }
 

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 		#region Foreign Keys
 		public virtual async System.Threading.Tasks.Task<ICollection<BillDelivery>> BillDeliveryBillDeliveryTypeFKs(string sqlFilter = "")
 		{
-			return await Services.GetRows<BillDeliveryType, BillDelivery>(where: sqlFilter);
+			return DTO.BillDelivery(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBillDelivery] WHERE [BillDeliveryTypeFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
  
 		#endregion

@@ -117,6 +117,9 @@ namespace ErpWeb.Services.Models { using global::System;
         public virtual Employee EmployeeActionBy { get { 
                 return ActionBy < 1 ? null : (employee ?? (employee = DTO.Employee_X("EntryID=" + ActionBy.ToString())[0])); }}
 
+        public static async global::System.Threading.Tasks.Task<List<BiometricIrisProcessing>> ForFK_BiometricIrisProcessingActionFK(int biometricIrisProcessingActionFK, string sqlFilter = "") { 
+                return DTO.BiometricIrisProcessing(await Utils.V(new BiometricIrisProcessing()._SelectSQL + "WHERE BiometricIrisProcessingActionFK = @BiometricIrisProcessingActionFK" + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new global::System.Data.SqlClient.SqlParameter("@BiometricIrisProcessingActionFK", biometricIrisProcessingActionFK))); }
+
         public static  string SysDataSP { private get; set; } = "EXEC [A_SysData] ";
 
         private static string SqlText(string value) { return ("" + Utils.valNull(value)).Replace("'", "''"); }

@@ -207,5 +207,10 @@ namespace ErpWeb.Services.Models
             return "EXECUTE " + SysDataSP + " @PageMode = 'ALL',@Me ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search ='" + EscapeSql(MyCode.Utils.valNull(search)) + "',@Next =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
+
+        public static async Task<List<BiometricIrisProcessingAction>> ForFK_BiometricIrisProcessingActionParentFK(int parentFK, string sqlFilter = "")
+        {
+            return DTO.BiometricIrisProcessingAction(await Utils.V(new BiometricIrisProcessingAction()._SelectSQL + " WHERE spr.ParentFK = @ParentFK" + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@ParentFK", parentFK)));
+        }
     }
 }

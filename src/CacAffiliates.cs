@@ -113,19 +113,17 @@ namespace ErpWeb.Services.Models
 
         #region Foreign properties
 		public virtual async Task<ICollection<CacAffiliatesRemoved>> CacAffiliatesRemovedDirectorRemovedFKs(string sqlFilter = "") {
-			return await DTO.CacAffiliatesRemoved_X(
+			return DTO.CacAffiliatesRemoved(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCacAffiliatesRemoved] WHERE" +
 				
 				" DirectorRemovedFK = " + this.EntryID.ToString() + " " +
-				(sqlFilter != "" ? sqlFilter : ""),
-				null, null, 0);
+				(sqlFilter != "" ? sqlFilter : "")));
 		}
 
 		public virtual async Task<ICollection<CacBodMeetingAttendance>> CacBodMeetingAttendanceCacAffiliatesFKs(string sqlFilter = "") {
-			return await DTO.CacBodMeetingAttendance_X(
+			return await DTO.CacBodMeetingAttendance("SELECT * FROM [dbo].[tbCacBodMeetingAttendance] WHERE" +
 				
 				" CacAffiliatesFK = " + this.EntryID.ToString() + " " +
-				(sqlFilter != "" ? sqlFilter : ""),
-				null, null, 0);
+				(sqlFilter != "" ? sqlFilter : ""));
 		}
         #endregion
 

@@ -125,9 +125,9 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Filtering records to be selected</param>
         public virtual async System.Threading.Tasks.Task<ICollection<CaseFilingAttachment>> CaseFilingAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            sqlFilter = "( CaseFilingAttachmentTypeID = " + this.EntryID + " ) " + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND ( " + sqlFilter + " ) ");
+            sqlFilter = "( AttachmentType = " + this.EntryID + " ) " + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND ( " + sqlFilter + " ) ");
 
-            return await CaseFilingAttachment.Select(sqlFilter);
+            return await DTO.CaseFilingAttachment("SELECT * FROM [dbo].[tbCaseFilingAttachment] WHERE " + sqlFilter);
         }
 
         private static string SysDataSP__ = @"dbo.models_CaseFilingAttachmentType_Select";

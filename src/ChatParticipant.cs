@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
 			" rowNext_Or_EntryID " +id.ToString(System.Globalization.CultureInfo.InvariantCulture);							
 		}
 		
+		public string Alias { get; set; }
 		public int ChatGroupFK { get; set; }
 		public int? ChatUserFK { get; set; }
 		public int? CreatedBy { get; set; }

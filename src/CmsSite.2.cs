@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCmsSite", Schema = "dbo")]

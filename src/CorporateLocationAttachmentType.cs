@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		
 		// 1 to many
 		public virtual async Task<ICollection<CorporateLocationAttachment>> CorporateLocationAttachmentAttachmentTypes(string sqlFilter = "") {
-			return await CorporateLocationAttachment.GetByAttachmentTypeIDAsync(this.EntryID, sqlFilter);
+			return DTO.CorporateLocationAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCorporateLocationAttachment] WHERE [AttachmentType] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 		
 		

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<DeathsAttachment>> DeathsAttachmentDeathsFKs(string sqlFilter = "")
         {
-            return await DTO.DeathsAttachment_Browse("RecordID=" + this.EntryID.ToString());
+            return await DTO.DeathsAttachmentAsync("RecordID=" + this.EntryID.ToString());
         }
 
         public virtual async Task<System.Collections.Generic.ICollection<Probate>> ProbateDeathsFKs(string sqlFilter = "")

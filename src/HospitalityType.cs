@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PatientHospitality>>
             PatientHospitalityHospitalityTypeFKs(string sqlFilter = "")
         {
-            return await MyCode.Utils.GetListOfModelFromSp<PatientHospitality>($@"select top 100000 * from {new PatientHospitality()._TableName}  where  HospitalityTypeEntryID = '{this.EntryID}' and IsDeleted = '0' {sqlFilter} order by HospitalityTypeEntryID");
+            return await DTO.PatientHospitality($@"select top 100000 * from {new PatientHospitality()._TableName}  where  HospitalityTypeEntryID = '{this.EntryID}' and IsDeleted = '0' {sqlFilter} order by HospitalityTypeEntryID");
         }
 
         public static string SysDataSP

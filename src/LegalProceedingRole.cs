@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models {
         {
             try
             {
-                string sql = "UtilsDropTable " + Utils.SQLString("tbLegalProceedingParty_LegalProceedingRole" + "_" + EntryID.ToString() + "_" + Utils.GetSessionValue(Sessions.SessionID, "1")) + "\r\n\r\n" + "-- GET"    + "\r\n" + "SELECT * FROM LegalProceedingParty WHERE LegalProceedingRoleFK = "                 + EntryID.ToString(CultureInfo.InvariantCulture)                                                 + " AND IsDeleted = 0" + sqlFilter     + "\r\n";
+                string sql = "UtilsDropTable " + Utils.SingleQuotes("tbLegalProceedingParty_LegalProceedingRole" + "_" + EntryID.ToString() + "_" + Utils.GetSessionValue(Sessions.SessionID, "1")) + "\r\n\r\n" + "-- GET"    + "\r\n" + "SELECT * FROM LegalProceedingParty WHERE LegalProceedingRoleFK = "                 + EntryID.ToString(CultureInfo.InvariantCulture)                                                 + " AND IsDeleted = 0" + sqlFilter     + "\r\n";
                 return await DTO.LegalProceedingParty(sql + "\r\n");
             }
             catch (Exception)

@@ -69,6 +69,14 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(false).Replace("&PgSelfFK=0", "").Replace("&PgActionsFK=0", "").Replace("&","");
 		}
 
+		/// <summary>
+		/// PgLinks rows of one PgSelf
+		/// </summary>
+		public static async Task<List<PgLinks>> PgLinksPgSelfFKs(int pgSelfFK, string sqlFilter = "")
+		{
+			return DTO.PgLinks(await Utils.V(new PgLinks()._SelectSQL + " WHERE [tPay].PgSelfFK = @PgSelfFK" + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@PgSelfFK", pgSelfFK)));
+		}
+
 		private static string _SysDataSP = "dbo.sp_qSys";
 
 		public static string SysDataSP

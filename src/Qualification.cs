@@ -357,13 +357,13 @@ namespace ErpWeb.Services.Models
 		///<summary>QualificationAttachmentQualificationFKs</summary>
 		public virtual async Task<ICollection<QualificationAttachment>> QualificationAttachmentQualificationFKs(string sqlFilter = "")
 		{
-			return await Task.Run(() => QualificationAttachment_ASYNC(this, sqlFilter));
+			return DTO.QualificationAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbQualificationAttachment] WHERE [QualificationFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 
 		///<summary>QualificationVerificationQualificationFKs</summary>
 		public virtual async Task<ICollection<QualificationVerification>> QualificationVerificationQualificationFKs(string sqlFilter = "")
 		{
-			return await Task.Run(() => QualificationVerification_ASYNC(this, sqlFilter));
+			return DTO.QualificationVerification(await MyCode.Utils.V("SELECT * FROM [dbo].[tbQualificationVerification] WHERE [QualificationFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 
 		#endregion Children

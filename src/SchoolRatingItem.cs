@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
 	public virtual async Task<ICollection<SchoolRating>> SchoolRatingSchoolRatingItemFKs( string sqlFilter = "" )
 	{
-		return await DTO.SchoolRating_SchoolRatingItemFK_Async( this.EntryID, sqlFilter );
+		return DTO.SchoolRating(await MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolRating] WHERE [SchoolRatingItemFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 	}
 
     #endregion // EF Methods

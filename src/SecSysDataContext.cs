@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 		#region Properties
 		
-		public virtual async Task<System.Collections.Generic.ICollection<TaxAuditProcessingAssessment>> TaxAuditProcessingAssessmentTaxAuditProcessingFKs(string sqlFilter="") { return await DTO.TaxAuditProcessingAssessment_IX_TaxAuditProcessingFK(EntryID);}
+		public virtual async Task<System.Collections.Generic.ICollection<TaxAuditProcessingAssessment>> TaxAuditProcessingAssessmentTaxAuditProcessingFKs(string sqlFilter="") { return DTO.TaxAuditProcessingAssessment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxAuditProcessingAssessment] WHERE [TaxAuditProcessingFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));}
 			private TaxAudit _taxAuditTaxAuditFK;
 		[InverseProperty("TaxAuditProcessingTaxAuditFKs")]
 		[ForeignKey("TaxAuditFK")]

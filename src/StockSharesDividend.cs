@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                _StockShares = _StockShares ?? StockLibrary.Services.DTO.StockShares_X("EntryID=" + StockSharesFK.ToString())[0];
+                _StockShares = _StockShares ?? DTO.StockShares_X("EntryID=" + StockSharesFK.ToString())[0];
                 return _StockShares;
             }
         }

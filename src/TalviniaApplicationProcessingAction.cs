@@ -147,13 +147,13 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<TalviniaApplicationProcessing>> TalviniaApplicationProcessingTalviniaApplicationProcessingActionFKs( string sqlFilter = "")
 		{
-		   return await DTO.TalviniaApplicationProcessings_X( "EXEC SelData " 
-				 + sqlFilter + "tbTalviniaApplicationProcessingAction.[EntryID]=" + EntryID ,-1); 
+		   return await DTO.TalviniaApplicationProcessing( "EXEC SelData " 
+				 + sqlFilter + "tbTalviniaApplicationProcessingAction.[EntryID]=" + EntryID); 
 		}
 		public virtual async Task<ICollection<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingActionParentFKs( string sqlFilter = "")
 		{
-		   return await DTO.TalviniaApplicationProcessingActions_X( "EXEC SelData " 
-				 + sqlFilter + "tbTalviniaApplicationProcessingAction.[ParentFK]=" + ParentFK ,-1); 
+		   return await DTO.TalviniaApplicationProcessingAction( "EXEC SelData " 
+				 + sqlFilter + "tbTalviniaApplicationProcessingAction.[ParentFK]=" + ParentFK); 
 		}
 		#endregion
 

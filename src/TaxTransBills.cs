@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<TaxTransBillsPayments>> TaxTransBillsPaymentsTaxTransBillsFKs(string sqlFilter = "")
 		{
-			return await Task.FromResult(DTO.TaxTransBillsPayments_X((string.IsNullOrWhiteSpace(sqlFilter) ? "" : sqlFilter + " AND ") + "tbTaxTransBillsPayments.intTaxTransBillsFK IN (" + this.Id + ")"));
+			return await Task.FromResult(DTO.TaxTransBillsPayments_X((string.IsNullOrWhiteSpace(sqlFilter) ? "" : sqlFilter + " AND ") + "tbTaxTransBillsPayments.intTaxTransBillsFK IN (" + this.EntryID + ")"));
 		}
 
 		/// <summary>

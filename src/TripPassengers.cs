@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
     /// <returns></returns>
     public virtual async Task<ICollection<Models.TripRating>> TripRatingRatedBys(string sqlFilter = "")
     {
-      return await Models.TripRating.Get("Select * from [tbTripRating] where [RatedBy] = '" + this.EntryID.ToString() + "'" + sqlFilter, MyCode.Utils.GetSessionValue(Sessions.UserEntryID, 0), MyCode.Utils.GetSessionValue(Sessions.SessionID, ""));
+      return await DTO.TripRating("Select * from [tbTripRating] where [RatedBy] = '" + this.EntryID.ToString() + "'" + sqlFilter);
 
     }
 

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Vehicle>> VehicleVehicleColorFKs(string sqlFilter = "")
         {
-            return await Vehicle.VehicleVehicleColorFKAsync(this.EntryID, sqlFilter);
+            return DTO.Vehicle(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicle] WHERE [VehicleColorFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         #endregion Navigation Functions

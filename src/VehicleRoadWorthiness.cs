@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VehicleRoadWorthinessAttachment>> VehicleRoadWorthinessAttachmentVehicleRoadWorthinessFKs(string sqlFilter = "")
         {
-            return await DTO.VehicleRoadWorthinessAttachment_X(this, 1, 1, null, "pagin.entryID", sqlFilter);
+            return DTO.VehicleRoadWorthinessAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleRoadWorthinessAttachment] WHERE [VehicleRoadWorthinessFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         [ForeignKey("IssuedBy"), InverseProperty("VehicleRoadWorthinessIssuedBys")]

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models {
 		/// VesselFlagAttachment Attachment Types.AttachmentType FK
 		/// </summary>
 		public virtual async Task<ICollection<VesselFlagAttachment>> VesselFlagAttachmentAttachmentTypes(string sqlFilter = "") {
-			return await ErpWeb.Services.MyCode.Utils.SqlSelectFromAsync<VesselFlagAttachment>(typeof(VesselFlagAttachment), "loadVesselFlagAttachment", sqlFilter, this);
+			return DTO.VesselFlagAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVesselFlagAttachment] WHERE [AttachmentType] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 
 		private static string _SysDataSP = "dbo";

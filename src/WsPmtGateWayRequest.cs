@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WsPmtGateWayResponse>> WsPmtGateWayResponseWsPmtGateWayRequestFKs(string sqlFilter = "")
         {
 
-            return await WsPmtGateWayResponse.ALL("WsPmtGateWayRequestObjectFK=" + EntryID.ToString());
+            return await DTO.WsPmtGateWayResponse(WsPmtGateWayResponse.ALL("WsPmtGateWayRequestObjectFK=" + EntryID.ToString()));
         }
 
 

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async Task<System.Collections.Generic.ICollection<WsTsaRcNotifications>> WsTsaRcNotificationsWsTsaRcRequestFKs(string sqlFilter="")
 		{
-			return await ErpWeb.Services.Models.WsTsaRcNotifications.WsTsaRcRequestFK_X((EntryID + sqlFilter), true);
+			return DTO.WsTsaRcNotifications(await MyCode.Utils.V("SELECT * FROM [dbo].[tbWsTsaRcNotifications] WHERE [WsTsaRcRequestFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		private WsTsaRcAPI _wsTsaRcAPI;
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("WsTsaRcAPIFK")]

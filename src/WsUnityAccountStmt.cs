@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         #endregion // ToString
 
         #region "Navigation"
-        public async virtual Task<ICollection<WsUnityAccountStmtTrans>> WsUnityAccountStmtTransWsUnityAccountStmtFKs(string sqlFilter = "") { return await ErpWeb.Services.Models.DTO.WsUnityAccountStmtTrans_Select("WsUnityAccountStmtFK=" + this.EntryID.ToString() + sqlFilter); }
+        public async virtual Task<ICollection<WsUnityAccountStmtTrans>> WsUnityAccountStmtTransWsUnityAccountStmtFKs(string sqlFilter = "") { return await ErpWeb.Services.Models.DTO.WsUnityAccountStmtTrans("WsUnityAccountStmtFK=" + this.EntryID.ToString() + sqlFilter); }
         #endregion // Navigation        
 
         #region "Joins"

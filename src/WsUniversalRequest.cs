@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
        
         public virtual async Task<ICollection<WsUniversalRequestPin>> WsUniversalRequestPinWsUniversalRequestFKs(string sqlFilter = "")
         {
-            return await WsUniversalRequestPin.WsUniversalRequestPinAtWsUniversalRequestFK(this.EntryID, sqlFilter);
+            return DTO.WsUniversalRequestPin(await MyCode.Utils.V("SELECT * FROM [dbo].[tbWsUniversalRequestPin] WHERE [WsUniversalRequestFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
 

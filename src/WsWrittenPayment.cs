@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsWrittenPaymentFKs(string sqlFilter = "")
         {
-            return await DTO.CustomerMandateApproval_RecordsAsync(OTWB.B(204934) + EntryID.ToString() + sqlFilter);
+            return await DTO.CustomerMandateApproval(OTWB.B(204934) + EntryID.ToString() + sqlFilter);
         }
 
         public virtual async Task<ICollection<WsWrittenPaymentTrans>> WsWrittenPaymentTransWsWrittenPaymentFKs(string sqlFilter = "")
@@ -234,6 +234,7 @@ namespace ErpWeb.Services.Models
         public Int32? IppFundingAccountFK { get; set; }
         public Int32? PaymentGatewayFK { get; set; }
         public Int32? ProcessingBankAccountFK { get; set; }
+        public Decimal? ProcessingCharge { get; set; }
         public Int32? SelectionPurposeFK { get; set; }
         public Int32? SenderFK { get; set; }
         public Int32? WsWrittenApiFK { get; set; }
