@@ -112,22 +112,22 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AdmissionApplication>> AdmissionApplicationAcademicPeriodFKs(string sqlFilter = "")
         {
-            return await AdmissionApplication.Search(sqlFilter, this, null);
+            return DTO.AdmissionApplication(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAdmissionApplication] WHERE [AcademicPeriodFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         public virtual async Task<ICollection<ClassRegistration>> ClassRegistrationAcademicPeriodFKs(string sqlFilter = "")
         {
-            return await ClassRegistration.Search(sqlFilter, this, null);
+            return DTO.ClassRegistration(await MyCode.Utils.V("SELECT * FROM [dbo].[tbClassRegistration] WHERE [AcademicPeriodFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         public virtual async Task<ICollection<DegreeAward>> DegreeAwardAcademicPeriodFKs(string sqlFilter = "")
         {
-            return await DegreeAward.Search(sqlFilter, this, null);
+            return DTO.DegreeAward(await MyCode.Utils.V("SELECT * FROM [dbo].[tbDegreeAward] WHERE [AcademicPeriodFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         public virtual async Task<ICollection<SchoolCourseRegistration>> SchoolCourseRegistrationAcademicPeriodFKs(string sqlFilter = "")
         {
-            return await SchoolCourseRegistration.Search(sqlFilter, this, null);
+            return DTO.SchoolCourseRegistration(await MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolCourseRegistration] WHERE [AcademicPeriodFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         private static string sysDataSP = "spAcademicPeriodSysData_JSON";

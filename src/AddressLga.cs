@@ -105,12 +105,12 @@ namespace ErpWeb.Services.Models
         /// <summary>"Get Children in Model.AddressLocations where Model.AddressLgaFK = AddressLga.EntryID]</summary>
         public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressLgaFKs(string sqlFilter = "")
         {
-            return await DTO.AddressLocation_X("AddressLgaFK", EntryID.ToString(), sqlFilter);
+            return DTO.AddressLocation(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressLocation] WHERE AddressLgaFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
         /// <summary>"Get Children in Model.AddressWards where Model.AddressLgaFK = AddressLga.EntryID]</summary>
         public virtual async Task<ICollection<AddressWard>> AddressWardAddressLgaFKs(string sqlFilter = "")
         {
-            return await DTO.AddressWard_X("AddressLgaFK", EntryID.ToString(), sqlFilter);
+            return DTO.AddressWard(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressWard] WHERE AddressLgaFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         /// <summary>"Get Model.AddressState where Model.EntryID = AddressLga.AddressStateFK "]</summary>

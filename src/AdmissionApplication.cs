@@ -187,17 +187,17 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AdmissionApplicationAttachment>> AdmissionApplicationAttachmentAdmissionApplicationFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.Models.AdmissionApplicationAttachment.AdmissionApplicationAttachment_X(" AdmissionApplicationFK=[0]" + EntryID + " " + sqlFilter);
+            return await DTO.AdmissionApplicationAttachment("SELECT * FROM [dbo].[tbAdmissionApplicationAttachment] WHERE AdmissionApplicationFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async Task<ICollection<AdmissionApplicationProcessing>> AdmissionApplicationProcessingAdmissionApplicationFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.Models.AdmissionApplicationProcessing.AdmissionApplicationProcessing_X(" AdmissionApplicationFK=[0]" + EntryID + " " + sqlFilter);
+            return await DTO.AdmissionApplicationProcessing("SELECT * FROM [dbo].[tbAdmissionApplicationProcessing] WHERE AdmissionApplicationFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async Task<ICollection<AdmissionApplicationProcessingException>> AdmissionApplicationProcessingExceptionAdmissionApplicationFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.Models.AdmissionApplicationProcessingException.AdmissionApplicationProcessingException_X(" AdmissionApplicationFK=[0]" + EntryID + " " + sqlFilter);
+            return await DTO.AdmissionApplicationProcessingException("SELECT * FROM [dbo].[tbAdmissionApplicationProcessingException] WHERE AdmissionApplicationFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
         #endregion
 

@@ -84,12 +84,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacAffiliates>> CacAffiliatesAffiliateTypeFKs(string sqlFilter = "")
         {
-            return await CacAffiliates.Search($"AffiliateTypeFK = {EntryID} {sqlFilter}");
+            return await DTO.CacAffiliates($"SELECT * FROM [dbo].[tbCacAffiliates] WHERE AffiliateTypeFK = {EntryID} {sqlFilter}");
         }
 
         public virtual async Task<ICollection<CacAffiliatesAdded>> CacAffiliatesAddedAffiliateTypeFKs(string sqlFilter = "")
         {
-            return await CacAffiliatesAdded.Search($"AffiliateTypeFK = {EntryID} {sqlFilter}");
+            return await DTO.CacAffiliatesAdded($"SELECT * FROM [dbo].[tbCacAffiliatesAdded] WHERE AffiliateTypeFK = {EntryID} {sqlFilter}");
         }
 
         public static string SysDataSP

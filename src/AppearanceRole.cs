@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CaseHearingAppearance>> CaseHearingAppearanceAppearanceRoleFKs(string sqlFilter = "")
         {
-            var appearanceRole = await CaseHearingAppearanceAppearanceRoleFKWebApi.Search(this, sqlFilter: sqlFilter);
+            var appearanceRole = await DTO.CaseHearingAppearance("SELECT * FROM [dbo].[tbCaseHearingAppearance] WHERE AppearanceRoleFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
             return appearanceRole;
         }
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CaseInvitation>> CaseInvitationInvitedAss(string sqlFilter = "")
         {
-            var appearanceRole = await CaseInvitationInvitedAssWebApi.Search(this, sqlFilter: sqlFilter);
+            var appearanceRole = await DTO.CaseInvitation("SELECT * FROM [dbo].[tbCaseInvitation] WHERE InvitedAs=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
             return appearanceRole;
         }
 

@@ -80,12 +80,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AppraisalDetails>> AppraisalDetailsAppraisalFKs(string sqlFilter = "")
         {
-            return await DTO.AppraisalDetails_AppraisalFK(EntryID.ToString(), sqlFilter);
+            return DTO.AppraisalDetails(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAppraisalDetails] WHERE AppraisalFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<AppraisalNotes>> AppraisalNotesAppraisalFKs(string sqlFilter = "")
         {
-            return await DTO.AppraisalNotes_AppraisalFK(EntryID.ToString(), sqlFilter);
+            return DTO.AppraisalNotes(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAppraisalNotes] WHERE AppraisalFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         [ForeignKey("AppraiseeFK")]

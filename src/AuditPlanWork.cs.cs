@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<AuditPlanWorkAttachment>> AuditPlanWorkAttachmentAuditPlanWorkFKs(string sqlFilter = "")
 		{
-			return await DataAccess.Database0.LookupChildAsync<AuditPlanWorkAttachment>(this, "AuditPlanWorkFK", sqlFilter);
+			return await DTO.AuditPlanWorkAttachment("SELECT * FROM [dbo].[tbAuditPlanWorkAttachment] WHERE AuditPlanWorkFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		private static string _SysDataSP = "SysDataSP";
 

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BankAccountBalanceAttachment>> BankAccountBalanceAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            var res = await BankAccountBalanceAttachment.ByAttachmentTypeID(this.EntryID, sqlFilter);
+            var res = DTO.BankAccountBalanceAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBankAccountBalanceAttachment] WHERE AttachmentType = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
             return res;
         }
         #endregion

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         /// Virtual navigation to corresponding items of child object DTO.BankReconcilingItems
         /// </summary>
         public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsBankReconciliationFKs(string sqlFilter="") { 
-            return  await DTO.BankReconcilingItems(BankReconcilingItems.SelectSql +" AND BankReconciliationFK=" + EntryID + sqlFilter); 
+            return  await DTO.BankReconcilingItems(new BankReconcilingItems()._SelectSQL +" AND BankReconciliationFK=" + EntryID + sqlFilter); 
         }
         #endregion children
 

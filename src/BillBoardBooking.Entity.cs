@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillBoardBookingAttachment>> BillBoardBookingAttachmentBillBoardBookingFKs(string sqlFilter = "")
         {
-            return await BillBoardBookingAttachment.SelectList(sqlWhere: "BillBoardBookingFK = " + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.BillBoardBookingAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBillBoardBookingAttachment] WHERE BillBoardBookingFK = @EntryID" + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         [InverseProperty("BillBoardBookingBillBoardRateFKs")]

@@ -81,13 +81,13 @@ namespace ErpWeb.Services.Models {
 
         public virtual async Task<ICollection<BillComplaintNotes>> BillComplaintNotesBillComplaintsFKs(string sqlFilter = "") {
 			if (EntryID==null) return null;
-			BillComplaintNotes[] o = await new DAL().BillComplaintNotes_V(sqlFilter + (sqlFilter == "" ? "" : " and ") + "([BillComplaintsFK]=" + EntryID + ")");
+			BillComplaintNotes[] o = (await DTO.BillComplaintNotes("SELECT * FROM [dbo].[tbBillComplaintNotes] WHERE " + sqlFilter + (sqlFilter == "" ? "" : " and ") + "([BillComplaintsFK]=" + EntryID + ")")).ToArray();
 			return o;
 		}
 
         public virtual async Task<ICollection<StaffReportIssues>> StaffReportIssuesBillComplaintsFKs(string sqlFilter = "") {
 			if (EntryID==null) return null;
-			StaffReportIssues[] o = await new DAL().StaffReportIssues_V(sqlFilter + (sqlFilter == "" ? "" : " and ") + "([BillComplaintsFK]=" + EntryID + ")");
+			StaffReportIssues[] o = (await DTO.StaffReportIssues("SELECT * FROM [dbo].[tbStaffReportIssues] WHERE " + sqlFilter + (sqlFilter == "" ? "" : " and ") + "([BillComplaintsFK]=" + EntryID + ")")).ToArray();
 			return o;
 		}
 

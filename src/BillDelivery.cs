@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async virtual Task<ICollection<BillDeliveryAttachment>> BillDeliveryAttachmentBillDeliveryFKs(string sqlFilter = "")
 		{
-			return await BillDeliveryAttachment.BillDeliveryAttachment_FKs(this.EntryID, "BillDeliveryFK", sqlFilter);
+			return await DTO.BillDeliveryAttachment("SELECT * FROM [dbo].[tbBillDeliveryAttachment] WHERE BillDeliveryFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		#endregion
 		#region NavigationProperties // These properties are used by Entity Framework for releationships between data

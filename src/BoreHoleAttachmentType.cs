@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         /// Parent <-> Child Navigation Property
         /// </summary>
         public virtual async Task<ICollection<BoreHoleAttachment>> BoreHoleAttachmentAttachmentTypes(string sqlFilter = "") {
-            return await DTO.BoreHoleAttachment_X(sqlFilter, "@EntryID = " + EntryID.ToString());
+            return DTO.BoreHoleAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBoreHoleAttachment] WHERE AttachmentType = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         /// <summary> Normal boring query to list all rows at below

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeitureCacCapitalAllotmentCallUpFKs(string sqlFilter = "")
         {
-            return await CacCapitalAllotmentForfeiture.SelectWhere(" CacCapitalAllotmentCallUpPK=" + EntryID.ToString() + sqlFilter);
+            return DTO.CacCapitalAllotmentForfeiture(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCacCapitalAllotmentForfeiture] WHERE CacCapitalAllotmentCallUpFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
         private CacCapitalAllotment _CacCapitalAllotmentCacCapitalAllotmentFK;
         [InverseProperty("CacCapitalAllotmentCallUpCacCapitalAllotmentFKs")]

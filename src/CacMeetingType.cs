@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		#region Relationships
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<Models.CacBodMeeting>> CacBodMeetingCacMeetingTypeFKs(string sqlFilter = "")
 		{
-			return await Models.CacBodMeeting_API.List(0, 1, sqlFilter + " AND CacMeetingTypeFK = " + this.EntryID.ToString());
+			return await DTO.CacBodMeeting("SELECT * FROM [dbo].[tbCacBodMeeting] WHERE 1=1 " + sqlFilter + " AND CacMeetingTypeFK = " + this.EntryID.ToString());
 		}
 		#endregion
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 		#region Child Tables
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<Models.CacShareholdersMeeting>> CacShareholdersMeetingCacMeetingTypeFKs(string sqlFilter = "")
 		{
-			return await Models.CacShareholdersMeeting_API.List(0, 1, sqlFilter + " AND CacMeetingTypeFK = " + this.EntryID.ToString());
+			return await DTO.CacShareholdersMeeting("SELECT * FROM [dbo].[tbCacShareholdersMeeting] WHERE 1=1 " + sqlFilter + " AND CacMeetingTypeFK = " + this.EntryID.ToString());
 		}
 		#endregion
 	}

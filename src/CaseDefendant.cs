@@ -207,11 +207,11 @@ namespace ErpWeb.Services.Models
         #region Child Functions
         public virtual async Task<ICollection<DefendantCounsel>> DefendantCounselCaseDefendantFKs(string sqlFilter = "")
         {
-            return await DefendantCounsel.DefendantCounselsByCaseDefendantFK(EntryID, sqlFilter);
+            return DTO.DefendantCounsel(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbDefendantCounsel] WHERE CaseDefendantFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
         public virtual async Task<ICollection<FilingService>> FilingServiceDefendantServeds(string sqlFilter = "")
         {
-            return await FilingService.FilingServicesByDefendantServed(EntryID, sqlFilter);
+            return DTO.FilingService(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbFilingService] WHERE DefendantServed = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         #endregion Child Functions

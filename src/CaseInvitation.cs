@@ -276,21 +276,21 @@ namespace ErpWeb.Services.Models {
 		/// Gets a collection of CaseHearing (List of CaseHearings which are FK to this record)
 		/// </summary>
 		public virtual async Task<ICollection<CaseHearing>> CaseHearingCaseInvitationFKs (string sqlFilter = "") {
-			return await DTO.CaseHearings_X(0, sqlFilter + "WHERE CaseInvitationFK = " + this.EntryID);
+			return await DTO.CaseHearing(sqlFilter + "WHERE CaseInvitationFK = " + this.EntryID);
 		}
 
 		/// <summary>
 		/// Gets a collection of CaseHearingAppearance (List of CaseHearingAppearances which are FK to this record)
 		/// </summary>
 		public virtual async Task<ICollection<CaseHearingAppearance>> CaseHearingAppearanceCaseInvitationFKs (string sqlFilter = "") {
-			return await DTO.CaseHearingAppearances_X(0, sqlFilter + "WHERE TrialInvitationFK = " + this.EntryID);
+			return await DTO.CaseHearingAppearance(sqlFilter + "WHERE TrialInvitationFK = " + this.EntryID);
 		}
 
 		/// <summary>
 		/// Gets a collection of CaseInvitationAttachment (List of CaseInvitationAttachments which are FK to this record)
 		/// </summary>
 		public virtual async Task<ICollection<CaseInvitationAttachment>> CaseInvitationAttachmentCaseInvitationFKs (string sqlFilter = "") {
-			return await DTO.CaseInvitationAttachments_X(0, sqlFilter + "WHERE CaseInvitationFK = " + this.EntryID);
+			return await DTO.CaseInvitationAttachment(sqlFilter + "WHERE CaseInvitationFK = " + this.EntryID);
 		}
 
 		#endregion //Child collections.

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<CaseInvitationAttachment>> CaseInvitationAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await new ErpWeb.Common.clsCaseInvitationAttachmentType().CaseInvitationAttachmentAttachmentTypes(this, ref sqlFilter);
+            return await DTO.CaseInvitationAttachment("SELECT * FROM [dbo].[tbCaseInvitationAttachment] WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public static string SysDataSP { private get; set; } = defaultSysDataSP;

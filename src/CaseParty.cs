@@ -65,12 +65,12 @@ namespace ErpWeb.Services.Models {
 
         public virtual async Task<ICollection<CaseApplicant>> CaseApplicantApplicantFKs(string sqlFilter = "")
         {
-            return await DTO.CaseApplicant_X("SELECT x.* FROM [dbo].udfCaseApplicant() x WHERE ApplicantFK=" + this.EntryID, sqlFilter);
+            return await DTO.CaseApplicant("SELECT x.* FROM [dbo].udfCaseApplicant() x WHERE ApplicantFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async Task<ICollection<CaseDefendant>> CaseDefendantDefendantFKs(string sqlFilter = "")
         {
-            return await DTO.CaseDefendant_X("SELECT x.* FROM [dbo].udfCaseDefendant() x WHERE DefendantFK=" + this.EntryID, sqlFilter);
+            return await DTO.CaseDefendant("SELECT x.* FROM [dbo].udfCaseDefendant() x WHERE DefendantFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         Customer customerCustomerFK;

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<SchoolCertificateIssued>> SchoolCertificateIssuedCertificateTypeFKs(string sqlFilter = "")
         {
             string sqlCommand = "SELECT * FROM [SchoolCertificateIssuedView] WHERE (CertificateType = "+this.EntryID+") "+sqlFilter;
-            return (await SqlDBHelper.ExecuteList<SchoolCertificateIssued>(CommandType.Text, sqlCommand)).ToList();
+            return (await DTO.SchoolCertificateIssued(sqlCommand)).ToList();
         }
         #endregion
         #region Stored Procedures

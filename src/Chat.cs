@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<System.Collections.Generic.ICollection<ChatNotes>> ChatNotesChatFKs(string sqlFilter = "")
         {
-            return await Task.Run(()=>DTO.ChatNotes_List("EntryID, Name, ChatFK", "ChatFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : (" AND (" + sqlFilter +")"))));
+            return await Task.Run(()=>DTO.ChatNotes_X("SELECT EntryID, Name, ChatFK FROM [dbo].[tbChatNotes] WHERE ChatFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : (" AND (" + sqlFilter +")"))));
         }
 
         #endregion

@@ -180,27 +180,27 @@ namespace ErpWeb.Services.Models
 		// Child Tables
         public virtual async Task<ICollection<Absenteeism>> AbsenteeismClassRegistrationFKs(string sqlFilter="")
         {
-            var child = ADO.Absenteeism_X( "WHERE X.ClassRegistrationFK = " + this.EntryID);
+            var child = DTO.Absenteeism_X( "WHERE X.ClassRegistrationFK = " + this.EntryID);
             return child;
         }
         public virtual async Task<ICollection<ClassAssignmentDetails>> ClassAssignmentDetailsStudentFKs(string sqlFilter="")
         {
-            var child = ADO.ClassAssignmentDetails_X( "WHERE X.ClassRegistrationFK = " + this.EntryID);
+            var child = DTO.ClassAssignmentDetails_X( "WHERE X.ClassRegistrationFK = " + this.EntryID);
             return child;
         }
         public virtual async Task<ICollection<ClassAssignmentResult>> ClassAssignmentResultStudentFKs(string sqlFilter="")
         {
-            var child = ADO.ClassAssignmentResult_X( "WHERE X.ClassRegistrationFK = " + this.EntryID);
+            var child = DTO.ClassAssignmentResult_X( "WHERE X.ClassRegistrationFK = " + this.EntryID);
             return child;
         }   
         public virtual async Task<ICollection<ClassAssignmentSubmitted>> ClassAssignmentSubmittedStudentFKs(string sqlFilter="")
         {
-            var child = ADO.ClassAssignmentSubmitted_X( "WHERE X.ClassRegistrationFK = " + this.EntryID);
+            var child = DTO.ClassAssignmentSubmitted_X( "WHERE X.ClassRegistrationFK = " + this.EntryID);
             return child;
         }
         public virtual async Task<ICollection<StudentAssessment>> StudentAssessmentStudentFKs(string sqlFilter="")
         {
-            var child = ADO.StudentAssessment_X( "WHERE X.ClassRegistrationFK = " + this.EntryID);
+            var child = DTO.StudentAssessment_X( "WHERE X.ClassRegistrationFK = " + this.EntryID);
             return child;
         }
 		

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             sqlFilter = " and tb.AttachmentType = " + EntryID + (sqlFilter == "" ? "" : " " + sqlFilter);
             
-            var result = await ContainerTypeAttachment.Search(sqlFilter: sqlFilter);
+            var result = await DTO.ContainerTypeAttachment("SELECT * FROM [dbo].[tbContainerTypeAttachment] tb WHERE 1=1" + sqlFilter);
             return result;
         }
 

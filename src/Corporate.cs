@@ -676,6 +676,11 @@ namespace ErpWeb.Services.Models
 
         }
 
+        public virtual async Task<ICollection<WsTsaRcMdaList>> WsTsaRcMdaListCorporateFKs(string sqlFilter = "")
+        {
+            return DTO.WsTsaRcMdaList(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsTsaRcMdaList] WHERE CorporateFK = @EntryID" + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
+        }
+
         public virtual async Task<ICollection<VehicleInsurance>> VehicleInsuranceInsuranceCompanys(string sqlFilter = "")
         {
             if (!String.IsNullOrEmpty(sqlFilter))

@@ -290,6 +290,19 @@ namespace ErpWeb.Services.Models
             return ret;
         }
         /// <summary>
+        /// PK(EntryID) FK(SchoolTimetable.CourseVenueFK)
+        /// </summary>
+        public virtual async Task<ICollection<SchoolTimetable>> SchoolTimetableCourseVenueFKs(string sqlFilter = "")
+        {
+            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
+            {
+                sqlFilter = " and " + sqlFilter;
+            }
+
+            var ret = DTO.SchoolTimetable(await Utils.V("select * from tbSchoolTimetable where CourseVenueFK=@EntryID" + sqlFilter + ";", new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
+            return ret;
+        }
+        /// <summary>
         /// PK(EntryID) FK(CourseVenueAvailability.CourseVenueFK)
         /// </summary>
         public virtual async Task<ICollection<CourseVenueAvailability>> CourseVenueAvailabilityCourseVenueFKs(string sqlFilter = "")

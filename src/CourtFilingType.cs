@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CourtFiling>> CourtFilingCourtFilingTypeFKs(string sqlFilter = "")
 		{
-			return await CourtFiling.Select(" where FilingTypeFK = " + EntryID.ToString() + sqlFilter);
+			return await DTO.CourtFiling("SELECT * FROM [dbo].[tbCourtFiling] where FilingTypeFK = " + EntryID.ToString() + sqlFilter);
 		}
 		[ForeignKey("FilingTypeFK")]
 

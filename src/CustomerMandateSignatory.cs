@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalCustomerMandateSignatoryFKs(string sqlFilter = "")
         {
-            return await DTO.CustomerMandateApproval_CustomerMandateSignatoryFK_X(this.EntryID, sqlFilter, null);
+            return await DTO.CustomerMandateApproval("SELECT * FROM [dbo].[tbCustomerMandateApproval] WHERE CustomerMandateSignatoryFK=" + this.EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         #endregion

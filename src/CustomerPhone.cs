@@ -247,32 +247,32 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AffidavitRecipient>> AffidavitRecipientCustomerPhoneFKs(string sqlFilter = "")
         {
-            return await DTO.AffidavitRecipient_T(CustomerPhoneFK: new SqlParameter[] { new SqlParameter("@id1", EntryID) }, sqlFilter: sqlFilter);
+            return DTO.AffidavitRecipient(await Utils.V("SELECT * FROM [dbo].[tbAffidavitRecipient] WHERE CustomerPhoneFK = @id1" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter[] { new SqlParameter("@id1", EntryID) }));
         }
 
         public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsTelephoneNumbers(string sqlFilter = "")
         {
-            return await DTO.InvoiceDetails_T(TelephoneNumber: new SqlParameter[] { new SqlParameter("@id1", EntryID) }, sqlFilter: sqlFilter);
+            return DTO.InvoiceDetails(await Utils.V("SELECT * FROM [dbo].[tbInvoiceDetails] WHERE TelephoneNumber = @id1" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter[] { new SqlParameter("@id1", EntryID) }));
         }
 
         public virtual async Task<ICollection<JobTelephone>> JobTelephoneCustomerPhoneFKs(string sqlFilter = "")
         {
-            return await DTO.JobTelephone_T(CustomerPhoneFK: new SqlParameter[] { new SqlParameter("@id1", EntryID) }, sqlFilter: sqlFilter);
+            return DTO.JobTelephone(await Utils.V("SELECT * FROM [dbo].[tbJobTelephone] WHERE CustomerPhoneFK = @id1" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter[] { new SqlParameter("@id1", EntryID) }));
         }
 
         public virtual async Task<ICollection<NfcCard>> NfcCardCustomerPhoneFKs(string sqlFilter = "")
         {
-            return await DTO.NfcCard_T(CustomerPhoneFK: new SqlParameter[] { new SqlParameter("@id1", EntryID) }, sqlFilter: sqlFilter);
+            return DTO.NfcCard(await Utils.V("SELECT * FROM [dbo].[tbNfcCard] WHERE CustomerPhoneFK = @id1" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter[] { new SqlParameter("@id1", EntryID) }));
         }
 
         public virtual async Task<ICollection<PrepaidParking>> PrepaidParkingAuthorisedPhones(string sqlFilter = "")
         {
-            return await DTO.PrepaidParking_T(AuthorisedPhone: new SqlParameter[] { new SqlParameter("@id1", EntryID) }, sqlFilter: sqlFilter);
+            return DTO.PrepaidParking(await Utils.V("SELECT * FROM [dbo].[tbPrepaidParking] WHERE AuthorisedPhone = @id1" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter[] { new SqlParameter("@id1", EntryID) }));
         }
 
         public virtual async Task<ICollection<UserDevice>> UserDeviceCustomerPhoneFKs(string sqlFilter = "")
         {
-            return await DTO.UserDevice_T(CustomerPhoneFK: new SqlParameter[] { new SqlParameter("@id1", EntryID) }, sqlFilter: sqlFilter);
+            return DTO.UserDevice(await Utils.V("SELECT * FROM [dbo].[tbUserDevice] WHERE CustomerPhoneFK = @id1" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter[] { new SqlParameter("@id1", EntryID) }));
         }
         #endregion
 

@@ -321,6 +321,15 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
 		/// <summary>
+		/// The given columns of dbo.tbDeathsAttachment rows matching the where clause.
+		/// </summary>
+		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<DeathsAttachment>> Select(string columns, string where)
+		{
+			return await DTO.DeathsAttachmentAsync("SELECT " + columns + " FROM dbo.tbDeathsAttachment WHERE " + where);
+		}
+
+
+		/// <summary>
 		/// The session user and session ID are read at call time. pageNo and pageSize use the
 		/// invariant culture so they stay plain digits, e.g. "&amp;pageNo=2&amp;pageSize=25".
 		/// </summary>

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		// Get its associated DeathsAttachment
 		public virtual async Task<ICollection<Models.DeathsAttachment>> DeathsAttachmentAttachmentTypes(string sqlFilter = "")
 		{
-			return await Models.DeathsAttachment.Select($@"*", "[AttachmentTypeID] = {this.EntryID} " + sqlFilter);
+			return await Models.DeathsAttachment.Select($@"*", $"[AttachmentTypeID] = {this.EntryID} " + sqlFilter);
 		}
 		#endregion
     }

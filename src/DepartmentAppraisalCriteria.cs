@@ -134,7 +134,7 @@ ToStringUrlParameters().Replace("&", "")
 
         public async virtual Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.AppraisalDetails>> AppraisalDetailsDepartmentAppraisalCriteriaFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.Models.AppraisalDetails.AppraisalDetails_XAsync(" Where DepartmentAppraisalCriteriaFK  = "+ EntryID.ToString() + sqlFilter);
+            return await DTO.AppraisalDetails("SELECT * FROM [dbo].[tbAppraisalDetails] Where DepartmentAppraisalCriteriaFK  = "+ EntryID.ToString() + sqlFilter);
         }
 
         /// <summary>

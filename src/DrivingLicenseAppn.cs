@@ -168,22 +168,22 @@ namespace ErpWeb.Services.Models
 		#region Child Query Properties
 		public virtual async Task<ICollection<DrivingLicense>> DrivingLicenseDrivingLicenseAppnFKs(string sqlFilter = "")
 		{
-			return await DrivingLicense.DrivingLicenseAppnFK_DrivingLicense_X(this.EntryID, sqlFilter);
+			return DTO.DrivingLicense(await Utils.V("SELECT * FROM [dbo].[tbDrivingLicense] WHERE DrivingLicenseAppnFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 
 		public virtual async Task<ICollection<DrivingLicenseAppnAttachment>> DrivingLicenseAppnAttachmentDrivingLicenseAppnFKs(string sqlFilter = "")
 		{
-			return await DrivingLicenseAppnAttachment.TransactionTFK_DrivingLicenseAppnAttachment_X(this.EntryID, sqlFilter);
+			return DTO.DrivingLicenseAppnAttachment(await Utils.V("SELECT * FROM [dbo].[tbDrivingLicenseAppnAttachment] WHERE DrivingLicenseAppnFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 
 		public virtual async Task<ICollection<DrivingLicenseAppnProcessing>> DrivingLicenseAppnProcessingDrivingLicenseAppnFKs(string sqlFilter = "")
 		{
-			return await DrivingLicenseAppnProcessing.ApproverTFK_DrivingLicenseAppnProcessing_X(this.EntryID, sqlFilter);
+			return DTO.DrivingLicenseAppnProcessing(await Utils.V("SELECT * FROM [dbo].[tbDrivingLicenseAppnProcessing] WHERE DrivingLicenseAppnFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 
 		public virtual async Task<ICollection<DrivingLicenseAppnProcessingException>> DrivingLicenseAppnProcessingExceptionDrivingLicenseAppnFKs(string sqlFilter = "")
 		{
-			return await DrivingLicenseAppnProcessingException.ApproverTFK_DrivingLicenseAppnProcessingException_X(this.EntryID, sqlFilter);
+			return DTO.DrivingLicenseAppnProcessingException(await Utils.V("SELECT * FROM [dbo].[tbDrivingLicenseAppnProcessingException] WHERE DrivingLicenseAppnFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 		#endregion
 		#region Parent Query Properties

@@ -397,7 +397,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// </summary>
 		public virtual async Task<ICollection<EmailSentAttachment>> EmailSentAttachmentAttachmentTypes(string sqlFilter = "") 
 		{
-			return await EmailSentAttachment._EmailSentAttachmentX(sqlFilter + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND ") + "AttachmentType = " + EntryID.ToString());
+			return await DTO.EmailSentAttachment("SELECT * FROM [dbo].[tbEmailSentAttachment] WHERE " + sqlFilter + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND ") + "AttachmentType = " + EntryID.ToString());
 		}
 
 		/// <summary>

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
-        public virtual async Task<ICollection<EmployeeCvAttachment>> EmployeeCvAttachmentEmployeeCvFKs(string sqlFilter = "") { return await EmployeeCvAttachment.EmployeeCvEmployeeCvFK_EmployeeCvAttachmentEmployeeCvFK(this.EntryID, sqlFilter); }
+        public virtual async Task<ICollection<EmployeeCvAttachment>> EmployeeCvAttachmentEmployeeCvFKs(string sqlFilter = "") { return DTO.EmployeeCvAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbEmployeeCvAttachment] WHERE EmployeeCvFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID))); }
 
         [ForeignKey("EmployeeFK")]
         [InverseProperty("EmployeeCvEmployeeFKs")]

@@ -16,6 +16,12 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "dbo.tbEmployeeVerification"; } }
         public string _SelectSQL { get { return "SELECT * FROM dbo.tbEmployeeVerification WHERE {0} ORDER By " + "dbo.tbEmployeeVerification.EntryID" + " DESC"; } }
 
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<EmployeeVerification>> EmployeeVerificationVerificationModeFKsAsync(string verificationModeFK, string sqlFilter = "")
+        {
+            return DTO.EmployeeVerification(await Utils.V(string.Format(new EmployeeVerification()._SelectSQL, "VerificationModeFK = @VerificationModeFK" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")), new System.Data.SqlClient.SqlParameter("@VerificationModeFK", verificationModeFK)));
+        }
+
+
         #region - - - Properties - - -
         public int EntryID { get; set; }
         public int EmployeeFK { get; set; }

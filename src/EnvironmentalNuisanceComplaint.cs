@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<StaffReportIssues>>
 			StaffReportIssuesEnvironmentalNuisanceComplaintFKs(string sqlFilter = "")
 		{
-			var jc = await DTO.StaffReportIssues_SelectWhere(" WHERE (EnvironmentalNuisanceComplaintFK = " + EntryID.ToString() + ") " + sqlFilter);
+			var jc = await DTO.StaffReportIssues(new StaffReportIssues()._SelectSQL + " WHERE (EnvironmentalNuisanceComplaintFK = " + EntryID.ToString() + ") " + sqlFilter);
             return jc;
 		}
 

@@ -85,14 +85,12 @@ FROM tbFilingType"; } }
 
         public virtual async Task<ICollection<ErpWeb.Services.Models.CourtFilingType>> CourtFilingTypeFilingTypeFKs(string sqlFilter = "")
         {
-            CourtFilingType x = new CourtFilingType();
-            return await x.CourtFilingTypeFilingTypeFKs(this.EntryID, sqlFilter);
+            return DTO.CourtFilingType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCourtFilingType] WHERE FilingTypeFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         public virtual async Task<ICollection<ErpWeb.Services.Models.TaxFiling>> TaxFilingFilingTypeFKs(string sqlFilter = "")
         {
-            TaxFiling x = new TaxFiling();
-            return await x.TaxFilingFilingTypeFKs(this.EntryID, sqlFilter);
+            return DTO.TaxFiling(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxFiling] WHERE FilingTypeFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
 

@@ -111,8 +111,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<FormqAttachment>> FormqAttachmentAttachmentTypes(string sqlFilter = "")
         {
 
-            var repoFormqAttachment = new DALFormqAttachment();
-            var FormqAttachments = await repoFormqAttachment.FormqAttachments_X("WHERE AttachmentTypeFK =" + 
+            var FormqAttachments = await DTO.FormqAttachment("SELECT * FROM [dbo].[tbFormqAttachment] WHERE AttachmentTypeFK =" + 
                 this.EntryID.ToString() + sqlFilter);
 
             return FormqAttachments;

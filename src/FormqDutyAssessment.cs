@@ -192,8 +192,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<FormqDutyPayment>> FormqDutyPaymentFormqDutyAssessmentFKs(string sqlFilter = "")
         {
 
-            var repoFormqDutyPayment = new DALFormqDutyPayment();
-            var FormqDutyPayments = await repoFormqDutyPayment.FormqDutyPayments_X("WHERE FormqDutyAssessmentFk =" + 
+            var FormqDutyPayments = await DTO.FormqDutyPayment("SELECT * FROM [dbo].[tbFormqDutyPayment] WHERE FormqDutyAssessmentFk =" + 
                 this.EntryID.ToString() + sqlFilter);
 
             return FormqDutyPayments;

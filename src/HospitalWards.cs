@@ -197,9 +197,9 @@ public string _SelectSQL { get { return "SELECT [EntryID] ,[SectionFK] ,[WardNam
             if (EntryID > 0)
             {
                 if (String.IsNullOrEmpty(sqlFilter))
-                    return await DTO.HospitalBeds_SecondaryL(@"BedLocationFK=" + EntryID);
+                    return DTO.HospitalBeds(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM [dbo].[tbHospitalBeds] WHERE BedLocationFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
                 else
-                    return await DTO.HospitalBeds_SecondaryL(@"BedLocationFK=" + EntryID, sqlFilter);
+                    return DTO.HospitalBeds(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM [dbo].[tbHospitalBeds] WHERE BedLocationFK=@EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             }
             else
                 return new List<HospitalBeds>();

@@ -149,22 +149,22 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<HotelAmenity>> HotelAmenityHotelFKs(string sqlFilter = "")
         {
-            return await DTO.HotelAmenity_ByHotelFK(this.EntryID, sqlFilter);
+            return await DTO.HotelAmenity("SELECT * FROM [dbo].[tbHotelAmenity] WHERE HotelFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async Task<ICollection<HotelAttachment>> HotelAttachmentHotelFKs(string sqlFilter = "")
         {
-            return await DTO.HotelAttachment_ByHotelFK(this.EntryID, sqlFilter);
+            return await DTO.HotelAttachment("SELECT * FROM [dbo].[tbHotelAttachment] WHERE HotelFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async Task<ICollection<HotelManager>> HotelManagerHotelFKs(string sqlFilter = "")
         {
-            return await DTO.HotelManager_ByHotelFK(this.EntryID, sqlFilter);
+            return await DTO.HotelManager("SELECT * FROM [dbo].[tbHotelManager] WHERE HotelFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async Task<ICollection<HotelRating>> HotelRatingHotelFKs(string sqlFilter = "")
         {
-            return await DTO.HotelRating_ByHotelFK(this.EntryID, sqlFilter);
+            return await DTO.HotelRating("SELECT * FROM [dbo].[tbHotelRating] WHERE HotelFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async Task<ICollection<HotelRoomCategory>> HotelRoomCategoryHotelFKs(string sqlFilter = "")

@@ -870,6 +870,12 @@ namespace ErpWeb.Services.Models
 			return DTO.WsZbSendRequestUser_X(@"0dbeb5b54d54ef388611d1964e70501d_WS_Zb_SendRequestUser_ICE_IcePayment_FKs_Local IcePaymentFK=" + EntryID.ToString() + sqlFilter);
 
 		}
+
+		public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransIcepaymentFKs(string sqlFilter="")
+		{
+			return DTO.TopupGloTrans(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM [dbo].[tbTopupGloTrans] WHERE IcepaymentFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+
+		}
 		#endregion Relationship Properties
 		
 		#region Generated ToString

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InspectionAttachment>> InspectionAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return (await DataAccess.Current.ToListAsync<InspectionAttachment>("SELECT * FROM dbo.tbInspectionAttachment WHERE AttachmentType=" + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter) + ""));
+            return (await DTO.InspectionAttachment("SELECT * FROM dbo.tbInspectionAttachment WHERE AttachmentType=" + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter) + ""));
 
         }
 

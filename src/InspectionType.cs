@@ -65,8 +65,7 @@ namespace ErpWeb.Services.Models
 		///</Summary>
 		public virtual async Task<ICollection<Inspection>> InspectionInspectionTypeFKs(string sqlFilter = "")
         {
-            var result = await new SqlConnection(ErpWeb.Services.DAL.BKE.ConnectionString)
-                .QuerySQL<Inspection>(new Inspection()._SelectSQL + " Where A.IsDeleted <> 1 AND A.InspectionTypeFK = " + EntryID + (sqlFilter == "" ? "" : "\r\n" + sqlFilter));
+            var result = await DTO.Inspection(new Inspection()._SelectSQL + " Where A.IsDeleted <> 1 AND A.InspectionTypeFK = " + EntryID + (sqlFilter == "" ? "" : "\r\n" + sqlFilter));
             return result;
         }
 		///<Summary>
@@ -74,8 +73,7 @@ namespace ErpWeb.Services.Models
 		///</Summary>
 		public virtual async Task<ICollection<InspectionTypeFees>> InspectionTypeFeesInspectionTypeFKs(string sqlFilter = "")
         {
-            var result = await new SqlConnection(ErpWeb.Services.DAL.BKE.ConnectionString)
-                .QuerySQL<InspectionTypeFees>(new InspectionTypeFees()._SelectSQL + " Where A.IsDeleted <> 1 AND A.InspectionTypeFK = " + EntryID + (sqlFilter == "" ? "" : "\r\n" + sqlFilter));
+            var result = await DTO.InspectionTypeFees(new InspectionTypeFees()._SelectSQL + " Where A.IsDeleted <> 1 AND A.InspectionTypeFK = " + EntryID + (sqlFilter == "" ? "" : "\r\n" + sqlFilter));
             return result;
         }
 

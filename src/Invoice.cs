@@ -201,55 +201,55 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<System.Collections.Generic.ICollection<BankPayment>> BankPaymentInvoiceFKs(string sqlFilter = "")
         {
-            return await BankPayment.DTO.BankPayment_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.BankPayment("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<BankTransaction>> BankTransactionInvoiceFKs(string sqlFilter = "")
         {
-            return await BankTransaction.DTO.BankTransaction_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.BankTransaction("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<IcePayment>> IcePaymentInvoiceFKs(string sqlFilter = "")
         {
-            return await IcePayment.DTO.IcePayment_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.IcePayment("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlementInvoiceFKs(string sqlFilter = "")
         {
-            return await InvoiceAdvancePaymentSettlement.DTO.InvoiceAdvancePaymentSettlement_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceAdvancePaymentSettlement("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceAttachment>> InvoiceAttachmentInvoiceFKs(string sqlFilter = "")
         {
-            return await InvoiceAttachment.DTO.InvoiceAttachment_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceAttachment("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceDetails>> InvoiceDetailsInvoiceFKs(string sqlFilter = "")
         {
-            return await InvoiceDetails.DTO.InvoiceDetails_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceDetails("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceDiscount>> InvoiceDiscountInvoiceFKs(string sqlFilter = "")
         {
-            return await InvoiceDiscount.DTO.InvoiceDiscount_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceDiscount("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoicePayment>> InvoicePaymentInvoiceFKs(string sqlFilter = "")
         {
-            return await InvoicePayment.DTO.InvoicePayment_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoicePayment("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceProcessing>> InvoiceProcessingInvoiceFKs(string sqlFilter = "")
         {
-            return await InvoiceProcessing.DTO.InvoiceProcessing_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceProcessing("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceProcessingException>> InvoiceProcessingExceptionInvoiceFKs(string sqlFilter = "")
         {
-            return await InvoiceProcessingException.DTO.InvoiceProcessingException_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceProcessingException("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceTaxDeducted>> InvoiceTaxDeductedInvoiceFKs(string sqlFilter = "")
         {
-            return await InvoiceTaxDeducted.DTO.InvoiceTaxDeducted_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceTaxDeducted("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceTaxIncluded>> InvoiceTaxIncludedInvoiceFKs(string sqlFilter = "")
         {
-            return await InvoiceTaxIncluded.DTO.InvoiceTaxIncluded_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceTaxIncluded("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<SupplierRating>> SupplierRatingInvoiceFKs(string sqlFilter = "")
         {
-            return await SupplierRating.DTO.SupplierRating_X("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.SupplierRating("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         
         InvoiceRequest invoiceRequest;

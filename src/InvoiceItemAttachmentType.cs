@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
     
     #region CustomFunctions
     public virtual async Task<ICollection<InvoiceItemAttachment>> InvoiceItemAttachmentAttachmentTypes(string sqlFilter = "") {
-			List<InvoiceItemAttachment> dbOutputInvoiceItemAttachment = await InvoiceItemAttachment.SearchAll("AttachmentTypeID=" + this.EntryID+sqlFilter);
+			List<InvoiceItemAttachment> dbOutputInvoiceItemAttachment = await DTO.InvoiceItemAttachment("SELECT * FROM [dbo].[tbInvoiceItemAttachment] WHERE AttachmentTypeID=" + this.EntryID+sqlFilter);
 			return dbOutputInvoiceItemAttachment;
 		}
 

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ErpWeb.Services.Models.WsElvedorUploadFileToken> > WsElvedorUploadFileTokenIppFundingAccountFKs(string sqlFilter = "") 
         {
             string sql = @"SELECT * FROM [tbWsElvedorUploadFileToken] WHERE [IppFundingAccountFK]=" + this.EntryID.ToString() + sqlFilter;
-            return await ErpWeb.Services.Models.WsElvedorUploadFileToken.SelectSqlAsync(sql, "");
+            return await DTO.WsElvedorUploadFileToken(sql);
 
         }
 

@@ -444,6 +444,11 @@ private ContractAward _ContractAwardContractAwardFK;
 				return collection;
 		}
 
+        public virtual async Task<ICollection<JobAuditFees>> JobAuditFeesCostAllocations(string sqlFilter="") {
+				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
+				return DTO.JobAuditFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobAuditFees] WHERE CostAllocation = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
+		}
+
         	// Child lists ...
         
         public virtual async Task<ICollection<JobBandwidth>> JobBandwidthJobFKs(string sqlFilter="") {

@@ -9,6 +9,7 @@ using System.Globalization;
 using System.Web;
 
 using ErpWeb.Services.MyCode;
+using SessionSpace = ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {

@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 			{
 				return null;
 			}
-			return await LegalProceedingAttachment.LegalProceedingAttachmentAttachmentTypes(EntryID, sqlFilter);
+			return await DTO.LegalProceedingAttachment("SELECT * FROM [dbo].[tbLegalProceedingAttachment] WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 
 		#endregion

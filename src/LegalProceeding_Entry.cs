@@ -55,35 +55,35 @@ namespace ErpWeb.Services.Models
         #region FK : (CourtFiling)
         public virtual async Task<ICollection<CourtFiling>> CourtFilingLegalProceedingFKs(string sqlFilter = "")
         {
-            return (await new CourtFiling().List(sqlFilter: "WHERE LegalProceedingFK = " + EntryID)).ToList();
+            return (await DTO.CourtFiling("SELECT * FROM [dbo].[tbCourtFiling] WHERE LegalProceedingFK = " + EntryID)).ToList();
         }
 
         #endregion
         #region FK : (CrimeReporting)
         public virtual async Task<ICollection<CrimeReporting>> CrimeReportingLegalProceedingFKs(string sqlFilter = "")
         {
-            return (await new  CrimeReporting().List(sqlFilter: "WHERE LegalProceedingFK = " + EntryID)).ToList();
+            return (await DTO.CrimeReporting("SELECT * FROM [dbo].[tbCrimeReporting] WHERE LegalProceedingFK = " + EntryID)).ToList();
         }
         #endregion
         #region FK : (Divorce)
         public virtual async Task<ICollection<Divorce>> DivorceLegalProceedingFKs(string sqlFilter = "")
         {
 
-            return (await new Divorce().List(sqlFilter: "WHERE LegalProceedingFK = " + EntryID)).ToList();
+            return (await DTO.Divorce("SELECT * FROM [dbo].[tbDivorce] WHERE LegalProceedingFK = " + EntryID)).ToList();
         }
         #endregion
 
         #region FK : (SELF REFERENCING)
         public virtual async Task<ICollection<LegalProceeding>> LegalProceedingParentFKs(string sqlFilter = "")
         {
-            return (await new LegalProceeding().List(sqlFilter: "WHERE ParentFK = " + EntryID)).ToList();
+            return (await DTO.LegalProceeding("SELECT * FROM [dbo].[tbLegalProceeding] WHERE ParentFK = " + EntryID)).ToList();
         }
         #endregion
         #region FK : (FKOwned) Parent.Type=tmLegal ProceedingAttachment
 
         public virtual async Task<ICollection<LegalProceedingAttachment>> LegalProceedingAttachmentLegalProceedingFKs(string sqlFilter = "")
         {
-            return (await new LegalProceedingAttachment().List(sqlFilter: "WHERE LegalProceedingFK = " + EntryID)).ToList();
+            return (await DTO.LegalProceedingAttachment("SELECT * FROM [dbo].[tbLegalProceedingAttachment] WHERE LegalProceedingFK = " + EntryID)).ToList();
         }
 
         #endregion
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<LegalProceedingDetails>> LegalProceedingDetailsLegalProceedingFKs(string sqlFilter = "")
         {
-            return (await new LegalProceedingDetails().List(sqlFilter: "WHERE LegalProceedingFK = " + EntryID)).ToList();
+            return (await DTO.LegalProceedingDetails("SELECT * FROM [dbo].[tbLegalProceedingDetails] WHERE LegalProceedingFK = " + EntryID)).ToList();
         }
 
         #endregion
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<LegalProceedingParty>> LegalProceedingPartyLegalProceedingFKs(string sqlFilter = "")
         {
-            return (await new LegalProceedingParty().List(sqlFilter: "WHERE LegalProceedingFK = " + EntryID)).ToList();
+            return (await DTO.LegalProceedingParty("SELECT * FROM [dbo].[tbLegalProceedingParty] WHERE LegalProceedingFK = " + EntryID)).ToList();
         }
 
         #endregion

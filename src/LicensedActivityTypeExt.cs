@@ -63,23 +63,23 @@ namespace ErpWeb.Services.Models
 		#region Navigation Property Functions
         public virtual async Task<ICollection<Affidavit>> AffidavitAffidavitTypeFKs(string sqlFilter="")
         {
-            return DTO.Affidavit_X(" exec "+ this.SysDataSP + " @cmd='affidavits-getbylicensedactivitytype' " + ",@LicensedActivityTypeFK="+ this.EntryID.ToString()+(sqlFilter==""?"":",@filter='" + sqlFilter.Replace("'", "''") + "'") );
+            return DTO.Affidavit_X(" exec "+ SysDataSP + " @cmd='affidavits-getbylicensedactivitytype' " + ",@LicensedActivityTypeFK="+ this.EntryID.ToString()+(sqlFilter==""?"":",@filter='" + sqlFilter.Replace("'", "''") + "'") );
         }
         public virtual async Task<ICollection<CustomerMajorCustomers>> CustomerMajorCustomersActivityFKs(string sqlFilter="")
         {
-            return DTO.CustomerMajorCustomers_X(" exec "+ this.SysDataSP + " @cmd='customermajorcustomerss-getbylicensedactivity' " + ",@ActivityFK="+ this.EntryID.ToString()+(sqlFilter==""?"":",@filter='" + sqlFilter.Replace("'", "''") + "'") );
+            return DTO.CustomerMajorCustomers_X(" exec "+ SysDataSP + " @cmd='customermajorcustomerss-getbylicensedactivity' " + ",@ActivityFK="+ this.EntryID.ToString()+(sqlFilter==""?"":",@filter='" + sqlFilter.Replace("'", "''") + "'") );
         }
         public virtual async Task<ICollection<LicensedActivityRate>> LicensedActivityRateLicensedActivityTypeFKs(string sqlFilter="")
         {
-            return DTO.LicensedActivityRate_X(" exec "+ this.SysDataSP + " @cmd='licensedactivityrates-getbylicensedactivitytype' " + ",@LicensedActivityTypeFK="+ this.EntryID.ToString()+(sqlFilter==""?"":",@filter='" + sqlFilter.Replace("'", "''") + "'") );
+            return DTO.LicensedActivityRate_X(" exec "+ SysDataSP + " @cmd='licensedactivityrates-getbylicensedactivitytype' " + ",@LicensedActivityTypeFK="+ this.EntryID.ToString()+(sqlFilter==""?"":",@filter='" + sqlFilter.Replace("'", "''") + "'") );
         }
         public virtual async Task<ICollection<LicensedActivityType>> LicensedActivityTypeParentFKs(string sqlFilter="")
         {
-            return DTO.LicensedActivityType_X(" exec "+ this.SysDataSP + " @cmd='licensedactivitytypes-getbylicensedactivitytype' " + ",@ParentFK="+ this.EntryID.ToString()+(sqlFilter==""?"":",@filter='" + sqlFilter.Replace("'", "''") + "'") );
+            return DTO.LicensedActivityType_X(" exec "+ SysDataSP + " @cmd='licensedactivitytypes-getbylicensedactivitytype' " + ",@ParentFK="+ this.EntryID.ToString()+(sqlFilter==""?"":",@filter='" + sqlFilter.Replace("'", "''") + "'") );
         }
         public virtual async Task<ICollection<LicensedCustomer>> LicensedCustomerLicensedActivityTypeFKs(string sqlFilter="")
         {
-            return DTO.LicensedCustomer_X(" exec "+ this.SysDataSP + " @cmd='licensedcustomers-getbylicensedactivitytype' " + ",@LicensedActivityTypeFK="+ this.EntryID.ToString()+(sqlFilter==""?"":",@filter='" + sqlFilter.Replace("'", "''") + "'") );
+            return DTO.LicensedCustomer_X(" exec "+ SysDataSP + " @cmd='licensedcustomers-getbylicensedactivitytype' " + ",@LicensedActivityTypeFK="+ this.EntryID.ToString()+(sqlFilter==""?"":",@filter='" + sqlFilter.Replace("'", "''") + "'") );
         }
         
         private LicensedActivityType _LicensedActivityTypeParentFK=null;

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<ICollection<CacCompanyLien>> CacCompanyLienLienTypeFKs(string sqlFilter = "")
         {
-            return await CacCompanyLien.SelectListWhere(sqlFilter, "LienTypeFK", EntryID) ?? new List<CacCompanyLien>();
+            return await DTO.CacCompanyLien("SELECT * FROM [dbo].[tbCacCompanyLien] WHERE LienTypeFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")) ?? new List<CacCompanyLien>();
         }
 
         #region Data Access

@@ -82,10 +82,10 @@ namespace ErpWeb.Services.Models
 		#endif
 		// EXACT MATCH FOREIGN KEY ARRAYS
 		public virtual async Task<ICollection<MaintenanceAttachment>> MaintenanceAttachmentMaintenanceFKs(string sqlFilter = "") {
-			return MaintenanceAttachment.ParseX(await DTO.MaintenanceAttachment_RowsWhereAsync("MaintenanceFK="+EntryID +" "+ sqlFilter));
+			return await DTO.MaintenanceAttachment("SELECT * FROM [dbo].[tbMaintenanceAttachment] WHERE MaintenanceFK="+EntryID +" "+ sqlFilter);
 		}
 		public virtual async Task<ICollection<MaintenanceProgress>> MaintenanceProgressMaintenanceFKs(string sqlFilter = "") {
-			return MaintenanceProgress.ParseX(await DTO.MaintenanceProgress_RowsWhereAsync("MaintenanceFK="+EntryID +" "+ sqlFilter));
+			return await DTO.MaintenanceProgress("SELECT * FROM [dbo].[tbMaintenanceProgress] WHERE MaintenanceFK="+EntryID +" "+ sqlFilter);
 		}
 		// PARENT FOREIGN KEY OBJECTS
 		[ForeignKey("ChatUserFK")]

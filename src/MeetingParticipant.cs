@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
 
         public virtual async Task<ICollection<MeetingVehiclePass>> MeetingVehiclePassMeetingParticipantFKs(string sqlFilter = "") {
-            return (await DTO.All("SELECT * FROM  tbMeetingVehiclePass WHERE MeetingParticipantFK=" + EntryID + " and " + sqlFilter, true)).Select(x => (MeetingVehiclePass)x).ToList();
+            return (await DTO.MeetingVehiclePass("SELECT * FROM  tbMeetingVehiclePass WHERE MeetingParticipantFK=" + EntryID + " and " + sqlFilter)).ToList();
         }
 
         private Meeting _MeetingMeetingFK;

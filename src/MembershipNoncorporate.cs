@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(sqlSort))
                 sqlSort = "";
 
-            Task<List<LicenseApplication>> taskLicenseApplication = new DTO().LicenseApplication_ProfessionalMembershipNoncorporateFKAsync("ProfessionalMembershipNoncorporateFK=" + _EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter), sqlSort);
+            Task<List<LicenseApplication>> taskLicenseApplication = DTO.LicenseApplication("SELECT * FROM [dbo].[tbLicenseApplication] WHERE ProfessionalMembershipNoncorporateFK=" + _EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter) + (sqlSort == "" ? "" : " ORDER BY " + sqlSort));
 
             return await taskLicenseApplication;
         }
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(sqlSort))
                 sqlSort = "";
 
-            Task<List<MembershipNoncorporateBilling>> taskMembershipNoncorporateBilling = new DTO().MembershipNoncorporateBilling_MembershipNoncorporateFKAsync("MembershipNoncorporateFK=" + _EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter), sqlSort);
+            Task<List<MembershipNoncorporateBilling>> taskMembershipNoncorporateBilling = DTO.MembershipNoncorporateBilling("SELECT * FROM [dbo].[tbMembershipNoncorporateBilling] WHERE MembershipNoncorporateFK=" + _EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter) + (sqlSort == "" ? "" : " ORDER BY " + sqlSort));
 
             return await taskMembershipNoncorporateBilling;
         }

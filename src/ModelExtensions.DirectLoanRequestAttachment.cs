@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models{
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<DirectLoanRequestAttachment>> DirectLoanRequestAttachmentAttachmentTypes(string sqlFilter="")
         {
-            return await DAL.DirectLoanRequestAttachment_X(" WHERE AttachmentType = " + EntryID.ToString() + (sqlFilter != "" ? " AND (" + sqlFilter + ")" : ""));
+            return await DTO.DirectLoanRequestAttachment("SELECT * FROM [dbo].[tbDirectLoanRequestAttachment] WHERE AttachmentType = " + EntryID.ToString() + (sqlFilter != "" ? " AND (" + sqlFilter + ")" : ""));
         }
 
         #region Properties

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl() {return ToStringUrlParameters(false).Replace("?", "").Replace("&newText","?newId").Replace("&EntryID=0", "").Replace("EntryID=0", ""); }
 
 
-		public virtual async Task<ICollection<MeetingRoles>> MeetingRolesMeetingRoleFKs(string sqlFilter = "") { ICollection<MeetingRoles> list = await ErpWeb.Services.Controllers.MeetingRolesController.Search("tbMeetingRoles.MeetingRoleFK =@EntryID" + sqlFilter, null, new SortedList<string, string>{{"@EntryID", EntryID.ToString()}} ); return list; }
+		public virtual async Task<ICollection<MeetingRoles>> MeetingRolesMeetingRoleFKs(string sqlFilter = "") { ICollection<MeetingRoles> list = DTO.MeetingRoles(await MyCode.Utils.V("SELECT * FROM [dbo].[tbMeetingRoles] WHERE tbMeetingRoles.MeetingRoleFK =@EntryID" + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); return list; }
 
 		public int EntryID { get; set; }
 		public string MeetingRoleName { get; set; }

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<MdaPayment>> MdaPaymentMdaCustomerFKs(string sqlFilter = "")
         {
-            return await MdaPayment.MdaPaymentsMdaCustomerFK(this, sqlFilter);
+            return DTO.MdaPayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMdaPayment] WHERE MdaCustomerFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
         #endregion Navigation Methods
 
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<MdaPayment>> MdaPaymentMdaOfficerFKs(string sqlFilter = "")
         {
-            return await MdaPayment.MdaPaymentsMdaOfficerFK(this, sqlFilter);
+            return DTO.MdaPayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMdaPayment] WHERE MdaOfficerFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
         #endregion Navigation Methods
 

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<ProbateAssetsEquipmentDistribution>> ProbateAssetsEquipmentDistributionProbateAssetsEquipmentFKs(string sqlFilter = "")
 		{
-			return await ProbateAssetsEquipmentDistribution.Search(A.OTWB.B(1393798) +this.EntryID.ToString()+ sqlFilter, 0, 0);
+			return await DTO.ProbateAssetsEquipmentDistribution(A.OTWB.B(1393798) +this.EntryID.ToString()+ sqlFilter);
 		}
 
 		[ForeignKey("ProbateFK")]

@@ -71,7 +71,7 @@ public partial class NewsAttachmentType
 
     public virtual async Task<ICollection<NewsAttachment>> NewsAttachmentAttachmentTypes(string sqlFilter = "")
     {
-        return await FillRelatedList<NewsAttachment>("NewsAttachmentAttachmentType", string.IsNullOrEmpty(sqlFilter) ? "" : "WHERE " + sqlFilter, typeof(NewsAttachment), true) as ICollection<NewsAttachment>;
+        return DTO.NewsAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbNewsAttachment] WHERE [AttachmentType] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
     }
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

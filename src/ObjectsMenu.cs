@@ -67,12 +67,12 @@ namespace ErpWeb.Services.Models {
 
         public virtual async Task<ICollection<ObjectsMenu>> ObjectsMenuParentFKs(string sqlFilter = "")
         {
-            return await DTO.ObjectsMenu_X("SELECT x.* FROM [dbo].udfObjectsMenu() x WHERE ParentFK=" + this.EntryID, sqlFilter);
+            return await DTO.ObjectsMenu("SELECT x.* FROM [dbo].udfObjectsMenu() x WHERE ParentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async Task<ICollection<ObjectsMenuRole>> ObjectsMenuRoleObjectsMenuFKs(string sqlFilter = "")
         {
-            return await DTO.ObjectsMenuRole_X("SELECT x.* FROM [dbo].udfObjectsMenuRole() x WHERE ObjectsMenuFK=" + this.EntryID, sqlFilter);
+            return await Task.Run(() => DTO.ObjectsMenuRole_X("SELECT x.* FROM [dbo].udfObjectsMenuRole() x WHERE ObjectsMenuFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")));
         }
 
         ObjectsMenu objectsMenuParentFK;

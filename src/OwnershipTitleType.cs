@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         //Childs
         public virtual async System.Threading.Tasks.Task<ICollection<AddressLocationOwner>> AddressLocationOwnerOwnershipTitleTypeFKs(string sqlFilter = "")
         {
-            return await DataBaseAccess.DBO.AddressLocationOwnerOwnershipTitleTypeFKsAsync($"{sqlFilter}OwnershipTitleTypeFK={EntryID.ToString(CultureInfo.InvariantCulture)}");
+            return await DTO.AddressLocationOwner($"SELECT * FROM [dbo].[tbAddressLocationOwner] WHERE {sqlFilter}OwnershipTitleTypeFK={EntryID.ToString(CultureInfo.InvariantCulture)}");
         }
 
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

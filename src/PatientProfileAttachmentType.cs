@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PatientProfileAttachment>> PatientProfileAttachmentAttachmentTypes(string sqlFilter = "")
 		{
 			
-			var t = await PatientProfileAttachment.GetListPatientProfileAttachmentAttachmentTypes(this.EntryID, sqlFilter);
+			var t = DTO.PatientProfileAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPatientProfileAttachment] WHERE AttachmentType = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 			return t;
 		}
 

@@ -126,10 +126,7 @@ namespace ErpWeb.Services.Models
 		// PatientAdmissionPatientFK
 		public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionPatientFKs(string sqlFilter = "")
 		{	
-		    return await Task.Run(delegate() 
-		    {
-				return PatientAdmission.PatientAdmissionPatientFK_X(this, sqlFilter); 
-			}).ContinueWith(a => (ICollection<PatientAdmission>)a.Result.ToList());
+		    return DTO.PatientAdmission(await MyCode.Utils.V("SELECT * FROM [dbo].[tbPatientAdmission] WHERE [PatientFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 
 	    private Noncorporate _NoncorporatePatientFK;

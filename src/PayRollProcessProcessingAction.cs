@@ -42,11 +42,11 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<PayRollProcessProcessing>> PayRollProcessProcessingPayRollProcessProcessingActionFKs(string sqlFilter = "")
         {
-            return await DTO.PayRollProcessProcessing_FK(ProcessingActionFK: this.ProcessingActionFK);
+            return await DTO.PayRollProcessProcessing("SELECT * FROM [dbo].[tbPayRollProcessProcessing] WHERE ProcessingActionFK=" + this.ProcessingActionFK);
         }
         public virtual async Task<ICollection<PayRollProcessProcessingAction>> PayRollProcessProcessingActionParentFKs(string sqlFilter = "")
         {
-            return await DTO.PayRollProcessProcessingAction_FK(ParentFK: this.ParentFK);
+            return await DTO.PayRollProcessProcessingAction("SELECT * FROM [dbo].[tbPayRollProcessProcessingAction] WHERE ParentFK=" + this.ParentFK);
         }
 
         [ForeignKey("ProcessingActionFK"), InverseProperty("PayRollProcessProcessingActionProcessingActionFKs")]

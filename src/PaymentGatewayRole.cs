@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CustomerPaymentGatewayCredentials>> CustomerPaymentGatewayCredentialsPaymentGatewayRoleFKs(string sqlFilter = "")
         {
             List<CustomerPaymentGatewayCredentials> Items = new List<CustomerPaymentGatewayCredentials>();
-            DTO.CustomerPaymentGatewayCredentials_X(@"SELECT top 100 * FROM tbCustomerPaymentGatewayCredentials WHERE (PaymentGatewayRoleFK = " + this.EntryID.ToString() + @") " + sqlFilter, x=>Items.Add(x));
+            Items.AddRange(DTO.CustomerPaymentGatewayCredentials_X(@"SELECT top 100 * FROM tbCustomerPaymentGatewayCredentials WHERE (PaymentGatewayRoleFK = " + this.EntryID.ToString() + @") " + sqlFilter));
             return Items;
         }
         

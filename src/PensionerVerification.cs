@@ -20,6 +20,12 @@ namespace ErpWeb.Services.Models
 		public string _TableName => "tbPensionerVerification";
 		public string _SelectSQL => "SELECT * FROM [dbo].[fnPensionerVerification]";
 
+		public static async Task<List<PensionerVerification>> PensionerVerificationVerificationModeFKsAsync(string verificationModeFK, string sqlFilter = "")
+		{
+			return DTO.PensionerVerification(await ErpWeb.Services.MyCode.Utils.V(new PensionerVerification()._SelectSQL + " WHERE VerificationModeFK = @VerificationModeFK" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@VerificationModeFK", verificationModeFK)));
+		}
+
+
 		public override string ToString() => this.ToStringUrlParameters().Replace("=", "⇌").Replace("&", "╬").Replace("'", "");
 		public string ToStringJson(bool withParents = true) => this.ToStringUrlParameters(withParents).Replace("=", "⇌").Replace("&", "╬").Replace("**", "=\",").Replace("~", "\":\"").Replace("*", "\"~\"");
 		

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<PickupActionDetails>> PickupActionDetailsPickupActionFKs(string sqlFilter = "")
         {
-            return await DTO.PickupActionDetails_X(global::A.OTWB.B(192750) + EntryID.ToString(), sqlFilter);
+            return await Task.Run(() => DTO.PickupActionDetails_X(global::A.OTWB.B(192750) + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")));
         }
 
 

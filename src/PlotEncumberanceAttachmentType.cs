@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 		// navigation properties
         public virtual async Task<ICollection<PlotEncumberanceAttachment>> PlotEncumberanceAttachmentAttachmentTypes(string sqlFilter = "")
         {
-			return await DTO.GetCollectionAsync<PlotEncumberanceAttachment>(() => PlotEncumberanceAttachmentType_X(EntryID, "PlotEncumberanceAttachment", sqlFilter));
+			return await DTO.PlotEncumberanceAttachment("SELECT * FROM [dbo].[tbPlotEncumberanceAttachment] WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
 

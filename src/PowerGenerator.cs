@@ -78,14 +78,14 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<JobGenFuel>> JobGenFuelPowerGeneratorFKs(string sqlFilter = "")
         {
-            return await DTO.JobGenFuel_PowerGeneratorFKs(this.EntryID, sqlFilter);
+            return DTO.JobGenFuel(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobGenFuel] WHERE PowerGeneratorFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         
 
 
         public virtual async Task<ICollection<JobGenMtce>> JobGenMtcePowerGeneratorFKs(string sqlFilter = "")
         {
-            return await DTO.JobGenMtce_PowerGeneratorFKs(this.EntryID, sqlFilter);
+            return DTO.JobGenMtce(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobGenMtce] WHERE PowerGeneratorFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
 

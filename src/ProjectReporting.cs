@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProjectReportingAttachment>> ProjectReportingAttachmentProjectReportingFKs(string sqlFilter = "")
         {
-            return await DTO.ProjectReportingAttachment_X("", this, sqlFilter);
+            return DTO.ProjectReportingAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbProjectReportingAttachment] WHERE ProjectReportingFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
         [ForeignKey("ProjectStaffingFK")]
         [InverseProperty("ProjectReportingProjectStaffingFKs")]

@@ -61,9 +61,10 @@ namespace ErpWeb.Services.Models {
 			return ToStringUrlParameters().Replace("'", "").Replace("}", "").Replace("&", "");
 		}
 //parents and children
+		private ICollection<PropertyOwnershipChangeAttachment> PropertyOwnershipChangeAttachmentAttachmentTypeGP;
 		public virtual async Task<ICollection<PropertyOwnershipChangeAttachment>> PropertyOwnershipChangeAttachmentAttachmentTypes(string sqlFilter = "") {
 			if (PropertyOwnershipChangeAttachmentAttachmentTypeGP == null || !string.IsNullOrEmpty(sqlFilter)) {
-				await new PropertyOwnershipChangeAttachment().LoadList(sqlFilter + " AttachmentType = " + EntryID.ToString());
+				PropertyOwnershipChangeAttachmentAttachmentTypeGP = await DTO.PropertyOwnershipChangeAttachment("SELECT * FROM [dbo].[tbPropertyOwnershipChangeAttachment] WHERE " + sqlFilter + " AttachmentType = " + EntryID.ToString());
 			}
 			return PropertyOwnershipChangeAttachmentAttachmentTypeGP;
 		}

@@ -107,9 +107,9 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<HealthProfileItemRange>> HealthProfileItemRangeRacialGroupFKs(string sqlFilter = "")
         {
             return await DTO.HealthProfileItemRange($@"SELECT TabA.*
-            FROM [{DTO.DbName}].[dbo].[tbHealthProfileItemRange] As TabA
-            INNER JOIN [{DTO.DbName}].[dbo].[tbRacialGroup] As TabB ON TabA.RacialGroupFk = TabB.EntryID
-            INNER JOIN [{DTO.DbName}].[dbo].[tbHealthProfileItem] As TabC ON TabA.HealthProfileItemFK = TabC.EntryID
+            FROM [{Constants.ErpDbName()}].[dbo].[tbHealthProfileItemRange] As TabA
+            INNER JOIN [{Constants.ErpDbName()}].[dbo].[tbRacialGroup] As TabB ON TabA.RacialGroupFk = TabB.EntryID
+            INNER JOIN [{Constants.ErpDbName()}].[dbo].[tbHealthProfileItem] As TabC ON TabA.HealthProfileItemFK = TabC.EntryID
             WHERE TabC.IsDeleted=0 And TabB.EntryID = " + this.EntryID + ((sqlFilter.Trim().Length == 0) ? "" : @" AND " + sqlFilter));
         }
         //lookups of current model

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual System.Threading.Tasks.Task<ICollection<VerificationLog>> VerificationLogRelatedTransactionTypeFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.Models.VerificationLog.SearchAsync(sqlFilter + ((sqlFilter.Trim() == "") ? "" : " AND ") + " RelatedTransactionTypeFK = " + this.EntryID);
+            return await DTO.VerificationLog("SELECT * FROM [dbo].[tbVerificationLog] WHERE " + sqlFilter + ((sqlFilter.Trim() == "") ? "" : " AND ") + " RelatedTransactionTypeFK = " + this.EntryID);
         }
 
         #endregion

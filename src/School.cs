@@ -427,7 +427,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `QuestionBank` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<QuestionBank>> QuestionBankSchoolFKs(string sqlFilter = "") {
-	        return await QuestionBank.QuestionBankSchoolFK(EntryID, sqlFilter);
+	        return await DTO.QuestionBank("SELECT * FROM [dbo].[tbQuestionBank] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 	    }
 
 	    
@@ -443,7 +443,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolActivity` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolActivity>> SchoolActivitySchoolFKs(string sqlFilter = "") {
-	        return await SchoolActivity.SchoolActivitySchoolFK(EntryID, sqlFilter);
+	        return await DTO.SchoolActivity("SELECT * FROM [dbo].[tbSchoolActivity] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 	    }
 
 	    
@@ -451,7 +451,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolAttachment` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolAttachment>> SchoolAttachmentSchoolFKs(string sqlFilter = "") {
-	        return await SchoolAttachment.SchoolAttachmentSchoolFK(EntryID, sqlFilter);
+	        return await DTO.SchoolAttachment("SELECT * FROM [dbo].[tbSchoolAttachment] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 	    }
 
 	    
@@ -459,7 +459,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolCourse` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolCourse>> SchoolCourseSchoolFKs(string sqlFilter = "") {
-	        return await SchoolCourse.SchoolCourseSchoolFK(EntryID, sqlFilter);
+	        return await DTO.SchoolCourse("SELECT * FROM [dbo].[tbSchoolCourse] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 	    }
 
 	    
@@ -467,7 +467,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolFeesMain` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolFeesMain>> SchoolFeesMainSchoolFKs(string sqlFilter = "") {
-	        return await SchoolFeesMain.SchoolFeesMainSchoolFK(EntryID, sqlFilter);
+	        return await DTO.SchoolFeesMain("SELECT * FROM [dbo].[tbSchoolFeesMain] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 	    }
 
 	    
@@ -475,7 +475,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolRating` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolRating>> SchoolRatingSchoolFKs(string sqlFilter = "") {
-	        return await SchoolRating.SchoolRatingSchoolFK(EntryID, sqlFilter);
+	        return await DTO.SchoolRating("SELECT * FROM [dbo].[tbSchoolRating] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 	    }
 
 	    
@@ -483,7 +483,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolYear` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolYear>> SchoolYearSchoolFKs(string sqlFilter = "") {
-	        return await SchoolYear.SchoolYearSchoolFK(EntryID, sqlFilter);
+	        return await DTO.SchoolYear("SELECT * FROM [dbo].[tbSchoolYear] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 	    }
 
 	    /// <summary>

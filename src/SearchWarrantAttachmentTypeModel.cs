@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SearchWarrantAttachment>> SearchWarrantAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await SearchWarrantAttachmentModel.SearchWarrantAttachment_List.SearchWarrantAttachment_SelectListByAttachmentTypeIdAsync(connectionString: "this", sqlFilter: sqlFilter, searchWarrantAttachmentTypeId: this.EntryID);
+            return await DTO.SearchWarrantAttachment("SELECT * FROM [dbo].[tbSearchWarrantAttachment] WHERE AttachmentType=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         #endregion Child Methods

@@ -69,13 +69,13 @@ namespace ErpWeb.Services.Models
 		/// <returns>List of VatIn</returns>
 		public virtual async Task<ICollection<VatIn>> VatInSettlementTypeFKs(string sqlFilter = "")
 		{
-			return await this.GetChildsAsync<VatIn>(null, sqlFilter);
+			return await DTO.VatIn("SELECT * FROM [dbo].[tbVatIn] WHERE SettlementTypeFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 			
 		/// <returns>List of VatOut</returns>
 		public virtual async Task<ICollection<VatOut>> VatOutSettlementTypeFKs(string sqlFilter = "")
 		{
-			return await this.GetChildsAsync<VatOut>(null, sqlFilter);
+			return await DTO.VatOut("SELECT * FROM [dbo].[tbVatOut] WHERE SettlementTypeFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		#endregion Childs
 		

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CacCapitalChange>> CacCapitalChangeShareTypeFKs(string sqlFilter = "")
         {
 
-            return await CacCapitalChangeExtManager.SelectByShareTypeFK(this.EntryID, sqlFilter);
+            return DTO.CacCapitalChange(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCacCapitalChange] WHERE [ShareTypeFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         #endregion Async ICollection<T> Load Methods
 

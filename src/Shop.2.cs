@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " AND " + sqlFilter;
             return await DTO.ShopLocation(
-                ShopLocation.SqlSelect + this.EntryID + sqlFilter + " ");
+                "SELECT * FROM [dbo].[tbShopLocation] WHERE ShopFK = " + this.EntryID + sqlFilter + " ");
         }
 
         private ChatUser _ChatUserShopOwner;

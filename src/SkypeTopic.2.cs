@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 			List<SkypeMessage> _result;
 			if (this.EntryID > 0)
 			{
-				_result = await Task.Run(new Func<List<SkypeMessage>>(() => DTO.SkypeMessage_X(str, null)).RetryIfExceptionAsync(1000, 5));
+				_result = await Task.Run(new Func<List<SkypeMessage>>(() => DTO.SkypeMessage_X(str)).RetryIfExceptionAsync(1000, 5));
 			}
 			else
 			{
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
 			List<SkypeParticipants> _result;
 			if (this.EntryID > 0)
 			{
-				_result = await Task.Run(new Func<List<SkypeParticipants>>(() => DTO.SkypeParticipants_X(str, null)).RetryIfExceptionAsync(1000, 5));
+				_result = await Task.Run(new Func<List<SkypeParticipants>>(() => DTO.SkypeParticipants_X(str)).RetryIfExceptionAsync(1000, 5));
 			}
 			else
 			{

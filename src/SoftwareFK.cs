@@ -92,11 +92,11 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<JobSoftwareLicenseFees>> JobSoftwareLicenseFeesSoftwareFKs(string sqlFilter = "")
         {
-            return DTO.JobSoftwareLicenseFees_SWFK(_ModelName + ".Software.JobSoftwareLicenseFees.SW=" + this.EntryID, "", sqlFilter);
+            return await DTO.JobSoftwareLicenseFees("SELECT * FROM [dbo].[tbJobSoftwareLicenseFees] WHERE SW=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
         public virtual async Task<ICollection<SoftwareLicensePurchased>> SoftwareLicensePurchasedSoftwareFKs(string sqlFilter = "")
         {
-            return DTO.SoftwareLicensePurchased_SWFK(_ModelName + ".Software.SoftwareLicensePurchased.SW=" + this.EntryID, "", sqlFilter);
+            return await DTO.SoftwareLicensePurchased("SELECT * FROM [dbo].[tbSoftwareLicensePurchased] WHERE SW=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
         /*  Many To One
 Customer.ManufacturerFK  

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StaffLoanRepmt>> StaffLoanRepmtStaffLoanDetailFKs(string sqlFilter = "")
         {
-            return await StaffLoanRepmt.StaffLoanRepmtStaffLoanDetailFKs(EntryID, sqlFilter).ConfigureAwait(continueOnCapturedContext: false);
+            return DTO.StaffLoanRepmt(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbStaffLoanRepmt] WHERE StaffLoanDetailFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)).ConfigureAwait(continueOnCapturedContext: false));
         }
 
         [InverseProperty("StaffLoanDetailStaffLoanRequestFKs")]

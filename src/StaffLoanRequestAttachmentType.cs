@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 	
 	public virtual async Task<ICollection<StaffLoanRequestAttachment>> StaffLoanRequestAttachmentAttachmentTypes(string sqlFilter = "")
     {
-       return await StaffLoanRequestAttachment.Data(Sessions.UserEntryID, Sessions.SessionID, "", "", 1, 0, " select * from tbStaffLoanRequestAttachment where AttachmentTypeID=" + this.EntryID + ((sqlFilter == null || sqlFilter.Trim().Length == 0) ? "" : (" and (" + sqlFilter + ")")));
+       return await DTO.StaffLoanRequestAttachment(" select * from tbStaffLoanRequestAttachment where AttachmentTypeID=" + this.EntryID + ((sqlFilter == null || sqlFilter.Trim().Length == 0) ? "" : (" and (" + sqlFilter + ")")));
     }
 	
 	    #region "Static utilities for current record"

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
    
         public virtual async Task<ICollection<SubscriptionPayment>> SubscriptionPaymentSubscriptionSubscribersFKs(string sqlFilter = "")
         {
-            return await SubscriptionPayment.SubscriptionPaymentSubscriptionSubscribersFK(SubscriptionSubscribersFKString(sqlFilter));
+            return await DTO.SubscriptionPayment("SELECT * FROM [dbo].[tbSubscriptionPayment] WHERE SubscriptionSubscribersFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         #endregion

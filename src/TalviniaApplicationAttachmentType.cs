@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TalviniaApplicationAttachment>> TalviniaApplicationAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await TalviniaApplicationAttachment.TalviniaApplicationAttachmentTypes(new string[] { this.EntryID.ToString() }, sqlFilter);
+            return await DTO.TalviniaApplicationAttachment("SELECT * FROM [dbo].[tbTalviniaApplicationAttachment] WHERE AttachmentType=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public static String SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

@@ -87,17 +87,17 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TitleDocValidationAppnAttachment>> TitleDocValidationAppnAttachmentTitleDocValidationAppnFKs(string sqlFilter = "")
         {
-            return await TitleDocValidationAppnAttachment.SearchAsync(" AND TitleDocValidationAppnFK   =" + EntryID + " " + sqlFilter);
+            return await DTO.TitleDocValidationAppnAttachment("SELECT * FROM [dbo].[tbTitleDocValidationAppnAttachment] WHERE 1=1 AND TitleDocValidationAppnFK   =" + EntryID + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<TitleDocValidationAppnProcessing>> TitleDocValidationAppnProcessingTitleDocValidationAppnFKs(string sqlFilter = "")
         {
-            return await TitleDocValidationAppnProcessing.SearchAsync(" AND TitleDocValidationAppnFK   =" + EntryID + " " + sqlFilter);
+            return await DTO.TitleDocValidationAppnProcessing("SELECT * FROM [dbo].[tbTitleDocValidationAppnProcessing] WHERE 1=1 AND TitleDocValidationAppnFK   =" + EntryID + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<TitleDocValidationAppnProcessingException>> TitleDocValidationAppnProcessingExceptionTitleDocValidationAppnFKs(string sqlFilter = "")
         {
-            return await TitleDocValidationAppnProcessingException.SearchAsync(" AND TitleDocValidationAppnFK   =" + EntryID + " " + sqlFilter);
+            return await DTO.TitleDocValidationAppnProcessingException("SELECT * FROM [dbo].[tbTitleDocValidationAppnProcessingException] WHERE 1=1 AND TitleDocValidationAppnFK   =" + EntryID + " " + sqlFilter);
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -136,12 +136,12 @@ namespace ErpWeb.Services.Models {
 
         public virtual async System.Threading.Tasks.Task<ICollection<TitleDocValidationAppnProcessing>> TitleDocValidationAppnProcessingTitleDocValidationAppnProcessingActionFKs(string sqlFilter = "")
         {
-            return await TitleDocValidationAppnProcessing.TitleDocValidationAppnProcessing_XAsync("TitleDocValidationAppnProcessingActionFK=" + this.EntryID + sqlFilter);
+            return await DTO.TitleDocValidationAppnProcessing("SELECT * FROM [dbo].[tbTitleDocValidationAppnProcessing] WHERE TitleDocValidationAppnProcessingActionFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async System.Threading.Tasks.Task<ICollection<TitleDocValidationAppnProcessingAction>> TitleDocValidationAppnProcessingActionParentFKs(string sqlFilter = "")
         {
-            return await TitleDocValidationAppnProcessingAction.TitleDocValidationAppnProcessingAction_XAsync("ParentFK=" + this.EntryID + sqlFilter);
+            return await DTO.TitleDocValidationAppnProcessingAction("SELECT * FROM [dbo].[tbTitleDocValidationAppnProcessingAction] WHERE ParentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
 

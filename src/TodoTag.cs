@@ -37,6 +37,14 @@ private Tag _TagTagFK;
         public string _TableName => "tbTodoTag";
         public string _SelectSQL => "SELECT * FROM tbTodoTag";
 
+        /// <summary> TodoTag rows of one Tag, one page of them</summary>
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<TodoTag>> TagTagFKsAsync(int tagFK, string sqlFilter, int pageNo, int pageSize)
+        {
+            return DTO.TodoTag(await Utils.V(new TodoTag()._SelectSQL + " WHERE TagFK = @TagFK" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")") + " ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @PageSize ROWS ONLY",
+                new System.Data.SqlClient.SqlParameter("@TagFK", tagFK), new System.Data.SqlClient.SqlParameter("@Skip", (pageNo - 1) * pageSize), new System.Data.SqlClient.SqlParameter("@PageSize", pageSize)));
+        }
+
+
         public override string ToString()
         {
 return ToStringUrlParameters(false).Replace("api.json", "").Replace(".api", "").Replace("&", "");

@@ -84,9 +84,9 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TreatmentProgram>> TreatmentProgramTreatmentStopReasonFKs(string sqlFilter = "")
         {
             string sql = string.Format(@"select T.* from dbo.vwTreatmentProgram T where T.TreatmentStopReasonID={0}  {1}", this.EntryID, sqlFilter);
-            var Result  = await MyCode.Utils.LoadDataModel<TreatmentProgram, TreatmentProgram>(sql, new { });
+            var Result  = await DTO.TreatmentProgram(sql);
 
-            return Result.Result;
+            return Result;
         }
 
         #endregion

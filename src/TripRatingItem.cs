@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<TripRating>> TripRatingTripRatingItemFKs(string sqlFilter = "")
         {
-            return await DTO.TripRating_X();
+            return DTO.TripRating(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTripRating] WHERE TripRatingItemFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
     }

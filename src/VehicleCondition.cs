@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VehicleOwnershipChange>> VehicleOwnershipChangeVehicleConditionFKs(string sqlFilter = "")
         {
-            return await VehicleOwnershipChange.VehicleOwnershipChangeVehicleConditionFKAsync(this.EntryID, sqlFilter);
+            return DTO.VehicleOwnershipChange(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleOwnershipChange] WHERE VehicleConditionFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         #endregion Navigation Functions

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&EndOfKeys=!", "").Replace(";", "");
         
 
-        public virtual async Task<ICollection<VehicleInspectionAttachment>> VehicleInspectionAttachmentAttachmentTypes(string sqlFilter = "") => await DTO.GetByParent_VehicleInspectionAttachment_VehicleInspectionAttachmentType(EntryID, sqlFilter);
+        public virtual async Task<ICollection<VehicleInspectionAttachment>> VehicleInspectionAttachmentAttachmentTypes(string sqlFilter = "") => await DTO.VehicleInspectionAttachment("SELECT * FROM [dbo].[tbVehicleInspectionAttachment] WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC [dbo].[VehicleInspectionAttachmentType_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "'," + (Utils.valNull(search)) + "," + (pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)) + "," + (pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
         public static string RowFirst(int id, string search = "") => "EXEC [dbo].[VehicleInspectionAttachmentType_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "'," + (Utils.valNull(search)) + ",-2," + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));

@@ -151,6 +151,11 @@ namespace ErpWeb.Services.Models
             set => _SysDataSP = value;
         }
 
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VehiclePlateNumberAppnProcessing>> SearchAsync(string sqlFilter, string where)
+        {
+            return await DTO.VehiclePlateNumberAppnProcessing(new VehiclePlateNumberAppnProcessing()._SelectSQL + " WHERE " + where + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+        }
+
         #region ALL
         public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

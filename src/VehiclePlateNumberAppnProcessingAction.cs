@@ -132,12 +132,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<VehiclePlateNumberAppnProcessing>> VehiclePlateNumberAppnProcessingVehiclePlateNumberAppnProcessingActionFKs(string sqlFilter = "")
         {
-            return EntryID <= 0 ? null : await VehiclePlateNumberAppnProcessing.VehiclePlateNumberAppnProcessingAction_VehiclePlateNumberAppnProcessingVehiclePlateNumberAppnProcessingActionFKs(EntryID, sqlFilter);
+            return EntryID <= 0 ? null : DTO.VehiclePlateNumberAppnProcessing(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVehiclePlateNumberAppnProcessing] WHERE [VehiclePlateNumberAppnProcessingActionFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         } // one to many
         
         public virtual async Task<System.Collections.Generic.ICollection<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingActionParentFKs(string sqlFilter = "")
         {
-            return EntryID <= 0 ? null : await VehiclePlateNumberAppnProcessingAction.VehiclePlateNumberAppnProcessingAction_VehiclePlateNumberAppnProcessingActionParentFKs(EntryID, sqlFilter);
+            return EntryID <= 0 ? null : DTO.VehiclePlateNumberAppnProcessingAction(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVehiclePlateNumberAppnProcessingAction] WHERE [ParentFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         } // one to many
 
 

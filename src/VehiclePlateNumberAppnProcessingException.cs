@@ -12,6 +12,12 @@ namespace ErpWeb.Services.Models
 		public string _TableName{get{return("tbVehiclePlateNumberAppnProcessingException");}}
 		public string _SelectSQL {get{return("Select * from dbo.[tbVehiclePlateNumberAppnProcessingException]");}}
 
+		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<VehiclePlateNumberAppnProcessingException>> SearchAsync(string sqlFilter, string where)
+		{
+			return await DTO.VehiclePlateNumberAppnProcessingException(new VehiclePlateNumberAppnProcessingException()._SelectSQL + " WHERE " + where + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+		}
+
+
 		//Methods
 		public override  string ToString()
 		{

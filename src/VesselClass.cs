@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<VesselClassification>> VesselClassificationVesselClassFKs(string sqlFilter = "")
     {//One2Many
-      return await VesselClassification.SELECT(sqlFilter + " VesselClassFK  = '" + this.EntryID + "'" );
+      return DTO.VesselClassification(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVesselClassification] WHERE VesselClassFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
     }
 
 

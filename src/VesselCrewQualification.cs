@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VesselCrewCertification>> VesselCrewCertificationVesselCrewQualificationFKs(string sqlFilter = "")
         {
-            return  await VesselCrewCertification.ModelsByVesselCrewQualificationIDFk(EntryID, sqlFilter);
+            return  DTO.VesselCrewCertification(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVesselCrewCertification] WHERE VesselCrewQualificationFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VesselCrewRoleQualification>> VesselCrewRoleQualificationVesselCrewQualificationFKs(string sqlFilter = "")
         {
-            return  await VesselCrewRoleQualification.ModelsByVesselCrewQualificationIDFk(EntryID, sqlFilter);
+            return  DTO.VesselCrewRoleQualification(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVesselCrewRoleQualification] WHERE VesselCrewQualificationFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
 

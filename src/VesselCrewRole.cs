@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VesselCrew>> VesselCrewVesselCrewRoleFKs(string sqlFilter = "")
         {
-            return  await VesselCrew.ModelsByCrewRoleIDFk(EntryID, sqlFilter);
+            return  DTO.VesselCrew(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVesselCrew] WHERE [VesselCrewRoleFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VesselCrewRoleQualification>> VesselCrewRoleQualificationVesselCrewRoleFKs(string sqlFilter = "")
         {
-            return  await VesselCrewRoleQualification.ModelsByCrewRoleIDFk(EntryID, sqlFilter);
+            return  DTO.VesselCrewRoleQualification(await MyCode.Utils.V("SELECT * FROM [dbo].[tbVesselCrewRoleQualification] WHERE [VesselCrewRoleFK] = @EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
 

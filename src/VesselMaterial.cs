@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = " and " + sqlFilter;
             }
 
-            List<Vessel> DTOVessel = await Models.DTO.Vessel.ALL(" where VesselMaterialFK = " + EntryID + sqlFilter);
+            List<Vessel> DTOVessel = await Models.DTO.Vessel("SELECT * FROM [dbo].[tbVessel] where VesselMaterialFK = " + EntryID + sqlFilter);
             return DTOVessel;
         }
 

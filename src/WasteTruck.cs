@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TruckRouting>> TruckRoutingWasteTruckFKs(string sqlFilter = "")
         {
-            var dt = DTO.TruckRouting_X("&WasteTruckFK=" + EntryID.ToString(), sqlFilter: sqlFilter);
+            var dt = DTO.TruckRouting_X("SELECT * FROM [dbo].[tbTruckRouting] WHERE WasteTruckFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
             return dt;
         }
 

@@ -110,32 +110,32 @@ namespace ErpWeb.Services.Models
           public virtual async Task<ICollection<WhtDeductionAttachment>>
               WhtDeductionAttachmentWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtDeductionAttachment_WhtDeductionFK_X(ToStringUrlParameters(),sqlFilter);
+              return await DTO.WhtDeductionAttachment("SELECT * FROM [dbo].[tbWhtDeductionAttachment] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
           }
           public virtual async Task<ICollection<WhtOnBankInterest>>
               WhtOnBankInterestWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtOnBankInterest_WhtDeductionFK_X(ToStringUrlParameters(),sqlFilter);
+              return await DTO.WhtOnBankInterest("SELECT * FROM [dbo].[tbWhtOnBankInterest] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
           }
           public virtual async Task<ICollection<WhtOnContract>>
               WhtOnContractWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtOnContract_WhtDeductionFK_X(ToStringUrlParameters(),sqlFilter);
+              return await DTO.WhtOnContract("SELECT * FROM [dbo].[tbWhtOnContract] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
           }
           public virtual async Task<ICollection<WhtOnDividend>>
               WhtOnDividendWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtOnDividend_WhtDeductionFK_X(ToStringUrlParameters(),sqlFilter);
+              return await DTO.WhtOnDividend("SELECT * FROM [dbo].[tbWhtOnDividend] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
           }
           public virtual async Task<ICollection<WhtOnRent>>
               WhtOnRentWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtOnRent_WhtDeductionFK_X(ToStringUrlParameters(),sqlFilter);
+              return await DTO.WhtOnRent("SELECT * FROM [dbo].[tbWhtOnRent] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
           }
           public virtual async Task<ICollection<WhtRemittance>>
               WhtRemittanceWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtRemittance_WhtDeductionFK_X(ToStringUrlParameters(),sqlFilter);
+              return await DTO.WhtRemittance("SELECT * FROM [dbo].[tbWhtRemittance] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
           }
           #endregion
 

@@ -85,11 +85,11 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<OnlineJobItem>> OnlineJobItemWorkItemFKs(string sqlFilter="")
         {
-            return await OnlineJobItem.Get(sqlFilter + " and WorkItemFK = " + this.EntryID.ToString());
+            return await DTO.OnlineJobItem("SELECT * FROM [dbo].[tbOnlineJobItem] WHERE 1=1 " + sqlFilter + " and WorkItemFK = " + this.EntryID.ToString());
         }
         public virtual async Task<ICollection<WorkItem>> WorkItemParentFKs(string sqlFilter="")
         {
-            return await WorkItem.Get(sqlFilter + " and ParentFK = " + this.EntryID.ToString());
+            return await DTO.WorkItem("SELECT * FROM [dbo].[tbWorkItem] WHERE 1=1 " + sqlFilter + " and ParentFK = " + this.EntryID.ToString());
         }
 
         [InverseProperty("WorkItemParentFKs")]

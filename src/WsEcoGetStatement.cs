@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<WsEcoGetStatementTrans>> WsEcoGetStatementTransWsEcoGetStatementFKs(string sqlFilter = "")
 		{
-			return await DTO.WsEcoGetStatementTrans_WsEcoGetStatement_EntryIDs(this.EntryID.ToString(), sqlFilter);
+			return DTO.WsEcoGetStatementTrans(await ErpWeb.Services.MyCode.Utils.V(new WsEcoGetStatementTrans()._SelectSQL + " WHERE WsEcoGetStatementFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 	
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("WsEcoGetStatementWsEcoApiFKs")]

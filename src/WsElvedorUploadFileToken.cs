@@ -93,12 +93,12 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<System.Collections.Generic.ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsElvedorUploadFileTokenFKs(string sqlFilter = "")
 		{
-			return await DTO.CustomerMandateApproval_XAsync("WsElvedorUploadFileTokenFK = " + this.EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return await DTO.CustomerMandateApproval("SELECT * FROM [dbo].[tbCustomerMandateApproval] WHERE WsElvedorUploadFileTokenFK = " + this.EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 
 		public virtual async Task<System.Collections.Generic.ICollection<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenFKs(string sqlFilter = "")
 		{
-			return await DTO.WsElvedorUploadFileTokenTrans_XAsync("WsElvedorUploadFileTokenFK = " + this.EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return await DTO.WsElvedorUploadFileTokenTrans("SELECT * FROM [dbo].[tbWsElvedorUploadFileTokenTrans] WHERE WsElvedorUploadFileTokenFK = " + this.EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 
 		[ForeignKey("WsElvedorApiFK")]

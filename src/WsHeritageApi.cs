@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 			[DebuggerStepThrough]
 			public virtual async Task<ICollection<WsHeritageAuthorizationToken>> WsHeritageAuthorizationTokenWsheritageApiFKs(string sqlFilter = "")
 			{
-				return await WsHeritageAuthorizationToken.SelectByWsheritageApiAsync(EntryID, sqlFilter);
+				return DTO.WsHeritageAuthorizationToken(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsHeritageAuthorizationToken] WHERE WsheritageApiFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 			}
 		//----------------------------------------------------------------------
 		// SQL

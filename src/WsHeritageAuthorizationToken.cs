@@ -57,12 +57,12 @@ namespace ErpWeb.Services.Models
         //Foreign Keys
         public virtual async Task<System.Collections.Generic.ICollection<WsHeritageAccountBalance>> WsHeritageAccountBalanceWsHeritageAuthorizationTokenFKs(string sqlFilter = "")
         {
-           return await WsHeritageAccountBalance.WsHeritageAccountBalance_XAsync("WsHeritageAuthorizationTokenFK=" + this.EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
+           return await DTO.WsHeritageAccountBalance("SELECT * FROM [dbo].[tbWsHeritageAccountBalance] WHERE WsHeritageAuthorizationTokenFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
        public virtual async Task<System.Collections.Generic.ICollection<WsHeritageAccountStmt>> WsHeritageAccountStmtWsHeritageAuthorizationTokenFKs(string sqlFilter = "")
         {
-           return await WsHeritageAccountStmt.WsHeritageAccountStmt_XAsync("WsHeritageAuthorizationTokenFK=" + this.EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
+           return await DTO.WsHeritageAccountStmt("SELECT * FROM [dbo].[tbWsHeritageAccountStmt] WHERE WsHeritageAuthorizationTokenFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
 

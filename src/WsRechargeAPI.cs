@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 		public async virtual Task<ICollection<WsRechargeRequest>> WsRechargeRequestWsRechargeAPIFKs(string sqlFilter="")
 		{
 		
-			return await DAL.WsRechargeRequest_XsAsync("select * from dbo.tbWsRechargeRequest"+(string.IsNullOrEmpty(sqlFilter)?"":" Where "+ sqlFilter));
+			return await DTO.WsRechargeRequest("select * from dbo.tbWsRechargeRequest"+(string.IsNullOrEmpty(sqlFilter)?"":" Where "+ sqlFilter));
 					
 		}	
 		#endregion

@@ -186,12 +186,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsRmtAccountEnquiryIn>> WsRmtAccountEnquiryInWsRmtAccountEnquiryHdrFKs(string sqlFilter = "")
 		{
-			return await DTO.WsRmtAccountEnquiryIn_X(DTO.WsRmtAccountEnquiryIn.SelectSql() + " WHERE WsRmtAccountEnquiryHdrFK = " + EntryID.ToString()+ (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return await DTO.WsRmtAccountEnquiryIn("SELECT * FROM [dbo].[tbWsRmtAccountEnquiryIn]" + " WHERE WsRmtAccountEnquiryHdrFK = " + EntryID.ToString()+ (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<WsRmtAccountEnquiryOut>> WsRmtAccountEnquiryOutWsRmtAccountEnquiryHdrFKs(string sqlFilter = "")
 		{
-			return await DTO.WsRmtAccountEnquiryOut_X(DTO.WsRmtAccountEnquiryOut.SelectSql() + " WHERE WsRmtAccountEnquiryHdrFK = " + EntryID.ToString()+ (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return await DTO.WsRmtAccountEnquiryOut("SELECT * FROM [dbo].[tbWsRmtAccountEnquiryOut]" + " WHERE WsRmtAccountEnquiryHdrFK = " + EntryID.ToString()+ (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
         #endregion

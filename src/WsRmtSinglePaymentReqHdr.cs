@@ -94,15 +94,15 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsRmtSinglePaymentReqHdrFKs(string sqlFilter="")
         {
-            return await CustomerMandateApproval.WsRmtSinglePaymentReqHdrFKs(this.EntryID, sqlFilter);
+            return await DTO.CustomerMandateApproval("SELECT * FROM [dbo].[tbCustomerMandateApproval] WHERE WsRmtSinglePaymentReqHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
         public virtual async Task<ICollection<WsRmtSinglePaymentReqIn>> WsRmtSinglePaymentReqInWsRmtSinglePaymentReqHdrFKs(string sqlFilter="")
         {
-            return await WsRmtSinglePaymentReqIn.WsRmtSinglePaymentReqHdrFKs(this.EntryID, sqlFilter);
+            return await DTO.WsRmtSinglePaymentReqIn("SELECT * FROM [dbo].[tbWsRmtSinglePaymentReqIn] WHERE WsRmtSinglePaymentReqHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
         public virtual async Task<ICollection<WsRmtSinglePaymentReqOut>> WsRmtSinglePaymentReqOutWsRmtSinglePaymentReqHdrFKs(string sqlFilter="")
         {
-            return await WsRmtSinglePaymentReqOut.WsRmtSinglePaymentReqHdrFKs(this.EntryID, sqlFilter);
+            return await DTO.WsRmtSinglePaymentReqOut("SELECT * FROM [dbo].[tbWsRmtSinglePaymentReqOut] WHERE WsRmtSinglePaymentReqHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         [ForeignKey("WsRmtGatewayFunctionsFK"), InverseProperty("WsRmtSinglePaymentReqHdrWsRmtGatewayFunctionsFKs")]

@@ -98,12 +98,12 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<WsRmtSinglePaymentReqStatusIn>> WsRmtSinglePaymentReqStatusInWsRmtSinglePaymentReqStatusHdrFKs(string sqlFilter="") 
         { 
-            return await DTO.WsRmtSinglePaymentReqStatusIn_XWithFK("WsRmtSinglePaymentReqStatusHdr", EntryID.ToString(), sqlFilter);
+            return await DTO.WsRmtSinglePaymentReqStatusIn("SELECT * FROM [dbo].[tbWsRmtSinglePaymentReqStatusIn] WHERE WsRmtSinglePaymentReqStatusHdrFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
         
         public virtual async Task<ICollection<WsRmtSinglePaymentReqStatusOut>> WsRmtSinglePaymentReqStatusOutWsRmtSinglePaymentReqStatusHdrFKs(string sqlFilter="") 
         { 
-            return await DTO.WsRmtSinglePaymentReqStatusOut_XWithFK("WsRmtSinglePaymentReqStatusHdr", EntryID.ToString(), sqlFilter);
+            return await DTO.WsRmtSinglePaymentReqStatusOut("SELECT * FROM [dbo].[tbWsRmtSinglePaymentReqStatusOut] WHERE WsRmtSinglePaymentReqStatusHdrFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
         
         [InverseProperty("WsRmtSinglePaymentReqStatusHdrWsRmtGatewayFunctionsFKs")]

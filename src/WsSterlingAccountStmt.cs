@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsSterlingAccountStmtTrans>> WsSterlingAccountStmtTransWsSterlingAccountStmtFKs(string sqlFilter = "")
         {
-            return await DTO.async_WsSterlingAccountStmtTrans_X("[WsSterlingAccountStmtFK] = " + EntryID.ToString(), sqlFilter);
+            return await DTO.WsSterlingAccountStmtTrans("SELECT * FROM [dbo].[tbWsSterlingAccountStmtTrans] WHERE [WsSterlingAccountStmtFK] = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         [InverseProperty("WsSterlingAccountStmtWsSterlingApiFKs")]

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsSynenexUploadPmtSchHdrFKs(string sqlFilter = "")
         {
             await Task.Yield();
-            return DTO.CustomerMandateApproval_F("WsSynenexUploadPmtSchHdrFK", EntryID.ToString(), sqlFilter);
+            return DTO.CustomerMandateApproval(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCustomerMandateApproval] WHERE WsSynenexUploadPmtSchHdrFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 
         }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchInWsSynenexUploadPmtSchHdrFKs(string sqlFilter = "")
         {
             await Task.Yield();
-            return DTO.WsSynenexUploadPmtSchIn_F("WsSynenexUploadPmtSchHdrFK", EntryID.ToString(), sqlFilter);
+            return DTO.WsSynenexUploadPmtSchIn(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexUploadPmtSchIn] WHERE WsSynenexUploadPmtSchHdrFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 
         }
         #endregion methods

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentWsWrittenApiFKs(string sqlFilter = "")
         {
             List<WsWrittenPayment> Items = new List<WsWrittenPayment>();
-            DTO.WsWrittenPayment_X(@"SELECT top 100 * FROM tbWsWrittenPayment WHERE (WsWrittenApiFK = " + this.EntryID.ToString() + @") " + sqlFilter, x=>Items.Add(x));
+            Items.AddRange(DTO.WsWrittenPayment_X(@"SELECT top 100 * FROM tbWsWrittenPayment WHERE (WsWrittenApiFK = " + this.EntryID.ToString() + @") " + sqlFilter));
             return Items;
         }
         #endregion

@@ -108,12 +108,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsZbCibUploadServiceFKs(string sqlFilter = "")
         {
-            return await DTO.CustomerMandateApproval_List("", "WsZbCibUploadServiceFK=" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+            return await DTO.CustomerMandateApproval("SELECT * FROM [dbo].[tbCustomerMandateApproval] WHERE WsZbCibUploadServiceFK=" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 
         public virtual async Task<ICollection<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTransWsZbCibUploadServiceFKs(string sqlFilter = "")
         {
-            return await DTO.WsZbCibUploadServiceTrans_List("", "WsZbCibUploadServiceFK=" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+            return await DTO.WsZbCibUploadServiceTrans("SELECT * FROM [dbo].[tbWsZbCibUploadServiceTrans] WHERE WsZbCibUploadServiceFK=" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 
         #endregion WsZbCibUploadService child entities properties
