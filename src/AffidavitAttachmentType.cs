@@ -63,7 +63,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
                 tbl.SelectCommand.Parameters.AddWithValue("@userEntryID", Utils.GetSessionValue(Sessions.UserEntryID, "0"));
                 tbl.SelectCommand.Parameters.AddWithValue("@sessionID", Utils.GetSessionValue(Sessions.SessionID, "0"));
                 DataSet ds = new DataSet(); tbl.Fill(ds);
-                return DTO.AffidavitAttachment_JSON(Newtonsoft.Json.JsonConvert.SerializeObject(ds.Tables[0]));
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<List<AffidavitAttachment>>(Newtonsoft.Json.JsonConvert.SerializeObject(ds.Tables[0]));
             }
         }
 

@@ -252,7 +252,7 @@ public long SysRowVersion { get; set; }
 
 public virtual async Task<ICollection<CustomerAttachment>> CustomerAttachmentAttachmentTypes(string sqlFilter = "") 
 { 
-	return await AppS.GetObjListAsync<CustomerAttachment>("SELECT * FROM dbo.sfnCustomerAttachmentX() where AttachmentType = " + EntryID + ""	+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+	return await DTO.CustomerAttachment("SELECT * FROM dbo.sfnCustomerAttachmentX() where AttachmentType = " + EntryID + ""	+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 }
 
 

@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
     #region virtual collections / one to many; Table and Views and SP
     public virtual async System.Threading.Tasks.Task<ICollection<GuestRegistration>> GuestRegistrationGuestBookingFKs(string sqlFilter="")
     {
-           return DTO.GuestRegistration(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM [dbo].[tbGuestRegistration] WHERE Guest_Booking=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+           return DTO.GuestRegistration(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM [dbo].[tbGuestRegistration] WHERE GuestBookingFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
     }
     #endregion
     }

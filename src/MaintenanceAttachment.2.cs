@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
 			{
 				string SQL = "SELECT * FROM dbo.MaintenanceAttachment WHERE dbo.MaintenanceAttachment.AttachmentType = @0 AND " + sqlFilter;
 				string fk = EntryID.ToString();
-				return await MaintenanceAttachment.SelectFlatSQLAsync(SQL, fk);
+				return DTO.MaintenanceAttachment(await Utils.V(SQL, new System.Data.SqlClient.SqlParameter("@0", fk)));
 			}
 			else
 			{

@@ -100,11 +100,11 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<BillingServicePayment>> BillingServicePaymentPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.BillingServicePayment_x("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
-			var customerRlt =(await DTO.BillingServicePayment_x("Left Join tbACC_Customer As X0 On tbBill_BillingServicePayment.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerLst = (await DTO.BillingServicePayment("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerRlt =(await DTO.BillingServicePayment("Left Join tbACC_Customer As X0 On tbBill_BillingServicePayment.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbBill_BillingServicePayment.CustomerFK In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
-			return await DTO.BillingServicePayment_x(customerTermSelect);
+			return await DTO.BillingServicePayment(customerTermSelect);
 		}
 		public virtual async Task<ICollection<CustomerPaymentGatewayCredentials>> CustomerPaymentGatewayCredentialsPaymentGatewayFKs(string sqlFilter = "")
 		{

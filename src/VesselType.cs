@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Vessel>> VesselVesselTypeFKs(string sqlFilter = "")
 		{
-			return await DTO.Vessel_X(new Vessel()._SelectSQL + " AND VesselTypeFK = " + EntryID.ToString()+ (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return await DTO.Vessel(new Vessel()._SelectSQL + " AND VesselTypeFK = " + EntryID.ToString()+ (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
         #endregion

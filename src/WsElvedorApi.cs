@@ -563,6 +563,53 @@ FROM tbWsElvedorApi AS this
             return x;
         }
         #endregion
+
+        #region Change notification
+
+        partial void OnEntryIDChanging(int value);
+        partial void OnEntryIDChanged();
+        partial void OnFunctionNameChanging(string value);
+        partial void OnFunctionNameChanged();
+        partial void OnHttpEndPointChanging(string value);
+        partial void OnHttpEndPointChanged();
+        partial void OnHttpMethodChanging(string value);
+        partial void OnHttpMethodChanged();
+        partial void OnXmlRootChanging(string value);
+        partial void OnXmlRootChanged();
+        partial void OnXmlRootUserChanging(string value);
+        partial void OnXmlRootUserChanged();
+        partial void OnXmlRootTransChanging(string value);
+        partial void OnXmlRootTransChanged();
+        partial void OnNotesChanging(string value);
+        partial void OnNotesChanged();
+        partial void OnCreatedByChanging(int? value);
+        partial void OnCreatedByChanged();
+        partial void OnCreatedOnChanging(DateTime? value);
+        partial void OnCreatedOnChanged();
+        partial void OnUpdatedByChanging(int? value);
+        partial void OnUpdatedByChanged();
+        partial void OnUpdatedOnChanging(DateTime? value);
+        partial void OnUpdatedOnChanged();
+        partial void OnIsDeletedChanging(bool value);
+        partial void OnIsDeletedChanged();
+        partial void OnSysRowVersionChanging(long value);
+        partial void OnSysRowVersionChanged();
+        partial void OnHttpResponseEndPointChanging(string value);
+        partial void OnHttpResponseEndPointChanged();
+
+        public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void SendPropertyChanging()
+        {
+            PropertyChanging?.Invoke(this, new System.ComponentModel.PropertyChangingEventArgs(string.Empty));
+        }
+
+        protected virtual void SendPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+        #endregion
     }
     
     public partial class WsElvedorApi_Search
@@ -839,53 +886,6 @@ FROM tbWsElvedorApi AS this
 
             return x;
         }
-
-        #region Change notification
-
-        partial void OnEntryIDChanging(int value);
-        partial void OnEntryIDChanged();
-        partial void OnFunctionNameChanging(string value);
-        partial void OnFunctionNameChanged();
-        partial void OnHttpEndPointChanging(string value);
-        partial void OnHttpEndPointChanged();
-        partial void OnHttpMethodChanging(string value);
-        partial void OnHttpMethodChanged();
-        partial void OnXmlRootChanging(string value);
-        partial void OnXmlRootChanged();
-        partial void OnXmlRootUserChanging(string value);
-        partial void OnXmlRootUserChanged();
-        partial void OnXmlRootTransChanging(string value);
-        partial void OnXmlRootTransChanged();
-        partial void OnNotesChanging(string value);
-        partial void OnNotesChanged();
-        partial void OnCreatedByChanging(int? value);
-        partial void OnCreatedByChanged();
-        partial void OnCreatedOnChanging(DateTime? value);
-        partial void OnCreatedOnChanged();
-        partial void OnUpdatedByChanging(int? value);
-        partial void OnUpdatedByChanged();
-        partial void OnUpdatedOnChanging(DateTime? value);
-        partial void OnUpdatedOnChanged();
-        partial void OnIsDeletedChanging(bool value);
-        partial void OnIsDeletedChanged();
-        partial void OnSysRowVersionChanging(long value);
-        partial void OnSysRowVersionChanged();
-        partial void OnHttpResponseEndPointChanging(string value);
-        partial void OnHttpResponseEndPointChanged();
-
-        public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging;
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void SendPropertyChanging()
-        {
-            PropertyChanging?.Invoke(this, new System.ComponentModel.PropertyChangingEventArgs(string.Empty));
-        }
-
-        protected virtual void SendPropertyChanged(string propertyName)
-        {
-            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-        }
-        #endregion
 
     }		
 

@@ -111,8 +111,8 @@ namespace ErpWeb.Services.Models {
 							,@Parameters		= 'View_WsRmtFirsPmtHdr/SelectData'
 							,@fromRow			= 1
 							,@toRow				= 1000000
-							,@UserID			= {ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Common.Sessions.UserEntryID, "1")}
-							,@sessionID			= {ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Common.Sessions.SessionID, "1")}" + 
+							,@UserID			= {ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1")}
+							,@sessionID			= {ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1")}" + 
 							(EntryID_1.HasValue ? " and EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
 							(EntryID_2.HasValue ? " and EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
 							(WsRmtGatewayFunctionsFK_1.HasValue ? " and WsRmtGatewayFunctionsFK = " + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true) : "") +
