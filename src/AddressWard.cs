@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         /// <summary>"Get Children in Model.AddressLocations where Model.AddressWardFK = AddressWard.EntryID]</summary>
         public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressWardFKs(string sqlFilter = "")
         {
-            return await DTO.AddressLocation("SELECT * FROM [dbo].[tbAddressLocation] WHERE AddressWardFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.AddressLocation(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressLocation] WHERE AddressWardFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         /// <summary>"Get Model.AddressLga where Model.EntryID = AddressWard.AddressLgaFK "]</summary>

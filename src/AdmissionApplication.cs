@@ -187,17 +187,17 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AdmissionApplicationAttachment>> AdmissionApplicationAttachmentAdmissionApplicationFKs(string sqlFilter = "")
         {
-            return await DTO.AdmissionApplicationAttachment("SELECT * FROM [dbo].[tbAdmissionApplicationAttachment] WHERE AdmissionApplicationFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.AdmissionApplicationAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAdmissionApplicationAttachment] WHERE AdmissionApplicationFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<AdmissionApplicationProcessing>> AdmissionApplicationProcessingAdmissionApplicationFKs(string sqlFilter = "")
         {
-            return await DTO.AdmissionApplicationProcessing("SELECT * FROM [dbo].[tbAdmissionApplicationProcessing] WHERE AdmissionApplicationFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.AdmissionApplicationProcessing(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAdmissionApplicationProcessing] WHERE AdmissionApplicationFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<AdmissionApplicationProcessingException>> AdmissionApplicationProcessingExceptionAdmissionApplicationFKs(string sqlFilter = "")
         {
-            return await DTO.AdmissionApplicationProcessingException("SELECT * FROM [dbo].[tbAdmissionApplicationProcessingException] WHERE AdmissionApplicationFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.AdmissionApplicationProcessingException(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAdmissionApplicationProcessingException] WHERE AdmissionApplicationFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
         #endregion
 

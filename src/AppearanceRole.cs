@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CaseHearingAppearance>> CaseHearingAppearanceAppearanceRoleFKs(string sqlFilter = "")
         {
-            var appearanceRole = await DTO.CaseHearingAppearance("SELECT * FROM [dbo].[tbCaseHearingAppearance] WHERE AppearanceRoleFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var appearanceRole = DTO.CaseHearingAppearance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCaseHearingAppearance] WHERE AppearanceRoleFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return appearanceRole;
         }
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CaseInvitation>> CaseInvitationInvitedAss(string sqlFilter = "")
         {
-            var appearanceRole = await DTO.CaseInvitation("SELECT * FROM [dbo].[tbCaseInvitation] WHERE InvitedAs=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var appearanceRole = DTO.CaseInvitation(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCaseInvitation] WHERE InvitedAs=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return appearanceRole;
         }
 

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<AuditPlanWorkAttachment>> AuditPlanWorkAttachmentAuditPlanWorkFKs(string sqlFilter = "")
 		{
-			return await DTO.AuditPlanWorkAttachment("SELECT * FROM [dbo].[tbAuditPlanWorkAttachment] WHERE AuditPlanWorkFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.AuditPlanWorkAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAuditPlanWorkAttachment] WHERE AuditPlanWorkFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		private static string _SysDataSP = "SysDataSP";
 

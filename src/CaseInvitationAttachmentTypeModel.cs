@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<CaseInvitationAttachment>> CaseInvitationAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.CaseInvitationAttachment("SELECT * FROM [dbo].[tbCaseInvitationAttachment] WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.CaseInvitationAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCaseInvitationAttachment] WHERE AttachmentType=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public static string SysDataSP { private get; set; } = defaultSysDataSP;

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<AddressCountry>> AddressCountryCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.AddressCountry("SELECT * FROM [dbo].[tbAddressCountry] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.AddressCountry(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressCountry] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BankAccount>> BankAccountCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BankAccount("SELECT * FROM [dbo].[tbBankAccount] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BankAccount(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBankAccount] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BankDeposit>> BankDepositCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BankDeposit("SELECT * FROM [dbo].[tbBankDeposit] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BankDeposit(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBankDeposit] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BankPayment>> BankPaymentCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BankPayment("SELECT * FROM [dbo].[tbBankPayment] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BankPayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBankPayment] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BillBoardRate>> BillBoardRateCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BillBoardRate("SELECT * FROM [dbo].[tbBillBoardRate] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BillBoardRate(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBillBoardRate] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BillDetails>> BillDetailsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BillDetails("SELECT * FROM [dbo].[tbBillDetails] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BillDetails(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBillDetails] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BilledCacItem>> BilledCacItemCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BilledCacItem("SELECT * FROM [dbo].[tbBilledCacItem] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BilledCacItem(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBilledCacItem] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BilledCustomerItem("SELECT * FROM [dbo].[tbBilledCustomerItem] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BilledCustomerItem(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBilledCustomerItem] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BilledMeterItem("SELECT * FROM [dbo].[tbBilledMeterItem] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BilledMeterItem(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBilledMeterItem] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BilledPreviousYearsArrears>> BilledPreviousYearsArrearsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BilledPreviousYearsArrears("SELECT * FROM [dbo].[tbBilledPreviousYearsArrears] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BilledPreviousYearsArrears(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBilledPreviousYearsArrears] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BilledPropertyItem("SELECT * FROM [dbo].[tbBilledPropertyItem] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BilledPropertyItem(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBilledPropertyItem] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BilledVehicleItem("SELECT * FROM [dbo].[tbBilledVehicleItem] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BilledVehicleItem(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBilledVehicleItem] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BillItem>> BillItemCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.BillItem("SELECT * FROM [dbo].[tbBillItem] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.BillItem(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBillItem] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<Contract>> ContractCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.Contract("SELECT * FROM [dbo].[tbContract] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.Contract(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbContract] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<CorporateFinancialDetails>> CorporateFinancialDetailsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.CorporateFinancialDetails("SELECT * FROM [dbo].[tbCorporateFinancialDetails] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.CorporateFinancialDetails(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCorporateFinancialDetails] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<CorporateStaffing>> CorporateStaffingCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.CorporateStaffing("SELECT * FROM [dbo].[tbCorporateStaffing] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.CorporateStaffing(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCorporateStaffing] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<CourierCharges>> CourierChargesCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.CourierCharges("SELECT * FROM [dbo].[tbCourierCharges] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.CourierCharges(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCourierCharges] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -336,7 +336,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<CourierChargesPremium>> CourierChargesPremiumCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.CourierChargesPremium("SELECT * FROM [dbo].[tbCourierChargesPremium] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.CourierChargesPremium(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCourierChargesPremium] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -348,7 +348,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<CourtFilingType>> CourtFilingTypeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.CourtFilingType("SELECT * FROM [dbo].[tbCourtFilingType] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.CourtFilingType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCourtFilingType] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -360,7 +360,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.CustomerBankAccount("SELECT * FROM [dbo].[tbCustomerBankAccount] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.CustomerBankAccount(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCustomerBankAccount] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -372,7 +372,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<CustomsDuty>> CustomsDutyCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.CustomsDuty("SELECT * FROM [dbo].[tbCustomsDuty] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.CustomsDuty(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCustomsDuty] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -384,7 +384,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<DirectLoanRequest>> DirectLoanRequestCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.DirectLoanRequest("SELECT * FROM [dbo].[tbDirectLoanRequest] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.DirectLoanRequest(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbDirectLoanRequest] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -396,7 +396,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<DonationRequest>> DonationRequestCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.DonationRequest("SELECT * FROM [dbo].[tbDonationRequest] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.DonationRequest(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbDonationRequest] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -407,7 +407,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<EmployeeBankAccount>> EmployeeBankAccountCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.EmployeeBankAccount("SELECT * FROM [dbo].[tbEmployeeBankAccount] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.EmployeeBankAccount(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbEmployeeBankAccount] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -419,7 +419,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<EventsFare>> EventsFareCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.EventsFare("SELECT * FROM [dbo].[tbEventsFare] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.EventsFare(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbEventsFare] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -431,7 +431,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<ExchangeRate>> ExchangeRateCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.ExchangeRate("SELECT * FROM [dbo].[tbExchangeRate] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.ExchangeRate(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbExchangeRate] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -443,7 +443,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<FADisposals>> FADisposalsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.FADisposals("SELECT * FROM [dbo].[tbFADisposals] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.FADisposals(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbFADisposals] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -455,7 +455,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<Formq>> FormqCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.Formq("SELECT * FROM [dbo].[tbFormq] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.Formq(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbFormq] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -467,7 +467,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<GLTrans>> GLTransCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.GLTrans("SELECT * FROM [dbo].[tbGLTrans] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.GLTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbGLTrans] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -479,7 +479,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<IceCheck>> IceCheckCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.IceCheck("SELECT * FROM [dbo].[tbIceCheck] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.IceCheck(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbIceCheck] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -503,7 +503,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<InspectionTypeFees>> InspectionTypeFeesCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.InspectionTypeFees("SELECT * FROM [dbo].[tbInspectionTypeFees] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.InspectionTypeFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInspectionTypeFees] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -515,7 +515,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<Invoice>> InvoiceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.Invoice("SELECT * FROM [dbo].[tbInvoice] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.Invoice(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInvoice] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -527,7 +527,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.InvoiceRequest("SELECT * FROM [dbo].[tbInvoiceRequest] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.InvoiceRequest(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInvoiceRequest] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -539,7 +539,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<InvoiceRequestQuotes>> InvoiceRequestQuotesCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.InvoiceRequestQuotes("SELECT * FROM [dbo].[tbInvoiceRequestQuotes] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.InvoiceRequestQuotes(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInvoiceRequestQuotes] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -551,7 +551,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<ItemShipment>> ItemShipmentCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.ItemShipment("SELECT * FROM [dbo].[tbItemShipment] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.ItemShipment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbItemShipment] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -563,7 +563,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobAccountingTaxFees>> JobAccountingTaxFeesCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobAccountingTaxFees("SELECT * FROM [dbo].[tbJobAccountingTaxFees] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobAccountingTaxFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobAccountingTaxFees] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -575,7 +575,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobAdvancePayment>> JobAdvancePaymentCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobAdvancePayment("SELECT * FROM [dbo].[tbJobAdvancePayment] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobAdvancePayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobAdvancePayment] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -587,7 +587,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobAdvert>> JobAdvertCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobAdvert("SELECT * FROM [dbo].[tbJobAdvert] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobAdvert(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobAdvert] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -599,7 +599,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobAirfare>> JobAirfareCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobAirfare("SELECT * FROM [dbo].[tbJobAirfare] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobAirfare(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobAirfare] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -611,7 +611,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobAllowance>> JobAllowanceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobAllowance("SELECT * FROM [dbo].[tbJobAllowance] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobAllowance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobAllowance] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -623,7 +623,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobAuditFees>> JobAuditFeesCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobAuditFees("SELECT * FROM [dbo].[tbJobAuditFees] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobAuditFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobAuditFees] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -635,7 +635,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobBandwidth>> JobBandwidthCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobBandwidth("SELECT * FROM [dbo].[tbJobBandwidth] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobBandwidth(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobBandwidth] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -647,7 +647,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobBuildingInsurance>> JobBuildingInsuranceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobBuildingInsurance("SELECT * FROM [dbo].[tbJobBuildingInsurance] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobBuildingInsurance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobBuildingInsurance] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -659,7 +659,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobBuildingMtce>> JobBuildingMtceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobBuildingMtce("SELECT * FROM [dbo].[tbJobBuildingMtce] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobBuildingMtce(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobBuildingMtce] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -671,7 +671,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobContractPayment>> JobContractPaymentCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobContractPayment("SELECT * FROM [dbo].[tbJobContractPayment] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobContractPayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobContractPayment] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -695,7 +695,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobCustomsClearance("SELECT * FROM [dbo].[tbJobCustomsClearance] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobCustomsClearance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobCustomsClearance] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -707,7 +707,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobDrivingLicense>> JobDrivingLicenseCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobDrivingLicense("SELECT * FROM [dbo].[tbJobDrivingLicense] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobDrivingLicense(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobDrivingLicense] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -719,7 +719,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobElectricty>> JobElectrictyCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobElectricty("SELECT * FROM [dbo].[tbJobElectricty] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobElectricty(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobElectricty] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -731,7 +731,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobEntertainement>> JobEntertainementCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobEntertainement("SELECT * FROM [dbo].[tbJobEntertainement] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobEntertainement(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobEntertainement] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -743,7 +743,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobEquipmentMtce>> JobEquipmentMtceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobEquipmentMtce("SELECT * FROM [dbo].[tbJobEquipmentMtce] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobEquipmentMtce(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobEquipmentMtce] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -755,7 +755,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobFuelSupply>> JobFuelSupplyCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobFuelSupply("SELECT * FROM [dbo].[tbJobFuelSupply] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobFuelSupply(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobFuelSupply] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -767,7 +767,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobGenFuel>> JobGenFuelCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobGenFuel("SELECT * FROM [dbo].[tbJobGenFuel] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobGenFuel(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobGenFuel] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -779,7 +779,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobGenMtce>> JobGenMtceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobGenMtce("SELECT * FROM [dbo].[tbJobGenMtce] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobGenMtce(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobGenMtce] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -791,7 +791,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobHotelStay>> JobHotelStayCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobHotelStay("SELECT * FROM [dbo].[tbJobHotelStay] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobHotelStay(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobHotelStay] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -803,7 +803,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobLegalFees>> JobLegalFeesCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobLegalFees("SELECT * FROM [dbo].[tbJobLegalFees] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobLegalFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobLegalFees] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -815,7 +815,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobMedical>> JobMedicalCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobMedical("SELECT * FROM [dbo].[tbJobMedical] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobMedical(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobMedical] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -827,7 +827,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobProfessionalFees>> JobProfessionalFeesCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobProfessionalFees("SELECT * FROM [dbo].[tbJobProfessionalFees] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobProfessionalFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobProfessionalFees] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -839,7 +839,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobSoftwareDevelopmentFees>> JobSoftwareDevelopmentFeesCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobSoftwareDevelopmentFees("SELECT * FROM [dbo].[tbJobSoftwareDevelopmentFees] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobSoftwareDevelopmentFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobSoftwareDevelopmentFees] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -851,7 +851,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobSoftwareLicenseFees>> JobSoftwareLicenseFeesCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobSoftwareLicenseFees("SELECT * FROM [dbo].[tbJobSoftwareLicenseFees] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobSoftwareLicenseFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobSoftwareLicenseFees] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -863,7 +863,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobSupplies>> JobSuppliesCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobSupplies("SELECT * FROM [dbo].[tbJobSupplies] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobSupplies(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobSupplies] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -875,7 +875,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobTax>> JobTaxCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobTax("SELECT * FROM [dbo].[tbJobTax] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobTax(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobTax] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -887,7 +887,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobTelephone>> JobTelephoneCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobTelephone("SELECT * FROM [dbo].[tbJobTelephone] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobTelephone(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobTelephone] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -899,7 +899,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobTradingLicensePermits>> JobTradingLicensePermitsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobTradingLicensePermits("SELECT * FROM [dbo].[tbJobTradingLicensePermits] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobTradingLicensePermits(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobTradingLicensePermits] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -911,7 +911,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobTraining>> JobTrainingCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobTraining("SELECT * FROM [dbo].[tbJobTraining] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobTraining(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobTraining] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -923,7 +923,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobTransportFare>> JobTransportFareCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobTransportFare("SELECT * FROM [dbo].[tbJobTransportFare] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobTransportFare(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobTransportFare] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -935,7 +935,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobVehicleFuel>> JobVehicleFuelCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobVehicleFuel("SELECT * FROM [dbo].[tbJobVehicleFuel] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobVehicleFuel(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobVehicleFuel] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -947,7 +947,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobVehicleInsurance>> JobVehicleInsuranceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobVehicleInsurance("SELECT * FROM [dbo].[tbJobVehicleInsurance] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobVehicleInsurance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobVehicleInsurance] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -959,7 +959,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobVehicleLicense>> JobVehicleLicenseCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobVehicleLicense("SELECT * FROM [dbo].[tbJobVehicleLicense] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobVehicleLicense(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobVehicleLicense] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -971,7 +971,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobVehicleMtce>> JobVehicleMtceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.JobVehicleMtce("SELECT * FROM [dbo].[tbJobVehicleMtce] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.JobVehicleMtce(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobVehicleMtce] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -983,7 +983,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<LicensedActivityRate>> LicensedActivityRateCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.LicensedActivityRate("SELECT * FROM [dbo].[tbLicensedActivityRate] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.LicensedActivityRate(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLicensedActivityRate] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -995,7 +995,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<MedicalHospitalFee>> MedicalHospitalFeeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.MedicalHospitalFee("SELECT * FROM [dbo].[tbMedicalHospitalFee] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.MedicalHospitalFee(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMedicalHospitalFee] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1007,7 +1007,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<MembershipCategory>> MembershipCategoryCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.MembershipCategory("SELECT * FROM [dbo].[tbMembershipCategory] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.MembershipCategory(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMembershipCategory] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1019,7 +1019,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<MembershipCorporateBilling>> MembershipCorporateBillingCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.MembershipCorporateBilling("SELECT * FROM [dbo].[tbMembershipCorporateBilling] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.MembershipCorporateBilling(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMembershipCorporateBilling] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1031,7 +1031,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<MembershipNoncorporateBilling>> MembershipNoncorporateBillingCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.MembershipNoncorporateBilling("SELECT * FROM [dbo].[tbMembershipNoncorporateBilling] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.MembershipNoncorporateBilling(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMembershipNoncorporateBilling] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1043,7 +1043,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<NfcCard>> NfcCardCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.NfcCard("SELECT * FROM [dbo].[tbNfcCard] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.NfcCard(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbNfcCard] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1055,7 +1055,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<NuisanceType>> NuisanceTypeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.NuisanceType("SELECT * FROM [dbo].[tbNuisanceType] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.NuisanceType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbNuisanceType] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1067,7 +1067,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<OnlineJob>> OnlineJobCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.OnlineJob("SELECT * FROM [dbo].[tbOnlineJob] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.OnlineJob(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbOnlineJob] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1079,7 +1079,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<ParkingZoneRate>> ParkingZoneRateCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.ParkingZoneRate("SELECT * FROM [dbo].[tbParkingZoneRate] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.ParkingZoneRate(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbParkingZoneRate] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1091,7 +1091,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.PayHistoryPreviousYearsArrears("SELECT * FROM [dbo].[tbPayHistoryPreviousYearsArrears] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.PayHistoryPreviousYearsArrears(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPayHistoryPreviousYearsArrears] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1102,7 +1102,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<PayItem>> PayItemCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.PayItem("SELECT * FROM [dbo].[tbPayItem] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.PayItem(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPayItem] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1114,7 +1114,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<PayItemSchedule>> PayItemScheduleCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.PayItemSchedule("SELECT * FROM [dbo].[tbPayItemSchedule] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.PayItemSchedule(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPayItemSchedule] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1138,7 +1138,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<PgPayment>> PgPaymentCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.PgPayment("SELECT * FROM [dbo].[tbPgPayment] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.PgPayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPgPayment] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1150,7 +1150,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<PlotOwnershipChange>> PlotOwnershipChangeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.PlotOwnershipChange("SELECT * FROM [dbo].[tbPlotOwnershipChange] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.PlotOwnershipChange(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPlotOwnershipChange] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1162,7 +1162,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<PrepaidParking>> PrepaidParkingCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.PrepaidParking("SELECT * FROM [dbo].[tbPrepaidParking] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.PrepaidParking(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPrepaidParking] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1174,7 +1174,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<PropertyOwnershipChange>> PropertyOwnershipChangeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.PropertyOwnershipChange("SELECT * FROM [dbo].[tbPropertyOwnershipChange] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.PropertyOwnershipChange(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPropertyOwnershipChange] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1186,7 +1186,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<RouteFare>> RouteFareCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.RouteFare("SELECT * FROM [dbo].[tbRouteFare] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.RouteFare(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbRouteFare] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1198,7 +1198,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<Shipment>> ShipmentCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.Shipment("SELECT * FROM [dbo].[tbShipment] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.Shipment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbShipment] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1210,7 +1210,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<ShipmentItems>> ShipmentItemsInitialCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.ShipmentItems("SELECT * FROM [dbo].[tbShipmentItems] WHERE InitialCurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.ShipmentItems(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbShipmentItems] WHERE InitialCurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1222,7 +1222,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<ShipmentItems>> ShipmentItemsPurchaseCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.ShipmentItems("SELECT * FROM [dbo].[tbShipmentItems] WHERE PurchaseCurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.ShipmentItems(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbShipmentItems] WHERE PurchaseCurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1234,7 +1234,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<ShipmentItemsCharges>> ShipmentItemsChargesCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.ShipmentItemsCharges("SELECT * FROM [dbo].[tbShipmentItemsCharges] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.ShipmentItemsCharges(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbShipmentItemsCharges] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1246,7 +1246,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<SparepartPrice>> SparepartPriceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.SparepartPrice("SELECT * FROM [dbo].[tbSparepartPrice] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.SparepartPrice(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSparepartPrice] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1258,7 +1258,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<StaffLoanDetail>> StaffLoanDetailCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.StaffLoanDetail("SELECT * FROM [dbo].[tbStaffLoanDetail] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.StaffLoanDetail(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbStaffLoanDetail] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1270,7 +1270,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<StaffLoanRepayment>> StaffLoanRepaymentCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.StaffLoanRepayment("SELECT * FROM [dbo].[tbStaffLoanRepayment] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.StaffLoanRepayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbStaffLoanRepayment] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1282,7 +1282,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<StaffLoanRepmt>> StaffLoanRepmtCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.StaffLoanRepmt("SELECT * FROM [dbo].[tbStaffLoanRepmt] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.StaffLoanRepmt(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbStaffLoanRepmt] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1294,7 +1294,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<StaffLoanRequest>> StaffLoanRequestCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.StaffLoanRequest("SELECT * FROM [dbo].[tbStaffLoanRequest] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.StaffLoanRequest(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbStaffLoanRequest] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1306,7 +1306,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<StampDutyPayments>> StampDutyPaymentsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.StampDutyPayments("SELECT * FROM [dbo].[tbStampDutyPayments] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.StampDutyPayments(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbStampDutyPayments] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1318,7 +1318,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<SubscriptionPricing>> SubscriptionPricingCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.SubscriptionPricing("SELECT * FROM [dbo].[tbSubscriptionPricing] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.SubscriptionPricing(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSubscriptionPricing] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1330,7 +1330,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<TaxAuditDetails>> TaxAuditDetailsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.TaxAuditDetails("SELECT * FROM [dbo].[tbTaxAuditDetails] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.TaxAuditDetails(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxAuditDetails] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1342,7 +1342,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<TaxAuditProcessingAssessment>> TaxAuditProcessingAssessmentCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.TaxAuditProcessingAssessment("SELECT * FROM [dbo].[tbTaxAuditProcessingAssessment] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.TaxAuditProcessingAssessment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxAuditProcessingAssessment] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1354,7 +1354,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<TaxFilingDetails>> TaxFilingDetailsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.TaxFilingDetails("SELECT * FROM [dbo].[tbTaxFilingDetails] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.TaxFilingDetails(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxFilingDetails] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1366,7 +1366,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<TaxFilingPayments>> TaxFilingPaymentsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.TaxFilingPayments("SELECT * FROM [dbo].[tbTaxFilingPayments] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.TaxFilingPayments(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxFilingPayments] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1378,7 +1378,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.TaxFilingProcessingAssessment("SELECT * FROM [dbo].[tbTaxFilingProcessingAssessment] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.TaxFilingProcessingAssessment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxFilingProcessingAssessment] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1390,7 +1390,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.TaxFilingProcessingPayments("SELECT * FROM [dbo].[tbTaxFilingProcessingPayments] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.TaxFilingProcessingPayments(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxFilingProcessingPayments] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1402,7 +1402,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.TopupGloTrans("SELECT * FROM [dbo].[tbTopupGloTrans] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.TopupGloTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTopupGloTrans] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1414,7 +1414,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<TrafficViolationCharge>> TrafficViolationChargeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.TrafficViolationCharge("SELECT * FROM [dbo].[tbTrafficViolationCharge] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.TrafficViolationCharge(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTrafficViolationCharge] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1426,7 +1426,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<Vacancylocation>> VacancylocationCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.Vacancylocation("SELECT * FROM [dbo].[tbVacancylocation] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.Vacancylocation(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVacancylocation] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1438,7 +1438,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VatCollection>> VatCollectionCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VatCollection("SELECT * FROM [dbo].[tbVatCollection] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VatCollection(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVatCollection] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1450,7 +1450,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VatFiling>> VatFilingCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VatFiling("SELECT * FROM [dbo].[tbVatFiling] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VatFiling(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVatFiling] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1462,7 +1462,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VatIn>> VatInCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VatIn("SELECT * FROM [dbo].[tbVatIn] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VatIn(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVatIn] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1474,7 +1474,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VatOut>> VatOutCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VatOut("SELECT * FROM [dbo].[tbVatOut] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VatOut(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVatOut] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1486,7 +1486,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VatRemittance>> VatRemittanceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VatRemittance("SELECT * FROM [dbo].[tbVatRemittance] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VatRemittance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVatRemittance] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1498,7 +1498,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<Vehicle>> VehicleCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.Vehicle("SELECT * FROM [dbo].[tbVehicle] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.Vehicle(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicle] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1510,7 +1510,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VehicleHackneyFee>> VehicleHackneyFeeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VehicleHackneyFee("SELECT * FROM [dbo].[tbVehicleHackneyFee] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VehicleHackneyFee(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleHackneyFee] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1522,7 +1522,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VehicleLicenseFee>> VehicleLicenseFeeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VehicleLicenseFee("SELECT * FROM [dbo].[tbVehicleLicenseFee] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VehicleLicenseFee(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleLicenseFee] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1534,7 +1534,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VehicleModel>> VehicleModelCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VehicleModel("SELECT * FROM [dbo].[tbVehicleModel] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VehicleModel(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleModel] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1546,7 +1546,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VehicleOwnershipChange>> VehicleOwnershipChangeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VehicleOwnershipChange("SELECT * FROM [dbo].[tbVehicleOwnershipChange] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VehicleOwnershipChange(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleOwnershipChange] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1558,7 +1558,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VehicleOwnershipChangeFee>> VehicleOwnershipChangeFeeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VehicleOwnershipChangeFee("SELECT * FROM [dbo].[tbVehicleOwnershipChangeFee] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VehicleOwnershipChangeFee(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleOwnershipChangeFee] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1570,7 +1570,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VehicleParkingRate>> VehicleParkingRateCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VehicleParkingRate("SELECT * FROM [dbo].[tbVehicleParkingRate] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VehicleParkingRate(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleParkingRate] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1582,7 +1582,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VehicleRoadWorthinessFee>> VehicleRoadWorthinessFeeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VehicleRoadWorthinessFee("SELECT * FROM [dbo].[tbVehicleRoadWorthinessFee] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VehicleRoadWorthinessFee(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleRoadWorthinessFee] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1594,7 +1594,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<VehicleTestFee>> VehicleTestFeeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.VehicleTestFee("SELECT * FROM [dbo].[tbVehicleTestFee] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.VehicleTestFee(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVehicleTestFee] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1606,7 +1606,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<WhtDeduction>> WhtDeductionCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.WhtDeduction("SELECT * FROM [dbo].[tbWhtDeduction] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.WhtDeduction(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWhtDeduction] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1618,7 +1618,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<WhtRemittance>> WhtRemittanceCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.WhtRemittance("SELECT * FROM [dbo].[tbWhtRemittance] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.WhtRemittance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWhtRemittance] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1642,7 +1642,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<WsGlobalPayTrans>> WsGlobalPayTransCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.WsGlobalPayTrans("SELECT * FROM [dbo].[tbWsGlobalPayTrans] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.WsGlobalPayTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsGlobalPayTrans] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1666,7 +1666,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<WsSynenexCppTrans>> WsSynenexCppTransCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await DTO.WsSynenexCppTrans("SELECT * FROM [dbo].[tbWsSynenexCppTrans] WHERE CurrencyFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var theRemoteObject = DTO.WsSynenexCppTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexCppTrans] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 

@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 			{
 				return null;
 			}
-			return await DTO.LegalProceedingAttachment("SELECT * FROM [dbo].[tbLegalProceedingAttachment] WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.LegalProceedingAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLegalProceedingAttachment] WHERE AttachmentType=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		#endregion

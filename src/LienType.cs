@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<ICollection<CacCompanyLien>> CacCompanyLienLienTypeFKs(string sqlFilter = "")
         {
-            return await DTO.CacCompanyLien("SELECT * FROM [dbo].[tbCacCompanyLien] WHERE LienTypeFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")) ?? new List<CacCompanyLien>();
+            return DTO.CacCompanyLien(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCacCompanyLien] WHERE LienTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))) ?? new List<CacCompanyLien>();
         }
 
         #region Data Access

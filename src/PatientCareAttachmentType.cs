@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PatientCareAttachment>> PatientCareAttachmentAttachmentTypes( string sqlFilter = "") { return await DTO.PatientCareAttachment("SELECT * FROM [dbo].[tbPatientCareAttachment] WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PatientCareAttachment>> PatientCareAttachmentAttachmentTypes( string sqlFilter = "") { return DTO.PatientCareAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPatientCareAttachment] WHERE AttachmentType=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); }
         public static string SysDataSP { private get { return SPrGgT; } set { SPrGgT = value; } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 		// navigation properties
         public virtual async Task<ICollection<PlotEncumberanceAttachment>> PlotEncumberanceAttachmentAttachmentTypes(string sqlFilter = "")
         {
-			return await DTO.PlotEncumberanceAttachment("SELECT * FROM [dbo].[tbPlotEncumberanceAttachment] WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.PlotEncumberanceAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPlotEncumberanceAttachment] WHERE AttachmentType=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
 

@@ -427,7 +427,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `QuestionBank` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<QuestionBank>> QuestionBankSchoolFKs(string sqlFilter = "") {
-	        return await DTO.QuestionBank("SELECT * FROM [dbo].[tbQuestionBank] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+	        return DTO.QuestionBank(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbQuestionBank] WHERE SchoolFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 	    }
 
 	    
@@ -443,7 +443,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolActivity` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolActivity>> SchoolActivitySchoolFKs(string sqlFilter = "") {
-	        return await DTO.SchoolActivity("SELECT * FROM [dbo].[tbSchoolActivity] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+	        return DTO.SchoolActivity(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolActivity] WHERE SchoolFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 	    }
 
 	    
@@ -451,7 +451,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolAttachment` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolAttachment>> SchoolAttachmentSchoolFKs(string sqlFilter = "") {
-	        return await DTO.SchoolAttachment("SELECT * FROM [dbo].[tbSchoolAttachment] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+	        return DTO.SchoolAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolAttachment] WHERE SchoolFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 	    }
 
 	    
@@ -459,7 +459,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolCourse` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolCourse>> SchoolCourseSchoolFKs(string sqlFilter = "") {
-	        return await DTO.SchoolCourse("SELECT * FROM [dbo].[tbSchoolCourse] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+	        return DTO.SchoolCourse(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolCourse] WHERE SchoolFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 	    }
 
 	    
@@ -467,7 +467,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolFeesMain` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolFeesMain>> SchoolFeesMainSchoolFKs(string sqlFilter = "") {
-	        return await DTO.SchoolFeesMain("SELECT * FROM [dbo].[tbSchoolFeesMain] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+	        return DTO.SchoolFeesMain(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolFeesMain] WHERE SchoolFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 	    }
 
 	    
@@ -475,7 +475,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolRating` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolRating>> SchoolRatingSchoolFKs(string sqlFilter = "") {
-	        return await DTO.SchoolRating("SELECT * FROM [dbo].[tbSchoolRating] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+	        return DTO.SchoolRating(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolRating] WHERE SchoolFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 	    }
 
 	    
@@ -483,7 +483,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolYear` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolYear>> SchoolYearSchoolFKs(string sqlFilter = "") {
-	        return await DTO.SchoolYear("SELECT * FROM [dbo].[tbSchoolYear] WHERE SchoolFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+	        return DTO.SchoolYear(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolYear] WHERE SchoolFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 	    }
 
 	    /// <summary>

@@ -69,13 +69,13 @@ namespace ErpWeb.Services.Models
 		/// <returns>List of VatIn</returns>
 		public virtual async Task<ICollection<VatIn>> VatInSettlementTypeFKs(string sqlFilter = "")
 		{
-			return await DTO.VatIn("SELECT * FROM [dbo].[tbVatIn] WHERE SettlementTypeFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.VatIn(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVatIn] WHERE SettlementTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 			
 		/// <returns>List of VatOut</returns>
 		public virtual async Task<ICollection<VatOut>> VatOutSettlementTypeFKs(string sqlFilter = "")
 		{
-			return await DTO.VatOut("SELECT * FROM [dbo].[tbVatOut] WHERE SettlementTypeFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.VatOut(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbVatOut] WHERE SettlementTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		#endregion Childs
 		

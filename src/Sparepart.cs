@@ -96,37 +96,37 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Sparepart>> SparepartParentFKs(string sqlFilter="")
         {
-            return await DTO.Sparepart("SELECT * FROM [dbo].[tbSparepart] WHERE ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.Sparepart(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSparepart] WHERE ParentFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<SparepartAttachment>> SparepartAttachmentSparepartFKs(string sqlFilter="")
         {
-            return await DTO.SparepartAttachment("SELECT * FROM [dbo].[tbSparepartAttachment] WHERE SparepartFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.SparepartAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSparepartAttachment] WHERE SparepartFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<SparePartCategoryList>> SparePartCategoryListSparepartFKs(string sqlFilter="")
         {
-            return await DTO.SparePartCategoryList("SELECT * FROM [dbo].[tbSparePartCategoryList] WHERE SparepartFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.SparePartCategoryList(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSparePartCategoryList] WHERE SparepartFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<SparepartCombo>> SparepartComboSparepartFKs(string sqlFilter="")
         {
-            return await DTO.SparepartCombo("SELECT * FROM [dbo].[tbSparepartCombo] WHERE SparepartFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.SparepartCombo(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSparepartCombo] WHERE SparepartFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<SparepartModel>> SparepartModelSparepartFKs(string sqlFilter="")
         {
-            return await DTO.SparepartModel("SELECT * FROM [dbo].[tbSparepartModel] WHERE SparepartFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.SparepartModel(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSparepartModel] WHERE SparepartFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<SparepartPrice>> SparepartPriceSparepartFKs(string sqlFilter="")
         {
-            return await DTO.SparepartPrice("SELECT * FROM [dbo].[tbSparepartPrice] WHERE SparepartFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.SparepartPrice(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSparepartPrice] WHERE SparepartFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<SparepartTrans>> SparepartTransSparepartFKs(string sqlFilter="")
         {
-            return await DTO.SparepartTrans("SELECT * FROM [dbo].[tbSparepartTrans] WHERE SparepartFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.SparepartTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSparepartTrans] WHERE SparepartFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         private VehicleModel _VehicleModelVehicleModelFK;

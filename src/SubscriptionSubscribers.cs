@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
    
         public virtual async Task<ICollection<SubscriptionPayment>> SubscriptionPaymentSubscriptionSubscribersFKs(string sqlFilter = "")
         {
-            return await DTO.SubscriptionPayment("SELECT * FROM [dbo].[tbSubscriptionPayment] WHERE SubscriptionSubscribersFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.SubscriptionPayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSubscriptionPayment] WHERE SubscriptionSubscribersFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         #endregion

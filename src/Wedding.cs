@@ -137,11 +137,11 @@ namespace ErpWeb.Services.Models
         }
 
         public virtual async Task<ICollection<Divorce>> DivorceWeddingFKs(string sqlFilter = "")
-        { return await DTO.Divorce("SELECT * FROM [dbo].[tbDivorce] WHERE WeddingFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+        { return DTO.Divorce(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbDivorce] WHERE WeddingFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); }
         public virtual async Task<ICollection<WeddingAttachment>> WeddingAttachmentWeddingFKs(string sqlFilter = "")
-        { return await DTO.WeddingAttachment("SELECT * FROM [dbo].[tbWeddingAttachment] WHERE WeddingFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+        { return DTO.WeddingAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWeddingAttachment] WHERE WeddingFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); }
         public virtual async Task<ICollection<WeddingWitness>> WeddingWitnessWeddingFKs(string sqlFilter = "")
-        { return await DTO.WeddingWitness("SELECT * FROM [dbo].[tbWeddingWitness] WHERE WeddingFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+        { return DTO.WeddingWitness(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWeddingWitness] WHERE WeddingFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); }
         private Corporate _CorporateRegistry;
         [ForeignKey("Registry")]
         [InverseProperty("WeddingRegistrys")]

@@ -110,32 +110,32 @@ namespace ErpWeb.Services.Models
           public virtual async Task<ICollection<WhtDeductionAttachment>>
               WhtDeductionAttachmentWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtDeductionAttachment("SELECT * FROM [dbo].[tbWhtDeductionAttachment] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+              return DTO.WhtDeductionAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWhtDeductionAttachment] WHERE WhtDeductionFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
           }
           public virtual async Task<ICollection<WhtOnBankInterest>>
               WhtOnBankInterestWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtOnBankInterest("SELECT * FROM [dbo].[tbWhtOnBankInterest] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+              return DTO.WhtOnBankInterest(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWhtOnBankInterest] WHERE WhtDeductionFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
           }
           public virtual async Task<ICollection<WhtOnContract>>
               WhtOnContractWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtOnContract("SELECT * FROM [dbo].[tbWhtOnContract] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+              return DTO.WhtOnContract(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWhtOnContract] WHERE WhtDeductionFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
           }
           public virtual async Task<ICollection<WhtOnDividend>>
               WhtOnDividendWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtOnDividend("SELECT * FROM [dbo].[tbWhtOnDividend] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+              return DTO.WhtOnDividend(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWhtOnDividend] WHERE WhtDeductionFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
           }
           public virtual async Task<ICollection<WhtOnRent>>
               WhtOnRentWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtOnRent("SELECT * FROM [dbo].[tbWhtOnRent] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+              return DTO.WhtOnRent(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWhtOnRent] WHERE WhtDeductionFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
           }
           public virtual async Task<ICollection<WhtRemittance>>
               WhtRemittanceWhtDeductionFKs(string sqlFilter = "")
           {
-              return await DTO.WhtRemittance("SELECT * FROM [dbo].[tbWhtRemittance] WHERE WhtDeductionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+              return DTO.WhtRemittance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWhtRemittance] WHERE WhtDeductionFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
           }
           #endregion
 

@@ -98,12 +98,12 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<WsRmtSinglePaymentReqStatusIn>> WsRmtSinglePaymentReqStatusInWsRmtSinglePaymentReqStatusHdrFKs(string sqlFilter="") 
         { 
-            return await DTO.WsRmtSinglePaymentReqStatusIn("SELECT * FROM [dbo].[tbWsRmtSinglePaymentReqStatusIn] WHERE WsRmtSinglePaymentReqStatusHdrFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.WsRmtSinglePaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsRmtSinglePaymentReqStatusIn] WHERE WsRmtSinglePaymentReqStatusHdrFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
         
         public virtual async Task<ICollection<WsRmtSinglePaymentReqStatusOut>> WsRmtSinglePaymentReqStatusOutWsRmtSinglePaymentReqStatusHdrFKs(string sqlFilter="") 
         { 
-            return await DTO.WsRmtSinglePaymentReqStatusOut("SELECT * FROM [dbo].[tbWsRmtSinglePaymentReqStatusOut] WHERE WsRmtSinglePaymentReqStatusHdrFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.WsRmtSinglePaymentReqStatusOut(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsRmtSinglePaymentReqStatusOut] WHERE WsRmtSinglePaymentReqStatusHdrFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
         
         [InverseProperty("WsRmtSinglePaymentReqStatusHdrWsRmtGatewayFunctionsFKs")]
