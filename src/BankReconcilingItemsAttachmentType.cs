@@ -98,7 +98,8 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachmentAttachmentTypes(string sqlFilter = "")
         {
             // Important: Set the filter parameter to 'all' to avoid any further identity lookups
-            List<BankReconcilingItemsAttachment> items = await Services.Factory.BankReconcilingItemsAttachmentService.SelectAsync("all", -1, 1, sqlFilter + "[BankReconcilingItemsAttachmentTypeID]=" + this.EntryID.ToString());
+            List<BankReconcilingItemsAttachment> items = DTO.BankReconcilingItemsAttachment(await ErpWeb.Services.MyCode.Utils.V(new BankReconcilingItemsAttachment()._SelectSQL + " WHERE " + sqlFilter + "[BankReconcilingItemsAttachmentTypeID]=" + this.EntryID.ToString()));
+
             return items;
         }
 

@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models{
     }
 
     public async virtual Task<ICollection<CacShareholdersMeetingAttendance>> CacShareholdersMeetingAttendanceCacShareholderFKs(string sqlFilter = "") {
-        return await Db.Data.CacShareholdersMeetingAttendanceCacShareholderFK(EntryID, sqlFilter);
+        return DTO.CacShareholdersMeetingAttendance(await Utils.V("SELECT * FROM [dbo].[tbCacShareholdersMeetingAttendance] WHERE CacShareholderFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter("@EntryID", EntryID)));
     }
 
 

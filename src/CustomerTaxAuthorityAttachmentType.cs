@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<CustomerTaxAuthorityAttachment>> CustomerTaxAuthorityAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DALBase.ExecuteReaderAsync<CustomerTaxAuthorityAttachment>("SELECT * FROM [tbCustomerTaxAuthorityAttachment] WHERE CustomerTaxAuthorityAttachmentTypeID_PK = " + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+            return await Utils.GetModelsAsync<CustomerTaxAuthorityAttachment>(0, "SELECT * FROM [tbCustomerTaxAuthorityAttachment] WHERE CustomerTaxAuthorityAttachmentTypeID_PK = " + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 
         #endregion

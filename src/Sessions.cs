@@ -82,6 +82,21 @@ namespace ErpWeb.Services.Models
         public static string LocalConnectionString = "LocalConnectionString";
         public static string ClientSecretkey = "ClientSecretkey";
         public static string App = "App";
+        public static string SP_Params = "SP_Params";
+        /// <summary>
+        /// Separators and quote that ToStringJson puts in place of the URL-parameter text (&amp;, = and ').
+        /// </summary>
+        public static string DataItemSeparater = ",";
+        public static string KeyValueSeparater = ":";
+        public static string QuoteCharacter = "\"";
+        /// <summary>
+        /// The stored procedure that the entities' SysDataSP starts from.
+        /// </summary>
+        public static string DefaultSysDataSP = "SysData";
+        /// <summary>
+        /// The DefaultConnection connection string of Web.config.
+        /// </summary>
+        public static string ConnectionString() => ErpWeb.Services.MyCode.Utils.GetDataSource();
         public static string DebitModel;
         public static string CreditModel;
 

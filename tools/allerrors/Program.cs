@@ -1,7 +1,8 @@
 using System.Collections.Concurrent;
 using Microsoft.CodeAnalysis;
 using Microsoft.CodeAnalysis.CSharp;
-// usage: AllErrors SRC REFS.txt SKIP.txt OUT.txt  -- every error (declarations and method bodies) of all .cs under SRC
+// usage: AllErrors SRC REFS.txt SKIP.txt OUT.txt [ONLY.txt]  -- every error (declarations and method bodies) of all .cs under SRC
+// (with ONLY.txt: the errors of the files it lists only, quicker)
 var src = Path.GetFullPath(args[0]);
 var refs = File.ReadAllLines(args[1]).Where(l => l.Trim() != "").ToList();
 foreach (var f in Directory.GetFiles("/usr/lib/mono/4.8-api/Facades", "*.dll")) if (!refs.Any(r => Path.GetFileName(r) == Path.GetFileName(f))) refs.Add(f);
@@ -15,7 +16,8 @@ Parallel.ForEach(files, f => trees.Add(CSharpSyntaxTree.ParseText(File.ReadAllTe
 var comp = CSharpCompilation.Create("ErpWeb.Services", trees, refs.Select(r => MetadataReference.CreateFromFile(r)),
     new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary, concurrentBuild: true, allowUnsafe: true));
 var diags = new ConcurrentBag<string>();
-Parallel.ForEach(comp.SyntaxTrees, t => {
+var only = args.Length > 4 ? new HashSet<string>(File.ReadAllLines(args[4]).Select(l => l.Split('\t').Last().Trim())) : null;
+Parallel.ForEach(comp.SyntaxTrees.Where(t => only == null || only.Contains(t.FilePath)), t => {
     var m = comp.GetSemanticModel(t);
     foreach (var d in m.GetDiagnostics())
         if (d.Severity == DiagnosticSeverity.Error) {
