@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             /// </summary>
         public virtual async Task<ICollection<AppointmentRequestAttachment>> AppointmentRequestAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DataUtil.GetAppointmentRequestAttachmentByAppointmentRequestAttachmentTypeIDs(new string[] { Convert.ToString(EntryID) }, sqlFilter);
+            return DTO.AppointmentRequestAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbAppointmentRequestAttachment] WHERE AttachmentType=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

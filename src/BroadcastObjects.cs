@@ -171,7 +171,7 @@ using System.Globalization;using A;using ErpWeb.Services.MyCode;namespace ErpWeb
         public bool IsDeleted { get { return _isDeleted; } set { _isDeleted = value; } }
         public string Message { get; set; }
         public int? NoncorporateGroupFK { get { return _noncorporateGroupFK; } set { _noncorporateGroupFK = value; } }
-        public string NotifyEmail { get; set; }
+        public bool NotifyEmail { get; set; }
         public bool NotifySms { get; set; }
         public int ObjectsFK { get { return _objectsFK; } set { _objectsFK = value; } }
         public DateTime? SavedDateTime { get; set; }

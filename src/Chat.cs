@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<System.Collections.Generic.ICollection<ChatNotes>> ChatNotesChatFKs(string sqlFilter = "")
         {
-            return await Task.Run(()=>DTO.ChatNotes_X("SELECT EntryID, Name, ChatFK FROM [dbo].[tbChatNotes] WHERE ChatFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : (" AND (" + sqlFilter +")"))));
+            return DTO.ChatNotes(await ErpWeb.Services.MyCode.Utils.V("SELECT EntryID, Name, ChatFK FROM [dbo].[tbChatNotes] WHERE ChatFK=@EntryID" + (String.IsNullOrEmpty(sqlFilter) ? "" : (" AND (" + sqlFilter +")")), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         #endregion

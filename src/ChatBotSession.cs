@@ -50,7 +50,8 @@ namespace ErpWeb.Services.Models
         }
         public virtual async System.Threading.Tasks.Task<ICollection<ChatBota>> ChatBotaChatBotSessionFKs(string sqlFilter = "") 
         {
-            return await DTO.ChatBota_Gets($@"ChatBotSessionFK={EntryID}"  + sqlFilter);
+            return DTO.ChatBota_X($@"SELECT * FROM tbChatBota WHERE ChatBotSessionFK={EntryID}"  + sqlFilter);
+
         }
         
 

@@ -156,6 +156,7 @@ namespace ErpWeb.Services.Models
                     return chatUserAttachmentTypeAttachmentType ?? (chatUserAttachmentTypeAttachmentType = DTO.ChatUserAttachmentType_X("where EntryID=" + AttachmentType.ToString() + "")[0]);
                 return null;
             }
+            set { chatUserAttachmentTypeAttachmentType = value; }
         }
 
         public static string SysDataSP

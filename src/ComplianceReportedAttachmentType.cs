@@ -169,7 +169,8 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ComplianceReportedAttachment>> ComplianceReportedAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await ComplianceReportedAttachmentAttachmentTypes_ComplianceReportedAttachmentType.ComplianceReportedAttachmentAttachmentTypes_ComplianceReportedAttachmentType(this, sqlFilter);
+            return DTO.ComplianceReportedAttachment_X("SELECT * FROM tbComplianceReportedAttachment WHERE AttachmentType=" + EntryID + sqlFilter);
+
         }
     }
 

@@ -113,7 +113,8 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task< ICollection<ConfidentialReportAttachment> > ConfidentialReportAttachmentConfidentialReportFKs (string sqlFilter = "")
 		{
-			List<ConfidentialReportAttachment> recordsList = await DataRepositoryFactory.GetDataRepository().GetRecordListAsync<ConfidentialReportAttachment>(sqlFilter);
+			List<ConfidentialReportAttachment> recordsList = DTO.ConfidentialReportAttachment_X("SELECT * FROM tbConfidentialReportAttachment WHERE ConfidentialReportFK=" + EntryID + sqlFilter);
+
 			return recordsList;
 		}
 

@@ -20,6 +20,8 @@ namespace ErpWeb.Services.Models
 			init();
 		}
 
+		partial void init();
+
 
 		public override string ToString()
 		{

@@ -47,12 +47,13 @@ namespace ErpWeb.Services.Models
         }
         public virtual async System.Threading.Tasks.Task<ICollection<CpDestinationSchedule>> CpDestinationScheduleDestinationFKs(string sqlFilter = "") 
         {
-            return await DTO.CpDestinationSchedule_Gets($@"DestinationFK={EntryID}"  + sqlFilter);
+            return DTO.CpDestinationSchedule_X($@"SELECT * FROM dbo.tbCpDestinationSchedule WHERE DestinationFK={EntryID}"  + sqlFilter);
         }
         
 public virtual async System.Threading.Tasks.Task<ICollection<CpRider>> CpRiderDestinationFKs(string sqlFilter = "") 
         {
-            return await DTO.CpRider_Gets($@"DestinationFK={EntryID}"  + sqlFilter);
+            return DTO.CpRider_X($@"SELECT * FROM dbo.tbCpRider WHERE DestinationFK={EntryID}"  + sqlFilter);
+
         }   
         
 

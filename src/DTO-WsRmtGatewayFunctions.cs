@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsRmtGatewayFunctions>> WsRmtGatewayFunctions(string sql)
         {
-            using (SqlConnection cOnnEction = new SqlConnection(DB.erpConnStr))
+            using (SqlConnection cOnnEction = new SqlConnection(Utils.GetDataSource()))
             {
                 await cOnnEction.OpenAsync();
                 using (SqlCommand cmd = new SqlCommand(sql,cOnnEction))

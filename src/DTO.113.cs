@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 						EntryID = Utils.GetDBInt32(rdr["EntryID"], 0),
 						GarvaliaDeviceFK = Utils.GetDBInt32(rdr["GarvaliaDeviceFK"], 0),
 						ContactName = Utils.GetDBString(rdr["ContactName"], ""),
-						ContactNumber = Utils.GetDBDecimal(rdr["ContactNumber"], 0),
+						ContactNumber = Utils.GetDBInt32(rdr["ContactNumber"], 0),
 						CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),
 						CreatedOn = Utils.GetDBDateTimeNull(rdr["CreatedOn"]),
 						UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using A=ErpWeb.Services.MyCode.Utils;
 
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models {
+using A=ErpWeb.Services.MyCode.Utils;
 
 public static partial class DTO {
 

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"], false),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"], 0),
+                        SysRowVersion = (int)Utils.GetDBInt64(rdr["SysRowVersion"], 0),
                         SysRef = Utils.GetDBString(rdr["SysRef"], "")
                     };
                     list.Add(obj);

@@ -317,7 +317,8 @@ namespace ErpWeb.Services.Models
 						SectionFK = rdr["SectionFK"].GetDBInt32(),
 						WardName = rdr["WardName"].GetDBString(),
 						BedCapacity = rdr["BedCapacity"].GetDBInt32(),
-						NightRatePerBed = rdr["NightRatePerBed"].GetDBDecimalNull(0),
+						NightRatePerBed = Utils.GetDBDecimalNull(rdr["NightRatePerBed"], 0),
+
 						HasTV = rdr["HasTV"].GetDBBool(),
 						HasCable = rdr["HasCable"].GetDBBool(),
 						HasWifi = rdr["HasWifi"].GetDBBool(),

@@ -40,24 +40,24 @@ namespace ErpWeb.Services.Models
                 PlotSurvey item = new PlotSurvey
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    PlotCode = Utils.ObjectToString(streamReader["PlotCode"]),
-                    PlotName = Utils.ObjectToString(streamReader["PlotName"]),
-                    SurveyCompany = Utils.ObjectToString(streamReader["SurveyCompany"]),
-                    SurveyCompanyTel = Utils.ObjectToString(streamReader["SurveyCompanyTel"]),
-                    SurveyFolder = Utils.ObjectToString(streamReader["SurveyFolder"]),
-                    SurveyResponsibleMan = Utils.ObjectToString(streamReader["SurveyResponsibleMan"]),
-                    SurveyResponsibleManTel = Utils.ObjectToString(streamReader["SurveyResponsibleManTel"]),
-                    SurveyResult = Utils.ObjectToString(streamReader["SurveyResult"]),
-                    SurveyResultFolder = Utils.ObjectToString(streamReader["SurveyResultFolder"])
+                    PlotCode = Utils.GetDBString(streamReader["PlotCode"]),
+                    PlotName = Utils.GetDBString(streamReader["PlotName"]),
+                    SurveyCompany = Utils.GetDBString(streamReader["SurveyCompany"]),
+                    SurveyCompanyTel = Utils.GetDBString(streamReader["SurveyCompanyTel"]),
+                    SurveyFolder = Utils.GetDBString(streamReader["SurveyFolder"]),
+                    SurveyResponsibleMan = Utils.GetDBString(streamReader["SurveyResponsibleMan"]),
+                    SurveyResponsibleManTel = Utils.GetDBString(streamReader["SurveyResponsibleManTel"]),
+                    SurveyResult = Utils.GetDBString(streamReader["SurveyResult"]),
+                    SurveyResultFolder = Utils.GetDBString(streamReader["SurveyResultFolder"])
 
                 };
                 // The item is added only after every column of its row has been converted, so the
@@ -103,19 +103,19 @@ namespace ErpWeb.Services.Models
                 PlotSurveyAttachment item = new PlotSurveyAttachment
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    PlotCode = Utils.ObjectToString(streamReader["PlotCode"]),
-                    AttachmentName = Utils.ObjectToString(streamReader["AttachmentName"]),
-                    AttachmentType = Utils.ObjectToString(streamReader["AttachmentType"]),
-                    AttachmentPath = Utils.ObjectToString(streamReader["AttachmentPath"]),
+                    PlotCode = Utils.GetDBString(streamReader["PlotCode"]),
+                    AttachmentName = Utils.GetDBString(streamReader["AttachmentName"]),
+                    AttachmentType = Utils.GetDBString(streamReader["AttachmentType"]),
+                    AttachmentPath = Utils.GetDBString(streamReader["AttachmentPath"]),
 
                 };
                 list.Add(item);
@@ -156,17 +156,17 @@ namespace ErpWeb.Services.Models
                 PlotSurveyAttachmentType item = new PlotSurveyAttachmentType
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    ttname = Utils.ObjectToString(streamReader["ttname"]),
-                    ttorder = Utils.ObjectToString(streamReader["ttorder"]),
+                    ttname = Utils.GetDBString(streamReader["ttname"]),
+                    ttorder = Utils.GetDBString(streamReader["ttorder"]),
 
                 };
                 list.Add(item);
@@ -204,19 +204,19 @@ namespace ErpWeb.Services.Models
                 Poll item = new Poll
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    PollCode = Utils.ObjectToString(streamReader["PollCode"]),
-                    PollName = Utils.ObjectToString(streamReader["PollName"]),
-                    ProjectCode = Utils.ObjectToString(streamReader["ProjectCode"]),
-                    ProjectName = Utils.ObjectToString(streamReader["ProjectName"])
+                    PollCode = Utils.GetDBString(streamReader["PollCode"]),
+                    PollName = Utils.GetDBString(streamReader["PollName"]),
+                    ProjectCode = Utils.GetDBString(streamReader["ProjectCode"]),
+                    ProjectName = Utils.GetDBString(streamReader["ProjectName"])
 
                 };
                 list.Add(item);
@@ -253,20 +253,20 @@ namespace ErpWeb.Services.Models
                 PollAnswer item = new PollAnswer
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    PollCode = Utils.ObjectToString(streamReader["PollCode"]),
-                    PollQuestionCode = Utils.ObjectToString(streamReader["PollQuestionCode"]),
-                    PollQuestionName = Utils.ObjectToString(streamReader["PollQuestionName"]),
-                    AnswerCode = Utils.ObjectToString(streamReader["AnswerCode"]),
-                    AnswerName = Utils.ObjectToString(streamReader["AnswerName"])
+                    PollCode = Utils.GetDBString(streamReader["PollCode"]),
+                    PollQuestionCode = Utils.GetDBString(streamReader["PollQuestionCode"]),
+                    PollQuestionName = Utils.GetDBString(streamReader["PollQuestionName"]),
+                    AnswerCode = Utils.GetDBString(streamReader["AnswerCode"]),
+                    AnswerName = Utils.GetDBString(streamReader["AnswerName"])
 
                 };
                 list.Add(item);
@@ -303,23 +303,23 @@ namespace ErpWeb.Services.Models
                 PollAnswerOption item = new PollAnswerOption
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    PollCode = Utils.ObjectToString(streamReader["PollCode"]),
-                    PollQuestionCode = Utils.ObjectToString(streamReader["PollQuestionCode"]),
-                    PollQuestionName = Utils.ObjectToString(streamReader["PollQuestionName"]),
-                    PollOptionCode = Utils.ObjectToString(streamReader["PollOptionCode"]),
-                    PollOptionName = Utils.ObjectToString(streamReader["PollOptionName"]),
-                    IfOther = Utils.ObjectToString(streamReader["IfOther"]),
-                    QuestionOrder = Utils.ObjectToString(streamReader["QuestionOrder"]),
-                    QuestionType = Utils.ObjectToString(streamReader["QuestionType"])
+                    PollCode = Utils.GetDBString(streamReader["PollCode"]),
+                    PollQuestionCode = Utils.GetDBString(streamReader["PollQuestionCode"]),
+                    PollQuestionName = Utils.GetDBString(streamReader["PollQuestionName"]),
+                    PollOptionCode = Utils.GetDBString(streamReader["PollOptionCode"]),
+                    PollOptionName = Utils.GetDBString(streamReader["PollOptionName"]),
+                    IfOther = Utils.GetDBString(streamReader["IfOther"]),
+                    QuestionOrder = Utils.GetDBString(streamReader["QuestionOrder"]),
+                    QuestionType = Utils.GetDBString(streamReader["QuestionType"])
 
                 };
                 list.Add(item);
@@ -357,21 +357,21 @@ namespace ErpWeb.Services.Models
                 PollQuestion item = new PollQuestion
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    PollCode = Utils.ObjectToString(streamReader["PollCode"]),
-                    PollQuestionCode = Utils.ObjectToString(streamReader["PollQuestionCode"]),
-                    PollQuestionName = Utils.ObjectToString(streamReader["PollQuestionName"]),
-                    PollQuestionOrder = Utils.DecimalToInt(streamReader["PollQuestionOrder"]),
-                    IfRequest = Utils.ObjectToString(streamReader["IfRequest"]),
-                    IfMultiAnswer = Utils.ObjectToString(streamReader["IfMultiAnswer"])
+                    PollCode = Utils.GetDBString(streamReader["PollCode"]),
+                    PollQuestionCode = Utils.GetDBString(streamReader["PollQuestionCode"]),
+                    PollQuestionName = Utils.GetDBString(streamReader["PollQuestionName"]),
+                    PollQuestionOrder = Utils.GetDBInt32(streamReader["PollQuestionOrder"]),
+                    IfRequest = Utils.GetDBString(streamReader["IfRequest"]),
+                    IfMultiAnswer = Utils.GetDBString(streamReader["IfMultiAnswer"])
 
                 };
                 list.Add(item);
@@ -408,31 +408,31 @@ namespace ErpWeb.Services.Models
                 PriceCatalog item = new PriceCatalog
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    CatalogType = Utils.ObjectToString(streamReader["CatalogType"]),
-                    CatalogTypeName = Utils.ObjectToString(streamReader["CatalogTypeName"]),
-                    CatalogCategory = Utils.ObjectToString(streamReader["CatalogCategory"]),
-                    CatalogCategoryName = Utils.ObjectToString(streamReader["CatalogCategoryName"]),
-                    CatalogSubCategory = Utils.ObjectToString(streamReader["CatalogSubCategory"]),
-                    CatalogSubCategoryName = Utils.ObjectToString(streamReader["CatalogSubCategoryName"]),
-                    ResourceType = Utils.ObjectToString(streamReader["ResourceType"]),
-                    ResourceTypeName = Utils.ObjectToString(streamReader["ResourceTypeName"]),
-                    ResourceCategory = Utils.ObjectToString(streamReader["ResourceCategory"]),
-                    ResourceCategoryName = Utils.ObjectToString(streamReader["ResourceCategoryName"]),
-                    CatalogName = Utils.ObjectToString(streamReader["CatalogName"]),
-                    PriceUnit = Utils.ObjectToString(streamReader["PriceUnit"]),
+                    CatalogType = Utils.GetDBString(streamReader["CatalogType"]),
+                    CatalogTypeName = Utils.GetDBString(streamReader["CatalogTypeName"]),
+                    CatalogCategory = Utils.GetDBString(streamReader["CatalogCategory"]),
+                    CatalogCategoryName = Utils.GetDBString(streamReader["CatalogCategoryName"]),
+                    CatalogSubCategory = Utils.GetDBString(streamReader["CatalogSubCategory"]),
+                    CatalogSubCategoryName = Utils.GetDBString(streamReader["CatalogSubCategoryName"]),
+                    ResourceType = Utils.GetDBString(streamReader["ResourceType"]),
+                    ResourceTypeName = Utils.GetDBString(streamReader["ResourceTypeName"]),
+                    ResourceCategory = Utils.GetDBString(streamReader["ResourceCategory"]),
+                    ResourceCategoryName = Utils.GetDBString(streamReader["ResourceCategoryName"]),
+                    CatalogName = Utils.GetDBString(streamReader["CatalogName"]),
+                    PriceUnit = Utils.GetDBString(streamReader["PriceUnit"]),
                     SupplyCost = Utils.DoubleToDouble(streamReader["SupplyCost"], 2),
                     ServicePrice = Utils.DoubleToDouble(streamReader["ServicePrice"], 2),
                     ProductCost = Utils.DoubleToDouble(streamReader["ProductCost"], 2),
-                    Remark = Utils.ObjectToString(streamReader["Remark"]),
+                    Remark = Utils.GetDBString(streamReader["Remark"]),
 
                 };
                 list.Add(item);
@@ -471,22 +471,22 @@ namespace ErpWeb.Services.Models
                 Probate item = new Probate
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    ProbateNo = Utils.ObjectToString(streamReader["ProbateNo"]),
-                    ProjectId = Utils.DecimalToInt(streamReader["ProjectId"]),
-                    ProbateTypeId = Utils.DecimalToInt(streamReader["ProbateTypeId"]),
-                    ProbateTypeName = Utils.ObjectToString(streamReader["ProbateTypeName"]),
-                    ProbateName = Utils.ObjectToString(streamReader["ProbateName"]),
-                    ProbateTimes = Utils.DecimalToInt(streamReader["ProbateTimes"]),
-                    ProbateRate = Utils.DecimalToInt(streamReader["ProbateRate"]),
+                    ProbateNo = Utils.GetDBString(streamReader["ProbateNo"]),
+                    ProjectId = Utils.GetDBInt32(streamReader["ProjectId"]),
+                    ProbateTypeId = Utils.GetDBInt32(streamReader["ProbateTypeId"]),
+                    ProbateTypeName = Utils.GetDBString(streamReader["ProbateTypeName"]),
+                    ProbateName = Utils.GetDBString(streamReader["ProbateName"]),
+                    ProbateTimes = Utils.GetDBInt32(streamReader["ProbateTimes"]),
+                    ProbateRate = Utils.GetDBInt32(streamReader["ProbateRate"]),
                     ProbateDate = Utils.DateTimeToDateWithoutTime(streamReader["ProbateDate"])
 
                 };
@@ -526,33 +526,33 @@ namespace ErpWeb.Services.Models
                 ProbateApplicant item = new ProbateApplicant
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    ProbateId = Utils.DecimalToInt(streamReader["ProbateId"]),
-                    ApplicantName = Utils.ObjectToString(streamReader["ApplicantName"]),
-                    ApplicantIdNo = Utils.ObjectToString(streamReader["ApplicantIdNo"]),
-                    ApplicantTel = Utils.ObjectToString(streamReader["ApplicantTel"]),
-                    OrgName = Utils.ObjectToString(streamReader["OrgName"]),
-                    OrgUnitedCreditCode = Utils.ObjectToString(streamReader["OrgUnitedCreditCode"]),
-                    OrgTel = Utils.ObjectToString(streamReader["OrgTel"])
+                    ProbateId = Utils.GetDBInt32(streamReader["ProbateId"]),
+                    ApplicantName = Utils.GetDBString(streamReader["ApplicantName"]),
+                    ApplicantIdNo = Utils.GetDBString(streamReader["ApplicantIdNo"]),
+                    ApplicantTel = Utils.GetDBString(streamReader["ApplicantTel"]),
+                    OrgName = Utils.GetDBString(streamReader["OrgName"]),
+                    OrgUnitedCreditCode = Utils.GetDBString(streamReader["OrgUnitedCreditCode"]),
+                    OrgTel = Utils.GetDBString(streamReader["OrgTel"])
 
                     ,
-                    QualificationCertificateNo = Utils.ObjectToString(streamReader["QualificationCertificateNo"]),
-                    QualificationGradeId = Utils.DecimalToInt(streamReader["QualificationGradeId"]),
-                    QualificationGradeName = Utils.ObjectToString(streamReader["QualificationGradeName"]),
-                    QualificationSupervisorNo = Utils.ObjectToString(streamReader["QualificationSupervisorNo"]),
-                    QualificationSupervisorGradeId = Utils.DecimalToInt(streamReader["QualificationSupervisorGradeId"]),
-                    QualificationSupervisorGradeName = Utils.ObjectToString(streamReader["QualificationSupervisorGradeName"]),
-                    QualificationConstructorNo = Utils.ObjectToString(streamReader["QualificationConstructorNo"]),
-                    QualificationConstructorGradeId = Utils.DecimalToInt(streamReader["QualificationConstructorGradeId"]),
-                    QualificationConstructorGradeName = Utils.ObjectToString(streamReader["QualificationConstructorGradeName"])
+                    QualificationCertificateNo = Utils.GetDBString(streamReader["QualificationCertificateNo"]),
+                    QualificationGradeId = Utils.GetDBInt32(streamReader["QualificationGradeId"]),
+                    QualificationGradeName = Utils.GetDBString(streamReader["QualificationGradeName"]),
+                    QualificationSupervisorNo = Utils.GetDBString(streamReader["QualificationSupervisorNo"]),
+                    QualificationSupervisorGradeId = Utils.GetDBInt32(streamReader["QualificationSupervisorGradeId"]),
+                    QualificationSupervisorGradeName = Utils.GetDBString(streamReader["QualificationSupervisorGradeName"]),
+                    QualificationConstructorNo = Utils.GetDBString(streamReader["QualificationConstructorNo"]),
+                    QualificationConstructorGradeId = Utils.GetDBInt32(streamReader["QualificationConstructorGradeId"]),
+                    QualificationConstructorGradeName = Utils.GetDBString(streamReader["QualificationConstructorGradeName"])
 
                 };
                 list.Add(item);
@@ -589,21 +589,21 @@ namespace ErpWeb.Services.Models
                 ProbateAttachment item = new ProbateAttachment
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    ProbateId = Utils.DecimalToInt(streamReader["ProbateId"]),
-                    AttachmentName = Utils.ObjectToString(streamReader["AttachmentName"]),
-                    AttachmentTypeId = Utils.DecimalToInt(streamReader["AttachmentTypeId"]),
-                    AttachmentTypeName = Utils.ObjectToString(streamReader["AttachmentTypeName"]),
-                    ItemOrder = Utils.DecimalToInt(streamReader["ItemOrder"]),
-                    Path = Utils.ObjectToString(streamReader["Path"])
+                    ProbateId = Utils.GetDBInt32(streamReader["ProbateId"]),
+                    AttachmentName = Utils.GetDBString(streamReader["AttachmentName"]),
+                    AttachmentTypeId = Utils.GetDBInt32(streamReader["AttachmentTypeId"]),
+                    AttachmentTypeName = Utils.GetDBString(streamReader["AttachmentTypeName"]),
+                    ItemOrder = Utils.GetDBInt32(streamReader["ItemOrder"]),
+                    Path = Utils.GetDBString(streamReader["Path"])
 
                 };
                 list.Add(item);
@@ -639,16 +639,16 @@ namespace ErpWeb.Services.Models
                 ProbateAttachmentType item = new ProbateAttachmentType
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    TypeName = Utils.ObjectToString(streamReader["TypeName"])
+                    TypeName = Utils.GetDBString(streamReader["TypeName"])
 
                 };
                 list.Add(item);
@@ -685,16 +685,16 @@ namespace ErpWeb.Services.Models
                 ProceedingType item = new ProceedingType
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    TypeName = Utils.ObjectToString(streamReader["TypeName"])
+                    TypeName = Utils.GetDBString(streamReader["TypeName"])
 
                 };
                 list.Add(item);
@@ -732,30 +732,30 @@ namespace ErpWeb.Services.Models
                 ProcessingAction item = new ProcessingAction
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    PlotCode = Utils.ObjectToString(streamReader["PlotCode"]),
-                    ProjectCode = Utils.ObjectToString(streamReader["ProjectCode"]),
-                    ProcessingId = Utils.ObjectToString(streamReader["ProcessingId"]),
-                    ProcessingName = Utils.ObjectToString(streamReader["ProcessingName"]),
-                    ProceedingTypeId = Utils.ObjectToString(streamReader["ProceedingTypeId"]),
-                    ProceedingTypeName = Utils.ObjectToString(streamReader["ProceedingTypeName"]),
-                    ProceedingId = Utils.ObjectToString(streamReader["ProceedingId"]),
-                    ProceedingName = Utils.ObjectToString(streamReader["ProceedingName"]),
-                    ProceedingResourceType = Utils.ObjectToString(streamReader["ProceedingResourceType"]),
-                    ProceedingResourceTypeName = Utils.ObjectToString(streamReader["ProceedingResourceTypeName"]),
-                    ProceedingResourceCategory = Utils.ObjectToString(streamReader["ProceedingResourceCategory"]),
-                    ProceedingResourceCategoryName = Utils.ObjectToString(streamReader["ProceedingResourceCategoryName"]),
-                    ProceedingRealQuantity = Utils.ObjectToString(streamReader["ProceedingRealQuantity"]),
-                    ProceedingQuantityUtil = Utils.ObjectToString(streamReader["ProceedingQuantityUtil"]),
-                    ProceedingComment = Utils.ObjectToString(streamReader["ProceedingComment"])
+                    PlotCode = Utils.GetDBString(streamReader["PlotCode"]),
+                    ProjectCode = Utils.GetDBString(streamReader["ProjectCode"]),
+                    ProcessingId = Utils.GetDBString(streamReader["ProcessingId"]),
+                    ProcessingName = Utils.GetDBString(streamReader["ProcessingName"]),
+                    ProceedingTypeId = Utils.GetDBString(streamReader["ProceedingTypeId"]),
+                    ProceedingTypeName = Utils.GetDBString(streamReader["ProceedingTypeName"]),
+                    ProceedingId = Utils.GetDBString(streamReader["ProceedingId"]),
+                    ProceedingName = Utils.GetDBString(streamReader["ProceedingName"]),
+                    ProceedingResourceType = Utils.GetDBString(streamReader["ProceedingResourceType"]),
+                    ProceedingResourceTypeName = Utils.GetDBString(streamReader["ProceedingResourceTypeName"]),
+                    ProceedingResourceCategory = Utils.GetDBString(streamReader["ProceedingResourceCategory"]),
+                    ProceedingResourceCategoryName = Utils.GetDBString(streamReader["ProceedingResourceCategoryName"]),
+                    ProceedingRealQuantity = Utils.GetDBString(streamReader["ProceedingRealQuantity"]),
+                    ProceedingQuantityUtil = Utils.GetDBString(streamReader["ProceedingQuantityUtil"]),
+                    ProceedingComment = Utils.GetDBString(streamReader["ProceedingComment"])
 
                 };
                 list.Add(item);
@@ -793,18 +793,18 @@ namespace ErpWeb.Services.Models
                 Project item = new Project
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    ProjectCode = Utils.ObjectToString(streamReader["ProjectCode"]),
-                    ProjectName = Utils.ObjectToString(streamReader["ProjectName"]),
-                    ProjectTypeName = Utils.ObjectToString(streamReader["ProjectTypeName"]),
+                    ProjectCode = Utils.GetDBString(streamReader["ProjectCode"]),
+                    ProjectName = Utils.GetDBString(streamReader["ProjectName"]),
+                    ProjectTypeName = Utils.GetDBString(streamReader["ProjectTypeName"]),
                     ProjectArea = Utils.DoubleToDouble(streamReader["ProjectArea"], 2),
                     ProjectLaborCost = Utils.DoubleToDouble(streamReader["ProjectLaborCost"], 2),
                     ProjectMaterielCost = Utils.DoubleToDouble(streamReader["ProjectMaterielCost"], 2),
@@ -847,30 +847,30 @@ namespace ErpWeb.Services.Models
                 ProjectReportCC item = new ProjectReportCC
                 {
                     //sys
-                    ID = Utils.DecimalToInt(streamReader["ID"]),
-                    Note = Utils.ObjectToString(streamReader["Note"]),
-                    Creator = Utils.ObjectToString(streamReader["Creator"]),
-                    Created = Utils.DateTimeToDateTimeWithoutMin(streamReader["Created"]),
-                    Modifier = Utils.ObjectToString(streamReader["Modifier"]),
-                    Modified = Utils.DateTimeToDateTimeWithoutMin(streamReader["Modified"]),
-                    Flag = Utils.DecimalToInt(streamReader["Flag"]),
+                    ID = Utils.GetDBInt32(streamReader["ID"]),
+                    Note = Utils.GetDBString(streamReader["Note"]),
+                    Creator = Utils.GetDBString(streamReader["Creator"]),
+                    Created = Utils.GetDBDateTimeNull(streamReader["Created"]),
+                    Modifier = Utils.GetDBString(streamReader["Modifier"]),
+                    Modified = Utils.GetDBDateTimeNull(streamReader["Modified"]),
+                    Flag = Utils.GetDBInt32(streamReader["Flag"]),
 
                     //biz
-                    ProjectCode = Utils.ObjectToString(streamReader["ProjectCode"]),
-                    ProjectName = Utils.ObjectToString(streamReader["ProjectName"]),
-                    ResourceType = Utils.ObjectToString(streamReader["ResourceType"]),
-                    ResourceTypeName = Utils.ObjectToString(streamReader["ResourceTypeName"]),
-                    ResourceCategory = Utils.ObjectToString(streamReader["ResourceCategory"]),
-                    ResourceCategoryName = Utils.ObjectToString(streamReader["ResourceCategoryName"]),
-                    ResourceItemType = Utils.ObjectToString(streamReader["ResourceItemType"]),
-                    ResourceItemTypeName = Utils.ObjectToString(streamReader["ResourceItemTypeName"]),
+                    ProjectCode = Utils.GetDBString(streamReader["ProjectCode"]),
+                    ProjectName = Utils.GetDBString(streamReader["ProjectName"]),
+                    ResourceType = Utils.GetDBString(streamReader["ResourceType"]),
+                    ResourceTypeName = Utils.GetDBString(streamReader["ResourceTypeName"]),
+                    ResourceCategory = Utils.GetDBString(streamReader["ResourceCategory"]),
+                    ResourceCategoryName = Utils.GetDBString(streamReader["ResourceCategoryName"]),
+                    ResourceItemType = Utils.GetDBString(streamReader["ResourceItemType"]),
+                    ResourceItemTypeName = Utils.GetDBString(streamReader["ResourceItemTypeName"]),
 
-                    ResourceItem = Utils.ObjectToString(streamReader["ResourceItem"]),
-                    ResourceItemName = Utils.ObjectToString(streamReader["ResourceItemName"]),
-                    ResourceQuantityMonCount = Utils.DecimalToInt(streamReader["ResourceQuantityMonCount"]),
-                    ResourceQuantityCount = Utils.DecimalToInt(streamReader["ResourceQuantityCount"]),
-                    ResourceQuantityRest = Utils.DecimalToInt(streamReader["ResourceQuantityRest"]),
-                    ResourceQuantityUtil = Utils.ObjectToString(streamReader["ResourceQuantityUtil"]),
+                    ResourceItem = Utils.GetDBString(streamReader["ResourceItem"]),
+                    ResourceItemName = Utils.GetDBString(streamReader["ResourceItemName"]),
+                    ResourceQuantityMonCount = Utils.GetDBInt32(streamReader["ResourceQuantityMonCount"]),
+                    ResourceQuantityCount = Utils.GetDBInt32(streamReader["ResourceQuantityCount"]),
+                    ResourceQuantityRest = Utils.GetDBInt32(streamReader["ResourceQuantityRest"]),
+                    ResourceQuantityUtil = Utils.GetDBString(streamReader["ResourceQuantityUtil"]),
                     ResourcePriceSuppy = Utils.DoubleToDouble(streamReader["ResourcePriceSuppy"], 2),
                     ResourcePriceService = Utils.DoubleToDouble(streamReader["ResourcePriceService"], 2),
                     ResourcePriceProduct = Utils.DoubleToDouble(streamReader["ResourcePriceProduct"], 2),

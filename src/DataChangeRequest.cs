@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         public int ObjectsFK { get; set; }
         public string OldValue { get; set; }
         public string ReasonForChange { get; set; }
-        public bool? RejectedBy { get; set; }
+        public int? RejectedBy { get; set; }
         public DateTime? RejectedOn { get; set; }
         public int RequestedBy { get; set; }
         public DateTime RequestedOn { get; set; }

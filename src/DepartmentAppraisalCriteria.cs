@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     {
         public string _ModelName     { get { return "DepartmentAppraisalCriteria";                        } }
         public string _TableName     { get { return AppraisalCriteria.SysDataSP;     } }
-        public string _SelectSQL     { get { return AppraisalCriteria.SelectSQL;     } }
+        public string _SelectSQL     { get { return new AppraisalCriteria()._SelectSQL; } }
 
         public static string SysDataSP { get; set; } = "spDepartmentAppraisalCriteria";
 

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Security;
-using ds = ErpWeb.Services.MyCode.MsSqlAsyncDal;
+using ds = ErpWeb.Services.MyCode.Utils;
 using util = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsBankApi>> WsBankApi(string sql)
         {
-            return WsBankApi(await ds.GetDataReaderAsync(sql));
+            return WsBankApi(await ds.V(sql));
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         #region GarvaliaApp
         public static async Task<List<GarvaliaApp>> GarvaliaApp(string sql)
         {
-            return GarvaliaApp(await ds.GetDataReaderAsync(sql));
+            return GarvaliaApp(await ds.V(sql));
         }
 
         public static List<GarvaliaApp> GarvaliaApp_X(string sql)
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         #region GarvaliaAppLock
         public static async Task<List<GarvaliaAppLock>> GarvaliaAppLock(string sql)
         {
-            return GarvaliaAppLock(await ds.GetDataReaderAsync(sql));
+            return GarvaliaAppLock(await ds.V(sql));
         }
 
         public static List<GarvaliaAppLock> GarvaliaAppLock_X(string sql)
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         #region GarvaliaDevice
         public static async Task<List<GarvaliaDevice>> GarvaliaDevice(string sql)
         {
-            return GarvaliaDevice(await ds.GetDataReaderAsync(sql));
+            return GarvaliaDevice(await ds.V(sql));
         }
 
         public static List<GarvaliaDevice> GarvaliaDevice_X(string sql)
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
         #region GarvaliaPhone
         public static async Task<List<GarvaliaPhone>> GarvaliaPhone(string sql)
         {
-            return GarvaliaPhone(await ds.GetDataReaderAsync(sql));
+            return GarvaliaPhone(await ds.V(sql));
         }
 
         public static List<GarvaliaPhone> GarvaliaPhone_X(string sql)
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
         #region GarvaliaQuery
         public static async Task<List<GarvaliaQuery>> GarvaliaQuery(string sql)
         {
-            return GarvaliaQuery(await ds.GetDataReaderAsync(sql));
+            return GarvaliaQuery(await ds.V(sql));
         }
 
         public static List<GarvaliaQuery> GarvaliaQuery_X(string sql)
@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
         #region GarvaliaTracking
         public static async Task<List<GarvaliaTracking>> GarvaliaTracking(string sql)
         {
-            return GarvaliaTracking(await ds.GetDataReaderAsync(sql));
+            return GarvaliaTracking(await ds.V(sql));
         }
 
         public static List<GarvaliaTracking> GarvaliaTracking_X(string sql)
@@ -416,7 +416,7 @@ namespace ErpWeb.Services.Models
         #region GarvaliaVehicle
         public static async Task<List<GarvaliaVehicle>> GarvaliaVehicle(string sql)
         {
-            return GarvaliaVehicle(await ds.GetDataReaderAsync(sql));
+            return GarvaliaVehicle(await ds.V(sql));
         }
 
         public static List<GarvaliaVehicle> GarvaliaVehicle_X(string sql)
@@ -459,7 +459,7 @@ namespace ErpWeb.Services.Models
         #region Customerq
         public static async Task<List<Customerq>> Customerq(string sql)
         {
-            return Customerq(await ds.GetDataReaderAsync(sql));
+            return Customerq(await ds.V(sql));
         }
 
         public static List<Customerq> Customerq_X(string sql)

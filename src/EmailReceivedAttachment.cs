@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         
         
         public string _SelectSQL
-        { get {return ErpWeb.Services.Constants.SQL.SelectEmailReceivedAttachmentSQL;} }
+        { get {return Constants.SQL.SelectEmailReceivedAttachmentSQL;} }
         
         
         #if REPEAT // built in EmailReceivedAttachment.2.cs

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         
         
         public string _SelectSQL
-        { get {return ErpWeb.Services.Constants.SQL.SelectEmailReceivedAttachmentTypeSQL;} }
+        { get {return Constants.SQL.SelectEmailReceivedAttachmentTypeSQL;} }
         
         
         public override string ToString()
@@ -73,7 +73,8 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<EmailReceivedAttachment>> EmailReceivedAttachmentAttachmentTypes(string sqlFilter="")
         {
-            return await Task.Run(() => DTO.EmailReceivedAttachment_Gets(new EmailReceivedAttachment_Search() { AttachmentType_1 = EntryID, AttachmentType_2 = EntryID, _FREETEXT = sqlFilter })).ConfigureAwait(false);
+            return await Task.Run(() => DTO.EmailReceivedAttachment_X("SELECT * FROM tbEmailReceivedAttachment WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"))).ConfigureAwait(false);
+
 
         }
         

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 		#region Child
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<EmailReportList>> EmailReportListEmailUserFKs(string sqlFilter = "")
         {
-         return await DTO.EmailReportList_QL("AND x.EmailUserFK = " + EntryID + "\n " + sqlFilter);
+         return await DTO.EmailReportList("SELECT x.* FROM [dbo].[tbEmailReportList] x WHERE 1 = 1 AND x.EmailUserFK = " + EntryID + "\n " + sqlFilter);
         }
 
         #endregion

@@ -55,7 +55,8 @@ namespace ErpWeb.Services.Models
        
 
         #region "Admin Operator and Template"
-        private string _SysDataSP = Admin.IndustryClassification_Search;
+        private string _SysDataSP = "Admin.IndustryClassification_Search";
+
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
 

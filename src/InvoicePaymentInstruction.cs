@@ -43,6 +43,30 @@ namespace ErpWeb.Services.Models
             get { return "tbInvoicePaymentInstruction"; }
         }
 
+        public string ToStringUrlParameters(bool withParents = false)
+        {
+            return "?EntryID=" + EntryID.ToString()
+            + "&PayeeFK=" + PayeeFK.ToString()
+            + (InvoiceItemFK == null ? "" : "&InvoiceItemFK=" + InvoiceItemFK.ToString())
+            + (PayerBankFK == null ? "" : "&PayerBankFK=" + PayerBankFK.ToString())
+            + "&PayeeBankAccountFK=" + PayeeBankAccountFK.ToString()
+            + "&PaymentStartDate=" + PaymentStartDate.ToString()
+            + (PaymentEndDate == null ? "" : "&PaymentEndDate=" + PaymentEndDate.ToString())
+            + (ProcessingFeePercent == null ? "" : "&ProcessingFeePercent=" + ProcessingFeePercent.ToString())
+            + (ProcessingFeeMinAmount == null ? "" : "&ProcessingFeeMinAmount=" + ProcessingFeeMinAmount.ToString())
+            + (ProcessingFeeFixedAmount == null ? "" : "&ProcessingFeeFixedAmount=" + ProcessingFeeFixedAmount.ToString())
+            + (ProcessingFeeMaxAmount == null ? "" : "&ProcessingFeeMaxAmount=" + ProcessingFeeMaxAmount.ToString())
+            + (PayeeAmountPercent == null ? "" : "&PayeeAmountPercent=" + PayeeAmountPercent.ToString())
+            + (PayeeAmountFixed == null ? "" : "&PayeeAmountFixed=" + PayeeAmountFixed.ToString())
+            + (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy.ToString())
+            + (CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn.ToString())
+            + (UpdatedBy == null ? "" : "&UpdatedBy=" + UpdatedBy.ToString())
+            + (UpdatedOn == null ? "" : "&UpdatedOn=" + UpdatedOn.ToString())
+            + "&IsDeleted=" + IsDeleted.ToString()
+            + "&SysRowVersion=" + SysRowVersion.ToString()
+            + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef);
+        }
+
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ModelRules.SqlSelect(_ModelName, _TableName);
+                return "SELECT [" + _ModelName + "].* FROM [" + _TableName + "] [" + _ModelName + "]";
             }
         }
 

@@ -79,7 +79,8 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<JobApplicantAttachment>> JobApplicantAttachmentAttachmentTypes(string sqlFilter = "")
 		 { 
-			return await new JobApplicantAttachment_ViewModel().JobApplicantAttachmentAttachmentTypes(this, sqlFilter);		
+			return DTO.JobApplicantAttachment_X("SELECT * FROM dbo.[tbJobApplicantAttachment] WHERE AttachmentType=" + EntryID + sqlFilter);		
+
 		}
 
 		#endregion Virtual Navigation

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName { get { return "LandFeeDetails"; } } 
         public string _TableName { get { return "tbLandFeeDetails"; } } 
-        public string _SelectSQL { get { return DTO.LandFeeDetails_SQLSelect; } } 
+        public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbLandFeeDetails]"; } } 
 
         #region Generated Properties
         /// <summary>

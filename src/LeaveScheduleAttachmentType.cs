@@ -67,8 +67,9 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<LeaveScheduleAttachment>> LeaveScheduleAttachmentAttachmentTypes(string sqlFilter = "")
     {
-        var childFK = await DTO.LeaveScheduleAttachment_Select(0, sqlFilter + " AND t0.AttachmentTypeFK=" + EntryID.ToString());
-        return childFK.LeaveScheduleAttachments.ToList();
+        var childFK = DTO.LeaveScheduleAttachment_X("SELECT * FROM tbLeaveScheduleAttachment t0 WHERE 1=1" + sqlFilter + " AND t0.AttachmentTypeFK=" + EntryID.ToString());
+        return childFK.ToList();
+
     }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

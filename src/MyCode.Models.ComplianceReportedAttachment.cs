@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
             private get { return (_SysDataSP); }
             set { _SysDataSP = value; }
         }
-        private static string _SysDataSP = MyCode.Utils.MyReplicaDBName() + ".[telleza].[spCall]";
+        private static string _SysDataSP = Constants.ErpDbName() + ".[telleza].[spCall]";
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<OnlineJobReportAttachment>> OnlineJobReportAttachmentOnlineJobReportFKs (string sqlFilter = "")
         {
-            return await DTO.OJOnlineJobReportAttachment_Xs("get-list/?filter=OnlineJobReportFK-eq-" + EntryID + sqlFilter);
+            return await DTO.OnlineJobReportAttachment("get-list/?filter=OnlineJobReportFK-eq-" + EntryID + sqlFilter);
         }
         #endregion
 

@@ -14,6 +14,8 @@ namespace ErpWeb.Services.Models
 		public string _ModelName { get { return "PayGradeAmount"; } }
 		public string _TableName { get { return "tbPayGradeAmount"; } }
 		public string _SelectSQL { get { return "SELECT * FROM " + SysDataSPSchema + "qPayGradeAmount"; } }
+		public static string SysDataSPSchema { get; set; } = "dbo.";
+
 
 		public override string ToString()
 		{

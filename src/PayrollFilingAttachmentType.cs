@@ -7,6 +7,7 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Linq;
+using Dapper;
 using System.Threading.Tasks;
 using ErpWeb.Services.Models;	
 using ErpWeb.Services.MyCode;
@@ -119,8 +120,8 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<PayrollFilingAttachment>> PayrollFilingAttachmentAttachmentTypes(string sqlFilter = "")
         {
 			string sql = "select * from tbPayrollFilingAttachment where AttachmentType = " + EntryID.ToString() + " " + (String.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter);
-			var db = DB.sqlConnection();
-			return await db.SelectAsync<PayrollFilingAttachment>(sql);
+			var db = Utils.NewConnection();
+			return (await db.QueryAsync<PayrollFilingAttachment>(sql)).ToList();
         }
 
 

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
             {
                 return (PickupProductFK < 1 ? null : M_PickupProductPickupProductFK ?? (M_PickupProductPickupProductFK = DTO.PickupProduct_X("EntryID=" + PickupProductFK)[0] ));
             }
+            set { M_PickupProductPickupProductFK = value; }
         } 
         private PickupProduct M_PickupProductPickupProductFK;
         #endregion

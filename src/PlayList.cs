@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter == "" && this.EntryID > 0) { sqlFilter = "PlayListFK=" + this.EntryID; }
 
             using (var ctx = new ErpDb(Global.CnnErpDb))
-                    return await ctx.VideoPlayListPlayListFKs.AsNoTracking().SqlQuery("VideoPlayList_X @_Filter={0} ", sqlFilter).ToListAsync();
+                    return await ctx.VideoPlayListPlayListFKs.SqlQuery("VideoPlayList_X @_Filter={0} ", sqlFilter).AsNoTracking().ToListAsync();
         } //VideoPlayListPlayListFK FK Transaction Set VideoPlayListPlayListFK 
 
         #endregion    //#region Childs

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>Returns corresponding ProbateExpensesDistributionProbateExpensesFKs records</returns>
 		public virtual async Task<System.Collections.Generic.ICollection<ProbateExpensesDistribution>> ProbateExpensesDistributionProbateExpensesFKs(string sqlFilter = "")
 		{
-			return await ProbateExpensesDistribution.ProbateExpensesDistributionProbateExpensesFKs_ByForeignKeys(EntryID, sqlFilter);
+			return DTO.ProbateExpensesDistribution(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbProbateExpensesDistribution] WHERE ProbateExpensesFK=@EntryID" + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		#endregion ChildrenMethods for (ProbateExpensesDistributionProbateExpensesFKs)
 

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models {
         [MaxLength(150)]
         public string SysRef { get; set; }
 
-        private static string _SysDataSP = ERPSystemSP_GenerativeData;
+        private static string _SysDataSP = MyCode.Consts.SysDataSP;
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         private static string SqlText(string value) => $"{valNull(value)}".Replace("'", "''");
         #if REPEAT // built in PropertyInsurancePayments.cs

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
 
 		public virtual async Task<ICollection<ReportDownload>> ReportDownloadReportNameUserFKs(String sqlFilter = "") {
-			return await Task.Run(() => DTO.ReportDownload_X("SELECT * FROM [dbo].[tbReportDownload] WHERE ReportNameUserFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
+			return DTO.ReportDownload(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbReportDownload] WHERE ReportNameUserFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 

@@ -30,10 +30,7 @@ namespace ErpWeb.Services.Models
             /// </summary>
             public virtual async Task<ICollection<DrivingLicenseAppn>> DrivingLicenseAppnRoadTypeFKs(string sqlFilter = "")
             {
-                return (await DrivingLicenseAppn.SearchAsync(
-                    new DrivingLicenseAppn_Search() { RoadTypeFK_1 = EntryID }, 
-                    pageSize: 1000, sqlFilter: sqlFilter
-                )).Models;
+                return DTO.DrivingLicenseAppn(await ErpWeb.Services.MyCode.Utils.V("SELECT TOP 1000 * FROM [dbo].[tbDrivingLicenseAppn] WHERE RoadTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             }
 
 

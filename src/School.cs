@@ -435,7 +435,7 @@ namespace ErpWeb.Services.Models {
 	    /// Get the `SchoolAccreditation` rows linked to this school.
 	    /// </summary>
 	    public async virtual Task<ICollection<SchoolAccreditation>> SchoolAccreditationSchoolFKs(string sqlFilter = "") {
-	        return await SchoolAccreditation.SchoolAccreditationSchoolFK(EntryID, sqlFilter);
+	        return DTO.SchoolAccreditation(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolAccreditation] WHERE SchoolFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 	    }
 
 	    

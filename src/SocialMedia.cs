@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 	
 		public virtual async Task<ICollection<SocialMediaAccount>> SocialMediaAccountSocialMediaFKs(string sqlFilter = "")
 		{
-			return await SocialMediaAccount.SelectListByFilterAsync(@"where [tbSocialMediaAccount].SocialMediaFK = " + EntryID.ToString()  + 
+			return await Utils.GetModelsAsync<SocialMediaAccount>(0, @"SELECT * FROM [tbSocialMediaAccount] where [tbSocialMediaAccount].SocialMediaFK = " + EntryID.ToString()  + 
 				sqlFilter + " ;\n");
 		}
 

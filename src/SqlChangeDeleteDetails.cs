@@ -233,7 +233,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async virtual Task<ICollection<SqlChangeDeleteDetails>> SqlChangeDeleteDetailsParentFKs(string sqlFilter = "")
         {
-            return await DTO.SqlChangeDeleteDetails(this, sqlFilter);
+            return DTO.SqlChangeDeleteDetails_X("SELECT * FROM tbSqlChangeDeleteDetails WHERE ParentFK=" + EntryID + sqlFilter);
+
         }
 
         #endregion SqlChangeDeleteDetailsParentFKs

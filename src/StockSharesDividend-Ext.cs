@@ -78,7 +78,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingStockSharesDividendFKs(string sqlFilter = "")
         {
-            return DTO.StockSharesHolding_X("SELECT A0.EntryID, A0.StockSharesFK, A0.PersonsInfoFK, A0.SharesCount, A0.StockSharesBonusFK, A0.StockSharesDividendFK, A0.CreatedBy, A0.CreatedOn, A0.UpdatedBy, A0.UpdatedOn, A0.SysRef, A0.SysRowVersion, A0.IsDeleted FROM tbStockSharesHolding A0 WHERE A0.IsDeleted = 0 AND A0.StockSharesDividendFK = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter.Trim()) ? "" : " AND (" + sqlFilter + ")") + "", false);
+            return DTO.StockSharesHolding_X("SELECT A0.EntryID, A0.StockSharesFK, A0.PersonsInfoFK, A0.SharesCount, A0.StockSharesBonusFK, A0.StockSharesDividendFK, A0.CreatedBy, A0.CreatedOn, A0.UpdatedBy, A0.UpdatedOn, A0.SysRef, A0.SysRowVersion, A0.IsDeleted FROM tbStockSharesHolding A0 WHERE A0.IsDeleted = 0 AND A0.StockSharesDividendFK = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter.Trim()) ? "" : " AND (" + sqlFilter + ")") + "");
+
         } // StockSharesHoldingStockSharesDividendFKs
 
         StockShares MyStockSharesStockSharesFK;

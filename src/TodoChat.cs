@@ -68,7 +68,8 @@ return ToStringUrlParameters(withParents).Replace("amp;", "").Replace("secret=",
 
         public virtual async System.Threading.Tasks.Task<ICollection<TodoChatAttachment>> TodoChatAttachmentTodoChatFKs(string sqlFilter="")
         {
-var query = await TodoChatAttachmentTodoChatFKsAsync(this, sqlFilter);return query;
+var query = DTO.TodoChatAttachment_X("SELECT * FROM [dbo].[tbTodoChatAttachment] WHERE TodoChatFK=" + EntryID + sqlFilter);return query;
+
         }
 
         [ForeignKey("TodoFK")]

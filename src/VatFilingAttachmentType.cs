@@ -10,6 +10,7 @@ namespace ErpWeb.Services.Models
     [Table("tbVatFilingAttachmentType", Schema = "dbo")]
     public partial class VatFilingAttachmentType {
 		private static string SysDataSP = "VatFilingAttachmentType-List";
+		private static string _VatFilingAttachmentAttachment = "SELECT * FROM dbo.tbVatFilingAttachment WHERE AttachmentType=";
 		public string _ModelName {
 		    get {return "VatFilingAttachmentType";}
 		}
@@ -47,7 +48,8 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl() {
 			return ToStringUrlParameters(withParents: false).Replace("&", "").Replace("", "").Replace(",", "");
 		}
-		public virtual async Task<ICollection<VatFilingAttachment>> VatFilingAttachmentAttachmentTypes(string sqlFilter = "") { return (await DTO.VatFilingAttachment_X(_VatFilingAttachmentAttachment + EntryID + sqlFilter)); }
+		public virtual async Task<ICollection<VatFilingAttachment>> VatFilingAttachmentAttachmentTypes(string sqlFilter = "") { return DTO.VatFilingAttachment_X(_VatFilingAttachmentAttachment + EntryID + sqlFilter); }
+
 
 
 

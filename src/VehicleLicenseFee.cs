@@ -69,7 +69,8 @@ namespace ErpWeb.Services.Models;
 		private static string SysDataSP = "sp";
 		public string _ModelName {get {return this.GetType().Name;}}
 		public string _TableName {get {return "[" + typeof(VehicleLicenseFee).GetCustomAttribute<TableAttribute>().Schema + "].[" + typeof(VehicleLicenseFee).GetCustomAttribute<TableAttribute>().Name + "]";}}
-		public string _SelectSQL {get {return DTO._SelectSQL(_ModelName);}}
+		public string _SelectSQL {get {return "SELECT * FROM " + _TableName;}}
+
 		#endregion String
     
 		public override string ToString() {

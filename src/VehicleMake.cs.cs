@@ -108,7 +108,8 @@ namespace ErpWeb.Services.Models
         #region VehicleModelVehicleMakeFKs
         public async virtual Task<ICollection<VehicleModel>> VehicleModelVehicleMakeFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.MyCode.Generics.ExecuteTaskList<VehicleModel>($@"
+            return DTO.VehicleModel_X($@"
+
                 SELECT t.* FROM tbVehicleModel t WHERE t.VehicleMakeID = {EntryID} AND t.IsDeleted = 0 { sqlFilter }
             ");
 

@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         public int? BillDetailsFK_2 { get; set; }
 
 
-        string _SysDataSP = Common.ConfigHelper.ContentDb.dbo;
+        string _SysDataSP = MyCode.Consts.SysDataSP;
         public string SysDataSP {
             private get {
                 return _SysDataSP;

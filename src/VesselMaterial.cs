@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "vw_tbVesselMaterial"; } }
         public string _SelectSQL { get { return "tbContent.vw_tbVesselMaterial"; } }
 
-        static string _SysDataSP = Common.ConfigHelper.ContentDb.dbo;
+        static string _SysDataSP = MyCode.Consts.SysDataSP;
         public static string SysDataSP {
             private get {
                 return _SysDataSP;

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VesselNameAppnAttachment>> VesselNameAppnAttachmentVesselNameAppnFKs(string sqlFilter = "")
         {
-            return DTO.VesselNameAppnAttachment_X("[VesselNameAppnFK] = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.VesselNameAppnAttachment(await Utils.V("SELECT * FROM [dbo].[tbVesselNameAppnAttachment] WHERE [VesselNameAppnFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         static string _SysDataSP = "dbo.RabbitId0_DSYSTEM";

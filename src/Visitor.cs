@@ -166,8 +166,8 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VisitorAttachment>> VisitorAttachmentVisitorFKs(string sqlFilter="")
         {
-            var crudStrings = cSql.CRUD_Strings(sqlFilter.ToString(), this, "VisitorFK", true);
-            return await DTO.VisitorAttachment_POST_Async(DL.Mode.COMPLEX, SysDataSP, crudStrings);
+            return DTO.VisitorAttachment_X("SELECT * FROM dbo.tbVisitorAttachment WHERE VisitorFK=" + EntryID + sqlFilter);
+
         }
 
         private NfcCard _nfcCard;

@@ -16,6 +16,23 @@ namespace ErpWeb.Services.Models
 	#endif
 	public partial class WasteBilling
 	{	
+		// Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+		public enum Field
+		{
+		    EntryID,
+		    WasteChargeFK,
+		    AmountDue,
+		    DueDate,
+		    WebGUID,
+		    IsFullyPaid,
+		    CreatedBy,
+		    CreatedOn,
+		    UpdatedBy,
+		    UpdatedOn,
+		    IsDeleted,
+		    SysRowVersion,
+		    SysRef
+		}
 		//Declare data variables
 		private int _EntryID;
 		private int _WasteChargeFK;

@@ -12,6 +12,27 @@ namespace ErpWeb.Services.Models
     #endif
     public partial class WasteBillingPayments
     {
+        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        public enum Field
+        {
+            EntryID,
+            WasteBillingFK,
+            TransDate,
+            ValueDate,
+            BankAccountFK,
+            Amount,
+            PaymentRef,
+            ReceiptRef,
+            CurrencyFK,
+            PaidBy,
+            CreatedBy,
+            CreatedOn,
+            UpdatedBy,
+            UpdatedOn,
+            IsDeleted,
+            SysRowVersion,
+            SysRef
+        }
         #region "Properties"
 
         public static string SysDataSP { private get; set; } = "sp_GT_WasteBillingPayments";

@@ -21,6 +21,25 @@ namespace ErpWeb.Services.Models
     [Table("tbWasteBillingRate", Schema = "dbo")]
     public partial class WasteBillingRate
     {
+        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        public enum Field
+        {
+            EntryID,
+            AddressStreetFk,
+            PropertyUsageFK,
+            MaximumOccupants,
+            BillRate,
+            StartDate,
+            EndDate,
+            FrequencyFK,
+            CreatedBy,
+            CreatedOn,
+            UpdatedBy,
+            UpdatedOn,
+            IsDeleted,
+            SysRowVersion,
+            SysRef
+        }
         #region Fields...
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

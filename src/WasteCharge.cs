@@ -14,6 +14,27 @@ namespace ErpWeb.Services.Models
     [Table("tbWasteCharge", Schema = "dbo")]
     public class WasteCharge
     {
+        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        public enum Field
+        {
+            EntryID,
+            AddressLocationFK,
+            OccupantFK,
+            PropertyUsageFK,
+            ActualOccupants,
+            StartDate,
+            EndDate,
+            AmountDue,
+            DueDate,
+            BillDetailsFK,
+            CreatedBy,
+            CreatedOn,
+            UpdatedBy,
+            UpdatedOn,
+            IsDeleted,
+            SysRowVersion,
+            SysRef
+        }
 
         public string _ModelName { get { return "WasteCharge"; } }
         public string _TableName { get { return "tbWasteCharge"; } }

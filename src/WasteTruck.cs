@@ -12,6 +12,21 @@ namespace ErpWeb.Services.Models
     [Table("tbWasteTruck", Schema = "dbo")]
     public partial class WasteTruck
     {
+        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        public enum Field
+        {
+            EntryID,
+            VehicleFK,
+            Capacity,
+            OwnerFK,
+            CreatedBy,
+            CreatedOn,
+            UpdatedBy,
+            UpdatedOn,
+            IsDeleted,
+            SysRowVersion,
+            SysRef
+        }
         public string _ModelName { get { return "WasteTruck"; } }
 
         public string _TableName { get { return "tbWasteTruck"; } }
@@ -76,7 +91,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TruckRouting>> TruckRoutingWasteTruckFKs(string sqlFilter = "")
         {
-            var dt = DTO.TruckRouting_X("SELECT * FROM [dbo].[tbTruckRouting] WHERE WasteTruckFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var dt = DTO.TruckRouting(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTruckRouting] WHERE WasteTruckFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return dt;
         }
 

@@ -14,6 +14,26 @@ namespace ErpWeb.Services.Models
     [Table("tbWedding", Schema = "dbo")]
     public partial class Wedding
     {
+        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        public enum Field
+        {
+            EntryID,
+            Registry,
+            Bride,
+            Groom,
+            WeddingDate,
+            Officiating,
+            Notes,
+            BillDetailsFK,
+            Applicant,
+            CreatedBy,
+            CreatedOn,
+            UpdatedBy,
+            UpdatedOn,
+            IsDeleted,
+            SysRowVersion,
+            SysRef
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;
 

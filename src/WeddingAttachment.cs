@@ -9,6 +9,24 @@ namespace ErpWeb.Services.Models
     #endif
     public partial class WeddingAttachment
     {
+        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        public enum Field
+        {
+            EntryID,
+            WeddingFK,
+            Filename,
+            FileSize,
+            MimeType,
+            Notes,
+            AttachmentType,
+            CreatedBy,
+            CreatedOn,
+            UpdatedBy,
+            UpdatedOn,
+            IsDeleted,
+            SysRowVersion,
+            SysRef
+        }
         #if REPEAT // built in WeddingAttachment.2.cs
         private Wedding _WeddingWeddingFK;
         private WeddingAttachmentType _WeddingAttachmentTypeAttachmentType;

@@ -9,6 +9,19 @@ namespace ErpWeb.Services.Models
     [Table("tbWeddingAttachmentType", Schema = "dbo")]
     public partial class WeddingAttachmentType
     {
+        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        public enum Field
+        {
+            EntryID,
+            WeddingAttachmentTypeName,
+            IsRequired,
+            CreatedBy,
+            CreatedOn,
+            UpdatedBy,
+            UpdatedOn,
+            IsDeleted,
+            SysRowVersion
+        }
         public string _ModelName {get { return "WeddingAttachmentType"; }}
         public string _TableName {get { return "tbWeddingAttachmentType"; }}
         public string _SelectSQL {get { return @"SELECT tbWeddingAttachmentType.* FROM tbWeddingAttachmentType "; }}

@@ -11,6 +11,23 @@ namespace ErpWeb.Services.Models
   /// </summary>
   [System.ComponentModel.DataAnnotations.Schema.Table("tbWeddingWitness", Schema = "dbo")]
   public partial class WeddingWitness {
+      // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+      public enum Field
+      {
+          EntryID,
+          WeddingFK,
+          Witness,
+          IsForBride,
+          IsForGroom,
+          IsOfficial,
+          CreatedBy,
+          CreatedOn,
+          UpdatedBy,
+          UpdatedOn,
+          IsDeleted,
+          SysRowVersion,
+          SysRef
+      }
 
     // PK
     

@@ -11,6 +11,24 @@ namespace ErpWeb.Services.Models
   /// </summary>
   [System.ComponentModel.DataAnnotations.Schema.Table("tbWhtOnBankInterest", Schema = "dbo")]
   public partial class WhtOnBankInterest {
+      // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+      public enum Field
+      {
+          EntryID,
+          WhtDeductionFK,
+          BankFK,
+          CustomerBankAccountFK,
+          InvestmentTypeFK,
+          InvestmentAmount,
+          WhtDeducted,
+          CreatedBy,
+          CreatedOn,
+          UpdatedBy,
+          UpdatedOn,
+          IsDeleted,
+          SysRowVersion,
+          SysRef
+      }
 
     // PK
     

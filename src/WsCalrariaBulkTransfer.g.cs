@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 		/// Get master rows using this Model. Child-Masters = all, otherwise to show parents on pages
 		/// </summary>
 		public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsCalrariaBulkTransferFKs(string sqlFilter = "") {
-			var items = DTO.CustomerMandateApproval_X("SELECT * FROM [dbo].[tbCustomerMandateApproval] WHERE WsCalrariaBulkTransferFK=" + EntryID);
+			var items = DTO.CustomerMandateApproval(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCustomerMandateApproval] WHERE WsCalrariaBulkTransferFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 			return await Task.FromResult(items);
 		}
 
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 		/// Get masters using this Model. Child-Masters = all, otherwise to show parents on pages
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaBulkTransferTrans>> WsCalrariaBulkTransferTransWsCalrariaBulkTransferFKs(string sqlFilter = "") {
-			var items = DTO.WsCalrariaBulkTransferTrans_X("SELECT * FROM [dbo].[tbWsCalrariaBulkTransferTrans] WHERE WsCalrariaBulkTransferFK=" + EntryID);
+			var items = DTO.WsCalrariaBulkTransferTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsCalrariaBulkTransferTrans] WHERE WsCalrariaBulkTransferFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 			return await Task.FromResult(items);
 		}
 

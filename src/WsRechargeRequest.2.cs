@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         {
             // Queried on every call with no caching. sqlFilter is passed through to narrow the
             // child rows.
-            List<WsRechargeTrans> WsRechargeTransList = await WsRechargeTrans.SelectFKAsync(EntryID, "WsRechargeRequestFK", sqlFilter);
+            List<WsRechargeTrans> WsRechargeTransList = DTO.WsRechargeTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsRechargeTrans] WHERE WsRechargeRequestFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return WsRechargeTransList;
         }
 

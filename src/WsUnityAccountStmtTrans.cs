@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        static string _SysDataSP = DTO.Utils._SysDataSP;
+        static string _SysDataSP = MyCode.Consts.SysDataSP;
         #if REPEAT // built in WsUnityAccountStmtTrans.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif

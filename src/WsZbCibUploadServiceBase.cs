@@ -108,12 +108,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsZbCibUploadServiceFKs(string sqlFilter = "")
         {
-            return await DTO.CustomerMandateApproval("SELECT * FROM [dbo].[tbCustomerMandateApproval] WHERE WsZbCibUploadServiceFK=" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+            return DTO.CustomerMandateApproval(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCustomerMandateApproval] WHERE WsZbCibUploadServiceFK=@EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTransWsZbCibUploadServiceFKs(string sqlFilter = "")
         {
-            return await DTO.WsZbCibUploadServiceTrans("SELECT * FROM [dbo].[tbWsZbCibUploadServiceTrans] WHERE WsZbCibUploadServiceFK=" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+            return DTO.WsZbCibUploadServiceTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsZbCibUploadServiceTrans] WHERE WsZbCibUploadServiceFK=@EntryID" + (sqlFilter == "" ? "" : " AND " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         #endregion WsZbCibUploadService child entities properties

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         private BilledCustomerClass _BilledCustomerBilledCustomerClassFK;
         private BillGroup _BilledCustomerBillGroupFK;
 
-        public static string SysDataSP { get; } = DTO.TableSchemaSP;
+        public static string SysDataSP { get; } = MyCode.Consts.SysDataSP;
         public string _ModelName { get { return "BilledCustomer"; } }
         public string _TableName { get { return "tbBilledCustomer"; } }
         public string _SelectSQL { get { return "select * from dbo.vBilledCustomer"; } }

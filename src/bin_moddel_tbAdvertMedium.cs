@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
 		public async virtual Task<ICollection<JobAdvert>> JobAdvertAdvertMediumFKs(string sqlFilter = "")
 		{
-			return await DataBase.GetListAsync<JobAdvert>("SELECT * FROM [JobAdvert] /**innerjoin**/ WHERE [AdvertMediumID] = '" + EntryID.ToString().Replace("'", "''") + "' " + sqlFilter + "");
+			return await Utils.GetModelsAsync<JobAdvert>(0, "SELECT * FROM [JobAdvert] /**innerjoin**/ WHERE [AdvertMediumID] = '" + EntryID.ToString().Replace("'", "''") + "' " + sqlFilter + "");
 		}
 
 		private static string SP = "spSysData_SEL";

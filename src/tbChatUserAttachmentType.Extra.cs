@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 
                 foreach (ChatUserAttachment x in entities)
                 {
-                    x.ChatUserAttachmentType = this;
+                    x.ChatUserAttachmentTypeAttachmentType = this;
                 }
 
                 return await Task.FromResult(entities);

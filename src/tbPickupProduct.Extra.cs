@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
                 foreach (PickupRequestProduct x in entities)
                 {
-                    x.PickupProduct = this;
+                    x.PickupProductPickupProductFK = this;
                 }
 
                 return await Task.FromResult(entities);

@@ -11,3 +11,27 @@ CREATE TABLE dbo.tbVesselMaterial (
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+
+CREATE TABLE dbo.tbHealthInsuranceBenefit (
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HealthInsurancePlanFK int NOT NULL,
+    BillItemFK int NOT NULL,
+    BenefitAmount decimal(18,2) NOT NULL DEFAULT 0,
+    BenefitAnnualFrequencyFK int NULL,
+    DateStarted datetime NOT NULL,
+    DateStopped datetime NULL,
+    IsUnlimited bit NOT NULL DEFAULT 0,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(50) NULL
+)
+GO
+
+CREATE PROCEDURE dbo.HealthInsuranceBenefit_Select @EntryID int
+AS
+    SELECT * FROM dbo.tbHealthInsuranceBenefit WHERE EntryID = @EntryID
+GO

@@ -1,0 +1,74 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Column names read by DTO.QualificationAttachment.cs.</summary>
+    public static class Str
+    {
+        public const string EntryID = "EntryID";
+        public const string ProjectFK = "ProjectFK";
+        public const string ReportingFrequencyFK = "ReportingFrequencyFK";
+        public const string ReportTo = "ReportTo";
+        public const string CreatedBy = "CreatedBy";
+        public const string CreatedOn = "CreatedOn";
+        public const string UpdatedBy = "UpdatedBy";
+        public const string UpdatedOn = "UpdatedOn";
+        public const string IsDeleted = "IsDeleted";
+        public const string SysRowVersion = "SysRowVersion";
+        public const string SysRef = "SysRef";
+        public const string ProjectStaffingFK = "ProjectStaffingFK";
+        public const string ActionCount = "ActionCount";
+        public const string ActionTaken = "ActionTaken";
+        public const string DateActionCompleted = "DateActionCompleted";
+        public const string NextActionDate = "NextActionDate";
+        public const string DocumentationUrl = "DocumentationUrl";
+        public const string MenuName = "MenuName";
+        public const string ControllerName = "ControllerName";
+        public const string ViewName = "ViewName";
+        public const string MinutesUsed = "MinutesUsed";
+        public const string ProjectReportingFK = "ProjectReportingFK";
+        public const string Filename = "Filename";
+        public const string FileSize = "FileSize";
+        public const string MimeType = "MimeType";
+        public const string Notes = "Notes";
+        public const string AttachmentType = "AttachmentType";
+        public const string ProjectReportingAttachmentTypeName = "ProjectReportingAttachmentTypeName";
+        public const string IsRequired = "IsRequired";
+        public const string AssignedPersonFK = "AssignedPersonFK";
+        public const string DateAssigned = "DateAssigned";
+        public const string DateLeft = "DateLeft";
+        public const string AssignedTaskFK = "AssignedTaskFK";
+        public const string TargetCompletionDate = "TargetCompletionDate";
+        public const string ActualCompletionDate = "ActualCompletionDate";
+        public const string DateTested = "DateTested";
+        public const string TestedBy = "TestedBy";
+        public const string AddressLocationFK = "AddressLocationFK";
+        public const string PropertyOwnerFK = "PropertyOwnerFK";
+        public const string BilledCustomerFK = "BilledCustomerFK";
+        public const string InsuranceCompany = "InsuranceCompany";
+        public const string PropertyInsuranceTypeFK = "PropertyInsuranceTypeFK";
+        public const string CoverageStartDate = "CoverageStartDate";
+        public const string CoverageExpiryDate = "CoverageExpiryDate";
+        public const string InsuranceRef = "InsuranceRef";
+        public const string BillDetailsFK = "BillDetailsFK";
+        public const string PropertyInsuranceFK = "PropertyInsuranceFK";
+        public const string TransDate = "TransDate";
+        public const string ValueDate = "ValueDate";
+        public const string BankAccountFK = "BankAccountFK";
+        public const string Amount = "Amount";
+        public const string PaymentRef = "PaymentRef";
+        public const string ReceiptRef = "ReceiptRef";
+        public const string CurrencyFK = "CurrencyFK";
+        public const string PaidBy = "PaidBy";
+        public const string InsuranceTypeName = "InsuranceTypeName";
+        public const string PropertyUsageName = "PropertyUsageName";
+        public const string MillRate = "MillRate";
+        public const string ParentFK = "ParentFK";
+        public const string NoncorporateFK = "NoncorporateFK";
+        public const string QualificationTypeFK = "QualificationTypeFK";
+        public const string FieldOfStudyFK = "FieldOfStudyFK";
+        public const string ClassAwardedFK = "ClassAwardedFK";
+        public const string Institution = "Institution";
+        public const string YearObtained = "YearObtained";
+        public const string StudyStartDate = "StudyStartDate";
+        public const string StudyEndDate = "StudyEndDate";
+    }
+}
