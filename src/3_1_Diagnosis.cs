@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
         private Diagnosis _diagnosisParentFK;
 
-        private static string _sysDataSP = ErpWeb.Services.Objects.PublicConstants.SysDataSP;
+        private static string _sysDataSP = DTO.SysDataSP;
 
         /// <summary>
         ///It will be used for the stored procedure, in case you change your stored procedure name, you only need to update this property.
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        private string _sysDataSP = ErpWeb.Services.Objects.PublicConstants.SysDataSP;
+        private string _sysDataSP = DTO.SysDataSP;
 
         /// <summary>
         ///It will be used for the stored procedure, in case you change your stored procedure

@@ -86,7 +86,8 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleParkingAttachment>> VehicleParkingAttachmentVehicleParkingFKs(string sqlFilter = "")
         {
             string cmd = @"SELECT * FROM 0709.VehicleParkingAttachment WHERE VehicleParkingFK = '" + this.EntryID.ToString()+"'"+(string.IsNullOrEmpty(sqlFilter) || sqlFilter.StartsWith(" and ") ? sqlFilter : " and "+sqlFilter);
-            return await FileServices.Request<RootObject<VehicleParkingAttachment>>(FileServices.Url("dal/json", cmd)); ;
+            return DTO.VehicleParkingAttachment_X(cmd);
+
         }
         #endregion
         

@@ -260,6 +260,6 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
-		public string SourceOfCapital { get; set; }
+		public int? SourceOfCapital { get; set; }
 	}
 }

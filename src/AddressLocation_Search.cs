@@ -4,6 +4,8 @@ namespace ErpWeb.Services.Models
 {
     public partial class AddressLocation_Search
     {
+        /// <summary>The select list and FROM of tbAddressLocation, after "SELECT " (CrimeReporting.cs).</summary>
+        public const string _SELECT = "* FROM tbAddressLocation";
 
 	   private string sysDataSP = "";
 	   #if REPEAT // built in AddressLocation_Search.2.cs

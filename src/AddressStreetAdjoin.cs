@@ -197,6 +197,14 @@ namespace ErpWeb.Services.Models
 
 
 
+        /// <summary>
+        /// The streets whose AddressStreetAdjoinFK is this record.
+        /// </summary>
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<AddressStreet>> AddressStreetAddressStreetAdjoinFKs(string sqlFilter = "")
+        {
+            return await ErpWeb.Services.MyCode.Utils.GetModelsAsync<AddressStreet>(0, "SELECT * FROM [dbo].[tbAddressStreet] WHERE AddressStreetAdjoinFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+        }
+
         #region Database
 
         /// <summary>
@@ -274,5 +282,15 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int? AdjoinCount { get; set; }
+
+        /// <summary>
+        /// Gives the row the session's user as its creator when it has none; returns the row.
+        /// </summary>
+        public AddressStreetAdjoin AddUser()
+        {
+            if (!CreatedBy.HasValue)
+                CreatedBy = MyCode.Utils.GetDBInt32Null(MyCode.Utils.GetSessionValue(Sessions.UserEntryID));
+            return this;
+        }
     }
 }

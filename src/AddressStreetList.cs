@@ -148,17 +148,17 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<AddressStreetAdjoin>> AddressStreetAdjoinAdjoin0s(string sqlFilter = "")
         {
-            IEnumerable<AddressStreetAdjoin> items = (await DTO.SqlStructure_Fill<AddressStreetAdjoin>("EXEC dbo.spAddressStreetList_Adjoin0 @pEntry_ID=" + EntryID+""+sqlFilter)).Select(x => x.AddUser());
+            IEnumerable<AddressStreetAdjoin> items = (await ErpWeb.Services.MyCode.Utils.GetModelsAsync<AddressStreetAdjoin>(0, "EXEC dbo.spAddressStreetList_Adjoin0 @pEntry_ID=" + EntryID+""+sqlFilter)).Select(x => x.AddUser());
             return items as ICollection<AddressStreetAdjoin> ?? items.ToList();
         }
         public virtual async Task<ICollection<AddressStreetAdjoin>> AddressStreetAdjoinAdjoin1s(string sqlFilter = "")
         {
-            IEnumerable<AddressStreetAdjoin> items = (await DTO.SqlStructure_Fill<AddressStreetAdjoin>("EXEC dbo.spAddressStreetList_Adjoin1 @pEntry_ID=" + EntryID+""+sqlFilter)).Select(x => x.AddUser());
+            IEnumerable<AddressStreetAdjoin> items = (await ErpWeb.Services.MyCode.Utils.GetModelsAsync<AddressStreetAdjoin>(0, "EXEC dbo.spAddressStreetList_Adjoin1 @pEntry_ID=" + EntryID+""+sqlFilter)).Select(x => x.AddUser());
             return items as ICollection<AddressStreetAdjoin> ?? items.ToList();
         }
         public virtual async Task<ICollection<AddressStreetAdjoin>> AddressStreetAdjoinAdjoin2s(string sqlFilter = "")
         {
-            IEnumerable<AddressStreetAdjoin> items = (await DTO.SqlStructure_Fill<AddressStreetAdjoin>("EXEC dbo.spAddressStreetList_Adjoin2 @pEntry_ID=" + EntryID+""+sqlFilter)).Select(x => x.AddUser());
+            IEnumerable<AddressStreetAdjoin> items = (await ErpWeb.Services.MyCode.Utils.GetModelsAsync<AddressStreetAdjoin>(0, "EXEC dbo.spAddressStreetList_Adjoin2 @pEntry_ID=" + EntryID+""+sqlFilter)).Select(x => x.AddUser());
             return items as ICollection<AddressStreetAdjoin> ?? items.ToList();
         }
         #endregion

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models {
 
         private AddressStreet _AddressStreetAddressStreetFK;
 	
-		private static string _SysDataSP = ErpWeb.Properties.Settings.Default.ERPConnect2023_XqPCopy;
+		private static string _SysDataSP = Properties.Settings.Default.ERPConnect2023_XqPCopy;
 
         
 

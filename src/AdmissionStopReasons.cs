@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         #region Foreign Key Functions
         public async virtual Task<ICollection<PatientAdmission>> PatientAdmissionAdmissionStopReasonFKs(string sqlFilter = "")
         {
-            return await PatientAdmission.SearchAsync(PatientAdmission.SelectSqlSelectWhereIsNotDeleted()
+            return await DTO.PatientAdmission("SELECT * FROM [dbo].[tbPatientAdmission] PatientAdmission WHERE PatientAdmission.IsDeleted = 0"
                     + " AND PatientAdmission.AdmissionStopReasonFK=" + EntryID.ToString() + sqlFilter);
         }
 

@@ -193,47 +193,47 @@ namespace ErpWeb.Services.Models
         // used in URLs
         public override string ToString()
         {
-            return ToStringUrlParameters().Replace(Utils._new, Utils._amp).Replace(Utils._hash, Utils._qstn).Replace(Utils.pr, "");
+            return ToStringUrlParameters().Replace(Constants.NEWLINE, Utils.AMP).Replace(Utils._hash, Common.UrlParamBegin).Replace(Utils.AMP, "");
         }
         
         // for viewmodel conversion to Json
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace(Utils._new, Utils._amp).Replace(Utils._hash, Utils._qstn)
+            return ToStringUrlParameters(withParents).Replace(Constants.NEWLINE, Utils.AMP).Replace(Utils._hash, Common.UrlParamBegin)
                 .Replace(Utils._v, Utils._delimiter)
                 .Replace(Utils._equ, Utils._se_bl).Replace(Utils._est, Utils._se);
         }
         // used in URL/query string for navigation
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return Utils._qstn
-                    + (EntryID < 1 ? "" : "id=" + EntryID.ToString() + Utils.pr)
+            return Common.UrlParamBegin
+                    + (EntryID < 1 ? "" : "id=" + EntryID.ToString() + Utils.AMP)
                 // references
                     + (AffidavitFK < 1 ? "" : (withParents
                         ? "affidavitFK=" + AffidavitAffidavitFK.ToStringUrlParameters(withParents) + Utils._v
-                        : "affidavitFK=" + AffidavitFK.ToString() + Utils.pr)
+                        : "affidavitFK=" + AffidavitFK.ToString() + Utils.AMP)
                         )
-                    + (string.IsNullOrEmpty(Filename) ? "" : "filename=" + Filename + Utils.pr)
-                    + (!FileSize.HasValue ? "" : "fileSize=" + FileSize.ToString() + Utils.pr)
-                    + (string.IsNullOrEmpty(MimeType) ? "" : "mimeType=" + MimeType + Utils.pr)
-                    + (string.IsNullOrEmpty(Notes) ? "" : "notes=" + Notes + Utils.pr)
+                    + (string.IsNullOrEmpty(Filename) ? "" : "filename=" + Filename + Utils.AMP)
+                    + (!FileSize.HasValue ? "" : "fileSize=" + FileSize.ToString() + Utils.AMP)
+                    + (string.IsNullOrEmpty(MimeType) ? "" : "mimeType=" + MimeType + Utils.AMP)
+                    + (string.IsNullOrEmpty(Notes) ? "" : "notes=" + Notes + Utils.AMP)
                     + (!AttachmentType.HasValue ? "" : (withParents
                         ? "attachmentType=" + AffidavitAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + Utils._v
-                        : "attachmentType=" + AttachmentType.ToString() + Utils.pr)
+                        : "attachmentType=" + AttachmentType.ToString() + Utils.AMP)
                         )
-                    + (!CreatedBy.HasValue ? "" : "createdBy=" + CreatedBy.ToString() + Utils.pr)
-                    + (!CreatedOn.HasValue ? "" : "createdOn=" + CreatedOn.ToString() + Utils.pr)
-                    + (!UpdatedBy.HasValue ? "" : "updatedBy=" + UpdatedBy.ToString() + Utils.pr)
-                    + (!UpdatedOn.HasValue ? "" : "updatedOn=" + UpdatedOn.ToString() + Utils.pr)
+                    + (!CreatedBy.HasValue ? "" : "createdBy=" + CreatedBy.ToString() + Utils.AMP)
+                    + (!CreatedOn.HasValue ? "" : "createdOn=" + CreatedOn.ToString() + Utils.AMP)
+                    + (!UpdatedBy.HasValue ? "" : "updatedBy=" + UpdatedBy.ToString() + Utils.AMP)
+                    + (!UpdatedOn.HasValue ? "" : "updatedOn=" + UpdatedOn.ToString() + Utils.AMP)
                     + Utils.isDeleted1 + IsDeleted.ToString()
-                    + Utils.sysRowVersion1 + SysRowVersion.ToString() + Utils.pr
-                    + (string.IsNullOrEmpty(SysRef) ? "" : "sysRef=" + SysRef + Utils.pr)
+                    + Utils.sysRowVersion1 + SysRowVersion.ToString() + Utils.AMP
+                    + (string.IsNullOrEmpty(SysRef) ? "" : "sysRef=" + SysRef + Utils.AMP)
                     + Utils._hash
             ;
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace(Utils._qstn, "").Replace(Utils._hash, "").Replace(Utils.pr, "");
+            return ToStringUrlParameters().Replace(Common.UrlParamBegin, "").Replace(Utils._hash, "").Replace(Utils.AMP, "");
         }
 
         private Affidavit affidavitAffidavitFK;

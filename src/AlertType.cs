@@ -146,20 +146,12 @@ namespace ErpWeb.Services.Models
 		#region Child Tables
 		public virtual  async Task<ICollection<CustomerAlert>> CustomerAlertAlertTypeFKs(string sqlFilter = "")
 		{
-			SetupRepo();
-			if (sqlFilter == string.Empty)
-				return (await (await _repoCustomerAlert.GetByParentAsync(_tableMetadata.TableName, EntryID, sqlFilter)).FirstOrDefaultAsync().ConfigureAwait(false)).CustomerAlertAlertTypeFKs;
-			else
-				return await _repoCustomerAlert.GetByParentAsync(_tableMetadata.TableName, EntryID, sqlFilter);
+			return await Utils.GetModelsAsync<CustomerAlert>(0, "SELECT * FROM [dbo].[tbCustomerAlert] WHERE AlertTypeFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual  async Task<ICollection<VehicleAlert>> VehicleAlertAlertTypeFKs(string sqlFilter = "")
 		{
-			SetupRepo();
-			if (sqlFilter == string.Empty)
-				return (await (await _repoVehicleAlert.GetByParentAsync(_tableMetadata.TableName, EntryID, sqlFilter)).FirstOrDefaultAsync().ConfigureAwait(false)).VehicleAlertAlertTypeFKs;
-			else
-				return await _repoVehicleAlert.GetByParentAsync(_tableMetadata.TableName, EntryID, sqlFilter);
+			return await Utils.GetModelsAsync<VehicleAlert>(0, "SELECT * FROM [dbo].[tbVehicleAlert] WHERE AlertTypeFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		#endregion

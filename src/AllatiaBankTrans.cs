@@ -261,11 +261,11 @@ namespace ErpWeb.Services.Models
     
         public virtual async Task<ICollection<AllatiaBankTransVat>> AllatiaBankTransVatAllatiaBankTransFKs(string sqlFilter = "") 
         {
-            return (await DTO.AllatiaBankTransVat_X($"{Utils.HasWhere(sqlFilter)} tbAllatiaBankTransVat.AllatiaBankTransFK = {this.Id}{Utils.HasAnd(sqlFilter)} {sqlFilter}")).ToList();
+            return (await DTO.AllatiaBankTransVat($"SELECT * FROM tbAllatiaBankTransVat WHERE tbAllatiaBankTransVat.AllatiaBankTransFK = {this.Id}{(string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND")} {sqlFilter}")).ToList();
         }
         public virtual async Task<ICollection<AllatiaBankTransWht>> AllatiaBankTransWhtAllatiaBankTransFKs(string sqlFilter = "") 
         {
-            return (await DTO.AllatiaBankTransWht_X($"{Utils.HasWhere(sqlFilter)} tbAllatiaBankTransWht.AllatiaBankTransFK = {this.Id}{Utils.HasAnd(sqlFilter)} {sqlFilter}")).ToList();
+            return (await DTO.AllatiaBankTransWht($"SELECT * FROM tbAllatiaBankTransWht WHERE tbAllatiaBankTransWht.AllatiaBankTransFK = {this.Id}{(string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND")} {sqlFilter}")).ToList();
         }
         #endregion
         

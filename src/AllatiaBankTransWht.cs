@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 		[GenericCompare(CompareToPropertyName = "DateRemitted_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public DateTime? DateRemitted_2 { get; set; }
 
-        public string SysDataSP { private get; set; } = new object().SysDataSP();
+        public string SysDataSP { private get; set; } = MyCode.Consts.SysDataSP;
 
         /// <summary>
         /// Builds the search command.

@@ -9,6 +9,10 @@ namespace ErpWeb.Services.Models
     [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public class AllegedCriminals_Search
     {
+        /// <summary>The select list and FROM of tbAllegedCriminals, after "SELECT " (CrimeReporting.cs).</summary>
+        public const string _SELECT = "* FROM tbAllegedCriminals";
+        /// <summary>The condition every search of tbAllegedCriminals starts from (CrimeReporting.cs).</summary>
+        public const string _WHERE = "1 = 1";
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public int? CrimeReportingFK_1 { get; set; }

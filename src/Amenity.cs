@@ -118,17 +118,17 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<AddressLocationAmenity>> AddressLocationAmenityAmenityFKs(string sqlFilter = "")
         {
-            return await DTO.AddressLocationAmenity_X(sqlFilter + SelectSQL.AddressLocationAmenityFksToAmenity + EntryID.ToString());
+            return await DTO.AddressLocationAmenity(sqlFilter + SelectSQL.AddressLocationAmenityFksToAmenity + EntryID.ToString());
         }
                 
         public virtual async Task<ICollection<HotelAmenity>> HotelAmenityAmenityFKs(string sqlFilter = "")
         {
-            return await DTO.HotelAmenity_X(sqlFilter + SelectSQL.HotelAmenityFksToAmenity + EntryID.ToString());
+            return await DTO.HotelAmenity(sqlFilter + SelectSQL.HotelAmenityFksToAmenity + EntryID.ToString());
         }
                 
         public virtual async Task<ICollection<SchoolActivity>> SchoolActivityActivityFKs(string sqlFilter = "")
         {
-            return await DTO.SchoolActivity_X(sqlFilter + SelectSQL.SchoolActivityFksToActivity + EntryID.ToString());
+            return await DTO.SchoolActivity(sqlFilter + SelectSQL.SchoolActivityFksToActivity + EntryID.ToString());
         }
 
         private InvoiceItem _InvoiceItemInvoiceItemFK;

@@ -58,11 +58,11 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
-        static string _SysDataSP = Services.MyCode.SQL.SysDataSP;
+        static string _SysDataSP = Services.MyCode.Consts.SysDataSP;
 
         public string _ModelName { get { return "ApplicationItem"; } }
         public string _TableName { get { return "tbApplicationItem"; } }
-        public string _SelectSQL { get { return string.Format(Services.MyCode.SQL.ErpWeb_Select_ApplicationItems_X, ""); } }
+        public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbApplicationItem]"; } }
 
         public override string ToString()
         {
@@ -126,11 +126,8 @@ namespace ErpWeb.Services.Models
         {
             var dto = await Task.Run(() =>
                 {
-                    List<ApplicationSubmittedItems> list = new List<ApplicationSubmittedItems>();
-                    DataTable dt = Services.MyCode.SQL.ExecuteQuery(Services.MyCode.SQL.ErpWeb_Select_ApplicationSubmittedItems_X, "ApplicationSubmittedItemsFor_ApplicationItemFK", "EntryID=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
-                    if (dt.Rows.Count == 0) return null;
-                    foreach (DataRow dr in dt.Rows)
-                        list.Add(new ApplicationSubmittedItems(dr));
+                    List<ApplicationSubmittedItems> list = (List<ApplicationSubmittedItems>)Services.MyCode.SQL.SelectTypeList(typeof(ApplicationSubmittedItems), "SELECT * FROM [dbo].[tbApplicationSubmittedItems] WHERE ApplicationItemFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter), this.GetType());
+                    if (list.Count == 0) return null;
                     return (ICollection<ApplicationSubmittedItems>)list;
                 }
             ).ContinueWith(
@@ -147,11 +144,8 @@ namespace ErpWeb.Services.Models
         {
             var dto = await Task.Run(() =>
                 {
-                    List<ApplicationTemplate> list = new List<ApplicationTemplate>();
-                    DataTable dt = Services.MyCode.SQL.ExecuteQuery(Services.MyCode.SQL.ErpWeb_Select_ApplicationTemplates_X, "ApplicationTemplatesFor_ApplicationItemFK", "EntryID=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
-                    if (dt.Rows.Count == 0) return null;
-                    foreach (DataRow dr in dt.Rows)
-                        list.Add(new ApplicationTemplate(dr));
+                    List<ApplicationTemplate> list = (List<ApplicationTemplate>)Services.MyCode.SQL.SelectTypeList(typeof(ApplicationTemplate), "SELECT * FROM [dbo].[tbApplicationTemplate] WHERE ApplicationItemFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter), this.GetType());
+                    if (list.Count == 0) return null;
                     return (ICollection<ApplicationTemplate>)list;
                 }
             ).ContinueWith(
@@ -169,23 +163,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.First + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.First + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Last + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Last + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Previous + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Previous + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Next + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Next + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public string ApplicationItemName { get { return _ApplicationItemName; } set { _ApplicationItemName = value; } }
         public string ColSelect { get { return _ColSelect; } set { _ColSelect = value; } }
@@ -238,12 +232,12 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Stored procedure used for standard search
         /// </summary>
-        string _SysDataSP = Services.MyCode.SQL.SysDataSP;
+        string _SysDataSP = Services.MyCode.Consts.SysDataSP;
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
         public string Search()
         {
-            return Services.MyCode.SQL.Select + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + (!EntryID_1.HasValue ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "," + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (ApplicationItemName_1 == null ? "" : ",'" + MyCode.Utils.valNull(ApplicationItemName_1, false)) + (!ObjectsFK_1.HasValue ? "" : "," + MyCode.Utils.valNull(ObjectsFK_1.ToString(), true)) + (!ObjectsFK_2.HasValue ? "" : "," + MyCode.Utils.valNull(ObjectsFK_2.ToString(), true)) + (ColWhere_1 == null ? "" : ",'" + MyCode.Utils.valNull(ColWhere_1, false)) + (ColSelect_1 == null ? "" : ",'" + MyCode.Utils.valNull(ColSelect_1, false));
+            return Constants.exec + SysDataSP + "{" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + (!EntryID_1.HasValue ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "," + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (ApplicationItemName_1 == null ? "" : ",'" + MyCode.Utils.valNull(ApplicationItemName_1, false)) + (!ObjectsFK_1.HasValue ? "" : "," + MyCode.Utils.valNull(ObjectsFK_1.ToString(), true)) + (!ObjectsFK_2.HasValue ? "" : "," + MyCode.Utils.valNull(ObjectsFK_2.ToString(), true)) + (ColWhere_1 == null ? "" : ",'" + MyCode.Utils.valNull(ColWhere_1, false)) + (ColSelect_1 == null ? "" : ",'" + MyCode.Utils.valNull(ColSelect_1, false));
         }
         public string ApplicationItemName_1 { get { return _ApplicationItemName_1; } set { _ApplicationItemName_1 = value; } }
         public string ColSelect_1 { get { return _ColSelect_1; } set { _ColSelect_1 = value; } }

@@ -25,6 +25,11 @@ namespace ErpWeb.Services.Models
 				return "SELECT * FROM viwApplicationSubmittedAttachments";
 			}
 		}
+		public static string SelectSql {
+			get {
+				return "SELECT t0.* FROM dbo.tbApplicationSubmittedAttachment t0";
+			}
+		}
 		public override string ToString() {
 			return ToStringUrlParameters().Replace("&ampull;", "null").Replace("?&amp;", "?").Replace("&amp;", "");
 		}

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
                 var parameters = new List<SqlParameter>();
                 var sql = ApplicationSubmittedAttachment.SelectSql + " Where t0.SysRowVersion + '|ApplicationSubmittedAttachment|Attachment Types' is not null and t0.IsDeleted=0 and t0.AttachmentType=@" + this.EntryID + " " + sqlFilter + "";
                 parameters.Add(new SqlParameter("@" + this.EntryID + "", this.EntryID));
-                var list = await Sql.ToListAsync<ApplicationSubmittedAttachment>(sql, parameters.ToArray());
+                var list = DTO.ApplicationSubmittedAttachment(await Utils.V(sql, parameters.ToArray()));
                 return list;
             }
             catch (Exception ex)

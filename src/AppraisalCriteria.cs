@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<System.Collections.Generic.ICollection<DepartmentAppraisalCriteria>> DepartmentAppraisalCriteriaAppraisalCriteriaFKs(string sqlFilter = "")
         {
-            return await DepartmentAppraisalCriteria.AppraisalCriteria(this, sqlFilter);
+            return await DataHelper.ObjectListAsync<DepartmentAppraisalCriteria>(null, "AppraisalCriteriaFK", EntryID, sqlFilter);
         }
         #endregion
 

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<IcePayment>> IcePaymentAssessmentTypeFKs(string sqlFilter = "")
         {
 
-            return await IcePaymentExtManager.SelectByAssessmentTypeFK(this.EntryID, sqlFilter);
+            return await DataHelper.ObjectListAsync<IcePayment>(null, "AssessmentTypeFK", this.EntryID, sqlFilter);
         }
         #endregion Async ICollection<T> Load Methods
 

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             if (ShortGuid.isGuid(primaryKeyValue.ToString()))
                 sql = AssignedTaskDetails.SELECTSQL(sqlFilter) + " WHERE T0.AssignedTaskFK = '" + primaryKeyValue.ToString() + "'";
             
-            ICollection<AssignedTaskDetails> Child_Collection = await DTO.AssignedTaskDetails_FKsAsync(sql, taskCTS, taskToken);
+            ICollection<AssignedTaskDetails> Child_Collection = DTO.AssignedTaskDetails(await Utils.V(sql));
             taskCTS.Dispose();
 
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             if (ShortGuid.isGuid(primaryKeyValue.ToString()))
                 sql = ProjectStaffing.SELECTSQL(sqlFilter) + " WHERE T0.AssignedTaskFK = '" + primaryKeyValue.ToString() + "'";
             
-            ICollection<ProjectStaffing> Child_Collection = await DTO.ProjectStaffing_FKsAsync(sql, taskCTS, taskToken);
+            ICollection<ProjectStaffing> Child_Collection = DTO.ProjectStaffing(await Utils.V(sql));
             taskCTS.Dispose();
 
 
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             if (ShortGuid.isGuid(primaryKeyValue.ToString()))
                 sql = StaffIssueAssignment.SELECTSQL(sqlFilter) + " WHERE T0.AssignedTaskFK = '" + primaryKeyValue.ToString() + "'";
             
-            ICollection<StaffIssueAssignment> Child_Collection = await DTO.StaffIssueAssignment_FKsAsync(sql, taskCTS, taskToken);
+            ICollection<StaffIssueAssignment> Child_Collection = await DTO.StaffIssueAssignment(sql);
             taskCTS.Dispose();
 
 

@@ -8,6 +8,14 @@ namespace ErpWeb.Services.Models {
     [Table("tbAssignedTaskDetails", Schema = "dbo")]
     #endif
     public partial class AssignedTaskDetails {
+        /// <summary>
+        /// The rows of tbAssignedTaskDetails that meet sqlFilter (conditions starting with AND), as the table T0 that a caller
+        /// can go on to filter with WHERE T0.column ...
+        /// </summary>
+        public static string SELECTSQL(string sqlFilter = "")
+        {
+            return "SELECT T0.* FROM (SELECT * FROM tbAssignedTaskDetails WHERE 1=1 " + sqlFilter + ") T0";
+        }
         #region model methods
         public override String ToString()
         {

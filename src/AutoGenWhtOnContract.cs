@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         public int ContractAwardedBy { get; set; }
         public DateTime? ContractEndDate { get; set; }
         public string ContractName { get; set; }
-        public int ContractPayment { get; set; }
+        public decimal ContractPayment { get; set; }
         public string ContractRef { get; set; }
         public DateTime? ContractStartDate { get; set; }
         public int ContractTypeFK { get; set; }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DTO.sqlBackupContact;
+                return "SELECT * FROM [tbBackupContact]";
             }
         }
 

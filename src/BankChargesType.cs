@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         /// Loads JobBankCharges rows whose BankChargesTypeEntryID equals this EntryID; sqlFilter is
         /// ignored. A faulted Select leaves the returned task pending forever.
         /// </summary>
-        virtual  public System.Threading.Tasks.Task<ICollection<JobBankCharges>> JobBankChargesBankChargesTypeFKs(string sqlFilter = "") { System.Threading.Tasks.TaskCompletionSource<ICollection<JobBankCharges>> tcs_sqlFilter = new System.Threading.Tasks.TaskCompletionSource<ICollection<JobBankCharges>>(); var jobBankChargess = new JobBankCharges().Select("?" + "&BankChargesTypeEntryID=" + EntryID.ToString()); jobBankChargess.ContinueWith((jobBankChargess_result) => { jobBankChargess_result.Result.GetType(); tcs_sqlFilter.SetResult(jobBankChargess_result.Result); }); return tcs_sqlFilter.Task; }
+        virtual  public System.Threading.Tasks.Task<ICollection<JobBankCharges>> JobBankChargesBankChargesTypeFKs(string sqlFilter = "") { System.Threading.Tasks.TaskCompletionSource<ICollection<JobBankCharges>> tcs_sqlFilter = new System.Threading.Tasks.TaskCompletionSource<ICollection<JobBankCharges>>(); var jobBankChargess = DataHelper.ObjectListAsync<JobBankCharges>(null, "BankChargesTypeFK", EntryID); jobBankChargess.ContinueWith((jobBankChargess_result) => { jobBankChargess_result.Result.GetType(); tcs_sqlFilter.SetResult(jobBankChargess_result.Result); }); return tcs_sqlFilter.Task; }
 
         /// <summary>
         /// Static and shared by all instances and by ALL/RowFirst/RowLast/RowPrevious/RowNext.

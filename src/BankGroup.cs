@@ -30,6 +30,13 @@ namespace ErpWeb.Services.Models
 	[Table(@"tbBankGroup", Schema = "dbo")]
 	public  class BankGroup
 	{
+
+		/// <summary>Column names of the table that the DTO readers name.</summary>
+		public static class Cols
+		{
+			public const string BankGroupName = "BankGroupName";
+			public const string Notes = "Notes";
+		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _ParentFK;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _BankGroupName;

@@ -14,6 +14,13 @@ namespace ErpWeb.Services.Models
     [Table("tbBankGroupMembers", Schema = "dbo")]
     public partial class BankGroupMembers
     {
+
+        /// <summary>Column names of the table that the DTO readers name.</summary>
+        public static class Cols
+        {
+            public const string BankFK = "BankFK";
+            public const string BankGroupFK = "BankGroupFK";
+        }
         private Bank _BankBankFK;
         private BankGroup _BankGroupBankGroupFK;
 

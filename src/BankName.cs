@@ -27,6 +27,11 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL { get { return SELECT_ALL_FROM_ + _TableName; } }
         #endif
 
+        // The text that stands for an empty value in the parameter string, and the selects of the parent rows (the caller appends the EntryID).
+        private const string _Temp_NullFlag_ = "null";
+        private const string BANK_ = "SELECT * FROM tbBank WHERE EntryID = ";
+        private const string ADDRESSLOCATION_ = "SELECT * FROM tbAddressLocation WHERE EntryID = ";
+        private const string CUSTOMER_ = "SELECT * FROM tbCustomer WHERE EntryID = ";
 
         public override string ToString()
         {

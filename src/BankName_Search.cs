@@ -118,19 +118,23 @@ namespace ErpWeb.Services.Models
         #endif
 
 
-        public int? ADDRESSLOCATIONFK_1 { get; set; }
-        public int? ADDRESSLOCATIONFK_2 { get; set; }
-        public int? BANKFK_1 { get; set; }
-        public int? BANKFK_2 { get; set; }
-        public int? CUSTOMERFK_1 { get; set; }
-        public int? CUSTOMERFK_2 { get; set; }
-        public int? ENTRYID_1 { get; set; }
-        public int? ENTRYID_2 { get; set; }
-        public int SESSIONID { get; set; }
-        public int? TERMINALID_1 { get; set; }
-        public string BRANCHCODE_1 { get; set; }
-        public string BRANCHNAME_1 { get; set; }
-        public string SORTCODE_1 { get; set; }
-        public string SWIFTCODE_1 { get; set; }
+        // Parts of the search command (BankName.cs Search()): the procedure call and each parameter's name.
+        private const string EXEC_ = "EXEC ";
+        private const string GET_FIRST_ROW_ONLY = " ";
+        private const string SESSIONID = ",";
+        private const string ADDRESSLOCATIONFK_1 = ",AddressLocationFK_1=";
+        private const string ADDRESSLOCATIONFK_2 = ",AddressLocationFK_2=";
+        private const string BANKFK_1 = ",BankFK_1=";
+        private const string BANKFK_2 = ",BankFK_2=";
+        private const string CUSTOMERFK_1 = ",CustomerFK_1=";
+        private const string CUSTOMERFK_2 = ",CustomerFK_2=";
+        private const string ENTRYID_1 = ",EntryID_1=";
+        private const string ENTRYID_2 = ",EntryID_2=";
+        private const string TERMINALID_1 = ",TerminalId_1=";
+        private const string BRANCHCODE_1 = ",BranchCode_1=";
+        private const string BRANCHNAME_1 = ",BranchName_1=";
+        private const string SORTCODE_1 = ",SortCode_1=";
+        private const string SWIFTCODE_1 = ",SwiftCode_1=";
+        private const string BIC_1_Q = ",BIC_1=";
     }
 }

@@ -140,27 +140,27 @@ using ErpWeb.Services.Models;
 		#region SQL 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " 'SelectAll' ,'BankPaymentAuthorisation' ," + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Empty) + ", " + Utils.GetSessionValue(Sessions.SessionID, Utils.Empty) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " 'SelectAll' ,'BankPaymentAuthorisation' ," + Utils.GetSessionValue(Sessions.UserEntryID, Constants.EmptyString) + ", " + Utils.GetSessionValue(Sessions.SessionID, Constants.EmptyString) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'SelectFirst' ,'BankPaymentAuthorisation' ," + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Empty) + ", " + Utils.GetSessionValue(Sessions.SessionID, Utils.Empty) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " 'SelectFirst' ,'BankPaymentAuthorisation' ," + Utils.GetSessionValue(Sessions.UserEntryID, Constants.EmptyString) + ", " + Utils.GetSessionValue(Sessions.SessionID, Constants.EmptyString) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'SelectLast' ,'BankPaymentAuthorisation' ," + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Empty) + ", " + Utils.GetSessionValue(Sessions.SessionID, Utils.Empty) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " 'SelectLast' ,'BankPaymentAuthorisation' ," + Utils.GetSessionValue(Sessions.UserEntryID, Constants.EmptyString) + ", " + Utils.GetSessionValue(Sessions.SessionID, Constants.EmptyString) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'SelectPrevious' ,'BankPaymentAuthorisation' ," + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Empty) + ", " + Utils.GetSessionValue(Sessions.SessionID, Utils.Empty) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " 'SelectPrevious' ,'BankPaymentAuthorisation' ," + Utils.GetSessionValue(Sessions.UserEntryID, Constants.EmptyString) + ", " + Utils.GetSessionValue(Sessions.SessionID, Constants.EmptyString) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'SelectNext' ,'BankPaymentAuthorisation' ," + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Empty) + ", " + Utils.GetSessionValue(Sessions.SessionID, Utils.Empty) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " 'SelectNext' ,'BankPaymentAuthorisation' ," + Utils.GetSessionValue(Sessions.UserEntryID, Constants.EmptyString) + ", " + Utils.GetSessionValue(Sessions.SessionID, Constants.EmptyString) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		#endregion

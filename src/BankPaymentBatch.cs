@@ -134,39 +134,39 @@ using ErpWeb.Services.Models;
 		#region Children 
 		public async virtual Task<ICollection<BankPayment>> BankPaymentBankPaymentBatchFKs(string sqlFilter = "")
 		{ 
-			return await Data.DbExecuteReaderAsync<BankPayment>(BankPayment_Search.RowParentBatch(EntryID, sqlFilter), MyAppConst.ConnectionStrings); 
+			return DTO.BankPayment(await Utils.V("SELECT * FROM [dbo].[tbBankPayment] WHERE BankPaymentBatchFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); 
 		} 
 		
 		public async virtual Task<ICollection<BankPaymentAuthorisation>> BankPaymentAuthorisationBankPaymentBatchFKs(string sqlFilter = "")
 		{ 
-			return await Data.DbExecuteReaderAsync<BankPaymentAuthorisation>(BankPaymentAuthorisation_Search.RowParentBatch(EntryID, sqlFilter), MyAppConst.ConnectionStrings); 
+			return DTO.BankPaymentAuthorisation(await Utils.V("SELECT * FROM [dbo].[tbBankPaymentAuthorisation] WHERE BankPaymentBatchFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); 
 		} 
 		#endregion 
 		
 		#region SQL 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " 'SelectAll' ,'BankPaymentBatch' ," + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Empty) + ", " + Utils.GetSessionValue(Sessions.SessionID, Utils.Empty) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " 'SelectAll' ,'BankPaymentBatch' ," + Utils.GetSessionValue(Sessions.UserEntryID, Constants.EmptyString) + ", " + Utils.GetSessionValue(Sessions.SessionID, Constants.EmptyString) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'SelectFirst' ,'BankPaymentBatch' ," + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Empty) + ", " + Utils.GetSessionValue(Sessions.SessionID, Utils.Empty) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " 'SelectFirst' ,'BankPaymentBatch' ," + Utils.GetSessionValue(Sessions.UserEntryID, Constants.EmptyString) + ", " + Utils.GetSessionValue(Sessions.SessionID, Constants.EmptyString) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'SelectLast' ,'BankPaymentBatch' ," + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Empty) + ", " + Utils.GetSessionValue(Sessions.SessionID, Utils.Empty) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " 'SelectLast' ,'BankPaymentBatch' ," + Utils.GetSessionValue(Sessions.UserEntryID, Constants.EmptyString) + ", " + Utils.GetSessionValue(Sessions.SessionID, Constants.EmptyString) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'SelectPrevious' ,'BankPaymentBatch' ," + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Empty) + ", " + Utils.GetSessionValue(Sessions.SessionID, Utils.Empty) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " 'SelectPrevious' ,'BankPaymentBatch' ," + Utils.GetSessionValue(Sessions.UserEntryID, Constants.EmptyString) + ", " + Utils.GetSessionValue(Sessions.SessionID, Constants.EmptyString) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'SelectNext' ,'BankPaymentBatch' ," + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Empty) + ", " + Utils.GetSessionValue(Sessions.SessionID, Utils.Empty) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " 'SelectNext' ,'BankPaymentBatch' ," + Utils.GetSessionValue(Sessions.UserEntryID, Constants.EmptyString) + ", " + Utils.GetSessionValue(Sessions.SessionID, Constants.EmptyString) + ", " + Utils.valNull(search) + ", " + "  " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		#endregion

@@ -372,7 +372,7 @@ namespace ErpWeb.Services.Models
 
         #region 9: Data Source Options
         
-        private static string _SysDataSP = MyCode._SysDataSP.BankTransactionBeneficiary;
+        private static string _SysDataSP = MyCode.Consts.SysDataSP;
         
         // Data Source - Stored Procedure (SP)
         public static string SysDataSP { 

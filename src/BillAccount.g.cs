@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		// Entry Reference
 		public string SysRef { get; set; }
-		public static string SysDataSP { private get; set; } = Misc.Events_DataSP_Name;
+		public static string SysDataSP { private get; set; } = MyCode.Consts.SysDataSP;
 
 		public override string ToString()
 		{

@@ -157,8 +157,8 @@ namespace ErpWeb.Services.Models
         public int EntryID { get; set; }
         public bool IsDeleted { get; set; }
         public int LocationTypeFK { get; set; }
-        public bool? RateEndDate { get; set; }
-        public bool? RatePerDayPerUnit { get; set; }
+        public System.DateTime? RateEndDate { get; set; }
+        public decimal? RatePerDayPerUnit { get; set; }
         public System.DateTime? RateStartDate { get; set; }
         public static string SysDataSP { get; set; }
         public string SysRef { get; set; }

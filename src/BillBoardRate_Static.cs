@@ -2,6 +2,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class BillBoardRate
     {
+        /// <summary>Between the arguments of the search function.</summary>
+        private const string Delim = ", ";
+
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => $@"Select * from [erp].[R_Search_BillBoardRates]({SysDataSP}{Delim}
                                                                     '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}'{Delim}

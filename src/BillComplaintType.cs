@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 				/// </summary>
 				public virtual async Task<ICollection<BillComplaints>> BillComplaintsBillComplaintTypeFKs(string sqlFilter = "")
 				{
-				return await DataHelper.GetListAsync<BillComplaints>(@" and BillComplaintsBillComplaintTypeFK = {id} and (" + sqlFilter + ")");
+				return await DataHelper.GetListAsync<BillComplaints>($@" and BillComplaintsBillComplaintTypeFK = {EntryID} and (" + sqlFilter + ")");
 				}
 				#endregion
 				public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -84,6 +84,8 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "BillHeader"; } }
         public string _TableName { get { return "tbBillHeader"; } }
         public string _SelectSQL { get { return "select * from dbo.tbBillHeader"; } }
+        /// <summary>The select of the rows with the table named BillHeader, for conditions on BillHeader.column.</summary>
+        public static string RefreshSelectSql { get { return "select BillHeader.* from dbo.tbBillHeader BillHeader"; } }
 
         public override string ToString()
         {

@@ -93,17 +93,18 @@ namespace ErpWeb.Services.Models
 
 		public async virtual System.Threading.Tasks.Task<ICollection<BilledVehicle>> BilledVehicleBilledVehicleClassFKs(string sqlFilter = "")
 		{
-			return (ICollection<BilledVehicle>)await (new BilledVehicle())._ReadFKsAsync(new { EntryID = "BilledVehicleClassID@" + this.EntryID + sqlFilter });
+			return DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE BilledVehicleClassFK=" + this.EntryID + sqlFilter);
 		}
 
 		public async virtual System.Threading.Tasks.Task<ICollection<BilledVehicleItem>> BilledVehicleItemBilledVehicleClassFKs(string sqlFilter = "")
 		{
-			return (ICollection<BilledVehicleItem>)await (new BilledVehicleItem())._ReadFKsAsync(new { EntryID = "BilledVehicleClassID@" + this.EntryID + sqlFilter });
+			return DTO.BilledVehicleItem_X("SELECT * FROM tbBilledVehicleItem WHERE BilledVehicleClassFK=" + this.EntryID + sqlFilter);
 		}
 
 		public async virtual System.Threading.Tasks.Task<ICollection<BillHeader>> BillHeaderBilledVehicleClassFKs(string sqlFilter = "")
 		{
-			return (ICollection<BillHeader>)await (new BillHeader())._ReadFKsAsync(new { EntryID = "FreightVehicleClassID@" + this.EntryID + sqlFilter });
+			return DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE BilledVehicleClassFK=" + this.EntryID + sqlFilter);
+
 		}
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -12,6 +12,8 @@ namespace ErpWeb.Services.Models;
 [Table("tbBillingServicePayment", Schema = "dbo")]
 public class BillingServicePayment
 {
+    // Column read by PaymentGateway.cs (its customers by payment gateway) that no file declared.
+    public int? CustomerFK { get; set; }
   public int EntryID { get; set; }
 
   public int BillingServiceFK { get; set; }

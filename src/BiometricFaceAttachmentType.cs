@@ -109,7 +109,8 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<BiometricFaceAttachment>> BiometricFaceAttachmentAttachmentTypes(string sqlFilter = "")
 		{
 			return (sqlFilter == "#nochild#") ? new List<BiometricFaceAttachment>()
-				: await MyCode.ErpGlobal.odb.GetCollection<BiometricFaceAttachment>("select * from BiometricFaceAttachment where AttachmentTypeID = @EntryID" + sqlFilter, new { EntryID = EntryID });
+				: DTO.BiometricFaceAttachment(await MyCode.Utils.V("select * from BiometricFaceAttachment where AttachmentTypeID = @EntryID" + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+
 		}
 
 		#endregion other

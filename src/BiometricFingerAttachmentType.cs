@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         //  ▬▬▬▬▬▬ Dependent Lists ▬▬▬▬▬▬
         public virtual async Task<ICollection<BiometricFingerAttachment>> BiometricFingerAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await BiometricFingerAttachment.Search(" where [BiometricFingerAttachmentTypeEntryID] = '" + this.EntryID.ToString() + "'" + sqlFilter);
+            return DTO.BiometricFingerAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBiometricFingerAttachment] where [AttachmentType] = @EntryID" + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         #region SP

@@ -143,19 +143,19 @@ namespace ErpWeb.Services.Models
 		public async virtual Task<ICollection<BiometricIrisAttachment>> BiometricIrisAttachmentBiometricIrisFKs(string sqlFilter = "")
 		{
 			string SQL = "exec " + BiometricIrisAttachment.SysDataSP + " @sysMode='x', @sysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pageNumber=1, @pageSize=999999, @wc=N' BiometricIrisFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + " " + Utils.valNull(sqlFilter);
-			return await Utils.SqlToListAsync<BiometricIrisAttachment>(SQL);
+			return DTO.BiometricIrisAttachment(await Utils.V(SQL));
 		}
 
 		public async virtual Task<ICollection<BiometricIrisProcessing>> BiometricIrisProcessingBiometricIrisFKs(string sqlFilter = "")
 		{
 			string SQL = "exec " + BiometricIrisProcessing.SysDataSP + " @sysMode='x', @sysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pageNumber=1, @pageSize=999999, @wc=N' BiometricIrisFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + " " + Utils.valNull(sqlFilter);
-			return await Utils.SqlToListAsync<BiometricIrisProcessing>(SQL);
+			return DTO.BiometricIrisProcessing(await Utils.V(SQL));
 		}
 
 		public async virtual Task<ICollection<BiometricIrisProcessingException>> BiometricIrisProcessingExceptionBiometricIrisFKs(string sqlFilter = "")
 		{
 			string SQL = "exec " + BiometricIrisProcessingException.SysDataSP + " @sysMode='x', @sysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pageNumber=1, @pageSize=999999, @wc=N' BiometricIrisFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + " " + Utils.valNull(sqlFilter);
-			return await Utils.SqlToListAsync<BiometricIrisProcessingException>(SQL);
+			return DTO.BiometricIrisProcessingException(await Utils.V(SQL));
 		}
 
 		[ForeignKey("NoncorporateFK")]

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 
         private BiometricIris _BiometricIrisBiometricIrisFK;
         private BiometricIrisAttachmentType _BiometricIrisAttachmentTypeAttachmentType;
-        public static string SysDataSP { private get; set; } = "sp_SysData";
+        public static string SysDataSP { get; set; } = "sp_SysData";
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

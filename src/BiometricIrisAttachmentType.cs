@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models {
 
 
 		public virtual async Task<ICollection<BiometricIrisAttachment>> BiometricIrisAttachmentAttachmentTypes(string sqlFilter = "") {
-			using (var _context = new MyEntities()) { return await _context.Set<BiometricIrisAttachment>().Where(m => m.IsDeleted == false && m.AttachmentType == this.EntryID).ToListAsync(); }
+			return DTO.BiometricIrisAttachment(await Utils.V("SELECT * FROM [dbo].[tbBiometricIrisAttachment] WHERE IsDeleted = 0 AND AttachmentType = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 
 

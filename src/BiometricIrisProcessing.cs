@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models { using global::System;
         public static async global::System.Threading.Tasks.Task<List<BiometricIrisProcessing>> ForFK_BiometricIrisProcessingActionFK(int biometricIrisProcessingActionFK, string sqlFilter = "") { 
                 return DTO.BiometricIrisProcessing(await Utils.V(new BiometricIrisProcessing()._SelectSQL + "WHERE BiometricIrisProcessingActionFK = @BiometricIrisProcessingActionFK" + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new global::System.Data.SqlClient.SqlParameter("@BiometricIrisProcessingActionFK", biometricIrisProcessingActionFK))); }
 
-        public static  string SysDataSP { private get; set; } = "EXEC [A_SysData] ";
+        public static  string SysDataSP { get; set; } = "EXEC [A_SysData] ";
 
         private static string SqlText(string value) { return ("" + Utils.valNull(value)).Replace("'", "''"); }
 

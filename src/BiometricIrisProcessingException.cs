@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 
 		#region DataCommands
 
-        public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
         public virtual async Task<ICollection<BoreHoleIssueDetails>> BoreHoleIssueDetailsBoreHoleCriteriaFKs(String sqlFilter="")
         {
-			return await DTOBoreHoleIssueDetails.BoreHoleIssueDetails_ByBoreHoleCriteriaFKAsync(this._EntryID, sqlFilter);			
+			return await DataHelper.ObjectListAsync<BoreHoleIssueDetails>(null, "BoreHoleCriteriaFK", this._EntryID, sqlFilter);			
 		}
 		
 		#endregion
@@ -182,6 +182,7 @@ namespace ErpWeb.Services.Models
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public static string SysDataSP { get; set; }
+        public static string NameSPGet { get; set; }
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }

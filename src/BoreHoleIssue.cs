@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
         public virtual async Task<ICollection<BoreHoleIssueDetails>> BoreHoleIssueDetailsBoreHoleIssueFKs(String sqlFilter="")
         {
-			return await DTOBoreHoleIssueDetails.BoreHoleIssueDetails_ByBoreHoleIssueFKAsync(this._EntryID, sqlFilter);			
+			return await DataHelper.ObjectListAsync<BoreHoleIssueDetails>(null, "BoreHoleIssueFK", this._EntryID, sqlFilter);			
 		}
 		
 		#endregion
@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public string Notes { get { return _Notes; } set { _Notes = value; } }
         public static string SysDataSP { get; set; }
+        public static string NameSPGet { get; set; }
         public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }

@@ -223,8 +223,7 @@ public partial class BoreHoleUsageType
         {
             string Sql = $"{new BoreHoleUsage()._SelectSQL} WHERE EntryID IN (Select BoreHoleUsageTypeFK From awBoreHoleUsageType" +
                 $" WHERE (BoreHoleUsageTypeFK = { EntryID }) {sqlFilter})";
-            DataTable dt = await Task.Run(() => DbLayer.SqlToDt(Sql));
-            return BoreHoleUsage.GetList(dt);
+            return await MyCode.Utils.GetModelsAsync<BoreHoleUsage>(0, Sql);
         });
     }//BoreHoleUsageBoreHoleUsageTypeFKs()
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(EmployeeAttendanceDetails cc, CrudAction action)
         {
             // 基础校验：日期不为空
-            if (cc.Date is null) throw new Exception("考勤日期不能为空");
+            if (cc.Date == default(DateTime)) throw new Exception("考勤日期不能为空");
         }
         /// <summary>
         /// Runs after the record is saved and does nothing, so the save result is the same whether
@@ -40,14 +40,12 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(CustomerTurnover cc, CrudAction action)
         {
             // 基础校验：日期不为空；客户不为空；金额 ≥ 0
-            if (cc.Date is null) throw new Exception("日期不能为空");
+            if (cc.Date == default(DateTime)) throw new Exception("日期不能为空");
             // IsNullOrWhiteSpace also rejects a customer ID made only of spaces, not just null or
             // empty.
             if (string.IsNullOrWhiteSpace(cc.CustomerID)) throw new Exception("客户不能为空");
-            // The null test must come first: a comparison with a null nullable value is false, so
-            // "< 0" alone would let a missing amount through. Zero is accepted; only negative
-            // amounts are rejected.
-            if (cc.Turnover is null || cc.Turnover < 0) throw new Exception("营业额不能为空且必须大于等于 0");
+            // Zero is accepted; only negative amounts are rejected.
+            if (cc.Turnover < 0) throw new Exception("营业额不能为空且必须大于等于 0");
         }
         public static async Task NotifyAfterPost(CustomerTurnover cc, CrudAction action, string newUrlPath, bool isPopup)
         {

@@ -188,10 +188,10 @@ namespace ErpWeb.Services.Models
                 // ID is cast to int, and Key keeps the string form.
                 var ProcessingList = (await DTO.PlotOwnerShipChangeProcessingAction(A.OTWB.B(3221428))).Select(x => new
                 {
-                    Description = x.PlotOwnerShipChangeProcessingActionDesc,
+                    Description = x.ActionRequired,
                     x.CreatedBy,
-                    ID = (int)x.PlotOwnerShipChangeProcessingActionID,
-                    Key = x.PlotOwnerShipChangeProcessingActionID.ToString()
+                    ID = (int)x.EntryID,
+                    Key = x.EntryID.ToString()
                 });
                 Sn += Utils.HtmlTableFromList(ProcessingList, A.OTWB.B(3153796), A.OTWB.B(3153895));
 

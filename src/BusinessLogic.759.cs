@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = MyCode.Utils.GetClientName();
             string emailid = await CommonBusinessLogic.GetUserEmail();
-            await MyCode.Utils.SendMail("it.notification@fleet.example", emailid, "", "", ("Type : " + HttpUtility.HtmlEncode(Target.Name) + " has been " + crudAction.ToString() + " in " + clientName), " :: " + clientName.ToUpper() + " :: Vehicle License Fee Attachment Type", true, "");
+            await MyCode.Utils.SendMail("it.notification@fleet.example", emailid, "", "", ("Type : " + HttpUtility.HtmlEncode(Target.VehicleLicenseFeeAttachmentTypeName) + " has been " + crudAction.ToString() + " in " + clientName), " :: " + clientName.ToUpper() + " :: Vehicle License Fee Attachment Type", true, "");
             return;
         }
         public static async Task PreInsertQueueBuilder(VehicleLicenseFeePayments Target, MyCode.Utils.CrudAction crudAction)

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         #if REPEAT // built in BusinessRule.2.cs
-        public static string SysDataSP { private get; set; } = Globals.DTOII_SPSSchema;
+        public static string SysDataSP { private get; set; } = Globals.Globals.DTOII_SPSSchema;
         #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

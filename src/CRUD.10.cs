@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 			tmpEntryId = BankPaymentBeneficiaries.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(tmpEntryId)) { tmpEntryId = "NULL"; }
 			QueryParameter = QueryParameter + "EntryID=" + tmpEntryId;
 
-			return await Utils.ExecuteNonQueryAsync("spBankPaymentBeneficiariesUpdate", QueryParameter.Substring(5).Replace("&", ","));
+			return await Utils.M("spBankPaymentBeneficiariesUpdate", QueryParameter.Substring(5).Replace("&", ","));
 		}
 
 		public static async Task<BankPaymentBeneficiaries> CheckBeforeUpdate(BankPaymentBeneficiaries BankPaymentBeneficiaries)

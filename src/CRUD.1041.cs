@@ -74,14 +74,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RecipientType>> RecipientType()
         {
-            var reader = await GetSPDR(Models.RecipientType.ALL("", 1, 25));
+            var reader = await V(Models.RecipientType.ALL("", 1, 25));
 
             return DTO.RecipientType(reader);
         }
 
         public static async Task<List<RecipientType>> RecipientType(int X)
         {
-            var reader = await GetSPDR($"SELECT * FROM RecipientType WHERE EntryID = {X.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
+            var reader = await V($"SELECT * FROM RecipientType WHERE EntryID = {X.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
 
             return DTO.RecipientType(reader);
         }
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(DTOBase.ServiceErrorCode19);
             }
 
-            var reader = await GetSPDR($"SELECT TOP 1 * FROM RecipientType WHERE Title = {SingleQuotesExceptNull(X)}");
+            var reader = await V($"SELECT TOP 1 * FROM RecipientType WHERE Title = {SingleQuotesExceptNull(X)}");
 
             return DTO.RecipientType(reader);
         }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<RecipientType>> RecipientType(string filter, int startRow, int pageSize)
         {
-            var reader = await GetSPDR(Models.RecipientType.ALL(filter, startRow, pageSize));
+            var reader = await V(Models.RecipientType.ALL(filter, startRow, pageSize));
 
             return DTO.RecipientType(reader);
         }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<RecipientType>> RecipientType(string filter, string fieldName, int fieldValue, int startRow, int pageSize)
         {
-            var reader = await GetSPDR(Models.RecipientType.ALL(filter, startRow, pageSize) + " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
+            var reader = await V(Models.RecipientType.ALL(filter, startRow, pageSize) + " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.RecipientType(reader);
         }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<RecipientType>> RecipientType(string filter, int startRow, int pageSize, string orderby)
         {
-            var reader = await GetSPDR(Models.RecipientType.ALL(filter, startRow, pageSize) + orderby);
+            var reader = await V(Models.RecipientType.ALL(filter, startRow, pageSize) + orderby);
 
             return DTO.RecipientType(reader);
         }
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             flds += ", [IsDeleted]";
             upd = upd + ", [IsDeleted]=" + val;
 
-            var reader = await InsertDR("CustomerTurnover", flds.Substring(2), vals.Substring(2), upd.Substring(2), where.Substring(5).Replace("=NULL", " IS NULL"));
+            var reader = await I("CustomerTurnover", flds.Substring(2), vals.Substring(2), upd.Substring(2), where.Substring(5).Replace("=NULL", " IS NULL"));
 
             return DTO.CustomerTurnover(reader);
         }

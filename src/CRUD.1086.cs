@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(c, Utils.CrudAction.Update);
 
-            WsUniversalRequestTrans FirstPinTrans = await CRUD.WsUniversalRequestTrans(c.EntryID);//First Get the Second Version, the one we want to overwrite 
+            WsUniversalRequestTrans FirstPinTrans = (await CRUD.WsUniversalRequestTrans(c.EntryID))[0];//First Get the Second Version, the one we want to overwrite 
             string insertValuesSP = "";
             string columnValue = "";
             if (FirstPinTrans.WsUniversalRequestPinFK != c.WsUniversalRequestPinFK)
@@ -394,7 +394,7 @@ namespace ErpWeb.Services.Models
                 insertValuesSP = insertValuesSP + E15.eq + columnValue;
             }
 
-            SqlDataReader DataRD = await ErpWeb.Services.MyCode.Utils.I(E15.er + insertValuesSP.Substring(5).Replace(l.PIC, l.QUOTES_DOT_COMMA_QUOTES));
+            SqlDataReader DataRD = await ErpWeb.Services.MyCode.Utils.V(E15.er + insertValuesSP.Substring(5).Replace(l.PIC, l.QUOTES_DOT_COMMA_QUOTES));
             return DTO.WsUniversalRequestTrans(DataRD);
         }
         #endregion

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             R = R + @", ReversalRequestStatus=
  (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ")";
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I1(@"UPDATE ReversalRequest SET " + R.Substring(5).Replace("SET ,", "SET") + " WHERE EntryID = " + CC1.EntryID);
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(@"UPDATE ReversalRequest SET " + R.Substring(5).Replace("SET ,", "SET") + " WHERE EntryID = " + CC1.EntryID);
             return DTO.ReversalRequest(reader);
         }
     }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         ***************************/
         public static async Task<List<ReversalRequest>> ReversalRequest()
         {
-            SqlDataReader data = await Q_((ErpWeb.Services.Models.ReversalRequest.ALL("", 1, 25)));
+            SqlDataReader data = await V((ErpWeb.Services.Models.ReversalRequest.ALL("", 1, 25)));
             return DTO.ReversalRequest(data);
         }
 
@@ -32,19 +32,19 @@ namespace ErpWeb.Services.Models
                 if (!IsNum)
                     throw new Exception("Entry ID in search expression not an integer.");
             }
-            SqlDataReader data = await Q_(("SELECT r.* FROM ReversalRequest r WHERE r.EntryID = " + Search));
+            SqlDataReader data = await V(("SELECT r.* FROM ReversalRequest r WHERE r.EntryID = " + Search));
             return DTO.ReversalRequest(data);
         }
 
         public static async Task<List<ReversalRequest>> ReversalRequest(string Search, int PageIndex, int PageSize)
         {
-            SqlDataReader data = await Q_((ErpWeb.Services.Models.ReversalRequest.ALL(Search, PageIndex, PageSize)));
+            SqlDataReader data = await V((ErpWeb.Services.Models.ReversalRequest.ALL(Search, PageIndex, PageSize)));
             return DTO.ReversalRequest(data);
         }
 
         public static async Task<List<ReversalRequest>> ReversalRequest(int EntryID)
         {
-            SqlDataReader data = await Q_(("SELECT r.* FROM ReversalRequest r WHERE r.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader data = await V(("SELECT r.* FROM ReversalRequest r WHERE r.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
             return DTO.ReversalRequest(data);
         }
 
@@ -52,14 +52,14 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(Field) && !Regex.IsMatch(Field, @"^[\w\.\[\]]+$"))
                 throw new ArgumentException("Invalid field name.", nameof(Field));
-            SqlDataReader data = await Q_((ErpWeb.Services.Models.ReversalRequest.ALL(Search, PageIndex, PageSize) + " AND " + Field + " = " + Value.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader data = await V((ErpWeb.Services.Models.ReversalRequest.ALL(Search, PageIndex, PageSize) + " AND " + Field + " = " + Value.ToString(CultureInfo.InvariantCulture)));
             return DTO.ReversalRequest(data);
         }
 
         public static async Task<List<ReversalRequest>> ReversalRequest(string Search, int PageIndex,
             int PageSize, string Filter)
         {
-            SqlDataReader data = await Q_((ErpWeb.Services.Models.ReversalRequest.ALL(Search, PageIndex, PageSize) + Filter));
+            SqlDataReader data = await V((ErpWeb.Services.Models.ReversalRequest.ALL(Search, PageIndex, PageSize) + Filter));
             return DTO.ReversalRequest(data);
         }
         /***************************
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             v0 = p.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true); v1 = originalData.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true); if (v1 != v0) fields += ", IsDeleted=" + v0;
             v0 = p.BankTransactionFK.ToString(CultureInfo.InvariantCulture).valNull(true); v1 = originalData.BankTransactionFK.ToString(CultureInfo.InvariantCulture).valNull(true); if (v1 != v0) fields += ", BankTransactionFK=" + v0;
             if (fields == "") return null;
-            List<ReversalRequest> data = DTO.ReversalRequest(await Q_(MyStoreProcedure.cUpdateReversalRequest
+            List<ReversalRequest> data = DTO.ReversalRequest(await V(MyStoreProcedure.cUpdateReversalRequest
                 , fields.Substring(2), values.Substring(5).Replace(",'", "','")));
             return data;
         }
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(values)) values = "null";
 
             fields += ",'" + values;
-            rtn = await M_(MyStoreProcedure.cUpdateReversalRequest
+            rtn = await M(MyStoreProcedure.cUpdateReversalRequest
                 , fields.Substring(5).Replace(",'", "','"));
 
             return rtn;

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 
             string John = "", name = "", Mike = "";
 
-            GalriniaSettings OldRecord = (await GetGalriniaSettingsOldRecord(GalriniaSettings));
+            GalriniaSettings OldRecord = (await ValidateExistingGalriniaSettings(GalriniaSettings));
 
             Mike = GalriniaSettings.EntryID.ToString(CultureInfo.InvariantCulture);
             John += ", EntryID = " + Mike;

@@ -25,29 +25,29 @@ namespace ErpWeb.Services.Models
             OldDBval = null;
 
             X = Utils.valNull(m.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            EntryID = EntryID + Str.B(1492638) + X;
+            EntryID = EntryID + global::A.OTWB.B(1492638) + X;
             X = Utils.valNull(m.SkillsName);
             Xc = Utils.valNull(Xd.SkillsName);
-            if (X != Xc) V = V + Str.B(2383784) + X;
+            if (X != Xc) V = V + global::A.OTWB.B(2383784) + X;
             X = Utils.valNull(m.Abbrev);
             Xc = Utils.valNull(Xd.Abbrev);
-            if (X != Xc) V = V + Str.B(2383832) + X;
+            if (X != Xc) V = V + global::A.OTWB.B(2383832) + X;
             X = Utils.valNull(m.UpdatedBy.ToString(), true);
             Xc = Utils.valNull(Xd.UpdatedBy.ToString(), true);
-            if (X != Xc) V = V + Str.B(1492412) + X;
+            if (X != Xc) V = V + global::A.OTWB.B(1492412) + X;
             X = Utils.valNull(Utils.ToDateString(m.UpdatedOn));
             Xc = Utils.valNull(Utils.ToDateString(Xd.UpdatedOn));
-            if (X != Xc) V = V + Str.B(1492464) + X;
+            if (X != Xc) V = V + global::A.OTWB.B(1492464) + X;
             X = Utils.valNull(m.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             Xc = Utils.valNull(Xd.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            if (X != Xc) V = V + Str.B(1492516) + X;
+            if (X != Xc) V = V + global::A.OTWB.B(1492516) + X;
 
             if (V == "")
             {
                 return null;
             }
 
-            SqlDataReader Dr = await Utils.K(Str.B(2383855), V.Substring(2), EntryID.Substring(5).Replace(Str.B(1492606), Str.B(1492621)));
+            SqlDataReader Dr = await Utils.K(global::A.OTWB.B(2383855), V.Substring(2), EntryID.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.Skills(Dr);
         }
 
@@ -66,35 +66,35 @@ namespace ErpWeb.Services.Models
             EntryID = m.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID))
             {
-                EntryID = Str.B(1525);
+                EntryID = global::A.OTWB.B(1525);
             }
-            V = V + Str.B(1492638) + EntryID;
+            V = V + global::A.OTWB.B(1492638) + EntryID;
 
-            return await Utils.M(Str.B(2383855), V.Substring(5).Replace(Str.B(1492606), Str.B(1492621)));
+            return await Utils.M(global::A.OTWB.B(2383855), V.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
         private static async System.Threading.Tasks.Task<Skills> SkillsCheck(Skills m)
         {
             List<Skills> XZ = await Skills(m.EntryID);
-            if (XZ == null || XZ.Count != 1) throw new Exception(Str.B(1492669));
+            if (XZ == null || XZ.Count != 1) throw new Exception(global::A.OTWB.B(1492669));
             Skills X = XZ[0];
-            if (X.SysRowVersion != m.SysRowVersion) throw new Exception(Str.B(1492740));
+            if (X.SysRowVersion != m.SysRowVersion) throw new Exception(global::A.OTWB.B(1492740));
             if (m.UpdatedBy.HasValue && X.CreatedBy.HasValue && X.CreatedBy.Value != m.UpdatedBy.Value)
             {
-                var C3 = await DTO.Config(Str.B(14533) + m.UpdatedBy.Value.ToString() + Str.B(14705));
+                var C3 = await DTO.Config(global::A.OTWB.B(14533) + m.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 if (C3 != null) return X;
 
-                var U1 = await DTO.UserData(Str.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, Str.B(1525)) +
-                                            Str.B(16392) + Utils.GetSessionValue(Sessions.SessionID, Str.B(1525)) +
-                                            Str.B(393186) + X.CreatedBy.Value.ToString() +
-                                            Str.B(16452) + 1.ToString() +
-                                            Str.B(16477) + 1.ToString());
+                var U1 = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +
+                                            global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) +
+                                            global::A.OTWB.B(393186) + X.CreatedBy.Value.ToString() +
+                                            global::A.OTWB.B(16452) + 1.ToString() +
+                                            global::A.OTWB.B(16477) + 1.ToString());
                 if (U1 != null && U1.Count > 0 && U1[0].IsActive && !U1[0].IsDeleted)
                 {
-                    DataTable Dt = await Utils.GetDTAsync(Str.B(1492892) + m.UpdatedBy.Value.ToString() + Str.B(2226) + X.CreatedBy.Value.ToString() + Str.B(1492969), false, "", "");
-                    if (Dt == null || Dt.Rows.Count == 0 || Dt.Rows[0][0].ToString() == Str.B(1534))
+                    DataTable Dt = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + m.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + X.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
+                    if (Dt == null || Dt.Rows.Count == 0 || Dt.Rows[0][0].ToString() == global::A.OTWB.B(1534))
                     {
-                        throw new Exception(Str.B(1492988));
+                        throw new Exception(global::A.OTWB.B(1492988));
                     }
                 }
             }
@@ -109,14 +109,14 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<Skills>> Skills(int EntryId)
         {
-            SqlDataReader Dr = await Utils.V(Str.B(2383880) + EntryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader Dr = await Utils.V(global::A.OTWB.B(2383880) + EntryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.Skills(Dr);
         }
 
         public static async System.Threading.Tasks.Task<List<Skills>> Skills(string SkillsName)
         {
-            if (!(SkillsName.ToLower() == Str.B(1525) || (SkillsName.Length <= 150))) throw new Exception(Str.B(2383979));
-            SqlDataReader Dr = await Utils.V(Str.B(2384094) + Utils.SingleQuotesExceptNull(SkillsName));
+            if (!(SkillsName.ToLower() == global::A.OTWB.B(1525) || (SkillsName.Length <= 150))) throw new Exception(global::A.OTWB.B(2383979));
+            SqlDataReader Dr = await Utils.V(global::A.OTWB.B(2384094) + Utils.SingleQuotesExceptNull(SkillsName));
             return DTO.Skills(Dr);
         }
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<Skills>> Skills(string WhereCondition, string SortExpression, int Value, int PageNo, int PageSize)
         {
-            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.Skills.ALL(WhereCondition, PageNo, PageSize) + Str.B(1493668) + SortExpression + Str.B(1493675) + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader Dr = await Utils.V(ErpWeb.Services.Models.Skills.ALL(WhereCondition, PageNo, PageSize) + global::A.OTWB.B(1493668) + SortExpression + global::A.OTWB.B(1493675) + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.Skills(Dr);
         }
 
@@ -140,11 +140,11 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<SkillsRank>> SkillsTop10Paginated(SkillsRank m)
         {
-            string V = Str.B(1492598);
-            string EntryID = Str.B(1492593);
+            string V = global::A.OTWB.B(1492598);
+            string EntryID = global::A.OTWB.B(1492593);
 
             int SectionStart = (m.PageNo * m.PageSize) + 1;
-            var I = await Utils.N(Str.B(2384113) + SectionStart + Str.B(2384126) + (SectionStart + 9));
+            var I = await Utils.V(global::A.OTWB.B(2384113) + SectionStart + global::A.OTWB.B(2384126) + (SectionStart + 9));
             I.Read();
             string TMaxVal = I["MaxVal"].ToString();
             string TMinVal = I["MinVal"].ToString();
@@ -153,12 +153,12 @@ namespace ErpWeb.Services.Models
             {
                 if(m.PageNo > 0)
                 {
-                    var II = await Utils.N(Str.B(2384113) + SectionStart + Str.B(2384061) + ((m.PageNo - 1) * m.PageSize) + Str.B(2384126) + (SectionStart + 9));
+                    var II = await Utils.V(global::A.OTWB.B(2384113) + SectionStart + global::A.OTWB.B(2384061) + ((m.PageNo - 1) * m.PageSize) + global::A.OTWB.B(2384126) + (SectionStart + 9));
                     II.Read();
                     TMaxVal = II["MaxVal"].ToString();
                     TMinVal = "-1";
                 } else if(m.PageNo == 0) {
-                    var III = await Utils.N(Str.B(2384113) + SectionStart + Str.B(2384126) + (SectionStart + 1));
+                    var III = await Utils.V(global::A.OTWB.B(2384113) + SectionStart + global::A.OTWB.B(2384126) + (SectionStart + 1));
                     III.Read();
                     TMaxVal = III["MaxVal"].ToString();
                     TMinVal = "-1";
@@ -169,8 +169,8 @@ namespace ErpWeb.Services.Models
                     TMinVal = "-1";
             }
 
-            EntryID = EntryID + TMinVal + Str.B(1493065) + TMaxVal;
-            SqlDataReader Dr = await Utils.V(m.AllNew("", m.PageNo, m.PageSize) + V + EntryID + Str.B(2384183));
+            EntryID = EntryID + TMinVal + global::A.OTWB.B(1493065) + TMaxVal;
+            SqlDataReader Dr = await Utils.V(Models.SkillsRank.ALL("", m.PageNo, m.PageSize) + V + EntryID + global::A.OTWB.B(2384183));
             return DTO.SkillsRank(Dr);
         }
     }

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
 			WhtDeductionAttachmentType tobj = objs[0];
 
-			if (!(tobj.SysRowVersion == obj.SysRowVersion || (tobj.SysRowVersion != null && obj.SysRowVersion != null && tobj.SysRowVersion.SequenceEqual(obj.SysRowVersion)))) throw new Exception("Row has been updated by an other user since this screen was rendered. Operation could not be continued!");
+			if (!(tobj.SysRowVersion == obj.SysRowVersion || (tobj.SysRowVersion != null && obj.SysRowVersion != null && tobj.SysRowVersion.Equals(obj.SysRowVersion)))) throw new Exception("Row has been updated by an other user since this screen was rendered. Operation could not be continued!");
 
 			if (obj.UpdatedBy.HasValue && tobj.CreatedBy.HasValue && tobj.CreatedBy.Value != obj.UpdatedBy.Value)
 			{

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             B_C += ", " + B_T;
             B_F += ", DirectLoanRequestFK";
             B_U += ", DirectLoanRequestFK = " + B_T;
-            B_T = Utils.valNull(A_O.IceCheckFK.ToString(CultureInfo.InvariantCulture), true);
+            B_T = Utils.valNull(A_O.IceCheckFK.ToString(), true);
             B_V += ", N'" + B_T;
             B_C += ", " + B_T;
             B_F += ", IceCheckFK";
@@ -144,8 +144,8 @@ namespace ErpWeb.Services.Models
             B_T = Utils.valNull(A_O.DirectLoanRequestFK.ToString(CultureInfo.InvariantCulture), true);
             B_T1 = Utils.valNull(C_O.DirectLoanRequestFK.ToString(CultureInfo.InvariantCulture), true);
             if (B_T != B_T1) B_SC = B_SC + ", DirectLoanRequestFK = " + B_T;
-            B_T = Utils.valNull(A_O.IceCheckFK.ToString(CultureInfo.InvariantCulture), true);
-            B_T1 = Utils.valNull(C_O.IceCheckFK.ToString(CultureInfo.InvariantCulture), true);
+            B_T = Utils.valNull(A_O.IceCheckFK.ToString(), true);
+            B_T1 = Utils.valNull(C_O.IceCheckFK.ToString(), true);
             if (B_T != B_T1) B_SC = B_SC + ", IceCheckFK = " + B_T;
             B_T = Utils.valNull(A_O.IsPrincipalRepayment.ToString(CultureInfo.InvariantCulture), true);
             B_T1 = Utils.valNull(C_O.IsPrincipalRepayment.ToString(CultureInfo.InvariantCulture), true);

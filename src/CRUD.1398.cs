@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             filter = "";
             id = "";
             CourseAttendanceAttachmentType existing;
-            existing = await CRUD.A(entity);
+            existing = await CRUD.ValidateUpdate(entity, action);
 
             id = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id))
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
             assignments = "";
             existing = await CRUD.GetPreCustomerMandate(entity);
 
-            current = await CRUD.GetPreCustomerMandate(entity, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
+            current = await CRUD.GetPreCustomerMandate(entity);
 
             value = ErpWeb.Services.MyCode.Utils.valNull(entity.UpdatedBy.ToString());
             filter = filter + " and [UpdatedBy] = " + value;

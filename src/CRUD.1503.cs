@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             var ResultCode = 0;
             var B1 = "";
 
-            var RegistrationType = await AlreadyExistInDataBase(DataToSave);
+            var RegistrationType = await Edit(DataToSave);
 
             var RegistrationTypeID = DataToSave.EntryID.ToString(CultureInfo.InvariantCulture);
 
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
             B1 = B1 + ", " + RegistrationTypeID;
 
-            ResultCode = await Utils.SQLQueryValue("@D", B1.Substring(5).Replace("EXEC ", "EXEC "));
+            ResultCode = await Utils.M("@D", B1.Substring(5).Replace("EXEC ", "EXEC "));
 
 
             return ResultCode;

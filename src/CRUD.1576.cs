@@ -117,6 +117,17 @@ namespace ErpWeb.Services.Models
 			return entStored;
 		}
 
+		public static async Task<BillDeliveryAttachmentType> GetBillDeliveryAttachmentType(BillDeliveryAttachmentType entBillDeliveryAttachmentType)
+		{
+			List<BillDeliveryAttachmentType> oItems = await BillDeliveryAttachmentType(entBillDeliveryAttachmentType.EntryID);
+
+			if (oItems == null || oItems.Count != 1) throw new Exception("No Document found.");
+
+			if (oItems[0].SysRowVersion != entBillDeliveryAttachmentType.SysRowVersion) throw new Exception("Item was modified or deleted. Please refresh the page to relaod the data.");
+
+			return oItems[0];
+		}
+
 		public static async Task<List<BillDeliveryAttachmentType>> Insert(int UserID, BillDeliveryAttachmentType entBillDeliveryAttachmentType)
 		{
 			string strFields = "";

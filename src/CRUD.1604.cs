@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CarriageMode>> UpdateCarriageMode(CarriageMode C)
         {
             await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Update);
-            CarriageMode M = await VerifyCarriageMode(C);
+            CarriageMode M = await CheckRowVersion(C);
 
             string V = "";
             string Values = "";
@@ -215,9 +215,15 @@ namespace ErpWeb.Services.Models
             F = "@IsActive";
             V = V + ", [IsActive]=" + F;
 
-            SqlDataReader dr = await I("SET QUOTED_IDENTIFIER ON UPDATE [CarriageMode] SET " + V.Substring(2) + "WHERE EntryID =" + C.EntryID.ToString() + " AND " + "(Convert(varchar(8),[SysRowVersion],112) * 100000000 + DATEPART(hh, [SysRowVersion]) * 1000000 + DATEPART(mi, [SysRowVersion]) * 10000 + DATEPART(ss, [SysRowVersion]) * 100 + (DATEPART(MS, [SysRowVersion]) / 10)) = " + VisitNum(C.SysRowVersion), "CW", CN.Substring(2), Values.Substring(2));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SET QUOTED_IDENTIFIER ON UPDATE [CarriageMode] SET " + V.Substring(2) + "WHERE EntryID =" + C.EntryID.ToString() + " AND " + "(Convert(varchar(8),[SysRowVersion],112) * 100000000 + DATEPART(hh, [SysRowVersion]) * 1000000 + DATEPART(mi, [SysRowVersion]) * 10000 + DATEPART(ss, [SysRowVersion]) * 100 + (DATEPART(MS, [SysRowVersion]) / 10)) = " + VisitNum(C.SysRowVersion));
 
             return DTO.CarriageMode(dr);
+        }
+
+        // The row version as the number the update compares with (yyyymmddhhmissxx).
+        private static string VisitNum(long sysRowVersion)
+        {
+            return sysRowVersion.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion

@@ -28,12 +28,12 @@ namespace ErpWeb.Services.Models
             x2 += " AND InvoiceRequestAttachmentTypeName=" + t;
 
             xNamesOnly += ", IsRequired";
-            t = Utils.valNull(o.IsRequired.ToString(CultureInfo.InvariantCulture), numeric: true);
+            t = Utils.valNull(o.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             x += ", " + t;
             x1 += ", IsRequired=" + t;
 
             xNamesOnly += ", CreatedBy";
-            t = Utils.valNull(o.CreatedBy.ToString(), numeric: true);
+            t = Utils.valNull(o.CreatedBy.ToString(), true);
             x += ", " + t;
             x1 += ", CreatedBy=" + t;
 
@@ -72,23 +72,23 @@ namespace ErpWeb.Services.Models
 
             var itemtest = await InvoiceRequestAttachmentType_Update(o);
             var z = itemtest;
-            var lv = Utils.valNull((o.EntryID.ToString(CultureInfo.InvariantCulture)), numeric: true);
+            var lv = Utils.valNull((o.EntryID.ToString(CultureInfo.InvariantCulture)), true);
             x1 += " AND EntryID=" + lv;
 
             var lvO = Utils.valNull(o.InvoiceRequestAttachmentTypeName);
             var lvZ = Utils.valNull(z.InvoiceRequestAttachmentTypeName);
             if (lvO != lvZ) x += ", InvoiceRequestAttachmentTypeName=" + lvO;
 
-            lvO = Utils.valNull(o.IsRequired.ToString(CultureInfo.InvariantCulture), numeric: true); lvZ = Utils.valNull(z.IsRequired.ToString(CultureInfo.InvariantCulture), numeric: true);
+            lvO = Utils.valNull(o.IsRequired.ToString(CultureInfo.InvariantCulture), true); lvZ = Utils.valNull(z.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             if (lvO != lvZ) x += ", IsRequired=" + lvO;
 
-            lvO = Utils.valNull(o.UpdatedBy.ToString(), numeric: true); lvZ = Utils.valNull(z.UpdatedBy.ToString(), numeric: true);
+            lvO = Utils.valNull(o.UpdatedBy.ToString(), true); lvZ = Utils.valNull(z.UpdatedBy.ToString(), true);
             if (lvO != lvZ) x += ", UpdatedBy=" + lvO;
 
             lvO = Utils.valNull(Utils.ToDateString(o.UpdatedOn)); lvZ = Utils.valNull(Utils.ToDateString(z.UpdatedOn));
             if (lvO != lvZ) x += ", UpdatedOn=" + lvO;
 
-            lvO = Utils.valNull(o.IsDeleted.ToString(CultureInfo.InvariantCulture), numeric: true); lvZ = Utils.valNull(z.IsDeleted.ToString(CultureInfo.InvariantCulture), numeric: true);
+            lvO = Utils.valNull(o.IsDeleted.ToString(CultureInfo.InvariantCulture), true); lvZ = Utils.valNull(z.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (lvO != lvZ) x += ", IsDeleted=" + lvO;
 
             if (x == "")

@@ -40,12 +40,12 @@ namespace ErpWeb.Services.Models
             SQLColumn = SQLColumn + ", [CreatedOn]";
             SQLColumnValue = SQLColumnValue + ", [CreatedOn]=" + tempC;
 
-            tempC = Globals.CONST_NULL;
+            tempC = Globals.Globals.CONST_NULL;
             SQLValue = SQLValue + ", " + tempC;
             SQLColumn = SQLColumn + ", [UpdatedBy]";
             SQLColumnValue = SQLColumnValue + ", [UpdatedBy]=" + tempC;
 
-            tempC = Globals.CONST_NULL;
+            tempC = Globals.Globals.CONST_NULL;
             SQLValue = SQLValue + ", " + tempC;
             SQLColumn = SQLColumn + ", [UpdatedOn]";
             SQLColumnValue = SQLColumnValue + ", [UpdatedOn]=" + tempC;
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             string tempC = "";
 
             tempC = CLASS.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            if (String.IsNullOrEmpty(tempC)) tempC = Globals.CONST_NULL;
+            if (String.IsNullOrEmpty(tempC)) tempC = Globals.Globals.CONST_NULL;
             SQLValue = SQLValue + " AND EntryID=" + tempC;
 
             int effected = await Utils.M("[Source].[tb_JobApplicantAttachmentType]", SQLValue.Substring(5).Replace("'", "''"));
@@ -132,18 +132,18 @@ namespace ErpWeb.Services.Models
         {
             List<JobApplicantAttachmentType> RESULT = await JobApplicantAttachmentType(CLASS.EntryID);
 
-            if (RESULT == null || RESULT.Count != 1) throw new Exception(Globals.CONST_RECORD_DOESNT_EXIST);
+            if (RESULT == null || RESULT.Count != 1) throw new Exception(Globals.Globals.CONST_RECORD_DOESNT_EXIST);
 
             JobApplicantAttachmentType OLD_CLASS = RESULT[0];
 
-            if (OLD_CLASS.SysRowVersion != CLASS.SysRowVersion) throw new Exception(Globals.CONST_RECORD_CHANGED);
+            if (OLD_CLASS.SysRowVersion != CLASS.SysRowVersion) throw new Exception(Globals.Globals.CONST_RECORD_CHANGED);
 
             if (CLASS.UpdatedBy.HasValue && OLD_CLASS.CreatedBy.HasValue && OLD_CLASS.CreatedBy.Value != CLASS.UpdatedBy.Value)
             {
-                List<Config> CONTROLS = await DTO.Config("ConfigBy" + CLASS.UpdatedBy.Value.ToString() + Globals.CONST_SINGLE_QUOTE);
+                List<Config> CONTROLS = await DTO.Config("ConfigBy" + CLASS.UpdatedBy.Value.ToString() + Globals.Globals.CONST_SINGLE_QUOTE);
                 if (CONTROLS != null) return OLD_CLASS;
 
-                List<UserData> RESULTUD = await DTO.UserData("PMIS.sp_authorization_get_item" + Utils.GetSessionValue(Sessions.UserEntryID, Globals.CONST_NULL) + Globals.CONST_SINGLE_QUOTE + Utils.GetSessionValue(Sessions.SessionID, Globals.CONST_NULL) + Globals.CONST_SINGLE_QUOTE + OLD_CLASS.CreatedBy.Value.ToString() + Globals.CONST_SINGLE_QUOTE + 1.ToString() + Globals.CONST_SINGLE_QUOTE + 1.ToString());
+                List<UserData> RESULTUD = await DTO.UserData("PMIS.sp_authorization_get_item" + Utils.GetSessionValue(Sessions.UserEntryID, Globals.Globals.CONST_NULL) + Globals.Globals.CONST_SINGLE_QUOTE + Utils.GetSessionValue(Sessions.SessionID, Globals.Globals.CONST_NULL) + Globals.Globals.CONST_SINGLE_QUOTE + OLD_CLASS.CreatedBy.Value.ToString() + Globals.Globals.CONST_SINGLE_QUOTE + 1.ToString() + Globals.Globals.CONST_SINGLE_QUOTE + 1.ToString());
                 if (RESULTUD != null && RESULTUD.Count > 0 && RESULTUD[0].IsActive && !RESULTUD[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("FROM [PMIS].[vw_Userdata] UD  WHERE UD.IsActive=1 AND (UD.IsDeleted IS NULL OR UD.IsDeleted=0) AND UD.JobDescriptionID IN (SELECT JobDescriptionID FROM [PMIS].[tb_Employee] WHERE EntryID=" + CLASS.UpdatedBy.Value.ToString() + ", " + OLD_CLASS.CreatedBy.Value.ToString() + ")", false, "", "");
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobApplicantAttachmentType>> JobApplicantAttachmentType(string JSON)
         {
-            if (JSON.ToLower() != Globals.CONST_NULL && JSON.Length > 150) throw new Exception("<h1>Query String JSON.Length>150</h1>");
+            if (JSON.ToLower() != Globals.Globals.CONST_NULL && JSON.Length > 150) throw new Exception("<h1>Query String JSON.Length>150</h1>");
 
             SqlDataReader RS = await Utils.V("SELECT * FROM [Source].[vw_JobApplicantAttachmentType] WHERE JSON=" + Utils.SingleQuotesExceptNull(JSON));
             return DTO.JobApplicantAttachmentType(RS);

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
             sql += OTWB.B(1492638) + EntryID;
 
-            return await DeleteRecord(OTWB.B(2755550), sql.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            return await Utils.M(OTWB.B(2755550), sql.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
         }
 
         public static async Task<List<MissingVehicleReport>> CreateMissingVehicleReport(MissingVehicleReport instance)
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             columns += OTWB.B(1492493);
             pairs += OTWB.B(1492516) + value;
 
-            var rdr = await InsertRecord(OTWB.B(2756120), columns.Substring(2), values.Substring(2), pairs.Substring(2), condition.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            var rdr = await Utils.I(OTWB.B(2756120), columns.Substring(2), values.Substring(2), pairs.Substring(2), condition.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return DTO.MissingVehicleReport(rdr);
         }
 
@@ -144,38 +144,38 @@ namespace ErpWeb.Services.Models
         #region get methods
         public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType()
         {
-            var rdr = await SqlConnectionInstance(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL("", 1, 25));
+            var rdr = await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL("", 1, 25));
             return DTO.MissingPersonReportAttachmentType(rdr);
         }
         public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(int entryID)
         {
-            var rdr = await SqlConnectionInstance(OTWB.B(2755629) + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var rdr = await Utils.V(OTWB.B(2755629) + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.MissingPersonReportAttachmentType(rdr);
         }
         public static async Task<List<MissingPersonReportAttachmentType>> GetMissingPersonReportAttachmentTypeBySpName(string storedProcName)
         {
             if (storedProcName.ToLower() != OTWB.B(1525) && storedProcName.Length > 150) throw new Exception(OTWB.B(2755736));
 
-            var rdr = await SqlConnectionInstance(OTWB.B(2755906) + SingleQuotesExceptNull(storedProcName));
+            var rdr = await Utils.V(OTWB.B(2755906) + SingleQuotesExceptNull(storedProcName));
             return DTO.MissingPersonReportAttachmentType(rdr);
         }
 
 
         public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(string searchTerm, int startRowIndex, int maximumRows)
         {
-            var rdr = await SqlConnectionInstance(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL(searchTerm, startRowIndex, maximumRows));
+            var rdr = await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL(searchTerm, startRowIndex, maximumRows));
             return DTO.MissingPersonReportAttachmentType(rdr);
         }
 
         public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(string searchTerm, string foreignKeyColumn, int foreignKeyValue, int startRowIndex, int maximumRows)
         {
-            var rdr = await SqlConnectionInstance(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL(searchTerm, startRowIndex, maximumRows) + OTWB.B(1493668) + foreignKeyColumn + OTWB.B(1493675) + foreignKeyValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var rdr = await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL(searchTerm, startRowIndex, maximumRows) + OTWB.B(1493668) + foreignKeyColumn + OTWB.B(1493675) + foreignKeyValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.MissingPersonReportAttachmentType(rdr);
         }
 
         public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(string searchTerm, int startRowIndex, int maximumRows, string countAndCondition)
         {
-            var rdr = await SqlConnectionInstance(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL(searchTerm, startRowIndex, maximumRows) + countAndCondition);
+            var rdr = await Utils.V(ErpWeb.Services.Models.MissingPersonReportAttachmentType.ALL(searchTerm, startRowIndex, maximumRows) + countAndCondition);
             return DTO.MissingPersonReportAttachmentType(rdr);
         }
         #endregion

@@ -218,8 +218,9 @@ namespace ErpWeb.Services.Models
             updt = updt + ", AttachmentType=" + val;
 
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I("UPDATE dbo.UserDataAttachment SET " +
-                 updt.Substring(2) + $" Where EntryID=@EntryID AND SysRowVersion=@SysRowVersion ; Select EntryID, SysRowVersion FROM dbo.UserDataAttachment Where (EntryID = '{C.EntryID}')");
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("UPDATE dbo.UserDataAttachment SET " +
+                 updt.Substring(2) + $" Where EntryID=@EntryID AND SysRowVersion=@SysRowVersion ; Select EntryID, SysRowVersion FROM dbo.UserDataAttachment Where (EntryID = '{C.EntryID}')",
+                 new SqlParameter("@EntryID", C.EntryID), new SqlParameter("@SysRowVersion", C.SysRowVersion));
             return DTO.UserDataAttachment(dr);
         }
     }

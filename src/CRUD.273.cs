@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             string fields = "", fieldLogs = "", strValue = "", strValCompare = "";
 
             RacialGroup dbRacialGroup;
-            dbRacialGroup = await RacialGroupFromDb(racialGroup);
+            dbRacialGroup = await RacialGroup(racialGroup);
             var dbRow = dbRacialGroup;
             dbRacialGroup = null;
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             string fields = "", strValue = "";
 
             RacialGroup dbRacialGroup;
-            dbRacialGroup = await RacialGroupFromDb(racialGroup);
+            dbRacialGroup = await RacialGroup(racialGroup);
             var dbRow = dbRacialGroup;
             dbRacialGroup = null;
 

@@ -11,6 +11,9 @@ namespace ErpWeb.Services.Models
 {
 	public partial class CRUD
 	{
+		// Separator of the column, value and condition lists that the JudicialCourt commands build.
+		private const string Delimiter = ",";
+
 		public static async Task<List<HotelRoomCategory>> HotelRoomCategoryALL(string SearchText, int pageNumber12345, int pageSize12345, string SqlFilter)
 		{
 			SqlDataReader objdr = null;
@@ -93,7 +96,7 @@ namespace ErpWeb.Services.Models
 					Values += Delimiter + " " + sqlValue;
 					qCol += Delimiter + " [IsDeleted] = " + sqlValue;
 				}
-				SqlDataReader objdr = await Utils.GetDataReaderFromProcedure(@"[sc_CRUD_JudicialCourt_Insert]", Columns.Substring(2), Values.Substring(2), qCol.Substring(2), qVal.Substring(5).Replace(@"""", @"'"));
+				SqlDataReader objdr = await Utils.I(@"[sc_CRUD_JudicialCourt_Insert]", Columns.Substring(2), Values.Substring(2), qCol.Substring(2), qVal.Substring(5).Replace(@"""", @"'"));
 				return DTO.JudicialCourt(objdr);
 			}
 			catch (Exception ex)
@@ -161,7 +164,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-					SqlDataReader objdr = await Utils.GetDataReaderFromProcedure(@"[sc_CRUD_JudicialCourt_Update]", Values.Substring(2), Query.Substring(5).Replace(@"""", @"'"));
+					SqlDataReader objdr = await Utils.K(@"[sc_CRUD_JudicialCourt_Update]", Values.Substring(2), Query.Substring(5).Replace(@"""", @"'"));
 					return DTO.JudicialCourt(objdr);
 				}
 			}
@@ -185,7 +188,7 @@ namespace ErpWeb.Services.Models
 				sqlValue = objvm.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 				if (string.IsNullOrEmpty(sqlValue)) sqlValue = @"NULL";
 				Query += Delimiter + " EntryID = " + sqlValue;
-				return await Utils.ExecCommandStoredProcedure(@"[sc_CRUD_JudicialCourt_Delete]", Query.Substring(5).Replace(@"""", @"'"));
+				return await Utils.M(@"[sc_CRUD_JudicialCourt_Delete]", Query.Substring(5).Replace(@"""", @"'"));
 			}
 			catch (Exception ex)
 			{

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + existing.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + (1).ToString() + global::A.OTWB.B(16477) + (1).ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
-                    DataTable dataTable = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + existing.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), raiseException: false);
+                    DataTable dataTable = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + existing.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false);
                     if (dataTable == null || dataTable.Rows.Count == 0 || dataTable.Rows[0][0].ToString() == global::A.OTWB.B(1534))
                     {
                         throw new Exception(global::A.OTWB.B(1492988));
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             insertValues = insertValues + global::A.OTWB.B(2226) + columnValue;
             insertColumns += global::A.OTWB.B(1741129);
             getValue = getValue + global::A.OTWB.B(1741170) + columnValue;
-            columnValue = Utils.valNull(item.CreatedBy.ToString(), isBool: true);
+            columnValue = Utils.valNull(item.CreatedBy.ToString(), true);
             insertValues = insertValues + global::A.OTWB.B(2226) + columnValue;
             insertColumns += global::A.OTWB.B(1492285);
             getValue = getValue + global::A.OTWB.B(1492308) + columnValue;

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         private static async Task<TaxClearanceProcessing> GetOld(TaxClearanceProcessing c1)
         {
             TaxClearanceProcessing t = null;
-            var dt = await Utils.GetExecAsync("select top 1 * from TaxClearanceProcessing where EntryID=" + c1.EntryID + "");
+            var dt = await Utils.V("select top 1 * from TaxClearanceProcessing where EntryID=" + c1.EntryID + "");
             List<TaxClearanceProcessing> p = new List<TaxClearanceProcessing>();
             p = DTO.TaxClearanceProcessing(dt);
             if (p.Count > 0) { t = p[0]; return t; } else { return t; }

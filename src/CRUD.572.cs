@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             NewValues += ", " + NewValue;
             SetString += ", " + ErpWeb.Services.Models.VesselCrewCertification.IsDeletedDBName + " = " + NewValue;
             //
-            List<VesselCrewCertification> t2 = DTO.VesselCrewCertification(await Utils.QI(ConstantsErpWeb.cTableVesselCrewCertificationView, NewFields.Substring(2), NewValues.Substring(2), SetString.Substring(2),
+            List<VesselCrewCertification> t2 = DTO.VesselCrewCertification(await Utils.I(ConstantsErpWeb.cTableVesselCrewCertificationView, NewFields.Substring(2), NewValues.Substring(2), SetString.Substring(2),
                 WhereString.Substring(5).Replace(ConstantsErpWeb.cSearchFieldName, ConstantsErpWeb.cSearchFieldWord)));
             return t2;
         }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(_sTemp)) { _sTemp = "null"; }
             strTemp = strTemp + " WHERE EntryID=" + _sTemp;
 
-			var _r = await Utils.execSql("UPDATE", strTemp.Substring(5).Replace(".","_"));
+			var _r = await Utils.M("UPDATE", strTemp.Substring(5).Replace(".","_"));
 
             return _r;
         }

@@ -29,11 +29,11 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> GetWithFilter(string transactionId, string bulkRef, string year)
         {
             int i;
-            if (transactionId.ToLower() != sqlNull && !int.TryParse(transactionId, out i))
+            if (transactionId.ToLower() != Constants.sNull && !int.TryParse(transactionId, out i))
                 throw new Exception("Transaction Id is not valid. You must enter an integer or you can leave it blank for this field!");
-            if (bulkRef.ToLower() != sqlNull && bulkRef.Length > 500)
+            if (bulkRef.ToLower() != Constants.sNull && bulkRef.Length > 500)
                 throw new Exception("Bulk Referemce is not valid. You must not enter a text that excedds 500 characters. Or leave it blank for this field!");
-            if (year.ToLower() != sqlNull && !int.TryParse(year, out i))
+            if (year.ToLower() != Constants.sNull && !int.TryParse(year, out i))
                 throw new Exception("Year is not valid. You must enter a year in YYYY format e.g 2019. Or leave it blank for this field!");
             var cmd = await Utils.V("SELECT * FROM " + Models.WsRmtBulkSendPaymentReqStatusHdr.TABLE_NAME + " WHERE TransactionId = " + transactionId + " OR bulkRef =" + Utils.SingleQuotesExceptNull(bulkRef) + " OR YEAR(DatePosted) = " + year);
             return DTO.WsRmtBulkSendPaymentReqStatusHdr(cmd);
@@ -93,17 +93,17 @@ namespace ErpWeb.Services.Models
             colsVal = "" + colsVal + ", " + tempval + "";
             colsSet = colsSet + ", CreatedOn=" + tempval;
 
-            tempval = sqlNull;
+            tempval = Constants.sNull;
             colsCur = "" + colsCur + ", UpdatedBy";
             colsVal = "" + colsVal + ", " + tempval + "";
             colsSet = colsSet + ", UpdatedBy=" + tempval;
 
-            tempval = sqlNull;
+            tempval = Constants.sNull;
             colsCur = "" + colsCur + ", UpdatedOn";
             colsVal = "" + colsVal + ", " + tempval + "";
             colsSet = colsSet + ", UpdatedOn=" + tempval;
 
-            tempval = bitFalse;
+            tempval = Constants.sZero;
             colsCur = "" + colsCur + ", IsDeleted";
             colsVal = "" + colsVal + ", " + tempval + "";
             colsSet = colsSet + ", IsDeleted=" + tempval;
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Edit);
             string cols = "", where = "", tempval = "";
 
-            WsRmtBulkSendPaymentReqStatusIn xform = await getCurrentData(item);
+            WsRmtBulkSendPaymentReqStatusIn xform = await CheckOriginalRow(item);
             WsRmtBulkSendPaymentReqStatusIn rData = xform;
             xform = null;
             tempval = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID)) { EntryID = B(1525); }
             WhereString += B(1492638) + EntryID;
 
-            int rdr = await Utils.GetSqlAffectedRowsCount(B(2012878), WhereString.Substring(5).Replace(B(1492606), B(1492621)));
+            int rdr = await Utils.M(B(2012878), WhereString.Substring(5).Replace(B(1492606), B(1492621)));
             return rdr;
         }
     }

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             public static async global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<global::ErpWeb.Services.Models.BankGroup>> Insert(global::ErpWeb.Services.Models.BankGroup item) {
                     await BusinessLogic.ValidateBeforePost(item, global::ErpWeb.Services.MyCode.Utils.CrudAction.Create);
                     string whereClause = global::A.OTWB.B(1525), columns = global::A.OTWB.B(1525), value = global::A.OTWB.B(1525), values = global::A.OTWB.B(1525), setClause = global::A.OTWB.B(1525);
-                    value = global::ErpWeb.Services.MyCode.Utils.valNull(item.ParentFK.ToString(), sql: true);
+                    value = global::ErpWeb.Services.MyCode.Utils.valNull(item.ParentFK.ToString(), true);
                     whereClause = whereClause + global::A.OTWB.B(1515402) + value;
                     values = values + global::A.OTWB.B(2226) + value;
                     columns += global::A.OTWB.B(1515435);
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                     values = values + global::A.OTWB.B(2226) + value;
                     columns += global::A.OTWB.B(1493949);
                     setClause = setClause + global::A.OTWB.B(1493964) + value;
-                    value = global::ErpWeb.Services.MyCode.Utils.valNull(item.CreatedBy.ToString(), sql: true);
+                    value = global::ErpWeb.Services.MyCode.Utils.valNull(item.CreatedBy.ToString(), true);
                     values = values + global::A.OTWB.B(2226) + value;
                     columns += global::A.OTWB.B(1492285);
                     setClause = setClause + global::A.OTWB.B(1492308) + value;

@@ -198,9 +198,9 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<int> Delete(WsElvedorGetAccountInElvedor getAccountInElvedor)
         {
-            await Utils.deleteRelationChecker(getAccountInElvedor, Utils.CrudAction.Delete);
+            await BusinessLogic.ValidateBeforePost(getAccountInElvedor, Utils.CrudAction.Delete);
             WsElvedorGetAccountInElvedor oldData = await CheckRowAccess(getAccountInElvedor);
-            return await Utils.Delete("WsElvedorGetAccountInElvedor", "EntryID", oldData.EntryID.ToString());
+            return await Utils.M("WsElvedorGetAccountInElvedor", "EntryID = " + oldData.EntryID.ToString());
         }
     }
 }

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             Data = Data + ", " + SPValue;
             ID = ID + ", [IsDeleted]";
             SPParam = SPParam + ", [IsDeleted]=" + SPValue;
-            SqlDataReader Reader = await Utils.GetQueryData("EntDataAssessmentType", ID.Substring(2), Data.Substring(2), SPParam.Substring(2), Where.Substring(5).Replace("[UpdatedOn]=0","[UpdatedOn]='-130198075200000'"));
+            SqlDataReader Reader = await Utils.I("EntDataAssessmentType", ID.Substring(2), Data.Substring(2), SPParam.Substring(2), Where.Substring(5).Replace("[UpdatedOn]=0","[UpdatedOn]='-130198075200000'"));
             List<AssessmentType> AssessmentTypeList = DTO.AssessmentType(Reader);
             return AssessmentTypeList;
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             SPValueDB = Utils.valNull(ObjectFrmDB.IsDeleted.ToString(), true);
             if (SPValue != SPValueDB)  Data = Data + ", [IsDeleted]=" + SPValue;
             if(Data=="")  return null;
-            Reader = await Utils.GetQueryData("EntDataAssessmentType", Data.Substring(2), Where.Substring(5).Replace("[UpdatedOn]=0","[UpdatedOn]='-130198075200000'"));
+            Reader = await Utils.K("EntDataAssessmentType", Data.Substring(2), Where.Substring(5).Replace("[UpdatedOn]=0","[UpdatedOn]='-130198075200000'"));
             List<AssessmentType> RetValue = DTO.AssessmentType(Reader);
             return RetValue;
         }

@@ -211,10 +211,10 @@ Select Top 1
                 if (itm.Verified != oldRow.Verified) sCols = sCols + ",[Verified] = " + Utils.valNull(itm.Verified.ToString(), true);
                 if (itm.ApproverUserFK != oldRow.ApproverUserFK) sCols = sCols + ",[ApproverUserFK] = " + Utils.valNull(itm.ApproverUserFK.ToString(), true);
                 if (itm.Approved != oldRow.Approved) sCols = sCols + ",[Approved] = " + Utils.valNull(itm.Approved.ToString(), true);
-                if (itm.CostAllocation != oldRow.CostAllocation) sCols = sCols + ",[CostAllocation] = " + Utils.valNull(itm.CostAllocation.ToString(CultureInfo.InvariantCulture), true);
-                if (itm.ItemCount != oldRow.ItemCount) sCols = sCols + ",[ItemCount] = " + Utils.valNull(itm.ItemCount.ToString(CultureInfo.InvariantCulture), true);
+                if (itm.CostAllocation != oldRow.CostAllocation) sCols = sCols + ",[CostAllocation] = " + Utils.valNull(itm.CostAllocation.ToString(), true);
+                if (itm.ItemCount != oldRow.ItemCount) sCols = sCols + ",[ItemCount] = " + Utils.valNull(itm.ItemCount.ToString(), true);
 
-                return DTO.JobAirfare(await Utils.K(itm.EntryID, "JobAirfare", sCols.Substring(1)));
+                return DTO.JobAirfare(await Utils.K("JobAirfare", sCols.Substring(1), "EntryID = " + itm.EntryID.ToString(CultureInfo.InvariantCulture)));
             }
             catch (Exception ex)
             {

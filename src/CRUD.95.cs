@@ -159,6 +159,12 @@ namespace ErpWeb.Services.Models
 			return DTO.BilledPropertyAttachmentType(dr);
 		}
 
+		public static async Task<List<BilledPropertyAttachmentType>> BilledPropertyAttachmentType(int EntryID)
+		{
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(new BilledPropertyAttachmentType()._SelectSQL + " WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
+			return DTO.BilledPropertyAttachmentType(dr);
+		}
+
 		public static async Task<List<BilledPropertyAttachmentType>> GetPage(int PageNumber)
 		{
 			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(BDSBString.B(1565610) + PageNumber);

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             List<ScheduledPayments> scheduledPayments;
 
-            scheduledPayments = await ScheduledPayments(scheduledPayment.EntryID);
+            scheduledPayments = await GetScheduledPayment(scheduledPayment.EntryID);
 
             if (scheduledPayments == null || scheduledPayments.Count != 1) throw new Exception("Record not found.");
 

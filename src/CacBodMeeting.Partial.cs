@@ -101,15 +101,15 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CacBodMeetingAttachment>> CacBodMeetingAttachmentCacBodMeetingFKs(string sqlFilter = "")
 		{
-			return await new TableView<CacBodMeetingAttachment>(Sql.Custom, "CacBodMeetingAttachment_CacBodMeetingFKList", EntryID, sqlFilter);
+			return await DataHelper.ObjectListAsync<CacBodMeetingAttachment>(null, "CacBodMeetingFK", EntryID, sqlFilter);
 		}
 		public virtual async Task<ICollection<CacBodMeetingAttendance>> CacBodMeetingAttendanceCacBodMeetingFKs(string sqlFilter = "")
 		{
-			return await new TableView<CacBodMeetingAttendance>(Sql.Custom, "CacBodMeetingAttendance_CacBodMeetingFKList", EntryID, sqlFilter);
+			return await DataHelper.ObjectListAsync<CacBodMeetingAttendance>(null, "CacBodMeetingFK", EntryID, sqlFilter);
 		}
 		public virtual async Task<ICollection<CacCapitalChange>> CacCapitalChangeCacBodMeetingFKs(string sqlFilter = "")
 		{
-			return await new TableView<CacCapitalChange>(Sql.Custom, "CacCapitalChange_CacBodMeetingFKList", EntryID, sqlFilter);
+			return await DataHelper.ObjectListAsync<CacCapitalChange>(null, "CacBodMeetingFK", EntryID, sqlFilter);
 		}
 
 		[InverseProperty("CacBodMeetingMeetingVenues")]
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CacCompanyLien>> CacCompanyLienBodApprovals(string sqlFilter = "")
 		{
-			return await new TableView<CacCompanyLien>(Sql.Custom, "CacCompanyLien_BodApprovalList", EntryID, sqlFilter);
+			return await DataHelper.ObjectListAsync<CacCompanyLien>(null, "BodApproval", EntryID, sqlFilter);
 		}
 
 		[InverseProperty("CacBodMeetingBillDetailsFKs")]

@@ -72,44 +72,44 @@ namespace ErpWeb.Services.Models
         
         public override string ToString()
         {
-            return ToStringUrlParameters().Replace(Utils.ParamSeparator, Utils.ParamSeparatorJSON).Replace(Utils.FieldSeparator, Utils.FieldSeparatorJSON).Replace(Utils.ErpNull, Utils.ErpNullJSON);
+            return ToStringUrlParameters().Replace(Utils.ParamSeparator, Utils.ParamSeparatorJSON).Replace(Utils.AMP, Utils.FieldSeparatorJSON).Replace(Utils.ErpNull, Utils.ErpNullJSON);
         }
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace(Utils.ParamSeparator, Utils.ParamSeparatorJSON).Replace(Utils.FieldSeparator, Utils.FieldSeparatorJSON).Replace("{", "{ ").Replace("}", " }").Replace("\"" + Utils.ErpNull + "\"", "null");
+            return ToStringUrlParameters(withParents).Replace(Utils.ParamSeparator, Utils.ParamSeparatorJSON).Replace(Utils.AMP, Utils.FieldSeparatorJSON).Replace("{", "{ ").Replace("}", " }").Replace("\"" + Utils.ErpNull + "\"", "null");
         }
 
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return Utils.ParamSeparator + "EntryID=" + (EntryID < 1 ? Utils.ErpNull : EntryID.ToString()) + Utils.FieldSeparator
-                + (CacCompanyFK < 1 ? "" : withParents ? "CacCompanyCacCompanyFK={ " + CacCompanyCacCompanyFK.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "CacCompanyFK=" + CacCompanyFK.ToString() + Utils.FieldSeparator)
-                + (CacShareholdersMeetingFK < 1 ? "" : withParents ? "CacShareholdersMeetingCacShareholdersMeetingFK={ " + CacShareholdersMeetingCacShareholdersMeetingFK.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "CacShareholdersMeetingFK=" + CacShareholdersMeetingFK.ToString() + Utils.FieldSeparator)
-                + (!CacBodMeetingFK.HasValue ? "" : withParents ? "CacBodMeetingCacBodMeetingFK={ " + CacBodMeetingCacBodMeetingFK.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "CacBodMeetingFK=" + CacBodMeetingFK.ToString() + Utils.FieldSeparator)
-                + "EffectiveDate=\"" + EffectiveDate.ToString() + "\"" + Utils.FieldSeparator
-                + "Quantity=" + (Quantity < 1 ? Utils.ErpNull : Quantity.ToString()) + Utils.FieldSeparator
-                + "IsReduction=" + IsReduction.ToString() + Utils.FieldSeparator
-                + "FilingDate=\"" + FilingDate.ToString() + "\"" + Utils.FieldSeparator
-                + (FiledBy < 1 ? "" : withParents ? "CustomerFiledBy={ " + CustomerFiledBy.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "FiledBy=" + FiledBy.ToString() + Utils.FieldSeparator)
-                + "DateConfirmed=" + (!DateConfirmed.HasValue ? Utils.ErpNull : "\"" + DateConfirmed.ToString() + "\"") + Utils.FieldSeparator
-                + (!ConfirmedBy.HasValue ? "" : withParents ? "NoncorporateConfirmedBy={ " + NoncorporateConfirmedBy.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "ConfirmedBy=" + ConfirmedBy.ToString() + Utils.FieldSeparator)
-                + (!BillDetailsFK.HasValue ? "" : withParents ? "BillDetailsBillDetailsFK={ " + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "BillDetailsFK=" + BillDetailsFK.ToString() + Utils.FieldSeparator)
-                + (ShareTypeFK < 1 ? "" : withParents ? "ShareTypeShareTypeFK={ " + ShareTypeShareTypeFK.ToStringUrlParameters(withParents) + " }" + Utils.FieldSeparator : "ShareTypeFK=" + ShareTypeFK.ToString() + Utils.FieldSeparator)
-                + "NominalValuePerShare=" + (NominalValuePerShare < 1M ? Utils.ErpNull : NominalValuePerShare.ToString()) + Utils.FieldSeparator
-                + "CreatedBy=" + (!CreatedBy.HasValue ? Utils.ErpNull : CreatedBy.ToString()) + Utils.FieldSeparator
-                + "CreatedOn=" + (!CreatedOn.HasValue ? Utils.ErpNull : "\"" + CreatedOn.ToString() + "\"") + Utils.FieldSeparator
-                + "UpdatedBy=" + (!UpdatedBy.HasValue ? Utils.ErpNull : UpdatedBy.ToString()) + Utils.FieldSeparator
-                + "UpdatedOn=" + (!UpdatedOn.HasValue ? Utils.ErpNull : "\"" + UpdatedOn.ToString() + "\"") + Utils.FieldSeparator
-                + "IsDeleted=" + IsDeleted.ToString() + Utils.FieldSeparator
-                + "SysRowVersion=" + SysRowVersion.ToString() + Utils.FieldSeparator
-                + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? Utils.ErpNull : "\"" + SysRef + "\"") + Utils.FieldSeparator
-                + "TotalIssuingExpensesAndCommission=" + (!TotalIssuingExpensesAndCommission.HasValue ? Utils.ErpNull : TotalIssuingExpensesAndCommission.ToString()) + Utils.FieldSeparator
+            return Utils.ParamSeparator + "EntryID=" + (EntryID < 1 ? Utils.ErpNull : EntryID.ToString()) + Utils.AMP
+                + (CacCompanyFK < 1 ? "" : withParents ? "CacCompanyCacCompanyFK={ " + CacCompanyCacCompanyFK.ToStringUrlParameters(withParents) + " }" + Utils.AMP : "CacCompanyFK=" + CacCompanyFK.ToString() + Utils.AMP)
+                + (CacShareholdersMeetingFK < 1 ? "" : withParents ? "CacShareholdersMeetingCacShareholdersMeetingFK={ " + CacShareholdersMeetingCacShareholdersMeetingFK.ToStringUrlParameters(withParents) + " }" + Utils.AMP : "CacShareholdersMeetingFK=" + CacShareholdersMeetingFK.ToString() + Utils.AMP)
+                + (!CacBodMeetingFK.HasValue ? "" : withParents ? "CacBodMeetingCacBodMeetingFK={ " + CacBodMeetingCacBodMeetingFK.ToStringUrlParameters(withParents) + " }" + Utils.AMP : "CacBodMeetingFK=" + CacBodMeetingFK.ToString() + Utils.AMP)
+                + "EffectiveDate=\"" + EffectiveDate.ToString() + "\"" + Utils.AMP
+                + "Quantity=" + (Quantity < 1 ? Utils.ErpNull : Quantity.ToString()) + Utils.AMP
+                + "IsReduction=" + IsReduction.ToString() + Utils.AMP
+                + "FilingDate=\"" + FilingDate.ToString() + "\"" + Utils.AMP
+                + (FiledBy < 1 ? "" : withParents ? "CustomerFiledBy={ " + CustomerFiledBy.ToStringUrlParameters(withParents) + " }" + Utils.AMP : "FiledBy=" + FiledBy.ToString() + Utils.AMP)
+                + "DateConfirmed=" + (!DateConfirmed.HasValue ? Utils.ErpNull : "\"" + DateConfirmed.ToString() + "\"") + Utils.AMP
+                + (!ConfirmedBy.HasValue ? "" : withParents ? "NoncorporateConfirmedBy={ " + NoncorporateConfirmedBy.ToStringUrlParameters(withParents) + " }" + Utils.AMP : "ConfirmedBy=" + ConfirmedBy.ToString() + Utils.AMP)
+                + (!BillDetailsFK.HasValue ? "" : withParents ? "BillDetailsBillDetailsFK={ " + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + " }" + Utils.AMP : "BillDetailsFK=" + BillDetailsFK.ToString() + Utils.AMP)
+                + (ShareTypeFK < 1 ? "" : withParents ? "ShareTypeShareTypeFK={ " + ShareTypeShareTypeFK.ToStringUrlParameters(withParents) + " }" + Utils.AMP : "ShareTypeFK=" + ShareTypeFK.ToString() + Utils.AMP)
+                + "NominalValuePerShare=" + (NominalValuePerShare < 1M ? Utils.ErpNull : NominalValuePerShare.ToString()) + Utils.AMP
+                + "CreatedBy=" + (!CreatedBy.HasValue ? Utils.ErpNull : CreatedBy.ToString()) + Utils.AMP
+                + "CreatedOn=" + (!CreatedOn.HasValue ? Utils.ErpNull : "\"" + CreatedOn.ToString() + "\"") + Utils.AMP
+                + "UpdatedBy=" + (!UpdatedBy.HasValue ? Utils.ErpNull : UpdatedBy.ToString()) + Utils.AMP
+                + "UpdatedOn=" + (!UpdatedOn.HasValue ? Utils.ErpNull : "\"" + UpdatedOn.ToString() + "\"") + Utils.AMP
+                + "IsDeleted=" + IsDeleted.ToString() + Utils.AMP
+                + "SysRowVersion=" + SysRowVersion.ToString() + Utils.AMP
+                + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? Utils.ErpNull : "\"" + SysRef + "\"") + Utils.AMP
+                + "TotalIssuingExpensesAndCommission=" + (!TotalIssuingExpensesAndCommission.HasValue ? Utils.ErpNull : TotalIssuingExpensesAndCommission.ToString()) + Utils.AMP
                 + Utils.ParamSeparatorEnd;
         }
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace(Utils.ParamSeparator, "").Replace(Utils.ParamSeparatorEnd, "").Replace(Utils.FieldSeparator, "");
+            return ToStringUrlParameters().Replace(Utils.ParamSeparator, "").Replace(Utils.ParamSeparatorEnd, "").Replace(Utils.AMP, "");
         }
         #region relationships
 
@@ -162,8 +162,7 @@ namespace ErpWeb.Services.Models
                 new SqlParam("CacCapitalChangeFK", EntryID),
                 new SqlParam("SQLFilter", sqlFilter),
             };
-            DTO dto = await Task.Run(() => DTO.Services("CacCapitalChange_tbCacCapitalAllotment", "GET", parameters));
-            return dto.CacCapitalAllotments;
+            return await APIRestClient.GeAsync<CacCapitalAllotment>("CacCapitalChange_tbCacCapitalAllotment", SqlParam.Arguments(parameters));
         }
 
         public virtual async Task<ICollection<CacCapitalChangeDiscount>> CacCapitalChangeDiscountCacCapitalChangeFKs(string sqlFilter = "")
@@ -173,8 +172,7 @@ namespace ErpWeb.Services.Models
                 new SqlParam("CacCapitalChangeFK", EntryID),
                 new SqlParam("SQLFilter", sqlFilter),
             };
-            DTO dto = await Task.Run(() => DTO.Services("CacCapitalChange_tbCacCapitalChangeDiscount", "GET", parameters));
-            return dto.CacCapitalChangeDiscounts;
+            return await APIRestClient.GeAsync<CacCapitalChangeDiscount>("CacCapitalChange_tbCacCapitalChangeDiscount", SqlParam.Arguments(parameters));
         }
 
         [InverseProperty("CacCapitalChangeCacCompanyFKs")]

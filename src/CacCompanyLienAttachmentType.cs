@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         {
         }
         //------------------------------------------------------------------------------
-        private static string _SysDataSP = ErpWeb.Services.MyCode.Literals.PublicConstants.SysDataSP;
+        private static string _SysDataSP = ErpWeb.Services.MyCode.Consts.SysDataSP;
         public string _ModelName { get { return "CacCompanyLienAttachmentType"; } }
         public string _TableName{ get{ return "dbo.tbCacCompanyLienAttachmentType"; } }
         public string _SelectSQL{ get{ return "SELECT EntryID, CacCompanyLienAttachmentTypeName, IsRequired, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion FROM dbo.tbCacCompanyLienAttachmentType "; } }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
         public virtual async Task<ICollection<CacCompanyLienAttachment>> CacCompanyLienAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await CacCompanyLienAttachment_AppletFilter.ListAsync(this.EntryID); 
+            return await DTO.CacCompanyLienAttachment("AttachmentType=" + this.EntryID); 
         }
         //------------------------------------------------------------------------------
         // Common Methods
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         private string _CacCompanyLienAttachmentTypeName_2;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private bool? _IsRequired_2;
-        private string _SysDataSP = ErpWeb.Services.MyCode.Literals.PublicConstants.SysDataSP;
+        private string _SysDataSP = ErpWeb.Services.MyCode.Consts.SysDataSP;
         public string SysDataSP
         {
             private get

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         {
         }
         //------------------------------------------------------------------------------
-        private static string _SysDataSP = ErpWeb.Services.MyCode.Literals.PublicConstants.SysDataSP;
+        private static string _SysDataSP = ErpWeb.Services.MyCode.Consts.SysDataSP;
         public string _ModelName { get { return "CacCompanyLienHolders"; } }
         public string _TableName{ get{ return "dbo.tbCacCompanyLienHolders"; } }
         public string _SelectSQL{ get{ return "SELECT EntryID, CacCompanyLienFK, LienHolderFK, DateStarted, DateStopped, FilingDate, FiledBy, DateConfirmed, ConfirmedBy, BillDetailsFK, AmountSecured, Notes, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef FROM dbo.tbCacCompanyLienHolders "; } }

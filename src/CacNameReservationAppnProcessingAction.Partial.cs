@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns a list of CacNameReservationAppnProcessing objects related to this CacNameReservationAppnProcessingAction through CacNameReservationAppnProcessingActionFK
         /// </summary>
-        public virtual async Task<ICollection<CacNameReservationAppnProcessing>> CacNameReservationAppnProcessingCacNameReservationAppnProcessingActionFKs(string sqlFilter = "") { return await CacNameReservationAppnProcessing.CacNameReservationAppnProcessingsAsync(" WHERE [ActionFK] = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+        public virtual async Task<ICollection<CacNameReservationAppnProcessing>> CacNameReservationAppnProcessingCacNameReservationAppnProcessingActionFKs(string sqlFilter = "") { return await DataHelper.ObjectListAsync<CacNameReservationAppnProcessing>(null, "ActionFK", this.EntryID, sqlFilter); }
 
 
         // PARENT (ONE to MANY)		Cac_Name_Reservation_Appn_Processing_ActionCac_Name_Reservation_Appn_Processing_Action   (System.Collections.Generic.ICollection<CacNameReservationAppnProcessingAction> )
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Returns a list of CacNameReservationAppnProcessingAction objects related to this CacNameReservationAppnProcessingAction through ParentFK
         /// </summary>
-        public virtual async Task<ICollection<CacNameReservationAppnProcessingAction>> CacNameReservationAppnProcessingActionParentFKs(string sqlFilter = "") { return await CacNameReservationAppnProcessingAction.CacNameReservationAppnProcessingActionsAsync(" WHERE [ParentFK] = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+        public virtual async Task<ICollection<CacNameReservationAppnProcessingAction>> CacNameReservationAppnProcessingActionParentFKs(string sqlFilter = "") { return await DataHelper.ObjectListAsync<CacNameReservationAppnProcessingAction>(null, "ParentFK", this.EntryID, sqlFilter); }
 
 
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Name of the stored procedure used by the generated SQL statements.
         /// </summary>
-        public static string SysDataSP { private get; set; } = SpNames.SysDataSPName;
+        public static string SysDataSP { private get; set; } = DTO.SysDataSP;
 
         /// <summary>
         /// Builds the SQL statement that returns all 'CAC_NameReservation_Appn_Processing_Action' items for the current session.
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         public string SortOrder_1 { get; set; }
         public bool? IsRequired_1 { get; set; }
 
-        public string SysDataSP { private get; set; } = SpNames.SysDataSPName;
+        public string SysDataSP { private get; set; } = DTO.SysDataSP;
         public string Search()
         {
             return "EXEC " + SysDataSP + " '" +

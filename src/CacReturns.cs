@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacReturnsFinancials>> CacReturnsFinancialsCacReturnsFKs(string sqlFilter = "")
         {
-            return await DAL.CacReturnsFinancials_Children("CacReturnsFK", EntryID, sqlFilter);
+            return await DataHelper.ObjectListAsync<CacReturnsFinancials>(null, "CacReturnsFK", EntryID, sqlFilter);
         }
 
         #endregion

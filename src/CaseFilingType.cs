@@ -139,14 +139,12 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<CaseFiling>> CaseFilingFilingTypeFKs(string sqlFilter = "")
 		{
-			return await CaseFiling.FetchData("CaseFiling" ,
-				((string.IsNullOrEmpty(sqlFilter))? "&$filter=" : sqlFilter + " and ") + "FilingTypeCode_FK eq '" + this.EntryID + "'");
+			return DTO.CaseFiling(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCaseFiling] WHERE FilingTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 
 		public virtual async System.Threading.Tasks.Task<ICollection<CaseFilingFee>> CaseFilingFeeCaseFilingTypeFKs(string sqlFilter = "")
 		{
-			return await CaseFilingFee.FetchData("CaseFilingFee" ,
-				((string.IsNullOrEmpty(sqlFilter))? "&$filter=" : sqlFilter + " and ") + "CaseType_FK eq '" + this.EntryID + "'");
+			return DTO.CaseFilingFee(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCaseFilingFee] WHERE CaseFilingTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
 
 		#endregion Children

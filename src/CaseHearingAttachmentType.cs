@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 		{
 		    string mySql = @"SELECT A.* FROM [dbo].[tbCaseHearingAttachment] A WITH (NOLOCK) " + (string.IsNullOrEmpty(sqlFilter) ? "" : @" WHERE " + sqlFilter);
 
-		    var list = await MyGlobals.Get_List_of_SqlData_Async<CaseHearingAttachment>(mySql);
+		    var list = await Utils.GetModelsAsync<CaseHearingAttachment>(0, mySql);
 		    return list;
 		} 
 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
-		private static string CaseHearingType_SP = ErpWeb.Models.DSettings.ModuleSettings.SP_Common;
+		private static string CaseHearingType_SP = MyCode.Consts.SysDataSP;
 		
 		[Display(Name = "Id")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
 				System.Data.DataTable dt = await sqlh.ExecCommandAsync(System.Data.CommandType.Text, sqlCommand, pars);
 
-				List<CaseHearing> mm = ErpWeb.Services.MyCode.Converter.Instance().ConvertTo<CaseHearing>(dt);
+				List<CaseHearing> mm = ErpWeb.Services.MyCode.Utils.ConvertClassFromDataTable<CaseHearing>(dt);
 
 				return mm;
 			}

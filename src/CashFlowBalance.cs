@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CashFlow>> CashFlowPayerCashFlowBalanceFKs(string sqlFilter = "")
 		{
-			return await CASHFLOW_X("SELECT * FROM dbo.tbCashFlow WHERE IsDeleted = 0 AND PayerCashFlowBalanceFK = " + this.EntryID.ToString() + "".AddSqlFilter(sqlFilter));
+			return await DTO.CashFlow("SELECT * FROM dbo.tbCashFlow WHERE IsDeleted = 0 AND PayerCashFlowBalanceFK = " + this.EntryID.ToString() + "".AddSqlFilter(sqlFilter));
 		}
 
 		private CashFlow _CashFlowCashFlowFK = null;
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CashFlowBalance>> CashFlowBalanceParentFKs(string sqlFilter = "")
 		{
-			return await CASHFLOWBALANCES_X("SELECT * FROM dbo.tbCashFlowBalance WHERE IsDeleted = 0 AND ParentFK = " + this.EntryID.ToString() + "".AddSqlFilter(sqlFilter));
+			return DTO.CashFlowBalance(await Utils.V("SELECT * FROM dbo.tbCashFlowBalance WHERE IsDeleted = 0 AND ParentFK = " + this.EntryID.ToString() + "".AddSqlFilter(sqlFilter)));
 		}
 
 		private IppFundingAccount _IppFundingAccountIppFundingAccountFK = null;
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CashFlowBalance>> CashFlowBalanceReceiverParentFKs(string sqlFilter = "")
 		{
-			return await CASHFLOWBALANCES_X("SELECT * FROM dbo.tbCashFlowBalance WHERE IsDeleted = 0 AND ReceiverParentFK = " + this.EntryID.ToString() + "".AddSqlFilter(sqlFilter));
+			return DTO.CashFlowBalance(await Utils.V("SELECT * FROM dbo.tbCashFlowBalance WHERE IsDeleted = 0 AND ReceiverParentFK = " + this.EntryID.ToString() + "".AddSqlFilter(sqlFilter)));
 		}
 
 		private CashFlowBalance _CashFlowBalanceReceiverParentFK = null;

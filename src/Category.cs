@@ -83,28 +83,28 @@ namespace ErpWeb.Services.Models {
     }
     private Category _CategoryParentFK;
     public virtual async Task<ICollection<Category>> CategoryParentFKs(string sqlFilter = "") {
-      var x = DTO.Category_X("ParentFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
-      return x.Data;
+      var x = DTO.Category_X("SELECT * FROM [dbo].[tbCategory] WHERE ParentFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return x;
     }
     public virtual async Task<ICollection<FAQ>> FAQCategoryFKs(string sqlFilter = "") {
-      var x = DTO.FAQ_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
-      return x.Data;
+      var x = DTO.FAQ_X("SELECT * FROM [dbo].[tbFAQ] WHERE CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return x;
     }
     public virtual async Task<ICollection<ObjectMenu>> ObjectMenuCategoryFKs(string sqlFilter = "") {
-      var x = DTO.ObjectMenu_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
-      return x.Data;
+      var x = DTO.ObjectMenu_X("SELECT * FROM [dbo].[tbObjectMenu] WHERE CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return x;
     }
     public virtual async Task<ICollection<Objects>> ObjectsCategoryFKs(string sqlFilter = "") {
-      var x = DTO.Objects_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
-      return x.Data;
+      var x = DTO.Objects_X("SELECT * FROM [dbo].[tbObjects] WHERE CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return x;
     }
     public virtual async Task<ICollection<XSysClientMenu>> XSysClientMenuCategoryFKs(string sqlFilter = "") {
-      var x = DTO.XSysClientMenu_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
-      return x.Data;
+      var x = DTO.XSysClientMenu_X("SELECT * FROM [dbo].[tbxSysClientMenu] WHERE CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return x;
     }
     public virtual async Task<ICollection<XSysMenuCategory>> XSysMenuCategoryCategoryFKs(string sqlFilter = "") {
-      var x = DTO.XSysMenuCategory_X("CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
-      return x.Data;
+      var x = DTO.XSysMenuCategory_X("SELECT * FROM [dbo].[tbxSysMenuCategory] WHERE CategoryFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return x;
     }
 
     [ForeignKey("ParentFK"), InverseProperty("CategoryParentFKs")]
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect All Execution
     /// </summary>
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-      return "EXEC " + Models.ErpDbContext.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
       + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect First Execution
     /// </summary>
     public static string RowFirst(int id, string search = "") {
-      return "EXEC " + Models.ErpDbContext.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @PageNo=1, @PageSize=1, @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect Last Execution
     /// </summary>
     public static string RowLast(int id, string search = "") {
-      return "EXEC " + Models.ErpDbContext.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", _RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect Previous Execution
     /// </summary>
     public static string RowPrevious(int id, string search = "") {
-      return "EXEC " + Models.ErpDbContext.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", _RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect Next Execution
     /// </summary>
     public static string RowNext(int id, string search = "") {
-      return "EXEC " + Models.ErpDbContext.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", _RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public string CategoryName { get { return _CategoryName; } set { _CategoryName = value; } }
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models {
 
     #if REPEAT // built in Category_Search.cs
     public string Search() {
-      return "EXEC " + Models.ErpDbContext.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
         + (!this.EntryID_1.HasValue ? "" : @"AND (EntryID>=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
         + (!this.EntryID_2.HasValue ? "" : @"AND EntryID<=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
         + (!this.ParentFK_1.HasValue ? "" : @"AND _Parent.EntryID>=" + MyCode.Utils.valNull(this.ParentFK_1.ToString(), true))

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ChangeOfNameCorporateAttachment>> ChangeOfNameCorporateAttachmentChangeOfNameCorporateFKs(string sqlFilter = "")
         {
-            return await DTO.ChangeOfNameCorporateAttachment_ChangeOfNameCorporate_X(EntryID + "", sqlFilter);
+            return DTO.ChangeOfNameCorporateAttachment(await MyCode.Utils.V(new ChangeOfNameCorporateAttachment()._SelectSQL + " WHERE (IsDeleted<>1 AND ChangeOfNameCorporateFK = @id) " + sqlFilter, new System.Data.SqlClient.SqlParameter("@id", EntryID)));
         }
 
         private BillDetails _billDetailsBillDetailsFK;

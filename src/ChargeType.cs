@@ -139,10 +139,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PlotEncumberance>> PlotEncumberanceChargeTypeFKs( string sqlFilter="")
         {
-            // sqlFilter is passed to Read unchanged, so the filter decides which rows come back.
-            // Because of the "as" cast, the result is null when Read's result is not an
-            // ICollection of PlotEncumberance.
-            return (await PlotEncumberance.DAL.Read(sqlFilter)) as ICollection<PlotEncumberance>;
+            // sqlFilter is passed to the reader unchanged, so the filter decides which rows come back.
+            return DTO.PlotEncumberance_X(sqlFilter);
         }
 
         /// <summary>
@@ -152,9 +150,9 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ShipmentItemsCharges>> ShipmentItemsChargesChargeTypeFKs( string sqlFilter="")
         {
-            // sqlFilter is passed to Read unchanged. The "as" cast gives null when Read's result
-            // is not an ICollection of ShipmentItemsCharges.
-            return (await ShipmentItemsCharges.DAL.Read(sqlFilter)) as ICollection<ShipmentItemsCharges>;
+            // sqlFilter is passed to the reader unchanged.
+            return DTO.ShipmentItemsCharges_X(sqlFilter);
+
         }
 
         /// <summary>

@@ -202,6 +202,11 @@ namespace ErpWeb.Services.Models
                 .Replace("&", "");
         }
 
+        public virtual async Task<ICollection<CpPatron>> CpPatronChatUserFKs(string sqlFilter = "")
+        {
+            return await DataHelper.ObjectListAsync<CpPatron>(null, "ChatUserFK", EntryID, sqlFilter);
+        }
+
         public virtual async Task<ICollection<GarvaliaContact>> GarvaliaContactContactFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))

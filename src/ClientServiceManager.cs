@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 	{
 		public ClientServiceManager() { }
 
-		private static string _SysDataSP = SysData.ERP_MARK_V1;
+		private static string _SysDataSP = MyCode.Consts.SysDataSP;
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
 		private UserData _UserDataManagerFK;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 	{
 		public ClientServiceManager_Search() { }
 
-		private string _SysDataSP = SysData.ERP_MARK_V1;
+		private string _SysDataSP = MyCode.Consts.SysDataSP;
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
 		public int? EntryID_1 { get; set; }

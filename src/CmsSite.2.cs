@@ -83,21 +83,21 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CmsFile>> CmsFileCmsSiteFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
-                sqlFilter = Utils.SqlAnd + sqlFilter;
+                sqlFilter = Consts.And + sqlFilter;
             return await DTO.CmsFile(Utils.CmsFileBySiteSql + EntryID + sqlFilter + Utils.SqlFilterEnd);
         }
 
         public virtual async Task<ICollection<CmsHtml>> CmsHtmlCmsSiteFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
-                sqlFilter = Utils.SqlAnd + sqlFilter;
+                sqlFilter = Consts.And + sqlFilter;
             return await DTO.CmsHtml(Utils.CmsHtmlBySiteSql + EntryID + sqlFilter + Utils.SqlFilterEnd);
         }
 
         public virtual async Task<ICollection<CmsValue>> CmsValueCmsSiteFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
-                sqlFilter = Utils.SqlAnd + sqlFilter;
+                sqlFilter = Consts.And + sqlFilter;
             return await DTO.CmsValue(Utils.CmsValueBySiteSql + EntryID + sqlFilter + Utils.SqlFilterEnd);
         }
 
@@ -135,6 +135,6 @@ namespace ErpWeb.Services.Models
             return Utils.SqlExec + TorveNiaSP + Utils.UserEntryIDParam + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Utils.SessionIDParam + MyCode.Utils.GetSessionValue(Sessions.SessionID) + Utils.SearchParam + MyCode.Utils.valNull(search) + Utils.RowNextParam + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
-        public static string TorveNiaSP { private get; set; } = Utils.CmsSiteSP;
+        public static string TorveNiaSP { private get; set; } = Sessions.DefaultSysDataSP;
     }
 }

@@ -36,6 +36,6 @@ namespace ErpWeb.Services.Models
             return Utils.SqlExec + TorveNiaSP + Utils.UserEntryIDParam + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Utils.SessionIDParam + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 != null ? Utils.EntryIDFromParam + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? Utils.EntryIDToParam + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (CmsClientFK_1 != null ? Utils.CmsClientFKFromParam + MyCode.Utils.valNull(CmsClientFK_1.ToString(), true) : "") + (CmsClientFK_2 != null ? Utils.CmsClientFKToParam + MyCode.Utils.valNull(CmsClientFK_2.ToString(), true) : "") + (SiteName_1 != null ? Utils.SiteNameParam + MyCode.Utils.valNull(SiteName_1) : "") + (RootUrl_1 != null ? Utils.RootUrlParam + MyCode.Utils.valNull(RootUrl_1) : "");
         }
         #endif
-        public string TorveNiaSP { private get; set; } = Consts.SysDataSP;
+        public string TorveNiaSP { private get; set; } = Sessions.DefaultSysDataSP;
     }
 }

@@ -62,7 +62,9 @@ namespace ErpWeb.Services.Models
 
 
 
+        #if REPEAT // built in CollectionTrend.cs (with the SysDataSP it backs)
         private string _SysDataSP = SecVal.Esc("nnmvcl58ad8vb27dd407fqqq");
+        #endif
         #if REPEAT // built in CollectionTrend.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif

@@ -11,6 +11,14 @@ namespace ErpWeb.Services.Models
     public static partial class CommonBusinessLogic
     {
         /// <summary>
+        /// Start of the data-access addresses (appSettings key ApiDataAccessBaseUrl in Web.config).
+        /// </summary>
+        private static string ApiDataAccessBaseUrl
+        {
+            get { return MyCode.Utils.GetConfigValue("ApiDataAccessBaseUrl"); }
+        }
+
+        /// <summary>
         /// Checks a batch's reviewer against the stored batch with the same EntryID and may rewrite
         /// ReviewedBy on the passed object.
         /// </summary>
@@ -50,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             // CreatedOn uses local server time.
             NfcCard nfcCard = new NfcCard() { CreatedBy = nfcCardCreated, CreatedOn = DateTime.Now };
-            List<NfcCard> NfcCardList = await CRUD.Insert(nfcCard);
+            List<NfcCard> NfcCardList = await CRUD.PostNfcCard(nfcCard);
             return NfcCardList.FirstOrDefault();
         }
 
@@ -106,7 +114,7 @@ namespace ErpWeb.Services.Models
                     FirstName = UserDataList[0].FirstName,
                     SurName = UserDataList[0].LastName,
                     BirthDate = UserDataList[0].BirthDate,
-                    CreatedBy = MyCode.Utils.GetDBInt(MyCode.Utils.GetSessionValue(Sessions.UserEntryID, ex1)),
+                    CreatedBy = MyCode.Utils.GetDBInt32Null(MyCode.Utils.GetSessionValue(Sessions.UserEntryID, ex1)),
                     CreatedOn = DateTime.Now,
                     NoncorporateFullName = UserDataList[0].FirstName + ex2 + UserDataList[0].LastName,
                     IsFemale = false,

@@ -8,6 +8,17 @@ namespace ErpWeb.Services.Models
 	public static partial class CommonBusinessLogic
 	{
 		/// <summary>
+		/// A building must have its coordinates (Lat and Lng).
+		/// </summary>
+		public static void ValidateLatLng(AddressBuilding building)
+		{
+			if (!building.Lat.HasValue || !building.Lng.HasValue)
+			{
+				throw new Exception("Latitude and longitude not specified for Building with EntryID: " + building.EntryID);
+			}
+		}
+
+		/// <summary>
 		/// Checks run in order and stop at the first failure. Each message names the corporate's
 		/// EntryID and full name.
 		/// </summary>
@@ -78,7 +89,7 @@ namespace ErpWeb.Services.Models
 					}
 					if (customer.CorporateFK.HasValue)
 					{
-						var corporateStaffings = await DTO.CorporateStaffing(QueryPrefix + "CorporateFK=" + customer.CorporateFK);
+						var corporateStaffings = await DTO.CorporateStaffing(Utils.QueryTag + "CorporateFK=" + customer.CorporateFK);
 						// A null result and fewer than two staffing rows both fail, so at least
 						// two are required.
 						if (corporateStaffings == null ||
@@ -108,7 +119,7 @@ namespace ErpWeb.Services.Models
 				{
 					// Only the first matching customer is checked. `low` is passed on as
 					// lowIfAnyTaxAuthority.
-					var customers = await DTO.Customer(QueryPrefix + $"Type=\"{CustomerType.MWVA.DatabaseValue()}\" and NoncorporateFK=" + noncorporate.EntryID);
+					var customers = await DTO.Customer(Utils.QueryTag + $"Type=\"{CustomerType.MWVA.DatabaseValue()}\" and NoncorporateFK=" + noncorporate.EntryID);
 					var customer = customers.FirstOrDefault();
 					if (customer == null)
 					{
@@ -187,7 +198,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (!street.AddressStreetAdjoinFK.HasValue)
 				{
-					var streetTownFK = await ErpWeb.Services.MyCode.Utils.GetDT_Int(QueryPrefix + "Select TownFK from " + Entities.A15AddressStreet_Table + " where EntryID=" + street.AddressTownFK);
+					var streetTownFK = await ErpWeb.Services.MyCode.Utils.GetDT_IntNVAsync(Utils.QueryTag + "Select TownFK from " + Entities.A15AddressStreet_Table + " where EntryID=" + street.AddressTownFK);
 					// Both adjoining streets are required only when no adjoin link is set and the
 					// looked-up TownFK exceeds 10.
 					if (streetTownFK > 10)

@@ -14,6 +14,11 @@ namespace ErpWeb.Services.Models
 {
   public static partial class CommonBusinessLogic
   {
+    /// <summary>Start of the queries that read whole rows of a table.</summary>
+    public const string SelectAllFrom = "SELECT * FROM ";
+    /// <summary>Query of the Corporates row of a corporate code (the code follows).</summary>
+    public const string SelectForCorporateCodeCorporatesTable = "SELECT * FROM Corporates WHERE CorporateCode = ";
+
     public static async Task ValidateCustomerTelephoneEmail(Noncorporate noncorporate)
     {
       const string ModuleName = "CommonBusinessLogic.ValidateCustomerTelephoneEmail(Noncorporate noncorporate)";

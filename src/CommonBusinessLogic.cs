@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                 var noncorporateAttachment = await cc.NoncorporateAttachmentNoncorporateFKs(DBCBL.CompareOp);
                 // At least one attachment of type 2 is required. Other attachment types do not
                 // satisfy this rule.
-                if (!noncorporateAttachment.Any(x => x.AttachmentTypeFK == 2))
+                if (!noncorporateAttachment.Any(x => x.AttachmentType == 2))
                 {
                     noncorporateAttachment = null;
                     throw new Exception("Passport must be added to noncorporate ( Entry ID:" + cc.EntryID.ToString() + ". " + cc.NoncorporateFullName);

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VehicleAccidentReportAttachment>> VehicleAccidentReportAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return (await DTO.VehicleAccidentReportAttachment_X(A.OTWB.B(657600)+EntryID + SQL.FixSqlFilter(sqlFilter, A.OTWB.B(2828)))).ToList();
+            return (await Task.Run(() => DTO.VehicleAccidentReportAttachment_X(A.OTWB.B(657600)+EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : A.OTWB.B(2828) + sqlFilter)))).ToList();
         }
 
 

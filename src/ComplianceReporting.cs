@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<ComplianceReported>> ComplianceReportedComplianceReportingFKs(string sqlFilter = "")
 		{
-			return await DTO.ComplianceReported_L("ComplianceReporting=" + EntryID + (sqlFilter.Trim().Length == 0 ? "" : " AND " + sqlFilter.Trim())) ?? new Collection<ComplianceReported>();
+			return (ICollection<ComplianceReported>)await DTO.ComplianceReported("ComplianceReporting=" + EntryID + (sqlFilter.Trim().Length == 0 ? "" : " AND " + sqlFilter.Trim())) ?? new Collection<ComplianceReported>();
 		}
                 
 

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         // 1 to many
         public virtual async Task<ICollection<ComplianceDocumentsRequested>> ComplianceDocumentsRequestedComplianceVisitAttachmentFKs(string sqlFilter = "")
         {
-            return await ComplianceDocumentsRequestedRepository.GetAll(sqlFilter);
+            return DTO.ComplianceDocumentsRequested(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbComplianceDocumentsRequested] WHERE ComplianceVisitAttachmentFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         // parent

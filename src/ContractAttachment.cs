@@ -247,6 +247,8 @@ namespace ErpWeb.Services.Models
 		public string _TableName { get { return "Contract_Attachment"; } }
 		public string _SelectSQL { get { return @"SELECT EntryID AS [EntryID] ,ContractFK AS [ContractFK] ,Filename AS [Filename] ,FileSize AS [FileSize] ,MimeType AS [MimeType] ,Notes AS [Notes] ,AttachmentType AS [AttachmentType] ,CreatedBy AS [CreatedBy] ,CreatedOn AS [CreatedOn] ,UpdatedBy AS [UpdatedBy] ,UpdatedOn AS [UpdatedOn] ,(CONVERT(int, [IsDeleted])) AS [IsDeleted] ,[SysRowVersion] AS [SysRowVersion] ,SysRef AS [SysRef]  FROM dbo.tbContractAttachment"; } }
 		#endif
+		// The table under the alias Extent1, for the child lists that filter on [Extent1].[column].
+		public const string EmptyContractAttachments_SelectSQL = "SELECT * FROM dbo.tbContractAttachment AS Extent1";
 	
 		#endregion Meta Properties
 	}

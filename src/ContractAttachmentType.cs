@@ -9,6 +9,7 @@ using ErpWeb.Services.MyCode;
 using System.Globalization;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks; 
+using Dapper;
 
 namespace ErpWeb.Services.Models
 {
@@ -58,10 +59,10 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<ContractAttachment>> ContractAttachmentAttachmentTypes(string sqlFilter = "")
 		{
     		// SELECT * FROM tbContractAttachment as Extent1 WHERE [Extent1].[AttachmentType] = TPK of passed-in T Entry
-    		using (SqlConnection cn = new SqlConnection(ErpWeb.Services.MyCode.Utils.CnnErp))
+    		using (SqlConnection cn = new SqlConnection(ErpWeb.Services.MyCode.Utils.GetDataSource()))
     		{
         		await cn.OpenAsync();
-        		string sql = ErpWeb.Services.MyCode.Utils.SproutSQL(ContractAttachment.EmptyContractAttachments_SelectSQL + " WHERE [Extent1].[AttachmentType] = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+        		string sql = ContractAttachment.EmptyContractAttachments_SelectSQL + " WHERE [Extent1].[AttachmentType] = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter);
         		return new Collection<ContractAttachment>((await cn.QueryAsync<ContractAttachment>(sql)).ToList());
     		}
 		}

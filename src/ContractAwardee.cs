@@ -119,8 +119,8 @@ namespace ErpWeb.Services.Models
         }
         public int AwardeeFK { get; set; }
         public int ContractAwardFK { get; set; }
-        public bool? ContractAwardRoleFK { get; set; }
-        public bool? ContractSum { get; set; }
+        public int? ContractAwardRoleFK { get; set; }
+        public decimal? ContractSum { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
         public DateTime DateStarted { get; set; }

@@ -69,19 +69,19 @@ namespace ErpWeb.Services.Models
 
 
         public virtual async Task<ICollection<AffidavitRecipient>> AffidavitRecipientCorporateLocationFKs(string sqlFilter = "")
-        { return await DTO.AffidavitRecipient_X(id: this.EntryID, sqlFilter: sqlFilter, nameOfFK: "CorporateLocationFK"); }
+        { return DTO.AffidavitRecipient_X("SELECT * FROM tbAffidavitRecipient WHERE CorporateLocationFK=" + this.EntryID + sqlFilter); }
 
         public virtual async Task<ICollection<CacRegisteredAddress>> CacRegisteredAddressRegisteredAddressFKs(string sqlFilter = "")
-        { return await DTO.CacRegisteredAddress_X(id: this.EntryID, sqlFilter: sqlFilter, nameOfFK: "RegisteredAddressFK"); }
+        { return DTO.CacRegisteredAddress_X("SELECT * FROM tbCacRegisteredAddress WHERE RegisteredAddressFK=" + this.EntryID + sqlFilter); }
 
         public virtual async Task<ICollection<CorporateLocationAttachment>> CorporateLocationAttachmentCorporateLocationFKs(string sqlFilter = "")
-        { return await DTO.CorporateLocationAttachment_X(id: this.EntryID, sqlFilter: sqlFilter, nameOfFK: "CorporateLocationFK"); }
+        { return DTO.CorporateLocationAttachment_X("SELECT * FROM tbCorporateLocationAttachment WHERE CorporateLocationFK=" + this.EntryID + sqlFilter); }
 
         public virtual async Task<ICollection<HotelStays>> HotelStaysHotels(string sqlFilter = "")
-        { return await DTO.HotelStays_X(id: this.EntryID, sqlFilter: sqlFilter, nameOfFK: "HotelFK"); }
+        { return DTO.HotelStays_X("SELECT * FROM tbHotelStays WHERE HotelFK=" + this.EntryID + sqlFilter); }
 
         public virtual async Task<ICollection<InsurancePlanBenefits>> InsurancePlanBenefitsBenefitLocations(string sqlFilter = "")
-        { return await DTO.InsurancePlanBenefits_X(id: this.EntryID, sqlFilter: sqlFilter, nameOfFK: "BenefitLocationFK"); }
+        { return DTO.InsurancePlanBenefits_X("SELECT * FROM tbInsurancePlanBenefits WHERE BenefitLocationFK=" + this.EntryID + sqlFilter); }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

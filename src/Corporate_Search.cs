@@ -7,6 +7,8 @@ namespace ErpWeb.Services.Models
 {
 public partial class Corporate_Search
 {
+    /// <summary>The select list and FROM of tbCorporate, after "SELECT " (CrimeReporting.cs).</summary>
+    public const string _SELECT = "* FROM tbCorporate";
 	#region Private Search Properties
 
 	#if REPEAT // built in Corporate_Search.2.cs

@@ -123,13 +123,18 @@ namespace ErpWeb.Services.Models
         }
 
 
+        public virtual async Task<ICollection<CpPatron>> CpPatronHomeAddresss(string sqlFilter = "")
+        {
+            return await DataHelper.ObjectListAsync<CpPatron>(null, "HomeAddress", EntryID, sqlFilter);
+        }
+
         public virtual async Task<ICollection<CourierCustomerAddress>> CourierCustomerAddressCourierAddressFKs(string sqlFilter = "")
         {
             string Params="?"
                           +(string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter)
                           +"&" + this.ToStringUrl();
 
-            return await new CourierCustomerAddress().CourierCustomerAddress_Custom_API(
+            return await RESTFul.GET<ICollection<CourierCustomerAddress>>(
               "CourierCustomerAddressCourierAddressFKs" + Params.Replace("~", "&"));
         }
 

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CourierAgentAttachment>> CourierAgentAttachmentAttachmentTypes(String sqlFilter = "")
 		{
-			return await CourierAgentAttachment.SqlSelect(DTO, CourierAgentAttachment_AttachmentType, sqlFilter);
+			return await DataHelper.ObjectListAsync<CourierAgentAttachment>(null, "AttachmentType", EntryID, sqlFilter);
 		}
 		public static string ALL(string search = "",int pageNo = 1,int pageSize = 25)
 		{

@@ -181,122 +181,62 @@ namespace ErpWeb.Services.Models
 
 		public async virtual Task<ICollection<GarvaliaTracking>> GarvaliaTrackingCourierCustomerFKs(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(GarvaliaTracking_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(GarvaliaTracking).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<GarvaliaTracking >($" SELECT * FROM	tbGarvaliaTracking { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+			return DTO.GarvaliaTracking(await MyCode.Utils.V(" SELECT * FROM tbGarvaliaTracking " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " CourierCustomerFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async virtual Task<ICollection<CourierAgent>> CourierAgentCourierCustomerFKs(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(CourierAgent_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(CourierAgent).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<CourierAgent >($" SELECT * FROM	tbCourierAgent { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+			return DTO.CourierAgent(await MyCode.Utils.V(" SELECT * FROM tbCourierAgent " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " CourierCustomerFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async virtual Task<ICollection<CourierCustomerAddress>> CourierCustomerAddressCourierCustomerFKs(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(CourierCustomerAddress_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(CourierCustomerAddress).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<CourierCustomerAddress >($" SELECT * FROM	tbCourierCustomerAddress { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+			return DTO.CourierCustomerAddress(await MyCode.Utils.V(" SELECT * FROM tbCourierCustomerAddress " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " CourierCustomerFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async virtual Task<ICollection<CourierCustomerAddress>> CourierCustomerAddressBelongsTos(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(CourierCustomerAddress_DB).GetMethod("CreatedBy_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(CourierCustomerAddress).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<CourierCustomerAddress >($" SELECT * FROM	tbCourierCustomerAddress { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@CreatedBy", EntryID.ToString())));
+			return DTO.CourierCustomerAddress(await MyCode.Utils.V(" SELECT * FROM tbCourierCustomerAddress " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " BelongsTo=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async virtual Task<ICollection<CourierCustomerAttachment>> CourierCustomerAttachmentCourierCustomerFKs(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(CourierCustomerAttachment_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(CourierCustomerAttachment).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<CourierCustomerAttachment >($" SELECT * FROM	tbCourierCustomerAttachment { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+			return DTO.CourierCustomerAttachment(await MyCode.Utils.V(" SELECT * FROM tbCourierCustomerAttachment " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " CourierCustomerFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async virtual Task<ICollection<CourierCustomerFeedback>> CourierCustomerFeedbackCourierCustomerFKs(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(CourierCustomerFeedback_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(CourierCustomerFeedback).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<CourierCustomerFeedback >($" SELECT * FROM	tbCourierCustomerFeedback { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+			return DTO.CourierCustomerFeedback(await MyCode.Utils.V(" SELECT * FROM tbCourierCustomerFeedback " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " CourierCustomerFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async virtual Task<ICollection<CourierCustomerLogin>> CourierCustomerLoginCourierCustomerFKs(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(CourierCustomerLogin_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(CourierCustomerLogin).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<CourierCustomerLogin >($" SELECT * FROM	tbCourierCustomerLogin { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+			return DTO.CourierCustomerLogin(await MyCode.Utils.V(" SELECT * FROM tbCourierCustomerLogin " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " CourierCustomerFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async virtual Task<ICollection<CourierEmail>> CourierEmailCourierCustomerFKs(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(CourierEmail_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(CourierEmail).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<CourierEmail >($" SELECT * FROM	tbCourierEmail { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+			return DTO.CourierEmail(await MyCode.Utils.V(" SELECT * FROM tbCourierEmail " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " CourierCustomerFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async virtual Task<ICollection<CourierPhone>> CourierPhoneCourierCustomerFKs(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(CourierPhone_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(CourierPhone).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<CourierPhone >($" SELECT * FROM	tbCourierPhone { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+			return DTO.CourierPhone(await MyCode.Utils.V(" SELECT * FROM tbCourierPhone " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " CourierCustomerFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async virtual Task<ICollection<CourierServiceProvider>> CourierServiceProviderCourierCustomerFKs(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(CourierServiceProvider_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(CourierServiceProvider).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<CourierServiceProvider >($" SELECT * FROM	tbCourierServiceProvider { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+			return DTO.CourierServiceProvider(await MyCode.Utils.V(" SELECT * FROM tbCourierServiceProvider " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " CourierCustomerFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async virtual Task<ICollection<Customerq>> CustomerqCourierCustomerFKs(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(Customerq_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(Customerq).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<Customerq >($" SELECT * FROM	tbCustomerq { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+			return DTO.Customerq(await MyCode.Utils.V(" SELECT * FROM tbCustomerq " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " CourierCustomerFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async virtual Task<ICollection<PickupRequest>> PickupRequestCourierCustomerFKs(string sqlFilter = "")
 		{
-			var iList = Array.ConvertAll(typeof(PickupRequest_DB).GetMethod("CourierCustomerFK_X").GetParameters(), p => p.Name);
-			var iList2 = typeof(PickupRequest).GetProperties().Select(p => p.Name).ToList();
-			iList = iList.Where(n => iList2.Contains(n)).Select(n => n + "=@" + n).ToArray();
-
-			var cn = new MyCode.Class1();
-			return await Task.Run(() => cn.DbToList<PickupRequest >($" SELECT * FROM	tbPickupRequest { (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") } {String.Join(" AND ", iList)} ".Replace("@EntryID", EntryID.ToString())));
+			return DTO.PickupRequest(await MyCode.Utils.V(" SELECT * FROM tbPickupRequest " + (sqlFilter == "" ? "WHERE" : sqlFilter + " AND ") + " CourierCustomerFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
 		//

@@ -75,9 +75,7 @@ namespace ErpWeb.Services.Models
         { 
             try 
             {  
-                string dataSource = await Sql.GetDataSource(); 
-                DTO dto = new DTO(dataSource);
-                return dto.PickupDetails_X("EntryID != 0 " + sqlFilter);
+                return DTO.PickupDetails_X("EntryID != 0 " + sqlFilter);
             }
             catch (Exception ex)
             {
@@ -89,9 +87,7 @@ namespace ErpWeb.Services.Models
         { 
             try 
             {  
-                string dataSource = await Sql.GetDataSource(); 
-                DTO dto = new DTO(dataSource);
-                return dto.PickupRequestSchedule_X("EntryID != 0 " + sqlFilter);
+                return DTO.PickupRequestSchedule_X("EntryID != 0 " + sqlFilter);
             }
             catch (Exception ex)
             {

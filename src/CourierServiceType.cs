@@ -102,12 +102,12 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CourierCharges>> CourierChargesCourierServiceTypeFKs(String sqlFilter = "")
 		{
-			return await CourierCharges.SqlSelect(DTO, CourierCharges_CourierServiceTypeFK, sqlFilter);
+			return await DataHelper.ObjectListAsync<CourierCharges>(null, "CourierServiceTypeFK", EntryID, sqlFilter);
 		}
 
 		public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraUrgencyFKs(String sqlFilter = "")
 		{
-			return await PickupDetailsExtra.SqlSelect(DTO, PickupDetailsExtra_UrgencyFK, sqlFilter);
+			return await DataHelper.ObjectListAsync<PickupDetailsExtra>(null, "UrgencyFK", EntryID, sqlFilter);
 		}
 
 		[ForeignKey("PremiumFeatureFK")]

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         private SchoolCourseRegistration _SchoolCourseRegistrationStudentFK;
         private QuestionBankOption _QuestionBankOptionQuestionBankOptionFK;
 
-        private static string _SysDataSP = ExtendCourseAssignmentSubmitted.SysDataSP;
+        private static string _SysDataSP = MyCode.Consts.SysDataSP;
 
         public string _ModelName => "CourseAssignmentSubmitted";
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         public int? QuestionBankOptionFK_1 { set; private get; }
         public int? QuestionBankOptionFK_2 { set; private get; }
         public bool? IsPending_1 { set; private get; }
-        public string SysDataSP { set; private get; } = ExtendCourseAssignmentSubmitted.SysDataSP;
+        public string SysDataSP { set; private get; } = MyCode.Consts.SysDataSP;
 
         /// <summary>
         /// Searches the entities using the provided field values

@@ -13,6 +13,21 @@ namespace ErpWeb.Services.Models
     [Table("tbCourseAttendanceAttachment", Schema = "dbo")]
     public partial class CourseAttendanceAttachment
     {
+        // Column names that the DTO readers look up (rdr[CourseAttendanceAttachment.keyX]).
+        public const string keyAttachmentType = "AttachmentType";
+        public const string keyCourseAttendanceFK = "CourseAttendanceFK";
+        public const string keyCreatedBy = "CreatedBy";
+        public const string keyCreatedOn = "CreatedOn";
+        public const string keyEntryID = "EntryID";
+        public const string keyFileSize = "FileSize";
+        public const string keyFilename = "Filename";
+        public const string keyIsDeleted = "IsDeleted";
+        public const string keyMimeType = "MimeType";
+        public const string keyNotes = "Notes";
+        public const string keySysRef = "SysRef";
+        public const string keySysRowVersion = "SysRowVersion";
+        public const string keyUpdatedBy = "UpdatedBy";
+        public const string keyUpdatedOn = "UpdatedOn";
         public CourseAttendanceAttachment() { }
         #if REPEAT // built in CourseAttendanceAttachmentModel.cs
         public int EntryID { get; set; } public int CourseAttendanceFK { get; set; } public string Filename { get; set; } public int? FileSize { get; set; } public string MimeType { get; set; } public string Notes { get; set; } public int? AttachmentType { get; set; } public int? CreatedBy { get; set; } public DateTime? CreatedOn { get; set; } public int? UpdatedBy { get; set; } public DateTime? UpdatedOn { get; set; } public bool IsDeleted { get; set; } public long SysRowVersion { get; set; } public string SysRef { get; set; } public string Blob { get; set; }

@@ -15,6 +15,16 @@ namespace ErpWeb.Services.Models
     [Table("tbCourseAttendanceAttachmentType", Schema = "dbo")]
     public class CourseAttendanceAttachmentType
     {
+        // Column names that the DTO readers look up (rdr[CourseAttendanceAttachmentType.keyX]).
+        public const string keyCourseAttendanceAttachmentTypeName = "CourseAttendanceAttachmentTypeName";
+        public const string keyCreatedBy = "CreatedBy";
+        public const string keyCreatedOn = "CreatedOn";
+        public const string keyEntryID = "EntryID";
+        public const string keyIsDeleted = "IsDeleted";
+        public const string keyIsRequired = "IsRequired";
+        public const string keySysRowVersion = "SysRowVersion";
+        public const string keyUpdatedBy = "UpdatedBy";
+        public const string keyUpdatedOn = "UpdatedOn";
         public CourseAttendanceAttachmentType() { }
         public int EntryID { get; set; } public string CourseAttendanceAttachmentTypeName { get; set; } public bool IsRequired { get; set; } public int? CreatedBy { get; set; } public DateTime? CreatedOn { get; set; } public int? UpdatedBy { get; set; } public DateTime? UpdatedOn { get; set; } public bool IsDeleted { get; set; } public long SysRowVersion { get; set; }
 

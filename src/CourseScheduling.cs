@@ -62,11 +62,11 @@ namespace ErpWeb.Services.Models {
 
         public virtual async Task<ICollection<CourseProceedings>> CourseProceedingsCourseSchedulingFKs(string sqlFilter = "")
         {
-            return await DataSets.DTO.CourseProceedings_AllWithINNER(" WHERE (tbCourseProceedings.CourseSchedulingFK = " + EntryID.ToString() + ") " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return await DTO.CourseProceedings(" WHERE (tbCourseProceedings.CourseSchedulingFK = " + EntryID.ToString() + ") " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
         public virtual async Task<ICollection<CourseRegistration>> CourseRegistrationCourseSchedulingFKs(string sqlFilter = "")
         {
-            return await DataSets.DTO.CourseRegistration_AllWithINNER(" WHERE (tbCourseRegistration.CourseSchedulingFK = " + EntryID.ToString() + ") " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return await DTO.CourseRegistration(" WHERE (tbCourseRegistration.CourseSchedulingFK = " + EntryID.ToString() + ") " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         [ForeignKey("CourseFK")]

@@ -177,14 +177,14 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<CpDriverFromDestination>> CpDriverFromDestinationDestinationScheduleFKs(string sqlFilter = "")
     {
-      ICollection<CpDriverFromDestination> CpDriverFromDestinationDestinationScheduleFKs = (ICollection<CpDriverFromDestination>)await CpDriverFromDestination.sysDAL.Get(sqlFilter.Length > 0 ? sqlFilter : "[EntryID] = " + EntryID).ToListAsync();
+      ICollection<CpDriverFromDestination> CpDriverFromDestinationDestinationScheduleFKs = await MyCode.Utils.GetModelsAsync<CpDriverFromDestination>(0, "SELECT * FROM [dbo].[tbCpDriverFromDestination] WHERE " + (sqlFilter.Length > 0 ? sqlFilter : "[DestinationScheduleFK] = " + EntryID));
 
       return CpDriverFromDestinationDestinationScheduleFKs;
     }
 
     public virtual async Task<ICollection<CpDriverToDestination>> CpDriverToDestinationDestinationScheduleFKs(string sqlFilter = "")
     {
-      ICollection<CpDriverToDestination> CpDriverToDestinationDestinationScheduleFKs = (ICollection<CpDriverToDestination>)await CpDriverToDestination.sysDAL.Get(sqlFilter.Length > 0 ? sqlFilter : "[EntryID] = " + EntryID).ToListAsync();
+      ICollection<CpDriverToDestination> CpDriverToDestinationDestinationScheduleFKs = await MyCode.Utils.GetModelsAsync<CpDriverToDestination>(0, "SELECT * FROM [dbo].[tbCpDriverToDestination] WHERE " + (sqlFilter.Length > 0 ? sqlFilter : "[DestinationScheduleFK] = " + EntryID));
 
       return CpDriverToDestinationDestinationScheduleFKs;
     }

@@ -74,12 +74,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CpRider>> CpRiderPatronFKs(string sqlFilter = "")
         {
-            return await DTS.CpRider_X(" And (PatronFK = " + this.EntryID.ToString() + ")" + sqlFilter); // reverse navigation
+            return await DTO.CpRider(" And (PatronFK = " + this.EntryID.ToString() + ")" + sqlFilter); // reverse navigation
         }
 
         public virtual async Task<ICollection<CpVehicle>> CpVehiclePatronFKs(string sqlFilter = "")
         {
-            return await DTS.CpVehicle_X(" And (PatronFK = " + this.EntryID.ToString() + ")" + sqlFilter); // reverse navigation
+            return await DTO.CpVehicle(" And (PatronFK = " + this.EntryID.ToString() + ")" + sqlFilter); // reverse navigation
         }
 
         // ChatUser

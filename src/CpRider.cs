@@ -66,17 +66,17 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CpRiderClosing>> CpRiderClosingRiderFKs(string sqlFilter = "")
         {
-            return await DTO.CpRiderClosing_L("EXEC sp_CpRiderClosing_L 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + EntryID.ToString() + ",-1," + sqlFilter, sqlFilter);
+            return await DTO.CpRiderClosing("EXEC sp_CpRiderClosing_L 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + EntryID.ToString() + ",-1," + sqlFilter);
         }
 
         public virtual async Task<ICollection<CpTravelFromDestination>> CpTravelFromDestinationRiderFKs(string sqlFilter = "")
         {
-            return await DTO.CpTravelFromDestination_L("EXEC sp_CpTravelFromDestination_L 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + EntryID.ToString() + ",-1,-1," + sqlFilter, sqlFilter);
+            return await DTO.CpTravelFromDestination("EXEC sp_CpTravelFromDestination_L 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + EntryID.ToString() + ",-1,-1," + sqlFilter);
         }
 
         public virtual async Task<ICollection<CpTravelToDestination>> CpTravelToDestinationRiderFKs(string sqlFilter = "")
         {
-            return await DTO.CpTravelToDestination_L("EXEC sp_CpTravelToDestination_L 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + EntryID.ToString() + ",-1,-1," + sqlFilter, sqlFilter);
+            return await DTO.CpTravelToDestination("EXEC sp_CpTravelToDestination_L 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + EntryID.ToString() + ",-1,-1," + sqlFilter);
         }
 
         private CpPatron _CpPatronPatronFK;

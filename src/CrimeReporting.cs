@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<AllegedCriminals>> AllegedCriminalsCrimeReportingFKs(string sqlFilter = "")
         {
-            return (await DTO.AllegedCriminals_X($@"
+            return (DTO.AllegedCriminals_X($@"
                SELECT " + ErpWeb.Services.Models.AllegedCriminals_Search._SELECT + $@" WHERE " + ErpWeb.Services.Models.AllegedCriminals_Search._WHERE + $@" AND tbAllegedCriminals.CrimeReportingFK = " + EntryID.ToString() + $@" 
                 " + sqlFilter + @"
                 ORDER BY tbAllegedCriminals.EntryID DESC"));
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<CrimeReportingAttachment>> CrimeReportingAttachmentCrimeReportingFKs(string sqlFilter = "")
         {
-            return (await DTO.CrimeReportingAttachment_X($@"
+            return (DTO.CrimeReportingAttachment_X($@"
                SELECT " + ErpWeb.Services.Models.CrimeReportingAttachment_Search._SELECT + $@" WHERE " + ErpWeb.Services.Models.CrimeReportingAttachment_Search._WHERE + $@" AND tbCrimeReportingAttachment.CrimeReportingFK = " + EntryID.ToString() + $@" 
                 " + sqlFilter + @"
                 ORDER BY tbCrimeReportingAttachment.EntryID DESC"));
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<CrimeVictims>> CrimeVictimsCrimeReportingFKs(string sqlFilter = "")
         {
-            return (await DTO.CrimeVictims_X($@"
+            return (DTO.CrimeVictims_X($@"
                SELECT " + ErpWeb.Services.Models.CrimeVictims_Search._SELECT + $@" WHERE " + ErpWeb.Services.Models.CrimeVictims_Search._WHERE + $@" AND tbCrimeVictims.CrimeReportingFK = " + EntryID.ToString() + $@" 
                 " + sqlFilter + @"
                 ORDER BY tbCrimeVictims.EntryID DESC"));
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<VehiclesInvolved>> VehiclesInvolvedCrimeReportingFKs(string sqlFilter = "")
         {
-            return (await DTO.VehiclesInvolved_X($@"
+            return (DTO.VehiclesInvolved_X($@"
                SELECT " + ErpWeb.Services.Models.VehiclesInvolved_Search._SELECT + $@" WHERE " + ErpWeb.Services.Models.VehiclesInvolved_Search._WHERE + $@" AND tbVehiclesInvolved.CrimeReportingFK = " + EntryID.ToString() + $@" 
                 " + sqlFilter + @"
                 ORDER BY tbVehiclesInvolved.EntryID DESC"));

@@ -9,6 +9,8 @@ namespace ErpWeb.Services.Models
 {
     public partial class CrimeReporting_Search
     {
+        /// <summary>The select list and FROM of tbCrimeReporting, after "SELECT " (CrimeReporting.cs).</summary>
+        public const string _SELECT = "* FROM tbCrimeReporting";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         int? _EntryID_1;
 

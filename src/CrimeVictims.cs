@@ -68,8 +68,8 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CrimeVictimsAttachment>> CrimeVictimsAttachmentCrimeVictimsFKs(string sqlFilter = "")
         {
-            using (DBEntities DB = new DBEntities()) {
-                return (await DB.CrimeVictimsAttachments_X(SelectSQL() + sqlFilter, EntryID)).ToList();
+            {
+                return await MyCode.Utils.GetModelsAsync<CrimeVictimsAttachment>(0, "SELECT * FROM dbo.tbCrimeVictimsAttachment WHERE CrimeVictimsFK = " + EntryID + sqlFilter);
             }
         }
         
@@ -180,6 +180,10 @@ namespace ErpWeb.Services.Models
 
     public partial class CrimeVictims_Search
     {
+        /// <summary>The select list and FROM of tbCrimeVictims, after "SELECT " (CrimeReporting.cs).</summary>
+        public const string _SELECT = "* FROM tbCrimeVictims";
+        /// <summary>The condition every search of tbCrimeVictims starts from (CrimeReporting.cs).</summary>
+        public const string _WHERE = "1 = 1";
         #region Private Fields
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private Int32? _entryID;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private Int32? _crimeReportingFK;
@@ -210,6 +214,8 @@ namespace ErpWeb.Services.Models
         public int? CrimeReportingFK_2 { get; set; }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        public int? Victim_1 { get; set; }
+        public int? Victim_2 { get; set; }
         public string SysDataSP { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         public CrimeVictimsAttachment()
         {}
 
-        public static string SysDataSP{private get;set;}=GenSettings.SysDataSP;
+        public static string SysDataSP{private get;set;}=ErpWeb.Services.MyCode.Consts.SysDataSP;
 
         #if REPEAT // built in CrimeVictimsAttachment.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         public CrimeVictimsAttachment_Search()
         {}
 
-        public string SysDataSP{private get;set;}=GenSettings.SysDataSP;
+        public string SysDataSP{private get;set;}=ErpWeb.Services.MyCode.Consts.SysDataSP;
         #if REPEAT // built in CrimeVictimsAttachment_Search.cs
         public string Search()
         {return "EXEC "+SysDataSP+" tbCrimeVictimsAttachment,_,_,"+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ "" +(EntryID_1.HasValue ? ",@EntryID_Start=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "" : "") +  (EntryID_2.HasValue ? ",@EntryID_End=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "" : "") +  

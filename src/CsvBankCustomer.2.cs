@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Sample Data...
+        #if REPEAT // built in CsvBankCustomer.cs
         /// <summary>
         /// This static field is shared by every request in the application domain. Assigning
         /// SysDataSP changes the procedure used by every later call to ALL and the Row builders,
@@ -32,7 +33,6 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// SQL Stored Procedure from which to pick Sample Data
         /// </summary>
-        #if REPEAT // built in CsvBankCustomer.cs
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         #endif
         #endregion

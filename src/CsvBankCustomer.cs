@@ -281,7 +281,6 @@ namespace ErpWeb.Services.Models
         public decimal? LowAmount { get; set; }
         public string MobileNo { get; set; }
         public string PermanentAddress { get; set; }
-        public static string Ref { get; set; }
         public string SysRef { get; set; }
         public decimal? AmountIn { get; set; }
         public decimal? AmountOut { get; set; }

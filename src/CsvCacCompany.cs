@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         //*Children
         public virtual async Task<ICollection<CsvCacAffiliates>> CsvCacAffiliatesCsvCacCompanyFKs(string sqlFilter = "")
         {
-            return await DTO.CsvCacAffiliates_XH(sqlFilter + A.OTWB.B(943832) + this.EntryID.ToString());
+            return await DTO.CsvCacAffiliates(sqlFilter + A.OTWB.B(943832) + this.EntryID.ToString());
         }
         #endregion Children Lists and Single Parents
 

@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<BilledStockItem>> BilledStockItemCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await BilledStockItem.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            var theRemoteObject = DTO.BilledStockItem(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbBilledStockItem] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<CollectionType>> CollectionTypeCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await CollectionType.DownloadCurrencyFkCt_Remote(EntryID, sqlFilter);
+            var theRemoteObject = DTO.CollectionType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCollectionType] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -491,7 +491,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<IcePayment>> IcePaymentAssessmentCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await IcePayment.DownloadAssessmentFKs_Remote(EntryID, sqlFilter);
+            var theRemoteObject = DTO.IcePayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbIcePayment] WHERE AssessmentCurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -683,7 +683,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceGoodsCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await JobCustomsClearance.DownloadGoodsCurrencyFKs_Remote(EntryID, sqlFilter);
+            var theRemoteObject = DTO.JobCustomsClearance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobCustomsClearance] WHERE GoodsCurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1126,7 +1126,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<PayrollFiling>> PayrollFilingCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await PayrollFiling.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            var theRemoteObject = DTO.PayrollFiling(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPayrollFiling] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 
@@ -1654,7 +1654,7 @@ namespace ErpWeb.Services.Models
         ///<returns>List of objects referenced by this Currency</returns>
         public virtual async Task<ICollection<WsElvedorPayTrans>> WsElvedorPayTransCurrencyFKs(string sqlFilter = "")
         {
-            var theRemoteObject = await WsElvedorPayTrans.DownloadCurrencyFKs_Remote(EntryID, sqlFilter);
+            var theRemoteObject = DTO.WsElvedorPayTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsElvedorPayTrans] WHERE CurrencyFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return theRemoteObject;
         }
 

@@ -20,19 +20,18 @@ namespace ErpWeb.Services.Models
     public partial class Customer
     {
         /// <summary>
-        /// Each lookup method in this class uses the same two-branch shape. A null or empty filter
-        /// takes the unfiltered branch, so callers may pass either. Any other text goes to the
-        /// string overload of Where, which parses it against this entity's properties when the
-        /// query is built. It is combined with the customer match, so it can narrow the rows but
+        /// Each lookup method in this class reads the child rows whose FK column holds this
+        /// customer's EntryID. A null or empty filter reads them all, so callers may pass either.
+        /// Any other text is added to the SQL as a condition on the child table's columns.
+        /// It is combined with the customer match, so it can narrow the rows but
         /// never widen them past this customer. A customer with no matching rows gets an empty
         /// list, not null.
         /// </summary>
         public virtual async Task<ICollection<Invoice>> InvoiceToFromCustomerFKs(string sqlFilter = "")
         {
-            // The unfiltered branch sorts by the very column it filters on, and every returned row
-            // holds the same value there (this CustomerId). So the rows come back in whatever
-            // order the database yields, and the filtered branch applies no sort at all. Callers
-            // that need a stable order must sort the list themselves.
+            // No sort is applied, so the rows come back in whatever order the database yields.
+            // Callers that need a stable order must sort the list themselves.
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.Invoices
                             .Where(i => i.InvoiceToId == CustomerId)
@@ -41,14 +40,19 @@ namespace ErpWeb.Services.Models
                        : await _context.Invoices
                             .Where(i => i.InvoiceToId == CustomerId)
                             .OrderBy(i => i.InvoiceToId).ToListAsync();
+#else
+            return DTO.Invoice(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInvoice] WHERE [ToFromCustomerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
         /// Matches advance payments where this customer is the recipient. The result is read into a
-        /// list before returning, so each call runs a fresh query against _context.
+        /// list before returning, so each call runs a fresh query.
+
         /// </summary>
         public virtual async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentCustomerRecipientFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.InvoiceAdvancePayments
                             .Where(i => i.CustomerRecipientId == CustomerId)
@@ -57,6 +61,9 @@ namespace ErpWeb.Services.Models
                        : await _context.InvoiceAdvancePayments
                             .Where(i => i.CustomerRecipientId == CustomerId)
                             .OrderBy(i => i.CustomerRecipientId).ToListAsync();
+#else
+            return DTO.InvoiceAdvancePayment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInvoiceAdvancePayment] WHERE [CustomerRecipientFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -66,6 +73,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<InvoiceItemDeductionBeneficiary>> InvoiceItemDeductionBeneficiaryCustomerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.InvoiceItemDeductionBeneficiaries
                             .Where(i => i.CustomerId == CustomerId)
@@ -74,6 +82,9 @@ namespace ErpWeb.Services.Models
                        : await _context.InvoiceItemDeductionBeneficiaries
                             .Where(i => i.CustomerId == CustomerId)
                             .OrderBy(i => i.CustomerId).ToListAsync();
+#else
+            return DTO.InvoiceItemDeductionBeneficiary(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInvoiceItemDeductionBeneficiary] WHERE [CustomerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -81,6 +92,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<InvoiceItemDeductionBeneficiary>> InvoiceItemDeductionBeneficiaryDeductionBeneficiaryFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.InvoiceItemDeductionBeneficiaries
                             .Where(i => i.DeductionBeneficiaryId == CustomerId)
@@ -89,6 +101,9 @@ namespace ErpWeb.Services.Models
                        : await _context.InvoiceItemDeductionBeneficiaries
                             .Where(i => i.DeductionBeneficiaryId == CustomerId)
                             .OrderBy(i => i.DeductionBeneficiaryId).ToListAsync();
+#else
+            return DTO.InvoiceItemDeductionBeneficiary(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInvoiceItemDeductionBeneficiary] WHERE [DeductionBeneficiaryFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -96,6 +111,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<InvoicePaymentInstruction>> InvoicePaymentInstructionPayeeFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.InvoicePaymentInstructions
                             .Where(i => i.PayeeId == CustomerId)
@@ -104,6 +120,9 @@ namespace ErpWeb.Services.Models
                        : await _context.InvoicePaymentInstructions
                             .Where(i => i.PayeeId == CustomerId)
                             .OrderBy(i => i.PayeeId).ToListAsync();
+#else
+            return DTO.InvoicePaymentInstruction(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInvoicePaymentInstruction] WHERE [PayeeFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -112,6 +131,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<InvoiceRequestQuotes>> InvoiceRequestQuotesFromCustomerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.InvoiceRequestQuotes
                             .Where(i => i.InvoiceToId == CustomerId)
@@ -120,6 +140,9 @@ namespace ErpWeb.Services.Models
                        : await _context.InvoiceRequestQuotes
                             .Where(i => i.InvoiceToId == CustomerId)
                             .OrderBy(i => i.InvoiceToId).ToListAsync();
+#else
+            return DTO.InvoiceRequestQuotes(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInvoiceRequestQuotes] WHERE [FromCustomerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -127,6 +150,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<IppFundingAccount>> IppFundingAccountCustomerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.IppFundingAccounts
                             .Where(i => i.CustomerId == CustomerId)
@@ -135,6 +159,9 @@ namespace ErpWeb.Services.Models
                        : await _context.IppFundingAccounts
                             .Where(i => i.CustomerId == CustomerId)
                             .OrderBy(i => i.CustomerId).ToListAsync();
+#else
+            return DTO.IppFundingAccount(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbIppFundingAccount] WHERE [CustomerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -143,6 +170,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<Job>> JobCustomerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.Jobs
                             .Where(i => i.CustomerId == CustomerId)
@@ -151,6 +179,9 @@ namespace ErpWeb.Services.Models
                        : await _context.Jobs
                             .Where(i => i.CustomerId == CustomerId)
                             .OrderBy(i => i.CustomerId).ToListAsync();
+#else
+            return DTO.Job(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJob] WHERE [CustomerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -158,6 +189,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobAccountingTaxFees>> JobAccountingTaxFeesAccountants(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobAccountingTaxFees
                             .Where(i => i.AccountantId == CustomerId)
@@ -166,6 +198,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobAccountingTaxFees
                             .Where(i => i.AccountantId == CustomerId)
                             .OrderBy(i => i.AccountantId).ToListAsync();
+#else
+            return DTO.JobAccountingTaxFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobAccountingTaxFees] WHERE [Accountant] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -173,6 +208,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobAdvert>> JobAdvertPublisherFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobAdverts
                             .Where(i => i.PublisherId == CustomerId)
@@ -181,6 +217,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobAdverts
                             .Where(i => i.PublisherId == CustomerId)
                             .OrderBy(i => i.PublisherId).ToListAsync();
+#else
+            return DTO.JobAdvert(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobAdvert] WHERE [PublisherFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -188,6 +227,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobAuditFees>> JobAuditFeesAuditorss(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobAuditFees
                             .Where(i => i.AuditorId == CustomerId)
@@ -196,6 +236,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobAuditFees
                             .Where(i => i.AuditorId == CustomerId)
                             .OrderBy(i => i.AuditorId).ToListAsync();
+#else
+            return DTO.JobAuditFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobAuditFees] WHERE [Auditors] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -204,6 +247,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobBandwidth>> JobBandwidthServiceProviderFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobBandwidths
                             .Where(i => i.ServiceProviderId == CustomerId)
@@ -212,6 +256,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobBandwidths
                             .Where(i => i.ServiceProviderId == CustomerId)
                             .OrderBy(i => i.ServiceProviderId).ToListAsync();
+#else
+            return DTO.JobBandwidth(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobBandwidth] WHERE [ServiceProviderFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -219,6 +266,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobBuildingMtce>> JobBuildingMtceServiceProviderFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobBuildingMtces
                             .Where(i => i.ServiceProviderId == CustomerId)
@@ -227,6 +275,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobBuildingMtces
                             .Where(i => i.ServiceProviderId == CustomerId)
                             .OrderBy(i => i.ServiceProviderId).ToListAsync();
+#else
+            return DTO.JobBuildingMtce(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobBuildingMtce] WHERE [ServiceProviderFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -234,6 +285,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceClearingAgents(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobCustomsClearances
                             .Where(i => i.ClearingAgentId == CustomerId)
@@ -242,6 +294,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobCustomsClearances
                             .Where(i => i.ClearingAgentId == CustomerId)
                             .OrderBy(i => i.ClearingAgentId).ToListAsync();
+#else
+            return DTO.JobCustomsClearance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobCustomsClearance] WHERE [ClearingAgent] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -250,6 +305,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobElectricty>> JobElectrictyServiceProviderFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobElectricties
                             .Where(i => i.ServiceProviderId == CustomerId)
@@ -258,6 +314,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobElectricties
                             .Where(i => i.ServiceProviderId == CustomerId)
                             .OrderBy(i => i.ServiceProviderId).ToListAsync();
+#else
+            return DTO.JobElectricty(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobElectricty] WHERE [ServiceProviderFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -265,6 +324,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobEquipmentMtce>> JobEquipmentMtceServiceProviderFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobEquipmentMtces
                             .Where(i => i.ServiceProviderId == CustomerId)
@@ -273,6 +333,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobEquipmentMtces
                             .Where(i => i.ServiceProviderId == CustomerId)
                             .OrderBy(i => i.ServiceProviderId).ToListAsync();
+#else
+            return DTO.JobEquipmentMtce(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobEquipmentMtce] WHERE [ServiceProviderFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -281,6 +344,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobFuelSupply>> JobFuelSupplySupplierFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobFuelSupplies
                             .Where(i => i.SupplierId == CustomerId)
@@ -289,6 +353,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobFuelSupplies
                             .Where(i => i.SupplierId == CustomerId)
                             .OrderBy(i => i.SupplierId).ToListAsync();
+#else
+            return DTO.JobFuelSupply(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobFuelSupply] WHERE [SupplierFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -296,6 +363,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobGenFuel>> JobGenFuelServiceProviderFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobGenFuels
                             .Where(i => i.ServiceProviderId == CustomerId)
@@ -304,6 +372,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobGenFuels
                             .Where(i => i.ServiceProviderId == CustomerId)
                             .OrderBy(i => i.ServiceProviderId).ToListAsync();
+#else
+            return DTO.JobGenFuel(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobGenFuel] WHERE [ServiceProviderFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -311,6 +382,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobGenMtce>> JobGenMtceServiceProviderFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobGenMtces
                             .Where(i => i.ServiceProviderId == CustomerId)
@@ -319,6 +391,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobGenMtces
                             .Where(i => i.ServiceProviderId == CustomerId)
                             .OrderBy(i => i.ServiceProviderId).ToListAsync();
+#else
+            return DTO.JobGenMtce(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobGenMtce] WHERE [ServiceProviderFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -326,6 +401,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobLegalFees>> JobLegalFeesLawyerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobLegalFees
                             .Where(i => i.LawyerId == CustomerId)
@@ -334,6 +410,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobLegalFees
                             .Where(i => i.LawyerId == CustomerId)
                             .OrderBy(i => i.LawyerId).ToListAsync();
+#else
+            return DTO.JobLegalFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobLegalFees] WHERE [LawyerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -341,6 +420,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobSoftwareDevelopmentFees>> JobSoftwareDevelopmentFeesDevelopers(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobSoftwareDevelopmentFees
                             .Where(i => i.DeveloperId == CustomerId)
@@ -349,6 +429,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobSoftwareDevelopmentFees
                             .Where(i => i.DeveloperId == CustomerId)
                             .OrderBy(i => i.DeveloperId).ToListAsync();
+#else
+            return DTO.JobSoftwareDevelopmentFees(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobSoftwareDevelopmentFees] WHERE [Developer] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -356,6 +439,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobSupplies>> JobSuppliesSupplierFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobSupplies
                             .Where(i => i.SupplierId == CustomerId)
@@ -364,6 +448,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobSupplies
                             .Where(i => i.SupplierId == CustomerId)
                             .OrderBy(i => i.SupplierId).ToListAsync();
+#else
+            return DTO.JobSupplies(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobSupplies] WHERE [SupplierFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -371,6 +458,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobTelephone>> JobTelephoneServiceProviderFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobTelephones
                             .Where(i => i.ServiceProviderId == CustomerId)
@@ -379,6 +467,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobTelephones
                             .Where(i => i.ServiceProviderId == CustomerId)
                             .OrderBy(i => i.ServiceProviderId).ToListAsync();
+#else
+            return DTO.JobTelephone(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobTelephone] WHERE [ServiceProviderFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -386,6 +477,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<JobVehicleMtce>> JobVehicleMtceServiceProviderFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.JobVehicleMtces
                             .Where(i => i.ServiceProviderId == CustomerId)
@@ -394,6 +486,9 @@ namespace ErpWeb.Services.Models
                        : await _context.JobVehicleMtces
                             .Where(i => i.ServiceProviderId == CustomerId)
                             .OrderBy(i => i.ServiceProviderId).ToListAsync();
+#else
+            return DTO.JobVehicleMtce(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbJobVehicleMtce] WHERE [ServiceProviderFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -401,6 +496,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<LandFeeHeader>> LandFeeHeaderCustomerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.LandFeeHeaders
                             .Where(i => i.CustomerId == CustomerId)
@@ -409,6 +505,9 @@ namespace ErpWeb.Services.Models
                        : await _context.LandFeeHeaders
                             .Where(i => i.CustomerId == CustomerId)
                             .OrderBy(i => i.CustomerId).ToListAsync();
+#else
+            return DTO.LandFeeHeader(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLandFeeHeader] WHERE [CustomerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -416,6 +515,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<LandSurveyors>> LandSurveyorsSurveyorFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.LandSurveyorss
                             .Where(i => i.SurveyorId == CustomerId)
@@ -424,6 +524,9 @@ namespace ErpWeb.Services.Models
                        : await _context.LandSurveyorss
                             .Where(i => i.SurveyorId == CustomerId)
                             .OrderBy(i => i.SurveyorId).ToListAsync();
+#else
+            return DTO.LandSurveyors(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLandSurveyors] WHERE [SurveyorFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -432,6 +535,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<LegalProceeding>> LegalProceedingInitiatedBys(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.LegalProceedings
                             .Where(i => i.InitiatedById == CustomerId)
@@ -440,6 +544,9 @@ namespace ErpWeb.Services.Models
                        : await _context.LegalProceedings
                             .Where(i => i.InitiatedById == CustomerId)
                             .OrderBy(i => i.InitiatedById).ToListAsync();
+#else
+            return DTO.LegalProceeding(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLegalProceeding] WHERE [InitiatedBy] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -447,6 +554,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<LegalProceedingParty>> LegalProceedingPartyPartys(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.LegalProceedingParty
                             .Where(i => i.PartyId == CustomerId)
@@ -455,6 +563,9 @@ namespace ErpWeb.Services.Models
                        : await _context.LegalProceedingParty
                             .Where(i => i.PartyId == CustomerId)
                             .OrderBy(i => i.PartyId).ToListAsync();
+#else
+            return DTO.LegalProceedingParty(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLegalProceedingParty] WHERE [Party] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -462,6 +573,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<LicenseApplication>> LicenseApplicationApplicantFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.LicenseApplications
                             .Where(i => i.ApplicantId == CustomerId)
@@ -470,6 +582,9 @@ namespace ErpWeb.Services.Models
                        : await _context.LicenseApplications
                             .Where(i => i.ApplicantId == CustomerId)
                             .OrderBy(i => i.ApplicantId).ToListAsync();
+#else
+            return DTO.LicenseApplication(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLicenseApplication] WHERE [ApplicantFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -477,6 +592,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<LicensedCustomer>> LicensedCustomerCustomerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.LicensedCustomers
                             .Where(i => i.CustomerId == CustomerId)
@@ -485,6 +601,9 @@ namespace ErpWeb.Services.Models
                        : await _context.LicensedCustomers
                             .Where(i => i.CustomerId == CustomerId)
                             .OrderBy(i => i.CustomerId).ToListAsync();
+#else
+            return DTO.LicensedCustomer(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLicensedCustomer] WHERE [CustomerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -492,6 +611,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<LocationServiceProvider>> LocationServiceProviderCustomerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.LocationServiceProviders
                             .Where(i => i.CustomerId == CustomerId)
@@ -500,6 +620,9 @@ namespace ErpWeb.Services.Models
                        : await _context.LocationServiceProviders
                             .Where(i => i.CustomerId == CustomerId)
                             .OrderBy(i => i.CustomerId).ToListAsync();
+#else
+            return DTO.LocationServiceProvider(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLocationServiceProvider] WHERE [CustomerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -507,6 +630,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<LucBuilding>> LucBuildingOwnerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.LucBuildings
                             .Where(i => i.OwnerId == CustomerId)
@@ -515,6 +639,9 @@ namespace ErpWeb.Services.Models
                        : await _context.LucBuildings
                             .Where(i => i.OwnerId == CustomerId)
                             .OrderBy(i => i.OwnerId).ToListAsync();
+#else
+            return DTO.LucBuilding(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLucBuilding] WHERE [OwnerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -522,6 +649,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<LucCharge>> LucChargeOccupantFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.LucCharges
                             .Where(i => i.OccupantId == CustomerId)
@@ -530,6 +658,9 @@ namespace ErpWeb.Services.Models
                        : await _context.LucCharges
                             .Where(i => i.OccupantId == CustomerId)
                             .OrderBy(i => i.OccupantId).ToListAsync();
+#else
+            return DTO.LucCharge(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLucCharge] WHERE [OccupantFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -538,6 +669,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<MaintenanceSchedule>> MaintenanceSchedulePreferredMaintenanceProviders(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.MaintenanceSchedules
                             .Where(i => i.PreferredMaintenanceProviderId == CustomerId)
@@ -546,6 +678,9 @@ namespace ErpWeb.Services.Models
                        : await _context.MaintenanceSchedules
                             .Where(i => i.PreferredMaintenanceProviderId == CustomerId)
                             .OrderBy(i => i.PreferredMaintenanceProviderId).ToListAsync();
+#else
+            return DTO.MaintenanceSchedule(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMaintenanceSchedule] WHERE [PreferredMaintenanceProvider] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -553,6 +688,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<MedicalHospital>> MedicalHospitalHospitalOwnerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.MedicalHospitals
                             .Where(i => i.HospitalOwnerId == CustomerId)
@@ -561,6 +697,9 @@ namespace ErpWeb.Services.Models
                        : await _context.MedicalHospitals
                             .Where(i => i.HospitalOwnerId == CustomerId)
                             .OrderBy(i => i.HospitalOwnerId).ToListAsync();
+#else
+            return DTO.MedicalHospital(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMedicalHospital] WHERE [HospitalOwnerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -568,6 +707,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<MedicalSpecialists>> MedicalSpecialistsSpecialistFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.MedicalSpecialistss
                             .Where(i => i.SpecialistId == CustomerId)
@@ -576,6 +716,9 @@ namespace ErpWeb.Services.Models
                        : await _context.MedicalSpecialistss
                             .Where(i => i.SpecialistId == CustomerId)
                             .OrderBy(i => i.SpecialistId).ToListAsync();
+#else
+            return DTO.MedicalSpecialists(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMedicalSpecialists] WHERE [SpecialistFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -583,6 +726,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<MeetingParticipants>> MeetingParticipantsCustomerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.MeetingParticipants
                             .Where(i => i.CustomerId == CustomerId)
@@ -591,6 +735,9 @@ namespace ErpWeb.Services.Models
                        : await _context.MeetingParticipants
                             .Where(i => i.CustomerId == CustomerId)
                             .OrderBy(i => i.CustomerId).ToListAsync();
+#else
+            return DTO.MeetingParticipants(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMeetingParticipants] WHERE [CustomerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -598,6 +745,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<MeetingResource>> MeetingResourceProvidedBys(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.MeetingResources
                             .Where(i => i.ProvidedById == CustomerId)
@@ -606,6 +754,9 @@ namespace ErpWeb.Services.Models
                        : await _context.MeetingResources
                             .Where(i => i.ProvidedById == CustomerId)
                             .OrderBy(i => i.ProvidedById).ToListAsync();
+#else
+            return DTO.MeetingResource(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbMeetingResource] WHERE [ProvidedBy] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -613,6 +764,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<NfcCard>> NfcCardCustomerFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.NfcCards
                             .Where(i => i.CustomerId == CustomerId)
@@ -621,6 +773,9 @@ namespace ErpWeb.Services.Models
                        : await _context.NfcCards
                             .Where(i => i.CustomerId == CustomerId)
                             .OrderBy(i => i.CustomerId).ToListAsync();
+#else
+            return DTO.NfcCard(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbNfcCard] WHERE [CustomerFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -629,6 +784,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<NoncorporateLocation>> NoncorporateLocationCostPaidBys(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.NoncorporateLocations
                             .Where(i => i.CostPaidById == CustomerId)
@@ -637,6 +793,9 @@ namespace ErpWeb.Services.Models
                        : await _context.NoncorporateLocations
                             .Where(i => i.CostPaidById == CustomerId)
                             .OrderBy(i => i.CostPaidById).ToListAsync();
+#else
+            return DTO.NoncorporateLocation(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbNoncorporateLocation] WHERE [CostPaidBy] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -644,6 +803,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<NoncorporateLocation>> NoncorporateLocationLandlordFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.NoncorporateLocations
                             .Where(i => i.PremisesOwnerId == CustomerId)
@@ -652,6 +812,9 @@ namespace ErpWeb.Services.Models
                        : await _context.NoncorporateLocations
                             .Where(i => i.PremisesOwnerId == CustomerId)
                             .OrderBy(i => i.PremisesOwnerId).ToListAsync();
+#else
+            return DTO.NoncorporateLocation(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbNoncorporateLocation] WHERE [LandlordFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -659,6 +822,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ParkingLocationOwner>> ParkingLocationOwnerOwnerManagers(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.ParkingLocationOwners
                             .Where(i => i.OwnerManagerId == CustomerId)
@@ -667,6 +831,9 @@ namespace ErpWeb.Services.Models
                        : await _context.ParkingLocationOwners
                             .Where(i => i.OwnerManagerId == CustomerId)
                             .OrderBy(i => i.OwnerManagerId).ToListAsync();
+#else
+            return DTO.ParkingLocationOwner(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbParkingLocationOwner] WHERE [OwnerManager] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -674,6 +841,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PayerPayee>> PayerPayeePayers(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.PayerPayees
                             .Where(i => i.PayerId == CustomerId)
@@ -682,6 +850,9 @@ namespace ErpWeb.Services.Models
                        : await _context.PayerPayees
                             .Where(i => i.PayerId == CustomerId)
                             .OrderBy(i => i.PayerId).ToListAsync();
+#else
+            return DTO.PayerPayee(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPayerPayee] WHERE [Payer] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -689,6 +860,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PayHistory>> PayHistoryDeductionBeneficiaryFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.PayHistories
                             .Where(i => i.DeductionBeneficiaryId == CustomerId)
@@ -697,6 +869,9 @@ namespace ErpWeb.Services.Models
                        : await _context.PayHistories
                             .Where(i => i.DeductionBeneficiaryId == CustomerId)
                             .OrderBy(i => i.DeductionBeneficiaryId).ToListAsync();
+#else
+            return DTO.PayHistory(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPayHistory] WHERE [DeductionBeneficiaryFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
 
         /// <summary>
@@ -705,6 +880,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryDeductionBeneficiaryFKs(string sqlFilter = "")
         {
+#if ENTITY_FRAMEWORK // no DbContext (_context) in this project: the rows are read with the DTO reader
             return !string.IsNullOrEmpty(sqlFilter)
                        ? await _context.PayItemDeductionBeneficiaries
                             .Where(i => i.DeductionBeneficiaryId == CustomerId)
@@ -713,6 +889,9 @@ namespace ErpWeb.Services.Models
                        : await _context.PayItemDeductionBeneficiaries
                             .Where(i => i.DeductionBeneficiaryId == CustomerId)
                             .OrderBy(i => i.DeductionBeneficiaryId).ToListAsync();
+#else
+            return DTO.PayItemDeductionBeneficiary(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPayItemDeductionBeneficiary] WHERE [DeductionBeneficiaryFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+#endif
         }
     }
 }

@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using System.Data.Entity;
+using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
@@ -23,7 +24,7 @@ namespace ErpWeb.Services.Models
             // Keys on this.Id. The sqlFilter text goes to the context unchanged, so a caller's
             // WHERE or ORDER BY fragment must fit the query the context builds for this
             // relationship.
-            return await ErpContext.StaffReportByCustomersCustomerFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<StaffReportByCustomer>(null, "Customer", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -34,7 +35,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<StaffReportIssues>> StaffReportIssuesCustomerAffectedFKs(string sqlFilter = "")
         {
             // Keys on Id. Any exception from the context propagates through the await unchanged.
-            return await ErpContext.StaffReportIssuesCustomerAffectedFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<StaffReportIssues>(null, "CustomerAffected", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -47,7 +48,7 @@ namespace ErpWeb.Services.Models
             // Keys on CustomerId, not Id. The properties in this class split between the two, so
             // keep each call on the key it already uses. Otherwise the match runs against a
             // different column value and the rows come back empty or belong to another record.
-            return await ErpContext.StampDutyPaymentsPaidBys(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<StampDutyPayments>("PaidBy", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -59,7 +60,7 @@ namespace ErpWeb.Services.Models
         {
             // Uses CustomerId, the same key as StockSharesHoldingSellers below. Buyer and Seller
             // lists differ only in which context method is called, not in the key passed.
-            return await ErpContext.StockSharesHoldingBuyers(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<StockSharesHolding>("Buyer", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             // Same CustomerId key as the buyer query above. A holding that names this customer on
             // both sides appears in both results.
-            return await ErpContext.StockSharesHoldingSellers(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<StockSharesHolding>("Seller", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<SubscriptionSubscribers>> SubscriptionSubscribersCustomerFKs(string sqlFilter = "")
         {
             // Subscriptions key on Id, unlike most of the revenue queries, which pass CustomerId.
-            return await ErpContext.SubscriptionSubscribersCustomerFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<SubscriptionSubscribers>(null, "Customer", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TaxFilingParties>> TaxFilingPartiesFilingPartyFKs(string sqlFilter = "")
         {
             // Filing parties key on Id.
-            return await ErpContext.TaxFilingPartiesFilingPartyFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<TaxFilingParties>(null, "FilingParty", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             // DeliveredBy and ReceivedBy both key on Id. The two lists can overlap when the same
             // customer is on both sides.
-            return await ErpContext.TaxNoticeDeliveryDeliveredBys(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<TaxNoticeDelivery>(null, "DeliveredBy", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TaxNoticeDelivery>> TaxNoticeDeliveryReceivedBys(string sqlFilter = "")
         {
             // Id key, paired with DeliveredBys.
-            return await ErpContext.TaxNoticeDeliveryReceivedBys(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<TaxNoticeDelivery>(null, "ReceivedBy", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             // Keys on CustomerId. This class is partial and the method is virtual, so an override
             // that changes the key must keep the same one its callers expect.
-            return await ErpContext.TaxTransPayeeCustomerFKs(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<TaxTransPayee>("Customer", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             // Applicant lookups in this class key on CustomerId: title documents, plates, vessels
             // and weddings. Keep this in line with the sibling Appn methods.
-            return await ErpContext.TitleDocValidationAppnApplicantFKs(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<TitleDocValidationAppn>("Applicant", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TrafficViolation>> TrafficViolationVehicleOwnerFKs(string sqlFilter = "")
         {
             // Vehicle owner violations key on Id.
-            return await ErpContext.TrafficViolationVehicleOwnerFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<TrafficViolation>(null, "VehicleOwner", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TrafficViolation>> TrafficViolationReportedBys(string sqlFilter = "")
         {
             // ReportedBy also keys on Id, so this customer can appear as both owner and reporter.
-            return await ErpContext.TrafficViolationReportedBys(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<TrafficViolation>(null, "ReportedBy", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             // Devices are matched on CustomerId. The nearby verification methods pass Id, so the
             // two groups cannot be joined on a single key.
-            return await ErpContext.UserDeviceCustomerFKs(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<UserDevice>("Customer", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             // CollectedBy and CollectedFrom both use CustomerId. Only the context method picks
             // which side of the VAT collection this customer stands on.
-            return await ErpContext.VatCollectionCollectedBys(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<VatCollection>("CollectedBy", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -198,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             // CustomerId key, mirroring VatCollectionCollectedBys. Both results come from the same
             // VatCollection set, filtered by different relationships.
-            return await ErpContext.VatCollectionCollectedFroms(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<VatCollection>("CollectedFrom", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VatIn>> VatInCustomerFKs(string sqlFilter = "")
         {
             // VatIn keys on Id, not the CustomerId used by VatCollection.
-            return await ErpContext.VatInCustomerFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<VatIn>(null, "Customer", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -220,7 +221,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VatOut>> VatOutSuppliers(string sqlFilter = "")
         {
             // Supplier side of VatOut keys on Id.
-            return await ErpContext.VatOutSuppliers(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<VatOut>(null, "Supplier", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -231,7 +232,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VehicleAllocation>> VehicleAllocationDrivenBys(string sqlFilter = "")
         {
             // Vehicle allocations key on Id.
-            return await ErpContext.VehicleAllocationDrivenBys(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<VehicleAllocation>(null, "DrivenBy", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -243,7 +244,7 @@ namespace ErpWeb.Services.Models
         {
             // TransferFrom and TransferTo both key on Id. One ownership change can list this
             // customer on either side.
-            return await ErpContext.VehicleOwnershipChangeTransferFroms(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<VehicleOwnershipChange>(null, "TransferFrom", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -254,7 +255,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VehicleOwnershipChange>> VehicleOwnershipChangeTransferTos(string sqlFilter = "")
         {
             // Id key, paired with TransferFroms.
-            return await ErpContext.VehicleOwnershipChangeTransferTos(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<VehicleOwnershipChange>(null, "TransferTo", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -266,7 +267,7 @@ namespace ErpWeb.Services.Models
         {
             // Plate number applications are keyed on CustomerId, like the other Appn applicant
             // queries in this class.
-            return await ErpContext.VehiclePlateNumberAppnApplicantFKs(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<VehiclePlateNumberAppn>("Applicant", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -278,7 +279,7 @@ namespace ErpWeb.Services.Models
         {
             // Vendor links key on CustomerId. The VAT in and out queries pass Id, so a vendor's
             // VatOut rows cannot be reached with this same value.
-            return await ErpContext.VendorCustomerFKs(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<Vendor>("Customer", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -289,7 +290,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VerificationAuthorisation>> VerificationAuthorisationCustomerFKs(string sqlFilter = "")
         {
             // Verification records key on Id: authorisations, pins and pin attempts.
-            return await ErpContext.VerificationAuthorisationCustomerFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<VerificationAuthorisation>(null, "Customer", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -300,7 +301,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VerificationPin>> VerificationPinCustomerFKs(string sqlFilter = "")
         {
             // Pins key on Id, the same as the authorisation and attempt queries.
-            return await ErpContext.VerificationPinCustomerFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<VerificationPin>(null, "Customer", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -311,7 +312,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VerificationPinAttempt>> VerificationPinAttemptCustomerFKs(string sqlFilter = "")
         {
             // Pin attempts key on Id.
-            return await ErpContext.VerificationPinAttemptCustomerFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<VerificationPinAttempt>(null, "Customer", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -323,7 +324,7 @@ namespace ErpWeb.Services.Models
         {
             // Vessel name applications key on CustomerId, while VesselOwnershipCustomerFKs keys on
             // Id. Don't unify them without checking both columns.
-            return await ErpContext.VesselNameAppnApplicantFKs(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<VesselNameAppn>("Applicant", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -334,7 +335,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VesselOwnership>> VesselOwnershipCustomerFKs(string sqlFilter = "")
         {
             // Vessel ownership keys on Id, while the vessel applications use CustomerId.
-            return await ErpContext.VesselOwnershipCustomerFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<VesselOwnership>(null, "Customer", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -345,7 +346,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VesselOwnershipAppn>> VesselOwnershipAppnApplicantFKs(string sqlFilter = "")
         {
             // Ownership applications use CustomerId, but the ownership records themselves use Id.
-            return await ErpContext.VesselOwnershipAppnApplicantFKs(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<VesselOwnershipAppn>("Applicant", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -356,7 +357,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VesselRegisterAppn>> VesselRegisterAppnApplicantFKs(string sqlFilter = "")
         {
             // Register applications key on CustomerId, matching the other vessel applications.
-            return await ErpContext.VesselRegisterAppnApplicantFKs(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<VesselRegisterAppn>("Applicant", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -367,7 +368,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WasteCharge>> WasteChargeOccupantFKs(string sqlFilter = "")
         {
             // Waste charges for the occupant key on Id.
-            return await ErpContext.WasteChargeOccupantFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<WasteCharge>(null, "Occupant", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -378,7 +379,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WasteTruck>> WasteTruckOwnerFKs(string sqlFilter = "")
         {
             // Waste truck owners key on Id.
-            return await ErpContext.WasteTruckOwnerFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<WasteTruck>(null, "Owner", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -390,7 +391,7 @@ namespace ErpWeb.Services.Models
         {
             // Wedding applicants key on CustomerId. The awaited result is returned as-is, with no
             // copying or sorting here, so any order comes from the sqlFilter ORDER BY.
-            return await ErpContext.WeddingApplicants(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<Wedding>("Applicant", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -402,7 +403,7 @@ namespace ErpWeb.Services.Models
         {
             // Withholding collections key on CustomerId on both the CollectedBy and CollectedFrom
             // sides.
-            return await ErpContext.WhtCollectionCollectedBys(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<WhtCollection>("CollectedBy", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -413,7 +414,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WhtCollection>> WhtCollectionCollectedFroms(string sqlFilter = "")
         {
             // CustomerId key, paired with WhtCollectionCollectedBys above.
-            return await ErpContext.WhtCollectionCollectedFroms(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<WhtCollection>("CollectedFrom", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -424,7 +425,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestCustomerFKs(string sqlFilter = "")
         {
             // Bank interest withholding keys on Id, but its remittances key on CustomerId.
-            return await ErpContext.WhtOnBankInterestCustomerFKs(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<WhtOnBankInterest>(null, "Customer", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -436,7 +437,7 @@ namespace ErpWeb.Services.Models
         {
             // Remittances key on CustomerId, but WhtOnBankInterestCustomerFKs keys on Id. A
             // customer's interest rows and remittances are looked up with different values.
-            return await ErpContext.WhtOnBankInterestRemittancePaidBys(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<WhtOnBankInterestRemittance>("PaidBy", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -448,7 +449,7 @@ namespace ErpWeb.Services.Models
         {
             // Both contract sides key on CustomerId. A contract awarded by and to the same
             // customer appears in both lists.
-            return await ErpContext.WhtOnContractContractAwardedBys(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<WhtOnContract>("ContractAwardedBy", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -459,7 +460,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WhtOnContract>> WhtOnContractContractAwardedTos(string sqlFilter = "")
         {
             // CustomerId key, paired with ContractAwardedBys.
-            return await ErpContext.WhtOnContractContractAwardedTos(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<WhtOnContract>("ContractAwardedTo", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -470,7 +471,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiariesBeneficiarys(string sqlFilter = "")
         {
             // Dividend beneficiaries key on Id.
-            return await ErpContext.WhtOnDividendBeneficiariesBeneficiarys(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<WhtOnDividendBeneficiaries>(null, "Beneficiary", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -482,7 +483,7 @@ namespace ErpWeb.Services.Models
         {
             // Landlord and tenant both key on Id. A rent record naming this customer on both sides
             // appears in each list.
-            return await ErpContext.WhtOnRentLandlords(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<WhtOnRent>(null, "Landlord", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -493,7 +494,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WhtOnRent>> WhtOnRentTenants(string sqlFilter = "")
         {
             // Id key, paired with WhtOnRentLandlords.
-            return await ErpContext.WhtOnRentTenants(this.Id, sqlFilter);
+            return await DataHelper.ObjectListAsync<WhtOnRent>(null, "Tenant", this.Id, sqlFilter);
         }
 
         /// <summary>
@@ -504,7 +505,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WhtOnRentRemittance>> WhtOnRentRemittancePaidBys(string sqlFilter = "")
         {
             // Rent remittances use CustomerId, while the landlord and tenant queries above use Id.
-            return await ErpContext.WhtOnRentRemittancePaidBys(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<WhtOnRentRemittance>("PaidBy", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -516,7 +517,7 @@ namespace ErpWeb.Services.Models
         {
             // Sender keyed on CustomerId. Failures from the context surface through the awaited
             // task to the caller, and nothing here catches them.
-            return await ErpContext.WsElvedorAccountBalanceAllSenderFKs(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<WsElvedorAccountBalanceAll>("Sender", this.CustomerId, sqlFilter);
         }
 
         /// <summary>
@@ -527,7 +528,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WsRechargeTrans>> WsRechargeTransCustomerFKs(string sqlFilter = "")
         {
             // Recharge transactions key on CustomerId.
-            return await ErpContext.WsRechargeTransCustomerFKs(this.CustomerId, sqlFilter);
+            return await Utils.ObjectListAsync<WsRechargeTrans>("Customer", this.CustomerId, sqlFilter);
         }
 
         

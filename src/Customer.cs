@@ -272,10 +272,9 @@ namespace ErpWeb.Services.Models {
 		///</summary>
 		[Display(Name = "SysRowVersion", Description = "SysRowVersion")]
 		[Required]
-		public long SysRowVersion { get => sysRowVersion; private set { sysRowVersion = value;}}
+		public long SysRowVersion { get => sysRowVersion; set { sysRowVersion = value;}}
 		/// <summary>
-		/// SysRowVersion above has a private setter, so only code inside this partial class can
-		/// change it. Callers can read the row version but not overwrite it.
+		/// The row version behind SysRowVersion above; the DTO readers set it from the row.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private long sysRowVersion;
@@ -422,10 +421,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerCustomerFKs(string sqlFilter = "") {
-			// Only the two type arguments, this instance and sqlFilter reach the loader. The FK
-			// column named in the remarks is not passed from here. The filter text is handed on as
-			// given.
-			return await QA.LoadFKMultiple<AddressBookCustomer, Customer>(this, sqlFilter);
+			return DTO.AddressBookCustomer(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressBookCustomer] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		public virtual async Task<ICollection<BroadcastMessages>> BroadcastMessagesCustomerFKs(string sqlFilter = "") {
 			return DTO.BroadcastMessages(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBroadcastMessages] WHERE CustomerFK = @CustomerFK " + sqlFilter, new System.Data.SqlClient.SqlParameter("@CustomerFK", EntryID)));
@@ -442,9 +438,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: LandlordFK
 		/// </remarks>
 		public virtual async Task<ICollection<AddressBuildingLease>> AddressBuildingLeaseLandlordFKs(string sqlFilter = "") {
-			// This is the same call as AddressBuildingLeaseTenantFKs. Only the method name points
-			// at LandlordFK.
-			return await QA.LoadFKMultiple<AddressBuildingLease, Customer>(this, sqlFilter);
+			return DTO.AddressBuildingLease(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressBuildingLease] WHERE LandlordFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: AddressBuildingLeaseTenantFK [dbo].[tbAddressBuildingLease]
@@ -458,7 +452,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: TenantFK
 		/// </remarks>
 		public virtual async Task<ICollection<AddressBuildingLease>> AddressBuildingLeaseTenantFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<AddressBuildingLease, Customer>(this, sqlFilter);
+			return DTO.AddressBuildingLease(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressBuildingLease] WHERE TenantFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: AddressLocationAmenityOwnedBy [dbo].[tbAddressLocationAmenity]
@@ -472,7 +466,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: OwnedBy
 		/// </remarks>
 		public virtual async Task<ICollection<AddressLocationAmenity>> AddressLocationAmenityOwnedBys(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<AddressLocationAmenity, Customer>(this, sqlFilter);
+			return DTO.AddressLocationAmenity(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressLocationAmenity] WHERE OwnedBy = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: AddressLocationAmenityMtceMaintainedBy [dbo].[tbAddressLocationAmenityMtce]
@@ -486,7 +480,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: MaintainedBy
 		/// </remarks>
 		public virtual async Task<ICollection<AddressLocationAmenityMtce>> AddressLocationAmenityMtceMaintainedBys(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<AddressLocationAmenityMtce, Customer>(this, sqlFilter);
+			return DTO.AddressLocationAmenityMtce(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressLocationAmenityMtce] WHERE MaintainedBy = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: AddressLocationLeaseLandlordFK [dbo].[tbAddressLocationLease]
@@ -500,9 +494,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: LandlordFK
 		/// </remarks>
 		public virtual async Task<ICollection<AddressLocationLease>> AddressLocationLeaseLandlordFKs(string sqlFilter = "") {
-			// This is the same call as AddressLocationLeaseTenantFKs. Only the method name points
-			// at LandlordFK.
-			return await QA.LoadFKMultiple<AddressLocationLease, Customer>(this, sqlFilter);
+			return DTO.AddressLocationLease(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressLocationLease] WHERE LandlordFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: AddressLocationLeaseTenantFK [dbo].[tbAddressLocationLease]
@@ -516,7 +508,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: TenantFK
 		/// </remarks>
 		public virtual async Task<ICollection<AddressLocationLease>> AddressLocationLeaseTenantFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<AddressLocationLease, Customer>(this, sqlFilter);
+			return DTO.AddressLocationLease(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressLocationLease] WHERE TenantFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: AddressLocationOccupantCustomerFK [dbo].[tbAddressLocationOccupant]
@@ -530,7 +522,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<AddressLocationOccupant>> AddressLocationOccupantCustomerFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<AddressLocationOccupant, Customer>(this, sqlFilter);
+			return DTO.AddressLocationOccupant(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressLocationOccupant] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: AddressLocationOwnerCustomerFK [dbo].[tbAddressLocationOwner]
@@ -544,7 +536,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<AddressLocationOwner>> AddressLocationOwnerCustomerFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<AddressLocationOwner, Customer>(this, sqlFilter);
+			return DTO.AddressLocationOwner(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressLocationOwner] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: AddressLocationUsageUsageBy [dbo].[tbAddressLocationUsage]
@@ -558,7 +550,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: UsageBy
 		/// </remarks>
 		public virtual async Task<ICollection<AddressLocationUsage>> AddressLocationUsageUsageBys(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<AddressLocationUsage, Customer>(this, sqlFilter);
+			return DTO.AddressLocationUsage(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAddressLocationUsage] WHERE UsageBy = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: AffidavitDeclarant [dbo].[tbAffidavit]
@@ -572,7 +564,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: DeclarantFK
 		/// </remarks>
 		public virtual async Task<ICollection<Affidavit>> AffidavitDeclarants(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<Affidavit, Customer>(this, sqlFilter);
+			return DTO.Affidavit(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAffidavit] WHERE DeclarantFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: AffidavitRecipientRecipient [dbo].[tbAffidavitRecipient]
@@ -586,7 +578,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: RecipientFK
 		/// </remarks>
 		public virtual async Task<ICollection<AffidavitRecipient>> AffidavitRecipientRecipients(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<AffidavitRecipient, Customer>(this, sqlFilter);
+			return DTO.AffidavitRecipient(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAffidavitRecipient] WHERE RecipientFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: ApplicationSubmittedCustomerFK [dbo].[tbApplicationSubmitted]
@@ -600,7 +592,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<ApplicationSubmitted>> ApplicationSubmittedCustomerFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<ApplicationSubmitted, Customer>(this, sqlFilter);
+			return DTO.ApplicationSubmitted(await MyCode.Utils.V("SELECT * FROM [dbo].[tbApplicationSubmitted] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: AutoSweepSetupCustomerFK [dbo].[tbAutoSweepSetup]
@@ -614,7 +606,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupCustomerFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<AutoSweepSetup, Customer>(this, sqlFilter);
+			return DTO.AutoSweepSetup(await MyCode.Utils.V("SELECT * FROM [dbo].[tbAutoSweepSetup] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BankCustomerFK [dbo].[tbBank]
@@ -628,7 +620,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<Bank>> BankCustomerFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<Bank, Customer>(this, sqlFilter);
+			return DTO.Bank(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBank] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BankDepositSenderFK [dbo].[tbBankDeposit]
@@ -642,7 +634,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: SenderFK
 		/// </remarks>
 		public virtual async Task<ICollection<BankDeposit>> BankDepositSenderFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BankDeposit, Customer>(this, sqlFilter);
+			return DTO.BankDeposit(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBankDeposit] WHERE SenderFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BankDepositBeneficiariesBeneficiary [dbo].[tbBankDepositBeneficiaries]
@@ -656,7 +648,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: BeneficiaryFK
 		/// </remarks>
 		public virtual async Task<ICollection<BankDepositBeneficiaries>> BankDepositBeneficiariesBeneficiarys(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BankDepositBeneficiaries, Customer>(this, sqlFilter);
+			return DTO.BankDepositBeneficiaries(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBankDepositBeneficiaries] WHERE BeneficiaryFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BankNameCustomerFK [dbo].[tbBankName]
@@ -670,7 +662,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<BankName>> BankNameCustomerFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BankName, Customer>(this, sqlFilter);
+			return DTO.BankName(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBankName] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BankTransactionSenderFK [dbo].[tbBankTransaction]
@@ -684,10 +676,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: SenderFK
 		/// </remarks>
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionSenderFKs(string sqlFilter = "") {
-			// This makes the same call, with the same type arguments, as
-			// BankTransactionRecipientFKs below. Nothing in this method itself separates sender
-			// rows from recipient rows.
-			return await QA.LoadFKMultiple<BankTransaction, Customer>(this, sqlFilter);
+			return DTO.BankTransaction(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBankTransaction] WHERE SenderFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BankTransactionRecipientFK [dbo].[tbBankTransaction]
@@ -701,9 +690,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: RecipientFK
 		/// </remarks>
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionRecipientFKs(string sqlFilter = "") {
-			// This is identical in its arguments to BankTransactionSenderFKs above. Only the
-			// method name differs.
-			return await QA.LoadFKMultiple<BankTransaction, Customer>(this, sqlFilter);
+			return DTO.BankTransaction(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBankTransaction] WHERE RecipientFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BankTransactionBeneficiariesBeneficiary [dbo].[tbBankTransactionBeneficiaries]
@@ -717,7 +704,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: BeneficiaryFK
 		/// </remarks>
 		public virtual async Task<ICollection<BankTransactionBeneficiaries>> BankTransactionBeneficiariesBeneficiarys(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BankTransactionBeneficiaries, Customer>(this, sqlFilter);
+			return DTO.BankTransactionBeneficiaries(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBankTransactionBeneficiaries] WHERE BeneficiaryFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BankTransactionBeneficiaryBeneficiary [dbo].[tbBankTransactionBeneficiary]
@@ -731,7 +718,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: BeneficiaryFK
 		/// </remarks>
 		public virtual async Task<ICollection<BankTransactionBeneficiary>> BankTransactionBeneficiaryBeneficiarys(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BankTransactionBeneficiary, Customer>(this, sqlFilter);
+			return DTO.BankTransactionBeneficiary(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBankTransactionBeneficiary] WHERE BeneficiaryFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BillBoardBookingCustomerFK [dbo].[tbBillBoardBooking]
@@ -745,7 +732,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<BillBoardBooking>> BillBoardBookingCustomerFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BillBoardBooking, Customer>(this, sqlFilter);
+			return DTO.BillBoardBooking(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBillBoardBooking] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BillComplaintsComplainantFK [dbo].[tbBillComplaints]
@@ -759,7 +746,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: ComplainantFK
 		/// </remarks>
 		public virtual async Task<ICollection<BillComplaints>> BillComplaintsComplainantFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BillComplaints, Customer>(this, sqlFilter);
+			return DTO.BillComplaints(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBillComplaints] WHERE ComplainantFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BillDeliveryDeliveredBy [dbo].[tbBillDelivery]
@@ -773,9 +760,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: DeliveredBy
 		/// </remarks>
 		public virtual async Task<ICollection<BillDelivery>> BillDeliveryDeliveredBys(string sqlFilter = "") {
-			// This is the same call as BillDeliveryReceivedBys below. The DeliveredBy column is
-			// not passed explicitly.
-			return await QA.LoadFKMultiple<BillDelivery, Customer>(this, sqlFilter);
+			return DTO.BillDelivery(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBillDelivery] WHERE DeliveredBy = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BillDeliveryReceivedBy [dbo].[tbBillDelivery]
@@ -789,7 +774,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: ReceivedBy
 		/// </remarks>
 		public virtual async Task<ICollection<BillDelivery>> BillDeliveryReceivedBys(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BillDelivery, Customer>(this, sqlFilter);
+			return DTO.BillDelivery(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBillDelivery] WHERE ReceivedBy = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BilledCustomerCustomerFK [dbo].[tbBilledCustomer]
@@ -803,7 +788,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<BilledCustomer>> BilledCustomerCustomerFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BilledCustomer, Customer>(this, sqlFilter);
+			return DTO.BilledCustomer(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBilledCustomer] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BilledMeterCustomerCustomerFK [dbo].[tbBilledMeterCustomer]
@@ -817,7 +802,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<BilledMeterCustomer>> BilledMeterCustomerCustomerFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BilledMeterCustomer, Customer>(this, sqlFilter);
+			return DTO.BilledMeterCustomer(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBilledMeterCustomer] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BilledPropertyCustomerCustomerFK [dbo].[tbBilledPropertyCustomer]
@@ -831,7 +816,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<BilledPropertyCustomer>> BilledPropertyCustomerCustomerFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BilledPropertyCustomer, Customer>(this, sqlFilter);
+			return DTO.BilledPropertyCustomer(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBilledPropertyCustomer] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		/// <summary>
 		/// Foreign Key Method: BilledVehicleCustomerCustomerFK [dbo].[tbBilledVehicleCustomer]
@@ -845,7 +830,7 @@ namespace ErpWeb.Services.Models {
 		/// FK Column: CustomerFK
 		/// </remarks>
 		public virtual async Task<ICollection<BilledVehicleCustomer>> BilledVehicleCustomerCustomerFKs(string sqlFilter = "") {
-			return await QA.LoadFKMultiple<BilledVehicleCustomer, Customer>(this, sqlFilter);
+			return DTO.BilledVehicleCustomer(await MyCode.Utils.V("SELECT * FROM [dbo].[tbBilledVehicleCustomer] WHERE CustomerFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		#endregion
 		public static int ByEntryID { get; set; }

@@ -58,6 +58,10 @@ namespace ErpWeb.Services.Models
 
         #endregion
         #region Parent Properties
+        private Corporate W;
+        private Noncorporate X;
+        private UserData Y;
+
 
         [ForeignKey("CorporateFK")]
         [InverseProperty("CustomerCorporateFKs")]

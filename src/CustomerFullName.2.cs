@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName => "CustomerFullName";
         public string _TableName => "tbCustomerFullName";
-        public string _SelectSQL => SqlStatementsHelper.SysSelect;
+        public string _SelectSQL => "SELECT * FROM " + _TableName;
 
         #endregion
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = "AND (" + sqlFilter + ")";
             }
-            return await new CourierCustomer(2).CourierCustomerList("WHERE CustomerFullName=" + this.EntryID + sqlFilter).ConfigureAwait(false);
+            return DTO.CourierCustomer(await MyCode.Utils.V(new CourierCustomer()._SelectSQL + " WHERE CustomerFullName=@id " + sqlFilter, new System.Data.SqlClient.SqlParameter("@id", this.EntryID)).ConfigureAwait(false));
         }
 
         #endregion

@@ -12,6 +12,18 @@ namespace ErpWeb.Services.Models
 	[Table("tbCustomerMandate", Schema="dbo")]
 	public partial class CustomerMandate
 	{
+		// Column names that the DTO readers look up (rdr[CustomerMandate.keyX]).
+		public const string keyCreatedBy = "CreatedBy";
+		public const string keyCreatedOn = "CreatedOn";
+		public const string keyCustomerBankAccountFK = "CustomerBankAccountFK";
+		public const string keyCustomerFK = "CustomerFK";
+		public const string keyCustomerMandateName = "CustomerMandateName";
+		public const string keyEntryID = "EntryID";
+		public const string keyIsDeleted = "IsDeleted";
+		public const string keySysRef = "SysRef";
+		public const string keySysRowVersion = "SysRowVersion";
+		public const string keyUpdatedBy = "UpdatedBy";
+		public const string keyUpdatedOn = "UpdatedOn";
 
 		public CustomerMandate()
 		{
@@ -82,61 +94,61 @@ namespace ErpWeb.Services.Models
 
 		public virtual Task<ICollection<CustomerMandateLimit>> CustomerMandateLimitCustomerMandateFKs(string sqlFilter="")
 		{
-			return this.Load();
+			return Load();
 
 			async Task<ICollection<CustomerMandateLimit>> Load()
 			{
-				return (await DTO.CustomerMandateLimit_X(CustomerMandateLimit.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+				return (DTO.CustomerMandateLimit_X("SELECT * FROM tbCustomerMandateLimit " + sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
 			}
 		}
 
 		public virtual Task<ICollection<CustomerMandateSignatory>> CustomerMandateSignatoryCustomerMandateFKs(string sqlFilter="")
 		{
-			return this.Load();
+			return Load();
 
 			async Task<ICollection<CustomerMandateSignatory>> Load()
 			{
-				return (await DTO.CustomerMandateSignatory_X(CustomerMandateSignatory.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+				return (DTO.CustomerMandateSignatory_X("SELECT * FROM tbCustomerMandateSignatory " + sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
 			}
 		}
 
 		public virtual Task<ICollection<WsElvedorApiUploadFile>> WsElvedorApiUploadFileCustomerMandateFKs(string sqlFilter="")
 		{
-			return this.Load();
+			return Load();
 
 			async Task<ICollection<WsElvedorApiUploadFile>> Load()
 			{
-				return (await DTO.WsElvedorApiUploadFile_X(WsElvedorApiUploadFile.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+				return (DTO.WsElvedorApiUploadFile_X("SELECT * FROM tbWsElvedorApiUploadFile " + sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
 			}
 		}
 
 		public virtual Task<ICollection<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonCustomerMandateFKs(string sqlFilter="")
 		{
-			return this.Load();
+			return Load();
 
 			async Task<ICollection<WsElvedorUploadFileJson>> Load()
 			{
-				return (await DTO.WsElvedorUploadFileJson_X(WsElvedorUploadFileJson.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+				return (DTO.WsElvedorUploadFileJson_X("SELECT * FROM tbWsElvedorUploadFileJson " + sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
 			}
 		}
 
 		public virtual Task<ICollection<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlCustomerMandateFKs(string sqlFilter="")
 		{
-			return this.Load();
+			return Load();
 
 			async Task<ICollection<WsElvedorUploadFileXml>> Load()
 			{
-				return (await DTO.WsElvedorUploadFileXml_X(WsElvedorUploadFileXml.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+				return (DTO.WsElvedorUploadFileXml_X("SELECT * FROM tbWsElvedorUploadFileXml " + sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
 			}
 		}
 
 		public virtual Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrCustomerMandateFKs(string sqlFilter="")
 		{
-			return this.Load();
+			return Load();
 
 			async Task<ICollection<WsSynenexUploadPmtSchHdr>> Load()
 			{
-				return (await DTO.WsSynenexUploadPmtSchHdr_X(WsSynenexUploadPmtSchHdr.SysDataSP, CookieValues.UserEntryID, sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
+				return (DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr " + sqlFilter + ((sqlFilter.ToLower().Contains("where ") && sqlFilter.Trim().Length > 0) ? " AND " : " WHERE ") + "CustomerMandateFK=" + this.EntryID.ToString())).ToList();
 			}
 		}
 

@@ -6,6 +6,37 @@ namespace ErpWeb.Services.Models
     [Table("tbCustomerMandateApproval", Schema = "dbo")]
     public class CustomerMandateApproval
     {
+        // Column names that the DTO readers look up (rdr[CustomerMandateApproval.keyX]).
+        public const string keyCashFlowMandateFK = "CashFlowMandateFK";
+        public const string keyCreatedBy = "CreatedBy";
+        public const string keyCreatedOn = "CreatedOn";
+        public const string keyCustomerMandateSignatoryFK = "CustomerMandateSignatoryFK";
+        public const string keyDateVerificationCodeSent = "DateVerificationCodeSent";
+        public const string keyDateVerifiedOk = "DateVerifiedOk";
+        public const string keyEntryID = "EntryID";
+        public const string keyIceCheckMandateFK = "IceCheckMandateFK";
+        public const string keyIsDeleted = "IsDeleted";
+        public const string keySysRef = "SysRef";
+        public const string keySysRowVersion = "SysRowVersion";
+        public const string keyUpdatedBy = "UpdatedBy";
+        public const string keyUpdatedOn = "UpdatedOn";
+        public const string keyVerificationFailureCount = "VerificationFailureCount";
+        public const string keyWsBraberexPmtRequestFK = "WsBraberexPmtRequestFK";
+        public const string keyWsBrarerexApiPaymentRequestFK = "WsBrarerexApiPaymentRequestFK";
+        public const string keyWsCalrariaBulkTransferFK = "WsCalrariaBulkTransferFK";
+        public const string keyWsElvedorApiUploadFileFK = "WsElvedorApiUploadFileFK";
+        public const string keyWsElvedorUploadFileJsonFK = "WsElvedorUploadFileJsonFK";
+        public const string keyWsElvedorUploadFileTokenFK = "WsElvedorUploadFileTokenFK";
+        public const string keyWsElvedorUploadFileXmlFK = "WsElvedorUploadFileXmlFK";
+        public const string keyWsRmtBulkSendPaymentReqHdrFK = "WsRmtBulkSendPaymentReqHdrFK";
+        public const string keyWsRmtFirsPmtHdrFK = "WsRmtFirsPmtHdrFK";
+        public const string keyWsRmtSinglePaymentReqHdrFK = "WsRmtSinglePaymentReqHdrFK";
+        public const string keyWsSynenexFundTransferFK = "WsSynenexFundTransferFK";
+        public const string keyWsSynenexUploadDocumentHdrFK = "WsSynenexUploadDocumentHdrFK";
+        public const string keyWsSynenexUploadPmtSchHdrFK = "WsSynenexUploadPmtSchHdrFK";
+        public const string keyWsWrittenPaymentFK = "WsWrittenPaymentFK";
+        public const string keyWsZbCibUploadServiceFK = "WsZbCibUploadServiceFK";
+        public const string keyWsZbSendRequestUserFK = "WsZbSendRequestUserFK";
         public CustomerMandateApproval() { }
         public string _ModelName { get { return "CustomerMandateApproval"; } }
         public string _TableName { get { return "tbCustomerMandateApproval"; } }

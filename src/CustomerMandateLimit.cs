@@ -12,6 +12,25 @@ namespace ErpWeb.Services.Models
 	[Table("tbCustomerMandateLimit", Schema = "dbo")]
 	public class CustomerMandateLimit
 	{
+		// Column names that the DTO readers look up (rdr[CustomerMandateLimit.keyX]).
+		public const string keyApprovedBy = "ApprovedBy";
+		public const string keyApprovedOn = "ApprovedOn";
+		public const string keyCreatedBy = "CreatedBy";
+		public const string keyCreatedOn = "CreatedOn";
+		public const string keyCustomerMandateFK = "CustomerMandateFK";
+		public const string keyEndDate = "EndDate";
+		public const string keyEntryID = "EntryID";
+		public const string keyIsDeleted = "IsDeleted";
+		public const string keyLimitPerDay = "LimitPerDay";
+		public const string keyLimitPerMonth = "LimitPerMonth";
+		public const string keyLimitPerTransaction = "LimitPerTransaction";
+		public const string keyLimitPerWeek = "LimitPerWeek";
+		public const string keyLimitPerYear = "LimitPerYear";
+		public const string keyStartDate = "StartDate";
+		public const string keySysRef = "SysRef";
+		public const string keySysRowVersion = "SysRowVersion";
+		public const string keyUpdatedBy = "UpdatedBy";
+		public const string keyUpdatedOn = "UpdatedOn";
 		public CustomerMandateLimit() { }
 
 		//! TABLE FIELDS---------------

@@ -9,6 +9,17 @@ namespace ErpWeb.Services.Models
     [Table("tbCustomerMandateSignatory", Schema = "dbo")]
     public class CustomerMandateSignatory
     {
+        // Column names that the DTO readers look up (rdr[CustomerMandateSignatory.keyX]).
+        public const string keyCreatedBy = "CreatedBy";
+        public const string keyCreatedOn = "CreatedOn";
+        public const string keyCustomerMandateFK = "CustomerMandateFK";
+        public const string keyEntryID = "EntryID";
+        public const string keyIsDeleted = "IsDeleted";
+        public const string keyNoncorporateFK = "NoncorporateFK";
+        public const string keySysRef = "SysRef";
+        public const string keySysRowVersion = "SysRowVersion";
+        public const string keyUpdatedBy = "UpdatedBy";
+        public const string keyUpdatedOn = "UpdatedOn";
         #region "Model Properties"
 
         [Column(TypeName = "int")]

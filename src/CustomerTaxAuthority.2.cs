@@ -134,11 +134,11 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CustomerTaxAuthorityAttachment>> CustomerTaxAuthorityAttachmentCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = "ORDER BY CustomerTaxAuthorityAttachments.Ordering " + sqlFilter;
-            return await DTO.CustomerTaxAuthorityAttachment($"{CustomerTaxAuthorityAttachment.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.CustomerTaxAuthorityAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCustomerTaxAuthorityAttachment] WHERE CustomerTaxAuthorityFK=@EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<JobTax>> JobTaxCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
-            return await DTO.JobTax($"{JobTax.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.JobTax(await MyCode.Utils.V("SELECT * FROM [dbo].[tbJobTax] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<PayrollFiling>> PayrollFilingCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
@@ -146,17 +146,17 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<TaxAudit>> TaxAuditCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
-            return await DTO.TaxAudit($"{TaxAudit.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.TaxAudit(await MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxAudit] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<TaxClearance>> TaxClearanceCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = "ORDER BY TaxClearances.ClearanceDate " + sqlFilter;
-            return await DTO.TaxClearance($"{TaxClearance.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.TaxClearance(await MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxClearance] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<TaxFiling>> TaxFilingCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = "ORDER BY TaxFilings.DateFiled " + sqlFilter;
-            return await DTO.TaxFiling($"{TaxFiling.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.TaxFiling(await MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxFiling] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<TaxNotice>> TaxNoticeCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
@@ -165,34 +165,34 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<TaxPayerCategory>> TaxPayerCategoryCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
-            return await DTO.TaxPayerCategory($"{TaxPayerCategory.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.TaxPayerCategory(await MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxPayerCategory] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<TaxPaymentExpected>> TaxPaymentExpectedCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = "ORDER BY TaxPaymentExpecteds.DatePayable " + sqlFilter;
-            return await DTO.TaxPaymentExpected($"{TaxPaymentExpected.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.TaxPaymentExpected(await MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxPaymentExpected] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<TaxPaymentFromAudit>> TaxPaymentFromAuditCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
-            return await DTO.TaxPaymentFromAudit($"{TaxPaymentFromAudit.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.TaxPaymentFromAudit(await MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxPaymentFromAudit] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<TaxPaymentTrendAnnual>> TaxPaymentTrendAnnualCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = "ORDER BY TaxPaymentTrendAnnuals.Year " + sqlFilter;
-            return await DTO.TaxPaymentTrendAnnual($"{TaxPaymentTrendAnnual.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.TaxPaymentTrendAnnual(await MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxPaymentTrendAnnual] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<TaxPaymentTrendMonthly>> TaxPaymentTrendMonthlyCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = "ORDER BY TaxPaymentTrendMonthlies.YearMonth " + sqlFilter;
-            return await DTO.TaxPaymentTrendMonthly($"{TaxPaymentTrendMonthly.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.TaxPaymentTrendMonthly(await MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxPaymentTrendMonthly] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<TaxRegistrationProcessing>> TaxRegistrationProcessingTaxRegistrationFKs(string sqlFilter = "")
         {
-            return await DTO.TaxRegistrationProcessing($"{TaxRegistrationProcessing.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.TaxRegistrationProcessing(await MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxRegistrationProcessing] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<TaxRegistrationProcessingException>> TaxRegistrationProcessingExceptionCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
-            return await DTO.TaxRegistrationProcessingException($"{TaxRegistrationProcessingException.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.TaxRegistrationProcessingException(await MyCode.Utils.V("SELECT * FROM [dbo].[tbTaxRegistrationProcessingException] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<VatFiling>> VatFilingCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CustomerTaxAgent>> CustomerTaxAgentCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
-            return await DTO.CustomerTaxAgent($"{CustomerTaxAgent.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return DTO.CustomerTaxAgent(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCustomerTaxAgent] WHERE CustomerTaxAuthorityFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
         public virtual async Task<ICollection<BenefitInKind>> BenefitInKindCustomerTaxAuthorityFKs(string sqlFilter = "")
         {

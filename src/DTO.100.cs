@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             // data_reader may hand back null, which the reader overload turns into a null list
             // instead of throwing.
-            var adr = App.data_reader(sql);
+            var adr = Utils.W(sql);
             return CustomerTurnover(adr);
         }); 
         #endif
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                     { 
 						EntryID = rdr[nameof(Models.CustomerTurnover.EntryID)].GetDBInt32(0),
 						CustomerFK = rdr[nameof(Models.CustomerTurnover.CustomerFK)].GetDBInt32(0),
-						pYear = rdr[nameof(Models.CustomerTurnover.pYear)].GetDBInt16Null(),
+						pYear = Utils.GetDBInt16Null(rdr[nameof(Models.CustomerTurnover.pYear)]),
 						AnnualTurnOver = rdr[nameof(Models.CustomerTurnover.AnnualTurnOver)].GetDBDecimal(0),
 						ActivityFK = rdr[nameof(Models.CustomerTurnover.ActivityFK)].GetDBInt32Null(),
 						Notes = rdr[nameof(Models.CustomerTurnover.Notes)].GetDBString(""),
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<Formq>> Formq(string sql) => await Task.Run(() =>
         {
-            var adr = App.data_reader(sql);
+            var adr = Utils.W(sql);
             return Formq(adr);
         }); 
         #endif
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<FormqAttachment>> FormqAttachment(string sql) => await Task.Run(() =>
         {
-            var adr = App.data_reader(sql);
+            var adr = Utils.W(sql);
             return FormqAttachment(adr);
         }); 
         #endif
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         #region *FormqAttachmentType
         public static async Task<List<FormqAttachmentType>> FormqAttachmentType(string sql) => await Task.Run(() =>
         {
-            var adr = App.data_reader(sql);
+            var adr = Utils.W(sql);
             return FormqAttachmentType(adr);
         }); 
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         #region *FormqDutyAssessment
         public static async Task<List<FormqDutyAssessment>> FormqDutyAssessment(string sql) => await Task.Run(() =>
         {
-            var adr = App.data_reader(sql);
+            var adr = Utils.W(sql);
             return FormqDutyAssessment(adr);
         }); 
 
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
         #region *FormqDutyPayment
         public static async Task<List<FormqDutyPayment>> FormqDutyPayment(string sql) => await Task.Run(() =>
         {
-            var adr = App.data_reader(sql);
+            var adr = Utils.W(sql);
             return FormqDutyPayment(adr);
         }); 
 
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
         #region *FormqItems
         public static async Task<List<FormqItems>> FormqItems(string sql) => await Task.Run(() =>
         {
-            var adr = App.data_reader(sql);
+            var adr = Utils.W(sql);
             return FormqItems(adr);
         }); 
 
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
 						ItemDescription = rdr[nameof(Models.FormqItems.ItemDescription)].GetDBString(""),
 						Quantity = rdr[nameof(Models.FormqItems.Quantity)].GetDBInt32(0),
 						UnitsOfMeasureFK = rdr[nameof(Models.FormqItems.UnitsOfMeasureFK)].GetDBInt32Null(),
-						UnitCost = rdr[nameof(Models.FormqItems.UnitCost)].GetDBDecimalNull(0),
+						UnitCost = Utils.GetDBDecimalNull(rdr[nameof(Models.FormqItems.UnitCost)], 0),
 						IsDiscount = rdr[nameof(Models.FormqItems.IsDiscount)].GetDBBool(false),
 						CreatedBy = rdr[nameof(Models.FormqItems.CreatedBy)].GetDBInt32Null(),
 						CreatedOn = rdr[nameof(Models.FormqItems.CreatedOn)].GetDBDateTimeNull(),
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
         #region *FormqWireTransfer
         public static async Task<List<FormqWireTransfer>> FormqWireTransfer(string sql) => await Task.Run(() =>
         {
-            var adr = App.data_reader(sql);
+            var adr = Utils.W(sql);
             return FormqWireTransfer(adr);
         }); 
 
@@ -372,7 +372,7 @@ namespace ErpWeb.Services.Models
         #region *AttendanceType
         public static async Task<List<AttendanceType>> AttendanceType(string sql) => await Task.Run(() =>
         {
-            var adr = App.data_reader(sql);
+            var adr = Utils.W(sql);
             return AttendanceType(adr);
         }); 
 
@@ -409,7 +409,7 @@ namespace ErpWeb.Services.Models
         #region *EmployeeAttendance
         public static async Task<List<EmployeeAttendance>> EmployeeAttendance(string sql) => await Task.Run(() =>
         {
-            var adr = App.data_reader(sql);
+            var adr = Utils.W(sql);
             return EmployeeAttendance(adr);
         }); 
 
@@ -453,7 +453,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails(string sql) => await Task.Run(() =>
         {
-            var adr = App.data_reader(sql);
+            var adr = Utils.W(sql);
             return EmployeeAttendanceDetails(adr);
         }); 
 

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         {
             // The await finishes before mapping starts, so the row loop below runs synchronously
             // on the continuation.
-            return SparePartCategoryAttachment(await Utils.R(sql, Utils.FormatDb(ConfigurationManager.AppSettings["DbString"])));
+            return SparePartCategoryAttachment(await Utils.V(sql));
         }
 
         /// <summary>

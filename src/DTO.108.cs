@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
       // The reader passed on is owned and disposed by the reader overload, so it is not closed
       // here.
-      SqlDataReader rdr =await Utils.GetDataTableRdr(sql);
+      SqlDataReader rdr =await Utils.V(sql);
       // This calls the reader overload, which does the row mapping, so the async and _X loaders
       // always yield the same records.
       return BillProvider(rdr);
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
     {
 
       // The reader overload disposes this reader once the rows are mapped.
-      SqlDataReader rdr =await Utils.GetDataTableRdr(sql);
+      SqlDataReader rdr =await Utils.V(sql);
       return BillReminderCall(rdr);
     }
     /// <summary>
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
     public async static System.Threading.Tasks.Task<List<BillReminderEmail>> BillReminderEmail(string sql)
     {
 
-      SqlDataReader rdr =await Utils.GetDataTableRdr(sql);
+      SqlDataReader rdr =await Utils.V(sql);
       return BillReminderEmail(rdr);
     }
     /// <summary>
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
     public async static System.Threading.Tasks.Task<List<BillReminderSms>> BillReminderSms(string sql)
     {
 
-      SqlDataReader rdr =await Utils.GetDataTableRdr(sql);
+      SqlDataReader rdr =await Utils.V(sql);
       return BillReminderSms(rdr);
     }
     /// <summary>
@@ -353,7 +353,7 @@ namespace ErpWeb.Services.Models
     public async static System.Threading.Tasks.Task<List<BillRePayment>> BillRePayment(string sql)
     {
 
-      SqlDataReader rdr =await Utils.GetDataTableRdr(sql);
+      SqlDataReader rdr =await Utils.V(sql);
       return BillRePayment(rdr);
     }
     /// <summary>
@@ -422,7 +422,7 @@ namespace ErpWeb.Services.Models
     public async static System.Threading.Tasks.Task<List<BillService>> BillService(string sql)
     {
 
-      SqlDataReader rdr =await Utils.GetDataTableRdr(sql);
+      SqlDataReader rdr =await Utils.V(sql);
       return BillService(rdr);
     }
     /// <summary>
@@ -487,7 +487,7 @@ namespace ErpWeb.Services.Models
     public async static System.Threading.Tasks.Task<List<BillTracker>> BillTracker(string sql)
     {
 
-      SqlDataReader rdr =await Utils.GetDataTableRdr(sql);
+      SqlDataReader rdr =await Utils.V(sql);
       return BillTracker(rdr);
     }
     /// <summary>
@@ -554,7 +554,7 @@ namespace ErpWeb.Services.Models
     public async static System.Threading.Tasks.Task<List<BillTrackerAttachment>> BillTrackerAttachment(string sql)
     {
 
-      SqlDataReader rdr =await Utils.GetDataTableRdr(sql);
+      SqlDataReader rdr =await Utils.V(sql);
       return BillTrackerAttachment(rdr);
     }
     /// <summary>
@@ -623,7 +623,7 @@ namespace ErpWeb.Services.Models
     public async static System.Threading.Tasks.Task<List<BillTrackerAttachmentType>> BillTrackerAttachmentType(string sql)
     {
 
-      SqlDataReader rdr =await Utils.GetDataTableRdr(sql);
+      SqlDataReader rdr =await Utils.V(sql);
       return BillTrackerAttachmentType(rdr);
     }
     /// <summary>
@@ -686,7 +686,7 @@ namespace ErpWeb.Services.Models
     public async static System.Threading.Tasks.Task<List<Maintenance>> Maintenance(string sql)
     {
 
-      SqlDataReader rdr =await Utils.GetDataTableRdr(sql);
+      SqlDataReader rdr =await Utils.V(sql);
       return Maintenance(rdr);
     }
     /// <summary>
@@ -756,7 +756,7 @@ namespace ErpWeb.Services.Models
     public async static System.Threading.Tasks.Task<List<MaintenanceAction>> MaintenanceAction(string sql)
     {
 
-      SqlDataReader rdr =await Utils.GetDataTableRdr(sql);
+      SqlDataReader rdr =await Utils.V(sql);
       return MaintenanceAction(rdr);
     }
     /// <summary>

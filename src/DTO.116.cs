@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {				
 /// <summary>
-/// Each entity has three methods: an async one that runs SQL on ServicesAgent.WAppConn, a
+/// Each entity has three methods: an async one that runs SQL through Utils.V, a
 /// synchronous _X one that runs it through Utils.W, and a reader overload that maps rows into
 /// records. The first two differ only in how the reader is obtained.
 /// </summary>
@@ -67,7 +67,7 @@ public static List<CustomerBankAccountRestricted> CustomerBankAccountRestricted(
 /// </summary>
 public async static Task<List<RestrictionType>> RestrictionType( string sql)
 {
-	var rdr= await Utils.RD ( ServicesAgent.WAppConn,sql) ;
+	var rdr= await Utils.V(sql) ;
 	return RestrictionType(rdr) ;
 
 }
@@ -111,7 +111,7 @@ public static List<RestrictionType> RestrictionType( SqlDataReader rdr )
 
 public async static Task<List<SocialMedia>> SocialMedia( string sql)
 {
-	var rdr= await Utils.RD ( ServicesAgent.WAppConn,sql) ;
+	var rdr= await Utils.V(sql) ;
 	return SocialMedia(rdr) ;
 
 }
@@ -152,7 +152,7 @@ public static List<SocialMedia> SocialMedia( SqlDataReader rdr )
 
 public async static Task<List<SocialMediaAccount>> SocialMediaAccount( string sql)
 {
-	var rdr= await Utils.RD ( ServicesAgent.WAppConn,sql) ;
+	var rdr= await Utils.V(sql) ;
 	return SocialMediaAccount(rdr) ;
 
 }
@@ -200,7 +200,7 @@ public static List<SocialMediaAccount> SocialMediaAccount( SqlDataReader rdr )
 
 public async static Task<List<SocialMediaTalneViotachment>> SocialMediaTalneViotachment( string sql)
 {
-	var rdr= await Utils.RD ( ServicesAgent.WAppConn,sql) ;
+	var rdr= await Utils.V(sql) ;
 	return SocialMediaTalneViotachment(rdr) ;
 
 }
@@ -246,7 +246,7 @@ public static List<SocialMediaTalneViotachment> SocialMediaTalneViotachment( Sql
 
 public async static Task<List<SocialMediaTalneViotachmentType>> SocialMediaTalneViotachmentType( string sql)
 {
-	var rdr= await Utils.RD ( ServicesAgent.WAppConn,sql) ;
+	var rdr= await Utils.V(sql) ;
 	return SocialMediaTalneViotachmentType(rdr) ;
 
 }
@@ -286,7 +286,7 @@ public static List<SocialMediaTalneViotachmentType> SocialMediaTalneViotachmentT
 
 public async static Task<List<BankChargesType>> BankChargesType( string sql)
 {
-	var rdr= await Utils.RD ( ServicesAgent.WAppConn,sql) ;
+	var rdr= await Utils.V(sql) ;
 	return BankChargesType(rdr) ;
 
 }
@@ -329,7 +329,7 @@ public static List<BankChargesType> BankChargesType( SqlDataReader rdr )
 
 public async static Task<List<JobBankCharges>> JobBankCharges( string sql)
 {
-	var rdr= await Utils.RD ( ServicesAgent.WAppConn,sql) ;
+	var rdr= await Utils.V(sql) ;
 	return JobBankCharges(rdr) ;
 
 }
@@ -381,7 +381,7 @@ public static List<JobBankCharges> JobBankCharges( SqlDataReader rdr )
 
 public async static Task<List<ProjectTeam>> ProjectTeam( string sql)
 {
-	var rdr= await Utils.RD ( ServicesAgent.WAppConn,sql) ;
+	var rdr= await Utils.V(sql) ;
 	return ProjectTeam(rdr) ;
 
 }
@@ -425,7 +425,7 @@ public static List<ProjectTeam> ProjectTeam( SqlDataReader rdr )
 
 public async static Task<List<SentChat>> SentChat( string sql)
 {
-	var rdr= await Utils.RD ( ServicesAgent.WAppConn,sql) ;
+	var rdr= await Utils.V(sql) ;
 	return SentChat(rdr) ;
 
 }
@@ -469,7 +469,7 @@ public static List<SentChat> SentChat( SqlDataReader rdr )
 
 public async static Task<List<SentChatAttachment>> SentChatAttachment( string sql)
 {
-	var rdr= await Utils.RD ( ServicesAgent.WAppConn,sql) ;
+	var rdr= await Utils.V(sql) ;
 	return SentChatAttachment(rdr) ;
 
 }

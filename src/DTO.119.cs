@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 		public async static Task<List<Shop>> Shop(String sql) 
         { 
         	// A new AdoNz instance is made for each call, so no state is shared between calls.
-        	System.Data.SqlClient.SqlDataReader rdr = await new AdoNz().ExecuteReaderAsync(sql);
+        	System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
         	return Shop(rdr);
         }
 		
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		
 		public async static Task<List<ShopAttendant>> ShopAttendant(String sql) 
         { 
-        	System.Data.SqlClient.SqlDataReader rdr = await new AdoNz().ExecuteReaderAsync(sql);
+        	System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
         	return ShopAttendant(rdr);
         }
 		
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 		
 		public async static Task<List<ShopEmail>> ShopEmail(String sql) 
         { 
-        	System.Data.SqlClient.SqlDataReader rdr = await new AdoNz().ExecuteReaderAsync(sql);
+        	System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
         	return ShopEmail(rdr);
         }
 		
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 		
 		public async static Task<List<ShopLocation>> ShopLocation(String sql) 
         { 
-        	System.Data.SqlClient.SqlDataReader rdr = await new AdoNz().ExecuteReaderAsync(sql);
+        	System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
         	return ShopLocation(rdr);
         }
 		
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 		
 		public async static Task<List<ShopLocationAttachment>> ShopLocationAttachment(String sql) 
         { 
-        	System.Data.SqlClient.SqlDataReader rdr = await new AdoNz().ExecuteReaderAsync(sql);
+        	System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
         	return ShopLocationAttachment(rdr);
         }
 		
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
 		
 		public async static Task<List<ShopLocationAttachmentType>> ShopLocationAttachmentType(String sql) 
         { 
-        	System.Data.SqlClient.SqlDataReader rdr = await new AdoNz().ExecuteReaderAsync(sql);
+        	System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
         	return ShopLocationAttachmentType(rdr);
         }
 		
@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
 		
 		public async static Task<List<ShopPhone>> ShopPhone(String sql) 
         { 
-        	System.Data.SqlClient.SqlDataReader rdr = await new AdoNz().ExecuteReaderAsync(sql);
+        	System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
         	return ShopPhone(rdr);
         }
 		
@@ -372,7 +372,7 @@ namespace ErpWeb.Services.Models
 		
 		public async static Task<List<AssignedTaskDetails>> AssignedTaskDetails(String sql) 
         { 
-        	System.Data.SqlClient.SqlDataReader rdr = await new AdoNz().ExecuteReaderAsync(sql);
+        	System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
         	return AssignedTaskDetails(rdr);
         }
 		
@@ -418,7 +418,7 @@ namespace ErpWeb.Services.Models
 		
 		public async static Task<List<CacRegisteredAddress>> CacRegisteredAddress(String sql) 
         { 
-        	System.Data.SqlClient.SqlDataReader rdr = await new AdoNz().ExecuteReaderAsync(sql);
+        	System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
         	return CacRegisteredAddress(rdr);
         }
 		
@@ -468,7 +468,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<InvoiceItemDeduction>> InvoiceItemDeduction(String sql) 
         { 
-        	System.Data.SqlClient.SqlDataReader rdr = await new AdoNz().ExecuteReaderAsync(sql);
+        	System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
         	return InvoiceItemDeduction(rdr);
         }
 		

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 			// looked up by name, not position, so the SELECT may list them in any order. Every
 			// column named below must still be present, or the reader indexer throws
 			// IndexOutOfRangeException on the first row.
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<PayItemApproval>();
 				// Only opening the reader is awaited. Each Read() after that blocks the calling
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		/// Same null-versus-empty contract as PayItemApproval.
 		/// </summary>
 		public static async Task<List<CacCapitalAllotmentPayment>> CacCapitalAllotmentPayment(string sql) {
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<CacCapitalAllotmentPayment>();
 				while (rdr.Read()) {
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 		/// Same null-versus-empty contract as the other async readers in this class.
 		/// </summary>
 		public static async Task<List<DeploymentPayrollApproval>> DeploymentPayrollApproval(string sql) {
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<DeploymentPayrollApproval>();
 				while (rdr.Read()) {
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 		/// Same null-versus-empty contract. Both foreign keys are read as non-nullable.
 		/// </summary>
 		public static async Task<List<EmployeeSkills>> EmployeeSkills(string sql) {
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<EmployeeSkills>();
 				while (rdr.Read()) {
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
 		/// query that lacks it throw.
 		/// </summary>
 		public static async Task<List<Skills>> Skills(string sql) {
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<Skills>();
 				while (rdr.Read()) {
@@ -337,7 +337,7 @@ namespace ErpWeb.Services.Models
 		/// No ordering between them is checked here.
 		/// </summary>
 		public static async Task<List<SkillsRank>> SkillsRank(string sql) {
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<SkillsRank>();
 				while (rdr.Read()) {
@@ -399,7 +399,7 @@ namespace ErpWeb.Services.Models
 		/// before a case-insensitive one, so either spelling resolves if the other is absent.
 		/// </summary>
 		public static async Task<List<CustomerBankTsa>> CustomerBankTsa(string sql) {
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<CustomerBankTsa>();
 				while (rdr.Read()) {
@@ -459,7 +459,7 @@ namespace ErpWeb.Services.Models
 		/// Same null-versus-empty contract. AddressStateFK is read as non-nullable.
 		/// </summary>
 		public static async Task<List<AddressLga>> AddressLga(string sql) {
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<AddressLga>();
 				while (rdr.Read()) {
@@ -517,7 +517,7 @@ namespace ErpWeb.Services.Models
 		/// Same null-versus-empty contract. AddressLgaFK is read as non-nullable.
 		/// </summary>
 		public static async Task<List<AddressWard>> AddressWard(string sql) {
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<AddressWard>();
 				while (rdr.Read()) {
@@ -575,7 +575,7 @@ namespace ErpWeb.Services.Models
 		/// Like Skills, this reader reads no SysRef, so ExpenseType queries need not select it.
 		/// </summary>
 		public static async Task<List<ExpenseType>> ExpenseType(string sql) {
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<ExpenseType>();
 				while (rdr.Read()) {
@@ -630,7 +630,7 @@ namespace ErpWeb.Services.Models
 		/// decimal helper.
 		/// </summary>
 		public static async Task<List<LoanReconciliation>> LoanReconciliation(string sql) {
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<LoanReconciliation>();
 				while (rdr.Read()) {
@@ -697,7 +697,7 @@ namespace ErpWeb.Services.Models
 		/// only non-nullable foreign key, and the five employee filter keys may all be null.
 		/// </summary>
 		public static async Task<List<NewsPaper>> NewsPaper(string sql) {
-			using (var rdr = await Utils.ExecDataReadAsync(sql, false, "ODSDBCN")) {
+			using (var rdr = await Utils.V(sql)) {
 				if (rdr == null) return null;
 				var s = new List<NewsPaper>();
 				while (rdr.Read()) {

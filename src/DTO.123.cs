@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static List<ProbateLiabilities> ProbateLiabilities_X(string sql)
         {
-            return ProbateLiabilities(W_X(sql));
+            return ProbateLiabilities(W(sql));
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
         public static List<ProbateLiabilitiesDistribution> ProbateLiabilitiesDistribution_X(string sql)
         {
-            return ProbateLiabilitiesDistribution(W_X(sql));
+            return ProbateLiabilitiesDistribution(W(sql));
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 
         public static List<ProbateNotice> ProbateNotice_X(string sql)
         {
-            return ProbateNotice(W_X(sql));
+            return ProbateNotice(W(sql));
         }
 
         public static List<ProbateNotice> ProbateNotice(SqlDataReader rdr)
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 
         public static List<ProbateRelatives> ProbateRelatives_X(string sql)
         {
-            return ProbateRelatives(W_X(sql));
+            return ProbateRelatives(W(sql));
         }
 
         public static List<ProbateRelatives> ProbateRelatives(SqlDataReader rdr)
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
 
         public static List<ProbateRole> ProbateRole_X(string sql)
         {
-            return ProbateRole(W_X(sql));
+            return ProbateRole(W(sql));
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
 
         public static List<CollectionTrend> CollectionTrend_X(string sql)
         {
-            return CollectionTrend(W_X(sql));
+            return CollectionTrend(W(sql));
         }
 
         public static List<CollectionTrend> CollectionTrend(SqlDataReader rdr)
@@ -383,7 +383,7 @@ namespace ErpWeb.Services.Models
 
         public static List<DataChangeRequestInsert> DataChangeRequestInsert_X(string sql)
         {
-            return DataChangeRequestInsert(W_X(sql));
+            return DataChangeRequestInsert(W(sql));
         }
 
         public static List<DataChangeRequestInsert> DataChangeRequestInsert(SqlDataReader rdr)
@@ -433,7 +433,7 @@ namespace ErpWeb.Services.Models
 
         public static List<DataChangeRequestUpdate> DataChangeRequestUpdate_X(string sql)
         {
-            return DataChangeRequestUpdate(W_X(sql));
+            return DataChangeRequestUpdate(W(sql));
         }
 
         /// <summary>
@@ -490,7 +490,7 @@ namespace ErpWeb.Services.Models
 
         public static List<JobProfessionalFees> JobProfessionalFees_X(string sql)
         {
-            return JobProfessionalFees(W_X(sql));
+            return JobProfessionalFees(W(sql));
         }
 
         public static List<JobProfessionalFees> JobProfessionalFees(SqlDataReader rdr)
@@ -554,7 +554,7 @@ namespace ErpWeb.Services.Models
 
         public static List<ServiceType> ServiceType_X(string sql)
         {
-            return ServiceType(W_X(sql));
+            return ServiceType(W(sql));
         }
 
         #endregion

@@ -319,7 +319,7 @@ namespace ErpWeb.Services.Models { public static partial class DTO {
                         BilledCustomerItemFK= Utils.GetDBInt32(rdr[B(140185)], 0),
                         Amount= Utils.GetDBDecimalNull(rdr[B(14227)], 0),
                         BillYear= Utils.GetDBInt16(rdr[B(61205)], 0),
-                        BillMonth= Utils.GetDBInt32(rdr[B(61222)], 0),
+                        BillMonth= Utils.GetDBByte(rdr[B(61222)], 0),
                         PostingChartFK= Utils.GetDBInt32Null(rdr[B(36866)]),
                         Notes = Utils.GetDBString(rdr[B(29674)], ""),
                         CreatedBy= Utils.GetDBInt32Null(rdr[B(29451)]),

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                         BilledPropertyItemFK = Utils.GetDBInt32(rdr["BilledPropertyItemFK"], 0),
                         Amount = Utils.GetDBDecimalNull(rdr["Amount"], 0),
                         BillYear = Utils.GetDBInt16(rdr["BillYear"], 0),
-                        BillMonth = Utils.GetDBInt32(rdr["BillMonth"], 0),
+                        BillMonth = Utils.GetDBByte(rdr["BillMonth"], 0),
                         PostingChartFK = Utils.GetDBInt32Null(rdr["PostingChartFK"]),
                         Notes = Utils.GetDBString(rdr["Notes"]),
                         CreatedBy = Utils.GetDBInt32Null(rdr["CreatedBy"]),

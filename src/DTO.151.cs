@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.295.cs
         public static async Task<List<CorporateShareholders>> CorporateShareholders(string sql)
         {
-            return CorporateShareholders(await sql.GetReaderAsync());
+            return CorporateShareholders(await Utils.V(sql));
         }
         #endif
         /// <summary>
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.295.cs
         public static async Task<List<CorporateStaffing>> CorporateStaffing(string sql)
         {
-            return CorporateStaffing(await sql.GetReaderAsync());
+            return CorporateStaffing(await Utils.V(sql));
         }
         #endif
         public static List<CorporateStaffing> CorporateStaffing_X(string sql)
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.295.cs
         public static async Task<List<CorporateTag>> CorporateTag(string sql)
         {
-            return CorporateTag(await sql.GetReaderAsync());
+            return CorporateTag(await Utils.V(sql));
         }
         #endif
         public static List<CorporateTag> CorporateTag_X(string sql)
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorporateTaxClassification>> CorporateTaxClassification(string sql)
         {
-            return CorporateTaxClassification(await sql.GetReaderAsync());
+            return CorporateTaxClassification(await Utils.V(sql));
         }
         public static List<CorporateTaxClassification> CorporateTaxClassification_X(string sql)
         {
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorporateType>> CorporateType(string sql)
         {
-            return CorporateType(await sql.GetReaderAsync());
+            return CorporateType(await Utils.V(sql));
         }
         public static List<CorporateType> CorporateType_X(string sql)
         {
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Correspondence>> Correspondence(string sql)
         {
-            return Correspondence(await sql.GetReaderAsync());
+            return Correspondence(await Utils.V(sql));
         }
         public static List<Correspondence> Correspondence_X(string sql)
         {
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorrespondenceAttachment>> CorrespondenceAttachment(string sql)
         {
-            return CorrespondenceAttachment(await sql.GetReaderAsync());
+            return CorrespondenceAttachment(await Utils.V(sql));
         }
         public static List<CorrespondenceAttachment> CorrespondenceAttachment_X(string sql)
         {
@@ -337,7 +337,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorrespondenceAttachmentType>> CorrespondenceAttachmentType(string sql)
         {
-            return CorrespondenceAttachmentType(await sql.GetReaderAsync());
+            return CorrespondenceAttachmentType(await Utils.V(sql));
         }
         public static List<CorrespondenceAttachmentType> CorrespondenceAttachmentType_X(string sql)
         {
@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorrespondenceContacts>> CorrespondenceContacts(string sql)
         {
-            return CorrespondenceContacts(await sql.GetReaderAsync());
+            return CorrespondenceContacts(await Utils.V(sql));
         }
         public static List<CorrespondenceContacts> CorrespondenceContacts_X(string sql)
         {
@@ -414,7 +414,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorrespondenceMode>> CorrespondenceMode(string sql)
         {
-            return CorrespondenceMode(await sql.GetReaderAsync());
+            return CorrespondenceMode(await Utils.V(sql));
         }
         public static List<CorrespondenceMode> CorrespondenceMode_X(string sql)
         {
@@ -456,7 +456,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Course>> Course(string sql)
         {
-            return Course(await sql.GetReaderAsync());
+            return Course(await Utils.V(sql));
         }
         /// <summary>
         /// This is the synchronous counterpart of Course(string) and uses the reader returned by

@@ -16,7 +16,7 @@ public static async Task<List<Divorce>> Divorce(string sql)
 {
 	// The sql text is passed on unchanged and run as given, so any values in it must already be
 	// escaped or parameterised by the caller.
-	var t = await A.Q(sql);
+	var t = await A.V(sql);
 	// The awaited result goes to the reader overload, which both maps and disposes it.
 	return Divorce(t);
 }
@@ -87,7 +87,7 @@ SysRef	 =  A.GetDBString(rdr["SysRef"], "")
 
 public static async Task<List<DivorceAttachment>> DivorceAttachment(string sql)
 {
-	var t = await A.Q(sql);
+	var t = await A.V(sql);
 	return DivorceAttachment(t);
 }
 
@@ -136,7 +136,7 @@ SysRef	 =  A.GetDBString(rdr["SysRef"], "")
 
 public static async Task<List<DivorceAttachmentType>> DivorceAttachmentType(string sql)
 {
-	var t = await A.Q(sql);
+	var t = await A.V(sql);
 	return DivorceAttachmentType(t);
 }
 
@@ -180,7 +180,7 @@ SysRowVersion	 =  A.GetDBInt64(rdr["SysRowVersion"], 0)
 
 public static async Task<List<DownloadFolder>> DownloadFolder(string sql)
 {
-	var t = await A.Q(sql);
+	var t = await A.V(sql);
 	return DownloadFolder(t);
 }
 
@@ -228,7 +228,7 @@ SysRef	 =  A.GetDBString(rdr["SysRef"], "")
 
 public static async Task<List<DownloadFolderAttachment>> DownloadFolderAttachment(string sql)
 {
-	var t = await A.Q(sql);
+	var t = await A.V(sql);
 	return DownloadFolderAttachment(t);
 }
 
@@ -277,7 +277,7 @@ SysRef	 =  A.GetDBString(rdr["SysRef"], "")
 
 public static async Task<List<DownloadFolderAttachmentType>> DownloadFolderAttachmentType(string sql)
 {
-	var t = await A.Q(sql);
+	var t = await A.V(sql);
 	return DownloadFolderAttachmentType(t);
 }
 
@@ -321,7 +321,7 @@ SysRowVersion	 =  A.GetDBInt64(rdr["SysRowVersion"], 0)
 
 public static async Task<List<DrivingLicense>> DrivingLicense(string sql)
 {
-	var t = await A.Q(sql);
+	var t = await A.V(sql);
 	return DrivingLicense(t);
 }
 
@@ -374,7 +374,7 @@ ChatUserFK	 =  A.GetDBInt32Null(rdr["ChatUserFK"])
 
 public static async Task<List<DrivingLicenseAttachment>> DrivingLicenseAttachment(string sql)
 {
-	var t = await A.Q(sql);
+	var t = await A.V(sql);
 	return DrivingLicenseAttachment(t);
 }
 
@@ -423,7 +423,7 @@ SysRef	 =  A.GetDBString(rdr["SysRef"], "")
 
 public static async Task<List<DrivingLicenseAttachmentType>> DrivingLicenseAttachmentType(string sql)
 {
-	var t = await A.Q(sql);
+	var t = await A.V(sql);
 	return DrivingLicenseAttachmentType(t);
 }
 
@@ -467,7 +467,7 @@ SysRowVersion	 =  A.GetDBInt64(rdr["SysRowVersion"], 0)
 
 public static async Task<List<EmailFolder>> EmailFolder(string sql)
 {
-	var t = await A.Q(sql);
+	var t = await A.V(sql);
 	return EmailFolder(t);
 }
 
@@ -512,7 +512,7 @@ SysRef	 =  A.GetDBString(rdr["SysRef"], "")
 
 public static async Task<List<EmailReceived>> EmailReceived(string sql)
 {
-	var t = await A.Q(sql);
+	var t = await A.V(sql);
 	return EmailReceived(t);
 }
 

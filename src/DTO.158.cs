@@ -125,16 +125,10 @@ namespace ErpWeb.Services.Models {
         }
 
         /// <summary>
-        /// Blocking form of EmployeeAttachment. It applies Utils.W to the SQL before running it,
-        /// then waits on the async loader through Result. Any exception thrown inside the task
-        /// therefore comes out wrapped in an AggregateException rather than as the original
-        /// exception type.
+        /// Blocking form of EmployeeAttachment: runs the SQL on a synchronous reader (Utils.W) and maps its rows.
         /// </summary>
         public static List<EmployeeAttachment> EmployeeAttachment_X(string sql) {
-            // The reassignment means the async loader only ever sees the output of Utils.W. Moving
-            // this line after the call would run the SQL unprocessed.
-            sql = Utils.W(sql);
-            return EmployeeAttachment(sql).Result;
+            return EmployeeAttachment(Utils.W(sql));
         }
 
         /// <summary>
@@ -200,12 +194,10 @@ namespace ErpWeb.Services.Models {
         }
 
         /// <summary>
-        /// Blocking wrapper: Utils.W is applied to the SQL first, and faults surface from Result as
-        /// AggregateException.
+        /// Blocking form of EmployeeAttachmentType: runs the SQL on a synchronous reader (Utils.W) and maps its rows.
         /// </summary>
         public static List<EmployeeAttachmentType> EmployeeAttachmentType_X(string sql) {
-            sql = Utils.W(sql);
-            return EmployeeAttachmentType(sql).Result;
+            return EmployeeAttachmentType(Utils.W(sql));
         }
 
         /// <summary>
@@ -276,12 +268,10 @@ namespace ErpWeb.Services.Models {
         }
 
         /// <summary>
-        /// Blocking wrapper: Utils.W runs on the SQL before the async loader, and errors arrive
-        /// wrapped in AggregateException.
+        /// Blocking form of EmployeeBankAccount: runs the SQL on a synchronous reader (Utils.W) and maps its rows.
         /// </summary>
         public static List<EmployeeBankAccount> EmployeeBankAccount_X(string sql) {
-            sql = Utils.W(sql);
-            return EmployeeBankAccount(sql).Result;
+            return EmployeeBankAccount(Utils.W(sql));
         }
 
         /// <summary>
@@ -353,12 +343,10 @@ namespace ErpWeb.Services.Models {
         }
 
         /// <summary>
-        /// Blocking wrapper: the SQL goes through Utils.W first, and task faults come out of Result
-        /// as AggregateException.
+        /// Blocking form of EmployeeCv: runs the SQL on a synchronous reader (Utils.W) and maps its rows.
         /// </summary>
         public static List<EmployeeCv> EmployeeCv_X(string sql) {
-            sql = Utils.W(sql);
-            return EmployeeCv(sql).Result;
+            return EmployeeCv(Utils.W(sql));
         }
 
         /// <summary>
@@ -426,12 +414,10 @@ namespace ErpWeb.Services.Models {
         }
 
         /// <summary>
-        /// Blocking wrapper: Utils.W is applied before the query, and exceptions from Result are
-        /// wrapped in AggregateException.
+        /// Blocking form of EmployeeCvAttachment: runs the SQL on a synchronous reader (Utils.W) and maps its rows.
         /// </summary>
         public static List<EmployeeCvAttachment> EmployeeCvAttachment_X(string sql) {
-            sql = Utils.W(sql);
-            return EmployeeCvAttachment(sql).Result;
+            return EmployeeCvAttachment(Utils.W(sql));
         }
 
         /// <summary>
@@ -496,12 +482,10 @@ namespace ErpWeb.Services.Models {
         }
 
         /// <summary>
-        /// Blocking wrapper: the SQL passes through Utils.W first, and errors come out of Result as
-        /// AggregateException.
+        /// Blocking form of EmployeeCvAttachmentType: runs the SQL on a synchronous reader (Utils.W) and maps its rows.
         /// </summary>
         public static List<EmployeeCvAttachmentType> EmployeeCvAttachmentType_X(string sql) {
-            sql = Utils.W(sql);
-            return EmployeeCvAttachmentType(sql).Result;
+            return EmployeeCvAttachmentType(Utils.W(sql));
         }
 
         /// <summary>
@@ -563,12 +547,10 @@ namespace ErpWeb.Services.Models {
         }
 
         /// <summary>
-        /// Blocking wrapper: Utils.W runs on the SQL first, and faults surface as
-        /// AggregateException.
+        /// Blocking form of EmployeeGuarantor: runs the SQL on a synchronous reader (Utils.W) and maps its rows.
         /// </summary>
         public static List<EmployeeGuarantor> EmployeeGuarantor_X(string sql) {
-            sql = Utils.W(sql);
-            return EmployeeGuarantor(sql).Result;
+            return EmployeeGuarantor(Utils.W(sql));
         }
 
         /// <summary>
@@ -636,12 +618,10 @@ namespace ErpWeb.Services.Models {
         }
 
         /// <summary>
-        /// Blocking wrapper: the SQL goes through Utils.W before the query, and exceptions from
-        /// Result are wrapped in AggregateException.
+        /// Blocking form of EmployeeGuarantorAttachment: runs the SQL on a synchronous reader (Utils.W) and maps its rows.
         /// </summary>
         public static List<EmployeeGuarantorAttachment> EmployeeGuarantorAttachment_X(string sql) {
-            sql = Utils.W(sql);
-            return EmployeeGuarantorAttachment(sql).Result;
+            return EmployeeGuarantorAttachment(Utils.W(sql));
         }
 
         /// <summary>
@@ -703,12 +683,10 @@ namespace ErpWeb.Services.Models {
         }
 
         /// <summary>
-        /// Blocking wrapper: Utils.W is applied first, and errors come out of Result as
-        /// AggregateException.
+        /// Blocking form of EmployeeGuarantorAttachmentType: runs the SQL on a synchronous reader (Utils.W) and maps its rows.
         /// </summary>
         public static List<EmployeeGuarantorAttachmentType> EmployeeGuarantorAttachmentType_X(string sql) {
-            sql = Utils.W(sql);
-            return EmployeeGuarantorAttachmentType(sql).Result;
+            return EmployeeGuarantorAttachmentType(Utils.W(sql));
         }
 
     }

@@ -239,6 +239,9 @@ namespace ErpWeb.Services.Models
             return StaffLoanRequestAttachment(Utils.W(sql));
         }
 
+        /// <summary>The SQL that selects the StaffLoanRequestAttachment rows.</summary>
+        public const string StaffLoanRequestAttachment_SelectSQL = "SELECT * FROM tbStaffLoanRequestAttachment";
+
         /// <summary>
         /// Takes ownership of the reader and disposes it. This must stay in step with the async
         /// StaffLoanRequestAttachment method above.

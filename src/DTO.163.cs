@@ -166,7 +166,6 @@ namespace ErpWeb.Services.Models {
         /// non-nullable ints with 0 as fallback, so 0 is what a consumer sees where the database
         /// holds no key.
         /// </summary>
-        #if REPEAT // built in DTO.304.cs
         public static List<InvoiceAdvancePaymentSettlement> InvoiceAdvancePaymentSettlement(SqlDataReader rdr) {
             using (rdr) {
         		if (rdr == null) return null;
@@ -192,7 +191,6 @@ namespace ErpWeb.Services.Models {
                 return res;
             }
         }
-        #endif
         
         public static async Task<List<InvoiceAttachment>> InvoiceAttachment(String sql) { return InvoiceAttachment(await Utils.V(sql)); }
         public static List<InvoiceAttachment> InvoiceAttachment_X(string sql) { return InvoiceAttachment(Utils.W(sql)); }
@@ -235,7 +233,6 @@ namespace ErpWeb.Services.Models {
         /// IsRequired falls back to false, so a row with no value there is treated as not required
         /// by anything reading this list.
         /// </summary>
-        #if REPEAT // built in DTO.304.cs
         public static List<InvoiceAttachmentType> InvoiceAttachmentType(SqlDataReader rdr) {
             using (rdr) {
         		if (rdr == null) return null;
@@ -259,7 +256,6 @@ namespace ErpWeb.Services.Models {
                 return res;
             }
         }
-        #endif
         
         public static async Task<List<InvoiceDetails>> InvoiceDetails(String sql) { return InvoiceDetails(await Utils.V(sql)); }
         public static List<InvoiceDetails> InvoiceDetails_X(string sql) { return InvoiceDetails(Utils.W(sql)); }
@@ -268,14 +264,12 @@ namespace ErpWeb.Services.Models {
         /// line with no job therefore shows 0 rather than null. Quantity is an int, so fractional
         /// quantities cannot pass through this mapper.
         /// </summary>
-        #if REPEAT // built in DTO.304.cs
         public static List<InvoiceDetails> InvoiceDetails(SqlDataReader rdr) {
             using (rdr) {
         		if (rdr == null) return null;
         		var res=new List<InvoiceDetails>();
                 while (rdr.Read()) {
-                    // TelephoneNumber is read as a nullable int, so whatever the column holds must
-                    // fit Int32 for this call to succeed.
+                    // TelephoneNumber is read as text (null when the column is DBNull).
                     var r=new InvoiceDetails(){
                         EntryID = Utils.GetDBInt32(rdr[Sql.EntryIDFn], 0),
                         InvoiceFK = Utils.GetDBInt32(rdr[Sql.InvoiceFKFn], 0),
@@ -284,7 +278,7 @@ namespace ErpWeb.Services.Models {
                         Quantity = Utils.GetDBInt32(rdr[Sql.QuantityFn], 0),
                         UnitsOfMeasureFK = Utils.GetDBInt32Null(rdr[Sql.UnitsOfMeasureFKFn]),
                         EmployeeFK = Utils.GetDBInt32Null(rdr[Sql.EmployeeFKFn]),
-                        TelephoneNumber = Utils.GetDBInt32Null(rdr[Sql.TelephoneNumberFn]),
+                        TelephoneNumber = Utils.GetDBString(rdr[Sql.TelephoneNumberFn]),
                         FuelTypeFK = Utils.GetDBInt32Null(rdr[Sql.FuelTypeFKFn]),
                         GoodsReceivedNotesFK = Utils.GetDBInt32Null(rdr[Sql.GoodsReceivedNotesFKFn]),
                         Mileage = Utils.GetDBInt32Null(rdr[Sql.MileageFn]),
@@ -306,7 +300,6 @@ namespace ErpWeb.Services.Models {
                 return res;
             }
         }
-        #endif
         
         #if REPEAT // built in DTO.305.cs
         public static async Task<List<InvoiceItem>> InvoiceItem(String sql) { return InvoiceItem(await Utils.V(sql)); }

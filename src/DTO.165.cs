@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 		{
 			// The reader is awaited first and then mapped on the same call. The row loop itself is
 			// synchronous, so a large result still blocks the continuation while it is read.
-			return InvoiceRequestQuotesAttachmentType(await DbUtils.GetDataReaderAsync(sql));
+			return InvoiceRequestQuotesAttachmentType(await Utils.V(sql));
 		}
 		#endif
 
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.305.cs
 		public static async Task<List<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetails(string sql)
 		{
-			return InvoiceRequestQuotesDetails(await DbUtils.GetDataReaderAsync(sql));
+			return InvoiceRequestQuotesDetails(await Utils.V(sql));
 		}
 		#endif
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.305.cs
 		public static async Task<List<InvoiceRequestQuotesProcessing>> InvoiceRequestQuotesProcessing(string sql)
 		{
-			return InvoiceRequestQuotesProcessing(await DbUtils.GetDataReaderAsync(sql));
+			return InvoiceRequestQuotesProcessing(await Utils.V(sql));
 		}
 		#endif
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.305.cs
 		public static async Task<List<InvoiceRequestQuotesProcessingAction>> InvoiceRequestQuotesProcessingAction(string sql)
 		{
-			return InvoiceRequestQuotesProcessingAction(await DbUtils.GetDataReaderAsync(sql));
+			return InvoiceRequestQuotesProcessingAction(await Utils.V(sql));
 		}
 		#endif
 
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.305.cs
 		public static async Task<List<InvoiceSettlement>> InvoiceSettlement(string sql)
 		{
-			return InvoiceSettlement(await DbUtils.GetDataReaderAsync(sql));
+			return InvoiceSettlement(await Utils.V(sql));
 		}
 		#endif
 
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<IpList>> IpList(string sql)
 		{
-			return IpList(await DbUtils.GetDataReaderAsync(sql));
+			return IpList(await Utils.V(sql));
 		}
 
 		public static List<IpList> IpList_X(string sql)
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<IssueType>> IssueType(string sql)
 		{
-			return IssueType(await DbUtils.GetDataReaderAsync(sql));
+			return IssueType(await Utils.V(sql));
 		}
 
 		public static List<IssueType> IssueType_X(string sql)
@@ -353,7 +353,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<ItemCategory>> ItemCategory(string sql)
 		{
-			return ItemCategory(await DbUtils.GetDataReaderAsync(sql));
+			return ItemCategory(await Utils.V(sql));
 		}
 
 		public static List<ItemCategory> ItemCategory_X(string sql)
@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<Job>> Job(string sql)
 		{
-			return Job(await DbUtils.GetDataReaderAsync(sql));
+			return Job(await Utils.V(sql));
 		}
 
 		public static List<Job> Job_X(string sql)
@@ -432,7 +432,7 @@ namespace ErpWeb.Services.Models
 		{
 			// Mapping for this type is done by a reader overload with the same name, in the same
 			// pattern as the types above.
-			return JobApplicant(await DbUtils.GetDataReaderAsync(sql));
+			return JobApplicant(await Utils.V(sql));
 		}
 
 		public static List<JobApplicant> JobApplicant_X(string sql)

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             // The reader is also disposed inside the mapping overload. This using block disposes
             // it again only if that overload is skipped, and disposing a SqlDataReader a second
             // time has no further effect.
-            using (var rdr = await Utils.ExecuteReaderAsync(Utils.NewConnection(), sql, false))
+            using (var rdr = await Utils.V(sql))
                 return JobApplicantAttachment(rdr);
         }
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             // The SQL text goes to the database unchanged. Any values built into it must already
             // be escaped or parameterised by the caller.
-            using (var rdr = await Utils.ExecuteReaderAsync(Utils.NewConnection(), sql, false))
+            using (var rdr = await Utils.V(sql))
                 return JobApplicantAttachmentType(rdr);
         }
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 #region JobOpening
         public static async Task<List<JobOpening>> JobOpening(string sql)
         {
-            using (var rdr = await Utils.ExecuteReaderAsync(Utils.NewConnection(), sql, false))
+            using (var rdr = await Utils.V(sql))
                 return JobOpening(rdr);
         }
 
@@ -219,12 +219,15 @@ namespace ErpWeb.Services.Models
 #region KeyPerformanceIndicator
         public static async Task<List<KeyPerformanceIndicator>> KeyPerformanceIndicator(string sql)
         {
-            using (var rdr = await Utils.ExecuteReaderAsync(Utils.NewConnection(), sql, false))
+            using (var rdr = await Utils.V(sql))
                 return KeyPerformanceIndicator(rdr);
         }
 
         public static List<KeyPerformanceIndicator> KeyPerformanceIndicator_X(string sql)
             => KeyPerformanceIndicator(Utils.W(sql));
+
+        /// <summary>The SQL that selects the KeyPerformanceIndicator rows.</summary>
+        public const string KeyPerformanceIndicator_SQLSelect = "SELECT * FROM tbKeyPerformanceIndicator";
 
         public static List<KeyPerformanceIndicator> KeyPerformanceIndicator(SqlDataReader rdr)
         {
@@ -260,7 +263,7 @@ namespace ErpWeb.Services.Models
 #region LandFeeDetails
         public static async Task<List<LandFeeDetails>> LandFeeDetails(string sql)
         {
-            using (var rdr = await Utils.ExecuteReaderAsync(Utils.NewConnection(), sql, false))
+            using (var rdr = await Utils.V(sql))
                 return LandFeeDetails(rdr);
         }
 
@@ -305,7 +308,7 @@ namespace ErpWeb.Services.Models
 #region LandFeeHeader
         public static async Task<List<LandFeeHeader>> LandFeeHeader(string sql)
         {
-            using (var rdr = await Utils.ExecuteReaderAsync(Utils.NewConnection(), sql, false))
+            using (var rdr = await Utils.V(sql))
                 return LandFeeHeader(rdr);
         }
 
@@ -351,7 +354,7 @@ namespace ErpWeb.Services.Models
 #region LandLayout
         public static async Task<List<LandLayout>> LandLayout(string sql)
         {
-            using (var rdr = await Utils.ExecuteReaderAsync(Utils.NewConnection(), sql, false))
+            using (var rdr = await Utils.V(sql))
                 return LandLayout(rdr);
         }
 
@@ -397,7 +400,7 @@ namespace ErpWeb.Services.Models
 #region LandSizeUnit
         public static async Task<List<LandSizeUnit>> LandSizeUnit(string sql)
         {
-            using (var rdr = await Utils.ExecuteReaderAsync(Utils.NewConnection(), sql, false))
+            using (var rdr = await Utils.V(sql))
                 return LandSizeUnit(rdr);
         }
 
@@ -436,7 +439,7 @@ namespace ErpWeb.Services.Models
 #region LandSurveyors
         public static async Task<List<LandSurveyors>> LandSurveyors(string sql)
         {
-            using (var rdr = await Utils.ExecuteReaderAsync(Utils.NewConnection(), sql, false))
+            using (var rdr = await Utils.V(sql))
                 return LandSurveyors(rdr);
         }
 
@@ -481,7 +484,7 @@ namespace ErpWeb.Services.Models
 #region LeaveEntitlement
         public static async Task<List<LeaveEntitlement>> LeaveEntitlement(string sql)
         {
-            using (var rdr = await Utils.ExecuteReaderAsync(Utils.NewConnection(), sql, false))
+            using (var rdr = await Utils.V(sql))
                 return LeaveEntitlement(rdr);
         }
 
@@ -529,7 +532,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<LeaveSchedule>> LeaveSchedule(string sql)
         {
-            using (var rdr = await Utils.ExecuteReaderAsync(Utils.NewConnection(), sql, false))
+            using (var rdr = await Utils.V(sql))
                 return LeaveSchedule(rdr);
         }
 

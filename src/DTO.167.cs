@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 		{
 			// An empty parameter array is passed, so sql must be complete, runnable text with
 			// nothing left to bind.
-			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
+			SqlDataReader rdr = await Utils.V(sql, new SqlParameter[]{});
 		    return LeaveScheduleAttachment(rdr);
 		}
 		/// <summary>
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<LeaveScheduleAttachmentType>> LeaveScheduleAttachmentType(string sql)
 		{
-			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
+			SqlDataReader rdr = await Utils.V(sql, new SqlParameter[]{});
 		    return LeaveScheduleAttachmentType(rdr);
 		}
 		public static List<LeaveScheduleAttachmentType> LeaveScheduleAttachmentType_X(string sql)
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LeaveScheduleProcessing>> LeaveScheduleProcessing(string sql)
 		{
-			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
+			SqlDataReader rdr = await Utils.V(sql, new SqlParameter[]{});
 		    return LeaveScheduleProcessing(rdr);
 		}
 		#endif
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.307.cs
 		public static async Task<List<LeaveScheduleProcessingAction>> LeaveScheduleProcessingAction(string sql)
 		{
-			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
+			SqlDataReader rdr = await Utils.V(sql, new SqlParameter[]{});
 		    return LeaveScheduleProcessingAction(rdr);
 		}
 		#endif
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<LeaveType>> LeaveType(string sql)
 		{
-			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
+			SqlDataReader rdr = await Utils.V(sql, new SqlParameter[]{});
 		    return LeaveType(rdr);
 		}
 		public static List<LeaveType> LeaveType_X(string sql)
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<LeaveUtilization>> LeaveUtilization(string sql)
 		{
-			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
+			SqlDataReader rdr = await Utils.V(sql, new SqlParameter[]{});
 		    return LeaveUtilization(rdr);
 		}
 		public static List<LeaveUtilization> LeaveUtilization_X(string sql)
@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<LegalProceeding>> LegalProceeding(string sql)
 		{
-			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
+			SqlDataReader rdr = await Utils.V(sql, new SqlParameter[]{});
 		    return LegalProceeding(rdr);
 		}
 		public static List<LegalProceeding> LegalProceeding_X(string sql)
@@ -359,7 +359,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<LegalProceedingAttachment>> LegalProceedingAttachment(string sql)
 		{
-			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
+			SqlDataReader rdr = await Utils.V(sql, new SqlParameter[]{});
 		    return LegalProceedingAttachment(rdr);
 		}
 		public static List<LegalProceedingAttachment> LegalProceedingAttachment_X(string sql)
@@ -400,7 +400,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<LegalProceedingAttachmentType>> LegalProceedingAttachmentType(string sql)
 		{
-			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
+			SqlDataReader rdr = await Utils.V(sql, new SqlParameter[]{});
 		    return LegalProceedingAttachmentType(rdr);
 		}
 		public static List<LegalProceedingAttachmentType> LegalProceedingAttachmentType_X(string sql)
@@ -439,7 +439,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<LegalProceedingDetails>> LegalProceedingDetails(string sql)
 		{
-			SqlDataReader rdr = await Utils.GetReader(sql, new SqlParameter[]{});
+			SqlDataReader rdr = await Utils.V(sql, new SqlParameter[]{});
 		    return LegalProceedingDetails(rdr);
 		}
 		/// <summary>

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is awaited here but mapped synchronously below, so the row loop itself
             // runs without further awaits on the calling thread.
-            var rdr = await MyCode.ErpSuClient.GetSqlReaderAsync(sql);
+            var rdr = await MyCode.Utils.V(sql);
             // Ownership of the reader passes to the mapping overload, which disposes it; nothing
             // else may read from it after this call.
             return NfcPayment(rdr);
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             // Same reader flow as the payment loader: fetched asynchronously, then handed to the
             // mapping overload, which owns and disposes it.
-            var rdr = await MyCode.ErpSuClient.GetSqlReaderAsync(sql);
+            var rdr = await MyCode.Utils.V(sql);
             return Noncorporate(rdr);
         }
 
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<NoncorporateAttachment>> NoncorporateAttachment(string sql)
         {
             // Async load: the awaited reader is passed on and disposed by the mapping overload.
-            var rdr = await MyCode.ErpSuClient.GetSqlReaderAsync(sql);
+            var rdr = await MyCode.Utils.V(sql);
             return NoncorporateAttachment(rdr);
         }
 
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<NoncorporateAttachmentType>> NoncorporateAttachmentType(string sql)
         {
             // Async load; the reader is owned and disposed by the mapping overload.
-            var rdr = await MyCode.ErpSuClient.GetSqlReaderAsync(sql);
+            var rdr = await MyCode.Utils.V(sql);
             return NoncorporateAttachmentType(rdr);
         }
 
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<NoncorporateIdentification>> NoncorporateIdentification(string sql)
         {
             // Async load; the mapping overload disposes the reader.
-            var rdr = await MyCode.ErpSuClient.GetSqlReaderAsync(sql);
+            var rdr = await MyCode.Utils.V(sql);
             return NoncorporateIdentification(rdr);
         }
 
@@ -353,7 +353,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<NoncorporateIdentificationAttachment>> NoncorporateIdentificationAttachment(string sql)
         {
             // Async load; the reader is handed off and disposed by the mapping overload.
-            var rdr = await MyCode.ErpSuClient.GetSqlReaderAsync(sql);
+            var rdr = await MyCode.Utils.V(sql);
             return NoncorporateIdentificationAttachment(rdr);
         }
 
@@ -407,7 +407,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<NoncorporateIdentificationAttachmentType>> NoncorporateIdentificationAttachmentType(string sql)
         {
             // Async load; the mapping overload disposes the reader.
-            var rdr = await MyCode.ErpSuClient.GetSqlReaderAsync(sql);
+            var rdr = await MyCode.Utils.V(sql);
             return NoncorporateIdentificationAttachmentType(rdr);
         }
 
@@ -456,7 +456,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<NoncorporateLink>> NoncorporateLink(string sql)
         {
             // Async load; the mapping overload owns the reader.
-            var rdr = await MyCode.ErpSuClient.GetSqlReaderAsync(sql);
+            var rdr = await MyCode.Utils.V(sql);
             return NoncorporateLink(rdr);
         }
 
@@ -515,7 +515,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<NoncorporateLocation>> NoncorporateLocation(string sql)
         {
             // Async load, handing the reader to the matching mapping overload.
-            var rdr = await MyCode.ErpSuClient.GetSqlReaderAsync(sql);
+            var rdr = await MyCode.Utils.V(sql);
             return NoncorporateLocation(rdr);
         }
 

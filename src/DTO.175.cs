@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 		{
 			// The reader overload already disposes this reader, and this using disposes it again
 			// on the way out.
-			using( var cmd = await SqlHelper.ExecuteReaderAsync(sql) )
+			using( var cmd = await Utils.V(sql) )
 			{
 				// This returns null only if ExecuteReaderAsync returned a null reader.
 				return ParkingLocation(cmd);
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<ParkingLocationOwner>> ParkingLocationOwner(String sql)
 		{
-			using( var cmd = await SqlHelper.ExecuteReaderAsync(sql) )
+			using( var cmd = await Utils.V(sql) )
 			{
 				return ParkingLocationOwner(cmd);
 			}
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<PayEntitlement>> PayEntitlement(String sql)
 		{
-			using( var cmd = await SqlHelper.ExecuteReaderAsync(sql) )
+			using( var cmd = await Utils.V(sql) )
 			{
 				return PayEntitlement(cmd);
 			}
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<PayGrade>> PayGrade(String sql)
 		{
-			using( var cmd = await SqlHelper.ExecuteReaderAsync(sql) )
+			using( var cmd = await Utils.V(sql) )
 			{
 				return PayGrade(cmd);
 			}
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<PayGradeAmount>> PayGradeAmount(String sql)
 		{
-			using( var cmd = await SqlHelper.ExecuteReaderAsync(sql) )
+			using( var cmd = await Utils.V(sql) )
 			{
 				return PayGradeAmount(cmd);
 			}
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<PayGradeEmployee>> PayGradeEmployee(String sql)
 		{
-			using( var cmd = await SqlHelper.ExecuteReaderAsync(sql) )
+			using( var cmd = await Utils.V(sql) )
 			{
 				return PayGradeEmployee(cmd);
 			}
@@ -357,7 +357,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<PayGradeEntitlement>> PayGradeEntitlement(String sql)
 		{
-			using( var cmd = await SqlHelper.ExecuteReaderAsync(sql) )
+			using( var cmd = await Utils.V(sql) )
 			{
 				return PayGradeEntitlement(cmd);
 			}
@@ -405,7 +405,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<PayGradeEntitlementUtilised>> PayGradeEntitlementUtilised(String sql)
 		{
-			using( var cmd = await SqlHelper.ExecuteReaderAsync(sql) )
+			using( var cmd = await Utils.V(sql) )
 			{
 				return PayGradeEntitlementUtilised(cmd);
 			}
@@ -453,7 +453,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<PayGroup>> PayGroup(String sql)
 		{
-			using( var cmd = await SqlHelper.ExecuteReaderAsync(sql) )
+			using( var cmd = await Utils.V(sql) )
 			{
 				return PayGroup(cmd);
 			}
@@ -504,7 +504,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<PayHistory>> PayHistory(String sql)
 		{
-			using( var cmd = await SqlHelper.ExecuteReaderAsync(sql) )
+			using( var cmd = await Utils.V(sql) )
 			{
 				return PayHistory(cmd);
 			}

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader returned by the query is owned and disposed here. The list is fully built
             // before the reader closes, so callers get detached objects rather than a live cursor.
-            using (var rdr = await Database.GetResultsAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null from the query becomes a null list, which is distinct from an empty list
                 // for zero rows.
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader from GetResultsAsync is disposed when this block ends, including early
             // exits caused by an exception.
-            using (var rdr = await Database.GetResultsAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // Returns null, not an empty list, when no reader was produced.
                 if (rdr == null) return null;
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PensionEntitlement>> PensionEntitlement(string sql)
         {
-            using (var rdr = await Database.GetResultsAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null reader gives a null result, and an empty result set gives an empty list.
                 if (rdr == null) return null;
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PensionGroup>> PensionGroup(string sql)
         {
-            using (var rdr = await Database.GetResultsAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null result is passed straight through as null.
                 if (rdr == null) return null;
@@ -384,7 +384,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PensionPayment>> PensionPayment(string sql)
         {
-            using (var rdr = await Database.GetResultsAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // Null reader gives a null list, and zero rows give an empty list.
                 if (rdr == null) return null;
@@ -468,7 +468,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Pensioner>> Pensioner(string sql)
         {
-            using (var rdr = await Database.GetResultsAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null reader gives a null result, which is not the same as an empty list.
                 if (rdr == null) return null;
@@ -551,7 +551,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PensionerAttachment>> PensionerAttachment(string sql)
         {
-            using (var rdr = await Database.GetResultsAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null reader gives a null list.
                 if (rdr == null) return null;
@@ -632,7 +632,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PensionerAttachmentType>> PensionerAttachmentType(string sql)
         {
-            using (var rdr = await Database.GetResultsAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null reader gives a null list.
                 if (rdr == null) return null;
@@ -700,7 +700,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PensionerVerification>> PensionerVerification(string sql)
         {
-            using (var rdr = await Database.GetResultsAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null reader gives a null list.
                 if (rdr == null) return null;
@@ -786,7 +786,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PensionerVerificationAttachment>> PensionerVerificationAttachment(string sql)
         {
-            using (var rdr = await Database.GetResultsAsync(sql))
+            using (var rdr = await Utils.V(sql))
             {
                 // A null reader gives a null list.
                 if (rdr == null) return null;

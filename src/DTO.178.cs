@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             // The reader is opened asynchronously, but the rows after it are read with the
             // synchronous Read(). Fetching the rows therefore blocks the calling thread after the
             // first await.
-            using (SqlDataReader rdr = await AppSettings.ERP.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 // This sits inside the using block, which is legal because using skips disposal on
                 // a null resource. Callers must tell null (no reader) apart from an empty list (no
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PlotOwnerShipAttachment>> PlotOwnerShipAttachment(string sql)
         {
-            using (SqlDataReader rdr = await AppSettings.ERP.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<PlotOwnerShipAttachment> s = new List<PlotOwnerShipAttachment>();
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PlotOwnerShipAttachmentType>> PlotOwnerShipAttachmentType(string sql)
         {
-            using (SqlDataReader rdr = await AppSettings.ERP.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<PlotOwnerShipAttachmentType> s = new List<PlotOwnerShipAttachmentType>();
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PlotOwnerShipProcessing>> PlotOwnerShipProcessing(string sql)
         {
-            using (SqlDataReader rdr = await AppSettings.ERP.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<PlotOwnerShipProcessing> s = new List<PlotOwnerShipProcessing>();
@@ -337,7 +337,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingAction(string sql)
         {
-            using (SqlDataReader rdr = await AppSettings.ERP.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<PlotOwnerShipProcessingAction> s = new List<PlotOwnerShipProcessingAction>();
@@ -418,7 +418,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PlotSurvey>> PlotSurvey(string sql)
         {
-            using (SqlDataReader rdr = await AppSettings.ERP.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<PlotSurvey> s = new List<PlotSurvey>();
@@ -494,7 +494,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PlotSurveyAttachment>> PlotSurveyAttachment(string sql)
         {
-            using (SqlDataReader rdr = await AppSettings.ERP.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<PlotSurveyAttachment> s = new List<PlotSurveyAttachment>();
@@ -572,7 +572,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PlotSurveyAttachmentType>> PlotSurveyAttachmentType(string sql)
         {
-            using (SqlDataReader rdr = await AppSettings.ERP.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<PlotSurveyAttachmentType> s = new List<PlotSurveyAttachmentType>();
@@ -639,7 +639,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<Poll>> Poll(string sql)
         {
-            using (SqlDataReader rdr = await AppSettings.ERP.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<Poll> s = new List<Poll>();
@@ -710,7 +710,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PollAnswer>> PollAnswer(string sql)
         {
-            using (SqlDataReader rdr = await AppSettings.ERP.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await MyCode.Utils.V(sql))
             {
                 if (rdr == null) return null;
                 List<PollAnswer> s = new List<PollAnswer>();
@@ -786,7 +786,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PollAnswerOption>> PollAnswerOption(string sql)
         {
-            return PollAnswerOption(await AppSettings.ERP.ExecuteReaderAsync(sql));
+            return PollAnswerOption(await MyCode.Utils.V(sql));
         }
         /// <summary>
         /// Synchronous variant, built the same way as the other _X methods.

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             // The awaited reader is handed to the reader overload, which takes ownership of it and
             // disposes it. The mapping itself runs synchronously once the reader is available.
-            return QualificationAttachmentType(await Globals.GetDataReader(sql));
+            return QualificationAttachmentType(await Utils.V(sql));
         }
         /// <summary>
         /// This is the synchronous counterpart of the async loader above. It yields the same list
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<QualificationType>> QualificationType(string sql)
         {
             // The reader returned by the query is owned and disposed by the overload below.
-            return QualificationType(await Globals.GetDataReader(sql));
+            return QualificationType(await Utils.V(sql));
         }
         public static List<QualificationType> QualificationType_X(string sql)
         {
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<QualificationVerification>> QualificationVerification(string sql)
         {
             // The reader returned by the query is owned and disposed by the overload below.
-            return QualificationVerification(await Globals.GetDataReader(sql));
+            return QualificationVerification(await Utils.V(sql));
         }
         public static List<QualificationVerification> QualificationVerification_X(string sql)
         {
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<QualificationVerificationAttachment>> QualificationVerificationAttachment(string sql)
         {
             // The reader returned by the query is owned and disposed by the overload below.
-            return QualificationVerificationAttachment(await Globals.GetDataReader(sql));
+            return QualificationVerificationAttachment(await Utils.V(sql));
         }
         public static List<QualificationVerificationAttachment> QualificationVerificationAttachment_X(string sql)
         {
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType(string sql)
         {
             // The reader returned by the query is owned and disposed by the overload below.
-            return QualificationVerificationAttachmentType(await Globals.GetDataReader(sql));
+            return QualificationVerificationAttachmentType(await Utils.V(sql));
         }
         public static List<QualificationVerificationAttachmentType> QualificationVerificationAttachmentType_X(string sql)
         {
@@ -306,7 +306,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Rank>> Rank(string sql)
         {
-            return Rank(await Globals.GetDataReader(sql));
+            return Rank(await Utils.V(sql));
         }
         public static List<Rank> Rank_X(string sql)
         {
@@ -354,7 +354,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<RelationType>> RelationType(string sql)
         {
-            return RelationType(await Globals.GetDataReader(sql));
+            return RelationType(await Utils.V(sql));
         }        
         public static List<RelationType> RelationType_X(string sql)
         {
@@ -395,7 +395,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Revenue>> Revenue(string sql)
         {
             // The reader returned by the query is owned and disposed by the overload below.
-            return Revenue(await Globals.GetDataReader(sql));
+            return Revenue(await Utils.V(sql));
         }
         public static List<Revenue> Revenue_X(string sql)
         {
@@ -446,7 +446,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Route>> Route(string sql)
         {
             // The reader returned by the query is owned and disposed by the overload below.
-            return Route(await Globals.GetDataReader(sql));
+            return Route(await Utils.V(sql));
         }
         public static List<Route> Route_X(string sql)
         {
@@ -500,7 +500,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader returned by the query is passed to the reader overload, which is expected
             // to dispose it as the other loaders do.
-            return RouteFare(await Globals.GetDataReader(sql));
+            return RouteFare(await Utils.V(sql));
         }
         /// <summary>
         /// This is the synchronous counterpart of the async RouteFare loader and returns the same

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         /// the synchronous Read, so a large result still blocks after the await returns.
         /// </summary>
         public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling(string sql)
-        {  SqlDataReader rdr = await WebSqlData.GetRdrAsync(sql);
+        {  SqlDataReader rdr = await Utils.V(sql);
             return ServiceProviderBilling(rdr);
         }
         /// <summary>
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in DTO.212.cs
         public static async Task<List<TaxPaymentExpected>> TaxPaymentExpected(string sql)
-        {  SqlDataReader rdr = await WebSqlData.GetRdrAsync(sql);
+        {  SqlDataReader rdr = await Utils.V(sql);
             return TaxPaymentExpected(rdr);
         }
         #endif
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         /// Awaits the fetch, then maps synchronously through the reader overload below.
         /// </summary>
         public static async Task<List<TaxPaymentFromAudit>> TaxPaymentFromAudit(string sql)
-        {  SqlDataReader rdr = await WebSqlData.GetRdrAsync(sql);
+        {  SqlDataReader rdr = await Utils.V(sql);
             return TaxPaymentFromAudit(rdr);
         }
         public static List<TaxPaymentFromAudit> TaxPaymentFromAudit_X(string sql)
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
         /// Awaits the fetch, then maps synchronously through the reader overload below.
         /// </summary>
         public static async Task<List<TaxPaymentTrendAnnual>> TaxPaymentTrendAnnual(string sql)
-        {  SqlDataReader rdr = await WebSqlData.GetRdrAsync(sql);
+        {  SqlDataReader rdr = await Utils.V(sql);
             return TaxPaymentTrendAnnual(rdr);
         }
         public static List<TaxPaymentTrendAnnual> TaxPaymentTrendAnnual_X(string sql)
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         /// Awaits the fetch, then maps synchronously through the reader overload below.
         /// </summary>
         public static async Task<List<TaxPaymentTrendMonthly>> TaxPaymentTrendMonthly(string sql)
-        {  SqlDataReader rdr = await WebSqlData.GetRdrAsync(sql);
+        {  SqlDataReader rdr = await Utils.V(sql);
             return TaxPaymentTrendMonthly(rdr);
         }
         public static List<TaxPaymentTrendMonthly> TaxPaymentTrendMonthly_X(string sql)
@@ -348,7 +348,7 @@ namespace ErpWeb.Services.Models
         /// Awaits the fetch, then maps synchronously through the reader overload below.
         /// </summary>
         public static async Task<List<Pdf>> Pdf(string sql)
-        {  SqlDataReader rdr = await WebSqlData.GetRdrAsync(sql);
+        {  SqlDataReader rdr = await Utils.V(sql);
             return Pdf(rdr);
         }
         public static List<Pdf> Pdf_X(string sql)
@@ -402,7 +402,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in DTO.212.cs
         public static async Task<List<PdfFields>> PdfFields(string sql)
-        {  SqlDataReader rdr = await WebSqlData.GetRdrAsync(sql);
+        {  SqlDataReader rdr = await Utils.V(sql);
             return PdfFields(rdr);
         }
         #endif
@@ -467,7 +467,7 @@ namespace ErpWeb.Services.Models
         /// Awaits the fetch, then maps synchronously through the reader overload below.
         /// </summary>
         public static async Task<List<ComplianceDocumentsRequested>> ComplianceDocumentsRequested(string sql)
-        {  SqlDataReader rdr = await WebSqlData.GetRdrAsync(sql);
+        {  SqlDataReader rdr = await Utils.V(sql);
             return ComplianceDocumentsRequested(rdr);
         }
         public static List<ComplianceDocumentsRequested> ComplianceDocumentsRequested_X(string sql)
@@ -522,7 +522,7 @@ namespace ErpWeb.Services.Models
         /// takes ownership of it from this point.
         /// </summary>
         public static async Task<List<ComplianceExpense>> ComplianceExpense(string sql)
-        {  SqlDataReader rdr = await WebSqlData.GetRdrAsync(sql);
+        {  SqlDataReader rdr = await Utils.V(sql);
             return ComplianceExpense(rdr);
         }
         /// <summary>

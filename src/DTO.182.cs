@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<ShipmentChargesPayment>> ShipmentChargesPayment(string sql)
 		{
-			using (SqlDataReader rdr = await Sql.GetDataReaderAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return ShipmentChargesPayment(rdr);
 		}// ShipmentChargesPayment()
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<ShipmentItems>> ShipmentItems(string sql)
 		{
-			using (SqlDataReader rdr = await Sql.GetDataReaderAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return ShipmentItems(rdr);
 		}// ShipmentItems()
 
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<ShipmentItemsAttachment>> ShipmentItemsAttachment(string sql)
 		{
-			using (SqlDataReader rdr = await Sql.GetDataReaderAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return ShipmentItemsAttachment(rdr);
 		}// ShipmentItemsAttachment()
 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<ShipmentItemsAttachmentType>> ShipmentItemsAttachmentType(string sql)
 		{
-			using (SqlDataReader rdr = await Sql.GetDataReaderAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return ShipmentItemsAttachmentType(rdr);
 		}// ShipmentItemsAttachmentType()
 
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<ShipmentItemsCharges>> ShipmentItemsCharges(string sql)
 		{
-			using (SqlDataReader rdr = await Sql.GetDataReaderAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return ShipmentItemsCharges(rdr);
 		}// ShipmentItemsCharges()
 
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<ShipmentTracking>> ShipmentTracking(string sql)
 		{
-			using (SqlDataReader rdr = await Sql.GetDataReaderAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return ShipmentTracking(rdr);
 		}// ShipmentTracking()
 
@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<SkypeMessage>> SkypeMessage(string sql)
 		{
-			using (SqlDataReader rdr = await Sql.GetDataReaderAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return SkypeMessage(rdr);
 		}// SkypeMessage()
 
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<SkypeParticipants>> SkypeParticipants(string sql)
 		{
-			using (SqlDataReader rdr = await Sql.GetDataReaderAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return SkypeParticipants(rdr);
 		}// SkypeParticipants()
 
@@ -420,7 +420,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<SkypeTopic>> SkypeTopic(string sql)
 		{
-			using (SqlDataReader rdr = await Sql.GetDataReaderAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return SkypeTopic(rdr);
 		}// SkypeTopic()
 
@@ -467,7 +467,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<SkypeUser>> SkypeUser(string sql)
 		{
-			using (SqlDataReader rdr = await Sql.GetDataReaderAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return SkypeUser(rdr);
 		}// SkypeUser()
 
@@ -512,7 +512,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<StaffActivityReport>> StaffActivityReport(string sql)
 		{
-			using (SqlDataReader rdr = await Sql.GetDataReaderAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 				return StaffActivityReport(rdr);
 		}// StaffActivityReport()
 

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<StaffLoanRequestProcessing>> StaffLoanRequestProcessing(string sql)
         {
             // The reader is created here and owned by this method, so it is disposed on return.
-            using (SqlDataReader rdr = await Data.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // The same null rule as the reader overload applies: a null reader yields null,
                 // never an empty list.
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingAction(string sql)
         {
-            using (SqlDataReader rdr = await Data.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<StaffReportIssues>> StaffReportIssues(string sql)
         {
-            using (SqlDataReader rdr = await Data.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<StampDuty>> StampDuty(string sql)
         {
-            using (SqlDataReader rdr = await Data.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -458,7 +458,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<StampDutyPayments>> StampDutyPayments(string sql)
         {
-            using (SqlDataReader rdr = await Data.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -550,7 +550,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<StockShares>> StockShares(string sql)
         {
-            using (SqlDataReader rdr = await Data.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -637,7 +637,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<StockSharesBonus>> StockSharesBonus(string sql)
         {
-            using (SqlDataReader rdr = await Data.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -717,7 +717,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<StockSharesDividend>> StockSharesDividend(string sql)
         {
-            using (SqlDataReader rdr = await Data.GetSqlDataReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         #region ComplianceRecommendation
 
         /// <summary>
-        /// Runs the SQL through DB.GetRDRAsync and maps the rows. The reader it gets back is
+        /// Runs the SQL through Utils.V and maps the rows. The reader it gets back is
         /// disposed when the block ends. This overload and the reader overload share a name, so a
         /// bare null argument is ambiguous between string and SqlDataReader and will not compile.
         /// Pass a typed value instead.
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             // If GetRDRAsync produces null, the using skips disposal and the check below returns
             // null instead of an empty list.
-            using (SqlDataReader rdr = await DB.GetRDRAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 				// The null result here is the same signal the reader overload gives, so both paths
 				// can be handled alike.
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ComplianceResponseTeam>> ComplianceResponseTeam(string sql)
         {
-            using (SqlDataReader rdr = await DB.GetRDRAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 				if (rdr == null) return null;
 				
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ComplianceVisit>> ComplianceVisit(string sql)
         {
-            using (SqlDataReader rdr = await DB.GetRDRAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 				if (rdr == null) return null;
 				
@@ -363,7 +363,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ComplianceVisitAttachment>> ComplianceVisitAttachment(string sql)
         {
-            using (SqlDataReader rdr = await DB.GetRDRAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 				if (rdr == null) return null;
 				
@@ -456,7 +456,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ComplianceVisitAttachmentType>> ComplianceVisitAttachmentType(string sql)
         {
-            using (SqlDataReader rdr = await DB.GetRDRAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 				if (rdr == null) return null;
 				
@@ -537,7 +537,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ComplianceVisitingTeam>> ComplianceVisitingTeam(string sql)
         {
-            using (SqlDataReader rdr = await DB.GetRDRAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 				if (rdr == null) return null;
 				
@@ -628,7 +628,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ComplianceReport>> ComplianceReport(string sql)
         {
-            using (SqlDataReader rdr = await DB.GetRDRAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 				if (rdr == null) return null;
 				
@@ -723,7 +723,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ComplianceReported>> ComplianceReported(string sql)
         {
-            using (SqlDataReader rdr = await DB.GetRDRAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 				if (rdr == null) return null;
 				
@@ -810,7 +810,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ComplianceReportedAttachment>> ComplianceReportedAttachment(string sql)
         {
-            using (SqlDataReader rdr = await DB.GetRDRAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 				if (rdr == null) return null;
 				
@@ -901,7 +901,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ComplianceReportedAttachmentType>> ComplianceReportedAttachmentType(string sql)
         {
-            using (SqlDataReader rdr = await DB.GetRDRAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
 				if (rdr == null) return null;
 				

@@ -27,6 +27,31 @@ namespace ErpWeb.Services.Models
 
 		public WsElvedorUploadFileJson() { }
 
+		// Columns of tbWsElvedorUploadFileJson, as ToStringUrlParameters and the DTO.74.cs reader use them.
+		public int EntryID { get; set; }
+		public int WsElvedorApiFK { get; set; }
+		public string CustomerId { get; set; }
+		public string BatchId { get; set; }
+		public string Username { get; set; }
+		public string Password { get; set; }
+		public string Hash { get; set; }
+		public int SenderFK { get; set; }
+		public string Responsecode { get; set; }
+		public string Responsedesc { get; set; }
+		public int? CreatedBy { get; set; }
+		public DateTime? CreatedOn { get; set; }
+		public int? UpdatedBy { get; set; }
+		public DateTime? UpdatedOn { get; set; }
+		public bool IsDeleted { get; set; }
+		public long SysRowVersion { get; set; }
+		public string SysRef { get; set; }
+		public string Token { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public int? CustomerMandateFK { get; set; }
+		public int? IppFundingAccountFK { get; set; }
+		public int? IceCheckFK { get; set; }
+		public int? IcePaymentFK { get; set; }
+
 		[InverseProperty("WsElvedorUploadFileJsonWsElvedorApiFKs")]
 		[ForeignKey("WsElvedorApiFK")]
 		public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK
@@ -158,11 +183,11 @@ namespace ErpWeb.Services.Models
 		}
 		public async virtual Task<ICollection<Models.CustomerMandateApproval>> CustomerMandateApprovalWsElvedorUploadFileJsonFKs(string sqlFilter = "")
 		{
-		    return await new ErpWeb.Services.Models.CustomerMandateApproval().SearchAsync(" WsElvedorUploadFileJsonFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+		    return await DataHelper.ObjectListAsync<Models.CustomerMandateApproval>(null, "WsElvedorUploadFileJsonFK", this.EntryID, sqlFilter);
 		}
 		public async virtual Task<ICollection<Models.WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTransWsElvedorUploadFileJsonFKs(string sqlFilter = "")
 		{
-		    return await new ErpWeb.Services.Models.WsElvedorUploadFileJsonTrans().SearchAsync(" WsElvedorUploadFileJsonFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+		    return await DataHelper.ObjectListAsync<Models.WsElvedorUploadFileJsonTrans>(null, "WsElvedorUploadFileJsonFK", this.EntryID, sqlFilter);
 		}
 	}
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
 /// </summary>
 public static async Task<List<EnumerationArea>> EnumerationArea(String sql) {
 	// The reader is disposed when the block ends, including when a mapping step throws.
-	using (var rdr = new MyDataReader(await MyConnection.ExecuteReaderAsync(sql))) {
+	using (var rdr = await Utils.V(sql)) {
 		if (rdr == null) return null;
 		var items = new List<EnumerationArea>();
 		while(rdr.Read()) {

@@ -8,6 +8,12 @@ namespace ErpWeb.Services.Models
 {
   public static partial class DTO
   {
+		// SQL text of a null value, and messages of the CRUD checks (CRUD.1518.cs).
+		public const string Is_null = "null";
+		public const string Choose_one_record = "Choose one record.";
+		public const string Please_enter_a_valid_integer = "Please enter a valid integer.";
+		public const string Please_enter_a_valid_datetime = "Please enter a valid date and time.";
+
 		/// <summary>
 		/// Runs the query asynchronously and maps each row into an IcePaymentDate record using the
 		/// reader overload below.
@@ -53,7 +59,7 @@ namespace ErpWeb.Services.Models
 									IcePaymentFK = Utils.GetDBInt32(rdr["IcePaymentFK"], 0),
 									CurrentPaymentDate = Utils.GetDBDateTime(rdr["CurrentPaymentDate"]),
 									NewPaymentDate = Utils.GetDBDateTime(rdr["NewPaymentDate"]),
-									Notes = Utils.GetDBInt32Null(rdr["Notes"]),
+									Notes = Utils.GetDBString(rdr["Notes"]),
 									ReviewedBy = Utils.GetDBInt32Null(rdr["ReviewedBy"]),
 									ReviewedOn = Utils.GetDBDateTimeNull(rdr["ReviewedOn"]),
 									ApprovedBy = Utils.GetDBInt32Null(rdr["ApprovedBy"]),

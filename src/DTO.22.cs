@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<CaseRulingDetails>> CaseRulingDetails(string sql){
 		   // Connection slot 0 is used for every entity here; a query for another database cannot
 		   // be routed through these wrappers.
-		   SqlDataReader rdr=await DBase.GetRdrT( ServerUtils.Cns(0),  sql);
+		   SqlDataReader rdr=await Utils.V(sql);
             // The reader is disposed here and again inside the mapping overload; a second Dispose
             // on a SqlDataReader has no effect, so the nesting is harmless, but the reader must
             // not be used after this call returns.
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 
 
 		public static async Task<List<CaseType>> CaseType(string sql){
-		   SqlDataReader rdr=await DBase.GetRdrT( ServerUtils.Cns(0),  sql);
+		   SqlDataReader rdr=await Utils.V(sql);
             using(rdr)
             return CaseType(rdr);
 		} //--- CaseType_X ---
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
 
 		public static async Task<List<ComplaintType>> ComplaintType(string sql){
-		   SqlDataReader rdr=await DBase.GetRdrT( ServerUtils.Cns(0),  sql);
+		   SqlDataReader rdr=await Utils.V(sql);
             using(rdr)
             return ComplaintType(rdr);
 		} //--- ComplaintType_X ---
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
 
 		public static async Task<List<DefendantCounsel>> DefendantCounsel(string sql){
-		   SqlDataReader rdr=await DBase.GetRdrT( ServerUtils.Cns(0),  sql);
+		   SqlDataReader rdr=await Utils.V(sql);
             using(rdr)
             return DefendantCounsel(rdr);
 		} //--- DefendantCounsel_X ---
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
 
 		public static async Task<List<Diagnosis>> Diagnosis(string sql){
-		   SqlDataReader rdr=await DBase.GetRdrT( ServerUtils.Cns(0),  sql);
+		   SqlDataReader rdr=await Utils.V(sql);
             using(rdr)
             return Diagnosis(rdr);
 		} //--- Diagnosis_X ---
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
 
 
 		public static async Task<List<DiagnosisTreatment>> DiagnosisTreatment(string sql){
-		   SqlDataReader rdr=await DBase.GetRdrT( ServerUtils.Cns(0),  sql);
+		   SqlDataReader rdr=await Utils.V(sql);
             using(rdr)
             return DiagnosisTreatment(rdr);
 		} //--- DiagnosisTreatment_X ---
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 
 
 		public static async Task<List<EmployeeTerminatedProcessing>> EmployeeTerminatedProcessing(string sql){
-		   SqlDataReader rdr=await DBase.GetRdrT( ServerUtils.Cns(0),  sql);
+		   SqlDataReader rdr=await Utils.V(sql);
             using(rdr)
             return EmployeeTerminatedProcessing(rdr);
 		} //--- EmployeeTerminatedProcessing_X ---
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
 
 
 		public static async Task<List<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingAction(string sql){
-		   SqlDataReader rdr=await DBase.GetRdrT( ServerUtils.Cns(0),  sql);
+		   SqlDataReader rdr=await Utils.V(sql);
             using(rdr)
             return EmployeeTerminatedProcessingAction(rdr);
 		} //--- EmployeeTerminatedProcessingAction_X ---
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
 
 
 		public static async Task<List<EmployeeTerminatedProcessingException>> EmployeeTerminatedProcessingException(string sql){
-		   SqlDataReader rdr=await DBase.GetRdrT( ServerUtils.Cns(0),  sql);
+		   SqlDataReader rdr=await Utils.V(sql);
             using(rdr)
             return EmployeeTerminatedProcessingException(rdr);
 		} //--- EmployeeTerminatedProcessingException_X ---
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
 
 
 		public static async Task<List<FilingService>> FilingService(string sql){
-		   SqlDataReader rdr=await DBase.GetRdrT( ServerUtils.Cns(0),  sql);
+		   SqlDataReader rdr=await Utils.V(sql);
             using(rdr)
             return FilingService(rdr);
 		} //--- FilingService_X ---
@@ -416,7 +416,7 @@ namespace ErpWeb.Services.Models
 
 
 		public static async Task<List<FilingServiceAttachment>> FilingServiceAttachment(string sql){
-		   SqlDataReader rdr=await DBase.GetRdrT( ServerUtils.Cns(0),  sql);
+		   SqlDataReader rdr=await Utils.V(sql);
             using(rdr)
             return FilingServiceAttachment(rdr);
 		} //--- FilingServiceAttachment_X ---

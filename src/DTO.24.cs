@@ -495,6 +495,14 @@ namespace ErpWeb.Services.Models
 		}
 
 		/// <summary>
+		/// The SQL that selects the PatientProfile rows; a filter other than "_NOSEARCH_" becomes its WHERE clause.
+		/// </summary>
+		public static string PatientProfile_XML(string filter)
+		{
+		    return "SELECT * FROM PatientProfile" + (string.IsNullOrEmpty(filter) || filter == "_NOSEARCH_" ? "" : " WHERE " + filter);
+		}
+
+		/// <summary>
 		/// Consumes and disposes the reader, and builds one profile record per row.
 		/// </summary>
 		public static List<PatientProfile> PatientProfile(SqlDataReader rdr)

@@ -584,11 +584,13 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// 取得公司印鑑留存資料
         /// </summary>
+        #if REPEAT // built in DTO.78.cs
         public static List<CacCompanyLien> CacCompanyLien(SqlDataReader reader)
         {
             var models = CacCompanyLienTask(reader);
             return models;
         }
+        #endif
         /// <summary>
         /// 賦值
         /// </summary>

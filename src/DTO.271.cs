@@ -9,6 +9,8 @@ namespace ErpWeb.Services.Models
     public static partial class DTO
     {
         #region CALLTYPE API
+        /// <summary>The select of the CallType rows (CallType._SelectSQL).</summary>
+        public const string sqlCallType = "SELECT * FROM tbCallType";
         /// <summary>
         /// Every async method here follows one pattern: it awaits Utils.V with the controller
         /// string passed on unchanged, then hands the result to the synchronous overload of the

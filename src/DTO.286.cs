@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
     public static partial class DTO
     {
         #region Salutation
+        #if REPEAT // built in DTO.189.cs as DTO.Title(string): the salutation is the Title entity; no Salutation type stands
         /// <summary>
         /// Every loader in this file follows the same two steps. It awaits a reader from
         /// DynamicALModel for the given dal, then passes that reader to the DTO overload of the
@@ -24,6 +25,7 @@ namespace ErpWeb.Services.Models
             // recurse without end. Keep the declared reader type when editing any of these calls.
             return DTO.Salutation(r);
         }
+        #endif
         #endregion Salutation
         #region "Role"
         /// <summary>

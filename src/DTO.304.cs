@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
         /// Same shape as the attachment mapper, plus Image and AttachmentTypeId. An Image column
         /// must be present in this result set.
         /// </summary>
+        #if REPEAT // built in DTO_SchedulingInspection.cs
         public static List<InspectionAttachmentType> InspectionAttachmentType(SqlDataReader reader)
         {
             List<InspectionAttachmentType> list = new List<InspectionAttachmentType>();
@@ -109,6 +110,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<InspectionTeamAgent>> UJJB(string query)
@@ -119,6 +121,7 @@ namespace ErpWeb.Services.Models
         /// Both date columns go through Export_NULL_V_DTS, and everything else is a text or number
         /// field. The query must return all fourteen named columns plus CreatePerson.
         /// </summary>
+        #if REPEAT // built in DTO_SchedulingInspection.cs
         public static List<InspectionTeamAgent> InspectionTeamAgent(SqlDataReader reader)
         {
             List<InspectionTeamAgent> list = new List<InspectionTeamAgent>();
@@ -149,6 +152,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<InspectionTeamStaff>> VJJB(string query)
@@ -159,6 +163,7 @@ namespace ErpWeb.Services.Models
         /// This mapper reads more than twenty columns. Any one of them missing from the query makes
         /// the whole call fail, not just that field.
         /// </summary>
+        #if REPEAT // built in DTO_SchedulingInspection.cs
         public static List<InspectionTeamStaff> InspectionTeamStaff(SqlDataReader reader)
         {
             List<InspectionTeamStaff> list = new List<InspectionTeamStaff>();
@@ -202,6 +207,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<InspectionType>> WJJB(string query)
@@ -212,6 +218,7 @@ namespace ErpWeb.Services.Models
         /// This mapper needs the widest result set in this class, covering dates, two time columns,
         /// amounts and rates, and attachment fields.
         /// </summary>
+        #if REPEAT // built in DTO_SchedulingInspection.cs
         public static List<InspectionType> InspectionType(SqlDataReader reader)
         {
             List<InspectionType> list = new List<InspectionType>();
@@ -267,6 +274,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<InsuranceType>> XJJB(string query)
@@ -568,6 +576,7 @@ namespace ErpWeb.Services.Models
         /// Unlike the other mappers, this one keeps CreatePerson on the record as well as passing
         /// it to the permission check.
         /// </summary>
+        #if REPEAT // built in DTO.163.cs
         public static List<InvoiceAdvancePaymentSettlement> InvoiceAdvancePaymentSettlement(SqlDataReader reader)
         {
             List<InvoiceAdvancePaymentSettlement> list = new List<InvoiceAdvancePaymentSettlement>();
@@ -595,6 +604,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<InvoiceAttachment>> FKJB(string query)
@@ -636,6 +646,7 @@ namespace ErpWeb.Services.Models
         {
             return InvoiceAttachmentType(await ErpWeb.Services.MyCode.Utils.V(query));
         }
+        #if REPEAT // built in DTO.163.cs
         public static List<InvoiceAttachmentType> InvoiceAttachmentType(SqlDataReader reader)
         {
             List<InvoiceAttachmentType> list = new List<InvoiceAttachmentType>();
@@ -663,6 +674,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
 
 
         public static async Task<List<InvoiceDetails>> HKJB(string query)
@@ -673,6 +685,7 @@ namespace ErpWeb.Services.Models
         /// TaxId here goes through Export_NULL_V_I, while the Invoice mapper reads its TaxId
         /// through Export_DB_V_S. The two record types hold that field in different forms.
         /// </summary>
+        #if REPEAT // built in DTO.163.cs
         public static List<InvoiceDetails> InvoiceDetails(SqlDataReader reader)
         {
             List<InvoiceDetails> list = new List<InvoiceDetails>();
@@ -717,6 +730,7 @@ namespace ErpWeb.Services.Models
             reader.Close();
             return list;
         }
+        #endif
     }
 
 

@@ -1072,10 +1072,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<MedicalInfo2>> GetMedicalInfo(string filter)
         {
             // Returns the data
-            return MedicalInfo3(await Utils.V("spa_GetMedicalInfoCookies", new Dictionary<string, dynamic>
-            {
-                { "filter", filter }
-            }));
+            return MedicalInfo3(await Utils.V("EXEC spa_GetMedicalInfoCookies @filter = @filter", new SqlParameter("@filter", (object)filter ?? DBNull.Value)));
         }
 
         /// <summary>

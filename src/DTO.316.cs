@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
                     //biz
                     PlotCode = Utils.GetDBString(streamReader["PlotCode"]),
                     AttachmentName = Utils.GetDBString(streamReader["AttachmentName"]),
-                    AttachmentType = Utils.GetDBString(streamReader["AttachmentType"]),
+                    AttachmentType = Utils.GetDBInt32Null(streamReader["AttachmentType"]),
                     AttachmentPath = Utils.GetDBString(streamReader["AttachmentPath"]),
 
                 };

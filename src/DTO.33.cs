@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models {
 public static async Task<List<SearchWarrantProcessingException>> SearchWarrantProcessingException(String sql) {
 	// The reader is disposed when the block ends, including when a column read throws partway
 	// through the rows.
-	using (var rdr = new MyDataReader(await MyConnection.ExecuteReaderAsync(sql))) {
+	using (var rdr = await Utils.V(sql)) {
 		if (rdr == null) return null;
 		var items = new List<SearchWarrantProcessingException>();
 		while(rdr.Read()) {

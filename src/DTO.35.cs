@@ -2,7 +2,7 @@ using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using A = ErpWeb.Services.BO.TableColumns;
+using TC = ErpWeb.Services.BO.TableColumns;
 
 namespace ErpWeb.Services.Models
 {
@@ -24,25 +24,25 @@ namespace ErpWeb.Services.Models
                     // Columns are looked up by name, so the order of columns in the SELECT does
                     // not matter. Every named column must be present in the result, because the
                     // SqlDataReader indexer throws IndexOutOfRangeException for an unknown name.
-                    ba.EntryID = Utils.GetDBInt32(rdr[A.BilledVehicleItemSchedule.EntryID], 0);
-                    ba.BilledVehicleFK = Utils.GetDBInt32(rdr[A.BilledVehicleItemSchedule.BilledVehicleFK], 0);
-                    ba.BilledVehicleItemFK = Utils.GetDBInt32(rdr[A.BilledVehicleItemSchedule.BilledVehicleItemFK], 0);
-                    ba.Amount = Utils.GetDBDecimalNull(rdr[A.BilledVehicleItemSchedule.Amount], 0);
+                    ba.EntryID = Utils.GetDBInt32(rdr[TC.BilledVehicleItemSchedule.EntryID], 0);
+                    ba.BilledVehicleFK = Utils.GetDBInt32(rdr[TC.BilledVehicleItemSchedule.BilledVehicleFK], 0);
+                    ba.BilledVehicleItemFK = Utils.GetDBInt32(rdr[TC.BilledVehicleItemSchedule.BilledVehicleItemFK], 0);
+                    ba.Amount = Utils.GetDBDecimalNull(rdr[TC.BilledVehicleItemSchedule.Amount], 0);
                     // The year is read as a 16-bit value while the month is read as a 32-bit
                     // value. A change to either column type must match the helper used here.
-                    ba.BillYear = Utils.GetDBInt16(rdr[A.BilledVehicleItemSchedule.BillYear], 0);
-                    ba.BillMonth = Utils.GetDBInt32(rdr[A.BilledVehicleItemSchedule.BillMonth], 0);
+                    ba.BillYear = Utils.GetDBInt16(rdr[TC.BilledVehicleItemSchedule.BillYear], 0);
+                    ba.BillMonth = Utils.GetDBInt32(rdr[TC.BilledVehicleItemSchedule.BillMonth], 0);
                     // Foreign keys that may be absent use the nullable helpers. Required keys use
                     // the non-nullable helpers with 0 as the default passed in.
-                    ba.PostingChartFK = Utils.GetDBInt32Null(rdr[A.BilledVehicleItemSchedule.PostingChartFK]);
-                    ba.Notes = Utils.GetDBString(rdr[A.BilledVehicleItemSchedule.Notes], "");
-                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[A.BilledVehicleItemSchedule.CreatedBy]);
-                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[A.BilledVehicleItemSchedule.CreatedOn]);
-                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[A.BilledVehicleItemSchedule.UpdatedBy]);
-                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[A.BilledVehicleItemSchedule.UpdatedOn]);
-                    ba.IsDeleted = Utils.GetDBBool(rdr[A.BilledVehicleItemSchedule.IsDeleted], false);
-                    ba.SysRowVersion = Utils.GetDBInt64(rdr[A.BilledVehicleItemSchedule.SysRowVersion], 0);
-                    ba.SysRef = Utils.GetDBString(rdr[A.BilledVehicleItemSchedule.SysRef], "");
+                    ba.PostingChartFK = Utils.GetDBInt32Null(rdr[TC.BilledVehicleItemSchedule.PostingChartFK]);
+                    ba.Notes = Utils.GetDBString(rdr[TC.BilledVehicleItemSchedule.Notes], "");
+                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[TC.BilledVehicleItemSchedule.CreatedBy]);
+                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[TC.BilledVehicleItemSchedule.CreatedOn]);
+                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[TC.BilledVehicleItemSchedule.UpdatedBy]);
+                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[TC.BilledVehicleItemSchedule.UpdatedOn]);
+                    ba.IsDeleted = Utils.GetDBBool(rdr[TC.BilledVehicleItemSchedule.IsDeleted], false);
+                    ba.SysRowVersion = Utils.GetDBInt64(rdr[TC.BilledVehicleItemSchedule.SysRowVersion], 0);
+                    ba.SysRef = Utils.GetDBString(rdr[TC.BilledVehicleItemSchedule.SysRef], "");
                     s.Add(ba);
                 }
                 return s;
@@ -77,20 +77,20 @@ namespace ErpWeb.Services.Models
                 List<DesktopIdle> s = new List<DesktopIdle>();
                 while(rdr.Read()){ 
                     var ba=new DesktopIdle();
-                    ba.EntryID = Utils.GetDBInt32(rdr[A.DesktopIdle.EntryID], 0);
-                    ba.UserDataDesktopFK = Utils.GetDBInt32(rdr[A.DesktopIdle.UserDataDesktopFK], 0);
+                    ba.EntryID = Utils.GetDBInt32(rdr[TC.DesktopIdle.EntryID], 0);
+                    ba.UserDataDesktopFK = Utils.GetDBInt32(rdr[TC.DesktopIdle.UserDataDesktopFK], 0);
                     // The start time uses the non-nullable date helper, while the stop time may be
                     // null.
-                    ba.IdleTimeStarted = Utils.GetDBDateTime(rdr[A.DesktopIdle.IdleTimeStarted]);
-                    ba.IdleTimeStopped = Utils.GetDBDateTimeNull(rdr[A.DesktopIdle.IdleTimeStopped]);
-                    ba.Notes = Utils.GetDBString(rdr[A.DesktopIdle.Notes], "");
-                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[A.DesktopIdle.CreatedBy]);
-                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[A.DesktopIdle.CreatedOn]);
-                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[A.DesktopIdle.UpdatedBy]);
-                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[A.DesktopIdle.UpdatedOn]);
-                    ba.IsDeleted = Utils.GetDBBool(rdr[A.DesktopIdle.IsDeleted], false);
-                    ba.SysRowVersion = Utils.GetDBInt64(rdr[A.DesktopIdle.SysRowVersion], 0);
-                    ba.SysRef = Utils.GetDBString(rdr[A.DesktopIdle.SysRef], "");
+                    ba.IdleTimeStarted = Utils.GetDBDateTime(rdr[TC.DesktopIdle.IdleTimeStarted]);
+                    ba.IdleTimeStopped = Utils.GetDBDateTimeNull(rdr[TC.DesktopIdle.IdleTimeStopped]);
+                    ba.Notes = Utils.GetDBString(rdr[TC.DesktopIdle.Notes], "");
+                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[TC.DesktopIdle.CreatedBy]);
+                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[TC.DesktopIdle.CreatedOn]);
+                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[TC.DesktopIdle.UpdatedBy]);
+                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[TC.DesktopIdle.UpdatedOn]);
+                    ba.IsDeleted = Utils.GetDBBool(rdr[TC.DesktopIdle.IsDeleted], false);
+                    ba.SysRowVersion = Utils.GetDBInt64(rdr[TC.DesktopIdle.SysRowVersion], 0);
+                    ba.SysRef = Utils.GetDBString(rdr[TC.DesktopIdle.SysRef], "");
                     s.Add(ba);
                 }
                 return s;
@@ -118,17 +118,17 @@ namespace ErpWeb.Services.Models
                 List<UserDataDesktop> s = new List<UserDataDesktop>();
                 while(rdr.Read()){ 
                     var ba=new UserDataDesktop();
-                    ba.EntryID = Utils.GetDBInt32(rdr[A.UserDataDesktop.EntryID], 0);
-                    ba.UserDataFK = Utils.GetDBInt32(rdr[A.UserDataDesktop.UserDataFK], 0);
-                    ba.SystemID = Utils.GetDBString(rdr[A.UserDataDesktop.SystemID], "");
-                    ba.Notes = Utils.GetDBString(rdr[A.UserDataDesktop.Notes], "");
-                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[A.UserDataDesktop.CreatedBy]);
-                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[A.UserDataDesktop.CreatedOn]);
-                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[A.UserDataDesktop.UpdatedBy]);
-                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[A.UserDataDesktop.UpdatedOn]);
-                    ba.IsDeleted = Utils.GetDBBool(rdr[A.UserDataDesktop.IsDeleted], false);
-                    ba.SysRowVersion = Utils.GetDBInt64(rdr[A.UserDataDesktop.SysRowVersion], 0);
-                    ba.SysRef = Utils.GetDBString(rdr[A.UserDataDesktop.SysRef], "");
+                    ba.EntryID = Utils.GetDBInt32(rdr[TC.UserDataDesktop.EntryID], 0);
+                    ba.UserDataFK = Utils.GetDBInt32(rdr[TC.UserDataDesktop.UserDataFK], 0);
+                    ba.SystemID = Utils.GetDBString(rdr[TC.UserDataDesktop.SystemID], "");
+                    ba.Notes = Utils.GetDBString(rdr[TC.UserDataDesktop.Notes], "");
+                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[TC.UserDataDesktop.CreatedBy]);
+                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[TC.UserDataDesktop.CreatedOn]);
+                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[TC.UserDataDesktop.UpdatedBy]);
+                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[TC.UserDataDesktop.UpdatedOn]);
+                    ba.IsDeleted = Utils.GetDBBool(rdr[TC.UserDataDesktop.IsDeleted], false);
+                    ba.SysRowVersion = Utils.GetDBInt64(rdr[TC.UserDataDesktop.SysRowVersion], 0);
+                    ba.SysRef = Utils.GetDBString(rdr[TC.UserDataDesktop.SysRef], "");
                     s.Add(ba);
                 }
                 return s;
@@ -155,18 +155,18 @@ namespace ErpWeb.Services.Models
                 List<BillItemTax> s = new List<BillItemTax>();
                 while(rdr.Read()){ 
                     var ba=new BillItemTax();
-                    ba.EntryID = Utils.GetDBInt32(rdr[A.BillItemTax.EntryID], 0);
-                    ba.BillItemFK = Utils.GetDBInt32(rdr[A.BillItemTax.BillItemFK], 0);
-                    ba.TaxTypeFK = Utils.GetDBInt32(rdr[A.BillItemTax.TaxTypeFK], 0);
-                    ba.TaxRate = Utils.GetDBDecimalNull(rdr[A.BillItemTax.TaxRate], 0);
-                    ba.PostingChartFK = Utils.GetDBInt32Null(rdr[A.BillItemTax.PostingChartFK]);
-                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[A.BillItemTax.CreatedBy]);
-                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[A.BillItemTax.CreatedOn]);
-                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[A.BillItemTax.UpdatedBy]);
-                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[A.BillItemTax.UpdatedOn]);
-                    ba.IsDeleted = Utils.GetDBBool(rdr[A.BillItemTax.IsDeleted], false);
-                    ba.SysRowVersion = Utils.GetDBInt64(rdr[A.BillItemTax.SysRowVersion], 0);
-                    ba.SysRef = Utils.GetDBString(rdr[A.BillItemTax.SysRef], "");
+                    ba.EntryID = Utils.GetDBInt32(rdr[TC.BillItemTax.EntryID], 0);
+                    ba.BillItemFK = Utils.GetDBInt32(rdr[TC.BillItemTax.BillItemFK], 0);
+                    ba.TaxTypeFK = Utils.GetDBInt32(rdr[TC.BillItemTax.TaxTypeFK], 0);
+                    ba.TaxRate = Utils.GetDBDecimalNull(rdr[TC.BillItemTax.TaxRate], 0);
+                    ba.PostingChartFK = Utils.GetDBInt32Null(rdr[TC.BillItemTax.PostingChartFK]);
+                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[TC.BillItemTax.CreatedBy]);
+                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[TC.BillItemTax.CreatedOn]);
+                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[TC.BillItemTax.UpdatedBy]);
+                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[TC.BillItemTax.UpdatedOn]);
+                    ba.IsDeleted = Utils.GetDBBool(rdr[TC.BillItemTax.IsDeleted], false);
+                    ba.SysRowVersion = Utils.GetDBInt64(rdr[TC.BillItemTax.SysRowVersion], 0);
+                    ba.SysRef = Utils.GetDBString(rdr[TC.BillItemTax.SysRef], "");
                     s.Add(ba);
                 }
                 return s;
@@ -193,31 +193,31 @@ namespace ErpWeb.Services.Models
                 List<BankTransactionDownload> s = new List<BankTransactionDownload>();
                 while(rdr.Read()){ 
                     var ba=new BankTransactionDownload();
-                    ba.EntryID = Utils.GetDBInt32(rdr[A.BankTransactionDownload.EntryID], 0);
-                    ba.CustomerBankAccountFK = Utils.GetDBInt32(rdr[A.BankTransactionDownload.CustomerBankAccountFK], 0);
+                    ba.EntryID = Utils.GetDBInt32(rdr[TC.BankTransactionDownload.EntryID], 0);
+                    ba.CustomerBankAccountFK = Utils.GetDBInt32(rdr[TC.BankTransactionDownload.CustomerBankAccountFK], 0);
                     // TransDate uses the non-nullable date helper, while ValueDate and
                     // DownloadDate may be null.
-                    ba.TransDate = Utils.GetDBDateTime(rdr[A.BankTransactionDownload.TransDate]);
-                    ba.ValueDate = Utils.GetDBDateTimeNull(rdr[A.BankTransactionDownload.ValueDate]);
-                    ba.DebitAmount = Utils.GetDBDecimalNull(rdr[A.BankTransactionDownload.DebitAmount], 0);
-                    ba.CreditAmount = Utils.GetDBDecimalNull(rdr[A.BankTransactionDownload.CreditAmount], 0);
-                    ba.DebitBalance = Utils.GetDBDecimalNull(rdr[A.BankTransactionDownload.DebitBalance], 0);
-                    ba.CreditBalance = Utils.GetDBDecimalNull(rdr[A.BankTransactionDownload.CreditBalance], 0);
-                    ba.BankNarration = Utils.GetDBString(rdr[A.BankTransactionDownload.BankNarration], "");
-                    ba.DownloadDate = Utils.GetDBDateTimeNull(rdr[A.BankTransactionDownload.DownloadDate]);
-                    ba.Notes = Utils.GetDBString(rdr[A.BankTransactionDownload.Notes], "");
-                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[A.BankTransactionDownload.CreatedBy]);
-                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[A.BankTransactionDownload.CreatedOn]);
-                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[A.BankTransactionDownload.UpdatedBy]);
-                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[A.BankTransactionDownload.UpdatedOn]);
-                    ba.IsDeleted = Utils.GetDBBool(rdr[A.BankTransactionDownload.IsDeleted], false);
-                    ba.SysRowVersion = Utils.GetDBInt64(rdr[A.BankTransactionDownload.SysRowVersion], 0);
-                    ba.SysRef = Utils.GetDBString(rdr[A.BankTransactionDownload.SysRef], "");
+                    ba.TransDate = Utils.GetDBDateTime(rdr[TC.BankTransactionDownload.TransDate]);
+                    ba.ValueDate = Utils.GetDBDateTimeNull(rdr[TC.BankTransactionDownload.ValueDate]);
+                    ba.DebitAmount = Utils.GetDBDecimalNull(rdr[TC.BankTransactionDownload.DebitAmount], 0);
+                    ba.CreditAmount = Utils.GetDBDecimalNull(rdr[TC.BankTransactionDownload.CreditAmount], 0);
+                    ba.DebitBalance = Utils.GetDBDecimalNull(rdr[TC.BankTransactionDownload.DebitBalance], 0);
+                    ba.CreditBalance = Utils.GetDBDecimalNull(rdr[TC.BankTransactionDownload.CreditBalance], 0);
+                    ba.BankNarration = Utils.GetDBString(rdr[TC.BankTransactionDownload.BankNarration], "");
+                    ba.DownloadDate = Utils.GetDBDateTimeNull(rdr[TC.BankTransactionDownload.DownloadDate]);
+                    ba.Notes = Utils.GetDBString(rdr[TC.BankTransactionDownload.Notes], "");
+                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[TC.BankTransactionDownload.CreatedBy]);
+                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[TC.BankTransactionDownload.CreatedOn]);
+                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[TC.BankTransactionDownload.UpdatedBy]);
+                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[TC.BankTransactionDownload.UpdatedOn]);
+                    ba.IsDeleted = Utils.GetDBBool(rdr[TC.BankTransactionDownload.IsDeleted], false);
+                    ba.SysRowVersion = Utils.GetDBInt64(rdr[TC.BankTransactionDownload.SysRowVersion], 0);
+                    ba.SysRef = Utils.GetDBString(rdr[TC.BankTransactionDownload.SysRef], "");
                     // These last three columns are read after SysRef. Since lookup is by name,
                     // their position in the query does not matter.
-                    ba.TransReference = Utils.GetDBString(rdr[A.BankTransactionDownload.TransReference], "");
-                    ba.BankUniqueID = Utils.GetDBString(rdr[A.BankTransactionDownload.BankUniqueID], "");
-                    ba.TransPartyBankAccountFK = Utils.GetDBInt32Null(rdr[A.BankTransactionDownload.TransPartyBankAccountFK]);
+                    ba.TransReference = Utils.GetDBString(rdr[TC.BankTransactionDownload.TransReference], "");
+                    ba.BankUniqueID = Utils.GetDBString(rdr[TC.BankTransactionDownload.BankUniqueID], "");
+                    ba.TransPartyBankAccountFK = Utils.GetDBInt32Null(rdr[TC.BankTransactionDownload.TransPartyBankAccountFK]);
                     s.Add(ba);
                 }
                 return s;
@@ -244,35 +244,35 @@ namespace ErpWeb.Services.Models
                 List<GoodsIssuance> s = new List<GoodsIssuance>();
                 while(rdr.Read()){ 
                     var ba=new GoodsIssuance();
-                    ba.EntryID = Utils.GetDBInt32(rdr[A.GoodsIssuance.EntryID], 0);
-                    ba.GoodsReceivedNotesFK = Utils.GetDBInt32(rdr[A.GoodsIssuance.GoodsReceivedNotesFK], 0);
-                    ba.IssuanceDate = Utils.GetDBDateTime(rdr[A.GoodsIssuance.IssuanceDate]);
+                    ba.EntryID = Utils.GetDBInt32(rdr[TC.GoodsIssuance.EntryID], 0);
+                    ba.GoodsReceivedNotesFK = Utils.GetDBInt32(rdr[TC.GoodsIssuance.GoodsReceivedNotesFK], 0);
+                    ba.IssuanceDate = Utils.GetDBDateTime(rdr[TC.GoodsIssuance.IssuanceDate]);
                     // The quantity is a 32-bit integer with 0 as the default argument, while
                     // IssuanceCount further down is a nullable 16-bit value.
-                    ba.QuantityIssued = Utils.GetDBInt32(rdr[A.GoodsIssuance.QuantityIssued], 0);
-                    ba.PercentMarkup = Utils.GetDBDecimalNull(rdr[A.GoodsIssuance.PercentMarkup], 0);
-                    ba.PercentDiscount = Utils.GetDBDecimalNull(rdr[A.GoodsIssuance.PercentDiscount], 0);
-                    ba.FixedPrice = Utils.GetDBDecimalNull(rdr[A.GoodsIssuance.FixedPrice], 0);
+                    ba.QuantityIssued = Utils.GetDBInt32(rdr[TC.GoodsIssuance.QuantityIssued], 0);
+                    ba.PercentMarkup = Utils.GetDBDecimalNull(rdr[TC.GoodsIssuance.PercentMarkup], 0);
+                    ba.PercentDiscount = Utils.GetDBDecimalNull(rdr[TC.GoodsIssuance.PercentDiscount], 0);
+                    ba.FixedPrice = Utils.GetDBDecimalNull(rdr[TC.GoodsIssuance.FixedPrice], 0);
                     // The authorisation key, IssuedTo and IssuedBy use the non-nullable integer
                     // helper. JobFK and the posting chart keys may be null.
-                    ba.GoodsIssuanceAuthorisationFK = Utils.GetDBInt32(rdr[A.GoodsIssuance.GoodsIssuanceAuthorisationFK], 0);
-                    ba.IssuedTo = Utils.GetDBInt32(rdr[A.GoodsIssuance.IssuedTo], 0);
-                    ba.IssuedBy = Utils.GetDBInt32(rdr[A.GoodsIssuance.IssuedBy], 0);
-                    ba.ExpectedReturnDate = Utils.GetDBDateTimeNull(rdr[A.GoodsIssuance.ExpectedReturnDate]);
-                    ba.JobFK = Utils.GetDBInt32Null(rdr[A.GoodsIssuance.JobFK]);
-                    ba.PostingChartCostFK = Utils.GetDBInt32Null(rdr[A.GoodsIssuance.PostingChartCostFK]);
-                    ba.PostingChartMarkupFK = Utils.GetDBInt32Null(rdr[A.GoodsIssuance.PostingChartMarkupFK]);
-                    ba.PostingChartDiscountFK = Utils.GetDBInt32Null(rdr[A.GoodsIssuance.PostingChartDiscountFK]);
-                    ba.Notes = Utils.GetDBString(rdr[A.GoodsIssuance.Notes], "");
-                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[A.GoodsIssuance.CreatedBy]);
-                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[A.GoodsIssuance.CreatedOn]);
-                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[A.GoodsIssuance.UpdatedBy]);
-                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[A.GoodsIssuance.UpdatedOn]);
-                    ba.IsDeleted = Utils.GetDBBool(rdr[A.GoodsIssuance.IsDeleted], false);
-                    ba.SysRowVersion = Utils.GetDBInt64(rdr[A.GoodsIssuance.SysRowVersion], 0);
-                    ba.SysRef = Utils.GetDBString(rdr[A.GoodsIssuance.SysRef], "");
-                    ba.IssuanceRef = Utils.GetDBString(rdr[A.GoodsIssuance.IssuanceRef], "");
-                    ba.IssuanceCount = Utils.GetDBInt16Null(rdr[A.GoodsIssuance.IssuanceCount]);
+                    ba.GoodsIssuanceAuthorisationFK = Utils.GetDBInt32(rdr[TC.GoodsIssuance.GoodsIssuanceAuthorisationFK], 0);
+                    ba.IssuedTo = Utils.GetDBInt32(rdr[TC.GoodsIssuance.IssuedTo], 0);
+                    ba.IssuedBy = Utils.GetDBInt32(rdr[TC.GoodsIssuance.IssuedBy], 0);
+                    ba.ExpectedReturnDate = Utils.GetDBDateTimeNull(rdr[TC.GoodsIssuance.ExpectedReturnDate]);
+                    ba.JobFK = Utils.GetDBInt32Null(rdr[TC.GoodsIssuance.JobFK]);
+                    ba.PostingChartCostFK = Utils.GetDBInt32Null(rdr[TC.GoodsIssuance.PostingChartCostFK]);
+                    ba.PostingChartMarkupFK = Utils.GetDBInt32Null(rdr[TC.GoodsIssuance.PostingChartMarkupFK]);
+                    ba.PostingChartDiscountFK = Utils.GetDBInt32Null(rdr[TC.GoodsIssuance.PostingChartDiscountFK]);
+                    ba.Notes = Utils.GetDBString(rdr[TC.GoodsIssuance.Notes], "");
+                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[TC.GoodsIssuance.CreatedBy]);
+                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[TC.GoodsIssuance.CreatedOn]);
+                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[TC.GoodsIssuance.UpdatedBy]);
+                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[TC.GoodsIssuance.UpdatedOn]);
+                    ba.IsDeleted = Utils.GetDBBool(rdr[TC.GoodsIssuance.IsDeleted], false);
+                    ba.SysRowVersion = Utils.GetDBInt64(rdr[TC.GoodsIssuance.SysRowVersion], 0);
+                    ba.SysRef = Utils.GetDBString(rdr[TC.GoodsIssuance.SysRef], "");
+                    ba.IssuanceRef = Utils.GetDBString(rdr[TC.GoodsIssuance.IssuanceRef], "");
+                    ba.IssuanceCount = Utils.GetDBInt16Null(rdr[TC.GoodsIssuance.IssuanceCount]);
                     s.Add(ba);
                 }
                 return s;
@@ -299,22 +299,22 @@ namespace ErpWeb.Services.Models
                 List<GoodsIssuanceAuthorisation> s = new List<GoodsIssuanceAuthorisation>();
                 while(rdr.Read()){ 
                     var ba=new GoodsIssuanceAuthorisation();
-                    ba.EntryID = Utils.GetDBInt32(rdr[A.GoodsIssuance.EntryID], 0);
-                    ba.GoodsReceivedNotesFK = Utils.GetDBInt32(rdr[A.GoodsIssuance.GoodsReceivedNotesFK], 0);
-                    ba.AuthorisationDate = Utils.GetDBDateTime(rdr[A.GoodsIssuanceAuthorisation.AuthorisationDate]);
-                    ba.ExpectedReturnDate = Utils.GetDBDateTimeNull(rdr[A.GoodsIssuance.ExpectedReturnDate]);
-                    ba.QuantityAuthorised = Utils.GetDBInt32(rdr[A.GoodsIssuanceAuthorisation.QuantityAuthorised], 0);
-                    ba.AuthorisedTo = Utils.GetDBInt32(rdr[A.GoodsIssuanceAuthorisation.AuthorisedTo], 0);
-                    ba.AuthorisedBy = Utils.GetDBInt32Null(rdr[A.GoodsIssuanceAuthorisation.AuthorisedBy]);
-                    ba.ApprovedBy = Utils.GetDBInt32Null(rdr[A.GoodsIssuanceAuthorisation.ApprovedBy]);
-                    ba.Notes = Utils.GetDBString(rdr[A.GoodsIssuanceAuthorisation.Notes], "");
-                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[A.GoodsIssuanceAuthorisation.CreatedBy]);
-                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[A.GoodsIssuanceAuthorisation.CreatedOn]);
-                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[A.GoodsIssuanceAuthorisation.UpdatedBy]);
-                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[A.GoodsIssuanceAuthorisation.UpdatedOn]);
-                    ba.IsDeleted = Utils.GetDBBool(rdr[A.GoodsIssuanceAuthorisation.IsDeleted], false);
-                    ba.SysRowVersion = Utils.GetDBInt64(rdr[A.GoodsIssuanceAuthorisation.SysRowVersion], 0);
-                    ba.SysRef = Utils.GetDBString(rdr[A.GoodsIssuanceAuthorisation.SysRef], "");
+                    ba.EntryID = Utils.GetDBInt32(rdr[TC.GoodsIssuance.EntryID], 0);
+                    ba.GoodsReceivedNotesFK = Utils.GetDBInt32(rdr[TC.GoodsIssuance.GoodsReceivedNotesFK], 0);
+                    ba.AuthorisationDate = Utils.GetDBDateTime(rdr[TC.GoodsIssuanceAuthorisation.AuthorisationDate]);
+                    ba.ExpectedReturnDate = Utils.GetDBDateTimeNull(rdr[TC.GoodsIssuance.ExpectedReturnDate]);
+                    ba.QuantityAuthorised = Utils.GetDBInt32(rdr[TC.GoodsIssuanceAuthorisation.QuantityAuthorised], 0);
+                    ba.AuthorisedTo = Utils.GetDBInt32(rdr[TC.GoodsIssuanceAuthorisation.AuthorisedTo], 0);
+                    ba.AuthorisedBy = Utils.GetDBInt32Null(rdr[TC.GoodsIssuanceAuthorisation.AuthorisedBy]);
+                    ba.ApprovedBy = Utils.GetDBInt32Null(rdr[TC.GoodsIssuanceAuthorisation.ApprovedBy]);
+                    ba.Notes = Utils.GetDBString(rdr[TC.GoodsIssuanceAuthorisation.Notes], "");
+                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[TC.GoodsIssuanceAuthorisation.CreatedBy]);
+                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[TC.GoodsIssuanceAuthorisation.CreatedOn]);
+                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[TC.GoodsIssuanceAuthorisation.UpdatedBy]);
+                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[TC.GoodsIssuanceAuthorisation.UpdatedOn]);
+                    ba.IsDeleted = Utils.GetDBBool(rdr[TC.GoodsIssuanceAuthorisation.IsDeleted], false);
+                    ba.SysRowVersion = Utils.GetDBInt64(rdr[TC.GoodsIssuanceAuthorisation.SysRowVersion], 0);
+                    ba.SysRef = Utils.GetDBString(rdr[TC.GoodsIssuanceAuthorisation.SysRef], "");
                     s.Add(ba);
                 }
                 return s;
@@ -341,20 +341,20 @@ namespace ErpWeb.Services.Models
                 List<GoodsReceivedNotesAttachment> s = new List<GoodsReceivedNotesAttachment>();
                 while(rdr.Read()){ 
                     var ba=new GoodsReceivedNotesAttachment();
-                    ba.EntryID = Utils.GetDBInt32(rdr[A.GoodsReceivedNotesAttachment.EntryID], 0);
-                    ba.GoodsReceivedNotesFK = Utils.GetDBInt32(rdr[A.GoodsIssuance.GoodsReceivedNotesFK], 0);
-                    ba.Filename = Utils.GetDBString(rdr[A.GoodsReceivedNotesAttachment.Filename], "");
-                    ba.FileSize = Utils.GetDBInt32Null(rdr[A.GoodsReceivedNotesAttachment.FileSize]);
-                    ba.MimeType = Utils.GetDBString(rdr[A.GoodsReceivedNotesAttachment.MimeType], "");
-                    ba.Notes = Utils.GetDBString(rdr[A.GoodsReceivedNotesAttachment.Notes], "");
-                    ba.AttachmentType = Utils.GetDBInt32Null(rdr[A.GoodsReceivedNotesAttachment.AttachmentType]);
-                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[A.GoodsReceivedNotesAttachment.CreatedBy]);
-                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[A.GoodsReceivedNotesAttachment.CreatedOn]);
-                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[A.GoodsReceivedNotesAttachment.UpdatedBy]);
-                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[A.GoodsReceivedNotesAttachment.UpdatedOn]);
-                    ba.IsDeleted = Utils.GetDBBool(rdr[A.GoodsReceivedNotesAttachment.IsDeleted], false);
-                    ba.SysRowVersion = Utils.GetDBInt64(rdr[A.GoodsReceivedNotesAttachment.SysRowVersion], 0);
-                    ba.SysRef = Utils.GetDBString(rdr[A.GoodsReceivedNotesAttachment.SysRef], "");
+                    ba.EntryID = Utils.GetDBInt32(rdr[TC.GoodsReceivedNotesAttachment.EntryID], 0);
+                    ba.GoodsReceivedNotesFK = Utils.GetDBInt32(rdr[TC.GoodsIssuance.GoodsReceivedNotesFK], 0);
+                    ba.Filename = Utils.GetDBString(rdr[TC.GoodsReceivedNotesAttachment.Filename], "");
+                    ba.FileSize = Utils.GetDBInt32Null(rdr[TC.GoodsReceivedNotesAttachment.FileSize]);
+                    ba.MimeType = Utils.GetDBString(rdr[TC.GoodsReceivedNotesAttachment.MimeType], "");
+                    ba.Notes = Utils.GetDBString(rdr[TC.GoodsReceivedNotesAttachment.Notes], "");
+                    ba.AttachmentType = Utils.GetDBInt32Null(rdr[TC.GoodsReceivedNotesAttachment.AttachmentType]);
+                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[TC.GoodsReceivedNotesAttachment.CreatedBy]);
+                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[TC.GoodsReceivedNotesAttachment.CreatedOn]);
+                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[TC.GoodsReceivedNotesAttachment.UpdatedBy]);
+                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[TC.GoodsReceivedNotesAttachment.UpdatedOn]);
+                    ba.IsDeleted = Utils.GetDBBool(rdr[TC.GoodsReceivedNotesAttachment.IsDeleted], false);
+                    ba.SysRowVersion = Utils.GetDBInt64(rdr[TC.GoodsReceivedNotesAttachment.SysRowVersion], 0);
+                    ba.SysRef = Utils.GetDBString(rdr[TC.GoodsReceivedNotesAttachment.SysRef], "");
                     s.Add(ba);
                 }
                 return s;
@@ -380,16 +380,16 @@ namespace ErpWeb.Services.Models
                 List<GoodsReceivedNotesAttachmentType> s = new List<GoodsReceivedNotesAttachmentType>();
                 while(rdr.Read()){ 
                     var ba=new GoodsReceivedNotesAttachmentType();
-                    ba.EntryID = Utils.GetDBInt32(rdr[A.GoodsReceivedNotesAttachmentType.EntryID], 0);
-                    ba.GoodsReceivedNotesAttachmentTypeName = Utils.GetDBString(rdr[A.GoodsReceivedNotesAttachmentType.GoodsReceivedNotesAttachmentTypeName], "");
+                    ba.EntryID = Utils.GetDBInt32(rdr[TC.GoodsReceivedNotesAttachmentType.EntryID], 0);
+                    ba.GoodsReceivedNotesAttachmentTypeName = Utils.GetDBString(rdr[TC.GoodsReceivedNotesAttachmentType.GoodsReceivedNotesAttachmentTypeName], "");
                     // IsRequired passes false as its default argument, the same as IsDeleted.
-                    ba.IsRequired = Utils.GetDBBool(rdr[A.GoodsReceivedNotesAttachmentType.IsRequired], false);
-                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[A.GoodsReceivedNotesAttachmentType.CreatedBy]);
-                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[A.GoodsReceivedNotesAttachmentType.CreatedOn]);
-                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[A.GoodsReceivedNotesAttachmentType.UpdatedBy]);
-                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[A.GoodsReceivedNotesAttachmentType.UpdatedOn]);
-                    ba.IsDeleted = Utils.GetDBBool(rdr[A.GoodsReceivedNotesAttachmentType.IsDeleted], false);
-                    ba.SysRowVersion = Utils.GetDBInt64(rdr[A.GoodsReceivedNotesAttachmentType.SysRowVersion], 0);
+                    ba.IsRequired = Utils.GetDBBool(rdr[TC.GoodsReceivedNotesAttachmentType.IsRequired], false);
+                    ba.CreatedBy = Utils.GetDBInt32Null(rdr[TC.GoodsReceivedNotesAttachmentType.CreatedBy]);
+                    ba.CreatedOn = Utils.GetDBDateTimeNull(rdr[TC.GoodsReceivedNotesAttachmentType.CreatedOn]);
+                    ba.UpdatedBy = Utils.GetDBInt32Null(rdr[TC.GoodsReceivedNotesAttachmentType.UpdatedBy]);
+                    ba.UpdatedOn = Utils.GetDBDateTimeNull(rdr[TC.GoodsReceivedNotesAttachmentType.UpdatedOn]);
+                    ba.IsDeleted = Utils.GetDBBool(rdr[TC.GoodsReceivedNotesAttachmentType.IsDeleted], false);
+                    ba.SysRowVersion = Utils.GetDBInt64(rdr[TC.GoodsReceivedNotesAttachmentType.SysRowVersion], 0);
                     s.Add(ba);
                 }
                 return s;

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PhysicalVerification>> PhysicalVerification(string sql)
         {
-            using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return DTO.PhysicalVerification(rdr);
 
         }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<PhysicalVerificationAttachment>> PhysicalVerificationAttachment(string sql)
         {
-            using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return DTO.PhysicalVerificationAttachment(rdr);
 
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PhysicalVerificationAttachmentType>> PhysicalVerificationAttachmentType(string sql)
         {
-            using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return DTO.PhysicalVerificationAttachmentType(rdr);
 
         }
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<Software>> Software(string sql)
         {
-            using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return DTO.Software(rdr);
 
         }
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<SoftwareLicenseDeployed>> SoftwareLicenseDeployed(string sql)
         {
-            using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return DTO.SoftwareLicenseDeployed(rdr);
 
         }
@@ -339,7 +339,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(string sql)
         {
-            using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return DTO.SoftwareLicensePurchased(rdr);
 
         }
@@ -393,7 +393,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.224.cs
         public async static Task<List<XSysMenuCategory>> XSysMenuCategory(string sql)
         {
-            using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return DTO.XSysMenuCategory(rdr);
 
         }
@@ -442,7 +442,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.224.cs
         public async static Task<List<FacilityType>> FacilityType(string sql)
         {
-            using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return DTO.FacilityType(rdr);
 
         }
@@ -488,7 +488,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.224.cs
         public async static Task<List<PostingChart>> PostingChart(string sql)
         {
-            using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return DTO.PostingChart(rdr);
 
         }
@@ -539,7 +539,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.224.cs
         public async static Task<List<MaintenanceSchedule>> MaintenanceSchedule(string sql)
         {
-            using (var rdr = await W.oSQL.ExecProcReaderAsync(sql))
+            using (var rdr = await Utils.V(sql))
                 return DTO.MaintenanceSchedule(rdr);
 
         }

@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
                     {
                         EntryID = rdr["EntryID"].GetDBInt32(),
                         CustomerFK = rdr["CustomerFK"].GetDBInt32(),
-                        PinCount = rdr["PinCount"].GetDBByte(),
+                        PinCount = Utils.GetDBByte(rdr["PinCount"]),
                         ipAddress = rdr["ipAddress"].GetDBString(),
                         CreatedBy = rdr["CreatedBy"].GetDBInt32Null(),
                         CreatedOn = rdr["CreatedOn"].GetDBDateTimeNull(),

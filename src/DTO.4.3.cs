@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
 /// </summary>
 public static async Task<List<VehicleColor>> VehicleColor(String sql) {
 	// The reader is disposed when the block ends, including on an exception.
-	using (var rdr = new MyDataReader(await MyConnection.ExecuteReaderAsync(sql))) {
+	using (var rdr = await Utils.V(sql)) {
 		if (rdr == null) return null;
 		var items = new List<VehicleColor>();
 		while(rdr.Read()) {

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TalviniaApplicationProcessingException>> TalviniaApplicationProcessingException(string sql)
         {
-            var rdr = await Utils.FBO(sql);
+            var rdr = await Utils.V(sql);
             return TalviniaApplicationProcessingException(rdr);
         }
         /// <summary>
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TalviniaItems>> TalviniaItems(string sql)
         {
-            var rdr = await Utils.FBO(sql);
+            var rdr = await Utils.V(sql);
             return TalviniaItems(rdr);
         }
         public static List<TalviniaItems> TalviniaItems_X(string sql)
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TalviniaPurpose>> TalviniaPurpose(string sql)
         {
-            var rdr = await Utils.FBO(sql);
+            var rdr = await Utils.V(sql);
             return TalviniaPurpose(rdr);
         }
         public static List<TalviniaPurpose> TalviniaPurpose_X(string sql)
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TalviniaWaiver>> TalviniaWaiver(string sql)
         {
-            var rdr = await Utils.FBO(sql);
+            var rdr = await Utils.V(sql);
             return TalviniaWaiver(rdr);
         }
         public static List<TalviniaWaiver> TalviniaWaiver_X(string sql)
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ItemShipment>> ItemShipment(string sql)
         {
-            var rdr = await Utils.FBO(sql);
+            var rdr = await Utils.V(sql);
             return ItemShipment(rdr);
         }
         public static List<ItemShipment> ItemShipment_X(string sql)
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PortLocation>> PortLocation(string sql)
         {
-            var rdr = await Utils.FBO(sql);
+            var rdr = await Utils.V(sql);
             return PortLocation(rdr);
         }
         public static List<PortLocation> PortLocation_X(string sql)
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillDetailsDiscount>> BillDetailsDiscount(string sql)
         {
-            var rdr = await Utils.FBO(sql);
+            var rdr = await Utils.V(sql);
             return BillDetailsDiscount(rdr);
         }
         public static List<BillDetailsDiscount> BillDetailsDiscount_X(string sql)
@@ -356,7 +356,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomsDutyRate>> CustomsDutyRate(string sql)
         {
-            var rdr = await Utils.FBO(sql);
+            var rdr = await Utils.V(sql);
             return CustomsDutyRate(rdr);
         }
         public static List<CustomsDutyRate> CustomsDutyRate_X(string sql)
@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Login2Fa>> Login2Fa(string sql)
         {
-            var rdr = await Utils.FBO(sql);
+            var rdr = await Utils.V(sql);
             return Login2Fa(rdr);
         }
         public static List<Login2Fa> Login2Fa_X(string sql)
@@ -453,7 +453,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ParkingReservation>> ParkingReservation(string sql)
         {
-            var rdr = await Utils.FBO(sql);
+            var rdr = await Utils.V(sql);
             return ParkingReservation(rdr);
         }
         /// <summary>

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DuplicatedCorporate>> DuplicatedCorporate(string sql)
         {
-            var rdr = await Utils.ExecReaderAsync(sql, DuplicatedCorporate);
+            var rdr = DuplicatedCorporate(await Utils.V(sql));
             return rdr;
         }
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<DuplicatedNoncorporate>> DuplicatedNoncorporate(string sql)
         {
-            var rdr = await Utils.ExecReaderAsync(sql, DuplicatedNoncorporate);
+            var rdr = DuplicatedNoncorporate(await Utils.V(sql));
             return rdr;
         }
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CsvBankCustomer>> CsvBankCustomer(string sql)
         {
-            var rdr = await Utils.ExecReaderAsync(sql, CsvBankCustomer);
+            var rdr = CsvBankCustomer(await Utils.V(sql));
             return rdr;
         }
 
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CsvBankTrans>> CsvBankTrans(string sql)
         {
-            var rdr = await Utils.ExecReaderAsync(sql, CsvBankTrans);
+            var rdr = CsvBankTrans(await Utils.V(sql));
             return rdr;
         }
 
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxCodePayee>> TaxCodePayee(string sql)
         {
-            var rdr = await Utils.ExecReaderAsync(sql, TaxCodePayee);
+            var rdr = TaxCodePayee(await Utils.V(sql));
             return rdr;
         }
 
@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxCodePayer>> TaxCodePayer(string sql)
         {
-            var rdr = await Utils.ExecReaderAsync(sql, TaxCodePayer);
+            var rdr = TaxCodePayer(await Utils.V(sql));
             return rdr;
         }
 
@@ -432,7 +432,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TaxTransType>> TaxTransType(string sql)
         {
-            var rdr = await Utils.ExecReaderAsync(sql, TaxTransType);
+            var rdr = TaxTransType(await Utils.V(sql));
             return rdr;
         }
 
@@ -481,7 +481,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<NewsMenu>> NewsMenu(string sql)
         {
-            var rdr = await Utils.ExecReaderAsync(sql, NewsMenu);
+            var rdr = NewsMenu(await Utils.V(sql));
             return rdr;
         }
 
@@ -531,7 +531,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PaymentLogging>> PaymentLogging(string sql)
         {
-            var rdr = await Utils.ExecReaderAsync(sql, PaymentLogging);
+            var rdr = PaymentLogging(await Utils.V(sql));
             return rdr;
         }
 

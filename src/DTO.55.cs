@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             System.Threading.CancellationTokenSource _cancelToken = new System.Threading.CancellationTokenSource();
             // Only the opening of the reader is awaited. The rows are then read by the blocking
             // mapper on whatever thread resumes after the await.
-            return Models.DTO.WsRmtGetMerchantsIn(await Utils.WAsync(sql, _cancelToken));
+            return Models.DTO.WsRmtGetMerchantsIn(await Utils.V(sql));
         }
 
         /// <summary> Get list WsRmtGetMerchantsIn from supplied SQL statement </summary>
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             // token.
             System.Threading.CancellationTokenSource _cancelToken = new System.Threading.CancellationTokenSource();
             // The mapper below owns the reader and disposes it once the rows are read.
-            return Models.DTO.WsRmtGetMerchantsOut(await Utils.WAsync(sql, _cancelToken));
+            return Models.DTO.WsRmtGetMerchantsOut(await Utils.V(sql));
         }
         /// <summary> Get list WsRmtGetMerchantsOut from supplied SQL statement </summary>
         public static List<WsRmtGetMerchantsOut> WsRmtGetMerchantsOut_X(string sql) { 
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             System.Threading.CancellationTokenSource _cancelToken = new System.Threading.CancellationTokenSource();
             // Awaits only the opening of the reader. Mapping the rows then blocks until the last
             // row is read.
-            return Models.DTO.WsRmtReqLinkAccountHdr(await Utils.WAsync(sql, _cancelToken));
+            return Models.DTO.WsRmtReqLinkAccountHdr(await Utils.V(sql));
         }
 
         /// <summary> Get list WsRmtReqLinkAccountHdr from supplied SQL statement </summary>
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             // A fresh source is created for each call.
             System.Threading.CancellationTokenSource _cancelToken = new System.Threading.CancellationTokenSource();
             // Reading the rows after the await is synchronous.
-            return Models.DTO.WsRmtReqLinkAccountIn(await Utils.WAsync(sql, _cancelToken));
+            return Models.DTO.WsRmtReqLinkAccountIn(await Utils.V(sql));
         }
 
         /// <summary> Get list WsRmtReqLinkAccountIn from supplied SQL statement </summary>
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
         {
             // A new cancellation source is created per call.
             System.Threading.CancellationTokenSource _cancelToken = new System.Threading.CancellationTokenSource();
-            return Models.DTO.WsRmtReqLinkAccountOut(await Utils.WAsync(sql, _cancelToken));
+            return Models.DTO.WsRmtReqLinkAccountOut(await Utils.V(sql));
         }
         /// <summary> Get list WsRmtReqLinkAccountOut from supplied SQL statement </summary>
         public static List<WsRmtReqLinkAccountOut> WsRmtReqLinkAccountOut_X(string sql) { 
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
             // Each call creates its own cancellation source.
             System.Threading.CancellationTokenSource _cancelToken = new System.Threading.CancellationTokenSource();
             // Only the opening of the reader is asynchronous. The row loop in the mapper blocks.
-            return Models.DTO.WsRmtSinglePaymentReqHdr(await Utils.WAsync(sql, _cancelToken));
+            return Models.DTO.WsRmtSinglePaymentReqHdr(await Utils.V(sql));
         }
 
         /// <summary> Get list WsRmtSinglePaymentReqHdr from supplied SQL statement </summary>
@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
         {
             // A separate cancellation source is created for each call.
             System.Threading.CancellationTokenSource _cancelToken = new System.Threading.CancellationTokenSource();
-            return Models.DTO.WsRmtSinglePaymentReqIn(await Utils.WAsync(sql, _cancelToken));
+            return Models.DTO.WsRmtSinglePaymentReqIn(await Utils.V(sql));
         }
 
         /// <summary> Get list WsRmtSinglePaymentReqIn from supplied SQL statement </summary>
@@ -445,7 +445,7 @@ namespace ErpWeb.Services.Models
             System.Threading.CancellationTokenSource _cancelToken = new System.Threading.CancellationTokenSource();
             // The await covers only opening the reader, and the rows are then mapped
             // synchronously.
-            return Models.DTO.WsRmtSinglePaymentReqOut(await Utils.WAsync(sql, _cancelToken));
+            return Models.DTO.WsRmtSinglePaymentReqOut(await Utils.V(sql));
         }
         /// <summary> Get list WsRmtSinglePaymentReqOut from supplied SQL statement </summary>
         public static List<WsRmtSinglePaymentReqOut> WsRmtSinglePaymentReqOut_X(string sql) { 

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 		{
 			// The reader is created here, so this method owns it and disposes it on every path,
 			// including exceptions thrown while mapping.
-			using (SqlDataReader rdr = await DA.SelectRdrAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 			{
 				if (rdr == null)
 					return null;
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtSinglePaymentReqStatusIn>> WsRmtSinglePaymentReqStatusIn(string sql)
 		{
-			using (SqlDataReader rdr = await DA.SelectRdrAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 			{
 				if (rdr == null)
 					return null;
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtSinglePaymentReqStatusOut>> WsRmtSinglePaymentReqStatusOut(string sql)
 		{
-			using (SqlDataReader rdr = await DA.SelectRdrAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 			{
 				if (rdr == null)
 					return null;
@@ -345,7 +345,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<WsRmtUnLinkAccountHdr>> WsRmtUnLinkAccountHdr(string sql)
 		{
 			// Opened here and disposed here, even when mapping a row throws.
-			using (SqlDataReader rdr = await DA.SelectRdrAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 			{
 				if (rdr == null)
 					return null;
@@ -431,7 +431,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtUnLinkAccountIn>> WsRmtUnLinkAccountIn(string sql)
 		{
-			using (SqlDataReader rdr = await DA.SelectRdrAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 			{
 				if (rdr == null)
 					return null;
@@ -509,7 +509,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtUnLinkAccountOut>> WsRmtUnLinkAccountOut(string sql)
 		{
-			using (SqlDataReader rdr = await DA.SelectRdrAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 			{
 				if (rdr == null)
 					return null;
@@ -589,7 +589,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtValidateLinkAccountReqHdr>> WsRmtValidateLinkAccountReqHdr(string sql)
 		{
-			using (SqlDataReader rdr = await DA.SelectRdrAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 			{
 				if (rdr == null)
 					return null;
@@ -674,7 +674,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task<List<WsRmtValidateLinkAccountReqIn>> WsRmtValidateLinkAccountReqIn(string sql)
 		{
-			using (SqlDataReader rdr = await DA.SelectRdrAsync(sql))
+			using (SqlDataReader rdr = await Utils.V(sql))
 			{
 				if (rdr == null)
 					return null;

@@ -117,7 +117,11 @@ using ErpWeb.Services.MyCode;
             return s;}
         }
 
+        /// <summary>The web API procedure of StaffIssueFeedback (StaffIssueFeedback.cs), after Options.RootURL.</summary>
+        public static string StaffIssueFeedback_DataSP = "StaffIssueFeedback_DataSP";
+
         // class for StaffIssueFeedback table
+
         public static async Task<List<StaffIssueFeedback>> StaffIssueFeedback(string sql)
         {
             return await Task.Run(() => StaffIssueFeedback(Utils.W(sql)));

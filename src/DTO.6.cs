@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
                         x.QrCode = rdr["QrCode"].GetDBString("");
                         // DeliveryFee stays nullable, so a missing fee is not mistaken for a fee
                         // of zero.
-                        x.DeliveryFee = rdr["DeliveryFee"].GetDBDecimalNull(0);
+                        x.DeliveryFee = Utils.GetDBDecimalNull(rdr["DeliveryFee"], 0);
                         x.IcePaymentFK = rdr["IcePaymentFK"].GetDBInt32Null();
                         x.CreatedBy = rdr["CreatedBy"].GetDBInt32Null();
                         x.CreatedOn = rdr["CreatedOn"].GetDBDateTimeNull();
@@ -436,8 +436,8 @@ namespace ErpWeb.Services.Models
                         x.IpAddress = rdr["IpAddress"].GetDBString("");
                         // Lat and Lng stay nullable decimals, so an unknown position is not read
                         // as 0,0.
-                        x.Lat = rdr["Lat"].GetDBDecimalNull(0);
-                        x.Lng = rdr["Lng"].GetDBDecimalNull(0);
+                        x.Lat = Utils.GetDBDecimalNull(rdr["Lat"], 0);
+                        x.Lng = Utils.GetDBDecimalNull(rdr["Lng"], 0);
                         x.CreatedBy = rdr["CreatedBy"].GetDBInt32Null();
                         x.CreatedOn = rdr["CreatedOn"].GetDBDateTimeNull();
                         x.UpdatedBy = rdr["UpdatedBy"].GetDBInt32Null();
@@ -542,8 +542,8 @@ namespace ErpWeb.Services.Models
                         x.ScheduleName = rdr["ScheduleName"].GetDBString("");
                         // StartTime and EndTime are read as single bytes, so the query must return
                         // values from 0 to 255.
-                        x.StartTime = rdr["StartTime"].GetDBByte(0);
-                        x.EndTime = rdr["EndTime"].GetDBByte(0);
+                        x.StartTime = Utils.GetDBByte(rdr["StartTime"], 0);
+                        x.EndTime = Utils.GetDBByte(rdr["EndTime"], 0);
                         x.CreatedBy = rdr["CreatedBy"].GetDBInt32Null();
                         x.CreatedOn = rdr["CreatedOn"].GetDBDateTimeNull();
                         x.UpdatedBy = rdr["UpdatedBy"].GetDBInt32Null();
@@ -552,7 +552,7 @@ namespace ErpWeb.Services.Models
                         x.SysRowVersion = rdr["SysRowVersion"].GetDBInt64(0);
                         // StartMinute is a nullable byte and is read last. Its position here has
                         // no effect because lookup is by name.
-                        x.StartMinute = rdr["StartMinute"].GetDBByteNull();
+                        x.StartMinute = Utils.GetDBByteNull(rdr["StartMinute"]);
 
                         __result.Add(x);
                     }

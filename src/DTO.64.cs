@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             // The await must finish before mapping starts. The mapping itself is synchronous, so
             // reading the rows blocks the continuation rather than yielding.
-            using (SqlDataReader rdr = await Utils.DBGiveDataAsync(Utils.ConnectionString("MyCPV"), sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return SubscriptionServiceFeatures(rdr);
         }
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<SubscriptionSubscribers>> SubscriptionSubscribers(string sql)
         {
-            using (SqlDataReader rdr = await Utils.DBGiveDataAsync(Utils.ConnectionString("MyCPV"), sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return SubscriptionSubscribers(rdr);
         }
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<CollectionType>> CollectionType(string sql)
         {
-            using (SqlDataReader rdr = await Utils.DBGiveDataAsync(Utils.ConnectionString("MyCPV"), sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CollectionType(rdr);
         }
 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<ExpectedFunding>> ExpectedFunding(string sql)
         {
-            using (SqlDataReader rdr = await Utils.DBGiveDataAsync(Utils.ConnectionString("MyCPV"), sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return ExpectedFunding(rdr);
         }
 
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<NfcCollection>> NfcCollection(string sql)
         {
-            using (SqlDataReader rdr = await Utils.DBGiveDataAsync(Utils.ConnectionString("MyCPV"), sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return NfcCollection(rdr);
         }
 
@@ -339,7 +339,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<NfcCollector>> NfcCollector(string sql)
         {
-            using (SqlDataReader rdr = await Utils.DBGiveDataAsync(Utils.ConnectionString("MyCPV"), sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return NfcCollector(rdr);
         }
 
@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<UserDeviceNotice>> UserDeviceNotice(string sql)
         {
-            using (SqlDataReader rdr = await Utils.DBGiveDataAsync(Utils.ConnectionString("MyCPV"), sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return UserDeviceNotice(rdr);
         }
 
@@ -447,7 +447,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<CmsClient>> CmsClient(string sql)
         {
-            using (SqlDataReader rdr = await Utils.DBGiveDataAsync(Utils.ConnectionString("MyCPV"), sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CmsClient(rdr);
         }
 
@@ -495,7 +495,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<CmsFile>> CmsFile(string sql)
         {
-            using (SqlDataReader rdr = await Utils.DBGiveDataAsync(Utils.ConnectionString("MyCPV"), sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CmsFile(rdr);
         }
 
@@ -547,7 +547,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async System.Threading.Tasks.Task<List<CmsHtml>> CmsHtml(string sql)
         {
-            using (SqlDataReader rdr = await Utils.DBGiveDataAsync(Utils.ConnectionString("MyCPV"), sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
                 return CmsHtml(rdr);
         }
 

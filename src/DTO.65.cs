@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static async Task<List<CmsSite>> CmsSite(string sql) {
             
-            SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return CmsSite(rdr);
             
         }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in DTO.238.cs
         public static async Task<List<CmsValue>> CmsValue(string sql) {
             
-            SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return CmsValue(rdr);
             
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in DTO.238.cs
         public static async Task<List<AddressLocationAmenity>> AddressLocationAmenity(string sql) {
             
-            SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return AddressLocationAmenity(rdr);
             
         }
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in DTO.238.cs
         public static async Task<List<AddressLocationAmenityMtce>> AddressLocationAmenityMtce(string sql) {
             
-            SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return AddressLocationAmenityMtce(rdr);
             
         }
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseAppn>> DrivingLicenseAppn(string sql) {
             
-            SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return DrivingLicenseAppn(rdr);
             
         }
@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseAppnAttachment>> DrivingLicenseAppnAttachment(string sql) {
             
-            SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return DrivingLicenseAppnAttachment(rdr);
             
         }
@@ -401,7 +401,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseAppnAttachmentType>> DrivingLicenseAppnAttachmentType(string sql) {
             
-            SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return DrivingLicenseAppnAttachmentType(rdr);
             
         }
@@ -452,7 +452,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseAppnProcessing>> DrivingLicenseAppnProcessing(string sql) {
             
-            SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return DrivingLicenseAppnProcessing(rdr);
             
         }
@@ -507,7 +507,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in DTO.238.cs
         public static async Task<List<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingAction(string sql) {
             
-            SqlDataReader rdr = await DB.GetDataReaderAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return DrivingLicenseAppnProcessingAction(rdr);
             
         }

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotOwnerShipChangeAttachmentType>> PlotOwnerShipChangeAttachmentType(String sql)
         {
-            using (SqlDataReader rdr = await Util.SqlReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // Null means no reader was obtained. An empty list means the query ran but matched
                 // no rows.
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotOwnershipChangeFrom>> PlotOwnershipChangeFrom(String sql)
         {
-            using (SqlDataReader rdr = await Util.SqlReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessing(String sql)
         {
-            using (SqlDataReader rdr = await Util.SqlReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingAction(String sql)
         {
-            using (SqlDataReader rdr = await Util.SqlReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -382,7 +382,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotOwnerShipChangeProcessingException>> PlotOwnerShipChangeProcessingException(String sql)
         {
-            using (SqlDataReader rdr = await Util.SqlReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -462,7 +462,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PlotOwnershipChangeTo>> PlotOwnershipChangeTo(String sql)
         {
-            using (SqlDataReader rdr = await Util.SqlReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -538,7 +538,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ProbateParty>> ProbateParty(String sql)
         {
-            using (SqlDataReader rdr = await Util.SqlReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -618,7 +618,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PropertyOwnershipChangeFrom>> PropertyOwnershipChangeFrom(String sql)
         {
-            using (SqlDataReader rdr = await Util.SqlReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -694,7 +694,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PropertyOwnershipChangeTo>> PropertyOwnershipChangeTo(String sql)
         {
-            using (SqlDataReader rdr = await Util.SqlReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;
@@ -768,7 +768,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PublicEventPermit>> PublicEventPermit(String sql)
         {
-            using (SqlDataReader rdr = await Util.SqlReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 if (rdr == null)
                     return null;

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
 			// The mapper runs only after the reader task completes. If the returned reader is
 			// null, this method returns null as well.
-			List<CashFlowBalance> list = CashFlowBalance(await DBUtils.GetDBDataReaderAsync(sql));
+			List<CashFlowBalance> list = CashFlowBalance(await ErpWeb.Services.MyCode.Utils.V(sql));
 
 			return list;
 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<CourierAgentAttachment>> CourierAgentAttachment (string sql)
 		{
 
-			List<CourierAgentAttachment> list = CourierAgentAttachment(await DBUtils.GetDBDataReaderAsync(sql));
+			List<CourierAgentAttachment> list = CourierAgentAttachment(await ErpWeb.Services.MyCode.Utils.V(sql));
 
 			return list;
 
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<CourierAgentAttachmentType>> CourierAgentAttachmentType (string sql)
 		{
 
-			List<CourierAgentAttachmentType> list = CourierAgentAttachmentType(await DBUtils.GetDBDataReaderAsync(sql));
+			List<CourierAgentAttachmentType> list = CourierAgentAttachmentType(await ErpWeb.Services.MyCode.Utils.V(sql));
 
 			return list;
 
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<CourierServiceType>> CourierServiceType (string sql)
 		{
 
-			List<CourierServiceType> list = CourierServiceType(await DBUtils.GetDBDataReaderAsync(sql));
+			List<CourierServiceType> list = CourierServiceType(await ErpWeb.Services.MyCode.Utils.V(sql));
 
 			return list;
 
@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<CourierCustomerAttachment>> CourierCustomerAttachment (string sql)
 		{
 
-			List<CourierCustomerAttachment> list = CourierCustomerAttachment(await DBUtils.GetDBDataReaderAsync(sql));
+			List<CourierCustomerAttachment> list = CourierCustomerAttachment(await ErpWeb.Services.MyCode.Utils.V(sql));
 
 			return list;
 
@@ -408,7 +408,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<CourierCustomerAttachmentType>> CourierCustomerAttachmentType (string sql)
 		{
 
-			List<CourierCustomerAttachmentType> list = CourierCustomerAttachmentType(await DBUtils.GetDBDataReaderAsync(sql));
+			List<CourierCustomerAttachmentType> list = CourierCustomerAttachmentType(await ErpWeb.Services.MyCode.Utils.V(sql));
 
 			return list;
 
@@ -462,7 +462,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<PickupAction>> PickupAction (string sql)
 		{
 
-			List<PickupAction> list = PickupAction(await DBUtils.GetDBDataReaderAsync(sql));
+			List<PickupAction> list = PickupAction(await ErpWeb.Services.MyCode.Utils.V(sql));
 
 			return list;
 
@@ -514,7 +514,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<PickupActionDetails>> PickupActionDetails (string sql)
 		{
 
-			List<PickupActionDetails> list = PickupActionDetails(await DBUtils.GetDBDataReaderAsync(sql));
+			List<PickupActionDetails> list = PickupActionDetails(await ErpWeb.Services.MyCode.Utils.V(sql));
 
 			return list;
 
@@ -575,7 +575,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<PickupDetailsFrequency>> PickupDetailsFrequency (string sql)
 		{
 
-			List<PickupDetailsFrequency> list = PickupDetailsFrequency(await DBUtils.GetDBDataReaderAsync(sql));
+			List<PickupDetailsFrequency> list = PickupDetailsFrequency(await ErpWeb.Services.MyCode.Utils.V(sql));
 
 			return list;
 

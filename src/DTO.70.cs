@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models {
 		/// synchronously through the reader overload. The sql text is passed on unchanged.
 		/// </summary>
 		public static async Task<List<BillingServiceRecurring>> BillingServiceRecurring(string sql) {
-			SqlDataReader rdr = await DbQueries.SelectQueryMsdeAsync("albeVo", "BillingServiceRecurring", sql);
+			SqlDataReader rdr = await MyCode.Utils.V(sql);
 			return BillingServiceRecurring(rdr);
 		}
 
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models {
 		/// mapping.
 		/// </summary>
 		public static async Task<List<BillingServiceRecurringMembers>> BillingServiceRecurringMembers(string sql) {
-			SqlDataReader rdr = await DbQueries.SelectQueryMsdeAsync("albeVo", "BillingServiceRecurringMembers", sql);
+			SqlDataReader rdr = await MyCode.Utils.V(sql);
 			return BillingServiceRecurringMembers(rdr);
 		}
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models {
 		/// Async query for tax lines, mapped by the reader overload below.
 		/// </summary>
 		public static async Task<List<BillingServiceTax>> BillingServiceTax(string sql) {
-			SqlDataReader rdr = await DbQueries.SelectQueryMsdeAsync("albeVo", "BillingServiceTax", sql);
+			SqlDataReader rdr = await MyCode.Utils.V(sql);
 			return BillingServiceTax(rdr);
 		}
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models {
 		/// Both still pass "albeVo" and the record name.
 		/// </summary>
 		public static async Task<List<PayrollService>> PayrollService(string sql) {
-			SqlDataReader rdr = await DbQueries.SelectQueryAsync3("albeVo", "PayrollService", sql);
+			SqlDataReader rdr = await MyCode.Utils.V(sql);
 			return PayrollService(rdr);
 		}
 
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<PayrollServiceItem>> PayrollServiceItem(string sql) {
-			SqlDataReader rdr = await DbQueries.SelectQueryAsync3("albeVo", "PayrollServiceItem", sql);
+			SqlDataReader rdr = await MyCode.Utils.V(sql);
 			return PayrollServiceItem(rdr);
 		}
 
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<PayrollServicePayment>> PayrollServicePayment(string sql) {
-			SqlDataReader rdr = await DbQueries.SelectQueryAsync3("albeVo", "PayrollServicePayment", sql);
+			SqlDataReader rdr = await MyCode.Utils.V(sql);
 			return PayrollServicePayment(rdr);
 		}
 
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<PayrollServicePaymentInstruction>> PayrollServicePaymentInstruction(string sql) {
-			SqlDataReader rdr = await DbQueries.SelectQueryAsync3("albeVo", "PayrollServicePaymentInstruction", sql);
+			SqlDataReader rdr = await MyCode.Utils.V(sql);
 			return PayrollServicePaymentInstruction(rdr);
 		}
 
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<PayrollServiceRecurring>> PayrollServiceRecurring(string sql) {
-			SqlDataReader rdr = await DbQueries.SelectQueryAsync3("albeVo", "PayrollServiceRecurring", sql);
+			SqlDataReader rdr = await MyCode.Utils.V(sql);
 			return PayrollServiceRecurring(rdr);
 		}
 
@@ -381,7 +381,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembers(string sql) {
-			SqlDataReader rdr = await DbQueries.SelectQueryAsync3("albeVo", "PayrollServiceRecurringMembers", sql);
+			SqlDataReader rdr = await MyCode.Utils.V(sql);
 			return PayrollServiceRecurringMembers(rdr);
 		}
 
@@ -438,7 +438,7 @@ namespace ErpWeb.Services.Models {
 		/// Async query for payroll taxes, handed to the PayrollServiceTax reader overload.
 		/// </summary>
 		public static async Task<List<PayrollServiceTax>> PayrollServiceTax(string sql) {
-			SqlDataReader rdr = await DbQueries.SelectQueryAsync3("albeVo", "PayrollServiceTax", sql);
+			SqlDataReader rdr = await MyCode.Utils.V(sql);
 			return PayrollServiceTax(rdr);
 		}
 	}

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.243.cs
         public static async Task<List<CustomerPaymentGatewayCredentials>> CustomerPaymentGatewayCredentials(string sql)
         {
-          return  CustomerPaymentGatewayCredentials(await MyCode.Utils.sqldr(sql));
+          return  CustomerPaymentGatewayCredentials(await MyCode.Utils.V(sql));
         }
         #endif
         /// <summary>
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return PaymentGatewayApi(await MyCode.Utils.sqldr(sql)); 
+                return PaymentGatewayApi(await MyCode.Utils.V(sql)); 
             }
             catch (Exception ex)
             {
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.243.cs
         public static async Task<List<WsElvedorAccountBalance>> WsElvedorAccountBalance(string sql)
         {
-            return WsElvedorAccountBalance(await MyCode.Utils.sqldr(sql));
+            return WsElvedorAccountBalance(await MyCode.Utils.V(sql));
         }
         #endif
         public static List<WsElvedorAccountBalance> WsElvedorAccountBalance_X(string sql)
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.243.cs
         public static async Task<List<WsElvedorAccountBalanceAll>> WsElvedorAccountBalanceAll(string sql)
         {
-            return WsElvedorAccountBalanceAll(await MyCode.Utils.sqldr(sql));
+            return WsElvedorAccountBalanceAll(await MyCode.Utils.V(sql));
         }
         #endif
         public static List<WsElvedorAccountBalanceAll> WsElvedorAccountBalanceAll_X(string sql)
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.243.cs
         public static async Task<List<WsElvedorAccountBalanceAllTrans>> WsElvedorAccountBalanceAllTrans(string sql)
         {
-            return WsElvedorAccountBalanceAllTrans(await MyCode.Utils.sqldr(sql));
+            return WsElvedorAccountBalanceAllTrans(await MyCode.Utils.V(sql));
         }
         #endif
         public static List<WsElvedorAccountBalanceAllTrans> WsElvedorAccountBalanceAllTrans_X(string sql)
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.243.cs
         public static async Task<List<WsElvedorAccountBalanceTrans>> WsElvedorAccountBalanceTrans(string sql)
         {
-            return WsElvedorAccountBalanceTrans(await MyCode.Utils.sqldr(sql));
+            return WsElvedorAccountBalanceTrans(await MyCode.Utils.V(sql));
         }
         #endif
         public static List<WsElvedorAccountBalanceTrans> WsElvedorAccountBalanceTrans_X(string sql)
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.243.cs
         public static async Task<List<WsElvedorAccountStmt>> WsElvedorAccountStmt(string sql)
         {
-            return WsElvedorAccountStmt(await MyCode.Utils.sqldr(sql));
+            return WsElvedorAccountStmt(await MyCode.Utils.V(sql));
         }
         #endif
         public static List<WsElvedorAccountStmt> WsElvedorAccountStmt_X(string sql)
@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTrans(string sql)
         {
-            return WsElvedorAccountStmtTrans(await MyCode.Utils.sqldr(sql));
+            return WsElvedorAccountStmtTrans(await MyCode.Utils.V(sql));
         }
         public static List<WsElvedorAccountStmtTrans> WsElvedorAccountStmtTrans_X(string sql)
         {
@@ -454,7 +454,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsElvedorGetAccountInElvedor>> WsElvedorGetAccountInElvedor(string sql)
         {
-            return WsElvedorGetAccountInElvedor(await MyCode.Utils.sqldr(sql));
+            return WsElvedorGetAccountInElvedor(await MyCode.Utils.V(sql));
         }
         /// <summary>
         /// This is the direct-call counterpart, with the same reader hand-off and no exception

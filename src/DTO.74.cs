@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         {
             // If SQLGetRdrAsync yields null, the using block accepts it and the reader overload
             // returns null. Callers must therefore handle a null list as well as an empty one.
-            using (System.Data.SqlClient.SqlDataReader rdr = await sql.SQLGetRdrAsync())
+            using (System.Data.SqlClient.SqlDataReader rdr = await Utils.V(sql))
             {
                 // The reader overload already disposes this reader before it returns. This using
                 // block disposes the same object a second time on the way out.
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<WsElvedorUploadFileJson>> WsElvedorUploadFileJson(string sql)
         {
-            using (System.Data.SqlClient.SqlDataReader rdr = await sql.SQLGetRdrAsync())
+            using (System.Data.SqlClient.SqlDataReader rdr = await Utils.V(sql))
             {
                 return WsElvedorUploadFileJson(rdr);
             }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTrans(string sql)
         {
-            using (System.Data.SqlClient.SqlDataReader rdr = await sql.SQLGetRdrAsync())
+            using (System.Data.SqlClient.SqlDataReader rdr = await Utils.V(sql))
             {
                 return WsElvedorUploadFileJsonTrans(rdr);
             }
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsElvedorUploadFileXml>> WsElvedorUploadFileXml(string sql)
         {
-            using (System.Data.SqlClient.SqlDataReader rdr = await sql.SQLGetRdrAsync())
+            using (System.Data.SqlClient.SqlDataReader rdr = await Utils.V(sql))
             {
                 return WsElvedorUploadFileXml(rdr);
             }
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTrans(string sql)
         {
-            using (System.Data.SqlClient.SqlDataReader rdr = await sql.SQLGetRdrAsync())
+            using (System.Data.SqlClient.SqlDataReader rdr = await Utils.V(sql))
             {
                 return WsElvedorUploadFileXmlTrans(rdr);
             }
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CmsValueAttachment>> CmsValueAttachment(string sql)
         {
-            using (System.Data.SqlClient.SqlDataReader rdr = await sql.SQLGetRdrAsync())
+            using (System.Data.SqlClient.SqlDataReader rdr = await Utils.V(sql))
             {
                 return CmsValueAttachment(rdr);
             }
@@ -378,7 +378,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CmsValueAttachmentType>> CmsValueAttachmentType(string sql)
         {
-            using (System.Data.SqlClient.SqlDataReader rdr = await sql.SQLGetRdrAsync())
+            using (System.Data.SqlClient.SqlDataReader rdr = await Utils.V(sql))
             {
                 return CmsValueAttachmentType(rdr);
             }
@@ -419,7 +419,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<SelectionPurpose>> SelectionPurpose(string sql)
         {
-            using (System.Data.SqlClient.SqlDataReader rdr = await sql.SQLGetRdrAsync())
+            using (System.Data.SqlClient.SqlDataReader rdr = await Utils.V(sql))
             {
                 return SelectionPurpose(rdr);
             }

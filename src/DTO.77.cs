@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 		{
 			// The connection is not wrapped in a using block. It is released only when the reader
 			// built below is disposed, which the reader overload does in its using block.
-			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
+			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             // CloseConnection ties the connection's lifetime to the reader. Only the query
             // execution is awaited; the rows are then read synchronously by the reader overload.
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.245.cs
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacAffiliatesRemoved>> CacAffiliatesRemoved(string sql)
 		{
-			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
+			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacAffiliatesRemoved(rdr);
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.245.cs
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacBodMeeting>> CacBodMeeting(string sql)
 		{
-			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
+			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacBodMeeting(rdr);
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.245.cs
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacBodMeetingAttachment>> CacBodMeetingAttachment(string sql)
 		{
-			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
+			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacBodMeetingAttachment(rdr);
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
 		#region CacBodMeetingAttachmentType
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacBodMeetingAttachmentType>> CacBodMeetingAttachmentType(string sql)
 		{
-			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
+			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacBodMeetingAttachmentType(rdr);
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
 		#region CacBodMeetingAttendance
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacBodMeetingAttendance>> CacBodMeetingAttendance(string sql)
 		{
-			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
+			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacBodMeetingAttendance(rdr);
@@ -384,7 +384,7 @@ namespace ErpWeb.Services.Models
 		#region CacCapitalAllotment
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacCapitalAllotment>> CacCapitalAllotment(string sql)
 		{
-			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
+			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacCapitalAllotment(rdr);
@@ -443,7 +443,7 @@ namespace ErpWeb.Services.Models
 		#region CacCapitalChange
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacCapitalChange>> CacCapitalChange(string sql)
 		{
-			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
+			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacCapitalChange(rdr);
@@ -511,7 +511,7 @@ namespace ErpWeb.Services.Models
 		#region CacCompany
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacCompany>> CacCompany(string sql)
 		{
-			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
+			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
 			return CacCompany(rdr);
@@ -577,7 +577,7 @@ namespace ErpWeb.Services.Models
 		{
 			// The connection is released only when the reader that the overload receives is
 			// disposed, because the command uses CloseConnection.
-			var cn = MyCode.DB.GetConnection(ServiceGlobals.Conn);
+			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             // The reader is handed straight to the reader overload, which owns it from here on.
             var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);

@@ -16,7 +16,6 @@ namespace ErpWeb.Services.Models {
 		/// list, because SqlDataReader's string indexer throws IndexOutOfRangeException for an
 		/// unknown column name. Columns the query returns but this code does not name are ignored.
 		/// </summary>
-		#if REPEAT // built in DTO.246.cs
 		public static List<CacCompanyLien> CacCompanyLien(SqlDataReader rdr) {
 			// Returns null, not an empty list, when no reader was produced; an empty list means
 			// the query ran and matched no rows. Callers must check for both. The using block
@@ -49,13 +48,12 @@ namespace ErpWeb.Services.Models {
 							TotalIssuingExpensesAndCommission = Utils.GetDBDecimalNull (rdr["TotalIssuingExpensesAndCommission"], 0),
 						};ls.Add(o);}return ls;}
 		}
-		#endif
 		/// <summary>
 		/// Asynchronous only while the query runs. Mapping the rows happens synchronously on the
 		/// continuation after the await.
 		/// </summary>
 		public static async Task<List<CacCompanyLienAttachment>> CacCompanyLienAttachment(string sql) {
-			return CacCompanyLienAttachment(await Utils.W2(sql));
+			return CacCompanyLienAttachment(await Utils.V(sql));
 		}
 		/// <summary>
 		/// Synchronous counterpart of the async overload above; both give the same list for the
@@ -88,7 +86,7 @@ namespace ErpWeb.Services.Models {
 						};ls.Add(o);}return ls;}
 		}
 		public static async Task<List<CacCompanyLienAttachmentType>> CacCompanyLienAttachmentType(string sql) {
-			return CacCompanyLienAttachmentType(await Utils.W2(sql));
+			return CacCompanyLienAttachmentType(await Utils.V(sql));
 		}
 		public static List<CacCompanyLienAttachmentType> CacCompanyLienAttachmentType_X(string sql){
 			return CacCompanyLienAttachmentType(Utils.W(sql));
@@ -112,7 +110,7 @@ namespace ErpWeb.Services.Models {
 						};ls.Add(o);}return ls;}
 		}
 		public static async Task<List<CacCompanyLienHolders>> CacCompanyLienHolders(string sql) {
-			return CacCompanyLienHolders(await Utils.W2(sql));
+			return CacCompanyLienHolders(await Utils.V(sql));
 		}
 		public static List<CacCompanyLienHolders> CacCompanyLienHolders_X(string sql){
 			return CacCompanyLienHolders(Utils.W(sql));
@@ -146,7 +144,7 @@ namespace ErpWeb.Services.Models {
 						};ls.Add(o);}return ls;}
 		}
 		public static async Task<List<CacMeetingType>> CacMeetingType(string sql) {
-			return CacMeetingType(await Utils.W2(sql));
+			return CacMeetingType(await Utils.V(sql));
 		}
 		public static List<CacMeetingType> CacMeetingType_X(string sql){
 			return CacMeetingType(Utils.W(sql));
@@ -169,7 +167,7 @@ namespace ErpWeb.Services.Models {
 						};ls.Add(o);}return ls;}
 		}
 		public static async Task<List<CacShareholder>> CacShareholder(string sql) {
-			return CacShareholder(await Utils.W2(sql));
+			return CacShareholder(await Utils.V(sql));
 		}
 		public static List<CacShareholder> CacShareholder_X(string sql){
 			return CacShareholder(Utils.W(sql));
@@ -201,7 +199,7 @@ namespace ErpWeb.Services.Models {
 						};ls.Add(o);}return ls;}
 		}
 		public static async Task<List<CacShareholdersMeeting>> CacShareholdersMeeting(string sql) {
-			return CacShareholdersMeeting(await Utils.W2(sql));
+			return CacShareholdersMeeting(await Utils.V(sql));
 		}
 		public static List<CacShareholdersMeeting> CacShareholdersMeeting_X(string sql){
 			return CacShareholdersMeeting(Utils.W(sql));
@@ -234,7 +232,7 @@ namespace ErpWeb.Services.Models {
 						};ls.Add(o);}return ls;}
 		}
 		public static async Task<List<CacShareholdersMeetingAttachment>> CacShareholdersMeetingAttachment(string sql) {
-			return CacShareholdersMeetingAttachment(await Utils.W2(sql));
+			return CacShareholdersMeetingAttachment(await Utils.V(sql));
 		}
 		public static List<CacShareholdersMeetingAttachment> CacShareholdersMeetingAttachment_X(string sql){
 			return CacShareholdersMeetingAttachment(Utils.W(sql));
@@ -263,7 +261,7 @@ namespace ErpWeb.Services.Models {
 						};ls.Add(o);}return ls;}
 		}
 		public static async Task<List<CacShareholdersMeetingAttachmentType>> CacShareholdersMeetingAttachmentType(string sql) {
-			return CacShareholdersMeetingAttachmentType(await Utils.W2(sql));
+			return CacShareholdersMeetingAttachmentType(await Utils.V(sql));
 		}
 		public static List<CacShareholdersMeetingAttachmentType> CacShareholdersMeetingAttachmentType_X(string sql){
 			return CacShareholdersMeetingAttachmentType(Utils.W(sql));
@@ -290,7 +288,7 @@ namespace ErpWeb.Services.Models {
 		/// class do.
 		/// </summary>
 		public static async Task<List<CacShareholdersMeetingAttendance>> CacShareholdersMeetingAttendance(string sql) {
-			return CacShareholdersMeetingAttendance(await Utils.W2(sql));
+			return CacShareholdersMeetingAttendance(await Utils.V(sql));
 		}
 		/// <summary>
 		/// Synchronous counterpart of the async attendance loader.

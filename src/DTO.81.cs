@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<WsStanbicAccountBalanceDetail>> WsStanbicAccountBalanceDetail(string sql)
         {
             // If the async load gives back a null reader, this returns null instead of throwing.
-            return WsStanbicAccountBalanceDetail(await SqlMsg.LoadDataReaderAsync(sql));
+            return WsStanbicAccountBalanceDetail(await Utils.V(sql));
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<WsStanbicAccountStmt>> WsStanbicAccountStmt(string sql)
         {
-            return WsStanbicAccountStmt(await SqlMsg.LoadDataReaderAsync(sql));
+            return WsStanbicAccountStmt(await Utils.V(sql));
         }
 
         public static List<WsStanbicAccountStmt> WsStanbicAccountStmt_X(string sql)
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetail(string sql)
         {
-            return WsStanbicAccountStmtDetail(await SqlMsg.LoadDataReaderAsync(sql));
+            return WsStanbicAccountStmtDetail(await Utils.V(sql));
         }
 
         public static List<WsStanbicAccountStmtDetail> WsStanbicAccountStmtDetail_X(string sql)
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<WsStanbicApi>> WsStanbicApi(string sql)
         {
-            return WsStanbicApi(await SqlMsg.LoadDataReaderAsync(sql));
+            return WsStanbicApi(await Utils.V(sql));
         }
 
         public static List<WsStanbicApi> WsStanbicApi_X(string sql)
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsUnityAccountBalance>> WsUnityAccountBalance(string sql)
         {
-            return WsUnityAccountBalance(await SqlMsg.LoadDataReaderAsync(sql));
+            return WsUnityAccountBalance(await Utils.V(sql));
         }
 
         public static List<WsUnityAccountBalance> WsUnityAccountBalance_X(string sql)
@@ -357,7 +357,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsUnityAccountStmt>> WsUnityAccountStmt(string sql)
         {
-            return WsUnityAccountStmt(await SqlMsg.LoadDataReaderAsync(sql));
+            return WsUnityAccountStmt(await Utils.V(sql));
         }
 
         public static List<WsUnityAccountStmt> WsUnityAccountStmt_X(string sql)
@@ -405,7 +405,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<WsUnityAccountStmtTrans>> WsUnityAccountStmtTrans(string sql)
         {
-            return WsUnityAccountStmtTrans(await SqlMsg.LoadDataReaderAsync(sql));
+            return WsUnityAccountStmtTrans(await Utils.V(sql));
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models {
         /// continuation. Passing a bare null literal to these overloads is ambiguous between String
         /// and SqlDataReader and does not compile, so cast it.
         /// </summary>
-        public static async Task<List<ChatNotes>> ChatNotes(String sql) { return ChatNotes(await MyLink.DbGetReaderAsync(sql)); }
+        public static async Task<List<ChatNotes>> ChatNotes(String sql) { return ChatNotes(await Utils.V(sql)); }
         /// <summary>
         /// Synchronous counterpart of the async overload above. Its result follows the same null
         /// and empty rules as the reader overload.
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
-        public static async Task<List<WsAccessAccountBalance>> WsAccessAccountBalance(String sql) { return WsAccessAccountBalance(await MyLink.DbGetReaderAsync(sql)); }
+        public static async Task<List<WsAccessAccountBalance>> WsAccessAccountBalance(String sql) { return WsAccessAccountBalance(await Utils.V(sql)); }
         public static List<WsAccessAccountBalance> WsAccessAccountBalance_X(String sql) { return WsAccessAccountBalance(Utils.W(sql)); }
         /// <summary>
         /// Balance rows read the debit and credit available balances and book balances through the
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
-        public static async Task<List<WsAccessAccountStmt>> WsAccessAccountStmt(String sql) { return WsAccessAccountStmt(await MyLink.DbGetReaderAsync(sql)); }
+        public static async Task<List<WsAccessAccountStmt>> WsAccessAccountStmt(String sql) { return WsAccessAccountStmt(await Utils.V(sql)); }
         public static List<WsAccessAccountStmt> WsAccessAccountStmt_X(String sql) { return WsAccessAccountStmt(Utils.W(sql)); }
         /// <summary>
         /// StartDate, EndDate and RequestDate are read as plain DateTime values, so the query must
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models {
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
         #if REPEAT // built in Program.cs
-        public static async Task<List<WsAccessAccountStmtTrans>> WsAccessAccountStmtTrans(String sql) { return WsAccessAccountStmtTrans(await MyLink.DbGetReaderAsync(sql)); }
+        public static async Task<List<WsAccessAccountStmtTrans>> WsAccessAccountStmtTrans(String sql) { return WsAccessAccountStmtTrans(await Utils.V(sql)); }
         #endif
         public static List<WsAccessAccountStmtTrans> WsAccessAccountStmtTrans_X(String sql) { return WsAccessAccountStmtTrans(Utils.W(sql)); }
         /// <summary>
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models {
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
         #if REPEAT // built in Program.cs
-        public static async Task<List<WsAccessApi>> WsAccessApi(String sql) { return WsAccessApi(await MyLink.DbGetReaderAsync(sql)); }
+        public static async Task<List<WsAccessApi>> WsAccessApi(String sql) { return WsAccessApi(await Utils.V(sql)); }
         #endif
         public static List<WsAccessApi> WsAccessApi_X(String sql) { return WsAccessApi(Utils.W(sql)); }
         /// <summary>
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models {
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
         #if REPEAT // built in Program.cs
-        public static async Task<List<WsAccessAuthorizationToken>> WsAccessAuthorizationToken(String sql) { return WsAccessAuthorizationToken(await MyLink.DbGetReaderAsync(sql)); }
+        public static async Task<List<WsAccessAuthorizationToken>> WsAccessAuthorizationToken(String sql) { return WsAccessAuthorizationToken(await Utils.V(sql)); }
         #endif
         public static List<WsAccessAuthorizationToken> WsAccessAuthorizationToken_X(String sql) { return WsAccessAuthorizationToken(Utils.W(sql)); }
         /// <summary>
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models {
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
         #if REPEAT // built in Program.cs
-        public static async Task<List<AdvertCategory>> AdvertCategory(String sql) { return AdvertCategory(await MyLink.DbGetReaderAsync(sql)); }
+        public static async Task<List<AdvertCategory>> AdvertCategory(String sql) { return AdvertCategory(await Utils.V(sql)); }
         #endif
         public static List<AdvertCategory> AdvertCategory_X(String sql) { return AdvertCategory(Utils.W(sql)); }
         /// <summary>
@@ -345,7 +345,7 @@ namespace ErpWeb.Services.Models {
         /// Awaits the reader, then maps it with the reader overload below.
         /// </summary>
         #if REPEAT // built in Program.cs
-        public static async Task<List<AdvertMedium>> AdvertMedium(String sql) { return AdvertMedium(await MyLink.DbGetReaderAsync(sql)); }
+        public static async Task<List<AdvertMedium>> AdvertMedium(String sql) { return AdvertMedium(await Utils.V(sql)); }
         #endif
         public static List<AdvertMedium> AdvertMedium_X(String sql) { return AdvertMedium(Utils.W(sql)); }
         /// <summary>
@@ -378,7 +378,7 @@ namespace ErpWeb.Services.Models {
         /// SqlDataReader.
         /// </summary>
         #if REPEAT // built in Program.cs
-        public static async Task<List<FinancialAudit>> FinancialAudit(String sql) { return FinancialAudit(await MyLink.DbGetReaderAsync(sql)); }
+        public static async Task<List<FinancialAudit>> FinancialAudit(String sql) { return FinancialAudit(await Utils.V(sql)); }
         #endif
         /// <summary>
         /// Synchronous counterpart that passes the result of Utils.W to the same reader overload.

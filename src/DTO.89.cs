@@ -78,9 +78,9 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobEntertainement>> JobEntertainement(string sql)
         {
-            // Whatever SQLExec.Reader hands back, including null, goes straight to the reader
+            // Whatever Utils.V hands back, including null, goes straight to the reader
             // overload, which takes ownership and disposes it.
-            return JobEntertainement(await SQLExec.Reader(sql));
+            return JobEntertainement(await Utils.V(sql));
         }
         /// <summary>
         /// Synchronous counterpart of the async loader. Its result flows into the same reader
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Program.cs
         public static async Task<List<JobLegalFees>> JobLegalFees(string sql)
         {
-            return JobLegalFees(await SQLExec.Reader(sql));
+            return JobLegalFees(await Utils.V(sql));
         }
         #endif
         /// <summary>
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobSoftwareDevelopmentFees>> JobSoftwareDevelopmentFees(string sql)
         {
-            return JobSoftwareDevelopmentFees(await SQLExec.Reader(sql));
+            return JobSoftwareDevelopmentFees(await Utils.V(sql));
         }
         /// <summary>
         /// Synchronous counterpart. It shares the reader overload and therefore its disposal and
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobSoftwareLicenseFees>> JobSoftwareLicenseFees(string sql)
         {
-            return JobSoftwareLicenseFees(await SQLExec.Reader(sql));
+            return JobSoftwareLicenseFees(await Utils.V(sql));
         }
         /// <summary>
         /// Synchronous counterpart that feeds the same reader overload.
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobTradingLicensePermits>> JobTradingLicensePermits(string sql)
         {
-            return JobTradingLicensePermits(await SQLExec.Reader(sql));
+            return JobTradingLicensePermits(await Utils.V(sql));
         }
         /// <summary>
         /// Synchronous counterpart that shares the reader overload.
@@ -362,7 +362,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobTraining>> JobTraining(string sql)
         {
-            return JobTraining(await SQLExec.Reader(sql));
+            return JobTraining(await Utils.V(sql));
         }
         /// <summary>
         /// Synchronous counterpart that shares the reader overload.
@@ -413,7 +413,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobVehicleInsurance>> JobVehicleInsurance(string sql)
         {
-            return JobVehicleInsurance(await SQLExec.Reader(sql));
+            return JobVehicleInsurance(await Utils.V(sql));
         }
         /// <summary>
         /// Synchronous counterpart that shares the reader overload.
@@ -465,7 +465,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<JobVehicleLicense>> JobVehicleLicense(string sql)
         {
-            return JobVehicleLicense(await SQLExec.Reader(sql));
+            return JobVehicleLicense(await Utils.V(sql));
         }
         /// <summary>
         /// Synchronous counterpart of the vehicle-license loader. It feeds the same reader

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
 /// </summary>
 public static async Task<List<VehicleRoadWorthiness>> VehicleRoadWorthiness(String sql) {
 	// The reader is disposed when the block ends, including on an exception.
-	using (var rdr = new MyDataReader(await MyConnection.ExecuteReaderAsync(sql))) {
+	using (var rdr = await Utils.V(sql)) {
 		if (rdr == null) return null;
 		var items = new List<VehicleRoadWorthiness>();
 		while(rdr.Read()) {

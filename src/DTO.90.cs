@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader may come back null, and the check below handles that case instead of
             // letting the indexer throw.
-            var rdr = await ErpHExceptions.SQLExecuteReaderAsyncBackup(sql);
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives a null result here, while an empty result set gives an empty
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             // The reader is awaited here, and the rows are then read synchronously inside the
             // using block.
-            var rdr = await ErpHExceptions.SQLExecuteReaderAsyncBackup(sql);
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null. The caller has to handle that separately from an empty
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PhaseType>> PhaseType(string sql)
         {
-            var rdr = await ErpHExceptions.SQLExecuteReaderAsyncBackup(sql);
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             using (rdr)
             {
                 // Null is returned only when the reader itself is null. No rows gives an empty
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ProjectPhase>> ProjectPhase(string sql)
         {
-            var rdr = await ErpHExceptions.SQLExecuteReaderAsyncBackup(sql);
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null, and no rows gives an empty list.
@@ -361,7 +361,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MeetingAgenda>> MeetingAgenda(string sql)
         {
-            var rdr = await ErpHExceptions.SQLExecuteReaderAsyncBackup(sql);
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null, and no rows gives an empty list.
@@ -441,7 +441,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MeetingAttachment>> MeetingAttachment(string sql)
         {
-            var rdr = await ErpHExceptions.SQLExecuteReaderAsyncBackup(sql);
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null, and no rows gives an empty list.
@@ -520,7 +520,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MeetingAttachmentType>> MeetingAttachmentType(string sql)
         {
-            var rdr = await ErpHExceptions.SQLExecuteReaderAsyncBackup(sql);
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null, and no rows gives an empty list.
@@ -591,7 +591,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MeetingParticipant>> MeetingParticipant(string sql)
         {
-            var rdr = await ErpHExceptions.SQLExecuteReaderAsyncBackup(sql);
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null, and no rows gives an empty list.
@@ -681,7 +681,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<MeetingResource>> MeetingResource(string sql)
         {
-            var rdr = await ErpHExceptions.SQLExecuteReaderAsyncBackup(sql);
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             using (rdr)
             {
                 // A null reader gives null, and no rows gives an empty list.
@@ -759,7 +759,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MeetingVehiclePass>> MeetingVehiclePass(string sql)
         {
-            var rdr = await ErpHExceptions.SQLExecuteReaderAsyncBackup(sql);
+            var rdr = await ErpWeb.Services.MyCode.Utils.V(sql);
             // This overload hands the reader to the MeetingVehiclePass(SqlDataReader) mapper, so
             // it gets whatever that mapper does with a null reader and with disposal. It does not
             // map the columns here, unlike the other async loaders in this class.

@@ -65,19 +65,12 @@ namespace ErpWeb.Services.Models
 
 	    public static async Task<List<ResourceType>> ResourceType(string sql)
 	    {
-		    // The whole result set is loaded into memory on a thread-pool thread; only the first
-		    // table is mapped, so any further result sets returned by the query are ignored.
-		    DataSet ds = await Task<DataSet>.Run(()=>DbUtils.ExecDataSet(sql));
-		    // This calls the overload taking a DataTable, not the reader overload below; both must
-		    // map the same columns for the two paths to give equal records.
-		    List<ResourceType>  lst = ResourceType(ds.Tables[0]);
+		    List<ResourceType>  lst = ResourceType(await Utils.V(sql));
 		    return lst;
 	    }
 
 	    public static List<ResourceType> ResourceType_X(string sql)
 	    {
-		     // The synchronous variant reads through a data reader from Utils.W instead of
-		     // buffering a DataSet, so large results are streamed row by row.
 		     return ResourceType(Utils.W(sql));
 	    }
 
@@ -117,8 +110,7 @@ namespace ErpWeb.Services.Models
 
 	    public static async Task<List<WsFidelityApi>> WsFidelityApi(string sql)
 	    {
-		    DataSet ds = await Task<DataSet>.Run(()=>DbUtils.ExecDataSet(sql));
-		    List<WsFidelityApi>  lst = WsFidelityApi(ds.Tables[0]);
+		    List<WsFidelityApi>  lst = WsFidelityApi(await Utils.V(sql));
 		    return lst;
 	    }
 
@@ -166,8 +158,7 @@ namespace ErpWeb.Services.Models
 
 	    public static async Task<List<WsFidelityGetBalance>> WsFidelityGetBalance(string sql)
 	    {
-		    DataSet ds = await Task<DataSet>.Run(()=>DbUtils.ExecDataSet(sql));
-		    List<WsFidelityGetBalance>  lst = WsFidelityGetBalance(ds.Tables[0]);
+		    List<WsFidelityGetBalance>  lst = WsFidelityGetBalance(await Utils.V(sql));
 		    return lst;
 	    }
 
@@ -224,8 +215,7 @@ namespace ErpWeb.Services.Models
 
 	    public static async Task<List<WsFidelityGetStatement>> WsFidelityGetStatement(string sql)
 	    {
-		    DataSet ds = await Task<DataSet>.Run(()=>DbUtils.ExecDataSet(sql));
-		    List<WsFidelityGetStatement>  lst = WsFidelityGetStatement(ds.Tables[0]);
+		    List<WsFidelityGetStatement>  lst = WsFidelityGetStatement(await Utils.V(sql));
 		    return lst;
 	    }
 
@@ -276,8 +266,7 @@ namespace ErpWeb.Services.Models
 
 	    public static async Task<List<WsFidelityGetStatementTrans>> WsFidelityGetStatementTrans(string sql)
 	    {
-		    DataSet ds = await Task<DataSet>.Run(()=>DbUtils.ExecDataSet(sql));
-		    List<WsFidelityGetStatementTrans>  lst = WsFidelityGetStatementTrans(ds.Tables[0]);
+		    List<WsFidelityGetStatementTrans>  lst = WsFidelityGetStatementTrans(await Utils.V(sql));
 		    return lst;
 	    }
 
@@ -333,8 +322,7 @@ namespace ErpWeb.Services.Models
 
 	    public static async Task<List<ProcessingCharge>> ProcessingCharge(string sql)
 	    {
-		    DataSet ds = await Task<DataSet>.Run(()=>DbUtils.ExecDataSet(sql));
-		    List<ProcessingCharge>  lst = ProcessingCharge(ds.Tables[0]);
+		    List<ProcessingCharge>  lst = ProcessingCharge(await Utils.V(sql));
 		    return lst;
 	    }
 
@@ -385,8 +373,7 @@ namespace ErpWeb.Services.Models
 
 	    public static async Task<List<JobTax>> JobTax(string sql)
 	    {
-		    DataSet ds = await Task<DataSet>.Run(()=>DbUtils.ExecDataSet(sql));
-		    List<JobTax>  lst = JobTax(ds.Tables[0]);
+		    List<JobTax>  lst = JobTax(await Utils.V(sql));
 		    return lst;
 	    }
 
@@ -427,10 +414,7 @@ namespace ErpWeb.Services.Models
 
 	    public static async Task<List<WsSynenexBalance>> WsSynenexBalance(string sql)
 	    {
-		    DataSet ds = await Task<DataSet>.Run(()=>DbUtils.ExecDataSet(sql));
-		    // Relies on a DataTable overload of WsSynenexBalance declared elsewhere in this partial
-		    // class.
-		    List<WsSynenexBalance>  lst = WsSynenexBalance(ds.Tables[0]);
+		    List<WsSynenexBalance>  lst = WsSynenexBalance(await Utils.V(sql));
 		    return lst;
 	    }
 

@@ -73,9 +73,9 @@ namespace ErpWeb.Services.Models
             // pair, so concurrent calls do not share them.
             ContractAward ba;
             List<ContractAward> s;
-            // The query text is passed straight to SqlSelectRdrAsync. Whatever builds sql decides
+            // The query text is passed straight to Utils.V. Whatever builds sql decides
             // which rows come back and in what order, and the list keeps that order.
-            SqlDataReader rdr = await SqlSelectRdrAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             // The reader was already obtained asynchronously, but Read() and the column lookups
             // below are synchronous, so the mapping runs on a thread-pool thread. That thread
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         {
             ContractAwardee ba;
             List<ContractAwardee> s;
-            SqlDataReader rdr = await SqlSelectRdrAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             // As in ContractAward, the row loop is synchronous and runs on a pool thread.
             return await Task.Run(() =>
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
         {
             ContractAwardMilestone ba;
             List<ContractAwardMilestone> s;
-            SqlDataReader rdr = await SqlSelectRdrAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return await Task.Run(() =>
             {
@@ -394,7 +394,7 @@ namespace ErpWeb.Services.Models
         {
             ContractAwardRole ba;
             List<ContractAwardRole> s;
-            SqlDataReader rdr = await SqlSelectRdrAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return await Task.Run(() =>
             {
@@ -478,7 +478,7 @@ namespace ErpWeb.Services.Models
         {
             ContractAwardType ba;
             List<ContractAwardType> s;
-            SqlDataReader rdr = await SqlSelectRdrAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return await Task.Run(() =>
             {
@@ -562,7 +562,7 @@ namespace ErpWeb.Services.Models
         {
             JobAdvancePayment ba;
             List<JobAdvancePayment> s;
-            SqlDataReader rdr = await SqlSelectRdrAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return await Task.Run(() =>
             {
@@ -668,7 +668,7 @@ namespace ErpWeb.Services.Models
         {
             JobContractPayment ba;
             List<JobContractPayment> s;
-            SqlDataReader rdr = await SqlSelectRdrAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return await Task.Run(() =>
             {
@@ -773,7 +773,7 @@ namespace ErpWeb.Services.Models
         {
             BankTransactionBeneficiary ba;
             List<BankTransactionBeneficiary> s;
-            SqlDataReader rdr = await SqlSelectRdrAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return await Task.Run(() =>
             {
@@ -876,7 +876,7 @@ namespace ErpWeb.Services.Models
         {
             NoncorporateSocialPreference ba;
             List<NoncorporateSocialPreference> s;
-            SqlDataReader rdr = await SqlSelectRdrAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
             return await Task.Run(() =>
             {
@@ -974,7 +974,7 @@ namespace ErpWeb.Services.Models
             List<SocialPreference> s;
             // The blank line here has no effect. The reader is awaited before the mapping starts,
             // just as in the other loaders.
-            SqlDataReader rdr = await SqlSelectRdrAsync(sql);
+            SqlDataReader rdr = await Utils.V(sql);
 
 
             return await Task.Run(() =>

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<BankTransactionObject>?> BankTransactionObject(string sql)
 		{
-			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.SqlRdrAsync(sql, MyCode.WDA.ERP.String);
+			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
 			// The using declaration disposes the reader when the method exits. It also accepts
 			// null, so this check runs before the reader is used. A null reader gives null, and an
 			// empty result gives an empty list.
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<CustomerServiceFee>?> CustomerServiceFee(string sql)
 		{
-			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.SqlRdrAsync(sql, MyCode.WDA.ERP.String);
+			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
 			if (rdr == null) return null;
 			List<CustomerServiceFee> s = new List<CustomerServiceFee>();
 			while (rdr.Read())
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<NfcPaymentQr>?> NfcPaymentQr(string sql)
 		{
-			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.SqlRdrAsync(sql, MyCode.WDA.ERP.String);
+			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
 			if (rdr == null) return null;
 			List<NfcPaymentQr> s = new List<NfcPaymentQr>();
 			while (rdr.Read())
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<WsJalraviaAccountBalance>?> WsJalraviaAccountBalance(string sql)
 		{
-			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.SqlRdrAsync(sql, MyCode.WDA.ERP.String);
+			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
 			if (rdr == null) return null;
 			List<WsJalraviaAccountBalance> s = new List<WsJalraviaAccountBalance>();
 			while (rdr.Read())
@@ -393,7 +393,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<WsJalraviaAccountStmt>?> WsJalraviaAccountStmt(string sql)
 		{
-			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.SqlRdrAsync(sql, MyCode.WDA.ERP.String);
+			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
 			if (rdr == null) return null;
 			List<WsJalraviaAccountStmt> s = new List<WsJalraviaAccountStmt>();
 			while (rdr.Read())
@@ -469,7 +469,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<WsJalraviaAccountStmtTrans>?> WsJalraviaAccountStmtTrans(string sql)
 		{
-			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.SqlRdrAsync(sql, MyCode.WDA.ERP.String);
+			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
 			if (rdr == null) return null;
 			List<WsJalraviaAccountStmtTrans> s = new List<WsJalraviaAccountStmtTrans>();
 			while (rdr.Read())
@@ -556,7 +556,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<WsJalraviaApi>?> WsJalraviaApi(string sql)
 		{
-			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.SqlRdrAsync(sql, MyCode.WDA.ERP.String);
+			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
 			if (rdr == null) return null;
 			List<WsJalraviaApi> s = new List<WsJalraviaApi>();
 			while (rdr.Read())
@@ -627,7 +627,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<HotelManager>?> HotelManager(string sql)
 		{
-			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.SqlRdrAsync(sql, MyCode.WDA.ERP.String);
+			using System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V(sql);
 			// Mapping happens inside this call, before the using declaration disposes the reader.
 			// Any null or empty-result handling comes from the reader overload.
 			return HotelManager(rdr);

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<ReportName>> ReportName(string sql)
         {
-            SqlDataReader rdr = await AccessData.QuerySqlX(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return  ReportName(rdr);
 
         }
@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static List<ReportName> ReportName_X(string sql)
         {
-            SqlDataReader rdr = AccessData.QuerySql(sql);
+            SqlDataReader rdr = Utils.W(sql);
             var reReportName = ReportName(rdr);
             return reReportName;
 
@@ -81,13 +81,13 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         }
         public static async Task<List<RewardPoint>> RewardPoint(string sql)
         {
-            SqlDataReader rdr = await AccessData.QuerySqlX(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return  RewardPoint(rdr);
 
         }
         public static List<RewardPoint> RewardPoint_X(string sql)
         {
-            SqlDataReader rdr = AccessData.QuerySql(sql);
+            SqlDataReader rdr = Utils.W(sql);
             var reRewardPoint = RewardPoint(rdr);
             return reRewardPoint;
 
@@ -136,14 +136,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         #if REPEAT // built in DTO.269.cs
         public static async Task<List<RewardPointEarned>> RewardPointEarned(string sql)
         {
-            SqlDataReader rdr = await AccessData.QuerySqlX(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return  RewardPointEarned(rdr);
 
         }
         #endif
         public static List<RewardPointEarned> RewardPointEarned_X(string sql)
         {
-            SqlDataReader rdr = AccessData.QuerySql(sql);
+            SqlDataReader rdr = Utils.W(sql);
             var reRewardPointEarned = RewardPointEarned(rdr);
             return reRewardPointEarned;
 
@@ -187,14 +187,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         #if REPEAT // built in DTO.269.cs
         public static async Task<List<RewardPointExchange>> RewardPointExchange(string sql)
         {
-            SqlDataReader rdr = await AccessData.QuerySqlX(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return  RewardPointExchange(rdr);
 
         }
         #endif
         public static List<RewardPointExchange> RewardPointExchange_X(string sql)
         {
-            SqlDataReader rdr = AccessData.QuerySql(sql);
+            SqlDataReader rdr = Utils.W(sql);
             var reRewardPointExchange = RewardPointExchange(rdr);
             return reRewardPointExchange;
 
@@ -235,14 +235,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         #if REPEAT // built in DTO.269.cs
         public static async Task<List<RewardPointRedeemed>> RewardPointRedeemed(string sql)
         {
-            SqlDataReader rdr = await AccessData.QuerySqlX(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return  RewardPointRedeemed(rdr);
 
         }
         #endif
         public static List<RewardPointRedeemed> RewardPointRedeemed_X(string sql)
         {
-            SqlDataReader rdr = AccessData.QuerySql(sql);
+            SqlDataReader rdr = Utils.W(sql);
             var reRewardPointRedeemed = RewardPointRedeemed(rdr);
             return reRewardPointRedeemed;
 
@@ -284,13 +284,13 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         }
         public static async Task<List<MobileAppRating>> MobileAppRating(string sql)
         {
-            SqlDataReader rdr = await AccessData.QuerySqlX(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return  MobileAppRating(rdr);
 
         }
         public static List<MobileAppRating> MobileAppRating_X(string sql)
         {
-            SqlDataReader rdr = AccessData.QuerySql(sql);
+            SqlDataReader rdr = Utils.W(sql);
             var reMobileAppRating = MobileAppRating(rdr);
             return reMobileAppRating;
 
@@ -334,14 +334,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         #if REPEAT // built in DTO.269.cs
         public static async Task<List<RequestProvider>> RequestProvider(string sql)
         {
-            SqlDataReader rdr = await AccessData.QuerySqlX(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return  RequestProvider(rdr);
 
         }
         #endif
         public static List<RequestProvider> RequestProvider_X(string sql)
         {
-            SqlDataReader rdr = AccessData.QuerySql(sql);
+            SqlDataReader rdr = Utils.W(sql);
             var reRequestProvider = RequestProvider(rdr);
             return reRequestProvider;
 
@@ -381,14 +381,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         #if REPEAT // built in DTO.269.cs
         public static async Task<List<RequestTemplate>> RequestTemplate(string sql)
         {
-            SqlDataReader rdr = await AccessData.QuerySqlX(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return  RequestTemplate(rdr);
 
         }
         #endif
         public static List<RequestTemplate> RequestTemplate_X(string sql)
         {
-            SqlDataReader rdr = AccessData.QuerySql(sql);
+            SqlDataReader rdr = Utils.W(sql);
             var reRequestTemplate = RequestTemplate(rdr);
             return reRequestTemplate;
 
@@ -431,14 +431,14 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         #if REPEAT // built in DTO.269.cs
         public static async Task<List<RequestTemplateProvider>> RequestTemplateProvider(string sql)
         {
-            SqlDataReader rdr = await AccessData.QuerySqlX(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return  RequestTemplateProvider(rdr);
 
         }
         #endif
         public static List<RequestTemplateProvider> RequestTemplateProvider_X(string sql)
         {
-            SqlDataReader rdr = AccessData.QuerySql(sql);
+            SqlDataReader rdr = Utils.W(sql);
             var reRequestTemplateProvider = RequestTemplateProvider(rdr);
             return reRequestTemplateProvider;
 
@@ -484,13 +484,13 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         }
         public static async Task<List<ReportNameUser>> ReportNameUser(string sql)
         {
-            SqlDataReader rdr = await AccessData.QuerySqlX(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return  ReportNameUser(rdr);
 
         }
         public static List<ReportNameUser> ReportNameUser_X(string sql)
         {
-            SqlDataReader rdr = AccessData.QuerySql(sql);
+            SqlDataReader rdr = Utils.W(sql);
             var reReportNameUser = ReportNameUser(rdr);
             return reReportNameUser;
 
@@ -538,7 +538,7 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         #if REPEAT // built in DTO.269.cs
         public static async Task<List<AgentBanking>> AgentBanking(string sql)
         {
-            SqlDataReader rdr = await AccessData.QuerySqlX(sql);
+            SqlDataReader rdr = await Utils.V(sql);
             return  AgentBanking(rdr);
 
         }
@@ -548,7 +548,7 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         /// </summary>
         public static List<AgentBanking> AgentBanking_X(string sql)
         {
-            SqlDataReader rdr = AccessData.QuerySql(sql);
+            SqlDataReader rdr = Utils.W(sql);
             var reAgentBanking = AgentBanking(rdr);
             return reAgentBanking;
 

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<VehiclePlateAssigned>> VehiclePlateAssignedVehiclePlateNumberFKs(string sqlFilter = "")
     {
-      return await DTO.VehiclePlateAssigned_X("VehiclePlateNumberFK = " + this.EntryID + (sqlFilter.Length > 0 ? " and " + sqlFilter : ""));
+      return await DTO.VehiclePlateAssigned("VehiclePlateNumberFK = " + this.EntryID + (sqlFilter.Length > 0 ? " and " + sqlFilter : ""));
     }
 
 

@@ -171,32 +171,32 @@ namespace ErpWeb.Services.Models {
                     // any stage that has not happened yet loads as null rather than 0 or a default
                     // date.
                     Probate o = new Probate() {
-                        EntryID = Utils.GetDBInt32(rdr[A.St], 0),   // M: PKID, IX: -1, RO: False
-                        DeathsFK = Utils.GetDBInt32(rdr[A.GEM], 0),   // M: Int32, IX: 0, RO: False
-                        ApplicationDate = Utils.GetDBDateTime(rdr[A.QvT]),   // M: DateTime, IX: 0, RO: False
-                        GrantDate = Utils.GetDBDateTimeNull(rdr[A.HGV]),   // M: DateTime, IX: 0, RO: False
-                        GrantedByJudge = Utils.GetDBInt32Null(rdr[A.HGp]),   // M: Int32, IX: 0, RO: False
-                        Notes = Utils.GetDBString(rdr[A.Snz], ""),   // M: String, IX: 0, RO: False
-                        BillDetailsFK = Utils.GetDBInt32Null(rdr[A.KIk]),   // M: Int32, IX: 0, RO: False
-                        Applicant = Utils.GetDBInt32(rdr[A.RMz], 0),   // M: Int32, IX: 0, RO: False
-                        CreatedBy = Utils.GetDBInt32Null(rdr[A.Ssx]),   // M: Int32, IX: 0, RO: False
-                        CreatedOn = Utils.GetDBDateTimeNull(rdr[A.Ssi]),   // M: DateTime, IX: 0, RO: False
-                        UpdatedBy = Utils.GetDBInt32Null(rdr[A.Sux]),   // M: Int32, IX: 0, RO: False
-                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[A.Suj]),   // M: DateTime, IX: 0, RO: False
-                        IsDeleted = Utils.GetDBBool(rdr[A.Suv], false),   // M: Boolean, IX: 0, RO: False
-                        SysRowVersion = Utils.GetDBInt64(rdr[A.Suw], 0),   // M: Int64, IX: 0, RO: True
-                        SysRef = Utils.GetDBString(rdr[A.SysRef], ""),   // M: Guid, IX: 0, RO: True
-                        ApplicationReviewedBy = Utils.GetDBInt32Null(rdr[A.HHm]),   // M: Int32, IX: 0, RO: False
-                        ApplicationReviewedOn = Utils.GetDBDateTimeNull(rdr[A.HH_]),   // M: DateTime, IX: 0, RO: False
-                        ApplicationApprovedByRegistrar = Utils.GetDBInt32Null(rdr[A.HIS]),   // M: Int32, IX: 0, RO: False
-                        ApplicationApprovedOn = Utils.GetDBDateTimeNull(rdr[A.HIt]),   // M: DateTime, IX: 0, RO: False
-                        GrantByCommissionerOfOaths = Utils.GetDBInt32Null(rdr[A.HJD]),   // M: Int32, IX: 0, RO: False
-                        DistributionReviewedBy = Utils.GetDBInt32Null(rdr[A.HJa]),   // M: Int32, IX: 0, RO: False
-                        DistributionReviewedOn = Utils.GetDBDateTimeNull(rdr[A.HKF]),   // M: DateTime, IX: 0, RO: False
-                        DistributionApprovedByJudge = Utils.GetDBInt32Null(rdr[A.HKj]),   // M: Int32, IX: 0, RO: False
-                        DistributionApprovedOn = Utils.GetDBDateTimeNull(rdr[A.HLA]),   // M: DateTime, IX: 0, RO: False
-                        DistributionCompletedOn = Utils.GetDBDateTimeNull(rdr[A.HLN]),   // M: DateTime, IX: 0, RO: False
-                        DistributionConfirmedBy = Utils.GetDBInt32Null(rdr[A.HLf]),   // M: Int32, IX: 0, RO: False
+                        EntryID = Utils.GetDBInt32(rdr[A.StringTable.St], 0),   // M: PKID, IX: -1, RO: False
+                        DeathsFK = Utils.GetDBInt32(rdr[A.StringTable.GEM], 0),   // M: Int32, IX: 0, RO: False
+                        ApplicationDate = Utils.GetDBDateTime(rdr[A.StringTable.QvT]),   // M: DateTime, IX: 0, RO: False
+                        GrantDate = Utils.GetDBDateTimeNull(rdr[A.StringTable.HGV]),   // M: DateTime, IX: 0, RO: False
+                        GrantedByJudge = Utils.GetDBInt32Null(rdr[A.StringTable.HGp]),   // M: Int32, IX: 0, RO: False
+                        Notes = Utils.GetDBString(rdr[A.StringTable.Snz], ""),   // M: String, IX: 0, RO: False
+                        BillDetailsFK = Utils.GetDBInt32Null(rdr[A.StringTable.KIk]),   // M: Int32, IX: 0, RO: False
+                        Applicant = Utils.GetDBInt32(rdr[A.StringTable.RMz], 0),   // M: Int32, IX: 0, RO: False
+                        CreatedBy = Utils.GetDBInt32Null(rdr[A.StringTable.Ssx]),   // M: Int32, IX: 0, RO: False
+                        CreatedOn = Utils.GetDBDateTimeNull(rdr[A.StringTable.Ssi]),   // M: DateTime, IX: 0, RO: False
+                        UpdatedBy = Utils.GetDBInt32Null(rdr[A.StringTable.Sux]),   // M: Int32, IX: 0, RO: False
+                        UpdatedOn = Utils.GetDBDateTimeNull(rdr[A.StringTable.Suj]),   // M: DateTime, IX: 0, RO: False
+                        IsDeleted = Utils.GetDBBool(rdr[A.StringTable.Suv], false),   // M: Boolean, IX: 0, RO: False
+                        SysRowVersion = Utils.GetDBInt64(rdr[A.StringTable.Suw], 0),   // M: Int64, IX: 0, RO: True
+                        SysRef = Utils.GetDBString(rdr[A.StringTable.SysRef], ""),   // M: Guid, IX: 0, RO: True
+                        ApplicationReviewedBy = Utils.GetDBInt32Null(rdr[A.StringTable.HHm]),   // M: Int32, IX: 0, RO: False
+                        ApplicationReviewedOn = Utils.GetDBDateTimeNull(rdr[A.StringTable.HH_]),   // M: DateTime, IX: 0, RO: False
+                        ApplicationApprovedByRegistrar = Utils.GetDBInt32Null(rdr[A.StringTable.HIS]),   // M: Int32, IX: 0, RO: False
+                        ApplicationApprovedOn = Utils.GetDBDateTimeNull(rdr[A.StringTable.HIt]),   // M: DateTime, IX: 0, RO: False
+                        GrantByCommissionerOfOaths = Utils.GetDBInt32Null(rdr[A.StringTable.HJD]),   // M: Int32, IX: 0, RO: False
+                        DistributionReviewedBy = Utils.GetDBInt32Null(rdr[A.StringTable.HJa]),   // M: Int32, IX: 0, RO: False
+                        DistributionReviewedOn = Utils.GetDBDateTimeNull(rdr[A.StringTable.HKF]),   // M: DateTime, IX: 0, RO: False
+                        DistributionApprovedByJudge = Utils.GetDBInt32Null(rdr[A.StringTable.HKj]),   // M: Int32, IX: 0, RO: False
+                        DistributionApprovedOn = Utils.GetDBDateTimeNull(rdr[A.StringTable.HLA]),   // M: DateTime, IX: 0, RO: False
+                        DistributionCompletedOn = Utils.GetDBDateTimeNull(rdr[A.StringTable.HLN]),   // M: DateTime, IX: 0, RO: False
+                        DistributionConfirmedBy = Utils.GetDBInt32Null(rdr[A.StringTable.HLf]),   // M: Int32, IX: 0, RO: False
                     };
                     a.Add(o);
                 }

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		   // The query runs asynchronously, but row reading in the overload below is synchronous.
 		   // The reader is disposed both there and by this using block. Disposing a SqlDataReader
 		   // twice follows the IDisposable convention of a repeat call doing nothing.
-		   using (SqlDataReader rdr = await DataAccess.ExecuteReaderAsync(sql))
+		   using (SqlDataReader rdr = await Utils.V(sql))
 		   {
 			   // If the reader is null, this returns null rather than an empty list.
 			   return XSysClientMenu(rdr);
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         {
             // Execution is awaited, but rows are then read synchronously by the reader overload.
             // That overload disposes the reader before this using block does.
-            using (SqlDataReader rdr = await DataAccess.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 // A null reader results in null.
                 return XSysGateway(rdr);
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
         {
             // Execution is awaited, and reading is synchronous. A null reader passes through as
             // null.
-            using (SqlDataReader rdr = await DataAccess.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return XSysClientCategory(rdr);
             }
@@ -341,7 +341,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<XSysClientCategoryList>> XSysClientCategoryList(string sql)
 		{
 		   // Execution is awaited, then the rows are read synchronously.
-		   using (SqlDataReader rdr = await DataAccess.ExecuteReaderAsync(sql))
+		   using (SqlDataReader rdr = await Utils.V(sql))
 		   {
 			   return XSysClientCategoryList(rdr);
 		   }
@@ -405,7 +405,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ObjectsLinks>> ObjectsLinks(string sql)
         {
             // Execution is awaited, then the rows are read synchronously.
-            using (SqlDataReader rdr = await DataAccess.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return ObjectsLinks(rdr);
             }
@@ -470,7 +470,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DepartmentKpiActual>> DepartmentKpiActual(string sql)
         {
             // Execution is awaited, then the rows are read synchronously.
-            using (SqlDataReader rdr = await DataAccess.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return DepartmentKpiActual(rdr);
             }
@@ -538,7 +538,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeKpi>> EmployeeKpi(string sql)
         {
             // Execution is awaited, then the rows are read synchronously.
-            using (SqlDataReader rdr = await DataAccess.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return EmployeeKpi(rdr);
             }
@@ -609,7 +609,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeKpiActual>> EmployeeKpiActual(string sql)
         {
             // Execution is awaited, then the rows are read synchronously.
-            using (SqlDataReader rdr = await DataAccess.ExecuteReaderAsync(sql))
+            using (SqlDataReader rdr = await Utils.V(sql))
             {
                 return EmployeeKpiActual(rdr);
             }
@@ -678,7 +678,7 @@ namespace ErpWeb.Services.Models
 		{
 		   // Execution is awaited, and the reader is then handed to the AdmissionApplication
 		   // reader overload.
-		   using (SqlDataReader rdr = await DataAccess.ExecuteReaderAsync(sql))
+		   using (SqlDataReader rdr = await Utils.V(sql))
 		   {
 			   return AdmissionApplication(rdr);
 		   }

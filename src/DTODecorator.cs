@@ -18,10 +18,10 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.203.cs
         public static async Task<List<WeightRange>> WeightRange(string sql)
         {
-            // The cast means ExecSqlReader must yield a SqlDataReader; any other reader type fails
+            // The cast means Utils.V must yield a SqlDataReader; any other reader type fails
             // here with InvalidCastException. The using block disposes the reader after mapping,
             // so the returned list never holds an open reader.
-            using (SqlDataReader rdr = (SqlDataReader)await sql.ExecSqlReader())
+            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
             {
                 // A using block on a null reference is legal in C#, so this check sits inside it
                 // without a dispose error.
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourierAgent>> CourierAgent(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await sql.ExecSqlReader())
+            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourierServiceProvider>> CourierServiceProvider(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await sql.ExecSqlReader())
+            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourierCharges>> CourierCharges(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await sql.ExecSqlReader())
+            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CourierChargesPremium>> CourierChargesPremium(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await sql.ExecSqlReader())
+            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -475,7 +475,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PremiumFeature>> PremiumFeature(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await sql.ExecSqlReader())
+            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -548,7 +548,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CashFlowNotice>> CashFlowNotice(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await sql.ExecSqlReader())
+            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -642,7 +642,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CashFlowMandate>> CashFlowMandate(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await sql.ExecSqlReader())
+            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
             {
                 if (rdr == null) return null;
 
@@ -722,7 +722,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<CashFlow>> CashFlow(string sql)
         {
-            using (SqlDataReader rdr = (SqlDataReader)await sql.ExecSqlReader())
+            using (SqlDataReader rdr = (SqlDataReader)await Utils.V(sql))
             {
                 // The list is fully built before the using block ends, so disposal here cannot cut
                 // off rows still being read.

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<Sparepart>> Sparepart(string sql)
         {
-            SqlDataReader rdr = await V(sql).ExecuteAsync();
+            SqlDataReader rdr = await V(sql);
             return Sparepart(rdr);
         }
         /// <summary>
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         }
 		public async static Task<List<SparePartCategory>> SparePartCategory(string sql)
 		{
-		    SqlDataReader rdr = await V(sql).ExecuteAsync();
+		    SqlDataReader rdr = await V(sql);
 		    return SparePartCategory(rdr);
 		}
 		public static List<SparePartCategory> SparePartCategory_X(string sql)
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<SparePartCategoryList>> SparePartCategoryList(string sql)
 		{
-		    SqlDataReader rdr = await V(sql).ExecuteAsync();
+		    SqlDataReader rdr = await V(sql);
 		    return SparePartCategoryList(rdr);
 		}
 		public static List<SparePartCategoryList> SparePartCategoryList_X(string sql)
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<SparepartModel>> SparepartModel(string sql)
 		{
-		    SqlDataReader rdr = await V(sql).ExecuteAsync();
+		    SqlDataReader rdr = await V(sql);
 		    return SparepartModel(rdr);
 		}
 		public static List<SparepartModel> SparepartModel_X(string sql)
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<SparepartPrice>> SparepartPrice(string sql)
 		{
-		    SqlDataReader rdr = await V(sql).ExecuteAsync();
+		    SqlDataReader rdr = await V(sql);
 		    return SparepartPrice(rdr);
 		}
 		public static List<SparepartPrice> SparepartPrice_X(string sql)
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
 		}
         public async static Task<List<SparepartTrans>> SparepartTrans(string sql)
         {
-            SqlDataReader rdr = await V(sql).ExecuteAsync();
+            SqlDataReader rdr = await V(sql);
             return SparepartTrans(rdr);
         }
         public static List<SparepartTrans> SparepartTrans_X(string sql)
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
         }
 		public async static Task<List<SparepartTransRating>> SparepartTransRating(string sql)
 		{
-		    SqlDataReader rdr = await V(sql).ExecuteAsync();
+		    SqlDataReader rdr = await V(sql);
 		    return SparepartTransRating(rdr);
 		}
 		public static List<SparepartTransRating> SparepartTransRating_X(string sql)
@@ -351,7 +351,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<SparepartTransRatingItem>> SparepartTransRatingItem(string sql)
 		{
-		    SqlDataReader rdr = await V(sql).ExecuteAsync();
+		    SqlDataReader rdr = await V(sql);
 		    return SparepartTransRatingItem(rdr);
 		}
 		public static List<SparepartTransRatingItem> SparepartTransRatingItem_X(string sql)
@@ -387,7 +387,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<SparepartAttachment>> SparepartAttachment(string sql)
 		{
-		    SqlDataReader rdr = await V(sql).ExecuteAsync();
+		    SqlDataReader rdr = await V(sql);
 		    return SparepartAttachment(rdr);
 		}
 		public static List<SparepartAttachment> SparepartAttachment_X(string sql)
@@ -428,7 +428,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<SparepartAttachmentType>> SparepartAttachmentType(string sql)
 		{
-		    SqlDataReader rdr = await V(sql).ExecuteAsync();
+		    SqlDataReader rdr = await V(sql);
 		    return SparepartAttachmentType(rdr);
 		}
 		public static List<SparepartAttachmentType> SparepartAttachmentType_X(string sql)
@@ -471,7 +471,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public async static Task<List<SparepartCombo>> SparepartCombo(string sql)
 		{
-		    SqlDataReader rdr = await V(sql).ExecuteAsync();
+		    SqlDataReader rdr = await V(sql);
 		    return SparepartCombo(rdr);
 		}
 		public static List<SparepartCombo> SparepartCombo_X(string sql)

@@ -307,6 +307,32 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
+        /// The EmployeeQuerySanction rows that whereFormat selects: a WHERE clause whose {0}, {1}... places take args.
+        /// </summary>
+        public static async Task<List<EmployeeQuerySanction>> EmployeeQuerySanction_SQL(string whereFormat, params object[] args)
+        {
+            return EmployeeQuerySanction(await Utils.V("SELECT * FROM tbEmployeeQuerySanction " + string.Format(System.Globalization.CultureInfo.InvariantCulture, whereFormat, args)));
+        }
+
+        /// <summary>
+        /// The sanctions kept under key for the current request, or null.
+        /// </summary>
+        public static List<EmployeeQuerySanction> EmployeeQuerySanction_S(string key)
+        {
+            return System.Web.HttpContext.Current == null ? null : System.Web.HttpContext.Current.Items[key] as List<EmployeeQuerySanction>;
+        }
+
+        /// <summary>
+        /// Keeps list under key for the current request; returns list.
+        /// </summary>
+        public static List<EmployeeQuerySanction> EmployeeQuerySanction_S(string key, List<EmployeeQuerySanction> list)
+        {
+            if (System.Web.HttpContext.Current != null)
+                System.Web.HttpContext.Current.Items[key] = list;
+            return list;
+        }
+
+        /// <summary>
         /// Maps sanctions. The terminated and suspended keys are both optional and read
         /// independently, so a row can carry either, both or neither.
         /// </summary>

@@ -138,7 +138,6 @@ namespace ErpWeb.Services.Models
         /// be expected to supply one, and adding it here would make every existing query fail on
         /// the missing column.
         /// </summary>
-        #if REPEAT // built in DTO.304.cs
         public static List<InspectionAttachmentType> InspectionAttachmentType(SqlDataReader rdr)
         {
             using (rdr)
@@ -164,7 +163,6 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
-        #endif
         public async static Task<List<InspectionTeamAgent>> InspectionTeamAgent(string sql)
         {
             return InspectionTeamAgent(await Utils.V(sql));
@@ -177,7 +175,6 @@ namespace ErpWeb.Services.Models
         /// Maps agent team members. CustomerFK and InspectionFK default to 0 on NULL; DateStarted
         /// and DateEnded stay null so an open-ended assignment is kept as such.
         /// </summary>
-        #if REPEAT // built in DTO.304.cs
         public static List<InspectionTeamAgent> InspectionTeamAgent(SqlDataReader rdr)
         {
             using (rdr)
@@ -207,7 +204,6 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
-        #endif
         public async static Task<List<InspectionTeamStaff>> InspectionTeamStaff(string sql)
         {
             return InspectionTeamStaff(await Utils.V(sql));
@@ -220,7 +216,6 @@ namespace ErpWeb.Services.Models
         /// Maps staff team members; identical in shape to the agent mapper except that EmployeeFK
         /// replaces CustomerFK, so changes to one usually belong in both.
         /// </summary>
-        #if REPEAT // built in DTO.304.cs
         public static List<InspectionTeamStaff> InspectionTeamStaff(SqlDataReader rdr)
         {
             using (rdr)
@@ -250,7 +245,6 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
-        #endif
         public async static Task<List<InspectionType>> InspectionType(string sql)
         {
             return InspectionType(await Utils.V(sql));
@@ -263,7 +257,6 @@ namespace ErpWeb.Services.Models
         /// Maps inspection types. Like the attachment type and insurance type mappers it reads no
         /// SysRef column.
         /// </summary>
-        #if REPEAT // built in DTO.304.cs
         public static List<InspectionType> InspectionType(SqlDataReader rdr)
         {
             using (rdr)
@@ -288,7 +281,6 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
-        #endif
         public async static Task<List<InsuranceType>> InsuranceType(string sql)
         {
             return InsuranceType(await Utils.V(sql));
@@ -446,10 +438,10 @@ namespace ErpWeb.Services.Models
                         InvestmentFK = rdr["InvestmentFK"].GetDBInt32(0),
                         DateDue = rdr["DateDue"].GetDBDateTime(),
                         PrincipalAmountDue = rdr["PrincipalAmountDue"].GetDBDecimal(0),
-                        InterestAmountDue = rdr["InterestAmountDue"].GetDBDecimalNull(0),
+                        InterestAmountDue = Utils.GetDBDecimalNull(rdr["InterestAmountDue"], 0),
                         PrincipalAmountReceived = rdr["PrincipalAmountReceived"].GetDBDecimal(0),
-                        InterestAmountReceived = rdr["InterestAmountReceived"].GetDBDecimalNull(0),
-                        RunningBalance = rdr["RunningBalance"].GetDBDecimalNull(0),
+                        InterestAmountReceived = Utils.GetDBDecimalNull(rdr["InterestAmountReceived"], 0),
+                        RunningBalance = Utils.GetDBDecimalNull(rdr["RunningBalance"], 0),
                         PostingChartFK = rdr["PostingChartFK"].GetDBInt32Null(),
                         Notes = rdr["Notes"].GetDBString(),
                         CreatedBy = rdr["CreatedBy"].GetDBInt32Null(),

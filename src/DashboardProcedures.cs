@@ -79,6 +79,36 @@ namespace ErpWeb.Services.Models
                 "&";
         }
 
+        // Names of the parameters of ToStringUrlParameters (a foreign key with its parent: the parent's navigation name).
+        private static string EntryIdAttributeName(bool withParents) { return nameof(EntryID); }
+        private static string ObjectMenuFkAttributeName(bool withParents) { return withParents ? nameof(ObjectMenuObjectMenuFK) : nameof(ObjectMenuFK); }
+        private static string IsRefreshOnUpdateAttributeName(bool withParents) { return nameof(IsRefreshOnUpdate); }
+        private static string IsRefreshDailyAttributeName(bool withParents) { return nameof(IsRefreshDaily); }
+        private static string IsRefreshWeeklyAttributeName(bool withParents) { return nameof(IsRefreshWeekly); }
+        private static string IsRefreshMonthlyAttributeName(bool withParents) { return nameof(IsRefreshMonthly); }
+        private static string StartTimeAttributeName(bool withParents) { return nameof(StartTime); }
+        private static string StartDayOfWeekAttributeName(bool withParents) { return nameof(StartDayOfWeek); }
+        private static string StartDayOfMonthAttributeName(bool withParents) { return nameof(StartDayOfMonth); }
+        private static string LastStartTimeForRefreshAttributeName(bool withParents) { return nameof(LastStartTimeForRefresh); }
+        private static string LastStartTimeForDailyAttributeName(bool withParents) { return nameof(LastStartTimeForDaily); }
+        private static string LastStartDateForWeeklyAttributeName(bool withParents) { return nameof(LastStartDateForWeekly); }
+        private static string LastStartDateForMonthlyAttributeName(bool withParents) { return nameof(LastStartDateForMonthly); }
+        private static string UpdateTemplateAttributeName(bool withParents) { return nameof(UpdateTemplate); }
+        private static string DailyTemplateAttributeName(bool withParents) { return nameof(DailyTemplate); }
+        private static string WeeklyTemplateAttributeName(bool withParents) { return nameof(WeeklyTemplate); }
+        private static string MonthlyTemplateAttributeName(bool withParents) { return nameof(MonthlyTemplate); }
+        private static string SmsDelayMinutesAttributeName(bool withParents) { return nameof(SmsDelayMinutes); }
+        private static string EmailDelayMinutesAttributeName(bool withParents) { return nameof(EmailDelayMinutes); }
+        private static string DashboardDelayMinutesAttributeName(bool withParents) { return nameof(DashboardDelayMinutes); }
+        private static string NotesAttributeName(bool withParents) { return nameof(Notes); }
+        private static string CreatedByAttributeName(bool withParents) { return nameof(CreatedBy); }
+        private static string CreatedOnAttributeName(bool withParents) { return nameof(CreatedOn); }
+        private static string UpdatedByAttributeName(bool withParents) { return nameof(UpdatedBy); }
+        private static string UpdatedOnAttributeName(bool withParents) { return nameof(UpdatedOn); }
+        private static string IsDeletedAttributeName(bool withParents) { return nameof(IsDeleted); }
+        private static string SysRowVersionAttributeName(bool withParents) { return nameof(SysRowVersion); }
+        private static string SysRefAttributeName(bool withParents) { return nameof(SysRef); }
+
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");

@@ -128,6 +128,21 @@ namespace ErpWeb.Services.Models
             return Task<ICollection<DataChangeRequestProcessingException>>.Factory.StartNew(() => i.DataChangeRequestProcessingExceptionDataChangeRequestFKs_(sqlFilter));
         }
 
+        private ICollection<DataChangeRequestAttachment> DataChangeRequestAttachmentDataChangeRequestFKs_(string sqlFilter)
+        {
+            return DTO.DataChangeRequestAttachment(Utils.V("SELECT * FROM [dbo].[tbDataChangeRequestAttachment] WHERE DataChangeRequestFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter("@EntryID", EntryID)).GetAwaiter().GetResult());
+        }
+
+        private ICollection<DataChangeRequestProcessing> DataChangeRequestProcessingDataChangeRequestFKs_(string sqlFilter)
+        {
+            return DTO.DataChangeRequestProcessing(Utils.V("SELECT * FROM [dbo].[tbDataChangeRequestProcessing] WHERE DataChangeRequestFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter("@EntryID", EntryID)).GetAwaiter().GetResult());
+        }
+
+        private ICollection<DataChangeRequestProcessingException> DataChangeRequestProcessingExceptionDataChangeRequestFKs_(string sqlFilter)
+        {
+            return DTO.DataChangeRequestProcessingException(Utils.V("SELECT * FROM [dbo].[tbDataChangeRequestProcessingException] WHERE DataChangeRequestFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter("@EntryID", EntryID)).GetAwaiter().GetResult());
+        }
+
         #endregion
 
         #region Custom Properties

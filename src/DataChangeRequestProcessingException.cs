@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Sql
         #region Sql
-        private static string _SysDataSP = MyCode.Consts.SysDataSP;
+        private static string _SysDataSP = Sessions.DefaultSysDataSP;
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         } }
 
         // data operations
-        public static string SysDataSP { set; private get; } = ReferenceDefaultsSQLServer.SysDataSqlSP;
+        public static string SysDataSP { set; private get; } = MyCode.Consts.SysDataSP;
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " " +

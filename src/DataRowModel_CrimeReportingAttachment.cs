@@ -194,6 +194,10 @@ namespace ErpWeb.Services.Models
 
 
     public partial class CrimeReportingAttachment_Search	{
+        /// <summary>The select list and FROM of tbCrimeReportingAttachment, after "SELECT " (CrimeReporting.cs).</summary>
+        public const string _SELECT = "* FROM tbCrimeReportingAttachment";
+        /// <summary>The condition every search of tbCrimeReportingAttachment starts from (CrimeReporting.cs).</summary>
+        public const string _WHERE = "1 = 1";
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int? _EntryID_1;

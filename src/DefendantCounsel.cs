@@ -10,6 +10,7 @@ using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 using ErpWeb.Services.Models;
+using static ErpWeb.Services.Models.FcStrings;
 
 namespace ErpWeb.Services.Models
 {
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
         //References where FK in related
         public virtual async System.Threading.Tasks.Task<ICollection<CaseFiling>> CaseFilingFiledByDefendantFKs(string sqlFilter = "")
         {
-            return await DTO.CaseFiling_X(sqlFilter == "" ? fcString("DefendantCounselFiledByDefendantFK") : sqlFilter);
+            return await DTO.CaseFiling(sqlFilter == "" ? fcString("DefendantCounselFiledByDefendantFK") : sqlFilter);
         }
 #endregion
 

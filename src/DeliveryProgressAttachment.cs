@@ -44,6 +44,14 @@ namespace ErpWeb.Services.Models
 
         public int DeliveryProgressId { get; set; }
         public string Extension { get; set; }
+
+        /// <summary>
+        /// The rows that the data procedure gives for the command and the filter (its first two arguments).
+        /// </summary>
+        public static async System.Threading.Tasks.Task<System.Collections.Generic.List<DeliveryProgressAttachment>> Entities(string procedure, string command, string filter)
+        {
+            return DTO.DeliveryProgressAttachment(await Utils.V("EXEC " + procedure + " @p0, @p1", new System.Data.SqlClient.SqlParameter("@p0", command), new System.Data.SqlClient.SqlParameter("@p1", filter)));
+        }
     }
 
     public partial class DeliveryProgressAttachment_Search

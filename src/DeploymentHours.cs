@@ -14,6 +14,20 @@ namespace ErpWeb.Services.Models
     [Table("tbDeploymentHours", Schema = "dbo")]
     public partial class DeploymentHours
     {
+
+        /// <summary>Column names of the table that the DTO readers name.</summary>
+        public static class Cols
+        {
+            public const string DeploymentFK = "DeploymentFK";
+            public const string pYear = "pYear";
+            public const string pMonth = "pMonth";
+            public const string WeekdayNormalHoursWorked = "WeekdayNormalHoursWorked";
+            public const string WeekdayOvertimeHoursWorked = "WeekdayOvertimeHoursWorked";
+            public const string WeekendOvertimeHoursWorked = "WeekendOvertimeHoursWorked";
+            public const string HolidayOvertimeHoursWorked = "HolidayOvertimeHoursWorked";
+            public const string ApprovedBy = "ApprovedBy";
+            public const string Notes = "Notes";
+        }
         private Deployment _DeploymentDeploymentFK;
         private Employee _EmployeeApprovedBy;
 
@@ -83,6 +97,8 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "DeploymentHours"; } }
         public string _TableName { get { return "tbDeploymentHours"; } }
         public string _SelectSQL { get { return "[sysdata_tbDeploymentHours_J]"; } }
+        /// <summary>The select of the rows with the table named DeploymentHours, for conditions on DeploymentHours.column.</summary>
+        public static string RefreshSelectSql { get { return "select DeploymentHours.* from dbo.tbDeploymentHours DeploymentHours"; } }
         #endregion
 
         #region "SQLs"

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        private static string _SysDataSP = MyCode.Config.SysDataSP;
+        private static string _SysDataSP = MyCode.Consts.SysDataSP;
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = "Id")]

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "tbDirectLoanRequest"; }}
         public string _SelectSQL { get { return "SELECT * FROM tbDirectLoanRequest"; }}
 
-        public static string SysDataSP { private get; set; } = Utils.GetSysDataSP();
+        public static string SysDataSP { private get; set; } = Consts.SysDataSP;
         #endregion
         #region Methods
         public override string ToString()
@@ -116,12 +116,12 @@ namespace ErpWeb.Services.Models
         /// Get children DirectLoanRepayment(DirectLoanRequestFK) : Many to One
         public async virtual Task<ICollection<DirectLoanRepayment>> DirectLoanRepaymentDirectLoanRequestFKs(string sqlFilter = "") 
         { 
-            return await DTODirectLoanRepayment.DirectLoanRepaymentsWhere("DirectLoanRequestFK = " + EntryID + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+            return await DTO.DirectLoanRepayment("SELECT * FROM tbDirectLoanRepayment WHERE DirectLoanRequestFK = " + EntryID + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
         }
         /// Get children DirectLoanRequestAttachment(DirectLoanRequestFK) : Many to One
         public async virtual Task<ICollection<DirectLoanRequestAttachment>> DirectLoanRequestAttachmentDirectLoanRequestFKs(string sqlFilter = "") 
         { 
-            return await DTODirectLoanRequestAttachment.DirectLoanRequestAttachmentsWhere("DirectLoanRequestFK = " + EntryID + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+            return await DTO.DirectLoanRequestAttachment("SELECT * FROM tbDirectLoanRequestAttachment WHERE DirectLoanRequestFK = " + EntryID + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
         }
 
         [ForeignKey("Borrower")]
@@ -212,23 +212,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return  $"{Utils.Setting("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return  $"{Utils.Setting("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowFirst&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowFirst&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return  $"{Utils.Setting("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowLast&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowLast&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return  $"{Utils.Setting("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowPrevious&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowPrevious&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return  $"{Utils.Setting("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowNext&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowNext&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion
 

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL
         {
             get {
-                    return TABLA.SelSQL;
+                    return "SELECT * FROM [dbo].[" + _TableName + "]";
             }
         }
 		#endregion
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 			{
 				sqlFilter = "AND " + sqlFilter;
 			}
-			List<BillingServiceDiscount> listFKs = await DTO.BillingServiceDiscount(BillingServiceDiscount.SELECT + " FROM " + BillingServiceDiscount._TableName + " WHERE tbDiscountType_Id_DiscountType_Fk = " + this.EntryID + sqlFilter + BillingServiceDiscount.GROUPBY);
+			List<BillingServiceDiscount> listFKs = await DTO.BillingServiceDiscount("SELECT *" + " FROM " + new BillingServiceDiscount()._TableName + " WHERE tbDiscountType_Id_DiscountType_Fk = " + this.EntryID + sqlFilter);
             return listFKs;
 		}
 		public virtual async Task<ICollection<InvoiceDiscount>> InvoiceDiscountDiscountTypeFKs(string sqlFilter = "")
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 			{
 				sqlFilter = "AND " + sqlFilter;
 			}
-			List<InvoiceDiscount> listFKs = await DTO.InvoiceDiscount(InvoiceDiscount.SELECT + " FROM " + InvoiceDiscount._TableName + " WHERE tbDiscountType_Id_DiscountType_Fk = " + this.EntryID + sqlFilter + InvoiceDiscount.GROUPBY);
+			List<InvoiceDiscount> listFKs = await DTO.InvoiceDiscount("SELECT *" + " FROM " + new InvoiceDiscount()._TableName + " WHERE tbDiscountType_Id_DiscountType_Fk = " + this.EntryID + sqlFilter);
             return listFKs;
 		}
 		#endregion Joins

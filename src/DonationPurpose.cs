@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL string filter</param>
         public async virtual Task<ICollection<DonationPurpose>> DonationPurposeParentFKs(string sqlFilter = "")
         {
-            return await DbO.Fs(this).P().CollectionAsync<Models.DonationPurpose>("EntryID");
+            return await DataHelper.ObjectListAsync<Models.DonationPurpose>(null, "ParentFK", EntryID, sqlFilter);
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL string filter</param>
         public async virtual Task<ICollection<Models.DonationRequest>> DonationRequestDonationPurposeFKs(string sqlFilter = "")
         {
-            return await DbO.Fs(this).P().CollectionAsync<Models.DonationRequest>("EntryID");
+            return await DataHelper.ObjectListAsync<Models.DonationRequest>(null, "DonationPurposeFK", EntryID, sqlFilter);
         }
 
         /// <summary>

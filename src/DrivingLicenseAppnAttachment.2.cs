@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         private DrivingLicenseAppn _DrivingLicenseAppnDrivingLicenseAppnFK;
         private DrivingLicenseAppnAttachmentType _DrivingLicenseAppnAttachmentTypeAttachmentType;
 
-        private static string _SysDataSP = Constant.System_Data_StoreProcedure;
+        private static string _SysDataSP = MyCode.Consts.SysDataSP;
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         //*********************************************************************************************
         // ALL: Retrieve all records (with paging info passed)

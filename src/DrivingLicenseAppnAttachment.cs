@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 		#region References
 		
 		#if REPEAT // built in DrivingLicenseAppnAttachment.2.cs
-		private static string _SysDataSP=MyCode.SCV.Param_View.SP_ExecSelectWhere;
+		private static string _SysDataSP=MyCode.Consts.SysDataSP;
 		public static string SysDataSP { private get { return _SysDataSP;} set { _SysDataSP = value; } }
 		public static string ALL(string search="",int pageNo=1,int pageSize=25){ return "exec " + SysDataSP + " N'DrivingLicenseAppnAttachment_ALL',N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowFirst(int id,string search=""){ return "exec " + SysDataSP + " N'DrivingLicenseAppnAttachment_GT',N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 		
 		#region Search
 		
-		private string _SysDataSP=MyCode.SCV.Param_View.SP_ExecSelectWhere;
+		private string _SysDataSP=MyCode.Consts.SysDataSP;
 		public string SysDataSP { private get { return _SysDataSP;} set { _SysDataSP = value; } }
 		public string Search()
 		{

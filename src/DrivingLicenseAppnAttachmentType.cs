@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 		
 		#region References
 		
-		private static string _SysDataSP=MyCode.SCV.Param_View.SP_ExecSelectWhere;
+		private static string _SysDataSP=MyCode.Consts.SysDataSP;
 		public static string SysDataSP { private get { return _SysDataSP;} set { _SysDataSP = value; } }
 		public static string ALL(string search="",int pageNo=1,int pageSize=25){ return "exec " + SysDataSP + " N'DrivingLicenseAppnAttachmentType_ALL',N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowFirst(int id,string search=""){ return "exec " + SysDataSP + " N'DrivingLicenseAppnAttachmentType_GT',N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + MyCode.Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
@@ -45,6 +45,10 @@ namespace ErpWeb.Services.Models
 			return _DrivingLicenseAppnAttachmentDrivingLicenseAppnAttachmentTypeAttachmentTypes;
 		}
 		private ICollection<DrivingLicenseAppnAttachment> _DrivingLicenseAppnAttachmentDrivingLicenseAppnAttachmentTypeAttachmentTypes=null;
+		public string ToStringUrlParameters(bool withParents = false)
+		{
+			return "{DrivingLicenseAppnAttachmentType" + (EntryID < 1 ? "" : "[EntryID]=" + EntryID.ToString() + "") + (string.IsNullOrEmpty(DrivingLicenseAppnAttachmentTypeName) ? "" : "[DrivingLicenseAppnAttachmentTypeName]=" + DrivingLicenseAppnAttachmentTypeName + "") + "[IsRequired]=" + IsRequired.ToString() + "" + (!CreatedBy.HasValue ? "" : "[CreatedBy]=" + CreatedBy.ToString() + "") + (!CreatedOn.HasValue ? "" : "[CreatedOn]=" + CreatedOn.ToString() + "") + (!UpdatedBy.HasValue ? "" : "[UpdatedBy]=" + UpdatedBy.ToString() + "") + (!UpdatedOn.HasValue ? "" : "[UpdatedOn]=" + UpdatedOn.ToString() + "") + "[IsDeleted]=" + IsDeleted.ToString() + "" + "[SysRowVersion]=" + SysRowVersion.ToString() + "" + "}";
+		}
 		
 		#endregion
 	}
@@ -61,7 +65,7 @@ namespace ErpWeb.Services.Models
 		
 		#region Search
 		
-		private string _SysDataSP=MyCode.SCV.Param_View.SP_ExecSelectWhere;
+		private string _SysDataSP=MyCode.Consts.SysDataSP;
 		public string SysDataSP { private get { return _SysDataSP;} set { _SysDataSP = value; } }
 		public string Search()
 		{

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models {
         public int ExpectedDuration { get; set; }
         public bool IsDeleted { get; set; }
         public bool IsRequired { get; set; }
-        public int ParentFK { get; set; }
+        public int? ParentFK { get; set; }
         public int ProcessingActionFK { get; set; }
         public string SortOrder { get; set; }
         public string Status { get; set; }

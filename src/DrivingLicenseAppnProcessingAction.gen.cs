@@ -54,10 +54,10 @@ namespace  ErpWeb.Services.Models {
 
         // child collections
         public virtual async Task<ICollection<DrivingLicenseAppnProcessing>> DrivingLicenseAppnProcessingDrivingLicenseAppnProcessingActionFKs(string sqlFilter = "") {
-            return DrivingLicenseAppnProcessingService.ALL(DrivingLicenseAppnProcessing.ALL_SP + " @MasterEntityFK=" + EntryID + ", @MasterEntity='DrivingLicenseAppnProcessingAction'" + (!String.IsNullOrWhiteSpace(sqlFilter) ? ", @filter='" + sqlFilter.Replace("'", "''") + "'" : "")) ?? new HashSet<DrivingLicenseAppnProcessing>();
+            return (ICollection<DrivingLicenseAppnProcessing>)DTO.DrivingLicenseAppnProcessing_X(DrivingLicenseAppnProcessing.ALL_SP + " @MasterEntityFK=" + EntryID + ", @MasterEntity='DrivingLicenseAppnProcessingAction'" + (!String.IsNullOrWhiteSpace(sqlFilter) ? ", @filter='" + sqlFilter.Replace("'", "''") + "'" : "")) ?? new HashSet<DrivingLicenseAppnProcessing>();
         }
         public virtual async Task<ICollection<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingActionParentFKs(string sqlFilter = "") {
-            return DrivingLicenseAppnProcessingActionService.ALL(DrivingLicenseAppnProcessingAction.ALL_SP + " @MasterEntityFK=" + EntryID + ", @MasterEntity='DrivingLicenseAppnProcessingAction'" + (!String.IsNullOrWhiteSpace(sqlFilter) ? ", @filter='" + sqlFilter.Replace("'", "''") + "'" : "")) ?? new HashSet<DrivingLicenseAppnProcessingAction>();
+            return (ICollection<DrivingLicenseAppnProcessingAction>)DTO.DrivingLicenseAppnProcessingAction_X(DrivingLicenseAppnProcessingAction.ALL_SP + " @MasterEntityFK=" + EntryID + ", @MasterEntity='DrivingLicenseAppnProcessingAction'" + (!String.IsNullOrWhiteSpace(sqlFilter) ? ", @filter='" + sqlFilter.Replace("'", "''") + "'" : "")) ?? new HashSet<DrivingLicenseAppnProcessingAction>();
         }
 
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 		/// The awaited reader is handed straight to the mapper below, which takes ownership of it
 		/// and disposes it once every row is read.
 		/// </summary>
-		public static async Task<List<BankPaymentAuthorisation>> BankPaymentAuthorisation(string sql) => BankPaymentAuthorisation(await Utils.CG(sql));
+		public static async Task<List<BankPaymentAuthorisation>> BankPaymentAuthorisation(string sql) => BankPaymentAuthorisation(await Utils.V(sql));
 		/// <summary>
 		/// Synchronous twin of the async overload. It maps the same columns through the same reader
 		/// overload, so the two never drift apart in shape.
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Same ownership rule as above: the reader is disposed by the mapper, not by the caller.
 		/// </summary>
-		public static async Task<List<BankPaymentBatch>> BankPaymentBatch(string sql) => BankPaymentBatch(await Utils.CG(sql));
+		public static async Task<List<BankPaymentBatch>> BankPaymentBatch(string sql) => BankPaymentBatch(await Utils.V(sql));
 		public static List<BankPaymentBatch> BankPaymentBatch_X(string sql) => BankPaymentBatch(Utils.W(sql));
 
 		/// <summary>
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point. The reader is disposed inside the mapper.
 		/// </summary>
-		public static async Task<List<BankAccountCharges>> BankAccountCharges(string sql) => BankAccountCharges(await Utils.CG(sql));
+		public static async Task<List<BankAccountCharges>> BankAccountCharges(string sql) => BankAccountCharges(await Utils.V(sql));
 		public static List<BankAccountCharges> BankAccountCharges_X(string sql) => BankAccountCharges(Utils.W(sql));
 
 		/// <summary>
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 		/// Only the async form exists for this type; there is no _X synchronous variant alongside
 		/// it.
 		/// </summary>
-		public static async Task<List<DashboardProcedures>> DashboardProcedures(string sql) => DashboardProcedures(await Utils.CG(sql));
+		public static async Task<List<DashboardProcedures>> DashboardProcedures(string sql) => DashboardProcedures(await Utils.V(sql));
 
 		/// <summary>
 		/// This is the widest mapper here. The query must return all of the refresh, schedule,
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point. The reader is disposed inside the mapper.
 		/// </summary>
-		public static async Task<List<Teller>> Teller(string sql) => Teller(await Utils.CG(sql));
+		public static async Task<List<Teller>> Teller(string sql) => Teller(await Utils.V(sql));
 		public static List<Teller> Teller_X(string sql) => Teller(Utils.W(sql));
 
 		/// <summary>
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point. The reader is disposed inside the mapper.
 		/// </summary>
-		public static async Task<List<TellerValidation>> TellerValidation(string sql) => TellerValidation(await Utils.CG(sql));
+		public static async Task<List<TellerValidation>> TellerValidation(string sql) => TellerValidation(await Utils.V(sql));
 		public static List<TellerValidation> TellerValidation_X(string sql) => TellerValidation(Utils.W(sql));
 
 		/// <summary>
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point. The reader is disposed inside the mapper.
 		/// </summary>
-		public static async Task<List<FsCard>> FsCard(string sql) => FsCard(await Utils.CG(sql));
+		public static async Task<List<FsCard>> FsCard(string sql) => FsCard(await Utils.V(sql));
 		public static List<FsCard> FsCard_X(string sql) => FsCard(Utils.W(sql));
 
 		/// <summary>
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point. The reader is disposed inside the mapper.
 		/// </summary>
-		public static async Task<List<FsOwner>> FsOwner(string sql) => FsOwner(await Utils.CG(sql));
+		public static async Task<List<FsOwner>> FsOwner(string sql) => FsOwner(await Utils.V(sql));
 		public static List<FsOwner> FsOwner_X(string sql) => FsOwner(Utils.W(sql));
 
 		/// <summary>
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point. The reader is disposed inside the mapper.
 		/// </summary>
-		public static async Task<List<FsPos>> FsPos(string sql) => FsPos(await Utils.CG(sql));
+		public static async Task<List<FsPos>> FsPos(string sql) => FsPos(await Utils.V(sql));
 		public static List<FsPos> FsPos_X(string sql) => FsPos(Utils.W(sql));
 
 		/// <summary>
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async entry point. The reader is disposed inside the mapper.
 		/// </summary>
-		public static async Task<List<FsRefund>> FsRefund(string sql) => FsRefund(await Utils.CG(sql));
+		public static async Task<List<FsRefund>> FsRefund(string sql) => FsRefund(await Utils.V(sql));
 		public static List<FsRefund> FsRefund_X(string sql) => FsRefund(Utils.W(sql));
 
 		/// <summary>

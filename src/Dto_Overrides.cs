@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models {
 		/// continuation through the reader overload, which also disposes the reader.
 		/// </summary>
 		public static async Task<List<WsElvedorPayApi>> WsElvedorPayApi(string sql) {
-			var rdr = await MyCode.Utils.QueryReaderAsync(sql, CommandType.Text);
+			var rdr = await MyCode.Utils.V(sql);
 
 			return DTO.WsElvedorPayApi(rdr);
 		}
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<WsElvedorPayMerchant>> WsElvedorPayMerchant(string sql) {
-			var rdr = await MyCode.Utils.QueryReaderAsync(sql, CommandType.Text);
+			var rdr = await MyCode.Utils.V(sql);
 
 			return DTO.WsElvedorPayMerchant(rdr);
 		}
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<WsElvedorPayTrans>> WsElvedorPayTrans(string sql) {
-			var rdr = await MyCode.Utils.QueryReaderAsync(sql, CommandType.Text);
+			var rdr = await MyCode.Utils.V(sql);
 
 			return DTO.WsElvedorPayTrans(rdr);
 		}
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<AssignedTask>> AssignedTask(string sql) {
-			var rdr = await MyCode.Utils.QueryReaderAsync(sql, CommandType.Text);
+			var rdr = await MyCode.Utils.V(sql);
 
 			return DTO.AssignedTask(rdr);
 		}
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<ProjectBilling>> ProjectBilling(string sql) {
-			var rdr = await MyCode.Utils.QueryReaderAsync(sql, CommandType.Text);
+			var rdr = await MyCode.Utils.V(sql);
 
 			return DTO.ProjectBilling(rdr);
 		}
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<AffiliateType>> AffiliateType(string sql) {
-			var rdr = await MyCode.Utils.QueryReaderAsync(sql, CommandType.Text);
+			var rdr = await MyCode.Utils.V(sql);
 
 			return DTO.AffiliateType(rdr);
 		}
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<CacReturns>> CacReturns(string sql) {
-			var rdr = await MyCode.Utils.QueryReaderAsync(sql, CommandType.Text);
+			var rdr = await MyCode.Utils.V(sql);
 
 			return DTO.CacReturns(rdr);
 		}
@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<CacReturnsFinancials>> CacReturnsFinancials(string sql) {
-			var rdr = await MyCode.Utils.QueryReaderAsync(sql, CommandType.Text);
+			var rdr = await MyCode.Utils.V(sql);
 
 			return DTO.CacReturnsFinancials(rdr);
 		}
@@ -415,7 +415,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static async Task<List<ReturnsType>> ReturnsType(string sql) {
-			var rdr = await MyCode.Utils.QueryReaderAsync(sql, CommandType.Text);
+			var rdr = await MyCode.Utils.V(sql);
 
 			return DTO.ReturnsType(rdr);
 		}
@@ -455,7 +455,7 @@ namespace ErpWeb.Services.Models {
 		/// this file whose reader overload is not defined here.
 		/// </summary>
 		public static async Task<List<ShareType>> ShareType(string sql) {
-			var rdr = await MyCode.Utils.QueryReaderAsync(sql, CommandType.Text);
+			var rdr = await MyCode.Utils.V(sql);
 
 			return DTO.ShareType(rdr);
 		}

@@ -11,6 +11,20 @@ namespace ErpWeb.Services.Models
     #endif
     public partial class EmailReport
     {
+        // Column names that the DTO readers look up (rdr[EmailReport.keyX]).
+        public const string keyClassMethod = "ClassMethod";
+        public const string keyClientName = "ClientName";
+        public const string keyCreatedBy = "CreatedBy";
+        public const string keyCreatedOn = "CreatedOn";
+        public const string keyEntryID = "EntryID";
+        public const string keyIsDeleted = "IsDeleted";
+        public const string keyProjectClassName = "ProjectClassName";
+        public const string keyProjectNamespace = "ProjectNamespace";
+        public const string keyReportName = "ReportName";
+        public const string keySolutionProjectName = "SolutionProjectName";
+        public const string keySysRowVersion = "SysRowVersion";
+        public const string keyUpdatedBy = "UpdatedBy";
+        public const string keyUpdatedOn = "UpdatedOn";
         #region "Model Properties"
 
         #if REPEAT // built in EmailReport.2.cs

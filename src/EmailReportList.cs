@@ -12,6 +12,17 @@ namespace ErpWeb.Services.Models
     [Table(@"tbEmailReportList", Schema = @"dbo")]
     public partial class EmailReportList
     {
+        // Column names that the DTO readers look up (rdr[EmailReportList.keyX]).
+        public const string keyCreatedBy = "CreatedBy";
+        public const string keyCreatedOn = "CreatedOn";
+        public const string keyEmailReportFK = "EmailReportFK";
+        public const string keyEmailUserFK = "EmailUserFK";
+        public const string keyEntryID = "EntryID";
+        public const string keyIsDeleted = "IsDeleted";
+        public const string keySysRef = "SysRef";
+        public const string keySysRowVersion = "SysRowVersion";
+        public const string keyUpdatedBy = "UpdatedBy";
+        public const string keyUpdatedOn = "UpdatedOn";
         public EmailReportList()
         {
 

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().Replace(CL.B(10112), CL.B(4394))
                 .Replace(CL.B(15062), CL.B(8419))
-                .Replace(CL.B(6461), Utils.EmptyString);
+                .Replace(CL.B(6461), Constants.EmptyString);
         }
 
         public string ToStringJson(bool withParents = true)
@@ -152,12 +152,12 @@ namespace ErpWeb.Services.Models
         {
             return CL.B(8419)
                 + (EntryID >= 1 ? CL.B(15084) + EntryID.ToString() + CL.B(6461) : CL.B(15109))
-                    + (EmailReportFK < 1 ? Utils.EmptyString : withParents ? CL.B(1433126) + EmailReportEmailReportFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1433089) + EmailReportFK + CL.B(6461))
-                    + (!FrequencyPerMonthFK.HasValue ? Utils.EmptyString : withParents ? CL.B(1437210) + FrequencyPerMonthFrequencyPerMonthFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1437161) + FrequencyPerMonthFK + CL.B(6461))
-                    + (!FrequencyPerWeekFK.HasValue ? Utils.EmptyString : withParents ? CL.B(1437306) + FrequencyPerWeekFrequencyPerWeekFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1437259) + FrequencyPerWeekFK + CL.B(6461))
-                    + (!FrequencyPerDayFK.HasValue ? Utils.EmptyString : withParents ? CL.B(1437398) + FrequencyPerDayFrequencyPerDayFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1437353) + FrequencyPerDayFK + CL.B(6461))
-                    + (!FrequencyPerHourFK.HasValue ? Utils.EmptyString : withParents ? CL.B(1437490) + FrequencyPerHourFrequencyPerHourFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1437443) + FrequencyPerHourFK + CL.B(6461))
-                    + (!FrequencyPerMinuteFK.HasValue ? Utils.EmptyString : withParents ? CL.B(1437588) + FrequencyPerMinuteFrequencyPerMinuteFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1437537) + FrequencyPerMinuteFK + CL.B(6461))
+                    + (EmailReportFK < 1 ? Constants.EmptyString : withParents ? CL.B(1433126) + EmailReportEmailReportFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1433089) + EmailReportFK + CL.B(6461))
+                    + (!FrequencyPerMonthFK.HasValue ? Constants.EmptyString : withParents ? CL.B(1437210) + FrequencyPerMonthFrequencyPerMonthFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1437161) + FrequencyPerMonthFK + CL.B(6461))
+                    + (!FrequencyPerWeekFK.HasValue ? Constants.EmptyString : withParents ? CL.B(1437306) + FrequencyPerWeekFrequencyPerWeekFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1437259) + FrequencyPerWeekFK + CL.B(6461))
+                    + (!FrequencyPerDayFK.HasValue ? Constants.EmptyString : withParents ? CL.B(1437398) + FrequencyPerDayFrequencyPerDayFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1437353) + FrequencyPerDayFK + CL.B(6461))
+                    + (!FrequencyPerHourFK.HasValue ? Constants.EmptyString : withParents ? CL.B(1437490) + FrequencyPerHourFrequencyPerHourFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1437443) + FrequencyPerHourFK + CL.B(6461))
+                    + (!FrequencyPerMinuteFK.HasValue ? Constants.EmptyString : withParents ? CL.B(1437588) + FrequencyPerMinuteFrequencyPerMinuteFK.ToStringUrlParameters(withParents) + CL.B(3607) : CL.B(1437537) + FrequencyPerMinuteFK + CL.B(6461))
                     + CL.B(194863) + StartDate
                     + CL.B(430683) + IsSuspended
                     + CL.B(1437639) + IsTesting + CL.B(6461)
@@ -176,13 +176,13 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace(CL.B(8419), Utils.EmptyString)
-                .Replace(CL.B(16224), Utils.EmptyString)
-                .Replace(CL.B(6461), Utils.EmptyString);
+            return ToStringUrlParameters().Replace(CL.B(8419), Constants.EmptyString)
+                .Replace(CL.B(16224), Constants.EmptyString)
+                .Replace(CL.B(6461), Constants.EmptyString);
         }
 
         public virtual async Task<ICollection<EmailReportHistory>> EmailReportHistoryEmailReportScheduleFKs(
-            string sqlFilter = Utils.EmptyString)
+            string sqlFilter = Constants.EmptyString)
         {
             await Task.Yield();
             return DTO.EmailReportHistory_X(CL.B(1437878) + EntryID + CL.B(2919) + sqlFilter);
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
             set { _sysDataSP = value; }
         }
 
-        public static string ALL(string search = Utils.EmptyString, int pageNo = 1, int pageSize = 25)
+        public static string ALL(string search = Constants.EmptyString, int pageNo = 1, int pageSize = 25)
         {
             return CL.B(5722) + SysDataSP + CL.B(16373)
                                                       + Utils.GetSessionValue(Sessions.UserEntryID, CL.B(1525)) +
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
                                                       + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
-        public static string RowFirst(int id, string search = Utils.EmptyString)
+        public static string RowFirst(int id, string search = Constants.EmptyString)
         {
             return CL.B(5722) + SysDataSP + CL.B(16373)
                                                       + Utils.GetSessionValue(Sessions.UserEntryID, CL.B(1525)) +
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
                                                           .ToString(CultureInfo.InvariantCulture);
         }
 
-        public static string RowLast(int id, string search = Utils.EmptyString)
+        public static string RowLast(int id, string search = Constants.EmptyString)
         {
             return CL.B(5722) + SysDataSP + CL.B(16373)
                                                       + Utils.GetSessionValue(Sessions.UserEntryID, CL.B(1525)) +
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
                                                           .ToString(CultureInfo.InvariantCulture);
         }
 
-        public static string RowPrevious(int id, string search = Utils.EmptyString)
+        public static string RowPrevious(int id, string search = Constants.EmptyString)
         {
             return CL.B(5722) + SysDataSP + CL.B(16373)
                                                       + Utils.GetSessionValue(Sessions.UserEntryID, CL.B(1525)) +
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
                                                           .ToString(CultureInfo.InvariantCulture);
         }
 
-        public static string RowNext(int id, string search = Utils.EmptyString)
+        public static string RowNext(int id, string search = Constants.EmptyString)
         {
             return CL.B(5722) + SysDataSP + CL.B(16373)
                                                       + Utils.GetSessionValue(Sessions.UserEntryID, CL.B(1525)) +
@@ -479,94 +479,94 @@ namespace ErpWeb.Services.Models
                                                       + (EntryID_1.HasValue
                                                           ? CL.B(16669) +
                                                             Utils.valNull(EntryID_1.ToString(), true)
-                                                          : Utils.EmptyString)
+                                                          : Constants.EmptyString)
                                                       + (!EntryID_2.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(16700) +
                                                             Utils.valNull(EntryID_2.ToString(), true))
                                                       + (!EmailReportFK_1.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1433470) +
                                                             Utils.valNull(EmailReportFK_1.ToString(),
                                                                 true))
                                                       + (!EmailReportFK_2.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1433513) +
                                                             Utils.valNull(EmailReportFK_2.ToString(),
                                                                 true))
                                                       + (!FrequencyPerMonthFK_1.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438393) +
                                                             Utils.valNull(FrequencyPerMonthFK_1.ToString(),
                                                                 true))
                                                       + (!FrequencyPerMonthFK_2.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438448) +
                                                             Utils.valNull(FrequencyPerMonthFK_2.ToString(),
                                                                 true))
                                                       + (!FrequencyPerWeekFK_1.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438503) +
                                                             Utils.valNull(FrequencyPerWeekFK_1.ToString(),
                                                                 true))
                                                       + (!FrequencyPerWeekFK_2.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438556) +
                                                             Utils.valNull(FrequencyPerWeekFK_2.ToString(),
                                                                 true))
                                                       + (!FrequencyPerDayFK_1.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438609) +
                                                             Utils.valNull(FrequencyPerDayFK_1.ToString(),
                                                                 true))
                                                       + (!FrequencyPerDayFK_2.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438660) +
                                                             Utils.valNull(FrequencyPerDayFK_2.ToString(),
                                                                 true))
                                                       + (!FrequencyPerHourFK_1.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438711) +
                                                             Utils.valNull(FrequencyPerHourFK_1.ToString(),
                                                                 true))
                                                       + (!FrequencyPerHourFK_2.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438764) +
                                                             Utils.valNull(FrequencyPerHourFK_2.ToString(),
                                                                 true))
                                                       + (!FrequencyPerMinuteFK_1.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438817) +
                                                             Utils.valNull(FrequencyPerMinuteFK_1.ToString(),
                                                                 true))
                                                       + (!FrequencyPerMinuteFK_2.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438874) +
                                                             Utils.valNull(FrequencyPerMinuteFK_2.ToString(),
                                                                 true))
                                                       + (!StartDate_1.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(195106) +
                                                             Utils.valNull(Utils.ToDateString(StartDate_1)))
                                                       + (!StartDate_2.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(195141) +
                                                             Utils.valNull(Utils.ToDateString(StartDate_2)))
                                                       + (!IsSuspended_1.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(430913) +
                                                             Utils.valNull(IsSuspended_1.ToString(), true)
                                                       )
                                                       + (!IsTesting_1.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438931) +
                                                             Utils.valNull(IsTesting_1.ToString(), true))
                                                       + (TestEmails_1 == null
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1438966) +
                                                             Utils.valNull(TestEmails_1, false))
                                                       + (!OnlyOnceAtStartDate_1.HasValue
-                                                          ? Utils.EmptyString
+                                                          ? Constants.EmptyString
                                                           : CL.B(1439003) +
                                                             Utils.valNull(OnlyOnceAtStartDate_1.ToString(),
                                                                 true));

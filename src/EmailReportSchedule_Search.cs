@@ -115,7 +115,9 @@ namespace ErpWeb.Services.Models
 
         #region Properties
 
+        #if REPEAT // built in EmailReportSchedule.cs (with the SysDataSP it backs)
         string _SysDataSP = ErpWeb.Services.MyCode.Query.SelectEmailReportSchedules();
+        #endif
         #if REPEAT // built in EmailReportSchedule.cs
         public string SysDataSP
         {

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
         #region SQLs
 
-        private static string _SysDataSP = Utils.defaultSysDataSP;
+        private static string _SysDataSP = Sessions.DefaultSysDataSP;
 
         public static string SysDataSP
         {
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
 
         #region SQLs
 
-        private string _SysDataSP = Utils.defaultSysDataSP;
+        private string _SysDataSP = Sessions.DefaultSysDataSP;
 
         public string SysDataSP
         {

@@ -13,6 +13,16 @@ namespace ErpWeb.Services.Models
     [Table(@"tbEmailUser", Schema = @"dbo")]
     public partial class EmailUser
     {
+        // Column names that the DTO readers look up (rdr[EmailUser.keyX]).
+        public const string keyCreatedBy = "CreatedBy";
+        public const string keyCreatedOn = "CreatedOn";
+        public const string keyEmailAddress = "EmailAddress";
+        public const string keyEntryID = "EntryID";
+        public const string keyIsDeleted = "IsDeleted";
+        public const string keySysRowVersion = "SysRowVersion";
+        public const string keyUpdatedBy = "UpdatedBy";
+        public const string keyUpdatedOn = "UpdatedOn";
+        public const string keyUserRole = "UserRole";
         public EmailUser()
         {
 

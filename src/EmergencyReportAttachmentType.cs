@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         public long SysRowVersion { get; set; }
 
-        private static string _SysDataSP = $"{MyCode.SystemData.SqlProcPrefix}_Crud_EmergencyReportAttachmentType_All";
+        private static string _SysDataSP = $"{ConfigHelper.SpsPrefix}_Crud_EmergencyReportAttachmentType_All";
 
         public static string SysDataSP
         {
@@ -90,9 +90,9 @@ FROM tbEmergencyReportAttachmentType m
 
         public virtual async Task<ICollection<EmergencyReportAttachment>> EmergencyReportAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DataUtilities.GetObjectList<EmergencyReportAttachment>(DbEntry.CreateStatement($@"
+            return await DTO.EmergencyReportAttachment(($@"
 SELECT * FROM {new EmergencyReportAttachment()._TableName} AS m WHERE AttachmentTypeFK={EntryID} {sqlFilter};
-"), CommandType.Text);
+"));
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -154,7 +154,7 @@ SELECT * FROM {new EmergencyReportAttachment()._TableName} AS m WHERE Attachment
 		public string EmergencyReportAttachmentTypeName_2 { get; set; }
 		public bool? IsRequired_2 { get; set; }
 
-		private string _SysDataSP = $"{MyCode.SystemData.SqlProcPrefix}_Crud_EmergencyReportAttachmentType_All";
+		private string _SysDataSP = $"{ConfigHelper.SpsPrefix}_Crud_EmergencyReportAttachmentType_All";
 
 		public string SysDataSP
 		{

@@ -43,7 +43,9 @@ namespace ErpWeb.Services.Models
  		public int? AttachmentType_2 { get; set; }
 		#endif
 
+		#if REPEAT // built in EmergencyReportAttachment.2.cs (with the SysDataSP it backs)
 		private string _SysDataSP = $"{MyCode.SystemData.SqlProcPrefix}_Crud_EmergencyReportAttachment_All";
+		#endif
 
 		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public string SysDataSP

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
 
         public static string SysDataSP { private get; set; } = "ErpSys_Default";
-        public string _SelectSQL => Globals.sqlEmployeeGroup;
+        public string _SelectSQL => Globals.Globals.sqlEmployeeGroup;
         
 
         public override string ToString()
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<EmployeeGroup>> EmployeeGroupParentFKs(string sqlFilter = "")
         {
-            return await DTO.EmployeeGroup_ParentFKAsync(key: this.EntryID, sqlFilter: sqlFilter);
+            return await DataHelper.ObjectListAsync<EmployeeGroup>(null, "ParentFK", this.EntryID, sqlFilter);
         }
 
         Department _DepartmentDepartmentFK;
@@ -145,15 +145,15 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<EmployeeGroupMembers>> EmployeeGroupMembersEmployeeGroupFKs(string sqlFilter = "")
         {
-            return await DTO.EmployeeGroupMembers_EmployeeGroupFKAsync(key: this.EntryID, sqlFilter: sqlFilter);
+            return await DataHelper.ObjectListAsync<EmployeeGroupMembers>(null, "EmployeeGroupFK", this.EntryID, sqlFilter);
         }
         public virtual async Task<ICollection<BroadcastMessages>> BroadcastMessagesEmployeeGroupFKs(string sqlFilter = "")
         {
-            return await DTO.BroadcastMessages_EmployeeGroupFKAsync(key: this.EntryID, sqlFilter: sqlFilter);
+            return await DataHelper.ObjectListAsync<BroadcastMessages>(null, "EmployeeGroupFK", this.EntryID, sqlFilter);
         }
         public virtual async Task<ICollection<BroadcastObjects>> BroadcastObjectsEmployeeGroupFKs(string sqlFilter = "")
         {
-            return await DTO.BroadcastObjects_EmployeeGroupFKAsync(key: this.EntryID, sqlFilter: sqlFilter);
+            return await DataHelper.ObjectListAsync<BroadcastObjects>(null, "EmployeeGroupFK", this.EntryID, sqlFilter);
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -150,11 +150,11 @@ namespace ErpWeb.Services.Models
         #region Childs 
         public virtual async Task<ICollection<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransEmployeeNetPayFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => new ErpDB().EmployeeNetpays_X("EXEC [dbo].[getWsBraberexPmtRequestTrans_1244603] " + ErpWeb.Services.MyCode.Utils.valNull(Utils.GetSessionValue(Sessions.UserEntryID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(sqlFilter)));
+            return await Task.Run(() => DTO.WsBraberexPmtRequestTrans_X("EXEC [dbo].[getWsBraberexPmtRequestTrans_1244603] " + ErpWeb.Services.MyCode.Utils.valNull(Utils.GetSessionValue(Sessions.UserEntryID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(sqlFilter)));
         }
         public virtual async Task<ICollection<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchInEmployeeNetPayFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => new ErpDB().EmployeeNetpays_X("EXEC [dbo].[getWsSynenexUploadPmtSchIn_1245040] " + ErpWeb.Services.MyCode.Utils.valNull(Utils.GetSessionValue(Sessions.UserEntryID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(sqlFilter)));
+            return await Task.Run(() => DTO.WsSynenexUploadPmtSchIn_X("EXEC [dbo].[getWsSynenexUploadPmtSchIn_1245040] " + ErpWeb.Services.MyCode.Utils.valNull(Utils.GetSessionValue(Sessions.UserEntryID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(sqlFilter)));
         }
         #endregion
         public decimal Amount { get; set; }
@@ -166,7 +166,9 @@ namespace ErpWeb.Services.Models
         public System.DateTime? EmailSent { get; set; }
         public int EmployeeFK { get; set; }
         public int EntryID { get; set; }
-        public int GrossPay { get; set; }
+        public decimal GrossPay { get; set; }
+        public decimal? GrossDeductions { get; set; }
+        public decimal? MaxWithdrawalAllowed { get; set; }
         public bool IsArrears { get; set; }
         public bool IsDeleted { get; set; }
         public int? JobFK { get; set; }

@@ -109,12 +109,7 @@ public partial class EmployeePreviousWorkHistoryAttachmentType {
 
 		public virtual async Task<ICollection<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachmentAttachmentTypes (string sqlFilter = "") {
 			Task<List<EmployeePreviousWorkHistoryAttachment>> lst = 
-				DbSql.GetList<EmployeePreviousWorkHistoryAttachment>(
-				"EmployeePreviousWorkHistoryAttachment"
-				, ("/AttachmentType/"+EntryID+"")
-				, "ModelName=EmployeePreviousWorkHistoryAttachment&AttachmentType=" + EntryID +"&AssociatedDataTask=ParentChildTasks (FindAll)"
-				,sqlFilter
-				);
+				DataHelper.GetListAsync<EmployeePreviousWorkHistoryAttachment>(" AND AttachmentType = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 			return await lst;
 
 		}

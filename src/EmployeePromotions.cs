@@ -69,18 +69,18 @@ namespace ErpWeb.Services.Models
 		#region Children Relations
 	public virtual async Task<System.Collections.Generic.ICollection<EmployeePromotionsProcessing >> EmployeePromotionsProcessingEmployeePromotionsFKs(string sqlFilter="")
 	{
-		string url = DTO.SqlStatementBaseUrl + "EmployeePromotionsProcessing" + (string.IsNullOrEmpty(sqlFilter) ? "" : "?s=" + sqlFilter);
-		return (await DTO.GetChildrenAsync(url)).EmployeePromotionsProcessings;
+		string url = "EmployeePromotionsProcessing" + (string.IsNullOrEmpty(sqlFilter) ? "" : "?s=" + sqlFilter);
+		return await RESTFul.GET<System.Collections.Generic.ICollection<EmployeePromotionsProcessing>>(url);
 	}
 	public virtual async Task<System.Collections.Generic.ICollection<EmployeePromotionsProcessingException >> EmployeePromotionsProcessingExceptionEmployeePromotionsFKs(string sqlFilter="")
 	{
-		string url = DTO.SqlStatementBaseUrl + "EmployeePromotionsProcessingException" + (string.IsNullOrEmpty(sqlFilter) ? "" : "?s=" + sqlFilter);
-		return (await DTO.GetChildrenAsync(url)).EmployeePromotionsProcessingExceptions;
+		string url = "EmployeePromotionsProcessingException" + (string.IsNullOrEmpty(sqlFilter) ? "" : "?s=" + sqlFilter);
+		return await RESTFul.GET<System.Collections.Generic.ICollection<EmployeePromotionsProcessingException>>(url);
 	}
 	public virtual async Task<System.Collections.Generic.ICollection<PayGradeEmployee >> PayGradeEmployeeEmployeePromotionsFKs(string sqlFilter="")
 	{
-		string url = DTO.SqlStatementBaseUrl + "PayGradeEmployee" + (string.IsNullOrEmpty(sqlFilter) ? "" : "?s=" + sqlFilter);
-		return (await DTO.GetChildrenAsync(url)).PayGradeEmployees;
+		string url = "PayGradeEmployee" + (string.IsNullOrEmpty(sqlFilter) ? "" : "?s=" + sqlFilter);
+		return await RESTFul.GET<System.Collections.Generic.ICollection<PayGradeEmployee>>(url);
 	}
 		#endregion
 		#region Parent Relations

@@ -8,6 +8,17 @@ namespace ErpWeb.Services.Models
     [Table("tbEmployeePromotionsProcessing", Schema = "dbo")]
     public class EmployeePromotionsProcessing
     {
+
+        /// <summary>Column names of the table that the DTO readers name.</summary>
+        public static class Cols
+        {
+            public const string EmployeePromotionsFK = "EmployeePromotionsFK";
+            public const string EmployeePromotionsProcessingActionFK = "EmployeePromotionsProcessingActionFK";
+            public const string ActionBy = "ActionBy";
+            public const string DateStarted = "DateStarted";
+            public const string DateCompleted = "DateCompleted";
+            public const string Notes = "Notes";
+        }
         public EmployeePromotionsProcessing()
         {
         }

@@ -13,6 +13,18 @@ namespace ErpWeb.Services.Models
     [Table("tbEmployeePromotionsProcessingAction", Schema = "dbo")]
     public partial class EmployeePromotionsProcessingAction
     {
+
+        /// <summary>Column names of the table that the DTO readers name.</summary>
+        public static class Cols
+        {
+            public const string ProcessingActionFK = "ProcessingActionFK";
+            public const string ActionBy = "ActionBy";
+            public const string ActionRequired = "ActionRequired";
+            public const string ExpectedDuration = "ExpectedDuration";
+            public const string DurationUnit = "DurationUnit";
+            public const string SortOrder = "SortOrder";
+            public const string IsRequired = "IsRequired";
+        }
         #region Properties
 
         public string _ModelName { get { return "EmployeePromotionsProcessingAction"; } }
@@ -114,7 +126,7 @@ namespace ErpWeb.Services.Models
         /// <returns>EmployeePromotionsProcessing</returns>
         public async virtual Task<ICollection<EmployeePromotionsProcessing>> EmployeePromotionsProcessingEmployeePromotionsProcessingActionFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => { return DTO.EmployeePromotionsProcessing_X(this.EntryID, sqlFilter); });
+            return await Task.Run(() => { return DTO.EmployeePromotionsProcessing_X("EmployeePromotionsProcessingActionFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); });
         }
 
         /// <summary>
@@ -125,7 +137,7 @@ namespace ErpWeb.Services.Models
         /// <returns>EmployeePromotionsProcessingAction</returns>
         public async virtual Task<ICollection<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingActionParentFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => { return DTO.EmployeePromotionsProcessingAction_X(this.EntryID, sqlFilter); });
+            return await Task.Run(() => { return DTO.EmployeePromotionsProcessingAction_X("ParentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); });
         }
 
         /// <summary>
@@ -140,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProcessingActionFK < 1 ? null : _processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X(template.EntryIDEqual + ProcessingActionFK.ToString())[0]);
+                return ProcessingActionFK < 1 ? null : _processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X(Constants.WhereEntryId + ProcessingActionFK.ToString())[0]);
             }
         }
 
@@ -156,7 +168,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ParentFK.HasValue ? null : _employeePromotionsProcessingActionParentFK ?? (_employeePromotionsProcessingActionParentFK = DTO.EmployeePromotionsProcessingAction_X(template.EntryIDEqual + ParentFK.ToString())[0]);
+                return !ParentFK.HasValue ? null : _employeePromotionsProcessingActionParentFK ?? (_employeePromotionsProcessingActionParentFK = DTO.EmployeePromotionsProcessingAction_X(Constants.WhereEntryId + ParentFK.ToString())[0]);
             }
         }
 
@@ -172,7 +184,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ActionBy < 1 ? null : _departmentActionBy ?? (_departmentActionBy = DTO.Department_X(template.EntryIDEqual + ActionBy.ToString())[0]);
+                return ActionBy < 1 ? null : _departmentActionBy ?? (_departmentActionBy = DTO.Department_X(Constants.WhereEntryId + ActionBy.ToString())[0]);
             }
         }
 
@@ -188,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DurationUnit < 1 ? null : _frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X(template.EntryIDEqual + DurationUnit.ToString())[0]);
+                return DurationUnit < 1 ? null : _frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X(Constants.WhereEntryId + DurationUnit.ToString())[0]);
             }
         }
 

@@ -10,6 +10,17 @@ namespace ErpWeb.Services.Models
     [Table("tbEmployeePromotionsProcessingException", Schema = "dbo")]
     public partial class EmployeePromotionsProcessingException
     {
+
+        /// <summary>Column names of the table that the DTO readers name.</summary>
+        public static class Cols
+        {
+            public const string EmployeePromotionsFK = "EmployeePromotionsFK";
+            public const string ExceptionTypeFK = "ExceptionTypeFK";
+            public const string DateRaised = "DateRaised";
+            public const string DateResolved = "DateResolved";
+            public const string ExceptionNotes = "ExceptionNotes";
+            public const string ResolutionNotes = "ResolutionNotes";
+        }
         private EmployeePromotions _employeePromotionsEmployeePromotionsFK;
         private ExceptionType _exceptionTypeExceptionTypeFK;
 

@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models {
         public int? AttachmentType_2 { get; set; }
 
 
-        private string _SysDataSP = Project.Config.SysDataSP;
+        private string _SysDataSP = Sessions.DefaultSysDataSP;
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
         public string Search() {

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "EntryID=" + this.EntryID.ToString() + sqlFilter;
                 var Q =  new EmploymentApplicationAttachment_Search() { }
                         .Search() + "&ID=-1&SortExpression=EmploymentApplicationFK&PageNo=1&PageSize=999999999";
-                var collection =  await new EmploymentApplicationAttachment() {  }.LookupUrl( Q );
+                var collection =  await DataHelper.ObjectListAsync<EmploymentApplicationAttachment>(null, "AttachmentType", this.EntryID);
                         
                 return collection;
         }

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         #region Child Relations
         public async virtual Task<ICollection<ErpWeb.Services.Models.Employee>> EmployeeEmploymentTypeFKs(string sqlFilter = "")
         {
-            string connectionString = Utils.GetAdoCon();
+            string connectionString = Utils.GetDataSource();
             var tdt = new DataTable();
             using (var oCon = new SqlConnection(connectionString))
             {

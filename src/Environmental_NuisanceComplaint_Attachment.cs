@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Web;
 using ErpWeb.Services.MyCode;
+using static ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
 {
@@ -116,6 +117,7 @@ namespace ErpWeb.Services.Models
         public string _TableName => "tbEnvironmentalNuisanceComplaintAttachment";
         // Internal data, always assign static
         public string _SelectSQL => SELECT_SQL;
+        private const string SELECT_SQL = "SELECT * FROM tbEnvironmentalNuisanceComplaintAttachment";
 
         public override string ToString()
         {

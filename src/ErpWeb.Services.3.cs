@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public ClassAwarded() { }
     
     	
-    	 private static string _sysDataSP = Common.Spname;
+    	 private static string _sysDataSP = Sessions.DefaultSysDataSP;
         			[System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
     [System.ComponentModel.DataAnnotations.KeyAttribute]
     				[System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
     public partial class ClassAwarded_Search
     {
 
-        private string _sysDataSP = Common.Spname;
+        private string _sysDataSP = Sessions.DefaultSysDataSP;
     
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
     				

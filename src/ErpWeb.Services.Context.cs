@@ -87,8 +87,7 @@ namespace ErpWeb.Services.Models
         // Children - Invoice Request Lpo Attachment Invoice Request Lpo FK
         public virtual async Task<ICollection<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachmentInvoiceRequestLpoFKs(string sqlFilter = "")
 		{
-            var r = CurrentContext.vInvoiceRequestLpoAttachments.AsNoTracking().Where(x => x.InvoiceRequestLpoFK == this.EntryID);
-            return await r.ToListAsync();
+            return DTO.InvoiceRequestLpoAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbInvoiceRequestLpoAttachment] WHERE InvoiceRequestLpoFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         // Relational - Invoice Request

@@ -170,6 +170,27 @@ namespace ErpWeb.Services.Models
                 ;
         }
 
+
+        // Columns of tbPayItemSchedule (as the DTO reader reads them) and the data procedure of the class.
+        public int EntryID { get; set; }
+        public int PayItemFK { get; set; }
+        public int EmployeeFK { get; set; }
+        public decimal Amount { get; set; }
+        public int? CurrencyFK { get; set; }
+        public short pYear { get; set; }
+        public byte pMonth { get; set; }
+        public int? PostingChartFK { get; set; }
+        public string Notes { get; set; }
+        public int? CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? UpdatedBy { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public bool IsDeleted { get; set; }
+        public long SysRowVersion { get; set; }
+        public string SysRef { get; set; }
+        public DateTime DateStarted { get; set; }
+        public DateTime DateStopped { get; set; }
+        public static string SysDataSP { get; set; } = Consts.SysDataSP;
     }
 
 

@@ -119,9 +119,7 @@ namespace ErpWeb.Services.Models
 
 			WsNibssppApi _WithChildren = this;
 		
-			var _ctx = new ErpWebEntities();
-			List<IErpModel> data = await Task.Run(() => _ctx.WsSynenexAccountBalanceWsNibssppApiFK("tbWsSynenexAccountBalance", _WithChildren, sqlFilter));
-			_ctx.Dispose();
+			List<WsSynenexAccountBalance> data = DTO.WsSynenexAccountBalance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexAccountBalance] WHERE WsNibssppApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", _WithChildren.EntryID)));
 
 			List<WsSynenexAccountBalance> _List = new List<WsSynenexAccountBalance>();
 
@@ -142,9 +140,7 @@ namespace ErpWeb.Services.Models
 
 			WsNibssppApi _WithChildren = this;
 		
-			var _ctx = new ErpWebEntities();
-			List<IErpModel> data = await Task.Run(() => _ctx.WsSynenexBalanceWsNibssppApiFK("tbWsSynenexBalance", _WithChildren, sqlFilter));
-			_ctx.Dispose();
+			List<WsSynenexBalance> data = DTO.WsSynenexBalance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexBalance] WHERE WsNibssppApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", _WithChildren.EntryID)));
 
 			List<WsSynenexBalance> _List = new List<WsSynenexBalance>();
 
@@ -165,9 +161,7 @@ namespace ErpWeb.Services.Models
 
 			WsNibssppApi _WithChildren = this;
 		
-			var _ctx = new ErpWebEntities();
-			List<IErpModel> data = await Task.Run(() => _ctx.WsSynenexBvnWsNibssppApiFK("tbWsSynenexBvn", _WithChildren, sqlFilter));
-			_ctx.Dispose();
+			List<WsSynenexBvn> data = DTO.WsSynenexBvn(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexBvn] WHERE WsNibssppApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", _WithChildren.EntryID)));
 
 			List<WsSynenexBvn> _List = new List<WsSynenexBvn>();
 
@@ -188,9 +182,7 @@ namespace ErpWeb.Services.Models
 
 			WsNibssppApi _WithChildren = this;
 		
-			var _ctx = new ErpWebEntities();
-			List<IErpModel> data = await Task.Run(() => _ctx.WsSynenexFundTransferWsNibssppApiFK("tbWsSynenexFundTransfer", _WithChildren, sqlFilter));
-			_ctx.Dispose();
+			List<WsSynenexFundTransfer> data = DTO.WsSynenexFundTransfer(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexFundTransfer] WHERE WsNibssppApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", _WithChildren.EntryID)));
 
 			List<WsSynenexFundTransfer> _List = new List<WsSynenexFundTransfer>();
 
@@ -211,9 +203,7 @@ namespace ErpWeb.Services.Models
 
 			WsNibssppApi _WithChildren = this;
 		
-			var _ctx = new ErpWebEntities();
-			List<IErpModel> data = await Task.Run(() => _ctx.WsSynenexNameEnquiryWsNibssppApiFK("tbWsSynenexNameEnquiry", _WithChildren, sqlFilter));
-			_ctx.Dispose();
+			List<WsSynenexNameEnquiry> data = DTO.WsSynenexNameEnquiry(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexNameEnquiry] WHERE WsNibssppApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", _WithChildren.EntryID)));
 
 			List<WsSynenexNameEnquiry> _List = new List<WsSynenexNameEnquiry>();
 
@@ -234,9 +224,7 @@ namespace ErpWeb.Services.Models
 
 			WsNibssppApi _WithChildren = this;
 		
-			var _ctx = new ErpWebEntities();
-			List<IErpModel> data = await Task.Run(() => _ctx.WsSynenexUploadDocumentHdrWsNibssppApiFK("tbWsSynenexUploadDocumentHdr", _WithChildren, sqlFilter));
-			_ctx.Dispose();
+			List<WsSynenexUploadDocumentHdr> data = DTO.WsSynenexUploadDocumentHdr(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexUploadDocumentHdr] WHERE WsNibssppApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", _WithChildren.EntryID)));
 
 			List<WsSynenexUploadDocumentHdr> _List = new List<WsSynenexUploadDocumentHdr>();
 
@@ -257,9 +245,7 @@ namespace ErpWeb.Services.Models
 
 			WsNibssppApi _WithChildren = this;
 		
-			var _ctx = new ErpWebEntities();
-			List<IErpModel> data = await Task.Run(() => _ctx.WsSynenexUploadNewVendorsHdrWsNibssppApiFK("tbWsSynenexUploadNewVendorsHdr", _WithChildren, sqlFilter));
-			_ctx.Dispose();
+			List<WsSynenexUploadNewVendorsHdr> data = DTO.WsSynenexUploadNewVendorsHdr(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexUploadNewVendorsHdr] WHERE WsNibssppApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", _WithChildren.EntryID)));
 
 			List<WsSynenexUploadNewVendorsHdr> _List = new List<WsSynenexUploadNewVendorsHdr>();
 
@@ -280,9 +266,7 @@ namespace ErpWeb.Services.Models
 
 			WsNibssppApi _WithChildren = this;
 		
-			var _ctx = new ErpWebEntities();
-			List<IErpModel> data = await Task.Run(() => _ctx.WsSynenexUploadPmtSchHdrWsNibssppApiFK("tbWsSynenexUploadPmtSchHdr", _WithChildren, sqlFilter));
-			_ctx.Dispose();
+			List<WsSynenexUploadPmtSchHdr> data = DTO.WsSynenexUploadPmtSchHdr(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexUploadPmtSchHdr] WHERE WsNibssppApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", _WithChildren.EntryID)));
 
 			List<WsSynenexUploadPmtSchHdr> _List = new List<WsSynenexUploadPmtSchHdr>();
 
@@ -303,9 +287,7 @@ namespace ErpWeb.Services.Models
 
 			WsNibssppApi _WithChildren = this;
 		
-			var _ctx = new ErpWebEntities();
-			List<IErpModel> data = await Task.Run(() => _ctx.WsSynenexUserAccountsWsNibssppApiFK("tbWsSynenexUserAccounts", _WithChildren, sqlFilter));
-			_ctx.Dispose();
+			List<WsSynenexUserAccounts> data = DTO.WsSynenexUserAccounts(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexUserAccounts] WHERE WsNibssppApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", _WithChildren.EntryID)));
 
 			List<WsSynenexUserAccounts> _List = new List<WsSynenexUserAccounts>();
 
@@ -326,9 +308,7 @@ namespace ErpWeb.Services.Models
 
 			WsNibssppApi _WithChildren = this;
 		
-			var _ctx = new ErpWebEntities();
-			List<IErpModel> data = await Task.Run(() => _ctx.WsSynenexUserNameResetWsNibssppApiFK("tbWsSynenexUserNameReset", _WithChildren, sqlFilter));
-			_ctx.Dispose();
+			List<WsSynenexUserNameReset> data = DTO.WsSynenexUserNameReset(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsSynenexUserNameReset] WHERE WsNibssppApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", _WithChildren.EntryID)));
 
 			List<WsSynenexUserNameReset> _List = new List<WsSynenexUserNameReset>();
 

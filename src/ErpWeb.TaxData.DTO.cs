@@ -56,14 +56,14 @@ namespace ErpWeb.Services.Models
             }
         }
         /// <summary>
-        /// Awaits Utils.LT(sql) and then maps the rows with the reader overload below. The rows are
+        /// Awaits Utils.V(sql) and then maps the rows with the reader overload below. The rows are
         /// read with the synchronous Read calls of that overload, after the await has resumed.
         /// </summary>
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.TaxNoticeDelivery>> TaxNoticeDelivery(string sql)
         {
             // The reader overload disposes whatever reader it gets here. The caller never holds
             // it, so it must not be used again after this line.
-            var ret = ErpWeb.Services.Models.DTO.TaxNoticeDelivery(await ErpWeb.Services.MyCode.Utils.LT(sql));
+            var ret = ErpWeb.Services.Models.DTO.TaxNoticeDelivery(await ErpWeb.Services.MyCode.Utils.V(sql));
             return ret;
         }
         /// <summary>
@@ -110,12 +110,12 @@ namespace ErpWeb.Services.Models
             }
         }
         /// <summary>
-        /// Awaits Utils.LT(sql) and maps the result to TaxPayer records through the reader
+        /// Awaits Utils.V(sql) and maps the result to TaxPayer records through the reader
         /// overload, which disposes the reader.
         /// </summary>
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.TaxPayer>> TaxPayer(string sql)
         {
-            var ret = ErpWeb.Services.Models.DTO.TaxPayer(await ErpWeb.Services.MyCode.Utils.LT(sql));
+            var ret = ErpWeb.Services.Models.DTO.TaxPayer(await ErpWeb.Services.MyCode.Utils.V(sql));
             return ret;
         }
         /// <summary>
@@ -161,11 +161,11 @@ namespace ErpWeb.Services.Models
             }
         }
         /// <summary>
-        /// Awaits Utils.LT(sql) and maps the result to TaxPayerCategory records.
+        /// Awaits Utils.V(sql) and maps the result to TaxPayerCategory records.
         /// </summary>
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.TaxPayerCategory>> TaxPayerCategory(string sql)
         {
-            var ret = ErpWeb.Services.Models.DTO.TaxPayerCategory(await ErpWeb.Services.MyCode.Utils.LT(sql));
+            var ret = ErpWeb.Services.Models.DTO.TaxPayerCategory(await ErpWeb.Services.MyCode.Utils.V(sql));
             return ret;
         }
         /// <summary>
@@ -209,11 +209,11 @@ namespace ErpWeb.Services.Models
             }
         }
         /// <summary>
-        /// Awaits Utils.LT(sql) and maps the result to TaxPayerIdentification records.
+        /// Awaits Utils.V(sql) and maps the result to TaxPayerIdentification records.
         /// </summary>
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.TaxPayerIdentification>> TaxPayerIdentification(string sql)
         {
-            var ret = ErpWeb.Services.Models.DTO.TaxPayerIdentification(await ErpWeb.Services.MyCode.Utils.LT(sql));
+            var ret = ErpWeb.Services.Models.DTO.TaxPayerIdentification(await ErpWeb.Services.MyCode.Utils.V(sql));
             return ret;
         }
         /// <summary>
@@ -260,11 +260,11 @@ namespace ErpWeb.Services.Models
             }
         }
         /// <summary>
-        /// Awaits Utils.LT(sql) and maps the result to TaxRate records.
+        /// Awaits Utils.V(sql) and maps the result to TaxRate records.
         /// </summary>
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.TaxRate>> TaxRate(string sql)
         {
-            var ret = ErpWeb.Services.Models.DTO.TaxRate(await ErpWeb.Services.MyCode.Utils.LT(sql));
+            var ret = ErpWeb.Services.Models.DTO.TaxRate(await ErpWeb.Services.MyCode.Utils.V(sql));
             return ret;
         }
         /// <summary>
@@ -310,11 +310,11 @@ namespace ErpWeb.Services.Models
             }
         }
         /// <summary>
-        /// Awaits Utils.LT(sql) and maps the result to TaxRemittanceAccount records.
+        /// Awaits Utils.V(sql) and maps the result to TaxRemittanceAccount records.
         /// </summary>
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.TaxRemittanceAccount>> TaxRemittanceAccount(string sql)
         {
-            var ret = ErpWeb.Services.Models.DTO.TaxRemittanceAccount(await ErpWeb.Services.MyCode.Utils.LT(sql));
+            var ret = ErpWeb.Services.Models.DTO.TaxRemittanceAccount(await ErpWeb.Services.MyCode.Utils.V(sql));
             return ret;
         }
         /// <summary>
@@ -360,11 +360,11 @@ namespace ErpWeb.Services.Models
             }
         }
         /// <summary>
-        /// Awaits Utils.LT(sql) and maps the result to TaxTable records.
+        /// Awaits Utils.V(sql) and maps the result to TaxTable records.
         /// </summary>
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.TaxTable>> TaxTable(string sql)
         {
-            var ret = ErpWeb.Services.Models.DTO.TaxTable(await ErpWeb.Services.MyCode.Utils.LT(sql));
+            var ret = ErpWeb.Services.Models.DTO.TaxTable(await ErpWeb.Services.MyCode.Utils.V(sql));
             return ret;
         }
         /// <summary>
@@ -408,11 +408,11 @@ namespace ErpWeb.Services.Models
             }
         }
         /// <summary>
-        /// Awaits Utils.LT(sql) and maps the result to TaxType records.
+        /// Awaits Utils.V(sql) and maps the result to TaxType records.
         /// </summary>
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.TaxType>> TaxType(string sql)
         {
-            var ret = ErpWeb.Services.Models.DTO.TaxType(await ErpWeb.Services.MyCode.Utils.LT(sql));
+            var ret = ErpWeb.Services.Models.DTO.TaxType(await ErpWeb.Services.MyCode.Utils.V(sql));
             return ret;
         }
         /// <summary>
@@ -461,11 +461,11 @@ namespace ErpWeb.Services.Models
             }
         }
         /// <summary>
-        /// Awaits Utils.LT(sql) and maps the result to TaxableItem records.
+        /// Awaits Utils.V(sql) and maps the result to TaxableItem records.
         /// </summary>
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.TaxableItem>> TaxableItem(string sql)
         {
-            var ret = ErpWeb.Services.Models.DTO.TaxableItem(await ErpWeb.Services.MyCode.Utils.LT(sql));
+            var ret = ErpWeb.Services.Models.DTO.TaxableItem(await ErpWeb.Services.MyCode.Utils.V(sql));
             return ret;
         }
         /// <summary>
@@ -507,12 +507,12 @@ namespace ErpWeb.Services.Models
             }
         }
         /// <summary>
-        /// Awaits Utils.LT(sql) and passes the reader to the TelephoneExpenses overload that takes
+        /// Awaits Utils.V(sql) and passes the reader to the TelephoneExpenses overload that takes
         /// a reader.
         /// </summary>
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.TelephoneExpenses>> TelephoneExpenses(string sql)
         {
-            var ret = ErpWeb.Services.Models.DTO.TelephoneExpenses(await ErpWeb.Services.MyCode.Utils.LT(sql));
+            var ret = ErpWeb.Services.Models.DTO.TelephoneExpenses(await ErpWeb.Services.MyCode.Utils.V(sql));
             return ret;
         }
         /// <summary>

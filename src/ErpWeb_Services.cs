@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models {
 	
@@ -165,9 +166,9 @@ namespace ErpWeb.Services.Models {
 		}
 		
 		public virtual async Task<System.Collections.Generic.ICollection<ShipmentAttachment>> ShipmentAttachmentAttachmentTypes(string sqlFilter = "") {
-		    return await DB.ShipmentAttachmentlist(
-		        DB._SELECT_(null, sqlFilter) + " where AttachmentTypeFK = " + EntryID
-		    );
+		    return DTO.ShipmentAttachment(await Utils.V(
+		        "Select " + DB.tbShipmentAttachment_Columns + " from tbShipmentAttachment where AttachmentType = @id " + sqlFilter, new System.Data.SqlClient.SqlParameter("@id", EntryID)
+		    ));
 		}
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #endregion
-        public static string SysDataSP { private get; set; } = Connections.SysDataSP;
+        public static string SysDataSP { private get; set; } = Consts.SysDataSP;
 
         /// <summary>
         /// Method returns queries to get events

@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         public int? EventID_FK { get; set; }
         public int EventsFK { get; set; }
         public int EventsLocation { get; set; }
-        public int FareAmount { get; set; }
+        public decimal FareAmount { get; set; }
         public bool IsDeleted { get; set; }
         public int? SeatTypeID_FK { get; set; }
         public static string SysDataSP { get; set; }
@@ -192,5 +192,6 @@ namespace ErpWeb.Services.Models
         public int? TicketTypeID_FK { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public decimal EventsFareAmt { get; set; }
     }
 }

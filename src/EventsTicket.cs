@@ -209,6 +209,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int? UserID_FK { get; set; }
-        public int? EventTicketNo { get; set; }
+        public string EventTicketNo { get; set; }
+        public decimal SeatHoldAmt { get; set; }
     }
 }

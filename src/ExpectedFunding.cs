@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         public string CustomerRef { get; set; }
         public DateTime? DateReceived { get; set; }
         public int EntryID { get; set; }
-        public int ExpectedAmount { get; set; }
+        public decimal ExpectedAmount { get; set; }
         public DateTime? ExpectedDate { get; set; }
         public bool IsDeleted { get; set; }
         public string Message { get; set; }

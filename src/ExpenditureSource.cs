@@ -52,8 +52,8 @@ namespace ErpWeb.Services.Models
 		{
 			string json = ToStringUrlParameters(false);
 
-			json = json.Replace(Utils.SINGLEQUOTE, Utils.DOUBLEQUOTE); // ' -> "
-			json = json.Replace(Utils.OPENPARENTHESIS, Utils.OPENCURLEY);
+			json = json.Replace(Constants.singleQuote, Constants.doubleQuote); // ' -> "
+			json = json.Replace(Parentheses.Start, Utils.LeftCurlyBracket);
 
 			json = json.Replace(",", "");
 			return json;
@@ -62,11 +62,11 @@ namespace ErpWeb.Services.Models
 		{
 			string json = ToStringUrlParameters(withParents);
 
-			json = json.Replace(Utils.SINGLEQUOTE, Utils.DOUBLEQUOTE); // ' -> "
-			json = json.Replace(Utils.OPENPARENTHESIS, Utils.OPENCURLEY)
+			json = json.Replace(Constants.singleQuote, Constants.doubleQuote); // ' -> "
+			json = json.Replace(Parentheses.Start, Utils.LeftCurlyBracket)
 				.Replace(",NULL" + "", "NULL")
 				.Replace(",}", "}")
-				.Replace(Utils.OPENBRACKET, Utils.OPENBRACKET + Utils.DOUBLEQUOTE);
+				.Replace(Utils.OPENBRACKET, Utils.OPENBRACKET + Constants.doubleQuote);
 
 			return json;
 		}
@@ -94,17 +94,17 @@ namespace ErpWeb.Services.Models
 
 		public async virtual Task<ICollection<VatCollection>> VatCollectionTransactionSourceFKs(string sqlFilter = "")
 		{
-			return (await DALC.GetItemListAsync<VatCollection>(@"Where EntryID in (Select VatCollectionEntryID from tbTransactionVatCollection where TransactionSourceEntryID=" + EntryID + ")" + sqlFilter)).ToList();
+			return (await MyCode.Utils.GetModelsAsync<VatCollection>(0, @"SELECT * FROM tbVatCollection Where EntryID in (Select VatCollectionEntryID from tbTransactionVatCollection where TransactionSourceEntryID=" + EntryID + ")" + sqlFilter)).ToList();
 		}
 
 		public async virtual Task<ICollection<VatOut>> VatOutExpenditureSourceFKs(string sqlFilter = "")
 		{
-			return (await DALC.GetItemListAsync<VatOut>(@"Where ExpenditureSourceID = " + EntryID + "" + sqlFilter)).ToList();
+			return (await MyCode.Utils.GetModelsAsync<VatOut>(0, @"SELECT * FROM tbVatOut Where ExpenditureSourceID = " + EntryID + "" + sqlFilter)).ToList();
 		}
 
 		public async virtual Task<ICollection<WhtCollection>> WhtCollectionTransactionSourceFKs(string sqlFilter = "")
 		{
-			return (await DALC.GetItemListAsync<WhtCollection>(@"Where EntryID in (Select WhtCollectionEntryID from tbTransactionWhtCollection where TransactionSourceEntryID=" + EntryID + ")" + sqlFilter)).ToList();
+			return (await MyCode.Utils.GetModelsAsync<WhtCollection>(0, @"SELECT * FROM tbWhtCollection Where EntryID in (Select WhtCollectionEntryID from tbTransactionWhtCollection where TransactionSourceEntryID=" + EntryID + ")" + sqlFilter)).ToList();
 		}
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

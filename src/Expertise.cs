@@ -248,5 +248,11 @@ namespace ErpWeb.Services.Models
 		}
 
 		#endregion
+
+		/// <summary>Column names of tbExpertise that queries name.</summary>
+		public static class Columns
+		{
+			public const string Id = "EntryID";
+		}
 	}
 }

@@ -83,14 +83,14 @@ namespace ErpWeb.Services.Models
 			var queryParams = new DynamicParameters(); 
 
 			var sb = new StringBuilder(); 
-			sb.Append(OTWB.B(4178) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1516)) + OTWB.B(4856) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1516)) + OTWB.B(4892) + Utils.valNull<string>("") + OTWB.B(4913) + 1.ToString(CultureInfo.InvariantCulture) + OTWB.B(4939) + ALL_NoncorporateQualification + OTWB.B(4961)); 
+			sb.Append(OTWB.B(4178) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1516)) + OTWB.B(4856) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1516)) + OTWB.B(4892) + Utils.valNull("") + OTWB.B(4913) + 1.ToString(CultureInfo.InvariantCulture) + OTWB.B(4939) + ALL_NoncorporateQualification + OTWB.B(4961)); 
 			sb.Append(OTWB.B(4995)); 
 			sb.Append(NoncorporateQualification.SearchFieldJoin); 
 			sb.Append(OTWB.B(5026)); 
 			sb.Append(OTWB.B(5032)); 
 			sb.Append(NoncorporateQualification.ColumnList); 
 			sb.Append(OTWB.B(5041)); 
-			sb.Append(NoncorporateQualification._TableName); 
+			sb.Append(new NoncorporateQualification()._TableName); 
 			sb.Append(OTWB.B(5117)); 
 			sb.Append(NoncorporateQualification.SearchFieldWhere); 
 			sb.Append(OTWB.B(2114)); 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
 			sb.Append(OTWB.B(2919) + ALL_NoncorporateQualification + OTWB.B(5058)); 
 			 
-			using (var conn = new SqlConnection(Utils.DBConnectionstring())) 
+			using (var conn = new SqlConnection(Utils.GetDataSource())) 
 			{ 
 				await conn.OpenAsync(); 
 				return (await conn.QueryAsync<NoncorporateQualification>(sb.ToString(), queryParams)).ToList(); 
@@ -120,14 +120,14 @@ namespace ErpWeb.Services.Models
 			var queryParams = new DynamicParameters(); 
 
 			var sb = new StringBuilder(); 
-			sb.Append(OTWB.B(4178) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1516)) + OTWB.B(4856) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1516)) + OTWB.B(4892) + Utils.valNull<string>("") + OTWB.B(4913) + 1.ToString(CultureInfo.InvariantCulture) + OTWB.B(4939) + ALL_Qualification + OTWB.B(4961)); 
+			sb.Append(OTWB.B(4178) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1516)) + OTWB.B(4856) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1516)) + OTWB.B(4892) + Utils.valNull("") + OTWB.B(4913) + 1.ToString(CultureInfo.InvariantCulture) + OTWB.B(4939) + ALL_Qualification + OTWB.B(4961)); 
 			sb.Append(OTWB.B(4995)); 
 			sb.Append(Qualification.SearchFieldJoin); 
 			sb.Append(OTWB.B(5026)); 
 			sb.Append(OTWB.B(5032)); 
 			sb.Append(Qualification.ColumnList); 
 			sb.Append(OTWB.B(5041)); 
-			sb.Append(Qualification._TableName); 
+			sb.Append(new Qualification()._TableName); 
 			sb.Append(OTWB.B(5117)); 
 			sb.Append(Qualification.SearchFieldWhere); 
 			sb.Append(OTWB.B(2114)); 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
 			sb.Append(OTWB.B(2919) + ALL_Qualification + OTWB.B(5058)); 
 			 
-			using (var conn = new SqlConnection(Utils.DBConnectionstring())) 
+			using (var conn = new SqlConnection(Utils.GetDataSource())) 
 			{ 
 				await conn.OpenAsync(); 
 				return (await conn.QueryAsync<Qualification>(sb.ToString(), queryParams)).ToList(); 

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 			var queryParams = new DynamicParameters(); 
 
 			var sb = new StringBuilder(); 
-			sb.Append(OTWB.B(4178) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1516)) + OTWB.B(4856) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1516)) + OTWB.B(4892) + Utils.valNull<string>("") + OTWB.B(4913) + 1.ToString(CultureInfo.InvariantCulture) + OTWB.B(4939) + ALL_TaxFilingParties + OTWB.B(4961)); 
+			sb.Append(OTWB.B(4178) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1516)) + OTWB.B(4856) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1516)) + OTWB.B(4892) + Utils.valNull("") + OTWB.B(4913) + 1.ToString(CultureInfo.InvariantCulture) + OTWB.B(4939) + ALL_TaxFilingParties + OTWB.B(4961)); 
 			sb.Append(OTWB.B(4995)); 
 			sb.Append(TaxFilingParties.SearchFieldJoin); 
 			sb.Append(OTWB.B(5026)); 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
 			sb.Append(OTWB.B(2919) + ALL_TaxFilingParties + OTWB.B(5058)); 
 			 
-			using (var conn = new SqlConnection(Utils.DBConnectionstring())) 
+			using (var conn = new SqlConnection(Utils.GetDataSource())) 
 			{ 
 				await conn.OpenAsync(); 
 				return (await conn.QueryAsync<TaxFilingParties>(sb.ToString(), queryParams)).ToList(); 

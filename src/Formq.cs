@@ -354,7 +354,7 @@ namespace ErpWeb.Services.Models
         public string FormDescription { get; set; }
         public int? FormqTypeFK { get; set; }
         public int? FormqTypeFormqTypeFK { get; set; }
-        public int ImportValue { get; set; }
+        public decimal ImportValue { get; set; }
         public bool IsDeleted { get; set; }
         public int OriginPortFK { get; set; }
         public DateTime? ShipmentDate { get; set; }

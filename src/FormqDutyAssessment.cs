@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateAssessed { get; set; }
         public int DestinationPortFK { get; set; }
         public decimal? Discount { get; set; }
-        public int DutyAssessed { get; set; }
+        public decimal DutyAssessed { get; set; }
         public int EntryID { get; set; }
         public DateTime? ExpectedPaymentDate { get; set; }
         public int FormqFK { get; set; }

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<EmailReportSchedule>> EmailReportScheduleFrequencyPerDayFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => EmailReportSchedule.SelectWhere(sqlFilter, "ORDER BY tbFrequencyPerDay.[EntryID] OFFSET " + 0 + " ROWS FETCH NEXT " + (25) + " ROWS ONLY", this.EntryID));
+            return await DataHelper.ObjectListAsync<EmailReportSchedule>(null, "FrequencyPerDayFK", this.EntryID, sqlFilter);
         }
         // CUSTOM CODE GOES BELOW THIS LINE ---------------------------------------------------------------------
 

@@ -174,11 +174,12 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<EmailReportSchedule>> EmailReportScheduleFrequencyPerMinuteFKs
 			(string sqlFilter = "")
 		{
-			EmailReportScheduleSearch itemSearch = new EmailReportScheduleSearch();
-			itemSearch.FrequencyPerMinutePK = EntryID;
+			EmailReportSchedule_Search itemSearch = new EmailReportSchedule_Search();
+			itemSearch.FrequencyPerMinuteFK_1 = EntryID;
+			itemSearch.FrequencyPerMinuteFK_2 = EntryID;
 
-			List<EmailReportSchedule> items = await new EmailReportSchedule()
-				.SearchAsync(itemSearch, sqlFilter);
+			List<EmailReportSchedule> items = await DTO
+				.EmailReportSchedule(itemSearch.Search() + sqlFilter);
 
 			return items; // list
 		}

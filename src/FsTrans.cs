@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<FsRefund>> FsRefundFsTransFKs(string sqlFilter = "")
         {
-            return await FsRefund.FsTransFsTransFKAsync(EntryID, sqlFilter);
+            return await MyCode.Utils.GetModelsAsync<FsRefund>(0, "SELECT * FROM [dbo].[tbFsRefund] WHERE FsTransFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
         [ForeignKey("FsVehicleFk")]

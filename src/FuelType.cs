@@ -96,8 +96,8 @@ public partial class FuelType {
     public virtual async Task<ICollection<FuelVoucherAllocation>> FuelVoucherAllocationFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vFuelVoucherAllocation where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by FuelVoucherAllocationName";
-        var returnValue = await Valrabex.Data.HttpApiClient.GetAsAsync<ICollection<FuelVoucherAllocation>>(
-            MyCode.Utils.WebApiUrl + $"/api/FuelVoucherAllocation/ToListUsingSql{{SqlString:{q}}}"
+        var returnValue = await MyCode.Utils.HttpGet<ICollection<FuelVoucherAllocation>>(
+            MyCode.Utils.webapiurl + $"/api/FuelVoucherAllocation/ToListUsingSql{{SqlString:{q}}}"
         );
         return returnValue;
     }
@@ -105,8 +105,8 @@ public partial class FuelType {
     public virtual async Task<ICollection<FuelVoucherPrepayment>> FuelVoucherPrepaymentFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vFuelVoucherPrepayment where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by FuelVoucherPrepaymentName";
-        var returnValue = await Valrabex.Data.HttpApiClient.GetAsAsync<ICollection<FuelVoucherPrepayment>>(
-            MyCode.Utils.WebApiUrl + $"/api/FuelVoucherPrepayment/ToListUsingSql{{SqlString:{q}}}"
+        var returnValue = await MyCode.Utils.HttpGet<ICollection<FuelVoucherPrepayment>>(
+            MyCode.Utils.webapiurl + $"/api/FuelVoucherPrepayment/ToListUsingSql{{SqlString:{q}}}"
         );
         return returnValue;
     }
@@ -114,8 +114,8 @@ public partial class FuelType {
     public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vInvoiceDetails where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by InvoiceDetailsName";
-        var returnValue = await Valrabex.Data.HttpApiClient.GetAsAsync<ICollection<InvoiceDetails>>(
-            MyCode.Utils.WebApiUrl + $"/api/InvoiceDetails/ToListUsingSql{{SqlString:{q}}}"
+        var returnValue = await MyCode.Utils.HttpGet<ICollection<InvoiceDetails>>(
+            MyCode.Utils.webapiurl + $"/api/InvoiceDetails/ToListUsingSql{{SqlString:{q}}}"
         );
         return returnValue;
     }
@@ -123,8 +123,8 @@ public partial class FuelType {
     public virtual async Task<ICollection<JobFuelSupply>> JobFuelSupplyFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vJobFuelSupply where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by JobFuelSupplyName";
-        var returnValue = await Valrabex.Data.HttpApiClient.GetAsAsync<ICollection<JobFuelSupply>>(
-            MyCode.Utils.WebApiUrl + $"/api/JobFuelSupply/ToListUsingSql{{SqlString:{q}}}"
+        var returnValue = await MyCode.Utils.HttpGet<ICollection<JobFuelSupply>>(
+            MyCode.Utils.webapiurl + $"/api/JobFuelSupply/ToListUsingSql{{SqlString:{q}}}"
         );
         return returnValue;
     }
@@ -132,8 +132,8 @@ public partial class FuelType {
     public virtual async Task<ICollection<PowerGenerator>> PowerGeneratorFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vPowerGenerator where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by PowerGeneratorName";
-        var returnValue = await Valrabex.Data.HttpApiClient.GetAsAsync<ICollection<PowerGenerator>>(
-            MyCode.Utils.WebApiUrl + $"/api/PowerGenerator/ToListUsingSql{{SqlString:{q}}}"
+        var returnValue = await MyCode.Utils.HttpGet<ICollection<PowerGenerator>>(
+            MyCode.Utils.webapiurl + $"/api/PowerGenerator/ToListUsingSql{{SqlString:{q}}}"
         );
         return returnValue;
     }
@@ -141,8 +141,8 @@ public partial class FuelType {
     public virtual async Task<ICollection<VehicleModel>> VehicleModelFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vVehicleModel where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by VehicleModelName";
-        var returnValue = await Valrabex.Data.HttpApiClient.GetAsAsync<ICollection<VehicleModel>>(
-            MyCode.Utils.WebApiUrl + $"/api/VehicleModel/ToListUsingSql{{SqlString:{q}}}"
+        var returnValue = await MyCode.Utils.HttpGet<ICollection<VehicleModel>>(
+            MyCode.Utils.webapiurl + $"/api/VehicleModel/ToListUsingSql{{SqlString:{q}}}"
         );
         return returnValue;
     }

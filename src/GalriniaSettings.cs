@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<GalriniaClientProjectSettings>> GalriniaClientProjectSettingsGalriniaSettingsFKs(string sqlFilter = "")
         {
-            return await GalriniaClientProjectSettingsGalriniaSettingsFK.GalriniaClientProjectSettings_GalriniaSettingsFK(EntryID, sqlFilter);
+            return DTO.GalriniaClientProjectSettings(await MyCode.Utils.V(new GalriniaClientProjectSettings()._SelectSQL + " WHERE GalriniaSettingsFK = @id " + sqlFilter, new System.Data.SqlClient.SqlParameter("@id", EntryID)));
         }
 
         static string _SysDataSP = "GalriniaSettingsList";

@@ -102,7 +102,8 @@ namespace ErpWeb.Services.Models
         /// </summary>    
         public virtual async Task<ICollection<GarvaliaAppLock>> GarvaliaAppLockGarvaliaAppFKs(string sqlFilter = "")
         {
-            return await DTO.GarvaliaAppLock_X(sqlFilter == "" ? "WHERE [GarvaliaAppFK]" + "=" + Entry.Parse(EntryID.ToString()) : "WHERE [GarvaliaAppFK]" + "=" + Entry.Parse(EntryID.ToString()) + (string.IsNullOrEmpty(sqlFilter)?"":" and "+sqlFilter));
+            return DTO.GarvaliaAppLock_X(sqlFilter == "" ? "WHERE [GarvaliaAppFK]" + "=" + int.Parse(EntryID.ToString()) : "WHERE [GarvaliaAppFK]" + "=" + int.Parse(EntryID.ToString())
+ + (string.IsNullOrEmpty(sqlFilter)?"":" and "+sqlFilter));
         }
 
         #endregion

@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
 	public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.GarvaliaPhone>> GarvaliaPhoneGarvaliaDeviceFKs(string sqlFilter = "")
 	{
-			return await DataLib.DataService._LoadByOperator<ErpWeb.Services.Models.GarvaliaPhone>(
+			return await DAL.SQLGetTyped<ErpWeb.Services.Models.GarvaliaPhone>(
 				$"SELECT * FROM tbGarvaliaPhone WHERE GarvaliaDeviceFK = {EntryID} {sqlFilter};",
 				System.Data.CommandType.Text);
 	}
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 
 	public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.GarvaliaVehicle>> GarvaliaVehicleGarvaliaDeviceFKs(string sqlFilter = "")
 	{
-			return await DataLib.DataService._LoadByOperator<ErpWeb.Services.Models.GarvaliaVehicle>(
+			return await DAL.SQLGetTyped<ErpWeb.Services.Models.GarvaliaVehicle>(
 				$"SELECT * FROM tbGarvaliaVehicle WHERE GarvaliaDeviceFK = {EntryID} {sqlFilter};",
 				System.Data.CommandType.Text);
 	}

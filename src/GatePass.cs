@@ -7,7 +7,9 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
+#if REPEAT // built in GatePass.2.cs
 [Table("tbGatePass", Schema = "dbo")]
+#endif
 public partial class GatePass
 {
 #if REPEAT // built in GatePass.2.cs

@@ -111,35 +111,35 @@ namespace ErpWeb.Services.Models
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace(Utils.jsonCaseStart, @"{" + Utils.jsonCaseStart).Replace(Utils.jsonCaseEnd, Utils.jsonCaseEnd + @"}")
-                             .Replace(Utils.urlBit, "");
+                             .Replace(Utils.AMP, "");
         }
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace(Utils.jsonCaseStart, @"{" + Utils.jsonCaseStart)
                        .Replace(Utils.jsonCaseEnd, Utils.jsonCaseEnd + @"}")
-                       .Replace(Utils.parentCaseStart, Utils.quote)
-                       .Replace(Utils.parentCaseEnd, Utils.quote)
-                       .Replace(Utils.ampSing, Utils.comma);
+                       .Replace(Utils.parentCaseStart, Common.JSON_QUOTE)
+                       .Replace(Utils.parentCaseEnd, Common.JSON_QUOTE)
+                       .Replace(Utils.AMP, Constants.Comma);
         }
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return Utils.urlBit
-                   + (EntryID < 1 ? Utils.none : @"EntryID=" + EntryID.ToString() + Utils.urlBit)
-                   + (string.IsNullOrEmpty(StatusName) ? Utils.none : @"StatusName=" + StatusName + Utils.urlBit)
-                   + (CreatedBy != null ? @"CreatedBy=" + CreatedBy.ToString() + Utils.urlBit : Utils.none)
-                   + (CreatedOn != null ? @"CreatedOn=" + CreatedOn.ToString() + Utils.urlBit : Utils.none)
-                   + (UpdatedBy != null ? @"UpdatedBy=" + UpdatedBy.ToString() + Utils.urlBit : Utils.none)
-                   + (UpdatedOn != null ? @"UpdatedOn=" + UpdatedOn.ToString() + Utils.urlBit : Utils.none)
-                   + @"IsDeleted=" + IsDeleted.ToString() + Utils.urlBit
+            return Utils.AMP
+                   + (EntryID < 1 ? "" : @"EntryID=" + EntryID.ToString() + Utils.AMP)
+                   + (string.IsNullOrEmpty(StatusName) ? "" : @"StatusName=" + StatusName + Utils.AMP)
+                   + (CreatedBy != null ? @"CreatedBy=" + CreatedBy.ToString() + Utils.AMP : "")
+                   + (CreatedOn != null ? @"CreatedOn=" + CreatedOn.ToString() + Utils.AMP : "")
+                   + (UpdatedBy != null ? @"UpdatedBy=" + UpdatedBy.ToString() + Utils.AMP : "")
+                   + (UpdatedOn != null ? @"UpdatedOn=" + UpdatedOn.ToString() + Utils.AMP : "")
+                   + @"IsDeleted=" + IsDeleted.ToString() + Utils.AMP
                    + @"SysRowVersion=" + SysRowVersion.ToString()
                    + Utils.endOfString
                    ;
         }
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace(Utils.urlBit, "")
+            return this.ToStringUrlParameters().Replace(Utils.AMP, "")
                              .Replace(Utils.endOfString, "")
-                             .Replace(Utils.urlBit, "");
+                             .Replace(Utils.AMP, "");
         }
 
 
@@ -308,45 +308,45 @@ namespace ErpWeb.Services.Models
         public override string ToString()
         {
             return this.ToStringUrlParameters().Replace(Utils.jsonCaseStart, @"{" + Utils.jsonCaseStart).Replace(Utils.jsonCaseEnd, Utils.jsonCaseEnd + @"}")
-                             .Replace(Utils.urlBit, "");
+                             .Replace(Utils.AMP, "");
         }
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents).Replace(Utils.jsonCaseStart, @"{" + Utils.jsonCaseStart)
                        .Replace(Utils.jsonCaseEnd, Utils.jsonCaseEnd + @"}")
-                       .Replace(Utils.parentCaseStart, Utils.quote)
-                       .Replace(Utils.parentCaseEnd, Utils.quote)
-                       .Replace(Utils.ampSing, Utils.comma);
+                       .Replace(Utils.parentCaseStart, Common.JSON_QUOTE)
+                       .Replace(Utils.parentCaseEnd, Common.JSON_QUOTE)
+                       .Replace(Utils.AMP, Constants.Comma);
         }
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return Utils.urlBit
-                   + (EntryID < 1 ? Utils.none : @"EntryID=" + EntryID.ToString() + Utils.urlBit)
-                   + (EmployeeFK >= 1 ? (!withParents ? (@"EmployeeFK=" + EmployeeFK.ToString() + Utils.urlBit) : ("EmployeeEmployeeFK=" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + Utils.amp))  : "")
-                   + @"DateRequested=" + DateRequested.ToString() + Utils.urlBit
-                   + (string.IsNullOrEmpty(Ailment) ? Utils.none : @"Ailment=" + Ailment + Utils.urlBit)
-                   + (HospitalFK >= 1 ? (withParents ? ("HospitalHospitalFK=" + HospitalHospitalFK.ToStringUrlParameters(withParents) + Utils.amp) : ("HospitalFK=" + HospitalFK.ToString() + Utils.urlBit)) : "")
-                   + (string.IsNullOrEmpty(HODNotes) ? Utils.none : @"HODNotes=" + HODNotes + Utils.urlBit)
-                   + (string.IsNullOrEmpty(HRNotes) ? Utils.none : @"HRNotes=" + HRNotes + Utils.urlBit)
-                   + (CreatedBy != null ? @"CreatedBy=" + CreatedBy.ToString() + Utils.urlBit : Utils.none)
-                   + (CreatedOn != null ? @"CreatedOn=" + CreatedOn.ToString() + Utils.urlBit : Utils.none)
-                   + (UpdatedBy != null ? @"UpdatedBy=" + UpdatedBy.ToString() + Utils.urlBit : Utils.none)
-                   + (UpdatedOn != null ? @"UpdatedOn=" + UpdatedOn.ToString() + Utils.urlBit : Utils.none)
-                   + @"IsDeleted=" + IsDeleted.ToString() + Utils.urlBit
+            return Utils.AMP
+                   + (EntryID < 1 ? "" : @"EntryID=" + EntryID.ToString() + Utils.AMP)
+                   + (EmployeeFK >= 1 ? (!withParents ? (@"EmployeeFK=" + EmployeeFK.ToString() + Utils.AMP) : ("EmployeeEmployeeFK=" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + Utils.AMP))  : "")
+                   + @"DateRequested=" + DateRequested.ToString() + Utils.AMP
+                   + (string.IsNullOrEmpty(Ailment) ? "" : @"Ailment=" + Ailment + Utils.AMP)
+                   + (HospitalFK >= 1 ? (withParents ? ("HospitalHospitalFK=" + HospitalHospitalFK.ToStringUrlParameters(withParents) + Utils.AMP) : ("HospitalFK=" + HospitalFK.ToString() + Utils.AMP)) : "")
+                   + (string.IsNullOrEmpty(HODNotes) ? "" : @"HODNotes=" + HODNotes + Utils.AMP)
+                   + (string.IsNullOrEmpty(HRNotes) ? "" : @"HRNotes=" + HRNotes + Utils.AMP)
+                   + (CreatedBy != null ? @"CreatedBy=" + CreatedBy.ToString() + Utils.AMP : "")
+                   + (CreatedOn != null ? @"CreatedOn=" + CreatedOn.ToString() + Utils.AMP : "")
+                   + (UpdatedBy != null ? @"UpdatedBy=" + UpdatedBy.ToString() + Utils.AMP : "")
+                   + (UpdatedOn != null ? @"UpdatedOn=" + UpdatedOn.ToString() + Utils.AMP : "")
+                   + @"IsDeleted=" + IsDeleted.ToString() + Utils.AMP
                    + @"SysRowVersion=" + SysRowVersion.ToString()
-                   + Utils.urlBit
-                   + (string.IsNullOrEmpty(SysRef) ? Utils.none : @"SysRef=" + SysRef + Utils.urlBit)
-                   + (ExpectedVisitDate != null ? @"ExpectedVisitDate=" + ExpectedVisitDate.ToString() + Utils.urlBit : Utils.none)
-                   + (ActualVisitDate != null ? @"ActualVisitDate=" + ActualVisitDate.ToString() + Utils.urlBit : Utils.none)
-                   + (PatientFK == null ? "" : (withParents ? ("EmployeeRelativesPatientFK=" + EmployeeRelativesPatientFK.ToStringUrlParameters(withParents) + Utils.amp) : ("PatientFK=" + PatientFK.ToString() + Utils.urlBit)))
+                   + Utils.AMP
+                   + (string.IsNullOrEmpty(SysRef) ? "" : @"SysRef=" + SysRef + Utils.AMP)
+                   + (ExpectedVisitDate != null ? @"ExpectedVisitDate=" + ExpectedVisitDate.ToString() + Utils.AMP : "")
+                   + (ActualVisitDate != null ? @"ActualVisitDate=" + ActualVisitDate.ToString() + Utils.AMP : "")
+                   + (PatientFK == null ? "" : (withParents ? ("EmployeeRelativesPatientFK=" + EmployeeRelativesPatientFK.ToStringUrlParameters(withParents) + Utils.AMP) : ("PatientFK=" + PatientFK.ToString() + Utils.AMP)))
                    + Utils.endOfString
                    ;
         }
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace(Utils.urlBit, "")
+            return this.ToStringUrlParameters().Replace(Utils.AMP, "")
                              .Replace(Utils.endOfString, "")
-                             .Replace(Utils.urlBit, "");
+                             .Replace(Utils.AMP, "");
         }
 
 

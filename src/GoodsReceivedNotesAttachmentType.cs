@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<GoodsReceivedNotesAttachment>> GoodsReceivedNotesAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await NewModel().GoodsReceivedNotesAttachment.Where(a => a.AttachementTypeId == EntryID && (@"" == "" || @"".Contains(a.EntryID.ToString()))).ToListAsync();
+            return await DataHelper.ObjectListAsync<GoodsReceivedNotesAttachment>(null, "AttachmentType", EntryID);
         }
         
         public static string SysDataSP {private get { return _SysDataSP; } set { _SysDataSP = value; } }

@@ -1,4 +1,3 @@
-using FluentData;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -41,7 +40,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<GuestRating>> GuestRatingGuestRatingItemFKs(string sqlFilter = "")
         {
-           return await DTO.Current.Connection.FindManyAsync<GuestRating>($"SELECT*FROM qGuestRating WHERE GuestRatingItemFK = {this.EntryID}{sqlFilter}");
+           return DTO.GuestRating(await Utils.V($"SELECT*FROM qGuestRating WHERE GuestRatingItemFK = {this.EntryID}{sqlFilter}"));
         }
         #region DATA ACCESS
 

@@ -84,6 +84,9 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionHealthInsuranceFKs(string sqlFilter = "")
         { return DTO.PatientAdmission_X("where HealthInsuranceFK = " + EntryID.ToString() + " " + sqlFilter); }
 
+        public virtual async Task<ICollection<TreatmentProgram>> TreatmentProgramHealthInsuranceFKs(string sqlFilter = "")
+        { return DTO.TreatmentProgram_X("where HealthInsuranceFK = " + EntryID.ToString() + " " + sqlFilter); }
+
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return Properties.Resources.DbCommon_CONNECTIONSTRING + SysDataSP + " @CompanyFk=" + Utils.GetSessionValue(Sessions.UserEntryID)

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<HealthProfileItemRange>> HealthProfileItemRangeHealthProfileItemFKs( string sqlFilter = "") 
         {
-			IEnumerable<HealthProfileItemRange> listItems = await HealthProfileItemRange.ALL();
+			IEnumerable<HealthProfileItemRange> listItems = DTO.HealthProfileItemRange(await Utils.V(HealthProfileItemRange.ALL()));
 
             if (!string.IsNullOrEmpty(sqlFilter))
             {
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 		
         public virtual async Task<ICollection<PatientProfile>> PatientProfileHealthProfileItemFKs( string sqlFilter = "") 
         {
-			IEnumerable<PatientProfile> listItems = await PatientProfile.ALL();
+			IEnumerable<PatientProfile> listItems = DTO.PatientProfile(await Utils.V(PatientProfile.ALL()));
 
             if (!string.IsNullOrEmpty(sqlFilter))
             {

@@ -134,6 +134,12 @@ namespace ErpWeb.Services.Models {
 		public virtual async Task<ICollection<Medical>> MedicalHospitalFKs(string sqlFilter = "") {
 			return DTO.Medical_X("WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[HospitalFK]= " + this.EntryID);
 		}
+		/// <summary>
+		/// Get all the collection of TreatmentProgram in the tbTreatmentProgram table by their foreign key RetainershipFK
+		/// </summary>
+		public virtual async Task<ICollection<TreatmentProgram>> TreatmentProgramRetainershipFKs(string sqlFilter = "") {
+			return DTO.TreatmentProgram_X("WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[RetainershipFK]= " + this.EntryID);
+		}
 		#endregion
 		#region Navigation 
 		#endregion

@@ -90,8 +90,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		/// <returns>Always an ICollection<HospitalVisitsAttachment>, can be asked to .Count</returns>
 		public virtual async Task<ICollection<HospitalVisitsAttachment>> HospitalVisitsAttachmentHospitalVisitsFKs(string sqlFilter = "") {
-			await Task.Delay(1); // to make it async without a warning
-			object list = Common.ViewRows_OfTable(Schema.HospitalVisitsAttachment.TableID, -1, Schema.HospitalVisitsAttachment.HospitalVisitsFK, this.EntryID, sqlFilter);
+			object list = DTO.HospitalVisitsAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbHospitalVisitsAttachment] WHERE HospitalVisitsFK=@EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 			return (ICollection<HospitalVisitsAttachment>)list;
 		}
 		#endregion

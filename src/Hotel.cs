@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<HotelRoomCategory>> HotelRoomCategoryHotelFKs(string sqlFilter = "")
         {
-            return await DTO.HotelRoomCategory_ByHotelFK(this.EntryID, sqlFilter);
+            return await DTO.HotelRoomCategory("HotelFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
 

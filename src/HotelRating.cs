@@ -9,6 +9,10 @@ namespace ErpWeb.Services.Models
     [Table(name: "tbHotelRating", Schema = "dbo")]
     public class HotelRating
     {
+        // Columns read by DTO.28.cs that no file declared.
+        public int RatingScore { get; set; }
+        public string Notes { get; set; }
+        public DateTime RatingDate { get; set; }
         //private variables
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int _EntryID;

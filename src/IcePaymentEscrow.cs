@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<IcePaymentEscrowAttachment>> IcePaymentEscrowAttachmentIcePaymentEscrowFKs(string sqlFilter = "")
 		{
-			return await ApiWS.IcePaymentEscrowAttachment_SELECT("WHERE IcePaymentEscrowFK=" + EntryID.ToString() + " " + sqlFilter);
+			return DTO.IcePaymentEscrowAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbIcePaymentEscrowAttachment] WHERE IcePaymentEscrowFK=@EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 		private IcePayment icePayment;
 		[ForeignKey("IcePaymentFK")]

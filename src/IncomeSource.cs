@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public override string ToString()
 		{
-			return ToStringUrlParameters().Replace(Utils.crlf, "^n").Replace(Utils.cr, "^n").Replace(Utils.and, "");
+			return ToStringUrlParameters().Replace(Common.CRLF, "^n").Replace(Utils.cr, "^n").Replace(Utils.AMP, "");
 		}
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace(Utils.crlf, "^n").Replace(Utils.cr, "^n").Replace("\"", "^d").Replace("'", "^q").Replace("\\", "^b");
+            return ToStringUrlParameters(withParents).Replace(Common.CRLF, "^n").Replace(Utils.cr, "^n").Replace("\"", "^d").Replace("'", "^q").Replace("\\", "^b");
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringUrlParameters(bool withParents = false)
 		{
-			return Utils.and + "EntryID=" + ( 1 > EntryID ? "null" : EntryID + Utils.and) + "IncomeSourceName=" + (string.IsNullOrEmpty(IncomeSourceName) ? "null" : ( IncomeSourceName + Utils.and)) + "CreatedBy=" + (!CreatedBy.HasValue ? "null" : CreatedBy + Utils.and) + "CreatedOn=" + (!CreatedOn.HasValue ? "null" :  CreatedOn + Utils.and) + "UpdatedBy=" + (!UpdatedBy.HasValue ? "null" : UpdatedBy + Utils.and) + "UpdatedOn=" + (!UpdatedOn.HasValue ? "null" :  UpdatedOn + Utils.and) + "IsDeleted=" + IsDeleted + Utils.and + "SysRowVersion=" + SysRowVersion + Utils.and + "CalcSql=" + (string.IsNullOrEmpty(CalcSql) ? "null" : ( CalcSql + Utils.and)) + "";
+			return Utils.AMP + "EntryID=" + ( 1 > EntryID ? "null" : EntryID + Utils.AMP) + "IncomeSourceName=" + (string.IsNullOrEmpty(IncomeSourceName) ? "null" : ( IncomeSourceName + Utils.AMP)) + "CreatedBy=" + (!CreatedBy.HasValue ? "null" : CreatedBy + Utils.AMP) + "CreatedOn=" + (!CreatedOn.HasValue ? "null" :  CreatedOn + Utils.AMP) + "UpdatedBy=" + (!UpdatedBy.HasValue ? "null" : UpdatedBy + Utils.AMP) + "UpdatedOn=" + (!UpdatedOn.HasValue ? "null" :  UpdatedOn + Utils.AMP) + "IsDeleted=" + IsDeleted + Utils.AMP + "SysRowVersion=" + SysRowVersion + Utils.AMP + "CalcSql=" + (string.IsNullOrEmpty(CalcSql) ? "null" : ( CalcSql + Utils.AMP)) + "";
 		}
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace(Utils.and, "").Replace(Utils.and, "");
+            return ToStringUrlParameters().Replace(Utils.AMP, "").Replace(Utils.AMP, "");
         }
 
         #endregion
@@ -53,42 +53,42 @@ namespace ErpWeb.Services.Models
         #region referencing
         public virtual async Task<ICollection<NoncorporateOccupation>> NoncorporateOccupationOccupationFKs(string sqlFilter = "")
 		{
-			return await NoncorporateOccupation.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, OccupationDescription) COLLATE DATABASE_DEFAULT" : "OccupationDescription") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<NoncorporateOccupation>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, OccupationDescription) COLLATE DATABASE_DEFAULT" : "OccupationDescription") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
         }
 
 		public virtual async Task<ICollection<TaxableItemRate>> TaxableItemRateIncomeSourceFKs(string sqlFilter = "")
 		{
-			return await TaxableItemRate.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, TaxableItemDescription) COLLATE DATABASE_DEFAULT" : "TaxableItemDescription") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<TaxableItemRate>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, TaxableItemDescription) COLLATE DATABASE_DEFAULT" : "TaxableItemDescription") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
 		}
 
 		public virtual async Task<ICollection<TaxAuditDetails>> TaxAuditDetailsIncomeSourceFKs(string sqlFilter = "")
 		{
-			return await TaxAuditDetails.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, AuditCode) COLLATE DATABASE_DEFAULT" : "AuditCode") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<TaxAuditDetails>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, AuditCode) COLLATE DATABASE_DEFAULT" : "AuditCode") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
         }
 
 		public virtual async Task<ICollection<TaxAuditProcessingAssessment>> TaxAuditProcessingAssessmentIncomeSourceFKs(string sqlFilter = "")
 		{
-			return await TaxAuditProcessingAssessment.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, AuditStatus) COLLATE DATABASE_DEFAULT" : "AuditStatus") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<TaxAuditProcessingAssessment>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, AuditStatus) COLLATE DATABASE_DEFAULT" : "AuditStatus") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
         }
 
 		public virtual async Task<ICollection<TaxFilingDetails>> TaxFilingDetailsIncomeSourceFKs(string sqlFilter = "")
 		{
-			return await TaxFilingDetails.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, ItemCode) COLLATE DATABASE_DEFAULT" : "ItemCode") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<TaxFilingDetails>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, ItemCode) COLLATE DATABASE_DEFAULT" : "ItemCode") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
 		}
 
 		public virtual async Task<ICollection<TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentIncomeSourceFKs(string sqlFilter = "")
 		{
-			return await TaxFilingProcessingAssessment.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, AssessmentStatus) COLLATE DATABASE_DEFAULT" : "AssessmentStatus") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<TaxFilingProcessingAssessment>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, AssessmentStatus) COLLATE DATABASE_DEFAULT" : "AssessmentStatus") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
 		}
 
 		public virtual async Task<ICollection<TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsIncomeSourceFKs(string sqlFilter = "")
 		{
-			return await TaxFilingProcessingPayments.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, PaymentStatus) COLLATE DATABASE_DEFAULT" : "PaymentStatus") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<TaxFilingProcessingPayments>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, PaymentStatus) COLLATE DATABASE_DEFAULT" : "PaymentStatus") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
 		}
 
 		public virtual async Task<ICollection<VatIn>> VatInIncomeSourceFKs(string sqlFilter = "")
 		{
-			return await VatIn.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, PaymentDescription) COLLATE DATABASE_DEFAULT" : "PaymentDescription") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<VatIn>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, PaymentDescription) COLLATE DATABASE_DEFAULT" : "PaymentDescription") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
 		}
 
 		#endregion
@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string IncomeSourceName_1 { get; set; }
+        public string CalcSql_1 { get; set; }
         public string SysDataSP { get; set; }
 	}
 }

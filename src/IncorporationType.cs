@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public override string ToString()
 		{
-			return ToStringUrlParameters().Replace(Utils.crlf, "^n").Replace(Utils.cr, "^n").Replace(Utils.and, "");
+			return ToStringUrlParameters().Replace(Common.CRLF, "^n").Replace(Utils.cr, "^n").Replace(Utils.AMP, "");
 		}
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace(Utils.crlf, "^n").Replace(Utils.cr, "^n").Replace("\"", "^d").Replace("'", "^q").Replace("\\", "^b");
+            return ToStringUrlParameters(withParents).Replace(Common.CRLF, "^n").Replace(Utils.cr, "^n").Replace("\"", "^d").Replace("'", "^q").Replace("\\", "^b");
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringUrlParameters(bool withParents = false)
 		{
-			return Utils.and + "EntryID=" + ( 1 > EntryID ? "null" : EntryID + Utils.and) + "IncorporationTypeName=" + (string.IsNullOrEmpty(IncorporationTypeName) ? "null" : ( IncorporationTypeName + Utils.and)) + "CreatedBy=" + (!CreatedBy.HasValue ? "null" : CreatedBy + Utils.and) + "CreatedOn=" + (!CreatedOn.HasValue ? "null" :  CreatedOn + Utils.and) + "UpdatedBy=" + (!UpdatedBy.HasValue ? "null" : UpdatedBy + Utils.and) + "UpdatedOn=" + (!UpdatedOn.HasValue ? "null" :  UpdatedOn + Utils.and) + "IsDeleted=" + IsDeleted + Utils.and + "SysRowVersion=" + SysRowVersion + Utils.and + "CacPrefix=" + (string.IsNullOrEmpty(CacPrefix) ? "null" : ( CacPrefix + Utils.and)) + "";
+			return Utils.AMP + "EntryID=" + ( 1 > EntryID ? "null" : EntryID + Utils.AMP) + "IncorporationTypeName=" + (string.IsNullOrEmpty(IncorporationTypeName) ? "null" : ( IncorporationTypeName + Utils.AMP)) + "CreatedBy=" + (!CreatedBy.HasValue ? "null" : CreatedBy + Utils.AMP) + "CreatedOn=" + (!CreatedOn.HasValue ? "null" :  CreatedOn + Utils.AMP) + "UpdatedBy=" + (!UpdatedBy.HasValue ? "null" : UpdatedBy + Utils.AMP) + "UpdatedOn=" + (!UpdatedOn.HasValue ? "null" :  UpdatedOn + Utils.AMP) + "IsDeleted=" + IsDeleted + Utils.AMP + "SysRowVersion=" + SysRowVersion + Utils.AMP + "CacPrefix=" + (string.IsNullOrEmpty(CacPrefix) ? "null" : ( CacPrefix + Utils.AMP)) + "";
 		}
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace(Utils.and, "").Replace(Utils.and, "");
+            return ToStringUrlParameters().Replace(Utils.AMP, "").Replace(Utils.AMP, "");
         }
 
         #endregion
@@ -53,22 +53,22 @@ namespace ErpWeb.Services.Models
         #region referencing
 		public virtual async Task<ICollection<CacCompany>> CacCompanyIncorporationTypeFKs(string sqlFilter = "")
 		{
-			return await CacCompany.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, CacCompanyName) COLLATE DATABASE_DEFAULT" : "CacCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<CacCompany>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, CacCompanyName) COLLATE DATABASE_DEFAULT" : "CacCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
 		}
 
 		public virtual async Task<ICollection<CacNameReservationAppn>> CacNameReservationAppnIncorporationTypeFKs(string sqlFilter = "")
 		{
-			return await CacNameReservationAppn.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, ProposedCompanyName) COLLATE DATABASE_DEFAULT" : "ProposedCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<CacNameReservationAppn>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, ProposedCompanyName) COLLATE DATABASE_DEFAULT" : "ProposedCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
 		}
 
 		public virtual async Task<ICollection<CacRegistrationAppn>> CacRegistrationAppnIncorporationTypeFKs(string sqlFilter = "")
 		{
-			return await CacRegistrationAppn.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, ApprovedCompanyName) COLLATE DATABASE_DEFAULT" : "ApprovedCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<CacRegistrationAppn>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, ApprovedCompanyName) COLLATE DATABASE_DEFAULT" : "ApprovedCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
 		}
 
 		public virtual async Task<ICollection<Corporate>> CorporateIncorporationTypeFKs(string sqlFilter = "")
 		{
-			return await Corporate.SelectWhereAsync(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, CacCompanyName) COLLATE DATABASE_DEFAULT" : "CacCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
+			return await Utils.SelectWhereAsync<Corporate>(Utils._db0R, (Utils._db0C ? $"CONVERT({Utils.cs1024}, CacCompanyName) COLLATE DATABASE_DEFAULT" : "CacCompanyName") + $" COLLATE DATABASE_DEFAULT LIKE CONCAT({Utils.cs10}, @0, {Utils.cs10})" + sqlFilter + Utils.RightOrderBy, SqlParam.PrepareSqlParam(EntryID));
 		}
 
 		#endregion

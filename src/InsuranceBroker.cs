@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         // ---------------------------------------------------------
         // DEFAULT Stored Procedure.
         // USE CASE: Additional filter by (Session) User ID and (Session) ID
-        private static string _SysDataSP = ErpWeb.Services.MyCode.AC.SysDataSP;
+        private static string _SysDataSP = Sessions.DefaultSysDataSP;
         public static string SysDataSP  {
             set { _SysDataSP = value;	}
             private get { return _SysDataSP; }

@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
 		public int? DebtorFK { get; set; }
 		public int EntryID { get; set; }
 		public decimal? InterestRate { get; set; }
-		public int InvestmentAmount { get; set; }
+		public decimal InvestmentAmount { get; set; }
 		public int? InvestmentPrincipalPostingFK { get; set; }
 		public int? InvestmentRepaymentPostingFK { get; set; }
 		public int? InvestmentReturnsPostingFK { get; set; }

@@ -500,6 +500,6 @@ namespace ErpWeb.Services.Models
         public string DocumentType { get; set; }
         public int? RecurringStartMonth { get; set; }
         public int? RecurringStartYear { get; set; }
-        public bool? TaxIncluded { get; set; }
+        public decimal? TaxIncluded { get; set; }
     }
 }

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PostingChartFK"), InverseProperty("InvoiceAdvancePaymentPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK => (PostingChartFK == null) ? null :  _PostingChartPostingChartFK ?? ( _PostingChartPostingChartFK = DTO.PostingChart_X("EntryID = " + PostingChartFK.ToString())[0] );
         PostingChart _PostingChartPostingChartFK = null;
-        public virtual async Task<ICollection<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlementInvoiceAdvancePaymentFKs(string sqlFilter = "") { return await new DataAccess().ColBy(() => InvoiceAdvancePaymentSettlementInvoiceAdvancePaymentFKs, sqlFilter + " AND InvoiceAdvancePaymentFK = " + EntryID.ToString(), new InvoiceAdvancePaymentSettlement()._SelectSQL + " ", new InvoiceAdvancePaymentSettlement()._TableName); }
+        public virtual async Task<ICollection<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlementInvoiceAdvancePaymentFKs(string sqlFilter = "") { return await DataHelper.ObjectListAsync<InvoiceAdvancePaymentSettlement>(null, "InvoiceAdvancePaymentFK", EntryID, sqlFilter); }
     
 
         ///////

@@ -59,12 +59,13 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<InvoiceAttachment>> InvoiceAttachmentAttachmentTypes(string sqlFilter = "")
         {
-	        return await new MyCode.Utils().ExecuteSqlToCollection<InvoiceAttachment>(InvoiceAttachment._SQL + sqlFilter
+	        return DTO.InvoiceAttachment(await MyCode.Utils.V(new InvoiceAttachment()._SelectSQL + sqlFilter
 				        + (string.IsNullOrEmpty(sqlFilter) ? " where": " and")
 				        + " tbInvoiceAttachmentType.EntryID = @EntryID"
 				        + @" 
 select tbInvoiceAttachmentType.EntryID as Return from tbInvoiceAttachmentType
-where tbInvoiceAttachmentType.EntryID=@EntryID");
+where tbInvoiceAttachmentType.EntryID=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
       return await Task.Run(() =>
       {
         ICollection<BankDeposit> entriesCollection = null;
-        using (ErpContext entityDataModel = new ErpContext(Sessions.ConnectionString()))
+        using (ErpDb entityDataModel = new ErpDb(Sessions.ConnectionString()))
         {
           entriesCollection = entityDataModel.BankDeposits.SqlQuery("Select * from dbo.tbBankDeposit Where InvoiceBatchFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + " ").ToList<BankDeposit>();
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
       return await Task.Run(() =>
       {
         ICollection<BankPayment> entriesCollection = null;
-        using (ErpContext entityDataModel = new ErpContext(Sessions.ConnectionString()))
+        using (ErpDb entityDataModel = new ErpDb(Sessions.ConnectionString()))
         {
           entriesCollection = entityDataModel.BankPayments.SqlQuery("Select * from dbo.tbBankPayment Where InvoiceBatchFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + " ").ToList<BankPayment>();
         }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
       return await Task.Run(() =>
       {
         ICollection<InvoiceAdvancePayment> entriesCollection = null;
-        using (ErpContext entityDataModel = new ErpContext(Sessions.ConnectionString()))
+        using (ErpDb entityDataModel = new ErpDb(Sessions.ConnectionString()))
         {
           entriesCollection = entityDataModel.InvoiceAdvancePayments.SqlQuery("Select * from dbo.tbInvoiceAdvancePayment Where InvoiceBatchFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + " ").ToList<InvoiceAdvancePayment>();
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
       return await Task.Run(() =>
       {
         ICollection<InvoicePayment> entriesCollection = null;
-        using (ErpContext entityDataModel = new ErpContext(Sessions.ConnectionString()))
+        using (ErpDb entityDataModel = new ErpDb(Sessions.ConnectionString()))
         {
           entriesCollection = entityDataModel.InvoicePayments.SqlQuery("Select * from dbo.tbInvoicePayment Where InvoiceBatchFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + " ").ToList<InvoicePayment>();
         }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
       return await Task.Run(() =>
       {
         ICollection<InvoiceTaxDeducted> entriesCollection = null;
-        using (ErpContext entityDataModel = new ErpContext(Sessions.ConnectionString()))
+        using (ErpDb entityDataModel = new ErpDb(Sessions.ConnectionString()))
         {
           entriesCollection = entityDataModel.InvoiceTaxDeducteds.SqlQuery("Select * from dbo.tbInvoiceTaxDeducted Where InvoiceBatchFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + " ").ToList<InvoiceTaxDeducted>();
         }
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
       return await Task.Run(() =>
       {
         ICollection<InvoiceTaxIncluded> entriesCollection = null;
-        using (ErpContext entityDataModel = new ErpContext(Sessions.ConnectionString()))
+        using (ErpDb entityDataModel = new ErpDb(Sessions.ConnectionString()))
         {
           entriesCollection = entityDataModel.InvoiceTaxIncludeds.SqlQuery("Select * from dbo.tbInvoiceTaxIncluded Where InvoiceBatchFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + " ").ToList<InvoiceTaxIncluded>();
         }

@@ -70,6 +70,9 @@ namespace ErpWeb.Services.Models
 		]
 		public int InvoiceItemFK { get; set; }
 
+		// Read by DTO.InvoiceItemAttachment(string).
+		public int AttachmentFK { get; set; }
+
 		[
             Required,
 			MaxLength(250),

@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region *** SQL IDataReader ***
-        private static String _SysDataSP = DB.SysDataSP;
+        private static String _SysDataSP = Consts.SysDataSP;
         public static String SysDataSP
         {
             private get { return _SysDataSP; }
@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
         private String _Notes2;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Int32? _AttachmentType2;
-        private String _SysDataSP = DB.SysDataSP;
+        private String _SysDataSP = Consts.SysDataSP;
         #endregion
 
 

@@ -309,17 +309,17 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<InvoiceRequestQuotesProcessing>> InvoiceRequestQuotesProcessingInvoiceRequestQuotesProcessingActionFKs(string sqlFilter = "")
         {
-            // Looks up processing rows through three foreign-key names, all matched against this
-            // record's EntryID. sqlFilter is appended directly after each number with no
-            // separator, so it must begin with its own operator.
-            return await DTO.InvoiceRequestQuotesProcessing_X("JCTCOLUMN", "FK_tbInvoiceRequestQuotesProcessing_tbInvoiceRequestQuotesProcessingAction_ProcessingAction_ProcessingActionFK=" + EntryID + sqlFilter + ", FK_tbInvoiceRequestQuotesProcessing_tbInvoiceRequestQuotesProcessingAction_ProcessingAction_ActionBy=" + EntryID + sqlFilter + ", FK_tbInvoiceRequestQuotesProcessing_tbInvoiceRequestQuotesProcessingAction_ProcessingAction_ActionBy1=" + EntryID + sqlFilter + "");
+            // Processing rows whose ProcessingActionFK is this record's EntryID. sqlFilter is
+            // appended directly after the number with no separator, so it must begin with its own
+            // operator.
+            return await DTO.InvoiceRequestQuotesProcessing("SELECT * FROM [dbo].[tbInvoiceRequestQuotesProcessing] WHERE ProcessingActionFK=" + EntryID + sqlFilter);
         }
 
         public virtual async Task<ICollection<InvoiceRequestQuotesProcessingAction>> InvoiceRequestQuotesProcessingActionParentFKs(string sqlFilter = "")
         {
             // Child actions whose ParentFK points to this record. sqlFilter follows EntryID
             // directly.
-            return await DTO.InvoiceRequestQuotesProcessingAction_X("JCTCOLUMN", "FK_tbInvoiceRequestQuotesProcessingAction_tbInvoiceRequestQuotesProcessingAction_ParentFK=" + EntryID + sqlFilter + "");
+            return await DTO.InvoiceRequestQuotesProcessingAction("SELECT * FROM [dbo].[tbInvoiceRequestQuotesProcessingAction] WHERE ParentFK=" + EntryID + sqlFilter);
         }
 
         #endregion

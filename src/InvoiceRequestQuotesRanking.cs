@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
 
         #region SysDataSP column => from config 
-        private static string _SysDataSP = CONFIG.SysSP("tbInvoiceRequestQuotesRanking");
+        private static string _SysDataSP = MyCode.Consts.SysDataSP;
         #endregion
 
         #region Instance overrides         

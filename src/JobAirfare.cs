@@ -210,6 +210,7 @@ namespace ErpWeb.Services.Models
 		public int AirlineFK { get; set; }
 		public decimal Amount { get; set; }
 		public bool Approved { get; set; }
+		public bool Verified { get; set; }
 		public int? ApproverUserFK { get; set; }
 		public int? CostAllocation { get; set; }
 		public int? CreatedBy { get; set; }

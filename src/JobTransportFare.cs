@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _JobJobFK ?? (_JobJobFK = DTO.Job_X(FilterEnum.EntryID.ToString() + JobFK.ToString())[0]);
+                return _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM [dbo].[tbJob] WHERE EntryID = " + JobFK.ToString())[0]);
             }
         }
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X(FilterEnum.EntryID.ToString() + NoncorporateFK.ToString())[0]);
+                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM [dbo].[tbNoncorporate] WHERE EntryID = " + NoncorporateFK.ToString())[0]);
             }
         }
 
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _TransportModeTransportModeFK ?? (_TransportModeTransportModeFK = DTO.TransportMode_X(FilterEnum.EntryID.ToString() + TransportModeFK.ToString())[0]);
+                return _TransportModeTransportModeFK ?? (_TransportModeTransportModeFK = DTO.TransportMode_X("SELECT * FROM [dbo].[tbTransportMode] WHERE EntryID = " + TransportModeFK.ToString())[0]);
             }
         }
 
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _AddressLocationStartLocationFK ?? (_AddressLocationStartLocationFK = DTO.AddressLocation_X(FilterEnum.EntryID.ToString() + StartLocationFK.ToString())[0]);
+                return _AddressLocationStartLocationFK ?? (_AddressLocationStartLocationFK = DTO.AddressLocation_X("SELECT * FROM [dbo].[tbAddressLocation] WHERE EntryID = " + StartLocationFK.ToString())[0]);
             }
         }
 
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _AddressLocationEndLocationFK ?? (_AddressLocationEndLocationFK = DTO.AddressLocation_X(FilterEnum.EntryID.ToString() + EndLocationFK.ToString())[0]);
+                return _AddressLocationEndLocationFK ?? (_AddressLocationEndLocationFK = DTO.AddressLocation_X("SELECT * FROM [dbo].[tbAddressLocation] WHERE EntryID = " + EndLocationFK.ToString())[0]);
             }
         }
 
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(FilterEnum.EntryID.ToString() + CurrencyFK.ToString())[0]);
+                return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM [dbo].[tbCurrency] WHERE EntryID = " + CurrencyFK.ToString())[0]);
             }
         }
 
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X(FilterEnum.EntryID.ToString() + CostAllocation.ToString())[0]);
+                return _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X("SELECT * FROM [dbo].[tbJob] WHERE EntryID = " + CostAllocation.ToString())[0]);
             }
         }
 
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
 
         #region API
 
-        private static string _SysDataSP = WebConfigurationManager.AppSettings[Wrf("_DB_CurrentERP_Active")];
+        private static string _SysDataSP = WebConfigurationManager.AppSettings["_DB_CurrentERP_Active"];
 
         public static string SysDataSP
         {

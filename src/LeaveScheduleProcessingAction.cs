@@ -102,7 +102,7 @@ return ToStringUrlParameters().Replace("?", "").Replace("row=", "").Replace("&",
 public virtual async Task<ICollection<LeaveScheduleProcessing>> LeaveScheduleProcessingLeaveScheduleProcessingActionFKs(string sqlFilter = "")
 {
 ErpWeb.Services.MyCode.Filters f = new ErpWeb.Services.MyCode.Filters(sqlFilter);
-var t = Task.Run(()  =>  DTO.LeaveScheduleProcessing_Action_LeaveScheduleProcessingActionFK(EntryID));
+var t = Task.Run(()  =>  DataHelper.ObjectListAsync<LeaveScheduleProcessing>(null, "LeaveScheduleProcessingActionFK", EntryID, sqlFilter));
 return await t;
 }
 
@@ -113,7 +113,7 @@ return await t;
 public virtual async Task<ICollection<LeaveScheduleProcessingAction>> LeaveScheduleProcessingActionParentFKs(string sqlFilter = "")
 {
 ErpWeb.Services.MyCode.Filters f = new ErpWeb.Services.MyCode.Filters(sqlFilter);
-var t = Task.Run(()  =>  DTO.LeaveScheduleProcessingAction_Action_LeaveScheduleProcessingActionParentFK(EntryID));
+var t = Task.Run(()  =>  DataHelper.ObjectListAsync<LeaveScheduleProcessingAction>(null, "ParentFK", EntryID, sqlFilter));
 return await t;
 }
 

@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 
 		#region Associations
 
-		public static string SysDataSP { private get; set; } = MyCode.Utils.GetConfigVariable(ErpDB.LeaveManagementMaintenance.cn);
+		public static string SysDataSP { private get; set; } = MyCode.Consts.SysDataSP;
 
 		private LeaveSchedule _LeaveScheduleLeaveScheduleFK;
 

@@ -4,6 +4,8 @@ namespace ErpWeb.Services.Models
     
     public partial class LegalProceeding_Search
     {
+            /// <summary>The select list and FROM of tbLegalProceeding, after "SELECT " (CrimeReporting.cs).</summary>
+            public const string _SELECT = "* FROM tbLegalProceeding";
         public LegalProceeding_Search()
         {
         }

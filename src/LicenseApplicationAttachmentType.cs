@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         #region Declared Field Getter
         public virtual async Task<ICollection<LicenseApplicationAttachment>> LicenseApplicationAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.LicenseApplicationAttachment_X($@"AND {CommaDecimal(this.EntryID)} = AttachmentType "+sqlFilter);
+            return await DTO.LicenseApplicationAttachment($@"AND {this.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)} = AttachmentType "+sqlFilter);
         }
 
         #endregion

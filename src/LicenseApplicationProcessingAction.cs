@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		public virtual  async System.Threading.Tasks.Task<ICollection<LicenseApplicationProcessing>> LicenseApplicationProcessingLicenseApplicationProcessingActionFKs(string sqlFilter = "")
 		{
 			var result = await DTO.LicenseApplicationProcessing("AND " + nameof(LicenseApplicationProcessing.LicenseApplicationProcessingActionFK) + " = " + EntryID.ToString() + "\n" + sqlFilter);
-			return (from data in result orderby data.ProcessingFK select data).ToList();
+			return (from data in result orderby data.LicenseApplicationProcessingActionFK select data).ToList();
 		}
 		/// <summary>Accessor for child items LicenseApplicationProcessingActionParentFK in LicenseApplicationProcessingActionParentFK</summary>
 		/// <returns>Returns a list of LicenseApplicationProcessingActionParentFK related to 'this' by LicenseApplicationProcessingActionParentFK</returns> 

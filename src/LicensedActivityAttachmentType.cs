@@ -176,7 +176,7 @@ public class LicensedActivityAttachmentType
                   $" where tbLicensedActivityAttachment.LicensedActivityAttachmentTypeID = {this.EntryID} "
                     + sqlFilter;
 
-        var list = await MyCode.clsDB.GetList<LicensedActivityAttachment>(sql, typeof(LicensedActivityAttachment));
+        var list = await Task.Run(() => (ICollection<LicensedActivityAttachment>)MyCode.SQL.SelectTypeList(typeof(LicensedActivityAttachment), sql, GetType()));
         return list;
     }
 }

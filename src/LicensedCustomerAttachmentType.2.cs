@@ -185,10 +185,10 @@ namespace ErpWeb.Services.Models
                 EXEC " + SysDataSP + @"
                     @UserEntryFK						= '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',
                     @sessionID							= '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
-    		        @EntryID_1							= " + Utils.valNull(EntryID_1.ToString(), isNumber: true) + @",
-    		        @EntryID_2							= " + Utils.valNull(EntryID_2.ToString(), isNumber: true) + @",
+    		        @EntryID_1							= " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) + @",
+    		        @EntryID_2							= " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) + @",
     		        @LicensedCustomerAttachmentTypeName_1 = " + Utils.valNull(LicensedCustomerAttachmentTypeName_1) + @",
-    		        @IsRequired_1						= " + Utils.valNull(IsRequired_1.ToString(), isNumber: true));
+    		        @IsRequired_1						= " + Utils.valNull(IsRequired_1.ToString(), isNumeric: true));
         }
         #endregion [SP Generators]
     }

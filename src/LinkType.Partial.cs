@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of CorporateLink items or an empty list, if nothing found</returns>
         public virtual async Task<ICollection<CorporateLink>> CorporateLinkLinkTypeFKs(string sqlFilter = "")
         {
-            return CorporateLink.ReadFromSqlCommand($"exec {CorporateLink.SelectSql} NULL, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518")}', {EntryID}");
+            return await DTO.CorporateLink($"exec {new CorporateLink()._SelectSQL} NULL, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518")}', {EntryID}");
         }
         /// <summary>
         /// Gets a list of LinkBook rows that point to this LinkType table through the FK_LinkBook_LinkType relationship
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of LinkBook items or an empty list, if nothing found</returns>
         public virtual async Task<ICollection<LinkBook>> LinkBookLinkTypeFKs(string sqlFilter = "")
         {
-            return LinkBook.ReadFromSqlCommand($"exec {LinkBook.SelectSql} NULL, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518")}', {EntryID}");
+            return await DTO.LinkBook($"exec {new LinkBook()._SelectSQL} NULL, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518")}', {EntryID}");
         }
         /// <summary>
         /// Gets a list of NoncorporateLink rows that point to this LinkType table through the FK_NoncorporateLink_LinkType relationship
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of NoncorporateLink items or an empty list, if nothing found</returns>
         public virtual async Task<ICollection<NoncorporateLink>> NoncorporateLinkLinkTypeFKs(string sqlFilter = "")
         {
-            return NoncorporateLink.ReadFromSqlCommand($"exec {NoncorporateLink.SelectSql} NULL, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518")}', {EntryID}");
+            return await DTO.NoncorporateLink($"exec {new NoncorporateLink()._SelectSQL} NULL, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518")}', {EntryID}");
         }
         /* #endregion ChildLookups */
 

@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models {
 		}
 		public virtual async Task<ICollection<ServiceProviderBilling>> ServiceProviderBillingLocationServiceProviderFKs(string sqlFilter = "")
 		{
-			return (await ServiceProviderBilling.ServiceProviderBilling_(sqlFilter: sqlFilter, searchParent: this, lastEntryIDFirst:false));
+			return (await DataHelper.ObjectListAsync<ServiceProviderBilling>(null, "LocationServiceProviderFK", this.EntryID, sqlFilter));
 		}
 		/// <summary>
 		/// Get the related LicensedCustomer object

@@ -102,9 +102,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<LucBuildingAttachment>> LucBuildingAttachmentAttachmentTypes(
             string sqlFilter = "")
         {
-            var result = await new TableView(RestClass.ErpsqlContext, 
-                "Live: tbLucBuildingAttachment, Related: 0").
-                ReadRowsAsync<LucBuildingAttachment>(
+            var result = await DataHelper.ObjectListAsync<LucBuildingAttachment>(null,
                  "AttachmentType", EntryID,
                 sqlFilter);
             var listLucBuildingAttachment = new List<LucBuildingAttachment>();

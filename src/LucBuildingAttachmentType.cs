@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private long _SysRowVersion;
 
-		private static string _TableSelectAll = $"select {Globals.TableSelectTopThousand}{Globals.LucModule}.tbLucBuildingAttachmentType.*{Globals.TableSelectAllVirtualColumns} from {Globals.LucModule}.tbLucBuildingAttachmentType WITH (READPAST)";
+		private static string _TableSelectAll = $"select {Globals.Globals.TableSelectTopThousand}{Globals.Globals.LucModule}.tbLucBuildingAttachmentType.*{Globals.Globals.TableSelectAllVirtualColumns} from {Globals.Globals.LucModule}.tbLucBuildingAttachmentType WITH (READPAST)";
 
 		#if REPEAT // built in LucBuildingAttachmentType.2.cs
 		public string _ModelName { get { return "LucBuildingAttachmentType"; }}
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         private string _LucBuildingAttachmentTypeName_2;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool? _IsRequired_2;
-        private string _TableSelectAll = $"select {Globals.TableSelectTopThousand}{Globals.LucModule}.tbLucBuildingAttachmentType.*{Globals.TableSelectAllVirtualColumns} from {Globals.LucModule}.tbLucBuildingAttachmentType WITH (READPAST)";
+        private string _TableSelectAll = $"select {Globals.Globals.TableSelectTopThousand}{Globals.Globals.LucModule}.tbLucBuildingAttachmentType.*{Globals.Globals.TableSelectAllVirtualColumns} from {Globals.Globals.LucModule}.tbLucBuildingAttachmentType WITH (READPAST)";
 
 		public string Search()
 		{

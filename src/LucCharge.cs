@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 		private Customer _CustomerOccupantFK;
 		private BillDetails _BillDetailsBillDetailsFK;
 
-		private static string _TableSelectAll = $"select {Globals.TableSelectTopThousand}{Globals.LucModule}.tbLucCharge.*{Globals.TableSelectAllVirtualColumns} from {Globals.LucModule}.tbLucCharge WITH (READPAST)";
+		private static string _TableSelectAll = $"select {Globals.Globals.TableSelectTopThousand}{Globals.Globals.LucModule}.tbLucCharge.*{Globals.Globals.TableSelectAllVirtualColumns} from {Globals.Globals.LucModule}.tbLucCharge WITH (READPAST)";
 
 
 		public string _ModelName { get { return "LucCharge"; }}
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("LucChargeLucBuildingFKs")]
 		public virtual LucBuilding LucBuildingLucBuildingFK
 		{
-			get => LucBuildingFK < 1 ? null : _LucBuildingLucBuildingFK ?? (_LucBuildingLucBuildingFK = DTO.LucBuilding_X($" and {Globals.LucModule}.tbLucBuilding.EntryID={this.LucBuildingFK}")[0]); 
+			get => LucBuildingFK < 1 ? null : _LucBuildingLucBuildingFK ?? (_LucBuildingLucBuildingFK = DTO.LucBuilding_X($" and {Globals.Globals.LucModule}.tbLucBuilding.EntryID={this.LucBuildingFK}")[0]); 
 		}
 		[ForeignKey("OccupantFK")]
 		[InverseProperty("LucChargeOccupantFKs")]

@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (JobPaymentStatusFK < 1) return null;
-                if (_JobPaymentStatusJobPaymentStatusFK == null) _JobPaymentStatusJobPaymentStatusFK = DTO.JobPaymentStatus_X("?EntryID=" + JobPaymentStatusFK)[0];
+                if (_JobPaymentStatusJobPaymentStatusFK == null) _JobPaymentStatusJobPaymentStatusFK = new List<JobPaymentStatus>(Utils.GetModelsAsync<JobPaymentStatus>(0, "SELECT * FROM tbJobPaymentStatus WHERE EntryID=" + JobPaymentStatusFK).Result)[0];
                 return _JobPaymentStatusJobPaymentStatusFK;
             }
         }
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (JobRatingFK < 1) return null;
-                if (_JobRatingJobRatingFK == null) _JobRatingJobRatingFK = DTO.JobRating_X("?EntryID=" + JobRatingFK)[0];
+                if (_JobRatingJobRatingFK == null) _JobRatingJobRatingFK = new List<JobRating>(Utils.GetModelsAsync<JobRating>(0, "SELECT * FROM tbJobRating WHERE EntryID=" + JobRatingFK).Result)[0];
                 return _JobRatingJobRatingFK;
             }
         }
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (JobStatusFK < 1) return null;
-                if (_JobStatusJobStatusFK == null) _JobStatusJobStatusFK = DTO.JobStatus_X("?EntryID=" + JobStatusFK)[0];
+                if (_JobStatusJobStatusFK == null) _JobStatusJobStatusFK = new List<JobStatus>(Utils.GetModelsAsync<JobStatus>(0, "SELECT * FROM tbJobStatus WHERE EntryID=" + JobStatusFK).Result)[0];
                 return _JobStatusJobStatusFK;
             }
         }

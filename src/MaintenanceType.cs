@@ -83,41 +83,31 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<JobBuildingMtce>> JobBuildingMtceMaintenanceTypeFKs(string sqlFilter = "") 
         { 
-            var dbH = new JobBuildingMtceService();
-            var u = sqlFilter.Contains("MaintenanceTypeId") ? "" : "MaintenanceTypeId";
-            return await dbH.Search(null,  u.EncryptQueryParameter(sqlFilter));
+            return DTO.JobBuildingMtce(await Utils.V("SELECT * FROM [dbo].[tbJobBuildingMtce] WHERE MaintenanceTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
 
         public virtual async Task<ICollection<JobEquipmentMtce>> JobEquipmentMtceMaintenanceTypeFKs(string sqlFilter = "") 
         { 
-            var dbH = new JobEquipmentMtceService();
-            var u = sqlFilter.Contains("MaintenanceTypeId") ? "" : "MaintenanceTypeId";
-            return await dbH.Search(null,  u.EncryptQueryParameter(sqlFilter));
+            return DTO.JobEquipmentMtce(await Utils.V("SELECT * FROM [dbo].[tbJobEquipmentMtce] WHERE MaintenanceTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
 
         public virtual async Task<ICollection<JobGenMtce>> JobGenMtceMaintenanceTypeFKs(string sqlFilter = "") 
         { 
-            var dbH = new JobGenMtceService();
-            var u = sqlFilter.Contains("MaintenanceTypeId") ? "" : "MaintenanceTypeId";
-            return await dbH.Search(null,  u.EncryptQueryParameter(sqlFilter));
+            return DTO.JobGenMtce(await Utils.V("SELECT * FROM [dbo].[tbJobGenMtce] WHERE MaintenanceTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
 
         public virtual async Task<ICollection<JobVehicleMtce>> JobVehicleMtceMaintenanceTypeFKs(string sqlFilter = "") 
         { 
-            var dbH = new JobVehicleMtceService();
-            var u = sqlFilter.Contains("MaintenanceTypeId") ? "" : "MaintenanceTypeId";
-            return await dbH.Search(null,  u.EncryptQueryParameter(sqlFilter));
+            return DTO.JobVehicleMtce(await Utils.V("SELECT * FROM [dbo].[tbJobVehicleMtce] WHERE MaintenanceTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
 
         public virtual async Task<ICollection<MaintenanceSchedule>> MaintenanceScheduleMaintenanceTypeFKs(string sqlFilter = "") 
         { 
-            var dbH = new MaintenanceScheduleService();
-            var u = sqlFilter.Contains("MaintenanceTypeId") ? "" : "MaintenanceTypeId";
-            return await dbH.Search(null,  u.EncryptQueryParameter(sqlFilter));
+            return DTO.MaintenanceSchedule(await Utils.V("SELECT * FROM [dbo].[tbMaintenanceSchedule] WHERE MaintenanceTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
     }
 }

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Name of the Sql Server data procedure used by the data requests
         /// </summary>
-		public static string SysDataSP { private get; set; } = ErpWeb.App.SPROCGetData;
+		public static string SysDataSP { private get; set; } = MyCode.Consts.SysDataSP;
 
 		public override string ToString()
 		{
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<MdaValidation>> MdaValidationMdaPaymentFKs(string sqlFilter = "")
 		{
-			return await MdaValidation.SearchAsync(_Db, $"MdaPaymentFK={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));		
+			return await DTO.MdaValidation($"MdaPaymentFK={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));		
 		}
 
         //Single Model Instance for each parents pointed from SQL Join
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Name of the Sql Server data procedure used by the search request
 		/// </summary>
-		public string SysDataSP { private get; set; } = ErpWeb.App.SPROCGetData;
+		public string SysDataSP { private get; set; } = MyCode.Consts.SysDataSP;
 		#endregion
 		
 		/// <summary>

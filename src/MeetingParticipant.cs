@@ -46,6 +46,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        /// <summary>The columns of the rows (as the DTO reader reads them).</summary>
+        public static string Fields { get { return "EntryID, MeetingFK, ParticipantFK, EmployerFK, DesignationFK, PriorConfirmationHours, Confirmation, ReceptionistFK, ArrivalTime, TagId, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef, ExitTime"; } }
+
 
         public override string ToString()
         {

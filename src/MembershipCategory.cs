@@ -119,16 +119,16 @@ namespace ErpWeb.Services.Models
         #region MembershipCorporateMembershipCategoryFKs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<MembershipCorporate>> MembershipCorporateMembershipCategoryFKs(string sqlFilter = "")
         {
-            var db = new ErpWeb.Services.DAL.DataContext();
-            return await db.MembershipCorporates.FromSql(sqlFilter == "" ? "EXECUTE dbo.pMembershipCorporate_X NULL" : sqlFilter).ToListAsync();
+            var sql = sqlFilter == "" ? "EXECUTE dbo.pMembershipCorporate_X NULL" : sqlFilter;
+            return await DTO.MembershipCorporate(sql);
         }
         #endregion
                 
         #region MembershipNoncorporateMembershipCategoryFKs
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<MembershipNoncorporate>> MembershipNoncorporateMembershipCategoryFKs(string sqlFilter = "")
         {
-            var db = new ErpWeb.Services.DAL.DataContext();
-            return await db.MembershipNoncorporates.FromSql(sqlFilter == "" ? "EXECUTE dbo.pMembershipNoncorporate_X NULL" : sqlFilter).ToListAsync();
+            var sql = sqlFilter == "" ? "EXECUTE dbo.pMembershipNoncorporate_X NULL" : sqlFilter;
+            return await DTO.MembershipNoncorporate(sql);
         }
         #endregion        
                 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
               {
                   if (MembershipCategoryTypeFK < 1)
                       return null;
-                  return this._MembershipCategoryTypeMembershipCategoryTypeFK ?? (this._MembershipCategoryTypeMembershipCategoryTypeFK = DAL.DTO.MembershipCategoryType_X("WHERE EntryID = " + MembershipCategoryTypeFK)[0]);
+                  return this._MembershipCategoryTypeMembershipCategoryTypeFK ?? (this._MembershipCategoryTypeMembershipCategoryTypeFK = DTO.MembershipCategoryType_X("WHERE EntryID = " + MembershipCategoryTypeFK)[0]);
               }
         }
                 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
               {
                   if (CurrencyFK == null)
                       return null;
-                  return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DAL.DTO.Currency_X("WHERE EntryID = " + CurrencyFK)[0]);
+                  return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("WHERE EntryID = " + CurrencyFK)[0]);
               }
         }
                 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
               {
                   if (MembershipFeeFrequencyFK == null)
                       return null;
-                  return this._FrequencyMembershipFeeFrequencyFK ?? (this._FrequencyMembershipFeeFrequencyFK = DAL.DTO.Frequency_X("WHERE EntryID = " + MembershipFeeFrequencyFK)[0]);
+                  return this._FrequencyMembershipFeeFrequencyFK ?? (this._FrequencyMembershipFeeFrequencyFK = DTO.Frequency_X("WHERE EntryID = " + MembershipFeeFrequencyFK)[0]);
               }
         }
                 

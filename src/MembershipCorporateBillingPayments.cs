@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_MembershipCorporateBillingMembershipCorporateBillingFK == null)
                 {
-                    _MembershipCorporateBillingMembershipCorporateBillingFK = DTO.MembershipCorporateBilling(sql : "SELECT * from tbMembershipCorporateBilling WHERE EntryID=" + MembershipCorporateBillingFK.ToString()).Result[0];
+                    _MembershipCorporateBillingMembershipCorporateBillingFK = DTO.MembershipCorporateBilling(query : "SELECT * from tbMembershipCorporateBilling WHERE EntryID=" + MembershipCorporateBillingFK.ToString()).Result[0];
                 }
                 return _MembershipCorporateBillingMembershipCorporateBillingFK;
             }

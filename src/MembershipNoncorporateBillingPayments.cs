@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         public System.DateTime? UpdatedOn { get; set; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public decimal Amount { get; set; }
-        public int BankAccountFK { get; set; }
+        public int? BankAccountFK { get; set; }
         public int? CurrencyFK { get; set; }
         public int MembershipNoncorporateBillingFK { get; set; }
         public int? PaidBy { get; set; }

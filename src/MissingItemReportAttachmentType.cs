@@ -177,15 +177,15 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<System.Collections.Generic.ICollection<MissingItemReportAttachment>> MissingItemReportAttachmentAttachmentTypes(string sqlFilter = "")
 		{
-            string sql = MissingItemReportAttachment._SelectSQL
-                + @" WHERE [_tbMissingItemReportAttachment].[AttachmentTypeID] = " + this.EntryID + " ";
+            string sql = new MissingItemReportAttachment()._SelectSQL
+                + @" WHERE [tbMissingItemReportAttachment].[AttachmentType] = " + this.EntryID + " ";
 
             if (!String.IsNullOrEmpty(sqlFilter))
             {
                 sql += " \r\n AND ( " + sqlFilter + " ) \r\n";
             }
 
-            System.Collections.Generic.List<MissingItemReportAttachment> rows = await MissingItemReportAttachmentManager.GenerateFromSQLAsync(sql);
+            System.Collections.Generic.List<MissingItemReportAttachment> rows = await DTO.MissingItemReportAttachment(sql);
 
             return rows;
         }

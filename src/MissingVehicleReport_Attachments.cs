@@ -13,6 +13,22 @@ namespace ErpWeb.Services.Models
     [Table("tbMissingVehicleReportAttachment", Schema = "dbo")]
     public partial class MissingVehicleReportAttachment
     {
+        // Column names read by DTO.172.cs.
+        public const string eEntryID = "EntryID";
+        public const string eMissingVehicleReportFK = "MissingVehicleReportFK";
+        public const string eFilename = "Filename";
+        public const string eFileSize = "FileSize";
+        public const string eMimeType = "MimeType";
+        public const string eNotes = "Notes";
+        public const string eAttachmentType = "AttachmentType";
+        public const string eCreatedBy = "CreatedBy";
+        public const string eCreatedOn = "CreatedOn";
+        public const string eUpdatedBy = "UpdatedBy";
+        public const string eUpdatedOn = "UpdatedOn";
+        public const string eIsDeleted = "IsDeleted";
+        public const string eSysRowVersion = "SysRowVersion";
+        public const string eSysRef = "SysRef";
+
         #region Model
 
         private static String sysDataSP = "spMissingVehicleReportAttachment";
@@ -155,7 +171,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 ",'Search='", MyCode.Utils.valNull(search),
@@ -172,7 +188,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public static string RowFirst(int id, string search = "")
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 ",'Search='", MyCode.Utils.valNull(search),
@@ -188,7 +204,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public static string RowLast(int id, string search = "")
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 ",'Search='", MyCode.Utils.valNull(search),
@@ -204,7 +220,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public static string RowPrevious(int id, string search = "")
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 ",'Search='", MyCode.Utils.valNull(search),
@@ -220,7 +236,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public static string RowNext(int id, string search = "")
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 ",'Search='", MyCode.Utils.valNull(search),
@@ -284,7 +300,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public string Search()
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 EntryID_1.HasValue ? ",'EntryID_1='" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "",

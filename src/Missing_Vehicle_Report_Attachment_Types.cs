@@ -14,6 +14,17 @@ namespace ErpWeb.Services.Models
     [Table("tbMissingVehicleReportAttachmentType", Schema = "dbo")]
     public partial class MissingVehicleReportAttachmentType
     {
+        // Column names read by DTO.172.cs.
+        public const string eEntryID = "EntryID";
+        public const string eMissingVehicleReportAttachmentTypeName = "MissingVehicleReportAttachmentTypeName";
+        public const string eIsRequired = "IsRequired";
+        public const string eCreatedBy = "CreatedBy";
+        public const string eCreatedOn = "CreatedOn";
+        public const string eUpdatedBy = "UpdatedBy";
+        public const string eUpdatedOn = "UpdatedOn";
+        public const string eIsDeleted = "IsDeleted";
+        public const string eSysRowVersion = "SysRowVersion";
+
         #region Model
 
         private static String sysDataSP = "spMissingVehicleReportAttachmentType";
@@ -89,12 +100,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<MissingPersonReportAttachment>> MissingPersonReportAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.MissingPersonReportAttachment_X_Async("EntryID=" + EntryID + sqlFilter, false);
+            return DTO.MissingPersonReportAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbMissingPersonReportAttachment] WHERE AttachmentType=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public virtual async Task<ICollection<MissingVehicleReportAttachment>> MissingVehicleReportAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.MissingVehicleReportAttachment_X_Async("EntryID=" + EntryID + sqlFilter, false);
+            return DTO.MissingVehicleReportAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbMissingVehicleReportAttachment] WHERE AttachmentType=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
         #endregion Children
         #region Queries
@@ -108,7 +119,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 ",'Search='", MyCode.Utils.valNull(search),
@@ -125,7 +136,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public static string RowFirst(int id, string search = "")
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 ",'Search='", MyCode.Utils.valNull(search),
@@ -141,7 +152,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public static string RowLast(int id, string search = "")
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 ",'Search='", MyCode.Utils.valNull(search),
@@ -157,7 +168,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public static string RowPrevious(int id, string search = "")
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 ",'Search='", MyCode.Utils.valNull(search),
@@ -173,7 +184,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public static string RowNext(int id, string search = "")
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 ",'Search='", MyCode.Utils.valNull(search),
@@ -223,7 +234,7 @@ namespace ErpWeb.Services.Models
         [SuppressMessage("Microsoft.Globalization", "CA1305:SpecifyIFormatProvider", MessageId = "System.Int32.ToString")]
         public string Search()
         {
-            return string.Concat(MyCode.Utils.sqlDefault,
+            return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
                 ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
                 EntryID_1.HasValue ? ",'EntryID_1='" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "",

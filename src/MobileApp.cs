@@ -65,26 +65,26 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<MobileAppRating>> MobileAppRatingMobileAppFKs(string sqlFilter = "")
         {  // Lazy loading navigation property and also for API calls
-            return await new MobileAppRating_Data().Get("dbo.spMobileAppRating_ALL @UserEntryID=" + LoginController.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + LoginController.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
+            return await DTO.MobileAppRating("dbo.spMobileAppRating_ALL @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
         }
 
         public virtual async Task<ICollection<UserDeviceApp>> UserDeviceAppMobileAppFKs(string sqlFilter = "")
         {  // Lazy loading navigation property and also for API calls
-            return await new UserDeviceApp_Data().Get("dbo.spUserDeviceApp_ALL @UserEntryID=" + LoginController.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + LoginController.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
+            return await DTO.UserDeviceApp("dbo.spUserDeviceApp_ALL @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
         }
 
         public virtual async Task<ICollection<UserDeviceNotice>> UserDeviceNoticeMobileAppFKs(string sqlFilter = "")
         {  // Lazy loading navigation property and also for API calls
-            return await new UserDeviceNotice_Data().Get("dbo.spUserDeviceNotice_ALL @UserEntryID=" + LoginController.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + LoginController.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
+            return await DTO.UserDeviceNotice("dbo.spUserDeviceNotice_ALL @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
         }
 
         public virtual async Task<ICollection<UserDeviceToken>> UserDeviceTokenMobileAppFKs(string sqlFilter = "")
         {  // Lazy loading navigation property and also for API calls
-            return await new UserDeviceToken_Data().Get("dbo.spUserDeviceToken_ALL @UserEntryID=" + LoginController.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + LoginController.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));   }
+            return await DTO.UserDeviceToken("dbo.spUserDeviceToken_ALL @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));   }
 
         public static string SysDataSP { private get; set; } = "dbo.spMobileApp_ALL";   // Table's *_ALL stored procedure
 

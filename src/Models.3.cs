@@ -152,6 +152,25 @@ namespace ErpWeb.Services.Models
             get { return "tbVesselCrewCertification"; }
         }
 
+        // Column names of the table, for the CRUD commands.
+        public const string EntryIDDBName = "EntryID";
+        public const string NoncorporateFKDBName = "NoncorporateFK";
+        public const string VesselCrewQualificationFKDBName = "VesselCrewQualificationFK";
+        public const string YearObtainedDBName = "YearObtained";
+        public const string CreatedByDBName = "CreatedBy";
+        public const string CreatedOnDBName = "CreatedOn";
+        public const string UpdatedByDBName = "UpdatedBy";
+        public const string UpdatedOnDBName = "UpdatedOn";
+        public const string IsDeletedDBName = "IsDeleted";
+
+        /// <summary>
+        /// The query of the row with this EntryID.
+        /// </summary>
+        public static string SelectOne(int id)
+        {
+            return "SELECT * FROM tbVesselCrewCertification WHERE EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         public string _SelectSQL
         {
             get { return "select entryID, vesselCrewFK, noncorporateFK, yearObtained, createdBy, createdOn, updatedBy, updatedOn, isDeleted, sysRowVersion, sysRef from tbVesselCrewCertification"; }

@@ -20,8 +20,8 @@ namespace ErpWeb.Services.Models
     #region Child Methods
     public virtual async Task<ICollection<ChangeOfNameCorporateAttachment>> ChangeOfNameCorporateAttachmentAttachmentTypes(string sqlFilter = "")
     {
-      return await DbConnector._Context.Set<ChangeOfNameCorporateAttachment>()
-        .SqlQuery(new ChangeOfNameCorporateAttachment()._SelectSQL
+      return await new ErpDb(Sessions.ConnectionString()).Database.SqlQuery<ChangeOfNameCorporateAttachment>(
+        new ChangeOfNameCorporateAttachment()._SelectSQL
         + " WHERE (IsDeleted<>1 AND AttachmentType = @id) " + sqlFilter,
         new SqlParameter("@id", EntryID)
         )

@@ -10,17 +10,17 @@ namespace ErpWeb.Services.Models
     public static partial class DTO
     {
         /// <summary>
-        /// Async loader: awaits the reader from Utils.S, then maps it with the shared reader
+        /// Async loader: awaits the reader from Utils.V, then maps it with the shared reader
         /// overload, so the rules for null and empty results are the same as for the _X form.
         /// </summary>
         public static async Task<List<PlotBuilding>> PlotBuilding(string sql)
         {
-            return PlotBuilding(await Utils.S(sql));
+            return PlotBuilding(await Utils.V(sql));
         }
 
         /// <summary>
         /// Synchronous form of the loader above. It takes its reader from Utils.W instead of
-        /// Utils.S and maps it the same way.
+        /// Utils.V and maps it the same way.
         /// </summary>
         public static List<PlotBuilding> PlotBuilding_X(string sql)
         {
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotBuildingFinancing>> PlotBuildingFinancing(string sql)
         {
-            return PlotBuildingFinancing(await Utils.S(sql));
+            return PlotBuildingFinancing(await Utils.V(sql));
         }
 
         public static List<PlotBuildingFinancing> PlotBuildingFinancing_X(string sql)
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotOwnershipByRelatives>> PlotOwnershipByRelatives(string sql)
         {
-            return PlotOwnershipByRelatives(await Utils.S(sql));
+            return PlotOwnershipByRelatives(await Utils.V(sql));
         }
 
         public static List<PlotOwnershipByRelatives> PlotOwnershipByRelatives_X(string sql)
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RentalRate>> RentalRate(string sql)
         {
-            return RentalRate(await Utils.S(sql));
+            return RentalRate(await Utils.V(sql));
         }
 
         public static List<RentalRate> RentalRate_X(string sql)
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BuildingType>> BuildingType(string sql)
         {
-            return BuildingType(await Utils.S(sql));
+            return BuildingType(await Utils.V(sql));
         }
 
         public static List<BuildingType> BuildingType_X(string sql)
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DataPlan>> DataPlan(string sql)
         {
-            return DataPlan(await Utils.S(sql));
+            return DataPlan(await Utils.V(sql));
         }
 
         public static List<DataPlan> DataPlan_X(string sql)
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.261.cs
         public static async Task<List<MobileNetwork>> MobileNetwork(string sql)
         {
-            return MobileNetwork(await Utils.S(sql));
+            return MobileNetwork(await Utils.V(sql));
         }
         #endif
 
@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.261.cs
         public static async Task<List<WsRechargeAPI>> WsRechargeAPI(string sql)
         {
-            return WsRechargeAPI(await Utils.S(sql));
+            return WsRechargeAPI(await Utils.V(sql));
         }
         #endif
 
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.261.cs
         public static async Task<List<WsRechargeRequest>> WsRechargeRequest(string sql)
         {
-            return WsRechargeRequest(await Utils.S(sql));
+            return WsRechargeRequest(await Utils.V(sql));
         }
         #endif
 
@@ -445,7 +445,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.261.cs
         public static async Task<List<WsRechargeTrans>> WsRechargeTrans(string sql)
         {
-            return WsRechargeTrans(await Utils.S(sql));
+            return WsRechargeTrans(await Utils.V(sql));
         }
         #endif
 
@@ -502,12 +502,12 @@ namespace ErpWeb.Services.Models
         
 
         /// <summary>
-        /// Async loader that hands the reader from Utils.S to the MeetingRole reader overload.
+        /// Async loader that hands the reader from Utils.V to the MeetingRole reader overload.
         /// </summary>
         #if REPEAT // built in DTO.261.cs
         public static async Task<List<MeetingRole>> MeetingRole(string sql)
         {
-            return MeetingRole(await Utils.S(sql));
+            return MeetingRole(await Utils.V(sql));
         }
         #endif
 

@@ -183,6 +183,14 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @search = " + Utils.valNull(search) + ", @next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+
+        /// <summary>
+        /// The rows of tbVesselRegisterAttachment that match where (without the word WHERE; empty: all rows), in the order of orderBy (empty: none).
+        /// </summary>
+        public System.Collections.Generic.ICollection<VesselRegisterAttachment> SelectWhere(string where, string orderBy)
+        {
+            return DTO.VesselRegisterAttachment(Utils.W("SELECT * FROM [dbo].[tbVesselRegisterAttachment]" + (string.IsNullOrEmpty(where) ? "" : " WHERE " + where) + (string.IsNullOrEmpty(orderBy) ? "" : " ORDER BY " + orderBy)));
+        }
     }
 
     /// <summary>

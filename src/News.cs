@@ -13,6 +13,32 @@ namespace ErpWeb.Services.Models
 [Table("tbNews",Schema="dbo")]
 public partial class News
 {
+    // Column names read by DTO.172.cs.
+    public const string eEntryID = "EntryID";
+    public const string eSummary = "Summary";
+    public const string eTitle = "Title";
+    public const string eBody = "Body";
+    public const string ePublishStartDate = "PublishStartDate";
+    public const string ePublishStopDate = "PublishStopDate";
+    public const string eisBreakingNews = "isBreakingNews";
+    public const string eViewCount = "ViewCount";
+    public const string eupVoteCount = "upVoteCount";
+    public const string edownVoteCount = "downVoteCount";
+    public const string eIsCommentAllowed = "IsCommentAllowed";
+    public const string eIsBlog = "IsBlog";
+    public const string eCreatedBy = "CreatedBy";
+    public const string eCreatedOn = "CreatedOn";
+    public const string eUpdatedBy = "UpdatedBy";
+    public const string eUpdatedOn = "UpdatedOn";
+    public const string eIsDeleted = "IsDeleted";
+    public const string eSysRowVersion = "SysRowVersion";
+    public const string eNewsMenuFK = "NewsMenuFK";
+    public const string eSysRef = "SysRef";
+    public const string eNoncorporateFK = "NoncorporateFK";
+    public const string eSeoTitle = "SeoTitle";
+    public const string eSeoDescription = "SeoDescription";
+    public const string eSeoKeywords = "SeoKeywords";
+
     #region Attributes
 
     #region Column attributes
@@ -68,6 +94,12 @@ public partial class News
                             SeoKeywords
                             FROM " + _TableName;
         }
+    }
+
+    /// <summary>The rows of tbNews (named News_1) that meet sqlFilter (conditions after WHERE 1=1, e.g. " AND News_1.NewsMenuFK = 5").</summary>
+    public async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<News>> List(string sqlFilter)
+    {
+        return DTO.News(await ErpWeb.Services.MyCode.Utils.V("SELECT News_1.* FROM " + _TableName + " News_1 WHERE 1=1 " + sqlFilter));
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]

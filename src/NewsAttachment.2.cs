@@ -9,6 +9,22 @@ namespace ErpWeb.Services.Models
     [Table("tbNewsAttachment", Schema = "dbo")]
     public partial class NewsAttachment
     {
+        // Column names read by DTO.172.cs.
+        public const string eEntryID = "EntryID";
+        public const string eNewsFK = "NewsFK";
+        public const string eFilename = "Filename";
+        public const string eFileSize = "FileSize";
+        public const string eMimeType = "MimeType";
+        public const string eNotes = "Notes";
+        public const string eAttachmentType = "AttachmentType";
+        public const string eCreatedBy = "CreatedBy";
+        public const string eCreatedOn = "CreatedOn";
+        public const string eUpdatedBy = "UpdatedBy";
+        public const string eUpdatedOn = "UpdatedOn";
+        public const string eIsDeleted = "IsDeleted";
+        public const string eSysRowVersion = "SysRowVersion";
+        public const string eSysRef = "SysRef";
+
         private static string _SysDataSP = "{{SP_SysData}}";
 
         public static string SysDataSP

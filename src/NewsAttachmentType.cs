@@ -12,6 +12,17 @@ using ErpWeb.Services.MyCode;
 [Table("tbNewsAttachmentType", Schema="dbo")]
 public partial class NewsAttachmentType
 {
+    // Column names read by DTO.172.cs.
+    public const string eEntryID = "EntryID";
+    public const string eNewsAttachmentTypeName = "NewsAttachmentTypeName";
+    public const string eIsRequired = "IsRequired";
+    public const string eCreatedBy = "CreatedBy";
+    public const string eCreatedOn = "CreatedOn";
+    public const string eUpdatedBy = "UpdatedBy";
+    public const string eUpdatedOn = "UpdatedOn";
+    public const string eIsDeleted = "IsDeleted";
+    public const string eSysRowVersion = "SysRowVersion";
+
     private static string _SysDataSP = "dbo.sp";
 
     public string _ModelName

@@ -11,6 +11,22 @@ namespace ErpWeb.Services.Models
     [Table("tbNewsComment", Schema = "dbo")]
     public partial class NewsComment
     {
+        // Column names read by DTO.172.cs.
+        public const string eEntryID = "EntryID";
+        public const string eUserDataFK = "UserDataFK";
+        public const string eNewsFK = "NewsFK";
+        public const string eTitle = "Title";
+        public const string eBody = "Body";
+        public const string eupVoteCount = "upVoteCount";
+        public const string edownVoteCount = "downVoteCount";
+        public const string eCreatedBy = "CreatedBy";
+        public const string eCreatedOn = "CreatedOn";
+        public const string eUpdatedBy = "UpdatedBy";
+        public const string eUpdatedOn = "UpdatedOn";
+        public const string eIsDeleted = "IsDeleted";
+        public const string eSysRowVersion = "SysRowVersion";
+        public const string eSysRef = "SysRef";
+
         public NewsComment()
         {
         }

@@ -16,6 +16,20 @@ namespace ErpWeb.Services.Models
     [Table("tbNewsLetter", Schema = "dbo")]
     public partial class NewsLetter
     {    
+        // Column names read by DTO.172.cs.
+        public const string eEntryID = "EntryID";
+        public const string eNewsLetterName = "NewsLetterName";
+        public const string eFrequencyFK = "FrequencyFK";
+        public const string eLastIssueDate = "LastIssueDate";
+        public const string eIsDefault = "IsDefault";
+        public const string eCreatedBy = "CreatedBy";
+        public const string eCreatedOn = "CreatedOn";
+        public const string eUpdatedBy = "UpdatedBy";
+        public const string eUpdatedOn = "UpdatedOn";
+        public const string eIsDeleted = "IsDeleted";
+        public const string eSysRowVersion = "SysRowVersion";
+        public const string eSysRef = "SysRef";
+
         
         public string _ModelName                    	            { get { return "NewsLetter"; } }
 

@@ -13,6 +13,19 @@ namespace ErpWeb.Services.Models
   [Table("tbNewsLetterSubscription", Schema = "dbo")]
   public partial class NewsLetterSubscription
   {
+      // Column names read by DTO.172.cs.
+      public const string eEntryID = "EntryID";
+      public const string eEmail = "Email";
+      public const string eNewsLetterFK = "NewsLetterFK";
+      public const string eIsActive = "IsActive";
+      public const string eCreatedBy = "CreatedBy";
+      public const string eCreatedOn = "CreatedOn";
+      public const string eUpdatedBy = "UpdatedBy";
+      public const string eUpdatedOn = "UpdatedOn";
+      public const string eIsDeleted = "IsDeleted";
+      public const string eSysRowVersion = "SysRowVersion";
+      public const string eSysRef = "SysRef";
+
     #region	Fields
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int _EntryID;

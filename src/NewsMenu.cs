@@ -16,10 +16,15 @@ namespace ErpWeb.Services.Models
         public NewsMenu() { }
         #endregion constructor
         #region SQL
-        private static string _SysDataSP = dbname.sqldbname.SysDataGetData;
+        private static string _SysDataSP = MyCode.Consts.SysDataSP;
         public string _ModelName { get { return "NewsMenu"; } }
         public string _TableName { get { return "tbNewsMenu"; } }
         public string _SelectSQL { get { return "SELECT * FROM vw_SysNewsMenu"; } }
+        /// <summary>The rows of tbNewsMenu (named NewsMenu_1) that meet sqlFilter (conditions after WHERE 1=1, e.g. " AND NewsMenu_1.ParentFK = 5").</summary>
+        public async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<NewsMenu>> List(string sqlFilter)
+        {
+            return DTO.NewsMenu(await ErpWeb.Services.MyCode.Utils.V("SELECT NewsMenu_1.* FROM " + _TableName + " NewsMenu_1 WHERE 1=1 " + sqlFilter));
+        }
         #endregion SQL
         #region overrides
 
@@ -216,7 +221,7 @@ namespace ErpWeb.Services.Models
 
         #endregion Columns
 
-        private string _SysDataSP = dbname.sqldbname.SysDataGetData;
+        private string _SysDataSP = MyCode.Consts.SysDataSP;
         public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
 
         public string Search()

@@ -20,6 +20,30 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema.Table("tbNfcCard", Schema = "dbo")]
     public partial class NfcCard
     {
+        // Column names read by DTO.172.cs.
+        public const string eEntryID = "EntryID";
+        public const string eTagId = "TagId";
+        public const string eCustomerFK = "CustomerFK";
+        public const string eBalance = "Balance";
+        public const string eCurrencyFK = "CurrencyFK";
+        public const string eEncryptedCardPIN = "EncryptedCardPIN";
+        public const string eUserDeviceFK = "UserDeviceFK";
+        public const string eIsVendorRestricted = "IsVendorRestricted";
+        public const string ePerTransactionLimit = "PerTransactionLimit";
+        public const string ePerdailyLimit = "PerdailyLimit";
+        public const string eIsSuspended = "IsSuspended";
+        public const string esysNfcCardName = "sysNfcCardName";
+        public const string eDateUsageStopped = "DateUsageStopped";
+        public const string eCreatedBy = "CreatedBy";
+        public const string eCreatedOn = "CreatedOn";
+        public const string eUpdatedBy = "UpdatedBy";
+        public const string eUpdatedOn = "UpdatedOn";
+        public const string eIsDeleted = "IsDeleted";
+        public const string eSysRowVersion = "SysRowVersion";
+        public const string eSysRef = "SysRef";
+        public const string eCustomerPhoneFK = "CustomerPhoneFK";
+        public const string eQrCode = "QrCode";
+
         
         public NfcCard()
         {

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models{
 			else
 				sqlFilter = "NoncorporateLocationFK = " + EntryID.ToString() + " and " + sqlFilter;
 
-			string sql = AffidavitRecipient.SALECT(sqlFilter);
+			string sql = "SELECT * FROM [dbo].[tbAffidavitRecipient] WHERE " + sqlFilter;
 			var l = await DTO.AffidavitRecipient(sql);
 			return l.ToArray();
 		}
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models{
 			else
 				sqlFilter = "NoncorporateLocationFK = " + EntryID.ToString() + " and " + sqlFilter;
 
-			string sql = NoncorporateLocationAttachment.SALECT(sqlFilter);
+			string sql = "SELECT * FROM [dbo].[tbNoncorporateLocationAttachment] WHERE " + sqlFilter;
 			var l = await DTO.NoncorporateLocationAttachment(sql);
 			return l.ToArray();
 		}
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models{
 			else
 				sqlFilter = "AddressLocationFK = " + EntryID.ToString() + " and " + sqlFilter;
 
-			string sql = PatientRegistration.SALECT(sqlFilter);
+			string sql = "SELECT * FROM [dbo].[tbPatientRegistration] WHERE " + sqlFilter;
 			var l = await DTO.PatientRegistration(sql);
 			return l.ToArray();
 		}

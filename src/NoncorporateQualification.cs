@@ -188,6 +188,11 @@ namespace ErpWeb.Services.Models
         public string _ModelName => "NoncorporateQualification";
         public string _TableName => "tbNoncorporateQualification";
         public string _SelectSQL => "tbNoncorporateQualification.EntryID,NoncorporateFK,QualificationTypeFK,FieldOfStudyFK,ClassAwardedFK,Institution,YearObtained,StudyStartDate,StudyEndDate,tbNoncorporateQualification.CreatedBy,tbNoncorporateQualification.CreatedOn,tbNoncorporateQualification.UpdatedBy,tbNoncorporateQualification.UpdatedOn,tbNoncorporateQualification.IsDeleted,tbNoncorporateQualification.SysRowVersion,tbNoncorporateQualification.SysRef";
+        // SQL pieces of the parents' child queries (FieldOfStudy, FilingRole): the joins and conditions of the search
+        // fields (none) and the columns read.
+        public static string SearchFieldJoin { get; set; } = "";
+        public static string ColumnList { get; set; } = "tbNoncorporateQualification.EntryID,NoncorporateFK,QualificationTypeFK,FieldOfStudyFK,ClassAwardedFK,Institution,YearObtained,StudyStartDate,StudyEndDate,tbNoncorporateQualification.CreatedBy,tbNoncorporateQualification.CreatedOn,tbNoncorporateQualification.UpdatedBy,tbNoncorporateQualification.UpdatedOn,tbNoncorporateQualification.IsDeleted,tbNoncorporateQualification.SysRowVersion,tbNoncorporateQualification.SysRef";
+        public static string SearchFieldWhere { get; set; } = "";
 
         private static string SqlLiteralText(string value) { return ("" + Utils.valNull(value)).Replace("'", "''"); }
 

@@ -98,12 +98,12 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter != "")
             {
-                var files = await Utils.ReadUrl<List<NoncorporateWorkHistoryAttachment>>(ErpWeb.Services.MyCode.SpApi.SQL("", "", "tbNoncorporateWorkHistoryAttachment", false, "NoncorporateWorkHistoryAttachmentType", this.EntryID) + " " +  sqlFilter);
+                var files = await DTO.NoncorporateWorkHistoryAttachment("AttachmentType=" + this.EntryID + " " +  sqlFilter);
                 return files;
             }
             else
             {
-                return await Utils.ReadUrl<List<NoncorporateWorkHistoryAttachment>>(ErpWeb.Services.MyCode.SpApi.SQL("", "", "tbNoncorporateWorkHistoryAttachment", false, "NoncorporateWorkHistoryAttachmentType", this.EntryID));
+                return await DTO.NoncorporateWorkHistoryAttachment("AttachmentType=" + this.EntryID);
             }
             
         }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         #region Related Children Functions
         public async virtual Task<ICollection<NoncorporateAttachment>> NoncorporateAttachmentAttachmentTypes(string sqlFilter = "")
         {
-         return await Task.Run(() => new NoncorporateAttachment().SelectByAttachmentTypeFK(EntryID, sqlFilter)); ;
+         return await Task.Run(() => DataHelper.ObjectListAsync<NoncorporateAttachment>(null, "AttachmentType", EntryID, sqlFilter)); ;
         }
         #endregion
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = "and " + sqlFilter;
             }
-            return await new DTO.TaxNotice().SelectRows(
+            return await DTO.TaxNotice(
                                     @"select * from TaxNotice where NoticeTypeFK=" + this.EntryID.ToString() + sqlFilter + @"");
         }
     }

@@ -9,8 +9,11 @@ namespace ErpWeb.Services.Models
 {
  
     [Table("tbConfig", Schema = "dbo")]
-    public class Config
+    public partial class Config
     {
+        /// <summary>Schema of the stored procedures, written before their names.</summary>
+        public static string _DBSP = "dbo.";
+
         public int EntryID { get; set; }             
         public string ConfigName { get; set; }
         public string ConfigValue { get; set; }

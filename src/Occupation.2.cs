@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = $" Where {sqlFilter}";
             }
-            var retVal = await ErpWeb.Services.Models.NoncorporateOccupation.Select($"{_SelectSQL}WHERE [{Common.SchemaName}].[tbNoncorporateOccupation].[OccupationFK]={this.EntryID}{sqlFilter}");
+            var retVal = await MyCode.Utils.GetModelsAsync<ErpWeb.Services.Models.NoncorporateOccupation>(0, $"SELECT * FROM [{Common.SchemaName}].[tbNoncorporateOccupation] WHERE [{Common.SchemaName}].[tbNoncorporateOccupation].[OccupationFK]={this.EntryID}{sqlFilter}");
             return retVal;
         }
         #endregion

@@ -47,7 +47,7 @@ public string ToStringUrl() {
 return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("'·", "");
 }
 public virtual async Task<ICollection<OnlineJobReportAttachment>> OnlineJobReportAttachmentAttachmentTypes(string sqlFilter = "") {
-return await DTO.OnlineJobReportAttachment_X(NJUS.AJRBD.UUNN(new DateTime(1940, 7, 7)) + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : "',·SqlFilter='" + sqlFilter));
+return DTO.OnlineJobReportAttachment_X(NJUS.AJRBD.UUNN(new DateTime(1940, 7, 7)) + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : "',·SqlFilter='" + sqlFilter));
 }
 public static string SysDataSP {
 private get { return _SysDataSP; }

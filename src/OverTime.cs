@@ -1,3 +1,4 @@
+using Dapper;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -105,8 +106,8 @@ namespace ErpWeb.Services.Models
                 + sqlFilter
                 + "'"
                 + "";
-            ss = x.Search(1, 1000);
-            var list = await Task.Run(() => ErpWeb.Services.MyCode.Utils.ConWeb().Query<OverTimeProcessing>(ss).ToList());
+            ss = x.Search();
+            var list = await Task.Run(() => ErpWeb.Services.MyCode.Utils.NewConnection().Query<OverTimeProcessing>(ss).ToList());
             return list;
         }
         //=============================
@@ -120,8 +121,8 @@ namespace ErpWeb.Services.Models
                 + sqlFilter
                 + "'"
                 + "";
-            ss = x.Search(1, 1000);
-            var list = await Task.Run(() => ErpWeb.Services.MyCode.Utils.ConWeb().Query<OverTimeProcessingException>(ss).ToList());
+            ss = x.Search();
+            var list = await Task.Run(() => ErpWeb.Services.MyCode.Utils.NewConnection().Query<OverTimeProcessingException>(ss).ToList());
             return list;
         }
 

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                        + ", @PageNo = 1, @PageSize = 2147483647";
 
             // Fetch the data by passing the SQL string directly to the service
-            return await new ErpDataService().SqlQueryAsync<ParkingLocationAttachment>(sql);
+            return await DTO.ParkingLocationAttachment(sql);
         }
 
 

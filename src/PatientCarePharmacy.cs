@@ -78,12 +78,12 @@ namespace ErpWeb.Services.Models
 
         public override string ToString()
         {
-            return ToStringUrlParameters().Replace(MyCode.Common.CRLF, " ").Replace("%", "?").Replace("&", "");
+            return ToStringUrlParameters().Replace(Common.CRLF, " ").Replace("%", "?").Replace("&", "");
         }
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace(MyCode.Common.CRLF, " ").Replace("%", "?")
+            return ToStringUrlParameters(withParents).Replace(Common.CRLF, " ").Replace("%", "?")
                 .Replace("&", "&amp;")
                 .Replace("'", "&#39;")
                 .Replace(@"\", "[backslash]");

@@ -61,10 +61,9 @@ namespace ErpWeb.Services.Models {
 		}
 		// ToMany Table PayGradeEntitlementUtilised
 		public virtual async Task<ICollection<PayGradeEntitlementUtilised>> PayGradeEntitlementUtilisedPayGradeEntitlementFKs(string sqlFilter = "") {
-			var DTO = new ErpWeb.Services.MyCode.MssqlDb();
 			int parentFK = EntryID ;
 			if (sqlFilter != "") sqlFilter = " AND " + sqlFilter;
-			return (await DTO.PayGradeEntitlementUtilised_X(" WHERE " + _TableName + ".[PayGradeEntitlementFK] = " + parentFK.ToString() + sqlFilter));
+			return (await DTO.PayGradeEntitlementUtilised(" WHERE " + _TableName + ".[PayGradeEntitlementFK] = " + parentFK.ToString() + sqlFilter));
 		}
 		private PayGrade _PayGradePayGradeFK_;
 		// FromMany PayGrade

@@ -6,6 +6,8 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema.Table("tbPayerPayeeTrans", Schema = "dbo")]
     public partial class PayerPayeeTrans
     {
+        // Column read by PaymentGateway.cs (its customers by payment gateway) that no file declared.
+        public int? CustomerFK { get; set; }
         private CustomerBankAccount customerBankAccountDebitAccount;
 
         private CustomerBankAccount customerBankAccountCreditAccount;

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region Auto
-		public static string SysDataSP { private get; set; }=Constants.Constants.clSysDB+".dbo.sp_PaymentGateway";
+		public static string SysDataSP { private get; set; }=Constants.clSysDB+".dbo.sp_PaymentGateway";
 		public static string ALL(string search = "", int pageNo = 1, int pageSize= 25)
 		{
 			return $"Exec {SysDataSP} Null,{MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"Null")},{MyCode.Utils.GetSessionValue(Sessions.SessionID,"Null")}, {MyCode.Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
 		public bool? IsWallet_2 { get; set; }
 		public int? IppFundingAccountFK_2 { get; set; }
 		#endif
-		public string SysDataSP { private get; set; }=Constants.Constants.clSysDB+".dbo.sp_PaymentGateway";
+		public string SysDataSP { private get; set; }=Constants.clSysDB+".dbo.sp_PaymentGateway";
 
 		#endregion
 	}

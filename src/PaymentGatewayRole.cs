@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region Methods
-        private static string _SysDataSP = MyCode.Consts.SysDataSP;
+        private static string _SysDataSP = Sessions.DefaultSysDataSP;
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string _ModelName { get { return @"PaymentGatewayRole"; } }
         public string _TableName { get { return @"tbPaymentGatewayRole"; } }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         public string RoleName_1 { get; set; }
         #endregion Search fields
         #region Procedures
-        private string _SysDataSP = MyCode.Consts.SysDataSP;
+        private string _SysDataSP = Sessions.DefaultSysDataSP;
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search()
         {

@@ -8,6 +8,8 @@ namespace ErpWeb.Services.Models
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbPaymentLogging", Schema = "dbo")]
 	public class PaymentLogging
 	{
+		// Column read by PaymentGateway.cs (its customers by payment gateway) that no file declared.
+		public int? CustomerFK { get; set; }
         //Foreign keys
         private PaymentGateway _PaymentGatewayPaymentGatewayFK;
         private PaymentMethod _PaymentMethodPaymentMethodFK;
@@ -17,7 +19,7 @@ namespace ErpWeb.Services.Models
         public PaymentLogging() { }
         #endregion constructor
         #region SQL
-        private static string _SysDataSP = dbname.sqldbname.SysDataGetData;
+        private static string _SysDataSP = MyCode.Consts.SysDataSP;
         public string _ModelName { get { return "PaymentLogging"; } }
         public string _TableName { get { return "tbPaymentLogging"; } }
         public string _SelectSQL { get { return "SELECT * FROM vw_SysPaymentLogging"; } }

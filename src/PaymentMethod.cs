@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<PaymentLogging>> PaymentLoggingPaymentMethodFKs(string sqlFilter = "")
 		{
 			var xFilter = (string.IsNullOrEmpty(sqlFilter) ? "" : System.String.Concat(" and (", sqlFilter.Trim(), ")"));
-			var result = DbContext.Set<PaymentLogging>().SqlQuery("select * from tbPaymentLogging where (PaymentMethodID = " + this.EntryID.ToString() + ")" + xFilter + " Order By PaymentLoggingName");
+			var result = new ErpDb().Database.SqlQuery<PaymentLogging>("select * from tbPaymentLogging where (PaymentMethodID = " + this.EntryID.ToString() + ")" + xFilter + " Order By PaymentLoggingName");
 			return await result.ToListAsync();
 		}
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<WsGlobalPayTrans>> WsGlobalPayTransPaymentMethodFKs(string sqlFilter = "")
 		{
 			var xFilter = (string.IsNullOrEmpty(sqlFilter) ? "" : System.String.Concat(" and (", sqlFilter.Trim(), ")"));
-			var result = DbContext.Set<WsGlobalPayTrans>().SqlQuery("select * from tbWsGlobalPayTrans where (PaymentMethodID = " + this.EntryID.ToString() + ")" + xFilter + " Order By PaymentMethodID");
+			var result = new ErpDb().Database.SqlQuery<WsGlobalPayTrans>("select * from tbWsGlobalPayTrans where (PaymentMethodID = " + this.EntryID.ToString() + ")" + xFilter + " Order By PaymentMethodID");
 			return await result.ToListAsync();
 		}
 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<WsElvedorPayTrans>> WsElvedorPayTransPaymentMethodFKs(string sqlFilter = "")
 		{
 			var xFilter = (string.IsNullOrEmpty(sqlFilter) ? "" : System.String.Concat(" and (", sqlFilter.Trim(), ")"));
-			var result = DbContext.Set<WsElvedorPayTrans>().SqlQuery("select * from tbWsElvedorPayTrans where (PaymentMethodID = " + this.EntryID.ToString() + ")" + xFilter + " Order By PaymentMethodID");
+			var result = new ErpDb().Database.SqlQuery<WsElvedorPayTrans>("select * from tbWsElvedorPayTrans where (PaymentMethodID = " + this.EntryID.ToString() + ")" + xFilter + " Order By PaymentMethodID");
 			return await result.ToListAsync();
 		}
 

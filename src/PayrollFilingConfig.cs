@@ -62,7 +62,8 @@ namespace ErpWeb.Services.Models
         #region Sub
         public virtual async Task<ICollection<PayrollFilingDetail>> PayrollFilingDetailPayrollItemFKs(string sqlFilter = "")
         {
-            return await PayrollFilingDetail.Records(sqlFilter + " PayrollItemFK = " + EntryID.ToString());
+            return DTO.PayrollFilingDetail_X("SELECT * FROM tbPayrollFilingDetail WHERE " + sqlFilter + " PayrollItemFK = " + EntryID.ToString());
+
         }
         #endregion
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -72,19 +72,19 @@ namespace ErpWeb.Services.Models
 
 
         public virtual async System.Threading.Tasks.Task<ICollection<BankTransaction>> BankTransactionPayrollServiceFKs(string sqlFilter = "") {
-            return await DTO.BankTransaction_List(global::A.OTWB.B(15916) + EntryID, sqlFilter);
+            return await DTO.BankTransaction(global::A.OTWB.B(15916) + EntryID + sqlFilter);
         }
         
         public virtual async System.Threading.Tasks.Task<ICollection<PayrollServiceItem>> PayrollServiceItemPayrollServiceFKs(string sqlFilter = "") {
-            return await DTO.PayrollServiceItem_List(global::A.OTWB.B(15916) + EntryID, sqlFilter);
+            return await DTO.PayrollServiceItem(global::A.OTWB.B(15916) + EntryID + sqlFilter);
         }
         
         public virtual async System.Threading.Tasks.Task<ICollection<PayrollServicePayment>> PayrollServicePaymentPayrollServiceFKs(string sqlFilter = "") {
-            return await DTO.PayrollServicePayment_List(global::A.OTWB.B(15916) + EntryID, sqlFilter);
+            return await DTO.PayrollServicePayment(global::A.OTWB.B(15916) + EntryID + sqlFilter);
         }
         
         public virtual async System.Threading.Tasks.Task<ICollection<PayrollServicePaymentInstruction>> PayrollServicePaymentInstructionPayrollServiceFKs(string sqlFilter = "") {
-            return await DTO.PayrollServicePaymentInstruction_List(global::A.OTWB.B(15916) + EntryID, sqlFilter);
+            return await DTO.PayrollServicePaymentInstruction(global::A.OTWB.B(15916) + EntryID + sqlFilter);
         }
         
         

@@ -13,6 +13,8 @@ namespace ErpWeb.Services.Models
     [Table("tbPayrollServicePayment", Schema = "dbo")]
     public class PayrollServicePayment
     {
+        // Column read by PaymentGateway.cs (its customers by payment gateway) that no file declared.
+        public int? CustomerFK { get; set; }
         public PayrollServicePayment() { }
 
         public string _ModelName => "PayrollServicePayment";

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<PensionerVerificationAttachment>> PensionerVerificationAttachmentPensionerVerificationFKs(string sqlFilter = "")
         {
-            return await PensionerVerificationAttachment.FetchAll(sqlFilter);            
+            return await DataHelper.GetListAsync<PensionerVerificationAttachment>(sqlFilter);            
         }
 
 		[ForeignKey ("VerifiedByFK")]

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         private long _sysRowVersion;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _sysRef;
-        private static string _sysDataSP = ErpWeb.Services.Models.Utils.SysData_SP;
+        private static string _sysDataSP = ErpWeb.Services.MyCode.Consts.SysDataSP;
     
         private Currency _currencyCurrencyFK=null;
         
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return "exec " + ErpWeb.Services.MyCode.Utils.GetString(ErpWeb.Services.Models.Sessions.SP, "PgPaymentGet") + "";
+                return "exec " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SP, "PgPaymentGet") + "";
             }
         }
         
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             ICollection<WsPmtGateWayResponse> wsPmtGateWayResponsePgPaymentFKs = null;
             if (ErpWeb.Services.MyCode.Validate.IDARR(EntryID))
-                wsPmtGateWayResponsePgPaymentFKs = await WsPmtGateWayResponse.ALLbyPgPaymentFK(EntryID, "", sqlFilter);
+                wsPmtGateWayResponsePgPaymentFKs = DTO.WsPmtGateWayResponse(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsPmtGateWayResponse] WHERE PgPaymentFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return wsPmtGateWayResponsePgPaymentFKs ?? (wsPmtGateWayResponsePgPaymentFKs = new List<WsPmtGateWayResponse>());
         }
     

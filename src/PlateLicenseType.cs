@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace(B(0x20E3), "").Replace(B(0x3F60), "").Replace(B(0x193D), "");
         }
         #region VehiclePlateLicenseRatePlateLicenseTypeFKs
-        public virtual async Task<ICollection<VehiclePlateLicenseRate>> VehiclePlateLicenseRatePlateLicenseTypeFKs(string sqlFilter = "") => await DTO.VehiclePlateLicenseRate_PlateLicenseTypeFK_(B(0x178D0D) + EntryID.ToString(), sqlFilter == "" ? "" : B(0x40E3) + sqlFilter);
+        public virtual async Task<ICollection<VehiclePlateLicenseRate>> VehiclePlateLicenseRatePlateLicenseTypeFKs(string sqlFilter = "") => await DTO.VehiclePlateLicenseRate(B(0x178D0D) + EntryID.ToString() + (sqlFilter == "" ? "" : B(0x40E3) + sqlFilter));
         #endregion
 
         #region Sql static configs

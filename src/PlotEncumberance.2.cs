@@ -133,7 +133,6 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 	
-		#if REPEAT // built in PlotEncumberance.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceAttachment>> PlotEncumberanceAttachmentPlotEncumberanceFKs (string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
@@ -142,9 +141,7 @@ namespace ErpWeb.Services.Models
 			
 			return await DTO.PlotEncumberanceAttachment("SELECT * FROM tbPlotEncumberanceAttachment WHERE PlotEncumberanceFK = " + this.EntryID + sqlFilter + " ;");
 		}
-		#endif
 	
-		#if REPEAT // built in PlotEncumberance.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceDetails>> PlotEncumberanceDetailsPlotEncumberanceFKs (string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
@@ -153,9 +150,7 @@ namespace ErpWeb.Services.Models
 			
 			return await DTO.PlotEncumberanceDetails("SELECT * FROM tbPlotEncumberanceDetails WHERE PlotEncumberanceFK = " + this.EntryID + sqlFilter + " ;");
 		}
-		#endif
 	
-		#if REPEAT // built in PlotEncumberance.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceProcessing>> PlotEncumberanceProcessingPlotEncumberanceFKs (string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
@@ -164,9 +159,7 @@ namespace ErpWeb.Services.Models
 			
 			return await DTO.PlotEncumberanceProcessing("SELECT * FROM tbPlotEncumberanceProcessing WHERE PlotEncumberanceFK = " + this.EntryID + sqlFilter + " ;");
 		}
-		#endif
 	
-		#if REPEAT // built in PlotEncumberance.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingExceptionPlotEncumberanceFKs (string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) {
@@ -175,7 +168,6 @@ namespace ErpWeb.Services.Models
 			
 			return await DTO.PlotEncumberanceProcessingException("SELECT * FROM tbPlotEncumberanceProcessingException WHERE PlotEncumberanceFK = " + this.EntryID + sqlFilter + " ;");
 		}
-		#endif
 
 		#if REPEAT // built in PlotEncumberance.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("PlotFK")]

@@ -183,6 +183,7 @@ namespace ErpWeb.Services.Models
 
         #region Children ...
         
+#if REPEAT // built in PlotEncumberance.2.cs
 		public virtual async Task<ICollection<PlotEncumberanceAttachment>> PlotEncumberanceAttachmentPlotEncumberanceFKs(string sqlFilter = "")
 		{
 			// siteLV is static, so this write is shared by every instance and request; it is
@@ -210,7 +211,9 @@ namespace ErpWeb.Services.Models
 			// well as an empty list.
 			return data;
 		}
+#endif
 
+#if REPEAT // built in PlotEncumberance.2.cs
 		public virtual async Task<ICollection<PlotEncumberanceDetails>> PlotEncumberanceDetailsPlotEncumberanceFKs(string sqlFilter = "")
 		{
 			siteLV = "";
@@ -232,7 +235,9 @@ namespace ErpWeb.Services.Models
 	
 			return data;
 		}
+#endif
 
+#if REPEAT // built in PlotEncumberance.2.cs
 		public virtual async Task<ICollection<PlotEncumberanceProcessing>> PlotEncumberanceProcessingPlotEncumberanceFKs(string sqlFilter = "")
 		{
 			siteLV = "";
@@ -254,7 +259,9 @@ namespace ErpWeb.Services.Models
 	
 			return data;
 		}
+#endif
 
+#if REPEAT // built in PlotEncumberance.2.cs
 		public virtual async Task<ICollection<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingExceptionPlotEncumberanceFKs(string sqlFilter = "")
 		{
 			siteLV = "";
@@ -276,6 +283,7 @@ namespace ErpWeb.Services.Models
 	
 			return data;
 		}
+#endif
 
         #endregion
 

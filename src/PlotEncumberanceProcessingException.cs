@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Stored procedure used for data access
 		/// </summary>
-        public static string SysDataSP { private get; set; } = Constants.SysDataSP;
+        public static string SysDataSP { private get; set; } = MyCode.Consts.SysDataSP;
 
         /// <summary>
 		/// Command text for a page of rows
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
         public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return Constants.SpPrefix + SysDataSP + Constants.Delimeter2 + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.Delimeter3+Utils.GetSessionValue(Sessions.SessionID) + Constants.Delimeter4 + Utils.valNull(search) + Constants.Delimeter5 + pageNo.ToString(CultureInfo.InvariantCulture) + Constants.Delimeter7 + pageSize.ToString(CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + Constants.Delimeter2 + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.Delimeter3+Utils.GetSessionValue(Sessions.SessionID) + Constants.Delimeter4 + Utils.valNull(search) + Constants.Delimeter5 + pageNo.ToString(CultureInfo.InvariantCulture) + Constants.Delimeter7 + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
         public static String RowFirst(int id, string search ="")
         {
-            return Constants.SpPrefix + SysDataSP + Constants.Delimeter2 + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.Delimeter3 + Utils.GetSessionValue(Sessions.SessionID) + Constants.Delimeter4 + Utils.valNull(search) + Constants.Delimeter10 + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + Constants.Delimeter2 + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.Delimeter3 + Utils.GetSessionValue(Sessions.SessionID) + Constants.Delimeter4 + Utils.valNull(search) + Constants.Delimeter10 + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
         public static String RowLast(int id, string search = "")
         {
-            return Constants.SpPrefix + SysDataSP + Constants.Delimeter2 + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.Delimeter3 + Utils.GetSessionValue(Sessions.SessionID) + Constants.Delimeter4 + Utils.valNull(search) + Constants.Delimeter11 + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + Constants.Delimeter2 + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.Delimeter3 + Utils.GetSessionValue(Sessions.SessionID) + Constants.Delimeter4 + Utils.valNull(search) + Constants.Delimeter11 + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
         public static String RowPrevious(int id, string search = "")
         {
-            return Constants.SpPrefix + SysDataSP + Constants.Delimeter2 + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.Delimeter3 + Utils.GetSessionValue(Sessions.SessionID) + Constants.Delimeter4 + Utils.valNull(search) + Constants.Delimeter12 + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + Constants.Delimeter2 + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.Delimeter3 + Utils.GetSessionValue(Sessions.SessionID) + Constants.Delimeter4 + Utils.valNull(search) + Constants.Delimeter12 + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
         public static String RowNext(int id, string search = "")
         {
-            return Constants.SpPrefix + SysDataSP + Constants.Delimeter2 + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.Delimeter3 + Utils.GetSessionValue(Sessions.SessionID) + Constants.Delimeter4 + Utils.valNull(search) + Constants.Delimeter13 + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + Constants.Delimeter2 + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.Delimeter3 + Utils.GetSessionValue(Sessions.SessionID) + Constants.Delimeter4 + Utils.valNull(search) + Constants.Delimeter13 + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -159,6 +159,16 @@ namespace ErpWeb.Services.Models
         /// </summary>
 
         public string _SelectSQL => Constants.SelPlotEncumberanceProcessingException;
+
+        /// <summary>
+        /// Get the record of this EntryID (null when there is none)
+        /// </summary>
+
+        public static async System.Threading.Tasks.Task<PlotEncumberanceProcessingException> Get(int EntryID)
+        {
+            var found = await CRUD.PlotEncumberanceProcessingException(EntryID);
+            return found == null || found.Count == 0 ? null : found[0];
+        }
 
 
         /// <summary>
@@ -201,11 +211,11 @@ namespace ErpWeb.Services.Models
         // These properties all reference different primary key tables
 
 		[ForeignKey("PlotEncumberanceFK"), InverseProperty("PlotEncumberanceProcessingExceptionPlotEncumberanceFKs")]
-		public virtual PlotEncumberance PlotEncumberancePlotEncumberanceFK => PlotEncumberanceFK < 1 ? null : PlotEncumberanceFK_backing_field ?? (PlotEncumberanceFK_backing_field = DTO.PlotEncumberance_X(Constants.PredicateById + PlotEncumberanceFK.ToString())[0]);
+		public virtual PlotEncumberance PlotEncumberancePlotEncumberanceFK => PlotEncumberanceFK < 1 ? null : PlotEncumberanceFK_backing_field ?? (PlotEncumberanceFK_backing_field = DTO.PlotEncumberance_X(Constants.WhereEntryId + PlotEncumberanceFK.ToString())[0]);
 		private PlotEncumberance PlotEncumberanceFK_backing_field = null;
 
 		[ForeignKey("ExceptionTypeFK"), InverseProperty("PlotEncumberanceProcessingExceptionExceptionTypeFKs")]
-		public virtual ExceptionType ExceptionTypeExceptionTypeFK => ExceptionTypeFK < 1 ? null : ExceptionTypeFK_backing_field ?? (ExceptionTypeFK_backing_field = DTO.ExceptionType_X(Constants.PredicateById + ExceptionTypeFK.ToString())[0]);
+		public virtual ExceptionType ExceptionTypeExceptionTypeFK => ExceptionTypeFK < 1 ? null : ExceptionTypeFK_backing_field ?? (ExceptionTypeFK_backing_field = DTO.ExceptionType_X(Constants.WhereEntryId + ExceptionTypeFK.ToString())[0]);
 		private ExceptionType ExceptionTypeFK_backing_field = null;
 	}
 }

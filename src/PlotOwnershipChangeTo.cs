@@ -16,6 +16,12 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "PlotOwnershipChangeTo"; } }
         public string _TableName { get { return "tbPlotOwnershipChangeTo"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbPlotOwnershipChangeTo"; } }
+        /// <summary>The table the CRUD selects read.</summary>
+        public const string V = "tbPlotOwnershipChangeTo";
+        /// <summary>Messages of the CRUD checks.</summary>
+        public const string RecordDeletedByAnotherUser = "The record was deleted by another user.";
+        public const string RecordIsOld = "The record was changed by another user. Please reload it.";
+        public const string ColumnDeniedException = "The column or value is not allowed.";
 
         public override string ToString()
         {

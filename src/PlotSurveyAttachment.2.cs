@@ -274,6 +274,8 @@ namespace ErpWeb.Services.Models
 
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? Created { get; set; }
+        public DateTime? Modified { get; set; }
         public string AttachmentName { get; set; }
         public string AttachmentPath { get; set; }
         public string Creator { get; set; }

@@ -144,10 +144,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<PlotSurveyAttachment>> PlotSurveyAttachmentAttachmentTypes(string sqlFilter = "")
 		{
 			//*** This method uses ASYNC by default! ***
-			var rows = await Utils.GetModelDataRowsFirstAsync<PlotSurveyAttachment>(PlotSurveyAttachment.SysDataSP, Utils.valNull(this.EntryID)
-			, sqlFilter
-				, 1
-				, int.MaxValue);
+			var rows = DTO.PlotSurveyAttachment(await Utils.V("SELECT * FROM [dbo].[tbPlotSurveyAttachment] WHERE AttachmentType=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 			return rows;
 		}
 
@@ -214,6 +211,8 @@ namespace ErpWeb.Services.Models
 			  + ", @ID_Next = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public DateTime? Created { get; set; }
+		public DateTime? Modified { get; set; }
 		public string Creator { get; set; }
 		public int Flag { get; set; }
 		public int ID { get; set; }

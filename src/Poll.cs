@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<PollQuestion>> PollQuestionPollFKs(string sqlFilter = "")
 		{
-			SysDataContext context=new SysDataContext();
+			ErpDb context=new ErpDb();
 			using(context)
 			{
                 await context.PollQuestions.Where(q => q.IsDeleted != true && q.PollFK == EntryID)

@@ -32,6 +32,8 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+	    public DateTime? Created { get; set; }
+	    public DateTime? Modified { get; set; }
 	    public string AnswerCode { get; set; }
 	    public string AnswerName { get; set; }
 	    public int? CreatedBy { get; set; }

@@ -15,6 +15,8 @@ namespace ErpWeb.Services.Models {
 public partial class PollAnswerOption
 {
     // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public DateTime? Created { get; set; }
+    public DateTime? Modified { get; set; }
     public int PollAnswer { get { return _PollAnswer; } set { _PollAnswer = value; } }
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 private int _EntryID = default(int);
@@ -79,7 +81,7 @@ SELECT (-1) _DrillDown, (-1) _IsCurrent, (-1) _CanSelect, -1 EntryID, -1 PollQue
                 ToStringUrlParameters().Replace("?","").Replace("&=", "").Replace("&", "");
         }
         public virtual Task<ICollection<PollAnswer>> PollAnswerPollAnswerOptionFKs(string sqlFilter = "") {
-            return SQL.Select<PollAnswer>("SELECT * FROM ufvPollAnswer_X('"+this.EntryID.ToString()+"') "+sqlFilter);
+            return Task.FromResult((ICollection<PollAnswer>)SQL.SelectTypeList(typeof(PollAnswer), "SELECT * FROM ufvPollAnswer_X('"+this.EntryID.ToString()+"') "+sqlFilter, GetType()));
         }
 [Display(Name = "Current Selection"), NotMapped]
 public int? _CurrentEntryID { get; set; }
@@ -90,7 +92,7 @@ public virtual PollQuestion PollQuestionPollQuestionFK {
 get {
     if(PollQuestionFK < 1) return null;
     return _PollQuestionPollQuestionFK ??
-         (_PollQuestionPollQuestionFK = DTO.PollQuestion_X(df_PollQuestionPollQuestionFK + PollQuestionFK.ToString())[0]); 
+         (_PollQuestionPollQuestionFK = DTO.PollQuestion_X(Constants.WhereEntryId + PollQuestionFK.ToString())[0]); 
                                             }
 }
 

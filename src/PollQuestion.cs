@@ -77,7 +77,7 @@ SELECT (-1) _DrillDown, (-1) _IsCurrent, (-1) _CanSelect, -1 EntryID, -1 PollFK,
                 ToStringUrlParameters().Replace("?","").Replace("&=", "").Replace("&", "");
         }
         public virtual Task<ICollection<PollAnswerOption>> PollAnswerOptionPollQuestionFKs(string sqlFilter = "") {
-            return SQL.Select<PollAnswerOption>("SELECT * FROM ufvPollAnswerOption_X('"+this.EntryID.ToString()+"') "+sqlFilter);
+            return Task.FromResult((ICollection<PollAnswerOption>)SQL.SelectTypeList(typeof(PollAnswerOption), "SELECT * FROM ufvPollAnswerOption_X('"+this.EntryID.ToString()+"') "+sqlFilter, GetType()));
         }
 [Display(Name = "Current Selection"), NotMapped]
 public int? _CurrentEntryID { get; set; }
@@ -88,7 +88,7 @@ public virtual Poll PollPollFK {
 get {
     if(PollFK < 1) return null;
     return _PollPollFK ??
-         (_PollPollFK = DTO.Poll_X(df_PollPollFK + PollFK.ToString())[0]); 
+         (_PollPollFK = DTO.Poll_X(Constants.WhereEntryId + PollFK.ToString())[0]); 
                                             }
 }
 
@@ -126,6 +126,8 @@ SysDataSP+
 "('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"','"+Utils.valNull(search)+"',"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
     // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+    public DateTime? Created { get; set; }
+    public DateTime? Modified { get; set; }
     public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
     public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
     public string Creator { get; set; }

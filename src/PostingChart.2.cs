@@ -459,7 +459,6 @@ public partial class PostingChart {
         }
 
     private GLChart _cachedGLChartDebitAccountFK;
-    #if REPEAT // built in PostingChart.cs
     [ForeignKey("DebitAccountFK")]
     [InverseProperty("PostingChartDebitAccountFKs")]
     public virtual GLChart GLChartDebitAccountFK {
@@ -467,10 +466,8 @@ public partial class PostingChart {
             return DebitAccountFK < 1 ? null : _cachedGLChartDebitAccountFK ?? (_cachedGLChartDebitAccountFK = DTO.GLChart_X(@" WHERE EntryID = " + DebitAccountFK.ToString())[0]);
         }
     }
-    #endif
 
     private GLChart _cachedGLChartCreditAccountFK;
-    #if REPEAT // built in PostingChart.cs
     [ForeignKey("CreditAccountFK")]
     [InverseProperty("PostingChartCreditAccountFKs")]
     public virtual GLChart GLChartCreditAccountFK {
@@ -478,7 +475,6 @@ public partial class PostingChart {
             return CreditAccountFK < 1 ? null : _cachedGLChartCreditAccountFK ?? (_cachedGLChartCreditAccountFK = DTO.GLChart_X(@" WHERE EntryID = " + CreditAccountFK.ToString())[0]);
         }
     }
-    #endif
 
 
     private static string name = "ERP_wsTableRecords";

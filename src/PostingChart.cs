@@ -108,6 +108,7 @@ namespace ErpWeb.Services.Models
         public string SysRef { get => _SysRef; set => _SysRef = value; }
         #endif
 
+#if REPEAT // built in PostingChart.2.cs
         [ForeignKey("DebitAccountFK")]
         [InverseProperty("PostingChartDebitAccountFKs")]
         public virtual GLChart GLChartDebitAccountFK
@@ -116,7 +117,9 @@ namespace ErpWeb.Services.Models
                    ? null
                    : _GLChartDebitAccountFK ?? (_GLChartDebitAccountFK = DTO.GLChart_X(Models.GLChart.SysParam.Replace("'Param'", "'Filter'") + DebitAccountFK.ToString())[0]);
         }
+#endif
 
+#if REPEAT // built in PostingChart.2.cs
         [ForeignKey("CreditAccountFK")]
         [InverseProperty("PostingChartCreditAccountFKs")]
         public virtual GLChart GLChartCreditAccountFK
@@ -125,6 +128,7 @@ namespace ErpWeb.Services.Models
                    ? null
                    : _GLChartCreditAccountFK ?? (_GLChartCreditAccountFK = DTO.GLChart_X(Models.GLChart.SysParam.Replace("'Param'", "'Filter'") + CreditAccountFK.ToString())[0]);
         }
+#endif
 
         #endregion
 

@@ -9,6 +9,22 @@ namespace ErpWeb.Services.Models
     [Table("tbPpcaCashBalance", Schema = "dbo")]
     public class PpcaCashBalance
     {
+        // Column names that the DTO readers look up (rdr[PpcaCashBalance.keyX]).
+        public const string keyAmountReceivedInPeriod = "AmountReceivedInPeriod";
+        public const string keyBalanceDate = "BalanceDate";
+        public const string keyBalanceOnHand = "BalanceOnHand";
+        public const string keyConfirmedBy = "ConfirmedBy";
+        public const string keyCreatedBy = "CreatedBy";
+        public const string keyCreatedOn = "CreatedOn";
+        public const string keyCustomerBankAccountFK = "CustomerBankAccountFK";
+        public const string keyEntryID = "EntryID";
+        public const string keyIsDeleted = "IsDeleted";
+        public const string keyReconciledBy = "ReconciledBy";
+        public const string keySysRef = "SysRef";
+        public const string keySysRowVersion = "SysRowVersion";
+        public const string keyTopupAmountInPeriod = "TopupAmountInPeriod";
+        public const string keyUpdatedBy = "UpdatedBy";
+        public const string keyUpdatedOn = "UpdatedOn";
         private CustomerBankAccount _customerBankAccountCustomerBankAccountFK;
         private Noncorporate _noncorporateConfirmedBy;
         private Noncorporate _noncorporateReconciledBy;

@@ -153,8 +153,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter += $" AND PrepaidDurationFK={this.EntryID}";
             else
                 sqlFilter = $" PrepaidDurationFK={this.EntryID}";
-            var _manager = Manager.CreateInstance();
-            return await _manager.ParkingZoneRateRepo.AllBySQL_async(sqlFilter);
+            return DTO.ParkingZoneRate(await Utils.V("SELECT * FROM [dbo].[tbParkingZoneRate] WHERE " + sqlFilter));
         }
         public virtual async Task<ICollection<PrepaidParking>> PrepaidParkingPrepaidDurationFKs(string sqlFilter = "")
         {
@@ -162,8 +161,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter += $" AND PrepaidDurationFK={this.EntryID}";
             else
                 sqlFilter = $" PrepaidDurationFK={this.EntryID}";
-            var _manager = Manager.CreateInstance();
-            return await _manager.PrepaidParkingRepo.AllBySQL_async(sqlFilter);
+            return DTO.PrepaidParking(await Utils.V("SELECT * FROM [dbo].[tbPrepaidParking] WHERE " + sqlFilter));
         }
         #endregion
 

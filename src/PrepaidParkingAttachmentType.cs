@@ -118,7 +118,8 @@ namespace ErpWeb.Services.Models
     {
         public virtual async Task<ICollection<PrepaidParkingAttachment>> PrepaidParkingAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await PrepaidParkingAttachment.ByPrepaidParkingPrepaidParkingAttachmentType(this.EntryID, sqlFilter);
+            return DTO.PrepaidParkingAttachment_X("SELECT * FROM tbPrepaidParkingAttachment WHERE AttachmentType=" + this.EntryID + sqlFilter);
+
         }
 
     }

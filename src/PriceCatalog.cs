@@ -237,6 +237,11 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public DateTime? Created { get; set; }
+		public DateTime? Modified { get; set; }
+		public double SupplyCost { get; set; }
+		public double ServicePrice { get; set; }
+		public double ProductCost { get; set; }
 		public string CatalogCategory { get; set; }
 		public string CatalogCategoryName { get; set; }
 		public string CatalogName { get; set; }

@@ -125,78 +125,78 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountsProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateAssetsBankAccounts>
-                      ($"SELECT * FROM tbProbateAssetsBankAccounts WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateAssetsBankAccounts>
+                      (0, $"SELECT * FROM tbProbateAssetsBankAccounts WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateAssetsBuilding>> ProbateAssetsBuildingProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateAssetsBuilding>
-                      ($"SELECT * FROM tbProbateAssetsBuilding WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateAssetsBuilding>
+                      (0, $"SELECT * FROM tbProbateAssetsBuilding WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateAssetsDebtors>> ProbateAssetsDebtorsProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateAssetsDebtors>
-                      ($"SELECT * FROM tbProbateAssetsDebtors WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateAssetsDebtors>
+                      (0, $"SELECT * FROM tbProbateAssetsDebtors WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateAssetsEquipment>> ProbateAssetsEquipmentProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateAssetsEquipment>
-                      ($"SELECT * FROM tbProbateAssetsEquipment WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateAssetsEquipment>
+                      (0, $"SELECT * FROM tbProbateAssetsEquipment WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateAssetsLand>> ProbateAssetsLandProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateAssetsLand>
-                      ($"SELECT * FROM tbProbateAssetsLand WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateAssetsLand>
+                      (0, $"SELECT * FROM tbProbateAssetsLand WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateAssetsLifeInsurancePolicy>> ProbateAssetsLifeInsurancePolicyProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateAssetsLifeInsurancePolicy>
-                      ($"SELECT * FROM tbProbateAssetsLifeInsurancePolicy WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateAssetsLifeInsurancePolicy>
+                      (0, $"SELECT * FROM tbProbateAssetsLifeInsurancePolicy WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateAssetsMovableItems>> ProbateAssetsMovableItemsProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateAssetsMovableItems>
-                      ($"SELECT * FROM tbProbateAssetsMovableItems WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateAssetsMovableItems>
+                      (0, $"SELECT * FROM tbProbateAssetsMovableItems WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateAssetsShares>> ProbateAssetsSharesProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateAssetsShares>
-                      ($"SELECT * FROM tbProbateAssetsShares WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateAssetsShares>
+                      (0, $"SELECT * FROM tbProbateAssetsShares WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateAssetsVehicles>> ProbateAssetsVehiclesProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateAssetsVehicles>
-                      ($"SELECT * FROM tbProbateAssetsVehicles WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateAssetsVehicles>
+                      (0, $"SELECT * FROM tbProbateAssetsVehicles WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateAttachment>> ProbateAttachmentProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateAttachment>
-                      ($"SELECT * FROM tbProbateAttachment WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateAttachment>
+                      (0, $"SELECT * FROM tbProbateAttachment WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateExpenses>> ProbateExpensesProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateExpenses>
-                      ($"SELECT * FROM tbProbateExpenses WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateExpenses>
+                      (0, $"SELECT * FROM tbProbateExpenses WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateLiabilities>> ProbateLiabilitiesProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateLiabilities>
-                      ($"SELECT * FROM tbProbateLiabilities WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateLiabilities>
+                      (0, $"SELECT * FROM tbProbateLiabilities WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateNotice>> ProbateNoticeProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateNotice>
-                      ($"SELECT * FROM tbProbateNotice WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateNotice>
+                      (0, $"SELECT * FROM tbProbateNotice WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateParty>> ProbatePartyProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateParty>
-                      ($"SELECT * FROM tbProbateParty WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateParty>
+                      (0, $"SELECT * FROM tbProbateParty WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
         public virtual async Task<ICollection<ProbateRelatives>> ProbateRelativesProbateFKs(string sqlFilter = "" /* e.g. " EntryID=1 " OR " ColumnA='Where' " */)
         {
-            return await FlashORM.DataAccess.ListAsync<ProbateRelatives>
-                      ($"SELECT * FROM tbProbateRelatives WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
+            return await MyCode.Utils.GetModelsAsync<ProbateRelatives>
+                      (0, $"SELECT * FROM tbProbateRelatives WHERE [ProbateFK] = {this.EntryID} " + (string.IsNullOrEmpty(sqlFilter) ? "" : $" AND {sqlFilter}"));
         }
 
         #endregion

@@ -87,6 +87,8 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},'" + Utils.valNull(search) + "','NEXT'," + id.ToString(CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? Created { get; set; }
+        public DateTime? Modified { get; set; }
         public string ApplicantIdNo { get; set; }
         public string ApplicantName { get; set; }
         public string ApplicantTel { get; set; }

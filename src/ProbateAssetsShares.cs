@@ -189,7 +189,6 @@ namespace ErpWeb.Services.Models
         
         #region Properties
         public string SysDataSP { private get; set; } = "dbo.TestObjects";
-        #if REPEAT // built in ProbateAssetsShares_Search.cs
         public string Search() { 
         return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
             + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
@@ -210,7 +209,6 @@ namespace ErpWeb.Services.Models
         + (!ProbateAttachmentFK_2.HasValue ? "" : ",@ProbateAttachmentFK_2=" + MyCode.Utils.valNull(ProbateAttachmentFK_2.ToString(), true))
         ;
         }
-        #endif
         #endregion
     }
 }

@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
 		public int? ProbateAttachmentFK_2 { get; set; }
 
 
+		#if REPEAT // built in ProbateAssetsShares.cs
 		public string Search()
 		{
 			return @" 	
@@ -143,5 +144,6 @@ namespace ErpWeb.Services.Models
 				+ (ProbateAttachmentFK_2.HasValue ? "," + Common.SearchOperator.LessThanOrEqual.Print() + ErpWeb.Services.MyCode.Utils.valNull(ProbateAttachmentFK_2.ToString(), true) : "");
 
 		}
+		#endif
     }
 }

@@ -288,6 +288,8 @@ namespace ErpWeb.Services.Models
                 + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? Created { get; set; }
+        public DateTime? Modified { get; set; }
         public string AttachmentName { get; set; }
         public int AttachmentTypeId { get; set; }
         public string AttachmentTypeName { get; set; }

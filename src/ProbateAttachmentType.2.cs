@@ -218,6 +218,8 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
+		public DateTime? Created { get; set; }
+		public DateTime? Modified { get; set; }
 		public string Creator { get; set; }
 		public int Flag { get; set; }
 		public int ID { get; set; }

@@ -160,8 +160,8 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		private static string _SysDataSP = ErpWeb.Services.Models.DTOConnection.SysDataSP();
 		#if REPEAT // built in ProbateLiabilitiesDistribution.cs
+		private static string _SysDataSP = ErpWeb.Services.Models.DTOConnection.SysDataSP();
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.LegalProceeding>> LegalProceedingProceedingTypeFKs(string sqlFilter = "")
         {
-            return await LegalProceeding_Rep.GetBy(new ErpWeb.Services.Models.LegalProceeding_Search() { ProceedingTypeID_1 = this.EntryID, ProceedingTypeID_2 = 0 });
+            return DTO.LegalProceeding(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbLegalProceeding] WHERE ProceedingTypeFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -124,6 +124,8 @@ namespace ErpWeb.Services.Models
             ;
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? Created { get; set; }
+        public DateTime? Modified { get; set; }
         public string Creator { get; set; }
         public int Flag { get; set; }
         public int ID { get; set; }

@@ -17,6 +17,47 @@ namespace ErpWeb.Services.Models
     public partial class ProcessingAction {
         #region Properties
 
+        /// <summary>How many rows each child list below reads at most (0: all of them).</summary>
+        public int AdmissionApplicationProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int ApplicationProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int BailRequestProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int BiometricFaceProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int BiometricFingerProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int BiometricIrisProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int DataChangeRequestProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int DetentionRequestProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int DrivingLicenseAppnProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int EmployeePromotionsProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int EmployeeTerminatedProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int TalviniaApplicationProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int InvoiceProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int InvoiceRequestProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int InvoiceRequestQuotesProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int LeaveScheduleProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int LicenseApplicationProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int OverTimeProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int PayRollProcessProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int PlotEncumberanceProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int PlotOwnerShipChangeProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int PlotOwnerShipProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int PropertyOwnershipChangeProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int PublicEventPermitProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int ReversalRequestProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int SearchWarrantProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int StaffLoanRequestProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int TaxAuditProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int TaxClearanceProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int TaxFilingProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int TaxRegistrationProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int TitleDocValidationAppnProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int VacancyProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int VehicleOwnershipChangeProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int VehiclePlateNumberAppnProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int VesselNameAppnProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int VesselOwnershipAppnProcessingActionProcessingActionFKsPageRows { get; set; }
+        public int VesselRegisterAppnProcessingActionProcessingActionFKsPageRows { get; set; }
+
+
         #if REPEAT // built in ProcessingAction.2.cs
         public int EntryID { get; set; }
         public string ProcessingActionName { get; set; }
@@ -577,6 +618,8 @@ namespace ErpWeb.Services.Models
         }
         #endregion Extras
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? Created { get; set; }
+        public DateTime? Modified { get; set; }
         public string Creator { get; set; }
         public int Flag { get; set; }
         public int ID { get; set; }

@@ -124,12 +124,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Customerq>> CustomerqDateRequestedFKs(string sqlFilter = "")
         {
-            return await MyCode.Sql.RunAsync<Customerq>("SELECT * FROM dbo.fnCustomerq(" + EntryID + ") " + sqlFilter + "");
+            return await MyCode.Utils.GetModelsAsync<Customerq>(0, "SELECT * FROM dbo.fnCustomerq(" + EntryID + ") " + sqlFilter + "");
         }
 
         public virtual async Task<ICollection<Customerq>> CustomerqDateConfirmedFKs(string sqlFilter = "")
         {
-            return await MyCode.Sql.RunAsync<Customerq>("SELECT * FROM dbo.fnCustomerq(" + EntryID + ") " + sqlFilter + "");
+            return await MyCode.Utils.GetModelsAsync<Customerq>(0, "SELECT * FROM dbo.fnCustomerq(" + EntryID + ") " + sqlFilter + "");
         }
 
         #endregion

@@ -330,6 +330,13 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? Created { get; set; }
+        public DateTime? Modified { get; set; }
+        public double ProjectArea { get; set; }
+        public double ProjectLaborCost { get; set; }
+        public double ProjectMaterielCost { get; set; }
+        public double ProjectServicedCost { get; set; }
+        public double ProjectGrandCost { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
         public string Creator { get; set; }

@@ -147,6 +147,15 @@ namespace ErpWeb.Services.Models
                                 + @", 5, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
+        public DateTime? Created { get; set; }
+        public DateTime? Modified { get; set; }
+        public double ProjectLaborCost { get; set; }
+        public double ProjectMaterielCost { get; set; }
+        public double ProjectServicedCost { get; set; }
+        public double ProjectGrandCost { get; set; }
+        public double ResourcePriceSuppy { get; set; }
+        public double ResourcePriceService { get; set; }
+        public double ResourcePriceProduct { get; set; }
         public string Creator { get; set; }
         public int Flag { get; set; }
         public int ID { get; set; }

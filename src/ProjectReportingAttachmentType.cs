@@ -99,6 +99,7 @@ namespace ErpWeb.Services.Models
         public DateTime? CreatedOn { get; set; }
         public int EntryID { get; set; }
         public bool IsDeleted { get; set; }
+        public bool IsRequired { get; set; }
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }

@@ -17,6 +17,14 @@ namespace ErpWeb.Services.Models
     [Table("tbProjectStaffing", Schema = "dbo")]
     public partial class ProjectStaffing
     {
+        /// <summary>
+        /// The rows of tbProjectStaffing that meet sqlFilter (conditions starting with AND), as the table T0 that a caller
+        /// can go on to filter with WHERE T0.column ...
+        /// </summary>
+        public static string SELECTSQL(string sqlFilter = "")
+        {
+            return "SELECT T0.* FROM (SELECT * FROM tbProjectStaffing WHERE 1=1 " + sqlFilter + ") T0";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int _EntryID;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int _ProjectFK;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int _AssignedPersonFK;

@@ -268,6 +268,9 @@ namespace ErpWeb.Services.Models
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
+        // Connection string of the database the row was read from (set by PropertyInsuranceType.cs).
+        [NotMapped]
+        public string StringConnection { get; set; }
     }
 
     public partial class PropertyInsurance_Search

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         private static string _sysModelName = "PropertyUsage";
         public string _ModelName { get { return "PropertyUsage"; } }
         public string _TableName { get { return "tbPropertyUsage"; } }
-        public string _SelectSQL { get { return dtoPropertyUsage.SelectSQL; } }
+        public string _SelectSQL { get { return "SELECT * FROM tbPropertyUsage"; } }
         #endregion
 
         #region Methods
@@ -101,39 +101,39 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<AddressLocation>> AddressLocationMainUsages(string sqlFilter = "")
         {
-            return await dtoAddressLocation.PropertyUsageMainUsageFKs(this, sqlFilter);
+            return DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE MainUsage=" + EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<AddressLocationOccupant>> AddressLocationOccupantPropertyUsageFKs(string sqlFilter = "")
         {
-            return await dtoAddressLocationOccupant.PropertyUsageFKs(this, sqlFilter);
+            return DTO.AddressLocationOccupant_X("SELECT * FROM tbAddressLocationOccupant WHERE PropertyUsageFK=" + EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<AddressLocationUsage>> AddressLocationUsagePropertyUsageFKs(string sqlFilter = "")
         {
-            return await dtoAddressLocationUsage.PropertyUsageFKs(this, sqlFilter);
+            return DTO.AddressLocationUsage_X("SELECT * FROM tbAddressLocationUsage WHERE PropertyUsageFK=" + EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BilledPropertyValuation>> BilledPropertyValuationPropertyUsageFKs(string sqlFilter = "")
         {
-            return await dtoBilledPropertyValuation.PropertyUsageFKs(this, sqlFilter);
+            return DTO.BilledPropertyValuation_X("SELECT * FROM tbBilledPropertyValuation WHERE PropertyUsageFK=" + EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BillHeader>> BillHeaderPropertyUsageFKs(string sqlFilter = "")
         {
-            return await dtoBillHeader.PropertyUsageFKs(this, sqlFilter);
+            return DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE PropertyUsageFK=" + EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<LucRate>> LucRatePropertyUsageFKs(string sqlFilter = "")
         {
-            return await dtoLucRate.PropertyUsageFKs(this, sqlFilter);
+            return DTO.LucRate_X("SELECT * FROM tbLucRate WHERE PropertyUsageFK=" + EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PropertyUsage>> PropertyUsageParentFKs(string sqlFilter = "")
         {
-            return await dtoPropertyUsage.ParentFKs(this, sqlFilter);
+            return DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE ParentFK=" + EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<WasteBillingRate>> WasteBillingRatePropertyUsageFKs(string sqlFilter = "")
         {
-            return await dtoWasteBillingRate.PropertyUsageFKs(this, sqlFilter);
+            return DTO.WasteBillingRate_X("SELECT * FROM tbWasteBillingRate WHERE PropertyUsageFK=" + EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<WasteCharge>> WasteChargePropertyUsageFKs(string sqlFilter = "")
         {
-            return await dtoWasteCharge.PropertyUsageFKs(this, sqlFilter);
+            return DTO.WasteCharge_X("SELECT * FROM tbWasteCharge WHERE PropertyUsageFK=" + EntryID + sqlFilter);
         }
         #endregion
 

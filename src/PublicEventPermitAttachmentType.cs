@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         #region Query
         public virtual async Task<ICollection<PublicEventPermitAttachment>> PublicEventPermitAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            ICollection<PublicEventPermitAttachment> dbResults = await Read.ListAsync<PublicEventPermitAttachment>("select * from " + _TableName + " " + sqlFilter, true);
+            ICollection<PublicEventPermitAttachment> dbResults = await DTO.PublicEventPermitAttachment("select * from " + _TableName + " " + sqlFilter);
             return dbResults;
         }
         #endregion

@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
 
+#if REPEAT // built in AAA_PublicEventPermitProcessingAction.cs
         public string Search()
         {
             return SysDataSP + "0" +
@@ -93,6 +94,7 @@ namespace ErpWeb.Services.Models
                     (IsRequired_1 ==  null ? "" : ", " + Utils.valNull( IsRequired_1.ToString(), true));
 
         }
+#endif
 
     }
 }

@@ -388,6 +388,11 @@ namespace ErpWeb.Services.Models
 		public DateTime StudyStartDate { get; set; }
 		public static string SysDataSP { get; set; }
 		public Int16? YearObtained { get; set; }
+		// SQL pieces of the parents' child queries (FieldOfStudy, FilingRole): the joins and conditions of the search
+		// fields (none) and the columns read.
+		public static string SearchFieldJoin { get; set; } = "";
+		public static string ColumnList { get; set; } = "tbQualification.EntryID, tbQualification.NoncorporateFK, tbQualification.QualificationTypeFK, tbQualification.FieldOfStudyFK, tbQualification.ClassAwardedFK, tbQualification.Institution, tbQualification.YearObtained, tbQualification.StudyStartDate, tbQualification.StudyEndDate, tbQualification.CreatedBy, tbQualification.CreatedOn, tbQualification.UpdatedBy, tbQualification.UpdatedOn, tbQualification.IsDeleted, tbQualification.SysRowVersion, tbQualification.SysRef";
+		public static string SearchFieldWhere { get; set; } = "";
 	}
 
 	#endregion Models

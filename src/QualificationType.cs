@@ -135,16 +135,16 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<NoncorporateQualification>> NoncorporateQualificationQualificationTypeFKs(string sqlFilter = "")
 		{
-			return await Task.Run(() => NoncorporateQualification.ListOf(_G63.x+this.EntryID+ sqlFilter));
+			return await Task.Run(() => DTO.NoncorporateQualification_X(_G63.x+this.EntryID+ sqlFilter));
 		}
 		public virtual async Task<ICollection<Qualification>> QualificationQualificationTypeFKs(string sqlFilter = "")
 		{
-			return await Task.Run(() => Qualification.ListOf(_G65.x+this.EntryID+ sqlFilter));
+			return await Task.Run(() => DTO.Qualification_X(_G65.x+this.EntryID+ sqlFilter));
 		}
 
 		public virtual async Task<ICollection<VacancyQualification>> VacancyQualificationQualificationTypeFKs(string sqlFilter = "")
 		{
-			return await Task.Run(() => VacancyQualification.ListOf(_G67.x+this.EntryID+ sqlFilter));
+			return await Task.Run(() => DTO.VacancyQualification_X(_G67.x+this.EntryID+ sqlFilter));
 		}
 
 		#region SqlProcedures

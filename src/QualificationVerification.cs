@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<QualificationVerificationAttachment>> QualificationVerificationAttachmentQualificationVerificationFKs(string sqlFilter = "")
 		{
-			return await Task.Run(() => QualificationVerificationAttachment.ListOf(_G70.x+this.EntryID+ sqlFilter));
+			return await Task.Run(() => DTO.QualificationVerificationAttachment_X(_G70.x+this.EntryID+ sqlFilter));
 		}
 		#region FK
 

@@ -82,13 +82,7 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<QualificationVerificationAttachment>> QualificationVerificationAttachmentAttachmentTypes(string sqlFilter = "")
         {
             List<QualificationVerificationAttachment> rows = new List<QualificationVerificationAttachment>();
-            rows = Extensions.ToParent<List<QualificationVerificationAttachment>>(
-                await ErpWeb.Services.MyCode.Utils.HttpGetAsync(
-                    "QualificationVerificationAttachment/Operations/QualificationVerificationAttachment.cshtml/JsonList" +
-		 		    "?Search=QualificationVerificationAttachmentList?AttachmentType=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ",SQLFilter=\" " + sqlFilter + "\"") +
-                    "&UsersSess=" +
-                    Utils.GetSessionValue(Sessions.UserEntryID, "0")),
-                    new QualificationVerificationAttachment());
+            rows = await DTO.QualificationVerificationAttachment("AttachmentType=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
             return rows;
         }
         static string sysDataSP = "pErp0001k2340000_Search";

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<QuestionBankAttachment>> QuestionBankAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            var list = await QuestionBankAttachment.ALL(150).ToListAsync<QuestionBankAttachment>();
+            var list = await DTO.QuestionBankAttachment(QuestionBankAttachment.ALL(pageSize: 150));
             list = list.FindAll(child => child.AttachmentType == EntryID);
             return list;
         }

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             
             ProcessorDateq_Search search = new ProcessorDateq_Search() { QueueLocationFK_1 = EntryID };
-            var ret = await BLL._Scheduling.ProcessorDateqs.Search(search, "");
+            var ret = await DTO.ProcessorDateq(search.Search());
 
             return ret;
         }

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<ErpWeb.Services.Models.AffidavitRecipient>> AffidavitRecipientRecipientTypeFKs(string sqlFilter = "")
         {             
             var objItem = this;
-            return await EntityRetriever.RetrieveItems<ErpWeb.Services.Models.AffidavitRecipient>(EntityClass.AffidavitRecipient, objItem, sqlFilter);
+            return await DTO.AffidavitRecipient("RecipientTypeFK=" + objItem.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
 

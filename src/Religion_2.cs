@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             EmployeeReligionFKs(string sqlFilter = "")
         {
             System.Collections.Generic.ICollection<Employee> returnValue;
-            returnValue = await Employee.Employee_XAsync(sqlFilter + "Employee.ReligionFK=" + EntryID);
+            returnValue = await DataHelper.ObjectListAsync<Employee>(null, "ReligionFK", EntryID, sqlFilter);
 
             return returnValue;
         }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             NoncorporateReligionFKs(string sqlFilter = "")
         {
             System.Collections.Generic.ICollection<Noncorporate> returnValue;
-            returnValue = await Noncorporate.Noncorporate_XAsync(sqlFilter + "Noncorporate.ReligionFK=" + EntryID);
+            returnValue = await DataHelper.ObjectListAsync<Noncorporate>(null, "ReligionFK", EntryID, sqlFilter);
 
             return returnValue;
         }

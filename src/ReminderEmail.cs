@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl() { return this.ToStringUrlParameters(false).Replace("{","" ).Replace("}","" ).Replace("." ,"" ); }
 
 		// Defines the One-To-Many relationships:	
-		public virtual async Task<ICollection<BillReminderEmail>> BillReminderEmailReminderEmailFKs( string sqlFilter = "" ) { return await Task.Factory.StartNew(() => { return DTO.BillReminderEmail_X("It\'s a table, use RelatedID here." , sqlFilter); }); }
+		public virtual async Task<ICollection<BillReminderEmail>> BillReminderEmailReminderEmailFKs( string sqlFilter = "" ) { return await DataHelper.ObjectListAsync<BillReminderEmail>(null, "ReminderEmailFK", EntryID, sqlFilter); }
 
 		// Defines the Many-To-One relationships:
 		private ChatUser aChatUserChatUserFK;
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		/// Specify the SQL Server parameter for the DTO to make a stored procedure call 
 		/// with @" + SysDataSP + @" to retrieve a list of ReminderEmail
 		/// </summary>
-		private static string sysDataSP = Startup.SysData;	
+		private static string sysDataSP = DTO.SysDataSP;	
 		public static string SysDataSP { private get { return sysDataSP; }  set { sysDataSP = value;  } }
 		private static string QuoteName(string name) { return "[" + (name ?? "").Replace("]", "]]") + "]"; }
 		public static string ALL( string search = "", int pageNo=1, int pageSize=25)   

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             
             DateRequestq_Search search = new DateRequestq_Search() { RequestqFK_1 = EntryID };
-            var ret = await BLL._Scheduling.DateRequestqs.Search(search, "");
+            var ret = await DTO.DateRequestq(search.Search());
 
             return ret;
         }

@@ -119,13 +119,13 @@ namespace ErpWeb.Services.Models {
         #endregion
         #region Relational SPROCs
         public virtual async Task<ICollection<BankDeposit>> BankDepositRevenueFKs(string sqlFilter = "") {
-            var list = await DTO.BankDeposit(sql: @"dbo.BankDeposit_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
+            var list = await DTO.BankDeposit(@"dbo.BankDeposit_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
             return list;
         }
 
         public virtual async Task<ICollection<BankDepositBeneficiaries>> BankDepositBeneficiariesRevenueFKs(string sqlFilter = "") {
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("package")) { sqlFilter = "package" + sqlFilter; }
-            var list = await DTO.BankDepositBeneficiaries(sql: @"dbo.BankDepositBeneficiaries_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
+            var list = await DTO.BankDepositBeneficiaries(@"dbo.BankDepositBeneficiaries_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
             return list;
         }
 
@@ -137,13 +137,13 @@ namespace ErpWeb.Services.Models {
 
         public virtual async Task<ICollection<BankTransactionBeneficiary>> BankTransactionBeneficiaryRevenueFKs(string sqlFilter = "") {
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("package")) { sqlFilter = "package" + sqlFilter; }
-            var list = await DTO.BankTransactionBeneficiary(sql: @"dbo.BankTransactionBeneficiary_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
+            var list = await DTO.BankTransactionBeneficiary(@"dbo.BankTransactionBeneficiary_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
             return list;
         }
 
         public virtual async Task<ICollection<BillItem>> BillItemRevenueFKs(string sqlFilter = "") {
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("package")) { sqlFilter = "package" + sqlFilter; }
-            var list = await DTO.BillItem(sql: @"dbo.BillItem_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
+            var list = await DTO.BillItem(@"dbo.BillItem_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
             return list;
         }
 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public virtual async Task<ICollection<InvoiceItem>> InvoiceItemRevenueFKs(string sqlFilter = "") {
-            var list = await DTO.InvoiceItem(sql: @"dbo.InvoiceItem_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
+            var list = await DTO.InvoiceItem(@"dbo.InvoiceItem_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
             return list;
         }
 
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models {
 
         public virtual async Task<ICollection<RevenueBankAccount>> RevenueBankAccountRevenueFKs(string sqlFilter = "") {
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("package")) { sqlFilter = "package" + sqlFilter; }
-            var list = await DTO.RevenueBankAccount(sql: @"dbo.RevenueBankAccount_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
+            var list = await DTO.RevenueBankAccount(@"dbo.RevenueBankAccount_X " + EntryID.ToString() + @", '" + sqlFilter + "'");
             return list;
         }
 

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_revenueRevenueFK == null)
-                    _revenueRevenueFK = DTO.Revenue("SELECT * FROM [" + DTO.DbName + "].[dbo].[tbRevenue] WHERE IsDeleted=0 AND EntryID=" + this.RevenueFK).Result[0];
+                    _revenueRevenueFK = DTO.Revenue("SELECT * FROM [" + Constants.ErpDbName() + "].[dbo].[tbRevenue] WHERE IsDeleted=0 AND EntryID=" + this.RevenueFK).Result[0];
                 return _revenueRevenueFK;
             }
         }
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_bankAccountBankAccountFK == null)
-                    _bankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM [" + DTO.DbName + "].[dbo].[tbBankAccount] WHERE IsDeleted=0 AND EntryID=" + this.BankAccountFK).Result[0];
+                    _bankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM [" + Constants.ErpDbName() + "].[dbo].[tbBankAccount] WHERE IsDeleted=0 AND EntryID=" + this.BankAccountFK).Result[0];
                 return _bankAccountBankAccountFK;
             }
         }

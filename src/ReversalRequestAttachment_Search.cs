@@ -8,6 +8,8 @@ namespace ErpWeb.Services.Models
     public partial class ReversalRequestAttachment_Search
     {
         string _FilterC64 = "";
+        // Suffix of the search procedure's name: exec <SysDataSP>_Search @SessionUserFK=...
+        private const string _SearchSP = "_Search ";
 
         public ReversalRequestAttachment_Search() { }
 

@@ -10,6 +10,8 @@ namespace ErpWeb.Services.Models
     [Table("tbReversalRequestProcessing", Schema = "dbo")]
     public partial class ReversalRequestProcessing
     {
+        // Suffix of the search procedure's name: exec <SysDataSP>_Search @SessionUserFK=...
+        private const string _SearchSP = "_Search ";
         static string _tableName = "ReversalRequestProcessing";
         public string _ModelName
         {

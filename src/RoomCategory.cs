@@ -72,7 +72,6 @@ namespace ErpWeb.Services.Models
         {
             List<HotelRoomCategory> instance = new List<HotelRoomCategory>();
             {
-                var Db = new ErpWeb.Services.MyCode.ErpDB(ErpWeb.Services.MyCode.DBName.quariBex, false);
                 string strFilter = "";
                 if (this.EntryID == 0)
                 {
@@ -85,7 +84,7 @@ namespace ErpWeb.Services.Models
                     strFilter += " and " + sqlFilter;
                 }
 
-                instance = await new HotelRoomCategoryController().GETListBySql(HotelRoomCategory.SysDataSP, strFilter, 0, 0);
+                instance = await DTO.HotelRoomCategory(strFilter);
             }
 
             return instance;

@@ -194,6 +194,9 @@ namespace ErpWeb.Services.Models
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
+        public string RouteFareCode { get; set; }
+        public decimal RouteFareAmt { get; set; }
+        public int? SeatTypeID_FK { get; set; }
     }
     public partial class RouteFare_Search
     {

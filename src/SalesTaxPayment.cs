@@ -62,7 +62,7 @@ Target Table: tbVatFiling, Target Column: VatFilingID
 		// STATIC
 		/////////////////////////////////////////////////////
 		
-		static string Connection = isRelease.RCS.Connection;
+		static string Connection = Sessions.ConnectionString();
 
 		#if REPEAT // built in SalesTaxPayment.2.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25) {
@@ -101,7 +101,7 @@ Target Table: tbVatFiling, Target Column: VatFilingID
 
 	public partial class SalesTaxPayment_Search {				// SalesTaxPayment_Search
 
-		string Connection = isRelease.RCS.Connection;
+		string Connection = Sessions.ConnectionString();
 
 		#if REPEAT // built in SalesTaxPayment_Search.cs
 		public int? EntryID_1			{get; set;}

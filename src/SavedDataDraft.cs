@@ -135,7 +135,7 @@ FROM    dbo.tbSavedDataDraft";
         [InverseProperty("SavedDataDraftNoncorporateFKs")]
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK => 
-            NoncorporateFK < 1 ? null : (noncorporateNoncorporateFK ?? (noncorporateNoncorporateFK = DTO.Noncorporate_X($@"{Noncorporate._SelectSQL} WHERE EntryID = {NoncorporateFK}")[0]));
+            NoncorporateFK < 1 ? null : (noncorporateNoncorporateFK ?? (noncorporateNoncorporateFK = DTO.Noncorporate_X($@"{new Noncorporate()._SelectSQL} WHERE EntryID = {NoncorporateFK}")[0]));
 
 
 

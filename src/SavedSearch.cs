@@ -105,7 +105,7 @@ Target Table: tbUserData, Target Column: UserDataID
 		// STATIC
 		/////////////////////////////////////////////////////
 		
-		static string Connection = isRelease.RCS.Connection;
+		static string Connection = Sessions.ConnectionString();
 
 		public static string ALL(string search="", int pageNo=1, int pageSize=25) {
 			return "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '"+ Utils.valNull(search) +"' , "+ pageNo.ToString(CultureInfo.InvariantCulture) +", "+ pageSize.ToString(CultureInfo.InvariantCulture);
@@ -136,7 +136,7 @@ Target Table: tbUserData, Target Column: UserDataID
 
 	public partial class SavedSearch_Search {				// SavedSearch_Search
 
-		string Connection = isRelease.RCS.Connection;
+		string Connection = Sessions.ConnectionString();
 
 		public int? EntryID_1			{get; set;}
 		public int? EntryID_2			{get; set;}

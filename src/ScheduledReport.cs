@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models {
 			+ _ResourcesFilter.IncludeChildrenEndsWithAnd();
 
 		public string ToStringUrl() => ToStringUrlParameters().Replace(Sec._Ampersand, Sec._BlankString).Replace(_ResourcesFilter.IncludeChildrenEndsWithAnd(), Sec._BlankString).Replace(Sec._Start, Sec._BlankString);
-        public async virtual Task<ICollection<ScheduledReportHistory>> ScheduledReportHistoryScheduledReportFKs(string sqlFilter = Sec._BlankString) => await DTO.ScheduledReportHistory_X(Sec._And_ScheduledReportFK_Equals + EntryID);
+        public async virtual Task<ICollection<ScheduledReportHistory>> ScheduledReportHistoryScheduledReportFKs(string sqlFilter = null) => await DTO.ScheduledReportHistory(Sec._And_ScheduledReportFK_Equals + EntryID);
 
 		private Frequency FrequencyFrequencyFKPrivate;
 		[ForeignKey(nameof(FrequencyFK))]
@@ -79,16 +79,16 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("ScheduledReportGroupRecipientFKs")]
 		public virtual UserGroup UserGroupGroupRecipientFK => GroupRecipientFK.HasValue ? UserGroupGroupRecipientFKPrivate ?? (UserGroupGroupRecipientFKPrivate = DTO.UserGroup_X(Sec._And_UserGroupEntryID_Equals + GroupRecipientFK)[0]) : null;
 
-		public static string ALL(string search = Sec._BlankString, int pageNo = 1, int pageSize = 25) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
-			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search) + Sec._Param_PageNo + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + Sec._Param_PageSize + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        public static string RowFirst(int id, string search = Sec._BlankString) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
-			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search) + Sec._ResourcesFilter_ScheduledReport_EntryID + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        public static string RowLast(int id, string search = Sec._BlankString) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
-			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search) + Sec._ResourcesFilter__X_Equals + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        public static string RowPrevious(int id, string search = Sec._BlankString) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
-			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search) + Sec._ResourcesFilter_ScheduledReport__LT_Equals + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        public static string RowNext(int id, string search = Sec._BlankString) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
-			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search) + Sec._ResourcesFilter_GT_Equals + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		public static string ALL(string search = null, int pageNo = 1, int pageSize = 25) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
+			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search ?? Sec._BlankString) + Sec._Param_PageNo + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + Sec._Param_PageSize + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static string RowFirst(int id, string search = null) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
+			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search ?? Sec._BlankString) + Sec._ResourcesFilter_ScheduledReport_EntryID + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static string RowLast(int id, string search = null) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
+			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search ?? Sec._BlankString) + Sec._ResourcesFilter__X_Equals + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static string RowPrevious(int id, string search = null) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
+			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search ?? Sec._BlankString) + Sec._ResourcesFilter_ScheduledReport__LT_Equals + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static string RowNext(int id, string search = null) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
+			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search ?? Sec._BlankString) + Sec._ResourcesFilter_GT_Equals + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
     	public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
     	public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }

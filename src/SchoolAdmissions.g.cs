@@ -128,13 +128,13 @@ namespace ErpWeb.Services.Models
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<SchoolAdmissionsAttachment>> SchoolAdmissionsAttachmentSchoolAdmissionsFKs(string sqlFilter = "")
                                     {
             if (this.EntryID < 1) return null;
-            return await SchoolAdmissionsAttachment.SchoolAdmissionsAttachmentEntryIDDB(sqlFilter);
+            return DTO.SchoolAdmissionsAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolAdmissionsAttachment] WHERE SchoolAdmissionsFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         } 
 
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<SchoolCertificateIssued>> SchoolCertificateIssuedSchoolAdmissionsFKs(string sqlFilter = "")
                                     {
             if (this.EntryID < 1) return null;
-            return await SchoolCertificateIssued.SchoolCertificateIssuedEntryIDDB(sqlFilter);
+            return DTO.SchoolCertificateIssued(await MyCode.Utils.V("SELECT * FROM [dbo].[tbSchoolCertificateIssued] WHERE SchoolAdmissionsFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         } 
 
         [global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("SchoolAdmissionsSchools")]
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return SP_RW + SysDataSP + "_SchoolAdmissions " +
+            return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
                 ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
                 ", @search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return SP_RW + SysDataSP + "_SchoolAdmissions " +
+            return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
                 ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
                 ", @search = " + MyCode.Utils.valNull(search) + ", @is = 0, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return SP_RW + SysDataSP + "_SchoolAdmissions " +
+            return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
                 ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
                 ", @search = " + MyCode.Utils.valNull(search) + ", @is = 1, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return SP_RW + SysDataSP + "_SchoolAdmissions " +
+            return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
                 ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
                 ", @search = " + MyCode.Utils.valNull(search) + ", @is = 2, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return SP_RW + SysDataSP + "_SchoolAdmissions " +
+            return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
                 ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
                 ", @search = " + MyCode.Utils.valNull(search) + ", @is = 3, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string Search()
         {
-            return SP_RW + SysDataSP + "_SchoolAdmissions " +
+            return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
                 ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
                 (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<ErpWeb.Services.Models.SchoolAttachment>> SchoolAttachmentAttachmentTypes(string sqlFilter = "")
         {             
             var objItem = this;
-            return await EntityRetriever.RetrieveItems<ErpWeb.Services.Models.SchoolAttachment>(EntityClass.SchoolAttachment, objItem, sqlFilter);
+            return await DTO.SchoolAttachment("AttachmentType=" + objItem.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
 

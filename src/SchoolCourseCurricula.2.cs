@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
 																public string _TableName { get { return "xvSchoolCourseCurricula"; } }
 																public string _SelectSQL { get { return "select * from [dbo].[xvSchoolCourseCurricula]"; } }
 		//? Code fabric Library: SelectSQL, ModelDescriptor --- End
+		public static string TableName { get { return "tbSchoolCourseCurricula"; } }
 		public override String ToString() //normally used for debugging.
 		{
 			return ToStringUrlParameters().Replace(@"&amp;",@"&").Replace(@"&#39;", @"?").Replace(@"&", "");

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
                 sqlFilter = "WHERE " + sqlFilter;
 
-            List<SchoolClass> tbs = await DTO.SchoolClass(DTO.SchoolClass().ToString() + " WHERE Extent1.SchoolYearFK = " + this.EntryID + sqlFilter + DTO.SchoolClass()._ORDERBY);
+            List<SchoolClass> tbs = await DTO.SchoolClass("SELECT Extent1.* FROM [dbo].[tbSchoolClass] AS Extent1 WHERE Extent1.SchoolYearFK = " + this.EntryID + sqlFilter + " ORDER BY Extent1.EntryID");
 
             return tbs;
         }
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
                 sqlFilter = "WHERE " + sqlFilter;
 
-            List<SchoolYear> tbs = await DTO.SchoolYear(DTO.SchoolYear().ToString() + " WHERE Extent1.ParentFK = " + this.EntryID + sqlFilter + DTO.SchoolYear()._ORDERBY);
+            List<SchoolYear> tbs = await DTO.SchoolYear("SELECT Extent1.* FROM [dbo].[tbSchoolYear] AS Extent1 WHERE Extent1.ParentFK = " + this.EntryID + sqlFilter + " ORDER BY Extent1.EntryID");
 
             return tbs;
         }
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
                 sqlFilter = "WHERE " + sqlFilter;
 
-            List<SchoolYearCurricula> tbs = await DTO.SchoolYearCurricula(DTO.SchoolYearCurricula().ToString() + " WHERE Extent1.SchoolYearFK = " + this.EntryID + sqlFilter + DTO.SchoolYearCurricula()._ORDERBY);
+            List<SchoolYearCurricula> tbs = await DTO.SchoolYearCurricula("SELECT Extent1.* FROM [dbo].[tbSchoolYearCurricula] AS Extent1 WHERE Extent1.SchoolYearFK = " + this.EntryID + sqlFilter + " ORDER BY Extent1.EntryID");
 
             return tbs;
         }
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
                 sqlFilter = "WHERE " + sqlFilter;
 
-            List<StudentRegistration> tbs = await DTO.StudentRegistration(DTO.StudentRegistration().ToString() + " WHERE Extent1.SchoolYearFK = " + this.EntryID + sqlFilter + DTO.StudentRegistration()._ORDERBY);
+            List<StudentRegistration> tbs = await DTO.StudentRegistration("SELECT Extent1.* FROM [dbo].[tbStudentRegistration] AS Extent1 WHERE Extent1.SchoolYearFK = " + this.EntryID + sqlFilter + " ORDER BY Extent1.EntryID");
 
             return tbs;
         }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 {
 	public class PlotEncumberanceDetails_Search
 	{
-		public string SysDataSP { private get; set; } = ErpWeb.Services.DAL.DAL.Name_SP_Get;
+		public string SysDataSP { private get; set; } = MyCode.Consts.SysDataSP;
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
 		public int? PlotEncumberanceFK_1 { get; set; }

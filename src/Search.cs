@@ -413,7 +413,7 @@ namespace ErpWeb.Services.Models
     
     			// The filter is taken only from this.EntryID. An EntryID of 0 asks for rows with
     			// TaxTransTaxTypeFK 0.
-    			string uri = $"odata/{Constants.ERP_DATASOURCE}/TaxTransTaxDetails/Default.GetTaxTransTaxDetailsListBasedOnWhereClause?$filter=(TaxTransTaxTypeFK eq {this.EntryID})";
+    			string uri = $"odata/{Constants.ErpDbName()}/TaxTransTaxDetails/Default.GetTaxTransTaxDetailsListBasedOnWhereClause?$filter=(TaxTransTaxTypeFK eq {this.EntryID})";
     
     			var results = await Utils.GetHttpDataService(uri, log);
     
@@ -442,7 +442,7 @@ namespace ErpWeb.Services.Models
     			log.LogDataModel("GetEntity", new { TaxTransTaxTypeFK = this.EntryID }, "");
     
     			// The filter is taken only from this.EntryID, just as for the tax details.
-    			string uri = $"odata/{Constants.ERP_DATASOURCE}/TaxTransTaxNuban/Default.GetTaxTransTaxNubanListBasedOnWhereClause?$filter=(TaxTransTaxTypeFK eq {this.EntryID})";
+    			string uri = $"odata/{Constants.ErpDbName()}/TaxTransTaxNuban/Default.GetTaxTransTaxNubanListBasedOnWhereClause?$filter=(TaxTransTaxTypeFK eq {this.EntryID})";
     
     			var results = await Utils.GetHttpDataService(uri, log);
     

@@ -228,15 +228,15 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SearchWarrantAttachment>> SearchWarrantAttachmentSearchWarrantFKs(string sqlFilter = "")
         {
-            return await ErpWebApi_.SearchWarrantAttachment.DTO.ALL("select * from SearchWarrantAttachment where SearchWarrantFK = " + EntryID + sqlFilter);
+            return DTO.SearchWarrantAttachment(await MyCode.Utils.V("select * from SearchWarrantAttachment where SearchWarrantFK = " + EntryID + sqlFilter));
         }
         public virtual async Task<ICollection<SearchWarrantProcessing>> SearchWarrantProcessingSearchWarrantFKs(string sqlFilter = "")
         {
-            return await ErpWebApi_.SearchWarrantProcessing.DTO.ALL("select * from SearchWarrantProcessing where SearchWarrantFK = " + EntryID + sqlFilter);
+            return await DTO.SearchWarrantProcessing("select * from SearchWarrantProcessing where SearchWarrantFK = " + EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<SearchWarrantProcessingException>> SearchWarrantProcessingExceptionSearchWarrantFKs(string sqlFilter = "")
         {
-            return await ErpWebApi_.SearchWarrantProcessingException.DTO.ALL("select * from SearchWarrantProcessingException where SearchWarrantFK = " + EntryID + sqlFilter);
+            return await DTO.SearchWarrantProcessingException("select * from SearchWarrantProcessingException where SearchWarrantFK = " + EntryID + sqlFilter);
         }
     }
 }

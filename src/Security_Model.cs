@@ -144,6 +144,7 @@ namespace ErpWeb.Services.Models
         #region Child Tables
 
 
+#if REPEAT // built in TypeOfConfidentialReport.cs
         public virtual async Task<ICollection<ConfidentialReport>> ConfidentialReportTypeOfConfidentialReportFKs(string sqlFilter = "")
         {
             using (BSsqlDBContext db = new BSsqlDBContext(GlobalClasses.erpWebConnectionString(), Connection.ShowExceptionNone))
@@ -154,6 +155,7 @@ namespace ErpWeb.Services.Models
                 return result;
             }
         }
+#endif
 
 
         #endregion

@@ -318,11 +318,8 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SentChatAttachment>> SentChatAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            var tempObjs = new ErpDbContext()
-                          .Database.SqlQuery<SentChatAttachment>
-                          (global::Services.Services.SentChatAttachmentService.SqlSelect + " where  base.AttachmentType=" + this.EntryID + " " + sqlFilter);
+            var res = DTO.SentChatAttachment_X("SELECT * FROM tbSentChatAttachment base" + " where  base.AttachmentType=" + this.EntryID + " " + sqlFilter);
 
-            var res = await tempObjs.ToListAsync();
 
             return res;
         }

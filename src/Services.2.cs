@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 		{ return ToStringUrlParameters(false).Replace("(", "").Replace("'", "").Replace(")", ""); }
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.UserDataAttachment>> UserDataAttachmentAttachmentTypes(String sqlFilter = "")
 		{
-			return await new ErpWeb.Services.Controllers.UserDataAttachmentController().GetByUserDataAttachmentType(EntryID, sqlFilter);
+			return await DataHelper.ObjectListAsync<ErpWeb.Services.Models.UserDataAttachment>(null, "AttachmentType", EntryID, sqlFilter);
 		}
 		/// <summary>
 		/// Returns a page of UserDataAttachmentType based on search criteria.

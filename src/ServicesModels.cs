@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<StaffLoanRequest>> StaffLoanRequestLoanPurposeFKs(string sqlFilter = "")
 		{
 			string search = sqlFilter;
-			return await Task.FromResult<ICollection<StaffLoanRequest>>(DTOStaffLoanRequest.ALL(search));
+			return await Task.FromResult<ICollection<StaffLoanRequest>>(DTO.StaffLoanRequest_X(StaffLoanRequest.ALL(search)));
 		}
 
 	}

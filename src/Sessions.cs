@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
         public static string ClientSecretkey = "ClientSecretkey";
         public static string App = "App";
         public static string SP_Params = "SP_Params";
+        public static string SP = "SP";
         /// <summary>
         /// Separators and quote that ToStringJson puts in place of the URL-parameter text (&amp;, = and ').
         /// </summary>

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
 	public override string ToString()
 	{
-			return this.ToStringUrlParameters().Replace(" = ", LET).Replace(NEWLINE, AN).Replace("&", "");
+			return this.ToStringUrlParameters().Replace(" = ", MyCode.Consts.Eq).Replace(Constants.NEWLINE, AMP).Replace("&", "");
 	}
 
 
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
 	public string ToStringJson(bool withParents = true)
 	{
-			return this.ToStringUrlParameters(withParents).Replace(" = ", LET).Replace(NEWLINE, AN)
+			return this.ToStringUrlParameters(withParents).Replace(" = ", MyCode.Consts.Eq).Replace(Constants.NEWLINE, AMP)
 				.Replace("'true'", "1").Replace("'false'", "0").Replace("'null'", "null");
 	}
 
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
 	public string ToStringUrlParameters(bool withParents = false)
 	{
-		return AN
+		return AMP
 			+ (this.EntryID < 1 ? "" : "EntryID=" + this.EntryID + "&")
             + (String.IsNullOrEmpty(this.ShipmentItemsAttachmentTypeName) ? "ShipmentItemsAttachmentTypeName='null'" : "ShipmentItemsAttachmentTypeName='" + this.ShipmentItemsAttachmentTypeName + "&")
 			 + "IsRequired=" + this.IsRequired.ToString() + "&"
@@ -101,13 +101,13 @@ namespace ErpWeb.Services.Models
 			 + (this.UpdatedOn == null ? "UpdatedOn='null'" : "UpdatedOn=" + this.UpdatedOn + "&")
 			 + "IsDeleted=" + this.IsDeleted.ToString() + "&"
 			 + "SysRowVersion=" + this.SysRowVersion.ToString()
-			 + AN;
+			 + AMP;
 	}
 
 
 	public string ToStringUrl()
 	{
-			return this.ToStringUrlParameters().Replace(AN, "").Replace(" = ", "").Replace("&", "");
+			return this.ToStringUrlParameters().Replace(AMP, "").Replace(" = ", "").Replace("&", "");
 	}
 
 

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
 	public override string ToString()
 	{
-			return this.ToStringUrlParameters().Replace(" = ", LET).Replace(NEWLINE, AN).Replace("&", "");
+			return this.ToStringUrlParameters().Replace(" = ", MyCode.Consts.Eq).Replace(Constants.NEWLINE, AMP).Replace("&", "");
 	}
 
 
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
 	public string ToStringJson(bool withParents = true)
 	{
-			return this.ToStringUrlParameters(withParents).Replace(" = ", LET).Replace(NEWLINE, AN)
+			return this.ToStringUrlParameters(withParents).Replace(" = ", MyCode.Consts.Eq).Replace(Constants.NEWLINE, AMP)
 				.Replace("'true'", "1").Replace("'false'", "0").Replace("'null'", "null");
 	}
 
@@ -119,21 +119,21 @@ namespace ErpWeb.Services.Models
 
 	public string ToStringUrlParameters(bool withParents = false)
 	{
-		return AN
+		return AMP
 			+ (this.EntryID < 1 ? "" : "EntryID=" + this.EntryID + "&")
 			 + (this.ShipmentItemsFK < 1 ? "" : withParents
-				? "ShipmentItemsFK={" + ShipmentItemsShipmentItemsFK.ToStringUrlParameters(withParents) + "}" + AN
+				? "ShipmentItemsFK={" + ShipmentItemsShipmentItemsFK.ToStringUrlParameters(withParents) + "}" + AMP
 				: "ShipmentItemsFK=" + this.ShipmentItemsFK            + "&")
 			 + (this.ChargeTypeFK < 1 ? "" : withParents
-				? "ChargeTypeFK={" + ChargeTypeChargeTypeFK.ToStringUrlParameters(withParents) + "}" + AN
+				? "ChargeTypeFK={" + ChargeTypeChargeTypeFK.ToStringUrlParameters(withParents) + "}" + AMP
 				: "ChargeTypeFK=" + this.ChargeTypeFK            + "&")
 			 + (this.ChargeAmount < 1m ? "" : "ChargeAmount=" + this.ChargeAmount + "&")
 			 + (this.CurrencyFK == null ? "" : withParents
-				? "CurrencyFK={" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}" + AN
+				? "CurrencyFK={" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}" + AMP
 				: "CurrencyFK=" + this.CurrencyFK            + "&")
 			 + "DueDate=" + this.DueDate + "&"
 			 + (this.BillDetailsFK == null ? "" : withParents
-				? "BillDetailsFK={" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "}" + AN
+				? "BillDetailsFK={" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "}" + AMP
 				: "BillDetailsFK=" + this.BillDetailsFK            + "&")
 			 + (this.CreatedBy == null ? "CreatedBy='null'" : "CreatedBy=" + this.CreatedBy + "&")
 			 + (this.CreatedOn == null ? "CreatedOn='null'" : "CreatedOn=" + this.CreatedOn + "&")
@@ -142,13 +142,13 @@ namespace ErpWeb.Services.Models
 			 + "IsDeleted=" + this.IsDeleted.ToString() + "&"
 			 + "SysRowVersion=" + this.SysRowVersion.ToString() + "&"
 			 + (string.IsNullOrEmpty(this.SysRef) ? "SysRef='null'" : "SysRef='" + this.SysRef + "&")
-			 + AN;
+			 + AMP;
 	}
 
 
 	public string ToStringUrl()
 	{
-			return this.ToStringUrlParameters().Replace(AN, "").Replace(" = ", "").Replace("&", "");
+			return this.ToStringUrlParameters().Replace(AMP, "").Replace(" = ", "").Replace("&", "");
 	}
 
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ShopLocationAttachment>> ShopLocationAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            List<ShopLocationAttachment> xList = await ShopLocationAttachment.ShopLocationAttachmentAttachmentTypes_By_AttachmentTypeFK(0, this.EntryID, sqlFilter);
+            List<ShopLocationAttachment> xList = DTO.ShopLocationAttachment(await Utils.V("SELECT * FROM [dbo].[tbShopLocationAttachment] WHERE AttachmentType=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
             ICollection<ShopLocationAttachment> yList = xList;
             return yList;
         }

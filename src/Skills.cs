@@ -93,10 +93,10 @@ namespace ErpWeb.Services.Models
         }
 		public virtual async Task<ICollection<EmployeeSkills>> EmployeeSkillsSkillsFKs(string sqlFilter = "")
 		{
-			using (var conn = DTO.DbConnection(quoteName: false))
-			using (var strm = await conn.SelectDynamicAsync("[dbo].[tbEmployeeSkills]", sqlFilter).ConfigureAwait(false))
+			using (var conn = MyCode.Utils.NewConnection())
+			using (var strm = await MyCode.Utils.V("SELECT * FROM [dbo].[tbEmployeeSkills] WHERE SkillsFK = @id " + sqlFilter, new System.Data.SqlClient.SqlParameter("@id", EntryID)).ConfigureAwait(false))
 			{
-				return await strm.ToEmployeeSkillsCollectionAsync().ConfigureAwait(false);
+				return DTO.EmployeeSkills(strm);
 			}
 		}
 		public static string SysDataSP { private get; set;  } = "ERP.usp_Data_Odata"; // Do not itend or change this line.

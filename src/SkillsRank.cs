@@ -55,6 +55,9 @@ namespace ErpWeb.Services.Models
         [Column(Order = 98), StringLength(500,ErrorMessage = "* {0} max {1}!"), DisplayFormat(ConvertEmptyStringToNull = false)]
         public string SysRef { get; set; }
 
+        // Page of a paged list request (CRUD.SkillsTop10Paginated); not columns.
+        public int PageNo { get; set; }
+        public int PageSize { get; set; }
 
         #endregion
 

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 	
 		public virtual async Task<ICollection<SocialMediaTalneViotachment>> SocialMediaTalneViotachmentSocialMediaAccountFKs(string sqlFilter = "")
 		{
-			return await SocialMediaTalneViotachment.SelectListByFilterAsync(@"where [tbSocialMediaTalneViotachment].SocialMediaAccountFK = " + EntryID.ToString()  + 
+			return await DTO.SocialMediaTalneViotachmentAsync(@"select * from [tbSocialMediaTalneViotachment] where [tbSocialMediaTalneViotachment].SocialMediaAccountFK = " + EntryID.ToString()  + 
 				sqlFilter + " ;\n");
 		}
 

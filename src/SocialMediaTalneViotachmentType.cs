@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         /// sqlFilter is not passed on. If the Select task faults, reading Result throws inside the
         /// continuation and the returned task never completes.
         /// </summary>
-        virtual  public System.Threading.Tasks.Task<ICollection<SocialMediaTalneViotachment>> SocialMediaTalneViotachmentAttachmentTypes(string sqlFilter = "") { System.Threading.Tasks.TaskCompletionSource<ICollection<SocialMediaTalneViotachment>> tcs_sqlFilter = new System.Threading.Tasks.TaskCompletionSource<ICollection<SocialMediaTalneViotachment>>(); var socialMediaTalneViotachments = new SocialMediaTalneViotachment().Select("?" + "&SocialMediaTalneViotachmentTypeEntryID=" + EntryID.ToString()); socialMediaTalneViotachments.ContinueWith((socialMediaTalneViotachments_result) => { socialMediaTalneViotachments_result.Result.GetType(); tcs_sqlFilter.SetResult(socialMediaTalneViotachments_result.Result); }); return tcs_sqlFilter.Task; }
+        virtual  public System.Threading.Tasks.Task<ICollection<SocialMediaTalneViotachment>> SocialMediaTalneViotachmentAttachmentTypes(string sqlFilter = "") { System.Threading.Tasks.TaskCompletionSource<ICollection<SocialMediaTalneViotachment>> tcs_sqlFilter = new System.Threading.Tasks.TaskCompletionSource<ICollection<SocialMediaTalneViotachment>>(); var socialMediaTalneViotachments = DataHelper.ObjectListAsync<SocialMediaTalneViotachment>(null, "AttachmentType", EntryID); socialMediaTalneViotachments.ContinueWith((socialMediaTalneViotachments_result) => { socialMediaTalneViotachments_result.Result.GetType(); tcs_sqlFilter.SetResult(socialMediaTalneViotachments_result.Result); }); return tcs_sqlFilter.Task; }
 
         /// <summary>
         /// Static, so changing it redirects every instance and every helper below to another
@@ -188,10 +188,10 @@ namespace ErpWeb.Services.Models
             var sql = @"exec " + SysDataSP + " 'AllSearch'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
             ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
-            (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), numeric: true)) + // @EntryID
-            (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), numeric: true)) + // @EntryID2
+            (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true)) + // @EntryID
+            (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true)) + // @EntryID2
             (SocialMediaTalneViotachmentTypeName_1 == null ? "" : ", " + Utils.valNull(SocialMediaTalneViotachmentTypeName_1)) + // @SocialMediaTalneViotachmentTypeName
-            (IsRequired_1 == null ? "" : ", " + Utils.valNull(IsRequired_1.ToString(), numeric: true)) // @IsRequired
+            (IsRequired_1 == null ? "" : ", " + Utils.valNull(IsRequired_1.ToString(), isNumeric: true)) // @IsRequired
 ;
             return sql;
         }

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SoftwareLicenseDeployed>> SoftwareLicenseDeployedSoftwareLicensePurchasedFKs(string sqlFilter = "")
         {
-            return (await SoftwareLicenseDeployed.ALL(FilterBuilder.Create() + sqlFilter)).Where(m => m.SoftwareLicensePurchasedFK == this.EntryID).ToList();
+            return DTO.SoftwareLicenseDeployed(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbSoftwareLicenseDeployed] WHERE SoftwareLicensePurchasedFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         #region class properties
 
         #region public SPs to retrieve the data
-        public static string SysDataSP { private get; set; } = Sparepart.SP;
+        public static string SysDataSP { private get; set; } = Consts.SysDataSP;
         #endregion
 
         [Key()]
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "AttachmentType")]
         public int? AttachmentType_2 { get; set; }
 
-        public string SysDataSP { private get; set; } = Sparepart.SP;
+        public string SysDataSP { private get; set; } = Consts.SysDataSP;
         #endregion
 
         #region "static methods: Use them in SELECT to add to an existing sqlDataReader"

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.SqlChangeDeleteDetails>> SqlChangeDeleteDetailsSqlChangeDeleteFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.Models.DTO.SqlChangeDeleteDetailss_SqlChangeDeleteFK(this.EntryID);
+            return await ErpWeb.Services.Models.DTO.SqlChangeDeleteDetails("SqlChangeDeleteFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("SqlChangeDeleteRequestedBys")]
         [ForeignKey("RequestedBy")]

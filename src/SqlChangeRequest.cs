@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace(B(0x20E3), "").Replace(B(0x3F60), "").Replace(B(0x193D), "");
         }
         #region SqlChangeRequestDetailsSqlChangeRequestFKs
-		public virtual async Task<ICollection<SqlChangeRequestDetails>> SqlChangeRequestDetailsSqlChangeRequestFKs(string sqlFilter = "") => await DTO.SqlChangeRequestDetails_SqlChangeRequestFK_(B(0x1791E9) + EntryID.ToString(), sqlFilter == "" ? "" : B(0x40E3) + sqlFilter);
+		public virtual async Task<ICollection<SqlChangeRequestDetails>> SqlChangeRequestDetailsSqlChangeRequestFKs(string sqlFilter = "") => await DTO.SqlChangeRequestDetails(B(0x1791E9) + EntryID.ToString() + (sqlFilter == "" ? "" : B(0x40E3) + sqlFilter));
         #endregion
 		#region NoncorporateRequestedBy
 		private Noncorporate noncorporateRequestedBy;

@@ -67,5 +67,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
+        // The attachments of this type, which StaffActivityReportAttachmentAttachmentTypes filters.
+        public virtual ICollection<StaffActivityReportAttachment> StaffActivityReportAttachments { get; set; } = new List<StaffActivityReportAttachment>();
     }
 }

@@ -103,21 +103,12 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// Loads the customer reports whose StaffActivityTypeFK equals this EntryID, limited to one
-        /// page of qPagesWindow rows. The sqlFilter argument is not used in the query.
+        /// Loads the customer reports whose StaffActivityTypeFK equals this EntryID. The sqlFilter argument is not
+        /// used in the query.
         /// </summary>
         public virtual async Task<ICollection<ErpWeb.Services.Models.StaffReportByCustomer>> StaffReportByCustomerStaffActivityTypeFKs(string sqlFilter = "")
         {
-            var _fields = StaffReportByCustomer.fields;
-            var _url = ErpWeb.Services.MyCode.Utils.getUrlEntity("StaffReportByCustomer");
-            var _parms = "?search=StaffActivityTypeFK==" + EntryID.ToString();
-            var _p = new Params();
-            _p.PageSize = ErpWeb.Services.MyCode.Utils.qPagesWindow;
-            // Substring(1) drops the leading "?" of the paging parameters so they can be appended
-            // after the search parameter with "&".
-            _parms += "&" + _p.ToStringUrlParametersSimple.Substring(1);
-            var json = await ErpWeb.Services.MyCode.Utils.HttpGetRequestJson(_url, _parms);
-            return ErpWeb.Services.Models.StaffReportByCustomer.fromJsonArray(json);
+            return DTO.StaffReportByCustomer(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbStaffReportByCustomer] WHERE StaffActivityTypeFK=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         /// <summary>

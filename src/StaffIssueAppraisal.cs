@@ -12,6 +12,16 @@ namespace ErpWeb.Services.Models
     #endif
     public partial class StaffIssueAppraisal
     {
+
+        /// <summary>Column names of the table that the DTO readers name.</summary>
+        public static class Cols
+        {
+            public const string StaffIssueAssignmentFK = "StaffIssueAssignmentFK";
+            public const string DateCompleted = "DateCompleted";
+            public const string CompletedOnTime = "CompletedOnTime";
+            public const string PercentPerformanceRating = "PercentPerformanceRating";
+            public const string Notes = "Notes";
+        }
         private StaffIssueAssignment _staffIssueAssignmentStaffIssueAssignmentFK;
 
         #if REPEAT // built in StaffIssueAppraisal.2.cs

@@ -14,6 +14,14 @@ using static ErpWeb.Services.MyCode.Utils;
         [Table("tbStaffIssueAssignment", Schema = "dbo")]
         public class StaffIssueAssignment 
         {
+            /// <summary>
+            /// The rows of tbStaffIssueAssignment that meet sqlFilter (conditions starting with AND), as the table T0 that a caller
+            /// can go on to filter with WHERE T0.column ...
+            /// </summary>
+            public static string SELECTSQL(string sqlFilter = "")
+            {
+                return "SELECT T0.* FROM (SELECT * FROM tbStaffIssueAssignment WHERE 1=1 " + sqlFilter + ") T0";
+            }
             // constructors
             public StaffIssueAssignment()
             {
@@ -81,11 +89,12 @@ using static ErpWeb.Services.MyCode.Utils;
 
 			public virtual async Task<ICollection<Appraisal>> AppraisalStaffIssueAssignmentFKs(string sqlFilter = "")
 			{
-				return await Utils.GetDataSetCollectionAsync<Appraisal>(new Appraisal()._SelectSQL, new Appraisal()._TableName, "StaffIssueAssignmentFK=" + EntryID, sqlFilter);
+				return DTO.Appraisal_X(new Appraisal()._SelectSQL + " WHERE StaffIssueAssignmentFK=" + EntryID + sqlFilter);
 			} // AppraisalStaffIssueAssignmentFKs
 			public virtual async Task<ICollection<StaffIssueProgress>> StaffIssueProgressStaffIssueAssignmentFKs(string sqlFilter = "")
 			{
-				return await Utils.GetDataSetCollectionAsync<StaffIssueProgress>(new StaffIssueProgress()._SelectSQL, new StaffIssueProgress()._TableName, "StaffIssueAssignmentFK=" + EntryID, sqlFilter);
+				return DTO.StaffIssueProgress_X(new StaffIssueProgress()._SelectSQL + " WHERE StaffIssueAssignmentFK=" + EntryID + sqlFilter);
+
 			} // StaffIssueProgressStaffIssueAssignmentFKs
 
             StaffReportIssues _StaffReportIssuesStaffReportIssuesFK;

@@ -80,57 +80,57 @@ namespace ErpWeb.Services.Models
 		private PayRollProcess _PayRollProcessArrearsFK;
 		private Customer _CustomerCustomerFK;
 // for navigations linked to tables
-		public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryStaffLoanRequestFKs(string sqlFilter = "") => await DbContext.PayItemDeductionBeneficiaries(idsFilter: 0, sqlFilter: $"{PayItemDeductionBeneficiary.Fields.StaffLoanRequestFK.ToString()}={(EntryID)}{(sqlFilter == "" ? "" : (" AND " + sqlFilter))}");
-		public virtual async Task<ICollection<StaffLoanDetail>> StaffLoanDetailStaffLoanRequestFKs(string sqlFilter = "") => await DbContext.StaffLoanDetails(idsFilter: 0, sqlFilter: $"{StaffLoanDetail.Fields.StaffLoanRequestFK.ToString()}={(EntryID)}{(sqlFilter == "" ? "" : (" AND " + sqlFilter))}");
-		public virtual async Task<ICollection<StaffLoanRequestAttachment>> StaffLoanRequestAttachmentStaffLoanRequestFKs(string sqlFilter = "") => await DbContext.StaffLoanRequestAttachments(idsFilter: 0, sqlFilter: $"{StaffLoanRequestAttachment.Fields.StaffLoanRequestFK.ToString()}={(EntryID)}{(sqlFilter == "" ? "" : (" AND " + sqlFilter))}");
-		public virtual async Task<ICollection<StaffLoanRequestGuarantor>> StaffLoanRequestGuarantorStaffLoanRequestFKs(string sqlFilter = "") => await DbContext.StaffLoanRequestGuarantors(idsFilter: 0, sqlFilter: $"{StaffLoanRequestGuarantor.Fields.StaffLoanRequestFK.ToString()}={(EntryID)}{(sqlFilter == "" ? "" : (" AND " + sqlFilter))}");
-		public virtual async Task<ICollection<StaffLoanRequestProcessing>> StaffLoanRequestProcessingStaffLoanRequestFKs(string sqlFilter = "") => await DbContext.StaffLoanRequestProcessings(idsFilter: 0, sqlFilter: $"{StaffLoanRequestProcessing.Fields.StaffLoanRequestFK.ToString()}={(EntryID)}{(sqlFilter == "" ? "" : (" AND " + sqlFilter))}");
-		public virtual async Task<ICollection<StaffLoanRequestProcessingException>> StaffLoanRequestProcessingExceptionStaffLoanRequestFKs(string sqlFilter = "") => await DbContext.StaffLoanRequestProcessingExceptions(idsFilter: 0, sqlFilter: $"{StaffLoanRequestProcessingException.Fields.StaffLoanRequestFK.ToString()}={(EntryID)}{(sqlFilter == "" ? "" : (" AND " + sqlFilter))}");
+		public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryStaffLoanRequestFKs(string sqlFilter = "") => await DataHelper.ObjectListAsync<PayItemDeductionBeneficiary>(null, "StaffLoanRequestFK", EntryID, sqlFilter);
+		public virtual async Task<ICollection<StaffLoanDetail>> StaffLoanDetailStaffLoanRequestFKs(string sqlFilter = "") => await DataHelper.ObjectListAsync<StaffLoanDetail>(null, "StaffLoanRequestFK", EntryID, sqlFilter);
+		public virtual async Task<ICollection<StaffLoanRequestAttachment>> StaffLoanRequestAttachmentStaffLoanRequestFKs(string sqlFilter = "") => await DataHelper.ObjectListAsync<StaffLoanRequestAttachment>(null, "StaffLoanRequestFK", EntryID, sqlFilter);
+		public virtual async Task<ICollection<StaffLoanRequestGuarantor>> StaffLoanRequestGuarantorStaffLoanRequestFKs(string sqlFilter = "") => await DataHelper.ObjectListAsync<StaffLoanRequestGuarantor>(null, "StaffLoanRequestFK", EntryID, sqlFilter);
+		public virtual async Task<ICollection<StaffLoanRequestProcessing>> StaffLoanRequestProcessingStaffLoanRequestFKs(string sqlFilter = "") => await DataHelper.ObjectListAsync<StaffLoanRequestProcessing>(null, "StaffLoanRequestFK", EntryID, sqlFilter);
+		public virtual async Task<ICollection<StaffLoanRequestProcessingException>> StaffLoanRequestProcessingExceptionStaffLoanRequestFKs(string sqlFilter = "") => await DataHelper.ObjectListAsync<StaffLoanRequestProcessingException>(null, "StaffLoanRequestFK", EntryID, sqlFilter);
 // for navigations to tables
 		[ForeignKey("EmployeeFK")]
 		[InverseProperty("StaffLoanRequestEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK => EmployeeFK == null ? null : (
-			_EmployeeEmployeeFK == null ? (_EmployeeEmployeeFK = DTO.Employee_X($"{Employee.Fields.EntryID} = " + EmployeeFK)[0]) : _EmployeeEmployeeFK
+			_EmployeeEmployeeFK == null ? (_EmployeeEmployeeFK = DTO.Employee_X("EntryID = " + EmployeeFK)[0]) : _EmployeeEmployeeFK
 		);
 		[ForeignKey("LoanPurposeFK")]
 		[InverseProperty("StaffLoanRequestLoanPurposeFKs")]
 		public virtual LoanPurpose LoanPurposeLoanPurposeFK => LoanPurposeFK < 1 ? null : (
-			_LoanPurposeLoanPurposeFK == null ? (_LoanPurposeLoanPurposeFK = DTO.LoanPurpose_X($"{LoanPurpose.Fields.EntryID} = " + LoanPurposeFK)[0]) : _LoanPurposeLoanPurposeFK
+			_LoanPurposeLoanPurposeFK == null ? (_LoanPurposeLoanPurposeFK = DTO.LoanPurpose_X("EntryID = " + LoanPurposeFK)[0]) : _LoanPurposeLoanPurposeFK
 		);
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("StaffLoanRequestCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : (
-			_CurrencyCurrencyFK == null ? (_CurrencyCurrencyFK = DTO.Currency_X($"{Currency.Fields.EntryID} = " + CurrencyFK)[0]) : _CurrencyCurrencyFK
+			_CurrencyCurrencyFK == null ? (_CurrencyCurrencyFK = DTO.Currency_X("EntryID = " + CurrencyFK)[0]) : _CurrencyCurrencyFK
 		);
 		[ForeignKey("RepmtFrequencyFK")]
 		[InverseProperty("StaffLoanRequestRepmtFrequencyFKs")]
 		public virtual Frequency FrequencyRepmtFrequencyFK => RepmtFrequencyFK < 1 ? null : (
-			_FrequencyRepmtFrequencyFK == null ? (_FrequencyRepmtFrequencyFK = DTO.Frequency_X($"{Frequency.Fields.EntryID} = " + RepmtFrequencyFK)[0]) : _FrequencyRepmtFrequencyFK
+			_FrequencyRepmtFrequencyFK == null ? (_FrequencyRepmtFrequencyFK = DTO.Frequency_X("EntryID = " + RepmtFrequencyFK)[0]) : _FrequencyRepmtFrequencyFK
 		);
 		[ForeignKey("LoanProviderFK")]
 		[InverseProperty("StaffLoanRequestLoanProviderFKs")]
 		public virtual LoanProvider LoanProviderLoanProviderFK => LoanProviderFK == null ? null : (
-			_LoanProviderLoanProviderFK == null ? (_LoanProviderLoanProviderFK = DTO.LoanProvider_X($"{LoanProvider.Fields.EntryID} = " + LoanProviderFK)[0]) : _LoanProviderLoanProviderFK
+			_LoanProviderLoanProviderFK == null ? (_LoanProviderLoanProviderFK = DTO.LoanProvider_X("EntryID = " + LoanProviderFK)[0]) : _LoanProviderLoanProviderFK
 		);
 		[ForeignKey("RejectedBy")]
 		[InverseProperty("StaffLoanRequestRejectedBys")]
 		public virtual Noncorporate NoncorporateRejectedBy => RejectedBy == null ? null : (
-			_NoncorporateRejectedBy == null ? (_NoncorporateRejectedBy = DTO.Noncorporate_X($"{Noncorporate.Fields.EntryID} = " + RejectedBy)[0]) : _NoncorporateRejectedBy
+			_NoncorporateRejectedBy == null ? (_NoncorporateRejectedBy = DTO.Noncorporate_X("EntryID = " + RejectedBy)[0]) : _NoncorporateRejectedBy
 		);
 		[ForeignKey("NoncorporateFK")]
 		[InverseProperty("StaffLoanRequestNoncorporateFKs")]
 		public virtual Noncorporate NoncorporateNoncorporateFK => NoncorporateFK == null ? null : (
-			_NoncorporateNoncorporateFK == null ? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X($"{Noncorporate.Fields.EntryID} = " + NoncorporateFK)[0]) : _NoncorporateNoncorporateFK
+			_NoncorporateNoncorporateFK == null ? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID = " + NoncorporateFK)[0]) : _NoncorporateNoncorporateFK
 		);
 		[ForeignKey("ArrearsFK")]
 		[InverseProperty("StaffLoanRequestArrearsFKs")]
 		public virtual PayRollProcess PayRollProcessArrearsFK => ArrearsFK == null ? null : (
-			_PayRollProcessArrearsFK == null ? (_PayRollProcessArrearsFK = DTO.PayRollProcess_X($"{PayRollProcess.Fields.EntryID} = " + ArrearsFK)[0]) : _PayRollProcessArrearsFK
+			_PayRollProcessArrearsFK == null ? (_PayRollProcessArrearsFK = DTO.PayRollProcess_X("EntryID = " + ArrearsFK)[0]) : _PayRollProcessArrearsFK
 		);
 		[ForeignKey("CustomerFK")]
 		[InverseProperty("StaffLoanRequestCustomerFKs")]
 		public virtual Customer CustomerCustomerFK => CustomerFK == null ? null : (
-			_CustomerCustomerFK == null ? (_CustomerCustomerFK = DTO.Customer_X($"{Customer.Fields.EntryID} = " + CustomerFK)[0]) : _CustomerCustomerFK
+			_CustomerCustomerFK == null ? (_CustomerCustomerFK = DTO.Customer_X("EntryID = " + CustomerFK)[0]) : _CustomerCustomerFK
 		);
 		public static string SelectSQL = "tbStaffLoanRequest.*$CalculatedField$" +
 			", vwEmp_Surname As EmployeeEmployeeFK_Name" +

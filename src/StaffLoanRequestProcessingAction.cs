@@ -7,6 +7,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using System.Threading.Tasks;
+using static ErpWeb.Services.Models.myJsonUrl;
 
 namespace ErpWeb.Services.Models
 {
@@ -97,14 +98,14 @@ namespace ErpWeb.Services.Models
         //-------------------
         public virtual async Task<ICollection<StaffLoanRequestProcessing>> StaffLoanRequestProcessingStaffLoanRequestProcessingActionFKs(string sqlFilter = "")
         {
-            var List = DTO.StaffLoanRequestProcessing_X(this, StaffLoanRequestProcessing.NameOfFK.StaffLoanRequestProcessingActionFK, sqlFilter ?? "");
+            var List = DTO.StaffLoanRequestProcessing(await Utils.V("SELECT * FROM [dbo].[tbStaffLoanRequestProcessing] WHERE StaffLoanRequestProcessingActionFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return List;
         }
 
         //-------------------
         public virtual async Task<ICollection<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingActionParentFKs(string sqlFilter = "")
         {
-            var List = DTO.StaffLoanRequestProcessingAction_X(this, StaffLoanRequestProcessingAction.NameOfFK.ParentFK, sqlFilter ?? "");
+            var List = DTO.StaffLoanRequestProcessingAction(await Utils.V("SELECT * FROM [dbo].[tbStaffLoanRequestProcessingAction] WHERE ParentFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return List;
         }
 

@@ -73,7 +73,7 @@ Strings.B(24877));
 
 		public virtual async Task<ICollection<StudentAssessment>> StudentAssessmentPeriodFKs(String sqlFilter="")
 		{
-			return await ErpWeb.Services.DAL.StudentAssessmentDAL.Fetch(Strings.B(16155) + EntryID.ToString() + sqlFilter);
+			return await DTO.StudentAssessment(Strings.B(16155) + EntryID.ToString() + sqlFilter);
 		}
 
 		static public String SysDataSP

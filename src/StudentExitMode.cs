@@ -91,7 +91,7 @@ public override string ToString()
 		#endregion Properties
 
 		#region SP
-		static string _SysDataSP = Sessions.globalErpSysDataSP;
+		static string _SysDataSP = Sessions.DefaultSysDataSP;
 
 		public static string SysDataSP
 		{

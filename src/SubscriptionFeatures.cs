@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Sql
         #region Sql
-        private static string _SysDataSP = MyCode.Consts.SysDataSP;
+        private static string _SysDataSP = Sessions.DefaultSysDataSP;
         #if REPEAT // built in SubscriptionFeatures.2.cs
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

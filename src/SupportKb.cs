@@ -235,7 +235,7 @@ namespace  ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<SupportKbAttachment>> SupportKbAttachmentSupportKbFKs(string sqlFilter = "") {
 			List<SupportKbAttachment> SupportKbAttachmentSupportKbFKsRet  = new List<SupportKbAttachment>();
-			using (SqlConnection cn = new SqlConnection(ErpWeb.Services.MyCode.Utils.Constr())) {
+			using (SqlConnection cn = new SqlConnection(ErpWeb.Services.MyCode.Utils.GetDataSource())) {
 				SqlCommand cmd = new SqlCommand();
 				cmd.Connection = cn;
 				cmd.Parameters.AddWithValue("@SupportKbEntryId", EntryID);

@@ -78,6 +78,29 @@ namespace ErpWeb.Services.Models
         public string Base64Data { get; set; }
         #endregion
 
+        public SupportKbAttachment() { }
+
+        /// <summary>
+        /// The row the reader stands on (its columns named as the properties; Base64Data is not a column).
+        /// </summary>
+        public SupportKbAttachment(System.Data.IDataRecord reader)
+        {
+            EntryID = Utils.GetDBInt32(reader["EntryID"]);
+            SupportKbFK = Utils.GetDBInt32(reader["SupportKbFK"]);
+            Filename = Utils.GetDBString(reader["Filename"]);
+            FileSize = Utils.GetDBInt32Null(reader["FileSize"]);
+            MimeType = Utils.GetDBString(reader["MimeType"]);
+            Notes = Utils.GetDBString(reader["Notes"]);
+            AttachmentType = Utils.GetDBInt32Null(reader["AttachmentType"]);
+            CreatedBy = Utils.GetDBInt32Null(reader["CreatedBy"]);
+            CreatedOn = Utils.GetDBDateTimeNull(reader["CreatedOn"]);
+            UpdatedBy = Utils.GetDBInt32Null(reader["UpdatedBy"]);
+            UpdatedOn = Utils.GetDBDateTimeNull(reader["UpdatedOn"]);
+            IsDeleted = Utils.GetDBBool(reader["IsDeleted"]);
+            SysRowVersion = Utils.GetDBInt64(reader["SysRowVersion"]);
+            SysRef = Utils.GetDBString(reader["SysRef"]);
+        }
+
         #region *** REFERENCES ***
         [InverseProperty("SupportKbAttachmentSupportKbFKs")]
         [ForeignKey("SupportKbFK")]

@@ -112,7 +112,7 @@ return ss2;
 }
 public virtual async Task<System.Collections.Generic.ICollection<SupportKbAttachment>> SupportKbAttachmentAttachmentTypes(string sqlFilter = "")
 {
-List<SupportKbAttachment> ss1 = await SupportKbAttachmentController.GETStatic(sqlFilter, sqlWhereAdd: "[SupportKbAttachmentType] = " + EntryID.ToString());
+List<SupportKbAttachment> ss1 = DTO.SupportKbAttachment(await Utils.V("SELECT * FROM [dbo].[tbSupportKbAttachment] WHERE [SupportKbAttachmentType] = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")));
 ICollection<SupportKbAttachment> ss2 = ss1; // 2nd line necessary
 return ss2;
 }

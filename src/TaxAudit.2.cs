@@ -303,7 +303,6 @@ namespace ErpWeb.Services.Models {
         public static string SysDataSP { private get; set; } = "pcTaxAudit_Custom_Select";
 
         // STATIC METHODS - START
-        #if REPEAT // built in TaxAudit.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { 
             return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', '" + MyCode.Utils.valNull(search) + "', '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -319,7 +318,6 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") {
             return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', '" + MyCode.Utils.valNull(search) + "', '>', '0', " + id.ToString(CultureInfo.InvariantCulture);
         }
-        #endif
         // STATIC METHODS - STOP
     } // DbTable
 } // namespace

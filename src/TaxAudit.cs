@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
         private Employee _AssignedByValue;
 
-        private static string _SysDataSP = _DummyDataSource;
+        private static string _SysDataSP = Sessions.DefaultSysDataSP;
 
         #if REPEAT // built in TaxAudit.2.cs
         public string _ModelName => "TaxAudit";
@@ -227,6 +227,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeAssignedBy => AssignedBy < 1 ? null : _AssignedByValue ?? (_AssignedByValue = DTO.Employee_X("EntryID = " + AssignedBy)[0]);
         #endif
 
+        #if REPEAT // built in TaxAudit.2.cs
         public static string ALL(string search  = "" , int pageNo = 1 , int pageSize = 25)
         {
             return _ModelSearchInitialize + SysDataSP + _UserEntryID + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID , _URLParam1) + _SessionID + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID , _URLParam1) + _Search + ErpWeb.Services.MyCode.Utils.valNull(search) + _PageNo + pageNo.ToString(CultureInfo.InvariantCulture) + _PageSize + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -251,5 +252,6 @@ namespace ErpWeb.Services.Models
         {
             return _ModelSearchInitialize + SysDataSP + _UserEntryID + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID , _URLParam1) + _SessionID + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID , _URLParam1) + _Search + ErpWeb.Services.MyCode.Utils.valNull(search) + _RowNext + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
 }

@@ -53,6 +53,21 @@ namespace ErpWeb.Services.Models
 				"FROM            [ModifiedCTE]" + Environment.NewLine +
 				"WHERE [ROW_NUMBER] BETWEEN (" + pageNumber + " - 1) * " + pageSize + " + 1 AND (((" + pageNumber + " - 1) * " + pageSize + " + 1 + " + pageSize + ") - 1)" + Environment.NewLine, "ORDER BY [EntryID] OFFSET 0 ROWS");
 		}
+
+		/// <summary>The index hint to put before a query (none when it is empty).</summary>
+		private static string FixIndexHint(string indexHint, int pageNumber, int pageSize)
+		{
+			return string.IsNullOrWhiteSpace(indexHint) ? "" : indexHint.Trim() + Environment.NewLine;
+		}
+
+		/// <summary>The query with orderByClause at its end, unless it already ends in an ORDER BY.</summary>
+		private static string FixOrderByClause(string sql, string orderByClause)
+		{
+			int last = sql.LastIndexOf("ORDER BY", StringComparison.OrdinalIgnoreCase);
+			if (last >= 0 && sql.IndexOf(")", last, StringComparison.Ordinal) < 0)
+				return sql;
+			return sql + orderByClause;
+		}
 		#endregion
 	}
 }

@@ -143,25 +143,25 @@ namespace ErpWeb.Services.Models
             // EntryID to BillDetailsFK) is the only ordering the string carries. Decimal
             // ToString() follows the current thread culture, so the amounts' decimal separator
             // depends on it. Dates go through Utils.ToDateString rather than ToString.
-            return $" {SysDataSP}{SearchCommon.SEP}{Utils.GetSessionValue(Sessions.UserEntryID)}{SearchCommon.SEP}{Utils.GetSessionValue(Sessions.SessionID)}"
-                    + (!EntryID_1.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(EntryID_1.ToString(), true)}")
-                    + (!EntryID_2.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(EntryID_2.ToString(), true)}")
-                    + (!TaxAuditFK_1.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(TaxAuditFK_1.ToString(), true)}")
-                    + (!TaxAuditFK_2.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(TaxAuditFK_2.ToString(), true)}")
-                    + (!IncomeSourceFK_1.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(IncomeSourceFK_1.ToString(), true)}")
-                    + (!IncomeSourceFK_2.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(IncomeSourceFK_2.ToString(), true)}")
-                    + (!TaxableItemFK_1.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(TaxableItemFK_1.ToString(), true)}")
-                    + (!TaxableItemFK_2.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(TaxableItemFK_2.ToString(), true)}")
-                    + (!CurrencyFK_1.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(CurrencyFK_1.ToString(), true)}")
-                    + (!CurrencyFK_2.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(CurrencyFK_2.ToString(), true)}")
-                    + (!TaxableAmount_1.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(TaxableAmount_1.ToString(), true)}")
-                    + (!TaxableAmount_2.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(TaxableAmount_2.ToString(), true)}")
-                    + (!TaxPayableAmount_1.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(TaxPayableAmount_1.ToString(), true)}")
-                    + (!TaxPayableAmount_2.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(TaxPayableAmount_2.ToString(), true)}")
-                    + (!PayableDueDate_1.HasValue ? "" : $"{SearchCommon.SEP}{Utils.valNull(Utils.ToDateString(PayableDueDate_1))}")
-                    + (!PayableDueDate_2.HasValue ? "" : $"{SearchCommon.SEP}{Utils.valNull(Utils.ToDateString(PayableDueDate_2))}")
-                    + (!BillDetailsFK_1.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(BillDetailsFK_1.ToString(), true)}")
-                    + (!BillDetailsFK_2.HasValue ? "" :  $"{SearchCommon.SEP}{Utils.valNull(BillDetailsFK_2.ToString(), true)}");        
+            return $" {SysDataSP}{Consts.sepComma}{Utils.GetSessionValue(Sessions.UserEntryID)}{Consts.sepComma}{Utils.GetSessionValue(Sessions.SessionID)}"
+                    + (!EntryID_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(EntryID_1.ToString(), true)}")
+                    + (!EntryID_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(EntryID_2.ToString(), true)}")
+                    + (!TaxAuditFK_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxAuditFK_1.ToString(), true)}")
+                    + (!TaxAuditFK_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxAuditFK_2.ToString(), true)}")
+                    + (!IncomeSourceFK_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(IncomeSourceFK_1.ToString(), true)}")
+                    + (!IncomeSourceFK_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(IncomeSourceFK_2.ToString(), true)}")
+                    + (!TaxableItemFK_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxableItemFK_1.ToString(), true)}")
+                    + (!TaxableItemFK_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxableItemFK_2.ToString(), true)}")
+                    + (!CurrencyFK_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(CurrencyFK_1.ToString(), true)}")
+                    + (!CurrencyFK_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(CurrencyFK_2.ToString(), true)}")
+                    + (!TaxableAmount_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxableAmount_1.ToString(), true)}")
+                    + (!TaxableAmount_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxableAmount_2.ToString(), true)}")
+                    + (!TaxPayableAmount_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxPayableAmount_1.ToString(), true)}")
+                    + (!TaxPayableAmount_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxPayableAmount_2.ToString(), true)}")
+                    + (!PayableDueDate_1.HasValue ? "" : $"{Consts.sepComma}{Utils.valNull(Utils.ToDateString(PayableDueDate_1))}")
+                    + (!PayableDueDate_2.HasValue ? "" : $"{Consts.sepComma}{Utils.valNull(Utils.ToDateString(PayableDueDate_2))}")
+                    + (!BillDetailsFK_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(BillDetailsFK_1.ToString(), true)}")
+                    + (!BillDetailsFK_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(BillDetailsFK_2.ToString(), true)}");        
         }
     }
 }

@@ -170,17 +170,17 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<TaxClearanceAttachment>> TaxClearanceAttachmentTaxClearanceFKs(string sqlFilter = "")
 		{
-			return await DAL.DTO.TaxClearanceAttachment_X(sqlFilter + (sqlFilter == "" ? "" : " AND ") + "[tbTaxClearance:TaxClearanceAttachments].[TaxClearanceFK] = " + EntryID.ToString());
+			return await DTO.TaxClearanceAttachment(sqlFilter + (sqlFilter == "" ? "" : " AND ") + "[tbTaxClearance:TaxClearanceAttachments].[TaxClearanceFK] = " + EntryID.ToString());
 		}
 
 		public virtual async Task<ICollection<TaxClearanceProcessing>> TaxClearanceProcessingTaxClearanceFKs(string sqlFilter = "")
 		{
-			return await DAL.DTO.TaxClearanceProcessing_X(sqlFilter + (sqlFilter == "" ? "" : " AND ") + "[tbTaxClearance:TaxClearanceProcessings].[TaxClearanceFK] = " + EntryID.ToString());
+			return await DTO.TaxClearanceProcessing(sqlFilter + (sqlFilter == "" ? "" : " AND ") + "[tbTaxClearance:TaxClearanceProcessings].[TaxClearanceFK] = " + EntryID.ToString());
 		}
 
 		public virtual async Task<ICollection<TaxClearanceProcessingException>> TaxClearanceProcessingExceptionTaxClearanceFKs(string sqlFilter = "")
 		{
-			return await DAL.DTO.TaxClearanceProcessingException_X(sqlFilter + (sqlFilter == "" ? "" : " AND ") + "[tbTaxClearance:TaxClearanceProcessingExceptions].[TaxClearanceFK] = " + EntryID.ToString());
+			return DTO.TaxClearanceProcessingException_X(sqlFilter + (sqlFilter == "" ? "" : " AND ") + "[tbTaxClearance:TaxClearanceProcessingExceptions].[TaxClearanceFK] = " + EntryID.ToString());
 		}
 
 		[InverseProperty("TaxClearanceCustomerTaxAuthorityFKs")]
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 				if (this.CustomerTaxAuthorityFK < 1)
 					return null;
 
-				_CustomerTaxAuthorityCustomerTaxAuthorityFK = _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (DAL.DTO.CustomerTaxAuthority_X(@"[tbCustomerTaxAuthority:CustomerTaxAuthorities].[EntryID] = " + this.CustomerTaxAuthorityFK.ToString())[0]);
+				_CustomerTaxAuthorityCustomerTaxAuthorityFK = _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (DTO.CustomerTaxAuthority_X(@"[tbCustomerTaxAuthority:CustomerTaxAuthorities].[EntryID] = " + this.CustomerTaxAuthorityFK.ToString())[0]);
 
 				return (_CustomerTaxAuthorityCustomerTaxAuthorityFK);
 			}

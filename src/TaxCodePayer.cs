@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         public async virtual System.Threading.Tasks.Task<ICollection<TaxCodePayee>> TaxCodePayeeTaxCodePayerFKs(string sqlFilter = "")
         {
 
-            return await DTO.TaxCodePayee("SELECT * FROM dbo.tbTaxCodePayee WHERE TaxCodePayerFK = " + TaxCodePayerPK.ToString() + " " + sqlFilter);
+            return await DTO.TaxCodePayee("SELECT * FROM dbo.tbTaxCodePayee WHERE TaxCodePayerFK = " + EntryID.ToString() + " " + sqlFilter);
 
         }
 

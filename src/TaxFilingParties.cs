@@ -137,6 +137,11 @@ namespace ErpWeb.Services.Models
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
+        // SQL pieces of the parents' child queries (FieldOfStudy, FilingRole): the joins and conditions of the search
+        // fields (none) and the columns read.
+        public static string SearchFieldJoin { get; set; } = "";
+        public static string ColumnList { get; set; } = "tbTaxFilingParties.EntryID, tbTaxFilingParties.TaxFilingFK, tbTaxFilingParties.FilingPartyFK, tbTaxFilingParties.FilingRoleFK, tbTaxFilingParties.CreatedBy, tbTaxFilingParties.CreatedOn, tbTaxFilingParties.UpdatedBy, tbTaxFilingParties.UpdatedOn, tbTaxFilingParties.IsDeleted, tbTaxFilingParties.SysRowVersion, tbTaxFilingParties.SysRef";
+        public static string SearchFieldWhere { get; set; } = "";
     }
     public partial class TaxFilingParties_Search
     {

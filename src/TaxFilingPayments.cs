@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TaxFilingPaymentsDetails>> TaxFilingPaymentsDetailsTaxFilingPaymentsFKs(string sqlFilter = "")
         {
             return await DTO.TaxFilingPaymentsDetails(
-                , "Exec " + SysDataSP + ".spTaxFilingPaymentsDetails_SEL @EntryID=" + EntryID.ToString() + ", @MySessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + sqlFilter + ",@xmlSearch=null");
+                "Exec " + SysDataSP + ".spTaxFilingPaymentsDetails_SEL @EntryID=" + EntryID.ToString() + ", @MySessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + sqlFilter + ",@xmlSearch=null");
         }
 
         [ForeignKey("TaxFilingFK")]

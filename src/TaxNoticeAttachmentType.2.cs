@@ -222,10 +222,10 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TaxNoticeAttachment>> TaxNoticeAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DatumAPI.GetClassList<TaxNoticeAttachment>(null, null, @"
+            return DTO.TaxNoticeAttachment(await ErpWeb.Services.MyCode.Utils.V(@"
                 SELECT e.* 
                 FROM dbo.tbTaxNoticeAttachments e
-                WHERE 1=1 AND e.AttachmentType_FK = " + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+                WHERE 1=1 AND e.AttachmentType_FK = " + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter)));
         }
 
         #endregion Navigation

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     public partial class TaxPayerIdentification
     {
         #region BASE_VARIABLE
-        public static string SysDataSP { private get; set; } = $"{SettingsValue.SysDocTypeSearchSP.TaxPayerIdentification}";
+        public static string SysDataSP { private get; set; } = $"{Sessions.DefaultSysDataSP}";
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Id")]
         [Key]

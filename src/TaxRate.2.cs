@@ -167,7 +167,6 @@ namespace ErpWeb.Services.Models
 
     public partial class TaxRate
     {
-        #if REPEAT // built in TaxRate.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + " 'ALL', UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",model='TaxRate',search='" + MyCode.Utils.valNull(search) + "',pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -188,7 +187,6 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'NEXT', UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",model='TaxRate',search='" + MyCode.Utils.valNull(search) + "',id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
-        #endif
 
     }
     public partial class TaxRate_Search

@@ -141,40 +141,50 @@ namespace ErpWeb.Services.Models
         /// This uses the same request layout as the other models. Only the stored procedure and the
         /// session values decide which table is read.
         /// </summary>
+#if REPEAT // built in TaxRate.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "--" + DTO.SysDataSP + "\r\n" +
                    Utils.GetSessionValue(Sessions.UserEntryID) + "&_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
                    "&_Search=" + Utils.valNull(search) + "&_PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
+#endif
 
+#if REPEAT // built in TaxRate.2.cs
         public static string RowFirst(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
               Utils.GetSessionValue(Sessions.UserEntryID) + "&_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
               "&_Search=" + Utils.valNull(search) + "&_RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
+#endif
 
+#if REPEAT // built in TaxRate.2.cs
         public static string RowLast(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
               Utils.GetSessionValue(Sessions.UserEntryID) + "&_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
               "&_Search=" + Utils.valNull(search) + "&_RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
+#endif
 
+#if REPEAT // built in TaxRate.2.cs
         public static string RowPrevious(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
               Utils.GetSessionValue(Sessions.UserEntryID) + "&_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
               "&_Search=" + Utils.valNull(search) + "&_RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
+#endif
 
+#if REPEAT // built in TaxRate.2.cs
         public static string RowNext(int id, string search = "")
         {
             return "--" + DTO.SysDataSP + "\r\n" +
               Utils.GetSessionValue(Sessions.UserEntryID) + "&_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
               "&_Search=" + Utils.valNull(search) + "&_RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+#endif
 
         #endregion
     }

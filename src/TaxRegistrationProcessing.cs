@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("\"", "");
         }
 
-        static string _SysDataSP = ErpWeb.Services.Helpers.dbSetting._SysDataSP;
+        static string _SysDataSP = ErpWeb.Services.MyCode.Consts.SysDataSP;
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '0', 'tbTaxRegistrationProcessing', '" + Utils.valNull(search) + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") => "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '1', 'tbTaxRegistrationProcessing', '" + Utils.valNull(search) + "', '0', '0', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -64,9 +64,9 @@ namespace ErpWeb.Services.Models
         }
 
 		public virtual async Task<ICollection<TaxTransDeductions>> TaxTransDeductionsTaxTransDepositFKs(string sqlFilter = "") {
-            return await DataAccess.LoadListAsync<TaxTransDeductions>(TaxTransDeductions.SysObjectsSP(), 
-                SessionHelper.GetUserEntryID(), ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, SecurityToken.GenerateToken()),
-                "TaxTransDeductions/GetTaxTransDeductions_X/?TaxTransDepositFK=" + EntryID.ToString() +"&z"+SecurityToken.GenerateToken()+"&" + sqlFilter);
+            return await DataHelper.ObjectListAsync<TaxTransDeductions>(null,
+                "TaxTransDepositFK", EntryID,
+                sqlFilter);
 		}
 
 		[ForeignKey("TaxTransPayeeNubanFK")]        

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
         private static string sysDataSP = "<SYS-DATA-SP>";
 
         static public string SysDataSP {
-            private get {
+            get {
                 return sysDataSP;
             }
             set {

@@ -88,14 +88,15 @@ namespace ErpWeb.Services.Models
     	}
         public string _SelectSQL {
     		get {
-    			return Utils.SqlSelect(this);
+    			return "SELECT * FROM " + _TableName;
              }
     	}
         
         
         public virtual async Task<ICollection<TelecomMastAttachment>> TelecomMastAttachmentAttachmentTypes(string sqlFilter = ""){
                 string sql1 = "SELECT NULL AS TelecomMastAttachmentTypeTelecomMastAttachmentAttachmentTypes, * FROM " + TelecomMastAttachment.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " + " @actionValue='TelecomMastAttachmentAttachmentTypes', @FilterID1=" + EntryID;
-                return await new Db().QueryAsync<TelecomMastAttachment>(sql1);
+                return DTO.TelecomMastAttachment(await Utils.V(sql1));
+
         }
         
         

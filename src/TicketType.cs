@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EventsFare>> EventsFareTicketTypeFKs(string sqlFilter = "")
         {
             var d = new DataSet();
-            using (SqlConnection cn = new SqlConnection(ErpCode.Common.WRP_Serv07_ERP_read))
+            using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
                 var cmd = new SqlCommand(new EventsFare()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID, cn);
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EventsTicket>> EventsTicketTicketTypeFKs(string sqlFilter = "")
         {
             var d = new DataSet();
-            using (SqlConnection cn = new SqlConnection(ErpCode.Common.WRP_Serv07_ERP_read))
+            using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
                 var cmd = new SqlCommand(new EventsTicket()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID, cn);
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<RouteFare>> RouteFareTicketTypeFKs(string sqlFilter = "")
         {
             var d = new DataSet();
-            using (SqlConnection cn = new SqlConnection(ErpCode.Common.WRP_Serv07_ERP_read))
+            using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
                 var cmd = new SqlCommand(new RouteFare()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID, cn);
@@ -184,9 +184,9 @@ namespace ErpWeb.Services.Models
                         x.RouteFareCode = DB.v_string(r["RouteFareCode"].ToString());
                         x.RouteFareName = DB.v_string(r["RouteFareName"].ToString());
                         x.RouteFareAmt = DB.gcdec(r["RouteFareAmt"]);
-                        x.RouteID_FK = DB.v_int(r["RouteENT"].ToString());
+                        x.RouteFK = DB.v_int(r["RouteENT"].ToString());
                         x.SeatTypeID_FK = DB.v_int(r["seatTypeENT"].ToString());
-                        x.TicketTypeID_FK = DB.v_int(r["ticketTypeENT"].ToString());
+                        x.TicketTypeFK = DB.v_int(r["ticketTypeENT"].ToString());
                         x.CreatedBy = DB.v_int(r["createdBy"].ToString());
                         x.CreatedOn = DB.v_datetime(r["createdOn"].ToString());
                         x.UpdatedBy = DB.v_int(r["updatedBy"].ToString());
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TripTicket>> TripTicketTicketTypeFKs(string sqlFilter = "")
         {
             var d = new DataSet();
-            using (SqlConnection cn = new SqlConnection(ErpCode.Common.WRP_Serv07_ERP_read))
+            using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
                 var cmd = new SqlCommand(new TripTicket()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID, cn);
@@ -228,8 +228,8 @@ namespace ErpWeb.Services.Models
                         x.EntryID = DB.v_int(r["tripTicketENT"].ToString());
                         x.EventTicketID_FK = DB.v_int(r["eventTicketENT"].ToString());
                         x.SeatID_FK = DB.v_int(r["seatNentityENT"].ToString());
-                        x.TicketTypeID_FK = DB.v_int(r["ticketTypeENT"].ToString());
-                        x.TripID_FK = DB.v_int(r["tripENT"].ToString());
+                        x.TicketTypeFK = DB.v_int(r["ticketTypeENT"].ToString());
+                        x.TripFK = DB.v_int(r["tripENT"].ToString());
                         x.TripTicketNo = DB.v_string(r["tripTicketNo"].ToString());
                         x.SeatHoldAmt = DB.gcdec(r["seatHoldAmt"]);
                         x.CreatedBy = DB.v_int(r["createdBy"].ToString());

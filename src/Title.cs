@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Employee>> EmployeeTitleFKs(string sqlFilter = "")
         {
             var d = new DataSet();
-            using (SqlConnection cn = new SqlConnection(ErpCode.Common.WRP_Serv07_ERP_read))
+            using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
                 var cmd = new SqlCommand(new Employee()._SelectSQL.Trim() + " WHERE T.titleENT = " + this.EntryID, cn);
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Noncorporate>> NoncorporateTitleFKs(string sqlFilter = "")
         {
             var d = new DataSet();
-            using (SqlConnection cn = new SqlConnection(ErpCode.Common.WRP_Serv07_ERP_read))
+            using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
                 var cmd = new SqlCommand(new Noncorporate()._SelectSQL.Trim() + " WHERE T.titleENT = " + this.EntryID, cn);
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                     {
                         Noncorporate x = new Noncorporate();
                         x.EntryID = DB.v_int(r["userEntityENT"].ToString());
-                        x.TitleID_FK = DB.v_int(r["titleENT"].ToString());
+                        x.TitleFK = DB.v_int(r["titleENT"].ToString());
                         x.CreatedBy = DB.v_int(r["createdBy"].ToString());
                         x.CreatedOn = DB.v_datetime(r["createdOn"].ToString());
                         x.UpdatedBy = DB.v_int(r["updatedBy"].ToString());
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<UserData>> UserDataTitleFKs(string sqlFilter = "")
         {
             var d = new DataSet();
-            using (SqlConnection cn = new SqlConnection(ErpCode.Common.WRP_Serv07_ERP_read))
+            using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
                 var cmd = new SqlCommand(new UserData()._SelectSQL.Trim() + " WHERE T.titleENT = " + this.EntryID, cn);
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                     {
                         UserData x = new UserData();
                         x.EntryID = DB.v_int(r["userENT"].ToString());
-                        x.TitleID_FK = DB.v_int(r["titleENT"].ToString());
+                        x.TitleFK = DB.v_int(r["titleENT"].ToString());
                         x.CreatedBy = DB.v_int(r["createdBy"].ToString());
                         x.CreatedOn = DB.v_datetime(r["createdOn"].ToString());
                         x.UpdatedBy = DB.v_int(r["updatedBy"].ToString());

@@ -9,6 +9,17 @@ namespace ErpWeb.Services.Models
     [Table("tbTitleDocValidationAppnProcessing", Schema = "dbo")]
     public partial class TitleDocValidationAppnProcessing
     {
+
+        /// <summary>Column names of the table that the DTO readers name.</summary>
+        public static class Cols
+        {
+            public const string TitleDocValidationAppnFK = "TitleDocValidationAppnFK";
+            public const string TitleDocValidationAppnProcessingActionFK = "TitleDocValidationAppnProcessingActionFK";
+            public const string ActionBy = "ActionBy";
+            public const string DateStarted = "DateStarted";
+            public const string DateCompleted = "DateCompleted";
+            public const string Notes = "Notes";
+        }
         private TitleDocValidationAppn TitleDocValidationAppnFK__ONDEMAND;
         private TitleDocValidationAppnProcessingAction TitleDocValidationAppnProcessingActionFK__ONDEMAND;
         private Employee ActionBy__ONDEMAND;

@@ -8,6 +8,18 @@ namespace ErpWeb.Services.Models {
 
     [Table("tbTitleDocValidationAppnProcessingAction", Schema = "dbo")]
     public partial class TitleDocValidationAppnProcessingAction {
+
+        /// <summary>Column names of the table that the DTO readers name.</summary>
+        public static class Cols
+        {
+            public const string ProcessingActionFK = "ProcessingActionFK";
+            public const string ActionBy = "ActionBy";
+            public const string ActionRequired = "ActionRequired";
+            public const string ExpectedDuration = "ExpectedDuration";
+            public const string DurationUnit = "DurationUnit";
+            public const string SortOrder = "SortOrder";
+            public const string IsRequired = "IsRequired";
+        }
         public TitleDocValidationAppnProcessingAction() {
 
         }

@@ -27,6 +27,17 @@ namespace ErpWeb.Services.Models
 	[Table(@"tbTitleDocValidationAppnProcessingException", Schema = "dbo")]
 	public  class TitleDocValidationAppnProcessingException
 	{
+
+		/// <summary>Column names of the table that the DTO readers name.</summary>
+		public static class Cols
+		{
+			public const string TitleDocValidationAppnFK = "TitleDocValidationAppnFK";
+			public const string ExceptionTypeFK = "ExceptionTypeFK";
+			public const string DateRaised = "DateRaised";
+			public const string DateResolved = "DateResolved";
+			public const string ExceptionNotes = "ExceptionNotes";
+			public const string ResolutionNotes = "ResolutionNotes";
+		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _TitleDocValidationAppnFK;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _ExceptionTypeFK;

@@ -87,8 +87,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransSettingsFKs(string sqlFilter="")
 		{
 			if (!string.IsNullOrEmpty(sqlFilter)) sqlFilter = " AND " + sqlFilter;
-			ErpWeb.Services.Models.TransEDMEntities context = new ErpWeb.Services.Models.TransEDMEntities();
-			return await context.TopupGloTransSettingsFK(EntryID, sqlFilter);
+			return DTO.TopupGloTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTopupGloTrans] WHERE SettingsFK=@EntryID" + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

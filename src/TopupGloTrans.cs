@@ -196,17 +196,20 @@ namespace ErpWeb.Services.Models
 		/// </summary>        
 		public string ToStringUrl() => ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("%", "");
 
+		/// <summary>The @Filter value that selects the rows linked to this instance by their TopupGloTransFK.</summary>
+		private string TopupGloTransFKFilter => Utils.SingleQuotes("TopupGloTransFK=" + EntryID.ToString());
+
 		/// <summary>Query to get list of &lt;TopupGloResponse&gt; Associated with current instance</summary>
 		/// <param name="sqlFilter">SQL Where clause that could specify list filtering conditions.
 		///   You can also add "ORDER BY" clause to have rows in specific order</param>
 		public virtual async Task<ICollection<TopUpGloResponse>> TopUpGloResponseTopupGloTransFKs(string sqlFilter = "")
-		{ return await DTO.TopUpGloResponse_X($"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@Filter={TopupGloTransFKFilter} {sqlFilter}"); }
+		{ return await DTO.TopUpGloResponse($"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@Filter={TopupGloTransFKFilter} {sqlFilter}"); }
 
 		/// <summary>Query to get list of &lt;TopupGloTransDetails&gt; Associated with current instance</summary>
 		/// <param name="sqlFilter">SQL Where clause that could specify list filtering conditions.
 		///   You can also add "ORDER BY" clause to have rows in specific order</param>
 		public virtual async Task<ICollection<TopUpGloTransDetails>> TopUpGloTransDetailsTopUpGloTransFKs(string sqlFilter = "")
-		{ return await DTO.TopUpGloTransDetails_X($"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@Filter={TopupGloTransFKFilter} {sqlFilter}"); }
+		{ return await DTO.TopUpGloTransDetails($"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@Filter={TopupGloTransFKFilter} {sqlFilter}"); }
 
 		private TopupGloPrincipal _topupGloPrincipalSenderFK;
 

@@ -187,5 +187,9 @@ namespace ErpWeb.Services.Models
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+		public int? EventTicketID_FK { get; set; }
+		public int? SeatID_FK { get; set; }
+		public string TripTicketNo { get; set; }
+		public decimal SeatHoldAmt { get; set; }
 	}
 }

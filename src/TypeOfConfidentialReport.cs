@@ -98,16 +98,14 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Collection of confidential reports. Fields: ConfidentialReport.EntryID, ConfidentialReport.TypeOfConfidentialReportFK
         /// </summary>
-        #if REPEAT // built in Security_Model.cs
         public virtual async Task<ICollection<ConfidentialReport>> ConfidentialReportTypeOfConfidentialReportFKs(string sqlFilter="") {
             var rows = new List<ConfidentialReport>();  //Connect to Table fields
             rows.Add(null); //Add first empty row - none is selected
             rows.AddRange(
-            (await DTO.ConfidentialReport_X("TypeOfConfidentialReportFK=" + this.EntryID + (sqlFilter=="" ? "" : " AND " + sqlFilter))).AsEnumerable()
+            (DTO.ConfidentialReport_X("TypeOfConfidentialReportFK=" + this.EntryID + (sqlFilter=="" ? "" : " AND " + sqlFilter))).AsEnumerable()
             );
             return rows;
         }
-        #endif
 
         #endregion
 

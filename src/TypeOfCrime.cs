@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         // has many
         public virtual async Task<ICollection<CrimeReporting>> CrimeReportingTypeOfCrimeFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => CrimeReporting.SelectWhere(true, @"WHERE ""TypeOfCrimeFK""='" + EntryID + "'" + (String.IsNullOrEmpty(sqlFilter) ? "" : " " + sqlFilter)));
+            return DTO.CrimeReporting(await Utils.V(@"SELECT * FROM [dbo].[tbCrimeReporting] WHERE ""TypeOfCrimeFK""=@EntryID" + (String.IsNullOrEmpty(sqlFilter) ? "" : " " + sqlFilter), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
         #endregion
         

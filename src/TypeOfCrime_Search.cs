@@ -8,6 +8,8 @@ namespace ErpWeb.Services.Models
     // TypeOfCrime
     public partial class TypeOfCrime_Search
     {
+        /// <summary>The select list and FROM of tbTypeOfCrime, after "SELECT " (CrimeReporting.cs).</summary>
+        public const string _SELECT = "* FROM tbTypeOfCrime";
         #region Methods
         public string Search()
         {

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
 
     public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraUrgencyFKs(string sqlFilter = "") {
-      return await MyEntitySQLDB<int, PickupDetailsExtra, PickupDetailsExtraMapper>.FindBySqlAsync(STT.con, _SelectSQL +
+      return await DTO.PickupDetailsExtra(_SelectSQL +
         " where PickupDetailsExtra.UrgencyID = " + EntryID + (!String.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "")
       );
     }

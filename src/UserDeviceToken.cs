@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endregion
 		
-		public static string SysDataSP { private get; set; } = Sessions.Module_Search;
+		public static string SysDataSP { private get; set; } = Sessions.DefaultSysDataSP;
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $", @pSearchText={Utils.valNull(search)}" + $", @PageNumber={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}" + $", @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";

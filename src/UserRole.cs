@@ -36,6 +36,9 @@ namespace ErpWeb.Services.Models
 
         private static String _SearchTableName = "tbUserRole";
 
+        /// <summary>The primary key column of tbUserRole.</summary>
+        private const String PK = "EntryID";
+
         public override String ToString()
         {
             return ToStringUrlParameters().Replace(PK, "EntryID").Replace("?EntryID=", "?").Replace("&", "");

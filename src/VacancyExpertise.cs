@@ -146,6 +146,12 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int VacancyFK { get; set; }
+
+        /// <summary>Column names of tbVacancyExpertise that queries name.</summary>
+        public static class Columns
+        {
+            public const string EntryID = "EntryID";
+        }
     }
 
     public partial class VacancyExpertise_Search

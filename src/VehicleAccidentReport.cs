@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 		/// </returns>
 		public virtual async Task<ICollection<VehicleAccidentReportAttachment>> VehicleAccidentReportAttachmentVehicleAccidentReportFKs(string sqlFilter = "")
 		{
-			return await DTO.VehicleAccidentReportAttachment_X(" AND tbVehicleAccidentReportAttachment.Report = " + EntryID + " " + (string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter), new [] { "Report" });
+			return DTO.VehicleAccidentReportAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tbVehicleAccidentReportAttachment WHERE 1=1 AND tbVehicleAccidentReportAttachment.Report = " + EntryID + " " + (string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter)));
 		}
 	
 	
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		/// </returns>
 		public virtual async Task<ICollection<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolvingVehicleAccidentReportFKs(string sqlFilter = "")
 		{
-			return await DTO.VehicleAccidentReportInvolving_X(" AND tbVehicleAccidentReportInvolving.Report = " + EntryID + " " + (string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter), new [] { "Report" });
+			return await DTO.VehicleAccidentReportInvolving("SELECT * FROM tbVehicleAccidentReportInvolving WHERE 1=1 AND tbVehicleAccidentReportInvolving.Report = " + EntryID + " " + (string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter));
 		}
 	
 	
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		/// </returns>
 		public virtual async Task<ICollection<VehicleAccidentReportVictims>> VehicleAccidentReportVictimsVehicleAccidentReportFKs(string sqlFilter = "")
 		{
-			return await DTO.VehicleAccidentReportVictims_X(" AND tbVehicleAccidentReportVictims.Report = " + EntryID + " " + (string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter), new [] { "Report" });
+			return await DTO.VehicleAccidentReportVictims("SELECT * FROM tbVehicleAccidentReportVictims WHERE 1=1 AND tbVehicleAccidentReportVictims.Report = " + EntryID + " " + (string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter));
 		}
 	
 	/// <summary>

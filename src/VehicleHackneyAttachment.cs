@@ -96,7 +96,9 @@ namespace ErpWeb.Services.Models
 
         #endregion
         #region SQL
+        #if REPEAT // built in VehicleHackneyAttachment.2.cs
         static string SELECT_SQL = InvalidateCommand + @" ";
+        #endif
         #endregion
         #region Read
         #if REPEAT // built in VehicleHackneyAttachment.2.cs

@@ -61,17 +61,11 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VehicleHackneyAttachment>> VehicleHackneyAttachmentAttachmentTypes(String sqlFilter = "")
         {
-            return await DTOBase.UpdatePropertyAsync<VehicleHackneyAttachmentType, VehicleHackneyAttachment>
-                      (
-                          model: this,
-                          frk: "AttachmentType==" + EntryID + sqlFilter,
-                          action: param => VehicleHackneyAttachmentTypeAttachmentTypes = param,
-                          includes: SELECT_SQL
-                      );
+            return await DataHelper.ObjectListAsync<VehicleHackneyAttachment>(null, "AttachmentType", EntryID, sqlFilter);
         }
         #endregion
         #region SQL
-        static string SELECT_SQL = InvalidateCommand + @" ";
+        static string SELECT_SQL = "SELECT * FROM tbVehicleHackneyAttachmentType" + @" ";
         #endregion
         #region Read
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -68,7 +68,7 @@ public string ToStringJson(bool withParents = true)
 		/// <summary> Inverse Property :  VehicleInspectionFK </summary>
 		public virtual async Task<ICollection<VehicleInspectionAttachment>> VehicleInspectionAttachmentVehicleInspectionFKs( string sqlFilter = "" )
 		{	
-		   return (await DTO.VehicleInspectionAttachment_X($"{VehicleInspectionAttachment.SelectSql}  WHERE [VehicleInspectionFK] = {EntryID} {sqlFilter}" ));
+		   return (await DTO.VehicleInspectionAttachment($"{new VehicleInspectionAttachment()._SelectSQL}  WHERE [VehicleInspectionFK] = {EntryID} {sqlFilter}" ));
 		}
 		/// <summary> Parent/lookup Property: VehicleFK </summary>
 		[ForeignKey("VehicleFK")]
@@ -78,7 +78,7 @@ public string ToStringJson(bool withParents = true)
 			get
 			{
 			    if (VehicleFK >= 1) // ID was set
-				    return _FK_VehicleFK ??  ( _FK_VehicleFK = DTO.Vehicle_X($"{Vehicle.SelectSql} WHERE [EntryID] = {VehicleFK}" )[0]) ;
+				    return _FK_VehicleFK ??  ( _FK_VehicleFK = DTO.Vehicle_X($"{new Vehicle()._SelectSQL} WHERE [EntryID] = {VehicleFK}" )[0]) ;
 				else 
 				    return null;
 			}
@@ -95,7 +95,7 @@ public string ToStringJson(bool withParents = true)
 			get
 			{
 			    if (VehicleInspectionTypeFK >= 1) // ID was set
-				    return _FK_VehicleInspectionTypeFK ??  ( _FK_VehicleInspectionTypeFK = DTO.VehicleInspectionType_X($"{VehicleInspectionType.SelectSql} WHERE [EntryID] = {VehicleInspectionTypeFK}" )[0]) ;
+				    return _FK_VehicleInspectionTypeFK ??  ( _FK_VehicleInspectionTypeFK = DTO.VehicleInspectionType_X($"{new VehicleInspectionType()._SelectSQL} WHERE [EntryID] = {VehicleInspectionTypeFK}" )[0]) ;
 				else 
 				    return null;
 			}
@@ -112,7 +112,7 @@ public string ToStringJson(bool withParents = true)
 			get
 			{
 			    if (InspectionGarage >= 1) // ID was set
-				    return _FK_InspectionGarage ??  ( _FK_InspectionGarage = DTO.LicensedCustomer_X($"{LicensedCustomer.SelectSql} WHERE [EntryID] = {InspectionGarage}" )[0]) ;
+				    return _FK_InspectionGarage ??  ( _FK_InspectionGarage = DTO.LicensedCustomer($"{new LicensedCustomer()._SelectSQL} WHERE [EntryID] = {InspectionGarage}" ).Result[0]) ;
 				else 
 				    return null;
 			}
@@ -129,7 +129,7 @@ public string ToStringJson(bool withParents = true)
 			get
 			{
 			    if (BillDetailsFK.HasValue) // ID was set
-				    return _FK_BillDetailsFK ??  ( _FK_BillDetailsFK = DTO.BillDetails_X($"{BillDetails.SelectSql} WHERE [EntryID] = {BillDetailsFK}" )[0]) ;
+				    return _FK_BillDetailsFK ??  ( _FK_BillDetailsFK = DTO.BillDetails_X($"{new BillDetails()._SelectSQL} WHERE [EntryID] = {BillDetailsFK}" )[0]) ;
 				else 
 				    return null;
 			}

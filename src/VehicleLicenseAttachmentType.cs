@@ -119,12 +119,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<VehicleLicenseAttachment>> VehicleLicenseAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            VehicleLicenseAttachment search = new VehicleLicenseAttachment_Search()
-            {
-                AttachmentType_1 = EntryID,
-                AttachmentType_2 = EntryID,
-            }.ToString().FromJson<VehicleLicenseAttachment>();
-            return await search.SearchAsync(sqlFilter);
+            return DTO.VehicleLicenseAttachment_X("SELECT * FROM tbVehicleLicenseAttachment WHERE AttachmentType=" + EntryID + sqlFilter);
+
         }
         #endregion Child Records
 

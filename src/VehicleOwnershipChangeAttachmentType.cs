@@ -97,7 +97,8 @@ namespace ErpWeb.Services.Models
 		// VehicleOwnershipChangeAttachment -> VehicleOwnershipChangeAttachments -> AttachmentTypeFK
 		public async virtual Task<ICollection<VehicleOwnershipChangeAttachment>> VehicleOwnershipChangeAttachmentAttachmentTypes(string sqlFilter = "")
 		{
-			return (await DTO.VehicleOwnershipChangeAttachment_X("[AttachmentTypeFK]=" + this.EntryID.ToString() + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (" AND (" + sqlFilter + ")")), null, Asc: 0, Count: 0));
+			return DTO.VehicleOwnershipChangeAttachment_X("SELECT * FROM tbVehicleOwnershipChangeAttachment WHERE [AttachmentTypeFK]=" + this.EntryID.ToString() + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (" AND (" + sqlFilter + ")")));
+
 		}
 
 		//==========================================

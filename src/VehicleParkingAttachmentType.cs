@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public string _TableName => "tbVehicleParkingAttachmentType";
 
-        public string _SelectSQL => DTO.SelectSQL_Default(typeof(VehicleParkingAttachmentType));
+        public string _SelectSQL => "SELECT * FROM [dbo].[" + _TableName + "]";
 
         public override string ToString()
         {

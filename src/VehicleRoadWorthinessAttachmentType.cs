@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VehicleRoadWorthinessAttachment>> VehicleRoadWorthinessAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            using (var _db = new ErpDB())
+            using (var _db = new ErpDb())
             {
                 sqlFilter = "VehicleRoadWorthinessAttachment.AttachmentTypeID == " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")");
                 sqlFilter = sqlFilter.Replace(" == ", " = ").Replace("==", " = ").Replace(" != ", " <> ").Replace("!=", " <> ").Replace(" && ", " AND ").Replace("&&", " AND ").Replace(" || ", " OR ").Replace("||", " OR ").Replace("?", "'");

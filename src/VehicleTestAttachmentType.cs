@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         }
 
         public virtual async Task<ICollection<VehicleTestAttachment>> VehicleTestAttachmentAttachmentTypes(string sqlFilter = "") {
-            var list = await MyCode.Repository.GetEntityObjectsFromSP<VehicleTestAttachment>("spVehicleTestAttachmentTypeEntry2List " + ",@EntryID=" + EntryID.ToString() + " " + sqlFilter);
+            var list = await MyCode.Utils.GetModelsAsync<VehicleTestAttachment>(0, "spVehicleTestAttachmentTypeEntry2List " + ",@EntryID=" + EntryID.ToString() + " " + sqlFilter);
             return ((List<VehicleTestAttachment>)list);
         }
         

@@ -3,6 +3,10 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models {
    public partial class VehiclesInvolved_Search
    {
+       /// <summary>The select list and FROM of tbVehiclesInvolved, after "SELECT " (CrimeReporting.cs).</summary>
+       public const string _SELECT = "* FROM tbVehiclesInvolved";
+       /// <summary>The condition every search of tbVehiclesInvolved starts from (CrimeReporting.cs).</summary>
+       public const string _WHERE = "1 = 1";
       #region model
    
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -193,10 +193,12 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ViolationType.cs
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbViolationType]"; } }
         #endif
+        #if REPEAT // built in ViolationType.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(boolTrue, septTrue).Replace(boolFalse, septFalse).Replace(septNull, "");
         }
+        #endif
 
         #if REPEAT // built in ViolationType.cs
         public string ToStringJson(bool withParents = true)
@@ -205,6 +207,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
+        #if REPEAT // built in ViolationType.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
             return sept + 
@@ -219,6 +222,7 @@ namespace ErpWeb.Services.Models
             septParam +
                 SysRowVersion.ToString() + septNull;
         }
+        #endif
         #if REPEAT // built in ViolationType.cs
         public string ToStringUrl()
         {
@@ -226,9 +230,12 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
+        private const string sqlTrafficViolationViolationTypeFKs = "SELECT * FROM tbTrafficViolation WHERE ViolationTypeFK = ";
+
         /// <summary>
         /// Over schema related TrafficVios via ViolationTypeFK
         /// </summary>
+
         public virtual async Task<ICollection<TrafficViolation>> TrafficViolationViolationTypeFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))

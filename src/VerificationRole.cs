@@ -72,18 +72,18 @@ namespace ErpWeb.Services.Models
         }
         public async virtual Task<ICollection<BiometricFaceVerification>> BiometricFaceVerificationVerificationRoleFKs(string sqlFilter = "")
         {
-            var ci = await new Utils().GetFromApi("{EXEC [" + SysDataSP + "].BiometricFaceVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters='" + (Utils.valNull(sqlFilter)) + "'}");
-            return ci.Select(c => new BiometricFaceVerification(c)).ToList();
+            var ci = await DTO.BiometricFaceVerification("EXEC [" + SysDataSP + "].BiometricFaceVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters='" + (Utils.valNull(sqlFilter)) + "'");
+            return ci;
         }
         public async virtual Task<ICollection<EmployeeVerification>> EmployeeVerificationVerificationRoleFKs(string sqlFilter = "")
         {
-            var ci = await new Utils().GetFromApi("{EXEC [" + SysDataSP + "].EmployeeVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters='" + (Utils.valNull(sqlFilter)) + "'}");
-            return ci.Select(c => new EmployeeVerification(c)).ToList();
+            var ci = await DTO.EmployeeVerification("EXEC [" + SysDataSP + "].EmployeeVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters='" + (Utils.valNull(sqlFilter)) + "'");
+            return ci;
         }
         public async virtual Task<ICollection<PensionerVerification>> PensionerVerificationVerificationRoleFKs(string sqlFilter = "")
         {
-            var ci = await new Utils().GetFromApi("{EXEC [" + SysDataSP + "].PensionerVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters='" + (Utils.valNull(sqlFilter)) + "'}");
-            return ci.Select(c => new PensionerVerification(c)).ToList();
+            var ci = await DTO.PensionerVerification("EXEC [" + SysDataSP + "].PensionerVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters='" + (Utils.valNull(sqlFilter)) + "'");
+            return ci;
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }

@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         public int? BillDetailsFK_2 { get; set; }
 
 
-        string _SysDataSP = MyCode.Consts.SysDataSP;
+        string _SysDataSP = Sessions.DefaultSysDataSP;
         public string SysDataSP {
             private get {
                 return _SysDataSP;

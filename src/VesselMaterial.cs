@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "vw_tbVesselMaterial"; } }
         public string _SelectSQL { get { return "tbContent.vw_tbVesselMaterial"; } }
 
-        static string _SysDataSP = MyCode.Consts.SysDataSP;
+        static string _SysDataSP = Sessions.DefaultSysDataSP;
         public static string SysDataSP {
             private get {
                 return _SysDataSP;

@@ -86,14 +86,14 @@ namespace ErpWeb.Services.Models
         #region VesselOwnershipVesselOwnershipAppnFKs
         public async virtual Task<ICollection<VesselOwnership>> VesselOwnershipVesselOwnershipAppnFKs(string sqlFilter = "")
         {
-            return await VesselOwnership.VesselOwnership_VesselOwnershipAppnFK("SELECT * FROM " + new VesselOwnership()._TableName + " WHERE VesselOwnershipAppnFK = " + EntryID + " " + sqlFilter);
+            return await DTO.VesselOwnership("SELECT * FROM " + new VesselOwnership()._TableName + " WHERE VesselOwnershipAppnFK = " + EntryID + " " + sqlFilter);
         }
         #endregion
 
         #region VesselOwnershipAppnAttachmentVesselOwnershipAppnFKs
         public async virtual Task<ICollection<VesselOwnershipAppnAttachment>> VesselOwnershipAppnAttachmentVesselOwnershipAppnFKs(string sqlFilter = "")
         {
-            return await VesselOwnershipAppnAttachment.VesselOwnershipAppnAttachment_VesselOwnershipAppnFK("SELECT * FROM " + new VesselOwnershipAppnAttachment()._TableName + " WHERE VesselOwnershipAppnFk = " + EntryID + " " + sqlFilter);
+            return DTO.VesselOwnershipAppnAttachment(await Utils.V("SELECT * FROM " + new VesselOwnershipAppnAttachment()._TableName + " WHERE VesselOwnershipAppnFk = " + EntryID + " " + sqlFilter));
         }
         #endregion
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselOwnershipAppnVesselRegisterFKs")]
         public virtual VesselRegister VesselRegisterVesselRegisterFK
         {
-            get => VesselRegisterFK < 1 ? null :  _VesselRegisterVesselRegisterFK ?? (_VesselRegisterVesselRegisterFK = DTO.VesselRegister_X("EXEC " + DataGateway.SysDataSP + ".[tbVesselRegister_Get] @prmEntryID = " + VesselRegisterFK)[0]) ;
+            get => VesselRegisterFK < 1 ? null :  _VesselRegisterVesselRegisterFK ?? (_VesselRegisterVesselRegisterFK = DTO.VesselRegister_X("EXEC " + Utils.SysSchema + ".[tbVesselRegister_Get] @prmEntryID = " + VesselRegisterFK)[0]) ;
         }
         private VesselRegister _VesselRegisterVesselRegisterFK;
         #endregion
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselOwnershipAppnApplicantFKs")]
         public virtual Customer CustomerApplicantFK
         {
-            get => ApplicantFK < 1 ? null :  _CustomerApplicantFK ?? (_CustomerApplicantFK = DTO.Customer_X("EXEC " + DataGateway.SysDataSP + ".[tbCustomer_Get] @prmEntryID = " + ApplicantFK)[0]) ;
+            get => ApplicantFK < 1 ? null :  _CustomerApplicantFK ?? (_CustomerApplicantFK = DTO.Customer_X("EXEC " + Utils.SysSchema + ".[tbCustomer_Get] @prmEntryID = " + ApplicantFK)[0]) ;
         }
         private Customer _CustomerApplicantFK;
         #endregion
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselOwnershipAppnBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
         {
-            get => BillDetailsFK ==null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("EXEC " + DataGateway.SysDataSP + ".[tbBillDetails_Get] @prmEntryID = " + BillDetailsFK)[0]) ;
+            get => BillDetailsFK ==null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("EXEC " + Utils.SysSchema + ".[tbBillDetails_Get] @prmEntryID = " + BillDetailsFK)[0]) ;
         }
         private BillDetails _BillDetailsBillDetailsFK;
         #endregion
@@ -135,14 +135,14 @@ namespace ErpWeb.Services.Models
         #region VesselOwnershipAppnProcessingVesselOwnershipAppnFKs
         public async virtual Task<ICollection<VesselOwnershipAppnProcessing>> VesselOwnershipAppnProcessingVesselOwnershipAppnFKs(string sqlFilter = "")
         {
-            return await VesselOwnershipAppnProcessing.VesselOwnershipAppnProcessing_VesselOwnershipAppnFK("SELECT * FROM " + new VesselOwnershipAppnProcessing()._TableName + " WHERE VesselOwnershipAppnFK = " + EntryID + " " + sqlFilter);
+            return await DTO.VesselOwnershipAppnProcessing("SELECT * FROM " + new VesselOwnershipAppnProcessing()._TableName + " WHERE VesselOwnershipAppnFK = " + EntryID + " " + sqlFilter);
         }
         #endregion
 
         #region VesselOwnershipAppnProcessingExceptionVesselOwnershipAppnFKs
         public async virtual Task<ICollection<VesselOwnershipAppnProcessingException>> VesselOwnershipAppnProcessingExceptionVesselOwnershipAppnFKs(string sqlFilter = "")
         {
-            return await VesselOwnershipAppnProcessingException.VesselOwnershipAppnProcessingException_VesselOwnershipAppnFK("SELECT * FROM " + new VesselOwnershipAppnProcessingException()._TableName + " WHERE VesselOwnershipAppnFk = " + EntryID + " " + sqlFilter);
+            return DTO.VesselOwnershipAppnProcessingException(await Utils.V("SELECT * FROM " + new VesselOwnershipAppnProcessingException()._TableName + " WHERE VesselOwnershipAppnFk = " + EntryID + " " + sqlFilter));
         }
         #endregion
         #endregion
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
         #region DbMethods
         #region SysDataSP
-        public static string SysDataSP { private get; set; } = DataGateway.SysDataSP;
+        public static string SysDataSP { private get; set; } = Utils.SysSchema;
         #endregion
 
         #region ALL

@@ -181,7 +181,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
         // NAV PROPERTIES
         
         public virtual async Task<ICollection<VesselRegisterAppnAttachment>> VesselRegisterAppnAttachmentAttachmentTypes(string sqlFilter = "") {
-            return await DAL.VesselRegisterAppnAttachment_DAL.VesselRegisterAppnAttachment_WITHPARAMSASYNC("AttachmentType=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : "&" + sqlFilter)); }
+            return await DataHelper.ObjectListAsync<VesselRegisterAppnAttachment>(null, "AttachmentType", this.EntryID, sqlFilter); }
 
         // STATIC METHODS
 

@@ -211,6 +211,14 @@ namespace ErpWeb.Services.Models
         }	
         #endregion 1/Multi-record stored procs
 
+		/// <summary>
+		/// The rows of tbVesselRegister that match where (without the word WHERE; empty: all rows), in the order of orderBy (empty: none).
+		/// </summary>
+		public ICollection<VesselRegister> SelectWhere(string where, string orderBy)
+		{
+			return DTO.VesselRegister_X("SELECT * FROM [dbo].[tbVesselRegister]" + (string.IsNullOrEmpty(where) ? "" : " WHERE " + where) + (string.IsNullOrEmpty(orderBy) ? "" : " ORDER BY " + orderBy));
+		}
+
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
 		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }

@@ -84,12 +84,10 @@ namespace ErpWeb.Services.Models
 
 		#region Encodes
 
-        #if REPEAT // built in VendorCard_Search.2.cs
         public override string ToString()
         {
 			return ToStringUrlParameters().Replace("\"", "&quot;").Replace("&", "&amp;").Replace("=null", "");
         }
-        #endif
 
         public string ToStringJson(bool withParents = true)
         {
@@ -97,7 +95,6 @@ namespace ErpWeb.Services.Models
                 .Replace("'","&#39;").Replace("<","&#60;").Replace(">","&#62;");
         }
 
-		#if REPEAT // built in VendorCard_Search.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?EntryID=" + ((EntryID >= 1)?"" + EntryID + "":"auto")
@@ -110,7 +107,6 @@ namespace ErpWeb.Services.Models
 				+ "&SysRowVersion=" + SysRowVersion 
 			;
 		}
-		#endif
 
         public string ToStringUrl()
         {

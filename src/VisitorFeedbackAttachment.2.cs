@@ -32,39 +32,39 @@ namespace ErpWeb.Services.Models
 
         public override string ToString()
         {
-            return ToStringUrlParameters().Replace(Utils.strAmp, Utils.strAmpHtmlEncoded).Replace(Utils.strForwardSlash, Utils.strForwardSlashHtmlEncoded).Replace(Utils.strAmpHtmlEncoded, "");
+            return ToStringUrlParameters().Replace(Utils.AMP, Utils.strAmpHtmlEncoded).Replace(Common.SLASH, Utils.strForwardSlashHtmlEncoded).Replace(Utils.strAmpHtmlEncoded, "");
         }
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace(Utils.strAmp, Utils.strAmpHtmlEncoded).Replace(Utils.strForwardSlash, Utils.strForwardSlashHtmlEncoded).Replace(Utils.strSQ, Utils.strSQEncoded).Replace(Utils.strCrLf, Utils.strCrLfEncoded).Replace(Utils.strTab, Utils.strTabEncoded);
+            return ToStringUrlParameters(withParents).Replace(Utils.AMP, Utils.strAmpHtmlEncoded).Replace(Common.SLASH, Utils.strForwardSlashHtmlEncoded).Replace(Common.SINGLE_QUOTE, Utils.strSQEncoded).Replace(Constants.vbCrLf, Utils.strCrLfEncoded).Replace(Utils.strTab, Utils.strTabEncoded);
         }
 
         public string ToStringUrlParameters(bool withParents = false)
         {
 
-            return Utils.strQuestionMark +
-            "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + Utils.strAmp +
-            (VisitorFeedbackFK < 1 ? "" : "VisitorFeedbackFK=" + (withParents ? "{" + VisitorFeedbackVisitorFeedbackFK.ToStringUrlParameters(withParents) + "}" : VisitorFeedbackFK.ToString()) + Utils.strAmp) +
-            "Filename=" + (String.IsNullOrEmpty(Filename) ? "" : Filename) + Utils.strAmp +
-            "FileSize=" + (FileSize == null ? "" : FileSize.ToString()) + Utils.strAmp +
-            "MimeType=" + (String.IsNullOrEmpty(MimeType) ? "" : MimeType) + Utils.strAmp +
-            "Notes=" + (String.IsNullOrEmpty(Notes) ? "" : Notes) + Utils.strAmp +
-            (AttachmentType == null ? "" : "AttachmentType=" + (withParents ? "{" + VisitorFeedbackAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "}" : AttachmentType.ToString()) + Utils.strAmp) +
-            "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + Utils.strAmp +
-            "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + Utils.strAmp +
-            "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + Utils.strAmp +
-            "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + Utils.strAmp +
-            "IsDeleted=" + IsDeleted + Utils.strAmp +
-            "SysRowVersion=" + SysRowVersion + Utils.strAmp +
-            "SysRef=" + (String.IsNullOrEmpty(SysRef) ? "" : SysRef) + Utils.strAmp +
+            return Common.UrlParamBegin +
+            "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + Utils.AMP +
+            (VisitorFeedbackFK < 1 ? "" : "VisitorFeedbackFK=" + (withParents ? "{" + VisitorFeedbackVisitorFeedbackFK.ToStringUrlParameters(withParents) + "}" : VisitorFeedbackFK.ToString()) + Utils.AMP) +
+            "Filename=" + (String.IsNullOrEmpty(Filename) ? "" : Filename) + Utils.AMP +
+            "FileSize=" + (FileSize == null ? "" : FileSize.ToString()) + Utils.AMP +
+            "MimeType=" + (String.IsNullOrEmpty(MimeType) ? "" : MimeType) + Utils.AMP +
+            "Notes=" + (String.IsNullOrEmpty(Notes) ? "" : Notes) + Utils.AMP +
+            (AttachmentType == null ? "" : "AttachmentType=" + (withParents ? "{" + VisitorFeedbackAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "}" : AttachmentType.ToString()) + Utils.AMP) +
+            "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + Utils.AMP +
+            "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + Utils.AMP +
+            "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + Utils.AMP +
+            "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + Utils.AMP +
+            "IsDeleted=" + IsDeleted + Utils.AMP +
+            "SysRowVersion=" + SysRowVersion + Utils.AMP +
+            "SysRef=" + (String.IsNullOrEmpty(SysRef) ? "" : SysRef) + Utils.AMP +
             "";
 
         }
         //handy function for use in URLs, where the '?' denotes the start of a querystring
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace(Utils.strQuestionMark, "").Replace(Utils.strAmp, "");
+            return ToStringUrlParameters().Replace(Common.UrlParamBegin, "").Replace(Utils.AMP, "");
         }
 
 

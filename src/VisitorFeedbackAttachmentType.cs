@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 			#endregion
 		#region [ Objects / Children ]
 		public virtual async Task<ICollection<VisitorFeedbackAttachment>> VisitorFeedbackAttachmentAttachmentTypes(String sqlFilter = "") {
-			return await DataHelper.ObjectListAsync<VisitorFeedbackAttachment>(this.mVisitorFeedbackAttachmentAttachmentTypes, "VisitorFeedbackAttachmentType", this.EntryID, sqlFilter);
+			return await DataHelper.ObjectListAsync<VisitorFeedbackAttachment>(this.mVisitorFeedbackAttachmentAttachmentTypes, "AttachmentType", this.EntryID, sqlFilter);
 			}
 			#endregion
 		#region [ Setter & Getters ]
@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
 			public int? UpdatedBy { get; set; }
 			public DateTime? UpdatedOn { get; set; }
 			public string VehicleAttachmentTypeName { get; set; }
+			private ICollection<VisitorFeedbackAttachment> mVisitorFeedbackAttachmentAttachmentTypes;
 		}
 	public partial class VisitorFeedbackAttachmentType_Search {
 		public VisitorFeedbackAttachmentType_Search() { }

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        static string _SysDataSP = sys._SysDataSP;
+        static string _SysDataSP = DTO.SysDataSP;
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        string _SysDataSP = sys._SysDataSP;
+        string _SysDataSP = DTO.SysDataSP;
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
         public string Search()

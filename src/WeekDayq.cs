@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Requestq>> RequestqWeekDayqFKs(string sqlFilter = "")
         {
-            return await DTO.Requestq_Select(sqlFilter);
+            return DTO.Requestq_X(sqlFilter);
         }
 
 
@@ -81,5 +81,6 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public string WeekDayName { get; set; }
     }
 }

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_WhtOnContractWhtOnContractFK == null)
 				{
-					_WhtOnContractWhtOnContractFK = SysData.DTO.WhtOnContract($@"WhtOnContract_X {WhtOnContractFK}").Result[0];
+					_WhtOnContractWhtOnContractFK = DTO.WhtOnContract($@"WhtOnContract_X {WhtOnContractFK}").Result[0];
 				}
 
 				return _WhtOnContractWhtOnContractFK;
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_CurrencyCurrencyFK == null)
 				{
-					_CurrencyCurrencyFK = SysData.DTO.Currency($@"Currency_X {CurrencyFK}").Result[0];
+					_CurrencyCurrencyFK = DTO.Currency($@"Currency_X {CurrencyFK}").Result[0];
 				}
 
 				return _CurrencyCurrencyFK;
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_BankAccountBankAccountFK == null)
 				{
-					_BankAccountBankAccountFK = SysData.DTO.BankAccount($@"BankAccount_X {BankAccountFK}").Result[0];
+					_BankAccountBankAccountFK = DTO.BankAccount($@"BankAccount_X {BankAccountFK}").Result[0];
 				}
 
 				return _BankAccountBankAccountFK;
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_CustomerPaidBy == null)
 				{
-					_CustomerPaidBy = SysData.DTO.Customer($@"Customer_X {PaidBy}").Result[0];
+					_CustomerPaidBy = DTO.Customer($@"Customer_X {PaidBy}").Result[0];
 				}
 
 				return _CustomerPaidBy;

@@ -71,11 +71,11 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<WsAccessAccountBalance>> WsAccessAccountBalanceWsAccessAuthorizationTokenFKs(string sqlFilter = "")
             {
-                return await DTO.WsAccessAccountBalance_X("[WsAccessAuthorizationTokenFK]=" + EntryID + " " + (string.IsNullOrWhiteSpace(sqlFilter)? "" : " AND " + sqlFilter) + DTO.SqlOrder);
+                return await DTO.WsAccessAccountBalance("SELECT * FROM [dbo].[tbWsAccessAccountBalance] WHERE [WsAccessAuthorizationTokenFK]=" + EntryID + " " + (string.IsNullOrWhiteSpace(sqlFilter)? "" : " AND " + sqlFilter) + " ORDER BY [EntryID]");
             }
             public virtual async Task<System.Collections.Generic.ICollection<WsAccessAccountStmt>> WsAccessAccountStmtWsAccessAuthorizationTokenFKs(string sqlFilter = "")
             {
-                return await DTO.WsAccessAccountStmt_X("[WsAccessAuthorizationTokenFK]=" + EntryID + " " + (string.IsNullOrWhiteSpace(sqlFilter)? "" : " AND " + sqlFilter) + DTO.SqlOrder);
+                return await DTO.WsAccessAccountStmt("SELECT * FROM [dbo].[tbWsAccessAccountStmt] WHERE [WsAccessAuthorizationTokenFK]=" + EntryID + " " + (string.IsNullOrWhiteSpace(sqlFilter)? "" : " AND " + sqlFilter) + " ORDER BY [EntryID]");
             }
     
 

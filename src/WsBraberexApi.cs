@@ -86,11 +86,11 @@ namespace ErpWeb.Services.Models
 		
 			var param_id = new SqlParameter("@WsBraberexApiID", EntryID);
 			if(sqlFilter == "" || sqlFilter == null)
-				sqlFilter = " WsBraberexApiID=@WsBraberexApiID Order By EntryID ";
+				sqlFilter = " WsBraberexApiFK=@WsBraberexApiID Order By EntryID ";
 			else
-				sqlFilter = " WsBraberexApiID=@WsBraberexApiID And (" + sqlFilter+ ") Order By EntryID";
+				sqlFilter = " WsBraberexApiFK=@WsBraberexApiID And (" + sqlFilter+ ") Order By EntryID";
 
-			return await WsBraberexPmtRequest.Fill_A(param_id, sqlFilter);
+			return DTO.WsBraberexPmtRequest(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsBraberexPmtRequest] WHERE" + sqlFilter, param_id));
 		}
 		
 		public override string ToString()

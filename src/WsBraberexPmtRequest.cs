@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         }
 
         public virtual async Task<ICollection<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransWsBraberexPmtRequestFKs(string sqlFilter = "") {
-            return await DTO.WsBraberexPmtRequestTrans_X("WsBraberexPmtRequestFK="+EntryID , sqlFilter);
+            return await DTO.WsBraberexPmtRequestTrans("SELECT * FROM [dbo].[tbWsBraberexPmtRequestTrans] WHERE WsBraberexPmtRequestFK="+EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
             [System.ComponentModel.DataAnnotations.Schema.InverseProperty("WsBraberexPmtRequestWsBraberexApiFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey(nameof(WsBraberexApiFK))]

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         //Relación FKs
         public virtual async Task<ICollection<WsBrarerexApiPaymentRequest>> WsBrarerexApiPaymentRequestWsBrarerexApiFKs(String sqlFilter = "")
         {
-            return await ErpWeb.Services.MyCode.Functions.GetModelList<WsBrarerexApiPaymentRequest>("WsBrarerexApiPaymentRequest", sqlFilter);
+            return DTO.WsBrarerexApiPaymentRequest(await Utils.V("SELECT * FROM [dbo].[tbWsBrarerexApiPaymentRequest] WHERE WsBrarerexApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter("@EntryID", EntryID)));
         }
 
         public static string SysDataSP { private get; set; } = "Sp.[cnsa_BrarerexApi]";

@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsBrarerexApiPaymentRequestFKs(string sqlFilter = "")
         {
-            return ((await CustomerMandateApproval.ALL()).data).Where(a => a.WsBrarerexApiPaymentRequestFK == this.EntryID).ToList();
+            return DTO.CustomerMandateApproval(await Utils.V(CustomerMandateApproval.ALL())).Where(a => a.WsBrarerexApiPaymentRequestFK == this.EntryID).ToList();
         }
 		#endregion //CustomerMandateApprovalWsBrarerexApiPaymentRequestFKs
 	
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<WsBrarerexApiPaymentRequestTrans>> WsBrarerexApiPaymentRequestTransWsBrarerexApiPaymentRequestFKs(string sqlFilter = "")
         {
-            return ((await WsBrarerexApiPaymentRequestTrans.ALL()).data).Where(a => a.WsBrarerexApiPaymentRequestFK == this.EntryID).ToList();
+            return DTO.WsBrarerexApiPaymentRequestTrans(await Utils.V(WsBrarerexApiPaymentRequestTrans.ALL())).Where(a => a.WsBrarerexApiPaymentRequestFK == this.EntryID).ToList();
         }
 		#endregion //WsBrarerexApiPaymentRequestTransWsBrarerexApiPaymentRequestFKs
 		

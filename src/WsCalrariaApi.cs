@@ -17,6 +17,14 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string _TableName => "tbWsCalrariaApi";
         /// <summary>
+        /// Queries of the rows of an EntryID or a FunctionName (the value follows).
+        /// </summary>
+        public static class Filter
+        {
+            public const string _EntryID = "SELECT * FROM tbWsCalrariaApi WHERE EntryID = ";
+            public const string _FunctionName = "SELECT * FROM tbWsCalrariaApi WHERE FunctionName = ";
+        }
+        /// <summary>
         /// There are no comments for _SelectSQL in the schema.
         /// </summary>
         public string _SelectSQL => @"

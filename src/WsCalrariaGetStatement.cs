@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
 
          public async virtual Task<ICollection<WsCalrariaGetStatementTrans>> WsCalrariaGetStatementTransWsCalrariaGetStatementFKs(string sqlFilter = "")
         {
-                return await DTO.WsCalrariaGetStatementTrans_X(DbTableName: "erp.tbWsCalrariaGetStatementTrans", GetOneWhatClause: "WsCalrariaGetStatementFK = " + EntryID.ToString() + sqlFilter);
+                return await DTO.WsCalrariaGetStatementTrans("SELECT * FROM erp.tbWsCalrariaGetStatementTrans WHERE WsCalrariaGetStatementFK = " + EntryID.ToString() + sqlFilter);
         }
         /*----------------------------------
          * END: SYS_CHILDREN_INFO 

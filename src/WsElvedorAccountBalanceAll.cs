@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsElvedorAccountBalanceAllTrans> > WsElvedorAccountBalanceAllTransWsElvedorAccountBalanceAllFKs(string sqlFilter = "")
         {
-            return await Task.FromResult(DTOBase.Load<WsElvedorAccountBalanceAllTrans>(DbContext,
+            return await Task.FromResult(DTO.WsElvedorAccountBalanceAllTrans_X(
                 $@"
                     SELECT * FROM [tbWsElvedorAccountBalanceAllTrans] 
             " + sqlFilter));

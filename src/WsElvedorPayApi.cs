@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters(false).Replace("?", "").Replace("EntryID=-1", "").Replace("&", "");
         }
 		
-		public virtual async Task<ICollection<WsElvedorPayMerchant>> WsElvedorPayMerchantWsElvedorPayApiFKs(string sqlFilter = "") { return await WsElvedorPayMerchant.SearchAllAsync(this.SysUserEntryID, this.SysSessionID, this.EntryID, ParentIDs.WsElvedorPayApiFK, sqlFilter); }
+		public virtual async Task<ICollection<WsElvedorPayMerchant>> WsElvedorPayMerchantWsElvedorPayApiFKs(string sqlFilter = "") { return await DataHelper.ObjectListAsync<WsElvedorPayMerchant>(null, "WsElvedorPayApiFK", this.EntryID, sqlFilter); }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

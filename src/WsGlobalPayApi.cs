@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<WsGlobalPayMerchant>> WsGlobalPayMerchantWsGlobalPayApiFKs(string sqlFilter = "")
 		{
 			var xFilter = (string.IsNullOrEmpty(sqlFilter) ? "" : System.String.Concat(" and (", sqlFilter.Trim(), ")"));
-			var result = DbContext.Set<WsGlobalPayMerchant>().SqlQuery("select * from tbWsGlobalPayMerchant where (WsGlobalPayApiID = " + this.EntryID.ToString() + ")" + xFilter + " Order By WsGlobalPayApiID");
+			var result = new ErpDb(Sessions.ConnectionString()).Database.SqlQuery<WsGlobalPayMerchant>("select * from tbWsGlobalPayMerchant where (WsGlobalPayApiID = " + this.EntryID.ToString() + ")" + xFilter + " Order By WsGlobalPayApiID");
 			return await result.ToListAsync();
 		}
 

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WsJalraviaAccountBalance>> WsJalraviaAccountBalanceWsJalraviaApiFKs(string sqlFilter = "")
         {
             WsJalraviaAccountBalance Models = new WsJalraviaAccountBalance();
-            return await Models.ALLCollection(" ", sqlFilter);
+            return await Task.Run(() => DTO.WsJalraviaAccountBalance_X("WsJalraviaApiFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }
         #endregion WsJalraviaAccountBalanceWsJalraviaApiFKs 
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             WsJalraviaAccountStmt Models = new WsJalraviaAccountStmt();
 
-            return await Models.ALLCollection(" ", sqlFilter);
+            return await Task.Run(() => DTO.WsJalraviaAccountStmt_X("WsJalraviaApiFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }
         #endregion WsJalraviaAccountStmtWsJalraviaApiFKs  
 

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsPmtGateWayRequest>> WsPmtGateWayRequestWsPmtGateWayApiFKs(string sqlFilter = "")
         {
-            return await DTO.WsPmtGateWayRequest_Select(sqlFilter);
+            return DTO.WsPmtGateWayRequest_X(sqlFilter);
         }
 
         private Customer _CustomerProviderNameFK;

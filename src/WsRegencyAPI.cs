@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public string _ModelName { get { return "WsRegencyAPI"; } } // Do Not Edit
         public string _TableName { get { return "tbWsRegencyAPI"; } } // Do Not Edit
-        public string _SelectSQL { get { return DTO.WsRegencyAPI_X; } } // Do Not Edit
+        public string _SelectSQL { get { return "SELECT * FROM tbWsRegencyAPI"; } } // Do Not Edit
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;
@@ -98,16 +98,10 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<WsRegencyRequest>> WsRegencyRequestWsRegencyAPIFKs(string sqlFilter = "")
         {
-            return await DTO.WsRegencyRequest_X("" + nameof(DTO.WsRegencyRequest_X)
-                                                             + "." +
-                                                             nameof(WsRegencyRequest.WsRegencyfk)
-                                                             + "="
-                                                             + EntryID
-                                                            + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter)
-                                                             , false);
+            return await DataHelper.ObjectListAsync<WsRegencyRequest>(null, nameof(WsRegencyRequest.WsRegencyAPIFK), EntryID, sqlFilter);
         }
 
-        public static string SysDataSP { private get; set; } = Globals.DTOII_SPSSchema;
+        public static string SysDataSP { private get; set; } = Globals.Globals.DTOII_SPSSchema;
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
@@ -231,7 +225,7 @@ namespace ErpWeb.Services.Models
         private string _SailentValue;
 
         #if REPEAT // built in WsRegencyAPI_Search.cs
-        public string SysDataSP { private get; set; } = Globals.DTOII_SPSSchema;
+        public string SysDataSP { private get; set; } = Globals.Globals.DTOII_SPSSchema;
         #endif
 
         #if REPEAT // built in WsRegencyAPI_Search.cs

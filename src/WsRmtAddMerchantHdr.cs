@@ -85,13 +85,13 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<WsRmtAddMerchantIn>> WsRmtAddMerchantInWsRmtAddMerchantHdrFKs(string sqlFilter = "")
 		{
 			await Task.CompletedTask;
-			return DTO.WsRmtAddMerchantIn_X(ref sqlFilter, this);;
+			return DTO.WsRmtAddMerchantIn(await MyCode.Utils.V("SELECT * FROM [dbo].[tbWsRmtAddMerchantIn] WHERE WsRmtAddMerchantHdrFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter("@EntryID", EntryID)));
 		}
 		
 		public virtual async Task<ICollection<WsRmtAddMerchantOut>> WsRmtAddMerchantOutWsRmtAddMerchantHdrFKs(string sqlFilter = "")
 		{
 			await Task.CompletedTask;
-			return DTO.WsRmtAddMerchantOut_X(ref sqlFilter, this);;
+			return DTO.WsRmtAddMerchantOut(await MyCode.Utils.V("SELECT * FROM [dbo].[tbWsRmtAddMerchantOut] WHERE WsRmtAddMerchantHdrFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new SqlParameter("@EntryID", EntryID)));
 		}
 		
 		[ForeignKey("WsRmtGatewayFunctionsFK"), InverseProperty("WsRmtAddMerchantHdrWsRmtGatewayFunctionsFKs")]

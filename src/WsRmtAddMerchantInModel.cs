@@ -21,37 +21,37 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return SysData; } set { SysData = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, DefalutValues.NullString) + ",'"
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, DefalutValues.NullString) + "'"
+            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Consts.strNull) + ",'"
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Consts.strNull) + "'"
                 + ",'GetWsRmtAddMerchantIn'" + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
                 + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, DefalutValues.NullString) + ",'"
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, DefalutValues.NullString) + "'"
+            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Consts.strNull) + ",'"
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Consts.strNull) + "'"
                 + ",'GetWsRmtAddMerchantInRowFirst'" + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, DefalutValues.NullString) + ",'"
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, DefalutValues.NullString) + "'"
+            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Consts.strNull) + ",'"
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Consts.strNull) + "'"
                 + ",'GetWsRmtAddMerchantInRowLast'" + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, DefalutValues.NullString) + ",'"
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, DefalutValues.NullString) + "'"
+            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Consts.strNull) + ",'"
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Consts.strNull) + "'"
                 + ",'GetWsRmtAddMerchantInRowPrevious'" + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, DefalutValues.NullString) + ",'"
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, DefalutValues.NullString) + "'"
+            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Consts.strNull) + ",'"
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Consts.strNull) + "'"
                 + ",'GetWsRmtAddMerchantInRowNext'" + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }

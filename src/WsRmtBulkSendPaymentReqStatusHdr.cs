@@ -13,6 +13,7 @@ namespace ErpWeb.Services.Models
 		private static string _SysDataSP = "sp_autocomplete_json";
 		public string _ModelName { get { return "WsRmtBulkSendPaymentReqStatusHdr"; } }
 		public string _TableName { get { return "tbWsRmtBulkSendPaymentReqStatusHdr"; } }
+		public const string TABLE_NAME = "tbWsRmtBulkSendPaymentReqStatusHdr";
 		public string _SelectSQL { get { return "select XUserRights.CanUpdate,XUserRights.CanCreate,XUserRights.CanDelete,vwU_WsRmtBulkSendPaymentReqStatusHdr.* from vwU_WsRmtBulkSendPaymentReqStatusHdr  LEFT OUTER JOIN  dbo.tb_vwUserRights_X (@UserEntryID, '/vw/WsRmtBulkSendPaymentReqStatusHdr') as XUserRights ON 1=1 "; } }
 		public override string ToString()
 		{
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusInWsRmtBulkSendPaymentReqStatusHdrFKs(string sqlFilter = "")
 		{
-			return await WsRmtBulkSendPaymentReqStatusIn.SelectRowsAsync(" WHERE XUserRights.AllowAccess=1 and WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
+			return await DTO.WsRmtBulkSendPaymentReqStatusIn(" WHERE XUserRights.AllowAccess=1 and WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
 		}
 		private WsRmtGatewayFunctions _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK;
 
@@ -71,11 +72,11 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<WsRmtBulkSendPaymentReqStatusOut>> WsRmtBulkSendPaymentReqStatusOutWsRmtBulkSendPaymentReqStatusHdrFKs(string sqlFilter = "")
 		{
-			return await WsRmtBulkSendPaymentReqStatusOut.SelectRowsAsync(" WHERE XUserRights.AllowAccess=1 and WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
+			return await DTO.WsRmtBulkSendPaymentReqStatusOut(" WHERE XUserRights.AllowAccess=1 and WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<WsRmtBulkSendPaymentReqStatusOutDetails>> WsRmtBulkSendPaymentReqStatusOutDetailsWsRmtBulkSendPaymentReqStatusHdrFKs(string sqlFilter = "")
 		{
-			return await WsRmtBulkSendPaymentReqStatusOutDetails.SelectRowsAsync(" WHERE XUserRights.AllowAccess=1 and WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
+			return await DTO.WsRmtBulkSendPaymentReqStatusOutDetails(" WHERE XUserRights.AllowAccess=1 and WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
 		}
 		private CustomerBankAccount _CustomerBankAccountSenderFK;
 

@@ -92,7 +92,7 @@ int _EntryID;
     {
         try
         {
-			return EntityUtils2<WsRmtDeactivateMerchantIn>.ApiReadListByID("TB_WSRMT_DEACTIVATE_MERCHANT_IN.WSRMT_DEACTIVATE_MERCHANT_HDR_FK", this.EntryID.ToString(), sqlFilter,0,0);
+			return DTO.WsRmtDeactivateMerchantIn(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsRmtDeactivateMerchantIn] WHERE WsRmtDeactivateMerchantHdrFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
         catch (Exception ex)
         {
@@ -103,7 +103,7 @@ int _EntryID;
     {
         try
         {
-			return EntityUtils2<WsRmtDeactivateMerchantOut>.ApiReadListByID("TB_WSRMT_DEACTIVATE_MERCHANT_OUT.WSRMT_DEACTIVATE_MERCHANT_HDR_FK", this.EntryID.ToString(), sqlFilter,0,0);
+			return DTO.WsRmtDeactivateMerchantOut(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsRmtDeactivateMerchantOut] WHERE WsRmtDeactivateMerchantHdrFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
 		}
         catch (Exception ex)
         {

@@ -104,6 +104,13 @@ namespace ErpWeb.Services.Models
 
         #region Stored Procedures' Executions
         public static string SysDataSP { private get; set; } = A.OTWB.B(992571);
+        /// <summary>The table the CRUD methods save to.</summary>
+        public static string iSql = "dbo.tbWsRmtDeactivateMerchantOut";
+        /// <summary>The query of the row with this EntryID.</summary>
+        public static string ByPK(int id)
+        {
+            return "SELECT * FROM " + iSql + " WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture);
+        }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) 

@@ -126,5 +126,12 @@ namespace ErpWeb.Services.Models
         public bool ShowDetailedBalances { get; set; }
         public string SinkTransactionRef { get; set; }
         public int WsStanbicApiFK { get; set; }
+        public string CompanyId { get; set; }
+        public DateTime DateRequested { get; set; }
+        public decimal? AvailableBalance { get; set; }
+        public decimal? ClearedBalance { get; set; }
+        public decimal? WithdrawableAmount { get; set; }
+        public decimal? UnClearedBalanceAmount { get; set; }
+        public string Href { get; set; }
     }
 }

@@ -199,8 +199,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter"> filter on this Dbo.sp_WsStanbicAccountBalance_Select   @SqlFilter = [Api]  =" + EntryID </param>
         public async virtual Task<ICollection<WsStanbicAccountBalance>> WsStanbicAccountBalanceWsStanbicApiFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.Controllers.WsStanbicAccountBalancesController.GetDataIQueryable(
-				new ErpWeb.Services.Models.WsStanbicAccountBalance_Search {SqlFilter = "[Api]=" + EntryID});
+            return DTO.WsStanbicAccountBalance(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsStanbicAccountBalance] WHERE WsStanbicApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         } // WsStanbicAccountBalanceWsStanbicApiFKs
 
         /// <summary>
@@ -209,8 +208,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter"> filter on this Dbo.sp_WsStanbicAccountStmt_Select   @SqlFilter = [Api]  =" + EntryID </param>
         public async virtual Task<ICollection<WsStanbicAccountStmt>> WsStanbicAccountStmtWsStanbicApiFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.Controllers.WsStanbicAccountStmtsController.GetDataIQueryable(
-				new ErpWeb.Services.Models.WsStanbicAccountStmt_Search {SqlFilter = "[Api]=" + EntryID});
+            return DTO.WsStanbicAccountStmt(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbWsStanbicAccountStmt] WHERE WsStanbicApiFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         } // WsStanbicAccountStmtWsStanbicApiFKs
 
 

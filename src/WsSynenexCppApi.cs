@@ -76,13 +76,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsSynenexCppMerchant>> WsSynenexCppMerchantWsSynenexCppApiFKs(string sqlFilter = "")
         {
-            TablesLogic tl = new TablesLogic();
             sqlFilter = sqlFilter.Replace("'", "''");
             string SQLcmd = "EXEC " + SysDataSP + ".sp_WsSynenexCppApi_WsSynenexCppMerchants"
                 + " @WsSynenexCppApiFK=" + EntryID.ToString()
                 + ",@SQLFilter='" + sqlFilter + "'";
-            DataTable DT = await Task.Run(() => tl.LoadDataTable(SQLcmd));
-            return DataTableToList.ToListofT<WsSynenexCppMerchant>(DT);
+            DataTable DT = await Utils.GetDTAsync(SQLcmd);
+            return Utils.ConvertClassFromDataTable<WsSynenexCppMerchant>(DT);
         }
 
         public static string SysDataSP { private get { return _System; } set { _System = value; } }

@@ -90,10 +90,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<ErpWeb.Services.Models.WsTsaRcRequest>> WsTsaRcRequestWsTsaRcAPIFKs(string sqlFilter="")
         {
-            sqlFilter += (Utils.WhereAndOr(sqlFilter)) + $"EntryID={this.EntryID}";
-            var select = WsTsaRcRequest.RowsWhere(sqlFilter);
-            var ret = await Utils.SQLExec(typeof(ErpWeb.Services.Models.WsTsaRcRequest), new Libs.DB.Connection(), select);
-            return (ICollection<ErpWeb.Services.Models.WsTsaRcRequest>)ret;
+            return DTO.WsTsaRcRequest(await Utils.V("SELECT * FROM [dbo].[tbWsTsaRcRequest] WHERE WsTsaRcAPIFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", this.EntryID)));
         }
 
         // Special variables

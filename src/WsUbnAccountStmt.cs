@@ -199,10 +199,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsUbnAccountStmtTrans>> WsUbnAccountStmtTransWsUbnAccountStmtFKs(string sqlFilter = "")
         {
-            // Loads the transactions for this statement through the transaction model's procedure
-            // name and the session parameters. sqlFilter defaults to empty and is passed through
-            // Utils.valNull.
-            return await DTO.WsUbnAccountStmtTrans_X(WsUbnAccountStmtTrans.SysDataSP + Utils.ToSqlParameters(Sessions.UserEntryID, Sessions.SessionID) + "&sqlFilter=" + Utils.valNull(sqlFilter));
+            // Loads the transactions whose WsUbnAccountStmtFK is this statement, with sqlFilter
+            // as a further condition.
+            return await DataHelper.ObjectListAsync<WsUbnAccountStmtTrans>(null, "WsUbnAccountStmtFK", EntryID, sqlFilter);
         }
 
         #endregion

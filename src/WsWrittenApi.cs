@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region Methods
-        private static string _SysDataSP = MyCode.Consts.SysDataSP;
+        private static string _SysDataSP = Sessions.DefaultSysDataSP;
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string _ModelName { get { return @"WsWrittenApi"; } }
         public string _TableName { get { return @"tbWsWrittenApi"; } }

@@ -238,6 +238,62 @@ namespace ErpWeb.Services.Models
         public Int32? SelectionPurposeFK { get; set; }
         public Int32? SenderFK { get; set; }
         public Int32? WsWrittenApiFK { get; set; }
+        // Columns read by DTO.244.cs (WsWrittenPayment reader) that no file declared.
+        public int ApprovalSupervisor { get; set; }
+        public string ApprovalSupervisorImg { get; set; }
+        public string BeneficiaryAccount { get; set; }
+        public int BeneficiaryBankKodu { get; set; }
+        public int BeneficiaryCity { get; set; }
+        public int BeneficiaryCountry { get; set; }
+        public int BeneficiaryCurrency { get; set; }
+        public string BeneficiaryIban { get; set; }
+        public string BeneficiaryName { get; set; }
+        public string BeneficiaryPurposeCode { get; set; }
+        public string BeneficiaryPurposeText { get; set; }
+        public string ChargeAccount { get; set; }
+        public long ChargeBranch { get; set; }
+        public string ChargeBranchCode { get; set; }
+        public int ChargeCity { get; set; }
+        public int ChargeCountry { get; set; }
+        public string ChargeCustomerNo { get; set; }
+        public string ChargeIban { get; set; }
+        public string ChargeName { get; set; }
+        public string ChargeNano { get; set; }
+        public string ChargePurposeCode { get; set; }
+        public string ChargePurposeText { get; set; }
+        public string ChargeTcKimlik { get; set; }
+        public string ChargeVkn { get; set; }
+        public string DocNumber { get; set; }
+        public double FeeAmount { get; set; }
+        public int FeeCurrency { get; set; }
+        public int FeeExplanationNo { get; set; }
+        public int FeeType { get; set; }
+        public double FxRate { get; set; }
+        public int FxType { get; set; }
+        public Guid Guid { get; set; }
+        public int ChargeType { get; set; }
+        public DateTime WrittenDatetime { get; set; }
+        public string Instructions { get; set; }
+        public string InvoiceNumber { get; set; }
+        public bool IsScanned { get; set; }
+        public int LegalCapacity { get; set; }
+        public long PayrollDocNo { get; set; }
+        public long PayrollPersonNo { get; set; }
+        public int ReceiptFlag { get; set; }
+        public string ReferenceNo { get; set; }
+        public int RegulationType { get; set; }
+        public int Status { get; set; }
+        public string StatusDescription { get; set; }
+        public string StatusDescriptionTr { get; set; }
+        public string StatusDescriptionAp { get; set; }
+        public string StatusDescriptionUk { get; set; }
+        public DateTime StatusValueDate { get; set; }
+        public int Style { get; set; }
+        public string UserIban { get; set; }
+        public DateTime ValueDate { get; set; }
+        public long WsBranchId { get; set; }
+        public int Channel { get; set; }
+        public long ModuleCode { get; set; }
     }
 
 

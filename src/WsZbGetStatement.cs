@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl() { return ToStringUrlParameters().Replace(";", "").Replace("dbStr", "").Replace("&", ""); }
 
 		// Available for child collections:
-		public virtual async Task<ICollection<WsZbGetStatementTrans>> WsZbGetStatementTransWsZbGetStatementFKs(string sqlFilter = "") { return await ErpWeb.Services.MyCode.Utils.Rd<ICollection<WsZbGetStatementTrans>>($@"{SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, 'EntryID', '{Utils.SingleQuotes(sqlFilter)}', 'WsZbGetStatementFK', '{Utils.SingleQuotes(EntryID.ToString())}'"); }
+		public virtual async Task<ICollection<WsZbGetStatementTrans>> WsZbGetStatementTransWsZbGetStatementFKs(string sqlFilter = "") { return await DTO.WsZbGetStatementTrans($@"{SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, 'EntryID', '{Utils.SingleQuotes(sqlFilter)}', 'WsZbGetStatementFK', '{Utils.SingleQuotes(EntryID.ToString())}'"); }
 
 		// Available for parents:
 		[InverseProperty("WsZbGetStatementWsZbApiFKs")]

@@ -283,13 +283,10 @@ namespace ErpWeb.Services.Models
                 Console.WriteLine(MyUtils.LINENUMBER() + "Please load " + ToString() + " before read child:" 
                                   + " XSysClientCategoryListClientFKs");
             
-            Console.WriteLine($"{MyUtils.LINENUMBER()} Read from classFile:{ErpUtils.ModelClassPath}{XSysClientCategoryList.graphQLInnerCall( EntryID )}");
-            Console.WriteLine($"??? ^^C^^{XSysClientCategoryList.graphQLInnerCall( EntryID )}^^C^^");
             var child = new XSysClientCategoryList();
-            return await sqlFilter.SqlListAsync($"{ErpUtils.SelectSql(child._TableName)} WHERE "
+            return DTO.XSysClientCategoryList(await Utils.V($"{ErpUtils.SelectSql(child._TableName)} WHERE "
                                                                        + $" [{child._TableName}].[ClientID] = "
-                                                                       + EntryID + sqlFilter, child._ModelName, 
-                0, 0);
+                                                                       + EntryID + sqlFilter));
         }
         /// <summary>
         /// Child XSysClientMenuxSysClientFKs where [tbxSysClientMenu].[ClientID] point to this entity (FK_tbxSysClientMenu_tbxSysClient)
@@ -300,13 +297,10 @@ namespace ErpWeb.Services.Models
                 Console.WriteLine(MyUtils.LINENUMBER() + "Please load " + ToString() + " before read child:" 
                                   + " XSysClientMenuxSysClientFKs");
             
-            Console.WriteLine($"{MyUtils.LINENUMBER()} Read from classFile:{ErpUtils.ModelClassPath}{XSysClientMenu.graphQLInnerCall( EntryID )}");
-            Console.WriteLine($"??? ^^C^^{XSysClientMenu.graphQLInnerCall( EntryID )}^^C^^");
             var child = new XSysClientMenu();
-            return await sqlFilter.SqlListAsync($"{ErpUtils.SelectSql(child._TableName)} WHERE "
+            return DTO.XSysClientMenu(await Utils.V($"{ErpUtils.SelectSql(child._TableName)} WHERE "
                                                                        + $" [{child._TableName}].[ClientID] = "
-                                                                       + EntryID + sqlFilter, child._ModelName, 
-                0, 0);
+                                                                       + EntryID + sqlFilter));
         }
         /// <summary>
         /// Child XSysMenuCategoryxSysClientFKs where [tbxSysMenuCategory].[ClientID] point to this entity (FK_tbxSysMenuCategory_tbxSysClient)
@@ -317,13 +311,10 @@ namespace ErpWeb.Services.Models
                 Console.WriteLine(MyUtils.LINENUMBER() + "Please load " + ToString() + " before read child:" 
                                   + " XSysMenuCategoryxSysClientFKs");
             
-            Console.WriteLine($"{MyUtils.LINENUMBER()} Read from classFile:{ErpUtils.ModelClassPath}{XSysMenuCategory.graphQLInnerCall( EntryID )}");
-            Console.WriteLine($"??? ^^C^^{XSysMenuCategory.graphQLInnerCall( EntryID )}^^C^^");
             var child = new XSysMenuCategory();
-            return await sqlFilter.SqlListAsync($"{ErpUtils.SelectSql(child._TableName)} WHERE "
+            return DTO.XSysMenuCategory(await Utils.V($"{ErpUtils.SelectSql(child._TableName)} WHERE "
                                                                        + $" [{child._TableName}].[ClientID] = "
-                                                                       + EntryID + sqlFilter, child._ModelName, 
-                0, 0);
+                                                                       + EntryID + sqlFilter));
         }
 
         public static string SysDataSP { private get; set; } = ErpUtils.SysAdmin+ "SysDataSP";

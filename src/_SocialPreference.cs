@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
 		#region "One to Many: {ForeignKey: ""[SocialPreferenceFK]"", InversePropertyName: ""[NoncorporateSocialPreferenceSocialPreferenceFKs]"", AssociationName: ""[SocialPreferenceSocialPreferenceFK]"", SourceEndProperty: ""SocialPreferenceSocialPreferenceFK"", TargetEndProperty: ""NoncorporateSocialPreferenceSocialPreferenceFKs"" }"
 		public virtual async Task<ICollection<NoncorporateSocialPreference>> NoncorporateSocialPreferenceSocialPreferenceFKs(string sqlFilter=""/*Ex: "[Notes]=1"*/){
-			return await DTO.SocialPreferenceNoncorporateSocialPreference_NoncorporateSocialPreferenceSocialPreferenceFKX("[SocialPreferenceFK] = " + EntryID + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+			return await DataHelper.ObjectListAsync<NoncorporateSocialPreference>(null, "SocialPreferenceFK", EntryID, sqlFilter);
 		}
 		#endregion
 

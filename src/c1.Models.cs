@@ -254,9 +254,8 @@ public CaseFiling() { }
 	{ // CFP1.cs
     // Each call creates its own DTO and runs a new query by EntryID, so nothing here is cached.
     // The optional sqlFilter is handed on unchanged.
-    var DTO=new ErpWeb.Services.MyCode.DTO();
     {
-      var c=await DTO.CaseFilingAttachment_YCaseFilingCaseFilingFKsAsync(this.EntryID,
+      var c=DTO.CaseFilingAttachment_X("SELECT * FROM tbCaseFilingAttachment WHERE CaseFilingFK=" + this.EntryID +
       sqlFilter);
   		return c;
   	}
@@ -265,9 +264,8 @@ public CaseFiling() { }
 	public virtual async Task<ICollection<CaseRuling>
     >CaseRulingCaseFilingFKs(string sqlFilter="")
 	{ // CFP1.cs
-    var DTO=new ErpWeb.Services.MyCode.DTO();
     {
-      var c=await DTO.CaseRuling_YCaseFilingCaseFilingFKsAsync(this.EntryID,
+      var c=DTO.CaseRuling_X("SELECT * FROM tbCaseRuling WHERE CaseFilingFK=" + this.EntryID +
       sqlFilter);
   		return c;
   	}
@@ -276,9 +274,8 @@ public CaseFiling() { }
 	public virtual async Task<ICollection<FilingService>
     >FilingServiceCaseFilingFKs(string sqlFilter="")
 	{ // CFP1.cs
-    var DTO=new ErpWeb.Services.MyCode.DTO();
     {
-      var c=await DTO.FilingService_YCaseFilingCaseFilingFKsAsync(this.EntryID,
+      var c=DTO.FilingService_X("SELECT * FROM tbFilingService WHERE CaseFilingFK=" + this.EntryID +
       sqlFilter);
   		return c;
   	}

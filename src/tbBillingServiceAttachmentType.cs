@@ -47,6 +47,11 @@ namespace ErpWeb.Services.Models
         }
 
 
+        /// <summary>Whether a property was set since the object was made.</summary>
+        [NotMapped]public bool IsVisualDirty { get; private set; }
+        /// <summary>Marks the object as changed (the property setters call it).</summary>
+        private void Try_SetVisualDirty() { IsVisualDirty = true; }
+
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private int _EntryID; [NotMapped]public virtual int EntryID { get { return _EntryID; } set { _EntryID = value; Try_SetVisualDirty(); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _BillingServiceAttachmentTypeName; [NotMapped]public virtual string BillingServiceAttachmentTypeName { get { return _BillingServiceAttachmentTypeName; } set { _BillingServiceAttachmentTypeName = value; Try_SetVisualDirty(); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private bool _IsRequired; [NotMapped]public virtual bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; Try_SetVisualDirty(); } }

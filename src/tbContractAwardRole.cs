@@ -87,10 +87,7 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<ICollection<ContractAwardee>> ContractAwardeeContractAwardRoleFKs(string sqlFilter = "")
                     {
 
-                            var _db = new ErpWeb.Data.dbEduERPEntities(DBConnections.CreateEntityConnectionString());
-                            List<ContractAwardee> _result = await _db.ContractAwardee.SqlQuery(ContractAwardee.SysDataSP + ".[DataAction_Read] " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",  @sqlFilter , " + EntryID.ToString(), new SqlParameter("@sqlFilter", sqlFilter)).ToListAsync();
-                            _db.Database.Connection.Close();
-                            return _result;
+                            return await DataHelper.ObjectListAsync<ContractAwardee>(null, "ContractAwardRoleFK", EntryID, sqlFilter);
 
                     }
         #endregion Navigation Methods

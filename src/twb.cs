@@ -96,8 +96,8 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<SupportAttachment>> SupportAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            ContextDB db = new ContextDB();
-            Task<ICollection<SupportAttachment>> task = db.Database.SqlQuery<SupportAttachment_virtual>(global::A.OTWB.B(614580) + sqlFilter + global::A.OTWB.B(614597) + this.EntryID).ToListAsync().ContinueWith(items => (ICollection<SupportAttachment>)items.Result.Cast<SupportAttachment>().ToList());
+            ErpDb db = new ErpDb();
+            Task<ICollection<SupportAttachment>> task = db.Database.SqlQuery<SupportAttachment>(global::A.OTWB.B(614580) + sqlFilter + global::A.OTWB.B(614597) + this.EntryID).ToListAsync().ContinueWith(items => (ICollection<SupportAttachment>)items.Result.Cast<SupportAttachment>().ToList());
             ICollection<SupportAttachment> result = await task;
             ICollection<SupportAttachment> result2 = ((task.Status == TaskStatus.RanToCompletion) ? result : null);
             return result2;
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<EmployeeSuspended>> EmployeeSuspendedSuspensionTypeFKs(string sqlFilter = "")
         {
-            ContextDB db = new ContextDB();
+            ErpDb db = new ErpDb();
             Task<ICollection<EmployeeSuspended>> task = db.Database.SqlQuery<EmployeeSuspended_virtual>(global::A.OTWB.B(614580) + sqlFilter + global::A.OTWB.B(404540) + this.EntryID).ToListAsync().ContinueWith(items => (ICollection<EmployeeSuspended>)items.Result.Cast<EmployeeSuspended>().ToList());
             ICollection<EmployeeSuspended> result = await task;
             ICollection<EmployeeSuspended> result2 = ((task.Status == TaskStatus.RanToCompletion) ? result : null);

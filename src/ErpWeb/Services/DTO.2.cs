@@ -28,7 +28,7 @@ using (rdr){if (rdr==null)return null;List<PayHistory> s=new List<PayHistory>();
 /// </summary>
 #if REPEAT // built in DTO.313.cs
 public static async Task<List<PayItem>> PayItem(string sql){
-return PayItem(await Utils.Q(sql,true));
+return PayItem(await Utils.V(sql));
 }
 #endif
 
@@ -52,7 +52,7 @@ using (rdr)
 
 #if REPEAT // built in DTO.313.cs
 public static async Task<List<PayItemSchedule>> PayItemSchedule(string sql){
-return PayItemSchedule(await Utils.Q(sql,true));
+return PayItemSchedule(await Utils.V(sql));
 }
 #endif
 
@@ -70,7 +70,7 @@ using (rdr)
 
 #if REPEAT // built in DTO.313.cs
 public static async Task<List<PayRollProcess>> PayRollProcess(string sql){
-return PayRollProcess(await Utils.Q(sql,true));
+return PayRollProcess(await Utils.V(sql));
 }
 #endif
 
@@ -86,7 +86,7 @@ public static List<PayRollProcess> PayRollProcess(SqlDataReader rdr)
 {if (rdr==null)return null;List<PayRollProcess> s=new List<PayRollProcess>();while (rdr.Read()){PayRollProcess t=new PayRollProcess{EntryID=Utils.GetDBInt32(rdr[A.OTWB.B(29234)],0),PayRollProcessName=Utils.GetDBString(rdr[A.OTWB.B(163535)],""),pYear=Utils.GetDBInt16(rdr[A.OTWB.B(46193)],0),pMonth=Utils.GetDBByte(rdr[A.OTWB.B(46223)],0),IsClosed=Utils.GetDBBool(rdr[A.OTWB.B(52463)],false),ClosedDate=Utils.GetDBDateTimeNull(rdr[A.OTWB.B(52480)]),CreatedBy=Utils.GetDBInt32Null(rdr[A.OTWB.B(29451)]),CreatedOn=Utils.GetDBDateTimeNull(rdr[A.OTWB.B(29470)]),UpdatedBy=Utils.GetDBInt32Null(rdr[A.OTWB.B(29489)]),UpdatedOn=Utils.GetDBDateTimeNull(rdr[A.OTWB.B(29508)]),IsDeleted=Utils.GetDBBool(rdr[A.OTWB.B(29527)],false),SysRowVersion=Utils.GetDBInt64(rdr[A.OTWB.B(29546)],0),DepartmentFK=Utils.GetDBInt32Null(rdr[A.OTWB.B(42574)]),SysRef=Utils.GetDBString(rdr[A.OTWB.B(29573)],""),};s.Add(t);}return s;}}
 
 public static async Task<List<PayRollProcessDetails>> PayRollProcessDetails(string sql){
-return PayRollProcessDetails(await Utils.Q(sql,true));
+return PayRollProcessDetails(await Utils.V(sql));
 }
 
 public static List<PayRollProcessDetails> PayRollProcessDetails_X(string sql){
@@ -109,7 +109,7 @@ if (rdr==null) return null;List<PayRollProcessDetails> s=new List<PayRollProcess
 
 
 public static async Task<List<PayrollFiling>> PayrollFiling(string sql){
-return PayrollFiling(await Utils.Q(sql,true));
+return PayrollFiling(await Utils.V(sql));
 }
 
 public static List<PayrollFiling> PayrollFiling_X(string sql){
@@ -132,7 +132,7 @@ if (rdr==null) return null;List<PayrollFiling> s=new List<PayrollFiling>();while
 
 
 public static async Task<List<PayrollFilingAttachment>> PayrollFilingAttachment(string sql){
-return PayrollFilingAttachment(await Utils.Q(sql,true));
+return PayrollFilingAttachment(await Utils.V(sql));
 }
 
 public static List<PayrollFilingAttachment> PayrollFilingAttachment_X(string sql){
@@ -151,7 +151,7 @@ return s;
 }
 
 public static async Task<List<PayrollFilingAttachmentType>> PayrollFilingAttachmentType(string sql){
-return PayrollFilingAttachmentType(await Utils.Q(sql,true));
+return PayrollFilingAttachmentType(await Utils.V(sql));
 }
 
 public static List<PayrollFilingAttachmentType> PayrollFilingAttachmentType_X(string sql){
@@ -174,7 +174,7 @@ if (rdr!=null){((IDisposable)rdr).Dispose();}}}
 /// which then owns and disposes it.
 /// </summary>
 public static async Task<List<PayrollFilingDetail>> PayrollFilingDetail(string sql){
-return PayrollFilingDetail(await Utils.Q(sql,true));
+return PayrollFilingDetail(await Utils.V(sql));
 }
 
 public static List<PayrollFilingDetail> PayrollFilingDetail_X(string sql){

@@ -34,7 +34,7 @@ namespace Models{
 			// The awaited reader is also disposed by the reader overload it is handed to.
 			// Disposing a SqlDataReader twice is harmless, so this outer using only matters if the
 			// reader overload is never reached.
-			using(var rdr = await ErpWeb.Services.MyCode.DB.GetDataReader(sql)){
+			using(var rdr = await ErpWeb.Services.MyCode.Utils.V(sql)){
 				// A null reader returns null here rather than an empty list. This matches the
 				// reader overload, so both overloads report the same way.
 				if(rdr == null) return null;
@@ -71,7 +71,7 @@ namespace Models{
 			}
 		}
 		public static async Task<List<HotelRoomAmenity>> HotelRoomAmenity(string sql){
-			using(var rdr = await ErpWeb.Services.MyCode.DB.GetDataReader(sql)){
+			using(var rdr = await ErpWeb.Services.MyCode.Utils.V(sql)){
 				if(rdr == null) return null;
 				return HotelRoomAmenity(rdr);
 			}
@@ -95,7 +95,7 @@ namespace Models{
 			}
 		}
 		public static async Task<List<HotelRoomCategory>> HotelRoomCategory(string sql){
-			using(var rdr = await ErpWeb.Services.MyCode.DB.GetDataReader(sql)){
+			using(var rdr = await ErpWeb.Services.MyCode.Utils.V(sql)){
 				if(rdr == null) return null;
 				return HotelRoomCategory(rdr);
 			}
@@ -125,7 +125,7 @@ namespace Models{
 		/// keep all three so that callers can switch between them.
 		/// </summary>
 		public static async Task<List<JudicialCourt>> JudicialCourt(string sql){
-			using(var rdr = await ErpWeb.Services.MyCode.DB.GetDataReader(sql)){
+			using(var rdr = await ErpWeb.Services.MyCode.Utils.V(sql)){
 				if(rdr == null) return null;
 				return JudicialCourt(rdr);
 			}
@@ -147,7 +147,7 @@ namespace Models{
 			}
 		}
 		public static async Task<List<MedicalHospital>> MedicalHospital(string sql){
-			using(var rdr = await ErpWeb.Services.MyCode.DB.GetDataReader(sql)){
+			using(var rdr = await ErpWeb.Services.MyCode.Utils.V(sql)){
 				if(rdr == null) return null;
 				return MedicalHospital(rdr);
 			}
@@ -171,7 +171,7 @@ namespace Models{
 			}
 		}
 		public static async Task<List<PatientAdmission>> PatientAdmission(string sql){
-			using(var rdr = await ErpWeb.Services.MyCode.DB.GetDataReader(sql)){
+			using(var rdr = await ErpWeb.Services.MyCode.Utils.V(sql)){
 				if(rdr == null) return null;
 				return PatientAdmission(rdr);
 			}
@@ -195,7 +195,7 @@ namespace Models{
 			}
 		}
 		public static async Task<List<RoomCategory>> RoomCategory(string sql){
-			using(var rdr = await ErpWeb.Services.MyCode.DB.GetDataReader(sql)){
+			using(var rdr = await ErpWeb.Services.MyCode.Utils.V(sql)){
 				if(rdr == null) return null;
 				return RoomCategory(rdr);
 			}
@@ -219,7 +219,7 @@ namespace Models{
 			}
 		}
 		public static async Task<List<School>> School(string sql){
-			using(var rdr = await ErpWeb.Services.MyCode.DB.GetDataReader(sql)){
+			using(var rdr = await ErpWeb.Services.MyCode.Utils.V(sql)){
 				if(rdr == null) return null;
 				return School(rdr);
 			}
@@ -248,7 +248,7 @@ namespace Models{
 		/// by the SchoolAccreditation reader overload this method calls.
 		/// </summary>
 		public static async Task<List<SchoolAccreditation>> SchoolAccreditation(string sql){
-			using(var rdr = await ErpWeb.Services.MyCode.DB.GetDataReader(sql)){
+			using(var rdr = await ErpWeb.Services.MyCode.Utils.V(sql)){
 				if(rdr == null) return null;
 				return SchoolAccreditation(rdr);
 			}

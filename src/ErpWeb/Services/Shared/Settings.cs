@@ -1,25 +1,23 @@
-using System.Configuration;
-
-namespace ErpWeb.Properties
+namespace ErpWeb.Services.MyCode
 {
     /// <summary>
-    /// The application's settings (applicationSettings section of the configuration), read by the models that take
-    /// their data procedure's database from it.
+    /// Settings of the SQL the models build: schema, data procedure and the row version column as a number.
     /// </summary>
-    internal sealed partial class Settings : ApplicationSettingsBase
+    public static class Settings
     {
-        private static Settings defaultInstance = (Settings)Synchronized(new Settings());
+        /// <summary>The schema of the ERP's tables.</summary>
+        public const string dbSchema = "dbo";
 
-        public static Settings Default
-        {
-            get { return defaultInstance; }
-        }
+        /// <summary>The data procedure of the models.</summary>
+        public const string SysDataSP = Consts.SysDataSP;
 
-        [ApplicationScopedSetting]
-        [DefaultSettingValue("ERPConnect2023_XqPCopy")]
-        public string ERPConnect2023_XqPCopy
-        {
-            get { return (string)this["ERPConnect2023_XqPCopy"]; }
-        }
+        /// <summary>The select list item of the row version (read as Int64), after the column before it.</summary>
+        public const string SysRowVersionQuery = ", CAST(SysRowVersion AS BIGINT) SysRowVersion";
+
+        /// <summary>The start of a SELECT, before its select list.</summary>
+        public const string SelectQuery = "SELECT ";
+
+        /// <summary>The FROM of a SELECT, after its select list.</summary>
+        public const string FromQuery = " FROM ";
     }
 }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.MyCode
             public readonly string TaxTransTaxNuban = "sys_DataSP_TaxTransTaxNuban";
             public readonly string TaxTransTaxDetails = "sys_DataSP_TaxTransTaxDetails";
 
-            public override string ToString() { return "sys_DataSP"; }
+            public override string ToString() { return ErpWeb.Services.MyCode.Consts.SysDataSP; }
 
             public static implicit operator string(DataSPNames names) { return names == null ? null : names.ToString(); }
         }

@@ -1,0 +1,13 @@
+// A hidden-string table of the program: callers take its strings by coded text (ModelConfig.GV.a("...")).
+// It is declared only so that its callers compile; the strings are not decoded or written here, so each member
+// throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	internal static class @ModelConfig
+	{
+		internal static class @GV
+		{
+			internal static string @a(string code) { throw new global::System.NotSupportedException("A hidden string of the program is not available."); }
+		}
+	}
+}

@@ -1,0 +1,13 @@
+// A hidden-string table of the program: callers take its strings by coded name (ValCore.rowFirst, ValCore.rowLast ...).
+// It is declared only so that its callers compile; the strings are not decoded or written here, so each member
+// throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	internal static class @ValCore
+	{
+		internal static string @rowFirst { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @rowLast { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @rowNext { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @rowPrevious { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
+}

@@ -1,0 +1,9 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Column names read by DTO.96.cs.</summary>
+    public static class BilledMeterClasses
+    {
+        public const string BilledMeterClassName = "BilledMeterClassName";
+        public const string MeterClassRate = "MeterClassRate";
+    }
+}

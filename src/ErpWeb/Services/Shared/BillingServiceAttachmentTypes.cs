@@ -1,0 +1,9 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Column names read by DTO.96.cs.</summary>
+    public static class BillingServiceAttachmentTypes
+    {
+        public const string BillingServiceAttachmentTypeName = "BillingServiceAttachmentTypeName";
+        public const string IsRequired = "IsRequired";
+    }
+}

@@ -1,0 +1,10 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Column names read by DTO.96.cs.</summary>
+    public static class ClassAssignmentResults
+    {
+        public const string ClassAssignmentSubmittedFK = "ClassAssignmentSubmittedFK";
+        public const string StudentFK = "StudentFK";
+        public const string MarksAwarded = "MarksAwarded";
+    }
+}

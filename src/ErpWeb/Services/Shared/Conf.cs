@@ -1,0 +1,15 @@
+using System.Configuration;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Settings of the application read from the appSettings of Web.config.
+    /// </summary>
+    public static class Conf
+    {
+        /// <summary>
+        /// The stored procedure that the search classes call with @mode='read', @model='X' (appSettings key SearchDataSp).
+        /// </summary>
+        public static string SearchDataSp => ConfigurationManager.AppSettings["SearchDataSp"];
+    }
+}

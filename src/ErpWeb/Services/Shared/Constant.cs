@@ -1,0 +1,23 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Text pieces the models build their SQL and JSON text from.
+    /// </summary>
+    public static class Constant
+    {
+        /// <summary>Schema of the tables and procedures ("SELECT * FROM " + Schema + ".Table").</summary>
+        public const string Schema = "dbo";
+        /// <summary>Starts a procedure call.</summary>
+        public const string Exec = "EXEC ";
+        /// <summary>Between the procedure's name and its first argument (the user's entry id).</summary>
+        public const string Entry = " ";
+        /// <summary>Between the user's entry id and the session id.</summary>
+        public const string Compress = ", ";
+
+        // Replacements of UserDeviceApp.ToStringJson whose texts no file holds: declared only so that the caller
+        // compiles; like A.OTWB, each throws when read.
+        public static string ObjectName { get { throw global::A.OTWB.Hidden(); } }
+        public static string ObjectValue { get { throw global::A.OTWB.Hidden(); } }
+        public static string ObjectSeparator { get { throw global::A.OTWB.Hidden(); } }
+    }
+}

@@ -1,0 +1,15 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Column names read by DTO.96.cs.</summary>
+    public static class Databases
+    {
+        public const string EntryID = "EntryID";
+        public const string CreatedBy = "CreatedBy";
+        public const string CreatedOn = "CreatedOn";
+        public const string UpdatedBy = "UpdatedBy";
+        public const string UpdatedOn = "UpdatedOn";
+        public const string IsDeleted = "IsDeleted";
+        public const string SysRowVersion = "SysRowVersion";
+        public const string SysRef = "SysRef";
+    }
+}

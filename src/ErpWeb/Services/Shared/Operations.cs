@@ -1,0 +1,10 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// The operations that the models' ?Operation= queries ask for.
+    /// </summary>
+    public enum Operations
+    {
+        Search,
+    }
+}

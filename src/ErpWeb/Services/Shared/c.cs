@@ -1,0 +1,13 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Texts of the TaxAudit attachment-type and complaint-note classes: the session value to use when the session
+    /// has none, and their base SELECTs.
+    /// </summary>
+    public static class c
+    {
+        public const string Debugger = "0";
+        public const string SqlTaxAuditAttachmentTypeSelect = "SELECT * FROM tbTaxAuditAttachmentType";
+        public const string SqlTaxAuditComplaintNotesSelect = "SELECT * FROM tbTaxAuditComplaintNotes";
+    }
+}

@@ -1,0 +1,23 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Column names of CmsValue read by DTO.65.cs.</summary>
+    public static class csCmsValue
+    {
+        public const string CmsClientFK = "CmsClientFK";
+        public const string CmsFileFK = "CmsFileFK";
+        public const string CmsSiteFK = "CmsSiteFK";
+        public const string CreatedBy = "CreatedBy";
+        public const string CreatedOn = "CreatedOn";
+        public const string EntryID = "EntryID";
+        public const string IsDeleted = "IsDeleted";
+        public const string Notes = "Notes";
+        public const string StartDisplay = "StartDisplay";
+        public const string StopDisplay = "StopDisplay";
+        public const string SysRef = "SysRef";
+        public const string SysRowVersion = "SysRowVersion";
+        public const string UpdatedBy = "UpdatedBy";
+        public const string UpdatedOn = "UpdatedOn";
+        public const string ValueContent = "ValueContent";
+        public const string ValueName = "ValueName";
+    }
+}
