@@ -248,11 +248,11 @@ namespace ErpWeb.Services.Models
 			set;
 		}
 
+        #if REPEAT // built in AddressBookUser_Search.2.cs
         /// <summary>The system data sp</summary>
         string _SysDataSP = $"Sys{DataUtils.EntityName}";
         /// <summary>Gets or sets the sys data sp.</summary>
         /// <value>The sys data sp.</value>
-        #if REPEAT // built in AddressBookUser_Search.2.cs
         public string SysDataSP
         {
             private get { return _SysDataSP; }

@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<AddressStreet>> AddressStreetAddressStreetAdjoinFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.MyCode.Utils.GetModelsAsync<AddressStreet>(0, "SELECT * FROM [dbo].[tbAddressStreet] WHERE AddressStreetAdjoinFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DataHelper.ObjectListAsync<AddressStreet>(null, "AddressStreetAdjoinFK", EntryID, sqlFilter);
         }
 
         #region Database

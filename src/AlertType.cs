@@ -146,12 +146,12 @@ namespace ErpWeb.Services.Models
 		#region Child Tables
 		public virtual  async Task<ICollection<CustomerAlert>> CustomerAlertAlertTypeFKs(string sqlFilter = "")
 		{
-			return await Utils.GetModelsAsync<CustomerAlert>(0, "SELECT * FROM [dbo].[tbCustomerAlert] WHERE AlertTypeFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return await DataHelper.ObjectListAsync<CustomerAlert>(null, "AlertTypeFK", EntryID, sqlFilter);
 		}
 
 		public virtual  async Task<ICollection<VehicleAlert>> VehicleAlertAlertTypeFKs(string sqlFilter = "")
 		{
-			return await Utils.GetModelsAsync<VehicleAlert>(0, "SELECT * FROM [dbo].[tbVehicleAlert] WHERE AlertTypeFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return await DataHelper.ObjectListAsync<VehicleAlert>(null, "AlertTypeFK", EntryID, sqlFilter);
 		}
 
 		#endregion

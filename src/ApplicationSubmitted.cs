@@ -62,6 +62,12 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		/// <summary>The processing exception rows of this application (ApplicationSubmittedFK = EntryID), with an optional filter.</summary>
+		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ApplicationSubmittedProcessingException>> ApplicationSubmittedProcessingExceptionApplicationSubmittedFKs(string sqlFilter = "")
+		{
+			return DTO.ApplicationSubmittedProcessingException(await MyCode.Utils.V("SELECT * FROM [dbo].[tbApplicationSubmittedProcessingException] WHERE ApplicationSubmittedFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+		}
+
 		// -- call user SP (paginated,filtered)
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{

@@ -276,6 +276,8 @@ namespace ErpWeb.Services.Models {
 		public bool? ServiceItemSurveyFK { get; set; }
 		public static string SysDataSP { get; set; }
 		public int SysOriginalEntryID { get; set; }
+		public bool SysIsCopy { get; set; }
+		public bool SysIsDeleted { get; set; }
 		public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
 		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }

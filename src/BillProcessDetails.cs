@@ -179,6 +179,14 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
+        /// SQL for selecting the row of this primary key (the table CRUD saves to)
+        /// </summary>
+        public static string ByPK(BillProcessDetails item)
+        {
+            return "SELECT * FROM BillProcessDetails WHERE [EntryID]=" + item.EntryID.ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
         /// SQL to return first row in a pager
         /// </summary>
         /// <param name="id">current id</param>

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 msg = msg + $"Amount: {ins.Amount.ToString("##,##0.00")}<br>";
                 // CurrencyCurrencyFK must be loaded whenever CurrencyFK is set.
                 if (ins.CurrencyFK != null) msg = msg + $"CurrencyFK: {ins.CurrencyFK}" + ", " + ins.CurrencyCurrencyFK.CurrencyName + "<br>";
-                msg = msg + $"TransDate: {ins.TransDate.ToString("dddd, dd MMMM yyyy")}" + "<br>";
+                msg = msg + $"TransDate: {ins.TransDate?.ToString("dddd, dd MMMM yyyy")}" + "<br>";
                 msg = msg + $"Reference: {ins.Reference}" + "<br>";
                 if (ins.Notes != null) msg = msg + $"Notes: {ins.Notes}" + "<br>";
                 if (ins.SysRef != null) msg = msg + $"SysRef: {ins.SysRef}" + "<br>";

@@ -206,7 +206,7 @@ body = body + "Supplier: " + entry.SupplierFk + "<br>";
 body = body + "Litres: " + entry.Litres.ToString("n2") + "<br>";
 if (entry.SlipNoteNumber != null) body = body + "SlipNoteNumber: " + HttpUtility.HtmlEncode(entry.SlipNoteNumber) + "<br>";
 body = body + "AddressLocation: " + entry.AddressLocationFk + " " + CommonBusinessLogic.GetAddressLocation(entry.AddressLocationAddressLocationFk) + "<br>";
-body = body + "UnitPrice: " + entry.UnitPrice.ToString("n2") + "<br>";
+body = body + "UnitPrice: " + entry.UnitPrice?.ToString("n2") + "<br>";
 body = body + "Amount: " + entry.Amount.ToString("n2") + "<br>";
 // The currency name is read only when CurrencyFk has a value. The related currency must be loaded
 // then, or this line throws.

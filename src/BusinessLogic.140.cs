@@ -111,8 +111,8 @@ namespace ErpWeb.Services.Models
                 if (action == CrudAction.Edit) Notify += i18n.t("UpdatedBy") + " : " + HttpUtility.HtmlEncode(IcePaymentDate.UpdatedBy) + "<br/>";
                 if (action == CrudAction.Delete) Notify += i18n.t("UpdatedBy") + " : " + HttpUtility.HtmlEncode(IcePaymentDate.UpdatedBy) + "<br/>";
                 Notify += i18n.t("IceCheckID") + " : " + IcePaymentDate.IcePaymentFK + "<br/>";
-                Notify += i18n.t("CurrentPaymentDate") + " : " + IcePaymentDate.CurrentPaymentDate.ToString(i18n.t("cDefaultDateFormat")) + "<br/>";
-                Notify += i18n.t("NewPaymentDate") + " : " + IcePaymentDate.NewPaymentDate.ToString(i18n.t("cDefaultDateFormat")) + "<br/>";
+                Notify += i18n.t("CurrentPaymentDate") + " : " + IcePaymentDate.CurrentPaymentDate?.ToString(i18n.t("cDefaultDateFormat")) + "<br/>";
+                Notify += i18n.t("NewPaymentDate") + " : " + IcePaymentDate.NewPaymentDate?.ToString(i18n.t("cDefaultDateFormat")) + "<br/>";
                 if (IcePaymentDate.Notes != null) Notify += i18n.t("Notes") + " : " + HttpUtility.HtmlEncode(IcePaymentDate.Notes) + "<br/>";
                 if (IcePaymentDate.ReviewedBy != null) Notify += i18n.t("ReviewedBy") + " : " + HttpUtility.HtmlEncode(IcePaymentDate.ReviewedBy) + "<br/>";
                 if (IcePaymentDate.ReviewedOn != null) Notify += i18n.t("ReviewedOn") + " : " + IcePaymentDate.ReviewedOn.Value.ToString(i18n.t("cDefaultDateFormat")) + "<br/>";

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 body += htmlTable;
                 body += "<br><br> Thank you.";
                 var userEmail = await CommonBusinessLogic.GetUserEmail();
-                await Utils.SendMail(email: email, displayName: userEmail, cc: "", bcc: "", body: body, subject: "Client automatic alert - " + clientName.ToUpper());
+                await Utils.SendMail(email, userEmail, "", "", body, "Client automatic alert - " + clientName.ToUpper());
             }
             // Sends SMS to managers
             if (phone != "")
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 if (o.ResponseDescription != null) body += "<br><br>ResponseDescription: " + o.ResponseDescription;
                 if (o.ResponseCode != null) body += "<br><br>ResponseCode: " + o.ResponseCode;
                 var userEmail = await CommonBusinessLogic.GetUserEmail();
-                await Utils.SendMail(email: email, displayName: userEmail, cc: "", bcc: "", body: body, subject: "Client automatic alert - " + clientName.ToUpper());
+                await Utils.SendMail(email, userEmail, "", "", body, "Client automatic alert - " + clientName.ToUpper());
             }
             // Sends SMS to managers
             if (phone != "")
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 if (o.DateConfirmed != null) body += "<br><br>DateConfirmed: " + o.DateConfirmed;
                 if (o.CustomerMandateFK != null) body += "<br><br>CustomerMandateFK: " + o.CustomerMandateFK;
                 var userEmail = await CommonBusinessLogic.GetUserEmail();
-                await Utils.SendMail(email: email, displayName: userEmail, cc: "", bcc: "", body: body, subject: "Client automatic alert - " + clientName.ToUpper());
+                await Utils.SendMail(email, userEmail, "", "", body, "Client automatic alert - " + clientName.ToUpper());
             }
             // Sends SMS to managers
             if (phone != "")

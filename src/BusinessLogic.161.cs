@@ -291,8 +291,8 @@ namespace ErpWeb.Services.Models
                 if (S.BillingServiceDescription != null) Message += "<keyvalue key='BillingServiceDescription' oldvalue='' value='" + HttpUtility.HtmlAttributeEncode(S.BillingServiceDescription) + "' />";
                 if (S.MinValue.HasValue) Message += "<keyvalue key='MinValue' oldvalue='' value='" + S.MinValue.Value.ToString("0.####") + "' />";
                 if (S.MaxValue.HasValue) Message += "<keyvalue key='MaxValue' oldvalue='' value='" + S.MaxValue.Value.ToString("0.####") + "' />";
-                Message += "<keyvalue key='MinChargeAmount' oldvalue='' value='" + S.MinChargeAmount.ToString("0.####") + "' />";
-                Message += "<keyvalue key='MaxChargeAmount' oldvalue='' value='" + S.MaxChargeAmount.ToString("0.####") + "' />";
+                Message += "<keyvalue key='MinChargeAmount' oldvalue='' value='" + S.MinChargeAmount?.ToString("0.####") + "' />";
+                Message += "<keyvalue key='MaxChargeAmount' oldvalue='' value='" + S.MaxChargeAmount?.ToString("0.####") + "' />";
                 Message += "<keyvalue key='ChargeAmount' oldvalue='' value='" + S.ChargeAmount.ToString("0.####") + "' />";
                 Message += "<keyvalue key='CurrencyFK' oldvalue='' value='" + S.CurrencyFK.ToString() + "' _label='" + HttpUtility.HtmlAttributeEncode(S.CurrencyCurrencyFK.CurrencyName) + "' />";
                 if (S.RevenueGlSetupObjectFK.HasValue) Message += "<keyvalue key='RevenueGlSetupObjectFK' oldvalue='' value='" + S.RevenueGlSetupObjectFK.Value.ToString("0.####") + "' />";

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
                 body += $"ExpectedAmount:{q.ExpectedAmount.ToString("000")}<br>";
                 // Only year and month are shown because the expected date is reported at month
                 // precision.
-                body += $"ExpectedDate:{q.ExpectedDate.ToString("yyyy-MM")}<br>";
+                body += $"ExpectedDate:{q.ExpectedDate?.ToString("yyyy-MM")}<br>";
                 body += $"BankFK:{q.BankFK}<br>";
                 if (q.CustomerBankAccountFK != null) body += $"CustomerBankAccountFK:{q.CustomerBankAccountFK.Value.ToString("000")}<br>";
                 if (q.CustomerRef != null) body += $"CustomerRef:{System.Web.HttpUtility.HtmlEncode(q.CustomerRef)}<br>";

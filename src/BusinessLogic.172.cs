@@ -270,8 +270,8 @@ namespace ErpWeb.Services.Models
                 // Review comments are shown only once a reviewer is set, not when the comment text
                 // exists.
                 if (dd.ReviewedBy != null) eMailMessage += "ReviewComments: " + dd.ReviewComments + "<br/>";
-                // The null check is on ReviewStates, but the value printed is ReviewStatesFK.
-                if (dd.ReviewStates != null) eMailMessage += "ReviewStatesFK: " + dd.ReviewStatesFK + "<br/>";
+                // ReviewStatesFK is printed only when it is set.
+                if (dd.ReviewStatesFK != null) eMailMessage += "ReviewStatesFK: " + dd.ReviewStatesFK + "<br/>";
                 if (dd.ReviewedBy != null) eMailMessage += "ReviewedBy: " + dd.ReviewedBy.Value.ToString("INT") + "<br/>";
                 if (dd.ReviewedOn != null) eMailMessage += "ReviewedOn: " + dd.ReviewedOn.Value.ToString("yyyy-MM-dd") + "<br/>";
                 if (dd.ApprovedBy != null) eMailMessage += "ApprovedBy: " + dd.ApprovedBy.Value.ToString("#,####,##0.00") + "<br/>";

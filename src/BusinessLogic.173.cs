@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
                     var notifyTo = emailAddress;
                     var emailPwd = await CommonBusinessLogic.GetUserEmail();
-                    await Utils.SendMail(notifyTo, emailPwd, "", "", body, $@"Auto Generated Message - {clientId.ToUpper()} - Data Change Request Update", IsBodyHtml: true, "", Array.Empty<string>());
+                    await Utils.SendMail(notifyTo, emailPwd, "", "", body, $@"Auto Generated Message - {clientId.ToUpper()} - Data Change Request Update", true, "", Array.Empty<string>());
                     notifyTo = null; emailPwd = null; body = null;
                 }
                 if (smsAddress != "")
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 
                     var notifyTo = emailAddress;
                     var emailPwd = await CommonBusinessLogic.GetUserEmail();
-                    await Utils.SendMail(notifyTo, emailPwd, "", "", body, $@"Auto Generated Message - {clientId.ToUpper()} - Data Change Request", IsBodyHtml: true, "", Array.Empty<string>());
+                    await Utils.SendMail(notifyTo, emailPwd, "", "", body, $@"Auto Generated Message - {clientId.ToUpper()} - Data Change Request", true, "", Array.Empty<string>());
                     notifyTo = null; emailPwd = null; body = null; actions = null;
                 }
                 if (smsAddress != "")

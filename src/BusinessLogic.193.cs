@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                 MsgBody += "AccountNumber: " + _ref.AccountNumber + "<br />";
 
                 MsgBody += "TransactionMonth: " + _ref.TransactionMonth + "<br />";
-                MsgBody += "TransactionAmount: " + _ref.TransactionAmount.ToString("#,##0.00") + "<br />";
+                MsgBody += "TransactionAmount: " + _ref.TransactionAmount?.ToString("#,##0.00") + "<br />";
                 MsgBody += "Income: " + _ref.Income.ToString("#,##0.00") + "<br />";
                 MsgBody += "VatRate: " + _ref.VatRate.ToString("#,##0.00") + "<br />";
                 MsgBody += "VatCollectedAmount: " + _ref.VatCollectedAmount.ToString("#,##0.00") + "<br />";

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
                 var AdmissionApplicationProcessingActionsMod = AdmissionApplicationProcessingActions.Select(TableLine => new
                 {
                     Col01 = TableLine.ProcessingActionName.Trim(),
-                    Col02 = TableLine.TimeStamp.ToString("dd-MMM-yyyy HH:mm"),
+                    Col02 = TableLine.TimeStamp?.ToString("dd-MMM-yyyy HH:mm"),
                     Col03 = TableLine.ActionedBy,
                     Col04 = TableLine.ActionComment.Trim(),
                 });

@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
 
                 // Unlike the other overloads, this one passes the value read from the
                 // ADMIN_SMSNUMBER config key, not the key name itself.
-                await MyCode.Utils.SendSMS(_sendToSms, _smsSubjectLine, "", MyCode.Utils.getConfigKeyValue("ADMIN_SMSNUMBER"), "", "");
+                await MyCode.Utils.SendSMS(_sendToSms, _smsSubjectLine, "", MyCode.Utils.GetConfigValue("ADMIN_SMSNUMBER"), "", "");
             }
         }
         #endregion

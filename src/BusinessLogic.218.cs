@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
                     s += "<br> ";
 
                     var fp = (hasRuling ? "Termination.aspx?key=" : "SupervisorRequest.aspx?key=") + key;
-                    s += "To view more details follow link: <a8 href='link'><a9 href='link'>" + HttpUtility.HtmlEncode(Utils.GetAppPath() + "/Portal/Judiciary/" + fp) + "</a9></a8>";
+                    s += "To view more details follow link: <a8 href='link'><a9 href='link'>" + HttpUtility.HtmlEncode(Utils.GetHost() + "/Portal/Judiciary/" + fp) + "</a9></a8>";
                 }
                 else {
                     s += "<br> Not found.";

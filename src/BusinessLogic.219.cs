@@ -108,8 +108,8 @@ namespace ErpWeb.Services.Models
 
                         // When the view returns an empty Email, the message goes to the sender
                         // address instead, so it is still delivered somewhere.
-                        string mailTo = divm.Rows[0]["Email"].ToString() == "" ? _EmailFrom : divm.Rows[0]["Email"].ToString();
                         string myUserEmail = await CommonBusinessLogic.GetUserEmail();
+                        string mailTo = divm.Rows[0]["Email"].ToString() == "" ? myUserEmail : divm.Rows[0]["Email"].ToString();
                         // The HREmail value from the same row is passed as the third address, so
                         // the HR contact gets the employee notice too.
                         await Utils.SendMail(mailTo, myUserEmail, divm.Rows[0]["HREmail"].ToString(), "", taskBody, "Notice: " + CompanyName.ToUpper() + @": Termination Processing :: " + divm.Rows[0]["EmployeeName"]?.ToString(), true, null, null);

@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
                 // DateTaken in the other notices.
                 ca_email = ca_email + "<br>DateEnded: " + patient_treatment.DateEnded.ToString("MM/dd/yyyy") + "</strong>";
                 // "0.######" drops trailing zeros here too, so 7 gives "7".
-                ca_email = ca_email + "<br>BillingServiceItemFK: " + patient_treatment.BillingServiceItemFK.ToString("0.######") + "</strong>";
+                ca_email = ca_email + "<br>BillingServiceItemFK: " + patient_treatment.BillingServiceItemFK?.ToString("0.######") + "</strong>";
 
                 var email_addresses = email_sms_addresses;
                 var logged_in_user_email_address = await CommonBusinessLogic.GetUserEmail();

@@ -168,8 +168,8 @@ namespace ErpWeb.Services.Models
                         if (oCrudAction == MyCode.Utils.CrudAction.Edit) body += "<b>Updated By User ID: </b>" + oBankPayment.UpdatedBy + "<br />";
                         if (oCrudAction == MyCode.Utils.CrudAction.Delete) body += "<b>Deleted By User ID: </b>" + oBankPayment.UpdatedBy + "<br />";
 
-                        body += "<b>Payer Bank ID: </b>" + oBankPayment.PayerBankFK.ToString("n0") + "<br />";
-                        body += "<b>Trans Date: </b>" + oBankPayment.TransDate.ToString("dd-MM-yyyy") + "<br />";
+                        body += "<b>Payer Bank ID: </b>" + oBankPayment.PayerBankFK?.ToString("n0") + "<br />";
+                        body += "<b>Trans Date: </b>" + oBankPayment.TransDate?.ToString("dd-MM-yyyy") + "<br />";
                         body += "<b>Trans Ref: </b>" + oBankPayment.TransRef + "<br />";
 
                         if (oBankPayment.JobFK != null) body += "<b>Job ID: </b>" + oBankPayment.JobFK.Value.ToString("n0") + "<br />";

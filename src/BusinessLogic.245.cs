@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                 // BillGroupFK goes through HtmlEncode, which takes a string, so the group value is
                 // printed as text.
                 body += $"Groups: {HttpUtility.HtmlEncode(item.BillGroupFK)}<br/>";
-                body += $"Date Started: {item.DateStarted.ToString("yyyy-MM-dd")}<br/>";
+                body += $"Date Started: {item.DateStarted?.ToString("yyyy-MM-dd")}<br/>";
 
                 if (item.DateStopped != null) body += $"Date Stopped: {item.DateStopped.Value.ToString("yyyy-MM-dd")}<br/>";
 

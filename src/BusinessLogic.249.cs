@@ -36,13 +36,13 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Delete) msgBody += $"<p>Deleted By:&nbsp;{System.Web.HttpUtility.HtmlEncode(row.UpdatedBy)}</p>";
                 msgBody += $"<p>Contract Subject:&nbsp;{System.Web.HttpUtility.HtmlEncode(row.ContractSubject)}</p>" +
                     $"<p>Contract Type:&nbsp;{row.ContractTypeFK}</p>" +
-                    $"<p>Contract Start Date:&nbsp;{row.ContractStartDate.ToString("yyyy-MM-dd")}</p>";
+                    $"<p>Contract Start Date:&nbsp;{row.ContractStartDate?.ToString("yyyy-MM-dd")}</p>";
                 if (row.ContractEndDate != null) msgBody += $"<p>Contract End Date:&nbsp;{row.ContractEndDate.Value.ToString("yyyy-MM-dd")}</p>";
                 msgBody += $"<p>Contract Sum:&nbsp;{row.ContractSum}</p>";
                 // When CurrencyFK is set, the CurrencyCurrencyFK navigation is read for the name,
                 // so it must be loaded.
                 if (row.CurrencyFK != null) msgBody += $"<p>Currency:&nbsp;{System.Web.HttpUtility.HtmlEncode(row.CurrencyFK + "/" + row.CurrencyCurrencyFK.CurrencyName)}</p>";
-                msgBody += $"<p>Contract Execution Date:&nbsp;{row.ContractExecutionDate.ToString("yyyy-MM-dd")}</p>";
+                msgBody += $"<p>Contract Execution Date:&nbsp;{row.ContractExecutionDate?.ToString("yyyy-MM-dd")}</p>";
                 // N0 prints a number with group separators and no decimals, for example 12345 as
                 // 12,345.
                 if (row.Location != null) msgBody += $"<p>Location:&nbsp;{row.Location:N0}</p>";

@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
                 MailBody = MailBody + "Costumer : " + HttpUtility.HtmlEncode(drivinglicense.Costumer.ToString()) + "<br />";
                 MailBody = MailBody + "Remarks : " + HttpUtility.HtmlEncode(drivinglicense.Remarks) + "<br />";
                 // Includes the time as well as the date, in 24-hour form.
-                MailBody = MailBody + "Application Date : " + drivinglicense.ApplicationDateTime.ToString("dd/MM/yyyy HH:mm:ss") + "<br />";
+                MailBody = MailBody + "Application Date : " + drivinglicense.ApplicationDateTime?.ToString("dd/MM/yyyy HH:mm:ss") + "<br />";
                 // N2 always shows two decimals with group separators from the current culture, for
                 // example 1234.5 as 1,234.50 under an English culture.
                 MailBody = MailBody + "Total Cost : " + drivinglicense.TotalCost.ToString("N2") + "<br />";

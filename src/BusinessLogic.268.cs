@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
                 strMsg += "TransRef=" + HttpUtility.HtmlEncode(ob.TransRef) + " <br/> ";
                 // "hh" is a 12-hour clock with no AM/PM marker, so 14:30 and 02:30 both print as
                 // 02:30.
-                strMsg += "TransDate=" + ob.TransDate.ToString("dd-MMMM-yyyy hh:mm") + " <br/> ";
+                strMsg += "TransDate=" + ob.TransDate?.ToString("dd-MMMM-yyyy hh:mm") + " <br/> ";
 
                 // "0.##" drops trailing zeros and rounds to two decimals: 7 prints as "7", 12.50
                 // as "12.5" and 3.456 as "3.46".
@@ -309,11 +309,11 @@ namespace ErpWeb.Services.Models
 
                 // "0,0.00" groups thousands and always shows two decimals with at least two
                 // integer digits: 1234.5 prints as "1,234.50" and 5 as "05.00".
-                strMsg += "<p class='mc-info'>Reclaimed Amount: " + ob.RefundReclaimAmount.ToString("0,0.00") + "</p>";
+                strMsg += "<p class='mc-info'>Reclaimed Amount: " + ob.RefundReclaimAmount?.ToString("0,0.00") + "</p>";
 
                 // Unlike the ledger and goods note formats, this one adds "tt", so the AM/PM
                 // marker is shown.
-                strMsg += "<p class='mc-info'>Reclaimed Date: " + ob.ValidatedAtDate.ToString("dd-MMM-yyyy hh:mm tt") + "</p>";
+                strMsg += "<p class='mc-info'>Reclaimed Date: " + ob.ValidatedAtDate?.ToString("dd-MMM-yyyy hh:mm tt") + "</p>";
                 strMsg += "<hr>";
                 strMsg += "<p class='mc-click-hint'>Click the button to submit your application</p>";
                 // The Claim button links back to the visit's manage page on the front end, keyed

@@ -45,8 +45,8 @@ namespace ErpWeb.Services.Models
                 Body += "<b>InvestmentAmount: </b>" + Investment.InvestmentAmount.ToString("N0") + "</br>";
                 // Only the date part is shown, in yyyy-MM-dd form, for example "2020-03-05". The
                 // time of day is dropped.
-                Body += "<b>StartDate: </b>" + Investment.StartDate.ToString("yyyy-MM-dd") + "</br>";
-                Body += "<b>MaturityDate: </b>" + Investment.MaturityDate.ToString("yyyy-MM-dd") + "</br>";
+                Body += "<b>StartDate: </b>" + Investment.StartDate?.ToString("yyyy-MM-dd") + "</br>";
+                Body += "<b>MaturityDate: </b>" + Investment.MaturityDate?.ToString("yyyy-MM-dd") + "</br>";
                 // The rate uses the default ToString, so decimals keep their full precision,
                 // unlike the N0 amounts.
                 Body += "<b>InterestRate: </b>" + Investment.InterestRate.ToString() + "</br>";
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                         if (Action == Utils.CrudAction.Edit) Body += "<b>UpdatedBy: </b>" + EncodeMailText(Invoice.UpdatedBy) + "</br>";
                         if (Action == Utils.CrudAction.Delete) Body += "<b>UpdatedBy: </b>" + EncodeMailText(Invoice.UpdatedBy) + "</br>";
 
-                        Body += "<b>DateCreated: </b>" + Invoice.DateCreated.ToString("yyyy-MM-dd") + "</br>";
+                        Body += "<b>DateCreated: </b>" + Invoice.DateCreated?.ToString("yyyy-MM-dd") + "</br>";
                         // DebtorFK is printed with plain ToString, not N0, so it has no group
                         // separators.
                         Body += "<b>DebtorFK: </b>" + Invoice.DebtorFK.ToString() + "</br>";

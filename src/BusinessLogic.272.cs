@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
                 // WithHoldingTax use the money format.
                 MsgBody += "<tr><td><b>Invoice FK</b></td><td><b>" + InvoiceDetails.InvoiceFK + "</b></td></tr>";
                 if (InvoiceDetails.InvoiceRequestItemListFK != null) MsgBody += "<tr><td><b>Invoice Request Item List FK</b></td><td><b>" + InvoiceDetails.InvoiceRequestItemListFK + "</b></td></tr>";
-                MsgBody += "<tr><td><b>Amount</b></td><td><b>" + InvoiceDetails.InvoiceAmount.ToString("#,0.00;(#,0.00)") + "</b></td></tr>";
+                MsgBody += "<tr><td><b>Amount</b></td><td><b>" + InvoiceDetails.InvoiceAmount?.ToString("#,0.00;(#,0.00)") + "</b></td></tr>";
                 if (InvoiceDetails.TaxType != null) MsgBody += "<tr><td><b>Tax Type</b></td><td><b>" + HttpUtility.HtmlEncode(InvoiceDetails.TaxType) + "</b></td></tr>";
                 if (InvoiceDetails.Tax != null) MsgBody += "<tr><td><b>Tax</b></td><td><b>" + InvoiceDetails.Tax.Value.ToString("#,0.00;(#,0.00)") + "</b></td></tr>";
                 if (InvoiceDetails.WithHoldingTax != null) MsgBody += "<tr><td><b>Withholding Tax</b></td><td><b>" + InvoiceDetails.WithHoldingTax.Value.ToString("#,0.00;(#,0.00)") + "</b></td></tr>";

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
                 var dt = from p in dataSet
                          select new
                          {
-                             ActionDate = p.ActionDate.ToString("dddd dd MMMM yyyy HH:mm"),
+                             ActionDate = p.ActionDate?.ToString("dddd dd MMMM yyyy HH:mm"),
                              ActionBy = p.ActionBy.ToString(),
                              ActionID = p.InvoiceRequestProcessingActionFK,
                              ActionName = p.InvoiceRequestProcessingActionFKParent.ActionName

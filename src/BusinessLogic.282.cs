@@ -395,9 +395,9 @@ namespace ErpWeb.Services.Models
 
         //This code will perform the following:
         //1. Send Email to the address held for the record
-        public async Task EJPB(LoanRepaymentSchedule _rLinkBook, Utils.CrudAction _Action, string HostName, bool IsTouchPoint)
+        public async Task EJPB(LinkBook _rLinkBook, Utils.CrudAction _Action, string HostName, bool IsTouchPoint)
         {
-            // Sends only an e-mail for a LoanRepaymentSchedule record. When a phone number is
+            // Sends only an e-mail for a LinkBook record. When a phone number is
             // found, no text message is sent.
             string _ClientName;
             string _EmailAddress, _tel;

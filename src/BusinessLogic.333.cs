@@ -188,8 +188,8 @@ namespace ErpWeb.Services.Models
                 // real value.
                 if (sysTable.ClaimDate != null) messageBody += @"<div>ClaimDate:  " + Convert.ToDateTime(sysTable.ClaimDate).ToString("dd-MMM-yyyy") + @"</div>";
                 if (sysTable.ContractorFK != null) messageBody += @"<div>ContractorFK:  " + sysTable.ContractorFK.ToString() + @"</div>";
-                messageBody += @"<div>ContractAmount:  " + sysTable.ContractAmount.ToString("n2") + @"</div>";
-                messageBody += @"<div>GrossPercentage:  " + sysTable.GrossPercentage.ToString("n2") + @"</div>";
+                messageBody += @"<div>ContractAmount:  " + sysTable.ContractAmount?.ToString("n2") + @"</div>";
+                messageBody += @"<div>GrossPercentage:  " + sysTable.GrossPercentage?.ToString("n2") + @"</div>";
                 messageBody += @"<div>GrossAmount:  " + sysTable.GrossAmount.ToString("n2") + @"</div>";
                 // A bool prints as "True" or "False".
                 messageBody += @"<div>VatIncluded:  " + sysTable.VatIncluded + @"</div>";

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             string customerName = GetClientName();
             string emailAddress = "";
             string userMobile = "";
-            await GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, userMobile);
+            await GetEmailSmsAddress(row._TableName, row.EntryID.Value, emailAddress, userMobile);
 
 
             if (!string.IsNullOrEmpty(emailAddress))

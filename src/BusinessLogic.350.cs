@@ -34,9 +34,9 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Edit) body = body + "<b>Updated By :</b> " + HttpUtility.HtmlEncode(item.UpdatedBy.ToString()) + "<br>";
                 if (action == Utils.CrudAction.Delete) body = body + "<b>Deleted By :</b> " + HttpUtility.HtmlEncode(item.UpdatedBy.ToString()) + "<br>";
 
-                body = body + "<b>Sparepart Category Name :</b> " + HttpUtility.HtmlEncode(item.SparePartCategoryAttachmentName) + "<br>";
+                body = body + "<b>Sparepart Category Name :</b> " + HttpUtility.HtmlEncode(item.SparePartCategorySparePartCategoryFK.CategoryName) + "<br>";
                 // A bool prints as "True" or "False".
-                body = body + "<b>Is Required :</b> " + item.IsRequired.ToString() + "<br>";
+                body = body + "<b>Is Required :</b> " + item.SparePartCategoryAttachmentTypeAttachmentType.IsRequired.ToString() + "<br>";
 
                 string recipient = emailAddress;
 

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                     _MailData = _MailData + $"UPDATED BY: {HttpUtility.HtmlEncode(_WsUniversalRequestTrans.UpdatedBy)}<br/>";
                 if (_CrudAction == ErpWeb.Services.MyCode.Utils.CrudAction.Delete)
                     _MailData = _MailData + $"DELETED BY: {HttpUtility.HtmlEncode(_WsUniversalRequestTrans.UpdatedBy)}<br/>";
-                _MailData = _MailData + $"MerchantCode: {HttpUtility.HtmlEncode(_WsUniversalRequestTrans.MerchantCode)}<br/>";
+                _MailData = _MailData + $"MerchantCode: {HttpUtility.HtmlEncode(_WsUniversalRequestTrans.WsUniversalRequestPinWsUniversalRequestPinFK?.WsUniversalRequestWsUniversalRequestFK?.MerchantCode)}<br/>";
 
                 var _emailFrom = _EmailAddress;
                 var _emailFromPassword = await CommonBusinessLogic.GetUserEmail();

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                 msg = msg + "<p> نوع المناوبة : " + WebUtility.HtmlEncode(theEmployeeAttendance.AttendanceTypeAttendanceTypeFK.AttendanceTypeName) + "</p> ";
                 // In a custom format the "/" is replaced by the current culture's date separator,
                 // and the current culture's calendar supplies the year, month and day.
-                msg = msg + "<p> تاريخ البدء : " + theEmployeeAttendance.StartDate.ToString("yyyy/MM/dd") + "</p> ";
+                msg = msg + "<p> تاريخ البدء : " + theEmployeeAttendance.StartDate?.ToString("yyyy/MM/dd") + "</p> ";
                 if (theEmployeeAttendance.EndDate.HasValue)
                 msg = msg + "<p> تاريخ النهاية : " + theEmployeeAttendance.EndDate.Value.ToString("yyyy/MM/dd") + "</p> ";             
                 // Unlike the optional fields, the location is always printed.
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
                 // FormDescription is always printed and has ToString called on it, so it must not
                 // be null.
                 msg = msg + "<p> وصف الطلب : " + WebUtility.HtmlEncode(theFormq.FormDescription.ToString()) + " " + " </p> "; 
-                msg = msg + "<p> بتاريخ  : " + theFormq.CreationDate.ToString("yyyy/MM/dd") + "</p> ";
+                msg = msg + "<p> بتاريخ  : " + theFormq.CreationDate?.ToString("yyyy/MM/dd") + "</p> ";
                 if (theFormq.SysRef!=null)
                 msg = msg + "<p> الرقم التسلسلي : " + WebUtility.HtmlEncode(theFormq.SysRef) + "</p> </span>"; 
                 if (theFormq.FormStatus.HasValue)

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 EmailBody += String.Format("DaysOfWeekFK:{0}<br />", _ClassTimetable.DaysOfWeekFK.ToString());
                 // Times use a 12-hour clock with AM/PM, so 14:30 appears as 02:30 PM.
                 EmailBody += String.Format("StartTime:{0}<br />", _ClassTimetable.StartTime.ToString("hh:mm tt"));
-                EmailBody += String.Format("EndTime:{0}<br />", _ClassTimetable.EndTime.ToString("hh:mm tt"));
+                EmailBody += String.Format("EndTime:{0}<br />", _ClassTimetable.EndTime?.ToString("hh:mm tt"));
 
 
                 if (_ClassTimetable.SysRef != null) EmailBody += String.Format("SysRef:{0}<br />", HttpUtility.HtmlEncode(_ClassTimetable.SysRef));

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                 message = message + "ExceptionType: " + _exception.ExceptionTypeFK + "<br />";
 
                 // Dates are shown day first. For example, 5 March 2023 becomes "05-03-2023".
-                message = message + "DateRaised: " + _exception.DateRaised.ToString("dd-MM-yyyy") + "<br />";
+                message = message + "DateRaised: " + _exception.DateRaised?.ToString("dd-MM-yyyy") + "<br />";
                 // DateResolved is listed only when set. The null check keeps .Value from throwing
                 // on an unresolved exception.
                 if (_exception.DateResolved != null) message = message + "DateResolved: " + _exception.DateResolved.Value.ToString("dd-MM-yyyy") + "<br />";

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                     mssg = mssg + A.OTWB.B(2951089) + HttpUtility.HtmlEncode(model.UpdatedBy) + A.OTWB.B(1490130);
                 // The numeric key is formatted with a pattern rather than HTML-encoded.
                 // CustomerBankAccountFK is turned into a string first and then encoded.
-                mssg = mssg + A.OTWB.B(3180970) + model.WsSynenexAccountBalanceFK.ToString(A.OTWB.B(1485974)) + A.OTWB.B(1490130);
+                mssg = mssg + A.OTWB.B(3180970) + model.WsSynenexAccountBalanceFK?.ToString(A.OTWB.B(1485974)) + A.OTWB.B(1490130);
                 mssg = mssg + A.OTWB.B(2953659) + HttpUtility.HtmlEncode(model.CustomerBankAccountFK.ToString()) + A.OTWB.B(1490130);
                 mssg = mssg + A.OTWB.B(3181023) + HttpUtility.HtmlEncode(model.InstitutionCode) + A.OTWB.B(1490130);
                 mssg = mssg + A.OTWB.B(3015983) + HttpUtility.HtmlEncode(model.AccountNumber) + A.OTWB.B(1490130);

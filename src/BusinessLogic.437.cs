@@ -175,9 +175,9 @@ namespace ErpWeb.Services.Models
                 if(action == Utils.CrudAction.Create) body = body + "<TR style=\"background-color: white;\" ><TD>Создал:</TD><TD> " + entity.CreatedBy.ToString() + " </TD></TR>";
                 if(action == Utils.CrudAction.Edit) body = body + "<TR style=\"background-color: white;\" ><TD>Обновил:</TD><TD> " + entity.UpdatedBy.ToString() + " </TD></TR>";
                 if(action == Utils.CrudAction.Delete) body = body + "<TR style=\"background-color: white;\" ><TD>Удалил:</TD><TD> " + entity.UpdatedBy.ToString() + " </TD></TR>";
-                // Convert.ToString yields an empty string for a null value, so a missing SchoolId
+                // Convert.ToString yields an empty string for a null value, so a missing FunctionName
                 // leaves the cell blank instead of throwing.
-                body = body + "<TR style=\"background-color: white;\" ><TD>Имя:</TD><TD> " + WebUtility.HtmlEncode(Convert.ToString(entity.SchoolId)) + " </TD></TR>";
+                body = body + "<TR style=\"background-color: white;\" ><TD>Имя:</TD><TD> " + WebUtility.HtmlEncode(Convert.ToString(entity.FunctionName)) + " </TD></TR>";
                 string recipient = email;
                 string sender = await CommonBusinessLogic.GetUserEmail();
                 await Utils.SendMail(recipient, sender, "", "", body, "Создание синхронизации с globalPay в " + clientName.ToUpper(), true, "", new string[] { });

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
                 if (payment.PaymentMethodFK != null) message += global::A.OTWB.B(3208769) + ((int)payment.PaymentMethodFK).ToString() + global::A.OTWB.B(1490130);
                 message += global::A.OTWB.B(3208786) + payment.TransactionDate.ToString(global::A.OTWB.B(2953735)) + global::A.OTWB.B(1490130);
                 // UnallocatedAmount is always present, so it is always listed, even at zero.
-                message += global::A.OTWB.B(3208818) + payment.UnallocatedAmount.ToString(global::A.OTWB.B(1485974)) + global::A.OTWB.B(1490130);
+                message += global::A.OTWB.B(3208818) + payment.UnallocatedAmount.GetValueOrDefault().ToString(global::A.OTWB.B(1485974)) + global::A.OTWB.B(1490130);
                 // Reference and Notes are user-entered text, so they are HTML-encoded before going
                 // into the body.
                 if (payment.Reference != null) message += global::A.OTWB.B(3208837) + HttpUtility.HtmlEncode(payment.Reference) + global::A.OTWB.B(1490130);

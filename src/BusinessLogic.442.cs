@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
 				mailContents += "<br>" + "Hotel Amenity FK: " + databaseModel.HotelAmenityFK.ToString();
 				// This gives the full weekday name, the abbreviated month, a two-digit day and a
 				// four-digit year, all following the current thread culture.
-				mailContents += "<br>" + "Maintenance Date: " + databaseModel.MaintenanceDate.ToString("dddd, MMM dd yyyy");
+				mailContents += "<br>" + "Maintenance Date: " + databaseModel.MaintenanceDate?.ToString("dddd, MMM dd yyyy");
 				// MaintainedBy is printed with group separators and two decimals in the current
 				// culture, so 1234.5 shows as "1,234.50".
 				if (databaseModel.MaintainedBy.HasValue) mailContents += "<br>" + "Maintained By: " + databaseModel.MaintainedBy.Value.ToString("#,##0.00");
@@ -357,7 +357,7 @@ namespace ErpWeb.Services.Models
 				if (crudAction == Utils.CrudAction.Delete) mailContents += "<br>" + "Deleted By: " + databaseModel.UpdatedBy.ToString();
 
 				mailContents += "<br>" + "Hotel Room Amenity FK: " + databaseModel.HotelRoomAmenityFK.ToString();
-				mailContents += "<br>" + "Maintenance Date: " + databaseModel.MaintenanceDate.ToString("dddd, MMM dd yyyy"); ;
+				mailContents += "<br>" + "Maintenance Date: " + databaseModel.MaintenanceDate?.ToString("dddd, MMM dd yyyy"); ;
 				// Same culture-dependent format as the hotel amenity mail; 1234.5 shows as
 				// "1,234.50".
 				if (databaseModel.MaintainedBy.HasValue) mailContents += "<br>" + "Maintained By: "   + databaseModel.MaintainedBy.Value.ToString("#,##0.00");

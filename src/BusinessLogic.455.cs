@@ -271,16 +271,16 @@ namespace ErpWeb.Services.Models
                 htmlFormat += "CaseNumber: " + HtmlText(cmsFile.CaseNumber) + "<br/>";
                 // OpenDate and CloseDate are always written, unlike the optional fields further
                 // down.
-                htmlFormat += "OpenDate: " + cmsFile.OpenDate.ToString("yyyy-MMM-dd") + "<br/>";
-                htmlFormat += "CloseDate: " + cmsFile.CloseDate.ToString("yyyy-MMM-dd") + "<br/>";
+                htmlFormat += "OpenDate: " + cmsFile.OpenDate?.ToString("yyyy-MMM-dd") + "<br/>";
+                htmlFormat += "CloseDate: " + cmsFile.CloseDate?.ToString("yyyy-MMM-dd") + "<br/>";
                 // The percentages keep two decimals with group separators, so 12.5 becomes "12.50"
                 // and 1234.5 becomes "1,234.50".
-                htmlFormat += "CONSULTANCY FEE %: " + cmsFile.ConsultancyFeePercentage.ToString("#,##0.00") + "<br/>";
-                htmlFormat += "LEGAL SERV DISB %: " + cmsFile.LegalServiceFeePercentage.ToString("#,##0.00") + "<br/>";
+                htmlFormat += "CONSULTANCY FEE %: " + cmsFile.ConsultancyFeePercentage?.ToString("#,##0.00") + "<br/>";
+                htmlFormat += "LEGAL SERV DISB %: " + cmsFile.LegalServiceFeePercentage?.ToString("#,##0.00") + "<br/>";
                 htmlFormat += "FeeTypeFK: " + cmsFile.FeeTypeFK.ToString() + "<br/>";
                 htmlFormat += "FeeSheetFK: " + cmsFile.FeeSheetFK.ToString() + "<br/>";
                 htmlFormat += "APPLY VAT?: " + cmsFile.VatYN.ToString() + "<br/>";
-                htmlFormat += "VATpercentage: " + cmsFile.VatPercentage.ToString("#,##0.00") + "<br/>";
+                htmlFormat += "VATpercentage: " + cmsFile.VatPercentage?.ToString("#,##0.00") + "<br/>";
                 htmlFormat += "Status: " + HtmlText(cmsFile.Status) + "<br/>";
                 htmlFormat += "LitigationYN: " + cmsFile.LitigationYN.ToString() + "<br/>";
                 htmlFormat += "ExtrajudicialYN: " + cmsFile.ExtrajudicialYN.ToString() + "<br/>";

@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
 					// For a.pdf and b.png this gives
 					// "<LocalPath>Uploads\a.pdf;<LocalPath>Uploads\b.png;", which is later split
 					// on ';'.
-					_Attachments += MyCode.Utils.GetAppSetting_Value("LocalPath") + @"Uploads\" + _CmsValueAttachment.CmsFile.Filename + ";";
+					_Attachments += MyCode.Utils.GetConfigValue("LocalPath") + @"Uploads\" + _CmsValueAttachment.CmsFile.Filename + ";";
 				}
 
 				if (_CmsValue.StartDisplay.HasValue)

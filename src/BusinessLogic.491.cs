@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
                 if (Cruds == Utils.CrudAction.Delete)
                     pushTextMsg += "<strong>Deleted by</strong>: " + info.UpdatedBy.ToString() + "<br>";
 
-                pushTextMsg += "<strong>TaxTransPayeeFK</strong>: " + info.TaxTransPayeeFK.ToString() + "<br>";
+                pushTextMsg += "<strong>TaxTransPayeeFK</strong>: " + info.TaxTransPayeeNubanFK.ToString() + "<br>";
 
                 var toaddy = emailadds;
                 var userEmail = await CommonBusinessLogic.GetUserEmail();

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 msg += "Department FK:" + corporateGroupMembersManagement.DepartmentFK + "<br>";
                 // Shows the day, the short month name and a four-digit year. The month name comes
                 // from the current culture.
-                msg += "Date Started:" + corporateGroupMembersManagement.DateStarted.ToString("dd MMM yyyy") + "<br>";
+                msg += "Date Started:" + corporateGroupMembersManagement.DateStarted?.ToString("dd MMM yyyy") + "<br>";
                 // DateStopped is optional and is listed only when set. DateStarted is always
                 // listed.
                 if (corporateGroupMembersManagement.DateStopped.HasValue) msg += "Date Stopped:" + corporateGroupMembersManagement.DateStopped.Value.ToString("dd MMM yyyy") + "<br>";

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
                 // Only the port location notice carries a link. The EntryID is appended to the
                 // host and details path, so entry 42 gives host + "/PortLocation/Details/42".
-                string MessageBody = MessageSubject + " <a href=" + Utils.GetHostWithPort() + "/PortLocation/Details/" + objPortLocation.EntryID.ToString() + ">Click here</a> to view the details of the entry.<br><br>";
+                string MessageBody = MessageSubject + " <a href=" + Utils.GetHost() + "/PortLocation/Details/" + objPortLocation.EntryID.ToString() + ">Click here</a> to view the details of the entry.<br><br>";
 
                 //Send Email  
                 await Utils.SendMail(EmailSendList, await CommonBusinessLogic.GetUserEmail(), "", "", MessageBody, "New notification on : " + clientName.ToUpper() + " portal", true, "", new string[] { });
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 string MessageBody = "New notification on " + clientName + " portal, please check email for details";
 
                 //Send SMS
-                await Utils.SendSMS(SMSSendList, MessageBody, "", Utils.GetSetting("SMSAPIKey"), "", "");
+                await Utils.SendSMS(SMSSendList, MessageBody, "", Utils.GetConfigValue("SMSAPIKey"), "", "");
 
             }
         }

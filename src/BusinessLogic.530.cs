@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             // Detained suspects look up the contact by the "Customer" table and the linked
             // noncorporate suspect, while the other notices look up by their own table name and
             // entry id.
-            await GetEmailSmsAddress("Customer", (int)entry.NoncorporateSuspectFK, toEmail, toCell);
+            await GetEmailSmsAddress("Customer", (int)entry.CaseSuspectCaseSuspectFK.SuspectFK, toEmail, toCell);
             if (toEmail != "")
             {
                 string mailBodyText = "<table>";
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
                 if (action == CrudAction.Delete)
                     mailBodyText += "<tr><td><b>UpdatedBy: </b></td><td>" + entry.UpdatedBy.ToString() + "</td></tr>";
                 mailBodyText += "<tr><td><b>JudicialCaseFK: </b></td><td>" + entry.JudicialCaseFK.ToString() + "</td></tr>";
-                mailBodyText += "<tr><td><b>NoncorporateSuspectFK: </b></td><td>" + entry.NoncorporateSuspectFK.ToString() + "</td></tr>";
+                mailBodyText += "<tr><td><b>NoncorporateSuspectFK: </b></td><td>" + entry.CaseSuspectCaseSuspectFK.SuspectFK.ToString() + "</td></tr>";
                 mailBodyText += "<tr><td><b>SuspectFK: </b></td><td>" + entry.SuspectFK.ToString() + "</td></tr>";
                 // Dates are written day first with a two-digit day and month and a four-digit
                 // year, separated by literal hyphens.

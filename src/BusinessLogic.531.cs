@@ -380,12 +380,12 @@ namespace ErpWeb.Services.Models
 
                 var detentionRequestProcessingActionDetentionRequestFKs = await DTO.DetentionRequestProcessingAction("DetentionRequestFK");
                 // Each action is reduced to four values: status name, start date, days approved
-                // and comment. Reading DetentionStatusName requires every action to have a
-                // DetentionStatus. Select is deferred, so the projection runs when
-                // HtmlTableFromList enumerates it, and any null status surfaces there. Setting the
+                // and comment. The status name is the action's DetentionStatus text, which may be
+                // null. Select is deferred, so the projection runs when
+                // HtmlTableFromList enumerates it. Setting the
                 // source variable to null on the next line does not affect the projection, which
                 // keeps its own reference to the source.
-                var detentionRequestProcessingActions = detentionRequestProcessingActionDetentionRequestFKs.Select(s => new { DetentionStatus = s.DetentionStatus.DetentionStatusName, s.StartDate, s.DaysApproved, s.Comment });
+                var detentionRequestProcessingActions = detentionRequestProcessingActionDetentionRequestFKs.Select(s => new { DetentionStatus = s.DetentionStatus, s.StartDate, s.DaysApproved, s.Comment });
                 detentionRequestProcessingActionDetentionRequestFKs = null;
 
                 // The heading is passed in as the table caption, so the actions section is

@@ -296,8 +296,8 @@ namespace ErpWeb.Services.Models
                 body += "\n" + "EmployeeFK: " + oEmployeeTerminatedProcessing.EmployeeFK.ToString();
                 employeeName = CommonBusinessLogic.TableFieldName(dtEmployees, clsSQL.dbfEntryName, oEmployeeTerminatedProcessing.EmployeeFK.ToString());
                 if (employeeName != "") body += "\n" + "Employee Name: " + employeeName;
-                body += "\n" + "TerminationDate: " + oEmployeeTerminatedProcessing.TerminationDate.ToString("yyyy-MM-dd");
-                body += "\n" + "EmailDate: " + oEmployeeTerminatedProcessing.EmailDate.ToString("yyyy-MM-dd");
+                body += "\n" + "TerminationDate: " + oEmployeeTerminatedProcessing.TerminationDate?.ToString("yyyy-MM-dd");
+                body += "\n" + "EmailDate: " + oEmployeeTerminatedProcessing.EmailDate?.ToString("yyyy-MM-dd");
                 // EmailAddressesTo is always given a line, unlike EmailAddressesCC, which appears
                 // only when it is not null.
                 body += "\n" + "EmailAddressesTo: " + oEmployeeTerminatedProcessing.EmailAddressesTo;

@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
                 if (_CrudAction == Utils.CrudAction.Create) _Description = _Description + "<br/> Created By: " + _RulingType.CreatedBy.ToString();
                 if (_CrudAction == Utils.CrudAction.Edit) _Description = _Description + "<br/> Updated By: " + _RulingType.UpdatedBy.ToString();
                 if (_CrudAction == Utils.CrudAction.Delete) _Description = _Description + "<br/> Deleted By: " + _RulingType.UpdatedBy.ToString();
-                _Description = _Description + "<br/> Name: " + HttpUtility.HtmlEncode(_RulingType.RulingName);
+                _Description = _Description + "<br/> Name: " + HttpUtility.HtmlEncode(_RulingType.RulingTypeName);
 
                 string _SMTPServerEmailLoginEmail = _SMTPServerEmailAddress;
 

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         public async Task GetAffidavitEmailSendOut(Affidavit model, Utils.CrudAction crudAction)
         {
             if (crudAction == Utils.CrudAction.Create)
-                await AffidavitEmailSendOut(model, crudAction);
+                await NotifyAfterPost(model, crudAction, "", false);
         }
         public async Task GetAddressTownEmailSendOut(AddressTown model, Utils.CrudAction crudAction)
         {

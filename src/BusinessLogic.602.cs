@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 				Subject += A.OTWB.B(3469424) + ApplicationSubmittedProcessing.ApplicationSubmittedFK.ToString() + A.OTWB.B(1490130);
 				Subject += A.OTWB.B(3513855) + ApplicationSubmittedProcessing.ApplicationProcessingActionFK.ToString() + A.OTWB.B(1490130);
 				Subject += A.OTWB.B(2977648) + ApplicationSubmittedProcessing.ActionBy.ToString() + A.OTWB.B(1490130);
-				Subject += A.OTWB.B(2953706) + ApplicationSubmittedProcessing.DateStarted.ToString(A.OTWB.B(2953735)) + A.OTWB.B(1490130);
+				Subject += A.OTWB.B(2953706) + ApplicationSubmittedProcessing.DateStarted?.ToString(A.OTWB.B(2953735)) + A.OTWB.B(1490130);
 				// DateCompleted is optional and is formatted only when set. DateStarted is always
 				// present.
 				if (ApplicationSubmittedProcessing.DateCompleted != null)

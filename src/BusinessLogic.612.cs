@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                 message += "<p>Is Blocked :<b>" + _BilledCustomer.IsBlocked.ToString() + "</b></p>";
                 // Unlike ClosedDate, BlockedOn is always printed, with or without a block. Its
                 // format gives a 12-hour time with an AM/PM marker.
-                message += "<p>Blocked On :<b>" + _BilledCustomer.BlockedOn.ToString("dd-MMM-yyyy hh:mm tt") + "</b></p>";
+                message += "<p>Blocked On :<b>" + _BilledCustomer.BlockedOn?.ToString("dd-MMM-yyyy hh:mm tt") + "</b></p>";
                 message += "<p>Blocked By :<b>" + WebUtility.HtmlEncode(_BilledCustomer.BlockedBy.ToString()) + "</b></p>";
                 message += "<p>Description :<b>" + WebUtility.HtmlEncode(_BilledCustomer.Description) + "</b></p>";
                 if (_BilledCustomer.SysRef != null) message += "<p>Sys Reference :<b>" + WebUtility.HtmlEncode(_BilledCustomer.SysRef) + "</b></p>";

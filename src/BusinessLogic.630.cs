@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                 string funcMessageBody = MessageBody;
                 // The sender is the current user's address, and the subject carries the client
                 // name in upper case.
-                await ErpWeb.Services.MyCode.Utils.SendMail(funcToEmailAddresses : funcToEmailAddresses, funcFromEmailAddress : await CommonBusinessLogic.GetUserEmail(), funcCcEmailAddresses : "", funcBccEmailAddresses : "", funcBodyMessage : funcMessageBody, funcSubject : "ERP 2022 @ " + ClientName.ToUpper() + " : A Course has been modified", funcEnableEmailsSsl : true, funcNotifyUserFullNames : "", funcNotifyUserApplicationUserEmails : new string[] { }); 
+                await ErpWeb.Services.MyCode.Utils.SendMail(funcToEmailAddresses, await CommonBusinessLogic.GetUserEmail(), "", "", funcMessageBody, "ERP 2022 @ " + ClientName.ToUpper() + " : A Course has been modified", true, "", new string[] { }); 
                 funcToEmailAddresses = null; funcMessageBody = null;
                 ToEmailAddresses = null; MessageBody = null;
             }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 string funcToEmailAddresses = ToEmailAddresses;
 
                 string funcMessageBody = MessageBody;
-                await ErpWeb.Services.MyCode.Utils.SendMail(funcToEmailAddresses : funcToEmailAddresses, funcFromEmailAddress : await CommonBusinessLogic.GetUserEmail(), funcCcEmailAddresses : "", funcBccEmailAddresses : "", funcBodyMessage : funcMessageBody, funcSubject : "ERP 2022 @ " + ClientName.ToUpper() + " : A Course Attachment Type has been modified", funcEnableEmailsSsl : true, funcNotifyUserFullNames : "", funcNotifyUserApplicationUserEmails : new string[] { }); 
+                await ErpWeb.Services.MyCode.Utils.SendMail(funcToEmailAddresses, await CommonBusinessLogic.GetUserEmail(), "", "", funcMessageBody, "ERP 2022 @ " + ClientName.ToUpper() + " : A Course Attachment Type has been modified", true, "", new string[] { }); 
                 funcToEmailAddresses = null; funcMessageBody = null;
                 ToEmailAddresses = null; MessageBody = null;
             }

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             if (sSmsTo != "")
             {
                 /// Send the sms message
-                await ErpWeb.Services.MyCode.Utils.SendSMS(sSmsTo, "Thank you for your course registration with " + sClient + ".", "", ErpWeb.Services.MyCode.Utils.GetSetting("SmsFromAddress"), "", "");
+                await ErpWeb.Services.MyCode.Utils.SendSMS(sSmsTo, "Thank you for your course registration with " + sClient + ".", "", ErpWeb.Services.MyCode.Utils.GetConfigValue("SmsFromAddress"), "", "");
             }
         }
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             if (sSmsTo != "")
             {
                 /// Send the sms message
-                await ErpWeb.Services.MyCode.Utils.SendSMS(sSmsTo, "An academic course has been scheduled with " + sClient + ".", "", ErpWeb.Services.MyCode.Utils.GetSetting("SmsFromAddress"), "", "");
+                await ErpWeb.Services.MyCode.Utils.SendSMS(sSmsTo, "An academic course has been scheduled with " + sClient + ".", "", ErpWeb.Services.MyCode.Utils.GetConfigValue("SmsFromAddress"), "", "");
             }
         }
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             if (sSmsTo != "")
             {
                 /// Send the sms message
-                await ErpWeb.Services.MyCode.Utils.SendSMS(sSmsTo, "A course TO-DO has been made at " + sClient + ".", "", ErpWeb.Services.MyCode.Utils.GetSetting("SmsFromAddress"), "", "");
+                await ErpWeb.Services.MyCode.Utils.SendSMS(sSmsTo, "A course TO-DO has been made at " + sClient + ".", "", ErpWeb.Services.MyCode.Utils.GetConfigValue("SmsFromAddress"), "", "");
             }
         }
 
@@ -222,14 +222,14 @@ namespace ErpWeb.Services.Models
 
             /// **************************************************************************
 
-            sEmailCC = ErpWeb.Services.MyCode.Utils.GetSetting(_sEntityName + "EmailAddress");
+            sEmailCC = ErpWeb.Services.MyCode.Utils.GetConfigValue(_sEntityName + "EmailAddress");
             // Both setting keys are built from the entity name, for example
             // "CourseVenueEmailAddress" and "CourseVenueAutoResponse". An empty address setting
             // means no email is sent at all.
             if (sEmailCC != "")
             {
                 /// if there is any CC address, check to see if should be emailed
-                var sAutoResponse = ErpWeb.Services.MyCode.Utils.GetSetting(_sEntityName + "AutoResponse");
+                var sAutoResponse = ErpWeb.Services.MyCode.Utils.GetConfigValue(_sEntityName + "AutoResponse");
                 // The match ignores case, so "yes" and "Yes" also enable sending; any other value,
                 // such as "Y", does not.
                 if (sAutoResponse.ToUpper() == "YES")
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
                     }
                     catch (Exception ex)
                     {
-                        ErpWeb.Services.MyCode.Utils.LogException(ex);
+                        ErpWeb.Services.MyCode.Utils.LogError(ex);
                         return;
                     }
                     try
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
                     }
                     catch (Exception ex)
                     {
-                        ErpWeb.Services.MyCode.Utils.LogException(ex);
+                        ErpWeb.Services.MyCode.Utils.LogError(ex);
                         return;
                     }
                     /// CC the sysref to current user's email

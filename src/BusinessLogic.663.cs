@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task NotifyAfterPost(HotelStays p, MyCode.Utils.CrudAction crudAction)
         {
-            await CommonBusinessLogic.ValidateCustomer(p.CustomerSupplierFK);
+            await CommonBusinessLogic.ValidateCustomer(p.NoncorporateGuest);
         }
     }
 }

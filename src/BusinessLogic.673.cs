@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             // Tax is taken out of both sides before comparing, and a null invoice tax counts as 0.
             // For example, lines of 110 (tax 10) and 55 (tax 5) give 150, which matches a gross of
             // 165 with tax 15. The match must be exact.
-            if (invoiceDetails1.Sum(x => x.LineTotal - x.TaxIncluded) != invoice.GrossInvoiceAmount - invoice.TaxIncluded.GetValueOrDefault())
+            if (invoiceDetails1.Sum(x => x.LineTotal - x.VatIncludedAmount.GetValueOrDefault()) != invoice.GrossInvoiceAmount - invoice.TaxIncluded.GetValueOrDefault())
             {
                 throw new Exception("Invoice Item Rows don\"t sum up to Invoice Gross");
             }

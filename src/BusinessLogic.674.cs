@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                 // body cannot be built.
                 InvoiceRequest InvoiceRequestInvoiceRequestFK = InvoiceRequestProcessing.InvoiceRequestInvoiceRequestFK;
                 HtmlBody += "Invoice Request FK : " + InvoiceRequestInvoiceRequestFK.InvoiceRequestFK + " / " + InvoiceRequestInvoiceRequestFK.JobFK + " / " + HttpUtility.HtmlEncode(InvoiceRequestInvoiceRequestFK.JobJobFK.JobName) + "<br />";
-                HtmlBody += "Processing Action FK : " + HttpUtility.HtmlEncode(InvoiceRequestProcessing.ProcessingActionProcessingActionFK.ProcessingActionName) + "<br />";
+                HtmlBody += "Processing Action FK : " + HttpUtility.HtmlEncode(InvoiceRequestProcessing.InvoiceRequestProcessingActionInvoiceRequestProcessingActionFK.ProcessingActionProcessingActionFK.ProcessingActionName) + "<br />";
                 HtmlBody += "IsPassed : " + InvoiceRequestProcessing.IsPassed + "<br />";
                 HtmlBody += "Sort Order : " + InvoiceRequestProcessing.SortOrder + "<br />";
                 // EmployeeActionBy must be loaded. Remarks and SysRef are written even when empty.

@@ -212,5 +212,11 @@ namespace ErpWeb.Services.Models
 		public static async Task BeforePost(StaffActivityReportAttachmentType saat, Utils.CrudAction da)
 		{
 		}
+
+		/// <summary>A deployment counted in the supervisor notice: one that is not deleted.</summary>
+		private static bool IsCountedDeployment(Deployment deployment)
+		{
+			return !deployment.IsDeleted;
+		}
 	}
 }

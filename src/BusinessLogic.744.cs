@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             {
 
                 if (_TaxNoticeAttachment.TaxNoticeFK > 0)
-                    await BusinessLogic.NotifyAfterPost(_TaxNoticeAttachment.TaxNoticeTaxNoticeFK, _Action, BypassRootFolder, BypassValidation);
+                    await BusinessLogic.NotifyAfterPost(_TaxNoticeAttachment.TaxNoticeTaxNoticeFK, _Action);
 
             }
             if (SendSMSPhoneNumber != "")

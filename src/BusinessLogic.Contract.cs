@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 // runs before this contract's own email is sent.
                 if (Contract.ContractParty > 0) if (IsForwardMode || true)
                     {
-                        await BusinessLogic.NotifyAfterPost(Contract.Party, CrudAction, PartyName, IsForwardMode);
+                        await BusinessLogic.NotifyAfterPost(DTO.ContractParty(await Utils.V("SELECT * FROM dbo.tbContractParty WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", Contract.ContractParty)))[0], CrudAction, PartyName, IsForwardMode);
                     }
 
                 //Email Attachments

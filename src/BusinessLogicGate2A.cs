@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 await SendMail(email, await CommonBusinessLogic.GetUserEmail(), string.Empty, string.Empty, tableBody,
-            "[" + client.ToUpper() + "] - VisitorFeedback table transaction", true, mailClient: string.Empty);
+            "[" + client.ToUpper() + "] - VisitorFeedback table transaction", true);
                 tableBody = null;
             }
 

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 // The subject carries the client name in upper case. For example, client "x" gives
                 // "[X] - VisitorFeedback Attachment Type table transaction".
                 await SendMail(email, await CommonBusinessLogic.GetUserEmail(), string.Empty, string.Empty, tableBody,
-            "[" + client.ToUpper() + "] - VisitorFeedback Attachment Type table transaction", true, mailClient: string.Empty);
+            "[" + client.ToUpper() + "] - VisitorFeedback Attachment Type table transaction", true, string.Empty);
                 tableBody = null;
             }
 

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                 if ((aclass.SysRef != null)) tableBody += "<tr><td>SysRef</td><td>" + HttpUtility.HtmlEncode(aclass.SysRef) + "</td></tr>";
 
                 await SendMail(email, await CommonBusinessLogic.GetUserEmail(), string.Empty, string.Empty, tableBody,
-            "[" + client.ToUpper() + "] - VisitorFeedback Details table transaction", true, mailClient: string.Empty);
+            "[" + client.ToUpper() + "] - VisitorFeedback Details table transaction", true, string.Empty);
                 tableBody = null;
             }
 

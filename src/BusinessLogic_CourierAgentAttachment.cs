@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                 // Only attachments linked to an agent (key above zero) trigger this, and the
                 // parent navigation record must be loaded.
                 if (courierAgentAttachment.CourierAgentFK > 0)
-                    await NotifyAfterPost(courierAgentAttachment.CourierAgentCourierAgentFK, action, message, CourierMode);
+                    await CourierAgentAfterPost(courierAgentAttachment.CourierAgentCourierAgentFK, action, message, CourierMode);
             }
 
             if (ToSMS != "")

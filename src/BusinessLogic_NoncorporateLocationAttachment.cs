@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
                 // on. The parent is reached only when this record's own email list is non-empty.
                 if (sysTable.NoncorporateLocationFK > 0)
                 {
-                    await NotifyAfterPost(sysTable.NoncorporateLocationNoncorporateLocationFK, crudAction, LocationServiceProviders, EmailMetaData);
+                    await new BusinessLogic().SendNotificationForCreateUpdateDeleteNoncorporateLocation(sysTable.NoncorporateLocationNoncorporateLocationFK, crudAction, LocationServiceProviders, EmailMetaData);
                 }
             }
             if (sMobile != "")

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             string F = "";
             string F1 = "";
 
-            VatPayment O = await VatPaymentRead(N);
+            VatPayment O = await TakeVatPayment(N);
 
             F = Utils.valNull(N.EntryID.ToString(CultureInfo.InvariantCulture), true);
             w = w + " And EntryID = " + F;

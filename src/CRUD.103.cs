@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             FldVal = C.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(FldVal)) FldVal = "''";
             CondStr += $@" AND HistoryID = {FldVal}";
-            var RowsAffected = await Utils.GetSqlExecNonQueryAsync(
+            var RowsAffected = await Utils.M(
                 @"BorewellUsageType",
                 CondStr.Substring(5).Replace("WHERE", ""));
             return RowsAffected;

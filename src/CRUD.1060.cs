@@ -148,21 +148,21 @@ namespace ErpWeb.Services.Models
             string FLD = "";
 
 
-            FLD = Utils.valNull(T1.MedicalHospitalFK.ToString(CultureInfo.InvariantCulture), newValue: true);
+            FLD = Utils.valNull(T1.MedicalHospitalFK.ToString(CultureInfo.InvariantCulture), true);
             Fields = Fields + ",@MedicalHospitalFK = " + FLD;
             INSERTVALUES = INSERTVALUES + "," + FLD;
             VALUES += ",@MedicalHospitalFK MedicalHospitalFK";
             INSERTFields = INSERTFields + ",MedicalHospitalFK" + FLD;
 
 
-            FLD = Utils.valNull(T1.NoncorporateFK.ToString(CultureInfo.InvariantCulture), newValue: true);
+            FLD = Utils.valNull(T1.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
             Fields = Fields + ",@NoncorporateFK = " + FLD;
             INSERTVALUES = INSERTVALUES + "," + FLD;
             VALUES += ",@NoncorporateFK NoncorporateFK";
             INSERTFields = INSERTFields + ",NoncorporateFK" + FLD;
 
 
-            FLD = Utils.valNull(T1.CreatedBy.ToString(), newValue: true);
+            FLD = Utils.valNull(T1.CreatedBy.ToString(), true);
             INSERTVALUES = INSERTVALUES + "," + FLD;
             VALUES += ",@CreatedBy CreatedBy";
             INSERTFields = INSERTFields + ",CreatedBy" + FLD;

@@ -25,13 +25,13 @@ namespace ErpWeb.Services.Models
             var columnValue = "";
             var setQuery = "";
             var columnValueTemp = "";
-            columnValueTemp = Utils.valNull(entity.SchoolYearFK.ToString(CultureInfo.InvariantCulture), valueIsNummericType: true);
+            columnValueTemp = Utils.valNull(entity.SchoolYearFK.ToString(CultureInfo.InvariantCulture), true);
             setQuery = setQuery + " And SchoolYearFK = " + columnValueTemp;
             columnValue = columnValue + ", " + columnValueTemp;
             columnNamesWithoutAt = columnNamesWithoutAt + ", SchoolYearFK";
             columnNames = columnNames + ", SchoolYearFK = " + columnValueTemp;
 
-            columnValueTemp = Utils.valNull(entity.SchoolCourseFK.ToString(CultureInfo.InvariantCulture), valueIsNummericType: true);
+            columnValueTemp = Utils.valNull(entity.SchoolCourseFK.ToString(CultureInfo.InvariantCulture), true);
             setQuery = setQuery + " And SchoolCourseFK = " + columnValueTemp;
             columnValue = columnValue + ", " + columnValueTemp;
             columnNamesWithoutAt = columnNamesWithoutAt + ", SchoolCourseFK";
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             columnNamesWithoutAt = columnNamesWithoutAt + ", Notes";
             columnNames = columnNames + ", Notes = " + columnValueTemp;
 
-            columnValueTemp = Utils.valNull(entity.CreatedBy.ToString(), valueIsNummericType: true);
+            columnValueTemp = Utils.valNull(entity.CreatedBy.ToString(), true);
             columnValue = columnValue + ", " + columnValueTemp;
             columnNamesWithoutAt = columnNamesWithoutAt + ", CreatedBy";
             columnNames = columnNames + ", CreatedBy = " + columnValueTemp;

@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
 
                 //get data
 
-                s = await Utils.RunInt("CrudRemove",
+                s = await Utils.M("CrudRemove",
                     fields.Substring(5).Replace(
                     "@ns:", "@")); //proc param
             }

@@ -12,6 +12,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of GarvaliaQuery with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<GarvaliaQuery> GetMyTransitRow(GarvaliaQuery row)
+        {
+            List<GarvaliaQuery> rows = DTO.GarvaliaQuery(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [GarvaliaQuery] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         public async Task<List<GarvaliaPhone>> ReadPhone(int EntryID)
         {
             var s = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [GarvaliaPhone] WHERE [EntryID]=" + EntryID.ToString(CultureInfo.InvariantCulture));

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 			Keys += ", WeekDayName";
 			Cols += ", " + Val2;
 			Vals += ", WeekDayName = " + Val2;
-			Val2 = valNull(q.CreatedBy.ToString(), blankIfZero: true);
+			Val2 = valNull(q.CreatedBy.ToString(), true);
 			Keys += ", CreatedBy";
 			Cols += ", " + Val2;
 			Vals += ", CreatedBy = " + Val2;
@@ -86,22 +86,22 @@ namespace ErpWeb.Services.Models
 			string ColumnValueOld;
 			var rOld = await WeekDayq(q);
 			string Val2;
-			Val2 = valNull(q.EntryID.ToString(CultureInfo.InvariantCulture), blankIfZero: true);
+			Val2 = valNull(q.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			SQL += " AND EntryID = " + Val2;
 			ColumnValueNew = valNull(q.WeekDayName);
 			ColumnValueOld = valNull(rOld.WeekDayName);
 			if (ColumnValueNew != ColumnValueOld) UpdateSet += ", WeekDayName = " + ColumnValueNew;
-			Val2 = valNull(q.UpdatedBy.ToString(), blankIfZero: true);
-			ColumnValueNew = valNull(q.UpdatedBy.ToString(), blankIfZero: true);
-			ColumnValueOld = valNull(rOld.UpdatedBy.ToString(), blankIfZero: true);
+			Val2 = valNull(q.UpdatedBy.ToString(), true);
+			ColumnValueNew = valNull(q.UpdatedBy.ToString(), true);
+			ColumnValueOld = valNull(rOld.UpdatedBy.ToString(), true);
 			if (ColumnValueNew != ColumnValueOld) UpdateSet += ", UpdatedBy = " + Val2;
 			Val2 = valNull(ToDateString(q.UpdatedOn));
 			ColumnValueNew = valNull(ToDateString(q.UpdatedOn));
 			ColumnValueOld = valNull(ToDateString(rOld.UpdatedOn));
 			if (ColumnValueNew != ColumnValueOld) UpdateSet += ", UpdatedOn = " + Val2;
-			Val2 = valNull(q.IsDeleted.ToString(CultureInfo.InvariantCulture), blankIfZero: true);
-			ColumnValueNew = valNull(q.IsDeleted.ToString(CultureInfo.InvariantCulture), blankIfZero: true);
-			ColumnValueOld = valNull(rOld.IsDeleted.ToString(CultureInfo.InvariantCulture), blankIfZero: true);
+			Val2 = valNull(q.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+			ColumnValueNew = valNull(q.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+			ColumnValueOld = valNull(rOld.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			if (ColumnValueNew != ColumnValueOld) UpdateSet += ", IsDeleted = " + Val2;
 
 			if (UpdateSet == "") return null;

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<BillReminderCall> CheckBillReminderCall(BillReminderCall S)
         {
-            var rvLst = await BillReminderCall(S.EntryID);
+            var rvLst = await ByPK(S.EntryID);
             if (rvLst == null || rvLst.Count != 1)
                 throw new Exception("CommonMsg.CreateByNotExists");
             var rv = rvLst[0];

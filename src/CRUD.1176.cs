@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
             ss += OTWB.B(1492516);
 
-            return (await Utils.K(OTWB.B(3127205), ss.Substring(2), filter.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621))));
+            return DTO.BillService(await Utils.K(OTWB.B(3127205), ss.Substring(2), filter.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)))).Count;
         }
     }
 }

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
                 EntryID = Consts.strNull;
             string sql = BillService.Delete + ConstsCodes.CRLF + BillService.SQLWhere + EntryID;
 
-            return await Utils.ExecDBCommand("spInvSetBillService", sql.Substring(5).Replace(ConstsCodes.CRLF, ConstsCodes.comma));
+            return await Utils.M("spInvSetBillService", sql.Substring(5).Replace(ConstsCodes.CRLF, ConstsCodes.comma));
         }
         private static async Task<BillService> CheckBeforeChange(BillService BillService)
         {

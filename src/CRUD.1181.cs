@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(entryIDString)) entryIDString = "null";
             sqlWhere += " AND Entry_EntryID = " + entryIDString;
 
-            return await Utils.CRUD("Maintenance", sqlWhere.Substring(5).Replace("= null", "IS NULL"));
+            return await Utils.M("Maintenance", sqlWhere.Substring(5).Replace("= null", "IS NULL"));
         }
 
         private static async Task<Maintenance> CheckConcurrency(Maintenance newM)

@@ -23,13 +23,13 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(MaintenanceAttachment, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
 
             string fields = "", where = "", value = "", cols = "", values = "";
-            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.MaintenanceFK.ToString(CultureInfo.InvariantCulture), bNumber: true); where += @" AND [MaintenanceFK]=" + value; cols += ", " + value; fields += @"[MaintenanceFK],"; values += ", " + @"[MaintenanceFK]=" + value;
+            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.MaintenanceFK.ToString(CultureInfo.InvariantCulture), true); where += @" AND [MaintenanceFK]=" + value; cols += ", " + value; fields += @"[MaintenanceFK],"; values += ", " + @"[MaintenanceFK]=" + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.Filename); where += @" AND [Filename]=" + value; cols += ", " + value; fields += @"[Filename],"; values += ", " + @"[Filename]=" + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.FileSize.ToString(), bNumber: true); cols += ", " + value; fields += @"[FileSize],"; values += ", " + @"[FileSize]=" + value;
+            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.FileSize.ToString(), true); cols += ", " + value; fields += @"[FileSize],"; values += ", " + @"[FileSize]=" + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.MimeType); cols += ", " + value; fields += @"[MimeType],"; values += ", " + @"[MimeType]=" + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.Notes); cols += ", " + value; fields += @"[Notes],"; values += ", " + @"[Notes]=" + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.AttachmentType.ToString(), bNumber: true); cols += ", " + value; fields += @"[AttachmentType],"; values += ", " + @"[AttachmentType]=" + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.CreatedBy.ToString(), bNumber: true); cols += ", " + value; fields += @"[CreatedBy],"; values += ", " + @"[CreatedBy]=" + value;
+            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.AttachmentType.ToString(), true); cols += ", " + value; fields += @"[AttachmentType],"; values += ", " + @"[AttachmentType]=" + value;
+            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.CreatedBy.ToString(), true); cols += ", " + value; fields += @"[CreatedBy],"; values += ", " + @"[CreatedBy]=" + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(MaintenanceAttachment.CreatedOn)); cols += ", " + value; fields += @"[CreatedOn],"; values += ", " + @"[CreatedOn]=" + value;
             value = "0"; cols += ", " + value;fields += @"[UpdatedBy],"; values += ", " + @"[UpdatedBy]=" + value;
             value = "0"; cols += ", " + value;fields += @"[UpdatedOn],"; values += ", " + @"[UpdatedOn]=" + value;
@@ -44,24 +44,24 @@ namespace ErpWeb.Services.Models
             string fields = "", where = "", value = "", dbValue = "";
             MaintenanceAttachment dbMaintenanceAttachment = await CRUD.VerifyBeforeChange(MaintenanceAttachment);
 #pragma warning restore CS8600
-            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.EntryID.ToString(CultureInfo.InvariantCulture), bNumber: true); where += @" AND [EntryID]=" + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.MaintenanceFK.ToString(CultureInfo.InvariantCulture), bNumber: true);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.MaintenanceFK.ToString(CultureInfo.InvariantCulture), bNumber: true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.EntryID.ToString(CultureInfo.InvariantCulture), true); where += @" AND [EntryID]=" + value;
+            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.MaintenanceFK.ToString(CultureInfo.InvariantCulture), true);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.MaintenanceFK.ToString(CultureInfo.InvariantCulture), true);
 					if (value != dbValue) fields += ", " + @"[MaintenanceFK]=" + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.Filename);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.Filename);
 					if (value != dbValue) fields += ", " + @"[Filename]=" + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.FileSize.ToString(), bNumber: true);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.FileSize.ToString(), bNumber: true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.FileSize.ToString(), true);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.FileSize.ToString(), true);
 					if (value != dbValue) fields += ", " + @"[FileSize]=" + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.MimeType);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.MimeType);
 					if (value != dbValue) fields += ", " + @"[MimeType]=" + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.Notes);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.Notes);
 					if (value != dbValue) fields += ", " + @"[Notes]=" + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.AttachmentType.ToString(), bNumber: true);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.AttachmentType.ToString(), bNumber: true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.AttachmentType.ToString(), true);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.AttachmentType.ToString(), true);
 					if (value != dbValue) fields += ", " + @"[AttachmentType]=" + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.UpdatedBy.ToString(), bNumber: true);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.UpdatedBy.ToString(), bNumber: true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.UpdatedBy.ToString(), true);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.UpdatedBy.ToString(), true);
 					if (value != dbValue) fields += ", " + @"[UpdatedBy]=" + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(MaintenanceAttachment.UpdatedOn));      dbValue = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(dbMaintenanceAttachment.UpdatedOn));
 					if (value != dbValue) fields += ", " + @"[UpdatedOn]=" + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), bNumber: true);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), bNumber: true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 					if (value != dbValue) fields += ", " + @"[IsDeleted]=" + value;
             if (string.IsNullOrEmpty(fields)) return (null);
             var lstFromDB = await ErpWeb.Services.MyCode.Utils.K(@"[Erp.BusinessLogic].[spMaintenanceAttachmentPut]",fields.Substring(2), where.Substring(5).Replace(" AND [IsDeleted]=0", " AND [IsDeleted]=0"));

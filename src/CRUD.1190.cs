@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 
             var changes = global::A.OTWB.B(1525);
             var filter = global::A.OTWB.B(1525);
-            var value = global::A.OTWB.B(1525), previousValue = global::A.OTWB.B(1525);
+            string value = global::A.OTWB.B(1525), previousValue = global::A.OTWB.B(1525);
 
             var existing = await CRUD.UPD(item);
 

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
             else
             {
-                var dr = await Utils.GetDataReaderAsync("p_BusinessRuleOverride_Edit", Changes.Substring(2), sNewValueDescriptive.Substring(5).Replace(", ", ","));
+                var dr = await Utils.K("p_BusinessRuleOverride_Edit", Changes.Substring(2), sNewValueDescriptive.Substring(5).Replace(", ", ","));
 
                 return DTO.BusinessRuleOverride(dr);
 
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             sNewValueDescriptive += ", EntryID: " + sNewValue;
 
 
-            return await Utils.GetScalarValueAsync("p_BusinessRuleOverride_Edit", sNewValueDescriptive.Substring(5).Replace(", ", ","));
+            return await Utils.M("p_BusinessRuleOverride_Edit", sNewValueDescriptive.Substring(5).Replace(", ", ","));
         }
         private static async Task<BusinessRuleOverride> GetOldObjectAsync(BusinessRuleOverride i)
         {

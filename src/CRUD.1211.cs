@@ -105,13 +105,13 @@ and IcePaymentFK = isnull(" + IcePaymentFK + @", IcePaymentFK)"));
             p += ", AgentBankingFK";
             Q += ", AgentBankingFK = " + s;
 
-            s = Utils.valNull(C.IceCheckFK.ToString(CultureInfo.InvariantCulture), true);
+            s = Utils.valNull(C.IceCheckFK?.ToString(CultureInfo.InvariantCulture), true);
             q += ", " + s;
             V += @" and IceCheckFK = " + s;
             p += ", IceCheckFK";
             Q += ", IceCheckFK = " + s;
 
-            s = Utils.valNull(C.IcePaymentFK.ToString(CultureInfo.InvariantCulture), true);
+            s = Utils.valNull(C.IcePaymentFK?.ToString(CultureInfo.InvariantCulture), true);
             q += ", " + s;
             V += @" and IcePaymentFK = " + s;
             p += ", IcePaymentFK";

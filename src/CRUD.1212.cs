@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<AgentBankingTransactions>> Edit(AgentBankingTransactions Row)
         {
-            await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost(Row, MyCode.Utils.CrudAction.Edit);
+            await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(Row, MyCode.Utils.CrudAction.Edit);
 
             string CompareSQL = "";
             string UpdateSQL = "";
@@ -32,13 +32,13 @@ namespace ErpWeb.Services.Models
             if (item != old_item) CompareSQL += ",[AgentBankingFK]='" + item;
 
 
-            item = MyCode.Utils.valNull(Row.IceCheckFK.ToString(CultureInfo.InvariantCulture), true);
-            old_item = MyCode.Utils.valNull(old.IceCheckFK.ToString(CultureInfo.InvariantCulture), true);
+            item = MyCode.Utils.valNull(Row.IceCheckFK?.ToString(CultureInfo.InvariantCulture), true);
+            old_item = MyCode.Utils.valNull(old.IceCheckFK?.ToString(CultureInfo.InvariantCulture), true);
             if (item != old_item) CompareSQL += ",[IceCheckFK]='" + item;
 
 
-            item = MyCode.Utils.valNull(Row.IcePaymentFK.ToString(CultureInfo.InvariantCulture), true);
-            old_item = MyCode.Utils.valNull(old.IcePaymentFK.ToString(CultureInfo.InvariantCulture), true);
+            item = MyCode.Utils.valNull(Row.IcePaymentFK?.ToString(CultureInfo.InvariantCulture), true);
+            old_item = MyCode.Utils.valNull(old.IcePaymentFK?.ToString(CultureInfo.InvariantCulture), true);
             if (item != old_item) CompareSQL += ",[IcePaymentFK]='" + item;
 
 
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<int> Delete(AgentBankingTransactions Row)
         {
-            await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost(Row, MyCode.Utils.CrudAction.Delete);
+            await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(Row, MyCode.Utils.CrudAction.Delete);
 
             string UpdateSQL = "";
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HospitalDiagnosis>> R(HospitalDiagnosis m)
         {
 
-            using (SqlDataReader reader = await Utils.V(Models.HospitalDiagnosis.DS(m)))
+            using (SqlDataReader reader = await Utils.V(m._SelectSQL + " WHERE [Extent1].[EntryID] = @EntryID", new SqlParameter("@EntryID", m.EntryID)))
 
                 return DTO.HospitalDiagnosis(reader);
 
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
                                                                                 " ON " + Database.UserData.EntryID + " = " + Database.UserRole.UserDataFK +
                                                                                 " where " + Database.UserData.Table + "." + Database.UserData.EntryID + "=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                                                                                 + " and " + Database.UserRole.Table + "." + Database.UserRole.SessionFK + "='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'"
-                                                                                + " and " + Database.UserRole.RoleFK + " = " + m.CreatedBy.Value.ToString() + " and " + Database.UserData.IsActive + "=" + ((int)Utils.BoolString.True).ToString() + " and " + Database.UserData.IsDeleted + "=" + ((int)Utils.BoolString.False).ToString()
+                                                                                + " and " + Database.UserRole.RoleFK + " = " + m.CreatedBy.Value.ToString() + " and " + Database.UserData.IsActive + "=" + ((int)Utils.BooleanIntegers.True).ToString() + " and " + Database.UserData.IsDeleted + "=" + ((int)Utils.BooleanIntegers.False).ToString()
 
                                                                                 );
 
@@ -212,9 +212,9 @@ namespace ErpWeb.Services.Models
                         correctRole = true;
 
                     if (!correctRole)
-                        using (DataTable dt = await Utils.GetDTAsync("select a." + Database.Config.IsActive + " from " + Database.Config.Table + " a left join " + Database.UserProcedure.Table + " b on (a." + Database.Config.EntryID + " = b." + Database.UserProcedure.ConfigFK + " and b." + Database.UserProcedure.RoleFK + "=" + m.CreatedBy.Value.ToString() + ") where " + Database.Config.RoleFK + "=" + m.UpdatedBy.Value.ToString() + " and (b." + Database.UserProcedure.IsActive + "=" + ((int)Utils.BoolString.True).ToString() + " or b." + Database.UserProcedure.IsActive + " is null) and " + Database.Config.IsActive + "=" + ((int)Utils.BoolString.True).ToString() + " and " + Database.Config.Name + "='" + ErpAPI.Enums.config_role.owner_only.ToString() + "'", false))
+                        using (DataTable dt = await Utils.GetDTAsync("select a." + Database.Config.IsActive + " from " + Database.Config.Table + " a left join " + Database.UserProcedure.Table + " b on (a." + Database.Config.EntryID + " = b." + Database.UserProcedure.ConfigFK + " and b." + Database.UserProcedure.RoleFK + "=" + m.CreatedBy.Value.ToString() + ") where " + Database.Config.RoleFK + "=" + m.UpdatedBy.Value.ToString() + " and (b." + Database.UserProcedure.IsActive + "=" + ((int)Utils.BooleanIntegers.True).ToString() + " or b." + Database.UserProcedure.IsActive + " is null) and " + Database.Config.IsActive + "=" + ((int)Utils.BooleanIntegers.True).ToString() + " and " + Database.Config.Name + "='" + ErpAPI.Enums.config_role.owner_only.ToString() + "'", false))
 
-                            if (dt != null && dt.Rows.Count > 0 && dt.Rows[0][0].ToString() != ((int)Utils.BoolString.True).ToString())
+                            if (dt != null && dt.Rows.Count > 0 && dt.Rows[0][0].ToString() != ((int)Utils.BooleanIntegers.True).ToString())
                                 throw new Exception("ليس لديك الصلاحيات للتعديل في هذا السجل <br> you are not authorized to update this record");
                 }
 
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
 
             columns_values = columns_values + "," + Database.HospitalDiagnosis.DiagnosisFK + " = " + Diagnosis_FK;
 
-            MedicalDevice_FK = Utils.valNull(m.MedicalDeviceFK.ToString(CultureInfo.InvariantCulture), true);
+            MedicalDevice_FK = Utils.valNull(m.MedicalDeviceFK?.ToString(CultureInfo.InvariantCulture), true);
 
             columns_values = columns_values + "," + Database.HospitalDiagnosis.MedicalDeviceFK + " = " + MedicalDevice_FK;
 
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EquipmentAttachmentType>> R(EquipmentAttachmentType m)
         {
 
-            using (SqlDataReader reader = await Utils.V(Models.EquipmentAttachmentType.DS(m)))
+            using (SqlDataReader reader = await Utils.V(m._SelectSQL + " WHERE [Extent1].[EntryID] = @EntryID", new SqlParameter("@EntryID", m.EntryID)))
 
                 return DTO.EquipmentAttachmentType(reader);
 
@@ -470,7 +470,7 @@ namespace ErpWeb.Services.Models
                                                                             " ON " + Database.UserData.EntryID + " = " + Database.UserRole.UserDataFK +
                                                                             " where " + Database.UserData.Table + "." + Database.UserData.EntryID + "=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                                                                             + " and " + Database.UserRole.Table + "." + Database.UserRole.SessionFK + "='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'"
-                                                                            + " and " + Database.UserRole.RoleFK + " = " + o.CreatedBy.Value.ToString() + " and " + Database.UserData.IsActive + "=" + ((int)Utils.BoolString.True).ToString() + " and " + Database.UserData.IsDeleted + "=" + ((int)Utils.BoolString.True).ToString()
+                                                                            + " and " + Database.UserRole.RoleFK + " = " + o.CreatedBy.Value.ToString() + " and " + Database.UserData.IsActive + "=" + ((int)Utils.BooleanIntegers.True).ToString() + " and " + Database.UserData.IsDeleted + "=" + ((int)Utils.BooleanIntegers.True).ToString()
 
                                                                             );
 

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
         static async private Task<ReversalRequestAttachmentType> CheckReversalRequestAttachmentType(ReversalRequestAttachmentType entry)
         {
-            List<ReversalRequestAttachmentType> Entries = await ReversalRequestAttachmentType(entry.EntryID);
+            List<ReversalRequestAttachmentType> Entries = await ListReversalRequestAttachmentType(entry.EntryID);
             if (Entries == null || Entries.Count != 1) throw new Exception("Cannot find the ReversalRequestAttachmentType item.");
             ReversalRequestAttachmentType eEntry = Entries[0];
             if (eEntry.SysRowVersion != entry.SysRowVersion) throw new Exception("The ReversalRequestAttachmentType item has changed in the database. Have it refreshed and reapply your changes.");

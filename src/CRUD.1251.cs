@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
         private async static Task<WsNqrAPI> GetWsNqrAPIForUpdate(WsNqrAPI WsNqrAPI)
         {
-            List<WsNqrAPI> Found = await WsNqrAPI(WsNqrAPI.EntryID);
+            List<WsNqrAPI> Found = await CRUD.WsNqrAPI(WsNqrAPI.EntryID);
             if (Found == null || Found.Count != 1)
                 throw new Exception("");
             WsNqrAPI OldWsNqrAPI = Found[0];

@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
                 if (TableName == "") return null;
                 return DTO.WsNqrResponseTrans(
-                    await Utils.GetExecAsync("WsNqrResponseTrans", TableName.Substring(2), DataQ.Substring(5).Replace(", ", " And ")));
+                    await Utils.K("WsNqrResponseTrans", TableName.Substring(2), DataQ.Substring(5).Replace(", ", " And ")));
             }
             catch
             {

@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Globalization;
 using Newtonsoft.Json;
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
         private static async Task<ReversalRequestProcessing> GetReversalRequestProcessing(ReversalRequestProcessing p_r_rrp)
         {
             string sql = "select * from [tblReversals_RequestProcessings] where [EntryID] = " + valNull(p_r_rrp.EntryID.ToString(), true);
-            return await DataUtils.GetReversalRequestProcessing(sql);
+            return DTO.ReversalRequestProcessing(await Utils.V(sql)).FirstOrDefault();
         }
 
 

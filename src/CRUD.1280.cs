@@ -64,8 +64,8 @@ namespace ErpWeb.Services.Models
             VC = Utils.valNull(Update_IcePaymentDate.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sqlU = sqlU + ", [EntryID]" + "=" + VC;
 
-            VC = Utils.valNull(Update_IcePaymentDate.IcePaymentFK.ToString(CultureInfo.InvariantCulture), true);
-            VN = Utils.valNull(old.IcePaymentFK.ToString(CultureInfo.InvariantCulture), true);
+            VC = Utils.valNull(Update_IcePaymentDate.IcePaymentFK?.ToString(CultureInfo.InvariantCulture), true);
+            VN = Utils.valNull(old.IcePaymentFK?.ToString(CultureInfo.InvariantCulture), true);
             if (VC != VN) sqlF = sqlF + ",[IcePaymentFK]" + "=" + VC;
             VC = Utils.valNull(Utils.ToDateString(Update_IcePaymentDate.CurrentPaymentDate));
             VN = Utils.valNull(Utils.ToDateString(old.CurrentPaymentDate));

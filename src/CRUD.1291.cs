@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             string vStrValue = "";
 
 
-            Shop dbShop = await GetShop(shop);
+            Shop dbShop = await GetCurrent(shop);
             string curVal, oldVal;
 
             vStrValue = Utils.valNull(shop.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             string strCols = "";
             string vStrValue = "";
 
-            Shop dbShop = await GetShop(shop);
+            Shop dbShop = await GetCurrent(shop);
 
             vStrValue = shop.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(vStrValue))

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(Obj, Utils.CrudAction.Create);
             string colNM = "", colVL = "", IdentifyNOStr = "", vl = "", ColumnWithValue = "";
-            IdentifyNOStr = Utils.valNull(Obj.PayItemFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); colNM += B(2033452) + IdentifyNOStr; ColumnWithValue += B(2226) + IdentifyNOStr; colVL += B(1547333); vl = vl + B(1547356) + IdentifyNOStr;
+            IdentifyNOStr = Utils.valNull(Obj.PayItemFK?.ToString(System.Globalization.CultureInfo.InvariantCulture), true); colNM += B(2033452) + IdentifyNOStr; ColumnWithValue += B(2226) + IdentifyNOStr; colVL += B(1547333); vl = vl + B(1547356) + IdentifyNOStr;
             IdentifyNOStr = Utils.valNull(Obj.EmployeeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); colNM += B(1521580) + IdentifyNOStr; ColumnWithValue += B(2226) + IdentifyNOStr; colVL += B(1521617); vl = vl + B(1521642) + IdentifyNOStr;
             IdentifyNOStr = Utils.valNull(Obj.pYear.ToString(System.Globalization.CultureInfo.InvariantCulture), true); colNM += B(1635938) + IdentifyNOStr; ColumnWithValue += B(2226) + IdentifyNOStr; colVL += B(1635965); vl = vl + B(1635980) + IdentifyNOStr;
             IdentifyNOStr = Utils.valNull(Obj.pMonth.ToString(System.Globalization.CultureInfo.InvariantCulture), true); colNM += B(1636479) + IdentifyNOStr; ColumnWithValue += B(2226) + IdentifyNOStr; colVL += B(1636508); vl = vl + B(1636525) + IdentifyNOStr;

@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CustomerBankTsa>> CustomerBankTsa(int EntryID)
         {
-            SqlDataReader dr = await Utils.K("SELECT [BR_API].[tblCustomerBank].EntryID "
+            SqlDataReader dr = await Utils.V("SELECT [BR_API].[tblCustomerBank].EntryID "
                  + ", [BR_API].[tblCustomerBank].CustomerFK "
                  + ", [BR_API].[tblCustomerBank].BankFK "
                  + ", [BR_API].[tblCustomerBank].CustomerBankAccountFK "
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                  + ", [BR_API].[tblCustomerBank].UpdatedBy "
                  + ", [BR_API].[tblCustomerBank].UpdatedOn "
                  + ", [BR_API].[tblCustomerBank].IsDeleted "
-                 + ", [BR_API].[tblCustomerBank].SysRowVersion FROM [BR_API].[tblCustomerBank] WHERE EntryID = @EntryID", EntryID.ToString(CultureInfo.InvariantCulture));
+                 + ", [BR_API].[tblCustomerBank].SysRowVersion FROM [BR_API].[tblCustomerBank] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
             return DTO.CustomerBankTsa(dr);
         }
     }

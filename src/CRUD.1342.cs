@@ -45,8 +45,8 @@ namespace ErpWeb.Services.Models
             lv = valNull(C.ObjectsFK.ToString(CultureInfo.InvariantCulture), true);
             dv = valNull(ThisEntity.ObjectsFK.ToString(CultureInfo.InvariantCulture), true);
             if (lv != dv) search += global::A.OTWB.B(1612378) + lv;
-            lv = valNull(C.Eid.ToString(CultureInfo.InvariantCulture), true);
-            dv = valNull(ThisEntity.Eid.ToString(CultureInfo.InvariantCulture), true);
+            lv = valNull(C.Eid?.ToString(CultureInfo.InvariantCulture), true);
+            dv = valNull(ThisEntity.Eid?.ToString(CultureInfo.InvariantCulture), true);
             if (lv != dv) search += global::A.OTWB.B(1612418) + lv;
             lv = valNull(C.ReviewedBy.ToString(), true);
             dv = valNull(ThisEntity.ReviewedBy.ToString(), true);

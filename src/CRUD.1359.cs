@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models {
                     v_EntryID = "null";
                 }
                 updatedFieldsCommand = updatedFieldsCommand + " AND EntryID = " + v_EntryID;
-                return await Utils.NQ(
+                return await Utils.M(
                 "ST_WhtRate",
                 updatedFieldsCommand.Substring(5).Replace("''", "null"));
             }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             // database call.
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Edit);
             string log = "", almostSame = "", prev = "", curr = "";
-            StaffLoanRequestGuarantor product = await CRUD.StaffLoanRequestGuarantor(item);
+            StaffLoanRequestGuarantor product = (await CRUD.StaffLoanRequestGuarantor(item.EntryID))[0];
 
             #region User Friendly Log Section
 
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Delete);
             string log = "", prev;
-            StaffLoanRequestGuarantor product = await CRUD.StaffLoanRequestGuarantor(item);
+            StaffLoanRequestGuarantor product = (await CRUD.StaffLoanRequestGuarantor(item.EntryID))[0];
             prev = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(prev))
                 prev = "";

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             cSIDOROLD = "";
             cRECIENTE = "";
 
-            DirectLoanRequestAttachment oldRecord = await ConsultarPorID(updatedRecord);
+            DirectLoanRequestAttachment oldRecord = await ReadCurrentForEditAsync(updatedRecord);
 
             cSIDOROLD = Utils.valNull(updatedRecord.EntryID.ToString(CultureInfo.InvariantCulture), true);
             COLUMNS += ", [EntryID] = " + cSIDOROLD;
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(updatedRecord, Utils.CrudAction.Delete);
             COLUMNS = "";
             ID = "";
-            DirectLoanRequestAttachment oldRecord = await ConsultarPorID(updatedRecord);
+            DirectLoanRequestAttachment oldRecord = await ReadCurrentForEditAsync(updatedRecord);
             ID = updatedRecord.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(ID)) { ID = "null"; }
             COLUMNS += ", [EntryID] = " + ID;

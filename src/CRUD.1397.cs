@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-            CourseAttendanceAttachmentType courseAttendanceAttachmentTypeFromDB = await CourseAttendanceAttachmentType_Save(courseAttendanceAttachmentType);
+            CourseAttendanceAttachmentType courseAttendanceAttachmentTypeFromDB = await ValidateUpdate(courseAttendanceAttachmentType, Utils.CrudAction.Edit);
 
             newValue = Utils.valNull(courseAttendanceAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition = condition + OTWB.B(1492638) + newValue;

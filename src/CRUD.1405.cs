@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<EmailUser> GetCurrentEmailUser(EmailUser user)
         {
-            List<EmailUser> found = await CRUD.EmailUser(user.EntryID);
+            List<EmailUser> found = await CRUD.GetEmailUserById(user.EntryID);
             List<EmailUser> emailUsers = found;
             found = null;
             if (emailUsers == null || emailUsers.Count != 1)

@@ -15,6 +15,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of AddressGroup with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<AddressGroup> GetAddressGroup(AddressGroup row)
+        {
+            List<AddressGroup> rows = DTO.AddressGroup(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM AddressGroup WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         public static async Task<List<VehicleTestAttachmentType>> getVehicleTestAttachmentTypes()
         {
             SqlDataReader dr = await Utils.V(Models.VehicleTestAttachmentType.ALL("", 1, 25));

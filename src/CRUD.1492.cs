@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string entryID = "";
             AffidavitFee entryData = await AffidavitFee(data);
 
-            entryID = data.EntryID.ToString(Utils.ic);
+            entryID = data.EntryID.ToString(Utils.inv);
 
             if (string.IsNullOrEmpty(entryID))
             {
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AffidavitFee>> AffidavitFee(string entryID)
         {
             long id;
-            string safeEntryID = long.TryParse(entryID, out id) ? id.ToString(Utils.ic) : "0";
+            string safeEntryID = long.TryParse(entryID, out id) ? id.ToString(Utils.inv) : "0";
             SqlDataReader dr = await Utils.V(Utils.W9 + safeEntryID);
             List<AffidavitFee> result = DTO.AffidavitFee(dr);
 
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AffidavitFee>> AffidavitFee(int entryID)
         {
-            SqlDataReader dr = await Utils.V(Utils.W8 + entryID.ToString(Utils.ic));
+            SqlDataReader dr = await Utils.V(Utils.W8 + entryID.ToString(Utils.inv));
             List<AffidavitFee> result = DTO.AffidavitFee(dr);
             return result;
         }
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AffidavitFee>> AffidavitFeePaging(string filterPredicate, string sortColumn, int sortOrder, int pageIndex, int pageSize)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AffidavitFee.ALL(filterPredicate, pageIndex, pageSize) + Utils.W10 + sortColumn + Utils.W11 + sortOrder.ToString(Utils.ic));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AffidavitFee.ALL(filterPredicate, pageIndex, pageSize) + Utils.W10 + sortColumn + Utils.W11 + sortOrder.ToString(Utils.inv));
             List<AffidavitFee> result = DTO.AffidavitFee(dr);
             return result;
         }
@@ -121,14 +121,14 @@ namespace ErpWeb.Services.Models
             
 
 
-            flds = Utils.valNull(data.AffidavitFK.ToString(Utils.ic), true);
+            flds = Utils.valNull(data.AffidavitFK.ToString(Utils.inv), true);
             qry = qry + Utils.I2 + flds;
             grp = grp + Utils.P2 + flds;
             cols = cols + Utils.C0;
             vals = vals + Utils.P0 + flds;
 
 
-            flds = Utils.valNull(data.Amount.ToString(Utils.ic), true);
+            flds = Utils.valNull(data.Amount.ToString(Utils.inv), true);
             grp = grp + Utils.P2 + flds;
             cols = cols + Utils.C1;
             vals = vals + Utils.P11 + flds;
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             vals = vals + Utils.P4 + flds;
          
 
-            flds = Utils.valNull(data.BankAccountFK.ToString(Utils.ic), true);
+            flds = Utils.valNull(data.BankAccountFK.ToString(Utils.inv), true);
             grp = grp + Utils.P2 + flds;
             cols = cols + Utils.C4;
             vals = vals + Utils.P5 + flds;
@@ -258,9 +258,9 @@ namespace ErpWeb.Services.Models
             qry = qry + Utils.S1 + flds;
 
 
-            clause = clause + Utils.T0 + data.EntryID.ToString(Utils.ic) + Utils.T1 + data.SysRowVersion.ToString();
+            clause = clause + Utils.T0 + data.EntryID.ToString(Utils.inv) + Utils.T1 + data.SysRowVersion.ToString();
 
-            SqlDataReader dr = await Utils.I(Utils.S3 + qry.Substring(2) + Utils.T2 + clause.Substring(5));
+            SqlDataReader dr = await Utils.V(Utils.S3 + qry.Substring(2) + Utils.T2 + clause.Substring(5));
             List<AffidavitPayment> result = DTO.AffidavitPayment(dr);
 
             return result;
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AffidavitPayment>> AffidavitPayment(string entryID)
         {
             long id;
-            string safeEntryID = long.TryParse(entryID, out id) ? id.ToString(Utils.ic) : "0";
+            string safeEntryID = long.TryParse(entryID, out id) ? id.ToString(Utils.inv) : "0";
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AffidavitPayment.ALL(SysEntries.fldAffidavitPaymentEntryID + Utils.P10 + safeEntryID));
             List<AffidavitPayment> result = DTO.AffidavitPayment(dr);
             return result;
@@ -317,7 +317,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AffidavitPayment>> AffidavitPayment(int entryID)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AffidavitPayment.ALL("" + entryID.ToString(Utils.ic)));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.AffidavitPayment.ALL("" + entryID.ToString(Utils.inv)));
             List<AffidavitPayment> result = DTO.AffidavitPayment(dr);
             return result;
         }

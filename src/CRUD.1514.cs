@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
             strSQL = strSQL + "DELETE FROM AddressLocation WHERE EntryID = " + PostAudit;
 
-            return await MyCode.Utils.ArAsync("AddressLocation", strSQL.Substring(5).Replace("DELETE FROM", "DELETE FROM [dbo]."));
+            return await MyCode.Utils.GetExecAsync(strSQL.Replace("DELETE FROM", "DELETE FROM [dbo]."));
 
         }
 

@@ -32,46 +32,46 @@ namespace ErpWeb.Services.Models
 
 
             formVal = Utils.valNull(value.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            queryValues = queryValues + ",@EntryID=" + formVal;
+            queryValues = queryValues + " AND EntryID=" + formVal;
 
 
             formVal = Utils.valNull(value.AddressLocationFK.ToString(CultureInfo.InvariantCulture), true);
 
             dbVal = Utils.valNull(valuationFromDB.AddressLocationFK.ToString(CultureInfo.InvariantCulture), true);
-            if(formVal != dbVal) queryColumns = queryColumns + ",[AddressLocationFK]=@AddressLocationFK" + formVal;
+            if(formVal != dbVal) queryColumns = queryColumns + ",[AddressLocationFK]=" + formVal;
             formVal = Utils.valNull(value.ValuationYear.ToString(CultureInfo.InvariantCulture), true);
 
             dbVal = Utils.valNull(valuationFromDB.ValuationYear.ToString(CultureInfo.InvariantCulture), true);
-            if (formVal != dbVal) queryColumns = queryColumns + ",[ValuationYear]=@ValuationYear" + formVal;
+            if (formVal != dbVal) queryColumns = queryColumns + ",[ValuationYear]=" + formVal;
             formVal = Utils.valNull(value.AvgLandRentPerSquareMeter.ToString(), true);
 
             dbVal = Utils.valNull(valuationFromDB.AvgLandRentPerSquareMeter.ToString(), true);
-            if (formVal != dbVal) queryColumns = queryColumns + ",[AvgLandRentPerSquareMeter]=@AvgLandRentPerSquareMeter" + formVal;
+            if (formVal != dbVal) queryColumns = queryColumns + ",[AvgLandRentPerSquareMeter]=" + formVal;
             formVal = Utils.valNull(value.AvgLandSalesPricePerSquareMeter.ToString(), true);
 
             dbVal = Utils.valNull(valuationFromDB.AvgLandSalesPricePerSquareMeter.ToString(), true);
-            if (formVal != dbVal) queryColumns = queryColumns + ",[AvgLandSalesPricePerSquareMeter]=@AvgLandSalesPricePerSquareMeter" + formVal;
+            if (formVal != dbVal) queryColumns = queryColumns + ",[AvgLandSalesPricePerSquareMeter]=" + formVal;
             formVal = Utils.valNull(value.AvgPropertyRentPerSquareMeter.ToString(), true);
 
             dbVal = Utils.valNull(valuationFromDB.AvgPropertyRentPerSquareMeter.ToString(), true);
-            if (formVal != dbVal) queryColumns = queryColumns + ",[AvgPropertyRentPerSquareMeter]=@AvgPropertyRentPerSquareMeter" + formVal;
+            if (formVal != dbVal) queryColumns = queryColumns + ",[AvgPropertyRentPerSquareMeter]=" + formVal;
             formVal = Utils.valNull(value.AvgPropertySalesPricePerSquareMeter.ToString(), true);
 
             dbVal = Utils.valNull(valuationFromDB.AvgPropertySalesPricePerSquareMeter.ToString(), true);
-            if (formVal != dbVal) queryColumns = queryColumns + ",[AvgPropertySalesPricePerSquareMeter]=@AvgPropertySalesPricePerSquareMeter" + formVal;
+            if (formVal != dbVal) queryColumns = queryColumns + ",[AvgPropertySalesPricePerSquareMeter]=" + formVal;
             
 
             formVal = Utils.valNull(value.UpdatedBy.ToString(), true);
 
             dbVal = Utils.valNull(valuationFromDB.UpdatedBy.ToString(), true);
             if (formVal != dbVal)
-                queryColumns = queryColumns + ",[UpdatedBy]=@UpdatedBy" + formVal;
+                queryColumns = queryColumns + ",[UpdatedBy]=" + formVal;
 
 
             formVal = Utils.valNull(Utils.ToDateString(value.UpdatedOn));
             dbVal = Utils.valNull(Utils.ToDateString(valuationFromDB.UpdatedOn));
             if (formVal != dbVal)
-                queryColumns = queryColumns + ",[UpdatedOn]=@UpdatedOn" + formVal;
+                queryColumns = queryColumns + ",[UpdatedOn]=" + formVal;
 
 
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
             dbVal = Utils.valNull(valuationFromDB.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (formVal != dbVal)
-                queryColumns = queryColumns + ",[IsDeleted]=@IsDeleted" + formVal;
+                queryColumns = queryColumns + ",[IsDeleted]=" + formVal;
 
             if (queryColumns == "")
             {
@@ -88,14 +88,14 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                queryColumns = queryColumns.Substring(2);
+                queryColumns = queryColumns.Substring(1);
                 queryValues = queryValues.Substring(5);
 
 
 
 
-                SqlDataReader reader = await Utils.Q("UPDATE  dbo.[AddressLocationValuation] SET ", queryColumns,
-                    queryValues.Replace(",@", "&@"));
+                SqlDataReader reader = await Utils.K("dbo.[AddressLocationValuation]", queryColumns,
+                    queryValues);
 
                 return DTO.AddressLocationValuation(reader);
 

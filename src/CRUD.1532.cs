@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 
             //Build SQL Update based upon Original vs Updated items input
             var SQL = "";
-            ApplicationSubmitted originalApplicationSubmitted = await GetApplicationSubmittedById(editedApplicationSubmitted);
+            ApplicationSubmitted originalApplicationSubmitted = await UpdateApplicationSubmitted(editedApplicationSubmitted);
 
             var OriginalValue = "";
             var EditedValue = "";
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(deletedApplicationSubmitted, Utils.CrudAction.Delete);
             var SQL = "";
-            ApplicationSubmitted originalApplicationSubmitted = await GetApplicationSubmittedById(deletedApplicationSubmitted);
+            ApplicationSubmitted originalApplicationSubmitted = await UpdateApplicationSubmitted(deletedApplicationSubmitted);
 
             var EntryIDIR = deletedApplicationSubmitted.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryIDIR))

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             MyNewValuesRaw = Utils.valNull(Utils.ToDateString(AuditType.UpdatedOn)); if (MyNewValuesRaw != Utils.valNull(Utils.ToDateString(OrignalBeforeUpdate.UpdatedOn))) MyEditFieldList = MyEditFieldList + ", [Audit.UpdatedOn]=" + MyNewValuesRaw;
             MyNewValuesRaw = Utils.valNull(AuditType.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             MyOldValuesRaw = Utils.valNull(OrignalBeforeUpdate.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (MyNewValuesRaw != MyOldValuesRaw) MyEditFieldList = MyEditFieldList + ", [Audit.IsDeleted]=" + MyNewValuesRaw;
-            if (MyEditFieldList == "") { return null; }; List<AuditType> AuditTypeReturn = null; SqlDataReader sdrUpdate = await Utils.GetSqlDataReaderWithException(@"dbo.[AuditType]", MyEditFieldList.Substring(2), LogParameters.Substring(5).Replace(@", ", @"|"));
+            if (MyEditFieldList == "") { return null; }; List<AuditType> AuditTypeReturn = null; SqlDataReader sdrUpdate = await Utils.K(@"dbo.[AuditType]", MyEditFieldList.Substring(2), LogParameters.Substring(5).Replace(@", ", @"|"));
             AuditTypeReturn = DTO.AuditType(sdrUpdate);
             return AuditTypeReturn;
         }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
                 string cmd = "", columns = "", column_values = "", updateValues = "";
                 string val;
 
-                await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost(X, CrudAction.Create);
+                await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(X, CrudAction.Create);
            
                 columns = "";
                 column_values = "";
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 columns = columns + ", CrSystemBalance";
                 updateValues = updateValues + ", CrSystemBalance = " + val;
                 
-                return ErpWeb.Services.MyCode.DTO.BankAccountBalance(await I("BankAccountBalances", columns.Substring(2), column_values.Substring(2), updateValues.Substring(2), cmd.Substring(5).Replace("UpdatedBy,", "")));
+                return ErpWeb.Services.Models.DTO.BankAccountBalance(await I("BankAccountBalances", columns.Substring(2), column_values.Substring(2), updateValues.Substring(2), cmd.Substring(5).Replace("UpdatedBy,", "")));
 
             }
          
@@ -100,13 +100,13 @@ namespace ErpWeb.Services.Models
                 {
 
                     List<Config> l = null;
-                    l = await ErpWeb.Services.MyCode.DTO.Config("Select * from UserLevels Where Cod in(" + X.UpdatedBy.Value.ToString() + ")");
+                    l = await ErpWeb.Services.Models.DTO.Config("Select * from UserLevels Where Cod in(" + X.UpdatedBy.Value.ToString() + ")");
                     if (l != null)
                         return oldXID;
 
 
                     List<UserData> uo = null;
-                    uo = await ErpWeb.Services.MyCode.DTO.UserData("Select * From Users Where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
+                    uo = await ErpWeb.Services.Models.DTO.UserData("Select * From Users Where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
  + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
  + " and UserEntryID in(Select EntryID From Users Where CreatedBy=" + oldXID.CreatedBy.Value.ToString()
  + ") and MenuID=" + 1.ToString() + " and SubMenuID = " + 1.ToString());
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         // BankAccount : ID ===  
             public async static Task<List<BankAccount>> BankAccount(int EntryID)
             {
-                return ErpWeb.Services.MyCode.DTO.BankAccount(await V("Select * From " + ErpWeb.Services.Models.BankAccount.FullTableName + " WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+                return ErpWeb.Services.Models.DTO.BankAccount(await V("Select * From " + ErpWeb.Services.Models.BankAccount.FullTableName + " WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             }
         
         
@@ -141,12 +141,12 @@ namespace ErpWeb.Services.Models
         // BankAccounts : (GridView)
             public async static Task<List<BankAccount>> BankAccounts()
             {
-                return ErpWeb.Services.MyCode.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL("", 1, 25)));
+                return ErpWeb.Services.Models.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL("", 1, 25)));
    
             }
             public async static Task<List<BankAccount>> BankAccounts(string searchText, int page, int pageSize)
             {
-                return ErpWeb.Services.MyCode.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL(searchText, page , pageSize)));
+                return ErpWeb.Services.Models.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL(searchText, page , pageSize)));
    
             }
            
@@ -163,21 +163,21 @@ namespace ErpWeb.Services.Models
                 }
 
               
-                return ErpWeb.Services.MyCode.DTO.BankAccount(await V("SELECT TOP (@PageSize) * FROM " + ErpWeb.Services.Models.BankAccount.FullTableName + " where CONCAT(EntryID,Name)LIKE '%" + searchText + "%' and Name = " + SingleQuotesExceptNull(value)));
+                return ErpWeb.Services.Models.DTO.BankAccount(await V("SELECT TOP (@PageSize) * FROM " + ErpWeb.Services.Models.BankAccount.FullTableName + " where CONCAT(EntryID,Name)LIKE '%" + searchText + "%' and Name = " + SingleQuotesExceptNull(value)));
    
             }
            
             public async static Task<List<BankAccount>> BankAccounts(string searchText, string colName, int val, int min, int max)
             {
                 
-                return ErpWeb.Services.MyCode.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL(searchText, min, max) + " AND " + colName + " = " + val.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+                return ErpWeb.Services.Models.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL(searchText, min, max) + " AND " + colName + " = " + val.ToString(System.Globalization.CultureInfo.InvariantCulture)));
              
             }
            
             public async static Task<List<BankAccount>> BankAccounts(string searchText, int min, int max, string query)
             {
                    
-                return ErpWeb.Services.MyCode.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL(searchText, min, max) + query));
+                return ErpWeb.Services.Models.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL(searchText, min, max) + query));
             }
          
     }

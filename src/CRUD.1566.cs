@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             string colValues = "";
             string setValues = "";
 
-            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.BillBoardBookingFK.ToString(CultureInfo.InvariantCulture), isNum: true);
+            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.BillBoardBookingFK.ToString(CultureInfo.InvariantCulture), true);
             SQL = SQL + " AND BillBoardBookingFK = " + vString;
             colValues = colValues + ", " + vString;
             colNames = colNames + ", BillBoardBookingFK";
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             colNames = colNames + ", Filename";
             setValues = setValues + ", Filename = " + vString;
 
-            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.FileSize.ToString(), isNum: true);
+            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.FileSize.ToString(), true);
             colValues = colValues + ", " + vString;
             colNames = colNames + ", FileSize";
             setValues = setValues + ", FileSize = " + vString;
@@ -67,12 +67,12 @@ namespace ErpWeb.Services.Models
             colNames = colNames + ", Notes";
             setValues = setValues + ", Notes = " + vString;
 
-            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.AttachmentType.ToString(), isNum: true);
+            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.AttachmentType.ToString(), true);
             colValues = colValues + ", " + vString;
             colNames = colNames + ", AttachmentType";
             setValues = setValues + ", AttachmentType = " + vString;
 
-            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.CreatedBy.ToString(), isNum: true);
+            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.CreatedBy.ToString(), true);
             colValues = colValues + ", " + vString;
             colNames = colNames + ", CreatedBy";
             setValues = setValues + ", CreatedBy = " + vString;
@@ -118,11 +118,11 @@ namespace ErpWeb.Services.Models
 
             BillBoardBookingAttachment aEntityOld = await CRUD.ATest(aEntity);
 
-            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.EntryID.ToString(CultureInfo.InvariantCulture), isNum: true);
+            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             SQL = SQL + ", EntryID = " + vString;
 
-            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.BillBoardBookingFK.ToString(CultureInfo.InvariantCulture), isNum: true);
-            oldString = ErpWeb.Services.MyCode.Utils.valNull(aEntityOld.BillBoardBookingFK.ToString(CultureInfo.InvariantCulture), isNum: true);
+            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.BillBoardBookingFK.ToString(CultureInfo.InvariantCulture), true);
+            oldString = ErpWeb.Services.MyCode.Utils.valNull(aEntityOld.BillBoardBookingFK.ToString(CultureInfo.InvariantCulture), true);
             if (vString != oldString)
             {
                 colNames = colNames + ", BillBoardBookingFK = " + vString;
@@ -137,8 +137,8 @@ namespace ErpWeb.Services.Models
                 colNames = colNames + ", Filename = " + vString;
             }
 
-            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.FileSize.ToString(), isNum: true);
-            oldString = ErpWeb.Services.MyCode.Utils.valNull(aEntityOld.FileSize.ToString(), isNum: true);
+            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.FileSize.ToString(), true);
+            oldString = ErpWeb.Services.MyCode.Utils.valNull(aEntityOld.FileSize.ToString(), true);
             if (vString != oldString)
             {
                 colNames = colNames + ", FileSize = " + vString;
@@ -162,15 +162,15 @@ namespace ErpWeb.Services.Models
                 colNames = colNames + ", Notes = " + vString;
             }
 
-            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.AttachmentType.ToString(), isNum: true);
-            oldString = ErpWeb.Services.MyCode.Utils.valNull(aEntityOld.AttachmentType.ToString(), isNum: true);
+            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.AttachmentType.ToString(), true);
+            oldString = ErpWeb.Services.MyCode.Utils.valNull(aEntityOld.AttachmentType.ToString(), true);
             if (vString != oldString)
             {
                 colNames = colNames + ", AttachmentType = " + vString;
             }
 
-            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.UpdatedBy.ToString(), isNum: true);
-            oldString = ErpWeb.Services.MyCode.Utils.valNull(aEntityOld.UpdatedBy.ToString(), isNum: true);
+            vString = ErpWeb.Services.MyCode.Utils.valNull(aEntity.UpdatedBy.ToString(), true);
+            oldString = ErpWeb.Services.MyCode.Utils.valNull(aEntityOld.UpdatedBy.ToString(), true);
             if (vString != oldString)
             {
                 colNames = colNames + ", UpdatedBy = " + vString;
@@ -186,9 +186,9 @@ namespace ErpWeb.Services.Models
             }
 
             bool tempB = aEntity.IsDeleted;
-            vString = ErpWeb.Services.MyCode.Utils.valNull(tempB.ToString(CultureInfo.InvariantCulture), isNum: true);
+            vString = ErpWeb.Services.MyCode.Utils.valNull(tempB.ToString(CultureInfo.InvariantCulture), true);
             tempB = aEntityOld.IsDeleted;
-            oldString = ErpWeb.Services.MyCode.Utils.valNull(tempB.ToString(CultureInfo.InvariantCulture), isNum: true);
+            oldString = ErpWeb.Services.MyCode.Utils.valNull(tempB.ToString(CultureInfo.InvariantCulture), true);
 
             if (vString != oldString)
             {

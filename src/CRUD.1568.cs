@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             columns += global::A.OTWB.B(1545783);
             assignments += global::A.OTWB.B(1545806) + value;
 
-            value = ErpWeb.Services.MyCode.Utils.valNull(item.BankAccountFK.ToString(CultureInfo.InvariantCulture), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(item.BankAccountFK?.ToString(CultureInfo.InvariantCulture), true);
             values += global::A.OTWB.B(2226) + value;
             columns += global::A.OTWB.B(1493769);
             assignments += global::A.OTWB.B(1493800) + value;

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             fieldValue = valNull(rec.FixedAmount.ToString(), true); fieldsWhere = fieldsWhere + ", @FixedAmount="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             fieldValue = valNull(rec.RateTable.ToString(), true); fieldsWhere = fieldsWhere + ", @RateTable="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             fieldValue = valNull(rec.CurrencyFK.ToString(), true); fieldsWhere = fieldsWhere + ", @CurrencyFK="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
-            SqlDataReader dr = await RunSp("BillItem__READ2", fieldsWhere.Substring(2), fieldsPara.Substring(2), paraStr.Substring(2), fields.Substring(5).Replace("~", "#"));;
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("BillItem__READ2 " + paraStr.Substring(2));
             return DTO.BillItem(dr);
         }
         #endregion

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader rdr = await Utils.UWS_DataReader(
+                SqlDataReader rdr = await Utils.K(
                     "BuildingAttachment",
                     ColVal.Substring(2),
                     ColWhere.Substring(5).Replace("UpdatedOn = ,", "")
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(ov)) ov = "0";
             ColVal = ColVal + " AND EntryID = " + ov;
 
-            var ret = await Utils.DWS("BuildingAttachment", ColVal.Substring(5).Replace("UpdatedOn = ,", ""));
+            var ret = await Utils.M("BuildingAttachment", ColVal.Substring(5).Replace("UpdatedOn = ,", ""));
             return ret;
         }
         #endregion BuildingAttachment

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             string body = string.Empty, key = string.Empty;
             await BusinessLogic.ValidateBeforePost(Psd, Utils.CrudAction.Edit);
             body = key = string.Empty;
-            var OldPsd = await GetStoredCertificateType(Psd);
+            var OldPsd = await UpdateCertificateType(Psd);
             string n, m;
             n = Utils.valNull(Psd.EntryID.ToString(CultureInfo.InvariantCulture), true); key = key + $@", @Id = " + n;
             n = Utils.valNull(Psd.CertificateTypeName); m = Utils.valNull(OldPsd.CertificateTypeName);
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(Psd, Utils.CrudAction.Delete);
             string body = string.Empty, key = string.Empty;
             body = key = string.Empty;
-            var OldPsd = await GetStoredCertificateType(Psd); CertificateType RowBeforeDelete = OldPsd;
+            var OldPsd = await UpdateCertificateType(Psd); CertificateType RowBeforeDelete = OldPsd;
             OldPsd = null;
             key = Psd.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(key)) key = $@"null";

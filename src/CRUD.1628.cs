@@ -83,8 +83,8 @@ namespace ErpWeb.Services.Models
             strInitial = valNull(record.ContainerTypeAttachmentTypeName);
             conditions = conditions + " AND ContainerTypeAttachmentTypeName = " + strInitial;
             fields = fields + ", ContainerTypeAttachmentTypeName"; values = values + ", " + strInitial; updates = updates + ", ContainerTypeAttachmentTypeName = " + strInitial;
-            strInitial = valNull(record.IsRequired.ToString(CultureInfo.InvariantCulture), mayBeNull: true); fields = fields + ", IsRequired"; values = values + ", " + strInitial; updates = updates + ", IsRequired = " + strInitial;
-            strInitial = valNull(record.CreatedBy.ToString(), mayBeNull: true); fields = fields + ", CreatedBy"; values = values + ", " + strInitial; updates = updates + ", CreatedBy = " + strInitial;
+            strInitial = valNull(record.IsRequired.ToString(CultureInfo.InvariantCulture), true); fields = fields + ", IsRequired"; values = values + ", " + strInitial; updates = updates + ", IsRequired = " + strInitial;
+            strInitial = valNull(record.CreatedBy.ToString(), true); fields = fields + ", CreatedBy"; values = values + ", " + strInitial; updates = updates + ", CreatedBy = " + strInitial;
             strInitial = valNull(ToDateString(record.CreatedOn)); fields = fields + ", CreatedOn"; values = values + ", " + strInitial; updates = updates + ", CreatedOn = " + strInitial;
             strInitial = "0"; fields = fields + ", SysRowVersion"; values = values + ", " + strInitial; updates = updates + ", SysRowVersion = " + strInitial;
             strInitial = "0"; fields = fields + ", SysRowID"; values = values + ", " + strInitial; updates = updates + ", SysRowID = " + strInitial;
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             SQLUpdate = SQLUpdate + ", SysModStamp = " + strInitial;
             strInitial = valNull(record.ContainerTypeAttachmentTypeName);
             SQLUpdate = SQLUpdate + ", " + "ContainerTypeAttachmentTypeName = " + strInitial;
-            strInitial = valNull(record.IsRequired.ToString(CultureInfo.InvariantCulture), mayBeNull: true); SQLUpdate = SQLUpdate + ", " + "IsRequired = " + strInitial;
+            strInitial = valNull(record.IsRequired.ToString(CultureInfo.InvariantCulture), true); SQLUpdate = SQLUpdate + ", " + "IsRequired = " + strInitial;
             strInitial = valNull(record.UpdatedBy.ToString()); SQLUpdate = SQLUpdate + ", " + "UpdatedBy = " + strInitial;
             strInitial = valNull(ToDateString(record.UpdatedOn)); SQLUpdate = SQLUpdate + ", " + "UpdatedOn = " + strInitial;
             strInitial = (record.SysRowVersion + 1).ToString(CultureInfo.InvariantCulture);

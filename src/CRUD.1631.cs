@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 			string value = "";
 			string values = "";
 			string assignments = "";
-			value = MyCode.Utils.valNull(attachment.ContractFK.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), constantWrapper: true);
+			value = MyCode.Utils.valNull(attachment.ContractFK.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
 			where = where + global::A.OTWB.B(2594509) + value;
 			values = values + global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(2594546);
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 			values = values + global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1510219);
 			assignments = assignments + global::A.OTWB.B(1510240) + value;
-			value = MyCode.Utils.valNull(attachment.FileSize.ToString(), constantWrapper: true);
+			value = MyCode.Utils.valNull(attachment.FileSize.ToString(), true);
 			values = values + global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1510267);
 			assignments = assignments + global::A.OTWB.B(1510288) + value;
@@ -96,11 +96,11 @@ namespace ErpWeb.Services.Models
 			values = values + global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1493949);
 			assignments = assignments + global::A.OTWB.B(1493964) + value;
-			value = MyCode.Utils.valNull(attachment.AttachmentType.ToString(), constantWrapper: true);
+			value = MyCode.Utils.valNull(attachment.AttachmentType.ToString(), true);
 			values = values + global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1510363);
 			assignments = assignments + global::A.OTWB.B(1510396) + value;
-			value = MyCode.Utils.valNull(attachment.CreatedBy.ToString(), constantWrapper: true);
+			value = MyCode.Utils.valNull(attachment.CreatedBy.ToString(), true);
 			values = values + global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1492285);
 			assignments = assignments + global::A.OTWB.B(1492308) + value;
@@ -148,10 +148,10 @@ namespace ErpWeb.Services.Models
 			string newValue = "";
 			string oldValue = "";
 			ContractAttachment existing = await CRUD.Post(attachment);
-			newValue = MyCode.Utils.valNull(attachment.EntryID.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), constantWrapper: true);
+			newValue = MyCode.Utils.valNull(attachment.EntryID.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
 			where = where + global::A.OTWB.B(1492638) + newValue;
-			newValue = MyCode.Utils.valNull(attachment.ContractFK.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), constantWrapper: true);
-			oldValue = MyCode.Utils.valNull(existing.ContractFK.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), constantWrapper: true);
+			newValue = MyCode.Utils.valNull(attachment.ContractFK.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
+			oldValue = MyCode.Utils.valNull(existing.ContractFK.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
 			if (newValue != oldValue)
 			{
 				changes = changes + global::A.OTWB.B(2594571) + newValue;
@@ -162,8 +162,8 @@ namespace ErpWeb.Services.Models
 			{
 				changes = changes + global::A.OTWB.B(1510240) + newValue;
 			}
-			newValue = MyCode.Utils.valNull(attachment.FileSize.ToString(), constantWrapper: true);
-			oldValue = MyCode.Utils.valNull(existing.FileSize.ToString(), constantWrapper: true);
+			newValue = MyCode.Utils.valNull(attachment.FileSize.ToString(), true);
+			oldValue = MyCode.Utils.valNull(existing.FileSize.ToString(), true);
 			if (newValue != oldValue)
 			{
 				changes = changes + global::A.OTWB.B(1510288) + newValue;
@@ -180,14 +180,14 @@ namespace ErpWeb.Services.Models
 			{
 				changes = changes + global::A.OTWB.B(1493964) + newValue;
 			}
-			newValue = MyCode.Utils.valNull(attachment.AttachmentType.ToString(), constantWrapper: true);
-			oldValue = MyCode.Utils.valNull(existing.AttachmentType.ToString(), constantWrapper: true);
+			newValue = MyCode.Utils.valNull(attachment.AttachmentType.ToString(), true);
+			oldValue = MyCode.Utils.valNull(existing.AttachmentType.ToString(), true);
 			if (newValue != oldValue)
 			{
 				changes = changes + global::A.OTWB.B(1510396) + newValue;
 			}
-			newValue = MyCode.Utils.valNull(attachment.UpdatedBy.ToString(), constantWrapper: true);
-			oldValue = MyCode.Utils.valNull(existing.UpdatedBy.ToString(), constantWrapper: true);
+			newValue = MyCode.Utils.valNull(attachment.UpdatedBy.ToString(), true);
+			oldValue = MyCode.Utils.valNull(existing.UpdatedBy.ToString(), true);
 			if (newValue != oldValue)
 			{
 				changes = changes + global::A.OTWB.B(1492412) + newValue;
@@ -198,8 +198,8 @@ namespace ErpWeb.Services.Models
 			{
 				changes = changes + global::A.OTWB.B(1492464) + newValue;
 			}
-			newValue = MyCode.Utils.valNull(attachment.IsDeleted.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), constantWrapper: true);
-			oldValue = MyCode.Utils.valNull(existing.IsDeleted.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), constantWrapper: true);
+			newValue = MyCode.Utils.valNull(attachment.IsDeleted.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
+			oldValue = MyCode.Utils.valNull(existing.IsDeleted.ToString((IFormatProvider)global::System.Globalization.CultureInfo.InvariantCulture), true);
 			if (newValue != oldValue)
 			{
 				changes = changes + global::A.OTWB.B(1492516) + newValue;

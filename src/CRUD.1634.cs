@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ContractParty>> ContractParty(string id)
         {
-            if (id.ToLower() != "null" && int.TryParse(id, out var _value) == false) throw new Exception(Utils.ErrNotFound);
+            if (id.ToLower() != "null" && int.TryParse(id, out var _value) == false) throw new Exception(Utils.MsgUpdateCheckError);
             return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.V("EXEC [ContractParty_Select] @EntryID = " + id));
         }
 

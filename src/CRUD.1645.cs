@@ -92,13 +92,13 @@ namespace ErpWeb.Services.Models
             string L = "";
             string P = "";
 
-            Ex = Utils.valNull(obj.CorporateFK.ToString(CultureInfo.InvariantCulture), MustBeNotEmpty: true);
+            Ex = Utils.valNull(obj.CorporateFK.ToString(CultureInfo.InvariantCulture), true);
             S += ", [CorporateFK]";
             W += " AND [CorporateFK] = " + Ex;
             L += ", " + Ex;
             P += "\r\n" + "[CorporateFK]" + " = " + Ex;
 
-            Ex = Utils.valNull(obj.IndustryClassificationFK.ToString(CultureInfo.InvariantCulture), MustBeNotEmpty: true);
+            Ex = Utils.valNull(obj.IndustryClassificationFK.ToString(CultureInfo.InvariantCulture), true);
             S += ", [IndustryClassificationFK]";
             W += " AND [IndustryClassificationFK] = " + Ex;
             L += ", " + Ex;
@@ -148,17 +148,17 @@ namespace ErpWeb.Services.Models
          
             CorporateIndustryClassification origObj = await CRUD.ValidateBeforeDelete(obj);
 
-            Ex = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), MustBeNotEmpty: true);
+            Ex = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             W += " AND [EntryID] = " + Ex;
 
 
-            string CorporateFK = Utils.valNull(obj.CorporateFK.ToString(CultureInfo.InvariantCulture), MustBeNotEmpty: true);
-            string newIdCorporateFK = Utils.valNull(origObj.CorporateFK.ToString(CultureInfo.InvariantCulture), MustBeNotEmpty: true);
+            string CorporateFK = Utils.valNull(obj.CorporateFK.ToString(CultureInfo.InvariantCulture), true);
+            string newIdCorporateFK = Utils.valNull(origObj.CorporateFK.ToString(CultureInfo.InvariantCulture), true);
 
             if (CorporateFK != newIdCorporateFK) P += "\r\n" + "[CorporateFK]" + " = " + CorporateFK;
 
-            string IndustryClassificationFK = Utils.valNull(obj.IndustryClassificationFK.ToString(CultureInfo.InvariantCulture), MustBeNotEmpty: true);
-            string newIdIndustryClassificationFK = Utils.valNull(origObj.IndustryClassificationFK.ToString(CultureInfo.InvariantCulture), MustBeNotEmpty: true);
+            string IndustryClassificationFK = Utils.valNull(obj.IndustryClassificationFK.ToString(CultureInfo.InvariantCulture), true);
+            string newIdIndustryClassificationFK = Utils.valNull(origObj.IndustryClassificationFK.ToString(CultureInfo.InvariantCulture), true);
 
             if (IndustryClassificationFK != newIdIndustryClassificationFK) P += "\r\n" + "[IndustryClassificationFK]" + " = " + IndustryClassificationFK;
 

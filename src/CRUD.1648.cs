@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         /// <param name="orderBy">Field name followed by sorting direction (asc, desc).</param>
         public static async Task<List<CorporateOfficers>> CorporateOfficers(string qs, int pageNumber, int itemsPerPage, string orderBy)
         {
-            var dr = await V (ErpWeb.Services.Models.CorporateOfficers.ALL(qs, pageNumber, itemsPerPage, orderBy));
+            var dr = await V (ErpWeb.Services.Models.CorporateOfficers.ALL(qs, pageNumber, itemsPerPage));
             return DTO.CorporateOfficers(dr);
         }
 

@@ -42,17 +42,17 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(correspondenceContacts, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
             string[] array = new string[5] { "", "", "", "", "" };
-            string text = (array[2] = Utils.valNull(correspondenceContacts.CorrespondenceFK.ToString(CultureInfo.InvariantCulture), isStr: true));
+            string text = (array[2] = Utils.valNull(correspondenceContacts.CorrespondenceFK.ToString(CultureInfo.InvariantCulture), true));
             array[1] = array[1] + OTWB.B(2609006) + text;
             array[3] = array[3] + OTWB.B(2226) + text;
             array[0] += OTWB.B(2609055);
             array[4] = array[4] + OTWB.B(2609092) + text;
-            text = (array[2] = Utils.valNull(correspondenceContacts.CustomerFK.ToString(CultureInfo.InvariantCulture), isStr: true));
+            text = (array[2] = Utils.valNull(correspondenceContacts.CustomerFK.ToString(CultureInfo.InvariantCulture), true));
             array[1] = array[1] + OTWB.B(1540242) + text;
             array[3] = array[3] + OTWB.B(2226) + text;
             array[0] += OTWB.B(1498183);
             array[4] = array[4] + OTWB.B(1498208) + text;
-            text = (array[2] = Utils.valNull(correspondenceContacts.CreatedBy.ToString(), isStr: true));
+            text = (array[2] = Utils.valNull(correspondenceContacts.CreatedBy.ToString(), true));
             array[3] = array[3] + OTWB.B(2226) + text;
             array[0] += OTWB.B(1492285);
             array[4] = array[4] + OTWB.B(1492308) + text;
@@ -84,22 +84,22 @@ namespace ErpWeb.Services.Models
             string fieldTemp = "";
             string oldval = "";
             CorrespondenceContacts USRInfo = await GetCorrespondenceContact(correspondenceContacts);
-            fieldTemp = Utils.valNull(correspondenceContacts.EntryID.ToString(CultureInfo.InvariantCulture), isStr: true);
+            fieldTemp = Utils.valNull(correspondenceContacts.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition += OTWB.B(1492638) + fieldTemp;
-            fieldTemp = Utils.valNull(correspondenceContacts.CorrespondenceFK.ToString(CultureInfo.InvariantCulture), isStr: true);
-            oldval = Utils.valNull(USRInfo.CorrespondenceFK.ToString(CultureInfo.InvariantCulture), isStr: true);
+            fieldTemp = Utils.valNull(correspondenceContacts.CorrespondenceFK.ToString(CultureInfo.InvariantCulture), true);
+            oldval = Utils.valNull(USRInfo.CorrespondenceFK.ToString(CultureInfo.InvariantCulture), true);
             if (fieldTemp != oldval)
             {
                 newval = newval + OTWB.B(2609092) + fieldTemp;
             }
-            fieldTemp = Utils.valNull(correspondenceContacts.CustomerFK.ToString(CultureInfo.InvariantCulture), isStr: true);
-            oldval = Utils.valNull(USRInfo.CustomerFK.ToString(CultureInfo.InvariantCulture), isStr: true);
+            fieldTemp = Utils.valNull(correspondenceContacts.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
+            oldval = Utils.valNull(USRInfo.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
             if (fieldTemp != oldval)
             {
                 newval = newval + OTWB.B(1498208) + fieldTemp;
             }
-            fieldTemp = Utils.valNull(correspondenceContacts.UpdatedBy.ToString(), isStr: true);
-            oldval = Utils.valNull(USRInfo.UpdatedBy.ToString(), isStr: true);
+            fieldTemp = Utils.valNull(correspondenceContacts.UpdatedBy.ToString(), true);
+            oldval = Utils.valNull(USRInfo.UpdatedBy.ToString(), true);
             if (fieldTemp != oldval)
             {
                 newval = newval + OTWB.B(1492412) + fieldTemp;
@@ -110,8 +110,8 @@ namespace ErpWeb.Services.Models
             {
                 newval = newval + OTWB.B(1492464) + fieldTemp;
             }
-            fieldTemp = Utils.valNull(correspondenceContacts.IsDeleted.ToString(CultureInfo.InvariantCulture), isStr: true);
-            oldval = Utils.valNull(USRInfo.IsDeleted.ToString(CultureInfo.InvariantCulture), isStr: true);
+            fieldTemp = Utils.valNull(correspondenceContacts.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            oldval = Utils.valNull(USRInfo.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (fieldTemp != oldval)
             {
                 newval = newval + OTWB.B(1492516) + fieldTemp;

@@ -9,6 +9,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of CrimeVictimsAttachment with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<CrimeVictimsAttachment> GetAttachmentsFile(CrimeVictimsAttachment row)
+        {
+            List<CrimeVictimsAttachment> rows = DTO.CrimeVictimsAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM CrimeVictimsAttachments WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         #if REPEAT // built in CRUD.1674.cs
         public async static Task<List<CrimeVictims>> CrimeVictims(int id)
         {

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             if(string.IsNullOrEmpty(strValueRun)) strValueRun = "0";
             strLogTableValues += ",EntryID--Adju-" + strValueRun;
             int _Currency;
-            _Currency = await Utils.ExecScalerAsync("CurrencySave", strLogTableValues.Substring(5).Replace("'NULL'", "NULL"));
+            _Currency = await Utils.M("CurrencySave", strLogTableValues.Substring(5).Replace("'NULL'", "NULL"));
             return _Currency;
         }
 

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             sets += OTWB.B(1492464) + s;
             s = OTWB.B(1534); vals += OTWB.B(2226) + s; cols += OTWB.B(1492493);
             sets += OTWB.B(1492516) + s;
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.EXECUTE_INSERT_SP_READER(OTWB.B(2625543)
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I(OTWB.B(2625543)
                 , cols.Substring(2), vals.Substring(2), sets.Substring(2), where.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return DTO.CustomerAttachment(dr);
         }
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.EXECUTE_UPDATE_SP_READER(OTWB.B(2625543)
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K(OTWB.B(2625543)
                 , sets.Substring(2), where.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return DTO.CustomerAttachment(dr);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             prevVal = t.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(prevVal)) prevVal = OTWB.B(1525);
             where += OTWB.B(1492638) + prevVal;
-            int rows = await ErpWeb.Services.MyCode.Utils.EXECUTE_DELETE_SP_RESULT_INT(OTWB.B(2625543), where.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            int rows = await ErpWeb.Services.MyCode.Utils.M(OTWB.B(2625543), where.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return rows;
         }
         #endregion // CRUD<CustomerAttachment>

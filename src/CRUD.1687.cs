@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             }
 
             strCols += StringTable.Get(1492638) + strVals;
-            int retVal = await Utils.SqlSaveAsync(StringTable.Get(2629926),
+            int retVal = await Utils.M(StringTable.Get(2629926),
                 strCols.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
             return retVal;
         }

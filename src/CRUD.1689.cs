@@ -28,8 +28,8 @@ namespace ErpWeb.Services.Models
             s1 = NewObject.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             strWhere += " and [EntryID] = " + s1;
 
-            s1 = NewObject.DepartmentFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-            s2 = OldObject.DepartmentFK.ToString(CultureInfo.InvariantCulture).valNull(true);
+            s1 = (NewObject.DepartmentFK?.ToString(CultureInfo.InvariantCulture)).valNull(true);
+            s2 = (OldObject.DepartmentFK?.ToString(CultureInfo.InvariantCulture)).valNull(true);
             if (s1 != s2) strValues += ", [DepartmentFK] = " + s1;
 
             s1 = NewObject.KeyPerformanceIndicatorFK.ToString(CultureInfo.InvariantCulture).valNull(true);

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DownloadFolder>> AddDownloadFile(DownloadFolder collection)
         {
 
-            return await DownloadFolderDTO.AddDownloadFile(collection);
+            return await CRUD.ADD(collection);
         }
     }
 }

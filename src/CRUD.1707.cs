@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(entryID))
                 entryID = OTWB.B(1525);
             output = output + OTWB.B(1492638) + entryID;
-            int retVal = await Utils.RunSQLAsync(OTWB.B(2642769), output.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            int retVal = await Utils.M(OTWB.B(2642769), output.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return retVal;
         }
 

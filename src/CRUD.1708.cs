@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             Vss = Vss + ", IsDeleted=" + V;
 
 
-            SqlDataReader RD = await MyCode.Utils.C("spEntERPEmergencyReport",
+            SqlDataReader RD = await MyCode.Utils.I("spEntERPEmergencyReport",
                 Vname.Substring(2), Parms.Substring(2), Vss.Substring(2), Vs.Substring(5).Replace(",", "^^"));
 
 

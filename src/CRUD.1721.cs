@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string INSERT_COLUMN_VALUE_LIST = "";
             string COLUMN_INSERTED_OUTPUT = "";
 
-            string strValueCol = Utils.valNull(model.EmployeeGuarantorFK.ToString(System.Globalization.CultureInfo.InvariantCulture), isnumber: true);
+            string strValueCol = Utils.valNull(model.EmployeeGuarantorFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             strColOldValue = strColOldValue + ", EmployeeGuarantorFK: " + strValueCol;
             INSERT_COLUMN_VALUE_LIST = INSERT_COLUMN_VALUE_LIST + ", " + strValueCol;
             INSERT_COLUMN_NAME_LIST = INSERT_COLUMN_NAME_LIST + ", EmployeeGuarantorFK";
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             INSERT_COLUMN_NAME_LIST = INSERT_COLUMN_NAME_LIST + ", Filename";
             COLUMN_INSERTED_OUTPUT = COLUMN_INSERTED_OUTPUT + ", Filename=" + strValueCol;
 
-            strValueCol = Utils.valNull(model.FileSize.ToString(), isnumber: true);
+            strValueCol = Utils.valNull(model.FileSize.ToString(), true);
             INSERT_COLUMN_VALUE_LIST = INSERT_COLUMN_VALUE_LIST + ", " + strValueCol;
             INSERT_COLUMN_NAME_LIST = INSERT_COLUMN_NAME_LIST + ", FileSize";
             COLUMN_INSERTED_OUTPUT = COLUMN_INSERTED_OUTPUT + ", FileSize=" + strValueCol;
@@ -46,12 +46,12 @@ namespace ErpWeb.Services.Models
             INSERT_COLUMN_NAME_LIST = INSERT_COLUMN_NAME_LIST + ", Notes";
             COLUMN_INSERTED_OUTPUT = COLUMN_INSERTED_OUTPUT + ", Notes=" + strValueCol;
 
-            strValueCol = Utils.valNull(model.AttachmentType.ToString(), isnumber: true);
+            strValueCol = Utils.valNull(model.AttachmentType.ToString(), true);
             INSERT_COLUMN_VALUE_LIST = INSERT_COLUMN_VALUE_LIST + ", " + strValueCol;
             INSERT_COLUMN_NAME_LIST = INSERT_COLUMN_NAME_LIST + ", AttachmentType";
             COLUMN_INSERTED_OUTPUT = COLUMN_INSERTED_OUTPUT + ", AttachmentType=" + strValueCol;
 
-            strValueCol = Utils.valNull(model.CreatedBy.ToString(), isnumber: true);
+            strValueCol = Utils.valNull(model.CreatedBy.ToString(), true);
             INSERT_COLUMN_VALUE_LIST = INSERT_COLUMN_VALUE_LIST + ", " + strValueCol;
             INSERT_COLUMN_NAME_LIST = INSERT_COLUMN_NAME_LIST + ", CreatedBy";
             COLUMN_INSERTED_OUTPUT = COLUMN_INSERTED_OUTPUT + ", CreatedBy=" + strValueCol;
@@ -116,19 +116,19 @@ namespace ErpWeb.Services.Models
 
             var oldModel = await GetEmployeeGuarantorAttachment(model);
 
-            strValueCol = Utils.valNull(model.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), isnumber: true);
+            strValueCol = Utils.valNull(model.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             strColOldValue = strColOldValue + ", EntryID=" + strValueCol;
 
-            strValueCol = Utils.valNull(model.EmployeeGuarantorFK.ToString(System.Globalization.CultureInfo.InvariantCulture), isnumber: true);
-            strOldValueCol = Utils.valNull(oldModel.EmployeeGuarantorFK.ToString(System.Globalization.CultureInfo.InvariantCulture), isnumber: true);
+            strValueCol = Utils.valNull(model.EmployeeGuarantorFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+            strOldValueCol = Utils.valNull(oldModel.EmployeeGuarantorFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (strValueCol != strOldValueCol) UPDATE_COLUMN_VALUE_LIST = UPDATE_COLUMN_VALUE_LIST + ", EmployeeGuarantorFK=" + strValueCol;
 
             strValueCol = Utils.valNull(model.Filename);
             strOldValueCol = Utils.valNull(oldModel.Filename);
             if (strValueCol != strOldValueCol) UPDATE_COLUMN_VALUE_LIST = UPDATE_COLUMN_VALUE_LIST + ", Filename=" + strValueCol;
 
-            strValueCol = Utils.valNull(model.FileSize.ToString(), isnumber: true);
-            strOldValueCol = Utils.valNull(oldModel.FileSize.ToString(), isnumber: true);
+            strValueCol = Utils.valNull(model.FileSize.ToString(), true);
+            strOldValueCol = Utils.valNull(oldModel.FileSize.ToString(), true);
             if (strValueCol != strOldValueCol) UPDATE_COLUMN_VALUE_LIST = UPDATE_COLUMN_VALUE_LIST + ", FileSize=" + strValueCol;
 
             strValueCol = Utils.valNull(model.MimeType);
@@ -139,20 +139,20 @@ namespace ErpWeb.Services.Models
             strOldValueCol = Utils.valNull(oldModel.Notes);
             if (strValueCol != strOldValueCol) UPDATE_COLUMN_VALUE_LIST = UPDATE_COLUMN_VALUE_LIST + ", Notes=" + strValueCol;
 
-            strValueCol = Utils.valNull(model.AttachmentType.ToString(), isnumber: true);
-            strOldValueCol = Utils.valNull(oldModel.AttachmentType.ToString(), isnumber: true);
+            strValueCol = Utils.valNull(model.AttachmentType.ToString(), true);
+            strOldValueCol = Utils.valNull(oldModel.AttachmentType.ToString(), true);
             if (strValueCol != strOldValueCol) UPDATE_COLUMN_VALUE_LIST = UPDATE_COLUMN_VALUE_LIST + ", AttachmentType=" + strValueCol;
 
-            strValueCol = Utils.valNull(model.UpdatedBy.ToString(), isnumber: true);
-            strOldValueCol = Utils.valNull(oldModel.UpdatedBy.ToString(), isnumber: true);
+            strValueCol = Utils.valNull(model.UpdatedBy.ToString(), true);
+            strOldValueCol = Utils.valNull(oldModel.UpdatedBy.ToString(), true);
             if (strValueCol != strOldValueCol) UPDATE_COLUMN_VALUE_LIST = UPDATE_COLUMN_VALUE_LIST + ", UpdatedBy=" + strValueCol;
 
             strValueCol = Utils.valNull(Utils.ToDateString(model.UpdatedOn));
             strOldValueCol = Utils.valNull(Utils.ToDateString(oldModel.UpdatedOn));
             if (strValueCol != strOldValueCol) UPDATE_COLUMN_VALUE_LIST = UPDATE_COLUMN_VALUE_LIST + ", UpdatedOn=" + strValueCol;
 
-            strValueCol = Utils.valNull(model.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), isnumber: true);
-            strOldValueCol = Utils.valNull(oldModel.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), isnumber: true);
+            strValueCol = Utils.valNull(model.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+            strOldValueCol = Utils.valNull(oldModel.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (strValueCol != strOldValueCol) UPDATE_COLUMN_VALUE_LIST = UPDATE_COLUMN_VALUE_LIST + ", IsDeleted=" + strValueCol;
 
             if (UPDATE_COLUMN_VALUE_LIST == "")

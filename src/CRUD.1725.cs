@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             var valOld = p.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(valOld)) valOld = "null";
             update = update + " AND EntryID=" + valOld;
-            return await Utils.ExecNonQuery("[EmployeePreviousWorkHistoryAttachment]", update.Substring(5).Replace("'NULL'", "NULL"));
+            return await Utils.M("[EmployeePreviousWorkHistoryAttachment]", update.Substring(5).Replace("'NULL'", "NULL"));
         }
     }
 }

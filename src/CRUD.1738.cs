@@ -33,11 +33,11 @@ namespace ErpWeb.Services.Models
             int NumberOrAllINT;
             if (NumberOrAll.ToLower() != Models.Prms.Pall && !int.TryParse(NumberOrAll, out NumberOrAllINT))
             {
-                throw new Exception(MyCode.BusinessLogic.EnvironmentalNuisanceComplaintAttachment.ValidateError(Enums.ValidateError.NumberOrAllConvertValidation));
+                throw new Exception(Models.BusinessLogic.EnvironmentalNuisanceComplaintAttachment.ValidateError(Enums.ValidateError.NumberOrAllConvertValidation));
             }
             if (TextOrAll.ToLower() != Models.Prms.Pall && TextOrAll.Length > 250)
             {
-                throw new Exception(MyCode.BusinessLogic.EnvironmentalNuisanceComplaintAttachment.ValidateError(Enums.ValidateError.TextOrAllLenghtValidation));
+                throw new Exception(Models.BusinessLogic.EnvironmentalNuisanceComplaintAttachment.ValidateError(Enums.ValidateError.TextOrAllLenghtValidation));
             }
             SqlDataReader SqlDataReader = await MyCode.Utils.V(Models.EnvironmentalNuisanceComplaintAttachment.SelectByNumber + NumberOrAll + Prms.AndText + MyCode.Utils.SingleQuotesExceptNull(TextOrAll));
             return DTO.EnvironmentalNuisanceComplaintAttachment(SqlDataReader);

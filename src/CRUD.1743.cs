@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 FM = FM + ", EventsFK=" + V;
                 ES = ES + " AND EventsFare.EventsFK=" + V;
 
-                V = Utils.valNull(insert.TicketTypeFK.ToString(CultureInfo.InvariantCulture), true);
+                V = Utils.valNull(insert.TicketTypeFK?.ToString(CultureInfo.InvariantCulture), true);
                 PM += ", TicketTypeFK";
                 PY += ", " + V;
                 FM = FM + ", TicketTypeFK=" + V;

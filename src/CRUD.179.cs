@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
 					await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Edit);
 					d0 = "";
 					d1 = "";
-					objOld = await SingleBiometricFingerAttachment(obj);
+					objOld = await BiometricFingerAttachmentCheck(obj);
 					string ds4;
 					int i4 = obj.EntryID;
 					ds4 = Utils.valNull(i4.ToString(CultureInfo.InvariantCulture), true);
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
 				await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Delete);
 
 				d0 = "";
-				objOld = await SingleBiometricFingerAttachment(obj);
+				objOld = await BiometricFingerAttachmentCheck(obj);
 				string ds2;
 				ds2 = obj.EntryID.ToString(CultureInfo.InvariantCulture);
 				if (string.IsNullOrEmpty(ds2)) ds2 = "null";

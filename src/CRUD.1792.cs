@@ -169,8 +169,8 @@ namespace ErpWeb.Services.Models
             if (curVal != oldVal)
                 sql = sql + ",MaturityDate = " + curVal;
 
-            curVal = Utils.valNull(Investment.InterestRate.ToString(CultureInfo.InvariantCulture), true);
-            oldVal = Utils.valNull(old.InterestRate.ToString(CultureInfo.InvariantCulture), true);
+            curVal = Utils.valNull(Investment.InterestRate?.ToString(CultureInfo.InvariantCulture), true);
+            oldVal = Utils.valNull(old.InterestRate?.ToString(CultureInfo.InvariantCulture), true);
             if (curVal != oldVal)
                 sql = sql + ",InterestRate = " + curVal;
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #region InvoiceAttachment
         public static async Task<System.Collections.Generic.List<ErpWeb.Services.Models.InvoiceAttachment>> InvoiceAttachment(int EntryID)
         {
-        var resReader = await Utils.V(ErpWeb.Services.Models.InvoiceAttachment.Details(EntryID)); return DTO.InvoiceAttachment(resReader);
+        var resReader = await Utils.V(new ErpWeb.Services.Models.InvoiceAttachment()._SelectSQL + " FROM [tbInvoiceAttachment] WHERE [tbInvoiceAttachment].[EntryID] = @EntryID", new SqlParameter("@EntryID", EntryID)); return DTO.InvoiceAttachment(resReader);
         }
         public static async Task<System.Collections.Generic.List<ErpWeb.Services.Models.InvoiceAttachment>> InvoiceAttachment()
         {

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             IssueType found = await ValidateUpdate(item);
             IssueType existing = found;
             string condition = global::A.OTWB.B(1492638) + Utils.valNull(item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            int result = await Utils.N(global::A.OTWB.B(2713478), condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            int result = await Utils.M(global::A.OTWB.B(2713478), condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return result;
         }
         public static async Task<List<IpList>> IpList()

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             oOldItemCategory = await GetOldItemCategory(oNewItemCategory);
 
             Int32 oItemCategoryInt32 = oNewItemCategory.EntryID;
-            Current_ItemCategoryEntryID = Utils.valNull(oItemCategoryInt32.ToString(CultureInfo.InvariantCulture), bSngQuotes: true);
+            Current_ItemCategoryEntryID = Utils.valNull(oItemCategoryInt32.ToString(CultureInfo.InvariantCulture), true);
             strWhrClause += " AND EntryID = " + Current_ItemCategoryEntryID;
 
             //The column
@@ -115,8 +115,8 @@ namespace ErpWeb.Services.Models
                 strChangedValues += ",ItemCategoryName=" + changedValue;
 
 
-            changedValue = Utils.valNull(oNewItemCategory.UpdatedBy.ToString(), bSngQuotes: true);
-            if (changedValue != Utils.valNull(oOldItemCategory.UpdatedBy.ToString(), bSngQuotes: true))
+            changedValue = Utils.valNull(oNewItemCategory.UpdatedBy.ToString(), true);
+            if (changedValue != Utils.valNull(oOldItemCategory.UpdatedBy.ToString(), true))
                 strChangedValues += ",UpdatedBy=" + changedValue;
 
 
@@ -125,8 +125,8 @@ namespace ErpWeb.Services.Models
                 strChangedValues += ",UpdatedOn=" + changedValue;
 
 
-            changedValue = Utils.valNull(oNewItemCategory.IsDeleted.ToString(CultureInfo.InvariantCulture), bSngQuotes: true);
-            if (changedValue != Utils.valNull(oOldItemCategory.IsDeleted.ToString(CultureInfo.InvariantCulture), bSngQuotes: true))
+            changedValue = Utils.valNull(oNewItemCategory.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            if (changedValue != Utils.valNull(oOldItemCategory.IsDeleted.ToString(CultureInfo.InvariantCulture), true))
                 strChangedValues += ",IsDeleted=" + changedValue;
 
 

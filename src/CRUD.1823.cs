@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<int> DeleteKeyPerformanceIndicator(KeyPerformanceIndicator item)
         {
             {
-                await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
+                await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
                 var where = "";
                 var value = "";
                 await CRUD.GetKeyPerformanceIndicator(item);
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<KeyPerformanceIndicator>> CreateKeyPerformanceIndicator(KeyPerformanceIndicator item)
         {
             {
-                await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
+                await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
                 var columns = "";
                 var where = "";
                 var value = "";
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<KeyPerformanceIndicator>> UpdateKeyPerformanceIndicator(KeyPerformanceIndicator item)
         {
             {
-                await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
+                await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
                 var sets = "";
                 var where = "";
                 var value = "";

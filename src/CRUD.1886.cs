@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         // GET LIST 
         public static async Task<List<MembershipNoncorporate>> MembershipNoncorporate(string Filter, int Page, int Rows, string OrderBy)
         {
-            return MyCode.DTO.MembershipNoncorporate(await MyCode.Utils.V(ErpWeb.Services.Models.MembershipNoncorporate.ALL(Filter, Page, Rows) + OrderBy));
+            return Models.DTO.MembershipNoncorporate(await MyCode.Utils.V(ErpWeb.Services.Models.MembershipNoncorporate.ALL(Filter, Page, Rows) + OrderBy));
         }
 
 
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader drNew = await MyCode.Utils.I(B(2751809), Fields.Substring(2), Values.Substring(2), Assignments.Substring(2), Params.Substring(5).Replace(B(1492606), B(1492621)));
 
 
-            return MyCode.DTO.MembershipNoncorporateBilling(drNew);
+            return Models.DTO.MembershipNoncorporateBilling(drNew);
         }
 
         // UPDATE
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
             SqlDataReader drNew = await MyCode.Utils.K(B(2751809), Fields.Substring(2), Params.Substring(5).Replace(B(1492606), B(1492621)));
-            return MyCode.DTO.MembershipNoncorporateBilling(drNew);
+            return Models.DTO.MembershipNoncorporateBilling(drNew);
         }
 
 
@@ -166,10 +166,10 @@ namespace ErpWeb.Services.Models
             if (oMembershipNoncorporateBilling.SysRowVersion != MembershipNoncorporateBilling.SysRowVersion) throw new Exception(B(1492740));
             if (!MembershipNoncorporateBilling.UpdatedBy.HasValue || !oMembershipNoncorporateBilling.CreatedBy.HasValue || oMembershipNoncorporateBilling.CreatedBy.Value == MembershipNoncorporateBilling.UpdatedBy.Value) return oMembershipNoncorporateBilling;
 
-            List<Config> config = await MyCode.DTO.Config(B(14533) + MembershipNoncorporateBilling.UpdatedBy.Value.ToString() + B(14705));
+            List<Config> config = await Models.DTO.Config(B(14533) + MembershipNoncorporateBilling.UpdatedBy.Value.ToString() + B(14705));
             if (config != null) return oMembershipNoncorporateBilling;
 
-            List<UserData> userData = await MyCode.DTO.UserData(B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + oMembershipNoncorporateBilling.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());
+            List<UserData> userData = await Models.DTO.UserData(B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + oMembershipNoncorporateBilling.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());
             if (userData == null || userData.Count == 0 || !userData[0].IsActive || userData[0].IsDeleted) return oMembershipNoncorporateBilling;
 
             DataTable dtUser = await MyCode.Utils.GetDTAsync(B(1492892) + MembershipNoncorporateBilling.UpdatedBy.Value.ToString() + B(2226) + oMembershipNoncorporateBilling.CreatedBy.Value.ToString() + B(1492969), false, "", "");
@@ -181,14 +181,14 @@ namespace ErpWeb.Services.Models
         // GET LIST 
         public static async Task<List<MembershipNoncorporateBilling>> MembershipNoncorporateBilling()
         {
-            return MyCode.DTO.MembershipNoncorporateBilling(await MyCode.Utils.V(ErpWeb.Services.Models.MembershipNoncorporateBilling.ALL("", 1, 25)));
+            return Models.DTO.MembershipNoncorporateBilling(await MyCode.Utils.V(ErpWeb.Services.Models.MembershipNoncorporateBilling.ALL("", 1, 25)));
         }
 
 
         // GET BY ID
         public static async Task<List<MembershipNoncorporateBilling>> MembershipNoncorporateBilling(int EntryID)
         {
-            return MyCode.DTO.MembershipNoncorporateBilling(await MyCode.Utils.V(B(2751880) + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return Models.DTO.MembershipNoncorporateBilling(await MyCode.Utils.V(B(2751880) + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
     }
 }

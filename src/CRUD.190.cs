@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
             Fields = Fields + " AND EntryID = " + Values;
 
-            return await ErpWeb.Services.MyCode.Utils.ExecNonQueryAsyncN0("CorporateLocationAttachment", Fields.Substring(5).Replace("'", ""));
+            return await ErpWeb.Services.MyCode.Utils.M("CorporateLocationAttachment", Fields.Substring(5).Replace("'", ""));
         }
 
         private static async Task<CorporateLocationAttachment> VerifyCurrent(CorporateLocationAttachment R)

@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<NoncorporateIdentificationAttachmentType>> SearchAsync(string strText)
         {
             List<NoncorporateIdentificationAttachmentType> StatusDateHistory = null;
-            var dr = await V(Models.NoncorporateIdentificationAttachmentType.Search("EntryID Like '" + (strText ?? "").Replace("'", "''") + "'"));
+            var dr = await V(Models.NoncorporateIdentificationAttachmentType.ALL("EntryID Like '" + (strText ?? "").Replace("'", "''") + "'"));
             StatusDateHistory = DTO.NoncorporateIdentificationAttachmentType(dr);
             return StatusDateHistory;
         }

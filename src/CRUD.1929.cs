@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OtherExpense>> UpdateOtherExpense(OtherExpense value)
         {
-            await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost(value, Utils.CrudAction.Edit);
+            await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(value, Utils.CrudAction.Edit);
 
             string SQL = ""; string lbl = ""; string valOld = ""; string valNew = "";
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
             if (lbl == "") return null;
 
-            SqlDataReader dataReader = await Utils.ReadScalarAsync(global::A.OTWB.B(2777588), lbl.Substring(2), SQL.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader dataReader = await Utils.K(global::A.OTWB.B(2777588), lbl.Substring(2), SQL.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.OtherExpense(dataReader);
         }
     }

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             colData = p.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(colData)) colData = global::A.OTWB.B(1525);
             jsonString += global::A.OTWB.B(1492638) + colData;
-            returnValue = await Utils.M(m: global::A.OTWB.B(2788395), jsonString.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            returnValue = await Utils.M(global::A.OTWB.B(2788395), jsonString.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return returnValue;
         }
         private async static Task<PayItemSchedule> CheckPayItemSchedule(PayItemSchedule p)

@@ -174,8 +174,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PensionerAttachment>> UpdatePensionerAttachment(PensionerAttachment ATT)
         {
-            await BusinessLogic.ValidateBeforePost(ATT);
-            return new List<PensionerAttachment> { await BusinessLogic.UpdateAndLog(ATT) };
+            await BusinessLogic.ValidateBeforePost(ATT, Utils.CrudAction.Edit);
+            return await Update(ATT);
         }
         #endregion
     }

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<PensionerAttachmentType> GetPreUpdatePensionerAttachmentType(PensionerAttachmentType PensionerAttachmentType)
         {
-            List<PensionerAttachmentType> PreUpdateLst = await PensionerAttachmentType(PensionerAttachmentType.EntryID);
+            List<PensionerAttachmentType> PreUpdateLst = await CRUD.PensionerAttachmentType(PensionerAttachmentType.EntryID);
             if (PreUpdateLst == null || PreUpdateLst.Count != 1)
             {
                 throw new Exception("Record not found");

@@ -113,6 +113,13 @@ namespace ErpWeb.Services.Models
         }
 
 
+        private static async Task<PlotEncumberanceProcessing> GetStoredPlotEncumberanceProcessing(PlotEncumberanceProcessing obj)
+        {
+            List<PlotEncumberanceProcessing> list = await CRUD.PlotEncumberanceProcessing(obj.EntryID);
+            if (list == null || list.Count != 1) throw new Exception("The record does not exist.");
+            return list[0];
+        }
+
         public async Task<List<PlotEncumberanceProcessing>> UpdatePlotEncumberanceProcessing(PlotEncumberanceProcessing obj)
         {
             await BusinessLogic.ValidateBeforePost(obj, MyCode.Utils.CrudAction.Edit);
@@ -215,9 +222,9 @@ namespace ErpWeb.Services.Models
 
             var fieldVal = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(fieldVal)) { fieldVal = "NULL"; }
-            vm += ", EntryID : " + fieldVal;
+            vm += " AND EntryID = " + fieldVal;
 
-            return await Utils.DeleteUsingScalarAsync("PlotEncumberanceProcessing", vm.Substring(5).Replace(", ", ", \r\n"));
+            return await Utils.M("PlotEncumberanceProcessing", vm.Substring(5).Replace(", ", ", \r\n"));
         }
 
         #endregion

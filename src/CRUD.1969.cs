@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             //宣告存放SQL 字串的相關變數
             string sql = "", keys = "", dat = "", upd = "", s="";
 
-            s = valNull(HHH.PlotOwnerShipFK.ToString(CultureInfo.InvariantCulture),numeric:true); sql += " and PlotOwnerShipFK=" + s; keys += ",PlotOwnerShipFK"; dat += "," + s; upd += ",PlotOwnerShipFK=" + s;
+            s = valNull(HHH.PlotOwnerShipFK.ToString(CultureInfo.InvariantCulture),true); sql += " and PlotOwnerShipFK=" + s; keys += ",PlotOwnerShipFK"; dat += "," + s; upd += ",PlotOwnerShipFK=" + s;
 
             s = valNull(HHH.Filename); sql += " and Filename=" + s; keys += ",Filename"; dat += "," + s; upd += ",Filename=" + s;
             s = valNull(HHH.FileSize.ToString(),true); keys += ",FileSize"; dat += "," + s; upd += ",FileSize=" + s;

@@ -144,6 +144,13 @@ namespace ErpWeb.Services.Models
             var reader = await Utils.I("TaxPaymentExpected", Fields.Substring(2), Values.Substring(2), lstProps.Substring(2), Conditions.Substring(5).Replace(" AND ", " OR "));
             return DTO.TaxPaymentExpected(reader);
         }
+        private static async Task<TaxPaymentExpected> GetSingleTaxPaymentExpected(TaxPaymentExpected DTObject)
+        {
+            List<TaxPaymentExpected> list = DTO.TaxPaymentExpected(await Utils.V(DTObject._SelectSQL + " WHERE EntryID = @EntryID", new SqlParameter("@EntryID", DTObject.EntryID)));
+            if (list == null || list.Count != 1) throw new Exception("The record does not exist.");
+            return list[0];
+        }
+
         public static async Task<List<TaxPaymentExpected>> UpdateTaxesExpected(TaxPaymentExpected DTObject)
         {
             await BusinessLogic.ValidateBeforePost(DTObject, Utils.CrudAction.Edit);

@@ -30,8 +30,8 @@ namespace ErpWeb.Services.Models
             p = Utils.valNull(C.Notes); ColNames += ",Notes"; ValuesSP += "," + p; ValuesNamedSP += ",Notes=" + p;
             p = Utils.valNull(C.CreatedBy.ToString(), true); ColNames += ",Created___By"; ValuesSP += "," + p; ValuesNamedSP += ",Created___By=" + p;
             p = Utils.valNull(Utils.ToDateString(C.CreatedOn)); ColNames += ",Created___On"; ValuesSP += "," + p; ValuesNamedSP += ",Created___On=" + p;
-            p = gEmpAll; ColNames += ",Created___Session"; ValuesSP += "," + p; ValuesNamedSP += ",Created___Session=" + p;
-            p = gEmpAll; ColNames += ",Created___Session"; ValuesSP += "," + p; ValuesNamedSP += ",Created___Session=" + p;
+            p = globalv1; ColNames += ",Created___Session"; ValuesSP += "," + p; ValuesNamedSP += ",Created___Session=" + p;
+            p = globalv1; ColNames += ",Created___Session"; ValuesSP += "," + p; ValuesNamedSP += ",Created___Session=" + p;
             p = "0"; ColNames += ",Created___ClientIP"; ValuesSP += "," + p; ValuesNamedSP += ",Created___ClientIP=" + p;
 
             var reader = await I("spCreateTitleDocValidationAppnProcessing", ColNames.Substring(2), ValuesSP.Substring(2), ValuesNamedSP.Substring(2), Values.Substring(5).Replace(",", "AND"));

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
                 , columnsList2 = ""
                 , columnValue = "";
 
-            columnValue = Utils.valNull(o.CacCompanyLienFK.ToString(System.Globalization.CultureInfo.InvariantCulture), isnum:true);
+            columnValue = Utils.valNull(o.CacCompanyLienFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             columnsData = columnsData + A.OTWB.B(2083949) + columnValue;
             columnsList2 = columnsList2 + A.OTWB.B(2226) + columnValue;
             columnsList = columnsList + A.OTWB.B(2083998);
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             columnsList = columnsList + A.OTWB.B(2371419);
             columnsList1 = columnsList1 + A.OTWB.B(2371450) + columnValue;
             
-            columnValue = Utils.valNull(o.Discount.ToString(System.Globalization.CultureInfo.InvariantCulture), isnum:true);
+            columnValue = Utils.valNull(o.Discount.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             columnsList2 = columnsList2 + A.OTWB.B(2226) + columnValue;
             columnsList = columnsList + A.OTWB.B(2371875);
             columnsList1 = columnsList1 + A.OTWB.B(2371896) + columnValue;
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             columnsList = columnsList + A.OTWB.B(1493949);
             columnsList1 = columnsList1 + A.OTWB.B(1493964) + columnValue;
             
-            columnValue = Utils.valNull(o.CreatedBy.ToString(), isnum:true);
+            columnValue = Utils.valNull(o.CreatedBy.ToString(), true);
             columnsList2 = columnsList2 + A.OTWB.B(2226) + columnValue;
             columnsList = columnsList + A.OTWB.B(1492285);
             columnsList1 = columnsList1 + A.OTWB.B(1492308) + columnValue;

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
       if (columns == "")
       return null;
 
-      SqlDataReader dr = await MyCode.Utils.ExecOnlySP(global::A.OTWB.B(1639723), columns.Substring(2)
+      SqlDataReader dr = await MyCode.Utils.K(global::A.OTWB.B(1639723), columns.Substring(2)
       , values.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))
       );
       return DTO.ComplianceDocumentsRequested(dr);
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
       strEntryID = complianceDocumentsRequested.EntryID.ToString(CultureInfo.InvariantCulture);
       if (string.IsNullOrEmpty(strEntryID)) strEntryID = global::A.OTWB.B(1525);
       values = values + global::A.OTWB.B(1492638) + strEntryID;
-      return await Utils.ExecSPatabase(global::A.OTWB.B(1639723), values.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+      return await Utils.M(global::A.OTWB.B(1639723), values.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
     }
 
     private static async Task<ComplianceDocumentsRequested> SaveComplianceDocumentsRequested(ComplianceDocumentsRequested complianceDocumentsRequested)

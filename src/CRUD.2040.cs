@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(attachment, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
 
-            StaffActivityReportAttachment data = await StaffActivityReportAttachmentSingle(attachment.EntryID,attachment.SysRowVersion);
+            StaffActivityReportAttachment data = await GetRecord(attachment);
             using (SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM _Attachment WHERE EntryID=" + attachment.EntryID))
             {
                 return DTO.StaffActivityReportAttachment(dr);

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(TempMyCodeVar)) TempMyCodeVar = "0";
             Filter = Filter + ",EntryID=" + TempMyCodeVar;
 
-            return await Utils.DAsync(@"StaffAttendanceAttachment", Filter.Substring(5).Replace("'NULL'", "NULL"));
+            return await Utils.M(@"StaffAttendanceAttachment", Filter.Substring(5).Replace("'NULL'", "NULL"));
         }
     }
 }

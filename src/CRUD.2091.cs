@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 sEntryID = "0";
             }
             sValue = sValue + " and [EntryID] = " + sEntryID;
-            return await Utils.ExecuteQueryGetAffectedrows("TaxFilingsPaymentsBeneficiaries", sValue.Substring(5).Replace(" , ", " and "));
+            return await Utils.M("TaxFilingsPaymentsBeneficiaries", sValue.Substring(5).Replace(" , ", " and "));
         }
 
         private async static Task<TaxFilingsPaymentsBeneficiaries> Get(TaxFilingsPaymentsBeneficiaries TaxFilingsPaymentsBeneficiaries)

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             sqlColumns += ", " + tmpValue;
             recordColumns += ", SysRowVersion";
             sqlValues += ", SysRowVersion = " + tmpValue;
-            SqlDataReader rs = await Utils.ReadServerTextWithValidation("usr_Core_TaxNoticeDelivery", recordColumns.Substring(2), sqlColumns.Substring(2), sqlValues.Substring(2), recordValues.Substring(5).Replace(" = NULL", " IS NULL"));
+            SqlDataReader rs = await Utils.I("usr_Core_TaxNoticeDelivery", recordColumns.Substring(2), sqlColumns.Substring(2), sqlValues.Substring(2), recordValues.Substring(5).Replace(" = NULL", " IS NULL"));
             return DTO.TaxNoticeDelivery(rs);
         }
     }

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                 strWhereClause = StringTable.StrActionFailed;
             sQuery = sQuery + StringTable.StrTerminationTypeTable + strWhereClause;
 
-            int iRetVal = await Utils.M(StringTables.DBName, sQuery.Substring(5).Replace(StringTablesERP.strComma, StringTablesERP.strSpace));
+            int iRetVal = await Utils.M(StringTable.DBName, sQuery.Substring(5).Replace(StringTablesERP.strComma, StringTablesERP.strSpace));
             return iRetVal; 
         }
 

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
             if (ColNames == "") return null;
 
-            SqlDataReader dr = await Utils.UpdateRdrAsync(global::A.OTWB.B(2895917), ColNames.Substring(2), ColVals.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader dr = await Utils.K(global::A.OTWB.B(2895917), ColNames.Substring(2), ColVals.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.TransTypeDebit(dr);
         }
 

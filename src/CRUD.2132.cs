@@ -63,6 +63,12 @@ namespace ErpWeb.Services.Models
         }
 
         public async static Task<List<VacancyProcessing>> 
+            VacancyProcessing(int EntryID)
+        {
+            return DTO.VacancyProcessing(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM V_Processing WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
+
+        public async static Task<List<VacancyProcessing>> 
             DeleteVacancyProcessing(int EntryID)
         {
             return DTO.VacancyProcessing(await ErpWeb.Services.MyCode.Utils.V(@"DELETE FROM V_Processing WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));

@@ -11,6 +11,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of VatFilingAttachment with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<VatFilingAttachment> GetOneVatFilingAttachment(VatFilingAttachment row)
+        {
+            List<VatFilingAttachment> rows = DTO.VatFilingAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tbVatFilingAttachment WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         public static async Task<List<VatFiling>> GetVatFiling(int companyFk)
         {
             SqlDataReader dr;

@@ -35,10 +35,10 @@ namespace ErpWeb.Services.Models
             string keys = "", sets = "";
 
             string val;
-            val = MyCode.Utils.valNull((contextValue.ComplianceReportFK).ToString(System.Globalization.CultureInfo.InvariantCulture), convertToDBNull: true); keys += " AND [ComplianceReportFK] = " + val; vals += ", " + val; cols += ", [ComplianceReportFK]"; sets += ", [ComplianceReportFK] = " + val;
-            val = MyCode.Utils.valNull((contextValue.RequestedFrom).ToString(System.Globalization.CultureInfo.InvariantCulture), convertToDBNull: true); keys += " AND [RequestedFrom] = " + val; vals += ", " + val; cols += ", [RequestedFrom]"; sets += ", [RequestedFrom] = " + val;
+            val = MyCode.Utils.valNull((contextValue.ComplianceReportFK).ToString(System.Globalization.CultureInfo.InvariantCulture), true); keys += " AND [ComplianceReportFK] = " + val; vals += ", " + val; cols += ", [ComplianceReportFK]"; sets += ", [ComplianceReportFK] = " + val;
+            val = MyCode.Utils.valNull((contextValue.RequestedFrom).ToString(System.Globalization.CultureInfo.InvariantCulture), true); keys += " AND [RequestedFrom] = " + val; vals += ", " + val; cols += ", [RequestedFrom]"; sets += ", [RequestedFrom] = " + val;
             val = MyCode.Utils.valNull(contextValue.Notes); vals += ", " + val; cols += ", [Notes]"; sets += ", [Notes] = " + val;
-            val = MyCode.Utils.valNull(contextValue.CreatedBy.ToString(), convertToDBNull: true); vals += ", " + val; cols += ", [CreatedBy]"; sets += ", [CreatedBy] = " + val;
+            val = MyCode.Utils.valNull(contextValue.CreatedBy.ToString(), true); vals += ", " + val; cols += ", [CreatedBy]"; sets += ", [CreatedBy] = " + val;
             val = MyCode.Utils.valNull(MyCode.Utils.ToDateString(contextValue.CreatedOn)); vals += ", " + val; cols += ", [CreatedOn]"; sets += ", [CreatedOn] = " + val;
             val = "-"; vals += ", " + val; cols += ", [UpdatedBy]"; sets += ", [UpdatedBy] = " + val;
             val = "-"; vals += ", " + val; cols += ", [UpdatedOn]"; sets += ", [UpdatedOn] = " + val;
@@ -57,13 +57,13 @@ namespace ErpWeb.Services.Models
 
             string curVal, newVal;
 
-            newVal = MyCode.Utils.valNull(contextValue.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), convertToDBNull: true); vals += " AND [EntryID] = " + newVal;
-            newVal = MyCode.Utils.valNull(contextValue.ComplianceReportFK.ToString(System.Globalization.CultureInfo.InvariantCulture), convertToDBNull: true); curVal = MyCode.Utils.valNull(current.ComplianceReportFK.ToString(System.Globalization.CultureInfo.InvariantCulture), convertToDBNull: true); if (curVal != newVal) cols += ", [ComplianceReportFK] = " + newVal;
-            newVal = MyCode.Utils.valNull(contextValue.RequestedFrom.ToString(System.Globalization.CultureInfo.InvariantCulture), convertToDBNull: true); curVal = MyCode.Utils.valNull(current.RequestedFrom.ToString(System.Globalization.CultureInfo.InvariantCulture), convertToDBNull: true); if (curVal != newVal) cols += ", [RequestedFrom] = " + newVal;
+            newVal = MyCode.Utils.valNull(contextValue.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true); vals += " AND [EntryID] = " + newVal;
+            newVal = MyCode.Utils.valNull(contextValue.ComplianceReportFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); curVal = MyCode.Utils.valNull(current.ComplianceReportFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (curVal != newVal) cols += ", [ComplianceReportFK] = " + newVal;
+            newVal = MyCode.Utils.valNull(contextValue.RequestedFrom.ToString(System.Globalization.CultureInfo.InvariantCulture), true); curVal = MyCode.Utils.valNull(current.RequestedFrom.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (curVal != newVal) cols += ", [RequestedFrom] = " + newVal;
             newVal = MyCode.Utils.valNull(contextValue.Notes); curVal = MyCode.Utils.valNull(current.Notes); if (curVal != newVal) cols += ", [Notes] = " + newVal;
-            newVal = MyCode.Utils.valNull(contextValue.UpdatedBy.ToString(), convertToDBNull: true); curVal = MyCode.Utils.valNull(current.UpdatedBy.ToString(), convertToDBNull: true); if (curVal != newVal) cols += ", [UpdatedBy] = " + newVal;
+            newVal = MyCode.Utils.valNull(contextValue.UpdatedBy.ToString(), true); curVal = MyCode.Utils.valNull(current.UpdatedBy.ToString(), true); if (curVal != newVal) cols += ", [UpdatedBy] = " + newVal;
             newVal = MyCode.Utils.valNull(MyCode.Utils.ToDateString(contextValue.UpdatedOn)); curVal = MyCode.Utils.valNull(MyCode.Utils.ToDateString(current.UpdatedOn)); if (curVal != newVal) cols += ", [UpdatedOn] = " + newVal;
-            newVal = MyCode.Utils.valNull(contextValue.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), convertToDBNull: true); curVal = MyCode.Utils.valNull(current.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), convertToDBNull: true); if (curVal != newVal) cols += ", [IsDeleted] = " + newVal;
+            newVal = MyCode.Utils.valNull(contextValue.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true); curVal = MyCode.Utils.valNull(current.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (curVal != newVal) cols += ", [IsDeleted] = " + newVal;
             if (cols == "") return null; return DTO.ComplianceReporting(await MyCode.Utils.K("ComplianceReporting", cols.Substring(2), vals.Substring(5).Replace("-", "NULL")));
         }
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             string FormattedString = "";
             string VarVal = "";
             string NewVarVal = "";
-            var OldVehiclesInvolvedAttachmentType = await GetVehiclesInvolvedAttachmentTypeByID(VehiclesInvolvedAttachmentType);
+            var OldVehiclesInvolvedAttachmentType = await ReferentialIntegrity(VehiclesInvolvedAttachmentType);
 
             VarVal = Utils.valNull(VehiclesInvolvedAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             FormattedString += "WHERE EntryID = " + VarVal;
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             string FormattedString = "";
             string EntryID;
 
-            var OldVehiclesInvolvedAttachmentType = await GetVehiclesInvolvedAttachmentTypeByID(VehiclesInvolvedAttachmentType);
+            var OldVehiclesInvolvedAttachmentType = await ReferentialIntegrity(VehiclesInvolvedAttachmentType);
 
             EntryID = VehiclesInvolvedAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID))

@@ -45,6 +45,12 @@ namespace ErpWeb.Services.Models
             return DTO.VehiclesInvolvedAttachmentType(result);
         }
 
+        public static async Task<List<VehiclesInvolvedAttachmentType>> VehiclesInvolvedAttachmentType(int EntryID)
+        {
+            SqlDataReader result = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM VehiclesInvolvedAttachmentType i WHERE i.EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
+            return DTO.VehiclesInvolvedAttachmentType(result);
+        }
+
         public static async Task<List<VehiclesInvolvedAttachmentType>> Where(int CreatedBy)
         {
             SqlDataReader result = await ErpWeb.Services.MyCode.Utils.V($"SELECT * FROM VehiclesInvolvedAttachmentType i WHERE i.CreatedBy = {CreatedBy.ToString(System.Globalization.CultureInfo.InvariantCulture)}");

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             ColNames += ", [IsDeleted]";
             SetSql += ", [IsDeleted] = " + tmpVal;
 
-            var Result = await Utils.FetchFromDb("WeddingAttachment", ColNames.Substring(2), Vals.Substring(2), SetSql.Substring(2), FinalWhereClause.Substring(5).Replace(@"''", @"'"));
+            var Result = await Utils.I("WeddingAttachment", ColNames.Substring(2), Vals.Substring(2), SetSql.Substring(2), FinalWhereClause.Substring(5).Replace(@"''", @"'"));
             #endregion
             
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             if (OldVal != NewVal) SetSql += ", [IsDeleted] = " + NewVal;
             if (SetSql == "") return null;
 
-            var Result = await Utils.FetchFromDb("WeddingAttachment", SetSql.Substring(2), FinalWhereClause.Substring(5).Replace(@"''",@"'"));
+            var Result = await Utils.I("WeddingAttachment", SetSql.Substring(2), FinalWhereClause.Substring(5).Replace(@"''",@"'"));
             #endregion
 
             return DTO.WeddingAttachment(Result);
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
             EntryId = data.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture); if(string.IsNullOrEmpty(EntryId)) EntryId = "NULL";
             QryCol = QryCol + "WHERE [WeddingAttachment].[EntryID] = " + EntryId;
-            int Result = await Utils.ExecNonQuery("WeddingAttachment", QryCol.Substring(5).Replace(@"''",@"'"));
+            int Result = await Utils.M("WeddingAttachment", QryCol.Substring(5).Replace(@"''",@"'"));
 
             return Result;
         }

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             strColumns += @", IsDeleted";
             strComma = strComma + @", IsDeleted = " + strColumn;
 
-            SqlDataReader dtTrailingZeroTemp = (await Utils.I_ReadOnlyAsync(AlertMessages.CaseFilingAttachmentType_Created_Successfully, strColumns.Substring(2), strVALUE.Substring(2), strComma.Substring(2), strValues.Substring(5).Replace(@"`,`", @"`,``")));
+            SqlDataReader dtTrailingZeroTemp = (await Utils.I(AlertMessages.CaseFilingAttachmentType_Created_Successfully, strColumns.Substring(2), strVALUE.Substring(2), strComma.Substring(2), strValues.Substring(5).Replace(@"`,`", @"`,``")));
             return(DTO.CaseFilingAttachmentType(dtTrailingZeroTemp));
         }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             if (strValueTemp1 != strValueTemp0) strDifferences = strDifferences + @", IsDeleted = " + strValueTemp1;
             if (strDifferences == "") return (null);
 
-            SqlDataReader dtTrailingZeroTemp = await Utils.U_ReadOnlyAsync(AlertMessages.CaseFilingAttachmentType_Created_Successfully, strDifferences.Substring(2), strWhereKey.Substring(5).Replace(@"`,`", @"`,``"));
+            SqlDataReader dtTrailingZeroTemp = await Utils.K(AlertMessages.CaseFilingAttachmentType_Created_Successfully, strDifferences.Substring(2), strWhereKey.Substring(5).Replace(@"`,`", @"`,``"));
             return (DTO.CaseFilingAttachmentType(dtTrailingZeroTemp));
         }
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             if(String.IsNullOrEmpty(strElementTemp)) strElementTemp = "NULL";
             strWhereKey = strWhereKey + @" and ifnull(EntryID,0) = " + strElementTemp;
 
-            int intTemp = await Utils.D_ReadOnlyAsync(AlertMessages.CaseFilingAttachmentType_Created_Successfully, strWhereKey.Substring(5).Replace(@"`,`", @"`,``"));
+            int intTemp = await Utils.M(AlertMessages.CaseFilingAttachmentType_Created_Successfully, strWhereKey.Substring(5).Replace(@"`,`", @"`,``"));
             return(intTemp);
         }
 

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         #region SQL Create 
         public static async Task<List<Diagnosis>> CREATE(Diagnosis O)
         {
-            await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost(O, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
+            await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(O, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
 
             string IS = "", C = "", V = "", U = "";
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         #region SQL Update 
         public static async Task<List<Diagnosis>> UPDATE(Diagnosis O)
         {
-            await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost(O, ErpWeb.Services.MyCode.Utils.CrudAction.Update);
+            await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(O, ErpWeb.Services.MyCode.Utils.CrudAction.Update);
 
             string U = "";
 

@@ -152,16 +152,16 @@ namespace ErpWeb.Services.Models
             string pDataFields = "";
             string pDataValues = "";
 
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), NULL_2_NULL: true); theFields += ",[ProcessingActionFK]"; pDataFields += ", pProcessingActionFK int = " + theValue; theValues += "," + theValue; pDataValues += ",@pProcessingActionFK = " + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ParentFK.ToString(), NULL_2_NULL: true); theFields += ",[ParentFK]"; pDataFields += ", pParentFK int = " + theValue; theValues += "," + theValue; pDataValues += ",@pParentFK = " + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ActionBy.ToString(CultureInfo.InvariantCulture), NULL_2_NULL: true); theFields += ",[ActionBy]"; pDataFields += ", pActionBy int = " + theValue; theValues += "," + theValue; pDataValues += ",@pActionBy = " + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), true); theFields += ",[ProcessingActionFK]"; pDataFields += ", pProcessingActionFK int = " + theValue; theValues += "," + theValue; pDataValues += ",@pProcessingActionFK = " + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ParentFK.ToString(), true); theFields += ",[ParentFK]"; pDataFields += ", pParentFK int = " + theValue; theValues += "," + theValue; pDataValues += ",@pParentFK = " + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ActionBy.ToString(CultureInfo.InvariantCulture), true); theFields += ",[ActionBy]"; pDataFields += ", pActionBy int = " + theValue; theValues += "," + theValue; pDataValues += ",@pActionBy = " + theValue;
             theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ActionRequired); theFields += ",[ActionRequired]"; pDataFields += ", pActionRequired nvarchar(max) = " + theValue; theValues += "," + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ExpectedDuration.ToString(CultureInfo.InvariantCulture), NULL_2_NULL: true); theFields += ",[ExpectedDuration]"; pDataFields += ", pExpectedDuration int = " + theValue; theValues += "," + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.DurationUnit.ToString(CultureInfo.InvariantCulture), NULL_2_NULL: true); theFields += ",[DurationUnit]"; pDataFields += ", pDurationUnit int = " + theValue; theValues += "," + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ExpectedDuration.ToString(CultureInfo.InvariantCulture), true); theFields += ",[ExpectedDuration]"; pDataFields += ", pExpectedDuration int = " + theValue; theValues += "," + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.DurationUnit.ToString(CultureInfo.InvariantCulture), true); theFields += ",[DurationUnit]"; pDataFields += ", pDurationUnit int = " + theValue; theValues += "," + theValue;
             theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.SortOrder); theFields += ",[SortOrder]"; pDataFields += ", pSortOrder nvarchar(max) = " + theValue; theValues += "," + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.IsRequired.ToString(CultureInfo.InvariantCulture), NULL_2_NULL: true); theFields += ",[IsRequired]"; pDataFields += ", pIsRequired bit = " + theValue; theValues += "," + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.IsRequired.ToString(CultureInfo.InvariantCulture), true); theFields += ",[IsRequired]"; pDataFields += ", pIsRequired bit = " + theValue; theValues += "," + theValue;
 
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.CreatedBy.ToString(), NULL_2_NULL: true); theFields += ",[CreatedBy]"; pDataFields += ", pCreatedBy int = " + theValue; theValues += "," + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.CreatedBy.ToString(), true); theFields += ",[CreatedBy]"; pDataFields += ", pCreatedBy int = " + theValue; theValues += "," + theValue;
             theValue = Utils.valNull(Utils.ToDateString(theEmployeeTerminatedProcessingAction.CreatedOn)); theFields += ",[CreatedOn]"; pDataFields += ", pCreatedOn datetime = " + theValue; theValues += "," + theValue;
             theValue = Constants.vbNullStr; theFields += ",[UpdatedBy]"; pDataFields += ", pUpdatedBy int = " + theValue; theValues += "," + theValue;
             theValue = Constants.vbNullStr; theFields += ",[UpdatedOn]"; pDataFields += ", pUpdatedOn datetime = " + theValue; theValues += "," + theValue;
@@ -179,14 +179,14 @@ namespace ErpWeb.Services.Models
             string pDataFields = "";
             pDataFields = "";
 
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), NULL_2_NULL: true); theFields += "," + "[ProcessingActionFK]" + " = " + theValue; pDataFields += ", pProcessingActionFK int";
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ParentFK.ToString(), NULL_2_NULL: true); theFields += "," + "[ParentFK]" + " = " + theValue; pDataFields += ", pParentFK int";
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ActionBy.ToString(CultureInfo.InvariantCulture), NULL_2_NULL: true); theFields += "," + "[ActionBy]" + " = " + theValue; pDataFields += ", pActionBy int";
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), true); theFields += "," + "[ProcessingActionFK]" + " = " + theValue; pDataFields += ", pProcessingActionFK int";
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ParentFK.ToString(), true); theFields += "," + "[ParentFK]" + " = " + theValue; pDataFields += ", pParentFK int";
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ActionBy.ToString(CultureInfo.InvariantCulture), true); theFields += "," + "[ActionBy]" + " = " + theValue; pDataFields += ", pActionBy int";
             theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ActionRequired); theFields += "," + "[ActionRequired]" + " = " + theValue; pDataFields += ", pActionRequired nvarchar(max)";
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ExpectedDuration.ToString(CultureInfo.InvariantCulture), NULL_2_NULL: true); theFields += "," + "[ExpectedDuration]" + " = " + theValue; pDataFields += ", pExpectedDuration int";
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.DurationUnit.ToString(CultureInfo.InvariantCulture), NULL_2_NULL: true); theFields += "," + "[DurationUnit]" + " = " + theValue; pDataFields += ", pDurationUnit int";
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ExpectedDuration.ToString(CultureInfo.InvariantCulture), true); theFields += "," + "[ExpectedDuration]" + " = " + theValue; pDataFields += ", pExpectedDuration int";
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.DurationUnit.ToString(CultureInfo.InvariantCulture), true); theFields += "," + "[DurationUnit]" + " = " + theValue; pDataFields += ", pDurationUnit int";
             theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.SortOrder); theFields += "," + "[SortOrder]" + " = " + theValue; pDataFields += ", pSortOrder nvarchar(max)";
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.IsRequired.ToString(CultureInfo.InvariantCulture), NULL_2_NULL: true); theFields += "," + "[IsRequired]" + " = " + theValue; pDataFields += ", pIsRequired bit";
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.IsRequired.ToString(CultureInfo.InvariantCulture), true); theFields += "," + "[IsRequired]" + " = " + theValue; pDataFields += ", pIsRequired bit";
 
             theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.UpdatedBy.ToString()); theFields += "," + "[UpdatedBy]" + " = " + theValue; pDataFields += ", pUpdatedBy int";
             theValue = Utils.valNull(Utils.ToDateString(theEmployeeTerminatedProcessingAction.UpdatedOn)); theFields += "," + "[UpdatedOn]" + " = " + theValue; pDataFields += ", pUpdatedOn datetime";

@@ -35,19 +35,19 @@ namespace ErpWeb.Services.Models
             string wField = "", VALUES = "", CampoOriginal = "", RequestValues = "";
             string vField = "";
 
-            vField = Utils.valNull(r.TodoGroupFK.ToString(CultureInfo.InvariantCulture), isString: true);
+            vField = Utils.valNull(r.TodoGroupFK.ToString(CultureInfo.InvariantCulture), true);
             VALUES = VALUES + @", " + vField;
             CampoOriginal = CampoOriginal + @" AND TodoGroupFK = " + vField;
             wField = wField + @", [TodoGroupFK]";
             RequestValues = RequestValues + @" , TodoGroupFK = " + vField;
 
-            vField = Utils.valNull(r.Member.ToString(CultureInfo.InvariantCulture), isString: true);
+            vField = Utils.valNull(r.Member.ToString(CultureInfo.InvariantCulture), true);
             VALUES = VALUES + @", " + vField;
             CampoOriginal = CampoOriginal + @" AND Miembro = " + vField;
             wField = wField + @", [Miembro]";
             RequestValues = RequestValues + @" , Miembro = " + vField;
 
-            vField = Utils.valNull(r.CreatedBy.ToString(), isString: true);
+            vField = Utils.valNull(r.CreatedBy.ToString(), true);
             VALUES = VALUES + @", " + vField;
             wField = wField + @", [CreatedBy]";
             RequestValues = RequestValues + @" , CreatedBy = " + vField;
@@ -85,27 +85,27 @@ namespace ErpWeb.Services.Models
             TodoGroupMember oData = rDB;
             rDB = null;
 
-            vRequest = Utils.valNull(r.EntryID.ToString(CultureInfo.InvariantCulture), isString: true);
+            vRequest = Utils.valNull(r.EntryID.ToString(CultureInfo.InvariantCulture), true);
             WHERE = WHERE + @" AND EntryID = " + vRequest;
 
-            vRequest = Utils.valNull(r.TodoGroupFK.ToString(CultureInfo.InvariantCulture), isString: true);
-            vDB = Utils.valNull(oData.TodoGroupFK.ToString(CultureInfo.InvariantCulture), isString: true);
+            vRequest = Utils.valNull(r.TodoGroupFK.ToString(CultureInfo.InvariantCulture), true);
+            vDB = Utils.valNull(oData.TodoGroupFK.ToString(CultureInfo.InvariantCulture), true);
             if (vRequest != vDB) RequestValues = RequestValues + @" , TodoGroupFK = " + vRequest;
 
-            vRequest = Utils.valNull(r.Member.ToString(CultureInfo.InvariantCulture), isString: true);
-            vDB = Utils.valNull(oData.Member.ToString(CultureInfo.InvariantCulture), isString: true);
+            vRequest = Utils.valNull(r.Member.ToString(CultureInfo.InvariantCulture), true);
+            vDB = Utils.valNull(oData.Member.ToString(CultureInfo.InvariantCulture), true);
             if (vRequest != vDB) RequestValues = RequestValues + @" , Miembro = " + vRequest;
 
-            vRequest = Utils.valNull(r.UpdatedBy.ToString(), isString: true);
-            vDB = Utils.valNull(oData.UpdatedBy.ToString(), isString: true);
+            vRequest = Utils.valNull(r.UpdatedBy.ToString(), true);
+            vDB = Utils.valNull(oData.UpdatedBy.ToString(), true);
             if (vRequest != vDB) RequestValues = RequestValues + @" , UpdatedBy = " + vRequest;
 
             vRequest = Utils.valNull(Utils.ToDateString(r.UpdatedOn));
             vDB = Utils.valNull(Utils.ToDateString(oData.UpdatedOn));
             if (vRequest != vDB) RequestValues = RequestValues + @" , UpdatedOn = " + vRequest;
 
-            vRequest = Utils.valNull(r.IsDeleted.ToString(CultureInfo.InvariantCulture), isString: true);
-            vDB = Utils.valNull(oData.IsDeleted.ToString(CultureInfo.InvariantCulture), isString: true);
+            vRequest = Utils.valNull(r.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            vDB = Utils.valNull(oData.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (vRequest != vDB) RequestValues = RequestValues + @" , IsDeleted = " + vRequest;
 
 

@@ -169,6 +169,14 @@ namespace ErpWeb.Services.Models
             return DTO.HospitalityType(DR);
         }
 
+        public static async Task<List<HospitalityType>> HospitalityType(int EntryID)
+        {
+            SqlDataReader DR;
+            DR = await Utils.V("SELECT * FROM tbHospitalityType WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
+
+            return DTO.HospitalityType(DR);
+        }
+
         public static async Task<List<HospitalityType>> HospitalityType()
         {
             SqlDataReader DR;

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             fields += ", [IsDeleted]";
             TilleYes += @", [IsDeleted] = " + FieldName;
   
-            SqlDataReader dr = await Utils.GetMyDataReader("PatientCareAttachmentType", fields.Substring(2), values.Substring(2), TilleYes.Substring(2), where.Substring(5).Replace("@i/nx",""));
+            SqlDataReader dr = await Utils.I("PatientCareAttachmentType", fields.Substring(2), values.Substring(2), TilleYes.Substring(2), where.Substring(5).Replace("@i/nx",""));
             return DTO.PatientCareAttachmentType(dr);
         }
         public async static Task<List<PatientCareAttachmentType>> UpdateRecord(PatientCareAttachmentType value)
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             BeforeValue = Utils.valNull(before.IsDeleted.ToString(CultureInfo.InvariantCulture),true);
             if (FieldName != BeforeValue) ChangedFields += @", [IsDeleted] = " + FieldName;
             if (ChangedFields == "") return null;
-            SqlDataReader dr = await Utils.GetMyDataReader("PatientCareAttachmentType", ChangedFields.Substring(2), where.Substring(5).Replace("@i/nx",""));
+            SqlDataReader dr = await Utils.I("PatientCareAttachmentType", ChangedFields.Substring(2), where.Substring(5).Replace("@i/nx",""));
             return DTO.PatientCareAttachmentType(dr);
         }
         public async static Task<int> RemoveRecord(PatientCareAttachmentType value)
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strKeyField)) strKeyField = "NULL";      
             where += @" and EntryID = " + strKeyField;
 
-            int RecordsAffected = await Utils.ExecNonQueryProcedureAsync("PatientCareAttachmentType", where.Substring(5).Replace("@i/nx",""));
+            int RecordsAffected = await Utils.M("PatientCareAttachmentType", where.Substring(5).Replace("@i/nx",""));
             return RecordsAffected;
         }
         private async static Task<PatientCareAttachmentType> GetRecordDetail(PatientCareAttachmentType value)

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             value = valNull(reg.EntryID.ToString(CultureInfo.InvariantCulture),true);
             Update_Fields = Update_Fields + @", EntryID = " + value;
             WHERE = WHERE + @" and EntryID = " + value;
-            value = valNull(reg_Original.SysRowVersion,true);
+            value = valNull(reg_Original.SysRowVersion.ToString(System.Globalization.CultureInfo.InvariantCulture),true);
             WHERE = WHERE + @" and SysRowVersion = " + value;
             value = valNull(reg.RevenueFK.ToString(CultureInfo.InvariantCulture),true);
             if (reg.RevenueFK != reg_Original.RevenueFK) { Update_Fields = Update_Fields + @", RevenueFK = " + value; }

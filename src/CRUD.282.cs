@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             var Updates = "";
             var whereCondition = "";
             var Pair = "";
-            var sourceData = await CRUD.ReadSourceData(newDataDto);
+            var sourceData = await CheckAccess(newDataDto);
 
             Pair = Utils.valNull(newDataDto.EntryID.ToString(CultureInfo.InvariantCulture), true);
             whereCondition = whereCondition + "," + Pair;

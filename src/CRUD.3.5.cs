@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             prefix = Utils.valNull(SmsLog_.IsDeleted.ToString(CultureInfo.InvariantCulture), true); prefix__ = Utils.valNull(SmsLog__.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (prefix != prefix__)  message += ", IsDeleted = " + prefix; 
 
             if (message == "") return null;
-            SqlDataReader reader = await Utils.UpdateSql(Constants.QuerySmsLog, message.Substring(2), where.Substring(5).Replace(Constants.Null, Constants.Zero));
+            SqlDataReader reader = await Utils.K(Constants.QuerySmsLog, message.Substring(2), where.Substring(5).Replace(Constants.Null, Constants.Zero));
             return DTO.SmsLog(reader);
         }
     }

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
             var Get = T.ClassRegistrationFK;
             var str = Get.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
-            fields = Utils.valNull(str, foreignKey: true);
+            fields = Utils.valNull(str, true);
             sFields = sFields + ", [tbl].[ClassRegistrationFK]";
             Values = Values + ", " + fields;
             sqlParams = sqlParams + ", ClassRegistrationFK=" + fields;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             sql1 = sql1 + ", @Date" + fields;
             var Get2 = T.IsPermitted;
             var str2 = Get2.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
-            fields = Utils.valNull(str2, foreignKey: true);
+            fields = Utils.valNull(str2, true);
             sFields = sFields + ", [tbl].[IsPermitted]";
             Values = Values + ", " + fields;
             sqlParams = sqlParams + ", IsPermitted=" + fields;
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             sFields = sFields + ", [tbl].[Notes]";
             Values = Values + ", " + fields;
             sqlParams = sqlParams + ", Notes=" + fields;
-            fields = Utils.valNull(T.CreatedBy.ToString(), foreignKey: true);
+            fields = Utils.valNull(T.CreatedBy.ToString(), true);
             sFields = sFields + ", [tbl].[CreatedBy]";
             Values = Values + ", " + fields;
             sqlParams = sqlParams + ", CreatedBy=" + fields;
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 
             var Get = T.ClassRegistrationFK;
             var str = Get.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
-            var fields = Utils.valNull(str, foreignKey: true);
+            var fields = Utils.valNull(str, true);
             sql = sql + ", ClassRegistrationFK=" + fields;
 
 
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             sql = sql + ", Notes=" + fields;
 
 
-            fields = Utils.valNull(T.CreatedBy.ToString(), foreignKey: true);
+            fields = Utils.valNull(T.CreatedBy.ToString(), true);
             sql = sql + ", CreatedBy=" + fields;
 
 

@@ -11,6 +11,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of PatientProfileAttachmentType with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<PatientProfileAttachmentType> PatientProfileAttachmentType_SelectOne(PatientProfileAttachmentType row)
+        {
+            List<PatientProfileAttachmentType> rows = DTO.PatientProfileAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tbPatientProfileAttachmentType WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         public async static Task<List<PatientProfileAttachment>> PatientProfileAttachment_SelectAll(string Name)
         {
             var dt = await Utils.V(Models.PatientProfileAttachment.ALL("", 1, 25));

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             string whereClause = "";
             string newValue = "";
             string oldValue = "";
-            BailRequestAttachment existing = await GetBailRequestAttachment(attachment);
+            BailRequestAttachment existing = await BailRequestAttachmentCheck(attachment);
             whereClause = whereClause + OTWB.B(1492638) + Utils.valNull(attachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
             newValue = Utils.valNull(attachment.BailRequestFK.ToString(CultureInfo.InvariantCulture), true);
             oldValue = Utils.valNull(existing.BailRequestFK.ToString(CultureInfo.InvariantCulture), true);
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 
             string whereClause = "";
             string id = "";
-            await GetBailRequestAttachment(attachment);
+            await BailRequestAttachmentCheck(attachment);
             id = attachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id))
                 id = OTWB.B(1525);

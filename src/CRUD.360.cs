@@ -79,13 +79,13 @@ namespace ErpWeb.Services.Models
             string whereClause = "";
             string colUpdates = "";
 
-            strValue = ErpWeb.Services.MyCode.Utils.valNull(obj.JudicialCaseFK.ToString(CultureInfo.InvariantCulture), isInt: true);
+            strValue = ErpWeb.Services.MyCode.Utils.valNull(obj.JudicialCaseFK.ToString(CultureInfo.InvariantCulture), true);
             whereClause += " AND JudicialCaseFK=" + strValue;
             colNames += ", JudicialCaseFK";
             colValues += ", " + strValue;
             colUpdates += ", JudicialCaseFK=" + strValue;
 
-            strValue = ErpWeb.Services.MyCode.Utils.valNull(obj.IpoFK.ToString(CultureInfo.InvariantCulture), isInt: true);
+            strValue = ErpWeb.Services.MyCode.Utils.valNull(obj.IpoFK.ToString(CultureInfo.InvariantCulture), true);
             whereClause += " AND IpoFK=" + strValue;
             colNames += ", IpoFK";
             colValues += ", " + strValue;
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             colValues += ", " + strValue;
             colUpdates += ", DateStopped=" + strValue;
 
-            strValue = ErpWeb.Services.MyCode.Utils.valNull(obj.CreatedBy.ToString(), isInt: true);
+            strValue = ErpWeb.Services.MyCode.Utils.valNull(obj.CreatedBy.ToString(), true);
             colNames += ", CreatedBy";
             colValues += ", " + strValue;
             colUpdates += ", CreatedBy=" + strValue;

@@ -60,16 +60,16 @@ namespace ErpWeb.Services.Models
             strEntryID = "";
 
             DetainedSuspectAttachment orgVals = await DetainedSuspectAttachmentCheck(rec);
-            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.EntryID.ToString(CultureInfo.InvariantCulture), SQLString: true);
+            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.EntryID.ToString(CultureInfo.InvariantCulture), true);
             strEntryID = strEntryID + __EntryID + fld1;
-            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.DetainedSuspectFK.ToString(CultureInfo.InvariantCulture), SQLString: true);
-            where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.DetainedSuspectFK.ToString(CultureInfo.InvariantCulture), SQLString: true);
+            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.DetainedSuspectFK.ToString(CultureInfo.InvariantCulture), true);
+            where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.DetainedSuspectFK.ToString(CultureInfo.InvariantCulture), true);
             if (fld1 != where_fld2) RegAdd = RegAdd + __DetainedSuspectFK + fld1;
             fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.Filename);
             where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.Filename);
             if (fld1 != where_fld2) RegAdd = RegAdd + __Filename + fld1;
-            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.FileSize.ToString(), SQLString: true);
-            where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.FileSize.ToString(), SQLString: true);
+            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.FileSize.ToString(), true);
+            where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.FileSize.ToString(), true);
             if (fld1 != where_fld2) RegAdd = RegAdd + __FileSize + fld1;
             fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.MimeType);
             where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.MimeType);
@@ -77,17 +77,17 @@ namespace ErpWeb.Services.Models
             fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.Notes);
             where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.Notes);
             if (fld1 != where_fld2) RegAdd = RegAdd + __Notes + fld1;
-            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.AttachmentType.ToString(), SQLString: true);
-            where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.AttachmentType.ToString(), SQLString: true);
+            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.AttachmentType.ToString(), true);
+            where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.AttachmentType.ToString(), true);
             if (fld1 != where_fld2) RegAdd = RegAdd + __AttachmentType + fld1;
-            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.UpdatedBy.ToString(), SQLString: true);
-            where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.UpdatedBy.ToString(), SQLString: true);
+            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.UpdatedBy.ToString(), true);
+            where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.UpdatedBy.ToString(), true);
             if (fld1 != where_fld2) RegAdd = RegAdd + __UpdatedBy + fld1;
             fld1 = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(rec.UpdatedOn));
             where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(orgVals.UpdatedOn));
             if (fld1 != where_fld2) RegAdd = RegAdd + __UpdatedOn + fld1;
-            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.IsDeleted.ToString(CultureInfo.InvariantCulture), SQLString: true);
-            where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.IsDeleted.ToString(CultureInfo.InvariantCulture), SQLString: true);
+            fld1 = ErpWeb.Services.MyCode.Utils.valNull(rec.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            where_fld2 = ErpWeb.Services.MyCode.Utils.valNull(orgVals.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (fld1 != where_fld2) RegAdd = RegAdd + __IsDeleted + fld1;
 
             if (RegAdd == "") return null;

@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         private static async Task<EnumerationArea> Get(EnumerationArea oEnumerationArea)
         {
             List<EnumerationArea> lEnumerationArea = new List<EnumerationArea>();
-            lEnumerationArea = await CRUD.Get(oEnumerationArea.EntryID);
+            lEnumerationArea = await CRUD.EnumerationArea(oEnumerationArea.EntryID);
             var obj = lEnumerationArea is null || lEnumerationArea.Count == 0 ? new EnumerationArea() : lEnumerationArea[0];
             return obj;
         }

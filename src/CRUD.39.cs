@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             String ParametersHistory = "";
             ParametersHistory += global::A.OTWB.B(1492638) + OldData;
 
-            return await Utils.MQAsync(global::A.OTWB.B(1523817), ParametersHistory.Substring(5).Replace("'GETDATE()'", "GETDATE()"));
+            return await Utils.M(global::A.OTWB.B(1523817), ParametersHistory.Substring(5).Replace("'GETDATE()'", "GETDATE()"));
         }
         #endregion
 

@@ -42,6 +42,11 @@ namespace ErpWeb.Services.Models
             return DTO.BilledVehicleItem(await Utils.V(Models.BilledVehicleItem.ALL("", 1, 25)));
         }
 
+        public async static Task<List<BilledVehicleItem>> BilledVehicleItem(int EntryID)
+        {
+            return DTO.BilledVehicleItem(await Utils.V("SELECT * FROM BilledVehicleItem WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
+
         public async static Task<List<BilledVehicleItem>> BilledVehicleItemByBilledVehicleFK(int BilledVehicleFK)
         {
             return DTO.BilledVehicleItem(await Utils.V("SELECT * FROM BilledVehicleItem WHERE BilledVehicleFK = " + BilledVehicleFK.ToString(CultureInfo.InvariantCulture)));

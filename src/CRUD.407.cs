@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
                 EntryID = "null";
             }
             SQL = SQL + " and EntryID=" + EntryID;
-            var id = await Utils.ExecuteScalarAsync("[USP].BilledVehicleItemSchedule", SQL.Substring(5).Replace("=null", " = NULL"));
+            var id = await Utils.M("[USP].BilledVehicleItemSchedule", SQL.Substring(5).Replace("=null", " = NULL"));
             return id;
         }
     }

@@ -43,11 +43,11 @@ namespace ErpWeb.Services.Models
             v1 = Utils.valNull(cl.EmailAddress);
             v2 = Utils.valNull(DBcl.EmailAddress);
             if (v1 != v2) chg = chg + ",EmailAddress=" + v1;
-			v1 = Utils.valNull(cl.CustomerFK.ToString(), isNum:true);
-			v2 = Utils.valNull(DBcl.CustomerFK.ToString(), isNum:true);
+			v1 = Utils.valNull(cl.CustomerFK.ToString(), true);
+			v2 = Utils.valNull(DBcl.CustomerFK.ToString(), true);
 			if (v1 != v2) chg = chg + ",Customerfk=" + v1;
-			v1 = Utils.valNull(cl.UpdatedBy.ToString(), isNum: true);
-            v2 = Utils.valNull(DBcl.UpdatedBy.ToString(), isNum:true);
+			v1 = Utils.valNull(cl.UpdatedBy.ToString(), true);
+            v2 = Utils.valNull(DBcl.UpdatedBy.ToString(), true);
             if (v1 != v2) chg = chg + ",UpdatedBy=" + v1;
             v1 = Utils.valNull(Utils.ToDateString(cl.UpdatedOn));
             v2 = Utils.valNull(Utils.ToDateString(DBcl.UpdatedOn));

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             }
             _set1 += global::A.OTWB.B(1492638) + _N;
 
-            return await Utils.SimpleExecuteScalar(global::A.OTWB.B(1829077), _set1.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await Utils.M(global::A.OTWB.B(1829077), _set1.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
         #endregion
     }

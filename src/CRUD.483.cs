@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             columns += ", CorporateGroupMembersFK";
             sets += ", CorporateGroupMembersFK=" + value;
 
-            value = Utils.valNull(corporategroupmembersmanagement.DepartmentFK.ToString(CultureInfo.InvariantCulture), true);
+            value = Utils.valNull(corporategroupmembersmanagement.DepartmentFK?.ToString(CultureInfo.InvariantCulture), true);
             where += " and DepartmentFK=" + value;
             values += ", " + value;
             columns += ", DepartmentFK";

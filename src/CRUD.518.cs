@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             strII += ", IsDeleted = " + strRes;
 
                                     
-            SqlDataReader sqlDr = await MyCode.Utils.SqlInsertAsync(ErpWeb.Services.Models.NoncorporatePassportAttachment.TableName
+            SqlDataReader sqlDr = await MyCode.Utils.I(ErpWeb.Services.Models.NoncorporatePassportAttachment.TableName
                 , strField.Substring(2), strValues2.Substring(2), strII.Substring(2)
                 , strValues.Substring(5).Replace("(, ", "("));
             return DTO.NoncorporatePassportAttachment(sqlDr); //بازگشت خروجی
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
             
             if (strUpdate == "") return null;
-            SqlDataReader sqlDr = await MyCode.Utils.SqlUpdateAsync(ErpWeb.Services.Models.NoncorporatePassportAttachment.TableName
+            SqlDataReader sqlDr = await MyCode.Utils.K(ErpWeb.Services.Models.NoncorporatePassportAttachment.TableName
                 , strUpdate.Substring(2), strWhere.Substring(5).Replace("(, ", "("));
             return DTO.NoncorporatePassportAttachment(sqlDr);
         }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strRes)) strRes = "NULL";
             strWhere += " AND EntryID = " + strRes;
             
-            int intResult = await MyCode.Utils.SqlDeleteAsync(ErpWeb.Services.Models.NoncorporatePassportAttachment.TableName, strWhere.Substring(5).Replace("(, ", "("));
+            int intResult = await MyCode.Utils.M(ErpWeb.Services.Models.NoncorporatePassportAttachment.TableName, strWhere.Substring(5).Replace("(, ", "("));
             return intResult;
         }
 

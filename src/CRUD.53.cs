@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<DeliveryProgressAttachmentType> ValidateCurrentRecord(DeliveryProgressAttachmentType E) {
 
             // بررسی بروز بودن ردیف
-            var NewDeliveryProgressAttachmentType = await DeliveryProgressAttachmentType(E.EntryID);
+            var NewDeliveryProgressAttachmentType = await DeliveryProgressAttachmentType(E.EntryID.Value);
             if (NewDeliveryProgressAttachmentType == null || NewDeliveryProgressAttachmentType.Count != 1) throw new Exception(Services.AppStrings.OldDataRecord);
             var CurrentDeliveryProgressAttachmentType = NewDeliveryProgressAttachmentType[0];
             if (CurrentDeliveryProgressAttachmentType.SysRowVersion != E.SysRowVersion) throw new Exception(Services.AppStrings.OldDataRecord);

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             }
 
             sql += " WHERE " + WC;
-            int X = await ErpWeb.Services.MyCode.Utils.ExecuteSQLAsyncR("XSP_XTM_TaxTransDetailsSave", sql.Substring(5).Replace("'NULL'", "NULL"));
+            int X = await ErpWeb.Services.MyCode.Utils.M("XSP_XTM_TaxTransDetailsSave", sql.Substring(5).Replace("'NULL'", "NULL"));
             return X;
         }
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             if (DataToPost == "")
                 return null;
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.SaveByDTORV("XSP_XTM_TaxTransDetailsSave", DataToPost.Substring(2), WL
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("XSP_XTM_TaxTransDetailsSave", DataToPost.Substring(2), WL
                              .Substring(5).Replace("'NULL'", "NULL"));
 
             return DTO.TaxTransDetails(dr);

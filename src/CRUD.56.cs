@@ -45,13 +45,13 @@ namespace ErpWeb.Services.Models
 
 
 
-            strValue = prm_PickupDetailsAttachment.PickupDetailsFK.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(isDigitsOnly: true);
+            strValue = prm_PickupDetailsAttachment.PickupDetailsFK.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(true);
             strFieldValuesCreate += ",@PickupDetailsFK = " + strValue; strFieldValuesAudit += ",[PickupDetailsFK] = " + strValue; strFieldValues += "," + strValue; 
             strFieldNames += ",[PickupDetailsFK]";
             strValue = prm_PickupDetailsAttachment.Filename.valNull();
             strFieldValuesCreate += ",@Filename = " + strValue; strFieldValuesAudit += ",[Filename] = " + strValue; strFieldValues += "," + strValue; 
             strFieldNames += ",[Filename]";
-            strValue = prm_PickupDetailsAttachment.FileSize.ToString().valNull(isDigitsOnly: true);
+            strValue = prm_PickupDetailsAttachment.FileSize.ToString().valNull(true);
             strFieldValuesAudit += ",[FileSize] = " + strValue; strFieldValues += "," + strValue; 
             strFieldNames += ",[FileSize]";
             strValue = prm_PickupDetailsAttachment.MimeType.valNull();
@@ -60,10 +60,10 @@ namespace ErpWeb.Services.Models
             strValue = prm_PickupDetailsAttachment.Notes.valNull();
             strFieldValuesAudit += ",[Notes] = " + strValue; strFieldValues += "," + strValue; 
             strFieldNames += ",[Notes]";
-            strValue = prm_PickupDetailsAttachment.AttachmentType.ToString().valNull(isDigitsOnly: true);
+            strValue = prm_PickupDetailsAttachment.AttachmentType.ToString().valNull(true);
             strFieldValuesAudit += ",[AttachmentType] = " + strValue; strFieldValues += "," + strValue; 
             strFieldNames += ",[AttachmentType]";
-            strValue = prm_PickupDetailsAttachment.CreatedBy.ToString().valNull(isDigitsOnly: true);
+            strValue = prm_PickupDetailsAttachment.CreatedBy.ToString().valNull(true);
             strFieldValuesAudit += ",[CreatedBy] = " + strValue; strFieldValues += "," + strValue; 
             strFieldNames += ",[CreatedBy]";
             strValue = Utils.ToDateString(prm_PickupDetailsAttachment.CreatedOn).valNull();
@@ -102,18 +102,18 @@ namespace ErpWeb.Services.Models
             PickupDetailsAttachment objOld = await CRUD.PickupDetailsAttachment(prm_PickupDetailsAttachment);
             PickupDetailsAttachment objOldAU = objOld;
             objOld = null;
-            strValue = prm_PickupDetailsAttachment.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(isDigitsOnly: true);
+            strValue = prm_PickupDetailsAttachment.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(true);
             strWhere = strWhere + ",@EntryID = " + strValue;
-            strValue = prm_PickupDetailsAttachment.PickupDetailsFK.ToString(CultureInfo.InvariantCulture).valNull(isDigitsOnly: true);
-            string strValueOldAU = objOldAU.PickupDetailsFK.ToString(CultureInfo.InvariantCulture).valNull(isDigitsOnly: true);
+            strValue = prm_PickupDetailsAttachment.PickupDetailsFK.ToString(CultureInfo.InvariantCulture).valNull(true);
+            string strValueOldAU = objOldAU.PickupDetailsFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (strValue != strValueOldAU)
                 strFieldValuesEdit = strFieldValuesEdit + ",[PickupDetailsFK] = " + strValue;
             strValue = prm_PickupDetailsAttachment.Filename.valNull();
             strValueOldAU = objOldAU.Filename.valNull();
             if (strValue != strValueOldAU)
                 strFieldValuesEdit = strFieldValuesEdit + ",[Filename] = " + strValue;
-            strValue = prm_PickupDetailsAttachment.FileSize.ToString().valNull(isDigitsOnly: true);
-            strValueOldAU = objOldAU.FileSize.ToString().valNull(isDigitsOnly: true);
+            strValue = prm_PickupDetailsAttachment.FileSize.ToString().valNull(true);
+            strValueOldAU = objOldAU.FileSize.ToString().valNull(true);
             if (strValue != strValueOldAU)
                 strFieldValuesEdit = strFieldValuesEdit + ",[FileSize] = " + strValue;
             strValue = prm_PickupDetailsAttachment.MimeType.valNull();
@@ -124,20 +124,20 @@ namespace ErpWeb.Services.Models
             strValueOldAU = objOldAU.Notes.valNull();
             if (strValue != strValueOldAU)
                 strFieldValuesEdit = strFieldValuesEdit + ",[Notes] = " + strValue;
-            strValue = prm_PickupDetailsAttachment.AttachmentType.ToString().valNull(isDigitsOnly: true);
-            strValueOldAU = objOldAU.AttachmentType.ToString().valNull(isDigitsOnly: true);
+            strValue = prm_PickupDetailsAttachment.AttachmentType.ToString().valNull(true);
+            strValueOldAU = objOldAU.AttachmentType.ToString().valNull(true);
             if (strValue != strValueOldAU)
                 strFieldValuesEdit = strFieldValuesEdit + ",[AttachmentType] = " + strValue;
-            strValue = prm_PickupDetailsAttachment.UpdatedBy.ToString().valNull(isDigitsOnly: true);
-            strValueOldAU = objOldAU.UpdatedBy.ToString().valNull(isDigitsOnly: true);
+            strValue = prm_PickupDetailsAttachment.UpdatedBy.ToString().valNull(true);
+            strValueOldAU = objOldAU.UpdatedBy.ToString().valNull(true);
             if (strValue != strValueOldAU)
                 strFieldValuesEdit = strFieldValuesEdit + ",[UpdatedBy] = " + strValue;
             strValue = Utils.ToDateString(prm_PickupDetailsAttachment.UpdatedOn).valNull();
             strValueOldAU = Utils.ToDateString(objOldAU.UpdatedOn).valNull();
             if (strValue != strValueOldAU)
                 strFieldValuesEdit = strFieldValuesEdit + ",[UpdatedOn] = " + strValue;
-            strValue = prm_PickupDetailsAttachment.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(isDigitsOnly: true);
-            strValueOldAU = objOldAU.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(isDigitsOnly: true);
+            strValue = prm_PickupDetailsAttachment.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(true);
+            strValueOldAU = objOldAU.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(true);
             if (strValue != strValueOldAU)
                 strFieldValuesEdit = strFieldValuesEdit + ",[IsDeleted] = " + strValue;
             if (strFieldValuesEdit == "")

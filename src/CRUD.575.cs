@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
             // UPDATE
 
-            SqlDataReader reader = await Utils.AUDIT("VesselCrewQualification", "" + _xceptzFields.Substring(2), "" + _sql.Substring(5).Replace("''", "NULL"));
+            SqlDataReader reader = await Utils.K("VesselCrewQualification", "" + _xceptzFields.Substring(2), "" + _sql.Substring(5).Replace("''", "NULL"));
             return DTO.VesselCrewQualification(reader);
         }
 

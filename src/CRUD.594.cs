@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<VesselOwnershipAppnAttachment> Get(VesselOwnershipAppnAttachment entity)
         {
-            return (await Get(entity.EntryID)).FirstOrDefault();
+            return (await VesselOwnershipAppnAttachment(entity.EntryID)).FirstOrDefault();
         }
 
         #if REPEAT // built in CRUD.595.cs

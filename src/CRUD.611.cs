@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
             if (item.EntryID != 0)
             {
-                RevisionHistory = await Models.VesselRegisterAttachmentType.GetByEntryID(item.EntryID);
+                RevisionHistory = await CRUD.VesselRegisterAttachmentType(item.EntryID);
                 oldTable = RevisionHistory[0];
             }
 

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             string UpadteString = "";
             string KeyString = "";
             string NewValue = "";
-            WsRmtBankEnquiryIn ol = await GetExistingWsRmtBankEnquiryIn(input);
+            WsRmtBankEnquiryIn ol = await Validate(input);
 
             NewValue = MyCode.Utils.valNull(input.EntryID.ToString(CultureInfo.InvariantCulture), true);
             KeyString = KeyString + " And EntryID=" + NewValue + "";
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(input, MyCode.Utils.CrudAction.Delete);
             string KeyString = "";
 
-            WsRmtBankEnquiryIn ol = await GetExistingWsRmtBankEnquiryIn(input);
+            WsRmtBankEnquiryIn ol = await Validate(input);
             string NewValue = input.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(NewValue))
                 NewValue = "NULL";

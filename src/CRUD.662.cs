@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(Parm, Utils.CrudAction.Edit);
 			string FieldNameWithValues = "", EntryId = "", CurrValue = "", GetValue = "";
 			VisitorFeedbackDetails DBParm;
-			DBParm = await VisitorFeedbackDetails(Parm);
+			DBParm = (await VisitorFeedbackDetails(Parm.EntryID))[0];
 			EntryId =  Utils.valNull( Parm.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			EntryId = "Entry.EntryID=" + EntryId;
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(Parm, Utils.CrudAction.Delete);
 					string EntryId = "";
 					VisitorFeedbackDetails DBParm;
-					DBParm = await VisitorFeedbackDetails(Parm);
+					DBParm = (await VisitorFeedbackDetails(Parm.EntryID))[0];
 			EntryId =  Parm.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(EntryId)) EntryId = "null";
 			EntryId = "Entry.EntryID=" + EntryId;

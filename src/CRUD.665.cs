@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task< WsSynenexUploadDocumentIn > Get(WsSynenexUploadDocumentIn i)
         {     
-            List<WsSynenexUploadDocumentIn> ii = await Get(i.EntryID);
+            List<WsSynenexUploadDocumentIn> ii = await WsSynenexUploadDocumentIn(i.EntryID);
 
             if (ii == null || ii.Count != 1) throw new Exception("The record could not be found.");
 

@@ -217,6 +217,12 @@ namespace ErpWeb.Services.Models
                         return DTO.PayerPayeeTrans(SqlReader1);
 		}
 
+		public static async Task<List<PayerPayeeTrans>> PayerPayeeTrans(int EntryID)
+		{
+        		SqlDataReader SqlReader1 = await Utils.V("SELECT * FROM " + new ErpWeb.Services.Models.PayerPayeeTrans()._TableName + " WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
+                        return DTO.PayerPayeeTrans(SqlReader1);
+		}
+
 		public static async Task<List<PayerPayeeTrans>> PayerPayeeTrans_Search(int CreditAccount)
 		{
         		SqlDataReader SqlReader1 = await Utils.V("EXECUTE PayerPayeeTrans_Search " + CreditAccount.ToString(CultureInfo.InvariantCulture));

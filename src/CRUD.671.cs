@@ -14,17 +14,17 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PayerPayeeTrans>> PayerPayeeTransALL(string selectCriteria, int MainBranchFK, int BranchFK)
         {
-            SqlDataReader drs = await Utils.V(PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK));
+            SqlDataReader drs = await Utils.V(Models.PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK));
             return DTO.PayerPayeeTrans(drs);
         }
         public static async Task<List<PayerPayeeTrans>> PayerPayeeTransSelectByField(string selectCriteria, string FieldName, int FieldValue, int MainBranchFK, int BranchFK)
         {
-            SqlDataReader drs = await Utils.V(PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader drs = await Utils.V(Models.PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PayerPayeeTrans(drs);
         }
         public static async Task<List<PayerPayeeTrans>> PayerPayeeTransSelectByCondition(string selectCriteria, int MainBranchFK, int BranchFK, string Condition)
         {
-            SqlDataReader drs = await Utils.V(PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK) + Condition);
+            SqlDataReader drs = await Utils.V(Models.PayerPayeeTrans.ALL(selectCriteria, MainBranchFK, BranchFK) + Condition);
             return DTO.PayerPayeeTrans(drs);
         }
 
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             sqlValue = Utils.valNull(O.IppFundingAccountFK.ToString(), true); sqlFieldsValues = sqlFieldsValues + global::A.OTWB.B(2226) + sqlValue;
             sqlFields = sqlFields + global::A.OTWB.B(1547865); sqlFieldsValuesPreview = sqlFieldsValuesPreview + global::A.OTWB.B(1547908) + sqlValue;
 
-            SqlDataReader drs = await Utils.PostAsync(global::A.OTWB.B(1961108), sqlFields.Substring(2), sqlFieldsValues.Substring(2), sqlFieldsValuesPreview.Substring(2), emp_name.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader drs = await Utils.I(global::A.OTWB.B(1961108), sqlFields.Substring(2), sqlFieldsValues.Substring(2), sqlFieldsValuesPreview.Substring(2), emp_name.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.PaymentGateway(drs);
 
         }
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             if (sqlValue != Values) sqlFields = sqlFields + global::A.OTWB.B(1547908) + sqlValue;
 
             if (sqlFields == "") { return null; }
-            SqlDataReader drs = await Utils.SaveAsync(global::A.OTWB.B(1961108), sqlFields.Substring(2), sqlWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader drs = await Utils.K(global::A.OTWB.B(1961108), sqlFields.Substring(2), sqlWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.PaymentGateway(drs);
 
         }

@@ -68,8 +68,8 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID)){EntryID = "NULL";}
             query = query + " [dbo].[API_Delete_WsRmtFirsPmtHdr] @EntryID=" + EntryID + "";
 
-            return await Utils.Save( "API_Delete_WsRmtFirsPmtHdr",
-                query.Substring(5).Replace("[dbo].", "")
+            return await Utils.GetExecAsync(
+                query.TrimStart()
             );
         }
 

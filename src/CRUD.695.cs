@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             if (search.ToLower() != Constants.DoubleDash)
             {
                 if (search.Length > 150)
-                { throw new Exception(ExceptionMessages.InputTooLong); }
+                { throw new Exception(Consts.QueryIsLong); }
             }
             SqlDataReader reader = await Utils.V("SELECT * FROM ServiceMenu t1 WHERE t1.ServiceName = " + Utils.SingleQuotesExceptNull(search));
             return DTO.ServiceMenu(reader);

@@ -37,13 +37,13 @@ namespace ErpWeb.Services.Models
             string Updates = "";
             string _t0 = "";
 
-            _t0 = c.DataChangeRequestFK.ToString(CultureInfo.InvariantCulture).valNull(S: true);
+            _t0 = c.DataChangeRequestFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             Fields = Fields + A.OTWB.B(1983350) + _t0;
             Values = Values + A.OTWB.B(2226) + _t0;
             strSQL = strSQL + A.OTWB.B(1983405);
             Updates = Updates + A.OTWB.B(1983448) + _t0;
 
-            _t0 = c.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture).valNull(S: true);
+            _t0 = c.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             Fields = Fields + A.OTWB.B(1590279) + _t0;
             Values = Values + A.OTWB.B(2226) + _t0;
             strSQL = strSQL + A.OTWB.B(1590326);
@@ -112,15 +112,15 @@ namespace ErpWeb.Services.Models
 
             DataChangeRequestProcessingException c2 = (await CRUD.GetCurrentForUpdate(c));
 
-            _t0 = c.EntryID.ToString(CultureInfo.InvariantCulture).valNull(S: true);
+            _t0 = c.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             Fields = Fields + A.OTWB.B(1492638) + _t0;
 
-            _t0 = c.DataChangeRequestFK.ToString(CultureInfo.InvariantCulture).valNull(S: true);
-            _t1 = c2.DataChangeRequestFK.ToString(CultureInfo.InvariantCulture).valNull(S: true);
+            _t0 = c.DataChangeRequestFK.ToString(CultureInfo.InvariantCulture).valNull(true);
+            _t1 = c2.DataChangeRequestFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (_t0 != _t1) strSQL = strSQL + A.OTWB.B(1983448) + _t0;
 
-            _t0 = c.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture).valNull(S: true);
-            _t1 = c2.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture).valNull(S: true);
+            _t0 = c.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture).valNull(true);
+            _t1 = c2.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (_t0 != _t1) strSQL = strSQL + A.OTWB.B(1590361) + _t0;
 
             _t0 = c.DateRaised.ToDateString().valNull();
@@ -147,8 +147,8 @@ namespace ErpWeb.Services.Models
             _t1 = c2.UpdatedOn.ToDateString().valNull();
             if (_t0 != _t1) strSQL = strSQL + A.OTWB.B(1492464) + _t0;
 
-            _t0 = c.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(S: true);
-            _t1 = c2.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(S: true);
+            _t0 = c.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
+            _t1 = c2.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (_t0 != _t1) strSQL = strSQL + A.OTWB.B(1492516) + _t0;
 
             if (strSQL == "") return null;

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             string sOldValue = oSubscriptionPayment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sOldValue)) sOldValue = "NULL";
             sText = sText + Tokens.EntryID + sOldValue;
-            return await ErpWeb.Services.MyCode.Utils.DBExecuteNonQueryAsync(Tokens.SubscriptionPaymentSP, sText.Substring(5).Replace(Tokens.ValueSeparator, Tokens.CommaSeparator));
+            return await ErpWeb.Services.MyCode.Utils.M(Tokens.SubscriptionPaymentSP, sText.Substring(5).Replace(Tokens.ValueSeparator, Tokens.CommaSeparator));
         }
     }
 }

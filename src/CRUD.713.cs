@@ -29,8 +29,8 @@ namespace ErpWeb.Services.Models
             sPostedItem = Utils.valNull(pExpectedFunding.EntryID.ToString(CultureInfo.InvariantCulture), true);
             changed_cols += OTWB.B(1492638) + sPostedItem;
              
-            sPostedItem = Utils.valNull(pExpectedFunding.NfcCardFK.ToString(CultureInfo.InvariantCulture), true);
-            sExistingitem = Utils.valNull(existingExpectedFunding.NfcCardFK.ToString(CultureInfo.InvariantCulture), true);
+            sPostedItem = Utils.valNull(pExpectedFunding.NfcCardFK?.ToString(CultureInfo.InvariantCulture), true);
+            sExistingitem = Utils.valNull(existingExpectedFunding.NfcCardFK?.ToString(CultureInfo.InvariantCulture), true);
             if (sPostedItem != sExistingitem) details += OTWB.B(1991807) + sPostedItem; 
             sPostedItem = Utils.valNull(pExpectedFunding.ExpectedAmount.ToString(CultureInfo.InvariantCulture), true);
             sExistingitem = Utils.valNull(existingExpectedFunding.ExpectedAmount.ToString(CultureInfo.InvariantCulture), true);

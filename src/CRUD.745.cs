@@ -46,10 +46,10 @@ namespace ErpWeb.Services.Models
 			string InsertIntoValues = "";
 			string UpdateValues = "";
 
-			FK_values = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.PlotOwnerShipChangeFK.ToString(CultureInfo.InvariantCulture), asQuote:true);
+			FK_values = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.PlotOwnerShipChangeFK.ToString(CultureInfo.InvariantCulture), true);
 			FKs = FKs + " AND plotOwnershipChangeFK = " + FK_values;
 			InsertIntoValues = InsertIntoValues + ", " + FK_values; InsertIntoColumns += ", plotOwnershipChangeFK"; UpdateValues = UpdateValues + ", plotOwnershipChangeFK = " + FK_values;
-			FK_values = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), asQuote:true);
+			FK_values = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true);
 			FKs = FKs + " AND exceptionTypeFK = " + FK_values;
 			InsertIntoValues = InsertIntoValues + ", " + FK_values; InsertIntoColumns += ", exceptionTypeFK"; UpdateValues = UpdateValues + ", exceptionTypeFK = " + FK_values;
 			FK_values = MiroLio.Utils.valNull(MiroLio.Utils.ToDateString(_plotownershipchangeprocessingexception.DateRaised));
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 			InsertIntoValues = InsertIntoValues + ", " + FK_values; InsertIntoColumns += ", exceptionNotes"; UpdateValues = UpdateValues + ", exceptionNotes = " + FK_values;
 			FK_values = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.ResolutionNotes);
 			InsertIntoValues = InsertIntoValues + ", " + FK_values; InsertIntoColumns += ", resolutionNotes"; UpdateValues = UpdateValues + ", resolutionNotes = " + FK_values;
-			FK_values = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.CreatedBy.ToString(), asQuote:true);
+			FK_values = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.CreatedBy.ToString(), true);
 			InsertIntoValues = InsertIntoValues + ", " + FK_values; InsertIntoColumns += ", createdBy"; UpdateValues = UpdateValues + ", createdBy = " + FK_values;
 			FK_values = MiroLio.Utils.valNull(MiroLio.Utils.ToDateString(_plotownershipchangeprocessingexception.CreatedOn));
 			InsertIntoValues = InsertIntoValues + ", " + FK_values; InsertIntoColumns += ", createdOn"; UpdateValues = UpdateValues + ", createdOn = " + FK_values;
@@ -97,15 +97,15 @@ namespace ErpWeb.Services.Models
 			
 			PlotOwnerShipChangeProcessingException oldPlotOwnerShipChangeProcessingException = await Get(_plotownershipchangeprocessingexception);
 
-			FK_Entry = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.EntryID.ToString(CultureInfo.InvariantCulture), asQuote:true);
+			FK_Entry = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			PK_Entry = PK_Entry + " AND entryID = " + FK_Entry;
-			FK_Entry = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.PlotOwnerShipChangeFK.ToString(CultureInfo.InvariantCulture), asQuote:true);
-			FK_current = MiroLio.Utils.valNull(oldPlotOwnerShipChangeProcessingException.PlotOwnerShipChangeFK.ToString(CultureInfo.InvariantCulture), asQuote:true);
+			FK_Entry = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.PlotOwnerShipChangeFK.ToString(CultureInfo.InvariantCulture), true);
+			FK_current = MiroLio.Utils.valNull(oldPlotOwnerShipChangeProcessingException.PlotOwnerShipChangeFK.ToString(CultureInfo.InvariantCulture), true);
 			if(FK_Entry != FK_current)
 			NewValues = NewValues + ", " + "plotOwnershipChangeFK = " + FK_Entry;
 			
-			FK_Entry = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), asQuote:true);
-			FK_current = MiroLio.Utils.valNull(oldPlotOwnerShipChangeProcessingException.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), asQuote:true);
+			FK_Entry = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true);
+			FK_current = MiroLio.Utils.valNull(oldPlotOwnerShipChangeProcessingException.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true);
 			if(FK_Entry != FK_current)
 			NewValues = NewValues + ", " + "exceptionTypeFK = " + FK_Entry;
 			FK_Entry = MiroLio.Utils.valNull(MiroLio.Utils.ToDateString(_plotownershipchangeprocessingexception.DateRaised));
@@ -124,16 +124,16 @@ namespace ErpWeb.Services.Models
 			FK_current = MiroLio.Utils.valNull(oldPlotOwnerShipChangeProcessingException.ResolutionNotes);
 			if(FK_Entry != FK_current)
 			NewValues = NewValues + ", " + "resolutionNotes = " + FK_Entry;
-			FK_Entry = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.UpdatedBy.ToString(), asQuote:true);
-			FK_current = MiroLio.Utils.valNull(oldPlotOwnerShipChangeProcessingException.UpdatedBy.ToString(), asQuote:true);
+			FK_Entry = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.UpdatedBy.ToString(), true);
+			FK_current = MiroLio.Utils.valNull(oldPlotOwnerShipChangeProcessingException.UpdatedBy.ToString(), true);
 			if(FK_Entry != FK_current)
 			NewValues = NewValues + ", " + "updatedBy = " + FK_Entry;
 			FK_Entry = MiroLio.Utils.valNull(MiroLio.Utils.ToDateString(_plotownershipchangeprocessingexception.UpdatedOn));
 			FK_current = MiroLio.Utils.valNull(MiroLio.Utils.ToDateString(oldPlotOwnerShipChangeProcessingException.UpdatedOn));
 			if(FK_Entry != FK_current)
 			NewValues = NewValues + ", " + "updatedOn = " + FK_Entry;
-			FK_Entry = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.IsDeleted.ToString(CultureInfo.InvariantCulture), asQuote:true);
-			FK_current = MiroLio.Utils.valNull(oldPlotOwnerShipChangeProcessingException.IsDeleted.ToString(CultureInfo.InvariantCulture), asQuote:true);
+			FK_Entry = MiroLio.Utils.valNull(_plotownershipchangeprocessingexception.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+			FK_current = MiroLio.Utils.valNull(oldPlotOwnerShipChangeProcessingException.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			if(FK_Entry != FK_current)
 			NewValues = NewValues + ", " + "isDeleted = " + FK_Entry;
 			

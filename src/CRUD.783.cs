@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader r = await MyCode.Utils.GetChangesReaderAsync(
+            SqlDataReader r = await MyCode.Utils.K(
                 "SpWsGlobalPayTrans", qry.Substring(2), q.Substring(5).Replace("@SysRowVersion =", "@McSysRowVersion ="));
             return DTO.WsGlobalPayTrans(r);
         }
@@ -364,7 +364,7 @@ namespace ErpWeb.Services.Models
 
             q += ",@EntryID =" + vC;
 
-            return await MyCode.Utils.ExecChangesNonQryAsync(
+            return await MyCode.Utils.M(
             "SpWsGlobalPayTrans", q.Substring(5).Replace("@SysRowVersion =", "@McSysRowVersion ="));
         }
 

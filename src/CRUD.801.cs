@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 var config = await DTO.Config(gfDAL.UserData() + C.UpdatedBy.Value + gfDAL.ByEntryID);
                 if (config != null)
                     return E;
-                var existingUsers = await DTO.UserData(gfDAL.UserData() + Utils.GetSessionValue(Sessions.UserEntryID, gEmpAll) + gfDAL.UserByCredentials + Utils.GetSessionValue(Sessions.SessionID, gEmpAll) + gfDAL.UserCheckLimit1 + E.CreatedBy.Value + gfDAL.UserCheckLimit2 + 1.ToString() + gfDAL.UserCheckLimit3 + 1.ToString());
+                var existingUsers = await DTO.UserData(gfDAL.UserData() + Utils.GetSessionValue(Sessions.UserEntryID, globalv1) + gfDAL.UserByCredentials + Utils.GetSessionValue(Sessions.SessionID, globalv1) + gfDAL.UserCheckLimit1 + E.CreatedBy.Value + gfDAL.UserCheckLimit2 + 1.ToString() + gfDAL.UserCheckLimit3 + 1.ToString());
                 if (existingUsers != null && existingUsers.Count > 0 && existingUsers[0].IsActive &&
                     existingUsers[0].IsDeleted == false)
                 {
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TitleDocValidationAppnAttachmentType>> TitleDocValidationAppnAttachmentType(string TitleDocValidationAppnFK)
         {
-            if (TitleDocValidationAppnFK.ToLower() != gEmpAll && TitleDocValidationAppnFK.Length > 150)
+            if (TitleDocValidationAppnFK.ToLower() != globalv1 && TitleDocValidationAppnFK.Length > 150)
                 throw new Exception("TitleDocValidationAppnFK Invalid");
 
             var reader = await V(gfDAL.ByFK + SingleQuotesExceptNull(TitleDocValidationAppnFK));

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             strInsertList += Constants.chrComma + ListColNames.sqlIsDeleted + "=" + sValue;
 
 
-            System.Data.SqlClient.SqlDataReader dr = await Utils.ExecuteInsertQueryAsync(Constants.sqlTableInvoiceRequestLpoAttachment, sColumns.Substring(2), sValues.Substring(2), strInsertList.Substring(2), sClauseValues.Substring(5).Replace(Constants.lpoAUTONUMBER, "@@Identity"));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.I(Constants.sqlTableInvoiceRequestLpoAttachment, sColumns.Substring(2), sValues.Substring(2), strInsertList.Substring(2), sClauseValues.Substring(5).Replace(Constants.lpoAUTONUMBER, "@@Identity"));
             System.Collections.Generic.List<InvoiceRequestLpoAttachment> Data = DTO.InvoiceRequestLpoAttachment(dr);
             return Data;
         }
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             if (strClauseValues == "")
                 return null;
 
-            drU = await Utils.ExecuteUpdateQueryAsync(
+            drU = await Utils.K(
                  Constants.sqlTableInvoiceRequestLpoAttachment,
                  strClauseValues.Substring(2),
                  sqlClause.Substring(5).Replace(Constants.lpoAUTONUMBER, "@@Identity"));
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             sqlClause += Constants.sqlAND + ListColNames.sqlEntryID + "=" + sValue;
 
 
-            int iR = await Utils.ExecuteDeleteQueryAsync(Constants.sqlTableInvoiceRequestLpoAttachment, sqlClause.Substring(5).Replace(Constants.lpoAUTONUMBER, "@@Identity"));
+            int iR = await Utils.M(Constants.sqlTableInvoiceRequestLpoAttachment, sqlClause.Substring(5).Replace(Constants.lpoAUTONUMBER, "@@Identity"));
             return iR;
         }
 

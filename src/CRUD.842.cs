@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             sqlFields += SQLCons.Comma + FieldName.IsDeleted;
             sqlUpdate = sqlUpdate + SQLCons.Comma + FieldName.IsDeleted + "=" + fieldValue;
 
-            return DTO.VerificationRole(await Utils.InsertASync(SynenexTable.VerificationRole, sqlFields.Substring(2), sqlParam.Substring(2), sqlUpdate.Substring(2), fieldSQLList.Substring(5).Replace("=" + SQLCons.Null, " IS " + SQLCons.Null)));
+            return DTO.VerificationRole(await Utils.I(SynenexTable.VerificationRole, sqlFields.Substring(2), sqlParam.Substring(2), sqlUpdate.Substring(2), fieldSQLList.Substring(5).Replace("=" + SQLCons.Null, " IS " + SQLCons.Null)));
         }
 
         #endregion
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
             if (fieldValuesDiff == "") return null;
 
-            return DTO.VerificationRole(await Utils.UpdateASync(SynenexTable.VerificationRole, fieldValuesDiff.Substring(2), fieldSQLList.Substring(5).Replace("=" + SQLCons.Null, " IS " + SQLCons.Null)));
+            return DTO.VerificationRole(await Utils.K(SynenexTable.VerificationRole, fieldValuesDiff.Substring(2), fieldSQLList.Substring(5).Replace("=" + SQLCons.Null, " IS " + SQLCons.Null)));
         }
 
         public static async Task<int> VerificationRoleDelete(VerificationRole records)
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(entryID)) entryID = SQLCons.Null;
             fieldSQLList = fieldSQLList + " AND " + FieldName.EntryID + "=" + entryID;
 
-            return await Utils.DeleteASync(SynenexTable.VerificationRole, fieldSQLList.Substring(5).Replace("=" + SQLCons.Null, " IS " + SQLCons.Null));
+            return await Utils.M(SynenexTable.VerificationRole, fieldSQLList.Substring(5).Replace("=" + SQLCons.Null, " IS " + SQLCons.Null));
         }
 
         private static async Task<VerificationRole> VerificationRoleCheck(VerificationRole records)

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             var Val = "";
             var Val1 = "";
 
-            var R0 = await A(item);
+            var R0 = await Post(item, Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID));
             var R = R0;
             R0 = null;
             Val = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture),true);

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string sWhere = "";
             string EntryID = "";
 
-            CacRegistrationAppnProcessingException DBModel = await CRUD.CacRegistrationAppnProcessingException(ID);
+            CacRegistrationAppnProcessingException DBModel = await CRUD.Post(ID, Utils.GetSessionValue(Sessions.UserEntryID, "0"), Utils.GetSessionValue(Sessions.SessionID, "0"));
 
             EntryID = ID.EntryID.ToString(CultureInfo.InvariantCulture);
 

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             fields = fields + global::A.OTWB.B(2226) + val;
             key = key + global::A.OTWB.B(1492493);
             values = values + global::A.OTWB.B(1492516) + val;
-            var dr = await MyCode.Utils.InsertDRAsync(global::A.OTWB.B(2134601), key.Substring(2), fields.Substring(2), values.Substring(2), sqlCommand.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var dr = await MyCode.Utils.I(global::A.OTWB.B(2134601), key.Substring(2), fields.Substring(2), values.Substring(2), sqlCommand.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.PowerGenerator(dr);
         }
         async public Task<List<PowerGenerator>> Edit(PowerGenerator oPowerGenerator)

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             InsertFields += B(2149764);
             InsertFieldsJSONR += B(2149799) + obj2;
             string obj3;
-            obj3 = Utils.valNull(NewObject.ClearingAgent.ToString(CultureInfo.InvariantCulture), true);
+            obj3 = Utils.valNull(NewObject.ClearingAgent.ToString(), true);
             InsertFieldsJSON += B(2226) + obj3;
             InsertFields += B(1809431);
             InsertFieldsJSONR += B(1809462) + obj3;

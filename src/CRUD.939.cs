@@ -54,9 +54,9 @@ namespace ErpWeb.Services.Models
             if (strFrom != strTo) strDiff = strDiff + global::A.OTWB.B(2149799) + strFrom;
 
 
-            strFrom = objJobCustomsClearanceParam.ClearingAgent.ToString(CultureInfo.InvariantCulture);
+            strFrom = objJobCustomsClearanceParam.ClearingAgent?.ToString(CultureInfo.InvariantCulture);
             strFrom = Utils.valNull(strFrom, true);
-            strTo = Utils.valNull(objJobCustomsClearance.ClearingAgent.ToString(CultureInfo.InvariantCulture), true);
+            strTo = Utils.valNull(objJobCustomsClearance.ClearingAgent?.ToString(CultureInfo.InvariantCulture), true);
             if (strFrom != strTo) strDiff = strDiff + global::A.OTWB.B(1809462) + strFrom;
 
 

@@ -11,6 +11,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of BoreHoleIssue with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<BoreHoleIssue> GetBoreHoleIssue(BoreHoleIssue row)
+        {
+            List<BoreHoleIssue> rows = DTO.BoreHoleIssue(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM BoreHoleIssue WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         public async Task<List<BoreHoleCriteria>> GetBoreHoleCriteria(string filter)
         {
             if (filter.ToLower() != "null" && filter.Length > 150) throw new Exception("Error 101");

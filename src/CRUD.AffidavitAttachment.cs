@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             #endregion SS UPDATE TABLE END
             strSS = strSS.Substring(2);
 
-            var x = await DTO.AffidavitAttachmentType(await Utils.I(Models.AffidavitAttachmentType.ALL("", 1, 25) + " WHERE AffidavitAttachmentTypeID = " + C.AffidavitAttachmentTypeID.ToString(),
+            var x = DTO.AffidavitAttachmentType(await Utils.I(Models.AffidavitAttachmentType.ALL("", 1, 25) + " WHERE AffidavitAttachmentTypeID = " + C.AffidavitAttachmentTypeID.ToString(),
                 s_c.Substring(1), s_v.Substring(1), strSS, QSC.Substring(5).Replace("entryId", "AffidavitAttachmentTypeID")));
 
             return x;

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(CsvCacCompanyEntryID))
                 CsvCacCompanyEntryID = "0";
             WhereValues += " and EntryID="+ CsvCacCompanyEntryID;
-            int effectedRows=await ErpWeb.Services.MyCode.Utils.MR(nameof(CsvCacCompany), WhereValues.Substring(5).Replace(", ",""));
+            int effectedRows=await ErpWeb.Services.MyCode.Utils.M(nameof(CsvCacCompany), WhereValues.Substring(5).Replace(", ",""));
             return effectedRows;
 
 

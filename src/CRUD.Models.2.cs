@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             string Keys = "";
             string newvalue = "";
             string oldvalue = "";
-            PayRollProcessDetails OldRecord = await GetPayRollProcessDetails(Item);
+            PayRollProcessDetails OldRecord = await PayRollProcessDetailsSave(Item);
             PayRollProcessDetails Original = OldRecord;
             OldRecord = null;
             {
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(Item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string Keys = "";
             string newvalue = "";
-            PayRollProcessDetails OldRecord = await GetPayRollProcessDetails(Item);
+            PayRollProcessDetails OldRecord = await PayRollProcessDetailsSave(Item);
             PayRollProcessDetails Original = OldRecord;
             OldRecord = null;
             {

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
 
       if (body == "") return null;
-      readSqlDatareader = await Utils.GetDataTableAsyncExec(
+      readSqlDatareader = await Utils.K(
         "tblNoncorporateLocationAttachment",
         body.Substring(2), body2.Substring(5).Replace(" and ", " and ")
       );
@@ -100,19 +100,19 @@ namespace ErpWeb.Services.Models
     }
     public async static Task<List<NoncorporateLocationAttachment>> NoncorporateLocationAttachment(int intIndex)
     {
-      SqlDataReader readSqlDatareader = await Utils.GetDataTableAsync("select * from dbo.tblNoncorporateLocationAttachment where EntryID=" + intIndex.ToString(CultureInfo.InvariantCulture));
+      SqlDataReader readSqlDatareader = await Utils.V("select * from dbo.tblNoncorporateLocationAttachment where EntryID=" + intIndex.ToString(CultureInfo.InvariantCulture));
       return DTO.NoncorporateLocationAttachment(readSqlDatareader);
     }
     public async static Task<List<NoncorporateLocationAttachment>> NoncorporateLocationAttachment()
     {
-      SqlDataReader readSqlDatareader = await Utils.GetDataTableAsync(ErpWeb.Services.Models.NoncorporateLocationAttachment.ALL("", 1, 25));
+      SqlDataReader readSqlDatareader = await Utils.V(ErpWeb.Services.Models.NoncorporateLocationAttachment.ALL("", 1, 25));
       return DTO.NoncorporateLocationAttachment(readSqlDatareader);
     }
     public async static Task<List<NoncorporateLocationAttachment>> NoncorporateLocationAttachment(string searchValue, string lastValue)
     {
       if (searchValue.ToLower() != "undefined" && !int.TryParse(searchValue, out int temp)) throw new Exception("Wrong Search Input");
       if (lastValue.ToLower() != "undefined" && lastValue.Length > 250) throw new Exception("invalid last value input");
-      SqlDataReader readSqlDatareader = await Utils.GetDataTableAsync(
+      SqlDataReader readSqlDatareader = await Utils.V(
         "select * from dbo.tblNoncorporateLocationAttachment where EntryID=" + searchValue
         + " and (Notes) >= " + Utils.SingleQuotesExceptNull(lastValue)
       );
@@ -120,20 +120,20 @@ namespace ErpWeb.Services.Models
     }
     public async static Task<List<NoncorporateLocationAttachment>> NoncorporateLocationAttachment(string searchField, string searchValue, int start, int end)
     {
-      SqlDataReader readSqlDatareader = await Utils.GetDataTableAsync(ErpWeb.Services.Models.NoncorporateLocationAttachment.ALL(searchValue, start, end));
+      SqlDataReader readSqlDatareader = await Utils.V(ErpWeb.Services.Models.NoncorporateLocationAttachment.ALL(searchValue, start, end));
       return DTO.NoncorporateLocationAttachment(readSqlDatareader);
     }
     public async static Task<List<NoncorporateLocationAttachment>> NoncorporateLocationAttachment(string searchField, string searchValue, string wherefield, int wherevalue, int start, int end)
     {
       if (!Regex.IsMatch(wherefield ?? "", @"^[\w\.\[\]]+$")) throw new Exception("Wrong where field");
-      SqlDataReader readSqlDatareader = await Utils.GetDataTableAsync(ErpWeb.Services.Models.NoncorporateLocationAttachment.ALL(searchValue, start, end)
+      SqlDataReader readSqlDatareader = await Utils.V(ErpWeb.Services.Models.NoncorporateLocationAttachment.ALL(searchValue, start, end)
       + " and " + wherefield + " = " + wherevalue.ToString(CultureInfo.InvariantCulture));
       return DTO.NoncorporateLocationAttachment(readSqlDatareader);
     }
     public async static Task<List<NoncorporateLocationAttachment>> NoncorporateLocationAttachment(string searchField, string searchValue, int start, int end, string orederByField)
     {
       if (!Regex.IsMatch(orederByField ?? "", @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*\s*)?$", RegexOptions.IgnoreCase)) throw new Exception("Wrong order by field");
-      SqlDataReader readSqlDatareader = await Utils.GetDataTableAsync(ErpWeb.Services.Models.NoncorporateLocationAttachment.ALL(searchValue, start, end)
+      SqlDataReader readSqlDatareader = await Utils.V(ErpWeb.Services.Models.NoncorporateLocationAttachment.ALL(searchValue, start, end)
       + orederByField);
       return DTO.NoncorporateLocationAttachment(readSqlDatareader);
     }

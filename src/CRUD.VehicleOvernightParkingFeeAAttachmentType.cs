@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(v)) v = A.OTWB.B(1525);
                 condition = condition + A.OTWB.B(1492638) + v;
 
-                return await Utils.NonQuery(A.OTWB.B(2924954), condition.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
+                return await Utils.M(A.OTWB.B(2924954), condition.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
             }
             catch (Exception)
             {

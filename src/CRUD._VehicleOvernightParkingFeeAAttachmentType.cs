@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(Models.VehicleOvernightParkingFeeAAttachmentType.ALL(c.EntryID));
+                SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[tbVehicleOvernightParkingFeeAAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", c.EntryID));
                 return DTO.VehicleOvernightParkingFeeAAttachmentType(dr)[0];
             }
             catch (Exception)

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             _field = "NULL"; _FieldsValue = _FieldsValue + ", " + _field; _Fields += ", UpdatedOn"; _FieldsUpdate = _FieldsUpdate + ", UpdatedOn = " + _field;
             _field = "0"; _FieldsValue = _FieldsValue + ", " + _field; _Fields += ", IsDeleted"; _FieldsUpdate = _FieldsUpdate + ", IsDeleted = " + _field;
 
-            return DTO.ResourceType(await Utils.I(Tables.ResourceType, _Fields.Substring(2), _FieldsValue.Substring(2), _FieldsUpdate.Substring(2), _Params.Substring(5).Replace(" = NULL", " IS NULL")));
+            return DTO.ResourceType(await Utils.I(DBTables.ResourceType, _Fields.Substring(2), _FieldsValue.Substring(2), _FieldsUpdate.Substring(2), _Params.Substring(5).Replace(" = NULL", " IS NULL")));
         }
 
         public static async Task<List<ResourceType>> UpdateResourceType(ResourceType _ResourceType)
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             _field = Utils.valNull(_ResourceType.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (_field != Utils.valNull(objBefEdit.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) _FieldsUpdate = _FieldsUpdate + ", IsDeleted = " + _field;
 
             if (_FieldsUpdate == "") return null;
-            return DTO.ResourceType(await Utils.K(Tables.ResourceType, _FieldsUpdate.Substring(2), _Params.Substring(5).Replace(" = NULL", " IS NULL")));
+            return DTO.ResourceType(await Utils.K(DBTables.ResourceType, _FieldsUpdate.Substring(2), _Params.Substring(5).Replace(" = NULL", " IS NULL")));
         }
         //----------------------------------------------------------ResourceType------------------------------------------------------
 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="noncorporateType">包含要更新的 NoncorporateType 信息的 NoncorporateType 物件</param>
         /// <returns>資料庫中既有的 NoncorporateType 實例</returns>
-        public async Task<NoncorporateType> NoncorporateTypeUpdateAsync(NoncorporateType noncorporateType)
+        public static async Task<NoncorporateType> NoncorporateTypeUpdateAsync(NoncorporateType noncorporateType)
         {
             // Step 1: 依 EntryID 取得既有資料，資料之版號必須與前端傳來的相同，否則不予修改
             List<NoncorporateType> select = await NoncorporateType(noncorporateType.EntryID);
@@ -64,12 +64,12 @@ namespace ErpWeb.Services.Models
 
             string whoDelete = "";
             string outputValue = "";
-            NoncorporateType existsEntity = await FindExistsEntity(noncorporateType);
+            NoncorporateType existsEntity = await NoncorporateTypeUpdateAsync(noncorporateType);
             outputValue = noncorporateType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(outputValue)) outputValue = "no useful id";
             whoDelete += " and EntryID=" + outputValue;
 
-            int role = await Utils.ExecuteProcedureAsync("proc_GetPermission", whoDelete.Substring(5).Replace("_roleD", "_role"));
+            int role = await Utils.M("proc_GetPermission", whoDelete.Substring(5).Replace("_roleD", "_role"));
             return role;
         }
 

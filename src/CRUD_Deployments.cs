@@ -180,6 +180,12 @@ namespace ErpWeb.Services.Models
             return DTO.Deployment(reader);
         }
 
+        public static async Task<List<Deployment>> Deployment(string FilterWhere, string FieldName, int FieldValue, int PageNum, int PageSize)
+        {
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.Deployment.ALL(FilterWhere, PageNum, PageSize) + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
+            return DTO.Deployment(reader);
+        }
+
         public static async Task<List<Deployment>> Deployment(string EmployeeFK, string SupervisorFK, string DateResumed)
         {
             if (EmployeeFK.ToLower() != "null" && Int32.TryParse(EmployeeFK, out int X1) == false) throw new Exception("Wrong value for [EmployeeFK] parameter");

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             if (UpdateString == "")
                 return null;
             else
-                return DTO.EmergencyReportAttachment(await Utils.VcmExecuteReaderAsync("EmergencyReportAttachment", UpdateString.Substring(2), WhereClause.Substring(5).Replace("WHERE AND", "WHERE")));
+                return DTO.EmergencyReportAttachment(await Utils.K("EmergencyReportAttachment", UpdateString.Substring(2), WhereClause.Substring(5).Replace("WHERE AND", "WHERE")));
         }
 
         /* ===============  GetCurrentRow_EmergencyReportAttachment ================ */

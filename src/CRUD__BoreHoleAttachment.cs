@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BoreHoleAttachment>> BoreHoleAttachment()
         {
             SqlDataReader DR;
-            DR = await Utils.V(ErpWeb.Models.BoreHoleAttachment.ALL("", 1, 25));
+            DR = await Utils.V(ErpWeb.Services.Models.BoreHoleAttachment.ALL("", 1, 25));
             return DTO.BoreHoleAttachment(DR);
         }
 
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         )
         {
             SqlDataReader DR;
-            DR = await Utils.V(ErpWeb.Models.BoreHoleAttachment.ALL(MySelectCommand, MyPageNumber, MyMaxRows));
+            DR = await Utils.V(ErpWeb.Services.Models.BoreHoleAttachment.ALL(MySelectCommand, MyPageNumber, MyMaxRows));
             return DTO.BoreHoleAttachment(DR);
         }
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             }
             SqlDataReader DR;
             DR = await Utils.V(
-                ErpWeb.Models.BoreHoleAttachment.ALL(MySelectCommand, MyPageNumber, MyMaxRows)
+                ErpWeb.Services.Models.BoreHoleAttachment.ALL(MySelectCommand, MyPageNumber, MyMaxRows)
                 + " WHERE " + MyFieldName
                 + " = " + MyFieldValue.ToString(CultureInfo.InvariantCulture)
             );
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader DR;
             DR = await Utils.V(
-                ErpWeb.Models.BoreHoleAttachment.ALL(MySelectCommand, MyPageNumber, MyMaxRows)
+                ErpWeb.Services.Models.BoreHoleAttachment.ALL(MySelectCommand, MyPageNumber, MyMaxRows)
                 + MyWhereClause
             );
             return DTO.BoreHoleAttachment(DR);
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 
             MyColumns += " AND e.EntryID = " + MysValue;
 
-            return await Utils.GetNonQueryAsync("spUpdateBoreHoleAttachment"
+            return await Utils.M("spUpdateBoreHoleAttachment"
                 , MyColumns.Substring(5).Replace("<!comma!>", ",")
             );
         }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
-		private string CaseHearingType_Search_SP = ErpWeb.Models.DSettings.ModuleSettings.SP_Common;
+		private string CaseHearingType_Search_SP = MyCode.Consts.SysDataSP;
 		
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "EntryID")]

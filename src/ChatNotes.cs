@@ -26,6 +26,11 @@ namespace ErpWeb.Services.Models
 		{
 			get { return "tbChatNotes"; }
 		}
+		/// <summary>The query of the row with this EntryID.</summary>
+		public static string ROW(int id)
+		{
+			return "SELECT * FROM tbChatNotes WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture);
+		}
 		public string _SelectSQL
 		{
 			get { return "SELECT row_number() OVER (ORDER BY chatnotespk DESC) AS PrimaryKeyID,* \r\nFROM tbChatNotes "; }

@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ComplianceDocumentsRequested>> ComplianceDocumentsRequestedComplianceVisitFKs(string sqlFilter = "")
 		{
-		return await DTO.ComplianceDocumentsRequested("SELECT * FROM [dbo].[tbComplianceDocumentsRequested] WHERE ComplianceVisitFK="+EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		return await DataHelper.ObjectListAsync<ComplianceDocumentsRequested>(null, "ComplianceVisitFK", EntryID, sqlFilter);
 		}
 
 
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ComplianceExpense>> ComplianceExpenseComplianceVisitFKs(string sqlFilter = "")
 		{
-		return await DTO.ComplianceExpense("SELECT * FROM [dbo].[tbComplianceExpense] WHERE ComplianceVisitFK="+EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		return await DataHelper.ObjectListAsync<ComplianceExpense>(null, "ComplianceVisitFK", EntryID, sqlFilter);
 		}
 
 
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ComplianceRecommendation>> ComplianceRecommendationComplianceVisitFKs(string sqlFilter = "")
 		{
-		return await DTO.ComplianceRecommendation("SELECT * FROM [dbo].[tbComplianceRecommendation] WHERE ComplianceVisitFK="+EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		return await DataHelper.ObjectListAsync<ComplianceRecommendation>(null, "ComplianceVisitFK", EntryID, sqlFilter);
 		}
 
 
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ComplianceResponseTeam>> ComplianceResponseTeamComplianceVisitFKs(string sqlFilter = "")
 		{
-		return await DTO.ComplianceResponseTeam("SELECT * FROM [dbo].[tbComplianceResponseTeam] WHERE ComplianceVisitFK="+EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		return await DataHelper.ObjectListAsync<ComplianceResponseTeam>(null, "ComplianceVisitFK", EntryID, sqlFilter);
 		}
 
 
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ComplianceVisit>> ComplianceVisitLastComplianceVisits(string sqlFilter = "")
 		{
-		return await DTO.ComplianceVisit("SELECT * FROM [dbo].[tbComplianceVisit] WHERE LastComplianceVisit="+EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		return await DataHelper.ObjectListAsync<ComplianceVisit>(null, "LastComplianceVisit", EntryID, sqlFilter);
 		}
 
 
@@ -310,7 +310,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ComplianceVisitAttachment>> ComplianceVisitAttachmentComplianceVisitFKs(string sqlFilter = "")
 		{
-		return await DTO.ComplianceVisitAttachment("SELECT * FROM [dbo].[tbComplianceVisitAttachment] WHERE ComplianceVisitFK="+EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		return await DataHelper.ObjectListAsync<ComplianceVisitAttachment>(null, "ComplianceVisitFK", EntryID, sqlFilter);
 		}
 
 
@@ -319,7 +319,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ComplianceVisitingTeam>> ComplianceVisitingTeamComplianceVisitFKs(string sqlFilter = "")
 		{
-		return await DTO.ComplianceVisitingTeam("SELECT * FROM [dbo].[tbComplianceVisitingTeam] WHERE ComplianceVisitFK="+EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		return await DataHelper.ObjectListAsync<ComplianceVisitingTeam>(null, "ComplianceVisitFK", EntryID, sqlFilter);
 		}
 
 		#endregion

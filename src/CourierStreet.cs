@@ -104,5 +104,7 @@ namespace ErpWeb.Services.Models
 		public string ZipCode { get; set; }
 		public string AddLine1 { get; set; }
 		public string RecStatus { get; set; }
+		public decimal? Long { get; set; }
+		public int? DisplayOrder { get; set; }
 	}
 }

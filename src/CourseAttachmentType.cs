@@ -136,5 +136,18 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+
+        /// <summary>The column names of the table (CRUD_C.cs, CRUD_E.cs, CRUD_U.cs).</summary>
+        public static class crefs
+        {
+            public const string EntryID = "EntryID";
+            public const string CourseAttachmentTypeName = "CourseAttachmentTypeName";
+            public const string IsRequired = "IsRequired";
+            public const string CreatedBy = "CreatedBy";
+            public const string CreatedOn = "CreatedOn";
+            public const string UpdatedBy = "UpdatedBy";
+            public const string UpdatedOn = "UpdatedOn";
+            public const string IsDeleted = "IsDeleted";
+        }
     }
 }

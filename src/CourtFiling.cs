@@ -247,6 +247,13 @@ namespace ErpWeb.Services.Models
 		}
 
 
+		/// <summary>
+		/// The attachments of this filing (CourtFilingAttachment.CourtFilingFK)
+		/// </summary>
+		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CourtFilingAttachment>> CourtFilingAttachmentCourtFilingFKs(string sqlFilter = "") {
+			return await DTO.CourtFilingAttachment("SELECT * FROM [dbo].[tbCourtFilingAttachment] WHERE CourtFilingFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		}
+
 		// Start of NativeRow + Referenced static members:
 		/// <summary>
 		/// Call SQL spUser_Data proc to get all from table CourtFiling

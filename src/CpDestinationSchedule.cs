@@ -177,14 +177,14 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<CpDriverFromDestination>> CpDriverFromDestinationDestinationScheduleFKs(string sqlFilter = "")
     {
-      ICollection<CpDriverFromDestination> CpDriverFromDestinationDestinationScheduleFKs = await MyCode.Utils.GetModelsAsync<CpDriverFromDestination>(0, "SELECT * FROM [dbo].[tbCpDriverFromDestination] WHERE " + (sqlFilter.Length > 0 ? sqlFilter : "[DestinationScheduleFK] = " + EntryID));
+      ICollection<CpDriverFromDestination> CpDriverFromDestinationDestinationScheduleFKs = DTO.CpDriverFromDestination(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCpDriverFromDestination] WHERE " + (sqlFilter.Length > 0 ? sqlFilter : "[DestinationScheduleFK] = @EntryID"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 
       return CpDriverFromDestinationDestinationScheduleFKs;
     }
 
     public virtual async Task<ICollection<CpDriverToDestination>> CpDriverToDestinationDestinationScheduleFKs(string sqlFilter = "")
     {
-      ICollection<CpDriverToDestination> CpDriverToDestinationDestinationScheduleFKs = await MyCode.Utils.GetModelsAsync<CpDriverToDestination>(0, "SELECT * FROM [dbo].[tbCpDriverToDestination] WHERE " + (sqlFilter.Length > 0 ? sqlFilter : "[DestinationScheduleFK] = " + EntryID));
+      ICollection<CpDriverToDestination> CpDriverToDestinationDestinationScheduleFKs = DTO.CpDriverToDestination(await MyCode.Utils.V("SELECT * FROM [dbo].[tbCpDriverToDestination] WHERE " + (sqlFilter.Length > 0 ? sqlFilter : "[DestinationScheduleFK] = @EntryID"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 
       return CpDriverToDestinationDestinationScheduleFKs;
     }

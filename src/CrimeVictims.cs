@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CrimeVictimsAttachment>> CrimeVictimsAttachmentCrimeVictimsFKs(string sqlFilter = "")
         {
             {
-                return await MyCode.Utils.GetModelsAsync<CrimeVictimsAttachment>(0, "SELECT * FROM dbo.tbCrimeVictimsAttachment WHERE CrimeVictimsFK = " + EntryID + sqlFilter);
+                return await DataHelper.ObjectListAsync<CrimeVictimsAttachment>(null, "CrimeVictimsFK", EntryID, sqlFilter);
             }
         }
         

@@ -55,7 +55,7 @@ public partial class CRUD
 
  public static async Task<System.Collections.Generic.List<EmailReportList>> Create (EmailReportList item)
  {
-  await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost (item, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
+  await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost (item, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
 
 
   string keys = "";
@@ -111,7 +111,7 @@ public partial class CRUD
 
  public static async Task<System.Collections.Generic.List<EmailReportList>> Update (EmailReportList item)
  {
-  await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost (item, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
+  await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost (item, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
 
 
   string assignments = "";
@@ -188,7 +188,7 @@ public partial class CRUD
 
  public static async Task<int> Delete (EmailReportList item)
  {
-  await ErpWeb.Services.MyCode.BusinessLogic.ValidateBeforePost (item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
+  await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost (item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
 
 
   string keys = "";

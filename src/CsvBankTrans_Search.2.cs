@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 
 
         #region Properties
-        private string sysDataSP = Common.Config.sysDataSP;
+        private string sysDataSP = Utils.SysDataSP;
         public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
        #endregion
         #region Public Methods

@@ -21,9 +21,8 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">An optional string representing a SQL WHERE clause (and optional ORDER BY clause) used to filter the results of the method.</param>
         public virtual async Task<ICollection<StaffReportByCustomer>> StaffReportByCustomerCustomerFKs(string sqlFilter = "")
         {
-            // Keys on this.Id. The sqlFilter text goes to the context unchanged, so a caller's
-            // WHERE or ORDER BY fragment must fit the query the context builds for this
-            // relationship.
+            // Keys on this.Id. The sqlFilter text is added to the query as one more condition
+            // (AND (...)), so it must be a condition, not an ORDER BY.
             return await DataHelper.ObjectListAsync<StaffReportByCustomer>(null, "Customer", this.Id, sqlFilter);
         }
 
@@ -34,7 +33,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">An optional string representing a SQL WHERE clause (and optional ORDER BY clause) used to filter the results of the method.</param>
         public virtual async Task<ICollection<StaffReportIssues>> StaffReportIssuesCustomerAffectedFKs(string sqlFilter = "")
         {
-            // Keys on Id. Any exception from the context propagates through the await unchanged.
+            // Keys on Id. Any exception from the query propagates through the await unchanged.
             return await DataHelper.ObjectListAsync<StaffReportIssues>(null, "CustomerAffected", this.Id, sqlFilter);
         }
 
@@ -59,7 +58,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingBuyers(string sqlFilter = "")
         {
             // Uses CustomerId, the same key as StockSharesHoldingSellers below. Buyer and Seller
-            // lists differ only in which context method is called, not in the key passed.
+            // lists differ only in which column is matched, not in the key passed.
             return await Utils.ObjectListAsync<StockSharesHolding>("Buyer", this.CustomerId, sqlFilter);
         }
 
@@ -185,7 +184,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">An optional string representing a SQL WHERE clause (and optional ORDER BY clause) used to filter the results of the method.</param>
         public virtual async Task<ICollection<VatCollection>> VatCollectionCollectedBys(string sqlFilter = "")
         {
-            // CollectedBy and CollectedFrom both use CustomerId. Only the context method picks
+            // CollectedBy and CollectedFrom both use CustomerId. Only the column matched picks
             // which side of the VAT collection this customer stands on.
             return await Utils.ObjectListAsync<VatCollection>("CollectedBy", this.CustomerId, sqlFilter);
         }
@@ -515,7 +514,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">An optional string representing a SQL WHERE clause (and optional ORDER BY clause) used to filter the results of the method.</param>
         public virtual async Task<ICollection<WsElvedorAccountBalanceAll>> WsElvedorAccountBalanceAllSenderFKs(string sqlFilter = "")
         {
-            // Sender keyed on CustomerId. Failures from the context surface through the awaited
+            // Sender keyed on CustomerId. Failures from the query surface through the awaited
             // task to the caller, and nothing here catches them.
             return await Utils.ObjectListAsync<WsElvedorAccountBalanceAll>("Sender", this.CustomerId, sqlFilter);
         }

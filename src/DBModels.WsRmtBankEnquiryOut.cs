@@ -66,6 +66,9 @@ namespace ErpWeb.Services.Models
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true)]
         [Display(Name = "Created On")]
         public DateTime? CreatedOn { set; get; }
+        // Names of the users who created and last updated the row (set before a save; not columns).
+        public string CreatedByName { get; set; }
+        public string UpdatedByName { get; set; }
         [Display(Name = "Updated By")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? UpdatedBy { set; get; }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<WsRmtGetMerchantsHdr>> WsRmtGetMerchantsHdr(string sql)
         {
-            using (SqlConnection cOnnEction = new SqlConnection(DB.erpConnStr))
+            using (SqlConnection cOnnEction = new SqlConnection(Utils.DefaultDBConnectionString))
             {
                 await cOnnEction.OpenAsync();
                 using (SqlCommand cmd = new SqlCommand(sql,cOnnEction))

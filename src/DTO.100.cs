@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.258.cs
         public static async Task<List<CustomerTurnover>> CustomerTurnover(string sql) => await Task.Run(() =>
         {
-            // data_reader may hand back null, which the reader overload turns into a null list
+            // Utils.W may hand back null, which the reader overload turns into a null list
             // instead of throwing.
             var adr = Utils.W(sql);
             return CustomerTurnover(adr);

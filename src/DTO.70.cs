@@ -162,8 +162,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		/// <summary>
-		/// From here on, the async methods call SelectQueryAsync3 instead of SelectQueryMsdeAsync.
-		/// Both still pass "albeVo" and the record name.
+		/// Runs the SQL on the application's database (Utils.V) and maps its rows.
 		/// </summary>
 		public static async Task<List<PayrollService>> PayrollService(string sql) {
 			SqlDataReader rdr = await MyCode.Utils.V(sql);

@@ -241,6 +241,7 @@ namespace ErpWeb.Services.Models
         public string Comment { get; set; }
         public DateTime StartDate { get; set; }
         public string DetentionStatus { get; set; }
+        public int? DaysApproved { get; set; }
 	}
 }
 #pragma warning restore

@@ -44,7 +44,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowNext', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public string _ModelName { get { return "Donation"; } }
-        public string _TableName { get { return "tbDonation"; } }
+        public string _TableName { get { return tableName; } }
+        public const string tableName = "tbDonation";
         public string _SelectSQL { get { return "SELECT * FROM vwDonation"; } }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

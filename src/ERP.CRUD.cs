@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 #pragma warning disable CS0168 // The variable 'ex' is declared but never used
             try
             {
-                await MyCode.BusinessLogic.ValidateBeforePost(UserDeviceToken, Utils.CrudAction.Edit);
+                await BusinessLogic.ValidateBeforePost(UserDeviceToken, Utils.CrudAction.Edit);
                 string queryString = "";
                 string queryValues = "";
 
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             int result = -1;
             try
             {
-                await MyCode.BusinessLogic.ValidateBeforePost(UserDeviceToken, Utils.CrudAction.Delete);
+                await BusinessLogic.ValidateBeforePost(UserDeviceToken, Utils.CrudAction.Delete);
                 string whereclause = "";
                 string whereclauseid = "";
 

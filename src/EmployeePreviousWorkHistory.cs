@@ -83,6 +83,10 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EmployeePreviousWorkHistoryCompanys")]
         public virtual Corporate CorporateCompany { get { return (Company < 1) ? (Corporate)null : _corporateCompany ?? (_corporateCompany = DTO.Corporate_X("EntryID=" + Company.ToString())[0]); } }
 
+        [ForeignKey("VerifiedBy")]
+        public virtual Noncorporate NoncorporateVerifiedBy { get { return VerifiedBy == null ? (Noncorporate)null : _noncorporateVerifiedBy ?? (_noncorporateVerifiedBy = DTO.Noncorporate_X("EntryID=" + VerifiedBy.ToString())[0]); } }
+        private Noncorporate _noncorporateVerifiedBy;
+
 		public virtual async Task<ICollection<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachmentEmployeePreviousWorkHistoryFKs(string sqlFilter = "")
 		{
 			return (List<EmployeePreviousWorkHistoryAttachment>) await DTO.EmployeePreviousWorkHistoryAttachment("Source" + this.EntryID.ToString() + ((sqlFilter=="")? "" : ("&" + sqlFilter)));

@@ -79,8 +79,8 @@ namespace ErpWeb.Services.Models
         {
             return A.OTWB.B(5722)
                 + SysDataSP
-                + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.Common.Sessions.UserEntryID, A.OTWB.B(1525))
-                + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.Common.Sessions.SessionID, A.OTWB.B(1525))
+                + A.OTWB.B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.Models.Sessions.UserEntryID, A.OTWB.B(1525))
+                + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Services.Models.Sessions.SessionID, A.OTWB.B(1525))
                 + (EntryID_1.HasValue ? A.OTWB.B(16669) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? A.OTWB.B(16700) + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (EmployeeTerminatedFK_1.HasValue ? A.OTWB.B(774499) + ErpWeb.Services.MyCode.Utils.valNull(EmployeeTerminatedFK_1.ToString(), true) : "")

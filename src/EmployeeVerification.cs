@@ -151,6 +151,12 @@ namespace ErpWeb.Services.Models
         }
         VerificationRole _VerificationRoleVerificationRoleFK;
 
+        /// <summary>The attachment rows of this verification (EmployeeVerificationFK = EntryID), with an optional filter.</summary>
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<EmployeeVerificationAttachment>> EmployeeVerificationAttachmentEmployeeVerificationFKs(string sqlFilter = "")
+        {
+            return DTO.EmployeeVerificationAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbEmployeeVerificationAttachment] WHERE EmployeeVerificationFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
+
         #endregion
 
         public int? AddressesFK { get; set; }

@@ -74,6 +74,21 @@ namespace ErpWeb.Services.Models {
         public string SysRef { get; set; }
         public string Base64Data { get; set; }
 
+        /// <summary>The table and its column names (CRUD.1410.cs).</summary>
+        public const string TABLE_NAME = "EmploymentApplicationAttachment";
+        public const string EMPLOYMENT_APPLICATION_FK_FIELD = "EmploymentApplicationFK";
+        public const string FILENAME_FIELD = "Filename";
+        public const string FILE_SIZE_FIELD = "FileSize";
+        public const string MIME_TYPE_FIELD = "MimeType";
+        public const string NOTES_FIELD = "Notes";
+        public const string ATTACHMENT_TYPE_FIELD = "AttachmentType";
+        public const string CREATED_BY_FIELD = "CreatedBy";
+        public const string CREATED_ON_FIELD = "CreatedOn";
+        public const string UPDATED_BY_FIELD = "UpdatedBy";
+        public const string UPDATED_ON_FIELD = "UpdatedOn";
+        public const string IS_DELETED_FIELD = "IsDeleted";
+        public const string SYS_ROW_VERSION = "SysRowVersion";
+
         #if REPEAT // built in EmailSendingTemplate.cs
         public override string ToString () {
             return ToStringUrlParameters().Replace("?", "").Replace("&","&\n").Replace("=", ": ");

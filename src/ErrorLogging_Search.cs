@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        public string SysDataSP { private get; set; } = Common.Connections.SysDataSP;
+        public string SysDataSP { private get; set; } = Sessions.DefaultSysDataSP;
 
 
         public string Search()

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "SecondOfMinute")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int? SecondOfMinute_2 { get; set; }
-        public string SysDataSP { private get; set; } = Utils.GetConfig("sys_data_sp");
+        public string SysDataSP { private get; set; } = Utils.GetConfigValue("sys_data_sp");
 
         public string Search()
         {

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<FsRefund>> FsRefundFsTransFKs(string sqlFilter = "")
         {
-            return await MyCode.Utils.GetModelsAsync<FsRefund>(0, "SELECT * FROM [dbo].[tbFsRefund] WHERE FsTransFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DataHelper.ObjectListAsync<FsRefund>(null, "FsTransFK", EntryID, sqlFilter);
         }
 
         [ForeignKey("FsVehicleFk")]

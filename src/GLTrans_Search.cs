@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private System.Nullable<bool> _IsRecurring_2;
 		
-		private string _SelectSQLText = @"EXEC " + SysDataSP + @"@Model='GLTrans' ";
+		private string _SelectSQLText => @"EXEC " + SysDataSP + @"@Model='GLTrans' ";
         
 		public GLTrans_Search() {
 		}

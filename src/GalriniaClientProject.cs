@@ -107,13 +107,13 @@ FROM tbGalriniaClientProject
         #region ForeignKeys
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<GalriniaClientProjectFramework>> GalriniaClientProjectFrameworkGalriniaClientProjectFKs(string sqlFilter = "")
         {
-            return await MyCode.Utils.GetModelsAsync<GalriniaClientProjectFramework>(0, "SELECT * FROM [dbo].[tbGalriniaClientProjectFramework] WHERE GalriniaClientProjectFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DataHelper.ObjectListAsync<GalriniaClientProjectFramework>(null, "GalriniaClientProjectFK", this.EntryID, sqlFilter);
         }
 
         [System.Diagnostics.DebuggerStepThrough()]
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<GalriniaClientProjectSettings>> GalriniaClientProjectSettingsGalriniaClientProjectFKs(string sqlFilter = "")
         {
-            return await MyCode.Utils.GetModelsAsync<GalriniaClientProjectSettings>(0, "SELECT * FROM [dbo].[tbGalriniaClientProjectSettings] WHERE GalriniaClientProjectFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DataHelper.ObjectListAsync<GalriniaClientProjectSettings>(null, "GalriniaClientProjectFK", this.EntryID, sqlFilter);
         }
 
         private GalriniaClient _GalriniaClientGalriniaClientFK;
@@ -313,7 +313,7 @@ FROM tbGalriniaClientProjectFramework
         #region ForeignKeys
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<GalriniaClientProjectSettings>> GalriniaClientProjectSettingsGalriniaClientProjectFrameworkFKs(string sqlFilter = "")
         {
-            return await MyCode.Utils.GetModelsAsync<GalriniaClientProjectSettings>(0, "SELECT * FROM [dbo].[tbGalriniaClientProjectSettings] WHERE GalriniaClientProjectFrameworkFK = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DataHelper.ObjectListAsync<GalriniaClientProjectSettings>(null, "GalriniaClientProjectFrameworkFK", this.EntryID, sqlFilter);
         }
 
         private GalriniaClientProject _GalriniaClientProjectGalriniaClientProjectFK;

@@ -1,4 +1,3 @@
-using FluentData;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
 using ErpWeb.Services.MyCode;

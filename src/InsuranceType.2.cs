@@ -146,19 +146,19 @@ namespace ErpWeb.Services.Models
 				return "SELECT dbo.InsuranceType.* ";
 			}
 		}
+
+		// The address of the model's add page, which its parameter text starts with (Options.RootURL + "InsuranceTypeAdd?").
+		private static string baseUrl => Options.RootURL + "InsuranceTypeAdd?";
 		
 		
-#if REPEAT // built in InsuranceType.cs
 		public override string ToString()
 		{
 			// Drops the baseUrl prefix and every "&", so the name=value pairs run together with no
 			// separator. baseUrl is put back only where "InsuranceTypeAdd?" appears.
 			return ToStringUrlParameters().Replace(baseUrl, "").Replace("InsuranceTypeAdd?", baseUrl).Replace("&", "");
 		}
-#endif
 		
 		
-#if REPEAT // built in InsuranceType.cs
 		public string ToStringJson(bool withParents = true)
 		{
 			// Turns each "&" into a comma, so the result always ends with a trailing comma, e.g.
@@ -166,10 +166,8 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace(baseUrl, "").Replace("InsuranceTypeAdd?", baseUrl)
 				.Replace("[","").Replace("]","").Replace("&", ",");
 		}
-#endif
 		
 		
-#if REPEAT // built in InsuranceType.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			var parameters = baseUrl;
@@ -190,15 +188,12 @@ namespace ErpWeb.Services.Models
 
 			return parameters;
 		}
-#endif
 		
 		
-#if REPEAT // built in InsuranceType.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters().Replace(baseUrl, "").Replace("InsuranceTypeAdd?", "").Replace("&", "");
 		}
-#endif
 		
 		#endregion Ex-Stuff
 		

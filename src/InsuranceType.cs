@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 		public string _SelectSQL { get { return "SELECT * FROM viInsuranceType"; } }
 		#endif
 	
+		#if REPEAT // built in InsuranceType.2.cs
 		public override string ToString(){ return ToStringUrlParameters(false).Replace("+", " ").Replace("%0A", "\n").Replace("&", "\r\n"); }
 		public string ToStringJson(bool withParents = true){ return ToStringUrlParameters(withParents).Replace("+", " ").Replace("%0A", "\n").Replace("=", " :").Replace("\r\n", ",\r\n").Replace("_x003C_BR_x003E_", "\\n"); }
 		public string ToStringUrlParameters(bool withParents = false)
@@ -59,11 +60,14 @@ namespace ErpWeb.Services.Models
             ;
 			return param;
 		}
+		#endif
 
+		#if REPEAT // built in InsuranceType.2.cs
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false).Replace("_ = _&", "").Replace("&IsDeleted = False", "").Replace("&", "");
 		}
+		#endif
 
 	
 		///<Summary>

@@ -221,6 +221,12 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         #region "Common"
+        public static async Task<List<InvoiceProcessing>> InvoiceProcessing(int EntryID)
+        {
+            System.Data.SqlClient.SqlDataReader oReader;
+            oReader = await Utils.V("SELECT * FROM InvoiceProcessing WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID));
+            return DTO.InvoiceProcessing(oReader);
+        }
         private static async Task<InvoiceProcessing> GetCheckedInvoiceProcessing(InvoiceProcessing oPosted)
         {
             List<InvoiceProcessing> oList;

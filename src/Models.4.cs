@@ -238,6 +238,9 @@ namespace ErpWeb.Services.Models
             set { _CreatedOn = value; }
         }
 
+        // Names of the users who created and last updated the row (set before a save; not columns).
+        public string CreatedByName { get; set; }
+        public string UpdatedByName { get; set; }
         public System.Nullable<int> UpdatedBy
         {
             get { return _UpdatedBy; }

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CallType>> CallType(int nEntryID)
         {
-            SqlDataReader res = await MyCode.Utils.V(Models.CallType.ALL(nEntryID));
+            SqlDataReader res = await MyCode.Utils.V("SELECT * FROM CallType WHERE EntryID = @EntryID", new SqlParameter("@EntryID", nEntryID));
             return DTO.CallType(res);
         }
     }

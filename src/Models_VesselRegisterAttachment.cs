@@ -63,6 +63,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Created On")]
         public DateTime? CreatedOn { get; set; }
 
+        // Names of the users who created and last updated the row (set before a save; not columns).
+        public string CreatedByName { get; set; }
+        public string UpdatedByName { get; set; }
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Updated By")]
         public int? UpdatedBy { get; set; }

@@ -90,15 +90,15 @@ namespace ErpWeb.Services.Models
             return "EXEC @return_value = " + QuoteProcedureName(SysDataSP)
 					+ " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
 					+ ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
-					+ (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), addQuotes: true)) 
-					+ (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), addQuotes: true)) 
-					+ (UserDataFK_1 == null ? "" : ", @UserDataFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(UserDataFK_1.ToString(), addQuotes: true)) 
-					+ (UserDataFK_2 == null ? "" : ", @UserDataFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(UserDataFK_2.ToString(), addQuotes: true)) 
+					+ (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) 
+					+ (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) 
+					+ (UserDataFK_1 == null ? "" : ", @UserDataFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(UserDataFK_1.ToString(), true)) 
+					+ (UserDataFK_2 == null ? "" : ", @UserDataFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(UserDataFK_2.ToString(), true)) 
 					+ (OrderId_1 == null ? "" : ", @OrderId_1=" + ErpWeb.Services.MyCode.Utils.valNull(OrderId_1)) 
 					+ (PaymentType_1 == null ? "" : ", @PaymentType_1=" + ErpWeb.Services.MyCode.Utils.valNull(PaymentType_1)) 
 					+ (PaymentRef_1 == null ? "" : ", @PaymentRef_1=" + ErpWeb.Services.MyCode.Utils.valNull(PaymentRef_1)) 
-					+ (Amount_1 == null ? "" : ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), addQuotes: true)) 
-					+ (Amount_2 == null ? "" : ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), addQuotes: true)) 
+					+ (Amount_1 == null ? "" : ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true)) 
+					+ (Amount_2 == null ? "" : ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true)) 
 					+ (Notes_1 == null ? "" : ", @Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1)) ;
         }		
 

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         }
 
         //When an existing table has a field that refers to this table
-        public virtual async Task<ICollection<PlotBuildingFinancing>> PlotBuildingFinancingPlotBuildingFKs(string sqlFilter = "") { return await Utils.GetModelsAsync<PlotBuildingFinancing>(0, "SELECT PlotBuildingFinancing.* FROM tbPlotBuildingFinancing PlotBuildingFinancing INNER JOIN tbPlotBuilding PlotBuilding ON PlotBuilding.EntryID = PlotBuildingFinancing.PlotBuildingFK WHERE PlotBuilding.EntryID=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter)); }
+        public virtual async Task<ICollection<PlotBuildingFinancing>> PlotBuildingFinancingPlotBuildingFKs(string sqlFilter = "") { return await DataHelper.ObjectListAsync<PlotBuildingFinancing>(null, "PlotBuildingFK", EntryID, sqlFilter); }
 
         public static string SysDataSP { private get; set; } = "pPlotBuilding";
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
 		public static string SysDataSP
 		{
-			private get { return _SysDataSP; }
+			get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
 

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { set { _sp = value; } private get { return _sp; } }
 
-        private string _sp = RelationTypeSysData.sp; 
+        private string _sp = RelationType.SysDataSP; 
 
         
         public string Search()

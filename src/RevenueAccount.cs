@@ -57,6 +57,8 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Deleted?")]
         [Required]
         public bool IsDeleted { get; set; }
+        [Display(Name = "Active?")]
+        public bool IsActive { get; set; }
         [Display(Name = "Sys Row Version")]
         [HiddenInput]
         public long SysRowVersion { get; set; }

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
     #region Collections
     public virtual async Task<ICollection<RewardPointRedeemed>> RewardPointRedeemedRewardPointEarnedFKs(string sqlFilter = "")
     {
-      return await MyCode.Utils.GetModelsAsync<RewardPointRedeemed>(0, "SELECT * FROM [tbRewardPointRedeemed] WHERE RewardPointEarnedFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+      return await DataHelper.ObjectListAsync<RewardPointRedeemed>(null, "RewardPointEarnedFK", this.EntryID, sqlFilter);
     }
     #endregion
     #region Parents

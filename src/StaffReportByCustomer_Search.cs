@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
   [Display(Name = "ActivityDetails")]
   public string ActivityDetails_2 { get; set; }
 
-  string sysDataSP = AppConst.SysDataSP;
+  string sysDataSP = Sessions.DefaultSysDataSP;
   public string SysDataSP { private get { return sysDataSP; } set  { sysDataSP = value; } }
 
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         public string ExitModeName_2 { get; set; }
 
 
-        string _SysDataSP = Sessions.globalErpSysDataSP;
+        string _SysDataSP = Sessions.DefaultSysDataSP;
 
         public string SysDataSP
 		{

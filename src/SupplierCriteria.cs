@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             SupplierRatingCriteriaFKs(string sqlFilter = "")
         {
             //SupplierRating
-            return MyCode.Utils.GetModelsAsync<SupplierRating>(0, "SELECT * FROM [dbo].[tbSupplierRating] WHERE CriteriaFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return DataHelper.ObjectListAsync<SupplierRating>(null, "CriteriaFK", EntryID, sqlFilter);
         }
 
         #endregion Virtuals and SQL Helper

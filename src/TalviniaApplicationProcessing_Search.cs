@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             (!DateCompleted_2.HasValue ? "" : 
             (",5001248,156,datetime,19,10,N,<=," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateCompleted_2)))) +
             ((Notes_1 == null) ? "" : 
-            (",5001249,156,varchar,21,150,N,list," + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, include_single_quotes: false))) +
+            (",5001249,156,varchar,21,150,N,list," + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false))) +
             ""
             ;
 

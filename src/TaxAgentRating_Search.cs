@@ -55,25 +55,25 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID , _URLParam1) +
                 _SessionID +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID , _URLParam1) +
-                (EntryID_1 == null ? "" : _EntryID_1 + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),comma:true))
+                (EntryID_1 == null ? "" : _EntryID_1 + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))
                 +
-                (EntryID_2 == null ? "" : _EntryID_2 + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),comma:true))
+                (EntryID_2 == null ? "" : _EntryID_2 + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
                 +
-                (TaxAuditTeamAgentFK_1 == null ? "" : _TaxAuditTeamAgentFK_1 + ErpWeb.Services.MyCode.Utils.valNull(TaxAuditTeamAgentFK_1.ToString(),comma:true))
+                (TaxAuditTeamAgentFK_1 == null ? "" : _TaxAuditTeamAgentFK_1 + ErpWeb.Services.MyCode.Utils.valNull(TaxAuditTeamAgentFK_1.ToString(),true))
                 +
-                (TaxAuditTeamAgentFK_2 == null ? "" : _TaxAuditTeamAgentFK_2 + ErpWeb.Services.MyCode.Utils.valNull(TaxAuditTeamAgentFK_2.ToString(),comma:true))
+                (TaxAuditTeamAgentFK_2 == null ? "" : _TaxAuditTeamAgentFK_2 + ErpWeb.Services.MyCode.Utils.valNull(TaxAuditTeamAgentFK_2.ToString(),true))
                 +
-                (RatedBy_1 == null ? "" : _RatedBy_1 + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_1.ToString(),comma:true))
+                (RatedBy_1 == null ? "" : _RatedBy_1 + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_1.ToString(),true))
                 +
-                (RatedBy_2 == null ? "" : _RatedBy_2 + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_2.ToString(),comma:true))
+                (RatedBy_2 == null ? "" : _RatedBy_2 + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_2.ToString(),true))
                 +
-                (CriteriaFK_1 == null ? "" : _CriteriaFK_1 + ErpWeb.Services.MyCode.Utils.valNull(CriteriaFK_1.ToString(),comma:true))
+                (CriteriaFK_1 == null ? "" : _CriteriaFK_1 + ErpWeb.Services.MyCode.Utils.valNull(CriteriaFK_1.ToString(),true))
                 +
-                (CriteriaFK_2 == null ? "" : _CriteriaFK_2 + ErpWeb.Services.MyCode.Utils.valNull(CriteriaFK_2.ToString(),comma:true))
+                (CriteriaFK_2 == null ? "" : _CriteriaFK_2 + ErpWeb.Services.MyCode.Utils.valNull(CriteriaFK_2.ToString(),true))
                 +
-                (Score_1 == null ? "" : _Score_1 + ErpWeb.Services.MyCode.Utils.valNull(Score_1.ToString(),comma:true))
+                (Score_1 == null ? "" : _Score_1 + ErpWeb.Services.MyCode.Utils.valNull(Score_1.ToString(),true))
                 +
-                (Score_2 == null ? "" : _Score_2 + ErpWeb.Services.MyCode.Utils.valNull(Score_2.ToString(),comma:true))
+                (Score_2 == null ? "" : _Score_2 + ErpWeb.Services.MyCode.Utils.valNull(Score_2.ToString(),true))
                 +
                 (Notes_1 == null ? "" : _Notes_1 + ErpWeb.Services.MyCode.Utils.valNull(Notes_1))
                 ;

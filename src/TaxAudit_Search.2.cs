@@ -144,8 +144,8 @@ namespace ErpWeb.Services.Models
         {
             return
                  " Data_Source = " + SysDataSP
-                 + " && User_FK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Common.Sessions.UserEntryID, "")
-                 + " && User_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Common.Sessions.SessionID, "")
+                 + " && User_FK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "")
+                 + " && User_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "")
                  + (EntryID_1 == null ? "" : " && EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
                  + (EntryID_2 == null ? "" : " && EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                  + (CustomerTaxAuthorityFK_1 == null ? "" : " && CustomerTaxAuthorityFK >= " + Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true))

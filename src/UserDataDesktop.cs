@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public virtual async Task<ICollection<DesktopIdle>> DesktopIdleUserDataDesktopFKs(string sqlFilter = "") {
-            return await DTO.DesktopIdle(new DesktopIdle()._SelectSQL + " WHERE [tbDesktopIdle].UserDataDesktopFK=" + this.EntryID + sqlFilter).ConfigureAwait(true);
+            return await DataHelper.ObjectListAsync<DesktopIdle>(null, "UserDataDesktopFK", this.EntryID, sqlFilter).ConfigureAwait(true);
         }
 
         private ErpWeb.Services.Models.UserData _userData;

@@ -157,6 +157,9 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
         set {_CreatedOn = value;}
     }
 
+    // Names of the users who created and last updated the row (set before a save; not columns).
+    public string CreatedByName { get; set; }
+    public string UpdatedByName { get; set; }
     /// <summary>
     /// Updated By - FK to Employee
     /// </summary>

@@ -19,6 +19,9 @@ namespace ErpWeb.Services.Models
 
 		public string _SelectSQL { get { return(@" SELECT [Entry_ID], [Vessel_Register_Appn_FK], [Vessel_Register_Appn_Processing_Action_FK], [Action_By], [Date_Started], [Date_Completed], [Notes], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion] FROM [dbo].[tbVesselRegisterAppnProcessing] "); } }
 
+		/// <summary>The columns of _SelectSQL, each after prefix (a table alias with its dot, or "").</summary>
+		public static string GetColumns(string prefix) { return(string.Join(", ", System.Linq.Enumerable.Select(new[] { "[Entry_ID]", "[Vessel_Register_Appn_FK]", "[Vessel_Register_Appn_Processing_Action_FK]", "[Action_By]", "[Date_Started]", "[Date_Completed]", "[Notes]", "[CreatedBy]", "[CreatedOn]", "[UpdatedBy]", "[UpdatedOn]", "[IsDeleted]", "[SysRowVersion]" }, c => prefix + c))); }
+
 		public override string ToString() { return(ToStringUrlParameters(false).Replace("'", "\"").Replace("\r\n", "&")); }
 
 		public string ToStringJson(bool withParents = true) { return(ToStringUrlParameters(withParents).Replace("'", "\"").Replace("\r\n", "&").Replace("True", "true").Replace("False", "false").Replace("Null", "null")); }
@@ -58,6 +61,9 @@ namespace ErpWeb.Services.Models
 		public string Notes { get; set; }
 		public string SysRef { get; set; }
 		public long SysRowVersion { get; set; }
+		// Names of the users who created and last updated the row (set before a save; not columns).
+		public string CreatedByName { get; set; }
+		public string UpdatedByName { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 		public int VesselRegisterAppnFK { get; set; }

@@ -113,6 +113,9 @@ namespace ErpWeb.Services.Models
         public string ResolutionNotes { get; set; }
         public string SysRef { get; set; }
         public long SysRowVersion { get; set; }
+        // Names of the users who created and last updated the row (set before a save; not columns).
+        public string CreatedByName { get; set; }
+        public string UpdatedByName { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int VesselRegisterAppnFK { get; set; }

@@ -178,6 +178,9 @@ namespace ErpWeb.Services.Models
     	public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
     	public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
     	public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    	// Names of the users who created and last updated the row (set before a save; not columns).
+    	public string CreatedByName { get; set; }
+    	public string UpdatedByName { get; set; }
     	public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
     	public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     	public string VesselTypeName { get { return _VesselTypeName; } set { _VesselTypeName = value; } }

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
     private static string _sysDataSP = "asUI_tbVisitorAttachment";
     public static string SysDataSP
     {
-      private get { return _sysDataSP;}
+      get { return _sysDataSP;}
       set { _sysDataSP = value;}
     }
     public override string ToString()

@@ -129,8 +129,8 @@ namespace ErpWeb.Services.Models
 		[MaxLength(150)]
 		public string PaymentStatusRef_2 { get; set; }
 
-		private string v_SysDataSP =  ErpWeb.Services.MyCode.Common.DecodeSysData("eb9f8ceef49f8be8a582d6aeb28893cdedaafdfbef94b39ae587b9bebc90f6e79e8a81f3dfa3c647b1eede88976fefb39cc0cdf89e8a92c4929f8d5b9e9fa6dca1e194799b9a908cdf8a74b4bab19f8e3c829a9a8cdda1938ebe94c3b6b083a7c5bf8e8d968cb5dfa177aef097c26a9d4b929b828a8a608e7c608c8d97b0a68e598c6191bac3b6f9edc6");
 		#if REPEAT // built in WsBrarerexApiPaymentRequestTrans.cs
+		private string v_SysDataSP =  ErpWeb.Services.MyCode.Common.DecodeSysData("eb9f8ceef49f8be8a582d6aeb28893cdedaafdfbef94b39ae587b9bebc90f6e79e8a81f3dfa3c647b1eede88976fefb39cc0cdf89e8a92c4929f8d5b9e9fa6dca1e194799b9a908cdf8a74b4bab19f8e3c829a9a8cdda1938ebe94c3b6b083a7c5bf8e8d968cb5dfa177aef097c26a9d4b929b828a8a608e7c608c8d97b0a68e598c6191bac3b6f9edc6");
 		public string SysDataSP
 		{
 			private get { return  v_SysDataSP; }

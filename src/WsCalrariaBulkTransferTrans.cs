@@ -113,6 +113,15 @@ namespace ErpWeb.Services.Models
         + "";
     }
 
+    public static string ALL(string entryIDFilter, string wsCalrariaBulkTransferTransFKFilter, int pageNo, int pageSize, int listRows)
+    {
+      return ALL("", pageNo, pageSize)
+        + " ,@EntryID = " + Utils.valNull(entryIDFilter, true)
+        + " ,@WsCalrariaBulkTransferTransFK = " + Utils.valNull(wsCalrariaBulkTransferTransFKFilter, true)
+        + " ,@ListRows = " + listRows.ToString(System.Globalization.CultureInfo.InvariantCulture)
+        + "";
+    }
+
     public static string RowFirst(int id, string search = "")
     {
       return ""

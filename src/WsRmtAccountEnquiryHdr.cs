@@ -252,6 +252,9 @@ namespace ErpWeb.Services.Models
     	public string SenderName { get { return _SenderName; } set { _SenderName = value; } }
     	public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
     	public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
+    	// Names of the users who created and last updated the row (set before a save; not columns).
+    	public string CreatedByName { get; set; }
+    	public string UpdatedByName { get; set; }
     	public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
     	public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
     	public int WsRmtGatewayFunctionsFK { get { return _WsRmtGatewayFunctionsFK; } set { _WsRmtGatewayFunctionsFK = value; } }

@@ -56,6 +56,9 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Display(Name = "Updated By")]
         
+        // Names of the users who created and last updated the row (set before a save; not columns).
+        public string CreatedByName { get; set; }
+        public string UpdatedByName { get; set; }
         public int?  UpdatedBy { get; set; }
 
         

@@ -63,6 +63,9 @@ namespace ErpWeb.Services.Models
 		}
 
 		Nullable<int> _UpdatedBy;
+		// Names of the users who created and last updated the row (set before a save; not columns).
+		public string CreatedByName { get; set; }
+		public string UpdatedByName { get; set; }
 		[Display(Name = "Updated By")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public Nullable<int> UpdatedBy

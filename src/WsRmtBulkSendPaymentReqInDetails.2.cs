@@ -271,6 +271,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Updated By")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 
+        // Names of the users who created and last updated the row (set before a save; not columns).
+        public string CreatedByName { get; set; }
+        public string UpdatedByName { get; set; }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         [DataType(DataType.Date)]
         [Display(Name = "Updated On")]

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models {
 
         #region Properties - Stored Procedure
 
-        private string sysDataSP = Utils.sysDataSP;
+        private string sysDataSP = Utils.SysDataSP;
 
         public string SysDataSP {
             private get { return sysDataSP; }

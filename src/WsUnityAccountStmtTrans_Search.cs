@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] // debugger skip over
         decimal? _CrBalanceAfterTransaction_2;
 
-        string _SysDataSP = DTO.Utils._SysDataSP;
+        string _SysDataSP = MyCode.Consts.SysDataSP;
         #if REPEAT // built in WsUnityAccountStmtTrans_Search.2.cs
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif

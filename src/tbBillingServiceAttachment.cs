@@ -103,6 +103,10 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private long _SysRowVersion; [NotMapped]public virtual long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; Try_SetVisualDirty(); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _SysRef; [NotMapped]public virtual string SysRef { get { return _SysRef; } set { _SysRef = value; Try_SetVisualDirty(); } }
         #endif
+        /// <summary>Whether a property was set since the object was made.</summary>
+        [NotMapped]public bool IsVisualDirty { get; private set; }
+        /// <summary>Marks the object as changed (the property setters call it).</summary>
+        private void Try_SetVisualDirty() { IsVisualDirty = true; }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]private string _SysLegacyGuid; [NotMapped]public virtual string SysLegacyGuid { get { return _SysLegacyGuid; } set { _SysLegacyGuid = value; Try_SetVisualDirty(); } }
 
 

@@ -7,6 +7,7 @@ namespace A
 	internal static class OTWB
 	{
 		internal static string B(int id) { throw Hidden(); }
+		internal static string B(uint id) { throw Hidden(); }
 		internal static System.NotSupportedException Hidden() { return new System.NotSupportedException("A hidden string of the program is not available."); }
 		internal static string @A1 { get { throw Hidden(); } }
 		internal static string @ANDRUNNINGON { get { throw Hidden(); } }

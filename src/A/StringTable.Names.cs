@@ -8,6 +8,7 @@ namespace A
 	{
 		internal static string StrAccessDenied { get { throw OTWB.Hidden(); } }
 		internal static string StrActionFailed { get { throw OTWB.Hidden(); } }
+		internal static string DBName { get { throw OTWB.Hidden(); } }
 		internal static string StrConfigByUser { get { throw OTWB.Hidden(); } }
 		internal static string StrConfigByUserEnd { get { throw OTWB.Hidden(); } }
 		internal static string StrCreatedByField { get { throw OTWB.Hidden(); } }

@@ -7,6 +7,76 @@ namespace ErpWeb.Services.MyCode
 {
     public static partial class Utils
     {
+        /// <summary>
+        /// Hidden strings of the program that callers take by coded name (Utils.W1, Utils.P2, Utils.C0 ... in
+        /// CRUD.1492.cs). Declared only so that their callers compile: each throws when read.
+        /// </summary>
+        public static string @W0 { get { throw A.OTWB.Hidden(); } }
+        public static string @W1 { get { throw A.OTWB.Hidden(); } }
+        public static string @W3 { get { throw A.OTWB.Hidden(); } }
+        public static string @W4 { get { throw A.OTWB.Hidden(); } }
+        public static string @W5 { get { throw A.OTWB.Hidden(); } }
+        public static string @W6 { get { throw A.OTWB.Hidden(); } }
+        public static string @W7 { get { throw A.OTWB.Hidden(); } }
+        public static string @W8 { get { throw A.OTWB.Hidden(); } }
+        public static string @W9 { get { throw A.OTWB.Hidden(); } }
+        public static string @W10 { get { throw A.OTWB.Hidden(); } }
+        public static string @W11 { get { throw A.OTWB.Hidden(); } }
+        public static string @P0 { get { throw A.OTWB.Hidden(); } }
+        public static string @P1 { get { throw A.OTWB.Hidden(); } }
+        public static string @P2 { get { throw A.OTWB.Hidden(); } }
+        public static string @P3 { get { throw A.OTWB.Hidden(); } }
+        public static string @P4 { get { throw A.OTWB.Hidden(); } }
+        public static string @P5 { get { throw A.OTWB.Hidden(); } }
+        public static string @P6 { get { throw A.OTWB.Hidden(); } }
+        public static string @P7 { get { throw A.OTWB.Hidden(); } }
+        public static string @P8 { get { throw A.OTWB.Hidden(); } }
+        public static string @P9 { get { throw A.OTWB.Hidden(); } }
+        public static string @P10 { get { throw A.OTWB.Hidden(); } }
+        public static string @P11 { get { throw A.OTWB.Hidden(); } }
+        public static string @C0 { get { throw A.OTWB.Hidden(); } }
+        public static string @C1 { get { throw A.OTWB.Hidden(); } }
+        public static string @C2 { get { throw A.OTWB.Hidden(); } }
+        public static string @C3 { get { throw A.OTWB.Hidden(); } }
+        public static string @C4 { get { throw A.OTWB.Hidden(); } }
+        public static string @C5 { get { throw A.OTWB.Hidden(); } }
+        public static string @C6 { get { throw A.OTWB.Hidden(); } }
+        public static string @C7 { get { throw A.OTWB.Hidden(); } }
+        public static string @C8 { get { throw A.OTWB.Hidden(); } }
+        public static string @C9 { get { throw A.OTWB.Hidden(); } }
+        public static string @C10 { get { throw A.OTWB.Hidden(); } }
+        public static string @C11 { get { throw A.OTWB.Hidden(); } }
+        public static string @C12 { get { throw A.OTWB.Hidden(); } }
+        public static string @C13 { get { throw A.OTWB.Hidden(); } }
+        public static string @R0 { get { throw A.OTWB.Hidden(); } }
+        public static string @R1 { get { throw A.OTWB.Hidden(); } }
+        public static string @R2 { get { throw A.OTWB.Hidden(); } }
+        public static string @R3 { get { throw A.OTWB.Hidden(); } }
+        public static string @R4 { get { throw A.OTWB.Hidden(); } }
+        public static string @R5 { get { throw A.OTWB.Hidden(); } }
+        public static string @R6 { get { throw A.OTWB.Hidden(); } }
+        public static string @R7 { get { throw A.OTWB.Hidden(); } }
+        public static string @R8 { get { throw A.OTWB.Hidden(); } }
+        public static string @R9 { get { throw A.OTWB.Hidden(); } }
+        public static string @S0 { get { throw A.OTWB.Hidden(); } }
+        public static string @S1 { get { throw A.OTWB.Hidden(); } }
+        public static string @S2 { get { throw A.OTWB.Hidden(); } }
+        public static string @S3 { get { throw A.OTWB.Hidden(); } }
+        public static string @T0 { get { throw A.OTWB.Hidden(); } }
+        public static string @T1 { get { throw A.OTWB.Hidden(); } }
+        public static string @T2 { get { throw A.OTWB.Hidden(); } }
+        public static string @Q0 { get { throw A.OTWB.Hidden(); } }
+        public static string @Q1 { get { throw A.OTWB.Hidden(); } }
+        public static string @I2 { get { throw A.OTWB.Hidden(); } }
+        public static string @I3 { get { throw A.OTWB.Hidden(); } }
+        public static string @O { get { throw A.OTWB.Hidden(); } }
+        public static string @Y { get { throw A.OTWB.Hidden(); } }
+        public static string @False { get { throw A.OTWB.Hidden(); } }
+        public static string @DBNullValue { get { throw A.OTWB.Hidden(); } }
+        public static string @tagColumnValues { get { throw A.OTWB.Hidden(); } }
+        public static string @tblAffidavitFee { get { throw A.OTWB.Hidden(); } }
+        public static string @tblAffidavitPayment { get { throw A.OTWB.Hidden(); } }
+
         /// <summary>Messages of the row checks before an update.</summary>
         public const string MsgUpdateCheckError = "The record was not found.";
         public const string MsgDBVersionConflict = "The record was changed by another user. Please reload it.";

@@ -10,5 +10,17 @@ namespace ErpWeb.Services.Models
         {
             Admin = 1
         }
+
+        /// <summary>Relationships between two users (CRUD.263.cs).</summary>
+        public enum Relationship
+        {
+            PeerToPeer = 1
+        }
+
+        /// <summary>Kinds of reporting line between two users (CRUD.263.cs).</summary>
+        public enum ReportingType
+        {
+            DirectReporting = 1
+        }
     }
 }

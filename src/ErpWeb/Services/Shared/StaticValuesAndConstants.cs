@@ -7,5 +7,6 @@ namespace ErpWeb.Services.Models
     {
         public const string SP_FsPos_Search = "FsPos_Search";
         public const string SP_FsOwner_Search = "FsOwner_Search";
+        public const string SP_FsCard_Search = "FsCard_Search";
     }
 }

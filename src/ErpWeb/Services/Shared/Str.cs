@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     /// <summary>Column names read by DTO.QualificationAttachment.cs.</summary>
-    public static class Str
+    public static partial class Str
     {
         public const string EntryID = "EntryID";
         public const string ProjectFK = "ProjectFK";

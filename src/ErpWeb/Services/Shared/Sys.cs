@@ -7,6 +7,7 @@ namespace ErpWeb.Services.MyCode
         public const string SqlScripObt = "EXEC ";
 
         public const string InsuranceSubscription_Sel = "Sys.InsuranceSubscription_Sel";
+        public const string InsuranceRatingItem_Search = "Sys.InsuranceRatingItem_Search";
 
         /// <summary>The data procedure (its name as a string) and the data procedures of single entities.</summary>
         public static readonly DataSPNames DataSP = new DataSPNames();

@@ -4,5 +4,7 @@ namespace ErpWeb.Services.Models
     public static class SysDataSPs
     {
         public const string API = "API";
+        /// <summary>The data procedure of ExamScoreGrade (ExamScoreGrade.cs), read by ExamScoreGrade_Search.cs.</summary>
+        public const string _Erp__ExamScoreGrade = "uspExamScoreGrade";
     }
 }

@@ -9,5 +9,6 @@ namespace ErpWeb.Services.Models
         public const string CourtFilingFeeCourtFilingFeeFK = "SELECT * FROM tbCourtFilingFee WHERE EntryID = ";
         public const string BankAccountBankAccountFK = "SELECT * FROM tbBankAccount WHERE EntryID = ";
         public const string CurrencyCurrencyFK = "SELECT * FROM tbCurrency WHERE EntryID = ";
+        public const string CustomerPaidBy = "SELECT * FROM tbCustomer WHERE EntryID = ";
     }
 }

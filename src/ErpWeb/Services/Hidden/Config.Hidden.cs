@@ -1,0 +1,11 @@
+// Hidden strings of the program that CRUD.121.cs takes by coded name (Config.R, Config.Far, Config.Raz). They are declared only
+// so that their callers compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	public partial class Config
+	{
+		internal static string @R { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @Far { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @Raz { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
+}

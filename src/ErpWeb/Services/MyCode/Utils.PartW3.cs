@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>The schema before the names of the data procedures, with its dot (WsUbnAccountStmt_Search.cs).</summary>
+        public const string ErpSPConfig = "dbo.";
+
+        /// <summary>The format of the dates in the notifications (BusinessLogic.234.cs).</summary>
+        public const string DATE_FORMAT = "dd-MMM-yyyy";
+
+        /// <summary>The culture of the SQL literals (CRUD.1836.cs).</summary>
+        public static readonly System.Globalization.CultureInfo _InvC = System.Globalization.CultureInfo.InvariantCulture;
+
+        /// <summary>The text of a filter parameter that stands for no filter (CRUD.223.cs).</summary>
+        public const string WILD_NULL = "null";
+
+        /// <summary>The SQL values of a bit column (CRUD.1217.cs, CRUD_Category.cs).</summary>
+        public enum BooleanIntegers
+        {
+            False = 0,
+            True = 1
+        }
+
+        /// <summary>The id of the signed-in user: the NameIdentifier claim of the identity (BusinessLogic.*.4.cs).</summary>
+        public static string GetUserId(this System.Security.Principal.IIdentity identity)
+        {
+            System.Security.Claims.ClaimsIdentity claims = identity as System.Security.Claims.ClaimsIdentity;
+            System.Security.Claims.Claim claim = claims == null ? null : claims.FindFirst(System.Security.Claims.ClaimTypes.NameIdentifier);
+            return claim == null ? null : claim.Value;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// The stored procedures of the searches, named after the search (CaseDefendant_Search.cs).
+namespace Globals
+{
+	public static partial class SysData
+	{
+		public const string CaseDefendant_Search = "CaseDefendant_Search";
+	}
+}

@@ -1,0 +1,9 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>User roles as the callers check them: by name (CRUDNotifyEmail.cs) and by number (UserRole column, CRUD.727.cs).</summary>
+    public enum UserRoles
+    {
+        FinanceManager = 1,
+        Muhasebe = 2
+    }
+}
