@@ -157,10 +157,10 @@ namespace ErpWeb.Services.Models
      
         #region 9: Data Source Options
         
+        #if REPEAT // built in BankTransactionBeneficiary_Search.2.cs (its field _sysData_SP)
         private string _SysDataSP = MyCode._SysDataSP.BankTransactionBeneficiary;
         
         // Data Source - Stored Procedure (SP)
-        #if REPEAT // built in BankTransactionBeneficiary_Search.2.cs
         public string SysDataSP { 
 			private get
             { return _SysDataSP; }

@@ -165,7 +165,18 @@ namespace ErpWeb.Services.Models
         public string BillingServiceDescription { get; set; }
         public string BillingServiceName { get; set; }
         public decimal ChargeAmount { get; set; }
+        public string ChargeBasis { get; set; }
         public int? CurrencyFK { get; set; }
+
+        [ForeignKey("CurrencyFK")]
+        public virtual Currency CurrencyCurrencyFK {
+            get {
+                if(CurrencyFK >= 1)
+                    return _currencyCurrencyFK??(_currencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK)[0]);
+                return null;
+            }
+        }
+        private Currency _currencyCurrencyFK;
         public int? DebtorGlSetupObjectFK { get; set; }
         public decimal? MaxChargeAmount { get; set; }
         public int? MaxValue { get; set; }

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
                         MessageBody += "<strong><u>ShopLocationAttachment</strong></u><br>";
 
-                        string _APSPath = HttpContext.Current.Server.MapPath(ErpWeb.Entities.Services.AttachmentPath);
+                        string _APSPath = HttpContext.Current.Server.MapPath(Constants.AttachmentPath);
                         string HostURL = HttpContext.Current.Request.Url.Scheme + Uri.SchemeDelimiter + HttpContext.Current.Request.Url.Authority + "/";
                         // Backslashes become forward slashes so the Windows path segments form a
                         // valid URL.

@@ -95,13 +95,13 @@ namespace ErpWeb.Services.Models
                 if (_CrudAction == Utils.CrudAction.Delete) _Body += "Updated By : " + _CacCompanyLien.UpdatedBy + "<br />";
                 _Body += "Cac Company : " + _CacCompanyLien.CacCompanyFK + "<br />";
                 _Body += "Lien Type : " + _CacCompanyLien.LienTypeFK + "<br />";
-                _Body += "Lien Start Date : " + _CacCompanyLien.LienStartDate.ToString("dd/MM/yyyy") + "<br />";
+                _Body += "Lien Start Date : " + _CacCompanyLien.LienStartDate?.ToString("dd/MM/yyyy") + "<br />";
                 if (_CacCompanyLien.LienEndDate.HasValue) _Body += "Lien End Date : " + _CacCompanyLien.LienEndDate.Value.ToString("dd/MM/yyyy") + "<br />";
                 if (_CacCompanyLien.ShareholdersApprovalFK.HasValue) _Body += "Shareholders Approval : " + _CacCompanyLien.ShareholdersApprovalFK.Value.ToString("0") + "<br />";
                 if (_CacCompanyLien.BodApproval.HasValue) _Body += "Bod Approval : " + _CacCompanyLien.BodApproval.Value.ToString("0") + "<br />";
                 // The "hh" format is a 12-hour clock with no AM/PM marker, so 14:05 and 02:05 both
                 // print as 02:05.
-                _Body += "Filing Date : " + _CacCompanyLien.FilingDate.ToString("dd/MM/yyyy hh:mm") + "<br />";
+                _Body += "Filing Date : " + _CacCompanyLien.FilingDate?.ToString("dd/MM/yyyy hh:mm") + "<br />";
                 _Body += "Filed By : " + _CacCompanyLien.FiledBy + "<br />";
                 if (_CacCompanyLien.DateConfirmed.HasValue) _Body += "Date Confirmed : " + _CacCompanyLien.DateConfirmed.Value.ToString("dd/MM/yyyy hh:mm") + "<br />";
                 if (_CacCompanyLien.ConfirmedBy.HasValue) _Body += "Confirmed By : " + _CacCompanyLien.ConfirmedBy.Value.ToString("0") + "<br />";

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
                 body = body + "Eid: " + model.Eid + "<br>";
                 body = body + "SelectionPurposeFK: " + model.SelectionPurposeFK + "<br>";
                 body = body + "SelectedBy: " + model.SelectedBy + "<br>";
-                body = body + "DateSelected: " + model.DateSelected.ToString("dd-MMM-yyyy HH:mm:ss") + "<br>";
+                body = body + "DateSelected: " + model.DateSelected?.ToString("dd-MMM-yyyy HH:mm:ss") + "<br>";
                 // Here ConfirmedBy, ProcessedBy and ReplacementFK use their default string form,
                 // so key 7 appears as "7" rather than "7.00".
                 if (model.ConfirmedBy != null) body = body + "ConfirmedBy: " + model.ConfirmedBy + "<br>";

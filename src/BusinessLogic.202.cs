@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
                 if (action == CrudAction.Delete) body = body + RuntimeDefaultString.B(2951089) + record.UpdatedBy.ToString() + RuntimeDefaultString.B(1490130);
                 // IssuanceDateTime, ApprovedDate and InactiveDate share one format, while DocDate
                 // and OriginalDocDate share another.
-                body = body + RuntimeDefaultString.B(3140920) + record.IssuanceDateTime.ToString(RuntimeDefaultString.B(2947863)) + RuntimeDefaultString.B(1490130);
+                body = body + RuntimeDefaultString.B(3140920) + record.IssuanceDateTime?.ToString(RuntimeDefaultString.B(2947863)) + RuntimeDefaultString.B(1490130);
                 if (record.DocDate != null)
                 {
                     body = body + RuntimeDefaultString.B(3363749) + record.DocDate.Value.ToString(RuntimeDefaultString.B(2943897)) + RuntimeDefaultString.B(1490130);

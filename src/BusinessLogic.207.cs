@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
 				// Nullable .Value throws on a checklist row with no ActionByUserFK, and that
 				// exception stops this method before any mail is sent.
-				var z = (await DTO.BailRequestProcessingAction("AND BRPA.BailRequestFK = ")).Select(x => new { x.Action, x.Remarks, ActionByUserFK = x.ActionByUserFK.Value, DateCreated = x.DateCreated.ToString("dd MMM yyyy h:m:s tt") });
+				var z = (await DTO.BailRequestProcessingAction("AND BRPA.BailRequestFK = ")).Select(x => new { x.Action, x.Remarks, ActionByUserFK = x.ActionByUserFK.Value, DateCreated = x.DateCreated?.ToString("dd MMM yyyy h:m:s tt") });
 
 				EmailBody += HtmlTableFromList(z
 					, "width='95%'; font-family:ariel; font-size:11pt"

@@ -236,10 +236,10 @@ namespace ErpWeb.Services.Models
                 message += "(HearingDate = " + caseHearing.HearingDate.ToString("dd/MM/yyyy") + ")<p>";
                 // The escaped colon is needed because TimeSpan custom formats treat an unescaped
                 // ":" as an error. A 9.5-hour value prints as 09:30.
-                message += "(HearingTime = " + caseHearing.HearingTime.ToString(@"hh\:mm") + ")<p>";
+                message += "(HearingTime = " + caseHearing.HearingTime?.ToString(@"hh\:mm") + ")<p>";
                 if (caseHearing.HearingEndTime != null) message += "(HearingEndTime = " + caseHearing.HearingEndTime.Value.ToString(@"hh\:mm") + ")<p>";
-                message += "(BatchingTime = " + caseHearing.BatchingTime.ToString(@"hh\:mm") + ")<p>";
-                message += "(BatchingEndTime = " + caseHearing.BatchingEndTime.ToString(@"hh\:mm") + ")<p>";
+                message += "(BatchingTime = " + caseHearing.BatchingTime?.ToString(@"hh\:mm") + ")<p>";
+                message += "(BatchingEndTime = " + caseHearing.BatchingEndTime?.ToString(@"hh\:mm") + ")<p>";
                 // Comments is always added and encoded, so a null comment shows up as an empty
                 // value.
                 message += "(Comments = " + HttpUtility.HtmlEncode(caseHearing.Comments) + ")<p>";

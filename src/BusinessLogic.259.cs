@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 
                 EmailSubject = EmailSubject + A.OTWB.B(3046037) + ENTITY.EmployeeFK + A.OTWB.B(9525) + ENTITY.EmployeeEmployeeFK.FirstName + A.OTWB.B(2155) + ((ENTITY.EmployeeEmployeeFK.MiddleName != null) ? (ENTITY.EmployeeEmployeeFK.MiddleName + A.OTWB.B(2155)) : "") + ENTITY.EmployeeEmployeeFK.LastName + A.OTWB.B(1490131);
                 EmailSubject = EmailSubject + A.OTWB.B(3046058) + ENTITY.EmployeeFK2 + A.OTWB.B(9525) + ENTITY.EmployeeEmployeeFK2.FirstName + A.OTWB.B(2155) + ((ENTITY.EmployeeEmployeeFK2.MiddleName != null) ? (ENTITY.EmployeeEmployeeFK2.MiddleName + A.OTWB.B(2155)) : "") + ENTITY.EmployeeEmployeeFK2.LastName + A.OTWB.B(1490131);
-                EmailSubject = EmailSubject + A.OTWB.B(3581979) + ENTITY.MarriageDate.ToString(A.OTWB.B(2953735)) + A.OTWB.B(1490131);
+                EmailSubject = EmailSubject + A.OTWB.B(3581979) + ENTITY.MarriageDate?.ToString(A.OTWB.B(2953735)) + A.OTWB.B(1490131);
                 EmailSubject = EmailSubject + A.OTWB.B(3581988) + ENTITY.DivorceDate.ToString(A.OTWB.B(2953735)) + A.OTWB.B(1490131);
 
                 if (ENTITY.SysRef != null)

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 						+ (_BusinessObject.EmployeeEmployeeFK.MiddleName != null ? HttpUtility.HtmlEncode(_BusinessObject.EmployeeEmployeeFK.MiddleName) + " " : "")
 						+ HttpUtility.HtmlEncode(_BusinessObject.EmployeeEmployeeFK.LastName) + "<br/>";
 
-				if (_BusinessObject.TelephoneNumber.HasValue) strMailBody += nameof(_BusinessObject.TelephoneNumber) + ": " + _BusinessObject.TelephoneNumber + "<br/>";
+				if (!string.IsNullOrEmpty(_BusinessObject.TelephoneNumber)) strMailBody += nameof(_BusinessObject.TelephoneNumber) + ": " + _BusinessObject.TelephoneNumber + "<br/>";
 				if (_BusinessObject.FuelTypeFK.HasValue) strMailBody += nameof(_BusinessObject.FuelTypeFK) + ": " + _BusinessObject.FuelTypeFK.Value + "<br/>";
 				if (_BusinessObject.GoodsReceivedNotesFK.HasValue) strMailBody += nameof(_BusinessObject.GoodsReceivedNotesFK) + ": " + _BusinessObject.GoodsReceivedNotesFK.Value + "<br/>";
 
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
 
 					// InitiatedBy and UpdatedBy are nullable values here, so they are listed only
 					// when set and need no HTML encoding.
-					if (_BusinessObject.InitiatedBy.HasValue) strMailBody += nameof(_BusinessObject.InitiatedBy) + ": " + _BusinessObject.InitiatedBy.Value + "<br/>";
+					if (!string.IsNullOrEmpty(_BusinessObject.InitiatedBy)) strMailBody += nameof(_BusinessObject.InitiatedBy) + ": " + _BusinessObject.InitiatedBy + "<br/>";
 					if (_BusinessObject.UpdatedBy.HasValue) strMailBody += nameof(_BusinessObject.UpdatedBy) + ": " + _BusinessObject.UpdatedBy.Value + "<br/>";
 
 				}

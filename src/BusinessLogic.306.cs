@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                 bodyText += "<tr><th style='width:150px;text-align:left;'>StaffLoanDetail FK: </th><td>" + StaffLoanRepmt.StaffLoanDetailFK + "</td></tr>";
                 // Principal is always shown. Interest and the other nullable fields get a row only
                 // when they have a value.
-                bodyText += "<tr><th valign='top' style='width:150px;text-align:left;'>Principal Amount: </th><td>" + StaffLoanRepmt.PrincipalAmount.ToString("#,##0.00") + "</td></tr>";
+                bodyText += "<tr><th valign='top' style='width:150px;text-align:left;'>Principal Amount: </th><td>" + StaffLoanRepmt.PrincipalAmount?.ToString("#,##0.00") + "</td></tr>";
                 if (StaffLoanRepmt.InterestAmount != null) bodyText += "<tr><th valign='top' style='width:150px;text-align:left;'>Interest Amount: </th><td>" + StaffLoanRepmt.InterestAmount.Value.ToString("#,##0.00") + "</td></tr>";
                 // Needs CurrencyCurrencyFK loaded whenever CurrencyFK is set, as in the loan
                 // request version.

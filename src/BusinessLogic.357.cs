@@ -38,9 +38,8 @@ namespace ErpWeb.Services.Models
                 Content += @"Courier Customer FK = " + c.CourierCustomerFK.ToString() + @"<br>";
                 Content += @"Date Requested FK = " + c.DateRequestedFK.ToString() + @"<br>";
                 Content += @"Is Priority? = " + c.IsPriority.ToString() + @"<br>";
-                // The null check already holds, so the DateTime.Now fallback only unwraps the
-                // nullable and is never used.
-                if (c.DateConfirmedFK != null) Content += @"Date Confirmed FK = " + (c.DateConfirmedFK ?? DateTime.Now).ToString("yyyy-MM-dd") + @"<br>";
+                // The null check already holds, so Value only unwraps the nullable key.
+                if (c.DateConfirmedFK != null) Content += @"Date Confirmed FK = " + c.DateConfirmedFK.Value.ToString() + @"<br>";
                 // Free-text fields are HTML-encoded because they go straight into the markup;
                 // numbers and dates are added as they are.
                 if (c.PaymentRef != null) Content += @"Payment Ref = " + HttpUtility.HtmlEncode(c.PaymentRef) + @"<br>";

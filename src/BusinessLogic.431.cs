@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Delete) Title += " DeletedBy:" + HtmlText(data.UpdatedBy) + "<br />";
                 // Name and Description are always listed. A null one prints as an empty value
                 // instead of being left out like SysRef.
-                Title += " Name:" + HtmlText(data.Name) + "<br />";
+                Title += " Name:" + HtmlText(data.SkillsName) + "<br />";
                 Title += " Description:" + HtmlText(data.Description) + "<br />";
                 if (data.SysRef != null) Title += " SysRef:" + HtmlText(data.SysRef) + "<br />";
 

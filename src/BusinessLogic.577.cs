@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
                 strEmailMessage                                                 += "     <li style='padding:3px'>InvoiceItemFK:" + billedStockItem.InvoiceItemFK.ToString() + "</li>";
 
-                strEmailMessage                                                 += "     <li style='padding:3px'>DateStarted:" + billedStockItem.DateStarted.ToString("MMM-dd-yyyy") + "</li>";
+                strEmailMessage                                                 += "     <li style='padding:3px'>DateStarted:" + billedStockItem.DateStarted?.ToString("MMM-dd-yyyy") + "</li>";
                 if (billedStockItem.DateStopped.HasValue == true)
                     strEmailMessage                                             += "     <li style='padding:3px'>DateStopped:" + billedStockItem.DateStopped.Value.ToString("MMM-dd-yyyy") + "</li>";
                 if (billedStockItem.FixedAmount.HasValue == true)

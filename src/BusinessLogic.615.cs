@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                             // The link goes into a single-quoted href and is also shown as text,
                             // so it is HTML-encoded for both.
                             var encodedUrl = HttpUtility.HtmlEncode(temp);
-                            msgBody = msgBody + addRowForAttachment("", @"<a href='" + encodedUrl + "'>" + encodedUrl + "</a>");
+                            msgBody = msgBody + addRow("", @"<a href='" + encodedUrl + "'>" + encodedUrl + "</a>");
                         }
                     }
                 }
@@ -284,6 +284,12 @@ namespace ErpWeb.Services.Models
             {
                 await Utils.SendSMS(smsTo, "Budget Applied for " + client + ".", "", "9421", "", "");
             }
+        }
+
+        /// <summary>A row of the notification table: the label in the first cell, the value (already encoded where it is text) in the second.</summary>
+        private static string addRow(string label, string value)
+        {
+            return "<tr><td>" + label + "</td><td>" + value + "</td></tr>";
         }
     }
 }

@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
                 if (action == ErpWeb.Services.MyCode.Utils.CrudAction.Create) body = body + "CreatedAt: " + row.CreatedAt + "<br>";
                 if (action == ErpWeb.Services.MyCode.Utils.CrudAction.Edit) body = body + "UpdatedAt: " + row.UpdatedAt + "<br>";
                 if (action == ErpWeb.Services.MyCode.Utils.CrudAction.Delete) body = body + "DeletedAt: " + row.UpdatedAt + "<br>";
-                if (row.NoncorporateNoncorporateFK != null) body += "NoncorporateNoncorporateFK: " + row.NoncorporateNoncorporateFK.Value.ToString("#0.##") + "<br>";
+                if (row.NoncorporateNoncorporateFK != null) body += "NoncorporateNoncorporateFK: " + row.NoncorporateFK.ToString("#0.##") + "<br>";
 
                 //-----------------send mail
                 string fromEmail = toEmails;

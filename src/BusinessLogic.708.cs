@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
                 if (_action == CrudAction.Delete) _debugInfo = _debugInfo + OTWB.B(2951089) + _passed.UpdatedBy.ToString() + OTWB.B(1490130);
                 _debugInfo = _debugInfo + OTWB.B(2953181) + _passed.PensionerFK.ToString() + OTWB.B(1490130);
                 _debugInfo = _debugInfo + OTWB.B(2953190) + _passed.CustomerVerifiedByFK.ToString() + OTWB.B(1490130);
-                _debugInfo = _debugInfo + OTWB.B(2953201) + _passed.VerificationDate.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
+                _debugInfo = _debugInfo + OTWB.B(2953201) + _passed.VerifiedOn.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
                 // HtmlEncode returns null for null Notes, and concatenating null adds nothing, so
                 // this row is always present, empty when there are no notes.
                 _debugInfo = _debugInfo + OTWB.B(2955411) + HttpUtility.HtmlEncode(_passed.Notes) + OTWB.B(1490130);

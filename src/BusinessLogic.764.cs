@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
          // The customer is checked only when IssuedBy has a value. The end user is not mandatory
          // and the account-parties condition is off.
          if (r.IssuedBy is object)
-            await CommonBusinessLogic.ValidateCustomer(r.CorporateIssuedBy, isEndUserMandatory: false, isAccountPartiesCondition: false);
+            await CommonBusinessLogic.ValidateCustomer(r.CorporateIssuedBy, false, false);
       }
 
       static async Task ValidateVehicleTestAttachment(VehicleTestAttachment r, CrudAction crudAction)

@@ -187,10 +187,10 @@ namespace ErpWeb.Services.Models
 
                 message = message + " CustomerContractAwardedBy: " + record.CustomerContractAwardedBy + " <br>";
                 if (record.ContractRef != null) message = message + " ContractRef: " + record.ContractRef + " <br>";
-                message = message + " ContractAmount: " + record.ContractAmount.ToString("N") + " <br>";
-                message = message + " ContractPercentage: " + record.ContractPercentage.ToString("N") + " <br>";
+                message = message + " ContractAmount: " + record.ContractAmount?.ToString("N") + " <br>";
+                message = message + " ContractPercentage: " + record.ContractPercentage?.ToString("N") + " <br>";
 
-                message = message + " WhtOnContractAmount: " + record.WhtOnContractAmount.ToString("N") + " <br>";
+                message = message + " WhtOnContractAmount: " + record.WhtOnContractAmount?.ToString("N") + " <br>";
                 if (record.Description != null) message = message + " Description: " + record.Description + " <br>";
                 if (record.SysRef != null) message = message + " SysRef: " + record.SysRef + " <br>";
                 string toAddress = emailAddress;

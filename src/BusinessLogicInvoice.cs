@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
                 // space are added only when the middle name is not null.
                 EmailMessage = EmailMessage + "EmployeeFK = " + dataItem.EmployeeFK.ToString() + " (" + HttpUtility.HtmlEncode(dataItem.EmployeeEmployeeFK.FirstName) + " " + (dataItem.EmployeeEmployeeFK.MiddleName != null ? HttpUtility.HtmlEncode(dataItem.EmployeeEmployeeFK.MiddleName) + " " : "") + HttpUtility.HtmlEncode(dataItem.EmployeeEmployeeFK.LastName) + ";";
 
-                if (dataItem.TelephoneNumber.HasValue) EmailMessage = EmailMessage + "TelephoneNumber = " + dataItem.TelephoneNumber.ToString() + ";";
+                if (!string.IsNullOrEmpty(dataItem.TelephoneNumber)) EmailMessage = EmailMessage + "TelephoneNumber = " + dataItem.TelephoneNumber.ToString() + ";";
 
                 if (dataItem.FuelTypeFK.HasValue) EmailMessage = EmailMessage + "FuelTypeFK = " + dataItem.FuelTypeFK.Value.ToString("G") + ";";
                 if (dataItem.GoodsReceivedNotesFK.HasValue) EmailMessage = EmailMessage + "GoodsReceivedNoteFK = " + dataItem.GoodsReceivedNotesFK.Value.ToString("G") + ";";

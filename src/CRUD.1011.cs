@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var dr = await MyCode.Utils.ExecSQLReader("tblCourseAssignments", FieldList.Substring(2), FieldValues.Substring(5).Replace("=nullModel,", "=null,"));
+                var dr = await MyCode.Utils.K("tblCourseAssignments", FieldList.Substring(2), FieldValues.Substring(5).Replace("=nullModel,", "=null,"));
                 result = DTO.CourseAssignmentResult(dr);
             }
             return result;
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             }
             temp += " AND CourseAssignmentID=" + v2;
 
-            int affectedRows = await MyCode.Utils.ExecSQLNonQuery("tblCourseAssignments", temp.Substring(5).Replace("=nullModel,", "=null,"));
+            int affectedRows = await MyCode.Utils.M("tblCourseAssignments", temp.Substring(5).Replace("=nullModel,", "=null,"));
             result = affectedRows;
             return result;
         }

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             v = "null"; C2 = C2 + ", UpdatedOn"; vz = vz + ", " + v; C1 = C1 + ", UpdatedOn = " + v;
             v = "0"; C2 = C2 + ", IsDeleted"; vz = vz + ", " + v; C1 = C1 + ", IsDeleted = " + v;
 
-            reader = await ErpWeb.Services.MyCode.Utils.NonQueryStoredProcedureAsync("QuestionBankAttachment", C2.Substring(2), vz.Substring(2), C1.Substring(2), strNewVals.Substring(5).Replace("'null'", "null"));
+            reader = await ErpWeb.Services.MyCode.Utils.I("QuestionBankAttachment", C2.Substring(2), vz.Substring(2), C1.Substring(2), strNewVals.Substring(5).Replace("'null'", "null"));
             return DTO.QuestionBankAttachment(reader);
         }
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
 
             if (C1 == "") return null;
-            reader = await ErpWeb.Services.MyCode.Utils.NonQueryStoredProcedureAsync("QuestionBankAttachment", C1.Substring(2), strNewVals.Substring(5).Replace("'null'", "null"));
+            reader = await ErpWeb.Services.MyCode.Utils.K("QuestionBankAttachment", C1.Substring(2), strNewVals.Substring(5).Replace("'null'", "null"));
             return DTO.QuestionBankAttachment(reader);
         }
 
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strEntryID)) strEntryID = "null";
             C = C + " AND EntryID = " + strEntryID;
 
-            res = await ErpWeb.Services.MyCode.Utils.NonQueryStoredProcedureNonSelectAsync("QuestionBankAttachment", C.Substring(5).Replace("'null'", "null"));
+            res = await ErpWeb.Services.MyCode.Utils.M("QuestionBankAttachment", C.Substring(5).Replace("'null'", "null"));
             return res;
         }
 

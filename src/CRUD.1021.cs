@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             string SqlFilter = ""; string ValToSave;
             ValToSave = ErpWeb.Services.MyCode.Utils.valNull(input.EntryID.ToString(CultureInfo.InvariantCulture), true); SqlFilter = SqlFilter + "AND [EntryID] = " + ValToSave;
             ValToSave = ErpWeb.Services.MyCode.Utils.valNull(input.SysRowVersion.ToString(CultureInfo.InvariantCulture), true); SqlFilter = SqlFilter + " AND [SysRowVersion] = " + ValToSave;
-            return await ErpWeb.Services.MyCode.Utils.J("DELETE FROM StudentAppraisalCriteria WHERE 1 = 1 " + SqlFilter.Substring(4), input.EntryID.ToString());
+            return await ErpWeb.Services.MyCode.Utils.GetExecAsync("DELETE FROM StudentAppraisalCriteria WHERE " + SqlFilter.Substring(4));
         }
     }
 }

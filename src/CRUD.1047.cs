@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             string sqlText="", Col="",check="",Val="",st3="";
             check = Utils.valNull(C.FormqFK.ToString(CultureInfo.InvariantCulture), true);st3+= " and FormqFK = " + check;Col+= ", FormqFK";Val+= ", " + check;sqlText +=  ", FormqFK = "  +  check;
             check = Utils.valNull(C.ItemDescription);st3+= " and ItemDescription = " + check;Col+= ", ItemDescription";Val+= ", " + check;sqlText +=  ", ItemDescription = "  +  check;
-            check = Utils.valNull(C.Quantity.ToString(CultureInfo.InvariantCulture), true);Col+= ", Quantity";Val+= ", " + check;sqlText +=  ", Quantity = "  +  check;
+            check = Utils.valNull(C.Quantity?.ToString(CultureInfo.InvariantCulture), true);Col+= ", Quantity";Val+= ", " + check;sqlText +=  ", Quantity = "  +  check;
             check = Utils.valNull(C.UnitsOfMeasureFK.ToString(), true);Col+= ", UnitsOfMeasureFK";Val+= ", " + check;sqlText +=  ", UnitsOfMeasureFK = "  +  check;
             check = Utils.valNull(C.UnitCost.ToString(), true);Col+= ", UnitCost";Val+= ", " + check;sqlText +=  ", UnitCost = "  +  check;
             check = Utils.valNull(C.IsDiscount.ToString(CultureInfo.InvariantCulture), true);Col+= ", IsDiscount";Val+= ", " + check;sqlText +=  ", IsDiscount = "  +  check;

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                     DataTable _DTCC = await Utils.GetDTAsync("EXECUTE [spWeb_ERP_Validate_ChangeAccess_OwnershipChangeType]" +
                         "@provider = " + _IQOCT.UpdatedBy.Value.ToString() +
                         ",@operator = " + _DBOCT.CreatedBy.Value.ToString() +
-                        "", dbGlobal: false, "", "");
+                        "", false, "", "");
 
                     if (_DTCC == null || _DTCC.Rows.Count == 0 || _DTCC.Rows[0][0].ToString() == "0")
                     {

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             CustomSQLCol += ", IsDeleted";
             CustomSQLUpd += ", IsDeleted=" + val;
 
-            var dr = await Utils.I(Tables.PlateLicenseType, CustomSQLCol.Substring(2), CustomSQLVal.Substring(2), CustomSQLUpd.Substring(2), CustomSQLWhere.Substring(5).Replace(" and ", " where "));
+            var dr = await Utils.I(DBTables.PlateLicenseType, CustomSQLCol.Substring(2), CustomSQLVal.Substring(2), CustomSQLUpd.Substring(2), CustomSQLWhere.Substring(5).Replace(" and ", " where "));
             return DTO.PlateLicenseType(dr);
         }
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             EntryID = m1.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = "0";
             CustomSQLUpd += " and EntryID=" + EntryID;
-            int GenID = await Utils.M(Tables.PlateLicenseType, CustomSQLUpd.Substring(5).Replace(" and ", " where "));
+            int GenID = await Utils.M(DBTables.PlateLicenseType, CustomSQLUpd.Substring(5).Replace(" and ", " where "));
             return GenID;
         }
 
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             if (valIsDeleted != valIsDeleted2) CustomSQLUpd += ", IsDeleted=" + valIsDeleted;
             if (CustomSQLUpd == "") return null;
             // if pass validation, commit update
-            var dr = await Utils.K(Tables.PlateLicenseType, CustomSQLUpd.Substring(2), CustomSQLWhere.Substring(5).Replace(" and ", " where "));
+            var dr = await Utils.K(DBTables.PlateLicenseType, CustomSQLUpd.Substring(2), CustomSQLWhere.Substring(5).Replace(" and ", " where "));
             return DTO.PlateLicenseType(dr);
         }
         #endregion

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         #if REPEAT // built in CRUD.2.29.cs
-        public static async Task<List<SparePartCategoryList>> SparePartCategoryList(int id) => DTO.SparePartCategoryList(await Utils.RE($@"
+        public static async Task<List<SparePartCategoryList>> SparePartCategoryList(int id) => DTO.SparePartCategoryList(await Utils.V($@"
             SELECT sa.[EntryID]
                   ,sa.[DisplayOrder]
                   ,sa.[SparepartFK]
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
             if (part.ToLower() != "null" && !int.TryParse(part, out int b)) throw new Exception("Spare Part number is wrong!");
 
-            return DTO.SparePartCategoryList(await Utils.RE($@"
+            return DTO.SparePartCategoryList(await Utils.V($@"
             SELECT sa.[EntryID]
                   ,sa.[DisplayOrder]
                   ,sa.[SparepartFK]
@@ -64,15 +64,15 @@ namespace ErpWeb.Services.Models
               WHERE sa.IsDeleted = 0 and sc.EntryID={cat} and s.EntryID = {part}"));
         }
 
-        public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, int skip, int take) => DTO.SparePartCategoryList(await Utils.RE(Models.SparePartCategoryList.ALL(cat, skip, take)));
+        public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, int skip, int take) => DTO.SparePartCategoryList(await Utils.V(Models.SparePartCategoryList.ALL(cat, skip, take)));
 
         #if REPEAT // built in CRUD.1112.cs
         public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, string field, int value, int skip, int take) => DTO.SparePartCategoryList(
-            await Utils.RE(SparePartCategoryList.ALL(cat, skip, take) + " and " + field + " = " + value.ToString(CultureInfo.InvariantCulture)));
+            await Utils.V(SparePartCategoryList.ALL(cat, skip, take) + " and " + field + " = " + value.ToString(CultureInfo.InvariantCulture)));
         #endif
 
         public static async Task<List<SparePartCategoryList>> SparePartCategoryList(string cat, int skip, int take, string ord) => DTO.SparePartCategoryList(
-            await Utils.RE(Models.SparePartCategoryList.ALL(cat, skip, take) + ord));
+            await Utils.V(Models.SparePartCategoryList.ALL(cat, skip, take) + ord));
 
         public static async Task<List<SparepartModel>> POST(SparepartModel item)
         {

@@ -88,6 +88,12 @@ namespace ErpWeb.Services.Models
             return await Utils.M("SqlChangeDeleteDetails", sql.Substring(5).Replace(", =", "="));
         }
 
+        /// <summary>The row of table SqlChangeDeleteDetails whose EntryID is given (CheckRecord).</summary>
+        public async static Task<List<SqlChangeDeleteDetails>> SqlChangeDeleteDetails(int EntryID)
+        {
+            return DTO.SqlChangeDeleteDetails(await Utils.V("SELECT * FROM SqlChangeDeleteDetails WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
+
         async static Task<SqlChangeDeleteDetails> CheckRecord(SqlChangeDeleteDetails db)
         {
             List<SqlChangeDeleteDetails> L = await SqlChangeDeleteDetails(db.EntryID);

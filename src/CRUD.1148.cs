@@ -30,11 +30,11 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(E, Utils.CrudAction.Create);
             string c = "", f = "", v = "", fv = "", S = "";
             v = Utils.valNull(E.PlateNumberFull); c = c + " AND PlateNumberFull=" + v; f += ", PlateNumberFull"; fv += ", " + v; S = S + ", PlateNumberFull=" + v;
-            v = Utils.valNull(E.IssuedBy.ToString(), isnb: true); c = c + " AND IssuedBy=" + v; f += ", IssuedBy"; fv += ", " + v; S = S + ", IssuedBy=" + v;
-            v = Utils.valNull(E.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture), isnb: true); c = c + " AND GarvaliaDeviceFK=" + v; f += ", GarvaliaDeviceFK"; fv += ", " + v; S = S + ", GarvaliaDeviceFK=" + v;
+            v = Utils.valNull(E.IssuedBy.ToString(), true); c = c + " AND IssuedBy=" + v; f += ", IssuedBy"; fv += ", " + v; S = S + ", IssuedBy=" + v;
+            v = Utils.valNull(E.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture), true); c = c + " AND GarvaliaDeviceFK=" + v; f += ", GarvaliaDeviceFK"; fv += ", " + v; S = S + ", GarvaliaDeviceFK=" + v;
             v = Utils.valNull(Utils.ToDateString(E.DateStopped)); f += ", DateStopped"; fv += ", " + v; S = S + ", DateStopped=" + v;
 
-            v = Utils.valNull(E.CreatedBy.ToString(), isnb: true); f += ", CreatedBy"; fv += ", " + v; S = S + ", CreatedBy=" + v;
+            v = Utils.valNull(E.CreatedBy.ToString(), true); f += ", CreatedBy"; fv += ", " + v; S = S + ", CreatedBy=" + v;
             v = Utils.valNull(Utils.ToDateString(E.CreatedOn)); f += ", CreatedOn"; fv += ", " + v; S = S + ", CreatedOn=" + v;
             v = "NULL"; f += ", UpdatedBy"; fv += ", " + v; S = S + ", UpdatedBy=" + v;
             v = "NULL"; f += ", UpdatedOn"; fv += ", " + v; S = S + ", UpdatedOn=" + v;
@@ -46,15 +46,15 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(E, Utils.CrudAction.Edit);
             string c = "", v = "", f = "", P = "";
-            v = Utils.valNull(E.EntryID.ToString(CultureInfo.InvariantCulture), isnb: true); c = c + " AND EntryID=" + v;
+            v = Utils.valNull(E.EntryID.ToString(CultureInfo.InvariantCulture), true); c = c + " AND EntryID=" + v;
             GarvaliaVehicle OldE = await CRUD.GarvaliaVehicle(E);
             v = Utils.valNull(E.PlateNumberFull); P = Utils.valNull(OldE.PlateNumberFull); if (v != P) f = f + ", PlateNumberFull=" + v;
-            v = Utils.valNull(E.IssuedBy.ToString(), isnb: true); P = Utils.valNull(OldE.IssuedBy.ToString(), isnb: true); if (v != P) f = f + ", IssuedBy=" + v;
-            v = Utils.valNull(E.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture), isnb: true); P = Utils.valNull(OldE.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture), isnb: true); if (v != P) f = f + ", GarvaliaDeviceFK=" + v;
+            v = Utils.valNull(E.IssuedBy.ToString(), true); P = Utils.valNull(OldE.IssuedBy.ToString(), true); if (v != P) f = f + ", IssuedBy=" + v;
+            v = Utils.valNull(E.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture), true); P = Utils.valNull(OldE.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture), true); if (v != P) f = f + ", GarvaliaDeviceFK=" + v;
             v = Utils.valNull(Utils.ToDateString(E.DateStopped)); P = Utils.valNull(Utils.ToDateString(OldE.DateStopped)); if (v != P) f = f + ", DateStopped=" + v;
-            v = Utils.valNull(E.UpdatedBy.ToString(), isnb: true); P = Utils.valNull(OldE.UpdatedBy.ToString(), isnb: true); if (v != P) f = f + ", UpdatedBy=" + v;
+            v = Utils.valNull(E.UpdatedBy.ToString(), true); P = Utils.valNull(OldE.UpdatedBy.ToString(), true); if (v != P) f = f + ", UpdatedBy=" + v;
             v = Utils.valNull(Utils.ToDateString(E.UpdatedOn)); P = Utils.valNull(Utils.ToDateString(OldE.UpdatedOn)); if (v != P) f = f + ", UpdatedOn=" + v;
-            v = Utils.valNull(E.IsDeleted.ToString(CultureInfo.InvariantCulture), isnb: true); P = Utils.valNull(OldE.IsDeleted.ToString(CultureInfo.InvariantCulture), isnb: true); if (v != P) f = f + ", IsDeleted=" + v;
+            v = Utils.valNull(E.IsDeleted.ToString(CultureInfo.InvariantCulture), true); P = Utils.valNull(OldE.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (v != P) f = f + ", IsDeleted=" + v;
             if (f == "")
                 return null;
             SqlDataReader RD = await Utils.K(Consts.Tbl.GarvaliaVehicle, f.Substring(2), c.Substring(5).Replace(" AND", " WHERE"));

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             }
             var sqry = "EXEC DateRequestsGet '" + orderType + "', " + providor;
 
-            var rslt = DTO.DateRequestq(await Utils.GetRdAsync(sqry));
+            var rslt = DTO.DateRequestq(await Utils.V(sqry));
             return rslt;
         }
 
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         {
             var sqry = Models.DateRequestq.ALL(orderType, orderTypeId, providorId);
 
-            var rslt = DTO.DateRequestq(await Utils.GetRdAsync(sqry));
+            var rslt = DTO.DateRequestq(await Utils.V(sqry));
             return rslt;
         }
 
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                 + " AND " + returnDateQryPart
                 + "=" + returnDateValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
-            var rslt = DTO.DateRequestq(await Utils.GetRdAsync(sqry));
+            var rslt = DTO.DateRequestq(await Utils.V(sqry));
             return rslt;
         }
 
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             var sqry = Models.DateRequestq.ALL(orderType, orderTypeId, providorId)
                 + params2;
 
-            var rslt = DTO.DateRequestq(await Utils.GetRdAsync(sqry));
+            var rslt = DTO.DateRequestq(await Utils.V(sqry));
             return rslt;
         }
 
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             sqryPrms = sqryPrms + ",IsDeleted=" + extraPrm;
             var sqry = Utils.I("PgActions", clmsName.Substring(2), sqryVal.Substring(2), sqryPrms.Substring(2)
                 , sqryCols.Substring(5).Replace(",", Utils.aND));
-            var rslt = DTO.PgActions(await Utils.GetRdAsync(sqry));
+            var rslt = DTO.PgActions(await Utils.V(sqry));
             return rslt;
         }
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (extraPrm != extraPed) { parms = parms + ",IsDeleted=" + extraPrm; }
             if (parms == "") return null;
             var sqry = Utils.K("PgActions", parms.Substring(2), whrClause.Substring(5).Replace(",", Utils.aND));
-            var rslt = DTO.PgActions(await Utils.GetRdAsync(sqry));
+            var rslt = DTO.PgActions(await Utils.V(sqry));
             return rslt;
         }
 

@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
             c1 = "";
             val = "";
             PgPayment objpayment = (await (DTO.PgPayment(global::A.OTWB.B(1493549) + obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture))))[0];
-            if (objpayment.SysRowVersion.CompareTo(obj.SysRowVersion) != 0) { throw new Exception(ErpWeb.Services.MyCode.ResCRUD.ConcurrentDBUpdate); }
+            if (objpayment.SysRowVersion.CompareTo(obj.SysRowVersion) != 0) { throw new Exception(ErpWeb.Services.Models.ResCRUD.ConcurrentDBUpdate); }
 
 
             val = Utils.valNull(obj.Id);

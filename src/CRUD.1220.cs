@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(EntryID)) { EntryID = "null"; }
             sWhere = sWhere + " AND EntryID = " + EntryID;
 
-            int rows = await Utils.ExecNonQueryAsync("OnlineJobReport", sWhere.Substring(5).Replace("<VALnull>", "null"));
+            int rows = await Utils.M("OnlineJobReport", sWhere.Substring(5).Replace("<VALnull>", "null"));
 
             return rows;
         }

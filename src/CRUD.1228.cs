@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             string SET = "";
             string WHERE = "";
 
-            GalriniaClientProjectSettings objOldGalriniaClientProjectSettings = await Model(objGalriniaClientProjectSettings);
+            GalriniaClientProjectSettings objOldGalriniaClientProjectSettings = await GalriniaClientProjectSettingsCheck(objGalriniaClientProjectSettings);
 
             string NEWVALUE = Utils.valNull(objGalriniaClientProjectSettings.EntryID.ToString(CultureInfo.InvariantCulture), true);
             WHERE = WHERE + global::A.OTWB.B(1492638) + NEWVALUE;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(objGalriniaClientProjectSettings, Utils.CrudAction.Delete);
 
             string myWhere = "";
-            await Model(objGalriniaClientProjectSettings);
+            await GalriniaClientProjectSettingsCheck(objGalriniaClientProjectSettings);
             string thisEntryId = objGalriniaClientProjectSettings.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(thisEntryId))
             {

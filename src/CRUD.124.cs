@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader dr = await Utils.ExecStoreProcedure("ReversalRequestAttachment", SPParams.Substring(2), SQLParams.Substring(5).Replace("TWRCNPCReversalRequests", "TWRCNPCReversalRequests.ReversalRequestAttachments"));
+            SqlDataReader dr = await Utils.K("ReversalRequestAttachment", SPParams.Substring(2), SQLParams.Substring(5).Replace("TWRCNPCReversalRequests", "TWRCNPCReversalRequests.ReversalRequestAttachments"));
             return DTO.ReversalRequestAttachment(dr);
         }
        
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(Value))
                 Value = "null";
             SPParams += ", @EntryID = " + Value;
-            return await Utils.ExecStoreProcedureReturn("ReversalRequestAttachment", SPParams.Substring(5).Replace("TWRCNPCReversalRequests", "TWRCNPCReversalRequests.ReversalRequestAttachments"));
+            return await Utils.M("ReversalRequestAttachment", SPParams.Substring(5).Replace("TWRCNPCReversalRequests", "TWRCNPCReversalRequests.ReversalRequestAttachments"));
         }
 
         /// <summary>
@@ -214,11 +214,11 @@ namespace ErpWeb.Services.Models
         {
             if (ParentEntryID.ToLower() != "null" && ! int.TryParse(ParentEntryID, out int num))
             {
-                throw new Exception(ErpWeb.Services.MyCode.Language.ParameterError);
+                throw new Exception(Language.ParameterError);
             }
             if (WhereLike.ToLower() != "null" && WhereLike.Length > 250)
             {
-                throw new Exception(ErpWeb.Services.MyCode.Language.WhereTooLongError);
+                throw new Exception(Language.WhereTooLongError);
             }
             SqlDataReader dr = await Utils.V("SELECT * FROM TWRCNPCReversalRequests.ReversalRequestAttachments WHERE ReversalRequestFK = " + ParentEntryID + " AND " + Utils.SingleQuotesExceptNull(WhereLike));
             return DTO.ReversalRequestAttachment(dr);

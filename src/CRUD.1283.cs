@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<CacCapitalChangeDiscount> OnValidateBeforePost_CacCapitalChangeDiscount(CacCapitalChangeDiscount o)
         {
-            var Recs = await CacCapitalChangeDiscount(o.EntryID);
+            var Recs = await CacCapitalChangeDiscount(o.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             if (Recs == null || Recs.Count != 1)
                 throw new Exception(A.OTWB.B(1492669));

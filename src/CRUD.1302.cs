@@ -36,8 +36,8 @@ namespace ErpWeb.Services.Models
                 QueryString += " AND EntryID=" + QueryStringDataL;
             }
             {
-                QueryStringDataL = valNull(MyView.PayItemFK.ToString(CultureInfo.InvariantCulture), true);
-                QueryStringDataR = valNull(MyModel.PayItemFK.ToString(CultureInfo.InvariantCulture), true);
+                QueryStringDataL = valNull(MyView.PayItemFK.ToString(), true);
+                QueryStringDataR = valNull(MyModel.PayItemFK.ToString(), true);
                 if (QueryStringDataL != QueryStringDataR)
                     QueryStringData += ", PayItemFK=" + QueryStringDataL;
             }

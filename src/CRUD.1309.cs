@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             string zData = "";
             string cResult = "";
             string dResult = "";
-            zData = model2.AddressStateFK.ToString(CultureInfo.InvariantCulture).valNull(true); bResult += " AND AddressStateFK = " + zData; cResult += ", " + zData; aResult += ", AddressStateFK"; dResult += ", AddressStateFK = " + zData; zData = model2.LocalGovtArea.valNull(); bResult += " AND LocalGovtArea = " + zData; cResult += ", " + zData; aResult += ", LocalGovtArea"; dResult += ", LocalGovtArea = " + zData; zData = model2.Notes.valNull(); cResult += ", " + zData; aResult += ", Notes"; dResult += ", Notes = " + zData; zData = model2.CreatedBy.ToString().valNull(true); cResult += ", " + zData; aResult += ", CreatedBy"; dResult += ", CreatedBy = " + zData; zData = model2.CreatedOn.ToDateString().valNull(); cResult += ", " + zData; aResult += ", CreatedOn"; dResult += ", CreatedOn = " + zData; zData = "null"; cResult += ", " + zData; aResult += ", UpdatedBy"; dResult += ", UpdatedBy = " + zData; zData = "null"; cResult += ", " + zData; aResult += ", UpdatedOn"; dResult += ", UpdatedOn = " + zData; zData = "0"; cResult += ", " + zData; aResult += ", IsDeleted"; dResult += ", IsDeleted = " + zData; SqlDataReader dr = await Utils.I(
+            zData = model2.AddressStateFK.ToString().valNull(true); bResult += " AND AddressStateFK = " + zData; cResult += ", " + zData; aResult += ", AddressStateFK"; dResult += ", AddressStateFK = " + zData; zData = model2.LocalGovtArea.valNull(); bResult += " AND LocalGovtArea = " + zData; cResult += ", " + zData; aResult += ", LocalGovtArea"; dResult += ", LocalGovtArea = " + zData; zData = model2.Notes.valNull(); cResult += ", " + zData; aResult += ", Notes"; dResult += ", Notes = " + zData; zData = model2.CreatedBy.ToString().valNull(true); cResult += ", " + zData; aResult += ", CreatedBy"; dResult += ", CreatedBy = " + zData; zData = model2.CreatedOn.ToDateString().valNull(); cResult += ", " + zData; aResult += ", CreatedOn"; dResult += ", CreatedOn = " + zData; zData = "null"; cResult += ", " + zData; aResult += ", UpdatedBy"; dResult += ", UpdatedBy = " + zData; zData = "null"; cResult += ", " + zData; aResult += ", UpdatedOn"; dResult += ", UpdatedOn = " + zData; zData = "0"; cResult += ", " + zData; aResult += ", IsDeleted"; dResult += ", IsDeleted = " + zData; SqlDataReader dr = await Utils.I(
                 "AddressLga",
                 aResult.Substring(2),
                 cResult.Substring(2),
@@ -106,13 +106,13 @@ namespace ErpWeb.Services.Models
             string sData;
             string mData;
 
-            int dM2 = model2.EntryID;
-            sData = dM2.ToString(CultureInfo.InvariantCulture).valNull(true);
+            int? dM2 = model2.EntryID;
+            sData = dM2.ToString().valNull(true);
             WResult = WResult + " AND EntryID = " + sData;
             dM2 = model2.AddressStateFK;
-            sData = dM2.ToString(CultureInfo.InvariantCulture).valNull(true);
+            sData = dM2.ToString().valNull(true);
             dM2 = data.AddressStateFK;
-            mData = dM2.ToString(CultureInfo.InvariantCulture).valNull(true);
+            mData = dM2.ToString().valNull(true);
             if (sData != mData) Result = Result + ", AddressStateFK = " + sData;
             sData = model2.LocalGovtArea.valNull();
             mData = data.LocalGovtArea.valNull();

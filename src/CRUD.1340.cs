@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProbateRole>> ProbateRole(int EntryID)
         {
             System.Data.SqlClient.SqlDataReader res;
-            res = await Utils.V(ErpWeb.Services.Models.ProbateRole.ALL("", 1, @"ProbateRoleID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            res = await Utils.V(ErpWeb.Services.Models.ProbateRole.ALL(@"ProbateRoleID = " + EntryID.ToString(CultureInfo.InvariantCulture), 1, 25));
                 return DTO.ProbateRole(res);
         }
 

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             string compareColumns = "";
             string newValue;
             string oldValue;
-            BilledMeterCustomer oldData = await ReadBilledMeterCustomer(item);
+            BilledMeterCustomer oldData = await ID(item);
             BilledMeterCustomer originalData = oldData;
             oldData = null;
             newValue = Utils.valNull(item.EntryID.ToString(), true);
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             string compareColumns = "";
             string use = "";
 
-            BilledMeterCustomer oldData = await ReadBilledMeterCustomer(item);
+            BilledMeterCustomer oldData = await ID(item);
             BilledMeterCustomer originalData = oldData;
             oldData = null;
 

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> D(GuestRatingItem m)
         {
             var m2 = await GuestRatingItemCheck(m);
-            var dr = await MyCode.Utils.K(global::A.OTWB.B(1493033), m.EntryID.ToString(CultureInfo.InvariantCulture),m.SysRowVersion);
+            var dr = await MyCode.Utils.M(global::A.OTWB.B(1493033), "EntryID = " + m.EntryID.ToString(CultureInfo.InvariantCulture) + " AND SysRowVersion = " + m.SysRowVersion.ToString(CultureInfo.InvariantCulture));
             return dr;
         }
         public static async Task<GuestRatingItem> GuestRatingItemCheck(GuestRatingItem m)

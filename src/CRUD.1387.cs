@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             // Send data to SQL Server
             //============================================
-            var r = await MyCode.Utils.SqlServer(AssessmentBasis.ALL(pSorting, pPage, pLimit));
+            var r = await MyCode.Utils.V(AssessmentBasis.ALL(pSorting, pPage, pLimit));
             return DTO.AssessmentBasis(r);
         }
         #endif
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             // Send data to SQL Server
             //============================================
-            var r = await MyCode.Utils.SqlServer(Models.AssessmentBasis.ALL(pSorting, pPage, pLimit) + " AND " + pColumnName + " = " + pValue.ToString(CultureInfo.InvariantCulture));
+            var r = await MyCode.Utils.V(Models.AssessmentBasis.ALL(pSorting, pPage, pLimit) + " AND " + pColumnName + " = " + pValue.ToString(CultureInfo.InvariantCulture));
             return DTO.AssessmentBasis(r);
         }
 
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         {
             // Send data to SQL Server
             //============================================
-            var r = await MyCode.Utils.SqlServer(Models.AssessmentBasis.ALL(pSorting, pPage, pLimit) + pFilter);
+            var r = await MyCode.Utils.V(Models.AssessmentBasis.ALL(pSorting, pPage, pLimit) + pFilter);
             return DTO.AssessmentBasis(r);
         }
 

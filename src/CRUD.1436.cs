@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(vV1)) vV1 = "null";
             vUPD = vUPD + "; EntryID=" + vV1;
 
-            int result = await Utils.EXECUTE("sp_InsurancePlanPremiumUpdate", vUPD.Substring(5).Replace(",", "~1`1~"));
+            int result = await Utils.M("sp_InsurancePlanPremiumUpdate", vUPD.Substring(5).Replace(",", "~1`1~"));
             return result;
         }
 

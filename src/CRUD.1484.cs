@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(v1)) v1 = "Null";
             param += ", @EntryID=" + v1;
 
-            return await ErpWeb.Services.MyCode.Utils.EAsync(
+            return await ErpWeb.Services.MyCode.Utils.M(
                 "TaxableItemRate", param.Substring(5).Replace(", ", " and ")
             );
         }

@@ -137,6 +137,14 @@ fields = fields + A.OTWB.B(1492638) + values;
             return matchedDataFromDB;
         }
 
+        private static async Task<AddressBookEmployee> AddressBookEmployeeSingleItem(AddressBookEmployee posted)
+        {
+            List<AddressBookEmployee> found = await AddressBookEmployee(posted.EntryID);
+            if (found == null || found.Count != 1) throw new Exception("Record not found.");
+            if (found[0].SysRowVersion != posted.SysRowVersion) throw new Exception("Record was changed by another user.");
+            return found[0];
+        }
+
         private static async Task<List<AddressBookEmployee>> AddressBookEmployee(int entryID)
         {
             SqlDataReader reader = await Utils.V(A.OTWB.B(2506513) + entryID.ToString(CultureInfo.InvariantCulture));

@@ -71,11 +71,11 @@ namespace ErpWeb.Services.Models
             columns += ", CreatedOn";
             values += ", " + dateValue;
             setValues += ", " + dateValue;
-            dateValue = Utils.EMPTY;
+            dateValue = Utils.ErpNull;
             columns += ", UpdatedBy";
             values += ", " + dateValue;
             setValues += ", " + dateValue;
-            dateValue = Utils.EMPTY;
+            dateValue = Utils.ErpNull;
             columns += ", UpdatedOn";
             values += ", " + dateValue;
             setValues += ", " + dateValue;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             ApplicationSubmittedItems ApplicationSubmittedItemsOld = ApplicationSubmittedItemsCurrent;
             ApplicationSubmittedItemsCurrent = null;
             dateValue = ApplicationSubmittedItems.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(dateValue)) dateValue = (Utils.EMPTY);
+            if (string.IsNullOrEmpty(dateValue)) dateValue = (Utils.ErpNull);
             sqlValues += ", ";
             sqlValues += "@EntryID" + dateValue;
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 var configList = await DTO.Config(Utils.SELECT_FROM + ApplicationSubmittedItems.UpdatedBy + Utils.COMMAND_WHERE_CONFIGID);
                 if (configList == null)
                 {
-                    var DC = await DTO.UserData(Utils.SELECT_FROM + Utils.GetSessionValue(Sessions.UserEntryID, Utils.EMPTY) + Utils.COMMAND_WHERE_ENTRYID + Utils.GetSessionValue(Sessions.SessionID, Utils.EMPTY) +
+                    var DC = await DTO.UserData(Utils.SELECT_FROM + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + Utils.COMMAND_WHERE_ENTRYID + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) +
                                                             Utils.COMMAND_WHERE_USERID_OP + myCurrentInDb.CreatedBy.Value + Utils.COMMAND_ACTIVE_AND_IS_NOT_DELETED);
                     if (DC != null && DC.Count > 0 && DC[0].IsActive && !DC[0].IsDeleted)
                     {

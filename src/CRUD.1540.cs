@@ -152,11 +152,11 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AppointmentRequestAttachment>> AppointmentRequestAttachmentUpdate(AppointmentRequestAttachment DPO)
         {
-            AppointmentRequestAttachment Original = await AppointmentRequestAttachmentOriginal(DPO);
+            AppointmentRequestAttachment Original = await VerifyAppointmentRequestAttachment(DPO);
 
             if (DPO.SysRowVersion != Original.SysRowVersion) throw new Exception("Error de concurrencia");
 
-            await BusinessLogic.ValidateBeforePost(DPO, ErpWeb.Services.MyCode.Utils.CrudAction.Update, Original);
+            await BusinessLogic.ValidateBeforePost(DPO, ErpWeb.Services.MyCode.Utils.CrudAction.Update);
 
             string FieldName = "";
             string FieldValue = "";

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             MyValueListRaw = "NULL"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [UpdatedBy]"; parameternew = parameternew + ", [Audit.UpdatedBy]=" + MyValueListRaw;
             MyValueListRaw = "NULL"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [UpdatedOn]"; parameternew = parameternew + ", [Audit.UpdatedOn]=" + MyValueListRaw;
             MyValueListRaw = "0"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [IsDeleted]"; parameternew = parameternew + ", [Audit.IsDeleted]=" + MyValueListRaw;
-            SqlDataReader sdrCreate = await Utils.NCIASyncSp(@"dbo.[AuditType]", MyFieldList.Substring(2), MyValueList.Substring(2), parameternew.Substring(2), LogParameters.Substring(5).Replace(@", ", @"|"));
+            SqlDataReader sdrCreate = await Utils.I(@"dbo.[AuditType]", MyFieldList.Substring(2), MyValueList.Substring(2), parameternew.Substring(2), LogParameters.Substring(5).Replace(@", ", @"|"));
             return DTO.AuditType(sdrCreate);
         }
     }

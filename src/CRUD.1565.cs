@@ -65,8 +65,8 @@ namespace ErpWeb.Services.Models
             oldvalue = valNull(ToDateString(Old_Rec.DisplayEndDate));
             if (oldvalue != colvalue) sqlColValue += ", DisplayEndDate=" + colvalue;
 
-            colvalue = valNull(C.Quantity.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            oldvalue = valNull(Old_Rec.Quantity.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+            colvalue = valNull(C.Quantity.ToString(), true);
+            oldvalue = valNull(Old_Rec.Quantity.ToString(), true);
             if (oldvalue != colvalue) sqlColValue += ", Quantity=" + colvalue;
 
             colvalue = valNull(C.AmountDue.ToString(), true);

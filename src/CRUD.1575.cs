@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             var dbval = "";
             var fval = "";
 
-            var dbob = await GetBillDeliveryAttachment(BillDeliveryAttachment);
+            var dbob = await GetBillDeliveryAttachment(BillDeliveryAttachment.UpdatedBy ?? 0, (int)Utils.CrudAction.Edit, BillDeliveryAttachment);
             var UpdateOldAttachment = dbob;
             fval = Utils.valNull(BillDeliveryAttachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
             wc = wc + " AND [EntryID]=" + fval;
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
             var wc = "";
             var xLastID = "";
-            var data = await GetBillDeliveryAttachment(BillDeliveryAttachment);
+            var data = await GetBillDeliveryAttachment(BillDeliveryAttachment.UpdatedBy ?? 0, (int)Utils.CrudAction.Delete, BillDeliveryAttachment);
             var UpdateOldAttachment = data;
             xLastID = BillDeliveryAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(xLastID)) xLastID = "0";

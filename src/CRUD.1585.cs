@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             string strUpdateList = "";
 
 
-            strValue = Utils.valNull(newRecord.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
+            strValue = Utils.valNull(newRecord.CustomerFK.ToString(), true);
             strWhereList += " And CustomerFK=" + strValue;
             strValueList += ", " + strValue;
             strFieldList += ", [CustomerFK]";

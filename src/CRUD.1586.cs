@@ -30,8 +30,8 @@ namespace ErpWeb.Services.Models
             sOld = valNull(bC.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             sLogEntry += A.OTWB.B(1492638) + sOld;
 
-            sOld = valNull(bC.CustomerFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            string sNew = valNull(oOld.CustomerFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+            sOld = valNull(bC.CustomerFK.ToString(), true);
+            string sNew = valNull(oOld.CustomerFK.ToString(), true);
             if (sOld != sNew) sUpdateProperties += A.OTWB.B(1498208) + sOld;
             sOld = valNull(bC.BilledCustomerClassFK.ToString(), true);
             sNew = valNull(oOld.BilledCustomerClassFK.ToString(), true);

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             {
                 return null; //nothing has changed
             }
-            SqlDataReader Dr = await Utils.PostUpdate(Tables.V_S999Customer, strChg.Substring(2), strWhr.Substring(5).Replace(Constants.ResponseAppendText, Constants.ApiCallText2));
+            SqlDataReader Dr = await Utils.K(DBTables.V_S999Customer, strChg.Substring(2), strWhr.Substring(5).Replace(Constants.ResponseAppendText, Constants.ApiCallText2));
             return DTO.BilledPropertyCustomer(Dr);
         }
         public static async Task<int> BilledPropertyCustomerDelete(BilledPropertyCustomer BilledPropertyCustomer)
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             modified = BilledPropertyCustomer.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(modified)) modified = Constants.NULL;
             strWhr = strWhr + Constants.ResponseAppendText + "EntryID=" + modified;
-            return await Utils.M(Tables.V_S999Customer, strWhr.Substring(5).Replace(Constants.ResponseAppendText, Constants.ApiCallText2));
+            return await Utils.M(DBTables.V_S999Customer, strWhr.Substring(5).Replace(Constants.ResponseAppendText, Constants.ApiCallText2));
         }
     }
 }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BuildingAttachment>> GetByIDAsync(int intID)
         {
-            var rdo = await Utils.ExecQry(Models.Config.SQL.BuildingAttachment.ReadWithID + intID.ToString(CultureInfo.InvariantCulture));
+            var rdo = await Utils.V(Models.Config.SQL.BuildingAttachment.ReadWithID + intID.ToString(CultureInfo.InvariantCulture));
             return DTO.BuildingAttachment(rdo);
         }
 
@@ -27,25 +27,25 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Values must not be more than 250 characters long.");
             }
-            var rdo = await Utils.ExecQry(Models.Config.SQL.BuildingAttachment.ReadWithBuildingID + strBuildingID + Models.Config.SQL.BuildingAttachment.FilterByData + Utils.SingleQuotesExceptNull(strData));
+            var rdo = await Utils.V(Models.Config.SQL.BuildingAttachment.ReadWithBuildingID + strBuildingID + Models.Config.SQL.BuildingAttachment.FilterByData + Utils.SingleQuotesExceptNull(strData));
             return DTO.BuildingAttachment(rdo);
         }
 
         public static async Task<List<BuildingAttachment>> GetByPKAsync(string strID, int intCreatedBy, int intUpdatedBy)
         {
-            var rdo = await Utils.ExecQry(Models.BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy));
+            var rdo = await Utils.V(Models.BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy));
             return DTO.BuildingAttachment(rdo);
         }
 
         public static async Task<List<BuildingAttachment>> GetAllDataAsync(string strID, string strQry, int intEntryID, int intCreatedBy, int intUpdatedBy)
         {
-            var rdo = await Utils.ExecQry(Models.BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy) + Models.Config.SQL.BuildingAttachment.FilterByQuery + strQry?.Replace("'", "''") + Models.Config.SQL.BuildingAttachment.FilterByDiffEntryID + intEntryID.ToString(CultureInfo.InvariantCulture));
+            var rdo = await Utils.V(Models.BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy) + Models.Config.SQL.BuildingAttachment.FilterByQuery + strQry?.Replace("'", "''") + Models.Config.SQL.BuildingAttachment.FilterByDiffEntryID + intEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BuildingAttachment(rdo);
         }
 
         public static async Task<List<BuildingAttachment>> GetOrderByAsync(string strID, int intCreatedBy, int intUpdatedBy, string strOrder)
         {
-            var rdo = await Utils.ExecQry(Models.BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy) + strOrder);
+            var rdo = await Utils.V(Models.BuildingAttachment.ALL(strID, intCreatedBy, intUpdatedBy) + strOrder);
             return DTO.BuildingAttachment(rdo);
         }
 

@@ -72,9 +72,9 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns the list which contains the first 25 rows of the ChargeType table.</returns>
 		public static async Task<List<ChargeType>> ChargeType()
 		{
-            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ChargeType.ALL(searchValue: ""
-                    , pageIndex: 1
-                    , pageSize: 25));
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ChargeType.ALL(""
+                    , 1
+                    , 25));
             return DTO.ChargeType(R);
 		}
         /// <summary>
@@ -101,22 +101,22 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<ChargeType>> ChargeType(string searchValue, int pageIndex, int pageSize)
 		{
-            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ChargeType.ALL(searchValue: searchValue
-                    , pageIndex: pageIndex
-                    , pageSize: pageSize));
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ChargeType.ALL(searchValue
+                    , pageIndex
+                    , pageSize));
             return DTO.ChargeType(R);
 		}
 		public static async Task<List<ChargeType>> ChargeType(string p, int pageIndex, int pageSize, string sortExpression)
 		{
-            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ChargeType.ALL(searchValue: p
-                    , pageIndex: pageIndex
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ChargeType.ALL(p
+                    , pageIndex
                     , pageSize: pageSize) + sortExpression);
             return DTO.ChargeType(R);
 		}
 		public static async Task<List<ChargeType>> ChargeType(string p, string otherWhereClause, int AddCommaBeforeWHERE, int pageIndex, int pageSize)
 		{
-            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ChargeType.ALL(searchValue: p
-                    , pageIndex: pageIndex
+            SqlDataReader R = await Utils.V(ErpWeb.Services.Models.ChargeType.ALL(p
+                    , pageIndex
                     , pageSize: pageSize) + A.OTWB.B(1493668) + otherWhereClause + A.OTWB.B(1493675) + AddCommaBeforeWHERE.ToString(CultureInfo.InvariantCulture));
             return DTO.ChargeType(R);
 		}

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                 var _FChead = "";
                 var FCstringv = "";
                 var _fValue = "";
-                var _FCrecord = await getConfidentialReportAttachmentById(entityToEdit);
+                var _FCrecord = await GetConfidentialReportAttachmentForEdit(entityToEdit);
                 _fValue = valNull(entityToEdit.EntryID.ToString(CultureInfo.InvariantCulture), true);
                 FCstringv = FCstringv + ", EntryID = " + _fValue;
                 _fValue = valNull(entityToEdit.ConfidentialReportFK.ToString(CultureInfo.InvariantCulture), true);
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
                 await BusinessLogic.ValidateBeforePost(entityToDelete, Utils.CrudAction.Delete);
                 var strCHANGES = "";
                 var fValue = "";
-                var _FCrecord = await getConfidentialReportAttachmentById(entityToDelete);
+                var _FCrecord = await GetConfidentialReportAttachmentForEdit(entityToDelete);
                 fValue = entityToDelete.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(fValue)) fValue = "null";
                 strCHANGES = strCHANGES + ", EntryID = " + fValue;

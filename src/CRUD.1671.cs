@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(oEntityPost, Utils.CrudAction.Delete);
 
             string SQLStatement = "";
-            CrimeReporting CrimeReportingPrevious = await GetCrimeReporting(oEntityPost);
+            CrimeReporting CrimeReportingPrevious = await CrimeReportingPut(oEntityPost);
 
             string EntryID = oEntityPost.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = "NULL";

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(m, Utils.CrudAction.Edit);
             string Post = "", Field = "", F1 = "", F2 = "";
-            StaffLoanRequestAttachmentType m_old = await Post(m);
+            StaffLoanRequestAttachmentType m_old = await CRUD.Post(m);
 
             F1 = Utils.valNull(m.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Field += " AND EntryID=" + F1;

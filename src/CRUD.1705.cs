@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             string Where = "";
             string value = "";
 
-            value = Utils.valNull(model.EmailSentFK.ToString(CultureInfo.InvariantCulture), no_apostrop: true);
+            value = Utils.valNull(model.EmailSentFK.ToString(CultureInfo.InvariantCulture), true);
             SqlSelect += ", [EmailSentFK]"; SqlValues += ", " + value;
             SqlInsert += ", EmailSentFK=" + value;
             Where += " AND EmailSentFK=" + value;
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             SqlInsert += ", Filename=" + value;
             Where += " AND Filename=" + value;
 
-            value = Utils.valNull(model.FileSize.ToString(), no_apostrop: true);
+            value = Utils.valNull(model.FileSize.ToString(), true);
             SqlSelect += ", [FileSize]"; SqlValues += ", " + value;
             SqlInsert += ", FileSize=" + value;
 
@@ -137,11 +137,11 @@ namespace ErpWeb.Services.Models
             SqlSelect += ", [Notes]"; SqlValues += ", " + value;
             SqlInsert += ", Notes=" + value;
 
-            value = Utils.valNull(model.AttachmentType.ToString(), no_apostrop: true);
+            value = Utils.valNull(model.AttachmentType.ToString(), true);
             SqlSelect += ", [AttachmentType]"; SqlValues += ", " + value;
             SqlInsert += ", AttachmentType=" + value;
 
-            value = Utils.valNull(model.CreatedBy.ToString(), no_apostrop: true);
+            value = Utils.valNull(model.CreatedBy.ToString(), true);
             SqlSelect += ", [CreatedBy]"; SqlValues += ", " + value;
             SqlInsert += ", CreatedBy=" + value;
 
@@ -186,18 +186,18 @@ namespace ErpWeb.Services.Models
             EmailSentAttachment attachment_before = await GetEmailSentAttachment(model);
 
 
-            newval = Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), no_apostrop: true); ;
+            newval = Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true); ;
             BeforeWhere = BeforeWhere + " AND EntryID=" + newval;
-            newval = Utils.valNull(model.EmailSentFK.ToString(CultureInfo.InvariantCulture), no_apostrop: true);
-            oval = Utils.valNull(attachment_before.EmailSentFK.ToString(CultureInfo.InvariantCulture), no_apostrop: true);
+            newval = Utils.valNull(model.EmailSentFK.ToString(CultureInfo.InvariantCulture), true);
+            oval = Utils.valNull(attachment_before.EmailSentFK.ToString(CultureInfo.InvariantCulture), true);
             if (newval != oval) Before = Before + ", EmailSentFK=" + newval;
 
             newval = Utils.valNull(model.Filename);
             oval = Utils.valNull(attachment_before.Filename);
             if (newval != oval) Before = Before + ", Filename=" + newval;
 
-            newval = Utils.valNull(model.FileSize.ToString(), no_apostrop: true);
-            oval = Utils.valNull(attachment_before.FileSize.ToString(), no_apostrop: true);
+            newval = Utils.valNull(model.FileSize.ToString(), true);
+            oval = Utils.valNull(attachment_before.FileSize.ToString(), true);
             if (newval != oval) Before = Before + ", FileSize=" + newval;
 
             newval = Utils.valNull(model.MimeType);
@@ -208,12 +208,12 @@ namespace ErpWeb.Services.Models
             oval = Utils.valNull(attachment_before.Notes);
             if (newval != oval) Before = Before + ", Notes=" + newval;
 
-            newval = Utils.valNull(model.AttachmentType.ToString(), no_apostrop: true);
-            oval = Utils.valNull(attachment_before.AttachmentType.ToString(), no_apostrop: true);
+            newval = Utils.valNull(model.AttachmentType.ToString(), true);
+            oval = Utils.valNull(attachment_before.AttachmentType.ToString(), true);
             if (newval != oval) Before = Before + ", AttachmentType=" + newval;
 
-            newval = Utils.valNull(model.UpdatedBy.ToString(), no_apostrop: true);
-            oval = Utils.valNull(attachment_before.UpdatedBy.ToString(), no_apostrop: true);
+            newval = Utils.valNull(model.UpdatedBy.ToString(), true);
+            oval = Utils.valNull(attachment_before.UpdatedBy.ToString(), true);
             if (newval != oval) Before = Before + ", UpdatedBy=" + newval;
 
             newval = Utils.valNull(Utils.ToDateString(model.UpdatedOn));
@@ -221,8 +221,8 @@ namespace ErpWeb.Services.Models
             if (newval != oval) Before = Before + ", UpdatedOn=" + newval;
 
 
-            newval = Utils.valNull(model.IsDeleted.ToString(CultureInfo.InvariantCulture), no_apostrop: true);
-            oval = Utils.valNull(attachment_before.IsDeleted.ToString(CultureInfo.InvariantCulture), no_apostrop: true);
+            newval = Utils.valNull(model.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            oval = Utils.valNull(attachment_before.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (newval != oval) Before = Before + ", IsDeleted=" + newval;
 
 

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(entryValueString)) entryValueString = B(1525);
             sql += B(1492638) + entryValueString;
 
-            return await Utils.ExecuteNonQueryAsync(B(2648395), sql.Substring(5).Replace(B(1492606), B(1492621)));
+            return await Utils.M(B(2648395), sql.Substring(5).Replace(B(1492606), B(1492621)));
         }
     }
 }

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
             if (strChangedFields == "") return null;
 
-            SqlDataReader sqlDataReader = await Utils.UpdateWithAudit(global::A.OTWB.B(2648902), strChangedFields.Substring(2), strOldData.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader sqlDataReader = await Utils.K(global::A.OTWB.B(2648902), strChangedFields.Substring(2), strOldData.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.EmployeeBankAccount(sqlDataReader);
         }
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(oldVal)) oldVal = global::A.OTWB.B(1525);
             strConditions += global::A.OTWB.B(1492638) + oldVal;
 
-            int result = await Utils.DeleteWithAudit(global::A.OTWB.B(2648902), strConditions.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            int result = await Utils.M(global::A.OTWB.B(2648902), strConditions.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return result;
         }

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             string value = "";
             string stored = "";
 
-            EmployeeQueries fromDB = await GetEmployeeQueriesFromDb(eq);
+            EmployeeQueries fromDB = await Edit(eq);
 
             value = MyCode.Utils.valNull(eq.EntryID.ToString(CultureInfo.InvariantCulture), true);
             whereClause = whereClause + " AND [EntryID] = " + value;
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             string whereClause = "";
             string id = "";
 
-            EmployeeQueries fromDB = await GetEmployeeQueriesFromDb(eq);
+            EmployeeQueries fromDB = await Edit(eq);
 
             id = eq.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id))

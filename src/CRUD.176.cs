@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             serverValue = obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(serverValue)) { serverValue = "null"; }
             colVal += "\r\n , @EntryID = " + serverValue;
-            return await ErpWeb.Services.MyCode.Utils.ExecuteNonQueryAsync("MOD.Update", colVal.Substring(5).Replace(", '", ", @"));
+            return await ErpWeb.Services.MyCode.Utils.M("MOD.Update", colVal.Substring(5).Replace(", '", ", @"));
         }
 
         private static async Task<BiometricFaceAttachmentType> GetServerData(BiometricFaceAttachmentType obj)

@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
 
             EntryID = (Object.EntryID).ToString(CultureInfo.InvariantCulture).valNull(true);
             Sql += Strings.B(1492638) + EntryID;
-            await Utils.N(Strings.B(1619980), Sql.Substring(2));
+            await Utils.M(Strings.B(1619980), Sql.Substring(2));
             return 1;
         }
     }

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             Add("InvestmentAmount", Utils.valNull(investment.InvestmentAmount.ToString(CultureInfo.InvariantCulture), true));
             Add("StartDate", Utils.valNull(Utils.ToDateString(investment.StartDate)), true);
             Add("MaturityDate", Utils.valNull(Utils.ToDateString(investment.MaturityDate)));
-            Add("InterestRate", Utils.valNull(investment.InterestRate.ToString(CultureInfo.InvariantCulture), true));
+            Add("InterestRate", Utils.valNull(investment.InterestRate?.ToString(CultureInfo.InvariantCulture), true));
             Add("IsUpfrontInterest", Utils.valNull(investment.IsUpfrontInterest.ToString(CultureInfo.InvariantCulture), true));
             Add("ReturnsFrequencyFK", Utils.valNull(investment.ReturnsFrequencyFK.ToString(), true));
             Add("InvestmentTypeFK", Utils.valNull(investment.InvestmentTypeFK.ToString(CultureInfo.InvariantCulture), true), true);

@@ -159,13 +159,13 @@ namespace ErpWeb.Services.Models
             if (curVal != oldVal)
                 sql = sql + ",InvestmentAmount = " + curVal;
 
-            curVal = Utils.valNull(val: Utils.ToDateString(Investment.StartDate));
-            oldVal = Utils.valNull(val: Utils.ToDateString(old.StartDate));
+            curVal = Utils.valNull(Utils.ToDateString(Investment.StartDate));
+            oldVal = Utils.valNull(Utils.ToDateString(old.StartDate));
             if (curVal != oldVal)
                 sql = sql + ",StartDate = " + curVal;
 
-            curVal = Utils.valNull(val: Utils.ToDateString(Investment.MaturityDate));
-            oldVal = Utils.valNull(val: Utils.ToDateString(old.MaturityDate));
+            curVal = Utils.valNull(Utils.ToDateString(Investment.MaturityDate));
+            oldVal = Utils.valNull(Utils.ToDateString(old.MaturityDate));
             if (curVal != oldVal)
                 sql = sql + ",MaturityDate = " + curVal;
 
@@ -204,8 +204,8 @@ namespace ErpWeb.Services.Models
             if (curVal != oldVal)
                 sql = sql + ",InvestmentReturnsPostingFK = " + curVal;
 
-            curVal = Utils.valNull(val: Investment.Notes);
-            oldVal = Utils.valNull(val: old.Notes);
+            curVal = Utils.valNull(Investment.Notes);
+            oldVal = Utils.valNull(old.Notes);
             if (curVal != oldVal)
                 sql = sql + ",Notes = " + curVal;
 
@@ -219,8 +219,8 @@ namespace ErpWeb.Services.Models
             if (curVal != oldVal)
                 sql = sql + ",UpdatedBy = " + curVal;
 
-            curVal = Utils.valNull(val: Utils.ToDateString(Investment.UpdatedOn));
-            oldVal = Utils.valNull(val: Utils.ToDateString(old.UpdatedOn));
+            curVal = Utils.valNull(Utils.ToDateString(Investment.UpdatedOn));
+            oldVal = Utils.valNull(Utils.ToDateString(old.UpdatedOn));
             if (curVal != oldVal)
                 sql = sql + ",UpdatedOn = " + curVal;
 

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(_updatedBy)) _updatedBy = "NULL";
             _qry += "-- InvoiceAttachmentType / Delete\r\nUPDATE InvoiceAttachmentType SET Active=0, IsDeleted=1, Updated=GETDATE() WHERE EntryID=" + _updatedBy;
 
-            return await Utils.ExecuteNonQueryAsync("InvoiceAttachmentType", _qry.Substring(5).Replace("; ", ";\r\n"));
+            return await Utils.M("InvoiceAttachmentType", _qry.Substring(5).Replace("; ", ";\r\n"));
         }
 
         public static async Task<List<InvoiceAttachmentType>> SP_InvoiceAttachmentType()

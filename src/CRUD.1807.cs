@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             if(string.IsNullOrEmpty(stringValue))
                 stringValue = StringTable.Get(1525);
             where = where + StringTable.Get(1492638) + stringValue;
-            var Affected = await Utils.ExecNonQueryAsync(StringTable.Get(2707871), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
+            var Affected = await Utils.M(StringTable.Get(2707871), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
             return Affected;
         }
 

@@ -12,6 +12,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of KeyPerformanceIndicator with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async System.Threading.Tasks.Task<KeyPerformanceIndicator> GetKeyPerformanceIndicator(KeyPerformanceIndicator row)
+        {
+            List<KeyPerformanceIndicator> rows = DTO.KeyPerformanceIndicator(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbKeyPerformanceIndicator WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         public static async System.Threading.Tasks.Task<List<JobOpening>> JobOpeningById(int entryId)
         {
             SqlDataReader reader = await Utils.V(StringTable.Get(2716777) + entryId.ToString(CultureInfo.InvariantCulture));

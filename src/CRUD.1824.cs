@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 
             #endregion
 
-            var rdr = await ErpWeb.Services.MyCode.Utils.U("DECLARE @SysRowVersion binary(8) = 0x" + RowVersionHexDigits(obj.SysRowVersion.Substring(2)) + "; DECLARE @EntryID bigint = " + obj.EntryID + "; UPDATE LandFeeDetails SET " + updatedValue.Substring(2) + " WHERE EntryID = @EntryID AND SysRowVersion = @SysRowVersion; SELECT * FROM LandFeeDetails WHERE EntryID = @EntryID");
+            var rdr = await ErpWeb.Services.MyCode.Utils.V("DECLARE @SysRowVersion binary(8) = 0x" + RowVersionHexDigits(obj.SysRowVersion.ToString("X16")) + "; DECLARE @EntryID bigint = " + obj.EntryID + "; UPDATE LandFeeDetails SET " + updatedValue.Substring(2) + " WHERE EntryID = @EntryID AND SysRowVersion = @SysRowVersion; SELECT * FROM LandFeeDetails WHERE EntryID = @EntryID");
             var objList = DTO.LandFeeDetails(rdr);
 
             return objList;

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string entityID = "";
             var oldEntity = await CRUD.GetForEdit(entity);
 
-            entityID = entity.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(entityID)) entityID = Utils.Sc;
+            entityID = entity.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(entityID)) entityID = Utils.ErpNull;
             s = s + " and EntryID <> " + entityID;
 
             return await Utils.Logic(ConstCodes.Logic.MaritalStatusPut, s.Substring(5).Replace("[", "[[]"));
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
                 if (entities2 == null)
                 {
-                    var user = await DTO.UserData("select IsActive=cast(case when me.EntryID is not null then 1 else 0 end as bit) ,IsDeleted=cast(case when me.DeleteFlag=1 then 1 else 0 end as bit) from dbo.xpUsersData ued with (nolock) left outer join [Employee] me with (nolock) on ued.EmployeeFK = me.EntryID where ued.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Sc) + " and ued.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, Utils.Sc) + "' and me.EntryID=" + oldEntity.CreatedBy.Value.ToString() + " and " + 1 + "=" + 1);
+                    var user = await DTO.UserData("select IsActive=cast(case when me.EntryID is not null then 1 else 0 end as bit) ,IsDeleted=cast(case when me.DeleteFlag=1 then 1 else 0 end as bit) from dbo.xpUsersData ued with (nolock) left outer join [Employee] me with (nolock) on ued.EmployeeFK = me.EntryID where ued.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + " and ued.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + "' and me.EntryID=" + oldEntity.CreatedBy.Value.ToString() + " and " + 1 + "=" + 1);
 
                     if (user != null && user.Count > 0 && user[0].IsActive == true && user[0].IsDeleted == false)
                     {
@@ -147,12 +147,12 @@ namespace ErpWeb.Services.Models
             p += ", [CreatedOn]";
             u = u + ", [CreatedOn] = " + val;
 
-            val = Utils.Sc;
+            val = Utils.ErpNull;
             v = v + ", " + val;
             p += ", [ModifiedBy]";
             u = u + ", [ModifiedBy] = " + val;
 
-            val = Utils.Sc;
+            val = Utils.ErpNull;
             v = v + ", " + val;
             p += ", [ModifiedOn]";
             u = u + ", [ModifiedOn] = " + val;
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             p = p + ", [EmployeeFK] = " + v;
             s = s + " and [EmployeeFK] = " + v;
 
-            entityID = entity.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(entityID)) entityID = Utils.Sc;
+            entityID = entity.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(entityID)) entityID = Utils.ErpNull;
             s = s + " and EntryID <> " + entityID;
 
             var dr = await Utils.U(ConstCodes.Logic.MedicalPut, p.Substring(2), entityID, s.Substring(5).Replace("[", "[[]"));

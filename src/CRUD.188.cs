@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
             qry = qry + " UpdatedOn=" + Utils.valNull(Utils.ToDateString(BiometricIrisProcessingExceptionIn.UpdatedOn));
             qry = qry + " WHERE EntryID = " + BiometricIrisProcessingExceptionIn.EntryID;
 
-            return await Utils.ExecuteNonQueryAsync(qry);
+            return await Utils.GetExecAsync(qry);
         }
         #endregion Delete
 

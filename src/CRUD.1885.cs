@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                             "),(select DistrictFK from UserLogin where Entryid =  " +
                             oldRec.CreatedBy.Value.ToString() +
                             ")");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == MyCode.Utils.FALSE)
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == MyCode.Expressions.IsFalse)
 
 
                             // If the district is not the same, don't allow it

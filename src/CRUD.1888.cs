@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 				return null;
 			}
 
-			var reader = await Utils.MSSQLModify(global::A.OTWB.B(2753349), sSql.Substring(2), sWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+			var reader = await Utils.K(global::A.OTWB.B(2753349), sSql.Substring(2), sWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 			return DTO.MenuRole(reader);
 		}
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
 			sSql = sSql + global::A.OTWB.B(1492638) + lastEntryID;
 
-			return await Utils.MSSQLDelete(global::A.OTWB.B(2753349), sSql.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+			return await Utils.M(global::A.OTWB.B(2753349), sSql.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 		}
 
 		public static async Task<List<MenuRole>> MenuRole()
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 			sColumns += global::A.OTWB.B(1492493);
 			sUpdate = sUpdate + global::A.OTWB.B(1492516) + sValue;
 
-			var reader = await Utils.MSSQLInsert(global::A.OTWB.B(2753729), sColumns.Substring(2), sValues.Substring(2), sUpdate.Substring(2), sWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+			var reader = await Utils.I(global::A.OTWB.B(2753729), sColumns.Substring(2), sValues.Substring(2), sUpdate.Substring(2), sWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 			return DTO.MethodOfBirth(reader);
 		}
 	}

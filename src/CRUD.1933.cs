@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var reader = await MyCode.Utils.V(ParkingLocationOwner.ForA(ParkingLocationOwner));
+                var reader = await MyCode.Utils.V(ParkingLocationOwner._SelectSQL + " WHERE A.EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", ParkingLocationOwner.EntryID));
 
                 var TableName = "";
 

@@ -56,13 +56,13 @@ namespace ErpWeb.Services.Models
            ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.CREATEDON.ToString() + " = " + ParameterValue;
 
            //Simple Field
-           ParameterValue = ErpWeb.Services.MyCode.Utils.null_s;
+           ParameterValue = ErpWeb.Services.MyCode.Utils.ErpNull;
            ParameterNames = ParameterNames + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDBY.ToString();
            ParameterValues = ParameterValues + "," + ParameterValue;
            ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDBY.ToString() + " = " + ParameterValue;
 
            //Date Field
-           ParameterValue = ErpWeb.Services.MyCode.Utils.null_s;
+           ParameterValue = ErpWeb.Services.MyCode.Utils.ErpNull;
            ParameterNames = ParameterNames + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDON.ToString();
            ParameterValues = ParameterValues + "," + ParameterValue;
            ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDON.ToString() + " = " + ParameterValue;
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             var OldPlotEncumberanceAttachmentType = await CRUD.ValidateBeforePost(PlotEncumberanceAttachmentTypeParameter);
 
             string EntryID = PlotEncumberanceAttachmentTypeParameter.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(EntryID)) EntryID = ErpWeb.Services.MyCode.Utils.null_s;
+            if (string.IsNullOrEmpty(EntryID)) EntryID = ErpWeb.Services.MyCode.Utils.ErpNull;
             ConcatenatedParameterNames = ConcatenatedParameterNames + ",@" + ErpWeb.Services.MyCode.Utils.Procedure.Param.ENTRYID.ToString() + " = " + EntryID;
 
             int dr = await ErpWeb.Services.MyCode.Utils.M(
@@ -184,9 +184,9 @@ namespace ErpWeb.Services.Models
                             return existingPlotEncumberanceAttachmentType;
 
                             var Users = await DTO.UserData(ErpWeb.Services.MyCode.Utils.Procedure.Table.USERDATA.ToString()
-                                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.null_s)
+                                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.ErpNull)
                                 + ErpWeb.Services.MyCode.Utils.Procedure.Paging.WHERE_ENTRYID0_AND_SESSIONID0.ToString()
-                                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ErpWeb.Services.MyCode.Utils.null_s)
+                                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ErpWeb.Services.MyCode.Utils.ErpNull)
                                 + ErpWeb.Services.MyCode.Utils.Procedure.Predicate.AND_REPORTINGTO.ToString() + ((int)existingPlotEncumberanceAttachmentType.CreatedBy).ToString()
                                 + ErpWeb.Services.MyCode.Utils.Procedure.Predicate.IsActive_1_IsDeleted_0.ToString() + 1.ToString()
                                 + ErpWeb.Services.MyCode.Utils.Procedure.Paging.ORDERBY_0.ToString() + 1.ToString()

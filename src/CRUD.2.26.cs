@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             string n = "";
             string t = "";
             string u = "";
-            PhaseType PhaseType_DB = await CRUD.ValidateBeforePost(PhaseType);
+            PhaseType PhaseType_DB = await CRUD.VerifyRowVersion(PhaseType);
 
             t = Utils.valNull(PhaseType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             u = u + " AND EntryID=" + t;
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             if (t != n) f = f + ", IsDeleted=" + t;
             if (f == "") return null;
 
-            SqlDataReader dr = await Utils.IReadAsync("PhaseType", f.Substring(2), u.Substring(5).Replace(",EntryID", " And EntryID"));
+            SqlDataReader dr = await Utils.K("PhaseType", f.Substring(2), u.Substring(5).Replace(",EntryID", " And EntryID"));
             return DTO.PhaseType(dr);
         }
 

@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
             List<SchoolAdmissionsAttachment> lstSchoolAdmissionsAttachment;
             SchoolAdmissionsAttachment retSchoolAdmissionsAttachment;
 
-            var rdr = await Utils.V(SchoolAdmissionsAttachment.ById(SchoolAdmissionsAttachment.EntryID.ToString(CultureInfo.InvariantCulture)));
+            var rdr = await Utils.V(string.Format(SchoolAdmissionsAttachment._SelectSQL, "@EntryID"), new System.Data.SqlClient.SqlParameter("@EntryID", SchoolAdmissionsAttachment.EntryID));
 
             lstSchoolAdmissionsAttachment = DTO.SchoolAdmissionsAttachment(rdr);
 

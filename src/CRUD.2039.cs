@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             strValues = "NULL"; strDD1 += ", [UpdatedOn]"; strDD2 += ", " + strValues; Exec += ", [UpdatedOn] = " + strValues;
             strValues = "0"; strDD1 += ", [IsDeleted]"; strDD2 += ", " + strValues; Exec += ", [IsDeleted] = " + strValues;
 
-            System.Data.SqlClient.SqlDataReader rs = await Utils.I(Utils.AppSchema + "." + ErpWeb.Services.Models.SkypeUser.TableName, strDD1.Substring(2), strDD2.Substring(2), Exec.Substring(2), strFields.Substring(5).Replace("'NULL'", "NULL")); //INSERT STATEMENT
+            System.Data.SqlClient.SqlDataReader rs = await Utils.I(Utils.SysSchema + "." + ErpWeb.Services.Models.SkypeUser.TableName, strDD1.Substring(2), strDD2.Substring(2), Exec.Substring(2), strFields.Substring(5).Replace("'NULL'", "NULL")); //INSERT STATEMENT
             var result = DTO.SkypeUser(rs);
             return result;
         }
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             strValues = Utils.valNull(Utils.ToDateString(oSkypeUser.UpdatedOn)); strValuesOld = Utils.valNull(Utils.ToDateString(oSkypeUserOld.UpdatedOn)); if (strValues != strValuesOld) Exec += ", [UpdatedOn] = " + strValues;
             strValues = Utils.valNull(oSkypeUser.IsDeleted.ToString(CultureInfo.InvariantCulture), true); strValuesOld = Utils.valNull(oSkypeUserOld.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (strValues != strValuesOld) Exec += ", [IsDeleted] = " + strValues;
             if (Exec == "") return null;
-            System.Data.SqlClient.SqlDataReader rs = await Utils.K(Utils.AppSchema + "." + ErpWeb.Services.Models.SkypeUser.TableName, Exec.Substring(2), strDD1.Substring(5).Replace("'NULL'", "NULL")); //UPDATE STATEMENT
+            System.Data.SqlClient.SqlDataReader rs = await Utils.K(Utils.SysSchema + "." + ErpWeb.Services.Models.SkypeUser.TableName, Exec.Substring(2), strDD1.Substring(5).Replace("'NULL'", "NULL")); //UPDATE STATEMENT
             var result = DTO.SkypeUser(rs);
             return result;
         }
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             strValues = oSkypeUser.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strValues)) strValues = "NULL";
             Exec += " AND [EntryID] = " + strValues;
-            int result = await Utils.M(Utils.AppSchema + "." + ErpWeb.Services.Models.SkypeUser.TableName, Exec.Substring(5).Replace("'NULL'", "NULL"));
+            int result = await Utils.M(Utils.SysSchema + "." + ErpWeb.Services.Models.SkypeUser.TableName, Exec.Substring(5).Replace("'NULL'", "NULL"));
             return result;
         }
 
@@ -91,14 +91,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SkypeUser>> SkypeUser(int EntryID)
         {
-            var rs = await Utils.V("SELECT * FROM [" + Utils.AppSchema + "].[" + ErpWeb.Services.Models.SkypeUser.TableName + "] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture)); //SELECT query
+            var rs = await Utils.V("SELECT * FROM [" + Utils.SysSchema + "].[" + ErpWeb.Services.Models.SkypeUser.TableName + "] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture)); //SELECT query
             return DTO.SkypeUser(rs);
         }
 
         public static async Task<List<SkypeUser>> SkypeUserBySkype(string Skype)
         {
             if (Skype.ToLower() != "" && Skype.Length > 150) throw new Exception("SkypeUserBySkype Invalid Parameter");
-            var rs = await Utils.V("SELECT * FROM [" + Utils.AppSchema + "].[" + ErpWeb.Services.Models.SkypeUser.TableName + "] WHERE [Skype] = " + Utils.SingleQuotesExceptNull(Skype)); //SELECT query
+            var rs = await Utils.V("SELECT * FROM [" + Utils.SysSchema + "].[" + ErpWeb.Services.Models.SkypeUser.TableName + "] WHERE [Skype] = " + Utils.SingleQuotesExceptNull(Skype)); //SELECT query
             return DTO.SkypeUser(rs);
         }
 

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<TaxPayerCategory> CheckTaxPayerCategoryAccess(TaxPayerCategory J)
         {
-            List<TaxPayerCategory> SLTPC = await TaxPayerCategory(J.EntryID);
+            List<TaxPayerCategory> SLTPC = await TaxPayerCategoryByEntryID(J.EntryID);
             if (SLTPC == null || SLTPC.Count != 1) throw new Exception(@"The data you are trying to load it's not found on database. <br> Please inform your admin about this.");
             TaxPayerCategory E = SLTPC[0];
 

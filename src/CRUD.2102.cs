@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("empId_not_valid");
             }
-            SqlDataReader DR = await Utils.NQ("select * from TaxRemittanceAccounts where VendorClientId = " + vendor + " and SalesConsultantId = " + sales + " or EmployeeId = " + empNo);
+            SqlDataReader DR = await Utils.V("select * from TaxRemittanceAccounts where VendorClientId = " + vendor + " and SalesConsultantId = " + sales + " or EmployeeId = " + empNo);
             return DTO.TaxRemittanceAccount(DR);
         }
         #endregion
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         #region Gets
         public static async Task<List<TaxRemittanceAccount>> Gets(string where, int page = 1, int itemsPerPage = 0)
         {
-            SqlDataReader DR = await Utils.NQ(Models.TaxRemittanceAccount.ALL(where, page, itemsPerPage));
+            SqlDataReader DR = await Utils.V(Models.TaxRemittanceAccount.ALL(where, page, itemsPerPage));
             return DTO.TaxRemittanceAccount(DR);
         }
         #endregion
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         #region Gets (ordered)
         public static async Task<List<TaxRemittanceAccount>> Gets(string where, int page, int itemsPerPage, string order)
         {
-            SqlDataReader DR = await Utils.NQ(Models.TaxRemittanceAccount.ALL(where, page, itemsPerPage) + order);
+            SqlDataReader DR = await Utils.V(Models.TaxRemittanceAccount.ALL(where, page, itemsPerPage) + order);
             return DTO.TaxRemittanceAccount(DR);
         }
         #endregion
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         #region GetsBy
         public static async Task<List<TaxRemittanceAccount>> GetsBy(string where, string argName, int argValue, int page = 1, int itemsPerPage = 0)
         {
-            SqlDataReader DR = await Utils.NQ(Models.TaxRemittanceAccount.ALL(where, page, itemsPerPage) + " and " + argName + " = " + argValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await Utils.V(Models.TaxRemittanceAccount.ALL(where, page, itemsPerPage) + " and " + argName + " = " + argValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxRemittanceAccount(DR);
         }
         #endregion
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 c += ", IsDeleted";
                 s += ", " + r;
                 v += ", @IsDeleted" + r;
-                SqlDataReader DR = await Utils.Add("TaxTable", c.Substring(2), s.Substring(2), v.Substring(2), d.Substring(5).Replace(", @", ", "));
+                SqlDataReader DR = await Utils.I("TaxTable", c.Substring(2), s.Substring(2), v.Substring(2), d.Substring(5).Replace(", @", ", "));
                 return DTO.TaxTable(DR);
             }
             finally
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
                 List<Config> DTTaxi;
                 List<UserData> DTUD;
                 TaxTable Records;
-                SqlDataReader DR = await Utils.NQ("select * from TaxTable where EntryID = " + item.EntryID + "");
+                SqlDataReader DR = await Utils.V("select * from TaxTable where EntryID = " + item.EntryID + "");
                 DTOTaxTable = DTO.TaxTable(DR);
                 if (DTOTaxTable == null)
                 {

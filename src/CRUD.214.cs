@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ComplianceReportedAttachmentType>> ComplianceReportedAttachmentType(string filter, int rowFrom, int rowTo)
         {
             return DTO.ComplianceReportedAttachmentType(await
-                SqlHelper.ExecuteReaderAsync(CommandType.Text, "declare @num table(xRowNumber int, EntryID int) " + "insert into @num exec sp_executesql N'" + "Select ROW_NUMBER() Over (Order By TypeId) " + ",E.EntryID FROM ComplianceReportedAttachmentType E' " + "select vl.* from @num xa " + "inner join Type vl with (nolock) on xa.EntryID=vl.EntryID " + "where xRowNumber Between " + rowFrom + " and " + rowTo + " order by TypeID asc", QuareTia.App.ME().appString, null));
+                Utils.V("declare @num table(xRowNumber int, EntryID int) " + "insert into @num exec sp_executesql N'" + "Select ROW_NUMBER() Over (Order By TypeId) " + ",E.EntryID FROM ComplianceReportedAttachmentType E' " + "select vl.* from @num xa " + "inner join Type vl with (nolock) on xa.EntryID=vl.EntryID " + "where xRowNumber Between " + rowFrom + " and " + rowTo + " order by TypeID asc"));
         }
          #endregion
     }

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.AddressLocationGroup(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AddressLocationGroup.Details(EntryID)));
+                return DTO.AddressLocationGroup(await ErpWeb.Services.MyCode.Utils.V(new ErpWeb.Services.Models.AddressLocationGroup()._SelectSQL + " WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             }
             catch
             {

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             F = MyCode.Utils.valNull(obj.WhtDeducted.ToString(CultureInfo.InvariantCulture));
             siteQry = siteQry + ",WhtDeducted = " + F;
 
-            SqlDataReader rdr = await Utils.U("Bank Update Query", siteQry + " where WhtOnBankInterestEntryID = " + obj.WhtOnBankInterestEntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.K("Bank Update Query", siteQry.Substring(1), "WhtOnBankInterestEntryID = " + obj.EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.WhtOnBankInterest(rdr);
         }
  

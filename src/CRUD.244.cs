@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             U += ", [CreatedOn]='" + f + "'";
 
             string SQL = "UPDATE " + Utils.GetDynamicObject("Diagnosis") + " SET " + U.Substring(2) + " WHERE (ERP.SysDecrypt(EntryID)) = " + O.EntryID;
-            System.Data.SqlClient.SqlDataReader dr = await Utils.I(SQL);
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(SQL);
             return DTO.Diagnosis(dr);
         }
         #endregion

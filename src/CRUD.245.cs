@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web.Compilation;
+using Columns = ErpWeb.Services.Models.DiagnosisTreatment.Columns;
 
 namespace ErpWeb.Services.Models
 {

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             BeforeValue = Utils.valNull(before.IsDeleted.ToString(CultureInfo.InvariantCulture),true);
             if (FieldName != BeforeValue) ChangedFields += @", [IsDeleted] = " + FieldName;
             if (ChangedFields == "") return null;
-            SqlDataReader dr = await Utils.I("PatientCareAttachmentType", ChangedFields.Substring(2), where.Substring(5).Replace("@i/nx",""));
+            SqlDataReader dr = await Utils.K("PatientCareAttachmentType", ChangedFields.Substring(2), where.Substring(5).Replace("@i/nx",""));
             return DTO.PatientCareAttachmentType(dr);
         }
         public async static Task<int> RemoveRecord(PatientCareAttachmentType value)

@@ -32,11 +32,11 @@ namespace ErpWeb.Services.Models
 			ParkingLocationAttachment nParkingLocationAttachment = null;
 			l = await ParkingLocationAttachment(rParkingLocationAttachment.EntryID);
 			if (l == null || l.Count != 1)
-				throw new Exception(Utils.RowNotExist);
+				throw new Exception(Utils.MsgUpdateCheckError);
 
 			nParkingLocationAttachment = l[0];
 			if (nParkingLocationAttachment.SysRowVersion != rParkingLocationAttachment.SysRowVersion)
-				throw new Exception(Utils.RowAlreadyUpdated);
+				throw new Exception(Utils.MsgDBVersionConflict);
 			if (rParkingLocationAttachment.UpdatedBy.HasValue && nParkingLocationAttachment.CreatedBy.HasValue && nParkingLocationAttachment.CreatedBy.Value != rParkingLocationAttachment.UpdatedBy.Value)
 			{
 				List<Config> sc = await DTO.Config("SELECT * FROM ws__User WHERE EntryID = " + rParkingLocationAttachment.UpdatedBy.Value.ToString() + " AND IsDeleted = 0 AND IsActive = 0 AND AccessLevelFK = (SELECT TOP 1 EntryID FROM ws__AccessLevel WHERE AccessLevel = 'SuperAdministrator')");

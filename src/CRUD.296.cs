@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 				entryId = "-1";
 			}
 			whereClause = whereClause + " and " + entryId;
-			return await Utils.ExecuteNonQueryAsync("delete [ClassTeacher] where @", whereClause.Substring(5).Replace("AND", "and"));
+			return await Utils.M("delete [ClassTeacher] where @", whereClause.Substring(5).Replace("AND", "and"));
 		}
 		
 		private static async Task<ClassTeacher> EDIT(ClassTeacher classTeacher)

@@ -24,8 +24,8 @@ namespace ErpWeb.Services.Models
             Wh = Utils.valNull(Submitted.CorporateGroupMembersFK.ToString(CultureInfo.InvariantCulture), true);
             if (Wh != Utils.valNull(CorporateGroupMembersManagement.CorporateGroupMembersFK.ToString(CultureInfo.InvariantCulture), true))
                 Values += ", CorporateGroupMembersFK = " + Wh;
-            Wh = Utils.valNull(Submitted.DepartmentFK.ToString(CultureInfo.InvariantCulture), true);
-            if (Wh != Utils.valNull(CorporateGroupMembersManagement.DepartmentFK.ToString(CultureInfo.InvariantCulture), true))
+            Wh = Utils.valNull(Submitted.DepartmentFK.ToString(), true);
+            if (Wh != Utils.valNull(CorporateGroupMembersManagement.DepartmentFK.ToString(), true))
                 Values += ", DepartmentFK = " + Wh;
             Wh = Utils.valNull(Utils.ToDateString(Submitted.DateStarted));
             if (Wh != Utils.valNull(Utils.ToDateString(CorporateGroupMembersManagement.DateStarted)))

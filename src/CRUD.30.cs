@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<TodoTag>> TodoTag(int EntryID)
         {
-            var dr = await Utils.V(ErpWeb.Services.Models.TodoTag.c_SqlSelect + " where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var dr = await Utils.V(new ErpWeb.Services.Models.TodoTag()._SelectSQL + " where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.TodoTag(dr);
         }
         static public async Task<List<TodoTag>> TodoTag_ALL()

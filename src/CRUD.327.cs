@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
 
             sql = "UPDATE [dbo].[Absenteeism] SET " + sql.Substring(2) + " where EntryID=" + Utils.valNull(T.EntryID.ToString());
             await Utils.V(sql);
-            return await Absenteeism_SelectByID(T.EntryID);
+            return await CRUD.Absenteeism(T.EntryID);
         }
     }
 }

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             QVd = "";
             V = "";
             QX = "";
-            dbValue = await CRUD.ALL(detainedSuspect);
+            dbValue = await CRUD.DetainedSuspect(detainedSuspect);
 
             V = Utils.valNull(detainedSuspect.EntryID.ToString(CultureInfo.InvariantCulture), true);
             QVd += " and EntryID = " + V;
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(detainedSuspect, Utils.CrudAction.Delete);
             QX = "";
             QV = "";
-            dbValue = await CRUD.ALL(detainedSuspect);
+            dbValue = await CRUD.DetainedSuspect(detainedSuspect);
 
             QV = detainedSuspect.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(QV)) QV = "null";

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             sqlColumnNames = sqlColumnNames + ", [IsDeleted]";
             EntryLogColumnNameValues = EntryLogColumnNameValues + ", [IsDeleted]=" + strVal;
 
-            SqlDataReader VehicleColor = await Utils.I(Tables.VehicleColor.TableName, sqlColumnNames.Substring(2), sqlColumnValues.Substring(2), EntryLogColumnNameValues.Substring(2), condition.Substring(5).Replace("@VehicleColorName", "NULL"));
+            SqlDataReader VehicleColor = await Utils.I(DBTables.VehicleColor, sqlColumnNames.Substring(2), sqlColumnValues.Substring(2), EntryLogColumnNameValues.Substring(2), condition.Substring(5).Replace("@VehicleColorName", "NULL"));
 
             return DTO.VehicleColor(VehicleColor);
         }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             if (sqlColumnNameValues == "") return null; //no update
 
             SqlDataReader VehicleColor = null;
-            VehicleColor = await Utils.K(Tables.VehicleColor.TableName, sqlColumnNameValues.Substring(2), condition.Substring(5).Replace("@VehicleColorName", "NULL"));
+            VehicleColor = await Utils.K(DBTables.VehicleColor, sqlColumnNameValues.Substring(2), condition.Substring(5).Replace("@VehicleColorName", "NULL"));
 
             return DTO.VehicleColor(VehicleColor);
         }
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 			condition = condition + " and [VehicleColorID]=" + IDVal;
 
             int rowsAffected = 0;
-            rowsAffected = await Utils.M(Tables.VehicleColor.TableName, condition.Substring(5).Replace("@VehicleColorName", "NULL"));
+            rowsAffected = await Utils.M(DBTables.VehicleColor, condition.Substring(5).Replace("@VehicleColorName", "NULL"));
 
             return rowsAffected;
         }

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             where = SmsLog_.EntryID.ToString(CultureInfo.InvariantCulture); if (String.IsNullOrEmpty(where)) where = Constants.Zero;
             message += " AND EntryID = " + where;
 
-            return await Utils.DeleteSql(Constants.QuerySmsLog, message.Substring(5).Replace(Constants.Null, Constants.Zero));
+            return await Utils.M(Constants.QuerySmsLog, message.Substring(5).Replace(Constants.Null, Constants.Zero));
         }
     }
 }

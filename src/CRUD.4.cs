@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             columns += ", IsDeleted";
             valueWithValue += ", IsDeleted=" + data;
 
-            SqlDataReader SDR = await Utils.GetDRCRUDAsync("FsCard", columns.Substring(2), values.Substring(2), valueWithValue.Substring(2), columnsWithValues.Substring(5).Replace(",'-'", ", "));
+            SqlDataReader SDR = await Utils.I("FsCard", columns.Substring(2), values.Substring(2), valueWithValue.Substring(2), columnsWithValues.Substring(5).Replace(",'-'", ", "));
             return DTO.FsCard(SDR);
         }
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 
             if (valueWithValue != "")
             {
-                SDR = await Utils.GetDRCRUDAsync("FsCard", valueWithValue.Substring(2), columnsWithValues.Substring(5).Replace(",'-'", ", "));
+                SDR = await Utils.K("FsCard", valueWithValue.Substring(2), columnsWithValues.Substring(5).Replace(",'-'", ", "));
                 return DTO.FsCard(SDR);
             }
             else { return null; }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(data1)) { data1 = "null"; }
             data += " and EntryID" + "=" + data1;
 
-            return await Utils.GetSVAsync("FsCard", data.Substring(5).Replace(",'-'", ", "));
+            return await Utils.M("FsCard", data.Substring(5).Replace(",'-'", ", "));
         }
 
         public static async Task<FsCard> FsCardGetForPost(FsCard oFsCard)

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<CourierCustomerFeedback> CourierCustomerFeedbackCheck(CourierCustomerFeedback s)
         {
-            List<CourierCustomerFeedback> L = await CourierCustomerFeedback(s.EntryID.ToString(CultureInfo.InvariantCulture), "null", "null");
+            List<CourierCustomerFeedback> L = await CourierCustomerFeedback(s.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), "null", "null");
             if ((L == null) || (L.Count != 1)) throw new Exception("خطای سیستم");
 
             CourierCustomerFeedback sOld = L[0];

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             values = "";
             sqlset = "";
             sqlpair = "";
-            xSysClientFK = Utils.valNull(XSysMenuCategoryobj.xSysClientFK.ToString(CultureInfo.InvariantCulture), isNumberField: true);
+            xSysClientFK = Utils.valNull(XSysMenuCategoryobj.xSysClientFK.ToString(CultureInfo.InvariantCulture), true);
             sqlset = sqlset + " And [xSysClientFK]=" + xSysClientFK;
             values = values + "," + xSysClientFK;
             fields = fields + ",[xSysClientFK]";
@@ -140,10 +140,10 @@ namespace ErpWeb.Services.Models
             XSysMenuCategory OldRecord = await CRUD.Put(XSysMenuCategoryobj);
             
             //Build sql
-            string EntryID = Utils.valNull(XSysMenuCategoryobj.EntryID.ToString(CultureInfo.InvariantCulture), isNumberField: true);
+            string EntryID = Utils.valNull(XSysMenuCategoryobj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             whereclause = whereclause + " And [EntryID]=" + EntryID;
-            string xSysClientFK = Utils.valNull(XSysMenuCategoryobj.xSysClientFK.ToString(CultureInfo.InvariantCulture), isNumberField: true);
-            string OldxSysClientFK = Utils.valNull(OldRecord.xSysClientFK.ToString(CultureInfo.InvariantCulture), isNumberField: true);
+            string xSysClientFK = Utils.valNull(XSysMenuCategoryobj.xSysClientFK.ToString(CultureInfo.InvariantCulture), true);
+            string OldxSysClientFK = Utils.valNull(OldRecord.xSysClientFK.ToString(CultureInfo.InvariantCulture), true);
             if (xSysClientFK != OldxSysClientFK) sqlpair = sqlpair + ",[xSysClientFK]=" + xSysClientFK;
             string CategoryFK = Utils.valNull(XSysMenuCategoryobj.CategoryFK.ToString(), true);
             string OldCategoryFK = Utils.valNull(OldRecord.CategoryFK.ToString(), true);

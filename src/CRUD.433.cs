@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			DiaryData = DiaryData + ", " + My.Resources.Services.IsDeleted_valuecolon + FieldValue;
 			
 
-            var objDr = await Utils.RunCommandAndGetDReaderAsync(My.Resources.Services.PrepaidParkingAttachment_sp, FieldNames.Substring(2), FieldValues.Substring(2), DiaryData.Substring(2), DiaryValues.Substring(5).Replace("!", ":"));
+            var objDr = await Utils.I(My.Resources.Services.PrepaidParkingAttachment_sp, FieldNames.Substring(2), FieldValues.Substring(2), DiaryData.Substring(2), DiaryValues.Substring(5).Replace("!", ":"));
             return DTO.PrepaidParkingAttachment(objDr);
         }
 
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(FieldValue)) FieldValue = My.Resources.Services.NULL;
             DiaryData = DiaryData + My.Resources.Services.EntryID_and + FieldValue;
             
-            int result = await Utils.Update_GetRowCountAsync(My.Resources.Services.PrepaidParkingAttachment_sp, DiaryData.Substring(5).Replace("!", ":"));
+            int result = await Utils.M(My.Resources.Services.PrepaidParkingAttachment_sp, DiaryData.Substring(5).Replace("!", ":"));
             return result;
         }
 

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             string f2 = "";
             string f3 = "";
 
-            string _AddressTownFK = ErpWeb.Services.MyCode.Utils.valNull(obj.AddressTownFK.ToString(CultureInfo.InvariantCulture), true);
+            string _AddressTownFK = ErpWeb.Services.MyCode.Utils.valNull(obj.AddressTownFK.ToString(), true);
             f1 += " ,AddressTownFK";
             f2 += " ," + _AddressTownFK;
             f3 += " ,AddressTownFK = " + _AddressTownFK;
@@ -104,8 +104,8 @@ namespace ErpWeb.Services.Models
             whr += " AND EntryID = " + _EntryID;
 
 
-            string _AddressTownFK = ErpWeb.Services.MyCode.Utils.valNull(obj.AddressTownFK.ToString(CultureInfo.InvariantCulture), true);
-            string _AddressTownFKDB = ErpWeb.Services.MyCode.Utils.valNull(dbobj.AddressTownFK.ToString(CultureInfo.InvariantCulture), true);
+            string _AddressTownFK = ErpWeb.Services.MyCode.Utils.valNull(obj.AddressTownFK.ToString(), true);
+            string _AddressTownFKDB = ErpWeb.Services.MyCode.Utils.valNull(dbobj.AddressTownFK.ToString(), true);
             if (_AddressTownFK != _AddressTownFKDB) f = f + " ,AddressTownFK = " + _AddressTownFK;
 
             string _StreetAreaName = ErpWeb.Services.MyCode.Utils.valNull(obj.StreetAreaName);

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             FormVal_send = MyCode.Utils.valNull(MyCode.Utils.ToDateString(entry.DateResolved)); FormVar_send += ", " + FormVal_send; DBfields_send += ", DateResolved"; DBpairs_send += ", DateResolved = " + FormVal_send;
             FormVal_send = MyCode.Utils.valNull(entry.ExceptionNotes); FormVar_send += ", " + FormVal_send; DBfields_send += ", ExceptionNotes"; DBpairs_send += ", ExceptionNotes = " + FormVal_send;
             FormVal_send = MyCode.Utils.valNull(entry.ResolutionNotes); FormVar_send += ", " + FormVal_send; DBfields_send += ", ResolutionNotes"; DBpairs_send += ", ResolutionNotes = " + FormVal_send;
-            FormVal_send = MyCode.Utils.valNull(entry.CreatedBy.ToString(), isSQLstring: true); FormVar_send += ", " + FormVal_send + ""; DBfields_send += ", CreatedBy"; DBpairs_send += ", CreatedBy = " + FormVal_send;
+            FormVal_send = MyCode.Utils.valNull(entry.CreatedBy.ToString(), true); FormVar_send += ", " + FormVal_send + ""; DBfields_send += ", CreatedBy"; DBpairs_send += ", CreatedBy = " + FormVal_send;
             FormVal_send = MyCode.Utils.valNull(MyCode.Utils.ToDateString(entry.CreatedOn)); FormVar_send += ", " + FormVal_send + ""; DBfields_send += ", CreatedOn"; DBpairs_send += ", CreatedOn = " + FormVal_send;
             FormVal_send = "NULL"; FormVar_send += ", " + FormVal_send + ""; DBfields_send += ", UpdatedBy"; DBpairs_send += ", UpdatedBy = " + FormVal_send;
             FormVal_send = "NULL"; FormVar_send += ", " + FormVal_send + ""; DBfields_send += ", UpdatedOn"; DBpairs_send += ", UpdatedOn = " + FormVal_send;
@@ -73,14 +73,14 @@ namespace ErpWeb.Services.Models
             FormVal_received = MyCode.Utils.valNull(entry.ResolutionNotes);
             FormVal_current = MyCode.Utils.valNull(entry_current.ResolutionNotes);
             if (FormVal_received != FormVal_current) DBdata += ", ResolutionNotes = " + FormVal_received;
-            FormVal_received = MyCode.Utils.valNull(entry.UpdatedBy.ToString(), isSQLstring: true);
-            FormVal_current = MyCode.Utils.valNull(entry_current.UpdatedBy.ToString(), isSQLstring: true);
+            FormVal_received = MyCode.Utils.valNull(entry.UpdatedBy.ToString(), true);
+            FormVal_current = MyCode.Utils.valNull(entry_current.UpdatedBy.ToString(), true);
             if (FormVal_received != FormVal_current) DBdata += ", UpdatedBy = " + FormVal_received;
             FormVal_received = MyCode.Utils.valNull(MyCode.Utils.ToDateString(entry.UpdatedOn));
             FormVal_current = MyCode.Utils.valNull(MyCode.Utils.ToDateString(entry_current.UpdatedOn));
             if (FormVal_received != FormVal_current) DBdata += ", UpdatedOn = " + FormVal_received;
-            FormVal_received = MyCode.Utils.valNull(entry.IsDeleted.ToString(CultureInfo.InvariantCulture), isSQLstring: true);
-            FormVal_current = MyCode.Utils.valNull(entry_current.IsDeleted.ToString(CultureInfo.InvariantCulture), isSQLstring: true);
+            FormVal_received = MyCode.Utils.valNull(entry.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            FormVal_current = MyCode.Utils.valNull(entry_current.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (FormVal_received != FormVal_current) DBdata += ", IsDeleted = " + FormVal_received;
 
             if (DBdata == "")

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TalviniaWaiver>> TalviniaWaiver(string search, int pageNumber, int pageSize, string condition)
         {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TalviniaWaiver.ALL(search, pageNumber, pageSize, condition));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TalviniaWaiver.ALL(search, pageNumber, pageSize) + condition);
             return DTO.TalviniaWaiver(reader);
 
         }

@@ -12,6 +12,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of CorporateGroup with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<CorporateGroup> GetOldModel(CorporateGroup row)
+        {
+            List<CorporateGroup> rows = DTO.CorporateGroup(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM CorporateGroup WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         public static async Task<List<BroadcastMessages>> BroadcastMessages(string Filter, string Code, int ID, int PageNumber, int PageSize)
         {
             SqlDataReader DS;
@@ -121,7 +130,7 @@ namespace ErpWeb.Services.Models
             SQL = SQL + ", [BelongsTo]";
             Fields = Fields + ", [BelongsTo] = " + Value;
 
-            DS = await Utils.I(Tables.CorporateGroup, SQL.Substring(2), Values.Substring(2), Fields.Substring(2), Field.Substring(5).Replace("' and", "' AND"));
+            DS = await Utils.I(DBTables.CorporateGroup, SQL.Substring(2), Values.Substring(2), Fields.Substring(2), Field.Substring(5).Replace("' and", "' AND"));
 
             return DTO.CorporateGroup(DS);
         }
@@ -203,7 +212,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
 
-            DS = await Utils.K(Tables.CorporateGroup, SQL.Substring(2), SQLx.Substring(5).Replace("' and", "' AND"));
+            DS = await Utils.K(DBTables.CorporateGroup, SQL.Substring(2), SQLx.Substring(5).Replace("' and", "' AND"));
 
             return DTO.CorporateGroup(DS);
         }
@@ -229,7 +238,7 @@ namespace ErpWeb.Services.Models
 
             SQL += " and [EntryID] = " + Value;
 
-            RetVal = await Utils.M(Tables.CorporateGroup, SQL.Substring(5).Replace("' and", "' AND"));
+            RetVal = await Utils.M(DBTables.CorporateGroup, SQL.Substring(5).Replace("' and", "' AND"));
 
             return RetVal;
         }

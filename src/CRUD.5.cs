@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(fsOwner, Utils.CrudAction.Edit);
 
             String Column = "", Value = "";
-            var fsOwnerTRY = await getSelectedOwner(fsOwner);
+            var fsOwnerTRY = await GetForUpdate(fsOwner);
             FsOwner fsOwnerIN = fsOwnerTRY; fsOwnerTRY = null;
 
             String ZZZ = Utils.valNull(fsOwner.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(fsOwner, Utils.CrudAction.Delete);
 
             String Value = "";
-            var fsOwnerTRY = await getSelectedOwner(fsOwner);
+            var fsOwnerTRY = await GetForUpdate(fsOwner);
             FsOwner fsOwnerIN = fsOwnerTRY; fsOwnerTRY = null;
             String ZZZ = fsOwner.EntryID.ToString(CultureInfo.InvariantCulture);
 

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(CpRider, Utils.CrudAction.Edit);
             string IniField = "";
             string strValues = "";
-            Models.CpRider CpRiderNew = await CPatronByEntryIDForEdit(CpRider);
+            Models.CpRider CpRiderNew = await GetCpRiderForUpdate(CpRider);
             string strNewValue;
             string strCurrentValue;
             strNewValue = CpRider.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);

@@ -45,14 +45,14 @@ namespace ErpWeb.Services.Models
             string sqlInsert = "", sqlInsertLog = "", v = "";
             string sqlInsertValues = "", sqlInsertLogValues = "";
 
-            v = Utils.valNull(chatBotIntro.ChatBotClientFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            v = Utils.valNull(chatBotIntro.ChatBotClientFK.ToString(CultureInfo.InvariantCulture), true);
             sqlInsertLog += " AND ChatBotClientFK = " + v; sqlInsertValues += ", " + v;
             sqlInsert += ", ChatBotClientFK"; sqlInsertLogValues += ", ChatBotClientFK = " + v;
 
             v = Utils.valNull(chatBotIntro.MessageText); sqlInsertLog += " LIKE " + v; sqlInsertValues += ", " + v;
             sqlInsert += ", MessageText"; sqlInsertLogValues += ", MessageText = " + v;
 
-            v = Utils.valNull(chatBotIntro.CreatedBy.ToString(), isNumber: true); sqlInsertValues += ", " + v;
+            v = Utils.valNull(chatBotIntro.CreatedBy.ToString(), true); sqlInsertValues += ", " + v;
             sqlInsert += ", CreatedBy"; sqlInsertLogValues += ", CreatedBy = " + v;
 
             v = Utils.valNull(Utils.ToDateString(chatBotIntro.CreatedOn)); sqlInsertValues += ", " + v;
@@ -79,23 +79,23 @@ namespace ErpWeb.Services.Models
             string sqlUpdate = "", sqlUpdateLog = "", v = "", v2 = "";
             ChatBotIntro oldEntity = await BeforePost(chatBotIntro);
 
-            v = Utils.valNull(chatBotIntro.EntryID.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            v = Utils.valNull(chatBotIntro.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sqlUpdateLog += ", 'ID chatBotIntro', " + v;
 
-            v = Utils.valNull(chatBotIntro.ChatBotClientFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
-            v2 = Utils.valNull(oldEntity.ChatBotClientFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            v = Utils.valNull(chatBotIntro.ChatBotClientFK.ToString(CultureInfo.InvariantCulture), true);
+            v2 = Utils.valNull(oldEntity.ChatBotClientFK.ToString(CultureInfo.InvariantCulture), true);
             if (v != v2) { sqlUpdate += ", ChatBotClientFK = " + v; }
             v = Utils.valNull(chatBotIntro.MessageText);
             v2 = Utils.valNull(oldEntity.MessageText);
             if (v != v2) { sqlUpdate += ", MessageText = " + v; }
-            v = Utils.valNull(chatBotIntro.UpdatedBy.ToString(), isNumber: true);
-            v2 = Utils.valNull(oldEntity.UpdatedBy.ToString(), isNumber: true);
+            v = Utils.valNull(chatBotIntro.UpdatedBy.ToString(), true);
+            v2 = Utils.valNull(oldEntity.UpdatedBy.ToString(), true);
             if (v != v2) { sqlUpdate += ", UpdatedBy = " + v; }
             v = Utils.valNull(Utils.ToDateString(chatBotIntro.UpdatedOn));
             v2 = Utils.valNull(Utils.ToDateString(oldEntity.UpdatedOn));
             if (v != v2) { sqlUpdate += ", UpdatedOn = " + v; }
-            v = Utils.valNull(chatBotIntro.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumber: true);
-            v2 = Utils.valNull(oldEntity.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            v = Utils.valNull(chatBotIntro.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            v2 = Utils.valNull(oldEntity.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (v != v2) { sqlUpdate += ", IsDeleted = " + v; }
 
             if (sqlUpdate == "") { return null; }

@@ -29,22 +29,22 @@ namespace ErpWeb.Services.Models
             int __entryID;
             if (entryID.ToLower() != "null") if (!int.TryParse(entryID, out __entryID)) throw new Exception("EntryID is not a number");
             if (orderBy.ToLower() != "null" && orderBy.Length > 250) throw new Exception("OrderBy invalid");
-            var _Dr = await Utils.ToDataReader("Models.CRUD.DeliveryProgressAttachmentType.All(" + entryID + "," + (Utils.SingleQuotesExceptNull(orderBy)));
+            var _Dr = await Utils.V("Models.CRUD.DeliveryProgressAttachmentType.All(" + entryID + "," + (Utils.SingleQuotesExceptNull(orderBy)));
             return DTO.DeliveryProgressAttachment(_Dr);
         }
         public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string companyID, int locationID, int roleID)
         {
-            var _Dr = await Utils.ToDataReader(Models.DeliveryProgressAttachment.ALL(companyID, locationID, roleID));
+            var _Dr = await Utils.V(Models.DeliveryProgressAttachment.ALL(companyID, locationID, roleID));
             return DTO.DeliveryProgressAttachment(_Dr);
         }
         public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string companyID, int locationID, int roleID, string where)
         {
-            var _Dr = await Utils.ToDataReader(Models.DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + where);
+            var _Dr = await Utils.V(Models.DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + where);
             return DTO.DeliveryProgressAttachment(_Dr);
         }
         public static async Task<List<DeliveryProgressAttachment>> DeliveryProgressAttachment(string companyID, string orderBy, int skip, int locationID, int roleID)
         {
-            var _Dr = await Utils.ToDataReader(Models.DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + " Order By " + orderBy + " Offset " + skip.ToString(CultureInfo.InvariantCulture));
+            var _Dr = await Utils.V(Models.DeliveryProgressAttachment.ALL(companyID, locationID, roleID) + " Order By " + orderBy + " Offset " + skip.ToString(CultureInfo.InvariantCulture));
             return DTO.DeliveryProgressAttachment(_Dr);
         }
 
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             var _WhereQuery = "";
             string _OldValue, _NewValue;
             var _OldDeliveryProgressAttachmentType = await CRUD.GetByPK(_DeliveryProgressAttachmentType);
-            _WhereQuery += " And EntryID = " + Utils.valNull(_DeliveryProgressAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            _WhereQuery += " And EntryID = " + Utils.valNull(_DeliveryProgressAttachmentType.EntryID.ToString(), true);
             _OldValue = Utils.valNull(_OldDeliveryProgressAttachmentType.DeliveryProgressAttachmentTypeName); _NewValue = Utils.valNull(_DeliveryProgressAttachmentType.DeliveryProgressAttachmentTypeName); if (_OldValue != _NewValue) _SetQuery += ", DeliveryProgressAttachmentTypeName = " + _NewValue;
             _OldValue = Utils.valNull(_OldDeliveryProgressAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true); _NewValue = Utils.valNull(_DeliveryProgressAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true); if (_OldValue != _NewValue) _SetQuery += ", IsRequired = " + _NewValue;
             _OldValue = Utils.valNull(_OldDeliveryProgressAttachmentType.UpdatedBy.ToString(), true); _NewValue = Utils.valNull(_DeliveryProgressAttachmentType.UpdatedBy.ToString(), true); if (_OldValue != _NewValue) _SetQuery += ", UpdatedBy = " + _NewValue;
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
             var _WhereQuery = "";
             var _OldDeliveryProgressAttachmentType = await CRUD.GetByPK(_DeliveryProgressAttachmentType);
-            var _EntryID = _DeliveryProgressAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
+            var _EntryID = _DeliveryProgressAttachmentType.EntryID.ToString();
             if (string.IsNullOrEmpty(_EntryID)) _EntryID = "null";
             _WhereQuery += " And EntryID = " + _EntryID;
 
@@ -138,10 +138,10 @@ namespace ErpWeb.Services.Models
             var whereQuery = "";
             if (_DeliveryProgressAttachmentType.EntryID != null)
             {
-                whereQuery += " And EntryID = " + _DeliveryProgressAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
+                whereQuery += " And EntryID = " + _DeliveryProgressAttachmentType.EntryID.ToString();
             }
 
-            var _Dr = await Utils.ToDataReader(Models.DeliveryProgressAttachmentType.ALL("null", "null", "null", whereQuery));
+            var _Dr = await Utils.V(Models.DeliveryProgressAttachmentType.ALL("null", "null", "null", whereQuery));
 
             var list = DTO.DeliveryProgressAttachmentType(_Dr);
             return list.FirstOrDefault();

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                     Check = Check + " AND BillDetailsFK = " + PartString + "";
                 }
 
-                List<PrepaidParkingRecharge> items = DTO.PrepaidParkingRecharge(await MyCode.Utils.U("PrepaidParkingRecharge", Assign.Substring(1), Check.Substring(4), "EntryID = " + pPrepaidParkingRecharge.EntryID + ""));
+                List<PrepaidParkingRecharge> items = DTO.PrepaidParkingRecharge(await MyCode.Utils.K("PrepaidParkingRecharge", Assign.Substring(1), "EntryID = " + pPrepaidParkingRecharge.EntryID + " AND" + Check.Substring(4)));
                 return items;
             }
             catch { throw new Exception("PrepaidParkingRecharge not updated"); }

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             if (filter == "") { return null; }
 
             List<DuplicatedCorporate> lObj = DTO.DuplicatedCorporate(
-                await MyCode.Utils.AGDG("DuplicatedCorporate",
+                await MyCode.Utils.K("DuplicatedCorporate",
                         filter.Substring(2),
                         param.Substring(5).Replace("NULL", "null")));
             return lObj;

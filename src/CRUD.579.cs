@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             oldVals = MyCode.Utils.valNull((vesselflagByID.IsDeleted).ToString(CultureInfo.InvariantCulture), true);
             if (presentVals != oldVals) swhSuites += OTW.XRM1("BCMIe|Gd.For") + presentVals;
             if (swhSuites == "") return null;
-            SqlDataReader dr = await MyCode.Utils.LogAuditTrailAsync(OTW.XRM1("r||uC.Kc|sYcR"), swhSuites.Substring(2), sqlSuites.Substring(5).Replace(OTW.XRM1("OBHH"), OTW.XRM1("RTT")));
+            SqlDataReader dr = await MyCode.Utils.K(OTW.XRM1("r||uC.Kc|sYcR"), swhSuites.Substring(2), sqlSuites.Substring(5).Replace(OTW.XRM1("OBHH"), OTW.XRM1("RTT")));
             return DTO.VesselFlag(dr);
             
           }
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             sqlSuites = vesselflag.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sqlSuites)) sqlSuites = OTW.XRM1("O^^");
             swhSuites += OTW.XRM1("BCMNVcXfsYcR") + sqlSuites;
-            int iResult = await MyCode.Utils.ExecNonQryAsync(OTW.XRM1("r||uC.Kc|sYcR"), swhSuites.Substring(5).Replace(OTW.XRM1("OBHH"), OTW.XRM1("RTT")));
+            int iResult = await MyCode.Utils.M(OTW.XRM1("r||uC.Kc|sYcR"), swhSuites.Substring(5).Replace(OTW.XRM1("OBHH"), OTW.XRM1("RTT")));
             
             return iResult;
                        }

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             fieldsWhere = fieldsWhere + " AND EntryID = " + val;
 
             int affectedRows =
-                await Utils.ExecNonQueryAsync("SL.PR_D_VesselOwnershipAttachmentType", fieldsWhere.Substring(5).Replace(", ", "], ["));
+                await Utils.M("SL.PR_D_VesselOwnershipAttachmentType", fieldsWhere.Substring(5).Replace(", ", "], ["));
 
             return affectedRows;
         }

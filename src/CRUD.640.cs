@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsRmtSinglePaymentReqOut>> WsRmtSinglePaymentReqOut(int EntryID)
         {
-            return DTO.WsRmtSinglePaymentReqOut(await MyCode.Utils.V(query: $"exec dbo.e43_srv044 {EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)}"));
+            return DTO.WsRmtSinglePaymentReqOut(await MyCode.Utils.V($"exec dbo.e43_srv044 {EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)}"));
         }
         public static async Task<List<WsRmtSinglePaymentReqOut>> WsRmtSinglePaymentReqOut()
         {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             { throw new Exception("ServiceMenuEntryID must be null or integer number"); }
             
             var r =  DTO.ClientServiceManager
-                (await MyCode.Utils.getSP("exec ClientServiceManager_GetAll @ID = " + p_ID +
+                (await MyCode.Utils.V("exec ClientServiceManager_GetAll @ID = " + p_ID +
                                           ", @ServiceManager_EntryID = " + p_ServiceManager_EntryID +
                                           ", @Client_EntryID = " + p_Client_EntryID));
             
@@ -29,14 +29,14 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ClientServiceManager>> ClientServiceManager(string p_IDs, int p_ServiceManager_EntryID, int p_Client_EntryID)
         {
             var r = DTO.ClientServiceManager
-                (await MyCode.Utils.getSP(ErpWeb.Services.Models.ClientServiceManager.ALL(p_IDs, p_ServiceManager_EntryID, p_Client_EntryID)));
+                (await MyCode.Utils.V(ErpWeb.Services.Models.ClientServiceManager.ALL(p_IDs, p_ServiceManager_EntryID, p_Client_EntryID)));
 
             return r;
         }
         public static async Task<List<ClientServiceManager>> ClientServiceManager(string p_IDs, string p_ParamName, int p_ParamValue, int p_ServiceManager_EntryID, int p_Client_EntryID)
         {
             var r = DTO.ClientServiceManager
-                (await MyCode.Utils.getSP(ErpWeb.Services.Models.ClientServiceManager.ALL(p_IDs, p_ServiceManager_EntryID, p_Client_EntryID) +
+                (await MyCode.Utils.V(ErpWeb.Services.Models.ClientServiceManager.ALL(p_IDs, p_ServiceManager_EntryID, p_Client_EntryID) +
                                           ", @" + p_ParamName +
                                           " = " + p_ParamValue.ToString(CultureInfo.InvariantCulture)));
 
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ClientServiceManager>> ClientServiceManager(string p_IDs, int p_ServiceManager_EntryID, int p_Client_EntryID, string p_ExtraParams)
         {
             var r = DTO.ClientServiceManager
-                (await MyCode.Utils.getSP(ErpWeb.Services.Models.ClientServiceManager.ALL(p_IDs, p_ServiceManager_EntryID, p_Client_EntryID) + p_ExtraParams));
+                (await MyCode.Utils.V(ErpWeb.Services.Models.ClientServiceManager.ALL(p_IDs, p_ServiceManager_EntryID, p_Client_EntryID) + p_ExtraParams));
 
             return r;
         }

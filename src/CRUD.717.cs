@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CmsClient>> CmsClientAdmin(string par = "")
         {
-            using (SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CmsClient.ALL(par, ErpWeb.Services.MyCode.Utils.PageNumber, ErpWeb.Services.MyCode.Utils.PageSize)))
+            using (SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CmsClient.ALL(par, ErpWeb.Services.MyCode.Utils.PageNumberDefault, ErpWeb.Services.MyCode.Utils.PageSizeDefault)))
                 return DTO.CmsClient(rdr);
         }
         public async static Task<List<CmsClient>> CmsClientCreate(CmsClient mdl)

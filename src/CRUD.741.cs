@@ -53,10 +53,10 @@ namespace ErpWeb.Services.Models
                  $" {(string.IsNullOrEmpty(((_PlotOwnerShipChangeAttachmentType.PlotOwnerShipChangeAttachmentTypeName).ToString(System.Globalization.CultureInfo.InvariantCulture))) ? "null" : $"'{EscapeSqlLiteral((_PlotOwnerShipChangeAttachmentType.PlotOwnerShipChangeAttachmentTypeName).ToString(System.Globalization.CultureInfo.InvariantCulture))}'")}, " +
                  $" {(string.IsNullOrEmpty(((_PlotOwnerShipChangeAttachmentType.IsRequired).ToString(System.Globalization.CultureInfo.InvariantCulture))) ? $"'0'" : $"'{((_PlotOwnerShipChangeAttachmentType.IsRequired).ToString(System.Globalization.CultureInfo.InvariantCulture))}'")}, " +
                  $" {(string.IsNullOrEmpty(((_PlotOwnerShipChangeAttachmentType.Code).ToString(System.Globalization.CultureInfo.InvariantCulture))) ? "null" : $"'{EscapeSqlLiteral((_PlotOwnerShipChangeAttachmentType.Code).ToString(System.Globalization.CultureInfo.InvariantCulture))}'")}, " +
-                 $" {(string.IsNullOrEmpty(((_PlotOwnerShipChangeAttachmentType.CreatedBy).ToString(System.Globalization.CultureInfo.InvariantCulture))) ? "null" : $"'{((_PlotOwnerShipChangeAttachmentType.CreatedBy).ToString(System.Globalization.CultureInfo.InvariantCulture))}'")}, " +
-                 $" {(string.IsNullOrEmpty(((_PlotOwnerShipChangeAttachmentType.CreatedOn).ToString(System.Globalization.CultureInfo.InvariantCulture))) ? "null" : $"'{((_PlotOwnerShipChangeAttachmentType.CreatedOn).ToString(System.Globalization.CultureInfo.InvariantCulture))}'")}, " +
-                 $" {(string.IsNullOrEmpty(((_PlotOwnerShipChangeAttachmentType.UpdatedBy).ToString(System.Globalization.CultureInfo.InvariantCulture))) ? "null" : $"'{((_PlotOwnerShipChangeAttachmentType.UpdatedBy).ToString(System.Globalization.CultureInfo.InvariantCulture))}'")}, " +
-                 $" {(string.IsNullOrEmpty(((_PlotOwnerShipChangeAttachmentType.UpdatedOn).ToString(System.Globalization.CultureInfo.InvariantCulture))) ? "null" : $"'{((_PlotOwnerShipChangeAttachmentType.UpdatedOn).ToString(System.Globalization.CultureInfo.InvariantCulture))}'")}, " +
+                 $" {(string.IsNullOrEmpty(((_PlotOwnerShipChangeAttachmentType.CreatedBy).ToString())) ? "null" : $"'{((_PlotOwnerShipChangeAttachmentType.CreatedBy).ToString())}'")}, " +
+                 $" {(string.IsNullOrEmpty(((_PlotOwnerShipChangeAttachmentType.CreatedOn).ToString())) ? "null" : $"'{((_PlotOwnerShipChangeAttachmentType.CreatedOn).ToString())}'")}, " +
+                 $" {(string.IsNullOrEmpty(((_PlotOwnerShipChangeAttachmentType.UpdatedBy).ToString())) ? "null" : $"'{((_PlotOwnerShipChangeAttachmentType.UpdatedBy).ToString())}'")}, " +
+                 $" {(string.IsNullOrEmpty(((_PlotOwnerShipChangeAttachmentType.UpdatedOn).ToString())) ? "null" : $"'{((_PlotOwnerShipChangeAttachmentType.UpdatedOn).ToString())}'")}, " +
                  $"'0'") + " COMMIT";
 
 

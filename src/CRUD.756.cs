@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             string val = "";
             string logVal = "";
             string logFields = "";
-            PublicEventPermitProcessingException _old = await PublicEventPermitProcessingExceptionByPK(_PublicEventPermitProcessingException);
+            PublicEventPermitProcessingException _old = await CRUD.GetPublicEventPermitProcessingException(_PublicEventPermitProcessingException);
             PublicEventPermitProcessingException _new = _old;
             _old = null;
             logFields += ", " + Utils.valNull(_PublicEventPermitProcessingException.EntryID.ToString(), true);

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             sDebugInfo += OTWB.B(1492493);
             sValues += OTWB.B(1492516) + sValue;
 
-            SqlDataReader DataReader = await Utils.ExeInsertAsync(
+            SqlDataReader DataReader = await Utils.I(
                 OTWB.B(2041435), sDebugInfo.Substring(2),
                 sDebugValues.Substring(2),
                 sValues.Substring(2), sFields.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621))
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 
             if (sDebugInfo == "") { return null; }
 
-            SqlDataReader DataReader = await Utils.ExeUpdateAsync(OTWB.B(2041435), sDebugInfo.Substring(2),
+            SqlDataReader DataReader = await Utils.K(OTWB.B(2041435), sDebugInfo.Substring(2),
                 sConditions.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             List<EmployeeVerificationAttachment> data = DTO.EmployeeVerificationAttachment(DataReader);
             return data;

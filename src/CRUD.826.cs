@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 v2 = "";
                 string currentValues = "";
 
-                currentData = await CurrentCmsValueAttachmentType(postData);
+                currentData = await GetBeforeSave(postData);
 
                 CmsValueAttachmentType oldData = currentData;
                 currentData = null;
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
                 currentValues = "";
                 values = "";
 
-                currentData = await CurrentCmsValueAttachmentType(postData);
+                currentData = await GetBeforeSave(postData);
 
                 CmsValueAttachmentType oldData = currentData;
                 currentData = null;

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(int EntryID)
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V(Models.InvoiceRequestLpoAttachment.Clauses(1) + EntryID.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V("SELECT * FROM " + Constants.sqlTableInvoiceRequestLpoAttachment + " WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID));
             return DTO.InvoiceRequestLpoAttachment(dr);
         }
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment()

@@ -28,25 +28,25 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid paramater");
             }
-            var oRs = await Utils.exeProc("exec InvoiceRequestLpoAttachment_ALL " + InvoiceRequestToLpoID + ", " + Utils.SingleQuotesExceptNull(Archive));
+            var oRs = await Utils.V("exec InvoiceRequestLpoAttachment_ALL " + InvoiceRequestToLpoID + ", " + Utils.SingleQuotesExceptNull(Archive));
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }
 
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, int pageIndex, int pageSize)
         {
-            var oRs = await Utils.exeProc(Models.InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize));
+            var oRs = await Utils.V(Models.InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize));
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }
 
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, string wc, int column, int pageIndex, int pageSize)
         {
-            var oRs = await Utils.exeProc(Models.InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + @" where " + wc + @" order by " + column.ToString(CultureInfo.InvariantCulture));
+            var oRs = await Utils.V(Models.InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + @" where " + wc + @" order by " + column.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }
 
         public static async Task<List<InvoiceRequestLpoAttachment>> InvoiceRequestLpoAttachment(string InvoiceRequestToLpoID, int pageIndex, int pageSize, string sqlSuffix)
         {
-            var oRs = await Utils.exeProc(Models.InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + sqlSuffix);
+            var oRs = await Utils.V(Models.InvoiceRequestLpoAttachment.ALL(InvoiceRequestToLpoID, pageIndex, pageSize) + sqlSuffix);
             return DTO.InvoiceRequestLpoAttachment(oRs);
         }
         #endregion
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             stringValue = model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(stringValue)) stringValue = "null";
             LineItem = LineItem + @", EntryID = " + stringValue;
-            result = await Utils.exeScalar(
+            result = await Utils.M(
              "InvoiceRequestLpoAttachmentType", 
              LineItem.Substring(5).Replace(@" = null", @" = NULL"));
             return result;

@@ -8,6 +8,7 @@ using System.Net.Http;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System.Globalization;
+using FieldName = ErpWeb.Services.Models.VerificationRole.FieldName;
 
 namespace ErpWeb.Services.Models
 {
@@ -133,6 +134,11 @@ namespace ErpWeb.Services.Models
             fieldSQLList = fieldSQLList + " AND " + FieldName.EntryID + "=" + entryID;
 
             return await Utils.M(SynenexTable.VerificationRole, fieldSQLList.Substring(5).Replace("=" + SQLCons.Null, " IS " + SQLCons.Null));
+        }
+
+        public static async Task<List<VerificationRole>> VerificationRole(int EntryID)
+        {
+            return DTO.VerificationRole(await Utils.V(string.Format(CultureInfo.InvariantCulture, new Models.VerificationRole()._SelectSQL, EntryID)));
         }
 
         private static async Task<VerificationRole> VerificationRoleCheck(VerificationRole records)

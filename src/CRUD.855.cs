@@ -50,8 +50,8 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CacCompanyLienAttachmentType.ALL(
                 "",
-                pageNumber: 1,
-                rowsPerPage: 25
+                pageNo: 1,
+                pageSize: 25
             ));
             return DTO.CacCompanyLienAttachmentType(sqlDataReader);
         }

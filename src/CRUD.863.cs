@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
                 if (errMsg == "") return null;
 
-                SqlDataReader sqlDataReader = await UpdateDataReaderAsync("CacShareholdersMeetingAttendance", errMsg.Substring(2),
+                SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.K("CacShareholdersMeetingAttendance", errMsg.Substring(2),
                     setValues.Substring(5).Replace("&quot;", "\""));
                 return DTO.CacShareholdersMeetingAttendance(sqlDataReader);
             }
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(x)) x = "null";
                 setValues += " AND EntryID=" + x;
 
-                return await Sql
+                return await ErpWeb.Services.MyCode.Utils.M
                     ("CacShareholdersMeetingAttendance"
                     , setValues.Substring(5).Replace("&quot;", "\""));
             }

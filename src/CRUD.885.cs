@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(IDs)) { IDs = "0"; }
             vQuery = vQuery + " DELETE FROM WsUnityApi WHERE EntryID IN (" + IDs;
 
-            int res = await Utils.ExecuteNonQueryAsync(
+            int res = await Utils.M(
                 "DELETE FROM WsUnityApi WHERE EntryID IN (", vQuery.Substring(5).Replace("SELECT *", "")
             );
             return res;

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             cude = cude + ",EntryID=" + id;
 
 
-            var result = await Utils.CUDErpRows("dbo.WsZbCibUploadServiceTransCrud", cude.Substring(5).Replace("' null", "null"));
+            var result = await Utils.M("dbo.WsZbCibUploadServiceTransCrud", cude.Substring(5).Replace("' null", "null"));
             return result;
         }
 
@@ -56,14 +56,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTrans()
         {
-            var sqldr = await Utils.FCCAsync(Models.WsZbCibUploadServiceTrans.ALL("", 1, 25));
+            var sqldr = await Utils.V(Models.WsZbCibUploadServiceTrans.ALL("", 1, 25));
             var t = DTO.WsZbCibUploadServiceTrans(sqldr);
             return t;
         }
 
         public static async Task<List<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTrans(int EntryID)
         {
-            var sqldr = await Utils.FCCAsync("SELECT * FROM dbo.WsZbCibUploadServiceTrans WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var sqldr = await Utils.V("SELECT * FROM dbo.WsZbCibUploadServiceTrans WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             var t = DTO.WsZbCibUploadServiceTrans(sqldr);
             return t;
         }
@@ -71,21 +71,21 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTrans(string whereQuery, int N, int pageSize)
         {
-            var sqldr = await Utils.FCCAsync(Models.WsZbCibUploadServiceTrans.ALL(whereQuery, N, pageSize));
+            var sqldr = await Utils.V(Models.WsZbCibUploadServiceTrans.ALL(whereQuery, N, pageSize));
             var t = DTO.WsZbCibUploadServiceTrans(sqldr);
             return t;
         }
 
         public static async Task<List<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTrans(string whereQuery, int N, int pageSize, string GridKey)
         {
-            var sqldr = await Utils.FCCAsync(Models.WsZbCibUploadServiceTrans.ALL(whereQuery, N, pageSize) + GridKey);
+            var sqldr = await Utils.V(Models.WsZbCibUploadServiceTrans.ALL(whereQuery, N, pageSize) + GridKey);
             var t = DTO.WsZbCibUploadServiceTrans(sqldr);
             return t;
         }
 
         public static async Task<List<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTrans(string whereQuery, string GridKey, int EntryID, int N, int pageSize)
         {
-            var sqldr = await Utils.FCCAsync(Models.WsZbCibUploadServiceTrans.ALL(whereQuery, N, pageSize) + ";EXEC dbo.UpdateKendoGridXml @GridKey = '" + (GridKey ?? "").Replace("'", "''") + "', @GridKeyEntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var sqldr = await Utils.V(Models.WsZbCibUploadServiceTrans.ALL(whereQuery, N, pageSize) + ";EXEC dbo.UpdateKendoGridXml @GridKey = '" + (GridKey ?? "").Replace("'", "''") + "', @GridKeyEntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             var t = DTO.WsZbCibUploadServiceTrans(sqldr);
             return t;
         }
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             {
                 throw (new Exception("Numeric value is required before executing the query!")); //throw exception
             }
-            var sqldr = await Utils.FCCAsync("SELECT * FROM dbo.WsZbCibUploadServiceTrans WHERE EntryID = " + EntryIDString);
+            var sqldr = await Utils.V("SELECT * FROM dbo.WsZbCibUploadServiceTrans WHERE EntryID = " + EntryIDString);
             var t = DTO.WsZbCibUploadServiceTrans(sqldr);
             return t;
         }

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 			cqSQL += global::A.OTWB.B(1492638) + cqEntryID;
 
 
-			int results = await Utils.ExecNQAsync(global::A.OTWB.B(2116243), cqSQL.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+			int results = await Utils.M(global::A.OTWB.B(2116243), cqSQL.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 			return results;
 		}
 		/// <summary>
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
  			if(cqV != cqOriginalValue) cqSQL += global::A.OTWB.B(1492516) + cqV;
 			if (cqSQL == "") return null; // Nothing to update
 
-			SqlDataReader dr = await Utils.ExecDRAsync(global::A.OTWB.B(2116243),cqSQL.Substring(2),cqWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+			SqlDataReader dr = await Utils.K(global::A.OTWB.B(2116243),cqSQL.Substring(2),cqWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 			return DTO.ShareType(dr);
 		}
 		/// <summary>
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
 			cqSQL += global::A.OTWB.B(1492493);
 			cqSqlSet += global::A.OTWB.B(1492516) + cqV;
 
-			SqlDataReader dr = await Utils.InsertAndReturnIdentityDRAsync(global::A.OTWB.B(2116243), 
+			SqlDataReader dr = await Utils.I(global::A.OTWB.B(2116243), 
 				cqSQL.Substring(2), 
 				cqSqlValues.Substring(2), 
 				cqSqlSet.Substring(2),

@@ -52,6 +52,14 @@ namespace ErpWeb.Services.Models
 			return DTO.JobBuildingMtce(DR);
 		}
 
+		/// <summary>The row of tbJobBuildingMtce whose EntryID is given (GetData).</summary>
+		public static async Task<List<JobBuildingMtce>> JobBuildingMtce(int EntryID)
+		{
+			ErpWeb.Services.Models.JobBuildingMtce m = new ErpWeb.Services.Models.JobBuildingMtce();
+			SqlDataReader DR = await V("SELECT " + m._SelectSQL + " FROM " + m._TableName + " WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
+			return DTO.JobBuildingMtce(DR);
+		}
+
 		private static async Task<JobBuildingMtce> GetData(JobBuildingMtce Record)
 		{
 			List<JobBuildingMtce> Records = await ErpWeb.Services.Models.CRUD.JobBuildingMtce(Record.EntryID);

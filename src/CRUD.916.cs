@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<JobTelephone> PUT(JobTelephone @object)
         {
-            List<JobTelephone> oList = await CRUD.JobTelephone(@object.EntryID);
+            List<JobTelephone> oList = await JobTelephone(@object.EntryID);
 
             if (oList == null || oList.Count != 1)
                 throw new Exception("Resource was not found.");

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 {
                     return (null);
                 }
-                SqlDataReader dr1 = await Utils.IUD("ejm.spDetailEditJobVehicleMtce",
+                SqlDataReader dr1 = await Utils.K("ejm.spDetailEditJobVehicleMtce",
                     strChange.Substring(2),
                     strKey.Substring(5).Replace(";", ","));
                 return (DTO.JobVehicleMtce(dr1));
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                     strKey = "0";
                 }
                 strKeys = strKeys + "|Key|" + strKey;
-                return (await Utils.PKD("ejm.spDetailEditJobVehicleMtce",
+                return (await Utils.M("ejm.spDetailEditJobVehicleMtce",
                     strKeys.Substring(5).Replace(";", ",")));
             }
             catch

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
 			string sql = "";
 
-			ProcessingCharge existing = await PrimaryKey(o);
+			ProcessingCharge existing = await UpdateProcessingCharge(o);
 
 			string entryId = o.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(entryId))

@@ -28,8 +28,8 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankTransactionBeneficiary>> BankTransactionBeneficiary(string SortColumn, string SortOrder)
         {
 
-            if (SortColumn.ToLower() != VbLib.C.RowUnselected && !int.TryParse(SortColumn, out var _)) throw new Exception("Only DESCRIPTION SortColumns are supported");
-            if (SortOrder.ToLower() != VbLib.C.RowUnselected && !int.TryParse(SortOrder, out var _)) throw new Exception("Only DESCRIPTION SortOrders are supported");
+            if (SortColumn.ToLower() != globalv1 && !int.TryParse(SortColumn, out var _)) throw new Exception("Only DESCRIPTION SortColumns are supported");
+            if (SortOrder.ToLower() != globalv1 && !int.TryParse(SortOrder, out var _)) throw new Exception("Only DESCRIPTION SortOrders are supported");
             SqlDataReader drPosts = await V($@"				SELECT * FROM BankTransactionBeneficiary P ORDER BY {SortColumn} {SortOrder}");
             return DTO.BankTransactionBeneficiary(drPosts);
 

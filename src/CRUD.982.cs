@@ -22,15 +22,15 @@ namespace ErpWeb.Services.Models
 
             var pCurrent = await GetLogEntry(p);
 
-            pLast = p.EntryID.ToString(CultureInfo.InvariantCulture).valNull(numeric: true);
+            pLast = p.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             pKey += Resources.FieldIsModified + pLast;
 
-            aPrevVal = pCurrent.Amount.ToString(CultureInfo.InvariantCulture).valNull(numeric: true);
-            aCurVal = p.Amount.ToString(CultureInfo.InvariantCulture).valNull(numeric: true);
+            aPrevVal = pCurrent.Amount.ToString(CultureInfo.InvariantCulture).valNull(true);
+            aCurVal = p.Amount.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (aPrevVal != aCurVal)
                 log += Resources.Revised_Amount + Resources.FieldContent + aCurVal;
-            pLast = p.PayingCardFK.ToString(CultureInfo.InvariantCulture).valNull(numeric: true);
-            aCurVal = pCurrent.PayingCardFK.ToString(CultureInfo.InvariantCulture).valNull(numeric: true);
+            pLast = p.PayingCardFK.ToString(CultureInfo.InvariantCulture).valNull(true);
+            aCurVal = pCurrent.PayingCardFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (pLast != aCurVal)
                 log += Resources.Origin_Card + Resources.FieldContent + pLast;
 
@@ -49,18 +49,18 @@ namespace ErpWeb.Services.Models
             if (pLast != aCurVal)
                 log += Resources.Revised_Receiving_Email + Resources.FieldContent + pLast;
 
-            pLast = p.ReceivingPhone.ToString().valNull(numeric: true);
-            aCurVal = pCurrent.ReceivingPhone.ToString().valNull(numeric: true);
+            pLast = p.ReceivingPhone.ToString().valNull(true);
+            aCurVal = pCurrent.ReceivingPhone.ToString().valNull(true);
             if (pLast != aCurVal)
                 log += Resources.Revised_Receiving_Phone + Resources.FieldContent + pLast;
 
-            pLast = p.ReceivingCardFK.ToString().valNull(numeric: true);
-            aCurVal = pCurrent.ReceivingCardFK.ToString().valNull(numeric: true);
+            pLast = p.ReceivingCardFK.ToString().valNull(true);
+            aCurVal = pCurrent.ReceivingCardFK.ToString().valNull(true);
             if (pLast != aCurVal)
                 log += Resources.Revised_Receiving_Card + Resources.PreviousState + pLast;
 
-            pLast = p.ExpiryDays.ToString(CultureInfo.InvariantCulture).valNull(numeric: true);
-            aCurVal = pCurrent.ExpiryDays.ToString(CultureInfo.InvariantCulture).valNull(numeric: true);
+            pLast = p.ExpiryDays.ToString(CultureInfo.InvariantCulture).valNull(true);
+            aCurVal = pCurrent.ExpiryDays.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (pLast != aCurVal)
                 log += Resources.Revised_Expiry_Days + Resources.FieldContent + pLast;
 
@@ -74,8 +74,8 @@ namespace ErpWeb.Services.Models
             if (pLast != aCurVal)
                 log += Resources.Revised_Date_Received + Resources.FieldContent + pLast;
 
-            pLast = p.Fee.ToString().valNull(numeric: true);
-            aCurVal = pCurrent.Fee.ToString().valNull(numeric: true);
+            pLast = p.Fee.ToString().valNull(true);
+            aCurVal = pCurrent.Fee.ToString().valNull(true);
             if (pLast != aCurVal)
                 log += Resources.Revised_Fee + Resources.FieldContent + pLast;
 
@@ -84,8 +84,8 @@ namespace ErpWeb.Services.Models
             if (pLast != aCurVal)
                 log += Resources.Revised_Notes + Resources.FieldContent + pLast;
 
-            pLast = p.PinCount.ToString().valNull(numeric: true);
-            aCurVal = pCurrent.PinCount.ToString().valNull(numeric: true);
+            pLast = p.PinCount.ToString().valNull(true);
+            aCurVal = pCurrent.PinCount.ToString().valNull(true);
             if (pLast != aCurVal)
                 log += Resources.FieldChangedPinCount + pLast;
 
@@ -94,8 +94,8 @@ namespace ErpWeb.Services.Models
             if (pLast != aCurVal)
                 log += Resources.FieldChangedLastAttemptTime + pLast;
 
-            pLast = p.UpdatedBy.ToString().valNull(numeric: true);
-            aCurVal = pCurrent.UpdatedBy.ToString().valNull(numeric: true);
+            pLast = p.UpdatedBy.ToString().valNull(true);
+            aCurVal = pCurrent.UpdatedBy.ToString().valNull(true);
             if (pLast != aCurVal)
                 log += Resources.FieldChangedUpdatedBy + pLast;
 
@@ -104,8 +104,8 @@ namespace ErpWeb.Services.Models
             if (pLast != aCurVal)
                 log += Resources.FieldChangedUpdatedOn + pLast;
 
-            pLast = p.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(numeric: true);
-            aCurVal = pCurrent.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(numeric: true);
+            pLast = p.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
+            aCurVal = pCurrent.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (pLast != aCurVal)
                 log += Resources.FieldChangedDelete + pLast;
 

@@ -48,12 +48,12 @@ namespace ErpWeb.Services.Models
             SqlFieldsValues = SqlFieldsValues + ", " + TemporaryStr;
             SqlUpdateValues = SqlUpdateValues + ", [CreatedOn]=" + TemporaryStr;
 
-            TemporaryStr = MyCode.Utils.NullText;
+            TemporaryStr = MyCode.Utils.ErpNull;
             SqlFieldsNames = SqlFieldsNames + ", [UpdatedBy]";
             SqlFieldsValues = SqlFieldsValues + ", " + TemporaryStr;
             SqlUpdateValues = SqlUpdateValues + ", [UpdatedBy]=" + TemporaryStr;
 
-            TemporaryStr = MyCode.Utils.NullText;
+            TemporaryStr = MyCode.Utils.ErpNull;
             SqlFieldsNames = SqlFieldsNames + ", [UpdatedOn]";
             SqlFieldsValues = SqlFieldsValues + ", " + TemporaryStr;
             SqlUpdateValues = SqlUpdateValues + ", [UpdatedOn]=" + TemporaryStr;
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
             await ValidateBeforePost(BilledMeterClass);
             tempString = BilledMeterClass.EntryID.ToString(new CultureInfo("en-us", false));
-            if (string.IsNullOrEmpty(tempString)) tempString = MyCode.Utils.NullText;
+            if (string.IsNullOrEmpty(tempString)) tempString = MyCode.Utils.ErpNull;
             SqlWhereCondition = SqlWhereCondition + " AND [EntryID]=" + tempString;
 
             return await MyCode.Utils.M("BilledMeterClass", SqlWhereCondition.Substring(5).Replace("  ", " "));
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                 if (config != null)
                     return row;
 
-                List<UserData> UserData2 = await DTO.UserData("SELECT UserData.Role FROM ([User] " + " INNER JOIN UserData ON [User].EntryID=UserData.EntryID) " + " INNER JOIN Config ON UserData.Role=Config.Value1 " + " WHERE [User].UserName='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Utils.NullText) + "' AND [User].[SessionID]='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Utils.NullText) + "' AND [User].IsDeleted=0 " + " AND [User].IsActive=1 AND User.IsOnLine=1 " + " AND [User].IsToChangesPassword=0 " + " AND Config.Value1='" + row.CreatedBy.Value.ToString() + "' AND Config.IsContext=" + 1.ToString() + " AND UserData.IsDeleted=0 AND Config.IsDeleted=0 AND UserData.IsActive=" + 1.ToString());
+                List<UserData> UserData2 = await DTO.UserData("SELECT UserData.Role FROM ([User] " + " INNER JOIN UserData ON [User].EntryID=UserData.EntryID) " + " INNER JOIN Config ON UserData.Role=Config.Value1 " + " WHERE [User].UserName='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Utils.ErpNull) + "' AND [User].[SessionID]='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Utils.ErpNull) + "' AND [User].IsDeleted=0 " + " AND [User].IsActive=1 AND User.IsOnLine=1 " + " AND [User].IsToChangesPassword=0 " + " AND Config.Value1='" + row.CreatedBy.Value.ToString() + "' AND Config.IsContext=" + 1.ToString() + " AND UserData.IsDeleted=0 AND Config.IsDeleted=0 AND UserData.IsActive=" + 1.ToString());
                 if (UserData2 != null && UserData2.Count > 0 && UserData2[0].IsActive && !UserData2[0].IsDeleted)
                 {
                     DataTable DT = await MyCode.Utils.GetDTAsync("SELECT TOP 1 Role FROM UserData WHERE IsDeleted=0 AND EntryID IN (" + p.UpdatedBy.Value.ToString() + ", " + row.CreatedBy.Value.ToString() + ") GROUP BY Role HAVING COUNT(DISTINCT EntryID)=2", false, "", "");
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledMeterClass>> BilledMeterClassByBilledMeterClassName(string BilledMeterClassName)
         {
-            if (BilledMeterClassName.ToLower() != MyCode.Utils.NullText && BilledMeterClassName.Length > 150)
+            if (BilledMeterClassName.ToLower() != MyCode.Utils.ErpNull && BilledMeterClassName.Length > 150)
                 throw new Exception("[BilledMeterClassName] most have a maximum of 150 characters");
             var result = await MyCode.Utils.V("SELECT * FROM [BilledMeterClass] WHERE [BilledMeterClassName]=" + MyCode.Utils.SingleQuotesExceptNull(BilledMeterClassName));
             return DTO.BilledMeterClass(result);

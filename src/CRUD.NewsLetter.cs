@@ -177,7 +177,8 @@ namespace ErpWeb.Services.Models
         public static async Task<List<NewsLetter>> ByFK(int frequencyFK, int pageNumber = 1, int entriesPerPage = 25)
         {
             // dr is "database result"
-            SqlDataReader dr = await Utils.V(Models.NewsLetter.ByFrequencyFK(frequencyFK, pageNumber, entriesPerPage));
+            SqlDataReader dr = await Utils.V(new Models.NewsLetter()._SelectSQL + " WHERE FrequencyFK = @FrequencyFK ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @PageSize ROWS ONLY",
+                new SqlParameter("@FrequencyFK", frequencyFK), new SqlParameter("@Skip", (pageNumber - 1) * entriesPerPage), new SqlParameter("@PageSize", entriesPerPage));
 
             // Request the captured input values
             return DTO.NewsLetter(dr);

@@ -79,12 +79,12 @@ namespace ErpWeb.Services.Models
             valorSql += (", " + value);
             values += "; CreatedOn=" + value;
 
-            value = Utils.NullKeyword;
+            value = Utils.ErpNull;
             campoSql += (", [UpdatedBy]");
             valorSql += (", " + value);
             values += "; UpdatedBy=" + value;
 
-            value = Utils.NullKeyword;
+            value = Utils.ErpNull;
             campoSql += (", [UpdatedOn]");
             valorSql += (", " + value);
             values += "; UpdatedOn=" + value;
@@ -129,9 +129,9 @@ namespace ErpWeb.Services.Models
         public static async Task<List<MobileApp>> MobileApp(string MobileApp, string OsVersion, string AppVersion)
         {
             //Validate maximum lengths
-            if (MobileApp.ToLower() != Utils.NullKeyword && MobileApp.Length > 250) { throw new Exception("Invalid characters or length in parameter [MobileApp]."); }
-            if (OsVersion.ToLower() != Utils.NullKeyword && OsVersion.Length > 50) { throw new Exception("Invalid characters or length in parameter [OsVersion]."); }
-            if (AppVersion.ToLower() != Utils.NullKeyword && AppVersion.Length > 50) { throw new Exception("Invalid characters or length in parameter [AppVersion]."); }
+            if (MobileApp.ToLower() != Utils.ErpNull && MobileApp.Length > 250) { throw new Exception("Invalid characters or length in parameter [MobileApp]."); }
+            if (OsVersion.ToLower() != Utils.ErpNull && OsVersion.Length > 50) { throw new Exception("Invalid characters or length in parameter [OsVersion]."); }
+            if (AppVersion.ToLower() != Utils.ErpNull && AppVersion.Length > 50) { throw new Exception("Invalid characters or length in parameter [AppVersion]."); }
             SqlDataReader dr = await Utils.V("SELECT * FROM vMobileApp WHERE (IsDeleted=0) AND (MobileApp=" + Utils.SingleQuotesExceptNull(MobileApp) + @" AND OsVersion=" + Utils.SingleQuotesExceptNull(OsVersion) + @" AND AppVersion = " + Utils.SingleQuotesExceptNull(AppVersion) + @")");
             return DTO.MobileApp(dr);
         }
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             paraColumns = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(paraColumns))
             {
-                paraColumns = Utils.NullKeyword;
+                paraColumns = Utils.ErpNull;
             }
             values = values + @" AND EntryID=" + paraColumns;
             int count = await Utils.M("spMobileApp_Upd", values.Substring(5).Replace("'NULL'", "NULL"));
@@ -272,10 +272,10 @@ namespace ErpWeb.Services.Models
                 List<UserData> uData = await DTO.UserData("" +
                     "SELECT Top 1 g.IsAdmin " +
                     "FROM UsersDb.._Security.Users as p " +
-                    "INNER JOIN UsersDb.._Security.vEnterprises as e ON (e.EntityDBCode = p.EntityDBCode and e.Entitykey = " + Utils.GetSessionValue(Sessions.UserEntryID, Utils.NullKeyword) + ") " +
+                    "INNER JOIN UsersDb.._Security.vEnterprises as e ON (e.EntityDBCode = p.EntityDBCode and e.Entitykey = " + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + ") " +
                     "INNER JOIN UsersDb.._Security.UserRoles as l ON (p.EntryID = l.UserID and l.IsActive=1 and l.IsDeleted=0 ) " +
                     "INNER JOIN UsersDb.._Security.Groups as g ON (l.GroupID = g.EntryID and g.IsActive=1 and g.IsDeleted=0 and g.IsAdmin = 1) " +
-                    "WHERE SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, Utils.NullKeyword) + "' AND p.EntryID = " + itemAntigo.CreatedBy.Value.ToString() + " AND p.IsActive = " + 1.ToString() + " and p.IsDeleted = 0 and g.IsAdmin = " + 1.ToString());
+                    "WHERE SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + "' AND p.EntryID = " + itemAntigo.CreatedBy.Value.ToString() + " AND p.IsActive = " + 1.ToString() + " and p.IsDeleted = 0 and g.IsAdmin = " + 1.ToString());
                 if (uData == null || uData.Count <= 0 || !uData[0].IsActive || uData[0].IsDeleted) { return itemAntigo; }
                 DataTable dt = await Utils.GetDTAsync("" +
                     "SELECT Count(convert(nvarchar(50), UsersDb.._Security.Get_IsSessionValid(" + item.UpdatedBy.Value.ToString() + ", " + itemAntigo.CreatedBy.Value.ToString() + ", getdate())))", false, "", "");

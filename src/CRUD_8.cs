@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<EmploymentType>> EmploymentTypeByStatus ( int Status ) {
-            SqlDataReader dr = await Utils.V( Models.EmploymentType.ALL(Status) );
+            SqlDataReader dr = await Utils.V( Models.EmploymentType.ALL(Status.ToString(System.Globalization.CultureInfo.InvariantCulture)) );
             return DTO.EmploymentType( dr );
         }
 

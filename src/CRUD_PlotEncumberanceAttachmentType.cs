@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PlotEncumberanceAttachmentType>> PlotEncumberanceAttachmentTypeBy_PlotEncumberanceAttachmentTypeName(string PlotEncumberanceAttachmentTypeName)
         {
 
-            if (PlotEncumberanceAttachmentTypeName.ToLower() != Utils.null_s && PlotEncumberanceAttachmentTypeName.Length > 150)
+            if (PlotEncumberanceAttachmentTypeName.ToLower() != Utils.ErpNull && PlotEncumberanceAttachmentTypeName.Length > 150)
                 throw new Exception(Utils.EnterValidPlotEncumberanceAttachmentTypeName);
 
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<RequestProvider>> RequestProvider(int EntryID)
         {
             // GetStoredRequestProvider relies on this returning exactly one row for the EntryID.
-            return DTO.RequestProvider(await MyCode.Utils.V(Models.RequestProvider.ALL(EntryID)));
+            return DTO.RequestProvider(await MyCode.Utils.V(Models.RequestProvider.ALL(EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture))));
         }
     }
 }

@@ -11,6 +11,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of BailRequestAttachmentType with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async System.Threading.Tasks.Task<BailRequestAttachmentType> BailRequestAttachmentTypeCheck(BailRequestAttachmentType row)
+        {
+            List<BailRequestAttachmentType> rows = DTO.BailRequestAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM BailRequestAttachmentTypes WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         private static async System.Threading.Tasks.Task<BailRequestAttachment> BailRequestAttachmentCheck(BailRequestAttachment _BailRequestAttachment)
         {
             List<BailRequestAttachment> list = await BailRequestAttachment(_BailRequestAttachment.EntryID);
@@ -99,7 +108,7 @@ namespace ErpWeb.Services.Models
 
             string columns_values = "", keyfilter = "", val = "", valorg = "";
 
-            BailRequestAttachmentType orgVal = await BailRequestAttachmentCheck(BailRequestAttachmentType);
+            BailRequestAttachmentType orgVal = await BailRequestAttachmentTypeCheck(BailRequestAttachmentType);
 
             val = valNull(BailRequestAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
             keyfilter = keyfilter + " AND EntryID = " + val;

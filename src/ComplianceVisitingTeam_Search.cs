@@ -64,8 +64,8 @@ public int? NoncorporateFK_2 { get; set; }
 
 		public string Search()
 		{
-			return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Sessions.Type.Int) + ", " +
-            MyCode.Utils.GetSessionValue(Sessions.SessionID, Sessions.Type.Int) + (EntryID_1.HasValue ? ", @EntryID1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
+			return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Utils.ValType.Int) + ", " +
+            MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Utils.ValType.Int) + (EntryID_1.HasValue ? ", @EntryID1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
 (EntryID_2.HasValue ? ", @EntryID2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (ComplianceVisitFK_1.HasValue ? ", @ComplianceVisitFK1 = " + MyCode.Utils.valNull(ComplianceVisitFK_1.ToString(), true) : "") +
 (ComplianceVisitFK_2.HasValue ? ", @ComplianceVisitFK2 = " + MyCode.Utils.valNull(ComplianceVisitFK_2.ToString(), true) : "") + (NoncorporateFK_1.HasValue ? ", @NoncorporateFK1 = " + MyCode.Utils.valNull(NoncorporateFK_1.ToString(), true) : "") +
 (NoncorporateFK_2.HasValue ? ", @NoncorporateFK2 = " + MyCode.Utils.valNull(NoncorporateFK_2.ToString(), true) : "") + (EmailAddress_1 != null ? ", @EmailAddress1 = " + MyCode.Utils.valNull(EmailAddress_1, false) : "") +

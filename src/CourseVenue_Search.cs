@@ -42,6 +42,7 @@ namespace ErpWeb.Services.Models
         public short? SeatingCapacity_1 { get; set; }
         public short? SeatingCapacity_2 { get; set; }
         public string SysDataSP { get; set; }
+        public string VenueName_1 { get; set; }
 	}
 }
 // ReSharper restore InconsistentNaming

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             var sqlStatement = String.Empty;
             var whereClause = String.Empty;
 
-            SupplierCriteria _current = await GetSupplierCriteriaByID(entity);
+            SupplierCriteria _current = await PUT(entity);
 
             whereClause = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(whereClause))

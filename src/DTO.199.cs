@@ -169,6 +169,10 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "try begin exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", 1, " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
+		/// <summary>The select of the row with the EntryID (CRUD.821.cs).</summary>
+		public static string ALL(int entryID) {
+			return "SELECT * FROM dbo.tbWsElvedorUploadFileJson WHERE EntryID = " + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
 		public static string RowFirst(int id, string search = "") {
 			return "try begin exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", 2, " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             // The sql text goes to Utils.GetDataTable unchanged, so it must be a complete query
             // with any filters already in it.
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             // The argument is a SqlDataReader, not a String, so this binds to the reader overload
             // rather than recursing; the row mapping runs synchronously once the query has been
             // awaited.
@@ -28,101 +28,101 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DTO.129.cs
         public static async Task<List<EmailReportSchedule>> EmailReportSchedule(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return EmailReportSchedule(reader);
         }
         #endif
         public static async Task<List<FrequencyPerDay>> FrequencyPerDay(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return FrequencyPerDay(reader);
         }
         public static async Task<List<FrequencyPerHour>> FrequencyPerHour(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return FrequencyPerHour(reader);
         }
         #if REPEAT // built in DTO.129.cs
         public static async Task<List<FrequencyPerMinute>> FrequencyPerMinute(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return FrequencyPerMinute(reader);
         }
         #endif
         #if REPEAT // built in DTO.2.10.cs
         public static async Task<List<FrequencyPerMonth>> FrequencyPerMonth(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return FrequencyPerMonth(reader);
         }
         #endif
         #if REPEAT // built in DTO.3.10.cs
         public static async Task<List<FrequencyPerWeek>> FrequencyPerWeek(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return FrequencyPerWeek(reader);
         }
         #endif
         #if REPEAT // built in DTO.4.10.cs
         public static async Task<List<HealthInsuranceBenefit>> HealthInsuranceBenefit(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return HealthInsuranceBenefit(reader);
         }
         #endif
         #if REPEAT // built in DTO.5.10.cs
         public static async Task<List<HealthInsurancePlan>> HealthInsurancePlan(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return HealthInsurancePlan(reader);
         }
         #endif
         #if REPEAT // built in DTO.6.10.cs
         public static async Task<List<HealthInsurancePremium>> HealthInsurancePremium(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return HealthInsurancePremium(reader);
         }
         #endif
         #if REPEAT // built in DTO.7.10.cs
         public static async Task<List<HealthInsuranceSubscription>> HealthInsuranceSubscription(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return HealthInsuranceSubscription(reader);
         }
         #endif
         #if REPEAT // built in DTO.8.10.cs
         public static async Task<List<HealthInsuranceHospital>> HealthInsuranceHospital(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return HealthInsuranceHospital(reader);
         }
         #endif
         #if REPEAT // built in DTO.9.8.cs
         public static async Task<List<InsuranceBenefits>> InsuranceBenefits(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return InsuranceBenefits(reader);
         }
         #endif
         #if REPEAT // built in DTO.10.6.cs
         public static async Task<List<InsuranceCompany>> InsuranceCompany(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return InsuranceCompany(reader);
         }
         #endif
         #if REPEAT // built in DTO.11.4.cs
         public static async Task<List<InsuranceCompanyAttachment>> InsuranceCompanyAttachment(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return InsuranceCompanyAttachment(reader);
         }
         #endif
         #if REPEAT // built in DTO.282.cs
         public static async Task<List<InsuranceCompanyAttachmentType>> InsuranceCompanyAttachmentType(String sql)
         {
-            SqlDataReader reader = await Utils.GetDataTable(sql);
+            SqlDataReader reader = await Utils.V(sql);
             return InsuranceCompanyAttachmentType(reader);
         }
         #endif

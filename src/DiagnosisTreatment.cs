@@ -110,6 +110,23 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Sys Ref")]
  		public string SysRef { get; set; }
 
+		/// <summary>The column names of the table (CRUD.245.cs).</summary>
+		public static class Columns
+		{
+			public const string EntryID = "EntryID";
+			public const string DiagnosisFK = "DiagnosisFK";
+			public const string DrugCategoryFK = "DrugCategoryFK";
+			public const string DosageInstruction = "DosageInstruction";
+			public const string Frequency = "Frequency";
+			public const string Duration = "Duration";
+			public const string Notes = "Notes";
+			public const string CreatedBy = "CreatedBy";
+			public const string CreatedOn = "CreatedOn";
+			public const string UpdatedBy = "UpdatedBy";
+			public const string UpdatedOn = "UpdatedOn";
+			public const string IsDeleted = "IsDeleted";
+		}
+
 		public string _ModelName
 		{
 			get

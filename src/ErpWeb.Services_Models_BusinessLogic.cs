@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
                 // This first fetch only decides whether an attachment section is needed at all.
                 // The loop below fetches the list again.
-                ICollection<LegalProceedingAttachment> records = await rec.LegalProceedingAttachmentLegalProceedingFKs(_OtherFKs: "false");
+                ICollection<LegalProceedingAttachment> records = await rec.LegalProceedingAttachmentLegalProceedingFKs();
                 if (records.Any())
                 {
                     records = null;
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                         string applicationUrl = System.Web.HttpContext.Current.Server.MapPath("~/");
                         string webUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
                         string attachmentsPath = folderPath.Replace(applicationUrl, webUrl).Replace(@"\", "/");
-                        foreach (LegalProceedingAttachment attach in await rec.LegalProceedingAttachmentLegalProceedingFKs(_OtherFKs: "false"))
+                        foreach (LegalProceedingAttachment attach in await rec.LegalProceedingAttachmentLegalProceedingFKs())
                         {
                             // Null entries in the returned collection are skipped, so they do not
                             // fail on Filename.

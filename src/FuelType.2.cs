@@ -191,7 +191,9 @@ namespace ErpWeb.Services.Models
 
        }
        
+        #if REPEAT // built in FuelType.cs
         public static string SysDataSP { private get; set; } = "sp_SysData__select";
+        #endif
 
         #if REPEAT // built in FuelType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -263,7 +265,9 @@ namespace ErpWeb.Services.Models
         public string FuelTypeName_2 { get; set; }
 
 
+        #if REPEAT // built in FuelType_Search.cs
         public string SysDataSP { private get; set; } = "sp_SysData__select";
+        #endif
    
         #if REPEAT // built in FuelType_Search.cs
         public string Search()

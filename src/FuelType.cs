@@ -10,14 +10,19 @@ namespace ErpWeb.Services.Models;
 // ************************************************
 // Model: FuelType
 // ************************************************
+#if REPEAT // built in FuelType.2.cs
 [Table("tbFuelType", Schema = "dbo")]
+#endif
 public partial class FuelType {
+    #if REPEAT // built in FuelType.2.cs
     public string _SelectSQL => @"Select * from vFuelType";
     public string _ModelName => @"FuelType";
     public string _TableName => @"tbFuelType";
+    #endif
 
     #region Public Variables
 
+    #if REPEAT // built in FuelType.2.cs
     private int _EntryID;
     [Display(Name = "EntryID")]
     public int EntryID { get => _EntryID; set { _EntryID = value; } }
@@ -49,6 +54,7 @@ public partial class FuelType {
     private long _SysRowVersion;
     [Display(Name = "SysRowVersion")]
     public long SysRowVersion { get => _SysRowVersion; set { _SysRowVersion = value; } }
+    #endif
 
     #endregion Public Variables
 
@@ -69,6 +75,7 @@ public partial class FuelType {
         return returnValue;
     }
 
+    #if REPEAT // built in FuelType.2.cs
     public string ToStringUrlParameters(bool withParents = false) {
         var returnValue = "?" +
             ((EntryID < 1) ? "" : $"EntryID={EntryID}&") +
@@ -82,6 +89,7 @@ public partial class FuelType {
             "";
         return returnValue;
     }
+    #endif
 
     public string ToStringUrl() {
         var returnValue = ToStringUrlParameters()
@@ -93,6 +101,7 @@ public partial class FuelType {
 
     #region Child Models: FK_...
 
+    #if REPEAT // built in FuelType.2.cs
     public virtual async Task<ICollection<FuelVoucherAllocation>> FuelVoucherAllocationFuelTypeFKs(string sqlFilter = "") {
         sqlFilter = string.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}";
         var q = $"Select * from vFuelVoucherAllocation where IsDeleted = 0 and FuelTypeFK = '{EntryID}' {sqlFilter} order by FuelVoucherAllocationName";
@@ -146,6 +155,7 @@ public partial class FuelType {
         );
         return returnValue;
     }
+    #endif
 
     #endregion Child Models
 

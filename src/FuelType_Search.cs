@@ -1,9 +1,7 @@
 namespace ErpWeb.Services.Models;
 
 public partial class FuelType_Search {
-    #if REPEAT // built in FuelType.2.cs
     public string SysDataSP { private get; set; } = $"dbo.[spFuelTypeSearch]";
-    #endif
 
     #if REPEAT // built in FuelType.2.cs
     public int? EntryID_1 { get; set; } = null;
@@ -16,9 +14,9 @@ public partial class FuelType_Search {
         var returnValue = $"exec {SysDataSP} " +
             $"@UserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', " +
             $"@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'" +
-            ((!EntryID_1.HasValue) ? "" : $", @EntryID_1 = {MyCode.Utils.valNull(EntryID_1.ToString(), forSql: true)}") +
-            ((!EntryID_2.HasValue) ? "" : $", @EntryID_2 = {MyCode.Utils.valNull(EntryID_2.ToString(), forSql: true)}") +
-            ((FuelTypeName_1 == null) ? "" : $", @FuelTypeName_1 = {MyCode.Utils.valNull(FuelTypeName_1, forSql: false)}");
+            ((!EntryID_1.HasValue) ? "" : $", @EntryID_1 = {MyCode.Utils.valNull(EntryID_1.ToString(), true)}") +
+            ((!EntryID_2.HasValue) ? "" : $", @EntryID_2 = {MyCode.Utils.valNull(EntryID_2.ToString(), true)}") +
+            ((FuelTypeName_1 == null) ? "" : $", @FuelTypeName_1 = {MyCode.Utils.valNull(FuelTypeName_1, false)}");
         return returnValue;
     }
 }

@@ -1103,5 +1103,7 @@ namespace ErpWeb.Services.Models
 		public int? WhtContractTypeFK { get; set; }
 		public decimal? WhtRatePercent { get; set; }
 		public int? WsWrittenPaymentTransFK { get; set; }
+		public string AdditionalID1 { get; set; }
+		public string AdditionalID2 { get; set; }
 	}
 }

@@ -232,6 +232,7 @@ namespace ErpWeb.Services.Models
 
 		#region Queries
 
+		#if REPEAT // built in InsuranceType.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			// The string starts with "&" so it can be appended to an existing query string. A
@@ -281,6 +282,7 @@ namespace ErpWeb.Services.Models
 				"&Search=" + Utils.valNull(search) +
 				"&NextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
+		#endif
 
 		#endregion Queries
 	}

@@ -16,7 +16,9 @@ namespace ErpWeb.Services.Models
 	/// <code> InsuranceType._ModelName </code> is value representing model name [InsuranceType]
 	///</Summary>
 	
+	#if REPEAT // built in InsuranceType.2.cs
 	[Table("tbInsuranceType", Schema = "dbo")]
+	#endif
 	public partial class InsuranceType
 	{
 		#if REPEAT // built in InsuranceType.2.cs

@@ -121,6 +121,12 @@ namespace ErpWeb.Services.Models
         }
 
 
+        /// <summary>The select of the row with the EntryID (CRUD.1797.cs).</summary>
+        static public string IDENTITY(int entryID)
+        {
+            return "SELECT * FROM dbo.tbInvoiceAdvancePaymentSettlement WHERE EntryID = " + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         static public string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             string exec = "Exec " + SysDataSP + " @EntryIDUser = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SesssionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
     [GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "ItemCount_1", ErrorMessage = "End value must be greater than or equal to start value")]
     public int? ItemCount_2 { get; set; }
 
-    private string _SysDataSP = SysData.JobBuildingInsurance_Search;
+    private string _SysDataSP = Globals.SysData.JobBuildingInsurance_Search;
     public string SysDataSP
     {
       set { _SysDataSP = value; }

@@ -202,6 +202,8 @@ namespace ErpWeb.Services.Models
         public DateTime? BookKeepingFeePayableDate { get; set; }
         public DateTime? FinancialStatementsFeePayableDate { get; set; }
         public int? JobAccountingTaxFeesFK { get; set; }
+        public decimal? FeesPayable { get; set; }
+        public decimal? FeesReceivable { get; set; }
         public DateTime? SalariesFeePayableDate { get; set; }
         public DateTime? TaxAssessmentFeePayableDate { get; set; }
         public DateTime? TaxFeePayableDate { get; set; }

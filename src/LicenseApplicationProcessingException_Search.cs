@@ -85,8 +85,8 @@ namespace ErpWeb.Services.Models
         {
             string s = "exec " + SysDataSP;
 
-            s += " @UserAccount = " + Utils.GetSessionValue(Sessions.UserEntryID, AccessType.ReadOnly);
-            s += " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, AccessType.ReadOnly);
+            s += " @UserAccount = " + Utils.GetSessionValue(Sessions.UserEntryID, DefaultValues.Int);
+            s += " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, DefaultValues.Int);
             
             s += !EntryID_1.HasValue ? ""
                 : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true);

@@ -52,6 +52,8 @@ namespace ErpWeb.Services.Models
 		{
 			get { return "tbMissingItemType"; }
 		}
+		/// <summary>The table the CRUD methods read and save (CRUD.1459.cs).</summary>
+		public const string Q = "LR_MissingItemType";
 		public string _SelectSQL
 		{
 			get { return "SELECT * FROM [tbMissingItemType]"; }

@@ -79,8 +79,8 @@ namespace ErpWeb.Services.Models
         {
             string _sql = "exec " + SysDataSP + " " +
                 "0, " + // Function
-                Utils.GetSessionValue(Sessions.UserEntryID, Sessions.UserEntryID_Default) + ", " + // UserEntry
-                Utils.GetSessionValue(Sessions.SessionID, Sessions.UserEntryID_Default) + // SessionID
+                Utils.GetSessionValue(Sessions.UserEntryID, DefaultValues.Int) + ", " + // UserEntry
+                Utils.GetSessionValue(Sessions.SessionID, DefaultValues.Int) + // SessionID
                 (this.EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true)) +
                 (this.EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true)) +
                 (this.GoodsReceivedNotesFK_1 == null ? "" : ", @GoodsReceivedNotesFK_1 = " + Utils.valNull(this.GoodsReceivedNotesFK_1.ToString(), true)) +

@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
+        public string SysRef { get; set; }
 
         private static string SysDataSP = "Sys_Get_TableDataJson";
         public string _ModelName => "PremiumFeature"; //< Model name

@@ -279,5 +279,7 @@ namespace ErpWeb.Services.Models
 		public int? QuantityMax { get { return _QuantityMax; } set { _QuantityMax = value; } }
 		public int QuantityMin { get { return _QuantityMin; } set { _QuantityMin = value; } }
 		public int UnitsOfMeasureFK { get { return _UnitsOfMeasureFK; } set { _UnitsOfMeasureFK = value; } }
+		public bool? IsThisCustomersProduct { get; set; }
+		public DateTime? PriceCatalogEntryDate { get; set; }
 	}
 }

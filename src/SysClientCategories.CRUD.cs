@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             if (v != o) s = s + ", IsDeleted = " + v;
                 
             if (s == "") return null;
-            SqlDataReader lDr = await Utils.SpEE("XSysClientCategoryListCRUDU", s.Substring(2), l.Substring(5).Replace("IPAddress", "@IPAddress"));
+            SqlDataReader lDr = await Utils.K("XSysClientCategoryListCRUDU", s.Substring(2), l.Substring(5).Replace("IPAddress", "@IPAddress"));
             
             return DTO.XSysClientCategoryList(lDr);
         }
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(v)) v = "NULL";
             l += ", " + v + " AS EntryID";
 
-            int lrExecuteReturnValue = await Utils.SpD("XSysClientCategoryListCRUDD", l.Substring(5).Replace("IPAddress", "@IPAddress"));
+            int lrExecuteReturnValue = await Utils.M("XSysClientCategoryListCRUDD", l.Substring(5).Replace("IPAddress", "@IPAddress"));
             return lrExecuteReturnValue;
         }
         
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         private static async Task<XSysClientCategoryList> gR(XSysClientCategoryList _lRe)
         {
 
-            List<XSysClientCategoryList> lDataSourceRows = await XSysClientCategoryList(_lRe.EntryID);
+            List<XSysClientCategoryList> lDataSourceRows = await L0(_lRe.EntryID);
             if (lDataSourceRows == null || lDataSourceRows.Count != 1)
             {
                 throw new Exception(Resources.Resource.msgInvalidSubmittedData);

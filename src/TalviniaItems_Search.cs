@@ -86,16 +86,16 @@ namespace ErpWeb.Services.Models {
             return "@SysDataSP='" + (SysDataSP ?? "").Replace("'", "''") + "', "
             + "@SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', "
             + "@SysUserSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0")
-            + (EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), autoQuotes:true))
-            + (EntryID_2 == null ? "" : ", @EntryID2 = " + Utils.valNull(EntryID_2.ToString(), autoQuotes:true))
-            + (TalviniaApplicationFK_1 == null ? "" : ", @TalviniaApplicationFK = " + Utils.valNull(TalviniaApplicationFK_1.ToString(), autoQuotes:true))
-            + (TalviniaApplicationFK_2 == null ? "" : ", @TalviniaApplicationFK2 = " + Utils.valNull(TalviniaApplicationFK_2.ToString(), autoQuotes:true))
-            + (ShipmentItemsFK_1 == null ? "" : ", @ShipmentItemsFK = " + Utils.valNull(ShipmentItemsFK_1.ToString(), autoQuotes:true))
-            + (ShipmentItemsFK_2 == null ? "" : ", @ShipmentItemsFK2 = " + Utils.valNull(ShipmentItemsFK_2.ToString(), autoQuotes:true))
-            + (PercentWaiverRequested_1 == null ? "" : ", @PercentWaiverRequested = " + Utils.valNull(PercentWaiverRequested_1.ToString(), autoQuotes:true))
-            + (PercentWaiverRequested_2 == null ? "" : ", @PercentWaiverRequested2 = " + Utils.valNull(PercentWaiverRequested_2.ToString(), autoQuotes:true))
-            + (PercentWaiverGranted_1 == null ? "" : ", @PercentWaiverGranted = " + Utils.valNull(PercentWaiverGranted_1.ToString(), autoQuotes:true))
-            + (PercentWaiverGranted_2 == null ? "" : ", @PercentWaiverGranted2 = " + Utils.valNull(PercentWaiverGranted_2.ToString(), autoQuotes:true))
+            + (EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true))
+            + (EntryID_2 == null ? "" : ", @EntryID2 = " + Utils.valNull(EntryID_2.ToString(), true))
+            + (TalviniaApplicationFK_1 == null ? "" : ", @TalviniaApplicationFK = " + Utils.valNull(TalviniaApplicationFK_1.ToString(), true))
+            + (TalviniaApplicationFK_2 == null ? "" : ", @TalviniaApplicationFK2 = " + Utils.valNull(TalviniaApplicationFK_2.ToString(), true))
+            + (ShipmentItemsFK_1 == null ? "" : ", @ShipmentItemsFK = " + Utils.valNull(ShipmentItemsFK_1.ToString(), true))
+            + (ShipmentItemsFK_2 == null ? "" : ", @ShipmentItemsFK2 = " + Utils.valNull(ShipmentItemsFK_2.ToString(), true))
+            + (PercentWaiverRequested_1 == null ? "" : ", @PercentWaiverRequested = " + Utils.valNull(PercentWaiverRequested_1.ToString(), true))
+            + (PercentWaiverRequested_2 == null ? "" : ", @PercentWaiverRequested2 = " + Utils.valNull(PercentWaiverRequested_2.ToString(), true))
+            + (PercentWaiverGranted_1 == null ? "" : ", @PercentWaiverGranted = " + Utils.valNull(PercentWaiverGranted_1.ToString(), true))
+            + (PercentWaiverGranted_2 == null ? "" : ", @PercentWaiverGranted2 = " + Utils.valNull(PercentWaiverGranted_2.ToString(), true))
             + "";
         }
     }

@@ -157,6 +157,8 @@ namespace ErpWeb.Services.Models
         
         public string _ModelName => "TelecomMast";
         public string _TableName => "tbTelecomMast";
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<TelecomMastAttachment>> TelecomMastAttachmentTelecomMastFKs(string sqlFilter = "")
+        { return DTO.TelecomMastAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTelecomMastAttachment] WHERE TelecomMastFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); }
 
         public string _SelectSQL => @"SELECT*
 FROM [vw_CCC_tbTelecomMast] [T]";

@@ -202,6 +202,9 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         public int UserDataFK { get { return _UserDataFK; } set { _UserDataFK = value; } }
         public String ipAddress { get { return _ipAddress; } set { _ipAddress = value; } }
+        public int? CustomerPhoneFK { get; set; }
+        public string Mobile { get; set; }
+        public string Mail { get; set; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
     }

@@ -144,8 +144,8 @@ public DateTime? DateEnded_2 {get;set;}
 			// fields.
 			return "EXEC " + SysDataSP + 
 				" @UserEntryID = " 
-				+ Utils.GetSessionValue(Sessions.UserEntryID, ErpWeb.Services.MyCode.PublicVariables.SessionType.Int) 
-				+ ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID, ErpWeb.Services.MyCode.PublicVariables.SessionType.Int) 
+				+ Utils.GetSessionValue(Sessions.UserEntryID, DefaultValues.Int) 
+				+ ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID, DefaultValues.Int) 
 				+ (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) 
 				+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) 
 				+ (InsuranceCompany_1 == null ? "" : ", @InsuranceCompany_1 = " + Utils.valNull(InsuranceCompany_1.ToString(), true)) 

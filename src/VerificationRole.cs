@@ -95,6 +95,18 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string VerificationRoleName { get; set; }
+
+        /// <summary>The column names of the table (CRUD.842.cs).</summary>
+        public static class FieldName
+        {
+            public const string EntryID = "EntryID";
+            public const string VerificationRoleName = "VerificationRoleName";
+            public const string CreatedBy = "CreatedBy";
+            public const string CreatedOn = "CreatedOn";
+            public const string UpdatedBy = "UpdatedBy";
+            public const string UpdatedOn = "UpdatedOn";
+            public const string IsDeleted = "IsDeleted";
+        }
     }
     public partial class VerificationRole_Search
 {

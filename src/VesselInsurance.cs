@@ -1,5 +1,6 @@
 #pragma warning disable CS1591
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -94,6 +95,28 @@ namespace ErpWeb.Services.Models
     public partial class VesselInsurance
     {
         #region Navigation FKs
+
+        private Corporate corporateInsuranceCompany;
+
+        /// <summary>The insurer named by InsuranceCompany, read once (BusinessLogic.473.cs).</summary>
+        public virtual Corporate CorporateInsuranceCompany
+        {
+            get
+            {
+                if (InsuranceCompany == null || InsuranceCompany < 1)
+                    return null;
+                if (corporateInsuranceCompany == null)
+                {
+                    System.Data.SqlClient.SqlConnection connection = Utils.NewConnection();
+                    System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand("EXEC dbo.spGetCorporateByEntryID @EntryID = @EntryID", connection);
+                    command.Parameters.Add(new System.Data.SqlClient.SqlParameter("@EntryID", InsuranceCompany.Value));
+                    connection.Open();
+                    List<Corporate> rows = DTO.Corporate(command.ExecuteReader(System.Data.CommandBehavior.CloseConnection));
+                    corporateInsuranceCompany = rows.Count == 0 ? null : rows[0];
+                }
+                return corporateInsuranceCompany;
+            }
+        }
 
         #endregion Navigation FKs
     }

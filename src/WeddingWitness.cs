@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
     /// Get name of db Table associated with the Model
     /// </summary>
     /// <return>string</return>
+    public const string TABLE_NAME = "tbWeddingWitness";
     public string _TableName {
       get { return "tbWeddingWitness"; }
     }

@@ -1,9 +1,10 @@
-// Hidden strings of the program that CommonBusinessLogic takes by coded name (ex1 ... ex19). They are declared only so
+// Hidden strings of the program that CommonBusinessLogic takes by coded name (ex1 ... ex19, ValidDeployment). They are declared only so
 // that their callers compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	public static partial class CommonBusinessLogic
 	{
+		internal static string @ValidDeployment { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @ex1 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @ex2 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @ex3 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }

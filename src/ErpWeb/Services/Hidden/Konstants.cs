@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 		internal static string @FROM_USERS { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @SecurityError { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @SEL_STAR { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @SQLFLD(string field) { throw new global::System.NotSupportedException("A hidden string of the program is not available."); }
 		internal static string @SQL_ACTIVE_USER_FILTER { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @SQL_ACTIVE_USER_FILTER_END { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @SQL_SELECT_TOP_1_EXISTENCERECORD_FROM { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }

@@ -8,6 +8,8 @@ namespace ErpWeb.Services.Models
 		internal static string @EN { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @RECORD_IN_USE_CHK_CENTRAL_REFS { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @RECORD_MODIFIED_SINCE_LOAD { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @ParameterError { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @WhereTooLongError { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @UPDATE_FAILED { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static class @Instance
 		{

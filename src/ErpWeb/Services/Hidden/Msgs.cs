@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
 		internal static class @Error
 		{
 			internal static string @ExceedsMaxLength(string code) { throw new global::System.NotSupportedException("A hidden string of the program is not available."); }
+			internal static string @ExceedsMaxLength(string code, int maxLength) { throw new global::System.NotSupportedException("A hidden string of the program is not available."); }
 			internal static string @NonNumeric(string code) { throw new global::System.NotSupportedException("A hidden string of the program is not available."); }
 		}
 	}

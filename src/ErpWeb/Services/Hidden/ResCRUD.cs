@@ -7,5 +7,6 @@ namespace ErpWeb.Services.Models
 	{
 		internal static string @Warn_OldChangedPlsRefresh { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @Warn_SaveNoOld { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @ConcurrentDBUpdate { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 	}
 }

@@ -16,16 +16,40 @@ namespace ErpWeb.Services.MyCode
         /// </summary>
         public const string optSep = " AND EntryID=";
 
+        /// <summary>The separator between the values of a list of columns; the callers cut its first two characters (CRUD.481.cs).</summary>
+        public const string SepComa2Space = ", ";
+
+        /// <summary>
+        /// Hidden strings of the program that the notices of BusinessLogic.431.cs and the checks of CRUD.289.cs take by coded name (subjects, header,
+        /// footer and sender of the mails and texts). Declared only so that their callers compile: the strings are not
+        /// in this repository and are not decoded here, so each throws when read.
+        /// </summary>
+        public static string @DataAccessError { get { throw A.OTWB.Hidden(); } }
+        public static string @BankGroupMembersEmailSubject { get { throw A.OTWB.Hidden(); } }
+        public static string @BankGroupMembersSmsSubject { get { throw A.OTWB.Hidden(); } }
+        public static string @DefaulSmsSender { get { throw A.OTWB.Hidden(); } }
+        public static string @DeploymentPayrollApprovalEmailSubject { get { throw A.OTWB.Hidden(); } }
+        public static string @DeploymentPayrollApprovalSmsSubject { get { throw A.OTWB.Hidden(); } }
+        public static string @EmailHeader { get { throw A.OTWB.Hidden(); } }
+        public static string @EmployeeSkillsEmailSubject { get { throw A.OTWB.Hidden(); } }
+        public static string @EmployeeSkillsSmsSubject { get { throw A.OTWB.Hidden(); } }
+        public static string @SkillsEmailSubject { get { throw A.OTWB.Hidden(); } }
+        public static string @SkillsRankEmailSubject { get { throw A.OTWB.Hidden(); } }
+        public static string @SkillsRankSmsSubject { get { throw A.OTWB.Hidden(); } }
+        public static string @SkillsSmsSubject { get { throw A.OTWB.Hidden(); } }
+        public static string @SmsFooter { get { throw A.OTWB.Hidden(); } }
+
         /// <summary>The SQL null written for a number whose value is missing (SqlChangeDelete_Search.cs).</summary>
         public static string GetDBNullForNumbers()
         {
             return "null";
         }
 
-        /// <summary>Default values by type, given to GetSessionValue when the key is not set (WsWrittenApi_Search.2.cs).</summary>
+        /// <summary>Default values by type, given to GetSessionValue when the key is not set (WsWrittenApi_Search.2.cs, ComplianceVisitingTeam_Search.cs).</summary>
         public static class ValType
         {
             public const string Long = "0";
+            public const string Int = "0";
         }
 
         /// <summary>

@@ -12,6 +12,31 @@ namespace ErpWeb.Services.MyCode
         /// <summary>The schema before the names of the data procedures, with its dot (WsUbnAccountStmt_Search.cs).</summary>
         public const string ErpSPConfig = "dbo.";
 
+        /// <summary>The name of a CRUD action, as the notifications show it (BusinessLogic.537.cs).</summary>
+        public static string GetActionName(CrudAction action)
+        {
+            return action.ToString();
+        }
+
+        /// <summary>
+        /// Hidden strings of the program taken by key (CRUD.25.cs, CRUD.1978.cs) or by coded name (CRUD.181.cs).
+        /// Declared only so that their callers compile: the strings are not in this repository and are not decoded
+        /// here, so each of them throws when read.
+        /// </summary>
+        public static string GetXlatLangKey(string module, string key)
+        {
+            throw A.OTWB.Hidden();
+        }
+
+        public static string ViewTempData(string key)
+        {
+            throw A.OTWB.Hidden();
+        }
+
+        public static string V0 { get { throw A.OTWB.Hidden(); } }
+
+        public static string V0B { get { throw A.OTWB.Hidden(); } }
+
         /// <summary>The format of the dates in the notifications (BusinessLogic.234.cs).</summary>
         public const string DATE_FORMAT = "dd-MMM-yyyy";
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.MyCode
     /// <summary>
     /// Lists of model objects read by SQL, for models that name their type at run time.
     /// </summary>
-    public static class SQL
+    public static partial class SQL
     {
         /// <summary>The row commands of the data procedures, after "row": rowFirst, rowLast, rowPrevious, rowNext.</summary>
         public static class Pointer

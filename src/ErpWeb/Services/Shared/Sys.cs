@@ -6,6 +6,9 @@ namespace ErpWeb.Services.MyCode
         /// <summary>Start of a stored procedure call.</summary>
         public const string SqlScripObt = "EXEC ";
 
+        /// <summary>A page size that takes every row (CRUD.589.cs).</summary>
+        public const int MaxRecords = int.MaxValue;
+
         public const string InsuranceSubscription_Sel = "Sys.InsuranceSubscription_Sel";
         public const string InsuranceRatingItem_Search = "Sys.InsuranceRatingItem_Search";
 

@@ -1,0 +1,11 @@
+namespace ErpWeb.Services.Models
+{
+    public static partial class DTO
+    {
+        /// <summary>
+        /// The query of the config rows of a user, around the user's id (CRUD.1164.cs; the same query as CRUD.1165.cs).
+        /// </summary>
+        public const string configsForUserSQL = "SELECT [ConfigName], [ConfigValue] FROM Config WHERE EntryID = ";
+        public const string configsForUser2SQL = " AND UserEntryID IS NULL";
+    }
+}

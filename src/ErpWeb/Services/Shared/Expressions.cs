@@ -1,0 +1,11 @@
+namespace ErpWeb.Services.MyCode
+{
+    /// <summary>
+    /// Texts that values read back from the database are compared with (CRUD.1531.cs, CRUD.1885.cs).
+    /// </summary>
+    public static class Expressions
+    {
+        /// <summary>A bit column's false, as DataTable cell.ToString() gives it.</summary>
+        public const string IsFalse = "False";
+    }
+}

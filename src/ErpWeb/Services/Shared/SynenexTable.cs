@@ -1,0 +1,8 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Names of the tables of the Synenex module (CRUD.842.cs).</summary>
+    public static class SynenexTable
+    {
+        public const string VerificationRole = "tbVerificationRole";
+    }
+}

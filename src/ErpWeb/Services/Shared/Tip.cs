@@ -1,0 +1,10 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Messages of the CRUD checks, by what they tell (CRUD.2176.cs).</summary>
+    public static class Tip
+    {
+        public const string RecordNotFound = "Record not found.";
+        public const string RecordModifiedBySomeoneElse = "The record was modified by someone else, please refresh.";
+        public const string HasSubUser = "The user has sub users.";
+    }
+}
