@@ -14,21 +14,21 @@ namespace ErpWeb.Services.Models
         #region Job
         public static async Task<List<JobAuditFees>> JobAuditFees()
         {
-            var reader = await ExecuteReaderAsync(ErpWeb.Services.Models.JobAuditFees.ALL("", 1, 25));
+            var reader = await V(ErpWeb.Services.Models.JobAuditFees.ALL("", 1, 25));
 
             return DTO.JobAuditFees(reader);
         }
 
         public static async Task<List<JobAuditFees>> JobAuditFees(int entryID)
         {
-            var reader = await ExecuteReaderAsync("SELECT * FROM JobAuditFees WHERE EntryID = " + entryID.ToString(CultureInfo.InvariantCulture));
+            var reader = await V("SELECT * FROM JobAuditFees WHERE EntryID = " + entryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.JobAuditFees(reader);
         }
 
         public static async Task<List<JobAuditFees>> JobAuditFees(string filter, int pageNumber, int pageSize)
         {
-            var reader = await ExecuteReaderAsync(ErpWeb.Services.Models.JobAuditFees.ALL(filter, pageNumber, pageSize));
+            var reader = await V(ErpWeb.Services.Models.JobAuditFees.ALL(filter, pageNumber, pageSize));
 
             return DTO.JobAuditFees(reader);
         }
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
                          ", @UpdatedBy = " + updatedBy +
                          ";";
 
-            var reader = await ExecuteReaderAsync(SQL);
+            var reader = await V(SQL);
 
             return DTO.JobAuditFees(reader);
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
             if (SetSQL == "") return null;
 
-            var reader = await UpdateRecordAsync("JobAuditFees", SetSQL.Substring(2), WhereSQL.Substring(5).Replace("\"", "'"));
+            var reader = await K("JobAuditFees", SetSQL.Substring(2), WhereSQL.Substring(5).Replace("\"", "'"));
 
             return DTO.JobAuditFees(reader);
         }
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
             WhereSQL += " AND EntryID = " + EntryId;
 
-            int cnt = await DeleteRecordAsync("JobAuditFees", WhereSQL.Substring(5).Replace("\"", "'"));
+            int cnt = await M("JobAuditFees", WhereSQL.Substring(5).Replace("\"", "'"));
 
             return cnt;
         }

@@ -47,6 +47,12 @@ namespace ErpWeb.Services.Models
         }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        public int? Adjoin0_1 { get; set; }
+        public int? Adjoin0_2 { get; set; }
+        public int? Adjoin1_1 { get; set; }
+        public int? Adjoin1_2 { get; set; }
+        public int? Adjoin2_1 { get; set; }
+        public int? Adjoin2_2 { get; set; }
         public int? AdjoinCount_1 { get; set; }
         public int? AdjoinCount_2 { get; set; }
     }

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             
             if (WhereClause == "") return null;
 
-            SqlDataReader DataReader = await ErpWeb.Services.MyCode.Utils.GetDataReaderAsync(global::A.OTWB.B(2435051), WhereClause.Substring(2), WhereText.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader DataReader = await ErpWeb.Services.MyCode.Utils.K(global::A.OTWB.B(2435051), WhereClause.Substring(2), WhereText.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.AddressStreetList(DataReader);
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             if(string.IsNullOrEmpty(EntryID)) EntryID = global::A.OTWB.B(1525);
             WhereClause = WhereClause + global::A.OTWB.B(1492638) + EntryID;
 
-            int rvi = await ErpWeb.Services.MyCode.Utils.ExecSingleStatementAsync(global::A.OTWB.B(2435051), WhereClause.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            int rvi = await ErpWeb.Services.MyCode.Utils.M(global::A.OTWB.B(2435051), WhereClause.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return rvi;
             
         }

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         {
             //--
             System.Data.SqlClient.SqlDataReader Dr = await Utils.V(
-                "Select * From " + DB.__D_BankPaymentBatch + " Where" + DB.__F_IsDeleted + "And" + DB.__F_EntryID + "Is" + EntryID.ToString(CultureInfo.InvariantCulture)
+                "Select * From " + MyCode.DB.__D_BankPaymentBatch + " Where" + MyCode.DB.__F_IsDeleted + "And" + MyCode.DB.__F_EntryID + "Is" + EntryID.ToString(CultureInfo.InvariantCulture)
             //--
             );
 
@@ -45,10 +45,10 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<BankPaymentBatch>> BankPaymentBatch(string BatchName)
         {
             //| Switch Param |
-            if (BatchName.ToLower() != DB._Row_ && BatchName.Length > 150) { throw new Exception("Invalid parameter value <BatchName>"); }
+            if (BatchName.ToLower() != MyCode.DB._Row_ && BatchName.Length > 150) { throw new Exception("Invalid parameter value <BatchName>"); }
 
             System.Data.SqlClient.SqlDataReader Dr = await Utils.V(
-                "Select * From " + DB.__D_BankPaymentBatch + " Where" + DB.__F_IsDeleted + "And" + DB.__F_BatchName + "Is" + Utils.SingleQuotesExceptNull(BatchName)
+                "Select * From " + MyCode.DB.__D_BankPaymentBatch + " Where" + MyCode.DB.__F_IsDeleted + "And" + MyCode.DB.__F_BatchName + "Is" + Utils.SingleQuotesExceptNull(BatchName)
             //--
             );
 
@@ -71,20 +71,20 @@ namespace ErpWeb.Services.Models
             if ((S.UpdatedBy == null) || (R.CreatedBy == null) || (R.CreatedBy.Value == S.UpdatedBy.Value)) { return R; }
 
             var U = await DTO.Config(
-                "Where" + DB.__F_IsDeleted + "And" + DB.__F_UserEntryFK + "Is" + S.UpdatedBy.Value.ToString() + "Or" + DB.__F_UserEntryFK + "Is" + DB.__All_ + "Or" + DB.__F_UserEntryFK + "Is" + DB.__Auto_
+                "Where" + MyCode.DB.__F_IsDeleted + "And" + MyCode.DB.__F_UserEntryFK + "Is" + S.UpdatedBy.Value.ToString() + "Or" + MyCode.DB.__F_UserEntryFK + "Is" + MyCode.DB.__All_ + "Or" + MyCode.DB.__F_UserEntryFK + "Is" + MyCode.DB.__Auto_
             );
             if (U != null) { return R; }
             //-- Currently Edit.User != Create.User |
             var L = await DTO.UserData(
-                "Select" + DB.__F_IsActive + "," + DB.__F_IsDeleted + "From" + DB.__D_UserData + "Where" + DB.__F_EntryID + "Is" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, DB._Row_) + "And" + DB.__F_SessionID + "Is" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, DB._Row_) + "And" + DB.__F_CompanyFK + "Is" + R.CreatedBy.Value.ToString() + "And" + DB.__F_UserCategory + "Is" + 1.ToString() + "And" + DB.__F_IsActive + "Is" + 1.ToString()
+                "Select" + MyCode.DB.__F_IsActive + "," + MyCode.DB.__F_IsDeleted + "From" + MyCode.DB.__D_UserData + "Where" + MyCode.DB.__F_EntryID + "Is" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.DB._Row_) + "And" + MyCode.DB.__F_SessionID + "Is" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.DB._Row_) + "And" + MyCode.DB.__F_CompanyFK + "Is" + R.CreatedBy.Value.ToString() + "And" + MyCode.DB.__F_UserCategory + "Is" + 1.ToString() + "And" + MyCode.DB.__F_IsActive + "Is" + 1.ToString()
             );
             if (L != null && L.Count > 0 && L[0].IsActive && !L[0].IsDeleted)
             {
                 var A = await Utils.GetDTAsync(
-                    DB.__H_CompSecurables + "And" + DB.__F_UserID + "Is" + S.UpdatedBy.Value.ToString() + "," + R.CreatedBy.Value.ToString() + DB.__H_SelectValueFrom, false, "", ""
+                    MyCode.DB.__H_CompSecurables + "And" + MyCode.DB.__F_UserID + "Is" + S.UpdatedBy.Value.ToString() + "," + R.CreatedBy.Value.ToString() + MyCode.DB.__H_SelectValueFrom, false, "", ""
                 );
 
-                if (A == null || A.Rows.Count == 0 || A.Rows[0][0].ToString() == DB._0_) { throw new Exception(@"The User must be authorized by the company manager."); }
+                if (A == null || A.Rows.Count == 0 || A.Rows[0][0].ToString() == MyCode.DB._0_) { throw new Exception(@"The User must be authorized by the company manager."); }
                 A = null;
             }
             U = null;
@@ -109,19 +109,19 @@ namespace ErpWeb.Services.Models
             string P = "";
 
             //--
-            P = Utils.valNull(S.BatchName); W += " And " + DB.__F_BatchName + DB.__H_Is + P; V += "," + P; Q += "," + DB.__F_BatchName; C += "," + DB.__F_BatchName + DB.__H_Is + P;
-            P = Utils.valNull(S.BankAccountFK.ToString(CultureInfo.InvariantCulture), true); V += "," + P; Q += "," + DB.__F_BankAccountFK; C += "," + DB.__F_BankAccountFK + DB.__H_Is + P;
-            P = Utils.valNull(Utils.ToDateString(S.ReviewDate)); V += "," + P; Q += "," + DB.__F_ReviewDate; C += "," + DB.__F_ReviewDate + DB.__H_Is + P;
-            P = Utils.valNull(S.ReviewedBy.ToString(), true); V += "," + P; Q += "," + DB.__F_ReviewedBy; C += "," + DB.__F_ReviewedBy + DB.__H_Is + P;
-            P = Utils.valNull(S.Notes); V += "," + P; Q += "," + DB.__F_Notes; C += "," + DB.__F_Notes + DB.__H_Is + P;
-            P = Utils.valNull(S.CreatedBy.ToString(), true); V += "," + P; Q += "," + DB.__F_CreatedBy; C += "," + DB.__F_CreatedBy + DB.__H_Is + P;
-            P = Utils.valNull(Utils.ToDateString(S.CreatedOn)); V += "," + P; Q += "," + DB.__F_CreatedOn; C += "," + DB.__F_CreatedOn + DB.__H_Is + P;
-            P = DB._Row_; V += "," + P; Q += "," + DB.__F_UpdatedBy; C += "," + DB.__F_UpdatedBy + DB.__H_Is + P;
-            P = DB._Row_; V += "," + P; Q += "," + DB.__F_UpdatedOn; C += "," + DB.__F_UpdatedOn + DB.__H_Is + P;
-            P = DB._0_; V += "," + P; Q += "," + DB.__F_IsDeleted; C += "," + DB.__F_IsDeleted + DB.__H_Is + P;
+            P = Utils.valNull(S.BatchName); W += " And " + MyCode.DB.__F_BatchName + MyCode.DB.__H_Is + P; V += "," + P; Q += "," + MyCode.DB.__F_BatchName; C += "," + MyCode.DB.__F_BatchName + MyCode.DB.__H_Is + P;
+            P = Utils.valNull(S.BankAccountFK.ToString(CultureInfo.InvariantCulture), true); V += "," + P; Q += "," + MyCode.DB.__F_BankAccountFK; C += "," + MyCode.DB.__F_BankAccountFK + MyCode.DB.__H_Is + P;
+            P = Utils.valNull(Utils.ToDateString(S.ReviewDate)); V += "," + P; Q += "," + MyCode.DB.__F_ReviewDate; C += "," + MyCode.DB.__F_ReviewDate + MyCode.DB.__H_Is + P;
+            P = Utils.valNull(S.ReviewedBy.ToString(), true); V += "," + P; Q += "," + MyCode.DB.__F_ReviewedBy; C += "," + MyCode.DB.__F_ReviewedBy + MyCode.DB.__H_Is + P;
+            P = Utils.valNull(S.Notes); V += "," + P; Q += "," + MyCode.DB.__F_Notes; C += "," + MyCode.DB.__F_Notes + MyCode.DB.__H_Is + P;
+            P = Utils.valNull(S.CreatedBy.ToString(), true); V += "," + P; Q += "," + MyCode.DB.__F_CreatedBy; C += "," + MyCode.DB.__F_CreatedBy + MyCode.DB.__H_Is + P;
+            P = Utils.valNull(Utils.ToDateString(S.CreatedOn)); V += "," + P; Q += "," + MyCode.DB.__F_CreatedOn; C += "," + MyCode.DB.__F_CreatedOn + MyCode.DB.__H_Is + P;
+            P = MyCode.DB._Row_; V += "," + P; Q += "," + MyCode.DB.__F_UpdatedBy; C += "," + MyCode.DB.__F_UpdatedBy + MyCode.DB.__H_Is + P;
+            P = MyCode.DB._Row_; V += "," + P; Q += "," + MyCode.DB.__F_UpdatedOn; C += "," + MyCode.DB.__F_UpdatedOn + MyCode.DB.__H_Is + P;
+            P = MyCode.DB._0_; V += "," + P; Q += "," + MyCode.DB.__F_IsDeleted; C += "," + MyCode.DB.__F_IsDeleted + MyCode.DB.__H_Is + P;
 
             System.Data.SqlClient.SqlDataReader Dr = await Utils.I(
-                DB.__D_BankPaymentBatch, Q.Substring(2), V.Substring(2), C.Substring(2), W.Substring(5).Replace(DB.__H_Insert, Common._ALLWide_)
+                MyCode.DB.__D_BankPaymentBatch, Q.Substring(2), V.Substring(2), C.Substring(2), W.Substring(5).Replace(MyCode.DB.__H_Insert, Common._ALLWide_)
             );
             return DTO.BankPaymentBatch(Dr);
         }
@@ -143,17 +143,17 @@ namespace ErpWeb.Services.Models
 
             //--
             C = Utils.valNull(S.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            W += DB.__H_WhereEntryIs + C;
+            W += MyCode.DB.__H_WhereEntryIs + C;
 
             //--
-            C = Utils.valNull(S.BatchName); S1 = Utils.valNull(O.BatchName); if (C != S1) { U += "," + DB.__F_BatchName + DB.__H_Is + C; }
-            C = Utils.valNull(S.BankAccountFK.ToString(CultureInfo.InvariantCulture), true); S1 = Utils.valNull(O.BankAccountFK.ToString(CultureInfo.InvariantCulture), true); if (C != S1) { U += "," + DB.__F_BankAccountFK + DB.__H_Is + C; }
-            C = Utils.valNull(Utils.ToDateString(S.ReviewDate)); S1 = Utils.valNull(Utils.ToDateString(O.ReviewDate)); if (C != S1) { U += "," + DB.__F_ReviewDate + DB.__H_Is + C; }
-            C = Utils.valNull(S.ReviewedBy.ToString(), true); S1 = Utils.valNull(O.ReviewedBy.ToString(), true); if (C != S1) { U += "," + DB.__F_ReviewedBy + DB.__H_Is + C; }
-            C = Utils.valNull(S.Notes); S1 = Utils.valNull(O.Notes); if (C != S1) { U += "," + DB.__F_Notes + DB.__H_Is + C; }
-            C = Utils.valNull(S.UpdatedBy.ToString(), true); S1 = Utils.valNull(O.UpdatedBy.ToString(), true); if (C != S1) { U += "," + DB.__F_UpdatedBy + DB.__H_Is + C; }
-            C = Utils.valNull(Utils.ToDateString(S.UpdatedOn)); S1 = Utils.valNull(Utils.ToDateString(O.UpdatedOn)); if (C != S1) { U += "," + DB.__F_UpdatedOn + DB.__H_Is + C; }
-            C = Utils.valNull(S.IsDeleted.ToString(CultureInfo.InvariantCulture), true); S1 = Utils.valNull(O.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (C != S1) { U += "," + DB.__F_IsDeleted + DB.__H_Is + C; }
+            C = Utils.valNull(S.BatchName); S1 = Utils.valNull(O.BatchName); if (C != S1) { U += "," + MyCode.DB.__F_BatchName + MyCode.DB.__H_Is + C; }
+            C = Utils.valNull(S.BankAccountFK.ToString(CultureInfo.InvariantCulture), true); S1 = Utils.valNull(O.BankAccountFK.ToString(CultureInfo.InvariantCulture), true); if (C != S1) { U += "," + MyCode.DB.__F_BankAccountFK + MyCode.DB.__H_Is + C; }
+            C = Utils.valNull(Utils.ToDateString(S.ReviewDate)); S1 = Utils.valNull(Utils.ToDateString(O.ReviewDate)); if (C != S1) { U += "," + MyCode.DB.__F_ReviewDate + MyCode.DB.__H_Is + C; }
+            C = Utils.valNull(S.ReviewedBy.ToString(), true); S1 = Utils.valNull(O.ReviewedBy.ToString(), true); if (C != S1) { U += "," + MyCode.DB.__F_ReviewedBy + MyCode.DB.__H_Is + C; }
+            C = Utils.valNull(S.Notes); S1 = Utils.valNull(O.Notes); if (C != S1) { U += "," + MyCode.DB.__F_Notes + MyCode.DB.__H_Is + C; }
+            C = Utils.valNull(S.UpdatedBy.ToString(), true); S1 = Utils.valNull(O.UpdatedBy.ToString(), true); if (C != S1) { U += "," + MyCode.DB.__F_UpdatedBy + MyCode.DB.__H_Is + C; }
+            C = Utils.valNull(Utils.ToDateString(S.UpdatedOn)); S1 = Utils.valNull(Utils.ToDateString(O.UpdatedOn)); if (C != S1) { U += "," + MyCode.DB.__F_UpdatedOn + MyCode.DB.__H_Is + C; }
+            C = Utils.valNull(S.IsDeleted.ToString(CultureInfo.InvariantCulture), true); S1 = Utils.valNull(O.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (C != S1) { U += "," + MyCode.DB.__F_IsDeleted + MyCode.DB.__H_Is + C; }
 
             if (U == "")
             {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             else 
             {
                 System.Data.SqlClient.SqlDataReader Dr = await Utils.K(
-                    DB.__D_BankPaymentBatch, U.Substring(2), W.Substring(5).Replace(DB.__H_Insert, Common._ALLWide_)
+                    MyCode.DB.__D_BankPaymentBatch, U.Substring(2), W.Substring(5).Replace(MyCode.DB.__H_Insert, Common._ALLWide_)
                 );
                 //--
                 return DTO.BankPaymentBatch(Dr);
@@ -187,14 +187,14 @@ namespace ErpWeb.Services.Models
 
             if (string.IsNullOrEmpty(C))
             {
-                C = DB._Row_;
+                C = MyCode.DB._Row_;
             }
 
-            U += DB.__H_WhereEntryIs + C;
+            U += MyCode.DB.__H_WhereEntryIs + C;
 
             //--
             int I = await Utils.M(
-                DB.__D_BankPaymentBatch, U.Substring(5).Replace(DB.__H_Insert, Common._ALLWide_)
+                MyCode.DB.__D_BankPaymentBatch, U.Substring(5).Replace(MyCode.DB.__H_Insert, Common._ALLWide_)
             );
             return I;
         }

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         }
         BankAccountSignatory m_BankAccountSignatoryBankAccountSignatoryFK;
 
-        static string SysDataSP = "SELECT * from BankTransApproval_V ";
+        public static string SysDataSP = "SELECT * from BankTransApproval_V ";
         public string _TableName
         {
             get

@@ -364,6 +364,9 @@ namespace ErpWeb.Services.Models
             return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
 
+        /// <summary> a new connection to the DefaultConnection database, on which the child lists run </summary>
+        SqlConnection Connection => Utils.NewConnection();
+
         // Back reference tables (i.e. children)
         public virtual async Task<System.Collections.Generic.ICollection<BankDepositBeneficiaries>> BankDepositBeneficiariesBankTransactionFKs(string sqlFilter = "")
         {

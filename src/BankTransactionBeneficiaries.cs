@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Gets or sets the SYS DATA SQL attribute.
 		/// </summary>
-		public static string SysDataSP { private get; set; } = "vw_BankTransactionBeneficiaries";
+		public static string SysDataSP { get; set; } = "vw_BankTransactionBeneficiaries";
 
 		/// <summary>
 		/// SQL to fetch from database.

@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models
         
         // Data Source - Stored Procedure (SP)
         public static string SysDataSP { 
-			private get 
+			get 
 			{ return _SysDataSP; }
             set { _SysDataSP = value; }
 		}

@@ -359,7 +359,7 @@ namespace ErpWeb.Services.Models
 
         #endregion Navigation Code
 
-        public static string SysDataSP { private get; set; }
+        public static string SysDataSP { get; set; }
 
         #region NewDataControl
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "sp" + SysDataSP + " 3, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }

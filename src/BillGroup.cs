@@ -358,5 +358,11 @@ namespace ErpWeb.Services.Models
 
         public int? BillLevelCodeFK { get; set; }
         public int? CurrencyFK { get; set; }
+        // Columns read by BusinessLogic.243.cs that no file declared.
+        public string BillGroupDesc { get; set; }
+        public decimal TotalAmt { get; set; }
+
+        private Currency _CurrencyCurrencyFK;
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK.HasValue ? (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(A.OTWB.B(190021) + CurrencyFK.ToString())[0])) : null;
     }
 }

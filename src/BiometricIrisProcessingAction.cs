@@ -93,6 +93,10 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         [Display(Name = "Sys Ref")]
         public String SysRef { get; set; }
+
+        // Columns used by the callers (BusinessLogic.224.cs, BusinessLogic.571.cs) that no file declared.
+        public String ActionCode { get; set; }
+        public String Description { get; set; }
                 
         public String _ModelName
         {

@@ -183,6 +183,11 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public static string SysDataSP { get; set; }
         public static string NameSPGet { get; set; }
+        // Columns read by BusinessLogic.591.cs that no file declared.
+        public string Category { get; set; }
+        public decimal? MinDistanceToHouse { get; set; }
+        public decimal? MinDistanceToSepticTank { get; set; }
+        public decimal? MinDistanceToTree { get; set; }
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }

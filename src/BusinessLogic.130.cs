@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
                 stringBuilder.Append("LicenseTypeFK: " + _JobTradingLicensePermits.LicenseTypeFK.ToString() + "<br>");
                 // Dates use a fixed yyyy-MM-dd pattern, for example 2024-03-07, so they read the
                 // same whatever the server culture.
-                stringBuilder.Append("ExpirationDate: " + _JobTradingLicensePermits.ExpirationDate.ToString("yyyy-MM-dd") + "<br>");
+                stringBuilder.Append("ExpirationDate: " + _JobTradingLicensePermits.ExpirationDate?.ToString("yyyy-MM-dd") + "<br>");
                 // The pattern "#,##0.00" always shows two decimals and groups thousands. For
                 // example, 1234.5 becomes "1,234.50" under an invariant or English culture. The
                 // group and decimal symbols come from the current culture.
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 // loaded. If the foreign key is set while the navigation is null, this line throws
                 // a NullReferenceException.
                 if (_JobTradingLicensePermits.CurrencyFK != null) stringBuilder.Append("CurrencyFK: " + _JobTradingLicensePermits.CurrencyFK.ToString() + " " + _JobTradingLicensePermits.CurrencyCurrencyFK.CurrencyName + "<br>");
-                stringBuilder.Append("TransDate: " + _JobTradingLicensePermits.TransDate.ToString("yyyy-MM-dd") + "<br>");
+                stringBuilder.Append("TransDate: " + _JobTradingLicensePermits.TransDate?.ToString("yyyy-MM-dd") + "<br>");
                 stringBuilder.Append("Reference: " + _JobTradingLicensePermits.Reference + "<br>");
                 if (_JobTradingLicensePermits.Notes != null) stringBuilder.Append("Notes: " + _JobTradingLicensePermits.Notes + "<br>");
                 if (_JobTradingLicensePermits.SysRef != null) stringBuilder.Append("SysRef: " + _JobTradingLicensePermits.SysRef + "<br>");

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary>
         /// Same layout as LogInvoiceItemDeduction, plus the customer's display name.
-        /// tbl.CustomerCustomerFK must be loaded, because it is dereferenced without a null check.
+        /// tbl.CustomerDeductionBeneficiaryFK must be loaded, because it is dereferenced without a null check.
         /// </summary>
         public async Task LogInvoiceItemDeductionBeneficiary(InvoiceItemDeductionBeneficiary tbl, Utils.CrudAction action, string eMailAddresses = "", bool MessagingDisabled = false)
         {
@@ -102,8 +102,8 @@ namespace ErpWeb.Services.Models
                 // i.e. 7 spaces, and use "-->" instead of ": " so they read as a sub-row.
                 // Corporate and non-corporate rows are checked separately, so both print if both
                 // keys are set. The matching navigation object must then be loaded too.
-                if (tbl.CustomerCustomerFK.CorporateFK.HasValue) InvoiceItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerCustomerFK).Length)) + "-->" + "Corperate: " + tbl.CustomerCustomerFK.CorporateCorporateFK.CorporateFullName + "<br>";
-                if (tbl.CustomerCustomerFK.NoncorporateFK.HasValue) InvoiceItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerCustomerFK).Length)) + "-->" + "Non-Cop: " + tbl.CustomerCustomerFK.NoncorporateNoncorporateFK.NoncorporateFullName + "<br>";
+                if (tbl.CustomerDeductionBeneficiaryFK.CorporateFK.HasValue) InvoiceItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerDeductionBeneficiaryFK).Length)) + "-->" + "Corperate: " + tbl.CustomerDeductionBeneficiaryFK.CorporateCorporateFK.CorporateFullName + "<br>";
+                if (tbl.CustomerDeductionBeneficiaryFK.NoncorporateFK.HasValue) InvoiceItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerDeductionBeneficiaryFK).Length)) + "-->" + "Non-Cop: " + tbl.CustomerDeductionBeneficiaryFK.NoncorporateNoncorporateFK.NoncorporateFullName + "<br>";
                 InvoiceItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DeductionBeneficiaryFK).PadLeft(25) + ": " + tbl.DeductionBeneficiaryFK.ToString() + "<br>";
                 InvoiceItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStarted).PadLeft(25) + ": " + tbl.DateStarted.ToString("dd-MMM-yyyy hh:mm") + "<br>";
                 if (tbl.DateStopped.HasValue) InvoiceItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStopped).PadLeft(25) + ": " + tbl.DateStopped.Value.ToString("dd-MMM-yyyy hh:mm") + "<br>";
@@ -198,9 +198,9 @@ namespace ErpWeb.Services.Models
                 PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.PayItemFK).PadLeft(25) + ": " + tbl.PayItemFK.ToString() + "<br>";
                 // The object's ToString() result is printed here. The indented name rows that
                 // follow give the readable customer name.
-                PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.CustomerCustomerFK).PadLeft(25) + ": " + tbl.CustomerCustomerFK.ToString() + "<br>";
-                if (tbl.CustomerCustomerFK.CorporateFK.HasValue) PayItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerCustomerFK).Length)) + "-->" + "Corperate: " + tbl.CustomerCustomerFK.CorporateCorporateFK.CorporateFullName + "<br>";
-                if (tbl.CustomerCustomerFK.NoncorporateFK.HasValue) PayItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerCustomerFK).Length)) + "-->" + "Non-Cop: " + tbl.CustomerCustomerFK.NoncorporateNoncorporateFK.NoncorporateFullName + "<br>";
+                PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.CustomerDeductionBeneficiaryFK).PadLeft(25) + ": " + tbl.CustomerDeductionBeneficiaryFK.ToString() + "<br>";
+                if (tbl.CustomerDeductionBeneficiaryFK.CorporateFK.HasValue) PayItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerDeductionBeneficiaryFK).Length)) + "-->" + "Corperate: " + tbl.CustomerDeductionBeneficiaryFK.CorporateCorporateFK.CorporateFullName + "<br>";
+                if (tbl.CustomerDeductionBeneficiaryFK.NoncorporateFK.HasValue) PayItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerDeductionBeneficiaryFK).Length)) + "-->" + "Non-Cop: " + tbl.CustomerDeductionBeneficiaryFK.NoncorporateNoncorporateFK.NoncorporateFullName + "<br>";
                 PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DeductionBeneficiaryFK).PadLeft(25) + ": " + tbl.DeductionBeneficiaryFK.ToString() + "<br>";
                 PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStarted).PadLeft(25) + ": " + tbl.DateStarted.ToString("dd-MMM-yyyy hh:mm") + "<br>";
                 if (tbl.DateStopped.HasValue) PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStopped).PadLeft(25) + ": " + tbl.DateStopped.Value.ToString("dd-MMM-yyyy hh:mm") + "<br>";

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                     // Closes the record table before the related table, because the helper's
                     // output has to stand outside the open table.
                     HtmlString += "</table><table border=\"1\">";
-                    HtmlString += Utils.HtmlTableFromDataTable(DrA, headTitle: "Soekbevel", headWidths: "50%,50%");
+                    HtmlString += Utils.HtmlTableFromDataTable(DrA, "Soekbevel");
                 }
                 // Repeats the first query with more columns spliced in after the Location column,
                 // so the Replace target must match the text built above exactly. If it does not
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     HtmlString += "</table><table border=\"1\">";
-                    HtmlString += Utils.HtmlTableFromDataTable(DrA, headTitle: "Soekbevel Prosessering / Aksie", headWidths: "50%,50%,200px,100px");
+                    HtmlString += Utils.HtmlTableFromDataTable(DrA, "Soekbevel Prosessering / Aksie");
                     var EmailBody = "";
                     EmailBody += "<table border=\"1\"><tr><td colspan=\"2\" style=\"background-color:#e8e8e8;\"><b>Soekbevel Prosessering</b></td></tr>";
                     EmailBody += $"<tr><td>SearchWarrantFK:</td><td>{DTO.SearchWarrantFK}</td></tr>";

@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 // Lists every iris processing action. The empty string passed in applies no
                 // record-specific selection here.
                 var _BiometricIrisProcessingActionList = await DTO.BiometricIrisProcessingAction("");
-                var Items = _BiometricIrisProcessingActionList.Select(m => new { m.EntryID, m.ActionCode, m.SortingOrder, m.Description });
+                var Items = _BiometricIrisProcessingActionList.Select(m => new { m.EntryID, m.ActionCode, SortingOrder = m.SortOrder, m.Description });
                 _Text += Utils.HtmlTableFromList(Items, Resources.ResourceUI.BiometricIrisProcessingAction_Label, "transparent");
                 
 

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 if (CrudAction == Utils.CrudAction.Edit) EmailBody = EmailBody + "<br>" + "UpdatedBy" + ": " + HttpUtility.HtmlEncode(BillDelivery.UpdatedBy) + "<br>";
                 if (CrudAction == Utils.CrudAction.Delete) EmailBody = EmailBody + "<br>" + "DeletedBy" + ": " + HttpUtility.HtmlEncode(BillDelivery.UpdatedBy) + "<br>";
                 EmailBody = EmailBody + "<br>" + "BillHeaderFK " + " : " + BillDelivery.BillHeaderFK + "<br>";
-                EmailBody = EmailBody + "<br>" + "DateDelivered" + ": " + BillDelivery.DateDelivered.ToString("dd/MMM/yyyy") + "<br>";
+                EmailBody = EmailBody + "<br>" + "DateDelivered" + ": " + BillDelivery.DateDelivered?.ToString("dd/MMM/yyyy") + "<br>";
                 EmailBody = EmailBody + "<br>" + "DeliveredBy" + ": " + HttpUtility.HtmlEncode(BillDelivery.DeliveredBy) + "<br>";
                 if (BillDelivery.ReceivedBy.HasValue) EmailBody = EmailBody + "<br>" + "ReceivedBy" + ": " + BillDelivery.ReceivedBy.Value.ToString("#,##0") + "<br>";
                 if (BillDelivery.BillDeliveryTypeFK.HasValue) EmailBody = EmailBody + "<br>" + "BillDeliveryTypeFK" + ": " + BillDelivery.BillDeliveryTypeFK.Value.ToString("#,##0") + "<br>";

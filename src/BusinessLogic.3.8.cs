@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 emailbody += "<b>CreditorFK:</b> " + Contract.CreditorFK + "<br>";
                 emailbody += "<b>ContractNumber:</b> " + HttpUtility.HtmlEncode(Contract.ContractNumber) + "<br>";
                 // A 12-hour clock needs the AM/PM marker to be unambiguous.
-                emailbody += "<b>Contract Date:</b> " + Contract.ContractDate.ToString("dd/MM/yyyy hh:mm:ss tt") + "<br>";
+                emailbody += "<b>Contract Date:</b> " + Contract.ContractDate?.ToString("dd/MM/yyyy hh:mm:ss tt") + "<br>";
                 emailbody += "<b>Payment Term(days):</b> " + Contract.PaymentTerm + "<br>";
                 emailbody += "<b>ContractValueExTax:</b> " + Contract.ContractValueExTax+ "<br>";
                 emailbody += "<b>ContractValueIncTax:</b> " + Contract.ContractValueIncTax+ "<br>";

@@ -306,7 +306,7 @@ namespace ErpWeb.Services.Models
                 if (crudAction == MyCode.Utils.CrudAction.Delete)
                     Body += "<b>DELETED BY: </b>" + HttpUtility.HtmlEncode(oSrv.UpdatedBy.ToString()) + "<br/>";
 
-                Body += "<b>TASK: </b>" + HttpUtility.HtmlEncode(oSrv.ScheduledTaskName) + "<br/>";
+                Body += "<b>TASK: </b>" + HttpUtility.HtmlEncode(oSrv.TaskName) + "<br/>";
                 // As with reports, FrequencyFrequencyFK must be loaded, or this line throws.
                 Body += "<b>FREQUENCY: </b>" + oSrv.FrequencyFK + " - " + HttpUtility.HtmlEncode(oSrv.FrequencyFrequencyFK.FrequencyName) + "<br/>";
                 // Parameters is passed to HtmlEncode without a null check, just as the name and

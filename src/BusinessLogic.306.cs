@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var adminEmail = "";
             var adminPhoneNo = "";
-            await Utils.GetEmailSmsAddress(StaffLoanRepmt._TableName, StaffLoanRepmt.EntryID, adminEmail, adminPhoneNo);
+            await Utils.GetEmailSmsAddress(StaffLoanRepmt._TableName, StaffLoanRepmt.EntryID.Value, adminEmail, adminPhoneNo);
             if (adminEmail != "")
             {
                 var bodyText = "<html><body><table><tr><td>The following ERP Staff Loan Repmt record was recorded. ";

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 // The subject is OTWB.B(1490557), then the client name in upper case, then a
                 // suffix for each entity type. ToUpper requires clientName to be non-null at this
                 // point.
-                await ErpWeb.Services.MyCode.Utils.SendMail(mailTo, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3051934), insCompany: true, "");
+                await ErpWeb.Services.MyCode.Utils.SendMail(mailTo, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3051934), true, "");
             }
             if (!string.IsNullOrEmpty(smsNumber))
             {
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                 }
                 string mailTo = emailAddress;
                 string userEmail = await CommonBusinessLogic.GetUserEmail();
-                await ErpWeb.Services.MyCode.Utils.SendMail(mailTo, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3052452), insCompany: true, "");
+                await ErpWeb.Services.MyCode.Utils.SendMail(mailTo, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3052452), true, "");
             }
             if (!string.IsNullOrEmpty(smsNumber))
             {
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                 }
                 string mailTo = emailAddress;
                 string userEmail = await CommonBusinessLogic.GetUserEmail();
-                await ErpWeb.Services.MyCode.Utils.SendMail(mailTo, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3052829), insCompany: true, "");
+                await ErpWeb.Services.MyCode.Utils.SendMail(mailTo, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3052829), true, "");
             }
             if (!string.IsNullOrEmpty(smsNumber))
             {
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
                 }
                 string mailTo = emailAddress;
                 string userEmail = await CommonBusinessLogic.GetUserEmail();
-                await ErpWeb.Services.MyCode.Utils.SendMail(mailTo, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3053170), insCompany: true, "");
+                await ErpWeb.Services.MyCode.Utils.SendMail(mailTo, userEmail, "", "", body, OTWB.B(1490557) + clientName.ToUpper() + OTWB.B(3053170), true, "");
             }
             if (!string.IsNullOrEmpty(smsNumber))
             {

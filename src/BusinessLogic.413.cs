@@ -311,8 +311,8 @@ namespace ErpWeb.Services.Models
                     if (temp.IppFundingAccountFK.HasValue)
                         body += $"IppFundingAccountFK: {temp.IppFundingAccountFK.Value:#,##0.00} <br/>";
 
-                    if (temp.IcePaymentFK.HasValue)
-                        body += $"IcePaymentFK: {temp.IcePaymentFK.Value:#,##0.00} <br/>";
+                    if (temp.IcePaymentFK > 0)
+                        body += $"IcePaymentFK: {temp.IcePaymentFK:#,##0.00} <br/>";
 
                     if (temp.DateConfirmed.HasValue)
                         body += $"DateConfirmed: {temp.DateConfirmed.Value:MMMM dd, yyyy} <br/>";

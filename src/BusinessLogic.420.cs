@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
                     // The label is the record's table name upper-cased. Unlike the field values,
                     // it is inserted without HTML encoding.
                     cMessage += $"<br/> <b>{Event._TableName.ToUpper()}#:</b>{Event.EntryID}";
-                    cMessage += $"<br/> <b>ACCOUNT NO:</b>{HttpUtility.HtmlEncode(Event.AcctNumber)}";
+                    cMessage += $"<br/> <b>ACCOUNT NO:</b>{HttpUtility.HtmlEncode(Event.AccountNumber)}";
 
 
                     string cc = sEmails;

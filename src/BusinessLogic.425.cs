@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
                 Body += $"<tr><td>CacCompanyFK:</td><td>{Row.CacCompanyFK}</td></tr>" +
                         $"<tr><td>LienTypeFK:</td><td>{Row.LienTypeFK}</td></tr>" +
-                        $"<tr><td>LienStartDate:</td><td>{Row.LienStartDate.ToString("dd-MMM-yyyy")}</td></tr>";
+                        $"<tr><td>LienStartDate:</td><td>{Row.LienStartDate?.ToString("dd-MMM-yyyy")}</td></tr>";
 
                 if (Row.LienEndDate != null) Body += $"<tr><td>LienEndDate:</td><td>{Row.LienEndDate.Value.ToString("dd-MMM-yyyy")}</td></tr>";
                 // "0.##" keeps up to two decimals and drops trailing zeros, so 12.50 prints as
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
                 if (Row.ShareholdersApprovalFK != null) Body += $"<tr><td>ShareholdersApprovalFK:</td><td>{Row.ShareholdersApprovalFK.Value.ToString("0.##")}</td></tr>";
                 if (Row.BodApproval != null) Body += $"<tr><td>BodApproval:</td><td>{Row.BodApproval.Value.ToString("0.##")}</td></tr>";
 
-                Body += $"<tr><td>FilingDate:</td><td>{Row.FilingDate.ToString("dd-MMM-yyyy HH:mm")}</td></tr>" +
+                Body += $"<tr><td>FilingDate:</td><td>{Row.FilingDate?.ToString("dd-MMM-yyyy HH:mm")}</td></tr>" +
                         $"<tr><td>FiledBy:</td><td>{HttpUtility.HtmlEncode(Row.FiledBy)}</td></tr>";
 
                 if (Row.DateConfirmed != null) Body += $"<tr><td>DateConfirmed:</td><td>{Row.DateConfirmed.Value.ToString("dd-MMM-yyyy HH:mm")}</td></tr>";

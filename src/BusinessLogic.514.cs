@@ -281,10 +281,10 @@ namespace ErpWeb.Services.Models
                 if (CrudAction == Utils.CrudAction.Delete)
                     Body += "\r\n Deleted By : " + Entity.UpdatedBy.ToString() + "\r\n";
 
-                Body += " Download Date Time : " + Entity.DownloadDateTime.ToString("dd/MM/yyyy HH:mm:ss") + "\r\n";
+                Body += " Download Date Time : " + Entity.DownloadDateTime?.ToString("dd/MM/yyyy HH:mm:ss") + "\r\n";
 
-                Body += " Posting Date : " + Entity.PostingDate.ToString("dd/MM/yyyy HH:mm:ss") + "\r\n";
-                Body += " Value Date : " + Entity.ValueDate.ToString("dd/MM/yyyy HH:mm:ss") + "\r\n";
+                Body += " Posting Date : " + Entity.PostingDate?.ToString("dd/MM/yyyy HH:mm:ss") + "\r\n";
+                Body += " Value Date : " + Entity.ValueDate?.ToString("dd/MM/yyyy HH:mm:ss") + "\r\n";
                 Body += " Bank Name : " + Entity.BankName + "\r\n";
 
                 if (Entity.BankAccountNo != null)

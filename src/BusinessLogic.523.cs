@@ -171,11 +171,11 @@ namespace ErpWeb.Services.Models
                 msg +=
             /*JSON2*/
                     "\n" + TRC(27691) + o.OrganizationFK.ToString() + "\"" +                                       
-                    "\n" + TRC(27709) + o.EnumerationDate.ToString(TRC(27720)) + "\""; 
+                    "\n" + TRC(27709) + o.EnumerationDate?.ToString(TRC(27720)) + "\""; 
                 if (o.ReportedFraudulentActivityDate.HasValue) msg += "\n" + TRC(27727) + o.ReportedFraudulentActivityDate.Value.ToString(TRC(27720)) + "\""; 
                 // The customer name is shown next to its key only when an enumerating customer is
                 // set.
-                if (o.NoncorporateEnumeratedBy.HasValue) msg += "\n" + TRC(27757) + o.NoncorporateEnumeratedBy.ToString() + TRC(27772) + o.NoncorporateCustomerName + "\""; 
+                if (o.NoncorporateEnumeratedBy != null) msg += "\n" + TRC(27757) + o.NoncorporateEnumeratedBy.ToString() + TRC(27772) + o.NoncorporateCustomerName + "\""; 
                 if (o.SysRef != null) msg += "\n" + TRC(27371) + o.SysRef + "\"";                                      
                 string fromEmail = email;                                                           
                 string fromUserEmail = await CommonBusinessLogic.GetUserEmail();

@@ -225,11 +225,11 @@ namespace ErpWeb.Services.Models
                         // Each file URL is built from the ClientBaseURL setting and the
                         // attachment's own EntryID. For example, entry 42 gives
                         // {ClientBaseURL}/Services/BankReconcilingItemsFile/42.
-                        AttachedFile.Url = MyCode.Utils.GetStringValue("ClientBaseURL") + "/Services/BankReconcilingItemsFile/" + AttachedFile.EntryID.ToString();
-                        AttachedFile.ImageUrl = MyCode.Utils.GetStringValue("ClientBaseURL") + "/Services/BankReconcilingItemsFile/" + AttachedFile.EntryID.ToString();
+                        AttachedFile.Url = MyCode.Utils.GetConfigValue("ClientBaseURL") + "/Services/BankReconcilingItemsFile/" + AttachedFile.EntryID.ToString();
+                        AttachedFile.ImageUrl = MyCode.Utils.GetConfigValue("ClientBaseURL") + "/Services/BankReconcilingItemsFile/" + AttachedFile.EntryID.ToString();
                         // HtmlImageUrl holds a ready-made anchor labelled Preview that points to
                         // the same URL as Url and ImageUrl.
-                        AttachedFile.HtmlImageUrl = "<a href='" + MyCode.Utils.GetStringValue("ClientBaseURL") + "/Services/BankReconcilingItemsFile/" + AttachedFile.EntryID.ToString() + "'>Preview</a>";
+                        AttachedFile.HtmlImageUrl = "<a href='" + MyCode.Utils.GetConfigValue("ClientBaseURL") + "/Services/BankReconcilingItemsFile/" + AttachedFile.EntryID.ToString() + "'>Preview</a>";
                         // Each file gets its own one-row table with a 250x250 thumbnail and a link
                         // that opens in a new tab. If no files are found, the loop adds nothing.
                         AttachmentLinks += "<table style='width:100%'>";

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
                 // This summary is sent after the company email. If that earlier send throws, this
                 // one is not reached.
-                await Utils.SendMail(EmailAddress, await CommonBusinessLogic.GetUserEmail(), "", "", EmailBodyPart, Subject: $"{ClientName.ToUpper()} Tax Registration Processing", IsHTML: true, "", new string[] { });
+                await Utils.SendMail(EmailAddress, await CommonBusinessLogic.GetUserEmail(), "", "", EmailBodyPart, $"{ClientName.ToUpper()} Tax Registration Processing", true, "", new string[] { });
 
                 EmailBodyPart = null;
                 oCompany = null;
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             if (SmsNumber != "")
             {
                 string SMSMessage = $"Dear Customer, You have a new Tax Registration Processing in {ClientName}";
-                await Utils.SendSMS(PhoneNumber: SmsNumber, SMSMessages: SMSMessage);
+                await Utils.SendSMS(SmsNumber, SMSMessage);
             }
         }
 
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                 EmailBodyPart = EmailBodyPart + $"<li><i>IsRequired: </i><b>{TaxRegistrationProcessingAction.IsRequired.ToString()}</b></li>";
                 if (TaxRegistrationProcessingAction.SysRef != null) EmailBodyPart = EmailBodyPart + $"<li><i>SysRef: </i><b>{HttpUtility.HtmlEncode(TaxRegistrationProcessingAction.SysRef)}</b></li>";
 
-                await Utils.SendMail(EmailAddress, await CommonBusinessLogic.GetUserEmail(), "", "", EmailBodyPart, Subject: $"{ClientName.ToUpper()} Tax Registration Processing Action", IsHTML: true, "", new string[] { });
+                await Utils.SendMail(EmailAddress, await CommonBusinessLogic.GetUserEmail(), "", "", EmailBodyPart, $"{ClientName.ToUpper()} Tax Registration Processing Action", true, "", new string[] { });
 
                 EmailBodyPart = null;
             }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             if (SmsNumber != "")
             {
                 string SMSMessage = $"Dear Staff, A new Tax Registration Processing Action has been created on {ClientName}";
-                await Utils.SendSMS(PhoneNumber: SmsNumber, SMSMessages: SMSMessage);
+                await Utils.SendSMS(SmsNumber, SMSMessage);
             }
         }
 
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
                 if (TaxRegistrationProcessingException.ResolutionNotes != null) EmailBodyPart = EmailBodyPart + $"<li><i>ResolutionNotes: </i><b>{HttpUtility.HtmlEncode(TaxRegistrationProcessingException.ResolutionNotes)}</b></li>";
                 if (TaxRegistrationProcessingException.SysRef != null) EmailBodyPart = EmailBodyPart + $"<li><i>SysRef: </i><b>{HttpUtility.HtmlEncode(TaxRegistrationProcessingException.SysRef)}</b></li>";
 
-                await Utils.SendMail(EmailAddress, await CommonBusinessLogic.GetUserEmail(), "", "", EmailBodyPart, Subject: $"{ClientName.ToUpper()} Tax Registration Processing Exception", IsHTML: true, "", new string[] { });
+                await Utils.SendMail(EmailAddress, await CommonBusinessLogic.GetUserEmail(), "", "", EmailBodyPart, $"{ClientName.ToUpper()} Tax Registration Processing Exception", true, "", new string[] { });
 
                 EmailBodyPart = null;
             }
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
             if (SmsNumber != "")
             {
                 string SMSMessage = $"Dear Staff, A new Tax Registration Processing Exception has been created on {ClientName}";
-                await Utils.SendSMS(PhoneNumber: SmsNumber, SMSMessages: SMSMessage);
+                await Utils.SendSMS(SmsNumber, SMSMessage);
             }
         }
 
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
                 if (VacancyProcessingException.ResolutionNotes != null) EmailBodyPart = EmailBodyPart + $"<li><i>ResolutionNotes: </i><b>{HttpUtility.HtmlEncode(VacancyProcessingException.ResolutionNotes)}</b></li>";
                 if (VacancyProcessingException.SysRef != null) EmailBodyPart = EmailBodyPart + $"<li><i>SysRef: </i><b>{HttpUtility.HtmlEncode(VacancyProcessingException.SysRef)}</b></li>";
 
-                await Utils.SendMail(EmailAddress, await CommonBusinessLogic.GetUserEmail(), "", "", EmailBodyPart, Subject: $"{ClientName.ToUpper()} Vacancy Processing Exception", IsHTML: true, "", new string[] { });
+                await Utils.SendMail(EmailAddress, await CommonBusinessLogic.GetUserEmail(), "", "", EmailBodyPart, $"{ClientName.ToUpper()} Vacancy Processing Exception", true, "", new string[] { });
 
                 EmailBodyPart = null;
             }
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
             if (SmsNumber != "")
             {
                 string SMSMessage = $"Dear Staff, A new Vacancy Processing Exception has been created on {ClientName}";
-                await Utils.SendSMS(PhoneNumber: SmsNumber, SMSMessages: SMSMessage);
+                await Utils.SendSMS(SmsNumber, SMSMessage);
             }
         }
     }

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (OfficialUserMobile != "")
             {
                 // The SMS holds only a fixed tag and client name, never record details.
-                await Utils.SendSMS(OfficialUserMobile, "BORE HOLE : " + ClientName + " | LOG", "", AppVars.SmsMasking, "", "");
+                await Utils.SendSMS(OfficialUserMobile, "BORE HOLE : " + ClientName + " | LOG", "", WebConfig.SmsSenderId, "", "");
             }
         }
         public static async Task NotifyBeforePost(
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
                 // This SMS is separate from any SMS the parent call sends, so one attachment
                 // change can produce two texts.
-                await Utils.SendSMS(OfficialUserMobile, "BORE HOLE ATTACHMENT : " + ClientName + " | LOG", "", AppVars.SmsMasking, "", "");
+                await Utils.SendSMS(OfficialUserMobile, "BORE HOLE ATTACHMENT : " + ClientName + " | LOG", "", WebConfig.SmsSenderId, "", "");
             }
         }
         public static async Task NotifyBeforePost(
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 
             if (OfficialUserMobile != "")
             {
-                await Utils.SendSMS(OfficialUserMobile, "BORE HOLE ATTACHMENT TYPE : " + ClientName + " | LOG", "", AppVars.SmsMasking, "", "");
+                await Utils.SendSMS(OfficialUserMobile, "BORE HOLE ATTACHMENT TYPE : " + ClientName + " | LOG", "", WebConfig.SmsSenderId, "", "");
             }
         }
         public static async Task NotifyBeforePost(
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 
             if (OfficialUserMobile != "")
             {
-                await Utils.SendSMS(OfficialUserMobile, "BORE HOLE CRITERIA : " + ClientName + " | LOG", "", AppVars.SmsMasking, "", "");
+                await Utils.SendSMS(OfficialUserMobile, "BORE HOLE CRITERIA : " + ClientName + " | LOG", "", WebConfig.SmsSenderId, "", "");
             }
         }
     }

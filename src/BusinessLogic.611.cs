@@ -38,9 +38,9 @@ namespace ErpWeb.Services.Models
                 strMessageFull += "</tr>";
                 // Exactly one actor row is written, picked by the action. A deletion is reported
                 // with the name held in UpdatedBy, since no separate deleter field is read.
-                if (crudType == MyCode.Utils.CrudAction.Create) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Created By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.CreatedBy) + "</td></tr>";
-if (crudType == MyCode.Utils.CrudAction.Edit) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Updated By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.UpdatedBy) + "</td></tr>";
-if (crudType == MyCode.Utils.CrudAction.Delete) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Deleted By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.UpdatedBy) + "</td></tr>";
+                if (crudType == MyCode.Utils.CrudAction.Create) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Created By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.CreatedBy)) + "</td></tr>";
+if (crudType == MyCode.Utils.CrudAction.Edit) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Updated By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.UpdatedBy)) + "</td></tr>";
+if (crudType == MyCode.Utils.CrudAction.Delete) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Deleted By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.UpdatedBy)) + "</td></tr>";
 
                 // start of column mapping
                 strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Bill Item Name:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.BillItemName) + "</td></tr>";
@@ -128,9 +128,9 @@ if (obj.CurrencyFK.HasValue) strMessageFull += "<tr><td style='border: solid 1px
                 strMessageFull += "<td style='border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Bill Meter ID:</td>";
                 strMessageFull += "<td style='border: solid 1px #CCCCCC; padding: 5px;'>" + obj.EntryID.ToString() + "</td>";
                 strMessageFull += "</tr>";
-                if (crudType == MyCode.Utils.CrudAction.Create) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Created By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.CreatedBy) + "</td></tr>";
-if (crudType == MyCode.Utils.CrudAction.Edit) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Updated By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.UpdatedBy) + "</td></tr>";
-if (crudType == MyCode.Utils.CrudAction.Delete) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Deleted By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.UpdatedBy) + "</td></tr>";
+                if (crudType == MyCode.Utils.CrudAction.Create) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Created By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.CreatedBy)) + "</td></tr>";
+if (crudType == MyCode.Utils.CrudAction.Edit) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Updated By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.UpdatedBy)) + "</td></tr>";
+if (crudType == MyCode.Utils.CrudAction.Delete) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Deleted By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.UpdatedBy)) + "</td></tr>";
 
                 // start of column mapping
                 strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Meter Serial:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.MeterSerial) + "</td></tr>";
@@ -190,9 +190,9 @@ if(obj.Notes  != null) strMessageFull +="<tr><td style='width:150px; border: sol
                 strMessageFull += "<td style='border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Bill Meter Readings ID:</td>";
                 strMessageFull += "<td style='border: solid 1px #CCCCCC; padding: 5px;'>" + obj.EntryID.ToString() + "</td>";
                 strMessageFull += "</tr>";
-                if (crudType == MyCode.Utils.CrudAction.Create) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Created By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.CreatedBy) + "</td></tr>";
-if (crudType == MyCode.Utils.CrudAction.Edit) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Updated By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.UpdatedBy) + "</td></tr>";
-if (crudType == MyCode.Utils.CrudAction.Delete) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Deleted By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.UpdatedBy) + "</td></tr>";
+                if (crudType == MyCode.Utils.CrudAction.Create) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Created By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.CreatedBy)) + "</td></tr>";
+if (crudType == MyCode.Utils.CrudAction.Edit) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Updated By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.UpdatedBy)) + "</td></tr>";
+if (crudType == MyCode.Utils.CrudAction.Delete) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Deleted By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.UpdatedBy)) + "</td></tr>";
 
                 // start of column mapping
                 strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Bill Meters:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + obj.BillMeterFK.ToString() + "</td></tr>";
@@ -250,9 +250,9 @@ if(obj.SysRef != null) strMessageFull += "<tr><td style='width:150px; border: so
                 strMessageFull += "<td style='border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Bill Process ID:</td>";
                 strMessageFull += "<td style='border: solid 1px #CCCCCC; padding: 5px;'>" + obj.EntryID.ToString() + "</td>";
                 strMessageFull += "</tr>";
-                if (crudType == MyCode.Utils.CrudAction.Create) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Created By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.CreatedBy) + "</td></tr>";
-if (crudType == MyCode.Utils.CrudAction.Edit) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Updated By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.UpdatedBy) + "</td></tr>";
-if (crudType == MyCode.Utils.CrudAction.Delete) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Deleted By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(obj.UpdatedBy) + "</td></tr>";
+                if (crudType == MyCode.Utils.CrudAction.Create) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Created By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.CreatedBy)) + "</td></tr>";
+if (crudType == MyCode.Utils.CrudAction.Edit) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Updated By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.UpdatedBy)) + "</td></tr>";
+if (crudType == MyCode.Utils.CrudAction.Delete) strMessageFull += "<tr><td style='width:150px; border: solid 1px #CCCCCC; padding: 5px; font-weight: bold;'>Deleted By:</td><td style='border: solid 1px #CCCCCC; padding: 5px;'>" + WebUtility.HtmlEncode(Convert.ToString(obj.UpdatedBy)) + "</td></tr>";
 
                 strMessageFull +="</table>";
 

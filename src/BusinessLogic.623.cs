@@ -44,13 +44,13 @@ namespace ErpWeb.Services.Models
                 mailBody += "<br />ContractTypeFK = " + C.ContractTypeFK;
                 // In a custom format "/" is the current culture's date separator, so the output
                 // can differ with the server culture.
-                mailBody += "<br />ContractStartDate = " + C.ContractStartDate.ToString("MM/dd/yyyy");
+                mailBody += "<br />ContractStartDate = " + C.ContractStartDate?.ToString("MM/dd/yyyy");
                 if (C.ContractEndDate != null) mailBody += "<br />ContractEndDate = " + C.ContractEndDate.Value.ToString("MM/dd/yyyy");
                 mailBody += "<br />ContractSum = " + C.ContractSum;
                 // The currency name is read only when CurrencyFK has a value. The related
                 // CurrencyCurrencyFK record must then be available.
                 if (C.CurrencyFK != null) mailBody += "<br />CurrencyFK = " + C.CurrencyFK + ":" + HttpUtility.HtmlEncode(C.CurrencyCurrencyFK.CurrencyName);
-                mailBody += "<br />ContractExecutionDate = " + C.ContractExecutionDate.ToString("MM/dd/yyyy");
+                mailBody += "<br />ContractExecutionDate = " + C.ContractExecutionDate?.ToString("MM/dd/yyyy");
                 if (C.Location != null) mailBody += "<br />Location = " + C.Location.Value.ToString("toggleYesNo");
                 if (C.RenewalFrequency != null) mailBody += "<br />RenewalFrequency = " + C.RenewalFrequency.Value.ToString("toggleYesNo");
                 if (C.CertifiedBy != null) mailBody += "<br />CertifiedBy = " + C.CertifiedBy.Value.ToString("toggleYesNo");

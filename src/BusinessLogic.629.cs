@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 			// The text message does not depend on the e-mail branch and uses the same wording for
 			// create, edit and delete.
 			if (smsAddress != "")
-			{ await MyCode.Utils.SendSMS(smsAddress, "A new entry has just been posted in the " + clientName + " database. Please take necessary action", "", MyCode.Utils.MblNumbers, "", ""); };
+			{ await MyCode.Utils.SendSMS(smsAddress, "A new entry has just been posted in the " + clientName + " database. Please take necessary action", "", WebConfig.SmsSenderId, "", ""); };
 		}
 		#endregion
 		#region "CorrespondenceAttachmentType EmailSmsAddress"
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 				await MyCode.Utils.SendMail(sendTo, ccEmail, "", "", bodyWithEntry, clientName.ToUpper() + "-WEB-NOTIFICATION:" + " DEX SVC NOTIFICATION", true);
 			};
 			if (smsAddress != "")
-			{ await MyCode.Utils.SendSMS(smsAddress, "A new entry has just been posted in the " + clientName + " database. Please take necessary action", "", MyCode.Utils.MblNumbers, "", ""); };
+			{ await MyCode.Utils.SendSMS(smsAddress, "A new entry has just been posted in the " + clientName + " database. Please take necessary action", "", WebConfig.SmsSenderId, "", ""); };
 		}
 
 		#endregion
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 				await MyCode.Utils.SendMail(sendTo, ccEmail, "", "", bodyWithEntry, clientName.ToUpper() + "-WEB-NOTIFICATION:" + " DEX SVC NOTIFICATION", true);
 			};
 			if (smsAddress != "")
-			{ await MyCode.Utils.SendSMS(smsAddress, "A new entry has just been posted in the " + clientName + " database. Please take necessary action", "", MyCode.Utils.MblNumbers, "", ""); };
+			{ await MyCode.Utils.SendSMS(smsAddress, "A new entry has just been posted in the " + clientName + " database. Please take necessary action", "", WebConfig.SmsSenderId, "", ""); };
 		}
 		/// <summary>
 		/// Throws to reject the save; returning normally lets the contact be saved.
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
 				await MyCode.Utils.SendMail(sendTo, ccEmail, "", "", bodyWithEntry, clientName.ToUpper() + "-WEB-NOTIFICATION:" + " DEX SVC NOTIFICATION", true);
 			};
 			if (smsAddress != "")
-			{ await MyCode.Utils.SendSMS(smsAddress, "A new entry has just been posted in the " + clientName + " database. Please take necessary action", "", MyCode.Utils.MblNumbers, "", ""); };
+			{ await MyCode.Utils.SendSMS(smsAddress, "A new entry has just been posted in the " + clientName + " database. Please take necessary action", "", WebConfig.SmsSenderId, "", ""); };
 		}
 		#endregion
 	}

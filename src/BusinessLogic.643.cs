@@ -26,11 +26,11 @@ namespace ErpWeb.Services.Models {
         if (entity.SysRef != null) subject += global::A.OTWB.B(2951187) + entity.SysRef + global::A.OTWB.B(1490130);
         string sendTo = emailAddress;
         string cc = await CommonBusinessLogic.GetUserEmail();
-        await Utils.SendMail(sendTo: sendTo, cc: cc, replyTo: "", message: subject, subject: "Sample Courier " + clientName.ToUpper() + " CourierTeam Create Notification", mailHtmlFormat: true);
+        await Utils.SendMail(sTo: sendTo, sToCc: cc, sToBcc: "", sSender: "", sBody: subject, sSubject: "Sample Courier " + clientName.ToUpper() + " CourierTeam Create Notification", isHTML: true);
         sendTo = cc = subject = null;
       }
       if (smsAddress != "") {
-        await Utils.SendSMS(address: smsAddress, message: global::A.OTWB.B(3586995) + clientName + global::A.OTWB.B(2951288), tranxMessageType: global::A.OTWB.B(9421));
+        await Utils.SendSMS(numbers: smsAddress, message: global::A.OTWB.B(3586995) + clientName + global::A.OTWB.B(2951288));
       }
 
     }
@@ -61,11 +61,11 @@ namespace ErpWeb.Services.Models {
         subject += "\nSend Late Notice =" + entity.SendLateNotice + global::A.OTWB.B(1490130);
         string sendTo = emailAddress;
         string cc = await CommonBusinessLogic.GetUserEmail();
-        await Utils.SendMail(sendTo: sendTo, cc: cc, replyTo: "", message: subject, subject: "Sample Courier " + clientName.ToUpper() + " CourierTeamMembers Create Notification", mailHtmlFormat: true);
+        await Utils.SendMail(sTo: sendTo, sToCc: cc, sToBcc: "", sSender: "", sBody: subject, sSubject: "Sample Courier " + clientName.ToUpper() + " CourierTeamMembers Create Notification", isHTML: true);
         sendTo = cc = subject = null;
       }
       if (smsAddress != "") {
-        await Utils.SendSMS(address: smsAddress, message: global::A.OTWB.B(3587341) + clientName + global::A.OTWB.B(2951288), tranxMessageType: global::A.OTWB.B(9421));
+        await Utils.SendSMS(numbers: smsAddress, message: global::A.OTWB.B(3587341) + clientName + global::A.OTWB.B(2951288));
       }
 
     }
@@ -94,11 +94,11 @@ namespace ErpWeb.Services.Models {
 
         string sendTo = emailAddress;
         string cc = await CommonBusinessLogic.GetUserEmail();
-        await Utils.SendMail(sendTo: sendTo, cc: cc, replyTo: "", message: subject, subject: "Sample Courier " + clientName.ToUpper() + " EmailSendingTemplate Delete Notification", mailHtmlFormat: true);
+        await Utils.SendMail(sTo: sendTo, sToCc: cc, sToBcc: "", sSender: "", sBody: subject, sSubject: "Sample Courier " + clientName.ToUpper() + " EmailSendingTemplate Delete Notification", isHTML: true);
         sendTo = cc = subject = null;
       }
       if (smsAddress != "") {
-        await Utils.SendSMS(address: smsAddress, message: global::A.OTWB.B(3587691) + clientName + global::A.OTWB.B(2951288), tranxMessageType: global::A.OTWB.B(9421));
+        await Utils.SendSMS(numbers: smsAddress, message: global::A.OTWB.B(3587691) + clientName + global::A.OTWB.B(2951288));
       }
 
     }
@@ -163,11 +163,11 @@ namespace ErpWeb.Services.Models {
         subject += global::A.OTWB.B(3588090);
         string sendTo = emailAddress;
         string cc = await CommonBusinessLogic.GetUserEmail();
-        await Utils.SendMail(sendTo: sendTo, cc: cc, replyTo: "", message: subject, subject: "Sample Courier " + clientName.ToUpper() + " EmailSent Delete Notification", mailHtmlFormat: true);
+        await Utils.SendMail(sTo: sendTo, sToCc: cc, sToBcc: "", sSender: "", sBody: subject, sSubject: "Sample Courier " + clientName.ToUpper() + " EmailSent Delete Notification", isHTML: true);
         sendTo = cc = subject = null;
       }
       if (smsAddress != "") {
-        await Utils.SendSMS(address: smsAddress, message: global::A.OTWB.B(3588077) + clientName + global::A.OTWB.B(2951288), tranxMessageType: global::A.OTWB.B(9421));
+        await Utils.SendSMS(numbers: smsAddress, message: global::A.OTWB.B(3588077) + clientName + global::A.OTWB.B(2951288));
       }
 
     }

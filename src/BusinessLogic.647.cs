@@ -46,13 +46,13 @@ namespace ErpWeb.Services.Models
 					EmployeeGuarantorAttachments = null;
 					// Each guarantor's files sit in a folder named client name, a dash and
 					// EntryID, for example "acme-12".
-					var PhysicalPath = HttpContext.Current.Server.MapPath(AppStartup.AttachmentsUploadFolder + Dbms + "-" + e.EntryID.ToString());
+					var PhysicalPath = HttpContext.Current.Server.MapPath(Constants.UploadPath + Dbms + "-" + e.EntryID.ToString());
 
 					if (Directory.Exists(PhysicalPath))
 					{
 						body += "<br /><br /><b>Attachments</b>:";
 
-						var RootDir = HttpContext.Current.Server.MapPath(AppStartup.RootUploadFolder);
+						var RootDir = HttpContext.Current.Server.MapPath(Constants.UploadFolder);
 						var SchemeAuth = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
 						// The link base swaps the root upload folder's physical path for scheme
 						// and host, so the attachments folder must lie under that root.

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 mailBody += "<b>Employee:</b> " + EmployeePreviousWorkHistory.EmployeeFK.ToString() + "/" + EmployeePreviousWorkHistory.EmployeeEmployeeFK.FirstName + " " + (EmployeePreviousWorkHistory.EmployeeEmployeeFK.MiddleName != null ? EmployeePreviousWorkHistory.EmployeeEmployeeFK.MiddleName + " " : "") + EmployeePreviousWorkHistory.EmployeeEmployeeFK.LastName + "<br />";
                 mailBody += "<b>Corporate Company:</b> " + EmployeePreviousWorkHistory.Company.ToString() + "<br />";
                 mailBody += "<b>Start Date:</b> " + EmployeePreviousWorkHistory.StartDate.ToString("dd/MMM/yyyy") + "<br />";
-                mailBody += "<b>End Date:</b> " + EmployeePreviousWorkHistory.EndDate.ToString("dd/MMM/yyyy") + "<br />";
+                mailBody += "<b>End Date:</b> " + EmployeePreviousWorkHistory.EndDate?.ToString("dd/MMM/yyyy") + "<br />";
                 if (EmployeePreviousWorkHistory.PositionAtLeaving != null) mailBody += "<b>Position At Leaving:</b> " + EmployeePreviousWorkHistory.PositionAtLeaving + "<br />";
                 // Optional dates and text fields appear only when set. StartDate and EndDate are
                 // always printed.
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             string name = Utils.GetClientName();
             string email = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(EmployeePreviousWorkHistoryAttachmentType._TableName, EmployeePreviousWorkHistoryAttachmentType.EntryID, email, mobile, isCustomerNotification: isCustomerNotification);
+            await Utils.GetEmailSmsAddress(EmployeePreviousWorkHistoryAttachmentType._TableName, EmployeePreviousWorkHistoryAttachmentType.EntryID, email, mobile);
             if (email != "")
             {
                 string mailBody = "Auto Generated Email From " +name?.ToUpper()+ " Human Resource Data Management System<br /><br />";

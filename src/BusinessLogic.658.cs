@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 Body += "Ref: " + HtmlBodyText(GLTrans.TransRef) + "<br />";
                 // Date and number formats come from resource strings, so changing them there
                 // changes every notice.
-                Body += "Date: " + GLTrans.TransDate.ToString(Resources.Resource.FormatDateNumeric) + "<br />";
+                Body += "Date: " + GLTrans.TransDate?.ToString(Resources.Resource.FormatDateNumeric) + "<br />";
                 Body += "Amount: " + GLTrans.Amount.ToString(Resources.Resource.FormatNumericString2) + "<br />";
                 // CurrencyCurrencyFK is dereferenced whenever CurrencyFK is set, so the related
                 // currency must be loaded or this throws.

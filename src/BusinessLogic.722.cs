@@ -86,9 +86,9 @@ namespace ErpWeb.Services.Models
 
 
 
-            await CommonBusinessLogic.ValidateCustomer(record.CorporateSchool, persist: false, enableBlockBreachingCustomerThreshold: false);
+            await CommonBusinessLogic.ValidateCustomer(record.CorporateSchool, false, false);
 
-            await CommonBusinessLogic.ValidateCustomer(record.NoncorporateStudent, persist: false, enableBlockBreachingCustomerThreshold: false);
+            await CommonBusinessLogic.ValidateCustomer(record.NoncorporateStudent, false, false);
 
 
 

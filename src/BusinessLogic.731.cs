@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             // block does not depend on it.
             if (employeeEmailAddress != "")
             {
-                string employeeContractMessage = EmailNotificationClass.emailheading;
+                string employeeContractMessage = MyCode.Utils.EmailHeader;
                 employeeContractMessage += $"<tr><td>EntryID</td><td>{StaffAttendanceAttachmentType.EntryID}</td></tr>";
                 // Create adds a CreatedBy row, while Edit and Delete both add an UpdatedBy row.
                 // Any other action value adds neither row.
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
             if (employeeEmailAddress != "")
             {
-                string employeeContractMessage = EmailNotificationClass.emailheading;
+                string employeeContractMessage = MyCode.Utils.EmailHeader;
                 employeeContractMessage += $"<tr><td>EntryID</td><td>{StaffIssuesMonitoring.EntryID}</td></tr>";
                 if (cAction == MyCode.Utils.CrudAction.Create) employeeContractMessage += "<tr><td>CreatedBy</td><td>" + StaffIssuesMonitoring.CreatedBy.ToString() + "</td></tr>";
                 if (cAction == MyCode.Utils.CrudAction.Edit) employeeContractMessage += "<tr><td>UpdatedBy</td><td>" + StaffIssuesMonitoring.UpdatedBy.ToString() + "</td></tr>";
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
             if (employeeEmailAddress != "")
             {
-                string employeeContractMessage = EmailNotificationClass.emailheading;
+                string employeeContractMessage = MyCode.Utils.EmailHeader;
                 employeeContractMessage += $"<tr><td>EntryID</td><td>{StaffLoanDetail.EntryID}</td></tr>";
                 if (cAction == MyCode.Utils.CrudAction.Create) employeeContractMessage += "<tr><td>CreatedBy</td><td>" + StaffLoanDetail.CreatedBy.ToString() + "</td></tr>";
                 if (cAction == MyCode.Utils.CrudAction.Edit) employeeContractMessage += "<tr><td>UpdatedBy</td><td>" + StaffLoanDetail.UpdatedBy.ToString() + "</td></tr>";
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                 // Maps Create to "Add" and keeps Edit and Delete as they are. Any other action
                 // gives an empty string, so the subject then starts with " (StaffLoanRepayment)".
                 string m_Action = cAction == MyCode.Utils.CrudAction.Create ? "Add" : cAction == MyCode.Utils.CrudAction.Edit ? "Edit" : cAction == MyCode.Utils.CrudAction.Delete ? "Delete" : "";
-                string employeeContractMessage = EmailNotificationClass.emailheading;
+                string employeeContractMessage = MyCode.Utils.EmailHeader;
                 employeeContractMessage += $"<tr><td>EntryID</td><td>{StaffLoanRepayment.EntryID}</td></tr>";
                 if (cAction == MyCode.Utils.CrudAction.Create) employeeContractMessage += "<tr><td>CreatedBy</td><td>" + StaffLoanRepayment.CreatedBy.ToString() + "</td></tr>";
                 if (cAction == MyCode.Utils.CrudAction.Edit) employeeContractMessage += "<tr><td>UpdatedBy</td><td>" + StaffLoanRepayment.UpdatedBy.ToString() + "</td></tr>";

@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
             if (entity.ReportedBy != null)
             {
                 // The reporter must validate as a single customer that is not noncorporate.
-                await CommonBusinessLogic.ValidateCustomer(entity.NoncorporateReportedBy, allowNoncorporate: false, allowMultiple: false);
+                await CommonBusinessLogic.ValidateCustomer(entity.NoncorporateReportedBy, false, false);
             }
         }
 

@@ -208,12 +208,11 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task NotifyWedding(Wedding obj, CrudAction crudAction)
 		{
-			// The four parties are checked with buildCustomer and ignoreInactive both false, each
-			// awaited in turn. The applicant on the last line uses the defaults.
-			await CommonBusinessLogic.ValidateCustomer(obj.CorporateRegistry, buildCustomer: false, ignoreInactive: false);
-			await CommonBusinessLogic.ValidateCustomer(obj.NoncorporateGroom, buildCustomer: false, ignoreInactive: false);
-			await CommonBusinessLogic.ValidateCustomer(obj.NoncorporateBride, buildCustomer: false, ignoreInactive: false);
-			await CommonBusinessLogic.ValidateCustomer(obj.NoncorporateOfficiating, buildCustomer: false, ignoreInactive: false);
+			// The five parties are checked with the defaults, each awaited in turn.
+			await CommonBusinessLogic.ValidateCustomer(obj.CorporateRegistry);
+			await CommonBusinessLogic.ValidateCustomer(obj.NoncorporateGroom);
+			await CommonBusinessLogic.ValidateCustomer(obj.NoncorporateBride);
+			await CommonBusinessLogic.ValidateCustomer(obj.NoncorporateOfficiating);
 			await CommonBusinessLogic.ValidateCustomer(obj.CustomerApplicant);
 		}
     }

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                 // The current user is the sender. With ccSender set, that user also gets a copy of
                 // the alert.
                 string senderEmail = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail(toAddress, senderEmail, "", "", message, "Notification: " + clientName.ToUpper() + " - WhtOnBankInterest edited on 01.Accounting ", ccSender: true, "");
+                await MyCode.Utils.SendMail(toAddress, senderEmail, "", "", message, "Notification: " + clientName.ToUpper() + " - WhtOnBankInterest edited on 01.Accounting ", true, "");
 
 
             }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 string senderEmail = await CommonBusinessLogic.GetUserEmail();
                 // The subject names this table, so recipients can tell the remittance alerts apart
                 // from the interest record alerts.
-                await MyCode.Utils.SendMail(toAddress, senderEmail, "", "", message, "Notification: " + clientName.ToUpper() + " - WhtOnBankInterestRemittance edited on 01.Accounting ", ccSender: true, "");
+                await MyCode.Utils.SendMail(toAddress, senderEmail, "", "", message, "Notification: " + clientName.ToUpper() + " - WhtOnBankInterestRemittance edited on 01.Accounting ", true, "");
 
 
             }
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
                 string senderEmail = await CommonBusinessLogic.GetUserEmail();
                 // The subject starts with the upper-cased client name, unlike the subjects of the
                 // other tables.
-                await MyCode.Utils.SendMail(toAddress, senderEmail, "", "", message, clientName.ToUpper() + " Notification - editing done on 01.Accounting ", ccSender: true, "");
+                await MyCode.Utils.SendMail(toAddress, senderEmail, "", "", message, clientName.ToUpper() + " Notification - editing done on 01.Accounting ", true, "");
 
 
             }
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
                 if (record.SysRef != null) message = message + " SysRef: " + record.SysRef + " <br>";
                 string toAddress = emailAddress;
                 string senderEmail = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail(toAddress, senderEmail, "", "", message, "Notification: " + clientName.ToUpper() + " - WeddingWitness edited on 01.Accounting ", ccSender: true, "");
+                await MyCode.Utils.SendMail(toAddress, senderEmail, "", "", message, "Notification: " + clientName.ToUpper() + " - WeddingWitness edited on 01.Accounting ", true, "");
 
 
             }

@@ -28,10 +28,10 @@ namespace ErpWeb.Services.Models
             // Amount is printed grouped with two decimals. Under a culture with comma grouping and
             // dot decimals, 1234.5 becomes "1,234.50".
             TransactionHistory = TransactionHistory + "Amount = " + M_CivilRegistrationFee.Amount.ToString("#,##0.00") + "<br />";
-            TransactionHistory = TransactionHistory + "TransDate = " + M_CivilRegistrationFee.TransDate.ToString(SystemStaticValue.DateFormat) + "<br />";
+            TransactionHistory = TransactionHistory + "TransDate = " + M_CivilRegistrationFee.TransDate.ToString(Constants.DateFormat) + "<br />";
             // Nullable fields (ValueDate, PaidBy, ReceiptRef, Notes, SysRef) are left out entirely
             // when null, so the mail lists only what was recorded.
-            if (M_CivilRegistrationFee.ValueDate.HasValue) TransactionHistory = TransactionHistory + "ValueDate = " + M_CivilRegistrationFee.ValueDate.Value.ToString(SystemStaticValue.DateFormat) + "<br />";
+            if (M_CivilRegistrationFee.ValueDate.HasValue) TransactionHistory = TransactionHistory + "ValueDate = " + M_CivilRegistrationFee.ValueDate.Value.ToString(Constants.DateFormat) + "<br />";
             TransactionHistory = TransactionHistory + "BankAccountFK = " + M_CivilRegistrationFee.BankAccountFK.ToString() + "<br />";
             if (M_CivilRegistrationFee.PaidBy.HasValue) TransactionHistory = TransactionHistory + "PaidBy = " + M_CivilRegistrationFee.PaidBy.ToString() + "<br />";
             // PaymentRef has no null check. A null reference concatenates as an empty string,
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                 if (action == CrudAction.Delete) TransactionHistory += "UpdatedBy = " + M_CivilRegistrationFee.UpdatedBy.ToString() + "<br />";
                 TransactionHistory = TransactionHistory + "DivorceFK = " + M_CivilRegistrationFee.DivorceFK.ToString() + "<br />";
                 TransactionHistory = TransactionHistory + "Amount = " + M_CivilRegistrationFee.Amount.ToString("#,##0.00") + "<br />";
-                if (M_CivilRegistrationFee.DueDate.HasValue) TransactionHistory = TransactionHistory + "DueDate = " + M_CivilRegistrationFee.DueDate.Value.ToString(SystemStaticValue.DateFormat) + "<br />";
+                if (M_CivilRegistrationFee.DueDate.HasValue) TransactionHistory = TransactionHistory + "DueDate = " + M_CivilRegistrationFee.DueDate.Value.ToString(Constants.DateFormat) + "<br />";
                 if (M_CivilRegistrationFee.WebGUID != null) TransactionHistory = TransactionHistory + "WebGUID = " + M_CivilRegistrationFee.WebGUID + "<br />";
                 // Notes is unconditional here. A null value yields the label with an empty value
                 // rather than omitting the line.
@@ -98,8 +98,8 @@ namespace ErpWeb.Services.Models
             if (action == CrudAction.Delete) TransactionHistory += "UpdatedBy = " + M_CivilRegistrationFee.UpdatedBy.ToString() + "<br />";
             TransactionHistory = TransactionHistory + "DivorceRegistrationFeeFK = " + M_CivilRegistrationFee.DivorceRegistrationFeeFK.ToString() + "<br />";
             TransactionHistory = TransactionHistory + "Amount = " + M_CivilRegistrationFee.Amount.ToString("#,##0.00") + "<br />";
-            TransactionHistory = TransactionHistory + "TransDate = " + M_CivilRegistrationFee.TransDate.ToString(SystemStaticValue.DateFormat) + "<br />";
-            if (M_CivilRegistrationFee.ValueDate.HasValue) TransactionHistory = TransactionHistory + "ValueDate = " + M_CivilRegistrationFee.ValueDate.Value.ToString(SystemStaticValue.DateFormat) + "<br />";
+            TransactionHistory = TransactionHistory + "TransDate = " + M_CivilRegistrationFee.TransDate.ToString(Constants.DateFormat) + "<br />";
+            if (M_CivilRegistrationFee.ValueDate.HasValue) TransactionHistory = TransactionHistory + "ValueDate = " + M_CivilRegistrationFee.ValueDate.Value.ToString(Constants.DateFormat) + "<br />";
             TransactionHistory = TransactionHistory + "BankAccountFK = " + M_CivilRegistrationFee.BankAccountFK.ToString() + "<br />";
             if (M_CivilRegistrationFee.PaidBy.HasValue) TransactionHistory = TransactionHistory + "PaidBy = " + M_CivilRegistrationFee.PaidBy.ToString() + "<br />";
             TransactionHistory = TransactionHistory + "PaymentRef = " + M_CivilRegistrationFee.PaymentRef + "<br />";
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if (action == CrudAction.Delete) TransactionHistory += "UpdatedBy = " + M_CivilRegistrationFee.UpdatedBy.ToString() + "<br />";
             TransactionHistory = TransactionHistory + "ProbateFK = " + M_CivilRegistrationFee.ProbateFK.ToString() + "<br />";
             TransactionHistory = TransactionHistory + "Amount = " + M_CivilRegistrationFee.Amount.ToString("#,##0.00") + "<br />";
-            if (M_CivilRegistrationFee.DueDate.HasValue) TransactionHistory = TransactionHistory + "DueDate = " + M_CivilRegistrationFee.DueDate.Value.ToString(SystemStaticValue.DateFormat) + "<br />";
+            if (M_CivilRegistrationFee.DueDate.HasValue) TransactionHistory = TransactionHistory + "DueDate = " + M_CivilRegistrationFee.DueDate.Value.ToString(Constants.DateFormat) + "<br />";
             if (M_CivilRegistrationFee.WebGUID != null) TransactionHistory = TransactionHistory + "WebGUID = " + M_CivilRegistrationFee.WebGUID + "<br />";
             TransactionHistory = TransactionHistory + "Notes = " + M_CivilRegistrationFee.Notes + "<br />";
             if (M_CivilRegistrationFee.SysRef != null) TransactionHistory = TransactionHistory + "SysRef = " + M_CivilRegistrationFee.SysRef + "<br />";

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
                 if (ArchiveT.VehicleModelFK != null) body += $"VehicleModelFK : {ArchiveT.VehicleModelFK:#,##0}<br>";
                 // The attachment list is read here only to test whether it has any rows. It is
                 // read again for the loop below.
-                if ((await ArchiveT.SparepartAttachmentSparepartFKs(includeProperties: "")).Any())
+                if ((await ArchiveT.SparepartAttachmentSparepartFKs("")).Any())
                 {
                     // Files are expected under Uploads/Sparepart/{client}/{EntryID}. If that
                     // folder is missing, no attachment section is written at all, even when
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                         // ...\Uploads\Sparepart\X\42 becomes {site}/Sparepart/X/42, which only
                         // works if Uploads is served at the site root.
                         string hostingdir = dir.Replace(localhost, hosting).Replace("\\", "/");
-                        foreach (var item in await ArchiveT.SparepartAttachmentSparepartFKs(includeProperties: ""))
+                        foreach (var item in await ArchiveT.SparepartAttachmentSparepartFKs(""))
                         {
                             // Null rows are skipped instead of failing the whole email.
                             if (item == null) continue;

@@ -346,6 +346,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(PlotOwnerShipChangeProcessingAction cc, Utils.CrudAction action)
         {
         }
+        public static async Task ValidateBeforePost(PlotOwnerShipChangeProcessingException cc, Utils.CrudAction action)
+        {
+        }
         public static async Task ValidateBeforePost(PlotOwnershipChangeFrom cc, Utils.CrudAction action)
         {
         }

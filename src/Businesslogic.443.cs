@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
                 // The subject is the same for every record type and carries the client name in
                 // upper case, so GetClientName must not return null.
-                await ErpWeb.Services.MyCode.Utils.SendMail(toAddress, ccAddress, "", "", emailBody, "CONCEPT: " + clientName.ToUpper() + " | REQUEST TO APPROVE OR REJECT A RECORD", bcc: "");
+                await ErpWeb.Services.MyCode.Utils.SendMail(toAddress, ccAddress, "", "", emailBody, "CONCEPT: " + clientName.ToUpper() + " | REQUEST TO APPROVE OR REJECT A RECORD");
 
                 emailBody = null;
                 ccAddress = null;
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                 var toAddress = client_email;
                 var ccAddress = await CommonBusinessLogic.GetUserEmail();
 
-                await ErpWeb.Services.MyCode.Utils.SendMail(toAddress, ccAddress, "", "", emailBody, "CONCEPT: " + clientName.ToUpper() + " | REQUEST TO APPROVE OR REJECT A RECORD", bcc: "");
+                await ErpWeb.Services.MyCode.Utils.SendMail(toAddress, ccAddress, "", "", emailBody, "CONCEPT: " + clientName.ToUpper() + " | REQUEST TO APPROVE OR REJECT A RECORD");
 
                 emailBody = null;
                 ccAddress = null;
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                 var toAddress = client_email;
                 var ccAddress = await CommonBusinessLogic.GetUserEmail();
 
-                await ErpWeb.Services.MyCode.Utils.SendMail(toAddress, ccAddress, "", "", emailBody, "CONCEPT: " + clientName.ToUpper() + " | REQUEST TO APPROVE OR REJECT A RECORD", bcc: "");
+                await ErpWeb.Services.MyCode.Utils.SendMail(toAddress, ccAddress, "", "", emailBody, "CONCEPT: " + clientName.ToUpper() + " | REQUEST TO APPROVE OR REJECT A RECORD");
 
                 emailBody = null;
                 ccAddress = null;
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
                 var toAddress = client_email;
                 var ccAddress = await CommonBusinessLogic.GetUserEmail();
 
-                await ErpWeb.Services.MyCode.Utils.SendMail(toAddress, ccAddress, "", "", emailBody, "CONCEPT: " + clientName.ToUpper() + " | REQUEST TO APPROVE OR REJECT A RECORD", bcc: "");
+                await ErpWeb.Services.MyCode.Utils.SendMail(toAddress, ccAddress, "", "", emailBody, "CONCEPT: " + clientName.ToUpper() + " | REQUEST TO APPROVE OR REJECT A RECORD");
 
                 emailBody = null;
                 ccAddress = null;

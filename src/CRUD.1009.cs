@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<CourseAssignment>> CourseAssignment(int EntryID)
         {
-            var dr = await GetSqlDataReader("SELECT * FROM impSchool.CourseAssignment a WHERE a.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            var dr = await Utils.V("SELECT * FROM impSchool.CourseAssignment a WHERE a.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CourseAssignment(dr);
         }
         public async static Task<List<CourseAssignment>> CourseAssignment(string EntryID, string SchoolCourseFK, string CourseTeacherFK)
@@ -23,23 +23,23 @@ namespace ErpWeb.Services.Models
             if (EntryID.ToLower() != "all" && !int.TryParse(EntryID, out int tmpInt)) throw new Exception("Invalid parameter passed");
             if (SchoolCourseFK.ToLower() != "all" && !int.TryParse(SchoolCourseFK, out tmpInt)) throw new Exception("Invalid parameter passed");
             if (CourseTeacherFK.ToLower() != "all" && CourseTeacherFK.Length > 150) throw new Exception("Invalid parameter passed");
-            var dr = await GetSqlDataReader(
+            var dr = await Utils.V(
                 $"SELECT * FROM impSchool.CourseAssignment a WHERE a.EntryID in ({EntryID}) AND a.SchoolCourseFK in ({SchoolCourseFK}) AND a.CourseTeacherFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CourseTeacherFK));
             return DTO.CourseAssignment(dr);
         }
         public async static Task<List<CourseAssignment>> CourseAssignment()
         {
-            var dr = await GetSqlDataReader(ErpWeb.Services.Models.CourseAssignment.ALL("", 1, 25));
+            var dr = await Utils.V(ErpWeb.Services.Models.CourseAssignment.ALL("", 1, 25));
             return DTO.CourseAssignment(dr);
         }
         public async static Task<List<CourseAssignment>> CourseAssignment(string filter, int a, int b)
         {
-            var dr = await GetSqlDataReader(ErpWeb.Services.Models.CourseAssignment.ALL(filter, a, b));
+            var dr = await Utils.V(ErpWeb.Services.Models.CourseAssignment.ALL(filter, a, b));
             return DTO.CourseAssignment(dr);
         }
         public async static Task<List<CourseAssignment>> CourseAssignment(string filter, string fieldName, int fieldValue, int a, int b)
         {
-            var dr = await GetSqlDataReader(ErpWeb.Services.Models.CourseAssignment.ALL(filter, a, b) + " AND a." + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
+            var dr = await Utils.V(ErpWeb.Services.Models.CourseAssignment.ALL(filter, a, b) + " AND a." + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourseAssignment(dr);
         }
         public async static Task<int> Delete(CourseAssignment a)
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             string sqlParameters = "";
             await FindAndValidate(a);
             sqlParameters += @",@EntryID=" + (string.IsNullOrEmpty(a.EntryID.ToString(CultureInfo.InvariantCulture)) ? "null":  a.EntryID.ToString(CultureInfo.InvariantCulture));
-            return await ErpWeb.Services.MyCode.Utils.GetSqlValueAsync("spCourseAssignment_Delete", sqlParameters.Substring(5).Replace(@"fn^C^",@"fnSanitizeCrudValues("));
+            return await ErpWeb.Services.MyCode.Utils.M("spCourseAssignment_Delete", sqlParameters.Substring(5).Replace(@"fn^C^",@"fnSanitizeCrudValues("));
         }
         public async static Task<CourseAssignment> FindAndValidate(CourseAssignment cNew)
         {
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
                 return null;
             else
             {
-                var dr = await GetSqlDataReader(@"spCourseAssignment_Edit", sqlFilter.Substring(2), sqlParameters.Substring(5).Replace(@"fn^C^",@"fnSanitizeCrudValues("));
+                var dr = await Utils.K(@"spCourseAssignment_Edit", sqlFilter.Substring(2), sqlParameters.Substring(5).Replace(@"fn^C^",@"fnSanitizeCrudValues("));
                 return DTO.CourseAssignment(dr);
             }
         }

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             System.Data.SqlClient.SqlDataReader myReader;
             System.Data.SqlClient.SqlDataReader myReader0 = null;
-            myReader0 = await MyCode.Utils.V("SELECT  * FROM " + ErpWeb.Services.Models.CourseAssignmentSubmittedAttachmentType.t() + " WHERE " + ErpWeb.Services.Models.CourseAssignmentSubmittedAttachmentType.f().EntryID + "=" + ID.ToString(CultureInfo.InvariantCulture));
+            myReader0 = await MyCode.Utils.V("SELECT  * FROM " + new ErpWeb.Services.Models.CourseAssignmentSubmittedAttachmentType()._TableName + " WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", ID));
             myReader = myReader0;
             List<CourseAssignmentSubmittedAttachmentType> myObject;
 

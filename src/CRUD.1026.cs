@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsEcoGetStatement>> WsEcoGetStatement1Async()
         {            
-            var dr = await Utils.V(WsEcoGetStatement.ALL(row: 1, maximumRows: 25));
+            var dr = await Utils.V(WsEcoGetStatement.ALL(pageNo: 1, pageSize: 25));
             return DTO.WsEcoGetStatement(dr);
         }
 
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             int row, 
             int maximumRows)
         {
-            var dr = await Utils.V(WsEcoGetStatement.ALL(bankAccountFK, row: row, maximumRows: maximumRows));
+            var dr = await Utils.V(WsEcoGetStatement.ALL(bankAccountFK, pageNo: row, pageSize: maximumRows));
             return DTO.WsEcoGetStatement(dr);
         }
 
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             int maximumRows,
             string filter)
         {
-            var dr = await Utils.V(WsEcoGetStatement.ALL(bankAccountFK, row: row, maximumRows: maximumRows)
+            var dr = await Utils.V(WsEcoGetStatement.ALL(bankAccountFK, pageNo: row, pageSize: maximumRows)
                 + filter
                 );
             return DTO.WsEcoGetStatement(dr);
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             int row,
             int maximumRows)
         {
-            var dr = await Utils.V(WsEcoGetStatement.ALL(bankAccountFK, row: row, maximumRows: maximumRows)
+            var dr = await Utils.V(WsEcoGetStatement.ALL(bankAccountFK, pageNo: row, pageSize: maximumRows)
                 + global::A.OTWB.B(1493668) + transType
                 + global::A.OTWB.B(1493675) + bal.ToString(CultureInfo.InvariantCulture)
                 );

@@ -47,13 +47,13 @@ namespace ErpWeb.Services.Models
         internal static async Task<List<EmployeeAttendance>> EmployeeAttendance()
         {
             SqlDataReader c = await MyCode.Utils.V(global::ErpWeb.Services.Models.EmployeeAttendance.ALL("", 1, 25));
-            return DTO.EmployeeAttendance(dataReader: c);
+            return DTO.EmployeeAttendance(c);
         }
 
         internal static async Task<List<EmployeeAttendance>> EmployeeAttendance(int entryID)
         {
             SqlDataReader c = await MyCode.Utils.V("select * from EmployeeAttendance where EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
-            return DTO.EmployeeAttendance(dataReader: c);
+            return DTO.EmployeeAttendance(c);
         }
 
         internal static async Task<List<EmployeeAttendance>> EmployeeAttendance(string employeeFK, string dateFrom, string dateTo)
@@ -65,25 +65,25 @@ namespace ErpWeb.Services.Models
             if (dateTo.ToLower() != "null" && !DateTime.TryParse(dateTo, out date)) throw new Exception("Error Employee Attendance invalid date to");
 
             SqlDataReader c = await MyCode.Utils.V("exec EmployeeAttendanceByPeriod @EmployeeFK=" + employeeFK + ", @DateFrom='" + dateFrom.Replace("'", "''") + "', @DateTo='" + dateTo.Replace("'", "''") + "'");
-            return DTO.EmployeeAttendance(dataReader: c);
+            return DTO.EmployeeAttendance(c);
         }
 
         internal static async Task<List<EmployeeAttendance>> EmployeeAttendance(string where, int skipCount, int pageSize)
         {
             SqlDataReader c = await MyCode.Utils.V(global::ErpWeb.Services.Models.EmployeeAttendance.ALL(where, skipCount, pageSize));
-            return DTO.EmployeeAttendance(dataReader: c);
+            return DTO.EmployeeAttendance(c);
         }
 
         internal static async Task<List<EmployeeAttendance>> EmployeeAttendance(string where, string extraValue, int extraID, int skipCount, int pageSize)
         {
             SqlDataReader c = await MyCode.Utils.V(global::ErpWeb.Services.Models.EmployeeAttendance.ALL(where, skipCount, pageSize) + ", '" + (extraValue ?? "").Replace("'", "''") + "', " + extraID.ToString(CultureInfo.InvariantCulture));
-            return DTO.EmployeeAttendance(dataReader: c);
+            return DTO.EmployeeAttendance(c);
         }
 
         internal static async Task<List<EmployeeAttendance>> EmployeeAttendance(string where, int skipCount, int pageSize, string ColumnNameValues)
         {
             SqlDataReader c = await MyCode.Utils.V(global::ErpWeb.Services.Models.EmployeeAttendance.ALL(where, skipCount, pageSize) + ColumnNameValues);
-            return DTO.EmployeeAttendance(dataReader: c);
+            return DTO.EmployeeAttendance(c);
         }
 
         internal static async Task<List<EmployeeAttendanceDetails>> AddEmployeeAttendanceDetails(EmployeeAttendanceDetails FormInternal)

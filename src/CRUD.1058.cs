@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             string oldVal = "";
             DealerPlateNumberBilling oldData = null;
 
-            DealerPlateNumberBilling _data = await SelectDealerPlateNumberBillingId(data);
+            DealerPlateNumberBilling _data = await VerifyDealerPlateNumberBilling(data);
             oldData = _data; _data = null;
             val = Utils.valNull(data.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
             valuesWithColNameWithajex += " AND EntryID=" + val;
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
             string valuesWithColName = "";
             string val = "";
-            DealerPlateNumberBilling oldData = await SelectDealerPlateNumberBillingId(data);
+            DealerPlateNumberBilling oldData = await VerifyDealerPlateNumberBilling(data);
 
             val = data.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val)) val = "null";

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             OldVal = "" + valNull(OldModel.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (ValCol != OldVal) Error = Error + global::A.OTWB.B(1492516) + ValCol;
             if (Error == "") return null;
-            reader = await Execute_Sql_Str(global::A.OTWB.B(1572342), Error.Substring(2), Value.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            reader = await Utils.K(global::A.OTWB.B(1572342), Error.Substring(2), Value.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.InspectionTypeFees(reader);
         }
         public static async Task<int> DeleteInspectionTypeFees(InspectionTypeFees InspectionTypeFees)
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 IDs = global::A.OTWB.B(1525);
             }
             Value = Value + global::A.OTWB.B(1492638) + IDs;
-            int intAffected = await Execute_Delete(global::A.OTWB.B(1572342), Value.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            int intAffected = await Utils.M(global::A.OTWB.B(1572342), Value.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return intAffected;
         }
 
@@ -106,33 +106,33 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.105.cs
         public static async Task<List<InspectionTypeFees>> InspectionTypeFees()
         {
-            return DTO.InspectionTypeFees(await Execute_Sql(ErpWeb.Services.Models.InspectionTypeFees.ALL("", 1, 25)));
+            return DTO.InspectionTypeFees(await Utils.V(ErpWeb.Services.Models.InspectionTypeFees.ALL("", 1, 25)));
         }
         #endif
 
         #if REPEAT // built in CRUD.105.cs
         public static async Task<List<InspectionTypeFees>> InspectionTypeFees(int entryID)
         {
-            return DTO.InspectionTypeFees(await Execute_Sql(global::A.OTWB.B(1572391) + entryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.InspectionTypeFees(await Utils.V(global::A.OTWB.B(1572391) + entryID.ToString(CultureInfo.InvariantCulture)));
         }
         #endif
         public static async Task<List<InspectionTypeFees>> InspectionTypeFeesByDate(string fromDateString, string toDateString)
         {
             if (fromDateString.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(fromDateString, out _)) throw new Exception(global::A.OTWB.B(1572514));
             if (toDateString.ToLower() != global::A.OTWB.B(1525) && !DateTime.TryParse(toDateString, out _)) throw new Exception(global::A.OTWB.B(1513186));
-            SqlDataReader reader = await Execute_Sql(global::A.OTWB.B(1572607) + fromDateString + global::A.OTWB.B(1512789) + toDateString);
+            SqlDataReader reader = await Utils.V(global::A.OTWB.B(1572607) + fromDateString + global::A.OTWB.B(1512789) + toDateString);
             return DTO.InspectionTypeFees(reader);
         }
 
         public static async Task<List<InspectionTypeFees>> InspectionTypeFeesPaged(string whereClause, int pageNo, int pageSize)
         {
-            SqlDataReader reader = await Execute_Sql(ErpWeb.Services.Models.InspectionTypeFees.ALL(whereClause, pageNo, pageSize));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.InspectionTypeFees.ALL(whereClause, pageNo, pageSize));
             return DTO.InspectionTypeFees(reader);
         }
 
         public static async Task<List<InspectionTypeFees>> InspectionTypeFeesPaged(string whereClause, string orderBy, int xUserEntryID, int pageNo, int pageSize)
         {
-            SqlDataReader reader = await Execute_Sql(ErpWeb.Services.Models.InspectionTypeFees.ALL(whereClause, pageNo, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + xUserEntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.InspectionTypeFees.ALL(whereClause, pageNo, pageSize) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + xUserEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.InspectionTypeFees(reader);
         }
 

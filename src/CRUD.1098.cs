@@ -8,6 +8,8 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
 		
+		/// <summary>The select of the WsCalrariaBulkTransfer rows, to which the readers below add their WHERE.</summary>
+		private const string SELECT_QUERY_BASE = "SELECT * FROM WsCalrariaBulkTransfer";
 public static async Task<List<WsCalrariaBulkTransferTrans>> ADD(WsCalrariaBulkTransferTrans val)
 {			
 

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             if (newValue != oldValue) changes += StringTable.Get(1492516) + newValue;
 
             if (changes == "") return null;
-            SqlDataReader reader = await UpdateRecordAsync(StringTable.Get(1501947), changes.Substring(2), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
+            SqlDataReader reader = await K(StringTable.Get(1501947), changes.Substring(2), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
             return DTO.FuelType(reader);
         }
         public async static Task<int> Delete(FuelType fuelType)
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             await GetForUpdate(fuelType);
             id = fuelType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id)) id = StringTable.Get(1525);
-            where += StringTable.Get(1492638) + id; return await DeleteRecordAsync(StringTable.Get(1501947), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
+            where += StringTable.Get(1492638) + id; return await M(StringTable.Get(1501947), where.Substring(5).Replace(StringTable.Get(1492606), StringTable.Get(1492621)));
         }
         private async static Task<FuelType> GetForUpdate(FuelType fuelType)
         {
@@ -69,33 +69,33 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<FuelType>> AllFuelTypes()
         {
-            return DTO.FuelType(await ExecuteReaderAsync(ErpWeb.Services.Models.FuelType.ALL("", 1, 25)));
+            return DTO.FuelType(await V(ErpWeb.Services.Models.FuelType.ALL("", 1, 25)));
         }
         public async static Task<List<FuelType>> FuelType(int EntryID)
         {
-            return DTO.FuelType(await ExecuteReaderAsync(StringTable.Get(1501976) + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.FuelType(await V(StringTable.Get(1501976) + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         #region Auto complete Filter
         public async static Task<List<FuelType>> FuelTypeAutoComplete(string text)
         {
             if (text.ToLower() != StringTable.Get(1525) && text.Length > 150) throw new Exception(StringTable.Get(1502033));
-            return DTO.FuelType(await ExecuteReaderAsync(StringTable.Get(1502152) + SingleQuotesExceptNull(text)));
+            return DTO.FuelType(await V(StringTable.Get(1502152) + SingleQuotesExceptNull(text)));
         }
         public async static Task<List<FuelType>> FuelTypePage(string filter, int pageNumber, int pageSize)
         {
-            return DTO.FuelType(await ExecuteReaderAsync(ErpWeb.Services.Models.FuelType.ALL(filter, pageNumber, pageSize)));
+            return DTO.FuelType(await V(ErpWeb.Services.Models.FuelType.ALL(filter, pageNumber, pageSize)));
         }
         #endregion
         #region Filter
         public async static Task<List<FuelType>> FuelTypeFilter(string filter, string sortColumn, int sortOrder, int pageNumber, int pageSize)
         {
-            return DTO.FuelType(await ExecuteReaderAsync(ErpWeb.Services.Models.FuelType.ALL(filter, pageNumber, pageSize) + StringTable.Get(1493668) + sortColumn + StringTable.Get(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture)));
+            return DTO.FuelType(await V(ErpWeb.Services.Models.FuelType.ALL(filter, pageNumber, pageSize) + StringTable.Get(1493668) + sortColumn + StringTable.Get(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture)));
         }
         #endregion
         #region Filter
         public async static Task<List<FuelType>> FuelTypeFilter(string filter, int pageNumber, int pageSize, string condition)
         {
-            return DTO.FuelType(await ExecuteReaderAsync(ErpWeb.Services.Models.FuelType.ALL(filter, pageNumber, pageSize) + condition));
+            return DTO.FuelType(await V(ErpWeb.Services.Models.FuelType.ALL(filter, pageNumber, pageSize) + condition));
         }
 
         #endregion

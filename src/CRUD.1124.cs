@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
 			strFilters += B(1492638) + strEntryID;
 
-			int ret = await DeleteRecordAsync(B(2271264), strFilters.Substring(5).Replace(B(1492606), B(1492621)));
+			int ret = await M(B(2271264), strFilters.Substring(5).Replace(B(1492606), B(1492621)));
 
 			return ret;
 		}
@@ -116,18 +116,18 @@ namespace ErpWeb.Services.Models
 				return null;
 			}
 
-			SqlDataReader drHead = await UpdateRecordGetDataReaderAsync(B(2271264), companyFileds.Substring(2), strFilters.Substring(5).Replace(B(1492606), B(1492621)));
+			SqlDataReader drHead = await K(B(2271264), companyFileds.Substring(2), strFilters.Substring(5).Replace(B(1492606), B(1492621)));
 
 			return DTO.SparePartCategoryAttachmentType(drHead);
 		}
 
 		public static async Task<List<SparePartCategoryAttachmentType>> SparePartCategoryAttachmentType()
 		{
-			return DTO.SparePartCategoryAttachmentType(await ExecuteSqlGetDataReaderAsync(ErpWeb.Services.Models.SparePartCategoryAttachmentType.ALL("", 1, 25)));
+			return DTO.SparePartCategoryAttachmentType(await V(ErpWeb.Services.Models.SparePartCategoryAttachmentType.ALL("", 1, 25)));
 		}
 		public static async Task<List<SparePartCategoryAttachmentType>> SparePartCategoryAttachmentType(int entryID)
 		{
-			return DTO.SparePartCategoryAttachmentType(await ExecuteSqlGetDataReaderAsync(B(2271339) + entryID.ToString(CultureInfo.InvariantCulture)));
+			return DTO.SparePartCategoryAttachmentType(await V(B(2271339) + entryID.ToString(CultureInfo.InvariantCulture)));
 		}
 		public static async Task<List<SparePartCategoryAttachmentType>> SparePartCategoryAttachmentType(string sparePartCategoryAttachmentTypeName)
 		{
@@ -135,21 +135,21 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception(B(2271442));
 			}
-			return DTO.SparePartCategoryAttachmentType(await ExecuteSqlGetDataReaderAsync(B(2271608) + SingleQuotesExceptNull(sparePartCategoryAttachmentTypeName)));
+			return DTO.SparePartCategoryAttachmentType(await V(B(2271608) + SingleQuotesExceptNull(sparePartCategoryAttachmentTypeName)));
 		}
 		public static async Task<List<SparePartCategoryAttachmentType>> SparePartCategoryAttachmentType(string filters, int page, int limit)
 		{
-			return DTO.SparePartCategoryAttachmentType(await ExecuteSqlGetDataReaderAsync(ErpWeb.Services.Models.SparePartCategoryAttachmentType.ALL(filters, page, limit)));
+			return DTO.SparePartCategoryAttachmentType(await V(ErpWeb.Services.Models.SparePartCategoryAttachmentType.ALL(filters, page, limit)));
 		}
 		public static async Task<List<SparePartCategoryAttachmentType>> SparePartCategoryAttachmentType(string filters, string orderBy, int sortOrder, int page, int limit)
 		{
 			var strSQL = ErpWeb.Services.Models.SparePartCategoryAttachmentType.ALL(filters, page, limit) + B(1493668) + orderBy + B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture);
-			return DTO.SparePartCategoryAttachmentType(await ExecuteSqlGetDataReaderAsync(strSQL));
+			return DTO.SparePartCategoryAttachmentType(await V(strSQL));
 		}
 		public static async Task<List<SparePartCategoryAttachmentType>> SparePartCategoryAttachmentType(string filters, int page, int limit, string orderBy)
 		{
 			var strSQL = ErpWeb.Services.Models.SparePartCategoryAttachmentType.ALL(filters, page, limit) + orderBy;
-			return DTO.SparePartCategoryAttachmentType(await ExecuteSqlGetDataReaderAsync(strSQL));
+			return DTO.SparePartCategoryAttachmentType(await V(strSQL));
 		}
 
 	}

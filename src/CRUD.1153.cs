@@ -11,11 +11,11 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DateRequestq>> GetDateRequests(string orderType, string providor)
         {
-            if (orderType.ToLower() != Utils.fALSE && !DateTime.TryParse(orderType, out DateTime orderTypeId))
+            if (orderType.ToLower() != Utils.globalv1 && !DateTime.TryParse(orderType, out DateTime orderTypeId))
             {
                 throw new Exception("orderType pass not in standerd");
             }
-            if (providor.ToLower() != Utils.fALSE && !int.TryParse(providor, out int providorId))
+            if (providor.ToLower() != Utils.globalv1 && !int.TryParse(providor, out int providorId))
             {
                 throw new Exception("providorId pass not in standerd");
             }
@@ -80,21 +80,21 @@ namespace ErpWeb.Services.Models
             sqryVal = sqryVal + "," + extraPrm;
             clmsName += ",[CreatedOn]";
             sqryPrms = sqryPrms + ",CreatedOn=" + extraPrm;
-            extraPrm = Utils.fALSE;
+            extraPrm = Utils.globalv1;
             sqryVal = sqryVal + "," + extraPrm;
             clmsName += ",[UpdatedBy]";
             sqryPrms = sqryPrms + ",UpdatedBy=" + extraPrm;
-            extraPrm = Utils.fALSE;
+            extraPrm = Utils.globalv1;
             sqryVal = sqryVal + "," + extraPrm;
             clmsName += ",[UpdatedOn]";
             sqryPrms = sqryPrms + ",UpdatedOn=" + extraPrm;
-            extraPrm = Utils.fALSE;
+            extraPrm = Utils.globalv1;
             sqryVal = sqryVal + "," + extraPrm;
             clmsName += ",[IsDeleted]";
             sqryPrms = sqryPrms + ",IsDeleted=" + extraPrm;
             var sqry = Utils.I("PgActions", clmsName.Substring(2), sqryVal.Substring(2), sqryPrms.Substring(2)
-                , sqryCols.Substring(5).Replace(",", Utils.aND));
-            var rslt = DTO.PgActions(await Utils.V(sqry));
+                , sqryCols.Substring(5).Replace(",", Consts.And));
+            var rslt = DTO.PgActions(await sqry);
             return rslt;
         }
 
@@ -125,8 +125,8 @@ namespace ErpWeb.Services.Models
             var extraPed = Utils.valNull(PreObj.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (extraPrm != extraPed) { parms = parms + ",IsDeleted=" + extraPrm; }
             if (parms == "") return null;
-            var sqry = Utils.K("PgActions", parms.Substring(2), whrClause.Substring(5).Replace(",", Utils.aND));
-            var rslt = DTO.PgActions(await Utils.V(sqry));
+            var sqry = Utils.K("PgActions", parms.Substring(2), whrClause.Substring(5).Replace(",", Consts.And));
+            var rslt = DTO.PgActions(await sqry);
             return rslt;
         }
 
@@ -140,10 +140,10 @@ namespace ErpWeb.Services.Models
             PreObj = null;
 
             var extraPrm = actionObj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(extraPrm)) { extraPrm = Utils.fALSE; }
+            if (string.IsNullOrEmpty(extraPrm)) { extraPrm = Utils.globalv1; }
             whrClause = whrClause + ",@EntryID=" + extraPrm;
 
-            var rslt = await Utils.M("PgActions", whrClause.Substring(5).Replace(",", Utils.aND));
+            var rslt = await Utils.M("PgActions", whrClause.Substring(5).Replace(",", Consts.And));
             return rslt;
         }
 
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                         + objActions.UpdatedBy.Value.ToString()
                         + "," + PgActionsPre.CreatedBy.Value.ToString() + ")"
                         , false, "", "");
-                if (dtFun == null || dtFun.Rows.Count == 0 || dtFun.Rows[0][0].ToString() == Utils.fALSE)//Not Centeral User
+                if (dtFun == null || dtFun.Rows.Count == 0 || dtFun.Rows[0][0].ToString() == Utils.globalv1)//Not Centeral User
                 {
                     throw new Exception("ليس لديك الصلاحيات الكافية: لست مدير مركزى للنظام,\n ولست الذي حدث الصف ");
                 }

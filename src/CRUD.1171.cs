@@ -11,6 +11,9 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
+        /// <summary>The prefix of the column names of amt_BillPeriod (postBillPeriodName ...).</summary>
+        private const string colpfx = "post";
+
         public static async Task<List<BillPeriod>> BillPeriod(BillPeriod pBillPeriod)
         {
             await BusinessLogic.ValidateBeforePost(pBillPeriod, CrudAction.Create);

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string FIELDS = "";
             string VALUE = "";
             string stringValue;
-            BillReminderCall oldEntity = await BillReminderCallGet(entity);
+            BillReminderCall oldEntity = await CheckBillReminderCall(entity);
             stringValue = valNull(entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             VALUE = VALUE + " and EntryID = " + stringValue;
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(entity, MyCode.Utils.CrudAction.Delete);
             string FIELDS = "";
-            BillReminderCall oldEntity = await BillReminderCallGet(entity);
+            BillReminderCall oldEntity = await CheckBillReminderCall(entity);
             string stringValue;
             stringValue = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(stringValue)) { stringValue = "null"; }

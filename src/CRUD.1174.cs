@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        public async Task<BillReminderCall> CheckBillReminderCall(BillReminderCall S)
+        public static async Task<BillReminderCall> CheckBillReminderCall(BillReminderCall S)
         {
             var rvLst = await ByPK(S.EntryID);
             if (rvLst == null || rvLst.Count != 1)

@@ -13,6 +13,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of WsSynenexCppTrans with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<WsSynenexCppTrans> CurrentItem(WsSynenexCppTrans row)
+        {
+            List<WsSynenexCppTrans> rows = DTO.WsSynenexCppTrans(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbWsSynenexCppTrans WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         public async static Task<int> Delete(WsSynenexCppTrans O)
         {
             await BusinessLogic.ValidateBeforePost( O, Utils.CrudAction.Delete );
@@ -26,7 +35,7 @@ namespace ErpWeb.Services.Models
 
             if ( string.IsNullOrEmpty( ewID ) )
             {
-                ewID = Misc.Null;
+                ewID = Utils.ErpNull;
             }
             wID += " AND EntryID = " + ewID;
 
@@ -57,7 +66,7 @@ namespace ErpWeb.Services.Models
 
                 if (configList == null)
                 {
-                    List<Models.UserData> LUD = await DTO.UserData("WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, Misc.Null) + " AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, Misc.Null) + "' AND CreatedBy = " + O_Current.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsApproved = " + 1.ToString());
+                    List<Models.UserData> LUD = await DTO.UserData("WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + " AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + "' AND CreatedBy = " + O_Current.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsApproved = " + 1.ToString());
 
                     if (LUD != null && (LUD.Count > 0 && LUD[0].IsActive && !LUD[0].IsDeleted))
                     {
@@ -155,7 +164,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Error updating. Record has been changed. Try reloading the window. #");
             }
 
-            SqlDataReader LO_R = await Utils.V( "UPDATE [NqrBankNo] Set [NIPCode] = " + Utils.valNull( O.NIPCode ) + ", [CustomerBankAccountFK] = " + Utils.valNull( O.CustomerBankAccountFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true ) + ", [InstitutionName] = " + Utils.valNull( O.InstitutionName ) + ", [CreatedBy] = " + Utils.valNull( O.CreatedBy.ToString(), true ) + ", [CreatedOn] = " + Utils.valNull( Utils.ToDateString( O.CreatedOn ) ) + ", [UpdatedBy] = " + Utils.valNull( SessionManager.UserEntryID, true ) + ", [UpdatedOn] = " + Utils.ToDateString( DateTime.UtcNow ) + ", [SysModifiedWithBatchEntry] = " + Utils.valNull( "1" ) + ", [SysInternalRecord] = " + Utils.valNull( "1" ) + ", [SysIsReadOnly] = " + Utils.valNull( "0" ) + " OUTPUT INSERTED.*"  + " WHERE EntryID = " + O.EntryID + " AND SysRowVersion = " + O.SysRowVersion );
+            SqlDataReader LO_R = await Utils.V( "UPDATE [NqrBankNo] Set [NIPCode] = " + Utils.valNull( O.NIPCode ) + ", [CustomerBankAccountFK] = " + Utils.valNull( O.CustomerBankAccountFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true ) + ", [InstitutionName] = " + Utils.valNull( O.InstitutionName ) + ", [CreatedBy] = " + Utils.valNull( O.CreatedBy.ToString(), true ) + ", [CreatedOn] = " + Utils.valNull( Utils.ToDateString( O.CreatedOn ) ) + ", [UpdatedBy] = " + Utils.valNull( Utils.GetSessionValue(Sessions.UserEntryID), true ) + ", [UpdatedOn] = " + Utils.ToDateString( DateTime.UtcNow ) + ", [SysModifiedWithBatchEntry] = " + Utils.valNull( "1" ) + ", [SysInternalRecord] = " + Utils.valNull( "1" ) + ", [SysIsReadOnly] = " + Utils.valNull( "0" ) + " OUTPUT INSERTED.*"  + " WHERE EntryID = " + O.EntryID + " AND SysRowVersion = " + O.SysRowVersion );
 
             return DTO.NqrBankNo( LO_R );
         }

@@ -317,10 +317,10 @@ where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
             V += "" + val1 + " ";
             A += "BankNameFK ";
 
-            SqlDataReader ctrl = await MyCode.Utils.U("NqrIssued", B, A, V, @"
+            SqlDataReader ctrl = await MyCode.Utils.I("NqrIssued", A, V, B, @"1=1
 and EntryID=" + C.EntryID + @"
 and IsDeleted=0 and IsEntry=1
-and SysRowVersion='" + MyCode.Utils.ToDateString(C.SysRowVersion, true) + @"'
+and SysRowVersion='" + C.SysRowVersion.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'
 ");
             return DTO.NqrIssued(ctrl);
         }

@@ -17,13 +17,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsNqrResponseTrans>> WsNqrResponseTrans(string PARAMS, string pKey, int pValue, int pageNumber, int pageSize)
         {
-            SqlDataReader dr = await ReadSpAsync(ErpWeb.Services.Models.WsNqrResponseTrans.ALL(PARAMS, pageNumber, pageSize) + "|" + pKey + "|" + pValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.WsNqrResponseTrans.ALL(PARAMS, pageNumber, pageSize) + "|" + pKey + "|" + pValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsNqrResponseTrans(dr);
         }
 
         public static async Task<List<WsNqrResponseTrans>> WsNqrResponseTrans(string pKeys, int pageNumber, int pageSize, string pValues)
         {
-            SqlDataReader dr = await ReadSpAsync(ErpWeb.Services.Models.WsNqrResponseTrans.ALL(pKeys, pageNumber, pageSize) + pValues);
+            SqlDataReader dr = await V(ErpWeb.Services.Models.WsNqrResponseTrans.ALL(pKeys, pageNumber, pageSize) + pValues);
             return DTO.WsNqrResponseTrans(dr);
         }
 
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             INSERT_VALUES += "|" + xy;
             INSERT_PAIRS += "|IsDeleted=" + xy;
 
-            SqlDataReader dr = await CreateSpAsync("customer_bank_account_restricted", INSERT_KEYS.Substring(2), INSERT_VALUES.Substring(2), INSERT_PAIRS.Substring(2), PARAMS.Substring(5).Replace("NULL", ""));
+            SqlDataReader dr = await I("customer_bank_account_restricted", INSERT_KEYS.Substring(2), INSERT_VALUES.Substring(2), INSERT_PAIRS.Substring(2), PARAMS.Substring(5).Replace("NULL", ""));
             return DTO.CustomerBankAccountRestricted(dr);
         }
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
             if (X == "") return null;   // no updates
 
-            SqlDataReader dr = await UpdateSpAsync("customer_bank_account_restricted", X.Substring(2), Z.Substring(5).Replace("NULL", ""));
+            SqlDataReader dr = await K("customer_bank_account_restricted", X.Substring(2), Z.Substring(5).Replace("NULL", ""));
             return DTO.CustomerBankAccountRestricted(dr);
         }
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID)) EntryID = "NULL";
             X = X + "|EntryID=" + EntryID;
 
-            int i = await SpNonQueryAsync("customer_bank_account_restricted", X.Substring(5).Replace("NULL", ""));
+            int i = await M("customer_bank_account_restricted", X.Substring(5).Replace("NULL", ""));
             return i;
         }
 

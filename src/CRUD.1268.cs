@@ -134,8 +134,8 @@ namespace ErpWeb.Services.Models
             fields += ", IsDeleted";
             updates += $", IsDeleted = {vv}";
 
-            SqlDataReader reader = await MyCode.Utils.ExecuteInsert(
-                CrudConfig.TableName,
+            SqlDataReader reader = await MyCode.Utils.I(
+                new SentChatAttachmentType()._TableName,
                 fields.Substring(2),
                 values.Substring(2),
                 updates.Substring(2),
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string vv = "";
             string vvo = "";
 
-            SentChatAttachmentType original = await SentChatAttachmentType(current);
+            SentChatAttachmentType original = await Check4Update(current);
 
             vv = MyCode.Utils.valNull(current.EntryID.ToString(CultureInfo.InvariantCulture), true);
             condition += $" AND [EntryID] = {vv}";
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader reader = await MyCode.Utils.K(
-                CrudConfig.TableName,
+                new SentChatAttachmentType()._TableName,
                 values.Substring(2),
                 condition.Substring(5).Replace(") AUTO", ") ")
                 );
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(aSentChatAttachment, MyCode.Utils.CrudAction.Delete);
             string condition = "";
             string entryID = "";
-            SentChatAttachmentType originalRecord = await SentChatAttachmentType(aSentChatAttachment);
+            SentChatAttachmentType originalRecord = await Check4Update(aSentChatAttachment);
             entryID = aSentChatAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
 
             if (string.IsNullOrEmpty(entryID))
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 
             condition += $" AND [EntryID] = {entryID}";
 
-            return await MyCode.Utils.M(CrudConfig.TableName, condition.Substring(5).Replace(") AUTO", ") "));
+            return await MyCode.Utils.M(new SentChatAttachmentType()._TableName, condition.Substring(5).Replace(") AUTO", ") "));
         }
 
         /// <summary>

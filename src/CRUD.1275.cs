@@ -76,7 +76,7 @@ fieldValue = Utils.valNull(c.RequestedAmount.ToString()
 v += ", " + fieldValue;
 ff += ", " + Tables.IceCheckMandate.RequestedAmount + "=" + fieldValue;
 
-            return DTO.IceCheckMandate(await Utils.I(TableName.T_IceCheckMandate,
+            return DTO.IceCheckMandate(await Utils.I(Tables.T_IceCheckMandate,
   f.Substring(2), v.Substring(2)
 , ff.Substring(2)
 , w.Substring(5).Replace(", ", ",")
@@ -140,7 +140,7 @@ fieldValueOld = Utils.valNull(IceCheckMandateOld.RequestedAmount.ToString()
 if (fieldValue != fieldValueOld) setting += ", " + Tables.IceCheckMandate.RequestedAmount + "=" + fieldValue;
 
             if (setting == "") return null;
-            return DTO.IceCheckMandate(await Utils.K(TableName.T_IceCheckMandate, setting.Substring(2),
+            return DTO.IceCheckMandate(await Utils.K(Tables.T_IceCheckMandate, setting.Substring(2),
     ff.Substring(5).Replace(", ", ",")
                                      ));
         }
@@ -156,7 +156,7 @@ if (fieldValue != fieldValueOld) setting += ", " + Tables.IceCheckMandate.Reques
             string fieldValue = c.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(fieldValue)) fieldValue = @"null";
             f += " and " + Tables.IceCheckMandate.EntryID + @" =" + fieldValue;
-            return await Utils.M(TableName.T_IceCheckMandate,
+            return await Utils.M(Tables.T_IceCheckMandate,
     f.Substring(5).Replace(", ", ",")
     );
         }
@@ -222,10 +222,16 @@ if (fieldValue != fieldValueOld) setting += ", " + Tables.IceCheckMandate.Reques
         }
 
 
+        /// <summary>The condition on the EntryID of the row aliased a (CRUD.1275.cs).</summary>
+        private static string whereID(string id)
+        {
+            return "a.EntryID = " + id;
+        }
+
         public static async Task<List<IceCheckMandate>> IceCheckMandate(int id)
         {
             var row = DTO.IceCheckMandate(await Utils.V(
-            TableName.T_IceCheckMandate + @" a WHERE " + whereID(id.ToString()
+            "SELECT * FROM " + Tables.T_IceCheckMandate + @" a WHERE " + whereID(id.ToString()
                 )));
 
             return row;

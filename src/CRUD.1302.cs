@@ -138,13 +138,13 @@ namespace ErpWeb.Services.Models
         #region Select PayItemApproval
         public static async Task<List<PayItemApproval>> PayItemApproval()
         {
-            SqlDataReader dr = await Execute(Models.PayItemApproval.ALL("", 1, 25));
+            SqlDataReader dr = await V(Models.PayItemApproval.ALL("", 1, 25));
 
             return DTO.PayItemApproval(dr);
         }
         public static async Task<List<PayItemApproval>> PayItemApproval(int EntryID)
         {
-            SqlDataReader dr = await Execute(
+            SqlDataReader dr = await V(
                 "SELECT * FROM PayItemApproval WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)
             );
 
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (pYear.ToLower() != "null" && !int.TryParse(pYear, out Number)) throw new Exception("pYear is not a valid number");
             if (pMonth.ToLower() != "null" && !int.TryParse(pMonth, out Number)) throw new Exception("pMonth is not a valid number");
 
-            SqlDataReader dr = await Execute(
+            SqlDataReader dr = await V(
                 "SELECT * FROM PayItemApproval WHERE PayItemFK=" + PayItemFK
                 + " AND EmployeeFK=" + EmployeeFK
                 + " AND pYear=" + pYear
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             int Page, 
             int PageSize)
         {
-            SqlDataReader dr = await Execute(Models.PayItemApproval.ALL(OrderBy, Page, PageSize));
+            SqlDataReader dr = await V(Models.PayItemApproval.ALL(OrderBy, Page, PageSize));
 
             return DTO.PayItemApproval(dr);
         }
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             int Page, 
             int PageSize)
         {
-            SqlDataReader dr = await Execute(
+            SqlDataReader dr = await V(
                 Models.PayItemApproval.ALL(OrderBy, Page, PageSize)
                 + " AND " + ColumnName
                 + "=" + ColumnValue.ToString(CultureInfo.InvariantCulture)
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             int PageSize,
             string OrderByClause)
         {
-            SqlDataReader dr = await Execute(
+            SqlDataReader dr = await V(
                 Models.PayItemApproval.ALL(SQL, Page, PageSize)
                 + OrderByClause
             );

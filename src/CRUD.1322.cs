@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             Entry = "0"; Values += ", " + Entry; Data += ", @UpdatedBy"; Sets += ", UpdatedBy=<UpdatedBy db_type='INT'>" + Entry;
             Entry = "0"; Values += ", " + Entry; Data += ", @UpdatedOn"; Sets += ", UpdatedOn=<UpdatedOn db_type='DATETIME'>" + Entry;
             Entry = "0"; Values += ", " + Entry; Data += ", @IsDeleted"; Sets += ", IsDeleted=<IsDeleted db_type='BIT'>" + Entry;
-            return (await Utils.I("usp_ProbateAssetsLand_Update", Data.Substring(2), Values.Substring(2), Sets.Substring(2), Columns.Substring(5).Replace("Created", "Updated"))).ProbateAssetsLand();
+            return DTO.ProbateAssetsLand(await Utils.I("usp_ProbateAssetsLand_Update", Data.Substring(2), Values.Substring(2), Sets.Substring(2), Columns.Substring(5).Replace("Created", "Updated")));
         }
         public static async Task<List<ProbateAssetsLand>?> Update(ProbateAssetsLand ProbateAssetsLand)
         {
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             Entry1 = ProbateAssetsLand.UpdatedOn.ToDateString().valNull(); Entry2 = dbDR.UpdatedOn.ToDateString().valNull(); if (Entry1 != Entry2) Sets += ", UpdatedOn=<UpdatedOn db_type='DATETIME'>" + Entry1;
             Entry1 = ProbateAssetsLand.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true); Entry2 = dbDR.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true); if (Entry1 != Entry2) Sets += ", IsDeleted=<IsDeleted db_type='BIT'>" + Entry1;
             if (Sets == "") return null;
-            return (await Utils.K("usp_ProbateAssetsLand_Update", Sets.Substring(2), Where.Substring(5).Replace("Created", "Updated"))).ProbateAssetsLand();
+            return DTO.ProbateAssetsLand(await Utils.K("usp_ProbateAssetsLand_Update", Sets.Substring(2), Where.Substring(5).Replace("Created", "Updated")));
         }
         public static async Task<int> Delete(ProbateAssetsLand ProbateAssetsLand)
         {
@@ -76,12 +76,12 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProbateAssetsLand>?> ProbateAssetsLand()
         {
             SqlDataReader? SqlDataReader = await Utils.V(Models.ProbateAssetsLand.ALL("", 1, 25));
-            return SqlDataReader.ProbateAssetsLand();
+            return DTO.ProbateAssetsLand(SqlDataReader);
         }
         public static async Task<List<ProbateAssetsLand>?> ProbateAssetsLand(int EntryID)
         {
             SqlDataReader? SqlDataReader = await Utils.V("" + EntryID.ToString(CultureInfo.InvariantCulture));
-            return SqlDataReader.ProbateAssetsLand();
+            return DTO.ProbateAssetsLand(SqlDataReader);
         }
     }
 }

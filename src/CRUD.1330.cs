@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             string onlyFieldNames = "";
             string onlyWhereValues = "";
             string tempValue = "", tempValue2 = "";
-            ProbateAssetsSharesDistribution Prev = await GetStoredProbateAssetsSharesDistribution(Ps);
+            ProbateAssetsSharesDistribution Prev = await ProbateAssetsSharesDistributionCheck(Ps);
             ProbateAssetsSharesDistribution ProbateAssetsSharesDistribution = Prev;
             Prev = null;
 
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(Ps, enums.CrudAction.Delete);
             string onlyWhereValues = "";
             string tempValue = "";
-            await GetStoredProbateAssetsSharesDistribution(Ps);
+            await ProbateAssetsSharesDistributionCheck(Ps);
 
             tempValue = Ps.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(tempValue)) tempValue = OTWB.B(1525);

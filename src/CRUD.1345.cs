@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ServiceType>> ServiceType(int entryID)
         {
-            SqlDataReader r = await Utils.V(Models.ServiceType.GET(entryID.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader r = await Utils.V("SELECT * FROM " + Models.ServiceType.TableName + " WHERE EntryID = @EntryID", new SqlParameter("@EntryID", entryID));
 
             return DTO.ServiceType(r);
         }

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             string setClause = "";
             string newValue = "";
             string oldValue = "";
-            JudicialCaseFollower original = await GetJudicialCaseFollower(follower);
+            JudicialCaseFollower original = await FindAase(follower);
             newValue = Utils.valNull(follower.EntryID.ToString(CultureInfo.InvariantCulture), true);
             whereClause = whereClause + ", [EntryID] = " + newValue;
             newValue = Utils.valNull(follower.JudicialCaseFK.ToString(CultureInfo.InvariantCulture), true);
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(follower, Utils.CrudAction.Delete);
             string whereClause = "";
             string entryId = "";
-            await GetJudicialCaseFollower(follower);
+            await FindAase(follower);
             entryId = follower.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId))
                 entryId = "null";

@@ -123,10 +123,10 @@ namespace ErpWeb.Services.Models
 
         private async static Task<CustomerMandateSignatory> FindExisting(CustomerMandateSignatory m)
         {
-            List<CustomerMandateSignatory> l = await new CRUD().CustomerMandateSignatory();
+            List<CustomerMandateSignatory> l = await CustomerMandateSignatory(m.EntryID);
             CustomerMandateSignatory M = l.Find(n => n.EntryID == m.EntryID);
 
-            if (M == null) throw new Exception(Utils.DBInvalidMessage);
+            if (M == null) throw new Exception(Utils.MsgUpdateCheckError);
             return M;
         }
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity(string EntryID, int LicensedCustomerFK, int LicensedActivityTypeFK)
         {
             List<LicensedCustomerActivity> c;
-            using (SqlDataReader r = await U(Models.LicensedCustomerActivity.ALL(EntryID, LicensedCustomerFK, LicensedActivityTypeFK)))
+            using (SqlDataReader r = await Utils.V(Models.LicensedCustomerActivity.ALL(EntryID, LicensedCustomerFK, LicensedActivityTypeFK)))
             {
                 c = DTO.LicensedCustomerActivity(r);
             }
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LicensedActivityAttachmentType>> LicensedActivityAttachmentType(string EntryID, int LicensedCustomerActivityFK, int AttachmentTypeFK)
         {
             List<LicensedActivityAttachmentType> c;
-            using (SqlDataReader r = await U(Models.LicensedActivityAttachmentType.ALL(EntryID, LicensedCustomerActivityFK, AttachmentTypeFK)))
+            using (SqlDataReader r = await Utils.V(Models.LicensedActivityAttachmentType.ALL(EntryID, LicensedCustomerActivityFK, AttachmentTypeFK)))
             {
                 c = DTO.LicensedActivityAttachmentType(r);
             }

@@ -66,9 +66,9 @@ namespace ErpWeb.Services.Models
         private static async Task<Priority> CheckBeforeDelete(Priority _Priority)
         {
             List<Priority> _Priorities = await Priority(_Priority.EntryID);
-            if (_Priorities == null || _Priorities.Count != 1) throw new Exception(Utils.MsgRowNotFound);
+            if (_Priorities == null || _Priorities.Count != 1) throw new Exception(Utils.MsgUpdateCheckError);
             Priority _Priorityold = _Priorities[0];
-            if (_Priorityold.SysRowVersion != _Priority.SysRowVersion) throw new Exception(Utils.MsgRowVersionMismatch);
+            if (_Priorityold.SysRowVersion != _Priority.SysRowVersion) throw new Exception(Utils.MsgDBVersionConflict);
 
             if (_Priority.UpdatedBy.HasValue && _Priorityold.CreatedBy.HasValue && _Priorityold.CreatedBy.Value != _Priority.UpdatedBy.Value)//Ignore if anyone of them is null
             {

@@ -12,31 +12,31 @@ namespace ErpWeb.Services.Models
         #region ProbateRegistrationPayment
         public async static Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(int EntryID)
         {
-            SqlDataReader dr = await SqlDataRead("SELECT *, (SELECT FirstName + ' ' + LastName + ' (' + cast(EntryID as varchar(12)) + ')' FROM Employees WHERE Probate_Registration_Payments.CreatedBy = Employees.EntryID) AS PostedBy FROM Probate_Registration_Payments WHERE IsDeleted = 0 and Probate_Registration_Payments.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT *, (SELECT FirstName + ' ' + LastName + ' (' + cast(EntryID as varchar(12)) + ')' FROM Employees WHERE Probate_Registration_Payments.CreatedBy = Employees.EntryID) AS PostedBy FROM Probate_Registration_Payments WHERE IsDeleted = 0 and Probate_Registration_Payments.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.ProbateRegistrationPayment(dr);
         }
 
         public async static Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(string sField, string sValue)
         {
-            SqlDataReader dr = await SqlDataRead("SELECT *, (SELECT FirstName + ' ' + LastName + ' (' + cast(EntryID as varchar(12)) + ')' FROM Employees WHERE Probate_Registration_Payments.CreatedBy = Employees.EntryID) AS PostedBy FROM Probate_Registration_Payments WHERE IsDeleted = 0 and " + sField + " = " + sValue);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT *, (SELECT FirstName + ' ' + LastName + ' (' + cast(EntryID as varchar(12)) + ')' FROM Employees WHERE Probate_Registration_Payments.CreatedBy = Employees.EntryID) AS PostedBy FROM Probate_Registration_Payments WHERE IsDeleted = 0 and " + sField + " = " + sValue);
             return DTO.ProbateRegistrationPayment(dr);
         }
 
         public async static Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(string sOrder, int LimitStart, int LimitRange)
         {
-            SqlDataReader dr = await SqlDataRead(ErpWeb.Services.Models.ProbateRegistrationPayment.ALL(sOrder, LimitStart, LimitRange));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProbateRegistrationPayment.ALL(sOrder, LimitStart, LimitRange));
             return DTO.ProbateRegistrationPayment(dr);
         }
 
         public async static Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(string sOrder, string sField, int iValue, int LimitStart, int LimitRange)
         {
-            SqlDataReader dr = await SqlDataRead(ErpWeb.Services.Models.ProbateRegistrationPayment.ALL(sOrder, LimitStart, LimitRange) + " AND " + sField + " = " + iValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProbateRegistrationPayment.ALL(sOrder, LimitStart, LimitRange) + " AND " + sField + " = " + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.ProbateRegistrationPayment(dr);
         }
 
         public async static Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(string sOrder, int LimitStart, int LimitRange, string sWhere)
         {
-            SqlDataReader dr = await SqlDataRead(ErpWeb.Services.Models.ProbateRegistrationPayment.ALL(sOrder, LimitStart, LimitRange) + sWhere);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProbateRegistrationPayment.ALL(sOrder, LimitStart, LimitRange) + sWhere);
             return DTO.ProbateRegistrationPayment(dr);
         }
 
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             tFieldValue = "0";
             tValues += ", " + tFieldValue; tUpDates += ", [IsDeleted] = " + tFieldValue; tFields += ", [IsDeleted]";
 
-            SqlDataReader dr = await SqlDataCreate("Property_Valuation_Codes", tFields.Substring(2), tValues.Substring(2), tUpDates.Substring(2), tFilter.Substring(5).Replace("Property_Valuation_Codes_Entry_ID", "Property_Valuation_Codes.Property_Valuation_Codes_Entry_ID"));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I("Property_Valuation_Codes", tFields.Substring(2), tValues.Substring(2), tUpDates.Substring(2), tFilter.Substring(5).Replace("Property_Valuation_Codes_Entry_ID", "Property_Valuation_Codes.Property_Valuation_Codes_Entry_ID"));
             return DTO.PropertyValuationCode(dr);
         }
         public async static Task<List<PropertyValuationCode>> PropertyValuationCodeEdit(PropertyValuationCode Data)
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             string tFieldValue = "";
             string tOldValue = "";
 
-            PropertyValuationCode pData = await PropertyValuationCodeRead(Data);
+            PropertyValuationCode pData = await CheckRowBeforeUpdate(Data);
             PropertyValuationCode otherData = pData; pData = null;
 
             tFieldValue = valNull(Data.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader dr = await SqlDataEdit("Property_Valuation_Codes", tFields.Substring(2), tFilter.Substring(5).Replace("Property_Valuation_Codes_Entry_ID", "Property_Valuation_Codes.Property_Valuation_Codes_Entry_ID"));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("Property_Valuation_Codes", tFields.Substring(2), tFilter.Substring(5).Replace("Property_Valuation_Codes_Entry_ID", "Property_Valuation_Codes.Property_Valuation_Codes_Entry_ID"));
             return DTO.PropertyValuationCode(dr);
         }
         public async static Task<int> PropertyValuationCodeDelete(PropertyValuationCode Data)
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             string tFilter = "";
             string tEntryID = "";
 
-            PropertyValuationCode pData = await PropertyValuationCodeRead(Data);
+            PropertyValuationCode pData = await CheckRowBeforeUpdate(Data);
             PropertyValuationCode otherData = pData; pData = null;
 
             tEntryID = Data.EntryID.ToString(CultureInfo.InvariantCulture);
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             }
             tFilter += " AND [Property_Valuation_Codes_Entry_ID] = " + tEntryID;
 
-            int lRow = await SqlDataDelete("Property_Valuation_Codes", tFilter.Substring(5).Replace("Property_Valuation_Codes_Entry_ID", "Property_Valuation_Codes.Property_Valuation_Codes_Entry_ID"));
+            int lRow = await ErpWeb.Services.MyCode.Utils.M("Property_Valuation_Codes", tFilter.Substring(5).Replace("Property_Valuation_Codes_Entry_ID", "Property_Valuation_Codes.Property_Valuation_Codes_Entry_ID"));
 
             return lRow;
         }

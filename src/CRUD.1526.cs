@@ -88,8 +88,8 @@ namespace ErpWeb.Services.Models
             if (sValue != sValue2)
                 FieldName += global::A.OTWB.B(1492412) + sValue;
 
-            sValue = valNull(oValue: Utils.ToDateString(oAllegedCriminalsAttachment.UpdatedOn));
-            sValue2 = valNull(oValue: Utils.ToDateString(oSQLData.UpdatedOn));
+            sValue = valNull(Utils.ToDateString(oAllegedCriminalsAttachment.UpdatedOn));
+            sValue2 = valNull(Utils.ToDateString(oSQLData.UpdatedOn));
 
             if (sValue != sValue2)
                 FieldName += global::A.OTWB.B(1492464) + sValue;

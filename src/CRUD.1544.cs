@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             string criteria = "";
 
 
-            var existingAppraisalDetails = await AppraisalDetails("EXEC SchoolAppraisal_getAppraisalDetails " + appraisalDetails.EntryID);
+            var existingAppraisalDetails = await DTO.AppraisalDetails("EXEC SchoolAppraisal_getAppraisalDetails " + appraisalDetails.EntryID);
 
 
             if (existingAppraisalDetails == null || existingAppraisalDetails.Count != 1) throw new Exception("Invalid AppraisalDetails.");
@@ -302,10 +302,9 @@ namespace ErpWeb.Services.Models
                 criteria += " - " + "SysRowVersion :" + existingAppraisalDetail.SysRowVersion + " -> " + appraisalDetails.SysRowVersion;
             }
 
-            var dr = await Utils.I("SchoolAppraisal_updateAppraisalDetails",
+            var dr = await Utils.K("SchoolAppraisal_updateAppraisalDetails",
                 setValue.Substring(2),
-                whereClause,
-                criteria);
+                whereClause);
 
             return DTO.AppraisalDetails(dr);
         }

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                 string v1 = "";
                 string v2 = "";
 
-                var oldModel = await R(model);
+                var oldModel = await Update(model);
 
                 v1 = Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
                 e += (" AND EntryId = " + v1);
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
                 string x = "";
                 string s = "";
-                BillBoardBookingAttachmentType OldModel = await R(model);
+                BillBoardBookingAttachmentType OldModel = await Update(model);
                 x = model.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(x))
                 {

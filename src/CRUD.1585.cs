@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                     {
-                        DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT UserData_IndependentUpdaters(" + updatedRecord.UpdatedBy.Value.ToString() + ", " + rst.CreatedBy.Value.ToString() + ",0,NULL,'')", false, "", ""); if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == Utils.ReturnFalse) { throw new Exception(Errors.ErrNoUpdatePermission); }
+                        DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT UserData_IndependentUpdaters(" + updatedRecord.UpdatedBy.Value.ToString() + ", " + rst.CreatedBy.Value.ToString() + ",0,NULL,'')", false, "", ""); if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == Utils.No) { throw new Exception(Errors.ErrNoUpdatePermission); }
                     }
                 }
             }
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
             strFieldList += ", [UpdatedOn]";
             strUpdateList += ", [UpdatedOn]=" + strValue;
 
-            strValue = Utils.ReturnFalse;
+            strValue = Utils.No;
             strValueList += ", " + strValue;
             strFieldList += ", [IsActive]";
             strUpdateList += ", [IsActive]=" + strValue;

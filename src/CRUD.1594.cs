@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
             if (entryfields != "")
                 return DTO.BilledPropertyItemSchedule(
-                    await Utils.K("\"BilledPropertyItemSchedule\"", entryfields.Substring(2), entryvalues.Substring(5).Replace(Utils.CLRF, " ")));
+                    await Utils.K("\"BilledPropertyItemSchedule\"", entryfields.Substring(2), entryvalues.Substring(5).Replace(Common.CRLF, " ")));
             return null;
         }
         public static async Task<int> Delete(BilledPropertyItemSchedule value)
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
             entryfields = entryfields + " AND EntryID=" + entryvalues;
 
-            return await Utils.M("\"BilledPropertyItemSchedule\"", entryfields.Substring(5).Replace(Utils.CLRF, " "));
+            return await Utils.M("\"BilledPropertyItemSchedule\"", entryfields.Substring(5).Replace(Common.CRLF, " "));
         }
         static async Task<BilledPropertyItemSchedule> Detail(BilledPropertyItemSchedule value)
         {

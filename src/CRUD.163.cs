@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankReconcilingItems>> Save(BankReconcilingItems rec )
         {
 
-            await BL.BusinessLogic.ValidateBeforePost(rec, Utils.CrudAction.Create);
+            await BusinessLogic.ValidateBeforePost(rec, Utils.CrudAction.Create);
 
             var Value = "";
             var p = "";
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankReconcilingItems>> Update(BankReconcilingItems rec)
         {
 
-            await BL.BusinessLogic.ValidateBeforePost(rec, Utils.CrudAction.Update);
+            await BusinessLogic.ValidateBeforePost(rec, Utils.CrudAction.Update);
 
             var p = "";
 
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             pvalues = pvalues + ",<" + p + ">";
             colms = colms + ", [IsBankError]";
             pnames = pnames + ",<@IsBankError,bit,>";
-            p = Utils.valNull((rec.DateResolved));
+            p = Utils.valNull(Utils.ToDateString(rec.DateResolved));
             pvalues = pvalues + ",<" + p + ">";
             colms = colms + ", [DateResolved]";
             pnames = pnames + ",<@DateResolved,nvarchar,50>";
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
             pvalues = pvalues + ",<" + p + ">";
 
 
-            p = Utils.valNull((rec.CreatedOn));
+            p = Utils.valNull(Utils.ToDateString(rec.CreatedOn));
             colms = colms + ", [CreatedOn]";
             pnames = pnames + ",<@CreatedOn,DateTime,>";
             pvalues = pvalues + ",<" + p + ">";
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
             pnames = pnames + ",<@CrBankBalanceAfterResolution,money,>";
             pvalues = pvalues + ",<" + p + ">";
 
-            p = Utils.valNull((rec.BankConfirmationDate));
+            p = Utils.valNull(Utils.ToDateString(rec.BankConfirmationDate));
             colms = colms + ", [BankConfirmationDate]";
             pnames = pnames + ",<@BankConfirmationDate,DateTime,>";
             pvalues = pvalues + ",<" + p + ">";
@@ -422,12 +422,12 @@ namespace ErpWeb.Services.Models
                 colmParamValues = colmParamValues + ",<" + p + ">";
             }
 
-            p = Utils.valNull((rec.ModifiedOn));
+            p = Utils.valNull(Utils.ToDateString(rec.ModifiedOn));
             colmNames = colmNames + ", [ModifiedOn]";
             colmNamesParams = colmNamesParams + ",<@ModifiedOn,DateTime,>";
             colmParamValues = colmParamValues + ",<" + p + ">";
 
-            p = Utils.valNull((rec.ModifiedOn));
+            p = Utils.valNull(Utils.ToDateString(rec.ModifiedOn));
             colmNames = colmNames + ", [ModifiedBy]";
             colmNamesParams = colmNamesParams + ",<@ModifiedBy,decimal,>";
             colmParamValues = colmParamValues + ",<" + p + ">";
@@ -579,12 +579,12 @@ namespace ErpWeb.Services.Models
                 colmParamValues = colmParamValues + ",<" + p + ">";
             }
 
-            p = Utils.valNull((rec.ModifiedOn));
+            p = Utils.valNull(Utils.ToDateString(rec.ModifiedOn));
             colmNames = colmNames + ", [ModifiedOn]";
             colmNamesParams = colmNamesParams + ",<@ModifiedOn,DateTime,>";
             colmParamValues = colmParamValues + ",<" + p + ">";
 
-            p = Utils.valNull((rec.ModifiedOn));
+            p = Utils.valNull(Utils.ToDateString(rec.ModifiedOn));
             colmNames = colmNames + ", [ModifiedBy]";
             colmNamesParams = colmNamesParams + ",<@ModifiedBy,decimal,>";
             colmParamValues = colmParamValues + ",<" + p + ">";

@@ -12,12 +12,12 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CorporateAttachment>> CorporateAttachments()
         {
-            var reader = valSQL(global::ErpWeb.Services.Models.CorporateAttachment.ALL("", 1, 25));
+            var reader = V(global::ErpWeb.Services.Models.CorporateAttachment.ALL("", 1, 25));
             return DTO.CorporateAttachment(await reader);
         }
         public static async Task<List<CorporateAttachment>> CorporateAttachment(int EntryID)
         {
-            var reader = valSQL(global::A.OTWB.B(2598106) + EntryID.ToString(CultureInfo.InvariantCulture));
+            var reader = V(global::A.OTWB.B(2598106) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CorporateAttachment(await reader);
         }
         public static async Task<List<CorporateAttachment>> CorporateAttachment(string CorporateFK, string Filename)
@@ -25,22 +25,22 @@ namespace ErpWeb.Services.Models
             int parsedKey;
             if (CorporateFK.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(CorporateFK, out parsedKey)) throw new Exception(global::A.OTWB.B(1574840));
             if (Filename.ToLower() != global::A.OTWB.B(1525) && Filename.Length > 250) throw new Exception(global::A.OTWB.B(1510688));
-            var reader = valSQL(global::A.OTWB.B(2598231) + CorporateFK + global::A.OTWB.B(1510186) + SingleQuotesExceptNull(Filename));
+            var reader = V(global::A.OTWB.B(2598231) + CorporateFK + global::A.OTWB.B(1510186) + SingleQuotesExceptNull(Filename));
             return DTO.CorporateAttachment(await reader);
         }
         public static async Task<List<CorporateAttachment>> CorporateAttachment(string CustomFilter, int PageNo, int DataLimit)
         {
-            var reader = valSQL(global::ErpWeb.Services.Models.CorporateAttachment.ALL(CustomFilter, PageNo, DataLimit));
+            var reader = V(global::ErpWeb.Services.Models.CorporateAttachment.ALL(CustomFilter, PageNo, DataLimit));
             return DTO.CorporateAttachment(await reader);
         }
         public static async Task<List<CorporateAttachment>> CorporateAttachment(string CustomFilter, string ColumnName, int ColumnValue, int PageNo, int DataLimit)
         {
-            var reader = valSQL(global::ErpWeb.Services.Models.CorporateAttachment.ALL(CustomFilter, PageNo, DataLimit) + global::A.OTWB.B(1493668) + ColumnName + global::A.OTWB.B(1493675) + ColumnValue.ToString(CultureInfo.InvariantCulture));
+            var reader = V(global::ErpWeb.Services.Models.CorporateAttachment.ALL(CustomFilter, PageNo, DataLimit) + global::A.OTWB.B(1493668) + ColumnName + global::A.OTWB.B(1493675) + ColumnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CorporateAttachment(await reader);
         }
         public static async Task<List<CorporateAttachment>> CorporateAttachment(string CustomFilter, int PageNo, int DataLimit, string Suffix)
         {
-            var reader = valSQL(global::ErpWeb.Services.Models.CorporateAttachment.ALL(CustomFilter, PageNo, DataLimit) + Suffix);
+            var reader = V(global::ErpWeb.Services.Models.CorporateAttachment.ALL(CustomFilter, PageNo, DataLimit) + Suffix);
             return DTO.CorporateAttachment(await reader);
         }
         public static async Task<List<CorporateAttachment>> Edit(CorporateAttachment data)
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 
             if (columns == "") return null;
 
-            var reader = UpdateSQL(global::A.OTWB.B(2598055), columns.Substring(2), values.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var reader = K(global::A.OTWB.B(2598055), columns.Substring(2), values.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.CorporateAttachment(await reader);
         }
         public static async Task<int> DeleteRow(CorporateAttachment data)
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             string sVal = data.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sVal)) sVal = global::A.OTWB.B(1525);
             sql = sql + global::A.OTWB.B(1492638) + sVal;
-            return await DeleteSQL(global::A.OTWB.B(2598055), sql.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await M(global::A.OTWB.B(2598055), sql.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
         private static async Task<CorporateAttachment> GetVerifiedOriginal(CorporateAttachment data)
         {

@@ -12,8 +12,8 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CorporateIdentificationAttachment>> GetCorporateIdentificationAttachmentList(string EntryID, string IsDeleted)
         {
-            if (EntryID.ToLower() != L2CF && !int.TryParse(EntryID, out _)) { throw new Exception("Error 00x: StartRowIndex, only a number is allowed"); }
-            if (IsDeleted.ToLower() != L2CF && IsDeleted.Length > 250) { throw new Exception("Error 002: MaximumRows, input limit maximum length of 250"); }
+            if (EntryID.ToLower() != ErpWeb.Services.MyCode.Utils.ErpNull && !int.TryParse(EntryID, out _)) { throw new Exception("Error 00x: StartRowIndex, only a number is allowed"); }
+            if (IsDeleted.ToLower() != ErpWeb.Services.MyCode.Utils.ErpNull && IsDeleted.Length > 250) { throw new Exception("Error 002: MaximumRows, input limit maximum length of 250"); }
             return DTO.CorporateIdentificationAttachment(await Utils.V("SELECT * FROM [CorporateIdentificationAttachment] WHERE [EntryID]=" + EntryID + " AND [IsDeleted]=" + Utils.SingleQuotesExceptNull(IsDeleted)));
         }
 
@@ -58,8 +58,8 @@ namespace ErpWeb.Services.Models
             SQLa = SQLa + ", " + (IsRequired = Utils.valNull(A.IsRequired.ToString(CultureInfo.InvariantCulture), true)); SQLf = SQLf + ", [IsRequired]"; SQLu = SQLu + ", [IsRequired]=" + IsRequired;
             SQLa = SQLa + ", " + (CreatedBy = Utils.valNull(A.CreatedBy.ToString(), true)); SQLf = SQLf + ", [CreatedBy]"; SQLu = SQLu + ", [CreatedBy]=" + CreatedBy;
             SQLa = SQLa + ", " + (CreatedOn = Utils.valNull(Utils.ToDateString(A.CreatedOn))); SQLf = SQLf + ", [CreatedOn]"; SQLu = SQLu + ", [CreatedOn]=" + CreatedOn;
-            SQLa = SQLa + ", " + (UpdatedBy = L2CF); SQLf = SQLf + ", [UpdatedBy]"; SQLu = SQLu + ", [UpdatedBy]=" + UpdatedBy;
-            SQLa = SQLa + ", " + (UpdatedOn = L2CF); SQLf = SQLf + ", [UpdatedOn]"; SQLu = SQLu + ", [UpdatedOn]=" + UpdatedOn;
+            SQLa = SQLa + ", " + (UpdatedBy = ErpWeb.Services.MyCode.Utils.ErpNull); SQLf = SQLf + ", [UpdatedBy]"; SQLu = SQLu + ", [UpdatedBy]=" + UpdatedBy;
+            SQLa = SQLa + ", " + (UpdatedOn = ErpWeb.Services.MyCode.Utils.ErpNull); SQLf = SQLf + ", [UpdatedOn]"; SQLu = SQLu + ", [UpdatedOn]=" + UpdatedOn;
             SQLa = SQLa + ", " + (IsDeleted = "0"); SQLf = SQLf + ", [IsDeleted]"; SQLu = SQLu + ", [IsDeleted]=" + IsDeleted;
 
             #endregion Insert
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             var UpdatedOn = "";
             var IsDeleted = "";
 
-            var OldA = await CorporateIdentificationAttachmentType(A);
+            var OldA = (await CorporateIdentificationAttachmentType(A.EntryID))[0];
 
             SQLf = SQLf + " AND [EntryID]=" + Utils.valNull(A.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
@@ -111,10 +111,10 @@ namespace ErpWeb.Services.Models
             var SQLf = "";
             var EntryID = "";
 
-            var OldA = await CorporateIdentificationAttachmentType(A);
+            var OldA = (await CorporateIdentificationAttachmentType(A.EntryID))[0];
 
             EntryID = A.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(EntryID)) { EntryID = L2CF; }
+            if (string.IsNullOrEmpty(EntryID)) { EntryID = ErpWeb.Services.MyCode.Utils.ErpNull; }
             SQLf = SQLf + " AND [EntryID]=" + EntryID;
 
             return await Utils.M("[CorporateIdentificationAttachmentType]",

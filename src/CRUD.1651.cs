@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(EntryID)) EntryID = "NULL";
                 Fields += " AND EntryID=" + EntryID;
                  
-                return await Utils.DeleteUpdateAsync("CorporateTypes", Fields.Substring(5).Replace("@", "'")); 
+                return await Utils.M("CorporateTypes", Fields.Substring(5).Replace("@", "'")); 
             }
             catch (Exception) { throw; }
         }
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CorporateType>> CorporateType(int EntryID)
         {
             SqlDataReader DR = null;
-            DR = await Utils.V(Models.CorporateType.ALL(1, EntryID, 0)); 
+            DR = await Utils.V(Models.CorporateType.ALL(EntryID.ToString(CultureInfo.InvariantCulture))); 
             return DTO.CorporateType(DR);
         }
         #endregion

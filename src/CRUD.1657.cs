@@ -47,8 +47,8 @@ namespace ErpWeb.Services.Models
                 List<Config> lstConfig = await DTO.Config(global::A.OTWB.B(14533) + ca.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 if (lstConfig != null) return caRec;
 
-                List<UserData> lstUser = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Utils.C) +
-                                                            global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Utils.C) +
+                List<UserData> lstUser = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Utils.globalv1) +
+                                                            global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Utils.globalv1) +
                                                             global::A.OTWB.B(393186) + caRec.CreatedBy.Value.ToString() +
                                                             global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);
                 if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted)
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
             CourseAttachment caOld = await SelectRecord(ca);
             string RecId = ca.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(RecId)) RecId = MyCode.Utils.C;
+            if (string.IsNullOrEmpty(RecId)) RecId = MyCode.Utils.globalv1;
             sFields += global::A.OTWB.B(1492638) + RecId;
 
             return await Utils.M(global::A.OTWB.B(2611659), sFields.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
@@ -156,8 +156,8 @@ namespace ErpWeb.Services.Models
             sVal = MyCode.Utils.valNull(ca.AttachmentType.ToString(), true); sValues += global::A.OTWB.B(2226)+sVal; sFields += global::A.OTWB.B(1510363); sSet += global::A.OTWB.B(1510396)+sVal;
             sVal = MyCode.Utils.valNull(ca.CreatedBy.ToString(), true); sValues += global::A.OTWB.B(2226)+sVal; sFields += global::A.OTWB.B(1492285); sSet += global::A.OTWB.B(1492308)+sVal;
             sVal = MyCode.Utils.valNull(MyCode.Utils.ToDateString(ca.CreatedOn)); sValues += global::A.OTWB.B(2226)+sVal; sFields += global::A.OTWB.B(1492337); sSet += global::A.OTWB.B(1492360)+sVal;
-            sVal = MyCode.Utils.C; sValues += global::A.OTWB.B(2226)+sVal; sFields += global::A.OTWB.B(1492389); sSet += global::A.OTWB.B(1492412)+sVal;
-            sVal = MyCode.Utils.C; sValues += global::A.OTWB.B(2226)+sVal; sFields += global::A.OTWB.B(1492441); sSet += global::A.OTWB.B(1492464)+sVal;
+            sVal = MyCode.Utils.globalv1; sValues += global::A.OTWB.B(2226)+sVal; sFields += global::A.OTWB.B(1492389); sSet += global::A.OTWB.B(1492412)+sVal;
+            sVal = MyCode.Utils.globalv1; sValues += global::A.OTWB.B(2226)+sVal; sFields += global::A.OTWB.B(1492441); sSet += global::A.OTWB.B(1492464)+sVal;
             sVal = global::A.OTWB.B(1534); sValues += global::A.OTWB.B(2226)+sVal; sFields += global::A.OTWB.B(1492493); sSet += global::A.OTWB.B(1492516)+sVal;
 
             SqlDataReader dr = await Utils.I(global::A.OTWB.B(2611659), sFields.Substring(2), sValues.Substring(2), sSet.Substring(2), sWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader r = await getDataReaderFromSql(Models.CourseAttachmentType.ALL() + " where ca.IsDeleted = 0 and ca.CourseAttachmentTypeId = " + id.ToString(CultureInfo.InvariantCulture));
+                SqlDataReader r = await V(Models.CourseAttachmentType.ALL() + " where ca.IsDeleted = 0 and ca.CourseAttachmentTypeId = " + id.ToString(CultureInfo.InvariantCulture));
 
                 return DTO.CourseAttachmentType(r);
             }
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
                 string courseIdQuery = SingleQuotesExceptNull(courseId);
 
-                SqlDataReader r = await getDataReaderFromSql(Models.CourseAttachmentType.ALL() + "  where ci.IsDeleted = 0 and  ci.CourseProceedingFK = " + courseIdQuery);
+                SqlDataReader r = await V(Models.CourseAttachmentType.ALL() + "  where ci.IsDeleted = 0 and  ci.CourseProceedingFK = " + courseIdQuery);
 
                 return DTO.CourseAttachmentType(r);
             }
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader r = await getDataReaderFromSql(Models.CourseAttachmentType.ALL(filter, courseId, orgID));
+                SqlDataReader r = await V(Models.CourseAttachmentType.ALL(filter, courseId, orgID));
 
                 return DTO.CourseAttachmentType(r);
             }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader r = await getDataReaderFromSql(Models.CourseAttachmentType.ALL(filter, courseId, orgID) + " and  ddu.[" + (ddlName ?? "").Replace("]", "]]") + "]" + "='1'  and  ddu.UserID =" + userId.ToString(CultureInfo.InvariantCulture));
+                SqlDataReader r = await V(Models.CourseAttachmentType.ALL(filter, courseId, orgID) + " and  ddu.[" + (ddlName ?? "").Replace("]", "]]") + "]" + "='1'  and  ddu.UserID =" + userId.ToString(CultureInfo.InvariantCulture));
 
                 return DTO.CourseAttachmentType(r);
             }
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader r = await getDataReaderFromSql(Models.CourseAttachmentType.ALL(filter, courseId, orgID) + query);
+                SqlDataReader r = await V(Models.CourseAttachmentType.ALL(filter, courseId, orgID) + query);
 
                 return DTO.CourseAttachmentType(r);
             }

@@ -61,17 +61,17 @@ namespace ErpWeb.Services.Models
             string str = "";
             string text3 = "";
             string text4 = "";
-            str = valNull(item.CorporateFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            str = valNull(item.CorporateFK.ToString(CultureInfo.InvariantCulture), true);
             text2 = text2 + global::A.OTWB.B(1573513) + str;
             text3 = text3 + global::A.OTWB.B(2226) + str;
             text += global::A.OTWB.B(1573552);
             text4 = text4 + global::A.OTWB.B(1573579) + str;
-            str = valNull(item.AddressLocationFK.ToString(), isNumber: true);
+            str = valNull(item.AddressLocationFK.ToString(), true);
             text2 = text2 + global::A.OTWB.B(1562190) + str;
             text3 = text3 + global::A.OTWB.B(2226) + str;
             text += global::A.OTWB.B(1562241);
             text4 = text4 + global::A.OTWB.B(1562280) + str;
-            str = valNull(item.CreatedBy.ToString(), isNumber: true);
+            str = valNull(item.CreatedBy.ToString(), true);
             text3 = text3 + global::A.OTWB.B(2226) + str;
             text += global::A.OTWB.B(1492285);
             text4 = text4 + global::A.OTWB.B(1492308) + str;
@@ -110,24 +110,24 @@ namespace ErpWeb.Services.Models
             Court item2 = await GetVerifiedCourt(item);
             Court court = item2;
             item2 = null;
-            text5 = valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            text5 = valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             text2 = text2 + global::A.OTWB.B(1492638) + text5;
-            text5 = valNull(item.CorporateFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
-            text6 = valNull(court.CorporateFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            text5 = valNull(item.CorporateFK.ToString(CultureInfo.InvariantCulture), true);
+            text6 = valNull(court.CorporateFK.ToString(CultureInfo.InvariantCulture), true);
             if (text5 != text6)
             {
                 text = text + global::A.OTWB.B(1573579) + text5;
             }
 
-            text5 = valNull(item.AddressLocationFK.ToString(), isNumber: true);
-            text6 = valNull(court.AddressLocationFK.ToString(), isNumber: true);
+            text5 = valNull(item.AddressLocationFK.ToString(), true);
+            text6 = valNull(court.AddressLocationFK.ToString(), true);
             if (text5 != text6)
             {
                 text = text + global::A.OTWB.B(1562280) + text5;
             }
 
-            text5 = valNull(item.UpdatedBy.ToString(), isNumber: true);
-            text6 = valNull(court.UpdatedBy.ToString(), isNumber: true);
+            text5 = valNull(item.UpdatedBy.ToString(), true);
+            text6 = valNull(court.UpdatedBy.ToString(), true);
             if (text5 != text6)
             {
                 text = text + global::A.OTWB.B(1492412) + text5;
@@ -140,8 +140,8 @@ namespace ErpWeb.Services.Models
                 text = text + global::A.OTWB.B(1492464) + text5;
             }
 
-            text5 = valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumber: true);
-            text6 = valNull(court.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            text5 = valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            text6 = valNull(court.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (text5 != text6)
             {
                 text = text + global::A.OTWB.B(1492516) + text5;

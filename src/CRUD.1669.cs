@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         // site/api/CourtFilingType
         public static async Task<List<CourtFilingType>> CourtFilingType()
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL(condition: "", length: 1, start: 25));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL("", 1, 25));
             return DTO.CourtFilingType(DR);
         }
 
@@ -51,13 +51,13 @@ namespace ErpWeb.Services.Models
         // Search with length and start for pagnation
         public static async Task<List<CourtFilingType>> CourtFilingType(string condition, string sortField, int sortOrder, int length, int start)
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL(condition: condition, length: length, start: start) + global::A.OTWB.B(1493668) + sortField + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL(condition, length, start) + global::A.OTWB.B(1493668) + sortField + global::A.OTWB.B(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.CourtFilingType(DR);
         }
 
         public static async Task<List<CourtFilingType>> CourtFilingType(string condition, int length = 0, int start = 0)
         {
-            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL(condition: condition, length: length, start: start));
+            SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.CourtFilingType.ALL(condition, length, start));
             return DTO.CourtFilingType(DR);
         }
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             if (values == "")
                 return null;
 
-            SqlDataReader DR = await Utils.ExecUpdateSQLForReaderAsync(global::A.OTWB.B(2619418), values.Substring(2), condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader DR = await Utils.K(global::A.OTWB.B(2619418), values.Substring(2), condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.CourtFilingType(DR);
         }
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                 EntryID = global::A.OTWB.B(1525);
             }
             condition += global::A.OTWB.B(1492638) + EntryID;
-            return await Utils.ExecNonSQLAsync(global::A.OTWB.B(2619418), condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await Utils.M(global::A.OTWB.B(2619418), condition.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
         #endregion

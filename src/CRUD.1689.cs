@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
             if (strValues == "") return null;
 
-            return DTO.DepartmentKpi(await SqlUpdate("DepartmentKpi", strValues.Substring(2), strWhere.Substring(5).Replace(", '", ", ")));
+            return DTO.DepartmentKpi(await Utils.K("DepartmentKpi", strValues.Substring(2), strWhere.Substring(5).Replace(", '", ", ")));
         }
 
         // Delete DepartmentKpi
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             strValues = PostedObject.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strValues)) strValues = "null";
             strFields += " and [EntryID] = " + strValues;
-            return await SqlDelete("DepartmentKpi", strFields.Substring(5).Replace(", '", ", "));
+            return await Utils.M("DepartmentKpi", strFields.Substring(5).Replace(", '", ", "));
         }
 
         private static async Task<DepartmentKpi> GetObject(DepartmentKpi PostedObject)
@@ -105,12 +105,12 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DepartmentKpi>> DepartmentKpi()
         {
-            return DTO.DepartmentKpi(await SqlQuery(ErpWeb.Services.Models.DepartmentKpi.ALL("", 1, 25)));
+            return DTO.DepartmentKpi(await Utils.V(ErpWeb.Services.Models.DepartmentKpi.ALL("", 1, 25)));
         }
 
         public static async Task<List<DepartmentKpi>> DepartmentKpi(int EntryID)
         {
-            return DTO.DepartmentKpi(await SqlQuery("select * from DepartmentKpi where [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.DepartmentKpi(await Utils.V("select * from DepartmentKpi where [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<DepartmentKpi>> DepartmentKpi(string DepartmentFK, string KeyPerformanceIndicatorFK, string TargetDate)
@@ -120,17 +120,17 @@ namespace ErpWeb.Services.Models
             if (DepartmentFK.ToLower() != "null" && !int.TryParse(DepartmentFK, out intValue)) throw new Exception("Invalid DepartmentFK value!");
             if (KeyPerformanceIndicatorFK.ToLower() != "null" && !int.TryParse(KeyPerformanceIndicatorFK, out intValue)) throw new Exception("Invalid KeyPerformanceIndicatorFK value!");
             if (TargetDate.ToLower() != "null" && !DateTime.TryParse(TargetDate, out dateValue)) throw new Exception("Invalid TargetDate value!");
-            return DTO.DepartmentKpi(await SqlQuery("exec DepartmentKpi_Find @DepartmentFK = " + DepartmentFK + ", @KeyPerformanceIndicatorFK = " + KeyPerformanceIndicatorFK + ", @TargetDate = '" + TargetDate + "'"));
+            return DTO.DepartmentKpi(await Utils.V("exec DepartmentKpi_Find @DepartmentFK = " + DepartmentFK + ", @KeyPerformanceIndicatorFK = " + KeyPerformanceIndicatorFK + ", @TargetDate = '" + TargetDate + "'"));
         }
 
         public static async Task<List<DepartmentKpi>> DepartmentKpi(string smartSearchString, int pgIndex, int pgSize)
         {
-            return DTO.DepartmentKpi(await SqlQuery(ErpWeb.Services.Models.DepartmentKpi.ALL(smartSearchString, pgIndex, pgSize)));
+            return DTO.DepartmentKpi(await Utils.V(ErpWeb.Services.Models.DepartmentKpi.ALL(smartSearchString, pgIndex, pgSize)));
         }
 
         public static async Task<List<DepartmentKpi>> DepartmentKpi(string smartSearchString, string sortColumnName, int sortDirection, int pgIndex, int pgSize)
         {
-            return DTO.DepartmentKpi(await SqlQuery(ErpWeb.Services.Models.DepartmentKpi.ALL(smartSearchString, pgIndex, pgSize) + " order by [" + (sortColumnName ?? "").Replace("]", "]]") + "] " + sortDirection.ToString(CultureInfo.InvariantCulture)));
+            return DTO.DepartmentKpi(await Utils.V(ErpWeb.Services.Models.DepartmentKpi.ALL(smartSearchString, pgIndex, pgSize) + " order by [" + (sortColumnName ?? "").Replace("]", "]]") + "] " + sortDirection.ToString(CultureInfo.InvariantCulture)));
         }
     }
 }

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
             UPDATE_COLUMN_VALUE_LIST = UPDATE_COLUMN_VALUE_LIST + ", EntryID=" + _FilterANDEntryIDIn;
 
-            return await Utils.M(_TableName: "EmployeeGuarantorAttachment", _QUERY: UPDATE_COLUMN_VALUE_LIST.Substring(5).Replace(oldValue: "NULL", newValue: ""));
+            return await Utils.M("EmployeeGuarantorAttachment", UPDATE_COLUMN_VALUE_LIST.Substring(5).Replace(oldValue: "NULL", newValue: ""));
         }
 
         public static async Task<List<EmployeeGuarantorAttachment>> EditEmployeeGuarantorAttachment(EmployeeGuarantorAttachment model)
@@ -159,8 +159,8 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var _ENTRY_ID = await Utils.K(_TableName: "EmployeeGuarantorAttachment", _QUERY: UPDATE_COLUMN_VALUE_LIST.Substring(2), // Remove First ', '
-            _old_variant_: strColOldValue.Substring(5).Replace(oldValue: "NULL", newValue: ""));
+            var _ENTRY_ID = await Utils.K("EmployeeGuarantorAttachment", UPDATE_COLUMN_VALUE_LIST.Substring(2), // Remove First ', '
+            strColOldValue.Substring(5).Replace(oldValue: "NULL", newValue: ""));
 
             return DTO.EmployeeGuarantorAttachment(_ENTRY_ID);
         }
@@ -183,15 +183,15 @@ namespace ErpWeb.Services.Models
 
             if (model.UpdatedBy != null && oldModel.CreatedBy != null && oldModel.CreatedBy.Value != model.UpdatedBy.Value)
             {
-                var configOveride = await DTO.Config(filter: "Configkey='ISEmployeeCanEditDataInSam' AND UserEntryID =  " + model.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
+                var configOveride = await DTO.Config("Configkey='ISEmployeeCanEditDataInSam' AND UserEntryID =  " + model.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
                 if (configOveride == null)
                 {
-                    var userData = await DTO.UserData(filter: "UserData.UserLoginSetup_FK = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " And UserData.SessionID =  " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " And UserData.EmployeeFK = " + oldModel.CreatedBy.Value.ToString() + " And UserData.IsOveride = " + 1.ToString() + " And Role_FK in ( " + 1.ToString());
+                    var userData = await DTO.UserData("UserData.UserLoginSetup_FK = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " And UserData.SessionID =  " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " And UserData.EmployeeFK = " + oldModel.CreatedBy.Value.ToString() + " And UserData.IsOveride = " + 1.ToString() + " And Role_FK in ( " + 1.ToString());
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                     {
                         var resultsIHaveControlOnEmployee = await Utils.GetDTAsync(
                             "SELECT TOP 1 dbo.IHaveControlOnEmployee(" + model.UpdatedBy.Value.ToString() + ", " + oldModel.CreatedBy.Value.ToString() + ", GetDate())",
-                            GetLocalUserConction: false, _tableName: "", _Filter: "");
+                            false, "", "");
 
                         if (resultsIHaveControlOnEmployee == null || resultsIHaveControlOnEmployee.Rows.Count == 0 || resultsIHaveControlOnEmployee.Rows[0][0].ToString() == "0")
                         {
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         {
 
             var _DBCollection = await
-                Utils.V(_sqlComm: "SELECT * FROM dbo.EmployeeGuarantorAttachment Where 1 = 1 AND EmployeeGuarantorAttachment.IsDeleted <> 1 AND EmployeeGuarantorAttachment.EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                Utils.V("SELECT * FROM dbo.EmployeeGuarantorAttachment Where 1 = 1 AND EmployeeGuarantorAttachment.IsDeleted <> 1 AND EmployeeGuarantorAttachment.EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)
                         );
             {
                 return DTO.EmployeeGuarantorAttachment(_DBCollection);
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeGuarantorAttachment>> EmployeeGuarantorAttachment()
         {
             var _DBCollection = await
-                Utils.V(_sqlComm: Models.EmployeeGuarantorAttachment.ALL(
+                Utils.V(Models.EmployeeGuarantorAttachment.ALL(
                     "", 1, 25)
                         );
             {

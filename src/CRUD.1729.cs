@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
             if (employeeQueries.UpdatedBy.HasValue && employeeQueriesDB.CreatedBy.HasValue && employeeQueriesDB.CreatedBy.Value != employeeQueries.UpdatedBy.Value)
             {
-                List<Config> lstConfigs = await DTO.Config("SELECT * FROM " + $@"[{ConstantHelper.DB_NAME}]" + " .dbo.Config_UserParameter WHERE ENTRY_ID = " + employeeQueries.UpdatedBy.Value.ToString() + ";");
+                List<Config> lstConfigs = await DTO.Config("SELECT * FROM " + $@"[{ErpWeb.Services.MyCode.Utils.SysDataSP}]" + " .dbo.Config_UserParameter WHERE ENTRY_ID = " + employeeQueries.UpdatedBy.Value.ToString() + ";");
 
                 if (lstConfigs != null)
                 {
@@ -96,11 +96,11 @@ namespace ErpWeb.Services.Models
                 }
 
 
-                List<UserData> lstUserData = await DTO.UserData($@"SELECT TblEmployee.* FROM [{ConstantHelper.DB_NAME}]..TblEmployee WHERE TblEmployee.ENTRY_ID IN (SELECT " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + $@" UNION SELECT EmployeePlusAllImmediateDescendants.ENTRY_ID FROM {ConstantHelper.DB_NAME}..[GetAllImmediateDescendants] (" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "," + employeeQueriesDB.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
+                List<UserData> lstUserData = await DTO.UserData($@"SELECT TblEmployee.* FROM [{ErpWeb.Services.MyCode.Utils.SysDataSP}]..TblEmployee WHERE TblEmployee.ENTRY_ID IN (SELECT " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + $@" UNION SELECT EmployeePlusAllImmediateDescendants.ENTRY_ID FROM {ErpWeb.Services.MyCode.Utils.SysDataSP}..[GetAllImmediateDescendants] (" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "," + employeeQueriesDB.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
 
                 if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)
                 {
-                    DataTable dataTableUUP = await MyCode.Utils.GetDTAsync("SELECT ISNULL(NULLIF([" + DbConstants.C_Config_UserParameter_ACCESS_STRING + $@"],''),0) AS C_Config_UserParameter_ACCESS_STRING FROM {ConstantHelper.DB_NAME}..Config_UserParameter WHERE ENTRY_ID IN (" + employeeQueries.UpdatedBy.Value.ToString() + ", " + employeeQueriesDB.CreatedBy.Value.ToString() + ");", false, "", "");
+                    DataTable dataTableUUP = await MyCode.Utils.GetDTAsync("SELECT ISNULL(NULLIF([" + DbConstants.C_Config_UserParameter_ACCESS_STRING + $@"],''),0) AS C_Config_UserParameter_ACCESS_STRING FROM {ErpWeb.Services.MyCode.Utils.SysDataSP}..Config_UserParameter WHERE ENTRY_ID IN (" + employeeQueries.UpdatedBy.Value.ToString() + ", " + employeeQueriesDB.CreatedBy.Value.ToString() + ");", false, "", "");
 
                     if (dataTableUUP == null || dataTableUUP.Rows.Count == 0 || dataTableUUP.Rows[0][0].ToString() == "1")
                     {

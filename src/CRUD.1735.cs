@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string ColumnValues = "";
             string ValueToInsert = "";
             string DataStringForSql = "";
-            EmployeeVehicleAttachmentType DOLD = await EmployeeVehicleAttachmentTypeFromDB(D);
+            EmployeeVehicleAttachmentType DOLD = await EmployeeVehicleAttachmentTypeUpdate(D);
             EmployeeVehicleAttachmentType DDB = DOLD;
             DOLD = null;
             ValueToInsert = Utils.valNull(D.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
             string ActionString = "";
             string EntryIDToDel = "";
-            EmployeeVehicleAttachmentType DOLD = await EmployeeVehicleAttachmentTypeFromDB(D);
+            EmployeeVehicleAttachmentType DOLD = await EmployeeVehicleAttachmentTypeUpdate(D);
             EmployeeVehicleAttachmentType DDB = DOLD;
             DOLD = null;
             EntryIDToDel = D.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);

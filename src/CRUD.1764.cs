@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
 
             // The change list is never empty here because of the check above, and msgs always
             // begins with "Entry ID: ", so both Substring calls stay in range.
-            SqlDataReader dr = await Utils.Q_Edit(Models.GLTrans.TABLE, SQL.Substring(2), msgs.Substring(5).Replace("SQLToDateFormat", ""));
+            SqlDataReader dr = await Utils.K(new Models.GLTrans()._TableName, SQL.Substring(2), msgs.Substring(5).Replace("SQLToDateFormat", ""));
 
             return DTO.GLTrans(dr);
 
@@ -341,7 +341,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            return await Utils.Q_ExecuteNonQueryAsync(Models.GLTrans.TABLE, SQL_T.Substring(5).Replace("SQLToDateFormat", ""));
+            return await Utils.M(new Models.GLTrans()._TableName, SQL_T.Substring(5).Replace("SQLToDateFormat", ""));
 
         }//=====
 

@@ -14,9 +14,9 @@ namespace ErpWeb.Services.Models
         {
             return DTO.BiometricFaceProcessingAction(await Utils.V(
                 Models.BiometricFaceProcessingAction.ALL(
-                    EntryID: "",
-                    intGridSortColumn: 1,
-                    intGridPageSize: 25
+                    "",
+                    1,
+                    25
                     )));
         }
 
@@ -55,9 +55,9 @@ namespace ErpWeb.Services.Models
         {
             return DTO.BiometricFaceProcessingAction(await Utils.V(
                 Models.BiometricFaceProcessingAction.ALL(
-                    EntryID: EntryID,
-                    intGridSortColumn: intGridSortColumn,
-                    intGridPageSize: intGridPageSize
+                    EntryID,
+                    intGridSortColumn,
+                    intGridPageSize
                     )));
         }
 
@@ -72,9 +72,9 @@ namespace ErpWeb.Services.Models
         {
             return DTO.BiometricFaceProcessingAction(await Utils.V(
                 Models.BiometricFaceProcessingAction.ALL(
-                    EntryID: EntryID,
-                    intGridSortColumn: intGridSortColumn,
-                    intGridPageSize: intGridPageSize
+                    EntryID,
+                    intGridSortColumn,
+                    intGridPageSize
                     ) + Strings.B(1493668) + strFilterColumn
                     + Strings.B(1493675) + intFilterValue.ToString(CultureInfo.InvariantCulture)));
         }
@@ -87,9 +87,9 @@ namespace ErpWeb.Services.Models
         {
             return DTO.BiometricFaceProcessingAction(await Utils.V(
                 Models.BiometricFaceProcessingAction.ALL(
-                    EntryID: EntryID,
-                    intGridSortColumn: intGridSortColumn,
-                    intGridPageSize: intGridPageSize
+                    EntryID,
+                    intGridSortColumn,
+                    intGridPageSize
                     ) + GridsortdatafieldNew));
         }
 
@@ -98,8 +98,8 @@ namespace ErpWeb.Services.Models
             )
         {
             await BusinessLogic.ValidateBeforePost(
-                Object: Object,
-                crudAction: Utils.CrudAction.Create);
+                Object,
+                Utils.CrudAction.Create);
 
 
             string Columns = ""
@@ -181,8 +181,8 @@ namespace ErpWeb.Services.Models
             )
         {
             await BusinessLogic.ValidateBeforePost(
-                Object: Object,
-                crudAction: Utils.CrudAction.Edit);
+                Object,
+                Utils.CrudAction.Edit);
 
             string Sql = "",
             EntryID = "",
@@ -266,8 +266,8 @@ namespace ErpWeb.Services.Models
             )
         {
             await BusinessLogic.ValidateBeforePost(
-                Object: Object,
-                crudAction: Utils.CrudAction.Delete);
+                Object,
+                Utils.CrudAction.Delete);
 
             string Sql = "",
             EntryID = "";

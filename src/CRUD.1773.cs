@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
                     updates = updates + OTWB.B(1492516) + value;
                 }
             }
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I(OTWB.B(2684359), updates.Substring(2), values.Substring(2), (!(entity.SysRowVersion != existing.SysRowVersion) ? "" : (OTWB.B(2684221) + ErpWeb.Services.MyCode.Utils.valNull(entity.SysRowVersion) + OTWB.B(2684262))) + OTWB.B(2684376) + ErpWeb.Services.MyCode.Utils.valNull(entity.EntryID.ToString(), true), entity.EntryID);
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I(OTWB.B(2684359), updates.Substring(2), values.Substring(2), (!(entity.SysRowVersion != existing.SysRowVersion) ? "" : (OTWB.B(2684221) + ErpWeb.Services.MyCode.Utils.valNull(entity.SysRowVersion.ToString(System.Globalization.CultureInfo.InvariantCulture), true) + OTWB.B(2684262))) + OTWB.B(2684376) + ErpWeb.Services.MyCode.Utils.valNull(entity.EntryID.ToString(), true), entity.EntryID);
             return DTO.HospitalVisitsAttachment(reader);
         }
     }

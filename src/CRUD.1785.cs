@@ -13,6 +13,9 @@ namespace ErpWeb.Services.Models
 {
 	public partial class CRUD
 	{
+		/// <summary>The table of InspectionAttachmentType.</summary>
+		private const string TblInspectionAttachmentType = "tbInspectionAttachmentType";
+
 		#region CREATED_BY_BY_LOGED_IN_USER_ENTRY_ID
 		public static async Task<List<InspectionAttachmentType>> InspectionAttachmentType()
 		{

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader dr = await SP_GetReader("InvoiceItem", sqlSet.Substring(2), sqlWhere.Substring(5).Replace(", UpdatedOn = NULL", ", UpdatedOn = getutcdate()"));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("InvoiceItem", sqlSet.Substring(2), sqlWhere.Substring(5).Replace(", UpdatedOn = NULL", ", UpdatedOn = getutcdate()"));
             return DTO.InvoiceItem(dr);
         }
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             sqlID = row.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sqlID)) sqlID = "null";
             sql += " AND EntryID = " + sqlID;
-            return await SP_GetInt("InvoiceItem", sql.Substring(5).Replace(", UpdatedOn = NULL", ", UpdatedOn = getutcdate()"));
+            return await ErpWeb.Services.MyCode.Utils.M("InvoiceItem", sql.Substring(5).Replace(", UpdatedOn = NULL", ", UpdatedOn = getutcdate()"));
         }
 
         public static async Task<InvoiceItem> Approve(InvoiceItem row)
@@ -121,19 +121,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceItem>> InvoiceItem()
         {
-            SqlDataReader dr = await SP_GetReader(ErpWeb.Services.Models.InvoiceItem.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceItem.ALL("", 1, 25));
             return DTO.InvoiceItem(dr);
         }
 
         public static async Task<List<InvoiceItem>> InvoiceItem(int id)
         {
-            SqlDataReader dr = await SP_GetReader("spInvoiceItem_ID @NumberID=" + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("spInvoiceItem_ID @NumberID=" + id.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceItem(dr);
         }
 
         public static async Task<List<InvoiceItem>> InvoiceItem(string filterWhere, int top, int skip)
         {
-            SqlDataReader dr = await SP_GetReader(ErpWeb.Services.Models.InvoiceItem.ALL(filterWhere, top, skip));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InvoiceItem.ALL(filterWhere, top, skip));
             return DTO.InvoiceItem(dr);
         }
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             if (GlobalFilter.ToLower() != "null" && GlobalFilter.Length > 250) throw new Exception("GlobalFilter too long!");
             if (UserFilter.ToLower() != "null" && !int.TryParse(UserFilter, out _)) throw new Exception("UserFilter can't be parsed");
             if (ColumnFilter.ToLower() != "null" && !int.TryParse(ColumnFilter, out _)) throw new Exception("ColumnFilter can't be parsed");
-            SqlDataReader dr = await SP_GetReader(
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(
                     "spInvoiceItem"
                     + " @GlobalFilter=" + SingleQuotesExceptNull(GlobalFilter)
                     + ",@UserFilter=" + UserFilter

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         {
             //EntryID,ItemCategoryName,SysRowVersion,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted
 
-            SqlDataReader oItemCategory = await Utils.V(ErpWeb.Services.Models.ItemCategory.ALL(SearchKey: "", PgNo: 1, PgSize: 25));
+            SqlDataReader oItemCategory = await Utils.V(ErpWeb.Services.Models.ItemCategory.ALL("", 1, 25));
             return (DTO.ItemCategory(oItemCategory));
         }
         //----------------------------------------------------
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         {
             //EntryID,ItemCategoryName,SysRowVersion,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted
 
-            SqlDataReader oItemCategory = await Utils.V(ErpWeb.Services.Models.ItemCategory.ALL(SearchKey: SearchKey, PgNo: PgNo, PgSize: PgSize));
+            SqlDataReader oItemCategory = await Utils.V(ErpWeb.Services.Models.ItemCategory.ALL(SearchKey, PgNo, PgSize));
             return (DTO.ItemCategory(oItemCategory));
         }
         //----------------------------------------------------
@@ -64,9 +64,9 @@ namespace ErpWeb.Services.Models
             //EntryID,ItemCategoryName,SysRowVersion,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted
 
             SqlDataReader oItemCategory = await Utils.V(ErpWeb.Services.Models.ItemCategory.ALL(
-                SearchKey: SearchKey,
-                PgNo: PgNo,
-                PgSize: PgSize) + OrderBy);
+                SearchKey,
+                PgNo,
+                PgSize) + OrderBy);
 
             return (DTO.ItemCategory(oItemCategory));
         }
@@ -81,9 +81,9 @@ namespace ErpWeb.Services.Models
             //EntryID,ItemCategoryName,SysRowVersion,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted
 
             SqlDataReader oItemCategory = await Utils.V(ErpWeb.Services.Models.ItemCategory.ALL(
-                SearchKey: SearchKey,
-                PgNo: PgNo,
-                PgSize: PgSize) + ", " + OrderBy + ", " + CreatedBy.ToString(CultureInfo.InvariantCulture));
+                SearchKey,
+                PgNo,
+                PgSize) + ", " + OrderBy + ", " + CreatedBy.ToString(CultureInfo.InvariantCulture));
 
             return (DTO.ItemCategory(oItemCategory));
         }

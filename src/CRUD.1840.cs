@@ -192,12 +192,12 @@ namespace ErpWeb.Services.Models
 
             if (s.UpdatedBy != null && Zb.CreatedBy != null && Zb.CreatedBy.Value != s.UpdatedBy.Value)
             {
-                Zob = await ErpWeb.Services.MyCode.Commons.DTO.Config("SELECT * FROM dbo.Config (NOLOCK) WHERE ConfigID = (SELECT ApproverConfigID FROM dbo.UserData (NOLOCK) WHERE EntryID = " + s.UpdatedBy.Value.ToString() + ")");
+                Zob = await DTO.Config("SELECT * FROM dbo.Config (NOLOCK) WHERE ConfigID = (SELECT ApproverConfigID FROM dbo.UserData (NOLOCK) WHERE EntryID = " + s.UpdatedBy.Value.ToString() + ")");
 
                 if (Zob != null)
                     return Zb;
 
-                Zob2 = await ErpWeb.Services.MyCode.Commons.DTO.UserData("exec [dbo].[usp_sUserData] @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
+                Zob2 = await DTO.UserData("exec [dbo].[usp_sUserData] @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                     + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
                     + ",@EntryID = " + Zb.CreatedBy.Value.ToString()
                     + ",@ApplicationConfigID = " + (1).ToString()

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
             if (SQLString == "") return null;
 
-            var LicenseApplicationProcessingReader = await Utils.CommandNonQuery("LicenseApplicationProcessingAction", SQLString.Substring(2), Params.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var LicenseApplicationProcessingReader = await Utils.K("LicenseApplicationProcessingAction", SQLString.Substring(2), Params.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.LicenseApplicationProcessingAction(LicenseApplicationProcessingReader);
         }
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(sNewValue)) sNewValue = global::A.OTWB.B(1525);
             Params += global::A.OTWB.B(1492638) + sNewValue;
 
-            var nResult = await Utils.CommandResultNonQuery("LicenseApplicationProcessingAction", Params.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var nResult = await Utils.M("LicenseApplicationProcessingAction", Params.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return nResult;
         }
 
@@ -128,13 +128,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseApplicationProcessingAction>> LicenseApplicationProcessingAction()
         {
-            var LicenseApplicationProcessingReader = await Utils.CommandFill(ErpWeb.Services.Models.LicenseApplicationProcessingAction.ALL("", 1, 25));
+            var LicenseApplicationProcessingReader = await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessingAction.ALL("", 1, 25));
             return DTO.LicenseApplicationProcessingAction(LicenseApplicationProcessingReader);
         }
 
         private static async Task<List<LicenseApplicationProcessingAction>> LicenseApplicationProcessingAction(int nEntryID)
         {
-            var LicenseApplicationProcessingReader = await Utils.CommandFill(global::A.OTWB.B(2733242) + nEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var LicenseApplicationProcessingReader = await Utils.V(global::A.OTWB.B(2733242) + nEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.LicenseApplicationProcessingAction(LicenseApplicationProcessingReader);
         }
 
@@ -148,13 +148,13 @@ namespace ErpWeb.Services.Models
             if (sParentFK.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(sParentFK, out nValue))
                 throw new Exception(global::A.OTWB.B(1588935));
 
-            var LicenseApplicationProcessingReader = await Utils.CommandFill(global::A.OTWB.B(2733398) + sLicenseApplicationFK + global::A.OTWB.B(1516751) + sProcessingActionFK + global::A.OTWB.B(1590073) + sParentFK);
+            var LicenseApplicationProcessingReader = await Utils.V(global::A.OTWB.B(2733398) + sLicenseApplicationFK + global::A.OTWB.B(1516751) + sProcessingActionFK + global::A.OTWB.B(1590073) + sParentFK);
             return DTO.LicenseApplicationProcessingAction(LicenseApplicationProcessingReader);
         }
 
         public static async Task<List<LicenseApplicationProcessingAction>> LicenseApplicationProcessingAction(string sFilter, int nPage, int nPageSize)
         {
-            var LicenseApplicationProcessingReader = await Utils.CommandFill(ErpWeb.Services.Models.LicenseApplicationProcessingAction.ALL(sFilter, nPage, nPageSize));
+            var LicenseApplicationProcessingReader = await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessingAction.ALL(sFilter, nPage, nPageSize));
             return DTO.LicenseApplicationProcessingAction(LicenseApplicationProcessingReader);
         }
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             if (!string.IsNullOrEmpty(sFieldName) && !Regex.IsMatch(sFieldName, @"^[\w\.\[\]]+$"))
                 throw new Exception("Invalid field name.");
 
-            var LicenseApplicationProcessingReader = await Utils.CommandFill(ErpWeb.Services.Models.LicenseApplicationProcessingAction.ALL(sFilter, nPage, nPageSize) + global::A.OTWB.B(1493668) + sFieldName + global::A.OTWB.B(1493675) + nValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var LicenseApplicationProcessingReader = await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessingAction.ALL(sFilter, nPage, nPageSize) + global::A.OTWB.B(1493668) + sFieldName + global::A.OTWB.B(1493675) + nValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.LicenseApplicationProcessingAction(LicenseApplicationProcessingReader);
         }
     }

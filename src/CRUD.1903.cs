@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         {
             List<NewsLetter> oReturn;
 
-            SqlDataReader reader = await SQLRead(Models.NewsLetter.ALL(Search, UserEntryID, RoleFK));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.NewsLetter.ALL(Search, UserEntryID, RoleFK));
             oReturn = DTO.NewsLetter(reader);
 
             return oReturn;
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             List<NewsLetter> oReturn;
 
-            SqlDataReader reader = await SQLRead(Models.NewsLetter.ALL(Search, UserEntryID, RoleFK) + " AND " + Column + " = " + Value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.NewsLetter.ALL(Search, UserEntryID, RoleFK) + " AND " + Column + " = " + Value.ToString(CultureInfo.InvariantCulture));
             oReturn = DTO.NewsLetter(reader);
 
             return oReturn;
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         {
             List<NewsLetter> oReturn;
 
-            SqlDataReader reader = await SQLRead(Models.NewsLetter.ALL(Search, UserEntryID, RoleFK) + EntryID);
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.NewsLetter.ALL(Search, UserEntryID, RoleFK) + EntryID);
             oReturn = DTO.NewsLetter(reader);
 
             return oReturn;
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 				strColFilter += ", [IsDeleted]";
                 fieldListPairs += ", [IsDeleted] = " + strValues;
 
-            SqlDataReader reader = await SQLInsert(ErpWeb.Services.Models.NewsLetterSubscription.table, strColFilter.Substring(2), strValueList.Substring(2), fieldListPairs.Substring(2), strRowFilter.Substring(5).Replace("N'", "N'"));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I(new ErpWeb.Services.Models.NewsLetterSubscription()._TableName, strColFilter.Substring(2), strValueList.Substring(2), fieldListPairs.Substring(2), strRowFilter.Substring(5).Replace("N'", "N'"));
 
             return DTO.NewsLetterSubscription(reader);
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 
             if (fieldListPairs == "") return null;
 
-            SqlDataReader reader = await SQLUpdate(ErpWeb.Services.Models.NewsLetterSubscription.table, fieldListPairs.Substring(2), strRowFilter.Substring(5).Replace("N'", "N'"));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.K(new ErpWeb.Services.Models.NewsLetterSubscription()._TableName, fieldListPairs.Substring(2), strRowFilter.Substring(5).Replace("N'", "N'"));
 
             return DTO.NewsLetterSubscription(reader);
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(reference)) reference = "NULL";
             whereConditionList += " OR [EntryID] = " + reference;
 
-            return await SQLDelete(ErpWeb.Services.Models.NewsLetterSubscription.table, whereConditionList.Substring(5).Replace("N'", "N'"));
+            return await ErpWeb.Services.MyCode.Utils.M(new ErpWeb.Services.Models.NewsLetterSubscription()._TableName, whereConditionList.Substring(5).Replace("N'", "N'"));
         }
 
         private static async Task<NewsLetterSubscription> NewsLetterSubscriptionRecordLock(NewsLetterSubscription entity)

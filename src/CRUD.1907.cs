@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<NfcCardAttachmentType>> NfcCardAttachmentType(int EntryID)
         {
-			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL(xSearch: "", currentPage: 1, pageSize: 25) + " and E1.EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL("", 1, 25) + " and E1.EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
 
 		public async static Task<List<NfcCardAttachmentType>> NfcCardAttachmentType(string xSearch, string EntryIDs, int CompanyFK, int currentPage, int pageSize)
@@ -132,13 +132,13 @@ namespace ErpWeb.Services.Models
 		public async static Task<List<NfcCardAttachmentType>> NfcCardAttachmentType(string C)
 		{
 			if (C.ToLower() != "0" && C.Length > 150) throw new Exception("Value too long");
-			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL(C, currentPage: 1, pageSize: 25) + " WHERE E1.EntryID = " + Utils.SingleQuotesExceptNull(C)));
+			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL(C, 1, 25) + " WHERE E1.EntryID = " + Utils.SingleQuotesExceptNull(C)));
 
 		}
 
 		public async static Task<List<NfcCardAttachmentType>> NfcCardAttachmentType()
 		{
-			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL("", currentPage: 1, pageSize: 25)));
+			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL("", 1, 25)));
 
 		}
 	}

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string FieldValuesNew = "";
             string FieldValuesPre = "";
 
-            NoncorporateLocation NoncorporateLocationPre = await GetNoncorporateLocation(NoncorporateLocation);
+            NoncorporateLocation NoncorporateLocationPre = await NewPost(NoncorporateLocation);
 
             FieldValuesNew = valNull(NoncorporateLocation.EntryID.ToString(CultureInfo.InvariantCulture), true);
             FieldValues = FieldValues + " AND _EntryID=" + FieldValuesNew;
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             if (FieldValuesNew != FieldValuesPre) FieldName = FieldName + ", " + nameof(NoncorporateLocation.AdjoiningStreets) + "=" + FieldValuesNew;
 
             if (FieldName == "") return null;
-            SqlDataReader DR = await DALC("NoncorporateLocation_Edit", FieldName.Substring(2), FieldValues.Substring(5).Replace("<?>", ","));
+            SqlDataReader DR = await K("NoncorporateLocation_Edit", FieldName.Substring(2), FieldValues.Substring(5).Replace("<?>", ","));
             return DTO.NoncorporateLocation(DR);
         }
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             string FieldName = "";
             string ID;
 
-            NoncorporateLocation NoncorporateLocationPre = await GetNoncorporateLocation(NoncorporateLocation);
+            NoncorporateLocation NoncorporateLocationPre = await NewPost(NoncorporateLocation);
 
             ID = NoncorporateLocation.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(ID)) ID = "null";
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
             unchecked
             {
-                return await CMD("NoncorporateLocation_Edit", FieldName.Substring(5).Replace("<?>", ","));
+                return await M("NoncorporateLocation_Edit", FieldName.Substring(5).Replace("<?>", ","));
             }
         }
 

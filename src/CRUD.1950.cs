@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
             await BusinessLogic.ValidateBeforePost(ent, Utils.CrudAction.Edit);
 
-            var infDTC = await GetPensionEntitlement(ent);
+            var infDTC = await FirstAsync(ent);
 
 
 
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             var temp = "";
             var key = "";
             await BusinessLogic.ValidateBeforePost(ent, Utils.CrudAction.Delete);
-            var infDTC = await GetPensionEntitlement(ent);
+            var infDTC = await FirstAsync(ent);
             key = ent.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(key)) key = "undefined";
             temp += " and EntryID=" + key;

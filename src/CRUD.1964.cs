@@ -16,14 +16,14 @@ namespace ErpWeb.Services.Models
     {
         internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment()
         {
-            SqlDataReader dr = await Static.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL("", 1, 25));
             List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
             return list;
         }
 
         internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(int id)
         {
-            SqlDataReader dr = await Static.V("exec PlotEncumberanceAttachment @Action=5,@EntryID=" + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("exec PlotEncumberanceAttachment @Action=5,@EntryID=" + id.ToString(CultureInfo.InvariantCulture));
             List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
             return list;
         }
@@ -33,28 +33,28 @@ namespace ErpWeb.Services.Models
             int id;
             if (fields.ToLower() != "null" && !int.TryParse(fields, out id)) throw new Exception("Invalid Fields");
             if (search.ToLower() != "null" && search.Length > 250) throw new Exception("Invalid Search");
-            SqlDataReader dr = await Static.V("select * from PlotEncumberanceAttachment where 1=1 and " + fields + " like " + Static.SingleQuotesExceptNull(search));
+            SqlDataReader dr = await Utils.V("select * from PlotEncumberanceAttachment where 1=1 and " + fields + " like " + Utils.SingleQuotesExceptNull(search));
             List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
             return list;
         }
 
         internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(string search, int page, int rows)
         {
-            SqlDataReader dr = await Static.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL(search, page, rows));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL(search, page, rows));
             List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
             return list;
         }
 
         internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(string search, int page, int rows, string orderby)
         {
-            SqlDataReader dr = await Static.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL(search, page, rows) + orderby);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL(search, page, rows) + orderby);
             List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
             return list;
         }
 
         internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(string search, string orderby, int direction, int page, int rows)
         {
-            SqlDataReader dr = await Static.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL(search, page, rows) + " order by [" + (orderby ?? "").Replace("]", "]]") + "] " + direction.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PlotEncumberanceAttachment.ALL(search, page, rows) + " order by [" + (orderby ?? "").Replace("]", "]]") + "] " + direction.ToString(CultureInfo.InvariantCulture));
             List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);
             return list;
         }
@@ -69,10 +69,10 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config("" + P.UpdatedBy.Value.ToString() + "");
                 if (config != null) return prev;
-                List<UserData> users = await DTO.UserData("" + Static.GetSessionValue(Sessions.UserEntryID, "null") + "" + Static.GetSessionValue(Sessions.SessionID, "null") + "" + prev.CreatedBy.Value.ToString() + "" + 1 + "" + 1);
+                List<UserData> users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + prev.CreatedBy.Value.ToString() + "" + 1 + "" + 1);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
-                    DataTable dt = await Static.GetDTAsync("" + P.UpdatedBy.Value.ToString() + "" + prev.CreatedBy.Value.ToString() + "", false, "", "");
+                    DataTable dt = await Utils.GetDTAsync("" + P.UpdatedBy.Value.ToString() + "" + prev.CreatedBy.Value.ToString() + "", false, "", "");
                     if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "") throw new Exception("");
                 }
             }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             columns = P.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(columns)) columns = "null";
             set = set + ",@EntryID=" + columns;
-            int entryID = await Static.M("PlotEncumberanceAttachment", set.Substring(5).Replace(",@", ", @"));
+            int entryID = await Utils.M("PlotEncumberanceAttachment", set.Substring(5).Replace(",@", ", @"));
             return entryID;
         }
 
@@ -102,37 +102,37 @@ namespace ErpWeb.Services.Models
             PlotEncumberanceAttachment P2 = await PlotEncumberanceAttachment(P);
             PlotEncumberanceAttachment PrevFromServer = P2;
             P2 = null;
-            columns = Static.valNull(P.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            columns = Utils.valNull(P.EntryID.ToString(CultureInfo.InvariantCulture), true);
             set = set + ",@EntryID=" + columns;
-            columns = Static.valNull(P.PlotEncumberanceFK.ToString(CultureInfo.InvariantCulture), true);
-            columns2 = Static.valNull(PrevFromServer.PlotEncumberanceFK.ToString(CultureInfo.InvariantCulture), true);
+            columns = Utils.valNull(P.PlotEncumberanceFK.ToString(CultureInfo.InvariantCulture), true);
+            columns2 = Utils.valNull(PrevFromServer.PlotEncumberanceFK.ToString(CultureInfo.InvariantCulture), true);
             if (columns != columns2) set2 = set2 + ",PlotEncumberanceFK=N'" + columns;
-            columns = Static.valNull(P.Filename);
-            columns2 = Static.valNull(PrevFromServer.Filename);
+            columns = Utils.valNull(P.Filename);
+            columns2 = Utils.valNull(PrevFromServer.Filename);
             if (columns != columns2) set2 = set2 + ",Filename=N'" + columns;
-            columns = Static.valNull(P.FileSize.ToString(), true);
-            columns2 = Static.valNull(PrevFromServer.FileSize.ToString(), true);
+            columns = Utils.valNull(P.FileSize.ToString(), true);
+            columns2 = Utils.valNull(PrevFromServer.FileSize.ToString(), true);
             if (columns != columns2) set2 = set2 + ",FileSize=N'" + columns;
-            columns = Static.valNull(P.MimeType);
-            columns2 = Static.valNull(PrevFromServer.MimeType);
+            columns = Utils.valNull(P.MimeType);
+            columns2 = Utils.valNull(PrevFromServer.MimeType);
             if (columns != columns2) set2 = set2 + ",MimeType=N'" + columns;
-            columns = Static.valNull(P.Notes);
-            columns2 = Static.valNull(PrevFromServer.Notes);
+            columns = Utils.valNull(P.Notes);
+            columns2 = Utils.valNull(PrevFromServer.Notes);
             if (columns != columns2) set2 = set2 + ",Notes=N'" + columns;
-            columns = Static.valNull(P.AttachmentType.ToString(), true);
-            columns2 = Static.valNull(PrevFromServer.AttachmentType.ToString(), true);
+            columns = Utils.valNull(P.AttachmentType.ToString(), true);
+            columns2 = Utils.valNull(PrevFromServer.AttachmentType.ToString(), true);
             if (columns != columns2) set2 = set2 + ",AttachmentType=N'" + columns;
-            columns = Static.valNull(P.UpdatedBy.ToString(), true);
-            columns2 = Static.valNull(PrevFromServer.UpdatedBy.ToString(), true);
+            columns = Utils.valNull(P.UpdatedBy.ToString(), true);
+            columns2 = Utils.valNull(PrevFromServer.UpdatedBy.ToString(), true);
             if (columns != columns2) set2 = set2 + ",UpdatedBy=N'" + columns;
-            columns = Static.valNull(Static.ToDateString(P.UpdatedOn));
-            columns2 = Static.valNull(Static.ToDateString(PrevFromServer.UpdatedOn));
+            columns = Utils.valNull(Utils.ToDateString(P.UpdatedOn));
+            columns2 = Utils.valNull(Utils.ToDateString(PrevFromServer.UpdatedOn));
             if (columns != columns2) set2 = set2 + ",UpdatedOn=N'" + columns;
-            columns = Static.valNull(P.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            columns2 = Static.valNull(PrevFromServer.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            columns = Utils.valNull(P.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            columns2 = Utils.valNull(PrevFromServer.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (columns != columns2) set2 = set2 + ",IsDeleted=N'" + columns;
             if (set2 == "") return null;
-            SqlDataReader dr = await Static.K("PlotEncumberanceAttachment", set2.Substring(2), set.Substring(5).Replace(",@", ", @"));
+            SqlDataReader dr = await Utils.K("PlotEncumberanceAttachment", set2.Substring(2), set.Substring(5).Replace(",@", ", @"));
             List<PlotEncumberanceAttachment> result = DTO.PlotEncumberanceAttachment(dr);
             return result;
         }

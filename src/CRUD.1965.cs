@@ -169,11 +169,11 @@ namespace ErpWeb.Services.Models
                 var ExistingRecord = await CRUD.PlotEncumberanceAttachmentType(PlotEncumberanceAttachmentType.EntryID);
                 if (ExistingRecord == null
                     || ExistingRecord.Count != 1)
-                    throw new Exception(ErpWeb.Services.MyCode.Utils.RecordDoesNotExists);
+                    throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
 
                     PlotEncumberanceAttachmentType existingPlotEncumberanceAttachmentType = ExistingRecord[0];
                     if (existingPlotEncumberanceAttachmentType.SysRowVersion != PlotEncumberanceAttachmentType.SysRowVersion)
-                        throw new Exception(ErpWeb.Services.MyCode.Utils.RecordModified);
+                        throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
 
                     if (PlotEncumberanceAttachmentType.UpdatedBy != null
                         && existingPlotEncumberanceAttachmentType.CreatedBy != null

@@ -12,6 +12,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of the probate (by its EntryID), or null when there is not exactly one.</summary>
+        private static async Task<Probate> ProbateByKey(Probate probate)
+        {
+            List<Probate> rows = DTO.Probate(await Utils.V("SELECT * FROM dbo.tbProbate WHERE EntryID = @EntryID", new SqlParameter("@EntryID", probate.EntryID)));
+            return rows == null || rows.Count != 1 ? null : rows[0];
+        }
+
         public static async Task<PriceCatalog> ValidatePriceCatalogUpdate(PriceCatalog catalog)
         {
             List<PriceCatalog> catalogs;
@@ -416,7 +423,7 @@ namespace ErpWeb.Services.Models
                 columns = columns + A.OTWB.B(2812635);
             }
 
-            reader = await O(A.OTWB.B(2812672), columns.Substring(2), values.Substring(2), assignments.Substring(2), ErpWeb.Services.Models.Probate.KEY(probate));
+            reader = await Utils.I(A.OTWB.B(2812672), columns.Substring(2), values.Substring(2), assignments.Substring(2), ErpWeb.Services.Models.Probate.KEY(probate));
             return DTO.Probate(reader);
         }
 

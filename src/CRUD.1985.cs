@@ -15,11 +15,11 @@ namespace ErpWeb.Services.Models {
         public static async Task<ProbateAttachment> ValidateExisting(ProbateAttachment record) {
             List<ProbateAttachment> found = await ProbateAttachment(record.EntryID);
             if (found == null || found.Count != 1) {
-                throw new Exception(Utils.M(32501, CultureConfig.CurrentUICulture));
+                throw new Exception(Utils.M(32501, System.Globalization.CultureInfo.CurrentUICulture));
             }
             ProbateAttachment existing = found[0];
             if (existing.SysRowVersion != record.SysRowVersion)
-                throw new Exception(Utils.M(32502, CultureConfig.CurrentUICulture));
+                throw new Exception(Utils.M(32502, System.Globalization.CultureInfo.CurrentUICulture));
 
             // #0001 - Validaciones cuando el campo [UpdatedBy] cambia de valor.
             if ((record.UpdatedBy.HasValue && existing.CreatedBy.HasValue) && (existing.CreatedBy.Value != record.UpdatedBy.Value)) {
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models {
                                        "UNION ALL " +
                                        "SELECT [Column_1] = Valor FROM dbo.[Config] WHERE EntryID IN (SELECT [ConfigID] FROM dbo.[UserData] WHERE [IsActive] = 1 AND [IsDeleted] = 0 AND [UserDataID] = " + existing.CreatedBy.Value.ToString() + ")", false, "", "");
                         if (permission == null || permission.Rows.Count == 0 || permission.Rows[0][0].ToString() == "0") {
-                            throw new Exception(Utils.M(32505, CultureConfig.CurrentUICulture));
+                            throw new Exception(Utils.M(32505, System.Globalization.CultureInfo.CurrentUICulture));
                         }
                     }
                 }
@@ -191,8 +191,8 @@ namespace ErpWeb.Services.Models {
 
             if (X != Y) UPDATE = UPDATE + ", [ProbateAttachmentTypeName] = " + X;
 
-            X = Utils.valNull(record.IsRequired.ToString(CultureConfig.CurrentUICulture), true);
-            Y = Utils.valNull(existing.IsRequired.ToString(CultureConfig.CurrentUICulture), true);
+            X = Utils.valNull(record.IsRequired.ToString(System.Globalization.CultureInfo.CurrentUICulture), true);
+            Y = Utils.valNull(existing.IsRequired.ToString(System.Globalization.CultureInfo.CurrentUICulture), true);
 
             if (X != Y) UPDATE = UPDATE + ", [IsRequired] = " + X;
 
@@ -206,8 +206,8 @@ namespace ErpWeb.Services.Models {
 
             if (X != Y) UPDATE = UPDATE + ", [UpdatedOn] = " + X;
 
-            X = Utils.valNull(record.IsDeleted.ToString(CultureConfig.CurrentUICulture), true);
-            Y = Utils.valNull(existing.IsDeleted.ToString(CultureConfig.CurrentUICulture), true);
+            X = Utils.valNull(record.IsDeleted.ToString(System.Globalization.CultureInfo.CurrentUICulture), true);
+            Y = Utils.valNull(existing.IsDeleted.ToString(System.Globalization.CultureInfo.CurrentUICulture), true);
 
             if (X != Y) UPDATE = UPDATE + ", [IsDeleted] = " + X;
 

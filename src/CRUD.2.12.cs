@@ -9,6 +9,15 @@ namespace ErpWeb.Services.Models
 	using System;
 	public partial class CRUD
 	{
+        /// <summary>The stored row of the attachment type (by its EntryID); it must exist once and have the same SysRowVersion.</summary>
+        private static async System.Threading.Tasks.Task<CaseInvitationAttachmentType> GetCaseInvitationAttachmentType(CaseInvitationAttachmentType row)
+        {
+            System.Collections.Generic.List<CaseInvitationAttachmentType> rows = DTO.CaseInvitationAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + row._TableName + " WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new System.Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new System.Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
 		//+++Methods Begin+++
         public async static Task<List<CaseInvitationAttachmentType>> Post(CaseInvitationAttachmentType C)
         {
@@ -46,7 +55,7 @@ namespace ErpWeb.Services.Models
             newValue = Msg.singleZero; Inserts = Inserts + G.comma + newValue;
             Fields = Fields + G.CommaIsDeleted; Updates = Updates + Msg.valUpIsDel + newValue;
 
-            var caseInvitationTypeData = await Utils.I(Update.CaseInvitationAttachmentType, Fields.Substring(2), Inserts.Substring(2), Updates.Substring(2), Wheres.Substring(5).Replace(Msg.comma, Msg.singleSpace));
+            var caseInvitationTypeData = await Utils.I(new Models.CaseInvitationAttachmentType()._TableName, Fields.Substring(2), Inserts.Substring(2), Updates.Substring(2), Wheres.Substring(5).Replace(Msg.comma, Msg.singleSpace));
             return DTO.CaseInvitationAttachmentType(caseInvitationTypeData);
         }
 
@@ -77,7 +86,7 @@ namespace ErpWeb.Services.Models
             newValue = Utils.valNull(oC.IsDeleted.ToString(), true);
             if (oldValue != newValue) Updates = Updates + Msg.valUpIsDel + oldValue;            
             if (Updates == "") return null;
-            SqlDataReader dr = await Utils.K(Update.CaseInvitationAttachmentType, Updates.Substring(2), Inserts.Substring(5).Replace(Msg.comma, Msg.singleSpace));
+            SqlDataReader dr = await Utils.K(new Models.CaseInvitationAttachmentType()._TableName, Updates.Substring(2), Inserts.Substring(5).Replace(Msg.comma, Msg.singleSpace));
             return DTO.CaseInvitationAttachmentType(dr);
         }
         //+++Methods End+++

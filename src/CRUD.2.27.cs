@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
             string val = "", data = "", exception = "";
 
-            CourseAssignmentSubmittedAttachmentType original = await GetCourseAssignmentSubmittedAttachment(pCourseAssignmentSubmittedAttachmentType);
+            CourseAssignmentSubmittedAttachmentType original = await CourseAssignmentSubmittedAttachmentType_Add(pCourseAssignmentSubmittedAttachmentType);
 
             exception = Utils.valNull(pCourseAssignmentSubmittedAttachmentType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             val += "," + exception;
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
             string val = "", exception = "";
 
-            CourseAssignmentSubmittedAttachmentType original = await GetCourseAssignmentSubmittedAttachment(pCourseAssignmentSubmittedAttachmentType);
+            CourseAssignmentSubmittedAttachmentType original = await CourseAssignmentSubmittedAttachmentType_Add(pCourseAssignmentSubmittedAttachmentType);
 
             // 0
             exception = pCourseAssignmentSubmittedAttachmentType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         {
             string sSQL = ErpWeb.Services.Models.OnlineJobReport.ALL("", 1, 25);
 
-            var ER = await GetSqlReaderAsync(sSQL);
+            var ER = await V(sSQL);
 
             return DTO.OnlineJobReport(ER);
         }
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             string sSQL = @"SELECT * FROM OnlineJobReport WHERE EntryID = " + iEntryID.ToString(CultureInfo.InvariantCulture);
 
-            var ER = await GetSqlReaderAsync(sSQL);
+            var ER = await V(sSQL);
 
             return DTO.OnlineJobReport(ER);
         }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
             string sSQL = "EXEC OnlineJobReportS @OnlineJobItemFK = " + sItemValue + ", @ReportDate = " + sDateValue;
 
-            var ER = await GetSqlReaderAsync(sSQL);
+            var ER = await V(sSQL);
 
             return DTO.OnlineJobReport(ER);
         }
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             string sSQL = ErpWeb.Services.Models.OnlineJobReport.ALL(sWhere, iPage, iPageSize);
 
-            var ER = await GetSqlReaderAsync(sSQL);
+            var ER = await V(sSQL);
 
             return DTO.OnlineJobReport(ER);
         }
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             string sSQL = ErpWeb.Services.Models.OnlineJobReport.ALL(sWhere, iPage, iPageSize) + " AND " + sField + " = " + iValue.ToString(CultureInfo.InvariantCulture);
 
-            var ER = await GetSqlReaderAsync(sSQL);
+            var ER = await V(sSQL);
 
             return DTO.OnlineJobReport(ER);
         }
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         {
             string sSQL = ErpWeb.Services.Models.OnlineJobReport.ALL(sWhere, iPage, iPageSize) + sSuffix;
 
-            var ER = await GetSqlReaderAsync(sSQL);
+            var ER = await V(sSQL);
 
             return DTO.OnlineJobReport(ER);
         }

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                 cols += @" ,""IsLecturer""";
                 pks += @" ," + val;
 
-                SqlDataReader r = await OPERATION_INSERT("[dbo].[CourseAttendance]", cols.Substring(2), pks.Substring(2), oldValues.Substring(2), newValues.Substring(5).Replace(@"""null""", @"null"));
+                SqlDataReader r = await ErpWeb.Services.MyCode.Utils.I("[dbo].[CourseAttendance]", cols.Substring(2), pks.Substring(2), oldValues.Substring(2), newValues.Substring(5).Replace(@"""null""", @"null"));
 
                 return DTO.CourseAttendance(r);
             }
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
                 if (cols == "") return null;
 
-                SqlDataReader r = await OPERATION_UPDATE("[dbo].[CourseAttendance]", cols.Substring(2), oldValues.Substring(5).Replace(@"""null""", @"null"));
+                SqlDataReader r = await K("[dbo].[CourseAttendance]", cols.Substring(2), oldValues.Substring(5).Replace(@"""null""", @"null"));
 
                 return DTO.CourseAttendance(r);
             }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                     
                 
 
-                int r = await OPERATION_DELETE("[dbo].[CourseAttendance]", crudData.Substring(5).Replace(@"""null""", @"null"));
+                int r = await M("[dbo].[CourseAttendance]", crudData.Substring(5).Replace(@"""null""", @"null"));
 
                 return r;
             }
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<CourseAttendance> courseAttendanceByPk(CourseAttendance I)
-        { SqlDataReader r = await getDataReaderFromSql(Models.CourseAttendance.ALL() + " where x.EntryID = " + I.EntryID + " "); return (DTO.CourseAttendance(r).FirstOrDefault()); }
+        { SqlDataReader r = await V(Models.CourseAttendance.ALL() + " where x.EntryID = " + I.EntryID + " "); return (DTO.CourseAttendance(r).FirstOrDefault()); }
 
     }
 }

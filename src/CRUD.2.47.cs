@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             SQLSetParameters += $@"{entryValue}";
 
             string SQLUpdateCommand = $@"Hris_SP_Employee_Relatives_UPDATE {SQLSetParameters}, {employeeRelatives.EntryID}";
-            string SQLCommand = $@"UPDATE {ConstantHelper.DB_NAME}..[Hris_MV_EmployeeRelatives] SET {SQLSetParameters} WHERE ENTRY_ID = {employeeRelatives.EntryID};
+            string SQLCommand = $@"UPDATE {ErpWeb.Services.MyCode.Utils.SysDataSP}..[Hris_MV_EmployeeRelatives] SET {SQLSetParameters} WHERE ENTRY_ID = {employeeRelatives.EntryID};
 
             ";
 

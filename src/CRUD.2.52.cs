@@ -15,16 +15,16 @@ namespace ErpWeb.Services.Models
             string columns = "", keys = "";
             string value = "", values = "", pairs = "";
 
-            value = valNull(item.TransTypeFK.ToString(CultureInfo.InvariantCulture), GenWithSingleQuotes: true);
+            value = valNull(item.TransTypeFK.ToString(CultureInfo.InvariantCulture), true);
             values = values + ", " + value;
             columns += ", TransTypeFK";
             pairs = pairs + ", TransTypeFK=" + value;
-            value = valNull(item.AccountChartFK.ToString(CultureInfo.InvariantCulture), GenWithSingleQuotes: true);
+            value = valNull(item.AccountChartFK.ToString(CultureInfo.InvariantCulture), true);
             keys = keys + ", AccountChartFK" + value;
             values = values + ", " + value;
             columns += ", AccountChartFK";
             pairs = pairs + ", AccountChartFK=" + value;
-            value = valNull(item.CreatedBy.ToString(), GenWithSingleQuotes: true);
+            value = valNull(item.CreatedBy.ToString(), true);
             values = values + ", " + value;
             columns += ", CreatedBy";
             pairs = pairs + ", CreatedBy=" + value;
@@ -55,23 +55,23 @@ namespace ErpWeb.Services.Models
 
             var current = await Save(item);
 
-            value = valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), GenWithSingleQuotes: true);
+            value = valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where = where + ", AND EntryID=" + value;
 
-            value = valNull(item.TransTypeFK.ToString(CultureInfo.InvariantCulture), GenWithSingleQuotes: true);
-            oldValue = valNull(current.TransTypeFK.ToString(CultureInfo.InvariantCulture), GenWithSingleQuotes: true);
+            value = valNull(item.TransTypeFK.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = valNull(current.TransTypeFK.ToString(CultureInfo.InvariantCulture), true);
             if (value != oldValue) changes += ", TransTypeFK=" + value;
-            value = valNull(item.AccountChartFK.ToString(CultureInfo.InvariantCulture), GenWithSingleQuotes: true);
-            oldValue = valNull(current.AccountChartFK.ToString(CultureInfo.InvariantCulture), GenWithSingleQuotes: true);
+            value = valNull(item.AccountChartFK.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = valNull(current.AccountChartFK.ToString(CultureInfo.InvariantCulture), true);
             if (value != oldValue) changes += ", AccountChartFK=" + value;
-            value = valNull(item.UpdatedBy.ToString(), GenWithSingleQuotes: true);
-            oldValue = valNull(current.UpdatedBy.ToString(), GenWithSingleQuotes: true);
+            value = valNull(item.UpdatedBy.ToString(), true);
+            oldValue = valNull(current.UpdatedBy.ToString(), true);
             if (value != oldValue) changes += ", UpdatedBy=" + value;
             value = valNull(ToDateString(item.UpdatedOn));
             oldValue = valNull(ToDateString(current.UpdatedOn));
             if (value != oldValue) changes += ", UpdatedOn=" + value;
-            value = valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), GenWithSingleQuotes: true);
-            oldValue = valNull(current.IsDeleted.ToString(CultureInfo.InvariantCulture), GenWithSingleQuotes: true);
+            value = valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = valNull(current.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (value != oldValue) changes += ", IsDeleted=" + value;
 
             if (changes == "")

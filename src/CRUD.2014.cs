@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(m_Value)) m_Value = "NULL";
             m_Set = m_Set + " And EntryID=" + m_Value;
 
-            var m_Count = await Utils.ExecuteNonQueryAsync("SavedSearch", m_Set.Substring(5).Replace(",", " And "));
+            var m_Count = await Utils.M("SavedSearch", m_Set.Substring(5).Replace(",", " And "));
             return (m_Count);
         }
 
@@ -232,8 +232,8 @@ namespace ErpWeb.Services.Models
         /// <returns>List&lt;SavedSearch&gt;.</returns>
         public async static Task<List<SavedSearch>> SavedSearch(int p_OrderID)
         {
-            var m_Cursor = await sProc.ExecuteProcedure("SavedSearchVR"
-                , p_OrderID);
+            var m_Cursor = await Utils.V("EXEC SavedSearchVR @OrderID"
+                , new System.Data.SqlClient.SqlParameter("@OrderID", p_OrderID));
             return (DTO.SavedSearch(m_Cursor));
         }
     }

@@ -183,8 +183,8 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(_SupplierCriteria, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             SupplierCriteria _SupplierCriteria2 = await CRUD.PUT(_SupplierCriteria);
-            int result = await ErpWeb.Services.MyCode.Utils.J("SupplierCriteria", "False", " And EntryID = " + _SupplierCriteria.EntryID.ToString(CultureInfo.InvariantCulture));
-            await BusinessLogic.ValidateAfterPost(_SupplierCriteria2, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
+            int result = await ErpWeb.Services.MyCode.Utils.M("SupplierCriteria", "EntryID = " + _SupplierCriteria.EntryID.ToString(CultureInfo.InvariantCulture));
+            await BusinessLogic.NotifyAfterPost(_SupplierCriteria2, ErpWeb.Services.MyCode.Utils.CrudAction.Delete, "", false);
             return result;
         }
     }

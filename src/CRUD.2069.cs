@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(taxauditcomplaintnotesAttachment, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
             string s = "";
             string edited = "";
-            TaxAuditComplaintNotesAttachment taxauditcomplaintnotesAttachment2 = await GetTaxAuditComplaintNotesAttachment(taxauditcomplaintnotesAttachment);
+            TaxAuditComplaintNotesAttachment taxauditcomplaintnotesAttachment2 = await CheckBeforeUpdate(taxauditcomplaintnotesAttachment);
             string text;
             string text2 = ErpWeb.Services.MyCode.Utils.valNull(taxauditcomplaintnotesAttachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
             s = s + global::A.OTWB.B(1492638) + text2;
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(taxauditcomplaintnotesAttachment, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string s = "";
             string value = "";
-            TaxAuditComplaintNotesAttachment taxauditcomplaintnotesAttachment2 = await GetTaxAuditComplaintNotesAttachment(taxauditcomplaintnotesAttachment);
+            TaxAuditComplaintNotesAttachment taxauditcomplaintnotesAttachment2 = await CheckBeforeUpdate(taxauditcomplaintnotesAttachment);
             value = taxauditcomplaintnotesAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value))
             {

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                     return db;
 
                 DataTable dt = await Utils.GetDTAsync("SELECT u2.UserName FROM dbo.[User] u1 INNER JOIN dbo.[User] u2 ON u1.ManagerUserID=u2.EntryID WHERE u1.EntryID=" + o.UpdatedBy.Value.ToString() + " AND u2.EntryID=" + db.CreatedBy.Value.ToString());
-                if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == Globals.SuperAdmin)
+                if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == Globals.Globals.SuperAdmin)
                     throw new Exception(Resources.MessagesResource.YOU_ARE_ALLOWED_TO_MODIFY_YOU_CAN_ONLT_FULL_VIEW);
             }
             return db;

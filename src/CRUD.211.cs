@@ -9,13 +9,13 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<ErpWeb.Services.Models.ComplianceVisitingTeam>> ComplianceVisitingTeam()
         {
-            SqlDataReader dr = await ErpWeb.Services.Models.ComplianceVisitingTeam.ALL("", 1, 25).ExecuteSqlReaderAsync();
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceVisitingTeam.ALL("", 1, 25));
             return DTO.ComplianceVisitingTeam(dr);
         }
 
         public static async  System.Threading.Tasks.Task<List<ErpWeb.Services.Models.ComplianceVisitingTeam>> ComplianceVisitingTeam(int entryId)
         {
-            SqlDataReader dr = await (global::A.OTWB.B(1645282) + entryId.ToString(System.Globalization.CultureInfo.InvariantCulture)).ExecuteSqlReaderAsync();
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(1645282) + entryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ComplianceVisitingTeam(dr);
         }
 
@@ -31,10 +31,10 @@ namespace ErpWeb.Services.Models
                 int i;
                 if (!int.TryParse(complianceVisitFK, out i)) throw new Exception(global::A.OTWB.B(1617408));
             }
-            SqlDataReader dr = await (
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(
                     global::A.OTWB.B(1645414)
                     + complianceVisitEntryId + global::A.OTWB.B(1538540) + complianceVisitFK
-                ).ExecuteSqlReaderAsync();
+                );
             return DTO.ComplianceVisitingTeam(dr);
         }
 
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             int lowerRange,
             int higherRange)
         {
-            SqlDataReader dr = await ErpWeb.Services.Models.ComplianceVisitingTeam.ALL(complianceVisitEntryId, lowerRange, higherRange).ExecuteSqlReaderAsync();
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceVisitingTeam.ALL(complianceVisitEntryId, lowerRange, higherRange));
             return DTO.ComplianceVisitingTeam(dr);
         }
 
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             int higherRange,
             string searchText)
         {
-            SqlDataReader dr = await (global::A.OTWB.B(1645564) + complianceVisitEntryId + global::A.OTWB.B(1480142) + lowerRange + global::A.OTWB.B(1480154) + higherRange + global::A.OTWB.B(1493668) + searchText).ExecuteSqlReaderAsync();
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(1645564) + complianceVisitEntryId + global::A.OTWB.B(1480142) + lowerRange + global::A.OTWB.B(1480154) + higherRange + global::A.OTWB.B(1493668) + searchText);
             return DTO.ComplianceVisitingTeam(dr);
         }
 
@@ -64,11 +64,11 @@ namespace ErpWeb.Services.Models
             int lowerRange,
             int higherRange)
         {
-            SqlDataReader dr = await (
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(
                     ErpWeb.Services.Models.ComplianceVisitingTeam.ALL(complianceVisitEntryId, lowerRange, higherRange)
                     + global::A.OTWB.B(1493668) + searchText
                     + global::A.OTWB.B(1493675) + entryId.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                ).ExecuteSqlReaderAsync();
+                );
             return DTO.ComplianceVisitingTeam(dr);
         }
 

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(RowToUpdate, CrudAction.Edit);
 
             string SetStmt = "", WhereExpr = "", oldValue = "", val = "";
+            const string q = "\"";
 
             VacancyProcessingAction rowInDatabase = await GetRowByEntryID(RowToUpdate);
 

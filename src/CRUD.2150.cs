@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             if (newvalues == "")
                 return null;
 
-            var dr = await Utils.ExecuteWithOutputAsync("VehicleInspectionAttachment", newvalues.Substring(2),
+            var dr = await Utils.K("VehicleInspectionAttachment", newvalues.Substring(2),
                 oldValues.Substring(5).Replace("'null'", "NULL"));
             return DTO.VehicleInspectionAttachment(dr);
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(tmpID))
                 tmpID = 0.ToString(CultureInfo.InvariantCulture);
             oldValues += ",@EntryID=" + tmpID;
-            return await Utils.ExecuteNonQueryAsync("VehicleInspectionAttachment", oldValues.Substring(5).Replace("'null'", "NULL"));
+            return await Utils.M("VehicleInspectionAttachment", oldValues.Substring(5).Replace("'null'", "NULL"));
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             string Z = "", W = "", D = "", H = "";
             VehicleInsurancePayments G = null;
-            G = await GetVehicleInsurancePayment(I);
+            G = await Delete(I);
             dynamic J;
             J = I.EntryID;
             D = MyCode.Utils.valNull(J.ToString(CultureInfo.InvariantCulture), true);
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             string Z = "", W = "";
             VehicleInsurancePayments G = null;
-            G = await GetVehicleInsurancePayment(I);
+            G = await Delete(I);
             dynamic J;
             J = I.EntryID;
             W = J.ToString(CultureInfo.InvariantCulture);

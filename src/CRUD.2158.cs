@@ -9,6 +9,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of VehicleLicenseFeeAttachment with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<VehicleLicenseFeeAttachment> FetchOldVehicleLicenseFeeAttachment(VehicleLicenseFeeAttachment row)
+        {
+            List<VehicleLicenseFeeAttachment> rows = DTO.VehicleLicenseFeeAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbVehicleLicenseFeeAttachment WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         public static async Task<List<VehicleLicenseFeeAttachment>> UpdateVehicleLicenseFeeAttachment(VehicleLicenseFeeAttachment _VehicleLicenseFeeAttachment)
         {
             await BusinessLogic.ValidateBeforePost(_VehicleLicenseFeeAttachment, Utils.CrudAction.Edit);
@@ -74,7 +83,7 @@ namespace ErpWeb.Services.Models
                 sql += ", " + "IsDeleted" + "=" + strTest;
             }
                 if (sql == "") return null;
-                var drAuditTrailSP = await Utils.ExecSqlReader("UPDATE_VehicleLicenseFeeAttachment", sql.Substring(2), strAction.Substring(5).Replace(@"""", ""));
+                var drAuditTrailSP = await Utils.K("UPDATE_VehicleLicenseFeeAttachment", sql.Substring(2), strAction.Substring(5).Replace(@"""", ""));
 
                 return DTO.VehicleLicenseFeeAttachment(drAuditTrailSP);
         }
@@ -86,7 +95,7 @@ namespace ErpWeb.Services.Models
             strAction = _VehicleLicenseFeeAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strAction)) strAction = "0";
             Sql += "," + "EntryID: " + strAction;
-            int result = await Utils.ExecSql("UPDATE_VehicleLicenseFeeAttachment", Sql.Substring(5).Replace(@"""", ""));
+            int result = await Utils.M("UPDATE_VehicleLicenseFeeAttachment", Sql.Substring(5).Replace(@"""", ""));
             return result;
         }
         public static async Task<VehicleLicenseFeeAttachment> FetchNewSaveVehicleLicenseFeeAttachment(VehicleLicenseFeeAttachment _VehicleLicenseFeeAttachment)

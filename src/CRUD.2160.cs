@@ -12,6 +12,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The table of VehicleManufacturer.</summary>
+        private const string TABLE_VehicleManufacturer = "tbVehicleManufacturer";
+
         //get all listing
         public static async Task<List<VehicleLicenseFeePayments>> VehicleLicenseFeePayments(int userType)
         {
@@ -86,7 +89,7 @@ namespace ErpWeb.Services.Models
 
             string colV;
             VehicleManufacturer currentRow = null;
-            currentRow = await VehicleManufacturerByID(data);
+            currentRow = await VehicleManufacturer(data);
             colV = data.EntryID.ToString(); colV = MyCode.Utils.valNull(colV, true); values += " and EntryID = " + colV;
             colV = MyCode.Utils.valNull(data.ManufacturerName);      v1 = currentRow.ManufacturerName;      v1 = MyCode.Utils.valNull(v1);
  if (colV != v1) feild += ", ManufacturerName =  " + colV ;
@@ -111,7 +114,7 @@ if (feild == "") return null;
 
             string colV;
             VehicleManufacturer currentRow = null;
-            currentRow = await VehicleManufacturerByID(data);
+            currentRow = await VehicleManufacturer(data);
             colV = data.EntryID.ToString();
             if (string.IsNullOrEmpty(colV)) colV = "0";
             values += " and EntryID = " + colV;

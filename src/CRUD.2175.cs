@@ -43,11 +43,11 @@ namespace ErpWeb.Services.Models
         {
             string sql = "";
             string sqlWHERE = "";
-            await GetSingleAsync(model);
+            await UpdateAsync(model);
             sql = model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sql)) sql = "NULL";
             sqlWHERE = sqlWHERE + " and EntryID=" + sql;
-            return await Utils.ExecScalarAsync(@"VehicleParkingFee", sqlWHERE.Substring(5).Replace("'", "''"));
+            return await Utils.M(@"VehicleParkingFee", sqlWHERE.Substring(5).Replace("'", "''"));
 
         }
 
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             string sqlWHERE = "";
             string value = "";
             string savedValue = "";
-            VehicleParkingFee modelSaved = await GetSingleAsync(model);
+            VehicleParkingFee modelSaved = await UpdateAsync(model);
 
             value = Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sqlWHERE = sqlWHERE + " and EntryID=" + value;
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlSET == "") return null;
 
-            SqlDataReader sqlDr = await Utils.ExecNonQueryAsync(@"VehicleParkingFee", 
+            SqlDataReader sqlDr = await Utils.K(@"VehicleParkingFee", 
                  sqlSET.Substring(2),
                  sqlWHERE.Substring(5).Replace("'", "''"));
             return DTO.VehicleParkingFee(sqlDr);

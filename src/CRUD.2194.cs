@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             if (OldVal != NewVal) SetSql += ", [IsDeleted] = " + NewVal;
             if (SetSql == "") return null;
 
-            var Result = await Utils.I("WeddingAttachment", SetSql.Substring(2), FinalWhereClause.Substring(5).Replace(@"''",@"'"));
+            var Result = await Utils.K("WeddingAttachment", SetSql.Substring(2), FinalWhereClause.Substring(5).Replace(@"''",@"'"));
             #endregion
 
             return DTO.WeddingAttachment(Result);

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             SQL += ", " + Column;
             SQLValues += ", IsDeleted=" + Column;
 
-            SqlDataReader dr = await Utils.I(WeddingWitness.TABLE_NAME,
+            SqlDataReader dr = await Utils.I(Models.WeddingWitness.TABLE_NAME,
                     ColumnNames.Substring(2),
                     SQL.Substring(2),
                     SQLValues.Substring(2),
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             if (ColumnNames == "")
                 return null;
 
-            SqlDataReader dr = await Utils.K(WeddingWitness.TABLE_NAME,
+            SqlDataReader dr = await Utils.K(Models.WeddingWitness.TABLE_NAME,
                     ColumnNames.Substring(2),
                     SQL.Substring(5).Replace("WeddingFK=", "WeddingFK="));
             return DTO.WeddingWitness(dr);
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         {
             string SQLCommand, SQL;
 
-            SQLCommand = Queries.D(WeddingWitness.TABLE_NAME, objDel.EntryID);
+            SQLCommand = Queries.D(Models.WeddingWitness.TABLE_NAME, objDel.EntryID);
             int i = await Utils.GetExecAsync(SQLCommand);
             return i;
         }

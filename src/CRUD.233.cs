@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 			string keys = "";
 			string value = "";
 			string oldValue = "";
-			CaseJudge existing = await GetCaseJudge(entry);
+			CaseJudge existing = await ValidateUpdate(entry);
 
 			value = Utils.valNull(entry.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			keys = keys + OTWB.B(1492638) + value;
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Delete);
 			string keys = "";
 			string id = "";
-			CaseJudge existing = await GetCaseJudge(entry);
+			CaseJudge existing = await ValidateUpdate(entry);
 
 			id = entry.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(id))

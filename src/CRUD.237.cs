@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(g, Utils.CrudAction.Edit);
             Changes = "";
 
-            CaseRulingAttachment l = await getOldValue(g);
+            CaseRulingAttachment l = await PostValidation(g);
             CaseRulingAttachment oldValues = l;
             l = null;
             OldValue = Utils.valNull(g.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture), true);
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             String Where = "", value ="";
             await BusinessLogic.ValidateBeforePost(g, Utils.CrudAction.Delete);
             Where = "";
-            CaseRulingAttachment l = await getOldValue(g);
+            CaseRulingAttachment l = await PostValidation(g);
             CaseRulingAttachment oldValues = l;
             l = null;
             value = g.EntryID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 
                 if (g1 == null)
                 {
-                    List<UserData> g2 =  await DTO.UserData("SELECT Users.AccountingOrganizationFK, ConfigUserAccessRights.ReadRights, ConfigUserAccessRights.AppAdmin FROM ConfigUserAccessRights RIGHT JOIN Users ON ConfigUserAccessRights.UserFK = Users.autonum WHERE ConfigUserAccessRights.UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +" AND Users.SessionID = " + Utils.SQLString(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND Users.IsDeleted = 0 AND Users.Isactive = 1 AND Users.AccountingOrganizationFK = " + oldValues.CreatedBy.Value.ToString() + " AND ConfigUserAccessRights.AppAdmin = " + 1.ToString() +" AND ConfigUserAccessRights.ReadRights = " + 1.ToString());
+                    List<UserData> g2 =  await DTO.UserData("SELECT Users.AccountingOrganizationFK, ConfigUserAccessRights.ReadRights, ConfigUserAccessRights.AppAdmin FROM ConfigUserAccessRights RIGHT JOIN Users ON ConfigUserAccessRights.UserFK = Users.autonum WHERE ConfigUserAccessRights.UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +" AND Users.SessionID = " + Utils.SingleQuotes(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND Users.IsDeleted = 0 AND Users.Isactive = 1 AND Users.AccountingOrganizationFK = " + oldValues.CreatedBy.Value.ToString() + " AND ConfigUserAccessRights.AppAdmin = " + 1.ToString() +" AND ConfigUserAccessRights.ReadRights = " + 1.ToString());
 
                     if(g2 != null && g2.Count > 0 && g2[0].IsActive && !g2[0].IsDeleted)
                     {

@@ -71,18 +71,18 @@ SELECT dbo.GetTheCreatedByUpdatedBy({MVM.UpdatedBy.Value}, {Row.CreatedBy.Value}
             await BusinessLogic.ValidateBeforePost(MVM, Utils.CrudAction.Create);
 
             string SQL = "", ValuesSQL = "", ValueField="", LogFields="", LogValues="";
-            ValueField=Utils.valNull(MVM.PatientFK.ToString(CultureInfo.InvariantCulture),valNull:true); SQL+=$@", [PatientFK]"; LogFields+=$@" AND [PatientFK]={ValueField}"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [PatientFK]={ValueField}";
-            ValueField=Utils.valNull(MVM.IsAdmitted.ToString(CultureInfo.InvariantCulture),valNull:true); SQL+=$@", [IsAdmitted]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [IsAdmitted]={ValueField}";
+            ValueField=Utils.valNull(MVM.PatientFK.ToString(CultureInfo.InvariantCulture),true); SQL+=$@", [PatientFK]"; LogFields+=$@" AND [PatientFK]={ValueField}"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [PatientFK]={ValueField}";
+            ValueField=Utils.valNull(MVM.IsAdmitted.ToString(CultureInfo.InvariantCulture),true); SQL+=$@", [IsAdmitted]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [IsAdmitted]={ValueField}";
             ValueField=Utils.valNull(Utils.ToDateString(MVM.TreatmentStarted)); SQL+=$@", [TreatmentStarted]"; LogFields+=$@" AND [TreatmentStarted]={ValueField}"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [TreatmentStarted]={ValueField}";
             ValueField=Utils.valNull(Utils.ToDateString(MVM.TreatmentStopped)); SQL+=$@", [TreatmentStopped]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [TreatmentStopped]={ValueField}";
-            ValueField=Utils.valNull(MVM.TreatmentStopReasonFK.ToString(),valNull:true); SQL+=$@", [TreatmentStopReasonFK]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [TreatmentStopReasonFK]={ValueField}";
-            ValueField=Utils.valNull(MVM.HealthInsuranceFK.ToString(),valNull:true); SQL+=$@", [HealthInsuranceFK]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [HealthInsuranceFK]={ValueField}";
-            ValueField=Utils.valNull(MVM.RetainershipFK.ToString(),valNull:true); SQL+=$@", [RetainershipFK]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [RetainershipFK]={ValueField}";
-            ValueField=Utils.valNull(MVM.NextOfKin01.ToString(),valNull:true); SQL+=$@", [NextOfKin01]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [NextOfKin01]={ValueField}";
-            ValueField=Utils.valNull(MVM.NextOfKin02.ToString(),valNull:true); SQL+=$@", [NextOfKin02]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [NextOfKin02]={ValueField}";
-            ValueField=Utils.valNull(MVM.NextOfKin03.ToString(),valNull:true); SQL+=$@", [NextOfKin03]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [NextOfKin03]={ValueField}";
+            ValueField=Utils.valNull(MVM.TreatmentStopReasonFK.ToString(),true); SQL+=$@", [TreatmentStopReasonFK]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [TreatmentStopReasonFK]={ValueField}";
+            ValueField=Utils.valNull(MVM.HealthInsuranceFK.ToString(),true); SQL+=$@", [HealthInsuranceFK]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [HealthInsuranceFK]={ValueField}";
+            ValueField=Utils.valNull(MVM.RetainershipFK.ToString(),true); SQL+=$@", [RetainershipFK]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [RetainershipFK]={ValueField}";
+            ValueField=Utils.valNull(MVM.NextOfKin01.ToString(),true); SQL+=$@", [NextOfKin01]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [NextOfKin01]={ValueField}";
+            ValueField=Utils.valNull(MVM.NextOfKin02.ToString(),true); SQL+=$@", [NextOfKin02]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [NextOfKin02]={ValueField}";
+            ValueField=Utils.valNull(MVM.NextOfKin03.ToString(),true); SQL+=$@", [NextOfKin03]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [NextOfKin03]={ValueField}";
             ValueField=Utils.valNull(MVM.Notes); SQL+=$@", [Notes]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [Notes]={ValueField}";
-            ValueField=Utils.valNull(MVM.CreatedBy.ToString(),valNull:true); SQL+=$@", [CreatedBy]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [CreatedBy]={ValueField}";
+            ValueField=Utils.valNull(MVM.CreatedBy.ToString(),true); SQL+=$@", [CreatedBy]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [CreatedBy]={ValueField}";
             ValueField=Utils.valNull(Utils.ToDateString(MVM.CreatedOn)); SQL+=$@", [CreatedOn]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [CreatedOn]={ValueField}";
             ValueField=Sessions._NULL_; SQL+=$@", [UpdatedBy]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [UpdatedBy]={ValueField}";
             ValueField=Sessions._NULL_; SQL+=$@", [UpdatedOn]"; ValuesSQL+=$@", {ValueField}"; LogValues+=$@", [UpdatedOn]={ValueField}";

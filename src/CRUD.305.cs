@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             string wSet = "", wSql = "", sTemp1, sTemp2;
 
             // Retrieving the old record
-            GuestRegistration E = await GetGuestRegistration(_entity);
+            GuestRegistration E = await GuestRegistration(_entity);
 
             sTemp1 = Utils.valNull(_entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             wSql = wSql + @" and EntryID = " + sTemp1;
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(_entity, Utils.CrudAction.Delete);
 
             string wSql = "", wWh = "";
-            GuestRegistration E = await GetGuestRegistration(_entity);
+            GuestRegistration E = await GuestRegistration(_entity);
 
             wWh = _entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(wWh)) wWh = "null";

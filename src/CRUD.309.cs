@@ -48,12 +48,12 @@ namespace ErpWeb.Services.Models
             {
                 returnValue = await HotelAmenity(refRow.EntryID);
                 if (returnValue == null || returnValue.Count != 1)
-                    throw new Exception(HardCoded.RecordsNotFound);
+                    throw new Exception(Utils.MsgUpdateCheckError);
 
                 oldRow = returnValue[0];
 
                 if (oldRow.SysRowVersion != refRow.SysRowVersion)
-                    throw new Exception(HardCoded.RecordChangedException);
+                    throw new Exception(Utils.MsgDBVersionConflict);
 
                 if (refRow.UpdatedBy.HasValue && oldRow.CreatedBy.HasValue &&
                     oldRow.CreatedBy.Value != refRow.UpdatedBy.Value)
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
                                                 refRow.UpdatedBy.Value.ToString() + @" Or UserGroupID = " + oldRow.CreatedBy.Value.ToString() + @" Order by GroupHierarchy", false, "", "");
 
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
-                            throw new Exception(HardCoded.RecordBelongsToUpperHierarchyException);
+                            throw new Exception(Msgs.NoRightToEditOthersRecord);
 
                         dt = null;
                     }

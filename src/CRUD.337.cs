@@ -11,11 +11,11 @@ namespace ErpWeb.Services.Models
         #region HTTPGet
         public static async Task<List<ObjectsLinks>> ObjectsLinks()
         {
-            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.GetSqlData(ErpWeb.Services.Models.ObjectsLinks.ALL("", 1, 25)));
+            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ObjectsLinks.ALL("", 1, 25)));
         }
         public static async Task<List<ObjectsLinks>> ObjectsLinks(int ID)
         {
-            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.GetSqlData(ErpWeb.Services.Models.ObjectsLinks.const_ObjectsLinks + ID.ToString(CultureInfo.InvariantCulture)));
+            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ObjectsLinks.const_ObjectsLinks + ID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<ObjectsLinks>> ObjectsLinks(string t_DashboardProceduresFK, string t_ObjectsFK)
         {
@@ -24,11 +24,11 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("مقدار DashboardProceduresFK نامعتبر است");
             if (t_ObjectsFK.ToLower() != "null" && !int.TryParse(t_ObjectsFK, out parsed))
                 throw new System.Exception("مقدار ObjectsFK نامعتبر است");
-            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.GetSqlData(ErpWeb.Services.Models.ObjectsLinks.const_ObjectsLinks + "WHERE DashboardProceduresFK=" + t_DashboardProceduresFK + " AND ObjectsFK=" + t_ObjectsFK));
+            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ObjectsLinks.const_ObjectsLinks + "WHERE DashboardProceduresFK=" + t_DashboardProceduresFK + " AND ObjectsFK=" + t_ObjectsFK));
         }
         public static async Task<List<ObjectsLinks>> ObjectsLinks(string Search, int PageNumber, int RowsOfPage)
         {
-            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.GetSqlData(ErpWeb.Services.Models.ObjectsLinks.ALL(Search, PageNumber, RowsOfPage)));
+            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ObjectsLinks.ALL(Search, PageNumber, RowsOfPage)));
         }
         #endregion HTTPGet
         

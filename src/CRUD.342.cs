@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(thisRecord, Utils.CrudAction.Create);
 			string columns = "", paramValueList = "", paramName = "", values = "", colValueList = "";
 			
-				paramName = Utils.valNull(thisRecord.AdmissionApplicationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), shortString: true);
+				paramName = Utils.valNull(thisRecord.AdmissionApplicationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 				paramValueList += ", @AdmissionApplicationFK=" + paramName;
 				values += ", " + paramName;
 				columns += ", [AdmissionApplicationFK]";
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 				columns += ", [Filename]";
 				colValueList += ", [Filename]=@" + paramName;
 			
-				paramName = Utils.valNull(thisRecord.FileSize.ToString(), shortString: true);
+				paramName = Utils.valNull(thisRecord.FileSize.ToString(), true);
 				values += ", " + paramName;
 				columns += ", [FileSize]";
 				colValueList += ", [FileSize]=@" + paramName;
@@ -63,12 +63,12 @@ namespace ErpWeb.Services.Models
 				columns += ", [Notes]";
 				colValueList += ", [Notes]=@" + paramName;
 			
-				paramName = Utils.valNull(thisRecord.AttachmentType.ToString(), shortString: true);
+				paramName = Utils.valNull(thisRecord.AttachmentType.ToString(), true);
 				values += ", " + paramName;
 				columns += ", [AttachmentType]";
 				colValueList += ", [AttachmentType]=@" + paramName;
 			
-				paramName = Utils.valNull(thisRecord.CreatedBy.ToString(), shortString: true);
+				paramName = Utils.valNull(thisRecord.CreatedBy.ToString(), true);
 				values += ", " + paramName;
 				columns += ", [CreatedBy]";
 				colValueList += ", [CreatedBy]=@" + paramName;
@@ -104,16 +104,16 @@ namespace ErpWeb.Services.Models
 			string setClause = "", values = "", paramValue = "", currentValue = "";
 
 			AdmissionApplicationAttachment currentRecord = await ValidateExistingData(thisRecord);
-			paramValue = Utils.valNull(thisRecord.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), shortString: true);
+			paramValue = Utils.valNull(thisRecord.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			values += ", @EntryID=" + paramValue;
-			paramValue = Utils.valNull(thisRecord.AdmissionApplicationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), shortString: true);
-			currentValue = Utils.valNull(currentRecord.AdmissionApplicationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), shortString: true);
+			paramValue = Utils.valNull(thisRecord.AdmissionApplicationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+			currentValue = Utils.valNull(currentRecord.AdmissionApplicationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 				if (paramValue != currentValue) setClause += ", [AdmissionApplicationFK]=@" + paramValue;
 			paramValue = Utils.valNull(thisRecord.Filename);
 			currentValue = Utils.valNull(currentRecord.Filename);
 				if (paramValue != currentValue) setClause += ", [Filename]=@" + paramValue;
-			paramValue = Utils.valNull(thisRecord.FileSize.ToString(), shortString: true);
-			currentValue = Utils.valNull(currentRecord.FileSize.ToString(), shortString: true);
+			paramValue = Utils.valNull(thisRecord.FileSize.ToString(), true);
+			currentValue = Utils.valNull(currentRecord.FileSize.ToString(), true);
 				if (paramValue != currentValue) setClause += ", [FileSize]=@" + paramValue;
 			paramValue = Utils.valNull(thisRecord.MimeType);
 			currentValue = Utils.valNull(currentRecord.MimeType);
@@ -121,17 +121,17 @@ namespace ErpWeb.Services.Models
 			paramValue = Utils.valNull(thisRecord.Notes);
 			currentValue = Utils.valNull(currentRecord.Notes);
 				if (paramValue != currentValue) setClause += ", [Notes]=@" + paramValue;
-			paramValue = Utils.valNull(thisRecord.AttachmentType.ToString(), shortString: true);
-			currentValue = Utils.valNull(currentRecord.AttachmentType.ToString(), shortString: true);
+			paramValue = Utils.valNull(thisRecord.AttachmentType.ToString(), true);
+			currentValue = Utils.valNull(currentRecord.AttachmentType.ToString(), true);
 				if (paramValue != currentValue) setClause += ", [AttachmentType]=@" + paramValue;
-			paramValue = Utils.valNull(thisRecord.UpdatedBy.ToString(), shortString: true);
-			currentValue = Utils.valNull(currentRecord.UpdatedBy.ToString(), shortString: true);
+			paramValue = Utils.valNull(thisRecord.UpdatedBy.ToString(), true);
+			currentValue = Utils.valNull(currentRecord.UpdatedBy.ToString(), true);
 				if (paramValue != currentValue) setClause += ", [UpdatedBy]=@" + paramValue;
 			paramValue = Utils.valNull(Utils.ToDateString(thisRecord.UpdatedOn));
 			currentValue = Utils.valNull(Utils.ToDateString(currentRecord.UpdatedOn));
 				if (paramValue != currentValue) setClause += ", [UpdatedOn]=@" + paramValue;
-			paramValue = Utils.valNull(thisRecord.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), shortString: true);
-			currentValue = Utils.valNull(currentRecord.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), shortString: true);
+			paramValue = Utils.valNull(thisRecord.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+			currentValue = Utils.valNull(currentRecord.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 				if (paramValue != currentValue) setClause += ", [IsDeleted]=@" + paramValue;
 			if (setClause == "") return null;
 			

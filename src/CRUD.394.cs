@@ -24,13 +24,13 @@ namespace ErpWeb.Services.Models
                 throw new Exception("date is not valid.");
             }
 
-            var reader = await Utils.UDT("VehicleRoadWorthiness_GET " + id + ",'" + dt);
+            var reader = await Utils.V("VehicleRoadWorthiness_GET " + id + ",'" + dt);
             return DTO.VehicleRoadWorthiness(reader);
         } //End of GetData
 
         public static async Task<List<VehicleRoadWorthiness>> GetData(string id, int StartIndex, int EndIndex)
         {
-            var reader = await Utils.UDT(
+            var reader = await Utils.V(
                 Models.VehicleRoadWorthiness.ALL(id, StartIndex, EndIndex)
             );
             return DTO.VehicleRoadWorthiness(reader);
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleRoadWorthiness>> GetData(string id, string SortColumn, int SortOrder, int StartIndex, int EndIndex)
         {
-            var reader = await Utils.UDT(
+            var reader = await Utils.V(
                 Models.VehicleRoadWorthiness.ALL(id, StartIndex, EndIndex) + 
                 " ORDER BY " + SortColumn + 
                 " " + SortOrder.ToString(CultureInfo.InvariantCulture)
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleRoadWorthiness>> GetData(string id, int StartIndex, int EndIndex, string SortColumn)
         {
-            var reader = await Utils.UDT(
+            var reader = await Utils.V(
                 Models.VehicleRoadWorthiness.ALL(id, StartIndex, EndIndex) + SortColumn
             );
             return DTO.VehicleRoadWorthiness(reader);

@@ -12,6 +12,9 @@ namespace ErpWeb.Services.Models
     {
 
         #region Mru
+        // The table that Update and DeleteMru write (Mru._TableName).
+        private const string productUpdateOrderLearning = "tbMru";
+
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Design", "CA1031:Do not catch general exception types", Justification = "Needs To catch allexceptions, and throw them up Stream")]
         //Update (Put)
         public static async Task<List<Mru>> Update(Mru md)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             configx = uc.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(configx)) configx = OTWB.B(1525);
             strWhere += OTWB.B(1492638) + configx;
-            return await ExecuteDeleteAsync(OTWB.B(1526226), strWhere.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            return await M(OTWB.B(1526226), strWhere.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
         }
 
         public static async Task<CourierCustomerLogin> Update(CourierCustomerLogin uc)
@@ -48,39 +48,39 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierCustomerLogin>> Gets()
         {
-            SqlDataReader sdr = await ExecuteReaderAsync(ErpWeb.Services.Models.CourierCustomerLogin.ALL("", 1, 25));
+            SqlDataReader sdr = await V(ErpWeb.Services.Models.CourierCustomerLogin.ALL("", 1, 25));
             return DTO.CourierCustomerLogin(sdr);
         }
 
         public static async Task<List<CourierCustomerLogin>> Gets(int id)
         {
-            SqlDataReader sdr = await ExecuteReaderAsync(OTWB.B(1526279) + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await V(OTWB.B(1526279) + id.ToString(CultureInfo.InvariantCulture));
             return DTO.CourierCustomerLogin(sdr);
         }
 
         public static async Task<List<CourierCustomerLogin>> GetsForAddEdit(string entryid)
         {
             if (entryid.ToLower() != OTWB.B(1525) && !int.TryParse(entryid, out int entryIDx)) throw new Exception(OTWB.B(1524944));
-            SqlDataReader sdr = await ExecuteReaderAsync(OTWB.B(1526406) + entryid);
+            SqlDataReader sdr = await V(OTWB.B(1526406) + entryid);
             return DTO.CourierCustomerLogin(sdr);
         }
 
         public static async Task<List<CourierCustomerLogin>> GetsPagedFilteredSorted(string filter, int pages, int records)
         {
-            SqlDataReader sdr = await ExecuteReaderAsync(ErpWeb.Services.Models.CourierCustomerLogin.ALL(filter, pages, records));
+            SqlDataReader sdr = await V(ErpWeb.Services.Models.CourierCustomerLogin.ALL(filter, pages, records));
             return DTO.CourierCustomerLogin(sdr);
         }
 
 
         public static async Task<List<CourierCustomerLogin>> GetsForUserFiltered(string filter, string userID, int limit, int pages, int records)
         {
-            SqlDataReader sdr = await ExecuteReaderAsync(ErpWeb.Services.Models.CourierCustomerLogin.ALL(filter, pages, records) + OTWB.B(1493668) + userID + OTWB.B(1493675) + limit.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await V(ErpWeb.Services.Models.CourierCustomerLogin.ALL(filter, pages, records) + OTWB.B(1493668) + userID + OTWB.B(1493675) + limit.ToString(CultureInfo.InvariantCulture));
             return DTO.CourierCustomerLogin(sdr);
         }
 
         public static async Task<List<CourierCustomerLogin>> GetsPagedFilteredSorted(string filter, int pages, int records, string sort)
         {
-            SqlDataReader sdr = await ExecuteReaderAsync(ErpWeb.Services.Models.CourierCustomerLogin.ALL(filter, pages, records) + sort);
+            SqlDataReader sdr = await V(ErpWeb.Services.Models.CourierCustomerLogin.ALL(filter, pages, records) + sort);
             return DTO.CourierCustomerLogin(sdr);
         }
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             lockValues += OTWB.B(2226) + lock_SysRowVersion;lockValuesx += OTWB.B(1492493);
             lockUpdates += OTWB.B(1492516) + lock_SysRowVersion;
 
-            SqlDataReader sdr = await ExecuteUpsertAsync(OTWB.B(1526554), lockValuesx.Substring(2), lockValues.Substring(2), lockUpdates.Substring(2), lockInfo.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            SqlDataReader sdr = await I(OTWB.B(1526554), lockValuesx.Substring(2), lockValues.Substring(2), lockUpdates.Substring(2), lockInfo.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return DTO.CourierEmail(sdr);
         }
 

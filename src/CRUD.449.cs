@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(int EntryID)
         {
-            SqlDataReader dr = await Utils.V(Models.TaxClearanceProcessingException.ONE(EntryID));
+            SqlDataReader dr = await Utils.V("SELECT * FROM tbTaxClearanceProcessingException WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
             return DTO.TaxClearanceProcessingException(dr);
         }
 

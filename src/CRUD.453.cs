@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<VerificationPin>> GetVerificationPins(int nEmpId, byte nEmpAdminRights)
         {            
-            SqlDataReader dr = await RunSpAsync(OTWB.B(1807844) + nEmpId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(OTWB.B(1807844) + nEmpId.ToString(CultureInfo.InvariantCulture));
             
             List<VerificationPin> t = DTO.VerificationPin(dr);
 
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             if (nCustomerFKend.ToLower() != OTWB.B(1525) && !int.TryParse(nCustomerFKend, out n))
                 throw new Exception(OTWB.B(1806281));
 
-            SqlDataReader dr = await RunSpAsync(OTWB.B(1807915) + nCustomerFKstart + OTWB.B(1805852) + nCustomerFKend);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(OTWB.B(1807915) + nCustomerFKstart + OTWB.B(1805852) + nCustomerFKend);
 
             List<VerificationPin> t = DTO.VerificationPin(dr);
 
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<VerificationPin>> GetVerificationPins(string nWhere, int nEmpId, int nEmpAdminRights)
         {
-            SqlDataReader dr = await RunSpAsync(Models.VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights));
             
             List<VerificationPin> t = DTO.VerificationPin(dr);
 
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<VerificationPin>> GetVerificationPins(string nWhere, int nEmpId, int nEmpAdminRights, string nExtraWhere)
         {
-            SqlDataReader dr = await RunSpAsync(Models.VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights) + nExtraWhere);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights) + nExtraWhere);
             
             List<VerificationPin> t = DTO.VerificationPin(dr);
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             if (nPinCount == null || (nPinCount.ToLower() != OTWB.B(1525) && !long.TryParse(nPinCount, NumberStyles.Integer, CultureInfo.InvariantCulture, out _)))
                 throw new ArgumentOutOfRangeException(nameof(nPinCount));
-            SqlDataReader dr = await RunSpAsync(Models.VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights) + OTWB.B(1493668) + nPinCount + OTWB.B(1493675) + nCustomerFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.VerificationPin.ALL(nWhere, nEmpId, nEmpAdminRights) + OTWB.B(1493668) + nPinCount + OTWB.B(1493675) + nCustomerFK.ToString(CultureInfo.InvariantCulture));
             
             List<VerificationPin> t = DTO.VerificationPin(dr);
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             wc += OTWB.B(1492493);
             sets += OTWB.B(1492516) + val;
 
-            SqlDataReader dr = await RunSpAsync(OTWB.B(1808086)
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I(OTWB.B(1808086)
                     , wc  .Substring(2)
                     , wcNULL.Substring(2)
                     , sets.Substring(2)
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
             if (wc == "")
                 return default;
 
-            SqlDataReader dr = await RunSpAsync(OTWB.B(1808086)
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K(OTWB.B(1808086)
                     , wc  .Substring(2)
                     , what.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621))
                     );
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
                 val = OTWB.B(1525);
             wc += OTWB.B(1492638) + val;
 
-            int ret = await ExecNonQueryAsync(OTWB.B(1808086)
+            int ret = await ErpWeb.Services.MyCode.Utils.M(OTWB.B(1808086)
                     , wc.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621))
                     );
             return ret;

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             extraColumnValues = "";
             columnList = "";
 
-            _old = await GetExistingAsync(task);
+            _old = await makeOldRecordForUpdate(task);
 
             _typeValue = Utils.valNull(task.EntryID.ToString(CultureInfo.InvariantCulture), true);
             extraColumnValues += " AND EntryID = " + _typeValue;
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 
             extraColumnValues = "";
 
-            _old = await GetExistingAsync(task);
+            _old = await makeOldRecordForUpdate(task);
 
             entryId = task.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId))

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<AddressLocationLease>>AddressLocationLease(string EntryID,int PageNo=1,int PageSize=25)
 		{
-			SqlDataReader dr = await Utils.V(Models.AddressLocationLease.ALL("", PageNo: PageNo, PageSize: PageSize));
+			SqlDataReader dr = await Utils.V(Models.AddressLocationLease.ALL("", PageNo, PageSize));
 			return DTO.AddressLocationLease(dr);
 		}
 

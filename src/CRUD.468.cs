@@ -11,13 +11,13 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingAction()
         {
-            var DR = await Utils.V(ErpWeb.Services.Models.TalviniaApplicationProcessingAction.ALL(Conditions: "", PageNo: 1, PageSize: 25));
+            var DR = await Utils.V(ErpWeb.Services.Models.TalviniaApplicationProcessingAction.ALL("", 1, 25));
             return DTO.TalviniaApplicationProcessingAction(DR);
         }
 
         public static async Task<List<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingAction(Int32 EntryID)
         {
-            var DR = await Utils.V(SQL: $"SELECT LanguageEntryID, EntryID, LanguageFK, SysLogTable, SysLogActionFK, SysRowID, SysFirmFK, SysRowVersion, Guid, InsertedBy, InsertedOn, UpdatedBy, UpdatedOn, IsDeleted, DeletedBy, DeletedOn, ML, ProcessingActionFK, ParentFK, ActionBy, ActionRequired, ExpectedDuration, DurationUnit, SortOrder, IsRequired FROM {nameof(TalviniaApplicationProcessingAction)} WHERE EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var DR = await Utils.V($"SELECT LanguageEntryID, EntryID, LanguageFK, SysLogTable, SysLogActionFK, SysRowID, SysFirmFK, SysRowVersion, Guid, InsertedBy, InsertedOn, UpdatedBy, UpdatedOn, IsDeleted, DeletedBy, DeletedOn, ML, ProcessingActionFK, ParentFK, ActionBy, ActionRequired, ExpectedDuration, DurationUnit, SortOrder, IsRequired FROM {nameof(TalviniaApplicationProcessingAction)} WHERE EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TalviniaApplicationProcessingAction(DR);
         }
 
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Action By");
             }
-            var DR = await Utils.V(SQL: $"SELECT LanguageEntryID, EntryID, LanguageFK, SysLogTable, SysLogActionFK, SysRowID, SysFirmFK, SysRowVersion, Guid, InsertedBy, InsertedOn, UpdatedBy, UpdatedOn, IsDeleted, DeletedBy, DeletedOn, ML, ProcessingActionFK, ParentFK, ActionBy, ActionRequired, ExpectedDuration, DurationUnit, SortOrder, IsRequired FROM {nameof(TalviniaApplicationProcessingAction)} WHERE ProcessingActionFK=" + ProcessingActionFK + " AND ParentFK=" + ParentFK + " AND ActionBy=" + ActionBy);
+            var DR = await Utils.V($"SELECT LanguageEntryID, EntryID, LanguageFK, SysLogTable, SysLogActionFK, SysRowID, SysFirmFK, SysRowVersion, Guid, InsertedBy, InsertedOn, UpdatedBy, UpdatedOn, IsDeleted, DeletedBy, DeletedOn, ML, ProcessingActionFK, ParentFK, ActionBy, ActionRequired, ExpectedDuration, DurationUnit, SortOrder, IsRequired FROM {nameof(TalviniaApplicationProcessingAction)} WHERE ProcessingActionFK=" + ProcessingActionFK + " AND ParentFK=" + ParentFK + " AND ActionBy=" + ActionBy);
             return DTO.TalviniaApplicationProcessingAction(DR);
         }
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             {
                 return null; // Nothing to update
             }
-            var DR = await Utils.K(SQL: nameof(TalviniaApplicationProcessingAction), Params: Params.Substring(2), Data: Data.Substring(5).Replace(" WHERE ", " /*WHERE*/ "));
+            var DR = await Utils.K(nameof(TalviniaApplicationProcessingAction), Params.Substring(2), Data.Substring(5).Replace(" WHERE ", " /*WHERE*/ "));
             return DTO.TalviniaApplicationProcessingAction(DR);
         }
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             Params = X.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Params)) Params = "null";
             Data += $" AND {nameof(X.EntryID)}=" + Params;
-            return await Utils.M(SQL: nameof(TalviniaApplicationProcessingAction), Params: Data.Substring(5).Replace(" WHERE ", " /*WHERE*/ "));
+            return await Utils.M(nameof(TalviniaApplicationProcessingAction), Data.Substring(5).Replace(" WHERE ", " /*WHERE*/ "));
         }
     }
 }

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     var dataTable = await MyCode.Utils.GetDTAsync("PERMISSION_CHECK_START" + entry.UpdatedBy.Value.ToString() + ", " + entry_current.CreatedBy.Value.ToString() + "PERMISSION_CHECK_END"
-                                                                      , false, fValues: "", fNames: "");
+                                                                      , false, "", "");
                     if (dataTable == null || dataTable.Rows.Count == 0 || (dataTable.Rows[0][0].ToString() == "0"))
                     {
                         throw new Exception("You are not authorised to edit an entry created by another user.");

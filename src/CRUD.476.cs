@@ -58,9 +58,9 @@ namespace ErpWeb.Services.Models
         public async static Task<BillDetailsDiscount> BillDetailsDiscount(BillDetailsDiscount C)
         {
             var FromDB = await BillDetailsDiscount(C.EntryID);
-            if (FromDB == null || FromDB.Count != 1) throw new Exception(Utils.ExceptionsHandler.GetRecordErrorMsg);
+            if (FromDB == null || FromDB.Count != 1) throw new Exception(Utils.MsgUpdateCheckError);
             var discountDynamic = FromDB[0];
-            if (!(discountDynamic.SysRowVersion == C.SysRowVersion)) throw new Exception(Utils.ExceptionsHandler.SysRowVesionErrMsg);
+            if (!(discountDynamic.SysRowVersion == C.SysRowVersion)) throw new Exception(Utils.MsgDBVersionConflict);
             if (C.UpdatedBy != null && discountDynamic.CreatedBy != null && C.UpdatedBy != discountDynamic.CreatedBy)
             {
                 var DynamicActions = await DTO.Config("where Name='DynamicActions' and tVal like '%@Entity_" + C.UpdatedBy.Value.ToString() + ";%'");
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                         var ReportingToEntityFK = await Utils.GetDTAsync(@"select isnull((SELECT top 1 EntryType_1 FROM   UserData as UsrD 
   WHERE  (UsrD.EntryID in (" + C.UpdatedBy.Value.ToString() + ", " + discountDynamic.CreatedBy.Value.ToString() + @")) AND  (UsrD.IsActive = 1) AND  (UsrD.IsDeleted = 0) AND EntityFK=529 and  
  (UsrD.DateFrom <= GETDATE()) AND  ((UsrD.DateTo IS NULL) OR (UsrD.DateTo > GETDATE())) AND (UsrD.SysOrgUnitFK IS NULL)),-1)", false, "", "");
-                        if (ReportingToEntityFK == null || ReportingToEntityFK.Rows.Count == 0 || ReportingToEntityFK.Rows[0][0].ToString() == "-1") throw new Exception(Utils.ExceptionsHandler.YouCanEditOnlyYourRecordses);
+                        if (ReportingToEntityFK == null || ReportingToEntityFK.Rows.Count == 0 || ReportingToEntityFK.Rows[0][0].ToString() == "-1") throw new Exception(Msgs.NoRightToEditOthersRecord);
                         ReportingToEntityFK = null;
                     }
                     usr = null;

@@ -19,13 +19,13 @@ namespace ErpWeb.Services.Models
         //EmployeeGroup
         public static async Task<List<EmployeeGroup>> EmployeeGroup()
         {
-            var _DR = await ErpWeb.Services.MyCode.Utils.GetExecAsync(ErpWeb.Services.Models.EmployeeGroup.ALL(
+            var _DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.EmployeeGroup.ALL(
             "", 1, 25));
             return DTO.EmployeeGroup(_DR); ;
         }
         public static async Task<List<EmployeeGroup>> EmployeeGroup(int ID)
         {
-            var _DR = await ErpWeb.Services.MyCode.Utils.GetExecAsync(
+            var _DR = await ErpWeb.Services.MyCode.Utils.V(
                 global::A.OTWB.B(1832148) + ID.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeGroup(_DR); ;
         }
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
             var pstrSql = "";
             pstrSql = pstrSql + pstrEntryIDs;
-            var _res = await ErpWeb.Services.MyCode.Utils.ExecNonQry(global::A.OTWB.B(1832109),
+            var _res = await ErpWeb.Services.MyCode.Utils.M(global::A.OTWB.B(1832109),
                 pstrSql.Substring(5).Replace(" AND ", ","));
             return _res;
         }
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             pstrColumnNames = pstrColumnNames + global::A.OTWB.B(1832078) + _val;
             pstrColNamesOnly = pstrColNamesOnly + ",UserdataFK";
             pstrValues = pstrValues + global::A.OTWB.B(2226) + _val;
-            var _DR = await ErpWeb.Services.MyCode.Utils.Exec(global::A.OTWB.B(1832109),
+            var _DR = await ErpWeb.Services.MyCode.Utils.I(global::A.OTWB.B(1832109),
                 pstrColNamesOnly.Substring(2), pstrValues.Substring(2), pstrColumnNames.Substring(2),
                 pstrWhere.Substring(5).Replace(" AND ", ","));
             return DTO.EmployeeGroup(_DR); ;
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var _DR = await ErpWeb.Services.MyCode.Utils.GetExecAsync(global::A.OTWB.B(1832109),
+            var _DR = await ErpWeb.Services.MyCode.Utils.K(global::A.OTWB.B(1832109),
         pstrValues.Substring(2), pstrEntryIDs.Substring(5)
         .Replace(" AND ", ","));
             return DTO.EmployeeGroup(_DR); ;

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 				#region Variables
 				B = "";
 				E = "";
-				I = await ReadOne(A);
+				I = await GetOriginal(A);
 				J = I; I = null;
 				E = A.EntryID.ToString(CultureInfo.InvariantCulture);
 				if (string.IsNullOrEmpty(E)) E = "null";
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 				E = "";
 				C = "";
 				F = "";
-				I = await ReadOne(A);
+				I = await GetOriginal(A);
 				J = I; I = null;
 				C = valNull(A.EntryID.ToString(CultureInfo.InvariantCulture), true);
 				E += ",EntryID=" + C;

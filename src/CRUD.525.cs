@@ -104,20 +104,20 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(param1)) { param1 = "0"; }
             param += @"," + param1;
             
-            int iR = await AGiDML("DuplicatedCorporate",
+            int iR = await M("DuplicatedCorporate",
                     param.Substring(5).Replace("NULL", "null"));
             return iR;
         }
 
         public async static Task<List<DuplicatedCorporate>> DuplicatedCorporate()
         {
-            SqlDataReader dr = await AGDGDR(Models.DuplicatedCorporate.ALL("", 1, 25));
+            SqlDataReader dr = await V(Models.DuplicatedCorporate.ALL("", 1, 25));
             return DTO.DuplicatedCorporate(dr);
         }
 
         public async static Task<List<DuplicatedCorporate>> DuplicatedCorporate(int EntryID)
         {
-            SqlDataReader dr = await AGDGDR("WHERE IsDeleted='false' AND EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await V("WHERE IsDeleted='false' AND EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.DuplicatedCorporate(dr);
         }
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<DuplicatedCorporate>> DuplicatedCorporate(string BranchNo, int PageNo, int PageSize)
         {
-            SqlDataReader dr = await AGDGDR(Models.DuplicatedCorporate.ALL(BranchNo, PageNo, PageSize));
+            SqlDataReader dr = await V(Models.DuplicatedCorporate.ALL(BranchNo, PageNo, PageSize));
             return DTO.DuplicatedCorporate(dr);
         }
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Session is not valid.");
             if (whereSession.ToLower() != "0" && !int.TryParse(whereSession, out number))
                 throw new Exception("Session filter is not valid.");
-            SqlDataReader dr = await AGDGDR("WHERE IsDeleted='false' AND SessionFK=" + Session + " AND CreatedBy=" + whereSession);
+            SqlDataReader dr = await V("WHERE IsDeleted='false' AND SessionFK=" + Session + " AND CreatedBy=" + whereSession);
             return DTO.DuplicatedCorporate(dr);
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<DuplicatedCorporate>> DuplicatedCorporate(string BranchNo, string whereObjID, int EntryID, int PageNo, int PageSize)
         {
-            SqlDataReader dr = await AGDGDR((Models.DuplicatedCorporate.ALL(BranchNo, PageNo, PageSize) + " " + whereObjID + " AND EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader dr = await V((Models.DuplicatedCorporate.ALL(BranchNo, PageNo, PageSize) + " " + whereObjID + " AND EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
             return DTO.DuplicatedCorporate(dr);
         }
 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<DuplicatedCorporate>> DuplicatedCorporate(string BranchNo, int PageNo, int PageSize, string whereObjID)
         {
-            SqlDataReader dr = await AGDGDR((Models.DuplicatedCorporate.ALL(BranchNo, PageNo, PageSize) + whereObjID));
+            SqlDataReader dr = await V((Models.DuplicatedCorporate.ALL(BranchNo, PageNo, PageSize) + whereObjID));
             return DTO.DuplicatedCorporate(dr);
         }
     }

@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             fieldsName = "";
             fieldsValues = "";
 
-            VesselCrewCertificationAttachmentType OldVesselCrewCertificationAttachmentType = await CRUD.CheckVesselCrewCertificationAttachmentType(VesselCrewCertificationAttachmentType);
+            VesselCrewCertificationAttachmentType OldVesselCrewCertificationAttachmentType = await CRUD.CheckBeforeChange(VesselCrewCertificationAttachmentType);
             
 
             fieldsName = ErpWeb.Services.MyCode.Utils.valNull(VesselCrewCertificationAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);

@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<int> FsPosDelete(FsPos Obj)
         {
-            await BusinessLogic.BeforeDeletePos(Obj);
+            await BusinessLogic.ValidateBeforePost(Obj, MyCode.Utils.CrudAction.Delete);
             var criteria = string.Empty;
             var changes = string.Empty;
             var current = await FsPos_APIPut(Obj);
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             changes += $", [IsDeleted]:1";
 
             using (var reader = await K("PosDelete", changes.Substring(2), criteria.Substring(5).Replace("[#LineFeed#]", "\r\n")))
-                return DTO.FsPos(reader)[0].SysRowVersion;
+                return (int)DTO.FsPos(reader)[0].SysRowVersion;
         }
     }
 }

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<StaffIssueProgressAttachment>> StaffIssueProgressAttachmentUPDATE(StaffIssueProgressAttachment _DBStaffIssueProgressAttachment)
 		{
 			await BusinessLogic.ValidateBeforePost(_DBStaffIssueProgressAttachment, Utils.CrudAction.Edit);
-			StaffIssueProgressAttachment staffIssueProgressAttachment = await GetStaffIssueProgressAttachmentByPK(_DBStaffIssueProgressAttachment);
+			StaffIssueProgressAttachment staffIssueProgressAttachment = await StaffIssueProgressAttachmentCHECK(_DBStaffIssueProgressAttachment);
 			StaffIssueProgressAttachment _OLD = staffIssueProgressAttachment;
 			staffIssueProgressAttachment = null;
 			string text = "";
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<int> StaffIssueProgressAttachmentDELETE(StaffIssueProgressAttachment _DBStaffIssueProgressAttachment)
 		{
 			await BusinessLogic.ValidateBeforePost(_DBStaffIssueProgressAttachment, Utils.CrudAction.Delete);
-			StaffIssueProgressAttachment staffIssueProgressAttachment = await GetStaffIssueProgressAttachmentByPK(_DBStaffIssueProgressAttachment);
+			StaffIssueProgressAttachment staffIssueProgressAttachment = await StaffIssueProgressAttachmentCHECK(_DBStaffIssueProgressAttachment);
 			StaffIssueProgressAttachment _OLD = staffIssueProgressAttachment;
 			staffIssueProgressAttachment = null;
 			string text = "";

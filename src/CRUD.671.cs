@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(O, Utils.CrudAction.Edit);
             string sqlFields = "", sqlWhere = "", sqlValue = "", Values = "";
 
-            PaymentGateway oldPaymentGateway = await PaymentGateway(O);
+            PaymentGateway oldPaymentGateway = await doConfirmPaymentGateway(O);
 
             sqlValue = Utils.valNull(O.EntryID.ToString(CultureInfo.InvariantCulture), true); sqlWhere = sqlWhere + global::A.OTWB.B(1492638) + sqlValue;
             sqlValue = Utils.valNull(O.PaymentGatewayName); Values = Utils.valNull(oldPaymentGateway.PaymentGatewayName);
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(O, Utils.CrudAction.Delete);
             string sqlFields = "", Values = "";
-            PaymentGateway oldPaymentGateway = await PaymentGateway(O);
+            PaymentGateway oldPaymentGateway = await doConfirmPaymentGateway(O);
             Values = O.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Values)) Values = global::A.OTWB.B(1525);
             sqlFields = sqlFields + global::A.OTWB.B(1492638) + Values;

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             return PaymentGatewayList;
         }
 
-        public async Task<List<PaymentGateway>> getApiById(int id)   // associate values from a database object.
+        public static async Task<List<PaymentGateway>> getApiById(int id)   // associate values from a database object.
         {
             SqlDataReader rs=await Utils.V("EXEC [dbo].[usp_tblPaymentGateway_SelectById] "+id.ToString(CultureInfo.InvariantCulture));
             List<PaymentGateway> PaymentGatewayList=DTO.PaymentGateway(rs);

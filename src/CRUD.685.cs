@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (v1 != v2) w += ",CurrencyFK=" + v1;
 
             if (w == "") return null;
-            var reader = await QueryDBAsync("core.PropertyOwnershipChange_EDIT", w.Substring(2), n.Substring(5).Replace(",", ", "));
+            var reader = await ErpWeb.Services.MyCode.Utils.K("core.PropertyOwnershipChange_EDIT", w.Substring(2), n.Substring(5).Replace(",", ", "));
             return DTO.PropertyOwnershipChange(reader);
         }
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(n)) n = "null";
             w += ",EntryID=" + n;
 
-            var reader = await ExecSPAsync("core.PropertyOwnershipChange_EDIT", w.Substring(5).Replace(",", ", "));
+            var reader = await ErpWeb.Services.MyCode.Utils.M("core.PropertyOwnershipChange_EDIT", w.Substring(5).Replace(",", ", "));
             return reader;
         }
 
@@ -124,14 +124,14 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PropertyOwnershipChange>> PropertyOwnershipChange()
         {
-            var reader = await QueryDBAsync(ErpWeb.Services.Models.PropertyOwnershipChange.ALL("", 1, 25));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChange.ALL("", 1, 25));
 
             return DTO.PropertyOwnershipChange(reader);
         }
 
         public async static Task<List<PropertyOwnershipChange>> PropertyOwnershipChange(int entryID=0)
         {
-            var reader = await QueryDBAsync("EXEC core.PropertyOwnershipChange_GET " + entryID.ToString(CultureInfo.InvariantCulture));
+            var reader = await ErpWeb.Services.MyCode.Utils.V("EXEC core.PropertyOwnershipChange_GET " + entryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.PropertyOwnershipChange(reader);
         }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             if (Applicant.ToLower() != "null" && !int.TryParse(Applicant, out  intTest))
                 throw new Exception("Applicant required for filtering.");
 
-            var reader = await QueryDBAsync("EXEC core.PropertyOwnershipChange_ALL " + PropertyFK + "," + TransferDate + "," +
+            var reader = await ErpWeb.Services.MyCode.Utils.V("EXEC core.PropertyOwnershipChange_ALL " + PropertyFK + "," + TransferDate + "," +
                 Applicant);
 
             return DTO.PropertyOwnershipChange(reader);
@@ -154,14 +154,14 @@ namespace ErpWeb.Services.Models
         public async static Task<List<PropertyOwnershipChange>> PropertyOwnershipChange(string PropertyFK = "", int Offset = 0, int Take = 100)
         {
             var query = ErpWeb.Services.Models.PropertyOwnershipChange.ALL(PropertyFK,Offset,Take);
-            var reader = await QueryDBAsync(query);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(query);
 
             return DTO.PropertyOwnershipChange(reader);
         }
 
         public async static Task<List<PropertyOwnershipChange>> PropertyOwnershipChange(string PropertyFK, string lockObjects, int RowIdentifier, int Offset = 0, int Take = 100)
         {
-            var reader = await QueryDBAsync(ErpWeb.Services.Models.PropertyOwnershipChange.ALL(PropertyFK, Offset, Take) + ",'" + (lockObjects ?? "").Replace("'", "''") + "', @RowIdentifier=" + RowIdentifier.ToString(CultureInfo.InvariantCulture));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChange.ALL(PropertyFK, Offset, Take) + ",'" + (lockObjects ?? "").Replace("'", "''") + "', @RowIdentifier=" + RowIdentifier.ToString(CultureInfo.InvariantCulture));
 
             return DTO.PropertyOwnershipChange(reader);
         }

@@ -62,11 +62,11 @@ namespace ErpWeb.Services.Models
             Updt += ", PropertyOwnershipChangeAttachmentTypeName = " + tmpVal;
             Cols += ", [Name]";
             Ents += " AND [Name]=" + tmpVal;
-            tmpVal = Utils.valNull(Obj.IsRequired.ToString(CultureInfo.InvariantCulture), defStringNull: true);
+            tmpVal = Utils.valNull(Obj.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             Updt += ", [IsRequired] = " + tmpVal;
             Cols += ", IsRequired";
             Vals += ", " + tmpVal;
-            tmpVal = Utils.valNull(Obj.CreatedBy.ToString(), defStringNull: true);
+            tmpVal = Utils.valNull(Obj.CreatedBy.ToString(), true);
             Updt += ", CreatedBy = " + tmpVal;
             Cols += ", CreatedBy";
             Vals += ", " + tmpVal;
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             PropertyOwnershipChangeAttachmentType propertyOwnershipChangeAttachmentType = await GetPropertyOwnershipChangeAttachmentType(Obj);
             PropertyOwnershipChangeAttachmentType tmpGRG = propertyOwnershipChangeAttachmentType;
             propertyOwnershipChangeAttachmentType = null;
-            Cols += " AND [EntryID]=" + Utils.valNull(Obj.EntryID.ToString(CultureInfo.InvariantCulture), defStringNull: true);
+            Cols += " AND [EntryID]=" + Utils.valNull(Obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             string tmpVal2 = Utils.valNull(Obj.PropertyOwnershipChangeAttachmentTypeName);
             string tmpVal = Utils.valNull(tmpGRG.PropertyOwnershipChangeAttachmentTypeName);
             if (tmpVal2 != tmpVal)
@@ -105,15 +105,15 @@ namespace ErpWeb.Services.Models
                 Updt = Updt + ", PropertyOwnershipChangeAttachmentTypeName = " + tmpVal2;
             }
 
-            tmpVal2 = Utils.valNull(Obj.IsRequired.ToString(CultureInfo.InvariantCulture), defStringNull: true);
-            tmpVal = Utils.valNull(tmpGRG.IsRequired.ToString(CultureInfo.InvariantCulture), defStringNull: true);
+            tmpVal2 = Utils.valNull(Obj.IsRequired.ToString(CultureInfo.InvariantCulture), true);
+            tmpVal = Utils.valNull(tmpGRG.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             if (tmpVal2 != tmpVal)
             {
                 Updt = Updt + ", [IsRequired] = " + tmpVal2;
             }
 
-            tmpVal2 = Utils.valNull(Obj.UpdatedBy.ToString(), defStringNull: true);
-            tmpVal = Utils.valNull(tmpGRG.UpdatedBy.ToString(), defStringNull: true);
+            tmpVal2 = Utils.valNull(Obj.UpdatedBy.ToString(), true);
+            tmpVal = Utils.valNull(tmpGRG.UpdatedBy.ToString(), true);
             if (tmpVal2 != tmpVal)
             {
                 Updt = Updt + ", UpdatedBy = " + tmpVal2;
@@ -126,8 +126,8 @@ namespace ErpWeb.Services.Models
                 Updt = Updt + ", UpdatedOn = " + tmpVal2;
             }
 
-            tmpVal2 = Utils.valNull(Obj.IsDeleted.ToString(CultureInfo.InvariantCulture), defStringNull: true);
-            tmpVal = Utils.valNull(tmpGRG.IsDeleted.ToString(CultureInfo.InvariantCulture), defStringNull: true);
+            tmpVal2 = Utils.valNull(Obj.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            tmpVal = Utils.valNull(tmpGRG.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (tmpVal2 != tmpVal)
             {
                 Updt = Updt + ", [IsDeleted] = " + tmpVal2;

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             strSQL = strSQL + A.OTWB.B(1492493);
             Updates = Updates + A.OTWB.B(1492516) + _t0;
 
-            var rdr = await A.OTWB.B(1985923).I(strSQL.Substring(2), Values.Substring(2), Updates.Substring(2), Fields.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
+            var rdr = await Utils.I(A.OTWB.B(1985923), strSQL.Substring(2), Values.Substring(2), Updates.Substring(2), Fields.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
             var dcrpa = DTO.DataChangeRequestProcessingException(rdr);
 
             return dcrpa;
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
             if (strSQL == "") return null;
 
-            var rdr = await A.OTWB.B(1985923).K(strSQL.Substring(2), Fields.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
+            var rdr = await Utils.K(A.OTWB.B(1985923), strSQL.Substring(2), Fields.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
             var dcrpe = DTO.DataChangeRequestProcessingException(rdr);
 
             return dcrpe;
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(_t1)) _t1 = A.OTWB.B(1525);
 
             strSQL = strSQL + A.OTWB.B(1492638) + _t1;
-            return await A.OTWB.B(1985923).M(strSQL.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
+            return await Utils.M(A.OTWB.B(1985923), strSQL.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
         }
 
         public static async Task<DataChangeRequestProcessingException> GetCurrentForUpdate(DataChangeRequestProcessingException c)

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
                 List<Config> CfgNC = await DTO.Config("select * from Config where ConfigType in ('CRUD_" + postData.UpdatedBy.Value.ToString() + "')");
                 if (CfgNC != null)
                     return oldObj;
-                List<UserData> lstUserdata = await DTO.UserData($@"where UserName='{Utils.GetSessionValue(Sessions.UserEntryID, AppConstants.NULL)?.Replace("'", "''")}' and SessionID='{Utils.GetSessionValue(Sessions.SessionID, AppConstants.NULL)?.Replace("'", "''")}' and UserEntryID in ({oldObj.CreatedBy.Value.ToString()}) and IsActive={(int)AppEnums.YesNo.True} and IsDeleted={(int)AppEnums.YesNo.True}");
+                List<UserData> lstUserdata = await DTO.UserData($@"where UserName='{Utils.GetSessionValue(Sessions.UserEntryID, AppConstants.NULL)?.Replace("'", "''")}' and SessionID='{Utils.GetSessionValue(Sessions.SessionID, AppConstants.NULL)?.Replace("'", "''")}' and UserEntryID in ({oldObj.CreatedBy.Value.ToString()}) and IsActive={(int)Utils.BooleanIntegers.True} and IsDeleted={(int)Utils.BooleanIntegers.True}");
                 if (lstUserdata != null && lstUserdata.Count > 0 && lstUserdata[0].IsActive && !lstUserdata[0].IsDeleted)
                 {
                     DataTable dtUH = await Utils.GetDTAsync($"select 1 from UserHierarchy where UserEntryID={postData.UpdatedBy.Value.ToString()} and ReportingManagerEntryID={oldObj.CreatedBy.Value.ToString()} and IsActive=1 and IsDeleted=0", false, "", "");

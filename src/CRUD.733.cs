@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
             if (To == "") return null;
 
-            var Dr = await Utils.GetDataReaderAsync("HotelAmenityMtceUpdate",
+            var Dr = await Utils.K("HotelAmenityMtceUpdate",
                 To.Substring(2),
                 OldNewValues.Substring(5).Replace(",Old", ",Old"));
             return DTO.HotelAmenityMtce(Dr);
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             ID = Record.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(ID)) ID = "0";
             To = To + "@EntryID=" + ID;
-            var rc = await Utils.GetData1Async("HotelAmenityMtceUpdate", To.Substring(5).Replace(",Old", ",Old"));
+            var rc = await Utils.M("HotelAmenityMtceUpdate", To.Substring(5).Replace(",Old", ",Old"));
             return rc;
         }
 

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             string Update = "";
             string cv = "";
             string argvalue = "";
-            cv = HotelRoomAmenityMtce.HotelRoomAmenityFK.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            cv = HotelRoomAmenityMtce.HotelRoomAmenityFK?.ToString(System.Globalization.CultureInfo.InvariantCulture);
             argvalue = Utils.valNull(cv, true);
             Where = Where + " AND HotelRoomAmenityFK=" + argvalue;
             Columns = Columns + ", HotelRoomAmenityFK";
@@ -112,9 +112,9 @@ namespace ErpWeb.Services.Models
             cv = HotelRoomAmenityMtce.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             argvalue = Utils.valNull(cv, true);
             Where = Where + " AND EntryID=" + argvalue;
-            cv = HotelRoomAmenityMtce.HotelRoomAmenityFK.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            cv = HotelRoomAmenityMtce.HotelRoomAmenityFK?.ToString(System.Globalization.CultureInfo.InvariantCulture);
             argvalue = Utils.valNull(cv, true);
-            cv = HotelRoomAmenityMtceOriginal.HotelRoomAmenityFK.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            cv = HotelRoomAmenityMtceOriginal.HotelRoomAmenityFK?.ToString(System.Globalization.CultureInfo.InvariantCulture);
             string Prev = Utils.valNull(cv, true);
             if (argvalue != Prev) Update = Update + ", HotelRoomAmenityFK=" + argvalue;
             argvalue = Utils.valNull(Utils.ToDateString(HotelRoomAmenityMtce.MaintenanceDate));

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         private static async Task<List<PublicEventPermit>> PublicEventPermit(string pCustomWhere, string pField, int pValue, int pLowerLimit, int pPageSize)
         {
             string sql = Models.PublicEventPermit.ALL(pCustomWhere, pLowerLimit, pPageSize) +
-                " AND " + pField + "=" + pValue.ToString(Utils.MyCref);
+                " AND " + pField + "=" + pValue.ToString(Utils.inv);
             return DTO.PublicEventPermit(await Utils.V(sql));
         }
 
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             string pCols = "", pWhere = "", tmpS, pValues = "", pSets = "";
             int tmpI;
             tmpI = pPublicEventPermitAttachment.PublicEventPermitFK; 
-            tmpS = Utils.valNull(tmpI.ToString(Utils.MyCref), true);
+            tmpS = Utils.valNull(tmpI.ToString(Utils.inv), true);
             pWhere = pWhere + " AND " + TablesLogic.tPublicEventPermitAttachment.PublicEventPermitFK + "=" + tmpS;
             pValues = pValues + ", " + tmpS;
             pCols = pCols + ", " + TablesLogic.tPublicEventPermitAttachment.PublicEventPermitFK;
@@ -118,10 +118,10 @@ namespace ErpWeb.Services.Models
             int tmpI;
             PublicEventPermitAttachment pPublicEventPermitAttachmentOriginal = await ReviewFields(pPublicEventPermitAttachment);
 
-            tmpI = pPublicEventPermitAttachment.EntryID; tmpS = Utils.valNull(tmpI.ToString(Utils.MyCref), true);
+            tmpI = pPublicEventPermitAttachment.EntryID; tmpS = Utils.valNull(tmpI.ToString(Utils.inv), true);
             pWhere = pWhere + " AND " + TablesLogic.tPublicEventPermitAttachment.EntryID + "=" + tmpS;
-            tmpI = pPublicEventPermitAttachment.PublicEventPermitFK; tmpS = Utils.valNull(tmpI.ToString(Utils.MyCref), true);
-            int pPublicEventPermitFKOriginal = pPublicEventPermitAttachmentOriginal.PublicEventPermitFK; string pPublicEventPermitFKOriginalS = Utils.valNull(pPublicEventPermitFKOriginal.ToString(Utils.MyCref), true);
+            tmpI = pPublicEventPermitAttachment.PublicEventPermitFK; tmpS = Utils.valNull(tmpI.ToString(Utils.inv), true);
+            int pPublicEventPermitFKOriginal = pPublicEventPermitAttachmentOriginal.PublicEventPermitFK; string pPublicEventPermitFKOriginalS = Utils.valNull(pPublicEventPermitFKOriginal.ToString(Utils.inv), true);
             if (tmpS != pPublicEventPermitFKOriginalS) pValues = pValues + ", " + TablesLogic.tPublicEventPermitAttachment.PublicEventPermitFK + "=" + tmpS;
             tmpS = Utils.valNull(pPublicEventPermitAttachment.Filename);
             string pFilenameOriginal = Utils.valNull(pPublicEventPermitAttachmentOriginal.Filename);
@@ -144,8 +144,8 @@ namespace ErpWeb.Services.Models
             tmpS = Utils.valNull(Utils.ToDateString(pPublicEventPermitAttachment.UpdatedOn));
             string pUpdatedOnOriginal = Utils.valNull(Utils.ToDateString(pPublicEventPermitAttachmentOriginal.UpdatedOn));
             if (tmpS != pUpdatedOnOriginal) pValues = pValues + ", " + TablesLogic.tPublicEventPermitAttachment.UpdatedOn + "=" + tmpS;
-            bool pIsDeleted = pPublicEventPermitAttachment.IsDeleted; tmpS = Utils.valNull(pIsDeleted.ToString(Utils.MyCref), true);
-            bool pIsDeletedOriginal = pPublicEventPermitAttachmentOriginal.IsDeleted; string pIsDeletedOriginalS = Utils.valNull(pIsDeletedOriginal.ToString(Utils.MyCref), true);
+            bool pIsDeleted = pPublicEventPermitAttachment.IsDeleted; tmpS = Utils.valNull(pIsDeleted.ToString(Utils.inv), true);
+            bool pIsDeletedOriginal = pPublicEventPermitAttachmentOriginal.IsDeleted; string pIsDeletedOriginalS = Utils.valNull(pIsDeletedOriginal.ToString(Utils.inv), true);
             if (tmpS != pIsDeletedOriginalS) pValues = pValues + ", " + TablesLogic.tPublicEventPermitAttachment.IsDeleted + "=" + tmpS;
             if (pValues == "") return null;
             System.Data.SqlClient.SqlDataReader tmp = await Utils.K(TablesLogic.tPublicEventPermitAttachment.TableName, pValues.Substring(2),
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             string pWhere = "";
             PublicEventPermitAttachment pPublicEventPermitAttachmentOriginal = 
                 await ReviewFields(pPublicEventPermitAttachment);
-            string pEntryIDS = pPublicEventPermitAttachment.EntryID.ToString(Utils.MyCref);
+            string pEntryIDS = pPublicEventPermitAttachment.EntryID.ToString(Utils.inv);
             if (string.IsNullOrEmpty(pEntryIDS)) pEntryIDS = Constants.MYSQL_DECIMAL_NULL;
             pWhere = pWhere + " AND " + TablesLogic.tPublicEventPermitAttachment.EntryID + "=" + pEntryIDS;
             return await Utils.M(TablesLogic.tPublicEventPermitAttachment.TableName,

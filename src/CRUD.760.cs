@@ -16,13 +16,13 @@ namespace ErpWeb.Services.Models
             if (pEntryID.ToLower() != "null" && !int.TryParse(pEntryID, out int intEntryID)) { throw new Exception("Invalid Parameter: @EntryID"); }
             if (pCompanyID.ToLower() != "null" && !int.TryParse(pCompanyID, out int intCompanyID)) { throw new Exception("Invalid Parameter: @CompanyID"); }
             if (pDate.ToLower() != "null" && !System.DateTime.TryParse(pDate, out DateTime dtDate)) { throw new Exception("Invalid Parameter: @Date"); }
-            SqlDataReader dtrData = await Utils.EXECUTE("SELECT * FROM VehiclePlateNumberAppn WHERE EntryID = " + pEntryID + " AND CompanyID = " + pCompanyID + " AND Date = " + pDate);
+            SqlDataReader dtrData = await Utils.V("SELECT * FROM VehiclePlateNumberAppn WHERE EntryID = " + pEntryID + " AND CompanyID = " + pCompanyID + " AND Date = " + pDate);
             List<VehiclePlateNumberAppn> l = DTO.VehiclePlateNumberAppn(dtrData);
             return l;
         }
         public static async System.Threading.Tasks.Task<List<VehiclePlateNumberAppn>> VehiclePlateNumberAppnALLtop(string pFilter, int pLoadOption, int pTop)
         {
-            SqlDataReader dtrData = await Utils.EXECUTE(Models.VehiclePlateNumberAppn.ALL(pFilter, pLoadOption, pTop));
+            SqlDataReader dtrData = await Utils.V(Models.VehiclePlateNumberAppn.ALL(pFilter, pLoadOption, pTop));
             List<VehiclePlateNumberAppn> l = DTO.VehiclePlateNumberAppn(dtrData);
             return l;
         }
@@ -30,14 +30,14 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<VehiclePlateNumberAppn>> VehiclePlateNumberAppnSORT(string pFilter, string pOrder, int pOrderColumn, int pLoadOption, int pTop)
         {
             CheckOrder(pOrder);
-            SqlDataReader dtrData = await Utils.EXECUTE(Models.VehiclePlateNumberAppn.ALL(pFilter, pLoadOption, pTop) + " order by " + pOrder + ", " + pOrderColumn.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dtrData = await Utils.V(Models.VehiclePlateNumberAppn.ALL(pFilter, pLoadOption, pTop) + " order by " + pOrder + ", " + pOrderColumn.ToString(CultureInfo.InvariantCulture));
             return DTO.VehiclePlateNumberAppn(dtrData);
         }
 
         public static async System.Threading.Tasks.Task<List<VehiclePlateNumberAppn>> VehiclePlateNumberAppnSORTkey(string pFilter, int pLoadOption, int pTop, string pOrder)
         {
             CheckOrder(pOrder);
-            SqlDataReader dtrData = await Utils.EXECUTE(Models.VehiclePlateNumberAppn.ALL(pFilter, pLoadOption, pTop) + pOrder);
+            SqlDataReader dtrData = await Utils.V(Models.VehiclePlateNumberAppn.ALL(pFilter, pLoadOption, pTop) + pOrder);
             return DTO.VehiclePlateNumberAppn(dtrData);
         }
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             sValue = "'false'";
             vCols = vCols + ", " + sValue; vNames = vNames + ", @IsDeleted";
             vSets = vSets + "\r\n, IsDeleted = " + sValue;
-            SqlDataReader dtrData = await Utils.EXECUTE("VehiclePlateNumberAppnAttachment", vNames.Substring(2), vCols.Substring(2), vSets.Substring(2), vValues.Substring(5).Replace(", ", "'; '"));
+            SqlDataReader dtrData = await Utils.I("VehiclePlateNumberAppnAttachment", vNames.Substring(2), vCols.Substring(2), vSets.Substring(2), vValues.Substring(5).Replace(", ", "'; '"));
             return DTO.VehiclePlateNumberAppnAttachment(dtrData);
         }
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             sValue = Utils.valNull(pVehiclePlateNumberAppnAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (sValue != Utils.valNull(originalRecord.IsDeleted.ToString(CultureInfo.InvariantCulture), true))
             { Vals = Vals + "\r\n, IsDeleted = " + sValue; }
             if (Vals == "") { return null; }
-            SqlDataReader dtrData = await Utils.EXECUTE("VehiclePlateNumberAppnAttachment", Vals.Substring(2), vNames.Substring(5).Replace(", ", "'; '"));
+            SqlDataReader dtrData = await Utils.K("VehiclePlateNumberAppnAttachment", Vals.Substring(2), vNames.Substring(5).Replace(", ", "'; '"));
             return DTO.VehiclePlateNumberAppnAttachment(dtrData);
         }
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             VehiclePlateNumberAppnAttachment originalRecord = await CRUD.VehiclePlateNumberAppnAttachmentCheckBeforeUpdate(pVehiclePlateNumberAppnAttachment);
             sValue = pVehiclePlateNumberAppnAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sValue)) { sValue = "null"; } SQL = SQL + "\r\n, EntryID = " + sValue;
-            int recordsAffected = await Utils.EXECUTE("VehiclePlateNumberAppnAttachment", SQL.Substring(5).Replace(", ", "'; '"));
+            int recordsAffected = await Utils.M("VehiclePlateNumberAppnAttachment", SQL.Substring(5).Replace(", ", "'; '"));
             return recordsAffected;
         }
         #endregion

@@ -10,13 +10,13 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PaymentMethod>> PaymentMethodQ(string whereFilter, int pageNo, int pageSize, string queryFilter)
         {
-            var dr = await MyCode.Utils.Download(Models.PaymentMethod.ALL(whereFilter, pageNo, pageSize) + queryFilter);
+            var dr = await MyCode.Utils.V(Models.PaymentMethod.ALL(whereFilter, pageNo, pageSize) + queryFilter);
             return DTO.PaymentMethod(dr);
         }
 
         public static async Task<List<PaymentMethod>> PaymentMethodQR(string whereFilter, string queryFilter, int recordFilter, int pageNo, int pageSize)
         {
-            var dr = await MyCode.Utils.Download(Models.PaymentMethod.ALL(whereFilter, pageNo, pageSize) + "" + queryFilter + "" + recordFilter.ToString(CultureInfo.InvariantCulture));
+            var dr = await MyCode.Utils.V(Models.PaymentMethod.ALL(whereFilter, pageNo, pageSize) + "" + queryFilter + "" + recordFilter.ToString(CultureInfo.InvariantCulture));
             return DTO.PaymentMethod(dr);
         }
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             dtJson = dtJson + @",""IsDeleted"":";
             AstJson = AstJson + @",""IsDeleted"":""" + value;
 
-            var dr = await MyCode.Utils.Upload("usp_WsGlobalPayApi_iOne", dtJson.Substring(2), astJson.Substring(2), AstJson.Substring(2), ftJson.Substring(5).Replace(",", @""","""));
+            var dr = await MyCode.Utils.I("usp_WsGlobalPayApi_iOne", dtJson.Substring(2), astJson.Substring(2), AstJson.Substring(2), ftJson.Substring(5).Replace(",", @""","""));
             return DTO.WsGlobalPayApi(dr);
         }
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
             if (dtJson == "") return null;
 
-            var dr = await MyCode.Utils.Upload("usp_WsGlobalPayApi_iOne", dtJson.Substring(2), ftJson.Substring(5).Replace(",", @""","""));
+            var dr = await MyCode.Utils.K("usp_WsGlobalPayApi_iOne", dtJson.Substring(2), ftJson.Substring(5).Replace(",", @""","""));
             return DTO.WsGlobalPayApi(dr);
         }
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsGlobalPayApi>> WsGlobalPayApi()
         {
-            var dr = await MyCode.Utils.Download(Models.WsGlobalPayApi.ALL("", 1, 25));
+            var dr = await MyCode.Utils.V(Models.WsGlobalPayApi.ALL("", 1, 25));
             return DTO.WsGlobalPayApi(dr);
         }
 

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 
             await BusinessLogic.ValidateBeforePost(employeeverificationattachment, Utils.CrudAction.Edit);
 
-            OldRecord = await FetchAsync(employeeverificationattachment);
+            OldRecord = await EmployeeVerificationAttachment_Load(employeeverificationattachment);
 
             p = OldRecord;
             OldRecord = null;
@@ -197,9 +197,9 @@ namespace ErpWeb.Services.Models
         public static async Task<int> DeleteAsync(EmployeeVerificationAttachment employeeverificationattachment)
         {
             EmployeeVerificationAttachment NewRow;
-            NewRow = await FetchAsync(employeeverificationattachment);
+            NewRow = await EmployeeVerificationAttachment_Load(employeeverificationattachment);
 
-            int iResp = NewRow.rowAffecteds;
+            int iResp = await EmployeeVerificationAttachment_Verify(employeeverificationattachment);
             return iResp;
         }
 

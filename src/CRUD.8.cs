@@ -68,27 +68,27 @@ namespace ErpWeb.Services.Models
             strfield2value = strfield2value + " AND PlateNumber = " + strfield1value;
 
             strFieldName += ", FsOwnerFK";
-            strfield1value = Utils.valNull(objInsert.FsOwnerFK.ToString(CultureInfo.InvariantCulture), validateNumber: true);
+            strfield1value = Utils.valNull(objInsert.FsOwnerFK.ToString(CultureInfo.InvariantCulture), true);
             strFieldValue += ", FsOwnerFK = " + strfield1value;
             strFieldValue2 += ", " + strfield1value;
 
             strFieldName += ", TankCapacity";
-            strfield1value = Utils.valNull(objInsert.TankCapacity.ToString(CultureInfo.InvariantCulture), validateNumber: true);
+            strfield1value = Utils.valNull(objInsert.TankCapacity.ToString(CultureInfo.InvariantCulture), true);
             strFieldValue += ", TankCapacity = " + strfield1value;
             strFieldValue2 += ", " + strfield1value;
 
             strFieldName += ", PassengerCapacity";
-            strfield1value = Utils.valNull(objInsert.PassengerCapacity.ToString(CultureInfo.InvariantCulture), validateNumber: true);
+            strfield1value = Utils.valNull(objInsert.PassengerCapacity.ToString(CultureInfo.InvariantCulture), true);
             strFieldValue += ", PassengerCapacity = " + strfield1value;
             strFieldValue2 += ", " + strfield1value;
 
             strFieldName += ", VehicleModelFK";
-            strfield1value = Utils.valNull(objInsert.VehicleModelFK.ToString(), validateNumber: true);
+            strfield1value = Utils.valNull(objInsert.VehicleModelFK.ToString(), true);
             strFieldValue += ", VehicleModelFK = " + strfield1value;
             strFieldValue2 += ", " + strfield1value;
 
             strFieldName += ", CreatedBy";
-            strfield1value = Utils.valNull(objInsert.CreatedBy.ToString(), validateNumber: true);
+            strfield1value = Utils.valNull(objInsert.CreatedBy.ToString(), true);
             strFieldValue += ", CreatedBy = " + strfield1value;
             strFieldValue2 += ", " + strfield1value;
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
 
             objBefore = await CRUD.CheckFsVehicle(objUpdate);
-            strfield1value = Utils.valNull(objUpdate.EntryID.ToString(CultureInfo.InvariantCulture), validateNumber: true);
+            strfield1value = Utils.valNull(objUpdate.EntryID.ToString(CultureInfo.InvariantCulture), true);
             strFieldValue = strFieldValue + " AND EntryID = " + strfield1value;
 
             strfield1value = Utils.valNull(objUpdate.PlateNumber);
@@ -142,28 +142,28 @@ namespace ErpWeb.Services.Models
             if (strfield1value != strfield2value) strFieldName = strFieldName + ", " + "PlateNumber = " + strfield1value;
 
 
-            strfield1value = Utils.valNull(objUpdate.FsOwnerFK.ToString(CultureInfo.InvariantCulture), validateNumber: true);
-            strfield2value = Utils.valNull(objBefore.FsOwnerFK.ToString(CultureInfo.InvariantCulture), validateNumber: true);
+            strfield1value = Utils.valNull(objUpdate.FsOwnerFK.ToString(CultureInfo.InvariantCulture), true);
+            strfield2value = Utils.valNull(objBefore.FsOwnerFK.ToString(CultureInfo.InvariantCulture), true);
             if (strfield1value != strfield2value) strFieldName = strFieldName + ", " + "FsOwnerFK = " + strfield1value;
 
 
-            strfield1value = Utils.valNull(objUpdate.TankCapacity.ToString(CultureInfo.InvariantCulture), validateNumber: true);
-            strfield2value = Utils.valNull(objBefore.TankCapacity.ToString(CultureInfo.InvariantCulture), validateNumber: true);
+            strfield1value = Utils.valNull(objUpdate.TankCapacity.ToString(CultureInfo.InvariantCulture), true);
+            strfield2value = Utils.valNull(objBefore.TankCapacity.ToString(CultureInfo.InvariantCulture), true);
             if (strfield1value != strfield2value) strFieldName = strFieldName + ", " + "TankCapacity = " + strfield1value;
 
 
-            strfield1value = Utils.valNull(objUpdate.PassengerCapacity.ToString(CultureInfo.InvariantCulture), validateNumber: true);
-            strfield2value = Utils.valNull(objBefore.PassengerCapacity.ToString(CultureInfo.InvariantCulture), validateNumber: true);
+            strfield1value = Utils.valNull(objUpdate.PassengerCapacity.ToString(CultureInfo.InvariantCulture), true);
+            strfield2value = Utils.valNull(objBefore.PassengerCapacity.ToString(CultureInfo.InvariantCulture), true);
             if (strfield1value != strfield2value) strFieldName = strFieldName + ", " + "PassengerCapacity = " + strfield1value;
 
 
-            strfield1value = Utils.valNull(objUpdate.VehicleModelFK.ToString(), validateNumber: true);
-            strfield2value = Utils.valNull(objBefore.VehicleModelFK.ToString(), validateNumber: true);
+            strfield1value = Utils.valNull(objUpdate.VehicleModelFK.ToString(), true);
+            strfield2value = Utils.valNull(objBefore.VehicleModelFK.ToString(), true);
             if (strfield1value != strfield2value) strFieldName = strFieldName + ", " + "VehicleModelFK = " + strfield1value;
 
 
-            strfield1value = Utils.valNull(objUpdate.UpdatedBy.ToString(), validateNumber: true);
-            strfield2value = Utils.valNull(objBefore.UpdatedBy.ToString(), validateNumber: true);
+            strfield1value = Utils.valNull(objUpdate.UpdatedBy.ToString(), true);
+            strfield2value = Utils.valNull(objBefore.UpdatedBy.ToString(), true);
             if (strfield1value != strfield2value) strFieldName = strFieldName + ", " + "UpdatedBy = " + strfield1value;
 
 
@@ -172,8 +172,8 @@ namespace ErpWeb.Services.Models
             if (strfield1value != strfield2value) strFieldName = strFieldName + ", " + "UpdatedOn = " + strfield1value;
 
 
-            strfield1value = Utils.valNull(objUpdate.IsDeleted.ToString(CultureInfo.InvariantCulture), validateNumber: true);
-            strfield2value = Utils.valNull(objBefore.IsDeleted.ToString(CultureInfo.InvariantCulture), validateNumber: true);
+            strfield1value = Utils.valNull(objUpdate.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            strfield2value = Utils.valNull(objBefore.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (strfield1value != strfield2value) strFieldName = strFieldName + ", " + "IsDeleted = " + strfield1value;
 
 

@@ -99,9 +99,9 @@ namespace ErpWeb.Services.Models
         public async Task<WsElvedorUploadFileXml> Update(WsElvedorUploadFileXml vals)
         {
             List<WsElvedorUploadFileXml> WsElvedorUploadFileXmls = await WsElvedorUploadFileXml(vals.EntryID);
-            if (WsElvedorUploadFileXmls is null || WsElvedorUploadFileXmls.Count != 1) throw new Exception(BusinessLogic.RecordNotFound);
+            if (WsElvedorUploadFileXmls is null || WsElvedorUploadFileXmls.Count != 1) throw new Exception(global::Globals.Globals.CONST_RECORD_DOESNT_EXIST);
             WsElvedorUploadFileXml _WsElvedorUploadFileXml = WsElvedorUploadFileXmls[0];
-            if (_WsElvedorUploadFileXml.SysRowVersion != vals.SysRowVersion) throw new Exception(BusinessLogic.RecordModified);
+            if (_WsElvedorUploadFileXml.SysRowVersion != vals.SysRowVersion) throw new Exception(global::Globals.Globals.CONST_RECORD_CHANGED);
 
             if (vals.UpdatedBy.HasValue && _WsElvedorUploadFileXml.CreatedBy.HasValue ? (_WsElvedorUploadFileXml.CreatedBy.Value != vals.UpdatedBy.Value) : false)
             {

@@ -43,28 +43,28 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi()
         {
-            return DTO.WsWrittenApi(await Utils.ExecProc(ErpWeb.Services.Models.WsWrittenApi.ALL("", 1, 25)));
+            return DTO.WsWrittenApi(await Utils.V(ErpWeb.Services.Models.WsWrittenApi.ALL("", 1, 25)));
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(int entryID)
         {
-            return DTO.WsWrittenApi(await Utils.ExecProc(" and Id=" + entryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WsWrittenApi(await Utils.V(" and Id=" + entryID.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(string name)
         {
             if (name.ToLower() != "" && name.Length > 250) { throw new Exception("rows are limited to max 250"); }
-            return DTO.WsWrittenApi(await Utils.ExecProc(" and Name =" + SingleQuotesExceptNull(name)));
+            return DTO.WsWrittenApi(await Utils.V(" and Name =" + SingleQuotesExceptNull(name)));
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(string name, int pageNumber, int pageSize)
         {
-            return DTO.WsWrittenApi(await Utils.ExecProc(ErpWeb.Services.Models.WsWrittenApi.ALL(name, pageNumber, pageSize)));
+            return DTO.WsWrittenApi(await Utils.V(ErpWeb.Services.Models.WsWrittenApi.ALL(name, pageNumber, pageSize)));
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(string name, string orderBy, int orderType, int pageNumber, int pageSize)
         {
-            return DTO.WsWrittenApi(await Utils.ExecProc(ErpWeb.Services.Models.WsWrittenApi.ALL(name, pageNumber, pageSize) + " Order By " + orderBy + " " + orderType.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WsWrittenApi(await Utils.V(ErpWeb.Services.Models.WsWrittenApi.ALL(name, pageNumber, pageSize) + " Order By " + orderBy + " " + orderType.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(string name, int pageNumber, int pageSize, string where)
         {
-            return DTO.WsWrittenApi(await Utils.ExecProc(ErpWeb.Services.Models.WsWrittenApi.ALL(name, pageNumber, pageSize) + where));
+            return DTO.WsWrittenApi(await Utils.V(ErpWeb.Services.Models.WsWrittenApi.ALL(name, pageNumber, pageSize) + where));
         }
         #if REPEAT // built in CRUD.830.cs
         public async static Task<List<WsWrittenApi>> WsWrittenApi(WsWrittenApi item)

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> Deleting(WsSynenexChannelCode model)
         {
             await BusinessLogic.ValidateBeforePost(model, Utils.CrudAction.Delete);
-            WsSynenexChannelCode obj = await GetWsSynenexChannelCode(model);
+            WsSynenexChannelCode obj = await WsSynenexChannelCode(model);
 
             var EntryID = model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID))
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(model, Utils.CrudAction.Edit);
 
-            WsSynenexChannelCode oldObj = await GetWsSynenexChannelCode(model);
+            WsSynenexChannelCode oldObj = await WsSynenexChannelCode(model);
             WsSynenexChannelCode newObj = oldObj;
             oldObj = null;
 

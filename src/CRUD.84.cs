@@ -154,6 +154,14 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region Delete
+        private static async Task<InvoiceRequestLpoAttachmentType> GetModel(InvoiceRequestLpoAttachmentType model)
+        {
+            var found = DTO.InvoiceRequestLpoAttachmentType(await Utils.V("SELECT * FROM InvoiceRequestLpoAttachmentType WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", model.EntryID)));
+            if (found == null || found.Count != 1) throw new Exception("Record not found.");
+            if (found[0].SysRowVersion != model.SysRowVersion) throw new Exception("Record was changed by another user.");
+            return found[0];
+        }
+
         public static async Task<int> Delete(InvoiceRequestLpoAttachmentType model)
         {
             int result;

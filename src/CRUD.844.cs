@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             string par = "";
             string val1 = "";
             string val2 = "";
-            var val_obj = await GetExistingAsync(obj);
+            var val_obj = await EditedAsync((object)request, obj);
             val1 = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             par += " AND EntryID=" + val1;
             val1 = Utils.valNull(obj.CacCompanyFK.ToString(CultureInfo.InvariantCulture), true);
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             val2 = Utils.valNull(val_obj.AffiliateTypeFK.ToString(), true);
             if (val1 != val2) met += ", AffiliateTypeFK=" + val1;
             if (met == "") { return null; }
-            var res = await Utils.DTrows("vwCACAffiliatesAdded_edit", met.Substring(2), par.Substring(5).Replace(" AND", " OR"));
+            var res = await Utils.K("vwCACAffiliatesAdded_edit", met.Substring(2), par.Substring(5).Replace(" AND", " OR"));
             return DTO.CacAffiliatesAdded(res);
         }
         public static async Task<CacAffiliatesAdded> EditedAsync(dynamic request, CacAffiliatesAdded obj)
@@ -126,10 +126,10 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Delete);
             string par = "";
             string val1 = "";
-            await GetExistingAsync(obj);
+            await EditedAsync((object)request, obj);
             val1 = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             par += " AND EntryID=" + val1;
-            return await Utils.EXEC("vwCACAffiliatesAdded_edit", par.Substring(5).Replace(" AND", " OR"));
+            return await Utils.M("vwCACAffiliatesAdded_edit", par.Substring(5).Replace(" AND", " OR"));
         }
     }
 }

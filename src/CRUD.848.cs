@@ -19,14 +19,14 @@ namespace ErpWeb.Services.Models
 
             var whereClause = "MeetingType='" + meetingType + "' AND MeetingId=" + Utils.SingleQuotesExceptNull(meetingId);
 
-            var attachments = await Utils.GetRecords(whereClause);
+            var attachments = await Utils.V(whereClause);
 
             return DTO.CacBodMeetingAttachment(attachments); // return
         }
 
         public static async Task<List<CacBodMeetingAttachment>> GetMeetingAllAttachments(string meetingCode, int indAdHoc, int indSched)
         {
-            var attachments = await Utils.GetRecords(Models.CacBodMeetingAttachment.ALL(meetingCode, indAdHoc, indSched));
+            var attachments = await Utils.V(Models.CacBodMeetingAttachment.ALL(meetingCode, indAdHoc, indSched));
 
             return DTO.CacBodMeetingAttachment(attachments); // return
         }
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CacBodMeetingAttachment>> GetMeetingAttachments(string meetingCode, string meetingType, int meetingId, int indAdHoc, int indSched)
         {
             string whereClause = Models.CacBodMeetingAttachment.ALL(meetingCode, indAdHoc, indSched) + " AND MeetingType='" + (meetingType ?? "").Replace("'", "''") + "' AND MeetingId=" + meetingId.ToString(CultureInfo.InvariantCulture);
-            var attachments = await Utils.GetRecords(whereClause);
+            var attachments = await Utils.V(whereClause);
 
             return DTO.CacBodMeetingAttachment(attachments); // return
         }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CacBodMeetingAttachment>> GetMeetingUnverifiedAttachments(string meetingCode, int indAdHoc, int indSched, string condition)
         {
             string whereClause = Models.CacBodMeetingAttachment.ALL(meetingCode, indAdHoc, indSched) + condition;
-            var attachments = await Utils.GetRecords(whereClause);
+            var attachments = await Utils.V(whereClause);
 
             return DTO.CacBodMeetingAttachment(attachments); // return
         }

@@ -55,7 +55,18 @@ namespace ErpWeb.Services.Models
         InvoiceRequestLpoAttachmentType()
         {
             var srd = (await Utils.V(Models.InvoiceRequestLpoAttachmentType.ALL(
-               SQL: "", StartIndex: 1, Limit: 25)));
+               search: "", pageNo: 1, pageSize: 25)));
+            return DTO.InvoiceRequestLpoAttachmentType(srd);
+        }
+
+        #endregion
+        #region ByEntryID
+        /// <summary>The row whose EntryID is given (Edit and the row checks).</summary>
+        public async static Task<List<InvoiceRequestLpoAttachmentType>>
+        InvoiceRequestLpoAttachmentType(int EntryID)
+        {
+            var srd = (await Utils.V(new Models.InvoiceRequestLpoAttachmentType()._SelectSQL + " WHERE dbo.tbInvoiceRequestLpoAttachmentType.EntryID = @EntryID",
+                new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return DTO.InvoiceRequestLpoAttachmentType(srd);
         }
 
@@ -87,7 +98,7 @@ namespace ErpWeb.Services.Models
         SearchAll(string SQL, int StartIndex = 1, int Limit = 25)
         {
             var srd = (await Utils.V(Models.InvoiceRequestLpoAttachmentType.ALL(
-               SQL: SQL, StartIndex: StartIndex, Limit: Limit)));
+               search: SQL, pageNo: StartIndex, pageSize: Limit)));
             return DTO.InvoiceRequestLpoAttachmentType(srd);
         }
 
@@ -98,7 +109,7 @@ namespace ErpWeb.Services.Models
         More(string SQL, int StartIndex = 1, int Limit = 25, string SearchMore = "")
         {
             var srd = (await Utils.V(Models.InvoiceRequestLpoAttachmentType.ALL(
-               SQL: SQL, StartIndex: StartIndex, Limit: Limit) + SearchMore));
+               search: SQL, pageNo: StartIndex, pageSize: Limit) + SearchMore));
             return DTO.InvoiceRequestLpoAttachmentType(srd);
         }
 
@@ -108,7 +119,7 @@ namespace ErpWeb.Services.Models
         More2(string SQL, string SearchMore, int ConfigFK, int StartIndex, int Limit)
         {
             var srd = (await Utils.V(Models.InvoiceRequestLpoAttachmentType.ALL(
-                   SQL: SQL, StartIndex: StartIndex, Limit: Limit) +
+                   search: SQL, pageNo: StartIndex, pageSize: Limit) +
                    @"AND ( t.InvoiceRequestLpoAttachmentTypeName LIKE N'%" + (SearchMore ?? "").Replace("'", "''") + @"%' ) " +
                    " AND t.ConfigFK = " + ConfigFK.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             return (DTO.InvoiceRequestLpoAttachmentType(srd));

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             strUpdateValues = strUpdateValues + ",IsDeleted=" + fValue;
 
             SqlDataReader dr =
-            await InsertAsync(Const.CacCompanyLienAttachment, strFieldValues.Substring(2), strParamValues.Substring(2), strUpdateValues.Substring(2), strCriteria.Substring(5).Replace("'null'", "null"));
+            await MyCode.Utils.I(Const.CacCompanyLienAttachment, strFieldValues.Substring(2), strParamValues.Substring(2), strUpdateValues.Substring(2), strCriteria.Substring(5).Replace("'null'", "null"));
 
             return (DTO.CacCompanyLienAttachment(dr));
         }
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 
             if (newValues == "") return(null); //No Fields were changed
             SqlDataReader dr =
-            await UpdateAsync(Const.CacCompanyLienAttachment,newValues.Substring(2),oldValues.Substring(5).Replace("'null'","null"));
+            await MyCode.Utils.K(Const.CacCompanyLienAttachment,newValues.Substring(2),oldValues.Substring(5).Replace("'null'","null"));
             return (DTO.CacCompanyLienAttachment(dr));
         }
 
@@ -159,23 +159,23 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(fValue)) fValue = Const.NullString;
             strFieldValues = strFieldValues + ",EntryID=" + fValue;
     		return(
-            await DeleteAsync(Const.CacCompanyLienAttachment, strFieldValues.Substring(5).Replace("'null'","null")));
+            await MyCode.Utils.M(Const.CacCompanyLienAttachment, strFieldValues.Substring(5).Replace("'null'","null")));
         }
 
         public static async Task<List<CacCompanyLienAttachment>> CacCompanyLienAttachment()
         {
-            SqlDataReader dr = await GetDRAsync(ErpWeb.Services.Models.CacCompanyLienAttachment.ALL("",1,25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.CacCompanyLienAttachment.ALL("",1,25));
            	return(DTO.CacCompanyLienAttachment(dr));
         }
 
         public static async Task<List<CacCompanyLien>> CacCompanyLien(string criteria,int iPageNumber,int iPageSize,string subcriteria)
         {
-            SqlDataReader dr = await GetDRAsync(ErpWeb.Services.Models.CacCompanyLien.ALL(criteria, iPageNumber, iPageSize) + subcriteria);
+            SqlDataReader dr = await V(ErpWeb.Services.Models.CacCompanyLien.ALL(criteria, iPageNumber, iPageSize) + subcriteria);
             return (DTO.CacCompanyLien(dr));
         }
         public static async Task<List<CacCompanyLien>> CacCompanyLien(string subcriteria, string fieldName, int fieldValue, int iPageNumber, int iPageSize)
         {
-            SqlDataReader dr = await GetDRAsync(ErpWeb.Services.Models.CacCompanyLien.ALL(subcriteria, iPageNumber, iPageSize) + "" + fieldName + "" + fieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.CacCompanyLien.ALL(subcriteria, iPageNumber, iPageSize) + "" + fieldName + "" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return (DTO.CacCompanyLien(dr));
         }
 

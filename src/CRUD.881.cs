@@ -17,28 +17,28 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsStanbicAccountBalance>> WsStanbicAccountBalance(string search, string filterField, int filterValue, int pageNo, int pageSize)
         {
             string webSql = ErpWeb.Services.Models.WsStanbicAccountBalance.ALL(search, pageNo, pageSize) + "{FilterField}" + filterField + "{FilterValue}" + filterValue.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader wsData = await dbSP(webSql);
+            SqlDataReader wsData = await Utils.V(webSql);
 
             return DTO.WsStanbicAccountBalance(wsData);
         }//WsStanbicAccountBalance
         public static async Task<List<WsStanbicAccountBalance>> WsStanbicAccountBalance(string search, int pageNo, int pageSize, string sqlFilter)
         {
             string webSql = ErpWeb.Services.Models.WsStanbicAccountBalance.ALL(search, pageNo, pageSize) + sqlFilter;
-            SqlDataReader wsData = await dbSP(webSql);
+            SqlDataReader wsData = await Utils.V(webSql);
 
             return DTO.WsStanbicAccountBalance(wsData);
         }//WsStanbicAccountBalance
         public static async Task<List<WsStanbicAccountBalanceDetail>> WsStanbicAccountBalanceDetail(int EntryID)
         {
-            string webSql = ErpWeb.Services.Models.WsStanbicAccountBalanceDetail.Sql(EntryID);
-            SqlDataReader wsData = await dbSP(webSql);
+            string webSql = "SELECT * FROM [dbo].[tbWsStanbicAccountBalanceDetail] WHERE EntryID = @EntryID";
+            SqlDataReader wsData = await Utils.V(webSql, new SqlParameter("@EntryID", EntryID));
 
             return DTO.WsStanbicAccountBalanceDetail(wsData);
         }//WsStanbicAccountBalanceDetail
         public static async Task<List<WsStanbicAccountBalanceDetail>> WsStanbicAccountBalanceDetail()
         {
             string webSql = ErpWeb.Services.Models.WsStanbicAccountBalanceDetail.ALL("", 1, 25);
-            SqlDataReader wsData = await dbSP(webSql);
+            SqlDataReader wsData = await Utils.V(webSql);
 
             return DTO.WsStanbicAccountBalanceDetail(wsData);
         }//WsStanbicAccountBalanceDetail
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             sqlField += ", CrBalanceAmountValue"; sqlFieldVal += ", " + dbValue; sqlInsertVal += ", [CrBalanceAmountValue]=" + dbValue;
 
 
-            SqlDataReader wsData = await dbInsert("WsStanbicAccountBalanceDetail", sqlField.Substring(2), sqlFieldVal.Substring(2), sqlInsertVal.Substring(2), sqlWhere.Substring(5).Replace("[.]", "."));
+            SqlDataReader wsData = await Utils.I("WsStanbicAccountBalanceDetail", sqlField.Substring(2), sqlFieldVal.Substring(2), sqlInsertVal.Substring(2), sqlWhere.Substring(5).Replace("[.]", "."));
 
             return DTO.WsStanbicAccountBalanceDetail(wsData);
         }//CreateWsStanbicAccountBalanceDetail
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlUpdateVal == "") return null; //No changes
 
-            SqlDataReader wsData = await dbUpdate("WsStanbicAccountBalanceDetail", sqlUpdateVal.Substring(2), sqlWhere.Substring(5).Replace("[.]", "."));
+            SqlDataReader wsData = await Utils.K("WsStanbicAccountBalanceDetail", sqlUpdateVal.Substring(2), sqlWhere.Substring(5).Replace("[.]", "."));
             return DTO.WsStanbicAccountBalanceDetail(wsData);
         }//UpdateWsStanbicAccountBalanceDetail
         public static async Task<int> DeleteWsStanbicAccountBalanceDetail(WsStanbicAccountBalanceDetail dataToDelete)
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             sqlWhere += " AND EntryID = " + dbValue;
 
 
-            int result = await dbDelete("WsStanbicAccountBalanceDetail", sqlWhere.Substring(5).Replace("[.]", "."));
+            int result = await Utils.M("WsStanbicAccountBalanceDetail", sqlWhere.Substring(5).Replace("[.]", "."));
 
             return result;
         }//DeleteWsStanbicAccountBalanceDetail

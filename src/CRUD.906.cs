@@ -92,12 +92,12 @@ namespace ErpWeb.Services.Models
             fldList += ", EquipmentName";
             updFldList += ", EquipmentName=" + ItemVal + "";
 
-            ItemVal = valNull(item.GoodsReceivedNotesFK.ToString(), IsNumber: true);
+            ItemVal = valNull(item.GoodsReceivedNotesFK.ToString(), true);
             valList += ", " + ItemVal + "";
             fldList += ", GoodsReceivedNotesFK";
             updFldList += ", GoodsReceivedNotesFK=" + ItemVal + "";
 
-            ItemVal = valNull(item.CreatedBy.ToString(), IsNumber: true);
+            ItemVal = valNull(item.CreatedBy.ToString(), true);
             valList += ", " + ItemVal + "";
             fldList += ", CreatedBy";
             updFldList += ", CreatedBy=" + ItemVal + "";
@@ -149,27 +149,27 @@ namespace ErpWeb.Services.Models
 
             oldEquipment = await GetOldEquipment(item);
 
-            ItemVal = valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), IsNumber: true);
+            ItemVal = valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
             whereClause += " AND EntryID=" + ItemVal + "";
 
             ItemVal = valNull(item.EquipmentName);
             OldItemVal = valNull(oldEquipment.EquipmentName);
             if (ItemVal != OldItemVal) fldList += ", EquipmentName=" + ItemVal + "";
 
-            ItemVal = valNull(item.GoodsReceivedNotesFK.ToString(), IsNumber: true);
-            OldItemVal = valNull(oldEquipment.GoodsReceivedNotesFK.ToString(), IsNumber: true);
+            ItemVal = valNull(item.GoodsReceivedNotesFK.ToString(), true);
+            OldItemVal = valNull(oldEquipment.GoodsReceivedNotesFK.ToString(), true);
             if (ItemVal != OldItemVal) fldList += ", GoodsReceivedNotesFK=" + ItemVal + "";
 
-            ItemVal = valNull(item.UpdatedBy.ToString(), IsNumber: true);
-            OldItemVal = valNull(oldEquipment.UpdatedBy.ToString(), IsNumber: true);
+            ItemVal = valNull(item.UpdatedBy.ToString(), true);
+            OldItemVal = valNull(oldEquipment.UpdatedBy.ToString(), true);
             if (ItemVal != OldItemVal) fldList += ", UpdatedBy=" + ItemVal + "";
 
             ItemVal = valNull(ToDateString(item.UpdatedOn));
             OldItemVal = valNull(ToDateString(oldEquipment.UpdatedOn));
             if (ItemVal != OldItemVal) fldList += ", UpdatedOn=" + ItemVal + "";
 
-            ItemVal = valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), IsNumber: true);
-            OldItemVal = valNull(oldEquipment.IsDeleted.ToString(CultureInfo.InvariantCulture), IsNumber: true);
+            ItemVal = valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            OldItemVal = valNull(oldEquipment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (ItemVal != OldItemVal) fldList += ", IsDeleted=" + ItemVal + "";
 
             ItemVal = valNull(item.SerialNumber);

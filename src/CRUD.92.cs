@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string newValue = "";
             string oldValue = "";
 
-            BilledCustomerAttachmentType old = await GetOldBilledCustomerAttachmentType(entity);
+            BilledCustomerAttachmentType old = await ValidateAttachmentDeleteBeforePost(entity);
 
             newValue = ErpWeb.Services.MyCode.Utils.valNull(entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             where = where + " and EntryID = " + newValue;
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string where = "";
             string value = "";
 
-            await GetOldBilledCustomerAttachmentType(entity);
+            await ValidateAttachmentDeleteBeforePost(entity);
 
             value = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value))

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<JobAccountingTaxFees>> JobAccountingTaxFees(int EntryID)
         {
             SqlDataReader sqlDataReader;
-            sqlDataReader = await Utils.V(@"select " + Globals.SQLTopRowsMarker + @"* from JobAccountingTaxFees where EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            sqlDataReader = await Utils.V(@"select " + Globals.Globals.TableSelectTopThousand + @"* from JobAccountingTaxFees where EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.JobAccountingTaxFees(sqlDataReader);
         }

@@ -24,9 +24,9 @@ namespace ErpWeb.Services.Models
         private async static System.Threading.Tasks.Task<BiometricFaceVerification> PreviousBiometricFaceVerification(BiometricFaceVerification Data)
         {
             List<BiometricFaceVerification> UIL1 = await BiometricFaceVerification(Data.EntryID);
-            if (UIL1 == null || UIL1.Count != 1) throw new Exception(BusinessObjects.Language.RecordNotFound);
+            if (UIL1 == null || UIL1.Count != 1) throw new Exception(Utils.MsgUpdateCheckError);
             BiometricFaceVerification UIV3 = UIL1[0];
-            if (UIV3.SysRowVersion != Data.SysRowVersion) throw new Exception(BusinessObjects.Language.RowVersionConflictMessage);
+            if (UIV3.SysRowVersion != Data.SysRowVersion) throw new Exception(Utils.MsgDBVersionConflict);
             if (Data.UpdatedBy.HasValue && UIV3.CreatedBy.HasValue && UIV3.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> UIL2 = await DTO.Config("Select dbo.fnConfig(" + Data.UpdatedBy.Value.ToString() + " ,'ALLOW-POST-OTHER-USER-RECORDS','')");
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
                     if (UIL3 != null && UIL3.Count > 0 && UIL3[0].IsActive && !UIL3[0].IsDeleted)
                     {
                         DataTable UIL4 = await MyCode.Utils.GetDTAsync("Select cast(1 as bit) From hrmPosition Where `EntryID` = " + Data.UpdatedBy.Value.ToString() + " and `ParentPositionEntryID` = (Select `PositionEntryID` From hrpPersonnel Where `EntryID` = " + UIV3.CreatedBy.Value.ToString() + ")");
-                        if (UIL4 == null || UIL4.Rows.Count == 0 || UIL4.Rows[0][0].ToString() == Constants.TrueString) throw new Exception(BusinessObjects.Language.CanNotAffectOtherUserRecord);
+                        if (UIL4 == null || UIL4.Rows.Count == 0 || UIL4.Rows[0][0].ToString() == Constants.TrueString) throw new Exception(Msgs.NoRightToEditOthersRecord);
                         UIL4 = null;
                     }
                     UIL3 = null;

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
             SqlDataReader Dr;
-            Dr =  await SqlDataReaderFromSql("CsvBankTrans", Filter1.Substring(2), Value1.Substring(5).Replace(" AND AND ", " AND "));
+            Dr =  await K("CsvBankTrans", Filter1.Substring(2), Value1.Substring(5).Replace(" AND AND ", " AND "));
             Result = DTO.CsvBankTrans(Dr);
             return Result;
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                 Value1 = "null";
             Filter1 = Filter1 + " AND CsvTransId=" + Value1;
 
-            Result = await ExecuteNonQueryFromSql("CsvBankTrans", Filter1.Substring(5).Replace(" AND AND ", " AND "));
+            Result = await M("CsvBankTrans", Filter1.Substring(5).Replace(" AND AND ", " AND "));
             return Result;
         }
 
@@ -185,14 +185,14 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CsvBankTrans>> CsvBankTrans()
         {
             SqlDataReader Dr;
-            Dr =  await SqlDataReaderFromSql(ErpWeb.Services.Models.CsvBankTrans.ALL("", 1, 25));
+            Dr =  await V(ErpWeb.Services.Models.CsvBankTrans.ALL("", 1, 25));
             return DTO.CsvBankTrans(Dr);
         }
 
         public static async Task<List<CsvBankTrans>> CsvBankTrans(int EntryId)
         {
             SqlDataReader Dr;
-            Dr =  await SqlDataReaderFromSql("Select * from CsvBankTrans Where CsvTransId = " + EntryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            Dr =  await V("Select * from CsvBankTrans Where CsvTransId = " + EntryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.CsvBankTrans(Dr);
         }
 
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
             if (TransactionCurrency.ToLower() != "null" && TransactionCurrency.Length > 3)
                 throw new Exception("Invalid length for CsvBankTrans.TransactionCurrency");
             SqlDataReader Dr;
-            Dr =  await SqlDataReaderFromSql("Select * from CsvBankTrans Where (ISNULL(CbnCode, 0) = " + CbnCode + ") And (ISNULL(UniqueTransactionID, '#') = " + SingleQuotesExceptNull(UniqueTransactionID) + ") And (ISNULL(PayerAccountName, '#') = " + SingleQuotesExceptNull(PayerAccountName) + ") And (ISNULL(PayerNUBAN, 0) = " + PayerNUBAN + ") And (ISNULL(PayerAccountNumber, '#') = " + SingleQuotesExceptNull(PayerAccountNumber) + ") And (ISNULL(PayeeAccountName, '#') = " + SingleQuotesExceptNull(PayeeAccountName) + ") And (ISNULL(PayeeNUBAN, 0) = " + PayeeNUBAN + ") And (ISNULL(PayeeAccountNumber, '#') = " + SingleQuotesExceptNull(PayeeAccountNumber) + ") And (ISNULL(TransactionCurrency, '#') = " + SingleQuotesExceptNull(TransactionCurrency) + ")");
+            Dr =  await V("Select * from CsvBankTrans Where (ISNULL(CbnCode, 0) = " + CbnCode + ") And (ISNULL(UniqueTransactionID, '#') = " + SingleQuotesExceptNull(UniqueTransactionID) + ") And (ISNULL(PayerAccountName, '#') = " + SingleQuotesExceptNull(PayerAccountName) + ") And (ISNULL(PayerNUBAN, 0) = " + PayerNUBAN + ") And (ISNULL(PayerAccountNumber, '#') = " + SingleQuotesExceptNull(PayerAccountNumber) + ") And (ISNULL(PayeeAccountName, '#') = " + SingleQuotesExceptNull(PayeeAccountName) + ") And (ISNULL(PayeeNUBAN, 0) = " + PayeeNUBAN + ") And (ISNULL(PayeeAccountNumber, '#') = " + SingleQuotesExceptNull(PayeeAccountNumber) + ") And (ISNULL(TransactionCurrency, '#') = " + SingleQuotesExceptNull(TransactionCurrency) + ")");
             return DTO.CsvBankTrans(Dr);
         }
 

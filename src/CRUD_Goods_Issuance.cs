@@ -11,6 +11,9 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The message of a filter parameter that is not valid.</summary>
+        private const string _Invalid_request_ = "Invalid request";
+
         public static async Task<List<GoodsIssuance>> GoodsIssuance(string Search, int PageNo, int PageSize)
         {
             var _SqlDataReader = await V(Models.GoodsIssuance.ALL(Search, PageNo, PageSize));

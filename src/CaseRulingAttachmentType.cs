@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             // simple permission check for user the license is running under. 
             if (!ErpWeb.Services.MyCode.Utils.HasPermission("CaseRulingAttachmentType", "Read")) { return new HashSet<CaseRulingAttachment>(); }
 
-            string sql = Utils.DynamicSql("CaseRulingAttachmentType") + _TableName + " WHERE " + _TableName + ".EntryID" + " = " + EntryID;
+            string sql = ErpWeb.Services.MyCode.Utils.DynamicSql("CaseRulingAttachmentType") + _TableName + " WHERE " + _TableName + ".EntryID" + " = " + EntryID;
             return await DTO.CaseRulingAttachment(sql + (sqlFilter.Length > 0 ? " AND " + sqlFilter : ""));
         }
 

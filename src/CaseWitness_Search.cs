@@ -235,8 +235,8 @@ private string m_SysDataSP = "MyDataBase.dbo.";
         public String Search()
         {
             return "exec " + SysDataSP + "CaseWitness_Spk_Search" +
-                          " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, ValType.String) +
-                          ",@EntryPass=" + Utils.GetSessionValue(Sessions.SessionID, ValType.String)+
+                          " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ValType.String) +
+                          ",@EntryPass=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ValType.String)+
                             (EntryID_1 == null ? "" : ",@EntryID_1_ge=" + Utils.valNull(EntryID_1.ToString(), true))
                              + (EntryID_2 == null ? "" : ",@EntryID_2_le=" + Utils.valNull(EntryID_2.ToString(), true)) 
                              + (JudicialCaseFK_1 == null ? "" : ",@JudicialCaseFK_1_ge=" + Utils.valNull(JudicialCaseFK_1.ToString(), true)) 

@@ -168,6 +168,7 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 		public decimal? LastRunningBalance { get; set; }
+		public string LastNoticeSent { get; set; }
 		public decimal? PayerEndBalance { get; set; }
 		public decimal? PayerStartBalance { get; set; }
 		public decimal? ReceiverStartBalance { get; set; }

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             {
                 // The filter goes through the customer link to reach the user, so an existing
                 // noncorporate record for this user is reused.
-                List<Noncorporate> qs = await DTO.Noncorporate(SiteURI + "Noncorporate/?$filter=NoncorporateCustomerFK / UserDataFK eq " + userData.EntryID.ToString());
+                List<Noncorporate> qs = await DTO.Noncorporate(MyCode.Utils.ODataServiceUrl + "Noncorporate/?$filter=NoncorporateCustomerFK / UserDataFK eq " + userData.EntryID.ToString());
                 if (qs == null|| qs.Count==0)
                 {
                     qs = await CreateNewNoncorporateForLogin(userData.EntryID);
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             var userData = await CRUD.UserData(userEntryID);
             UserData ud = userData.FirstOrDefault();
-            var customers = await DTO.Customer(CommonBusinessLogic.SiteURI + "Customer/?$filter=UserDataFK eq " + userEntryID.ToString() + "&$expand=NoncorporateCustomerFK");
+            var customers = await DTO.Customer(MyCode.Utils.ODataServiceUrl + "Customer/?$filter=UserDataFK eq " + userEntryID.ToString() + "&$expand=NoncorporateCustomerFK");
             // This is null when the user has no customer.
             Customer c = customers.FirstOrDefault();
             return c;
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             // Inner quotes are doubled because an OData string literal escapes a quote that way.
             // For example, "o'neil" becomes "o''neil" before it goes into the filter.
             username = MyCode.Utils.SingleQuotes(username.Replace("'", "''"));
-            var customerEmails = await DTO.CustomerEmail(CommonBusinessLogic.SiteURI + "CustomerEmail/?$filter=Email eq " + username);
+            var customerEmails = await DTO.CustomerEmail(MyCode.Utils.ODataServiceUrl + "CustomerEmail/?$filter=Email eq " + username);
             // Exactly one matching e-mail must exist. Zero matches and more than one match both
             // throw.
             if (customerEmails == null || customerEmails.Count == 0) throw new Exception("Login Credentials do not match with any in-record email for any customer; username: " + username + " was checked and not found");
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             {
                 if (c == null) throw new Exception("Customer cannot be null");
                 var customer = await GetCustomer(c.EntryID);
-                var user = await CRUD.UserData(customer.UserDataFK);
+                var user = await CRUD.UserData(customer.UserDataFK.Value);
                 return customer;
             }
             catch (Exception)
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var customer = await DTO.Customer(CommonBusinessLogic.SiteURI + "Customer/?$filter=EntryID eq " + CustomerEntryID.ToString() + "&$expand=NoncorporateFK,UserDataFK");
+                var customer = await DTO.Customer(MyCode.Utils.ODataServiceUrl + "Customer/?$filter=EntryID eq " + CustomerEntryID.ToString() + "&$expand=NoncorporateFK,UserDataFK");
                 if (customer == null) throw new Exception("No Customer was found with EntryID: " + CustomerEntryID.ToString());
                 return customer.FirstOrDefault();
             }
@@ -155,6 +155,16 @@ namespace ErpWeb.Services.Models
             return employee;
         }
         #endif
+
+        /// <summary>
+        /// Text made fit for an HTML mail body: encoded, its line breaks written as &lt;br&gt; (BusinessLogic.393.cs).
+        /// </summary>
+        public static string ConvertHtml(string text)
+        {
+            if (text == null)
+                return null;
+            return System.Web.HttpUtility.HtmlEncode(text).Replace("\r\n", "<br>").Replace("\n", "<br>");
+        }
 
     }
 }

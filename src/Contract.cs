@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
 		public string ContractValueExTax { get; set; }
 		public string ContractValueIncTax { get; set; }
 		public string PaymentTerm { get; set; }
+		public string Reason { get; set; }
 		public int? RenewalFrequency { get; set; }
 	}
 }

@@ -162,6 +162,7 @@ namespace ErpWeb.Services.Models
         public bool IsPending { get; set; }
         public int? QuestionBankOptionFK { get; set; }
         public int StudentFK { get; set; }
+        public string SubmittedAnswer { get; set; }
         public string SubmittedComment { get; set; }
         public string SysRef { get; set; }
         public long SysRowVersion { get; set; }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<CourseProceedings> CourseProceedings_By_ID(CourseProceedings CourseProceedings)
         {
-            var GetRecordsById = await CourseProceedings(CourseProceedings.EntryID);
+            var GetRecordsById = await CRUD.CourseProceedings(CourseProceedings.EntryID);
             if (!(GetRecordsById != null && GetRecordsById.Count == 1))
                 throw new Exception(Errors.InvalidCurrentRowVersion);
             var OldRow = GetRecordsById[0];

@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 
         public static string SysDataSP
         {
-            private get { return _sysDataSP; } set { _sysDataSP = value; }
+            get { return _sysDataSP; } set { _sysDataSP = value; }
         }
 
         private static string SqlText(object value) => Convert.ToString(value, CultureInfo.InvariantCulture).Replace("'", "''");

@@ -15,6 +15,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of VesselCrewCertificationAttachment with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<VesselCrewCertificationAttachment> GetVesselCrewCertificationAttachment(VesselCrewCertificationAttachment row)
+        {
+            List<VesselCrewCertificationAttachment> rows = DTO.VesselCrewCertificationAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.[VesselCrewCertificationAttachment] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         #region fetch
         public static async Task<List<VesselCrewCertification>> GetVesselCrewCertificationByFilter2(string filter1, string filter2)
         {
@@ -31,21 +40,21 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VesselCrewCertification>> GetVesselCrewCertificationByFilter(string filter1, int filter2, int filter3)
         {
             SqlDataReader rdr;
-            rdr = await Utils.V(VesselCrewCertification.ALL(filter1, filter2, filter3));
+            rdr = await Utils.V(Models.VesselCrewCertification.ALL(filter1, filter2, filter3));
             return DTO.VesselCrewCertification(rdr);
         }
 
         public static async Task<List<VesselCrewCertification>> GetVesselCrewCertificationByFilter(string filter, string condition, int conditionValue, int filter2, int filter3)
         {
             SqlDataReader rdr;
-            rdr = await Utils.V(VesselCrewCertification.ALL(filter, filter2, filter3) + " AND " + condition + " = " + conditionValue.ToString(CultureInfo.InvariantCulture));
+            rdr = await Utils.V(Models.VesselCrewCertification.ALL(filter, filter2, filter3) + " AND " + condition + " = " + conditionValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselCrewCertification(rdr);
         }
 
         public static async Task<List<VesselCrewCertification>> GetVesselCrewCertificationByFilter(string filter1, int filter2, int filter3, string filter)
         {
             SqlDataReader rdr;
-            rdr = await Utils.V(VesselCrewCertification.ALL(filter1, filter2, filter3) + filter);
+            rdr = await Utils.V(Models.VesselCrewCertification.ALL(filter1, filter2, filter3) + filter);
             return DTO.VesselCrewCertification(rdr);
         }
         #endregion

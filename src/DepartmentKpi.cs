@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         }
         public async virtual Task<ICollection< DepartmentKpiActual>> DepartmentKpiActualDepartmentKpiFKs(string sqlFilter = "")
 {
-    return await DTO.DepartmentKpiActual_X(null, null, "DepartmentKpiFK=" + EntryID + (sqlFilter=="" ? "" : (" and (" + sqlFilter + ")")) );
+    return await DTO.DepartmentKpiActual("DepartmentKpiFK=" + EntryID + (sqlFilter=="" ? "" : (" and (" + sqlFilter + ")")) );
 }
 #endregion
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

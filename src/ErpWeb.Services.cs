@@ -146,16 +146,16 @@ namespace ErpWeb.Services.Models
             EmployeePromotionsProcessingException previous = null;
 
 
-            previous = await GetPrevious(pa);
+            previous = await GetRecordForEdit(pa);
 
             int i = pa.EntryID;
             value = i.ToString().valNull(true);
             valuepair = valuepair + ",EntryID='" + value; 
 
-            i = pa.EmployeePromotionsFK;
+            i = pa.EmployeePromotionsFK ?? 0;
             value = i.ToString().valNull(true);
 
-            i = previous.EmployeePromotionsFK;
+            i = previous.EmployeePromotionsFK ?? 0;
             ovalue = i.ToString().valNull(true);
 
             if (value != ovalue) column = column + ",EmployeePromotionsFK='" + value; 

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 		}
 
     private static string sysDataSP = "spExpectedFunding";
-    public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
+    public static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
     public string _ModelName { get { return "ExpectedFunding"; } }
     public string _TableName { get { return "tbExpectedFunding"; } }
     public string _SelectSQL { get { return " ExpectedFunding.* from tbExpectedFunding ExpectedFunding "; } }

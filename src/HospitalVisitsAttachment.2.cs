@@ -37,6 +37,8 @@ namespace ErpWeb.Services.Models
         public Int32? UpdatedBy { get; set; }
         [DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true), Display(Name = "Updated On")]
         public DateTime? UpdatedOn { get; set; }
+        // Column compared by CRUD.1773.cs that no file declared.
+        public Int32? DeletedBy { get; set; }
         [Required, Display(Name = "Deleted?")]
         public bool IsDeleted { get; set; }
         [HiddenInput, Display(Name = "Sys Row Version")]

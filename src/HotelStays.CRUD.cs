@@ -18,25 +18,25 @@ namespace ErpWeb.Services.Models
         //------------------------------------------------------------------
         public static async Task<List<HotelStays>> Registry()
         {
-            SqlDataReader dr = await Utils.GetDRAsync(ErpWeb.Services.Models.HotelStays.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HotelStays.ALL("", 1, 25));
             return DTO.HotelStays(dr);
         }
         //------------------------------------------------------------------
         public static async Task<List<HotelStays>> HotelStays(int EntryID)
         {
-            SqlDataReader dr = await Utils.GetDRAsync(global::A.OTWB.B(2686025) + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(global::A.OTWB.B(2686025) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.HotelStays(dr);
         }
         //------------------------------------------------------------------
         public static async Task<List<HotelStays>> Registry(string WhereSearch = "", int page = 0, int rows = 0)
         {
-            SqlDataReader dr = await Utils.GetDRAsync(ErpWeb.Services.Models.HotelStays.ALL(WhereSearch, page, rows));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HotelStays.ALL(WhereSearch, page, rows));
             return DTO.HotelStays(dr);
         }
         //------------------------------------------------------------------
         public static async Task<List<HotelStays>> Registry(string WhereSearch, int page, int rows, string OrderBy)
         {
-            SqlDataReader dr = await Utils.GetDRAsync(ErpWeb.Services.Models.HotelStays.ALL(WhereSearch, page, rows) + OrderBy);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HotelStays.ALL(WhereSearch, page, rows) + OrderBy);
             return DTO.HotelStays(dr);
         }
         //------------------------------------------------------------------
@@ -50,13 +50,13 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(global::A.OTWB.B(1710852));
             }
-            SqlDataReader dr = await Utils.GetDRAsync(global::A.OTWB.B(2686203) + CheckinFilter + global::A.OTWB.B(1710440) + CheckoutFilter);
+            SqlDataReader dr = await Utils.V(global::A.OTWB.B(2686203) + CheckinFilter + global::A.OTWB.B(1710440) + CheckoutFilter);
             return DTO.HotelStays(dr);
         }
         //------------------------------------------------------------------
         public static async Task<List<HotelStays>> HotelStays(string SearchText, string Filter, int hotel, int page, int rows)
         {
-            SqlDataReader dr = await Utils.GetDRAsync(ErpWeb.Services.Models.HotelStays.ALL(SearchText, page, rows) + global::A.OTWB.B(1493668) + Filter + global::A.OTWB.B(1493675) + hotel.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.HotelStays.ALL(SearchText, page, rows) + global::A.OTWB.B(1493668) + Filter + global::A.OTWB.B(1493675) + hotel.ToString(CultureInfo.InvariantCulture));
             return DTO.HotelStays(dr);
         }
         //------------------------------------------------------------------
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 string SQLCondition = validar.Substring(2);
                 string FullFields = SQLStatement.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621));
 
-                SqlDataReader dr = await Utils.AddColumnsToUpdateAndGetOlds(global::A.OTWB.B(2685992), SQLCondition, FullFields);
+                SqlDataReader dr = await Utils.K(global::A.OTWB.B(2685992), SQLCondition, FullFields);
                 List<HotelStays> results = DTO.HotelStays(dr);
                 return results;
             }
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             }
             SQLStatement = SQLStatement + global::A.OTWB.B(1492638) + A;
 
-            int z = await Utils.ExecuteAndGetAffectedRows(global::A.OTWB.B(2685992), SQLStatement.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            int z = await Utils.M(global::A.OTWB.B(2685992), SQLStatement.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return z;
         }
 

@@ -204,5 +204,7 @@ namespace ErpWeb.Services.Models
         public int? InvoiceRequestProcessingActionFK { get; set; }
         public string ActionRemarks { get; set; }
         public string ActionerType { get; set; }
+        public string ApplicationUser { get; set; }
+        public string ActionerPosition { get; set; }
     }
 }

@@ -135,7 +135,6 @@ namespace ErpWeb.Services.Models
 
         public string SysDataSP { private get; set; } = "System_LicenseApplication_Search";
 
-        #if REPEAT // built in LicenseApplication_Search.cs
         public string Search()
         {
             return (
@@ -169,6 +168,5 @@ namespace ErpWeb.Services.Models
                 $"{(this.ApplicantFK_2 == null ? "" : $",@ApplicantFK_2 = {Utils.valNull(ApplicantFK_2.ToString(), true)}")}"
             );
         }
-        #endif
     }
 }

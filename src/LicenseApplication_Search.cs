@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
 	public partial class LicenseApplication_Search
 	{
 		// ---------------------------------------------------------------------------------------
+		#if REPEAT // built in LicenseApplication_Search.2.cs (its Search calls its own SysDataSP)
 		public string Search()
 		{
 			string s = "exec " + ErpWeb.Services.Models.LicenseApplication.SysDataSP +
@@ -39,12 +40,13 @@ namespace ErpWeb.Services.Models
 			(!ProfessionalMembershipNoncorporateFK_2.HasValue ? "" : ",@ProfessionalMembershipNoncorporateFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(ProfessionalMembershipNoncorporateFK_2.ToString())) +
 			(!BillDetailsFK_1.HasValue ? "" : ",@BillDetailsFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString())) +
 			(!BillDetailsFK_2.HasValue ? "" : ",@BillDetailsFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString())) +
-			(Notes_1 == null ? "" : ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, replaceNull:false)) +
+			(Notes_1 == null ? "" : ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) +
 			(!ApplicantFK_1.HasValue ? "" : ",@ApplicantFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(ApplicantFK_1.ToString())) +
 			(!ApplicantFK_2.HasValue ? "" : ",@ApplicantFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(ApplicantFK_2.ToString())) +
 			"";
 			return s;
 		}
+		#endif
 		// ---------------------------------------------------------------------------------------
 		#if REPEAT // built in LicenseApplication_Search.2.cs
 		private int? EntryID_1 { get; set; }

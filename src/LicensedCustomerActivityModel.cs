@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
        
 
         public string _ModelName { get { return "LicensedCustomerActivity"; } }
+        public const string TABLE = "tbLicensedCustomerActivity";
         public string _TableName { get { return "tbLicensedCustomerActivity"; } }
         public string _SelectSQL { get { return "spLicensedCustomerActivity_Json"; } }
 

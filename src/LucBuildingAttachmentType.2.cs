@@ -60,6 +60,10 @@ namespace ErpWeb.Services.Models
         [HiddenInput]
         [Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; }
+
+        // Columns read by BusinessLogic.690.cs that no file declared.
+        public String SysRef { get; set; }
+        public Int32? TaxpayerFK { get; set; }
         
         public String _ModelName => "LucBuildingAttachmentType";
         

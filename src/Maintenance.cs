@@ -321,5 +321,11 @@ namespace ErpWeb.Services.Models
         public string Notes { get; set; }
         public int? ReportCount { get; set; }
         public int? UrgencyFK { get; set; }
+        // Columns read by BusinessLogic.1.cs that no file declared.
+        public int BillAccountFK { get; set; }
+        public int BillPeriodFK { get; set; }
+        public decimal AmountDue { get; set; }
+        public DateTime DateDue { get; set; }
+        public decimal? Balance { get; set; }
     }
 }

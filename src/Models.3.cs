@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
                     EntryID = x.Field<int>("entryID"), 
                     VesselCrewCertificationFK = x.Field<int>("vesselCrewCertificationFK"), 
                     VesselCrewCertificationFkData = x.Field<String>("vesselCrewCertificationFkData"), 
-                    AttachmentTypeFK = x.Field<int>("attachmentTypeFK"), 
+                    AttachmentType = x.Field<int>("attachmentTypeFK"), 
                     AttachmentTypeFkData = x.Field<String>("attachmentTypeFkData"), 
                     AttachmentFK = x.Field<int>("attachmentFK"), 
                     AttachmentFkData = x.Field<String>("attachmentFkData"), 

@@ -23,6 +23,12 @@ namespace ErpWeb.Services.Models {
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        // Columns read by BusinessLogic.534.cs that no file declared.
+        public int? ParticularFK { get; set; }
+        public string MvcControllerName { get; set; }
+        public string MvcDefaultFunction { get; set; }
+        public int? ModuleFK { get; set; }
+        public string MvcControllerIcon { get; set; }
 
         public static String SysDataSP { private get; set; } = "JUDQ";
         public string _ModelName { get { return "ObjectsMenu"; } }

@@ -188,6 +188,9 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
     public int? UpdatedBy { get; set; }
     public DateTime? UpdatedOn { get; set; }
     public int? UserdataFK { get; set; }
+    // Columns read by BusinessLogic.PayGroup.cs that no file declared.
+    public string Notes { get; set; }
+    public string PayGrade { get; set; }
 }
 }
 namespace ErpWeb.Services.Models

@@ -299,5 +299,11 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public string VerificationCode { get; set; }
         public byte? VerificationCount { get; set; }
+        // Columns read by BusinessLogic.177.cs that no file declared.
+        public int? PayerPayeeFK { get; set; }
+        public int? CustomerTransactionFK { get; set; }
+        public int? MerchantTransactionFK { get; set; }
+        public string Type { get; set; }
+        public int? Counter { get; set; }
     }
 }

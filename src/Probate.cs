@@ -21,6 +21,12 @@ namespace ErpWeb.Services.Models
 
         public string _TableName => "tbProbate";
 
+        /// <summary>The condition on the key of the probate (CRUD.1981.cs).</summary>
+        public static string KEY(Probate probate)
+        {
+            return "EntryID = " + probate.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         public string _SelectSQL => "SELECT [ApplicationDate] ,[DeathsFK] ,[EntryID] ,[GrantDate] ,[GrantedByJudge] ,[Notes] ,[BillDetailsFK] ,[Applicant] ,[CreatedBy] ,[CreatedOn] ,[UpdatedBy] ,[UpdatedOn] ,[IsDeleted] ,[SysRowVersion] ,[SysRef] ,[ApplicationReviewedBy] ,[ApplicationReviewedOn] ,[ApplicationApprovedByRegistrar] ,[ApplicationApprovedOn] ,[GrantByCommissionerOfOaths] ,[DistributionReviewedBy] ,[DistributionReviewedOn] ,[DistributionApprovedByJudge] ,[DistributionApprovedOn] ,[DistributionCompletedOn] ,[DistributionConfirmedBy] FROM [tbProbate]";
 
         #endregion

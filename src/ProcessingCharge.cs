@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 		{
 					}
 		
-		public static string SysDataSP { private get; set; } = "SysData_BM"; 
+		public static string SysDataSP { get; set; } = "SysData_BM"; 
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{

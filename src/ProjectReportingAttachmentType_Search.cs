@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string ProjectReportingAttachmentTypeName_1 { get; set; }
+        public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string SysDataSP { get; set; }
     }

@@ -180,6 +180,15 @@ namespace ErpWeb.Services.Models
                 + ", @sysPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        /// <summary>The page of the search with an OData filter and an EntryID range (CRUD.381.cs).</summary>
+        public static string ODATA(string search, int pageNo, int pageSize, string filter, int idFrom, int idTo)
+        {
+            return ALL(search, pageNo, pageSize)
+                + ", @sysODataFilter = " + Utils.valNull(filter)
+                + ", @sysEntryIDFrom = " + idFrom.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ", @sysEntryIDTo = " + idTo.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP

@@ -40,7 +40,8 @@ namespace ErpWeb.Services.Models
         //----------------
         private static string _SysDataSP = "sp_tbServiceType";
         public string _ModelName { get { return "ServiceType"; } }
-        public string _TableName { get { return "tbServiceType"; } }
+        public string _TableName { get { return TableName; } }
+        public const string TableName = "tbServiceType";
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbServiceType];"; } }
 
         //NEW METHOD

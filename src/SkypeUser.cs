@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public string _ModelName => "SkypeUser";
 
+        public const string TableName = "tbSkypeUser";
         public string _TableName => "tbSkypeUser";
 
         public string _SelectSQL => "spSkypeUserSysUI";

@@ -39,6 +39,8 @@ namespace ErpWeb.Services.Models {
 		public static string SysDataSP { private get; set; } = "sps_Data";
 		public string _ModelName { get=>"SparepartPrice"; }
 		public string _TableName { get=>"tbSparepartPrice"; }
+		/// <summary>The primary key column (CRUD.1115.cs).</summary>
+		public const string PrimaryKeyName = "EntryID";
 		public string _SelectSQL { get=>"SELECT tbSparepartPrice.EntryID,tbSparepartPrice.SparepartFK,tbSparepartPrice.Price,tbSparepartPrice.DateStarted,tbSparepartPrice.DateStopped,tbSparepartPrice.CreatedBy,tbSparepartPrice.CreatedOn,tbSparepartPrice.UpdatedBy,tbSparepartPrice.UpdatedOn,tbSparepartPrice.IsDeleted,tbSparepartPrice.SysRowVersion,tbSparepartPrice.SysRef,tbSparepartPrice.DiscountedPrice,tbSparepartPrice.PromoCode,tbSparepartPrice.SellerFK FROM dbo.tbSparepartPrice"; }
 
 		public override string ToString() {

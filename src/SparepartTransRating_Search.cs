@@ -79,5 +79,7 @@ namespace ErpWeb.Services.Models
 		public int? SparepartTransFK_2 { get; set; }
 		public int? SparepartTransRatingItemFK_1 { get; set; }
 		public int? SparepartTransRatingItemFK_2 { get; set; }
+		public int? Rating_1 { get; set; }
+		public int? Rating_2 { get; set; }
 	}
 }

@@ -113,8 +113,8 @@ namespace ErpWeb.Services.Models
 		[GenericCompare(CompareToPropertyName = "VehicleModelFK_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 		public int? VehicleModelFK_2 { get => this._VehicleModelFK_2; set => this._VehicleModelFK_2 = value; }
 
+		#if REPEAT // built in Sparepart_Search.cs (its field _sysDataSP)
 		private string _SysDataSP = SysQueryWebBLEx.SP_NAME_SEARCH_Spares;
-		#if REPEAT // built in Sparepart_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { this._SysDataSP = value; } }
 		#endif
 #endregion

@@ -121,6 +121,12 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
+        /// <summary>The select of the row whose EntryID the caller puts after it (CRUD.277.cs).</summary>
+        public static string ID() { return new StaffActivityType()._SelectSQL + " WHERE EntryID ="; }
+
+        /// <summary>The select of the rows whose name the caller puts after it, quoted (CRUD.277.cs).</summary>
+        public static string IsExists() { return new StaffActivityType()._SelectSQL + " WHERE StaffActivityTypeName = "; }
+
         /// <summary>
         /// Builds the query for the "Search" stored procedure: p1 and p2 carry the current user and
         /// session from the session state, and pageNo and pageSize are formatted with the invariant

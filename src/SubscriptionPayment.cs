@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 		static string _SysDataSP = "dbo.tbSubscriptionPayment_S";
 		public static string SysDataSP
 		{
-			private get { return _SysDataSP; }
+			get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

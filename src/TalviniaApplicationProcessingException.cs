@@ -196,6 +196,13 @@ namespace ErpWeb.Services.Models
 					$"DECLARE @PageSize int = {pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 		
+		/// <summary>The page of the search with the row of the id (CRUD.469.cs).</summary>
+		public static string ONE(int id, string search = "", int pageNo = 1, int pageSize = 25)
+		{
+			return ALL(search, pageNo, pageSize) + " " +
+					$"DECLARE @RowID int = {id.ToString(CultureInfo.InvariantCulture)}";
+		}
+
 		public static string RowFirst(int id, string search = "")
 		{
 			return $"DECLARE @SP nvarchar(20) = '{TalviniaApplicationProcessingException.SysDataSP}' " +

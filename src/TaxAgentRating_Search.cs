@@ -46,6 +46,23 @@ namespace ErpWeb.Services.Models
         public TaxAgentRating_Search() { }
         #endif
 
+        // The pieces of the search call, as the sibling _Search classes write them (ApplicationSubmittedProcessingException_Search.2.cs).
+        private const string _ModelSearchInitialize = " exec ";
+        private const string _UserEntryID = " @UserEntryID=";
+        private const string _SessionID = ", @SessionID=";
+        private const string _URLParam1 = "null";
+        private const string _EntryID_1 = ", @EntryID_1=";
+        private const string _EntryID_2 = ", @EntryID_2=";
+        private const string _TaxAuditTeamAgentFK_1 = ", @TaxAuditTeamAgentFK_1=";
+        private const string _TaxAuditTeamAgentFK_2 = ", @TaxAuditTeamAgentFK_2=";
+        private const string _RatedBy_1 = ", @RatedBy_1=";
+        private const string _RatedBy_2 = ", @RatedBy_2=";
+        private const string _CriteriaFK_1 = ", @CriteriaFK_1=";
+        private const string _CriteriaFK_2 = ", @CriteriaFK_2=";
+        private const string _Score_1 = ", @Score_1=";
+        private const string _Score_2 = ", @Score_2=";
+        private const string _Notes_1 = ", @Notes_1=";
+
         public string Search()
         {
             return "" +

@@ -86,6 +86,12 @@ namespace ErpWeb.Services.Models
 #endif  
         }
 
+        /// <summary> hands back the child list it is given, as the collection the child properties return (tracker: none here) </summary>
+        static ICollection<T> trackObject<T>(object tracker, List<T> list)
+        {
+            return list;
+        }
+
         [ForeignKey("ProcessingActionFK")]
         [InverseProperty("VacancyProcessingActionProcessingActionFKs")]
         public virtual ProcessingAction ProcessingActionProcessingActionFK

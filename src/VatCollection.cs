@@ -133,5 +133,14 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public decimal VatAmount { get; set; }
         public int? VatRemittanceFK { get; set; }
+        public string AccountNumber { get; set; }
+        public string BankName { get; set; }
+        public int BankProfileEntryId { get; set; }
+        public int CbnCode { get; set; }
+        public decimal Income { get; set; }
+        public DateTime ReportingDate { get; set; }
+        public string TransactionMonth { get; set; }
+        public decimal VatCollectedAmount { get; set; }
+        public decimal VatRate { get; set; }
     }
 }

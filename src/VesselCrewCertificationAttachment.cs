@@ -77,6 +77,8 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "VesselCrewCertificationAttachment"; } }
         public string _TableName { get { return "tbVesselCrewCertificationAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbVesselCrewCertificationAttachment"; } }
+        /// <summary>The columns that CRUD.573.cs selects from the table, all of them.</summary>
+        public const string allFields = "VesselCrewCertificationAttachment.*";
 
         public override string ToString()
         {
@@ -206,5 +208,13 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         public int VesselCrewCertificationFK { get { return _VesselCrewCertificationFK; } set { _VesselCrewCertificationFK = value; } }
+
+        // Columns of the list that VesselCrewCertification.VesselCrewCertificationAttachmentVesselCrewCertificationFKs reads
+        // (Models.3.cs): the display text of the foreign keys, the attachment and whether it is a picture.
+        [NotMapped] public string VesselCrewCertificationFkData { get; set; }
+        [NotMapped] public string AttachmentTypeFkData { get; set; }
+        [NotMapped] public int AttachmentFK { get; set; }
+        [NotMapped] public string AttachmentFkData { get; set; }
+        [NotMapped] public bool IsPicture { get; set; }
     }
 }

@@ -20,5 +20,6 @@ namespace ErpWeb.Services.Models
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
+        public string WeekDayName_1 { get; set; }
     }
 }

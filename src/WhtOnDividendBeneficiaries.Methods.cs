@@ -129,9 +129,15 @@ namespace ErpWeb.Services.Models
         }
 
 
+        public static async Task<List<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiaries(int EntryID)
+        {
+            var R = await MyCode.Utils.V("SELECT * FROM [dbo].[WhtOnDividendBeneficiaries] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID));
+            return DTO.WhtOnDividendBeneficiaries(R);
+        }
+
         public static async Task<List<WhtOnDividendBeneficiaries>> Test001()
         {
-            var R = await MyCode.Utils.V(WhtOnDividendBeneficiaries.ALL("",1,25));
+            var R = await MyCode.Utils.V(Models.WhtOnDividendBeneficiaries.ALL("",1,25));
             return DTO.WhtOnDividendBeneficiaries(R);
         }
         public static async Task<List<WhtOnDividendBeneficiaries>> zTestCRUD1(int FK)
@@ -155,21 +161,21 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiaries(string UserGuid, int Page, int RecordsPerPage)
         {
-            var R = await MyCode.Utils.V(WhtOnDividendBeneficiaries.ALL(UserGuid, Page, RecordsPerPage));
+            var R = await MyCode.Utils.V(Models.WhtOnDividendBeneficiaries.ALL(UserGuid, Page, RecordsPerPage));
             return DTO.WhtOnDividendBeneficiaries(R);
         }
 
 
         public static async Task<List<WhtOnDividendBeneficiaries>> Many(string UserGuid, string FieldName, int Value, int Page, int RecordsPerPage)
         {
-            var R = await MyCode.Utils.V(WhtOnDividendBeneficiaries.ALL(UserGuid, Page, RecordsPerPage) + " AND [" + (FieldName ?? "").Replace("]", "]]") + "] = " + Value.ToString(CultureInfo.InvariantCulture));
+            var R = await MyCode.Utils.V(Models.WhtOnDividendBeneficiaries.ALL(UserGuid, Page, RecordsPerPage) + " AND [" + (FieldName ?? "").Replace("]", "]]") + "] = " + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.WhtOnDividendBeneficiaries(R);
         }
 
 
         public static async Task<List<WhtOnDividendBeneficiaries>> Many(string UserGuid, int Page, int RecordsPerPage, string WhereClause)
         {
-            var R = await MyCode.Utils.V(WhtOnDividendBeneficiaries.ALL(UserGuid, Page, RecordsPerPage) + WhereClause);
+            var R = await MyCode.Utils.V(Models.WhtOnDividendBeneficiaries.ALL(UserGuid, Page, RecordsPerPage) + WhereClause);
             return DTO.WhtOnDividendBeneficiaries(R);
         }
 

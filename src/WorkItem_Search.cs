@@ -29,5 +29,7 @@ namespace ErpWeb.Services.Models
         public int? ParentFK_1 { get; set; }
         public int? ParentFK_2 { get; set; }
         public string WorkItemName_1 { get; set; }
+        public int? BelongsTo_1 { get; set; }
+        public int? BelongsTo_2 { get; set; }
     }
 }

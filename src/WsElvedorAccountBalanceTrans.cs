@@ -57,6 +57,8 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName => "WsElvedorAccountBalanceTrans";
         public string _TableName => "tbWsElvedorAccountBalanceTrans";
+        /// <summary>The table of the entity, for the static save helpers (CRUD.816.cs).</summary>
+        public const string ETN = "tbWsElvedorAccountBalanceTrans";
         public string _SelectSQL => "Select * From dbo.tbWsElvedorAccountBalanceTrans";
 
         public override string ToString()

@@ -152,6 +152,10 @@ namespace ErpWeb.Services.Models
         public Int32? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         public Int32 WsHeritageAuthorizationTokenFK { get { return _WsHeritageAuthorizationTokenFK; } set { _WsHeritageAuthorizationTokenFK = value; } }
+        public Decimal? DrAvailBal { get; set; }
+        public Decimal? CrAvailBal { get; set; }
+        public Decimal? DrBookBal { get; set; }
+        public Decimal? CrBookBal { get; set; }
     }
     // WsHeritageAccountStmt_Search
     public partial class WsHeritageAccountStmt_Search

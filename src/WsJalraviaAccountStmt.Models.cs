@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             if (ColValue != NewValue) Columns = Columns + @", IppFundingAccountFK=" + ColValue;
             if (Columns == "") return null;
             // Execute query
-            SqlDataReader reader = await ExecUpdate(@"WsJalraviaAccountStmt", Columns.Substring(2), Values.Substring(5).Replace(@",", " AND "));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.K(@"WsJalraviaAccountStmt", Columns.Substring(2), Values.Substring(5).Replace(@",", " AND "));
             return DTO.WsJalraviaAccountStmt(reader);
         }
 
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             Value = Obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Value)) Value = @"NULL";
             Condition = Condition + @" AND EntryID=" + Value;
-            return await ExecDelete(@"WsJalraviaAccountStmt", Condition.Substring(5).Replace(@",", " AND "));
+            return await ErpWeb.Services.MyCode.Utils.M(@"WsJalraviaAccountStmt", Condition.Substring(5).Replace(@",", " AND "));
         }
 
         private static async Task<WsJalraviaAccountStmt> GetOldRecord(WsJalraviaAccountStmt Obj)
@@ -91,12 +91,12 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsJalraviaAccountStmt>> WsJalraviaAccountStmt()
         {
-            return DTO.WsJalraviaAccountStmt(await Exec(Models.WsJalraviaAccountStmt.ALL("", 1, 25)));
+            return DTO.WsJalraviaAccountStmt(await ErpWeb.Services.MyCode.Utils.V(Models.WsJalraviaAccountStmt.ALL("", 1, 25)));
         }
 
         public static async Task<List<WsJalraviaAccountStmt>> WsJalraviaAccountStmt(int EntryID)
         {
-            return DTO.WsJalraviaAccountStmt(await Exec(@"SELECT * FROM WsJalraviaAccountStmt WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WsJalraviaAccountStmt(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM WsJalraviaAccountStmt WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<WsJalraviaAccountStmt>> WsJalraviaAccountStmt(string WsJalraviaApiFK, string AccountNumber, string StartDate)
@@ -106,17 +106,17 @@ namespace ErpWeb.Services.Models
             if (WsJalraviaApiFK.ToLower() != "null" && !int.TryParse(WsJalraviaApiFK, out ParsedApiFK)) throw new Exception("Invalid WsJalraviaApiFK value.");
             if (AccountNumber.ToLower() != "null" && AccountNumber.Length > 50) throw new Exception("AccountNumber is too long.");
             if (StartDate.ToLower() != "null" && !DateTime.TryParse(StartDate, out ParsedStartDate)) throw new Exception("Invalid StartDate value.");
-            return DTO.WsJalraviaAccountStmt(await Exec(@"SELECT * FROM WsJalraviaAccountStmt WHERE WsJalraviaApiFK=" + WsJalraviaApiFK + " AND AccountNumber=" + SingleQuotesExceptNull(AccountNumber) + " AND StartDate=" + StartDate));
+            return DTO.WsJalraviaAccountStmt(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM WsJalraviaAccountStmt WHERE WsJalraviaApiFK=" + WsJalraviaApiFK + " AND AccountNumber=" + SingleQuotesExceptNull(AccountNumber) + " AND StartDate=" + StartDate));
         }
 
         public static async Task<List<WsJalraviaAccountStmt>> WsJalraviaAccountStmt(string filterWhere = "", int SkipRecords = 1, int PageSize = 25)
         {
-            return DTO.WsJalraviaAccountStmt(await Exec(Models.WsJalraviaAccountStmt.ALL(filterWhere, SkipRecords, PageSize)));
+            return DTO.WsJalraviaAccountStmt(await ErpWeb.Services.MyCode.Utils.V(Models.WsJalraviaAccountStmt.ALL(filterWhere, SkipRecords, PageSize)));
         }
 
         public static async Task<List<WsJalraviaAccountStmt>> WsJalraviaAccountStmt(string filterWhere, string orderBy, int orderType, int SkipRecords = 1, int PageSize = 25)
         {
-            return DTO.WsJalraviaAccountStmt(await Exec(Models.WsJalraviaAccountStmt.ALL(filterWhere, SkipRecords, PageSize) + " AND OrderByField=" + orderBy + " AND OrderByType=" + orderType.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WsJalraviaAccountStmt(await ErpWeb.Services.MyCode.Utils.V(Models.WsJalraviaAccountStmt.ALL(filterWhere, SkipRecords, PageSize) + " AND OrderByField=" + orderBy + " AND OrderByType=" + orderType.ToString(CultureInfo.InvariantCulture)));
         }
     }
 }

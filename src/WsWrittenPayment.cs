@@ -238,6 +238,9 @@ namespace ErpWeb.Services.Models
         public Int32? SelectionPurposeFK { get; set; }
         public Int32? SenderFK { get; set; }
         public Int32? WsWrittenApiFK { get; set; }
+        // Columns read by BusinessLogic.429.cs that no file declared.
+        public string SessionID { get; set; }
+        public Int32? CustomerBankAccountsFK { get; set; }
         // Columns read by DTO.244.cs (WsWrittenPayment reader) that no file declared.
         public int ApprovalSupervisor { get; set; }
         public string ApprovalSupervisorImg { get; set; }

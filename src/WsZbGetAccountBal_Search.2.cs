@@ -141,9 +141,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "IppFundingAccountFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
         [Display(Name = "IppFundingAccountFK")]
         public int? IppFundingAccountFK_2 { get; set; }
-        #if REPEAT // built in WsZbGetAccountBal_Search.cs
         public string SysDataSP { private get; set; } = "SP_WsZbGetAccountBal_S";
-        #endif
         public string Search()
         {
             return "Exec " + this.SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +

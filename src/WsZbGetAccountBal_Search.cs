@@ -152,6 +152,7 @@ namespace ErpWeb.Services.Models
 		public System.Nullable<int> IppFundingAccountFK_2 { get; set; }
 		#endif
 
+		#if REPEAT // built in WsZbGetAccountBal_Search.2.cs (the procedure its Search calls)
 		string _SysDataSP = ModelIniConfig.config.BaseURL;
 
 		public string SysDataSP
@@ -165,6 +166,7 @@ namespace ErpWeb.Services.Models
 				_SysDataSP = value;
 			}
 		}
+		#endif
 
 		#if REPEAT // built in WsZbGetAccountBal_Search.2.cs
 		public string Search()

@@ -20,11 +20,35 @@ namespace ErpWeb.Services.MyCode
         public const string SepComa2Space = ", ";
 
         /// <summary>
-        /// Hidden strings of the program that the notices of BusinessLogic.431.cs and the checks of CRUD.289.cs take by coded name (subjects, header,
+        /// Hidden strings of the program that the notices of BusinessLogic.431.cs, the checks of CRUD.289.cs and CRUD_PlotEncumberanceAttachmentType.cs, CRUD.1965.cs, the SQL pieces and messages of CRUD.1535.cs and CRUD.1244.cs, the title of BusinessLogic.141.cs and the SMS sender of BusinessLogic.361.cs take by coded name (subjects, header,
         /// footer and sender of the mails and texts). Declared only so that their callers compile: the strings are not
         /// in this repository and are not decoded here, so each throws when read.
         /// </summary>
         public static string @DataAccessError { get { throw A.OTWB.Hidden(); } }
+        public static string @SystemID { get { throw A.OTWB.Hidden(); } }
+        public static string @UserHasNoPermission { get { throw A.OTWB.Hidden(); } }
+        public static string @COMMAND_ACTIVE_AND_IS_NOT_DELETED { get { throw A.OTWB.Hidden(); } }
+        public static string @COMMAND_ADD_PARAMETER { get { throw A.OTWB.Hidden(); } }
+        public static string @COMMAND_CAREER_ORGANIZATIONAL_POSITION_MAX1 { get { throw A.OTWB.Hidden(); } }
+        public static string @COMMAND_EQUAL { get { throw A.OTWB.Hidden(); } }
+        public static string @COMMAND_FROM { get { throw A.OTWB.Hidden(); } }
+        public static string @COMMAND_WHERE { get { throw A.OTWB.Hidden(); } }
+        public static string @COMMAND_WHERE_CONFIGID { get { throw A.OTWB.Hidden(); } }
+        public static string @COMMAND_WHERE_ENTRYID { get { throw A.OTWB.Hidden(); } }
+        public static string @COMMAND_WHERE_USERID_OP { get { throw A.OTWB.Hidden(); } }
+        public static string @ERROR_RECORD_ALREADY_SAVED { get { throw A.OTWB.Hidden(); } }
+        public static string @ERROR_RECORD_BELONGS_TO_OTHER_USER { get { throw A.OTWB.Hidden(); } }
+        public static string @ERROR_RECORD_NO_LONGER_EXISTS { get { throw A.OTWB.Hidden(); } }
+        public static string @GLOBAL_FALSE { get { throw A.OTWB.Hidden(); } }
+        public static string @SELECT_FROM { get { throw A.OTWB.Hidden(); } }
+        public static string @SELECT_STRUCTURE_ORGANIZATIONAL_TREE { get { throw A.OTWB.Hidden(); } }
+        public static string @SELECT_TOP_WITH_COLUMNS { get { throw A.OTWB.Hidden(); } }
+        public static string @TABLENAME_V_ERS_APPSUBMITTEDITEMS { get { throw A.OTWB.Hidden(); } }
+        public static string @ErrRowsMustBeNumber { get { throw A.OTWB.Hidden(); } }
+        public static string @ErrSortByTooLong { get { throw A.OTWB.Hidden(); } }
+        public static string @ErrSortTypeTooLong { get { throw A.OTWB.Hidden(); } }
+        public static string @TitleEmailAndSMS { get { throw A.OTWB.Hidden(); } }
+        public static string @EnterValidPlotEncumberanceAttachmentTypeName { get { throw A.OTWB.Hidden(); } }
         public static string @BankGroupMembersEmailSubject { get { throw A.OTWB.Hidden(); } }
         public static string @BankGroupMembersSmsSubject { get { throw A.OTWB.Hidden(); } }
         public static string @DefaulSmsSender { get { throw A.OTWB.Hidden(); } }
@@ -39,6 +63,84 @@ namespace ErpWeb.Services.MyCode
         public static string @SkillsSmsSubject { get { throw A.OTWB.Hidden(); } }
         public static string @SmsFooter { get { throw A.OTWB.Hidden(); } }
 
+        /// <summary>
+        /// A hidden-string accessor of the program: the string of the number (CRUD.838.cs), as A.OTWB.B. Declared only so
+        /// that its callers compile; the strings are not decoded here, so it throws when called.
+        /// </summary>
+        public static string V1(this int id)
+        {
+            throw A.OTWB.Hidden();
+        }
+
+        /// <summary>The table of the model class of the name (its _TableName), e.g. "Diagnosis" (CRUD.244.cs).</summary>
+        public static string GetDynamicObject(string modelName)
+        {
+            Type type = typeof(Utils).Assembly.GetType("ErpWeb.Services.Models." + modelName, true);
+            object model = Activator.CreateInstance(type);
+            return (string)type.GetProperty("_TableName").GetValue(model, null);
+        }
+
+        /// <summary>The tables of the CRUD procedures, named by ToString() (CRUD.1965.cs).</summary>
+        public enum CRUD
+        {
+            PLOTENCUMBERANCEATTACHMENTTYPE
+        }
+
+        /// <summary>
+        /// The pieces of the SQL of the PlotEncumberanceAttachmentType procedures (CRUD.1965.cs,
+        /// CRUD_PlotEncumberanceAttachmentType.cs): Param names the columns (its names are the column names, which the
+        /// callers take with ToString()); the punctuation is plain; the other pieces are hidden strings of the program,
+        /// declared only so that their callers compile, and throw when read.
+        /// </summary>
+        public static class Procedure
+        {
+            public enum Param
+            {
+                ENTRYID,
+                PLOTENCUMBERANCEATTACHMENTTYPENAME,
+                ISREQUIRED,
+                CREATEDBY,
+                CREATEDON,
+                UPDATEDBY,
+                UPDATEDON,
+                ISDELETED
+            }
+
+            public static class Predicate
+            {
+                public const string Space = " ";
+                public const string comma = ",";
+                public const string Bracket_Close = ")";
+                public static string @AND_REPORTINGTO { get { throw A.OTWB.Hidden(); } }
+                public static string @IsActive_1_IsDeleted_0 { get { throw A.OTWB.Hidden(); } }
+            }
+
+            public static class Paging
+            {
+                public static string @ORDERBY_0 { get { throw A.OTWB.Hidden(); } }
+                public static string @WHERE_CONFIGID_0 { get { throw A.OTWB.Hidden(); } }
+                public static string @WHERE_ENTRYID0_AND_SESSIONID0 { get { throw A.OTWB.Hidden(); } }
+                public static string @WHERE_ENTRYID_EQUALTO_0 { get { throw A.OTWB.Hidden(); } }
+                public static string @WHERE_PLOTENCUMBERANCEATTACHMENTTYPENAME_LIKE { get { throw A.OTWB.Hidden(); } }
+            }
+
+            public static class Table
+            {
+                public static string @CONFIG { get { throw A.OTWB.Hidden(); } }
+                public static string @USERDATA { get { throw A.OTWB.Hidden(); } }
+            }
+
+            public static class Function
+            {
+                public static string @CAN_CHANGE_PARENT { get { throw A.OTWB.Hidden(); } }
+            }
+
+            public static class Value
+            {
+                public static string @FALSE { get { throw A.OTWB.Hidden(); } }
+            }
+        }
+
         /// <summary>The SQL null written for a number whose value is missing (SqlChangeDelete_Search.cs).</summary>
         public static string GetDBNullForNumbers()
         {
@@ -50,6 +152,8 @@ namespace ErpWeb.Services.MyCode
         {
             public const string Long = "0";
             public const string Int = "0";
+            /// <summary>An empty SQL text literal (CaseWitness_Search.cs, whose search procedure takes the user and session as text).</summary>
+            public const string String = "''";
         }
 
         /// <summary>

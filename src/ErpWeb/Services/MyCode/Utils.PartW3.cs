@@ -19,7 +19,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// Hidden strings of the program taken by key (CRUD.25.cs, CRUD.1978.cs) or by coded name (CRUD.181.cs).
+        /// Hidden strings of the program taken by key (CRUD.25.cs, CRUD.1978.cs) or by coded name (CRUD.181.cs, CRUD.223.cs).
         /// Declared only so that their callers compile: the strings are not in this repository and are not decoded
         /// here, so each of them throws when read.
         /// </summary>
@@ -37,11 +37,41 @@ namespace ErpWeb.Services.MyCode
 
         public static string V0B { get { throw A.OTWB.Hidden(); } }
 
+        public static string WILD_TEXT { get { throw A.OTWB.Hidden(); } }
+
+        /// <summary>The short address of the notifications page that the text messages end with (appSettings key ShortNotificationUrl; BusinessLogic.537.cs).</summary>
+        public static string ShortNotificationUrl
+        {
+            get { return GetConfigValue("ShortNotificationUrl"); }
+        }
+
+        /// <summary>The name of the application's database (appSettings key DBName, as BusinessLogic.383.cs reads it; CRUD.777.cs).</summary>
+        public static string DBNAME
+        {
+            get { return GetConfigValue("DBName"); }
+        }
+
         /// <summary>The format of the dates in the notifications (BusinessLogic.234.cs).</summary>
         public const string DATE_FORMAT = "dd-MMM-yyyy";
 
         /// <summary>The culture of the SQL literals (CRUD.1836.cs).</summary>
         public static readonly System.Globalization.CultureInfo _InvC = System.Globalization.CultureInfo.InvariantCulture;
+
+        /// <summary>The SQL value of an empty column and the IsDeleted value of a new row (CRUD.384.cs).</summary>
+        public const string cSV = "null";
+        public const int cISV = 0;
+
+        /// <summary>Messages of the row checks (CRUD_CustomerqAttachment.cs).</summary>
+        public const string PlsUseValidId = "Please use a valid ID.";
+        public const string PlsRetryChangesAlreadyCommitted = "The record was changed by another user. Please reload it and retry.";
+        public const string FeatureNotAvailableToChangeData = "This feature is not available to change the data.";
+
+        /// <summary>Messages of the row checks (CRUD.1194.cs).</summary>
+        public static class RespMsg
+        {
+            public const string ConcurrencyConflict = "The record was changed by another user. Please reload it.";
+            public const string InvalidActor = "You are not allowed to change this record.";
+        }
 
         /// <summary>The text of a filter parameter that stands for no filter (CRUD.223.cs).</summary>
         public const string WILD_NULL = "null";

@@ -10,6 +10,9 @@ namespace ErpWeb.Services.Models
         public const string UPDATExFIELDS = "=null";
         public const string UPDATExFIELDSx = " IS NULL";
 
+        /// <summary>The schema before the table names of the EmployeeVehicleAttachmentType queries (CRUD.1736.cs).</summary>
+        public const string TBenv = "dbo.";
+
         /// <summary>
         /// Texts of the WsCalrariaApi commands (CRUD.888.cs): its table, the pieces of its column, value, set and
         /// where lists, the queries of the edit-rights check, and the messages of the checks.

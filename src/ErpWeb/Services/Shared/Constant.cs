@@ -7,6 +7,9 @@ namespace ErpWeb.Services.Models
     {
         /// <summary>Schema of the tables and procedures ("SELECT * FROM " + Schema + ".Table").</summary>
         public const string Schema = "dbo";
+
+        /// <summary>The conjunction before each condition of a search (ProbateAssetsMovableItems_Search.cs).</summary>
+        public const string And = " AND ";
         /// <summary>Starts a procedure call.</summary>
         public const string Exec = "EXEC ";
         /// <summary>Between the procedure's name and its first argument (the user's entry id).</summary>

@@ -33,6 +33,7 @@ namespace ErpWeb.Services.MyCode
         public const string entry_id = "EntryID";
         public const string filename = "Filename";
         public const string filesize = "FileSize";
+        public const string follower = "Follower";
         public const string frequencyfk = "FrequencyFK";
         public const string guest_rating_item_name = "GuestRatingItemName";
         public const string guest_rating_itemfk = "GuestRatingItemFK";
@@ -50,6 +51,7 @@ namespace ErpWeb.Services.MyCode
         public const string is_repaid_fully = "IsRepaidFully";
         public const string is_required = "IsRequired";
         public const string isdeleted = "IsDeleted";
+        public const string judicial_casefk = "JudicialCaseFK";
         public const string lenderfk = "LenderFK";
         public const string loan_amount = "LoanAmount";
         public const string loan_purposefk = "LoanPurposeFK";

@@ -7,5 +7,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public const string configsForUserSQL = "SELECT [ConfigName], [ConfigValue] FROM Config WHERE EntryID = ";
         public const string configsForUser2SQL = " AND UserEntryID IS NULL";
+
+        /// <summary>The stored procedure of the job trading license permits, followed by its arguments (CRUD.945.cs).</summary>
+        public const string sp_JobTradingLicensePermits = "sp_JobTradingLicensePermits ";
     }
 }

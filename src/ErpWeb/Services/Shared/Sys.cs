@@ -6,11 +6,22 @@ namespace ErpWeb.Services.MyCode
         /// <summary>Start of a stored procedure call.</summary>
         public const string SqlScripObt = "EXEC ";
 
+        /// <summary>The SQL values of a zero number and of a false bit (CRUD.2019.cs).</summary>
+        public const string Zero = "0";
+        public const string False = "0";
+
         /// <summary>A page size that takes every row (CRUD.589.cs).</summary>
         public const int MaxRecords = int.MaxValue;
 
         public const string InsuranceSubscription_Sel = "Sys.InsuranceSubscription_Sel";
         public const string InsuranceRatingItem_Search = "Sys.InsuranceRatingItem_Search";
+
+        /// <summary>The configuration table, the document security procedure and its parameters (CRUD.2194.cs).</summary>
+        public const string Config = "Sys.Config";
+        public const string DocSecurityGet = "Sys.DocSecurityGet";
+        public const string UserEntryID = "@UserEntryID";
+        public const string sp_Session_ID = "@sp_Session_ID";
+        public const string UserSecurityID = "@UserSecurityID";
 
         /// <summary>The data procedure (its name as a string) and the data procedures of single entities.</summary>
         public static readonly DataSPNames DataSP = new DataSPNames();

@@ -1,0 +1,9 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Names of the SchoolYearCurricula data (Crud.994.cs).</summary>
+    public static class SchoolYearCurriculaBLL
+    {
+        /// <summary>The table of SchoolYearCurricula with its schema.</summary>
+        public const string fullTableName = "[dbo].[tbSchoolYearCurricula]";
+    }
+}

@@ -1,0 +1,10 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// A row of the TodoPriority lookup of the to-do module, as BusinessLogic.NotifyAfterPost takes it (BusinessLogic.328.cs,
+    /// which reads none of its columns).
+    /// </summary>
+    public partial class TodoPriority
+    {
+    }
+}

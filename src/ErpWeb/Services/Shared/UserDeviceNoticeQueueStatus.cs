@@ -1,0 +1,9 @@
+namespace ErpWeb.Services.Models
+{
+	public enum UserDeviceNoticeQueueStatus
+	{
+		ProcessingIsSuccessful,
+		Pending,
+		ProcessingIsDelayed
+	}
+}

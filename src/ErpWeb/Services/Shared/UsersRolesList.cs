@@ -1,0 +1,8 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>The roles of the users (UserRoles.Fk_entryId_userroleslist), as CRUD.1598.cs checks them.</summary>
+    public enum UsersRolesList
+    {
+        Admin = 1
+    }
+}
