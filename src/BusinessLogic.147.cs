@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                 // Send user sms
                 if (Sms != "")
                 {
-                    await MyCode.Utils.SendSMS(Sms, clientName + " StatementFeed Data Has Changed", "", Utils.DefaultSms, "", "");
+                    await MyCode.Utils.SendSMS(Sms, clientName + " StatementFeed Data Has Changed", "", WebConfig.SmsSenderId, "", "");
                 }
             }
         }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             if (Sms != "")
             {
                 // SEND MESSAGE
-                await MyCode.Utils.SendSMS(Sms, clientName + "StatementFeed Data Has Changed", "", Utils.DefaultSms, "", "");
+                await MyCode.Utils.SendSMS(Sms, clientName + "StatementFeed Data Has Changed", "", WebConfig.SmsSenderId, "", "");
 
 
             }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                 // Send user sms
                 if (Sms != "")
                 {
-                    await MyCode.Utils.SendSMS(Sms, clientName + " StatementFeed Data Has Changed", "", Utils.DefaultSms, "", "");
+                    await MyCode.Utils.SendSMS(Sms, clientName + " StatementFeed Data Has Changed", "", WebConfig.SmsSenderId, "", "");
                 }
             }
         }
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
             if (Sms != "")
             {
                 // SEND MESSAGE
-                await MyCode.Utils.SendSMS(Sms, clientName + "StatementFeed Data Has Changed", "", Utils.DefaultSms, "", "");
+                await MyCode.Utils.SendSMS(Sms, clientName + "StatementFeed Data Has Changed", "", WebConfig.SmsSenderId, "", "");
 
 
             }
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
                 // Send user sms
                 if (Sms != "")
                 {
-                    await MyCode.Utils.SendSMS(Sms, clientName + " StatementFeed Data Has Changed", "", Utils.DefaultSms, "", "");
+                    await MyCode.Utils.SendSMS(Sms, clientName + " StatementFeed Data Has Changed", "", WebConfig.SmsSenderId, "", "");
                 }
             }
         }
@@ -361,7 +361,7 @@ namespace ErpWeb.Services.Models
             if (Sms != "")
             {
                 // SEND MESSAGE
-                await MyCode.Utils.SendSMS(Sms, clientName + "StatementFeed Data Has Changed", "", Utils.DefaultSms, "", "");
+                await MyCode.Utils.SendSMS(Sms, clientName + "StatementFeed Data Has Changed", "", WebConfig.SmsSenderId, "", "");
 
 
             }
@@ -444,7 +444,7 @@ namespace ErpWeb.Services.Models
                 // Send user sms
                 if (Sms != "")
                 {
-                    await MyCode.Utils.SendSMS(Sms, clientName + " WsZbCibUploadService Data Has Changed", "", Utils.DefaultSms, "", "");
+                    await MyCode.Utils.SendSMS(Sms, clientName + " WsZbCibUploadService Data Has Changed", "", WebConfig.SmsSenderId, "", "");
                 }
             }
         }
@@ -521,7 +521,7 @@ namespace ErpWeb.Services.Models
             if (Sms != "")
             {
                 // SEND MESSAGE
-                await MyCode.Utils.SendSMS(Sms, clientName + "WsZbCibUploadService Data Has Changed", "", Utils.DefaultSms, "", "");
+                await MyCode.Utils.SendSMS(Sms, clientName + "WsZbCibUploadService Data Has Changed", "", WebConfig.SmsSenderId, "", "");
 
 
             }

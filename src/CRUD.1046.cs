@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             WHAT_VALUES = WHAT_VALUES + Lit.Comma + sValue;
             WHAT = WHAT + Lit.Comma + "IsDeleted=" + sValue;
 
-            var dr = await Utils.InsertAsyncCon(Tables.FormqDutyPayment, WHAT_FIELDS.Substring(2), WHAT_VALUES.Substring(2), WHAT.Substring(2), WHAT_EQUALS.Substring(5).Replace(Lit.AND, "")); 
+            var dr = await Utils.I(Tables.FormqDutyPayment, WHAT_FIELDS.Substring(2), WHAT_VALUES.Substring(2), WHAT.Substring(2), WHAT_EQUALS.Substring(5).Replace(Lit.AND, "")); 
             return DTO.FormqDutyPayment(dr);
         }
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var dr = await Utils.UpdateAsyncCon(Tables.FormqDutyPayment, WHAT.Substring(2), WHEREPK.Substring(5).Replace(Lit.AND, ""));
+                var dr = await Utils.K(Tables.FormqDutyPayment, WHAT.Substring(2), WHEREPK.Substring(5).Replace(Lit.AND, ""));
                 return DTO.FormqDutyPayment(dr);
             }
         }
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(sValue)) sValue = Lit.Null;
             WHEREPK = WHEREPK + Lit.AND + "EntryID=" + sValue;
 
-            var dr = await Utils.DeleteAsyncCon(Tables.FormqDutyPayment, WHEREPK.Substring(5).Replace(Lit.AND, "")); return dr;
+            var dr = await Utils.M(Tables.FormqDutyPayment, WHEREPK.Substring(5).Replace(Lit.AND, "")); return dr;
         }
 
         #endregion 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD_RequestProvider.cs
         public static async Task<List<RequestProvider>> RequestProvider(int EntryID)
         {
-            var Reader = await Utils.DataReader(A.OTWB.B(2319413) + EntryID.ToString(CultureInfo.InvariantCulture));
+            var Reader = await Utils.V(A.OTWB.B(2319413) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.RequestProvider(Reader);
         }
         #endif
@@ -28,23 +28,23 @@ namespace ErpWeb.Services.Models
             if (toID.ToLower() != A.OTWB.B(1525) && !int.TryParse(toID, out _))
                 throw new Exception(A.OTWB.B(2319625));
 
-            var Reader = await Utils.DataReader(A.OTWB.B(2319706) + fromID + A.OTWB.B(2319277) + toID);
+            var Reader = await Utils.V(A.OTWB.B(2319706) + fromID + A.OTWB.B(2319277) + toID);
             return DTO.RequestProvider(Reader);
         }
         public static async Task<List<RequestProvider>> RequestProvider(string name, int pagenumber, int pagesize)
         {
-            var Reader = await Utils.DataReader(Models.RequestProvider.ALL(name, pagenumber, pagesize));
+            var Reader = await Utils.V(Models.RequestProvider.ALL(name, pagenumber, pagesize));
             return DTO.RequestProvider(Reader);
         }
         public static async Task<List<RequestProvider>> RequestProvider(string name, string field, int value, int pagenumber, int pagesize)
         {
-            var Reader = await Utils.DataReader(Models.RequestProvider.ALL(name, pagenumber, pagesize)
+            var Reader = await Utils.V(Models.RequestProvider.ALL(name, pagenumber, pagesize)
                 + A.OTWB.B(1493668) + field + A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
             return DTO.RequestProvider(Reader);
         }
         public static async Task<List<RequestProvider>> RequestProvider(string name, int pagenumber, int pagesize, string filter)
         {
-            var Reader = await Utils.DataReader(Models.RequestProvider.ALL(name, pagenumber, pagesize) + filter);
+            var Reader = await Utils.V(Models.RequestProvider.ALL(name, pagenumber, pagesize) + filter);
             return DTO.RequestProvider(Reader);
         }
         public static async Task<List<RequestTemplate>> Create(RequestTemplate C)
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 
             if (valF == "") { return null; };
 
-            var Reader = await Utils.Save(A.OTWB.B(2319919), valF.Substring(2),
+            var Reader = await Utils.K(A.OTWB.B(2319919), valF.Substring(2),
                 valG.Substring(5).Replace(A.OTWB.B(1492606),A.OTWB.B(1492621)));
             return DTO.RequestTemplate(Reader);
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<List<CourseVenue>> CourseVenueFiltered(string keywords, int pageNumber, int pageSize)
         {
-            using (SqlDataReader result = await (ErpWeb.Services.Models.CourseVenue.ALL(keywords, pageNumber, pageSize)).toDRAsync())
+            using (SqlDataReader result = await Utils.V(ErpWeb.Services.Models.CourseVenue.ALL(keywords, pageNumber, pageSize)))
             {
                 List<CourseVenue> list = DTO.CourseVenue(result);
 
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CourseVenue>> CourseVenue(string keywords, int pageNumber, int pageSize, string where)
         {
-            using (SqlDataReader result = await (ErpWeb.Services.Models.CourseVenue.ALL(keywords, pageNumber, pageSize) + where).toDRAsync())
+            using (SqlDataReader result = await Utils.V(ErpWeb.Services.Models.CourseVenue.ALL(keywords, pageNumber, pageSize) + where))
             {
                 List<CourseVenue> list = DTO.CourseVenue(result);
 
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CourseVenue>> CourseVenueVisitLogin(string keywords, string userName, int corporateFK, int pageNumber, int pageSize)
         {
-            using (SqlDataReader result = await (ErpWeb.Services.Models.CourseVenue.ALL(keywords, pageNumber, pageSize) + global::A.OTWB.B(1493668) + userName?.Replace("'", "''") + global::A.OTWB.B(1493675) + corporateFK.ToString(CultureInfo.InvariantCulture)).toDRAsync())
+            using (SqlDataReader result = await Utils.V(ErpWeb.Services.Models.CourseVenue.ALL(keywords, pageNumber, pageSize) + global::A.OTWB.B(1493668) + userName?.Replace("'", "''") + global::A.OTWB.B(1493675) + corporateFK.ToString(CultureInfo.InvariantCulture)))
             {
                 List<CourseVenue> list = DTO.CourseVenue(result);
 
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<Court>> Courts()
         {
-            using (SqlDataReader result = await (ErpWeb.Services.Models.Court.ALL("", 1, 25)).toDRAsync())
+            using (SqlDataReader result = await Utils.V(ErpWeb.Services.Models.Court.ALL("", 1, 25)))
             {
                 List<Court> list = DTO.Court(result);
 
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             text3 = text3 + global::A.OTWB.B(2226) + str;
             text += global::A.OTWB.B(1492493);
             text4 = text4 + global::A.OTWB.B(1492516) + str;
-            using (SqlDataReader result = await Exec(global::A.OTWB.B(2616272), text.Substring(2), text3.Substring(2), text4.Substring(2), text2.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))))
+            using (SqlDataReader result = await Utils.I(global::A.OTWB.B(2616272), text.Substring(2), text3.Substring(2), text4.Substring(2), text2.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))))
             {
                 List<Court> list = DTO.Court(result);
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
             if (text != "")
             {
-                using (SqlDataReader result = await EXEC(global::A.OTWB.B(2616272), text.Substring(2), text2.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))))
+                using (SqlDataReader result = await Utils.K(global::A.OTWB.B(2616272), text.Substring(2), text2.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))))
                 {
                     List<Court> list = DTO.Court(result);
 
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             }
 
             sql = sql + global::A.OTWB.B(1492638) + text;
-            return await EXECSP(global::A.OTWB.B(2616272), sql.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await Utils.M(global::A.OTWB.B(2616272), sql.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
         private static async Task<Court> GetVerifiedCourt(Court court)

@@ -13,6 +13,15 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of EmailSentAttachment with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<EmailSentAttachment> GetEmailSentAttachment(EmailSentAttachment row)
+        {
+            List<EmailSentAttachment> rows = DTO.EmailSentAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM EmailSentAttachment WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
         #region EmailSent
 
         /// <summary>

@@ -13,6 +13,13 @@ namespace ErpWeb.Services.Models
     public partial class CRUD // This part is for storage mehtods
     {
 
+        /// <summary>The select of LucBuilding (LucBuilding._SelectSQL) with the condition, if any.</summary>
+        private static string LucBuildingSql(string where)
+        {
+            string sql = new LucBuilding()._SelectSQL;
+            return string.IsNullOrEmpty(where) ? sql : sql + " WHERE " + where;
+        }
+
         public async static Task<List<LucBuilding>> LucBuilding()
         {
             SqlDataReader _SqlDataReader = await Utils.V(global::ErpWeb.Services.Models.LucBuilding.ALL("", 1, 25));
@@ -21,7 +28,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<LucBuilding>> LucBuilding(int PK)
         {
-            SqlDataReader _SqlDataReader = await Utils.V(LucBuildingSql(global::ErpWeb.Services.Models.Tables.LucBuilding.EntryID.ToString() + " = " + PK.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader _SqlDataReader = await Utils.V(LucBuildingSql(ErpWeb.Services.MyCode.Tables.LucBuilding.EntryID.ToString() + " = " + PK.ToString(CultureInfo.InvariantCulture)));
             return DTO.LucBuilding(_SqlDataReader);
         }
 

@@ -31,14 +31,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<OverTimeProcessingException>> OverTimeProcessingException(int ID)
         {
-            var RDR = await Utils.V(ErpWeb.Services.Models.OverTimeProcessingException.ID(ID));
+            var RDR = await Utils.V("SELECT * FROM [OverTimeProcessingException] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", ID));
 
             return DTO.OverTimeProcessingException(RDR);
         }
 
         public static async Task<List<OverTimeProcessingException>> OverTimeProcessingException(string isAll)
         {
-            var RDR = await Utils.V(ErpWeb.Services.Models.OverTimeProcessingException.ALL(isAll, 1, ErpWeb.Services.Models.OverTimeProcessingException.ExecuteScalarDefaultValue));
+            var RDR = await Utils.V(ErpWeb.Services.Models.OverTimeProcessingException.ALL(isAll, 1, Utils.PageSizeDefault));
             return DTO.OverTimeProcessingException(RDR);
         }
 

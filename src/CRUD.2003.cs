@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QualificationType>> QualificationType(int EntryID = 0, bool MyRecord = false) // Retrieve
         {
-            return DTO.QualificationType(await Utils.V(Models.QualificationType.ALL(EntryID)));
+            return DTO.QualificationType(await Utils.V("SELECT * FROM QualificationType WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         }
 
         public static async Task<List<QualificationType>> QualificationType(string Filter, int PageNo = 1)

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             string oldVal = "";
             string currentVal = "";
 
-            ScheduledTaskHistory oldData = await GetScheduledTaskHistory(d);
+            ScheduledTaskHistory oldData = await SaveScheduledTaskHistory(d);
 
             oldVal = Utils.valNull(d.EntryID.ToString(CultureInfo.InvariantCulture), true);
             vals += Models.Config.___ + "EntryID" + Models.Config._Edq + (oldVal);
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(d, Utils.CrudAction.Delete);
 
             string cols = "";
-            ScheduledTaskHistory c = await GetScheduledTaskHistory(d);
+            ScheduledTaskHistory c = await SaveScheduledTaskHistory(d);
             string entryID = d.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID)) { entryID = Models.Config._NULL; }
             cols += Models.Config.___ + "EntryID" + Models.Config._Edq + (entryID);

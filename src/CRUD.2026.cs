@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 { temp = "NULL"; };
             QryValues = QryValues + "," + temp;
 
-            int i = await Utils.ExecuteNonQueryAsync("Exec SecurityTpe_Delete", QryValues.Substring(5).Replace(",,", ",NULL,"));
+            int i = await Utils.M("Exec SecurityTpe_Delete", QryValues.Substring(5).Replace(",,", ",NULL,"));
             return i;
         }
 
@@ -35,10 +35,10 @@ namespace ErpWeb.Services.Models
                 List<SecurityTpe> olst1;
                 olst1 = await SecurityTpe(P.EntryID);
                 if ((olst1 == null) || (olst1.Count != 1))
-                { throw new Exception(StaticValues.SECURITYTPE_NOT_EXIST); }
+                { throw new Exception(Utils.MsgUpdateCheckError); }
                 SecurityTpe SecurityTpe1 = olst1[0];
                 if (SecurityTpe1.SysRowVersion != P.SysRowVersion)
-                { throw new Exception(StaticValues.VERSION_CONFLICT); }
+                { throw new Exception(Utils.MsgDBVersionConflict); }
 
                 if (P.UpdatedBy != null && SecurityTpe1.CreatedBy != null && SecurityTpe1.CreatedBy.Value != P.UpdatedBy.Value)//Update is modifying data created by others
                 {
@@ -52,9 +52,9 @@ namespace ErpWeb.Services.Models
                         {
                             //check if approved supervisor is logged
                             DataTable dtAppr = await GetDTAsync("SELECT  dbo.fnApproverCheck(" + P.UpdatedBy.Value.ToString() + ",'SecurityTpe'," + (SecurityTpe1.CreatedBy.Value.ToString() + ") AS IsApproved"), false, "", "");
-                            if (dtAppr == null || dtAppr.Rows.Count == 0 || dtAppr.Rows[0][0].ToString()==StaticValues.NO)
+                            if (dtAppr == null || dtAppr.Rows.Count == 0 || dtAppr.Rows[0][0].ToString()==Utils.AppMessage.Failure)
                             {
-                                throw new Exception(StaticValues.AUTH_ALTER_CHECK);
+                                throw new Exception(Msgs.NoRightToEditOthersRecord);
                             }
                             dtAppr = null;
 

@@ -11,15 +11,24 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
+        /// <summary>The stored row of UserTaxAuthority with the EntryID of the one given; it must exist once and have the same SysRowVersion.</summary>
+        private static async Task<UserTaxAuthority> CallSaveUserTaxAuthority(UserTaxAuthority row)
+        {
+            List<UserTaxAuthority> rows = DTO.UserTaxAuthority(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbUserTaxAuthority WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", row.EntryID)));
+            if (rows == null || rows.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
+            if (rows[0].SysRowVersion != row.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
+            return rows[0];
+        }
+
 
         public static async Task<List<UserTaxAuthority>> UserTaxAuthority()
         {
-            SqlDataReader dr = await ExecuteReaderSQL(ErpWeb.Services.Models.UserTaxAuthority.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL("", 1, 25));
             return DTO.UserTaxAuthority(dr);
         }
         public static async Task<List<UserTaxAuthority>> UserTaxAuthority(int entryID)
         {
-            SqlDataReader dr = await ExecuteReaderSQL("spUserTaxAuthorityByEntryID_SELECT @EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("spUserTaxAuthorityByEntryID_SELECT @EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.UserTaxAuthority(dr);
         }
         public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUserAndTaxAuthority(string inUser, string inTaxAuthority, string inNameEnglish, string inSysActiveFromDateTime)
@@ -32,22 +41,22 @@ namespace ErpWeb.Services.Models
                 throw new Exception("در بازپرسی پارامترهای ورودی واسط برنامه‌نویسی مربوط به شماره محل خرج خطای داده شده که پارامتر نامعتبر است.");
             if (inSysActiveFromDateTime.ToLower() != "null" && !DateTime.TryParse(inSysActiveFromDateTime, out DateTime d))
                 throw new Exception("در بازپرسی پارامترهای ورودی واسط برنامه‌نویسی مربوط به شماره حساب خطای داده شده که پارامتر نامعتبر است.");
-            SqlDataReader dr = await ExecuteReaderSQL("spUserTaxAuthorityRecord_SELECT @User=" + inUser + ",@TaxAuthority=" + inTaxAuthority + ",@NameEnglish=" + inNameEnglish + ",@SysActiveFromDateTime=" + inSysActiveFromDateTime + "");
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("spUserTaxAuthorityRecord_SELECT @User=" + inUser + ",@TaxAuthority=" + inTaxAuthority + ",@NameEnglish=" + inNameEnglish + ",@SysActiveFromDateTime=" + inSysActiveFromDateTime + "");
             return DTO.UserTaxAuthority(dr);
         }
         public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUserAndTaxAuthorityAndRowCountAndPageNumber(string inUser, int rowCount, int pageNumber)
         {
-            SqlDataReader dr = await ExecuteReaderSQL(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber));
             return DTO.UserTaxAuthority(dr);
         }
         public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUser(string inUser, string inKey, int inValue, int rowCount, int pageNumber)
         {
-            SqlDataReader dr = await ExecuteReaderSQL(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber) + "" + inKey + "" + inValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber) + "" + inKey + "" + inValue.ToString(CultureInfo.InvariantCulture));
             return DTO.UserTaxAuthority(dr);
         }
         public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUserAndTaxAuthorityAndRowCountAndPageNumberAndv(string inUser, int rowCount, int pageNumber, string v)
         {
-            SqlDataReader dr = await ExecuteReaderSQL(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber) + v);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber) + v);
             return DTO.UserTaxAuthority(dr);
         }
 
@@ -63,7 +72,7 @@ namespace ErpWeb.Services.Models
                 postAndReturnPostedRow = "null";
 
             string sqlCmd = ifTableIsEmptyResetIdentityBefore + " select " + postAndReturnPostedRow;
-            return await IntExecuteSQL("RRR" + "234", sqlCmd.Substring(5).Replace(",']'", ""));
+            return await ErpWeb.Services.MyCode.Utils.M("RRR" + "234", sqlCmd.Substring(5).Replace(",']'", ""));
         }
         public static async Task<UserTaxAuthority> Update(UserTaxAuthority inUserTaxAuthority)
         {

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(Obj, Utils.CrudAction.Edit);
             string Cols = "";
             string Updt = "";
-            PropertyOwnershipChangeAttachmentType propertyOwnershipChangeAttachmentType = await GetPropertyOwnershipChangeAttachmentType(Obj);
+            PropertyOwnershipChangeAttachmentType propertyOwnershipChangeAttachmentType = await PropertyOwnershipChangeAttachmentType(Obj);
             PropertyOwnershipChangeAttachmentType tmpGRG = propertyOwnershipChangeAttachmentType;
             propertyOwnershipChangeAttachmentType = null;
             Cols += " AND [EntryID]=" + Utils.valNull(Obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(Obj, Utils.CrudAction.Delete);
             string Updt = "";
-            PropertyOwnershipChangeAttachmentType _ = await GetPropertyOwnershipChangeAttachmentType(Obj);
+            PropertyOwnershipChangeAttachmentType _ = await PropertyOwnershipChangeAttachmentType(Obj);
             string Ents = Obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Ents))
             {

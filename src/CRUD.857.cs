@@ -36,9 +36,9 @@ namespace ErpWeb.Services.Models
         {
             //Recheck exist
             List<CacMeetingType> lst = await CacMeetingType(m.EntryID);
-            if (lst == null || lst.Count != 1) throw new Exception(errExist);
+            if (lst == null || lst.Count != 1) throw new Exception(Utils.MsgUpdateCheckError);
             CacMeetingType m2 = lst[0];
-            if (m.SysRowVersion != m2.SysRowVersion) throw new Exception(errModify);
+            if (m.SysRowVersion != m2.SysRowVersion) throw new Exception(Utils.MsgDBVersionConflict);
 
             if (m.UpdatedBy.HasValue && m2.CreatedBy.HasValue)
                 if (m.UpdatedBy.Value != m2.CreatedBy.Value)
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             coldata += qcolIsDeleted;
             setdata += qCommaisdeleted + chngdata;
 
-            SqlDataReader dr = await MNQ(qCacMeetingType, coldata.Substring(2), valdata.Substring(2), setdata.Substring(2), wheredata.Substring(5).Replace(onlynameandactualdatasep, onlynameandactualdatasep1));
+            SqlDataReader dr = await I(qCacMeetingType, coldata.Substring(2), valdata.Substring(2), setdata.Substring(2), wheredata.Substring(5).Replace(onlynameandactualdatasep, onlynameandactualdatasep1));
             return DTO.CacMeetingType(dr);
         }
 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             if (pendingdata == "")
                 return null;
 
-            SqlDataReader dr = await U(qCacMeetingType, pendingdata.Substring(2), wheredata.Substring(5).Replace(onlynameandactualdatasep, onlynameandactualdatasep1));
+            SqlDataReader dr = await K(qCacMeetingType, pendingdata.Substring(2), wheredata.Substring(5).Replace(onlynameandactualdatasep, onlynameandactualdatasep1));
             return DTO.CacMeetingType(dr);
         }
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             qEntryID = m.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(qEntryID)) qEntryID = qnull;
             sqlCommand += q_EntryID_Output + qEntryID;
-            return await MND(qCacMeetingType, sqlCommand.Substring(5).Replace(onlynameandactualdatasep, onlynameandactualdatasep1)); //remove 5 chr(AND)               
+            return await M(qCacMeetingType, sqlCommand.Substring(5).Replace(onlynameandactualdatasep, onlynameandactualdatasep1)); //remove 5 chr(AND)               
         }
 
         #endregion

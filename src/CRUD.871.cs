@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
             fieldnames = fieldnames.Substring(2);
             fieldvalues = fieldvalues.Substring(2);
-            SqlDataReader sdr = await UpsertRecord("CacRegistrationAppn", fieldnames, fieldvalues, fieldupdates.Substring(2), key.Substring(5).Replace(" and [", "], ["));
+            SqlDataReader sdr = await Utils.I("CacRegistrationAppn", fieldnames, fieldvalues, fieldupdates.Substring(2), key.Substring(5).Replace(" and [", "], ["));
             return DTO.CacRegistrationAppn(sdr);
         }
         #endregion
@@ -95,17 +95,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacNameReservationAppnProcessingException>> CacNameReservationAppnProcessingException()
         {
-            SqlDataReader sdr = await ReadSDR(Models.CacNameReservationAppnProcessingException.ALL("", 1, 25));
+            SqlDataReader sdr = await Utils.V(Models.CacNameReservationAppnProcessingException.ALL("", 1, 25));
             return DTO.CacNameReservationAppnProcessingException(sdr);
         }
         public static async Task<List<CacNameReservationAppnProcessingException>> CacNameReservationAppnProcessingExceptionAll(string SearchPhrase, int pageno, int rowcount)
         {
-            SqlDataReader sdr = await ReadSDR(Models.CacNameReservationAppnProcessingException.ALL(SearchPhrase, pageno, rowcount));
+            SqlDataReader sdr = await Utils.V(Models.CacNameReservationAppnProcessingException.ALL(SearchPhrase, pageno, rowcount));
             return DTO.CacNameReservationAppnProcessingException(sdr);
         }
         public static async Task<List<CacNameReservationAppnProcessingException>> CacNameReservationAppnProcessingException(int EntryID)
         {
-            SqlDataReader sdr = await ReadSDR("SELECT * FROM [dbo].[CacNameReservationAppnProcessingException] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V("SELECT * FROM [dbo].[CacNameReservationAppnProcessingException] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CacNameReservationAppnProcessingException(sdr);
         }
         public static async Task<List<CacNameReservationAppnProcessingException>> CacNameReservationAppnProcessingException(string EntryID, string CacNameReservationFK, string DateTimeProcessed)
@@ -124,17 +124,17 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid value for DateTimeProcessed");
             }
-            SqlDataReader sdr = await ReadSDR("exec spCacNameReservationAppnProcessingException @EntryID = " + EntryID + ", @CacNameReservationFK = " + CacNameReservationFK + ", @DateTimeProcessed = " + DateTimeProcessed);
+            SqlDataReader sdr = await Utils.V("exec spCacNameReservationAppnProcessingException @EntryID = " + EntryID + ", @CacNameReservationFK = " + CacNameReservationFK + ", @DateTimeProcessed = " + DateTimeProcessed);
             return DTO.CacNameReservationAppnProcessingException(sdr);
         }
         public static async Task<List<CacNameReservationAppnProcessingException>> CacNameReservationAppnProcessingException(string SearchPhrase, string FieldName, int FieldValue, int pageno, int rowcount)
         {
-            SqlDataReader sdr = await ReadSDR(Models.CacNameReservationAppnProcessingException.ALL(SearchPhrase, pageno, rowcount) + " AND [" + (FieldName ?? "").Replace("]", "]]") + "] = " + FieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V(Models.CacNameReservationAppnProcessingException.ALL(SearchPhrase, pageno, rowcount) + " AND [" + (FieldName ?? "").Replace("]", "]]") + "] = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CacNameReservationAppnProcessingException(sdr);
         }
         public static async Task<List<CacNameReservationAppnProcessingException>> CacNameReservationAppnProcessingException(string SearchPhrase, int pageno, int rowcount, string Filter)
         {
-            SqlDataReader sdr = await ReadSDR(Models.CacNameReservationAppnProcessingException.ALL(SearchPhrase, pageno, rowcount) + Filter);
+            SqlDataReader sdr = await Utils.V(Models.CacNameReservationAppnProcessingException.ALL(SearchPhrase, pageno, rowcount) + Filter);
             return DTO.CacNameReservationAppnProcessingException(sdr);
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(fieldvalue)) fieldvalue = "null";
             key = key + " and [EntryID] = " + fieldvalue;
 
-            int r = await DeleteRecord("CacNameReservationAppnProcessingException", key.Substring(5).Replace(" and [", "], ["));
+            int r = await Utils.M("CacNameReservationAppnProcessingException", key.Substring(5).Replace(" and [", "], ["));
             return r;
         }
         private static async Task<CacNameReservationAppnProcessingException> CacNameReservationAppnProcessingExceptionVerify(CacNameReservationAppnProcessingException o)

@@ -24,9 +24,9 @@ namespace ErpWeb.Services.Models
         private async static System.Threading.Tasks.Task<BiometricFaceVerification> PreviousBiometricFaceVerification(BiometricFaceVerification Data)
         {
             List<BiometricFaceVerification> UIL1 = await BiometricFaceVerification(Data.EntryID);
-            if (UIL1 == null || UIL1.Count != 1) throw new Exception(Utils.MsgUpdateCheckError);
+            if (UIL1 == null || UIL1.Count != 1) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgUpdateCheckError);
             BiometricFaceVerification UIV3 = UIL1[0];
-            if (UIV3.SysRowVersion != Data.SysRowVersion) throw new Exception(Utils.MsgDBVersionConflict);
+            if (UIV3.SysRowVersion != Data.SysRowVersion) throw new Exception(ErpWeb.Services.MyCode.Utils.MsgDBVersionConflict);
             if (Data.UpdatedBy.HasValue && UIV3.CreatedBy.HasValue && UIV3.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> UIL2 = await DTO.Config("Select dbo.fnConfig(" + Data.UpdatedBy.Value.ToString() + " ,'ALLOW-POST-OTHER-USER-RECORDS','')");

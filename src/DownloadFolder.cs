@@ -13,6 +13,8 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName { get { return "DownloadFolder"; } }
         public string _TableName { get { return "[dbo].[tbDownloadFolder]"; } }
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<DownloadFolderAttachment>> DownloadFolderAttachmentDownloadFolderFKs(string sqlFilter = "")
+        { return DTO.DownloadFolderAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbDownloadFolderAttachment] WHERE DownloadFolderFK=@EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); }
         public string _SelectSQL { get { return ""; } }
 
         public override string ToString()

@@ -67,6 +67,9 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+		/// <summary>The table of the entity, for the static save helpers (CRUD.1437.cs).</summary>
+		public const string tbl = "tbInsuranceRatingItem";
+
 		public string _SelectSQL
 		{
 			get {

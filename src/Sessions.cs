@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         public static string App = "App";
         public static string SP_Params = "SP_Params";
         public static string SP = "SP";
+        public static string GroupEntryID = "GroupEntryID";
         /// <summary>
         /// Separators and quote that ToStringJson puts in place of the URL-parameter text (&amp;, = and ').
         /// </summary>

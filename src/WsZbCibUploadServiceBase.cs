@@ -220,6 +220,42 @@ namespace ErpWeb.Services.Models
         public bool UseSingleDebitMultipleCredit { get; set; }
         public string UserID { get; set; }
         public int WsZbApiFK { get; set; }
+        // Columns read by BusinessLogic.147.cs that no file declared.
+        public string AccountNumber { get; set; }
+        public decimal? Amount { get; set; }
+        public int? BankAccountFK { get; set; }
+        public string BeneficiaryEmail { get; set; }
+        public string BeneficiaryPhoneNumber { get; set; }
+        public string Channel { get; set; }
+        public string CurrencyCode { get; set; }
+        public string CustomerID { get; set; }
+        public string DonationCode { get; set; }
+        public string MerchantCode { get; set; }
+        public string Narration { get; set; }
+        public string RecipientAccountName { get; set; }
+        public string RecipientAccountNumber { get; set; }
+        public string RecipientBankSortCode { get; set; }
+        public string RecipientCurrency { get; set; }
+        public string ServiceType { get; set; }
+        public string TransactionReference { get; set; }
+        public string TransactionType { get; set; }
+        public string Username { get; set; }
+        public string WSStatus { get; set; }
+        public string WSMessage { get; set; }
+        public string WSTransactionRef { get; set; }
+        public string WSStatusCode { get; set; }
+        public string WSStatusDescription { get; set; }
+        public string WSage { get; set; }
+        public string WSAmountRequested { get; set; }
+        public string WSClosingBalance { get; set; }
+        public string WSOpeningBalance { get; set; }
+        public string WSTransactionAmount { get; set; }
+        public string WSTransactionDate { get; set; }
+        public string WSNarration { get; set; }
+        public string WSRecepientAccountName { get; set; }
+        public string WSRecepientBankCode { get; set; }
+        public string WSRecepientCurrency { get; set; }
+        public string WSRecepientAccountNumber { get; set; }
     }
 
     public partial class WsZbCibUploadService_Search

@@ -1,10 +1,11 @@
-// A hidden-string table of the program: callers take its strings by number (cs.LDB._158, cs.LDB._042 ...).
+// A hidden-string table of the program: callers take its strings by number (cs.LDB._158, cs.LDB._042, cs.AppTitle ...).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each member
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	internal static class @cs
 	{
+		internal static string @AppTitle { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static class @LDB
 		{
 			internal static string @_022 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }

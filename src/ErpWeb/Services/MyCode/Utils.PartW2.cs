@@ -9,6 +9,8 @@ namespace ErpWeb.Services.MyCode
 {
     public static partial class Utils
     {
+        /// <summary>The start of the subjects of the housekeeping alerts of BusinessLogic.85.cs, a hidden string of the program.</summary>
+        public static string sMailKey2 { get { throw global::A.OTWB.Hidden(); } }
         /// <summary>A message of the program by number, in the given culture (CRUD.1985.cs): a hidden string, so it throws (as A.OTWB does).</summary>
         public static string M(int id, System.Globalization.CultureInfo culture) { throw global::A.OTWB.Hidden(); }
         // Hidden strings of the program taken by coded name (CRUD.287.cs, CRUD.2.5.cs, CRUD.620.cs): SQL pieces and messages

@@ -39,6 +39,25 @@ namespace ErpWeb.Services.MyCode
 
         public static string WILD_TEXT { get { throw A.OTWB.Hidden(); } }
 
+        /// <summary>Hidden strings of the program taken by coded name (CRUD.1638.cs); they throw when read, as above.</summary>
+        public static string Q0o { get { throw A.OTWB.Hidden(); } }
+        public static string Q011 { get { throw A.OTWB.Hidden(); } }
+        public static string Q1c { get { throw A.OTWB.Hidden(); } }
+        public static string Q1d { get { throw A.OTWB.Hidden(); } }
+        public static string Q1o { get { throw A.OTWB.Hidden(); } }
+        public static string Q1RY { get { throw A.OTWB.Hidden(); } }
+        public static string Q2b { get { throw A.OTWB.Hidden(); } }
+        public static string Q2k { get { throw A.OTWB.Hidden(); } }
+        public static string Q2o { get { throw A.OTWB.Hidden(); } }
+        public static string QVk { get { throw A.OTWB.Hidden(); } }
+        public static string QVp { get { throw A.OTWB.Hidden(); } }
+        public static string QVq { get { throw A.OTWB.Hidden(); } }
+        public static string QVr { get { throw A.OTWB.Hidden(); } }
+        public static string QVs { get { throw A.OTWB.Hidden(); } }
+        public static string QVt { get { throw A.OTWB.Hidden(); } }
+        public static string QVu { get { throw A.OTWB.Hidden(); } }
+        public static string K11 { get { throw A.OTWB.Hidden(); } }
+
         /// <summary>The short address of the notifications page that the text messages end with (appSettings key ShortNotificationUrl; BusinessLogic.537.cs).</summary>
         public static string ShortNotificationUrl
         {

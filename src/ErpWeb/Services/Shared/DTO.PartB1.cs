@@ -20,10 +20,12 @@ namespace ErpWeb.Services.Models
             return DTO.VacancyProcessingAction(await Utils.V("SELECT * FROM [dbo].[tbVacancyProcessingAction] WHERE [ParentFK] = @FK" + sqlFilter, new SqlParameter("@FK", parentFK)));
         }
 
-        /// <summary> the rows that query gives, as a DataSet (Models.3.cs: the attachments of a VesselCrewCertification) </summary>
+        /// <summary> the rows that query gives, as the first table of a DataSet (Models.3.cs: the attachments of a VesselCrewCertification) </summary>
         public static async Task<DataSet> VesselCrewCertificationAttachment_VesselCrewCertification(string query)
         {
-            return await Utils.dbQueryExecTuple(query, "", "");
+            DataSet dataSet = new DataSet();
+            dataSet.Tables.Add(await Utils.GetDTAsync(query));
+            return dataSet;
         }
     }
 }

@@ -1,10 +1,15 @@
 namespace ErpWeb.Services.MyCode
 {
-    /// <summary>Names of the database tables (CRUD.1155.cs, CRUD.1275.cs).</summary>
+    /// <summary>Names of the database tables (CRUD.1155.cs, CRUD.1275.cs, CRUD.1046.cs).</summary>
     public static class Tables
     {
         public const string PgPayment = "tbPgPayment";
         public const string T_IceCheckMandate = "tbIceCheckMandate";
+        public const string FormqDutyPayment = "tbFormqDutyPayment";
+        public const string FormqDutyAssessment = "tbFormqDutyAssessment";
+
+        /// <summary>The SQL value of a false (no) bit column, written into IsDeleted (CRUD.1046.cs).</summary>
+        public const string N = "0";
 
         // Names of the columns of the tables, by table (CRUD.1275.cs).
 
@@ -32,6 +37,12 @@ namespace ErpWeb.Services.MyCode
             public const string IsDeleted = "IsDeleted";
             public const string IsEnabled = "IsEnabled";
             public const string ShowInComboBox = "ShowInComboBox";
+        }
+
+        /// <summary>The columns of tbLucBuilding in the select of LucBuilding._SelectSQL, whose alias is A (CRUD.2.49.cs).</summary>
+        public static class LucBuilding
+        {
+            public const string EntryID = "A.EntryID";
         }
 
         public static class Config

@@ -1,0 +1,10 @@
+// A hidden-string table of the program: the Email text that BusinessLogic.493.cs takes by coded name (Email.System).
+// It is declared only so that its callers compile; the strings are not decoded or written here, so each member
+// throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	internal static class @Email
+	{
+		internal static string @System { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
+}

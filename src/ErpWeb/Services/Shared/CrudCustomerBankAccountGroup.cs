@@ -1,0 +1,13 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// The table that the CRUD of CustomerBankAccountGroup writes with the save helpers (Utils.I, Utils.K, Utils.M)
+    /// (CRUD.792.cs).
+    /// </summary>
+    public static class CrudCustomerBankAccountGroup
+    {
+        public const string INSERT = "tbCustomerBankAccountGroup";
+        public const string UPDATE = "tbCustomerBankAccountGroup";
+        public const string DELETE = "tbCustomerBankAccountGroup";
+    }
+}
