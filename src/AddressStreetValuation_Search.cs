@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal? _AveragePropertySalesPricePerSquareMeter_2 = null;
-        private string _SysDataSP = ErpWeb.Properties.Settings.Default.ERPConnect2023_XqPCopy;
+        private string _SysDataSP = ErpWeb.Services.Properties.Settings.Default.ERPConnect2023_XqPCopy;
 
         public AddressStreetValuation_Search()
         {

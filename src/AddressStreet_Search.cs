@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int? _AddressStreetAdjoinFK_2 = null;
         
-        private string _SysDataSP = ErpWeb.Properties.Settings.Default.ERPConnect2023_XqPCopy;
+        private string _SysDataSP = ErpWeb.Services.Properties.Settings.Default.ERPConnect2023_XqPCopy;
 
         public AddressStreet_Search()
         {

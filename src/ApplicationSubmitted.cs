@@ -68,6 +68,11 @@ namespace ErpWeb.Services.Models
 			return DTO.ApplicationSubmittedProcessingException(await MyCode.Utils.V("SELECT * FROM [dbo].[tbApplicationSubmittedProcessingException] WHERE ApplicationSubmittedFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 		}
 
+		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ApplicationSubmittedAttachment>> ApplicationSubmittedAttachmentApplicationSubmittedFKs(string sqlFilter = "")
+		{
+			return DTO.ApplicationSubmittedAttachment(await MyCode.Utils.V("SELECT * FROM [dbo].[tbApplicationSubmittedAttachment] WHERE ApplicationSubmittedFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+		}
+
 		// -- call user SP (paginated,filtered)
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{

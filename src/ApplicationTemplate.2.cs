@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
         /// Name of the .NET Model class
         /// </summary>
         public string _ModelName { get { return ("ApplicationTemplate"); } }
+        public const string TABLE = "tbApplicationTemplate";
         /// <summary>
         /// Database Table Name
         /// </summary>

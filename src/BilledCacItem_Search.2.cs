@@ -575,8 +575,8 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return @"exec " + SysDataSP + 
-				" @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, Common.Common.DatabaseIntNullValue) +
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, Common.Common.DatabaseIntNullValue) + 
+				" @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, Common.DatabaseIntNullValue) +
+				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, Common.DatabaseIntNullValue) + 
 				(EntryID_1.HasValue ? ", @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") + 
 				(EntryID_2.HasValue ? ", @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") + 
 				(ParentFK_1.HasValue ? ", @pParentFK_1 = " + Utils.valNull(ParentFK_1.ToString(), true) : "") + 

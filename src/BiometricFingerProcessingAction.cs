@@ -213,6 +213,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         public int? DefaultStatusFK { get; set; }
+        public string Text { get; set; }
         public string Value { get; set; }
     }
 }

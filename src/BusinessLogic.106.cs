@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
                 emailBody = emailBody + A.OTWB.B(3027725) + entity.EmployeeFK + A.OTWB.B(9524) + System.Web.HttpUtility.HtmlEncode(entity.NoncorporateEmployeeFK.NoncorporateFullName) + A.OTWB.B(1490130);
                 emailBody = emailBody + A.OTWB.B(2981764) + entity.PayPeriodStart.ToString(A.OTWB.B(2953735)) + A.OTWB.B(1490130);
                 emailBody = emailBody + A.OTWB.B(2981817) + entity.PayPeriodEnd.ToString(A.OTWB.B(2953735)) + A.OTWB.B(1490130);
-                emailBody = emailBody + A.OTWB.B(2981870) + entity.PayProcessingDate.ToString(A.OTWB.B(2953735)) + A.OTWB.B(1490130);
+                emailBody = emailBody + A.OTWB.B(2981870) + entity.PayProcessingDate?.ToString(A.OTWB.B(2953735)) + A.OTWB.B(1490130);
                 emailBody = emailBody + A.OTWB.B(3027776) + entity.PayPackageTemplateFK + A.OTWB.B(2967043) + System.Web.HttpUtility.HtmlEncode(entity.NetpayPackageTemplateFKPayPackageTemplate.PayPackageName) + A.OTWB.B(1490130);
                 // Worked quantities are listed only when non-null, so a pay record filled in by
                 // days alone does not show empty hour lines.

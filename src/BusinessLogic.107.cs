@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 // The check is on the foreign key, but the line reads the loaded attachment-type
                 // object, so a set key with an unloaded navigation will throw.
                 if (rec.AttendanceTypeFK != null) subject += global::A.OTWB.B(3062281) + rec.AttendanceTypeAttendanceTypeFK.AttendanceTypeName + global::A.OTWB.B(1490130);
-                subject += global::A.OTWB.B(2956435) + rec.StartDate.ToString(global::A.OTWB.B(2954571)) + global::A.OTWB.B(1490130);
+                subject += global::A.OTWB.B(2956435) + rec.StartDate?.ToString(global::A.OTWB.B(2954571)) + global::A.OTWB.B(1490130);
                 if (rec.EndDate != null) subject += global::A.OTWB.B(2956460) + rec.EndDate.Value.ToString(global::A.OTWB.B(2954571)) + global::A.OTWB.B(1490130);
                 // The address is always included, both as a raw key and as the text from
                 // GetAddressLocation on the loaded address object.

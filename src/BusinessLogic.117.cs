@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             }
             if (MobileNumber != "")
             {
-                MobileNumber = Utils.ReformatMobileNumber(MobileNumber);
+                MobileNumber = Services.MyCode.Utils.ReformatMobileNumber(MobileNumber);
                 await Services.MyCode.Utils.SendSMS(MobileNumber, "NQR::" + ClientName + "::WsNqrRequest Update - CHECK YOUR EMAIL", "", "15134", "", "");
             }
         }

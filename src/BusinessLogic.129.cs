@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using static ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
@@ -289,7 +290,7 @@ namespace ErpWeb.Services.Models
                         if (JobTradingLicensePermits.CurrencyFK != null)
                             logMsg = logMsg + resxStrings.Currency + " : " + JobTradingLicensePermits.CurrencyFK
                                 + " - " + JobTradingLicensePermits.CurrencyCurrencyFK.CurrencyName + ".\n";
-                        logMsg = logMsg + resxStrings.TransDate + " : " + JobTradingLicensePermits.TransDate.ToString("dd-MM-yyyy") + ".\n";
+                        logMsg = logMsg + resxStrings.TransDate + " : " + JobTradingLicensePermits.TransDate?.ToString("dd-MM-yyyy") + ".\n";
                         logMsg = logMsg + resxStrings.Reference + " : " + JobTradingLicensePermits.Reference + ".\n";
                         if (JobTradingLicensePermits.Notes != null) logMsg = logMsg + resxStrings.Notes + " : " + JobTradingLicensePermits.Notes + ".\n";
 

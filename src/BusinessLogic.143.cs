@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 bodyHTML += $"Assigned to: {HttpUtility.HtmlEncode(item.ActionBy)}<br />";
                 // The format "dd MMM y h:mmtt" gives the year without century or leading zero. For
                 // example, 5 March 2024 15:07 becomes "05 Mar 24 3:07PM".
-                bodyHTML += $"Date Started: {item.DateStarted.ToString("dd MMM y h:mmtt")}<br />";
+                bodyHTML += $"Date Started: {item.DateStarted?.ToString("dd MMM y h:mmtt")}<br />";
                 // DateCompleted is nullable, so the line is left out while the step is still open.
                 if (item.DateCompleted != null) bodyHTML += $"Date Completed: {item.DateCompleted.Value.ToString("dd MMM y h:mmtt")}<br />";
                 if (item.Notes != null) bodyHTML += $"Notes: {HttpUtility.HtmlEncode(item.Notes)}<br />";

@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
 
                 // DirectorTypeFK is formatted directly, without a null check, using the same
                 // grouping pattern as the nullable keys.
-                sBody = sBody + "DirectorTypeFK: " + x.DirectorTypeFK.ToString("###,###,##0") + "<br/>";
+                sBody = sBody + "DirectorTypeFK: " + x.DirectorTypeFK?.ToString("###,###,##0") + "<br/>";
 
                 sBody = sBody + "Comments: " + HttpUtility.HtmlEncode(x.Comments) + "<br/>";
                 sBody = sBody + "StatusFK: " + x.StatusFK.ToString() + "<br/>";

@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
                 // nullable here, so it is always printed.
                 msgBody += "Name: " + HttpUtility.HtmlEncode(entry.Name) + "<br />";
                 if (entry.Incorporated != null) msgBody += "Incorporation Date: " + entry.Incorporated.Value.ToString("MMM dd yyyy") + "<br />";
-                msgBody += "CAC Form 2 Date: " + entry.CACForm2Date.ToString("MMM dd yyyy") + "<br />";
+                msgBody += "CAC Form 2 Date: " + entry.CACForm2Date?.ToString("MMM dd yyyy") + "<br />";
                 if (entry.Currency != null) msgBody += "Currency: " + HttpUtility.HtmlEncode(entry.Currency) + "<br />";
                 if (entry.AuthorisedShareCapital != null) msgBody += "Authorised Share Capital: " + entry.AuthorisedShareCapital.Value.ToString() + "<br />";
                 if (entry.IssuedShareCapital != null) msgBody += "Issued Share Capital: " + entry.IssuedShareCapital.Value.ToString() + "<br />";

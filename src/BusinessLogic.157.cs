@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                 // Trans and value dates are non-nullable here and are always printed, with the
                 // time included.
                 m = m + "Trans Date: " + model.TransDate.ToString("yyyy-MM-dd HH:mm:ss") + "<br />";
-                m = m + "Value Date: " + model.ValueDate.ToString("yyyy-MM-dd HH:mm:ss") + "<br />";
+                m = m + "Value Date: " + model.ValueDate?.ToString("yyyy-MM-dd HH:mm:ss") + "<br />";
                 if (model.Debit != null) m = m + " Debit: " + model.Debit.Value.ToString("#,##0.00") + "<br />";
                 if (model.Credit != null) m = m + " Credit: " + model.Credit.Value.ToString("#,##0.00") + "<br />";
                 // Remarks is encoded without a null check and is always printed, even when empty.

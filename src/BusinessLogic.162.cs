@@ -30,23 +30,23 @@ namespace ErpWeb.Services.Models
                 // because the body carries anchor markup and is sent as HTML. IDs, numbers and
                 // formatted dates are added as they are.
                 string sBody = "" +
-                    "ID: " + Record.EntryID + sLineBreak +
-                    ((action == MyCode.Utils.CrudAction.Create) ? "Created By: " + HttpUtility.HtmlEncode(Record.CreatedBy) + sLineBreak : "") +
-                    ((action == MyCode.Utils.CrudAction.Edit) ? "Updated By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + sLineBreak : "") +
-                    ((action == MyCode.Utils.CrudAction.Delete) ? "Deleted By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + sLineBreak : "") +
-                    "BillerFK: " + Record.BillerFK + sLineBreak +
-                    "BilledCustomerFK: " + Record.BilledCustomerFK + sLineBreak +
-                    "BillDate: " + Record.BillDate.ToString("dd MMM yyyy HH:mm:ss") + sLineBreak;
+                    "ID: " + Record.EntryID + Constants.HtmlLineBreak +
+                    ((action == MyCode.Utils.CrudAction.Create) ? "Created By: " + HttpUtility.HtmlEncode(Record.CreatedBy) + Constants.HtmlLineBreak : "") +
+                    ((action == MyCode.Utils.CrudAction.Edit) ? "Updated By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + Constants.HtmlLineBreak : "") +
+                    ((action == MyCode.Utils.CrudAction.Delete) ? "Deleted By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + Constants.HtmlLineBreak : "") +
+                    "BillerFK: " + Record.BillerFK + Constants.HtmlLineBreak +
+                    "BilledCustomerFK: " + Record.BilledCustomerFK + Constants.HtmlLineBreak +
+                    "BillDate: " + Record.BillDate.ToString("dd MMM yyyy HH:mm:ss") + Constants.HtmlLineBreak;
                 // Optional fields are appended only when they have a value, so the cast after the
                 // null check cannot throw. N2 gives two decimals with grouping, for example 1234.5
                 // becomes "1,234.50" under a culture that groups with commas.
-                if (Record.TotalAmount != null) sBody = sBody + "TotalAmount: " + ((decimal)Record.TotalAmount).ToString("N2") + sLineBreak;
-                if (Record.BillRef != null) sBody = sBody + "BillRef: " + HttpUtility.HtmlEncode(Record.BillRef) + sLineBreak;
-                if (Record.BillNotes != null) sBody = sBody + "BillNotes: " + HttpUtility.HtmlEncode(Record.BillNotes) + sLineBreak;
-                if (Record.SysRef != null) sBody = sBody + "SysRef: " + HttpUtility.HtmlEncode(Record.SysRef) + sLineBreak;
+                if (Record.TotalAmount != null) sBody = sBody + "TotalAmount: " + ((decimal)Record.TotalAmount).ToString("N2") + Constants.HtmlLineBreak;
+                if (Record.BillRef != null) sBody = sBody + "BillRef: " + HttpUtility.HtmlEncode(Record.BillRef) + Constants.HtmlLineBreak;
+                if (Record.BillNotes != null) sBody = sBody + "BillNotes: " + HttpUtility.HtmlEncode(Record.BillNotes) + Constants.HtmlLineBreak;
+                if (Record.SysRef != null) sBody = sBody + "SysRef: " + HttpUtility.HtmlEncode(Record.SysRef) + Constants.HtmlLineBreak;
                 // Dates use the "dd MMM yyyy HH:mm:ss" pattern with a month abbreviation and a
                 // 24-hour clock, so the month name follows the current culture.
-                if (Record.BillDueDate != null) sBody = sBody + "BillDueDate: " + ((DateTime)Record.BillDueDate).ToString("dd MMM yyyy HH:mm:ss") + sLineBreak;
+                if (Record.BillDueDate != null) sBody = sBody + "BillDueDate: " + ((DateTime)Record.BillDueDate).ToString("dd MMM yyyy HH:mm:ss") + Constants.HtmlLineBreak;
 
                 ICollection<BillingServiceAttachment> AttachmentData = await Record.BillingServiceAttachmentBillingServiceFKs();
                 // The attachment note and links are written only when the record has at least one
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                     string sDataPath = HttpContext.Current.Server.MapPath("/Content/FIles/DataEntry/" + ClientName + "/" + Record.EntryID.ToString());
                     if (Directory.Exists(sDataPath))
                     {
-                        sBody = sBody + sLineBreak + "Please find attachment(s) saved in the Cloud Link(s) below. Please download the file(s) not more than 7 days after receiving this e-mail." + sLineBreak;
+                        sBody = sBody + Constants.HtmlLineBreak + "Please find attachment(s) saved in the Cloud Link(s) below. Please download the file(s) not more than 7 days after receiving this e-mail." + Constants.HtmlLineBreak;
                         var serverPath = HttpContext.Current.Server.MapPath("/Content");
                         var protocolHostAndPort = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
                         // The URL is built by replacing the physical "/Content" root with the
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                                 // file.pdf" becomes "my%20file.pdf".
                                 var sFullyQualifiedUrl = fileWebUrl + "/" + HttpUtility.UrlEncode(ServiceAttachment.Filename).Replace("+", "%20");
 
-                                sBody = sBody + sLineBreak + "<a href='" + sFullyQualifiedUrl + "'>" + sFullyQualifiedUrl + "</a>" + sLineBreak;
+                                sBody = sBody + Constants.HtmlLineBreak + "<a href='" + sFullyQualifiedUrl + "'>" + sFullyQualifiedUrl + "</a>" + Constants.HtmlLineBreak;
                                 sFullyQualifiedUrl = null;
                             }
                         }
@@ -127,20 +127,20 @@ namespace ErpWeb.Services.Models
             if (sEmailRecipient != "")
             {
                 string sBody = "" +
-                    "ID: " + Record.EntryID + sLineBreak +
-                    ((action == MyCode.Utils.CrudAction.Create) ? "Created By: " + HttpUtility.HtmlEncode(Record.CreatedBy) + sLineBreak : "") +
-                    ((action == MyCode.Utils.CrudAction.Edit) ? "Updated By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + sLineBreak : "") +
-                    ((action == MyCode.Utils.CrudAction.Delete) ? "Deleted By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + sLineBreak : "") +
-                    "BillingServiceFK: " + Record.BillingServiceFK + sLineBreak +
-                    "AmountPaid: " + Record.AmountPaid.ToString("N2") + sLineBreak;
-                if (Record.PaymentGatewayFK != null) sBody = sBody + "PaymentGatewayFK: " + ((int)Record.PaymentGatewayFK).ToString("N2") + sLineBreak;
-                if (Record.GatewayReference != null) sBody = sBody + "GatewayReference: " + HttpUtility.HtmlEncode(Record.GatewayReference) + sLineBreak;
-                if (Record.DateRequested != null) sBody = sBody + "DateRequested: " + ((DateTime)Record.DateRequested).ToString("dd MMM yyyy HH:mm:ss") + sLineBreak;
-                if (Record.DateCompleted != null) sBody = sBody + "DateCompleted: " + ((DateTime)Record.DateCompleted).ToString("dd MMM yyyy HH:mm:ss") + sLineBreak;
+                    "ID: " + Record.EntryID + Constants.HtmlLineBreak +
+                    ((action == MyCode.Utils.CrudAction.Create) ? "Created By: " + HttpUtility.HtmlEncode(Record.CreatedBy) + Constants.HtmlLineBreak : "") +
+                    ((action == MyCode.Utils.CrudAction.Edit) ? "Updated By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + Constants.HtmlLineBreak : "") +
+                    ((action == MyCode.Utils.CrudAction.Delete) ? "Deleted By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + Constants.HtmlLineBreak : "") +
+                    "BillingServiceFK: " + Record.BillingServiceFK + Constants.HtmlLineBreak +
+                    "AmountPaid: " + Record.AmountPaid.ToString("N2") + Constants.HtmlLineBreak;
+                if (Record.PaymentGatewayFK != null) sBody = sBody + "PaymentGatewayFK: " + ((int)Record.PaymentGatewayFK).ToString("N2") + Constants.HtmlLineBreak;
+                if (Record.GatewayReference != null) sBody = sBody + "GatewayReference: " + HttpUtility.HtmlEncode(Record.GatewayReference) + Constants.HtmlLineBreak;
+                if (Record.DateRequested != null) sBody = sBody + "DateRequested: " + ((DateTime)Record.DateRequested).ToString("dd MMM yyyy HH:mm:ss") + Constants.HtmlLineBreak;
+                if (Record.DateCompleted != null) sBody = sBody + "DateCompleted: " + ((DateTime)Record.DateCompleted).ToString("dd MMM yyyy HH:mm:ss") + Constants.HtmlLineBreak;
                 // IsCompletedOk is always listed, shown through bool.ToString as "True" or
                 // "False".
-                sBody = sBody + "IsCompletedOk: " + Record.IsCompletedOk.ToString() + sLineBreak;
-                if (Record.SysRef != null) sBody = sBody + "SysRef: " + HttpUtility.HtmlEncode(Record.SysRef) + sLineBreak;
+                sBody = sBody + "IsCompletedOk: " + Record.IsCompletedOk.ToString() + Constants.HtmlLineBreak;
+                if (Record.SysRef != null) sBody = sBody + "SysRef: " + HttpUtility.HtmlEncode(Record.SysRef) + Constants.HtmlLineBreak;
 
                 string sSenderName = sEmailRecipient;
                 string sSenderEmail = await CommonBusinessLogic.GetUserEmail();
@@ -173,26 +173,26 @@ namespace ErpWeb.Services.Models
             if (sEmailRecipient != "")
             {
                 string sBody = "" +
-                    "ID: " + Record.EntryID + sLineBreak +
-                    ((action == MyCode.Utils.CrudAction.Create) ? "Created By: " + HttpUtility.HtmlEncode(Record.CreatedBy) + sLineBreak : "") +
-                    ((action == MyCode.Utils.CrudAction.Edit) ? "Updated By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + sLineBreak : "") +
-                    ((action == MyCode.Utils.CrudAction.Delete) ? "Deleted By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + sLineBreak : "") +
-                    "BillerFK: " + Record.BillerFK + sLineBreak;
-                if (Record.BillingServiceFK != null) sBody = sBody + "BillingServiceFK: " + ((int)Record.BillingServiceFK).ToString("N2") + sLineBreak;
-                if (Record.PayerBankFK != null) sBody = sBody + "PayerBankFK: " + ((int)Record.PayerBankFK).ToString("N2") + sLineBreak;
+                    "ID: " + Record.EntryID + Constants.HtmlLineBreak +
+                    ((action == MyCode.Utils.CrudAction.Create) ? "Created By: " + HttpUtility.HtmlEncode(Record.CreatedBy) + Constants.HtmlLineBreak : "") +
+                    ((action == MyCode.Utils.CrudAction.Edit) ? "Updated By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + Constants.HtmlLineBreak : "") +
+                    ((action == MyCode.Utils.CrudAction.Delete) ? "Deleted By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + Constants.HtmlLineBreak : "") +
+                    "BillerFK: " + Record.BillerFK + Constants.HtmlLineBreak;
+                if (Record.BillingServiceFK != null) sBody = sBody + "BillingServiceFK: " + ((int)Record.BillingServiceFK).ToString("N2") + Constants.HtmlLineBreak;
+                if (Record.PayerBankFK != null) sBody = sBody + "PayerBankFK: " + ((int)Record.PayerBankFK).ToString("N2") + Constants.HtmlLineBreak;
                 // PayeeBankAccountFK and PaymentStartDate are written unconditionally and come
                 // between the optional bank fields and the optional end date.
-                sBody = sBody + "PayeeBankAccountFK: " + Record.PayeeBankAccountFK + sLineBreak +
-                    "PaymentStartDate: " + Record.PaymentStartDate.ToString("dd MMM yyyy HH:mm:ss") + sLineBreak;
-                if (Record.PaymentEndDate != null) sBody = sBody + "PaymentEndDate: " + ((DateTime)Record.PaymentEndDate).ToString("dd MMM yyyy HH:mm:ss") + sLineBreak;
-                if (Record.InvoiceItemFK != null) sBody = sBody + "InvoiceItemFK: " + ((int)Record.InvoiceItemFK).ToString("N2") + sLineBreak;
-                if (Record.SysRef != null) sBody = sBody + "SysRef: " + HttpUtility.HtmlEncode(Record.SysRef) + sLineBreak;
-                if (Record.ProcessingFeePercent != null) sBody = sBody + "ProcessingFeePercent: " + ((decimal)Record.ProcessingFeePercent).ToString("N2") + sLineBreak;
-                if (Record.ProcessingFeeMinAmount != null) sBody = sBody + "ProcessingFeeMinAmount: " + ((decimal)Record.ProcessingFeeMinAmount).ToString("N2") + sLineBreak;
-                if (Record.ProcessingFeeFixedAmount != null) sBody = sBody + "ProcessingFeeFixedAmount: " + ((decimal)Record.ProcessingFeeFixedAmount).ToString("N2") + sLineBreak;
-                if (Record.ProcessingFeeMaxAmount != null) sBody = sBody + "ProcessingFeeMaxAmount: " + ((decimal)Record.ProcessingFeeMaxAmount).ToString("N2") + sLineBreak;
-                if (Record.PayeeAmountPercent != null) sBody = sBody + "PayeeAmountPercent: " + ((decimal)Record.PayeeAmountPercent).ToString("N2") + sLineBreak;
-                if (Record.PayeeAmountFixed != null) sBody = sBody + "PayeeAmountFixed: " + ((decimal)Record.PayeeAmountFixed).ToString("N2") + sLineBreak;
+                sBody = sBody + "PayeeBankAccountFK: " + Record.PayeeBankAccountFK + Constants.HtmlLineBreak +
+                    "PaymentStartDate: " + Record.PaymentStartDate?.ToString("dd MMM yyyy HH:mm:ss") + Constants.HtmlLineBreak;
+                if (Record.PaymentEndDate != null) sBody = sBody + "PaymentEndDate: " + ((DateTime)Record.PaymentEndDate).ToString("dd MMM yyyy HH:mm:ss") + Constants.HtmlLineBreak;
+                if (Record.InvoiceItemFK != null) sBody = sBody + "InvoiceItemFK: " + ((int)Record.InvoiceItemFK).ToString("N2") + Constants.HtmlLineBreak;
+                if (Record.SysRef != null) sBody = sBody + "SysRef: " + HttpUtility.HtmlEncode(Record.SysRef) + Constants.HtmlLineBreak;
+                if (Record.ProcessingFeePercent != null) sBody = sBody + "ProcessingFeePercent: " + ((decimal)Record.ProcessingFeePercent).ToString("N2") + Constants.HtmlLineBreak;
+                if (Record.ProcessingFeeMinAmount != null) sBody = sBody + "ProcessingFeeMinAmount: " + ((decimal)Record.ProcessingFeeMinAmount).ToString("N2") + Constants.HtmlLineBreak;
+                if (Record.ProcessingFeeFixedAmount != null) sBody = sBody + "ProcessingFeeFixedAmount: " + ((decimal)Record.ProcessingFeeFixedAmount).ToString("N2") + Constants.HtmlLineBreak;
+                if (Record.ProcessingFeeMaxAmount != null) sBody = sBody + "ProcessingFeeMaxAmount: " + ((decimal)Record.ProcessingFeeMaxAmount).ToString("N2") + Constants.HtmlLineBreak;
+                if (Record.PayeeAmountPercent != null) sBody = sBody + "PayeeAmountPercent: " + ((decimal)Record.PayeeAmountPercent).ToString("N2") + Constants.HtmlLineBreak;
+                if (Record.PayeeAmountFixed != null) sBody = sBody + "PayeeAmountFixed: " + ((decimal)Record.PayeeAmountFixed).ToString("N2") + Constants.HtmlLineBreak;
 
                 string sSenderName = sEmailRecipient;
                 string sSenderEmail = await CommonBusinessLogic.GetUserEmail();
@@ -225,15 +225,15 @@ namespace ErpWeb.Services.Models
             if (sEmailRecipient != "")
             {
                 string sBody = "" +
-                    "ID: " + Record.EntryID + sLineBreak +
-                    ((action == MyCode.Utils.CrudAction.Create) ? "Created By: " + HttpUtility.HtmlEncode(Record.CreatedBy) + sLineBreak : "") +
-                    ((action == MyCode.Utils.CrudAction.Edit) ? "Updated By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + sLineBreak : "") +
-                    ((action == MyCode.Utils.CrudAction.Delete) ? "Deleted By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + sLineBreak : "") +
-                    "DepByMemberFK: " + Record.DepByMemberFK + sLineBreak +
-                    "BillingServiceFK: " + Record.BillingServiceFK + sLineBreak +
-                    "DepMemberFK: " + Record.DepMemberFK + sLineBreak +
-                    "MemberAmount: " + Record.MemberAmount.ToString("N2") + sLineBreak +
-                    "DateSetDue: " + Record.DateSetDue.ToString("dd MMM yyyy HH:mm:ss") + sLineBreak;
+                    "ID: " + Record.EntryID + Constants.HtmlLineBreak +
+                    ((action == MyCode.Utils.CrudAction.Create) ? "Created By: " + HttpUtility.HtmlEncode(Record.CreatedBy) + Constants.HtmlLineBreak : "") +
+                    ((action == MyCode.Utils.CrudAction.Edit) ? "Updated By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + Constants.HtmlLineBreak : "") +
+                    ((action == MyCode.Utils.CrudAction.Delete) ? "Deleted By: " + HttpUtility.HtmlEncode(Record.UpdatedBy) + Constants.HtmlLineBreak : "") +
+                    "DepByMemberFK: " + Record.DepByMemberFK + Constants.HtmlLineBreak +
+                    "BillingServiceFK: " + Record.BillingServiceFK + Constants.HtmlLineBreak +
+                    "DepMemberFK: " + Record.DepMemberFK + Constants.HtmlLineBreak +
+                    "MemberAmount: " + Record.MemberAmount?.ToString("N2") + Constants.HtmlLineBreak +
+                    "DateSetDue: " + Record.DateSetDue?.ToString("dd MMM yyyy HH:mm:ss") + Constants.HtmlLineBreak;
 
                 string sSenderName = sEmailRecipient;
                 string sSenderEmail = await CommonBusinessLogic.GetUserEmail();

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                 if (model.PayerBankFK != null) mailBody = mailBody + "<BR>PayerBankFK = " + model.PayerBankFK.Value.ToString("N2") + "<BR>";
                 mailBody = mailBody + "<BR>PayeeBankAccountFK = " + model.PayeeBankAccountFK + "<BR>";
 
-                mailBody = mailBody + "<BR>PaymentStartDate = " + model.PaymentStartDate.ToString("dddd MMMM yyyy") + "<BR>";
+                mailBody = mailBody + "<BR>PaymentStartDate = " + model.PaymentStartDate?.ToString("dddd MMMM yyyy") + "<BR>";
                 if (model.PaymentEndDate != null) mailBody = mailBody + "<BR>PaymentEndDate = " + model.PaymentEndDate.Value.ToString("dddd MMMM yyyy") + "<BR>";
                 if (model.SysRef != null) mailBody = mailBody + "<BR>SysRef = " + model.SysRef + "<BR>";
                 if (model.BillItemFK != null) mailBody = mailBody + "<BR>BillItemFK = " + model.BillItemFK.Value.ToString("N2") + "<BR>";

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                 {
                     processing = s.PublicEventPermitProcessingFK,
                     action = s.PublicEventProcessingActionFK,
-                    order = s.Order,
+                    order = s.SortOrder,
                     notes = s.Notes
                 });
                 body += MyCode.Utils.HtmlTableFromList(dataSource, global::A.OTWB.B(3153796), global::A.OTWB.B(3153895));

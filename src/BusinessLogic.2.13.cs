@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                 _Message += @"TransRef = " + NewRecord.transRef + @"<br>";
                 // Guarded because .Value on a null DatePosted throws InvalidOperationException.
                 if (NewRecord.DatePosted != null)
-                    _Message += @"DatePosted = " + NewRecord.DatePosted.Value.ToString(MyCode.DataType.DefaultDateTimeFormat) + @"<br>";
+                    _Message += @"DatePosted = " + NewRecord.DatePosted.Value.ToString(Constants.PreferredDateTimeFormat) + @"<br>";
                 if (NewRecord.SysRef != null) _Message += @"SysRef = " + NewRecord.SysRef + @"<br>";
                 // Null-checked lines are left out entirely instead of printing an empty label.
                 if (NewRecord.TransactionId != null) _Message += @"TransactionId = " + NewRecord.TransactionId + @"<br>";

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 body = body + "BILL CUSTOMER CLASSIFICATION ID: " + bilser.BilledCustomerClassFK + Rule.BREAK;
                 body = body + "BILL GROUP ID: " + bilser.BillGroupFK + Rule.BREAK;
                 body = body + "INVOICE ITEM ID: " + bilser.InvoiceItemFK + Rule.BREAK;
-                body = body + "DATE STARTED: " + bilser.DateStarted.ToString("dd-MMM-yy") + Rule.BREAK;
+                body = body + "DATE STARTED: " + bilser.DateStarted?.ToString("dd-MMM-yy") + Rule.BREAK;
                 if (bilser.DateStopped != null) body = body + "DATE STOPPED: " + bilser.DateStopped.Value.ToString("dd-MMM-yy") + Rule.BREAK;
                 if (bilser.FixedAmount != null) body = body + "FIXED AMOUNT: " + bilser.FixedAmount.Value.ToString() + Rule.BREAK;
                 if (bilser.MinAmount != null) body = body + "MINIMUM AMOUNT: " + bilser.MinAmount.Value.ToString() + Rule.BREAK;

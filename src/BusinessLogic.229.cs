@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
                 tmpBody += "UsageBy: " + _PropertyUsage.UsageBy.ToString() + "<br />";
                 // Property usage dates use month-first with a four-digit year, e.g. Mar 5 2024.
                 // This differs from the processing alert's format.
-                tmpBody += "DateStarted: " + _PropertyUsage.DateStarted.ToString("MMM d yyyy") + "<br />";
+                tmpBody += "DateStarted: " + _PropertyUsage.DateStarted?.ToString("MMM d yyyy") + "<br />";
                 if (_PropertyUsage.DateStopped != null) tmpBody += "DateStopped: " + _PropertyUsage.DateStopped.Value.ToString("MMM d yyyy") + "<br />";
                 // BillDetailsFK appears only when a bill is linked, with thousands separators.
                 if (_PropertyUsage.BillDetailsFK != null) tmpBody += "BillDetailsFK: " + _PropertyUsage.BillDetailsFK.Value.ToString("N0") + "<br />";

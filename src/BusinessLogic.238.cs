@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                     _AppointmentRequestAttachmentAppointmentRequestFKs = null;
 
                     //get path
-                    var _localRootPath = HttpContext.Current.Server.MapPath($"{Utils.GetConfigurationValue("FilesFolder")}{clientName}/{_AppointmentRequest.EntryID.ToString()}");
+                    var _localRootPath = HttpContext.Current.Server.MapPath($"{Utils.GetConfigValue("FilesFolder")}{clientName}/{_AppointmentRequest.EntryID.ToString()}");
 
                     // If the folder is missing, the attachment header is not added, so the email
                     // has no empty attachment section.
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (_RequestTypeTo != "")
             {
                 // sms message
-                await Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName + $": AppointmentRequest has been submitted for your attention. Please login to the ERP to view", "", Utils.GetConfigurationValue("SmsMessageUnicode"), "", "");
+                await Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName + $": AppointmentRequest has been submitted for your attention. Please login to the ERP to view", "", Utils.GetConfigValue("SmsMessageUnicode"), "", "");
             }
         }
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             if (_RequestTypeTo != "")
             {
                 // sms message
-                await Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName + $": Appraisal has been submitted for your attention. Please login to the ERP to view", "", Utils.GetConfigurationValue("SmsMessageUnicode"), "", "");
+                await Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName + $": Appraisal has been submitted for your attention. Please login to the ERP to view", "", Utils.GetConfigValue("SmsMessageUnicode"), "", "");
             }
         }
 
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             if (_RequestTypeTo != "")
             {
                 // sms message
-                await Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName + $": Ppca CashBalance has been submitted for your attention. Please login to the ERP to view", "", Utils.GetConfigurationValue("SmsMessageUnicode"), "", "");
+                await Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName + $": Ppca CashBalance has been submitted for your attention. Please login to the ERP to view", "", Utils.GetConfigValue("SmsMessageUnicode"), "", "");
             }
         }
 
@@ -294,9 +294,9 @@ namespace ErpWeb.Services.Models
             if (_RequestTypeTo != "")
             {
                 // sms message
-                if (crudAction == Utils.CrudAction.Create) Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName.ToUpper() + $": Balance Check has been submitted for your attention. Please login to the ERP to view", "", Utils.GetConfigurationValue("SmsMessageUnicode"), "", "");
-                if (crudAction == Utils.CrudAction.Edit) Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName.ToUpper() + $": Balance Check has been updated and requires your attention. Please login to the ERP to view", "", Utils.GetConfigurationValue("SmsMessageUnicode"), "", "");
-                if (crudAction == Utils.CrudAction.Delete) Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName.ToUpper() + $": Balance Check has been removed and requires your attention. Please login to the ERP to view", "", Utils.GetConfigurationValue("SmsMessageUnicode"), "", "");
+                if (crudAction == Utils.CrudAction.Create) Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName.ToUpper() + $": Balance Check has been submitted for your attention. Please login to the ERP to view", "", Utils.GetConfigValue("SmsMessageUnicode"), "", "");
+                if (crudAction == Utils.CrudAction.Edit) Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName.ToUpper() + $": Balance Check has been updated and requires your attention. Please login to the ERP to view", "", Utils.GetConfigValue("SmsMessageUnicode"), "", "");
+                if (crudAction == Utils.CrudAction.Delete) Utils.SendSMS(_RequestTypeTo, "ZHR " + clientName.ToUpper() + $": Balance Check has been removed and requires your attention. Please login to the ERP to view", "", Utils.GetConfigValue("SmsMessageUnicode"), "", "");
             }
         }
         #endregion

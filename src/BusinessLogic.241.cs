@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                 // changes from record to record. Key values are written with "0.00", so a key of
                 // 42 shows as "42.00".
                 if (_BankPayment.DebitBankAccountFK != null) _TableData = _TableData + 3049247.B() + _BankPayment.DebitBankAccountFK.Value.ToString("0.00") + "</td></tr>";
-                _TableData = _TableData + 2952318.B() + _BankPayment.TransDate.ToString("dd MMM, yyyy") + "</td></tr>";
+                _TableData = _TableData + 2952318.B() + _BankPayment.TransDate?.ToString("dd MMM, yyyy") + "</td></tr>";
                 // Free-text fields are HTML-encoded because they go straight into the HTML e-mail
                 // body. Numbers and dates are built by the code, so they are added without
                 // encoding.
@@ -194,11 +194,11 @@ namespace ErpWeb.Services.Models
                 if (_BillBoardBooking.AccountFK != null) _TableData = _TableData + "<tr><td><strong>" + 2950591.B() + "</strong></td><td>" + _BillBoardBooking.AccountFK.Value.ToString("0.00") + "</td></tr>";
                 if (_BillBoardBooking.DebtorsAccountFK != null) _TableData = _TableData + "<tr><td><strong>" + 2961558.B() + "</strong></td><td>" + _BillBoardBooking.DebtorsAccountFK.Value.ToString("0.00") + "</td></tr>";
                 _TableData = _TableData + "<tr><td><strong>" + 2965758.B() + "</strong></td><td>" + HttpUtility.HtmlEncode(_BillBoardBooking.BookingRef) + "</td></tr>";
-                _TableData = _TableData + "<tr><td><strong>" + 3049131.B() + "</strong></td><td>" + _BillBoardBooking.BookingDate.ToString("dd MMM, yyyy") + "</td></tr>";
+                _TableData = _TableData + "<tr><td><strong>" + 3049131.B() + "</strong></td><td>" + _BillBoardBooking.BookingDate?.ToString("dd MMM, yyyy") + "</td></tr>";
                 _TableData = _TableData + "<tr><td><strong>" + 2983223.B() + "</strong></td><td>" + _BillBoardBooking.StartDate.ToString("dd MMM, yyyy") + "</td></tr>";
-                _TableData = _TableData + "<tr><td><strong>" + 2952345.B() + "</strong></td><td>" + _BillBoardBooking.EndDate.ToString("dd MMM, yyyy") + "</td></tr>";
+                _TableData = _TableData + "<tr><td><strong>" + 2952345.B() + "</strong></td><td>" + _BillBoardBooking.EndDate?.ToString("dd MMM, yyyy") + "</td></tr>";
                 if (_BillBoardBooking.DurationInDays != null) _TableData = _TableData + "<tr><td><strong>" + 3080355.B() + "</strong></td><td>" + _BillBoardBooking.DurationInDays.Value.ToString("0.00") + "</td></tr>";
-                _TableData = _TableData + "<tr><td><strong>" + 3015026.B() + "</strong></td><td>" + _BillBoardBooking.Quantity.ToString("0.00") + "</td></tr>";
+                _TableData = _TableData + "<tr><td><strong>" + 3015026.B() + "</strong></td><td>" + _BillBoardBooking.Quantity?.ToString("0.00") + "</td></tr>";
                 if (_BillBoardBooking.UnitsOfMeasureFK != null) _TableData = _TableData + "<tr><td><strong>" + 3065312.B() + "</strong></td><td>" + _BillBoardBooking.UnitsOfMeasureFK.Value.ToString("0.00") + "</td></tr>";
                 if (_BillBoardBooking.UnitCost != null) _TableData = _TableData + "<tr><td><strong>" + 2955119.B() + "</strong></td><td>" + _BillBoardBooking.UnitCost.Value.ToString("0.00") + "</td></tr>";
                 if (_BillBoardBooking.InvoiceFK != null) _TableData = _TableData + "<tr><td><strong>" + 2969665.B() + "</strong></td><td>" + _BillBoardBooking.InvoiceFK.Value.ToString("0.00") + "</td></tr>";

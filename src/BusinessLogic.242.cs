@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 body += "<th>Display Start Date</th>";
 
                 // Fixed dd-MM-yyyy form, independent of the server culture's date order.
-                body += "<td>" + entryObject.DisplayStartDate.ToString("dd-MM-yyyy") + "</td>";
+                body += "<td>" + entryObject.DisplayStartDate?.ToString("dd-MM-yyyy") + "</td>";
 
                 body += "</tr>";
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
                 body += "<th>Display End Date</th>";
 
-                body += "<td>" + entryObject.DisplayEndDate.ToString("dd-MM-yyyy") + "</td>";
+                body += "<td>" + entryObject.DisplayEndDate?.ToString("dd-MM-yyyy") + "</td>";
 
                 body += "</tr>";
 
@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
 
                 body += "<th>Rate Start Date</th>";
 
-                body += "<td>" + entryObject.RateStartDate.ToString("dd-MM-yyyy") + "</td>";
+                body += "<td>" + entryObject.RateStartDate?.ToString("dd-MM-yyyy") + "</td>";
 
                 body += "</tr>";
 

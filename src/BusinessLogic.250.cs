@@ -55,8 +55,8 @@ namespace ErpWeb.Services.Models
 
                 // Dates use the short date pattern of the current thread culture, so the mail's
                 // date format depends on the server's culture.
-                _body += "IssuedDate : " + _CI.IssuedDate.ToString("d") + "<br/>";
-                _body += "ExpiryDate : " + _CI.ExpiryDate.ToString("d") + "<br/>";
+                _body += "IssuedDate : " + _CI.IssuedDate?.ToString("d") + "<br/>";
+                _body += "ExpiryDate : " + _CI.ExpiryDate?.ToString("d") + "<br/>";
 
                 if (_CI.StateOfIssue != null)
                     _body += "StateOfIssue : " + _CI.StateOfIssue.Value.ToString("ui") + "<br/>";

@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
                 SBodHTML += "<b>TENANTFK:</b> " + Employee.NonCorporateFK.ToString() + "<br>";
                 SBodHTML += "<b>FIRST NAME:</b> " + HttpUtility.HtmlEncode(Employee.FirstName) + "<br>";
                 SBodHTML += "<b>LAST NAME:</b> " + HttpUtility.HtmlEncode(Employee.LastName) + "<br>";
-                SBodHTML += "<b>DOB:</b> " + Employee.DOB.ToString("yyyy-MM-dd HH:mm:ss tt") + "<br>";
+                SBodHTML += "<b>DOB:</b> " + Employee.DOB?.ToString("yyyy-MM-dd HH:mm:ss tt") + "<br>";
                 SBodHTML += "<b>MOBILE NO:</b> " + HttpUtility.HtmlEncode(Employee.MobileNo.ToString()) + "<br>";
                 if (Employee.StaffID != null) SBodHTML += "<b>STAFF ID:</b> " + HttpUtility.HtmlEncode(Employee.StaffID) + "<br>";
                 if (Employee.Address != null) SBodHTML += "<b>ADDRESS:</b> " + HttpUtility.HtmlEncode(Employee.Address) + "<br>";

@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
                 // Requires EmployeeEmployeeFK to be loaded; the middle name is added with its
                 // trailing space only when present.
                 subject = subject + "<B>Employee: </B>" + t.EmployeeFK.ToString() + " - " + HttpUtility.HtmlEncode(t.EmployeeEmployeeFK.FirstName) + " " + ((t.EmployeeEmployeeFK.MiddleName != null) ? HttpUtility.HtmlEncode(t.EmployeeEmployeeFK.MiddleName) + " " : "") + HttpUtility.HtmlEncode(t.EmployeeEmployeeFK.LastName)  + "<BR />";
-                subject = subject + "<B>DateUploaded: </B>" + t.DateUploaded.ToString("yyyy-MM-dd") + "<BR />";
+                subject = subject + "<B>DateUploaded: </B>" + t.DateUploaded?.ToString("yyyy-MM-dd") + "<BR />";
                 // Description is always printed, even when empty.
                 subject = subject + "<B>Description: </B>" + HttpUtility.HtmlEncode(t.Description) + "<BR />";
 

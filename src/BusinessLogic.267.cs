@@ -328,14 +328,14 @@ namespace ErpWeb.Services.Models
 
                 _Message += @" TransDocNo: " + HttpUtility.HtmlEncode(_GLTrans.TransDocNo) + "<br>";
 
-                _Message += @" TransDate: " + _GLTrans.TransDate.ToString("dd MMM yyyy") + "<br>";
+                _Message += @" TransDate: " + _GLTrans.TransDate?.ToString("dd MMM yyyy") + "<br>";
 
                 _Message += @" Narration: " + HttpUtility.HtmlEncode(_GLTrans.Narration) + "<br>";
                 // Monetary and quantity values use "N2", so 1234.5 shows as "1,234.50".
-                _Message += @" Debit: " + _GLTrans.Debit.ToString("N2") + "<br>";
-                _Message += @" Credit: " + _GLTrans.Credit.ToString("N2") + "<br>";
+                _Message += @" Debit: " + _GLTrans.Debit?.ToString("N2") + "<br>";
+                _Message += @" Credit: " + _GLTrans.Credit?.ToString("N2") + "<br>";
 
-                _Message += @" Quantity: " + _GLTrans.Quantity.ToString("N2") + "<br>";
+                _Message += @" Quantity: " + _GLTrans.Quantity?.ToString("N2") + "<br>";
 
                 if (_GLTrans.PartTransType != null) _Message += @" PartTransType: " + HttpUtility.HtmlEncode(_GLTrans.PartTransType) + "<br>";
 

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 HtmlBody += "<p>InvoiceRequestQuotesProcessingActionFK: " + it.InvoiceRequestQuotesProcessingActionFK.ToString() + "</p>";
                 HtmlBody += "<p>ActionBy: " + it.ActionBy.ToString() + "</p>";
                 // Dates use a fixed month-first, 24-hour pattern, whatever the server culture is.
-                HtmlBody += "<p>DateStarted: " + it.DateStarted.ToString("MM/dd/yyyy HH:mm:ss") + "</p>";
+                HtmlBody += "<p>DateStarted: " + it.DateStarted?.ToString("MM/dd/yyyy HH:mm:ss") + "</p>";
                 if (it.DateCompleted != null) HtmlBody += "<p>DateCompleted: " + it.DateCompleted.Value.ToString("MM/dd/yyyy HH:mm:ss") + "</p>";
                 // Free text is HTML-encoded so markup typed into Notes cannot alter the mail body.
                 if (it.Notes != null) HtmlBody += "<p>Notes: " + WebUtility.HtmlEncode(it.Notes) + "</p>";

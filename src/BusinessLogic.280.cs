@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         {
             string clientkey = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailaddress = "";
-            emailaddress = await ErpWeb.Services.MyCode.Utils.GetOfficerEmailSmsAddress(x._TableName, x.EntryID, emailaddress);
+            emailaddress = (await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(x._TableName, x.EntryID, emailaddress, "")).emailAddress;
             if (emailaddress != "")
             {
                 // Any action other than Create, Edit or Delete is worded as "Added".

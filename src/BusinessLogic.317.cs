@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                 await MyCode.Utils.SendSMS(smsAddress,
                                     "New Vacancy Processing On Your " + ClientName,
                                     "",
-                                    MyCode.Utils.DefaultSMSAccount(),
+                                    WebConfig.SmsSenderId,
                                     "",
                                     "");
             }
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
                 await MyCode.Utils.SendSMS(smsAddress,
                                     "New Vat Filing On " + ClientName,
                                     "",
-                                    MyCode.Utils.DefaultSMSAccount(),
+                                    WebConfig.SmsSenderId,
                                     "",
                                     "");
             }
@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
                     await MyCode.Utils.SendSMS(smsAddress,
                                         "New Vat In On Your " + ClientName,
                                         "",
-                                        MyCode.Utils.DefaultSMSAccount(),
+                                        WebConfig.SmsSenderId,
                                         "",
                                         "");
                 }

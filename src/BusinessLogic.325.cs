@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 
                 vBody = vBody + " WhtDeducted: " + pWhtOnContract.WhtDeducted.ToString() + ",";
 
-                vBody = vBody + " ContractStartDate: " + pWhtOnContract.ContractStartDate.ToString("dd-MM-yyyy") + ",";
+                vBody = vBody + " ContractStartDate: " + pWhtOnContract.ContractStartDate?.ToString("dd-MM-yyyy") + ",";
 
                 if (pWhtOnContract.ContractEndDate.HasValue)
                     vBody = vBody + " ContractEndDate: " + pWhtOnContract.ContractEndDate.Value.ToString("dd-MM-yyyy") + ",";

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 
                 EmailMessage = EmailMessage + "<b>Notes</b>:" + HtmlText(model.Notes) + "<br/>";
                 // HH is the 24-hour clock, so 2 PM shows as 14:00.
-                EmailMessage = EmailMessage + "<b>RegDateTime</b>:" + model.RegDateTime.ToString("dd-MM-yyyy HH:mm") + "<br/>";
+                EmailMessage = EmailMessage + "<b>RegDateTime</b>:" + model.RegDateTime?.ToString("dd-MM-yyyy HH:mm") + "<br/>";
                 if (model.DeliveryActionPlace != null) { EmailMessage = EmailMessage + "<b>DeliveryActionPlace</b>:" + HtmlText(model.DeliveryActionPlace) + "<br/>"; }
                 if (model.IsCancel != null) { EmailMessage = EmailMessage + "<b>IsCancel</b>:" + model.IsCancel.ToString() + "<br/>"; }
                 EmailMessage = EmailMessage + "<b>CurrentLocationBarcode</b>:" + HtmlText(model.CurrentLocationBarcode) + "<br/>";

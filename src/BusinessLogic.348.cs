@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                 body += "Vehicle FK: " + cpDriverDestination.VehicleFK + "<br />";
                 // Renders as abbreviated weekday, two-digit day, abbreviated month and two-digit
                 // year, using the current culture's names.
-                body += "Scheduled Date: " + cpDriverDestination.ScheduledDate.ToString("ddd, dd MMM yy") + "<br />";
+                body += "Scheduled Date: " + cpDriverDestination.ScheduledDate?.ToString("ddd, dd MMM yy") + "<br />";
                 // The SysRef line is left out when the value is null. An empty string still
                 // produces the label.
                 if (cpDriverDestination.SysRef != null) body += "SysRef: " + HttpUtility.HtmlEncode(cpDriverDestination.SysRef) + "<br />";

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                 MessageBody += @"MeetingRole ID: " + MeetingRoles.MeetingRoleFK.ToString() + "<br/>";
                 // AddressLocationFK is printed as the ID. The text after Tools._NewLine is looked
                 // up from AddressLocationAddressLocationFK, which is a different member.
-                MessageBody += @"Sender ID (AddressLocationID): " + MeetingRoles.AddressLocationFK.ToString() + Tools._NewLine + CommonBusinessLogic.GetAddressLocation(MeetingRoles.AddressLocationAddressLocationFK) + "<br/>";
+                MessageBody += @"Sender ID (AddressLocationID): " + MeetingRoles.AddressLocationFK.ToString() + Global.Tools._NewLine + CommonBusinessLogic.GetAddressLocation(MeetingRoles.AddressLocationAddressLocationFK) + "<br/>";
 
                 // SysRef is the only optional field here, and it is added only when it is
                 // non-null.

@@ -138,10 +138,10 @@ namespace ErpWeb.Services.Models
                 // Each fee adds three rows: the fee, the payable amount and the payable date.
                 body += OTWB.B(3117899) + entry.BookKeepingFee + OTWB.B(1490130);
                 body += OTWB.B(3117927) + entry.BookKeepingFeePayable + OTWB.B(1490130);
-                body += OTWB.B(3117983) + entry.BookKeepingFeePayableDate.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
+                body += OTWB.B(3117983) + entry.BookKeepingFeePayableDate?.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
                 body += OTWB.B(3118120) + entry.FinancialStatementsFee + OTWB.B(1490130);
                 body += OTWB.B(3118153) + entry.FinancialStatementsFeePayable + OTWB.B(1490130);
-                body += OTWB.B(3118214) + entry.FinancialStatementsFeePayableDate.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
+                body += OTWB.B(3118214) + entry.FinancialStatementsFeePayableDate?.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
                 body += OTWB.B(3118358) + entry.SalariesFee + OTWB.B(1490130);
                 body += OTWB.B(3118380) + entry.SalariesFeePayable + OTWB.B(1490130);
                 // The salaries, VAT-after-assessment and tax-assessment payable dates are
@@ -150,13 +150,13 @@ namespace ErpWeb.Services.Models
                 if (entry.SalariesFeePayableDate != null) body += OTWB.B(3118430) + entry.SalariesFeePayableDate.Value.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
                 body += OTWB.B(3118554) + entry.VATFee + OTWB.B(1490130);
                 body += OTWB.B(3118571) + entry.VATFeePayable + OTWB.B(1490130);
-                body += OTWB.B(3118604) + entry.VATFeePayableDate.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
+                body += OTWB.B(3118604) + entry.VATFeePayableDate?.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
                 body += OTWB.B(3118727) + entry.VATafterAssessmentFee + OTWB.B(1490130);
                 body += OTWB.B(3118776) + entry.VATafterAssessmentFeePayable + OTWB.B(1490130);
                 if (entry.VATafterAssessmentFeePayableDate != null) body += OTWB.B(3118843) + entry.VATafterAssessmentFeePayableDate.Value.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
                 body += OTWB.B(3118927) + entry.TaxFee + OTWB.B(1490130);
                 body += OTWB.B(3118938) + entry.TaxFeePayable + OTWB.B(1490130);
-                body += OTWB.B(3118967) + entry.TaxFeePayableDate.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
+                body += OTWB.B(3118967) + entry.TaxFeePayableDate?.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
                 body += OTWB.B(3119084) + entry.TaxAssessmentFee + OTWB.B(1490130);
                 body += OTWB.B(3119103) + entry.TaxAssessmentFeePayable + OTWB.B(1490130);
                 if (entry.TaxAssessmentFeePayableDate != null) body += OTWB.B(3119162) + entry.TaxAssessmentFeePayableDate.Value.ToString(OTWB.B(2953735)) + OTWB.B(1490130);

@@ -166,9 +166,9 @@ namespace ErpWeb.Services.Models
         if (obj.NoncorporateFK != null) _Html += "NoncorporateFK = " + obj.NoncorporateFK.Value.ToString("0") + "<br>";
         if (obj.NoncorporateNoncorporateSMCFK != null) _Html += "NoncorporateNoncorporateSMCFK = " + HttpUtility.HtmlEncode(obj.NoncorporateNoncorporateSMCFK) + "<br>";
         _Html += "ContactNumber = " + HttpUtility.HtmlEncode(obj.ContactNumber) + "<br>";
-        _Html += "DateofInstallation = " + obj.DateofInstallation.ToString("dd/MM/yyyy") + "<br>";
-        _Html += "EstimatedTimeOfCompletionOn = " + obj.EstimatedTimeOfCompletionOn.ToString("dd/MM/yyyy HH:mm") + "<br>";
-        _Html += "ActualTimeOfCompletionOn = " + obj.ActualTimeOfCompletionOn.ToString("dd/MM/yyyy HH:mm") + "<br>";
+        _Html += "DateofInstallation = " + obj.DateofInstallation?.ToString("dd/MM/yyyy") + "<br>";
+        _Html += "EstimatedTimeOfCompletionOn = " + obj.EstimatedTimeOfCompletionOn?.ToString("dd/MM/yyyy HH:mm") + "<br>";
+        _Html += "ActualTimeOfCompletionOn = " + obj.ActualTimeOfCompletionOn?.ToString("dd/MM/yyyy HH:mm") + "<br>";
         _Html += "RequestType = " + obj.RequestType.ToString() + "<br>";
         _Html += "Duration = " + obj.Duration.ToString() + "<br>";
         _Html += "CurrentBandwidth = " + HttpUtility.HtmlEncode(obj.CurrentBandwidth) + "<br>";

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
                 if (_CrudAction == MyCode.Utils.CrudAction.Create) _MsgSubject = _MsgSubject + "CreatedBy = " + _CacCapitalChangeDiscount.CreatedBy.ToString() + "<br>";
                 if (_CrudAction == MyCode.Utils.CrudAction.Edit) _MsgSubject = _MsgSubject + "UpdatedBy = " + _CacCapitalChangeDiscount.UpdatedBy.ToString() + "<br>";
                 if (_CrudAction == MyCode.Utils.CrudAction.Delete) _MsgSubject = _MsgSubject + "DeletedBy = " + _CacCapitalChangeDiscount.UpdatedBy.ToString() + "<br>";
-                _MsgSubject = _MsgSubject + "DateApproved = " + _CacCapitalChangeDiscount.DateApproved.ToString("MMM-d-yyyy") + "<br>";
+                _MsgSubject = _MsgSubject + "DateApproved = " + _CacCapitalChangeDiscount.DateApproved?.ToString("MMM-d-yyyy") + "<br>";
                 if (_CacCapitalChangeDiscount.Notes != null) _MsgSubject = _MsgSubject + "Notes = " + _CacCapitalChangeDiscount.Notes + "<br>";
                 if (_CacCapitalChangeDiscount.SysRef != null) _MsgSubject = _MsgSubject + "SysRef = " + _CacCapitalChangeDiscount.SysRef + "<br>";
 

@@ -58,10 +58,10 @@ namespace ErpWeb.Services.Models
                 // Optional fields add a line only when they hold a value, so a missing venue or
                 // date leaves no empty line.
                 if (CacShareholdersMeeting.CacMeetingTypeFK.HasValue) strMessage = strMessage + B(3172022) + CacShareholdersMeeting.CacMeetingTypeFK.Value.ToString(B(1485974)) + B(1490130);
-                strMessage = strMessage + B(3172059) + CacShareholdersMeeting.MeetingDate.ToString(B(2953735)) + B(1490130);
+                strMessage = strMessage + B(3172059) + CacShareholdersMeeting.MeetingDate?.ToString(B(2953735)) + B(1490130);
                 if (CacShareholdersMeeting.MeetingVenue.HasValue) strMessage = strMessage + B(3172088) + CacShareholdersMeeting.MeetingVenue.Value.ToString(B(1485974)) + B(1490130);
                 if (CacShareholdersMeeting.NextMeetingDate.HasValue) strMessage = strMessage + B(3172119) + CacShareholdersMeeting.NextMeetingDate.Value.ToString(B(2953735)) + B(1490130);
-                strMessage = strMessage + B(3171029) + CacShareholdersMeeting.FilingDate.ToString(B(2954571)) + B(1490130);
+                strMessage = strMessage + B(3171029) + CacShareholdersMeeting.FilingDate?.ToString(B(2954571)) + B(1490130);
                 strMessage = strMessage + B(3159779) + CacShareholdersMeeting.FiledBy + B(1490130);
                 if (CacShareholdersMeeting.DateConfirmed.HasValue) strMessage = strMessage + B(2959328) + CacShareholdersMeeting.DateConfirmed.Value.ToString(B(2954571)) + B(1490130);
                 if (CacShareholdersMeeting.ConfirmedBy.HasValue) strMessage = strMessage + B(3143331) + CacShareholdersMeeting.ConfirmedBy.Value.ToString(B(1485974)) + B(1490130);

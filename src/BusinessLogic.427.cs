@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         {
         }
         /// <summary>
-        /// Verification role alert. The role's name is read from VerificationRole1.
+        /// Verification role alert. The role's name is read from VerificationRoleName.
         /// </summary>
         public async Task NotifyVerificationRole(VerificationRole entity, Utils.CrudAction action, string remarks = "", bool flag = false)
         {
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Delete)
                     body += $@"<b>Deleted By:</b> {entity.UpdatedBy}<br/>";
 
-                body += $@"<b>Verification Role Name:</b> {entity.VerificationRole1}<br/>";
+                body += $@"<b>Verification Role Name:</b> {entity.VerificationRoleName}<br/>";
 
                 toAddress = emailAddress;
                 fromAddress = await CommonBusinessLogic.GetUserEmail();

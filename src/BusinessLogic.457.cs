@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                 // ExpectedAmount and ExpectedDate are formatted without a null check and are
                 // always listed. The optional fields below are appended only when set.
                 Body = Body + OTWB.B(3049331) + ExpectedFunding.ExpectedAmount.ToString(OTWB.B(1485974)) + OTWB.B(1490130);
-                Body = Body + OTWB.B(3049366) + ExpectedFunding.ExpectedDate.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
+                Body = Body + OTWB.B(3049366) + ExpectedFunding.ExpectedDate?.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
                 Body = Body + OTWB.B(2962470) + ExpectedFunding.BankFK + OTWB.B(1490130);
                 // Each optional field is cast to its underlying type before ToString so the shared
                 // format string can be applied. A new nullable field needs both the check and the

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 if (action == CrudAction.Delete) messageContent += "<br>Dihapus oleh: " + item.UpdatedBy.ToString();
                 // The Noncorporate navigation property must be loaded here. If it is null, this
                 // line throws before any SMS is sent.
-                messageContent += "<br>Vessel: " + item.Noncorporate.FullName;
+                messageContent += "<br>Vessel: " + item.Noncorporate.NoncorporateFullName;
                 string emailSubject = toAddress;
                 string emailFromDisplayFooter = await CommonBusinessLogic.GetUserEmail();
             }

@@ -32,12 +32,12 @@ namespace ErpWeb.Services.Models
                 _Message += @"CreditAccount = " + NewRecord.creditAccount + @"<br>";
                 _Message += @"Narration = " + NewRecord.narration + @"<br>";
                 // Amount uses the shared currency format rather than the default ToString output.
-                _Message += @"Amount = " + NewRecord.amount.ToString(MyCode.DataType.DefaultCurrencyFormat) + @"<br>";
+                _Message += @"Amount = " + NewRecord.amount.ToString(Constants.DecimalFormat) + @"<br>";
                 _Message += @"TransRef = " + NewRecord.transRef + @"<br>";
                 // DatePosted is nullable, and reading .Value on null throws, so the line is left
                 // out instead.
                 if (NewRecord.DatePosted != null)
-                    _Message += @"DatePosted = " + NewRecord.DatePosted.Value.ToString(MyCode.DataType.DefaultDateTimeFormat) + @"<br>";
+                    _Message += @"DatePosted = " + NewRecord.DatePosted.Value.ToString(Constants.PreferredDateTimeFormat) + @"<br>";
                 // A null string would concatenate as empty, so this check drops the whole line
                 // rather than printing a bare label; unchecked fields such as toBank still print
                 // their label.
@@ -77,9 +77,9 @@ namespace ErpWeb.Services.Models
                 _Message += @"TransRef = " + NewRecord.transRef + @"<br>";
                 // transDate is always printed, while paymentDate below is nullable and is skipped
                 // when null.
-                _Message += @"TransDate = " + NewRecord.transDate.ToString(MyCode.DataType.DefaultDateTimeFormat) + @"<br>";
+                _Message += @"TransDate = " + NewRecord.transDate.ToString(Constants.PreferredDateTimeFormat) + @"<br>";
                 if (NewRecord.paymentDate != null)
-                    _Message += @"PaymentDate = " + NewRecord.paymentDate.Value.ToString(MyCode.DataType.DefaultDateTimeFormat) + @"<br>";
+                    _Message += @"PaymentDate = " + NewRecord.paymentDate.Value.ToString(Constants.PreferredDateTimeFormat) + @"<br>";
                 _Message += @"ResponseId = " + NewRecord.responseId + @"<br>";
                 _Message += @"ResponseCode = " + NewRecord.responseCode + @"<br>";
                 _Message += @"Status = " + NewRecord.status + @"<br>";

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         // In a custom format "/" is replaced by the current culture's date separator, so the
         // output may not use a slash.
         mailBody += "<span><b>Start Date:</b></span> : <span>" + obj.StartDate.ToString("dd/MM/yyyy") + @"</span><br/>";
-        mailBody += "<span><b>End Date:</b></span> : <span>" + obj.EndDate.ToString("dd/MM/yyyy") + @"</span><br/>";
+        mailBody += "<span><b>End Date:</b></span> : <span>" + obj.EndDate?.ToString("dd/MM/yyyy") + @"</span><br/>";
         mailBody += "<span><b>Prepaid Parking Status Types FK:</b></span> : <span>" + obj.PrepaidParkingStatusTypesFK.ToString() + @"</span><br/>";
         if (obj.IsActive.HasValue) mailBody += "<span><b>Is Active?:</b></span> : <span>" + obj.IsActive.ToString() + @"</span><br/>";
         mailBody += "<span><b>Prepaid Parking Receipt FK:</b></span> : <span>" + obj.PrepaidParkingReceiptFK.ToString() + @"</span><br/>";

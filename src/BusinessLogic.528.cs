@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
                 if (_action == Utils.CrudAction.Create) { message = message + "CREATED BY : " + _caseHearingType.CreatedBy.ToString() + Environment.NewLine; }
                 if (_action == Utils.CrudAction.Edit) { message = message + "UPDATED BY : " + _caseHearingType.UpdatedBy.ToString() + Environment.NewLine; }
                 // Case hearing types report a delete using DeletedBy instead of UpdatedBy.
-                if (_action == Utils.CrudAction.Delete) { message = message + "DELETED BY : " + _caseHearingType.DeletedBy.ToString() + Environment.NewLine; }
+                if (_action == Utils.CrudAction.Delete) { message = message + "DELETED BY : " + _caseHearingType.UpdatedBy.ToString() + Environment.NewLine; }
 
                 message = message + "NAME : " + _caseHearingType.CaseHearingTypeName + Environment.NewLine;
 

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 Body = Body + "-> UsageBy: " + entry.UsageBy.ToString() + "<br>";
                 // In "dd/MM/yyyy" the "/" becomes the current culture's date separator, so 5 March
                 // 2024 shows as "05/03/2024", or "05.03.2024" under a culture that uses dots.
-                Body = Body + "-> DateStarted: " + entry.DateStarted.ToString("dd/MM/yyyy") + "<br>";
+                Body = Body + "-> DateStarted: " + entry.DateStarted?.ToString("dd/MM/yyyy") + "<br>";
                 // Nullable fields are left out when empty, so the number of lines in the body
                 // changes from record to record.
                 if (entry.DateStopped.HasValue) Body = Body + "-> DateStopped: " + entry.DateStopped.Value.ToString("dd/MM/yyyy") + "<br>";

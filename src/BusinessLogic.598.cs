@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
                 }
             }
             var userData = await CommonBusinessLogic.GetLoginUser();
-            var DutyPosLvl = await Utils.GetDT_Int(global::A.OTWB.B(3504898) + obj.AddressTownFK);
+            var DutyPosLvl = await Utils.GetDT_IntNVAsync(global::A.OTWB.B(3504898) + obj.AddressTownFK);
             // A town with no level found counts as level 0, so only the administrator bypass can
             // get it past the next check.
             var HierarchicalLvl = DutyPosLvl == null ? 0 : (int)DutyPosLvl;

@@ -61,8 +61,8 @@ namespace ErpWeb.Services.Models
                 if (_this.CustomerCustomerFK.NoncorporateFK != null) s = s + "<strong>Customer : </strong>" + _this.CustomerCustomerFK.NoncorporateNoncorporateFK.NoncorporateFullName + "<br /> ";
                 // Shows the location ID, a slash, then the text from GetAddressLocation.
                 s = s + "<strong>Display Location ID : </strong>" + _this.AddressLocationFK.ToString() + "/" + CommonBusinessLogic.GetAddressLocation(_this.AddressLocationAddressLocationFK) + "<br /> ";
-                s = s + "<strong>Display StartDate : </strong>" + _this.DisplayStartDate.ToString(FormatString.Date) + "<br /> ";
-                s = s + "<strong>Display EndDate : </strong>" + _this.DisplayEndDate.ToString(FormatString.Date) + "<br /> ";
+                s = s + "<strong>Display StartDate : </strong>" + _this.DisplayStartDate?.ToString(FormatString.Date) + "<br /> ";
+                s = s + "<strong>Display EndDate : </strong>" + _this.DisplayEndDate?.ToString(FormatString.Date) + "<br /> ";
                 s = s + "<strong>Quantity : </strong>" + _this.Quantity.ToString() + "<br /> ";
                 if (_this.AmountDue != null) s = s + "<strong>AmountDue : </strong>" + _this.AmountDue.Value.ToString(FormatString.Decimal) + "<br /> ";
                 s = s + "<strong>Due Date : </strong>" + _this.DueDate.ToString(FormatString.Date) + "<br /> ";

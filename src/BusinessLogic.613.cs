@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                 if (entity.CustomerCustomerFK.NoncorporateFK.HasValue)
                     body += global::A.OTWB.B(2951530) + HttpUtility.HtmlEncode(entity.CustomerCustomerFK.NoncorporateNoncorporateFK.NoncorporateFullName) + global::A.OTWB.B(1490130);
                 // Dates here use a different format string from NotifyBilledProperty.
-                body += global::A.OTWB.B(2953706) + entity.DateStarted.ToString(global::A.OTWB.B(2953735)) + global::A.OTWB.B(1490130);
+                body += global::A.OTWB.B(2953706) + entity.DateStarted?.ToString(global::A.OTWB.B(2953735)) + global::A.OTWB.B(1490130);
                 if (entity.DateStopped.HasValue)
                     body += global::A.OTWB.B(2953738) + entity.DateStopped.Value.ToString(global::A.OTWB.B(2953735)) + global::A.OTWB.B(1490130);
                 if (entity.SysRef != null)

@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
 
                 if (action == CrudAction.Delete) emailBody += @"<b>DeletedBy: </b> " + HttpUtility.HtmlEncode(rec.UpdatedBy.ToString()) + "<br />";
 
-                emailBody += @"<b>Mode: </b> " + HttpUtility.HtmlEncode(rec.Mode) + "<br />";
+                emailBody += @"<b>Mode: </b> " + HttpUtility.HtmlEncode(rec.CarriageModeName) + "<br />";
                 if (rec.SysRef != null) emailBody += @"<b>SysRef: </b> " + HttpUtility.HtmlEncode(rec.SysRef) + "<br />";
 
                 string ToAddress = emailList;

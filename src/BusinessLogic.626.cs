@@ -78,8 +78,8 @@ namespace ErpWeb.Services.Models
                     if (corporateIdentification.RefCode != null) logEmbedded += "<tr><td style=\"padding:4px;\">Ref. No.: " + corporateIdentification.RefCode + "</td></tr>";
                     // "d MMMM yyyy" prints the day without a leading zero, the full month name in
                     // the current culture, and a four-digit year.
-                    logEmbedded += "<tr><td style=\"padding:4px;\">Issued Date: " + corporateIdentification.IssuedDate.ToString("d MMMM yyyy") + "</td></tr>";
-                    logEmbedded += "<tr><td style=\"padding:4px;\">Expiry Date: " + corporateIdentification.ExpiryDate.ToString("d MMMM yyyy") + "</td></tr>";
+                    logEmbedded += "<tr><td style=\"padding:4px;\">Issued Date: " + corporateIdentification.IssuedDate?.ToString("d MMMM yyyy") + "</td></tr>";
+                    logEmbedded += "<tr><td style=\"padding:4px;\">Expiry Date: " + corporateIdentification.ExpiryDate?.ToString("d MMMM yyyy") + "</td></tr>";
                     if (corporateIdentification.StateOfIssue != null) logEmbedded += "<tr><td style=\"padding:4px;\">State Of Issue: " + corporateIdentification.StateOfIssue.Value.ToString("n2") + "</td></tr>";
                     if (corporateIdentification.SysRef != null) logEmbedded += "<tr><td style=\"padding:4px;\">Remarks: " + corporateIdentification.SysRef + "</td></tr>";
 

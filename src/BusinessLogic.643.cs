@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models {
         subject += global::A.OTWB.B(2951310) + entity.RequestJsonString + global::A.OTWB.B(1490130);
         subject += global::A.OTWB.B(3587733) + entity.SendGridResult + global::A.OTWB.B(1490130);
 
-        ICollection<EmailSentAttachment> itemList = await GetAttachmentList_Bulk(entity.EntryID);
+        ICollection<EmailSentAttachment> itemList = await entity.EmailSentAttachmentEmailSentFKs();
         foreach (EmailSentAttachment item in itemList) {
           subject += global::A.OTWB.B(3587740);
           subject += global::A.OTWB.B(3587759) + item.EntryID + global::A.OTWB.B(3587756);

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 				if (crudAction == Utils.CrudAction.Delete) body += "<br />Deleted By: " + HttpUtility.HtmlEncode(e.UpdatedBy.ToString());
 				body += "<br /><br /><b>Employee</b>: " + e.EmployeeFK.ToString() + "-" + HttpUtility.HtmlEncode(e.EmployeeEmployeeFK.FirstName + " " + (e.EmployeeEmployeeFK.MiddleName != null ? e.EmployeeEmployeeFK.MiddleName + " " : "") + e.EmployeeEmployeeFK.LastName);
 				body += "<br />PencomID-PencomEmployee: " + HttpUtility.HtmlEncode(e.EmployeeEmployeeFK.PencomID + "-" + e.EmployeeEmployeeFK.PencomID2);
-				body += "<br /><br /><b>Pension Manager</b>: " + HttpUtility.HtmlEncode(CommonBusinessLogic.CustomerFullName(e.CorporatePencomManager));
+				body += "<br /><br /><b>Pension Manager</b>: " + HttpUtility.HtmlEncode(CommonBusinessLogic.CustomerFullName(e.CorporatePencomManagerFK));
 
 				var emailTo = EmailDestination;
 				var emailCc = await CommonBusinessLogic.GetUserEmail();

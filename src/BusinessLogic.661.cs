@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
                 Msg = Msg + "<STRONG>Health Insurance: </STRONG>" + _HealthInsurancePayments.HealthInsurancePlanFK + " <BR>";
                 // AmountPaidCurrencyFK is shown as the transaction amount with two decimals and
                 // group separators.
-                Msg = Msg + "<STRONG>Transaction Amount: </STRONG>" + _HealthInsurancePayments.AmountPaidCurrencyFK.ToString("#,##0.00;-#,##0.00") + " <BR>";
+                Msg = Msg + "<STRONG>Transaction Amount: </STRONG>" + _HealthInsurancePayments.AmountPaidCurrencyFK?.ToString("#,##0.00;-#,##0.00") + " <BR>";
                 Msg = Msg + "<STRONG>Transaction Date: </STRONG>" + _HealthInsurancePayments.PaymentDate.ToString("dd/MMM/yyyy") + " <BR>";
                 if (_HealthInsurancePayments.CurrencyRateFK != null) { Msg = Msg + "<STRONG>Currency Rate: </STRONG>" + _HealthInsurancePayments.CurrencyRateFK.Value.ToString("#,##0.00;-#,##0.00") + " <BR>"; }
                 if (_HealthInsurancePayments.Remarks != null) Msg = Msg + "<STRONG>Remarks: </STRONG>" + _HealthInsurancePayments.Remarks + " <BR>";

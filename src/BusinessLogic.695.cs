@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                 string _EmailSender = _EmailAddress;
                 string _UserEmail = await CommonBusinessLogic.GetUserEmail();
 
-                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, true, FileAttachment: "");
+                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, true, "");
             }
 
             // The SMS check is independent of the email check, so an SMS can go out even when no
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 string _EmailSender = _EmailAddress;
                 string _UserEmail = await CommonBusinessLogic.GetUserEmail();
 
-                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, true, FileAttachment: "");
+                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, true, "");
             }
 
             if (_SMSAddress != "")
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
                 _Body = _Body + OTWB.B(2951089) + _Submission.UpdatedBy + OTWB.B(1490130);
 
             _Body = _Body + OTWB.B(3683431) + _Submission.MembershipNoncorporateBillingFK + OTWB.B(1490130);
-            _Body = _Body + OTWB.B(2952318) + _Submission.TransDate.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
+            _Body = _Body + OTWB.B(2952318) + _Submission.TransDate?.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
             if (_Submission.ValueDate.HasValue) _Body = _Body + OTWB.B(2969197) + _Submission.ValueDate.Value.ToString(OTWB.B(2953735)) + OTWB.B(1490130);
             _Body = _Body + OTWB.B(2963864) + _Submission.BankAccountFK + OTWB.B(1490130);
             _Body = _Body + OTWB.B(2953101) + _Submission.Amount.ToString(OTWB.B(1485974)) + OTWB.B(1490130);
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             string _EmailSubject = OTWB.B(1490557) + _ClientName.ToUpper() + OTWB.B(3683498);
             string _UserEmail = await CommonBusinessLogic.GetUserEmail();
 
-            await Utils.SendMail(OTWB.B(2953133), _UserEmail, OTWB.B(2953162), "", _Body, _EmailSubject, true, FileAttachment: "");
+            await Utils.SendMail(OTWB.B(2953133), _UserEmail, OTWB.B(2953162), "", _Body, _EmailSubject, true, "");
         }
 
         public async Task SendNotificationMenuAssign(MenuAssign _Submission, Utils.CrudAction _CrudAction)
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
                 string _EmailSender = _EmailAddress;
                 string _UserEmail = await CommonBusinessLogic.GetUserEmail();
 
-                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, true, FileAttachment: "");
+                await Utils.SendMail(_EmailSender, _UserEmail, "", "", _Body, _EmailSubject, true, "");
             }
 
             if (_SMSAddress != "")

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                 if (Action == CrudAction.Delete) MailBody = MailBody + "DeletedBy: " + HttpUtility.HtmlEncode(T.UpdatedBy) + "<br/>";
                 string RecepintEmail = Email;
                 string BCCEmail = await CommonBusinessLogic.GetUserEmail();
-                await Utils.SendMail(RecepintEmail, BCCEmail, "", "", MailBody, Utils.GetWebConfigValue("EmailSubject") + ClientName.ToUpper() + "-UserDevice-"+ Action, true);
+                await Utils.SendMail(RecepintEmail, BCCEmail, "", "", MailBody, Utils.GetConfigValue("EmailSubject") + ClientName.ToUpper() + "-UserDevice-"+ Action, true);
                 RecepintEmail = null;
                 BCCEmail = null;
                 MailBody = null;

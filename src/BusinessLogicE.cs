@@ -52,8 +52,8 @@ namespace ErpWeb.Services.Models
                 Body += "Exclude Donor From Donor Group: " + Donation.ExcludeDonorFromDonorGroup + "<br />";
                 Body += "Has Local Contribution: " + Donation.HasLocalContribution + "<br />";
                 // ProjStartDate and ProjEndDate are formatted without null checks.
-                Body += "Project Start Date: " + Donation.ProjStartDate.ToString("dd MMM yyyy hh:mm tt") + "<br />";
-                Body += "Project End Date: " + Donation.ProjEndDate.ToString("dd MMM yyyy hh:mm tt") + "<br />";
+                Body += "Project Start Date: " + Donation.ProjStartDate?.ToString("dd MMM yyyy hh:mm tt") + "<br />";
+                Body += "Project End Date: " + Donation.ProjEndDate?.ToString("dd MMM yyyy hh:mm tt") + "<br />";
                 Body += "Project Value: " + Donation.ProjValue + "<br />";
                 // The Deleted flag is printed whatever the crudAction value.
                 Body += "Deleted: " + Donation.Deleted + "<br />";

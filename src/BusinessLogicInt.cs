@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
                 NotificationString = NotificationString + OTWB.B(3089181) + HttpUtility.HtmlEncode(_CustomerServiceFee.Description) + OTWB.B(1490130);
                 NotificationString = NotificationString + OTWB.B(2953704) + _CustomerServiceFee.Date.ToString(OTWB.B(2954571)) + OTWB.B(1490130);
                 NotificationString = NotificationString + OTWB.B(2953800) + _CustomerServiceFee.Amount.ToString(OTWB.B(1485974)) + OTWB.B(1490130);
-                NotificationString = NotificationString + OTWB.B(2953806) + _CustomerServiceFee.CustconfigServiceTypeFK.ToString(OTWB.B(1485974)) + OTWB.B(1490130);
+                NotificationString = NotificationString + OTWB.B(2953806) + _CustomerServiceFee.CustconfigServiceTypeFK?.ToString(OTWB.B(1485974)) + OTWB.B(1490130);
                 // SysRef is written unconditionally here, whereas the other record types add it
                 // only when non-null. HtmlEncode returns null for null input, so a null value
                 // yields an empty row.

@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
                 // The mandate key is listed next to the notice key so that a single mail shows
                 // both links of the cash-flow record.
                 messageBody = messageBody + "CustomerMandateFK: " + thisRec.CustomerMandateFK.ToString() + "<br />";
-                messageBody = messageBody + "DateConfirmed: " + thisRec.DateConfirmed.ToString("yyyy-MMMM-dd hh:mm:ss tt") + "<br />";
+                messageBody = messageBody + "DateConfirmed: " + thisRec.DateConfirmed?.ToString("yyyy-MMMM-dd hh:mm:ss tt") + "<br />";
                 messageBody = messageBody + "RequestedAmount: " + thisRec.RequestedAmount.ToString("#,##0") + "<br />";
                 if (thisRec.SysRef != null) messageBody = messageBody + "SysRef: " + thisRec.SysRef + "<br />";
 

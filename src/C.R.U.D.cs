@@ -152,9 +152,9 @@ namespace ErpWeb.Services.Models
             if (M_1 == "") return null;
 
             SqlDataReader _sqlDataReader = await MyCode.Utils.K(
-                tableName: "Core_StockSharesSplits",
-                saveChanges: M_1.Substring(2),
-                condition: P_3.Substring(5).Replace("=,", "="));
+                "Core_StockSharesSplits",
+                M_1.Substring(2),
+                P_3.Substring(5).Replace("=,", "="));
             return DTO.StockSharesSplit(_sqlDataReader);
         }
         /// <summary> EntryID required </summary>
@@ -172,8 +172,8 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(P_2)) { P_2 = "null"; }
 
             M_1 = M_1 + " And [EntryID] = " + P_2;
-            int rowEffected = await MyCode.Utils.M(tableName: "Core_StockSharesSplits",
-                condition: M_1.Substring(5).Replace("=,", "="));
+            int rowEffected = await MyCode.Utils.M("Core_StockSharesSplits",
+                M_1.Substring(5).Replace("=,", "="));
             return rowEffected;
         }
 

@@ -158,6 +158,12 @@ namespace ErpWeb.Services.Models
                return result;
           }
 
+          public static async Task<List<ClassAssignmentSubmittedAttachment>> Select(int EntryID)
+          {
+               var dr = await MyCode.Utils.V("SELECT * FROM Cbo.ClassAssignmentSubmittedAttachment WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID));
+               return DTO.ClassAssignmentSubmittedAttachment(dr);
+          }
+
           public static async Task<ClassAssignmentSubmittedAttachment> Select(ClassAssignmentSubmittedAttachment obj)
           {
                var dbVal = await Select(obj.EntryID);
@@ -200,7 +206,7 @@ namespace ErpWeb.Services.Models
 
           public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(int ClassAssignmentSubmittedFK)
           {
-               var dr = await MyCode.Utils.GetSqlDRAsync(Models.ClassAssignmentSubmittedAttachment.ALL("", 1, 25));
+               var dr = await MyCode.Utils.V(Models.ClassAssignmentSubmittedAttachment.ALL("", 1, 25));
                return DTO.ClassAssignmentSubmittedAttachment(dr);
           }
 

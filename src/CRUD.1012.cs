@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CourseAssignmentResult>> CourseAssignmentResult()
         {
             SqlDataReader dbRead = await Utils.V(
-                 Models.CourseAssignmentResult.ALL(WhereClause: "", PageIndex: 1, PageSize: 25)
+                 Models.CourseAssignmentResult.ALL("", 1, 25)
                  );
             return DTO.CourseAssignmentResult(dbRead);
         }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CourseAssignmentResult>> CourseAssignmentResult(string WhereClause, int PageIndex, int PageSize)
         {
             SqlDataReader dbRead = await Utils.V(
-                 Models.CourseAssignmentResult.ALL(WhereClause: WhereClause, PageIndex: PageIndex, PageSize: PageSize)
+                 Models.CourseAssignmentResult.ALL(WhereClause, PageIndex, PageSize)
                  );
             return DTO.CourseAssignmentResult(dbRead);
         }
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CourseAssignmentResult>> CourseAssignmentResult(string WhereClause, string FilterField, int FilterValue, int PageIndex, int PageSize)
         {
             SqlDataReader dbRead = await Utils.V(
-                 Models.CourseAssignmentResult.ALL(WhereClause: WhereClause, PageIndex: PageIndex, PageSize: PageSize)
+                 Models.CourseAssignmentResult.ALL(WhereClause, PageIndex, PageSize)
                  + KonstantSQL.Clause_s17 + FilterField + KonstantSQL.Clause_s18 + FilterValue.ToString(CultureInfo.InvariantCulture)
                  );
             return DTO.CourseAssignmentResult(dbRead);
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CourseAssignmentResult>> CourseAssignmentResult(string WhereClause, int PageIndex, int PageSize, string ExtraClause)
         {
             SqlDataReader dbRead = await Utils.V(
-                 Models.CourseAssignmentResult.ALL(WhereClause: WhereClause, PageIndex: PageIndex, PageSize: PageSize) + ExtraClause
+                 Models.CourseAssignmentResult.ALL(WhereClause, PageIndex, PageSize) + ExtraClause
                  );
             return DTO.CourseAssignmentResult(dbRead);
         }

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             strFieldList += ", IsDeleted";
             strUpdateList = strUpdateList + ", IsDeleted = " + strIsDeletedFormatted;
             // Execute the command
-            SqlDataReader objSqlDataReader = await InsertRecord("CourseAssignmentSubmittedAttachment", strFieldList.Substring(2), strValues.Substring(2), strUpdateList.Substring(2), strCriteria.Substring(5).Replace("EntryID", "@EntryID"));
+            SqlDataReader objSqlDataReader = await I("CourseAssignmentSubmittedAttachment", strFieldList.Substring(2), strValues.Substring(2), strUpdateList.Substring(2), strCriteria.Substring(5).Replace("EntryID", "@EntryID"));
 
             return DTO.CourseAssignmentSubmittedAttachment(objSqlDataReader);
         }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
             // Execute the command
-            SqlDataReader objSqlDataReader = await UpdateRecord("CourseAssignmentSubmittedAttachment", strValues.Substring(2), strCriteria.Substring(5).Replace("EntryID", "@EntryID"));
+            SqlDataReader objSqlDataReader = await K("CourseAssignmentSubmittedAttachment", strValues.Substring(2), strCriteria.Substring(5).Replace("EntryID", "@EntryID"));
             return DTO.CourseAssignmentSubmittedAttachment(objSqlDataReader);
         }
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             }
             strQuery = strQuery + " AND EntryID = " + strEntryIDFormatted;
             //Perform the delete operation
-            intResult = await DeleteRecord("CourseAssignmentSubmittedAttachment", strQuery.Substring(5).Replace("EntryID", "@EntryID"));
+            intResult = await M("CourseAssignmentSubmittedAttachment", strQuery.Substring(5).Replace("EntryID", "@EntryID"));
             return intResult;
 
         }
@@ -282,12 +282,12 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachment()
         {
-            SqlDataReader _tmpResult = await GetReaderAsync(ErpWeb.Services.Models.CourseAssignmentSubmittedAttachment.ALL("", 1, 25));
+            SqlDataReader _tmpResult = await V(ErpWeb.Services.Models.CourseAssignmentSubmittedAttachment.ALL("", 1, 25));
             return DTO.CourseAssignmentSubmittedAttachment(_tmpResult);
         }
         public async static Task<List<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachment(int intEntryID)
         {
-            SqlDataReader _tmpResult = await GetReaderAsync(@"EXEC spCourseAssignmentSubmittedAttachment " + intEntryID.ToString(CultureInfo.InvariantCulture) + "");
+            SqlDataReader _tmpResult = await V(@"EXEC spCourseAssignmentSubmittedAttachment " + intEntryID.ToString(CultureInfo.InvariantCulture) + "");
             return DTO.CourseAssignmentSubmittedAttachment(_tmpResult);
         }
     }

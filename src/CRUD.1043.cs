@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 			string formqFK = "";
 			string values = "";
 			string assignments = "";
-			formqFK = Utils.valNull(attachment.FormqFK.ToString(CultureInfo.InvariantCulture), skipQuotation: true);
+			formqFK = Utils.valNull(attachment.FormqFK.ToString(CultureInfo.InvariantCulture), true);
 			where += global::A.OTWB.B(2216052) + formqFK;
 			values += global::A.OTWB.B(2226) + formqFK;
 			columns += global::A.OTWB.B(2216083);
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 			values += global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1510219);
 			assignments += global::A.OTWB.B(1510240) + value;
-			value = Utils.valNull(attachment.FileSize.ToString(), skipQuotation: true);
+			value = Utils.valNull(attachment.FileSize.ToString(), true);
 			values += global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1510267);
 			assignments += global::A.OTWB.B(1510288) + value;
@@ -108,11 +108,11 @@ namespace ErpWeb.Services.Models
 			values += global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1493949);
 			assignments += global::A.OTWB.B(1493964) + value;
-			value = Utils.valNull(attachment.AttachmentType.ToString(), skipQuotation: true);
+			value = Utils.valNull(attachment.AttachmentType.ToString(), true);
 			values += global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1510363);
 			assignments += global::A.OTWB.B(1510396) + value;
-			value = Utils.valNull(attachment.CreatedBy.ToString(), skipQuotation: true);
+			value = Utils.valNull(attachment.CreatedBy.ToString(), true);
 			values += global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1492285);
 			assignments += global::A.OTWB.B(1492308) + value;
@@ -147,10 +147,10 @@ namespace ErpWeb.Services.Models
 			FormqAttachment loaded = await CRUD.FormqAttachment(attachment);
 			FormqAttachment existing = loaded;
 			loaded = null;
-			newValue = Utils.valNull(attachment.EntryID.ToString(CultureInfo.InvariantCulture), skipQuotation: true);
+			newValue = Utils.valNull(attachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			where = where + global::A.OTWB.B(1492638) + newValue;
-			newValue = Utils.valNull(attachment.FormqFK.ToString(CultureInfo.InvariantCulture), skipQuotation: true);
-			oldValue = Utils.valNull(existing.FormqFK.ToString(CultureInfo.InvariantCulture), skipQuotation: true);
+			newValue = Utils.valNull(attachment.FormqFK.ToString(CultureInfo.InvariantCulture), true);
+			oldValue = Utils.valNull(existing.FormqFK.ToString(CultureInfo.InvariantCulture), true);
 			if (newValue != oldValue)
 			{
 				assignments = assignments + global::A.OTWB.B(2216102) + newValue;
@@ -161,8 +161,8 @@ namespace ErpWeb.Services.Models
 			{
 				assignments = assignments + global::A.OTWB.B(1510240) + newValue;
 			}
-			newValue = Utils.valNull(attachment.FileSize.ToString(), skipQuotation: true);
-			oldValue = Utils.valNull(existing.FileSize.ToString(), skipQuotation: true);
+			newValue = Utils.valNull(attachment.FileSize.ToString(), true);
+			oldValue = Utils.valNull(existing.FileSize.ToString(), true);
 			if (newValue != oldValue)
 			{
 				assignments = assignments + global::A.OTWB.B(1510288) + newValue;
@@ -179,14 +179,14 @@ namespace ErpWeb.Services.Models
 			{
 				assignments = assignments + global::A.OTWB.B(1493964) + newValue;
 			}
-			newValue = Utils.valNull(attachment.AttachmentType.ToString(), skipQuotation: true);
-			oldValue = Utils.valNull(existing.AttachmentType.ToString(), skipQuotation: true);
+			newValue = Utils.valNull(attachment.AttachmentType.ToString(), true);
+			oldValue = Utils.valNull(existing.AttachmentType.ToString(), true);
 			if (newValue != oldValue)
 			{
 				assignments = assignments + global::A.OTWB.B(1510396) + newValue;
 			}
-			newValue = Utils.valNull(attachment.UpdatedBy.ToString(), skipQuotation: true);
-			oldValue = Utils.valNull(existing.UpdatedBy.ToString(), skipQuotation: true);
+			newValue = Utils.valNull(attachment.UpdatedBy.ToString(), true);
+			oldValue = Utils.valNull(existing.UpdatedBy.ToString(), true);
 			if (newValue != oldValue)
 			{
 				assignments = assignments + global::A.OTWB.B(1492412) + newValue;
@@ -197,8 +197,8 @@ namespace ErpWeb.Services.Models
 			{
 				assignments = assignments + global::A.OTWB.B(1492464) + newValue;
 			}
-			newValue = Utils.valNull(attachment.IsDeleted.ToString(CultureInfo.InvariantCulture), skipQuotation: true);
-			oldValue = Utils.valNull(existing.IsDeleted.ToString(CultureInfo.InvariantCulture), skipQuotation: true);
+			newValue = Utils.valNull(attachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+			oldValue = Utils.valNull(existing.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			if (newValue != oldValue)
 			{
 				assignments = assignments + global::A.OTWB.B(1492516) + newValue;

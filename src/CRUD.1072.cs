@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             newFR = newFR + OTWB.B(2226) + valueF;
             columns += OTWB.B(1492493);
             updateFlagR = updateFlagR + OTWB.B(1492516) + valueF;
-            var dr = await Utils.InsertReadAsync(OTWB.B(2238104), columns.Substring(2), newFR.Substring(2), updateFlagR.Substring(2), newF.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            var dr = await Utils.I(OTWB.B(2238104), columns.Substring(2), newFR.Substring(2), updateFlagR.Substring(2), newF.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return DTO.RentalRate(dr);
 
         }
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var dr = await Utils.UpdateReadAsync(OTWB.B(2238104), updateFlag.Substring(2), newFR.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+                var dr = await Utils.K(OTWB.B(2238104), updateFlag.Substring(2), newFR.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
                 return DTO.RentalRate(dr);
             }
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(valueF)) valueF = OTWB.B(1525);
             updateFlag = updateFlag + OTWB.B(1492638) + valueF;
 
-            return await Utils.UpdateAsync(OTWB.B(2238104), updateFlag.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            return await Utils.M(OTWB.B(2238104), updateFlag.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
         }
 
         private static async Task<RentalRate> CheckRentalRateBeforeUpdate(RentalRate plotOwnership)

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
             // Get a copy of last data BEFORE the update
             MeetingRole oldItem;
-            oldItem = await GetMeetingRole(MeetingRole);
+            oldItem = await CheckMeetingRoleStillActive(MeetingRole);
 
             newVal = Utils.valNull(MeetingRole.EntryID.ToString(), true);
             vExec += ",EntryID=" + newVal;
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             string DEPARTMENTDELSQL = "";
             // Get a copy of last data BEFORE firing the delete argument
             MeetingRole data;
-            data = await GetMeetingRole(MeetingRole);
+            data = await CheckMeetingRoleStillActive(MeetingRole);
             string vExecID = MeetingRole.EntryID.ToString();
 
             if (string.IsNullOrEmpty(vExecID))
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
             DEPARTMENTDELSQL = DEPARTMENTDELSQL + ",EntryID=" + vExecID;
 
-            int dcm = await Utils.RunSql("MeetingRole", DEPARTMENTDELSQL.Substring(5).Replace("'", "''"));
+            int dcm = await Utils.M("MeetingRole", DEPARTMENTDELSQL.Substring(5).Replace("'", "''"));
             return dcm;
         }
 

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             }
             strSet = strSet + global::A.OTWB.B(1492638) + strSetLog;
 
-            return await MyCode.Utils.ExecuteScalarNonQuery(global::A.OTWB.B(2243400), strSet.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await MyCode.Utils.M(global::A.OTWB.B(2243400), strSet.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
 

@@ -75,13 +75,13 @@ namespace ErpWeb.Services.Models
 
             fieldsToUpdate += ",CreatedOn = " + strValue;
 
-            strValue =  DbFunctionName.FldNull;
+            strValue =  Utils.ErpNull;
             fieldsPassedToFn += ",@FldUpdatedBy";
             valuesPassedToFn += ", " + strValue;
 
             fieldsToUpdate += ",UpdatedBy = " + strValue;
 
-            strValue =  DbFunctionName.FldNull;
+            strValue =  Utils.ErpNull;
             fieldsPassedToFn += ",@FldUpdatedOn";
             valuesPassedToFn += ", " + strValue;
 
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
             SchoolRating model = await SchoolRating_Read(SchoolRating);
             string strValue = SchoolRating.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(strValue)) strValue=DbFunctionName.FldNull; 
+            if (string.IsNullOrEmpty(strValue)) strValue=Utils.ErpNull; 
             updateSql += "&FldEntryID=" + strValue;
 
             result = await Utils.M("SPR_SchoolRating", updateSql.Substring(5).Replace(CultureInfo.InstalledUICulture.TextInfo.ListSeparator,Utils.token));
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configs = await DTO.Config("UserFK=" + SchoolRating.UpdatedBy.Value.ToString() + "&IsAdmin=true");
                 if (configs != null) return model;
 
-                List<UserData> users = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, DbFunctionName.FldNull) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, DbFunctionName.FldNull) + "&EntryID=" + model.CreatedBy.Value.ToString() + "&pageNo=" + 1.ToString() + "&numRowsPerPage=" + 1.ToString());
+                List<UserData> users = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + "&EntryID=" + model.CreatedBy.Value.ToString() + "&pageNo=" + 1.ToString() + "&numRowsPerPage=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT dbo.fn_CanEditRecordsOf(" + SchoolRating.UpdatedBy.Value.ToString() + ", " + model.CreatedBy.Value.ToString() + ")", false, "", "");

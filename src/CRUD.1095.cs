@@ -43,12 +43,12 @@ namespace ErpWeb.Services.Models
             fieldNames += @", CreatedOn";
             fieldsValues += @", @CreatedOn = " + value;
 
-            value = Values.Null;
+            value = ErpWeb.Services.MyCode.Utils.ErpNull;
             fields += @", " + value;
             fieldNames += @", UpdatedBy";
             fieldsValues += @", @UpdatedBy = " + value;
 
-            value = Values.Null;
+            value = ErpWeb.Services.MyCode.Utils.ErpNull;
             fields += @", " + value;
             fieldNames += @", UpdatedOn";
             fieldsValues += @", @UpdatedOn = " + value;
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             fieldNames += @", IsDeleted";
             fieldsValues += @", @IsDeleted = " + value;
 
-            var reader = await I(SP.SPName.QuestionBankAnswerINS.ToString(),
+            var reader = await I(Models.SP.SPName.QuestionBankAnswerINS.ToString(),
                             fieldNames.Substring(2),
                             fields.Substring(2),
                             fieldsValues.Substring(2),
@@ -77,11 +77,11 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsTsaRcMdaCollection>> WsTsaRcMdaCollection(string EntryID, string AllData)
         {
-            if (EntryID.ToLower()!=Values.Null.ToLower() && !int.TryParse(EntryID,out int EntryIDInt))
+            if (EntryID.ToLower()!=ErpWeb.Services.MyCode.Utils.ErpNull.ToLower() && !int.TryParse(EntryID,out int EntryIDInt))
             {
                 throw new Exception(@"EntryID in not int");
             }
-            if (AllData.ToLower() != Values.Null.ToLower() && AllData.Length>25)
+            if (AllData.ToLower() != ErpWeb.Services.MyCode.Utils.ErpNull.ToLower() && AllData.Length>25)
             {
                 throw new Exception(@"AllData max lenght is 25");
             }
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             value = WsTsaRcMdaCollection.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value))
             {
-                value = Values.Null;
+                value = ErpWeb.Services.MyCode.Utils.ErpNull;
             }
             fieldsValues += @" AND EntryID = " + value;
 
@@ -154,8 +154,8 @@ namespace ErpWeb.Services.Models
                     '%""userId"":""" + WsTsaRcMdaCollection.UpdatedBy.Value.ToString() + @""",""CanDelete"":true}%'");
                 if (oldUserPrivileges == null)//means no Privileges
                 {
-                    var userData = await DTO.UserData(@"EXEC GetUserData @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, Values.Null)
-                        + @", @SessionID = " + GetSessionValue(Sessions.SessionID, Values.Null)
+                    var userData = await DTO.UserData(@"EXEC GetUserData @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.ErpNull)
+                        + @", @SessionID = " + GetSessionValue(Sessions.SessionID, ErpWeb.Services.MyCode.Utils.ErpNull)
                         + @", @EntryID = " + oldWStmsTSAReqCollection.CreatedBy.Value.ToString()
                         + @", @Page = " + 1.ToString()
                         + @", @RecordsPerPage = " + 1.ToString());

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             VehicleDriver B;
 
             
-            L = await CRUD.VehicleDriver(C.EntryID);
+            L = await CRUD.VehicleDriver(C.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             if (L == null || L.Count != 1)
                 throw new Exception("Vehicle driver not found."); 
             B = L[0];

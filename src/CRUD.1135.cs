@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
             
 
             if (query == "") return null;
-            var dr = await GetDataReader("WsUbaAccountStmtTransUpdate", query.Substring(2), wheres.Substring(5).Replace("WHERE","AND"));
+            var dr = await K("WsUbaAccountStmtTransUpdate", query.Substring(2), wheres.Substring(5).Replace("WHERE","AND"));
             var data = DTO.WsUbaAccountStmtTrans(dr);
             return data;
         }
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             wheres = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if(string.IsNullOrEmpty(wheres)) wheres = "1";
             query = query + " AND EntryID = " + wheres;
-            var dr = await ExecInt("WsUbaAccountStmtTransUpdate", query.Substring(5).Replace("WHERE","AND"));            
+            var dr = await M("WsUbaAccountStmtTransUpdate", query.Substring(5).Replace("WHERE","AND"));            
             return dr;
         }
     }

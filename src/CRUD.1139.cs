@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             }
 
             SQLCondition = SQLCondition + " and EntryID=" + SQLStr;
-            return await ExecSQLAsync("WsBankAccountStmtTrans", SQLCondition.Substring(5).Replace("and", "WHERE"));
+            return await M("WsBankAccountStmtTrans", SQLCondition.Substring(5).Replace("and", "WHERE"));
         }
 
         public static async Task<List<WsBankAccountStmtTrans>> Edit(WsBankAccountStmtTrans WsBankAccountStmtTrans)
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader dr = await ExecUpdateDRAsync("WsBankAccountStmtTrans", SQLFields.Substring(2), SQLCondition.Substring(5).Replace("and", "WHERE"));
+            SqlDataReader dr = await K("WsBankAccountStmtTrans", SQLFields.Substring(2), SQLCondition.Substring(5).Replace("and", "WHERE"));
             return DTO.WsBankAccountStmtTrans(dr);
         }
 
@@ -128,14 +128,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBankAccountStmtTrans>> GetWsBankAccountStmtTrans()
         {
-            SqlDataReader dr = await SQLExecDR(ErpWeb.Services.Models.WsBankAccountStmtTrans.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.WsBankAccountStmtTrans.ALL("", 1, 25));
             System.Collections.Generic.List<WsBankAccountStmtTrans> WsBankAccountStmtTrans = DTO.WsBankAccountStmtTrans(dr);
             return WsBankAccountStmtTrans;
         }
 
         public static async Task<List<WsBankAccountStmtTrans>> WsBankAccountStmtTrans(int EntryID)
         {
-            SqlDataReader dr = await SQLExecDR("select * from WsBankAccountStmtTrans where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await V("select * from WsBankAccountStmtTrans where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             System.Collections.Generic.List<WsBankAccountStmtTrans> WsBankAccountStmtTrans = DTO.WsBankAccountStmtTrans(dr);
             return WsBankAccountStmtTrans;
         }

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             rTmp = el.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(rTmp)) rTmp = OTWB.B(1525);
             err += OTWB.B(1492638) + rTmp;
-            int erpRes = await Utils.PostAndRetInt(OTWB.B(2281147), err.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            int erpRes = await Utils.M(OTWB.B(2281147), err.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return erpRes;
         }
         public static async Task<List<GarvaliaAppLock>> GarvaliaAppLock()
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             if (cUpdBit == "") return null;
             // The Substring cuts drop leading characters from the first field fragment and from
             // the key part. They assume each fragment starts with at least that many characters.
-            SqlDataReader sql = await Utils.PostAndRetRST(OTWB.B(2281147), cUpdBit.Substring(2), cUpd.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
+            SqlDataReader sql = await Utils.K(OTWB.B(2281147), cUpdBit.Substring(2), cUpd.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             List<GarvaliaAppLock> lClass = DTO.GarvaliaAppLock(sql);
             return lClass;
         }

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
             if (xmlLog == "") return null;
 
-            List<BillPayment> rt = DTO.BillPayment(await ErpWeb.Services.MyCode.Utils.PostUpdate("BillPayment", xmlLog.Substring(2), xmlForLog.Substring(5).Replace("\r", "")));
+            List<BillPayment> rt = DTO.BillPayment(await ErpWeb.Services.MyCode.Utils.K("BillPayment", xmlLog.Substring(2), xmlForLog.Substring(5).Replace("\r", "")));
             return rt;
         }
 

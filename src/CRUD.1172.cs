@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                     var UserList2 = await Models.DTO.UserData($@"SELECT TOP 1 * FROM UserData WHERE UserID='{Utils.GetSessionValue(Models.Sessions.UserEntryID, "NULL")}' AND SessionID={Utils.GetSessionValue(Models.Sessions.SessionID, "NULL")} AND EntryID={DBTable.CreatedBy.Value.ToString()} AND IsActive={1.ToString()} AND IsDeleted={1.ToString()}");
                     if (UserList2 != null && UserList2.Count > 0 && UserList2[0].IsActive == true && UserList2[0].IsDeleted == false)
                     {
-                        var Var = await $@"SELECT FirstName FROM UserData WHERE EntryID IN ({Table.UpdatedBy.Value.ToString()}, {DBTable.CreatedBy.Value.ToString()}) AND UserData.IsDeleted=0 ORDER BY InsertDateTime DESC".GetDTAsync(false, "", "");
+                        var Var = await Utils.GetDTAsync($@"SELECT FirstName FROM UserData WHERE EntryID IN ({Table.UpdatedBy.Value.ToString()}, {DBTable.CreatedBy.Value.ToString()}) AND UserData.IsDeleted=0 ORDER BY InsertDateTime DESC", false, "", "");
                         if (Var == null || Var.Rows.Count == 0 || Var.Rows[0][0].ToString() == "")
                             throw new System.Exception("ERROR_BILLPROVIDER_CREATED_IN_PST_PLEASE_RELOGIN");
                         Var = null;

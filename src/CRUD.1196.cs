@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             sharp += ", ACLRoleFK=" + fValue;
 
 
-            SqlDataReader reader = await MyCode.Utils.I2B("BusinessRules", fName.Substring(2), paras.Substring(2), sharp.Substring(2), updateClause.Substring(5).Replace(" AND",""));
+            SqlDataReader reader = await MyCode.Utils.I("BusinessRules", fName.Substring(2), paras.Substring(2), sharp.Substring(2), updateClause.Substring(5).Replace(" AND",""));
             List<BusinessRule> Result = DTO.BusinessRule(reader);
             return Result;
         }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             if (sharp == "")
                 return null;
 
-            SqlDataReader reader = await MyCode.Utils.U2B("BusinessRules", sharp.Substring(2),updateClause.Substring(5).Replace(" AND","")); 
+            SqlDataReader reader = await MyCode.Utils.K("BusinessRules", sharp.Substring(2),updateClause.Substring(5).Replace(" AND","")); 
 
        
             List<BusinessRule> Result = DTO.BusinessRule(reader);
@@ -215,5 +215,23 @@ namespace ErpWeb.Services.Models
         }
         #endregion
 
+    }
+
+    public partial class CRUD
+    {
+        /// <summary>
+        /// The stored BusinessRule that item changes: it must still be there once, and unchanged since item was read
+        /// (the row-version check of the other CRUD checks).
+        /// </summary>
+        private static async System.Threading.Tasks.Task<BusinessRule> GetBusinessRuleForUpdate(BusinessRule item)
+        {
+            System.Collections.Generic.List<BusinessRule> rows = await CRUD.BusinessRule(item.EntryID);
+            if (rows == null || rows.Count != 1)
+                throw new System.Exception(global::A.OTWB.B(1492669));
+            BusinessRule row = rows[0];
+            if (row.SysRowVersion != item.SysRowVersion)
+                throw new System.Exception(global::A.OTWB.B(1492740));
+            return row;
+        }
     }
 }

@@ -130,6 +130,12 @@ namespace ErpWeb.Services.Models
             return DTO.BusinessRuleOverride(sqlDataReader);
         }// submitpost2 ends here
 
+        public static async Task<List<BusinessRule>> BusinessRule(int EntryID)
+        {
+            SqlDataReader sqlDataReader = await Utils.V("SELECT * FROM [dbo].[tbBusinessRule] WHERE [EntryID] = @EntryID", new SqlParameter("@EntryID", EntryID));
+            return DTO.BusinessRule(sqlDataReader);
+        }
+
         public static async Task<BusinessRule> SubmitPutDB(BusinessRule PostData)
         {
             List<BusinessRule> data = await Models.CRUD.BusinessRule(PostData.EntryID);

@@ -25,8 +25,8 @@ namespace ErpWeb.Services.Models
             val = item.RequestCompleted.ToDateString().valNull(); columns += ",[RequestCompleted]="+val; columnNames += ",[RequestCompleted]"; values += "," + val;
             val = item.CreatedBy.ToString().valNull(true); columns += ",[CreatedBy]="+val; columnNames += ",[CreatedBy]"; values += "," + val;
             val = item.CreatedOn.ToDateString().valNull(); columns += ",[CreatedOn]="+val; columnNames += ",[CreatedOn]"; values += "," + val;
-            val = ErpWeb.Services.MyCode.Utils.NullString;         columns += ",[CreatedFrom]=" + val; columnNames += ",[CreatedFrom]"; values += "," + val;
-            val = ErpWeb.Services.MyCode.Utils.NullString;         columns += ",[UpdatedFrom]=" + val; columnNames += ",[UpdatedFrom]"; values += "," + val;
+            val = ErpWeb.Services.MyCode.Utils.ErpNull;         columns += ",[CreatedFrom]=" + val; columnNames += ",[CreatedFrom]"; values += "," + val;
+            val = ErpWeb.Services.MyCode.Utils.ErpNull;         columns += ",[UpdatedFrom]=" + val; columnNames += ",[UpdatedFrom]"; values += "," + val;
             val = "1";     columns += ",[IsActive]=" + val;    columnNames += ",[IsActive]";    values += "," + val;
 
             var result = await I("XRequestTemplateProvider",
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<RequestTemplate>> RequestTemplate(string search)
         {
-            if (search.ToLower() != ErpWeb.Services.MyCode.Utils.NullString)
+            if (search.ToLower() != ErpWeb.Services.MyCode.Utils.ErpNull)
             {
                 if(search.Length > 500)
                 {
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                 if (updatedByRows != null)
                     return itemRead;
 
-                var createdByRows = await DTO.UserData("Exec LoadSingleUser @paramLoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.NullString) + ", @paramSessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.NullString) + ", @paramUserEntryID=" + itemRead.CreatedBy.Value.ToString() + ", @paramShowDeletedRecords=1, @paramShowLocked=1");
+                var createdByRows = await DTO.UserData("Exec LoadSingleUser @paramLoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + ", @paramSessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + ", @paramUserEntryID=" + itemRead.CreatedBy.Value.ToString() + ", @paramShowDeletedRecords=1, @paramShowLocked=1");
 
                 if (createdByRows != null && createdByRows.Count > 0 && createdByRows[0].IsActive && !createdByRows[0].IsDeleted)
                 {

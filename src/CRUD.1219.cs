@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             SQLParam = COLL.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(SQLParam)) SQLParam = "NA";
             SQL += ", " + "UpdatedByName = " + "'" + SQLParam;
-            return await MyCode.Utils.M(MyCode.Utils.DB.OnlineJobItem, SQL.Substring(5).Replace("=,", "=NULL,"));
+            return await MyCode.Utils.M(MyCode.DB.OnlineJobItem, SQL.Substring(5).Replace("=,", "=NULL,"));
 
         }
         private static async Task<OnlineJobItem> OnlineJobItemForUpdate(OnlineJobItem COLL)
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             SQL = SQL + ", " + partFK;
             SQLParam += ", [SysRowVersion]";
             SQLSet = SQLSet + ", [SysRowVersion] = " + partFK;
-            return DTO.OnlineJobReport(await MyCode.Utils.I(MyCode.Utils.DB.OnlineJobReport, SQLParam.Substring(2), SQL.Substring(2), SQLSet.Substring(2), SQLKie.Substring(5).Replace("=,", "=NULL,")));
+            return DTO.OnlineJobReport(await MyCode.Utils.I(MyCode.DB.OnlineJobReport, SQLParam.Substring(2), SQL.Substring(2), SQLSet.Substring(2), SQLKie.Substring(5).Replace("=,", "=NULL,")));
         }
     }
 }

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
         private async static Task<NqrIssuedAttachment> GetExisting(NqrIssuedAttachment entity)
         {
-            List<NqrIssuedAttachment> list = await NqrIssuedAttachment(entity.EntryID);
+            List<NqrIssuedAttachment> list = await NqrIssuedAttachment(entity.EntryID.ToString(CultureInfo.InvariantCulture));
             if (list == null || list.Count != 1)
                 throw new Exception("<text 34>");
 

@@ -104,17 +104,17 @@ namespace ErpWeb.Services.Models
             string Updates = string.Empty;
             string value = "";
                     
-            value = Utils.valNull(New.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            value = Utils.valNull(New.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
             Columns += ", ProcessingActionFK";
             Values += ", " + value;
             Updates += ", ProcessingActionFK = " + value;
             Variables += " and ProcessingActionFK = " + value;
-            value = Utils.valNull(New.ParentFK.ToString(), isNumber: true);
+            value = Utils.valNull(New.ParentFK.ToString(), true);
             Columns += ", ParentFK";
             Values += ", " + value;
             Updates += ", ParentFK = " + value;
             Variables += " and ParentFK = " + value;
-            value = Utils.valNull(New.ActionBy.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            value = Utils.valNull(New.ActionBy.ToString(CultureInfo.InvariantCulture), true);
             Columns += ", ActionBy";
             Values += ", " + value;
             Updates += ", ActionBy = " + value;
@@ -123,11 +123,11 @@ namespace ErpWeb.Services.Models
             Columns += ", ActionRequired";
             Values += ", " + value;
             Updates += ", ActionRequired = " + value;
-            value = Utils.valNull(New.ExpectedDuration.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            value = Utils.valNull(New.ExpectedDuration.ToString(CultureInfo.InvariantCulture), true);
             Columns += ", ExpectedDuration";
             Values += ", " + value;
             Updates += ", ExpectedDuration = " + value;
-            value = Utils.valNull(New.DurationUnit.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            value = Utils.valNull(New.DurationUnit.ToString(CultureInfo.InvariantCulture), true);
             Columns += ", DurationUnit";
             Values += ", " + value;
             Updates += ", DurationUnit = " + value;
@@ -135,11 +135,11 @@ namespace ErpWeb.Services.Models
             Columns += ", SortOrder";
             Values += ", " + value;
             Updates += ", SortOrder = " + value;
-            value = Utils.valNull(New.IsRequired.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            value = Utils.valNull(New.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             Columns += ", IsRequired";
             Values += ", " + value;
             Updates += ", IsRequired = " + value;
-            value = Utils.valNull(New.CreatedBy.ToString(), isNumber: true);
+            value = Utils.valNull(New.CreatedBy.ToString(), true);
             Columns += ", CreatedBy";
             Values += ", " + value;
             Updates += ", CreatedBy = " + value;

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             ncol = "";
             nval = "";
             valnt = "";
-            valstring = Utils.valNull(ice.IcePaymentFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+            valstring = Utils.valNull(ice.IcePaymentFK?.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             colstring = colstring + ",IcePaymentFK==" + valstring;
             ncol = ncol + "," + valstring;
             nval = nval + ", IcePaymentFK";

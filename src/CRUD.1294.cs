@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             val0 = Utils.valNull(currentGet.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (val != val0) dt += global::A.OTWB.B(1492516) + val;
             if (dt == "") return null;
-            SqlDataReader dr = await Utils.SqlUpdateReader(global::A.OTWB.B(2377379), dt.Substring(2),
+            SqlDataReader dr = await Utils.K(global::A.OTWB.B(2377379), dt.Substring(2),
                 fld.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return DTO.ShopEmail(dr);
         }

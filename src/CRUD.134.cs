@@ -141,6 +141,12 @@ namespace ErpWeb.Services.Models
             return await Utils.M("ExceptionTypes", s.Substring(5).Replace(",", " and "));
         }
 
+        // The record of this entry ID
+        private static async Task<List<ExceptionType>> ExceptionType(int entryID)
+        {
+            return DTO.ExceptionType(await Utils.V("select * from ExceptionTypes where EntryID = @EntryID", new SqlParameter("@EntryID", entryID)));
+        }
+
         // Check if any other user has updated the record since we read it
         private static async Task<ExceptionType> CheckBeforePost(ExceptionType exceptionType)
         {

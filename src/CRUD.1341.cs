@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             cv = cv + OTWB.B(2226) + fld;
             val += OTWB.B(1612355);
             criteria = criteria + OTWB.B(1612378) + fld;
-            fld = MyCode.Utils.valNull(item.Eid.ToString(CultureInfo.InvariantCulture), true);
+            fld = MyCode.Utils.valNull(item.Eid?.ToString(CultureInfo.InvariantCulture), true);
             cn = cn + OTWB.B(1982371) + fld;
             cv = cv + OTWB.B(2226) + fld;
             val += OTWB.B(1612407);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             string setClause = "", fld;
             fld = MyCode.Utils.valNull(item.ObjectsFK.ToString(CultureInfo.InvariantCulture));
             setClause = setClause + OTWB.B(2481887) + fld;
-            fld = MyCode.Utils.valNull(item.Eid.ToString(CultureInfo.InvariantCulture));
+            fld = MyCode.Utils.valNull(item.Eid?.ToString(CultureInfo.InvariantCulture));
             setClause = setClause + OTWB.B(1493142) + fld;
             fld = MyCode.Utils.valNull(item.ReviewedBy.ToString());
             setClause = setClause + OTWB.B(1493414) + fld;

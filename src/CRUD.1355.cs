@@ -136,6 +136,13 @@ namespace ErpWeb.Services.Models
             return DTO.WhtDeduction(s1);
         }
 
+        // The record as stored now
+        private static async Task<WhtDeduction> GetWhtDeduction(WhtDeduction currentValue)
+        {
+            List<WhtDeduction> rows = DTO.WhtDeduction(await Utils.V("SELECT * FROM [dbo].[tbWhtDeduction] WHERE [EntryID] = @EntryID", new SqlParameter("@EntryID", currentValue.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
         public static async Task<List<WhtDeduction>> WhtDeductionEdit(WhtDeduction currentValue)
         {
             await BusinessLogic.ValidateBeforePost(currentValue, Utils.CrudAction.Edit);

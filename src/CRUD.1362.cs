@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             return strWhere == "" ?
                               null
                              : DTO.NoncorporateDuplicateAllowed(
-                              await Utils.ExecSpReaderAsync("sp_QUERY_Noncorporate" + "_RECORD"
+                              await Utils.K("sp_QUERY_Noncorporate" + "_RECORD"
                                             , strWhere.Substring(2)
                                             , strSql.Substring(5).Replace("NULL", "Null")
                                             )
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             sNoncorporateSSN = oData.EntryID.ToString(CultureInfo.InvariantCulture);
             strValuesF += ", " + (String.IsNullOrEmpty(sNoncorporateSSN) ? "null" : sNoncorporateSSN);
 
-            return await Utils.ExecSpScalarAsync("sp_QUERY_Noncorporate" + "_RECORD",
+            return await Utils.M("sp_QUERY_Noncorporate" + "_RECORD",
                                       strValuesF.Substring(5).Replace("NULL", "Null")
                                       );
         }

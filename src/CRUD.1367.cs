@@ -198,8 +198,8 @@ namespace ErpWeb.Services.Models
                 DTO.VehicleRegistrationRate(
                     await Utils.K(
                         nameof(VehicleRegistrationRate),
-                        SET,
-                        Element.EntryID)
+                        SET.Substring(1),
+                        "EntryID = " + Element.EntryID.ToString(CultureInfo.InvariantCulture))
             );
         }
     }

@@ -267,4 +267,22 @@ namespace ErpWeb.Services.Models
             return result;
         }
     }
+
+    public partial class CRUD
+    {
+        /// <summary>
+        /// The stored LeaveScheduleProcessingException that item changes: it must still be there once, and unchanged since item was read
+        /// (the row-version check of the other CRUD checks).
+        /// </summary>
+        private static async System.Threading.Tasks.Task<LeaveScheduleProcessingException> GetLeaveScheduleProcessingException(LeaveScheduleProcessingException item)
+        {
+            System.Collections.Generic.List<LeaveScheduleProcessingException> rows = await CRUD.LeaveScheduleProcessingException(item.EntryID);
+            if (rows == null || rows.Count != 1)
+                throw new System.Exception(global::A.OTWB.B(1492669));
+            LeaveScheduleProcessingException row = rows[0];
+            if (row.SysRowVersion != item.SysRowVersion)
+                throw new System.Exception(global::A.OTWB.B(1492740));
+            return row;
+        }
+    }
 }

@@ -26,8 +26,8 @@ namespace ErpWeb.Services.Models
 			string Conditions = "";
 
 			FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.DrivingLicenseAppnAttachmentTypeName); Conditions += " AND DrivingLicenseAppnAttachmentTypeName=" + (FieldValue); Fields += ", DrivingLicenseAppnAttachmentTypeName"; ParameterValues += ", " + (FieldValue); Parameters += ", DrivingLicenseAppnAttachmentTypeName=" + (FieldValue);
-			FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.IsRequired.ToString(), blnZeroForNull:true); Fields += ", IsRequired"; ParameterValues += ", " + (FieldValue); Parameters += ", IsRequired=" + (FieldValue);
-			FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.CreatedBy.ToString(), blnZeroForNull: true); Fields += ", CreatedBy"; ParameterValues += ", " + (FieldValue); Parameters += ", CreatedBy=" + (FieldValue);
+			FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.IsRequired.ToString(), true); Fields += ", IsRequired"; ParameterValues += ", " + (FieldValue); Parameters += ", IsRequired=" + (FieldValue);
+			FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.CreatedBy.ToString(), true); Fields += ", CreatedBy"; ParameterValues += ", " + (FieldValue); Parameters += ", CreatedBy=" + (FieldValue);
 			FieldValue = Utils.valNull(Utils.ToDateString(objInsuranceCompanyAttachmentType.CreatedOn)); Fields += ", CreatedOn"; ParameterValues += ", " + (FieldValue); Parameters += ", CreatedOn=" + (FieldValue);
 			FieldValue = "NULL"; Fields += ", UpdatedBy"; ParameterValues += ", " + (FieldValue); Parameters += ", UpdatedBy=" + (FieldValue);
 			FieldValue = "NULL"; Fields += ", UpdatedOn"; ParameterValues += ", " + (FieldValue); Parameters += ", UpdatedOn=" + (FieldValue);
@@ -48,22 +48,22 @@ namespace ErpWeb.Services.Models
 
 			InsuranceCompanyAttachmentType objInsuranceCompanyAttachmentType_Org = await GetRecord(objInsuranceCompanyAttachmentType);
 
-      Fields = Fields + " AND EntryID=" + Utils.valNull(objInsuranceCompanyAttachmentType.EntryID.ToString(), blnZeroForNull: true);
+      Fields = Fields + " AND EntryID=" + Utils.valNull(objInsuranceCompanyAttachmentType.EntryID.ToString(), true);
 
       FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.DrivingLicenseAppnAttachmentTypeName);
 			FieldValueOrg = Utils.valNull(objInsuranceCompanyAttachmentType_Org.DrivingLicenseAppnAttachmentTypeName);
 			if (FieldValue != FieldValueOrg) { Parameters = Parameters + ", DrivingLicenseAppnAttachmentTypeName=" + (FieldValue); }
-			FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.IsRequired.ToString(), blnZeroForNull: true);
-			FieldValueOrg = Utils.valNull(objInsuranceCompanyAttachmentType_Org.IsRequired.ToString(), blnZeroForNull: true);
+			FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.IsRequired.ToString(), true);
+			FieldValueOrg = Utils.valNull(objInsuranceCompanyAttachmentType_Org.IsRequired.ToString(), true);
 			if (FieldValue != FieldValueOrg) { Parameters = Parameters + ", IsRequired=" + (FieldValue); }
-			FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.UpdatedBy.ToString(), blnZeroForNull: true);
-			FieldValueOrg = Utils.valNull(objInsuranceCompanyAttachmentType_Org.UpdatedBy.ToString(), blnZeroForNull: true);
+			FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.UpdatedBy.ToString(), true);
+			FieldValueOrg = Utils.valNull(objInsuranceCompanyAttachmentType_Org.UpdatedBy.ToString(), true);
 			if (FieldValue != FieldValueOrg) { Parameters = Parameters + ", UpdatedBy=" + (FieldValue); }
 			FieldValue = Utils.valNull(Utils.ToDateString(objInsuranceCompanyAttachmentType.UpdatedOn));
 			FieldValueOrg = Utils.valNull(Utils.ToDateString(objInsuranceCompanyAttachmentType_Org.UpdatedOn));
 			if (FieldValue != FieldValueOrg) { Parameters = Parameters + ", UpdatedOn=" + (FieldValue); }
-			FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.IsDeleted.ToString(), blnZeroForNull: true);
-			FieldValueOrg = Utils.valNull(objInsuranceCompanyAttachmentType_Org.IsDeleted.ToString(), blnZeroForNull: true);
+			FieldValue = Utils.valNull(objInsuranceCompanyAttachmentType.IsDeleted.ToString(), true);
+			FieldValueOrg = Utils.valNull(objInsuranceCompanyAttachmentType_Org.IsDeleted.ToString(), true);
 			if (FieldValue != FieldValueOrg) { Parameters = Parameters + ", IsDeleted=" + (FieldValue); }
 
       if (Parameters == "")

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             _Columns += ", IsDeleted";
             _Values += ", " + _ValueList;
             _ParamedValues = _ParamedValues + ", IsDeleted = " + _ValueList;
-            SqlDataReader dr = await MyCode.Utils.CallSP("InsuranceBrokerManager", _Columns.Substring(2), _Values.Substring(2), _ParamedValues.Substring(2), _ParamedValueList.Substring(5).Replace("'null'", "null"));
+            SqlDataReader dr = await MyCode.Utils.I("InsuranceBrokerManager", _Columns.Substring(2), _Values.Substring(2), _ParamedValues.Substring(2), _ParamedValueList.Substring(5).Replace("'null'", "null"));
             return DTO.InsuranceBrokerManager(dr);
         }
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             _ChangedValueList = MyCode.Utils.valNull(_DBV.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (_CurrentValue != _ChangedValueList) _SET = _SET + ", IsDeleted = " + _CurrentValue;
             if (_SET == "") return null;
-            SqlDataReader dr = await MyCode.Utils.ExecuteSP("InsuranceBrokerManager", _SET.Substring(2), _ParamedValueList.Substring(5).Replace("'null'", "null"));
+            SqlDataReader dr = await MyCode.Utils.K("InsuranceBrokerManager", _SET.Substring(2), _ParamedValueList.Substring(5).Replace("'null'", "null"));
             return DTO.InsuranceBrokerManager(dr);
         }
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string _ChangedValueList = _o.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_ChangedValueList)) _ChangedValueList = "null";
             _ParamedValueList = _ParamedValueList + " AND EntryID = " + _ChangedValueList;
-            var result = await MyCode.Utils.ExecuteScalar("InsuranceBrokerManager", _ParamedValueList.Substring(5).Replace("'null'", "null"));
+            var result = await MyCode.Utils.M("InsuranceBrokerManager", _ParamedValueList.Substring(5).Replace("'null'", "null"));
             return result;
         }
     }

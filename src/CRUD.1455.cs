@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             // No changed fields: nothing to save
             if (ActualData2 == "") return null;
 
-            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.ExecuteSqlAsync(global::A.OTWB.B(2474376), ActualData2.Substring(2), ActualData1.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
+            List<LoanProvider> _obj = DTO.LoanProvider(await Utils.K(global::A.OTWB.B(2474376), ActualData2.Substring(2), ActualData1.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
             return _obj;
         }
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             }
 
             ActualData1 = ActualData1 + global::A.OTWB.B(1492638) + NewID;
-            int ret = await Utils.ExecuteSqlAsync(global::A.OTWB.B(2474376), ActualData1.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            int ret = await Utils.M(global::A.OTWB.B(2474376), ActualData1.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return ret;
         }
 

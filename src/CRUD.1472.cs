@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
             string strConditions = "", StrElements = "";
 
-            var IssueCategoryPrior = await PriorCheckAndGetCats(obj);
+            var IssueCategoryPrior = await VerifyIssueCategory(obj);
 
             string strCheckInt = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
             strConditions += "&AND EntryID=" + strCheckInt;
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
             var strWhere = "";
             string strCheckInt;
-            var IssueCategoryPrior = await PriorCheckAndGetCats(obj);
+            var IssueCategoryPrior = await VerifyIssueCategory(obj);
 
             strCheckInt = obj.EntryID.ToString(CultureInfo.InvariantCulture);
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             string strSearch = "";
             int intSkipRows = 1, intTakeRows = 25;
 
-            SqlDataReader odr = await Utils.FillDT(Models.IssueCategory.ALL(strSearch, intSkipRows, intTakeRows));
+            SqlDataReader odr = await Utils.V(Models.IssueCategory.ALL(strSearch, intSkipRows, intTakeRows));
             var obj1 = DTO.IssueCategory(odr);
             return obj1;
         }
@@ -177,14 +177,14 @@ namespace ErpWeb.Services.Models
         // Pay History Staging CRUD
         public static async Task<List<PayHistoryStaging>> PayHistoryStagingByEntry(string strSearch, string strOperator, int EntryID, int intSkipRows = 0, int intTakeRows = 0)
         {
-            SqlDataReader odr = await Utils.FillDT(Models.PayHistoryStaging.ALL(strSearch, intSkipRows, intTakeRows) + " AND entryid " + strOperator + "=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader odr = await Utils.V(Models.PayHistoryStaging.ALL(strSearch, intSkipRows, intTakeRows) + " AND entryid " + strOperator + "=" + EntryID.ToString(CultureInfo.InvariantCulture));
             List<PayHistoryStaging> obList1 = DTO.PayHistoryStaging(odr);
             return obList1;
         }
 
         public static async Task<List<PayHistoryStaging>> PayHistoryStagingFiltered(string strSearch, int intSkipRows = 0, int intTakeRows = 0, string strUserFilterSQL = "")
         {
-            SqlDataReader odr = await Utils.FillDT(Models.PayHistoryStaging.ALL(strSearch, intSkipRows, intTakeRows) + strUserFilterSQL);
+            SqlDataReader odr = await Utils.V(Models.PayHistoryStaging.ALL(strSearch, intSkipRows, intTakeRows) + strUserFilterSQL);
             var obj1 = DTO.PayHistoryStaging(odr);
             return obj1;
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StaffLoanRepayment>> StaffLoanRepayment_DTO()
         {
             List<StaffLoanRepayment> oList = new List<StaffLoanRepayment>();
-            SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.V(StaffLoanRepayment.ALL(sCondition: "", ipPageNo: 1, ipRecPerPage: 25));
+            SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.V(StaffLoanRepayment.ALL("", 1, 25));
             oList = DTO.StaffLoanRepayment(oReader);
             return oList;
         }
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             {
                 #region Validation
 
-                await BusinessLogic.ValidateBeforePost(C, ipAction: ErpWeb.Services.MyCode.Utils.CrudAction.Create);
+                await BusinessLogic.ValidateBeforePost(C, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
 
                 #endregion
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 #region Validation
 
-                await BusinessLogic.ValidateBeforePost(C, ipAction: ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
+                await BusinessLogic.ValidateBeforePost(C, ErpWeb.Services.MyCode.Utils.CrudAction.Edit);
 
                 #endregion
 
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             {
                 #region Validation
 
-                await BusinessLogic.ValidateBeforePost(C, ipAction: ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
+                await BusinessLogic.ValidateBeforePost(C, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
 
                 #endregion
 
@@ -247,5 +247,23 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+    }
+
+    public partial class CRUD
+    {
+        /// <summary>
+        /// The stored SupportKb that item changes: it must still be there once, and unchanged since item was read
+        /// (the row-version check of the other CRUD checks).
+        /// </summary>
+        private static async System.Threading.Tasks.Task<SupportKb> GetPreviousSupportKb(SupportKb item)
+        {
+            System.Collections.Generic.List<SupportKb> rows = await CRUD.SupportKb(item.EntryID);
+            if (rows == null || rows.Count != 1)
+                throw new System.Exception(global::A.OTWB.B(1492669));
+            SupportKb row = rows[0];
+            if (row.SysRowVersion != item.SysRowVersion)
+                throw new System.Exception(global::A.OTWB.B(1492740));
+            return row;
+        }
     }
 }

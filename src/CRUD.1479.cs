@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             String sqlScript = "";
             SupportKbAttachment dbRecord = await PreEditCheck(_record);
             String tmp = _record.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(tmp)) tmp = "NULL"; sqlScript += "  And EntryID=" + tmp;
-            return await Utils.UTLExecSQL("SupportKbAttachment"
+            return await Utils.M("SupportKbAttachment"
                 , sqlScript.Substring(5).Replace(" And", "Where"));
         }
 

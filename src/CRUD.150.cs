@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
                   EntryID = " + TaxRegistrationProcessingAction.EntryID + @"
                   and TaxRegistrationProcessingAction.SysRowVersion = " + TaxRegistrationProcessingAction.SysRowVersion + @"";
 
-            var cmd = await Utils.I(strsql);
+            var cmd = await Utils.V(strsql);
             TaxRegistrationProcessingAction.SysRowVersion += 1;
             return DTO.TaxRegistrationProcessingAction(cmd);
         }

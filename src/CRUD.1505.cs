@@ -56,6 +56,13 @@ namespace ErpWeb.Services.Models
             return DTO.ACLRole(rd);
         }
 
+        // The record as stored now
+        private static async System.Threading.Tasks.Task<ACLRole> FetchACLRole(ACLRole item)
+        {
+            System.Collections.Generic.List<ACLRole> rows = DTO.ACLRole(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbACLRole] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
         public static async Task<List<ACLRole>> Edit(ACLRole role)
         {
             await BusinessLogic.ValidateBeforePost(role, CrudAction.Edit);

@@ -100,6 +100,11 @@ namespace ErpWeb.Services.Models
 
             return vReturn;
         }
+        public static async System.Threading.Tasks.Task<List<AnniversaryProfile>> AnniversaryProfile(int EntryID)
+        {
+            var dr = await Utils.V("SELECT * FROM [dbo].[AnniversaryProfile] WHERE [EntryID]=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID));
+            return DTO.AnniversaryProfile(dr);
+        }
         public static async System.Threading.Tasks.Task<AnniversaryProfile> CheckConcurrency(AnniversaryProfile NewData)
         {
             var entries = NewData.EntryID;

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> AppraisalCriteria_Delete(AppraisalCriteria RowClient)
         {
             await BusinessLogic.ValidateBeforePost(RowClient, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
-            var dbhr = await ErpWeb.Services.MyCode.Utils.M("AppraisalCriteria", RowClient.EntryID);
+            var dbhr = await ErpWeb.Services.MyCode.Utils.M("AppraisalCriteria", "EntryID = " + RowClient.EntryID.ToString(CultureInfo.InvariantCulture));
             return 0;
         }
     }

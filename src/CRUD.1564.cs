@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             s = s + "";
             u = u + "" + i;
 
-            i = Utils.valNull(a.Quantity.ToString(CultureInfo.InvariantCulture), true);
+            i = Utils.valNull(a.Quantity?.ToString(CultureInfo.InvariantCulture), true);
             j = j + ", " + i;
             s = s + "";
             u = u + "" + i;

@@ -43,8 +43,8 @@ namespace ErpWeb.Services.Models
             AddChange(Utils.valNull(Utils.ToDateString(obj.ValueDate)),
                 Utils.valNull(Utils.ToDateString(oldObj.ValueDate)),
                 global::A.OTWB.B(1545806));
-            AddChange(Utils.valNull(obj.BankAccountFK.ToString(CultureInfo.InvariantCulture), true),
-                Utils.valNull(oldObj.BankAccountFK.ToString(CultureInfo.InvariantCulture), true),
+            AddChange(Utils.valNull(obj.BankAccountFK?.ToString(CultureInfo.InvariantCulture), true),
+                Utils.valNull(oldObj.BankAccountFK?.ToString(CultureInfo.InvariantCulture), true),
                 global::A.OTWB.B(1493800));
             AddChange(Utils.valNull(obj.PaymentRef),
                 Utils.valNull(oldObj.PaymentRef),

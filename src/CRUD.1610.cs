@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             String Cols = "";
             String Val = "";
 
-            V = Utils.valNull(C.ChangeOfNameFK.ToString(CultureInfo.InvariantCulture), requiresNumeric: true);
+            V = Utils.valNull(C.ChangeOfNameFK.ToString(CultureInfo.InvariantCulture), true);
             Fields += ", ChangeOfNameFK";
             Cols += "," + V;
             sWhere += " and ChangeOfNameFK = " + V;
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             sWhere += " and Filename = " + V;
             Val += ", Filename = " + V;
 
-            V = Utils.valNull(C.FileSize.ToString(), requiresNumeric: true);
+            V = Utils.valNull(C.FileSize.ToString(), true);
             Cols += "," + V;
             Fields += ", FileSize";
             Val += ", FileSize = " + V;
@@ -116,12 +116,12 @@ namespace ErpWeb.Services.Models
             Fields += ", Notes";
             Val += ", Notes = " + V;
 
-            V = Utils.valNull(C.AttachmentType.ToString(), requiresNumeric: true);
+            V = Utils.valNull(C.AttachmentType.ToString(), true);
             Cols += "," + V;
             Fields += ", AttachmentType";
             Val += ", AttachmentType = " + V;
 
-            V = Utils.valNull(C.CreatedBy.ToString(), requiresNumeric: true);
+            V = Utils.valNull(C.CreatedBy.ToString(), true);
             Cols += "," + V;
             Fields += ", CreatedBy";
             Val += ", CreatedBy = " + V;
@@ -168,17 +168,17 @@ namespace ErpWeb.Services.Models
             String valBefore = "";
             String valAfter = "";
 
-            valBefore = Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), requiresNumeric: true);
+            valBefore = Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);
             sWhere += " and EntryID = " + valBefore;
 
-            valBefore = Utils.valNull(C.ChangeOfNameFK.ToString(CultureInfo.InvariantCulture), requiresNumeric: true);
-            valAfter = Utils.valNull(O.ChangeOfNameFK.ToString(CultureInfo.InvariantCulture), requiresNumeric: true);
+            valBefore = Utils.valNull(C.ChangeOfNameFK.ToString(CultureInfo.InvariantCulture), true);
+            valAfter = Utils.valNull(O.ChangeOfNameFK.ToString(CultureInfo.InvariantCulture), true);
             if (valBefore != valAfter) Values += ", ChangeOfNameFK = " + valBefore;
             valBefore = Utils.valNull(C.Filename);
             valAfter = Utils.valNull(O.Filename);
             if (valBefore != valAfter) Values += ", Filename = " + valBefore;
-            valBefore = Utils.valNull(C.FileSize.ToString(), requiresNumeric: true);
-            valAfter = Utils.valNull(O.FileSize.ToString(), requiresNumeric: true);
+            valBefore = Utils.valNull(C.FileSize.ToString(), true);
+            valAfter = Utils.valNull(O.FileSize.ToString(), true);
             if (valBefore != valAfter) Values += ", FileSize = " + valBefore;
             valBefore = Utils.valNull(C.MimeType);
             valAfter = Utils.valNull(O.MimeType);
@@ -186,17 +186,17 @@ namespace ErpWeb.Services.Models
             valBefore = Utils.valNull(C.Notes);
             valAfter = Utils.valNull(O.Notes);
             if (valBefore != valAfter) Values += ", Notes = " + valBefore;
-            valBefore = Utils.valNull(C.AttachmentType.ToString(), requiresNumeric: true);
-            valAfter = Utils.valNull(O.AttachmentType.ToString(), requiresNumeric: true);
+            valBefore = Utils.valNull(C.AttachmentType.ToString(), true);
+            valAfter = Utils.valNull(O.AttachmentType.ToString(), true);
             if (valBefore != valAfter) Values += ", AttachmentType = " + valBefore;
-            valBefore = Utils.valNull(C.UpdatedBy.ToString(), requiresNumeric: true);
-            valAfter = Utils.valNull(O.UpdatedBy.ToString(), requiresNumeric: true);
+            valBefore = Utils.valNull(C.UpdatedBy.ToString(), true);
+            valAfter = Utils.valNull(O.UpdatedBy.ToString(), true);
             if (valBefore != valAfter) Values += ", UpdatedBy = " + valBefore;
             valBefore = Utils.valNull(Utils.ToDateString(C.UpdatedOn));
             valAfter = Utils.valNull(Utils.ToDateString(O.UpdatedOn));
             if (valBefore != valAfter) Values += ", UpdatedOn = " + valBefore;
-            valBefore = Utils.valNull(C.IsDeleted.ToString(CultureInfo.InvariantCulture), requiresNumeric: true);
-            valAfter = Utils.valNull(O.IsDeleted.ToString(CultureInfo.InvariantCulture), requiresNumeric: true);
+            valBefore = Utils.valNull(C.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            valAfter = Utils.valNull(O.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (valBefore != valAfter) Values += ", IsDeleted = " + valBefore;
 
             if (Values == "") return null;

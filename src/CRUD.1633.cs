@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             #endregion values
 
 
-            return await Utils.NQAsync("public.\"ContractAttachmentType\"", sqlcmd.Substring(5).Replace("null", "NULL"));
+            return await Utils.M("public.\"ContractAttachmentType\"", sqlcmd.Substring(5).Replace("null", "NULL"));
         }
         public async static Task<List<ContractAttachmentType>> Edit(ContractAttachmentType obj)
         {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CorrespondenceAttachment>> CorrespondenceAttachment()
         {
-            SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL(Filter: "", PageNumber: 1, PageSize: 25));
+            SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL("", 1, 25));
             return DTO.CorrespondenceAttachment(drd);
         }
         /// <summary>
@@ -30,18 +30,18 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CorrespondenceAttachment>> CorrespondenceAttachment(string Filter, int PageNumber, int PageSize)
         {
-            SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL(Filter: Filter, PageNumber: PageNumber, PageSize: PageSize));
+            SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL(Filter, PageNumber, PageSize));
             return DTO.CorrespondenceAttachment(drd);
         }
         public static async Task<List<CorrespondenceAttachment>> CorrespondenceAttachment(string Filter, int PageNumber, int PageSize, string OrderBy)
         {
-            SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL(Filter: Filter, PageNumber: PageNumber, PageSize: PageSize) + OrderBy);
+            SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL(Filter, PageNumber, PageSize) + OrderBy);
             return DTO.CorrespondenceAttachment(drd);
         }
 
         public static async Task<List<CorrespondenceAttachment>> CorrespondenceAttachment(string Filter, string KeyName, int KeyValue, int PageNumber, int PageSize)
         {
-            SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL(Filter: Filter, PageNumber: PageNumber, PageSize: PageSize) + " AND " + KeyName + "=" + KeyValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL(Filter, PageNumber, PageSize) + " AND " + KeyName + "=" + KeyValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CorrespondenceAttachment(drd);
         }
 

@@ -153,6 +153,13 @@ namespace ErpWeb.Services.Models
         #endregion Create
         #region Edit
 
+        // The record as stored now, before the edit
+        private async static Task<CrimeReporting> GetFreezedValue(CrimeReporting crimeReporting)
+        {
+            List<CrimeReporting> rows = DTO.CrimeReporting(await Utils.V("SELECT * FROM [dbo].[tbCrimeReporting] WHERE [EntryID] = @EntryID", new SqlParameter("@EntryID", crimeReporting.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
         public async static Task<List<CrimeReporting>> EditCrime(CrimeReporting crimeReporting)
         {
             await Models.BusinessLogic.ValidateBeforePost(crimeReporting, Utils.CrudAction.Edit);

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
             string strSQL_UPDT = "";
             string strEntryID = "";
-            CrimeVictimsAttachmentType objCrimeVictimsAttachmentType = await GetCrimeVictimsAttachmentType(pObjCrimeVictimsAttachmentType);
+            CrimeVictimsAttachmentType objCrimeVictimsAttachmentType = await CrimeVictimsAttachmentTypeCheck(pObjCrimeVictimsAttachmentType);
 
             strEntryID = pObjCrimeVictimsAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strEntryID))

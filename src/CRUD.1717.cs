@@ -131,6 +131,13 @@ namespace ErpWeb.Services.Models
             return DTO.EmployeeCvAttachment(loSqlDataReader);
         }
 
+        // The record as stored now
+        private static async System.Threading.Tasks.Task<EmployeeCvAttachment> GetEmployeeCvAttachment(EmployeeCvAttachment item)
+        {
+            System.Collections.Generic.List<EmployeeCvAttachment> rows = DTO.EmployeeCvAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM EmployeeCvAttachment WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
         public async System.Threading.Tasks.Task<System.Collections.Generic.List<EmployeeCvAttachment>> UPDATEEmployeeCvAttachment(EmployeeCvAttachment loEmployeeCvAttachment)
         {
             System.Data.SqlClient.SqlDataReader loSqlDataReader;

@@ -32,8 +32,8 @@ namespace ErpWeb.Services.Models
             tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(EventsFareAfter.EventsFK.ToString(CultureInfo.InvariantCulture), true);
             if (tmpAfter != tmpBefore) { auditData += "," + "[EventsFK]" + Tab + tmpAfter; }
 
-            tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(EventsFare_p.TicketTypeFK.ToString(CultureInfo.InvariantCulture), true);
-            tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(EventsFareAfter.TicketTypeFK.ToString(CultureInfo.InvariantCulture), true);
+            tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(EventsFare_p.TicketTypeFK?.ToString(CultureInfo.InvariantCulture), true);
+            tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(EventsFareAfter.TicketTypeFK?.ToString(CultureInfo.InvariantCulture), true);
             if (tmpAfter != tmpBefore) auditData += "," + "[TicketTypeFK]" + Tab + tmpAfter;
             tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(EventsFare_p.EventsLocation.ToString(CultureInfo.InvariantCulture), true);
             tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(EventsFareAfter.EventsLocation.ToString(CultureInfo.InvariantCulture), true);

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<ExpectedDuration>> ExpectedDurationWithFilterString(string FilterString, int PageNumber, int PageSize)
         {
-            return DTO.ExpectedDuration(await MyCode.Utils.V((Models.ExpectedDuration.ALL(filterConditions: FilterString,PageNumber: PageNumber, PageSize: PageSize))));
+            return DTO.ExpectedDuration(await MyCode.Utils.V((Models.ExpectedDuration.ALL(FilterString,PageNumber, PageSize))));
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<ExpectedDuration>> ExpectedDurationWithFilterString(string FilterString, string ColumnName, int ColumnValue, int PageNumber, int PageSize)
         {
-            return DTO.ExpectedDuration(await MyCode.Utils.V(Models.ExpectedDuration.ALL(filterConditions: FilterString, PageNumber: PageNumber, PageSize: PageSize) + SqlKeywords.AND + ColumnName + MyConstants.SQLConstants.EQUALS + ColumnValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.ExpectedDuration(await MyCode.Utils.V(Models.ExpectedDuration.ALL(FilterString, PageNumber, PageSize) + SqlKeywords.AND + ColumnName + MyConstants.SQLConstants.EQUALS + ColumnValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<ExpectedDuration>> ExpectedDurationWithFilterString(string FilterString, int PageNumber, int PageSize, string UserID)
         {
-            return DTO.ExpectedDuration(await MyCode.Utils.V((Models.ExpectedDuration.ALL(filterConditions: FilterString, PageNumber: PageNumber, PageSize: PageSize)) + UserID));
+            return DTO.ExpectedDuration(await MyCode.Utils.V((Models.ExpectedDuration.ALL(FilterString, PageNumber, PageSize)) + UserID));
         }
 
          #endregion

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 wh = "",
                 cf = "",
                 cv = "";
-            var old = await InspectionTeamStaffGET(InspectionTeamStaff);
+            var old = await Verify_InspectionTeamStaff(InspectionTeamStaff);
             InspectionTeamStaff oldObj = old;
             old = null;
 
@@ -201,9 +201,9 @@ namespace ErpWeb.Services.Models
         public async static Task<int> InspectionTeamStaffDELETE(InspectionTeamStaff InspectionTeamStaff)
         {
             await BusinessLogic.ValidateBeforePost(InspectionTeamStaff, MyCode.Utils.CrudAction.Delete);
-            InspectionTeamStaff check = await InspectionTeamStaffGET(InspectionTeamStaff);
+            InspectionTeamStaff check = await Verify_InspectionTeamStaff(InspectionTeamStaff);
             if (check == null) return -1;
-            return await Utils.M("InspectionTeamStaff", "EntryID = " + InspectionTeamStaff.EntryID.ToString()) ? 1 : 0;
+            return await Utils.M("InspectionTeamStaff", "EntryID = " + InspectionTeamStaff.EntryID.ToString()) > 0 ? 1 : 0;
         }
     }
 }

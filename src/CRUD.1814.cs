@@ -109,6 +109,13 @@ namespace ErpWeb.Services.Models
             return DTO.IpList(dr);
         }
 
+        // The record as stored now
+        private static async System.Threading.Tasks.Task<IpList> GetIpList(IpList item)
+        {
+            System.Collections.Generic.List<IpList> rows = DTO.IpList(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbipList] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
         public static async Task<List<IpList>> UpdateIpList(IpList data)
         {
             await BusinessLogic.ValidateBeforePost(data, Utils.CrudAction.Edit);

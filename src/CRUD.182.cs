@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
             // foreignKey
 
-            foreignKey = ErpWeb.Services.MyCode.Utils.valNull(BiometricFingerProcessingExceptionToInsert.BiometricFingerFK.ToString(CultureInfo.InvariantCulture), isNull: true);
+            foreignKey = ErpWeb.Services.MyCode.Utils.valNull(BiometricFingerProcessingExceptionToInsert.BiometricFingerFK.ToString(CultureInfo.InvariantCulture), true);
             filter += " AND [BiometricFingerFK] = " + foreignKey;
             s_columns_values += ", " + foreignKey;
             s_columns_names += ", [BiometricFingerFK]";
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
             // foreignKey
 
-            foreignKey = ErpWeb.Services.MyCode.Utils.valNull(BiometricFingerProcessingExceptionToInsert.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), isNull: true);
+            foreignKey = ErpWeb.Services.MyCode.Utils.valNull(BiometricFingerProcessingExceptionToInsert.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true);
             filter += " AND [ExceptionTypeFK] = " + foreignKey;
             s_columns_values += ", " + foreignKey;
             s_columns_names += ", [ExceptionTypeFK]";
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 
             // CreatedBy nullable
 
-            foreignKey = ErpWeb.Services.MyCode.Utils.valNull(BiometricFingerProcessingExceptionToInsert.CreatedBy.ToString(), isNull: true);
+            foreignKey = ErpWeb.Services.MyCode.Utils.valNull(BiometricFingerProcessingExceptionToInsert.CreatedBy.ToString(), true);
             s_columns_values += ", " + foreignKey;
             s_columns_names += ", [CreatedBy]";
             columns += ", [CreatedBy] = " + foreignKey;
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 
             // foreignKey
 
-            foreignKey = ErpWeb.Services.MyCode.Utils.valNull(BiometricFingerProcessingExceptionToUpdate.BiometricFingerFK.ToString(CultureInfo.InvariantCulture), isNull: true);
+            foreignKey = ErpWeb.Services.MyCode.Utils.valNull(BiometricFingerProcessingExceptionToUpdate.BiometricFingerFK.ToString(CultureInfo.InvariantCulture), true);
             s_columns_names += ", [BiometricFingerFK]";
             s_columns_values += ", " + foreignKey;
             columns += ", [BiometricFingerFK] = " + foreignKey;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
             // foreignKey
 
-            foreignKey = ErpWeb.Services.MyCode.Utils.valNull(BiometricFingerProcessingExceptionToUpdate.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), isNull: true);
+            foreignKey = ErpWeb.Services.MyCode.Utils.valNull(BiometricFingerProcessingExceptionToUpdate.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true);
             s_columns_names += ", [ExceptionTypeFK]";
             s_columns_values += ", " + foreignKey;
             columns += ", [ExceptionTypeFK] = " + foreignKey;

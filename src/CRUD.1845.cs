@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-SqlDataReader dr = await Utils.POSTAsync(global::A.OTWB.B(2728753), Cols.Substring(2), Vals.Substring(2), UpdateSet.Substring(2), Criteria.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+SqlDataReader dr = await Utils.I(global::A.OTWB.B(2728753), Cols.Substring(2), Vals.Substring(2), UpdateSet.Substring(2), Criteria.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 var list = DTO.LegalProceedingRole(dr);
             return list;
 
@@ -187,7 +187,7 @@ var list = DTO.LegalProceedingRole(dr);
             /*********************/
 
 
-            var dr = await Utils.PUTAsync(global::A.OTWB.B(2728753), UpdateQ.Substring(2), EntryID.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var dr = await Utils.K(global::A.OTWB.B(2728753), UpdateQ.Substring(2), EntryID.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             var list = DTO.LegalProceedingRole(dr);
             return list;
 

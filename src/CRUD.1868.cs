@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LucBilling>> LucBilling(int LucBillingID )
         {
-            return DTO.LucBilling(await Utils.V(Models.LucBilling.READ(LucBillingID)));
+            return DTO.LucBilling(await Utils.V("SELECT * FROM [dbo].[tbLucBilling] WHERE [EntryID] = @EntryID", new SqlParameter("@EntryID", LucBillingID)));
         }
 
         private static async Task<List<LucBilling>> Create(LucBilling pLucBilling)

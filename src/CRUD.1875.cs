@@ -56,12 +56,12 @@ namespace ErpWeb.Services.Models
             string str = "";
             string parameters = "";
             string str2 = "";
-            str2 = valNull(profile.EmployeeFK.ToString(CultureInfo.InvariantCulture), upper: true);
+            str2 = valNull(profile.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
             text = text + "i.EmployeeFK = " + str2;
             parameters = parameters + ", " + str2;
             sQLFields += "EmployeeFK, ";
             str = str + ", i.EmployeeFK = " + str2;
-            str2 = valNull(profile.MaritalStatusFK.ToString(CultureInfo.InvariantCulture), upper: true);
+            str2 = valNull(profile.MaritalStatusFK.ToString(CultureInfo.InvariantCulture), true);
             text = text + ", i.MaritalStatusFK = " + str2;
             parameters = parameters + ", " + str2;
             sQLFields += "MaritalStatusFK, ";
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             parameters += ", " + str2;
             sQLFields += "Notes, ";
             str = str + ", i.Notes = " + str2;
-            str2 = valNull(profile.CreatedBy.ToString(), upper: true);
+            str2 = valNull(profile.CreatedBy.ToString(), true);
             parameters = parameters + ", " + str2;
             sQLFields += "CreatedBy, ";
             str = str + ", i.CreatedBy = " + str2;
@@ -106,18 +106,18 @@ namespace ErpWeb.Services.Models
             string str2 = "";
             string str = "";
             string str3 = "";
-            MaritalProfile myProfileBefore = await GetMaritalProfile(profile);
-            str2 = valNull(profile.EntryID.ToString(CultureInfo.InvariantCulture), upper: true);
+            MaritalProfile myProfileBefore = await VerifyForUpdate(profile);
+            str2 = valNull(profile.EntryID.ToString(CultureInfo.InvariantCulture), true);
             text = text + "i.EntryID = " + str2;
-            str2 = valNull(profile.EmployeeFK.ToString(CultureInfo.InvariantCulture), upper: true);
-            str3 = valNull(myProfileBefore.EmployeeFK.ToString(CultureInfo.InvariantCulture), upper: true);
+            str2 = valNull(profile.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
+            str3 = valNull(myProfileBefore.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
             if (str2 != str3)
             {
                 str = str + ", i.EmployeeFK = " + str2;
             }
 
-            str2 = valNull(profile.MaritalStatusFK.ToString(CultureInfo.InvariantCulture), upper: true);
-            str3 = valNull(myProfileBefore.MaritalStatusFK.ToString(CultureInfo.InvariantCulture), upper: true);
+            str2 = valNull(profile.MaritalStatusFK.ToString(CultureInfo.InvariantCulture), true);
+            str3 = valNull(myProfileBefore.MaritalStatusFK.ToString(CultureInfo.InvariantCulture), true);
             if (str2 != str3)
             {
                 str = str + ", i.MaritalStatusFK = " + str2;
@@ -137,8 +137,8 @@ namespace ErpWeb.Services.Models
                 str = str + ", i.Notes = " + str2;
             }
 
-            str2 = valNull(profile.UpdatedBy.ToString(), upper: true);
-            str3 = valNull(myProfileBefore.UpdatedBy.ToString(), upper: true);
+            str2 = valNull(profile.UpdatedBy.ToString(), true);
+            str3 = valNull(myProfileBefore.UpdatedBy.ToString(), true);
             if (str2 != str3)
             {
                 str = str + ", i.UpdatedBy = " + str2;
@@ -151,8 +151,8 @@ namespace ErpWeb.Services.Models
                 str = str + ", i.UpdatedOn = " + str2;
             }
 
-            str2 = valNull(profile.IsDeleted.ToString(CultureInfo.InvariantCulture), upper: true);
-            str3 = valNull(myProfileBefore.IsDeleted.ToString(CultureInfo.InvariantCulture), upper: true);
+            str2 = valNull(profile.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            str3 = valNull(myProfileBefore.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (str2 != str3)
             {
                 str = str + ", i.IsDeleted = " + str2;
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(profile, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             string text = "";
             string entryID = "";
-            await GetMaritalProfile(profile);
+            await VerifyForUpdate(profile);
             entryID = profile.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID))
             {

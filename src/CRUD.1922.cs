@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 			updString += ", " + "IsDeleted=" + valueRaw;
 
 			// 呼叫 API 方法执行SQL语句，并获取返回的数据
-            var data = await Utils.ApiExecuteReader("tNoticeType", select.Substring(2), valueAct.Substring(2), updString.Substring(2), strSQL1.Substring(5).Replace("_roleD", "_role"));
+            var data = await Utils.I("tNoticeType", select.Substring(2), valueAct.Substring(2), updString.Substring(2), strSQL1.Substring(5).Replace("_roleD", "_role"));
 
 			//data為 API 方法回傳的資料，轉為 NoticeType 串列
 			List<NoticeType> entities = DTO.NoticeType(data);

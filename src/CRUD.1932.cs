@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
 
         //op6
-        private static async Task<List<OverTimeProcessingAction>> OverTimeProcessingAction(string strWhere, int intPage, int intSize)
+        public static async Task<List<OverTimeProcessingAction>> OverTimeProcessingAction(string strWhere, int intPage, int intSize)
         {
             return DTO.OverTimeProcessingAction(await V(ErpWeb.Services.Models.OverTimeProcessingAction.ALL(strWhere, intPage, intSize)));
 

@@ -174,4 +174,22 @@ namespace ErpWeb.Services.Models
         }
 
     }
+
+    public partial class CRUD
+    {
+        /// <summary>
+        /// The stored PayEntitlement that item changes: it must still be there once, and unchanged since item was read
+        /// (the row-version check of the other CRUD checks).
+        /// </summary>
+        private static async System.Threading.Tasks.Task<PayEntitlement> PayEntitlementValidate(PayEntitlement item)
+        {
+            System.Collections.Generic.List<PayEntitlement> rows = await CRUD.PayEntitlement(item.EntryID);
+            if (rows == null || rows.Count != 1)
+                throw new System.Exception(global::A.OTWB.B(1492669));
+            PayEntitlement row = rows[0];
+            if (row.SysRowVersion != item.SysRowVersion)
+                throw new System.Exception(global::A.OTWB.B(1492740));
+            return row;
+        }
+    }
 }

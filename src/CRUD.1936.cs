@@ -174,6 +174,15 @@ namespace ErpWeb.Services.Models
         }
 
 
+        /// <summary>
+        /// The stored row of the pay grade given (by its EntryID), or null when it is gone.
+        /// </summary>
+        public static async Task<PayGrade> PayGrade(PayGrade input)
+        {
+            List<PayGrade> rows = await PayGrade(input.EntryID);
+            return rows == null || rows.Count == 0 ? null : rows[0];
+        }
+
         public static async Task<List<PayGrade>> PayGrade(int EntryID)
         {
             return DTO.PayGrade(await Utils.V("SELECT * FROM [dbo].[tbPayGrade] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));

@@ -46,21 +46,21 @@ namespace ErpWeb.Services.Models
 
             string V = "", S = "", F = "", U = "", W = "";
 
-            F = item.ProbateFK.ToString(CultureInfo.InvariantCulture);
+            F = item.ProbateFK?.ToString(CultureInfo.InvariantCulture);
             F = Utils.valNull(F, true);
             S = S + global::A.OTWB.B(2013221) + F;
             U = U + global::A.OTWB.B(2226) + F;
             V = V + global::A.OTWB.B(2013256);
             W = W + global::A.OTWB.B(2013279) + F;
 
-            F = item.Applicant.ToString(CultureInfo.InvariantCulture);
+            F = item.Applicant?.ToString(CultureInfo.InvariantCulture);
             F = Utils.valNull(F, true);
             S = S + global::A.OTWB.B(1973113) + F;
             U = U + global::A.OTWB.B(2226) + F;
             V = V + global::A.OTWB.B(1973148);
             W = W + global::A.OTWB.B(1973171) + F;
 
-            F = item.RelationshipToDeceased.ToString(CultureInfo.InvariantCulture);
+            F = item.RelationshipToDeceased?.ToString(CultureInfo.InvariantCulture);
             F = Utils.valNull(F, true);
             U = U + global::A.OTWB.B(2226) + F;
             V = V + global::A.OTWB.B(2013494);
@@ -109,16 +109,16 @@ namespace ErpWeb.Services.Models
             F = Utils.valNull(F, true);
             S = S + global::A.OTWB.B(1492638) + F;
 
-            F = Utils.valNull(item.ProbateFK.ToString(CultureInfo.InvariantCulture), true);
-            G = Utils.valNull(original.ProbateFK.ToString(CultureInfo.InvariantCulture), true);
+            F = Utils.valNull(item.ProbateFK?.ToString(CultureInfo.InvariantCulture), true);
+            G = Utils.valNull(original.ProbateFK?.ToString(CultureInfo.InvariantCulture), true);
             if (F != G) V = V + global::A.OTWB.B(2013279) + F;
 
-            F = Utils.valNull(item.Applicant.ToString(CultureInfo.InvariantCulture), true);
-            G = Utils.valNull(original.Applicant.ToString(CultureInfo.InvariantCulture), true);
+            F = Utils.valNull(item.Applicant?.ToString(CultureInfo.InvariantCulture), true);
+            G = Utils.valNull(original.Applicant?.ToString(CultureInfo.InvariantCulture), true);
             if (F != G) V = V + global::A.OTWB.B(1973171) + F;
 
-            F = Utils.valNull(item.RelationshipToDeceased.ToString(CultureInfo.InvariantCulture), true);
-            G = Utils.valNull(original.RelationshipToDeceased.ToString(CultureInfo.InvariantCulture), true);
+            F = Utils.valNull(item.RelationshipToDeceased?.ToString(CultureInfo.InvariantCulture), true);
+            G = Utils.valNull(original.RelationshipToDeceased?.ToString(CultureInfo.InvariantCulture), true);
             if (F != G) V = V + global::A.OTWB.B(2013543) + F;
 
             F = Utils.valNull(item.UpdatedBy.ToString(), true);

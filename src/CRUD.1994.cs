@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
             pair += ", " + fld;
 
             //Change null values to right SQL Syntax - cannot use ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull becuase this field requires a null value
-            fld = C.UpdatedBy.ToString(CultureInfo.InvariantCulture);
+            fld = C.UpdatedBy?.ToString(CultureInfo.InvariantCulture);
             Col += ", UpdatedBy = " + fld;
             pair += ", " + fld;
 

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             prefix = Constants.Zero; values += ", " + prefix; columns += ", UpdatedOn"; message += ", UpdatedOn = " + prefix;
             prefix = Constants.Zero; values += ", " + prefix; columns += ", IsDeleted"; message += ", IsDeleted = " + prefix;
 
-            SqlDataReader reader = await Utils.CreateSql(Constants.QuerySmsLog, columns.Substring(2), values.Substring(2), message.Substring(2), where.Substring(5).Replace(Constants.Null, Constants.Zero));
+            SqlDataReader reader = await Utils.I(Constants.QuerySmsLog, columns.Substring(2), values.Substring(2), message.Substring(2), where.Substring(5).Replace(Constants.Null, Constants.Zero));
             return DTO.SmsLog(reader);
         }
     }

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string nvcStringCurrentValue = "";
             string nvcStringOrgValue = "";
 
-            recRelationTypeOld = await OldRelationType(recRelationType);
+            recRelationTypeOld = await CheckRelationType(recRelationType);
 
             nvcStringCurrentValue = Utils.valNull(recRelationType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             stmt += "; " + nvcStringCurrentValue;
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             stmt = "";
             entryID = "";
 
-            recRelationTypeOld = await OldRelationType(recRelationType);
+            recRelationTypeOld = await CheckRelationType(recRelationType);
 
             entryID = recRelationType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID))

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 			values = values + global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(2836669);
 			assignments = assignments + global::A.OTWB.B(2836704) + value;
-			value = ErpWeb.Services.MyCode.Utils.valNull(item.CreatedBy.ToString(), paramIsNumeric: true);
+			value = ErpWeb.Services.MyCode.Utils.valNull(item.CreatedBy.ToString(), true);
 			values = values + global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1492285);
 			assignments = assignments + global::A.OTWB.B(1492308) + value;
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 			string value = "";
 			string current = "";
 			SecurityTpe stored = await ErpWeb.Services.Models.CRUD.CheckSecurityTpeAlter(item);
-			value = ErpWeb.Services.MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), paramIsNumeric: true);
+			value = ErpWeb.Services.MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			filter = filter + global::A.OTWB.B(1492638) + value;
 			value = ErpWeb.Services.MyCode.Utils.valNull(item.SecurityTpeName);
 			current = ErpWeb.Services.MyCode.Utils.valNull(stored.SecurityTpeName);
@@ -143,8 +143,8 @@ namespace ErpWeb.Services.Models
 				changes = changes + global::A.OTWB.B(2836704) + value;
 			}
 
-			value = ErpWeb.Services.MyCode.Utils.valNull(item.UpdatedBy.ToString(), paramIsNumeric: true);
-			current = ErpWeb.Services.MyCode.Utils.valNull(stored.UpdatedBy.ToString(), paramIsNumeric: true);
+			value = ErpWeb.Services.MyCode.Utils.valNull(item.UpdatedBy.ToString(), true);
+			current = ErpWeb.Services.MyCode.Utils.valNull(stored.UpdatedBy.ToString(), true);
 			if (value != current)
 			{
 				changes = changes + global::A.OTWB.B(1492412) + value;
@@ -157,8 +157,8 @@ namespace ErpWeb.Services.Models
 				changes = changes + global::A.OTWB.B(1492464) + value;
 			}
 
-			value = ErpWeb.Services.MyCode.Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), paramIsNumeric: true);
-			current = ErpWeb.Services.MyCode.Utils.valNull(stored.IsDeleted.ToString(CultureInfo.InvariantCulture), paramIsNumeric: true);
+			value = ErpWeb.Services.MyCode.Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+			current = ErpWeb.Services.MyCode.Utils.valNull(stored.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			if (value != current)
 			{
 				changes = changes + global::A.OTWB.B(1492516) + value;

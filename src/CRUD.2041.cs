@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
             if (sETPairsForSQL == "") return null; //nothing was changed. simply return.
 
-            var r = await MyCode.Utils.ExecSqlAndReadAsync("[StaffActivityReportAttachment_Upd]", sETPairsForSQL.Substring(2), sETPairs.Substring(5).Replace("'Null'", "Null"));
+            var r = await MyCode.Utils.K("[StaffActivityReportAttachment_Upd]", sETPairsForSQL.Substring(2), sETPairs.Substring(5).Replace("'Null'", "Null"));
 
             return DTO.StaffActivityReportAttachment(r);
         }//Edit
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(sEntryID)) sEntryID = "null";
             sWhereClause = sWhereClause + " AND [EntryID] = " + sEntryID;
 
-            return await MyCode.Utils.ExecSqlScalarAsync("[StaffActivityReportAttachment_Del]", sWhereClause.Substring(5).Replace("''", "'Null'"));
+            return await MyCode.Utils.M("[StaffActivityReportAttachment_Del]", sWhereClause.Substring(5).Replace("''", "'Null'"));
         }//Delete
         #endregion Delete
 

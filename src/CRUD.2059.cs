@@ -35,8 +35,8 @@ namespace ErpWeb.Services.Models
                 if (Configs != null)
                     return Support;
 
-                List<UserData> userData = await DTO.UserData(" EntryID in (" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.NullString)
-                                                + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ErpWeb.Services.MyCode.Utils.NullString)
+                List<UserData> userData = await DTO.UserData(" EntryID in (" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.ErpNull)
+                                                + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ErpWeb.Services.MyCode.Utils.ErpNull)
                                                 + ") and SalespersonMaster_EntryID=" + Support.CreatedBy.Value.ToString()
                                                 + " and SalespeopleAR =" + ((int)MyCode.Utils.SalespeopleAR.Yes).ToString()
                                                 + " and Disabled=" + ((int)MyCode.Utils.Disabled.No).ToString());
@@ -84,19 +84,19 @@ namespace ErpWeb.Services.Models
         {
             int tempInt;
 
-            if (CallCenterCall_EntryID.ToLower() != ErpWeb.Services.MyCode.Utils.NullString && !int.TryParse(CallCenterCall_EntryID, out tempInt))
+            if (CallCenterCall_EntryID.ToLower() != ErpWeb.Services.MyCode.Utils.ErpNull && !int.TryParse(CallCenterCall_EntryID, out tempInt))
                 throw new Exception(ErpWeb.Services.MyCode.Utils.ConstErrorMsg.InvalidCallCenterCallID);
 
-            if (SalesOrder_EntryID.ToLower() != ErpWeb.Services.MyCode.Utils.NullString && !int.TryParse(SalesOrder_EntryID, out tempInt))
+            if (SalesOrder_EntryID.ToLower() != ErpWeb.Services.MyCode.Utils.ErpNull && !int.TryParse(SalesOrder_EntryID, out tempInt))
                 throw new Exception(ErpWeb.Services.MyCode.Utils.ConstErrorMsg.InvalidSalesOrderID);
 
-            if (CreatedBy.ToLower() != ErpWeb.Services.MyCode.Utils.NullString && !int.TryParse(CreatedBy, out tempInt))
+            if (CreatedBy.ToLower() != ErpWeb.Services.MyCode.Utils.ErpNull && !int.TryParse(CreatedBy, out tempInt))
                 throw new Exception(ErpWeb.Services.MyCode.Utils.ConstErrorMsg.InvalidCreatedBy);
 
-            if (Brand.ToLower() != ErpWeb.Services.MyCode.Utils.NullString && Brand.Length > 400)
+            if (Brand.ToLower() != ErpWeb.Services.MyCode.Utils.ErpNull && Brand.Length > 400)
                 throw new Exception(ErpWeb.Services.MyCode.Utils.ConstErrorMsg.InvalidBrand);
 
-            if (SysRowVersion.ToLower() != ErpWeb.Services.MyCode.Utils.NullString && !int.TryParse(SysRowVersion, out tempInt))
+            if (SysRowVersion.ToLower() != ErpWeb.Services.MyCode.Utils.ErpNull && !int.TryParse(SysRowVersion, out tempInt))
                 throw new Exception(ErpWeb.Services.MyCode.Utils.ConstErrorMsg.InvalidSysRowVersion);
 
             string ssSQL = "exec Support_Save @CallCenterCall_EntryID=" + CallCenterCall_EntryID
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
                 ValuesSQL += "," + tempValue;
             }
 
-            if (Customer.UpdatedBy.ToString() == MyCode.Utils.NullString)
+            if (Customer.UpdatedBy.ToString() == MyCode.Utils.ErpNull)
             {
                 tempValue = "null";
                 UpdateSQL += ",UpdatedBy=" + tempValue;

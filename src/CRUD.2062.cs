@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             string val1 = "";
 
             TaxAgentCriteria o;
-            o = await TaxAgentCriteriaFindAsync(p);
+            o = await CheckTaxAgentCriteria(p);
             TaxAgentCriteria oldData = o;
             val = ErpWeb.Services.MyCode.Utils.valNull(p.EntryID.ToString(CultureInfo.InvariantCulture), true);
             ssqlFields = ssqlFields + ",EntryID=" + val;
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         public static async Task<int> TaxAgentCriteriaDeleteAsync(TaxAgentCriteria p)
         {
             TaxAgentCriteria o;
-            o = await TaxAgentCriteriaFindAsync(p);
+            o = await CheckTaxAgentCriteria(p);
             if (o != null)
             {
                 p.UpdatedOn = o.UpdatedOn;

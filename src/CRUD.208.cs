@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             valString = "0"; sqlColumns += ", IsDeleted"; sqlValues += ", " + valString; sqlUpdate += ", IsDeleted= " + valString;
 
 
-            SqlDataReader Table = await MyCode.Utils.IC("[ComplianceVisitAttachment]", sqlColumns.Substring(2),
+            SqlDataReader Table = await MyCode.Utils.I("[ComplianceVisitAttachment]", sqlColumns.Substring(2),
                 sqlValues.Substring(2),
                 sqlUpdate.Substring(2),
                 notifyText.Substring(5).Replace("<br />", "; ")); ;
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             else
             {
                 // do the update operation
-                SqlDataReader Table = await MyCode.Utils.UC("[ComplianceVisitAttachment]", sqlColumns.Substring(2),
+                SqlDataReader Table = await MyCode.Utils.K("[ComplianceVisitAttachment]", sqlColumns.Substring(2),
                     notifyText.Substring(5).Replace("<br />", "; ")); ;
                 List<ComplianceVisitAttachment> List = DTO.ComplianceVisitAttachment(Table);
                 // return List
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             valString = DeleteData.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(valString)) valString = "null"; notifyText = notifyText + "<br />EntryID: " + valString;
 
             // execute
-            int DeleteID = await MyCode.Utils.DC("[ComplianceVisitAttachment]",
+            int DeleteID = await MyCode.Utils.M("[ComplianceVisitAttachment]",
             notifyText.Substring(5).Replace("<br />", "; "));
 
             return DeleteID;

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             string sqlParam = "";
             string val = "";
 
-            TerminationType data = await SelectTerminationTypeForEdit(item);
+            TerminationType data = await TerminationTypeVerify(item);
 
 
             TerminationType oldItem = data;

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 throw (new Exception("RoutingTypeID Not Valid"));
             };
 
-            var x = await Utils.GetDTAsync("sp_TruckRouting_Save_S4 "
+            var x = await Utils.V("sp_TruckRouting_Save_S4 "
                 + EntryID_str + ","
                 + LocationID_str + ",'"
                 + RouteDateTime_str + "',"
@@ -40,14 +40,14 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TruckRouting>> TruckRouting(string UserID_str_ = "null", int FK_LocationID = 0, int FK_TruckID = 0)
         {
-            var x = await Utils.GetDTAsync(Models.TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID));
+            var x = await Utils.V(Models.TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID));
             return DTO.TruckRouting(x);
         }
         public static async Task<List<TruckRouting>> DashboardTruckTripsByDestination_S4(string UserID_str_, string FieldName, int ccppDepartmentsEntryId, int FK_LocationID, int FK_TruckID)
         {
             var n = Models.TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID);
             n = n + " AND " + FieldName + " = " + ccppDepartmentsEntryId.ToString(CultureInfo.InvariantCulture);
-            var x = await Utils.GetDTAsync(n);
+            var x = await Utils.V(n);
             return DTO.TruckRouting(x);
         }
         public static async Task<List<TruckRouting>> OplTruckStatus_S4(string UserID_str_, int FK_LocationID, int FK_TruckID, string WhereClause)
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             var n = Models.TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID);
             n = n + WhereClause;
 
-            var x = await Utils.GetDTAsync(n);
+            var x = await Utils.V(n);
             return DTO.TruckRouting(x);
         }
 

@@ -204,4 +204,22 @@ namespace ErpWeb.Services.Models
                 updates.Substring(5).Replace(@",", @":"));
         }
     }
+
+    public partial class CRUD
+    {
+        /// <summary>
+        /// The stored ComplianceReportAttachment that item changes: it must still be there once, and unchanged since item was read
+        /// (the row-version check of the other CRUD checks).
+        /// </summary>
+        private static async System.Threading.Tasks.Task<ComplianceReportAttachment> SELECT_SINGLE(ComplianceReportAttachment item)
+        {
+            System.Collections.Generic.List<ComplianceReportAttachment> rows = await CRUD.ComplianceReportAttachment(item.EntryID);
+            if (rows == null || rows.Count != 1)
+                throw new System.Exception(global::A.OTWB.B(1492669));
+            ComplianceReportAttachment row = rows[0];
+            if (row.SysRowVersion != item.SysRowVersion)
+                throw new System.Exception(global::A.OTWB.B(1492740));
+            return row;
+        }
+    }
 }

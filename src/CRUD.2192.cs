@@ -190,6 +190,13 @@ namespace ErpWeb.Services.Models
 
         }
         
+        // The record as stored now
+        private static async System.Threading.Tasks.Task<Wedding> FetchWedding(Wedding item)
+        {
+            System.Collections.Generic.List<Wedding> rows = DTO.Wedding(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM Wedding WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
         public static async Task<List<Wedding>> U(Wedding item)
         {
             await BusinessLogic.ValidateBeforePost(item, MyCode.Utils.CrudAction.Update);
@@ -302,12 +309,12 @@ namespace ErpWeb.Services.Models
                      || isDirty_CreatedBy
                      || isDirty_CreatedOn
                       )
-                reader = await ErpWeb.Services.MyCode.Utils.I(@"INSERT INTO [Wedding] ("
+                reader = await ErpWeb.Services.MyCode.Utils.V(@"INSERT INTO [Wedding] ("
                             + fieldNames.Substring(2) // Strip the first 2 ", "
                             + @") VALUES ("
                             + fieldValues.Substring(2) // Strip the first 2 ", "
                             + @");SELECT EntryID, SysRowVersion FROM [Wedding_] "
-                            + " WHERE ([EntryID] = @EntryID AND [SysRowVersion] = CAST(" + ErpWeb.Services.MyCode.Utils.ToHex(item.SysRowVersion) + @" AS ROWVERSION) "
+                            + " WHERE ([EntryID] = @EntryID AND [SysRowVersion] = CAST(" + ErpWeb.Services.MyCode.Utils.SqlBinaryFor(item.SysRowVersion) + @" AS ROWVERSION) "
                             + updateValues.Replace(@"[WasteTruck].", ""));            
             else
                 reader = null;

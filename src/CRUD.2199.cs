@@ -213,13 +213,13 @@ namespace ErpWeb.Services.Models
             {
                 d = "null";
             }
-            c = oWhtOnContractRemittance.CreatedBy.ToString(
+            c = oWhtOnContractRemittance.CreatedBy?.ToString(
                 CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(c))
             {
                 c = "null";
             }
-            u = oWhtOnContractRemittance.UpdatedBy.ToString(
+            u = oWhtOnContractRemittance.UpdatedBy?.ToString(
                 CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(u))
             {

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 			if (string.IsNullOrEmpty(audX)) audX = "null";
 			audit = audit + ",EntryID: " + audX;
 
-			return await ErpWeb.Services.MyCode.Utils.ExecuteAsync("CaseFiling_Edit", audit.Substring(5).Replace(",Y", ",1"));
+			return await ErpWeb.Services.MyCode.Utils.M("CaseFiling_Edit", audit.Substring(5).Replace(",Y", ",1"));
 			
 
 		}

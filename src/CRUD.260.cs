@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
 
             if (SQL == "") return null;
-            var dr = await MyCode.Utils.FLNAsync("NoncorporateGroupMembersManagement",
+            var dr = await MyCode.Utils.K("NoncorporateGroupMembersManagement",
               SQL.Substring(2),
               COLVALUES.Substring(5).Replace("EntryID=", "")
               );
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
                 ID_ = w.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(ID_)) ID_ = "-1";
                 SQL += " WHERE EntryID=" + ID_;
-                return await MyCode.Utils.CMDAsync("NoncorporateGroupMembersManagement",
+                return await MyCode.Utils.M("NoncorporateGroupMembersManagement",
                     SQL.Substring(5).Replace("EntryID=", "")
                     );
         }

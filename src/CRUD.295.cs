@@ -105,6 +105,13 @@ namespace ErpWeb.Services.Models
             return list;
         }
 
+        // The record as stored now
+        private static async System.Threading.Tasks.Task<ClassRegistration> GetClassRegistration(ClassRegistration item)
+        {
+            System.Collections.Generic.List<ClassRegistration> rows = DTO.ClassRegistration(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM ClassRegistration WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
         public async Task<List<ClassRegistration>> PutClassRegistration(ClassRegistration classReg)
         {
             await BusinessLogic.ValidateBeforePost(classReg, MyCode.Utils.CrudAction.Edit);

@@ -22,19 +22,19 @@ namespace ErpWeb.Services.Models
             string FieldsNamesAndValuesSet = "";
 
             var xSysClientFK = item.xSysClientFK;
-            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(xSysClientFK.ToString(CultureInfo.InvariantCulture), Amp: true);
+            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(xSysClientFK.ToString(CultureInfo.InvariantCulture), true);
             FieldsWhere += A.OTWB.B(1730544) + FieldValue;
             FieldsValues += A.OTWB.B(2226) + FieldValue;
             FieldsNames += A.OTWB.B(1730585);
             FieldsNamesAndValuesSet += A.OTWB.B(1730614) + FieldValue;
 
-            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(item.ObjectMenuFK.ToString(), Amp: true);
+            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(item.ObjectMenuFK.ToString(), true);
             FieldsWhere += A.OTWB.B(1704494) + FieldValue;
             FieldsValues += A.OTWB.B(2226) + FieldValue;
             FieldsNames += A.OTWB.B(1704535);
             FieldsNamesAndValuesSet += A.OTWB.B(1704564) + FieldValue;
 
-            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(item.CategoryFK.ToString(), Amp: true);
+            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(item.CategoryFK.ToString(), true);
             FieldsWhere += A.OTWB.B(1730649) + FieldValue;
             FieldsValues += A.OTWB.B(2226) + FieldValue;
             FieldsNames += A.OTWB.B(1730686);
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             FieldsNames += A.OTWB.B(1493949);
             FieldsNamesAndValuesSet += A.OTWB.B(1493964) + FieldValue;
 
-            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(item.CreatedBy.ToString(), Amp: true);
+            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(item.CreatedBy.ToString(), true);
             FieldsValues += A.OTWB.B(2226) + FieldValue;
             FieldsNames += A.OTWB.B(1492285);
             FieldsNamesAndValuesSet += A.OTWB.B(1492308) + FieldValue;
@@ -70,12 +70,12 @@ namespace ErpWeb.Services.Models
             FieldsNames += A.OTWB.B(1492493);
             FieldsNamesAndValuesSet += A.OTWB.B(1492516) + FieldValue;
 
-            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(item.ACLRoleFK.ToString(), Amp: true);
+            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(item.ACLRoleFK.ToString(), true);
             FieldsValues += A.OTWB.B(2226) + FieldValue;
             FieldsNames += A.OTWB.B(1730742);
             FieldsNamesAndValuesSet += A.OTWB.B(1730765) + FieldValue;
 
-            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(item.xSysCategoryMenuFK.ToString(), Amp: true);
+            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(item.xSysCategoryMenuFK.ToString(), true);
             FieldsValues += A.OTWB.B(2226) + FieldValue;
             FieldsNames += A.OTWB.B(1730794);
             FieldsNamesAndValuesSet += A.OTWB.B(1730835) + FieldValue;

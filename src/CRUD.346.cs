@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
 						WHERE '1' = '1'
 						AND EntryID = {pModel.EntryID.ToString(CultureInfo.InvariantCulture)}
 					";
-            await Utils.P(ssql, "");
+            await Utils.GetExecAsync(ssql, "");
 
             return pModel.EntryID;
         }

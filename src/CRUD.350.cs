@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             control = TItem.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(control)) control = "NULL";
             strCondition = strCondition + " AND EntryID = " + control;
-            return await Utils.ExecuteNonqueryAsync("BailRequests",
+            return await Utils.M("BailRequests",
                 strCondition.Substring(5).Replace("= NULL", "IS NULL"));
         }
         #endregion Delete

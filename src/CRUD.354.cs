@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
                 await SELECTONE(P4);
 
 
-                return await Utils.O(global::A.OTWB.B(1750789) + 
+                return await Utils.GetExecAsync(global::A.OTWB.B(1750789) + 
                     P4.EntryID.ToString(CultureInfo.InvariantCulture));
             }
             catch (Exception ex)

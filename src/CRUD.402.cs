@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         static async Task<BilledVehicleAttachmentType> GetOriginal(BilledVehicleAttachmentType entity)
         {
 
-            SqlDataReader reader = await Utils.K("BilledVehicleAttachmentType", entity.EntryID.ToString());
+            SqlDataReader reader = await Utils.V("SELECT * FROM BilledVehicleAttachmentType WHERE EntryID = @EntryID", new SqlParameter("@EntryID", entity.EntryID));
             var list = DTO.BilledVehicleAttachmentType(reader);
 
             return list[0];

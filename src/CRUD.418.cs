@@ -12,12 +12,12 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PhysicalVerification>> PhysicalVerification(string entryID, string entryDate)
         {
-            if (entryID.ToLower() != Utils.DBNull && !int.TryParse(entryID, out int aEntryID))
+            if (entryID.ToLower() != Utils.ErpNull && !int.TryParse(entryID, out int aEntryID))
             {
                 throw new Exception("ErrorInvalidIDType");
             }
 
-            if (entryDate.ToLower() != Utils.DBNull && !DateTime.TryParse(entryDate, out DateTime aEntryDate))
+            if (entryDate.ToLower() != Utils.ErpNull && !DateTime.TryParse(entryDate, out DateTime aEntryDate))
             {
                 throw new Exception("ErrorInvalidDateFormat");
             }
@@ -96,12 +96,12 @@ namespace ErpWeb.Services.Models
             aFields += ", Column_CreatedOn";
             aFormattedSQLAuditValues = aFormattedSQLAuditValues + ", Column_CreatedOn = " + aItem;
 
-            aItem = Utils.DBNull;
+            aItem = Utils.ErpNull;
             aItemValues = aItemValues + ", " + aItem;
             aFields += ", Column_UpdatedBy";
             aFormattedSQLAuditValues = aFormattedSQLAuditValues + ", Column_UpdatedBy /* col:UpdatedBy */ = " + aItem;
 
-            aItem = Utils.DBNull;
+            aItem = Utils.ErpNull;
             aItemValues = aItemValues + ", " + aItem;
             aFields += ", Column_UpdatedOn";
             aFormattedSQLAuditValues = aFormattedSQLAuditValues + ", Column_UpdatedOn /* col:UpdatedOn */ = " + aItem;
@@ -169,10 +169,10 @@ namespace ErpWeb.Services.Models
 
            string aCurrentValue = aPhysicalVerificationAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
            if (String.IsNullOrEmpty(aCurrentValue))
-             aCurrentValue = Utils.DBNull;
+             aCurrentValue = Utils.ErpNull;
            aFormattedSQLAuditValues += " AND Column_EntryID /* col:EntryID */ = " + aCurrentValue;
 
-            return await Utils.ExecuteScalar("tr_PhysicalVerificationAttachment", aFormattedSQLAuditValues.Substring(5).Replace(", N''", ", NULL"));
+            return await Utils.M("tr_PhysicalVerificationAttachment", aFormattedSQLAuditValues.Substring(5).Replace(", N''", ", NULL"));
         }
     }
 }

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader DP = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillDetailsTax.ALL(WhereCondition: "a.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+                SqlDataReader DP = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BillDetailsTax.ALL(search: "a.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
                 return DTO.BillDetailsTax(DP);
             }
             catch (Exception ex) { throw ex; }

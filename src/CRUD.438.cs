@@ -160,4 +160,22 @@ namespace ErpWeb.Services.Models
             return billTaxes;
         }
     }
+
+    public partial class CRUD
+    {
+        /// <summary>
+        /// The stored CustomerTaxAgent that item changes: it must still be there once, and unchanged since item was read
+        /// (the row-version check of the other CRUD checks).
+        /// </summary>
+        private static async System.Threading.Tasks.Task<CustomerTaxAgent> FetchCustomerTaxAgent(CustomerTaxAgent item)
+        {
+            System.Collections.Generic.List<CustomerTaxAgent> rows = await CRUD.CustomerTaxAgent(item.EntryID);
+            if (rows == null || rows.Count != 1)
+                throw new System.Exception(global::A.OTWB.B(1492669));
+            CustomerTaxAgent row = rows[0];
+            if (row.SysRowVersion != item.SysRowVersion)
+                throw new System.Exception(global::A.OTWB.B(1492740));
+            return row;
+        }
+    }
 }

@@ -26,8 +26,8 @@ namespace ErpWeb.Services.Models
                     List<Config> Configs = await DTO.Config("" + CustomerTaxAgentToUpdate.UpdatedBy.Value.ToString() + "");
                     if (Configs == null)
                     {
-                        List<UserData> Users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.null_String) + "" +
-                            "" + Utils.GetSessionValue(Sessions.SessionID, Utils.null_String) + "" +
+                        List<UserData> Users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + "" +
+                            "" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + "" +
                             "" + CustomerTaxAgentInDb.CreatedBy.Value.ToString() + "" + "1" + "" + "1");
 
                         //  ابتدا کاربر وجود خارجی دارد و فعال و حذف نشده است
@@ -78,15 +78,15 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CustomerTaxAgent>> CustomerTaxAgent(string MainFilters, string AuxFilters, string Date)
         {
-            if (MainFilters.ToLower() != Utils.null_String && !int.TryParse(MainFilters, out int n))
+            if (MainFilters.ToLower() != Utils.ErpNull && !int.TryParse(MainFilters, out int n))
             {
                 throw new Exception(DomainLang.CRUD.MainFiltersCouldNotBeConvertedToInteger);
             }
-            if (AuxFilters.ToLower() != Utils.null_String && !int.TryParse(AuxFilters, out n))
+            if (AuxFilters.ToLower() != Utils.ErpNull && !int.TryParse(AuxFilters, out n))
             {
                 throw new Exception(DomainLang.CRUD.AuxFiltersCouldNotBeConvertedToInteger);
             }
-            if (Date.ToLower() != Utils.null_String && !DateTime.TryParse(Date, out DateTime dt))
+            if (Date.ToLower() != Utils.ErpNull && !DateTime.TryParse(Date, out DateTime dt))
             {
                 throw new Exception(DomainLang.CRUD.DateCouldNotBeConvertedToDateTime);
             }
@@ -158,12 +158,12 @@ namespace ErpWeb.Services.Models
             ColumnsValueToBack = ColumnsValueToBack + ", " + val;
 
             ColumnsName += ", [UpdatedBy]";
-            val = Utils.null_String;
+            val = Utils.ErpNull;
             ColumnsValue = ColumnsValue + ", [UpdatedBy] = " + val;
             ColumnsValueToBack = ColumnsValueToBack + ", " + val;
 
             ColumnsName += ", [UpdatedOn]";
-            val = Utils.null_String;
+            val = Utils.ErpNull;
             ColumnsValue = ColumnsValue + ", [UpdatedOn] = " + val;
             ColumnsValueToBack = ColumnsValueToBack + ", " + val;
 

@@ -79,12 +79,12 @@ namespace ErpWeb.Services.Models
 			MyInsertCols = MyInsertCols + $",[{nameof(data.CreatedOn)}]";
 			MyInsertVals = MyInsertVals + ", " + v;
 
-			v = Utils.NullString;
+			v = Utils.ErpNull;
             MyInsertCols = MyInsertCols + $",[{nameof(data.UpdatedBy)}]";
             MyUpdate = MyUpdate + $",[{nameof(data.UpdatedBy)}]=#{nameof(data.UpdatedBy)}#" + v;
             MyInsertVals = MyInsertVals + ", " + v;
 
-            v = Utils.NullString;
+            v = Utils.ErpNull;
             MyInsertCols = MyInsertCols + $",[{nameof(data.UpdatedOn)}]";
             MyUpdate = MyUpdate + $",[{nameof(data.UpdatedOn)}]=#{nameof(data.UpdatedOn)}#" + v;
             MyInsertVals = MyInsertVals + ", " + v;
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 
             var oldData = await GetEditableAuditPlan(data);
 			var v = data.EntryID.ToString(CultureInfo.InvariantCulture);
-			if (string.IsNullOrEmpty(v)) v = Utils.NullString;
+			if (string.IsNullOrEmpty(v)) v = Utils.ErpNull;
 			MyUpdateCols = MyUpdateCols + $",[EntryID]={v}";
 
 			return await Utils.M($"dbo.{nameof(AuditPlan)}",
@@ -199,8 +199,8 @@ namespace ErpWeb.Services.Models
 					return dataOld;
 				var users = await DTO.UserData(" A.MyMenu='/store' OR '/store'" +
 						 " IN(select distinct replace(b.link,'~','') from UserAccess b Where b.MyMenu in (select y.Value from dbo.SplitTable(A.MyMenu,',') y)) AND" +
-						 " A.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.NullString) +
-						 " AND A.SysGUID='" + Utils.GetSessionValue(Sessions.SessionID, Utils.NullString) +
+						 " A.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) +
+						 " AND A.SysGUID='" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) +
 						 "' AND B.EntryID=" + dataOld.CreatedBy.Value.ToString() +
 						 " and b.canview = " + 1.ToString() +
 						 " and b.canedit=" + 1.ToString()

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             cols += ", [" + colV + "]";
             pairs += ", [" + colV + "] = " + valV;
 
-            var dr = await Utils.ISL(
+            var dr = await Utils.I(
                 Tables.AuditPlanWorkAttachmentType.ThisTable, cols.Substring(2), vals.Substring(2), pairs.Substring(2),
                 condition.Substring(5).Replace(", ", Tables.ColumnDelimWrapped));
 
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
                 return null; // No data modified
             }
 
-            var dr = await Utils.KSL(
+            var dr = await Utils.K(
                 Tables.AuditPlanWorkAttachmentType.ThisTable, pairs.Substring(2), // Suppress an extra comma
                 condition.Substring(5).Replace(", ", Tables.ColumnDelimWrapped));
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             }
             condition += " AND [" + colV + "] = " + valV;
 
-            return await Utils.LSLet(
+            return await Utils.M(
                 Tables.AuditPlanWorkAttachmentType.ThisTable,
                 condition.Substring(5).Replace(", ", Tables.ColumnDelimWrapped));
         }

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(entryId))
                 entryId = "EntryID";
             whereStr += " AND [EntryID]=" + entryId;
-            return await ErpWeb.Services.MyCode.Utils.NonQueryExecuteSPAsync("[ErpGlobal].[BroadcastMessages]", whereStr.Substring(5).Replace("'", "''"));
+            return await ErpWeb.Services.MyCode.Utils.M("[ErpGlobal].[BroadcastMessages]", whereStr.Substring(5).Replace("'", "''"));
         }
 
         public static async Task<BroadcastMessages> BroadcastMessages_ByPK(BroadcastMessages inputData)

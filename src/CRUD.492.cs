@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (sql == "")
                 return null;
 
-            SqlDataReader MyReader = await UPDT("CHAT_BOT", sql.Substring(2), x.Substring(5).Replace("''", "NULL"));
+            SqlDataReader MyReader = await K("CHAT_BOT", sql.Substring(2), x.Substring(5).Replace("''", "NULL"));
 
             return DTO.ChatBota(MyReader);
         }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(my_EntryID)) my_EntryID = "null";
             sql = sql + " and EntryID=" + my_EntryID;
 
-            return await DEL("CHAT_BOT", sql.Substring(5).Replace("''", "NULL"));
+            return await M("CHAT_BOT", sql.Substring(5).Replace("''", "NULL"));
 
         }
 

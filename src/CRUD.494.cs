@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(P, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             CpDestination PreviousObject = await Read(P);
-            return await ErpWeb.Services.MyCode.Utils.XAsync("DELETE FROM [cpDestination] WHERE EntryID=" + PreviousObject.EntryID, "cpDestination", " and  EntryID= " + PreviousObject.EntryID, "");
+            return await ErpWeb.Services.MyCode.Utils.GetExecAsync("DELETE FROM [cpDestination] WHERE EntryID=" + PreviousObject.EntryID);
         }
     }
 }

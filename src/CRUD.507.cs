@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
 
             int result;
-            result = await Utils.MAsync("Functions_ChatBotNumbers_Edit", AT.Substring(5).Replace("EntryID", "Entry_ID"));
+            result = await Utils.M("Functions_ChatBotNumbers_Edit", AT.Substring(5).Replace("EntryID", "Entry_ID"));
 
             return result;
 

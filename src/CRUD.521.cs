@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
             FullString += SqlCommandTexts.UI.Update_Record_Header_UI + EntryID_Str;
 
-            int EntryID = await ErpWeb.Services.MyCode.Utils.GetInt(SqlCommandTexts.UI.Update_Record_Footer_UI, FullString.Substring(1 + 4).Replace(SqlCommandTexts.Common.Commas_String, SqlCommandTexts.Common.Values_String));
+            int EntryID = await ErpWeb.Services.MyCode.Utils.M(SqlCommandTexts.UI.Update_Record_Footer_UI, FullString.Substring(1 + 4).Replace(SqlCommandTexts.Common.Commas_String, SqlCommandTexts.Common.Values_String));
             return EntryID;
         }
         public static async Task<PrepaidParkingRecharge> PrepaidParkingRecharge(PrepaidParkingRecharge C)

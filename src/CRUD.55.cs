@@ -25,19 +25,19 @@ namespace ErpWeb.Services.Models
 str2 = U.EntryID.ToString(CultureInfo.InvariantCulture);
             str2 = Utils.valNull(str2, true);
             str4 = str4 + global::A.OTWB.B(1492638) + str2;
-str2 = U.PickupRequestScheduleFK.ToString(CultureInfo.InvariantCulture);
+str2 = U.PickupRequestScheduleFK?.ToString(CultureInfo.InvariantCulture);
             str2 = Utils.valNull(str2, true);
-str3 = original.PickupRequestScheduleFK.ToString(CultureInfo.InvariantCulture);
+str3 = original.PickupRequestScheduleFK?.ToString(CultureInfo.InvariantCulture);
             str3 = Utils.valNull(str3, true);
             if (str2 != str3) str += global::A.OTWB.B(1529642) + str2;
-str2 = U.PackageTypeFK.ToString(CultureInfo.InvariantCulture);
+str2 = U.PackageTypeFK?.ToString(CultureInfo.InvariantCulture);
             str2 = Utils.valNull(str2, true);
-str3 = original.PackageTypeFK.ToString(CultureInfo.InvariantCulture);
+str3 = original.PackageTypeFK?.ToString(CultureInfo.InvariantCulture);
             str3 = Utils.valNull(str3, true);
             if (str2 != str3) str += global::A.OTWB.B(1532624) + str2;
-str2 = U.ReceiverFK.ToString(CultureInfo.InvariantCulture);
+str2 = U.ReceiverFK?.ToString(CultureInfo.InvariantCulture);
             str2 = Utils.valNull(str2, true);
-str3 = original.ReceiverFK.ToString(CultureInfo.InvariantCulture);
+str3 = original.ReceiverFK?.ToString(CultureInfo.InvariantCulture);
             str3 = Utils.valNull(str3, true);
             if (str2 != str3) str += global::A.OTWB.B(1507079) + str2;
 str2 = Utils.valNull(U.QrCode);
@@ -75,7 +75,7 @@ str3 = Utils.valNull(original.DeliveryScheduleFK.ToString(), true);
                 return null;
             }
 
-            SqlDataReader SqlDataReader = await Utils.EditInfoCRUD(global::A.OTWB.B(1533085), str.Substring(2), str4.Substring(5).Replace(global::A.OTWB.B(1492606),global::A.OTWB.B(1492621)));
+            SqlDataReader SqlDataReader = await Utils.K(global::A.OTWB.B(1533085), str.Substring(2), str4.Substring(5).Replace(global::A.OTWB.B(1492606),global::A.OTWB.B(1492621)));
             return Models.DTO.PickupDetails(SqlDataReader);
         }
 
@@ -91,7 +91,7 @@ str3 = Utils.valNull(original.DeliveryScheduleFK.ToString(), true);
                 id = global::A.OTWB.B(1525);
             }
             str = str + global::A.OTWB.B(1492638) + id;
-            return await Utils.DeleteInfoCRUD(global::A.OTWB.B(1533085), str.Substring(5).Replace(global::A.OTWB.B(1492606),global::A.OTWB.B(1492621)));
+            return await Utils.M(global::A.OTWB.B(1533085), str.Substring(5).Replace(global::A.OTWB.B(1492606),global::A.OTWB.B(1492621)));
         }
         private static async Task<PickupDetails> GetOriginal(PickupDetails pickupdetails)
         {
@@ -129,12 +129,12 @@ str3 = Utils.valNull(original.DeliveryScheduleFK.ToString(), true);
 
         public static async Task<List<PickupDetails>> PickupDetails()
         {
-            return Models.DTO.PickupDetails(await Utils.GetDTAsync(Models.PickupDetails.ALL("", 1, 25)));
+            return Models.DTO.PickupDetails(await Utils.V(Models.PickupDetails.ALL("", 1, 25)));
         }
 
         public static async Task<List<PickupDetails>> PickupDetails(int EntryID)
         {
-            return Models.DTO.PickupDetails(await Utils.GetDTAsync(global::A.OTWB.B(1533124) + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return Models.DTO.PickupDetails(await Utils.V(global::A.OTWB.B(1533124) + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<PickupDetails>> PickupDetails(string PickupRequestScheduleFK)
@@ -143,12 +143,12 @@ str3 = Utils.valNull(original.DeliveryScheduleFK.ToString(), true);
             {
                 throw new Exception(global::A.OTWB.B(1530253));
             }
-            return Models.DTO.PickupDetails(await Utils.GetDTAsync(global::A.OTWB.B(1533237) + PickupRequestScheduleFK));
+            return Models.DTO.PickupDetails(await Utils.V(global::A.OTWB.B(1533237) + PickupRequestScheduleFK));
         }
 
         public static async Task<List<PickupDetails>> PickupDetails(string searchtext, int PageNo, int PageSize)
         {
-            return Models.DTO.PickupDetails(await Utils.GetDTAsync(Models.PickupDetails.ALL(searchtext, PageNo, PageSize)));
+            return Models.DTO.PickupDetails(await Utils.V(Models.PickupDetails.ALL(searchtext, PageNo, PageSize)));
         }
 
         public static async Task<List<PickupDetails>> PickupDetails(string searchtext, string OrderByColumn, int SortDirection, int PageNo, int PageSize)
@@ -157,7 +157,7 @@ str3 = Utils.valNull(original.DeliveryScheduleFK.ToString(), true);
             {
                 throw new Exception("Invalid order by column.");
             }
-            return Models.DTO.PickupDetails(await Utils.GetDTAsync(Models.PickupDetails.ALL(searchtext, PageNo, PageSize) + global::A.OTWB.B(1493668) + OrderByColumn + global::A.OTWB.B(1493675) + SortDirection.ToString(CultureInfo.InvariantCulture)));
+            return Models.DTO.PickupDetails(await Utils.V(Models.PickupDetails.ALL(searchtext, PageNo, PageSize) + global::A.OTWB.B(1493668) + OrderByColumn + global::A.OTWB.B(1493675) + SortDirection.ToString(CultureInfo.InvariantCulture)));
         }
     }
 

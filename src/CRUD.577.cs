@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 				}
 			}
 
-			var dr = await Utils.ExecuteSPAsync("M_VesselCrewRoleQualification"
+			var dr = await Utils.M("M_VesselCrewRoleQualification"
 								, whr.Substring(5).Replace(",", ", ")
 				);
 			return dr;
@@ -188,8 +188,8 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<VesselCrewRoleQualification>> VesselCrewRoleQualification(int Id)
 		{
-			var sql = Models.VesselCrewRoleQualification.GETBYID(Id);
-			var dr = await Utils.V(sql);
+			var sql = "SELECT * FROM [dbo].[tbVesselCrewRoleQualification] WHERE EntryID = @EntryID";
+			var dr = await Utils.V(sql, new System.Data.SqlClient.SqlParameter("@EntryID", Id));
 			return DTO.VesselCrewRoleQualification(dr);
 		}
 

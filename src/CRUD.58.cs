@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
             List<PickupDetailsAttachmentType> ExistModel;
             PickupDetailsAttachmentType model;
-            ExistModel = await PickupDetailsAttachmentType(C.EntryID);
+            ExistModel = await _PickupDetailsAttachmentType(C.EntryID);
             if (ExistModel == null || ExistModel.Count != 1) throw new Exception(global::A.OTWB.B(1492669));
             model = ExistModel[0];
             if (model.SysRowVersion != C.SysRowVersion) throw new Exception(global::A.OTWB.B(1492740));

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             Columns += Alias.Sv + Alias.ColConcurrencyID;
             sqlParams += Alias.ParamConcurrencyID + value;
 
-            var reader = await Utils.ExecInsertAsync(Alias.Sw, Columns.Substring(2), sqlvalues.Substring(2), sqlParams.Substring(2), sqlParamConcat.Substring(5).Replace(Alias.SI, Alias.SZERO));
+            var reader = await Utils.I(Alias.Sw, Columns.Substring(2), sqlvalues.Substring(2), sqlParams.Substring(2), sqlParamConcat.Substring(5).Replace(Alias.SI, Alias.SZERO));
                 #endregion "STORED PROCEDURE TRANSACTION :: CONVERTING OF DTO INTO SQLSTRING"
             return DTO.VesselOwnershipAppnProcessingException(reader);
         }

@@ -234,4 +234,22 @@ namespace ErpWeb.Services.Models
 
         }
     }
+
+    public partial class CRUD
+    {
+        /// <summary>
+        /// The stored PickupRequestSchedule that item changes: it must still be there once, and unchanged since item was read
+        /// (the row-version check of the other CRUD checks).
+        /// </summary>
+        private static async System.Threading.Tasks.Task<PickupRequestSchedule> PickupSelectSingleData(PickupRequestSchedule item)
+        {
+            System.Collections.Generic.List<PickupRequestSchedule> rows = await CRUD.PickupRequestSchedule(item.EntryID);
+            if (rows == null || rows.Count != 1)
+                throw new System.Exception(global::A.OTWB.B(1492669));
+            PickupRequestSchedule row = rows[0];
+            if (row.SysRowVersion != item.SysRowVersion)
+                throw new System.Exception(global::A.OTWB.B(1492740));
+            return row;
+        }
+    }
 }

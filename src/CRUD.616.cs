@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
 
             AuditString = AuditString.Substring(5);
 
-            using (SqlDataReader dr = await Utils.u("WsRmtAddMerchantIn", CommaSeparatedValues.Substring(4), null, CommaSeparatedSearchValues.Substring(3), CommaSeparatedSPValues.Substring(5), AuditString, x.UpdatedOn.ToString(CultureInfo.InvariantCulture), Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID)))
+            using (SqlDataReader dr = await Utils.u("WsRmtAddMerchantIn", CommaSeparatedValues.Substring(4), null, CommaSeparatedSearchValues.Substring(3), CommaSeparatedSPValues.Substring(5), AuditString, x.UpdatedOn?.ToString(CultureInfo.InvariantCulture), Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID)))
             {
                 return DTO.WsRmtAddMerchantOut(dr);
             }

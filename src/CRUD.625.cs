@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             fl += global::A.OTWB.B(1492493);
             us = us + global::A.OTWB.B(1492516) + vl;
 
-            return DTO.WsRmtBulkSendPaymentReqStatusOut(await ErpWeb.Services.MyCode.Utils.SAVE(global::A.OTWB.B(1929570), fl.Substring(2), vs.Substring(2), us.Substring(2), cn.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
+            return DTO.WsRmtBulkSendPaymentReqStatusOut(await ErpWeb.Services.MyCode.Utils.I(global::A.OTWB.B(1929570), fl.Substring(2), vs.Substring(2), us.Substring(2), cn.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621))));
         }
     }
 }

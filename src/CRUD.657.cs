@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                     AND UA.IsActive = " + 1.ToString() + @" AND UA.IsDeleted = " + 1.ToString());
                     if (UserDataRecord != null && UserDataRecord.Count > 0 && UserDataRecord[0].IsActive && !UserDataRecord[0].IsDeleted)
                     {
-                        DataTable UserNMApp = await Utils.GetDTAsync(DataQuery: @"SELECT UR.EntryID FROM  UserDataRights A
+                        DataTable UserNMApp = await Utils.GetDTAsync(@"SELECT UR.EntryID FROM  UserDataRights A
                     JOIN UserDataRights UR ON UR.EntryID= A.EntryID AND UR.UserRole = 1
                     WHERE A.UserGroup IN (" + C.UpdatedBy.Value.ToString() + ", " + A.CreatedBy.Value.ToString() + @")");
                         if (UserNMApp is null || UserNMApp.Rows.Count == 0 || UserNMApp.Rows[0][0].ToString() == "0")

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 			String LogParams = "";
 
 			
-			SqlValue = Utils.valNull(oRecordRecord.NfcCardFK.ToString(CultureInfo.InvariantCulture), true);
+			SqlValue = Utils.valNull(oRecordRecord.NfcCardFK?.ToString(CultureInfo.InvariantCulture), true);
 			SqlValues += ", " + SqlValue; SqlParams += ", @NfcCardFk" + SqlValue; LogParams += ", NfcCardFk=" + SqlValue;
 			SqlFields += ", [NfcCardFk] AS _a1";
 

@@ -93,6 +93,13 @@ namespace ErpWeb.Services.Models
         }
 
         //UPDATE/PUT : Update NfcCollector 
+        // The record as stored now
+        private static async System.Threading.Tasks.Task<NfcCollector> GetOriginalObj(NfcCollector item)
+        {
+            System.Collections.Generic.List<NfcCollector> rows = DTO.NfcCollector(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbNfcCollector] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
         public static async Task<List<NfcCollector>> Put(NfcCollector obj)
         {
             await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Edit);

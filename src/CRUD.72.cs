@@ -96,11 +96,11 @@ namespace ErpWeb.Services.Models
 			text3 = text3 + global::A.OTWB.B(2226) + value;
 			text += global::A.OTWB.B(1549891);
 			columnNames = columnNames + global::A.OTWB.B(1549956) + value;
-			value = Utils.valNull(C.IsRequired.ToString(CultureInfo.InvariantCulture), input_IsString: true);
+			value = Utils.valNull(C.IsRequired.ToString(CultureInfo.InvariantCulture), true);
 			text3 = text3 + global::A.OTWB.B(2226) + value;
 			text += global::A.OTWB.B(1511118);
 			columnNames = columnNames + global::A.OTWB.B(1511143) + value;
-			value = Utils.valNull(C.CreatedBy.ToString(), input_IsString: true);
+			value = Utils.valNull(C.CreatedBy.ToString(), true);
 			text3 = text3 + global::A.OTWB.B(2226) + value;
 			text += global::A.OTWB.B(1492285);
 			columnNames = columnNames + global::A.OTWB.B(1492308) + value;
@@ -128,8 +128,8 @@ namespace ErpWeb.Services.Models
 			string text = "";
 			string text2 = "";
 			string text3 = "";
-			CourierAgentAttachmentType d2 = await GetCourierAgentAttachmentType(C);
-			text2 = Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), input_IsString: true);
+			CourierAgentAttachmentType d2 = await CheckCourierAgentAttachmentType(C);
+			text2 = Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);
 			text = text + global::A.OTWB.B(1492638) + text2;
 			text2 = Utils.valNull(C.CourierAgentAttachmentTypeName);
 			text3 = Utils.valNull(d2.CourierAgentAttachmentTypeName);
@@ -137,14 +137,14 @@ namespace ErpWeb.Services.Models
 			{
 				value = value + global::A.OTWB.B(1549956) + text2;
 			}
-			text2 = Utils.valNull(C.IsRequired.ToString(CultureInfo.InvariantCulture), input_IsString: true);
-			text3 = Utils.valNull(d2.IsRequired.ToString(CultureInfo.InvariantCulture), input_IsString: true);
+			text2 = Utils.valNull(C.IsRequired.ToString(CultureInfo.InvariantCulture), true);
+			text3 = Utils.valNull(d2.IsRequired.ToString(CultureInfo.InvariantCulture), true);
 			if (text2 != text3)
 			{
 				value = value + global::A.OTWB.B(1511143) + text2;
 			}
-			text2 = Utils.valNull(C.UpdatedBy.ToString(), input_IsString: true);
-			text3 = Utils.valNull(d2.UpdatedBy.ToString(), input_IsString: true);
+			text2 = Utils.valNull(C.UpdatedBy.ToString(), true);
+			text3 = Utils.valNull(d2.UpdatedBy.ToString(), true);
 			if (text2 != text3)
 			{
 				value = value + global::A.OTWB.B(1492412) + text2;
@@ -155,8 +155,8 @@ namespace ErpWeb.Services.Models
 			{
 				value = value + global::A.OTWB.B(1492464) + text2;
 			}
-			text2 = Utils.valNull(C.IsDeleted.ToString(CultureInfo.InvariantCulture), input_IsString: true);
-			text3 = Utils.valNull(d2.IsDeleted.ToString(CultureInfo.InvariantCulture), input_IsString: true);
+			text2 = Utils.valNull(C.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+			text3 = Utils.valNull(d2.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			if (text2 != text3)
 			{
 				value = value + global::A.OTWB.B(1492516) + text2;

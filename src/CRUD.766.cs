@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 			columns += global::A.OTWB.B(2026934);
 			sets = sets + global::A.OTWB.B(2026971) + value;
 
-			value = Utils.valNull(item.DiscountTypeFK.ToString(CultureInfo.InvariantCulture), true);
+			value = Utils.valNull(item.DiscountTypeFK?.ToString(CultureInfo.InvariantCulture), true);
 			where = where + global::A.OTWB.B(1572784) + value;
 			values = values + global::A.OTWB.B(2226) + value;
 			columns += global::A.OTWB.B(1572829);
@@ -92,8 +92,8 @@ namespace ErpWeb.Services.Models
 			oldValue = Utils.valNull(existing.BillingServiceFK.ToString(CultureInfo.InvariantCulture), true);
 			if (value != oldValue) sets = sets + global::A.OTWB.B(2026971) + value;
 
-			value = Utils.valNull(item.DiscountTypeFK.ToString(CultureInfo.InvariantCulture), true);
-			oldValue = Utils.valNull(existing.DiscountTypeFK.ToString(CultureInfo.InvariantCulture), true);
+			value = Utils.valNull(item.DiscountTypeFK?.ToString(CultureInfo.InvariantCulture), true);
+			oldValue = Utils.valNull(existing.DiscountTypeFK?.ToString(CultureInfo.InvariantCulture), true);
 			if (value != oldValue) sets = sets + global::A.OTWB.B(1572862) + value;
 
 			value = Utils.valNull(item.DiscountAmount.ToString(CultureInfo.InvariantCulture), true);

@@ -105,6 +105,13 @@ AND CreatedBy=" + createdBy.ToString(CultureInfo.InvariantCulture));
             return list;
         }
 
+        // The record as stored now
+        private static async System.Threading.Tasks.Task<TitleDocValidationAppnAttachmentType> ReadTitleDocValidationAppnAttachmentType(TitleDocValidationAppnAttachmentType item)
+        {
+            System.Collections.Generic.List<TitleDocValidationAppnAttachmentType> rows = DTO.TitleDocValidationAppnAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM TitleDocValidationAppnAttachmentType WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
         public static async Task<List<TitleDocValidationAppnAttachmentType>> UpdateTitleDocValidationAppnAttachmentType(TitleDocValidationAppnAttachmentType item)
         {
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Edit);

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models{
 
 			QS = QS + " AND EntryID = " + EntryID;
 
-			return await Utils.SP("WsElvedorAccountBalanceAllTrans_KyPrAsDt", QS.Substring(5).Replace("''", "NULL"));
+			return await Utils.M("WsElvedorAccountBalanceAllTrans_KyPrAsDt", QS.Substring(5).Replace("''", "NULL"));
 		}
 
 		public static async Task<List<WsElvedorAccountBalanceAllTrans>> UpdateWsElvedorAccountBalanceAllTrans(WsElvedorAccountBalanceAllTrans Obj)
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models{
 			if (US == "")
 				return null;
 
-			return DTO.WsElvedorAccountBalanceAllTrans(await Utils.SPReader("WsElvedorAccountBalanceAllTrans_KyPrAsDt", US.Substring(2), QS.Substring(5).Replace("''", "NULL")));
+			return DTO.WsElvedorAccountBalanceAllTrans(await Utils.K("WsElvedorAccountBalanceAllTrans_KyPrAsDt", US.Substring(2), QS.Substring(5).Replace("''", "NULL")));
 		}
 
 		private static async Task<WsElvedorAccountBalanceAllTrans> WsElvedorAccountBalanceAllTransPK(WsElvedorAccountBalanceAllTrans Obj)

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             RecordEntryId = obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(RecordEntryId)) RecordEntryId = "0";
             sqryEntry = sqryEntry + " and [EntryID] = " + RecordEntryId;
-            return await Utils.ExecuteScalar("[spRunSQL]", sqryEntry.Substring(5).Replace(" Where", " Where "));
+            return await Utils.M("[spRunSQL]", sqryEntry.Substring(5).Replace(" Where", " Where "));
             #endregion
         }
 

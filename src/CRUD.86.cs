@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PaymentCheckout>> PaymentCheckout(int EntryID)
         {
-            SqlDataReader drResult = await Utils.V(ErpWeb.Services.Models.PaymentCheckout.ALL(Where: "WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture) + ""));
+            SqlDataReader drResult = await Utils.V(ErpWeb.Services.Models.PaymentCheckout.ALL("WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture) + ""));
             return DTO.PaymentCheckout(drResult);
         }
         

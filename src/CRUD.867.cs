@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             values = values + IN.au + value;
             columns = columns + IN.bq;
             updates = updates + IN.bs + value;
-            value = Utils.valNull(item.IncorporationTypeFK.ToString(CultureInfo.InvariantCulture), true);
+            value = Utils.valNull(item.IncorporationTypeFK?.ToString(CultureInfo.InvariantCulture), true);
             values = values + IN.au + value;
             columns = columns + IN.by;
             updates = updates + IN.bt + value;
@@ -124,8 +124,8 @@ namespace ErpWeb.Services.Models
             {
                 updates = updates + IN.bs + value;
             }
-            value = Utils.valNull(item.IncorporationTypeFK.ToString(CultureInfo.InvariantCulture), true);
-            oldValue = Utils.valNull(old.IncorporationTypeFK.ToString(CultureInfo.InvariantCulture), true);
+            value = Utils.valNull(item.IncorporationTypeFK?.ToString(CultureInfo.InvariantCulture), true);
+            oldValue = Utils.valNull(old.IncorporationTypeFK?.ToString(CultureInfo.InvariantCulture), true);
             if (value != oldValue)
             {
                 updates = updates + IN.bt + value;

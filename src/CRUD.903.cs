@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             entryID = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID)) entryID = "NULL";
             SP = (SP + ("" + "exec Webs_WsUbnAccountStmt_Delete " + entryID));
-            return await Utils.ExeNonQueryAsync("", SP.Substring(5).Replace(" null ", " NULL "));
+            return await Utils.GetExecAsync(SP.Substring(5).Replace(" null ", " NULL "));
         }
         private static async Task<WsUbnAccountStmt> UpdateAndReturn(WsUbnAccountStmt entity)
         {

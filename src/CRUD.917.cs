@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var Culture = System.Globalization.CultureInfo.InvariantCulture;
 
             NewValue = Utils.valNull(Entry.EntryID.ToString(Culture), true);
-            TableValues += ";" + Utils.EntryID + "='" + NewValue;
+            TableValues += ";" + Constants.EntryID + "='" + NewValue;
 
             NewValue = Utils.valNull(Entry.JobFK.ToString(Culture), true);
             OldValue = Utils.valNull(Original.JobFK.ToString(Culture), true);
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
             string eid = Entry.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(eid)) eid = "null";
-            Fields += ";" + Utils.EntryID + "='" + eid;
+            Fields += ";" + Constants.EntryID + "='" + eid;
 
             ReturnedValue = await Utils.M("Vendure.JobTransportFare", Fields.Substring(5).Replace("UpdatedBy", "ModifiedBy"));
 

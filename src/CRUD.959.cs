@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<int> DELETE(ContractAwardee d)
         {
-            var dr = await ErpWeb.Services.MyCode.Utils.L(@"DELETE
+            var dr = await ErpWeb.Services.MyCode.Utils.V(@"DELETE
                                                                 FROM HQS.USR_Procurement_ContractAwardee
                                                                 WHERE [EntryID] = " + d.EntryID.ToString(CultureInfo.InvariantCulture));
             return dr.RecordsAffected;

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             List<HotelManager> hotelManager = null;
             SqlDataReader DTR = null;
 
-            DTR = await Utils.GetDTRAsync(ErpWeb.Services.Models.HotelManager.ALL(searchTerm, skip, top) + @" " + orderBy + @" AND A.EntryID = " + entryID.ToString(CultureInfo.InvariantCulture));
+            DTR = await Utils.V(ErpWeb.Services.Models.HotelManager.ALL(searchTerm, skip, top) + @" " + orderBy + @" AND A.EntryID = " + entryID.ToString(CultureInfo.InvariantCulture));
             hotelManager = DTO.HotelManager(DTR);
 
 
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             List<HotelManager> HM = null;
             SqlDataReader DTR = null;
 
-            DTR = await Utils.GetDTRAsync(ErpWeb.Services.Models.HotelManager.ALL(searchTerm, skip, top));
+            DTR = await Utils.V(ErpWeb.Services.Models.HotelManager.ALL(searchTerm, skip, top));
             HM = DTO.HotelManager(DTR);
 
             return HM;
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             List<HotelManager> hotelManagers = null;
             SqlDataReader DTR = null;
 
-            DTR = await Utils.GetDTRAsync(ErpWeb.Services.Models.HotelManager.ALL(searchQuery, pageIndex, pageSize) + orderBy);
+            DTR = await Utils.V(ErpWeb.Services.Models.HotelManager.ALL(searchQuery, pageIndex, pageSize) + orderBy);
             hotelManagers = DTO.HotelManager(DTR);
 
             return hotelManagers;
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
             List<ParkingLocationSplit> PLS = null;
             SqlDataReader DTR = null;
 
-            DTR = await Utils.GetDTRAsync(ErpWeb.Services.Models.ParkingLocationSplit.VIEW());
+            DTR = await Utils.V(ErpWeb.Services.Models.ParkingLocationSplit.VIEW());
             PLS = DTO.ParkingLocationSplit(DTR);
             return PLS;
         }

@@ -82,38 +82,38 @@ namespace ErpWeb.Services.Models
             string d = string.Empty;
 
             // Parámetros
-            p = Utils.valNull(employee_query.EmployeeQueriesFK.ToString(CultureInfo.InvariantCulture), clearSQL: true);
+            p = Utils.valNull(employee_query.EmployeeQueriesFK.ToString(CultureInfo.InvariantCulture), true);
             condicion = condicion + "" + p;
             collist = collist + "";
             parmlist = parmlist + "" + p;
             d = d + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.EmployeeTerminatedFK.ToString(), clearSQL: true);
+            p = Utils.valNull(employee_query.EmployeeTerminatedFK.ToString(), true);
             collist = collist + "";
             parmlist = parmlist + "" + p;
             d = d + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.EmployeeSuspendedFK.ToString(), clearSQL: true);
+            p = Utils.valNull(employee_query.EmployeeSuspendedFK.ToString(), true);
             collist = collist + "";
             parmlist = parmlist + "" + p;
             d = d + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.PayDeductionPercent.ToString(), clearSQL: true);
+            p = Utils.valNull(employee_query.PayDeductionPercent.ToString(), true);
             collist = collist + "";
             parmlist = parmlist + "" + p;
             d = d + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.PayBalancePercent.ToString(), clearSQL: true);
+            p = Utils.valNull(employee_query.PayBalancePercent.ToString(), true);
             collist = collist + "";
             parmlist = parmlist + "" + p;
             d = d + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.CreatedBy.ToString(), clearSQL: true);
+            p = Utils.valNull(employee_query.CreatedBy.ToString(), true);
             collist = collist + "";
             parmlist = parmlist + "" + p;
             d = d + @"
@@ -173,37 +173,37 @@ namespace ErpWeb.Services.Models
 
             // UPDATE sql
             string p = string.Empty;
-            string condicion = "EntryID=" + Utils.valNull(employee_query.EntryID.ToString(CultureInfo.InvariantCulture), clearSQL: true);
+            string condicion = "EntryID=" + Utils.valNull(employee_query.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
             string set = string.Empty;
 
-            p = Utils.valNull(employee_query.EmployeeQueriesFK.ToString(CultureInfo.InvariantCulture), clearSQL: true);
-            string old_data_text = Utils.valNull(old_data.EmployeeQueriesFK.ToString(CultureInfo.InvariantCulture), clearSQL: true);
+            p = Utils.valNull(employee_query.EmployeeQueriesFK.ToString(CultureInfo.InvariantCulture), true);
+            string old_data_text = Utils.valNull(old_data.EmployeeQueriesFK.ToString(CultureInfo.InvariantCulture), true);
             if (p != old_data_text) set = set + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.EmployeeTerminatedFK.ToString(), clearSQL: true);
-            old_data_text = Utils.valNull(old_data.EmployeeTerminatedFK.ToString(), clearSQL: true);
+            p = Utils.valNull(employee_query.EmployeeTerminatedFK.ToString(), true);
+            old_data_text = Utils.valNull(old_data.EmployeeTerminatedFK.ToString(), true);
             if (p != old_data_text) set = set + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.EmployeeSuspendedFK.ToString(), clearSQL: true);
-            old_data_text = Utils.valNull(old_data.EmployeeSuspendedFK.ToString(), clearSQL: true);
+            p = Utils.valNull(employee_query.EmployeeSuspendedFK.ToString(), true);
+            old_data_text = Utils.valNull(old_data.EmployeeSuspendedFK.ToString(), true);
             if (p != old_data_text) set = set + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.PayDeductionPercent.ToString(), clearSQL: true);
-            old_data_text = Utils.valNull(old_data.PayDeductionPercent.ToString(), clearSQL: true);
+            p = Utils.valNull(employee_query.PayDeductionPercent.ToString(), true);
+            old_data_text = Utils.valNull(old_data.PayDeductionPercent.ToString(), true);
             if (p != old_data_text) set = set + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.PayBalancePercent.ToString(), clearSQL: true);
-            old_data_text = Utils.valNull(old_data.PayBalancePercent.ToString(), clearSQL: true);
+            p = Utils.valNull(employee_query.PayBalancePercent.ToString(), true);
+            old_data_text = Utils.valNull(old_data.PayBalancePercent.ToString(), true);
             if (p != old_data_text) set = set + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.UpdatedBy.ToString(), clearSQL: true);
-            old_data_text = Utils.valNull(old_data.UpdatedBy.ToString(), clearSQL: true);
+            p = Utils.valNull(employee_query.UpdatedBy.ToString(), true);
+            old_data_text = Utils.valNull(old_data.UpdatedBy.ToString(), true);
             if (p != old_data_text) set = set + @"
                 , " + p;
 
@@ -213,8 +213,8 @@ namespace ErpWeb.Services.Models
                 , " + p;
 
 
-            p = Utils.valNull(employee_query.IsDeleted.ToString(CultureInfo.InvariantCulture), clearSQL: true);
-            old_data_text = Utils.valNull(old_data.IsDeleted.ToString(CultureInfo.InvariantCulture), clearSQL: true);
+            p = Utils.valNull(employee_query.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            old_data_text = Utils.valNull(old_data.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (p != old_data_text) set = set + @"
                 , " + p;
 

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             List<WsTsaRcRequest> lstEntity = null;
             WsTsaRcRequest oEntity = null;
             
-            lstEntity = await WsTsaRcRequest(WsTsaRcRequests.EntryID);
+            lstEntity = await GetWsTsaRcRequests(WsTsaRcRequests.EntryID);
             if (lstEntity == null || lstEntity.Count != 1)
                 throw new Exception(global::A.OTWB.B(1492669));
 

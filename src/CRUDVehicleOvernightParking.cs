@@ -146,6 +146,11 @@ namespace ErpWeb.Services.Models
         }
 
 
+        public static async Task<List<VehicleOvernightParkingFee>> VehicleOvernightParkingFee(int entryID) // the row of this entry ID
+        {
+            return DTO.VehicleOvernightParkingFee(await Utils.V("SELECT * FROM tabVehicleOvernightParkingFee WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", entryID)));
+        }
+
         public static async Task<VehicleOvernightParkingFee> GetExistingVehicleOvernightParkingFee(VehicleOvernightParkingFee obj) //  get the object if it already exists - for UPDATE scenario
         {
             var rows = await VehicleOvernightParkingFee(obj.EntryID);

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             vals += "," + Val;
 
             //IsDeleted
-            Val = MyCode.Utils.valNull(false);
+            Val = MyCode.Utils.valNull(false.ToString(CultureInfo.InvariantCulture), true);
             colnvpList += "," + ((char)34) + "IsDeleted" + ((char)34) + "=" + Val;
             cols += "," + ((char)34) + "IsDeleted" + ((char)34) + "@IsDeleted";
             vals += "," + Val;

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         public static async Task<List<PlotSurveyAttachment>> InsertPlotSurveyAttachment(PlotSurveyAttachment entry) {
-            await ErpWeb.Services.BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Create);
+            await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Create);
 
             var keys = "";
             var values = "";
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<PlotSurveyAttachment>> UpdatePlotSurveyAttachment(PlotSurveyAttachment entry) {
-            await ErpWeb.Services.BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Edit);
+            await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Edit);
 
             var keys = "";
             var mObj = "";
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<int> DeletePlotSurveyAttachment(PlotSurveyAttachment entry) {
-            await ErpWeb.Services.BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Delete);
+            await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(entry, Utils.CrudAction.Delete);
 
             var mObj = "";
             var value = "";

@@ -18,25 +18,25 @@ namespace ErpWeb.Services.Models
                 throw new Exception("非数值型条件");
             if (CertificateIssuedAttachmentNumber.ToLower() != "null" && CertificateIssuedAttachmentNumber.Length > 250)
                 throw new Exception("字段长度必须小于250");
-            var UDB = await Utils.GetUDB("SELECT * FROM SchoolCertificateIssuedAttachment WHERE 1=1 and CertificateIssuedAttachmentID=" + CertificateIssuedAttachmentID + " and CertificateIssuedAttachmentNumber=" + SingleQuotesExceptNull(CertificateIssuedAttachmentNumber));
+            var UDB = await Utils.V("SELECT * FROM SchoolCertificateIssuedAttachment WHERE 1=1 and CertificateIssuedAttachmentID=" + CertificateIssuedAttachmentID + " and CertificateIssuedAttachmentNumber=" + SingleQuotesExceptNull(CertificateIssuedAttachmentNumber));
             var DEMO = DTO.SchoolCertificateIssuedAttachment(UDB);
             return DEMO;
         }
         public async static Task<List<SchoolCertificateIssuedAttachment>> HUDB(string Type, int PageNumber, int PageSize)
         {
-            var UDB = await Utils.GetUDB(ALL(Type, PageNumber, PageSize));
+            var UDB = await Utils.V(Models.SchoolCertificateIssuedAttachment.ALL(Type, PageNumber, PageSize));
             var DEMO = DTO.SchoolCertificateIssuedAttachment(UDB);
             return DEMO;
         }     
         public async static Task<List<SchoolCertificateIssuedAttachment>> IUDB(string Type, string CertificateIssuedAttachmentName, int SchoolCertificateIssuedAttachmentTypeID, int PageNumber, int PageSize)
         {
-            var UDB = await Utils.GetUDB(ALL(Type, PageNumber, PageSize) + @" and isnull(CertificateIssuedAttachmentName,'') like '%" + (CertificateIssuedAttachmentName ?? "").Replace("'", "''") + "%' and isnull(SchoolCertificateIssuedAttachmentTypeID,'')=" + SchoolCertificateIssuedAttachmentTypeID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var UDB = await Utils.V(Models.SchoolCertificateIssuedAttachment.ALL(Type, PageNumber, PageSize) + @" and isnull(CertificateIssuedAttachmentName,'') like '%" + (CertificateIssuedAttachmentName ?? "").Replace("'", "''") + "%' and isnull(SchoolCertificateIssuedAttachmentTypeID,'')=" + SchoolCertificateIssuedAttachmentTypeID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             var DEMO = DTO.SchoolCertificateIssuedAttachment(UDB);
             return DEMO;
         }
         public async static Task<List<SchoolCertificateIssuedAttachment>> JUDB(string Type, int PageNumber, int PageSize, string _Filter)
         {
-            var UDB = await Utils.GetUDB(ALL(Type, PageNumber, PageSize) + _Filter);
+            var UDB = await Utils.V(Models.SchoolCertificateIssuedAttachment.ALL(Type, PageNumber, PageSize) + _Filter);
             var DEMO = DTO.SchoolCertificateIssuedAttachment(UDB);
             return DEMO;
         }
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             if (_VAL != _OLD) COLUMN[0] = COLUMN[0] + ", [" + "IsDeleted" + "]=" + _VAL;
             if (COLUMN[0] == "") return null;
 
-            var UDB = await Utils.KUDB("SchoolCertificateIssuedAttachmentType", COLUMN[0].Substring(2), COLUMN[3].Substring(5).Replace(" AND AND", " AND"));
+            var UDB = await Utils.K("SchoolCertificateIssuedAttachmentType", COLUMN[0].Substring(2), COLUMN[3].Substring(5).Replace(" AND AND", " AND"));
             var DEMO = DTO.SchoolCertificateIssuedAttachmentType(UDB);
             return DEMO;
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(_VAL)) _VAL = "null";
             COLUMN[3] = COLUMN[3] + " and isnull([CertificateIssuedAttachmentID],'')=" + _VAL;
 
-            int UDB = await Utils.MUDB("SchoolCertificateIssuedAttachmentType", COLUMN[3].Substring(5).Replace(" AND AND", " AND"));
+            int UDB = await Utils.M("SchoolCertificateIssuedAttachmentType", COLUMN[3].Substring(5).Replace(" AND AND", " AND"));
             return UDB;
         }
     }

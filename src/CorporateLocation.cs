@@ -123,6 +123,7 @@ namespace ErpWeb.Services.Models
         public string PostCode { get; set; }
         public string StoreReferenceNumber { get; set; }
         public string StreetName { get; set; }
+        public string Surbub { get; set; } // read by BusinessLogic.250.cs
         public int? TownCityStateFK { get; set; }
         public string VerificationCode { get; set; }
         public int? StreetNo { get; set; }

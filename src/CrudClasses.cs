@@ -154,6 +154,12 @@ namespace ErpWeb.Services.Models
             return await Utils.M("detentionRequest", queryValues.Substring(5).Replace("NV.X2.BC.X", "\""));
         }
 
+        public static async Task<List<DetentionRequest>> DetentionRequest(int EntryID)
+        {
+            SqlDataReader sqlDataReader = await Utils.V("SELECT * FROM detentionRequest WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
+            return DTO.DetentionRequest(sqlDataReader);
+        }
+
         private static async Task<DetentionRequest> CheckDetentionRequestConcurrency(DetentionRequest DetentionRequest)
         {
             //*** Begin data validation: concurrency check

@@ -122,6 +122,12 @@ namespace ErpWeb.Services.Models
 
 #region SysDataSP
 
+        /// <summary>The rows of the table that condition (a WHERE clause) finds.</summary>
+        public static async Task<List<DrivingLicenseAttachmentType>> Fetch(string condition)
+        {
+            return DTO.DrivingLicenseAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbDrivingLicenseAttachmentType] " + condition));
+        }
+
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return " EXEC " + SysDataSP + " 'ALL', UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", tableName=DrivingLicenseAttachmentType SearchParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

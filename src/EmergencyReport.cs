@@ -117,6 +117,11 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
 		}
 
+		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<EmergencyReportAttachment>> EmergencyReportAttachmentEmergencyReportFKs(string sqlFilter = "")
+		{
+			return DTO.EmergencyReportAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbEmergencyReportAttachment] WHERE EmergencyReportFK = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+		}
+
 		[ForeignKey("NonCorporateFK")]
 		[InverseProperty("EmergencyReportNonCorporateFKs")]
 		public virtual Noncorporate NoncorporateNonCorporateFK

@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using static ErpWeb.Services.MyCode.Utils;
+using ErpWeb.Services.MyCode;
 
 
 namespace ErpWeb.Services.Models

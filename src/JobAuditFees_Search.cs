@@ -9,10 +9,12 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in JobAuditFees_Search.2.cs
         private string _SysDataSP = @"sysdata_s";
         #endif
+        #if REPEAT // built in JobAuditFees_Search.2.cs
 		public string SysDataSP {
 			private get { return _SysDataSP; }
 			set { _SysDataSP = value; }
 		}
+        #endif
 		
 		#if REPEAT // built in JobAuditFees_Search.2.cs
 		public string Search() {

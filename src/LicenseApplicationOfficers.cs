@@ -215,6 +215,14 @@ namespace ErpWeb.Services.Models
         /// Written only when non-empty.
         /// </summary>
         public string SysRef { get; set; } // SysRef
+        // Columns read by BusinessLogic.280.cs that no file declared.
+        public int? ApprovedBy { get; set; }
+        public DateTime? DateApproved { get; set; }
+        public bool? IsApproved { get; set; }
+        public int? JobTitleFK { get; set; }
+        public string OfficerCode { get; set; }
+        public int OfficerFK { get; set; }
+        public string Remarks { get; set; }
 
         #endregion
 

@@ -218,6 +218,10 @@ namespace ErpWeb.Services.Models
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public static string SysDataSP { get; set; }
+		// Columns read by BusinessLogic.280.cs that no file declared.
+		public int OfficerFK { get; set; }
+		public DateTime EntryDateTime { get; set; }
+		public string ActionDescription { get; set; }
 	}
 
 	public partial class LicenseApplicationProcessingAction_Search

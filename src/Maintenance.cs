@@ -327,5 +327,7 @@ namespace ErpWeb.Services.Models
         public decimal AmountDue { get; set; }
         public DateTime DateDue { get; set; }
         public decimal? Balance { get; set; }
+        // Column read by BusinessLogic.363.cs that no file declared.
+        public int StorageFK { get; set; }
     }
 }

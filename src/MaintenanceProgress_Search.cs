@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 	/// </summary>
 	public partial class MaintenanceProgress_Search
 	{
-		private string sysDataSP = Startup.SysData;
+		private string sysDataSP = Sessions.DefaultSysDataSP;
 
 
 		/// <summary>

@@ -140,6 +140,9 @@ namespace ErpWeb.Services.Models
 
         public String SysRef { get; set; }
 
+        /// <summary>The crew member (NoncorporateFK), when loaded.</summary>
+        public Noncorporate Noncorporate { get; set; }
+
         private static string _SysDataSP = "st_VesselCrewCertification";
 
         public string _ModelName

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.Models
 	public partial class PayGradeAmount
 	{
 		public string _ModelName { get { return "PayGradeAmount"; } }
+		public const string ConstSchemaName = "[dbo].[tbPayGradeAmount]";
 		public string _TableName { get { return "tbPayGradeAmount"; } }
 		public string _SelectSQL { get { return "SELECT * FROM " + SysDataSPSchema + "qPayGradeAmount"; } }
 		public static string SysDataSPSchema { get; set; } = "dbo.";

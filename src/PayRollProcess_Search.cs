@@ -12,6 +12,12 @@ namespace ErpWeb.Services.Models
 {
 	public partial class PayRollProcess_Search
 	{
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+		private void NotifyPropertyChanged(string propertyName)
+		{
+			PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+		}
 
 		int? _EntryID_1;
 		#if REPEAT // built in PayRollProcess_Search.2.cs

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		/// This is the default prefix placed before the procedure name when nothing else assigns
 		/// one.
 		/// </summary>
-		string _sysDataSP = clsUtils.dbo;
+		string _sysDataSP = Utils.SysSchema;
 		/// <summary>
 		/// The setter is public so callers can change the prefix in code. The getter is private
 		/// because only Search reads the value.

@@ -49,6 +49,19 @@ namespace ErpWeb.Services.Models  {
         public Int64 SysRowVersion { get; set; }
         [MaxLengthAttribute(150), Display(Name = "Sys Ref")]
         public String SysRef { get; set; }
+        // Columns read by BusinessLogic.513.cs that no file declared.
+        public int HoaMembershipFK { get; set; }
+        public bool? IsActive { get; set; }
+        public string Notes { get; set; }
+        public int? ParkingLocationFK { get; set; }
+        public string ParkingReferenceNumber { get; set; }
+        public int? PaymentLocation { get; set; }
+        public int PrepaidParkingReceiptFK { get; set; }
+        public int PrepaidParkingStatusTypesFK { get; set; }
+        public DateTime StartDate { get; set; }
+        public string VehiclePlateNo { get; set; }
+        public string VehiclePlateNumberIndia { get; set; }
+        public int VehicleTypeFK { get; set; }
         
         private PrepaidParkingZone _prepaidParkingZone;
         private PrepaidDuration _prepaidDuration;

@@ -27,6 +27,8 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        public const string TABLE_NAME = "tbProbateAssetsLifeInsurancePolicy";
+
         public string _TableName
         {
             get

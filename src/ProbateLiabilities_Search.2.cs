@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		[GenericCompare(CompareToPropertyName = "ProbateAttachmentFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
 		public int? ProbateAttachmentFK_2 { get; set; }
 
-		private string _SysDataSP = ErpWeb.Services.Models.DTOConnection.SysDataSP();
+		private string _SysDataSP = ErpWeb.Services.Properties.Settings.Default.SysDataSP;
 		#if REPEAT // built in ProbateLiabilities_Search.cs
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#endif

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Make the Name of the database SP that handles this model's search.
 		/// </summary>
-		private string sysDataSP = Startup.SysData;
+		private string sysDataSP = Sessions.DefaultSysDataSP;
 
 
 		/// <summary>

@@ -8,6 +8,7 @@ namespace ErpWeb.Services.Models
 	[Table("tbSalesTaxPayment", Schema = "dbo")]
 	public partial class SalesTaxPayment
 	{
+		public string _TableName { get { return "tbSalesTaxPayment"; } } // read by BusinessLogic.720.cs
 		[Display(Name = "Id")]      
 		[Key]
 		[RegularExpression(@"^\d+$",

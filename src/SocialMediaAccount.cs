@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		#endregion
 
 		#region SP's
-        public static string SysDataSP { private get; set; } = @"[dbo].[spAdmSysData]";
+        public static string SysDataSP { get; set; } = @"[dbo].[spAdmSysData]";
         private static string _SysDataSP => @"EXEC " + SysDataSP + @" 
 						       @UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",
 						       @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);

@@ -201,21 +201,21 @@ namespace ErpWeb.Services.Models
 			return "" + SysDataSP +
 				" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 				", @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + 
-(!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), isNum: true)) + 
-(!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isNum: true)) + 
-(!SchoolYearFK_1.HasValue ? "" : ", @SchoolYearFK_1=" + Utils.valNull(SchoolYearFK_1.ToString(), isNum: true)) + 
-(!SchoolYearFK_2.HasValue ? "" : ", @SchoolYearFK_2=" + Utils.valNull(SchoolYearFK_2.ToString(), isNum: true)) + 
-(!StudentFK_1.HasValue ? "" : ", @StudentFK_1=" + Utils.valNull(StudentFK_1.ToString(), isNum: true)) + 
-(!StudentFK_2.HasValue ? "" : ", @StudentFK_2=" + Utils.valNull(StudentFK_2.ToString(), isNum: true)) + 
+(!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + 
+(!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + 
+(!SchoolYearFK_1.HasValue ? "" : ", @SchoolYearFK_1=" + Utils.valNull(SchoolYearFK_1.ToString(), true)) + 
+(!SchoolYearFK_2.HasValue ? "" : ", @SchoolYearFK_2=" + Utils.valNull(SchoolYearFK_2.ToString(), true)) + 
+(!StudentFK_1.HasValue ? "" : ", @StudentFK_1=" + Utils.valNull(StudentFK_1.ToString(), true)) + 
+(!StudentFK_2.HasValue ? "" : ", @StudentFK_2=" + Utils.valNull(StudentFK_2.ToString(), true)) + 
 (!DateEnrolled_1.HasValue ? "" : ", @DateEnrolled_1=" + Utils.valNull(Utils.ToDateString(DateEnrolled_1))) + 
 (!DateEnrolled_2.HasValue ? "" : ", @DateEnrolled_2=" + Utils.valNull(Utils.ToDateString(DateEnrolled_2))) + 
 (!DateExited_1.HasValue ? "" : ", @DateExited_1=" + Utils.valNull(Utils.ToDateString(DateExited_1))) + 
 (!DateExited_2.HasValue ? "" : ", @DateExited_2=" + Utils.valNull(Utils.ToDateString(DateExited_2))) + 
-(!StudentExitModeFK_1.HasValue ? "" : ", @StudentExitModeFK_1=" + Utils.valNull(StudentExitModeFK_1.ToString(), isNum: true)) + 
-(!StudentExitModeFK_2.HasValue ? "" : ", @StudentExitModeFK_2=" + Utils.valNull(StudentExitModeFK_2.ToString(), isNum: true)) + 
-(Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1, isNum: false)) + 
-(!BillingServiceItemFK_1.HasValue ? "" : ", @BillingServiceItemFK_1=" + Utils.valNull(BillingServiceItemFK_1.ToString(), isNum: true)) + 
-(!BillingServiceItemFK_2.HasValue ? "" : ", @BillingServiceItemFK_2=" + Utils.valNull(BillingServiceItemFK_2.ToString(), isNum: true));
+(!StudentExitModeFK_1.HasValue ? "" : ", @StudentExitModeFK_1=" + Utils.valNull(StudentExitModeFK_1.ToString(), true)) + 
+(!StudentExitModeFK_2.HasValue ? "" : ", @StudentExitModeFK_2=" + Utils.valNull(StudentExitModeFK_2.ToString(), true)) + 
+(Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1, false)) + 
+(!BillingServiceItemFK_1.HasValue ? "" : ", @BillingServiceItemFK_1=" + Utils.valNull(BillingServiceItemFK_1.ToString(), true)) + 
+(!BillingServiceItemFK_2.HasValue ? "" : ", @BillingServiceItemFK_2=" + Utils.valNull(BillingServiceItemFK_2.ToString(), true));
 		}
 	}
 }

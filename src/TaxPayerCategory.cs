@@ -56,6 +56,8 @@ namespace ErpWeb.Services.Models
         /// Static, so all instances share one ordering value taken from SysOrderBy.
         /// </summary>
         private static string _OrderBy = SysOrderBy;
+        // The default ordering column of the table.
+        private const string SysOrderBy = "EntryID";
 
 
         #endregion Properties
@@ -275,6 +277,8 @@ namespace ErpWeb.Services.Models
         private Nullable<Int32> _TaxCategoryFK_2;
 
         private string _OrderBy = SysOrderBy;
+        // The default ordering column of the table.
+        private const string SysOrderBy = "EntryID";
 
         public TaxPayerCategory_Search()
         {

@@ -70,11 +70,11 @@ namespace ErpWeb.Services.Models
 
 
 
-            Val = Utils.valNull(B.EntryID.ToString(CultureInfo.InvariantCulture), t: true);
+            Val = Utils.valNull(B.EntryID.ToString(CultureInfo.InvariantCulture), true);
             SQL += OTWB.B(1492638) + Val;
 
-            Val = Utils.valNull(B.UserDataFK.ToString(CultureInfo.InvariantCulture), t: true);
-            ServerVal = Utils.valNull(B_Svr.UserDataFK.ToString(CultureInfo.InvariantCulture), t: true);
+            Val = Utils.valNull(B.UserDataFK.ToString(CultureInfo.InvariantCulture), true);
+            ServerVal = Utils.valNull(B_Svr.UserDataFK.ToString(CultureInfo.InvariantCulture), true);
             if (Val != ServerVal) Delta += OTWB.B(1559939) + Val;
 
 
@@ -83,8 +83,8 @@ namespace ErpWeb.Services.Models
             if (Val != ServerVal) Delta += OTWB.B(1510240) + Val;
 
 
-            Val = Utils.valNull(B.FileSize.ToString(), t: true);
-            ServerVal = Utils.valNull(B_Svr.FileSize.ToString(), t: true);
+            Val = Utils.valNull(B.FileSize.ToString(), true);
+            ServerVal = Utils.valNull(B_Svr.FileSize.ToString(), true);
             if (Val != ServerVal) Delta += OTWB.B(1510288) + Val;
 
 
@@ -93,18 +93,18 @@ namespace ErpWeb.Services.Models
             if (Val != ServerVal) Delta += OTWB.B(1510336) + Val;
 
 
-            Val = Utils.valNull(B.IsProfileImage.ToString(CultureInfo.InvariantCulture), t: true);
-            ServerVal = Utils.valNull(B_Svr.IsProfileImage.ToString(CultureInfo.InvariantCulture), t: true);
+            Val = Utils.valNull(B.IsProfileImage.ToString(CultureInfo.InvariantCulture), true);
+            ServerVal = Utils.valNull(B_Svr.IsProfileImage.ToString(CultureInfo.InvariantCulture), true);
             if (Val != ServerVal) Delta += OTWB.B(2901133) + Val;
 
 
-            Val = Utils.valNull(B.AttachmentType.ToString(), t: true);
-            ServerVal = Utils.valNull(B_Svr.AttachmentType.ToString(), t: true);
+            Val = Utils.valNull(B.AttachmentType.ToString(), true);
+            ServerVal = Utils.valNull(B_Svr.AttachmentType.ToString(), true);
             if (Val != ServerVal) Delta += OTWB.B(1510396) + Val;
 
 
-            Val = Utils.valNull(B.UpdatedBy.ToString(), t: true);
-            ServerVal = Utils.valNull(B_Svr.UpdatedBy.ToString(), t: true);
+            Val = Utils.valNull(B.UpdatedBy.ToString(), true);
+            ServerVal = Utils.valNull(B_Svr.UpdatedBy.ToString(), true);
             if (Val != ServerVal) Delta += OTWB.B(1492412) + Val;
 
 
@@ -113,8 +113,8 @@ namespace ErpWeb.Services.Models
             if (Val != ServerVal) Delta += OTWB.B(1492464) + Val;
 
 
-            Val = Utils.valNull(B.IsDeleted.ToString(CultureInfo.InvariantCulture), t: true);
-            ServerVal = Utils.valNull(B_Svr.IsDeleted.ToString(CultureInfo.InvariantCulture), t: true);
+            Val = Utils.valNull(B.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
+            ServerVal = Utils.valNull(B_Svr.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 
             if (Val != ServerVal) Delta += OTWB.B(1492516) + Val;
 

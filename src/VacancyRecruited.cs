@@ -156,5 +156,23 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int VacancyFK { get; set; }
+        // Columns read by BusinessLogic.585.cs that no file declared.
+        public int? Age { get; set; }
+        public int? CandidateFK { get; set; }
+        public string CandidateName { get; set; }
+        public string ContactNo { get; set; }
+        public int? CountryFK { get; set; }
+        public int? CurrencyFK { get; set; }
+        public DateTime? DOB { get; set; }
+        public int? Gender { get; set; }
+        public bool IsRepatriated { get; set; }
+        public int? MaritalStatusFK { get; set; }
+        public int? NationalityFK { get; set; }
+        public string PassportNo { get; set; }
+        public string Religion { get; set; }
+        public DateTime? RepatriationDate { get; set; }
+        public string RepatriationReason { get; set; }
+        public decimal? Salary { get; set; }
+        public DateTime? ValidUntil { get; set; }
     }
 }

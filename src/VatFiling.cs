@@ -237,6 +237,12 @@ namespace ErpWeb.Services.Models	 {
         {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SqlTextLiteral(search) + "',@rowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
+
+        /// <summary>The attachments of this filing (VatFilingAttachment.VatFilingFK), with an optional further filter (BusinessLogic.317.cs).</summary>
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VatFilingAttachment>> VatFilingAttachmentVatFilingFKs(string sqlFilter = "")
+        {
+            return DTO.VatFilingAttachment(await Utils.V(new VatFilingAttachment()._SelectSQL + " WHERE VatFilingFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
     }
     /// <summary>
     /// Filter object for the same procedure. Each field has a _1 and a _2 form, and only those that

@@ -174,6 +174,12 @@ namespace ErpWeb.Services.Models // VatIn
         public DateTime? UpdatedOn { get; set; }
         public int VatFilingFK { get; set; }
         public decimal? VatIncluded { get; set; }
+        // Columns read by BusinessLogic.317.cs that no file declared.
+        public int? OrganisationFK { get; set; }
+        public decimal VatInFromSales { get; set; }
+        public decimal VatOutFromPurchases { get; set; }
+        public DateTime? Period { get; set; }
+        public string Notes { get; set; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
     }

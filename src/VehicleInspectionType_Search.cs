@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }
+		public string VehicleInspectionTypeName_1 { get { return vehicleInspectionTypeName_1; } set { vehicleInspectionTypeName_1 = value; } }
 		public string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
 	}
 }

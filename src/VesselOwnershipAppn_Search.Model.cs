@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         public int? BillDetailsFK_2 { get => _BillDetailsFK_2; set => _BillDetailsFK_2 = value; }
         #endif
 
-        private string _SysDataSP = DataGateway.SysDataSP;
+        private string _SysDataSP = ErpWeb.Services.Properties.Settings.Default.SysDataSP;
 
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 

@@ -113,6 +113,17 @@ namespace ErpWeb.Services.Models
 
 		[AllowHtml]
 		public string SysRef { get; set; }
+		// Columns read by BusinessLogic.323.cs that no file declared.
+		public string Address { get; set; }
+		public int? BillDetailsFK { get; set; }
+		public string ContactNo { get; set; }
+		public DateTime DateOfBirth { get; set; }
+		public string FirstName { get; set; }
+		public string Gender { get; set; }
+		public string MiddleName { get; set; }
+		public int? NationalityFK { get; set; }
+		public string PassportNo { get; set; }
+		public string Surname { get; set; }
 
         #region Encodes
 

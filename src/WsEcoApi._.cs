@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             if(sqlFilter.Length > 0) sqlFilter = " AND " + sqlFilter;
 
-            var list = await WsEcoGetBalance.GetListAsync($"WsEcoApiFK = { EntryID } {sqlFilter}", "System", 1, 9999).ConfigureAwait(false);
+            var list = DTO.WsEcoGetBalance(await Utils.V("SELECT * FROM [dbo].[tbWsEcoGetBalance] WHERE WsEcoApiFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)).ConfigureAwait(false));
             
             return list;
         }
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         {
             if(sqlFilter.Length > 0) sqlFilter = " AND " + sqlFilter;
 
-            var list = await WsEcoGetStatement.GetListAsync($"WsEcoApiFK = { EntryID } {sqlFilter}", "System", 1, 9999).ConfigureAwait(false);
+            var list = DTO.WsEcoGetStatement(await Utils.V("SELECT * FROM [dbo].[tbWsEcoGetStatement] WHERE WsEcoApiFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)).ConfigureAwait(false));
             
             return list;
         }

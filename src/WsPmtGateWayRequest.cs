@@ -206,6 +206,17 @@ namespace ErpWeb.Services.Models
         public DateTime TransactionDate { get; set; }
         public string TransactionRef { get; set; }
         public int WsPmtGateWayApiFK { get; set; }
+        // Columns that the change notice of BusinessLogic.97.cs reads.
+        public string EntryName { get; set; }
+        public DateTime RequestTime { get; set; }
+        public string XmlEntryRequest { get; set; }
+        public string JsonEntryRequest { get; set; }
+        public string VarsEntryRequest { get; set; }
+        public string XmlResponse { get; set; }
+        public string JsonResponse { get; set; }
+        public string Message { get; set; }
+        public string Notes { get; set; }
+        public string HttpResponseEndPoint { get; set; }
     }
 
 }

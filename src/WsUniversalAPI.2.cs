@@ -206,7 +206,7 @@ tbWsUniversalAPI.SysRowVersion as [Sys Row Version]  from [dbo].tbWsUniversalAPI
 
         public static string SysDataSP
 		{
-			private get
+			get
 			{
 				return _SysDataSP;
 			}

@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
 
 						+ (_EntryID_1 == null ? "" : "&@EntryID_1="  + ErpWeb.Services.MyCode.Utils.valNull(_EntryID_1.ToString()))
 						+ (_EntryID_2 == null ? "" : "&@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(_EntryID_2.ToString()))
-						+ (_ItemName_1 == null ? "" : "&@ItemName_1=" + ErpWeb.Services.MyCode.Utils.valNull(_ItemName_1, addSingleQuote:false))
+						+ (_ItemName_1 == null ? "" : "&@ItemName_1=" + ErpWeb.Services.MyCode.Utils.valNull(_ItemName_1, true))
 						+ (_ParentFK_1 == null ? "" : "&@ParentFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(_ParentFK_1.ToString()))
 						+ (_ParentFK_2 == null ? "" : "&@ParentFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(_ParentFK_2.ToString()))
 						+ (_BilledCustomerClassFK_1 == null ? "" : "&@BilledCustomerClassFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(_BilledCustomerClassFK_1.ToString()))
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
 						+ (_IsDeduction_1 == null ? "" : "&@IsDeduction_1=" + ErpWeb.Services.MyCode.Utils.valNull(_IsDeduction_1.ToString()))
 						+ (_PostingChartFK_1 == null ? "" : "&@PostingChartFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(_PostingChartFK_1.ToString()))
 						+ (_PostingChartFK_2 == null ? "" : "&@PostingChartFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(_PostingChartFK_2.ToString()))
-						+ (_Notes_1 == null ? "" : "&@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(_Notes_1, addSingleQuote:false))
+						+ (_Notes_1 == null ? "" : "&@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(_Notes_1, true))
             );
         }
         

@@ -3,6 +3,8 @@
 // written here, so each member throws when read (as A.OTWB does); the punctuation named by its own name is plain.
 namespace ErpWeb.Services.Models
 {
+	// Nested in CRUD, its only callers, so that it does not hide the `using G = ...` aliases of other files.
+	partial class CRUD {
 	internal static class @G
 	{
 		internal static string @AndCaseInvitationAttachmentTypeName { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
@@ -27,5 +29,6 @@ namespace ErpWeb.Services.Models
 		internal const string comma = ",";
 		internal const string space = " ";
 		internal static string @zeroFields { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
 	}
 }

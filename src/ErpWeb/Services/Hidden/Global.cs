@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 		internal static class @Tools
 		{
 			internal static string @_dateFormat { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+			internal static string @_NewLine { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 			internal static string @_senderID { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		}
 	}

@@ -1,6 +1,7 @@
 // A hidden-string table of the program: the DTO loaders take their column names from it by number
-// (Globals.Globals.d_i_t[34] ...), and the user name of the super administrator (Globals.Globals.SuperAdmin, CRUD.2072.cs). It is declared only so that its callers compile; the strings are not decoded
-// or written here, so reading it throws (as A.OTWB does).
+// (Globals.Globals.d_i_t[34] ...), and CRUD.2072.cs the user name of the super administrator (Globals.Globals.SuperAdmin).
+// It is declared only so that its callers compile; the strings are not decoded or written here, so reading it throws
+// (as A.OTWB does).
 namespace Globals
 {
 	public static partial class Globals

@@ -20,9 +20,11 @@ namespace ErpWeb.Services.MyCode
         public const string SepComa2Space = ", ";
 
         /// <summary>
-        /// Hidden strings of the program that the notices of BusinessLogic.431.cs, the checks of CRUD.289.cs and CRUD_PlotEncumberanceAttachmentType.cs, CRUD.1965.cs, the SQL pieces and messages of CRUD.1535.cs and CRUD.1244.cs, the title of BusinessLogic.141.cs and the SMS sender of BusinessLogic.361.cs take by coded name (subjects, header,
-        /// footer and sender of the mails and texts). Declared only so that their callers compile: the strings are not
-        /// in this repository and are not decoded here, so each throws when read.
+        /// Hidden strings of the program taken by coded name: the subjects, header, footer and sender of the notices of
+        /// BusinessLogic.431.cs, the messages of CRUD.289.cs, CRUD_PlotEncumberanceAttachmentType.cs and CRUD.1965.cs,
+        /// the SQL pieces and messages of CRUD.1535.cs and CRUD.1244.cs, the title of BusinessLogic.141.cs, the
+        /// separator of CRUD.1093.cs and the SMS sender of BusinessLogic.361.cs. Declared only so that their callers
+        /// compile: the strings are not in this repository and are not decoded here, so each throws when read.
         /// </summary>
         public static string @DataAccessError { get { throw A.OTWB.Hidden(); } }
         public static string @SystemID { get { throw A.OTWB.Hidden(); } }
@@ -48,6 +50,7 @@ namespace ErpWeb.Services.MyCode
         public static string @ErrSortByTooLong { get { throw A.OTWB.Hidden(); } }
         public static string @ErrSortTypeTooLong { get { throw A.OTWB.Hidden(); } }
         public static string @TitleEmailAndSMS { get { throw A.OTWB.Hidden(); } }
+        public static string @token { get { throw A.OTWB.Hidden(); } }
         public static string @EnterValidPlotEncumberanceAttachmentTypeName { get { throw A.OTWB.Hidden(); } }
         public static string @BankGroupMembersEmailSubject { get { throw A.OTWB.Hidden(); } }
         public static string @BankGroupMembersSmsSubject { get { throw A.OTWB.Hidden(); } }

@@ -6,6 +6,12 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public static class SP
     {
+        /// <summary>Names of the stored procedures, taken with ToString() (CRUD.1095.cs).</summary>
+        public enum SPName
+        {
+            QuestionBankAnswerINS
+        }
+
         /// <summary>The first argument of the stored procedure: what it does.</summary>
         public static class Clause
         {

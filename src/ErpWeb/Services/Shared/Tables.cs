@@ -1,14 +1,14 @@
 namespace ErpWeb.Services.MyCode
 {
-    /// <summary>Names of the database tables (CRUD.1155.cs, CRUD.1275.cs, CRUD.1046.cs).</summary>
-    public static class Tables
+    /// <summary>Names of the database tables (CRUD.1155.cs, CRUD.1275.cs, CRUD.1046.cs, CRUD.464.cs).</summary>
+    public static partial class Tables
     {
         public const string PgPayment = "tbPgPayment";
         public const string T_IceCheckMandate = "tbIceCheckMandate";
         public const string FormqDutyPayment = "tbFormqDutyPayment";
         public const string FormqDutyAssessment = "tbFormqDutyAssessment";
 
-        /// <summary>The SQL value of a false (no) bit column, written into IsDeleted (CRUD.1046.cs).</summary>
+        /// <summary>The SQL value of a false (no) bit column, written into IsDeleted (CRUD.1046.cs, CRUD.464.cs).</summary>
         public const string N = "0";
 
         // Names of the columns of the tables, by table (CRUD.1275.cs).
@@ -43,6 +43,20 @@ namespace ErpWeb.Services.MyCode
         public static class LucBuilding
         {
             public const string EntryID = "A.EntryID";
+        }
+
+        /// <summary>The table and columns of tbAuditPlanWorkAttachmentType (CRUD.464.cs).</summary>
+        public static class AuditPlanWorkAttachmentType
+        {
+            public const string ThisTable = "tbAuditPlanWorkAttachmentType";
+            public const string EntryID = "EntryID";
+            public const string AuditPlanWorkAttachmentTypeName = "AuditPlanWorkAttachmentTypeName";
+            public const string IsRequired = "IsRequired";
+            public const string CreatedBy = "CreatedBy";
+            public const string CreatedOn = "CreatedOn";
+            public const string UpdatedBy = "UpdatedBy";
+            public const string UpdatedOn = "UpdatedOn";
+            public const string IsDeleted = "IsDeleted";
         }
 
         public static class Config

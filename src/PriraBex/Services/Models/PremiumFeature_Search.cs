@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
 
 namespace PriraBex.Services.Models
 {

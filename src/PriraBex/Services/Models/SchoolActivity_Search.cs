@@ -1,6 +1,8 @@
 using Newtonsoft.Json;
 using System;
 using System.Web;
+using ErpWeb.Services.MyCode;
+using ErpWeb.Services.Models;
 
 
 

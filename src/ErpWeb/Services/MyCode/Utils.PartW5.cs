@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>Names of the database tables the save helpers (Utils.K) write (CRUD.2.39.cs).</summary>
+        public static class TableName
+        {
+            public const string AllegedCriminals = "[dbo].[AllegedCriminals]";
+        }
+
+        /// <summary>Names of the Config parameters (CRUD.323.cs).</summary>
+        public static class ConfigName
+        {
+            public const string CanAccessAllClasses = "CanAccessAllClasses";
+        }
+
+        /// <summary>The SQL that reads the rows of source (a table and its alias) that condition finds (C.R.U.D.cs).</summary>
+        public static string SingleDataAccessLogic(string source, string condition)
+        {
+            return "SELECT * FROM " + source + " WHERE " + condition;
+        }
+
+        /// <summary>The SQL binary literal of a row version (CRUD.1588.cs, CRUD.2192.cs): 0x and its eight bytes in hex.</summary>
+        public static string SqlBinaryFor(long rowVersion)
+        {
+            return "0x" + rowVersion.ToString("X16", System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+
+    public static partial class DB
+    {
+        /// <summary>Tables the save helpers write (CRUD.1219.cs).</summary>
+        public const string OnlineJobItem = "tbOnlineJobItem";
+        public const string OnlineJobReport = "tbOnlineJobReport";
+    }
+}

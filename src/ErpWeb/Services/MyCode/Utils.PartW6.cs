@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>The SQL null word, upper case, as the delete commands replace "=NULL" with " IS NULL" (CRUD.1611.cs).</summary>
+        public const string NULL = "NULL";
+
+        /// <summary>The IsDeleted value of a new row: not deleted (CRUD.229.cs).</summary>
+        public const string CFN = "0";
+
+        /// <summary>The model name of the TaxAudit search (TaxAudit_Search.cs), as TaxAudit._ModelName.</summary>
+        public const string sTableTaxAudit = "TaxAudit";
+
+        /// <summary>The mask the integer entries are written with: digits only (BusinessLogic.765.cs).</summary>
+        public const string IntegerMaskEntry = "0";
+
+        /// <summary>Configuration values of the searches (BillProcess_Search.2.cs).</summary>
+        public static class ConfigVariable
+        {
+            /// <summary>The procedure the searches read their data with.</summary>
+            public const string SYSTEM_DATAQUERY = "spSysData";
+        }
+
+        /// <summary>
+        /// A mobile number as the SMS gateway takes it: the digits only, with a leading '+' kept (spaces, dashes,
+        /// dots and brackets taken out) (BusinessLogic.117.cs).
+        /// </summary>
+        public static string ReformatMobileNumber(string mobileNumber)
+        {
+            if (string.IsNullOrWhiteSpace(mobileNumber))
+                return "";
+            string trimmed = mobileNumber.Trim();
+            string digits = new string(trimmed.Where(char.IsDigit).ToArray());
+            return trimmed.StartsWith("+", StringComparison.Ordinal) ? "+" + digits : digits;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Configuration;
+
+namespace ErpWeb.Services.MyCode
+{
+    /// <summary>Settings of the application (BusinessLogic.198.cs).</summary>
+    public static class App
+    {
+        /// <summary>The folder of the uploaded files: the appSettings key FilesPath.</summary>
+        public static string FilesPath => ConfigurationManager.AppSettings["FilesPath"];
+    }
+}

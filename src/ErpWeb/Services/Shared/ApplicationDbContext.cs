@@ -1,0 +1,16 @@
+using System.Data.Entity;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Entity Framework context of the application on the DefaultConnection database, which callers may pass along
+    /// (CRUD.2053.cs).
+    /// </summary>
+    public class ApplicationDbContext : DbContext
+    {
+        public ApplicationDbContext() : base(Utils.GetDataSource())
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ErpWeb.Services.Models
+{
+    public static partial class Common
+    {
+    }
+}
