@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
                 // The application type is shown as its key value, not its name.
                 vMessageHTML = vMessageHTML + CommonConstants.Table_ApplicationType + ' ' + vApplicationSubmitted.ApplicationTypeFK.ToString() + CommonConstants.newlineHTML;
-                vMessageHTML = vMessageHTML + CommonConstants.DateReceived + ' ' + vApplicationSubmitted.DateReceived.ToString(CommonConstants.DATETIME24) + CommonConstants.newlineHTML;
+                vMessageHTML = vMessageHTML + CommonConstants.DateReceived + ' ' + vApplicationSubmitted.DateReceived?.ToString(CommonConstants.DATETIME24) + CommonConstants.newlineHTML;
 
                 // Skip StatusFk because it should default to 'Submitted'
 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                 vMessageHTML = vMessageHTML + CommonConstants.Table_ApplicationSubmitted + ' ' + vApplicationSubmittedProcessing.ApplicationSubmittedFK.ToString() + CommonConstants.newlineHTML;
                 vMessageHTML = vMessageHTML + CommonConstants.Table_ApplicationProcessingType + ' ' + vApplicationSubmittedProcessing.ApplicationProcessingActionFK.ToString() + CommonConstants.newlineHTML;
                 vMessageHTML = vMessageHTML + CommonConstants.ActionBy + ' ' + vApplicationSubmittedProcessing.ActionBy.ToString() + CommonConstants.newlineHTML;
-                vMessageHTML = vMessageHTML + CommonConstants.DateStarted + ' ' + vApplicationSubmittedProcessing.DateStarted.ToString(CommonConstants.DATETIME24) + CommonConstants.newlineHTML;
+                vMessageHTML = vMessageHTML + CommonConstants.DateStarted + ' ' + vApplicationSubmittedProcessing.DateStarted?.ToString(CommonConstants.DATETIME24) + CommonConstants.newlineHTML;
                 // DateCompleted is nullable, so the line is left out while the step is still open.
                 if (vApplicationSubmittedProcessing.DateCompleted != null) vMessageHTML = vMessageHTML + CommonConstants.DateCompleted + ' ' + vApplicationSubmittedProcessing.DateCompleted.Value.ToString(CommonConstants.DATETIME24) + CommonConstants.newlineHTML;
                 if (vApplicationSubmittedProcessing.Notes != null) vMessageHTML = vMessageHTML + CommonConstants.Notes + ' ' + HttpUtility.HtmlEncode(vApplicationSubmittedProcessing.Notes) + CommonConstants.newlineHTML;
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
                 vMessageHTML = vMessageHTML + CommonConstants.Table_ApplicationSubmitted + ' ' + vAppointmentRequest.ApplicationSubmittedFK.ToString() + CommonConstants.newlineHTML;
                 vMessageHTML = vMessageHTML + CommonConstants.Table_SecurityEmployee + ' ' + vAppointmentRequest.SecurityEmployeeFK.ToString() + CommonConstants.newlineHTML;
                 vMessageHTML = vMessageHTML + CommonConstants.AppointmentBy + ' ' + vAppointmentRequest.AppointmentBy.ToString() + CommonConstants.newlineHTML;
-                vMessageHTML = vMessageHTML + CommonConstants.AppointmentDateTime + ' ' + vAppointmentRequest.AppointmentDateTime.ToString(CommonConstants.DATETIME24) + CommonConstants.newlineHTML;
+                vMessageHTML = vMessageHTML + CommonConstants.AppointmentDateTime + ' ' + vAppointmentRequest.AppointmentDateTime?.ToString(CommonConstants.DATETIME24) + CommonConstants.newlineHTML;
                 if (vAppointmentRequest.Notes != null) vMessageHTML = vMessageHTML + CommonConstants.Notes + ' ' + HttpUtility.HtmlEncode(vAppointmentRequest.Notes) + CommonConstants.newlineHTML;
                 if (vAppointmentRequest.SysRef != null) vMessageHTML = vMessageHTML + CommonConstants.SysRef + ' ' + HttpUtility.HtmlEncode(vAppointmentRequest.SysRef) + CommonConstants.newlineHTML;
 

@@ -57,14 +57,11 @@ namespace ErpWeb.Services.Models
             {
                 var teamMemberCount = await new CourierTeamMembers()
                 {
-                    CourierTeamFilter = new CourierTeam()
-                    {
-                        Id = cc.Id
-                    }
+                    CourierTeamFK = cc.EntryID
                 }.AllTotalRecords();
 
                 if (teamMemberCount > 0)
-                    throw new MyApplicationException(ErpWeb.Services.MyCode.Utils.MessagesResource.IntegretyExist);
+                    throw new ErpException(ErpWeb.Services.Resources.MessagesResource.IntegretyExist);
             }
         }
 
@@ -122,7 +119,7 @@ namespace ErpWeb.Services.Models
             {
                 BulkId bulkId = new BulkId()
                 {
-                    Id = cc.Id
+                    Id = cc.EntryID
                 };
                 await bulkId.FromReferer();
             }

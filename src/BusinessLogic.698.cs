@@ -205,9 +205,9 @@ namespace ErpWeb.Services.Models
                 if (action == CrudAction.Create) emailInfo += $"<tr><th>Created By</th><td>{position.CreatedBy.ToString()}</td></tr>";
                 if (action == CrudAction.Edit) emailInfo += $"<tr><th>Updated By</th><td>{position.UpdatedBy.ToString()}</td></tr>";
                 if (action == CrudAction.Delete) emailInfo += $"<tr><th>Deleted By</th><td>{position.UpdatedBy.ToString()}</td></tr>";
-                emailInfo += $"<tr><th>Title</th><td>{HttpUtility.HtmlEncode(position.Name)}</td></tr>";
-                emailInfo += $"<tr><th>Short Message</th><td>{HttpUtility.HtmlEncode(position.ShortDescription)}</td></tr>";
-                emailInfo += $"<tr><th>Full Message</th><td>{HttpUtility.HtmlEncode(position.LongDescription)}</td></tr>";
+                emailInfo += $"<tr><th>Title</th><td>{HttpUtility.HtmlEncode(position.Title)}</td></tr>";
+                emailInfo += $"<tr><th>Short Message</th><td>{HttpUtility.HtmlEncode(position.Summary)}</td></tr>";
+                emailInfo += $"<tr><th>Full Message</th><td>{HttpUtility.HtmlEncode(position.Body)}</td></tr>";
 
                 // As with missing vehicle reports, the first query only tests whether any
                 // attachments exist.

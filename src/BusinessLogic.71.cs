@@ -22,9 +22,9 @@ namespace ErpWeb.Services.Models
 
             // The Id goes with the Description so the record being edited does not match its own
             // stored row; without it, saving an unchanged attachment type would always fail as a
-            // duplicate. The last argument names the table to search, so it must match the table
+            // duplicate. The third argument names the table to search, so it must match the table
             // this type is stored in.
-            if(await GeneralMethods.DoesDescriptionExist(cc.Description, cc.Id, "MissingItemReportAttachmentTypes"))
+            if(await GeneralMethods.DoesDescriptionExist(cc.MissingItemReportAttachmentTypeName, cc.EntryID, cc._TableName, nameof(cc.MissingItemReportAttachmentTypeName)))
             {
                 // Throwing here is the only way this hook blocks a save; the message goes to the
                 // user, so keep it readable. The action value is not consulted, so the check runs
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
             // Passing Id lets an edit keep its own Description; only another row with the same
             // text counts as a duplicate.
-            if(await GeneralMethods.DoesDescriptionExist(cc.Description, cc.Id, "MissingItemTypes"))
+            if(await GeneralMethods.DoesDescriptionExist(cc.MissingItemTypeName, cc.EntryID, cc._TableName, nameof(cc.MissingItemTypeName)))
             {
                 throw new Exception("There is other item with the same 'Description'. 'Description' must be unique.");
 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(MissingPersonReportAttachmentType cc, CrudAction action)
         {
 
-            if(await GeneralMethods.DoesDescriptionExist(cc.Description, cc.Id, "MissingPersonReportAttachmentTypes"))
+            if(await GeneralMethods.DoesDescriptionExist(cc.MissingPersonReportAttachmentTypeName, cc.EntryID, cc._TableName, nameof(cc.MissingPersonReportAttachmentTypeName)))
             {
                 throw new Exception("There is other item with the same 'Description'. 'Description' must be unique.");
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(MissingVehicleReportAttachmentType cc, CrudAction action)
         {
 
-            if(await GeneralMethods.DoesDescriptionExist(cc.Description, cc.Id, "MissingVehicleReportAttachmentTypes"))
+            if(await GeneralMethods.DoesDescriptionExist(cc.MissingVehicleReportAttachmentTypeName, cc.EntryID, cc._TableName, nameof(cc.MissingVehicleReportAttachmentTypeName)))
             {
                 throw new Exception("There is other item with the same 'Description'. 'Description' must be unique.");
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(NewsAttachmentType cc, CrudAction action)
         {
 
-            if(await GeneralMethods.DoesDescriptionExist(cc.Description, cc.Id, "NewsAttachmentTypes"))
+            if(await GeneralMethods.DoesDescriptionExist(cc.NewsAttachmentTypeName, cc.EntryID, cc._TableName, nameof(cc.NewsAttachmentTypeName)))
             {
                 throw new Exception("There is other item with the same 'Description'. 'Description' must be unique.");
 
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(NfcCardAttachmentType cc, CrudAction action)
         {
 
-            if(await GeneralMethods.DoesDescriptionExist(cc.Description, cc.Id, "NfcCardAttachmentTypes"))
+            if(await GeneralMethods.DoesDescriptionExist(cc.NfcCardAttachmentTypeName, cc.EntryID, cc._TableName, nameof(cc.NfcCardAttachmentTypeName)))
             {
                 throw new Exception("There is other item with the same 'Description'. 'Description' must be unique.");
 
@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(NoncorporateAttachmentType cc, CrudAction action)
         {
 
-            if(await GeneralMethods.DoesDescriptionExist(cc.Description, cc.Id, "NoncorporateAttachmentTypes"))
+            if(await GeneralMethods.DoesDescriptionExist(cc.NoncorporateAttachmentTypeName, cc.EntryID, cc._TableName, nameof(cc.NoncorporateAttachmentTypeName)))
             {
                 throw new Exception("There is other item with the same 'Description'. 'Description' must be unique.");
 

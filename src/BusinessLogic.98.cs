@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                 msg = msg + "                        " + "Amount" + "";
                 msg = msg + "                    </th>";
                 msg = msg + "                    <td>";
-                msg = msg + "                        " + _WsPmtGateWayRequest.Amount.ToString(defaultCurrencyFormat) + "";
+                msg = msg + "                        " + _WsPmtGateWayRequest.Amount.ToString(Constants.DecimalFormat) + "";
                 msg = msg + "                    </td>";
                 msg = msg + "                </tr>";
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "IceCheckFK" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsPmtGateWayRequest.IceCheckFK.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsPmtGateWayRequest.IceCheckFK.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "ObjectsFK" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsPmtGateWayRequest.ObjectsFK.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsPmtGateWayRequest.ObjectsFK.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "Eid" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsPmtGateWayRequest.Eid.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsPmtGateWayRequest.Eid.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -362,7 +362,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "DrLedgerBal" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsBankAccountBalance.DrLedgerBal.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsBankAccountBalance.DrLedgerBal.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "CrLedgerBal" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsBankAccountBalance.CrLedgerBal.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsBankAccountBalance.CrLedgerBal.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -386,7 +386,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "DrAvailBal" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsBankAccountBalance.DrAvailBal.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsBankAccountBalance.DrAvailBal.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "CrAvailBal" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsBankAccountBalance.CrAvailBal.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsBankAccountBalance.CrAvailBal.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -573,7 +573,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "StartDate" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsBankAccountStmt.StartDate.Value.ToString(ddMMMyyyy_hyphen) + "";
+                    msg = msg + "                        " + _WsBankAccountStmt.StartDate.Value.ToString(Constants.DateFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -585,7 +585,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "EndDate" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsBankAccountStmt.EndDate.Value.ToString(ddMMMyyyy_hyphen) + "";
+                    msg = msg + "                        " + _WsBankAccountStmt.EndDate.Value.ToString(Constants.DateFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -663,7 +663,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "CustomerMandateFK" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsBankAccountStmt.CustomerMandateFK.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsBankAccountStmt.CustomerMandateFK.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -675,7 +675,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "IppFundingAccountFK" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsBankAccountStmt.IppFundingAccountFK.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsBankAccountStmt.IppFundingAccountFK.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -811,7 +811,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "Amount" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsBankAccountStmtTrans.Amount.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsBankAccountStmtTrans.Amount.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -883,7 +883,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "Rate" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsBankAccountStmtTrans.Rate.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsBankAccountStmtTrans.Rate.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -907,7 +907,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "LocAmount" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + _WsBankAccountStmtTrans.LocAmount.Value.ToString(defaultCurrencyFormat) + "";
+                    msg = msg + "                        " + _WsBankAccountStmtTrans.LocAmount.Value.ToString(Constants.DecimalFormat) + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BoreHoleUsage>> BoreHoleUsage()
         {
-            System.Data.SqlClient.SqlDataReader oRd = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BoreHoleUsage.ALL(filter: "", page: 1, pagesize: 25));
+            System.Data.SqlClient.SqlDataReader oRd = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BoreHoleUsage.ALL("", 1, 25));
 
             return DTO.BoreHoleUsage(oRd);
         }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BoreHoleUsage>> Create(BoreHoleUsage oBoreHoleUsage)
         {
-            await BusinessLogic.ValidateBeforePost(oBoreHoleUsage: oBoreHoleUsage, oCrudAction: MyCode.Utils.CrudAction.Create);
+            await BusinessLogic.ValidateBeforePost(oBoreHoleUsage, MyCode.Utils.CrudAction.Create);
 
             string sColumns = "";
             string sColumns_Pure = "";
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             sColumns += global::A.OTWB.B(1492493);
             sValue_Nullified = sValue_Nullified + global::A.OTWB.B(1492516) + sValue;
 
-            System.Data.SqlClient.SqlDataReader oRd = await MyCode.Utils.I(sMyTableName: global::A.OTWB.B(1570502), sHeader: sColumns.Substring(2), sValue: sValue_Pure.Substring(2), sValueReturn: sValue_Nullified.Substring(2), sWhere: sColumns_Pure.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            System.Data.SqlClient.SqlDataReader oRd = await MyCode.Utils.I(global::A.OTWB.B(1570502), sColumns.Substring(2), sValue_Pure.Substring(2), sValue_Nullified.Substring(2), sColumns_Pure.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.BoreHoleUsage(oRd);
         }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BoreHoleUsage>> Edit(BoreHoleUsage oBoreHoleUsage)
         {
-            await BusinessLogic.ValidateBeforePost(oBoreHoleUsage: oBoreHoleUsage, oCrudAction: MyCode.Utils.CrudAction.Edit);
+            await BusinessLogic.ValidateBeforePost(oBoreHoleUsage, MyCode.Utils.CrudAction.Edit);
 
             string sSet = "";
             string sWhere = "";
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
             if (sSet == "") return null;
 
-            System.Data.SqlClient.SqlDataReader oRd = await MyCode.Utils.K(sTableName: global::A.OTWB.B(1570502), sSet: sSet.Substring(2), sWhere: sWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            System.Data.SqlClient.SqlDataReader oRd = await MyCode.Utils.K(global::A.OTWB.B(1570502), sSet.Substring(2), sWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.BoreHoleUsage(oRd);
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<int> Delete(BoreHoleUsage oBoreHoleUsage)
         {
-            await BusinessLogic.ValidateBeforePost(oBoreHoleUsage: oBoreHoleUsage, oCrudAction: MyCode.Utils.CrudAction.Delete);
+            await BusinessLogic.ValidateBeforePost(oBoreHoleUsage, MyCode.Utils.CrudAction.Delete);
 
             string sWhere = "";
             string sID = "";
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(sID)) sID = global::A.OTWB.B(1525);
             sWhere = sWhere + global::A.OTWB.B(1492638) + sID;
 
-            return await MyCode.Utils.M(sTableName: global::A.OTWB.B(1570502), sWhere: sWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await MyCode.Utils.M(global::A.OTWB.B(1570502), sWhere.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
 
         //		BY ENTRYID

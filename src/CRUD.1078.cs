@@ -5,29 +5,29 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models {
     public partial class CRUD {
         public static async Task<List<WsRechargeAPI>> GET_ALL_WsRechargeAPI(int currencyId) {
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.GetDataReaderFromSP(SpName: MyCode.Consts.stpRecBalance + currencyId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.V(MyCode.Consts.stpRecBalance + currencyId.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsRechargeAPI(sqlDataReader);
         }
 
         public static async Task<List<WsRechargeAPI>> GET_WsRechargeAPI_BySearch(string search) {
             if (search.ToLower() != MyCode.Consts.strNull && search.Length > 250) throw new Exception(MyCode.Consts.mLengthLimitExceeded);
 
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.GetDataReaderFromSP(SpName: MyCode.Consts.stpRecBalanceSearch + MyCode.Utils.SingleQuotesExceptNull(search));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.V(MyCode.Consts.stpRecBalanceSearch + MyCode.Utils.SingleQuotesExceptNull(search));
             return DTO.WsRechargeAPI(sqlDataReader);
         }
 
         public static async Task<List<WsRechargeAPI>> GET_WsRechargeAPI_ByPageNumber(int pageNumber, int rowsOfPage, string sortDir = MyCode.Consts.strASC) {
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.GetDataReaderFromSP(Models.WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.V(Models.WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage));
             return DTO.WsRechargeAPI(sqlDataReader);
         }
 
         public static async Task<List<WsRechargeAPI>> GET_WsRechargeAPI_ByPageNumber(int pageNumber, int rowsOfPage, int entryId, string filterKey, string sortDir = MyCode.Consts.strASC) {
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.GetDataReaderFromSP(Models.WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage) + MyCode.Consts.filterKeyName + filterKey + MyCode.Consts.filterKeyValue + entryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.V(Models.WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage) + MyCode.Consts.filterKeyName + filterKey + MyCode.Consts.filterKeyValue + entryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsRechargeAPI(sqlDataReader);
         }
 
         public static async Task<List<WsRechargeAPI>> GET_WsRechargeAPI_ByPageName(int pageNumber, int rowsOfPage, string sortDir = MyCode.Consts.strASC, string sortBy = MyCode.Consts.strEmpty) {
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.GetDataReaderFromSP(Models.WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage) + sortBy);
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.V(Models.WsRechargeAPI.ALL(sortDir, pageNumber, rowsOfPage) + sortBy);
             return DTO.WsRechargeAPI(sqlDataReader);
         }
 
@@ -91,11 +91,11 @@ namespace ErpWeb.Services.Models {
             WhereStr += MyCode.Consts.setIsDeleted + WsRechargeAPI_FK;
 
 
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.InsertIntoTable(MyCode.Consts.tblWsRechargeRequest
-                                             , colNamesValuesForInsert: ColStr.Substring(2, (ColStr.Length - 2))
-                                                                          , colNames: Values.Substring(2)
-                                                                                    , colValues: WhereStr.Substring(2)
-                                                                                              , whereClause: Values1.Substring(5).Replace(MyCode.Consts.fldIsDeleted, MyCode.Consts.fldEntryID));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.I(MyCode.Consts.tblWsRechargeRequest
+                                             , ColStr.Substring(2, (ColStr.Length - 2))
+                                                                          , Values.Substring(2)
+                                                                                    , WhereStr.Substring(2)
+                                                                                              , Values1.Substring(5).Replace(MyCode.Consts.fldIsDeleted, MyCode.Consts.fldEntryID));
 
             return DTO.WsRechargeRequest(sqlDataReader);
         }
@@ -148,8 +148,8 @@ namespace ErpWeb.Services.Models {
                 return null;
 
 
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.UpdateTable(MyCode.Consts.tblWsRechargeRequest
-                                             , set: set.Substring(2), colNames: where.Substring(5).Replace(MyCode.Consts.fldIsDeleted, MyCode.Consts.fldEntryID));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await MyCode.Utils.K(MyCode.Consts.tblWsRechargeRequest
+                                             , set.Substring(2), where.Substring(5).Replace(MyCode.Consts.fldIsDeleted, MyCode.Consts.fldEntryID));
 
             return DTO.WsRechargeRequest(sqlDataReader);
         }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models {
             if (string.IsNullOrEmpty(entryId)) entryId = MyCode.Consts.strNull;
             set += MyCode.Consts.condEntryID + entryId;
 
-            int rowAffected = await MyCode.Utils.UpdateTable(MyCode.Consts.tblWsRechargeRequest, set: set.Substring(5).Replace(MyCode.Consts.fldIsDeleted, MyCode.Consts.fldEntryID));
+            int rowAffected = await MyCode.Utils.M(MyCode.Consts.tblWsRechargeRequest, set.Substring(5).Replace(MyCode.Consts.fldIsDeleted, MyCode.Consts.fldEntryID));
             return rowAffected;
         }
     }

@@ -11,13 +11,13 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<WsUbaAccountStmtTrans>> WsUbaAccountStmtTrans(int EntryID)
         {
-            var dr = await GetReader("" + EntryID.ToString(CultureInfo.InvariantCulture));
+            var dr = await V("" + EntryID.ToString(CultureInfo.InvariantCulture));
             var data = DTO.WsUbaAccountStmtTrans(dr);
             return data;
         }
         public static async System.Threading.Tasks.Task<List<WsUbaAccountStmtTrans>> WsUbaAccountStmtTrans()
         {
-            SqlDataReader dr = await GetReader(ErpWeb.Services.Models.WsUbaAccountStmtTrans.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.WsUbaAccountStmtTrans.ALL("", 1, 25));
             List<WsUbaAccountStmtTrans> data = DTO.WsUbaAccountStmtTrans(dr);
             return data;
         }
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             if (BankUniqueID.ToLower() != "" && BankUniqueID.Length > 100) throw new Exception("");
             if (TransPartyBankAccountFK.ToLower() != "" && !int.TryParse(TransPartyBankAccountFK, out intValue)) throw new Exception("");
 
-            SqlDataReader dr = await GetReader("" + WsUbaAccountStmtFK + "" + SingleQuotesExceptNull(RefNumber) + "" + DatePosted + "" + DrAmount + "" + CrAmount + "" + SingleQuotesExceptNull(TransactionType) + "" + DrBalanceAfterTransaction + "" + CrBalanceAfterTransaction + "" + SingleQuotesExceptNull(BankUniqueID) + "" + TransPartyBankAccountFK + "");
+            SqlDataReader dr = await V("" + WsUbaAccountStmtFK + "" + SingleQuotesExceptNull(RefNumber) + "" + DatePosted + "" + DrAmount + "" + CrAmount + "" + SingleQuotesExceptNull(TransactionType) + "" + DrBalanceAfterTransaction + "" + CrBalanceAfterTransaction + "" + SingleQuotesExceptNull(BankUniqueID) + "" + TransPartyBankAccountFK + "");
             List<WsUbaAccountStmtTrans> data = DTO.WsUbaAccountStmtTrans(dr);
             return data;
         }

@@ -39,8 +39,8 @@ namespace ErpWeb.Services.Models
             Vals = ""; Fields = ""; WhereClause = ""; ChangeLog = ""; s = "";
             s = MyCode.Utils.valNull(Item.MaintenanceAttachmentTypeName);
             WhereClause += " and [MaintenanceAttachmentTypeName]=" + s; Vals += ", " + s; ChangeLog += ", [MaintenanceAttachmentTypeName]=" + s; Fields += ", [MaintenanceAttachmentTypeName]";
-            s = MyCode.Utils.valNull(Item.IsRequired.ToString(CultureInfo.InvariantCulture), isNumber: true); Vals += ", " + s; ChangeLog += ", [IsRequired]=" + s; Fields += ", [IsRequired]";
-            s = MyCode.Utils.valNull(Item.CreatedBy.ToString(), isNumber: true); Vals += ", " + s; ChangeLog += ", [CreatedBy]=" + s; Fields += ", [CreatedBy]";
+            s = MyCode.Utils.valNull(Item.IsRequired.ToString(CultureInfo.InvariantCulture), isNumeric: true); Vals += ", " + s; ChangeLog += ", [IsRequired]=" + s; Fields += ", [IsRequired]";
+            s = MyCode.Utils.valNull(Item.CreatedBy.ToString(), isNumeric: true); Vals += ", " + s; ChangeLog += ", [CreatedBy]=" + s; Fields += ", [CreatedBy]";
             s = MyCode.Utils.valNull(MyCode.Utils.ToDateString(Item.CreatedOn)); Vals += ", " + s; ChangeLog += ", [CreatedOn]=" + s; Fields += ", [CreatedOn]";
             s = "NULL"; Vals += ", " + s; ChangeLog += ", [UpdatedBy]=" + s; Fields += ", [UpdatedBy]";
             s = "NULL"; Vals += ", " + s; ChangeLog += ", [UpdatedOn]=" + s; Fields += ", [UpdatedOn]";
@@ -54,17 +54,17 @@ namespace ErpWeb.Services.Models
             string Vals, ChangeLog, s, sNew;
             Vals = ""; ChangeLog = ""; s = "";
             var ItemOld = await GetForUpdate(Item);
-            sNew = MyCode.Utils.valNull(Item.EntryID.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            sNew = MyCode.Utils.valNull(Item.EntryID.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             ChangeLog += " and [EntryID]=" + sNew;
             sNew = MyCode.Utils.valNull(Item.MaintenanceAttachmentTypeName); s = MyCode.Utils.valNull(ItemOld.MaintenanceAttachmentTypeName);
             if (sNew != s) Vals += ", [MaintenanceAttachmentTypeName]=" + sNew;
-            sNew = MyCode.Utils.valNull(Item.IsRequired.ToString(CultureInfo.InvariantCulture), isNumber: true); s = MyCode.Utils.valNull(ItemOld.IsRequired.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            sNew = MyCode.Utils.valNull(Item.IsRequired.ToString(CultureInfo.InvariantCulture), isNumeric: true); s = MyCode.Utils.valNull(ItemOld.IsRequired.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (sNew != s) Vals += ", [IsRequired]=" + sNew;
-            sNew = MyCode.Utils.valNull(Item.UpdatedBy.ToString(), isNumber: true); s = MyCode.Utils.valNull(ItemOld.UpdatedBy.ToString(), isNumber: true);
+            sNew = MyCode.Utils.valNull(Item.UpdatedBy.ToString(), isNumeric: true); s = MyCode.Utils.valNull(ItemOld.UpdatedBy.ToString(), isNumeric: true);
             if (sNew != s) Vals += ", [UpdatedBy]=" + sNew;
             sNew = MyCode.Utils.valNull(MyCode.Utils.ToDateString(Item.UpdatedOn)); s = MyCode.Utils.valNull(MyCode.Utils.ToDateString(ItemOld.UpdatedOn));
             if (sNew != s) Vals += ", [UpdatedOn]=" + sNew;
-            sNew = MyCode.Utils.valNull(Item.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumber: true); s = MyCode.Utils.valNull(ItemOld.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            sNew = MyCode.Utils.valNull(Item.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true); s = MyCode.Utils.valNull(ItemOld.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (sNew != s) Vals += ", [IsDeleted]=" + sNew;
             if (Vals == "") { return null; }
             SqlDataReader SqlDataReader = await MyCode.Utils.K("[dbo].[Services_MaintenanceAttachmentType]", Vals.Substring(2), ChangeLog.Substring(5).Replace("'", "''"));

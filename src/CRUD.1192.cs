@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader dr = await Utils.GetExecAsync("viw_Customer", sql.Substring(2), where.Substring(5).Replace("viw_Customer", "viw_Customer"));
+                SqlDataReader dr = await Utils.K("viw_Customer", sql.Substring(2), where.Substring(5).Replace("viw_Customer", "viw_Customer"));
                 return DTO.MdaCustomer(dr);
             }
         }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(vals)) { vals = "NULL"; }
             sql = sql + " AND EntryID = " + vals;
 
-            return await Utils.UpdateIntAsync("viw_Customer", sql.Substring(5).Replace("viw_Customer","viw_Customer"));
+            return await Utils.M("viw_Customer", sql.Substring(5).Replace("viw_Customer","viw_Customer"));
         }
 
         public static async Task<List<MdaCustomer>> MdaCustomer()

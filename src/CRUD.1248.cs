@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NqrIssuedAttachment>> L(int CompanyID)
         {
-            var R = await Utils.MakeSQLQuery(A.OTWB.B(2346741) + CompanyID.ToString(CultureInfo.InvariantCulture));
+            var R = await Utils.V(A.OTWB.B(2346741) + CompanyID.ToString(CultureInfo.InvariantCulture));
             return DTO.NqrIssuedAttachment(R);
         }
 
@@ -24,14 +24,14 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(A.OTWB.B(1510688));
             }
-            var R = await Utils.MakeSQLQuery(A.OTWB.B(2346949) + BankBranchCode + A.OTWB.B(1510186) + Utils.SingleQuotesExceptNull(CurrencyCode));
+            var R = await Utils.V(A.OTWB.B(2346949) + BankBranchCode + A.OTWB.B(1510186) + Utils.SingleQuotesExceptNull(CurrencyCode));
             return DTO.NqrIssuedAttachment(R);
         }
 
         private static async Task<List<NqrIssuedAttachment>> LBAL(string categorization, int itemID,
             int nqrIssuedAttachmentTypID)
         {
-            var R = await Utils.MakeSQLQuery(
+            var R = await Utils.V(
                 Models.NqrIssuedAttachment.ALL(categorization, itemID, nqrIssuedAttachmentTypID));
             return DTO.NqrIssuedAttachment(R);
         }
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<NqrIssuedAttachment>> NqrIssuedAttachment(string categorization, string fieldName,
             int fieldValue, int itemID, int nqrIssuedAttachmentTypID)
         {
-            var R = await Utils.MakeSQLQuery(Models.NqrIssuedAttachment.ALL(categorization, itemID,
+            var R = await Utils.V(Models.NqrIssuedAttachment.ALL(categorization, itemID,
                                                  nqrIssuedAttachmentTypID) + A.OTWB.B(1493668) +
                                              fieldName +
                                              A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<NqrIssuedAttachment>> NqrIssuedAttachment(string categorization, int itemID,
             int nqrIssuedAttachmentTypID, string whereClausePredicateFilter)
         {
-            var R = await Utils.MakeSQLQuery(Models.NqrIssuedAttachment.ALL(categorization, itemID,
+            var R = await Utils.V(Models.NqrIssuedAttachment.ALL(categorization, itemID,
                                                  nqrIssuedAttachmentTypID) +
                                              whereClausePredicateFilter);
             return DTO.NqrIssuedAttachment(R);
@@ -91,13 +91,20 @@ namespace ErpWeb.Services.Models
             v += A.OTWB.B(2226) + val;
             cf += A.OTWB.B(1492493);
             cfv += A.OTWB.B(1492516) + val;
-            var R = await Utils.MakeSQLInsert(
+            var R = await Utils.I(
                 A.OTWB.B(2347278),
                 cf.Substring(2),
                 v.Substring(2),
                 cfv.Substring(2),
                 idc.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
             return DTO.NqrIssuedAttachmentType(R);
+        }
+
+        // The record as stored now
+        private static async System.Threading.Tasks.Task<NqrIssuedAttachmentType> GetNqrIssuedAttachmentType(NqrIssuedAttachmentType item)
+        {
+            System.Collections.Generic.List<NqrIssuedAttachmentType> rows = DTO.NqrIssuedAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbNqrIssuedAttachmentType] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
         }
 
         public static async Task<List<NqrIssuedAttachmentType>> MU(
@@ -137,7 +144,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var R = await Utils.MakeSQLUpdate(
+            var R = await Utils.K(
                 A.OTWB.B(2347278),
                 cfv.Substring(2),
                 idc.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
@@ -158,7 +165,7 @@ namespace ErpWeb.Services.Models
                 idc = A.OTWB.B(1525);
             }
             cfv += A.OTWB.B(1492638) + idc;
-            int r = await Utils.MakeSQLDelete(
+            int r = await Utils.M(
                 A.OTWB.B(2347278),
                 cfv.Substring(5).Replace(A.OTWB.B(1492606), A.OTWB.B(1492621)));
             return r;

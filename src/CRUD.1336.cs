@@ -204,4 +204,22 @@ namespace ErpWeb.Services.Models
                 Fields.Substring(5).Replace("“", "\""));
         }
     }
+
+    public partial class CRUD
+    {
+        /// <summary>
+        /// The stored ProbateLiabilitiesDistribution that item changes: it must still be there once, and unchanged since item was read
+        /// (the row-version check of the other CRUD checks).
+        /// </summary>
+        private static async System.Threading.Tasks.Task<ProbateLiabilitiesDistribution> GetAsync(ProbateLiabilitiesDistribution item)
+        {
+            System.Collections.Generic.List<ProbateLiabilitiesDistribution> rows = await CRUD.ProbateLiabilitiesDistribution(item.EntryID);
+            if (rows == null || rows.Count != 1)
+                throw new System.Exception(global::A.OTWB.B(1492669));
+            ProbateLiabilitiesDistribution row = rows[0];
+            if (row.SysRowVersion != item.SysRowVersion)
+                throw new System.Exception(global::A.OTWB.B(1492740));
+            return row;
+        }
+    }
 }

@@ -20,14 +20,14 @@ namespace ErpWeb.Services.Models
         /// Get the first page of records
         /// </summary>
         /// <returns>A List of MetaData</returns>
-        public static async Task<List<BankTransactionBeneficiaries>> BankTransactionBeneficiaries() => DTO.BankTransactionBeneficiaries(await GetReader(ErpWeb.Services.Models.BankTransactionBeneficiaries.ALL("", 1, 25)));
+        public static async Task<List<BankTransactionBeneficiaries>> BankTransactionBeneficiaries() => DTO.BankTransactionBeneficiaries(await V(ErpWeb.Services.Models.BankTransactionBeneficiaries.ALL("", 1, 25)));
 
         /// <summary>
         /// Get a record using EntryID
         /// </summary>
         /// <param name="EntryID">A number representing a unique row</param>
         /// <returns>A List of MetaData</returns>
-        public static async Task<List<BankTransactionBeneficiaries>> BankTransactionBeneficiaries(int EntryID) => DTO.BankTransactionBeneficiaries(await GetReader("EXEC BankTransactionBeneficiaries_Select @EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+        public static async Task<List<BankTransactionBeneficiaries>> BankTransactionBeneficiaries(int EntryID) => DTO.BankTransactionBeneficiaries(await V("EXEC BankTransactionBeneficiaries_Select @EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
 
         /// <summary>
         /// Get a record using PageIndex and PageSize and FilterText
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         /// <param name="PageNo">A number representing the page number in the pagination</param>
         /// <param name="PageSize">A number representing the page size in a pagination</param>
         /// <returns>A List of MetaData</returns>
-        public static async Task<List<BankTransactionBeneficiaries>> BankTransactionBeneficiaries(string FilterText, int PageNo, int PageSize) => DTO.BankTransactionBeneficiaries(await GetReader(ErpWeb.Services.Models.BankTransactionBeneficiaries.ALL(FilterText, PageNo, PageSize)));
+        public static async Task<List<BankTransactionBeneficiaries>> BankTransactionBeneficiaries(string FilterText, int PageNo, int PageSize) => DTO.BankTransactionBeneficiaries(await V(ErpWeb.Services.Models.BankTransactionBeneficiaries.ALL(FilterText, PageNo, PageSize)));
 
         /// <summary>
         /// Get a record using PageIndex and PageSize and orderby(FilterField) and FilterText
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         /// <param name="PageNo">A number representing the page number in the pagination</param>
         /// <param name="PageSize">A number representing the page size in a pagination</param>
         /// <returns>A List of MetaData</returns>
-        public static async Task<List<BankTransactionBeneficiaries>> BankTransactionBeneficiaries(string FilterText, string FilterField, int SortDirection, int PageNo, int PageSize) => DTO.BankTransactionBeneficiaries(await GetReader(ErpWeb.Services.Models.BankTransactionBeneficiaries.ALL(FilterText, PageNo, PageSize) + ", '" + (FilterField ?? "").Replace("'", "''") + "', " + SortDirection.ToString(CultureInfo.InvariantCulture)));
+        public static async Task<List<BankTransactionBeneficiaries>> BankTransactionBeneficiaries(string FilterText, string FilterField, int SortDirection, int PageNo, int PageSize) => DTO.BankTransactionBeneficiaries(await V(ErpWeb.Services.Models.BankTransactionBeneficiaries.ALL(FilterText, PageNo, PageSize) + ", '" + (FilterField ?? "").Replace("'", "''") + "', " + SortDirection.ToString(CultureInfo.InvariantCulture)));
 
         /// <summary>
         /// Get records using RevenueFK and FromDate
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (FromDate.ToLower() != "null")
                 if (!int.TryParse(FromDate, out _))
                     throw new Exception("Service FromDate must be a number or Null");
-            return DTO.BankTransactionBeneficiaries(await GetReader("EXEC BankTransactionBeneficiaries_SelectBy @RevenueFK = " + RevenueFK + ", @FromDate = " + FromDate));
+            return DTO.BankTransactionBeneficiaries(await V("EXEC BankTransactionBeneficiaries_SelectBy @RevenueFK = " + RevenueFK + ", @FromDate = " + FromDate));
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             Fld = valNull(X.UpdatedBy.ToString(), true); Old = valNull(Old0.UpdatedBy.ToString(), true); if (Fld != Old) LogMsg += "; " + nameof(X.UpdatedBy) + ": " + Fld;
             Fld = valNull(ToDateString(X.UpdatedOn)); Old = valNull(ToDateString(Old0.UpdatedOn)); if (Fld != Old) LogMsg += "; " + nameof(X.UpdatedOn) + ": " + Fld;
             Fld = valNull(X.IsDeleted.ToString(CultureInfo.InvariantCulture), true); Old = valNull(Old0.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (Fld != Old) LogMsg += "; " + nameof(X.IsDeleted) + ": " + Fld;
-            return LogMsg == "" ? null : DTO.BankTransactionBeneficiaries(await ExecSql("BankTransactionBeneficiaries_Update", LogMsg.Substring(2), EditedFrom.Substring(5).Replace(", SessionID: null, SessionID: null", ", SessionID: null")));
+            return LogMsg == "" ? null : DTO.BankTransactionBeneficiaries(await K("BankTransactionBeneficiaries_Update", LogMsg.Substring(2), EditedFrom.Substring(5).Replace(", SessionID: null, SessionID: null", ", SessionID: null")));
 
         }
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             await CheckBankTransactionBeneficiaries(X);
             Fld = X.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(Fld)) Fld = "null"; EditedFrom += ", " + nameof(X.EntryID) + ": " + Fld;
 
-            return await ExecSqlInt("BankTransactionBeneficiaries_Delete", EditedFrom.Substring(5).Replace(", SessionID: null, SessionID: null", ", SessionID: null"));
+            return await M("BankTransactionBeneficiaries_Delete", EditedFrom.Substring(5).Replace(", SessionID: null, SessionID: null", ", SessionID: null"));
         }
 
         /// <summary>

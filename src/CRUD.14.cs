@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
             List<TopupGloChannel> objList;
 
-            reader = await Utils.GatewayAsync("SELECT " + ErpWeb.Services.Models.TopupGloClient.FieldList + " FROM " + ErpWeb.Services.Models.TopupGloClient.TableName + " WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            reader = await Utils.V("SELECT " + ErpWeb.Services.Models.TopupGloClient.FieldList + " FROM " + ErpWeb.Services.Models.TopupGloClient.TableName + " WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
 
             objList = DTO.TopupGloChannel(reader);
             return objList;
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid query.");
             }
-            reader = await Utils.GatewayAsync("SELECT " + ErpWeb.Services.Models.TopupGloClient.FieldList + " FROM " + ErpWeb.Services.Models.TopupGloClient.TableName + " WHERE " + Utils.SingleQuotesExceptNull(Where));
+            reader = await Utils.V("SELECT " + ErpWeb.Services.Models.TopupGloClient.FieldList + " FROM " + ErpWeb.Services.Models.TopupGloClient.TableName + " WHERE " + Utils.SingleQuotesExceptNull(Where));
 
             objList = DTO.TopupGloChannel(reader);
             return objList;
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
             List<TopupGloChannel> objList;
 
-            reader = await Utils.GatewayAsync(Models.TopupGloChannel.ALL(Fields, count, skip));
+            reader = await Utils.V(Models.TopupGloChannel.ALL(Fields, count, skip));
 
             objList = DTO.TopupGloChannel(reader);
             return objList;
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
             List<TopupGloChannel> objList;
 
-            reader = await Utils.GatewayAsync(Models.TopupGloChannel.ALL(Fields, count, skip) + " WHERE " + Where + " ORDER BY EntryId" + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
+            reader = await Utils.V(Models.TopupGloChannel.ALL(Fields, count, skip) + " WHERE " + Where + " ORDER BY EntryId" + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
 
             objList = DTO.TopupGloChannel(reader);
             return objList;
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
             List<TopupGloChannel> objList;
 
-            reader = await Utils.GatewayAsync(Models.TopupGloChannel.ALL(Fields, count, skip) + Extra);
+            reader = await Utils.V(Models.TopupGloChannel.ALL(Fields, count, skip) + Extra);
 
             objList = DTO.TopupGloChannel(reader);
             return objList;
@@ -137,6 +137,13 @@ namespace ErpWeb.Services.Models
         }
 
         //************ Update command methods ************
+        // The record as stored now
+        private static async System.Threading.Tasks.Task<TopupGloClient> RetrieveOne(TopupGloClient item)
+        {
+            System.Collections.Generic.List<TopupGloClient> rows = DTO.TopupGloClient(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbTopupGloClient] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
         public async static Task<List<TopupGloClient>> Update(TopupGloClient myRec)
         {
             string FieldNames, CheckList, newValues;
@@ -201,7 +208,7 @@ namespace ErpWeb.Services.Models
             values = myRec.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(values)) values = "NULL";
             CheckList += " AND EntryID=" + values;
-            retval = await Utils.ExecuteAsync(Models.TopupGloClient.TableName, CheckList.Substring(5).Replace(" = ", "="));
+            retval = await Utils.M(Models.TopupGloClient.TableName, CheckList.Substring(5).Replace(" = ", "="));
             return retval;
         }
     }

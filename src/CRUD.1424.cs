@@ -34,14 +34,14 @@ namespace ErpWeb.Services.Models
                     throw new Exception("Invalid argument or value for PersonInNeedOfCareFK");
             }
 
-            var r = await ("WHERE EntryID = " + EntryID + " AND HealthInsurancePlanFK = " + HealthInsurancePlanFK + " AND PersonInNeedOfCareFK = " + PersonInNeedOfCareFK).GetSqlDataReaderAsync();
+            var r = await Utils.V("WHERE EntryID = " + EntryID + " AND HealthInsurancePlanFK = " + HealthInsurancePlanFK + " AND PersonInNeedOfCareFK = " + PersonInNeedOfCareFK);
             return DTO.HealthInsuranceSubscription(r);
         }
 
         public static async Task<List<HealthInsuranceSubscription>> HealthInsuranceSubscriptionByPlanAndCareAndYear(string HealthInsurancePlanFK, int PersonInNeedOfCareFK, int StartYear)
         {
             CheckIntOrNull(HealthInsurancePlanFK, "HealthInsurancePlanFK");
-            var r = await HealthInsuranceSubscription.ALL(HealthInsurancePlanFK, PersonInNeedOfCareFK, StartYear).GetSqlDataReaderAsync();
+            var r = await Utils.V(HealthInsuranceSubscription.ALL(HealthInsurancePlanFK, PersonInNeedOfCareFK, StartYear));
             return DTO.HealthInsuranceSubscription(r);
         }
 
@@ -49,14 +49,14 @@ namespace ErpWeb.Services.Models
         {
             CheckIntOrNull(HealthInsurancePlanFK, "HealthInsurancePlanFK");
             CheckIntOrNull(ExpiringInThisManyDays, "ExpiringInThisManyDays");
-            var r = await (HealthInsuranceSubscription.ALL(HealthInsurancePlanFK, PersonInNeedOfCareFK, StartYear) + " AND isnull(StopDate,isnull(EndDate,DATEADD(DAY," + ExpiringInThisManyDays + ",getdate()))) <= DATEADD(DAY," + DaysAhead.ToString(CultureInfo.InvariantCulture)).GetSqlDataReaderAsync();
+            var r = await Utils.V(HealthInsuranceSubscription.ALL(HealthInsurancePlanFK, PersonInNeedOfCareFK, StartYear) + " AND isnull(StopDate,isnull(EndDate,DATEADD(DAY," + ExpiringInThisManyDays + ",getdate()))) <= DATEADD(DAY," + DaysAhead.ToString(CultureInfo.InvariantCulture));
             return DTO.HealthInsuranceSubscription(r);
         }
 
         public static async Task<List<HealthInsuranceSubscription>> HealthInsuranceSubscriptionByPlanAndCareAndYear(string HealthInsurancePlanFK, int PersonInNeedOfCareFK, int StartYear, string Filter)
         {
             CheckIntOrNull(HealthInsurancePlanFK, "HealthInsurancePlanFK");
-            var r = await (HealthInsuranceSubscription.ALL(HealthInsurancePlanFK, PersonInNeedOfCareFK, StartYear) + Filter).GetSqlDataReaderAsync();
+            var r = await Utils.V(HealthInsuranceSubscription.ALL(HealthInsurancePlanFK, PersonInNeedOfCareFK, StartYear) + Filter);
             return DTO.HealthInsuranceSubscription(r);
         }
 

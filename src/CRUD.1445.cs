@@ -12,25 +12,25 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<Expertise>> Expertise(string sortBy, int pPage, int pPageSize, string pWhere = "")
         {
-            SqlDataReader rdr = await ExecReader(ErpWeb.Services.Models.Expertise.ALL(sortBy, pPage, pPageSize) + pWhere);
+            SqlDataReader rdr = await V(ErpWeb.Services.Models.Expertise.ALL(sortBy, pPage, pPageSize) + pWhere);
             List<Expertise> ls = DTO.Expertise(rdr);
             return ls;
         }
         public static async Task<List<ExpertiseArea>> ExpertiseArea()
         {
-            SqlDataReader rdr = await ExecReader(ErpWeb.Services.Models.ExpertiseArea.ALL("", 1, 25));
+            SqlDataReader rdr = await V(ErpWeb.Services.Models.ExpertiseArea.ALL("", 1, 25));
             List<ExpertiseArea> ls = DTO.ExpertiseArea(rdr);
             return ls;
         }
         public static async Task<List<ExpertiseArea>> ExpertiseArea(string sortBy, int pPage, int pPageSize)
         {
-            SqlDataReader rdr = await ExecReader(ErpWeb.Services.Models.ExpertiseArea.ALL(sortBy, pPage, pPageSize));
+            SqlDataReader rdr = await V(ErpWeb.Services.Models.ExpertiseArea.ALL(sortBy, pPage, pPageSize));
             List<ExpertiseArea> ls = DTO.ExpertiseArea(rdr);
             return ls;
         }
         public static async Task<List<ExpertiseArea>> ExpertiseArea(int EntryID = 0)
         {
-            SqlDataReader rdr = await ExecReader("exec pExpertiseArea_ByID " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await V("exec pExpertiseArea_ByID " + EntryID.ToString(CultureInfo.InvariantCulture));
             List<ExpertiseArea> ls = DTO.ExpertiseArea(rdr);
             return ls;
         }
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             if ((sReportGroup.ToLower() != "null") && (sReportGroup.Length > 150))
                 throw new Exception("Parameter too large. Raise support ticket.");
 
-            SqlDataReader rdr = await ExecReader("exec pExpertiseArea_ByReportGroup " + SingleQuotesExceptNull(sReportGroup));
+            SqlDataReader rdr = await V("exec pExpertiseArea_ByReportGroup " + SingleQuotesExceptNull(sReportGroup));
             List<ExpertiseArea> ls = DTO.ExpertiseArea(rdr);
             return ls;
         }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             sSetList += ",[IsDeleted] = " + s;
 
 
-            SqlDataReader rdr = await Insert("ExpertiseArea", sColList.Substring(2), sValList.Substring(2), sSetList.Substring(2), Debug.Substring(5).Replace("pr.", "@pr."));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.I("ExpertiseArea", sColList.Substring(2), sValList.Substring(2), sSetList.Substring(2), Debug.Substring(5).Replace("pr.", "@pr."));
             List<ExpertiseArea> ls = DTO.ExpertiseArea(rdr);
             return ls;
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if ((Debug == ""))
                 return null;
 
-            SqlDataReader rdr = await Update("ExpertiseArea", Debug.Substring(2), sValList.Substring(5).Replace("pr.", "@pr."));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.K("ExpertiseArea", Debug.Substring(2), sValList.Substring(5).Replace("pr.", "@pr."));
             List<ExpertiseArea> ls = DTO.ExpertiseArea(rdr);
             return ls;
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                 tmpPKID = "null";
             sValList += ",[EntryID] = " + tmpPKID;
 
-            return await Delete("ExpertiseArea", sValList.Substring(5).Replace("pr.", "@pr."));
+            return await ErpWeb.Services.MyCode.Utils.M("ExpertiseArea", sValList.Substring(5).Replace("pr.", "@pr."));
         }
         private static async Task<ExpertiseArea> ExpertiseArea(ExpertiseArea entry)
         {

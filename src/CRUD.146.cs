@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<ReversalRequestProcessingException>> ThisRecord(int EntryID)
         {
-            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(global::A.OTWB.B(1601075) + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(1601075) + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.ReversalRequestProcessingException(drw);
         }
@@ -26,28 +26,28 @@ namespace ErpWeb.Services.Models
             if (DateFR.ToLower() != "no" && !DateTime.TryParse(DateFR, out _))
                 throw new Exception(global::A.OTWB.B(1591160));
 
-            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(global::A.OTWB.B(1601231) + purpose + global::A.OTWB.B(1590279) + byemp + global::A.OTWB.B(1590402) + DateFR);
+            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.V(global::A.OTWB.B(1601231) + purpose + global::A.OTWB.B(1590279) + byemp + global::A.OTWB.B(1590402) + DateFR);
 
             return DTO.ReversalRequestProcessingException(drw);
         }
 
         public async static Task<List<ReversalRequestProcessingException>> ReversalRequestProcessingException(string UserName, int PageNo, int PageSize)
         {
-            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(Models.ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize));
+            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.V(Models.ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize));
 
             return DTO.ReversalRequestProcessingException(drw);
         }
 
         public async static Task<List<ReversalRequestProcessingException>> ThisEmp(string UserName, string Employee, int EmployeeID, int PageNo, int PageSize)
         {
-            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(Models.ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize) + global::A.OTWB.B(1493668) + Employee + global::A.OTWB.B(1493675) + EmployeeID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.V(Models.ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize) + global::A.OTWB.B(1493668) + Employee + global::A.OTWB.B(1493675) + EmployeeID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.ReversalRequestProcessingException(drw);
         }
 
         public async static Task<List<ReversalRequestProcessingException>> ThisPurpose(string UserName, int PageNo, int PageSize, string Purpose)
         {
-            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullSelectStatement(Models.ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize) + Purpose);
+            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.V(Models.ReversalRequestProcessingException.ALL(UserName, PageNo, PageSize) + Purpose);
 
             return DTO.ReversalRequestProcessingException(drw);
         }
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             cols = cols + global::A.OTWB.B(1492493);
             stringvalue = stringvalue + global::A.OTWB.B(1492516) + val;
 
-            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.InsertAndSelect(global::A.OTWB.B(1601548), cols.Substring(2), vals.Substring(2), stringvalue.Substring(2), Fields.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.I(global::A.OTWB.B(1601548), cols.Substring(2), vals.Substring(2), stringvalue.Substring(2), Fields.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.StaffLoanRequestProcessingException(drw);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
             if (cols == "") return null;
 
-            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.GetFullUpdateSqlStatement(global::A.OTWB.B(1601548), cols.Substring(2), Fields.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader drw = await ErpWeb.Services.MyCode.Utils.K(global::A.OTWB.B(1601548), cols.Substring(2), Fields.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.StaffLoanRequestProcessingException(drw);
         }
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(val)) val = global::A.OTWB.B(1525);
             Fields = Fields + global::A.OTWB.B(1492638) + val;
 
-            return await ErpWeb.Services.MyCode.Utils.ExecuteEditDeleteStatement(global::A.OTWB.B(1601548), Fields.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            return await ErpWeb.Services.MyCode.Utils.M(global::A.OTWB.B(1601548), Fields.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
     }
 }

@@ -15,25 +15,25 @@ namespace ErpWeb.Services.Models
 		{
 			if (content.ToLower() != "null" && content.Length > 500) throw new Exception("Yetkisiz veya hatalı istek");
 			if (foreignKey.ToLower() != "null") { int parsed; if (!int.TryParse(foreignKey, out parsed)) throw new Exception("Yetkisiz veya hatalı istek"); }
-			SqlDataReader reader = await GetReader("select * from Eslestirme where Icerik like '" + SingleQuotesExceptNull(content) + "' and FK=" + foreignKey);
+			SqlDataReader reader = await V("select * from Eslestirme where Icerik like '" + SingleQuotesExceptNull(content) + "' and FK=" + foreignKey);
 			return DTO.Notify(reader);
 		}
 
 		public async static Task<List<Notify>> GetNotify(string key, int start, int end)
 		{
-			SqlDataReader reader = await GetReader(Notify.ALL(key, start, end));
+			SqlDataReader reader = await V(Notify.ALL(key, start, end));
 			return DTO.Notify(reader);
 		}
 
 		public async static Task<List<Notify>> GetNotify(string key, int start, int end, string filter)
 		{
-			SqlDataReader reader = await GetReader(Notify.ALL(key, start, end) + filter);
+			SqlDataReader reader = await V(Notify.ALL(key, start, end) + filter);
 			return DTO.Notify(reader);
 		}
 
 		public async static Task<List<Notify>> GetNotify(string key, string column, int value, int start, int end)
 		{
-			SqlDataReader reader = await GetReader(Notify.ALL(key, start, end) + " and " + column + "=" + value.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader reader = await V(Notify.ALL(key, start, end) + " and " + column + "=" + value.ToString(CultureInfo.InvariantCulture));
 			return DTO.Notify(reader);
 		}
 
@@ -87,8 +87,15 @@ namespace ErpWeb.Services.Models
 			columns += ", IsDeleted";
 			values += ", " + value;
 			sets += ", [IsDeleted]=" + value;
-			SqlDataReader reader = await Insert("NotifyAttachment", columns.Substring(2), values.Substring(2), sets.Substring(2), keys.Substring(5).Replace(",@SetId", ""));
+			SqlDataReader reader = await I("NotifyAttachment", columns.Substring(2), values.Substring(2), sets.Substring(2), keys.Substring(5).Replace(",@SetId", ""));
 			return DTO.NotifyAttachment(reader);
+		}
+
+		// The record as stored now
+		private static async System.Threading.Tasks.Task<NotifyAttachment> GetNotifyAttachment(NotifyAttachment item)
+		{
+			System.Collections.Generic.List<NotifyAttachment> rows = DTO.NotifyAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM NotifyAttachment WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+			return rows.Count > 0 ? rows[0] : null;
 		}
 
 		public async static Task<List<NotifyAttachment>> EditNotifyAttachment(NotifyAttachment attachment)
@@ -128,7 +135,7 @@ namespace ErpWeb.Services.Models
 			if (sets == "") return null;
 			else
 			{
-				SqlDataReader reader = await Update("NotifyAttachment", sets.Substring(2), keys.Substring(5).Replace(",@SetId", ""));
+				SqlDataReader reader = await K("NotifyAttachment", sets.Substring(2), keys.Substring(5).Replace(",@SetId", ""));
 				return DTO.NotifyAttachment(reader);
 			}
 		}
@@ -145,7 +152,7 @@ namespace ErpWeb.Services.Models
 				id = "null";
 			}
 			keys = keys + ",@Id=" + id;
-			int deleted = await Delete("NotifyAttachment", keys.Substring(5).Replace(",@SetId", ""));
+			int deleted = await M("NotifyAttachment", keys.Substring(5).Replace(",@SetId", ""));
 			return deleted;
 		}
 	}

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                 dd = valNull(p.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
                 if (d != dd) set = set + ", IsDeleted=" + d;
                 if (set == "") return null;
-                l = DTO.Approvals(await sp("SpSaveApprovals", set.Substring(2), cn.Substring(5).Replace("</ENTRYID>", "</INT>")));
+                l = DTO.Approvals(await Utils.K("SpSaveApprovals", set.Substring(2), cn.Substring(5).Replace("</ENTRYID>", "</INT>")));
             }
             catch (Exception ex)
             {
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             String cn = Old.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(cn)) cn = "";
             d = d + "<ENTRYID>" + cn;
-            return await up(sp,
+            return await Utils.M(sp,
                 d.Substring(5).Replace("</ENTRYID>", "</INT>")
             );
         }
@@ -95,29 +95,29 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Approvals>> ApprovalsAll()
         {
-            return DTO.Approvals(await ExecReader(Models.Approvals.ALL("", 1, 25)));
+            return DTO.Approvals(await Utils.V(Models.Approvals.ALL("", 1, 25)));
         }
         public static async Task<List<Approvals>> ApprovalsAll(string Filter, int PageSize, int PageIndex)
         {
-            return DTO.Approvals(await ExecReader(Models.Approvals.ALL(Filter, PageSize, PageIndex)));
+            return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter, PageSize, PageIndex)));
         }
         public static async Task<List<Approvals>> ApprovalsAll(string Filter, int PageSize, int PageIndex, string OrderBy)
         {
-            return DTO.Approvals(await ExecReader(Models.Approvals.ALL(Filter, PageSize, PageIndex) + OrderBy));
+            return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter, PageSize, PageIndex) + OrderBy));
         }
         public static async Task<List<Approvals>> ApprovalsPos(string Filter, string SortOrder, int EntryID, int PageSize, int PageIndex)
         {
-            return DTO.Approvals(await ExecReader(Models.Approvals.ALL(Filter,PageSize,PageIndex)+" OFFSET (SELECT X.rn-1 FROM (SELECT EntryID,ROW_NUMBER() OVER (ORDER BY " + SortOrder + ") rn FROM Approvals WHERE IsDeleted=0) X WHERE X.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter,PageSize,PageIndex)+" OFFSET (SELECT X.rn-1 FROM (SELECT EntryID,ROW_NUMBER() OVER (ORDER BY " + SortOrder + ") rn FROM Approvals WHERE IsDeleted=0) X WHERE X.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<Approvals>> Approvals(int EntryID)
         {
-            return DTO.Approvals(await ExecReader("WHERE A.IsDeleted=0 AND A.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.Approvals(await Utils.V("WHERE A.IsDeleted=0 AND A.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<Approvals>> ApprovalsItems(String filter, String vfilter)
         {
             if (filter.ToLower() != "" && filter.Length > 50) throw new Exception("The filter is too long.");
             if (vfilter.ToLower() != "" && vfilter.Length > 100) throw new Exception("The filter value is too long.");
-            return DTO.Approvals(await ExecReader("EXEC SpApprovalsItems @Filter=" + SingleQuotesExceptNull(filter) + ", @VFilter=" + SingleQuotesExceptNull(vfilter)));
+            return DTO.Approvals(await Utils.V("EXEC SpApprovalsItems @Filter=" + SingleQuotesExceptNull(filter) + ", @VFilter=" + SingleQuotesExceptNull(vfilter)));
         }
     }
 }

@@ -21,11 +21,11 @@ namespace ErpWeb.Services.Models
             displayVals += "@@" + val;
             fields += ", CrimeReportingAttachmentTypeName";
             updateOperation += ", CrimeReportingAttachmentTypeName = " + val;
-            val = Utils.valNull(obj.IsRequired.ToString(CultureInfo.InvariantCulture), isLiteral: true);
+            val = Utils.valNull(obj.IsRequired.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             displayVals += "@@" + val;
             fields += ", IsRequired";
             updateOperation += ", IsRequired = " + val;
-            val = Utils.valNull(obj.CreatedBy.ToString(), isLiteral: true);
+            val = Utils.valNull(obj.CreatedBy.ToString(), isNumeric: true);
             displayVals += "@@" + val;
             fields += ", CreatedBy";
             updateOperation += ", CreatedBy = " + val;
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             //validation
             CrimeReportingAttachmentType objBeforeSaving = await GetObjectBeforeSaving(obj).ConfigureAwait(false);
 
-            val = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), isLiteral: true);
+            val = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             condition += " AND EntryID = " + val;
 
             val = Utils.valNull(obj.CrimeReportingAttachmentTypeName);
@@ -67,17 +67,17 @@ namespace ErpWeb.Services.Models
             {
                 vals += ", CrimeReportingAttachmentTypeName = " + val;
             }
-            val = Utils.valNull(obj.IsRequired.ToString(CultureInfo.InvariantCulture), isLiteral: true);
-            valBeforeSaving = Utils.valNull(objBeforeSaving.IsRequired.ToString(CultureInfo.InvariantCulture), isLiteral: true);
+            val = Utils.valNull(obj.IsRequired.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            valBeforeSaving = Utils.valNull(objBeforeSaving.IsRequired.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (val != valBeforeSaving) vals += ", IsRequired = " + val;
-            val = Utils.valNull(obj.UpdatedBy.ToString(), isLiteral: true);
-            valBeforeSaving = Utils.valNull(objBeforeSaving.UpdatedBy.ToString(), isLiteral: true);
+            val = Utils.valNull(obj.UpdatedBy.ToString(), isNumeric: true);
+            valBeforeSaving = Utils.valNull(objBeforeSaving.UpdatedBy.ToString(), isNumeric: true);
             if (val != valBeforeSaving) vals += ", UpdatedBy = " + val;
             val = Utils.valNull(Utils.ToDateString(obj.UpdatedOn));
             valBeforeSaving = Utils.valNull(Utils.ToDateString(objBeforeSaving.UpdatedOn));
             if (val != valBeforeSaving) vals += ", UpdatedOn = " + val;
-            val = Utils.valNull(obj.IsDeleted.ToString(CultureInfo.InvariantCulture), isLiteral: true);
-            valBeforeSaving = Utils.valNull(objBeforeSaving.IsDeleted.ToString(CultureInfo.InvariantCulture), isLiteral: true);
+            val = Utils.valNull(obj.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            valBeforeSaving = Utils.valNull(objBeforeSaving.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (val != valBeforeSaving) vals += ", IsDeleted = " + val;
 
             if (vals == "") return null;

@@ -140,18 +140,18 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmergencyReportAttachmentType>> EmergencyReportAttachmentType(int EntryID)
         {
-            var reader = await ExecQuery(" and EmergencyReportAttachmentType.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var reader = await V(" and EmergencyReportAttachmentType.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.EmergencyReportAttachmentType(reader);
         }
         public async static Task<List<EmergencyReportAttachmentType>> EmergencyReportAttachmentType()
         {
-            var reader = await ExecQuery(global::ErpWeb.Services.Models.EmergencyReportAttachmentType.ALL("", 1, 25));
+            var reader = await V(global::ErpWeb.Services.Models.EmergencyReportAttachmentType.ALL("", 1, 25));
             return DTO.EmergencyReportAttachmentType(reader);
         }
         public async static Task<List<EmergencyReportAttachmentType>> SearchBySimilar(string SearchTerm)
         {
             if (SearchTerm.ToLower() != "" && SearchTerm.Length > 150) throw new Exception("Search Keywords are greater than expected length.");
-            var reader = await ExecQuery("" +
+            var reader = await V("" +
                 "and EmergencyReportAttachmentType.EmergencyReportAttachmentTypeName LIKE N'%'+" + SingleQuotesExceptNull(SearchTerm)
             );
             return DTO.EmergencyReportAttachmentType(reader);
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmergencyReportAttachmentType>> EmergencyReportAttachmentTypeLike(string SearchTerm, int skip, int take)
         {
-            var reader = await ExecQuery(global::ErpWeb.Services.Models.EmergencyReportAttachmentType.ALL("", skip, take));
+            var reader = await V(global::ErpWeb.Services.Models.EmergencyReportAttachmentType.ALL("", skip, take));
             return DTO.EmergencyReportAttachmentType(reader);
         }
     }

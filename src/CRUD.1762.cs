@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             update += "," + NL + "  [IsDeleted]=" + fld;
 
             // Perform DML
-            var reader = await ExecuteCreate(
+            var reader = await I(
                 "FuelVoucherUsage",
                 insert.Substring(2),
                 sql.Substring(2),
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             if (fld != fldo) update += "," + NL + "  [IsDeleted]=" + fld;
             // Perform DML
             if (update == "") return null;
-            var reader = await ExecuteUpdate(
+            var reader = await K(
                 "FuelVoucherUsage",
                 update.Substring(2),
                 sql.Substring(5).Replace(NL, ""));
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(fld)) fld = "NULL";
             sql += "" + NL + "AND [EntryID]=" + fld;
             // Perform DELETE
-            return await ExecuteDelete(
+            return await M(
                 "FuelVoucherUsage",
                 sql.Substring(5).Replace(NL, ""));
         }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of data</returns>
         private async static Task<List<FuelVoucherUsage>> FuelVoucherUsage(int EntryID)
         {
-            var reader = await ExecuteReader("SELECT * FROM [FuelVoucherUsage] WHERE [EntryID]=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            var reader = await V("SELECT * FROM [FuelVoucherUsage] WHERE [EntryID]=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.FuelVoucherUsage(reader);
         }
 
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of data</returns>
         private async static Task<List<FuelVoucherUsage>> FuelVoucherUsage()
         {
-            var reader = await ExecuteReader(ErpWeb.Services.Models.FuelVoucherUsage.ALL("", 1, 25));
+            var reader = await V(ErpWeb.Services.Models.FuelVoucherUsage.ALL("", 1, 25));
             return DTO.FuelVoucherUsage(reader);
         }
 

@@ -12,21 +12,28 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LeaveScheduleAttachmentType>> GetLeaveScheduleAttachmentTypes(string criteria, int firstKey, int secondKey)
         {
-            SqlDataReader dataReader = await MyCode.Utils.GetDataSafeAsync(Models.LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey));
+            SqlDataReader dataReader = await MyCode.Utils.V(Models.LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey));
             return DTO.LeaveScheduleAttachmentType(dataReader);
         }
 
         public static async Task<List<LeaveScheduleAttachmentType>> GetLeaveScheduleAttachmentTypes(string criteria, string fieldName, int fieldValue, int firstKey, int secondKey)
         {
-            SqlDataReader dataReader = await MyCode.Utils.GetDataSafeAsync(Models.LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey)
+            SqlDataReader dataReader = await MyCode.Utils.V(Models.LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey)
                 + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.LeaveScheduleAttachmentType(dataReader);
         }
 
         public static async Task<List<LeaveScheduleAttachmentType>> GetLeaveScheduleAttachmentTypes(string criteria, int firstKey, int secondKey, string additionalFilter)
         {
-            SqlDataReader dataReader = await MyCode.Utils.GetDataSafeAsync(Models.LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey) + additionalFilter);
+            SqlDataReader dataReader = await MyCode.Utils.V(Models.LeaveScheduleAttachmentType.ALL(criteria, firstKey, secondKey) + additionalFilter);
             return DTO.LeaveScheduleAttachmentType(dataReader);
+        }
+
+        // The record as stored now
+        private static async System.Threading.Tasks.Task<LeaveScheduleProcessing> getDBData(LeaveScheduleProcessing item)
+        {
+            System.Collections.Generic.List<LeaveScheduleProcessing> rows = DTO.LeaveScheduleProcessing(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM LeaveScheduleProcessing WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
         }
 
         public static async Task<int> D(
@@ -188,7 +195,7 @@ namespace ErpWeb.Services.Models
 
             if (postData == "") return null;
 
-            SqlDataReader dataReader = await MyCode.Utils.PostDataSafeAsync_Update("LeaveScheduleProcessing", postData.Substring(2), SQLFilter.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            SqlDataReader dataReader = await MyCode.Utils.K("LeaveScheduleProcessing", postData.Substring(2), SQLFilter.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return DTO.LeaveScheduleProcessing(dataReader);
 

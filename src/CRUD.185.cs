@@ -106,12 +106,12 @@ namespace ErpWeb.Services.Models
             sdFields += global::A.OTWB.B(1625105);
             sdPairs = sdPairs + global::A.OTWB.B(1625172) + sdValue;
 
-            sdValue = Utils.valNull(E.IsRequired.ToString(CultureInfo.InvariantCulture), all: true);
+            sdValue = Utils.valNull(E.IsRequired.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             sdValues = sdValues + global::A.OTWB.B(2226) + sdValue;
             sdFields += global::A.OTWB.B(1511118);
             sdPairs = sdPairs + global::A.OTWB.B(1511143) + sdValue;
 
-            sdValue = Utils.valNull(E.CreatedBy.ToString(), all: true);
+            sdValue = Utils.valNull(E.CreatedBy.ToString(), isNumeric: true);
             sdValues = sdValues + global::A.OTWB.B(2226) + sdValue;
             sdFields += global::A.OTWB.B(1492285);
             sdPairs = sdPairs + global::A.OTWB.B(1492308) + sdValue;
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
             var E1 = await CRUD.BiometricIrisAttachmentType(E);
 
-            string EntryID = Utils.valNull(E.EntryID.ToString(CultureInfo.InvariantCulture), all: true);
+            string EntryID = Utils.valNull(E.EntryID.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             sdMatch = sdMatch + global::A.OTWB.B(1492638) + EntryID;
 
             string BiometricIrisAttachmentType = Utils.valNull(E.BiometricIrisAttachmentTypeName);
@@ -158,20 +158,20 @@ namespace ErpWeb.Services.Models
             string BiometricIrisAttachmentType1 = Utils.valNull(E1.BiometricIrisAttachmentTypeName);
             if (BiometricIrisAttachmentType != BiometricIrisAttachmentType1) { sdLocalFields += global::A.OTWB.B(1625172) + BiometricIrisAttachmentType; }
 
-            string IsRequired = Utils.valNull(E.IsRequired.ToString(CultureInfo.InvariantCulture), all: true);
-            string IsRequired1 = Utils.valNull(E1.IsRequired.ToString(CultureInfo.InvariantCulture), all: true);
+            string IsRequired = Utils.valNull(E.IsRequired.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            string IsRequired1 = Utils.valNull(E1.IsRequired.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (IsRequired != IsRequired1) { sdLocalFields += global::A.OTWB.B(1511143) + IsRequired; }
 
-            string UpdatedBy = Utils.valNull(E.UpdatedBy.ToString(), all: true);
-            string UpdatedBy1 = Utils.valNull(E1.UpdatedBy.ToString(), all: true);
+            string UpdatedBy = Utils.valNull(E.UpdatedBy.ToString(), isNumeric: true);
+            string UpdatedBy1 = Utils.valNull(E1.UpdatedBy.ToString(), isNumeric: true);
             if (UpdatedBy != UpdatedBy1) { sdLocalFields += global::A.OTWB.B(1492412) + UpdatedBy; }
 
             string UpdatedOn = Utils.valNull(Utils.ToDateString(E.UpdatedOn));
             string UpdatedOn1 = Utils.valNull(Utils.ToDateString(E1.UpdatedOn));
             if (UpdatedOn != UpdatedOn1) { sdLocalFields += global::A.OTWB.B(1492464) + UpdatedOn; }
 
-            string IsDeleted = Utils.valNull(E.IsDeleted.ToString(CultureInfo.InvariantCulture), all: true);
-            string IsDeleted1 = Utils.valNull(E1.IsDeleted.ToString(CultureInfo.InvariantCulture), all: true);
+            string IsDeleted = Utils.valNull(E.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            string IsDeleted1 = Utils.valNull(E1.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (IsDeleted != IsDeleted1) { sdLocalFields += global::A.OTWB.B(1492516) + IsDeleted; }
 
             if (sdLocalFields == "") { return null; }

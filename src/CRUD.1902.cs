@@ -19,13 +19,13 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<NewsComment>> NewsComment()
         {
-            var raw = await SQLS(ErpWeb.Services.Models.NewsComment.ALL("", 1, 25));
+            var raw = await V(ErpWeb.Services.Models.NewsComment.ALL("", 1, 25));
             return DTO.NewsComment(raw);
         }
 
         public static async Task<List<NewsComment>> NewsComment(int id)
         {
-            var raw = await SQLS("select * from GarvarenNewsComment (nolock) where EntryID = " + id.ToString(CultureInfo.InvariantCulture));
+            var raw = await V("select * from GarvarenNewsComment (nolock) where EntryID = " + id.ToString(CultureInfo.InvariantCulture));
             return DTO.NewsComment(raw);
         }
 
@@ -37,26 +37,26 @@ namespace ErpWeb.Services.Models
                 throw new Exception("invalid id for newsFK");
             if (whereCustom.ToLower() != "null" && whereCustom.Length > 100)
                 throw new Exception("whereCustom is too long");
-            var raw = await SQLS("select * from GarvarenNewsComment (nolock) where UserDataFK = #" + userDataFK + "# and NewsFK = #" + newsFK + "# and "
+            var raw = await V("select * from GarvarenNewsComment (nolock) where UserDataFK = #" + userDataFK + "# and NewsFK = #" + newsFK + "# and "
                 + SingleQuotesExceptNull(whereCustom) + " order by EntryID");
             return DTO.NewsComment(raw);
         }
 
         public static async Task<List<NewsComment>> NewsComment(string whereCustom, int pageNumber, int rowsPerPage)
         {
-            var raw = await SQLS(ErpWeb.Services.Models.NewsComment.ALL(whereCustom, pageNumber, rowsPerPage));
+            var raw = await V(ErpWeb.Services.Models.NewsComment.ALL(whereCustom, pageNumber, rowsPerPage));
             return DTO.NewsComment(raw);
         }
 
         public static async Task<List<NewsComment>> NewsComment(string whereCustom, int pageNumber, int rowsPerPage, string extraWhere)
         {
-            var raw = await SQLS(ErpWeb.Services.Models.NewsComment.ALL(whereCustom, pageNumber, rowsPerPage) + extraWhere);
+            var raw = await V(ErpWeb.Services.Models.NewsComment.ALL(whereCustom, pageNumber, rowsPerPage) + extraWhere);
             return DTO.NewsComment(raw);
         }
 
         public static async Task<List<NewsComment>> NewsComment(string whereCustom, string orderby, int orderbyColumnIndex, int pageNumber, int rowsPerPage)
         {
-            var raw = await SQLS(ErpWeb.Services.Models.NewsComment.ALL(whereCustom, pageNumber, rowsPerPage) + " order by " + orderby + ", " + orderbyColumnIndex.ToString(CultureInfo.InvariantCulture));
+            var raw = await V(ErpWeb.Services.Models.NewsComment.ALL(whereCustom, pageNumber, rowsPerPage) + " order by " + orderby + ", " + orderbyColumnIndex.ToString(CultureInfo.InvariantCulture));
             return DTO.NewsComment(raw);
         }
 

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
             if (SPSTR == "") return null;
 
-            SqlDataReader dr = await ExecQuery("usp_Probate_Edit", SPSTR.Substring(2), beforeSTR.Substring(5).Replace(" <przb>", "</przb>"));
+            SqlDataReader dr = await K("usp_Probate_Edit", SPSTR.Substring(2), beforeSTR.Substring(5).Replace(" <przb>", "</przb>"));
 
             return DTO.Probate(dr);
         }
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(outputVar)) { outputVar = "null"; }
             SPSTR += ", @EntryID = " + outputVar;
 
-            return await ExecNonQuery("usp_Probate_Edit", SPSTR.Substring(5).Replace(" <przb>", "</przb>"));
+            return await M("usp_Probate_Edit", SPSTR.Substring(5).Replace(" <przb>", "</przb>"));
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<Probate>> Probate_All()
         {
-            SqlDataReader dr = await GetReader(ErpWeb.Services.Models.Probate.ALL("", 1, 25));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.Probate.ALL("", 1, 25));
             return DTO.Probate(dr);
         }
 
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             string SPSTR = "";
             SPSTR += ", @EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture);
 
-            SqlDataReader dr = await GetReader("usp_Probate_DT_Search" + SPSTR);
+            SqlDataReader dr = await V("usp_Probate_DT_Search" + SPSTR);
             return DTO.Probate(dr);
         }
 
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(ErpWeb.Services.MyCode.Lang.TransactionHasBeenAborted);
             }
 
-            SqlDataReader dr = await GetReader("usp_Probate_Search, @CurrentPage = " + CurrentPage + ", @PageSize = " + PageSize);
+            SqlDataReader dr = await V("usp_Probate_Search, @CurrentPage = " + CurrentPage + ", @PageSize = " + PageSize);
             return DTO.Probate(dr);
         }
 
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async static Task<List<Probate>> Probate_All(string Filter, int CurrentPage, int PageSize)
         {
-            SqlDataReader dr = await GetReader(ErpWeb.Services.Models.Probate.ALL(Filter, CurrentPage, PageSize));
+            SqlDataReader dr = await V(ErpWeb.Services.Models.Probate.ALL(Filter, CurrentPage, PageSize));
             return DTO.Probate(dr);
         }
     }

@@ -33,19 +33,19 @@ namespace ErpWeb.Services.Models
 
             var ProceedingTypeDB = await CRUD.CheckProceedingType(ProceedingType);
 
-            FieldVAL = Utils.valNull(ProceedingType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), DBNULL: true);
+            FieldVAL = Utils.valNull(ProceedingType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), isNumeric: true);
             whereclause = whereclause + " AND EntryID = " + FieldVAL;
             FieldVAL = Utils.valNull(ProceedingType.ProceedingTypeName);
             FieldDBVAL = Utils.valNull(ProceedingTypeDB.ProceedingTypeName);
             if (FieldVAL != FieldDBVAL) _ProceedingTypeNameUpdate = _ProceedingTypeNameUpdate + ", ProceedingTypeName = " + FieldVAL;
-            FieldVAL = Utils.valNull(ProceedingType.UpdatedBy.ToString(), DBNULL: true);
-            FieldDBVAL = Utils.valNull(ProceedingTypeDB.UpdatedBy.ToString(), DBNULL: true);
+            FieldVAL = Utils.valNull(ProceedingType.UpdatedBy.ToString(), isNumeric: true);
+            FieldDBVAL = Utils.valNull(ProceedingTypeDB.UpdatedBy.ToString(), isNumeric: true);
             if (FieldVAL != FieldDBVAL) _ProceedingTypeNameUpdate = _ProceedingTypeNameUpdate + ", UpdatedBy = " + FieldVAL;
             FieldVAL = Utils.valNull(Utils.ToDateString(ProceedingType.UpdatedOn));
             FieldDBVAL = Utils.valNull(Utils.ToDateString(ProceedingTypeDB.UpdatedOn));
             if (FieldVAL != FieldDBVAL) _ProceedingTypeNameUpdate = _ProceedingTypeNameUpdate + ", UpdatedOn = " + FieldVAL;
-            FieldVAL = Utils.valNull(ProceedingType.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), DBNULL: true);
-            FieldDBVAL = Utils.valNull(ProceedingTypeDB.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), DBNULL: true);
+            FieldVAL = Utils.valNull(ProceedingType.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), isNumeric: true);
+            FieldDBVAL = Utils.valNull(ProceedingTypeDB.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), isNumeric: true);
             if (FieldVAL != FieldDBVAL) _ProceedingTypeNameUpdate = _ProceedingTypeNameUpdate + ", IsDeleted = " + FieldVAL;
 
             if (_ProceedingTypeNameUpdate.Equals(""))

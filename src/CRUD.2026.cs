@@ -181,9 +181,9 @@ namespace ErpWeb.Services.Models
                 string QryColumn = "";
                 string QryValues = "";
 
-                SettlementType SettlementType1 = await GetSettlementType(P.SettlementTypeID);
+                SettlementType SettlementType1 = await RevalidateEntryModifiedByOtherUser(P);
 
-                string temp = P.SettlementTypeID.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                string temp = P.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 if (String.IsNullOrEmpty(temp))
                 { temp = "NULL"; };
                 QryValues = QryValues + "," + temp;

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 string fieldValue = "";
                 string fieldValues = "";
                 string valuesLog = "";
-                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.ParentFK.ToString(), IsNumeric: true);
+                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.ParentFK.ToString(), isNumeric: true);
                 values += Strings.SCParentFK + fieldValue;
                 fieldValues += Strings.SCMComma + fieldValue;
                 columns += Strings.SCParentFKX;
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 fieldValues += Strings.SCMComma + fieldValue;
                 columns += Strings.SCEmailX;
                 valuesLog += Strings.BSMC + "Email=" + fieldValue;
-                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.CreatedBy.ToString(), IsNumeric: true);
+                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.CreatedBy.ToString(), isNumeric: true);
                 fieldValues += Strings.SCMComma + fieldValue;
                 columns += Strings.SCCreatedBy;
                 valuesLog += Strings.BSMC + "CreatedBy=" + fieldValue;
@@ -205,11 +205,11 @@ namespace ErpWeb.Services.Models
 
                 UserGroup usergroupO = await Edit(usergroup);
 
-                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.EntryID.ToString(CultureInfo.InvariantCulture), IsNumeric: true);
+                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.EntryID.ToString(CultureInfo.InvariantCulture), isNumeric: true);
                 valuesLog += Strings.SCIndex + fieldValue;
 
-                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.ParentFK.ToString(), IsNumeric: true);
-                string fieldValue_O = ErpWeb.Services.MyCode.Utils.valNull(usergroupO.ParentFK.ToString(), IsNumeric: true);
+                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.ParentFK.ToString(), isNumeric: true);
+                string fieldValue_O = ErpWeb.Services.MyCode.Utils.valNull(usergroupO.ParentFK.ToString(), isNumeric: true);
                 if (fieldValue != fieldValue_O) columns += Strings.BSMC + "ParentFK=" + fieldValue;
 
                 fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.GroupName);
@@ -220,16 +220,16 @@ namespace ErpWeb.Services.Models
                 fieldValue_O = ErpWeb.Services.MyCode.Utils.valNull(usergroupO.Email);
                 if (fieldValue != fieldValue_O) columns += Strings.BSMC + "Email=" + fieldValue;
 
-                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.UpdatedBy.ToString(), IsNumeric: true);
-                fieldValue_O = ErpWeb.Services.MyCode.Utils.valNull(usergroupO.UpdatedBy.ToString(), IsNumeric: true);
+                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.UpdatedBy.ToString(), isNumeric: true);
+                fieldValue_O = ErpWeb.Services.MyCode.Utils.valNull(usergroupO.UpdatedBy.ToString(), isNumeric: true);
                 if (fieldValue != fieldValue_O) columns += Strings.SCUpdatedByX + fieldValue;
 
                 fieldValue = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(usergroup.UpdatedOn));
                 fieldValue_O = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(usergroupO.UpdatedOn));
                 if (fieldValue != fieldValue_O) columns += Strings.SCUpdatedOnX + fieldValue;
 
-                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.IsDeleted.ToString(CultureInfo.InvariantCulture), IsNumeric: true);
-                fieldValue_O = ErpWeb.Services.MyCode.Utils.valNull(usergroupO.IsDeleted.ToString(CultureInfo.InvariantCulture), IsNumeric: true);
+                fieldValue = ErpWeb.Services.MyCode.Utils.valNull(usergroup.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+                fieldValue_O = ErpWeb.Services.MyCode.Utils.valNull(usergroupO.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
                 if (fieldValue != fieldValue_O) columns += Strings.SCIsDeletedX + fieldValue;
 
                 if (columns == "") return null;

@@ -19,26 +19,26 @@ public async static Task<List<UserRole>> Edit(UserRole obj)
 await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Edit);
 string AL = "", WA = "", temp1 = "", temp2 = "";
 var originalObj = await CRUD.GetVerifiedOriginal(obj);
-temp1 = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), isSQL: true);
+temp1 = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), isNumeric: true);
 WA = WA + " AND UserRole.EntryID = " + temp1;
-temp1 = Utils.valNull(obj.UserDataFK.ToString(CultureInfo.InvariantCulture), isSQL: true);
-temp2 = Utils.valNull(originalObj.UserDataFK.ToString(CultureInfo.InvariantCulture), isSQL: true);
+temp1 = Utils.valNull(obj.UserDataFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+temp2 = Utils.valNull(originalObj.UserDataFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
 if(temp1 != temp2)
 	AL = AL + ", UserDataFK = " + temp1;
-temp1 = Utils.valNull(obj.ACLRoleFK.ToString(CultureInfo.InvariantCulture), isSQL: true);
-temp2 = Utils.valNull(originalObj.ACLRoleFK.ToString(CultureInfo.InvariantCulture), isSQL: true);
+temp1 = Utils.valNull(obj.ACLRoleFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+temp2 = Utils.valNull(originalObj.ACLRoleFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
 if(temp1 != temp2)
 	AL = AL + ", ACLRoleFK = " + temp1;
-temp1 = Utils.valNull(obj.UpdatedBy.ToString(), isSQL: true);
-temp2 = Utils.valNull(originalObj.UpdatedBy.ToString(), isSQL: true);
+temp1 = Utils.valNull(obj.UpdatedBy.ToString(), isNumeric: true);
+temp2 = Utils.valNull(originalObj.UpdatedBy.ToString(), isNumeric: true);
 if(temp1 != temp2)
 	AL = AL + ", UpdatedBy = " + temp1;
 temp1 = Utils.valNull(Utils.ToDateString(obj.UpdatedOn));
 temp2 = Utils.valNull(Utils.ToDateString(originalObj.UpdatedOn));
 if(temp1 != temp2)
 	AL = AL + ", UpdatedOn = " + temp1;
-temp1 = Utils.valNull(obj.IsDeleted.ToString(CultureInfo.InvariantCulture), isSQL: true);
-temp2 = Utils.valNull(originalObj.IsDeleted.ToString(CultureInfo.InvariantCulture), isSQL: true);
+temp1 = Utils.valNull(obj.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+temp2 = Utils.valNull(originalObj.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
 if(temp1 != temp2)
 	AL = AL + ", IsDeleted = " + temp1;
 if(AL == "") return null;

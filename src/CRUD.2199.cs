@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             int Limit)
         {
             string q = Models.WhtOnContract.ALL(Value, Offset, Limit);
-            SqlDataReader oSDR = await GetReaderAsync(q);
+            SqlDataReader oSDR = await V(q);
             List<WhtOnContract> list = DTO.WhtOnContract(oSDR);
             return list;
         }
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 Limit) + " ORDER BY " + 
                     safeSearchField + " " 
                     + OrderByColumnIdx.ToString(CultureInfo.InvariantCulture);
-            SqlDataReader oSDR = await GetReaderAsync(q);
+            SqlDataReader oSDR = await V(q);
             List<WhtOnContract> list = DTO.WhtOnContract(oSDR);
             return list;
         }
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 Value,
                 Offset,
                 Limit) + filter;
-            SqlDataReader oSDR = await GetReaderAsync(q);
+            SqlDataReader oSDR = await V(q);
             List<WhtOnContract> list = DTO.WhtOnContract(oSDR);
             return list;
         }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 DateTime nn;
                 if (!DateTime.TryParse(DateTo, out nn)) throw new Exception("DateTo be Date");
             }
-            SqlDataReader oSDR = await GetReaderAsync(
+            SqlDataReader oSDR = await V(
                 "[rptWhtOnContractList] '" + CustomerID +
                 "', '" + SecurityCompanyTypeID +
                 "', " + SingleQuotesExceptNull(Customer_RSSStaffID) +
@@ -167,14 +167,14 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<WhtOnContract>> WhtOnContractFirstPage()
         {
-            SqlDataReader oSDR = await GetReaderAsync(
+            SqlDataReader oSDR = await V(
                 Models.WhtOnContract.ALL("", 1, 25));
             List<WhtOnContract> list = DTO.WhtOnContract(oSDR);
             return list;
         }
         static public async Task<List<WhtOnContract>> WhtOnContractReport(int EntryID)
         {
-            SqlDataReader oSDR = await GetReaderAsync(
+            SqlDataReader oSDR = await V(
                 "[rptWhtOnContract] " + EntryID.ToString(CultureInfo.InvariantCulture));
             List<WhtOnContract> list = DTO.WhtOnContract(oSDR);
             return list;
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
                 x = "-1";
             }
             q = q + "DELETE " + " FROM TblWhtOnContract WHERE EntryID = " + x;
-            int nSaved = await Utils.ExecuteAsync("TblWhtOnContract", q.Substring(5).Replace("delete from", "")); // return number of items deleted
+            int nSaved = await Utils.M("TblWhtOnContract", q.Substring(5).Replace("delete from", "")); // return number of items deleted
             return nSaved;
         }
 
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
                 "UpdatedOn " +
                 " from TblWhtOnContractRemittance " +
                 " where EntryID = Scope_Identity() ";
-            SqlDataReader oSDR = await GetReaderAsync(q);
+            SqlDataReader oSDR = await V(q);
             List<WhtOnContractRemittance> list =
                 DTO.WhtOnContractRemittance(oSDR);
 

@@ -13,13 +13,13 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WhtOnRentRemittance>> WhtOnRentRemittance()
         {
-            SqlDataReader dr = await ErpWeb.Services.Models.WhtOnRentRemittance.ALL("", 1, 25).MustReadAsync();
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WhtOnRentRemittance.ALL("", 1, 25));
             return DTO.WhtOnRentRemittance(dr);
         }
 
         public static async Task<List<WhtOnRentRemittance>> WhtOnRentRemittance(int EntryId)
         {
-            SqlDataReader dr = await ("SELECT TOP 1 * FROM WhtOnRentRemittance WHERE EntryID = " + EntryId.ToString(CultureInfo.InvariantCulture)).MustReadAsync();
+            SqlDataReader dr = await Utils.V("SELECT TOP 1 * FROM WhtOnRentRemittance WHERE EntryID = " + EntryId.ToString(CultureInfo.InvariantCulture));
             return DTO.WhtOnRentRemittance(dr);
         }
 
@@ -37,13 +37,13 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Please make sure TransDate is a valid DateTime value.");
             }
-            SqlDataReader dr = await ("SELECT * FROM WhtOnRentRemittance WHERE WhtOnRentFK = " + pFilterExpression + " AND AmountPaid = " + pAmountPaid + " AND TransDate = " + pTransDate).MustReadAsync();
+            SqlDataReader dr = await Utils.V("SELECT * FROM WhtOnRentRemittance WHERE WhtOnRentFK = " + pFilterExpression + " AND AmountPaid = " + pAmountPaid + " AND TransDate = " + pTransDate);
             return DTO.WhtOnRentRemittance(dr);
         }
 
         public static async Task<List<WhtOnRentRemittance>> WhtOnRentRemittance(string pFilterExpression, int pPageNumber, int pPageSize)
         {
-            SqlDataReader dr = await ErpWeb.Services.Models.WhtOnRentRemittance.ALL(pFilterExpression, pPageNumber, pPageSize).MustReadAsync();
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WhtOnRentRemittance.ALL(pFilterExpression, pPageNumber, pPageSize));
             return DTO.WhtOnRentRemittance(dr);
         }
 
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrEmpty(pFieldName) && !Regex.IsMatch(pFieldName, @"^[A-Za-z0-9_\.\[\]]+$"))
                 throw new ArgumentException("Invalid field name.", nameof(pFieldName));
-            SqlDataReader dr = await (ErpWeb.Services.Models.WhtOnRentRemittance.ALL(pFilterExpression, pPageNumber, pPageSize) + " AND " + pFieldName + " = " + pFieldValue.ToString(CultureInfo.InvariantCulture)).MustReadAsync();
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WhtOnRentRemittance.ALL(pFilterExpression, pPageNumber, pPageSize) + " AND " + pFieldName + " = " + pFieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WhtOnRentRemittance(dr);
         }
 
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(pWhtOnRentRemittance, Utils.CrudAction.Delete);
             var oldWhtOnRentRemittance = "";
             var entryId = "";
-            var snapshot = await WhtOnRentRemittanceFind(pWhtOnRentRemittance);
+            var snapshot = await BeforeEdit(pWhtOnRentRemittance);
             entryId = pWhtOnRentRemittance.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId))
                 entryId = "NULL";
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             var whereVal = "";
             var whereNewVal = "";
 
-            var oldEntityData = await WhtOnRentRemittanceFind(pWhtOnRentRemittance);
+            var oldEntityData = await BeforeEdit(pWhtOnRentRemittance);
             whereVal = Utils.valNull(pWhtOnRentRemittance.EntryID.ToString(CultureInfo.InvariantCulture), true);
             set_statement += " AND EntryID = " + whereVal;
 

@@ -58,19 +58,19 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Create);
             string SQL1 = "", SQL2 = "", SQL3 = "", PK_Where = "", tmp;
-            tmp = valNull(obj.TelecomMastFK.ToString(CultureInfo.InvariantCulture), isnumber: true); PK_Where += " AND Telecom_Mast_FK = " + tmp; SQL2 += ", " + tmp;
+            tmp = valNull(obj.TelecomMastFK.ToString(CultureInfo.InvariantCulture), isNumeric: true); PK_Where += " AND Telecom_Mast_FK = " + tmp; SQL2 += ", " + tmp;
             SQL1 += ", Telecom_Mast_FK"; SQL3 += ", Telecom_Mast_FK = " + tmp;
             tmp = valNull(obj.Filename); PK_Where += " AND File_name = " + tmp; SQL2 += ", " + tmp;
             SQL1 += ", File_name"; SQL3 += ", File_name = " + tmp;
-            tmp = valNull(obj.FileSize.ToString(), isnumber: true); SQL2 += ", " + tmp;
+            tmp = valNull(obj.FileSize.ToString(), isNumeric: true); SQL2 += ", " + tmp;
             SQL1 += ", File_size"; SQL3 += ", File_size = " + tmp;
             tmp = valNull(obj.MimeType); SQL2 += ", " + tmp;
             SQL1 += ", mime_type"; SQL3 += ", mime_type = " + tmp;
             tmp = valNull(obj.Notes); SQL2 += ", " + tmp;
             SQL1 += ", Notes"; SQL3 += ", Notes = " + tmp;
-            tmp = valNull(obj.AttachmentType.ToString(), isnumber: true); SQL2 += ", " + tmp;
+            tmp = valNull(obj.AttachmentType.ToString(), isNumeric: true); SQL2 += ", " + tmp;
             SQL1 += ", attachment_type"; SQL3 += ", attachment_type = " + tmp;
-            tmp = valNull(obj.CreatedBy.ToString(), isnumber: true); SQL2 += ", " + tmp;
+            tmp = valNull(obj.CreatedBy.ToString(), isNumeric: true); SQL2 += ", " + tmp;
             SQL1 += ", created_by"; SQL3 += ", created_by = " + tmp;
             tmp = valNull(Utils.ToDateString(obj.CreatedOn)); SQL2 += ", " + tmp;
             SQL1 += ", created_on"; SQL3 += ", created_on = " + tmp;
@@ -84,31 +84,38 @@ namespace ErpWeb.Services.Models
             return DTO.TelecomMastAttachment(dr);
         }
 
+        // The record as stored now
+        private static async System.Threading.Tasks.Task<TelecomMastAttachment> GetDbRowAsync(TelecomMastAttachment item)
+        {
+            System.Collections.Generic.List<TelecomMastAttachment> rows = DTO.TelecomMastAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM spTelecomMastAttachmentPost WHERE Entry_ID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
         public static async Task<List<TelecomMastAttachment>> EditAsync(TelecomMastAttachment obj)
         {
             await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Edit);
             string SQL1 = "", tmp, tmp2;
             string PK_Where = "";
             TelecomMastAttachment dbRow = await GetDbRowAsync(obj);
-            tmp = valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), isnumber: true); PK_Where += " AND Entry_ID = " + tmp;
-            tmp = valNull(obj.TelecomMastFK.ToString(CultureInfo.InvariantCulture), isnumber: true);
-            tmp2 = valNull(dbRow.TelecomMastFK.ToString(CultureInfo.InvariantCulture), isnumber: true);
+            tmp = valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), isNumeric: true); PK_Where += " AND Entry_ID = " + tmp;
+            tmp = valNull(obj.TelecomMastFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            tmp2 = valNull(dbRow.TelecomMastFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (tmp != tmp2) { SQL1 += ", Telecom_Mast_FK = " + tmp; }
             tmp = valNull(obj.Filename); tmp2 = valNull(dbRow.Filename);
             if (tmp != tmp2) { SQL1 += ", File_name = " + tmp; }
-            tmp = valNull(obj.FileSize.ToString(), isnumber: true); tmp2 = valNull(dbRow.FileSize.ToString(), isnumber: true);
+            tmp = valNull(obj.FileSize.ToString(), isNumeric: true); tmp2 = valNull(dbRow.FileSize.ToString(), isNumeric: true);
             if (tmp != tmp2) { SQL1 += ", File_size = " + tmp; }
             tmp = valNull(obj.MimeType); tmp2 = valNull(dbRow.MimeType);
             if (tmp != tmp2) { SQL1 += ", mime_type = " + tmp; }
             tmp = valNull(obj.Notes); tmp2 = valNull(dbRow.Notes);
             if (tmp != tmp2) { SQL1 += ", Notes = " + tmp; }
-            tmp = valNull(obj.AttachmentType.ToString(), isnumber: true); tmp2 = valNull(dbRow.AttachmentType.ToString(), isnumber: true);
+            tmp = valNull(obj.AttachmentType.ToString(), isNumeric: true); tmp2 = valNull(dbRow.AttachmentType.ToString(), isNumeric: true);
             if (tmp != tmp2) { SQL1 += ", attachment_type = " + tmp; }
-            tmp = valNull(obj.UpdatedBy.ToString(), isnumber: true); tmp2 = valNull(dbRow.UpdatedBy.ToString(), isnumber: true);
+            tmp = valNull(obj.UpdatedBy.ToString(), isNumeric: true); tmp2 = valNull(dbRow.UpdatedBy.ToString(), isNumeric: true);
             if (tmp != tmp2) { SQL1 += ", updated_by = " + tmp; }
             tmp = valNull(Utils.ToDateString(obj.UpdatedOn)); tmp2 = valNull(Utils.ToDateString(dbRow.UpdatedOn));
             if (tmp != tmp2) { SQL1 += ", updated_on = " + tmp; }
-            tmp = valNull(obj.IsDeleted.ToString(CultureInfo.InvariantCulture), isnumber: true); tmp2 = valNull(dbRow.IsDeleted.ToString(CultureInfo.InvariantCulture), isnumber: true);
+            tmp = valNull(obj.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true); tmp2 = valNull(dbRow.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (tmp != tmp2) { SQL1 += ", is_deleted = " + tmp; }
             if (SQL1 == "") return null;
             SqlDataReader dr = await Utils.K("spTelecomMastAttachmentPost", SQL1.Substring(2), PK_Where.Substring(5).Replace("\'@@ApiUserName\'", Utils.APIUserName));

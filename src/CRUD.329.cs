@@ -19,12 +19,12 @@ namespace ErpWeb.Services.Models
             string strWhere = "";
             string strValues = "";
 
-            strValue = Utils.valNull(medicalSpecialists.SpecialistFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            strValue = Utils.valNull(medicalSpecialists.SpecialistFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             strColumn += ",SpecialistFK"; strWhere += " AND SpecialistFK=" + strValue;
             strValues += ", " + strValue;
             strData += ",SpecialistFK:" + strValue;
 
-            strValue = Utils.valNull(medicalSpecialists.Specialisation.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            strValue = Utils.valNull(medicalSpecialists.Specialisation.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             strColumn += ",Specialisation"; strWhere += " AND Specialisation=" + strValue;
             strValues += ", " + strValue;
             strData += ",Specialisation:" + strValue;
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             strValues += ", " + strValue;
             strData += ",Notes:" + strValue;
 
-            strValue = Utils.valNull(medicalSpecialists.CreatedBy.ToString(), isNumber: true);
+            strValue = Utils.valNull(medicalSpecialists.CreatedBy.ToString(), isNumeric: true);
             strColumn += ",CreatedBy";
             strValues += ", " + strValue;
             strData += ",CreatedBy:" + strValue;
@@ -78,30 +78,30 @@ namespace ErpWeb.Services.Models
             MedicalSpecialists previous = await GetCurrentMedicalSpecialists(updated);
 
 
-            valnew = Utils.valNull(updated.EntryID.ToString(CultureInfo.InvariantCulture), isNumber: true); strWhere += " AND EntryID=" + valnew;
+            valnew = Utils.valNull(updated.EntryID.ToString(CultureInfo.InvariantCulture), isNumeric: true); strWhere += " AND EntryID=" + valnew;
 
-            valnew = Utils.valNull(updated.SpecialistFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
-            valold = Utils.valNull(previous.SpecialistFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            valnew = Utils.valNull(updated.SpecialistFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            valold = Utils.valNull(previous.SpecialistFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (valnew != valold) strData += ",SpecialistFK" + ":" + valnew;
 
-            valnew = Utils.valNull(updated.Specialisation.ToString(CultureInfo.InvariantCulture), isNumber: true);
-            valold = Utils.valNull(previous.Specialisation.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            valnew = Utils.valNull(updated.Specialisation.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            valold = Utils.valNull(previous.Specialisation.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (valnew != valold) strData += ",Specialisation" + ":" + valnew;
 
             valnew = Utils.valNull(updated.Notes);
             valold = Utils.valNull(previous.Notes);
             if (valnew != valold) strData += ",Notes" + ":" + valnew;
 
-            valnew = Utils.valNull(updated.UpdatedBy.ToString(), isNumber: true);
-            valold = Utils.valNull(previous.UpdatedBy.ToString(), isNumber: true);
+            valnew = Utils.valNull(updated.UpdatedBy.ToString(), isNumeric: true);
+            valold = Utils.valNull(previous.UpdatedBy.ToString(), isNumeric: true);
             if (valnew != valold) strData += ",UpdatedBy" + ":" + valnew;
 
             valnew = Utils.valNull(Utils.ToDateString(updated.UpdatedOn));
             valold = Utils.valNull(Utils.ToDateString(previous.UpdatedOn));
             if (valnew != valold) strData += ",UpdatedOn" + ":" + valnew;
 
-            valnew = Utils.valNull(updated.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumber: true);
-            valold = Utils.valNull(previous.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            valnew = Utils.valNull(updated.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            valold = Utils.valNull(previous.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (valnew != valold) strData += ",IsDeleted" + ":" + valnew;
             if (strData == "")
             {

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             Values += "," + valStr;
             Columns += "," + valStr;
 
-            valStr = Utils.valNull(aTaxClearanceProcessing.CreatedOn);
+            valStr = Utils.valNull(Utils.ToDateString(aTaxClearanceProcessing.CreatedOn));
             UpdateConditions += ",CreatedOn=" + valStr;
             Fields += ",CreatedOn";
             Values += "," + valStr;

@@ -12,14 +12,14 @@ namespace ErpWeb.Services.Models
     {
         public async static System.Threading.Tasks.Task<List<Chat>> LatestChatsAsync()
         {
-            SqlDataReader obj = await ALLX(Chat.ALL("", 1, 25));
+            SqlDataReader obj = await V(Chat.ALL("", 1, 25));
             var p = DTO.Chat(obj);
             return p;
         }
 
         public async static System.Threading.Tasks.Task<List<Chat>> GetNumericChatAsync(int Numeric)
         {
-            SqlDataReader obj = await ALLX("select * from Chat where IsDeleted = 0 And Numeric = " + Numeric);
+            SqlDataReader obj = await V("select * from Chat where IsDeleted = 0 And Numeric = " + Numeric);
             var p = DTO.Chat(obj);
             return p;
         }
@@ -30,14 +30,14 @@ namespace ErpWeb.Services.Models
             if (DateFrom.ToLower() != "null" && !int.TryParse(DateFrom, out _)) throw new Exception("DateFrom ID must be a number");
             if (DateTo.ToLower() != "null" && !int.TryParse(DateTo, out _)) throw new Exception("DateTo ID must be a number");
 
-            SqlDataReader obj = await ALLX("Select * from Chat where IsDeleted = 0 and  EntryID = " + StockID + " and CreatedOn >= " + DateFrom + " and CreatedOn <= "+ DateTo  + " Order By CreatedOn");
+            SqlDataReader obj = await V("Select * from Chat where IsDeleted = 0 and  EntryID = " + StockID + " and CreatedOn >= " + DateFrom + " and CreatedOn <= "+ DateTo  + " Order By CreatedOn");
             var p = DTO.Chat(obj);
             return p;
         }
 
         public async static System.Threading.Tasks.Task<List<Chat>> GetPagedChatFK(string StockID, int PageLimit, int PageRows)
         {
-            SqlDataReader obj = await ALLX(Chat.ALL(StockID,PageLimit,PageRows));
+            SqlDataReader obj = await V(Chat.ALL(StockID,PageLimit,PageRows));
             var p = DTO.Chat(obj);
             return p;
         }
@@ -46,14 +46,14 @@ namespace ErpWeb.Services.Models
         {
             string chatFK = int.TryParse(ChatFK, out int _chatfk) ? _chatfk.ToString() : "null";
 
-            SqlDataReader obj = await ALLX(Chat.ALL(StockID, PageLimit, PageRows) + " and ChatFK = " + chatFK + " and ChatStatus = " + ChatStatus);
+            SqlDataReader obj = await V(Chat.ALL(StockID, PageLimit, PageRows) + " and ChatFK = " + chatFK + " and ChatStatus = " + ChatStatus);
             var p = DTO.Chat(obj);
             return p;
         }
 
         public async static System.Threading.Tasks.Task<List<Chat>> GetPagedChatCriteria(string StockID, int PageLimit, int PageRows, string Criteria)
         {
-            SqlDataReader obj = await ALLX(Chat.ALL(StockID, PageLimit, PageRows) + Criteria);
+            SqlDataReader obj = await V(Chat.ALL(StockID, PageLimit, PageRows) + Criteria);
             var p = DTO.Chat(obj);
             return p;
         }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
             List<PickupDetailsAttachmentType> ExistModel;
             PickupDetailsAttachmentType model;
-            ExistModel = await _PickupDetailsAttachmentType(C.EntryID);
+            ExistModel = await PickupDetailsAttachmentType(C.EntryID);
             if (ExistModel == null || ExistModel.Count != 1) throw new Exception(global::A.OTWB.B(1492669));
             model = ExistModel[0];
             if (model.SysRowVersion != C.SysRowVersion) throw new Exception(global::A.OTWB.B(1492740));
@@ -35,6 +35,12 @@ namespace ErpWeb.Services.Models
                 }
             }
             return model;
+        }
+        public async static Task<List<PickupDetailsAttachmentType>> PickupDetailsAttachmentType(int EntryID)
+        {
+            SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[tbPickupDetailsAttachmentType] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
+            List<PickupDetailsAttachmentType> list = DTO.PickupDetailsAttachmentType(dr);
+            return list;
         }
         public async static Task<List<PickupDetailsAttachmentType>> _PickupDetailsAttachmentType()
         {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string val = "";
             string sqlset = "";
 
-            val = Utils.valNull(postdata.VesselRegisterFK.ToString(CultureInfo.InvariantCulture), escapequote: true);
+            val = Utils.valNull(postdata.VesselRegisterFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             changes += global::A.OTWB.B(1906132) + val;
             sqlvalues += global::A.OTWB.B(2226) + val;
             sqlfields += global::A.OTWB.B(1906181);
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             sqlfields += global::A.OTWB.B(1510219);
             sqlset += global::A.OTWB.B(1510240) + val;
 
-            val = Utils.valNull(postdata.FileSize.ToString(), escapequote: true);
+            val = Utils.valNull(postdata.FileSize.ToString(), isNumeric: true);
             sqlvalues += global::A.OTWB.B(2226) + val;
             sqlfields += global::A.OTWB.B(1510267);
             sqlset += global::A.OTWB.B(1510288) + val;
@@ -53,12 +53,12 @@ namespace ErpWeb.Services.Models
             sqlfields += global::A.OTWB.B(1493949);
             sqlset += global::A.OTWB.B(1493964) + val;
 
-            val = Utils.valNull(postdata.AttachmentType.ToString(), escapequote: true);
+            val = Utils.valNull(postdata.AttachmentType.ToString(), isNumeric: true);
             sqlvalues += global::A.OTWB.B(2226) + val;
             sqlfields += global::A.OTWB.B(1510363);
             sqlset += global::A.OTWB.B(1510396) + val;
 
-            val = Utils.valNull(postdata.CreatedBy.ToString(), escapequote: true);
+            val = Utils.valNull(postdata.CreatedBy.ToString(), isNumeric: true);
             sqlvalues += global::A.OTWB.B(2226) + val;
             sqlfields += global::A.OTWB.B(1492285);
             sqlset += global::A.OTWB.B(1492308) + val;
@@ -98,19 +98,19 @@ namespace ErpWeb.Services.Models
 
             VesselRegisterAttachment olddata = await filldata(updatedata);
 
-            val = Utils.valNull(updatedata.EntryID.ToString(CultureInfo.InvariantCulture), escapequote: true);
+            val = Utils.valNull(updatedata.EntryID.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             changes += global::A.OTWB.B(1492638) + val;
 
-            val = Utils.valNull(updatedata.VesselRegisterFK.ToString(CultureInfo.InvariantCulture), escapequote: true);
-            oldval = Utils.valNull(olddata.VesselRegisterFK.ToString(CultureInfo.InvariantCulture), escapequote: true);
+            val = Utils.valNull(updatedata.VesselRegisterFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            oldval = Utils.valNull(olddata.VesselRegisterFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (val != oldval) { sqlset += global::A.OTWB.B(1906218) + val; }
 
             val = Utils.valNull(updatedata.Filename);
             oldval = Utils.valNull(olddata.Filename);
             if (val != oldval) { sqlset += global::A.OTWB.B(1510240) + val; }
 
-            val = Utils.valNull(updatedata.FileSize.ToString(), escapequote: true);
-            oldval = Utils.valNull(olddata.FileSize.ToString(), escapequote: true);
+            val = Utils.valNull(updatedata.FileSize.ToString(), isNumeric: true);
+            oldval = Utils.valNull(olddata.FileSize.ToString(), isNumeric: true);
             if (val != oldval) { sqlset += global::A.OTWB.B(1510288) + val; }
 
             val = Utils.valNull(updatedata.MimeType);
@@ -121,20 +121,20 @@ namespace ErpWeb.Services.Models
             oldval = Utils.valNull(olddata.Notes);
             if (val != oldval) { sqlset += global::A.OTWB.B(1493964) + val; }
 
-            val = Utils.valNull(updatedata.AttachmentType.ToString(), escapequote: true);
-            oldval = Utils.valNull(olddata.AttachmentType.ToString(), escapequote: true);
+            val = Utils.valNull(updatedata.AttachmentType.ToString(), isNumeric: true);
+            oldval = Utils.valNull(olddata.AttachmentType.ToString(), isNumeric: true);
             if (val != oldval) { sqlset += global::A.OTWB.B(1510396) + val; }
 
-            val = Utils.valNull(updatedata.UpdatedBy.ToString(), escapequote: true);
-            oldval = Utils.valNull(olddata.UpdatedBy.ToString(), escapequote: true);
+            val = Utils.valNull(updatedata.UpdatedBy.ToString(), isNumeric: true);
+            oldval = Utils.valNull(olddata.UpdatedBy.ToString(), isNumeric: true);
             if (val != oldval) { sqlset += global::A.OTWB.B(1492412) + val; }
 
             val = Utils.valNull(Utils.ToDateString(updatedata.UpdatedOn));
             oldval = Utils.valNull(Utils.ToDateString(olddata.UpdatedOn));
             if (val != oldval) { sqlset += global::A.OTWB.B(1492464) + val; }
 
-            val = Utils.valNull(updatedata.IsDeleted.ToString(CultureInfo.InvariantCulture), escapequote: true);
-            oldval = Utils.valNull(olddata.IsDeleted.ToString(CultureInfo.InvariantCulture), escapequote: true);
+            val = Utils.valNull(updatedata.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            oldval = Utils.valNull(olddata.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (val != oldval) { sqlset += global::A.OTWB.B(1492516) + val; }
 
             if (sqlset == "")

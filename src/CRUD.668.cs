@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             var NoChanges = (SQL == "");
             if (NoChanges) return null;
 
-            var sqlDataReader = await GetSQLDataReader(WsSynenexUploadPmtSchInSql, SQL.Substring(2), SQL_old_new.Substring(5).Replace("'", "''"));
+            var sqlDataReader = await K(WsSynenexUploadPmtSchInSql, SQL.Substring(2), SQL_old_new.Substring(5).Replace("'", "''"));
             return DTO.WsSynenexUploadPmtSchIn(sqlDataReader);
         }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(currentValue)) { currentValue = "null"; }
             SQL += "EntryID: " + currentValue;
 
-            return await Utils.MainExecuteNonQueryAsync(WsSynenexUploadPmtSchInSql, SQL.Substring(5).Replace("'", "''"));
+            return await Utils.M(WsSynenexUploadPmtSchInSql, SQL.Substring(5).Replace("'", "''"));
         }
 
         private static async Task<WsSynenexUploadPmtSchIn> WsSynenexUploadPmtSchInData(WsSynenexUploadPmtSchIn Entry)
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexUploadPmtSchIn>> GetWsSynenexUploadPmtSchIn()
         {
-            var sqlDataReader = await GetSQLDataReader(ErpWeb.Services.Models.WsSynenexUploadPmtSchIn.ALL("", 1, 25));
+            var sqlDataReader = await V(ErpWeb.Services.Models.WsSynenexUploadPmtSchIn.ALL("", 1, 25));
             return DTO.WsSynenexUploadPmtSchIn(sqlDataReader);
         }
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             if (Status.ToLower() != "null" && (Status.Length > 10)) throw new Exception(MyCode.Utils.Language.StatusIsNotAllowed);
             if (TransactionId.ToLower() != "null" && (TransactionId.Length > 50)) throw new Exception(MyCode.Utils.Language.TransactionIdIsNotAllowed);
 
-            var sqlDataReader = await GetSQLDataReader(WsSynenexUploadPmtSchInSearch
+            var sqlDataReader = await V(WsSynenexUploadPmtSchInSearch
                                 + "'" + EntryID + "', "
                                 + SingleQuotesExceptNull(Beneficiary) + ", "
                                 + SingleQuotesExceptNull(Status) + ", "
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexUploadPmtSchIn>> OrderByWsSynenexUploadPmtSchIn(int OrderByID)
         {
-            var sqlDataReader = await GetSQLDataReader(WsSynenexUploadPmtSchInOrderBy +
+            var sqlDataReader = await V(WsSynenexUploadPmtSchInOrderBy +
                                                                     OrderByID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsSynenexUploadPmtSchIn(sqlDataReader);
         }

@@ -184,9 +184,9 @@ namespace ErpWeb.Services.Models
                                     " AND BranchFK = " + 1);
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                     {
-                        DataTable _Result = await Utils.GetDTAsync("SELECT CASE WHEN ((SELECT RightToEditOthersRecord FROM tblUserPassRight WHERE UserEntryID = " + PlotOwnerShipChangeProcessingAction.UpdatedBy.Value + ") = " + (int)Utils.YesNoChoices.Yes + ") AND " +
-                            "EXISTS (SELECT * FROM fnUserManagingWhom(" + PlotOwnerShipChangeProcessingAction.UpdatedBy.Value + ") WHERE ManagingWhomFK = " + PlotOwnerShipChangeProcessingAction_Current.CreatedBy + ") Then " + (int)Utils.YesNoChoices.Yes + " ELSE " + (int)Utils.YesNoChoices.No + " END");
-                        if (_Result != null && _Result.Rows.Count > 0 && (_Result.Rows[0][0].ToString() == ((int)Utils.YesNoChoices.Yes).ToString() ))
+                        DataTable _Result = await Utils.GetDTAsync("SELECT CASE WHEN ((SELECT RightToEditOthersRecord FROM tblUserPassRight WHERE UserEntryID = " + PlotOwnerShipChangeProcessingAction.UpdatedBy.Value + ") = " + (int)Utils.AdvYN.Yes + ") AND " +
+                            "EXISTS (SELECT * FROM fnUserManagingWhom(" + PlotOwnerShipChangeProcessingAction.UpdatedBy.Value + ") WHERE ManagingWhomFK = " + PlotOwnerShipChangeProcessingAction_Current.CreatedBy + ") Then " + (int)Utils.AdvYN.Yes + " ELSE " + (int)Utils.AdvYN.No + " END");
+                        if (_Result != null && _Result.Rows.Count > 0 && (_Result.Rows[0][0].ToString() == ((int)Utils.AdvYN.Yes).ToString() ))
                         {
                             ;
                         }

@@ -21,12 +21,12 @@ namespace ErpWeb.Services.Models
             oldData = await GetOldData(x);
 
 
-            X = Utils.valNull(x.EntryID.ToString(CultureInfo.InvariantCulture), allowZero: true);
+            X = Utils.valNull(x.EntryID.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             WHERE = WHERE + ",EntryID = " + X;
 
 
-            X = Utils.valNull(x.WsElvedorApiFK.ToString(CultureInfo.InvariantCulture), allowZero: true);
-            Y = Utils.valNull(oldData.WsElvedorApiFK.ToString(CultureInfo.InvariantCulture), allowZero: true); if (X != Y) COLUMNS = COLUMNS + ",WsElvedorApiFK = " + X;
+            X = Utils.valNull(x.WsElvedorApiFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            Y = Utils.valNull(oldData.WsElvedorApiFK.ToString(CultureInfo.InvariantCulture), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",WsElvedorApiFK = " + X;
 
             X = Utils.valNull(x.BatchId); Y = Utils.valNull(oldData.BatchId); if (X != Y) COLUMNS = COLUMNS + ",BatchId = " + X;
 
@@ -45,34 +45,34 @@ namespace ErpWeb.Services.Models
             X = Utils.valNull(x.Responsedesc); Y = Utils.valNull(oldData.Responsedesc); if (X != Y) COLUMNS = COLUMNS + ",Responsedesc = " + X;
 
 
-            X = Utils.valNull(x.SenderFK.ToString(CultureInfo.InvariantCulture), allowZero: true);
-            Y = Utils.valNull(oldData.SenderFK.ToString(CultureInfo.InvariantCulture), allowZero: true); if (X != Y) COLUMNS = COLUMNS + ",SenderFK = " + X;
+            X = Utils.valNull(x.SenderFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            Y = Utils.valNull(oldData.SenderFK.ToString(CultureInfo.InvariantCulture), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",SenderFK = " + X;
 
-            X = Utils.valNull(x.DrLedgerBal.ToString(), allowZero: true);
-            Y = Utils.valNull(oldData.DrLedgerBal.ToString(), allowZero: true); if (X != Y) COLUMNS = COLUMNS + ",DrLedgerBal = " + X;
+            X = Utils.valNull(x.DrLedgerBal.ToString(), isNumeric: true);
+            Y = Utils.valNull(oldData.DrLedgerBal.ToString(), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",DrLedgerBal = " + X;
 
-            X = Utils.valNull(x.CrLedgerBal.ToString(), allowZero: true);
-            Y = Utils.valNull(oldData.CrLedgerBal.ToString(), allowZero: true); if (X != Y) COLUMNS = COLUMNS + ",CrLedgerBal = " + X;
+            X = Utils.valNull(x.CrLedgerBal.ToString(), isNumeric: true);
+            Y = Utils.valNull(oldData.CrLedgerBal.ToString(), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",CrLedgerBal = " + X;
 
             X = Utils.valNull(x.Ccy); Y = Utils.valNull(oldData.Ccy); if (X != Y) COLUMNS = COLUMNS + ",Ccy = " + X;
 
             X = Utils.valNull(Utils.ToDateString(x.BalDate)); Y = Utils.valNull(Utils.ToDateString(oldData.BalDate)); if (X != Y) COLUMNS = COLUMNS + ",BalDate = " + X;
 
-            X = Utils.valNull(x.UpdatedBy.ToString(), allowZero: true);
-            Y = Utils.valNull(oldData.UpdatedBy.ToString(), allowZero: true); if (X != Y) COLUMNS = COLUMNS + ",UpdatedBy = " + X;
+            X = Utils.valNull(x.UpdatedBy.ToString(), isNumeric: true);
+            Y = Utils.valNull(oldData.UpdatedBy.ToString(), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",UpdatedBy = " + X;
 
             X = Utils.valNull(Utils.ToDateString(x.UpdatedOn)); Y = Utils.valNull(Utils.ToDateString(oldData.UpdatedOn)); if (X != Y) COLUMNS = COLUMNS + ",UpdatedOn = " + X;
 
-            X = Utils.valNull(x.IsDeleted.ToString(CultureInfo.InvariantCulture), allowZero: true);
-            Y = Utils.valNull(oldData.IsDeleted.ToString(CultureInfo.InvariantCulture), allowZero: true); if (X != Y) COLUMNS = COLUMNS + ",IsDeleted = " + X;
+            X = Utils.valNull(x.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            Y = Utils.valNull(oldData.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",IsDeleted = " + X;
 
 
 
-            X = Utils.valNull(x.DrAvailBal.ToString(), allowZero: true);
-            Y = Utils.valNull(oldData.DrAvailBal.ToString(), allowZero: true); if (X != Y) COLUMNS = COLUMNS + ",DrAvailBal = " + X;
+            X = Utils.valNull(x.DrAvailBal.ToString(), isNumeric: true);
+            Y = Utils.valNull(oldData.DrAvailBal.ToString(), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",DrAvailBal = " + X;
 
-            X = Utils.valNull(x.CrAvailBal.ToString(), allowZero: true);
-            Y = Utils.valNull(oldData.CrAvailBal.ToString(), allowZero: true); if (X != Y) COLUMNS = COLUMNS + ",CrAvailBal = " + X;
+            X = Utils.valNull(x.CrAvailBal.ToString(), isNumeric: true);
+            Y = Utils.valNull(oldData.CrAvailBal.ToString(), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",CrAvailBal = " + X;
 
 
 

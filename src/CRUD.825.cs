@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             strSetValues += ", IsDeleted=" + strValue;
 
 
-            SqlDataReader dr = await Utils.ExecuteInsertSQLReader(Globals.Schema.CmsValueAttachment, strColumnNames.Substring(2), strColumnValues.Substring(2), strSetValues.Substring(2), strWhere.Substring(5).Replace("''", "Null"));
+            SqlDataReader dr = await Utils.I(Globals.Schema.CmsValueAttachment, strColumnNames.Substring(2), strColumnValues.Substring(2), strSetValues.Substring(2), strWhere.Substring(5).Replace("''", "Null"));
             return DTO.CmsValueAttachment(dr);
         }
         public static async Task<List<CmsValueAttachment>> UpdateCmsValueAttachment(CmsValueAttachment myT)
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             if (strValue != strValueNew) strColumnValues += ", IsDeleted=" + strValue;
 
             if (strColumnValues == "") return null;
-            SqlDataReader dr = await Utils.ExecuteUpdateSQLReader(Globals.Schema.CmsValueAttachment, strColumnValues.Substring(2), strWhere.Substring(5).Replace("''", "Null"));
+            SqlDataReader dr = await Utils.K(Globals.Schema.CmsValueAttachment, strColumnValues.Substring(2), strWhere.Substring(5).Replace("''", "Null"));
             return DTO.CmsValueAttachment(dr);
         }
         public static async Task<int> DeleteCmsValueAttachment(CmsValueAttachment myT)
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            var i = await Utils.ExecuteDeleteSqlNonQuery(Globals.Schema.CmsValueAttachment, strCommand.Substring(5).Replace("''", "Null"));
+            var i = await Utils.M(Globals.Schema.CmsValueAttachment, strCommand.Substring(5).Replace("''", "Null"));
             return i;
         }
         private static async Task<CmsValueAttachment> GetSavedCmsValueAttachment(CmsValueAttachment myT)

@@ -11,6 +11,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {/// <summary>
+        // The record as stored now, read by its details procedure
+        private async static Task<PhoneLogSms> PhoneLogSmsDetails(PhoneLogSms item)
+        {
+            List<PhoneLogSms> rows = await PhoneLogSms(item.EntryID);
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
      /// Delete log message (Business Logic)
      /// </summary>
      /// <param name="value"></param>
@@ -26,13 +33,13 @@ namespace ErpWeb.Services.Models
             myFields = myFields + "&EntryID=" + cValue;
 
 
-            return await Utils.DoAction("PhoneLogSmsCreateNew", myFields.Substring(5).Replace("++", "~~"));
+            return await Utils.M("PhoneLogSmsCreateNew", myFields.Substring(5).Replace("++", "~~"));
 
 
         }
         public async static Task<List<PhoneLogSms>> PhoneLogSms(string name)
         {
-            return DTO.PhoneLogSms(await Utils.GetRST(ErpWeb.Services.Models.PhoneLogSms.ALL("", 1, 25)));
+            return DTO.PhoneLogSms(await Utils.V(ErpWeb.Services.Models.PhoneLogSms.ALL("", 1, 25)));
         }
         /// <summary>
         /// Get PhoneLogSmsID (get row/object from view)
@@ -41,7 +48,7 @@ namespace ErpWeb.Services.Models
         /// <returns>PhoneLogSms object</returns>
         public async static Task<List<PhoneLogSms>> PhoneLogSms(int EntryID)
         {
-            return DTO.PhoneLogSms(await Utils.GetRST("PhoneLogSmsDetails " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.PhoneLogSms(await Utils.V("PhoneLogSmsDetails " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         /// <summary>
         /// Validate PhoneLogSms before update
@@ -98,7 +105,7 @@ namespace ErpWeb.Services.Models
             DateTime dDate;
             if (cDate.ToLower() != "0" && !DateTime.TryParse(cDate, out dDate))
                 throw new Exception("Application Error: Invalid date.");
-            return DTO.PhoneLogSms(await Utils.GetRST("EXEC PhoneLogSmsByDate '" + QuoteSqlText(cField) + "','" + QuoteSqlText(cValue) + "'," + cDate));
+            return DTO.PhoneLogSms(await Utils.V("EXEC PhoneLogSmsByDate '" + QuoteSqlText(cField) + "','" + QuoteSqlText(cValue) + "'," + cDate));
         }
         private static string QuoteSqlText(string text)
         {
@@ -107,18 +114,18 @@ namespace ErpWeb.Services.Models
         public async static Task<List<PhoneLogSms>> PhoneLogSms(string cQueryStr,
             int page, int pageSize)
         {
-            return DTO.PhoneLogSms(await Utils.GetRST(ErpWeb.Services.Models.PhoneLogSms.ALL(cQueryStr, page, pageSize)));
+            return DTO.PhoneLogSms(await Utils.V(ErpWeb.Services.Models.PhoneLogSms.ALL(cQueryStr, page, pageSize)));
         }
         public async static Task<List<PhoneLogSms>> PhoneLogSmsByParent(string cQueryStr, string cField,
             int nValue, int page, int pageSize)
         {
-            return DTO.PhoneLogSms(await Utils.GetRST(ErpWeb.Services.Models.PhoneLogSms.ALL(cQueryStr, page, pageSize) +
+            return DTO.PhoneLogSms(await Utils.V(ErpWeb.Services.Models.PhoneLogSms.ALL(cQueryStr, page, pageSize) +
                 " where " + cField + " = " + nValue.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<PhoneLogSms>> PhoneLogSms(string cQueryStr,
             int page, int pageSize, string sortOrder)
         {
-            return DTO.PhoneLogSms(await Utils.GetRST(ErpWeb.Services.Models.PhoneLogSms.ALL(cQueryStr, page, pageSize) + sortOrder));
+            return DTO.PhoneLogSms(await Utils.V(ErpWeb.Services.Models.PhoneLogSms.ALL(cQueryStr, page, pageSize) + sortOrder));
         }
         /// <summary>
         /// Create New WsSynenexAccountBalance (Business Logic)

@@ -14,13 +14,13 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<List<CacBodMeeting>> FetchByPageRowID(string pageName, string rowField, int rowID, int pageID, int pageSize)
         {
-            return DTO.CacBodMeeting(await Utils.CallServerProcedureAsync(ErpWeb.Services.Models.CacBodMeeting.ALL(pageName, pageID, pageSize) + ", @" + Regex.Replace(rowField ?? "", @"[^A-Za-z0-9_]", "") + " = " + rowID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CacBodMeeting(await Utils.V(ErpWeb.Services.Models.CacBodMeeting.ALL(pageName, pageID, pageSize) + ", @" + Regex.Replace(rowField ?? "", @"[^A-Za-z0-9_]", "") + " = " + rowID.ToString(CultureInfo.InvariantCulture)));
         }
      
         public async static Task<List<CacBodMeeting>> FetchBy(int companyID)
         {
             
-            return DTO.CacBodMeeting(await Utils.CallServerProcedureAsync("EXEC CacBodMeeting_ListPaging @CacCompanyID =  " + companyID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CacBodMeeting(await Utils.V("EXEC CacBodMeeting_ListPaging @CacCompanyID =  " + companyID.ToString(CultureInfo.InvariantCulture)));
           
         }
        
@@ -32,17 +32,17 @@ namespace ErpWeb.Services.Models
             if (upperLimit.ToLower() != "null" && !int.TryParse(upperLimit, out value))
                 throw new Exception("Invalid upper limit.");
 
-            return DTO.CacBodMeeting(await Utils.CallServerProcedureAsync("EXEC CacBodMeeting_List  @LowerLimit = " + lowerLimit + ", @UpperLimit = " + upperLimit + ";"));
+            return DTO.CacBodMeeting(await Utils.V("EXEC CacBodMeeting_List  @LowerLimit = " + lowerLimit + ", @UpperLimit = " + upperLimit + ";"));
         }
        
         public async static Task<List<CacBodMeeting>> FetchByTop()
         {
-            return DTO.CacBodMeeting(await Utils.CallServerProcedureAsync(ErpWeb.Services.Models.CacBodMeeting.ALL("", 1, 25)));
+            return DTO.CacBodMeeting(await Utils.V(ErpWeb.Services.Models.CacBodMeeting.ALL("", 1, 25)));
         }
 
         public async static Task<List<CacBodMeeting>> FetchByPage(string pageName, int pageID, int pageSize)
         {
-            return DTO.CacBodMeeting(await Utils.CallServerProcedureAsync(ErpWeb.Services.Models.CacBodMeeting.ALL(pageName, pageID, pageSize)));
+            return DTO.CacBodMeeting(await Utils.V(ErpWeb.Services.Models.CacBodMeeting.ALL(pageName, pageID, pageSize)));
         }
 
         public async static Task<List<CacBodMeeting>> Update(CacBodMeeting cacBodMeeting)
@@ -144,6 +144,11 @@ namespace ErpWeb.Services.Models
             sM += " AND EntryID = " + sY;
 
             return await Utils.M("CacBodMeeting", sM.Substring(5).Replace(@"'NULL'", @"NULL"));
+        }
+
+        public async static Task<List<CacBodMeeting>> CacBodMeeting(int EntryID)
+        {
+            return DTO.CacBodMeeting(await Utils.V("SELECT * FROM [dbo].[tbCacBodMeeting] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
         }
 
         private async static Task<CacBodMeeting> FetchForChange(CacBodMeeting cacBodMeeting)

@@ -33,34 +33,34 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledPropertyAttachment>> BilledPropertyAttachment()
         {
-            return DTO.BilledPropertyAttachment(await RUN(ErpWeb.Services.Models.BilledPropertyAttachment.ALL("", 1, 25)));
+            return DTO.BilledPropertyAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPropertyAttachment.ALL("", 1, 25)));
         }
 
         public static async Task<List<BilledPropertyAttachment>> BilledPropertyAttachment(int AttachmentID)
         {
-            return DTO.BilledPropertyAttachment(await RUN("select top 25 * from BilledPropertyAttachment where AttachmentID = " + AttachmentID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.BilledPropertyAttachment(await ErpWeb.Services.MyCode.Utils.V("select top 25 * from BilledPropertyAttachment where AttachmentID = " + AttachmentID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<BilledPropertyAttachment>> BilledPropertyAttachment(string Search, string FieldName)
         {
             if (Search.ToLower() != "null" && !int.TryParse(Search, out _)) throw new Exception("Error: FWX9034");
             if (FieldName.ToLower() != "null" && FieldName.Length > 250) throw new Exception("FWK0017");
-            return DTO.BilledPropertyAttachment(await RUN("select top 25 * from BilledPropertyAttachment where " + Search + " like N" + SingleQuotesExceptNull(FieldName)));
+            return DTO.BilledPropertyAttachment(await ErpWeb.Services.MyCode.Utils.V("select top 25 * from BilledPropertyAttachment where " + Search + " like N" + SingleQuotesExceptNull(FieldName)));
         }
 
         public static async Task<List<BilledPropertyAttachment>> BilledPropertyAttachment(string Search, int Page, int PageSize)
         {
-            return DTO.BilledPropertyAttachment(await RUN(ErpWeb.Services.Models.BilledPropertyAttachment.ALL(Search, Page, PageSize)));
+            return DTO.BilledPropertyAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPropertyAttachment.ALL(Search, Page, PageSize)));
         }
 
         public static async Task<List<BilledPropertyAttachment>> BilledPropertyAttachment(string Search, string Sort, int Order, int Page, int PageSize)
         {
-            return DTO.BilledPropertyAttachment(await RUN(ErpWeb.Services.Models.BilledPropertyAttachment.ALL(Search, Page, PageSize) + " order by " + SortColumns(Sort) + " " + Order.ToString(CultureInfo.InvariantCulture)));
+            return DTO.BilledPropertyAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPropertyAttachment.ALL(Search, Page, PageSize) + " order by " + SortColumns(Sort) + " " + Order.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<BilledPropertyAttachment>> BilledPropertyAttachment(string Search, int Page, int PageSize, string Sort)
         {
-            return DTO.BilledPropertyAttachment(await RUN(ErpWeb.Services.Models.BilledPropertyAttachment.ALL(Search, Page, PageSize) + SortClause(Sort)));
+            return DTO.BilledPropertyAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledPropertyAttachment.ALL(Search, Page, PageSize) + SortClause(Sort)));
         }
 
         public static async Task<BilledPropertyAttachment> GetExisting(BilledPropertyAttachment item)
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (newValue != oldValue) fields = fields + ", IsDeleted = " + newValue;
 
             if (fields == "") return null;
-            return DTO.BilledPropertyAttachment(await UPDATE("BilledPropertyAttachment", fields.Substring(2), keys.Substring(5).Replace("= null", "is null")));
+            return DTO.BilledPropertyAttachment(await ErpWeb.Services.MyCode.Utils.K("BilledPropertyAttachment", fields.Substring(2), keys.Substring(5).Replace("= null", "is null")));
         }
 
         public static async Task<int> Delete(BilledPropertyAttachment item)
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(id)) id = "null";
             keys = keys + " and AttachmentID = " + id;
 
-            return await DELETE("BilledPropertyAttachment", keys.Substring(5).Replace("= null", "is null"));
+            return await ErpWeb.Services.MyCode.Utils.M("BilledPropertyAttachment", keys.Substring(5).Replace("= null", "is null"));
         }
     }
 }

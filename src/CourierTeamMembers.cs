@@ -223,6 +223,17 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+
+        /// <summary>
+        /// The number of rows of tbCourierTeamMembers of the team CourierTeamFK.
+        /// </summary>
+        public async System.Threading.Tasks.Task<int> AllTotalRecords()
+        {
+            using (System.Data.SqlClient.SqlDataReader dr = await Utils.V("SELECT COUNT(*) FROM tbCourierTeamMembers WHERE CourierTeamFK = @CourierTeamFK", new System.Data.SqlClient.SqlParameter("@CourierTeamFK", CourierTeamFK)))
+            {
+                return dr.Read() ? dr.GetInt32(0) : 0;
+            }
+        }
     }
 
     #endregion

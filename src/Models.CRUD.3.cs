@@ -20,22 +20,22 @@ namespace ErpWeb.Services.Models
 
             #region compare properties
 
-            postedValue = valNull(postedData.EntryID.ToString(CultureInfo.InvariantCulture), isNumber: true); qryValues = qryValues + ", [EntryID] = " + postedValue;
+            postedValue = valNull(postedData.EntryID.ToString(CultureInfo.InvariantCulture), isNumeric: true); qryValues = qryValues + ", [EntryID] = " + postedValue;
 
-            postedValue = valNull(postedData.BilledCustomerFK.ToString(), isNumber: true);
-            dbValue = valNull(dbObj.BilledCustomerFK.ToString(), isNumber: true);
+            postedValue = valNull(postedData.BilledCustomerFK.ToString(), isNumeric: true);
+            dbValue = valNull(dbObj.BilledCustomerFK.ToString(), isNumeric: true);
             if (postedValue != dbValue) qryFields = qryFields + ", [BilledCustomerFK] = " + postedValue;
 
-            postedValue = valNull(postedData.BilledPropertyFK.ToString(), isNumber: true);
-            dbValue = valNull(dbObj.BilledPropertyFK.ToString(), isNumber: true);
+            postedValue = valNull(postedData.BilledPropertyFK.ToString(), isNumeric: true);
+            dbValue = valNull(dbObj.BilledPropertyFK.ToString(), isNumeric: true);
             if (postedValue != dbValue) qryFields = qryFields + ", [BilledPropertyFK] = " + postedValue;
 
-            postedValue = valNull(postedData.BilledVehicleFK.ToString(), isNumber: true);
-            dbValue = valNull(dbObj.BilledVehicleFK.ToString(), isNumber: true);
+            postedValue = valNull(postedData.BilledVehicleFK.ToString(), isNumeric: true);
+            dbValue = valNull(dbObj.BilledVehicleFK.ToString(), isNumeric: true);
             if (postedValue != dbValue) qryFields = qryFields + ", [BilledVehicleFK] = " + postedValue;
 
-            postedValue = valNull(postedData.BillComplaintTypeFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
-            dbValue = valNull(dbObj.BillComplaintTypeFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            postedValue = valNull(postedData.BillComplaintTypeFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            dbValue = valNull(dbObj.BillComplaintTypeFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (postedValue != dbValue) qryFields = qryFields + ", [BillComplaintTypeFK] = " + postedValue;
 
             postedValue = valNull(ToDateString(postedData.ComplaintDate));
@@ -50,28 +50,28 @@ namespace ErpWeb.Services.Models
             dbValue = valNull(dbObj.ComplaintDetails);
             if (postedValue != dbValue) qryFields = qryFields + ", [ComplaintDetails] = " + postedValue;
 
-            postedValue = valNull(postedData.ComplainantFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
-            dbValue = valNull(dbObj.ComplainantFK.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            postedValue = valNull(postedData.ComplainantFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            dbValue = valNull(dbObj.ComplainantFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (postedValue != dbValue) qryFields = qryFields + ", [ComplainantFK] = " + postedValue;
 
             postedValue = valNull(ToDateString(postedData.ResolvedDate));
             dbValue = valNull(ToDateString(dbObj.ResolvedDate));
             if (postedValue != dbValue) qryFields = qryFields + ", [ResolvedDate] = " + postedValue;
 
-            postedValue = valNull(postedData.AssignedToStaffFK.ToString(), isNumber: true);
-            dbValue = valNull(dbObj.AssignedToStaffFK.ToString(), isNumber: true);
+            postedValue = valNull(postedData.AssignedToStaffFK.ToString(), isNumeric: true);
+            dbValue = valNull(dbObj.AssignedToStaffFK.ToString(), isNumeric: true);
             if (postedValue != dbValue) qryFields = qryFields + ", [AssignedToStaffFK] = " + postedValue;
 
-            postedValue = valNull(postedData.UpdatedBy.ToString(), isNumber: true);
-            dbValue = valNull(dbObj.UpdatedBy.ToString(), isNumber: true);
+            postedValue = valNull(postedData.UpdatedBy.ToString(), isNumeric: true);
+            dbValue = valNull(dbObj.UpdatedBy.ToString(), isNumeric: true);
             if (postedValue != dbValue) qryFields = qryFields + ", [UpdatedBy] = " + postedValue;
 
             postedValue = valNull(ToDateString(postedData.UpdatedOn));
             dbValue = valNull(ToDateString(dbObj.UpdatedOn));
             if (postedValue != dbValue) qryFields = qryFields + ", [UpdatedOn] = " + postedValue;
 
-            postedValue = valNull(postedData.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumber: true);
-            dbValue = valNull(dbObj.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumber: true);
+            postedValue = valNull(postedData.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
+            dbValue = valNull(dbObj.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (postedValue != dbValue) qryFields = qryFields + ", [IsDeleted] = " + postedValue;
 
             #endregion

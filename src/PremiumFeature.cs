@@ -28,6 +28,7 @@ namespace ErpWeb.Services.Models
         private static string SysDataSP = "Sys_Get_TableDataJson";
         public string _ModelName => "PremiumFeature"; //< Model name
         public string _TableName => "tbPremiumFeature"; //< From attribute Table schema
+        public const string TABLE = "tbPremiumFeature"; // the table, for CRUD.PremiumFeatures.cs
         public string _SelectSQL => "Select * from tbPremiumFeature"; //< Generic sql
         public override string ToString() { return ToStringUrlParameters().Replace("&", "").Replace("?", "").Replace("=", ""); }
         public string ToStringJson(bool withParents = true)

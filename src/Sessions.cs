@@ -85,6 +85,8 @@ namespace ErpWeb.Services.Models
         public static string SP_Params = "SP_Params";
         public static string SP = "SP";
         public static string GroupEntryID = "GroupEntryID";
+        public static string SysData = "SysData";
+        public static string Module_Search = "Module_Search";
         /// <summary>
         /// Separators and quote that ToStringJson puts in place of the URL-parameter text (&amp;, = and ').
         /// </summary>

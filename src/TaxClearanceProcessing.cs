@@ -125,6 +125,15 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         [MaxLength(150)]
         public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
+        // Columns read by CRUD.447.cs that no file declared.
+        public string FromDate { get; set; }
+        public string CompanyName { get; set; }
+        public int EmployeeID { get; set; }
+        public string Employee_Name { get; set; }
+        public string ActualEndingDate { get; set; }
+        public string ExpectedEndingDate { get; set; }
+        public string Status { get; set; }
+        public bool IsActive { get; set; }
 
         public string _ModelName
         {

@@ -60,6 +60,8 @@ namespace ErpWeb.Services.Models
         /// SysOrderBy.
         /// </summary>
         private static string _OrderBy = SysOrderBy;
+        // The default ordering column of the table.
+        private const string SysOrderBy = "EntryID";
 
 
         #endregion Properties
@@ -259,6 +261,8 @@ namespace ErpWeb.Services.Models
         private String _Notes_2;
 
         private string _OrderBy = SysOrderBy;
+        // The default ordering column of the table.
+        private const string SysOrderBy = "EntryID";
 
         public TaxPayer_Search()
         {

@@ -57,6 +57,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        public const string TableName = "tbTopupGloClient";
+        public const string FieldList = "EntryID, ClientId, ClientReference, ClientRequestTimeout, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion";
+
         public string _TableName
         {
             get

@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 			get { return "WhtType"; }
 		}
 
+		public const string Table = "tbWhtType";
 		public string _TableName
 		{
 			get { return "tbWhtType"; }

@@ -352,6 +352,7 @@ namespace ErpWeb.Services
 		}
 		internal static class @MessagesResource
 		{
+			internal static string @IntegretyExist { get { throw HiddenString(); } }
 			internal static string @RECORD_IS_ALREADY_MOFIDIED_BY_AND_WAS { get { throw HiddenString(); } }
 			internal static string @UNABLE_TO_COMPLETE_OPERATION_PLEASE_RETRY { get { throw HiddenString(); } }
 			internal static string @YOU_ARE_ALLOWED_TO_MODIFY_YOU_CAN_ONLT_FULL_VIEW { get { throw HiddenString(); } }

@@ -15,6 +15,12 @@ namespace ErpWeb.Services.MyCode
 		internal static string @UserDataBySession { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @UserDataIsActive { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @UserDataIsNotDeleted { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @CanEditOthers { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @CanEditOthersEnd { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @ConfigByUser { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @ConfigByUserEnd { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @EqualTo { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @UserDataByEntryID { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @WherePlusSquareBrackets { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 	}
 }

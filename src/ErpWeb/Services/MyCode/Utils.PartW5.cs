@@ -15,6 +15,9 @@ namespace ErpWeb.Services.MyCode
             public const string AllegedCriminals = "[dbo].[AllegedCriminals]";
         }
 
+        /// <summary>A line break, as the SQL the CRUD writes sets its clauses apart (CRUD.1762.cs, CRUD.1165.cs).</summary>
+        public static readonly string NL = Environment.NewLine;
+
         /// <summary>Names of the Config parameters (CRUD.323.cs).</summary>
         public static class ConfigName
         {

@@ -18,6 +18,30 @@ namespace ErpWeb.Services.MyCode
         /// <summary>The model name of the TaxAudit search (TaxAudit_Search.cs), as TaxAudit._ModelName.</summary>
         public const string sTableTaxAudit = "TaxAudit";
 
+        /// <summary>
+        /// The text of key in the global resource file resourceFile (App_GlobalResources, named with or without its .resx),
+        /// as the same callers read it with HttpContext.GetGlobalResourceObject (CRUD.523.cs).
+        /// </summary>
+        public static string GetGlobalResource(string resourceFile, string key)
+        {
+            string classKey = resourceFile.EndsWith(".resx", StringComparison.OrdinalIgnoreCase)
+                ? resourceFile.Substring(0, resourceFile.Length - ".resx".Length)
+                : resourceFile;
+            return System.Web.HttpContext.GetGlobalResourceObject(classKey, key).ToString();
+        }
+
+        /// <summary>
+        /// The text of an enum value: its [Description] where it has one, else its name (BusinessLogic.466.cs:
+        /// "Payment has been " + command.GetDescription().ToLower() + "d").
+        /// </summary>
+        public static string GetDescription(this Enum value)
+        {
+            System.Reflection.FieldInfo field = value.GetType().GetField(value.ToString());
+            var attribute = field == null ? null
+                : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            return attribute == null ? value.ToString() : attribute.Description;
+        }
+
         /// <summary>The mask the integer entries are written with: digits only (BusinessLogic.765.cs).</summary>
         public const string IntegerMaskEntry = "0";
 
