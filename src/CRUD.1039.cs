@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolAttachmentType>> SchoolAttachmentType(int entryID)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SchoolAttachmentType.ALL(entryID.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader dr = await Utils.V(new ErpWeb.Services.Models.SchoolAttachmentType()._SelectSQL + " where EntryID = @EntryID", new SqlParameter("@EntryID", entryID));
             return DTO.SchoolAttachmentType(dr);
         }
 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             VehicleDriver B;
 
             
-            L = await CRUD.VehicleDriver(C.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            L = await CRUD.VehicleDriver(C.EntryID);
             if (L == null || L.Count != 1)
                 throw new Exception("Vehicle driver not found."); 
             B = L[0];
@@ -58,6 +58,11 @@ namespace ErpWeb.Services.Models
             }
             return B;
         }
+        public static async Task<List<VehicleDriver>> VehicleDriver(int entryID)
+        {
+            return DTO.VehicleDriver(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM VehicleDriver WHERE VehicleDriver.EntryID = @EntryID", new SqlParameter("@EntryID", entryID)));
+        }
+
         public static async Task<List<VehicleDriver>> VehicleDriver(string entryID)
         {
             return DTO.VehicleDriver(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleDriver.ALL("",1,25)));
