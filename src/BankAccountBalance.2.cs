@@ -13,6 +13,12 @@ namespace ErpWeb.Services.Models
     [Table("tbBankAccountBalance", Schema = "dbo")]
     public partial class BankAccountBalance
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string account_balance_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? bank_account_balance_id => EntryID;
+
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = @"Id")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -11,6 +11,18 @@ namespace ErpWeb.Services.Models
     [Table("tbBankAccountBalanceAttachment", Schema = "dbo")]
     public class BankAccountBalanceAttachment
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string account_balance_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? bank_account_balance_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string bank_account_balance_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? expiry_date { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? issued_date { get; set; }
+
         public BankAccountBalanceAttachment()
         {
         }

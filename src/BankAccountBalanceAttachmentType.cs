@@ -18,7 +18,15 @@ namespace ErpWeb.Services.Models
 {
     [Table("tbBankAccountBalanceAttachmentType", Schema="dbo")]
     public class BankAccountBalanceAttachmentType
-    {      
+    {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string account_balance_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? bank_account_balance_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string bank_account_balance_name { get; set; }
+      
         public BankAccountBalanceAttachmentType()
         {          
 		}

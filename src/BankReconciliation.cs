@@ -17,6 +17,22 @@ namespace ErpWeb.Services.Models
     [Table("tbBankReconciliation",Schema="dbo")]
     public  class BankReconciliation
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? bank_account_balance_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string bank_account_balance_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? bank_reconciliation_id => EntryID;
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string bank_reconciliation_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? gl_account_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string gl_account_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? reconciliation_date { get; set; }
+
         private BankAccountBalance _bankAccountBalance;
         private Employee _employeeReconciledBy;
         private Employee _employeeReviewedBy;

@@ -16,6 +16,22 @@ namespace ErpWeb.Services.Models
 	[Table("tbBankReconcilingItems", Schema = "dbo")]
 	public class BankReconcilingItems
 	{
+		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? bank_account_balance_id { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string bank_account_balance_name { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? bank_reconciliation_id { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string bank_reconciliation_name { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? bank_reconcilinjg_item_id => EntryID;
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public System.DateTime? process_date { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string reconcilinjg_item_name { get; set; }
+
 		public string _ModelName
 		{
 			get

@@ -10,6 +10,16 @@ namespace ErpWeb.Services.Models
     [Table("tbBankReconcilingItemsAttachment", Schema = "dbo")]
     public class BankReconcilingItemsAttachment
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? bank_reconcilinjg_item_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? expiry_date { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? issued_date { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string reconcilinjg_item_name { get; set; }
+
         public BankReconcilingItemsAttachment()
         {
         }

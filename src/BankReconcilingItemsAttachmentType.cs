@@ -9,6 +9,12 @@ namespace ErpWeb.Services.Models
 [Table("tbBankReconcilingItemsAttachmentType", Schema = "dbo")]
     public class BankReconcilingItemsAttachmentType
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? bank_reconcilinjg_item_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string reconcilinjg_item_name { get; set; }
+
         #region Generated Properties
 
         [Key]

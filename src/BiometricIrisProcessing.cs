@@ -13,6 +13,16 @@ namespace ErpWeb.Services.Models { using global::System;
 
     [Table("tbBiometricIrisProcessing", Schema = "dbo")]
     public class BiometricIrisProcessing {
+      // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+      [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+      public int? biometric_iris_processing_id => EntryID;
+      [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+      public string biometric_iris_processing_name { get; set; }
+      [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+      public System.DateTime? start_date { get; set; }
+      [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+      public System.DateTime? stop_date { get; set; }
+
       private BiometricIris biometricIris;
       private BiometricIrisProcessingAction biometricIrisProcessingAction;
       private Employee employee;

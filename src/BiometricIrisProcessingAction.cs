@@ -11,6 +11,12 @@ namespace ErpWeb.Services.Models
     [Table("tbBiometricIrisProcessingAction", Schema = "dbo")]
     public partial class BiometricIrisProcessingAction
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? biometric_iris_processing_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string biometric_iris_processing_name { get; set; }
+
         public BiometricIrisProcessingAction()
         {
         }

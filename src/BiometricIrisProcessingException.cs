@@ -9,6 +9,14 @@ namespace ErpWeb.Services.Models
     [Table("tbBiometricIrisProcessingException", Schema ="dbo")]
     public class BiometricIrisProcessingException
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? biometric_iris_processing_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string biometric_iris_processing_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? decision_date { get; set; }
+
         public BiometricIrisProcessingException() { }
 	 
 

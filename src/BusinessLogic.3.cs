@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task NotifyAfterPost(FsOwner cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await FsOwnerBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().EventLog(cc, action);
 		}
 	}
 
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task NotifyAfterPost(FsPos cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await FsPosBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().EventLog(cc, action);
 		}
 	}
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task NotifyAfterPost(FsRefund cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await FsRefundBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().EventLog(cc, action);
 		}
 	}
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task NotifyAfterPost(FsTrans cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await FsTransBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().EventLog(cc, action);
 		}
 	}
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task NotifyAfterPost(FsVehicle cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await FsVehicleBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await FsVehicleCrudNotify(cc, action, newUrlPath, isPopup);
 		}
 	}
 
@@ -162,12 +162,12 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task ValidateBeforePost(BankPaymentBeneficiaries cc, CrudAction action)
         {
-			 await BankPaymentBeneficiariesBusinessLogic.ValidateBeforePost(cc, action);
+			 await BankPaymentBeneficiariesCrudCheck(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(BankPaymentBeneficiaries cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await BankPaymentBeneficiariesBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await BankPaymentBeneficiariesCrudNotify(cc, action, newUrlPath, isPopup);
 		}
 	}
 
@@ -181,12 +181,12 @@ namespace ErpWeb.Services.Models
 
 		public static async Task ValidateBeforePost(FuelType cc, CrudAction action)
         {
-			 await FuelTypeBusinessLogic.ValidateBeforePost(cc, action);
+			 await FuelTypeCrudCheck(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(FuelType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await FuelTypeBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await FuelTypeCrudNotify(cc, action, newUrlPath, isPopup);
 		}
 	}
 
@@ -200,12 +200,12 @@ namespace ErpWeb.Services.Models
 
 		public static async Task ValidateBeforePost(BankAccountCharges cc, CrudAction action)
         {
-			 await BankAccountChargesBusinessLogic.ValidateBeforePost(cc, action);
+			 await BankAccountChargesCrudCheck(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(BankAccountCharges cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await BankAccountChargesBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await BankAccountChargesCrudNotify(cc, action, newUrlPath, isPopup);
 		}
 	}
 
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task ValidateBeforePost(Tag cc, CrudAction action)
         {
-			 await TagBusinessLogic.ValidateBeforePost(cc, action);
+			 await TagCrudCheck(cc, action);
 		}
 
 		#if REPEAT // built in BusinessLogic.328.cs
@@ -303,12 +303,12 @@ namespace ErpWeb.Services.Models
 
 		public static async Task ValidateBeforePost(TodoChatAttachmentType cc, CrudAction action)
         {
-			 await TodoChatAttachmentTypeBusinessLogic.ValidateBeforePost(cc, action);
+			 await new BusinessLogic().TodoChatAttachmentType_BLL(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(TodoChatAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await TodoChatAttachmentTypeBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().TodoChatAttachmentType_AML(cc, action, newUrlPath, isPopup);
 		}
 	}
 
@@ -322,12 +322,12 @@ namespace ErpWeb.Services.Models
 
 		public static async Task ValidateBeforePost(TodoGroup cc, CrudAction action)
         {
-			 await TodoGroupBusinessLogic.ValidateBeforePost(cc, action);
+			 await new BusinessLogic().TodoGroup_BLL(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(TodoGroup cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await TodoGroupBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().TodoGroup_AML(cc, action, newUrlPath, isPopup);
 		}
 	}
 
@@ -341,12 +341,12 @@ namespace ErpWeb.Services.Models
 
 		public static async Task ValidateBeforePost(TodoGroupMember cc, CrudAction action)
         {
-			 await TodoGroupMemberBusinessLogic.ValidateBeforePost(cc, action);
+			 await new BusinessLogic().TodoGroupMember_BLL(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(TodoGroupMember cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await TodoGroupMemberBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().TodoGroupMember_AML(cc, action, newUrlPath, isPopup);
 		}
 	}
 
@@ -360,12 +360,12 @@ namespace ErpWeb.Services.Models
 
 		public static async Task ValidateBeforePost(TodoRecurring cc, CrudAction action)
         {
-			 await TodoRecurringBusinessLogic.ValidateBeforePost(cc, action);
+			 await new BusinessLogic().TodoRecurring_BLL(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(TodoRecurring cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await TodoRecurringBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().TodoRecurring_AML(cc, action, newUrlPath, isPopup);
 		}
 	}
 
@@ -379,12 +379,12 @@ namespace ErpWeb.Services.Models
 
 		public static async Task ValidateBeforePost(TodoRescheduled cc, CrudAction action)
         {
-			 await TodoRescheduledBusinessLogic.ValidateBeforePost(cc, action);
+			 await new BusinessLogic().TodoRescheduled_BLL(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(TodoRescheduled cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await TodoRescheduledBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().TodoRescheduled_AML(cc, action, newUrlPath, isPopup);
 		}
 	}
 
@@ -398,12 +398,12 @@ namespace ErpWeb.Services.Models
 
 		public static async Task ValidateBeforePost(TodoShared cc, CrudAction action)
         {
-			 await TodoSharedBusinessLogic.ValidateBeforePost(cc, action);
+			 await new BusinessLogic().ProcessTodoSharedRules(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(TodoShared cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await TodoSharedBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().SendTodoSharedNotification(cc, action);
 		}
 	}
 
@@ -417,12 +417,12 @@ namespace ErpWeb.Services.Models
 
 		public static async Task ValidateBeforePost(TodoTag cc, CrudAction action)
         {
-			 await TodoTagBusinessLogic.ValidateBeforePost(cc, action);
+			 await new BusinessLogic().ProcessTodoTagRules(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(TodoTag cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await TodoTagBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().SendTodoTagNotification(cc, action);
 		}
 	}
 
@@ -441,12 +441,12 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static async Task ValidateBeforePost(TopupGloChannel cc, CrudAction action)
         {
-			 await TopupGloChannelBusinessLogic.ValidateBeforePost(cc, action);
+			 await new BusinessLogic().ProcessTopupGloChannelRules(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(TopupGloChannel cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await TopupGloChannelBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().SendTopupGloChannelNotification(cc, action);
 		}
 	}
 
@@ -460,12 +460,12 @@ namespace ErpWeb.Services.Models
 
 		public static async Task ValidateBeforePost(TopupGloClient cc, CrudAction action)
         {
-			 await TopupGloClientBusinessLogic.ValidateBeforePost(cc, action);
+			 await new BusinessLogic().ProcessTopupGloClientRules(cc, action);
 		}
 
 		public static async Task NotifyAfterPost(TopupGloClient cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await TopupGloClientBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().SendTopupGloClientNotification(cc, action);
 		}
 	}
 
@@ -488,7 +488,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task NotifyAfterPost(TopUpGloResponse cc, CrudAction action, string newUrlPath, bool isPopup)
         {
-			await TopUpGloResponseBusinessLogic.NotifyAfterPost(cc, action, newUrlPath, isPopup);
+			await new BusinessLogic().SendTopUpGloResponseNotification(cc, action, newUrlPath, isPopup);
 		}
 	}
 }

@@ -63,9 +63,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(PackageType cc, CrudAction action)
         {
             {
-                if (cc.Name == "TEST")
+                if (cc.PackageTypeName == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.PackageTypeName));
                 }
             }
         }
@@ -85,9 +85,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(PickupAction cc, CrudAction action)
         {
             {
-                if (cc.Name == "TEST")
+                if (cc.PickupActionName == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.PickupActionName));
                 }
             }
         }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             {
                 if (cc.Name == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.Name));
                 }
             }
         }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             {
                 if (cc.Name == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.Name));
                 }
             }
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             {
                 if (cc.Name == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.Name));
                 }
             }
         }
@@ -157,9 +157,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(PickupDetailsAttachment cc, CrudAction action)
         {
             {
-                if (cc.Name == "TEST")
+                if (cc.Filename == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.Filename));
                 }
             }
         }
@@ -173,9 +173,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(PickupDetailsAttachmentType cc, CrudAction action)
         {
             {
-                if (cc.Name == "TEST")
+                if (cc.PickupDetailsAttachmentTypeName == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.PickupDetailsAttachmentTypeName));
                 }
             }
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             {
                 if (cc.Name == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.Name));
                 }
             }
         }
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             {
                 if (cc.Name == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.Name));
                 }
             }
         }
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             {
                 if (cc.Name == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.Name));
                 }
             }
         }
@@ -241,9 +241,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(PickupSchedule cc, CrudAction action)
         {
             {
-                if (cc.Name == "TEST")
+                if (cc.ScheduleName == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.ScheduleName));
                 }
             }
         }
@@ -261,9 +261,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(Urgency cc, CrudAction action)
         {
             {
-                if (cc.Name == "TEST")
+                if (cc.UrgencyName == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.UrgencyName));
                 }
             }
         }
@@ -281,9 +281,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(WeightRange cc, CrudAction action)
         {
             {
-                if (cc.Name == "TEST")
+                if (cc.WeightRangeName == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.WeightRangeName));
                 }
             }
         }
@@ -300,9 +300,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(Paypoint cc, CrudAction action)
         {
             {
-                if (cc.Name == "TEST")
+                if (cc.PaypointName == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.PaypointName));
                 }
             }
         }
@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
             {
                 if (cc.Name == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.Name));
                 }
             }
         }
@@ -339,9 +339,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(TaxableTransaction cc, CrudAction action)
         {
             {
-                if (cc.Name == "TEST")
+                if (cc.TaxableTransactionName == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.TaxableTransactionName));
                 }
             }
         }
@@ -357,7 +357,7 @@ namespace ErpWeb.Services.Models
             {
                 if (cc.Name == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.Name));
                 }
             }
         }
@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models
             {
                 if (cc.Name == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.Name));
                 }
             }
         }
@@ -393,9 +393,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(Pdf cc, CrudAction action)
         {
             {
-                if (cc.Name == "TEST")
+                if (cc.PdfFileName == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.PdfFileName));
                 }
             }
         }
@@ -411,9 +411,9 @@ namespace ErpWeb.Services.Models
         public static async Task ValidateBeforePost(PdfFields cc, CrudAction action)
         {
             {
-                if (cc.Name == "TEST")
+                if (cc.FieldName == "TEST")
                 {
-                    throw new ErpValidationException("ABC", cc.Uid.ToString(), nameof(cc.Name));
+                    throw new ErpValidationException("ABC", cc.EntryID.ToString(), nameof(cc.FieldName));
                 }
             }
         }

@@ -121,12 +121,12 @@ namespace ErpWeb.Services.Models
 			{
 				case ErpWeb.Services.MyCode.Utils.CrudAction.Delete:
 
-					if (cc.Attachment.IfNotEmpty())
+					if (cc.Filename.IfNotEmpty())
 					{
-						EmailSystem.DeleteFile(crud, cc.Attachment);
-						// The filter carries only Attachment, so all attachment rows sharing the
+						EmailSystem.DeleteFile(crud, cc.Filename);
+						// The filter carries only Filename, so all attachment rows sharing the
 						// same stored file go together.
-						Controllers.ComplianceReportedAttachmentsController.RemoveFromDB(crud, new ComplianceReportedAttachment() { Attachment = cc.Attachment });
+						Controllers.ComplianceReportedAttachmentsController.RemoveFromDB(crud, new ComplianceReportedAttachment() { Filename = cc.Filename });
 					}
 					break;
 
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
 				var userId = crud.GetUserId();
 				// Capture the current user id so it can be put back once the record's own id has
 				// been used as the acting user.
-				crud.SetUserId(cc.ConsiderationAndReferenceId.ToIntOrZero());
+				crud.SetUserId(cc.ConsiderationAndReferenceId);
 
 				// Restore the captured user id so nothing later on this CrudModel runs as the
 				// borrowed id.

@@ -159,5 +159,6 @@ namespace ErpWeb.Services.Models
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
         public int ConsiderationAndReferenceId { get; set; }
+        public string TheAction { get; set; }
     }
 }

@@ -13,6 +13,12 @@ namespace ErpWeb.Services.Models
     [Table("tbCorporateLocation", Schema = "dbo")]
     public class CorporateLocation
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? corporate_location_id => EntryID;
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string corporate_location_name { get; set; }
+
         private Corporate _CorporateFK;
         private AddressLocation _AddressLocationFK;
         private Customer _LandlordFK;

@@ -11,6 +11,16 @@ namespace ErpWeb.Services.Models
     [Table("tbCorporateLocationAttachment", Schema = "dbo")]
     public class CorporateLocationAttachment
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? corporate_location_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string corporate_location_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? expiry_date { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? issued_date { get; set; }
+
 
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = "Id")]

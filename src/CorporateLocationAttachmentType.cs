@@ -19,6 +19,12 @@ namespace ErpWeb.Services.Models
 	[Table("tbCorporateLocationAttachmentType", Schema = "dbo")]
 	public class CorporateLocationAttachmentType
 	{
+		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? corporate_location_id { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string corporate_location_name { get; set; }
+
 		public CorporateLocationAttachmentType() { }
 		
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

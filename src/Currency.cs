@@ -17,6 +17,12 @@ namespace ErpWeb.Services.Models
     #endif
     public partial class Currency
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? currency_id => EntryID;
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string currency_name { get; set; }
+
 
         //Private fields for properties ----------------------------------------------
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -19,6 +19,20 @@ namespace ErpWeb.Services.Models
     ]
     public class CustomerAlert
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? alert_type_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string alert_type_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? direct_loan_payment_schedule_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string direct_loan_payment_schedule_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? start_date { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? stop_date { get; set; }
+
         [
             Display(Name = "Id"),
             Key,

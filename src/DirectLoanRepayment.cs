@@ -10,6 +10,18 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models {
 	[Table("tbDirectLoanRepayment", Schema = "dbo")]
 	public partial class DirectLoanRepayment {
+		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? direct_loan_payment_id { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string direct_loan_payment_name { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public System.DateTime? expiry_date { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public System.DateTime? issued_date { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public System.DateTime? repayment_date { get; set; }
+
 		public DirectLoanRepayment() {
 		}
 

@@ -17,6 +17,12 @@ namespace ErpWeb.Services.Models
     [Table("tbDirectLoanRequest" , Schema="dbo")]
     public class DirectLoanRequest
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? direct_loan_request_id => EntryID;
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string direct_loan_request_name { get; set; }
+
 
         #region Properties Defined in Database
         public int EntryID { set; get; }

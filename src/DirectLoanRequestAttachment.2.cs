@@ -23,6 +23,16 @@ namespace ErpWeb.Services.Models
     [Table("tbDirectLoanRequestAttachment", Schema = "dbo")]
     public partial class DirectLoanRequestAttachment
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? direct_loan_request_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string direct_loan_request_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? expiry_date { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? issued_date { get; set; }
+
         public DirectLoanRequestAttachment()
         {
         }

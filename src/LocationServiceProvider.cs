@@ -15,6 +15,36 @@ namespace ErpWeb.Services.Models {
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbLocationServiceProvider", Schema = "dbo")]
 	public class LocationServiceProvider 
 	{
+		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? currency_id { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string currency_name { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? location_service_id { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string location_service_name { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? location_service_provider_id => EntryID;
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string location_service_provider_name { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? moin_account_number_id { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string moin_account_number_name { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? nominal_ledger_account_id { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string nominal_ledger_account_name { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? service_provider_id { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string service_provider_name { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public System.DateTime? start_date { get; set; }
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public System.DateTime? stop_date { get; set; }
+
 		/// <summary>
 		/// Instantiate the SYSTEM LocationServiceProvider class.
 		///</summary>

@@ -14,6 +14,12 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models{
 	[Table("tbNoncorporateLocation", Schema="dbo")]
 	public partial class NoncorporateLocation {
+		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public int? noncorporate_location_id => EntryID;
+		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
+		public string noncorporate_location_name { get; set; }
+
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private int _EntryID;

@@ -9,6 +9,16 @@ namespace ErpWeb.Services.Models
     [Table("tbNoncorporateLocationAttachment", Schema = "dbo")]
     public class NoncorporateLocationAttachment
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? expiry_date { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? issued_date { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? noncorporate_location_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string noncorporate_location_name { get; set; }
+
         private static string _SysDataSP = "webNoncorporateLocationAttachment";
 
         #region "Model"

@@ -157,5 +157,6 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @NextRowForID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        public string Name { get; set; }
     }
 }

@@ -195,6 +195,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
+        public string Name { get; set; }
     }
 
     #endregion

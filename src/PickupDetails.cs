@@ -147,5 +147,6 @@ namespace ErpWeb.Services.Models {
       public string QrCode { get; set; }
       public int? ReceiverFK { get; set; }
       public string SenderReference { get; set; }
+      public string Name { get; set; }
   }
 }

@@ -204,5 +204,6 @@ namespace ErpWeb.Services.Models
 		public int PickupDetailsFK { get { return _PickupDetailsFK; } set { _PickupDetailsFK = value; } }
 		public int? UrgencyFK { get { return _UrgencyFK; } set { _UrgencyFK = value; } }
 		public int? WeightRangeFK { get { return _WeightRangeFK; } set { _WeightRangeFK = value; } }
+		public string Name { get; set; }
 	}
 }

@@ -145,6 +145,7 @@ namespace ErpWeb.Services.Models
         public int FrequencyFK { get; set; }
         public int PickupDetailsFK { get; set; }
         public int PickupScheduleFK { get; set; }
+        public string Name { get; set; }
     }
 
     public partial class PickupDetailsFrequency_Search

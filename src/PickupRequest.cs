@@ -231,6 +231,7 @@ private CourierTeam CourierTeamFK_CourierTeam;
 
         #endregion
         #endregion
+        public string Name { get; set; }
     }
     #endregion
 }

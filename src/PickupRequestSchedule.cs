@@ -138,5 +138,6 @@ namespace ErpWeb.Services.Models
         public int PickupRequestFK { get { return _PickupRequestFK; } set { _PickupRequestFK = value; } }
         public int PickupScheduleFK { get { return _PickupScheduleFK; } set { _PickupScheduleFK = value; } }
         public int SenderFK { get { return _SenderFK; } set { _SenderFK = value; } }
+        public string Name { get; set; }
     }
 }

@@ -14,6 +14,26 @@ namespace ErpWeb.Services.Models
     [Table("tbServiceProviderBilling", Schema = "dbo")]
     public class ServiceProviderBilling
     {
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public System.DateTime? billing_date { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? currency_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string currency_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? location_service_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string location_service_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? location_service_provider_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string location_service_provider_name { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public int? service_provider_id { get; set; }
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string service_provider_name { get; set; }
+
         #region Fields
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Int32 _EntryID;

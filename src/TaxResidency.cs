@@ -225,5 +225,6 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStopped { get { return _DateStopped; } set { _DateStopped = value; } }
         public string ResidencyID { get { return _ResidencyID; } set { _ResidencyID = value; } }
         public static string SysDataSP { get; set; }
+        public string Name { get; set; }
     }
 }

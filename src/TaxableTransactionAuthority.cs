@@ -214,5 +214,6 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
         public int TaxAuthorityFK { get { return _TaxAuthorityFK; } set { _TaxAuthorityFK = value; } }
         public int TaxableTransactionFK { get { return _TaxableTransactionFK; } set { _TaxableTransactionFK = value; } }
+        public string Name { get; set; }
     }
 }

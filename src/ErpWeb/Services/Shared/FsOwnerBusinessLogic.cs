@@ -1,0 +1,17 @@
+using System.Threading.Tasks;
+using static ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Rules of [FsOwner] that BusinessLogic runs before and after a create, edit or delete.
+    /// </summary>
+    public class FsOwnerBusinessLogic
+    {
+        // FsOwner has no pre-save rules of its own: no error is added, so every action passes.
+        public async static Task ValidateBeforePost(FsOwner cc, CrudAction action)
+        {
+            return;
+        }
+    }
+}

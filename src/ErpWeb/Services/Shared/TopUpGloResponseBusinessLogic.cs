@@ -1,0 +1,17 @@
+using System.Threading.Tasks;
+using static ErpWeb.Services.MyCode.Utils;
+
+namespace ErpWeb.Services.Models
+{
+    /// <summary>
+    /// Rules of [TopUpGloResponse] that BusinessLogic runs before and after a create, edit or delete.
+    /// </summary>
+    public class TopUpGloResponseBusinessLogic
+    {
+        // TopUpGloResponse has no pre-save rules of its own: no error is added, so every action passes.
+        public async static Task ValidateBeforePost(TopUpGloResponse cc, CrudAction action)
+        {
+            return;
+        }
+    }
+}
