@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<PlotEncumberanceProcessingException> Get(int EntryID)
         {
-            var found = await CRUD.PlotEncumberanceProcessingException(EntryID);
+            var found = DTO.PlotEncumberanceProcessingException(await Utils.V(Constants.SelPlotEncumberanceProcessingException + " WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             return found == null || found.Count == 0 ? null : found[0];
         }
 
