@@ -26,5 +26,21 @@ namespace ErpWeb.Services.Tests {
 			var result = new DebugMonitorController().Index();
 			Assert.IsType<ViewResult>(result);
 		}
+
+		[Fact]
+		public void ConfigWithoutSessionRedirectsToLoginWithThePage() {
+			var result = WithContext(new ConfigController(), new FakeContext()).Index();
+			var redirect = Assert.IsType<RedirectToRouteResult>(result);
+			Assert.Equal(PageFrom.LoginAction, redirect.RouteValues["action"]);
+			Assert.Equal(PageFrom.LoginController, redirect.RouteValues["controller"]);
+			Assert.Equal(PageFrom.ReceiptSummaryProject, redirect.RouteValues["page"]);
+		}
+
+		[Fact]
+		public void ConfigWithSessionReturnsItsView() {
+			var context = new FakeContext();
+			context.Session[ErpWeb.Services.Models.Sessions.SessionID] = "42";
+			Assert.IsType<ViewResult>(WithContext(new ConfigController(), context).Index());
+		}
 	}
 }

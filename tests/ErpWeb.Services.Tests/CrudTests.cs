@@ -1,0 +1,29 @@
+using System;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode;
+using Xunit;
+
+namespace ErpWeb.Services.Tests {
+	// The CRUD chain (CRUD -> Utils -> SQL Server stand-in -> DTO) as the program joins it, on tbHealthInsuranceBenefit.
+	public class CrudTests {
+		[Fact]
+		public async Task ReadsABenefitByItsEntryID() {
+			int id;
+			using (SqlDataReader created = await Utils.I("dbo.tbHealthInsuranceBenefit", "HealthInsurancePlanFK, BillItemFK, BenefitAmount, DateStarted, SysRef",
+				"3, 4, 12.50, " + Utils.valNull(Utils.ToDateString(new DateTime(2026, 1, 2))) + ", " + Utils.valNull("crud-test"),
+				"BenefitAmount = 12.50", "SysRef = " + Utils.valNull("crud-test"))) {
+				Assert.True(created.Read());
+				id = Utils.GetDBInt32(created["EntryID"]);
+			}
+			var benefits = await CRUD.HealthInsuranceBenefit(id);
+			var benefit = Assert.Single(benefits);
+			Assert.Equal(3, benefit.HealthInsurancePlanFK);
+			Assert.Equal(12.50m, benefit.BenefitAmount);
+			Assert.Equal(new DateTime(2026, 1, 2), benefit.DateStarted);
+			Assert.Null(benefit.DateStopped);
+			Assert.Equal(1, await Utils.M("dbo.tbHealthInsuranceBenefit", "EntryID = " + id));
+		}
+	}
+}
