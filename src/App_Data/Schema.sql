@@ -35,3 +35,22 @@ CREATE PROCEDURE dbo.HealthInsuranceBenefit_Select @EntryID int
 AS
     SELECT * FROM dbo.tbHealthInsuranceBenefit WHERE EntryID = @EntryID
 GO
+
+CREATE TABLE dbo.RegistryFees (
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RegistrationTypeFK int NOT NULL,
+    RegistryFee decimal(18,2) NOT NULL DEFAULT 0,
+    CurrencyFK int NULL,
+    StartDate datetime NOT NULL,
+    EndDate datetime NULL,
+    AccountNameFK int NOT NULL,
+    IsActive bit NOT NULL DEFAULT 1,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO

@@ -25,5 +25,17 @@ namespace ErpWeb.Services.Tests {
 			Assert.Null(benefit.DateStopped);
 			Assert.Equal(1, await Utils.M("dbo.tbHealthInsuranceBenefit", "EntryID = " + id));
 		}
+
+		[Fact]
+		public async Task InsertsRegistryFeesAndReadsThemBack() {
+			var stored = Assert.Single(await CRUD.Insert(new RegistryFees { RegistrationTypeFK = 7, RegistryFee = 150.25m, CurrencyFK = 2,
+				StartDate = new DateTime(2026, 3, 1), AccountNameFK = 9, CreatedBy = 1, CreatedOn = new DateTime(2026, 3, 1, 8, 0, 0) }));
+			var read = Assert.Single(await CRUD.RegistryFees(stored.EntryID));
+			Assert.Equal(7, read.RegistrationTypeFK);
+			Assert.Equal(150.25m, read.RegistryFee);
+			Assert.Equal(new DateTime(2026, 3, 1), read.StartDate);
+			Assert.Null(read.EndDate);
+			Assert.Equal(1, await Utils.M("RegistryFees", "EntryID = " + stored.EntryID));
+		}
 	}
 }
