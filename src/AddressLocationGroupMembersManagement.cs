@@ -197,10 +197,16 @@ namespace ErpWeb.Services.Models
                     "@_NextRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
-        public static int? _AddressLocationGroupMembersFK { get; set; }
-        public static DateTime? _CreatedOn { get; set; }
-        public static int? _DepartmentFK { get; set; }
-        public static int _EntryID { get; set; }
-        public static DateTime? _UpdatedOn { get; set; }
+        /// <summary>The names of the columns, as CRUD.221.cs writes them into its SQL.</summary>
+        public const string _AddressLocationGroupMembersFK = "AddressLocationGroupMembersFK";
+        public const string _CreatedBy = "CreatedBy";
+        public const string _CreatedOn = "CreatedOn";
+        public const string _DateStarted = "DateStarted";
+        public const string _DateStopped = "DateStopped";
+        public const string _DepartmentFK = "DepartmentFK";
+        public const string _EntryID = "EntryID";
+        public const string _IsDeleted = "IsDeleted";
+        public const string _UpdatedBy = "UpdatedBy";
+        public const string _UpdatedOn = "UpdatedOn";
     }
 }

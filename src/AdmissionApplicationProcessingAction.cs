@@ -23,6 +23,9 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Id")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         public int EntryID { get; set; }
+        public string PAPA_STATUS { get; set; }
+        public string PAPA_APPROVALMANDATORY { get; set; }
+        public string PAPA_NOTIFYAPPLICANTEMAIL { get; set; }
 
 
         [ForeignKey("ProcessingActionProcessingActionFK")]

@@ -14,6 +14,16 @@ namespace ErpWeb.Services.Models
     public class AffidavitPayment
     {
         private static string _SysDataSP = "dbo.MapAffidavitPayment_Map";
+
+        /// <summary>
+        /// Hidden strings of the program: the update and delete targets CRUD.1493.cs takes by coded name
+        /// (AffidavitPayment.SP._update). Declared only so that their callers compile: each throws when read.
+        /// </summary>
+        public static class SP
+        {
+            public static string @_update { get { throw global::A.OTWB.Hidden(); } }
+            public static string @_delete { get { throw global::A.OTWB.Hidden(); } }
+        }
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
         [Key]

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
                 Message += "MdaRecipientFK:	" + Record.MdaRecipientFK + "<br>";
                 if(Record.SysRef != null) Message += "SysRef:	" + Record.SysRef + "<br>";
                 var myMail = await CommonBusinessLogic.GetUserEmail();
-                await Utils.SendMail(UserEmail, myMail, "","", Message, "NOTIFICATION ON " + ClientName.ToUpper() + " - TSA RC NOTIFICATION", showAlert: true);
+                await Utils.SendMail(UserEmail, myMail, "","", Message, "NOTIFICATION ON " + ClientName.ToUpper() + " - TSA RC NOTIFICATION");
                 UserEmail = null;
                 myMail = null;
                 Message = null;
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
                 if(Record.CustomerMandateFK != null) Message += "CustomerMandateFK:	" + Record.CustomerMandateFK.Value.ToString("N") + "<br>";
                 if(Record.PaymentGatewayFK != null) Message += "PaymentGatewayFK:	" + Record.PaymentGatewayFK.Value.ToString("N") + "<br>";
                 var myMail = await CommonBusinessLogic.GetUserEmail();
-                await Utils.SendMail(UserEmail, myMail, "","", Message, "NOTIFICATION ON " + ClientName.ToUpper() + " - RC REQUEST", showAlert: true);
+                await Utils.SendMail(UserEmail, myMail, "","", Message, "NOTIFICATION ON " + ClientName.ToUpper() + " - RC REQUEST");
                 UserEmail = null;
                 myMail = null;
                 Message = null;
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
                 if(Record.SysRef != null) Message += "SysRef:	" + Record.SysRef + "<br>";
                 if(Record.AgentProductFK != null) Message += "AgentProductFK:	" + Record.AgentProductFK.Value.ToString("N") + "<br>";
                 var myMail = await CommonBusinessLogic.GetUserEmail();
-                await Utils.SendMail(UserEmail, myMail, "","", Message, "NOTIFICATION ON " + ClientName.ToUpper() + " - AGENT BANKING", showAlert: true);
+                await Utils.SendMail(UserEmail, myMail, "","", Message, "NOTIFICATION ON " + ClientName.ToUpper() + " - AGENT BANKING");
                 UserEmail = null;
                 myMail = null;
                 Message = null;
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                 if(Record.Remarks != null) Message += "Remarks:	" + Record.Remarks + "<br>";
                 if(Record.SysRef != null) Message += "SysRef:	" + Record.SysRef + "<br>";
                 var myMail = await CommonBusinessLogic.GetUserEmail();
-                await Utils.SendMail(UserEmail, myMail, "","", Message, "NOTIFICATION ON " + ClientName.ToUpper(), showAlert: true);
+                await Utils.SendMail(UserEmail, myMail, "","", Message, "NOTIFICATION ON " + ClientName.ToUpper());
                 UserEmail = null;
                 myMail = null;
                 Message = null;

@@ -259,8 +259,8 @@ namespace ErpWeb.Services.Models
                     if(_WsZbGetAccountBal.Password != null) msgBody += "Password = " + "****" + "<br/>";
                     msgBody += "RequestDate = " + _WsZbGetAccountBal.RequestDate.ToString("d") + "<br/>";
                     if(_WsZbGetAccountBal.ResponseCode != null) msgBody += "ResponseCode = " + _WsZbGetAccountBal.ResponseCode + "<br/>";
-                    if(_WsZbGetAccountBal.ResponseDesc != null) msgBody += "ResponseDesc = " + _WsZbGetAccountBal.ResponseDesc + "<br/>";
-                    msgBody += "CustomerBankAccountFK = " + _WsZbGetAccountBal.CustomerBankAccountFK.ToString() + "<br/>";
+                    if(_WsZbGetAccountBal.ResponseDescription != null) msgBody += "ResponseDesc = " + _WsZbGetAccountBal.ResponseDescription + "<br/>";
+                    msgBody += "CustomerBankAccountFK = " + _WsZbGetAccountBal.SenderFK.ToString() + "<br/>";
                     if (_WsZbGetAccountBal.SysRef != null) msgBody += "Ref = " + _WsZbGetAccountBal.SysRef + "<br/>";
                     emailAddress = email;
                     string _UserEmail = await CommonBusinessLogic.GetUserEmail();

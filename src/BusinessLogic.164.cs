@@ -233,15 +233,15 @@ namespace ErpWeb.Services.Models
             string mailAddress = "";
             string mobileNo = "";
 
-            // A created record is looked up with GetEmailSmsAddress, and edits and deletions use
-            // GetEmailSmsAddressUpdate.
+            // Created, edited and deleted records are all looked up with GetEmailSmsAddress
+            // (there is no separate lookup for updates).
             if (crudAction == CrudAction.Create)
             {
                 await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
             }
             else
             {
-                await GetEmailSmsAddressUpdate(model._TableName, model.EntryID, mailAddress, mobileNo);
+                await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
             }
 
             if (mailAddress != "")

@@ -63,11 +63,10 @@ namespace ErpWeb.Services.Models
 
                 var fromEmail = toEmail;
                 var fromDisplayname = await CommonBusinessLogic.GetUserEmail();
-                // The sender address is the looked-up address, and the display name is the current
-                // user's e-mail.
-                await SendMail(fromEmail: fromEmail, fromDisplayname: fromDisplayname,
-                                        toEmail: "", toEmailDisplayname: "",
-                                        mailBody: mailBody, mailSubject: $"NOTIFICATION: {clientName.ToUpper()} VAT COLLECTION");
+                // The looked-up address receives the mail, with a copy to the current user's e-mail.
+                await SendMail(fromEmail, fromDisplayname,
+                                        "", "",
+                                        mailBody, $"NOTIFICATION: {clientName.ToUpper()} VAT COLLECTION", true);
                 fromEmail = null;
                 fromDisplayname = null;
                 mailBody = null;
@@ -78,7 +77,7 @@ namespace ErpWeb.Services.Models
             if (toMobile != "")
             {
                 await SendSMS(toMobile, $"Dear IT Personnel," +
-                                    $"A {clientName} VAT Collection Record was CHANGED. ", frmNumber: "", countryCode: "233", "", "");
+                                    $"A {clientName} VAT Collection Record was CHANGED. ", "233", "", "", "");
             }
         }
 
@@ -114,9 +113,9 @@ namespace ErpWeb.Services.Models
 
                 var fromEmail = toEmail;
                 var fromDisplayname = await CommonBusinessLogic.GetUserEmail();
-                await SendMail(fromEmail: fromEmail, fromDisplayname: fromDisplayname,
-                                        toEmail: "", toEmailDisplayname: "",
-                                        mailBody: mailBody, mailSubject: $"NOTIFICATION: {clientName.ToUpper()} VAT REMITTANCE");
+                await SendMail(fromEmail, fromDisplayname,
+                                        "", "",
+                                        mailBody, $"NOTIFICATION: {clientName.ToUpper()} VAT REMITTANCE", true);
                 fromEmail = null;
                 fromDisplayname = null;
                 mailBody = null;
@@ -125,7 +124,7 @@ namespace ErpWeb.Services.Models
             if (toMobile != "")
             {
                 await SendSMS(toMobile, $"Dear IT Personnel," +
-                                    $"A {clientName} VAT Remittance Record was CHANGED. ", frmNumber: "", countryCode: "233", "", "");
+                                    $"A {clientName} VAT Remittance Record was CHANGED. ", "233", "", "", "");
             }
         }
 
@@ -208,9 +207,9 @@ namespace ErpWeb.Services.Models
 
                 var fromEmail = toEmail;
                 var fromDisplayname = await CommonBusinessLogic.GetUserEmail();
-                await SendMail(fromEmail: fromEmail, fromDisplayname: fromDisplayname,
-                                        toEmail: "", toEmailDisplayname: "",
-                                        mailBody: mailBody, mailSubject: $"NOTIFICATION: {clientName.ToUpper()} WHT DEDUCTION");
+                await SendMail(fromEmail, fromDisplayname,
+                                        "", "",
+                                        mailBody, $"NOTIFICATION: {clientName.ToUpper()} WHT DEDUCTION", true);
                 fromEmail = null;
                 fromDisplayname = null;
                 mailBody = null;
@@ -219,7 +218,7 @@ namespace ErpWeb.Services.Models
             if (toMobile != "")
             {
                 await SendSMS(toMobile, $"Dear IT Personnel," +
-                                    $"A {clientName} WHT Deduction Record was CHANGED. ", frmNumber: "", countryCode: "233", "", "");
+                                    $"A {clientName} WHT Deduction Record was CHANGED. ", "233", "", "", "");
             }
         }
 
@@ -236,9 +235,9 @@ namespace ErpWeb.Services.Models
                 // the caller must build the whole body.
                 var fromEmail = toEmail;
                 var fromDisplayname = await CommonBusinessLogic.GetUserEmail();
-                await SendMail(fromEmail: fromEmail, fromDisplayname: fromDisplayname,
-                                        toEmail: "", toEmailDisplayname: "",
-                                        mailBody: mailBody, mailSubject: $"NOTIFICATION: {clientName.ToUpper()} WHT COLLECTION");
+                await SendMail(fromEmail, fromDisplayname,
+                                        "", "",
+                                        mailBody, $"NOTIFICATION: {clientName.ToUpper()} WHT COLLECTION", true);
                 fromEmail = null;
                 fromDisplayname = null;
                 mailBody = null;
@@ -247,7 +246,7 @@ namespace ErpWeb.Services.Models
             if (toMobile != "")
             {
                 await SendSMS(toMobile, $"Dear IT Personnel," +
-                                    $"A {clientName} WHT COLLECTION Record was CHANGED. ", frmNumber: "", countryCode: "233", "", "");
+                                    $"A {clientName} WHT COLLECTION Record was CHANGED. ", "233", "", "", "");
             }
         }
     }

@@ -144,9 +144,9 @@ namespace ErpWeb.Services.Models
             {
                 string s = "<b>Employee Termination</b>";
 
-                DataTable dt1 = await ExecuteDataTable("SELECT * FROM vwData_" + "EmployeeTerminatedProcessing" + " WHERE (EntryID = " + e.EntryID + ")");
-                DataTable dt2 = await ExecuteDataTable("SELECT * FROM vwData_" + "EmployeeRequest" + " WHERE (EntryID = " + e.EntryReference + ")");
-                DataTable dt3 = await ExecuteDataTable("SELECT * FROM vwData_" + "Employee" + " WHERE (EntryID = " + (dt2 == null || dt2.Rows.Count == 0 ? e.EmployeeFK : dt2.Rows[0]["EmployeeFK"]) + ")");
+                DataTable dt1 = await Utils.GetDTAsync("SELECT * FROM vwData_" + "EmployeeTerminatedProcessing" + " WHERE (EntryID = " + e.EntryID + ")");
+                DataTable dt2 = await Utils.GetDTAsync("SELECT * FROM vwData_" + "EmployeeRequest" + " WHERE (EntryID = " + e.EntryReference + ")");
+                DataTable dt3 = await Utils.GetDTAsync("SELECT * FROM vwData_" + "Employee" + " WHERE (EntryID = " + (dt2 == null || dt2.Rows.Count == 0 ? e.EmployeeFK : dt2.Rows[0]["EmployeeFK"]) + ")");
                 string fullName = "Not found ~ NIN (" + (dt2 == null || dt2.Rows.Count == 0 ? e.EmployeeFK : dt2.Rows[0]["EmployeeFK"]).ToString() + ")!";
                 if (dt3 != null && dt3.Rows.Count > 0)
                 {

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             UserData loginUser = await CommonBusinessLogic.GetLoginUser();
 
             /// Allow admins to edit/create anything
-            int Role = (await MyCode.Utils.GetDT_Int(@"select AddressAccessRoleFK from Address where AddressTown.TownName = '" + AddressStreet.AddressTownFK.ToString())) ?? 0;
+            int Role = (await MyCode.Utils.GetDT_IntNVAsync(@"select AddressAccessRoleFK from Address where AddressTown.TownName = '" + AddressStreet.AddressTownFK.ToString())) ?? 0;
 
             if (Role < 10)
             {
@@ -145,12 +145,12 @@ namespace ErpWeb.Services.Models
 
                 string FromEmail = ToEmail;
                 string FromEmailPassword = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail(FromEmail, FromEmailPassword, ToUsers: @"", CcUsers: @"", Message, Subject: @"Notification from " + eMsg.ToUpper() + " for 'Address' record change", HtmlMessage: true);
+                await MyCode.Utils.SendMail(FromEmail, FromEmailPassword, @"", @"", Message, @"Notification from " + eMsg.ToUpper() + " for 'Address' record change", true);
             }
 
             if (Mobile != "")
             {
-                await MyCode.Utils.SendSMS(Mobile, Message: @"Notification from " + eMsg + @" for change in 'Address' record.");
+                await MyCode.Utils.SendSMS(Mobile, @"Notification from " + eMsg + @" for change in 'Address' record.");
             }
 
         }
@@ -223,12 +223,12 @@ namespace ErpWeb.Services.Models
 
                 string FromEmail = ToEmail;
                 string FromEmailPassword = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail(FromEmail, FromEmailPassword, ToUsers: @"", CcUsers: @"", Message, Subject: @"Notification from " + eMsg.ToUpper() + " for 'Affidavit' record change", HtmlMessage: true);
+                await MyCode.Utils.SendMail(FromEmail, FromEmailPassword, @"", @"", Message, @"Notification from " + eMsg.ToUpper() + " for 'Affidavit' record change", true);
             } // email
 
             if (Mobile != "")
             {
-                await MyCode.Utils.SendSMS(Mobile, Message: @"Notification from " + eMsg + @" for change in 'Affidavit' record.");
+                await MyCode.Utils.SendSMS(Mobile, @"Notification from " + eMsg + @" for change in 'Affidavit' record.");
             }
         }
         #endregion
@@ -285,11 +285,11 @@ namespace ErpWeb.Services.Models
 
                 string FromEmail = ToEmail;
                 string FromEmailPassword = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail(FromEmail, FromEmailPassword, ToUsers: @"", CcUsers: @"", Message, Subject: @"Notification from " + eMsg.ToUpper() + " for 'AffidavitRecipient' record change", HtmlMessage: true);
+                await MyCode.Utils.SendMail(FromEmail, FromEmailPassword, @"", @"", Message, @"Notification from " + eMsg.ToUpper() + " for 'AffidavitRecipient' record change", true);
             }
             if (Mobile != "")
             {
-                await MyCode.Utils.SendSMS(Mobile, Message: @"Notification from " + eMsg + @" for change in 'AffidavitRecipient' record.");
+                await MyCode.Utils.SendSMS(Mobile, @"Notification from " + eMsg + @" for change in 'AffidavitRecipient' record.");
             }
         }
         #endregion

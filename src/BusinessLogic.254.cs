@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
                 // FetchIfNotLoaded loads the attachment records only when they are not already
                 // loaded. Here the records are used only to decide whether an attachments section
                 // is needed.
-                var _Attachments = await CrimeReporting.CrimeReportingAttachmentCrimeReportingFKs(SyvoRix.CommonStatic.MethodFetching.FetchIfNotLoaded);
+                var _Attachments = await CrimeReporting.CrimeReportingAttachmentCrimeReportingFKs();
                 if (_Attachments.Any())
                 {
                     _Attachments = null;
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
                         var _Scheme = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
                         var _ParentFolder = _FullPath.Replace(_Root, _Scheme).Replace(@"\", "/");
 
-                        _Attachments = await CrimeReporting.CrimeReportingAttachmentCrimeReportingFKs(SyvoRix.CommonStatic.MethodFetching.FetchIfNotLoaded);
+                        _Attachments = await CrimeReporting.CrimeReportingAttachmentCrimeReportingFKs();
                         foreach (var _Att in _Attachments)
                         {
                             // Null entries in the attachment list are skipped, so they never reach
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 if (CrimeVictims.Notes != null) _Body += "Notes: " + HttpUtility.HtmlEncode(CrimeVictims.Notes) + AppHtmlText.TableRow;
                 if (CrimeVictims.SysRef != null) _Body += "Sys. Ref.: " + HttpUtility.HtmlEncode(CrimeVictims.SysRef) + AppHtmlText.TableRow;
 
-                var _Attachments = await CrimeVictims.CrimeVictimsAttachmentCrimeVictimsFKs(SyvoRix.CommonStatic.MethodFetching.FetchIfNotLoaded);
+                var _Attachments = await CrimeVictims.CrimeVictimsAttachmentCrimeVictimsFKs();
                 if (_Attachments.Any())
                 {
                     _Attachments = null;
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
                         // slashes.
                         var _ParentFolder = _FullPath.Replace(_Root, _Scheme).Replace(@"\", "/");
 
-                        _Attachments = await CrimeVictims.CrimeVictimsAttachmentCrimeVictimsFKs(SyvoRix.CommonStatic.MethodFetching.FetchIfNotLoaded);
+                        _Attachments = await CrimeVictims.CrimeVictimsAttachmentCrimeVictimsFKs();
                         foreach (var _Att in _Attachments)
                         {
                             if (_Att == null) continue;

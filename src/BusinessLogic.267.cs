@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
                 // Uses the shared display-date format, while the other record types below
                 // hard-code "dd MMM yyyy".
-                _Message += @" StartDate: " + _EmailReportSchedule.StartDate.ToString(C_DateFormat_DisplayDate) + "<br>";
+                _Message += @" StartDate: " + _EmailReportSchedule.StartDate.ToString(Constants.DisplayDateFormat2) + "<br>";
                 _Message += @" IsSuspended: " + _EmailReportSchedule.IsSuspended.ToString() + "<br>";
                 _Message += @" IsTesting: " + _EmailReportSchedule.IsTesting.ToString() + "<br>";
 

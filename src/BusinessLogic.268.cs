@@ -284,8 +284,8 @@ namespace ErpWeb.Services.Models
                 strMsg += "<div style='mc-hr'></div><table class='table table-responsive'>";
                 strMsg += "<tbody><tr><td>Staff Name: </td><td></td></tr>";
                 strMsg += "<tr><td>Company No: </td><td></td></tr>";
-                strMsg += "<tr><td>Designation: </td><td>Date Hospitalized: " + ob.PeriodFrom.ToString("dd-MM-yyyy") + "</td></tr>";
-                strMsg += "<tr><td>Department: </td><td>Discharge Date: " + ob.PeriodTo.ToString("dd-MM-yyyy") + "</td></tr>";
+                strMsg += "<tr><td>Designation: </td><td>Date Hospitalized: " + ob.DateAdmitted?.ToString("dd-MM-yyyy") + "</td></tr>";
+                strMsg += "<tr><td>Department: </td><td>Discharge Date: " + ob.DateDischarged?.ToString("dd-MM-yyyy") + "</td></tr>";
                 strMsg += "</tbody></table><p style='text-align: center;' class='mc-info'>-ALL INFORMATION MUST BE FILLED IN. INCOMPLETE FORMS WILL NOT BE PROCESSED-</p>";
                 strMsg += "<div class='mc-hr'></div><h3 class='mc-info'>Beneficiary's Particulars</h3>";
                 strMsg += "<p class='mc-info'>As per Employee Handbook, Family Coverage means for spouse and dependent children (single, dependent, unmarried and under age 25 years, having no source of income, living with and dependent for support upon the employee).</p>";
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
                     strMsg += "UpdatedBy : " + ob.UpdatedBy + " <br/> ";
 
 
-                var attachments = await ob.HospitalVisitsAttachmentHospitalVisitsFKsAsync(true);
+                var attachments = await ob.HospitalVisitsAttachmentHospitalVisitsFKs();
 
                 if (attachments.Any())
                 {
@@ -346,7 +346,7 @@ namespace ErpWeb.Services.Models
                         var _https = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
                         var _AttachmentPathUrl = _attachmentPath.Replace(_mapPathRoot, _https).Replace(@"\", "/");
 
-                        var _doc = await ob.HospitalVisitsAttachmentHospitalVisitsFKsAsync(true);
+                        var _doc = await ob.HospitalVisitsAttachmentHospitalVisitsFKs();
                         foreach (var rec in _doc)
                         {
 

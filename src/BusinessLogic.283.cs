@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 Body = Body + "<tr><td>OwnerFK:</td><td>" + LucBuildingI.OwnerFK + "</td></tr>";
                 if (LucBuildingI.SysRef != null) Body = Body + "<tr><td>Ref:</td><td>" + HttpUtility.HtmlEncode(LucBuildingI.SysRef) + "</td></tr>";
 
-                ICollection<LucBuildingAttachment> LucBuildingAttachments = await LucBuildingI.LucBuildingAttachmentLucBuildingFKs(BusinessLogic.mySession);
+                ICollection<LucBuildingAttachment> LucBuildingAttachments = await LucBuildingI.LucBuildingAttachmentLucBuildingFKs();
                 // The attachment block is only built when the building has at least one attachment
                 // row.
                 if (LucBuildingAttachments.Any())
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                         string RootDirectory = HttpContext.Current.Server.MapPath("~/");
                         string AppRootPath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
                         string AppDirectory = AttachmentDirectory.Replace(RootDirectory, AppRootPath).Replace(@"\", "/");
-                        foreach (LucBuildingAttachment LucBuildingAttachmentI in await LucBuildingI.LucBuildingAttachmentLucBuildingFKs(BusinessLogic.mySession))
+                        foreach (LucBuildingAttachment LucBuildingAttachmentI in await LucBuildingI.LucBuildingAttachmentLucBuildingFKs())
                         {
                             // Only files that still exist on disk are linked, so a database row
                             // whose file has gone adds nothing to the mail.

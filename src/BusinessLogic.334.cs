@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 if (data.DateStopped.HasValue) message += "Date stop: " + data.DateStopped.Value.ToString("d") + Constants.HtmlLineBreak;
 
                 #region Check file attachments in server
-                var courierAgentAttachmentData = await data.CourierAgentAttachmentCourierAgentFKs(true);
+                var courierAgentAttachmentData = await data.CourierAgentAttachmentCourierAgentFKs();
                 // The attachments section is built only when the agent has attachment records. A
                 // missing folder or missing files can still leave it without links.
                 if (courierAgentAttachmentData.Any())
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                         var directoryPath = filePath.Replace(mapPath, protocol).Replace(Constants.BackSlash, Constants.UrlForwardSlash);
 
                         #region List files from path
-                        var attachmentsData = await data.CourierAgentAttachmentCourierAgentFKs(true);
+                        var attachmentsData = await data.CourierAgentAttachmentCourierAgentFKs();
                         foreach (var attachment in attachmentsData)
                         {
                             // Null entries in the attachment list are skipped rather than failing

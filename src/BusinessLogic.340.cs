@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Email = "", SMS = "";            
-            await Utils.GetEmailSmsAddress(Obj._TableName, Obj.PickupSchedulePK, Email, SMS);
+            await Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, Email, SMS);
             if (Email != "")
             {
                 string strBody = "<h3>Pickup Schedule</h3>";
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
                 if (Action == Utils.CrudAction.Delete)
                     strBody += "Deleted by : " + HttpUtility.HtmlEncode(Obj.UpdatedBy) + "<br/>";
     
-                strBody += "Pickup Schedule : " + Obj.PickupSchedulePK + "<br/>";
+                strBody += "Pickup Schedule : " + Obj.EntryID + "<br/>";
                 // Only hour and minute are shown on a 24-hour clock, e.g. half past two in the
                 // afternoon gives "14:30". The date part of StartTime and EndTime is not shown.
                 strBody += "Start Time : " + Obj.StartTime.ToString("HH:mm") + "<br/>";

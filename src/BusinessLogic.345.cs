@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
                     if (chatBotClient.ChatBotClientParent != null)
                     {
                         message += "Chat Bot Client Number" + ":</b> " + chatBotClient.ChatBotClientParent.ChatBotClientNumber + "<br><b>";
-                        message += "Chat Bot Client Name" + ":</b> " + chatBotClient.ChatBotClientParent.ChatBotClientName + "<br><b>";
+                        message += "Chat Bot Client Name" + ":</b> " + chatBotClient.ChatBotClientParent.ClientName + "<br><b>";
                     }
                     if (chatBotClient.SysRef != null) message += "SysRef" + ":</b> " + chatBotClient.SysRef + "<br><b>";
                 }

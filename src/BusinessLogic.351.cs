@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
                         if (UserMail != "") Email3 = UserMail;
 
 
-                        await Utils.SendMail(Email2, Email3, "", "", htmlstring, @"جديد تايتل عملية على سجل بند الغيار" + RennoLixEmails.ToUpper() + "--", true, "", "");
+                        await Utils.SendMail(Email2, Email3, "", "", htmlstring, @"جديد تايتل عملية على سجل بند الغيار" + RennoLixEmails.ToUpper() + "--", true, "", null);
                         Email2 = null;
                         Email3 = null;
                         htmlstring = null;

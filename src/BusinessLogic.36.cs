@@ -172,11 +172,9 @@ namespace ErpWeb.Services.Models
             else if (action == CrudAction.Update)
                 cc.UpdatedByName = ViewHelpers.GetUserName();
         }
-        #if REPEAT // built in BusinessLogic.479.cs
         public static async Task NotifyAfterPost(WsRmtAccountEnquiryHdr cc, CrudAction action, string newUrlPath, bool isPopup)
         {
         }
-        #endif
         /// <summary>
         /// Same stamping rule for the inbound enquiry record.
         /// </summary>

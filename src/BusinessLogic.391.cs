@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
                 mailBody = mailBody + GJNK9.ALFypbDzbM + crudObject.SchoolClassFK.ToString() + GJNK9.iT945NmMVE;
                 mailBody = mailBody + GJNK9.NYuKyyK3Fh + crudObject.StudentFK.ToString() + GJNK9.iT945NmMVE;
                 mailBody = mailBody + GJNK9.TqiDj506ox + crudObject.ClassTeacherFK.ToString() + GJNK9.iT945NmMVE;
-                mailBody = mailBody + GJNK9.OyBBP3XvrA + crudObject.ScoreObtained.ToString() + GJNK9.iT945NmMVE;
+                mailBody = mailBody + GJNK9.OyBBP3XvrA + crudObject.MarksAwarded.ToString() + GJNK9.iT945NmMVE;
                 // MaxScore is nullable (see the check below). Plain ToString on a null value gives
                 // empty text, so this line is always written, even when it is blank.
                 mailBody = mailBody + GJNK9.BENcItLXsg + crudObject.MaxScore.ToString() + GJNK9.iT945NmMVE;

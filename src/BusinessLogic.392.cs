@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             {
                 // The SMS carries only the entity name and client, never record details, so it
                 // does not depend on the e-mail branch.
-                await Utils.SendSMS(_smsAddress, "A crud action has been perfomed on Class Assignment Result from " + _clientName + ".", "", Utils._SmsSenderId, "", "");
+                await Utils.SendSMS(_smsAddress, "A crud action has been perfomed on Class Assignment Result from " + _clientName + ".", "", Utils.SenderID, "", "");
             }
 
         }
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             }
             if (_smsAddress != "")
             {
-                await Utils.SendSMS(_smsAddress, "A crud action has been perfomed on Class Assignment Submitted from " + _clientName + ".", "", Utils._SmsSenderId, "", "");
+                await Utils.SendSMS(_smsAddress, "A crud action has been perfomed on Class Assignment Submitted from " + _clientName + ".", "", Utils.SenderID, "", "");
             }
 
         }
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             }
             if (_smsAddress != "")
             {
-                await Utils.SendSMS(_smsAddress, "A crud action has been perfomed on Class Assignment Submitted Attachment from " + _clientName + ".", "", Utils._SmsSenderId, "", "");
+                await Utils.SendSMS(_smsAddress, "A crud action has been perfomed on Class Assignment Submitted Attachment from " + _clientName + ".", "", Utils.SenderID, "", "");
             }
 
         }
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 
             } if (_smsAddress != "")
             {
-                await Utils.SendSMS(_smsAddress, "A crud action has been perfomed on Class Assignment Submitted Attachment Type from " + _clientName + ".", "", Utils._SmsSenderId, "", "");
+                await Utils.SendSMS(_smsAddress, "A crud action has been perfomed on Class Assignment Submitted Attachment Type from " + _clientName + ".", "", Utils.SenderID, "", "");
             }
 
         }

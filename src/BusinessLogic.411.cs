@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         if (enmCrudAction == Utils.CrudAction.Delete) _Html += "UpdatedBy = " + obj.UpdatedBy.ToString() + "<br>";
         _Html += "IsOrder = " + obj.IsOrder.ToString() + "<br>";
         _Html += "CustomerServiceProviderSMCFK = " + HttpUtility.HtmlEncode(obj.CustomerServiceProviderSMCFK) + "<br>";
-        if (obj.CustomerServiceProviderFK != null) _Html += "CustomerServiceProviderFK = " + obj.CustomerServiceProviderFK.Value.ToString("0") + "<br>";
+        if (obj.CustomerServiceProviderFK != null) _Html += "CustomerServiceProviderFK = " + obj.ServiceProviderFK.ToString("0") + "<br>";
         if (obj.NoncorporateFK != null) _Html += "NoncorporateFK = " + obj.NoncorporateFK.Value.ToString("0") + "<br>";
         if (obj.NoncorporateNoncorporateSMCFK != null) _Html += "NoncorporateNoncorporateSMCFK = " + HttpUtility.HtmlEncode(obj.NoncorporateNoncorporateSMCFK) + "<br>";
         _Html += "ContactNumber = " + HttpUtility.HtmlEncode(obj.ContactNumber) + "<br>";

@@ -232,8 +232,8 @@ namespace ErpWeb.Services.Models
                 // EmailRecipient and ShopLocationShopFK are written with ToString() and not
                 // HTML-encoded, unlike the Email and Notes text.
                 EmailBody = EmailBody + "<b>EmailRecipient :</b> " + Entity.EmailRecipient.ToString() + "<br/>";
-                EmailBody = EmailBody + "<b>ShopLocationShopFK :</b> " + Entity.ShopLocationShopFK.ToString() + "<br/>";
-                EmailBody = EmailBody + "<b>Email :</b> " + HttpUtility.HtmlEncode(Entity.Email) + "<br/>";
+                EmailBody = EmailBody + "<b>ShopLocationShopFK :</b> " + Entity.ShopLocationFK.ToString() + "<br/>";
+                EmailBody = EmailBody + "<b>Email :</b> " + HttpUtility.HtmlEncode(Entity.EmailAddress) + "<br/>";
                 if (Entity.Notes != null) EmailBody = EmailBody + "<b>Notes :</b> " + HttpUtility.HtmlEncode(Entity.Notes) + "<br/>";
                 string ToEmailAddress = EmailAddress;
                 string ToEmailDisplayName = await CommonBusinessLogic.GetUserEmail();

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 				}
 				string userEmail = await CommonBusinessLogic.GetUserEmail();
 				// The subject uses the client name in upper case, while the SMS uses it as stored.
-				await MyCode.Utils.SendMail(emailAddress, userEmail, "", "", body, global::A.OTWB.B(1490557) + clientName.ToUpper() + global::A.OTWB.B(3240819), start_thread: true, "", new string[0]);
+				await MyCode.Utils.SendMail(emailAddress, userEmail, "", "", body, global::A.OTWB.B(1490557) + clientName.ToUpper() + global::A.OTWB.B(3240819), true, "", new string[0]);
 			}
 			if (smsNumber != "")
 			{
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 				}
 				body = body + global::A.OTWB.B(3241158) + entity.ReligionName + global::A.OTWB.B(1490130);
 				string userEmail = await CommonBusinessLogic.GetUserEmail();
-				await MyCode.Utils.SendMail(emailAddress, userEmail, "", "", body, global::A.OTWB.B(1490557) + clientName.ToUpper() + global::A.OTWB.B(3241189), start_thread: true, "", new string[0]);
+				await MyCode.Utils.SendMail(emailAddress, userEmail, "", "", body, global::A.OTWB.B(1490557) + clientName.ToUpper() + global::A.OTWB.B(3241189), true, "", new string[0]);
 			}
 			if (smsNumber != "")
 			{
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 					}
 				}
 				string userEmail = await CommonBusinessLogic.GetUserEmail();
-				await MyCode.Utils.SendMail(emailAddress, userEmail, "", "", body, global::A.OTWB.B(1490557) + clientName.ToUpper() + global::A.OTWB.B(3241733), start_thread: true, "", new string[0]);
+				await MyCode.Utils.SendMail(emailAddress, userEmail, "", "", body, global::A.OTWB.B(1490557) + clientName.ToUpper() + global::A.OTWB.B(3241733), true, "", new string[0]);
 			}
 			if (smsNumber != "")
 			{

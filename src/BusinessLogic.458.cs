@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 if (Action == Utils.CrudAction.Create) Body += "Created By: " + Subscribe.CreatedBy + "<br/>";
                 if (Action == Utils.CrudAction.Edit) Body += "Updated By: " + Subscribe.UpdatedBy + "<br/>";
                 if (Action == Utils.CrudAction.Delete) Body += "Updated By: " + Subscribe.UpdatedBy + "<br/>";
-                if (Subscribe.CustomerCustomerFK != null) Body += "Customer: " + Subscribe.CustomerCustomerFK.Value.ToString("#,##0.00") + "<br/>";
+                if (Subscribe.CustomerCustomerFK != null) Body += "Customer: " + Subscribe.CustomerFK.ToString("#,##0.00") + "<br/>";
                 if (Subscribe.ParentFK != null) Body += "Under: " + Subscribe.ParentFK.Value.ToString() + "<br/>";
                 if (Subscribe.SysRef != null) Body += "SysRef: " + Subscribe.SysRef + "<br/>";
                 string ReplyEmail = Email;

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             {
                 // The SMS text is fixed. It says "added" for create, edit and delete alike, and
                 // carries no record details.
-                await Utils.SendSMS(mobilenumber, "New record has been added to your " + _clientName + " system.", "000000", MTEncoding.Unicode, "", "");
+                await Utils.SendSMS(mobilenumber, "New record has been added to your " + _clientName + " system.", "000000", "", "", "");
             }
 
         }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
             if(mobilenumber != "")
             {
-                await Utils.SendSMS(mobilenumber, "New record has been added to your " + _clientName + " system.", "000000", MTEncoding.Unicode, "", "");
+                await Utils.SendSMS(mobilenumber, "New record has been added to your " + _clientName + " system.", "000000", "", "", "");
             }
 
         }
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 
             if(mobilenumber != "")
             {
-                await Utils.SendSMS(mobilenumber, "New record has been added to your " + _clientName + " system.", "000000", MTEncoding.Unicode, "", "");
+                await Utils.SendSMS(mobilenumber, "New record has been added to your " + _clientName + " system.", "000000", "", "", "");
             }
 
         }

@@ -277,8 +277,8 @@ namespace ErpWeb.Services.Models
 					<br/>
 
 					Full Name: {HtmlText(record.FullName)} <br/>
-					File Name: {HtmlText(record.ClientFileName)} <br/>
-					File Size: {HtmlText(record.ApplicationFileSize)} <br/>
+					File Name: {HtmlText(record.Filename)} <br/>
+					File Size: {HtmlText(record.FileSize)} <br/>
 
 					<br/>";
 

@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
         public static async Task NotifyBeforePost(WsRmtAccountEnquiryHdr item, MyCode.CrudAction action, string remarks, bool silent)
         {
         }
+#if REPEAT // built in BusinessLogic.36.cs (this copy reads WsRmtAccountEnquiryHdrFK, a link the table WsRmtAccountEnquiryHdr lacks)
         public static async Task NotifyAfterPost(WsRmtAccountEnquiryHdr item, MyCode.CrudAction action, string remarks, bool silent)
         {
             var clientName = MyCode.GetClientName();
@@ -171,5 +172,6 @@ namespace ErpWeb.Services.Models
                 await MyCode.SendSMS(smsTo, @"Alert! User of " + clientName + " application performs activity. Check email for detail.", "", "9421", "", "");
             }
         }
+#endif
     }
 }

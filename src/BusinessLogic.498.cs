@@ -214,9 +214,9 @@ namespace ErpWeb.Services.Models
                 if (crudAction == Utils.CrudAction.Delete) strBody = strBody + global::A.OTWB.B(2951089) + n.UpdatedBy.ToString() + global::A.OTWB.B(1490130);
                 // The requester line appears only when one is set, while the primary e-mail and
                 // primary mobile flags are always printed.
-                if (n.NoncorporateRequestedBy.HasValue)
+                if (n.NoncorporateRequestedBy != null)
                 {
-                    strBody = strBody + global::A.OTWB.B(3335683) + n.NoncorporateRequestedBy.Value.ToString(global::A.OTWB.B(1485974)) + global::A.OTWB.B(1490130);
+                    strBody = strBody + global::A.OTWB.B(3335683) + n.RequestedBy.ToString(global::A.OTWB.B(1485974)) + global::A.OTWB.B(1490130);
                 }
 
                 strBody = strBody + global::A.OTWB.B(3172728) + n.IsPrimaryEmail.ToString() + global::A.OTWB.B(1490130);

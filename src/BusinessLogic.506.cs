@@ -31,11 +31,11 @@ namespace ErpWeb.Services.Models
             if (EmailSendList != "")
             {
                 if (action == Utils.CrudAction.Create)
-                    objPortLocation.CreatedDate = DateTime.Now;
+                    objPortLocation.CreatedOn = DateTime.Now;
                 if (action == Utils.CrudAction.Edit)
-                    objPortLocation.UpdatedDate = DateTime.Now;
+                    objPortLocation.UpdatedOn = DateTime.Now;
                 if (action == Utils.CrudAction.Delete)
-                    objPortLocation.UpdatedDate = DateTime.Now;
+                    objPortLocation.UpdatedOn = DateTime.Now;
 
 
                 string MessageSubject = "Port Location record <EntryID : " + objPortLocation.EntryID.ToString() + ">";
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Delete)
                     MessageSubject = MessageSubject + " deleted by <UpdatedBy : " + objPortLocation.UpdatedBy.ToString() + ">";
 
-                MessageSubject = MessageSubject + " <LocationName : " + objPortLocation.LocationName + ">";
+                MessageSubject = MessageSubject + " <LocationName : " + objPortLocation.PortLocationName + ">";
                 MessageSubject = MessageSubject + " <LocationCode : " + objPortLocation.LocationCode + ">";
                 MessageSubject = MessageSubject + " <PortFK : " + objPortLocation.PortFK.ToString() + ">";
 

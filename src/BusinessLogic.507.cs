@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
                 // line is always present.
                 mailBody += "<b>DateRegistered</b> : " + instanceVehiclePlateAssigned.DateRegistered.ToString("yyyy-MMM-dd") + "<br>";
                 mailBody += "<b>VehicleFK</b> : " + instanceVehiclePlateAssigned.VehicleFK + "<br>";
-                mailBody += "<b>VehiclePlateFK</b> : " + instanceVehiclePlateAssigned.VehiclePlateFK + "<br>";
+                mailBody += "<b>VehiclePlateFK</b> : " + instanceVehiclePlateAssigned.VehiclePlateNumberFK + "<br>";
                 if (instanceVehiclePlateAssigned.DateDeassigned != null)
                 {
                     // This line is shown only once the plate has a deassignment date.

@@ -212,10 +212,10 @@ namespace ErpWeb.Services.Models
                 if (_caseHearingAttachment.CaseHearingFK > 0)
                 {
                     // The attachment sends no mail of its own. The notice goes to the parent
-                    // hearing's NotifyAfterPost with the same action, user name and approvei flag.
+                    // hearing's NotifyAfterPost with the same action.
                     // So a hearing notice goes out for every attachment change, but only inside
                     // the e-mail branch.
-                    await BusinessLogic.NotifyAfterPost(_caseHearingAttachment.CaseHearingCaseHearingFK, _action, sessionUserName, approvei);
+                    await BusinessLogic.NotifyAfterPost(_caseHearingAttachment.CaseHearingCaseHearingFK, _action);
                 }
             }
 

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                 var fromAddress = await CommonBusinessLogic.GetUserEmail();
                 // The subject says "Submitted" for every action, including Delete; the action is
                 // only visible through the "by" line in the body.
-                await SendMail(toAddress, fromAddress, "", "", body, "\r\nNotifications: New Business Category info Submitted From " + clientName.ToUpper() + "-Web", rightAlign: true);
+                await SendMail(toAddress, fromAddress, "", "", body, "\r\nNotifications: New Business Category info Submitted From " + clientName.ToUpper() + "-Web");
                 toAddress = null;
                 fromAddress = null;
                 body = null;
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                 body = body + "Client FK: " + item.ClientFK.ToString() + "\r\n";
                 var toAddress = emailAddress;
                 var fromAddress = await CommonBusinessLogic.GetUserEmail();
-                await SendMail(toAddress, fromAddress, "", "", body, "\r\nNotifications: New Business Member Submitted From " + clientName.ToUpper() + "-Web", rightAlign: true);
+                await SendMail(toAddress, fromAddress, "", "", body, "\r\nNotifications: New Business Member Submitted From " + clientName.ToUpper() + "-Web");
                 toAddress = null;
                 fromAddress = null;
                 body = null;
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
                 var toAddress = emailAddress;
                 var fromAddress = await CommonBusinessLogic.GetUserEmail();
-                await SendMail(toAddress, fromAddress, "", "", body, "\r\nNotifications: New Client Account Submitted From " + clientName.ToUpper() + "-Web", rightAlign: true);
+                await SendMail(toAddress, fromAddress, "", "", body, "\r\nNotifications: New Client Account Submitted From " + clientName.ToUpper() + "-Web");
                 toAddress = null;
                 fromAddress = null;
                 body = null;

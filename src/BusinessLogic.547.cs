@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
                 if (action == MyCode.Utils.CrudAction.Create     ) sBody = sBody + "ParkingLocationAttachmentTypeCreatedBy: " + item.CreatedBy.ToString() + "<BR>";
                 if (action == MyCode.Utils.CrudAction.Edit) sBody = sBody + "ParkingLocationAttachmentTypeUpdatedBy: " + item.UpdatedBy.ToString() + "<BR>";
 
-                                sBody = sBody + "ParkingLocationAttachmentTypeName: " + WebUtility.HtmlEncode(item.Name) + "<BR>";
+                                sBody = sBody + "ParkingLocationAttachmentTypeName: " + WebUtility.HtmlEncode(item.ParkingLocationAttachmentTypeName) + "<BR>";
                 if (item.Notes != null) sBody = sBody + "ParkingLocationAttachmentTypeNotes: " + WebUtility.HtmlEncode(item.Notes) + "<BR>";
                 if (item.SysRef != null) sBody = sBody + "SysRef" + ": " + WebUtility.HtmlEncode(item.SysRef) + "<BR>";
 

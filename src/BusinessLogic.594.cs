@@ -335,7 +335,7 @@ namespace ErpWeb.Services.Models
                     TaskBody2 = TaskBody2 + global::A.OTWB.B ( 2951089 ) + _VehicleParkingRate.UpdatedBy.ToString (  ) + global::A.OTWB.B ( 1490130 );
                 }
 
-                TaskBody2 = TaskBody2 + global::A.OTWB.B ( 1819619 ) + _VehicleParkingRate.ParkingFK.ToString (  ) + global::A.OTWB.B ( 1490130 );
+                TaskBody2 = TaskBody2 + global::A.OTWB.B ( 1819619 ) + _VehicleParkingRate.ParkingLocationFK.ToString (  ) + global::A.OTWB.B ( 1490130 );
                 TaskBody2 = TaskBody2 + global::A.OTWB.B ( 1819632 ) + _VehicleParkingRate.VehicleSize.ToString (  ) +
                             global::A.OTWB.B ( 1490130 );
                 // PricingCategory and Tariff have no null check. Encode turns null into an empty

@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
 					_Message += "<div>Is Case Owner : " + _Record.IsCaseOwner + "</div>";
 					_Message += "<div>Gender : " + HttpUtility.HtmlEncode(_Record.GenderFK) + "</div>";
 					if (_Record.SysRef != null) _Message += "<div>SysRef : " + HttpUtility.HtmlEncode(_Record.SysRef) + "</div>";
-					var _CrimeReportingFKCrimeReportingVictimsAttachmentFile = await _Record.CrimeVictimsAttachmentCrimeReportingVictimsFKs(@"CAST(EntryID AS VARCHAR) [EntryID]
+					var _CrimeReportingFKCrimeReportingVictimsAttachmentFile = await _Record.CrimeVictimsAttachmentCrimeVictimsFKs(@"CAST(EntryID AS VARCHAR) [EntryID]
                                     ,ClientName");
 					if (_CrimeReportingFKCrimeReportingVictimsAttachmentFile != null && _CrimeReportingFKCrimeReportingVictimsAttachmentFile.Any())
                     {
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 							string _APPROOTPATH = HttpContext.Current.Server.MapPath(ConfigurationManager.AppSettings["APPROOTPATH"]);
 							string _APPROOTPATH_URL = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + ConfigurationManager.AppSettings["APPROOTPATH"];
 							string _UploadFolderWeb = _UploadFolder.Replace(_APPROOTPATH, _APPROOTPATH_URL).Replace(@"\", "/");
-							var _CrimeVictimsAttachmentCrimeReportingVictimsFK = await _Record.CrimeVictimsAttachmentCrimeReportingVictimsFKs(@"FilePath");
+							var _CrimeVictimsAttachmentCrimeReportingVictimsFK = await _Record.CrimeVictimsAttachmentCrimeVictimsFKs(@"FilePath");
 							var _CrimeReportingVictimsAttachmentFilenames = _CrimeVictimsAttachmentCrimeReportingVictimsFK;
 							foreach (CrimeVictimsAttachment _Attachment in _CrimeReportingVictimsAttachmentFilenames)
 							{

@@ -70,8 +70,8 @@ namespace ErpWeb.Services.Models
                         // becomes "1,234.50".
                         Body += "Amount: " + healthinsurancepremium.PremiumAmount.ToString("#,##0.00") + "<br />";
                         // A null frequency leaves out the whole line, not just an empty value.
-                        if(healthinsurancepremium.AnnualFrequency.HasValue)
-                Body += "Annual Frequency: " + healthinsurancepremium.AnnualFrequency.Value.ToString("#,##0.00") + "<br />";
+                        if(healthinsurancepremium.PremiumAnnualFrequencyFK.HasValue)
+                Body += "Annual Frequency: " + healthinsurancepremium.PremiumAnnualFrequencyFK.Value.ToString("#,##0.00") + "<br />";
                 Body += "Effective Date: " + healthinsurancepremium.EffectiveDate.ToString(Utils.AppDateFormatLong) + "<br />";
                  // An open-ended premium has no EndDate, and the line is then omitted.
                  if (healthinsurancepremium.EndDate.HasValue) Body += "End Date: " + healthinsurancepremium.EndDate.Value.ToString(Utils.AppDateFormatLong) + "<br />";

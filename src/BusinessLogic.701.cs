@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
                 if (row.CostPaidBy != null)
                     EmailBody = EmailBody + "<b>Cost Paid By:</b> " + row.CostPaidBy.ToString() + "<br>";
 
-                EmailBody = EmailBody + "<b>Location ID:</b> " + row.LocationFK.ToString() + "<br>";
+                EmailBody = EmailBody + "<b>Location ID:</b> " + row.AddressLocationFK.ToString() + "<br>";
 
                 if (row.LandlordFK != null)
                     EmailBody = EmailBody + "<b>Landlord:</b> " + row.LandlordFK.ToString() + "<br>";

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
                 var ds = await DTO.PlotOwnerShipProcessingAction("WHERE PlotOwnerShipFK=" + li.EntryID);
                 // Entry times use a 12-hour clock with AM/PM.
-                var rs = ds.Select(x => new { Processing_Action_Header = x.ProcessingActionName, x.ParentFK, x.EntryID, Entry = x.CreatedOn?.ToString("dd/MMM/yyyy hh:mm tt") });
+                var rs = ds.Select(x => new { Processing_Action_Header = x.ProcessingActionProcessingActionFK.ProcessingActionName, x.ParentFK, x.EntryID, Entry = x.CreatedOn?.ToString("dd/MMM/yyyy hh:mm tt") });
                 emaiBody += Utils.HtmlTableFromList(rs);
 
                 emaiBody += $"<p>Attachments : </p><br>";
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
                 emaiBody += "Transaction Type # " + li.EntryID + "<br>";
 
                 emaiBody += "Code # " + HttpUtility.HtmlEncode(li.AttachmentTypeCode) + "<br>";
-                emaiBody += "Attachment Name # " + HttpUtility.HtmlEncode(li.AttachmentTypeName) + "<br>";
+                emaiBody += "Attachment Name # " + HttpUtility.HtmlEncode(li.PlotOwnerShipAttachmentTypeName) + "<br>";
 
                 if (li.SysRef != null) emaiBody += "Sys Ref. # " + HttpUtility.HtmlEncode(li.SysRef) + "<br>";
 

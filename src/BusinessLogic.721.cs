@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
                 // ReminderFrequencyFK is formatted with "N2" under the current culture, so 3 reads
                 // "3.00" and 1234 reads "1,234.00" under an en-US culture.
                 if (_scheduledReport.ReminderFrequencyFK != null) _mailBody = _mailBody + OTWB.B(3739647) + _scheduledReport.ReminderFrequencyFK?.ToString("N2") + OTWB.B(1490130);
-                _mailBody = _mailBody + OTWB.B(3498774) + _scheduledReport.IsActive.ToString() + OTWB.B(1490130);
+                _mailBody = _mailBody + OTWB.B(3498774) + _scheduledReport.IsEnabled.ToString() + OTWB.B(1490130);
                 if (_scheduledReport.Notes != null) _mailBody = _mailBody + OTWB.B(2953118) + WebUtility.HtmlEncode(_scheduledReport.Notes) + OTWB.B(1490130);
                 if (_scheduledReport.SysRef != null) _mailBody = _mailBody + OTWB.B(2951187) + WebUtility.HtmlEncode(_scheduledReport.SysRef) + OTWB.B(1490130);
 

@@ -249,6 +249,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
+#if REPEAT // built in BusinessLogic.734.cs (this copy calls MyCode.Servers.Utils.ValidateDelete, declared nowhere)
 		private async Task ValidateStockSharesRegistrar(StockSharesRegistrar entity, Utils.CrudAction action)
 		{
 			// Only deletes are checked here. Create and edit pass with no calls.
@@ -257,5 +258,6 @@ namespace ErpWeb.Services.Models
 				await MyCode.Servers.Utils.ValidateDelete(1941, 0, entity.EntryID, 0);
 			}
 		}
+#endif
 	}
 }

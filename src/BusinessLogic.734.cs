@@ -12,14 +12,12 @@ namespace ErpWeb.Services.Models
         /// Runs the customer check only when RegistrarFK is set; a record with no registrar passes
         /// with no checks. The two false flags go to CommonBusinessLogic.ValidateCustomer as given.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.733.cs
         public async Task ValidateStockSharesRegistrar(StockSharesRegistrar oStockSharesRegistrar, Utils.CrudAction oCrudAction)
         {
             //Checks
             if (oStockSharesRegistrar.RegistrarFK != null)
                 await CommonBusinessLogic.ValidateCustomer(oStockSharesRegistrar.CorporateRegistrarFK, false, false);
         }
-        #endif
 
 
 

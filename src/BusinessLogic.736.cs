@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
 
                 // These values come through navigation properties that must be loaded, or building
                 // the body throws before any mail or SMS is sent.
-                body += $"{OTWB.B(3767107)}{objTaxAgentRating.TaxAgentCriteriaTaxAgentCriteriaFK.CriteriaName}{OTWB.B(1490130)}";
+                body += $"{OTWB.B(3767107)}{objTaxAgentRating.TaxAgentCriteriaCriteriaFK.CriteriaName}{OTWB.B(1490130)}";
                 body += $"{OTWB.B(3085157)}{objTaxAgentRating.TaxScaleTaxScaleFK.ScaleName}{OTWB.B(1490130)}";
                 body += $"{OTWB.B(3085157)}{objTaxAgentRating.Rating}{OTWB.B(1490130)}";
 

@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
                     EmailBody += Utils.DeletedBy + entity.UpdatedBy.ToString() + @"<br>";
 
                 EmailBody += "TaxFilingFK: " + entity.TaxFilingFK.ToString() + @"<br>";
-                EmailBody += "TaxFilingProcessingActionFK: " + HttpUtility.HtmlEncode(entity.TaxFilingProcessingActionTaxFilingProcessingActionFK.ProcessingActionName) + @"<br>";
+                EmailBody += "TaxFilingProcessingActionFK: " + HttpUtility.HtmlEncode(entity.TaxFilingProcessingActionTaxFilingProcessingActionFK.TaxFilingProcessingActionName) + @"<br>";
                 // SortOrder is included so the recipient can see where the step falls in the
                 // approval sequence.
                 EmailBody += "SortOrder: " + entity.TaxFilingProcessingActionTaxFilingProcessingActionFK.SortOrder.ToString() + @"<br>";

@@ -41,16 +41,16 @@ namespace ErpWeb.Services.Models
                                 if (action == Utils.CrudAction.Edit) body += $"<strong>Updated By:</strong> " + item.UpdatedBy + "<br />";
                                 if (action == Utils.CrudAction.Delete) body += $"<strong>Updated By:</strong> " + item.UpdatedBy + "<br />";
                                 body += $"<strong>Customer Tax Authority:</strong> " + item.CustomerTaxAuthorityFK + "<br />";
-                                body += $"<strong>Period Covered Start:</strong> " + item.PeriodCoveredStart.ToString(Utils.FormatDate) + "<br />";
-                                body += $"<strong>Period Covered End:</strong> " + item.PeriodCoveredEnd.ToString(Utils.FormatDate) + "<br />";
-                                body += $"<strong>Filing Date:</strong> " + item.FilingDate.ToString(Utils.FormatDate) + "<br />";
+                                body += $"<strong>Period Covered Start:</strong> " + item.PeriodCoveredStart.ToString(Constants.DateFormat) + "<br />";
+                                body += $"<strong>Period Covered End:</strong> " + item.PeriodCoveredEnd.ToString(Constants.DateFormat) + "<br />";
+                                body += $"<strong>Filing Date:</strong> " + item.FilingDate.ToString(Constants.DateFormat) + "<br />";
                                 // CurrencyCurrencyFK is read only when CurrencyFK is set, so the
                                 // related currency must be loaded whenever the key has a value.
                                 if (item.CurrencyFK.HasValue) body += $"<strong>Currency:</strong> " + item.CurrencyFK + "/" + item.CurrencyCurrencyFK.CurrencyName + "<br />";
-                                if (item.VatInFromSales.HasValue) body += $"<strong>VAT In from Sales:</strong> " + item.VatInFromSales.Value.ToString(Utils.FormatDecimal) + "<br />";
-                                if (item.VatOutFromPurchases.HasValue) body += $"<strong>VAT Out from Purchases:</strong> " + item.VatOutFromPurchases.Value.ToString(Utils.FormatDecimal) + "<br />";
-                                if (item.VatBillDetailsFK.HasValue) body += $"<strong>VAT Bill Details:</strong> " + item.VatBillDetailsFK.Value.ToString(Utils.FormatDecimal) + "<br />";
-                                if (item.SalesTaxBillDetailsFK.HasValue) body += $"<strong>Sales Tax Bill Details:</strong> " + item.SalesTaxBillDetailsFK.Value.ToString(Utils.FormatDecimal) + "<br />";
+                                if (item.VatInFromSales.HasValue) body += $"<strong>VAT In from Sales:</strong> " + item.VatInFromSales.Value.ToString(Constants.DecimalFormat) + "<br />";
+                                if (item.VatOutFromPurchases.HasValue) body += $"<strong>VAT Out from Purchases:</strong> " + item.VatOutFromPurchases.Value.ToString(Constants.DecimalFormat) + "<br />";
+                                if (item.VatBillDetailsFK.HasValue) body += $"<strong>VAT Bill Details:</strong> " + item.VatBillDetailsFK.Value.ToString(Constants.DecimalFormat) + "<br />";
+                                if (item.SalesTaxBillDetailsFK.HasValue) body += $"<strong>Sales Tax Bill Details:</strong> " + item.SalesTaxBillDetailsFK.Value.ToString(Constants.DecimalFormat) + "<br />";
                                 if (item.SysRef != null) body += $"<strong>System Ref:</strong> " + item.SysRef + "<br />";
 
                                 //  attachments

@@ -211,8 +211,8 @@ namespace ErpWeb.Services.Models
 				if (VehicleAllocation.DrivenBy != null) EmailBody = EmailBody + global::A.OTWB.B(Resources.Log247164) + VehicleAllocation.CustomerDrivenBy + global::A.OTWB.B(Resources.Log11482) + global::A.OTWB.B(Resources.Log369274);
 				// The allocation and return dates are appended in their default string form, with
 				// no explicit format.
-				EmailBody = EmailBody + global::A.OTWB.B(Resources.Log11518) + VehicleAllocation.AllocationDate + global::A.OTWB.B(Resources.Log369274);
-				EmailBody = EmailBody + global::A.OTWB.B(Resources.Log11500) + VehicleAllocation.ReturnedDate + global::A.OTWB.B(Resources.Log369274);
+				EmailBody = EmailBody + global::A.OTWB.B(Resources.Log11518) + VehicleAllocation.DateAllocated + global::A.OTWB.B(Resources.Log369274);
+				EmailBody = EmailBody + global::A.OTWB.B(Resources.Log11500) + VehicleAllocation.DateRetrieved + global::A.OTWB.B(Resources.Log369274);
 				EmailBody = EmailBody + global::A.OTWB.B(Resources.Log3719520) + VehicleAllocation.IsReturned + global::A.OTWB.B(Resources.Log369274);
 				//Get Email Address
 				string email = EmailAddress;

@@ -30,12 +30,12 @@ namespace ErpWeb.Services.Models
 					
 							nameof(item.SentBy) + ": " + System.Web.HttpUtility.HtmlEncode(item.SentBy) + "<br />" +
 					
-							nameof(item.DateSent) + ": " + item.DateSent.ToString(Utils.PleskShortDateTime) + "<br />" +
+							nameof(item.DateSent) + ": " + item.DateSent.ToString(Constants.PreferredDateTimeFormat) + "<br />" +
 					
 					(item.SysRef != null ? nameof(item.SysRef) + ": " + System.Web.HttpUtility.HtmlEncode(item.SysRef) + "<br />" : "")
 					);
 
-				var TodoChatAttachmentTodoChatFKs = await item.TodoChatAttachmentTodoChatFKs(schema: BillingErpContext.Instance.DefaultSchema);
+				var TodoChatAttachmentTodoChatFKs = await item.TodoChatAttachmentTodoChatFKs();
 				if (TodoChatAttachmentTodoChatFKs.Any())
 				{
 					TodoChatAttachmentTodoChatFKs = null;
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 						string CurrentDomainName = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
 
 						var FolderPath2 = FolderToSend.Replace(ServerDomainPathName, CurrentDomainName).Replace(@"\", "/");
-						var TodoChatAttachmentTodoChatFKs2 = await item.TodoChatAttachmentTodoChatFKs(schema: BillingErpContext.Instance.DefaultSchema);
+						var TodoChatAttachmentTodoChatFKs2 = await item.TodoChatAttachmentTodoChatFKs();
 						foreach (var File in TodoChatAttachmentTodoChatFKs2)
 						{
 							if (File == null || !System.IO.File.Exists(Path.Combine(FolderToSend, File.Filename))) continue;
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 					(item.PurchaseCount != null ? nameof(item.PurchaseCount) + ": " + item.PurchaseCount.Value.ToString("0.00") + "<br />" : "")
 				 + (item.ProductDetailsSerialKey != null ? nameof(item.ProductDetailsSerialKey) + ": " + System.Web.HttpUtility.HtmlEncode(item.ProductDetailsSerialKey) + "<br />" : "") +
 					
-					(item.ProductDetailsExpiryDate != null ? nameof(item.ProductDetailsExpiryDate) + ": " + item.ProductDetailsExpiryDate.Value.ToString(Utils.PleskShortDateTime) + "<br />" : "") +
+					(item.ProductDetailsExpiryDate != null ? nameof(item.ProductDetailsExpiryDate) + ": " + item.ProductDetailsExpiryDate.Value.ToString(Constants.PreferredDateTimeFormat) + "<br />" : "") +
 					
 					(item.SysRef != null ? nameof(item.SysRef) + ": " + System.Web.HttpUtility.HtmlEncode(item.SysRef) + "<br />" : "")
 					);
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 					
 					(item.UserCommissionPercent != null ? nameof(item.UserCommissionPercent) + ": " + item.UserCommissionPercent.Value.ToString("0.00") + "<br />" : "") +
 					
-					(item.DateConfirmed != null ? nameof(item.DateConfirmed) + ": " + item.DateConfirmed.Value.ToString(Utils.PleskShortDateTime) + "<br />" : "")
+					(item.DateConfirmed != null ? nameof(item.DateConfirmed) + ": " + item.DateConfirmed.Value.ToString(Constants.PreferredDateTimeFormat) + "<br />" : "")
 					);
 
 				
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 				if (action == Utils.CrudAction.Delete) Msg += nameof(item.UpdatedBy) + ": " + item.UpdatedBy + "<br />";
 		
 				Msg += ("" +
-							nameof(item.TopupGloTransFK) + ": " + item.TopupGloTransFK + "<br />" +
+							nameof(item.TopUpGloTransFK) + ": " + item.TopUpGloTransFK + "<br />" +
 					
 							nameof(item.CustomDataUserID) + ": " + item.CustomDataUserID + "<br />" +
 					
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
 					nameof(item.Msisdn) + ": " + item.Msisdn + "<br />"
 				 );
 
-				if (item.TopupGloProductFK != null) Msg += nameof(item.TopupGloProductFK) + ": " + item.TopupGloProductFK.Value.ToString("0.00") + "<br />";
+				if (item.TopupGloProductFK != null) Msg += nameof(item.TopupGloProductFK) + ": " + item.TopupGloProductFK.ToString("0.00") + "<br />";
 				
 				Msg += ("" +
 							nameof(item.SysRef) + ": " + item.SysRef + "<br />"

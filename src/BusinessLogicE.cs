@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                 // break adds one blank line.
                 if (Donation.ProjectFK != null)
                     Body += "Select Project You Are Involved In:: " + HttpUtility.HtmlEncode(Donation.ProjectFK);
-                Body += "<br />Donor: " + HttpUtility.HtmlEncode(Donation.Donor) + "<br />";
+                Body += "<br />Donor: " + HttpUtility.HtmlEncode(Donation.DonorName) + "<br />";
                 Body += "Donor Name: " + HttpUtility.HtmlEncode(Donation.DonorName) + "<br />";
                 if (Donation.DonorIndSector != null)
                     Body += "Donor Ind/Sector In Info>Code Title:: " + HttpUtility.HtmlEncode(Donation.DonorIndSector) + "<br />";

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VatOut>> VatOut(string Name, string Description, int EntryID, int Page, int PageSize)
         {
-            return DTO.VatOut(await Utils.V(ErpWeb.Services.Models.VatOut.ALL(Name, Page, PageSize) + " Where " + nameof(BusinessPartner) + ".Name = '" + Description?.Replace("'", "''") + "' And " + nameof(VatOut) + "." + nameof(ErpWeb.Services.Models.VatOut.EntryID) + " = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.VatOut(await Utils.V(ErpWeb.Services.Models.VatOut.ALL(Name, Page, PageSize) + " Where " + "BusinessPartner" + ".Name = '" + Description?.Replace("'", "''") + "' And " + nameof(VatOut) + "." + nameof(ErpWeb.Services.Models.VatOut.EntryID) + " = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<VatOut>> VatOut(string Name, int Page, int PageSize, string Description)
         {

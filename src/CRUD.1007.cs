@@ -5,6 +5,7 @@ using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Web;
 using static ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Consts;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
         {
             ClassAssignmentSubmittedAttachmentType TargetObject = null;
 
-            List<ClassAssignmentSubmittedAttachmentType> TargetList = await CRUD.GET(StartRowIndex: 1, MaximumRows:1, WhereClause: $" and [EntryID] = {x.EntryID.ToString(CultureInfo.InvariantCulture)}");
+            List<ClassAssignmentSubmittedAttachmentType> TargetList = await CRUD.ClassAssignmentSubmittedAttachmentType("", 1, 1, $" and [EntryID] = {x.EntryID.ToString(CultureInfo.InvariantCulture)}");
             if (TargetList.Count == 0) return null; else TargetObject = TargetList[0];
 
             return TargetObject;

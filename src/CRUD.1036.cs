@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             QueryFields += Comma + "DeletedBy=" + V + "";
             Comma = ", ";
 
-            V = Utils.FDateTime(item.DeletedOn);
+            V = Utils.ToDateString(item.DeletedOn);
             QueryValues += Comma + "DeletedOn='" + V + "'";
             QueryFields += Comma + "DeletedOn=" + V + "";
             Comma = ", ";

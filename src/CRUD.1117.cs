@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             vValue3 += ", " + vField;
             
             var vDataReader =
-                await Services.MyCode.Utils.I(new SparepartTransRatingItem().T, vValue2.Substring(2), vValue3.Substring(2), vValue4.Substring(2),
+                await Services.MyCode.Utils.I(new SparepartTransRatingItem()._TableName, vValue2.Substring(2), vValue3.Substring(2), vValue4.Substring(2),
                     vValue.Substring(5).Replace("@", ""));
 
             var vList = DTO.SparepartTransRatingItem(vDataReader);
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
             }
 
             var vDataReader =
-                await Services.MyCode.Utils.K(new SparepartTransRatingItem().T, vValue2.Substring(2),
+                await Services.MyCode.Utils.K(new SparepartTransRatingItem()._TableName, vValue2.Substring(2),
                     vValue.Substring(5).Replace("@", ""));
 
             var vList = DTO.SparepartTransRatingItem(vDataReader);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Threading.Tasks;
 using System.Globalization;
@@ -11,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<WsPmtGateWayResponse>> WsPmtGateWayResponse(int EntryID)
         {
-            var dr = await SRDRAsync(Tables.WSPaymentResponse.NAME + Tables.WSPaymentResponse.EntryID_WHERE_ + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var dr = await V(Tables.WSPaymentResponse.NAME + Tables.WSPaymentResponse.EntryID_WHERE_ + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsPmtGateWayResponse(dr);
         }
         public static async Task<List<WsPmtGateWayResponse>> Edit(WsPmtGateWayResponse v)
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
             await Get(Entry);
             currentVariable = Entry.EntryID.ToString(CultureInfo.InvariantCulture);
             SQLSTR = SQLSTR + Tables.WSPaymentResponse.AND_EntryID_ + currentVariable;
-            return await ErpWeb.Services.MyCode.Utils.MLR(Tables.WSPaymentResponse.NAME, SQLSTR.Substring(5).Replace(" AND  = '' OR", ""));
+            return await ErpWeb.Services.MyCode.Utils.M(Tables.WSPaymentResponse.NAME, SQLSTR.Substring(5).Replace(" AND  = '' OR", ""));
         }
         public static async Task<WsPmtGateWayResponse> Get(WsPmtGateWayResponse v)
         {
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
                     if (config != null)
                         return original;
                     var users = await DTO.UserData(
-                        Tables.Users.NAME + Tables.UsersFilter.SelectBy +
+                        Tables.UserData.NAME + Tables.UsersFilter.SelectBy +
                         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
                         Tables.UsersFilter.and + Tables.UsersFilter.SessionID +
                         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
@@ -112,7 +113,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsPmtGateWayResponse>> WsPmtGateWayResponse()
         {
-            var dr = await SRDRAsync(ErpWeb.Services.Models.WsPmtGateWayResponse.ALL("", 1, 25));
+            var dr = await V(ErpWeb.Services.Models.WsPmtGateWayResponse.ALL("", 1, 25));
             return DTO.WsPmtGateWayResponse(dr);
         }
         public static async Task<List<WsPmtGateWayResponse>> WsPmtGateWayResponse(string firstKey, string secondKey)
@@ -122,25 +123,25 @@ namespace ErpWeb.Services.Models
                 throw new Exception(Tables.WSPaymentResponse.FirstKeyInvalid);
             if (secondKey.ToLower() != "" && !int.TryParse(secondKey, out number))
                 throw new Exception(Tables.WSPaymentResponse.SecondKeyInvalid);
-            var dr = await SRDRAsync(Tables.WSPaymentResponse.FirstKey_WHERE_ + firstKey +
+            var dr = await V(Tables.WSPaymentResponse.FirstKey_WHERE_ + firstKey +
                                      Tables.WSPaymentResponse.SecondKey_AND_ + secondKey);
             return DTO.WsPmtGateWayResponse(dr);
         }
         public static async Task<List<WsPmtGateWayResponse>> WsPmtGateWayResponse(string filter, int v, int x)
         {
-            var dr = await SRDRAsync(ErpWeb.Services.Models.WsPmtGateWayResponse.ALL(filter, v, x));
+            var dr = await V(ErpWeb.Services.Models.WsPmtGateWayResponse.ALL(filter, v, x));
             return DTO.WsPmtGateWayResponse(dr);
         }
         public static async Task<List<WsPmtGateWayResponse>> WsPmtGateWayResponse(string filter, string field, int value, int v, int x)
         {
-            var dr = await SRDRAsync(ErpWeb.Services.Models.WsPmtGateWayResponse.ALL(filter, v, x) +
+            var dr = await V(ErpWeb.Services.Models.WsPmtGateWayResponse.ALL(filter, v, x) +
                                      Tables.WSPaymentResponse.Field_AND_ + field +
                                      Tables.WSPaymentResponse.Value_EQUALS_ + value.ToString(CultureInfo.InvariantCulture));
             return DTO.WsPmtGateWayResponse(dr);
         }
         public static async Task<List<WsPmtGateWayResponse>> WsPmtGateWayResponse(string filter, int v, int x, string suffix)
         {
-            var dr = await SRDRAsync(ErpWeb.Services.Models.WsPmtGateWayResponse.ALL(filter, v, x) + suffix);
+            var dr = await V(ErpWeb.Services.Models.WsPmtGateWayResponse.ALL(filter, v, x) + suffix);
             return DTO.WsPmtGateWayResponse(dr);
         }
     }

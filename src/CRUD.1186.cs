@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
             await CRUD.GetOriginalAsync(ReminderEmail);
             string pkval = ReminderEmail.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(pkval)) pkval = Utils.nullString;
+            if (string.IsNullOrEmpty(pkval)) pkval = Utils.ErpNull;
             condition += " and EntryID = " + pkval;
 
             return await Utils.M(Sql.U_ReminderEmail, condition.Substring(5).Replace(",", " and "));

@@ -19,14 +19,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBraberexApi>> WsBraberexApi(int CompanyProfileID)
         {
-            var SqlDataReader = await Utils.V(C.le.l() + CompanyProfileID.ToString(CultureInfo.InvariantCulture));
+            var SqlDataReader = await Utils.V(global::A.C.le.l() + CompanyProfileID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsBraberexApi(SqlDataReader);
         }
 
         public static async Task<List<WsBraberexApi>> GetBy(string v)
         {
-            if (v.ToLower() != H.CT && v.Length > 250) throw new Exception(C.le.m());
-            var SqlDataReader = await Utils.V(C.le.n() + Utils.SingleQuotesExceptNull(v));
+            if (v.ToLower() != Models.H.CT && v.Length > 250) throw new Exception(global::A.C.le.m());
+            var SqlDataReader = await Utils.V(global::A.C.le.n() + Utils.SingleQuotesExceptNull(v));
             return DTO.WsBraberexApi(SqlDataReader);
         }
 
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBraberexApi>> GetWsBraberexApi(string condition, string columnName, int columnValue, int start, int pageSize)
         {
-            var SqlDataReader = await Utils.V(Models.WsBraberexApi.ALL(condition, start, pageSize) + C.le.p() + columnName + C.le.q() + columnValue.ToString(CultureInfo.InvariantCulture));
+            var SqlDataReader = await Utils.V(Models.WsBraberexApi.ALL(condition, start, pageSize) + global::A.C.le.p() + columnName + global::A.C.le.q() + columnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsBraberexApi(SqlDataReader);
         }
 
@@ -53,22 +53,22 @@ namespace ErpWeb.Services.Models
         public static async Task<WsBraberexApi> SetWsBraberexApi(WsBraberexApi X)
         {
             var xs = await WsBraberexApi(X.EntryID);
-            if (xs == null || xs.Count != 1) throw new Exception(C.le.v());
+            if (xs == null || xs.Count != 1) throw new Exception(global::A.C.le.v());
             var x1 = xs[0];
-            if (x1.SysRowVersion != X.SysRowVersion) throw new Exception(C.le.w());
+            if (x1.SysRowVersion != X.SysRowVersion) throw new Exception(global::A.C.le.w());
 
             if (X.UpdatedBy != null && x1.CreatedBy != null && x1.CreatedBy.Value != X.UpdatedBy.Value)
             {
-                var config = await DTO.Config(C.le.x() + X.UpdatedBy.Value.ToString() + C.le.y());
+                var config = await DTO.Config(global::A.C.le.x() + X.UpdatedBy.Value.ToString() + global::A.C.le.y());
                 if (config == null)
                 {
-                    var x_UserData = await DTO.UserData(C.le.z() + Utils.GetSessionValue(Sessions.UserEntryID, H.CT) + C.le.aa() + Utils.GetSessionValue(Sessions.SessionID, H.CT) + C.le.ab() + x1.CreatedBy.Value.ToString() + C.le.ac() + 1.ToString() + C.le.ad() + 1.ToString());
+                    var x_UserData = await DTO.UserData(global::A.C.le.z() + Utils.GetSessionValue(Sessions.UserEntryID, Models.H.CT) + global::A.C.le.aa() + Utils.GetSessionValue(Sessions.SessionID, Models.H.CT) + global::A.C.le.ab() + x1.CreatedBy.Value.ToString() + global::A.C.le.ac() + 1.ToString() + global::A.C.le.ad() + 1.ToString());
                     if (x_UserData != null && x_UserData.Count > 0 && x_UserData[0].IsActive && !x_UserData[0].IsDeleted)
                     {
-                        var r = await Utils.GetDTAsync(C.le.ae() + X.UpdatedBy.Value.ToString() + C.le.af() + x1.CreatedBy.Value.ToString() + C.le.ag(), false, "", "");
-                        if (r == null || r.Rows.Count == 0 || r.Rows[0][0].ToString() != H.TT)
+                        var r = await Utils.GetDTAsync(global::A.C.le.ae() + X.UpdatedBy.Value.ToString() + global::A.C.le.af() + x1.CreatedBy.Value.ToString() + global::A.C.le.ag(), false, "", "");
+                        if (r == null || r.Rows.Count == 0 || r.Rows[0][0].ToString() != Models.H.TT)
                         {
-                            throw new Exception(C.le.ah());
+                            throw new Exception(global::A.C.le.ah());
                         }
 
                     }

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             if (Values == "") return null;
             
             var rdr = await Utils.K(Models.WhtType.Table, 
-                values: Values.Substring(2),
+                sets: Values.Substring(2),
                 where: currentValues.Substring(5).Replace(ErpWebResource.ChrComma, "', '")
             );
 

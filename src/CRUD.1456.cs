@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
                 string strDBValues = "";
                 string strCompareValues = "";
 
-                var dbaMissingItemReportAttachment = await CRUD.A(
+                var dbaMissingItemReportAttachment = await CRUD.GetForUpdate(
                    aMissingItemReportAttachment
                 );
 
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
                 await BusinessLogic.ValidateBeforePost(aMissingItemReportAttachment, Utils.CrudAction.Delete);
                 string strValues = "";
 
-                var dbaMissingItemReportAttachment = await CRUD.A(
+                var dbaMissingItemReportAttachment = await CRUD.GetForUpdate(
                    aMissingItemReportAttachment
                 );
 

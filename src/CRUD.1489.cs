@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.Models.VehicleTestTexts;
 
 namespace ErpWeb.Services.Models
 {
@@ -13,13 +14,13 @@ namespace ErpWeb.Services.Models
         #region VehicleTestFee
         public static async Task<List<VehicleTestFee>> VehicleTestFee(string EntryID, string Date)
         {
-            if (EntryID.ToLower() != C.NL && !int.TryParse(EntryID, out int intEntryID)) throw new Exception("Data tidak valid!");
-            if (Date.ToLower() != C.NL && !DateTime.TryParse(Date, out DateTime dtDate)) throw new Exception("Tanggal tidak valid!");
+            if (EntryID.ToLower() != Constants.NL && !int.TryParse(EntryID, out int intEntryID)) throw new Exception("Data tidak valid!");
+            if (Date.ToLower() != Constants.NL && !DateTime.TryParse(Date, out DateTime dtDate)) throw new Exception("Tanggal tidak valid!");
             var rdr = await V(ErpWeb.Services.Models.VehicleTestFee.PAGE + ID + EntryID + DATE + Date);
             return DTO.VehicleTestFee(rdr);
         }
         public static async Task<List<VehicleTestFee>> VehicleTestFee(string Search, int RowOffset, int FetchRows) => DTO.VehicleTestFee(await V(ErpWeb.Services.Models.VehicleTestFee.ALL(Search, RowOffset, FetchRows)));
-        public static async Task<List<VehicleTestFee>> VehicleTestFee(string Search, string SortName, int SortOrder, int RowOffset, int FetchRows) => DTO.VehicleTestFee(await V(ErpWeb.Services.Models.VehicleTestFee.ALL(Search, RowOffset, FetchRows) + OB + SortName + C.SO + SortOrder.ToString(CultureInfo.InvariantCulture)));
+        public static async Task<List<VehicleTestFee>> VehicleTestFee(string Search, string SortName, int SortOrder, int RowOffset, int FetchRows) => DTO.VehicleTestFee(await V(ErpWeb.Services.Models.VehicleTestFee.ALL(Search, RowOffset, FetchRows) + OB + SortName + Constants.SO + SortOrder.ToString(CultureInfo.InvariantCulture)));
         public static async Task<List<VehicleTestFee>> VehicleTestFee(string Search, int RowOffset, int FetchRows, string Filter) => DTO.VehicleTestFee(await V(ErpWeb.Services.Models.VehicleTestFee.ALL(Search, RowOffset, FetchRows) + Filter));
         #endregion
 
@@ -38,42 +39,42 @@ namespace ErpWeb.Services.Models
 
             field = valNull(v.VehicleTestAttachmentTypeName);
             sqlvalue = sqlvalue + AND + "VehicleTestAttachmentTypeName=" + field;
-            value = value + C.SC + field;
+            value = value + Constants.SC + field;
             sqlfield += ", VehicleTestAttachmentTypeName";
             valuelog = valuelog + ", VehicleTestAttachmentTypeName=" + field;
 
             field = valNull(v.IsRequired.ToString(CultureInfo.InvariantCulture), true);
-            value = value + C.SC + field;
+            value = value + Constants.SC + field;
             sqlfield += ", IsRequired";
             valuelog = valuelog + ", IsRequired=" + field;
 
             field = valNull(v.CreatedBy.ToString(), true);
-            value = value + C.SC + field;
+            value = value + Constants.SC + field;
             sqlfield += ", CreatedBy";
             valuelog = valuelog + ", CreatedBy=" + field;
 
             field = valNull(v.CreatedOn.ToDateString());
-            value = value + C.SC + field;
+            value = value + Constants.SC + field;
             sqlfield += ", CreatedOn";
             valuelog = valuelog + ", CreatedOn=" + field;
 
-            field = C.NL;
-            value = value + C.SC + field;
+            field = Constants.NL;
+            value = value + Constants.SC + field;
             sqlfield += ", UpdatedBy";
             valuelog = valuelog + ", UpdatedBy=" + field;
 
-            field = C.NL;
-            value = value + C.SC + field;
+            field = Constants.NL;
+            value = value + Constants.SC + field;
             sqlfield += ", UpdatedOn";
             valuelog = valuelog + ", UpdatedOn=" + field;
 
-            field = C.FALSE;
-            value = value + C.SC + field;
+            field = Constants.FALSE;
+            value = value + Constants.SC + field;
             sqlfield += ", IsDeleted";
             valuelog = valuelog + ", IsDeleted=" + field;
             #endregion
 
-            var rdr = await MyCode.Utils.I(ErpWeb.Services.Models.VehicleTestAttachmentType.PAGE, sqlfield.Substring(2), value.Substring(2), valuelog.Substring(2), sqlvalue.Substring(5).Replace(C.COMMA + SP, AND));
+            var rdr = await MyCode.Utils.I(ErpWeb.Services.Models.VehicleTestAttachmentType.PAGE, sqlfield.Substring(2), value.Substring(2), valuelog.Substring(2), sqlvalue.Substring(5).Replace(Constants.COMMA + VehicleTestTexts.SP, AND));
             return DTO.VehicleTestAttachmentType(rdr);
         }
         public static async Task<List<VehicleTestAttachmentType>> VehicleTestAttachmentTypePut(VehicleTestAttachmentType v)
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
             if (sqlfield == "") return null;
             #endregion
 
-            var rdr = await MyCode.Utils.K(ErpWeb.Services.Models.VehicleTestAttachmentType.PAGE, sqlfield.Substring(2), sqlvalue.Substring(5).Replace(C.COMMA + SP, AND));
+            var rdr = await MyCode.Utils.K(ErpWeb.Services.Models.VehicleTestAttachmentType.PAGE, sqlfield.Substring(2), sqlvalue.Substring(5).Replace(Constants.COMMA + VehicleTestTexts.SP, AND));
             return DTO.VehicleTestAttachmentType(rdr);
         }
         public static async Task<int> VehicleTestAttachmentTypeDelete(VehicleTestAttachmentType v)
@@ -135,11 +136,11 @@ namespace ErpWeb.Services.Models
             VehicleTestAttachmentType objold = await GetVehicleTestAttachmentTypeForChange(v);
             #region GENARATE SQL
             field = v.EntryID.ToString(CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(field)) field = C.NL;
+            if (string.IsNullOrEmpty(field)) field = Constants.NL;
             sqlvalue = sqlvalue + AND + "EntryID=" + field;
             #endregion
 
-            return await MyCode.Utils.M(ErpWeb.Services.Models.VehicleTestAttachmentType.PAGE, sqlvalue.Substring(5).Replace(C.COMMA + SP, AND));
+            return await MyCode.Utils.M(ErpWeb.Services.Models.VehicleTestAttachmentType.PAGE, sqlvalue.Substring(5).Replace(Constants.COMMA + VehicleTestTexts.SP, AND));
         }
         #endregion
         #region VehicleTestAttachmentTypeFile
@@ -153,14 +154,14 @@ namespace ErpWeb.Services.Models
             #region validasiPengubah
             if (value.UpdatedBy.HasValue && objold.CreatedBy.HasValue && objold.CreatedBy.Value != value.UpdatedBy.Value)
             {
-                List<Config> cfg = await DTO.Config("WHERE GroupName = " + C.QT + "WebConfig" + C.QT + " AND PropName = " + C.QT + "VehicleTestAttachmentType.Approve" + C.QT + " AND DataValue = " + value.UpdatedBy.Value.ToString() + "");
+                List<Config> cfg = await DTO.Config("WHERE GroupName = " + Constants.QT + "WebConfig" + Constants.QT + " AND PropName = " + Constants.QT + "VehicleTestAttachmentType.Approve" + Constants.QT + " AND DataValue = " + value.UpdatedBy.Value.ToString() + "");
                 if (cfg == null)
                 {
-                    List<UserData> usr = await DTO.UserData("WHERE ApplicationUserID = " + GetSessionValue(Sessions.UserEntryID, C.NL) + @" AND SessionID = '" + GetSessionValue(Sessions.SessionID, C.NL) + "' AND GroupLevelID <> " + objold.CreatedBy.Value.ToString() + @" AND IsActive = " + 1.ToString() + @" AND IsDeleted <> " + 1.ToString());
+                    List<UserData> usr = await DTO.UserData("WHERE ApplicationUserID = " + GetSessionValue(Sessions.UserEntryID, Constants.NL) + @" AND SessionID = '" + GetSessionValue(Sessions.SessionID, Constants.NL) + "' AND GroupLevelID <> " + objold.CreatedBy.Value.ToString() + @" AND IsActive = " + 1.ToString() + @" AND IsDeleted <> " + 1.ToString());
                     if (usr != null && usr.Count > 0 && usr[0].IsActive == true && usr[0].IsDeleted == false)
                     {
                         System.Data.DataTable dt = await GetDTAsync("DECLARE @StatusValueData NVARCHAR(MAX) \nSELECT @StatusValueData = (SELECT StatusValue FROM GroupLevel WHERE EntryID = " + value.UpdatedBy.Value.ToString() + ") \nSELECT ('<chk>' + DataValue + '</chk>') FROM Config WHERE GroupName = '" + objold.CreatedBy.Value.ToString() + "' AND PropName = 'Status' AND EntryID IN('+@StatusValueData+')", false, "", "");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == C.FALSE) throw new Exception("Lanjut approve hanya untuk group yang berbeda! Atau pengguna Anda tidak aktif!");
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == Constants.FALSE) throw new Exception("Lanjut approve hanya untuk group yang berbeda! Atau pengguna Anda tidak aktif!");
                         dt = null;
                     }
                     usr = null;

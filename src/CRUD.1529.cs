@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<AnniversaryProfile>> GetAllAnniversaryProfiles()
     {
     SqlDataReader reader; 
-    reader = await Utils.V(AnniversaryProfile.ALL("", 1, 25));
+    reader = await Utils.V(Models.AnniversaryProfile.ALL("", 1, 25));
     return DTO.AnniversaryProfile(reader);
     }
 
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<AnniversaryProfile>> SearchAnniversaryProfiles(string keyword, int pageNumber, int pageSize)
     {
     SqlDataReader reader; 
-    reader = await Utils.V(AnniversaryProfile.ALL(keyword, pageNumber, pageSize));
+    reader = await Utils.V(Models.AnniversaryProfile.ALL(keyword, pageNumber, pageSize));
     return DTO.AnniversaryProfile(reader);
     }
 
@@ -54,14 +54,14 @@ namespace ErpWeb.Services.Models
  	public static async Task<List<AnniversaryProfile>> GetAnniversaryProfilesByCreatorByPaging(string keyword, string createdBy, int id, int pageNumber, int pageSize)
     {
     SqlDataReader reader;
-    reader = await Utils.V(AnniversaryProfile.ALL(keyword, pageNumber, pageSize) + OTWB.B(1493668) + (createdBy ?? "").Replace("'", "''") + OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture));
+    reader = await Utils.V(Models.AnniversaryProfile.ALL(keyword, pageNumber, pageSize) + OTWB.B(1493668) + (createdBy ?? "").Replace("'", "''") + OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture));
     return DTO.AnniversaryProfile(reader);
     }
 
     public static async Task<List<AnniversaryProfile>> GetAnniversaryProfiles(string keyword, int pageNumber, int pageSize, string orderDirection)
     {
     SqlDataReader reader;
-    reader = await Utils.V(AnniversaryProfile.ALL(keyword, pageNumber, pageSize) + orderDirection);
+    reader = await Utils.V(Models.AnniversaryProfile.ALL(keyword, pageNumber, pageSize) + orderDirection);
     return DTO.AnniversaryProfile(reader);
     }
 

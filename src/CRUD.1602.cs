@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             string strValue = "";
             string strOldValue = "";
 
-            BuildingAttachmentType beforeObj = await GetByAsync(buildingattachmenttype);
+            BuildingAttachmentType beforeObj = await GetOriginal(buildingattachmenttype);
 
             strValue = Utils.valNull(buildingattachmenttype.EntryID.ToString(CultureInfo.InvariantCulture), true);
             strConditions = strConditions + " AND [EntryID] = " + strValue;
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string strConditions = "";
             string strValue = "";
 
-            BuildingAttachmentType beforeObj = await GetByAsync(buildingattachmenttype);
+            BuildingAttachmentType beforeObj = await GetOriginal(buildingattachmenttype);
 
             strValue = buildingattachmenttype.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strValue))

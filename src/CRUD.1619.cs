@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             aSqlV += ", " + aFV;
             aSqlFV += DBcomma + "IsDeleted=" + aFV;
 
-            SqlDataReader aSqlDataReader = await IAsync(BusinessLogic.sCommunicationType, aSqlF.Substring(2), aSqlV.Substring(2), aSqlFV.Substring(2), aSqlU.Substring(5).Replace(DBcomma, " AND "));
+            SqlDataReader aSqlDataReader = await I(BusinessLogic.sCommunicationType, aSqlF.Substring(2), aSqlV.Substring(2), aSqlFV.Substring(2), aSqlU.Substring(5).Replace(DBcomma, " AND "));
             return DTO.CommunicationType(aSqlDataReader);
             #endregion
         }
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
             if (aSqlFV == "") return null;
 
-            SqlDataReader aSqlDataReader = await IUpdate(BusinessLogic.sCommunicationType, aSqlFV.Substring(2), aSqlU.Substring(5).Replace(DBcomma, " AND "));
+            SqlDataReader aSqlDataReader = await K(BusinessLogic.sCommunicationType, aSqlFV.Substring(2), aSqlU.Substring(5).Replace(DBcomma, " AND "));
             return DTO.CommunicationType(aSqlDataReader);
             #endregion
         }
@@ -151,32 +151,32 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(aEntryID)) aEntryID = "Null";
             aSqlU = aSqlU + " AND EntryID=" + aEntryID;
 
-            return await IDelete(BusinessLogic.sCommunicationType, aSqlU.Substring(5).Replace(DBcomma, " AND "));
+            return await M(BusinessLogic.sCommunicationType, aSqlU.Substring(5).Replace(DBcomma, " AND "));
             #endregion
         }
 
         #region All 
         public static async Task<List<CommunicationType>> CommunicationType()
         {
-            return DTO.CommunicationType(await View(Models.CommunicationType.ALL("", 1, 25)));
+            return DTO.CommunicationType(await V(Models.CommunicationType.ALL("", 1, 25)));
         }
 
         public static async Task<List<CommunicationType>> CommunicationType(int EntryID)
         {
-            return DTO.CommunicationType(await View(BusinessLogic.sqlSelect_CommunicationType + "Where CommunicationType.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CommunicationType(await V(BusinessLogic.sqlSelect_CommunicationType + "Where CommunicationType.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
     
         public static async Task<List<CommunicationType>> CommunicationType(string Key)
         {
             if ((Key.ToLower() != "all") && Key.Length > 150) throw new Exception(@"أكبر عدد للحروف المفتاحية المسموح به للبحث هو 150 حرف! وتم إدخال ");
 
-            return DTO.CommunicationType(await View(BusinessLogic.sqlSelect_CommunicationType + "Where CommType LIKE " + SingleQuotesExceptNull(Key)));
+            return DTO.CommunicationType(await V(BusinessLogic.sqlSelect_CommunicationType + "Where CommType LIKE " + SingleQuotesExceptNull(Key)));
         }
 
         public static async Task<List<CommunicationType>> CommunicationType(string key,
                                          int Skip, int Take)
         {
-            return DTO.CommunicationType(await View(Models.CommunicationType.ALL(key, Skip, Take)));
+            return DTO.CommunicationType(await V(Models.CommunicationType.ALL(key, Skip, Take)));
         }
 
         public static async Task<List<CommunicationType>> CommunicationType(string key, string CriteriaText/*'Code' OR 'Name'*/, int EntryID,
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         {
             if (CriteriaText != null && !Regex.IsMatch(CriteriaText, @"^[\w\.\[\]]+$")) throw new ArgumentException("Invalid criteria column.", nameof(CriteriaText));
 
-            return DTO.CommunicationType(await View(Models.CommunicationType.ALL(key, Skip, Take)
+            return DTO.CommunicationType(await V(Models.CommunicationType.ALL(key, Skip, Take)
                                     + " Where " + CriteriaText + "=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 

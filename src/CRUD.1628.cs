@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ContainerTypeAttachmentType>> ContainerTypeAttachmentPut(ContainerTypeAttachmentType record)
         {
-            await BusinessLogic.ValidateBeforePut(record, CrudAction.Update);
+            await BusinessLogic.ValidateBeforePost(record, CrudAction.Update);
 
             string SQLUpdate = "";
             string strInitial = ToDateString(record.SysModStamp);

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
+using static ErpWeb.Services.Models.CorporateTagTexts;
 
 namespace ErpWeb.Services.Models
 {

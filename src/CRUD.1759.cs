@@ -60,19 +60,19 @@ namespace ErpWeb.Services.Models
             colString += ",CreatedOn";
             valString += "," + CreatedOn;
             eqString += ", [CreatedOn]=" + CreatedOn;
-            var UpdatedBy = R.g;
+            var UpdatedBy = Models.R.g;
             colString += ",UpdatedBy";
             valString += "," + UpdatedBy;
             eqString += ", [UpdatedBy]=" + UpdatedBy;
-            var UpdatedOn = R.g;
+            var UpdatedOn = Models.R.g;
             colString += ",UpdatedOn";
             valString += "," + UpdatedOn;
             eqString += ", [UpdatedOn]=" + UpdatedOn;
-            var IsDeleted = R.Y;
+            var IsDeleted = Models.R.Y;
             colString += ",IsDeleted";
             valString += "," + IsDeleted;
             eqString += ", [IsDeleted]=" + IsDeleted;
-            return DTO.FuelSupplierOutlet(await MyCode.Utils.I(R.m8(), colString.Substring(2), valString.Substring(2), eqString.Substring(2), keyString.Substring(5).Replace(RA(), RQ())));
+            return DTO.FuelSupplierOutlet(await MyCode.Utils.I(Models.R.m8(), colString.Substring(2), valString.Substring(2), eqString.Substring(2), keyString.Substring(5).Replace(RA(), RQ())));
         }
 		
 		public static async Task<List<FuelSupplierOutlet>> UpdateFuelSupplierOutlet(FuelSupplierOutlet p)
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             ET = MyCode.Utils.valNull(backup.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (ET != E) eqString += ", [IsDeleted]=" + E;
             if (string.IsNullOrEmpty(eqString)) return null;
-            return DTO.FuelSupplierOutlet(await MyCode.Utils.K(R.m8(), eqString.Substring(2), keyString.Substring(5).Replace(RA(), RQ())));
+            return DTO.FuelSupplierOutlet(await MyCode.Utils.K(Models.R.m8(), eqString.Substring(2), keyString.Substring(5).Replace(RA(), RQ())));
         }
 		
 		public static async Task<int> DeleteFuelSupplierOutlet(FuelSupplierOutlet p)
@@ -117,16 +117,16 @@ namespace ErpWeb.Services.Models
             await BackupFuelSupplierOutlet(p);
             var entryID = p.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID))
-                entryID = R.g;
+                entryID = Models.R.g;
             eqString += " AND [EntryID]=" + entryID;
-            return await MyCode.Utils.M(R.m8(), eqString.Substring(5).Replace(RA(), RQ()));
+            return await MyCode.Utils.M(Models.R.m8(), eqString.Substring(5).Replace(RA(), RQ()));
         }
 
         private static async Task<FuelSupplierOutlet> BackupFuelSupplierOutlet(FuelSupplierOutlet p)
         {
             var list = await FuelSupplierOutlet(p.EntryID);
             if (list == null || list.Count != 1)
-                throw new Exception(R.vl());
+                throw new Exception(Models.R.vl());
 
             var p1 = list[0];
             if (p1.SysRowVersion != p.SysRowVersion)
@@ -134,15 +134,15 @@ namespace ErpWeb.Services.Models
 
             if (!(p.UpdatedBy.HasValue && p1.CreatedBy.HasValue && p1.CreatedBy.Value != p.UpdatedBy.Value))
                 return p1;
-            var config = await DTO.Config("SELECT TOP 1 ConfigStatus FROM Config WHERE Active=1 AND GetDate() BETWEEN ValidFrom and ValidTo AND ConfigKey='ecertificate.overwrite.' + CONVERT(VARCHAR, " + p.UpdatedBy.Value.ToString() + ")" + R.OP());
+            var config = await DTO.Config("SELECT TOP 1 ConfigStatus FROM Config WHERE Active=1 AND GetDate() BETWEEN ValidFrom and ValidTo AND ConfigKey='ecertificate.overwrite.' + CONVERT(VARCHAR, " + p.UpdatedBy.Value.ToString() + ")" + Models.R.OP());
             if (config != null)
                 return p1;
             var array = await DTO.UserData("SELECT TOP 1 ISNULL(EntryID, 0) EntryID, IsActive, IsDeleted FROM UserData WHERE Rank<=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND UserDataHandle='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' AND EntryID=" + p1.CreatedBy.Value.ToString() + " AND GetDate() BETWEEN ValidFrom and ValidTo AND IsActive=" + 1.ToString() + " AND IsDeleted<>" + 1.ToString());
             if (array != null && array.Count > 0 && array[0].IsActive && !array[0].IsDeleted)
             {
                 var r = await MyCode.Utils.GetDTAsync("SELECT ISNULL(CreatedBy,0) FROM FuelSupplierOutlet WHERE Active=1 AND GetDate() BETWEEN ValidFrom and ValidTo AND EntryID=" + p.UpdatedBy.Value.ToString() + " AND CreatedBy=" + p1.CreatedBy.Value.ToString() + RA2(), false, "", "");
-                if (r == null || r.Rows.Count == 0 || r.Rows[0][0].ToString() == R.Y)
-                    throw new Exception(R.NotAllowed());
+                if (r == null || r.Rows.Count == 0 || r.Rows[0][0].ToString() == Models.R.Y)
+                    throw new Exception(Models.R.NotAllowed());
             }
 
             return p1;

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using ErpWeb.Services.MyCode;
+using static ErpWeb.Services.MyCode.Consts;
 
 namespace ErpWeb.Services.Models
 {

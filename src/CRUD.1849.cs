@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             string strField = "";
             string strOriginal = "";
 
-            LicenseApplicationAttachment OriginalData = await LicenseApplicationAttachmentGET(entity);
+            LicenseApplicationAttachment OriginalData = await GetOriginalForEdit(entity);
 
             strField = Utils.valNull(entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
             uptWhere = uptWhere + " and EntryID=" + strField;
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(entity, Utils.CrudAction.Delete);
             string delAtts = "";
-            LicenseApplicationAttachment OriginalData = await LicenseApplicationAttachmentGET(entity);
+            LicenseApplicationAttachment OriginalData = await GetOriginalForEdit(entity);
             string strField = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strField)) strField = NullData;
             delAtts = delAtts + " and EntryID=" + strField;

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NewsComment>> Edit(NewsComment model)
         {
-            await ValidateBeforePost(model, CrudAction.Edit);
+            await BusinessLogic.ValidateBeforePost(model, CrudAction.Edit);
             string sqlSet = "", sqlWhere = "", newValue = "", oldValue = "";
             NewsComment old = await Edity(model);
             newValue = valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<int> Delete(NewsComment model)
         {
-            await ValidateBeforePost(model, CrudAction.Delete);
+            await BusinessLogic.ValidateBeforePost(model, CrudAction.Delete);
             NewsComment old = await Edity(model);
             string sqlStatement = "", paramStr = "";
             paramStr = model.EntryID.ToString(CultureInfo.InvariantCulture);

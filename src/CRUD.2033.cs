@@ -38,8 +38,8 @@ namespace ErpWeb.Services.Models
         
         
         async public static Task<List<ShipmentItemsAttachmentType>> ShipmentItemsAttachmentType(string what, int pageNum, int pageSize) {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.ShipmentItemsAttachmentType.SearchByExactMatch(
-what
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.ShipmentItemsAttachmentType.ALL(
+what, pageNum, pageSize
 ));
 
             return DTO.ShipmentItemsAttachmentType(dr);

@@ -63,8 +63,8 @@ namespace ErpWeb.Services.Models
             P = C.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(P)) { P = "null"; }
             HistoryVals = HistoryVals + "," + P;
-            int n = await Utils.ExecPreAsync("dbo.TaxAuditComplaintNotesAttachmentType_HISTORY " +
-                "'UPDATE'", HistoryVals.Substring(5).Replace("'null'", "null"));
+            int n = await Utils.GetExecAsync("dbo.TaxAuditComplaintNotesAttachmentType_HISTORY " +
+                "'UPDATE', " + HistoryVals.Substring(5).Replace("'null'", "null"));
             return n;
         }
 

@@ -53,6 +53,12 @@ namespace ErpWeb.Services.Models
 
         #region VacancyProcessing
 
+        // Read
+        // VacancyProcessing stored row of d
+        public async Task<VacancyProcessing> ReadVacancyProcessing(VacancyProcessing d) {
+            return DTO.VacancyProcessing(await V("SELECT * FROM fin_VacancyProcessing WHERE [entry_id] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", d.EntryID)))[0];
+        }
+
         // Create
         // VacancyProcessing v4 ok
         public async Task<List<VacancyProcessing>> GetAllVacancyProcessing(VacancyProcessing d) {

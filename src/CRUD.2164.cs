@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(VehicleOvernightParkingFee.ALL("", 1, 25));
+                SqlDataReader dr = await Utils.V(Models.VehicleOvernightParkingFee.ALL("", 1, 25));
                 return DTO.VehicleOvernightParkingFee(dr);
             }
             catch (Exception)
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(VehicleOvernightParkingFee.ALL(typeId, pag, rpag));
+                SqlDataReader dr = await Utils.V(Models.VehicleOvernightParkingFee.ALL(typeId, pag, rpag));
                 return DTO.VehicleOvernightParkingFee(dr);
             }
             catch (Exception)

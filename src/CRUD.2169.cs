@@ -50,6 +50,11 @@ namespace ErpWeb.Services.Models
             return DTO.VehicleOwnershipChangeAttachment(dr);
         }
 
+        public static async Task<List<VehicleOwnershipChangeAttachment>> VehicleOwnershipChangeAttachment(int EntryID)
+        {
+            return DTO.VehicleOwnershipChangeAttachment(await Utils.V("SELECT * FROM [dbo].[tbVehicleOwnershipChangeAttachment] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
+
         public static async System.Threading.Tasks.Task<List<VehicleOwnershipChangeAttachment>> GetVehicleOwnershipChangeAttachmentByGroup(string groupEntryID, string pLogIDs)
         {
             int entryID;

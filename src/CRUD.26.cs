@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models {
       var valOld = "";
       var SBValuesOld = "";
       var valueToAdd = "";
-      var CurrentlySaved = await TodoRecurring(TodoRecurring);
+      var CurrentlySaved = await CRUD.TodoRecurring(TodoRecurring);
       TodoRecurring OldTodoRecurring = CurrentlySaved;
       CurrentlySaved = null;
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models {
       Delete(TodoRecurring TodoRecurring) {
       await BusinessLogic.ValidateBeforePost(TodoRecurring, Utils.CrudAction.Delete);
       var valOld = "";
-      var CurrentlySaved = await TodoRecurring(TodoRecurring);
+      var CurrentlySaved = await CRUD.TodoRecurring(TodoRecurring);
       TodoRecurring OldTodoRecurring = CurrentlySaved;
       CurrentlySaved = null;
       var EntryID = TodoRecurring.EntryID.ToString(CultureInfo.InvariantCulture);

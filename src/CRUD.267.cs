@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(item, Utils.CrudAction.Update);
 
-            PatientComplaint old = await PatientComplaintR(item.EntryID);
+            PatientComplaint old = (await PatientComplaint(item.EntryID))[0];
             if (old.SysRowVersion != item.SysRowVersion) { throw new Exception(F(1492646)); }
 
             old.EntryID = item.EntryID;

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<InvoicePayment>> InvoicePaymentUpdate(InvoicePayment T)
         {
-            await BusinessLogic.ValidateBeforePost(T, Edit);
+            await BusinessLogic.ValidateBeforePost(T, Utils.CrudAction.Edit);
             string F = "";   // Field List
             string V = "";   // Data
             string
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<int> InvoicePaymentDelete(InvoicePayment T)
         {
-            await BusinessLogic.ValidateBeforePost(T, Delete);
+            await BusinessLogic.ValidateBeforePost(T, Utils.CrudAction.Delete);
             string F = "";   // Field name
             string V = "";   // Value
             var Entry = await InvoicePaymentForUpdate(T);

@@ -24,28 +24,28 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RevenueBankAccount>> RevenueBankAccount(int EntryID)
         {
-            SqlDataReader DR = await V(H.S + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await V(Models.H.S + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.RevenueBankAccount(DR);
         }
 
         public static async Task<List<RevenueBankAccount>> RevenueBankAccount(string EntryID, string RevenueFK, string DateStarted, string DateStopped)
         {
-            if (EntryID.ToLower() != H.N && !int.TryParse(EntryID, out int EntryIDint)) { throw new Exception(H.Y); }
-            if (RevenueFK.ToLower() != H.N && !int.TryParse(RevenueFK, out int RevenueFKint)) { throw new Exception(H.Z); }
+            if (EntryID.ToLower() != Models.H.N && !int.TryParse(EntryID, out int EntryIDint)) { throw new Exception(Models.H.Y); }
+            if (RevenueFK.ToLower() != Models.H.N && !int.TryParse(RevenueFK, out int RevenueFKint)) { throw new Exception(Models.H.Z); }
             string DateStartedText = DateStarted;
-            if (DateStarted.ToLower() != H.N)
+            if (DateStarted.ToLower() != Models.H.N)
             {
-                if (!DateTime.TryParse(DateStarted, out DateTime DateStartedDate)) { throw new Exception(H.AA); }
+                if (!DateTime.TryParse(DateStarted, out DateTime DateStartedDate)) { throw new Exception(Models.H.AA); }
                 DateStartedText = ToDateString(DateStartedDate);
             }
             string DateStoppedText = DateStopped;
-            if (DateStopped.ToLower() != H.N)
+            if (DateStopped.ToLower() != Models.H.N)
             {
-                if (!DateTime.TryParse(DateStopped, out DateTime DateStoppedDate)) { throw new Exception(H.AB); }
+                if (!DateTime.TryParse(DateStopped, out DateTime DateStoppedDate)) { throw new Exception(Models.H.AB); }
                 DateStoppedText = ToDateString(DateStoppedDate);
             }
 
-            SqlDataReader DR = await V(H.AC + EntryID + H.AD + RevenueFK + H.AE + DateStartedText + H.AF + DateStoppedText + H.AG);
+            SqlDataReader DR = await V(Models.H.AC + EntryID + Models.H.AD + RevenueFK + Models.H.AE + DateStartedText + Models.H.AF + DateStoppedText + Models.H.AG);
             return DTO.RevenueBankAccount(DR);
         }
 
@@ -58,28 +58,28 @@ namespace ErpWeb.Services.Models
         public static async Task<List<RevenueBankAccount>> RevenueBankAccount(string Key, string SortBy, int SortOrder, int PageNumber, int PageSize)
         {
             string SortColumn = new string((SortBy ?? "").Where(ch => char.IsLetterOrDigit(ch) || ch == '_').ToArray());
-            SqlDataReader DR = await V(ErpWeb.Services.Models.RevenueBankAccount.ALL(Key, PageNumber, PageSize) + H.BZ + SortColumn + H.CA + SortOrder.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await V(ErpWeb.Services.Models.RevenueBankAccount.ALL(Key, PageNumber, PageSize) + Models.H.BZ + SortColumn + Models.H.CA + SortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.RevenueBankAccount(DR);
         }
 
         private static async Task<RevenueBankAccount> RevenueBankAccountValidateEntry(RevenueBankAccount Item)
         {
             List<RevenueBankAccount> Entries = await RevenueBankAccount(Item.EntryID);
-            if (Entries == null || Entries.Count != 1) { throw new Exception(H.BL); }
+            if (Entries == null || Entries.Count != 1) { throw new Exception(Models.H.BL); }
 
             RevenueBankAccount OldEntryData = Entries[0];
-            if (OldEntryData.SysRowVersion != Item.SysRowVersion) { throw new Exception(H.BM); }
+            if (OldEntryData.SysRowVersion != Item.SysRowVersion) { throw new Exception(Models.H.BM); }
 
             if (Item.UpdatedBy.HasValue && OldEntryData.CreatedBy.HasValue && OldEntryData.CreatedBy.Value != Item.UpdatedBy.Value)
             {
-                List<Config> Configs = await DTO.Config(H.BN + Item.UpdatedBy.Value.ToString() + H.BO);
+                List<Config> Configs = await DTO.Config(Models.H.BN + Item.UpdatedBy.Value.ToString() + Models.H.BO);
                 if (Configs != null) { return OldEntryData; }
 
-                List<UserData> Users = await DTO.UserData(H.BP + GetSessionValue(Sessions.UserEntryID, H.N) + H.BQ + GetSessionValue(Sessions.SessionID, H.N) + H.BR + OldEntryData.CreatedBy.Value.ToString() + H.BS + 1.ToString() + H.BT + 1.ToString());
+                List<UserData> Users = await DTO.UserData(Models.H.BP + GetSessionValue(Sessions.UserEntryID, Models.H.N) + Models.H.BQ + GetSessionValue(Sessions.SessionID, Models.H.N) + Models.H.BR + OldEntryData.CreatedBy.Value.ToString() + Models.H.BS + 1.ToString() + Models.H.BT + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {
-                    DataTable DT = await GetDTAsync(H.BU + Item.UpdatedBy.Value.ToString() + H.BV + OldEntryData.CreatedBy.Value.ToString() + H.BW, false, "", "");
-                    if (DT == null || DT.Rows.Count == 0 || DT.Rows[0][0].ToString() == H.BX) { throw new Exception(H.BY); }
+                    DataTable DT = await GetDTAsync(Models.H.BU + Item.UpdatedBy.Value.ToString() + Models.H.BV + OldEntryData.CreatedBy.Value.ToString() + Models.H.BW, false, "", "");
+                    if (DT == null || DT.Rows.Count == 0 || DT.Rows[0][0].ToString() == Models.H.BX) { throw new Exception(Models.H.BY); }
                 }
             }
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             // If there are records to update in SQL
             if (Results != "")
             {
-                SqlDataReader DR = await K(H.BH, Results.Substring(2), WhereClause.Substring(5).Replace(H.BJ, H.BK));
+                SqlDataReader DR = await K(Models.H.BH, Results.Substring(2), WhereClause.Substring(5).Replace(Models.H.BJ, Models.H.BK));
                 return DTO.RevenueBankAccount(DR);
             }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             string EntryID = DeleteItem.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(EntryID)) { EntryID = "NULL"; }
             Results = Results + ", EntryID=" + EntryID;
 
-            return await M(H.BH, Results.Substring(5).Replace(H.BJ, H.BK));
+            return await M(Models.H.BH, Results.Substring(5).Replace(Models.H.BJ, Models.H.BK));
         }
 
         #endregion // Insert, Update, delete

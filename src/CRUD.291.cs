@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 return parkingLocationAttachmentType;
             }
 
-            List<Config> list5 = await global::A.DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
+            List<Config> list5 = await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
             List<Config> list3 = list5;
             if (list3 != null)
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
             {
                 DataTable dataTable = null;
-                List<UserData> list6 = await global::A.DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + parkingLocationAttachmentType.CreatedBy.Value.ToString()
+                List<UserData> list6 = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + parkingLocationAttachmentType.CreatedBy.Value.ToString()
 
                     + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
 
@@ -65,12 +65,12 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ParkingLocationAttachmentType>> ParkingLocationAttachmentType()
         {
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ParkingLocationAttachmentType.ALL("", 1, 25));
-            return global::A.DTO.ParkingLocationAttachmentType(reader);
+            return DTO.ParkingLocationAttachmentType(reader);
         }
 
         public async static Task<List<ParkingLocationAttachmentType>> ParkingLocationAttachmentType(int entryId)
         {
-            return global::A.DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(OTWB.B(1696870) + entryId.ToString(CultureInfo.InvariantCulture)));
+            return DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(OTWB.B(1696870) + entryId.ToString(CultureInfo.InvariantCulture)));
         }
 
         public async static Task<List<ParkingLocationAttachmentType>> ParkingLocationAttachmentType(string name)
@@ -79,22 +79,22 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(global::A.OTWB.B(1696969));
             }
-            return global::A.DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(OTWB.B(1697131) + MyCode.Utils.SingleQuotesExceptNull(name)));
+            return DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(OTWB.B(1697131) + MyCode.Utils.SingleQuotesExceptNull(name)));
         }
 
         public async static Task<List<ParkingLocationAttachmentType>> ParkingLocationAttachmentType(string search, int page, int pageSize)
         {
-            return global::A.DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ParkingLocationAttachmentType.ALL(search, page, pageSize)));
+            return DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ParkingLocationAttachmentType.ALL(search, page, pageSize)));
         }
 
         public async static Task<List<ParkingLocationAttachmentType>> ParkingLocationAttachmentType(string search, string filter, int filterValue, int page, int pageSize)
         {
-            return global::A.DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ParkingLocationAttachmentType.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + filter + global::A.OTWB.B(1493675) + filterValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ParkingLocationAttachmentType.ALL(search, page, pageSize) + global::A.OTWB.B(1493668) + filter + global::A.OTWB.B(1493675) + filterValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public async static Task<List<ParkingLocationAttachmentType>> ParkingLocationAttachmentType(string search, int page, int pageSize, string extra)
         {
-            return global::A.DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ParkingLocationAttachmentType.ALL(search, page, pageSize) + extra));
+            return DTO.ParkingLocationAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ParkingLocationAttachmentType.ALL(search, page, pageSize) + extra));
         }
 
         public async static Task<List<AcademicPeriod>> CreateAcademicPeriod(AcademicPeriod item)
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             values = values + OTWB.B(2226) + value;
             columns += OTWB.B(1512907);
             assignments = assignments + OTWB.B(1512926) + value;
-            return global::A.DTO.AcademicPeriod(await ErpWeb.Services.MyCode.Utils.I(OTWB.B(1697494), columns.Substring(2), values.Substring(2), assignments.Substring(2), condition.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621))));
+            return DTO.AcademicPeriod(await ErpWeb.Services.MyCode.Utils.I(OTWB.B(1697494), columns.Substring(2), values.Substring(2), assignments.Substring(2), condition.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621))));
         }
 
         public async static Task<List<AcademicPeriod>> UpdateAcademicPeriod(AcademicPeriod item)
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            List<AcademicPeriod> result = global::A.DTO.AcademicPeriod(await MyCode.Utils.K(
+            List<AcademicPeriod> result = DTO.AcademicPeriod(await MyCode.Utils.K(
                 OTWB.B(1697494), changes.Substring(2), condition.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621))));
             return result;
         }

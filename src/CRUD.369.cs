@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
+using static ErpWeb.Services.Models.DetainedSuspectAttachmentTexts;
 
 namespace ErpWeb.Services.Models
 {

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (lcBeforeSaved == null || lcBeforeSaved.Count != 1) throw new Exception ("Document not found.");
             WhtRemittance BeforeSaved = lcBeforeSaved[0];
             if (BeforeSaved.SysRowVersion != W.SysRowVersion)
-                throw new Exception(R._Data_modified_by_other_user);
+                throw new Exception(Models.R._Data_modified_by_other_user);
 
             //Validate security if the document is updated by another user than its creator
             if (W.UpdatedBy != null && BeforeSaved.CreatedBy != null && BeforeSaved.CreatedBy != W.UpdatedBy)
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
                     , false, string.Empty, string.Empty);
                     if (dtHasAccessOtherOthersDocument == null || dtHasAccessOtherOthersDocument.Rows.Count == 0 || dtHasAccessOtherOthersDocument.Rows[0][0].ToString() == "0")
 
-                        throw new Exception(R._You_have_no_access_to_this_document);
+                        throw new Exception(Models.R._You_have_no_access_to_this_document);
 
                     dtHasAccessOtherOthersDocument = null;
                 }

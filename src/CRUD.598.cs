@@ -21,12 +21,12 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<VesselOwnershipAppnProcessingAction>> LPI()
         {
-            var reader = await Utils.GetExecAsync(ErpWeb.Services.Models.VesselOwnershipAppnProcessingAction.ALL());
+            var reader = await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnProcessingAction.ALL());
             return DTO.VesselOwnershipAppnProcessingAction(reader);
         }
         public static async Task<List<VesselOwnershipAppnProcessingAction>> MPI(int EntryID)
         {
-            var reader = await Utils.GetExecAsync(Alias.Sa + EntryID.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(Alias.Sa + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselOwnershipAppnProcessingAction(reader);
         }
         public static async Task<List<VesselOwnershipAppnProcessingAction>> NPI(string pMIN, string pMAX, string pLimit)
@@ -34,23 +34,23 @@ namespace ErpWeb.Services.Models
             if (pMIN.ToLower() != Alias.NI && !int.TryParse(pMIN, out int n)) throw new Exception(Alias.ErrYName + Alias.Sf + Alias.ErrIDMinMustBeBlank);
             if (pMAX.ToLower() != Alias.NI && !int.TryParse(pMAX, out n)) throw new Exception(Alias.ErrYName + Alias.Sg + Alias.ErrIDMaxMustBeBlank);
             if (pLimit.ToLower() != Alias.NI && !int.TryParse(pLimit, out n)) throw new Exception(Alias.ErrYName + Alias.Sh + Alias.ErrPageSizeMustBeBlank);
-            var reader = await Utils.GetExecAsync(Alias.Sb + pMIN + Alias.Sd + pMAX + Alias.Si + pLimit);
+            var reader = await Utils.V(Alias.Sb + pMIN + Alias.Sd + pMAX + Alias.Si + pLimit);
             return DTO.VesselOwnershipAppnProcessingAction(reader);
         }
         public static async Task<List<VesselOwnershipAppnProcessingAction>> OPI(string filterWhat, int filterOp, int pageNo)
         {
-            var reader = await Utils.GetExecAsync(ErpWeb.Services.Models.VesselOwnershipAppnProcessingAction.ALL(filterWhat, filterOp, pageNo));
+            var reader = await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnProcessingAction.ALL(filterWhat, filterOp, pageNo));
             return DTO.VesselOwnershipAppnProcessingAction(reader);
         }
         public static async Task<List<VesselOwnershipAppnProcessingAction>> PPI(string filterWhat, string hostip, int siteFK, int filterOp, int pageNo)
         {
-            var reader = await Utils.GetExecAsync(ErpWeb.Services.Models.VesselOwnershipAppnProcessingAction.ALL(filterWhat, filterOp, pageNo)
+            var reader = await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnProcessingAction.ALL(filterWhat, filterOp, pageNo)
                 + Alias.So + hostip?.Replace("'", "''") + Alias.S0 + siteFK.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselOwnershipAppnProcessingAction(reader);
         }
         public static async Task<List<VesselOwnershipAppnProcessingAction>> QPI(string filterWhat, int filterOp, int pageNo, string filterWhat2)
         {
-            var reader = await Utils.GetExecAsync(ErpWeb.Services.Models.VesselOwnershipAppnProcessingAction.ALL(filterWhat, filterOp, pageNo) + filterWhat2);
+            var reader = await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnProcessingAction.ALL(filterWhat, filterOp, pageNo) + filterWhat2);
             return DTO.VesselOwnershipAppnProcessingAction(reader);
         }
         public static async Task<List<VesselOwnershipAppnProcessingException>> RPI(VesselOwnershipAppnProcessingException pVesselOwnershipAppnProcessingException)

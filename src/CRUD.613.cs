@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
+using static ErpWeb.Services.Models.WsRmtAccountEnquiryInTexts;
 
 namespace ErpWeb.Services.Models
 {
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
             string _where = "";
 
             WsRmtAccountEnquiryIn dt2;
-            dt2 = await CRUD.WsRmtAccountEnquiryInGetById(pWsRmtAccountEnquiryIn);
+            dt2 = await CRUD.UpdateWsRmtAccountEnquiryIn(pWsRmtAccountEnquiryIn);
             WsRmtAccountEnquiryIn dt1 = dt2;
             dt2 = null;
             string _valueString;
@@ -231,7 +232,7 @@ namespace ErpWeb.Services.Models
             string _where = "";
 
             WsRmtAccountEnquiryIn dt2;
-            dt2 = await CRUD.WsRmtAccountEnquiryInGetById(pWsRmtAccountEnquiryIn);
+            dt2 = await CRUD.UpdateWsRmtAccountEnquiryIn(pWsRmtAccountEnquiryIn);
             WsRmtAccountEnquiryIn dt1 = dt2;
             dt2 = null;
             string _valueString;

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         {
             string sWhere = "";
             string sID = "";
-            await ValidateBeforePost(peventpermit, Utils.CrudAction.Delete);
+            await BusinessLogic.ValidateBeforePost(peventpermit, Utils.CrudAction.Delete);
             sWhere = "";
             sID = "";
             PublicEventPermit dbObj = await PublicEventPermit(peventpermit);
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
             string sPrev;
             string sNow;
-            await ValidateBeforePost(peventpermit, Utils.CrudAction.Edit);
+            await BusinessLogic.ValidateBeforePost(peventpermit, Utils.CrudAction.Edit);
 
             s = "";
             sFieldList = "";

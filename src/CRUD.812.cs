@@ -11,6 +11,7 @@ using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.Controllers;
 using Newtonsoft.Json;
 using System.Globalization;
+using static ErpWeb.Services.Models.PaymentGatewayApiTexts;
 
 namespace ErpWeb.Services.Models
 {

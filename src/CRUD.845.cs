@@ -41,6 +41,11 @@ namespace ErpWeb.Services.Models
             return data;
         }
 
+        public static async Task<List<CacAffiliatesRemoved>> CacAffiliatesRemoved(int EntryID)
+        {
+            return DTO.CacAffiliatesRemoved(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbCacAffiliatesRemoved] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
+
         public static async Task<List<CacAffiliatesRemoved>> CacAffiliatesRemoved()
         {
             SqlDataReader reader = await MyCode.Utils.V(Models.CacAffiliatesRemoved.ALL("", 1, 25));

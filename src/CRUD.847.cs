@@ -9,7 +9,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models {
 	public partial class CRUD {
         public static async Task<List<CacBodMeeting>> GetCacBodMeeting(string VirtualSearch = "", int Page = 1, int Size = 25, string Filter = "") {
-            SqlDataReader reader = await Utils.V(CacBodMeeting.ALL(VirtualSearch, Page, Size) + Filter);
+            SqlDataReader reader = await Utils.V(Models.CacBodMeeting.ALL(VirtualSearch, Page, Size) + Filter);
             return DTO.CacBodMeeting(reader);
         }
         public static async Task<List<CacBodMeetingAttachment>> GetCacBodMeetingAttachment()

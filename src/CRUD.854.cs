@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
             CacCompanyLienAttachmentType found = entry;
 
-            items = await Models.CacCompanyLienAttachmentType.ALL(found);
+            items = await CacCompanyLienAttachmentType(found.EntryID);
 
             found = items[0];
 

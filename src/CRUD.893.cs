@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
             await BusinessLogic.ValidateBeforePost(c, Utils.CrudAction.Delete);
 
             string terms = "", ddName = "";
-            WsElvedorPayTrans bl = await TheDonor(c);
+            WsElvedorPayTrans bl = await GetSystemDonorByID(c);
 
             ddName = c.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(ddName)) {

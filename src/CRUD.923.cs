@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                 if (ov.SysRowVersion != m.SysRowVersion) throw new Exception(ErrorMessages.RecordAlreadyChanged);
                 if (m.UpdatedBy != null && ov.CreatedBy != null && ov.CreatedBy.Value != m.UpdatedBy.Value)
                 {
-                    List<Config> configs = await DTO.Config(nameof(ErpObject.tbWsHeritageAccountStmts) + " " + m.UpdatedBy.Value.ToString() + " enterprise");
+                    List<Config> configs = await DTO.Config("tbWsHeritageAccountStmts" + " " + m.UpdatedBy.Value.ToString() + " enterprise");
                     if (configs == null)
                     {
                         List<UserData> usrTmp = await DTO.UserData($"select ue.UsrCode,r.UsrRoleId from tbSysUserWiseEnterprises ue inner join tbSysUserWiseRoles r on ue.EntryID=r.UserEntryID and ue.EntCode='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")}' and r.LogSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")} and ue.UsrCode={ov.CreatedBy.Value} and r.TranCode=1 and r.IsSelect=1");

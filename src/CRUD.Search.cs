@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(VehicleOvernightParkingFee.ALL(text, pag, rpag) + OTWB.B(1493668) + filter + OTWB.B(1493675) + filterId.ToString(CultureInfo.InvariantCulture));
+                SqlDataReader dr = await Utils.V(Models.VehicleOvernightParkingFee.ALL(text, pag, rpag) + OTWB.B(1493668) + filter + OTWB.B(1493675) + filterId.ToString(CultureInfo.InvariantCulture));
                 return DTO.VehicleOvernightParkingFee(dr);
             }
             catch (Exception)
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader dr = await Utils.V(VehicleOvernightParkingFee.ALL(text, pag, rpag) + vType);
+                SqlDataReader dr = await Utils.V(Models.VehicleOvernightParkingFee.ALL(text, pag, rpag) + vType);
                 return DTO.VehicleOvernightParkingFee(dr);
             }
             catch (Exception)

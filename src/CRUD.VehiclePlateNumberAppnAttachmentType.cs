@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VehiclePlateNumberAppnAttachmentType>> VehiclePlateNumberAppnAttachmentType()
         {
-            SqlDataReader dataReader = await GetData(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL("", 1, 25));
+            SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL("", 1, 25));
             return DTO.VehiclePlateNumberAppnAttachmentType(dataReader);
         }
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VehiclePlateNumberAppnAttachmentType>> VehiclePlateNumberAppnAttachmentType(int pEntryID)
         {
-            SqlDataReader dataReader = await GetData("select * from VehiclePlateNumberAppnAttachmentTypeTable where EntryID=" + pEntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dataReader = await Utils.V("select * from VehiclePlateNumberAppnAttachmentTypeTable where EntryID=" + pEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.VehiclePlateNumberAppnAttachmentType(dataReader);
         }
 
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             if (pVehiclePlateNumberAppnAttachmentTypeName.ToLower() != "" && pVehiclePlateNumberAppnAttachmentTypeName.Length > 150)
                 throw new System.Exception("VehiclePlateNumberAppnAttachmentTypeName is too long");
 
-            SqlDataReader dataReader = await GetData("select * from VehiclePlateNumberAppnAttachmentTypeTable where VehiclePlateNumberAppnAttachmentTypeName=" + SingleQuotesExceptNull(pVehiclePlateNumberAppnAttachmentTypeName));
+            SqlDataReader dataReader = await Utils.V("select * from VehiclePlateNumberAppnAttachmentTypeTable where VehiclePlateNumberAppnAttachmentTypeName=" + SingleQuotesExceptNull(pVehiclePlateNumberAppnAttachmentTypeName));
             return DTO.VehiclePlateNumberAppnAttachmentType(dataReader);
         }
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehiclePlateNumberAppnAttachmentType>> VehiclePlateNumberAppnAttachmentType(string pQueryString, 
                                                                                                 int pPageNum, int pPageSize)
         {
-            SqlDataReader dataReader = await GetData(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL(pQueryString, pPageNum, pPageSize));
+            SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL(pQueryString, pPageNum, pPageSize));
             return DTO.VehiclePlateNumberAppnAttachmentType(dataReader);
         }
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                                                     string pColumnName, int pColumnValue, int pPageNum, int pPageSize)
         {
             SqlDataReader dataReader
-                = await GetData(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL(pQueryString, pPageNum, pPageSize) +
+                = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL(pQueryString, pPageNum, pPageSize) +
                                                                                                            " and A." + pColumnName + "=" + pColumnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VehiclePlateNumberAppnAttachmentType(dataReader);
         }
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehiclePlateNumberAppnAttachmentType>> VehiclePlateNumberAppnAttachmentType(string pQueryString, 
                                                                                                                 int pPageNum, int pPageSize, string pQueryWhere)
         {
-            SqlDataReader dataReader = await GetData(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL(pQueryString, pPageNum, pPageSize) +
+            SqlDataReader dataReader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachmentType.ALL(pQueryString, pPageNum, pPageSize) +
                 pQueryWhere);
             return DTO.VehiclePlateNumberAppnAttachmentType(dataReader);
         }

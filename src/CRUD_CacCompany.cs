@@ -136,8 +136,8 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<CacCompanyLien>> UpdateCacCompanyLien(CacCompanyLien lien)
 		{
 			await BusinessLogic.ValidateBeforePost(lien, Utils.CrudAction.Update);
-			string rowVersion = lien.SysRowVersion;
-			CacCompanyLien existing = await BusinessLogic.GetEntity(lien);
+			long rowVersion = lien.SysRowVersion;
+			CacCompanyLien existing = (await CacCompanyLien(lien.EntryID))[0];
 			if (existing.SysRowVersion != rowVersion)
 				throw new Exception(OTWB.B(1492740));
 			string setList = OTWB.B(1525);

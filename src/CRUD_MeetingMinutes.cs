@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         // Post
         public async static Task<List<MeetingMinutes>> PostMeetingMinutes(MeetingMinutes _MeetingMinutes)
         {
-            await CRUD.BusinessLogic.ValidateBeforePost(_MeetingMinutes, Utils.CrudAction.Edit);
+            await BusinessLogic.ValidateBeforePost(_MeetingMinutes, Utils.CrudAction.Edit);
             string _SQL = "";
             string _SQL_Where = "";
             string newValue = "";
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         // Delete
         public async static Task<int> DeleteMeetingMinutes(MeetingMinutes _MeetingMinutes)
         {
-            await CRUD.BusinessLogic.ValidateBeforePost(_MeetingMinutes, Utils.CrudAction.Delete);
+            await BusinessLogic.ValidateBeforePost(_MeetingMinutes, Utils.CrudAction.Delete);
             string _SQL = "";
             string strEntryID = "";
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
         private async static Task<MeetingMinutes> CheckMeetingMinutes(MeetingMinutes _MeetingMinutes)
         {
-            List<MeetingMinutes> DBMeetingMinutes = await CRUD.MeetingMinutes(_MeetingMinutes.EntryID);
+            List<MeetingMinutes> DBMeetingMinutes = await CRUD.MeetingMinutes(_MeetingMinutes.EntryID.ToString(CultureInfo.InvariantCulture));
 
             if (DBMeetingMinutes == null || DBMeetingMinutes.Count != 1)
                 throw new Exception(Sql.I1);

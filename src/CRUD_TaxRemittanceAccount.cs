@@ -97,6 +97,11 @@ namespace ErpWeb.Services.Models
             return DTO.TaxRemittanceAccount(await Utils.V(global::A.OTWB.B(2888383) + Limit.ToString(CultureInfo.InvariantCulture)));
         }
 
+        public static async Task<List<TaxRemittanceAccount>> TaxRemittanceAccount(int EntryID)
+        {
+            return DTO.TaxRemittanceAccount(await Utils.V("SELECT * FROM [dbo].[tbTaxRemittanceAccount] WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+        }
+
         public static async Task<List<TaxRemittanceAccount>> TaxRemittanceAccount()
         {
             return DTO.TaxRemittanceAccount(await Utils.V(ErpWeb.Services.Models.TaxRemittanceAccount.ALL("", 1, 25)));

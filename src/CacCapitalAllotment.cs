@@ -232,6 +232,9 @@ namespace ErpWeb.Services.Models
         public DateTime DateAlloted { get { return _DateAlloted; } set { _DateAlloted = value; } }
         public DateTime? DateConfirmed { get { return _DateConfirmed; } set { _DateConfirmed = value; } }
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string UnexploredSharesReservedFor { get; set; }
+        public decimal NominalValuePerShare { get; set; }
+        public decimal PricePerShare { get; set; }
         public int FiledBy { get { return _FiledBy; } set { _FiledBy = value; } }
         public DateTime FilingDate { get { return _FilingDate; } set { _FilingDate = value; } }
         public bool HasBoardApproved { get; set; }

@@ -15,6 +15,12 @@ namespace ErpWeb.Services.Models
         private static string SysDataSP = "";
 
         public int EntryID { get; set; }
+        public string Customer { get; set; }
+        public string CustomerNotRegistered { get; set; }
+        public string OldCustomerNameTag { get; set; }
+        public string NewCustomerNameTag { get; set; }
+        public string OldCrEntity { get; set; }
+        public string NewCrEntity { get; set; }
         public DateTime DateOfChange { get; set; }
         public string Notes { get; set; }
         public int? BillDetailsFK { get; set; }

@@ -139,6 +139,9 @@ public partial class ChatBotClient
             + @", @NextRowFK=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public int ChatBotClientFK { get; set; }
+    private ChatBotClient _chatBotClientParent;
+    [ForeignKey("ChatBotClientFK")]
+    public virtual ChatBotClient ChatBotClientParent { get { return ChatBotClientFK < 1 ? null : _chatBotClientParent ?? (_chatBotClientParent = DTO.ChatBotClient_X("SELECT * FROM tbChatBotClient WHERE EntryID=" + ChatBotClientFK.ToString())[0]); } }
     public string ChatBotClientNumber { get; set; }
     public string ClientName { get { return _ClientName; } set { _ClientName = value; } }
     public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

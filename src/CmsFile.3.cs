@@ -25,6 +25,10 @@ namespace ErpWeb.Services.Models
 		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		public int EntryID { get; set; }
+		public bool VatYN { get; set; }
+		public bool LitigationYN { get; set; }
+		public bool ExtrajudicialYN { get; set; }
+		public string NatureOfCase { get; set; }
 		/// <summary>
 		/// Cms_Site
 		/// </summary>

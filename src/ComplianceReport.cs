@@ -176,6 +176,17 @@ namespace ErpWeb.Services.Models
                     _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("Id=" + FrequencyFK.ToString())[0]);
             }
         }
+
+        /// <summary>
+        /// Gets a List of <see cref="ComplianceReportAttachment"/> via <see cref="ComplianceReportAttachment.ComplianceReportFK"/>
+        /// </summary>
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ComplianceReportAttachment>> ComplianceReportAttachmentComplianceReportFKs(string sqlFilter = "")
+        {
+            System.Collections.Generic.ICollection<ComplianceReportAttachment> value = null;
+            if (value == null)
+                value = await DTO.ComplianceReportAttachment(@"SELECT A.* FROM [dbo].[tbComplianceReportAttachment] A WHERE A.ComplianceReportFK = " + this.EntryID.ToString() + " " + sqlFilter);
+            return value;
+        }
         
         #endregion
         

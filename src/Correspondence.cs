@@ -298,6 +298,9 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateReceived { get { return _DateReceived; } set { _DateReceived = value; } }
 		public int? EnquiryFK { get; set; }
 		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		// Read by BusinessLogic.5.6.cs; not columns of this table
+		public string CorrespondenceSourceTarget { get; set; }
+		public string URL { get; set; }
 		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
 		public bool IsResponseRequired { get { return _IsResponseRequired; } set { _IsResponseRequired = value; } }
 		public int? ParentFK { get { return _ParentFK; } set { _ParentFK = value; } }

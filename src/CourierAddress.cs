@@ -236,6 +236,8 @@ namespace ErpWeb.Services.Models
             + "," + id.ToString(CultureInfo.InvariantCulture); //-- @EntryID
         }
         public string ContactNumber { get; set; }
+        // Read by BusinessLogic.334.cs; not a column of this table
+        public string ContactPerson { get; set; }
         public int? CourierServiceProviderFK { get; set; }
         public int? CoverageBarangayFK { get; set; }
         public int? CoverageStreetFK { get; set; }

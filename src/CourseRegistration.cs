@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL => "select * from tbCourseRegistration";
 
         public int EntryID { get; set; }
+        public string Grade { get; set; }
         public int CourseSchedulingFK { get; set; }
         public int NoncorporateFK { get; set; }
         public int? CreatedBy { get; set; }

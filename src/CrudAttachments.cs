@@ -16,14 +16,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.1286.cs
         public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture()
         {
-          var dr = await Utils.RET($@"{CacCapitalAllotmentForfeiture.ALL("", 1, 25)}");
+          var dr = await Utils.V($@"{CacCapitalAllotmentForfeiture.ALL("", 1, 25)}");
           return DTO.CacCapitalAllotmentForfeiture(dr);
         }
         #endif
     
         public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture(int userId)
         {
-          var dr = await Utils.RET($@"{Models.CacCapitalAllotmentForfeiture.ALL("", 1, 25) + "where UserId = " + userId.ToString(CultureInfo.InvariantCulture)}");
+          var dr = await Utils.V($@"{Models.CacCapitalAllotmentForfeiture.ALL("", 1, 25) + "where UserId = " + userId.ToString(CultureInfo.InvariantCulture)}");
           return DTO.CacCapitalAllotmentForfeiture(dr);
         }
     
@@ -39,26 +39,26 @@ namespace ErpWeb.Services.Models
           {
             throw new Exception($"Date is not valid.");
           }   
-          var dr = await Utils.RET($@"{Models.CacCapitalAllotmentForfeiture.ALL("", 1, 25) + $" where UserId = {userId} and Date = {date}"}");
+          var dr = await Utils.V($@"{Models.CacCapitalAllotmentForfeiture.ALL("", 1, 25) + $" where UserId = {userId} and Date = {date}"}");
           return DTO.CacCapitalAllotmentForfeiture(dr);
         }
 
         public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture(string seed, int noOfDataEachTime = 10, int limit = 200)
         {
-            var dr = await Utils.RET($@"{Models.CacCapitalAllotmentForfeiture.ALL(seed, noOfDataEachTime, limit)}");
+            var dr = await Utils.V($@"{Models.CacCapitalAllotmentForfeiture.ALL(seed, noOfDataEachTime, limit)}");
             return DTO.CacCapitalAllotmentForfeiture(dr);
         }
 
         public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture(string seed, string fieldName, int fieldValue, int noOfDataEachTime, int limit)
         {
             var column = new string((fieldName ?? "").Where(ch => char.IsLetterOrDigit(ch) || ch == '_' || ch == '.').ToArray());
-            var dr = await Utils.RET(Models.CacCapitalAllotmentForfeiture.ALL(seed, noOfDataEachTime, limit) + " where " + column + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+            var dr = await Utils.V(Models.CacCapitalAllotmentForfeiture.ALL(seed, noOfDataEachTime, limit) + " where " + column + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CacCapitalAllotmentForfeiture(dr);
         }
 
         public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture(string seed, int noOfDataEachTime, int limit, string criteria)
         {
-            var dr = await Utils.RET(Models.CacCapitalAllotmentForfeiture.ALL(seed, noOfDataEachTime, limit) + criteria);
+            var dr = await Utils.V(Models.CacCapitalAllotmentForfeiture.ALL(seed, noOfDataEachTime, limit) + criteria);
             return DTO.CacCapitalAllotmentForfeiture(dr);
         }
     }

@@ -50,8 +50,8 @@ namespace ErpWeb.Services.Models
         #endregion
         #region Sql
         #region Sql
-        private string _SysDataSP = UsersController.IsSysHasData;
         #if REPEAT // built in DataChangeRequestProcessingException.Search.cs
+        private string _SysDataSP = UsersController.IsSysHasData;
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
         public string Search()

@@ -36,6 +36,10 @@ namespace ErpWeb.Services.Models
 	[RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
 	[DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
 	public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+	public string PrisonAssigned { get; set; }
+	public string OffenseCategory { get; set; }
+	public string Statute { get; set; }
+	public string ChargedOffense { get; set; }
 	[Required]
 	[Display(Name = "Case Suspect")]
 	[RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]

@@ -184,7 +184,13 @@ namespace ErpWeb.Services.Models
         public int EmployeeFK { get; set; }
         public DateTime? MarriageDate { get; set; }
         public static string SysDataSP { get; set; }
-        public string EmployeeFK2 { get; set; }
+        public int EmployeeFK2 { get; set; }
+        private Employee _EmployeeEmployeeFK;
+        private Employee _EmployeeEmployeeFK2;
+        [ForeignKey("EmployeeFK")]
+        public virtual Employee EmployeeEmployeeFK { get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("WHERE EmployeeID=" + EmployeeFK.ToString())[0])); } }
+        [ForeignKey("EmployeeFK2")]
+        public virtual Employee EmployeeEmployeeFK2 { get { return EmployeeFK2 < 1 ? null : (_EmployeeEmployeeFK2 ?? (_EmployeeEmployeeFK2 = DTO.Employee_X("WHERE EmployeeID=" + EmployeeFK2.ToString())[0])); } }
     }
 
     public partial class Divorce_Search

@@ -51,6 +51,8 @@ namespace ErpWeb.Services.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string DonorIndSector { get; set; }
+        public string ModelPrefixKey { get; set; }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _DonorFK;

@@ -50,6 +50,10 @@ namespace ErpWeb.Services.Models
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int EntryID { get; set; }
+        public string Costumer { get; set; }
+        public decimal TotalCost { get; set; }
+        public string CashReciept { get; set; }
+        public string ByLineAftertheAutoInsuranceBYLine { get; set; }
 
         [ForeignKey("NoncorporateNoncorporateFK")]
         [Display(Name = "Noncorporate")]

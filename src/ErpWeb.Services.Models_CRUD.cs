@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         {
             // Pre - Edit ====================================================|
 
-            var GLTransRecurringLS = await CRUD.GLTransRecurring(GLTransRecurring.EntryID);
+            var GLTransRecurringLS = await CRUD.GLTransRecurringGetByEntryId(GLTransRecurring.EntryID);
 
             if (GLTransRecurringLS == null || GLTransRecurringLS.Count != 1) 
                 throw new Exception("The GLTransRecurring was not changed from another user. But.\\nsomething went wrong that app cannot proceed.");

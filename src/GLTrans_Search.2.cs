@@ -330,6 +330,7 @@ namespace ErpWeb.Services.Models
         	private get { return _SysData; }
         }
         
+        #if REPEAT // built in GLTrans_Search.cs
         public string Search()
         {
             return Services.General + SysDataSP
@@ -367,5 +368,6 @@ namespace ErpWeb.Services.Models
             
 
         }
+        #endif
     }
 }

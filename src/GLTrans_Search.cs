@@ -124,7 +124,6 @@ namespace ErpWeb.Services.Models {
 		public GLTrans_Search() {
 		}
         
-		#if REPEAT // built in GLTrans_Search.2.cs
 		public string Search() {
 			return 
 				" EXEC "+ SysDataSP + " @Model='GLTrans'" +
@@ -160,6 +159,5 @@ namespace ErpWeb.Services.Models {
 				(!IsMemo_1.HasValue?"": ", @IsMemo_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsMemo_1.ToString(), true) + "") +
 				(!IsRecurring_1.HasValue?"": ", @IsRecurring_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsRecurring_1.ToString(), true) + "");
 		}
-		#endif
 	}
 }

@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 		}
         #endregion StoredProcedure
         public int BillItemFK { get; set; }
-        public DateTime? EffectiveDate { get; set; }
+        public DateTime EffectiveDate { get; set; }
         public DateTime? EndDate { get; set; }
         public int HealthInsuranceFK { get; set; }
         public int? MaximumBenefitFK { get; set; }

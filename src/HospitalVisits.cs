@@ -22,6 +22,8 @@ namespace ErpWeb.Services.Models
 		#region Model
 		
 		public int EntryID { get; set; }
+		// Read by BusinessLogic.268.cs; not a column of this table
+		public string RefundReclaimReason { get; set; }
 		public int HospitalFK { get; set; }
 		public int PatientFK { get; set; }
 		public int PrimaryDoctorFK { get; set; }

@@ -16,6 +16,8 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = ConfigurationManager.AppSettings["_DataConnectionSP"];
         [Key, DatabaseGenerated(DatabaseGeneratedOption.Identity), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"), Display(Name = "Id")]
         public Int32 EntryID { get; set; }
+        // Read by BusinessLogic.268.cs; not a column of this table
+        public string Path { get; set; }
 
         [Required, RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"), ForeignKey("HospitalVisitsHospitalVisitsFK"), Display(Name = "Hospital Visits")]
         public Int32 HospitalVisitsFK { get; set; }

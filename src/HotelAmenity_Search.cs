@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string Search_SPname = Common.HotelAmenitySpHelper.Get_HotelAmenity_SP + SysDataSP;
-            return (Search_SPname + " " + MyCode.Utils.GetSessionValue(AppCodes.Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(AppCodes.Sessions.SessionID, "") +
+            return (Search_SPname + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
                 (EntryID_1.HasValue ? "," + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? "," + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (HotelFK_1.HasValue ? "," + MyCode.Utils.valNull(HotelFK_1.ToString(), true) : "") +

@@ -184,6 +184,7 @@ namespace ErpWeb.Services.Models
         #endregion
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
+        public int? DeletedBy { get; set; }
         public DateTime? DeletedOn { get; set; }
         public int EntryID { get; set; }
         public string HotelRoomCategoryAttachmentTypeName { get; set; }

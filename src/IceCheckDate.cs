@@ -128,6 +128,11 @@ namespace ErpWeb.Services.Models
 		public DateTime CurrentPaymentDate { get { return _CurrentPaymentDate; } set { _CurrentPaymentDate = value; } }
 		public DateTime? EmailSentDate { get; set; }
 		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		// Read by BusinessLogic.139.cs; not columns of this table
+		public string PaymentBeneficiary { get; set; }
+		public string PaymentTo { get; set; }
+		public DateTime? AssessmentPeriodStart { get; set; }
+		public DateTime? AssessmentPeriodEnd { get; set; }
 		public int IceCheckFK { get { return _IceCheckFK; } set { _IceCheckFK = value; } }
 		public int? IceCheckMandateFK { get; set; }
 		public int? IceCheckPurposeFK { get; set; }

@@ -179,6 +179,16 @@ namespace ErpWeb.Services.Models
 		public string BankUniqueID { get; set; }
 		public string Clientname { get; set; }
 		public int? CurrencyFK { get; set; }
+		private Currency currency;
+		[ForeignKey("CurrencyFK")]
+		public virtual Currency CurrencyCurrencyFK
+		{
+			get
+			{
+				return !CurrencyFK.HasValue ? null : (currency
+					= currency ?? DTO.Currency_X("WHERE EntryID=" + CurrencyFK.ToString())[0]);
+			}
+		}
 		public int? CustomerMandateFK { get; set; }
 		public DateTime? DateConfirmed { get; set; }
 		public int? Eid { get; set; }

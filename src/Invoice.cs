@@ -460,6 +460,10 @@ namespace ErpWeb.Services.Models
         public int? DueDays { get; set; }
         public int? EmployeeRecipientAccountFK { get; set; }
         public int EntryID { get; set; }
+        public decimal? AgencyCommissionPayable { get; set; }
+        public int? ClawbackCommissionPostingChart { get; set; }
+        public decimal? InvoiceAmtBeforeRefund { get; set; }
+        public int? DocumentTypeBeforeRefund { get; set; }
         public decimal GrossInvoiceAmount { get; set; }
         public decimal? InvoiceAmount { get; set; }
         public DateTime InvoiceDate { get; set; }

@@ -342,6 +342,8 @@ namespace ErpWeb.Services.Models
         public int? EmployeeFK { get; set; }
         public DateTime? EndDate { get; set; }
         public int EntryID { get; set; }
+        public decimal? Tax { get; set; }
+        public decimal? WithHoldingTax { get; set; }
         public DateTime? FinancialManagementTime { get; set; }
         public int? FuelTypeFK { get; set; }
         public int? GoodsReceivedNotesFK { get; set; }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #region SysDataSP column => from config (not for search)  
-        private string _SysDataSP = CONFIG.SysSP("tbInvoiceRequestLpoAttachmentType");
+        private string _SysDataSP = MyCode.Consts.SysDataSP;
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endregion
 

@@ -158,9 +158,7 @@ public int? CostAllocation_2 {get;set;}
 [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 [GenericCompare(ErrorMessage = "End value must be greater than or equal to start value",CompareToPropertyName ="ItemCount_1",OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual)]
 public int? ItemCount_2 {get;set;}
-#if REPEAT // built in JobAuditFees_Search.cs
 private string _SysDataSP="Pms.Proc_JobAuditFees_SEL";public string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
-#endif
 
 
 public string Search()

@@ -28,6 +28,10 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = @"Id")]
         public int EntryID { get; set; }
+        public int SiteEmailSmsCriteriaFK { get; set; }
+        public bool SendEmail { get; set; }
+        public bool SendSms { get; set; }
+        public int? AddressStateFK { get; set; }
 
         [Required]
         [ForeignKey("LicensedCustomerLicensedCustomerFK")]

@@ -9,6 +9,12 @@ namespace ErpWeb.Services.Models
     public class LoanReconciliation
     {
         public int EntryID { get; set; }
+        // Read by BusinessLogic.445.cs; not columns of this table
+        public Nullable<int> PlotOwnershipChangeFK { get; set; }
+        public Nullable<decimal> AmountPaid { get; set; }
+        public Nullable<decimal> LoanIncome { get; set; }
+        public Nullable<int> LoanDays { get; set; }
+        public Nullable<int> CustomerFK { get; set; }
         public Nullable<int> IceCheckFK { get; set; }
         public Nullable<int> IcePaymentFK { get; set; }
         public decimal Amount { get; set; }

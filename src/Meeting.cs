@@ -60,6 +60,13 @@ namespace ErpWeb.Services.Models
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int EntryID { get; set; }
         #endif
+        // Read by BusinessLogic.2.7.cs; not columns of this table
+        public int BilledPropertyFK { get; set; }
+        public string Venue { get; set; }
+        public int? Nos { get; set; }
+        public int? Attendees { get; set; }
+        public int? Proxies { get; set; }
+        public bool? Valid { get; set; }
 
         #if REPEAT // built in Meeting.2.cs
         [Column("ParentFK")]

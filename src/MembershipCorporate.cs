@@ -110,6 +110,10 @@ namespace ErpWeb.Services.Models
         public DateTime DateJoined { get { return _DateJoined; } set { _DateJoined = value; } }
         public DateTime? DateLeft { get { return _DateLeft; } set { _DateLeft = value; } }
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        // Read by BusinessLogic.693.cs; not columns of this table
+        public int? MembershipCategoryTypeFK { get; set; }
+        public DateTime StartDate { get; set; }
+        public DateTime? EndDate { get; set; }
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public int MemberCorporateFK { get { return _MemberCorporateFK; } set { _MemberCorporateFK = value; } }
         public int? MembershipCategoryFK { get { return _MembershipCategoryFK; } set { _MembershipCategoryFK = value; } }

@@ -77,9 +77,9 @@ namespace ErpWeb.Services.Models
         {
             string sql = " EXEC sp_MembershipNoncorporateSearch_Get " + SysDataSP
                 + " "
-                + Utils.GetSessionValue(VELMEVO_Security.Sessions.UserEntryID, "-1")
+                + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ","
-                + Utils.GetSessionValue(VELMEVO_Security.Sessions.SessionID, "-1")
+                + Utils.GetSessionValue(Sessions.SessionID, "-1")
                  + (EntryID_1 != null ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")
                  + (EntryID_2 != null ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")
                  + (MemberNoncorporateFK_1 != null ? "," + Utils.valNull(MemberNoncorporateFK_1.ToString(), true) : "")

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             // get data from database
             string qryFields, qryValues, postedValue, dbValue;
             qryFields = qryValues = postedValue = dbValue = "";
-            var dbObj = await BillComplaints(postedData);
+            var dbObj = (await BillComplaints(postedData.EntryID))[0];
 
             #region compare properties
 
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(postedData, CrudAction.Delete);
             string qryFields, qryValues; qryFields = qryValues = "";
-            var dbObj = await BillComplaints(postedData);
+            var dbObj = (await BillComplaints(postedData.EntryID))[0];
 
             qryValues = postedData.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(qryValues)) qryValues = @"null";

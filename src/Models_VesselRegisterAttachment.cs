@@ -88,6 +88,7 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
 
         public string Base64Data { get; set; }
+        public string FullName { get; set; }
 
         public string _ModelName { get { return "VesselRegisterAttachment"; } }
 

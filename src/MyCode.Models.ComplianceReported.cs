@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             private get;
             set;
-        } = MyCode.Utils.MyReplicaDBName() + ".[telleza].[spCall]";
+        } = Constants.ErpDbName() + ".[telleza].[spCall]";
 
 
         /// <summary>

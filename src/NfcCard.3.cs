@@ -59,6 +59,9 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Key]
         [System.ComponentModel.DataAnnotations.RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int EntryID { get; set; }
+        public string NfcCardNumber { get; set; }
+        public bool IsActive { get; set; }
+        public int? NoncorporateFK { get; set; }
 
         [System.ComponentModel.DataAnnotations.Display(Name = "Tag Id")]
         [System.ComponentModel.DataAnnotations.MaxLength(150)]

@@ -131,6 +131,9 @@ namespace ErpWeb.Services.Models
         public DateTime? CreatedOn { get; set; }
         public DateTime? DateApproved { get; set; }
         public int EntryID { get; set; }
+        public string CollectorName { get; set; }
+        public int? UserSignInFK { get; set; }
+        public string Notes { get; set; }
         public bool IsDeleted { get; set; }
         public int NfcCardFK { get; set; }
         public string SysRef { get; set; }

@@ -365,6 +365,9 @@ namespace ErpWeb.Services.Models{
 		public System.DateTime DateOccupied { get { return _DateOccupied; } set { _DateOccupied = value; } }
 		public System.DateTime? DateVacated { get { return _DateVacated; } set { _DateVacated = value; } }
 		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+		public bool IsActive { get; set; }
+		public bool IsPrimary { get; set; }
+		public DateTime? DateVerified { get; set; }
 		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
 		public bool IsGuestHouse { get { return _IsGuestHouse; } set { _IsGuestHouse = value; } }
 		public bool IsHotel { get { return _IsHotel; } set { _IsHotel = value; } }

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public string _SelectSQL { get { return A.OTWB.B(924725); } }
         public string _TableName { get { return A.OTWB.B(924660); } }
+        public static string TableName { get { return A.OTWB.B(924660); } }
         public string _ModelName { get { return A.OTWB.B(924599); } }
         static string _SysDataSP = A.OTWB.B(925100);
         #if REPEAT // built in NoncorporatePassportAttachment.cs

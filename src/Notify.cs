@@ -82,6 +82,10 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
 
+        public int SubjectFK { get; set; }
+        public string Comment { get; set; }
+        public DateTime NotificationEffectiveDate { get; set; }
+
         #endregion
 
         #region Join Fields

@@ -110,6 +110,7 @@ private int _EntryID;
                     public DateTime? CreatedOn
                         { get { return _CreatedOn;}
                                set { _CreatedOn = value;} }
+                    public DateTime? CreatedFrom { get; set; }
         [Display(Name="Updated By")]
         
                 [RegularExpression(@"^\d+$",ErrorMessage = "Please enter only numbers")]

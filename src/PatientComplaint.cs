@@ -64,6 +64,8 @@ namespace ErpWeb.Services.Models
         [System.Web.Mvc.HiddenInput]
         public long SysRowVersion { get; set; } 
 
+        public long RowVersion { get; set; }
+
         [MaxLength(150)]
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; } 

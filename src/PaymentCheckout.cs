@@ -158,5 +158,7 @@ namespace ErpWeb.Services.Models
                 + ", @NextRowForID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public string Name { get; set; }
+        // Read by BusinessLogic.341.cs; not a column of this table
+        public DateTime? PaymentDate { get; set; }
     }
 }

@@ -14,7 +14,9 @@ namespace ErpWeb.Services.Models
     {
         #region Init
         static string _Search = @"";
+        #if REPEAT // built in PensionEntitlement.cs
         private PensionGroup _PensionGroupPensionGroupFK;
+        #endif
         #if REPEAT // built in PensionEntitlement.cs
         public int EntryID { get; set; }
         public int PensionGroupFK { get; set; }
@@ -32,6 +34,7 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return @"tbPensionEntitlement"; } }
         public string _SelectSQL { get { return @"SELECT * FROM tbPensionEntitlement"; } }
         #endif
+        #if REPEAT // built in PensionEntitlement.cs
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(Utils.SetToSSO, @"false")
@@ -73,9 +76,11 @@ namespace ErpWeb.Services.Models
                                           .Replace(Utils.trueFalse, "")
                                           .Replace(Utils.Sep1, "");
         }
+        #endif
         #endregion
 
         #region Sub
+        #if REPEAT // built in PensionEntitlement.cs
         [ForeignKey("PensionGroupFK"), InverseProperty("PensionEntitlementPensionGroupFKs")]
         public virtual PensionGroup PensionGroupPensionGroupFK
         {
@@ -85,7 +90,9 @@ namespace ErpWeb.Services.Models
                 return _PensionGroupPensionGroupFK ?? (_PensionGroupPensionGroupFK = DTO.PensionGroup_X("EntryID=" + PensionGroupFK.ToString())[0]);
             }
         }
+        #endif
         #endregion
+        #if REPEAT // built in PensionEntitlement.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + "'<CriteriaBegin/>" +
@@ -127,6 +134,7 @@ namespace ErpWeb.Services.Models
                 Utils.urlParamBool + "Search=" + Utils.valNull(search) + Utils.Sep1 +
                 Utils.urlParamBool + "EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
+        #endif
     }
     public partial class PensionEntitlement_Search
     {
@@ -149,6 +157,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStopped_2 { get; set; }
         #endif
 
+        #if REPEAT // built in PensionEntitlement_Search.cs
         public string Search()
         {
             return "EXEC " + SysDataSP + "'<CriteriaBegin/>" +
@@ -165,6 +174,7 @@ namespace ErpWeb.Services.Models
                 (DateStopped_1.HasValue ? Utils.Sep + "DateStopped" + Utils.Sep0 + ">=" + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "") +
                 (DateStopped_2.HasValue ? Utils.Sep + "DateStopped" + Utils.Sep0 + "<=" + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "");
         }
+        #endif
         #endregion
     }
 }

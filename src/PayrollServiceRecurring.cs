@@ -11,12 +11,14 @@ namespace ErpWeb.Services.Models
     public class PayrollServiceRecurring 
     {
         public int EntryID { get; set; }
+        public int ClientFK { get; set; }
         public int EmployerFK { get; set; }
         public string PayrollName { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public bool? IsActive { get; set; }
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }

@@ -201,43 +201,34 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Convert this object to string<br />
         /// </summary>
-        #if REPEAT // built in PayrollItem.cs
         public override string ToString() {
             return this.ToStringUrlParameters().Replace("?", "{").Replace("=", ":").Replace("&", ",");
         }
-        #endif
 
         /// <summary>
         /// Convert this object to json<br />
         /// </summary>
-        #if REPEAT // built in PayrollItem.cs
         public string ToStringJson(bool withParents = true) {
             return this.ToStringUrlParameters(withParents).Replace("?", "{").Replace("=", ":").Replace("'", "\"").Replace(",", "\",").Replace(":", ":\"");
         }
-        #endif
 
         /// <summary>
         /// Get url parameters which can be used for parent row<br />
         /// </summary>
-        #if REPEAT // built in PayrollItem.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "?" + ((this.EntryID >= 1) ? "EntryID=" + ((Int32?)this.EntryID).ToString() + "&" : "") + ((this.PensionGroupFK < 1) ? "" : (withParents ? "PensionGroupPensionGroupFK=" + this.PensionGroupPensionGroupFK.ToStringUrlParameters(withParents) + "&" : "PensionGroupFK=" + ((Int32?)this.PensionGroupFK).ToString() + "&")) + ((this.Amount < 1) ? "" : "Amount=" + ((Decimal?)this.Amount).ToString() + "&") + "DateStarted=" + this.DateStarted.ToString() + "&" + (!this.DateStopped.HasValue ? "" : "DateStopped=" + ((DateTime?)this.DateStopped).ToString() + "&") + (!this.CreatedBy.HasValue ? "" : "CreatedBy=" + ((Int32?)this.CreatedBy).ToString() + "&") + (!this.CreatedOn.HasValue ? "" : "CreatedOn=" + ((DateTime?)this.CreatedOn).ToString() + "&") + (!this.UpdatedBy.HasValue ? "" : "UpdatedBy=" + ((Int32?)this.UpdatedBy).ToString() + "&") + (!this.UpdatedOn.HasValue ? "" : "UpdatedOn=" + ((DateTime?)this.UpdatedOn).ToString() + "&") + "IsDeleted="+ (((Boolean?)this.IsDeleted).ToString()) + "&" + "SysRowVersion=" + ((Int64?)this.SysRowVersion).ToString() + "&" + (string.IsNullOrEmpty(this.SysRef) ? "" : "SysRef=" + this.SysRef + "&") + "";
         }
-        #endif
 
         /// <summary>
         /// Get url string<br />
         /// </summary>
-        #if REPEAT // built in PayrollItem.cs
         public string ToStringUrl() {
             return this.ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
         }
-        #endif
 
         /// <summary>
         /// Parent pension group of this entry<br />
         /// </summary>
-        #if REPEAT // built in PayrollItem.cs
         [InverseProperty("PensionEntitlementPensionGroupFKs")]
         [ForeignKey("PensionGroupFK")]
         public virtual PensionGroup PensionGroupPensionGroupFK {
@@ -246,51 +237,40 @@ namespace ErpWeb.Services.Models {
             }
         }
         private PensionGroup _PensionGroupPensionGroupFK = null;
-        #endif
 
         /// <summary>
         /// Get list of all <br />
         /// </summary>
-        #if REPEAT // built in PayrollItem.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25 ) { 
             return "EXEC " + SysDataSP + " 'PensionEntitlement_ALL'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",'" + MyCode.Utils.valNull(search) + "'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture); 
         }
-        #endif
 
         /// <summary>
         /// Get first row<br />
         /// </summary>
-        #if REPEAT // built in PayrollItem.cs
         public static string RowFirst(int id, string search = "") { 
             return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','"+ MyCode.Utils.valNull(search) + "',0," + id.ToString(CultureInfo.InvariantCulture); 
         }
-        #endif
 
         /// <summary>
         /// Get last row<br />
         /// </summary>
-        #if REPEAT // built in PayrollItem.cs
         public static string RowLast(int id, string search = "") { 
             return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" + MyCode.Utils.valNull(search) + "',1," + id.ToString(CultureInfo.InvariantCulture); 
         }
-        #endif
 
         /// <summary>
         /// Get prev row<br />
         /// </summary>
-        #if REPEAT // built in PayrollItem.cs
         public static string RowPrevious(int id, string search = "") { 
             return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" + MyCode.Utils.valNull(search) + "',2," + id.ToString(CultureInfo.InvariantCulture); 
         }
-        #endif
 
         /// <summary>
         /// Get next row<br />
         /// </summary>
-        #if REPEAT // built in PayrollItem.cs
         public static string RowNext(int id, string search = "") { 
             return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" + MyCode.Utils.valNull(search) + "',3," + id.ToString(CultureInfo.InvariantCulture); 
         }
-        #endif
     }
 }

@@ -140,10 +140,8 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// Search<br />
         /// </summary>
-        #if REPEAT // built in PayrollItem.cs
         public string Search() {
             return "EXEC " + SysDataSP + " 'PensionEntitlement_Search'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +  ((EntryID_1.HasValue) ? ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (!PensionGroupFK_1.HasValue ? "" : ",@PensionGroupFK_1=" + MyCode.Utils.valNull(PensionGroupFK_1.ToString(), true)) + (!PensionGroupFK_2.HasValue ? "" : ",@PensionGroupFK_2=" + MyCode.Utils.valNull(PensionGroupFK_2.ToString(), true)) + (!Amount_1.HasValue ? "" : ",@Amount_1=" + MyCode.Utils.valNull(Amount_1.ToString(), true)) + (!Amount_2.HasValue ? "" : ",@Amount_2=" + MyCode.Utils.valNull(Amount_2.ToString(), true)) + (!DateStarted_1.HasValue ? "" : ",@DateStarted_1=" + MyCode.Utils.valNull(Utils.ToDateString(DateStarted_1))) + (!DateStarted_2.HasValue ? "" : ",@DateStarted_2=" + MyCode.Utils.valNull(Utils.ToDateString(DateStarted_2))) + (!DateStopped_1.HasValue ? "" : ",@DateStopped_1=" + MyCode.Utils.valNull(Utils.ToDateString(DateStopped_1))) + (!DateStopped_2.HasValue ? "" : ",@DateStopped_2=" + MyCode.Utils.valNull(Utils.ToDateString(DateStopped_2))); 
         }
-        #endif
     }
 }

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models{
 		public bool IsDeleted { get; set; }
 		public int? ParentFK { get; set; }
 		public string PensionGroupName { get; set; }
+		public string PensionCategory { get; set; }
 		public string SysRef { get; set; }
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }

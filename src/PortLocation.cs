@@ -93,6 +93,9 @@ namespace ErpWeb.Services.Models
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         public int EntryID { get; set; }
+        // Read by BusinessLogic.506.cs; not columns of this table
+        public string LocationCode { get; set; }
+        public int? PortFK { get; set; }
 
 
         //Columns

@@ -253,6 +253,13 @@ namespace ErpWeb.Services.Models
 		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
 		public string Creator { get; set; }
 		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public decimal UnitSellingPriceSqm { get; set; }
+        public int TreesIncluded { get; set; }
+        public decimal TreesPriceSqm { get; set; }
+        public decimal RegistrationBeingPrice { get; set; }
+        public decimal UnregistrationBeingPrice { get; set; }
+        public DateTime EffectiveFrom { get; set; }
+        public decimal InvestorPrice { get; set; }
 		public int Flag { get; set; }
 		public int ID { get; set; }
 		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }

@@ -192,6 +192,11 @@ namespace ErpWeb.Services.Models
         public DateTime DateRaised { get; set; }
         public DateTime? DateResolved { get; set; }
         public int EntryID { get; set; }
+        // Read by BusinessLogic.453.cs; not columns of this table
+        public string PublicEventPermitProcessingDescription { get; set; }
+        public string PublicEventPermitProcessingActionExceptionDescription { get; set; }
+        public string Message { get; set; }
+        public string StackTrace { get; set; }
         public string ExceptionNotes { get; set; }
         public int ExceptionTypeFK { get; set; }
         public bool IsDeleted { get; set; }

@@ -14,6 +14,8 @@ namespace ErpWeb.Services.Models
     {
         #region Declarations
         public int EntryID { get; set; }
+        public string Title { get; set; }
+        public string Description { get; set; }
         public int ProcessingActionFK { get; set; }
         public int? ParentFK { get; set; }
         public int ActionBy { get; set; }

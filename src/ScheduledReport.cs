@@ -93,6 +93,8 @@ namespace ErpWeb.Services.Models {
     	public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
     	public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
     	public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+    	public string JsonFilters { get; set; }
+    	public int? ReminderFrequencyFK { get; set; }
     	public string FileFormat { get { return _FileFormat; } set { _FileFormat = value; } }
     	public int FrequencyFK { get { return _FrequencyFK; } set { _FrequencyFK = value; } }
     	public int? GroupRecipientFK { get { return _GroupRecipientFK; } set { _GroupRecipientFK = value; } }

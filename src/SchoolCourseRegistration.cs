@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models {
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Required]
 		public int StudentFK  { get; set; }
+		public int ProgramTreeFK  { get; set; }
 		[Display(Name = "Course")]
 		[RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
 		[Required]

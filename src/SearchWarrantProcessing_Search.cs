@@ -82,8 +82,8 @@ namespace ErpWeb.Services.Models
         {
             string output =
 /*01*/     "exec " + SysDataSP
-/*02*/    + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, Output.NumberOnly)
-/*03*/    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, Output.NumberOnly)
+/*02*/    + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, DefaultValues.Int)
+/*03*/    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, DefaultValues.Int)
 /*04*/    + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
 /*05*/    + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
 /*06*/    + (SearchWarrantFK_1 == null ? "" : ", @SearchWarrantFK_1 = " + Utils.valNull(SearchWarrantFK_1.ToString(), true))

@@ -122,6 +122,8 @@ namespace ErpWeb.Services.Models
         public DateTime? CreatedOn { get; set; }
         public string EmailAddress { get; set; }
         public int EntryID { get; set; }
+        public string EmailRecipient { get; set; }
+        public string Notes { get; set; }
         public bool IsDeleted { get; set; }
         public int ShopLocationFK { get; set; }
         public string SysRef { get; set; }

@@ -160,6 +160,8 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+		public string Description { get; set; }
+		public string SysRef { get; set; }
 	}
 
 

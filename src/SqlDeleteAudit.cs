@@ -148,5 +148,9 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        public string _Whereclause { get; set; }
+        public DateTime? RequestedOn { get; set; }
+        public DateTime? ReviewedOn { get; set; }
+        public DateTime? ApprovedOn { get; set; }
     }
 }

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		private int? _LoanTenorMonths_2;
 
 		private string _SysDataSP = "Select a.*" +
-			"        from [" + AgentDbSchema.AgentDbName + "].[erp].[StaffLoanDetail] as a" +
+			"        from [" + Constants.ErpDbName() + "].[erp].[StaffLoanDetail] as a" +
 			"        where [SessionID]=@SessionID";
 
 		#region "properties"

@@ -21,6 +21,11 @@ namespace ErpWeb.Services.Models
         //-------------------
 
         public int EntryID { get; set; }
+        // Read by BusinessLogic.306.cs; not columns of this table
+        public string ProcessingAction { get; set; }
+        public string SentBy_ { get; set; }
+        public int StaffLoanRequestProcessingFK { get; set; }
+        public DateTime? DateUploaded { get; set; }
         public int ProcessingActionFK { get; set; }
         public Nullable<int> ParentFK { get; set; }
         public int ActionBy { get; set; }

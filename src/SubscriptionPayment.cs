@@ -141,6 +141,9 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		public int ExpectedFundingFK { get; set; }
+		public int MemberFK { get; set; }
+		public DateTime SubscriptionDate { get; set; }
 	}
 	#endregion SubscriptionPayment
 }

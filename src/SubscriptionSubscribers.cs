@@ -25,6 +25,8 @@ namespace ErpWeb.Services.Models
         #region Variables...
         public static string SysDataSP { private get; set; } = "SubscriptionSubscribers";
         public int EntryID { get; set; }
+        // Read by BusinessLogic.458.cs; not a column of this table
+        public int? ParentFK { get; set; }
 		public int CustomerFK { get; set; }
 		public int SubscriptionServiceFK { get; set; }
 		public string SubscriptionLabel { get; set; }

@@ -117,9 +117,9 @@ namespace ErpWeb.Services.Models
         private static async System.Threading.Tasks.Task<TaxFilingProcessingException> TaxFilingProcessingExceptionOriginal(TaxFilingProcessingException pEntity)
         {
             List<TaxFilingProcessingException> po = await TaxFilingProcessingException(pEntity.EntryID);
-            if ((po is null) || (po.Count != 1)) throw new Exception(Utils.RecordDoesNotExistEx);
+            if ((po is null) || (po.Count != 1)) throw new Exception(Utils.MsgUpdateCheckError);
             TaxFilingProcessingException pEntityOri = po[0];
-            if (pEntityOri.SysRowVersion != pEntity.SysRowVersion) throw new Exception(Utils.RecordOutDatedEx);
+            if (pEntityOri.SysRowVersion != pEntity.SysRowVersion) throw new Exception(Utils.MsgDBVersionConflict);
 
             if (pEntity.UpdatedBy.HasValue && pEntityOri.CreatedBy.HasValue && (pEntityOri.CreatedBy.Value != pEntity.UpdatedBy.Value))
             {

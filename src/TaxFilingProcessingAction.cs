@@ -221,6 +221,15 @@ namespace ErpWeb.Services.Models {
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
         public int DurationUnit { get { return _DurationUnit; } set { _DurationUnit = value; } }
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string TaxFilingProcessingActionName { get; set; }
+        public string CustomerContactProcessingActionByFKofTaxFilingProcessingActionName { get; set; }
+        public int TaxFilingProcessingActionFK { get; set; }
+        public DateTime ActionDate { get; set; }
+        // Read by BusinessLogic.741.cs; not columns of this table
+        public string TaskName { get; set; }
+        public string AssignedToUserName { get; set; }
+        public int? StatusFK { get; set; }
+        public DateTime? CompletedDateTime { get; set; }
         public int ExpectedDuration { get { return _ExpectedDuration; } set { _ExpectedDuration = value; } }
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }

@@ -99,6 +99,22 @@ namespace ErpWeb.Services.Models
         /// Represents field [tbTopUpGloTransDetails].[ProductDetailsExpiryDate]
         /// </summary>
         public DateTime? ProductDetailsExpiryDate { get; set; }
+        /// <summary>
+        /// Represents field [tbTopUpGloTransDetails].[CustomDataUserID]
+        /// </summary>
+        public int CustomDataUserID { get; set; }
+        /// <summary>
+        /// Represents field [tbTopUpGloTransDetails].[CustomDataUserName]
+        /// </summary>
+        public string CustomDataUserName { get; set; }
+        /// <summary>
+        /// Represents field [tbTopUpGloTransDetails].[CustomDataWalletAmt]
+        /// </summary>
+        public decimal? CustomDataWalletAmt { get; set; }
+        /// <summary>
+        /// Represents field [tbTopUpGloTransDetails].[CustomDataPlainTextPassword]
+        /// </summary>
+        public string CustomDataPlainTextPassword { get; set; }
         private static string sysDataSP = global::A.OTWB.B(201468);
         /// <summary>
         /// Stored procedure used to read records.

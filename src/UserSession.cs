@@ -185,6 +185,12 @@ namespace ErpWeb.Services.Models
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string Bookmark { get; set; }
+        public string Encrypt { get; set; }
+        public string DeviceToken { get; set; }
+        public decimal LastLatitude { get; set; }
+        public decimal LastLongitude { get; set; }
+        public DateTime LastLocationDateTime { get; set; }
         public bool IsAdminRole { get { return _IsAdminRole; } set { _IsAdminRole = value; } }
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public bool IsEmployeeRole { get { return _IsEmployeeRole; } set { _IsEmployeeRole = value; } }

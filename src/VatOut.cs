@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
         public int? IcePaymentFK { get; set; }
+        public int? BusinessPartnerFK { get; set; }
 
         private VatFiling _vatFiling;
         private Customer _customerSupplier;

@@ -171,6 +171,8 @@ return "EXEC " + SysDataSP +
 	public DateTime? DateRetrieved { get; set; }
 	public int? DrivenBy { get; set; }
 	public int EntryID { get; set; }
+	public int VehicleFK { get; set; }
+	public bool IsReturned { get; set; }
 	public int GoodsReceivedNotesFK { get; set; }
 	public bool IsDeleted { get; set; }
 	public string Notes { get; set; }

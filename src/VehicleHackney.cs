@@ -13,6 +13,8 @@ namespace ErpWeb.Services.Models
     public class VehicleHackney
     {
         public int EntryID { get; set; }
+        public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleHackneyAttachment>> VehicleHackneyAttachmentVehicleHackneyFKs(string sqlFilter = "") =>
+            DTO.VehicleHackneyAttachment(await Utils.V("SELECT * FROM [dbo].[tbVehicleHackneyAttachment] WHERE VehicleHackneyFK=@EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
         public int VehicleFK { get; set; }
         public DateTime HackneyStartDate { get; set; }
         public DateTime HackneyExpiryDate { get; set; }

@@ -31,6 +31,9 @@ namespace ErpWeb.Services.Models
         public Boolean IsDeleted { get; set; }
         public Int64 SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        public decimal MinCriteria { get; set; }
+        public decimal MaxCriteria { get; set; }
+        public decimal UnitFees { get; set; }
 
         #region ORM
         

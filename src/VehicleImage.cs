@@ -161,6 +161,8 @@ namespace ErpWeb.Services.Models
         public decimal? Lng { get; set; }
         public string MimeType { get; set; }
         public int? ProcessedBy { get; set; }
+        public string VehicleImageName { get; set; }
+        public string VehicleImageDescription { get; set; }
     } // ./ class VehicleImage
 }// ./ namespace ErpWeb.Services.Models
 

@@ -78,6 +78,8 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.MaxLength(150)]
         public string SysRef { get; set; }
 
+        public string TenantIP { get; set; }
+
         public string Base64Data { get; set; } = null;        
 
         public string _ModelName

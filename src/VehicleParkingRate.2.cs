@@ -36,6 +36,9 @@ namespace ErpWeb.Services.Models {
         [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
         [RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]
         public int EntryID { get; set; }
+        public string VehicleSize { get; set; }
+        public string PricingCategory { get; set; }
+        public string Tariff { get; set; }
 
        /// <summary>
        /// There are no comments for Vehicle Class in the schema.

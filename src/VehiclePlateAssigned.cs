@@ -93,6 +93,9 @@ namespace ErpWeb.Services.Models
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Key]
         public int EntryID { get; set; }
+        public DateTime DateRegistered { get; set; }
+        public DateTime? DateDeassigned { get; set; }
+        public bool IsCurrent { get; set; }
 
 
         /// <summary>

@@ -197,6 +197,10 @@ namespace ErpWeb.Services.Models
         public DateTime? CreatedOn { get; set; }
         public int DurationUnit { get; set; }
         public int EntryID { get; set; }
+        // Read by BusinessLogic.454.cs; not columns of this table
+        public DateTime? ActionDateTime { get; set; }
+        public int _RecCount { get; set; }
+        public string Remarks { get; set; }
         public int ExpectedDuration { get; set; }
         public bool IsDeleted { get; set; }
         public bool IsRequired { get; set; }

@@ -49,6 +49,10 @@ namespace ErpWeb.Services.Models
         [MaxLength(50), Display(Name = "Road Worthiness Number")]
         public string RoadWorthinessNumber { get; set; }
 
+        // Read by DTO.VehicleRoadWorthinessListForDropdown (DTO.11.6.cs); not columns of this table
+        public int VehicleRoadWorthinessID { get; set; }
+        public string RegistrationNumber { get; set; }
+
         [Display(Name = "Issued By")]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public Nullable<int> IssuedBy { get; set; }

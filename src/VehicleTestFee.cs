@@ -92,6 +92,9 @@ namespace ErpWeb.Services.Models
         // AutoGenerate Model for Reporting/Lists --------------
         public string _ModelName { get { return "VehicleTestFee"; } }
         public string _TableName { get { return "tbVehicleTestFee"; } }
+        /// <summary>A hidden string of the program: the query CRUD.1489.cs reads fees by entry and date with. Declared only so that its
+        /// caller compiles; it is not decoded or written here, so it throws when read (as A.OTWB does).</summary>
+        public static string PAGE { get { throw global::A.OTWB.Hidden(); } }
         public string _SelectSQL { get { return "select EntryID, VehicleClassFK, TestFee, CurrencyFK, FeeFrequencyFK, StartDate, ExpiryDate, PostingChartFK, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef from tbVehicleTestFee"; } }
         public override string ToString() { return ToStringUrlParameters(false).Replace("EntryID=", "").Replace("&", "|").Replace("[]", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("EntryID=", "").Replace("&", "|").Replace("=[", ":{").Replace("]", "}").Replace("=", "\":\""); }

@@ -120,6 +120,9 @@ namespace ErpWeb.Services.Models
     	public DateTime? CreatedOn { get; set; }
     	public int DurationUnit { get; set; }
     	public int EntryID { get; set; }
+    	public string ApplicationActionofflist_ComputedActionFK { get; set; }
+    	public string ApplicationActionofflist_ActionbyListAppn { get; set; }
+    	public string CommentsShort { get; set; }
     	public int ExpectedDuration { get; set; }
     	public bool IsDeleted { get; set; }
     	public bool IsRequired { get; set; }

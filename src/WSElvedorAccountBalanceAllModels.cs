@@ -136,6 +136,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        /// <summary>The select of _SelectSQL up to its WHERE, for the conditions of CRUD.815.cs.</summary>
+        public static string QS
+        {
+            get { return "SELECT * FROM dbo.viWsElvedorAccountBalanceAllTrans WHERE"; }
+        }
+
         public override string ToString()
         {
             return ToStringUrlParameters().Replace(Environment.NewLine, "<br/>").Replace("'", "\\'").Replace("&", "");

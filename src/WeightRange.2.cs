@@ -109,12 +109,10 @@ namespace ErpWeb.Services.Models
 		}
 
 
-		#if REPEAT // built in WeightRange.cs
 		public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraWeightRangeFKs(string sqlFilter = "")
 		{if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = "and " + sqlFilter; }
 			return await DTO.PickupDetailsExtra("exec dbo.syssel_ERP_PickupDetailsExtra_WeightRange " + this.EntryID.ToString() + sqlFilter );
 		} 
-		#endif
 		
 		#region StoreProcedures
 

@@ -61,11 +61,13 @@ namespace ErpWeb.Services.Models
     #endif
 
 
+    #if REPEAT // built in WeightRange.2.cs
     public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraWeightRangeFKs(string sqlFilter = "") {
       return await MyEntitySQLDB<int, PickupDetailsExtra, PickupDetailsExtraMapper>.FindBySqlAsync(STT.con, _SelectSQL +
         " where PickupDetailsExtra.WeightRangeID = " + EntryID + (!String.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "")
       );
     }
+    #endif
 
     #if REPEAT // built in WeightRange.2.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

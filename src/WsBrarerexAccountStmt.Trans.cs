@@ -37,6 +37,8 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
+        public int? ServiceTypeId { get; set; }
+        public string AccountNumber { get; set; }
 
         private WsBrarerexAccountStmt _wsBrarerexAccountStmt;
         private CustomerBankAccount _customerBankAccount;

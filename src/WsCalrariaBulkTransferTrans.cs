@@ -194,6 +194,8 @@ namespace ErpWeb.Services.Models
       public long SysRowVersion { get; set; }
       public int? UpdatedBy { get; set; }
       public System.DateTime? UpdatedOn { get; set; }
+      public int? AddedBy { get; set; }
+      public System.DateTime? LastEditedDate { get; set; }
       public int VendorFK { get; set; }
       public int WsCalrariaBulkTransferFK { get; set; }
   }

@@ -151,6 +151,11 @@ namespace ErpWeb.Services.Models
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public string TransRef { get; set; }
+        public string Customer_id { get; set; }
+        public string Username { get; set; }
+        public string Responsecode { get; set; }
+        public string Responsedesc { get; set; }
         public string Hash { get { return _Hash; } set { _Hash = value; } }
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public DateTime Paymentdate { get { return _Paymentdate; } set { _Paymentdate = value; } }

@@ -263,6 +263,8 @@ namespace ErpWeb.Services.Models
       [Display(Name = "Sys Ref")]
       public string SysRef {get;set;}
 
+      public string DocketNumber {get;set;} // read by the change notice in BusinessLogic.399.cs
+
       [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true)]
       [DataType(DataType.Date)]
       [Display(Name = "Date Confirmed")]

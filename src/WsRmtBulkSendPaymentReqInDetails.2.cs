@@ -134,6 +134,13 @@ namespace ErpWeb.Services.Models
         [Key()]
         [RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
+        public int WsRmtBulkSendPaymentReqHdrFK { get; set; }
+        public string txnCode { get; set; }
+        public string debitAccountToken { get; set; }
+        public string beneficiaryBank { get; set; }
+        public string beneficiaryBankAccount { get; set; }
+        public int? BankFK { get; set; }
+        public int ShippingCrewPayrollPaymentFK { get; set; }
         /// <summary>
         /// As with BeneficiaryFK, a value below 1 makes the parent property return null.
         /// </summary>

@@ -196,6 +196,9 @@ namespace ErpWeb.Services.Models
 				
 			public string HttpResponseEndPoint { get; set; }
  
+				
+			public string TransactionType { get; set; }
+ 
         #endregion
     }// end class WsZbApi
     #endregion    	

@@ -19,6 +19,8 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Id")]
         public int EntryID {get; set;}
+        // Read by BusinessLogic.535.cs; not a column of this table
+        public int? ClientNameFK {get; set;}
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [ForeignKey("XSysClientCategoryParentFK")]

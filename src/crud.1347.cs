@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Multiple Records</returns>
         public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans()
         {
-            SqlDataReader Dr = await LoadData(Models.WsBrarerexAccountStmtTrans.ALL("", 1, 25));
+            SqlDataReader Dr = await Utils.V(Models.WsBrarerexAccountStmtTrans.ALL("", 1, 25));
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }
 
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Multiple Records</returns>
         public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string pWhereCondition, int pFrom, int pTo)
         {
-            SqlDataReader Dr = await LoadData(Models.WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo));
+            SqlDataReader Dr = await Utils.V(Models.WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo));
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }
 
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Multiple Records</returns>
         public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string pWhereCondition, string pColumn, int pValue, int pFrom, int pTo)
         {
-            SqlDataReader Dr = await LoadData(Models.WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo) + "" + pColumn + "" + pValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader Dr = await Utils.V(Models.WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo) + "" + pColumn + "" + pValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }
 
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Multiple Records</returns>
         public async static Task<List<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTrans(string pWhereCondition, int pFrom, int pTo, string pSuffix)
         {
-            SqlDataReader Dr = await LoadData(Models.WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo) + pSuffix);
+            SqlDataReader Dr = await Utils.V(Models.WsBrarerexAccountStmtTrans.ALL(pWhereCondition, pFrom, pTo) + pSuffix);
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }
 
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Single Record</returns>
         public async static Task<List<WsBrarerexAccountStmtTrans>> SingleRead(int ID)
         {
-            SqlDataReader Dr = await LoadData("SELECT A.* FROM jalreren_sky.WsBrarerexAccountStmtTransView A WHERE RecordID = " + ID.ToString());
+            SqlDataReader Dr = await Utils.V("SELECT A.* FROM jalreren_sky.WsBrarerexAccountStmtTransView A WHERE RecordID = " + ID.ToString());
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }
 
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             if (pParam9.ToLower() != "null" && pParam9.Length > 100) throw new Exception("Parameter 9 is too long.");
             if (pParam10.ToLower() != "null" && !int.TryParse(pParam10, out IntValue)) throw new Exception("Parameter 10 must be a whole number.");
 
-            SqlDataReader Dr = await LoadData("" + pParam1 + "" + pParam2 + "" + pParam3 + "" + pParam4 + "" + pParam5 + "" + pParam6 + "" + pParam7
+            SqlDataReader Dr = await Utils.V("" + pParam1 + "" + pParam2 + "" + pParam3 + "" + pParam4 + "" + pParam5 + "" + pParam6 + "" + pParam7
                 + "" + Utils.SingleQuotesExceptNull(pParam8) + "" + Utils.SingleQuotesExceptNull(pParam9) + "" + pParam10 + "");
             return DTO.WsBrarerexAccountStmtTrans(Dr);
         }

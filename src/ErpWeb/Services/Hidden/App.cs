@@ -6,6 +6,7 @@ namespace ErpWeb.Services.Models
 	internal static class @App
 	{
 		internal static string @_A { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @DATABASE_WSGTBAPIWRAPPER { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @_Q { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @_Q2 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @_S { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }

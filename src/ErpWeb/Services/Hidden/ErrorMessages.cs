@@ -7,6 +7,7 @@ namespace ErpWeb.Services.Models
 	{
 		internal static string @InsufficientGroupWideRights { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @InvalidEntryID { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @InvalidSWhere { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @ModifiedSinceLastSync { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @RecordAlreadyChanged { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @RecordNotPresent { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }

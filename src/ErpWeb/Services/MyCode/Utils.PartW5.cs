@@ -13,6 +13,11 @@ namespace ErpWeb.Services.MyCode
         public static class TableName
         {
             public const string AllegedCriminals = "[dbo].[AllegedCriminals]";
+            // Hidden strings of the program that CRUD.424.cs takes by coded name; declared only so that its callers compile:
+            // they are not decoded or written here, so each throws when read (as A.OTWB does).
+            public static string XSysMenuCategory { get { throw global::A.OTWB.Hidden(); } }
+            public static string FacilityType { get { throw global::A.OTWB.Hidden(); } }
+            public static string DGetRelatedPermissions { get { throw global::A.OTWB.Hidden(); } }
         }
 
         /// <summary>A line break, as the SQL the CRUD writes sets its clauses apart (CRUD.1762.cs, CRUD.1165.cs).</summary>

@@ -11,5 +11,9 @@ namespace ErpWeb.Services.Models
         /// The stored procedure that the search classes call with @mode='read', @model='X' (appSettings key SearchDataSp).
         /// </summary>
         public static string SearchDataSp => ConfigurationManager.AppSettings["SearchDataSp"];
+
+        /// <summary>The SQL text of an empty value and of false (CRUD.1117.cs: compared with lower-cased input, used as values).</summary>
+        public const string NullStr = "null";
+        public const string False = "0";
     }
 }

@@ -12,6 +12,7 @@ namespace ErpWeb.Services.MyCode
         public const string M = "null";
         public const string strNull = "null";
         public const string strZero = "0";
+        public const string strFalse = "0";
         public const string strEmpty = "";
         public const string strASC = "ASC";
         public const string CRUDTurnOn = "1";

@@ -8,6 +8,13 @@ namespace ErpWeb.Services.Models
         public const string DOT = ".";
         public const string EQUAL = " = ";
 
+        /// <summary>
+        /// A hidden-string accessor of the program: CrudAttachments.2.cs takes its table name by number
+        /// (Database.dbnametable(1)). Declared only so that its callers compile; the strings are not decoded here and no
+        /// decoder is written, so it throws when called (as A.OTWB does).
+        /// </summary>
+        public static string dbnametable(int id) { throw global::A.OTWB.Hidden(); }
+
         public static class HospitalDiagnosis
         {
             public const string Table = "tbHospitalDiagnosis";

@@ -36,5 +36,11 @@ namespace ErpWeb.Services.Properties
             get { return (string)this["ERPConnect2023_XqPCopy"]; }
         }
 
+        [ApplicationScopedSetting]
+        public string DateTimeFormat
+        {
+            get { return (string)this["DateTimeFormat"]; }
+        }
+
     }
 }

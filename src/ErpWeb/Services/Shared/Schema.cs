@@ -3,6 +3,9 @@ namespace ErpWeb.Services.Models
     /// <summary>Key columns of the tables, read by HospitalVisits.cs and Hospital_Search.cs.</summary>
     public static class Schema
     {
+        /// <summary>The schema of the tables (CRUD.1716.cs).</summary>
+        public const string dbo = "dbo";
+
         public static class HospitalVisits
         {
             public const string PrimaryKey = "EntryID";

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.MyCode
             public const string IsDeleted = "IsDeleted";
         }
 
-        public static class UserData
+        public static partial class UserData
         {
             public const string EntryID = "EntryID";
             public const string UserName = "UserName";
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.MyCode
             public const string IsDeleted = "IsDeleted";
         }
 
-        public static class Config
+        public static partial class Config
         {
             public const string EntryID = "EntryID";
             public const string ConfigCatFK = "ConfigCatFK";

@@ -7,6 +7,8 @@ namespace ErpWeb.Services.Models
     public static class c
     {
         public const string Debugger = "0";
+        /// <summary>The SQL value of a column left empty (CRUD.NoncorporateSocialPreference.cs), as Utils.valNull writes it.</summary>
+        public const string RowUnselected = "null";
         public const string SqlTaxAuditAttachmentTypeSelect = "SELECT * FROM tbTaxAuditAttachmentType";
         public const string SqlTaxAuditComplaintNotesSelect = "SELECT * FROM tbTaxAuditComplaintNotes";
     }

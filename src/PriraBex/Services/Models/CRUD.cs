@@ -15,7 +15,7 @@ namespace PriraBex.Services.Models
         public static async Task<List<EmploymentApplication>> EmploymentApplication()
         {
             List<EmploymentApplication> o;
-            SqlDataReader rdr = await Utils.V(PriraBex.Services.Models.EmploymentApplication.ALL("", 1, 25));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmploymentApplication.ALL("", 1, 25));
             o = DTO.EmploymentApplication(rdr);
             return o;
         }
@@ -23,7 +23,7 @@ namespace PriraBex.Services.Models
         public static async Task<List<EmploymentApplication>> EmploymentApplication(string pSC, Int32 iPageNo, int iPageSize)
         {
             List<EmploymentApplication> o;
-            SqlDataReader rdr = await Utils.V(PriraBex.Services.Models.EmploymentApplication.ALL(pSC, iPageNo, iPageSize));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmploymentApplication.ALL(pSC, iPageNo, iPageSize));
             o = DTO.EmploymentApplication(rdr);
             return o;
         }
@@ -35,7 +35,7 @@ namespace PriraBex.Services.Models
                 throw new System.Exception("Invalid field name");
             }
             List<EmploymentApplication> o;
-            SqlDataReader rdr = await Utils.V(PriraBex.Services.Models.EmploymentApplication.ALL(pSC, iPageNo, iPageSize) + " AND " + sFieldName + "=" + iFieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmploymentApplication.ALL(pSC, iPageNo, iPageSize) + " AND " + sFieldName + "=" + iFieldValue.ToString(CultureInfo.InvariantCulture));
             o = DTO.EmploymentApplication(rdr);
             return o;
         }
@@ -43,7 +43,7 @@ namespace PriraBex.Services.Models
         public static async Task<List<EmploymentApplication>> EmploymentApplication(string pSC, int iPageNo, int iPageSize, string sFilter)
         {
             List<EmploymentApplication> o;
-            SqlDataReader rdr = await Utils.V(PriraBex.Services.Models.EmploymentApplication.ALL(pSC, iPageNo, iPageSize) + sFilter);
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmploymentApplication.ALL(pSC, iPageNo, iPageSize) + sFilter);
             o = DTO.EmploymentApplication(rdr);
             return o;
         }
@@ -88,7 +88,7 @@ namespace PriraBex.Services.Models
             if ((poObj.UpdatedBy != null && oCurrent.CreatedBy != null)
                && (oCurrent.CreatedBy != poObj.UpdatedBy)) //Only owner or Administrator can update
             {
-                List<Config> l = await DTO.Config("Select * from tConfig where ConfigName='ProjectDefaultAdministrators' AND (ConfigValue LIKE '%;" + poObj.UpdatedBy.Value.ToString() + ";%')");
+                List<ErpWeb.Services.Models.Config> l = await DTO.Config("Select * from tConfig where ConfigName='ProjectDefaultAdministrators' AND (ConfigValue LIKE '%;" + poObj.UpdatedBy.Value.ToString() + ";%')");
                 if (l == null)
                 {
                     List<UserData> ut = await DTO.UserData("Select * From vUserData where ((EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "') OR EntryID=" + oCurrent.CreatedBy.Value.ToString() + ") AND IsActive=" + 1 + " AND ISNULL(IsDeleted,0)<>" + 1);
@@ -114,7 +114,7 @@ namespace PriraBex.Services.Models
 
         public static async Task<List<EmploymentApplication>> Post_EmploymentApplication(EmploymentApplication poObj)
         {
-            await BusinessLogic.ValidateBeforePost(poObj, Utils.CrudAction.Edit);
+            await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(poObj, Utils.CrudAction.Edit);
 
             String sCommaSepFields = "";
             String sCommaSepValues = ""; String Columnvalue = "";
@@ -198,7 +198,7 @@ namespace PriraBex.Services.Models
         {
             int o;
 
-            await BusinessLogic.ValidateBeforePost(poObj, Utils.CrudAction.Delete);
+            await ErpWeb.Services.Models.BusinessLogic.ValidateBeforePost(poObj, Utils.CrudAction.Delete);
             String sCommaSepFields = "";
             String Columnvalue = "";
             EmploymentApplication oCurrent = await GetCurrentForUpdate(poObj);

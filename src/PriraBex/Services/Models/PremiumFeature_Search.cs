@@ -36,5 +36,7 @@ namespace PriraBex.Services.Models
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
         public string PremiumFeatureName_1 { get; set; }
+        public int? ExcessOver_1 { get; set; }
+        public int? ExcessOver_2 { get; set; }
     }
 }

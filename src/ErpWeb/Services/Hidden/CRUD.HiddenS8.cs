@@ -1,0 +1,32 @@
+// Hidden strings of the program that CRUD files take by coded name (CRUD.109.cs: E1_GRP_RECORD, PAGE_ERROR;
+// CRUD.1328.cs: _ProbateAssetsMovableItems; CRUD.1423.cs: valN, valX; CRUD.1849.cs: NullData, Lapp; CRUD.962.cs:
+// Engine.ContractAwardRoleSelect, ConstantsCore.ContractAwardRoleID;
+// CRUD.1628.cs: DBO, InvalidColumnName, MaxLengthExceeded, AttemptToEditObsoleteRecord, AttemptToEditHasChanged). They are
+// declared only so that their callers compile; the strings are not decoded or written here, so each throws when read
+// (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	public partial class CRUD
+	{
+		internal static string @E1_GRP_RECORD { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @PAGE_ERROR { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @_ProbateAssetsMovableItems { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @valN { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @valX { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @NullData { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @Lapp { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @DBO { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @InvalidColumnName { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @MaxLengthExceeded { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @AttemptToEditObsoleteRecord { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @AttemptToEditHasChanged { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static class @Engine
+		{
+			internal static string @ContractAwardRoleSelect { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		}
+		internal static class @ConstantsCore
+		{
+			internal static string @ContractAwardRoleID { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		}
+	}
+}

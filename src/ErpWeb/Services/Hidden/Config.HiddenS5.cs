@@ -1,0 +1,10 @@
+// A hidden string of the program that BusinessLogic.517.cs takes by coded name (Config.TWILIO_SMS_FROM_NUMBER). It is
+// declared only so that its callers compile; the string is not decoded or written here, so it throws when read (as
+// A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	public partial class Config
+	{
+		internal static string @TWILIO_SMS_FROM_NUMBER { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
+}

@@ -1,0 +1,15 @@
+// Hidden strings of the program that CRUD.382.cs takes by coded name from Constants (SearchWarrantProcessing,
+// RetrieveConfig, Subscription, field1value, skip, datefrom). They are declared only so that their callers compile; the
+// strings are not decoded or written here, so each throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	public static partial class Constants
+	{
+		public static string @SearchWarrantProcessing { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		public static string @RetrieveConfig { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		public static string @Subscription { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		public static string @field1value { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		public static string @skip { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		public static string @datefrom { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
+}

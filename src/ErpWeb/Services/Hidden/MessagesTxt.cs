@@ -1,0 +1,10 @@
+// A hidden-string table of the program: callers take its strings by coded name (MessagesTxt.InfoSmsPayroll in
+// BusinessLogic.706.cs). It is declared only so that its callers compile; the strings are not decoded or written here,
+// so each member throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	internal static class @MessagesTxt
+	{
+		internal static string @InfoSmsPayroll { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
+}

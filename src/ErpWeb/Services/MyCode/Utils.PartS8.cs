@@ -1,0 +1,96 @@
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>
+        /// The databases that the data calls name by member (CRUD.2113.cs writes its rows to ErpDB.Erp.ToString()).
+        /// </summary>
+        public enum ErpDB
+        {
+            Erp
+        }
+
+        /// <summary>
+        /// The message codes that the data checks throw by name (CRUD.1266.cs: throw new Exception(MsgCode.MC1000.ToString())).
+        /// </summary>
+        public enum MsgCode
+        {
+            MC1000,
+            MC2001,
+            MC2010,
+            MC5000,
+            MC5001
+        }
+
+        /// <summary>
+        /// Hidden strings of the program that CRUD.1033.cs takes by coded name (Utils.SpecialValues.NULL). Declared only so
+        /// that their callers compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
+        /// </summary>
+        /// <summary>
+        /// A hidden string of the program that CRUD.1428.cs takes by coded name (Utils.LI, around its column names).
+        /// Declared only so that its callers compile; it is not decoded or written here, so it throws when read.
+        /// </summary>
+        public static string LI { get { throw global::A.OTWB.Hidden(); } }
+
+        /// <summary>
+        /// Hidden strings of the program that CRUD.845.cs takes by coded name (Utils.SearchAllValue, Utils.PROPERTY_TOKEN).
+        /// Declared only so that their callers compile; they are not decoded or written here, so each throws when read.
+        /// </summary>
+        public static string SearchAllValue { get { throw global::A.OTWB.Hidden(); } }
+        public static string PROPERTY_TOKEN { get { throw global::A.OTWB.Hidden(); } }
+
+        /// <summary>
+        /// Hidden strings of the program that CRUD.424.cs puts around its messages (Utils.ArrabicDirection,
+        /// Utils.EnglishDirection). Declared only so that their callers compile; they are not decoded or written here.
+        /// </summary>
+        public static string ArrabicDirection { get { throw global::A.OTWB.Hidden(); } }
+        public static string EnglishDirection { get { throw global::A.OTWB.Hidden(); } }
+
+        /// <summary>
+        /// A hidden string of the program that CRUD.1186.cs puts between the arguments of its paging procedure (Utils.sc).
+        /// Declared only so that its callers compile; it is not decoded or written here, so it throws when read.
+        /// </summary>
+        public static string sc { get { throw global::A.OTWB.Hidden(); } }
+
+        /// <summary>
+        /// A hidden string of the program that CRUD.799.cs writes as a false value and compares with (Utils.FalseS).
+        /// Declared only so that its callers compile; it is not decoded or written here, so it throws when read.
+        /// </summary>
+        public static string FalseS { get { throw global::A.OTWB.Hidden(); } }
+
+        /// <summary>
+        /// Hidden strings of the program that CRUD.893.cs builds its user query from (Utils.userViewQuery,
+        /// Utils.WHERE_KEYWORD ...). Declared only so that their callers compile; they are not decoded or written here.
+        /// </summary>
+        public static string userViewQuery { get { throw global::A.OTWB.Hidden(); } }
+        public static string WHERE_KEYWORD { get { throw global::A.OTWB.Hidden(); } }
+        public static string AND_KEYWORD { get { throw global::A.OTWB.Hidden(); } }
+        public static string mainViewQueryEntryIDFilter { get { throw global::A.OTWB.Hidden(); } }
+        public static string mainViewQuerySearchFilter { get { throw global::A.OTWB.Hidden(); } }
+        public static string mainViewQueryDeletedFilter { get { throw global::A.OTWB.Hidden(); } }
+        public static string BOOL_FALSE { get { throw global::A.OTWB.Hidden(); } }
+
+        /// <summary>
+        /// The messages that CRUD.1425.cs takes by coded name (Utils.Error.NoResult ...), hidden strings of the program:
+        /// declared only so that their callers compile; they are not decoded or written here, so each throws when read.
+        /// </summary>
+        public static class Error
+        {
+            public static string NoResult { get { throw global::A.OTWB.Hidden(); } }
+            public static string Concurrency { get { throw global::A.OTWB.Hidden(); } }
+            public static string LinkingError { get { throw global::A.OTWB.Hidden(); } }
+        }
+
+        /// <summary>
+        /// A hidden-string accessor of the program: CRUD.1056.cs takes its messages by session key and language
+        /// (GetSessionErrorValue(Sessions.X, Defaults.Lang)). Declared only so that its callers compile; the strings are
+        /// not decoded here and no decoder is written, so it throws when called (as A.OTWB does).
+        /// </summary>
+        public static string GetSessionErrorValue(string key, string lang) { throw global::A.OTWB.Hidden(); }
+
+        public static class SpecialValues
+        {
+            public static string NULL { get { throw global::A.OTWB.Hidden(); } }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ErpWeb.Services.Models
+{
+    public static partial class CommonBusinessLogic
+    {
+        /// <summary>The word that marks an address level as unknown, as UnknownAddress tests it (BusinessLogic.701.cs).</summary>
+        public const string UnknownAddressText = "Unknown";
+    }
+}

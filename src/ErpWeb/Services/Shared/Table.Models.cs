@@ -1,0 +1,8 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Names of the tables, as CRUD.1716.cs writes them into its SQL (the entity's _TableName).</summary>
+    public static class Table
+    {
+        public const string EmployeeCv = "tbEmployeeCv";
+    }
+}
