@@ -141,11 +141,21 @@ namespace ErpWeb.Services.Models
         public int? ApplicationScheduleFK { get; set; }
         public string Notes { get; set; }
         public int? PostingChartFK { get; set; }
-        public static int? _fApplicationSubmittedFK { get; set; }
-        public static DateTime? _fCreatedOn { get; set; }
-        public static string _fExceptionNotes { get; set; }
-        public static int? _fExceptionTypeFK { get; set; }
-        public static string _fResolutionNotes { get; set; }
-        public static DateTime? _fUpdatedOn { get; set; }
+        // The names of the columns, as CRUD.129.cs writes them into its column lists (_fDateRaised) and its conditions (" AND " + name).
+        public const string _fApplicationSubmittedFK = "ApplicationSubmittedFK";
+        public const string _fExceptionTypeFK = "ExceptionTypeFK";
+        public const string _fDateRaised = "DateRaised";
+        public const string _fDateResolved = "DateResolved";
+        public const string _fExceptionNotes = "ExceptionNotes";
+        public const string _fResolutionNotes = "ResolutionNotes";
+        public const string _fCreatedBy = "CreatedBy";
+        public const string _fCreatedOn = "CreatedOn";
+        public const string _fUpdatedBy = "UpdatedBy";
+        public const string _fUpdatedOn = "UpdatedOn";
+        public const string _fIsDeleted = "IsDeleted";
+        public const string fEntryID = " AND EntryID";
+        public const string fApplicationSubmittedFK = " AND ApplicationSubmittedFK";
+        public const string fExceptionTypeFK = " AND ExceptionTypeFK";
+        public const string fDateRaised = " AND DateRaised";
     }
 }

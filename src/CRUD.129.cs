@@ -60,59 +60,59 @@ namespace ErpWeb.Services.Models
             var param = Utils.valNull(thisType.ApplicationSubmittedFK.ToString(CultureInfo.InvariantCulture), true);
             SQL = SQL + Models.ApplicationSubmittedProcessingException.fApplicationSubmittedFK + Utils.P + param;
             TableDataFields = TableDataFields + Utils.P + param;
-            TableDataFieldsWithType = TableDataFieldsWithType + Utils.S + Models.ApplicationSubmittedProcessingException._fApplicationSubmittedFK + Utils.P + param;
+            TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fApplicationSubmittedFK + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fApplicationSubmittedFK;
 
             param = Utils.valNull(thisType.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true);
             SQL = SQL + Models.ApplicationSubmittedProcessingException.fExceptionTypeFK + Utils.P + param;
             TableDataFields = TableDataFields + Utils.P + param;
-            TableDataFieldsWithType = TableDataFieldsWithType + Utils.S + Models.ApplicationSubmittedProcessingException._fExceptionTypeFK + Utils.P + param;
+            TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fExceptionTypeFK + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fExceptionTypeFK;
 
             param = Utils.valNull(Utils.ToDateString(thisType.DateRaised));
             SQL = SQL + Models.ApplicationSubmittedProcessingException.fDateRaised + Utils.P + param;
             TableDataFields = TableDataFields + Utils.P + param;
-            TableDataFieldsWithType = TableDataFieldsWithType + Utils.S + Models.ApplicationSubmittedProcessingException._fDateRaised + Utils.P + param;
+            TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fDateRaised + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fDateRaised;
 
             param = Utils.valNull(Utils.ToDateString(thisType.DateResolved));
             TableDataFields = TableDataFields + Utils.P + param;
-            TableDataFieldsWithType = TableDataFieldsWithType + Utils.S + Models.ApplicationSubmittedProcessingException._fDateResolved + Utils.P + param;
+            TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fDateResolved + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fDateResolved;
 
             param = Utils.valNull(thisType.ExceptionNotes);
             TableDataFields = TableDataFields + Utils.P + param;
-            TableDataFieldsWithType = TableDataFieldsWithType + Utils.S + Models.ApplicationSubmittedProcessingException._fExceptionNotes + Utils.P + param;
+            TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fExceptionNotes + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fExceptionNotes;
 
             param = Utils.valNull(thisType.ResolutionNotes);
             TableDataFields = TableDataFields + Utils.P + param;
-            TableDataFieldsWithType = TableDataFieldsWithType + Utils.S + Models.ApplicationSubmittedProcessingException._fResolutionNotes + Utils.P + param;
+            TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fResolutionNotes + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fResolutionNotes;
 
             param = Utils.valNull(thisType.CreatedBy.ToString(), true);
             TableDataFields = TableDataFields + Utils.P + param;
-            TableDataFieldsWithType = TableDataFieldsWithType + Utils.S + Models.ApplicationSubmittedProcessingException._fCreatedBy + Utils.P + param;
+            TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fCreatedBy + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fCreatedBy;
 
             param = Utils.valNull(Utils.ToDateString(thisType.CreatedOn));
             TableDataFields = TableDataFields + Utils.P + param;
-            TableDataFieldsWithType = TableDataFieldsWithType + Utils.S + Models.ApplicationSubmittedProcessingException._fCreatedOn + Utils.P + param;
+            TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fCreatedOn + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fCreatedOn;
 
             param = Utils.CoNull;
             TableDataFields = TableDataFields + Utils.P + param;
-            TableDataFieldsWithType = TableDataFieldsWithType + Utils.S + Models.ApplicationSubmittedProcessingException._fUpdatedBy + Utils.P + param;
+            TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fUpdatedBy + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fUpdatedBy;
 
             param = Utils.CoNull;
             TableDataFields = TableDataFields + Utils.P + param;
-            TableDataFieldsWithType = TableDataFieldsWithType + Utils.S + Models.ApplicationSubmittedProcessingException._fUpdatedOn + Utils.P + param;
+            TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fUpdatedOn + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fUpdatedOn;
 
             param = Utils.CoInactive;
             TableDataFields = TableDataFields + Utils.P + param;
-            TableDataFieldsWithType = TableDataFieldsWithType + Utils.S + Models.ApplicationSubmittedProcessingException._fIsDeleted + Utils.P + param;
+            TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fIsDeleted + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fIsDeleted;
 
             var SQL2 = Utils.I(Utils.es_ApplicationSubmittedProcessingException_Table, TableDataParameterNames.Substring(2), TableDataFields.Substring(2), TableDataFieldsWithType.Substring(2), SQL.Substring(5).Replace(" = ", ", "));
@@ -145,48 +145,48 @@ namespace ErpWeb.Services.Models
             if (Utils.valNull(OriginalVersion.ApplicationSubmittedFK.ToString(CultureInfo.InvariantCulture), true) != Utils.valNull(thisType.ApplicationSubmittedFK.ToString(CultureInfo.InvariantCulture), true))
             {
                 var param = Utils.valNull(thisType.ApplicationSubmittedFK.ToString(CultureInfo.InvariantCulture), true);
-                TableDataFields = TableDataFields + Utils.S + Models.ApplicationSubmittedProcessingException._fApplicationSubmittedFK + Utils.P + param;
+                TableDataFields = TableDataFields + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fApplicationSubmittedFK + Utils.P + param;
             }
             if (Utils.valNull(OriginalVersion.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true) != Utils.valNull(thisType.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true))
             {
                 var param = Utils.valNull(thisType.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true);
-                TableDataFields = TableDataFields + Utils.S + Models.ApplicationSubmittedProcessingException._fExceptionTypeFK + Utils.P + param;
+                TableDataFields = TableDataFields + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fExceptionTypeFK + Utils.P + param;
             }
             if (Utils.valNull(Utils.ToDateString(OriginalVersion.DateRaised)) != Utils.valNull(Utils.ToDateString(thisType.DateRaised)))
             {
                 var param = Utils.valNull(Utils.ToDateString(thisType.DateRaised));
-                TableDataFields = TableDataFields + Utils.S + Models.ApplicationSubmittedProcessingException._fDateRaised + Utils.P + param;
+                TableDataFields = TableDataFields + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fDateRaised + Utils.P + param;
             }
             if (Utils.valNull(Utils.ToDateString(OriginalVersion.DateResolved)) != Utils.valNull(Utils.ToDateString(thisType.DateResolved)))
             {
                 var param = Utils.valNull(Utils.ToDateString(thisType.DateResolved));
-                TableDataFields = TableDataFields + Utils.S + Models.ApplicationSubmittedProcessingException._fDateResolved + Utils.P + param;
+                TableDataFields = TableDataFields + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fDateResolved + Utils.P + param;
             }
             if (Utils.valNull(OriginalVersion.ExceptionNotes) != Utils.valNull(thisType.ExceptionNotes))
             {
                 var param = Utils.valNull(thisType.ExceptionNotes);
-                TableDataFields = TableDataFields + Utils.S + Models.ApplicationSubmittedProcessingException._fExceptionNotes + Utils.P + param;
+                TableDataFields = TableDataFields + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fExceptionNotes + Utils.P + param;
             }
             if (Utils.valNull(OriginalVersion.ResolutionNotes) != Utils.valNull(thisType.ResolutionNotes))
             {
                 var param = Utils.valNull(thisType.ResolutionNotes);
-                TableDataFields = TableDataFields + Utils.S + Models.ApplicationSubmittedProcessingException._fResolutionNotes + Utils.P + param;
+                TableDataFields = TableDataFields + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fResolutionNotes + Utils.P + param;
             }
 
             if (Utils.valNull(OriginalVersion.UpdatedBy.ToString(), true) != Utils.valNull(thisType.UpdatedBy.ToString(), true))
             {
                 var param = Utils.valNull(thisType.UpdatedBy.ToString(), true);
-                TableDataFields = TableDataFields + Utils.S + Models.ApplicationSubmittedProcessingException._fUpdatedBy + Utils.P + param;
+                TableDataFields = TableDataFields + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fUpdatedBy + Utils.P + param;
             }
             if (Utils.valNull(Utils.ToDateString(OriginalVersion.UpdatedOn)) != Utils.valNull(Utils.ToDateString(thisType.UpdatedOn)))
             {
                 var param = Utils.valNull(Utils.ToDateString(thisType.UpdatedOn));
-                TableDataFields = TableDataFields + Utils.S + Models.ApplicationSubmittedProcessingException._fUpdatedOn + Utils.P + param;
+                TableDataFields = TableDataFields + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fUpdatedOn + Utils.P + param;
             }
             if (Utils.valNull(OriginalVersion.IsDeleted.ToString(CultureInfo.InvariantCulture), true) != Utils.valNull(thisType.IsDeleted.ToString(CultureInfo.InvariantCulture), true))
             {
                 var param = Utils.valNull(thisType.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-                TableDataFields = TableDataFields + Utils.S + Models.ApplicationSubmittedProcessingException._fIsDeleted + Utils.P + param;
+                TableDataFields = TableDataFields + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fIsDeleted + Utils.P + param;
             }
 
             if (TableDataFields == "")

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             oldValue = valNull(old.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) sqlSet = sqlSet + ", IsDeleted = " + newValue;
             if (sqlSet == "") return null;
-            var raw = await SQLU("GarvarenNewsComment", sqlSet.Substring(2), sqlWhere.Substring(5).Replace("= null", "is null"));
+            var raw = await Utils.K("GarvarenNewsComment", sqlSet.Substring(2), sqlWhere.Substring(5).Replace("= null", "is null"));
             return DTO.NewsComment(raw);
         }
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             paramStr = model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(paramStr)) paramStr = "null";
             sqlStatement = sqlStatement + " and EntryID = " + paramStr;
-            return await SQLNQ("GarvarenNewsComment", sqlStatement.Substring(5).Replace("= null", "is null"));
+            return await Utils.M("GarvarenNewsComment", sqlStatement.Substring(5).Replace("= null", "is null"));
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Web;
+using static ErpWeb.Services.Models.TaxableTransactionAuthorityTexts;
 
 namespace ErpWeb.Services.Models
 {
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
 
             TaxableTransactionAuthority oldT = null;
 
-            oldT = await GetTaxableTransactionAuthority(c);
+            oldT = await Delete(c);
             F2 = c.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(F2)) F2 = _Null;
             F1 += LeftPar + F2;
@@ -84,51 +85,51 @@ namespace ErpWeb.Services.Models
             string F1 = "", F2 = "", F3 = "", F4 = "", F5 = "";
 
             F3 = Utils.valNull(c.TaxableTransactionFK.ToString(CultureInfo.InvariantCulture), true);
-            F2 += LeftPar + TaxableTransactionFK + Equals + F3;
+            F2 += LeftPar + TaxableTransactionFK + TaxableTransactionAuthorityTexts.Equals + F3;
             F4 += Comma + F3;
             F1 += Comma + TaxableTransactionFK;
-            F5 += Comma + TaxableTransactionFK + Equals + F3;
+            F5 += Comma + TaxableTransactionFK + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = Utils.valNull(c.TaxAuthorityFK.ToString(CultureInfo.InvariantCulture), true);
-            F2 += LeftPar + TaxAuthorityFK + Equals + F3;
+            F2 += LeftPar + TaxAuthorityFK + TaxableTransactionAuthorityTexts.Equals + F3;
             F4 += Comma + F3;
             F1 += Comma + TaxAuthorityFK;
-            F5 += Comma + TaxAuthorityFK + Equals + F3;
+            F5 += Comma + TaxAuthorityFK + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = Utils.valNull(c.ReportingFormUrl);
             F4 += Comma + F3;
             F1 += Comma + ReportingFormUrl;
-            F5 += Comma + ReportingFormUrl + Equals + F3;
+            F5 += Comma + ReportingFormUrl + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = Utils.valNull(c.Notes);
             F4 += Comma + F3;
             F1 += Comma + Notes;
-            F5 += Comma + Notes + Equals + F3;
+            F5 += Comma + Notes + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = Utils.valNull(c.CreatedBy.ToString(), true);
             F4 += Comma + F3;
             F1 += Comma + CreatedBy;
-            F5 += Comma + CreatedBy + Equals + F3;
+            F5 += Comma + CreatedBy + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = Utils.valNull(Utils.ToDateString(c.CreatedOn));
             F4 += Comma + F3;
             F1 += Comma + CreatedOn;
-            F5 += Comma + CreatedOn + Equals + F3;
+            F5 += Comma + CreatedOn + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = _Null;
             F4 += Comma + F3;
             F1 += Comma + UpdatedBy;
-            F5 += Comma + UpdatedBy + Equals + F3;
+            F5 += Comma + UpdatedBy + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = _Null;
             F4 += Comma + F3;
             F1 += Comma + UpdatedOn;
-            F5 += Comma + UpdatedOn + Equals + F3;
+            F5 += Comma + UpdatedOn + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = False;
             F4 += Comma + F3;
             F1 += Comma + IsDeleted;
-            F5 += Comma + IsDeleted + Equals + F3;
+            F5 += Comma + IsDeleted + TaxableTransactionAuthorityTexts.Equals + F3;
 
             var s = await Utils.I(Models.TaxableTransactionAuthority.TABLE, F1.Substring(2), F4.Substring(2), F5.Substring(2), F2.Substring(5).Replace(Space, Empty));
 
@@ -141,38 +142,38 @@ namespace ErpWeb.Services.Models
 
             string F1 = "", F2 = "", F3 = "", F4 = "";
 
-            var oldT = await GetTaxableTransactionAuthority(c);
+            var oldT = await Delete(c);
 
             F3 = Utils.valNull(c.EntryID.ToString(CultureInfo.InvariantCulture), true);
             F1 += LeftPar + F3;
 
             F3 = Utils.valNull(c.TaxableTransactionFK.ToString(CultureInfo.InvariantCulture), true);
             F4 = Utils.valNull(oldT.TaxableTransactionFK.ToString(CultureInfo.InvariantCulture), true);
-            if (F3 != F4) F2 += Comma + TaxableTransactionFK + Equals + F3;
+            if (F3 != F4) F2 += Comma + TaxableTransactionFK + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = Utils.valNull(c.TaxAuthorityFK.ToString(CultureInfo.InvariantCulture), true);
             F4 = Utils.valNull(oldT.TaxAuthorityFK.ToString(CultureInfo.InvariantCulture), true);
-            if (F3 != F4) F2 += Comma + TaxAuthorityFK + Equals + F3;
+            if (F3 != F4) F2 += Comma + TaxAuthorityFK + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = Utils.valNull(c.ReportingFormUrl);
             F4 = Utils.valNull(oldT.ReportingFormUrl);
-            if (F3 != F4) F2 += Comma + ReportingFormUrl + Equals + F3;
+            if (F3 != F4) F2 += Comma + ReportingFormUrl + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = Utils.valNull(c.Notes);
             F4 = Utils.valNull(oldT.Notes);
-            if (F3 != F4) F2 += Comma + Notes + Equals + F3;
+            if (F3 != F4) F2 += Comma + Notes + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = Utils.valNull(c.UpdatedBy.ToString(), true);
             F4 = Utils.valNull(oldT.UpdatedBy.ToString(), true);
-            if (F3 != F4) F2 += Comma + UpdatedBy + Equals + F3;
+            if (F3 != F4) F2 += Comma + UpdatedBy + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = Utils.valNull(Utils.ToDateString(c.UpdatedOn));
             F4 = Utils.valNull(Utils.ToDateString(oldT.UpdatedOn));
-            if (F3 != F4) F2 += Comma + UpdatedOn + Equals + F3;
+            if (F3 != F4) F2 += Comma + UpdatedOn + TaxableTransactionAuthorityTexts.Equals + F3;
 
             F3 = Utils.valNull(c.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             F4 = Utils.valNull(oldT.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (F3 != F4) F2 += Comma + IsDeleted + Equals + F3;
+            if (F3 != F4) F2 += Comma + IsDeleted + TaxableTransactionAuthorityTexts.Equals + F3;
 
             if (F2 == "") return null;
 

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
             if (sAuditTrial1 == "") return null;
 
-            SqlDataReader dataReader = await GetData("spVehiclePlateNumberAppnAttachmentTypeUpdate", sAuditTrial1.Substring(2), sSPParam.Substring(5).Replace("'Null'", "NULL"));
+            SqlDataReader dataReader = await Utils.K("spVehiclePlateNumberAppnAttachmentTypeUpdate", sAuditTrial1.Substring(2), sSPParam.Substring(5).Replace("'Null'", "NULL"));
             var result = DTO.VehiclePlateNumberAppnAttachmentType(dataReader);
             return result;
         }
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
             sAuditTrial1 = sAuditTrial1 + ", ID=" + sAuditTrial2;
 
-            int result = await DeleteData("spVehiclePlateNumberAppnAttachmentTypeUpdate", sAuditTrial1.Substring(5).Replace("'Null'", "NULL"));
+            int result = await Utils.M("spVehiclePlateNumberAppnAttachmentTypeUpdate", sAuditTrial1.Substring(5).Replace("'Null'", "NULL"));
             return result;
         }
         #endregion

@@ -595,6 +595,9 @@ namespace ErpWeb.Services.Models
         public string FirstName { get; set; }
         public bool IsActive { get; set; }
         public bool IsAdmin { get; set; }
+        /// <summary>The names of the columns EntryID and IsAdmin, as CRUD.1776.cs writes them into its conditions.</summary>
+        public const string s_EntryID = "EntryID";
+        public const string s_Admin = "IsAdmin";
         public bool IsAgreeWithTermsAndConditions { get; set; }
         public bool IsCustomer { get; set; }
         public bool IsEmailVerified { get; set; }

@@ -4,5 +4,7 @@ namespace ErpWeb.Services.Models
     public static class Table
     {
         public const string EmployeeCv = "tbEmployeeCv";
+        /// <summary>HotelExpense._TableName (CRUD.1776.cs).</summary>
+        public const string HotelExpense = "tbHotelExpense";
     }
 }
