@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<BuildingAttachmentType>> BuildingAttachmentType(string AttachmentTypeKEY)
         {
-            if (AttachmentTypeKEY.ToLower() != Sessions.NULL && AttachmentTypeKEY.Length > 150) { throw new Exception(Sessions.KeyTooLong); }
+            if (AttachmentTypeKEY.ToLower() != Constants.SQLnull && AttachmentTypeKEY.Length > 150) { throw new Exception(BuildingUnitsTexts.KeyTooLong); }
             return DTO.BuildingAttachmentType(await Utils.V("SELECT * FROM BuildingAttachmentType WHERE AttachmentTypeKEY=" + Utils.SingleQuotesExceptNull(AttachmentTypeKEY)));
         }
         /// <summary>
@@ -68,8 +68,8 @@ namespace ErpWeb.Services.Models
             List<BuildingAttachmentType> _O;
             BuildingAttachmentType _Original;
             _O = await BuildingAttachmentType(C.EntryID);
-            if (_O == null || _O.Count != 1) { throw new Exception(Sessions.Invalid); } else { _Original = _O[0]; }
-            if (_Original.SysRowVersion != C.SysRowVersion) throw new Exception(Sessions.ChangeConflict);
+            if (_O == null || _O.Count != 1) { throw new Exception(BuildingUnitsTexts.Invalid); } else { _Original = _O[0]; }
+            if (_Original.SysRowVersion != C.SysRowVersion) throw new Exception(BuildingUnitsTexts.ChangeConflict);
 
             //if the record is updated by another user than its creator then validate access
             if (C.UpdatedBy.HasValue && _Original.CreatedBy.HasValue && _Original.CreatedBy.Value != C.UpdatedBy.Value)
@@ -78,12 +78,12 @@ namespace ErpWeb.Services.Models
                 if (cus4 == null)
                 {
                     //no config found, so fetch the access rights of the current user
-                    var ac = await DTO.UserData("SELECT * FROM ViewUserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Sessions.NULL) + " AND SessionKEY='" + Utils.GetSessionValue(Sessions.SessionID, Sessions.NULL) + "' AND E=" + _Original.CreatedBy.Value.ToString() + " AND AddE=" + 1.ToString() + " AND ModE=" + 1.ToString());
+                    var ac = await DTO.UserData("SELECT * FROM ViewUserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Constants.SQLnull) + " AND SessionKEY='" + Utils.GetSessionValue(Sessions.SessionID, Constants.SQLnull) + "' AND E=" + _Original.CreatedBy.Value.ToString() + " AND AddE=" + 1.ToString() + " AND ModE=" + 1.ToString());
                     //if found then validate access rules by comparing with data found at the orignal item
                     if (ac != null && ac.Count > 0 && ac[0].IsActive && !ac[0].IsDeleted)
                     {
                         DataTable AD = await Utils.GetDTAsync("SELECT LandlordKEY, CustomerKEY FROM Config WHERE E=" + C.UpdatedBy.Value.ToString() + " UNION SELECT LandlordKEY, CustomerKEY FROM Config WHERE E=" + _Original.CreatedBy.Value.ToString(), false, "", "");
-                        if (AD == null || AD.Rows.Count == 0 || AD.Rows[0][0].ToString() == Sessions.No) { throw new Exception(Sessions.AccessDenied); }
+                        if (AD == null || AD.Rows.Count == 0 || AD.Rows[0][0].ToString() == Constants.F) { throw new Exception(BuildingUnitsTexts.AccessDenied); }
                         AD = null;
                     }
                 }
@@ -96,49 +96,49 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BuildingUnits>> Insert(BuildingUnits C)
         {
             await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Create);
-            string Fns = Sessions.Nothing;
-            string Whr = Sessions.Nothing;
-            string Val = Sessions.Nothing;
-            string Vls = Sessions.Nothing;
-            string Ups = Sessions.Nothing;
+            string Fns = string.Empty;
+            string Whr = string.Empty;
+            string Val = string.Empty;
+            string Vls = string.Empty;
+            string Ups = string.Empty;
             Val = Utils.valNull(C.BuildingFK.ToString(CultureInfo.InvariantCulture), true);
-            Whr += Sessions.and + "BuildingFK=" + Val;
-            Vls += Sessions.comma + Val;
-            Fns += Sessions.comma + "BuildingFK";
+            Whr += Constants.AND + "BuildingFK=" + Val;
+            Vls += Constants.SQLcomma + Val;
+            Fns += Constants.SQLcomma + "BuildingFK";
             Ups += ", BuildingFK = " + Val;
 
             Val = Utils.valNull(C.UnitName);
-            Whr += Sessions.and + "UnitName=" + Val;
-            Vls += Sessions.comma + Val;
-            Fns += Sessions.comma + "UnitName";
+            Whr += Constants.AND + "UnitName=" + Val;
+            Vls += Constants.SQLcomma + Val;
+            Fns += Constants.SQLcomma + "UnitName";
             Ups += ", UnitName = " + Val;
 
             Val = Utils.valNull(C.CreatedBy.ToString(), true);
-            Vls += Sessions.comma + Val;
-            Fns += Sessions.comma + "CreatedBy";
+            Vls += Constants.SQLcomma + Val;
+            Fns += Constants.SQLcomma + "CreatedBy";
             Ups += ", CreatedBy = " + Val;
 
             Val = Utils.valNull(Utils.ToDateString(C.CreatedOn));
-            Vls += Sessions.comma + Val;
-            Fns += Sessions.comma + "CreatedOn";
+            Vls += Constants.SQLcomma + Val;
+            Fns += Constants.SQLcomma + "CreatedOn";
             Ups += ", CreatedOn = " + Val;
 
-            Val = Sessions.NULL;
-            Vls += Sessions.comma + Val;
-            Fns += Sessions.comma + "UpdatedBy";
+            Val = Constants.SQLnull;
+            Vls += Constants.SQLcomma + Val;
+            Fns += Constants.SQLcomma + "UpdatedBy";
             Ups += ", UpdatedBy = " + Val;
 
-            Val = Sessions.NULL;
-            Vls += Sessions.comma + Val;
-            Fns += Sessions.comma + "UpdatedOn";
+            Val = Constants.SQLnull;
+            Vls += Constants.SQLcomma + Val;
+            Fns += Constants.SQLcomma + "UpdatedOn";
             Ups += ", UpdatedOn = " + Val;
 
-            Val = Sessions.No;
-            Vls += Sessions.comma + Val;
-            Fns += Sessions.comma + "IsDeleted";
+            Val = Constants.F;
+            Vls += Constants.SQLcomma + Val;
+            Fns += Constants.SQLcomma + "IsDeleted";
             Ups += ", IsDeleted = " + Val;
 
-            return DTO.BuildingUnits(await Utils.I("BuildingUnits", Fns.Substring(2), Vls.Substring(2), Ups.Substring(2), Whr.Substring(5).Replace(Sessions.and, Sessions.Nothing)));
+            return DTO.BuildingUnits(await Utils.I("BuildingUnits", Fns.Substring(2), Vls.Substring(2), Ups.Substring(2), Whr.Substring(5).Replace(Constants.AND, string.Empty)));
         }
         /// <summary>
         /// Updates a BuildingUnits record
@@ -146,22 +146,22 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BuildingUnits>> Update(BuildingUnits C)
         {
             await BusinessLogic.ValidateBeforePost(C, Utils.CrudAction.Edit);
-            string Fns = Sessions.Nothing;
-            string Whr = Sessions.Nothing;
-            string Val = Sessions.Nothing;
-            string val2 = Sessions.Nothing;
+            string Fns = string.Empty;
+            string Whr = string.Empty;
+            string Val = string.Empty;
+            string val2 = string.Empty;
             BuildingUnits _Original = await VerifyBuildingUnits(C);
             BuildingUnits _New;
             _New = _Original;
-            Whr += Sessions.and + "EntryID=" + Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            Whr += Constants.AND + "EntryID=" + Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);
             Val = Utils.valNull(C.BuildingFK.ToString(CultureInfo.InvariantCulture), true); val2 = Utils.valNull(_New.BuildingFK.ToString(CultureInfo.InvariantCulture), true); if (Val != val2) Fns += ", BuildingFK = " + Val;
             Val = Utils.valNull(C.UnitName); val2 = Utils.valNull(_New.UnitName); if (Val != val2) Fns += ", UnitName = " + Val;
             Val = Utils.valNull(C.UpdatedBy.ToString(), true); val2 = Utils.valNull(_New.UpdatedBy.ToString(), true); if (Val != val2) Fns += ", UpdatedBy = " + Val;
             Val = Utils.valNull(Utils.ToDateString(C.UpdatedOn)); val2 = Utils.valNull(Utils.ToDateString(_New.UpdatedOn)); if (Val != val2) Fns += ", UpdatedOn = " + Val;
             Val = Utils.valNull(C.IsDeleted.ToString(CultureInfo.InvariantCulture), true); val2 = Utils.valNull(_New.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (Val != val2) Fns += ", IsDeleted = " + Val;
 
-            if (Fns == Sessions.Nothing) return null; //no updates
-            return DTO.BuildingUnits(await Utils.K("BuildingUnits", Fns.Substring(2), Whr.Substring(5).Replace(Sessions.and, Sessions.Nothing)));
+            if (Fns == string.Empty) return null; //no updates
+            return DTO.BuildingUnits(await Utils.K("BuildingUnits", Fns.Substring(2), Whr.Substring(5).Replace(Constants.AND, string.Empty)));
         }
 
     }

@@ -1,6 +1,6 @@
-// A hidden-string table of the program: CRUD.1794.cs takes its strings by coded name (AppForms.InvestmentType).
-// It is declared only so that its callers compile; the strings are not decoded or written here, so each member
-// throws when read (as A.OTWB does).
+// A hidden string of the program: AppForms.InvestmentType, the value CRUD.1794.cs compares the first cell of its
+// rights query (a user type's EntryID) with. No file shows that value. It is declared only so that its callers
+// compile; the text is not decoded or written here, so it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	internal static class @AppForms

@@ -1,6 +1,7 @@
-// A hidden-string table of the program: SQL pieces of the user-variable filter, taken by coded name
-// (AppKeys.appUserVariablesPrefix in CRUD.330.cs). It is declared only so that its callers compile; the strings are not
-// decoded or written here, so each member throws when read (as A.OTWB does).
+// Hidden strings of the program: the SQL pieces that CRUD.330.cs puts around the user-variable filter of its select
+// (AppKeys.appUserVariablesPrefix, AppKeys.appUserVariablesSuffixAndValue). No file shows their text. They are
+// declared only so that their callers compile; the texts are not decoded or written here, so each throws when read
+// (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	internal static class @AppKeys

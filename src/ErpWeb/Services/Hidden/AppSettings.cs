@@ -1,6 +1,6 @@
-// A hidden-string table of the program: callers take its strings by coded name (AppSettings.ErrorisOccuredOnitemNo).
-// It is declared only so that its callers compile; the strings are not decoded or written here, so each member
-// throws when read (as A.OTWB does).
+// A hidden string of the program: AppSettings.ErrorisOccuredOnitemNo, the message CRUD.1982.cs throws when the stored
+// Probate record is not found. No file shows its text. It is declared only so that its callers compile; the text is
+// not decoded or written here, so it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	internal static class @AppSettings

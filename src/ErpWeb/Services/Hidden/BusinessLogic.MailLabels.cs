@@ -1,6 +1,8 @@
 // Hidden strings of the program: the field labels of the change notices in BusinessLogic.190.cs (HdId, HdCreatedBy,
-// EcTaxOfficeCode ...), taken by coded name. No file holds their text; they are declared only so that their callers
-// compile, and each throws when read (as A.OTWB does).
+// EcTaxOfficeCode ...), taken by name and written before each value of the mail body. No file holds their text (the
+// notices of other files word such labels differently: "Created by :", "CreatedBy:", "Created By User ID:"). They are
+// declared only so that their callers compile; the texts are not decoded or written here, so each throws when read
+// (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	public partial class BusinessLogic

@@ -1,6 +1,7 @@
-// A hidden-string table of the program: the table piece CRUD.66.cs takes by coded name (CC.CourierChargesPremium,
-// between QO.CourierChargesPremium and ".[EntryID] = "). It is declared only so that its caller compiles; the string is
-// not decoded or written here, so it throws when read (as A.OTWB does).
+// A hidden string of the program: CC.CourierChargesPremium, the table piece CRUD.66.cs writes between the hidden
+// query start QO.CourierChargesPremium and ".[EntryID] = ". Which name or alias that hidden query gives the table is
+// not shown, so neither is this piece. It is declared only so that its callers compile; the text is not decoded or
+// written here, so it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	internal static class @CC

@@ -1,9 +1,11 @@
-// Hidden strings of the program that CRUD files take by coded name (CRUD.109.cs: E1_GRP_RECORD, PAGE_ERROR;
-// CRUD.1328.cs: _ProbateAssetsMovableItems; CRUD.1423.cs: valN, valX; CRUD.1849.cs: NullData, Lapp; CRUD.962.cs:
-// Engine.ContractAwardRoleSelect, ConstantsCore.ContractAwardRoleID;
-// CRUD.1628.cs: DBO, InvalidColumnName, MaxLengthExceeded, AttemptToEditObsoleteRecord, AttemptToEditHasChanged). They are
-// declared only so that their callers compile; the strings are not decoded or written here, so each throws when read
-// (as A.OTWB does).
+// Names that CRUD files take inside CRUD. NullData is "null": CRUD.1849.cs compares lower-cased arguments with it
+// before parsing them and writes it as the SQL value of UpdatedBy, UpdatedOn and a missing EntryID. DBO is "dbo.": CRUD.1628.cs
+// writes it straight before the table name ({DBO}ContainerTypeAttachmentType), as the schema dbo with its dot. The others
+// are hidden strings of the program whose text no file shows (CRUD.109.cs: E1_GRP_RECORD, PAGE_ERROR; CRUD.1328.cs:
+// _ProbateAssetsMovableItems; CRUD.1423.cs: valN, valX; CRUD.1849.cs: Lapp; CRUD.962.cs: Engine.ContractAwardRoleSelect,
+// ConstantsCore.ContractAwardRoleID; CRUD.1628.cs: InvalidColumnName, MaxLengthExceeded, AttemptToEditObsoleteRecord,
+// AttemptToEditHasChanged). They are declared only so that their callers compile; the texts are not decoded or written
+// here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	public partial class CRUD
@@ -13,9 +15,9 @@ namespace ErpWeb.Services.Models
 		internal static string @_ProbateAssetsMovableItems { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @valN { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @valX { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
-		internal static string @NullData { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @NullData { get { return "null"; } }
 		internal static string @Lapp { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
-		internal static string @DBO { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @DBO { get { return "dbo."; } }
 		internal static string @InvalidColumnName { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @MaxLengthExceeded { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @AttemptToEditObsoleteRecord { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }

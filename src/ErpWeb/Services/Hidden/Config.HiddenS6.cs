@@ -1,6 +1,6 @@
-// A hidden string of the program that BusinessLogic.167.cs takes by coded name (Config.mobile, the SMS sender). It is
-// declared only so that its callers compile; the string is not decoded or written here, so it throws when read (as
-// A.OTWB does).
+// A hidden string of the program: Config.mobile, the sender number that BusinessLogic.167.cs gives Utils.SendSMS. No
+// file shows it. It is declared only so that its callers compile; the text is not decoded or written here, so it
+// throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	public partial class Config

@@ -1,11 +1,12 @@
-// Hidden strings of the program that CRUD.1595.cs and CRUD.312.cs take by name (Config.SelectAll, the column list of
-// a select; Config.CONNECTION_STRING_TH, the target of Utils.I/K/M). Declared only so that their callers compile; the
-// strings are not decoded or written here, so each throws when read (as A.OTWB does).
+// Names that CRUD.1595.cs and CRUD.312.cs take from Config. Config.SelectAll is "*": CRUD.1595.cs writes "SELECT " +
+// Config.SelectAll + " from Config ...". Config.CONNECTION_STRING_TH, the target CRUD.312.cs gives Utils.I/K/M, is a
+// hidden string of the program whose text its name does not give: it is declared only so that its callers compile, is
+// not decoded or written here, and throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	public partial class Config
 	{
-		internal static string @SelectAll { get { throw global::A.OTWB.Hidden(); } }
+		internal static string @SelectAll { get { return "*"; } }
 		internal static string @CONNECTION_STRING_TH { get { throw global::A.OTWB.Hidden(); } }
 	}
 }

@@ -1,6 +1,7 @@
-// A hidden-string table of the program: the query start and database name CRUD.1520.cs takes by coded name
-// (Connections.SQLConn, Connections.SQLConnEntitisDB). It is declared only so that its callers compile; the strings are
-// not decoded or written here, so each member throws when read (as A.OTWB does).
+// A hidden-string table of the program taken by coded name in CRUD.1520.cs: Connections.SQLConn, the start of its
+// queries, and Connections.SQLConnEntitisDB, written both before ".[dbo].[AddressStreet]" and as the target of
+// Utils.I/K/M. No file shows their text. They are declared only so that their callers compile; the strings are not
+// decoded or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	internal static class @Connections

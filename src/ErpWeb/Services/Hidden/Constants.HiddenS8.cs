@@ -1,6 +1,7 @@
-// Hidden strings of the program that CRUD.382.cs takes by coded name from Constants (SearchWarrantProcessing,
-// RetrieveConfig, Subscription, field1value, skip, datefrom). They are declared only so that their callers compile; the
-// strings are not decoded or written here, so each throws when read (as A.OTWB does).
+// Hidden strings of the program: the SQL pieces that CRUD.382.cs takes from Constants (SearchWarrantProcessing,
+// RetrieveConfig, Subscription, field1value, skip, datefrom), written between its values. No file shows their text.
+// They are declared only so that their callers compile; the texts are not decoded or written here, so each throws
+// when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	public static partial class Constants

@@ -1,5 +1,6 @@
-// Hidden strings of the program that CRUD.1033.cs takes by coded name (DB.xSchema). They are declared only so that their
-// callers compile; the strings are not decoded or written here, so each member throws when read (as A.OTWB does).
+// A hidden string of the program: DB.xSchema, the target that CRUD.1033.cs gives Utils.I/K/M, taken by coded name. No
+// file shows its text. It is declared only so that its callers compile; the string is not decoded or written here, so
+// it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode
 {
     public static partial class DB

@@ -1,9 +1,10 @@
-// The SQL pieces and messages that CRUD.369.cs takes by bare name (_NullValue, __EntryID, _RecordNotFound ...); that file
-// reaches them with "using static". Those whose name gives their text have it: "null", " ORDER BY ", the column
-// assignments of DetainedSuspectAttachment (", Filename=", cut off with Substring(2)) and the condition on its key
-// (" AND EntryID=", cut off with Substring(5)). The others (the messages and the SQL texts whose name does not give
-// them) are hidden strings of the program, declared only so that their callers compile: they are not decoded or
-// written here, so each throws when read (as A.OTWB does).
+// The SQL pieces and messages that CRUD.369.cs takes by bare name (_NullValue, __EntryID, _RecordNotFound ...); that
+// file reaches them with "using static". Those whose name gives their text have it: "null", " ORDER BY ", the column
+// assignments of DetainedSuspectAttachment (", Filename=", cut off with Substring(2)), the condition on its key ("
+// AND EntryID=", cut off with Substring(5)) and, in the same form, the condition on Filename (_AndFilename). The
+// others (the messages and the SQL texts whose name does not give them) are hidden strings of the program, declared
+// only so that their callers compile: they are not decoded or written here, so each throws when read (as A.OTWB
+// does).
 namespace ErpWeb.Services.Models
 {
 	internal static class @DetainedSuspectAttachmentTexts
@@ -20,7 +21,7 @@ namespace ErpWeb.Services.Models
 		internal const string __Notes = ", Notes=";
 		internal const string __UpdatedBy = ", UpdatedBy=";
 		internal const string __UpdatedOn = ", UpdatedOn=";
-		internal static string @_AndFilename { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @_AndFilename { get { return " AND Filename="; } }
 		internal static string @_C { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @_ConfigByUserPrefix { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @_ConfigByUserSuffix { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }

@@ -1,6 +1,6 @@
-// A hidden-string table of the program: callers take its strings by coded name (EmailSmsApi.Tags.SYS_ADMIN_TO_CUSTOMER in
-// BusinessLogic.122.cs). It is declared only so that its callers compile; the strings are not decoded or written here,
-// so each member throws when read (as A.OTWB does).
+// A hidden string of the program: EmailSmsApi.Tags.SYS_ADMIN_TO_CUSTOMER, the sender BusinessLogic.122.cs gives
+// Utils.SendSMS (its argument sender). No file shows its text. It is declared only so that its callers compile; the text is
+// not decoded or written here, so it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode
 {
 	public static class @EmailSmsApi

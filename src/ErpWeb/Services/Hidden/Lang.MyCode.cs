@@ -1,5 +1,5 @@
-// A hidden-string table of the program: callers take its strings by coded name (MyCode.Lang.TransactionHasBeenAborted).
-// It is declared only so that its callers compile; the strings are not decoded or written here, so each member
+// A hidden string of the program: MyCode.Lang.TransactionHasBeenAborted, the message CRUD.1982.cs throws. No file
+// shows its text. It is declared only so that its callers compile; the text is not decoded or written here, so it
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode
 {

@@ -1,6 +1,6 @@
-// A hidden-string table of the program: CRUD.518.cs takes its messages by coded name (MessageBoard.ConcurrentError,
-// MessageBoard.CheckAccessError). It is declared only so that its callers compile; the strings are not decoded or written
-// here, so each member throws when read (as A.OTWB does).
+// Hidden strings of the program: the messages CRUD.518.cs throws (MyCode.MessageBoard.ConcurrentError,
+// MyCode.MessageBoard.CheckAccessError). No file shows their text. They are declared only so that their callers
+// compile; the texts are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode
 {
 	internal static class @MessageBoard

@@ -1,6 +1,6 @@
-// A hidden-string table of the program: callers take its strings by coded name (MessagesTxt.InfoSmsPayroll in
-// BusinessLogic.706.cs). It is declared only so that its callers compile; the strings are not decoded or written here,
-// so each member throws when read (as A.OTWB does).
+// A hidden string of the program: MessagesTxt.InfoSmsPayroll, the start of the SMS text of BusinessLogic.706.cs. No
+// file shows its text. It is declared only so that its callers compile; the text is not decoded or written here, so
+// it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	internal static class @MessagesTxt

@@ -1,6 +1,9 @@
-// Hidden strings of the program that CRUD.1186.cs takes by coded name from Sql (its SQL pieces Q_ReminderEmail_WithPage,
-// U_ReminderEmail, Q_UserData_* ... and its messages Msg_ReminderEmail_*). They are declared only so that their callers
-// compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
+// The SQL pieces and messages that CRUD.1186.cs takes by name from Sql. Q_ReminderEmail_Where and Q_ReminderEmail_Equals,
+// which it writes between ALL(...), a column and its value, are " WHERE " and "=", as their names say and as CRUD.1861.cs
+// writes the same search out (ALL(...) + " WHERE " + SearchCol + "=" + SearchValue). The others (its SQL pieces
+// Q_ReminderEmail_WithPage, U_ReminderEmail, Q_UserData_* ..., DeniedValue and its messages Msg_ReminderEmail_*) are hidden
+// strings of the program, declared only so that their callers compile: they are not decoded or written here, so each
+// throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	public static partial class Sql
@@ -14,8 +17,8 @@ namespace ErpWeb.Services.Models
 		internal static string @Q_ReminderEmail_ByID { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @Q_ReminderEmail_CanEdit { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @Q_ReminderEmail_CanEdit_End { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
-		internal static string @Q_ReminderEmail_Equals { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
-		internal static string @Q_ReminderEmail_Where { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @Q_ReminderEmail_Equals { get { return "="; } }
+		internal static string @Q_ReminderEmail_Where { get { return " WHERE "; } }
 		internal static string @Q_ReminderEmail_WithPage { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @Q_Separator { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @Q_UserData_BySession { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }

@@ -1,8 +1,13 @@
 // The SQL pieces and messages that CRUD.1168.cs takes by name from Tables.WSPaymentResponse, Tables.UserData,
-// Tables.UsersFilter, Tables.ConfigFilter and Tables.Config. Those whose name gives their text have it: the column
-// assignments of WsPmtGateWayResponse (", Pending=", cut off with Substring(2)) and the condition on its key
-// (" AND EntryID=", cut off with Substring(5)). The others are hidden strings of the program, declared only so that
-// their callers compile: they are not decoded or written here, so each throws when read (as A.OTWB does).
+// Tables.UsersFilter, Tables.ConfigFilter and Tables.Config. Those whose name gives their text have it:
+// - the column assignments of WsPmtGateWayResponse (", Pending=", cut off with Substring(2)) and the condition on its
+//   key (" AND EntryID=", cut off with Substring(5));
+// - the columns of the user checks that a value follows at once (ConfigFilter.EntryID, UsersFilter.SessionID,
+//   .IsActive, .IsDeleted): the column and "=", as the file writes " AND EntryID=";
+// - WSPaymentResponse.Value_EQUALS_, the "=" between a column and its value after ALL(...), as CRUD.1861.cs writes it.
+// The others (the selects NAME, the joiners and, and2, where2, the filters SelectBy, UsersSysFormID, order, the
+// WsPmtGateWayResponse queries and its messages) are hidden strings of the program, declared only so that their
+// callers compile: they are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode
 {
 	public static partial class Tables
@@ -14,7 +19,7 @@ namespace ErpWeb.Services.MyCode
 		}
 		public static class @ConfigFilter
 		{
-			public static string @EntryID { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+			public static string @EntryID { get { return "EntryID="; } }
 			public static string @UsersSysFormID { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 			public static string @order { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		}
@@ -24,10 +29,10 @@ namespace ErpWeb.Services.MyCode
 		}
 		public static class @UsersFilter
 		{
-			public static string @IsActive { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
-			public static string @IsDeleted { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+			public static string @IsActive { get { return "IsActive="; } }
+			public static string @IsDeleted { get { return "IsDeleted="; } }
 			public static string @SelectBy { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
-			public static string @SessionID { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+			public static string @SessionID { get { return "SessionID="; } }
 			public static string @and { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 			public static string @and2 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 			public static string @where2 { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
@@ -52,7 +57,7 @@ namespace ErpWeb.Services.MyCode
 			public static string @NAME { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 			public static string @SecondKeyInvalid { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 			public static string @SecondKey_AND_ { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
-			public static string @Value_EQUALS_ { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+			public static string @Value_EQUALS_ { get { return "="; } }
 		}
 	}
 }

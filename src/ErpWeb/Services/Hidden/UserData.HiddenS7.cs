@@ -1,10 +1,9 @@
-// A hidden string of the program that CRUD.1595.cs takes by name (UserData.SelectAll, the column list of its select).
-// Declared only so that its callers compile; the string is not decoded or written here, so it throws when read (as
-// A.OTWB does).
+// The column list that CRUD.1595.cs selects from UserData ("SELECT " + UserData.SelectAll + " from UserData ..."): all
+// the columns, "*", as its name says. A plain constant, not a hidden string (the file keeps the name it was given).
 namespace ErpWeb.Services.Models
 {
 	public partial class UserData
 	{
-		internal static string @SelectAll { get { throw global::A.OTWB.Hidden(); } }
+		internal static string @SelectAll { get { return "*"; } }
 	}
 }

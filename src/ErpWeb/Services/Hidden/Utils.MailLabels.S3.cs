@@ -4,12 +4,14 @@
 // the notices in BusinessLogic.153.cs, BusinessLogic.547.cs and BusinessLogic.743.cs (Utils._PHONELOGCALLSUBJECT_,
 // Utils._DEFSMSSENDER_, Utils.applicationName, Utils.registrationCode, Utils.AfricasTalking, Utils._ddmmyyyyhhmmss,
 // Utils._int ...). No file holds their text; they are declared only so that their callers compile, and each throws
-// when read (as A.OTWB does).
+// when read (as A.OTWB does). The two date formats named by their pattern have it, in .NET's letters for
+// DateTime.ToString: _ddmmyyyyhhmmss is "ddMMyyyyHHmmss" and _yyMMddTHHmmssSSS is "yyMMddTHHmmssfff" (SSS, the
+// milliseconds, is fff).
 namespace ErpWeb.Services.MyCode
 {
 	public static partial class Utils
 	{
-		internal static string @_ddmmyyyyhhmmss { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @_ddmmyyyyhhmmss { get { return "ddMMyyyyHHmmss"; } }
 		internal static string @_DEFSMSSENDER_ { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @_int { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @_NIBSSACCOUNTBALANCEBODY_ { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
@@ -20,7 +22,7 @@ namespace ErpWeb.Services.MyCode
 		internal static string @_PHONELOGCALLSUBJECT_ { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @_PHONELOGSMSBODY_ { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @_PHONELOGSMSSUBJECT_ { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
-		internal static string @_yyMMddTHHmmssSSS { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @_yyMMddTHHmmssSSS { get { return "yyMMddTHHmmssfff"; } }
 		internal static string @AfricasTalking { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @applicationName { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @CreatedBy { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }

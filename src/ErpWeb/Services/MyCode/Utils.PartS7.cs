@@ -8,13 +8,15 @@ namespace ErpWeb.Services.MyCode
 {
     public static partial class Utils
     {
-        /// <summary>The messages of the row checks of CRUD.VM.cs (its row was not found / was changed since it was read).</summary>
-        public const string DatabaseRowNotFound = "Record not found";
-        public const string DatabaseUpdateConflictMsg = "The record has been changed by another user";
-
-        /// <summary>The messages of the argument checks of CRUD.1163.cs (company longer than 150, arc not a number).</summary>
-        public const string RC = "Company is too long";
-        public const string RRT = "Arc must be an integer";
+        /// <summary>
+        /// Hidden strings of the program: the messages of the row checks of CRUD.VM.cs (its row was not found / was changed
+        /// since it was read) and of the argument checks of CRUD.1163.cs (company longer than 150, arc not a number). No
+        /// file shows their text; declared only so that their callers compile: each throws when read.
+        /// </summary>
+        public static string @DatabaseRowNotFound { get { throw A.OTWB.Hidden(); } }
+        public static string @DatabaseUpdateConflictMsg { get { throw A.OTWB.Hidden(); } }
+        public static string @RC { get { throw A.OTWB.Hidden(); } }
+        public static string @RRT { get { throw A.OTWB.Hidden(); } }
 
         /// <summary>The text of an empty number in SQL (CRUD.1564.cs compares lower-cased input with it).</summary>
         public const string DbInt = "null";

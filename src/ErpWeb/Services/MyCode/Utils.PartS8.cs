@@ -23,10 +23,6 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// Hidden strings of the program that CRUD.1033.cs takes by coded name (Utils.SpecialValues.NULL). Declared only so
-        /// that their callers compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
-        /// </summary>
-        /// <summary>
         /// A hidden string of the program that CRUD.1428.cs takes by coded name (Utils.LI, around its column names).
         /// Declared only so that its callers compile; it is not decoded or written here, so it throws when read.
         /// </summary>
@@ -53,22 +49,24 @@ namespace ErpWeb.Services.MyCode
         public static string sc { get { throw global::A.OTWB.Hidden(); } }
 
         /// <summary>
-        /// A hidden string of the program that CRUD.799.cs writes as a false value and compares with (Utils.FalseS).
-        /// Declared only so that its callers compile; it is not decoded or written here, so it throws when read.
+        /// The SQL value of a false bit, "0" (CRUD.799.cs writes it into IsDeleted and compares the count of its permission
+        /// check with it, as its siblings compare with "0").
         /// </summary>
-        public static string FalseS { get { throw global::A.OTWB.Hidden(); } }
+        public static string FalseS { get { return "0"; } }
 
         /// <summary>
-        /// Hidden strings of the program that CRUD.893.cs builds its user query from (Utils.userViewQuery,
-        /// Utils.WHERE_KEYWORD ...). Declared only so that their callers compile; they are not decoded or written here.
+        /// The pieces that CRUD.893.cs builds its user query from. AND_KEYWORD is " AND " (between two conditions) and
+        /// BOOL_FALSE the SQL value of a false bit, "0" (after "Deleted="). The others (userViewQuery, WHERE_KEYWORD, which
+        /// stands between two session values, and the mainViewQuery filters) are hidden strings of the program, declared
+        /// only so that their callers compile; they are not decoded or written here, so each throws when read.
         /// </summary>
         public static string userViewQuery { get { throw global::A.OTWB.Hidden(); } }
         public static string WHERE_KEYWORD { get { throw global::A.OTWB.Hidden(); } }
-        public static string AND_KEYWORD { get { throw global::A.OTWB.Hidden(); } }
+        public static string AND_KEYWORD { get { return " AND "; } }
         public static string mainViewQueryEntryIDFilter { get { throw global::A.OTWB.Hidden(); } }
         public static string mainViewQuerySearchFilter { get { throw global::A.OTWB.Hidden(); } }
         public static string mainViewQueryDeletedFilter { get { throw global::A.OTWB.Hidden(); } }
-        public static string BOOL_FALSE { get { throw global::A.OTWB.Hidden(); } }
+        public static string BOOL_FALSE { get { return "0"; } }
 
         /// <summary>
         /// The messages that CRUD.1425.cs takes by coded name (Utils.Error.NoResult ...), hidden strings of the program:
@@ -88,6 +86,11 @@ namespace ErpWeb.Services.MyCode
         /// </summary>
         public static string GetSessionErrorValue(string key, string lang) { throw global::A.OTWB.Hidden(); }
 
+        /// <summary>
+        /// A hidden string of the program that CRUD.1033.cs compares the answer of its permission check with
+        /// (Utils.SpecialValues.NULL). Declared only so that its callers compile; the string is not decoded or written
+        /// here, so it throws when read (as A.OTWB does).
+        /// </summary>
         public static class SpecialValues
         {
             public static string NULL { get { throw global::A.OTWB.Hidden(); } }

@@ -13,10 +13,12 @@ namespace ErpWeb.Services.MyCode
         public static class TableName
         {
             public const string AllegedCriminals = "[dbo].[AllegedCriminals]";
-            // Hidden strings of the program that CRUD.424.cs takes by coded name; declared only so that its callers compile:
-            // they are not decoded or written here, so each throws when read (as A.OTWB does).
+            // The table of the entity FacilityType ([Table("tbFacilityType", Schema = "dbo")]), which CRUD.424.cs saves to.
+            public static string FacilityType { get { return "[dbo].[tbFacilityType]"; } }
+            // Hidden strings of the program that CRUD.424.cs takes by coded name (XSysMenuCategory is a save target and the
+            // start of a select at once); declared only so that its callers compile: they are not decoded or written here,
+            // so each throws when read (as A.OTWB does).
             public static string XSysMenuCategory { get { throw global::A.OTWB.Hidden(); } }
-            public static string FacilityType { get { throw global::A.OTWB.Hidden(); } }
             public static string DGetRelatedPermissions { get { throw global::A.OTWB.Hidden(); } }
         }
 
