@@ -117,7 +117,6 @@ namespace ErpWeb.Services.Models
                 MyCode.Utils.V(Models.BuildingType.ALL(Search, CurrentPage, PageSize) + " and " + QuoteColumnName(Column) + "=" + Value.ToString(CultureInfo.InvariantCulture)));
         }
 
-        #if REPEAT // built in CRUD.1452.cs
         private static string QuoteColumnName(string Column)
         {
             using (SqlCommandBuilder Builder = new SqlCommandBuilder())
@@ -125,7 +124,6 @@ namespace ErpWeb.Services.Models
                 return string.Join(".", Column.Split('.').Select(Part => Builder.QuoteIdentifier(Part.Trim())));
             }
         }
-        #endif
 
         public static async Task<List<BuildingType>> BuildingType(string Search, int CurrentPage, int PageSize, string Condition)
         {

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         {
 			return DTO.WeekDayq(await V(ErpWeb.Services.Models.WeekDayq.ALL(Columns, RowIndex, TakeRows) + " WHERE " + QuoteColumnName(FilterColumn) + " = " + FilterValue.ToString(CultureInfo.InvariantCulture)));
 		}
-		#if REPEAT // built in CRUD.1452.cs
+		#if REPEAT // built in CRUD.1074.cs
 		private static string QuoteColumnName(string columnName)
 		{
 			using (var builder = new SqlCommandBuilder())

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
             }
             return c;
         }
+        #if REPEAT // built in CRUD.1074.cs
         private static string QuoteColumnName(string columnName)
         {
             if (string.IsNullOrWhiteSpace(columnName)) throw new ArgumentException("columnName");
@@ -62,6 +63,7 @@ namespace ErpWeb.Services.Models
             }
             return string.Join(".", parts);
         }
+        #endif
         public static async Task<List<LicensedCustomerActivity>> Create(LicensedCustomerActivity o)
         {
             await BusinessLogic.ValidateBeforePost(o, Utils.CrudAction.Create);

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             return DTO.CorporateIdentificationAttachmentType(sdr);
         }
 
-        #if REPEAT // built in CRUD.1452.cs
+        #if REPEAT // built in CRUD.1074.cs
         private static string QuoteColumnName(string columnName)
         {
             return "[" + (columnName ?? "").Replace("]", "]]") + "]";

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
                 );
         }
 
-        #if REPEAT // built in CRUD.1452.cs
+        #if REPEAT // built in CRUD.1074.cs
         private static string QuoteColumnName(string ColumnName)
         {
             var Name = (ColumnName ?? "").Trim();

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        #if REPEAT // built in CRUD.1452.cs
+        #if REPEAT // built in CRUD.1074.cs
         private static string QuoteColumnName(string name)
         {
             return "[" + (name ?? "").Replace("]", "]]") + "]";

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);
         }
 
-        #if REPEAT // built in CRUD.1452.cs
+        #if REPEAT // built in CRUD.1074.cs
         private static string QuoteColumnName(string name)
         {
             if (string.IsNullOrWhiteSpace(name)) throw new Exception("Please enter a value for parameter fieldName");

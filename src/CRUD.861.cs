@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             }
             return result;
         }
-        #if REPEAT // built in CRUD.1452.cs
+        #if REPEAT // built in CRUD.1074.cs
         private static string QuoteColumnName(string column)
         {
             if (string.IsNullOrEmpty(column)) { throw new Exception("Error parameters!"); }

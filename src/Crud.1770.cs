@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             return DTO.HealthInsuranceType(dr);
         }
 
-        #if REPEAT // built in CRUD.1452.cs
+        #if REPEAT // built in CRUD.1074.cs
         private static string QuoteColumnName(string name)
         {
             if (string.IsNullOrEmpty(name))
