@@ -54,8 +54,8 @@ namespace ErpWeb.Services.Models {
             string requestUrl = "https://localhost:7021/odata/nsWsUbnAuthorizationToken/WsUbnAuthorizationTokenWsUbnApiFKs(" + this.EntryID.ToString() + ")" + (sqlFilter == "" ? "" : "?" + sqlFilter);
             string json = null;
             using (var handler = new HttpClientHandler()) {
-                string userName = BusinessLogic.DecryptStringAES(ActiveDirectoryWsUser.GetOne(1).ADUser);
-                string password = BusinessLogic.DecryptStringAES(ActiveDirectoryWsUser.GetOne(1).ADPwd);
+                string userName = Utils.Decrypt(ActiveDirectoryWsUser.GetOne(1).ADUser);
+                string password = Utils.Decrypt(ActiveDirectoryWsUser.GetOne(1).ADPwd);
                 string restAPI_Token = null;
                 using (var clientAPI = new HttpClient(handler)) {
                     var request = new HttpRequestMessage(System.Net.Http.HttpMethod.Get, requestUrl);

@@ -113,8 +113,8 @@ namespace ErpWeb.Services.MyCode {
 		public static async void AppendToFlatLogFile(string ddd) {
 			//write flat file errors
 			var aaa = Environment.StackTrace;
-			var dirs = aaa.Split('\n')[1].Split('\\');
-			var appName = dirs[dirs.Length - 2];
+			var dirs = aaa.Split('\n')[1].Split('\\', '/');
+			var appName = dirs[Math.Max(dirs.Length - 2, 0)];
 			var dueError = DateTime.Now.ToString() + Environment.NewLine + appName + "  " + ddd + Environment.NewLine + Environment.NewLine;
 			Action ssss = delegate {
 				lock (flatLogLock) {

@@ -673,6 +673,14 @@ namespace ErpWeb.Services.MyCode
             return string.Join(",", parts);
         }
 
+        /// <summary>
+        /// A value the database stores encrypted (e.g. tbActiveDirectoryWsUser's user and password), decrypted by Common.DecryptString.
+        /// </summary>
+        public static string Decrypt(string value)
+        {
+            return Models.Common.DecryptString(value);
+        }
+
         #endregion
 
         #region configuration
