@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(2, read.Rows.Count);
 			Assert.Equal(new object[] { "Smith  John", "12.50" }, read.Rows[0].ItemArray);
 			Assert.Equal(new object[] { "Doe", "" }, read.Rows[1].ItemArray);
+			File.Delete(file);
 		}
 
 		[Fact]
@@ -101,6 +102,7 @@ namespace ErpWeb.Services.Tests {
 				Assert.Equal(new Size(20, 10), stored.Size);
 				Assert.Equal(ImageFormat.Png, stored.RawFormat);
 			}
+			Directory.Delete(folder, true);
 		}
 	}
 }

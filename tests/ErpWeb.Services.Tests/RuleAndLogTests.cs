@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Tests {
 			string text = File.ReadAllText(file);
 			Assert.Contains("ErrorPage : Receipts", text);
 			Assert.Contains("Message : Customer not found", text);
+			Directory.Delete(folder, true);
 		}
 
 		[Fact]
