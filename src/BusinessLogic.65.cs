@@ -1,6 +1,7 @@
 using static ErpWeb.Services.MyCode.Utils;
 using System.Data.SqlClient;
 using System;
+using System.Web;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Newtonsoft.Json;

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCadre", Schema = "dbo")]
-    public class Cadre
+    public partial class Cadre
     {
         #region Properties
 

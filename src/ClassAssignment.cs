@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 {
     // Represents a table of data: [tbClassAssignment]
     [Table("tbClassAssignment", Schema = "dbo")]
-    public class ClassAssignment
+    public partial class ClassAssignment
     {
         private SchoolCourse _schoolCourse;
         private SchoolClass _schoolClass;

@@ -6,7 +6,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models {
     [Table("tbClassAssignmentSubmittedAttachment", Schema = "dbo")]
-    public class ClassAssignmentSubmittedAttachment {
+    public partial class ClassAssignmentSubmittedAttachment {
         private ClassAssignmentSubmitted ClassAssignmentSubmitteds;
         private ClassAssignmentSubmittedAttachmentType ClassAssignmentSubmittedAttachmentTypes;
         public ClassAssignmentSubmittedAttachment() { }

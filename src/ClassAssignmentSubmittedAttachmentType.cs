@@ -8,7 +8,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models {
     [Table("tbClassAssignmentSubmittedAttachmentType", Schema = "dbo")]
-    public class ClassAssignmentSubmittedAttachmentType {
+    public partial class ClassAssignmentSubmittedAttachmentType {
         public ClassAssignmentSubmittedAttachmentType() { }
         public int EntryID { get; set; }
         public string ClassAssignmentSubmittedAttachmentTypeName { get; set; }

@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbCourseAssignment", Schema = "dbo")]
-    public class CourseAssignment 
+    public partial class CourseAssignment 
     {
         public int EntryID { get; set; }
         public int SchoolCourseFK { get; set; }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     ///Models\CourseAssignmentDetails.cs 
     ///</summary>
     [Table("tbCourseAssignmentDetails", Schema = "dbo")]
-    public class CourseAssignmentDetails
+    public partial class CourseAssignmentDetails
     {
         /// <summary>
         /// Creates an empty instance of CourseAssignmentDetails <br />

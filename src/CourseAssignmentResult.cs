@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     ///Models\CourseAssignmentResult.cs 
     ///</summary>
     [Table("tbCourseAssignmentResult", Schema = "dbo")]
-    public class CourseAssignmentResult
+    public partial class CourseAssignmentResult
     {
         /// <summary>
         /// Creates an empty instance of CourseAssignmentResult <br />

@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbInsurancePlan", Schema="dbo")] //Dto_Class_Attributes
-	public class InsurancePlan //Dto_Class
+	public partial class InsurancePlan //Dto_Class
 	{
         public InsurancePlan()
         {

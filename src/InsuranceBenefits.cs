@@ -11,7 +11,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 [Table("tbInsuranceBenefits", Schema = "dbo")]
-public class InsuranceBenefits 
+public partial class InsuranceBenefits 
 {
 	#region "Constructors"
 	public InsuranceBenefits()

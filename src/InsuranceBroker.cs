@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     using System.Globalization;
 
     [Table("tbInsuranceBroker", Schema = "dbo")]
-    public class InsuranceBroker
+    public partial class InsuranceBroker
     {
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Display(Name = "Id")]

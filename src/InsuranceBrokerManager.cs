@@ -10,7 +10,7 @@ using System.Net.Http;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInsuranceBrokerManager",Schema = "dbo")]
-    public class InsuranceBrokerManager
+    public partial class InsuranceBrokerManager
     {
         public InsuranceBrokerManager()
         {

@@ -7,7 +7,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInsuranceBrokerage", Schema = "dbo")]
-    public class InsuranceBrokerage
+    public partial class InsuranceBrokerage
     {
 
         /// <summary>

@@ -12,7 +12,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInsuranceCompany", Schema = "dbo")]
-    public class InsuranceCompany
+    public partial class InsuranceCompany
     {
 		public InsuranceCompany()
         {

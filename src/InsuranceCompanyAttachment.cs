@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     /// Description		A list of files to upload
     */
     [Table("tbInsuranceCompanyAttachment", Schema = "dbo")]
-    public class InsuranceCompanyAttachment
+    public partial class InsuranceCompanyAttachment
     { 
 
         #region Public Properties

@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInsuranceCompanyManager", Schema = "dbo")]
-    public class InsuranceCompanyManager
+    public partial class InsuranceCompanyManager
     {
         private InsuranceCompany _InsuranceCompanyInsuranceCompanyFK;
         private Noncorporate _NoncorporateNoncorporateFK;

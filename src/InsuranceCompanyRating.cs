@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInsuranceCompanyRating", Schema = "dbo")]
-    public class InsuranceCompanyRating
+    public partial class InsuranceCompanyRating
     {
         private InsuranceCompany _InsuranceCompanyInsuranceCompanyFK;
         private InsurancePlan _InsurancePlanInsurancePlanFK;

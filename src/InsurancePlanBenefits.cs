@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbInsurancePlanBenefits", Schema = "dbo")]
-    public class InsurancePlanBenefits
+    public partial class InsurancePlanBenefits
     {
         #region generated Properties
         [Key][RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")][DatabaseGenerated(DatabaseGeneratedOption.Identity)][Display(Name = "Id")]

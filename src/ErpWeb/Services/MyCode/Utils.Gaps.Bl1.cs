@@ -1,0 +1,24 @@
+// Utils members that brought-in BusinessLogic files call and no file held (issue 18, part bl1).
+using System.Threading.Tasks;
+using ErpWeb.Services.Models;
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>
+        /// SendMail addressed to a user by id (BusinessLogic.286.cs mails the record's UpdatedBy): the user's e-mail
+        /// address is read from tbUserData and the mail handed on to SendMail.
+        /// </summary>
+        public static async Task SendMail(int? userId, string sToCc, string sToBcc, string sSender, string sBody, string sSubject, bool isHTML = false, string templatePath = null, string[] templateParsingParameters = null)
+        {
+            string to = null;
+            if (userId.HasValue)
+            {
+                var users = DTO.UserData_X("WHERE EntryID=" + userId.Value);
+                if (users != null && users.Count > 0) to = users[0].Email;
+            }
+            await SendMail(to, sToCc, sToBcc, sSender, sBody, sSubject, isHTML, templatePath, templateParsingParameters);
+        }
+    }
+}
