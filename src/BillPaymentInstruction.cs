@@ -174,5 +174,12 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		public decimal? PayeeAmountFixed { get; set; }
 		public decimal? PayeeAmountPercent { get; set; }
+		// Columns BusinessLogic.439.cs reads on BillPaymentInstruction.
+		public int DebitDay { get; set; }
+		public DateTime LastCharged { get; set; }
+		public string SysRefBiller { get; set; }
+		public string SysRefPayer { get; set; }
+		public string SysRefWallet { get; set; }
+		public string UniqueIdentifier { get; set; }
 	}
 }

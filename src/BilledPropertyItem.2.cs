@@ -566,5 +566,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         #endregion
+        // Columns BusinessLogic.613.cs reads on BilledPropertyItem.
+        public int? QuantityOrdered { get; set; }
     }
 }

@@ -218,6 +218,12 @@ namespace ErpWeb.Services.Models
 + "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		// Columns BusinessLogic.149.cs reads on CacBodMeeting.
+		public string Attachments10 { get; set; }
+		public string Attachments11 { get; set; }
+		public string Attachments12 { get; set; }
+		public string GeneralAgenda { get; set; }
+		public int QuorumMet { get; set; }
 	}
 
 //<search_class_gen>

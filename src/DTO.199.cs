@@ -193,6 +193,15 @@ namespace ErpWeb.Services.Models
 		{
 		    return await DataHelper.ObjectListAsync<Models.WsElvedorUploadFileJsonTrans>(null, "WsElvedorUploadFileJsonFK", this.EntryID, sqlFilter);
 		}
+		// Columns BusinessLogic.157.cs reads on WsElvedorUploadFileJson.
+		public DateTime? FileDate { get; set; }
+		public string FileName { get; set; }
+		public string FileTitle { get; set; }
+		public int? LinkedFk { get; set; }
+		public string LinkedTable { get; set; }
+		public string UploadName { get; set; }
+		public string UploadSource { get; set; }
+		public string UploadUserDesignation { get; set; }
 	}
 
 	public partial class WsElvedorGetAccountInOther_Search

@@ -415,5 +415,15 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 		
+		// Columns BusinessLogic.683.cs reads on LicenseApplication.
+		public string ApplicationAddress { get; set; }
+		public DateTime ApplicationDate { get; set; }
+		public string ApplicationEmail { get; set; }
+		public int ApplicationID { get; set; }
+		public string ApplicationMobile { get; set; }
+		public string ApplicationSubscriberName { get; set; }
+		public DateTime ExpectedServiceStartDate { get; set; }
+		public int SendNotification { get; set; }
+		public string _TableDisplay { get; set; }
 	}
 }

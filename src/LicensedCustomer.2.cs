@@ -380,5 +380,17 @@ namespace ErpWeb.Services.Models
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns BusinessLogic.281.cs reads on LicensedCustomer.
+        public string ContactEmail { get; set; }
+        public string ContactPerson { get; set; }
+        public string ContactPhone { get; set; }
+        public string CustomerNumber { get; set; }
+        public string Inactive { get; set; }
+        public string Name { get; set; }
+        public string PostalAddress { get; set; }
+        public string ProductionStatusFK { get; set; }
+        public string RegistrationNumber { get; set; }
+        public string RegistrationTypeFK { get; set; }
+        public string VatRegistrationNumber { get; set; }
     }
 }

@@ -114,6 +114,9 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns BusinessLogic.191.cs reads on MergeRequestEmployee.
+        public string NewValue { get; set; }
+        public string OldValue { get; set; }
     }
 
     public partial class MergeRequestEmployee_Search

@@ -403,5 +403,18 @@ namespace ErpWeb.Services.Models
 		
 		#endregion
 
+		// Columns BusinessLogic.696.cs reads on MissingItemReport.
+		public bool Active { get; set; }
+		public DateTime DateMissingItemReported { get; set; }
+		public string DisplayImage { get; set; }
+		public int DownloadFile { get; set; }
+		public string EmailAddress { get; set; }
+		public int LocationFk { get; set; }
+		public string MissingItemName { get; set; }
+		public string MissingItemReportDescription { get; set; }
+		public int OriginalImage { get; set; }
+		public int RecoveredBy { get; set; }
+		public string TelephoneNumber { get; set; }
+		public int ThumbImage { get; set; }
 	}
 }

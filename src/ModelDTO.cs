@@ -107,6 +107,14 @@ namespace ErpWeb.Services.Models
         public int? VehicleDriver { get; set; }
         public string VehicleModel { get; set; }
         public string VehiclePlateNumber { get; set; }
+        // Columns BusinessLogic.124.cs reads on MeetingVehiclePass.
+        public int? ApproachPointFK { get; set; }
+        public string MeetingFK { get; set; }
+        public int? ParkingPointFK { get; set; }
+        public decimal? PriorApproachHours { get; set; }
+        public decimal? PriorReservationHours { get; set; }
+        public string VehicleRegNo { get; set; }
+        public string VehicleTypeFK { get; set; }
     }
 
     public partial class MeetingVehiclePass_Search

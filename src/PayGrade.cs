@@ -462,5 +462,10 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
         // Set by the column setters when a value changes.
         public bool IsModified { get; set; }
+        // Columns BusinessLogic.291.cs reads on PayGrade.
+        public int FullNotchIncrease { get; set; }
+        public int MaximumSalary { get; set; }
+        public int MinimumSalary { get; set; }
+        public int Name { get; set; }
     }
 }

@@ -355,5 +355,12 @@ namespace ErpWeb.Services.Models
         private PayGradeEmployee payGradeEmployee;
         private EmployeeStaging employeeStaging;
         #endregion Private fields
+        // Columns BusinessLogic.292.cs reads on PayHistoryStaging.
+        public string Notes { get; set; }
+        public DateTime PayGradeEmployeeEndDate { get; set; }
+        public DateTime PayGradeEmployeeStartDate { get; set; }
+        public DateTime? PayItemScheduleEndDate { get; set; }
+        public DateTime? PayItemScheduleStartDate { get; set; }
+        public string SupportFK { get; set; }
     }
 }

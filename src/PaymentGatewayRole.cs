@@ -156,6 +156,9 @@ namespace ErpWeb.Services.Models
         #endregion SP
         #endregion Procedures
         #endregion
+        // Columns BusinessLogic.PaymentGatewayRole.cs reads on PaymentGatewayRole.
+        public string CrudActions { get; set; }
+        public string CrudActionsForReport { get; set; }
     }
     
     public class PaymentGatewayRole_Search

@@ -109,6 +109,13 @@ namespace ErpWeb.Services.Models
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
+        // Columns BusinessLogic.706.cs reads on PayrollItem.
+        public decimal AmountPaid { get; set; }
+        public DateTime PaymentDate { get; set; }
+        public string PaymentRef { get; set; }
+        public int PayrollFilingFK { get; set; }
+        public string ReceiptRef { get; set; }
+        public string SysRef { get; set; }
     }
     public partial class PayrollItem_Search
     {

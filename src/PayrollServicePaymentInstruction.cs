@@ -224,5 +224,21 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		// Columns BusinessLogic.163.cs reads on PayrollServicePaymentInstruction.
+		public decimal Amount { get; set; }
+		public decimal AmountPaid { get; set; }
+		public int? CustomerEmployerFK { get; set; }
+		public decimal DeductionBeneficiaryAccountFK { get; set; }
+		public decimal DeductionPayerAccountFK { get; set; }
+		public string GatewayReference { get; set; }
+		public decimal LoanFK { get; set; }
+		public decimal LoanRepaymentFK { get; set; }
+		public string Notes { get; set; }
+		public DateTime PaymentDate { get; set; }
+		public decimal PaymentGatewayFK { get; set; }
+		public decimal PayrollPaymentTypeFK { get; set; }
+		public decimal SavingsItemFK { get; set; }
+		public decimal SerialNo { get; set; }
+		public decimal TransactionTypeFk { get; set; }
 	}
 }

@@ -229,5 +229,24 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchTerm=" + Utils.valNull(search) + ",@RowAction='next',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
     }
+      // Columns BusinessLogic.4.6.cs reads on PdfFields.
+      public string AdditionalInformation { get; set; }
+      public string AdditionalInformation2 { get; set; }
+      public string City { get; set; }
+      public string CountryCode { get; set; }
+      public string EmailAddress { get; set; }
+      public string ExtraServices { get; set; }
+      public string FaxTelephone { get; set; }
+      public string Id { get; set; }
+      public string Name { get; set; }
+      public string PaymentMethod { get; set; }
+      public string PostCode { get; set; }
+      public string Remark { get; set; }
+      public string SecondName { get; set; }
+      public string State { get; set; }
+      public string Street { get; set; }
+      public string Telephone { get; set; }
+      public string TotaoCost { get; set; }
+      public string VendorCode { get; set; }
   }
 }

@@ -197,5 +197,15 @@ public string SysRef { get; set; }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
+        // Columns BusinessLogic.294.cs and BusinessLogic.707.cs reads on Pensioner.
+        public decimal? BillDetailsFK { get; set; }
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.Currency(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new Currency()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", CurrencyFK)).GetAwaiter().GetResult()));
+        public string CurrencyFK { get; set; }
+        public int? CustomerFK { get; set; }
+        public string CustomerTaxAuthorityFK { get; set; }
+        public decimal? GrossAmount { get; set; }
+        public DateTime? PayDate { get; set; }
+        public DateTime PeriodCoveredEnd { get; set; }
+        public DateTime PeriodCoveredStart { get; set; }
     }
 }

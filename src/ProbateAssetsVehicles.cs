@@ -186,5 +186,14 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 		public int VehicleFK { get; set; }
+		// Columns BusinessLogic.450.cs reads on ProbateAssetsVehicles.
+		public string LicenseExpiryDate { get; set; }
+		public string LicenseNumber { get; set; }
+		public string LicenseState { get; set; }
+		public decimal MarketValue { get; set; }
+		public string OtherOwners { get; set; }
+		public string PrimeMover { get; set; }
+		public string Trailer { get; set; }
+		public string VehicleOwnership { get; set; }
 	}
 }

@@ -640,5 +640,16 @@ namespace ErpWeb.Services.Models
         public string ProcessingId { get; set; }
         public string ProcessingName { get; set; }
         public string ProjectCode { get; set; }
+        // Columns BusinessLogic.714.cs reads on ProcessingAction.
+        public int? ApplicantFK { get; set; }
+        public DateTime? DateOfCall { get; set; }
+        public DateTime? DateRequired { get; set; }
+        public DateTime? NextDueDate { get; set; }
+        public int? ProbateAttachmentFK { get; set; }
+        public int? ProbateFK { get; set; }
+        public int? ProbateProceedingFK { get; set; }
+        public int? ProbateProcessingStatusFK { get; set; }
+        public int? ProcessingActionTypeFK { get; set; }
+        public int? TimeOfCall { get; set; }
     }
 }

@@ -271,6 +271,54 @@ namespace ErpWeb.Services.Models
         // Connection string of the database the row was read from (set by PropertyInsuranceType.cs).
         [NotMapped]
         public string StringConnection { get; set; }
+        // Columns BusinessLogic.300.cs reads on PropertyInsurance.
+        public string AgencyAddressCity { get; set; }
+        public string AgencyAddressLine1 { get; set; }
+        public string AgencyAddressLine2 { get; set; }
+        public string AgencyAddressLine3 { get; set; }
+        public string AgencyAddressState { get; set; }
+        public string AgencyAddressZipCode { get; set; }
+        public string AgencyCustomerID { get; set; }
+        public string AgencyEmailAddress { get; set; }
+        public string AgencyName { get; set; }
+        public string AgencyPhone1Number { get; set; }
+        public string AgencyPhone2Number { get; set; }
+        public string AgencyPhone3Number { get; set; }
+        public string CampaignName { get; set; }
+        public string CarrierAddressCity { get; set; }
+        public string CarrierAddressCountry { get; set; }
+        public string CarrierAddressLine1 { get; set; }
+        public string CarrierAddressLine2 { get; set; }
+        public string CarrierAddressLine3 { get; set; }
+        public string CarrierAddressState { get; set; }
+        public string CarrierAddressZipCode { get; set; }
+        public string CarrierCode { get; set; }
+        public string CarrierDBAName { get; set; }
+        public string CarrierEmailAddress { get; set; }
+        public string CarrierFaxNumber { get; set; }
+        public string CarrierName { get; set; }
+        public string CarrierPhoneNumber { get; set; }
+        public DateTime? CurrentDate { get; set; }
+        public string FaxNumber { get; set; }
+        public string InsuranceAdditionalNamedInsured { get; set; }
+        public string InsuranceCompanyName { get; set; }
+        public string InsuranceCompanyPolicyNumber { get; set; }
+        public string InsuranceFirstNamedInsured { get; set; }
+        public string Modified { get; set; }
+        public string ModifiedBy { get; set; }
+        public DateTime? ModifiedDate { get; set; }
+        public string NamedInsuredAttorneyAddressCity { get; set; }
+        public string NamedInsuredAttorneyAddressCountry { get; set; }
+        public string NamedInsuredAttorneyAddressLine1 { get; set; }
+        public string NamedInsuredAttorneyAddressLine2 { get; set; }
+        public string NamedInsuredAttorneyAddressLine3 { get; set; }
+        public string NamedInsuredAttorneyAddressState { get; set; }
+        public string NamedInsuredAttorneyAddressZipCode { get; set; }
+        public string NamedInsuredAttorneyEmailAddress { get; set; }
+        public string NamedInsuredAttorneyPhoneNumber { get; set; }
+        public decimal? NumberOfProblems { get; set; }
+        public string Problem { get; set; }
+        public string Rater { get; set; }
     }
 
     public partial class PropertyInsurance_Search

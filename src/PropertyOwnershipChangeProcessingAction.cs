@@ -336,6 +336,8 @@ namespace ErpWeb.Services.Models
 
 
         #endregion
+        // Columns BusinessLogic.176.cs reads on PropertyOwnershipChangeProcessingAction.
+        public string PropertyOwnershipChangeProcessingActionAction { get; set; }
     }
 
     public partial class PropertyOwnershipChangeProcessingAction_Search

@@ -104,5 +104,11 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ",@Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ",@Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endregion
+        // Columns BusinessLogic.587.cs reads on ReversalRequestProcessingAction.
+        public int? ActionDateTime { get; set; }
+        public string ActionTaken { get; set; }
+        public int Itteration { get; set; }
+        public string RecordedByAccountName { get; set; }
+        public string ReversalRequestProcessingActionNotes { get; set; }
     }
 }

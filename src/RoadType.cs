@@ -168,6 +168,9 @@ namespace ErpWeb.Services.Models
         #endregion
         
         #endregion
+        // Columns BusinessLogic.383.cs reads on RoadType.
+        public int IsRequired { get; set; }
+        public int? RoadTypeFK { get; set; }
     }
 
 

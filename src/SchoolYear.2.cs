@@ -323,5 +323,15 @@ namespace ErpWeb.Services.Models
         #endregion http api
 
         #endregion Methods
+        // Columns BusinessLogic.112.cs reads on SchoolYear.
+        public DateTime AdmissionDate1 { get; set; }
+        public DateTime AdmissionDate2 { get; set; }
+        public DateTime AdmissionDate3 { get; set; }
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.Currency(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new Currency()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", CurrencyFK)).GetAwaiter().GetResult()));
+        public int CurrencyFK { get; set; }
+        public DateTime SchoolCloseDate { get; set; }
+        public DateTime SchoolOpenDate { get; set; }
+        public DateTime SupportYearFrom { get; set; }
+        public DateTime SupportYearTo { get; set; }
     }
 }

@@ -238,5 +238,20 @@ namespace ErpWeb.Services.Models
         {
             return await DTO.SearchWarrantProcessingException("select * from SearchWarrantProcessingException where SearchWarrantFK = " + EntryID + sqlFilter);
         }
+        // Columns BusinessLogic.210.cs reads on SearchWarrant.
+        public int COABranchFK { get; set; }
+        public int ComplainantName { get; set; }
+        public int? ComplaintFK { get; set; }
+        public DateTime DateProcessed { get; set; }
+        public int HasWarrant { get; set; }
+        public int? KeyEvidenceFK { get; set; }
+        public int RegistrationNumber { get; set; }
+        public int SearchPlace { get; set; }
+        public int SearchWarrantCode { get; set; }
+        public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<SearchWarrantProcessingAction>> SearchWarrantProcessingActionSearchWarrantFKs(string sqlFilter = "")
+        {
+            return DTO.SearchWarrantProcessingAction(await global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new SearchWarrantProcessingAction()._TableName + " WHERE SearchWarrantFK = @id" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter), new global::System.Data.SqlClient.SqlParameter("@id", EntryID)));
+        }
+        public int TrainingCourseName { get; set; }
     }
 }

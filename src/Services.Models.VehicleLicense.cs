@@ -208,5 +208,18 @@ namespace ErpWeb.Services.Models
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
+        // Columns BusinessLogic.319.cs reads on VehicleLicense.
+        public string CarNo { get; set; }
+        public string CountryOfOriginFK { get; set; }
+        public string EngineNo { get; set; }
+        public DateTime ExpiryDate { get; set; }
+        public decimal? InsuranceCoverageFK { get; set; }
+        public string IsFamily { get; set; }
+        public string IsInDubai { get; set; }
+        public DateTime IssuedDate { get; set; }
+        public string MaximumLadenWeight { get; set; }
+        public string ModelYear { get; set; }
+        public string TransactionReferenceFK { get; set; }
+        public string VehiclePlateCodeFK { get; set; }
     }
 }

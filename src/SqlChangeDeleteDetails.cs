@@ -305,6 +305,19 @@ namespace ErpWeb.Services.Models
 
         #endregion properties
 
+        // Columns BusinessLogic.94.cs reads on SqlChangeDeleteDetails.
+        public string ApprovedBy { get; set; }
+        public string DateCompleted { get; set; }
+        public DateTime? DateTimeRequested { get; set; }
+        public string FieldName { get; set; }
+        public string NewValue { get; set; }
+        public string ObjectName { get; set; }
+        public string OldValue { get; set; }
+        public string PrimaryKeyValue { get; set; }
+        public string RequestNotes { get; set; }
+        public int? RequestedBy { get; set; }
+        public string ReviewedBy { get; set; }
+        public string SqlCmdFK { get; set; }
     }
 
     /// <summary>

@@ -295,6 +295,16 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + Utils.valNull(search)
                 + ", @NextRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns BusinessLogic.564.cs reads on StaffActivityReport.
+        public decimal GSTAmount { get; set; }
+        public decimal GSTRate { get; set; }
+        public decimal InvoicedAmount { get; set; }
+        public decimal PayRate { get; set; }
+        public string ReportDate { get; set; }
+        public string StaffActivityReportFK { get; set; }
+        public decimal SubTotal { get; set; }
+        public string WorkStatus { get; set; }
+        public string WorkedHours { get; set; }
     }
 
 }

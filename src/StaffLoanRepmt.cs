@@ -420,5 +420,21 @@ namespace ErpWeb.Services.Models
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
+        // Columns BusinessLogic.305.cs reads on StaffLoanRepmt.
+        public decimal Amount { get; set; }
+        public string DocRef { get; set; }
+        public string HistComment { get; set; }
+        public string IsCurrent { get; set; }
+        public string IsLoanAmount { get; set; }
+        public int? LocalAmount { get; set; }
+        public int? LocalExchRate { get; set; }
+        public int? ManPowerTypeFK { get; set; }
+        public int? PayPeriodFK { get; set; }
+        public string PaymentRef { get; set; }
+        public int? RepaymentPaymentDate { get; set; }
+        public string RepmtRefRun { get; set; }
+        public int? RepmtStatusFK { get; set; }
+        public int? SalaryPaymentDate { get; set; }
+        public int? TerminationDate { get; set; }
     }
 }

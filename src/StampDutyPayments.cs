@@ -148,5 +148,17 @@ namespace ErpWeb.Services.Models
         public Nullable<Int32> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public Nullable<DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         public Nullable<DateTime> ValueDate { get { return _ValueDate; } set { _ValueDate = value; } }
+        // Columns BusinessLogic.307.cs reads on StampDutyPayments.
+        public string AcknowledgedBy { get; set; }
+        public DateTime? AcknowledgedDate { get; set; }
+        public decimal AmountPaid { get; set; }
+        public DateTime? DateOfPayment { get; set; }
+        public string Notes { get; set; }
+        public string PaymentReference { get; set; }
+        public string PreparedBy { get; set; }
+        public DateTime? PreparedDate { get; set; }
+        public DateTime? ReceiptDate { get; set; }
+        public string Status { get; set; }
+        public int? VehicleRegistrationDueFK { get; set; }
     }
 }

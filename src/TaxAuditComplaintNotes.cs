@@ -113,6 +113,8 @@ namespace ErpWeb.Services.Models
         // End of TaxAuditComplaintNotes
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
+        // Columns BusinessLogic.310.cs reads on TaxAuditComplaintNotes.
+        public string _DescriptiveNoun { get; set; }
     }
 
     // Here we create the model for the search page: TaxAuditComplaintNotes_Search

@@ -167,5 +167,28 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ActionBy")]
         [InverseProperty("TaxRegistrationProcessingActionBys")]
         public virtual Employee EmployeeActionBy => ActionBy < 1 ? null : (_EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("AND tbEmployee.EntryID = " + ActionBy)[0]));
+        // Columns BusinessLogic.227.cs and BusinessLogic.582.cs reads on TaxRegistrationProcessing.
+        public DateTime DateRaised { get; set; }
+        public DateTime? DateResolved { get; set; }
+        public string DeclarationPeriod { get; set; }
+        public string DeletedBy { get; set; }
+        public string DeletedOn { get; set; }
+        public string DocumentAmount { get; set; }
+        public string DueDate { get; set; }
+        public string ElectronicFilingFK { get; set; }
+        public string ExceptionNotes { get; set; }
+        public int ExceptionTypeFK { get; set; }
+        public string ExemptedAmount { get; set; }
+        public string NontaxableAmount { get; set; }
+        public string PenalDueDate { get; set; }
+        public string PostingChartFK { get; set; }
+        public string PrincipalAmount { get; set; }
+        public DateTime ProcessingDate { get; set; }
+        public string ProcessingPeriodYear { get; set; }
+        public string ResolutionNotes { get; set; }
+        public string TaxAmount { get; set; }
+        public string TaxableAmount { get; set; }
+        public string TaxationFK { get; set; }
+        public string TransactionTypeFK { get; set; }
     }
 }

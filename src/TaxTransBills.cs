@@ -152,6 +152,16 @@ namespace ErpWeb.Services.Models
 		public DateTime? InvoiceDate { get; set; }
 		public string InvoiceRef { get; set; }
 		public int TaxTransPayeeFK { get; set; }
+		// Columns BusinessLogic.490.cs reads on TaxTransBills.
+		public string Description { get; set; }
+		public int Id { get; set; }
+		public int Ordinal { get; set; }
+		public int PostedAmount { get; set; }
+		public string Properties1Id { get; set; }
+		public string Properties1Number { get; set; }
+		public string Properties1Type { get; set; }
+		public int TaxTransFK { get; set; }
+		public int TaxTransId { get; set; }
 	}
 	#endregion Model
 }

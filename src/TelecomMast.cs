@@ -214,5 +214,14 @@ FROM [vw_CCC_tbTelecomMast] [T]";
         }
         #endregion ToString methods
 
+        // Columns BusinessLogic.216.cs reads on TelecomMast.
+        public int? Location1FK { get; set; }
+        public int? Location2FK { get; set; }
+        public string MastName { get; set; }
+        public string Notes { get; set; }
+        public int? TelecomProviderFK { get; set; }
+        public int? TelecomVendorFK { get; set; }
+        public decimal? Tenancy { get; set; }
+        public decimal? TowerLocation { get; set; }
     }
 }

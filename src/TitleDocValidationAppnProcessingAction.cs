@@ -200,6 +200,8 @@ namespace ErpWeb.Services.Models {
                 + "@WHERE=" + Utils.valNull(search) + ","
                 +"@RowNextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns BusinessLogic.160.cs reads on TitleDocValidationAppnProcessingAction.
+        public string Value { get; set; }
     }
     
         public partial class TitleDocValidationAppnProcessingAction_Search

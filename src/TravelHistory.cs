@@ -380,6 +380,15 @@ namespace ErpWeb.Services.Models
                 ";Row_Next " + id.ToString(CultureInfo.InvariantCulture);
         }
 
+        // Columns BusinessLogic.136.cs reads on TravelHistory.
+        public DateTime ArrivalDtTm { get; set; }
+        public int CommentByApprover { get; set; }
+        public DateTime DepartureDtTm { get; set; }
+        public string Destination { get; set; }
+        public string ModeOfTransport { get; set; }
+        public string Name { get; set; }
+        public string Notes { get; set; }
+        public string Origin { get; set; }
     }
 
 

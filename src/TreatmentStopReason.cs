@@ -127,5 +127,8 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        // Columns BusinessLogic.564.cs reads on TreatmentStopReason.
+        public string TreatmentStopReasonCode { get; set; }
+        public string TreatmentStopReasonName { get; set; }
     }
 }

@@ -207,6 +207,8 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public int VehiclePlateNumberAppnFK { get; set; }
         public int VehiclePlateNumberAppnProcessingActionFK { get; set; }
+        // Columns BusinessLogic.169.cs reads on VehiclePlateNumberAppnProcessing.
+        public string VehiclePlateNumberAppn { get; set; }
     }
     
     public partial class VehiclePlateNumberAppnProcessing_Search 

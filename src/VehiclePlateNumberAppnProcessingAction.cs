@@ -211,6 +211,9 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
+        // Columns BusinessLogic.169.cs reads on VehiclePlateNumberAppnProcessingAction.
+        public DateTime DateStarted { get; set; }
+        public string Notes { get; set; }
     }
 
 }

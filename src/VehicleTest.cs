@@ -282,6 +282,28 @@ namespace ErpWeb.Services.Models
 			return VehicleTest.SysDataSP + " service = 'Row Next', Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+        // Columns BusinessLogic.322.cs reads on VehicleTest.
+        public decimal ActualFuelIn { get; set; }
+        public decimal ActualFuelOut { get; set; }
+        public int ChassisNo { get; set; }
+        public int? DateCompleted { get; set; }
+        public DateTime DateStarted { get; set; }
+        public int? ExpectedDurationFK { get; set; }
+        public string Notes { get; set; }
+        public int? RoutesFK { get; set; }
+        public int? SpeedFK { get; set; }
+        public int TestDriverCardIDFK { get; set; }
+        public int TestDriverFK { get; set; }
+        public decimal TestFuelIn { get; set; }
+        public decimal TestFuelOut { get; set; }
+        public decimal TestKmIn { get; set; }
+        public decimal TestKmOut { get; set; }
+        public int? TestQCCardIDFK { get; set; }
+        public int? TestQCFK { get; set; }
+        public DateTime TestTimeIn { get; set; }
+        public DateTime TestTimeOut { get; set; }
+        public int TestTypeFK { get; set; }
+        public int WorkshopComplaintFK { get; set; }
     }
 
 }

@@ -610,5 +610,15 @@ namespace ErpWeb.Services.Models
         }
         #endregion // Class Data Display
         #endregion // METHODS
+        // Columns BusinessLogic.509.cs reads on VerificationLog.
+        public string CorporateVerifiedByDisplay { get; set; }
+        public DateTime DateEnquired { get; set; }
+        public string DepartmentFK { get; set; }
+        public string EnquiryResourceFK { get; set; }
+        public string NoncorporateVerifiedByDisplay { get; set; }
+        public string QualifiedResource { get; set; }
+        public string Remarks { get; set; }
+        public string Successful { get; set; }
+        public string VerificationMethodFK { get; set; }
     }
 }

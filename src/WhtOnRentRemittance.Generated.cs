@@ -170,5 +170,8 @@ namespace ErpWeb.Services.Models
 
 
 
+        // Columns BusinessLogic.772.cs reads on WhtOnRentRemittance.
+        public int BankAccountFK { get; set; }
+        public int TaxAuthorityFK { get; set; }
     }
 }

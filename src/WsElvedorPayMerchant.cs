@@ -195,6 +195,19 @@ namespace ErpWeb.Services.Models
         {
             return "\"" + SysDataSP + "\"" +"?Action=ROW-NEXT" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+        // Columns BusinessLogic.141.cs reads on WsElvedorPayMerchant.
+        public string Amount { get; set; }
+        public string AppId { get; set; }
+        public string AppKey { get; set; }
+        public string Mcc { get; set; }
+        public string Reference { get; set; }
+        public string Rrr { get; set; }
+        public string Status { get; set; }
+        public string StatusCode { get; set; }
+        public string StatusFK { get; set; }
+        public DateTime? TransactionDate { get; set; }
+        public string TransactionReference { get; set; }
+        public string WsCalrariaApiFK { get; set; }
     }
 
 

@@ -244,6 +244,22 @@ public partial class WsNqrAPI
     public string XmlRoot { get { return _XmlRoot; } set { _XmlRoot = value; } }
     public string XmlRootTrans { get { return _XmlRootTrans; } set { _XmlRootTrans = value; } }
     public string XmlRootUser { get { return _XmlRootUser; } set { _XmlRootUser = value; } }
+    // Columns BusinessLogic.116.cs reads on WsNqrAPI.
+    public string AcquisitionChannel { get; set; }
+    public int BusinessUnitFK { get; set; }
+    public string CashierNo { get; set; }
+    public string CustomerAccountNumber { get; set; }
+    public string CustomerName { get; set; }
+    public string InitiateMessageID { get; set; }
+    public decimal NqrAmount { get; set; }
+    public string NqrCustomerAccountNumber { get; set; }
+    public string NqrPhoneNumber { get; set; }
+    public string NqrReferenceID { get; set; }
+    public int? ProductNameFK { get; set; }
+    public DateTime RequestDate { get; set; }
+    public string RequestID { get; set; }
+    public string RequestType { get; set; }
+    public string SysRef { get; set; }
 }
 
 public partial class WsNqrAPI_Search

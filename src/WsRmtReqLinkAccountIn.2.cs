@@ -170,5 +170,14 @@ namespace ErpWeb.Services.Models
         #endif
 
         #endregion
+        // Columns BusinessLogic.483.cs reads on WsRmtReqLinkAccountIn.
+        public string MERCHANT_ID { get; set; }
+        public string REQUEST_HASH { get; set; }
+        public string REQUEST_ID { get; set; }
+        public string REQUEST_TS { get; set; }
+        public int SenderFK { get; set; }
+        public string SenderId { get; set; }
+        public string SenderName { get; set; }
+        public int WsRmtGatewayFunctionsHdr { get; set; }
     }//class
 }//namespace

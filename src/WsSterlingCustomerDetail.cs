@@ -148,6 +148,24 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
+        // Columns BusinessLogic.115.cs reads on WsSterlingCustomerDetail.
+        public string AddressLine1 { get; set; }
+        public string AddressLine2 { get; set; }
+        public string ApiKey { get; set; }
+        public string BankCode { get; set; }
+        public string BusinessUnitCode { get; set; }
+        public string CifBvn { get; set; }
+        public string CifSecretKey { get; set; }
+        public string City { get; set; }
+        public string Country { get; set; }
+        public string CustomerNo { get; set; }
+        public string EmailAddress { get; set; }
+        public string PhoneNo { get; set; }
+        public DateTime ResponseDate { get; set; }
+        public string State { get; set; }
+        public string TransactionReferenceId { get; set; }
+        public int WsSterlingCustomerDetailFK { get; set; }
+        public string ZipCode { get; set; }
     }
 
     public partial class WsSterlingCustomerDetail_Search

@@ -178,5 +178,13 @@ namespace ErpWeb.Services.Models
         public int VendorFK { get; set; }
         public string VendorName { get; set; }
         public int WsSynenexUploadDocumentHdrFK { get; set; }
+        // Columns BusinessLogic.181.cs reads on WsSynenexUploadDocumentIn.
+        public string ClientId { get; set; }
+        public string HashValue { get; set; }
+        public string ScheduleId { get; set; }
+        public string SenderFK { get; set; }
+        public string SenderId { get; set; }
+        public string SenderName { get; set; }
+        public string WsNibssppApiFK { get; set; }
     }
 }

@@ -274,5 +274,24 @@ namespace ErpWeb.Services.Models
 			return qs;
 		}
 		#endregion ToString helpers
+		// Columns BusinessLogic.182.cs reads on WsSynenexUploadPmtSchIn.
+		public decimal? AggregatorBankAccountFK { get; set; }
+		public decimal? AggregatorCharge { get; set; }
+		public string ClientId { get; set; }
+		public decimal? CustomerMandateFK { get; set; }
+		public DateTime? DateConfirmed { get; set; }
+		public string DebitAccountNumber { get; set; }
+		public string DebitSortCode { get; set; }
+		public string FileName { get; set; }
+		public string HashValue { get; set; }
+		public decimal? IceCheckFK { get; set; }
+		public decimal? IppFundingAccountFK { get; set; }
+		public decimal? ProcessingBankAccountFK { get; set; }
+		public decimal? ProcessingCharge { get; set; }
+		public string ScheduleId { get; set; }
+		public int SenderFK { get; set; }
+		public string SenderId { get; set; }
+		public string SenderName { get; set; }
+		public int WsNibssppApiFK { get; set; }
 	}
 }

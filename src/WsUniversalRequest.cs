@@ -177,5 +177,19 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public string UserName { get; set; }
         public int WsUniversalAPIFK { get; set; }
+        // Columns BusinessLogic.100.cs reads on WsUniversalRequest.
+        public decimal Amount { get; set; }
+        public int? CustomerFk { get; set; }
+        public string Hash { get; set; }
+        public string IsSuccessful { get; set; }
+        public string RefNo { get; set; }
+        public string RequestPayload { get; set; }
+        public string ResponseCode { get; set; }
+        public string ResponseMessage { get; set; }
+        public string ResponsePayload { get; set; }
+        public string ServiceCode { get; set; }
+        public int? ServiceFK { get; set; }
+        public int? TranDate { get; set; }
+        public int? VendorPayPortalApiFK { get; set; }
     }
 }

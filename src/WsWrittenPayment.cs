@@ -297,6 +297,26 @@ namespace ErpWeb.Services.Models
         public long WsBranchId { get; set; }
         public int Channel { get; set; }
         public long ModuleCode { get; set; }
+        // Columns businesslogic.154.cs reads on WsWrittenPayment.
+        public decimal Amount { get; set; }
+        public string CreditAccountFK { get; set; }
+        public string CreditAccountName { get; set; }
+        public string CreditAccountNumber { get; set; }
+        public string CreditBankVerificationNumber { get; set; }
+        public string CreditInstitutionCode { get; set; }
+        public string CreditKYCLevel { get; set; }
+        public string HashedPassword { get; set; }
+        public string Narration { get; set; }
+        public string PaymentReference { get; set; }
+        public string RequestID { get; set; }
+        public string ResponseCode { get; set; }
+        public DateTime? ResponseDate { get; set; }
+        public decimal? TransactionFee { get; set; }
+        public decimal? TransactionLocationLat { get; set; }
+        public decimal? TransactionLocationLng { get; set; }
+        public string Username { get; set; }
+        public string WsNibssppApiFK { get; set; }
+        public decimal? WsSynenexChannelCodeFK { get; set; }
     }
 
 
