@@ -319,7 +319,7 @@ namespace ErpWeb.Services.Models
 
         #endregion SQL Friendly Stored Procedure Creation
 
-        public DateTime? BackupDate { get; set; }
+        public DateTime BackupDate { get; set; }
         public string Comments { get; set; }
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }

@@ -632,13 +632,14 @@ namespace ErpWeb.Services.Models
         // Columns BusinessLogic.593.cs reads on Meeting.
         public int? AttendantUserFK { get; set; }
         public virtual UserData AttendantUserUserFK => AttendantUserFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.UserData(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new UserData()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", AttendantUserFK)).GetAwaiter().GetResult()));
-        public string DateFrom { get; set; }
-        public string DateTo { get; set; }
+        public DateTime? DateFrom { get; set; }
+        public DateTime? DateTo { get; set; }
         public string Details { get; set; }
         public string Location { get; set; }
-        public string OrganizeDate { get; set; }
+        public DateTime? OrganizeDate { get; set; }
         public string Subject { get; set; }
         public string ToEmaiList { get; set; }
         public string ToMobileList { get; set; }
+        public UserData OrganizerUser { get; set; }
     }
 }

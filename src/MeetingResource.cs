@@ -249,5 +249,12 @@ namespace ErpWeb.Services.Models
         public int? UnitsOfMeasureFK { get { return _UnitsOfMeasureFK; } set { _UnitsOfMeasureFK = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
+        // Columns BusinessLogic.19.cs reads on MeetingResource.
+        public int Iid { get; set; }
+        public bool IsPopup { get; set; }
+        public string MailerBaseUrl { get; set; }
+        public string RequestUrl { get; set; }
+        public string TestAppReplAt { get; set; }
+        public string TestAppUrl { get; set; }
     }
 }

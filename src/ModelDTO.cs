@@ -115,6 +115,13 @@ namespace ErpWeb.Services.Models
         public decimal? PriorReservationHours { get; set; }
         public string VehicleRegNo { get; set; }
         public string VehicleTypeFK { get; set; }
+        // Columns BusinessLogic.19.cs reads on MeetingVehiclePass.
+        public int Iid { get; set; }
+        public bool IsPopup { get; set; }
+        public string MailerBaseUrl { get; set; }
+        public string RequestUrl { get; set; }
+        public string TestAppReplAt { get; set; }
+        public string TestAppUrl { get; set; }
     }
 
     public partial class MeetingVehiclePass_Search

@@ -159,6 +159,10 @@ namespace ErpWeb.Services.Models
         // Columns BusinessLogic.PaymentGatewayRole.cs reads on PaymentGatewayRole.
         public string CrudActions { get; set; }
         public string CrudActionsForReport { get; set; }
+        // The checks BusinessLogic.PaymentGatewayRole.cs makes before a post: its error codes, and the errors found on this record.
+        public enum CodeEnum { FieldIsRequired }
+        public enum DescriptionEnum { TxtDescriptionIsRequired }
+        public CrudObjectContext ObjectContext { get; } = new CrudObjectContext();
     }
     
     public class PaymentGatewayRole_Search

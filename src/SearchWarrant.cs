@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
         public int RegistrationNumber { get; set; }
         public int SearchPlace { get; set; }
         public int SearchWarrantCode { get; set; }
-        public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<SearchWarrantProcessingAction>> SearchWarrantProcessingActionSearchWarrantFKs(string sqlFilter = "")
+        public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<SearchWarrantProcessingAction>> SearchWarrantProcessingActionSearchWarrantFKs(string sqlFilter = "")
         {
             return DTO.SearchWarrantProcessingAction(await global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new SearchWarrantProcessingAction()._TableName + " WHERE SearchWarrantFK = @id" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter), new global::System.Data.SqlClient.SqlParameter("@id", EntryID)));
         }

@@ -300,11 +300,11 @@ namespace ErpWeb.Services.Models
         public decimal GSTRate { get; set; }
         public decimal InvoicedAmount { get; set; }
         public decimal PayRate { get; set; }
-        public string ReportDate { get; set; }
+        public DateTime ReportDate { get; set; }
         public string StaffActivityReportFK { get; set; }
         public decimal SubTotal { get; set; }
         public string WorkStatus { get; set; }
-        public string WorkedHours { get; set; }
+        public DateTime WorkedHours { get; set; }
     }
 
 }

@@ -255,6 +255,11 @@ namespace ErpWeb.Services.Models
 
 
         #endregion
+        // Columns BusinessLogic.310.cs reads on TaxAuditProcessingAction.
+        public string OfficerAssigned { get; set; }
+        public string OfficerActingEmail { get; set; }
+        public string ActionStatus { get; set; }
+        public string ActionDetails { get; set; }
     }
 
 

@@ -605,6 +605,8 @@ namespace ErpWeb.Services.Models
         public bool IsSubscribeToNewsLetter { get; set; }
         public bool IsSuspended { get; set; }
         public string LastName { get; set; }
+        /// <summary>The user's name, which BusinessLogic.593.cs writes into its mail.</summary>
+        public string UserName { get; set; }
         public string MiddleName { get; set; }
         public string Password { get; set; }
         public string ReadOnlyPassword { get; set; }

@@ -235,6 +235,13 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
+        // Columns BusinessLogic.19.cs reads on WsFidelityGetBalance.
+        public int Iid { get; set; }
+        public bool IsPopup { get; set; }
+        public string MailerBaseUrl { get; set; }
+        public string RequestUrl { get; set; }
+        public string TestAppReplAt { get; set; }
+        public string TestAppUrl { get; set; }
     }
     public partial class WsFidelityGetBalance_Search
     {

@@ -130,6 +130,13 @@ public partial class WsFidelityGetStatement
 	public int? UpdatedBy { get; set; }
 	public DateTime? UpdatedOn { get; set; }
 	public int WsFidelityApiFK { get; set; }
+    // Columns BusinessLogic.19.cs reads on WsFidelityGetStatement.
+    public int Iid { get; set; }
+    public bool IsPopup { get; set; }
+    public string MailerBaseUrl { get; set; }
+    public string RequestUrl { get; set; }
+    public string TestAppReplAt { get; set; }
+    public string TestAppUrl { get; set; }
 } // End Partial Class
 
 public partial class WsFidelityGetStatement_Search

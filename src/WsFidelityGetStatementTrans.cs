@@ -122,6 +122,13 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public DateTime? ValueDate { get; set; }
         public int WsFidelityGetStatementFK { get; set; }
+        // Columns BusinessLogic.19.cs reads on WsFidelityGetStatementTrans.
+        public int Iid { get; set; }
+        public bool IsPopup { get; set; }
+        public string MailerBaseUrl { get; set; }
+        public string RequestUrl { get; set; }
+        public string TestAppReplAt { get; set; }
+        public string TestAppUrl { get; set; }
     }
 
 

@@ -109,5 +109,7 @@ namespace ErpWeb.Services.Models
         public decimal? DrAccountBalance { get; set; }
         public string InstitutionCode { get; set; }
         public int? WsSynenexAccountBalanceFK { get; set; }
+        // The errors found on this record while BusinessLogic.WsSynenexAccountBalanceTrans.cs checks it before a post.
+        public CrudObjectContext ObjectContext { get; } = new CrudObjectContext();
     }
 }

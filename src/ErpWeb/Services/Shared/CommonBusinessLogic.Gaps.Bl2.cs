@@ -1,0 +1,48 @@
+using System.Data.SqlClient;
+using System.Linq;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public static partial class CommonBusinessLogic
+    {
+        /// <summary>
+        /// ValidateCustomer by the customer's EntryID (BusinessLogic.442.cs): the stored customer is read and checked as
+        /// ValidateCustomer(Customer) checks it; an id no customer has is not checked.
+        /// </summary>
+        public static async Task ValidateCustomer(int customerId)
+        {
+            var customer = DTO.Customer(await Utils.V(new Customer()._SelectSQL + " WHERE EntryID = @EntryID", new SqlParameter("@EntryID", customerId))).FirstOrDefault();
+            if (customer != null)
+            {
+                await ValidateCustomer(customer);
+            }
+        }
+    
+
+        /// <summary>
+        /// CustomerFullName of the customer with this EntryID (BusinessLogic.163.cs, BusinessLogic.222.cs pass a customer
+        /// column): the stored customer named as CustomerFullName(Customer) names it; no id or no such customer gives "".
+        /// </summary>
+        public static string CustomerFullName(int? customerId)
+        {
+            if (customerId == null) return "";
+            using (var con = Utils.NewConnection())
+            using (var cmd = new SqlCommand(new Customer()._SelectSQL + " WHERE EntryID = @EntryID", con))
+            {
+                cmd.Parameters.Add(new SqlParameter("@EntryID", customerId.Value));
+                con.Open();
+                var customer = DTO.Customer(cmd.ExecuteReader()).FirstOrDefault();
+                return customer == null ? "" : CustomerFullName(customer);
+            }
+        }
+    
+        /// <summary>The e-mail address of the user with this EntryID (BusinessLogic.593.cs), as GetUserEmail() reads the current user's.</summary>
+        public static async Task<string> GetUserEmail(int? userEntryID)
+        {
+            UserData user = (await CRUD.UserData(userEntryID ?? 0)).FirstOrDefault();
+            return user == null ? null : user.Email;
+        }
+    }
+}
