@@ -319,7 +319,7 @@ namespace ErpWeb.Services.Models
 
         #endregion SQL Friendly Stored Procedure Creation
 
-        public DateTime? BackupDate { get; set; }
+        public DateTime BackupDate { get; set; }
         public string Comments { get; set; }
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
@@ -343,6 +343,13 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         public string TargetDurationType { get; set; }
+        // Columns BusinessLogic.160.cs reads on AutoSweepSetup.
+        public string RecipientsCSV { get; set; }
+        public int ToEmailDatabaseCopy { get; set; }
+        public int ToStoreDatabase { get; set; }
+        public int ToUploadToDropboxAcc { get; set; }
+        public int ToUploadToFTPConnection { get; set; }
+        public string WeekDay { get; set; }
     }
 
     public partial class AutoSweepSetup_Search

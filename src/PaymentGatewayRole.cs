@@ -156,6 +156,13 @@ namespace ErpWeb.Services.Models
         #endregion SP
         #endregion Procedures
         #endregion
+        // Columns BusinessLogic.PaymentGatewayRole.cs reads on PaymentGatewayRole.
+        public string CrudActions { get; set; }
+        public string CrudActionsForReport { get; set; }
+        // The checks BusinessLogic.PaymentGatewayRole.cs makes before a post: its error codes, and the errors found on this record.
+        public enum CodeEnum { FieldIsRequired }
+        public enum DescriptionEnum { TxtDescriptionIsRequired }
+        public CrudObjectContext ObjectContext { get; } = new CrudObjectContext();
     }
     
     public class PaymentGatewayRole_Search
