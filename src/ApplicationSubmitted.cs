@@ -85,6 +85,17 @@ namespace ErpWeb.Services.Models
 			"";
 		}
 
+		/// <summary>The call of the data procedure for the row with this EntryID (CRUD_ApplicationSubmitted.cs).</summary>
+		public static string PKById(string search, int id)
+		{
+			return "EXEC " + SysDataSP + " " +
+				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @Search= " + MyCode.Utils.valNull(search) +
+				", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) +
+			"";
+		}
+
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " " +

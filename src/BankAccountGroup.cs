@@ -195,13 +195,31 @@ namespace ErpWeb.Services.Models
 				);
 		}
 		public string BankAccountGroupName { get; set; }
-		public static string CFieldBankAccountGroupName { get; set; }
-		public static DateTime? CFieldCreatedOn { get; set; }
-		public static int CFieldEntryID { get; set; }
-		public static string CFieldNotes { get; set; }
-		public static int? CFieldParentFK { get; set; }
-		public static DateTime? CFieldUpdatedOn { get; set; }
-		public static string CTableName { get; set; }
+		/// <summary>The table and the names of its columns, as CRUD.791.cs writes them into its statements.</summary>
+		public static string CTableName => new BankAccountGroup()._TableName;
+		public const string CFieldEntryID = "EntryID";
+		public const string CFieldParentFK = "ParentFK";
+		public const string CFieldBankAccountGroupName = "BankAccountGroupName";
+		public const string CFieldNotes = "Notes";
+		public const string CFieldCreatedBy = "CreatedBy";
+		public const string CFieldCreatedOn = "CreatedOn";
+		public const string CFieldUpdatedBy = "UpdatedBy";
+		public const string CFieldUpdatedOn = "UpdatedOn";
+		public const string CFieldIsDeleted = "IsDeleted";
+		/// <summary>
+		/// The queries and messages of CRUD.791.cs. Hidden strings of the program: declared only so that their callers
+		/// compile; they are not in this repository, so each throws when read.
+		/// </summary>
+		public static string ONE_BankAccountGroup { get { throw global::A.OTWB.Hidden(); } }
+		public static string UNIQUE_BankAccountGroup_KeyWord1 { get { throw global::A.OTWB.Hidden(); } }
+		public static string UNIQUE_BankAccountGroup_KeyWord2 { get { throw global::A.OTWB.Hidden(); } }
+		public static string CSqlCheckEditRightsPrefix { get { throw global::A.OTWB.Hidden(); } }
+		public static string CSqlCheckEditRightsSuffix { get { throw global::A.OTWB.Hidden(); } }
+		public static string CMsgInvalidKeyWord1 { get { throw global::A.OTWB.Hidden(); } }
+		public static string CMsgKeyWord2TooLong { get { throw global::A.OTWB.Hidden(); } }
+		public static string CMsgNoEditRights { get { throw global::A.OTWB.Hidden(); } }
+		public static string CMsgRecordChanged { get { throw global::A.OTWB.Hidden(); } }
+		public static string CMsgRecordNotFound { get { throw global::A.OTWB.Hidden(); } }
 		public int? CreatedBy { get; set; }
 		public DateTime? CreatedOn { get; set; }
 		public int EntryID { get; set; }
@@ -212,8 +230,6 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
-		public static string CFieldCreatedBy { get; set; }
-		public static string CFieldUpdatedBy { get; set; }
 	}
 
 }

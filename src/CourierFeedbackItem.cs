@@ -102,6 +102,19 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
 			return DTO.CourierCustomerFeedback_X(" tbCourierCustomerFeedbackCourierFeedbackItemFK = " + this.EntryID + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " And " + sqlFilter));
 		}
 
+		/// <summary>
+		/// The waybill of a feedback and what CRUD.Runsendemails (CRUDFeedback.cs) reads of it and of its courier class,
+		/// as text.
+		/// </summary>
+		public string CourierAWBEntryFK { get; set; }
+		public string AWBNumber { get; set; }
+		public string ClaimNumber { get; set; }
+		public string CourierTypeNo { get; set; }
+		public string CreatedDate { get; set; }
+		public string CourierClassCode { get; set; }
+		public string CourierClassDesc { get; set; }
+		public string ConfigDeatils { get; set; }
+
 		#endregion
 
         #region crud

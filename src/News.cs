@@ -339,6 +339,16 @@ public partial class News
             + $", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + $", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
+    /// <summary>
+    /// The call of the data procedure for a page of the news of a menu with a flag (CRUD.1898.cs): ALL with the menu
+    /// and the flag value added.
+    /// </summary>
+    public static string FLAGINFO(string search, string newsMenuFK, int pageNo, int pageSize, int flagValue)
+    {
+        return ALL(search, pageNo, pageSize)
+            + ", @NewsMenuFK = " + Utils.valNull(newsMenuFK, true)
+            + ", @Flag = " + flagValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
     public static string RowFirst(Int32 id, string search = "")
     {
         return "EXEC [erp].[" + SysDataSP + @"]"

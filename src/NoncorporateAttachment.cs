@@ -13,6 +13,14 @@ namespace ErpWeb.Services.Models
         private NoncorporateAttachmentType _NoncorporateAttachmentTypeAttachmentType;
         private static string SysDataSP = "NoncorporateAttachment_SEARCH";
 
+        /// <summary>
+        /// The condition of the rows not deleted and the target of a partial change, as CRUD.1910.cs reads them. Hidden
+        /// strings of the program: declared only so that their callers compile; they are not in this repository, so each
+        /// throws when read.
+        /// </summary>
+        public static string Deleted() { throw global::A.OTWB.Hidden(); }
+        public string PartialChange { get { throw global::A.OTWB.Hidden(); } }
+
         #if REPEAT // built in NoncorporateAttachment_Basic.cs
         public string _ModelName { get { return "NoncorporateAttachment"; } }
         public string _TableName { get { return "tbNoncorporateAttachment"; } }

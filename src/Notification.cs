@@ -63,6 +63,8 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         [MaxLength(150)]
         public string SysRef { get; set; }
+        /// <summary>The users the notice went to, as the list of their ids that CRUD.1923.cs extends on each edit.</summary>
+        public string UserDataIDs { get; set; }
 
         public string _ModelName { get { return "Notification"; } }
         public string _TableName { get { return "tbNotification"; } }

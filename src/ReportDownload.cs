@@ -25,6 +25,8 @@ namespace ErpWeb.Services.Models {
                 return "tbReportDownload";
             }
         }
+        /// <summary>The table (as _TableName), which CRUD.1199.cs writes its rows to.</summary>
+        public static string ViewNAME => new ReportDownload()._TableName;
         public string _SelectSQL {
             get {
                 return "Select EntryID, ReportNameUserFK, ReportFullPath, RequestedBy, DuplicateCount, SysRef, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion from tbReportDownload";

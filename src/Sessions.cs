@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         public static string BankerCodeVerificationTemplate = "BankerCodeVerificationTemplate";
         public static string HashCodeTemplate = "GlSortCodeTemplate";
         public static string TenantID = "TenantID";
+        public static string AccountEntry = "AccountEntry";
         public static string PRG_PregTadjeel_Flag_num = "PRG_PregTadjeel_Flag_num";
         public static string DOctoday = "DOctoday";
         public static string UserName = "UserName";

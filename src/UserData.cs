@@ -16,6 +16,14 @@ namespace ErpWeb.Services.Models
     {
         public string _ModelName { get { return "userdata"; } }
         public string _TableName { get { return "tbUserData"; } }
+        /// <summary>Which user data a read returns (CRUD.1549.cs).</summary>
+        public enum ReadFilter { PermitsOnly }
+        /// <summary>The permission asked for in a read of user data (CRUD.1549.cs).</summary>
+        public enum PermissionCodes { W }
+        /// <summary>How a user is tied to a related user (CRUD.428.cs).</summary>
+        public enum enumUserDataAssocType { eAlias, eManagerApprover }
+        /// <summary>The kind of tie between a user and a related user (CRUD.428.cs).</summary>
+        public enum enumUserDataAssocCategory { eConnection }
         // the callers add their WHERE on alias T (Title.cs: " WHERE T.titleENT = ")
         public static string SelectSQL { get; set; } = "SELECT * FROM tbUserData T";
         public string _SelectSQL { get { return SelectSQL; } }

@@ -128,6 +128,10 @@ namespace ErpWeb.Services.Models
 		public int EntryID { get; set; }
 		public bool IsDeleted { get; set; }
 		public string Notes { get; set; }
+		/// <summary>The columns of a measured criterion (as in WasteWaterDetails), which CRUD.116.cs writes with the criteria.</summary>
+		public int WasteWaterFK { get; set; }
+		public int WasteWaterCriteriaFK { get; set; }
+		public int MeasuredValue { get; set; }
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }

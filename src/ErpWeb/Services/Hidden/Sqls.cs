@@ -5,11 +5,9 @@ namespace ErpWeb.Services.Models
 {
 	internal static class @Sqls
 	{
-		internal static string @ActionType { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @And { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @ConfigForUser { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @ConfigForUserEnd { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
-		internal static string @DataUpdates { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @EditOthersRight { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @EditOthersRightEnd { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @NoRight { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
@@ -27,6 +25,18 @@ namespace ErpWeb.Services.Models
 		internal static string @Where { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @select_dtMonPl_NfcPaymentQr { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @update_NfcPaymentQr { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static class @ActionType
+		{
+			internal static string @Is { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		}
+		internal static class @DataUpdates
+		{
+			internal static string @IsDeleted { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+			internal static string @IsPensionExcluded { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+			internal static string @SalaryScaleName { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+			internal static string @UpdatedBy { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+			internal static string @UpdatedOn { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }
+		}
 		internal static class @BudgetAnalysis
 		{
 			internal static string @DELETE_FROM { get { throw new global::System.NotSupportedException("A hidden string of the program is not available."); } }

@@ -15,5 +15,8 @@ namespace ErpWeb.Services.Models
         /// <summary>The SQL text of an empty value and of false (CRUD.1117.cs: compared with lower-cased input, used as values).</summary>
         public const string NullStr = "null";
         public const string False = "0";
+
+        /// <summary>The key of the setting of the GPRS speed class (CRUDFeedback.cs reads its value with Utils.GetSharedConfigValue).</summary>
+        public const string gprsSpeedClass = "gprsSpeedClass";
     }
 }

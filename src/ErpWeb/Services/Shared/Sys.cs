@@ -43,6 +43,37 @@ namespace ErpWeb.Services.MyCode
             public const string tbSchoolManager_PERI = "tbSchoolManager_PERI";
         }
 
+        /// <summary>The SQL markers and messages of CRUD.1958.cs, named by their text.</summary>
+        public const string AndClause = " AND ";
+        public const string EqualsOperator = " = ";
+        public const string InvalidSearchText = "Invalid search text.";
+        public const string PleaseEnterUpTo250CharactersInTheSearchText = "Please enter up to 250 characters in the search text.";
+        public const string RecordNotFound = "Record not found.";
+        public const string TheRecordHasBeenModifiedRefreshAndTryAgain = "The record has been modified. Refresh and try again.";
+        public const string NonCreatorOrNonAdminCannotEditIfCreatorIsActive = "Non-creator or non-admin cannot edit if creator is active.";
+
+        /// <summary>
+        /// The key marker and the SQL pieces of the pensioner verification attachments that CRUD.1958.cs builds its
+        /// statements from. Hidden strings of the program: declared only so that their callers compile; they are not
+        /// in this repository, so each throws when read.
+        /// </summary>
+        public static string EntryId { get { throw global::A.OTWB.Hidden(); } }
+
+        public static class PensionerVerificationAttachment
+        {
+            public static string EntryId { get { throw global::A.OTWB.Hidden(); } }
+            public static string PensionerVerificationFk { get { throw global::A.OTWB.Hidden(); } }
+            public static string Filename { get { throw global::A.OTWB.Hidden(); } }
+            public static string FileSize { get { throw global::A.OTWB.Hidden(); } }
+            public static string MimeType { get { throw global::A.OTWB.Hidden(); } }
+            public static string Notes { get { throw global::A.OTWB.Hidden(); } }
+            public static string AttachmentType { get { throw global::A.OTWB.Hidden(); } }
+            public static string UpdatedBy { get { throw global::A.OTWB.Hidden(); } }
+            public static string UpdatedOn { get { throw global::A.OTWB.Hidden(); } }
+            public static string IsDeleted { get { throw global::A.OTWB.Hidden(); } }
+            public static string SysRowVersion { get { throw global::A.OTWB.Hidden(); } }
+        }
+
         /// <summary>
         /// Writes an exception report of a module to the log.
         /// </summary>

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        /// <summary>
+        /// The InsurancePlanPremium rows of this EntryID whose key (when given) has that value, as CRUD.1435.cs reads
+        /// them back before and after an update; hands on to InsurancePlanPremium(int).
+        /// </summary>
+        public static async Task<List<InsurancePlanPremium>> InsurancePlanPremium(Func<InsurancePlanPremium, int> key, int entryId)
+        {
+            List<InsurancePlanPremium> rows = await InsurancePlanPremium(entryId);
+            return key == null || rows == null ? rows : rows.Where(r => key(r) == entryId).ToList();
+        }
+
+        /// <summary>
+        /// Writes the changes of row over previous (the row as read before) and returns the row as saved, as
+        /// CRUD.1435.cs calls it; hands on to InsurancePlanPremiumSave, which reads the previous row itself.
+        /// </summary>
+        public static async Task<InsurancePlanPremium> UpdateInsurancePlanPremium(InsurancePlanPremium previous, InsurancePlanPremium row)
+        {
+            List<InsurancePlanPremium> saved = await InsurancePlanPremiumSave(row);
+            return saved?.FirstOrDefault();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ErpWeb.Services.Models
+{
+    /// <summary>Separators named by their text: a line break and a comma (CRUD.1177.cs).</summary>
+    internal static class ConstsCodes
+    {
+        internal const string CRLF = "\r\n";
+        internal const string comma = ",";
+    }
+}

@@ -1,0 +1,11 @@
+namespace ErpWeb.Services.Models
+{
+    public static partial class DTO
+    {
+        /// <summary>The states of a record (CRUD.440.cs).</summary>
+        public enum RecordStatuses
+        {
+            Active
+        }
+    }
+}

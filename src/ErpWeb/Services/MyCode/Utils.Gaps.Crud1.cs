@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>
+        /// The rows of table that where finds, with nothing to set (K without its sets, as the Get of CRUD.2.39.cs
+        /// calls it).
+        /// </summary>
+        public static Task<SqlDataReader> K(string table, string where)
+        {
+            return V("SELECT * FROM " + table + " WHERE " + where);
+        }
+
+        /// <summary>
+        /// The columns of _fromTable that _where (written with its WHERE) finds, as CRUD.2142.cs reads them by name.
+        /// </summary>
+        public static Task<SqlDataReader> K(string columns, string _fromTable, string _where, params SqlParameter[] parameters)
+        {
+            return V("SELECT " + columns + " FROM " + _fromTable + " " + _where, parameters);
+        }
+
+        /// <summary>
+        /// The condition of a search of table (read as entity) for keyword in the column keyField (CRUD.2188.cs).
+        /// </summary>
+        public static string SetQry(string table, string entity, string keyField, string keyword)
+        {
+            return "[" + keyField.Replace("]", "]]") + "] LIKE " + SingleQuotes("%" + keyword + "%");
+        }
+
+        /// <summary>
+        /// Runs sql on the database (the first argument names its connection; there is one, DefaultConnection) and
+        /// returns how many rows it touched (CRUD.923.cs).
+        /// </summary>
+        public static Task<int> ExecuteSQLAsync(string connection, string sql)
+        {
+            return GetExecAsync(sql);
+        }
+
+        /// <summary>
+        /// Runs the stored procedure procedure with the parameters written as Name:Value pairs separated by |
+        /// (Crud_InvoiceRequestQuotesRanking_Delete.cs); NULL gives a null value. Returns how many rows it touched.
+        /// </summary>
+        public static async Task<int> ConnectExecuteNonQuery(string procedure, string parameters)
+        {
+            using (SqlConnection connection = NewConnection())
+            {
+                await connection.OpenAsync();
+                using (SqlCommand command = new SqlCommand(procedure, connection))
+                {
+                    command.CommandTimeout = 0;
+                    command.CommandType = CommandType.StoredProcedure;
+                    foreach (string pair in (parameters ?? "").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        int colon = pair.IndexOf(':');
+                        if (colon <= 0)
+                            continue;
+                        string value = pair.Substring(colon + 1);
+                        command.Parameters.AddWithValue("@" + pair.Substring(0, colon).Trim(),
+                            string.Equals(value, "NULL", StringComparison.OrdinalIgnoreCase) ? (object)DBNull.Value : value);
+                    }
+                    return await command.ExecuteNonQueryAsync();
+                }
+            }
+        }
+
+        /// <summary>
+        /// As many rows as a page can hold: the page size of the reads that want all the rows they find (CRUD.898.cs).
+        /// </summary>
+        public const int N_Rows = int.MaxValue;
+
+        /// <summary>The id of the user calling through the API: the user of the session (CRUD.285.cs).</summary>
+        public static string APIUserID
+        {
+            get { return GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "null"); }
+        }
+
+        /// <summary>
+        /// The name of the user calling through the API, as an SQL literal that takes the place of '@@ApiUserName'
+        /// (CRUD.285.cs): the display name of the session's user.
+        /// </summary>
+        public static string APIUserName
+        {
+            get { return SingleQuotesExceptNull(GetSessionValue(ErpWeb.Services.Models.Sessions.DisplayName)); }
+        }
+
+        /// <summary>
+        /// The name of the database of the information views (CRUD.1343.cs). A hidden name of the program: declared only
+        /// so that its callers compile; it is not in this repository and is not decoded here, so it throws when read.
+        /// </summary>
+        public static string InformionDatabaseName { get { throw A.OTWB.Hidden(); } }
+
+        /// <summary>Runs sql and returns its reader (CRUD.1848.cs); hands on to V.</summary>
+        public static Task<SqlDataReader> GetDataDrAsync(string sql)
+        {
+            return V(sql);
+        }
+
+        /// <summary>
+        /// A message in the language of the user (CRUD.1898.cs). No file holds translations of such texts, so the text
+        /// is given as written.
+        /// </summary>
+        public static string GetLanguageText(string text)
+        {
+            return text;
+        }
+
+        /// <summary>Saves a row of table as I does and returns the rows that where finds (CRUD.1710.cs).</summary>
+        public static Task<SqlDataReader> InsertAndGetLastID(string table, string columns, string values, string sets, string where)
+        {
+            return I(table, columns, values, sets, where);
+        }
+
+        /// <summary>Updates the rows of table that where finds as K does, and returns them (CRUD.1710.cs).</summary>
+        public static Task<SqlDataReader> UpdateAndGetLastID(string table, string sets, string where)
+        {
+            return K(table, sets, where);
+        }
+
+        /// <summary>
+        /// Runs sql in the database named (as CRUD.1343.cs runs its update and read of the information database) and
+        /// returns its reader.
+        /// </summary>
+        public static Task<SqlDataReader> I(string database, string sql)
+        {
+            return V("USE " + database + "; " + sql);
+        }
+
+        /// <summary>SQL pieces named by their text (CRUD.1199.cs).</summary>
+        public const string SQL_COMMA = ",";
+        public const string SQL_NULL = "null";
+        public const string SQL_STAR = "*";
+
+        /// <summary>The value of a setting shared by the applications: the appSettings key (CRUDFeedback.cs); hands on to GetConfigValue.</summary>
+        public static string GetSharedConfigValue(string key)
+        {
+            return GetConfigValue(key);
+        }
+
+        /// <summary>
+        /// The separators, values and lengths that CRUD.791.cs builds its statements with, named by their text: the
+        /// leading separator of a list (cut with Substring(TwoChars)) and of a condition (" AND ", cut with
+        /// Substring(FiveChars)).
+        /// </summary>
+        public const string Delimiter = ", ";
+        public const string Eq = " = ";
+        public const string Null = "null";
+        public const int One = 1;
+        public const int TwoChars = 2;
+        public const int FiveChars = 5;
+
+        /// <summary>
+        /// The marker and the query pieces of CRUD.791.cs. Hidden strings of the program: declared only so that their
+        /// callers compile; they are not in this repository, so each throws when read.
+        /// </summary>
+        public static string TellTale { get { throw A.OTWB.Hidden(); } }
+        public static string SqlConfigByUserPrefix { get { throw A.OTWB.Hidden(); } }
+        public static string SqlConfigByUserSuffix { get { throw A.OTWB.Hidden(); } }
+        public static string SqlUserDataSelect { get { throw A.OTWB.Hidden(); } }
+        public static string SqlUserDataSessionID { get { throw A.OTWB.Hidden(); } }
+        public static string SqlUserDataEntryID { get { throw A.OTWB.Hidden(); } }
+        public static string SqlUserDataCurrentPage { get { throw A.OTWB.Hidden(); } }
+        public static string SqlUserDataItemsPerPage { get { throw A.OTWB.Hidden(); } }
+    }
+}
