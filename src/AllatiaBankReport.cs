@@ -109,6 +109,10 @@ namespace ErpWeb.Services.Models
             }
         }
 
+        // The select and the table that CRUD.549.cs reads and writes through (SelectTable() + " Where EntryID=...";
+        // UpdateScript() is the table it gives Utils.K and Utils.M).
+        public static string SelectTable() { return new AllatiaBankReport()._SelectSQL; }
+        public static string UpdateScript() { return new AllatiaBankReport()._TableName; }
         public static string SysDataSP { private get; set; } = "allatia";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

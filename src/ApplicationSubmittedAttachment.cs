@@ -78,6 +78,8 @@ namespace ErpWeb.Services.Models
 			", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 			", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 		""; }
+		// The row of that key (CRUD_ApplicationSubmittedAttachment.cs: ApplicationSubmittedAttachment_GET(id, vals)).
+		public static string PKById(string search, int id) { return new ApplicationSubmittedAttachment()._SelectSQL + " WHERE EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP +
 			" 'selRowFirst'" +
 			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 

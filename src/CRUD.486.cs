@@ -205,5 +205,15 @@ namespace ErpWeb.Services.Models
         {
             return DTO.CustomerGroupMembers(await Utils.V("SELECT * FROM [dbo].[tbCustomerGroupMembers] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
         }
+
+        public static async Task<List<CustomerGroupMembers>> CustomerGroupMembers(int CustomerFK, int CustomerGroupFK)
+        {
+            return DTO.CustomerGroupMembers(await Utils.V("SELECT * FROM [dbo].[tbCustomerGroupMembers] WHERE CustomerFK = @CustomerFK AND CustomerGroupFK = @CustomerGroupFK", new SqlParameter("@CustomerFK", CustomerFK), new SqlParameter("@CustomerGroupFK", CustomerGroupFK)));
+        }
+
+        public static async Task<List<CustomerGroupMembers>> CustomerGroupMembers(string Where)
+        {
+            return await DTO.CustomerGroupMembers("SELECT * FROM [dbo].[tbCustomerGroupMembers] WHERE " + Where);
+        }
     }
 }

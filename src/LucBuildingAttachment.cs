@@ -76,6 +76,8 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
 
         public string Base64Data { get; set; }
+        // The file's bytes, which CRUD.1871.cs stores as Base64 in its insert.
+        public byte[] File { get; set; }
 
         #if REPEAT // built in LucBuildingAttachment.generated.cs
         public string _ModelName { get { return A.OTWB.B(487541); } }

@@ -122,6 +122,12 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         [MaxLength(150)]
         public string SysRef { get; set; }
+
+        // Columns that CRUD.421.cs writes (its insert and update lists) and no file declared.
+        public string SoftwareLicenseDeployedName { get; set; }
+        public int CompanyFK { get; set; }
+        public int SoftwareLicenseFK { get; set; }
+        public int EndPointIdentifierFK { get; set; }
         #endregion Properties
 
         [NotMapped()]

@@ -214,6 +214,11 @@ namespace ErpWeb.Services.Models
             return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        // The form CRUD.1246.cs calls for its list (filters, how many rows, page): a page of ALL.
+        public static string AUTO(string search, int take, int pageNo)
+        {
+            return ALL(search, pageNo, take);
+        }
         public static string RowFirst(int id, string search = "")
         {
             return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -217,6 +217,11 @@ namespace ErpWeb.Services.Models
 				 + ",@pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
 			 ;
 		}
+		// Every row of the view (CRUD.986.cs: ParkingLocationSplitView).
+		public static string VIEW()
+		{
+			return new ParkingLocationSplit()._SelectSQL;
+		}
 		public static string RowFirst(Int32 id, String search = "")
 		{
 			return "EXEC " + SysDataSP + " @pUserName=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Guest")

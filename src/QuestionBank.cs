@@ -9,6 +9,8 @@ namespace ErpWeb.Services.Models
     [Table("tbQuestionBank", Schema="dbo")]
     public class QuestionBank
     {
+        // The question's code, which CRUD.1017.cs writes first in its insert.
+        public string QuestionId { get; set; }
         public int EntryID { get; set; }
         public int SchoolFK { get; set; }
         public int QuestionCategoryFK { get; set; }

@@ -114,6 +114,24 @@ namespace ErpWeb.Services.Models
         public static string NewGLTransRef;
         public static bool IsReadOnlyPwd;
 
+
+        /// <summary>
+        /// A hidden string of the program: the start of the Config query that CRUD.893.cs closes with the user's number,
+        /// a quote and its Deleted filter. Declared only so that its caller compiles; it is not decoded or written here,
+        /// so it throws when read (as A.OTWB does).
+        /// </summary>
+        public static string AdminAppSetting { get { throw global::A.OTWB.Hidden(); } }
+
+        /// <summary>
+        /// The keys of the messages CRUD.1056.cs throws (Utils.GetSessionErrorValue(key, Defaults.Lang)); each key is its
+        /// name, as the other keys here.
+        /// </summary>
+        public static string EmployeeNetpayAdd_InvalidColsPassed = "EmployeeNetpayAdd_InvalidColsPassed";
+        public static string EmployeeNetpayAdd_InvalidSortDirection = "EmployeeNetpayAdd_InvalidSortDirection";
+        public static string EmployeeNetpayAdd_InvalidFilterCol = "EmployeeNetpayAdd_InvalidFilterCol";
+        public static string xEmployeeNetpay_DBReadFailed = "xEmployeeNetpay_DBReadFailed";
+        public static string xEmployeeNetpay_InvalidPostOldNew = "xEmployeeNetpay_InvalidPostOldNew";
+        public static string xEmployeeNetpay_SecurityUpdDel2 = "xEmployeeNetpay_SecurityUpdDel2";
         #endregion keys
     }
 }

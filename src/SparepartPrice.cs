@@ -87,6 +87,10 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search="",int pageNo=1,int pageSize=25) {
 			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','SELECT * FROM [dbo].[vSparepartPrice] WHERE {Utils.valNull(search)}',{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
+		// The form CRUD.1115.cs calls (search, a condition of its own, page size, order): the first page, in that order.
+		public static string ALL(string search, string where, int pageSize, string orderBy) {
+			return ALL(string.IsNullOrEmpty(search) ? where : search + " AND " + where, 1, pageSize) + " ORDER BY " + orderBy;
+		}
 		public static string RowFirst(int id,string search="") {
 			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','SELECT TOP 1 * FROM [dbo].[vSparepartPrice] WHERE {Utils.valNull(search)} AND EntryID>={id.ToString(CultureInfo.InvariantCulture)}";
 		}

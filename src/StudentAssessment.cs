@@ -195,6 +195,7 @@ Strings.B(6461) + (String.IsNullOrEmpty(SysRef)?Strings.B(16199):Strings.B(16176
 		public int? CreatedBy { get; set; }
 		public DateTime? CreatedOn { get; set; }
 		public int CriteriaFK { get; set; }
+		public int? AppraisalPeriodentryID { get; set; }
 		public int EntryID { get; set; }
 		public bool IsDeleted { get; set; }
 		public int NumericScore { get; set; }

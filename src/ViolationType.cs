@@ -137,6 +137,11 @@ namespace ErpWeb.Services.Models
             return y;
         }
 
+        // The row of that key (CRUD.2185.cs: ViolationType(entryID)).
+        public static string ALL(int entryID)
+        {
+            return new ViolationType()._SelectSQL + " AND tbViolationType.EntryID = " + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
         public static string RowFirst(int id, string search="")
 		{
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP

@@ -114,6 +114,17 @@ namespace ErpWeb.Services.Models
                  + "";
         }
 
+        // The row of that key (CRUD.1196.cs: WsRegencyAPI(EntryID)).
+        public static string ID(int id)
+        {
+            return new WsRegencyAPI()._SelectSQL + " WHERE EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        // The rows whose keys the list names (CRUD.1196.cs: WsRegencyAPIByPK, the primary key values of its WHERE clause).
+        public static string ByPK(string primaryKeyValues)
+        {
+            return new WsRegencyAPI()._SelectSQL + " WHERE EntryID IN (" + primaryKeyValues + ")";
+        }
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".sp_WsRegencyAPI_ROW"
