@@ -27,6 +27,12 @@ namespace ErpWeb.Services.Models
             return objList;
         }
 
+        public static async Task<List<StockSharesRegistrar>> StockSharesRegistrar(int EntryID)
+        {
+            SqlDataReader reader = await valCnn(new ErpWeb.Services.Models.StockSharesRegistrar()._SelectSQL + " WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
+            var objList = DTO.StockSharesRegistrar(reader);
+            return objList;
+        }
         private static async Task<StockSharesRegistrar> StockSharesRegistrar(StockSharesRegistrar obj)
         {
             List<StockSharesRegistrar> objList = await StockSharesRegistrar(obj.EntryID);

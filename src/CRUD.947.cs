@@ -157,5 +157,17 @@ namespace ErpWeb.Services.Models
 			int i = await MyCode.Utils.M("EmployeeEquipment", upd.Substring(5).Replace("NULL", "''"));
 			return i;
 		}
+
+		// The forms this file saves with (table, columns, values, "column=value" list, condition; table, sets, condition):
+		// the save and the update of Utils, I and K, which they hand on to.
+		private static System.Threading.Tasks.Task<SqlDataReader> CREATE(string table, string columns, string values, string sets, string where)
+		{
+			return MyCode.Utils.I(table, columns, values, sets, where);
+		}
+
+		private static System.Threading.Tasks.Task<SqlDataReader> UPDATE(string table, string sets, string where)
+		{
+			return MyCode.Utils.K(table, sets, where);
+		}
 	}
 }

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbCacMeetingType", Schema = "dbo")]
-	public class CacMeetingType
+	public partial class CacMeetingType
 	{
 		#region Variables
 		static string _SysDataSP = "sfCacMeetingType";

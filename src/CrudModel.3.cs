@@ -237,5 +237,12 @@ AND Discount = {Discount} AND ApplicableDate like '{ApplicableDate}");
         }
         #endregion
         #endregion
+
+        // The stored row of the model's EntryID, which the update and delete compare with (BillBoardSizeFIND(model)).
+        private static async Task<BillBoardSize> BillBoardSizeFIND(BillBoardSize model)
+        {
+            List<BillBoardSize> rows = await BillBoardSize(model.EntryID);
+            return rows == null || rows.Count == 0 ? null : rows[0];
+        }
     }
 }

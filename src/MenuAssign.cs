@@ -26,6 +26,12 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
 
+		// Columns that CRUD_MenuAssign.cs reads and writes and no file declared.
+		public int? StaffEntryId { get; set; }
+		public bool? IsActive { get; set; }
+		public int? ModifiedBy { get; set; }
+		public DateTime? ModifiedOn { get; set; }
+
 		#endregion
 
 		#region Navigating Relationships

@@ -132,6 +132,16 @@ namespace ErpWeb.Services.Models
         public static string xEmployeeNetpay_DBReadFailed = "xEmployeeNetpay_DBReadFailed";
         public static string xEmployeeNetpay_InvalidPostOldNew = "xEmployeeNetpay_InvalidPostOldNew";
         public static string xEmployeeNetpay_SecurityUpdDel2 = "xEmployeeNetpay_SecurityUpdDel2";
+
+        /// <summary>
+        /// What the session values stand as where a session has none: _NULL_ is the SQL null, "null" (CRUD.278.cs writes it
+        /// into its UserData query and compares a lower-cased argument with it). _FALSE_ (the answer of its rights check)
+        /// and no_session (CRUD.929.cs) are hidden strings of the program whose text no file shows: declared only so that
+        /// their callers compile, each throws when read (as A.OTWB does).
+        /// </summary>
+        public static string _NULL_ = "null";
+        public static string _FALSE_ { get { throw global::A.OTWB.Hidden(); } }
+        public static string no_session { get { throw global::A.OTWB.Hidden(); } }
         #endregion keys
     }
 }

@@ -115,6 +115,11 @@ namespace ErpWeb.Services.Models
         [StringLength(200, ErrorMessage = "Value exceeds maximum length.")] //Maximum column length is 200 characters
         public string SysRef { get; set; }
 
+        // Columns that CRUD.exceptErpCorporate.cs writes in its insert (by nameof) and no file declared.
+        public string CreatedDevice { get; set; }
+        public string SysSessionID { get; set; }
+        public string SysOrganizationCode { get; set; }
+
         public static string SysDataSP { private get; set; } = "sp_data";
 
         public string _ModelName { get { return "UserDeviceNotice"; } }

@@ -201,6 +201,12 @@ namespace ErpWeb.Services.Models
                     + ", @i_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                     ;
         }
+        // The form CRUD.2190.cs calls with a condition of its own: the page of ALL, then the condition, as its sibling
+        // WasteBillingRateAll(rowCount, columnName, ...) writes it.
+        public static String ALL(String search, int pageNo, int pageSize, String where)
+        {
+            return ALL(search, pageNo, pageSize) + " WHERE " + where;
+        }
         public static String RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP

@@ -75,3 +75,15 @@ namespace ErpWeb.Services.Models
 		internal static int @User { get { throw global::A.OTWB.Hidden(); } }
 	}
 }
+
+// Hidden numbers of the program whose messages CRUD.278.cs throws (Utils.V(RID.MustQueryByPK), RID.ExpiredFromLost,
+// RID.EnsureUsersRights). No file declares them or shows their numbers; each throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	internal static class @RID
+	{
+		internal static int @MustQueryByPK { get { throw global::A.OTWB.Hidden(); } }
+		internal static int @ExpiredFromLost { get { throw global::A.OTWB.Hidden(); } }
+		internal static int @EnsureUsersRights { get { throw global::A.OTWB.Hidden(); } }
+	}
+}

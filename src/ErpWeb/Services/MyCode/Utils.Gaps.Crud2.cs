@@ -129,5 +129,71 @@ namespace ErpWeb.Services.MyCode
         /// it is not decoded or written here, so it throws when read (as A.OTWB does).
         /// </summary>
         public static string SQLValueCommand { get { throw global::A.OTWB.Hidden(); } }
+        /// <summary>
+        /// Runs a command (its text and parameters) and returns its reader; closing the reader closes the connection
+        /// (DTO.246.cs: the CacXAsync(IDbCommand) readers). A SqlCommand runs as it is on a new connection; another
+        /// command's parameters are handed on as SqlParameters of the same names and values.
+        /// </summary>
+        public static async Task<SqlDataReader> V(IDbCommand command)
+        {
+            SqlConnection connection = new SqlConnection(GetDataSource("", "", command.CommandText));
+            try
+            {
+                await connection.OpenAsync();
+                SqlCommand sqlCommand = command as SqlCommand;
+                if (sqlCommand == null)
+                {
+                    sqlCommand = new SqlCommand(command.CommandText) { CommandType = command.CommandType };
+                    foreach (IDataParameter parameter in command.Parameters)
+                        sqlCommand.Parameters.Add(new SqlParameter(parameter.ParameterName, parameter.Value ?? DBNull.Value) { Direction = parameter.Direction });
+                }
+                sqlCommand.Connection = connection;
+                sqlCommand.CommandTimeout = 0;
+                return await sqlCommand.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                connection.Dispose();
+                throw;
+            }
+        }
+        /// <summary>
+        /// The form CRUD_MenuAssign.cs calls for its writes (a table and its condition, returning how many rows it
+        /// touched): the delete of Utils.M, which it hands on to.
+        /// </summary>
+        public static Task<int> ExecuteCommand(string table, string where)
+        {
+            return M(table, where);
+        }
+
+        /// <summary>
+        /// Hidden numbers of the program that CRUD.2190.cs casts to int in its creator check
+        /// (UserAccessLevel.IsHigherLevelUser, WebConfigLocations.Payment_Polo). No file shows them; declared only so that
+        /// their caller compiles, each throws when read (as A.OTWB does).
+        /// </summary>
+        public static class UserAccessLevel
+        {
+            public static int IsHigherLevelUser { get { throw global::A.OTWB.Hidden(); } }
+        }
+
+        public static class WebConfigLocations
+        {
+            public static int Payment_Polo { get { throw global::A.OTWB.Hidden(); } }
+        }
+
+        /// <summary>
+        /// A hidden-string accessor of the program: CRUD.278.cs throws the message of a number (Utils.V(RID.X)). Declared
+        /// only so that its caller compiles; the strings are not decoded here, so it throws when called (as A.OTWB does).
+        /// </summary>
+        public static string V(int id) { throw global::A.OTWB.Hidden(); }
+
+        /// <summary>
+        /// Hidden strings of the program that CRUD.455.cs writes into its lists and compares its check with
+        /// (Utils.commanull, Utils.nullString, Utils.QNullX). Declared only so that their caller compiles; they are not
+        /// decoded or written here, so each throws when read (as A.OTWB does).
+        /// </summary>
+        public static string commanull { get { throw global::A.OTWB.Hidden(); } }
+        public static string nullString { get { throw global::A.OTWB.Hidden(); } }
+        public static string QNullX { get { throw global::A.OTWB.Hidden(); } }
     }
 }

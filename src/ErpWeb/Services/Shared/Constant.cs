@@ -22,5 +22,21 @@ namespace ErpWeb.Services.Models
         public static string ObjectName { get { throw global::A.OTWB.Hidden(); } }
         public static string ObjectValue { get { throw global::A.OTWB.Hidden(); } }
         public static string ObjectSeparator { get { throw global::A.OTWB.Hidden(); } }
+
+        // The SQL pieces and messages of the creator check of CRUD.2190.cs (CK_*: its Config, UserData and table-list
+        // queries and the answer it compares with; ERR_*: its messages). Hidden strings of the program whose text no file
+        // holds: declared only so that the caller compiles; like A.OTWB, each throws when read.
+        public static string CK_ConfigChild { get { throw global::A.OTWB.Hidden(); } }
+        public static string CK_ConfigChild_Tbl { get { throw global::A.OTWB.Hidden(); } }
+        public static string CK_Table_Display { get { throw global::A.OTWB.Hidden(); } }
+        public static string CK_Table_List { get { throw global::A.OTWB.Hidden(); } }
+        public static string CK_Table_List_AND { get { throw global::A.OTWB.Hidden(); } }
+        public static string CK_Table_List_Tbl { get { throw global::A.OTWB.Hidden(); } }
+        public static string CK_UserData { get { throw global::A.OTWB.Hidden(); } }
+        public static string CK_UserData_AND { get { throw global::A.OTWB.Hidden(); } }
+        public static string CK_UserData_Tbl { get { throw global::A.OTWB.Hidden(); } }
+        public static string CK_UserData_UserID { get { throw global::A.OTWB.Hidden(); } }
+        public static string ERR_RecordOld { get { throw global::A.OTWB.Hidden(); } }
+        public static string ERR_TableAccessbality { get { throw global::A.OTWB.Hidden(); } }
     }
 }

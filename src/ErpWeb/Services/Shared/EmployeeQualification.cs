@@ -1,10 +1,20 @@
-namespace ErpWeb.Services.Models.Lib.Code
+namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Education levels of an employee (EmployeeQualification column).
+    /// Names the models take from Lib: Lib.Code holds the codes of their columns (BusinessLogic.688.cs:
+    /// Lib.Code.EmployeeQualification.Secondary); CRUD.455.cs reads Lib's other members as values, so Lib is a class.
     /// </summary>
-    public enum EmployeeQualification
+    public static partial class Lib
     {
-        Secondary
+        public static class Code
+        {
+            /// <summary>
+            /// Education levels of an employee (EmployeeQualification column).
+            /// </summary>
+            public enum EmployeeQualification
+            {
+                Secondary
+            }
+        }
     }
 }
