@@ -303,6 +303,7 @@ public sealed class Engine : IDisposable
                     int k = 1; if (t.Count > 2 && t[1].Is("OR") && t[2].Is("ALTER")) k = 3;
                     var w = t.Count > k ? t[k].U : "";
                     if (w == "PROC" || w == "PROCEDURE") { DefineProc(t, k + 1); return; }
+                    if (w == "SCHEMA") return; // SQLite has no schemas: objects of one are named [Schema.Name] (SqlRewriter.StripSchema)
                     if (w == "FUNCTION" || w == "TRIGGER") throw new StandInException(50000, $"The stand-in for SQL Server does not support CREATE {w}.");
                     if (t[0].Is("CREATE") && w == "TABLE") { CreateTable(t); return; }
                     if (t[0].Is("CREATE") && (w == "INDEX" || w == "UNIQUE" || w == "CLUSTERED" || w == "NONCLUSTERED")) { CreateIndex(t); return; }
@@ -366,7 +367,7 @@ public sealed class Engine : IDisposable
         {
             if (!t[i].Is("OBJECT_ID") || !t[i + 1].Is("(") || t[i + 2].Kind != K.Str) continue;
             int c = SqlRewriter.Close(t, i + 1);
-            var name = SqlRewriter.StripSchema(SqlRewriter.Tokenize(t[i + 2].StrValue)).LastOrDefault()?.Name ?? "";
+            var name = SqlRewriter.StripSchema(SqlRewriter.Tokenize(t[i + 2].StrValue), true).LastOrDefault()?.Name ?? "";
             LoadCatalog();
             object id = _catalog.ContainsKey(name) ? (object)(Math.Abs(name.ToLowerInvariant().GetHashCode()) % 1000000000 + 1) : Procs.ContainsKey(name) ? (Math.Abs(("p" + name.ToLowerInvariant()).GetHashCode()) % 1000000000 + 1) : null;
             t = new List<Tok>(t); t.RemoveRange(i, c - i + 1); t.Insert(i, new Tok(K.Num, id?.ToString() ?? "NULL"));
@@ -893,7 +894,8 @@ public sealed class Engine : IDisposable
             bool output = a[^1].Is("OUTPUT") || a[^1].Is("OUT"); if (output) a.RemoveAt(a.Count - 1);
             string pname = null;
             if (a.Count >= 3 && a[0].Kind == K.Var && a[1].Is("=")) { pname = a[0].Text; a = a.GetRange(2, a.Count - 2); }
-            object v = a.Count == 1 && a[0].Is("DEFAULT") ? Missing : a.Count == 1 && a[0].Kind == K.Word && !a[0].Is("NULL") ? a[0].Text : Eval(a, s);
+            object v = a.Count == 1 && a[0].Is("DEFAULT") ? Missing : a.Count == 1 && a[0].Kind == K.Word && !a[0].Is("NULL") ? a[0].Text
+                : a.Count == 1 && a[0].Kind == K.Ident ? a[0].Name : Eval(a, s); // a bare, [bracketed] or "quoted" word is a string, as on SQL Server
             if (output && a.Count == 1 && a[0].Kind == K.Var) outputs.Add((pname, a[0].Text, positional.Count));
             if (pname != null) named[pname] = v; else positional.Add(v);
         }

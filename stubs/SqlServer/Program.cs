@@ -38,6 +38,7 @@ public static class Program
             using var e = new Engine(db) { Sink = new ConsoleSink() };
             var text = File.ReadAllText(schema);
             int n = 0;
+            e.BeginTran(); // one transaction: thousands of tables load in seconds
             foreach (var batch in Regex.Split(text, @"^\s*GO\s*(?:--.*)?$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
             {
                 n++;
@@ -48,6 +49,7 @@ public static class Program
                     return 1;
                 }
             }
+            e.CommitTran();
             Console.WriteLine($"schema {schema}: {n} batch(es) run");
         }
 
@@ -182,7 +184,7 @@ sealed class Session : ISink
             p.Value = r.TypedValue(out p.Type);
             ps.Add(p);
         }
-        name = SqlRewriter.StripSchema(SqlRewriter.Tokenize(name)).LastOrDefault()?.Name ?? name;
+        name = SqlRewriter.StripSchema(SqlRewriter.Tokenize(name), true).LastOrDefault()?.Name ?? name;
         var outVals = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
         {

@@ -245,8 +245,15 @@ public static class SqlRewriter
         return r;
     }
 
-    /// <summary>Removes dbo. / [dbo]. / Db.dbo. prefixes.</summary>
-    public static List<Tok> StripSchema(List<Tok> t)
+    static readonly HashSet<string> ObjectPlace = new(StringComparer.OrdinalIgnoreCase)
+    { "FROM", "JOIN", "INTO", "UPDATE", "TABLE", "VIEW", "PROC", "PROCEDURE", "EXEC", "EXECUTE", "DELETE" };
+
+    /// <summary>
+    /// Removes dbo. / [dbo]. / Db.dbo. / Db.. prefixes. A name in another schema (Schema.Name, Db.Schema.Name) where an object
+    /// is named (after FROM, JOIN, INTO, UPDATE, TABLE, VIEW, PROC, EXEC, DELETE; anywhere with allNames) becomes the one
+    /// identifier [Schema.Name]: SQLite has no schemas, so the object of that schema is stored under that name.
+    /// </summary>
+    public static List<Tok> StripSchema(List<Tok> t, bool allNames = false)
     {
         var r = new List<Tok>();
         for (int i = 0; i < t.Count; i++)
@@ -256,8 +263,14 @@ public static class SqlRewriter
                 string n = t[i].Name.ToLowerInvariant();
                 if (n == "dbo") { i++; continue; }
                 if (i + 4 < t.Count && t[i + 2].Name.Equals("dbo", StringComparison.OrdinalIgnoreCase) && t[i + 3].Is(".")) { i += 3; continue; }
-                if (i + 3 < t.Count && t[i + 2].Is(".")) { i += 2; continue; } // Db..Table
+                if (allNames || (r.Count > 0 && ObjectPlace.Contains(r[^1].Text) && r[^1].Kind == K.Word))
+                {
+                    int k = i + 4 < t.Count && t[i + 3].Is(".") && t[i + 4].IsName ? i + 2 : i; // Db.Schema.Name: the database goes
+                    r.Add(new Tok(K.Ident, "[" + (t[k].Name + "." + t[k + 2].Name).Replace("]", "]]") + "]"));
+                    i = k + 2; continue;
+                }
             }
+            else if (t[i].IsName && i + 3 < t.Count && t[i + 1].Is(".") && t[i + 2].Is(".") && t[i + 3].IsName) { i += 2; continue; } // Db..Table
             r.Add(t[i]);
         }
         return r;
