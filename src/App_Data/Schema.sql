@@ -681,6 +681,8 @@ CREATE TABLE dbo.AddressStreetAdjoin ( -- AddressStreetAdjoin
 GO
 CREATE TABLE dbo.AddressTown ( -- AddressTown
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    IsActive bit NULL,
+    TownPK int NULL,
     AddressStateFK int NOT NULL,
     LGA nvarchar(50) NULL,
     TownName nvarchar(250) NULL,
@@ -690,9 +692,7 @@ CREATE TABLE dbo.AddressTown ( -- AddressTown
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    IsActive bit NULL,
-    TownPK int NULL
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.AddressWard ( -- AddressWard
@@ -909,6 +909,7 @@ CREATE TABLE dbo.AllegedCriminals ( -- AllegedCriminals
 GO
 CREATE TABLE dbo.AllegedCriminalsAttachment ( -- AllegedCriminalsAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    FilePath nvarchar(max) NULL,
     AllegedCriminalsFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -922,8 +923,7 @@ CREATE TABLE dbo.AllegedCriminalsAttachment ( -- AllegedCriminalsAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL,
-    FilePath nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.AnniversaryProfile ( -- AnniversaryProfile
@@ -1104,7 +1104,6 @@ CREATE TABLE dbo.AssetType ( -- AssetType
 GO
 CREATE TABLE dbo.AssignedTaskDetails ( -- AssignedTaskDetails
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Priority nvarchar(max) NULL,
     AssignedTaskFK int NOT NULL,
     TaskStep int NOT NULL,
     TaskDetails nvarchar(4000) NULL,
@@ -1115,11 +1114,13 @@ CREATE TABLE dbo.AssignedTaskDetails ( -- AssignedTaskDetails
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    DurationMinutesTakenToComplete int NULL
+    DurationMinutesTakenToComplete int NULL,
+    Priority nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.AttachmentsType ( -- ContainerTypeAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Base64Data nvarchar(max) NULL,
     ContainerTypeFK int NOT NULL,
     Filename nvarchar(max) NULL,
     FileSize int NULL,
@@ -1132,8 +1133,7 @@ CREATE TABLE dbo.AttachmentsType ( -- ContainerTypeAttachment
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    Base64Data nvarchar(max) NULL
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.AttendanceType ( -- AttendanceType
@@ -1512,11 +1512,8 @@ CREATE TABLE dbo.BillBoardBooking ( -- BillBoardBooking
 GO
 CREATE TABLE dbo.BillBoardBookingAttachment ( -- BillBoardBookingAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    FileExtFK int NULL,
-    FileName nvarchar(max) NULL,
-    FileTitle nvarchar(max) NULL,
-    FileLink nvarchar(max) NULL,
     BillBoardBookingFK int NOT NULL,
+    Filename nvarchar(250) NULL,
     FileSize int NULL,
     MimeType nvarchar(150) NULL,
     Notes nvarchar(150) NULL,
@@ -1528,7 +1525,10 @@ CREATE TABLE dbo.BillBoardBookingAttachment ( -- BillBoardBookingAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    FileExtFK int NULL,
+    FileTitle nvarchar(max) NULL,
+    FileLink nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.BillBoardBookingAttachmentType ( -- BillBoardBookingAttachmentType
@@ -1635,7 +1635,6 @@ CREATE TABLE dbo.BillItemBudget ( -- BillItemBudget
 GO
 CREATE TABLE dbo.BillMeterReadings ( -- BillMeterReadings
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    DbServerTime datetime NULL,
     BillMeterFK int NOT NULL,
     ReadingDate datetime NOT NULL,
     MeterReading int NOT NULL,
@@ -1646,7 +1645,8 @@ CREATE TABLE dbo.BillMeterReadings ( -- BillMeterReadings
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    DbServerTime datetime NULL
 )
 GO
 CREATE TABLE dbo.BillProcessDetails ( -- BillProcessDetails
@@ -1767,6 +1767,9 @@ CREATE TABLE dbo.BilledCustomerAttachmentTypes ( -- BilledCustomerAttachmentType
 GO
 CREATE TABLE dbo.BilledCustomerAttachments ( -- BilledCustomerAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BilledCustomerFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    Base64Data nvarchar(max) NULL,
     FileSize int NULL,
     MimeType nvarchar(max) NULL,
     Notes nvarchar(max) NULL,
@@ -1778,10 +1781,7 @@ CREATE TABLE dbo.BilledCustomerAttachments ( -- BilledCustomerAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
-    SysData nvarchar(max) NULL,
-    BilledCustomerFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    Base64Data nvarchar(max) NULL
+    SysData nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.BilledCustomerClass ( -- BilledCustomerClass
@@ -2263,7 +2263,6 @@ CREATE TABLE dbo.BirthsAttachmentType ( -- BirthsAttachmentType
 GO
 CREATE TABLE dbo.BoreHoleAttachment ( -- BoreHoleAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SysFileAs nvarchar(max) NULL,
     BoreHoleFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -2277,7 +2276,8 @@ CREATE TABLE dbo.BoreHoleAttachment ( -- BoreHoleAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    SysFileAs nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.BoreHoleCriteria ( -- BoreHoleCriteria
@@ -2705,6 +2705,7 @@ CREATE TABLE dbo.CacCapitalChange ( -- CacCapitalChange
 GO
 CREATE TABLE dbo.CacCapitalChangeDiscount ( -- CacCapitalChangeDiscount
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DateApproved datetime NULL,
     CacCapitalChangeFK int NOT NULL,
     ValuationDate datetime NOT NULL,
     DiscountPerShare decimal(18,4) NOT NULL,
@@ -2715,8 +2716,7 @@ CREATE TABLE dbo.CacCapitalChangeDiscount ( -- CacCapitalChangeDiscount
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    DateApproved datetime NULL
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.CacCompanyLienAttachment ( -- CacCompanyLienAttachment
@@ -3181,9 +3181,6 @@ CREATE TABLE dbo.CertificateType ( -- CertificateType
 GO
 CREATE TABLE dbo.ChangeOfNameAttachment ( -- ChangeOfNameAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(100) NULL,
-    SysForServer nvarchar(500) NULL,
     ChangeOfNameFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -3195,7 +3192,10 @@ CREATE TABLE dbo.ChangeOfNameAttachment ( -- ChangeOfNameAttachment
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(100) NULL,
+    SysForServer nvarchar(500) NULL
 )
 GO
 CREATE TABLE dbo.ChangeOfNameCorporateAttachment ( -- ChangeOfNameCorporateAttachment
@@ -3280,7 +3280,6 @@ CREATE TABLE dbo.ChatAttachmentType ( -- ChatAttachmentType
 GO
 CREATE TABLE dbo.ChatLogin ( -- ChatLogin
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    IsActive bit NOT NULL,
     PhoneCountryCodeFK int NOT NULL,
     PhoneNumber decimal(18,4) NOT NULL,
     ChatUserFK int NOT NULL,
@@ -3294,7 +3293,8 @@ CREATE TABLE dbo.ChatLogin ( -- ChatLogin
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    DeviceCount tinyint NULL
+    DeviceCount tinyint NULL,
+    IsActive bit NOT NULL
 )
 GO
 CREATE TABLE dbo.ChatNotes ( -- ChatNotes
@@ -3551,6 +3551,15 @@ CREATE TABLE dbo.Cons_LUC_T_Charge ( -- LucCharge
 GO
 CREATE TABLE dbo.Cons_LUC_T_PaymentSave ( -- LucPayments
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TransDate datetime NOT NULL,
+    BankAccountFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
     ID int NOT NULL,
     LastEdited datetime NULL,
     LucBillingFK int NOT NULL,
@@ -3562,16 +3571,7 @@ CREATE TABLE dbo.Cons_LUC_T_PaymentSave ( -- LucPayments
     ValueDate datetime NULL,
     Canceled bit NOT NULL,
     RowVersion bigint NOT NULL,
-    d nvarchar(max) NULL,
-    TransDate datetime NOT NULL,
-    BankAccountFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    d nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ContactUs ( -- ContactUs
@@ -3679,7 +3679,6 @@ CREATE TABLE dbo.Corporate ( -- Corporate
 GO
 CREATE TABLE dbo.CorporateAttachment ( -- CorporateAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SysRefTableName nvarchar(max) NULL,
     CorporateFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -3693,7 +3692,8 @@ CREATE TABLE dbo.CorporateAttachment ( -- CorporateAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    SysRefTableName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.CorporateFinancial ( -- CorporateFinancial
@@ -3912,14 +3912,6 @@ CREATE TABLE dbo.CorrespondenceAttachment ( -- CorrespondenceAttachment
 GO
 CREATE TABLE dbo.CourierCustomer ( -- CourierCustomer
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BRExpiryDate datetime NULL,
-    ClientPersonFK int NULL,
-    ContractFK int NULL,
-    Lat decimal(18,4) NULL,
-    LeadFK int NULL,
-    Lng decimal(18,4) NULL,
-    BRNo int NULL,
-    CustomerNo int NULL,
     FullName nvarchar(500) NULL,
     Gender nvarchar(1) NULL,
     Birthdate datetime NULL,
@@ -3938,7 +3930,15 @@ CREATE TABLE dbo.CourierCustomer ( -- CourierCustomer
     DeviceFcmToken nvarchar(500) NULL,
     LoginQrCode nvarchar(50) NULL,
     QrCodeDate datetime NULL,
-    ChatLoginFK int NULL
+    ChatLoginFK int NULL,
+    BRExpiryDate datetime NULL,
+    ClientPersonFK int NULL,
+    ContractFK int NULL,
+    Lat decimal(18,4) NULL,
+    LeadFK int NULL,
+    Lng decimal(18,4) NULL,
+    BRNo int NULL,
+    CustomerNo int NULL
 )
 GO
 CREATE TABLE dbo.CourierCustomerAttachment ( -- CourierCustomerAttachment
@@ -4158,8 +4158,6 @@ CREATE TABLE dbo.CourseVenueAvailabilityProc ( -- CourseVenueAvailability
 GO
 CREATE TABLE dbo.CourseVenues ( -- CourseVenue
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CourseFK int NOT NULL,
-    VenueFK int NOT NULL,
     VenueName nvarchar(150) NULL,
     AddressLocationFK int NOT NULL,
     IsUnavailable bit NOT NULL,
@@ -4171,7 +4169,9 @@ CREATE TABLE dbo.CourseVenues ( -- CourseVenue
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SeatingCapacity smallint NULL,
     BelongsTo int NULL,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    CourseFK int NOT NULL,
+    VenueFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.CourtFilingAttachmentType ( -- CourtFilingAttachmentType
@@ -4188,13 +4188,6 @@ CREATE TABLE dbo.CourtFilingAttachmentType ( -- CourtFilingAttachmentType
 GO
 CREATE TABLE dbo.CourtFilingFee ( -- CourtFilingFee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ID int NOT NULL,
-    CreatedDate datetime NULL,
-    LastUpdBy int NULL,
-    LastUpdDate datetime NULL,
-    IsLocked bit NOT NULL,
-    RowCnt bigint NOT NULL,
-    SysUser nvarchar(max) NULL,
     CourtFilingFK int NOT NULL,
     AmountDue decimal(18,4) NOT NULL,
     DueDate datetime NOT NULL,
@@ -4206,7 +4199,14 @@ CREATE TABLE dbo.CourtFilingFee ( -- CourtFilingFee
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    ID int NOT NULL,
+    CreatedDate datetime NULL,
+    LastUpdBy int NULL,
+    LastUpdDate datetime NULL,
+    IsLocked bit NOT NULL,
+    RowCnt bigint NOT NULL,
+    SysUser nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.CpTravelFromDestination ( -- CpTravelFromDestination
@@ -4472,12 +4472,6 @@ CREATE TABLE dbo.CustomerMandateSignatory ( -- CustomerMandateSignatory
 GO
 CREATE TABLE dbo.CustomerServiceFee ( -- CustomerServiceFee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Amount decimal(18,4) NOT NULL,
-    CustconfigServiceTypeFK int NULL,
-    Date datetime NOT NULL,
-    Description nvarchar(max) NULL,
-    SourceTable nvarchar(max) NULL,
-    SourceTableFK int NULL,
     CustomerFK int NOT NULL,
     ServiceMenuFK int NOT NULL,
     ServiceFeeFixed decimal(18,4) NULL,
@@ -4491,7 +4485,13 @@ CREATE TABLE dbo.CustomerServiceFee ( -- CustomerServiceFee
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    Amount decimal(18,4) NOT NULL,
+    CustconfigServiceTypeFK int NULL,
+    Date datetime NOT NULL,
+    Description nvarchar(max) NULL,
+    SourceTable nvarchar(max) NULL,
+    SourceTableFK int NULL
 )
 GO
 CREATE TABLE dbo.CustomerTaxAuthorityAttachment ( -- CustomerTaxAuthorityAttachment
@@ -4811,7 +4811,6 @@ CREATE TABLE dbo.DepartmentKpiActual ( -- DepartmentKpiActual
 GO
 CREATE TABLE dbo.DepartmentMapping ( -- DepartmentMapping
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    DepartmentName nvarchar(max) NULL,
     DepartmentStandardNameFK int NOT NULL,
     DepartmentFK int NOT NULL,
     CreatedBy int NULL,
@@ -4820,7 +4819,8 @@ CREATE TABLE dbo.DepartmentMapping ( -- DepartmentMapping
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    DepartmentName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.Department_StandardName ( -- DepartmentStandardName
@@ -5389,7 +5389,6 @@ CREATE TABLE dbo.ESS_PayRollProcessProcessingException ( -- PayRollProcessProces
 GO
 CREATE TABLE dbo.EmailReport ( -- EmailReport
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SysRef nvarchar(max) NULL,
     ReportName nvarchar(550) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -5401,7 +5400,8 @@ CREATE TABLE dbo.EmailReport ( -- EmailReport
     SolutionProjectName nvarchar(500) NULL,
     ProjectNamespace nvarchar(500) NULL,
     ProjectClassName nvarchar(500) NULL,
-    ClassMethod nvarchar(500) NULL
+    ClassMethod nvarchar(500) NULL,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.EmailReportHistory ( -- EmailReportHistory
@@ -5420,10 +5420,23 @@ CREATE TABLE dbo.EmailReportHistory ( -- EmailReportHistory
 GO
 CREATE TABLE dbo.EmailSentAttachment ( -- EmailSentAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    EmailSentFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(50) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL,
     Attachment nvarchar(max) NULL,
     ExpName nvarchar(max) NULL,
     FileContent nvarchar(max) NULL,
-    FileName nvarchar(max) NULL,
     Std_Id int NOT NULL,
     Std_SqlText nvarchar(max) NULL,
     Encoding nvarchar(max) NULL,
@@ -5444,20 +5457,7 @@ CREATE TABLE dbo.EmailSentAttachment ( -- EmailSentAttachment
     Std_Money2 nvarchar(max) NULL,
     Std_Text1 nvarchar(max) NULL,
     Std_Text2 nvarchar(max) NULL,
-    Std_Xml nvarchar(max) NULL,
-    EmailSentFK int NOT NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(50) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Std_Xml nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.EmailSentAttachmentType ( -- EmailSentAttachmentType
@@ -5508,11 +5508,6 @@ CREATE TABLE dbo.EmergencyReportAttachment ( -- EmergencyReportAttachment
 GO
 CREATE TABLE Employee.EmployeeVerificationAttachment ( -- EmployeeVerificationAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedWhen datetime NOT NULL,
-    DateDue datetime NOT NULL,
-    EmployeeVerificationAttachmentID int NOT NULL,
-    Inactive bit NOT NULL,
-    Narration nvarchar(max) NULL,
     EmployeeVerificationFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -5526,7 +5521,12 @@ CREATE TABLE Employee.EmployeeVerificationAttachment ( -- EmployeeVerificationAt
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    CreatedWhen datetime NOT NULL,
+    DateDue datetime NOT NULL,
+    EmployeeVerificationAttachmentID int NOT NULL,
+    Inactive bit NOT NULL,
+    Narration nvarchar(max) NULL
 )
 GO
 CREATE TABLE Employee.EmployeeVerificationAttachmentType ( -- EmployeeVerificationAttachmentType
@@ -5931,6 +5931,7 @@ CREATE TABLE dbo.EmploymentApplication ( -- EmploymentApplication
 GO
 CREATE TABLE dbo.EmploymentApplicationAttachment ( -- EmploymentApplicationAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RowColor nvarchar(max) NULL,
     EmploymentApplicationFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -5944,8 +5945,7 @@ CREATE TABLE dbo.EmploymentApplicationAttachment ( -- EmploymentApplicationAttac
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL,
-    RowColor nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.EmploymentType ( -- EmploymentType
@@ -6321,7 +6321,6 @@ CREATE TABLE dbo.F5401 ( -- InvoiceAdvancePaymentSettlement
 GO
 CREATE TABLE dbo.FAQView ( -- FAQ
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    IsActive bit NOT NULL,
     Question nvarchar(800) NULL,
     Answer nvarchar(4000) NULL,
     upVoteCount int NULL,
@@ -6334,7 +6333,8 @@ CREATE TABLE dbo.FAQView ( -- FAQ
     SysRowVersion bigint NOT NULL DEFAULT 0,
     CategoryFK int NULL,
     SysRef nvarchar(150) NULL,
-    ClientUrl nvarchar(150) NULL
+    ClientUrl nvarchar(150) NULL,
+    IsActive bit NOT NULL
 )
 GO
 CREATE TABLE dbo.FUN_GetTaxTransDetails ( -- TaxTransDetails
@@ -6475,21 +6475,19 @@ CREATE TABLE dbo.FormqAttachment ( -- FormqAttachment
 GO
 CREATE TABLE dbo.Frequency ( -- Frequency
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    HasValue bit NOT NULL,
-    Value nvarchar(max) NULL,
     FrequencyName nvarchar(20) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    HasValue bit NOT NULL,
+    Value nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.FrequencyPerHour ( -- FrequencyPerHour
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    DeletedOn datetime NULL,
-    IsActive bit NOT NULL,
     FrequencyName nvarchar(50) NULL,
     HoursInterval int NOT NULL,
     MinuteOfHour int NOT NULL,
@@ -6499,7 +6497,9 @@ CREATE TABLE dbo.FrequencyPerHour ( -- FrequencyPerHour
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    DeletedOn datetime NULL,
+    IsActive bit NOT NULL
 )
 GO
 CREATE TABLE dbo.FrequencyPerMonth ( -- FrequencyPerMonth
@@ -6873,13 +6873,6 @@ CREATE TABLE HR.EmployeeCvAttachmentTypes ( -- EmployeeCvAttachmentType
 GO
 CREATE TABLE HR.TaxCodePayee ( -- TaxCodePayee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    UserAdd int NULL,
-    TimeAdd datetime NULL,
-    UserMod int NULL,
-    TimeMod datetime NULL,
-    Removed bit NOT NULL,
-    timestamp bigint NOT NULL,
-    oxLockState nvarchar(max) NULL,
     TaxCodePayerFK int NOT NULL,
     PayeeFK int NOT NULL,
     CreatedBy int NULL,
@@ -6888,7 +6881,14 @@ CREATE TABLE HR.TaxCodePayee ( -- TaxCodePayee
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    UserAdd int NULL,
+    TimeAdd datetime NULL,
+    UserMod int NULL,
+    TimeMod datetime NULL,
+    Removed bit NOT NULL,
+    timestamp bigint NOT NULL,
+    oxLockState nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.HR_tmpBenefitType ( -- BenefitType
@@ -7238,9 +7238,6 @@ CREATE TABLE dbo.IIH_InvoiceHeader ( -- InvoiceDetails
 GO
 CREATE TABLE dbo.INVOICE_REQUEST ( -- InvoiceRequest
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InvoiceRequestFK int NOT NULL,
-    Sp1 nvarchar(max) NULL,
-    Sp2 nvarchar(max) NULL,
     IsForEmployee bit NOT NULL,
     RequestRef nvarchar(50) NULL,
     RequestDate datetime NOT NULL,
@@ -7257,7 +7254,10 @@ CREATE TABLE dbo.INVOICE_REQUEST ( -- InvoiceRequest
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    ExpectedSettlementDate datetime NULL
+    ExpectedSettlementDate datetime NULL,
+    InvoiceRequestFK int NOT NULL,
+    Sp1 nvarchar(max) NULL,
+    Sp2 nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.INVOICE_REQUEST_ATTACHMENT ( -- InvoiceRequestAttachment
@@ -10077,8 +10077,6 @@ CREATE TABLE dbo.PayHistoryUnremitted ( -- PayHistoryUnremitted
 GO
 CREATE TABLE dbo.PaymentCheckout ( -- PaymentCheckout
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Name nvarchar(max) NULL,
-    PaymentDate datetime NULL,
     UserDataFK int NOT NULL,
     OrderId nvarchar(50) NULL,
     PaymentType nvarchar(50) NULL,
@@ -10091,7 +10089,9 @@ CREATE TABLE dbo.PaymentCheckout ( -- PaymentCheckout
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    Name nvarchar(max) NULL,
+    PaymentDate datetime NULL
 )
 GO
 CREATE TABLE dbo.PaymentGatewayApi_C ( -- PaymentGatewayApi
@@ -11034,6 +11034,13 @@ CREATE TABLE dbo.Proc_CorporateOfficers_I ( -- CorporateOfficers
 GO
 CREATE TABLE dbo.ProcessingAction ( -- ProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProcessingActionName nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
     AdmissionApplicationProcessingActionProcessingActionFKsPageRows int NOT NULL,
     ApplicationProcessingActionProcessingActionFKsPageRows int NOT NULL,
     BailRequestProcessingActionProcessingActionFKsPageRows int NOT NULL,
@@ -11093,14 +11100,7 @@ CREATE TABLE dbo.ProcessingAction ( -- ProcessingAction
     ProceedingTypeName nvarchar(max) NULL,
     ProcessingId nvarchar(max) NULL,
     ProcessingName nvarchar(max) NULL,
-    ProjectCode nvarchar(max) NULL,
-    ProcessingActionName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    ProjectCode nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ProcessingFeeBill ( -- ProcessingFeeBill
@@ -12250,7 +12250,6 @@ CREATE TABLE dbo.Services_MaintenanceAttachmentType ( -- MaintenanceAttachmentTy
 GO
 CREATE TABLE dbo.ShipmentAttachment ( -- ShipmentAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SysInfo nvarchar(max) NULL,
     ShipmentFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -12264,7 +12263,8 @@ CREATE TABLE dbo.ShipmentAttachment ( -- ShipmentAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    SysInfo nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ShipmentAttachmentType ( -- ShipmentAttachmentType
@@ -12303,7 +12303,6 @@ CREATE TABLE dbo.ShipmentItems ( -- ShipmentItems
 GO
 CREATE TABLE dbo.ShipmentItemsAttachment ( -- ShipmentItemsAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    sys_guid nvarchar(max) NULL,
     ShipmentItemsFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -12317,7 +12316,8 @@ CREATE TABLE dbo.ShipmentItemsAttachment ( -- ShipmentItemsAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    sys_guid nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ShipmentItemsAttachmentType ( -- ShipmentItemsAttachmentType
@@ -12421,12 +12421,6 @@ CREATE TABLE dbo.SkypeParticipants ( -- SkypeParticipants
 GO
 CREATE TABLE Sled.EmployeeEquipment ( -- EmployeeEquipment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Iid int NOT NULL,
-    IsPopup bit NOT NULL,
-    MailerBaseUrl nvarchar(max) NULL,
-    RequestUrl nvarchar(max) NULL,
-    TestAppReplAt nvarchar(max) NULL,
-    TestAppUrl nvarchar(max) NULL,
     EquipmentFK int NOT NULL,
     EmployeeFK int NOT NULL,
     StartDate datetime NOT NULL,
@@ -12437,7 +12431,13 @@ CREATE TABLE Sled.EmployeeEquipment ( -- EmployeeEquipment
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.SmsPayment ( -- SmsPayment
@@ -12643,7 +12643,6 @@ CREATE TABLE dbo.StaffActivityReport ( -- StaffActivityReport
 GO
 CREATE TABLE dbo.StaffAttendanceAttachment ( -- StaffAttendanceAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SysRefUserFilter nvarchar(max) NULL,
     StaffAttendanceFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -12657,7 +12656,8 @@ CREATE TABLE dbo.StaffAttendanceAttachment ( -- StaffAttendanceAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    SysRefUserFilter nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.StaffAttendanceAttachmentType ( -- StaffAttendanceAttachmentType
@@ -13128,7 +13128,6 @@ CREATE TABLE dbo.TablesA ( -- Amenity
 GO
 CREATE TABLE dbo.TaxAuditAttachmentType ( -- TaxAuditAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     TaxAuditAttachmentTypeName nvarchar(max) NULL,
     IsRequired bit NOT NULL,
     IsActive bit NOT NULL,
@@ -13138,7 +13137,8 @@ CREATE TABLE dbo.TaxAuditAttachmentType ( -- TaxAuditAttachmentType
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.TaxAuditComplaintNotesAttachmentType ( -- TaxAuditComplaintNotesAttachmentType
@@ -13955,7 +13955,6 @@ CREATE TABLE dbo.USP_Manage_39DA25D4C5A34EC68BFC2156C2D4B6A4 ( -- BillComplaints
 GO
 CREATE TABLE dbo.UserDataAttachment ( -- UserDataAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SysHashCheckSum nvarchar(max) NULL,
     UserDataFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -13969,7 +13968,8 @@ CREATE TABLE dbo.UserDataAttachment ( -- UserDataAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    SysHashCheckSum nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.UserDataAttachmentType ( -- UserDataAttachmentType
@@ -14224,12 +14224,6 @@ CREATE TABLE dbo.VatFilingAttachmentType ( -- VatFilingAttachmentType
 GO
 CREATE TABLE dbo.VatPayment ( -- VatPayment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EntryUserFK int NOT NULL,
-    EntryByWeb datetime NOT NULL,
-    EntryDate datetime NOT NULL,
-    EditUserFK int NULL,
-    EditDate datetime NULL,
-    EnvID bit NOT NULL,
     VatFilingFK int NOT NULL,
     AmountPaid decimal(18,4) NOT NULL,
     PaymentDate datetime NOT NULL,
@@ -14241,7 +14235,13 @@ CREATE TABLE dbo.VatPayment ( -- VatPayment
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    EntryUserFK int NOT NULL,
+    EntryByWeb datetime NOT NULL,
+    EntryDate datetime NOT NULL,
+    EditUserFK int NULL,
+    EditDate datetime NULL,
+    EnvID bit NOT NULL
 )
 GO
 CREATE TABLE dbo.Vehicle ( -- Vehicle
@@ -15217,6 +15217,7 @@ CREATE TABLE dbo.VesselRegisterAppn ( -- VesselRegisterAppn
 GO
 CREATE TABLE dbo.VesselRegisterAppnAttachment ( -- VesselRegisterAppnAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Base64Data nvarchar(max) NULL,
     VesselRegisterAppnFK int NOT NULL,
     Filename nvarchar(255) NULL,
     FileSize int NULL,
@@ -15232,8 +15233,7 @@ CREATE TABLE dbo.VesselRegisterAppnAttachment ( -- VesselRegisterAppnAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
-    SysNotes nvarchar(max) NULL,
-    Base64Data nvarchar(max) NULL
+    SysNotes nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VesselRegisterAppnAttachmentType ( -- VesselRegisterAppnAttachmentType
@@ -18975,14 +18975,14 @@ CREATE TABLE dbo.tbAffidavitAttachment ( -- AffidavitAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL,
+    SysTitle nvarchar(max) NULL,
     AttachmentPath nvarchar(max) NULL,
     AttachmentDocName nvarchar(max) NULL,
     FileType nvarchar(max) NULL,
     DocPubID nvarchar(max) NULL,
     Approved bit NOT NULL,
     ApprovedDate datetime NULL,
-    ApprovedBy int NULL,
-    SysTitle nvarchar(max) NULL
+    ApprovedBy int NULL
 )
 GO
 CREATE TABLE dbo.tbAffidavitFee ( -- AffidavitFee
@@ -19102,19 +19102,11 @@ CREATE TABLE dbo.tbAlertType ( -- AlertType
 GO
 CREATE TABLE dbo.tbAllatiaBankAccount ( -- AllatiaBankAccount
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AllatiaBankId int NOT NULL,
-    Currency nvarchar(max) NULL,
-    NUBAN decimal(18,4) NOT NULL,
-    NUBAN_validation nvarchar(max) NULL,
-    RoutingNumber nvarchar(max) NULL,
-    SortCode nvarchar(max) NULL,
-    URL_UserName nvarchar(max) NULL,
-    URL_Link nvarchar(max) NULL,
-    URL_Password nvarchar(max) NULL,
     Id int NOT NULL,
     AllatiaBankReportId int NOT NULL,
     AllatiaBankReportFK int NOT NULL,
     AccountName nvarchar(250) NULL,
+    Nuban decimal(18,4) NULL,
     AccountNumber nvarchar(50) NULL,
     AccountCurrency nvarchar(3) NULL,
     DateOpened datetime NOT NULL,
@@ -19125,7 +19117,15 @@ CREATE TABLE dbo.tbAllatiaBankAccount ( -- AllatiaBankAccount
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    AllatiaBankId int NOT NULL,
+    Currency nvarchar(max) NULL,
+    NUBAN_validation nvarchar(max) NULL,
+    RoutingNumber nvarchar(max) NULL,
+    SortCode nvarchar(max) NULL,
+    URL_UserName nvarchar(max) NULL,
+    URL_Link nvarchar(max) NULL,
+    URL_Password nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbAllatiaBankTrans ( -- AllatiaBankTrans
@@ -19677,23 +19677,6 @@ CREATE TABLE dbo.tbBankChargesType ( -- BankChargesType
 GO
 CREATE TABLE dbo.tbBankDeposit ( -- BankDeposit
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AccountNumber nvarchar(max) NULL,
-    BankAccountFK int NULL,
-    BankNameFK int NOT NULL,
-    BsbCode nvarchar(max) NULL,
-    CreatedDate datetime NULL,
-    DateClosed datetime NULL,
-    DateOpened datetime NULL,
-    FileImport_ErrorsFound int NOT NULL,
-    FileImport_FileName nvarchar(max) NULL,
-    FileImport_NoOfRowsCreated int NOT NULL,
-    FileImport_NoOfRowsImported int NOT NULL,
-    FileImport_NoOfRowsUpdated int NOT NULL,
-    FoundRecordsToProcessNext int NOT NULL,
-    IsImport int NOT NULL,
-    MaturityDate datetime NULL,
-    ReceivedDate datetime NULL,
-    FileImport_ErrorReport nvarchar(max) NULL,
     ReceivingBankAccountFK int NOT NULL,
     TransDate datetime NOT NULL,
     TransRef nvarchar(50) NULL,
@@ -19742,7 +19725,24 @@ CREATE TABLE dbo.tbBankDeposit ( -- BankDeposit
     EbsTransID int NULL,
     EbsAssessID int NULL,
     EbsPrepayID int NULL,
-    PaymentRef nvarchar(100) NULL
+    PaymentRef nvarchar(100) NULL,
+    AccountNumber nvarchar(max) NULL,
+    BankAccountFK int NULL,
+    BankNameFK int NOT NULL,
+    BsbCode nvarchar(max) NULL,
+    CreatedDate datetime NULL,
+    DateClosed datetime NULL,
+    DateOpened datetime NULL,
+    FileImport_ErrorsFound int NOT NULL,
+    FileImport_FileName nvarchar(max) NULL,
+    FileImport_NoOfRowsCreated int NOT NULL,
+    FileImport_NoOfRowsImported int NOT NULL,
+    FileImport_NoOfRowsUpdated int NOT NULL,
+    FoundRecordsToProcessNext int NOT NULL,
+    IsImport int NOT NULL,
+    MaturityDate datetime NULL,
+    ReceivedDate datetime NULL,
+    FileImport_ErrorReport nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbBankDepositBeneficiaries ( -- BankDepositBeneficiaries
@@ -20038,6 +20038,13 @@ CREATE TABLE dbo.tbBillAccount ( -- BillAccount
 GO
 CREATE TABLE dbo.tbBillBoardBookingPayment ( -- BillBoardBookingPayment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
     BillBoardBookingFK int NOT NULL,
     AmountPaid decimal(18,4) NOT NULL,
     CurrencyFK int NULL,
@@ -20052,14 +20059,7 @@ CREATE TABLE dbo.tbBillBoardBookingPayment ( -- BillBoardBookingPayment
     Void bit NOT NULL,
     UserFK bigint NOT NULL,
     Description nvarchar(512) NULL,
-    PaidBy int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    PaidBy int NULL
 )
 GO
 CREATE TABLE dbo.tbBillBoardRate ( -- BillBoardRate
@@ -20183,10 +20183,6 @@ CREATE TABLE dbo.tbBillDetailsPenalty ( -- BillDetailsPenalty
 GO
 CREATE TABLE dbo.tbBillGroup ( -- BillGroup
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BillLevelCodeFK int NULL,
-    CurrencyFK int NULL,
-    BillGroupDesc nvarchar(max) NULL,
-    TotalAmt decimal(18,4) NOT NULL,
     BillGroupName nvarchar(50) NULL,
     DueDays int NULL,
     EarlyPaymentDiscountRate decimal(18,4) NULL,
@@ -20207,7 +20203,11 @@ CREATE TABLE dbo.tbBillGroup ( -- BillGroup
     DepartmentFK int NULL,
     SysRef nvarchar(150) NULL,
     BelongsTo int NULL,
-    ParentFK int NULL
+    ParentFK int NULL,
+    BillLevelCodeFK int NULL,
+    CurrencyFK int NULL,
+    BillGroupDesc nvarchar(max) NULL,
+    TotalAmt decimal(18,4) NOT NULL
 )
 GO
 CREATE TABLE dbo.tbBillHeader ( -- BillHeader
@@ -20262,6 +20262,35 @@ CREATE TABLE dbo.tbBillHeader ( -- BillHeader
 GO
 CREATE TABLE dbo.tbBillItem ( -- BillItem
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BillItemName nvarchar(150) NULL,
+    EarlyPaymentDiscountRate decimal(18,4) NULL,
+    LatePaymentInterestRate decimal(18,4) NULL,
+    EarlyPaymentDaysForDiscount int NULL,
+    LatePaymentDaysForInterest int NULL,
+    DueDays int NULL,
+    IsRecurring bit NOT NULL,
+    RevenueFK int NULL,
+    PostingChartFK int NULL,
+    PostingChartDiscountFK int NULL,
+    PostingChartPenaltyFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    DepartmentFK int NULL,
+    IsDeduction bit NOT NULL,
+    BelongsTo int NULL,
+    ParentFK int NULL,
+    ParentDiscountRate decimal(18,4) NULL,
+    MinDiscountAmount decimal(18,4) NULL,
+    MinDiscountQuantity int NULL,
+    SysController nvarchar(150) NULL,
+    FrequencyFK int NULL,
+    FixedAmount decimal(18,4) NULL,
+    RateTable int NULL,
+    CurrencyFK int NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     ActivitiesActivitiesFK int NULL,
     ActivitiesFK int NULL,
@@ -20291,36 +20320,7 @@ CREATE TABLE dbo.tbBillItem ( -- BillItem
     OccupiedLand nvarchar(max) NULL,
     RateBuilding nvarchar(max) NULL,
     RateLand nvarchar(max) NULL,
-    TotalForIAS nvarchar(max) NULL,
-    BillItemName nvarchar(150) NULL,
-    EarlyPaymentDiscountRate decimal(18,4) NULL,
-    LatePaymentInterestRate decimal(18,4) NULL,
-    EarlyPaymentDaysForDiscount int NULL,
-    LatePaymentDaysForInterest int NULL,
-    DueDays int NULL,
-    IsRecurring bit NOT NULL,
-    RevenueFK int NULL,
-    PostingChartFK int NULL,
-    PostingChartDiscountFK int NULL,
-    PostingChartPenaltyFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    DepartmentFK int NULL,
-    IsDeduction bit NOT NULL,
-    BelongsTo int NULL,
-    ParentFK int NULL,
-    ParentDiscountRate decimal(18,4) NULL,
-    MinDiscountAmount decimal(18,4) NULL,
-    MinDiscountQuantity int NULL,
-    SysController nvarchar(150) NULL,
-    FrequencyFK int NULL,
-    FixedAmount decimal(18,4) NULL,
-    RateTable int NULL,
-    CurrencyFK int NULL
+    TotalForIAS nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbBillItemDiscount ( -- BillItemDiscount
@@ -20466,8 +20466,6 @@ CREATE TABLE dbo.tbBillTrackerAttachmentType ( -- BillTrackerAttachmentType
 GO
 CREATE TABLE dbo.tbBilledCacItem ( -- BilledCacItem
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Notes nvarchar(100) NULL,
-    SysRef nvarchar(255) NULL,
     ParentFK int NULL,
     BillGroupFK int NOT NULL,
     BillItemFK int NOT NULL,
@@ -20506,7 +20504,9 @@ CREATE TABLE dbo.tbBilledCacItem ( -- BilledCacItem
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    Notes nvarchar(100) NULL,
+    SysRef nvarchar(255) NULL
 )
 GO
 CREATE TABLE dbo.tbBilledCustomer ( -- BilledCustomer
@@ -20732,10 +20732,6 @@ CREATE TABLE dbo.tbBilledPropertyClass ( -- BilledPropertyClass
 GO
 CREATE TABLE dbo.tbBilledPropertyItem ( -- BilledPropertyItem
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BilledPropertyFK int NOT NULL,
-    ItemFK int NULL,
-    ItemItemFK int NULL,
-    PropertyRef nvarchar(max) NULL,
     ParentFK int NULL,
     BilledPropertyClassFK int NOT NULL,
     BillGroupFK int NOT NULL,
@@ -20780,7 +20776,11 @@ CREATE TABLE dbo.tbBilledPropertyItem ( -- BilledPropertyItem
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    IsRenewalBillingOnly bit NOT NULL
+    IsRenewalBillingOnly bit NOT NULL,
+    BilledPropertyFK int NOT NULL,
+    ItemFK int NULL,
+    ItemItemFK int NULL,
+    PropertyRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbBilledPropertyValuation ( -- BilledPropertyValuation
@@ -21419,18 +21419,6 @@ CREATE TABLE dbo.tbCacCapitalAllotmentPayment ( -- CacCapitalAllotmentPayment
 GO
 CREATE TABLE dbo.tbCacCompany ( -- CacCompany
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BillDetailsFK int NULL,
-    CACForm2Date datetime NULL,
-    CacBusinessCategoryFK int NULL,
-    ConfirmedBy int NULL,
-    Currency nvarchar(max) NULL,
-    DateConfirmed datetime NULL,
-    FiledBy int NULL,
-    FilingDate datetime NULL,
-    Name nvarchar(max) NULL,
-    Incorporated datetime NULL,
-    AuthorisedShareCapital decimal(18,4) NULL,
-    IssuedShareCapital decimal(18,4) NULL,
     CompanyName nvarchar(850) NULL,
     RcNo decimal(18,4) NOT NULL,
     RegistrationDate datetime NOT NULL,
@@ -21448,7 +21436,19 @@ CREATE TABLE dbo.tbCacCompany ( -- CacCompany
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     CorporateFK int NULL,
-    IncorporationTypeFK int NULL
+    IncorporationTypeFK int NULL,
+    BillDetailsFK int NULL,
+    CACForm2Date datetime NULL,
+    CacBusinessCategoryFK int NULL,
+    ConfirmedBy int NULL,
+    Currency nvarchar(max) NULL,
+    DateConfirmed datetime NULL,
+    FiledBy int NULL,
+    FilingDate datetime NULL,
+    Name nvarchar(max) NULL,
+    Incorporated datetime NULL,
+    AuthorisedShareCapital decimal(18,4) NULL,
+    IssuedShareCapital decimal(18,4) NULL
 )
 GO
 CREATE TABLE dbo.tbCacCompanyLien ( -- CacCompanyLien
@@ -22339,18 +22339,6 @@ CREATE TABLE dbo.tbClientServiceManager ( -- ClientServiceManager
 GO
 CREATE TABLE dbo.tbCmsFile ( -- CmsFile
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CaseNumber nvarchar(max) NULL,
-    ClientCodeFK int NULL,
-    CloseDate datetime NULL,
-    CourtFK int NULL,
-    FeeSheetFK int NULL,
-    FeeTypeFK int NULL,
-    FileNotes nvarchar(max) NULL,
-    OpenDate datetime NULL,
-    Status nvarchar(max) NULL,
-    ConsultancyFeePercentage decimal(18,4) NULL,
-    LegalServiceFeePercentage decimal(18,4) NULL,
-    VatPercentage decimal(18,4) NULL,
     VatYN bit NOT NULL,
     LitigationYN bit NOT NULL,
     ExtrajudicialYN bit NOT NULL,
@@ -22366,7 +22354,19 @@ CREATE TABLE dbo.tbCmsFile ( -- CmsFile
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    CaseNumber nvarchar(max) NULL,
+    ClientCodeFK int NULL,
+    CloseDate datetime NULL,
+    CourtFK int NULL,
+    FeeSheetFK int NULL,
+    FeeTypeFK int NULL,
+    FileNotes nvarchar(max) NULL,
+    OpenDate datetime NULL,
+    Status nvarchar(max) NULL,
+    ConsultancyFeePercentage decimal(18,4) NULL,
+    LegalServiceFeePercentage decimal(18,4) NULL,
+    VatPercentage decimal(18,4) NULL
 )
 GO
 CREATE TABLE dbo.tbCmsHtml ( -- CmsHtml
@@ -22631,6 +22631,10 @@ CREATE TABLE dbo.tbComplianceVisit ( -- ComplianceVisit
 GO
 CREATE TABLE dbo.tbComplianceVisitAttachment ( -- ComplianceVisitAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ComplianceVisitAttachmentTypeFK int NOT NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
     ComplianceVisitFK int NOT NULL,
     Filename nvarchar(250) NULL,
     AttachmentType int NULL,
@@ -22642,11 +22646,7 @@ CREATE TABLE dbo.tbComplianceVisitAttachment ( -- ComplianceVisitAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL,
-    Attachment nvarchar(max) NULL,
-    ComplianceVisitAttachmentTypeFK int NOT NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL
+    Attachment nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbComplianceVisitAttachmentType ( -- ComplianceVisitAttachmentType
@@ -22779,19 +22779,19 @@ CREATE TABLE dbo.tbContractAward ( -- ContractAward
 GO
 CREATE TABLE dbo.tbContractAwardMilestone ( -- ContractAwardMilestone
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Iid int NOT NULL,
-    IsPopup bit NOT NULL,
-    MailerBaseUrl nvarchar(max) NULL,
-    RequestUrl nvarchar(max) NULL,
-    TestAppReplAt nvarchar(max) NULL,
-    TestAppUrl nvarchar(max) NULL,
     MilestoneName nvarchar(150) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbContractAwardRole ( -- ContractAwardRole
@@ -22987,6 +22987,21 @@ CREATE TABLE dbo.tbCorrespondenceMode ( -- CorrespondenceMode
 GO
 CREATE TABLE dbo.tbCourierAgent ( -- CourierAgent
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    NoncorporateFK int NULL,
+    CoverageStreetFK int NULL,
+    CourierServiceProviderFK int NOT NULL,
+    AgentRoleFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    CoverageTownFK int NULL,
+    CourierCustomerFK int NULL,
+    DateStarted datetime NOT NULL,
+    DateStopped datetime NULL,
     AgreedStartDate datetime NULL,
     BackloadInvRate decimal(18,4) NULL,
     BackloadPenaltyRate decimal(18,4) NULL,
@@ -23049,22 +23064,7 @@ CREATE TABLE dbo.tbCourierAgent ( -- CourierAgent
     VehicleLicenceNotes3 nvarchar(max) NULL,
     VehicleRegNumber1 nvarchar(max) NULL,
     VehicleRegNumber2 nvarchar(max) NULL,
-    VehicleRegNumber3 nvarchar(max) NULL,
-    NoncorporateFK int NULL,
-    CoverageStreetFK int NULL,
-    CourierServiceProviderFK int NOT NULL,
-    AgentRoleFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    CoverageTownFK int NULL,
-    CourierCustomerFK int NULL,
-    DateStarted datetime NOT NULL,
-    DateStopped datetime NULL
+    VehicleRegNumber3 nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbCourierAgentAttachment ( -- CourierAgentAttachment
@@ -23177,7 +23177,6 @@ CREATE TABLE dbo.tbCourierStreet ( -- CourierStreet
 GO
 CREATE TABLE dbo.tbCourierTeam ( -- CourierTeam
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Id int NOT NULL,
     TeamName nvarchar(550) NULL,
     CorporateFK int NULL,
     CreatedBy int NULL,
@@ -23186,7 +23185,8 @@ CREATE TABLE dbo.tbCourierTeam ( -- CourierTeam
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    Id int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbCourierTeamMembers ( -- CourierTeamMembers
@@ -23440,13 +23440,6 @@ CREATE TABLE dbo.tbCourt ( -- Court
 GO
 CREATE TABLE dbo.tbCourtFilingFeePayments ( -- CourtFilingFeePayments
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ID int NOT NULL,
-    CreatedDate datetime NULL,
-    LastUpdBy int NULL,
-    LastUpdDate datetime NULL,
-    IsLocked bit NOT NULL,
-    RowCnt bigint NOT NULL,
-    SysUser nvarchar(max) NULL,
     CourtFilingFeeFK int NOT NULL,
     TransDate datetime NOT NULL,
     ValueDate datetime NULL,
@@ -23462,7 +23455,14 @@ CREATE TABLE dbo.tbCourtFilingFeePayments ( -- CourtFilingFeePayments
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    ID int NOT NULL,
+    CreatedDate datetime NULL,
+    LastUpdBy int NULL,
+    LastUpdDate datetime NULL,
+    IsLocked bit NOT NULL,
+    RowCnt bigint NOT NULL,
+    SysUser nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbCourtFilingType ( -- CourtFilingType
@@ -23649,34 +23649,6 @@ CREATE TABLE dbo.tbCrimeVictimsAttachmentType ( -- CrimeVictimsAttachmentType
 GO
 CREATE TABLE dbo.tbCsvBankCustomer ( -- CsvBankCustomer
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AccountCode nvarchar(max) NULL,
-    AccountType nvarchar(max) NULL,
-    BranchId int NOT NULL,
-    ChargeCode nvarchar(max) NULL,
-    CustomerFormImage nvarchar(max) NULL,
-    CustomerFormNumber nvarchar(max) NULL,
-    CustomerName nvarchar(max) NULL,
-    DueDate datetime NOT NULL,
-    EntryDate datetime NOT NULL,
-    HighAmount decimal(18,4) NULL,
-    IPAddress nvarchar(max) NULL,
-    Latitude decimal(18,4) NULL,
-    Longitude decimal(18,4) NULL,
-    LowAmount decimal(18,4) NULL,
-    MobileNo nvarchar(max) NULL,
-    PermanentAddress nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    AmountIn decimal(18,4) NULL,
-    AmountOut decimal(18,4) NULL,
-    Account nvarchar(max) NULL,
-    CustomerAcc nvarchar(max) NULL,
-    CustomerGroup nvarchar(max) NULL,
-    DueFrom nvarchar(max) NULL,
-    Dzongkhag nvarchar(max) NULL,
-    DzongkhagOrNationality nvarchar(max) NULL,
-    MarkedForDeletion nvarchar(max) NULL,
-    TransCountHigh nvarchar(max) NULL,
-    TransCountLow nvarchar(max) NULL,
     BankName nvarchar(150) NULL,
     CbnCode int NOT NULL,
     ReportingDate datetime NOT NULL,
@@ -23715,7 +23687,35 @@ CREATE TABLE dbo.tbCsvBankCustomer ( -- CsvBankCustomer
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    AccountCode nvarchar(max) NULL,
+    AccountType nvarchar(max) NULL,
+    BranchId int NOT NULL,
+    ChargeCode nvarchar(max) NULL,
+    CustomerFormImage nvarchar(max) NULL,
+    CustomerFormNumber nvarchar(max) NULL,
+    CustomerName nvarchar(max) NULL,
+    DueDate datetime NOT NULL,
+    EntryDate datetime NOT NULL,
+    HighAmount decimal(18,4) NULL,
+    IPAddress nvarchar(max) NULL,
+    Latitude decimal(18,4) NULL,
+    Longitude decimal(18,4) NULL,
+    LowAmount decimal(18,4) NULL,
+    MobileNo nvarchar(max) NULL,
+    PermanentAddress nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    AmountIn decimal(18,4) NULL,
+    AmountOut decimal(18,4) NULL,
+    Account nvarchar(max) NULL,
+    CustomerAcc nvarchar(max) NULL,
+    CustomerGroup nvarchar(max) NULL,
+    DueFrom nvarchar(max) NULL,
+    Dzongkhag nvarchar(max) NULL,
+    DzongkhagOrNationality nvarchar(max) NULL,
+    MarkedForDeletion nvarchar(max) NULL,
+    TransCountHigh nvarchar(max) NULL,
+    TransCountLow nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbCsvTaxTrans ( -- CsvTaxTrans
@@ -23845,6 +23845,9 @@ CREATE TABLE dbo.tbCustomerBankAccountGroup ( -- CustomerBankAccountGroup
 GO
 CREATE TABLE dbo.tbCustomerBankAccountRestricted ( -- CustomerBankAccountRestricted
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerFK int NOT NULL,
+    RestrictionStarted datetime NOT NULL,
+    Notes nvarchar(500) NULL,
     RestrictionTypeFK int NOT NULL,
     RestrictionEnded datetime NULL,
     CreatedBy int NULL,
@@ -23853,10 +23856,7 @@ CREATE TABLE dbo.tbCustomerBankAccountRestricted ( -- CustomerBankAccountRestric
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    CustomerFK int NOT NULL,
-    RestrictionStarted datetime NOT NULL,
-    Notes nvarchar(500) NULL
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbCustomerEmail ( -- CustomerEmail
@@ -24178,6 +24178,11 @@ CREATE TABLE dbo.tbDataChangeRequest ( -- DataChangeRequest
 GO
 CREATE TABLE dbo.tbDataChangeRequestAttachment ( -- DataChangeRequestAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DataChangeRequestFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    CreatedOn datetime NULL,
+    UpdatedOn datetime NULL,
+    Base64Data nvarchar(max) NULL,
     FileSize int NULL,
     MimeType nvarchar(max) NULL,
     Notes nvarchar(max) NULL,
@@ -24186,12 +24191,7 @@ CREATE TABLE dbo.tbDataChangeRequestAttachment ( -- DataChangeRequestAttachment
     UpdatedBy int NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    DataChangeRequestFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    CreatedOn datetime NULL,
-    UpdatedOn datetime NULL,
-    Base64Data nvarchar(max) NULL
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbDataChangeRequestAttachmentType ( -- DataChangeRequestAttachmentType
@@ -24429,8 +24429,6 @@ CREATE TABLE dbo.tbDegreeClass ( -- DegreeClass
 GO
 CREATE TABLE dbo.tbDeliveryProgressAttachment ( -- DeliveryProgressAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    DeliveryProgressId int NOT NULL,
-    Extension nvarchar(max) NULL,
     DeliveryProgressFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -24444,7 +24442,9 @@ CREATE TABLE dbo.tbDeliveryProgressAttachment ( -- DeliveryProgressAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    DeliveryProgressId int NOT NULL,
+    Extension nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbDepartment ( -- Department
@@ -24753,10 +24753,6 @@ CREATE TABLE dbo.tbDownloadFolderAttachmentType ( -- DownloadFolderAttachmentTyp
 GO
 CREATE TABLE dbo.tbDrivingLicense ( -- DrivingLicense
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ApplicationDateTime datetime NULL,
-    LicenseTypeFK int NULL,
-    Remarks nvarchar(max) NULL,
-    VehicleNumber nvarchar(max) NULL,
     Costumer nvarchar(max) NULL,
     TotalCost decimal(18,4) NOT NULL,
     CashReciept nvarchar(max) NULL,
@@ -24777,7 +24773,11 @@ CREATE TABLE dbo.tbDrivingLicense ( -- DrivingLicense
     DrivingLicenseClassFK int NULL,
     DrivingSchoolFK int NULL,
     DrivingLicenseAppnFK int NULL,
-    ChatUserFK int NULL
+    ChatUserFK int NULL,
+    ApplicationDateTime datetime NULL,
+    LicenseTypeFK int NULL,
+    Remarks nvarchar(max) NULL,
+    VehicleNumber nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbDrivingLicenseAppnProcessingException ( -- DrivingLicenseAppnProcessingException
@@ -24965,15 +24965,6 @@ CREATE TABLE dbo.tbEmergencyReportAttachmentType ( -- EmergencyReportAttachmentT
 GO
 CREATE TABLE dbo.tbEmployee ( -- Employee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Address nvarchar(max) NULL,
-    DOB datetime NULL,
-    EmailAddress nvarchar(max) NULL,
-    MobileNo nvarchar(max) NULL,
-    NonCorporateFK int NULL,
-    SMSPhoneNumber nvarchar(max) NULL,
-    TitleID_FK int NULL,
-    UserName nvarchar(max) NULL,
-    PencomID2 nvarchar(max) NULL,
     FirstName nvarchar(50) NULL,
     MiddleName nvarchar(50) NULL,
     LastName nvarchar(50) NULL,
@@ -24999,6 +24990,7 @@ CREATE TABLE dbo.tbEmployee ( -- Employee
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
+    NoncorporateFK int NULL,
     EmployerFK int NULL,
     ReligionFK int NULL,
     ExpectedRetirementDate datetime NULL,
@@ -25007,7 +24999,15 @@ CREATE TABLE dbo.tbEmployee ( -- Employee
     DateConfirmed datetime NULL,
     FileNo nvarchar(50) NULL,
     EmploymentTypeFK int NULL,
-    ParentFK int NULL
+    ParentFK int NULL,
+    Address nvarchar(max) NULL,
+    DOB datetime NULL,
+    EmailAddress nvarchar(max) NULL,
+    MobileNo nvarchar(max) NULL,
+    SMSPhoneNumber nvarchar(max) NULL,
+    TitleID_FK int NULL,
+    UserName nvarchar(max) NULL,
+    PencomID2 nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbEmployeeAgent ( -- EmployeeAgent
@@ -25285,14 +25285,14 @@ CREATE TABLE dbo.tbEmployeeTerminatedProcessing ( -- EmployeeTerminatedProcessin
 GO
 CREATE TABLE dbo.tbEmployeeVehicleAttachmentType ( -- EmployeeVehicleAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    VehicleAttachmentTypeName nvarchar(50) NULL,
     IsRequired bit NOT NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    VehicleAttachmentTypeName nvarchar(50) NULL
 )
 GO
 CREATE TABLE dbo.tbEmployeeVerification ( -- EmployeeVerification
@@ -25336,7 +25336,6 @@ CREATE TABLE dbo.tbEmploymentApplicationAttachmentType ( -- EmploymentApplicatio
 GO
 CREATE TABLE dbo.tbEngineType ( -- EngineType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EngineName nvarchar(max) NULL,
     EngineTypeName nvarchar(250) NULL,
     BuiltBy int NULL,
     YearBuilt smallint NULL,
@@ -25349,7 +25348,8 @@ CREATE TABLE dbo.tbEngineType ( -- EngineType
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    EngineName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbEnquiry ( -- Enquiry
@@ -25926,14 +25926,6 @@ CREATE TABLE dbo.tbGLChart ( -- GLChart
 GO
 CREATE TABLE dbo.tbGalriniaClient ( -- GalriniaClient
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Address nvarchar(max) NULL,
-    FirstName nvarchar(max) NULL,
-    PostCode nvarchar(max) NULL,
-    State nvarchar(max) NULL,
-    WhatsAppNo int NULL,
-    EmailClick nvarchar(max) NULL,
-    EmailNoClick nvarchar(max) NULL,
-    Surname nvarchar(max) NULL,
     MainEmailAddress nvarchar(250) NULL,
     OtherEmails nvarchar(800) NULL,
     PhoneNumbers nvarchar(800) NULL,
@@ -25942,7 +25934,15 @@ CREATE TABLE dbo.tbGalriniaClient ( -- GalriniaClient
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    Address nvarchar(max) NULL,
+    FirstName nvarchar(max) NULL,
+    PostCode nvarchar(max) NULL,
+    State nvarchar(max) NULL,
+    WhatsAppNo int NULL,
+    EmailClick nvarchar(max) NULL,
+    EmailNoClick nvarchar(max) NULL,
+    Surname nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbGarvaliaContact ( -- GarvaliaContact
@@ -26149,12 +26149,6 @@ CREATE TABLE dbo.tbHealthInsuranceHospital ( -- HealthInsuranceHospital
 GO
 CREATE TABLE dbo.tbHealthInsurancePayments ( -- HealthInsurancePayments
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AmountPaidCurrencyFK int NULL,
-    BillDetailsFK int NULL,
-    CurrencyRateFK int NULL,
-    HealthInsurancePlanFK int NOT NULL,
-    PaymentDate datetime NOT NULL,
-    Remarks nvarchar(max) NULL,
     HealthInsuranceFK int NOT NULL,
     TransDate datetime NOT NULL,
     ValueDate datetime NULL,
@@ -26170,7 +26164,13 @@ CREATE TABLE dbo.tbHealthInsurancePayments ( -- HealthInsurancePayments
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    AmountPaidCurrencyFK int NULL,
+    BillDetailsFK int NULL,
+    CurrencyRateFK int NULL,
+    HealthInsurancePlanFK int NOT NULL,
+    PaymentDate datetime NOT NULL,
+    Remarks nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbHealthInsuranceSubscription ( -- HealthInsuranceSubscription
@@ -26631,7 +26631,6 @@ CREATE TABLE dbo.tbInspection ( -- Inspection
 GO
 CREATE TABLE dbo.tbInspectionAttachment ( -- InspectionAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Id int NOT NULL,
     InspectionFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -26645,7 +26644,8 @@ CREATE TABLE dbo.tbInspectionAttachment ( -- InspectionAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    Id int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbInspectionAttachmentType ( -- InspectionAttachmentType
@@ -26669,17 +26669,6 @@ CREATE TABLE dbo.tbInspectionAttachmentType ( -- InspectionAttachmentType
 GO
 CREATE TABLE dbo.tbInspectionTeamAgent ( -- InspectionTeamAgent
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AgentCompanyName nvarchar(max) NULL,
-    AgentName nvarchar(max) NULL,
-    DelegateIDNumber nvarchar(max) NULL,
-    ExpiryDate datetime NOT NULL,
-    Id int NOT NULL,
-    InspectionInformationId int NOT NULL,
-    PermitName nvarchar(max) NULL,
-    PermitValidityTime datetime NULL,
-    TheBusinessAddress nvarchar(max) NULL,
-    AgentContactPhone nvarchar(max) NULL,
-    CompanyRemark nvarchar(max) NULL,
     InspectionFK int NOT NULL,
     CustomerFK int NOT NULL,
     DateStarted datetime NULL,
@@ -26691,7 +26680,18 @@ CREATE TABLE dbo.tbInspectionTeamAgent ( -- InspectionTeamAgent
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    AgentCompanyName nvarchar(max) NULL,
+    AgentName nvarchar(max) NULL,
+    DelegateIDNumber nvarchar(max) NULL,
+    ExpiryDate datetime NOT NULL,
+    Id int NOT NULL,
+    InspectionInformationId int NOT NULL,
+    PermitName nvarchar(max) NULL,
+    PermitValidityTime datetime NULL,
+    TheBusinessAddress nvarchar(max) NULL,
+    AgentContactPhone nvarchar(max) NULL,
+    CompanyRemark nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbInspectionTeamStaff ( -- InspectionTeamStaff
@@ -27971,16 +27971,16 @@ CREATE TABLE dbo.tbJobVehicleLicense ( -- JobVehicleLicense
 GO
 CREATE TABLE dbo.tbKeyPerformanceIndicator ( -- KeyPerformanceIndicator
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    NumberOfRecords int NULL,
-    PageName nvarchar(max) NULL,
-    Audit nvarchar(max) NULL,
     IndicatorName nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    NumberOfRecords int NULL,
+    PageName nvarchar(max) NULL,
+    Audit nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbLeaveSchedule ( -- LeaveSchedule
@@ -29007,7 +29007,6 @@ CREATE TABLE dbo.tbMissingPersonReport ( -- MissingPersonReport
 GO
 CREATE TABLE dbo.tbMissingPersonReportAttachment ( -- MissingPersonReportAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    FileContent nvarchar(max) NULL,
     MissingPersonReportFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -29021,7 +29020,8 @@ CREATE TABLE dbo.tbMissingPersonReportAttachment ( -- MissingPersonReportAttachm
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    FileContent nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbMissingPersonReportAttachmentType ( -- MissingPersonReportAttachmentType
@@ -30047,20 +30047,20 @@ CREATE TABLE dbo.tbPayGradeAmount ( -- PayGradeAmount
 GO
 CREATE TABLE dbo.tbPayGradeEmployee ( -- PayGradeEmployee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
     EmployeeFK int NOT NULL,
     PayGradeFK int NOT NULL,
     GradeLevel nvarchar(50) NULL,
     StartDate datetime NOT NULL,
     EndDate datetime NULL,
     PayItemFK int NULL,
-    EmployeePromotionsFK int NULL
+    EmployeePromotionsFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbPayGradeEntitlementUtilised ( -- PayGradeEntitlementUtilised
@@ -30799,7 +30799,6 @@ CREATE TABLE dbo.tbPickupProductAttachment ( -- PickupProductAttachment
 GO
 CREATE TABLE dbo.tbPickupRequest ( -- PickupRequest
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Name nvarchar(max) NULL,
     CourierCustomerFK int NOT NULL,
     RequestedOn datetime NOT NULL,
     CourierAgentFK int NULL,
@@ -30815,7 +30814,8 @@ CREATE TABLE dbo.tbPickupRequest ( -- PickupRequest
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     GoogleStreetName nvarchar(850) NULL,
-    CourierTeamFK int NULL
+    CourierTeamFK int NULL,
+    Name nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbPickupSchedule ( -- PickupSchedule
@@ -31119,7 +31119,6 @@ CREATE TABLE dbo.tbPortLocation ( -- PortLocation
 GO
 CREATE TABLE dbo.tbPostingChart ( -- PostingChart
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    UpdatedOn datetime NULL,
     DebitAccountFK int NOT NULL,
     CreditAccountFK int NOT NULL,
     Notes nvarchar(150) NULL,
@@ -31128,7 +31127,8 @@ CREATE TABLE dbo.tbPostingChart ( -- PostingChart
     UpdatedBy int NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbPowerGenerator ( -- PowerGenerator
@@ -31456,7 +31456,6 @@ CREATE TABLE dbo.tbProbateAssetsEquipment ( -- ProbateAssetsEquipment
 GO
 CREATE TABLE dbo.tbProbateAssetsEquipmentDistribution ( -- ProbateAssetsEquipmentDistribution
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    IsActive bit NOT NULL,
     ProbateAssetsEquipmentFK int NOT NULL,
     ProbateRelativesFK int NOT NULL,
     AmountDue decimal(18,4) NOT NULL,
@@ -31466,7 +31465,8 @@ CREATE TABLE dbo.tbProbateAssetsEquipmentDistribution ( -- ProbateAssetsEquipmen
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    IsActive bit NOT NULL
 )
 GO
 CREATE TABLE dbo.tbProbateAssetsLifeInsurancePolicyDistribution ( -- ProbateAssetsLifeInsurancePolicyDistribution
@@ -31996,6 +31996,7 @@ CREATE TABLE dbo.tbQualification ( -- Qualification
 GO
 CREATE TABLE dbo.tbQualificationVerificationAttachment ( -- QualificationVerificationAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SysNewRow nvarchar(max) NULL,
     QualificationVerificationFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -32009,8 +32010,7 @@ CREATE TABLE dbo.tbQualificationVerificationAttachment ( -- QualificationVerific
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL,
-    SysNewRow nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbQualificationVerificationAttachmentType ( -- QualificationVerificationAttachmentType
@@ -34898,7 +34898,6 @@ CREATE TABLE dbo.tbTodoChat ( -- TodoChat
 GO
 CREATE TABLE dbo.tbTodoChatAttachment ( -- TodoChatAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    FilePath nvarchar(max) NULL,
     TodoChatFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -34912,7 +34911,8 @@ CREATE TABLE dbo.tbTodoChatAttachment ( -- TodoChatAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    FilePath nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbTodoChatAttachmentType ( -- TodoChatAttachmentType
@@ -35146,7 +35146,6 @@ CREATE TABLE dbo.tbTrafficViolationAttachment ( -- TrafficViolationAttachment
 GO
 CREATE TABLE dbo.tbTrafficViolationPayments ( -- TrafficViolationPayments
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Notes nvarchar(max) NULL,
     TrafficViolationFK int NOT NULL,
     TransDate datetime NOT NULL,
     ValueDate datetime NULL,
@@ -35162,7 +35161,8 @@ CREATE TABLE dbo.tbTrafficViolationPayments ( -- TrafficViolationPayments
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    Notes nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbTreatmentStopReason ( -- TreatmentStopReason
@@ -36775,11 +36775,6 @@ CREATE TABLE dbo.tbWhtOnDividend ( -- WhtOnDividend
 GO
 CREATE TABLE dbo.tbWhtOnDividendRemittance ( -- WhtOnDividendRemittance
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedDate datetime NULL,
-    ModifiedBy int NULL,
-    ModifiedDate datetime NULL,
-    ID bigint NOT NULL,
-    Remarks nvarchar(max) NULL,
     WhtOnDividendFK int NOT NULL,
     TaxAuthorityFK int NOT NULL,
     AmountPaid decimal(18,4) NOT NULL,
@@ -36796,7 +36791,12 @@ CREATE TABLE dbo.tbWhtOnDividendRemittance ( -- WhtOnDividendRemittance
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    CreatedDate datetime NULL,
+    ModifiedBy int NULL,
+    ModifiedDate datetime NULL,
+    ID bigint NOT NULL,
+    Remarks nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbWhtType ( -- WhtType
@@ -38473,8 +38473,6 @@ CREATE TABLE dbo.tbWsStanbicAccountBalance ( -- WsStanbicAccountBalance
 GO
 CREATE TABLE dbo.tbWsStanbicAccountBalanceDetail ( -- WsStanbicAccountBalanceDetail
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(2300) NULL,
     WsStanbicAccountBalanceFK int NOT NULL,
     BalanceType nvarchar(50) NULL,
     CreatedBy int NULL,
@@ -38483,7 +38481,9 @@ CREATE TABLE dbo.tbWsStanbicAccountBalanceDetail ( -- WsStanbicAccountBalanceDet
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     DrBalanceAmountValue decimal(18,4) NULL,
-    CrBalanceAmountValue decimal(18,4) NULL
+    CrBalanceAmountValue decimal(18,4) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(2300) NULL
 )
 GO
 CREATE TABLE dbo.tbWsStanbicAccountStmt ( -- WsStanbicAccountStmt
@@ -38967,7 +38967,6 @@ CREATE TABLE dbo.tbWsTsaRcMdaList ( -- WsTsaRcMdaList
 GO
 CREATE TABLE dbo.tbWsTsaRcNotifications ( -- WsTsaRcNotifications
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    WalletBalance decimal(18,4) NULL,
     WsTsaRcRequestFK int NOT NULL,
     Amount decimal(18,4) NOT NULL,
     BankBranchCode nvarchar(50) NULL,
@@ -39005,7 +39004,8 @@ CREATE TABLE dbo.tbWsTsaRcNotifications ( -- WsTsaRcNotifications
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    WalletBalance decimal(18,4) NULL
 )
 GO
 CREATE TABLE dbo.tbWsTsaRcRequest ( -- WsTsaRcRequest
@@ -39199,6 +39199,12 @@ CREATE TABLE dbo.tbWsUnityAccountStmtTrans ( -- WsUnityAccountStmtTrans
 GO
 CREATE TABLE dbo.tbWsUnityApi ( -- WsUnityApi
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
     PracticeID int NULL,
     AddedBy int NULL,
     AddedOn datetime NOT NULL,
@@ -39213,13 +39219,7 @@ CREATE TABLE dbo.tbWsUnityApi ( -- WsUnityApi
     XmlRootIn nvarchar(50) NULL,
     XmlRootOut nvarchar(50) NULL,
     Notes nvarchar(250) NULL,
-    HttpResponseEndPoint nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    HttpResponseEndPoint nvarchar(250) NULL
 )
 GO
 CREATE TABLE dbo.tbWsUniversalRequest ( -- WsUniversalRequest
@@ -40413,7 +40413,6 @@ CREATE TABLE dbo.vewDrivingLicenseAppnProcessing ( -- DrivingLicenseAppnProcessi
 GO
 CREATE TABLE dbo.vh_attachments ( -- VehicleOwnershipChangeAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    FileContent nvarchar(max) NULL,
     Base64Data nvarchar(max) NULL,
     VehicleOwnershipChangeFK int NOT NULL,
     Filename nvarchar(250) NULL,
@@ -40427,7 +40426,8 @@ CREATE TABLE dbo.vh_attachments ( -- VehicleOwnershipChangeAttachment
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    FileContent nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.vi_WsRmtBulkSendPaymentReqStatusOut ( -- WsRmtBulkSendPaymentReqStatusOut

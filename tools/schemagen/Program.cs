@@ -3,8 +3,8 @@
 // The built files are src/**/*.cs less the <Compile Remove> list of src/ErpWeb.Services.csproj. An entity is a class of a
 // Models namespace with an EntryID property (not an X_Search class); its columns are its public settable properties of a
 // SQL type (not [NotMapped], not navigation), EntryID int IDENTITY primary key, SysRowVersion bigint NOT NULL DEFAULT 0.
-// Its table is named as its CRUD inserts name it (the constant table argument of Utils.I), else as an edit or delete
-// does (Utils.K/M) where another of its names agrees, else as its CRUD reads by id do (first FROM), else by its [Table]
+// Its table is named as most of its CRUD writes (the constant table argument of Utils.I/K/M; K/M only where an insert or
+// another of its names agrees) and by-id reads (first FROM) name it, on a tie as its insert does; else by its [Table]
 // name, _TableName, class name; names of other entities' classes and of hand-written procedures are not taken. Every
 // other name its reads use ([Table], _TableName, _SelectSQL, its CRUD reads, its class name where any SQL text reads it)
 // becomes a view over it (the _SelectSQL one also gives the [_Column] names it selects). Objects that the rest of
@@ -174,7 +174,6 @@ static string SqlType(ITypeSymbol t, IPropertySymbol p, out bool nullable)
 
 // ---- names: the table, and the views over it
 var ents = entities.Values.OrderBy(e => e.Type.Name, StringComparer.Ordinal).ToList();
-static string Most(IEnumerable<string> l) => l.GroupBy(x => x, StringComparer.OrdinalIgnoreCase).OrderByDescending(g => g.Count()).ThenBy(g => g.Key, StringComparer.Ordinal).Select(g => g.Key).FirstOrDefault();
 var outPath = Path.GetFullPath(args[2]);
 const string Begin = "-- BEGIN tables and views (tools/schemagen)", End = "-- END tables and views (tools/schemagen)";
 var old = File.Exists(outPath) ? File.ReadAllText(outPath) : "";
@@ -191,12 +190,14 @@ foreach (var e in ents) e.Reads.RemoveAll(r => classNames.Contains(r) && !r.Equa
 var tables = new Dictionary<string, List<Entity>>(StringComparer.OrdinalIgnoreCase);
 foreach (var e in ents)
 {
-    // an insert's table counts unless it is another entity's class name or a procedure of the hand-written part; an edit's or
-    // a delete's only where the entity's other names confirm it
+    // the name that most of its writes and by-id reads use (an edit's or a delete's only where an insert or another of its
+    // names agrees; not another entity's class name nor a hand-written procedure); on a tie, the insert's
     var own = e.Reads.Append(e.TableAttr).Append(e.TableNameProp).Append(e.SelectFrom).Append(e.Type.Name).Where(n => n != null).ToHashSet(StringComparer.OrdinalIgnoreCase);
     var writes = e.Writes.Where(w => !procs.Contains(w.Table) && !(classNames.Contains(w.Table) && !w.Table.Equals(e.Type.Name, StringComparison.OrdinalIgnoreCase))).ToList();
-    e.Table = Most(writes.Where(w => w.Call == "I").Select(w => w.Table)) ?? Most(writes.Where(w => own.Contains(w.Table)).Select(w => w.Table))
-        ?? Most(e.Reads) ?? e.TableAttr ?? e.TableNameProp ?? e.Type.Name;
+    var inserts = writes.Where(w => w.Call == "I").Select(w => w.Table).ToHashSet(StringComparer.OrdinalIgnoreCase);
+    var named = writes.Select(w => w.Table).Where(n => inserts.Contains(n) || own.Contains(n)).Concat(e.Reads).ToList();
+    e.Table = named.GroupBy(x => x, StringComparer.OrdinalIgnoreCase).OrderByDescending(g => g.Count()).ThenByDescending(g => inserts.Contains(g.Key))
+        .ThenBy(g => g.Key, StringComparer.Ordinal).Select(g => g.Key).FirstOrDefault() ?? e.TableAttr ?? e.TableNameProp ?? e.Type.Name;
     if (taken.Contains(e.Table)) continue;
     if (!tables.TryGetValue(e.Table, out var l)) tables[e.Table] = l = new List<Entity>();
     l.Add(e);
