@@ -1,9 +1,10 @@
 // Stand-in for SQL Server (local development and CI only): a small TDS server on 127.0.0.1 that
 // answers Mono's System.Data.SqlClient and runs the T-SQL on a SQLite database file.
 //
-// Usage: SqlServerStandIn [--port N] [--data DIR] [--schema FILE]
+// Usage: SqlServerStandIn [--port N] [--data DIR] [--schema FILE] [--log FILE]
 //   env: STANDIN_SQL_PORT (default 14330), STANDIN_SQL_DATA (default /tmp/erpweb-sql), STANDIN_SQL_SCHEMA
 // At start it creates a new, empty database (DIR/erpweb.db) and runs the schema file (batches split on GO lines).
+// --log FILE appends each SQL batch and RPC call it receives to FILE, one a line (line breaks in it become spaces).
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -13,6 +14,15 @@ namespace SqlServerStandIn;
 
 public static class Program
 {
+    static string Log;
+
+    /// <summary>Appends a received batch or RPC call to the --log file, if one was given.</summary>
+    public static void Logged(string text)
+    {
+        if (Log == null) return;
+        lock (typeof(Program)) File.AppendAllText(Log, Regex.Replace(text, @"[\r\n]+", " ") + "\n");
+    }
+
     public static int Main(string[] args)
     {
         int port = int.TryParse(Environment.GetEnvironmentVariable("STANDIN_SQL_PORT"), out var ep) ? ep : 14330;
@@ -25,6 +35,7 @@ public static class Program
                 case "--port": port = int.Parse(args[i + 1]); break;
                 case "--data": data = args[i + 1]; break;
                 case "--schema": schema = args[i + 1]; break;
+                case "--log": Log = args[i + 1]; break;
                 default: Console.Error.WriteLine($"unknown argument {args[i]}"); return 2;
             }
         }
@@ -95,7 +106,7 @@ sealed class Session : ISink
                 {
                     case 0x12: PreLogin(); break;
                     case 0x10: Login(msg); break;
-                    case 0x01: Request(status, () => { var r = new TdsReader(msg); r.SkipAllHeaders(); _e.RunBatch(r.UStr((msg.Length - r.Pos) / 2), new Scope()); }, false); break;
+                    case 0x01: Request(status, () => { var r = new TdsReader(msg); r.SkipAllHeaders(); var sql = r.UStr((msg.Length - r.Pos) / 2); Program.Logged("batch: " + sql); _e.RunBatch(sql, new Scope()); }, false); break;
                     case 0x03: Request(status, () => Rpc(msg), true); break;
                     case 0x0E: Request(status, () => TransactionManager(msg), false); break;
                     case 0x06: _w.Done(0xFD, TdsWriter.DoneAttn, 0, 0); break;
@@ -171,6 +182,7 @@ sealed class Session : ISink
         int nameLen = r.U16(); string name; int procId = 0;
         if (nameLen == 0xFFFF) { procId = r.U16(); name = procId == 10 ? "sp_executesql" : "#" + procId; }
         else name = r.UStr(nameLen);
+        string sent = name;
         r.U16(); // option flags
         var ps = new List<RpcParam>();
         while (!r.End)
@@ -184,6 +196,7 @@ sealed class Session : ISink
         }
         name = SqlRewriter.StripSchema(SqlRewriter.Tokenize(name)).LastOrDefault()?.Name ?? name;
         var outVals = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        Program.Logged("rpc: " + sent + " " + string.Join(", ", ps.Select(p => (p.Name.Length > 0 ? p.Name + "=" : "") + Literal(p.Value))));
         if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
         {
             _e.ExecuteSqlRpc(ps, outVals);
@@ -214,6 +227,18 @@ sealed class Session : ISink
         }
         _w.Done(0xFE, 0, 0xE0, 0);
     }
+
+    static string Literal(object v) => v switch
+    {
+        null or DBNull => "NULL",
+        string t => "N'" + t.Replace("'", "''") + "'",
+        DateTime d => "'" + d.ToString("yyyy-MM-dd HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'",
+        bool b => b ? "1" : "0",
+        byte[] b => "0x" + Convert.ToHexString(b),
+        Guid g => "'" + g + "'",
+        IFormattable f => f.ToString(null, System.Globalization.CultureInfo.InvariantCulture),
+        _ => v.ToString(),
+    };
 
     void TransactionManager(byte[] msg)
     {

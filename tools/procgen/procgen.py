@@ -1,0 +1,238 @@
+#!/usr/bin/env python3
+"""Makes the read procedures from what the stand-in logged while tools/sweep ran every built read (calls.tsv:
+entity, call, logged line). A procedure whose name the reads of one entity alone call gets made: its parameters in the
+names and positions its callers send, its body the entity's rows from the table its CRUD writes use: the row of the id
+where one is sent, else the page PageNo/PageSize ask for, narrowed by the X_Search filters it is sent. Names that the
+reads of several entities call are left out (listed in the block). Writes the block between the markers at the end of
+Schema.sql. Usage: procgen.py CALLS.tsv SCHEMA.sql"""
+import re, sys
+
+BEGIN, END = '-- BEGIN read procedures (tools/procgen)', '-- END read procedures (tools/procgen)'
+USER, SESSION, ID = '7', '42', '913'   # the values tools/sweep sends: session user, session id, the id read
+KEYWORDS = {'SELECT', 'INSERT', 'UPDATE', 'DELETE', 'WITH', 'DECLARE', 'SET', 'IF', 'BEGIN', 'EXEC', 'EXECUTE', 'CREATE',
+            'DROP', 'ALTER', 'TRUNCATE', 'MERGE', 'WHILE', 'PRINT', 'RETURN', 'USE', 'COMMIT', 'ROLLBACK', 'SP_EXECUTESQL', 'AND',
+            'OR', 'NOT', 'WHERE', 'FROM', 'ORDER', 'GROUP', 'HAVING', 'ON', 'JOIN', 'AS', 'NULL', 'CALL', 'VALUES', 'INTO', 'TOP',
+            'UNION', 'LEFT', 'INNER', 'CASE', 'END', 'DEFAULT', 'HTTP', 'HTTPS', 'GO'}
+ARG = re.compile(r"^(N?'|-?\d|@|NULL$|DEFAULT$)", re.I)   # what an argument of a call starts with
+SYSTEM = re.compile(r'^(sp_|xp_|fn_)', re.I)
+TOKEN = re.compile(r"\s*(N?'(?:[^']|'')*'|\[[^\]]*\]|\"[^\"]*\"|@@?\w+|[A-Za-z_#][\w$#]*|-?\d+(?:\.\d+)?|\S)")
+SQLTYPE = {'Int32': 'int', 'Int64': 'bigint', 'Int16': 'smallint', 'Byte': 'tinyint', 'Decimal': 'decimal(18,2)',
+           'Double': 'float', 'Single': 'float', 'Boolean': 'bit', 'DateTime': 'datetime', 'Guid': 'uniqueidentifier'}
+
+
+def tokens(text):
+    out, pos = [], 0
+    while pos < len(text):
+        m = TOKEN.match(text, pos)
+        if not m:
+            break
+        out.append(m.group(1)); pos = m.end()
+    return out
+
+
+def bare(name):
+    return name[1:-1] if name[:1] in '["' else name
+
+
+def split_args(toks):
+    args, cur, depth = [], [], 0
+    for t in toks:
+        if t == '(':
+            depth += 1
+        elif t == ')':
+            depth -= 1
+        if t == ',' and depth == 0:
+            args.append(cur); cur = []
+        elif t != ';' or depth:
+            cur.append(t)
+    if cur:
+        args.append(cur)
+    return args
+
+
+def proc_call(toks, values):
+    """(schema, name, named, positional) of a call: a dotted name, then arguments; values: RPC parameters by name."""
+    parts, i = [bare(toks[0])], 1
+    while i + 1 < len(toks) and toks[i] == '.':
+        parts.append(bare(toks[i + 1])); i += 2
+    named, positional = {}, []
+    for a in split_args(toks[i:]):
+        if len(a) >= 3 and a[0].startswith('@') and a[1] == '=':
+            key, a = a[0], a[2:]
+        else:
+            key = None
+        v = ' '.join(a)
+        if len(a) == 1:
+            v = values.get(a[0].lower(), a[0])
+        if key:
+            named[key] = v
+        else:
+            positional.append(v)
+    parts = [p for p in parts if p]
+    if not parts or not re.match(r'^[A-Za-z_#][\w#@$ -]*$', parts[-1]) or parts[-1].upper() in KEYWORDS:
+        return None
+    if i < len(toks) and not ARG.match(toks[i]):   # a name, then no arguments or arguments
+        return None
+    return (parts[-2] if len(parts) > 1 else 'dbo'), parts[-1], named, positional
+
+
+def calls_in(line):
+    kind, _, text = line.partition(': ')
+    values = {}
+    if kind == 'rpc':
+        toks = tokens(text)
+        if not toks:
+            return
+        if toks[0].lower() != 'sp_executesql':
+            c = proc_call(toks, values)
+            if c:
+                yield c
+            return
+        args = split_args(toks[1:])
+        if not args or not args[0][0].upper().startswith(("N'", "'")):
+            return
+        for a in args[2:]:
+            if len(a) == 3 and a[1] == '=':
+                values[a[0].lower()] = a[2]
+        text = re.sub(r"^N?'|'$", '', args[0][0]).replace("''", "'")
+    toks = tokens(text)
+    starts = [k + 1 for k, t in enumerate(toks) if t.upper() in ('EXEC', 'EXECUTE')]
+    if toks and toks[0].upper() not in KEYWORDS and re.match(r'^[\[A-Za-z_]', toks[0]):
+        starts.insert(0, 0)
+    for k in starts:
+        if k < len(toks) and not toks[k].startswith(('@', '(')):
+            c = proc_call(toks[k:], values)
+            if c:
+                yield c
+
+
+def identity(v, call):
+    v = re.sub(r"^N?'(.*)'$", r'\1', v)
+    if v == USER: return 'UserEntryID'
+    if v == SESSION: return 'SessionID'
+    if v == ID: return 'EntryID'
+    if call in ('ALL', 'page') and v in ('3', '1'): return 'PageNo'
+    if call in ('ALL', 'page') and v in ('27', '25'): return 'PageSize'
+    if call in ('ALL', 'page') and v == '': return 'Search'
+    return None
+
+
+TYPES = {'UserEntryID': 'int', 'SessionID': 'nvarchar(100)', 'EntryID': 'int', 'PageNo': 'int', 'PageSize': 'int', 'Search': 'nvarchar(4000)'}
+
+
+def make(name, schema, entity, uses, table, columns):
+    named = {}   # named parameters as callers send them: lower name -> [name, meaning, type]
+    for call, args, _ in uses:
+        for p, v in args.items():
+            meaning = identity(v, call)
+            col = re.sub(r'_[12]$', '', p[1:]).lower()
+            if meaning is None and call == 'Search' and col in columns:
+                meaning = 'filter' + (p[-2:] if re.search(r'_[12]$', p) else '')
+            sqltype = TYPES.get(meaning) or (columns[col][1] if meaning and meaning.startswith('filter') else 'nvarchar(4000)')
+            named.setdefault(p.lower(), [p, meaning, sqltype])
+    params = []  # [name, meaning, type]: the positions callers send first, then the other names
+    for k in range(max((len(pos) for _, _, pos in uses), default=0)):
+        seen = [identity(pos[k], call) for call, _, pos in uses if k < len(pos)]
+        meaning = next((m for m in ('PageNo', 'PageSize', 'EntryID', 'UserEntryID', 'SessionID', 'Search') if m in seen), None)
+        vals = [pos[k] for _, _, pos in uses if k < len(pos)]
+        p = '@' + (meaning or 'p%d' % (k + 1))
+        if p.lower() in named and named[p.lower()][1] != meaning or any(x[0].lower() == p.lower() for x in params):
+            p = '@p%d' % (k + 1)
+        params.append(named.pop(p.lower(), None) or [p, meaning, TYPES.get(meaning) or ('int' if all(re.match(r'^-?\d+$', v) for v in vals) else 'nvarchar(4000)')])
+    params += named.values()
+    kinds = {p: m for p, m, _ in params}
+    ids = [p for p, _, _ in params if kinds.get(p) == 'EntryID']
+    page = next((p for p, _, _ in params if kinds.get(p) == 'PageNo'), None)
+    size = next((p for p, _, _ in params if kinds.get(p) == 'PageSize'), None)
+    where = []
+    for p, _, _ in params:
+        k = kinds.get(p) or ''
+        if not k.startswith('filter'):
+            continue
+        col, ctype = columns[re.sub(r'_[12]$', '', p[1:]).lower()]
+        op = '>=' if k == 'filter_1' else '<=' if k == 'filter_2' else 'LIKE' if ctype.startswith('nvarchar') else '='
+        where.append('(%s IS NULL OR [%s] %s %s)' % (p, col, op, "'%' + " + p + " + '%'" if op == 'LIKE' else p))
+    full = ('[%s].[%s]' % (schema, name)) if schema.lower() != 'dbo' else 'dbo.[%s]' % name
+    out = ['-- %s: %s' % (entity, '; '.join(sorted({c for c, _, _ in uses})))]
+    out.append('CREATE PROCEDURE %s %s' % (full, ', '.join('%s %s = NULL' % (p, t) for p, _, t in params)))
+    out.append('AS')
+    body = []
+    if ids:
+        idv = ids[0] if len(ids) == 1 else 'COALESCE(%s)' % ', '.join(ids)
+        out.append('    IF %s IS NOT NULL' % idv)
+        out.append('        SELECT * FROM %s WHERE EntryID = %s' % (table, idv))
+        out.append('    ELSE')
+        out.append('    BEGIN')
+        ind = '        '
+    else:
+        ind = '    '
+    body.append('DECLARE @Take int = %s' % ('CASE WHEN %s > 0 THEN %s ELSE 25 END' % (size, size) if size else '25'))
+    body.append('DECLARE @Skip int = %s' % ('CASE WHEN %s > 1 THEN (%s - 1) * @Take ELSE 0 END' % (page, page) if page else '0'))
+    body.append('SELECT * FROM %s%s ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY'
+                % (table, ' WHERE ' + ' AND '.join(where) if where else ''))
+    out += [ind + b for b in body]
+    if ids:
+        out.append('    END')
+    return '\n'.join(out) + '\nGO\n'
+
+
+def main():
+    calls_file, schema_file = sys.argv[1], sys.argv[2]
+    text = open(schema_file).read()
+    head = text.split(BEGIN)[0].rstrip('\n')
+    defined = set()   # the procedures the schema has already: [schema.]name
+    for m in re.finditer(r'CREATE\s+(?:OR\s+ALTER\s+)?PROC(?:EDURE)?\s+(?:(\[[^\]]+\]|\w+)\.)?(\[[^\]]+\]|\w+)', head, re.I):
+        sc = bare(m.group(1) or 'dbo')
+        defined.add((bare(m.group(2)) if sc.lower() == 'dbo' else sc + '.' + bare(m.group(2))).lower())
+    procs, tables, read, columns, names = {}, {}, {}, {}, {}
+    objects = {bare(m.group(2)).lower(): m.group(1).upper() for m in re.finditer(r'CREATE\s+(TABLE|VIEW)\s+(?:\w+\.)?(\[[^\]]+\]|\w+)', head, re.I)}
+    for row in open(calls_file, encoding='utf-8'):
+        entity, call, line = row.rstrip('\n').split('\t', 2)
+        if call == 'table':
+            names[entity] = line.split(';')
+            continue
+        if call == 'columns':
+            columns[entity] = {c.split('=')[0].lower(): (c.split('=')[0], SQLTYPE.get(c.split('=')[1], 'nvarchar(4000)')) for c in line.split(';') if '=' in c}
+            continue
+        m = re.match(r'batch: \s*(?:SELECT COUNT\(\*\) FROM|INSERT INTO|UPDATE|DELETE FROM)\s+(\S+)\s', line + ' ', re.I)
+        if call in ('insert', 'edit', 'delete') and m and re.match(r'^(\[[^\]]+\]|\w+)(\.(\[[^\]]+\]|\w+))*$', m.group(1)) \
+                and m.group(1).upper() not in KEYWORDS:
+            tables.setdefault(entity, m.group(1))
+        m = re.search(r'\bFROM\s+((?:\[?\w+\]?\.)?\[?\w+\]?)\s+WHERE\s+\[?EntryID\]?\s*=', line, re.I)
+        if call == 'by id' and m:
+            read[entity] = m.group(1)
+        if call in ('insert', 'edit', 'delete', 're-read'):
+            continue
+        for schema, name, named, positional in calls_in(line):
+            if SYSTEM.match(name):
+                continue
+            full = name if schema.lower() == 'dbo' else schema + '.' + name
+            p = procs.setdefault(full.lower(), {'name': name, 'schema': schema, 'full': full, 'entities': {}})
+            p['entities'].setdefault(entity, []).append((call, named, positional))
+    made, shared = [], []
+    schemas = {bare(m.group(1)).lower() for m in re.finditer(r'CREATE\s+SCHEMA\s+(\[[^\]]+\]|\w+)', head, re.I)} | {'dbo'}
+    for key, p in sorted(procs.items()):
+        if key in defined:
+            continue
+        if len(p['entities']) > 1:
+            shared.append(p['full']); continue
+        entity, uses = next(iter(p['entities'].items()))
+        # the table its CRUD writes name, else the first table the schema has of the names its by-id read, [Table],
+        # _TableName and class give it, else the first view of them, else the first of them
+        known = [n for n in [read.get(entity)] + names.get(entity, [entity]) if n]
+        short = lambda n: bare(n.split('.')[-1]).lower()
+        table = tables.get(entity) or next((n for n in known if objects.get(short(n)) == 'TABLE'), None) \
+            or next((n for n in known if short(n) in objects), None) or known[0]
+        if p['schema'].lower() not in schemas:
+            schemas.add(p['schema'].lower())
+            made.append('CREATE SCHEMA [%s]\nGO\n' % p['schema'])
+        made.append(make(p['name'], p['schema'], entity, uses, table, columns.get(entity, {})))
+    block = [BEGIN, '-- Made by tools/procgen from the reads that built code sends (do not edit by hand).',
+             '-- Left out: names that the reads of several entities call, which cannot tell the entity apart.']
+    block += ['-- shared: ' + s for s in shared]
+    open(schema_file, 'w').write(head + '\n\n' + '\n'.join(block) + '\n\n' + '\n'.join(made) + END + '\n')
+    print('%d procedures made, %d shared names left out' % (len(made), len(shared)), file=sys.stderr)
+
+
+if __name__ == '__main__':
+    main()
