@@ -54,3 +54,22 @@ CREATE TABLE dbo.RegistryFees (
     SysRef nvarchar(150) NULL
 )
 GO
+
+-- CRUD.Create/Edit/Delete(ContainerTypeAttachment) write to AttachmentsType (its reads go through v_ContainerTypeAttachment).
+CREATE TABLE dbo.AttachmentsType (
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ContainerTypeFK int NOT NULL,
+    Filename nvarchar(250) NOT NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(50) NULL
+)
+GO
