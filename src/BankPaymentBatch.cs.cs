@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             P = MyCode.DB._0_; V += "," + P; Q += "," + MyCode.DB.__F_IsDeleted; C += "," + MyCode.DB.__F_IsDeleted + MyCode.DB.__H_Is + P;
 
             System.Data.SqlClient.SqlDataReader Dr = await Utils.I(
-                MyCode.DB.__D_BankPaymentBatch, Q.Substring(2), V.Substring(2), C.Substring(2), W.Substring(5).Replace(MyCode.DB.__H_Insert, Common._ALLWide_)
+                MyCode.DB.__D_BankPaymentBatch, Q.Substring(2), V.Substring(1), C.Substring(2), W.Substring(5).Replace(MyCode.DB.__H_Insert, Common._ALLWide_)
             );
             return DTO.BankPaymentBatch(Dr);
         }

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             _C += ",[IsDeleted]";
             _T += ",[IsDeleted]=" + _P;
 
-            SqlDataReader _dataReader = await Utils.I("DonationRequestAttachmentType", _C.Substring(2), _U.Substring(2), _T.Substring(2), _V.Substring(5).Replace(",N',", ",N'"));
+            SqlDataReader _dataReader = await Utils.I("DonationRequestAttachmentType", _C.Substring(1), _U.Substring(1), _T.Substring(1), _V.Substring(5).Replace(",N',", ",N'"));
             return DTO.DonationRequestAttachmentType(_dataReader);
         }
 
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
             if (_C == "") return null;
 
-            var _status = await Utils.K("DonationRequestAttachmentType", _C.Substring(2), _T.Substring(5).Replace(",N',", ",N'"));
+            var _status = await Utils.K("DonationRequestAttachmentType", _C.Substring(1), _T.Substring(5).Replace(",N',", ",N'"));
             return DTO.DonationRequestAttachmentType(_status);
         }
 
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             if ((string.IsNullOrEmpty(_V))) _V = "NULL";
             _T = _T + ",EntryID=" + _V;
 
-            return await Utils.M("DonationRequestAttachmentType", _T.Substring(5).Replace(",N',", ",N'"));
+            return await Utils.M("DonationRequestAttachmentType", _T.Substring(1).Replace(",N',", ",N'"));
         }
 
         public async static Task<DonationRequestAttachmentType> DonationRequestAttachmentTypeCheckExisting(DonationRequestAttachmentType _b)

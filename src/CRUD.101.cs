@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
             if (DT == "") return null;
 
-            SqlDataReader DR = await Utils.K("BoreHoleIssueDetails", DT.Substring(2), DTNew.Substring(5).Replace("@EntryID", "EntryID"));
+            SqlDataReader DR = await Utils.K("BoreHoleIssueDetails", DT.Substring(2), DTNew.Substring(7).Replace("@EntryID", "EntryID"));
             return DTO.BoreHoleIssueDetails(DR);
         }
 
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             DT = DT + @" where EntryID = "+Guid;
 
 
-            return await Utils.M("BoreHoleIssueDetails", DT.Substring(5).Replace("@EntryID", "EntryID"));
+            return await Utils.M("BoreHoleIssueDetails", DT.Substring(7).Replace("@EntryID", "EntryID"));
         }
     }
 }

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             oldValue = Utils.valNull(f.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) fieldLog += ", IsDeleted" + "," + newValue;
             if (fieldLog == "") return null;
-            SqlDataReader dr = await MyCode.Utils.K("WsEcoGetStatementTrans", fieldLog.Substring(2), keyLog.Substring(5).Replace("''", "null"));
+            SqlDataReader dr = await MyCode.Utils.K("WsEcoGetStatementTrans", fieldLog.Substring(2), keyLog.Substring(2).Replace("''", "null"));
             return DTO.WsEcoGetStatementTrans(dr);
         }
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             value3 = i.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value3)) { value3 = "null"; }
             fieldLog += ", EntryID" + "," + value3;
-            return await MyCode.Utils.M("WsEcoGetStatementTrans", fieldLog.Substring(5).Replace("''", "null"));
+            return await MyCode.Utils.M("WsEcoGetStatementTrans", fieldLog.Substring(2).Replace("''", "null"));
         }
 
         public static async Task<WsEcoGetStatementTrans> VerifyWsEcoGetStatementTrans(WsEcoGetStatementTrans i)

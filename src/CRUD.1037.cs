@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             if (field != valueOrg) sql += ", IsDeleted = " + field;
             if (sql == "") { return null; }
             SqlDataReader RS = await Utils.K("HotelRoomCategoryAttachmentType", sql.Substring(2),
-                condition.Substring(5).Replace("'", "''"));
+                condition.Substring(2).Replace("'", "''"));
             return DTO.HotelRoomCategoryAttachmentType(RS);
         }
         public async static Task<HotelRoomCategoryAttachmentType> HotelRoomCategoryAttachmentType(HotelRoomCategoryAttachmentType m)
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             entryID = m.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(entryID)) entryID = "null";
             sql += ", EntryID = " + entryID;
-            return await Utils.M("HotelRoomCategoryAttachmentType", sql.Substring(5).Replace("'", "''"));
+            return await Utils.M("HotelRoomCategoryAttachmentType", sql.Substring(2).Replace("'", "''"));
         }
         public async static Task<List<HotelRoomCategoryAttachmentType>> HotelRoomCategoryAttachmentType()
         {

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if (val != fVal) columns = columns + ", IsDeleted = " + val;
 
             if (columns == "") return null;
-            var objReader = await Utils.K("FormWireTransfer", columns.Substring(2), WhereClause.Substring(5).Replace(",@", ",@_"));
+            var objReader = await Utils.K("FormWireTransfer", columns.Substring(2), WhereClause.Substring(1).Replace(",@", ",@_"));
             List<FormqWireTransfer> _FormqWireTransfer = DTO.FormqWireTransfer(objReader);
             return _FormqWireTransfer;
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
             columns = columns + ",Form " + pKey;
 
-            var result = await Utils.M("FormWireTransfer", columns.Substring(5).Replace(",@", ",@_"));
+            var result = await Utils.M("FormWireTransfer", columns.Substring(1).Replace(",@", ",@_"));
             return result;
         }
 

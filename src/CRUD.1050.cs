@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 svalue = "null"; sv += ", " + svalue; Columns += ", @UpdatedOn"; svv += ", " + svalue;
                 svalue = "0"; sv += ", " + svalue; Columns += ", @IsDeleted"; svv += ", " + svalue;
                 return DTO.AttendanceType(await Utils.I("AttendanceType", Columns.Substring(2), sv.Substring(2), 
-						svv.Substring(2), svp.Substring(5).Replace("''", "' '")));
+						svv.Substring(2), svp.Substring(2).Replace("''", "' '")));
             }
             catch (Exception ex)
             {

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             Master = null;
 
             ID = Utils.valNull(Value.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            Where = Where + " and DealerPlateNumberID=" + ID;
+            Where = Where + " and EntryID=" + ID;
             ID = Utils.valNull(Value.DealerPlateNumberFK.ToString(), true);
             Old = Utils.valNull(Detail.DealerPlateNumberFK.ToString(), true);
             if (ID != Old)
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(ID))
                 ID = "false";
 
-            Qry = Qry + " and DealerPlateNumberID=" + ID;
+            Qry = Qry + " and EntryID=" + ID;
 
 
 

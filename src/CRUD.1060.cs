@@ -32,9 +32,9 @@ namespace ErpWeb.Services.Models
             }
 
 
-            ERR += " ID = " + ID;
+            ERR += " EntryID = " + ID;
 
-            return await Utils.M("Web_ERP_DELETE_OwnershipChangeType", ERR.Substring(5).Replace("'", "''"));
+            return await Utils.M("Web_ERP_DELETE_OwnershipChangeType", ERR.Substring(1).Replace("'", "''"));
         }
 
         /// <summary>
@@ -193,8 +193,8 @@ namespace ErpWeb.Services.Models
 
             return DTO.HospitalManager(await Utils.I("Web_ERP_INSERT_HospitalManager",
                 VALUES.Substring(2),
-                INSERTVALUES.Substring(2),
-                INSERTFields.Substring(2),
+                INSERTVALUES.Substring(1),
+                INSERTFields.Substring(1),
                 Fields.Substring(5).Replace("'", "''")));
         }
         #endregion

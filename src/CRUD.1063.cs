@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (sqlCols == "")
                 return null;
 
-            SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.K("WsTsaRc", sqlCols.Substring(2), sqlWhere.Substring(5).Replace(",", " AND "));
+            SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.K("WsTsaRc", sqlCols.Substring(2), sqlWhere.Substring(1).Replace(",", " AND "));
             return DTO.WsTsaRcAPI(oReader);
         }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(pKey)) pKey = "NULL";
             sqlWhere = sqlWhere + "," + pKey;
 
-            int rc = await ErpWeb.Services.MyCode.Utils.M("WsTsaRc", sqlWhere.Substring(5).Replace(",", " AND "));
+            int rc = await ErpWeb.Services.MyCode.Utils.M("WsTsaRc", sqlWhere.Substring(1).Replace(",", " AND "));
             return rc;
         }
     

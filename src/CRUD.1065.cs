@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 			__UPDATEDVALUES = Utils.valNull(__DBROW.IsAggregatorCharge.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			if (__TEMPVALUE != __UPDATEDVALUES) __DBFIELDS = __DBFIELDS + ", IsAggregatorCharge" + "=" + __TEMPVALUE;
 			if (__DBFIELDS == "") return null;
-			var dtReturn = await Utils.K("ProcessingFeeBill", __DBFIELDS.Substring(2), __DBVALUES.Substring(5).Replace("''", "NULL"));
+			var dtReturn = await Utils.K("ProcessingFeeBill", __DBFIELDS.Substring(2), __DBVALUES.Substring(2).Replace("''", "NULL"));
 		
 			var objReturn = new List<ProcessingFeeBill>();
 			objReturn = DTO.ProcessingFeeBill(dtReturn);
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 			__DBVALUES = item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(__DBVALUES)) __DBVALUES = "";
 			__DBFIELDS = __DBFIELDS + ", ModifiedID =" + __DBVALUES;
-			int result = await Utils.M("ProcessingFeeBill", __DBFIELDS.Substring(5).Replace("''", "NULL"));
+			int result = await Utils.M("ProcessingFeeBill", __DBFIELDS.Substring(2).Replace("''", "NULL"));
 			return result;
 		}
 		public static async Task<ProcessingFeeBill> CheckLatest(ProcessingFeeBill item)

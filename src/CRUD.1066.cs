@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                     dlls += " where EntryID = " + val;
                     break;
             }
-            return await Utils.M("Delete From ProcessingFeeInvoice", dlls.Substring(5).Replace(";;", ";"));
+            return await Utils.M("Delete From ProcessingFeeInvoice", dlls.Substring(7).Replace(";;", ";"));
         }
 
         public async static Task<List<ProcessingFeePayroll>> Create(ProcessingFeePayroll obj)

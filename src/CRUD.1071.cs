@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
                 if (sql_params == "") return null; //No changes in the record.
 
                 //Execute the UPDATE
-                SqlDataReader rd = await ErpWeb.Services.MyCode.Utils.K("PlotOwnershipByRelatives", sql_params.Substring(2), sql.Substring(5).Replace(", ", ","));
+                SqlDataReader rd = await ErpWeb.Services.MyCode.Utils.K("PlotOwnershipByRelatives", sql_params.Substring(2), sql.Substring(2).Replace(", ", ","));
                 lineas = DTO.PlotOwnershipByRelatives(rd);
 
 
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(id)) id = "NULL";
                 sql = sql + ", EntryID=" + id;
 
-                filas = await ErpWeb.Services.MyCode.Utils.M("PlotOwnershipByRelatives", sql.Substring(5).Replace(", ", ","));
+                filas = await ErpWeb.Services.MyCode.Utils.M("PlotOwnershipByRelatives", sql.Substring(2).Replace(", ", ","));
 
 
             }

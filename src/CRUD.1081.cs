@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             // ============================================
 
             var myreader = await Utils.I("MeetingRole",
-                   vExec.Substring(2), vColumns.Substring(2), vCol.Substring(2), vValue.Substring(5).Replace("'", "''"));
+                   vExec.Substring(1), vColumns.Substring(2), vCol.Substring(1), vValue.Substring(5).Replace("'", "''"));
 
             return DTO.MeetingRole(myreader);
         }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (vValue == "") return null;
             // ============================================
 
-            var myreader = await Utils.K("MeetingRole", vValue.Substring(2), vExec.Substring(5).Replace("'", "''"));
+            var myreader = await Utils.K("MeetingRole", vValue.Substring(1), vExec.Substring(1).Replace("'", "''"));
 
             return DTO.MeetingRole(myreader);
         }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
             DEPARTMENTDELSQL = DEPARTMENTDELSQL + ",EntryID=" + vExecID;
 
-            int dcm = await Utils.M("MeetingRole", DEPARTMENTDELSQL.Substring(5).Replace("'", "''"));
+            int dcm = await Utils.M("MeetingRole", DEPARTMENTDELSQL.Substring(1).Replace("'", "''"));
             return dcm;
         }
 

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
             if (strResult != "")
             {
-                return DTO.WsCalrariaBulkTransferTrans(await Utils.K("WsCalrariaBulkTransferTrans", strResult.Substring(2), SQL.Substring(5).Replace(",EntryID = ", "\r\nParameters: @EntryID = ")));
+                return DTO.WsCalrariaBulkTransferTrans(await Utils.K("WsCalrariaBulkTransferTrans", strResult.Substring(1), SQL.Substring(1).Replace(",EntryID = ", "\r\nParameters: @EntryID = ")));
             }
             else
             {
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             WsCalrariaBulkTransferTrans oPreviousVersion = await CRUD.GetPreviousVersion(oWsCalrariaBulkTransferTrans);
             filterSQL4LogTable = oWsCalrariaBulkTransferTrans.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(filterSQL4LogTable)) { filterSQL4LogTable = "null"; }
             SQL += ",EntryID = " + filterSQL4LogTable;
-            int UpdatedRow = await Utils.M("WsCalrariaBulkTransferTrans", SQL.Substring(5).Replace(",EntryID = ", "\r\nParameters: @EntryID = "));
+            int UpdatedRow = await Utils.M("WsCalrariaBulkTransferTrans", SQL.Substring(1).Replace(",EntryID = ", "\r\nParameters: @EntryID = "));
 
             return UpdatedRow;
 

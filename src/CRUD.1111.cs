@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
             #endregion
 
-            var reader = await Utils.I("t_SparePartCategory", Keys.Substring(2), Vals.Substring(2), ValsAudit.Substring(2), ValsCDC.Substring(5).Replace("'null'", "Null"));
+            var reader = await Utils.I("t_SparePartCategory", Keys.Substring(2), Vals.Substring(2), ValsAudit.Substring(2), ValsCDC.Substring(2).Replace("'null'", "Null"));
 
             return DTO.SparePartCategory(reader);
         }
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             #endregion
 
 
-            var reader = await Utils.K("t_SparePartCategory", Keys.Substring(2), Vals.Substring(5).Replace("'null'", "Null"));
+            var reader = await Utils.K("t_SparePartCategory", Keys.Substring(2), Vals.Substring(2).Replace("'null'", "Null"));
 
             return DTO.SparePartCategory(reader);
         }
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
             #endregion
 
-            var res = await Utils.M("t_SparePartCategory", Vals.Substring(5).Replace("'null'", "Null"));
+            var res = await Utils.M("t_SparePartCategory", Vals.Substring(2).Replace("'null'", "Null"));
 
             return res;
 

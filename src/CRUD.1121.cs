@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var res = await Utils.K("Spareparts", editVals.Substring(2), sqlValues.Substring(5).Replace("00000000-0000-0000-0000-000000000000", "NEWID()"));
+            var res = await Utils.K("Spareparts", editVals.Substring(2), sqlValues.Substring(2).Replace("00000000-0000-0000-0000-000000000000", "NEWID()"));
             return DTO.SparepartCombo(res);
         }
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 mainSQL = 0.ToString();
             }
             sqlValues += ", EntryID = " + mainSQL;
-            var res = await Utils.M("Spareparts", sqlValues.Substring(5).Replace("00000000-0000-0000-0000-000000000000", "NEWID()"));
+            var res = await Utils.M("Spareparts", sqlValues.Substring(2).Replace("00000000-0000-0000-0000-000000000000", "NEWID()"));
             return res;
         }
 

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader r;
 
             r = await Utils.K("SqlChangeDeleteDetails", sqlWhr.Substring(2)
-                , sqlSET.Substring(5).Replace(", =", "="));
+                , sqlSET.Substring(4).Replace(", =", "="));
             return DTO.SqlChangeDeleteDetails(r);
         }
 
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             sql += "AND EntryID = " + EntryID;
 
-            return await Utils.M("SqlChangeDeleteDetails", sql.Substring(5).Replace(", =", "="));
+            return await Utils.M("SqlChangeDeleteDetails", sql.Substring(4).Replace(", =", "="));
         }
 
         /// <summary>The row of table SqlChangeDeleteDetails whose EntryID is given (CheckRecord).</summary>

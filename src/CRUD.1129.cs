@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             strValue = "0"; //Always 0 on add
             insertCols += ",IsDeleted"; insertVals += "," + strValue;
             lSQL += ",IsDeleted=" + strValue;
-            SqlDataReader objReader = await Utils.I(@"VehicleHackney", insertCols.Substring(2), insertVals.Substring(2), lSQL.Substring(2), idColumns.Substring(5).Replace(@" '", @"'"));
+            SqlDataReader objReader = await Utils.I(@"VehicleHackney", insertCols.Substring(1), insertVals.Substring(1), lSQL.Substring(1), idColumns.Substring(5).Replace(@" '", @"'"));
             List<VehicleHackney> finalResut = DTO.VehicleHackney(objReader);
             return finalResut;
         }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             strValueOld = Utils.valNull(newOne.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (strValue != strValueOld) lSQL += ",IsDeleted=" + strValue;
             if (lSQL == "") return null;
-            SqlDataReader objReader = await Utils.K(@"VehicleHackney", lSQL.Substring(2), idColumns.Substring(5).Replace(@" '", @"'"));
+            SqlDataReader objReader = await Utils.K(@"VehicleHackney", lSQL.Substring(1), idColumns.Substring(1).Replace(@" '", @"'"));
             List<VehicleHackney> finalResut = DTO.VehicleHackney(objReader);
             return finalResut;
         }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             VehicleHackney oldOne = await VehicleHackneyUPSERT(SomeItem);
             idColumns = SomeItem.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(idColumns)) idColumns = "NULL";
             lSQL += ",EntryID=" + idColumns;
-            int finalResut = await Utils.M(@"VehicleHackney", lSQL.Substring(5).Replace(@" '", @"'"));
+            int finalResut = await Utils.M(@"VehicleHackney", lSQL.Substring(1).Replace(@" '", @"'"));
             return finalResut;
         }
 

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             strCurrValue = Utils.valNull(W.IsDeleted.ToString(CultureInfo.InvariantCulture), true); strOrigValue = Utils.valNull(xx.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (strCurrValue != strOrigValue) strUpdatedFields = strUpdatedFields + ", IsDeleted = " + strCurrValue;
 
             if (strUpdatedFields == "") return null;
-            SqlDataReader drXX = await Utils.K(" SET ", strUpdatedFields.Substring(2), strEntryIDOrWhere.Substring(5).Replace("''", "'"));
+            SqlDataReader drXX = await Utils.K(" SET ", strUpdatedFields.Substring(2), strEntryIDOrWhere.Substring(2).Replace("''", "'"));
 
             return DTO.WsBankAccountBalance(drXX);
         }
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strEntryIDOrWhere)) strEntryIDOrWhere = "0";
             strUpdatedFields += " ,EntryID = " + strEntryIDOrWhere;
 
-            return await Utils.M("SET ", strUpdatedFields.Substring(5).Replace("''", "'"));
+            return await Utils.M("SET ", strUpdatedFields.Substring(2).Replace("''", "'"));
         }
 
         public static async Task<WsBankAccountBalance> Delete(WsBankAccountBalance W)

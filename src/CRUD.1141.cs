@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 			{
 				seqNum = "null";
 			}
-			strSql = strSql + " and GarvaliaEntryID = " + seqNum;
+			strSql = strSql + " and EntryID = " + seqNum;
 			return await Utils.M("Delete GarvaliaApp", strSql.Substring(5).Replace("\r\n", "; "));
 		}
 

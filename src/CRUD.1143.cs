@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             columns += ",IsDeleted";
             queryValues += ", " + valueOrNull;
             values += ",IsDeleted = " + valueOrNull;
-            SqlDataReader dr = await MyCode.Utils.I("GarvaliaDevice", columns.Substring(2), queryValues.Substring(2), values.Substring(2), updateSql.Substring(5).Replace(" FROM [EntryID]", ""));
+            SqlDataReader dr = await MyCode.Utils.I("GarvaliaDevice", columns.Substring(1), queryValues.Substring(2), values.Substring(1), updateSql.Substring(5).Replace(" FROM [EntryID]", ""));
             return DTO.GarvaliaDevice(dr);
         }
         #endregion Create
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 values += ",IsDeleted = " + valueOrNull;
             if (string.IsNullOrEmpty(values))
                 return null;
-            SqlDataReader dr = await MyCode.Utils.K("GarvaliaDevice", values.Substring(2), updateSql.Substring(5).Replace(" FROM [EntryID]", ""));
+            SqlDataReader dr = await MyCode.Utils.K("GarvaliaDevice", values.Substring(1), updateSql.Substring(5).Replace(" FROM [EntryID]", ""));
             return DTO.GarvaliaDevice(dr);
         }
         #endregion Edit

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             value1 = Utils.valNull(Post.IsDeleted.ToString(CultureInfo.InvariantCulture), true); value2 = Utils.valNull(OldKeyValue.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (value1 != value2) columnUpd = columnUpd + ", \r\n[IsDeleted]= " + value1;
             if (columnUpd == "") return null;
 
-            var s = await Utils.K("[GarvaliaQuery]", columnUpd.Substring(2), columns.Substring(5).Replace(", \r\n", "\r\n"));
+            var s = await Utils.K("[GarvaliaQuery]", columnUpd.Substring(2), columns.Substring(4).Replace(", \r\n", "\r\n"));
 
             return DTO.GarvaliaQuery(s);
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             EntryID = "" + Post.EntryID.ToString(CultureInfo.InvariantCulture); if (String.IsNullOrEmpty(EntryID)) EntryID = "null";
             columns = columns + "and [EntryID]=" + EntryID;
 
-            int s = await Utils.M("[GarvaliaQuery]", columns.Substring(5).Replace(", \r\n", "\r\n"));
+            int s = await Utils.M("[GarvaliaQuery]", columns.Substring(4).Replace(", \r\n", "\r\n"));
 
             return s;
         }

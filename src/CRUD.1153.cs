@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             sqryVal = sqryVal + "," + extraPrm;
             clmsName += ",[IsDeleted]";
             sqryPrms = sqryPrms + ",IsDeleted=" + extraPrm;
-            var sqry = Utils.I("PgActions", clmsName.Substring(2), sqryVal.Substring(2), sqryPrms.Substring(2)
+            var sqry = Utils.I("PgActions", clmsName.Substring(1), sqryVal.Substring(1), sqryPrms.Substring(1)
                 , sqryCols.Substring(5).Replace(",", Consts.And));
             var rslt = DTO.PgActions(await sqry);
             return rslt;
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             var extraPed = Utils.valNull(PreObj.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (extraPrm != extraPed) { parms = parms + ",IsDeleted=" + extraPrm; }
             if (parms == "") return null;
-            var sqry = Utils.K("PgActions", parms.Substring(2), whrClause.Substring(5).Replace(",", Consts.And));
+            var sqry = Utils.K("PgActions", parms.Substring(1), whrClause.Substring(5).Replace(",", Consts.And));
             var rslt = DTO.PgActions(await sqry);
             return rslt;
         }

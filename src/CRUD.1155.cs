@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            await ( Utils.K(MyCode.Tables.PgPayment, c1.Substring(2), global::A.OTWB.B(1492134) + obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)  ));
+            await ( Utils.K(MyCode.Tables.PgPayment, c1.Substring(1), global::A.OTWB.B(1492134) + obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)  ));
             return await (DTO.PgPayment(global::A.OTWB.B(1493549) + obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));// added for concurrency
         }
     }

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             title += "," + fieldname;
             condition += ",[IsDeleted]";
             json += "\"IsDeleted\":" + fieldname;
-            SqlDataReader _Reader = await Utils.I("PgSelf", condition.Substring(2), title.Substring(2), json.Substring(2), fieldandvalue.Substring(5).Replace("null", "\"\""));
+            SqlDataReader _Reader = await Utils.I("PgSelf", condition.Substring(1), title.Substring(1), json.Substring(2), fieldandvalue.Substring(5).Replace("null", "\"\""));
             return DTO.PgSelf(_Reader);
         }
 

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (sets == "") return null; // Nothing changed; don't save
 
             // We uses sprocs to update data, so that the database logs the changes
-            var sqlDataReader = await Utils.K("spUpdateWasteWaterDetails", sets.Substring(2), colNames.Substring(5).Replace("\r","").Replace("\n","")); //spUpdateWasteWaterDetails updates  the corresponding rows 
+            var sqlDataReader = await Utils.K("spUpdateWasteWaterDetails", sets.Substring(3), colNames.Substring(3).Replace("\r","").Replace("\n","")); //spUpdateWasteWaterDetails updates  the corresponding rows 
             return DTO.WasteWaterDetails(sqlDataReader);
         }
 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             #endregion
 			
             // Step 3 - Update the database
-            return await Utils.M("spUpdateWasteWaterDetails", sets.Substring(5).Replace("\r","").Replace("\n","")); //spUpdateWasteWaterDetails updates  the corresponding rows 
+            return await Utils.M("spUpdateWasteWaterDetails", sets.Substring(3).Replace("\r","").Replace("\n","")); //spUpdateWasteWaterDetails updates  the corresponding rows 
 			
         }
 

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strEntryId)) strEntryId = "null";
             opOperation = opOperation + ", postEntryID = " + strEntryId;
 
-            return await MyCode.Utils.M("amt_BillPeriod", opOperation.Substring(5).Replace("[EntryID],", ""));
+            return await MyCode.Utils.M("amt_BillPeriod", opOperation.Substring(2).Replace("[EntryID],", ""));
         }
 
         public static async Task<List<BillPeriod>> Edit(BillPeriod pBillPeriod)
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             return DTO.BillPeriod(
                 await MyCode.Utils.K("amt_BillPeriod",
                 opOperation.Substring(2),
-                strEntryId.Substring(5).Replace("[EntryID],", "")
+                strEntryId.Substring(2).Replace("[EntryID],", "")
                 ));
 
         }

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
             entryIDString = m.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryIDString)) entryIDString = "null";
-            sqlWhere += " AND Entry_EntryID = " + entryIDString;
+            sqlWhere += " AND EntryID = " + entryIDString;
 
             return await Utils.M("Maintenance", sqlWhere.Substring(5).Replace("= null", "IS NULL"));
         }

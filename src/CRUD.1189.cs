@@ -102,9 +102,9 @@ namespace ErpWeb.Services.Models
 
             var reader = await Utils.I(
                 "SchoolTimetable",
-                dbFields.Substring(2),
-                sql_Value.Substring(2),
-                sqlIns.Substring(2),
+                dbFields.Substring(1),
+                sql_Value.Substring(1),
+                sqlIns.Substring(1),
                 sql_Select.Substring(5).Replace("And", "Where")
             );
             var rsp = DTO.SchoolTimetable(reader);
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             if (newfield != oldfield) dbFields += ",[IsDeleted]=" + newfield;
 
             if (dbFields == "") return null;
-            var reader = await Utils.K("SchoolTimetable", dbFields.Substring(2), sql_Value.Substring(5).Replace("And", "Where"));
+            var reader = await Utils.K("SchoolTimetable", dbFields.Substring(1), sql_Value.Substring(5).Replace("And", "Where"));
             var rsp = DTO.SchoolTimetable(reader);
             return rsp;
         }

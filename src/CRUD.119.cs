@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             if(strBefore == "")
                 return null;
 
-            SqlDataReader oSqlDataReader = await Services.MyCode.Utils.K("PS_SP_CUAddressLocationUsageEditByPKV3", strBefore.Substring(2), strLog.Substring(5).Replace("|", "~"));
+            SqlDataReader oSqlDataReader = await Services.MyCode.Utils.K("PS_SP_CUAddressLocationUsageEditByPKV3", strBefore.Substring(1), strLog.Substring(5).Replace("|", "~"));
             return DTO.AddressLocationUsage(oSqlDataReader);
         }
 

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             c = "NULL"; n += ", UpdatedOn=" + c; vd += ", UpdatedOn"; qi += ", " + c;
             c = "0"; n += ", IsDeleted=" + c; vd += ", IsDeleted"; qi += ", " + c;
 
-            SqlDataReader FSqlDataReader = await Utils.I("MdaOfficers", vd.Substring(2), qi.Substring(2), n.Substring(2), v.Substring(5).Replace("NULL", "null"));
+            SqlDataReader FSqlDataReader = await Utils.I("MdaOfficers", vd.Substring(2), qi.Substring(2), n.Substring(2), v.Substring(2).Replace("NULL", "null"));
             FMdaOfficerList = DTO.MdaOfficer(FSqlDataReader); return FMdaOfficerList;
         }
 
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             FCompVar0 = m.IsDeleted; d = Utils.valNull(FCompVar0.ToString(global::System.Globalization.CultureInfo.InvariantCulture), true); if (c != d) u += ", IsDeleted=" + c;
             if (u == "") return null;
 
-            SqlDataReader FSqlDataReader = await Utils.K("MdaOfficers", u.Substring(2), w.Substring(5).Replace("NULL", "null"));
+            SqlDataReader FSqlDataReader = await Utils.K("MdaOfficers", u.Substring(2), w.Substring(2).Replace("NULL", "null"));
             FMdaOfficerList = DTO.MdaOfficer(FSqlDataReader); return FMdaOfficerList;
         }
 
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(c)) c = "NULL";
             w += ", EntryID=" + c;
 
-            return await Utils.M("MdaOfficers", w.Substring(5).Replace("NULL", "null"));
+            return await Utils.M("MdaOfficers", w.Substring(2).Replace("NULL", "null"));
         }
 
         #endregion Delete

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             Columns += ",IsDeleted";
             ColList += ",IsDeleted=" + FieldValue;
 
-            SqlDataReader DataResultSet = await MyCode.Utils.I("ReportDownload", Columns.Substring(2), ValList.Substring(2), ColList.Substring(2), Values.Substring(5).Replace("NULL,", "NULL"));
+            SqlDataReader DataResultSet = await MyCode.Utils.I("ReportDownload", Columns.Substring(1), ValList.Substring(2), ColList.Substring(1), Values.Substring(5).Replace("NULL,", "NULL"));
             return DTO.ReportDownloadDuplicate(DataResultSet);
         }
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader DataResultSet = await MyCode.Utils.K("ReportDownload", ColList.Substring(2), Values.Substring(5).Replace("NULL,", "NULL"));
+            SqlDataReader DataResultSet = await MyCode.Utils.K("ReportDownload", ColList.Substring(1), Values.Substring(1).Replace("NULL,", "NULL"));
             return DTO.ReportDownloadDuplicate(DataResultSet);
         }
 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             }
 
             Columns += ",EntryID=" + Values;
-            int Result = await MyCode.Utils.M("ReportDownload", Columns.Substring(5).Replace("NULL,", "NULL"));
+            int Result = await MyCode.Utils.M("ReportDownload", Columns.Substring(1).Replace("NULL,", "NULL"));
             return Result;
         }
         #endregion

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             val = "1";     columns += ",[IsActive]=" + val;    columnNames += ",[IsActive]";    values += "," + val;
 
             var result = await I("XRequestTemplateProvider",
-                columnNames.Substring(2), values.Substring(2), columns.Substring(2), conditions.Substring(5).Replace("=NULL", " IS NULL"));
+                columnNames.Substring(1), values.Substring(1), columns.Substring(1), conditions.Substring(5).Replace("=NULL", " IS NULL"));
             return DTO.RequestTemplateProvider(result);
         }
 

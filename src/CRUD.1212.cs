@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
             if (CompareSQL == "") return null;
 
-            SqlDataReader dr = await MyCode.Utils.K("UPDATE [AgentBankingTransactions] SET ", CompareSQL.Substring(2), UpdateSQL.Substring(5).Replace(" AND [SysRowVersion]=", " AND [SysRowVersion]>="));
+            SqlDataReader dr = await MyCode.Utils.K("UPDATE [AgentBankingTransactions] SET ", CompareSQL.Substring(1), UpdateSQL.Substring(0).Replace(" AND [SysRowVersion]=", " AND [SysRowVersion]>="));
             return DTO.AgentBankingTransactions(dr);
         }
 
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             UpdateSQL += ",EntryID=" + value;
 
 
-            return await MyCode.Utils.M("", UpdateSQL.Substring(5).Replace(" AND [SysRowVersion]=", " AND [SysRowVersion]>="));
+            return await MyCode.Utils.M("", UpdateSQL.Substring(1).Replace(" AND [SysRowVersion]=", " AND [SysRowVersion]>="));
         }
 
         public static async Task<AgentBankingTransactions> GetOldRow(AgentBankingTransactions Row)

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             if (Columns == "")
                 return null;
 
-            SqlDataReader dr = await Utils.K("AgentProduct", Columns.Substring(2), Condition.Substring(5).Replace("WHERE", ""));
+            SqlDataReader dr = await Utils.K("AgentProduct", Columns.Substring(1), Condition.Substring(5).Replace("WHERE", ""));
             return DTO.AgentProduct(dr);
         }
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             ColumnValues = ColumnValues + "," + ColumnValue;
             Columns = Columns + ",IsDeleted = " + ColumnValue;
 
-            SqlDataReader dr = await Utils.I("AgentProduct", ColumnNames.Substring(2), ColumnValues.Substring(2), Columns.Substring(2), Condition.Substring(5).Replace("WHERE", ""));
+            SqlDataReader dr = await Utils.I("AgentProduct", ColumnNames.Substring(1), ColumnValues.Substring(1), Columns.Substring(1), Condition.Substring(5).Replace("WHERE", ""));
             return DTO.AgentProduct(dr);
         }
         #endregion

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader dr = await Utils.K("HospitalDiagnosis",
                 SQLDetails.Substring(2),
-                SQLValues.Substring(5).Replace("''", "NULL")
+                SQLValues.Substring(2).Replace("''", "NULL")
                 );
 
             return DTO.HospitalDiagnosis(dr);
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                 WhereString = "null";
             Del += ", EntryID = " + WhereString;
 
-            return await Utils.M("HospitalDiagnosis", Del.Substring(5).Replace("''", "NULL"));
+            return await Utils.M("HospitalDiagnosis", Del.Substring(2).Replace("''", "NULL"));
         }
 
         private async static Task<HospitalDiagnosis> Fetch(HospitalDiagnosis obj)

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 			_or += @", " + valID;
 			names += "IsDeleted,";
 			values += @" IsDeleted=" + valID;
-			rdr = await ErpWeb.Services.MyCode.Utils.I(@"OnlineJobReportAttachments", names.Substring(2), _or.Substring(2), values.Substring(2), ir.Substring(5).Replace(@"'null'", @"null"));
+			rdr = await ErpWeb.Services.MyCode.Utils.I(@"OnlineJobReportAttachments", names.Substring(2), _or.Substring(2), values.Substring(2), ir.Substring(1).Replace(@"'null'", @"null"));
 			return DTO.OnlineJobReportAttachment(rdr);
 		}
 		public static async Task<List<OnlineJobReportAttachment>> Update(OnlineJobReportAttachment DTOObject)
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 			{
 				return null;
 			}
-			rdr = await ErpWeb.Services.MyCode.Utils.K(@"OnlineJobReportAttachments", newValues.Substring(2), names.Substring(5).Replace(@"'null'", @"null"));
+			rdr = await ErpWeb.Services.MyCode.Utils.K(@"OnlineJobReportAttachments", newValues.Substring(2), names.Substring(1).Replace(@"'null'", @"null"));
 			return DTO.OnlineJobReportAttachment(rdr);
 		}
 		public static async Task<int> Delete(OnlineJobReportAttachment DTOObject)
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 				valID = "null";
 			}
 			names += " EntryID=" + valID;
-			return await ErpWeb.Services.MyCode.Utils.M(@"OnlineJobReportAttachments", names.Substring(5).Replace(@"'null'", @"null"));
+			return await ErpWeb.Services.MyCode.Utils.M(@"OnlineJobReportAttachments", names.Substring(1).Replace(@"'null'", @"null"));
 		}
 		public static async Task<OnlineJobReportAttachment> Read(OnlineJobReportAttachment DTOObject)
 		{

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 			var oGalriniaClientProjectFrameworkNEW = oGalriniaClientProjectFrameworkOLD;
 			oGalriniaClientProjectFrameworkOLD = null;
 
-			_Old = MyCode.Utils.valNull(oGalriniaClientProjectFramework.EntryID.ToString(CultureInfo.InvariantCulture), true); se += " AND Entry_ID=" + _Old;
+			_Old = MyCode.Utils.valNull(oGalriniaClientProjectFramework.EntryID.ToString(CultureInfo.InvariantCulture), true); se += " AND EntryID=" + _Old;
 			_Old = MyCode.Utils.valNull(oGalriniaClientProjectFramework.GalriniaClientProjectFK.ToString(CultureInfo.InvariantCulture), true); _New = MyCode.Utils.valNull(oGalriniaClientProjectFrameworkNEW.GalriniaClientProjectFK.ToString(CultureInfo.InvariantCulture), true);if(_Old!=_New){sd += ", GalriniaClientProjectFK=" + _Old;};_Old = MyCode.Utils.valNull(oGalriniaClientProjectFramework.GalriniaFrameworkFK.ToString(CultureInfo.InvariantCulture), true); _New = MyCode.Utils.valNull(oGalriniaClientProjectFrameworkNEW.GalriniaFrameworkFK.ToString(CultureInfo.InvariantCulture), true);if(_Old!=_New){sd += ", GalriniaFrameworkFK=" + _Old;};_Old = MyCode.Utils.valNull(oGalriniaClientProjectFramework.FolderPath); _New = MyCode.Utils.valNull(oGalriniaClientProjectFrameworkNEW.FolderPath);if(_Old!=_New){sd += ", FolderPath=" + _Old;};_Old = MyCode.Utils.valNull(oGalriniaClientProjectFramework.ReferenceUrl); _New = MyCode.Utils.valNull(oGalriniaClientProjectFrameworkNEW.ReferenceUrl);if(_Old!=_New){sd += ", ReferenceUrl=" + _Old;};_Old = MyCode.Utils.valNull(oGalriniaClientProjectFramework.UpdatedBy.ToString(), true); _New = MyCode.Utils.valNull(oGalriniaClientProjectFrameworkNEW.UpdatedBy.ToString(), true);if(_Old!=_New){sd += ", UpdatedBy=" + _Old;};_Old = MyCode.Utils.valNull(MyCode.Utils.ToDateString(oGalriniaClientProjectFramework.UpdatedOn)); _New = MyCode.Utils.valNull(MyCode.Utils.ToDateString(oGalriniaClientProjectFrameworkNEW.UpdatedOn));if(_Old!=_New){sd += ", UpdatedOn=" + _Old;};_Old = MyCode.Utils.valNull(oGalriniaClientProjectFramework.IsDeleted.ToString(CultureInfo.InvariantCulture), true); _New = MyCode.Utils.valNull(oGalriniaClientProjectFrameworkNEW.IsDeleted.ToString(CultureInfo.InvariantCulture), true);if(_Old!=_New){sd += ", IsDeleted=" + _Old;};
 			if (sd == "") return null;
 			SqlDataReader dr = await MyCode.Utils.K("GalriniaClientProjectFramework", sd.Substring(2), se.Substring(5).Replace("'",""));
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
 			_f = oGalriniaClientProjectFramework.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (String.IsNullOrEmpty(_f)) _f = "0";
-			sd += " AND Entry_ID=" + _f;
+			sd += " AND EntryID=" + _f;
 			var ret = await MyCode.Utils.M("GalriniaClientProjectFramework", sd.Substring(5).Replace("'",""));
 			return ret;
 		}

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             SQLValuesTT = SQLValuesTT + ", " + StrTemp;
             SQLColsTT = SQLColsTT + ", IsDeleted";
             SQLCols = SQLCols + ", IsDeleted" + StrTemp;
-            DR = await Utils.I("dbo.spw_CreateFramework", SQLColsTT.Substring(2), SQLValuesTT.Substring(2), SQLCols.Substring(2), SQLValues.Substring(5).Replace("INSERT INTO [dbo.Framework] ", ""));
+            DR = await Utils.I("dbo.spw_CreateFramework", SQLColsTT.Substring(2), SQLValuesTT.Substring(2), SQLCols.Substring(2), SQLValues.Substring(2).Replace("INSERT INTO [dbo.Framework] ", ""));
             return DTO.GalriniaFramework(DR);
         }
 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            DR = await Utils.K("dbo.spw_UpdateFramework", SQLCols.Substring(2), SQLValues.Substring(5).Replace("Update [dbo.Framework] Set rowVersiON = NEWID(), sysModifiedBy = _UserEntryID, sysModifiedOn = GETUTCDATE() ", ""));
+            DR = await Utils.K("dbo.spw_UpdateFramework", SQLCols.Substring(2), SQLValues.Substring(2).Replace("Update [dbo.Framework] Set rowVersiON = NEWID(), sysModifiedBy = _UserEntryID, sysModifiedOn = GETUTCDATE() ", ""));
             return DTO.GalriniaFramework(DR);
         }
     }

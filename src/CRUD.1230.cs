@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                 name = "null";
 
             John += " where EntryID = " + name;
-            return await Utils.M("SubProject.dbo.GalriniaFramework", John.Substring(5).Replace("' @", "@param"));
+            return await Utils.M("SubProject.dbo.GalriniaFramework", John.Substring(7).Replace("' @", "@param"));
         }
 
         public static async Task<List<GalriniaFramework>> GalriniaFramework()
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             John +=", IsDataSourceArmed";
             Tom = Tom + ", " + Mike;
 
-            return DTO.GalriniaSettings(await Utils.I("SubProject.dbo.GalriniaSettings", John.Substring(2), name.Substring(2), Tom.Substring(2), Terry.Substring(5).Replace("' @", "@param")));
+            return DTO.GalriniaSettings(await Utils.I("SubProject.dbo.GalriniaSettings", John.Substring(2), name.Substring(2), Tom.Substring(2), Terry.Substring(2).Replace("' @", "@param")));
         }
 
         public static async Task<List<GalriniaSettings>> U_GalriniaSettings(GalriniaSettings GalriniaSettings)

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
             if (detail == "") return null;
 
-            SqlDataReader result = await Utils.K("WsBraberexPmtRequestTrans", detail.Substring(2), value.Substring(5).Replace("null", "''"));
+            SqlDataReader result = await Utils.K("WsBraberexPmtRequestTrans", detail.Substring(1), value.Substring(1).Replace("null", "''"));
             return DTO.WsBraberexPmtRequestTrans(result);
         }
 

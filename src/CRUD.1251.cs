@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
             if (Query == "")
                 return default;
-            SqlDataReader Reader = await Utils.K("[WsNqrAPI_Update]", Query.Substring(2), SetColumns.
+            SqlDataReader Reader = await Utils.K("[WsNqrAPI_Update]", Query.Substring(1), SetColumns.
                                                         Substring(5).Replace("[Column]", "Column"));
                 return DTO.WsNqrAPI(Reader);
         }
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID))
                 EntryID = "null";
             Command+="," + nameof(EntryID) + EntryID;
-            return await Utils.M("[WsNqrAPI_Update]", Command.Substring(5).
+            return await Utils.M("[WsNqrAPI_Update]", Command.Substring(1).
                                                     Replace("[Column]", "Column"));
         }
 

@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
                 if (TableName == "") return null;
                 return DTO.WsNqrResponseTrans(
-                    await Utils.K("WsNqrResponseTrans", TableName.Substring(2), DataQ.Substring(5).Replace(", ", " And ")));
+                    await Utils.K("WsNqrResponseTrans", TableName.Substring(2), DataQ.Substring(2).Replace(", ", " And ")));
             }
             catch
             {
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(stUpdateData)) stUpdateData = "NULL";
                 DataQ += ", EntryID=" + stUpdateData;
 
-                return await Utils.M("WsNqrResponseTrans", DataQ.Substring(5).Replace(", ", " And "));
+                return await Utils.M("WsNqrResponseTrans", DataQ.Substring(2).Replace(", ", " And "));
             }
             catch
             {

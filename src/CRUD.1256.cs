@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             fieldInsert += ",IsDeleted";
             subvalueInsert = subvalueInsert + ",IsDeleted=" + val;
 
-            var reader = await Utils.I("RestrictionType", fieldInsert.Substring(2), pvalues.Substring(2), subvalueInsert.Substring(2), fields.Substring(5).Replace("'", ""));
+            var reader = await Utils.I("RestrictionType", fieldInsert.Substring(1), pvalues.Substring(1), subvalueInsert.Substring(1), fields.Substring(5).Replace("'", ""));
             return DTO.RestrictionType(reader);
         }
         public static async Task<List<RestrictionType>> UpdateRestrictionType(RestrictionType restrictionType)
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var reader = await Utils.K("RestrictionType", fieldnames.Substring(2), fields.Substring(5).Replace("'", ""));
+                var reader = await Utils.K("RestrictionType", fieldnames.Substring(1), fields.Substring(1).Replace("'", ""));
                 return DTO.RestrictionType(reader);
             }
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             val = restrictionType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val)) val = "null";
             fields = fields + ",EntryID=" + val;
-            var result = await Utils.M("RestrictionType", fields.Substring(5).Replace("'", ""));
+            var result = await Utils.M("RestrictionType", fields.Substring(1).Replace("'", ""));
             return result;
         }
 

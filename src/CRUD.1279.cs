@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             ncol = ncol + "," + valstring;
             nval = nval + ", SysRowVersion";
             valnt = valnt + ",@SysRowVersion" + valstring;
-            return DTO.IcePaymentDate(await Utils.I("ICE_ICE_AccountPaymentReviewDate", nval.Substring(2), ncol.Substring(2), valnt.Substring(2), colstring.Substring(5).Replace("==", "=")));
+            return DTO.IcePaymentDate(await Utils.I("ICE_ICE_AccountPaymentReviewDate", nval.Substring(2), ncol.Substring(1), valnt.Substring(2), colstring.Substring(5).Replace("==", "=")));
         }
 
         public static async System.Threading.Tasks.Task<IceCheckDate> OpenIceCheckDateToUpdate(IceCheckDate ice)

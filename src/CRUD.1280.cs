@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if (VC != VN) sqlF = sqlF + ",[IsDeleted]" + "=" + VC;
             if (sqlF == "") return null;
 
-            SqlDataReader DR = await Utils.K("IcePaymentDate", sqlF.Substring(2), sqlU.Substring(5).Replace(" AND ", ""));
+            SqlDataReader DR = await Utils.K("IcePaymentDate", sqlF.Substring(1), sqlU.Substring(2).Replace(" AND ", ""));
             return DTO.IcePaymentDate(DR);
         }
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(delID)) delID = "EntryID";
             sqlU = sqlU + ", [EntryID]" + "=" + delID;
 
-            return await Utils.M("IcePaymentDate", sqlU.Substring(5).Replace(" AND ", ""));
+            return await Utils.M("IcePaymentDate", sqlU.Substring(2).Replace(" AND ", ""));
         }
 
         public static async Task<IcePaymentDate> CheckIcePaymentDateVersion(IcePaymentDate Item)

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader sqlReader = await Utils.K("CacCompanyLienDiscount", pars.Substring(2), colnames.Substring(5).Replace(",", "=").ToString());
+                SqlDataReader sqlReader = await Utils.K("CacCompanyLienDiscount", pars.Substring(2), colnames.Substring(0).Replace(",", "=").ToString());
                 return DTO.CacCompanyLienDiscount(sqlReader);
             }
         }
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 valColumn = "NULL";
             }
             pars = pars + "[EntryID] = " + valColumn;
-            return await Utils.M("CacCompanyLienDiscount", pars.Substring(5).Replace(",", "=").ToString());
+            return await Utils.M("CacCompanyLienDiscount", pars.Substring(0).Replace(",", "=").ToString());
         }
         public async static Task<CacCompanyLienDiscount> SaveData(CacCompanyLienDiscount config)
         {

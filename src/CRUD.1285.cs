@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                 if (SetClause == "")
                     return null;
 
-                Reader = await ErpWeb.Services.MyCode.Utils.K("Push_SharesForfeitureType", SetClause.Substring(2), EntryID.Substring(5).Replace("'NULL'", "NULL"));
+                Reader = await ErpWeb.Services.MyCode.Utils.K("Push_SharesForfeitureType", SetClause.Substring(2), EntryID.Substring(7).Replace("'NULL'", "NULL"));
                 var DT = DTO.SharesForfeitureType(Reader);
 
                 return DT;

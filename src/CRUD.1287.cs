@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             cols = cols + ", " + value; insert_Cols += ", MarkForDelete"; parms += ",MarkForDelete=@MarkForDelete" + value; 
             value = "1";
             cols = cols + ", " + value; insert_Cols += ", IsActive"; parms += ",IsActive=@IsActive" + value; 
-            SqlDataReader dr = await Utils.I("ChatUserAttachmentType", insert_Cols.Substring(2), cols.Substring(2), parms.Substring(2), columns.Substring(5).Replace("[", "").Replace("]", ""));
+            SqlDataReader dr = await Utils.I("ChatUserAttachmentType", insert_Cols.Substring(2), cols.Substring(2), parms.Substring(1), columns.Substring(1).Replace("[", "").Replace("]", ""));
 
             return DTO.ChatUserAttachmentType(dr);  
         }

@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
                 strValues += ", [IsDeleted] = " + vStrValue + ""; //INTEGER
 
             if (strValues == "") return null;
-            result = DTO.Shop(await ErpWeb.Services.MyCode.Utils.K("Fendetia_Scripts", strValues.Substring(2), strCols.Substring(5).Replace(", ", "], [")));
+            result = DTO.Shop(await ErpWeb.Services.MyCode.Utils.K("Fendetia_Scripts", strValues.Substring(2), strCols.Substring(2).Replace(", ", "], [")));
 
             return result;
 
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
                 vStrValue = "1";
             strCols += ", [EntryID]" + vStrValue;
 
-            result = await ErpWeb.Services.MyCode.Utils.M("Fendetia_Scripts", strCols.Substring(5).Replace(", ", "], ["));
+            result = await ErpWeb.Services.MyCode.Utils.M("Fendetia_Scripts", strCols.Substring(2).Replace(", ", "], ["));
 
             return result;
         }

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             // update
             strUpdate = strUpdate + ",DeletedBy = " + strWhere;
 
-            return await Utils.M("ShopPhone", strUpdate.Substring(5).Replace("Null", "null"));
+            return await Utils.M("ShopPhone", strUpdate.Substring(1).Replace("Null", "null"));
         }
 
         public async static Task<ShopPhone> UpdateShopPhone(ShopPhone shopPhone)
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             strInsertName += ", DurationMinutesTakenToComplete";
             strInsertValues = strInsertValues + "," + str;
 
-            SqlDataReader reader = await Utils.I("AssignedTaskDetails", strInsertName.Substring(2), strAudit.Substring(2), strInsertValues.Substring(2), strEntryID.Substring(5).Replace("Null", "null"));
+            SqlDataReader reader = await Utils.I("AssignedTaskDetails", strInsertName.Substring(2), strAudit.Substring(1), strInsertValues.Substring(1), strEntryID.Substring(5).Replace("Null", "null"));
             return DTO.AssignedTaskDetails(reader);
         }
     }

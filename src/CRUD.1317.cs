@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             item = item + "," + text;
             value += ",[IsDeleted]";
             text2 = text2 + ",[IsDeleted]=" + text;
-            SqlDataReader reader = await MyCode.Utils.I("ProbateAssetsBuildingDistribution", value.Substring(2), item.Substring(2), text2.Substring(2), value2.Substring(5).Replace(",", ", "));
+            SqlDataReader reader = await MyCode.Utils.I("ProbateAssetsBuildingDistribution", value.Substring(1), item.Substring(1), text2.Substring(1), value2.Substring(5).Replace(",", ", "));
             return DTO.ProbateAssetsBuildingDistribution(reader);
         }
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             if (value4 != value5) value += ",[IsDeleted]=" + value4;
             if (value == "")
                 return null;
-            var dataSet = await MyCode.Utils.K("ProbateAssetsBuildingDistribution", value.Substring(2), value2.Substring(5).Replace(",", ", "));
+            var dataSet = await MyCode.Utils.K("ProbateAssetsBuildingDistribution", value.Substring(1), value2.Substring(5).Replace(",", ", "));
             return DTO.ProbateAssetsBuildingDistribution(dataSet);
         }
 

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (v == "")
                 return null;
 
-            SqlDataReader Result = await Utils.K(@"ProbateAssetsDebtorsPost", v.Substring(2), c.Substring(5).Replace(@"[EntryID]=", @"[EntryID]="));
+            SqlDataReader Result = await Utils.K(@"ProbateAssetsDebtorsPost", v.Substring(1), c.Substring(0).Replace(@"[EntryID]=", @"[EntryID]="));
 
 			return DTO.ProbateAssetsDebtors(Result);
         }
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 			}
 			c = c + @"[EntryID]=" + o;
 
-            int Result = await Utils.M(@"ProbateAssetsDebtorsPost", c.Substring(5).Replace(@"[EntryID]=", @"[EntryID]="));
+            int Result = await Utils.M(@"ProbateAssetsDebtorsPost", c.Substring(0).Replace(@"[EntryID]=", @"[EntryID]="));
             return Result;
         }
 

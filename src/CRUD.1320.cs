@@ -63,7 +63,7 @@ public partial class CRUD {
         QueryValues = QueryValues + "," + ValueToCompare;
         QueryInsert += ",[IsDeleted]";
         QueryField = QueryField + ",@IsDeleted=" + ValueToCompare;
-        return DTO.ProbateAssetsDebtorsDistribution(await ErpWeb.Services.MyCode.Utils.I("ProbateAssetsDebtorsDistribution", QueryInsert.Substring(2), QueryValues.Substring(2), QueryField.Substring(2), QueryWhere.Substring(5).Replace("@", "@")));
+        return DTO.ProbateAssetsDebtorsDistribution(await ErpWeb.Services.MyCode.Utils.I("ProbateAssetsDebtorsDistribution", QueryInsert.Substring(1), QueryValues.Substring(1), QueryField.Substring(2), QueryWhere.Substring(5).Replace("@", "@")));
     }
 
     public static async Task<List<ProbateAssetsDebtorsDistribution>> Update(ProbateAssetsDebtorsDistribution recordInstance) {

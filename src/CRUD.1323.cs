@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader dr = await Utils.K("ProbateAssetsLandDistribution", Update.Substring(2), Audit.Substring(5).Replace("[]", "[EntryID]"));
+                SqlDataReader dr = await Utils.K("ProbateAssetsLandDistribution", Update.Substring(2), Audit.Substring(2).Replace("[]", "[EntryID]"));
                 Results = DTO.ProbateAssetsLandDistribution(dr);
             }
             return Results;
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             v = T.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(v)) v = "null";
             Audit += ", [EntryID] = " + v;
-            Results = await Utils.M("ProbateAssetsLandDistribution", Audit.Substring(5).Replace("[]", "[EntryID]"));
+            Results = await Utils.M("ProbateAssetsLandDistribution", Audit.Substring(2).Replace("[]", "[EntryID]"));
             return Results;
         }
         #endregion

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
                 _changes += ", IsDeleted=" + _current;
             if (_changes == "")
                 return null;
-            SqlDataReader _sqlDataReader = await Utils.K(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicy.TABLE_NAME, _changes.Substring(2), _fields.Substring(5).Replace("=", "="));
+            SqlDataReader _sqlDataReader = await Utils.K(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicy.TABLE_NAME, _changes.Substring(2), _fields.Substring(2).Replace("=", "="));
             return DTO.ProbateAssetsLifeInsurancePolicy(_sqlDataReader);
         }
 
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(_values))
                 _values = "null";
             _fields += ", EntryID=" + _values;
-            return await Utils.M(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicy.TABLE_NAME, _fields.Substring(5).Replace("=", "="));
+            return await Utils.M(ErpWeb.Services.Models.ProbateAssetsLifeInsurancePolicy.TABLE_NAME, _fields.Substring(2).Replace("=", "="));
         }
 
         private static async Task<ProbateAssetsLifeInsurancePolicy> ProbateAssetsLifeInsurancePolicy(

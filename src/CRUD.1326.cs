@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             Values = Values + "," + Value;
             Recycle = Recycle + ",IsDeleted=" + Value;
 
-            SqlDataReader rdr = await Utils.I(Sql.ProbateAssetsLifeInsurancePolicyDistribution, Columns.Substring(2), Values.Substring(2), Recycle.Substring(2), Output.Substring(5).Replace("INSERTED.", ""));
+            SqlDataReader rdr = await Utils.I(Sql.ProbateAssetsLifeInsurancePolicyDistribution, Columns.Substring(1), Values.Substring(1), Recycle.Substring(1), Output.Substring(5).Replace("INSERTED.", ""));
             List<ProbateAssetsLifeInsurancePolicyDistribution> probateAssetsLifeInsurancePolicyDistributions = DTO.ProbateAssetsLifeInsurancePolicyDistribution(rdr);
             return probateAssetsLifeInsurancePolicyDistributions;
         }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
             if (Columns == "") return null;
 
-            SqlDataReader rdr = await Utils.K(Sql.ProbateAssetsLifeInsurancePolicyDistribution, Columns.Substring(2), Output.Substring(5).Replace("INSERTED.", ""));
+            SqlDataReader rdr = await Utils.K(Sql.ProbateAssetsLifeInsurancePolicyDistribution, Columns.Substring(1), Output.Substring(5).Replace("INSERTED.", ""));
             List<ProbateAssetsLifeInsurancePolicyDistribution> probateAssetsLifeInsurancePolicyDistributions = DTO.ProbateAssetsLifeInsurancePolicyDistribution(rdr);
             return probateAssetsLifeInsurancePolicyDistributions;
         }

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             colF = "1"; colU = colU + ",IsEmbeded = " + colF; colV += ", 'IsEmbeded'"; colB = colB + ", " + colF;
 
 
-            SqlDataReader R = await Utils.I("ProbateAssetsMovableItemsDistribution", colV.Substring(2), colB.Substring(2), colU.Substring(2), colWC.Substring(5).Replace("AND", "OR"));
+            SqlDataReader R = await Utils.I("ProbateAssetsMovableItemsDistribution", colV.Substring(2), colB.Substring(2), colU.Substring(1), colWC.Substring(5).Replace("AND", "OR"));
             return DTO.ProbateAssetsMovableItemsDistribution(R);
         }
 

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 			if (sql == "")
 				return null;
 
-			SqlDataReader sqlreader = await K(Env.sp + "ProbateAssetsMovableItemsDistributionPost", sql.Substring(2), s.Substring(5).Replace("*", "\t"));
+			SqlDataReader sqlreader = await K(Env.sp + "ProbateAssetsMovableItemsDistributionPost", sql.Substring(2), s.Substring(2).Replace("*", "\t"));
 			return DTO.ProbateAssetsMovableItemsDistribution(sqlreader);
 		}
 

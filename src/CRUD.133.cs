@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             z = z + ",IsDeleted=" + l;
 
             // insert
-            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.I("CustomerTaxAuthorityAttachmentType", b.Substring(2), d.Substring(2), z.Substring(2), n.Substring(5).Replace("=null", "=NULL"));
+            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.I("CustomerTaxAuthorityAttachmentType", b.Substring(1), d.Substring(1), z.Substring(1), n.Substring(5).Replace("=null", "=NULL"));
             return DTO.CustomerTaxAuthorityAttachmentType(DR);
         }
         #endregion
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
             // update
             if (d == "") return null;
-            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.K("CustomerTaxAuthorityAttachmentType", d.Substring(2), n.Substring(5).Replace("=null", "=NULL"));
+            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.K("CustomerTaxAuthorityAttachmentType", d.Substring(1), n.Substring(5).Replace("=null", "=NULL"));
             return DTO.CustomerTaxAuthorityAttachmentType(DR);
         }
         #endregion

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
             if (set == "") return null;
 
-            SqlDataReader but = await MyCode.Utils.K("ProbateAssetsVehicles", set.Substring(2), condition.Substring(5).Replace("= NULL", "IS NULL"));
+            SqlDataReader but = await MyCode.Utils.K("ProbateAssetsVehicles", set.Substring(1), condition.Substring(1).Replace("= NULL", "IS NULL"));
 
             return DTO.ProbateAssetsVehicles(but);
         }
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(id)) { id = @"NULL"; }
             set = set + ",EntryID = " + id;
 
-            int but = await MyCode.Utils.M("ProbateAssetsVehicles", set.Substring(5).Replace("= NULL", "IS NULL"));
+            int but = await MyCode.Utils.M("ProbateAssetsVehicles", set.Substring(1).Replace("= NULL", "IS NULL"));
 
             return but;
         }

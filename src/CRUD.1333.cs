@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 			lstrInsertFields += ",N'IsDeleted'";
 			lstrInsertValues += "," + Val2;
 			lstrAutoEntryID += ",N'IsDeleted'" + Val2;
-			var dr = await Utils.I("ProbateAssetsVehiclesDistribution", lstrInsertFields.Substring(2), lstrInsertValues.Substring(2), lstrAutoEntryID.Substring(2), Val1.Substring(5).Replace(",'@", ",N'@"));
+			var dr = await Utils.I("ProbateAssetsVehiclesDistribution", lstrInsertFields.Substring(2), lstrInsertValues.Substring(1), lstrAutoEntryID.Substring(2), Val1.Substring(5).Replace(",'@", ",N'@"));
 			return DTO.ProbateAssetsVehiclesDistribution(dr);
 		}
 		public async static Task<List<ProbateAssetsVehiclesDistribution>> PUT(ProbateAssetsVehiclesDistribution Entry)

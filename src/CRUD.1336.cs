@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             }
             #endregion
             SqlDataReader rs = await Utils.K("[dbo].[ProbateLiabilitiesDistribution]",
-                Fields.Substring(2), Values.Substring(5).Replace("“", "\""));
+                Fields.Substring(2), Values.Substring(2).Replace("“", "\""));
             return DTO.ProbateLiabilitiesDistribution(rs);
             #endregion
         }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             Fields += ", [EntryID] = " + Value;
 
             return await Utils.M("[dbo].[ProbateLiabilitiesDistribution]",
-                Fields.Substring(5).Replace("“", "\""));
+                Fields.Substring(2).Replace("“", "\""));
         }
     }
 

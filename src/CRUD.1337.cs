@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 sqlFields += ",IsActive";
                 sqlFieldsParam += "," + fk;
                 sqlParamSp += "@IsActive" + "=" + fk;
-                SqlDataReader Dr = await Utils.I(global::A.OTWB.B(2400914), sqlFields.Substring(2), sqlFieldsParam.Substring(2), sqlParamSp.Substring(2), sqlParam.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+                SqlDataReader Dr = await Utils.I(global::A.OTWB.B(2400914), sqlFields.Substring(1), sqlFieldsParam.Substring(1), sqlParamSp.Substring(2), sqlParam.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
                 return DTO.ProbateNotice(Dr);
             }
             catch (Exception ex)

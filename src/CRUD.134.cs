@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             _fields += ", IsDeleted";
             _values += ", " + _auditTrail;
 
-            return DTO.ExceptionType(await Utils.I("ExceptionTypes", _fields.Substring(2), _values.Substring(2), s.Substring(2), _fieldsAndValues.Substring(5).Replace(",", " and ")));
+            return DTO.ExceptionType(await Utils.I("ExceptionTypes", _fields.Substring(2), _values.Substring(2), s.Substring(2), _fieldsAndValues.Substring(2).Replace(",", " and ")));
         }
 
         // PUT
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
             if (s == "") return null;
 
-            return DTO.ExceptionType(await Utils.K("ExceptionTypes", s.Substring(2), _fieldsAndValues.Substring(5).Replace(",", " and ")));
+            return DTO.ExceptionType(await Utils.K("ExceptionTypes", s.Substring(2), _fieldsAndValues.Substring(2).Replace(",", " and ")));
         }
 
         // DELETE
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             _fieldsAndValues = exceptionType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_fieldsAndValues)) _fieldsAndValues = "null";
             s += ", EntryID = " + _fieldsAndValues;
-            return await Utils.M("ExceptionTypes", s.Substring(5).Replace(",", " and "));
+            return await Utils.M("ExceptionTypes", s.Substring(2).Replace(",", " and "));
         }
 
         // The record of this entry ID

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(dataEntryID)) { dataEntryID = "%"; }
             fieldValueList = fieldValueList + ", [EntryID] = " + dataEntryID;
 
-            int newID = await Utils.M("sp_DeleteJobProfessionalFees", fieldValueList.Substring(5).Replace("''", "NULL"));
+            int newID = await Utils.M("sp_DeleteJobProfessionalFees", fieldValueList.Substring(2).Replace("''", "NULL"));
             return newID;
         }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                System.Data.SqlClient.SqlDataReader reader = await Utils.K("sp_DeleteJobProfessionalFees", fieldList.Substring(2), fieldValueList.Substring(5).Replace("''", "NULL"));
+                System.Data.SqlClient.SqlDataReader reader = await Utils.K("sp_DeleteJobProfessionalFees", fieldList.Substring(1), fieldValueList.Substring(2).Replace("''", "NULL"));
                 return DTO.JobProfessionalFees(reader);
             }
         }

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             s = "0"; t += "," + s;
             c += ",IsDeleted"; u += ",IsDeleted=" + s;
 
-            SqlDataReader r = await Utils.I(Models.ServiceType.TableName, c.Substring(2), t.Substring(2), u.Substring(2), v.Substring(5).Replace("'NULL'","NULL"));
+            SqlDataReader r = await Utils.I(Models.ServiceType.TableName, c.Substring(1), t.Substring(1), u.Substring(1), v.Substring(1).Replace("'NULL'","NULL"));
             return DTO.ServiceType(r);
         }
         public async static Task<List<ServiceType>> Edit(ServiceType serviceType)
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             s = Utils.valNull(serviceType.IsDeleted.ToString(CultureInfo.InvariantCulture),true);if (s != Utils.valNull(old.IsDeleted.ToString(CultureInfo.InvariantCulture),true)) c += ",IsDeleted" + "=" + s;
             
             if (c == "") return null;
-            SqlDataReader r = await Utils.K(Models.ServiceType.TableName, c.Substring(2), u.Substring(5).Replace("'NULL'", "NULL"));
+            SqlDataReader r = await Utils.K(Models.ServiceType.TableName, c.Substring(1), u.Substring(1).Replace("'NULL'", "NULL"));
             return DTO.ServiceType(r);
         }
         public async static Task<int> Delete(ServiceType serviceType)
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
             s = serviceType.EntryID.ToString(CultureInfo.InvariantCulture);if (String.IsNullOrEmpty(s)) s = "NULL";u += "," + s;
 
-            return await Utils.M(Models.ServiceType.TableName, u.Substring(5).Replace("'NULL'", "NULL"));
+            return await Utils.M(Models.ServiceType.TableName, u.Substring(1).Replace("'NULL'", "NULL"));
         }
         public async static Task<ServiceType> Filter(ServiceType serviceType)
         {

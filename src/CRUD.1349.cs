@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 			//Save Into Log  
 			if (differences != "")
 			{
-				var dr = await Utils.K(Convert.ToString("AuditTrails"), differences.Substring(2), keysCols.Substring(5).Replace("`", "'"));
+				var dr = await Utils.K(Convert.ToString("AuditTrails"), differences.Substring(2), keysCols.Substring(0).Replace("`", "'"));
 				return DTO.VideoPlayList(dr);
 			}
 
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 
 			differences = differences + ", EntryID = " + keyCol;
 
-			var result = await Utils.M(Convert.ToString("AuditTrails"), differences.Substring(5).Replace("`", "'"));
+			var result = await Utils.M(Convert.ToString("AuditTrails"), differences.Substring(2).Replace("`", "'"));
 
 			//End here
 			return result;

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader s1 = await Utils.K(global::A.OTWB.B(2410653), changedValues.Substring(2), entryID.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+                SqlDataReader s1 = await Utils.K(global::A.OTWB.B(2410653), changedValues.Substring(2), entryID.Substring(2).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
                 return DTO.WhtDeduction(s1);
             }
         }
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             }
             changedValues = changedValues + ", [EntryID]=" + entryID;
 
-            int r = await Utils.M(global::A.OTWB.B(2410653), changedValues.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            int r = await Utils.M(global::A.OTWB.B(2410653), changedValues.Substring(2).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return r;
         }

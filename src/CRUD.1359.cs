@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models {
                 insertCommand3 += ",   IsCorporate = " + v_IsCorporate;
                 SqlDataReader myReader = await Utils.I(
                 "ST_WhtRate",
-                insertCommand.Substring(2), insertCommand2.Substring(2), insertCommand3.Substring(2), insertCommand1.Substring(5).Replace("''", "null"));
+                insertCommand.Substring(2), insertCommand2.Substring(1), insertCommand3.Substring(2), insertCommand1.Substring(5).Replace("''", "null"));
                 return DTO.WhtRate(myReader);
             }
         }

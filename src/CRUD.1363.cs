@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
             if (_messageErpString == "") return null;
 
-            SqlDataReader reader = await K("NoncorporateDuplicateFirstLastName", _messageErpString.Substring(2), _ColVals.Substring(5).Replace("###", ","));
+            SqlDataReader reader = await K("NoncorporateDuplicateFirstLastName", _messageErpString.Substring(2), _ColVals.Substring(2).Replace("###", ","));
 
             return DTO.NoncorporateDuplicateFirstLastName(reader);
         }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
             sp = sp + ", EntryID=" + param;
 
-            return await M("NoncorporateDuplicateFirstLastName", sp.Substring(5).Replace("###", ","));
+            return await M("NoncorporateDuplicateFirstLastName", sp.Substring(2).Replace("###", ","));
         }
 
     }

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             Fld = valNull(X.UpdatedBy.ToString(), true); Old = valNull(Old0.UpdatedBy.ToString(), true); if (Fld != Old) LogMsg += "; " + nameof(X.UpdatedBy) + ": " + Fld;
             Fld = valNull(ToDateString(X.UpdatedOn)); Old = valNull(ToDateString(Old0.UpdatedOn)); if (Fld != Old) LogMsg += "; " + nameof(X.UpdatedOn) + ": " + Fld;
             Fld = valNull(X.IsDeleted.ToString(CultureInfo.InvariantCulture), true); Old = valNull(Old0.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (Fld != Old) LogMsg += "; " + nameof(X.IsDeleted) + ": " + Fld;
-            return LogMsg == "" ? null : DTO.BankTransactionBeneficiaries(await K("BankTransactionBeneficiaries_Update", LogMsg.Substring(2), EditedFrom.Substring(5).Replace(", SessionID: null, SessionID: null", ", SessionID: null")));
+            return LogMsg == "" ? null : DTO.BankTransactionBeneficiaries(await K("BankTransactionBeneficiaries_Update", LogMsg.Substring(2), EditedFrom.Substring(2).Replace(", SessionID: null, SessionID: null", ", SessionID: null")));
 
         }
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             await CheckBankTransactionBeneficiaries(X);
             Fld = X.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(Fld)) Fld = "null"; EditedFrom += ", " + nameof(X.EntryID) + ": " + Fld;
 
-            return await M("BankTransactionBeneficiaries_Delete", EditedFrom.Substring(5).Replace(", SessionID: null, SessionID: null", ", SessionID: null"));
+            return await M("BankTransactionBeneficiaries_Delete", EditedFrom.Substring(2).Replace(", SessionID: null, SessionID: null", ", SessionID: null"));
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             v += @"," + v2;
             c += @" MenuName,";
             v3 += @" MenuName " + @"=" + @"" + v2;
-            SqlDataReader dr = await Utils.I("XSysCategoryMenu", c.Substring(2), v.Substring(2), v3.Substring(2), p.Substring(5).Replace(@"'null'", @"null"));
+            SqlDataReader dr = await Utils.I("XSysCategoryMenu", c.Substring(2), v.Substring(1), v3.Substring(2), p.Substring(5).Replace(@"'null'", @"null"));
             return DTO.XSysCategoryMenu(dr);
         }
         public async static Task<List<XSysCategoryMenu>> EditAsync(XSysCategoryMenu obj)
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             if (v2 != v)
                 s += @" MenuName " + @"=" + @"" + v2;
             if (s == "") return null;
-            SqlDataReader dr = await Utils.K("XSysCategoryMenu", s.Substring(2), v3.Substring(5).Replace(@"'null'", @"null"));
+            SqlDataReader dr = await Utils.K("XSysCategoryMenu", s.Substring(2), v3.Substring(1).Replace(@"'null'", @"null"));
             return DTO.XSysCategoryMenu(dr);
         }
         public async static Task<int> DeleteAsync(XSysCategoryMenu obj)
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             }
             v += @" EntryID " + @"=" + @"" + v2;
 
-            return await Utils.M("XSysCategoryMenu", v.Substring(5).Replace(@"'null'", @"null"));
+            return await Utils.M("XSysCategoryMenu", v.Substring(1).Replace(@"'null'", @"null"));
         }
         public async static Task<XSysCategoryMenu> CheckUserAccessAsync(XSysCategoryMenu obj)
         {

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader reader = await Utils.K("JudicialCaseFollower", setClause.Substring(2), whereClause.Substring(5).Replace("''", "'"));
+            SqlDataReader reader = await Utils.K("JudicialCaseFollower", setClause.Substring(2), whereClause.Substring(2).Replace("''", "'"));
             return DTO.JudicialCaseFollower(reader);
         }
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(entryId))
                 entryId = "null";
             whereClause = whereClause + ", [EntryID] = " + entryId;
-            return await Utils.M("JudicialCaseFollower", whereClause.Substring(5).Replace("''", "'"));
+            return await Utils.M("JudicialCaseFollower", whereClause.Substring(2).Replace("''", "'"));
         }
     }
 }

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
             if ((SQL_UPD == "")) { return null; }
 
-            RDR = await Utils.K("DirectLoanRequestAttachments", SQL_UPD.Substring(2), COLUMNS.Substring(5).Replace("npull", "(null"));
+            RDR = await Utils.K("DirectLoanRequestAttachments", SQL_UPD.Substring(2), COLUMNS.Substring(2).Replace("npull", "(null"));
             return DTO.DirectLoanRequestAttachment(RDR);
         }
 
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             ID = updatedRecord.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(ID)) { ID = "null"; }
             COLUMNS += ", [EntryID] = " + ID;
-            int regafectados = await Utils.M("DirectLoanRequestAttachments", COLUMNS.Substring(5).Replace("npull", "(null"));
+            int regafectados = await Utils.M("DirectLoanRequestAttachments", COLUMNS.Substring(2).Replace("npull", "(null"));
             return regafectados;
         }
 

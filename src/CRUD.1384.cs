@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             sSQLColumns = sSQLColumns + "EntryID = " + sFilter;
 
-            return await Utils.M("DirectLoanRequestAttachmentType", sSQLColumns.Substring(5).Replace(", ()", ")"));
+            return await Utils.M("DirectLoanRequestAttachmentType", sSQLColumns.Substring(0).Replace(", ()", ")"));
         }
 
         public static async Task<DirectLoanRequestAttachmentType> UpdateDirectLoanRequestAttachmentType(

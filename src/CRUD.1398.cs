@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             reader = await ErpWeb.Services.MyCode.Utils.I(
                 "CustomerMandate",
                 columns.Substring(2),
-                values.Substring(2),
+                values.Substring(1),
                 parameters.Substring(2),
                 filter.Substring(5).Replace(" WHERE AND ", " WHERE ")
             );

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             c = c + @",isdeleted = " + h;
             g = g + @",''" + h;
 
-            SqlDataReader myReader = await Utils.I(@"EXEC [SP_CUD_CustomerMandateSignatory_Add] @c, @d", e.Substring(2), g.Substring(2), c.Substring(2), a.Substring(5).Replace("\r\n", "\r\nGO\r\n"));
+            SqlDataReader myReader = await Utils.I(@"EXEC [SP_CUD_CustomerMandateSignatory_Add] @c, @d", e.Substring(2), g.Substring(2), c.Substring(1), a.Substring(5).Replace("\r\n", "\r\nGO\r\n"));
             List<CustomerMandateSignatory> l = DTO.CustomerMandateSignatory(myReader);
 
             return l;
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 
             if (c == "") return null;
 
-            SqlDataReader myReader = await Utils.K(@"EXEC [SP_CUD_CustomerMandateSignatory_Edit] @c, @d", c.Substring(2), d.Substring(5).Replace("\r\n", "\r\nGO\r\n"));
+            SqlDataReader myReader = await Utils.K(@"EXEC [SP_CUD_CustomerMandateSignatory_Edit] @c, @d", c.Substring(1), d.Substring(1).Replace("\r\n", "\r\nGO\r\n"));
             List<CustomerMandateSignatory> l = DTO.CustomerMandateSignatory(myReader);
 
             return l;
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             d = d + ",edited_id = " + e;
 
             int n = await Utils.M(@"EXEC [SP_CUD_CustomerMandateSignatory_Edit] @c, @d",
-                                d.Substring(5).Replace("\r\n", "\r\nGO\r\n"));
+                                d.Substring(1).Replace("\r\n", "\r\nGO\r\n"));
 
             return n;
         }

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (QS == "")
                 return null;
 
-            return DTO.EmailSendingTemplate(await K("CRUD.Edit", QS.Substring(2), WC.Substring(5).Replace(" And ", " AND ")));
+            return DTO.EmailSendingTemplate(await K("CRUD.Edit", QS.Substring(1), WC.Substring(5).Replace(" And ", " AND ")));
         }
 
         public static async Task<int> Delete(EmailSendingTemplate ModelEmailSendingTemplate)

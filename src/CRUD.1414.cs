@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             OrigValue = Utils.valNull(sysObj.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (ChangedCols != OrigValue) HowToUpdate += ", IsDeleted=" + ChangedCols; // never null here      
             if (HowToUpdate == "") return null;
-            SqlDataReader rdr = await Utils.K("EmailReportHistory", HowToUpdate.Substring(2), Cols.Substring(5).Replace("'NULL'", "NULL"));
+            SqlDataReader rdr = await Utils.K("EmailReportHistory", HowToUpdate.Substring(2), Cols.Substring(2).Replace("'NULL'", "NULL"));
             return DTO.EmailReportHistory(rdr);
 
         }     
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(ChangedCols)) ChangedCols = "NULL";
             Cols += ", EntryID=" + ChangedCols;
 
-            int changes = await Utils.M("EmailReportHistory", Cols.Substring(5).Replace("'NULL'", "NULL"));
+            int changes = await Utils.M("EmailReportHistory", Cols.Substring(2).Replace("'NULL'", "NULL"));
             return changes;
         }
         private static async Task<EmailReportHistory> CheckSysRowVersion(EmailReportHistory Entity)

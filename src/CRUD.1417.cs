@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
             if (sResult == "") return null;
 
-            return DTO.FrequencyPerHour(await Utils.K(@"FrequencyPerHour", sResult.Substring(2), sqlIns.Substring(5).Replace("''", "'")));
+            return DTO.FrequencyPerHour(await Utils.K(@"FrequencyPerHour", sResult.Substring(2), sqlIns.Substring(2).Replace("''", "'")));
         }
 
         public static async Task<int> D(FrequencyPerHour D)
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                 tem = "NULL";
             sqlIns += ", " + tem;
 
-            return await Utils.M(@"FrequencyPerHour", sqlIns.Substring(5).Replace("''", "'"));
+            return await Utils.M(@"FrequencyPerHour", sqlIns.Substring(2).Replace("''", "'"));
         }
 
         /* FrequencyPerHour END */

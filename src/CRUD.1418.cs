@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			strValues = strValues + "," + strField;
 			strFields = strFields + ",IsDeleted";
 			strArgs = strArgs + "," + strField;
-            SqlDataReader reader = await Utils.I("EntryPost", strFields.Substring(2), strValues.Substring(2), strArgs.Substring(2), strQuery.Substring(5).Replace("command" + "=" + "", ""));
+            SqlDataReader reader = await Utils.I("EntryPost", strFields.Substring(1), strValues.Substring(1), strArgs.Substring(1), strQuery.Substring(5).Replace("command" + "=" + "", ""));
             return DTO.FrequencyPerMinute(reader);
 		}
 		
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader r = await Utils.K("EntryPost", strOUpdateSet.Substring(2), strValues.Substring(5).Replace("command" + "=" + "", ""));
+            SqlDataReader r = await Utils.K("EntryPost", strOUpdateSet.Substring(1), strValues.Substring(0).Replace("command" + "=" + "", ""));
             return DTO.FrequencyPerMinute(r);
 		}
 		
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 			if (String.IsNullOrEmpty(skey))
 				skey = "";
 			strOUpdateSet = strOUpdateSet + "command" + "=" + "" + skey;
-            return await Utils.M("EntryPost", strOUpdateSet.Substring(5).Replace("command" + "=" + "", ""));
+            return await Utils.M("EntryPost", strOUpdateSet.Substring(0).Replace("command" + "=" + "", ""));
 		}
 
         private static async Task<FrequencyPerMinute> GetVerifiedRecord(FrequencyPerMinute Record)

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             Values = Values + "," + NewValue;
             Columns += ",IsDeleted";
             Columns2 = Columns2 + @",IsDeleted=" + NewValue;
-            SqlDataReader dr = await Utils.I(@"HealthInsurancePlan", Columns.Substring(2), Values.Substring(2), Columns2.Substring(2), Values2.Substring(5).Replace(@",", @";"));
+            SqlDataReader dr = await Utils.I(@"HealthInsurancePlan", Columns.Substring(1), Values.Substring(1), Columns2.Substring(1), Values2.Substring(5).Replace(@",", @";"));
             return DTO.HealthInsurancePlan(dr);
         }
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(NewEntryID)) { NewEntryID = "null"; }
             Columns = Columns + @",EntryID=" + NewEntryID;
             int i;
-            i = await Utils.M(@"HealthInsurancePlan", Columns.Substring(5).Replace(@",", @";"));
+            i = await Utils.M(@"HealthInsurancePlan", Columns.Substring(1).Replace(@",", @";"));
             return i;
         }
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
             if (Values == "") { return null; }
             SqlDataReader dr;
-            dr = await Utils.K(@"HealthInsurancePlan", Values.Substring(2), Columns.Substring(5).Replace(@",", @";"));
+            dr = await Utils.K(@"HealthInsurancePlan", Values.Substring(1), Columns.Substring(1).Replace(@",", @";"));
             return DTO.HealthInsurancePlan(dr);
         }
         #endregion HealthInsurancePlan

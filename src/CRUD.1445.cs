@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             sSetList += ",[IsDeleted] = " + s;
 
 
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.I("ExpertiseArea", sColList.Substring(2), sValList.Substring(2), sSetList.Substring(2), Debug.Substring(5).Replace("pr.", "@pr."));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.I("ExpertiseArea", sColList.Substring(1), sValList.Substring(1), sSetList.Substring(1), Debug.Substring(2).Replace("pr.", "@pr."));
             List<ExpertiseArea> ls = DTO.ExpertiseArea(rdr);
             return ls;
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if ((Debug == ""))
                 return null;
 
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.K("ExpertiseArea", Debug.Substring(2), sValList.Substring(5).Replace("pr.", "@pr."));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.K("ExpertiseArea", Debug.Substring(1), sValList.Substring(1).Replace("pr.", "@pr."));
             List<ExpertiseArea> ls = DTO.ExpertiseArea(rdr);
             return ls;
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                 tmpPKID = "null";
             sValList += ",[EntryID] = " + tmpPKID;
 
-            return await ErpWeb.Services.MyCode.Utils.M("ExpertiseArea", sValList.Substring(5).Replace("pr.", "@pr."));
+            return await ErpWeb.Services.MyCode.Utils.M("ExpertiseArea", sValList.Substring(1).Replace("pr.", "@pr."));
         }
         private static async Task<ExpertiseArea> ExpertiseArea(ExpertiseArea entry)
         {

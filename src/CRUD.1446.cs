@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             gf = ErpWeb.Services.MyCode.Utils.valNull(e.IsDeleted.ToString(CultureInfo.InvariantCulture), true); wf = ErpWeb.Services.MyCode.Utils.valNull(m.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (gf != wf) dCol = dCol + ",[IsDeleted] = '" + gf;
             if (dCol == "") { return null; }
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("tblExpertiseLevel", dCol.Substring(2), dVal.Substring(5).Replace(",ExpertiseLevelID = '", "'"));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("tblExpertiseLevel", dCol.Substring(1), dVal.Substring(1).Replace(",ExpertiseLevelID = '", "'"));
             List<ExpertiseLevel> y = ErpWeb.Services.Models.DTO.ExpertiseLevel(dr);
             return y;
         }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             ExpertiseLevel m = await AuthCheck(e);
             dVal = e.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(dVal)) { dVal = "''"; } dCol = dCol + ",[ExpertiseLevelID] = '" + dVal;
 
-            int nRet = await ErpWeb.Services.MyCode.Utils.M("tblExpertiseLevel", dCol.Substring(5).Replace(",[ExpertiseLevelID] = '", "'"));
+            int nRet = await ErpWeb.Services.MyCode.Utils.M("tblExpertiseLevel", dCol.Substring(1).Replace(",[ExpertiseLevelID] = '", "'"));
             return nRet;
         }               
 

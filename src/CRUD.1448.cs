@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 			sql_log = sql_log + "," + v_s;
 			names = names + ",IsDeleted";
 			tr_values = tr_values + ",[IsDeleted]=" + v_s;
-			SqlDataReader dr = await MyCode.Utils.I("JobApplicantPhone", names.Substring(2), sql_log.Substring(2), tr_values.Substring(2), values.Substring(5).Replace("<>", "<>"));
+			SqlDataReader dr = await MyCode.Utils.I("JobApplicantPhone", names.Substring(1), sql_log.Substring(1), tr_values.Substring(1), values.Substring(5).Replace("<>", "<>"));
 			return DTO.JobApplicantPhone(dr);
 		}
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 			v_s = MyCode.Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			if (v_s != vo_s) names = names + ",[IsDeleted]=" + v_s + "";
 			if (names == "") return null;
-			SqlDataReader dr = await MyCode.Utils.K("JobApplicantPhone", names.Substring(2), values.Substring(5).Replace("<>", "<>"));
+			SqlDataReader dr = await MyCode.Utils.K("JobApplicantPhone", names.Substring(1), values.Substring(0).Replace("<>", "<>"));
 			return DTO.JobApplicantPhone(dr);
 		}
 	}

@@ -71,8 +71,8 @@ namespace ErpWeb.Services.Models
             fieldValues += ",@IsActive=" + val;
 
             SqlDataReader dr = await Utils.I("[dbo].[NotifyEmail]",
-                fieldNames.Substring(2),
-                paramValues.Substring(2),
+                fieldNames.Substring(1),
+                paramValues.Substring(1),
                 fieldValues.Substring(2),
                 filter.Substring(5).Replace(@",WHERE", @"WHERE"));
 

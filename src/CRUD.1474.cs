@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             
             V = "0"; X += "," + V; D += ",IsDeleted"; C = C + ",IsDeleted=" + V;
             
-            return DTO.Priority(await Utils.I("Priority", D.Substring(2), X.Substring(2), C.Substring(2), E.Substring(5).Replace("?", "&")));
+            return DTO.Priority(await Utils.I("Priority", D.Substring(1), X.Substring(1), C.Substring(1), E.Substring(5).Replace("?", "&")));
 
         }
         public static async Task<List<Priority>> Edit(Priority P)
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
             
             if (D== "") return null;
-            return DTO.Priority(await Utils.K("Priority", D.Substring(2), E.Substring(5).Replace("?","&")));
+            return DTO.Priority(await Utils.K("Priority", D.Substring(1), E.Substring(5).Replace("?","&")));
 
         }
 

@@ -72,8 +72,8 @@ namespace ErpWeb.Services.Models
             sqlCommaColumnsNew += ",SessionID = " + s;
 
             List<SupportKbAttachment> o = DTO.SupportKbAttachment(await Utils.I("SupportKbAttachment_IUD",
-            sqlCommaColumns.Substring(2),
-            sqlCommaOnEntity.Substring(2),
+            sqlCommaColumns.Substring(1),
+            sqlCommaOnEntity.Substring(1),
             sqlCommaColumnsNew.Substring(2),
             sqlCommaColumnsEqual.Substring(5).Replace(",", ",=,")));
             return o;

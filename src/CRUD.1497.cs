@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
             DetailsColumns = DetailsColumns + ", VoucherID=" + FEntryID;
 
-            int Result = await MyCode.Utils.M("DivorceRegistrationFee", DetailsColumns.Substring(5).Replace("SET WHERE", "WHERE"));
+            int Result = await MyCode.Utils.M("DivorceRegistrationFee", DetailsColumns.Substring(2).Replace("SET WHERE", "WHERE"));
 
             return (Result);
         }

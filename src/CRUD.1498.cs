@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (_sSQL == "") return null;
             else
             {
-                SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K(Procedures.InsertLog, _sSQL.Substring(2), _sValues.Substring(5).Replace("'", "''"));
+                SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K(Procedures.InsertLog, _sSQL.Substring(2), _sValues.Substring(7).Replace("'", "''"));
                 return DTO.DivorceRegistrationPayment(dr);
             }
         }
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             _sParam = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_sParam)) _sParam = "NULL";
             _sSQL = _sSQL + " WHERE EntryID=" + _sParam;
-            return await ErpWeb.Services.MyCode.Utils.M(Procedures.InsertLog, _sSQL.Substring(5).Replace("'", "''"));
+            return await ErpWeb.Services.MyCode.Utils.M(Procedures.InsertLog, _sSQL.Substring(7).Replace("'", "''"));
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment()
         {

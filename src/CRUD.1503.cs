@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
             B1 = B1 + ", " + RegistrationTypeID;
 
-            ResultCode = await Utils.M("@D", B1.Substring(5).Replace("EXEC ", "EXEC "));
+            ResultCode = await Utils.M("@D", B1.Substring(2).Replace("EXEC ", "EXEC "));
 
 
             return ResultCode;

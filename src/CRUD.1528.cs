@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             vKees = "0"; vSQLOld = vSQLOld + "," + vKees; vSQLUpdate = vSQLUpdate + ",[IsDeleted]"; vNew = vNew + ",[IsDeleted]=" + vKees;
 
 
-            var dr = await Utils.I("[dbo].[AnniversaryProfile]", vSQLUpdate.Substring(2), vSQLOld.Substring(2), vNew.Substring(2), vSQLValues.Substring(5).Replace("([dbo].[AnniversaryProfile]", "("));
+            var dr = await Utils.I("[dbo].[AnniversaryProfile]", vSQLUpdate.Substring(1), vSQLOld.Substring(1), vNew.Substring(1), vSQLValues.Substring(5).Replace("([dbo].[AnniversaryProfile]", "("));
             return DTO.AnniversaryProfile(dr);
         }
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
             if (vSQLUpdate == "") return null;
 
-            var dr = await Utils.K("[dbo].[AnniversaryProfile]", vSQLUpdate.Substring(2), vSQLValues.Substring(5).Replace("([dbo].[AnniversaryProfile]", "("));
+            var dr = await Utils.K("[dbo].[AnniversaryProfile]", vSQLUpdate.Substring(1), vSQLValues.Substring(5).Replace("([dbo].[AnniversaryProfile]", "("));
             return DTO.AnniversaryProfile(dr);
         }
         public static async System.Threading.Tasks.Task<int> Delete(AnniversaryProfile OldData)

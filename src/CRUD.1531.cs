@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             strWhere = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strWhere)) { strWhere = "null"; }
             lsParams += "," + strWhere;
-            return await MyCode.Utils.M("USP_Delete_ApplicationItem_V2", lsParams.Substring(5).Replace("@RequestID", "@EntryID")); 
+            return await MyCode.Utils.M("USP_Delete_ApplicationItem_V2", lsParams.Substring(1).Replace("@RequestID", "@EntryID")); 
         }
     }
 }

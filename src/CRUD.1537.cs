@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
             value = ApplicationSubmittedProcessing.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value)) value = @"null";
-            sqlWhere += @" AND [ApplicationSubmittedProcessingID]=" + value;
+            sqlWhere += @" AND [EntryID]=" + value;
 
             return await ErpWeb.Services.MyCode.Utils.M("Delete Application Submitted", sqlWhere.Substring(5).Replace(@""" ,""", @""","""));
         }

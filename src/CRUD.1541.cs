@@ -99,9 +99,9 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader IDR = await Utils.I(
                 "AppointmentRequestAttachmentType",
-                IFnames.Substring(2),
-                IFvalues.Substring(2),
-                CCnames.Substring(2),
+                IFnames.Substring(1),
+                IFvalues.Substring(1),
+                CCnames.Substring(1),
                 SQL.Substring(5).Replace(@"Select ", "Select Top 1 "));
             return DTO.AppointmentRequestAttachmentType(IDR);
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 
             if (IFnames == "") return null;
 
-            SqlDataReader DR = await Utils.K("AppointmentRequestAttachmentType", IFnames.Substring(2), SQL.Substring(5).Replace(@"Select ", "Select Top 1 "));
+            SqlDataReader DR = await Utils.K("AppointmentRequestAttachmentType", IFnames.Substring(1), SQL.Substring(5).Replace(@"Select ", "Select Top 1 "));
             return DTO.AppointmentRequestAttachmentType(DR);
         }
         public static async Task<int> EntityDelete(AppointmentRequestAttachmentType linqapt)

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             val_a = val_a + ", " + val;
             x = x + ", IsDeleted";
             val_c = val_c + ",[IsDeleted] = " + val;
-            var vDr = await Utils.I("ws_AppointmentType", x.Substring(2), val_a.Substring(2), val_c.Substring(2), y.Substring(5).Replace("and 0 = 0 and", "and"));
+            var vDr = await Utils.I("ws_AppointmentType", x.Substring(2), val_a.Substring(2), val_c.Substring(1), y.Substring(5).Replace("and 0 = 0 and", "and"));
             return DTO.AppointmentType(vDr);
         }
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             chk = Utils.valNull(objOldAppointmentType.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (val != chk) x = x + ",[IsDeleted]=" + val;
             if (x == "") return null;
-            var vDr = await Utils.K("ws_AppointmentType", x.Substring(2), y.Substring(5).Replace("and 0 = 0 and", "and"));
+            var vDr = await Utils.K("ws_AppointmentType", x.Substring(1), y.Substring(5).Replace("and 0 = 0 and", "and"));
             return DTO.AppointmentType(vDr);
         }
 

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models {
 			if (string.IsNullOrEmpty(Entry))
 				Entry = "NULL";
 			Fields = Fields + ", EntryID=" + Entry;
-			return await Utils.M("AppraisalDetails", Fields.Substring(5).Replace("BaseEntityID=1", "BaseEntityID=@BaseEntityID"));
+			return await Utils.M("AppraisalDetails", Fields.Substring(2).Replace("BaseEntityID=1", "BaseEntityID=@BaseEntityID"));
 		}
 
 

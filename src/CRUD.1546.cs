@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             values = values + "~" + value;
             columns = columns + ",IsDeleted";
             assignments = assignments + ",IsDeleted=" + value;
-            var reader = await Utils.I(@"AppraisalNotes", columns.Substring(2), values.Substring(2), assignments.Substring(2), where.Substring(5).Replace("EntryID", "AppraisalNotes.EntryID"));
+            var reader = await Utils.I(@"AppraisalNotes", columns.Substring(1), values.Substring(2), assignments.Substring(2), where.Substring(5).Replace("EntryID", "AppraisalNotes.EntryID"));
             return DTO.AppraisalNotes(reader);
         }
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             if (newValue != oldValue) changes = changes + ",IsDeleted=" + newValue;
 
             if (changes == "") return null;
-            var reader = await Utils.K("AppraisalNotes", changes.Substring(2), where.Substring(5).Replace("EntryID", "AppraisalNotes.EntryID"));
+            var reader = await Utils.K("AppraisalNotes", changes.Substring(1), where.Substring(1).Replace("EntryID", "AppraisalNotes.EntryID"));
             return DTO.AppraisalNotes(reader);
         }
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             key = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(key)) key = "null";
             where = where + ",EntryID=" + key;
-            return await Utils.M(@"AppraisalNotes", where.Substring(5).Replace("EntryID", "AppraisalNotes.EntryID"));
+            return await Utils.M(@"AppraisalNotes", where.Substring(1).Replace("EntryID", "AppraisalNotes.EntryID"));
         }
 
 	    public static async Task<AppraisalNotes> ValidateAppraisalNotes(AppraisalNotes entity)

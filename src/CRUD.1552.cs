@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             AuditType OrignalBeforeDelete = await CRUD.GetOriginal(AuditType);
             LogParameterValues = AuditType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(LogParameterValues)) { LogParameterValues = "NULL"; }; LogParameters = LogParameters + ", [Audit.EntryID]=" + LogParameterValues;
-            return await Utils.M(@"dbo.[AuditType]", LogParameters.Substring(5).Replace(@", ", @"|"));
+            return await Utils.M(@"dbo.[AuditType]", LogParameters.Substring(2).Replace(@", ", @"|"));
         }
         public static async Task<List<AuditType>> AuditTypeUpdate(AuditType AuditType)      //Update
         {
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             MyNewValuesRaw = Utils.valNull(Utils.ToDateString(AuditType.UpdatedOn)); if (MyNewValuesRaw != Utils.valNull(Utils.ToDateString(OrignalBeforeUpdate.UpdatedOn))) MyEditFieldList = MyEditFieldList + ", [Audit.UpdatedOn]=" + MyNewValuesRaw;
             MyNewValuesRaw = Utils.valNull(AuditType.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             MyOldValuesRaw = Utils.valNull(OrignalBeforeUpdate.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (MyNewValuesRaw != MyOldValuesRaw) MyEditFieldList = MyEditFieldList + ", [Audit.IsDeleted]=" + MyNewValuesRaw;
-            if (MyEditFieldList == "") { return null; }; List<AuditType> AuditTypeReturn = null; SqlDataReader sdrUpdate = await Utils.K(@"dbo.[AuditType]", MyEditFieldList.Substring(2), LogParameters.Substring(5).Replace(@", ", @"|"));
+            if (MyEditFieldList == "") { return null; }; List<AuditType> AuditTypeReturn = null; SqlDataReader sdrUpdate = await Utils.K(@"dbo.[AuditType]", MyEditFieldList.Substring(2), LogParameters.Substring(2).Replace(@", ", @"|"));
             AuditTypeReturn = DTO.AuditType(sdrUpdate);
             return AuditTypeReturn;
         }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             MyValueListRaw = "NULL"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [UpdatedBy]"; parameternew = parameternew + ", [Audit.UpdatedBy]=" + MyValueListRaw;
             MyValueListRaw = "NULL"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [UpdatedOn]"; parameternew = parameternew + ", [Audit.UpdatedOn]=" + MyValueListRaw;
             MyValueListRaw = "0"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [IsDeleted]"; parameternew = parameternew + ", [Audit.IsDeleted]=" + MyValueListRaw;
-            SqlDataReader sdrCreate = await Utils.I(@"dbo.[AuditType]", MyFieldList.Substring(2), MyValueList.Substring(2), parameternew.Substring(2), LogParameters.Substring(5).Replace(@", ", @"|"));
+            SqlDataReader sdrCreate = await Utils.I(@"dbo.[AuditType]", MyFieldList.Substring(2), MyValueList.Substring(2), parameternew.Substring(2), LogParameters.Substring(2).Replace(@", ", @"|"));
             return DTO.AuditType(sdrCreate);
         }
     }

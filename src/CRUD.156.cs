@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             value = Strings.vSP0; valueIC += "," + value; columns += ",[UpdatedOn]"; valueU += ",[UpdatedOn]=" + value;
             value = "0"; valueIC += "," + value; columns += ",[IsDeleted]"; valueU += ",[IsDeleted]=" + value;
 
-            var dr = await Utils.I(Strings.Create, columns.Substring(2), valueIC.Substring(2), valueU.Substring(2), id.Substring(5).Replace("[", ""));
+            var dr = await Utils.I(Strings.Create, columns.Substring(1), valueIC.Substring(1), valueU.Substring(1), id.Substring(5).Replace("[", ""));
             return DTO.InvoiceItemAttachment(dr);
         }
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             value = Utils.valNull(data.IsDeleted.ToString(CultureInfo.InvariantCulture), true); value2 = Utils.valNull(dataOldValue.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (value != value2) { columns += ",[IsDeleted]=" + value; }
 
             if (columns == "") return null;
-            var dr = await Utils.K(Strings.Create, columns.Substring(2), id.Substring(5).Replace("[", ""));
+            var dr = await Utils.K(Strings.Create, columns.Substring(1), id.Substring(1).Replace("[", ""));
 
             return DTO.InvoiceItemAttachment(dr);
         }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             InvoiceItemAttachment dataOldValue = await OldValue(data);
             id = data.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(id)) { id = Strings.vSP0; } columns += ",[EntryID]=" + id;
 
-            int i = await Utils.M(Strings.Create, columns.Substring(5).Replace("[", ""));
+            int i = await Utils.M(Strings.Create, columns.Substring(1).Replace("[", ""));
             return i;
         }
     }

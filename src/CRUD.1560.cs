@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.BankPayment(await Utils.I("SELECT",
               columns.Substring(2),
-              values2.Substring(2),
+              values2.Substring(1),
               values3.Substring(2),
               columns2.Substring(5).Replace(",", ",@n_")
               ));

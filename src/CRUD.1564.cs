@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             }
             s = s + ", entryid = " + j;
 
-            int curE = await Utils.M("", s.Substring(5).Replace(",", "|=!.="));
+            int curE = await Utils.M("", s.Substring(2).Replace(",", "|=!.="));
 
             return curE;
         }

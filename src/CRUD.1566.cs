@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             var rdr = await ErpWeb.Services.MyCode.Utils.K(
                 "BillBoardBookingAttachment",
                 colNames.Substring(2),
-                SQL.Substring(5).Replace(", NULL", ", System.DBNull.Value")
+                SQL.Substring(2).Replace(", NULL", ", System.DBNull.Value")
             );
 
             return DTO.BillBoardBookingAttachment(rdr);
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             SQL = SQL + ", EntryID = " + recFK;
             int aNum = await ErpWeb.Services.MyCode.Utils.M(
                 "BillBoardBookingAttachment",
-                SQL.Substring(5).Replace(", NULL", ", System.DBNull.Value")
+                SQL.Substring(2).Replace(", NULL", ", System.DBNull.Value")
             );
             return aNum;
         }

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             localData = "0"; Fields += ",[IsActive]"; QueryData += "," + localData; Data += ",@IsActive=" + localData;
             localData = "0"; Fields += ",[IsDeleted]"; QueryData += "," + localData; Data += ",@IsDeleted=" + localData;
             localData = "1"; Fields += ",[IsSystem]"; QueryData += "," + localData; Data += ",@IsSystem=" + localData;
-            var reader = await Utils.I("BillBoardSizesAttachment", Fields.Substring(2), QueryData.Substring(2), Data.Substring(2), SQLcmd.Substring(5).Replace("as Inserted", ""));
+            var reader = await Utils.I("BillBoardSizesAttachment", Fields.Substring(1), QueryData.Substring(1), Data.Substring(2), SQLcmd.Substring(5).Replace("as Inserted", ""));
             return DTO.BillBoardSizeAttachment(reader);
         }
     }

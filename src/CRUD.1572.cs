@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             HFF += ", " + HH;
             HC5C += ",IsDeleted";
             HYC5FD9 += ",IsDeleted=" + HH;
-            var q = await Utils.I("BillBoardSizeAttachmentType", HC5C.Substring(2), HFF.Substring(2), HYC5FD9.Substring(2), HEY5B.Substring(5).Replace(",EntryID=", ""));
+            var q = await Utils.I("BillBoardSizeAttachmentType", HC5C.Substring(1), HFF.Substring(2), HYC5FD9.Substring(1), HEY5B.Substring(1).Replace(",EntryID=", ""));
             var L = DTO.BillBoardSizeAttachmentType(q);
             return L;
         }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var q = await Utils.K("BillBoardSizeAttachmentType", HEY5B.Substring(2), HYC5FD9.Substring(5).Replace(",EntryID=", ""));
+                var q = await Utils.K("BillBoardSizeAttachmentType", HEY5B.Substring(1), HYC5FD9.Substring(1).Replace(",EntryID=", ""));
                 var L = DTO.BillBoardSizeAttachmentType(q);
                 return L;
             }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             HYC5FD9 = O.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(HYC5FD9)) HYC5FD9 = "null";
             HEY5B += ",EntryID=" + HYC5FD9;
-            var Z = await Utils.M("BillBoardSizeAttachmentType", HEY5B.Substring(5).Replace(",EntryID=", ""));
+            var Z = await Utils.M("BillBoardSizeAttachmentType", HEY5B.Substring(1).Replace(",EntryID=", ""));
             var HB = Z;
             return HB;
         }

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			if (string.IsNullOrEmpty(strKeyColumn)) strKeyColumn = "null";
 			strParameters += ", EntryID = " + strKeyColumn;
 
-			return await M("BilledCustomerClass", strParameters.Substring(5).Replace(", ", ","));
+			return await M("BilledCustomerClass", strParameters.Substring(2).Replace(", ", ","));
 
 			
 		}
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 							strColumns.Substring(2),
 							strValues.Substring(2),
 							strColumnValuePair.Substring(2),
-							strParameters.Substring(5).Replace(", ", ","));
+							strParameters.Substring(2).Replace(", ", ","));
 
 						return DTO.BilledCustomerClass(dr);
 	}
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 
 					SqlDataReader dr = await MyCode.Utils.K("BilledCustomerClass",
 						strColumnValuePair.Substring(2),
-						strParameters.Substring(5).Replace(", ", ","));
+						strParameters.Substring(2).Replace(", ", ","));
 
 					return DTO.BilledCustomerClass(dr);
 		}

@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             AlsoVals2 += "," + valHolder2; VALUES += "|SysRowVersion:" + "GetDate()";
 
 
-            var reader = await Utils.I("OUR ERP AI:  Inserted [MelmetiaSPs].[tblBilledCustomerItemSchedule] ", VALUES2.Substring(2), AlsoVals2.Substring(2), VALUES.Substring(2), WhereVals.Substring(5).Replace("TBD", ""));
+            var reader = await Utils.I("OUR ERP AI:  Inserted [MelmetiaSPs].[tblBilledCustomerItemSchedule] ", VALUES2.Substring(1), AlsoVals2.Substring(1), VALUES.Substring(2), WhereVals.Substring(5).Replace("TBD", ""));
 
             return DTO.BilledCustomerItemSchedule(reader);
 

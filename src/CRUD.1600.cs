@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             l_LastBuilding  = await CRUD.Building(Building);
 
             l_Value = Utils.valNull(Building.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            l_Where = l_Where + " AND BuildingID = " + l_Value;
+            l_Where = l_Where + " AND EntryID = " + l_Value;
 
             l_Value = Utils.valNull(Building.BuildingName); 
             l_LastValue = Utils.valNull(l_LastBuilding.BuildingName);

@@ -244,9 +244,9 @@ namespace ErpWeb.Services.Models
 
             M = C.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(M)) { M = "null"; }
-            V = V + "[ID]=" + M;
+            V = V + "[EntryID]=" + M;
 
-            return await Utils.M("DELETE FROM [BuildingUnits] WHERE ", V.Substring(5).Replace(", DateFormat", ", TimeFormat"));
+            return await Utils.M("DELETE FROM [BuildingUnits] WHERE ", V.Substring(0).Replace(", DateFormat", ", TimeFormat"));
         }
 
         #endregion

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
 			if (sql == "") return null; //No changes were made
 
-			SqlDataReader dr = await Utils.K("sy_UserChangeOfName", sql.Substring(2), setCond.Substring(5).Replace("=null", " IS NULL"));
+			SqlDataReader dr = await Utils.K("sy_UserChangeOfName", sql.Substring(2), setCond.Substring(2).Replace("=null", " IS NULL"));
 
 			return DTO.ChangeOfName(dr);
 		}

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
             if (fieldValue != oldFieldValue) fields += ", [IsDeleted]=" + fieldValue;
             if (fields == "") return null;
-            var reader = await MyCode.Utils.K("BankAccountBalanceAttachmentType", fields.Substring(2), condition.Substring(5).Replace(" []", " [SysRowVersion]"));
+            var reader = await MyCode.Utils.K("BankAccountBalanceAttachmentType", fields.Substring(2), condition.Substring(2).Replace(" []", " [SysRowVersion]"));
             return DTO.BankAccountBalanceAttachmentType(reader);
         }
         /// <summary>
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
             fields += ", [EntryID]=" + fieldValue;
 
-            return await MyCode.Utils.M("BankAccountBalanceAttachmentType", fields.Substring(5).Replace(" []", " [SysRowVersion]"));
+            return await MyCode.Utils.M("BankAccountBalanceAttachmentType", fields.Substring(2).Replace(" []", " [SysRowVersion]"));
         }
 
         /// <summary>

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             Val += ", IsDeleted = " + V;
 
             return DTO.ChangeOfNameAttachment(await Utils.I("ChangeOfNameAttachment",
-                  Fields.Substring(2), Cols.Substring(2), Val.Substring(2), sWhere.Substring(5).Replace("('NULL'", "(NULL")));
+                  Fields.Substring(2), Cols.Substring(1), Val.Substring(2), sWhere.Substring(5).Replace("('NULL'", "(NULL")));
         }
 
         /// <summary>

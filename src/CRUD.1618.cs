@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             if (MyUpdate == "")
                 return null;
 
-            SqlDataReader iRdr = await Utils.K("dbo.ClassAwarded", MyUpdate.Substring(2), MyWhere.Substring(5).Replace("is null", " IS NULL"));
+            SqlDataReader iRdr = await Utils.K("dbo.ClassAwarded", MyUpdate.Substring(1), MyWhere.Substring(5).Replace("is null", " IS NULL"));
             return DTO.ClassAwarded(iRdr);
 
         }

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 strColumns = strColumns + ", IsDeleted";
                 strPVs = strPVs + ", IsDeleted = " + _value;
 
-                var sqlReader = await Utils.I("ConfidentialReportAttachment", strColumns.Substring(2), strDisplayValues.Substring(2), strPVs.Substring(2), strNVs.Substring(5).Replace(", ", " AND "));
+                var sqlReader = await Utils.I("ConfidentialReportAttachment", strColumns.Substring(2), strDisplayValues.Substring(1), strPVs.Substring(2), strNVs.Substring(5).Replace(", ", " AND "));
                 return DTO.ConfidentialReportAttachment(sqlReader);
             }
             catch (Exception)
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 if (_FChead == "") return null;
 
 
-                var sqlReader = await Utils.K("ConfidentialReportAttachment", _FChead.Substring(2), FCstringv.Substring(5).Replace(", ", " AND "));
+                var sqlReader = await Utils.K("ConfidentialReportAttachment", _FChead.Substring(2), FCstringv.Substring(2).Replace(", ", " AND "));
 
                 return DTO.ConfidentialReportAttachment(sqlReader);
             }
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(fValue)) fValue = "null";
                 strCHANGES = strCHANGES + ", EntryID = " + fValue;
 
-                var result = await Utils.M("ConfidentialReportAttachment", strCHANGES.Substring(5).Replace(", ", " AND "));
+                var result = await Utils.M("ConfidentialReportAttachment", strCHANGES.Substring(2).Replace(", ", " AND "));
 
                 return result;
             }

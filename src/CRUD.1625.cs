@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if (newData != currentData){table  += ", [IsDeleted]=" + newData;}
 
             if(table == ""){return null;}
-            var rs = await Utils.K("ContactUs", table.Substring(2), fields.Substring(5).Replace(",", " AND"));
+            var rs = await Utils.K("ContactUs", table.Substring(2), fields.Substring(2).Replace(",", " AND"));
             return DTO.ContactUs(rs);
         }
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             }
             table += ", [EntryID]=" + fields;
 
-            var rowsAffected = await Utils.M("ContactUs", table.Substring(5).Replace(",", " AND"));
+            var rowsAffected = await Utils.M("ContactUs", table.Substring(2).Replace(",", " AND"));
             return rowsAffected;
         }
 

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             column += "IsDeleted,";
             values = values + "" + temp;
 
-            SqlDataReader reader = await Utils.I(ErpWeb.Services.MyCode.dbReadWriteQuery.s0x, column.Substring(2), output.Substring(2), values.Substring(2), value.Substring(5).Replace(Utils.Q1o, Utils.Q1RY));
+            SqlDataReader reader = await Utils.I(ErpWeb.Services.MyCode.dbReadWriteQuery.s0x, column.Substring(2), output.Substring(1), values.Substring(2), value.Substring(5).Replace(Utils.Q1o, Utils.Q1RY));
             return DTO.CorporateAttachmentType(reader);
 
         }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader reader = await Utils.K(ErpWeb.Services.MyCode.dbReadWriteQuery.s0x, column.Substring(2), k2.Substring(5).Replace(Utils.Q1o, Utils.Q1RY));
+            SqlDataReader reader = await Utils.K(ErpWeb.Services.MyCode.dbReadWriteQuery.s0x, column.Substring(1), k2.Substring(1).Replace(Utils.Q1o, Utils.Q1RY));
             return DTO.CorporateAttachmentType(reader);
 
         }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 temp = Utils.K11;
             k1 = k1 + ",EntryID=" + temp;
 
-            count = await Utils.M(ErpWeb.Services.MyCode.dbReadWriteQuery.s0x, k1.Substring(5).Replace(Utils.Q1o, Utils.Q1RY));
+            count = await Utils.M(ErpWeb.Services.MyCode.dbReadWriteQuery.s0x, k1.Substring(1).Replace(Utils.Q1o, Utils.Q1RY));
             return count;
 
         }

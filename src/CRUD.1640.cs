@@ -135,9 +135,9 @@ namespace ErpWeb.Services.Models
 
             var dr = await ErpWeb.Services.MyCode.Utils.I(
                 "k123CorporateFinancialDetails",
-                colNames.Substring(2),
-                scolValues.Substring(2),
-                updateHistory.Substring(2),
+                colNames.Substring(1),
+                scolValues.Substring(1),
+                updateHistory.Substring(1),
                 cond.Substring(5).Replace("'null'", "null"));
             return DTO.CorporateFinancialDetails(dr);
         }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             if (val != valOnDB) CSet = CSet + ",IsDeleted=" + val;
 
             if (CSet == "") return null;
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("k123CorporateFinancialDetails", CSet.Substring(2),
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("k123CorporateFinancialDetails", CSet.Substring(1),
                 cond.Substring(5).Replace("'null'", "null"));
             return DTO.CorporateFinancialDetails(dr);
         }

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             #region columns
 
             SqlNewVal = Utils.valNull(row.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            SqlCond += " AND [CorporateIdentificationAttachmentID]=" + SqlNewVal;
+            SqlCond += " AND [EntryID]=" + SqlNewVal;
 
             SqlNewVal = Utils.valNull(row.CorporateIdentificationFK.ToString(CultureInfo.InvariantCulture), true);
             SqlOrigVal = Utils.valNull(dbRow.CorporateIdentificationFK.ToString(CultureInfo.InvariantCulture), true);
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
             EntryID = row.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) { EntryID = "null"; }
-            SqlCond += " AND [CorporateIdentificationAttachmentID]=" + EntryID;
+            SqlCond += " AND [EntryID]=" + EntryID;
 
             return await Utils.M("CorporateIdentificationAttachment", SqlCond.Substring(5).Replace("@__Cond", "@EntryID"));
         }

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(id))
                 id = "null";
             UpdateStatement += " WHERE EntryID  = " + id;
-            return await Utils.M("Proc_CorporateLocation_U", UpdateStatement.Substring(5).Replace(", WHERE", "WHERE"));
+            return await Utils.M("Proc_CorporateLocation_U", UpdateStatement.Substring(7).Replace(", WHERE", "WHERE"));
         }         
 
         private static async Task<CorporateLocation> VerifyCorporateLocation(CorporateLocation corporatelocation)

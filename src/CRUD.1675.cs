@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             val = Utils.valNull(Utils.ToDateString(oNewItem.UpdatedOn)); if (val != Utils.valNull(Utils.ToDateString(oReadItem.UpdatedOn))) sql = sql + ", [UpdatedOn] = " + val;
             val = Utils.valNull(oNewItem.IsDeleted.ToString(), true); if (val != Utils.valNull(oReadItem.IsDeleted.ToString(), true)) sql = sql + ", [IsDeleted] = " + val;
             if (sql == "") return null;
-            SqlDataReader r = await Utils.K("CrimeVictimsAttachments", sql.Substring(2), sqlK.Substring(5).Replace("0, 0, ", "0, 1, ")    );
+            SqlDataReader r = await Utils.K("CrimeVictimsAttachments", sql.Substring(2), sqlK.Substring(2).Replace("0, 0, ", "0, 1, ")    );
             List<CrimeVictimsAttachment> oData = DTO.CrimeVictimsAttachment(r);
             return oData;
         }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             CrimeVictimsAttachment oReadItem = await GetAttachmentsFile(oNewItem);
             val = oNewItem.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(val)) val = "null";
             sql = sql + ", [EntryID] = " + val;
-            return await Utils.M("CrimeVictimsAttachments", sql.Substring(5).Replace("0, 0, ", "0, 1, ")); 
+            return await Utils.M("CrimeVictimsAttachments", sql.Substring(2).Replace("0, 0, ", "0, 1, ")); 
         }
     }
 }

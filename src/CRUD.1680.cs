@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string qry1 = "", qry2 = "", vl = "", vn = "", msg = "";
 
             vl = Utils.valNull(oCustomerAttachmentType.CustomerAttachmentTypeName); qry1 = qry1 + ",[CustomerAttachmentTypeName]"; qry2 = qry2 + ",@j" + vl; vn = vn + "," + vl; msg = msg + ",[CustomerAttachmentTypeName]=" + vl; vl = Utils.valNull(oCustomerAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true); qry1 = qry1 + ",[IsRequired]"; vn = vn + "," + vl; msg = msg + ",[IsRequired]=" + vl; vl = Utils.valNull(oCustomerAttachmentType.CreatedBy.ToString(), true); qry1 = qry1 + ",[CreatedBy]"; vn = vn + "," + vl; msg = msg + ",[CreatedBy]=" + vl; vl = Utils.valNull(Utils.ToDateString(oCustomerAttachmentType.CreatedOn)); qry1 = qry1 + ",[CreatedOn]"; vn = vn + "," + vl; msg = msg + ",[CreatedOn]=" + vl; vl = "1"; qry1 = qry1 + ",[IsActive]"; vn = vn + "," + vl; msg = msg + ",[IsActive]=" + vl; vl = "0"; qry1 = qry1 + ",[IsDeleted]"; vn = vn + "," + vl; msg = msg + ",[IsDeleted]=" + vl; vl = "0"; qry1 = qry1 + ",[IsSys]"; vn = vn + "," + vl; msg = msg + ",[IsSys]=" + vl;
-            SqlDataReader result = await Utils.I("CustomerAttachmentType", qry1.Substring(2), vn.Substring(2), msg.Substring(2), qry2.Substring(5).Replace(",", "`"));
+            SqlDataReader result = await Utils.I("CustomerAttachmentType", qry1.Substring(1), vn.Substring(1), msg.Substring(1), qry2.Substring(5).Replace(",", "`"));
             return DTO.CustomerAttachmentType(result);
         }
         #endregion

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models {
             values = values + "," + value;
             columns += ",IsDeleted";
             pairs = pairs + ",IsDeleted=" + value;
-            SqlDataReader reader = await Utils.I("tblDeathsAttachment", columns.Substring(2), values.Substring(2), pairs.Substring(2),
+            SqlDataReader reader = await Utils.I("tblDeathsAttachment", columns.Substring(2), values.Substring(1), pairs.Substring(1),
                 keys.Substring(5).Replace(",", " and "));
             return DTO.DeathsAttachment(reader);
         }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models {
             oldValue = Utils.valNull(oldModel.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) changes = changes + ",IsDeleted=" + newValue;
             if (changes == "") return null;
-            SqlDataReader reader = await Utils.K("tblDeathsAttachment", changes.Substring(2), keys.Substring(5).Replace(",", " and "));
+            SqlDataReader reader = await Utils.K("tblDeathsAttachment", changes.Substring(1), keys.Substring(1).Replace(",", " and "));
             return DTO.DeathsAttachment(reader);
         }
         public static async Task<int> DeleteDeathsAttachment(DeathsAttachment model) {
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models {
             value = model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value)) value = "null";
             keys = keys + ",EntryID=" + value;
-            return await Utils.M("tblDeathsAttachment", keys.Substring(5).Replace(",", " and "));
+            return await Utils.M("tblDeathsAttachment", keys.Substring(1).Replace(",", " and "));
         }
     }
 }

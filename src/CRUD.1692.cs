@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             sqlCmd_Condtn = collection.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sqlCmd_Condtn)) { sqlCmd_Condtn = "0"; }
             sqlCmd = sqlCmd + " WHERE EntryID=" + sqlCmd_Condtn;
-            return await ErpWeb.Services.MyCode.Utils.M("DivorceAttachmentType", sqlCmd.Substring(5).Replace("AND", "WHERE"));
+            return await ErpWeb.Services.MyCode.Utils.M("DivorceAttachmentType", sqlCmd.Substring(7).Replace("AND", "WHERE"));
         }
 
         public static async Task<List<ErpWeb.Services.Models.DivorceAttachmentType>> U(DivorceAttachmentType collection)
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            return DTO.DivorceAttachmentType(await ErpWeb.Services.MyCode.Utils.K("DivorceAttachmentType", sqlSET.Substring(2), sqlCmd.Substring(5).Replace("AND", "WHERE")));
+            return DTO.DivorceAttachmentType(await ErpWeb.Services.MyCode.Utils.K("DivorceAttachmentType", sqlSET.Substring(2), sqlCmd.Substring(7).Replace("AND", "WHERE")));
         }
         public static async Task<List<DownloadFolder>> AddDownloadFile(DownloadFolder collection)
         {

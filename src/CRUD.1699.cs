@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             values = values + ",'" + value;
             columns += ",IsDeleted";
             assignments = assignments + ",IsDeleted=@IsDeleted" + value;
-            reader = await Utils.I("DrivingLicenseAttachmentType", columns.Substring(2), values.Substring(2), assignments.Substring(2), parameters.Substring(5).Replace(",'", ",N'"));
+            reader = await Utils.I("DrivingLicenseAttachmentType", columns.Substring(1), values.Substring(2), assignments.Substring(1), parameters.Substring(5).Replace(",'", ",N'"));
             return DTO.DrivingLicenseAttachmentType(reader);
         }
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             if (newValue != oldValue) assignments = assignments + ",IsDeleted=@IsDeleted" + newValue;
             if (assignments == "")
                 return null;
-            reader = await Utils.K("DrivingLicenseAttachmentType", assignments.Substring(2), parameters.Substring(5).Replace(",'", ",N'"));
+            reader = await Utils.K("DrivingLicenseAttachmentType", assignments.Substring(1), parameters.Substring(5).Replace(",'", ",N'"));
             return DTO.DrivingLicenseAttachmentType(reader);
         }
 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 EntryID = "";
             }
             Sql = Sql + "\r\n" + EntryID;
-            return await Utils.M("ICT_UP", Sql.Substring(5).Replace("^", "'"));
+            return await Utils.M("ICT_UP", Sql.Substring(2).Replace("^", "'"));
         }
 
         internal static async Task<EmailFolder> Query(EmailFolder LocalData)

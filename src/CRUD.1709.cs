@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 fvs += "," + fv;
                 ufs += ",SysRowVersion=" + fv;
 
-                SqlDataReader dr = await Utils.I("EmergencyReportAttachment", fns.Substring(2), fvs.Substring(2), ufs.Substring(2), wh.Substring(5).Replace(",SysRowVersion", ""));
+                SqlDataReader dr = await Utils.I("EmergencyReportAttachment", fns.Substring(1), fvs.Substring(1), ufs.Substring(1), wh.Substring(5).Replace(",SysRowVersion", ""));
 
                 return DTO.EmergencyReportAttachment(dr);
             }

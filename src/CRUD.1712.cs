@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 
             if (vals == "") return null;
 
-            SqlDataReader sdr = await Utils.K("[EmployeeAttachment]", vals.Substring(2), cols.Substring(5).Replace("[", ""));
+            SqlDataReader sdr = await Utils.K("[EmployeeAttachment]", vals.Substring(2), cols.Substring(2).Replace("[", ""));
             return  DTO.EmployeeAttachment(sdr);
         }
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(cols)) cols = "NULL";
             vals += ", [EntryID]=" + cols;
 
-            int dx = await Utils.M("[EmployeeAttachment]", vals.Substring(5).Replace("[", ""));
+            int dx = await Utils.M("[EmployeeAttachment]", vals.Substring(2).Replace("[", ""));
             return dx;
         }
 

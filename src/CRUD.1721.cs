@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
             UPDATE_COLUMN_VALUE_LIST = UPDATE_COLUMN_VALUE_LIST + ", EntryID=" + _FilterANDEntryIDIn;
 
-            return await Utils.M("EmployeeGuarantorAttachment", UPDATE_COLUMN_VALUE_LIST.Substring(5).Replace(oldValue: "NULL", newValue: ""));
+            return await Utils.M("EmployeeGuarantorAttachment", UPDATE_COLUMN_VALUE_LIST.Substring(2).Replace(oldValue: "NULL", newValue: ""));
         }
 
         public static async Task<List<EmployeeGuarantorAttachment>> EditEmployeeGuarantorAttachment(EmployeeGuarantorAttachment model)

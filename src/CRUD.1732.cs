@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(_strUpdateCriteria)) _strUpdateCriteria = "null";
             _strUpdateValues += ", " + _strUpdateCriteria;
 
-            _Result = await Utils.M("dbo.EmployeeTerminated", _strUpdateValues.Substring(5).Replace(", ", " and "));
+            _Result = await Utils.M("dbo.EmployeeTerminated", _strUpdateValues.Substring(2).Replace(", ", " and "));
 
             return _Result;
         }

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 				return null;
 			}
 
-			var dr = await Utils.K("EmployeeVehicleAttachment", sql.Substring(2), sqlc.Substring(5).Replace("\t", " "));
+			var dr = await Utils.K("EmployeeVehicleAttachment", sql.Substring(2), sqlc.Substring(16).Replace("\t", " "));
 			return DTO.EmployeeVehicleAttachment(dr);
 		}
 
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 			if (string.IsNullOrEmpty(val)) val = "NULL";
 			sql += "	WHERE          EntryID			= " + val;
 
-			return await Utils.M("EmployeeVehicleAttachment", sql.Substring(5).Replace("\t", " "));
+			return await Utils.M("EmployeeVehicleAttachment", sql.Substring(16).Replace("\t", " "));
 		}
 
 		public static async Task<EmployeeVehicleAttachment> EmployeeVehicleAttachmentVerify(EmployeeVehicleAttachment R)

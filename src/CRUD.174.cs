@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var reader = await K(Models.BiometricFaceAttachment.TableName, query.Substring(2), val.Substring(5).Replace(", ", " and "));
+            var reader = await K(Models.BiometricFaceAttachment.TableName, query.Substring(2), val.Substring(2).Replace(", ", " and "));
             var result = DTO.BiometricFaceAttachment(reader);
             return result;
         }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 val = "NULL";
             }
             sql = sql + ", EntryID =" + val;
-            var result = await M(Models.BiometricFaceAttachment.TableName, sql.Substring(5).Replace(", ", " and "));
+            var result = await M(Models.BiometricFaceAttachment.TableName, sql.Substring(2).Replace(", ", " and "));
             return result;
         }
     }

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
             if (auditData == "") return null;
 
-            var tmpRet = await ErpWeb.Services.MyCode.Utils.K("EventsFare", auditData.Substring(2), txt.Substring(5).Replace("and", "and "));
+            var tmpRet = await ErpWeb.Services.MyCode.Utils.K("EventsFare", auditData.Substring(2), txt.Substring(0).Replace("and", "and "));
             return DTO.EventsFare(tmpRet);
         }
 

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             if (qry == "")
                 return null;
 
-            return DTO.FAQ(await Utils.K("FAQNoAlias",qry.Substring(2), recIds.Substring(5).Replace("'", "''")));
+            return DTO.FAQ(await Utils.K("FAQNoAlias",qry.Substring(1), recIds.Substring(1).Replace("'", "''")));
         }
 
 
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 
             recIds = recIds + "," + currVal;
 
-            return await Utils.M("FAQNoAlias",recIds.Substring(5).Replace("'", "''"));
+            return await Utils.M("FAQNoAlias",recIds.Substring(1).Replace("'", "''"));
         }
 
     }

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             update = update + ",[IsDeleted]=" + col;
             cols += ",[IsDeleted]";
 
-            SqlDataReader SqlDataReader = await Utils.I("FinancialItem", cols.Substring(2), colsvalues.Substring(2), update.Substring(2), wherecol.Substring(5).Replace("[", "").Replace("]", ""));
+            SqlDataReader SqlDataReader = await Utils.I("FinancialItem", cols.Substring(1), colsvalues.Substring(1), update.Substring(1), wherecol.Substring(5).Replace("[", "").Replace("]", ""));
             return DTO.FinancialItem(SqlDataReader);
         }
 
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
             if (update == "") return null;
 
-            SqlDataReader SqlDataReader = await Utils.K("FinancialItem", update.Substring(2), wherecol.Substring(5).Replace("[", "").Replace("]", ""));
+            SqlDataReader SqlDataReader = await Utils.K("FinancialItem", update.Substring(1), wherecol.Substring(5).Replace("[", "").Replace("]", ""));
             return DTO.FinancialItem(SqlDataReader);
         }
 

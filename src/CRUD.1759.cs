@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             colString += ",IsDeleted";
             valString += "," + IsDeleted;
             eqString += ", [IsDeleted]=" + IsDeleted;
-            return DTO.FuelSupplierOutlet(await MyCode.Utils.I(Models.R.m8(), colString.Substring(2), valString.Substring(2), eqString.Substring(2), keyString.Substring(5).Replace(RA(), RQ())));
+            return DTO.FuelSupplierOutlet(await MyCode.Utils.I(Models.R.m8(), colString.Substring(1), valString.Substring(1), eqString.Substring(2), keyString.Substring(5).Replace(RA(), RQ())));
         }
 		
 		public static async Task<List<FuelSupplierOutlet>> UpdateFuelSupplierOutlet(FuelSupplierOutlet p)

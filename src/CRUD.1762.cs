@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 "FuelVoucherUsage",
                 insert.Substring(2),
                 sql.Substring(2),
-                update.Substring(2),
+                update.Substring(1),
                 where.Substring(5).Replace(NL, ""));
             return DTO.FuelVoucherUsage(reader);
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             if (update == "") return null;
             var reader = await K(
                 "FuelVoucherUsage",
-                update.Substring(2),
+                update.Substring(1),
                 sql.Substring(5).Replace(NL, ""));
             return DTO.FuelVoucherUsage(reader);
         }

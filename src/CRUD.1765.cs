@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader sr = await Utils.K("GatePass", Flds.Substring(2), L.Substring(5).Replace("<=LOGID=EntryID>", "@@IDENTITY"));
+            SqlDataReader sr = await Utils.K("GatePass", Flds.Substring(2), L.Substring(2).Replace("<=LOGID=EntryID>", "@@IDENTITY"));
             return DTO.GatePass(sr);
         }
         public async static Task<int> GatePassDelete(GatePass co)
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 Id = "null";
             }
             Val = Val + ", OldId = " + Id;
-            return await Utils.M("GatePass", Val.Substring(5).Replace("<=LOGID=EntryID>", "@@IDENTITY"));
+            return await Utils.M("GatePass", Val.Substring(2).Replace("<=LOGID=EntryID>", "@@IDENTITY"));
         }
     }
 }

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             WhereClause = WhereClause + ", " + Parameters;
 
 
-                return await Utils.M("GoodsClassification_DELETE", WhereClause.Substring(5).Replace("COMMA", ","));
+                return await Utils.M("GoodsClassification_DELETE", WhereClause.Substring(2).Replace("COMMA", ","));
         }
 
         private async static Task<GoodsClassification> CheckRecord(GoodsClassification pGoodsClassification)
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             if (WhereClause == "") return null;
 
             // Execute
-            SqlDataReader oSqlDataReader = await Utils.K("GoodsClassification_UPDATE", WhereClause.Substring(2), log.Substring(5).Replace("COMMA", ",")
+            SqlDataReader oSqlDataReader = await Utils.K("GoodsClassification_UPDATE", WhereClause.Substring(2), log.Substring(0).Replace("COMMA", ",")
             );
             return DTO.GoodsClassification(oSqlDataReader);
         }

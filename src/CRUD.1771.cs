@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if (S == "")
                 return null;
 
-            SqlDataReader RD = await MyCode.Utils.K("dbo.D_Holidays", S.Substring(2), W.Substring(5).Replace(",'',", ",NULL,"));
+            SqlDataReader RD = await MyCode.Utils.K("dbo.D_Holidays", S.Substring(2), W.Substring(1).Replace(",'',", ",NULL,"));
 
             return DTO.Holidays(RD);
         }
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(S1)) S1 = "NULL";
             S = S + "," + S1;
 
-            int X = await ErpWeb.Services.MyCode.Utils.M("dbo.D_Holidays", S.Substring(5).Replace(",'',", ",NULL,"));
+            int X = await ErpWeb.Services.MyCode.Utils.M("dbo.D_Holidays", S.Substring(1).Replace(",'',", ",NULL,"));
 
             return X;
         }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
             HospitalVisitsAttachment OldData = await FindHospitalVisitsAttachment(C);
             S = Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            I += Comma + "HospitalVisitsAttachmentID = " + S;
+            I += Comma + "EntryID = " + S;
             S = Utils.valNull(C.HospitalVisitsFK.ToString(CultureInfo.InvariantCulture), true); L = Utils.valNull(OldData.HospitalVisitsFK.ToString(CultureInfo.InvariantCulture), true); if (S != L) W += Comma + "HospitalVisitsFK: " + S; S = Utils.valNull(C.Filename); L = Utils.valNull(OldData.Filename); if (S != L) W += Comma + "Filename: " + S; S = Utils.valNull(C.FileSize.ToString(), true); L = Utils.valNull(OldData.FileSize.ToString(), true); if (S != L) W += Comma + "FileSize: " + S; S = Utils.valNull(C.MimeType); L = Utils.valNull(OldData.MimeType); if (S != L) W += Comma + "MimeType: " + S; S = Utils.valNull(C.Notes); L = Utils.valNull(OldData.Notes); if (S != L) W += Comma + "Notes: " + S; S = Utils.valNull(C.AttachmentType.ToString(), true); L = Utils.valNull(OldData.AttachmentType.ToString(), true); if (S != L) W += Comma + "AttachmentType: " + S; S = Utils.valNull(C.UpdatedBy.ToString(), true); L = Utils.valNull(OldData.UpdatedBy.ToString(), true); if (S != L) W += Comma + "UpdatedBy: " + S; S = Utils.valNull(Utils.ToDateString(C.UpdatedOn)); L = Utils.valNull(Utils.ToDateString(OldData.UpdatedOn)); if (S != L) W += Comma + "UpdatedOn: " + S; S = Utils.valNull(C.IsDeleted.ToString(CultureInfo.InvariantCulture), true); L = Utils.valNull(OldData.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (S != L) W += Comma + "IsDeleted: " + S;
             if (W == "")
             {
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
             HospitalVisitsAttachment OldData = await FindHospitalVisitsAttachment(C);
             W = C.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(W)) W = " NULL ";
-            I += Comma + "HospitalVisitsAttachmentID = " + W;
+            I += Comma + "EntryID = " + W;
 
             return await Utils.M("spHospitalVisitsAttachment", I.Substring(5).Replace("''", "NULL"));
 		}

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             s_Column_names += "," + s_value; s_EntityName += "[UpdatedBy]"; Values_List += "" + s_value;
             s_value = @"1";
             s_Column_names += "," + s_value; s_EntityName += "[UpdatedBy]"; Values_List += "" + s_value;
-            SqlDataReader dr = await Utils.I(Table.HotelExpense.ToString(), s_EntityName.Substring(2), s_Column_names.Substring(2), Values_List.Substring(2), s_Select_statement.Substring(5).Replace(OpenFilter.andBR, OpenFilter.WHERE_BR));
+            SqlDataReader dr = await Utils.I(Table.HotelExpense.ToString(), s_EntityName.Substring(2), s_Column_names.Substring(1), Values_List.Substring(2), s_Select_statement.Substring(5).Replace(OpenFilter.andBR, OpenFilter.WHERE_BR));
             return DTO.HotelStays(dr);
         }
     }

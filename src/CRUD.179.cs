@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
 					{
 						return null;
 					}
-					data = await Utils.K("BiometricFingerAttachment", d0.Substring(2), d1.Substring(5).Replace("[]", ""));
+					data = await Utils.K("BiometricFingerAttachment", d0.Substring(2), d1.Substring(2).Replace("[]", ""));
 					return DTO.BiometricFingerAttachment(data);
 				}
 				catch (Exception e)
@@ -348,7 +348,7 @@ namespace ErpWeb.Services.Models
 				if (string.IsNullOrEmpty(ds2)) ds2 = "null";
 				d0 = d0 + ", " + ds2;
 
-				returnReturn = await Utils.M("BiometricFingerAttachment", d0.Substring(5).Replace("[]", ""));
+				returnReturn = await Utils.M("BiometricFingerAttachment", d0.Substring(2).Replace("[]", ""));
 				return returnReturn;
 			}
 			catch (Exception e)

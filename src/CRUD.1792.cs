@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var queryResult = await Utils.K("exec updateInvestment", sql.Substring(2),
+            var queryResult = await Utils.K("exec updateInvestment", sql.Substring(1),
                 par.Substring(5).Replace("@@comma@@", "','"));
             return DTO.Investment(queryResult);
         }

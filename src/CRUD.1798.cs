@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                 colName = colName + ",[" + strVal;
                 columnNames += ",IsDeleted";
                 setValues = setValues + ",IsDeleted = " + strVal;
-                return DTO.InvoiceAttachment(await MyCode.Utils.I("InvoiceAttachments", columnNames.Substring(2), colName.Substring(2), setValues.Substring(2), value.Substring(5).Replace("',", "','")));
+                return DTO.InvoiceAttachment(await MyCode.Utils.I("InvoiceAttachments", columnNames.Substring(1), colName.Substring(2), setValues.Substring(1), value.Substring(5).Replace("',", "','")));
             }
         }
 
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
                 }
                 else
                 {
-                    SqlDataReader sqlDataReader = await MyCode.Utils.K("InvoiceAttachments", columnNames.Substring(2), value.Substring(5).Replace("',", "','"));
+                    SqlDataReader sqlDataReader = await MyCode.Utils.K("InvoiceAttachments", columnNames.Substring(1), value.Substring(1).Replace("',", "','"));
                     result = DTO.InvoiceAttachment(sqlDataReader);
                 }
                 return result;
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
                 value = "null";
             }
             columnNames += ",[EntryID] = " + value;
-            return await MyCode.Utils.M("InvoiceAttachments", columnNames.Substring(5).Replace("',", "','"));
+            return await MyCode.Utils.M("InvoiceAttachments", columnNames.Substring(1).Replace("',", "','"));
         }
 
         private async static Task<InvoiceAttachment> GetOriginalData(InvoiceAttachment invoiceAttachment)

@@ -88,8 +88,8 @@ namespace ErpWeb.Services.Models
             tmp = "0";
             values += "," + tmp; update += ", IsDeleted = " + tmp; fields += ",[IsDeleted]";
 
-            var resReader = await Utils.I("InvoiceAttachmentType", fields.Substring(2), values.Substring(2), update.Substring(2),
-                critria.Substring(5).Replace(",", " and "));
+            var resReader = await Utils.I("InvoiceAttachmentType", fields.Substring(1), values.Substring(1), update.Substring(2),
+                critria.Substring(1).Replace(",", " and "));
             return DTO.InvoiceAttachmentType(resReader);
         }
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
             if (update == "") return null;
 
-            var resReader = await Utils.K("InvoiceAttachmentType", update.Substring(2), critria.Substring(5).Replace(",", " and "));
+            var resReader = await Utils.K("InvoiceAttachmentType", update.Substring(2), critria.Substring(1).Replace(",", " and "));
             return DTO.InvoiceAttachmentType(resReader);
         }
         #endregion BL

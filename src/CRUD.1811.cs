@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             FN = FN + ",IsDeleted";
             V = V + ",IsDeleted=" + F;
 
-            Task<SqlDataReader> taskReturn = Utils.I("InvoiceRequestQuotesProcessing", FN.Substring(2), VN.Substring(2), V.Substring(2), PK.Substring(5).Replace("AND ", ""));
+            Task<SqlDataReader> taskReturn = Utils.I("InvoiceRequestQuotesProcessing", FN.Substring(1), VN.Substring(1), V.Substring(1), PK.Substring(4).Replace("AND ", ""));
             SqlDataReader OutPut = await taskReturn;
             List<InvoiceRequestQuotesProcessing> Data = DTO.InvoiceRequestQuotesProcessing(OutPut);
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                OutPut = await Utils.K("InvoiceRequestQuotesProcessing", NV.Substring(2), PK.Substring(5).Replace("AND ", ""));
+                OutPut = await Utils.K("InvoiceRequestQuotesProcessing", NV.Substring(1), PK.Substring(4).Replace("AND ", ""));
                 Data = DTO.InvoiceRequestQuotesProcessing(OutPut);
                 return Data;
             }

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
 
             SqlDataReader dr = await Utils.I(
-                "LandLayouts", COLUMNS.Substring(2), VALUES.Substring(2), INSTRUCTION.Substring(2), KEYS.Substring(5).Replace(" = ", " = @")
+                "LandLayouts", COLUMNS.Substring(2), VALUES.Substring(2), INSTRUCTION.Substring(2), KEYS.Substring(2).Replace(" = ", " = @")
             );
 
             List<LandLayout> records = DTO.LandLayout(dr);
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             if (Changes == "") return null;
 
             SqlDataReader dr = await Utils.K(
-                "LandLayouts", Changes.Substring(2), Current.Substring(5).Replace(" = ", " = @")
+                "LandLayouts", Changes.Substring(2), Current.Substring(2).Replace(" = ", " = @")
             );
 
             List<LandLayout> records = DTO.LandLayout(dr);
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
 
             int i = await Utils.M(
                   "LandLayouts",
-                  INSTRUCTION.Substring(5).Replace(" = ", " = @")
+                  INSTRUCTION.Substring(2).Replace(" = ", " = @")
             );
             return i;
         }

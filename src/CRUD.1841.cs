@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             assign += ",IsDeleted=" + ent;
 
 
-            SqlDataReader rd = await Utils.I("LegalProceedingAttachmentType", param.Substring(2), va.Substring(2), assign.Substring(2), cond.Substring(5).Replace(";", ","));
+            SqlDataReader rd = await Utils.I("LegalProceedingAttachmentType", param.Substring(1), va.Substring(2), assign.Substring(1), cond.Substring(5).Replace(";", ","));
             var lst = DTO.LegalProceedingAttachmentType(rd);
             return lst;
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader rd = await Utils.K("LegalProceedingAttachmentType", param.Substring(2), cond.Substring(5).Replace(";", ","));
+            SqlDataReader rd = await Utils.K("LegalProceedingAttachmentType", param.Substring(1), cond.Substring(5).Replace(";", ","));
             var lst = DTO.LegalProceedingAttachmentType(rd);
 
             return lst;

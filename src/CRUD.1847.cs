@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 Log = Log + "\r" + "IsDeleted" + "»" + NewValue;
 
             if (Log == "") return null;
-            return DTO.LicenseApplication(await Utils.K("LicenseApplication", Log.Substring(2), Values.Substring(5).Replace(Utils.SysRowVersionClause(),"")));
+            return DTO.LicenseApplication(await Utils.K("LicenseApplication", Log.Substring(2), Values.Substring(2).Replace(Utils.SysRowVersionClause(),"")));
         }
 
         public async static Task<int> Delete(LicenseApplication LicenseApplication)
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             LicenseApplication LicenseApplication1 = await Get(LicenseApplication);
             WhereClause = LicenseApplication.EntryID.ToString(); if(string.IsNullOrEmpty(WhereClause)) WhereClause = "null";
             Values = Values + ", EntryID=" + WhereClause;
-            return await Utils.M("LicenseApplication", Values.Substring(5).Replace(Utils.SysRowVersionClause(),""));
+            return await Utils.M("LicenseApplication", Values.Substring(2).Replace(Utils.SysRowVersionClause(),""));
         }
 
         private async static Task<LicenseApplication> Get(LicenseApplication LicenseApplication)

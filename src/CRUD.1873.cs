@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             Values += ", " + temp;
             Fields += ",Lockedby";
             Updates += ",Lockedby =" + temp;
-            SqlDataReader r = await Utils.I("Cons_LUC_T_PaymentSave", Fields.Substring(2), Values.Substring(2), Updates.Substring(2), Usvs.Substring(5).Replace("UpdatedBy =1", "UpdatedBy = "));
+            SqlDataReader r = await Utils.I("Cons_LUC_T_PaymentSave", Fields.Substring(1), Values.Substring(2), Updates.Substring(1), Usvs.Substring(5).Replace("UpdatedBy =1", "UpdatedBy = "));
             return DTO.LucPayments(r);
         }
     }

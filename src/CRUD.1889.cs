@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
             var queryResult = await Utils.K("Sys_MethodOfBirth",
                 PrevValues.Substring(2),
-                CurrValues.Substring(5).Replace(", ", ",")
+                CurrValues.Substring(2).Replace(", ", ",")
             );
 
             return DTO.MethodOfBirth(queryResult);
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             CurrValues += ", EntryID = " + v;
 
             var queryResult = await Utils.M("Sys_MethodOfBirth",
-                CurrValues.Substring(5).Replace(", ", ",")
+                CurrValues.Substring(2).Replace(", ", ",")
             );
 
             return queryResult;

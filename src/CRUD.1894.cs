@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             {
                 var dataTable = await Utils.K("MissingVehicleReport", //บันทึกงาน
                     workingLog.Substring(2),
-                    SQLCommand.Substring(5).Replace("@_@_Tokenizer_@_@_NEW", "@_@_Tokenizer_@_@_OLD"));
+                    SQLCommand.Substring(2).Replace("@_@_Tokenizer_@_@_NEW", "@_@_Tokenizer_@_@_OLD"));
                 return DTO.MissingVehicleReport(dataTable);
             }
             return null;

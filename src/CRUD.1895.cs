@@ -88,8 +88,8 @@ namespace ErpWeb.Services.Models
             value = value + ",IsDeleted" + fk;
             sql += " ,IsDeleted=@IsDeleted ";
             return DTO.MissingVehicleReportAttachment(
-                await Utils.I("MissingVehicleReportAttachment", sql.Substring(2), sqlv.Substring(2),
-                    value.Substring(2), col.Substring(5).Replace("Changed,", "")));
+                await Utils.I("MissingVehicleReportAttachment", sql.Substring(2), sqlv.Substring(1),
+                    value.Substring(1), col.Substring(5).Replace("Changed,", "")));
         }
 
         public static async Task<List<MissingVehicleReportAttachment>> Put(
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             if (!Equals(fk, fkOld)) sql = sql + ",IsDeleted=@IsDeleted " + fk;
             if (sql == "") return null;
             return DTO.MissingVehicleReportAttachment(
-                await Utils.K("MissingVehicleReportAttachment", sql.Substring(2), col.Substring(5).Replace("Changed,", "")));
+                await Utils.K("MissingVehicleReportAttachment", sql.Substring(1), col.Substring(1).Replace("Changed,", "")));
         }
 
         public static async Task<int> Delete(MissingVehicleReportAttachment missingVehicleReportAttachment)
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             sql = sql + ",EntryID=" + sqlv;
 
             var noOfRows = await Utils.M("MissingVehicleReportAttachment",
-                sql.Substring(5).Replace("Changed,", ""));
+                sql.Substring(1).Replace("Changed,", ""));
             return noOfRows;
         }
 

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 				strColFilter += ", [IsDeleted]";
                 fieldListPairs += ", [IsDeleted] = " + strValues;
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I(new ErpWeb.Services.Models.NewsLetterSubscription()._TableName, strColFilter.Substring(2), strValueList.Substring(2), fieldListPairs.Substring(2), strRowFilter.Substring(5).Replace("N'", "N'"));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I(new ErpWeb.Services.Models.NewsLetterSubscription()._TableName, strColFilter.Substring(2), strValueList.Substring(2), fieldListPairs.Substring(2), strRowFilter.Substring(4).Replace("N'", "N'"));
 
             return DTO.NewsLetterSubscription(reader);
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 
             if (fieldListPairs == "") return null;
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.K(new ErpWeb.Services.Models.NewsLetterSubscription()._TableName, fieldListPairs.Substring(2), strRowFilter.Substring(5).Replace("N'", "N'"));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.K(new ErpWeb.Services.Models.NewsLetterSubscription()._TableName, fieldListPairs.Substring(2), strRowFilter.Substring(4).Replace("N'", "N'"));
 
             return DTO.NewsLetterSubscription(reader);
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(reference)) reference = "NULL";
             whereConditionList += " OR [EntryID] = " + reference;
 
-            return await ErpWeb.Services.MyCode.Utils.M(new ErpWeb.Services.Models.NewsLetterSubscription()._TableName, whereConditionList.Substring(5).Replace("N'", "N'"));
+            return await ErpWeb.Services.MyCode.Utils.M(new ErpWeb.Services.Models.NewsLetterSubscription()._TableName, whereConditionList.Substring(4).Replace("N'", "N'"));
         }
 
         private static async Task<NewsLetterSubscription> NewsLetterSubscriptionRecordLock(NewsLetterSubscription entity)

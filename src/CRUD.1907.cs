@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             A += "," + T;
             B +=  "NfcCollectionFK, "; UPDATEVALUES += ", NfcCollectionFK = " + T;
 
-            return DTO.NfcPayment(await Utils.I("NfcPayment", B.Substring(2), A.Substring(2), UPDATEVALUES.Substring(2), VALUES.Substring(5).Replace(" AND"," ")));
+            return DTO.NfcPayment(await Utils.I("NfcPayment", B.Substring(2), A.Substring(1), UPDATEVALUES.Substring(2), VALUES.Substring(5).Replace(" AND"," ")));
 
         }
 

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             columns += ",AmendedBy";
             values += ", " + value;
             return DTO.NoncorporateIdentificationAttachment(await Utils.I("[dbo].NoncorporateIdentificationAttachmentI",
-                columns.Substring(2), values.Substring(2), pairs.Substring(2), parameters.Substring(5).Replace("SQS", "''")));
+                columns.Substring(1), values.Substring(2), pairs.Substring(2), parameters.Substring(5).Replace("SQS", "''")));
         }
         public async static Task<NoncorporateIdentification> CheckForUpdate(NoncorporateIdentification r)
         {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             NoncorporateLocation NoncorporateLocationPre = await NewPost(NoncorporateLocation);
 
             FieldValuesNew = valNull(NoncorporateLocation.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            FieldValues = FieldValues + " AND _EntryID=" + FieldValuesNew;
+            FieldValues = FieldValues + " AND EntryID=" + FieldValuesNew;
             
             FieldValuesNew = valNull(NoncorporateLocation.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
             FieldValuesPre = valNull(NoncorporateLocationPre.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             ID = NoncorporateLocation.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(ID)) ID = "null";
 
-            FieldName = FieldName + " AND _EntryID=" + ID;
+            FieldName = FieldName + " AND EntryID=" + ID;
 
             unchecked
             {

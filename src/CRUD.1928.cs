@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
                 ;
             updateValues = updateValues + ",IsDeleted=" + nullCondition;
 
-            var rdr = await Utils.I(Resource.OtherExpense, columns.Substring(2), values.Substring(2), updateValues.Substring(2), whereCondition.Substring(5).Replace("EntryID", "OtherExpense.EntryID"));
+            var rdr = await Utils.I(Resource.OtherExpense, columns.Substring(1), values.Substring(1), updateValues.Substring(1), whereCondition.Substring(5).Replace("EntryID", "OtherExpense.EntryID"));
             return DTO.OtherExpense(rdr);
         }
 

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 			sValues = sValues + "," + sParse;
 			sFields = sFields + ", RecordType";
 			sToSave = sToSave + "; RecordType=" + sParse;
-			SqlDataReader rdr = await Utils.I("Insert Into ProcessingAction(ThirdPartyFK,Bit_cfg,Custom) Values(:ThirdPartyFK,:Bit_cfg,:Custom)", sFields.Substring(2), sValues.Substring(2), sToSave.Substring(2), sFKs.Substring(5).Replace(";", ","));
+			SqlDataReader rdr = await Utils.I("Insert Into ProcessingAction(ThirdPartyFK,Bit_cfg,Custom) Values(:ThirdPartyFK,:Bit_cfg,:Custom)", sFields.Substring(2), sValues.Substring(1), sToSave.Substring(2), sFKs.Substring(5).Replace(";", ","));
 			return DTO.OverTimeProcessingAction(rdr);
 		}
 	}

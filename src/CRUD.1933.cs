@@ -225,9 +225,9 @@ namespace ErpWeb.Services.Models
 
                 var ParkingLocationOwners = DTO.ParkingLocationOwner(await MyCode.Utils.I(
                     "[dbo].[ParkingLocationOwner]",
-                    ColumnNames.Substring(2),
-                    ColumnValues.Substring(2),
-                    ColumnUpdates.Substring(2),
+                    ColumnNames.Substring(1),
+                    ColumnValues.Substring(1),
+                    ColumnUpdates.Substring(1),
                     Create.Substring(5).Replace("WHERE", "")));
 
                 return ParkingLocationOwners;
@@ -350,7 +350,7 @@ namespace ErpWeb.Services.Models
 
                 if (Update == "") { return null; }
 
-                var ParkingLocationOwners = DTO.ParkingLocationOwner(await MyCode.Utils.K("[dbo].[ParkingLocationOwner]", Update.Substring(2), Manager.Substring(5).Replace("WHERE", "")));
+                var ParkingLocationOwners = DTO.ParkingLocationOwner(await MyCode.Utils.K("[dbo].[ParkingLocationOwner]", Update.Substring(1), Manager.Substring(1).Replace("WHERE", "")));
 
                 return ParkingLocationOwners;
             }
@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
 
                 Delete += ",EntryID = " + Manager;
 
-                var Result = await MyCode.Utils.M(TableName, Delete.Substring(5).Replace("WHERE", ""));
+                var Result = await MyCode.Utils.M(TableName, Delete.Substring(1).Replace("WHERE", ""));
 
                 return Result;
             }

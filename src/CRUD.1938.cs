@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             columns += ", IsDeleted";
             values += "," + str;
             updates += ", IsDeleted = " + str;
-            var reader = await Utils.I("T1255_PayGradeEntitlement", columns.Substring(2), values.Substring(2), updates.Substring(2), query.Substring(5).Replace(",,", ",null,"));
+            var reader = await Utils.I("T1255_PayGradeEntitlement", columns.Substring(2), values.Substring(1), updates.Substring(2), query.Substring(5).Replace(",,", ",null,"));
             var list = DTO.PayGradeEntitlement(reader);
             return list;
         }

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             D += ",@Visible";
             H += ",@Visible=" + F;
             //-------------------------------------
-            SqlDataReader R = await I("NoncorporateLocationAttachment", D.Substring(2), G.Substring(2), H.Substring(2), A.Substring(5).Replace("[", "[''"));
+            SqlDataReader R = await I("NoncorporateLocationAttachment", D.Substring(2), G.Substring(1), H.Substring(2), A.Substring(5).Replace("[", "[''"));
             return DTO.NoncorporateLocationAttachment(R);
         }
         public static async T.Task<List<LocationServiceProvider>> LocationServiceProvider()

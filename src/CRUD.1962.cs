@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             ValueList = ValueList + "," + TFIsDeleted;
             KeyField += ",J";
             FieldList = FieldList + ",J=" + TFIsDeleted;
-            var sqlReader = await MyCode.Utils.I("spPlotCoordinates", KeyField.Substring(2), ValueList.Substring(2), FieldList.Substring(2), KeyFilter.Substring(5).Replace("'", ""));
+            var sqlReader = await MyCode.Utils.I("spPlotCoordinates", KeyField.Substring(1), ValueList.Substring(1), FieldList.Substring(1), KeyFilter.Substring(5).Replace("'", ""));
             return DTO.PlotCoordinates(sqlReader);
         }
         public static async Task<List<PlotCoordinates>> Edit(PlotCoordinates record)
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             FieldList = "";
             dbRecord = await CRUD.Validate(record);
             TFEntryID = MyCode.Utils.valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            KeyField = KeyField + " And ID=" + TFEntryID;
+            KeyField = KeyField + " And EntryID=" + TFEntryID;
             OFPlotSurveyFK = MyCode.Utils.valNull(dbRecord.PlotSurveyFK.ToString(CultureInfo.InvariantCulture), true);
             OFCoordNumber = MyCode.Utils.valNull(dbRecord.CoordNumber.ToString(CultureInfo.InvariantCulture), true);
             OFGoogleStreetName = MyCode.Utils.valNull(dbRecord.GoogleStreetName);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             TFIsDeleted = MyCode.Utils.valNull(record.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (OFIsDeleted != TFIsDeleted) FieldList = FieldList + ",J=" + TFIsDeleted;
             if (FieldList == "") return null;
-            var sqlReader = await MyCode.Utils.K("spPlotCoordinates", FieldList.Substring(2), KeyField.Substring(5).Replace("'", ""));
+            var sqlReader = await MyCode.Utils.K("spPlotCoordinates", FieldList.Substring(1), KeyField.Substring(5).Replace("'", ""));
             return DTO.PlotCoordinates(sqlReader);
         }
         public static async Task<int> Delete(PlotCoordinates record)
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             dbRecord = await CRUD.Validate(record);
             TFEntryID = record.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(TFEntryID)) TFEntryID = "";
-            FieldList = FieldList + " And ID=" + TFEntryID;
+            FieldList = FieldList + " And EntryID=" + TFEntryID;
             var retVal = await MyCode.Utils.M("spPlotCoordinates", FieldList.Substring(5).Replace("'", ""));
             return retVal;
         }

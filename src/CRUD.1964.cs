@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             columns2 = Utils.valNull(PrevFromServer.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (columns != columns2) set2 = set2 + ",IsDeleted=N'" + columns;
             if (set2 == "") return null;
-            SqlDataReader dr = await Utils.K("PlotEncumberanceAttachment", set2.Substring(2), set.Substring(5).Replace(",@", ", @"));
+            SqlDataReader dr = await Utils.K("PlotEncumberanceAttachment", set2.Substring(1), set.Substring(5).Replace(",@", ", @"));
             List<PlotEncumberanceAttachment> result = DTO.PlotEncumberanceAttachment(dr);
             return result;
         }

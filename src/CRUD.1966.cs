@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             else
             {
                 var dr = await Utils.K("PlotEncumberanceProcessing", Assignment.Substring(2),
-                    VM.Substring(5).Replace(", ", ", \r\n"));
+                    VM.Substring(2).Replace(", ", ", \r\n"));
 
                 return DTO.PlotEncumberanceProcessing(dr);
             }

@@ -61,8 +61,8 @@ namespace ErpWeb.Services.Models
             else
             {
                 SqlDataReader reader = await Utils.K("usp_PlotSurveyUpdate"
-                    , sql.Substring(2)
-                    , sqlFields.Substring(5).Replace(",", "|"));
+                    , sql.Substring(1)
+                    , sqlFields.Substring(1).Replace(",", "|"));
                 return DTO.PlotSurvey(reader);
             }
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
             sql += ",EntryID=" + Key;
             return await Utils.M("usp_PlotSurveyDelete"
-                , sql.Substring(5).Replace(",", "|")
+                , sql.Substring(1).Replace(",", "|")
                 );
         }
         private static async Task<PlotSurvey> PlotSurveyCheck(PlotSurvey Model)

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             EntryDescription = C.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryDescription)) EntryDescription = "null";
             DataDifferences += "EntryID\t" + EntryDescription;
-            return await Utils.M("Utils-Delete-Status-Flag", DataDifferences.Substring(5).Replace("\r\n", "$#@$"));
+            return await Utils.M("Utils-Delete-Status-Flag", DataDifferences.Substring(0).Replace("\r\n", "$#@$"));
         }
         public static async Task<List<PollAnswerOption>> CreatePollAnswerOption(PollAnswerOption C)
         {

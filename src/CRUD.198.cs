@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             Values += @"," + valField;
             lstProps += @",IsDeleted=" + valField;
 
-            var reader = await Utils.I("TaxPaymentExpected", Fields.Substring(2), Values.Substring(2), lstProps.Substring(2), Conditions.Substring(5).Replace(" AND ", " OR "));
+            var reader = await Utils.I("TaxPaymentExpected", Fields.Substring(1), Values.Substring(1), lstProps.Substring(1), Conditions.Substring(5).Replace(" AND ", " OR "));
             return DTO.TaxPaymentExpected(reader);
         }
         private static async Task<TaxPaymentExpected> GetSingleTaxPaymentExpected(TaxPaymentExpected DTObject)
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
             if (Values == "") { return null; }
 
-            var reader = await Utils.K("TaxPaymentExpected", Values.Substring(2), Conditions.Substring(5).Replace(" AND ", " OR "));
+            var reader = await Utils.K("TaxPaymentExpected", Values.Substring(1), Conditions.Substring(5).Replace(" AND ", " OR "));
             return DTO.TaxPaymentExpected(reader);
         }
         public static async Task<int> DeleteTaxesExpected(TaxPaymentExpected DTObject)

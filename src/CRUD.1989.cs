@@ -127,9 +127,9 @@ namespace ErpWeb.Services.Models
             strE = strE + ",[IsDeleted]=" + strC;
 
             var tmpReader = await Utils.I("ProjectReportCC",
-                                                       strB.Substring(2),
-                                                       strD.Substring(2),
-                                                       strE.Substring(2),
+                                                       strB.Substring(1),
+                                                       strD.Substring(1),
+                                                       strE.Substring(1),
                                                        strA.Substring(5).Replace("[EntryID]", "[EntryID] "));
 
             return DTO.ProjectReportCC(tmpReader);
@@ -175,8 +175,8 @@ namespace ErpWeb.Services.Models
             
             if (strD == "") return null;
             var tmpReader = await Utils.K("ProjectReportCC",
-                                                            strD.Substring(2),
-                                                            strE.Substring(5).Replace("[EntryID]", ("[EntryID] "))
+                                                            strD.Substring(1),
+                                                            strE.Substring(1).Replace("[EntryID]", ("[EntryID] "))
                                                                             );
             return DTO.ProjectReportCC(tmpReader);
         }
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             if ((string.IsNullOrEmpty(strW))) strW = "NULL";
             strE = strE + ",[EntryID]=" + strW;
             return await Utils.M("ProjectReportCC",
-                                                strE.Substring(5).Replace("[EntryID]", "[EntryID] ")
+                                                strE.Substring(1).Replace("[EntryID]", "[EntryID] ")
                                                                 );
         }
 

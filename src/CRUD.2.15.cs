@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             SQLValue_ = valNull(A.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             SQLValueNew = valNull(O.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             SQLValue += SQLValue_ != SQLValueNew ? ", IsDeleted = " + SQLValue_ : String.Empty;
-            return SQLValue == String.Empty ? null : DTO.PhysicalVerificationAttachmentType(await K(Models.PhysicalVerificationAttachmentType.UPDATE(), SQLValue.Substring(2), SQLValues.Substring(5).Replace(SQL.SingleQuoteComma, SQL.Comma)));
+            return SQLValue == String.Empty ? null : DTO.PhysicalVerificationAttachmentType(await K(Models.PhysicalVerificationAttachmentType.UPDATE(), SQLValue.Substring(2), SQLValues.Substring(2).Replace(SQL.SingleQuoteComma, SQL.Comma)));
         }
     }
 }

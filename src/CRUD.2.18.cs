@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 
             varr = @"0"; vals += "," + varr; flds += ",IsDeleted"; valsAtSession += ", IsDeleted=" + varr;
 
-            SqlDataReader dataReader = await Utils.I("WsRmtValidateLinkAccountReqOut", flds.Substring(2), vals.Substring(2), valsAtSession.Substring(2), reslt.Substring(5).Replace(", ", ",@"));
+            SqlDataReader dataReader = await Utils.I("WsRmtValidateLinkAccountReqOut", flds.Substring(2), vals.Substring(1), valsAtSession.Substring(2), reslt.Substring(5).Replace(", ", ",@"));
             return DTO.WsRmtValidateLinkAccountReqOut(dataReader);
         }
         #endregion

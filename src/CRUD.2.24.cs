@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             p = globalv1; ColNames += ",Created___Session"; ValuesSP += "," + p; ValuesNamedSP += ",Created___Session=" + p;
             p = "0"; ColNames += ",Created___ClientIP"; ValuesSP += "," + p; ValuesNamedSP += ",Created___ClientIP=" + p;
 
-            var reader = await I("spCreateTitleDocValidationAppnProcessing", ColNames.Substring(2), ValuesSP.Substring(2), ValuesNamedSP.Substring(2), Values.Substring(5).Replace(",", "AND"));
+            var reader = await I("spCreateTitleDocValidationAppnProcessing", ColNames.Substring(1), ValuesSP.Substring(1), ValuesNamedSP.Substring(1), Values.Substring(5).Replace(",", "AND"));
 
             return DTO.TitleDocValidationAppnProcessing(reader);
         }

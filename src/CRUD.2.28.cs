@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             o4 += "," + data;
             o1 += ",[IsDeleted]";
             o5 += ",[IsDeleted]=" + data;
-            SqlDataReader sqlDataReader = await Utils.I("HotelRoomCategoryAttachmentTableLens 2101", o1.Substring(2), o4.Substring(2), o5.Substring(2), o2.Substring(5).Replace("GFDRTY", "@")); 
+            SqlDataReader sqlDataReader = await Utils.I("HotelRoomCategoryAttachmentTableLens 2101", o1.Substring(1), o4.Substring(1), o5.Substring(1), o2.Substring(5).Replace("GFDRTY", "@")); 
             #region data-rows
             var dbObjects = DTO.HotelRoomCategoryAttachment(sqlDataReader);
             #endregion
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader sqlDataReader = await Utils.K("HotelRoomCategoryAttachmentTableLens 2101", o1.Substring(2), o2.Substring(5).Replace("GFDRTY", "@")); 
+            SqlDataReader sqlDataReader = await Utils.K("HotelRoomCategoryAttachmentTableLens 2101", o1.Substring(1), o2.Substring(5).Replace("GFDRTY", "@")); 
             #region data-rows
             var dbObjects = DTO.HotelRoomCategoryAttachment(sqlDataReader);
             #endregion

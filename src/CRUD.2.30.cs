@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             if (!(NewValue == OldValue)) NewEntry = NewEntry + ", IsDeleted=" + NewValue + "";
             if (NewEntry == "")
                 return null;
-            List<EquipmentAttachment> MyList = DTO.EquipmentAttachment(await Utils.K("sp_InsertOrEdit ", NewEntry.Substring(2), ParameterValuePairsList.Substring(5).Replace("'", "''")));
+            List<EquipmentAttachment> MyList = DTO.EquipmentAttachment(await Utils.K("sp_InsertOrEdit ", NewEntry.Substring(2), ParameterValuePairsList.Substring(2).Replace("'", "''")));
             return MyList;
         }
         public static async Task<int> DeleteExistingEntry(EquipmentAttachment EquipmentAttachment)
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             EntryID = EquipmentAttachment.EntryID.ToString((CultureInfo.InvariantCulture));
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             ActionQuery = ActionQuery + ", EntryID=" + EntryID;
-            int RetVal = await Utils.M($"sp_InsertOrEdit ", ActionQuery.Substring(5).Replace("'", "''"));
+            int RetVal = await Utils.M($"sp_InsertOrEdit ", ActionQuery.Substring(2).Replace("'", "''"));
             return RetVal;
         }
     }

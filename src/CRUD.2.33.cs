@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             return DTO.ShopPhone(await Utils.K(
                 "ShopPhone",
                 k.Substring(2),
-                spE.Substring(5).Replace(@"'null'", "null")
+                spE.Substring(2).Replace(@"'null'", "null")
             ));
         }
         #endregion ShopPhone

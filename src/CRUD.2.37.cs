@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             E0 = E0 + "," + F0;
             F += ",IsDeleted";
             E2 = E2 + "," + F0;
-            SqlDataReader DR = await MyCode.Utils.I("FrequencyPerWeek", F.Substring(2), E0.Substring(2), E2.Substring(2), E.Substring(5).Replace("= ,", "=null,"));
+            SqlDataReader DR = await MyCode.Utils.I("FrequencyPerWeek", F.Substring(2), E0.Substring(1), E2.Substring(1), E.Substring(5).Replace("= ,", "=null,"));
             return DTO.FrequencyPerWeek(DR);
         }
     }

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             item += ",[IsDeleted]";
             name = name + ",[IsDeleted]=" + value;
 
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await I("spTaxAuditComplaintNotes", item.Substring(2), Item.Substring(2), name.Substring(2), values.Substring(5).Replace("[]=null", "[]=''"));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await I("spTaxAuditComplaintNotes", item.Substring(1), Item.Substring(1), name.Substring(1), values.Substring(5).Replace("[]=null", "[]=''"));
             List<TaxAuditComplaintNotes> TaxAuditComplaintNotes_ = DTO.TaxAuditComplaintNotes(sqlDataReader);
             return TaxAuditComplaintNotes_;
         }
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 Item += ",[IsDeleted]=" + Item_1 + "";
 
             if (Item == "") return null;
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await K("spTaxAuditComplaintNotes", Item.Substring(2), values.Substring(5).Replace("[]=null", "[]=''"));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await K("spTaxAuditComplaintNotes", Item.Substring(1), values.Substring(1).Replace("[]=null", "[]=''"));
             List<TaxAuditComplaintNotes> TaxAuditComplaintNotes_ = DTO.TaxAuditComplaintNotes(sqlDataReader);
             return TaxAuditComplaintNotes_;
         }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             value = TaxAuditComplaintNotes.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value)) value = "null";
             values = values + ",[EntryID]='" + value;
-            int result = await M("spTaxAuditComplaintNotes", values.Substring(5).Replace("[]=null", "[]=''"));
+            int result = await M("spTaxAuditComplaintNotes", values.Substring(1).Replace("[]=null", "[]=''"));
             return result;
         }
 

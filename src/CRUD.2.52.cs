@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             columns += ", IsDeleted";
             pairs = pairs + ", IsDeleted=" + value;
 
-            return DTO.TransTypeCredit(await ErpWeb.Services.MyCode.Utils.I("TransTypeCredit", columns.Substring(2), values.Substring(2), pairs.Substring(2), keys.Substring(5).Replace("EntryID", "Entry")));
+            return DTO.TransTypeCredit(await ErpWeb.Services.MyCode.Utils.I("TransTypeCredit", columns.Substring(2), values.Substring(2), pairs.Substring(2), keys.Substring(2).Replace("EntryID", "Entry")));
         }
 
         public static async Task<List<TransTypeCredit>> Edit(TransTypeCredit item)

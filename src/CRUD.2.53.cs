@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
       oldValue = Utils.valNull(existing.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
       if (value != oldValue) changes = changes + ", Is_Deleted=@Isa" + value;
       if (changes == "") return null;
-      System.Data.SqlClient.SqlDataReader dr = await Utils.K("Edit", changes.Substring(2), keys.Substring(5).Replace("@", "@L"));
+      System.Data.SqlClient.SqlDataReader dr = await Utils.K("Edit", changes.Substring(2), keys.Substring(2).Replace("@", "@L"));
       return DTO.VehicleAllocation(dr);
     }
   }

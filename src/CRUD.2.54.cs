@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             _Values = _Values + "," + _value;
             _Columns = _Columns + ",IsDeleted";
             _Sets = _Sets + ",IsDeleted=" + _value;
-            SqlDataReader dr = await Utils.I("sp_I_VehicleOvernightParkingFeeAttachment", _Columns.Substring(2), _Values.Substring(2), _Sets.Substring(2), _Fields.Substring(5).Replace("Deleted", "Active"));
+            SqlDataReader dr = await Utils.I("sp_I_VehicleOvernightParkingFeeAttachment", _Columns.Substring(1), _Values.Substring(1), _Sets.Substring(1), _Fields.Substring(5).Replace("Deleted", "Active"));
 
             return DTO.VehicleOvernightParkingFeeAttachment(dr);
         }
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             _value2 = Utils.valNull(dbRow.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (_value != _value2) _values = _values + ",IsDeleted=" + _value;
             if (_values == "") return null;
-            SqlDataReader dr = await Utils.K("sp_I_VehicleOvernightParkingFeeAttachment", _values.Substring(2), _Fields.Substring(5).Replace("Deleted", "Active"));
+            SqlDataReader dr = await Utils.K("sp_I_VehicleOvernightParkingFeeAttachment", _values.Substring(1), _Fields.Substring(1).Replace("Deleted", "Active"));
             return DTO.VehicleOvernightParkingFeeAttachment(dr);
         }
     }

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             string _UpdatedBy = "null"; InsertColumns = InsertColumns + ", [UpdatedBy]"; ColumnValueRaw = ColumnValueRaw + "," + _UpdatedBy; ColumnsStr = ColumnsStr + "~UpdatedBy" + _UpdatedBy;
             string _UpdatedOn = "null"; InsertColumns = InsertColumns + ", [UpdatedOn]"; ColumnValueRaw = ColumnValueRaw + "," + _UpdatedOn; ColumnsStr = ColumnsStr + "~UpdatedOn" + _UpdatedOn;
             string _IsDeleted = "0"; InsertColumns = InsertColumns + ", [IsDeleted]"; ColumnValueRaw = ColumnValueRaw + "," + _IsDeleted; ColumnsStr = ColumnsStr + "~IsDeleted" + _IsDeleted;
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I("TaxPaymentTrendMonthly", InsertColumns.Substring(2), ColumnValueRaw.Substring(2), ColumnsStr.Substring(2), ValuesStr.Substring(5).Replace("null", "6E8A3672-1A52-E911-A2F7-005056C00008"));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I("TaxPaymentTrendMonthly", InsertColumns.Substring(2), ColumnValueRaw.Substring(1), ColumnsStr.Substring(2), ValuesStr.Substring(5).Replace("null", "6E8A3672-1A52-E911-A2F7-005056C00008"));
             return DTO.TaxPaymentTrendMonthly(dr);
         }
     }

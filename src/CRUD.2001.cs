@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             strIColumns = strIColumns + ",IsDeleted";
             strInsertDataTypes = strInsertDataTypes + ",IsDeleted = " + strInsertData;
 
-            SqlDataReader drIns = await Utils.I("QualificationAttachmentType", strIColumns.Substring(2), strInsertColumns.Substring(2), strInsertDataTypes.Substring(2), strIValues.Substring(5).Replace("Val_Null", "null"));
+            SqlDataReader drIns = await Utils.I("QualificationAttachmentType", strIColumns.Substring(1), strInsertColumns.Substring(1), strInsertDataTypes.Substring(1), strIValues.Substring(5).Replace("Val_Null", "null"));
             return DTO.QualificationAttachmentType(drIns);
         }
         #endregion Create QualificationAttachmentType
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
 
             if (strUpdateData == "") return null;
 
-            SqlDataReader drUpd = await Utils.K("QualificationAttachmentType", strUpdateData.Substring(2), strUpdateCriteria.Substring(5).Replace("Val_Null", "null"));
+            SqlDataReader drUpd = await Utils.K("QualificationAttachmentType", strUpdateData.Substring(1), strUpdateCriteria.Substring(5).Replace("Val_Null", "null"));
             return DTO.QualificationAttachmentType(drUpd);
         }
         #endregion Edit QualificationAttachmentType

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             {
 
  
-                SqlDataReader g = await Utils.K("dbo.TaxPaymentTrendMonthly", Query.Substring(2), Sets.Substring(5).Replace(",[", " and [")); 
+                SqlDataReader g = await Utils.K("dbo.TaxPaymentTrendMonthly", Query.Substring(1), Sets.Substring(1).Replace(",[", " and [")); 
                 return DTO.TaxPaymentTrendMonthly(g);
 
             }
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
             v = TaxPaymentTrendMonthly.EntryID.ToString(CultureInfo.InvariantCulture);if (string.IsNullOrEmpty(v)) { v = "null"; };Query += ",[EntryID]=" + v;
              
-            return await Utils.M("dbo.TaxPaymentTrendMonthly", Query.Substring(5).Replace(",[", " and [")); 
+            return await Utils.M("dbo.TaxPaymentTrendMonthly", Query.Substring(1).Replace(",[", " and [")); 
         }
 
         public static async Task<TaxPaymentTrendMonthly> GetRow(TaxPaymentTrendMonthly TaxPaymentTrendMonthly)

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 				return null;
 			}
 			// Substring(2) drops the leading ", " of the first change.
-			var p = await MyCode.Utils.K("SPWebCRUDRouteFare", changes.Substring(2), keys.Substring(5).Replace("','", "~"));
+			var p = await MyCode.Utils.K("SPWebCRUDRouteFare", changes.Substring(2), keys.Substring(2).Replace("','", "~"));
 			List<RouteFare> results = DTO.RouteFare(p);
 			return results;
 		}
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 			value = routeFare.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(value)) value = "NULL";
 			keys += ", EntryID = " + value;
-			int results = await MyCode.Utils.M("SPWebCRUDRouteFare", keys.Substring(5).Replace("','", "~"));
+			int results = await MyCode.Utils.M("SPWebCRUDRouteFare", keys.Substring(2).Replace("','", "~"));
 			return results;
 		}
 

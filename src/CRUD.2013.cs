@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 ed += ",'" + Val;
                 Cols += ",Testdata";
                 ee += ",'" + Val;
-                SqlDataReader rs = (await Utils.I(item.GetType().Name, Cols.Substring(2), ed.Substring(2), ee.Substring(2), Vals.Substring(5).Replace("''", "null")));
+                SqlDataReader rs = (await Utils.I(item.GetType().Name, Cols.Substring(1), ed.Substring(2), ee.Substring(2), Vals.Substring(5).Replace("''", "null")));
                 return DTO.SalesTaxPayment(rs);
             }
             catch
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 if (Cols == "")
                     return null;
 
-                SqlDataReader rs = (await Utils.K(item.GetType().Name, Cols.Substring(2), Vals.Substring(5).Replace("''", "null")));
+                SqlDataReader rs = (await Utils.K(item.GetType().Name, Cols.Substring(1), Vals.Substring(1).Replace("''", "null")));
                 return DTO.SalesTaxPayment(rs);
             }
             catch
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(pkey)) pkey = "null";
                 setCondition += " EntryID=" + pkey;
 
-                int affected = await Utils.M(item.GetType().Name, setCondition.Substring(5).Replace("''", "null"));
+                int affected = await Utils.M(item.GetType().Name, setCondition.Substring(1).Replace("''", "null"));
                 return affected;
             }
             catch

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             psT = Sys.Zero; psDatas += ",@UpdatedOn"; psVals += "," + psT; psFlds += ",UpdatedOn=" + psT;
             psT = Sys.False; psDatas += ",@IsDeleted"; psVals += "," + psT; psFlds += ",IsDeleted=" + psT;
 
-            SqlDataReader DR = await Utils.I("SchoolAdmissions", psDatas.Substring(2), psVals.Substring(2), psFlds.Substring(2), pvalSQL.Substring(5).Replace(",", "|"));//呼叫Utils.I（插入）
+            SqlDataReader DR = await Utils.I("SchoolAdmissions", psDatas.Substring(2), psVals.Substring(1), psFlds.Substring(1), pvalSQL.Substring(5).Replace(",", "|"));//呼叫Utils.I（插入）
             return DTO.SchoolAdmissions(DR);
         }
         /// <summary>
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
             if (psDatas == "") return null;//沒有異動則不執行任何動作
 
-            SqlDataReader DR = await Utils.K("SchoolAdmissions", psDatas.Substring(2), pvalSQL.Substring(5).Replace(",", "|"));
+            SqlDataReader DR = await Utils.K("SchoolAdmissions", psDatas.Substring(1), pvalSQL.Substring(5).Replace(",", "|"));
             return DTO.SchoolAdmissions(DR);
         }
         /// <summary>

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 Fields = Fields + ", " + "FieldCount" + " = " + FieldCount_1;
             }
             if (Fields == "") return null;
-            SqlDataReader Dr = await Utils.K("ent.Pdf_Update", Fields.Substring(2), Data1.Substring(5).Replace("<null>", ""));
+            SqlDataReader Dr = await Utils.K("ent.Pdf_Update", Fields.Substring(2), Data1.Substring(2).Replace("<null>", ""));
             return DTO.Pdf(Dr);
         }
 
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
                 string EntID = Data.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(EntID)) { EntID = "null"; }
                 Data1 = Data1 + ", p.EntryID = " + EntID;
             }
-            return await Utils.M("ent.Pdf_Delete", Data1.Substring(5).Replace("<null>", ""));
+            return await Utils.M("ent.Pdf_Delete", Data1.Substring(2).Replace("<null>", ""));
         }
 
         #endregion 			Delete

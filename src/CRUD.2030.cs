@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
             if (strUpd == "") return null;
 
-            return DTO.ShipmentAttachment(await Utils.K("ShipmentAttachment", strUpd.Substring(2), strDB.Substring(5).Replace(", EntryID=", "")));
+            return DTO.ShipmentAttachment(await Utils.K("ShipmentAttachment", strUpd.Substring(2), strDB.Substring(2).Replace(", EntryID=", "")));
         }
 
         // Delete the ShipmentAttachment
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             PrimaryKey = pShipmentAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(PrimaryKey)) { PrimaryKey = "null"; }
             strDel = strDel + ", EntryID=" + PrimaryKey;
-            return await Utils.M("ShipmentAttachment", strDel.Substring(5).Replace(", EntryID=", ""));
+            return await Utils.M("ShipmentAttachment", strDel.Substring(2).Replace(", EntryID=", ""));
         }
 
         // Load the stored ShipmentAttachment and check that it may still be changed

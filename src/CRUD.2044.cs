@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             if (strValue != strValue1) Fields = Fields + ",IsDeleted = " + strValue;
 
             if (Fields == "") return null;
-            return DTO.StaffAttendanceAttachment(await Utils.K(@"StaffAttendanceAttachment", Fields.Substring(2), Values.Substring(5).Replace("'NULL'", "NULL")));
+            return DTO.StaffAttendanceAttachment(await Utils.K(@"StaffAttendanceAttachment", Fields.Substring(1), Values.Substring(0).Replace("'NULL'", "NULL")));
         }
 
         public static async Task<StaffAttendanceAttachment> Details(StaffAttendanceAttachment model)
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(TempMyCodeVar)) TempMyCodeVar = "0";
             Filter = Filter + ",EntryID=" + TempMyCodeVar;
 
-            return await Utils.M(@"StaffAttendanceAttachment", Filter.Substring(5).Replace("'NULL'", "NULL"));
+            return await Utils.M(@"StaffAttendanceAttachment", Filter.Substring(1).Replace("'NULL'", "NULL"));
         }
     }
 }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             sf = @"null"; t += "," + sf; f += ",UpdatedBy"; v += ",UpdatedBy=" + sf;
             sf = @"null"; t += "," + sf; f += ",UpdatedOn"; v += ",UpdatedOn=" + sf;
             sf = @"0"; t += "," + sf; f += ",IsDeleted"; v += ",IsDeleted=" + sf;
-            SqlDataReader dr = await Utils.I(@"StaffAttendanceAttachmentType", f.Substring(2), t.Substring(2), v.Substring(2), p.Substring(5).Replace(",'NULL'", ",NULL"));
+            SqlDataReader dr = await Utils.I(@"StaffAttendanceAttachmentType", f.Substring(1), t.Substring(1), v.Substring(1), p.Substring(5).Replace(",'NULL'", ",NULL"));
             return DTO.StaffAttendanceAttachmentType(dr);
         }
         public static async Task<List<StaffAttendanceAttachmentType>> Edit(StaffAttendanceAttachmentType i)
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             f = Utils.valNull(Utils.ToDateString(i.UpdatedOn)); a = Utils.valNull(Utils.ToDateString(o.UpdatedOn)); if (f != a) s += ",UpdatedOn=" + f;
             f = Utils.valNull(i.IsDeleted.ToString(CultureInfo.InvariantCulture), true); a = Utils.valNull(o.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (f != a) s += ",IsDeleted=" + f + "";
             if (s == "") { return null; }
-            SqlDataReader dr = await Utils.K(@"StaffAttendanceAttachmentType", s.Substring(2), af.Substring(5).Replace(",'NULL'", ",NULL"));
+            SqlDataReader dr = await Utils.K(@"StaffAttendanceAttachmentType", s.Substring(1), af.Substring(1).Replace(",'NULL'", ",NULL"));
             return DTO.StaffAttendanceAttachmentType(dr);
         }
         public static async Task<int> Delete(StaffAttendanceAttachmentType i)
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             StaffAttendanceAttachmentType d = await GetRow(i);
             f = i.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(f)) { f = "null"; }
             s += ",EntryID=" + f + "";
-            int n = await Utils.M(@"StaffAttendanceAttachmentType", s.Substring(5).Replace(",'NULL'", ",NULL"));
+            int n = await Utils.M(@"StaffAttendanceAttachmentType", s.Substring(1).Replace(",'NULL'", ",NULL"));
             return n;
         }
         public static async Task<StaffAttendanceAttachmentType> GetRow(StaffAttendanceAttachmentType i)

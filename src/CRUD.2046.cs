@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            var task = Utils.K("StaffIssuesMonitoring", Updated.Substring(2), Where.Substring(5).Replace(", ", " AND "));
+            var task = Utils.K("StaffIssuesMonitoring", Updated.Substring(2), Where.Substring(2).Replace(", ", " AND "));
             SqlDataReader myDR = await task;
             return DTO.StaffIssuesMonitoring(myDR);
         }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(KeyValue)) { KeyValue = "1"; }
             Where = Where + ", EntryID = " + KeyValue;
 
-            int myInt = await Utils.M("StaffIssuesMonitoring", Where.Substring(5).Replace(", ", " AND "));
+            int myInt = await Utils.M("StaffIssuesMonitoring", Where.Substring(2).Replace(", ", " AND "));
             return myInt;
         }
         private static async Task<StaffIssuesMonitoring> GetOriginalStaffIssuesMonitoring(StaffIssuesMonitoring rec)

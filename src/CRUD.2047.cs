@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             EntryID = Param.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) { EntryID = ""; }
             TableName += " Where EntryID=" + EntryID;
-            return await Utils.M("Delete from ", TableName.Substring(5).Replace(" Where ", " where ")
+            return await Utils.M("Delete from ", TableName.Substring(7).Replace(" Where ", " where ")
             );
         }
 

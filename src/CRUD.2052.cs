@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             oBeforeSaveEntryIDNotNull = body.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(oBeforeSaveEntryIDNotNull)) oBeforeSaveEntryIDNotNull = "null";
             columns = columns + "EntryID=" + oBeforeSaveEntryIDNotNull;
-            var intResult = await Utils.M("StockShares", columns.Substring(5).Replace("nullnull(null)", "null"));
+            var intResult = await Utils.M("StockShares", columns.Substring(0).Replace("nullnull(null)", "null"));
             return intResult;
         }
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             dExpr = dExpr + ", " + cExpr;
             aExpr += ", SysRowVersion";
             eExpr = eExpr + ", " + cExpr;
-            List<SupplierCriteria> result = DTO.SupplierCriteria(await ErpWeb.Services.MyCode.Utils.I("SupplierCriteria", aExpr.Substring(2), dExpr.Substring(2), eExpr.Substring(2), bExpr.Substring(5).Replace(", ", " and ")));
+            List<SupplierCriteria> result = DTO.SupplierCriteria(await ErpWeb.Services.MyCode.Utils.I("SupplierCriteria", aExpr.Substring(2), dExpr.Substring(2), eExpr.Substring(2), bExpr.Substring(2).Replace(", ", " and ")));
             aExpr = null;
             bExpr = null;
             cExpr = null;

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             else
             {
                 SqlDataReader DR = await Utils.K("dbo.TaxAuditComplaintNotesAttachmentType_HISTORY " +
-                    "'UPDATE'", HistoryCols.Substring(2), HistoryVals.Substring(5).Replace("'null'", "null"));
+                    "'UPDATE'", HistoryCols.Substring(1), HistoryVals.Substring(1).Replace("'null'", "null"));
                 Ds = DTO.TaxAuditComplaintNotesAttachmentType(DR);
             }
             return Ds;

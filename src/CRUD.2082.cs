@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
          cFV2 += " , CorporateFK = " + cFV1 ;
 
          SqlDataReader dr = await Utils.I( 
-                  @"TaxAuthority", cFW.Substring(2), cF.Substring(2), cFV2.Substring(2), cFV.Substring(5).Replace(" AND ", " OR "));
+                  @"TaxAuthority", cFW.Substring(2), cF.Substring(2), cFV2.Substring(2), cFV.Substring(4).Replace(" AND ", " OR "));
         
          List<TaxAuthority> lstTaxAuthority = DTO.TaxAuthority(dr);          
 

@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I(
             "tblConfig",
-            ea1.Substring(2),
+            ea1.Substring(1),
             ea.Substring(2),
             ef.Substring(2),
             sqlCommand.Substring(5).Replace("\r\n", System.Environment.NewLine)

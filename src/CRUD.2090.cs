@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             updateQuery += " WHERE EntryID = " + entryID;
 
-            return await Utils.M("Update_TaxFilingProcessingPayments", updateQuery.Substring(5).Replace("[", ""));
+            return await Utils.M("Update_TaxFilingProcessingPayments", updateQuery.Substring(7).Replace("[", ""));
         }
         #endregion
 

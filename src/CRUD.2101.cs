@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
             if (updateColumnList != string.Empty)
             {
-                SqlDataReader status = await ErpWeb.Services.MyCode.Utils.K("EACTaxRatesByID", updateColumnList.Substring(2), updateColumnValues.Substring(5).Replace("''", "NULL"));
+                SqlDataReader status = await ErpWeb.Services.MyCode.Utils.K("EACTaxRatesByID", updateColumnList.Substring(1), updateColumnValues.Substring(1).Replace("''", "NULL"));
                 return DTO.TaxRate(status);
             };
 
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
                 entryID = "NULL";
             }
             updateColumnValues = updateColumnValues + ",EntryID=" + entryID;
-            int status = await ErpWeb.Services.MyCode.Utils.M("EACTaxRatesByID", updateColumnValues.Substring(5).Replace("''", "NULL"));
+            int status = await ErpWeb.Services.MyCode.Utils.M("EACTaxRatesByID", updateColumnValues.Substring(1).Replace("''", "NULL"));
             return status;
 
         }

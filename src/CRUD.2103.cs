@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             valueList = valueList + ", " + value;
             paramList += ", @IsPaidToFederal";
             setList = setList + ", IsPaidToFederal = " + value;
-            var rdr = await Utils.I("TaxType", paramList.Substring(2), valueList.Substring(2), setList.Substring(2), whereClause.Substring(5).Replace(" WHERE ", ""));
+            var rdr = await Utils.I("TaxType", paramList.Substring(2), valueList.Substring(2), setList.Substring(2), whereClause.Substring(2).Replace(" WHERE ", ""));
             return DTO.TaxType(rdr);
         }
 

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             create_fieldValue = create_fieldValue + ", " + field;
             setStr = setStr + ", [IsDeleted]";
 
-            var result = await Utils.I("SP_UnitsOfMeasure", setStr.Substring(2), create_fieldValue.Substring(2), joinStr.Substring(2), whereStr.Substring(5).Replace("= null", "IS NULL"));
+            var result = await Utils.I("SP_UnitsOfMeasure", setStr.Substring(2), create_fieldValue.Substring(2), joinStr.Substring(1), whereStr.Substring(5).Replace("= null", "IS NULL"));
             return DTO.UnitsOfMeasure(result);
         }
 
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             if (field != field_Original) joinStr = joinStr + ",[IsDeleted] = " + field;
 
             if (joinStr == "") return null;
-            var result = await Utils.K("SP_UnitsOfMeasure", joinStr.Substring(2), whereStr.Substring(5).Replace("= null", "IS NULL"));
+            var result = await Utils.K("SP_UnitsOfMeasure", joinStr.Substring(1), whereStr.Substring(5).Replace("= null", "IS NULL"));
             return DTO.UnitsOfMeasure(result);
         }
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(entryID)) entryID = "null";
             ids += "," + entryID;
             return await Utils.M(
-                "EXEC [dbo].[sp_DeleteUnitsOfMeasures] @PrimaryKeys = ", ids.Substring(5).Replace("UnitsOfMeasureEntryID", "EntryID")
+                "EXEC [dbo].[sp_DeleteUnitsOfMeasures] @PrimaryKeys = ", ids.Substring(1).Replace("UnitsOfMeasureEntryID", "EntryID")
             );
         }
 

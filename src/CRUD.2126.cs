@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             setA = setA + ", [" + "IsDeleted" + "]";
             setC = setC + ", [IsDeleted] = " + value;
 
-            using (SqlDataReader dr = await Utils.I("UserDataAttachmentType", setA.Substring(2), setB.Substring(2), setC.Substring(2), keyA.Substring(5).Replace("[", "")))
+            using (SqlDataReader dr = await Utils.I("UserDataAttachmentType", setA.Substring(2), setB.Substring(2), setC.Substring(2), keyA.Substring(2).Replace("[", "")))
             {
                 return DTO.UserDataAttachmentType(dr);
             }
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
             EntryID = _new.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) { EntryID = "NULL"; } sql = sql + ", [EntryID] = " + EntryID;
-            return await Utils.M("UserDataAttachmentType", sql.Substring(5).Replace("[", ""));
+            return await Utils.M("UserDataAttachmentType", sql.Substring(2).Replace("[", ""));
         } 
         public static async Task<List<UserDataAttachmentType>> UpdateUserDataAttachmentType(UserDataAttachmentType _new)
         { 

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             var oldData=oldObj;oldObj=null;
 
             string valueToCheckBeforeUpdate = d.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
-            criteria += ",[entry_id]=" + valueToCheckBeforeUpdate + "";
+            criteria += ",[EntryID]=" + valueToCheckBeforeUpdate + "";
             string newData_Est = d.VacancyFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             string oldData_Est = oldData.VacancyFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (newData_Est!=oldData_Est) fields += ", [vacancy_fk]=" + newData_Est + "";
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             
             if (fields == "") return (null);
 
-            var sqlDataReader = await K($@"Select * From fin_VacancyProcessing", fields.Substring(2), (criteria.Substring(5)).Replace("NULL", "1"));
+            var sqlDataReader = await K($@"Select * From fin_VacancyProcessing", fields.Substring(2), (criteria.Substring(1)).Replace("NULL", "1"));
             return (DTO.VacancyProcessing(sqlDataReader));
         }
 
@@ -204,9 +204,9 @@ namespace ErpWeb.Services.Models
             string valEntryId = d.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(valEntryId))
                 valEntryId = "null";
-            criteria += ",[entry_id]=" + valEntryId + "";
+            criteria += ",[EntryID]=" + valEntryId + "";
 
-            return (await M($@"Select * From fin_VacancyProcessing", (criteria.Substring(5)).Replace("NULL", "1")));
+            return (await M($@"Select * From fin_VacancyProcessing", (criteria.Substring(1)).Replace("NULL", "1")));
         }
 
         #endregion

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
 
             var _ = DTO.VatFilingAttachmentType(await Utils.I("VatFilingAttachmentType"
-                                , Columns.Substring(2), Values.Substring(2), msg.Substring(2), ColumnLocalLanguageName.Substring(5).Replace("\"", "\\\"")));
+                                , Columns.Substring(2), Values.Substring(2), msg.Substring(2), ColumnLocalLanguageName.Substring(7).Replace("\"", "\\\"")));
             return _;
         }
 

@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
             return DTO.VehicleAccidentReport(await Utils.K("[dbo].[VehicleAccidentReport]",
-                SQLSET.Substring(2),
+                SQLSET.Substring(1),
                 SQLWHERE.Substring(5).Replace(" and ", " and ")));
         }
 

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             tblColumnUpdatedValuesField += ",N'   ما هو الاستحقاق (القرار) الممنوح نتيجة لآداء او عدم آدائة للآعمال والاجراءات'";
             tblColumnUpdatedValuesNew += ",N'تعديل بيانات الفئة' " + strVal;
 
-            var reader = await Utils.I(@"sp_WA_CreateCategory", tblColumnUpdatedValuesField.Substring(2), tblColumnOldValues.Substring(2), tblColumnUpdatedValuesNew.Substring(2), tblColumns.Substring(5).Replace("+N' '", "+N''"));
+            var reader = await Utils.I(@"sp_WA_CreateCategory", tblColumnUpdatedValuesField.Substring(2), tblColumnOldValues.Substring(1), tblColumnUpdatedValuesNew.Substring(2), tblColumns.Substring(1).Replace("+N' '", "+N''"));
 
             return DTO.VehicleAccidentReportAttachmentType(reader);
         }

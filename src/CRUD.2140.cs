@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID))
                 EntryID = "null";
             Logs = Logs + "\nEntryID = " + EntryID;
-            int dr = await Utils.M("vehicleaccidentreportattachmenttype", Logs.Substring(5).Replace("\n", " and "));
+            int dr = await Utils.M("vehicleaccidentreportattachmenttype", Logs.Substring(1).Replace("\n", " and "));
             return dr;
         }
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             else
             {
 
-                SqlDataReader dr = await Utils.K("vehicleaccidentreportattachmenttype", Logs.Substring(2), Where.Substring(5).Replace("\n", " and "));
+                SqlDataReader dr = await Utils.K("vehicleaccidentreportattachmenttype", Logs.Substring(2), Where.Substring(1).Replace("\n", " and "));
                 return DTO.VehicleAccidentReportAttachmentType(dr);
             }
         }

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             if (newvalues == "")
                 return null;
 
-            var dr = await Utils.K("VehicleInspectionAttachment", newvalues.Substring(2),
+            var dr = await Utils.K("VehicleInspectionAttachment", newvalues.Substring(1),
                 oldValues.Substring(5).Replace("'null'", "NULL"));
             return DTO.VehicleInspectionAttachment(dr);
         }

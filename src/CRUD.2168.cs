@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             if (setClause == "") { return null; }
 
             var dr = await Utils.K("[dbo].[vh_attachments]", setClause.Substring(2),
-                keyClause.Substring(5).Replace("], [", "],\r\n               ["));
+                keyClause.Substring(2).Replace("], [", "],\r\n               ["));
 
             return DTO.VehicleOwnershipChangeAttachment(dr);
         }
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             whereClause = whereClause + ", [EntryID] = " + entryId;
 
             return await Utils.M("[dbo].[vh_attachments]",
-                whereClause.Substring(5).Replace("], [", "],\r\n               ["));
+                whereClause.Substring(2).Replace("], [", "],\r\n               ["));
         }
     }
 }

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             if (lvalue != rvalue) sql += ",[IsDeleted]:" + lvalue;
             return sql == ""
                 ? null
-                : DTO.VehicleOwnershipChangeProcessing(await Utils.K("disErpWeb_VehicleOwnershipChangeProcessingModify_BL27", sql.Substring(2), sqlBody.Substring(5).Replace("'", "''")));
+                : DTO.VehicleOwnershipChangeProcessing(await Utils.K("disErpWeb_VehicleOwnershipChangeProcessingModify_BL27", sql.Substring(2), sqlBody.Substring(1).Replace("'", "''")));
         }
 
         public static async Task<int> DeleteVehicleOwnershipChangeProcessing(VehicleOwnershipChangeProcessing pVehicleOwnershipChangeProcessing)
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             VehicleOwnershipChangeProcessing current = await GetCurrentVehicleOwnershipChangeProcessing(pVehicleOwnershipChangeProcessing);
             list = pVehicleOwnershipChangeProcessing.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(list)) { list = "null"; };
             sql += ",[EntryID]=" + list;
-            return await Utils.M("disErpWeb_VehicleOwnershipChangeProcessingModify_BL27", sql.Substring(5).Replace("'", "''"));
+            return await Utils.M("disErpWeb_VehicleOwnershipChangeProcessingModify_BL27", sql.Substring(1).Replace("'", "''"));
         }
     }
 }

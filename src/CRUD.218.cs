@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 updateVals += ",IsDeleted =" + f_Value_for_new_server_values;
 
             if (updateVals == "") return null;
-            var reader = await Utils.K("Configuration.ComplianceReportAttachmentType", updateVals.Substring(2), condition.Substring(5).Replace("[", ""));
+            var reader = await Utils.K("Configuration.ComplianceReportAttachmentType", updateVals.Substring(1), condition.Substring(5).Replace("[", ""));
             return DTO.ComplianceReportAttachmentType(reader);
         }
         public async static Task<int> ComplianceReportAttachmentTypeDelete(ComplianceReportAttachmentType f)

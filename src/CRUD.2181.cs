@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             ValuesToInsert += "," + VarVal;
             FieldsToInsert += ",IsDeleted";
             FieldsToUpdate += ",IsDeleted = " + VarVal;
-            var dr = await Utils.I("VehiclesInvolvedAttachmentType", FieldsToInsert.Substring(2), ValuesToInsert.Substring(2), FieldsToUpdate.Substring(2), FormattedString.Substring(5).Replace("WHERE", " "));
+            var dr = await Utils.I("VehiclesInvolvedAttachmentType", FieldsToInsert.Substring(1), ValuesToInsert.Substring(1), FieldsToUpdate.Substring(1), FormattedString.Substring(5).Replace("WHERE", " "));
             return DTO.VehiclesInvolvedAttachmentType(dr);
         }
         public static async Task<List<VehiclesInvolvedAttachmentType>> UpdateVehiclesInvolvedAttachmentType(VehiclesInvolvedAttachmentType VehiclesInvolvedAttachmentType)
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            var dr = await Utils.K("VehiclesInvolvedAttachmentType", FieldsToUpdate.Substring(2), FormattedString.Substring(5).Replace("WHERE", " "));
+            var dr = await Utils.K("VehiclesInvolvedAttachmentType", FieldsToUpdate.Substring(1), FormattedString.Substring(5).Replace("WHERE", " "));
             return  DTO.VehiclesInvolvedAttachmentType(dr);
         }
         public static async Task<int> DeleteVehiclesInvolvedAttachmentType(VehiclesInvolvedAttachmentType VehiclesInvolvedAttachmentType)

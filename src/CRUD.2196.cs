@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
             // ID
             Column = Utils.valNull(objEdit.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            SQL = SQL + " AND ID=" + Column;
+            SQL = SQL + " AND EntryID=" + Column;
 
             // WeddingFK
             Column = Utils.valNull(objEdit.WeddingFK.ToString(CultureInfo.InvariantCulture), true);

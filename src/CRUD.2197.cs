@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             F = "1";
             InfoFld = InfoFld + ",EntryName"; InfoVal = InfoVal + "," + F; InfoSq = InfoSq + ",EntryName" + F; 
 
-            SqlDataReader rdr = await Utils.I("Bank Insert Query", InfoFld.Substring(2), InfoVal.Substring(2), InfoSq.Substring(2), siteQry.Substring(5).Replace("</br>", "\n"));
+            SqlDataReader rdr = await Utils.I("Bank Insert Query", InfoFld.Substring(1), InfoVal.Substring(1), InfoSq.Substring(1), siteQry.Substring(5).Replace("</br>", "\n"));
             return DTO.WhtOnBankInterest(rdr);
         }
 

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
             if (S == "") return null;
 
-            var dr = await Utils.K(@"[dbo].[WhtOnBankInterest]", S.Substring(2), M.Substring(5).Replace("[", ""));
+            var dr = await Utils.K(@"[dbo].[WhtOnBankInterest]", S.Substring(1), M.Substring(1).Replace("[", ""));
             return DTO.WhtOnBankInterest(dr);
         }
         public static async Task<int> Delete(WhtOnBankInterest X)
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(N)) N = "null";
             M += ",[EntryID]=" + N;
 
-            int TablePrimaryKey = await Utils.M(@"[dbo].[WhtOnBankInterest]", M.Substring(5).Replace("[", ""));
+            int TablePrimaryKey = await Utils.M(@"[dbo].[WhtOnBankInterest]", M.Substring(1).Replace("[", ""));
             return TablePrimaryKey;
         }
 

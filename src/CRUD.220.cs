@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             if (SD == "") return null;
 
 
-            SqlDataReader sqlDataReader = await Utils.K("AddressLocationGroupMembers", SD.Substring(2), SE.Substring(5).Replace("'", "''"));
+            SqlDataReader sqlDataReader = await Utils.K("AddressLocationGroupMembers", SD.Substring(2), SE.Substring(2).Replace("'", "''"));
             return DTO.AddressLocationGroupMembers(sqlDataReader);
         }
         public static async Task<int> AddressLocationGroupMembers_Delete(AddressLocationGroupMembers oAddressLocationGroupMembers)
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(SE)) SE = "0";
             SD += ", EntryID = " + SE;
 
-            return await Utils.M("AddressLocationGroupMembers", SD.Substring(5).Replace("'", "''"));
+            return await Utils.M("AddressLocationGroupMembers", SD.Substring(2).Replace("'", "''"));
         }
         private static async Task<AddressLocationGroupMembers> GetByKeyValues(AddressLocationGroupMembers oAddressLocationGroupMembers)
         {

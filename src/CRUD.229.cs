@@ -131,8 +131,8 @@ namespace ErpWeb.Services.Models
 
                 #region Add log
                 SqlDataReader reader = await Utils.I("sys_CaseFilingAttachmentType",
-                    OpsOnFld.Substring(2), OpsVal.Substring(2),
-                    OpsOn.Substring(2), LogSql.Substring(5).Replace("◙ 7 ", "")
+                    OpsOnFld.Substring(2), OpsVal.Substring(1),
+                    OpsOn.Substring(1), LogSql.Substring(5).Replace("◙ 7 ", "")
                     );
                 var finalResult = DTO.CaseFilingType(reader);
                 return finalResult;
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     SqlDataReader reader = await Utils.K("sys_CaseFilingAttachmentType",
-                        OpsEdit.Substring(2), LogSql.Substring(5).Replace("◙ 7 ", "")
+                        OpsEdit.Substring(1), LogSql.Substring(5).Replace("◙ 7 ", "")
                         );
                     var finalResult = DTO.CaseFilingType(reader);
                     return finalResult;

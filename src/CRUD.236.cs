@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             // -------------------------------------------------------------------
 
             if (s1 == "") return null;
-            var s = await K("CaseRuling", s1.Substring(2), s0.Substring(5).Replace(" WHERE ", ""));
+            var s = await K("CaseRuling", s1.Substring(1), s0.Substring(5).Replace(" WHERE ", ""));
 
             return DTO.CaseRuling(s);
         }

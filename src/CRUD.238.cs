@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             A = A + ", IsDeleted";
             D = D + ", " + C + "";
             B = B + "\r\n,IsDeleted=" + C;
-            SqlDataReader dr = await Utils.I("CaseRulingAttachmentType", A.Substring(2), D.Substring(2), B.Substring(2), E.Substring(5).Replace("''", "'"));
+            SqlDataReader dr = await Utils.I("CaseRulingAttachmentType", A.Substring(2), D.Substring(2), B.Substring(3), E.Substring(5).Replace("''", "'"));
 
 
             return DTO.CaseRulingAttachmentType(dr);
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader dr = await Utils.K("CaseRulingAttachmentType", A.Substring(2), B.Substring(5).Replace("''", "'"));
+            SqlDataReader dr = await Utils.K("CaseRulingAttachmentType", A.Substring(3), B.Substring(2).Replace("''", "'"));
 
 
             return DTO.CaseRulingAttachmentType(dr);
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             C = caseRulingAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(C)) { C = "NULL"; };
             A = A + ", EntryID=" + C;
-            int result = await Utils.M("CaseRulingAttachmentType", A.Substring(5).Replace("''", "'"));
+            int result = await Utils.M("CaseRulingAttachmentType", A.Substring(2).Replace("''", "'"));
             return result;
         }
     }

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CaseType>> CaseType(int ParentFK)
         {
-            SqlDataReader dataReader = await MyCode.Utils.V("exec GetCaseType @strWhere = N'and ParentFK = " + ParentFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dataReader = await MyCode.Utils.V("exec GetCaseType @strWhere = N'and ParentFK = " + ParentFK.ToString(CultureInfo.InvariantCulture) + "'");
             return DTO.CaseType(dataReader);
         }
     }

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             if(fields == "")
                 return null;
 
-            SqlDataReader dr = await Utils.K(Models.DefendantCounsel.TABLENAME, fields.Substring(2), vals.Substring(5).Replace("'" + Constants.sqlDateNowAsString + "'", Constants.sqlDateNowAsString));
+            SqlDataReader dr = await Utils.K(Models.DefendantCounsel.TABLENAME, fields.Substring(2), vals.Substring(2).Replace("'" + Constants.sqlDateNowAsString + "'", Constants.sqlDateNowAsString));
             return DTO.DefendantCounsel(dr);
         }
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 
             val = defendantcounsel.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(val)) val = Constants.notApplicablevalue; vals += ", Who=" + val;
 
-            int rowsAffected = await Utils.M(Models.DefendantCounsel.TABLENAME, vals.Substring(5).Replace("'" + Constants.sqlDateNowAsString + "'", Constants.sqlDateNowAsString));
+            int rowsAffected = await Utils.M(Models.DefendantCounsel.TABLENAME, vals.Substring(2).Replace("'" + Constants.sqlDateNowAsString + "'", Constants.sqlDateNowAsString));
             return rowsAffected;
         }
 

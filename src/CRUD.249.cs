@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             _parValues +=",IsDeleted;Boolean;4;False;false;0;1;" + _v;
 
 
-            SqlDataReader _dr = await MyCode.Utils.I("[Dba].[SpFilingServiceAttachment]", _names.Substring(2), _values.Substring(2), _parValues.Substring(2), _where.Substring(5).Replace("=null", " IS NULL"));
+            SqlDataReader _dr = await MyCode.Utils.I("[Dba].[SpFilingServiceAttachment]", _names.Substring(1), _values.Substring(1), _parValues.Substring(2), _where.Substring(5).Replace("=null", " IS NULL"));
 
             return DTO.FilingServiceAttachment(_dr);
 
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
             _parValues +=",SysRowVersion;Binary;30;False;true;0;232;" + _v;
 
 
-            SqlDataReader _dr = await MyCode.Utils.I("[Dba].[SpFilingServiceAttachment]", _parValues.Substring(2), _values.Substring(2), _par.Substring(1), _names.Length > 0 ? _names.Substring(1) : "");
+            SqlDataReader _dr = await MyCode.Utils.I("[Dba].[SpFilingServiceAttachment]", _parValues.Substring(2), _values.Substring(1), _par.Substring(1), _names.Length > 0 ? _names.Substring(1) : "");
 
             return DTO.FilingServiceAttachment(_dr);
         }

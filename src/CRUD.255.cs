@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             QRY1 = QRY1 + ",IsDeleted ";
             Cols4 = Cols4 + ",IsDeleted " + "='" + Cols;
 
-            DR = await Utils.I(Resources.TableName.XWB("Q66UF5QBq9abwdbrB54mvIOqF1VU9AJawykQyHwNq7Q="), QRY1.Substring(2), Cols3.Substring(2), Cols4.Substring(2), Cols2.Substring(5).Replace(Resource.SinglequoteWrite, Resource.SinglequoteR));
+            DR = await Utils.I(Resources.TableName.XWB("Q66UF5QBq9abwdbrB54mvIOqF1VU9AJawykQyHwNq7Q="), QRY1.Substring(1), Cols3.Substring(2), Cols4.Substring(1), Cols2.Substring(5).Replace(Resource.SinglequoteWrite, Resource.SinglequoteR));
             return DTO.HospitalityType(DR);
         }
 
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             string str3 = Utils.valNull(HospitalityTypeOld.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (Cols != str3) QRY1 = QRY1 + ",IsDeleted " + "='" + Cols;
             if (QRY1 == "") return (null);
-            DR = await Utils.K(Resources.TableName.XWB("Q66UF5QBq9abwdbrB54mvIOqF1VU9AJawykQyHwNq7Q="), QRY1.Substring(2), Cols1.Substring(5).Replace(Resource.SinglequoteWrite, Resource.SinglequoteR));
+            DR = await Utils.K(Resources.TableName.XWB("Q66UF5QBq9abwdbrB54mvIOqF1VU9AJawykQyHwNq7Q="), QRY1.Substring(1), Cols1.Substring(1).Replace(Resource.SinglequoteWrite, Resource.SinglequoteR));
             return DTO.HospitalityType(DR);
         }
 
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             QRY2 = HospitalityType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(QRY2)) QRY2 = ""; 
             QRY1 = QRY1 + ",EntryID " + "='" + QRY2; 
-            ReturnID = await Utils.M(Resources.TableName.XWB("Q66UF5QBq9abwdbrB54mvIOqF1VU9AJawykQyHwNq7Q="), QRY1.Substring(5).Replace(Resource.SinglequoteWrite, Resource.SinglequoteR)); 
+            ReturnID = await Utils.M(Resources.TableName.XWB("Q66UF5QBq9abwdbrB54mvIOqF1VU9AJawykQyHwNq7Q="), QRY1.Substring(1).Replace(Resource.SinglequoteWrite, Resource.SinglequoteR)); 
             return ReturnID;
         }
 

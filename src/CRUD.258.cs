@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             strFields = strFields + ",[IsDeleted] ";
             strUpdate = strUpdate + ",[IsDeleted] = " + valorNuevo;
 
-            var dSet = await MyCode.Utils.I("NoncorporateGroupMemberss", strFields.Substring(2), strValues.Substring(2), strUpdate.Substring(2), strFilter.Substring(5).Replace("[", "").Replace("]", ""));
+            var dSet = await MyCode.Utils.I("NoncorporateGroupMemberss", strFields.Substring(1), strValues.Substring(1), strUpdate.Substring(1), strFilter.Substring(5).Replace("[", "").Replace("]", ""));
 
             var entityNew = ErpWeb.Services.Models.DTO.NoncorporateGroupMembers(dSet);
             return entityNew;
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             if (strFields == "")
                 return null;
 
-            var dSet = await MyCode.Utils.K("NoncorporateGroupMemberss", strFields.Substring(2), strFilter.Substring(5).Replace("[", "").Replace("]", ""));
+            var dSet = await MyCode.Utils.K("NoncorporateGroupMemberss", strFields.Substring(1), strFilter.Substring(5).Replace("[", "").Replace("]", ""));
 
             var entityNew = ErpWeb.Services.Models.DTO.NoncorporateGroupMembers(dSet);
             return entityNew;

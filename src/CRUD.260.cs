@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             if (SQL == "") return null;
             var dr = await MyCode.Utils.K("NoncorporateGroupMembersManagement",
               SQL.Substring(2),
-              COLVALUES.Substring(5).Replace("EntryID=", "")
+              COLVALUES.Substring(7).Replace("EntryID=", "")
               );
             return DTO.NoncorporateGroupMembersManagement(dr);
 
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(ID_)) ID_ = "-1";
                 SQL += " WHERE EntryID=" + ID_;
                 return await MyCode.Utils.M("NoncorporateGroupMembersManagement",
-                    SQL.Substring(5).Replace("EntryID=", "")
+                    SQL.Substring(7).Replace("EntryID=", "")
                     );
         }
 

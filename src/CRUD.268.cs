@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID)) { EntryID = "NULL"; }
             UpdateStr += ", EntryID = " + EntryID;
 
-            return await M("PatientComplaint", UpdateStr.Substring(5).Replace(", ", " AND "));
+            return await M("PatientComplaint", UpdateStr.Substring(2).Replace(", ", " AND "));
         }
 
         private static async Task<PatientComplaint> VerifyPatientComplaint(PatientComplaint V)
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
             if (UpdateStr == "") { return null; }
 
-            SqlDataReader DR = await K("PatientComplaint", UpdateStr.Substring(2), EditString.Substring(5).Replace(", ", " AND "));
+            SqlDataReader DR = await K("PatientComplaint", UpdateStr.Substring(2), EditString.Substring(2).Replace(", ", " AND "));
             return DTO.PatientComplaint(DR);
         }
     }

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
             if (sKeys == "") return null; // NO CHANGES WERE DONE IN THE RECORD, NO NEED TO CONTINUE, THEREFORE NO NEED TO UPDATE SysRowVersion 
 
-            var oDR = await Utils.K("ErpIntegration", sKeys.Substring(2), sValues.Substring(5).Replace("null", "[LAST_GENERATED_IDENTIFIER]"));
+            var oDR = await Utils.K("ErpIntegration", sKeys.Substring(1), sValues.Substring(7).Replace("null", "[LAST_GENERATED_IDENTIFIER]"));
             return DTO.PatientRegistration(oDR);
         }
 

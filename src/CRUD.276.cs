@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             sColumns += ", IsDeleted";
             sIds += ",IsDeleted=" + sValue;
 
-            SqlDataReader _SqlReader = await Utils.I("Usp_RulingType_Insert", sColumns.Substring(2), sValues.Substring(2), sIds.Substring(2), sValuesForSQL.Substring(5).Replace("''", "null"));
+            SqlDataReader _SqlReader = await Utils.I("Usp_RulingType_Insert", sColumns.Substring(2), sValues.Substring(1), sIds.Substring(1), sValuesForSQL.Substring(5).Replace("''", "null"));
             return DTO.RulingType(_SqlReader);
         }
         private static async Task<RulingType> GetExisting(RulingType Data)
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             if (sValue != sValueOld) sIds += ",IsDeleted=" + sValue;
 
             if (sIds == "") return null;
-            SqlDataReader _Edit = await Utils.K("Usp_RulingType_Insert", sIds.Substring(2), sValuesForSQL.Substring(5).Replace("''", "null"));
+            SqlDataReader _Edit = await Utils.K("Usp_RulingType_Insert", sIds.Substring(1), sValuesForSQL.Substring(1).Replace("''", "null"));
             return DTO.RulingType(_Edit);
         }
         #if REPEAT // built in CRUD.275.cs

@@ -140,8 +140,8 @@ namespace ErpWeb.Services.Models
             Data = Data + ",IsDeleted = " + Pair;
 
             var dr = await Utils.I("EntryID",
-              Names.Substring(2)
-            , colNames.Substring(2)
+              Names.Substring(1)
+            , colNames.Substring(1)
             , Data.Substring(2)
             , Values.Substring(5).Replace(",", " And "));
             return DTO.InvoiceItemsWithNoBidding(dr);
@@ -187,8 +187,8 @@ namespace ErpWeb.Services.Models
                 return null;
 
             var dr = await Utils.K("EntryID",
-              Updates.Substring(2)
-              , whereCondition.Substring(5).Replace(",", " And "));
+              Updates.Substring(1)
+              , whereCondition.Substring(1).Replace(",", " And "));
             return DTO.InvoiceItemsWithNoBidding(dr);
         }
     }

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             // If there are records to update in SQL
             if (Results != "")
             {
-                SqlDataReader DR = await K(Models.H.BH, Results.Substring(2), WhereClause.Substring(5).Replace(Models.H.BJ, Models.H.BK));
+                SqlDataReader DR = await K(Models.H.BH, Results.Substring(2), WhereClause.Substring(2).Replace(Models.H.BJ, Models.H.BK));
                 return DTO.RevenueBankAccount(DR);
             }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             string EntryID = DeleteItem.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(EntryID)) { EntryID = "NULL"; }
             Results = Results + ", EntryID=" + EntryID;
 
-            return await M(Models.H.BH, Results.Substring(5).Replace(Models.H.BJ, Models.H.BK));
+            return await M(Models.H.BH, Results.Substring(2).Replace(Models.H.BJ, Models.H.BK));
         }
 
         #endregion // Insert, Update, delete

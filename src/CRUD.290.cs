@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             sColumns += ", IsDeleted";
             sLogColumns = sLogColumns + ", IsDeleted=" + sTemp;
             var reader = await Utils.I("ParkingLocationAttachmentTypes",
-                sColumns.Substring(2), sValues.Substring(2), sLogColumns.Substring(2), sLogValues.Substring(5).Replace("'NULL'", "NULL"));
+                sColumns.Substring(2), sValues.Substring(2), sLogColumns.Substring(2), sLogValues.Substring(2).Replace("'NULL'", "NULL"));
             var dataTransferObjects = DTO.ParkingLocationAttachmentType(reader);
             return dataTransferObjects;
         }
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
             var reader = await Utils.K("ParkingLocationAttachmentTypes",
-                sColumns.Substring(2), sValues.Substring(5).Replace("'NULL'", "NULL"));
+                sColumns.Substring(2), sValues.Substring(2).Replace("'NULL'", "NULL"));
             var dataTransferObjects = DTO.ParkingLocationAttachmentType(reader);
             return dataTransferObjects;
         }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                 sId = "NULL";
             sColumns = sColumns + ", EntryID=" + sId;
            
-            var result = await Utils.M("ParkingLocationAttachmentTypes",sColumns.Substring(5).Replace("'NULL'", "NULL"));
+            var result = await Utils.M("ParkingLocationAttachmentTypes",sColumns.Substring(2).Replace("'NULL'", "NULL"));
             return result;
         }
         private static async Task<ParkingLocationAttachmentType> Get(ParkingLocationAttachmentType ParkingLocationAttachmentType)

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 			cols += "," + c;
 			a += ",InvoiceItemFK";
 			vals += ",InvoiceItemFK=" + c;
-			SqlDataReader dr = await Utils.I("TablesA", a.Substring(2), cols.Substring(2), vals.Substring(2), b.Substring(5).Replace("','", "'),('"));
+			SqlDataReader dr = await Utils.I("TablesA", a.Substring(1), cols.Substring(1), vals.Substring(1), b.Substring(1).Replace("','", "'),('"));
 			return DTO.Amenity(dr);
 		}
 
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 				b += ",InvoiceItemFK=" + c;
 			if (b == "")
 				return null;
-			SqlDataReader dr = await Utils.K("TablesA", b.Substring(2), a.Substring(5).Replace("','", "'),('"));
+			SqlDataReader dr = await Utils.K("TablesA", b.Substring(1), a.Substring(1).Replace("','", "'),('"));
 			return DTO.Amenity(dr);
 		}
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 			if (string.IsNullOrEmpty(b))
 				b = "null";
 			a += ",EntryID" + b;
-			int i = await Utils.M("TablesA", a.Substring(5).Replace("','", "'),('"));
+			int i = await Utils.M("TablesA", a.Substring(1).Replace("','", "'),('"));
 			return i;
 		}
 

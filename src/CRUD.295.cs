@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 return null;
             else
             {
-                SqlDataReader reader = await MyCode.Utils.K("ClassRegistration", Q.Substring(2), A.Substring(5).Replace("'", ""));
+                SqlDataReader reader = await MyCode.Utils.K("ClassRegistration", Q.Substring(1), A.Substring(5).Replace("'", ""));
                 List<ClassRegistration> list = DTO.ClassRegistration(reader);
                 return list;
             }

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			{
 				return null;
 			}
-			SqlDataReader reader = await Utils.K("update [ClassTeacher] set @a where @b", setClause.Substring(2), whereClause.Substring(5).Replace("AND", "and"));
+			SqlDataReader reader = await Utils.K("update [ClassTeacher] set @a where @b", setClause.Substring(1), whereClause.Substring(5).Replace("AND", "and"));
 			return DTO.ClassTeacher(reader);
 		}
 		

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             Values += "," + Aux;
             Dml += ", [IsDeleted] = " + Aux;
 
-            using (SqlDataReader dr = await Utils.I("CoursePrerequisite", CommandText.Substring(2), Values.Substring(2), Dml.Substring(2), Fields.Substring(5).Replace("] INNER JOIN [", "] As [")))
+            using (SqlDataReader dr = await Utils.I("CoursePrerequisite", CommandText.Substring(2), Values.Substring(1), Dml.Substring(2), Fields.Substring(5).Replace("] INNER JOIN [", "] As [")))
                 return DTO.CoursePrerequisite(dr);
         }
 
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
             List<CoursePrerequisite> ListData=null;
             if (Dml != "")
-                using (SqlDataReader dr = await Utils.K("CoursePrerequisite", Dml.Substring(2), Fields.Substring(5).Replace("] INNER JOIN [", "] As [")))
+                using (SqlDataReader dr = await Utils.K("CoursePrerequisite", Dml.Substring(2), Fields.Substring(2).Replace("] INNER JOIN [", "] As [")))
                     ListData = DTO.CoursePrerequisite(dr);
             return ListData;
         }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(Key)) { Key = "NULL"; }
             Dml += ", [EntryID] = " + Key;
 
-            int retObj = await Utils.M("CoursePrerequisite", Dml.Substring(5).Replace("] INNER JOIN [", "] As ["));
+            int retObj = await Utils.M("CoursePrerequisite", Dml.Substring(2).Replace("] INNER JOIN [", "] As ["));
             return retObj;
         }
 

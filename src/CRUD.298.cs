@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
             if (strSet == "") return null;
 
-            var dt = await Utils.K("CourseResults", strSet.Substring(2), strWhere.Substring(5).Replace("],", "]="));
+            var dt = await Utils.K("CourseResults", strSet.Substring(1), strWhere.Substring(5).Replace("],", "]="));
             return DTO.CourseResults(dt);
         }
 

@@ -66,8 +66,8 @@ namespace ErpWeb.Services.Models {
 	    return DTO.Teller(
 	       await Utils.K(
 		  "Teller",
-		  sqMessage.Substring(2),
-		  sqColumns.Substring(5).Replace(" and ", " and (")
+		  sqMessage.Substring(1),
+		  sqColumns.Substring(0).Replace(" and ", " and (")
 	       )
 	    );
 
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models {
 
 		return await Utils.M(
 		   "Teller",
-		   sqMessage.Substring(5).Replace(" and ", " and (")
+		   sqMessage.Substring(0).Replace(" and ", " and (")
 		);
 
 		// delete teller completed

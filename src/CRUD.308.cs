@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             sqlCols += ",[DepartmentFK]";
             xmlCols = xmlCols + "<DepartmentFK>" + xmlVal;
 
-            SqlDataReader sqlDataReader = await Utils.I(ErpWeb.Services.Models.Hotel.Table, sqlCols.Substring(2), xmlEl.Substring(2), xmlCols.Substring(2), sqlValues.Substring(5).Replace(">#NULL#<", "><"));
+            SqlDataReader sqlDataReader = await Utils.I(ErpWeb.Services.Models.Hotel.Table, sqlCols.Substring(1), xmlEl.Substring(1), xmlCols.Substring(2), sqlValues.Substring(5).Replace(">#NULL#<", "><"));
             return DTO.Hotel(sqlDataReader);
         }
 

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             k += ",IsDeleted";
             e += " ,IsDeleted = " + valNull;
 
-            var result = await Utils.I(Models.Config.CONNECTION_STRING_TH, k.Substring(2), s.Substring(2), e.Substring(2), v.Substring(5).Replace("NULL", "NULL"));
+            var result = await Utils.I(Models.Config.CONNECTION_STRING_TH, k.Substring(1), s.Substring(2), e.Substring(2), v.Substring(5).Replace("NULL", "NULL"));
 
 
             return DTO.HotelRoomAmenity(result);

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
             Criteria = Criteria + ("EntryID = " + dbID);
 
-            int result = await Utils.M(@"spSchoolClassUpdateDelete", Criteria.Substring(5).Replace("?", ","));
+            int result = await Utils.M(@"spSchoolClassUpdateDelete", Criteria.Substring(0).Replace("?", ","));
             return result;
         }
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             if (Update == "")
                 return null;
 
-            System.Data.SqlClient.SqlDataReader Reader = await Utils.K(@"spSchoolClassUpdateDelete", Update.Substring(2), Criteria.Substring(5).Replace("?", ","));
+            System.Data.SqlClient.SqlDataReader Reader = await Utils.K(@"spSchoolClassUpdateDelete", Update.Substring(2), Criteria.Substring(0).Replace("?", ","));
             return DTO.SchoolClass(Reader);
         }
 

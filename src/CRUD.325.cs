@@ -25,14 +25,14 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(Entity, CrudAction.Create);
             string v = "", fld = "", val = "", upd_val = "", ins_val = "";
 
-            fld = valNull(Entity.DegreeName); ins_val += ",DegreeName='" + fld; val += "," + fld; v += ",DegreeName"; upd_val += ",DegreeName='" + fld;
+            fld = valNull(Entity.DegreeName); ins_val += ",DegreeName=" + fld; val += "," + fld; v += ",DegreeName"; upd_val += ",DegreeName=" + fld;
             fld = valNull(Entity.CreatedBy.ToString(), true); val += "," + fld; v += ",CreatedBy"; upd_val += ",CreatedBy=" + fld;
             fld = valNull(Entity.CreatedOn.ToDateString()); val += "," + fld; v += ",CreatedOn"; upd_val += ",CreatedOn=" + fld;
             fld = "null"; val += "," + fld; v += ",UpdatedBy"; upd_val += ",UpdatedBy=" + fld;
             fld = "null"; val += "," + fld; v += ",UpdatedOn"; upd_val += ",UpdatedOn=" + fld;
             fld = "0"; val += "," + fld; v += ",IsDeleted"; upd_val += ",IsDeleted=" + fld;
 
-            var obj = await I("SP_SchoolDegree", v.Substring(2), val.Substring(2), upd_val.Substring(2), ins_val.Substring(5).Replace("'null'", "null"));
+            var obj = await I("SP_SchoolDegree", v.Substring(1), val.Substring(1), upd_val.Substring(1), ins_val.Substring(1).Replace("'null'", "null"));
             return DTO.SchoolDegree(obj);
         }
 
@@ -42,12 +42,12 @@ namespace ErpWeb.Services.Models
             string v = "", fld = "", val = "", fld1 = ""; SchoolDegree e = await BeforePopulate(Entity);
             SchoolDegree eb; eb = e; e = null;
             fld = Entity.EntryID.ToString(CultureInfo.InvariantCulture); fld = valNull(fld, true); v += ",EntryID=" + fld;
-            fld = valNull(Entity.DegreeName); fld1 = valNull(eb.DegreeName); if (fld != fld1) val += ",DegreeName='" + fld;
+            fld = valNull(Entity.DegreeName); fld1 = valNull(eb.DegreeName); if (fld != fld1) val += ",DegreeName=" + fld;
             fld = valNull(Entity.UpdatedBy.ToString(), true); fld1 = valNull(eb.UpdatedBy.ToString(), true); if (fld != fld1) val += ",UpdatedBy=" + fld;
             fld = valNull(Entity.UpdatedOn.ToDateString()); fld1 = valNull(eb.UpdatedOn.ToDateString()); if (fld != fld1) val += ",UpdatedOn=" + fld;
             fld = Entity.IsDeleted.ToString(CultureInfo.InvariantCulture); fld = valNull(fld, true); fld1 = eb.IsDeleted.ToString(CultureInfo.InvariantCulture); fld1 = valNull(fld1, true); if (fld != fld1) val += ",IsDeleted=" + fld;
             if (val == "") return null;
-            var obj = await K("SP_SchoolDegree", val.Substring(2), v.Substring(5).Replace("'null'", "null"));
+            var obj = await K("SP_SchoolDegree", val.Substring(1), v.Substring(1).Replace("'null'", "null"));
             return DTO.SchoolDegree(obj);
         }
 
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(Entity, CrudAction.Delete); string v = "", fld = ""; SchoolDegree e = await BeforePopulate(Entity); e = null;
             fld = Entity.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(fld)) fld = "null"; v += ",EntryID=" + fld;
-            return await M("SP_SchoolDegree", v.Substring(5).Replace("'null'", "null"));
+            return await M("SP_SchoolDegree", v.Substring(1).Replace("'null'", "null"));
         }
 
         #endregion

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             if (returnResult == "") return null;
 
 
-            SqlDataReader Rs = await Utils.K("exec studentexitmode_save", returnResult.Substring(2), FieldsString.Substring(5).Replace("'null'", "null"));
+            SqlDataReader Rs = await Utils.K("exec studentexitmode_save", returnResult.Substring(1), FieldsString.Substring(5).Replace("'null'", "null"));
 
 
             return DTO.StudentExitMode(Rs);
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             returnResult += ",IsDeleted=" + auditingFieldValue;
 
 
-            SqlDataReader Rs = await Utils.I("exec studentexitmode_save", FieldsString.Substring(2), FieldsValue.Substring(2), returnResult.Substring(2), KeyString.Substring(5).Replace("'null'", "null"));
+            SqlDataReader Rs = await Utils.I("exec studentexitmode_save", FieldsString.Substring(1), FieldsValue.Substring(1), returnResult.Substring(1), KeyString.Substring(5).Replace("'null'", "null"));
 
             return DTO.StudentExitMode(Rs);
         }

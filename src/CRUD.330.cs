@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             if (_sqlParam != _sqlOriginalParam) _sqlSet += ",@IsDeleted=" + _sqlParam; 
             if (_sqlSet == "") { return null; }
 
-            var r = DTO.PatientProfileAttachment(await Utils.K("[PatientProfileAttachment]", _sqlSet.Substring(2), _Variables.Substring(5).Replace("'", "''")));
+            var r = DTO.PatientProfileAttachment(await Utils.K("[PatientProfileAttachment]", _sqlSet.Substring(2), _Variables.Substring(1).Replace("'", "''")));
             return r;
             
         }
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             string val;
             val = RecordInput.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(val)) val = "NULL";
             _variables = _variables + ",[EntryID] " + val;
-            int result = await Utils.M("[PatientProfileAttachment]", _variables.Substring(5).Replace("'", "''"));
+            int result = await Utils.M("[PatientProfileAttachment]", _variables.Substring(1).Replace("'", "''"));
             return result;
             
         }

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             orig = Utils.valNull(Old.xSysCategoryMenuFK.ToString(), true);
             if (value != orig) cols += ", xSysCategoryMenuFK = " + value;
             if (cols == "")return (null);         
-            return DTO.XSysClientMenu(await Utils.K(            "sp_xSysClientMenu_Upd", cols.Substring(2), wheres.Substring(5).Replace(",", ", @")));       
+            return DTO.XSysClientMenu(await Utils.K(            "sp_xSysClientMenu_Upd", cols.Substring(2), wheres.Substring(1).Replace(",", ", @")));       
         }
 
         public static async System.Threading.Tasks.Task<int> Delete(XSysClientMenu Current) 
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             sets = Current.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sets)) sets = "null";
             cols += "," + sets;
-            return await Utils.M("sp_xSysClientMenu_Del", (cols).Substring(5).Replace(",", ", @"));
+            return await Utils.M("sp_xSysClientMenu_Del", (cols).Substring(1).Replace(",", ", @"));
         }
 
         private static async System.Threading.Tasks.Task<XSysClientMenu> GetOriginal(XSysClientMenu Current) 

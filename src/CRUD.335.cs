@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             stmt1 = stmt1 + ",IsDeleted";
             stmt2 = stmt2 + "," + columnValue;
             _paramsString = _paramsString + ",@IsDeleted=" + columnValue;
-            System.Data.SqlClient.SqlDataReader reader = await Utils.I("XSysClientCategory", stmt1.Substring(2), stmt2.Substring(2), _paramsString.Substring(2), insertIntoUsernamePasswordResetRequest.Substring(5).Replace(",@", ",")); ;
+            System.Data.SqlClient.SqlDataReader reader = await Utils.I("XSysClientCategory", stmt1.Substring(1), stmt2.Substring(1), _paramsString.Substring(2), insertIntoUsernamePasswordResetRequest.Substring(5).Replace(",@", ",")); ;
             return DTO.XSysClientCategory(reader);
         }
         public static async Task<List<XSysClientCategory>> Edit(XSysClientCategory Data)
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             storedColumnValue = Utils.valNull(xSysClientCategoryValueBefore.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (columnValue != storedColumnValue) stmt1 = stmt1 + ",@IsDeleted=" + columnValue;
             if (stmt1 == "") return null;
-            System.Data.SqlClient.SqlDataReader reader = await Utils.K("XSysClientCategory", stmt1.Substring(2), stmt2.Substring(5).Replace(",@", ",")); ;
+            System.Data.SqlClient.SqlDataReader reader = await Utils.K("XSysClientCategory", stmt1.Substring(2), stmt2.Substring(1).Replace(",@", ",")); ;
             return DTO.XSysClientCategory(reader);
         }
         public static async Task<XSysGateway> XSysGateway(XSysGateway Data)

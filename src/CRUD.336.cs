@@ -119,7 +119,7 @@ ORDER BY " + OrderByFlag.ToString(CultureInfo.InvariantCulture));
 
             #endregion
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I("XSysClientCategory_I1", strQry.Substring(2), strWH.Substring(2), strW.Substring(2), strN.Substring(5).Replace(@"SET ( ,", @"SET ("));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I("XSysClientCategory_I1", strQry.Substring(1), strWH.Substring(1), strW.Substring(1), strN.Substring(5).Replace(@"SET ( ,", @"SET ("));
             return DTO.XSysClientCategoryList(reader);
         }
 
@@ -143,7 +143,7 @@ ORDER BY " + OrderByFlag.ToString(CultureInfo.InvariantCulture));
                 strVal = "null";
             strN = strN + @", CategoryEntryID=" + strVal;
 
-            return await ErpWeb.Services.MyCode.Utils.M("XSysClientCategory_D1", strN.Substring(5).Replace(@"SET ( ,", @"SET ("));
+            return await ErpWeb.Services.MyCode.Utils.M("XSysClientCategory_D1", strN.Substring(2).Replace(@"SET ( ,", @"SET ("));
         }
 
 

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             }
             valsWhere = " AND " + $" EntryID = {valsWhere}";
 
-            var result = await Utils.M("AdmissionApplicationAttachmentType", valsWhere.Substring(5).Replace("ApplicationAttachmentType.", ""));
+            var result = await Utils.M("AdmissionApplicationAttachmentType", valsWhere.Substring(0).Replace("ApplicationAttachmentType.", ""));
 
             return result;
         }

@@ -91,8 +91,8 @@ namespace ErpWeb.Services.Models
             AppearanceRole org = await Validate(AppearanceRole);
             tStr = AppearanceRole.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(tStr)) { tStr = "NULL"; }
-            cdt = cdt + ", AppearanceRoleID=" + tStr;
-            return await MyCode.Utils.M("WEDUC_AcademicClass", cdt.Substring(5).Replace("**", "="));
+            cdt = cdt + ", EntryID=" + tStr;
+            return await MyCode.Utils.M("WEDUC_AcademicClass", cdt.Substring(2).Replace("**", "="));
         }
 
         private static async Task<List<AppearanceRole>> Post_Update(AppearanceRole aAppearanceRole)
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             string tpostedbuf = "";
             AppearanceRole org = await Validate(aAppearanceRole);
             tStr = Utils.valNull(aAppearanceRole.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            tpostedbuf = tpostedbuf + ", AppearanceRoleID=" + tStr;
+            tpostedbuf = tpostedbuf + ", EntryID=" + tStr;
 
             tStr = Utils.valNull(aAppearanceRole.AppearanceRoleName);
             tbuf = Utils.valNull(org.AppearanceRoleName);
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            return DTO.AppearanceRole(await Utils.K("WEDUC_AcademicClass", cdt.Substring(2), tpostedbuf.Substring(5).Replace("**", "=")));
+            return DTO.AppearanceRole(await Utils.K("WEDUC_AcademicClass", cdt.Substring(2), tpostedbuf.Substring(2).Replace("**", "=")));
         }
     }
 }

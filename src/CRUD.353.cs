@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
 			if (strSQL == "") return null;
 
-			SqlDataReader results = await K("BailRequestProcessing", strSQL.Substring(2), txtValues.Substring(5).Replace(@"@EntryID", @""));
+			SqlDataReader results = await K("BailRequestProcessing", strSQL.Substring(2), txtValues.Substring(2).Replace(@"@EntryID", @""));
 			return DTO.BailRequestProcessing(results);
 		}
 
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
 			strSQL += ", " + txtValues;
 
-			int results = await M("BailRequestProcessing", strSQL.Substring(5).Replace(@"@EntryID", @""));
+			int results = await M("BailRequestProcessing", strSQL.Substring(2).Replace(@"@EntryID", @""));
 			return results;
 		}
 

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var readerER = await Utils.K(PortalSessions.ErpConn, ColumToUpDate.Substring(2), ParameterToUpdate.Substring(5).Replace("@@@", "'"));
+            var readerER = await Utils.K(PortalSessions.ErpConn, ColumToUpDate.Substring(1), ParameterToUpdate.Substring(1).Replace("@@@", "'"));
             return DTO.BailSurety(readerER);
         }
         public static async Task<int> Delete(BailSurety BailSurety)
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(PKey))
                 PKey = "-1";
             ColumToUpDate = ColumToUpDate + ",EntryID=" + PKey;
-            return await Utils.M(PortalSessions.ErpConn, ColumToUpDate.Substring(5).Replace("@@@", "'"));
+            return await Utils.M(PortalSessions.ErpConn, ColumToUpDate.Substring(1).Replace("@@@", "'"));
         }
 
         public static async Task<BailSurety> Get(BailSurety BailSurety)

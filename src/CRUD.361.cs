@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (columnName == "")
                 return null;
 
-            var reader = await Utils.K("CaseInvestigatingPoliceOfficer", columnName.Substring(2), sqlValues.Substring(5).Replace("''", "NULL"));
+            var reader = await Utils.K("CaseInvestigatingPoliceOfficer", columnName.Substring(1), sqlValues.Substring(1).Replace("''", "NULL"));
             return DTO.CaseInvestigatingPoliceOfficer(reader);
         }
 
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(_stringValue)) _stringValue = "NULL";
             sqlValues += ",EntryID=" + _stringValue;
 
-            var result = await Utils.M("CaseInvestigatingPoliceOfficer", sqlValues.Substring(5).Replace("''", "NULL"));
+            var result = await Utils.M("CaseInvestigatingPoliceOfficer", sqlValues.Substring(1).Replace("''", "NULL"));
             return result;
         }
 

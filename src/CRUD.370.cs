@@ -63,9 +63,9 @@ namespace ErpWeb.Services.Models
 
             return DTO.DetainedSuspectAttachmentType(await Utils.I(
                 "DetainedSuspectAttachmentType",
-                sqlC1.Substring(2),
-                sqlC2.Substring(2),
-                sqlUpd.Substring(2),
+                sqlC1.Substring(1),
+                sqlC2.Substring(1),
+                sqlUpd.Substring(1),
                 sql.Substring(5).Replace(",", " AND ")
             ));
         }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.DetainedSuspectAttachmentType(await Utils.K(
                 "DetainedSuspectAttachmentType",
-                sqlUpd.Substring(2),
+                sqlUpd.Substring(1),
                 sql.Substring(5).Replace(",", " AND ")
             ));
         }

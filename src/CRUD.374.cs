@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 			
 				if (Action != "")
 				{
-					SqlDataReader reader = await Utils.K("G5_NonCorporateQualifications_Edit", Action.Substring(2), UPD_vals.Substring(5).Replace(",Name=", ",NameRef="));
+					SqlDataReader reader = await Utils.K("G5_NonCorporateQualifications_Edit", Action.Substring(2), UPD_vals.Substring(3).Replace(",Name=", ",NameRef="));
 					return DTO.NoncorporateQualification(reader);
 				
 				}
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 	            UPD_OldRec = "NULL";
 	        }
 	        UPD_vals = UPD_vals + " , Entryid=" + UPD_OldRec ;
-		          int result = await Utils.M("G5_NonCorporateQualifications_Edit", UPD_vals.Substring(5).Replace(",Name=", ",NameRef="));
+		          int result = await Utils.M("G5_NonCorporateQualifications_Edit", UPD_vals.Substring(3).Replace(",Name=", ",NameRef="));
 		      return result;
 		     
 		}

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             if (SetBefore == "") return null;
 
             return DTO.NoncorporateWorkHistoryAttachment(await K("[NACNoncorporateWorkHistoryAttachment]",
-                SetBefore.Substring(2),
+                SetBefore.Substring(1),
                 SetOuter.Substring(5).Replace(" AND ", " OUTPUT ")));
         }
 

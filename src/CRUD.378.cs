@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             s = "null"; sUp += ", UpdatedBy = " + s; Columns += ", UpdatedBy"; sIn += "," + s + "";
             s = "null"; sUp += ", UpdatedOn = " + s; Columns += ", UpdatedOn"; sIn += "," + s + "";
             s = "0"; sUp += ", IsDeleted = " + s; Columns += ", IsDeleted"; sIn += "," + s + "";
-            SqlDataReader sdr = await Utils.I("NoncorporateWorkHistoryAttachmentType", Columns.Substring(2), sIn.Substring(2), sUp.Substring(2), _Values.Substring(5).Replace(",null", ""));
+            SqlDataReader sdr = await Utils.I("NoncorporateWorkHistoryAttachmentType", Columns.Substring(2), sIn.Substring(1), sUp.Substring(2), _Values.Substring(5).Replace(",null", ""));
             return DTO.NoncorporateWorkHistoryAttachmentType(sdr);
         }
 
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             old = Utils.valNull(Utils.ToDateString(_NoncorporateWorkHistoryAttachmentType.UpdatedOn)); _new = Utils.valNull(Utils.ToDateString(newR.UpdatedOn)); if (old != _new) Items += ", UpdatedOn = " + old;
             old = Utils.valNull(_NoncorporateWorkHistoryAttachmentType.IsDeleted.ToString(CultureInfo.InvariantCulture), true); _new = Utils.valNull(newR.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (old != _new) Items += ", IsDeleted = " + old;
             if (Items == "") return null;
-            SqlDataReader sdr = await Utils.K("NoncorporateWorkHistoryAttachmentType", Items.Substring(2), Columns.Substring(5).Replace(",null", ""));
+            SqlDataReader sdr = await Utils.K("NoncorporateWorkHistoryAttachmentType", Items.Substring(2), Columns.Substring(2).Replace(",null", ""));
             return DTO.NoncorporateWorkHistoryAttachmentType(sdr);
         }
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             s = _NoncorporateWorkHistoryAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(s)) s = "null";
             Columns += ", EntryID = " + s;
-            return await Utils.M("NoncorporateWorkHistoryAttachmentType", Columns.Substring(5).Replace(",null", ""));
+            return await Utils.M("NoncorporateWorkHistoryAttachmentType", Columns.Substring(2).Replace(",null", ""));
         }
 
         private static async Task<NoncorporateWorkHistoryAttachmentType> CheckBeforeChange(NoncorporateWorkHistoryAttachmentType _NoncorporateWorkHistoryAttachmentType)

@@ -115,8 +115,8 @@ namespace ErpWeb.Services.Models
             return DTO.SearchWarrantAttachment(
                                 await I(
                                         "tblSearchWarrantAttachment",
-                                        _cols.Substring(2),
-                                        _values.Substring(2),
+                                        _cols.Substring(1),
+                                        _values.Substring(1),
                                         _params.Substring(2),
                                         _keys.Substring(5).Replace(",", "")
                                         )

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
 			string IDVal = VehicleColorInfo.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             strVal = Utils.valNull(IDVal, true);
-            condition = condition + " and [VehicleColorID]=" + strVal;
+            condition = condition + " and [EntryID]=" + strVal;
 
             strVal = Utils.valNull(VehicleColorInfo.VehicleColorName);
             strErpDotNetOld = Utils.valNull(VehicleColorInfo_Existing.VehicleColorName);
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 			
             IDVal = VehicleColorInfo.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(IDVal)) IDVal = "NULL";
-			condition = condition + " and [VehicleColorID]=" + IDVal;
+			condition = condition + " and [EntryID]=" + IDVal;
 
             int rowsAffected = 0;
             rowsAffected = await Utils.M(DBTables.VehicleColor, condition.Substring(5).Replace("@VehicleColorName", "NULL"));

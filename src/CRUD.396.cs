@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
 			if (updateSet == "") return null;
 
-            var sqlDataReader = await Utils.K("Vehicle.spVehicleRoadWorthinessAttachmentTypeCUD", updateSet.Substring(2), whereClause.Substring(5).Replace(", ", ","));
+            var sqlDataReader = await Utils.K("Vehicle.spVehicleRoadWorthinessAttachmentTypeCUD", updateSet.Substring(2), whereClause.Substring(2).Replace(", ", ","));
             return DTO.VehicleRoadWorthinessAttachmentType(sqlDataReader);
         }
         public async static Task<int> Delete(VehicleRoadWorthinessAttachmentType entity)
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
 			whereClause = whereClause + ", " + nameof(entity.EntryID) + entryId;
 
-			var rowAffected = await Utils.M("Vehicle.spVehicleRoadWorthinessAttachmentTypeCUD", whereClause.Substring(5).Replace(", ",","));
+			var rowAffected = await Utils.M("Vehicle.spVehicleRoadWorthinessAttachmentTypeCUD", whereClause.Substring(2).Replace(", ",","));
             return rowAffected;
         }
 

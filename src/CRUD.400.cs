@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             }
             return DTO.BilledVehicle
             (
-               await Utils.K ("spUpdateAudit", columnsToAudit.Substring(2), valueToAudit.Substring(5).Replace("null", "NULL"))
+               await Utils.K ("spUpdateAudit", columnsToAudit.Substring(1), valueToAudit.Substring(5).Replace("null", "NULL"))
             );
         }
 

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             //跟原來一樣表示沒有其他欄位有異動
             if (updates == "") return null;
 
-            SqlDataReader reader = await Utils.K("BilledVehicleAttachmentType", updates.Substring(2), where.Substring(5).Replace("where ", ""));
+            SqlDataReader reader = await Utils.K("BilledVehicleAttachmentType", updates.Substring(1), where.Substring(1).Replace("where ", ""));
             return DTO.BilledVehicleAttachmentType(reader);
         }
         public static async Task<List<BilledVehicleAttachmentType>> CreateBilledVehicleAttachmentType(BilledVehicleAttachmentType entity)
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             columns += ",IsDeleted";
             updates = updates + ",IsDeleted='" + value;
 
-            SqlDataReader reader = await Utils.I("BilledVehicleAttachmentType", columns.Substring(2) , values.Substring(2), updates.Substring(2), where.Substring(5).Replace("where ", ""));
+            SqlDataReader reader = await Utils.I("BilledVehicleAttachmentType", columns.Substring(1) , values.Substring(2), updates.Substring(2), where.Substring(1).Replace("where ", ""));
             return DTO.BilledVehicleAttachmentType(reader);
 
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
             where = where + ",EntryID=" + ID;
 
-            int result = await Utils.M("BilledVehicleAttachmentType", where.Substring(5).Replace("where ", ""));
+            int result = await Utils.M("BilledVehicleAttachmentType", where.Substring(1).Replace("where ", ""));
 
             return result;
         }

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                 return null;  //No updates;
             }
 
-            var liItem = await Utils.K("BILLEDVEHICLECUSTOMER", lsUpdateCmdString.Substring(2), lsOltValue.Substring(5).Replace(",", "¿"));
+            var liItem = await Utils.K("BILLEDVEHICLECUSTOMER", lsUpdateCmdString.Substring(1), lsOltValue.Substring(5).Replace(",", "¿"));
 
             return DTO.BilledVehicleCustomer(liItem);
         }

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models {
             RT = Utils.valNull(d.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (WDF != RT) BDD += "IsDeleted" + "," + WDF;
             if (BDD == "") return null;
-            var reader = await Utils.K("SPGoodsReceivedNotesAttachment", BDD.Substring(2), PPC.Substring(5).Replace("[", "").Replace("]", ""));
+            var reader = await Utils.K("SPGoodsReceivedNotesAttachment", BDD.Substring(2), PPC.Substring(1).Replace("[", "").Replace("]", ""));
             List<GoodsReceivedNotesAttachment> result = DTO.GoodsReceivedNotesAttachment(reader);
             return result;
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models {
             WHR = Arguments.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(WHR)) WHR = "";
             BDD += "[EntryID]" + "=" + WHR;
-            return await Utils.M("SPGoodsReceivedNotesAttachment", BDD.Substring(5).Replace("[", "").Replace("]", ""));
+            return await Utils.M("SPGoodsReceivedNotesAttachment", BDD.Substring(0).Replace("[", "").Replace("]", ""));
         }
         static async Task<GoodsReceivedNotesAttachment> GoodsReceivedNotesAttachmentVerify(GoodsReceivedNotesAttachment Records) {
             List<GoodsReceivedNotesAttachment> D;

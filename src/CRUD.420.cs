@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 if (String.IsNullOrEmpty(mySession_TEXT)) { mySession_TEXT = @"NULL"; };
                 mySession = mySession + "," + mySession_TEXT;
 
-                int @RETURN_VALUE = await Utils.M("VerificationType", mySession.Substring(5).Replace("''","'"));
+                int @RETURN_VALUE = await Utils.M("VerificationType", mySession.Substring(1).Replace("''","'"));
                 return @RETURN_VALUE;
         }
     }

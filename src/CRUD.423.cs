@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             sqlpair = sqlpair + ",[IsDeleted]=" + IsDeleted;
 
             //Perform INSERT
-            SqlDataReader R = await Utils.I("XSysMenuCategory", fields.Substring(2), values.Substring(2), sqlpair.Substring(2), sqlset.Substring(5).Replace("And ", "And "));
+            SqlDataReader R = await Utils.I("XSysMenuCategory", fields.Substring(1), values.Substring(1), sqlpair.Substring(1), sqlset.Substring(5).Replace("And ", "And "));
             
             //Final, get the inserted record and return
             return DTO.XSysMenuCategory(R);
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             if (sqlpair == "") return null;
             
             //Perform UPDATE
-            SqlDataReader R = await Utils.K("XSysMenuCategory", sqlpair.Substring(2), whereclause.Substring(5).Replace("And ", "And "));
+            SqlDataReader R = await Utils.K("XSysMenuCategory", sqlpair.Substring(1), whereclause.Substring(5).Replace("And ", "And "));
             return DTO.XSysMenuCategory(R);
         }
         #endregion

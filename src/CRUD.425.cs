@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                 cv = value.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(cv)) cv = "null";
                 cn += ",EntryID=" + cv;
-                return await Utils.M("FacilityType", cn.Substring(5).Replace(",", ";;"));
+                return await Utils.M("FacilityType", cn.Substring(1).Replace(",", ";;"));
             }
             catch (Exception ex)
             {
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 if (cv != cv2) co += ",IsDeleted Old:" + cv;
 
                 if (co == "") return null;
-                SqlDataReader DR = await Utils.K("FacilityType", co.Substring(2), cn.Substring(5).Replace(",", ";;"));
+                SqlDataReader DR = await Utils.K("FacilityType", co.Substring(2), cn.Substring(1).Replace(",", ";;"));
                 return DTO.FacilityType(DR);
             }
             catch (Exception ex)

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
             qry = qry + "entryid=" + pk;
 
-            return await Utils.M(C("Q291cmllckVtYWlsLldIRVJFRU5UUlk="), qry.Substring(5).Replace(C("TEVOR1RI"), C("Vk9JRA==")));
+            return await Utils.M(C("Q291cmllckVtYWlsLldIRVJFRU5UUlk="), qry.Substring(0).Replace(C("TEVOR1RI"), C("Vk9JRA==")));
         }
         public static async System.Threading.Tasks.Task<List<CourierEmail>> Edit(CourierEmail cl)
         {
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
             if (chg == "") return null;
 
-            var dr = await Utils.K(C("Q291cmllckVtYWlsLldIRVJFRU5UUlk="), chg.Substring(2), u.Substring(5).Replace(C("TEVOR1RI"), C("Vk9JRA==")));
+            var dr = await Utils.K(C("Q291cmllckVtYWlsLldIRVJFRU5UUlk="), chg.Substring(1), u.Substring(0).Replace(C("TEVOR1RI"), C("Vk9JRA==")));
 
             return DTO.CourierEmail(dr);
         }

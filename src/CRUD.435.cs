@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             MyStringB = MyStringB + "," + MyStringC;
             ColumnString = ColumnString + ", IsDeleted";
             CS = CS + ", IsDeleted = " + MyStringC;
-            SqlDataReader sqlDataReader = await MyCode.Utils.I("PrepaidParkingZone", ColumnString.Substring(2), MyStringB.Substring(2), CS.Substring(2), MyStringA.Substring(5).Replace("@EntryID", "EntryID"));
+            SqlDataReader sqlDataReader = await MyCode.Utils.I("PrepaidParkingZone", ColumnString.Substring(2), MyStringB.Substring(1), CS.Substring(2), MyStringA.Substring(5).Replace("@EntryID", "EntryID"));
             return DTO.PrepaidParkingZone(sqlDataReader);
         }
 

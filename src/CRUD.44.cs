@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             s = s + ",IsDeleted";
             p = p + ",IsDeleted=" + f;
 
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await Utils.I("SprCrudCourierFeedbackItem", s.Substring(2), v.Substring(2), p.Substring(2), k.Substring(5).Replace("@", "~"));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await Utils.I("SprCrudCourierFeedbackItem", s.Substring(1), v.Substring(1), p.Substring(1), k.Substring(5).Replace("@", "~"));
             return DTO.CourierFeedbackItem(sqlDataReader);
         }
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                System.Data.SqlClient.SqlDataReader sqlDataReader = await Utils.K("SprCrudCourierFeedbackItem", p.Substring(2), v.Substring(5).Replace("@", "~"));
+                System.Data.SqlClient.SqlDataReader sqlDataReader = await Utils.K("SprCrudCourierFeedbackItem", p.Substring(1), v.Substring(5).Replace("@", "~"));
                 return DTO.CourierFeedbackItem(sqlDataReader);
             }
         }

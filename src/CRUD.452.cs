@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
             System.Threading.Tasks.Task<SqlDataReader> reader = Utils.K("VerificationPin",
                 Columns.Substring(2),
-                PKName.Substring(5).Replace("NUL", "NULL"));
+                PKName.Substring(2).Replace("NUL", "NULL"));
             SqlDataReader sdr = await reader;
             return DTO.VerificationPin(sdr);
         }

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(sqpa2)) sqpa2 = "0";
             sqpa = sqpa + ", [EntryID]" + " = " + sqpa2;
 
-            int rows = await ErpWeb.Services.MyCode.Utils.M("CustomsDutyRates", sqpa.Substring(5).Replace("#microsoftpreference#", "@"));
+            int rows = await ErpWeb.Services.MyCode.Utils.M("CustomsDutyRates", sqpa.Substring(2).Replace("#microsoftpreference#", "@"));
             return rows;
         }
 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
             if (sqpa == "") return null;
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("CustomsDutyRates", sqpa.Substring(2), sqwhere.Substring(5).Replace("#microsoftpreference#", "@"));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("CustomsDutyRates", sqpa.Substring(2), sqwhere.Substring(2).Replace("#microsoftpreference#", "@"));
             return DTO.CustomsDutyRate(dr);
         }
 

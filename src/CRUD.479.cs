@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models {
             ifField = ifField + Models.Tr.And + tabble;
             Colss += ", [StopDate]";
             Valss = Valss + ", " + tabble;
-            SqlDataReader dr = await Utils.I("[dbo].[BroadcastMessages]", Colss.Substring(2), ifField.Substring(2), Valss.Substring(2), ifValue.Substring(5).Replace("[PK], ", ""));
+            SqlDataReader dr = await Utils.I("[dbo].[BroadcastMessages]", Colss.Substring(2), ifField.Substring(2), Valss.Substring(2), ifValue.Substring(4).Replace("[PK], ", ""));
             return DTO.BroadcastMessages(dr);
         }
         #endregion

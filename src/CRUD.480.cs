@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             if (setStr == "")
                 return null;
 
-            var dr = await ErpWeb.Services.MyCode.Utils.K("[ErpGlobal].[BroadcastMessages]", setStr.Substring(2), sql.Substring(5).Replace("'", "''"));
+            var dr = await ErpWeb.Services.MyCode.Utils.K("[ErpGlobal].[BroadcastMessages]", setStr.Substring(1), sql.Substring(5).Replace("'", "''"));
             return DTO.BroadcastMessages(dr);
         }
 

@@ -151,9 +151,9 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader reader = await Utils.I(
                 "erp.CustomerGroup",
-                logStr.Substring(2),
-                fieldvalues.Substring(2),
-                setStr.Substring(2),
+                logStr.Substring(1),
+                fieldvalues.Substring(1),
+                setStr.Substring(1),
                 fields.Substring(5).Replace("[", "").Replace("]", "")
                 );
             
@@ -237,8 +237,8 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader reader = await Utils.K(
-                "erp.CustomerGroup", logStr.Substring(2),
-                whereStr.Substring(5).Replace("[", "").Replace("]", ""));
+                "erp.CustomerGroup", logStr.Substring(1),
+                whereStr.Substring(1).Replace("[", "").Replace("]", ""));
 
             return DTO.CustomerGroup(reader);
         }
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
 
             int deleteCount = await Utils.M(
                 "erp.CustomerGroup",
-                logStr.Substring(5).Replace("[", "").Replace("]", "")
+                logStr.Substring(1).Replace("[", "").Replace("]", "")
                 );
 
             return deleteCount;

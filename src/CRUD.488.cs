@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 
             if (compare == "") return null;
 
-            SqlDataReader dr = await Utils.K("tblCustomerGroupMembersManagement", compare.Substring(2), SQL.Substring(5).Replace(";", ""));
+            SqlDataReader dr = await Utils.K("tblCustomerGroupMembersManagement", compare.Substring(2), SQL.Substring(0).Replace(";", ""));
             return DTO.CustomerGroupMembersManagement(dr);
         }
     }

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             pstrColNamesOnly = pstrColNamesOnly + ",UserdataFK";
             pstrValues = pstrValues + global::A.OTWB.B(2226) + _val;
             var _DR = await ErpWeb.Services.MyCode.Utils.I(global::A.OTWB.B(1832109),
-                pstrColNamesOnly.Substring(2), pstrValues.Substring(2), pstrColumnNames.Substring(2),
+                pstrColNamesOnly.Substring(1), pstrValues.Substring(2), pstrColumnNames.Substring(2),
                 pstrWhere.Substring(5).Replace(" AND ", ","));
             return DTO.EmployeeGroup(_DR); ;
         }

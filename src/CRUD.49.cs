@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             y += " action (" + fullname;
 
             return await MyCode.Utils.M("error_log",
-                y.Substring(5).Replace(" and ", " dan "));
+                y.Substring(1).Replace(" and ", " dan "));
         }
 
         public static async Task<DeliveryAction> Reload(DeliveryAction DeliveryAction)

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             insertcolumns = insertcolumns + @",[SysRowState]"; // MIM107
             valuescolumns = valuescolumns + "," + value; // MIM108
             checkvalues = checkvalues + @",@SysRowState=" + value; // MIM111
-            return DTO.ChatAttachmentType(await Utils.I(@"ChatAttachmentType", insertcolumns.Substring(2), valuescolumns.Substring(2), checkvalues.Substring(2), condition.Substring(5).Replace(@"'null'", @"null"))); // MIM114
+            return DTO.ChatAttachmentType(await Utils.I(@"ChatAttachmentType", insertcolumns.Substring(1), valuescolumns.Substring(1), checkvalues.Substring(2), condition.Substring(5).Replace(@"'null'", @"null"))); // MIM114
         }
 
         public static async System.Threading.Tasks.Task<ChatAttachment> ChatAttachment(ChatAttachment C) // MIM116

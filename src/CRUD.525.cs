@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             param += @"," + param1;
             
             int iR = await M("DuplicatedCorporate",
-                    param.Substring(5).Replace("NULL", "null"));
+                    param.Substring(1).Replace("NULL", "null"));
             return iR;
         }
 

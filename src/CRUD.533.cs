@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             }
 
             sql += " WHERE " + WC;
-            int X = await ErpWeb.Services.MyCode.Utils.M("XSP_XTM_TaxTransDetailsSave", sql.Substring(5).Replace("'NULL'", "NULL"));
+            int X = await ErpWeb.Services.MyCode.Utils.M("XSP_XTM_TaxTransDetailsSave", sql.Substring(7).Replace("'NULL'", "NULL"));
             return X;
         }
 

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
             if (sql == "") return null;
 
-            SqlDataReader DR = await Utils.K("AllatiaCorporateEmail", sql.Substring(2), valueSql.Substring(5).Replace("I217D", ", "));
+            SqlDataReader DR = await Utils.K("AllatiaCorporateEmail", sql.Substring(2), valueSql.Substring(0).Replace("I217D", ", "));
 
             List<AllatiaCorporateEmail> rows = DTO.AllatiaCorporateEmail(DR);
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID)) EntryID = "NULL";
             sql += "I217DEntryID = " + EntryID;
 
-            int affectedRows = await Utils.M("AllatiaCorporateEmail", sql.Substring(5).Replace("I217D", ", "));
+            int affectedRows = await Utils.M("AllatiaCorporateEmail", sql.Substring(0).Replace("I217D", ", "));
 
             return affectedRows;
         }

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             strFieldNames += ",[IsDeleted]";
 
 
-            SqlDataReader rs = await Utils.I(new PickupDetailsAttachment()._TableName, strFieldNames.Substring(2), strFieldValues.Substring(2), strFieldValuesAudit.Substring(2), strFieldValuesCreate.Substring(5).Replace("''", "NULL"));
+            SqlDataReader rs = await Utils.I(new PickupDetailsAttachment()._TableName, strFieldNames.Substring(1), strFieldValues.Substring(1), strFieldValuesAudit.Substring(1), strFieldValuesCreate.Substring(5).Replace("''", "NULL"));
 
             List<PickupDetailsAttachment> lst = DTO.PickupDetailsAttachment(rs);
             return lst;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
 
-            SqlDataReader rs = await Utils.K(new PickupDetailsAttachment()._TableName, strFieldValuesEdit.Substring(2), strWhere.Substring(5).Replace("''", "NULL"));
+            SqlDataReader rs = await Utils.K(new PickupDetailsAttachment()._TableName, strFieldValuesEdit.Substring(1), strWhere.Substring(5).Replace("''", "NULL"));
 
             List<PickupDetailsAttachment> lst = DTO.PickupDetailsAttachment(rs);
             return lst;

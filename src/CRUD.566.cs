@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             V = V + ",IsActive";
             U = U + ",IsActive = " + F;
 
-            return DTO.VesselAttachment(await Utils.I("VesselAttachment", V.Substring(2), S.Substring(2), U.Substring(2), C.Substring(5).Replace(",", "','")));
+            return DTO.VesselAttachment(await Utils.I("VesselAttachment", V.Substring(1), S.Substring(1), U.Substring(1), C.Substring(5).Replace(",", "','")));
         }
 
         public static async Task<List<VesselAttachment>> UV(VesselAttachment CUR)
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             EE = CUR.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(EE)) { EE = "0"; }
             C = C + ",EntryID='" + EE;
-            return await Utils.M("dbo.Vessel_D", C.Substring(5).Replace(",", "','"));
+            return await Utils.M("dbo.Vessel_D", C.Substring(1).Replace(",", "','"));
         }
 
 

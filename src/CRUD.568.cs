@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                 aa.Substring(2),
                 dd.Substring(2),
                 ee.Substring(2),
-                bb.Substring(5).Replace("EntryID =", "EntryID ="));
+                bb.Substring(2).Replace("EntryID =", "EntryID ="));
             return DTO.VesselClass(dr);
         }
 

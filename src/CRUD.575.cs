@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
             // REMOVE
 
-            return (await Utils.M("VesselCrewQualification", _sql.Substring(5).Replace("''", "NULL")));
+            return (await Utils.M("VesselCrewQualification", _sql.Substring(2).Replace("''", "NULL")));
         }
 
         private static async Task<VesselCrewQualification> PREPARE(VesselCrewQualification item)

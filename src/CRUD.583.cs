@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             OV = Utils.valNull(prev.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (V != OV) SQL = SQL + ",IsDeleted:" + V;
             if (SQL == "") return null;
-            var dr = await Utils.K("Update", SQL.Substring(2), FIELDS.Substring(5).Replace("'", "\""));
+            var dr = await Utils.K("Update", SQL.Substring(2), FIELDS.Substring(1).Replace("'", "\""));
             return DTO.VesselMaterial(dr);
         }
         public static async Task<int> Delete(VesselMaterial Data)
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             }
             
             SQL = SQL + "," + Constants.FormFields_General_EntryID + cols;
-            return await Utils.M("Update", SQL.Substring(5).Replace("'", "\""));
+            return await Utils.M("Update", SQL.Substring(1).Replace("'", "\""));
         }
         public static async Task<VesselMaterial> VerifyBeforeUpdate(VesselMaterial Data)
         {

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
             System.Data.SqlClient.SqlDataReader dr =
                 await Utils.I("SL.PR_C_VesselOwnershipAttachmentType", fields.Substring(2),
-                values.Substring(2), fieldsValues.Substring(2), fieldsWhere.Substring(5).Replace(", ", "], ["));
+                values.Substring(2), fieldsValues.Substring(2), fieldsWhere.Substring(2).Replace(", ", "], ["));
 
             return DTO.VesselOwnershipAttachmentType(dr);
         }

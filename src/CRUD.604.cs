@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             colValues = colValues + ",[IsDeleted]=" + New;
 
 
-            SqlDataReader SDR = await Utils.I("VesselRegisterAppnAttachment", Col.Substring(2), Val.Substring(2), colValues.Substring(2), queryStringValues.Substring(5).Replace("&=", "="));
+            SqlDataReader SDR = await Utils.I("VesselRegisterAppnAttachment", Col.Substring(1), Val.Substring(1), colValues.Substring(1), queryStringValues.Substring(5).Replace("&=", "="));
 
 
             r = DTO.VesselRegisterAppnAttachment(SDR);
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
 
-            SqlDataReader SDR = await Utils.K("VesselRegisterAppnAttachment", cmd.Substring(2), queryStringValues.Substring(5).Replace("&=", "="));
+            SqlDataReader SDR = await Utils.K("VesselRegisterAppnAttachment", cmd.Substring(1), queryStringValues.Substring(1).Replace("&=", "="));
             r = DTO.VesselRegisterAppnAttachment(SDR);
 
             return r;
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 
             cmd = cmd + ",[EntryID]=" + queryStringValues;
 
-            int rowAffacted = await Utils.M("VesselRegisterAppnAttachment", cmd.Substring(5).Replace("&=", "="));
+            int rowAffacted = await Utils.M("VesselRegisterAppnAttachment", cmd.Substring(1).Replace("&=", "="));
 
             r = rowAffacted;
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(_sTemp)) { _sTemp = "null"; }
             strTemp = strTemp + " WHERE EntryID=" + _sTemp;
 
-			var _r = await Utils.M("UPDATE", strTemp.Substring(5).Replace(".","_"));
+			var _r = await Utils.M("UPDATE", strTemp.Substring(7).Replace(".","_"));
 
             return _r;
         }
@@ -113,7 +113,7 @@ if (_l == null || _l.Count != 1) throw new Exception("Record does not Exist");
             _valArray = _valArray + "," + "0";
             _paramValArray = _paramValArray + ",IsDeleted=" + "0";
 
-            var dr = await Utils.I("Production.VesselTypes", _paramArray.Substring(2), _valArray.Substring(2), _paramValArray.Substring(2), _tableId.Substring(5).Replace(".","_"));
+            var dr = await Utils.I("Production.VesselTypes", _paramArray.Substring(2), _valArray.Substring(2), _paramValArray.Substring(1), _tableId.Substring(5).Replace(".","_"));
             return DTO.VesselType(dr);
         }
 

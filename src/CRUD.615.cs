@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 if (FaVal != LastVal) FilterNeeded += ", IsDeleted=" + FaVal;
 
                 if (FilterNeeded == "") return null;
-                SqlDataReader dr = await Utils.K("tbPayMeAppWsRmtAccountEnquiryOut", FilterNeeded.Substring(2), Val.Substring(5).Replace("'null'", "NULL"));
+                SqlDataReader dr = await Utils.K("tbPayMeAppWsRmtAccountEnquiryOut", FilterNeeded.Substring(2), Val.Substring(2).Replace("'null'", "NULL"));
                 return DTO.WsRmtAccountEnquiryOut(dr);
             }
             catch (Exception) { throw; }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(Val))
                     Val = "NULL";
                 FilterNeeded = FilterNeeded + ", EntryID=" + Val;
-                return await Utils.M("tbPayMeAppWsRmtAccountEnquiryOut", FilterNeeded.Substring(5).Replace("'null'", "NULL"));
+                return await Utils.M("tbPayMeAppWsRmtAccountEnquiryOut", FilterNeeded.Substring(2).Replace("'null'", "NULL"));
             }
             catch (Exception) { throw; }
 

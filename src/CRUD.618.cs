@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             s1 += ",[" + vl;
             vlOld += ",IsDeleted='" + vl;
 
-            SqlDataReader js1 = await Utils.I("[dbo].WsRmtBankEnquiryHdr", c.Substring(2), s1.Substring(2), vlOld.Substring(2), vls.Substring(5).Replace("''", "NULL"));
+            SqlDataReader js1 = await Utils.I("[dbo].WsRmtBankEnquiryHdr", c.Substring(1), s1.Substring(2), vlOld.Substring(1), vls.Substring(5).Replace("''", "NULL"));
             _Model = DTO.WsRmtBankEnquiryHdr(js1);
             return _Model;
         }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true)) { sv += ",IsDeleted='" + vl; }
             
             if (sv == "") { return null; }
-            SqlDataReader js1 = await Utils.K("[dbo].WsRmtBankEnquiryHdr", sv.Substring(2), vls.Substring(5).Replace("''","NULL"));
+            SqlDataReader js1 = await Utils.K("[dbo].WsRmtBankEnquiryHdr", sv.Substring(1), vls.Substring(1).Replace("''","NULL"));
             _Model = DTO.WsRmtBankEnquiryHdr(js1);
             return _Model;
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(vl)) { vl = "NULL"; }
             sv += ",EntryID = '" + vl;
 
-            Result = await Utils.M("[dbo].WsRmtBankEnquiryHdr", sv.Substring(5).Replace("''", "NULL"));
+            Result = await Utils.M("[dbo].WsRmtBankEnquiryHdr", sv.Substring(1).Replace("''", "NULL"));
             return Result;
         }
         #endregion

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             // if nothing has changed just return
             if (sqlBefore == "") return null;
 
-            SqlDataReader dr = await Utils.K("EditWsRmtBulkSendPaymentReqStatusOut", sqlBefore.Substring(2), sql.Substring(5).Replace("''", "NULL"));
+            SqlDataReader dr = await Utils.K("EditWsRmtBulkSendPaymentReqStatusOut", sqlBefore.Substring(1), sql.Substring(1).Replace("''", "NULL"));
             List<WsRmtBulkSendPaymentReqStatusOut> dtoAfter = DTO.WsRmtBulkSendPaymentReqStatusOut(dr);
             return dtoAfter;
         }
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(id)) id = "NULL"; // only for simple primary keys
             sql += "," + id;
 
-            return await Utils.M("DeleteWsRmtBulkSendPaymentReqStatusOut", sql.Substring(5).Replace("''", "NULL"));
+            return await Utils.M("DeleteWsRmtBulkSendPaymentReqStatusOut", sql.Substring(1).Replace("''", "NULL"));
         }
         #endregion
     }

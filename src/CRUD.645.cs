@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             strWsRmtUnLinkAccountOutColumns = strWsRmtUnLinkAccountOutColumns + ",IsDeleted";
             strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",@WsRmtUnLinkAccountOutIsDeleted" + strWsRmtUnLinkAccountOutParam;
 
-            SqlDataReader objDR = await Utils.I("WsRmtUnLinkAccountOut", strWsRmtUnLinkAccountOutColumns.Substring(2), strWsRmtUnLinkAccountOutColumnValues.Substring(2), strWsRmtUnLinkAccountOutValues.Substring(2), strWsRmtUnLinkAccountOutParamValues.Substring(5).Replace("@ReferenceColBecsName", "@InternalAccountsReferenceColBecsName"));
+            SqlDataReader objDR = await Utils.I("WsRmtUnLinkAccountOut", strWsRmtUnLinkAccountOutColumns.Substring(1), strWsRmtUnLinkAccountOutColumnValues.Substring(1), strWsRmtUnLinkAccountOutValues.Substring(2), strWsRmtUnLinkAccountOutParamValues.Substring(1).Replace("@ReferenceColBecsName", "@InternalAccountsReferenceColBecsName"));
             return(DTO.WsRmtUnLinkAccountOut(objDR));
         }
     }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             
 
 
-            SqlDataReader _reader = await Utils.I("StaffIssueProgressAttachmentType", _param.Substring(2), _paramFormat.Substring(2), _valueFormat.Substring(2), _value.Substring(5).Replace("$0", "\\"));
+            SqlDataReader _reader = await Utils.I("StaffIssueProgressAttachmentType", _param.Substring(1), _paramFormat.Substring(2), _valueFormat.Substring(2), _value.Substring(5).Replace("$0", "\\"));
             return DTO.StaffIssueProgressAttachmentType(_reader);
         }
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
             if(_paramChanged == "") return null; 
 
-            SqlDataReader _reader = await Utils.K("StaffIssueProgressAttachmentType", _paramChanged.Substring(2), _paramEqual.Substring(5).Replace("$0", "\\"));
+            SqlDataReader _reader = await Utils.K("StaffIssueProgressAttachmentType", _paramChanged.Substring(1), _paramEqual.Substring(1).Replace("$0", "\\"));
             return DTO.StaffIssueProgressAttachmentType(_reader);
         }
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             _paramEqual = _paramEqual + ",EntryID=" + _val;
 
 
-            int _result = await Utils.M("StaffIssueProgressAttachmentType",  _paramEqual.Substring(5).Replace("$0", "\\"));
+            int _result = await Utils.M("StaffIssueProgressAttachmentType",  _paramEqual.Substring(1).Replace("$0", "\\"));
             return _result;
         }
         #endregion CRUD

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             FeedbackItemVAL = FeedbackItemVAL + @", " + FI;
             FeedbackItemCOL = FeedbackItemCOL + @",IsDeleted";
             Values = Values + @",[IsDeleted]=" + FI;
-            List<FeedbackItem> record = DTO.FeedbackItem(await Utils.I("FeedbackItem", FeedbackItemCOL.Substring(2), FeedbackItemVAL.Substring(2), Values.Substring(2), ColumnsName.Substring(5).Replace(@",SRV", @",SysRowVersion")));
+            List<FeedbackItem> record = DTO.FeedbackItem(await Utils.I("FeedbackItem", FeedbackItemCOL.Substring(1), FeedbackItemVAL.Substring(2), Values.Substring(1), ColumnsName.Substring(5).Replace(@",SRV", @",SysRowVersion")));
             return record;
 
         }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 Values = Values + @",[IsDeleted]=" + FI;
             if (Values == "")
                 return null;
-            List<FeedbackItem> record = DTO.FeedbackItem(await Utils.K("FeedbackItem", Values.Substring(2), ColumnsName.Substring(5).Replace(@",SRV", @",SysRowVersion")));
+            List<FeedbackItem> record = DTO.FeedbackItem(await Utils.K("FeedbackItem", Values.Substring(1), ColumnsName.Substring(5).Replace(@",SRV", @",SysRowVersion")));
 
             return record;
 

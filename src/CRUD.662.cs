@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 			if (FieldNameWithValues == "" ) return null ;
 
 			SqlDataReader DR;
-			DR = await Utils.K("Entry", FieldNameWithValues.Substring(2), ( EntryId.Substring(5).Replace("[", "")) );
+			DR = await Utils.K("Entry", FieldNameWithValues.Substring(1), ( EntryId.Substring(0).Replace("[", "")) );
 			return DTO.VisitorFeedbackDetails(DR);
 		 
 		}

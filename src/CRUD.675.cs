@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             vals += "," + val;
             spnames += ", @HttpResponseEndPoint" + val;
 
-            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.I("usp_Create_WsBrarerexApi", cols.Substring(2), vals.Substring(2), spnames.Substring(2), sparams.Substring(5).Replace(",,", ","));
+            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.I("usp_Create_WsBrarerexApi", cols.Substring(1), vals.Substring(1), spnames.Substring(2), sparams.Substring(1).Replace(",,", ","));
 
             return DTO.WsBrarerexApi(rdr);
         }

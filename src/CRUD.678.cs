@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
             if (sValues == "") return null;
 
-            using (SqlDataReader oSqlDataReader = await Utils.K("WsBrarerexApiPaymentRequestTrans", sValues.Substring(2), sSQL.Substring(5).Replace(", ", " AND ")))
+            using (SqlDataReader oSqlDataReader = await Utils.K("WsBrarerexApiPaymentRequestTrans", sValues.Substring(2), sSQL.Substring(2).Replace(", ", " AND ")))
             return  DTO.WsBrarerexApiPaymentRequestTrans(oSqlDataReader);
 		}
 

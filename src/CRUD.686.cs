@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             columns = columns + ",[IsDeleted]";
             values = values + "," + val;
             sets = sets + ",[IsDeleted]=" + val;
-            SqlDataReader dr = await Utils.I("PropertyOwnershipChangeAttachment", columns.Substring(2), values.Substring(2), sets.Substring(2), sql.Substring(5).Replace("%26", "&"));
+            SqlDataReader dr = await Utils.I("PropertyOwnershipChangeAttachment", columns.Substring(1), values.Substring(1), sets.Substring(1), sql.Substring(5).Replace("%26", "&"));
             return DTO.PropertyOwnershipChangeAttachment(dr);
         }
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             val = Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             oldval = Utils.valNull(oldItem.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (val != oldval) sql = sql + ",[IsDeleted]=" + val;
             if (sql == "") return null;
-            SqlDataReader dr = await Utils.K("PropertyOwnershipChangeAttachment", sql.Substring(2), where.Substring(5).Replace("%26", "&"));
+            SqlDataReader dr = await Utils.K("PropertyOwnershipChangeAttachment", sql.Substring(1), where.Substring(5).Replace("%26", "&"));
             return DTO.PropertyOwnershipChangeAttachment(dr);
         }
 

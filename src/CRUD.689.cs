@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 			{
 				return DTO.PropertyOwnershipChangeProcessing(await K("[dbo].[PropertyOwnershipChangeProcessing]",
 					strSQLUpdate.Substring(2),
-					strSQLUpdateChanges.Substring(5).Replace("'", "''")));
+					strSQLUpdateChanges.Substring(2).Replace("'", "''")));
 			}
 		}
 

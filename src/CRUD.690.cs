@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             keys += ",IsDeleted";
             vals4prev = vals4prev + ", IsDeleted = " + val;
             //
-            var x = Utils.I("PropertyOwnershipChangeProcessingException", keys.Substring(2), lines4prev.Substring(2), vals4prev.Substring(2), vals.Substring(5).Replace("<null>", "null"));
+            var x = Utils.I("PropertyOwnershipChangeProcessingException", keys.Substring(1), lines4prev.Substring(1), vals4prev.Substring(2), vals.Substring(5).Replace("<null>", "null"));
             //
             var reader = await x;
             return DTO.PropertyOwnershipChangeProcessingException(reader);
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
             if (plus == "") return null;  //Nothing has changed ibn the object
 
-            var x = Utils.K("PropertyOwnershipChangeProcessingException", plus.Substring(2), changes.Substring(5).Replace("<null>", "null"));
+            var x = Utils.K("PropertyOwnershipChangeProcessingException", plus.Substring(2), changes.Substring(1).Replace("<null>", "null"));
             var reader = await x;
             return DTO.PropertyOwnershipChangeProcessingException(reader);
         }
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             //UPDATE
             if (plus == "") return 1;  //Nothing has changed ibn the object
 
-            var x = Utils.K("PropertyOwnershipChangeProcessingException", plus.Substring(2), changes.Substring(5).Replace("<null>", "null"));
+            var x = Utils.K("PropertyOwnershipChangeProcessingException", plus.Substring(2), changes.Substring(1).Replace("<null>", "null"));
             var reader = await x;
             return 1;
         }

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 				values = values + "," + item;
 				fields = fields + ",[IsDeleted]";
 				setNames = setNames + @",IsDeleted=" + item;
-				SqlDataReader reader = await I("CmsFiles", fields.Substring(2), values.Substring(2), setNames.Substring(2), pars.Substring(5).Replace(":PAR", "@pRM"));
+				SqlDataReader reader = await I("CmsFiles", fields.Substring(1), values.Substring(1), setNames.Substring(1), pars.Substring(5).Replace(":PAR", "@pRM"));
 				return DTO.CmsFile(reader);
 			}
 		}
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-					SqlDataReader reader = await K("CmsFiles", fields.Substring(2), values.Substring(5).Replace(":PAR", "@pRM"));
+					SqlDataReader reader = await K("CmsFiles", fields.Substring(1), values.Substring(1).Replace(":PAR", "@pRM"));
 					result = DTO.CmsFile(reader);
 				}
 				return result;
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
 				value = "null";
 			}
 			table = table + ",EntryID=" + value;
-			int num = await M("CmsFiles", table.Substring(5).Replace(":PAR", "@pRM"));
+			int num = await M("CmsFiles", table.Substring(1).Replace(":PAR", "@pRM"));
 			return num;
 		}
 

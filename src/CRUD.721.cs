@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 			INrows = INrows + ",IsDeleted"; INvalues = INvalues + "," + colVal;
 			UPD = UPD + ",IsDeleted=N" + colVal;
 
-			using (SqlDataReader dr = await Utils.I(@"CmsSite", INrows.Substring(2), INvalues.Substring(2), UPD.Substring(2), QAUD.Substring(5).Replace("NN", "N")))
+			using (SqlDataReader dr = await Utils.I(@"CmsSite", INrows.Substring(1), INvalues.Substring(1), UPD.Substring(1), QAUD.Substring(5).Replace("NN", "N")))
 			{
 				return DTO.CmsSite(dr);
 			}
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 			if (colVal != DBval) { UPD = UPD + ",IsDeleted=N" + colVal; } 
 
 			if (UPD == "") { return null; }
-			using (SqlDataReader dr = await Utils.K(@"CmsSite",UPD.Substring(2), QAUD.Substring(5).Replace("NN","N")))
+			using (SqlDataReader dr = await Utils.K(@"CmsSite",UPD.Substring(1), QAUD.Substring(1).Replace("NN","N")))
 			{
 				return DTO.CmsSite(dr);
 			}
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 			entryID = sentRecord.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(entryID)) entryID = "NULL";
 			QAUD = QAUD + ",NN" + entryID;
-			return await Utils.M(@"CmsSite", QAUD.Substring(5).Replace("NN","N"));
+			return await Utils.M(@"CmsSite", QAUD.Substring(1).Replace("NN","N"));
 		}
 		#endregion
 

@@ -67,7 +67,7 @@ Cols += ",IsDeleted";
 Sets += ",[IsDeleted]=" + Val;
 
 
-            var R = await Utils.I("DrivingLicenseAppnAttachmentType", Cols.Substring(2), Vals.Substring(2), Sets.Substring(2), Condition.Substring(5).Replace("NULL", ""));
+            var R = await Utils.I("DrivingLicenseAppnAttachmentType", Cols.Substring(1), Vals.Substring(1), Sets.Substring(1), Condition.Substring(5).Replace("NULL", ""));
             return DTO.DrivingLicenseAppnAttachmentType(R);
         }
         public static async Task<List<DrivingLicenseAppnAttachmentType>> EDIT(DrivingLicenseAppnAttachmentType updatedRecord)
@@ -108,7 +108,7 @@ if (Val  != ValOriginal) Vals += ",[IsDeleted]=" + Val;
 
             
             if (Vals == "") return null;
-            var R = await Utils.K("DrivingLicenseAppnAttachmentType", Vals.Substring(2), Condition.Substring(5).Replace("NULL", ""));
+            var R = await Utils.K("DrivingLicenseAppnAttachmentType", Vals.Substring(1), Condition.Substring(5).Replace("NULL", ""));
             return DTO.DrivingLicenseAppnAttachmentType(R);
         }
         public static async Task<int> DELETE(DrivingLicenseAppnAttachmentType updatedRecord)

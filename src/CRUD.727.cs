@@ -146,8 +146,8 @@ namespace ErpWeb.Services.Models
 
             #endregion
             return DTO.DrivingLicenseAppnProcessingAction(await Utils.I("usp_DrivingLicenseAppnProcessingAction_INSERT",
-                columns.Substring(2),
-                auditColumns.Substring(2),
+                columns.Substring(1),
+                auditColumns.Substring(1),
                 columnValues.Substring(2),
                 columnNames.Substring(5).Replace(",@", " and @")));
         }

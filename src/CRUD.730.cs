@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             DrivingLicenseClass PreviousLicenseClass = await GetForUpdate(drivinglicenseclass);
 
             CurrentValue = MyCode.Utils.valNull(drivinglicenseclass.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            WhereClause = WhereClause + " AND [LicenseClassID]=" + CurrentValue;
+            WhereClause = WhereClause + " AND [EntryID]=" + CurrentValue;
 
             CurrentValue = MyCode.Utils.valNull(drivinglicenseclass.DrivingLicenseClassName);
             PreviousValue = MyCode.Utils.valNull(PreviousLicenseClass.DrivingLicenseClassName);
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
             CurrentValue = drivinglicenseclass.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(CurrentValue))
                 CurrentValue = "false";
-            WhereClause = WhereClause + " AND [LicenseClassID]=" + CurrentValue;
+            WhereClause = WhereClause + " AND [EntryID]=" + CurrentValue;
             return await MyCode.Utils.M("DrivingLicenseClass", WhereClause.Substring(5).Replace("[Drivinglicenseclass]", ""));
         }
     }

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             GValRemoveQuote = GValRemoveQuote + "," + Val;
             Fld += " IsDeleted,";
             FldVal += " ,@IsDeleted," + Val;
-            return DTO.HotelAmenityMtce(await I("HotelAmenityMtce_INS", Fld.Substring(2), GValRemoveQuote.Substring(2), FldVal.Substring(2), sql.Substring(5).Replace("NULL|", "NULL")));
+            return DTO.HotelAmenityMtce(await I("HotelAmenityMtce_INS", Fld.Substring(2), GValRemoveQuote.Substring(1), FldVal.Substring(2), sql.Substring(5).Replace("NULL|", "NULL")));
         }
 
     }

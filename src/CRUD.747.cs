@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             names += ", VersionNumber";
             strVals += ", @VersionNumber = " + str; // To Cater for Stored Procedure
 
-            var dr = await Utils.I("ProbateParty", names.Substring(2), values.Substring(2), strVals.Substring(2), conditions.Substring(5).Replace("= NULL", "IS NULL"));
+            var dr = await Utils.I("ProbateParty", names.Substring(2), values.Substring(1), strVals.Substring(2), conditions.Substring(5).Replace("= NULL", "IS NULL"));
             var a = DTO.ProbateParty(dr);
             return a;
         }

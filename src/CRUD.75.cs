@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             J = J + "," + F;
             C += ",IsDeleted";
             M = M + ",@IsDeleted" + F;
-            var R = await I("CourierCustomerAttachment", C.Substring(2), J.Substring(2), M.Substring(2), H.Substring(5).Replace(",", " AND "));
+            var R = await I("CourierCustomerAttachment", C.Substring(1), J.Substring(1), M.Substring(2), H.Substring(5).Replace(",", " AND "));
             return DTO.CourierCustomerAttachment(R);
         }
         public static async Task<List<CourierCustomerAttachment>> Update(CourierCustomerAttachment D)
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             if (F != M)
                 C = C + ",IsDeleted = " + F;
             if (C == "") return null;
-            var S = await K("CourierCustomerAttachment", C.Substring(2), H.Substring(5).Replace(",", " AND "));
+            var S = await K("CourierCustomerAttachment", C.Substring(1), H.Substring(1).Replace(",", " AND "));
             return DTO.CourierCustomerAttachment(S);
         }
         public static async Task<int> Delete(CourierCustomerAttachment D)
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             J = D.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(J)) J = "0";
             H = H + ",EntryID = " + J;
-            var R = await ErpWeb.Services.MyCode.Utils.M("CourierCustomerAttachment", H.Substring(5).Replace(",", " AND "));
+            var R = await ErpWeb.Services.MyCode.Utils.M("CourierCustomerAttachment", H.Substring(1).Replace(",", " AND "));
             return R;
         }
         private static async Task<CourierCustomerAttachment> CheckCurrent(CourierCustomerAttachment D)

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
            
-            var reader = await Utils.K("parkevents.PublicEventPermitProcessingException", sqlCommaValues.Substring(2), logFields.Substring(5).Replace(", NULL", " NULL"));
+            var reader = await Utils.K("parkevents.PublicEventPermitProcessingException", sqlCommaValues.Substring(2), logFields.Substring(2).Replace(", NULL", " NULL"));
             sqlCommaValues = null;
             List<PublicEventPermitProcessingException> _items = DTO.PublicEventPermitProcessingException(reader);
             return _items;

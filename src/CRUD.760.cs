@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             sValue = "'false'";
             vCols = vCols + ", " + sValue; vNames = vNames + ", @IsDeleted";
             vSets = vSets + "\r\n, IsDeleted = " + sValue;
-            SqlDataReader dtrData = await Utils.I("VehiclePlateNumberAppnAttachment", vNames.Substring(2), vCols.Substring(2), vSets.Substring(2), vValues.Substring(5).Replace(", ", "'; '"));
+            SqlDataReader dtrData = await Utils.I("VehiclePlateNumberAppnAttachment", vNames.Substring(2), vCols.Substring(2), vSets.Substring(4), vValues.Substring(5).Replace(", ", "'; '"));
             return DTO.VehiclePlateNumberAppnAttachment(dtrData);
         }
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             sValue = Utils.valNull(pVehiclePlateNumberAppnAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (sValue != Utils.valNull(originalRecord.IsDeleted.ToString(CultureInfo.InvariantCulture), true))
             { Vals = Vals + "\r\n, IsDeleted = " + sValue; }
             if (Vals == "") { return null; }
-            SqlDataReader dtrData = await Utils.K("VehiclePlateNumberAppnAttachment", Vals.Substring(2), vNames.Substring(5).Replace(", ", "'; '"));
+            SqlDataReader dtrData = await Utils.K("VehiclePlateNumberAppnAttachment", Vals.Substring(4), vNames.Substring(4).Replace(", ", "'; '"));
             return DTO.VehiclePlateNumberAppnAttachment(dtrData);
         }
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             VehiclePlateNumberAppnAttachment originalRecord = await CRUD.VehiclePlateNumberAppnAttachmentCheckBeforeUpdate(pVehiclePlateNumberAppnAttachment);
             sValue = pVehiclePlateNumberAppnAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sValue)) { sValue = "null"; } SQL = SQL + "\r\n, EntryID = " + sValue;
-            int recordsAffected = await Utils.M("VehiclePlateNumberAppnAttachment", SQL.Substring(5).Replace(", ", "'; '"));
+            int recordsAffected = await Utils.M("VehiclePlateNumberAppnAttachment", SQL.Substring(4).Replace(", ", "'; '"));
             return recordsAffected;
         }
         #endregion

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                 sqlColumn += ",[IsDeleted]";
                 dataSource += "\n" + "IsDeleted: " + dataValue;
 
-                var rdr = await Utils.I("[OfficePayrollServiceItem]", sqlColumn.Substring(2), columnValues.Substring(2), dataSource.Substring(2), sqlValue.Substring(5).Replace("%", ""));
+                var rdr = await Utils.I("[OfficePayrollServiceItem]", sqlColumn.Substring(1), columnValues.Substring(2), dataSource.Substring(2), sqlValue.Substring(5).Replace("%", ""));
 
                 return DTO.PayrollServiceItem(rdr);
             }

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             TableValue += "," + SQLValue;
 
 
-            return  DTO.PickupActionDetails(await Utils.I( "PickupActionDetails", TableColumn.Substring(2), TableValue.Substring(2), SQLColumn.Substring(2), SQLColumnValue.Substring(5).Replace("|",",")));
+            return  DTO.PickupActionDetails(await Utils.I( "PickupActionDetails", TableColumn.Substring(1), TableValue.Substring(1), SQLColumn.Substring(1), SQLColumnValue.Substring(5).Replace("|",",")));
         }
 
 

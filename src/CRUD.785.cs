@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             strSQL += (" WHERE [EntryID] = " + EntryID);
 
-            int ret = await Utils.M("ErpForm.Employee.EmployeeVerificationAttachment_Verify", strSQL.Substring(5).Replace("SqlDataReader", "SqlDataReader"));
+            int ret = await Utils.M("ErpForm.Employee.EmployeeVerificationAttachment_Verify", strSQL.Substring(7).Replace("SqlDataReader", "SqlDataReader"));
             return ret;
         }
 

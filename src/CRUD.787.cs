@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             _v = _v + "," + MyValue;
             DbQry = DbQry + ",IsDeleted=" + MyValue;
 
-            SqlDataReader MyDataReader = await Utils.I("VerificationModeInsert", _c.Substring(2), _v.Substring(2), DbQry.Substring(2), _e.Substring(5).Replace("=null", " is null"));
+            SqlDataReader MyDataReader = await Utils.I("VerificationModeInsert", _c.Substring(1), _v.Substring(1), DbQry.Substring(1), _e.Substring(5).Replace("=null", " is null"));
             List<VerificationMode> MyList = DTO.VerificationMode(MyDataReader);
             return MyList;
         }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
             //ID(Int32)
             MyValueNEW = Utils.valNull(paramVerificationMode.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            DbQryOLD += ",ID=" + MyValueNEW;
+            DbQryOLD += ",EntryID=" + MyValueNEW;
 
             //VerificationModeName(String)
             MyValueNEW = Utils.valNull(paramVerificationMode.VerificationModeName);
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
             if (DbQryNEW == "") return null;
 
-            SqlDataReader MyDataReader = await Utils.K("VerificationModeUpdate", DbQryNEW.Substring(2), DbQryOLD.Substring(5).Replace("=null", " is null"));
+            SqlDataReader MyDataReader = await Utils.K("VerificationModeUpdate", DbQryNEW.Substring(1), DbQryOLD.Substring(1).Replace("=null", " is null"));
             List<VerificationMode> MyList = DTO.VerificationMode(MyDataReader);
             return MyList;
         }
@@ -130,9 +130,9 @@ namespace ErpWeb.Services.Models
 
             DbQryOLD = paramVerificationMode.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(DbQryOLD)) DbQryOLD = "null";
-            DbQryOLDComma = ",ID=" + DbQryOLD;
+            DbQryOLDComma = ",EntryID=" + DbQryOLD;
 
-            int SaveResult = await Utils.M("VerificationModeDelete", DbQryOLDComma.Substring(5).Replace("=null", " is null"));
+            int SaveResult = await Utils.M("VerificationModeDelete", DbQryOLDComma.Substring(1).Replace("=null", " is null"));
 
             return SaveResult;
         }

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             return DTO.PayRollProcessProcessingException(await ErpWeb.Services.MyCode.Utils.K(
            " UPDATE [PayRollProcessProcessingExceptions] SET ",
            logModLine.Substring(2),
-           SortOrder.Substring(5).Replace("@", "@NewModel_")));
+           SortOrder.Substring(0).Replace("@", "@NewModel_")));
         }
 
 

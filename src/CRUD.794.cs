@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 			id = X.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(id)) id = "null";
 			validateTxt = validateTxt + "EntryID=" + id;
 
-			return await Utils.M("edUpAutoSweepSetup", validateTxt.Substring(5).Replace("‶", "'"));
+			return await Utils.M("edUpAutoSweepSetup", validateTxt.Substring(0).Replace("‶", "'"));
 		}
 
 		public static async Task<List<AutoSweepSetup>> AutoSweepSetup()

@@ -99,7 +99,7 @@ AND CreatedBy=" + createdBy.ToString(CultureInfo.InvariantCulture));
             columns += ",[IsDeleted]";
             assignments = assignments + ",[IsDeleted]=" + value;
             SqlDataReader reader;
-            reader = await Utils.I("TitleDocValidationAppnAttachmentType", columns.Substring(2), values.Substring(2), assignments.Substring(2), parameters.Substring(5).Replace(".@", "."));
+            reader = await Utils.I("TitleDocValidationAppnAttachmentType", columns.Substring(1), values.Substring(1), assignments.Substring(1), parameters.Substring(5).Replace(".@", "."));
             List<TitleDocValidationAppnAttachmentType> list;
             list = DTO.TitleDocValidationAppnAttachmentType(reader);
             return list;
@@ -161,7 +161,7 @@ AND CreatedBy=" + createdBy.ToString(CultureInfo.InvariantCulture));
                 return null;
             }
             SqlDataReader reader;
-            reader = await Utils.K("TitleDocValidationAppnAttachmentType", assignments.Substring(2), keys.Substring(5).Replace(".@", "."));
+            reader = await Utils.K("TitleDocValidationAppnAttachmentType", assignments.Substring(1), keys.Substring(5).Replace(".@", "."));
             List<TitleDocValidationAppnAttachmentType> list;
             list = DTO.TitleDocValidationAppnAttachmentType(reader);
             return list;

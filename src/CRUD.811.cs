@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 updates = updates + " , IsDeleted = " + newValue;
             if (updates == "")
                 return null;
-            SqlDataReader reader = await Utils.K("PaymentGatewayApi_U", updates.Substring(2), keys.Substring(5).Replace("\\", "\\"));
+            SqlDataReader reader = await Utils.K("PaymentGatewayApi_U", updates.Substring(2), keys.Substring(3).Replace("\\", "\\"));
             return DTO.PaymentGatewayApi(reader);
         }
         public static async Task<int> DeletePaymentGatewayApi(PaymentGatewayApi entity)
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(entryId))
                 entryId = "NULL";
             keys = keys + " , EntryID" + entryId;
-            int result = await Utils.M("PaymentGatewayApi_D", keys.Substring(5).Replace("\\", "\\"));
+            int result = await Utils.M("PaymentGatewayApi_D", keys.Substring(3).Replace("\\", "\\"));
             return result;
         }
     }

@@ -124,8 +124,8 @@ namespace ErpWeb.Services.Models
             WsWrittenApi ws = await WsWrittenApiCheck(item);
             string deleteString = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(deleteString)) { deleteString = "0"; }
-            stringDeleteString = stringDeleteString + ",Id =" + deleteString;
-            return (await Utils.M("WsWrittenApi", stringDeleteString.Substring(5).Replace(",", " and ")));
+            stringDeleteString = stringDeleteString + ",EntryID =" + deleteString;
+            return (await Utils.M("WsWrittenApi", stringDeleteString.Substring(1).Replace(",", " and ")));
 
         }
 

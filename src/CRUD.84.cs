@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             var jsonData = await Utils.K(
                "InvoiceRequestLpoAttachmentType", 
                sUpdateQuery.Substring(2), 
-               LineItem.Substring(5).Replace(@" = null", @" = NULL"));
+               LineItem.Substring(2).Replace(@" = null", @" = NULL"));
             return DTO.InvoiceRequestLpoAttachmentType(jsonData);
         }
         #endregion
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             LineItem = LineItem + @", EntryID = " + stringValue;
             result = await Utils.M(
              "InvoiceRequestLpoAttachmentType", 
-             LineItem.Substring(5).Replace(@" = null", @" = NULL"));
+             LineItem.Substring(2).Replace(@" = null", @" = NULL"));
             return result;
         }
         #endregion

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             strUpdateValues = strUpdateValues + ",IsDeleted=" + fValue;
 
             SqlDataReader dr =
-            await MyCode.Utils.I(Const.CacCompanyLienAttachment, strFieldValues.Substring(2), strParamValues.Substring(2), strUpdateValues.Substring(2), strCriteria.Substring(5).Replace("'null'", "null"));
+            await MyCode.Utils.I(Const.CacCompanyLienAttachment, strFieldValues.Substring(2), strParamValues.Substring(1), strUpdateValues.Substring(2), strCriteria.Substring(5).Replace("'null'", "null"));
 
             return (DTO.CacCompanyLienAttachment(dr));
         }
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 
             if (newValues == "") return(null); //No Fields were changed
             SqlDataReader dr =
-            await MyCode.Utils.K(Const.CacCompanyLienAttachment,newValues.Substring(2),oldValues.Substring(5).Replace("'null'","null"));
+            await MyCode.Utils.K(Const.CacCompanyLienAttachment,newValues.Substring(1),oldValues.Substring(1).Replace("'null'","null"));
             return (DTO.CacCompanyLienAttachment(dr));
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(fValue)) fValue = Const.NullString;
             strFieldValues = strFieldValues + ",EntryID=" + fValue;
     		return(
-            await MyCode.Utils.M(Const.CacCompanyLienAttachment, strFieldValues.Substring(5).Replace("'null'","null")));
+            await MyCode.Utils.M(Const.CacCompanyLienAttachment, strFieldValues.Substring(1).Replace("'null'","null")));
         }
 
         public static async Task<List<CacCompanyLienAttachment>> CacCompanyLienAttachment()

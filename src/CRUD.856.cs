@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
             if (wher == "") return null;
 
-            SqlDataReader result = await Utils.K("CacCompanyLienHolders", wher.Substring(2), newVal.Substring(5).Replace(",", " where "));
+            SqlDataReader result = await Utils.K("CacCompanyLienHolders", wher.Substring(1), newVal.Substring(5).Replace(",", " where "));
             return DTO.CacCompanyLienHolders(result);
         }
 

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             #endregion CacNameReservation
             #endregion Vars
             #region SQL
-            var r = await Utils.I("CacNameReservation", SQLFields.Substring(2), SQLValue.Substring(2), CacNameReservationSAR.Substring(2), PSARS.Substring(5).Replace("''", "NULL"));
+            var r = await Utils.I("CacNameReservation", SQLFields.Substring(1), SQLValue.Substring(2), CacNameReservationSAR.Substring(2), PSARS.Substring(5).Replace("''", "NULL"));
             #endregion SQL
             return DTO.CacNameReservation(r);
         }
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             #endregion CacNameReservation
             #endregion Vars
             #region SQL
-            int r = await Utils.M("CacNameReservation", CacNameReservationSAR.Substring(5).Replace("''", "NULL"));
+            int r = await Utils.M("CacNameReservation", CacNameReservationSAR.Substring(2).Replace("''", "NULL"));
             return r;
             #endregion SQL
         }

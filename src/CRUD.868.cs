@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             SQL1 += ",IsActive";
             OnConflict += ",IsActive='" + value;
             SQL2 += ",'" + value;
-            SqlDataReader dataReader = await Utils.I("CacNameReservationAppnProcessing", SQL1.Substring(2), SQL2.Substring(2), OnConflict.Substring(2), Criteria.Substring(5).Replace("''", "null"));
+            SqlDataReader dataReader = await Utils.I("CacNameReservationAppnProcessing", SQL1.Substring(1), SQL2.Substring(2), OnConflict.Substring(1), Criteria.Substring(5).Replace("''", "null"));
             return DTO.CacNameReservationAppnProcessing(dataReader);
         }
 

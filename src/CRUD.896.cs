@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             sLogFieldNames = sLogFieldNames + ", " + "IsDeleted = " + sStr;
 
 
-            return DTO.AffiliateType(await Utils.I(" EXEC ", sColumnName.Substring(2), pString.Substring(2), sLogFieldNames.Substring(2), sValues.Substring(5).Replace(", ", ",")));
+            return DTO.AffiliateType(await Utils.I(" EXEC ", sColumnName.Substring(2), pString.Substring(2), sLogFieldNames.Substring(2), sValues.Substring(2).Replace(", ", ",")));
         }
 
         public static async Task<List<AffiliateType>> Edit(AffiliateType obj)

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlUpdateColumns != "")
             {
-                var dt = await Utils.K("WsUbnAuthorizationToken", sqlUpdateColumns.Substring(2), sqlUpdateValues.Substring(5).Replace("<tr>", ""));
+                var dt = await Utils.K("WsUbnAuthorizationToken", sqlUpdateColumns.Substring(1), sqlUpdateValues.Substring(5).Replace("<tr>", ""));
                 return DTO.WsUbnAuthorizationToken(dt);
             }
             #endregion

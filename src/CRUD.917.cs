@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (NewValue != OldValue) Fields += ",ItemCount='" + NewValue;
             if (Fields != "")
             {
-                var DataReader = await Utils.K("Vendure.JobTransportFare", Fields.Substring(2), TableValues.Substring(5).Replace("UpdatedBy", "ModifiedBy"));
+                var DataReader = await Utils.K("Vendure.JobTransportFare", Fields.Substring(1), TableValues.Substring(5).Replace("UpdatedBy", "ModifiedBy"));
                 var List = DTO.JobTransportFare(DataReader);
                 return List;
             }

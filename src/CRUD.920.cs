@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                 VDI = VDI + " ,[" + VD;
                 VI = VI + ", IsDeleted";
                 VGV = VGV + ", IsDeleted = " + VD;
-                SqlDataReader DR = await Utils.I("SuppliesTypes", VI.Substring(2), VDI.Substring(2), VGV.Substring(2), VU.Substring(5).Replace("???? = N'", ""));
+                SqlDataReader DR = await Utils.I("SuppliesTypes", VI.Substring(2), VDI.Substring(2), VGV.Substring(2), VU.Substring(0).Replace("???? = N'", ""));
                 return DTO.SuppliesType(DR);
             }
             catch (Exception)
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                     VU = VU + ", IsDeleted = " + VD;
                 if (VU == "")
                     return null;
-                SqlDataReader DR = await Utils.K("SuppliesTypes", VU.Substring(2), VWD.Substring(5).Replace("???? = N'", ""));
+                SqlDataReader DR = await Utils.K("SuppliesTypes", VU.Substring(2), VWD.Substring(2).Replace("???? = N'", ""));
                 return DTO.SuppliesType(DR);
             }
             catch (Exception)
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(WC))
                     WC = "null";
                 VCON = VCON + ", EntryID = " + WC;
-                return await Utils.M("SuppliesTypes", VCON.Substring(5).Replace("???? = N'", ""));
+                return await Utils.M("SuppliesTypes", VCON.Substring(2).Replace("???? = N'", ""));
             }
             catch (Exception)
             {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(entryId)) { entryId = "null"; }
             whereClause += " where EntryID = " + entryId;
 
-            int deleted = await ErpWeb.Services.MyCode.Utils.M("D_WsAccessAccountBalance", whereClause.Substring(5).Replace(" where ", " "));
+            int deleted = await ErpWeb.Services.MyCode.Utils.M("D_WsAccessAccountBalance", whereClause.Substring(7).Replace(" where ", " "));
 
 
             return deleted;

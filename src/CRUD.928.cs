@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             Old = wsAccessAccountStmtTransParam.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Old)) Old = Constants._NULL;
             sqlParams += ", " + Old;
-            return await Utils.M(Constants.USP_WSACCESSACCTSTMTTRANSDELETE, sqlParams.Substring(5).Replace(".", ", "));
+            return await Utils.M(Constants.USP_WSACCESSACCTSTMTTRANSDELETE, sqlParams.Substring(2).Replace(".", ", "));
         }
         private async static Task<WsAccessAccountStmtTrans> GetForChange(WsAccessAccountStmtTrans wsAccessAccountStmtTransParam)
         {

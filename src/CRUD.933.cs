@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
                 POST_values = POST_values + @", " + NotNullValue; POST = POST + @",ItemCount = " + NotNullValue;
                 #endregion
 
-                var D = await Utils.I(@"JobAccountingTaxFees", POST_params.Substring(2), POST_values.Substring(2), POST.Substring(2), POST_where.Substring(5).Replace(@",LastUpdateByUser", @",LastUpdateByUser"));
+                var D = await Utils.I(@"JobAccountingTaxFees", POST_params.Substring(1), POST_values.Substring(2), POST.Substring(1), POST_where.Substring(5).Replace(@",LastUpdateByUser", @",LastUpdateByUser"));
                 return (DTO.JobAccountingTaxFees(D));
             }
             catch (Exception ex) { throw; }

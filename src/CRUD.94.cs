@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             BilledPropertyAttachment existing = await GetExisting(item);
 
             newValue = valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            keys = keys + " and AttachmentID = " + newValue;
+            keys = keys + " and EntryID = " + newValue;
 
             newValue = valNull(item.BilledPropertyFK.ToString(CultureInfo.InvariantCulture), true);
             oldValue = valNull(existing.BilledPropertyFK.ToString(CultureInfo.InvariantCulture), true);
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
             id = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id)) id = "null";
-            keys = keys + " and AttachmentID = " + id;
+            keys = keys + " and EntryID = " + id;
 
             return await ErpWeb.Services.MyCode.Utils.M("BilledPropertyAttachment", keys.Substring(5).Replace("= null", "is null"));
         }

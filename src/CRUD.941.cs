@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             x1 = x.ItemCount.ToString().valNull(true); x2 = y.ItemCount.ToString().valNull(true); if (x1 != x2) _field += ",[ItemCount] = '" + x1;
 
             if (_field.ToString() == "") return null;
-            return DTO.JobEntertainement(await K("GarvolioJobEntertainement", _field.Substring(2), _value.Substring(5).Replace("'布'", "null")));
+            return DTO.JobEntertainement(await K("GarvolioJobEntertainement", _field.Substring(1), _value.Substring(5).Replace("'布'", "null")));
         }
 
         public static async Task<int> JobEntertainement_Deleted(JobEntertainement x)

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             FieldNamesForInsert += ",@IsDeleted=" + ChangedValue;
             FieldNames += ",[IsDeleted]";
             //==
-           SqlDataReader Dr = await Utils.I("[ErpWeb.SP.BoreHoleAttachmentType.Insert]", FieldNames.Substring(2), Values.Substring(2), FieldNamesForInsert.Substring(2), ChangedFieldNames.Substring(5).Replace(", [", ", "));
+           SqlDataReader Dr = await Utils.I("[ErpWeb.SP.BoreHoleAttachmentType.Insert]", FieldNames.Substring(1), Values.Substring(2), FieldNamesForInsert.Substring(2), ChangedFieldNames.Substring(1).Replace(", [", ", "));
           List<BoreHoleAttachmentType> _BoreHoleAttachmentType_New = DTO.BoreHoleAttachmentType(Dr);
             return _BoreHoleAttachmentType_New;
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             //==
             if (FieldNamesForInsert == "") return null;
 
-            SqlDataReader Dr = await Utils.K("[ErpWeb.SP.BoreHoleAttachmentType.Insert]", FieldNamesForInsert.Substring(2), Values.Substring(5).Replace(", [", ", "));
+            SqlDataReader Dr = await Utils.K("[ErpWeb.SP.BoreHoleAttachmentType.Insert]", FieldNamesForInsert.Substring(2), Values.Substring(1).Replace(", [", ", "));
             List<BoreHoleAttachmentType> _BoreHoleAttachmentType_New = DTO.BoreHoleAttachmentType(Dr);
             return _BoreHoleAttachmentType_New;
         }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             FieldNamesForInsert += ",[EntryID]=" + EntryID;
 
-            int R = await Utils.M("[ErpWeb.SP.BoreHoleAttachmentType.Insert]", FieldNamesForInsert.Substring(5).Replace(", [", ", "));
+            int R = await Utils.M("[ErpWeb.SP.BoreHoleAttachmentType.Insert]", FieldNamesForInsert.Substring(1).Replace(", [", ", "));
 
             return R;
         }

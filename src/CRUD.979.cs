@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             if (strChanged != "")
             {
                 var dt = await Utils.K(@"AZX", strChanged.Substring(2),
-                             (strOriginalValueQuote.Substring(5)).Replace(@"const string p2217 = 'webcit_S4';", @"const string p2217 = 'webcit_S5';")
+                             (strOriginalValueQuote.Substring(2)).Replace(@"const string p2217 = 'webcit_S4';", @"const string p2217 = 'webcit_S5';")
                 );
                 return DTO.SmsPayment(dt);
             }
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strID)) strID = "NULL";
             strIDQuery = strIDQuery + ", EntryID = " + strID;
             
-            return await Utils.M(@"AZX", strIDQuery.Substring(5).Replace(@"const string p2217 = 'webcit_S4';", @"const string p2217 = 'webcit_S5';"));
+            return await Utils.M(@"AZX", strIDQuery.Substring(2).Replace(@"const string p2217 = 'webcit_S4';", @"const string p2217 = 'webcit_S5';"));
         }
 
         private static async System.Threading.Tasks.Task<SmsPayment> GetOriginalItem(SmsPayment smsPayment)

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             fieldList += ", IsDeleted";
             updateList += ", IsDeleted = " + val;
 
-            var sqlDataReader = await Utils.I("BoreHoleCriteria", fieldList.Substring(2), valuesList.Substring(2), updateList.Substring(2),
+            var sqlDataReader = await Utils.I("BoreHoleCriteria", fieldList.Substring(2), valuesList.Substring(1), updateList.Substring(2),
                 whereList.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             var objects = DTO.BoreHoleCriteria(sqlDataReader);
             return objects;

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (value != oldValue)
                 changes += ", IsDeleted=" + value;
             if (changes == "") return null;
-            return DTO.BoreHoleIssue(await Utils.K("BoreHoleIssue", changes.Substring(2), keys.Substring(5).Replace("@", "_")));
+            return DTO.BoreHoleIssue(await Utils.K("BoreHoleIssue", changes.Substring(2), keys.Substring(2).Replace("@", "_")));
         }
         public async Task<int> DeleteBoreHoleIssue(BoreHoleIssue item)
         {
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             key = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(key)) key = "null";
             keys += ", " + key;
-            return await Utils.M("BoreHoleIssue", keys.Substring(5).Replace("@", "_"));
+            return await Utils.M("BoreHoleIssue", keys.Substring(2).Replace("@", "_"));
         }
     }
 }

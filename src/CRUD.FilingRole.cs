@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             qryValue = qryValue + ", " + tempValue;
             qryField = qryField + ", IsDeleted";
             tempDiff = tempDiff + ", [IsDeleted] = #" + tempValue;
-            SqlDataReader dtr = await I("FilingRole", qryField.Substring(2), qryValue.Substring(2), tempDiff.Substring(2), param.Substring(5).Replace(", [", ", "));
+            SqlDataReader dtr = await I("FilingRole", qryField.Substring(2), qryValue.Substring(2), tempDiff.Substring(2), param.Substring(2).Replace(", [", ", "));
             List<FilingRole> nbr = DTO.FilingRole(dtr);
             return nbr;
         }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                 tempDiff = tempDiff + ", [IsDeleted] = #" + tempValue;
             if (tempDiff == "")
                 return null;
-            SqlDataReader dtr = await K("FilingRole", tempDiff.Substring(2), qryField.Substring(5).Replace(", [", ", "));
+            SqlDataReader dtr = await K("FilingRole", tempDiff.Substring(2), qryField.Substring(2).Replace(", [", ", "));
             List<FilingRole> nbr = DTO.FilingRole(dtr);
             return nbr;
         }
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(tempValue))
                 tempValue = "NULL";
             qryValue = qryValue + ", [EntryID] = " + tempValue;
-            int nbr = await M("FilingRole", qryValue.Substring(5).Replace(", [", ", "));
+            int nbr = await M("FilingRole", qryValue.Substring(2).Replace(", [", ", "));
             return nbr;
         }
 

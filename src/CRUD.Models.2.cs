@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
                 Keys = Keys + "   AND EntryID = " + newvalue;
             }
 
-            return await ErpWeb.Services.MyCode.Utils.M("spr_PayRollProcess2Scripting", Keys.Substring(5).Replace("@UpdatedOn", "GetDate()"));
+            return await ErpWeb.Services.MyCode.Utils.M("spr_PayRollProcess2Scripting", Keys.Substring(7).Replace("@UpdatedOn", "GetDate()"));
         }
     }
 }

@@ -121,9 +121,9 @@ namespace ErpWeb.Services.Models
             strFunParam = strFunParam + ",IsDeleted = " + formFieldValue;
 
             SqlDataReader dr = await Utils.I("[apps].[NewsLetter.Create]"
-                , strFun.Substring(2)
-                , strFunParamValue.Substring(2)
-                , strFunParam.Substring(2)
+                , strFun.Substring(1)
+                , strFunParamValue.Substring(1)
+                , strFunParam.Substring(1)
                 , strFunWhere.Substring(5).Replace(",", ","));
 
             // Request the captured input values
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
             else
             {
                 SqlDataReader dr = await Utils.K("[apps].[NewsLetter.Update]"
-                    , strFunParam.Substring(2)
+                    , strFunParam.Substring(1)
                     , strFunParamValue.Substring(5).Replace(",", ","));
 
                 // Request the captured input values

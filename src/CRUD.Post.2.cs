@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             VehicleInspectionAttachmentType OldVehicleInspectionAttachmentType = await VerifyVehicleInspectionAttachmentType(PostData);
 
             FormattedText = Utils.valNull(PostData.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            WHERE = WHERE + " AND [VehicleInspectionAttachmentTypeEntryID] = " + FormattedText;
+            WHERE = WHERE + " AND [EntryID] = " + FormattedText;
 
             FormattedText = Utils.valNull(PostData.VehicleInspectionAttachmentTypeName);
             FormattedTextLater = Utils.valNull(OldVehicleInspectionAttachmentType.VehicleInspectionAttachmentTypeName);
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(cWHERE)) 
                 cWHERE = "NULL";
 
-            WHERE += " AND [VehicleInspectionAttachmentTypeEntryID] = " + cWHERE;
+            WHERE += " AND [EntryID] = " + cWHERE;
 
             int EntryID = await Utils.M("", WHERE.Substring(5).Replace("'Null'", "Null"));
 

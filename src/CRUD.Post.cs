@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 			if (changes=="")
 				return null;
 
-            SqlDataReader rdr = await Utils.K("CustomerTaxAuthorityAttachment", changes.Substring(2), sql.Substring(5).Replace("''", "NULL"));
+            SqlDataReader rdr = await Utils.K("CustomerTaxAuthorityAttachment", changes.Substring(2), sql.Substring(2).Replace("''", "NULL"));
 			return DTO.CustomerTaxAuthorityAttachment(rdr);
         }
 
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 			if (string.IsNullOrEmpty(kod))
 				kod = "null";
 			changes += ", EntryID=" + kod;
-			return await Utils.M("CustomerTaxAuthorityAttachment", changes.Substring(5).Replace("''", "NULL"));
+			return await Utils.M("CustomerTaxAuthorityAttachment", changes.Substring(2).Replace("''", "NULL"));
         }
 	}
 }

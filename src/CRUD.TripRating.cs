@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
       
             var _dr = await Utils.I("TripRating",
-                        _Fields.Substring(2), _FieldsI.Substring(2), _FieldsU.Substring(2), _FieldsC.Substring(5).Replace(",", "','"));
+                        _Fields.Substring(1), _FieldsI.Substring(2), _FieldsU.Substring(1), _FieldsC.Substring(5).Replace(",", "','"));
             return DTO.TripRating(_dr);
         }
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             if (_Fields == "") return null;
 
             SqlDataReader _dr = await Utils.K("TripRating",
-                        _Fields.Substring(2), _FieldsC.Substring(5).Replace(",", "','"));
+                        _Fields.Substring(1), _FieldsC.Substring(5).Replace(",", "','"));
 
             return DTO.TripRating(_dr);
         }

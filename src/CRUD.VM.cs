@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             if (orgV != newV) UpdatedFields = UpdatedFields + ", IsDeleted = " + newV;
 
             if (UpdatedFields == "") return null; // return null if no updates to be done.
-            return DTO.Diagnosis(await K(Constants.V5, UpdatedFields.Substring(2), where.Substring(5).Replace(", ", "")));
+            return DTO.Diagnosis(await K(Constants.V5, UpdatedFields.Substring(2), where.Substring(2).Replace(", ", "")));
         }
         public static async Task<int> F(Diagnosis X) // delete (with SQL DELETE) => +ok
         {
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             id = X.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(id)) id = "NULL";
 
             where = where + ", EntryID = " + id;
-            return await M(Constants.V5, where.Substring(5).Replace(", ", ""));
+            return await M(Constants.V5, where.Substring(2).Replace(", ", ""));
         }
     }
 }

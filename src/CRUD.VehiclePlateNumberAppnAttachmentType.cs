@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             VehiclePlateNumberAppnAttachmentType vehiclePlateNumberAppnAttachmentType1 = await GetRecordForUpdate(vehiclePlateNumberAppnAttachmentType);
 
             string sAuditTrial2 = valNull(vehiclePlateNumberAppnAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            sSPParam = sSPParam + ", ID=" + sAuditTrial2;
+            sSPParam = sSPParam + ", EntryID=" + sAuditTrial2;
 
             string sAuditTrial3 = valNull(vehiclePlateNumberAppnAttachmentType.VehiclePlateNumberAppnAttachmentTypeName);
             string sAuditTrial4 = valNull(vehiclePlateNumberAppnAttachmentType1.VehiclePlateNumberAppnAttachmentTypeName);
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
             if (sAuditTrial1 == "") return null;
 
-            SqlDataReader dataReader = await Utils.K("spVehiclePlateNumberAppnAttachmentTypeUpdate", sAuditTrial1.Substring(2), sSPParam.Substring(5).Replace("'Null'", "NULL"));
+            SqlDataReader dataReader = await Utils.K("spVehiclePlateNumberAppnAttachmentTypeUpdate", sAuditTrial1.Substring(2), sSPParam.Substring(2).Replace("'Null'", "NULL"));
             var result = DTO.VehiclePlateNumberAppnAttachmentType(dataReader);
             return result;
         }
@@ -70,9 +70,9 @@ namespace ErpWeb.Services.Models
             string sAuditTrial2 = vehiclePlateNumberAppnAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(sAuditTrial2)) sAuditTrial2 = "";
 
-            sAuditTrial1 = sAuditTrial1 + ", ID=" + sAuditTrial2;
+            sAuditTrial1 = sAuditTrial1 + ", EntryID=" + sAuditTrial2;
 
-            int result = await Utils.M("spVehiclePlateNumberAppnAttachmentTypeUpdate", sAuditTrial1.Substring(5).Replace("'Null'", "NULL"));
+            int result = await Utils.M("spVehiclePlateNumberAppnAttachmentTypeUpdate", sAuditTrial1.Substring(2).Replace("'Null'", "NULL"));
             return result;
         }
         #endregion

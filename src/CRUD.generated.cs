@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             #endregion
 
             #region "execute command of type CREATE"
-            return DTO.BankAccountBalanceAttachment(await Utils.I("Procedure:BankAccountBalanceAttachmentCREATE", FilterExpression.Substring(2), values.Substring(2), UpdatedValues.Substring(2), CreatedValues.Substring(5).Replace("SYSDATETIME()", "GETDATE()")));
+            return DTO.BankAccountBalanceAttachment(await Utils.I("Procedure:BankAccountBalanceAttachmentCREATE", FilterExpression.Substring(1), values.Substring(2), UpdatedValues.Substring(2), CreatedValues.Substring(5).Replace("SYSDATETIME()", "GETDATE()")));
             #endregion
         }
     }

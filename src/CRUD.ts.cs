@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
             CsvBankTrans dctCsvBankTrans = await ReadCsvBankTransForUpdate(_CsvBankTrans);
             Filter2 = _CsvBankTrans.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(true);
-            Value1 = Value1 + " AND CsvTransId=" + Filter2;
+            Value1 = Value1 + " AND EntryID=" + Filter2;
 
             Filter2 = _CsvBankTrans.BankName.valNull();
             if (Filter2 != dctCsvBankTrans.BankName.valNull())
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             Value1 = _CsvBankTrans.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Value1))
                 Value1 = "null";
-            Filter1 = Filter1 + " AND CsvTransId=" + Value1;
+            Filter1 = Filter1 + " AND EntryID=" + Value1;
 
             Result = await M("CsvBankTrans", Filter1.Substring(5).Replace(" AND AND ", " AND "));
             return Result;

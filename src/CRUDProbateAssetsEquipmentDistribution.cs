@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             strFromDB = Utils.valNull(dto.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (strPosted != strFromDB) strFieldAndValue = strFieldAndValue + ", " + strPosted;
             if (strFieldAndValue == "") return null;//The data in the form is the same as in the database: no need for an update
-            var dt = await Utils.K("ProbateAssetsEquipmentDistribution_CRUD_UPDATE", strFieldAndValue.Substring(2), strUpdate.Substring(5).Replace("''", "'"));
+            var dt = await Utils.K("ProbateAssetsEquipmentDistribution_CRUD_UPDATE", strFieldAndValue.Substring(2), strUpdate.Substring(2).Replace("''", "'"));
             var data = DTO.ProbateAssetsEquipmentDistribution(dt);
             return data;
         }
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             strDelete = PostedData.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strDelete)) strDelete = "null";
             strFieldAndValue = strFieldAndValue + ", " + strDelete;
-            var result = await Utils.M("ProbateAssetsEquipmentDistribution_CRUD_UPDATE", strFieldAndValue.Substring(5).Replace("''", "'"));
+            var result = await Utils.M("ProbateAssetsEquipmentDistribution_CRUD_UPDATE", strFieldAndValue.Substring(2).Replace("''", "'"));
             return result;
         }
 

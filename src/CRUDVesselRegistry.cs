@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             B = B + ", [IsActive]";
             F = F + "," + C;
 
-            SqlDataReader reader = await Utils.I("VesselRegistry", B.Substring(2), E.Substring(2), F.Substring(2), A.Substring(5).Replace("', '", "','"));
+            SqlDataReader reader = await Utils.I("VesselRegistry", B.Substring(2), E.Substring(2), F.Substring(1), A.Substring(2).Replace("', '", "','"));
             return DTO.VesselRegistry(reader);
         }
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
             if (U == "") return null;
 
-            SqlDataReader reader = await Utils.K("VesselRegistry", U.Substring(2), W.Substring(5).Replace("', '", "','"));
+            SqlDataReader reader = await Utils.K("VesselRegistry", U.Substring(1), W.Substring(2).Replace("', '", "','"));
             return DTO.VesselRegistry(reader);
         }
 

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             if (fieldChanges == "") return null;
 
             SqlDataReader reader = await Utils.K("@errorMessage VARCHAR(250), @returnData VARCHAR(250)",
-                                                 fieldChanges.Substring(2), SQL.Substring(5).Replace("`SysRowVersion` =`", "`SysRowVersion` =`+"));
+                                                 fieldChanges.Substring(1), SQL.Substring(1).Replace("`SysRowVersion` =`", "`SysRowVersion` =`+"));
 
             return DTO.TaxClassification(reader);
         }
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             SQL = SQL + ",EntryID =" + updatedBy;
 
             int _x = await Utils.M("@errorMessage VARCHAR(250), @returnData VARCHAR(250)",
-                SQL.Substring(5).Replace("`SysRowVersion` =`", "`SysRowVersion` =`+"));
+                SQL.Substring(1).Replace("`SysRowVersion` =`", "`SysRowVersion` =`+"));
 
             return _x;
         }

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models {
             vColName  = vColName + ",IsDeleted";
             tempData = tempData + ",IsDeleted = " + ColValue;
 
-            SqlDataReader dr = await Utils.I("EmploymentType", vColName.Substring(2), vColValue.Substring(2), tempData.Substring(2), vSql.Substring(5).Replace("'NULL'","NULL"));
+            SqlDataReader dr = await Utils.I("EmploymentType", vColName.Substring(1), vColValue.Substring(1), tempData.Substring(1), vSql.Substring(1).Replace("'NULL'","NULL"));
 
             return DTO.EmploymentType( dr );
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models {
                 return null;
             }
 
-            SqlDataReader dr = await Utils.K("EmploymentType", vSql.Substring(2), wSql.Substring(5).Replace("'NULL'","NULL"));
+            SqlDataReader dr = await Utils.K("EmploymentType", vSql.Substring(1), wSql.Substring(5).Replace("'NULL'","NULL"));
 
             return DTO.EmploymentType( dr );
         }

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 			if (OldValue != NewValue) logStr += "\n\r IsDeleted" + Constants.Equal + NewValue;
 			if (logStr == "") return null;
 
-			var dr = await Utils.K("BankPaymentAuthorisation", logStr.Substring(2), keyStr.Substring(5).Replace("=null", " IS NULL"));
+			var dr = await Utils.K("BankPaymentAuthorisation", logStr.Substring(2), keyStr.Substring(3).Replace("=null", " IS NULL"));
 			return DTO.BankPaymentAuthorisation(dr);
 		}
 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 			if (string.IsNullOrEmpty(KeyFieldValue)) KeyFieldValue = Constants.Null;
 			oldTableData += "\n\r EntryID" + Constants.Equal + KeyFieldValue;
 
-			return await Utils.M("BankPaymentAuthorisation", oldTableData.Substring(5).Replace("=null", " IS NULL"));
+			return await Utils.M("BankPaymentAuthorisation", oldTableData.Substring(3).Replace("=null", " IS NULL"));
 		}
 
 		#endregion

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             pms = pms + ",@UpdateActionFK" + dfc;
 
 
-            SqlDataReader rdr = await Utils.I("spu_BillPayment_Create", cols.Substring(2), vals.Substring(2), pms.Substring(2), whr.Substring(5).Replace("AmountPaid,", "AmountPaid=@AmountPaid,"));
+            SqlDataReader rdr = await Utils.I("spu_BillPayment_Create", cols.Substring(1), vals.Substring(1), pms.Substring(2), whr.Substring(5).Replace("AmountPaid,", "AmountPaid=@AmountPaid,"));
 
             return DTO.BillPayment(rdr);
         }

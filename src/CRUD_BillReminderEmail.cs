@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
                 return DTO.BillReminderEmail(
 
                     await Utils.K(
-                    "BillReminderEmail", parameters.Substring(2), values.Substring(5).Replace("/~", "=")
+                    "BillReminderEmail", parameters.Substring(1), values.Substring(5).Replace("/~", "=")
                     )
                 );
         }

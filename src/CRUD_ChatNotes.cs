@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             if (Val != ValOld) Set += ",[IsDeleted]=" + Val;
             if (Set == "") return null; //Nothing changed
 
-            SqlDataReader dr = await Utils.K("ChatNotes", Set.Substring(2), Where.Substring(5).Replace("@SysRowVersion", ""));
+            SqlDataReader dr = await Utils.K("ChatNotes", Set.Substring(1), Where.Substring(0).Replace("@SysRowVersion", ""));
             return DTO.ChatNotes(dr);
         }
 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             Cols += ",[IsDeleted]";
             Script += ",[IsDeleted]=" + Val;
 
-            SqlDataReader dr = await Utils.I("ChatNotes", Cols.Substring(2), ValsDesc.Substring(2), Script.Substring(2), Vals.Substring(5).Replace("@SysRowVersion", ""));
+            SqlDataReader dr = await Utils.I("ChatNotes", Cols.Substring(1), ValsDesc.Substring(1), Script.Substring(1), Vals.Substring(5).Replace("@SysRowVersion", ""));
             return DTO.ChatNotes(dr);
         }
         
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(Val)) Val = "NULL";
             WhereDesc += "[EntryID]=" + Val;
 
-            return await Utils.M("ChatNotes", WhereDesc.Substring(5).Replace("@SysRowVersion", ""));
+            return await Utils.M("ChatNotes", WhereDesc.Substring(0).Replace("@SysRowVersion", ""));
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             colNValue += ",DateStopped" + "=" + v;
 
             System.Data.SqlClient.SqlDataReader r =
-                await Utils.I($"CRWECourierCustomerAddress", colNames.Substring(2), qVals.Substring(2), colNValue.Substring(2), where.Substring(5).Replace("__d_bq__", "'"));
+                await Utils.I($"CRWECourierCustomerAddress", colNames.Substring(1), qVals.Substring(1), colNValue.Substring(1), where.Substring(5).Replace("__d_bq__", "'"));
             List<CourierCustomerAddress> lst = DTO.CourierCustomerAddress(r);
             return lst;
         }
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             v2 = Utils.valNull(Utils.ToDateString(o1.DateStopped));
             if (v != v2) colNValue += ",DateStopped" + "=" + v;
             if (colNValue == "") return null;
-            System.Data.SqlClient.SqlDataReader r = await Utils.K($"CRWECourierCustomerAddress", colNValue.Substring(2), where.Substring(5).Replace("__d_bq__", "'"));
+            System.Data.SqlClient.SqlDataReader r = await Utils.K($"CRWECourierCustomerAddress", colNValue.Substring(1), where.Substring(5).Replace("__d_bq__", "'"));
             List<CourierCustomerAddress> lst = DTO.CourierCustomerAddress(r);
             return lst;
         }

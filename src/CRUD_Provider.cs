@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             cols += "," + ((char)34) + "IsDeleted" + ((char)34) + "@IsDeleted";
             vals += "," + Val;
 
-            List<RequestProvider> returnValue = DTO.RequestProvider(await MyCode.Utils.I("RequestProvider", cols.Substring(2), vals.Substring(2), colnvpList.Substring(2), valnvpList.Substring(5).Replace("&", ",")));
+            List<RequestProvider> returnValue = DTO.RequestProvider(await MyCode.Utils.I("RequestProvider", cols.Substring(2), vals.Substring(1), colnvpList.Substring(2), valnvpList.Substring(5).Replace("&", ",")));
             return returnValue;
         }
 

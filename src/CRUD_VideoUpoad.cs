@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             r += ",@IsDeleted";
             v = v + ",[IsDeleted]=" + t;
 
-            SqlDataReader i = await Utils.I("INSERT", r.Substring(2), u.Substring(2), v.Substring(2), s.Substring(5).Replace("@@IDENTITY;", ""));
+            SqlDataReader i = await Utils.I("INSERT", r.Substring(2), u.Substring(1), v.Substring(1), s.Substring(1).Replace("@@IDENTITY;", ""));
             return DTO.VideoUpoad(i);
         }
         #endregion
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
             if (q == "") return null;
 
-            SqlDataReader i = await Utils.K("UPDATE", q.Substring(2), s.Substring(5).Replace("@@IDENTITY;", ""));
+            SqlDataReader i = await Utils.K("UPDATE", q.Substring(1), s.Substring(1).Replace("@@IDENTITY;", ""));
             return DTO.VideoUpoad(i);
         }
         #endregion
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             u = VideoUpoad.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(u)) u = "NULL";
             s = s + ",EntryID=" + u;
-            return await Utils.M("DELETE", s.Substring(5).Replace("@@IDENTITY;", ""));
+            return await Utils.M("DELETE", s.Substring(1).Replace("@@IDENTITY;", ""));
         }
         #endregion
 

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if (NewValue != OldValue) S += ",IsDeleted=" + NewValue;
 
             if (S == "") return null;
-            var dr = await Utils.K("WeddingRegistrationFee", S.Substring(2), S0.Substring(5).Replace("[]", ""));
+            var dr = await Utils.K("WeddingRegistrationFee", S.Substring(1), S0.Substring(5).Replace("[]", ""));
             return DTO.WeddingRegistrationFee(dr);
         }
 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             S1 += ",IsDeleted";
             S += ",IsDeleted=" + Value;
                         
-            var dr = await Utils.I("WeddingRegistrationFee", S1.Substring(2), S2.Substring(2), S.Substring(2), S0.Substring(5).Replace("[]", ""));
+            var dr = await Utils.I("WeddingRegistrationFee", S1.Substring(1), S2.Substring(1), S.Substring(1), S0.Substring(5).Replace("[]", ""));
             return DTO.WeddingRegistrationFee(dr);
         }
 

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
 			SqlDataReader result4;
 
-				result4 = await Utils.K("dbo.spPayHistoryUnremittedUpdate", audit.Substring(2), strWhere.Substring(5).Replace("  ", " ")); // Script to store record into database.
+				result4 = await Utils.K("dbo.spPayHistoryUnremittedUpdate", audit.Substring(2), strWhere.Substring(1).Replace("  ", " ")); // Script to store record into database.
 				
 				List<PayHistoryUnremitted> entities;
 			
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 
 			#region " 3. Update Data into Database."
 
-			result = await Utils.M("dbo.spPayHistoryUnremittedUpdate", audit.Substring(5).Replace("  ", " ")); // Script to store record into database.
+			result = await Utils.M("dbo.spPayHistoryUnremittedUpdate", audit.Substring(1).Replace("  ", " ")); // Script to store record into database.
 
 			return result;
 

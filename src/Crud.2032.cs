@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
             if (sbQuery == "") return null;
 
-            var DR = await K("S2391", sbQuery.Substring(2), sbValues.Substring(5).Replace("@AND", "@AND"));
+            var DR = await K("S2391", sbQuery.Substring(2), sbValues.Substring(7).Replace("@AND", "@AND"));
             return DTO.ShipmentItemsAttachment(DR);
 
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(Fld)) Fld = "null";
             sbValues += " Where EntryID=" + Fld;
 
-            var RowCount = await M("S2391", sbValues.Substring(5).Replace("@AND", "@AND"));
+            var RowCount = await M("S2391", sbValues.Substring(7).Replace("@AND", "@AND"));
             return RowCount;
 
         }

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (fldsChanged == "") return null;
 
             List<WsElvedorPayApi> lstModel = DTO.WsElvedorPayApi(
-                    await Utils.K("exec procAudit_Log " + "'WsElvedorPayApi'", fldsChanged.Substring(2), fldsval.Substring(5).Replace("'", "''"))
+                    await Utils.K("exec procAudit_Log " + "'WsElvedorPayApi'", fldsChanged.Substring(2), fldsval.Substring(1).Replace("'", "''"))
                 );
 
             return lstModel;
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(ck)) ck = "null";
             fldsval += ",EntryID" + "=" + ck;
 
-            return await Utils.M("exec procAudit_Log " + "'WsElvedorPayApi'", fldsval.Substring(5).Replace("'", "''"));
+            return await Utils.M("exec procAudit_Log " + "'WsElvedorPayApi'", fldsval.Substring(1).Replace("'", "''"));
         }
         public static async Task<WsElvedorPayApi> SingleAsync(WsElvedorPayApi model)
         {

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             val = val + ", " + par;
             col = col + ", IsDeleted";
             set = set + ", [IsDeleted] = " + par;
-            SqlDataReader rd = await Utils.I(SchoolYearCurriculaBLL.fullTableName, col.Substring(2), val.Substring(2), set.Substring(2), set1.Substring(5).Replace(" = ", " = @"));
+            SqlDataReader rd = await Utils.I(SchoolYearCurriculaBLL.fullTableName, col.Substring(2), val.Substring(2), set.Substring(2), set1.Substring(2).Replace(" = ", " = @"));
             return DTO.SchoolYearCurricula(rd);
         }
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             if (val != Utils.valNull(source.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) set = set + ", [IsDeleted] = " + val;
             if (set == "") return null; // nothing to update
 
-            SqlDataReader rd = await Utils.K(SchoolYearCurriculaBLL.fullTableName, set.Substring(2), key.Substring(5).Replace(" = ", " = @"));
+            SqlDataReader rd = await Utils.K(SchoolYearCurriculaBLL.fullTableName, set.Substring(2), key.Substring(2).Replace(" = ", " = @"));
             return DTO.SchoolYearCurricula(rd);
         }
 

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 fldx += ",IsDeleted";
                 xupdate += "<br><b>IsDeleted</b>: " + fval;
             }
-            var dr = await Utils.I($@"{Database.dbnametable(1)}", fldx.Substring(2), sqlVAL.Substring(2), xupdate.Substring(2), criteria.Substring(5).Replace("AND", ""));
+            var dr = await Utils.I($@"{Database.dbnametable(1)}", fldx.Substring(1), sqlVAL.Substring(1), xupdate.Substring(2), criteria.Substring(5).Replace("AND", ""));
             return DTO.ChatUserAttachment(dr);
         }
 

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             if (strQ == "")
                 return null; //No change, no update
 
-            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.K("CourseProceedings", strQ.Substring(2), strQdtl.Substring(5).Replace("'", "''"));
+            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.K("CourseProceedings", strQ.Substring(2), strQdtl.Substring(0).Replace("'", "''"));
             return DTO.CourseProceedings(DRr);
         }
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(PK))
                 PK = "all";
             strQdtl += "EntryID = " + PK;
-            return await ErpWeb.Services.MyCode.Utils.M("CourseProceedings", strQdtl.Substring(5).Replace("'", "''"));
+            return await ErpWeb.Services.MyCode.Utils.M("CourseProceedings", strQdtl.Substring(0).Replace("'", "''"));
         }
 
         public static async Task<CourseProceedings> CourseProceedings_By_ID(CourseProceedings CourseProceedings)

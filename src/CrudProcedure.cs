@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
 
-            SqlDataReader reader = await Utils.K("VehicleImage", changes.Substring(2), key.Substring(5).Replace(", ", ""));
+            SqlDataReader reader = await Utils.K("VehicleImage", changes.Substring(2), key.Substring(2).Replace(", ", ""));
             return DTO.VehicleImage(reader);
 
         }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             value = image.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value)) value = "NULL";
             where = where + ", EntryID = " + value;
-            return await Utils.M("VehicleImage", where.Substring(5).Replace(", ", ""));
+            return await Utils.M("VehicleImage", where.Substring(2).Replace(", ", ""));
         }
         public static async Task<List<VehicleImage>> VehicleImage(int entryId)
         {

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
                 if (queryString != "")
                 {
-                    SqlDataReader dr2 = await Utils.K("UserDeviceToken", queryString.Substring(2), queryValues.Substring(5).Replace("\\", "\\\\").Replace("'", "''"));
+                    SqlDataReader dr2 = await Utils.K("UserDeviceToken", queryString.Substring(1), queryValues.Substring(1).Replace("\\", "\\\\").Replace("'", "''"));
                     temp = DTO.UserDeviceToken(dr2);
                 }
             }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(whereclauseid)) whereclauseid = "";
                 whereclause += ",[EntryID]=N'" + whereclauseid;
 
-                result = await Utils.M("UserDeviceToken", whereclause.Substring(5).Replace("\\", "\\\\").Replace("'", "''"));
+                result = await Utils.M("UserDeviceToken", whereclause.Substring(1).Replace("\\", "\\\\").Replace("'", "''"));
 
             }
             catch (Exception ex)

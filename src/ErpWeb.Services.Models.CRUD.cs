@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
             if (s == "") return null;
 
-            SqlDataReader r = await MyCode.Utils.K("spSchoolAccreditationUpdate", s.Substring(2), (s2.Substring(5)).Replace("MyM", " = "));
+            SqlDataReader r = await MyCode.Utils.K("spSchoolAccreditationUpdate", s.Substring(2), (s2.Substring(2)).Replace("MyM", " = "));
 
             return DTO.SchoolAccreditation(r);
         }
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
             EntryID = i.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(EntryID)) EntryID = "null"; s = s + ", EntryID=" + EntryID;
 
-            int k = await MyCode.Utils.M("spSchoolAccreditationUpdate", s.Substring(5).Replace("MyM", " = "));
+            int k = await MyCode.Utils.M("spSchoolAccreditationUpdate", s.Substring(2).Replace("MyM", " = "));
 
             return k;
         }

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             }
             fieldValues = fieldValues + ", " + oldValue;
 
-            int EntryID = await Utils.M ("[dbo].[PickupSchedule_INU]", fieldValues.Substring(5).Replace("''","null"));
+            int EntryID = await Utils.M ("[dbo].[PickupSchedule_INU]", fieldValues.Substring(2).Replace("''","null"));
 
             return EntryID;
         }

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             column = column + ",IsDeleted";
             insert_Value = insert_Value + ",IsDeleted='" + value;
 
-            var reader = await Utils.I("EmployeePromotionsProcessingException", column.Substring(2), out_Value.Substring(2), insert_Value.Substring(2), valuepair.Substring(5).Replace(",EntryID=", " EntryID="));
+            var reader = await Utils.I("EmployeePromotionsProcessingException", column.Substring(1), out_Value.Substring(2), insert_Value.Substring(1), valuepair.Substring(5).Replace(",EntryID=", " EntryID="));
             List<EmployeePromotionsProcessingException> blog = DTO.EmployeePromotionsProcessingException(reader);
 
             return blog;
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            var reader = await Utils.K("EmployeePromotionsProcessingException", column.Substring(2), valuepair.Substring(5).Replace(",EntryID=", " EntryID="));
+            var reader = await Utils.K("EmployeePromotionsProcessingException", column.Substring(1), valuepair.Substring(1).Replace(",EntryID=", " EntryID="));
             List<EmployeePromotionsProcessingException> blog = DTO.EmployeePromotionsProcessingException(reader);
 
             return blog;

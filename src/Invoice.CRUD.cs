@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 
             sInsertSql = "InvoiceProcessing";
 
-            oReader = await Utils.I(sInsertSql, sFieldNames.Substring(2), sJustValues.Substring(2), sJustParams.Substring(2), sJustFields.Substring(5).Replace("''", "null"));
+            oReader = await Utils.I(sInsertSql, sFieldNames.Substring(1), sJustValues.Substring(1), sJustParams.Substring(2), sJustFields.Substring(5).Replace("''", "null"));
 
             return DTO.InvoiceProcessing(oReader);
         }

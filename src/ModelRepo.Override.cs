@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
             var rdr = await Utils.K("CacCapitalChangeUPDATE",
                 dsql.Substring(2),
-                (paramsValue.Substring(5)).Replace(", ", ", "));
+                (paramsValue.Substring(2)).Replace(", ", ", "));
             return DTO.CacCapitalChange(rdr);
         }
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(rs)) rs = "";
             dsql = dsql + ", EntryID = " + rs;
 
-            return await Utils.M("CacCapitalChangeUPDATE", dsql.Substring(5).Replace(", ", ", "));
+            return await Utils.M("CacCapitalChangeUPDATE", dsql.Substring(2).Replace(", ", ", "));
         }
 
         // === Read helpers =====================================================

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             else
             {
                 return DTO.BillComplaints(await K(@"UPDATE tbl SET ", qryFields.Substring(2),
-                      qryValues.Substring(5).Replace(@", @RowID,", ", @RowID")));
+                      qryValues.Substring(2).Replace(@", @RowID,", ", @RowID")));
             }
 
         }
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             qryValues = postedData.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(qryValues)) qryValues = @"null";
             qryFields = qryFields + ", [EntryID] = " + qryValues;
-            return await M(@"UPDATE tbl SET ", qryFields.Substring(5).Replace(@", @RowID,", ", @RowID"));
+            return await M(@"UPDATE tbl SET ", qryFields.Substring(2).Replace(@", @RowID,", ", @RowID"));
 
         }
 

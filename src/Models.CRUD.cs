@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 			if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
 			cols = cols + "EntryID = " + EntryID;
 
-			return await ErpWeb.Services.MyCode.Utils.M("spDeleteCompany", cols.Substring(5).Replace("=", "='").Replace(",", "',"));
+			return await ErpWeb.Services.MyCode.Utils.M("spDeleteCompany", cols.Substring(0).Replace("=", "='").Replace(",", "',"));
 		}
 
 		public async static Task<List<JobVehicleInsurance>> JobVehicleInsurance()

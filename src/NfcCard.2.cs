@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
             if (txtChanged != "")
             {
-                SqlDataReader myReader = await Utils.K("[dbo].[NfcCard]", txtChanged.Substring(2), txtWhere.Substring(5).Replace("and", ""));
+                SqlDataReader myReader = await Utils.K("[dbo].[NfcCard]", txtChanged.Substring(1), txtWhere.Substring(5).Replace("and", ""));
                 return DTO.NfcCard(myReader);
             }
             else

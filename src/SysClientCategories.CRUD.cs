@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             if (v != o) s = s + ", IsDeleted = " + v;
                 
             if (s == "") return null;
-            SqlDataReader lDr = await Utils.K("XSysClientCategoryListCRUDU", s.Substring(2), l.Substring(5).Replace("IPAddress", "@IPAddress"));
+            SqlDataReader lDr = await Utils.K("XSysClientCategoryListCRUDU", s.Substring(2), l.Substring(2).Replace("IPAddress", "@IPAddress"));
             
             return DTO.XSysClientCategoryList(lDr);
         }
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(v)) v = "NULL";
             l += ", " + v + " AS EntryID";
 
-            int lrExecuteReturnValue = await Utils.M("XSysClientCategoryListCRUDD", l.Substring(5).Replace("IPAddress", "@IPAddress"));
+            int lrExecuteReturnValue = await Utils.M("XSysClientCategoryListCRUDD", l.Substring(2).Replace("IPAddress", "@IPAddress"));
             return lrExecuteReturnValue;
         }
         

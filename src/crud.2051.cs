@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
             if (query == "") return null; // no change
 
-            SqlDataReader rd = await Utils.K("StampDuty", query.Substring(2), entryId.Substring(5).Replace("'", "''"));
+            SqlDataReader rd = await Utils.K("StampDuty", query.Substring(2), entryId.Substring(2).Replace("'", "''"));
             return DTO.StampDuty(rd);
         }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
             query = query + ", EntryID=" + entryId;
 
-            return await Utils.M("StampDuty", query.Substring(5).Replace("'", "''"));
+            return await Utils.M("StampDuty", query.Substring(2).Replace("'", "''"));
         }
 
 

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             DBLogKey = c.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(DBLogKey)) DBLogKey = "";
             SQL = SQL + ", " + DBLogKey;
-            var success = await ErpWeb.Services.MyCode.Utils.M("SUCCESS", SQL.Substring(5).Replace(", ", " + "));
+            var success = await ErpWeb.Services.MyCode.Utils.M("SUCCESS", SQL.Substring(2).Replace(", ", " + "));
 
             return success;
         }
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
             if (Del == "") return null;
 
-            var success = await ErpWeb.Services.MyCode.Utils.K("SUCCESS", Del.Substring(2), Upd.Substring(5).Replace(", ", " + "));
+            var success = await ErpWeb.Services.MyCode.Utils.K("SUCCESS", Del.Substring(2), Upd.Substring(2).Replace(", ", " + "));
             return DTO.Course(success);
         }
     }

@@ -188,7 +188,7 @@ namespace PriraBex.Services.Models
             }
             else
             {
-                SqlDataReader rdr = await Utils.K("EmploymentApplication", sCommaSepFields.Substring(2), sCommaSepValues.Substring(5).Replace("''", "NULL"));
+                SqlDataReader rdr = await Utils.K("EmploymentApplication", sCommaSepFields.Substring(1), sCommaSepValues.Substring(1).Replace("''", "NULL"));
 
                 return DTO.EmploymentApplication(rdr);
             }
@@ -211,7 +211,7 @@ namespace PriraBex.Services.Models
 
             sCommaSepFields += "," + Columnvalue;
 
-            o = await Utils.M("EmploymentApplication", sCommaSepFields.Substring(5).Replace("''", "NULL"));
+            o = await Utils.M("EmploymentApplication", sCommaSepFields.Substring(1).Replace("''", "NULL"));
             return o;
         }
 
