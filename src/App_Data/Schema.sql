@@ -251,6 +251,10 @@ CREATE SCHEMA Bw
 GO
 CREATE SCHEMA CRUD
 GO
+CREATE SCHEMA Cbo
+GO
+CREATE SCHEMA ClassAssignment
+GO
 CREATE SCHEMA CoreProjectApp
 GO
 CREATE SCHEMA Customer
@@ -262,8 +266,6 @@ GO
 CREATE SCHEMA ERP_Config
 GO
 CREATE SCHEMA Employee
-GO
-CREATE SCHEMA ErpTranDb
 GO
 CREATE SCHEMA ErpWebCheck
 GO
@@ -284,8 +286,6 @@ GO
 CREATE SCHEMA Mirevel_ERP
 GO
 CREATE SCHEMA Ope
-GO
-CREATE SCHEMA Organizational
 GO
 CREATE SCHEMA Production
 GO
@@ -343,6 +343,8 @@ CREATE SCHEMA express1
 GO
 CREATE SCHEMA iceErpV2
 GO
+CREATE SCHEMA impSchool
+GO
 CREATE SCHEMA jalreren_sky
 GO
 CREATE SCHEMA legalservices
@@ -353,11 +355,11 @@ CREATE SCHEMA myLocal
 GO
 CREATE SCHEMA parkevents
 GO
-CREATE SCHEMA pro
-GO
 CREATE SCHEMA selreTra
 GO
 CREATE SCHEMA tCase
+GO
+CREATE SCHEMA tms
 GO
 CREATE SCHEMA vsl
 GO
@@ -377,31 +379,22 @@ CREATE TABLE dbo.AccountChartBankAccount ( -- AccountChartBankAccount
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.Account_WhtOnRentRemittances ( -- WhtOnRent, WhtOnRentRemittance
+CREATE TABLE dbo.Account_WhtOnRentRemittances ( -- WhtOnRent
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    Landlord int NULL,
-    RentalPeriodAmount decimal(18,4) NULL,
+    Landlord int NOT NULL,
+    RentalPeriodAmount decimal(18,4) NOT NULL,
     RentalPeriodEnd datetime NULL,
-    RentalPeriodStart datetime NULL,
-    RentedProperty int NULL,
+    RentalPeriodStart datetime NOT NULL,
+    RentedProperty int NOT NULL,
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    WhtDeducted decimal(18,4) NULL,
-    WhtDeductionFK int NULL,
-    WhtOnRentFK int NULL,
-    AmountPaid decimal(18,4) NULL,
-    CurrencyFK int NULL,
-    TransDate datetime NULL,
-    ValueDate datetime NULL,
-    CustomerBankAccountFK int NULL,
-    PaymentRef nvarchar(max) NULL,
-    ReceiptRef nvarchar(max) NULL,
-    PaidBy int NULL
+    WhtDeducted decimal(18,4) NOT NULL,
+    WhtDeductionFK int NOT NULL
 )
 GO
 CREATE TABLE Acct.GuestStay ( -- GuestStay
@@ -445,18 +438,18 @@ CREATE TABLE dbo.AddNewEntry ( -- BailConditions
 GO
 CREATE TABLE dbo.AddressCountry ( -- AddressCountry
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CountryName nvarchar(150) NULL,
-    OfficialLanguage nvarchar(150) NULL,
-    CurrencyFK int NULL,
-    TimezoneFromGMT tinyint NULL,
-    PhoneCountryCode smallint NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    CountryName nvarchar(150) NULL,
+    OfficialLanguage nvarchar(150) NULL,
+    CurrencyFK int NULL,
+    TimezoneFromGMT tinyint NULL,
+    PhoneCountryCode smallint NULL
 )
 GO
 CREATE TABLE dbo.AddressGroup ( -- AddressGroup
@@ -490,34 +483,34 @@ CREATE TABLE dbo.AddressLga ( -- AddressLga
 GO
 CREATE TABLE dbo.AddressLocation ( -- AddressLocation
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AddressBuildingFK int NULL,
-    AddressCountryFK int NOT NULL,
-    AddressGroupFK int NULL,
-    AddressLgaFK int NULL,
-    AddressStateFK int NULL,
-    AddressStreetFK int NOT NULL,
-    AddressTownFK int NULL,
-    AddressWardFK int NULL,
-    BuildingFootPrintSquareMeter decimal(18,4) NULL,
-    BuildingNameOrNumber nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
-    FileRef nvarchar(max) NULL,
-    FloorAreaSquareMeter decimal(18,4) NULL,
-    FloorCount int NULL,
-    GoogleStreetName nvarchar(max) NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    AddressCountryFK int NOT NULL,
+    AddressStateFK int NULL,
+    AddressTownFK int NULL,
+    AddressStreetFK int NOT NULL,
+    AddressBuildingFK int NULL,
+    StreetNumber int NOT NULL,
+    LocationName nvarchar(max) NULL,
+    GoogleStreetName nvarchar(max) NULL,
     Lat decimal(18,4) NULL,
     Lng decimal(18,4) NULL,
-    LocationName nvarchar(max) NULL,
-    MainUsage int NOT NULL,
     PlotFK int NULL,
+    FloorAreaSquareMeter decimal(18,4) NULL,
+    MainUsage int NOT NULL,
     PropertyValuationCodeFK int NULL,
-    StreetNumber int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    AddressGroupFK int NULL,
+    FileRef nvarchar(max) NULL,
+    AddressWardFK int NULL,
+    AddressLgaFK int NULL,
+    BuildingFootPrintSquareMeter decimal(18,4) NULL,
+    BuildingNameOrNumber nvarchar(max) NULL,
+    FloorCount int NULL
 )
 GO
 CREATE TABLE dbo.AddressLocationAmenity ( -- AddressLocationAmenity
@@ -543,12 +536,6 @@ CREATE TABLE dbo.AddressLocationAmenity ( -- AddressLocationAmenity
 GO
 CREATE TABLE dbo.AddressLocationAttachment ( -- AddressLocationAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AddressLocationFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(50) NULL,
-    AttachmentType int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -556,6 +543,12 @@ CREATE TABLE dbo.AddressLocationAttachment ( -- AddressLocationAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
+    Notes nvarchar(50) NULL,
+    AddressLocationFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    AttachmentType int NULL,
     Base64Data nvarchar(max) NULL
 )
 GO
@@ -737,6 +730,18 @@ CREATE TABLE dbo.AdmissionApplicationAttachmentType ( -- AdmissionApplicationAtt
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.AdmissionStopReason ( -- AdmissionStopReason
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ReasonName nvarchar(250) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    IsActive bit NOT NULL
 )
 GO
 CREATE TABLE dbo.AffidavitType ( -- AffidavitType
@@ -926,6 +931,18 @@ CREATE TABLE dbo.AllegedCriminalsAttachment ( -- AllegedCriminalsAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.AllegedCriminalsAttachmentType ( -- AllegedCriminalsAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AllegedCriminalsAttachmentTypeName nvarchar(max) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE dbo.AnniversaryProfile ( -- AnniversaryProfile
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     NoncorporateFK int NOT NULL,
@@ -1056,6 +1073,22 @@ CREATE TABLE dbo.AppraisalCriteria ( -- AppraisalCriteria
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.AppraisalDetails ( -- AppraisalDetails
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ActualScore int NOT NULL,
+    AppraisalFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DepartmentAppraisalCriteriaFK int NOT NULL,
+    IsActive bit NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.AppraisalNotes ( -- AppraisalNotes
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AppraisalFK int NOT NULL,
@@ -1102,6 +1135,21 @@ CREATE TABLE dbo.AssetType ( -- AssetType
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.AssignedTask ( -- AssignedTask
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AssignedTaskName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    ProjectFK int NULL,
+    SysRef nvarchar(max) NULL,
+    SupportFK int NULL,
+    UrgencyFK int NULL
+)
+GO
 CREATE TABLE dbo.AssignedTaskDetails ( -- AssignedTaskDetails
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AssignedTaskFK int NOT NULL,
@@ -1120,7 +1168,6 @@ CREATE TABLE dbo.AssignedTaskDetails ( -- AssignedTaskDetails
 GO
 CREATE TABLE dbo.AttachmentsType ( -- ContainerTypeAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Base64Data nvarchar(max) NULL,
     ContainerTypeFK int NOT NULL,
     Filename nvarchar(max) NULL,
     FileSize int NULL,
@@ -1133,7 +1180,8 @@ CREATE TABLE dbo.AttachmentsType ( -- ContainerTypeAttachment
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.AttendanceType ( -- AttendanceType
@@ -1163,6 +1211,25 @@ CREATE TABLE dbo.AuditPlan ( -- AuditPlan
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.AuditPlanWorkAttachment ( -- AuditPlanWorkAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AuditPlanWorkFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL,
+    AttachmentTypeID int NOT NULL
+)
+GO
 CREATE TABLE dbo.AuditType ( -- AuditType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AuditTypeName nvarchar(max) NULL,
@@ -1172,6 +1239,32 @@ CREATE TABLE dbo.AuditType ( -- AuditType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.BILLEDVEHICLECUSTOMER ( -- BilledVehicleCustomer
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BilledVehicleFK int NOT NULL,
+    CustomerFK int NOT NULL,
+    DateStarted datetime NOT NULL,
+    DateStopped datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    BilledCustomer nvarchar(max) NULL,
+    BilledCustomerCellphone1 nvarchar(max) NULL,
+    BilledCustomerCellphone2 nvarchar(max) NULL,
+    BilledCustomerContactPerson nvarchar(max) NULL,
+    BilledCustomerEmail nvarchar(max) NULL,
+    BilledCustomerFaximile nvarchar(max) NULL,
+    BilledCustomerPhysicalAddress nvarchar(max) NULL,
+    BilledCustomerPostalAddress nvarchar(max) NULL,
+    BilledCustomerTelephone nvarchar(max) NULL,
+    BilledCustomerVerbose nvarchar(max) NULL,
+    BilledVehicleCustomerID int NOT NULL
 )
 GO
 CREATE TABLE dbo.BIOMETRICS_SP_LOOKUP ( -- BiometricFace
@@ -1324,6 +1417,30 @@ CREATE TABLE dbo.BankAccountSignatory ( -- BankAccountSignatory
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.BankChargesType ( -- BankChargesType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BankChargesTypeName nvarchar(max) NULL,
+    IsTurnoverBased bit NOT NULL,
+    IsFixedCharge bit NOT NULL,
+    IsPenalty bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    DateFrom bit NULL,
+    DateTo bit NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    MaximumAmount bit NULL,
+    MinimumAmount bit NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.BankGroup ( -- BankGroup
@@ -1571,6 +1688,18 @@ CREATE TABLE dbo.BillBoardSizesAttachment ( -- BillBoardSizeAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.BillDeliveryAttachmentType ( -- BillDeliveryAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BillDeliveryAttachmentTypeName nvarchar(50) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.BillDeliveryType ( -- BillDeliveryType
@@ -2309,6 +2438,21 @@ CREATE TABLE dbo.BoreHoleIssue ( -- BoreHoleIssue
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.BoreHoleIssueDetails ( -- BoreHoleIssueDetails
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BoreHoleCriteriaFK int NOT NULL,
+    BoreHoleIssueFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    MeasuredValue int NOT NULL,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.BroadcastMessages ( -- BroadcastMessages
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     NoncorporateGroupFK int NULL,
@@ -2449,6 +2593,20 @@ CREATE TABLE dbo.BuildingUnits ( -- BuildingUnits
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.BusinessRules ( -- BusinessRule
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Rulename nvarchar(250) NULL,
+    WhyNeeded nvarchar(500) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    ACLRoleFK int NULL,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE Bw.TopupGloSettings ( -- TopupGloSettings
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     SettingsKey nvarchar(max) NULL,
@@ -2516,26 +2674,6 @@ CREATE TABLE dbo.CRDTAmenity ( -- GuestBookingAmenity
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.CRNoncorporateDrivingLicense ( -- NoncorporateDrivingLicense
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AddressCountryFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DateCancelled datetime NULL,
-    DateIssued datetime NOT NULL,
-    DateVerified datetime NULL,
-    DrivingLicenseNumber nvarchar(max) NULL,
-    ExpiryDate datetime NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    NoncorporateFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VerifiedBy int NULL
-)
-GO
 CREATE TABLE CRUD.WsElvedorApiUploadFile ( -- WsElvedorApiUploadFile
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -2578,6 +2716,11 @@ CREATE TABLE dbo.CRWECourierCustomerAddress ( -- CourierCustomerAddress
 GO
 CREATE TABLE dbo.CacBodMeeting ( -- CacBodMeeting
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Attachments10 nvarchar(max) NULL,
+    Attachments11 nvarchar(max) NULL,
+    Attachments12 nvarchar(max) NULL,
+    GeneralAgenda nvarchar(max) NULL,
+    QuorumMet int NOT NULL,
     CacCompanyFK int NOT NULL,
     CacMeetingTypeFK int NULL,
     MeetingDate datetime NOT NULL,
@@ -2700,7 +2843,22 @@ CREATE TABLE dbo.CacCapitalChange ( -- CacCapitalChange
     SysRowVersion bigint NOT NULL DEFAULT 0,
     TotalIssuingExpensesAndCommission decimal(18,4) NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    CompanyId nvarchar(max) NULL,
+    CompanyIden int NOT NULL,
+    CompanyName nvarchar(max) NULL,
+    ChangeAfterCapital decimal(18,4) NOT NULL,
+    ChangeBeforeCapital decimal(18,4) NOT NULL,
+    ChangeFieldName nvarchar(max) NULL,
+    ChangeReason nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.CacCapitalChangeDiscount ( -- CacCapitalChangeDiscount
@@ -2721,6 +2879,35 @@ CREATE TABLE dbo.CacCapitalChangeDiscount ( -- CacCapitalChangeDiscount
 GO
 CREATE TABLE dbo.CacCompanyLienAttachment ( -- CacCompanyLienAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    CompanyId nvarchar(max) NULL,
+    CompanyLienType nvarchar(max) NULL,
+    CompanyIden int NOT NULL,
+    CompanyLienIden int NOT NULL,
+    Remark nvarchar(max) NULL,
+    HoldersDate nvarchar(max) NULL,
+    HoldersDate2 decimal(18,4) NOT NULL,
+    Char1 nvarchar(max) NULL,
+    Char2 nvarchar(max) NULL,
+    Char3 nvarchar(max) NULL,
+    Char4 nvarchar(max) NULL,
+    Char5 nvarchar(max) NULL,
+    Char6 nvarchar(max) NULL,
+    Char7 nvarchar(max) NULL,
+    Char8 nvarchar(max) NULL,
+    Char9 nvarchar(max) NULL,
+    Char10 nvarchar(max) NULL,
+    Char11 nvarchar(max) NULL,
+    Char12 nvarchar(max) NULL,
+    Char13 nvarchar(max) NULL,
+    Char14 nvarchar(max) NULL,
     CacCompanyLienFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -2754,6 +2941,38 @@ CREATE TABLE dbo.CacCompanyLienDiscount ( -- CacCompanyLienDiscount
 GO
 CREATE TABLE dbo.CacCompanyLienHolders ( -- CacCompanyLienHolders
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    CompanyId nvarchar(max) NULL,
+    CompanyLienType nvarchar(max) NULL,
+    Remark nvarchar(max) NULL,
+    CompanyIden int NOT NULL,
+    CompanyLienIden int NOT NULL,
+    HoldersSwquence decimal(18,4) NOT NULL,
+    HoldersName nvarchar(max) NULL,
+    PersonalId nvarchar(max) NULL,
+    HoldersManager nvarchar(max) NULL,
+    HoldersCharder nvarchar(max) NULL,
+    HoldersDate nvarchar(max) NULL,
+    HoldersDate2 decimal(18,4) NOT NULL,
+    HoldersDate3 decimal(18,4) NOT NULL,
+    Char10 nvarchar(max) NULL,
+    Char11 nvarchar(max) NULL,
+    Char12 nvarchar(max) NULL,
+    Char13 nvarchar(max) NULL,
+    Char14 nvarchar(max) NULL,
+    Char15 nvarchar(max) NULL,
+    Char16 nvarchar(max) NULL,
+    Char17 nvarchar(max) NULL,
+    Char18 nvarchar(max) NULL,
+    Char19 nvarchar(max) NULL,
+    Char20 nvarchar(max) NULL,
     AmountSecured decimal(18,4) NOT NULL,
     BillDetailsFK int NULL,
     CacCompanyLienFK int NOT NULL,
@@ -2872,6 +3091,33 @@ CREATE TABLE dbo.CacRegistrationAppn ( -- CacRegistrationAppn
 GO
 CREATE TABLE dbo.CacShareholdersMeetingAttachment ( -- CacShareholdersMeetingAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    CompanyId nvarchar(max) NULL,
+    MeetingAttachmentType nvarchar(max) NULL,
+    CompanyIden int NOT NULL,
+    ShareholdersMeetingIden int NOT NULL,
+    Remark nvarchar(max) NULL,
+    Char1 nvarchar(max) NULL,
+    Char2 nvarchar(max) NULL,
+    Char3 nvarchar(max) NULL,
+    Char4 nvarchar(max) NULL,
+    Char5 nvarchar(max) NULL,
+    Char6 nvarchar(max) NULL,
+    Char7 nvarchar(max) NULL,
+    Char8 nvarchar(max) NULL,
+    Char9 nvarchar(max) NULL,
+    Char10 nvarchar(max) NULL,
+    Char11 nvarchar(max) NULL,
+    Char12 nvarchar(max) NULL,
+    Char13 nvarchar(max) NULL,
+    Char14 nvarchar(max) NULL,
     CacShareholdersMeetingFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -2890,6 +3136,15 @@ CREATE TABLE dbo.CacShareholdersMeetingAttachment ( -- CacShareholdersMeetingAtt
 GO
 CREATE TABLE dbo.CacShareholdersMeetingAttachmentType ( -- CacShareholdersMeetingAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    MyName nvarchar(max) NULL,
     CacShareholdersMeetingAttachmentTypeName nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -2909,6 +3164,18 @@ CREATE TABLE dbo.CacShareholdersMeetingAttendance ( -- CacShareholdersMeetingAtt
     IsDeleted bit NOT NULL DEFAULT 0,
     ProxyFK int NULL,
     SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.CallType ( -- CallType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CallTypeId int NOT NULL,
+    CallTypeName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
@@ -3168,6 +3435,25 @@ CREATE TABLE dbo.CashFlowMandate ( -- CashFlowMandate
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE Cbo.ClassAssignmentSubmittedAttachment ( -- ClassAssignmentSubmittedAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ClassAssignmentSubmittedFK int NOT NULL,
+    Filename nvarchar(max) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    SysTag nvarchar(max) NULL,
+    ClassAssignmentSubmittedAttachmentId int NOT NULL
+)
+GO
 CREATE TABLE dbo.CertificateType ( -- CertificateType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CertificateTypeName nvarchar(max) NULL,
@@ -3196,6 +3482,37 @@ CREATE TABLE dbo.ChangeOfNameAttachment ( -- ChangeOfNameAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(100) NULL,
     SysForServer nvarchar(500) NULL
+)
+GO
+CREATE TABLE dbo.ChangeOfNameCorporate ( -- ChangeOfNameCorporate
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Customer nvarchar(max) NULL,
+    CustomerNotRegistered nvarchar(max) NULL,
+    OldCustomerNameTag nvarchar(max) NULL,
+    NewCustomerNameTag nvarchar(max) NULL,
+    OldCrEntity nvarchar(max) NULL,
+    NewCrEntity nvarchar(max) NULL,
+    DateOfChange datetime NOT NULL,
+    Notes nvarchar(max) NULL,
+    BillDetailsFK int NULL,
+    Applicant int NOT NULL,
+    IsExpired bit NOT NULL,
+    NewCorporateFullName nvarchar(max) NULL,
+    OldCorporateFullName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    ItemNumber nvarchar(max) NULL,
+    NewCrNumber nvarchar(max) NULL,
+    NewCustomerName nvarchar(max) NULL,
+    NewVatNumber nvarchar(max) NULL,
+    OldCrNumber nvarchar(max) NULL,
+    OldCustomerName nvarchar(max) NULL,
+    OldVatNumber nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ChangeOfNameCorporateAttachment ( -- ChangeOfNameCorporateAttachment
@@ -3278,6 +3595,65 @@ CREATE TABLE dbo.ChatAttachmentType ( -- ChatAttachmentType
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.ChatBotIntro ( -- ChatBotIntro
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ChatBotClientFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    MessageText nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.ChatBotNumbers ( -- ChatBotNumbers
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ChatBotClientFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DeviceID nvarchar(max) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    ReceivingNumber decimal(18,4) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.ChatBotSession ( -- ChatBotSession
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ChatLoginFK int NOT NULL,
+    SessionCount int NOT NULL,
+    StartTime datetime NOT NULL,
+    EndTime datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    ChatBotClientFK int NOT NULL
+)
+GO
+CREATE TABLE dbo.ChatBota ( -- ChatBota
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ChatBotSessionFK int NOT NULL,
+    ChatBotqFK int NULL,
+    ChoiceLetter nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    Eid int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.ChatLogin ( -- ChatLogin
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PhoneCountryCodeFK int NOT NULL,
@@ -3337,6 +3713,44 @@ CREATE TABLE dbo.ChatUserAttachmentType ( -- ChatUserAttachmentType
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     IsRequired bit NOT NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE ClassAssignment.Entry ( -- ClassAssignmentDetails
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ClassAssignmentDetailsId int NOT NULL,
+    ClassAssignmentFK int NOT NULL,
+    CorrectAnswerPoints tinyint NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    MultipleChoiceCount tinyint NULL,
+    QuestionBankFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    WrongAnswerPoints tinyint NULL
+)
+GO
+CREATE TABLE dbo.ClassAssignmentResults ( -- ClassAssignmentResult
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ClassAssignmentFK int NOT NULL,
+    ClassAssignmentResultId int NOT NULL,
+    ClassAssignmentSubmittedFK int NOT NULL,
+    ClassTeacherFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    MarksAwarded int NOT NULL,
+    MaxScore smallint NULL,
+    QuestionCount tinyint NULL,
+    SchoolClassFK int NOT NULL,
+    SchoolCourseFK int NOT NULL,
+    StudentFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
@@ -3487,6 +3901,70 @@ CREATE TABLE dbo.ComplianceReportAttachmentType ( -- ComplianceReportAttachmentT
     Uid int NOT NULL
 )
 GO
+CREATE TABLE dbo.ComplianceReportedAttachmentType ( -- ComplianceReportedAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ComplianceReportedAttachmentTypeName nvarchar(150) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.ComplianceReporting ( -- ComplianceReporting
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ComplianceReportFK int NOT NULL,
+    RequestedFrom int NOT NULL,
+    Notes nvarchar(250) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Attachment nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.ComplianceTeaming ( -- ComplianceTeaming
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ResponsibleBody nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.ComplianceVisitAttachment ( -- ComplianceVisitAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ComplianceVisitAttachmentTypeFK int NOT NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    ComplianceVisitFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL,
+    Attachment nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.ComplianceVisitAttachmentType ( -- ComplianceVisitAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ComplianceVisitAttachmentTypeName nvarchar(150) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE dbo.ConfidentialReport ( -- ConfidentialReport
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TypeOfConfidentialReportFK int NOT NULL,
@@ -3619,19 +4097,53 @@ CREATE TABLE dbo.ContractAttachment ( -- ContractAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.ContractParty ( -- ContractParty
+CREATE TABLE dbo.ContractAwardRole ( -- ContractAwardRole
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ContractFK int NOT NULL,
+    ContractAwardRoleName nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    Party int NOT NULL,
-    Signatory int NOT NULL,
-    SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    Witness int NULL
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.ContractAwardType ( -- ContractAwardType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ContractAwardTypeName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.ContractParty ( -- ContractParty
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ContractFK int NOT NULL,
+    Party int NOT NULL,
+    Signatory int NOT NULL,
+    Witness int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.Core_StockSharesSplits ( -- StockSharesSplit
@@ -3651,30 +4163,30 @@ CREATE TABLE dbo.Core_StockSharesSplits ( -- StockSharesSplit
 GO
 CREATE TABLE dbo.Corporate ( -- Corporate
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AcctOfficer int NULL,
     CorporateFullName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    EbsPayerID int NULL,
+    ParentFK int NULL,
+    ShortName nvarchar(max) NULL,
     IncorpnDate datetime NULL,
-    IncorporationCountry int NULL,
+    RCNo decimal(18,4) NULL,
+    YearEndMonth tinyint NULL,
+    AcctOfficer int NULL,
     IncorporationState int NULL,
     IncorporationTypeFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsFromJtb bit NOT NULL,
-    JtbAllocatedTin int NULL,
-    JtbTaxPayerNo int NULL,
-    NameClean nvarchar(max) NULL,
-    NameCleanCode nvarchar(max) NULL,
     Notes nvarchar(max) NULL,
-    ParentFK int NULL,
-    RCNo decimal(18,4) NULL,
-    ShortName nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    YearEndMonth tinyint NULL
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    IsFromJtb bit NOT NULL,
+    JtbTaxPayerNo int NULL,
+    JtbAllocatedTin int NULL,
+    EbsPayerID int NULL,
+    NameClean nvarchar(max) NULL,
+    NameCleanCode nvarchar(max) NULL,
+    IncorporationCountry int NULL
 )
 GO
 CREATE TABLE dbo.CorporateAttachment ( -- CorporateAttachment
@@ -3830,6 +4342,23 @@ CREATE TABLE dbo.CorporateLocationAttachmentType ( -- CorporateLocationAttachmen
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.CorporateOfficers ( -- CorporateOfficers
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CorporateFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DateAppointed datetime NOT NULL,
+    DateTerminated datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    Officer int NOT NULL,
+    OfficerDesignationFK int NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.CorporateStaffing ( -- CorporateStaffing
@@ -4034,6 +4563,55 @@ CREATE TABLE dbo.Courier_ServiceType ( -- CourierServiceType
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.CourseAssignment ( -- CourseAssignment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SchoolCourseFK int NOT NULL,
+    CourseTeacherFK int NOT NULL,
+    AssignmentName nvarchar(max) NULL,
+    DueDate datetime NOT NULL,
+    AllowLateSubmission bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    QuestionCount tinyint NULL,
+    MaxMinutesAllowed tinyint NULL,
+    MaxScore smallint NULL,
+    CourseAssignmentId int NOT NULL
+)
+GO
+CREATE TABLE dbo.CourseAssignmentDetails ( -- CourseAssignmentDetails
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CourseAssignmentFK int NOT NULL,
+    QuestionBankFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(50) NULL,
+    MultipleChoiceCount tinyint NULL,
+    CorrectAnswerPoints tinyint NULL,
+    WrongAnswerPoints tinyint NULL,
+    CourseAssignmentDetailsId int NOT NULL
+)
+GO
+CREATE TABLE dbo.CourseAssignmentSubmittedAttachmentType ( -- CourseAssignmentSubmittedAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CourseAssignmentSubmittedAttachmentTypeName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.CourseAttendance ( -- CourseAttendance
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CourseFK int NULL,
@@ -4209,6 +4787,40 @@ CREATE TABLE dbo.CourtFilingFee ( -- CourtFilingFee
     SysUser nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.CpAddition ( -- CpAddition
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ResponsibleBody nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.CpDestinationSchedule ( -- CpDestinationSchedule
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ClosingTime int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DaysOfWeekFK int NOT NULL,
+    DestinationFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    ResumptionTime int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.CpDriverToDestination ( -- CpDriverToDestination
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DestinationScheduleFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    ScheduledDate datetime NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VehicleFK int NOT NULL
+)
+GO
 CREATE TABLE dbo.CpTravelFromDestination ( -- CpTravelFromDestination
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     RiderFK int NOT NULL,
@@ -4265,6 +4877,23 @@ CREATE TABLE dbo.CreateFormqAttachmentType ( -- FormqAttachmentType
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.CrimeVictims ( -- CrimeVictims
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CrimeReportingFK int NOT NULL,
+    GenderFK int NULL,
+    IsCaseOwner bit NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    NoncorporateVictimRef nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    Victim int NOT NULL
+)
+GO
 CREATE TABLE dbo.CrimeVictimsAttachments ( -- CrimeVictimsAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CrimeVictimsFK int NOT NULL,
@@ -4281,21 +4910,6 @@ CREATE TABLE dbo.CrimeVictimsAttachments ( -- CrimeVictimsAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.CrudAdd ( -- VehicleDriver
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    VehicleFK int NOT NULL,
-    DriverFK int NOT NULL,
-    StartDate datetime NOT NULL,
-    EndDate datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.CsvBankTrans ( -- CsvBankTrans
@@ -4555,7 +5169,42 @@ CREATE TABLE dbo.CustomerqAttachmentType ( -- CustomerqAttachmentType
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.CustomsDutyRate ( -- CustomsDutyRate
+CREATE TABLE dbo.CustomsDutyO ( -- CustomsDuty
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AWB nvarchar(50) NULL,
+    ItemShipmentFK int NULL,
+    ShipperFK int NULL,
+    SourceCountryFK int NULL,
+    ArrivalDate datetime NULL,
+    ArrivalPort int NULL,
+    AssessedDate datetime NULL,
+    AssessedDuty decimal(18,4) NULL,
+    CurrencyFK int NULL,
+    ClearingAgent int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    BankTransactionFK int NULL,
+    BankTransactionObjectFK int NULL,
+    ApprovalDate datetime NULL,
+    ApprovedBy int NULL,
+    AsycudaDocumentFK int NULL,
+    ConsignmentPagingFK int NULL,
+    DutyDate datetime NULL,
+    IsApproved bit NOT NULL,
+    ManifestDocumentFK int NULL,
+    MonthCleared bit NULL,
+    TalviniaApplicationFK int NOT NULL,
+    TradePolicyFK int NULL,
+    ClearedBy nvarchar(max) NULL,
+    TestedBy nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.CustomsDutyRates ( -- CustomsDutyRate
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     GoodsClassificationFK int NOT NULL,
     DutyRatePercent decimal(18,4) NOT NULL,
@@ -4568,32 +5217,6 @@ CREATE TABLE dbo.CustomsDutyRate ( -- CustomsDutyRate
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.Cx_WA_BilledVehicleCustomer_INS ( -- BilledVehicleCustomer
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BilledVehicleFK int NOT NULL,
-    CustomerFK int NOT NULL,
-    DateStarted datetime NOT NULL,
-    DateStopped datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    BilledCustomer nvarchar(max) NULL,
-    BilledCustomerCellphone1 nvarchar(max) NULL,
-    BilledCustomerCellphone2 nvarchar(max) NULL,
-    BilledCustomerContactPerson nvarchar(max) NULL,
-    BilledCustomerEmail nvarchar(max) NULL,
-    BilledCustomerFaximile nvarchar(max) NULL,
-    BilledCustomerPhysicalAddress nvarchar(max) NULL,
-    BilledCustomerPostalAddress nvarchar(max) NULL,
-    BilledCustomerTelephone nvarchar(max) NULL,
-    BilledCustomerVerbose nvarchar(max) NULL,
-    BilledVehicleCustomerID int NOT NULL
 )
 GO
 CREATE TABLE dbo.Cx_WA_BilledVehicle_AV ( -- BilledVehicleClass
@@ -4625,6 +5248,21 @@ CREATE TABLE dbo.Cyrodor ( -- PayrollFilingPayment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.DORVIVIK_APP_DLY_Qstn_BNK_Storage ( -- ClassAssignmentSubmitted
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ClassAssignmentDetailsFK int NOT NULL,
+    StudentFK int NOT NULL,
+    CreatedOn datetime NULL,
+    CreatedBy int NULL,
+    UpdatedOn datetime NULL,
+    UpdatedBy int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(50) NULL,
+    QuestionBankOptionFK int NULL,
+    IsPending bit NOT NULL
 )
 GO
 CREATE TABLE dbo.DashboardProcedures ( -- DashboardProcedures
@@ -4666,7 +5304,8 @@ CREATE TABLE dbo.Data_OwnershipChangeType ( -- OwnershipChangeType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    OwnershipChangeTypeFK int NULL
 )
 GO
 CREATE TABLE Dba.SpFilingServiceAttachment ( -- FilingServiceAttachment
@@ -4792,6 +5431,23 @@ CREATE TABLE dbo.DeliveryProgress ( -- DeliveryProgress
     GoogleStreetName nvarchar(max) NULL,
     IsCancel bit NULL,
     RegDateTime datetime NULL
+)
+GO
+CREATE TABLE dbo.DepartmentKpi ( -- DepartmentKpi
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AssessmentFrequencyFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DepartmentFK int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    KeyPerformanceIndicatorFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TargetDate datetime NULL,
+    TargetQuantity int NOT NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.DepartmentKpiActual ( -- DepartmentKpiActual
@@ -5367,7 +6023,10 @@ CREATE TABLE dbo.ESS_PayRollProcessProcessingAction ( -- PayRollProcessProcessin
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    Connection_Error_Num int NULL,
+    Exception_Message nvarchar(max) NULL,
+    PayRollProcessFK int NULL
 )
 GO
 CREATE TABLE dbo.ESS_PayRollProcessProcessingException ( -- PayRollProcessProcessingException
@@ -5506,6 +6165,18 @@ CREATE TABLE dbo.EmergencyReportAttachment ( -- EmergencyReportAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.EmergencyReportAttachmentType ( -- EmergencyReportAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    EmergencyReportAttachmentTypeName nvarchar(max) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE Employee.EmployeeVerificationAttachment ( -- EmployeeVerificationAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     EmployeeVerificationFK int NOT NULL,
@@ -5543,12 +6214,6 @@ CREATE TABLE Employee.EmployeeVerificationAttachmentType ( -- EmployeeVerificati
 GO
 CREATE TABLE dbo.EmployeeAttachment ( -- EmployeeAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EmployeeFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(50) NULL,
-    AttachmentType int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -5556,6 +6221,12 @@ CREATE TABLE dbo.EmployeeAttachment ( -- EmployeeAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
+    Notes nvarchar(50) NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    AttachmentType int NULL,
+    EmployeeFK int NOT NULL,
     Base64Data nvarchar(max) NULL
 )
 GO
@@ -5592,12 +6263,6 @@ CREATE TABLE dbo.EmployeeAttendanceDetails ( -- EmployeeAttendanceDetails
 GO
 CREATE TABLE dbo.EmployeeCvAttachment ( -- EmployeeCvAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EmployeeCvFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -5605,32 +6270,45 @@ CREATE TABLE dbo.EmployeeCvAttachment ( -- EmployeeCvAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    AttachmentType int NULL,
+    EmployeeCvFK int NOT NULL,
     Base64Data nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.EmployeeGroupMembers ( -- EmployeeGroupMembers
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    EmployeeFK int NOT NULL,
+    EmployeeGroupFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.EmployeeGuarantor ( -- EmployeeGuarantor
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
-    EmployeeFK int NOT NULL,
-    Guarantor int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    EmployeeFK int NOT NULL,
     VerifiedBy int NULL,
-    VerifiedOn datetime NULL
+    VerifiedOn datetime NULL,
+    Guarantor int NOT NULL
 )
 GO
 CREATE TABLE dbo.EmployeeGuarantorAttachment ( -- EmployeeGuarantorAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EmployeeGuarantorFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -5638,6 +6316,12 @@ CREATE TABLE dbo.EmployeeGuarantorAttachment ( -- EmployeeGuarantorAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    AttachmentType int NULL,
+    EmployeeGuarantorFK int NOT NULL,
     Base64Data nvarchar(max) NULL
 )
 GO
@@ -5790,7 +6474,9 @@ CREATE TABLE dbo.EmployeePromotionsProcessingAction ( -- EmployeePromotionsProce
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    AllowedActionsFKName nvarchar(max) NULL
+    AllowedActionsFKName nvarchar(max) NULL,
+    Reason nvarchar(max) NULL,
+    WorkFlowFollowingSequence int NULL
 )
 GO
 CREATE TABLE dbo.EmployeePromotionsProcessingException ( -- EmployeePromotionsProcessingException
@@ -5876,7 +6562,8 @@ CREATE TABLE dbo.EmployeeTerminatedProcessingAction ( -- EmployeeTerminatedProce
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     PostSaveProcessingActionDescription nvarchar(max) NULL,
-    PostSaveProcessingActionNotes nvarchar(max) NULL
+    PostSaveProcessingActionNotes nvarchar(max) NULL,
+    PostSaveFormOnComplete nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.EmployeeVehicle ( -- EmployeeVehicle
@@ -6038,25 +6725,6 @@ CREATE TABLE dbo.ErpCorporateDuplicated ( -- DuplicatedCorporate
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE ErpTranDb.AuditPlanWorkAttachment ( -- AuditPlanWorkAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AuditPlanWorkFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL,
-    AttachmentTypeID int NOT NULL
-)
-GO
 CREATE TABLE ErpWebCheck.PickupRequestSchedule ( -- PickupRequestSchedule
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -6127,6 +6795,19 @@ CREATE TABLE dbo.Erp_DateRequestq ( -- DateRequestq
     RequestDate datetime NOT NULL,
     RequestqFK int NOT NULL,
     SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.Erp_Setup ( -- Setup
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CompanyName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IPAddress nvarchar(max) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Menu nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
@@ -6413,20 +7094,20 @@ CREATE TABLE dbo.FieldOfStudy ( -- FieldOfStudy
     ALL_Qualification nvarchar(max) NULL
 )
 GO
-CREATE TABLE Finance.TellerIns ( -- Teller
+CREATE TABLE Finance.WasteBilling ( -- WasteBilling
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BankFK int NOT NULL,
-    TellerFK int NOT NULL,
-    DateStarted datetime NOT NULL,
-    DateStopped datetime NULL,
-    IsAdmin bit NOT NULL,
+    WasteChargeFK int NOT NULL,
+    AmountDue decimal(18,4) NOT NULL,
+    DueDate datetime NOT NULL,
+    WebGUID nvarchar(50) NULL,
+    IsFullyPaid bit NOT NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(50) NULL
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.FinancialItem ( -- FinancialItem
@@ -6756,6 +7437,24 @@ CREATE TABLE dbo.GarvaliaQuery ( -- GarvaliaQuery
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.GarvaliaTracking ( -- GarvaliaTracking
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    CourierCustomerFK int NOT NULL,
+    GsnFK int NULL,
+    IpAddress nvarchar(max) NULL,
+    Lat decimal(18,4) NOT NULL,
+    Lng decimal(18,4) NOT NULL,
+    PickupRequestScheduleFK int NULL,
+    TrackTime datetime NOT NULL
+)
+GO
 CREATE TABLE dbo.GarvaliaVehicle ( -- GarvaliaVehicle
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PlateNumberFull nvarchar(50) NULL,
@@ -6769,6 +7468,23 @@ CREATE TABLE dbo.GarvaliaVehicle ( -- GarvaliaVehicle
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.GarvarenNewsComment ( -- NewsComment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    UserDataFK int NOT NULL,
+    Title nvarchar(100) NULL,
+    Body nvarchar(500) NULL,
+    upVoteCount int NULL,
+    downVoteCount int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    NewsFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.GatePass ( -- GatePass
@@ -6796,22 +7512,6 @@ CREATE TABLE dbo.GoodsReceivedNotesAttachmentType ( -- GoodsReceivedNotesAttachm
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.Gp_VehicleAlert ( -- VehicleAlert
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    VehicleFK int NOT NULL,
-    AlertTypeFK int NOT NULL,
-    DateRaised datetime NOT NULL,
-    DateCleared datetime NULL,
-    AlertDetails nvarchar(2000) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.GuestRegistration ( -- GuestRegistration
@@ -6863,12 +7563,12 @@ CREATE TABLE HR.EmployeeCvAttachmentTypes ( -- EmployeeCvAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
-    EmployeeCvAttachmentTypeName nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    EmployeeCvAttachmentTypeName nvarchar(max) NULL
 )
 GO
 CREATE TABLE HR.TaxCodePayee ( -- TaxCodePayee
@@ -6922,6 +7622,21 @@ CREATE TABLE dbo.HR_vwEmployees ( -- CustomerTaxAuthority
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.HealthInsuranceHospital ( -- HealthInsuranceHospital
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HealthInsurancePlanFK int NOT NULL,
+    ParticipatingHospitalFK int NOT NULL,
+    StartDate datetime NOT NULL,
+    StopDate datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.HealthInsurancePlan ( -- HealthInsurancePlan
@@ -6999,6 +7714,21 @@ CREATE TABLE dbo.HospitalBeds ( -- HospitalBeds
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.HospitalDiagnosis ( -- HospitalDiagnosis
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DiagnosisFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    MedicalDeviceFK int NULL,
+    MedicalHospitalFK int NOT NULL,
+    NoLog int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.HospitalVisitsAttachment ( -- HospitalVisitsAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Path nvarchar(max) NULL,
@@ -7036,6 +7766,26 @@ CREATE TABLE dbo.HotelManager ( -- HotelManager
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     HotelFK int NOT NULL,
     NoncorporateFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.HotelRating ( -- HotelRating
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RatingScore int NOT NULL,
+    Notes nvarchar(max) NULL,
+    RatingDate datetime NOT NULL,
+    HotelFK int NOT NULL,
+    AssignedRating nvarchar(50) NULL,
+    RatedBy int NOT NULL,
+    DateRatingStarted datetime NOT NULL,
+    DateRatingStopped datetime NULL,
+    RatingUrl nvarchar(250) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -7111,6 +7861,54 @@ CREATE TABLE dbo.HotelRoomCategoryAttachmentType ( -- HotelRoomCategoryAttachmen
     SysOriginType nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.HotelStaysAttachment ( -- HotelStaysAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HotelStaysFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL,
+    Id int NOT NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.HotelStaysAttachmentType ( -- HotelStaysAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    HotelStaysAttachmentTypeName nvarchar(max) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
 CREATE TABLE dbo.Hris_MV_EmployeeRelatives ( -- EmployeeRelatives
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -7124,7 +7922,8 @@ CREATE TABLE dbo.Hris_MV_EmployeeRelatives ( -- EmployeeRelatives
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    Contact nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ICE_CheckDate ( -- IceCheckDate
@@ -7164,25 +7963,6 @@ CREATE TABLE dbo.ICE_CheckDate ( -- IceCheckDate
     WhtContractTypeFK int NULL,
     ChequeNo int NULL,
     WhtRatePercent decimal(18,4) NULL
-)
-GO
-CREATE TABLE dbo.ICE_ICE_AccountPaymentReviewDate ( -- IcePaymentDate
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ApprovedBy int NULL,
-    ApprovedOn datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrentPaymentDate datetime NULL,
-    IcePaymentFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    NewPaymentDate datetime NULL,
-    Notes nvarchar(max) NULL,
-    ReviewedBy int NULL,
-    ReviewedOn datetime NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.IIH_InvoiceHeader ( -- InvoiceDetails
@@ -7278,6 +8058,25 @@ CREATE TABLE dbo.INVOICE_REQUEST_ATTACHMENT ( -- InvoiceRequestAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.IcePaymentDate ( -- IcePaymentDate
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ApprovedBy int NULL,
+    ApprovedOn datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CurrentPaymentDate datetime NULL,
+    IcePaymentFK int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    NewPaymentDate datetime NULL,
+    Notes nvarchar(max) NULL,
+    ReviewedBy int NULL,
+    ReviewedOn datetime NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.IcePaymentEscrow ( -- IcePaymentEscrow
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IcePaymentFK int NOT NULL,
@@ -7350,6 +8149,29 @@ CREATE TABLE dbo.IcePaymentEscrowAttachmentType ( -- IcePaymentEscrowAttachmentT
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.IndustryClassification ( -- IndustryClassification
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IndustryName nvarchar(max) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    ParentFK int NULL,
+    SicCode nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
 CREATE TABLE dbo.IndustryClassificationManagement ( -- IndustryClassificationManagement
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IndustryClassificationFK int NOT NULL,
@@ -7367,7 +8189,7 @@ CREATE TABLE dbo.IndustryClassificationManagement ( -- IndustryClassificationMan
 GO
 CREATE TABLE dbo.InsertAutoSweepSetup ( -- AutoSweepSetup
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BackupDate datetime NULL,
+    BackupDate datetime NOT NULL,
     Comments nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -7389,21 +8211,421 @@ CREATE TABLE dbo.InsertAutoSweepSetup ( -- AutoSweepSetup
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    TargetDurationType nvarchar(max) NULL
+    TargetDurationType nvarchar(max) NULL,
+    RecipientsCSV nvarchar(max) NULL,
+    ToEmailDatabaseCopy int NOT NULL,
+    ToStoreDatabase int NOT NULL,
+    ToUploadToDropboxAcc int NOT NULL,
+    ToUploadToFTPConnection int NOT NULL,
+    WeekDay nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.Insert_TaxFilingsPaymentsBeneficiaries ( -- TaxFilingsPaymentsBeneficiaries
+CREATE TABLE dbo.InspectionAttachment ( -- InspectionAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TaxFilingPaymentsFK int NOT NULL,
-    Beneficiary int NOT NULL,
-    Amount decimal(18,4) NOT NULL,
+    InspectionFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL,
+    Id int NOT NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InspectionTeamAgent ( -- InspectionTeamAgent
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InspectionFK int NOT NULL,
+    CustomerFK int NOT NULL,
+    DateStarted datetime NULL,
+    DateEnded datetime NULL,
+    IsTeamLeader bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    AgentCompanyName nvarchar(max) NULL,
+    AgentName nvarchar(max) NULL,
+    DelegateIDNumber nvarchar(max) NULL,
+    ExpiryDate datetime NOT NULL,
+    Id int NOT NULL,
+    InspectionInformationId int NOT NULL,
+    PermitName nvarchar(max) NULL,
+    PermitValidityTime datetime NULL,
+    TheBusinessAddress nvarchar(max) NULL,
+    AgentContactPhone nvarchar(max) NULL,
+    CompanyRemark nvarchar(max) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InspectionTeamStaff ( -- InspectionTeamStaff
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InspectionFK int NOT NULL,
+    EmployeeFK int NOT NULL,
+    DateStarted datetime NULL,
+    DateEnded datetime NULL,
+    IsTeamLeader bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    CategoryName nvarchar(max) NULL,
+    ColumnName nvarchar(max) NULL,
+    EducationLevelName nvarchar(max) NULL,
+    Gender nvarchar(max) NULL,
+    GenderName nvarchar(max) NULL,
+    Id int NOT NULL,
+    InspectionInformationId int NOT NULL,
+    ProcessCode nvarchar(max) NULL,
+    ProfessionalTitle nvarchar(max) NULL,
+    Remarks nvarchar(max) NULL,
+    SpecializedSkillTypesName nvarchar(max) NULL,
+    TeamMemberName nvarchar(max) NULL,
+    TimeToJobSiteName nvarchar(max) NULL,
+    RelevantExperienceYears int NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InspectionType ( -- InspectionType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InspectionTypeName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    AccumulatedQualifiedAmountsRate decimal(18,4) NULL,
+    AttachmentType int NULL,
+    AttachmentTypeName nvarchar(max) NULL,
+    BuildingName nvarchar(max) NULL,
+    CommunicationTypeName nvarchar(max) NULL,
+    ComponentCode nvarchar(max) NULL,
+    Display nvarchar(max) NULL,
+    ExaminationAndApprovalAmount decimal(18,4) NULL,
+    ExaminationAndApprovalAmountRate decimal(18,4) NULL,
+    ExaminationRecordName nvarchar(max) NULL,
+    Id int NOT NULL,
+    Image nvarchar(max) NULL,
+    InspectionDate datetime NULL,
+    InspectionInformationId int NOT NULL,
+    InterviewRecordsId int NOT NULL,
+    InterviewRecordsName nvarchar(max) NULL,
+    MainProcessName nvarchar(max) NULL,
+    OriginalPaymentAmount decimal(18,4) NULL,
+    OriginalPaymentAmountRate decimal(18,4) NULL,
+    PaymentSupervisionAmount decimal(18,4) NULL,
+    PaymentSupervisionRate decimal(18,4) NULL,
+    ProcessSegmentationName nvarchar(max) NULL,
+    AccumulatedQualifiedAmounts decimal(18,4) NULL,
+    AccumulatedQualifiedAmountsProportion decimal(18,4) NULL,
+    CommunicationType nvarchar(max) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InsuranceBenefits ( -- InsuranceBenefits
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BenefitName nvarchar(250) NULL,
+    BenefitFrequencyFK int NULL,
+    MaxAmount decimal(18,4) NULL,
+    IsCashable bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InsuranceBroker ( -- InsuranceBroker
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InsuranceBrokerName nvarchar(250) NULL,
+    DepartmentFK int NOT NULL,
+    Description nvarchar(500) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InsuranceBrokerManager ( -- InsuranceBrokerManager
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InsuranceBrokerFK int NOT NULL,
+    NoncorporateFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InsuranceBrokerage ( -- InsuranceBrokerage
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InsuranceBrokerFK int NOT NULL,
+    InsurancePlanPremiumFK int NOT NULL,
+    BrokerageRate decimal(18,4) NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InsuranceCompany ( -- InsuranceCompany
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InsuranceCompanyName nvarchar(250) NULL,
+    DepartmentFK int NOT NULL,
+    Description nvarchar(500) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    AddressFK int NULL,
+    CompanyName nvarchar(max) NULL,
+    Email nvarchar(max) NULL,
+    GroupName nvarchar(max) NULL,
+    Id int NOT NULL,
+    InsuranceClassFK int NULL,
+    InsuranceGroupFK int NULL,
+    MobileContactCountryRegionFK int NULL,
+    Remarks nvarchar(max) NULL,
+    MobileContactNo int NULL,
+    PhoneNo nvarchar(max) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InsuranceCompanyAttachment ( -- InsuranceCompanyAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InsuranceCompanyFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL,
+    Description nvarchar(max) NULL,
+    Id int NOT NULL,
+    AttachmentData nvarchar(max) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InsuranceCompanyAttachmentType ( -- InsuranceCompanyAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DrivingLicenseAppnAttachmentTypeName nvarchar(150) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InsuranceCompanyManager ( -- InsuranceCompanyManager
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InsuranceCompanyFK int NOT NULL,
+    NoncorporateFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InsurancePlan ( -- InsurancePlan
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InsuranceTypeFK int NOT NULL,
+    InsurancePlanName nvarchar(250) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InsurancePlanBenefits ( -- InsurancePlanBenefits
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InsuranceCompanyFK int NOT NULL,
+    InsurancePlanFK int NOT NULL,
+    InsuranceBenefitsFK int NOT NULL,
+    BenefitLocation int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
+)
+GO
+CREATE TABLE dbo.InsurancePlanPremium ( -- InsurancePlanPremium
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InsuranceCompanyFK int NOT NULL,
+    InsurancePlanFK int NOT NULL,
+    FrequencyFK int NOT NULL,
+    FamilySize int NOT NULL,
+    PremiumAmount decimal(18,4) NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    BrandName nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.InsuranceSubscription ( -- InsuranceSubscription
@@ -7467,7 +8689,9 @@ CREATE TABLE dbo.Investment ( -- Investment
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     OldPolicyNo int NULL,
-    PolicyNo int NULL
+    PolicyNo int NULL,
+    CoveredEnd datetime NOT NULL,
+    CoveredStart datetime NOT NULL
 )
 GO
 CREATE TABLE dbo.InvoiceAttachmentType ( -- InvoiceAttachmentType
@@ -7522,10 +8746,6 @@ CREATE TABLE dbo.InvoiceBatch ( -- InvoiceBatch
 GO
 CREATE TABLE dbo.InvoiceDiscount ( -- InvoiceDiscount
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InvoiceFK int NOT NULL,
-    DiscountTypeFK int NULL,
-    DiscountAmount decimal(18,4) NULL,
-    PostingChartFK int NULL,
     Notes nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -7533,7 +8753,11 @@ CREATE TABLE dbo.InvoiceDiscount ( -- InvoiceDiscount
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    PostingChartFK int NULL,
+    InvoiceFK int NOT NULL,
+    DiscountTypeFK int NULL,
+    DiscountAmount decimal(18,4) NULL
 )
 GO
 CREATE TABLE dbo.InvoiceItem ( -- InvoiceItem
@@ -7872,6 +9096,34 @@ CREATE TABLE dbo.JobAccountingTaxFees ( -- JobAccountingTaxFees
     VATafterAssessmentFeePayable nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.JobAdvancePayment ( -- JobAdvancePayment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    JobFK int NOT NULL,
+    DueDays tinyint NOT NULL,
+    Amount decimal(18,4) NOT NULL,
+    CurrencyFK int NULL,
+    TransDate datetime NOT NULL,
+    Reference nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    SettlementJobFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    CostAllocation int NULL,
+    ItemCount int NULL,
+    CustomerBankAccountFK int NOT NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.JobAdvert ( -- JobAdvert
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AdvertCategoryFK int NOT NULL,
@@ -7981,22 +9233,45 @@ CREATE TABLE dbo.JobAuditFees ( -- JobAuditFees
 GO
 CREATE TABLE dbo.JobEntertainement ( -- JobEntertainement
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    JobFK int NOT NULL,
-    NoncorporateFK int NOT NULL,
-    Amount decimal(18,4) NOT NULL,
-    CurrencyFK int NULL,
-    TransDate datetime NOT NULL,
-    Reference nvarchar(max) NULL,
+    UpdatedBy int NULL,
+    SysRef nvarchar(max) NULL,
+    CreatedOn datetime NULL,
+    CreatedBy int NULL,
     Notes nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TransDate datetime NOT NULL,
+    UpdatedOn datetime NULL,
+    NoncorporateFK int NOT NULL,
+    CurrencyFK int NULL,
+    ItemCount int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Amount decimal(18,4) NOT NULL,
+    Reference nvarchar(max) NULL,
+    JobFK int NOT NULL,
+    CostAllocation int NULL
+)
+GO
+CREATE TABLE dbo.JobEquipmentMtce ( -- JobEquipmentMtce
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AddressLocationFK int NOT NULL,
+    Amount decimal(18,4) NOT NULL,
+    CostAllocation int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
+    CurrencyFK int NULL,
+    EquipmentFK int NOT NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
+    ItemCount int NULL,
+    JobFK int NOT NULL,
+    MaintenanceTypeFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    Reference nvarchar(max) NULL,
+    ServiceProviderFK int NOT NULL,
     SysRef nvarchar(max) NULL,
-    CostAllocation int NULL,
-    ItemCount int NULL
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TransDate datetime NOT NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.JobGenFuel ( -- JobGenFuel
@@ -8052,25 +9327,25 @@ CREATE TABLE dbo.JobProfessionalFees ( -- JobProfessionalFees
 GO
 CREATE TABLE dbo.JobSoftwareDevelopmentFees ( -- JobSoftwareDevelopmentFees
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    JobFK int NOT NULL,
-    Developer int NOT NULL,
-    TeamSize tinyint NOT NULL,
+    UpdatedBy int NULL,
+    SysRef nvarchar(max) NULL,
+    CreatedOn datetime NULL,
+    CreatedBy int NULL,
+    Notes nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
     BillingRate decimal(18,4) NULL,
+    TransDate datetime NOT NULL,
+    UpdatedOn datetime NULL,
+    CurrencyFK int NULL,
+    Developer int NOT NULL,
+    ItemCount int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    TeamSize tinyint NOT NULL,
     BillingFrequencyFK int NULL,
     Amount decimal(18,4) NOT NULL,
-    CurrencyFK int NULL,
-    TransDate datetime NOT NULL,
     Reference nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    CostAllocation int NULL,
-    ItemCount int NULL
+    JobFK int NOT NULL,
+    CostAllocation int NULL
 )
 GO
 CREATE TABLE dbo.JobSupplies ( -- JobSupplies
@@ -8121,44 +9396,47 @@ CREATE TABLE dbo.JobTelephone ( -- JobTelephone
 GO
 CREATE TABLE dbo.JobTradingLicensePermits ( -- JobTradingLicensePermits
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Amount decimal(18,4) NOT NULL,
-    CostAllocation int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrencyFK int NULL,
-    ExpirationDate datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ItemCount int NULL,
-    JobFK int NOT NULL,
-    LicenseTypeFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    Reference nvarchar(max) NULL,
+    UpdatedBy int NULL,
     SysRef nvarchar(max) NULL,
+    ExpirationDate datetime NULL,
+    CreatedOn datetime NULL,
+    CreatedBy int NULL,
+    Notes nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     TransDate datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    CurrencyFK int NULL,
+    ItemCount int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Amount decimal(18,4) NOT NULL,
+    LicenseTypeFK int NOT NULL,
+    Reference nvarchar(max) NULL,
+    JobFK int NOT NULL,
+    CostAllocation int NULL
 )
 GO
-CREATE TABLE dbo.JobTransportFare ( -- JobTransportFare
+CREATE TABLE dbo.Job_ContractPayment ( -- JobContractPayment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Amount decimal(18,4) NOT NULL,
+    ContractAwardMilestoneFK int NOT NULL,
     CostAllocation int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     CurrencyFK int NULL,
-    EndLocationFK int NOT NULL,
+    Iid int NOT NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
+    IsPopup bit NOT NULL,
     ItemCount int NULL,
     JobFK int NOT NULL,
-    NoncorporateFK int NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
     Notes nvarchar(max) NULL,
     Reference nvarchar(max) NULL,
-    StartLocationFK int NOT NULL,
+    RequestUrl nvarchar(max) NULL,
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL,
     TransDate datetime NOT NULL,
-    TransportModeFK int NOT NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
 )
@@ -8196,6 +9474,17 @@ CREATE TABLE dbo.JudicialCaseFollower ( -- JudicialCaseFollower
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.LR_MissingItemType ( -- MissingItemType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MissingItemTypeName nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.LandFeeDetails ( -- LandFeeDetails
@@ -8253,20 +9542,6 @@ CREATE TABLE dbo.LandSizeUnit ( -- LandSizeUnit
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.LandSurveyors ( -- LandSurveyors
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PlotSurveyFK int NOT NULL,
-    SurveyorFK int NOT NULL,
-    SurveyDate datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.LeaveEntitlement ( -- LeaveEntitlement
@@ -8374,7 +9649,10 @@ CREATE TABLE dbo.LegalProceedingAttachment ( -- LegalProceedingAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    UploadFileDescription nvarchar(max) NULL,
+    UploadFileName nvarchar(max) NULL,
+    UploadFileTitle nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.LegalProceedingAttachmentType ( -- LegalProceedingAttachmentType
@@ -8387,22 +9665,6 @@ CREATE TABLE dbo.LegalProceedingAttachmentType ( -- LegalProceedingAttachmentTyp
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.LegalProceedingDetails ( -- LegalProceedingDetails
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    LegalProceedingFK int NOT NULL,
-    HearingDate datetime NOT NULL,
-    NextAdjournedDate datetime NULL,
-    IsConcluded bit NOT NULL,
-    Notes nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.LegalProceedingParty ( -- LegalProceedingParty
@@ -8441,7 +9703,15 @@ CREATE TABLE dbo.LicenseApplication ( -- LicenseApplication
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    ApplicationAddress nvarchar(max) NULL,
+    ApplicationDate datetime NOT NULL,
+    ApplicationEmail nvarchar(max) NULL,
+    ApplicationID int NOT NULL,
+    ApplicationMobile nvarchar(max) NULL,
+    ApplicationSubscriberName nvarchar(max) NULL,
+    ExpectedServiceStartDate datetime NOT NULL,
+    SendNotification int NOT NULL
 )
 GO
 CREATE TABLE dbo.LicenseApplicationAttachment ( -- LicenseApplicationAttachment
@@ -8594,7 +9864,18 @@ CREATE TABLE dbo.LicensedCustomer ( -- LicensedCustomer
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     StartDate datetime NOT NULL,
-    EndDate datetime NULL
+    EndDate datetime NULL,
+    ContactEmail nvarchar(max) NULL,
+    ContactPerson nvarchar(max) NULL,
+    ContactPhone nvarchar(max) NULL,
+    CustomerNumber nvarchar(max) NULL,
+    Inactive nvarchar(max) NULL,
+    Name nvarchar(max) NULL,
+    PostalAddress nvarchar(max) NULL,
+    ProductionStatusFK nvarchar(max) NULL,
+    RegistrationNumber nvarchar(max) NULL,
+    RegistrationTypeFK nvarchar(max) NULL,
+    VatRegistrationNumber nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.LicensedCustomerAttachment ( -- LicensedCustomerAttachment
@@ -8924,6 +10205,33 @@ CREATE TABLE dbo.MedicalSpecialists ( -- MedicalSpecialists
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.MeetingParticipant ( -- MeetingParticipant
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ArrivalTime datetime NULL,
+    Confirmation datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DesignationFK int NULL,
+    EmployerFK int NULL,
+    ExitTime datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    MeetingFK int NOT NULL,
+    ParticipantFK int NOT NULL,
+    PriorConfirmationHours tinyint NULL,
+    ReceptionistFK int NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TagId nvarchar(max) NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.MeetingRole ( -- MeetingRole
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     MeetingRoleName nvarchar(max) NULL,
@@ -8952,7 +10260,20 @@ CREATE TABLE dbo.MeetingVehiclePass ( -- MeetingVehiclePass
     VehicleColour nvarchar(max) NULL,
     VehicleDriver int NULL,
     VehicleModel nvarchar(max) NULL,
-    VehiclePlateNumber nvarchar(max) NULL
+    VehiclePlateNumber nvarchar(max) NULL,
+    ApproachPointFK int NULL,
+    MeetingFK nvarchar(max) NULL,
+    ParkingPointFK int NULL,
+    PriorApproachHours decimal(18,4) NULL,
+    PriorReservationHours decimal(18,4) NULL,
+    VehicleRegNo nvarchar(max) NULL,
+    VehicleTypeFK nvarchar(max) NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.MemberNames ( -- MembershipCorporateBillingPayments
@@ -8999,7 +10320,27 @@ CREATE TABLE dbo.MembershipNoncorporate ( -- MembershipNoncorporate
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    MobilePhone nvarchar(max) NULL,
+    NoncorporateMemberNoncorporateFKName nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.MenuAssign ( -- MenuAssign
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ACLRoleFK int NOT NULL,
+    ObjectMenuFK int NULL,
+    Notes nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    StaffEntryId int NULL,
+    IsActive bit NULL,
+    ModifiedBy int NULL,
+    ModifiedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.MissingItemReportAttachment ( -- MissingItemReportAttachment
@@ -9020,17 +10361,6 @@ CREATE TABLE dbo.MissingItemReportAttachment ( -- MissingItemReportAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.MissingItemType ( -- MissingItemType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    MissingItemTypeName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.MissingVehicleReport ( -- MissingVehicleReport
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -9045,7 +10375,9 @@ CREATE TABLE dbo.MissingVehicleReport ( -- MissingVehicleReport
     PoliceReportDate datetime NULL,
     RecoveryDate datetime NULL,
     ReportedBy int NOT NULL,
-    VehicleFK int NOT NULL
+    VehicleFK int NOT NULL,
+    AffidavitFK int NULL,
+    LicensePlate nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.MissingVehicleReportAttachment ( -- MissingVehicleReportAttachment
@@ -9093,6 +10425,17 @@ CREATE TABLE dbo.MobileNetwork ( -- MobileNetwork
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.MwViolationType ( -- ViolationType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ViolationTypeName nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.News ( -- News
@@ -9227,6 +10570,24 @@ CREATE TABLE dbo.NfcCardAttachmentType ( -- NfcCardAttachmentType
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.NfcCollector ( -- NfcCollector
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ApprovedBy int NULL,
+    CollectionTypeFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DateApproved datetime NULL,
+    CollectorName nvarchar(max) NULL,
+    UserSignInFK int NULL,
+    Notes nvarchar(max) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    NfcCardFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.NfcPayment ( -- NfcPayment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Amount decimal(18,4) NOT NULL,
@@ -9286,6 +10647,26 @@ CREATE TABLE dbo.NoncorporateAttachmentType ( -- NoncorporateAttachmentType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.NoncorporateDrivingLicense ( -- NoncorporateDrivingLicense
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AddressCountryFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DateCancelled datetime NULL,
+    DateIssued datetime NOT NULL,
+    DateVerified datetime NULL,
+    DrivingLicenseNumber nvarchar(max) NULL,
+    ExpiryDate datetime NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    NoncorporateFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VerifiedBy int NULL
 )
 GO
 CREATE TABLE dbo.NoncorporateDrivingLicenseAttachmentType ( -- NoncorporateDrivingLicenseAttachmentType
@@ -9623,14 +11004,34 @@ CREATE TABLE dbo.NqrIssued ( -- NqrIssued
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.OGGSD ( -- VehicleAttachment
+CREATE TABLE dbo.Objects ( -- Objects
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    VehicleFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
+    ObjectName nvarchar(250) NULL,
+    DisplayName nvarchar(250) NULL,
+    SortOrder nvarchar(5) NULL,
+    SecLevel int NULL,
+    IsInAdminMenu bit NOT NULL,
+    IsInUserMenu bit NOT NULL,
+    IsInCorporateMenu bit NOT NULL,
+    UserFilter nvarchar(800) NULL,
+    AdminFilter nvarchar(800) NULL,
+    CategoryFK int NULL,
+    CodingStarted datetime NULL,
+    CodingCompleted datetime NULL,
+    SysLastRefresh datetime NULL,
+    SysLastUpdate datetime NULL,
+    IsEmailNotifyEmployee bit NOT NULL,
+    IsSmsNotifyEmployee bit NOT NULL,
+    IsEmailNotifyCustomer bit NOT NULL,
+    IsSmsNotifyCustomer bit NOT NULL,
+    EmailTemplateEmployee nvarchar(250) NULL,
+    EmailTemplateCustomer nvarchar(250) NULL,
+    SmsTemplateEmployee nvarchar(250) NULL,
+    SmsTemplateCustomer nvarchar(250) NULL,
+    SmsDelayMinutes int NULL,
+    EmailDelayMinutes int NULL,
+    DashboardDelayMinutes int NULL,
+    Notes nvarchar(450) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -9638,7 +11039,29 @@ CREATE TABLE dbo.OGGSD ( -- VehicleAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    AllowAdmin bit NOT NULL,
+    AllowAcl bit NOT NULL,
+    AllowPublic bit NOT NULL,
+    AllowNone bit NOT NULL,
+    IsDataChangeRequestRequired bit NOT NULL,
+    AllowEmployee bit NOT NULL,
+    AllowCustomer bit NOT NULL,
+    WillInsert bit NOT NULL,
+    WillUpdate bit NOT NULL,
+    WillDelete bit NOT NULL,
+    WillUpsert bit NOT NULL,
+    WillExec bit NOT NULL,
+    IsInconsistent bit NOT NULL,
+    DisplayFields nvarchar(500) NULL,
+    sqlAction nvarchar(1000) NULL,
+    IsReportMenu bit NOT NULL,
+    SysDataSProc nvarchar(250) NULL,
+    Controller nvarchar(250) NULL,
+    ViewObject nvarchar(250) NULL,
+    Url nvarchar(250) NULL,
+    IconPath nvarchar(250) NULL,
+    IconPath2 nvarchar(250) NULL,
+    IsMultipleUpdateAllowed bit NOT NULL
 )
 GO
 CREATE TABLE dbo.OfficePayrollServiceItem ( -- PayrollServiceItem
@@ -9646,6 +11069,53 @@ CREATE TABLE dbo.OfficePayrollServiceItem ( -- PayrollServiceItem
     PayrollServiceFK int NOT NULL,
     PayItemFK int NOT NULL,
     ItemAmount decimal(18,4) NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.OfficerDesignation ( -- OfficerDesignation
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    OfficerDesignationName nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.OnlineJobItem ( -- OnlineJobItem
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ActualDurationHours int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DateCompleted datetime NULL,
+    DateStarted datetime NULL,
+    ExpectedDurationHours int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    OnlineJobFK int NOT NULL,
+    ParentFK int NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    WorkItemFK int NOT NULL
+)
+GO
+CREATE TABLE dbo.OnlineJobReport ( -- OnlineJobReport
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    OnlineJobItemFK int NOT NULL,
+    ReportNotes nvarchar(max) NULL,
+    ReportDate datetime NOT NULL,
+    HoursCompleted int NULL,
+    SalaryDue decimal(18,4) NULL,
+    IcePaymentFK int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -9664,7 +11134,8 @@ CREATE TABLE dbo.OnlineJobReportAttachmentType ( -- OnlineJobReportAttachmentTyp
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     OnlineJobReportAttachmentTypeName nvarchar(max) NULL,
-    IsRequired bit NOT NULL
+    IsRequired bit NOT NULL,
+    OnlineJobReportAttachmentTypeFK int NULL
 )
 GO
 CREATE TABLE dbo.OnlineJobReportAttachments ( -- OnlineJobReportAttachment
@@ -9741,23 +11212,6 @@ CREATE TABLE dbo.OperationalArea ( -- OperationalArea
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE Organizational.DepartmentKeyPerformanceIndicator ( -- DepartmentKpi
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AssessmentFrequencyFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DepartmentFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    KeyPerformanceIndicatorFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TargetDate datetime NULL,
-    TargetQuantity int NOT NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.OverTimeProcessingException ( -- OverTimeProcessingException
@@ -9992,7 +11446,11 @@ CREATE TABLE dbo.PayGrade ( -- PayGrade
     GradeStep tinyint NULL,
     RankFK int NULL,
     IsTaxFree bit NOT NULL,
-    IsModified bit NOT NULL
+    IsModified bit NOT NULL,
+    FullNotchIncrease int NOT NULL,
+    MaximumSalary int NOT NULL,
+    MinimumSalary int NOT NULL,
+    Name int NOT NULL
 )
 GO
 CREATE TABLE dbo.PayHistory ( -- PayHistory
@@ -10059,7 +11517,13 @@ CREATE TABLE dbo.PayHistoryStaging ( -- PayHistoryStaging
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    Notes nvarchar(max) NULL,
+    PayGradeEmployeeEndDate datetime NOT NULL,
+    PayGradeEmployeeStartDate datetime NOT NULL,
+    PayItemScheduleEndDate datetime NULL,
+    PayItemScheduleStartDate datetime NULL,
+    SupportFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.PayHistoryUnremitted ( -- PayHistoryUnremitted
@@ -10073,6 +11537,18 @@ CREATE TABLE dbo.PayHistoryUnremitted ( -- PayHistoryUnremitted
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.PaySalaryScale ( -- PaySalaryScale
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SalaryScaleName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    IsPensionExcluded bit NOT NULL
 )
 GO
 CREATE TABLE dbo.PaymentCheckout ( -- PaymentCheckout
@@ -10105,6 +11581,20 @@ CREATE TABLE dbo.PaymentGatewayApi_C ( -- PaymentGatewayApi
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.PaymentGatewayRole ( -- PaymentGatewayRole
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PaymentGatewayFK int NOT NULL,
+    RoleName nvarchar(250) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    CrudActions nvarchar(max) NULL,
+    CrudActionsForReport nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.PaymentMethodView ( -- PayrollServiceTax
@@ -10341,6 +11831,17 @@ CREATE TABLE dbo.PgSelf ( -- PgSelf
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Href nvarchar(max) NULL,
     Title nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.PhaseType ( -- PhaseType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PhaseTypeName nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -10680,25 +12181,6 @@ CREATE TABLE dbo.PlotOwnershipChange_processingException ( -- PlotOwnerShipChang
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.Plot_OwnerShipChangeProcessing_Action ( -- PlotOwnerShipChangeProcessingAction
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ActionBy int NOT NULL,
-    ActionRequired nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DurationUnit int NOT NULL,
-    ExpectedDuration int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    ParentFK int NULL,
-    ProcessingActionFK int NOT NULL,
-    SortOrder nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.Poll ( -- Poll
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PollName nvarchar(150) NULL,
@@ -10749,6 +12231,21 @@ CREATE TABLE dbo.PollAnswer ( -- PollAnswer
     ipAddress nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.PortLocation ( -- PortLocation
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    LocationCode nvarchar(max) NULL,
+    PortFK int NULL,
+    PortLocationName nvarchar(250) NULL,
+    AddressLocationFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE dbo.PostCrimeReportingAttachment ( -- CrimeReportingAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AttachmentType int NULL,
@@ -10764,17 +12261,6 @@ CREATE TABLE dbo.PostCrimeReportingAttachment ( -- CrimeReportingAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.PrdTaxAgent ( -- TaxAgentCriteria
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CriteriaName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.PrdTaxAgentRating ( -- TaxAgentRating
@@ -10873,22 +12359,6 @@ CREATE TABLE dbo.ProbateAssetsLandDistribution ( -- ProbateAssetsLandDistributio
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.ProbateAssetsLifeInsurancePolicy ( -- ProbateAssetsLifeInsurancePolicy
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CorporateFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrentValuation decimal(18,4) NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    ProbateAttachmentFK int NULL,
-    ProbateFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.ProbateAssetsMovableItemsDistribution ( -- ProbateAssetsMovableItemsDistribution
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ProbateAssetsMovableItemsFK int NOT NULL,
@@ -10916,7 +12386,15 @@ CREATE TABLE dbo.ProbateAssetsVehicles ( -- ProbateAssetsVehicles
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    VehicleFK int NOT NULL
+    VehicleFK int NOT NULL,
+    LicenseExpiryDate nvarchar(max) NULL,
+    LicenseNumber nvarchar(max) NULL,
+    LicenseState nvarchar(max) NULL,
+    MarketValue decimal(18,4) NOT NULL,
+    OtherOwners nvarchar(max) NULL,
+    PrimeMover nvarchar(max) NULL,
+    Trailer nvarchar(max) NULL,
+    VehicleOwnership nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ProbateAssetsVehiclesDistribution ( -- ProbateAssetsVehiclesDistribution
@@ -11015,23 +12493,6 @@ CREATE TABLE dbo.ProbateParty ( -- ProbateParty
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.Proc_CorporateOfficers_I ( -- CorporateOfficers
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CorporateFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DateAppointed datetime NOT NULL,
-    DateTerminated datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    Officer int NOT NULL,
-    OfficerDesignationFK int NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.ProcessingAction ( -- ProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ProcessingActionName nvarchar(150) NULL,
@@ -11100,7 +12561,17 @@ CREATE TABLE dbo.ProcessingAction ( -- ProcessingAction
     ProceedingTypeName nvarchar(max) NULL,
     ProcessingId nvarchar(max) NULL,
     ProcessingName nvarchar(max) NULL,
-    ProjectCode nvarchar(max) NULL
+    ProjectCode nvarchar(max) NULL,
+    ApplicantFK int NULL,
+    DateOfCall datetime NULL,
+    DateRequired datetime NULL,
+    NextDueDate datetime NULL,
+    ProbateAttachmentFK int NULL,
+    ProbateFK int NULL,
+    ProbateProceedingFK int NULL,
+    ProbateProcessingStatusFK int NULL,
+    ProcessingActionTypeFK int NULL,
+    TimeOfCall int NULL
 )
 GO
 CREATE TABLE dbo.ProcessingFeeBill ( -- ProcessingFeeBill
@@ -11546,6 +13017,48 @@ CREATE TABLE dbo.QualificationVerification ( -- QualificationVerification
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.QuestionBankAttachment ( -- QuestionBankAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    FileSize int NULL,
+    Filename nvarchar(max) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    MimeType nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    QuestionBankFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.QuestionBankAttachmentType ( -- QuestionBankAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    QuestionBankAttachmentTypeName nvarchar(150) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.QuestionCategory ( -- QuestionCategory
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    ParentFK int NULL,
+    QuestionCategoryName nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.RacialGroup ( -- RacialGroup
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     RacialGroupName nvarchar(250) NULL,
@@ -11610,6 +13123,17 @@ CREATE TABLE dbo.RegistrationType ( -- RegistrationType
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.RelatedTransactionType ( -- RelatedTransactionType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RelatedTransactionTypeName nvarchar(250) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE dbo.RelationType ( -- RelationType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Relationship nvarchar(50) NULL,
@@ -11619,6 +13143,17 @@ CREATE TABLE dbo.RelationType ( -- RelationType
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.Religion ( -- Religion
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    ReligionName nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.ReportDownloadDuplicate ( -- ReportDownloadDuplicate
@@ -11818,6 +13353,22 @@ CREATE TABLE dbo.SCHOOLADMISSIONSATTACHMENTTYPE ( -- SchoolAdmissionsAttachmentT
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.SENTCHAT ( -- SentChat
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    ChatMessage nvarchar(max) NULL,
+    IsBroadcast bit NOT NULL,
+    ParentFK int NULL,
+    SenderFK int NOT NULL,
+    TimeSent datetime NOT NULL
+)
+GO
 CREATE TABLE SL.PR_C_VesselOwnershipAttachmentType ( -- VesselOwnershipAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -11951,6 +13502,31 @@ CREATE TABLE dbo.SavedSearch ( -- SavedSearch
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.ScannedDocs ( -- ProcessingCharge
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DebitAccountFK int NOT NULL,
+    TransactionDate datetime NOT NULL,
+    TransactionReference nvarchar(max) NULL,
+    TotalDebitAmount decimal(18,4) NOT NULL,
+    ProcessingChargeAmount decimal(18,4) NOT NULL,
+    ProcessingChargeAccountFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    BankTransactionFK int NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.ScheduledReport ( -- ScheduledReport
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -12048,22 +13624,6 @@ CREATE TABLE dbo.SchoolAdmissionsAttachment ( -- SchoolAdmissionsAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.SchoolAppraisal_addAppraisalDetails ( -- AppraisalDetails
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ActualScore int NOT NULL,
-    AppraisalFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DepartmentAppraisalCriteriaFK int NOT NULL,
-    IsActive bit NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.SchoolCertificateIssuedAttachmentType ( -- SchoolCertificateIssuedAttachmentType
@@ -12164,18 +13724,10 @@ CREATE TABLE dbo.SearchWarrantProcessingAction ( -- SearchWarrantProcessingActio
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.SecurityTpe_Add ( -- SettlementType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SettlementTypeName nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    SysRef nvarchar(150) NULL,
+    ProcessedByFK int NOT NULL,
+    SearchWarrantProcessingActionWitnessFK int NOT NULL,
+    YearOfBirth int NOT NULL
 )
 GO
 CREATE TABLE dbo.SentChatAttachment ( -- SentChatAttachment
@@ -12246,6 +13798,17 @@ CREATE TABLE dbo.Services_MaintenanceAttachmentType ( -- MaintenanceAttachmentTy
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.SettlementType ( -- SettlementType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SettlementTypeName nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.ShipmentAttachment ( -- ShipmentAttachment
@@ -12360,7 +13923,18 @@ CREATE TABLE dbo.ShopLocation ( -- ShopLocation
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    BuildingContactPerson nvarchar(max) NULL,
+    BuildingNoticeID int NULL,
+    BuildingYN nvarchar(max) NULL,
+    IssueDate nvarchar(max) NULL,
+    ReceiptNumber nvarchar(max) NULL,
+    ShopContactPerson1 nvarchar(max) NULL,
+    ShopContactPerson2 nvarchar(max) NULL,
+    ShopEmail nvarchar(max) NULL,
+    ShopNo nvarchar(max) NULL,
+    ShopNotes nvarchar(max) NULL,
+    StartDate nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ShopLocationAttachmentType ( -- ShopLocationAttachmentType
@@ -12575,6 +14149,14 @@ CREATE TABLE dbo.Spareparts ( -- SparepartCombo
 GO
 CREATE TABLE dbo.SprCrudCourierFeedbackItem ( -- CourierFeedbackItem
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CourierAWBEntryFK nvarchar(max) NULL,
+    AWBNumber nvarchar(max) NULL,
+    ClaimNumber nvarchar(max) NULL,
+    CourierTypeNo nvarchar(max) NULL,
+    CreatedDate nvarchar(max) NULL,
+    CourierClassCode nvarchar(max) NULL,
+    CourierClassDesc nvarchar(max) NULL,
+    ConfigDeatils nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     FeedbackItemName nvarchar(max) NULL,
@@ -12600,7 +14182,19 @@ CREATE TABLE dbo.SqlChangeDeleteDetails ( -- SqlChangeDeleteDetails
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    ApprovedBy nvarchar(max) NULL,
+    DateCompleted nvarchar(max) NULL,
+    DateTimeRequested datetime NULL,
+    FieldName nvarchar(max) NULL,
+    NewValue nvarchar(max) NULL,
+    ObjectName nvarchar(max) NULL,
+    OldValue nvarchar(max) NULL,
+    PrimaryKeyValue nvarchar(max) NULL,
+    RequestNotes nvarchar(max) NULL,
+    RequestedBy int NULL,
+    ReviewedBy nvarchar(max) NULL,
+    SqlCmdFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.SqlChangeRequestDetails ( -- SqlChangeRequestDetails
@@ -12638,7 +14232,16 @@ CREATE TABLE dbo.StaffActivityReport ( -- StaffActivityReport
     SysRef nvarchar(150) NULL,
     ReviewedBy int NULL,
     ReviewedOn datetime NULL,
-    DeploymentFK int NULL
+    DeploymentFK int NULL,
+    GSTAmount decimal(18,4) NOT NULL,
+    GSTRate decimal(18,4) NOT NULL,
+    InvoicedAmount decimal(18,4) NOT NULL,
+    PayRate decimal(18,4) NOT NULL,
+    ReportDate datetime NOT NULL,
+    StaffActivityReportFK nvarchar(max) NULL,
+    SubTotal decimal(18,4) NOT NULL,
+    WorkStatus nvarchar(max) NULL,
+    WorkedHours datetime NOT NULL
 )
 GO
 CREATE TABLE dbo.StaffAttendanceAttachment ( -- StaffAttendanceAttachment
@@ -12866,6 +14469,17 @@ CREATE TABLE dbo.StockSharesPricingHistory ( -- StockSharesPricingHistory
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.StudentAppraisalCriteria ( -- StudentAppraisalCriteria
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CriteriaName nvarchar(max) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.StudentRegistration ( -- StudentRegistration
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     SchoolYearFK int NOT NULL,
@@ -12931,7 +14545,7 @@ CREATE TABLE dbo.SupportKb ( -- SupportKb
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.SupportKbAttachment_IUD ( -- SupportKbAttachment
+CREATE TABLE dbo.SupportKbAttachment ( -- SupportKbAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     SupportKbFK int NOT NULL,
     Filename nvarchar(250) NULL,
@@ -12960,6 +14574,26 @@ CREATE TABLE dbo.SuspensionType ( -- SuspensionType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     PayDeductionPercent tinyint NULL,
     IsNokRequired bit NOT NULL
+)
+GO
+CREATE TABLE dbo.SysMail ( -- SysMail
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SourceTable nvarchar(150) NULL,
+    TableEntryID int NOT NULL,
+    EmailFrom nvarchar(800) NULL,
+    EmailTo nvarchar(800) NULL,
+    EmailCc nvarchar(800) NULL,
+    EmailBcc nvarchar(800) NULL,
+    Subject nvarchar(800) NULL,
+    Body nvarchar(4000) NULL,
+    IsBodyHtml bit NOT NULL,
+    SmtpSentDate datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.T1255_PayGradeEntitlement ( -- PayGradeEntitlement
@@ -13126,6 +14760,53 @@ CREATE TABLE dbo.TablesA ( -- Amenity
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.TalviniaApplicationProcessingAction ( -- TalviniaApplicationProcessingAction
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProcessingActionFK int NOT NULL,
+    ParentFK int NULL,
+    ActionBy int NOT NULL,
+    ActionRequired nvarchar(500) NULL,
+    ExpectedDuration int NOT NULL,
+    DurationUnit int NOT NULL,
+    SortOrder nvarchar(10) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.TalviniaApplicationProcessingException ( -- TalviniaApplicationProcessingException
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TalviniaApplicationFK int NOT NULL,
+    ExceptionTypeFK int NOT NULL,
+    DateRaised datetime NOT NULL,
+    DateResolved datetime NULL,
+    ExceptionNotes nvarchar(800) NULL,
+    ResolutionNotes nvarchar(800) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.TaxAgentCriteria ( -- TaxAgentCriteria
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CriteriaName nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE dbo.TaxAuditAttachmentType ( -- TaxAuditAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TaxAuditAttachmentTypeName nvarchar(max) NULL,
@@ -13213,7 +14894,9 @@ CREATE TABLE dbo.TaxAuditPaymentsBeneficiaries ( -- TaxAuditPaymentsBeneficiarie
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    BeneficiaryAmount decimal(18,4) NOT NULL,
+    SalesPersonFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.TaxAuditTeamAgent ( -- TaxAuditTeamAgent
@@ -13264,6 +14947,62 @@ CREATE TABLE dbo.TaxAuthority ( -- TaxAuthority
     CorporateFK int NULL
 )
 GO
+CREATE TABLE dbo.TaxClearanceAttachmentType ( -- TaxClearanceAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaxClearanceAttachmentTypeName nvarchar(max) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.TaxClearanceProcessing ( -- TaxClearanceProcessing
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaxClearanceFK int NOT NULL,
+    TaxClearanceProcessingActionFK int NOT NULL,
+    ActionBy int NOT NULL,
+    DateStarted datetime NOT NULL,
+    DateCompleted datetime NULL,
+    Notes nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    FromDate nvarchar(max) NULL,
+    CompanyName nvarchar(max) NULL,
+    EmployeeID int NOT NULL,
+    Employee_Name nvarchar(max) NULL,
+    ActualEndingDate nvarchar(max) NULL,
+    ExpectedEndingDate nvarchar(max) NULL,
+    Status nvarchar(max) NULL,
+    IsActive bit NOT NULL
+)
+GO
+CREATE TABLE dbo.TaxClearanceProcessingAction ( -- TaxClearanceProcessingAction
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProcessingActionFK int NOT NULL,
+    ParentFK int NULL,
+    ActionBy int NOT NULL,
+    ActionRequired nvarchar(500) NULL,
+    ExpectedDuration int NOT NULL,
+    DurationUnit int NOT NULL,
+    SortOrder nvarchar(10) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE dbo.TaxFilingProcessingPayments ( -- TaxFilingProcessingPayments
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BillDetailsFK int NULL,
@@ -13284,11 +15023,44 @@ CREATE TABLE dbo.TaxFilingProcessingPayments ( -- TaxFilingProcessingPayments
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.TaxFilingsPaymentsBeneficiaries ( -- TaxFilingsPaymentsBeneficiaries
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaxFilingPaymentsFK int NOT NULL,
+    Beneficiary int NOT NULL,
+    Amount decimal(18,4) NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE dbo.TaxFilingsProcessingPaymentsBeneficiaries ( -- TaxFilingsProcessingPaymentsBeneficiaries
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TaxFilingProcessingPaymentsFK int NOT NULL,
     Beneficiary int NOT NULL,
     Amount decimal(18,4) NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.TaxIdVerificationLog ( -- TaxIdVerificationLog
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerTaxAuthorityFK int NOT NULL,
+    VerifyingCustomerFK int NOT NULL,
+    VerifiedBy int NOT NULL,
+    VerificationDate datetime NOT NULL,
+    VerificationLocationFK int NULL,
+    RelatedTransactionTypeFK int NULL,
+    TransactionAmount decimal(18,4) NULL,
+    Notes nvarchar(250) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -13429,7 +15201,7 @@ CREATE TABLE dbo.TaxRemittanceAccount ( -- TaxRemittanceAccount
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.TaxResidency ( -- TaxResidency
+CREATE TABLE dbo.TaxResidencyEntries ( -- TaxResidency
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -13461,7 +15233,16 @@ CREATE TABLE dbo.TaxTransBills ( -- TaxTransBills
     InvoiceAmount decimal(18,4) NULL,
     InvoiceDate datetime NULL,
     InvoiceRef nvarchar(max) NULL,
-    TaxTransPayeeFK int NOT NULL
+    TaxTransPayeeFK int NOT NULL,
+    Description nvarchar(max) NULL,
+    Id int NOT NULL,
+    Ordinal int NOT NULL,
+    PostedAmount int NOT NULL,
+    Properties1Id nvarchar(max) NULL,
+    Properties1Number nvarchar(max) NULL,
+    Properties1Type nvarchar(max) NULL,
+    TaxTransFK int NOT NULL,
+    TaxTransId int NOT NULL
 )
 GO
 CREATE TABLE dbo.TaxTransBillsPayments ( -- TaxTransBillsPayments
@@ -13479,6 +15260,22 @@ CREATE TABLE dbo.TaxTransBillsPayments ( -- TaxTransBillsPayments
     PayerNuban decimal(18,4) NULL,
     PmtRef nvarchar(max) NULL,
     TaxTransBillsFK int NOT NULL
+)
+GO
+CREATE TABLE dbo.TaxTransDeposit ( -- TaxTransDeposit
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    AmountReceived decimal(18,4) NOT NULL,
+    BankUniqueTransRef nvarchar(max) NULL,
+    DateReceived datetime NOT NULL,
+    PayerNuban nvarchar(max) NULL,
+    TaxTransPayeeNubanFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.TaxTransPayeeNuban ( -- TaxTransPayeeNuban
@@ -13651,6 +15448,22 @@ CREATE TABLE dbo.TcPatrons ( -- CpPatron, CpRider
     RiderName nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.Teller ( -- Teller
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BankFK int NOT NULL,
+    TellerFK int NOT NULL,
+    DateStarted datetime NOT NULL,
+    DateStopped datetime NULL,
+    IsAdmin bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(50) NULL
+)
+GO
 CREATE TABLE dbo.Testimonial ( -- Testimonial
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     FullName nvarchar(150) NULL,
@@ -13747,24 +15560,6 @@ CREATE TABLE dbo.TopUpGloTransDetails ( -- TopUpGloTransDetails
     CustomDataPlainTextPassword nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.Tracking ( -- GarvaliaTracking
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    CourierCustomerFK int NOT NULL,
-    GsnFK int NULL,
-    IpAddress nvarchar(max) NULL,
-    Lat decimal(18,4) NOT NULL,
-    Lng decimal(18,4) NOT NULL,
-    PickupRequestScheduleFK int NULL,
-    TrackTime datetime NOT NULL
-)
-GO
 CREATE TABLE dbo.TrafficViolationAttachmentType ( -- TrafficViolationAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -13844,7 +15639,8 @@ CREATE TABLE dbo.TreatmentProgram ( -- TreatmentProgram
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    TreatmentProgramName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.TripRating ( -- TripRating
@@ -13901,27 +15697,6 @@ CREATE TABLE dbo.TypeOfCrime ( -- TypeOfCrime
     TypeOfCrimeName nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.UDVehicleModel ( -- VehicleModel
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BrandnewPrice decimal(18,4) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrencyFK int NULL,
-    EngineCapacity decimal(18,4) NULL,
-    FuelCapacity decimal(18,4) NULL,
-    FuelTypeFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    KgWeight int NULL,
-    ModelName nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VehicleMakeFK int NULL,
-    VehicleManufacturerFK int NOT NULL,
-    WheelCount tinyint NULL
-)
-GO
 CREATE TABLE dbo.USP_Manage_39DA25D4C5A34EC68BFC2156C2D4B6A4 ( -- BillComplaints
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AssignedToStaffFK int NULL,
@@ -13950,7 +15725,8 @@ CREATE TABLE dbo.USP_Manage_39DA25D4C5A34EC68BFC2156C2D4B6A4 ( -- BillComplaints
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     FromTalabat nvarchar(max) NULL,
-    SystemIT nvarchar(max) NULL
+    SystemIT nvarchar(max) NULL,
+    ComplaintLocationLattitude nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.UserDataAttachment ( -- UserDataAttachment
@@ -14017,7 +15793,10 @@ CREATE TABLE dbo.UserDeviceNotice ( -- UserDeviceNotice
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(200) NULL
+    SysRef nvarchar(200) NULL,
+    CreatedDevice nvarchar(max) NULL,
+    SysSessionID nvarchar(max) NULL,
+    SysOrganizationCode nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.UserDeviceToken ( -- UserDeviceToken
@@ -14086,6 +15865,7 @@ CREATE TABLE dbo.Users ( -- UserData
     IsSubscribeToNewsLetter bit NOT NULL,
     IsSuspended bit NOT NULL,
     LastName nvarchar(max) NULL,
+    UserName nvarchar(max) NULL,
     MiddleName nvarchar(max) NULL,
     Password nvarchar(max) NULL,
     ReadOnlyPassword nvarchar(max) NULL,
@@ -14210,18 +15990,6 @@ CREATE TABLE dbo.VatFilingAttachment ( -- VatFilingAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.VatFilingAttachmentType ( -- VatFilingAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VatFilingAttachmentTypeName nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.VatPayment ( -- VatPayment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     VatFilingFK int NOT NULL,
@@ -14301,6 +16069,38 @@ CREATE TABLE dbo.VehicleAccidentReportInvolving ( -- VehicleAccidentReportInvolv
     VehicleFK int NOT NULL
 )
 GO
+CREATE TABLE dbo.VehicleAccidentReportVictims ( -- VehicleAccidentReportVictims
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    NoncorporateFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VehicleAccidentReportFK int NOT NULL
+)
+GO
+CREATE TABLE dbo.VehicleAttachment ( -- VehicleAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VehicleFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.VehicleAttachmentType ( -- VehicleAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -14322,6 +16122,21 @@ CREATE TABLE dbo.VehicleColor ( -- VehicleColor
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.VehicleDriver ( -- VehicleDriver
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    StartDate datetime NOT NULL,
+    EndDate datetime NULL,
+    VehicleFK int NOT NULL,
+    DriverFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.VehicleHackney ( -- VehicleHackney
@@ -14561,6 +16376,27 @@ CREATE TABLE dbo.VehicleMake ( -- VehicleMake
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE dbo.VehicleModel ( -- VehicleModel
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BrandnewPrice decimal(18,4) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CurrencyFK int NULL,
+    EngineCapacity decimal(18,4) NULL,
+    FuelCapacity decimal(18,4) NULL,
+    FuelTypeFK int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    KgWeight int NULL,
+    ModelName nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VehicleMakeFK int NULL,
+    VehicleManufacturerFK int NOT NULL,
+    WheelCount tinyint NULL
+)
+GO
 CREATE TABLE dbo.VehicleOvernightParking ( -- VehicleOvernightParking
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     VehicleClassFK int NOT NULL,
@@ -14592,7 +16428,10 @@ CREATE TABLE dbo.VehicleOwnershipChangeProcessing ( -- VehicleOwnershipChangePro
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     VehicleOwnershipChangeFK int NOT NULL,
-    VehicleOwnershipChangeProcessingActionFK int NOT NULL
+    VehicleOwnershipChangeProcessingActionFK int NOT NULL,
+    ProcessNotes nvarchar(max) NULL,
+    ProcessedBy nvarchar(max) NULL,
+    ProcessingActionFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.VehicleParking ( -- VehicleParking
@@ -14684,6 +16523,24 @@ CREATE TABLE dbo.VehicleParkingRate ( -- VehicleParkingRate
     FreeParkingMinutes int NULL
 )
 GO
+CREATE TABLE dbo.VehiclePlateNumber ( -- VehiclePlateNumber
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PlateNumberFull nvarchar(50) NULL,
+    IssuedBy int NULL,
+    FancyNumber nvarchar(20) NULL,
+    PlateNumberPrefix nvarchar(10) NULL,
+    PlateNumber int NULL,
+    PlateNumberSuffix nvarchar(10) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    PlateLicenseTypeFK int NULL
+)
+GO
 CREATE TABLE dbo.VehiclePlateNumberAppn ( -- VehiclePlateNumberAppn
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     VehicleFK int NOT NULL,
@@ -14749,7 +16606,9 @@ CREATE TABLE dbo.VehiclePlateNumberAppnProcessingAction ( -- VehiclePlateNumberA
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    DateStarted datetime NOT NULL,
+    Notes nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VehiclePlateNumberAppnProcessingException ( -- VehiclePlateNumberAppnProcessingException
@@ -14843,7 +16702,28 @@ CREATE TABLE dbo.VehicleTest ( -- VehicleTest
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    ActualFuelIn decimal(18,4) NOT NULL,
+    ActualFuelOut decimal(18,4) NOT NULL,
+    ChassisNo int NOT NULL,
+    DateCompleted int NULL,
+    DateStarted datetime NOT NULL,
+    ExpectedDurationFK int NULL,
+    Notes nvarchar(max) NULL,
+    RoutesFK int NULL,
+    SpeedFK int NULL,
+    TestDriverCardIDFK int NOT NULL,
+    TestDriverFK int NOT NULL,
+    TestFuelIn decimal(18,4) NOT NULL,
+    TestFuelOut decimal(18,4) NOT NULL,
+    TestKmIn decimal(18,4) NOT NULL,
+    TestKmOut decimal(18,4) NOT NULL,
+    TestQCCardIDFK int NULL,
+    TestQCFK int NULL,
+    TestTimeIn datetime NOT NULL,
+    TestTimeOut datetime NOT NULL,
+    TestTypeFK int NOT NULL,
+    WorkshopComplaintFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.VehicleUsage ( -- VehicleUsage
@@ -14909,6 +16789,44 @@ CREATE TABLE dbo.Vendor ( -- Vendor
     CustomerFK int NOT NULL,
     DateApproved datetime NOT NULL,
     DateSuspended datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE Vendure.JobTransportFare ( -- JobTransportFare
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Amount decimal(18,4) NOT NULL,
+    CostAllocation int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CurrencyFK int NULL,
+    EndLocationFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    ItemCount int NULL,
+    JobFK int NOT NULL,
+    NoncorporateFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    Reference nvarchar(max) NULL,
+    StartLocationFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TransDate datetime NOT NULL,
+    TransportModeFK int NOT NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.VerificationAuthorisation ( -- VerificationAuthorisation
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerFK int NOT NULL,
+    VerifyResourceFK int NOT NULL,
+    DateGranted datetime NOT NULL,
+    DateRevoked datetime NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -15110,6 +17028,27 @@ CREATE TABLE dbo.VesselNameAppnAttachmentType ( -- VesselNameAppnAttachmentType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     VesselNameAppnAttachmentTypeName nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.VesselNameAppnProcessingAction ( -- VesselNameAppnProcessingAction
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ActionBy int NOT NULL,
+    ActionRequired nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DurationUnit int NOT NULL,
+    ExpectedDuration int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    ParentFK int NULL,
+    ProcessingActionFK int NOT NULL,
+    Remarks nvarchar(max) NULL,
+    SortOrder nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    UniqueNo int NULL
 )
 GO
 CREATE TABLE dbo.VesselNameAppnProcessingExceptions ( -- VesselNameAppnProcessingException
@@ -15350,6 +17289,20 @@ CREATE TABLE dbo.View_CourierAddress ( -- CourierAddress
     PickupStreetFK int NULL
 )
 GO
+CREATE TABLE dbo.View_go2_7914712_LandSurveyors ( -- LandSurveyors
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PlotSurveyFK int NOT NULL,
+    SurveyorFK int NOT NULL,
+    SurveyDate datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.VisitorAttachment ( -- VisitorAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     VisitorFK int NOT NULL,
@@ -15462,7 +17415,73 @@ CREATE TABLE WSNIBSS.spInsertWsSynenexUploadDocumentIn ( -- WsSynenexUploadDocum
     UpdatedOn datetime NULL,
     VendorFK int NOT NULL,
     VendorName nvarchar(max) NULL,
-    WsSynenexUploadDocumentHdrFK int NOT NULL
+    WsSynenexUploadDocumentHdrFK int NOT NULL,
+    ClientId nvarchar(max) NULL,
+    HashValue nvarchar(max) NULL,
+    ScheduleId nvarchar(max) NULL,
+    SenderFK nvarchar(max) NULL,
+    SenderId nvarchar(max) NULL,
+    SenderName nvarchar(max) NULL,
+    WsNibssppApiFK nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.WasteBillingRate ( -- WasteBillingRate
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AddressStreetFk int NOT NULL,
+    BillRate decimal(18,4) NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    EndDate datetime NULL,
+    FrequencyFK int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    MaximumOccupants int NULL,
+    PropertyUsageFK int NOT NULL,
+    StartDate datetime NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.WasteWaterCriteriaDetails_POST ( -- WasteWaterDetails
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    MeasuredValue int NOT NULL,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    WasteWaterCriteriaFK int NOT NULL,
+    WasteWaterFK int NOT NULL
+)
+GO
+CREATE TABLE dbo.Web ( -- WsFidelityGetStatement
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AccountNumber nvarchar(max) NULL,
+    AppId nvarchar(max) NULL,
+    AppKey nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CustomerBankAccountFK int NOT NULL,
+    EndDate datetime NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    StartDate datetime NOT NULL,
+    StatusCode nvarchar(max) NULL,
+    StatusMessage nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    WsFidelityApiFK int NOT NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE Web.AdvertMedium ( -- AdvertMedium
@@ -15494,25 +17513,6 @@ CREATE TABLE Web.WsJalraviaAccountStmtTrans ( -- WsJalraviaAccountStmtTrans
     TransPartyPhoneCsv nvarchar(max) NULL,
     BankUniqueID nvarchar(max) NULL,
     TransPartyBankAccountFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE WebServices.WsRmtReqLinkAccountHdr ( -- WsRmtReqLinkAccountHdr
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    WsRmtGatewayFunctionsFK int NOT NULL,
-    REQUEST_ID nvarchar(max) NULL,
-    MERCHANT_ID nvarchar(max) NULL,
-    REQUEST_TS nvarchar(max) NULL,
-    REQUEST_HASH nvarchar(max) NULL,
-    SenderName nvarchar(max) NULL,
-    SenderId nvarchar(max) NULL,
-    SenderFK int NOT NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -15572,7 +17572,14 @@ CREATE TABLE dbo.Wedding ( -- Wedding
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    WeddingDate datetime NOT NULL
+    WeddingDate datetime NOT NULL,
+    ApprovalDate int NULL,
+    LaNooNooRef nvarchar(max) NULL,
+    Remarks nvarchar(max) NULL,
+    UpdatedDate datetime NULL,
+    WeddingApprovalFK nvarchar(max) NULL,
+    WeddingReceivedFk nvarchar(max) NULL,
+    WeddingSignatureFk nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.WeddingAttachment ( -- WeddingAttachment
@@ -15724,6 +17731,28 @@ CREATE TABLE dbo.WhtOnDividendBeneficiaries ( -- WhtOnDividendBeneficiaries
     WhtOnDividendFK int NOT NULL
 )
 GO
+CREATE TABLE dbo.WhtOnRentRemittance ( -- WhtOnRentRemittance
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WhtOnRentFK int NOT NULL,
+    AmountPaid decimal(18,4) NOT NULL,
+    CurrencyFK int NULL,
+    TransDate datetime NOT NULL,
+    ValueDate datetime NULL,
+    CustomerBankAccountFK int NOT NULL,
+    PaymentRef nvarchar(max) NULL,
+    ReceiptRef nvarchar(max) NULL,
+    PaidBy int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    BankAccountFK int NOT NULL,
+    TaxAuthorityFK int NOT NULL
+)
+GO
 CREATE TABLE dbo.WorkItem ( -- WorkItem
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -15735,7 +17764,8 @@ CREATE TABLE dbo.WorkItem ( -- WorkItem
     UpdatedOn datetime NULL,
     ParentFK int NULL,
     BelongsTo int NULL,
-    WorkItemName nvarchar(max) NULL
+    WorkItemName nvarchar(max) NULL,
+    WorkItemFK int NULL
 )
 GO
 CREATE TABLE dbo.WsAccessAccountStmtTrans ( -- WsAccessAccountStmtTrans
@@ -15875,7 +17905,7 @@ CREATE TABLE dbo.WsBankAccountStmtTrans ( -- WsBankAccountStmtTrans
     WsBankAccountStmtFK int NOT NULL
 )
 GO
-CREATE TABLE dbo.WsBraberexPmtRequestCreateSP ( -- WsBraberexPmtRequestTrans
+CREATE TABLE dbo.WsBraberexPmtRequestTrans ( -- WsBraberexPmtRequestTrans
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     WsBraberexPmtRequestFK int NOT NULL,
     uniqueId int NOT NULL,
@@ -16200,6 +18230,31 @@ CREATE TABLE dbo.WsElvedorUploadFileXmlTrans ( -- WsElvedorUploadFileXmlTrans
     WsElvedorUploadFileXmlFK int NOT NULL
 )
 GO
+CREATE TABLE dbo.WsFidelityApis ( -- WsFidelityApi
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    FunctionName nvarchar(max) NULL,
+    HttpEndPoint nvarchar(max) NULL,
+    HttpMethod nvarchar(max) NULL,
+    HttpResponseEndPoint nvarchar(max) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    XmlRoot nvarchar(max) NULL,
+    XmlRootHdr nvarchar(max) NULL,
+    XmlRootIn nvarchar(max) NULL,
+    XmlRootOut nvarchar(max) NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.WsHeritageAuthorizationToken ( -- WsHeritageAuthorizationToken
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -16416,6 +18471,25 @@ CREATE TABLE dbo.WsRmtGetMerchantsIn ( -- WsRmtGetMerchantsIn
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.WsRmtReqLinkAccountHdr ( -- WsRmtReqLinkAccountHdr
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WsRmtGatewayFunctionsFK int NOT NULL,
+    REQUEST_ID nvarchar(max) NULL,
+    MERCHANT_ID nvarchar(max) NULL,
+    REQUEST_TS nvarchar(max) NULL,
+    REQUEST_HASH nvarchar(max) NULL,
+    SenderName nvarchar(max) NULL,
+    SenderId nvarchar(max) NULL,
+    SenderFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.WsRmtSinglePaymentReqStatusHdr ( -- WsRmtSinglePaymentReqStatusHdr
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -16562,7 +18636,24 @@ CREATE TABLE dbo.WsSterlingCustomerDetail ( -- WsSterlingCustomerDetail
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    AddressLine1 nvarchar(max) NULL,
+    AddressLine2 nvarchar(max) NULL,
+    ApiKey nvarchar(max) NULL,
+    BankCode nvarchar(max) NULL,
+    BusinessUnitCode nvarchar(max) NULL,
+    CifBvn nvarchar(max) NULL,
+    CifSecretKey nvarchar(max) NULL,
+    City nvarchar(max) NULL,
+    Country nvarchar(max) NULL,
+    CustomerNo nvarchar(max) NULL,
+    EmailAddress nvarchar(max) NULL,
+    PhoneNo nvarchar(max) NULL,
+    ResponseDate datetime NOT NULL,
+    State nvarchar(max) NULL,
+    TransactionReferenceId nvarchar(max) NULL,
+    WsSterlingCustomerDetailFK int NOT NULL,
+    ZipCode nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.WsSterlingRequery ( -- WsSterlingRequery
@@ -16619,6 +18710,35 @@ CREATE TABLE dbo.WsSynenexAccountBalanceTrans ( -- WsSynenexAccountBalanceTrans
     DrAccountBalance decimal(18,4) NULL,
     InstitutionCode nvarchar(max) NULL,
     WsSynenexAccountBalanceFK int NULL
+)
+GO
+CREATE TABLE dbo.WsSynenexBalance ( -- WsSynenexBalance
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AccountName nvarchar(max) NULL,
+    AccountNumber nvarchar(max) NULL,
+    BalanceDate datetime NOT NULL,
+    BankSortCode nvarchar(max) NULL,
+    ClientId nvarchar(max) NULL,
+    CrAmount decimal(18,4) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CustomerBankAccountFK int NOT NULL,
+    DateStamp datetime NULL,
+    DrAmount decimal(18,4) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Reason nvarchar(max) NULL,
+    Status nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    WsNibssppApiFK int NOT NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.WsSynenexChannelCode ( -- WsSynenexChannelCode
@@ -16703,7 +18823,25 @@ CREATE TABLE dbo.WsSynenexUploadPmtSchIn ( -- WsSynenexUploadPmtSchIn
     SynenexPostedDate datetime NULL,
     ObjectsFK int NULL,
     Eid int NULL,
-    AdditionalStatus nvarchar(max) NULL
+    AdditionalStatus nvarchar(max) NULL,
+    AggregatorBankAccountFK decimal(18,4) NULL,
+    AggregatorCharge decimal(18,4) NULL,
+    ClientId nvarchar(max) NULL,
+    CustomerMandateFK decimal(18,4) NULL,
+    DateConfirmed datetime NULL,
+    DebitAccountNumber nvarchar(max) NULL,
+    DebitSortCode nvarchar(max) NULL,
+    FileName nvarchar(max) NULL,
+    HashValue nvarchar(max) NULL,
+    IceCheckFK decimal(18,4) NULL,
+    IppFundingAccountFK decimal(18,4) NULL,
+    ProcessingBankAccountFK decimal(18,4) NULL,
+    ProcessingCharge decimal(18,4) NULL,
+    ScheduleId nvarchar(max) NULL,
+    SenderFK int NOT NULL,
+    SenderId nvarchar(max) NULL,
+    SenderName nvarchar(max) NULL,
+    WsNibssppApiFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.WsSynenexUserNameReset ( -- WsSynenexUserNameReset
@@ -17161,27 +19299,9 @@ CREATE TABLE _erp.HotelAmenity ( -- HotelAmenity
     StandardItemFK int NULL,
     StandardItemStandardItemFK int NULL,
     UnitFK int NULL,
-    UnitUnitFK int NULL
-)
-GO
-CREATE TABLE _erp.proc_HotelRatingI ( -- HotelRating
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    RatingScore int NOT NULL,
-    Notes nvarchar(max) NULL,
-    RatingDate datetime NOT NULL,
-    HotelFK int NOT NULL,
-    AssignedRating nvarchar(50) NULL,
-    RatedBy int NOT NULL,
-    DateRatingStarted datetime NOT NULL,
-    DateRatingStopped datetime NULL,
-    RatingUrl nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    UnitUnitFK int NULL,
+    DefaultQuantity nvarchar(max) NULL,
+    DeletedBy int NOT NULL
 )
 GO
 CREATE TABLE dbo.adm_AdmissionApplicationProcessingException ( -- AdmissionApplicationProcessingException
@@ -17269,6 +19389,25 @@ CREATE TABLE dbo.app_UserDeviceMotions ( -- UserDeviceMotion
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.applicationsubmitted ( -- ApplicationSubmitted
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ApplicationTypeFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CustomerEmailFK int NULL,
+    CustomerFK int NOT NULL,
+    CustomerPhoneFK int NULL,
+    DateReceived datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Latitude decimal(18,4) NULL,
+    Longitude decimal(18,4) NULL,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.appraisal ( -- Appraisal
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AppraiseeFK int NOT NULL,
@@ -17329,6 +19468,37 @@ CREATE TABLE dbo.bank ( -- Bank
     NIPCode nvarchar(20) NULL
 )
 GO
+CREATE TABLE dbo.c_x_sp_t11_ClassAssignmentSubmittedAttachmentType ( -- ClassAssignmentSubmittedAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ClassAssignmentSubmittedAttachmentTypeName nvarchar(max) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    ClassAssignmentSubmittedAttachmentTypeId int NOT NULL
+)
+GO
+CREATE TABLE dbo.compliancereportedattachment ( -- ComplianceReportedAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ComplianceReportedFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
+)
+GO
 CREATE TABLE core.sp_SoftwareLicenseDeployed_Create ( -- SoftwareLicenseDeployed
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     SoftwareLicensePurchasedFK int NOT NULL,
@@ -17343,7 +19513,11 @@ CREATE TABLE core.sp_SoftwareLicenseDeployed_Create ( -- SoftwareLicenseDeployed
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    SoftwareLicenseDeployedName nvarchar(max) NULL,
+    CompanyFK int NOT NULL,
+    SoftwareLicenseFK int NOT NULL,
+    EndPointIdentifierFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.correspondence ( -- Correspondence
@@ -17373,6 +19547,19 @@ CREATE TABLE dbo.correspondence ( -- Correspondence
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.cpDestination ( -- CpDestination
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DestinationName nvarchar(max) NULL,
+    DestinationAddress int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.customerbankaccountbalance ( -- CustomerBankAccountBalance
@@ -17500,21 +19687,6 @@ CREATE TABLE ent.Pdf_Insert ( -- Pdf
     FieldCount int NULL
 )
 GO
-CREATE TABLE dbo.eqBorHoleIssDtl ( -- BoreHoleIssueDetails
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BoreHoleCriteriaFK int NOT NULL,
-    BoreHoleIssueFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    MeasuredValue int NOT NULL,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE erp.CustomerGroup ( -- CustomerGroup
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BelongsTo int NULL,
@@ -17571,32 +19743,6 @@ CREATE TABLE dbo.erpConfig ( -- JobGenMtce
     UsageReading decimal(18,4) NULL
 )
 GO
-CREATE TABLE dbo.erpJobHotelStay ( -- JobHotelStay
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Amount decimal(18,4) NOT NULL,
-    CheckinDate datetime NOT NULL,
-    CheckoutDate datetime NOT NULL,
-    CostAllocation int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrencyFK int NULL,
-    DailyRate decimal(18,4) NOT NULL,
-    GuestCount tinyint NOT NULL,
-    HotelFK int NOT NULL,
-    HotelLocationFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ItemCount int NULL,
-    JobFK int NOT NULL,
-    NoncorporateFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    Reference nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TransDate datetime NOT NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE evvivan_Unit.BUILDING ( -- Building
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BuildingName nvarchar(max) NULL,
@@ -17622,7 +19768,10 @@ CREATE TABLE evvivan_Unit.BUILDING ( -- Building
     SubAreaFK int NULL,
     City nvarchar(max) NULL,
     Postcode nvarchar(max) NULL,
-    PropertyType nvarchar(max) NULL
+    PropertyType nvarchar(max) NULL,
+    GrossBuildingArea nvarchar(max) NULL,
+    Measures nvarchar(max) NULL,
+    NumberUnits decimal(18,4) NULL
 )
 GO
 CREATE TABLE express1.VesselOwnershipAppnAttachment ( -- VesselOwnershipAppnAttachment
@@ -17692,57 +19841,31 @@ CREATE TABLE dbo.gsp_RecCaseHearingAttachmentType_Save ( -- CaseHearingAttachmen
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.hotelbooking ( -- GuestBooking
+CREATE TABLE dbo.identities ( -- AddressBookCustomer
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BookedBy int NOT NULL,
-    AdultCount int NOT NULL,
-    ChildrenCount int NULL,
-    ExpectedCheckin datetime NOT NULL,
-    ExpectedCheckout datetime NOT NULL,
-    RoomRate decimal(18,4) NOT NULL,
-    BillingServiceItemFK int NULL,
-    DateCancelled datetime NULL,
-    Notes nvarchar(800) NULL,
-    HotelRoomFK int NOT NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    IsHourly bit NOT NULL,
-    IsDaily bit NOT NULL,
-    IsWeekly bit NOT NULL,
-    IsMonthly bit NOT NULL,
-    IsAnnual bit NOT NULL
-)
-GO
-CREATE TABLE dbo.identities ( -- AddressBookCustomer
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AddressBuildingFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    CustomerFK int NOT NULL,
     AddressCountryFK int NULL,
+    AddressStateFK int NULL,
+    AddressTownFK int NULL,
+    AddressStreetFK int NULL,
+    AddressBuildingFK int NOT NULL,
     AddressLine1 nvarchar(max) NULL,
     AddressLine2 nvarchar(max) NULL,
-    AddressStateFK int NULL,
-    AddressStreetFK int NULL,
-    AddressTownFK int NULL,
     AddressTypesFK int NULL,
-    CountryCountryFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CustomerAddressFName nvarchar(max) NULL,
-    CustomerFK int NOT NULL,
     IsActive bit NOT NULL,
-    IsBilling bit NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
     IsPrimary bit NOT NULL,
+    IsBilling bit NOT NULL,
     IsShipping bit NOT NULL,
     Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    CountryCountryFK int NULL,
+    CustomerAddressFName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ins_EmployeeTerminatedProcessingException ( -- EmployeeTerminatedProcessingException
@@ -17842,6 +19965,32 @@ CREATE TABLE jalreren_sky.WsBrarerexAccountStmtTransView ( -- WsBrarerexAccountS
     AccountNumber nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.jobHotelStay ( -- JobHotelStay
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Amount decimal(18,4) NOT NULL,
+    CheckinDate datetime NOT NULL,
+    CheckoutDate datetime NOT NULL,
+    CostAllocation int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CurrencyFK int NULL,
+    DailyRate decimal(18,4) NOT NULL,
+    GuestCount tinyint NOT NULL,
+    HotelFK int NOT NULL,
+    HotelLocationFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    ItemCount int NULL,
+    JobFK int NOT NULL,
+    NoncorporateFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    Reference nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TransDate datetime NOT NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.k123CorporateFinancialDetails ( -- CorporateFinancialDetails
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Amount decimal(18,4) NOT NULL,
@@ -17857,19 +20006,35 @@ CREATE TABLE dbo.k123CorporateFinancialDetails ( -- CorporateFinancialDetails
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE mbo.MeetingToDos ( -- MeetingToDos
+CREATE TABLE legalservices.LegalProceedingDetails ( -- LegalProceedingDetails
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    MeetingFK int NOT NULL,
-    EmployeeFK int NOT NULL,
-    Deadline datetime NOT NULL,
-    ToDo nvarchar(800) NULL,
+    LegalProceedingFK int NOT NULL,
+    HearingDate datetime NOT NULL,
+    NextAdjournedDate datetime NULL,
+    IsConcluded bit NOT NULL,
+    Notes nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(max) NULL
+)
+GO
+CREATE TABLE mbo.MeetingToDos ( -- MeetingToDos
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    MeetingFK int NOT NULL,
+    EmployeeFK int NOT NULL,
+    Deadline datetime NOT NULL,
+    ToDo nvarchar(800) NULL
 )
 GO
 CREATE TABLE dbo.objInvoiceRequestDetails ( -- InvoiceRequestDetails
@@ -17886,6 +20051,22 @@ CREATE TABLE dbo.objInvoiceRequestDetails ( -- InvoiceRequestDetails
     UnitsOfMeasureFK int NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.pZ8ParkingZoneCoverageI ( -- ParkingZoneCoverage
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PrepaidParkingZoneFK int NOT NULL,
+    ParkingLocationFK int NOT NULL,
+    DateAdded datetime NOT NULL,
+    DateRemoved datetime NULL,
+    Notes nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE parkevents.PublicEventPermitProcessingAction ( -- PublicEventPermitProcessingAction
@@ -17943,21 +20124,6 @@ CREATE TABLE dbo.pgProcessing ( -- PgProcessing
     RetrievalReferenceNumber nvarchar(max) NULL
 )
 GO
-CREATE TABLE pro.ApplicationTemplates ( -- ApplicationTemplate
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ApplicationTypeFK int NOT NULL,
-    ApplicationItemFK int NOT NULL,
-    SortOrder nvarchar(10) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.probateassetsbankaccountsdistribution ( -- ProbateAssetsBankAccountsDistribution
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ProbateAssetsBankAccountsFK int NOT NULL,
@@ -17987,24 +20153,6 @@ CREATE TABLE dbo.probateassetsbuilding ( -- ProbateAssetsBuilding
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     ValuationDate datetime NOT NULL
-)
-GO
-CREATE TABLE dbo.proc_WasteBillingPayments_Insert ( -- WasteBillingRate
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AddressStreetFk int NOT NULL,
-    BillRate decimal(18,4) NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    EndDate datetime NULL,
-    FrequencyFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    MaximumOccupants int NULL,
-    PropertyUsageFK int NOT NULL,
-    StartDate datetime NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.project_contract_attachment_types ( -- ContractAttachmentType
@@ -18057,7 +20205,9 @@ CREATE TABLE dbo.roadTypeMaster ( -- RoadType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    IsRequired int NOT NULL,
+    RoadTypeFK int NULL
 )
 GO
 CREATE TABLE dbo.sc_CRUD_JudicialCourt_Insert ( -- JudicialCourt
@@ -18085,18 +20235,6 @@ CREATE TABLE dbo.selectionPurpose ( -- SelectionPurpose
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.spAdmissionStopReason ( -- AdmissionStopReason
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ReasonName nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    IsActive bit NOT NULL
 )
 GO
 CREATE TABLE dbo.spApplicantCounselLegalFees ( -- ApplicantCounselLegalFees
@@ -18145,6 +20283,22 @@ CREATE TABLE dbo.spEntERPEmergencyReport ( -- EmergencyReport
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.spInvSetBillTracker ( -- BillTracker
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AmountDue decimal(18,4) NOT NULL,
+    Balance decimal(18,4) NULL,
+    BillAccountFK int NOT NULL,
+    BillPeriodFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DateDue datetime NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.spMobileApp_Upd ( -- MobileApp
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     MobileAppName nvarchar(max) NULL,
@@ -18176,7 +20330,9 @@ CREATE TABLE dbo.spNoncorporateOccupationCrud ( -- NoncorporateOccupation
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    CustomerMaintainedBy int NULL,
+    MaintainedBy nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.spPlotCoordinates ( -- PlotCoordinates
@@ -18248,22 +20404,6 @@ CREATE TABLE dbo.spSecurityTpe ( -- SecurityTpe
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.spSentChat_INSERT ( -- SentChat
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    ChatMessage nvarchar(max) NULL,
-    IsBroadcast bit NOT NULL,
-    ParentFK int NULL,
-    SenderFK int NOT NULL,
-    TimeSent datetime NOT NULL
-)
-GO
 CREATE TABLE dbo.spTaxNoticeAttachmentTypeC ( -- TaxNoticeAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TaxNoticeAttachmentTypeName nvarchar(150) NULL,
@@ -18283,6 +20423,24 @@ CREATE TABLE dbo.spTaxNoticeAttachmentTypeC ( -- TaxNoticeAttachmentType
     Name nvarchar(max) NULL,
     Notes nvarchar(max) NULL,
     SysRef nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.spTelecomMastAttachmentPost ( -- TelecomMastAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TelecomMastFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(50) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.sp_AddTransactionsDebitWS_WS004_WsRmtBulkSendPaymentReq ( -- WsRmtBulkSendPaymentReqOut
@@ -18386,18 +20544,6 @@ CREATE TABLE dbo.sp_TaxAuditProcessingPaymentsBeneficiaries_C ( -- TaxAuditProce
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.sp_WA_CreateCategory ( -- VehicleAccidentReportAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VehicleAccidentReportAttachmentTypeName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.sparePartCategoryList ( -- SparePartCategoryList
@@ -18578,7 +20724,22 @@ CREATE TABLE dbo.t_WsNqrAPI ( -- WsNqrAPI
     ResponseTransFields nvarchar(max) NULL,
     XmlRoot nvarchar(max) NULL,
     XmlRootTrans nvarchar(max) NULL,
-    XmlRootUser nvarchar(max) NULL
+    XmlRootUser nvarchar(max) NULL,
+    AcquisitionChannel nvarchar(max) NULL,
+    BusinessUnitFK int NOT NULL,
+    CashierNo nvarchar(max) NULL,
+    CustomerAccountNumber nvarchar(max) NULL,
+    CustomerName nvarchar(max) NULL,
+    InitiateMessageID nvarchar(max) NULL,
+    NqrAmount decimal(18,4) NOT NULL,
+    NqrCustomerAccountNumber nvarchar(max) NULL,
+    NqrPhoneNumber nvarchar(max) NULL,
+    NqrReferenceID nvarchar(max) NULL,
+    ProductNameFK int NULL,
+    RequestDate datetime NOT NULL,
+    RequestID nvarchar(max) NULL,
+    RequestType nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tabVehicleOvernightParkingFee ( -- VehicleOvernightParkingFee
@@ -18596,6 +20757,24 @@ CREATE TABLE dbo.tabVehicleOvernightParkingFee ( -- VehicleOvernightParkingFee
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.talviniaApplicationAttachment ( -- TalviniaApplicationAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TalviniaApplicationFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.taxtranstaxdetails ( -- TaxTransTaxDetails
@@ -18670,23 +20849,29 @@ CREATE TABLE dbo.tbAccountName ( -- AccountName
 GO
 CREATE TABLE dbo.tbAccountTax ( -- AccountTax
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AccountChartFK int NOT NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
-    IsCreditTax bit NOT NULL,
-    IsDebitTax bit NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TaxAuthorityFK int NULL,
-    TaxTypeFK int NOT NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    TaxTypeFK int NOT NULL,
+    TaxAuthorityFK int NULL,
+    AccountChartFK int NOT NULL,
+    IsDebitTax bit NOT NULL,
+    IsCreditTax bit NOT NULL
 )
 GO
 CREATE TABLE dbo.tbAddressBookEmployee ( -- AddressBookEmployee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EmployeeFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
     AddressCountryFK int NULL,
     AddressStateFK int NULL,
     AddressTownFK int NULL,
@@ -18700,18 +20885,18 @@ CREATE TABLE dbo.tbAddressBookEmployee ( -- AddressBookEmployee
     IsBilling bit NOT NULL,
     IsShipping bit NOT NULL,
     Notes nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    EmployeeFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbAddressBookUser ( -- AddressBookUser
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    UserDataFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(250) NULL,
     AddressCountryFK int NULL,
     AddressStateFK int NULL,
     AddressTownFK int NULL,
@@ -18725,17 +20910,18 @@ CREATE TABLE dbo.tbAddressBookUser ( -- AddressBookUser
     IsBilling bit NOT NULL,
     IsShipping bit NOT NULL,
     Notes nvarchar(max) NULL,
+    UserDataFK int NOT NULL
+)
+GO
+CREATE TABLE dbo.tbAddressBuilding ( -- AddressBuilding
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(250) NULL
-)
-GO
-CREATE TABLE dbo.tbAddressBuilding ( -- AddressBuilding
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SysRef nvarchar(max) NULL,
     AddressStreetFK int NOT NULL,
     StreetNumber int NOT NULL,
     LocationName nvarchar(max) NULL,
@@ -18746,13 +20932,6 @@ CREATE TABLE dbo.tbAddressBuilding ( -- AddressBuilding
     BuildingFootPrintSquareMeter decimal(18,4) NULL,
     FloorCount int NULL,
     PlotFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
     AddressBuildingTypeFK int NULL,
     Comments nvarchar(max) NULL,
     UseType1FK int NULL,
@@ -19224,18 +21403,6 @@ CREATE TABLE dbo.tbAllatiaSignatoryPhone ( -- AllatiaSignatoryPhone
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.tbAllegedCriminalsAttachmentType ( -- AllegedCriminalsAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AllegedCriminalsAttachmentTypeName nvarchar(max) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.tbAnniversaryType ( -- AnniversaryType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AnniversaryTypeName nvarchar(max) NULL,
@@ -19264,25 +21431,6 @@ CREATE TABLE dbo.tbApplicationProcessingAction ( -- ApplicationProcessingAction
     ParentFK int NULL,
     ProcessingActionFK int NOT NULL,
     SortOrder nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbApplicationSubmitted ( -- ApplicationSubmitted
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ApplicationTypeFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CustomerEmailFK int NULL,
-    CustomerFK int NOT NULL,
-    CustomerPhoneFK int NULL,
-    DateReceived datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Latitude decimal(18,4) NULL,
-    Longitude decimal(18,4) NULL,
-    Notes nvarchar(max) NULL,
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
@@ -19323,7 +21471,24 @@ CREATE TABLE dbo.tbApplicationSubmittedProcessingException ( -- ApplicationSubmi
     SysRef nvarchar(max) NULL,
     ApplicationScheduleFK int NULL,
     Notes nvarchar(max) NULL,
-    PostingChartFK int NULL
+    PostingChartFK int NULL,
+    RateImplication int NOT NULL,
+    RatePaymentExempted int NOT NULL
+)
+GO
+CREATE TABLE dbo.tbApplicationTemplate ( -- ApplicationTemplate
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ApplicationTypeFK int NOT NULL,
+    ApplicationItemFK int NOT NULL,
+    SortOrder nvarchar(10) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbAppointmentRequest ( -- AppointmentRequest
@@ -19387,21 +21552,6 @@ CREATE TABLE dbo.tbAssessmentBasis ( -- AssessmentBasis
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbAssignedTask ( -- AssignedTask
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AssignedTaskName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    ProjectFK int NULL,
-    SysRef nvarchar(max) NULL,
-    SupportFK int NULL,
-    UrgencyFK int NULL
 )
 GO
 CREATE TABLE dbo.tbAuditPlanWork ( -- AuditPlanWork
@@ -19649,30 +21799,6 @@ CREATE TABLE dbo.tbBankAccountMandateClass ( -- BankAccountMandateClass
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbBankChargesType ( -- BankChargesType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BankChargesTypeName nvarchar(max) NULL,
-    IsTurnoverBased bit NOT NULL,
-    IsFixedCharge bit NOT NULL,
-    IsPenalty bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    DateFrom bit NULL,
-    DateTo bit NULL,
-    Iid int NOT NULL,
-    IsPopup bit NOT NULL,
-    MailerBaseUrl nvarchar(max) NULL,
-    MaximumAmount bit NULL,
-    MinimumAmount bit NULL,
-    RequestUrl nvarchar(max) NULL,
-    TestAppReplAt nvarchar(max) NULL,
-    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbBankDeposit ( -- BankDeposit
@@ -20124,18 +22250,6 @@ CREATE TABLE dbo.tbBillDeliveryAttachment ( -- BillDeliveryAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbBillDeliveryAttachmentType ( -- BillDeliveryAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BillDeliveryAttachmentTypeName nvarchar(50) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.tbBillDetails ( -- BillDetails
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Amount decimal(18,4) NOT NULL,
@@ -20320,7 +22434,10 @@ CREATE TABLE dbo.tbBillItem ( -- BillItem
     OccupiedLand nvarchar(max) NULL,
     RateBuilding nvarchar(max) NULL,
     RateLand nvarchar(max) NULL,
-    TotalForIAS nvarchar(max) NULL
+    TotalForIAS nvarchar(max) NULL,
+    BillFlag int NOT NULL,
+    BillHeaderBillHeaderFK int NULL,
+    ChargeToPrepaidMeter nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbBillItemDiscount ( -- BillItemDiscount
@@ -20386,7 +22503,13 @@ CREATE TABLE dbo.tbBillPaymentInstruction ( -- BillPaymentInstruction
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     PayeeAmountFixed decimal(18,4) NULL,
-    PayeeAmountPercent decimal(18,4) NULL
+    PayeeAmountPercent decimal(18,4) NULL,
+    DebitDay int NOT NULL,
+    LastCharged datetime NOT NULL,
+    SysRefBiller nvarchar(max) NULL,
+    SysRefPayer nvarchar(max) NULL,
+    SysRefWallet nvarchar(max) NULL,
+    UniqueIdentifier nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbBillProcess ( -- BillProcess
@@ -20434,22 +22557,6 @@ CREATE TABLE dbo.tbBillService ( -- BillService
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbBillTracker ( -- BillTracker
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AmountDue decimal(18,4) NOT NULL,
-    Balance decimal(18,4) NULL,
-    BillAccountFK int NOT NULL,
-    BillPeriodFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DateDue datetime NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbBillTrackerAttachmentType ( -- BillTrackerAttachmentType
@@ -20534,7 +22641,9 @@ CREATE TABLE dbo.tbBilledCustomer ( -- BilledCustomer
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    FineVat int NOT NULL,
+    Vat int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbBilledCustomerItem ( -- BilledCustomerItem
@@ -20685,7 +22794,11 @@ CREATE TABLE dbo.tbBilledPreviousYearsArrears ( -- BilledPreviousYearsArrears
     WebGUID nvarchar(max) NULL,
     pMonth tinyint NOT NULL,
     pYear smallint NOT NULL,
-    AmountInWords decimal(18,4) NULL
+    AmountInWords decimal(18,4) NULL,
+    Authorized nvarchar(max) NULL,
+    BilledList nvarchar(max) NULL,
+    ContactPerson nvarchar(max) NULL,
+    TotalLines nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbBilledProperty ( -- BilledProperty
@@ -20777,6 +22890,7 @@ CREATE TABLE dbo.tbBilledPropertyItem ( -- BilledPropertyItem
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     IsRenewalBillingOnly bit NOT NULL,
+    QuantityOrdered int NULL,
     BilledPropertyFK int NOT NULL,
     ItemFK int NULL,
     ItemItemFK int NULL,
@@ -20988,7 +23102,10 @@ CREATE TABLE dbo.tbBiometricFaceProcessing ( -- BiometricFaceProcessing
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Remarks nvarchar(max) NULL
+    Remarks nvarchar(max) NULL,
+    CarriedOutBy int NULL,
+    DetailedOfWork nvarchar(max) NULL,
+    WorkSummary nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbBiometricFaceProcessingAction ( -- BiometricFaceProcessingAction
@@ -21188,25 +23305,25 @@ CREATE TABLE dbo.tbBoreHoleUsage ( -- BoreHoleUsage
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BoreHoleFK int NOT NULL,
     BoreHoleUsageTypeFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
     Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbBoreHoleUsageType ( -- BoreHoleUsageType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BoreHoleUsageTypeName nvarchar(60) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.tbBoreHoleUsageType ( -- BoreHoleUsageType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    BoreHoleUsageTypeName nvarchar(60) NULL,
     BoreHoleUsageTypeDescription nvarchar(max) NULL
 )
 GO
@@ -21247,20 +23364,6 @@ CREATE TABLE dbo.tbBudgetAnalysis ( -- BudgetAnalysis
     UnitCost decimal(18,4) NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbBusinessRule ( -- BusinessRule
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Rulename nvarchar(250) NULL,
-    WhyNeeded nvarchar(500) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    ACLRoleFK int NULL,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbBusinessRuleOverride ( -- BusinessRuleOverride
@@ -21305,7 +23408,8 @@ CREATE TABLE dbo.tbCacAffiliates ( -- CacAffiliates
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    CompanyFKCompanies nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbCacAffiliatesAdded ( -- CacAffiliatesAdded
@@ -21381,7 +23485,29 @@ CREATE TABLE dbo.tbCacCapitalAllotment ( -- CacCapitalAllotment
     OtherRemarks nvarchar(max) NULL,
     TotalAmountPaid decimal(18,4) NULL,
     TotalNominalValue decimal(18,4) NULL,
-    NoOfSharesAlloted nvarchar(max) NULL
+    NoOfSharesAlloted nvarchar(max) NULL,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    CompanyId nvarchar(max) NULL,
+    CompanyIden int NOT NULL,
+    CapitalTypeId nvarchar(max) NULL,
+    NumberShares decimal(18,4) NOT NULL,
+    ShareValue decimal(18,4) NOT NULL,
+    AssetTotalAmount decimal(18,4) NOT NULL,
+    Subscription decimal(18,4) NOT NULL,
+    SubscriptionSumCounter int NOT NULL,
+    SubscriptionSumAmount decimal(18,4) NOT NULL,
+    SubscriptionSumAmount2 decimal(18,4) NOT NULL,
+    Gint1 int NOT NULL,
+    Contributed nvarchar(max) NULL,
+    ShareholderIden int NOT NULL,
+    ShareQty int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbCacCapitalAllotmentCallUp ( -- CacCapitalAllotmentCallUp
@@ -21419,6 +23545,67 @@ CREATE TABLE dbo.tbCacCapitalAllotmentPayment ( -- CacCapitalAllotmentPayment
 GO
 CREATE TABLE dbo.tbCacCompany ( -- CacCompany
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Mobile nvarchar(max) NULL,
+    Address nvarchar(max) NULL,
+    CigaretteNumber nvarchar(max) NULL,
+    AuthAp bit NOT NULL,
+    AuthPayabl bit NOT NULL,
+    AuthWb bit NOT NULL,
+    AuthMp bit NOT NULL,
+    FactoryIden bit NOT NULL,
+    Gint7 int NOT NULL,
+    Gint8 int NOT NULL,
+    Gint9 int NOT NULL,
+    Gint10 int NOT NULL,
+    SpecialCompany bit NOT NULL,
+    Gnvarchar3 nvarchar(max) NULL,
+    Gnvarchar4 nvarchar(max) NULL,
+    Gnvarchar5 nvarchar(max) NULL,
+    Gnvarchar6 nvarchar(max) NULL,
+    Gnvarchar7 nvarchar(max) NULL,
+    Gnvarchar8 nvarchar(max) NULL,
+    Gnvarchar9 nvarchar(max) NULL,
+    Gnvarchar10 nvarchar(max) NULL,
+    Gbool1 bit NOT NULL,
+    Gbool2 bit NOT NULL,
+    Gbool3 bit NOT NULL,
+    Gbool4 bit NOT NULL,
+    Gbool5 bit NOT NULL,
+    Gbool6 bit NOT NULL,
+    Gbool7 bit NOT NULL,
+    Gbool8 bit NOT NULL,
+    Gamount decimal(18,4) NOT NULL,
+    GintMe int NOT NULL,
+    GintUnitprice decimal(18,4) NOT NULL,
+    CompanyNationality nvarchar(max) NULL,
+    CompanyAvatarParth nvarchar(max) NULL,
+    CompanyIntroduction nvarchar(max) NULL,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    CompanyId nvarchar(max) NULL,
+    CompanyRemark nvarchar(max) NULL,
+    CompanyChName nvarchar(max) NULL,
+    CompanyEnAddress nvarchar(max) NULL,
+    CompanyEnName nvarchar(max) NULL,
+    CompanyPrincipal nvarchar(max) NULL,
+    CompanyForm nvarchar(max) NULL,
+    CompanyType nvarchar(max) NULL,
+    BusinessName nvarchar(max) NULL,
+    Getdate datetime NOT NULL,
+    InvestorName nvarchar(max) NULL,
+    BusinessId nvarchar(max) NULL,
+    GovernmentRegistrationCode nvarchar(max) NULL,
+    Taxid nvarchar(max) NULL,
+    CompanyEmail nvarchar(max) NULL,
+    BusinessPlaceName nvarchar(max) NULL,
+    ContactPersonName nvarchar(max) NULL,
+    Telephone nvarchar(max) NULL,
     CompanyName nvarchar(850) NULL,
     RcNo decimal(18,4) NOT NULL,
     RegistrationDate datetime NOT NULL,
@@ -21453,6 +23640,34 @@ CREATE TABLE dbo.tbCacCompany ( -- CacCompany
 GO
 CREATE TABLE dbo.tbCacCompanyLien ( -- CacCompanyLien
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    CompanyId nvarchar(max) NULL,
+    Char3 nvarchar(max) NULL,
+    Char4 nvarchar(max) NULL,
+    Char5 nvarchar(max) NULL,
+    Char6 nvarchar(max) NULL,
+    Char7 nvarchar(max) NULL,
+    Char8 nvarchar(max) NULL,
+    Char9 nvarchar(max) NULL,
+    Char10 nvarchar(max) NULL,
+    Char11 nvarchar(max) NULL,
+    Char12 nvarchar(max) NULL,
+    Char13 nvarchar(max) NULL,
+    Char14 nvarchar(max) NULL,
+    Char15 nvarchar(max) NULL,
+    Char16 nvarchar(max) NULL,
+    CompanyIden int NOT NULL,
+    HoldersDate nvarchar(max) NULL,
+    HoldersDate2 decimal(18,4) NOT NULL,
+    CompanyLienType nvarchar(max) NULL,
+    CompanyLienName nvarchar(max) NULL,
     BillDetailsFK int NULL,
     BodApproval int NULL,
     CacCompanyFK int NOT NULL,
@@ -21478,6 +23693,15 @@ CREATE TABLE dbo.tbCacCompanyLien ( -- CacCompanyLien
 GO
 CREATE TABLE dbo.tbCacCompanyLienAttachmentType ( -- CacCompanyLienAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    LienType nvarchar(max) NULL,
     CacCompanyLienAttachmentTypeName nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -21490,6 +23714,17 @@ CREATE TABLE dbo.tbCacCompanyLienAttachmentType ( -- CacCompanyLienAttachmentTyp
 GO
 CREATE TABLE dbo.tbCacMeetingType ( -- CacMeetingType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    MeetingTypeId nvarchar(max) NULL,
+    MeetingTypeName nvarchar(max) NULL,
+    MeetingRemark nvarchar(max) NULL,
     BodMeetingTypeName nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -21648,6 +23883,45 @@ CREATE TABLE dbo.tbCacReturnsFinancials ( -- CacReturnsFinancials
 GO
 CREATE TABLE dbo.tbCacShareholder ( -- CacShareholder
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    CompanyId nvarchar(max) NULL,
+    CompanyIden int NOT NULL,
+    ShareholderName nvarchar(max) NULL,
+    CapitalTypeId nvarchar(max) NULL,
+    ShareQty int NOT NULL,
+    ShareQty1 int NOT NULL,
+    ShareQty2 int NOT NULL,
+    ShareQty3 int NOT NULL,
+    ShareQty4 int NOT NULL,
+    ShareQty5 int NOT NULL,
+    ShareQty6 int NOT NULL,
+    Nominal decimal(18,4) NOT NULL,
+    Contributed decimal(18,4) NOT NULL,
+    ShareholderIden int NOT NULL,
+    EntityAddress nvarchar(max) NULL,
+    IdNo nvarchar(max) NULL,
+    ShareholderGovernmentUnified_No nvarchar(max) NULL,
+    EntityAddress2 nvarchar(max) NULL,
+    ShareholderMonetaryStockholders nvarchar(max) NULL,
+    MonetaryStockholders decimal(18,4) NOT NULL,
+    Santos nvarchar(max) NULL,
+    Santos2 nvarchar(max) NULL,
+    Price decimal(18,4) NOT NULL,
+    Counter int NOT NULL,
+    ShareholderAddress1 nvarchar(max) NULL,
+    ShareholderAddress2 nvarchar(max) NULL,
+    ShareholderRemark nvarchar(max) NULL,
+    ShareSum decimal(18,4) NOT NULL,
+    ShareholderNationality nvarchar(max) NULL,
+    ShareholderSex nvarchar(max) NULL,
+    AnalysisCompanyNumber nvarchar(max) NULL,
     CacCompanyFK int NOT NULL,
     ShareholderFK int NOT NULL,
     QuantityHolding int NOT NULL,
@@ -21671,6 +23945,31 @@ CREATE TABLE dbo.tbCacShareholder ( -- CacShareholder
 GO
 CREATE TABLE dbo.tbCacShareholdersMeeting ( -- CacShareholdersMeeting
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    OfferCapitalSum decimal(18,4) NOT NULL,
+    AllCapital int NOT NULL,
+    AgreeCapitalSum decimal(18,4) NOT NULL,
+    Gint1 int NOT NULL,
+    Gdate1 datetime NOT NULL,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    CompanyId nvarchar(max) NULL,
+    CompanyIden int NOT NULL,
+    MeetingCount int NOT NULL,
+    MeetingTypeId nvarchar(max) NULL,
+    MeetingSite nvarchar(max) NULL,
+    Chairman nvarchar(max) NULL,
+    Recorder nvarchar(max) NULL,
+    AttendNumber decimal(18,4) NOT NULL,
+    ElectronicAttendNumber decimal(18,4) NOT NULL,
+    AuthorizedAttendNumber decimal(18,4) NOT NULL,
+    AttenCapitalSum decimal(18,4) NOT NULL,
+    OfferCount int NOT NULL,
     BillDetailsFK int NULL,
     CacCompanyFK int NOT NULL,
     CacMeetingTypeFK int NULL,
@@ -21692,6 +23991,38 @@ CREATE TABLE dbo.tbCacShareholdersMeeting ( -- CacShareholdersMeeting
 GO
 CREATE TABLE dbo.tbCacSharesTransfer ( -- CacSharesTransfer
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Iden int NOT NULL,
+    Gid uniqueidentifier NOT NULL,
+    CreatorSid uniqueidentifier NOT NULL,
+    ReviserSid uniqueidentifier NOT NULL,
+    CreationTime datetime NOT NULL,
+    ModifyTime datetime NOT NULL,
+    Status tinyint NOT NULL,
+    Serial bigint NOT NULL,
+    CompanyId nvarchar(max) NULL,
+    CompanyIden int NOT NULL,
+    ShareholderName nvarchar(max) NULL,
+    TransferorName nvarchar(max) NULL,
+    TransfereeName nvarchar(max) NULL,
+    ChangeType nvarchar(max) NULL,
+    HappenDate datetime NOT NULL,
+    Resolution nvarchar(max) NULL,
+    ResolutionAgree nvarchar(max) NULL,
+    ResolutionAgree2 nvarchar(max) NULL,
+    ResolutionAgreeCounter int NOT NULL,
+    ResolutionNoCounter int NOT NULL,
+    ResolutionAgreeDate datetime NOT NULL,
+    VoteSumDate datetime NOT NULL,
+    ChangeReason nvarchar(max) NULL,
+    Remark nvarchar(max) NULL,
+    ShareTransferor decimal(18,4) NOT NULL,
+    ShareTransferee decimal(18,4) NOT NULL,
+    ShareholderIden int NOT NULL,
+    TransferorIden int NOT NULL,
+    TransfereeIden int NOT NULL,
+    Gnvarchar10 nvarchar(max) NULL,
+    Price decimal(18,4) NOT NULL,
+    Counter int NOT NULL,
     BillDetailsFK int NULL,
     CacCompanyFK int NOT NULL,
     ConfirmedBy int NULL,
@@ -21721,18 +24052,6 @@ CREATE TABLE dbo.tbCadre ( -- Cadre
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     CadreId int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbCallType ( -- CallType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CallTypeId int NOT NULL,
-    CallTypeName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbCarriageMode ( -- CarriageMode
@@ -22029,37 +24348,6 @@ CREATE TABLE dbo.tbChangeOfNameAttachmentType ( -- ChangeOfNameAttachmentType
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.tbChangeOfNameCorporate ( -- ChangeOfNameCorporate
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Customer nvarchar(max) NULL,
-    CustomerNotRegistered nvarchar(max) NULL,
-    OldCustomerNameTag nvarchar(max) NULL,
-    NewCustomerNameTag nvarchar(max) NULL,
-    OldCrEntity nvarchar(max) NULL,
-    NewCrEntity nvarchar(max) NULL,
-    DateOfChange datetime NOT NULL,
-    Notes nvarchar(max) NULL,
-    BillDetailsFK int NULL,
-    Applicant int NOT NULL,
-    IsExpired bit NOT NULL,
-    NewCorporateFullName nvarchar(max) NULL,
-    OldCorporateFullName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    ItemNumber nvarchar(max) NULL,
-    NewCrNumber nvarchar(max) NULL,
-    NewCustomerName nvarchar(max) NULL,
-    NewVatNumber nvarchar(max) NULL,
-    OldCrNumber nvarchar(max) NULL,
-    OldCustomerName nvarchar(max) NULL,
-    OldVatNumber nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbChargeType ( -- ChargeType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ChargeTypeName nvarchar(max) NULL,
@@ -22099,65 +24387,6 @@ CREATE TABLE dbo.tbChatBotClient ( -- ChatBotClient
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     Url nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbChatBotIntro ( -- ChatBotIntro
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ChatBotClientFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    MessageText nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbChatBotNumbers ( -- ChatBotNumbers
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ChatBotClientFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DeviceID nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ReceivingNumber decimal(18,4) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbChatBotSession ( -- ChatBotSession
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ChatLoginFK int NOT NULL,
-    SessionCount int NOT NULL,
-    StartTime datetime NOT NULL,
-    EndTime datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    ChatBotClientFK int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbChatBota ( -- ChatBota
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ChatBotSessionFK int NOT NULL,
-    ChatBotqFK int NULL,
-    ChoiceLetter nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    Eid int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbChatBotq ( -- ChatBotq
@@ -22234,91 +24463,6 @@ CREATE TABLE dbo.tbClassAssignment ( -- ClassAssignment
     MaxMinutesAllowed tinyint NULL,
     MaxScore smallint NULL,
     ClassAssignmentId int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbClassAssignmentDetails ( -- ClassAssignmentDetails
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ClassAssignmentDetailsId int NOT NULL,
-    ClassAssignmentFK int NOT NULL,
-    CorrectAnswerPoints tinyint NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    MultipleChoiceCount tinyint NULL,
-    QuestionBankFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    WrongAnswerPoints tinyint NULL
-)
-GO
-CREATE TABLE dbo.tbClassAssignmentResult ( -- ClassAssignmentResult
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ClassAssignmentFK int NOT NULL,
-    ClassAssignmentResultId int NOT NULL,
-    ClassAssignmentSubmittedFK int NOT NULL,
-    ClassTeacherFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    MarksAwarded int NOT NULL,
-    MaxScore smallint NULL,
-    QuestionCount tinyint NULL,
-    SchoolClassFK int NOT NULL,
-    SchoolCourseFK int NOT NULL,
-    StudentFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbClassAssignmentSubmitted ( -- ClassAssignmentSubmitted
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ClassAssignmentDetailsFK int NOT NULL,
-    StudentFK int NOT NULL,
-    CreatedOn datetime NULL,
-    CreatedBy int NULL,
-    UpdatedOn datetime NULL,
-    UpdatedBy int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(50) NULL,
-    QuestionBankOptionFK int NULL,
-    IsPending bit NOT NULL
-)
-GO
-CREATE TABLE dbo.tbClassAssignmentSubmittedAttachment ( -- ClassAssignmentSubmittedAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ClassAssignmentSubmittedFK int NOT NULL,
-    Filename nvarchar(max) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysTag nvarchar(max) NULL,
-    ClassAssignmentSubmittedAttachmentId int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbClassAssignmentSubmittedAttachmentType ( -- ClassAssignmentSubmittedAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ClassAssignmentSubmittedAttachmentTypeName nvarchar(max) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    ClassAssignmentSubmittedAttachmentTypeId int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbClientServiceManager ( -- ClientServiceManager
@@ -22549,51 +24693,6 @@ CREATE TABLE dbo.tbComplianceReported ( -- ComplianceReported
     ResponsibleBody nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbComplianceReportedAttachment ( -- ComplianceReportedAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ComplianceReportedFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbComplianceReportedAttachmentType ( -- ComplianceReportedAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ComplianceReportedAttachmentTypeName nvarchar(150) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.tbComplianceReporting ( -- ComplianceReporting
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ComplianceReportFK int NOT NULL,
-    RequestedFrom int NOT NULL,
-    Notes nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Attachment nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbComplianceResponseTeam ( -- ComplianceResponseTeam
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ComplianceVisitFK int NOT NULL,
@@ -22627,38 +24726,6 @@ CREATE TABLE dbo.tbComplianceVisit ( -- ComplianceVisit
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbComplianceVisitAttachment ( -- ComplianceVisitAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ComplianceVisitAttachmentTypeFK int NOT NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    ComplianceVisitFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL,
-    Attachment nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbComplianceVisitAttachmentType ( -- ComplianceVisitAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ComplianceVisitAttachmentTypeName nvarchar(150) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.tbComplianceVisitingTeam ( -- ComplianceVisitingTeam
@@ -22721,36 +24788,36 @@ CREATE TABLE dbo.tbContainerTypeAttachmentType ( -- ContainerTypeAttachmentType
 GO
 CREATE TABLE dbo.tbContract ( -- Contract
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ContractDate datetime NULL,
-    ContractEndDate datetime NULL,
-    ContractExecutionDate datetime NULL,
-    ContractNumber nvarchar(max) NULL,
-    ContractStartDate datetime NULL,
     ContractSubject nvarchar(max) NULL,
-    ContractSum decimal(18,4) NOT NULL,
     ContractTypeFK int NOT NULL,
+    ContractStartDate datetime NULL,
+    ContractEndDate datetime NULL,
+    ContractSum decimal(18,4) NOT NULL,
+    CurrencyFK int NULL,
+    ContractExecutionDate datetime NULL,
+    Location int NULL,
+    RenewalFrequency int NULL,
+    CertifiedBy int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
-    CreditorFK int NULL,
-    CurrencyFK int NULL,
-    DebtorFK int NULL,
-    Description nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Location int NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UnverifiedClientName nvarchar(max) NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    ContractDate datetime NULL,
+    ContractNumber nvarchar(max) NULL,
+    CreditorFK int NULL,
+    DebtorFK int NULL,
+    Description nvarchar(max) NULL,
+    UnverifiedClientName nvarchar(max) NULL,
     ipAddress nvarchar(max) NULL,
     ContractParty int NOT NULL,
     Party int NOT NULL,
-    CertifiedBy int NULL,
     ContractValueExTax nvarchar(max) NULL,
     ContractValueIncTax nvarchar(max) NULL,
     PaymentTerm nvarchar(max) NULL,
-    Reason nvarchar(max) NULL,
-    RenewalFrequency int NULL
+    Reason nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbContractAward ( -- ContractAward
@@ -22794,28 +24861,6 @@ CREATE TABLE dbo.tbContractAwardMilestone ( -- ContractAwardMilestone
     TestAppUrl nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbContractAwardRole ( -- ContractAwardRole
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ContractAwardRoleName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbContractAwardType ( -- ContractAwardType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ContractAwardTypeName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbContractAwardee ( -- ContractAwardee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AwardeeFK int NOT NULL,
@@ -22845,10 +24890,10 @@ CREATE TABLE dbo.tbContractType ( -- ContractType
     ContractTypeName nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.tbCorporateAttachmentType ( -- CorporateAttachmentType
@@ -23221,58 +25266,6 @@ CREATE TABLE dbo.tbCourse ( -- Course
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbCourseAssignment ( -- CourseAssignment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SchoolCourseFK int NOT NULL,
-    CourseTeacherFK int NOT NULL,
-    AssignmentName nvarchar(max) NULL,
-    DueDate datetime NOT NULL,
-    AllowLateSubmission bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    QuestionCount tinyint NULL,
-    MaxMinutesAllowed tinyint NULL,
-    MaxScore smallint NULL,
-    CourseAssignmentId int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbCourseAssignmentDetails ( -- CourseAssignmentDetails
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CourseAssignmentFK int NOT NULL,
-    QuestionBankFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(50) NULL,
-    MultipleChoiceCount tinyint NULL,
-    CorrectAnswerPoints tinyint NULL,
-    WrongAnswerPoints tinyint NULL,
-    CourseAssignmentDetailsId int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbCourseAssignmentResult ( -- CourseAssignmentResult
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CourseAssignmentSubmittedFK int NOT NULL,
-    StudentFK int NOT NULL,
-    MarksAwarded int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(50) NULL,
-    CourseAssignmentResultId int NOT NULL
-)
-GO
 CREATE TABLE dbo.tbCourseAssignmentSubmitted ( -- CourseAssignmentSubmitted
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CourseAssignmentDetailsFK int NOT NULL,
@@ -23306,18 +25299,6 @@ CREATE TABLE dbo.tbCourseAssignmentSubmittedAttachment ( -- CourseAssignmentSubm
     MimeType nvarchar(max) NULL,
     Notes nvarchar(max) NULL,
     SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbCourseAssignmentSubmittedAttachmentType ( -- CourseAssignmentSubmittedAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CourseAssignmentSubmittedAttachmentTypeName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
@@ -23493,34 +25474,6 @@ CREATE TABLE dbo.tbCourtFilingType ( -- CourtFilingType
     Filed nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbCpDestination ( -- CpDestination
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    DestinationName nvarchar(max) NULL,
-    DestinationAddress int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbCpDestinationSchedule ( -- CpDestinationSchedule
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ClosingTime int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DaysOfWeekFK int NOT NULL,
-    DestinationFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ResumptionTime int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbCpDriverFromDestination ( -- CpDriverFromDestination
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DestinationScheduleFK int NOT NULL,
@@ -23533,20 +25486,6 @@ CREATE TABLE dbo.tbCpDriverFromDestination ( -- CpDriverFromDestination
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbCpDriverToDestination ( -- CpDriverToDestination
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DestinationScheduleFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ScheduledDate datetime NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VehicleFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbCpVehicle ( -- CpVehicle
@@ -23616,23 +25555,6 @@ CREATE TABLE dbo.tbCrimeReportingAttachmentType ( -- CrimeReportingAttachmentTyp
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbCrimeVictims ( -- CrimeVictims
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CrimeReportingFK int NOT NULL,
-    GenderFK int NULL,
-    IsCaseOwner bit NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    NoncorporateVictimRef nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    Victim int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbCrimeVictimsAttachmentType ( -- CrimeVictimsAttachmentType
@@ -23769,6 +25691,9 @@ CREATE TABLE dbo.tbCurrency ( -- Currency
 GO
 CREATE TABLE dbo.tbCustomer ( -- Customer
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerFirstName nvarchar(max) NULL,
+    CustomerMiddleName nvarchar(max) NULL,
+    CustomerLastName nvarchar(max) NULL,
     CorporateFK int NULL,
     NoncorporateFK int NULL,
     CreditLimit decimal(18,4) NULL,
@@ -24115,41 +26040,6 @@ CREATE TABLE dbo.tbCustomerqAttachment ( -- CustomerqAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbCustomsDuty ( -- CustomsDuty
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AWB nvarchar(50) NULL,
-    ItemShipmentFK int NULL,
-    ShipperFK int NULL,
-    SourceCountryFK int NULL,
-    ArrivalDate datetime NULL,
-    ArrivalPort int NULL,
-    AssessedDate datetime NULL,
-    AssessedDuty decimal(18,4) NULL,
-    CurrencyFK int NULL,
-    ClearingAgent int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    BankTransactionFK int NULL,
-    BankTransactionObjectFK int NULL,
-    ApprovalDate datetime NULL,
-    ApprovedBy int NULL,
-    AsycudaDocumentFK int NULL,
-    ConsignmentPagingFK int NULL,
-    DutyDate datetime NULL,
-    IsApproved bit NOT NULL,
-    ManifestDocumentFK int NULL,
-    MonthCleared bit NULL,
-    TalviniaApplicationFK int NOT NULL,
-    TradePolicyFK int NULL,
-    ClearedBy nvarchar(max) NULL,
-    TestedBy nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbDataChangeRequest ( -- DataChangeRequest
@@ -24636,13 +26526,13 @@ CREATE TABLE dbo.tbDirectLoanRequest ( -- DirectLoanRequest
 GO
 CREATE TABLE dbo.tbDiscountType ( -- DiscountType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    DiscountTypeName nvarchar(150) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    DiscountTypeName nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbDivorce ( -- Divorce
@@ -24951,38 +26841,8 @@ CREATE TABLE dbo.tbEmailUser ( -- EmailUser
     UserRole nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbEmergencyReportAttachmentType ( -- EmergencyReportAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EmergencyReportAttachmentTypeName nvarchar(max) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.tbEmployee ( -- Employee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    FirstName nvarchar(50) NULL,
-    MiddleName nvarchar(50) NULL,
-    LastName nvarchar(50) NULL,
-    TitleFK int NULL,
-    StaffID nvarchar(50) NULL,
-    Gender nvarchar(1) NULL,
-    BirthDate datetime NOT NULL,
-    DateEmployed datetime NOT NULL,
-    DateTerminated datetime NULL,
-    RankFK int NULL,
-    Notes nvarchar(200) NULL,
-    secLevel tinyint NULL,
-    Religion nvarchar(50) NULL,
-    BirthTownFK int NULL,
-    StateOfResidenceFK int NULL,
-    UserDataFK int NULL,
-    PencomID nvarchar(50) NULL,
-    ProcessingLimit decimal(18,4) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -24990,16 +26850,34 @@ CREATE TABLE dbo.tbEmployee ( -- Employee
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
+    Notes nvarchar(200) NULL,
+    DateConfirmed datetime NULL,
+    ParentFK int NULL,
+    Gender nvarchar(1) NULL,
     NoncorporateFK int NULL,
+    UserDataFK int NULL,
+    DateTerminated datetime NULL,
     EmployerFK int NULL,
+    RankFK int NULL,
+    LastName nvarchar(50) NULL,
+    FirstName nvarchar(50) NULL,
+    FileNo nvarchar(50) NULL,
+    BirthDate datetime NOT NULL,
+    DateResumed datetime NULL,
+    MiddleName nvarchar(50) NULL,
+    TitleFK int NULL,
+    StaffID nvarchar(50) NULL,
+    DateEmployed datetime NOT NULL,
+    secLevel tinyint NULL,
+    Religion nvarchar(50) NULL,
+    BirthTownFK int NULL,
+    StateOfResidenceFK int NULL,
+    PencomID nvarchar(50) NULL,
+    ProcessingLimit decimal(18,4) NULL,
     ReligionFK int NULL,
     ExpectedRetirementDate datetime NULL,
     RefID nvarchar(50) NULL,
-    DateResumed datetime NULL,
-    DateConfirmed datetime NULL,
-    FileNo nvarchar(50) NULL,
     EmploymentTypeFK int NULL,
-    ParentFK int NULL,
     Address nvarchar(max) NULL,
     DOB datetime NULL,
     EmailAddress nvarchar(max) NULL,
@@ -25031,41 +26909,16 @@ CREATE TABLE dbo.tbEmployeeAttachmentType ( -- EmployeeAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
-    EmployeeAttachmentTypeName nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbEmployeeBankAccount ( -- EmployeeBankAccount
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EmployeeFK int NOT NULL,
-    BankNameFK int NOT NULL,
-    AccountName nvarchar(max) NULL,
-    AccountNumber nvarchar(max) NULL,
-    IBAN nvarchar(max) NULL,
-    CurrencyFK int NULL,
-    DateOpened datetime NULL,
-    DateClosed datetime NULL,
-    BVN nvarchar(max) NULL,
-    AccountID nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    IsRequired bit NOT NULL,
+    EmployeeAttachmentTypeName nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbEmployeeCv ( -- EmployeeCv
+CREATE TABLE dbo.tbEmployeeBankAccount ( -- EmployeeBankAccount
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EmployeeFK int NOT NULL,
-    CvDate datetime NOT NULL,
-    Notes nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -25073,6 +26926,31 @@ CREATE TABLE dbo.tbEmployeeCv ( -- EmployeeCv
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    CurrencyFK int NULL,
+    EmployeeFK int NOT NULL,
+    AccountName nvarchar(max) NULL,
+    AccountNumber nvarchar(max) NULL,
+    DateOpened datetime NULL,
+    DateClosed datetime NULL,
+    AccountID nvarchar(max) NULL,
+    BankNameFK int NOT NULL,
+    IBAN nvarchar(max) NULL,
+    BVN nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.tbEmployeeCv ( -- EmployeeCv
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    EmployeeFK int NOT NULL,
+    CvDate datetime NOT NULL,
     DateUploaded datetime NULL,
     Description nvarchar(max) NULL
 )
@@ -25095,29 +26973,16 @@ CREATE TABLE dbo.tbEmployeeGroup ( -- EmployeeGroup
     UserdataFK int NULL
 )
 GO
-CREATE TABLE dbo.tbEmployeeGroupMembers ( -- EmployeeGroupMembers
+CREATE TABLE dbo.tbEmployeeGuarantorAttachmentType ( -- EmployeeGuarantorAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EmployeeFK int NOT NULL,
-    EmployeeGroupFK int NOT NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbEmployeeGuarantorAttachmentType ( -- EmployeeGuarantorAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EmployeeGuarantorAttachmentTypeName nvarchar(150) NULL,
     IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    EmployeeGuarantorAttachmentTypeName nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbEmployeeNetpay ( -- EmployeeNetpay
@@ -25280,7 +27145,8 @@ CREATE TABLE dbo.tbEmployeeTerminatedProcessing ( -- EmployeeTerminatedProcessin
     ProcessingTypeFK int NULL,
     TerminationDate datetime NULL,
     EmailAddressesCC nvarchar(max) NULL,
-    EmailAddressesTo nvarchar(max) NULL
+    EmailAddressesTo nvarchar(max) NULL,
+    AccessLicenseTerminated int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbEmployeeVehicleAttachmentType ( -- EmployeeVehicleAttachmentType
@@ -25438,7 +27304,11 @@ CREATE TABLE dbo.tbEnvironmentalNuisanceComplaint ( -- EnvironmentalNuisanceComp
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     ViolationDate datetime NOT NULL,
-    ComplainantContactNo int NULL
+    ComplainantContactNo int NULL,
+    BSDBMeeting int NULL,
+    Consequence nvarchar(max) NULL,
+    ENCNN nvarchar(max) NULL,
+    LetterDispatch int NULL
 )
 GO
 CREATE TABLE dbo.tbEnvironmentalNuisanceComplaintAttachment ( -- EnvironmentalNuisanceComplaintAttachment
@@ -26132,21 +28002,6 @@ CREATE TABLE dbo.tbHealthInsurance ( -- HealthInsurance
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.tbHealthInsuranceHospital ( -- HealthInsuranceHospital
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    HealthInsurancePlanFK int NOT NULL,
-    ParticipatingHospitalFK int NOT NULL,
-    StartDate datetime NOT NULL,
-    StopDate datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.tbHealthInsurancePayments ( -- HealthInsurancePayments
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     HealthInsuranceFK int NOT NULL,
@@ -26200,21 +28055,6 @@ CREATE TABLE dbo.tbHealthProfileItem ( -- HealthProfileItem
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.tbHospitalDiagnosis ( -- HospitalDiagnosis
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DiagnosisFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    MedicalDeviceFK int NULL,
-    MedicalHospitalFK int NOT NULL,
-    NoLog int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbHospitalVisits ( -- HospitalVisits
@@ -26411,37 +28251,6 @@ CREATE TABLE dbo.tbHotelStays ( -- HotelStays
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.tbHotelStaysAttachment ( -- HotelStaysAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    HotelStaysFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL,
-    Id int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbHotelStaysAttachmentType ( -- HotelStaysAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    HotelStaysAttachmentTypeName nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbIceCheck ( -- IceCheck
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PaymentModeFK int NOT NULL,
@@ -26566,7 +28375,16 @@ CREATE TABLE dbo.tbIdentificationType ( -- IdentificationType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     IssueCountryFK int NULL,
     IssuerFK int NULL,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
 )
 GO
 CREATE TABLE dbo.tbIncomeSource ( -- IncomeSource
@@ -26578,7 +28396,16 @@ CREATE TABLE dbo.tbIncomeSource ( -- IncomeSource
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
 )
 GO
 CREATE TABLE dbo.tbIncorporationType ( -- IncorporationType
@@ -26590,21 +28417,16 @@ CREATE TABLE dbo.tbIncorporationType ( -- IncorporationType
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbIndustryClassification ( -- IndustryClassification
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IndustryName nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ParentFK int NULL,
-    SicCode nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
 )
 GO
 CREATE TABLE dbo.tbInspection ( -- Inspection
@@ -26626,26 +28448,16 @@ CREATE TABLE dbo.tbInspection ( -- Inspection
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbInspectionAttachment ( -- InspectionAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InspectionFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL,
-    Id int NOT NULL
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
 )
 GO
 CREATE TABLE dbo.tbInspectionAttachmentType ( -- InspectionAttachmentType
@@ -26664,104 +28476,27 @@ CREATE TABLE dbo.tbInspectionAttachmentType ( -- InspectionAttachmentType
     IsRequired bit NOT NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbInspectionTeamAgent ( -- InspectionTeamAgent
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InspectionFK int NOT NULL,
-    CustomerFK int NOT NULL,
-    DateStarted datetime NULL,
-    DateEnded datetime NULL,
-    IsTeamLeader bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    AgentCompanyName nvarchar(max) NULL,
-    AgentName nvarchar(max) NULL,
-    DelegateIDNumber nvarchar(max) NULL,
-    ExpiryDate datetime NOT NULL,
-    Id int NOT NULL,
-    InspectionInformationId int NOT NULL,
-    PermitName nvarchar(max) NULL,
-    PermitValidityTime datetime NULL,
-    TheBusinessAddress nvarchar(max) NULL,
-    AgentContactPhone nvarchar(max) NULL,
-    CompanyRemark nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbInspectionTeamStaff ( -- InspectionTeamStaff
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InspectionFK int NOT NULL,
-    EmployeeFK int NOT NULL,
-    DateStarted datetime NULL,
-    DateEnded datetime NULL,
-    IsTeamLeader bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    CategoryName nvarchar(max) NULL,
-    ColumnName nvarchar(max) NULL,
-    EducationLevelName nvarchar(max) NULL,
-    Gender nvarchar(max) NULL,
-    GenderName nvarchar(max) NULL,
-    Id int NOT NULL,
-    InspectionInformationId int NOT NULL,
-    ProcessCode nvarchar(max) NULL,
-    ProfessionalTitle nvarchar(max) NULL,
-    Remarks nvarchar(max) NULL,
-    SpecializedSkillTypesName nvarchar(max) NULL,
-    TeamMemberName nvarchar(max) NULL,
-    TimeToJobSiteName nvarchar(max) NULL,
-    RelevantExperienceYears int NULL
-)
-GO
-CREATE TABLE dbo.tbInspectionType ( -- InspectionType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InspectionTypeName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    AccumulatedQualifiedAmountsRate decimal(18,4) NULL,
-    AttachmentType int NULL,
-    AttachmentTypeName nvarchar(max) NULL,
-    BuildingName nvarchar(max) NULL,
-    CommunicationTypeName nvarchar(max) NULL,
-    ComponentCode nvarchar(max) NULL,
-    Display nvarchar(max) NULL,
-    ExaminationAndApprovalAmount decimal(18,4) NULL,
-    ExaminationAndApprovalAmountRate decimal(18,4) NULL,
-    ExaminationRecordName nvarchar(max) NULL,
-    Id int NOT NULL,
-    Image nvarchar(max) NULL,
-    InspectionDate datetime NULL,
-    InspectionInformationId int NOT NULL,
-    InterviewRecordsId int NOT NULL,
-    InterviewRecordsName nvarchar(max) NULL,
-    MainProcessName nvarchar(max) NULL,
-    OriginalPaymentAmount decimal(18,4) NULL,
-    OriginalPaymentAmountRate decimal(18,4) NULL,
-    PaymentSupervisionAmount decimal(18,4) NULL,
-    PaymentSupervisionRate decimal(18,4) NULL,
-    ProcessSegmentationName nvarchar(max) NULL,
-    AccumulatedQualifiedAmounts decimal(18,4) NULL,
-    AccumulatedQualifiedAmountsProportion decimal(18,4) NULL,
-    CommunicationType nvarchar(max) NULL
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
 )
 GO
 CREATE TABLE dbo.tbInspectionTypeFees ( -- InspectionTypeFees
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
     InspectionTypeFK int NOT NULL,
     InspectionFee decimal(18,4) NOT NULL,
     CurrencyFK int NULL,
@@ -26769,141 +28504,7 @@ CREATE TABLE dbo.tbInspectionTypeFees ( -- InspectionTypeFees
     StartDate datetime NOT NULL,
     EndDate datetime NULL,
     RevenueFK int NOT NULL,
-    PostingChartFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbInsuranceBenefits ( -- InsuranceBenefits
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BenefitName nvarchar(250) NULL,
-    BenefitFrequencyFK int NULL,
-    MaxAmount decimal(18,4) NULL,
-    IsCashable bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbInsuranceBroker ( -- InsuranceBroker
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InsuranceBrokerName nvarchar(250) NULL,
-    DepartmentFK int NOT NULL,
-    Description nvarchar(500) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbInsuranceBrokerManager ( -- InsuranceBrokerManager
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InsuranceBrokerFK int NOT NULL,
-    NoncorporateFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbInsuranceBrokerage ( -- InsuranceBrokerage
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InsuranceBrokerFK int NOT NULL,
-    InsurancePlanPremiumFK int NOT NULL,
-    BrokerageRate decimal(18,4) NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbInsuranceCompany ( -- InsuranceCompany
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InsuranceCompanyName nvarchar(250) NULL,
-    DepartmentFK int NOT NULL,
-    Description nvarchar(500) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    AddressFK int NULL,
-    CompanyName nvarchar(max) NULL,
-    Email nvarchar(max) NULL,
-    GroupName nvarchar(max) NULL,
-    Id int NOT NULL,
-    InsuranceClassFK int NULL,
-    InsuranceGroupFK int NULL,
-    MobileContactCountryRegionFK int NULL,
-    Remarks nvarchar(max) NULL,
-    MobileContactNo int NULL,
-    PhoneNo nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbInsuranceCompanyAttachment ( -- InsuranceCompanyAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InsuranceCompanyFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL,
-    Description nvarchar(max) NULL,
-    Id int NOT NULL,
-    AttachmentData nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbInsuranceCompanyAttachmentType ( -- InsuranceCompanyAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    DrivingLicenseAppnAttachmentTypeName nvarchar(150) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.tbInsuranceCompanyManager ( -- InsuranceCompanyManager
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InsuranceCompanyFK int NOT NULL,
-    NoncorporateFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    PostingChartFK int NULL
 )
 GO
 CREATE TABLE dbo.tbInsuranceCompanyRating ( -- InsuranceCompanyRating
@@ -26919,52 +28520,16 @@ CREATE TABLE dbo.tbInsuranceCompanyRating ( -- InsuranceCompanyRating
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbInsurancePlan ( -- InsurancePlan
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InsuranceTypeFK int NOT NULL,
-    InsurancePlanName nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbInsurancePlanBenefits ( -- InsurancePlanBenefits
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InsuranceCompanyFK int NOT NULL,
-    InsurancePlanFK int NOT NULL,
-    InsuranceBenefitsFK int NOT NULL,
-    BenefitLocation int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbInsurancePlanPremium ( -- InsurancePlanPremium
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    InsuranceCompanyFK int NOT NULL,
-    InsurancePlanFK int NOT NULL,
-    FrequencyFK int NOT NULL,
-    FamilySize int NOT NULL,
-    PremiumAmount decimal(18,4) NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    BrandName nvarchar(150) NULL
+    egId nvarchar(max) NULL,
+    webUser nvarchar(max) NULL,
+    clientId nvarchar(max) NULL,
+    company nvarchar(max) NULL,
+    [user] nvarchar(max) NULL,
+    urlRoot nvarchar(max) NULL,
+    fileName nvarchar(max) NULL,
+    RedirectUrl nvarchar(max) NULL,
+    RedirectIsPopup bit NOT NULL
 )
 GO
 CREATE TABLE dbo.tbInsuranceRatingItem ( -- InsuranceRatingItem
@@ -27422,21 +28987,6 @@ CREATE TABLE dbo.tbIssueType ( -- IssueType
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.tbItemShipment ( -- ItemShipment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ShipmentFK int NOT NULL,
-    ShipmentItemsFK int NOT NULL,
-    CifValue decimal(18,4) NULL,
-    CurrencyFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.tbItemSize ( -- ItemSize
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ItemSizeName nvarchar(max) NULL,
@@ -27464,34 +29014,6 @@ CREATE TABLE dbo.tbJob ( -- Job
     SysRef nvarchar(150) NULL,
     PostedAmount decimal(18,4) NULL,
     ContractAwardFK int NULL
-)
-GO
-CREATE TABLE dbo.tbJobAdvancePayment ( -- JobAdvancePayment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    JobFK int NOT NULL,
-    DueDays tinyint NOT NULL,
-    Amount decimal(18,4) NOT NULL,
-    CurrencyFK int NULL,
-    TransDate datetime NOT NULL,
-    Reference nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    SettlementJobFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    CostAllocation int NULL,
-    ItemCount int NULL,
-    CustomerBankAccountFK int NOT NULL,
-    Iid int NOT NULL,
-    IsPopup bit NOT NULL,
-    MailerBaseUrl nvarchar(max) NULL,
-    RequestUrl nvarchar(max) NULL,
-    TestAppReplAt nvarchar(max) NULL,
-    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbJobAllowance ( -- JobAllowance
@@ -27633,32 +29155,6 @@ CREATE TABLE dbo.tbJobBuildingInsurance ( -- JobBuildingInsurance
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.tbJobContractPayment ( -- JobContractPayment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Amount decimal(18,4) NOT NULL,
-    ContractAwardMilestoneFK int NOT NULL,
-    CostAllocation int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrencyFK int NULL,
-    Iid int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsPopup bit NOT NULL,
-    ItemCount int NULL,
-    JobFK int NOT NULL,
-    MailerBaseUrl nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    Reference nvarchar(max) NULL,
-    RequestUrl nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TestAppReplAt nvarchar(max) NULL,
-    TestAppUrl nvarchar(max) NULL,
-    TransDate datetime NOT NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbJobCustomsClearance ( -- JobCustomsClearance
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Amount decimal(18,4) NOT NULL,
@@ -27708,29 +29204,6 @@ CREATE TABLE dbo.tbJobElectricty ( -- JobElectricty
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.tbJobEquipmentMtce ( -- JobEquipmentMtce
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AddressLocationFK int NOT NULL,
-    Amount decimal(18,4) NOT NULL,
-    CostAllocation int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrencyFK int NULL,
-    EquipmentFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ItemCount int NULL,
-    JobFK int NOT NULL,
-    MaintenanceTypeFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    Reference nvarchar(max) NULL,
-    ServiceProviderFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TransDate datetime NOT NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbJobFuelSupply ( -- JobFuelSupply
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     JobFK int NOT NULL,
@@ -27757,29 +29230,29 @@ CREATE TABLE dbo.tbJobFuelSupply ( -- JobFuelSupply
 GO
 CREATE TABLE dbo.tbJobLegalFees ( -- JobLegalFees
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Amount decimal(18,4) NOT NULL,
-    BillingFrequencyFK int NULL,
-    BillingRate decimal(18,4) NULL,
-    CostAllocation int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrencyFK int NULL,
-    FeeTypeFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ItemCount int NULL,
-    JobFK int NOT NULL,
-    JudicialCaseFK int NOT NULL,
-    LawyerFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    PKID int NOT NULL,
-    RecordIndex int NOT NULL,
-    Reference nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TeamSize tinyint NOT NULL,
-    TransDate datetime NOT NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    SysRef nvarchar(max) NULL,
+    CreatedOn datetime NULL,
+    CreatedBy int NULL,
+    Notes nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    BillingRate decimal(18,4) NULL,
+    TransDate datetime NOT NULL,
+    UpdatedOn datetime NULL,
+    CurrencyFK int NULL,
+    ItemCount int NULL,
+    LawyerFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    JudicialCaseFK int NOT NULL,
+    TeamSize tinyint NOT NULL,
+    BillingFrequencyFK int NULL,
+    Amount decimal(18,4) NOT NULL,
+    Reference nvarchar(max) NULL,
+    JobFK int NOT NULL,
+    CostAllocation int NULL,
+    FeeTypeFK int NULL,
+    PKID int NOT NULL,
+    RecordIndex int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbJobMedical ( -- JobMedical
@@ -27827,22 +29300,22 @@ CREATE TABLE dbo.tbJobRating ( -- JobRating
 GO
 CREATE TABLE dbo.tbJobSoftwareLicenseFees ( -- JobSoftwareLicenseFees
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    JobFK int NOT NULL,
-    SoftwareFK int NULL,
-    Amount decimal(18,4) NOT NULL,
-    CurrencyFK int NULL,
-    TransDate datetime NOT NULL,
-    Reference nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
-    CostAllocation int NULL,
-    ItemCount int NULL
+    CreatedOn datetime NULL,
+    CreatedBy int NULL,
+    Notes nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TransDate datetime NOT NULL,
+    UpdatedOn datetime NULL,
+    CurrencyFK int NULL,
+    ItemCount int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Amount decimal(18,4) NOT NULL,
+    Reference nvarchar(max) NULL,
+    SoftwareFK int NULL,
+    JobFK int NOT NULL,
+    CostAllocation int NULL
 )
 GO
 CREATE TABLE dbo.tbJobStatus ( -- JobStatus
@@ -27881,22 +29354,22 @@ CREATE TABLE dbo.tbJobTax ( -- JobTax
 GO
 CREATE TABLE dbo.tbJobTraining ( -- JobTraining
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Amount decimal(18,4) NOT NULL,
-    CostAllocation int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrencyFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ItemCount int NULL,
-    JobFK int NOT NULL,
-    NoncorporateFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    Reference nvarchar(max) NULL,
+    UpdatedBy int NULL,
     SysRef nvarchar(max) NULL,
+    CreatedOn datetime NULL,
+    CreatedBy int NULL,
+    Notes nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     TransDate datetime NOT NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    NoncorporateFK int NOT NULL,
+    CurrencyFK int NULL,
+    ItemCount int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Amount decimal(18,4) NOT NULL,
+    Reference nvarchar(max) NULL,
+    JobFK int NOT NULL,
+    CostAllocation int NULL
 )
 GO
 CREATE TABLE dbo.tbJobVehicleFuel ( -- JobVehicleFuel
@@ -27931,22 +29404,22 @@ CREATE TABLE dbo.tbJobVehicleFuel ( -- JobVehicleFuel
 GO
 CREATE TABLE dbo.tbJobVehicleInsurance ( -- JobVehicleInsurance
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    JobFK int NOT NULL,
-    VehicleInsuranceFK int NOT NULL,
-    Amount decimal(18,4) NOT NULL,
-    CurrencyFK int NULL,
-    TransDate datetime NOT NULL,
-    Reference nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
-    CostAllocation int NULL,
-    ItemCount int NULL
+    CreatedOn datetime NULL,
+    CreatedBy int NULL,
+    Notes nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TransDate datetime NOT NULL,
+    UpdatedOn datetime NULL,
+    CurrencyFK int NULL,
+    ItemCount int NULL,
+    VehicleInsuranceFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Amount decimal(18,4) NOT NULL,
+    Reference nvarchar(max) NULL,
+    JobFK int NOT NULL,
+    CostAllocation int NULL
 )
 GO
 CREATE TABLE dbo.tbJobVehicleLicense ( -- JobVehicleLicense
@@ -28072,7 +29545,16 @@ CREATE TABLE dbo.tbLegalProceeding ( -- LegalProceeding
     InitiatedBy int NOT NULL,
     JudgeFK int NULL,
     ParentFK int NULL,
-    ProceedingTypeFK int NOT NULL
+    ProceedingTypeFK int NOT NULL,
+    DateOfJudgement nvarchar(max) NULL,
+    DateReported datetime NOT NULL,
+    LegalMatterDescription nvarchar(max) NULL,
+    LegalMatterStatusEntityName nvarchar(max) NULL,
+    LegalMatterStatusFK nvarchar(max) NULL,
+    LegalMatterTypeEntityName nvarchar(max) NULL,
+    LegalMatterTypeFK nvarchar(max) NULL,
+    SetAside nvarchar(max) NULL,
+    SummaryDetailsOfCase nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbLegalProceedingRole ( -- LegalProceedingRole
@@ -28399,24 +29881,6 @@ CREATE TABLE dbo.tbLucBuilding ( -- LucBuilding
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbLucBuildingAttachment ( -- LucBuildingAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    LucBuildingFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(50) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbLucBuildingAttachmentType ( -- LucBuildingAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     LucBuildingAttachmentTypeName nvarchar(150) NULL,
@@ -28597,6 +30061,13 @@ CREATE TABLE dbo.tbMedicalItem ( -- MedicalItem
 GO
 CREATE TABLE dbo.tbMeeting ( -- Meeting
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
     CorporateFK int NOT NULL,
     ParentFK int NULL,
     MeetingVenueFK int NOT NULL,
@@ -28613,13 +30084,15 @@ CREATE TABLE dbo.tbMeeting ( -- Meeting
     ActualDurationMinutes smallint NULL,
     Cancellation datetime NULL,
     CancellationReason nvarchar(800) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
+    AttendantUserFK int NULL,
+    DateFrom datetime NULL,
+    DateTo datetime NULL,
+    Details nvarchar(max) NULL,
+    Location nvarchar(max) NULL,
+    OrganizeDate datetime NULL,
+    Subject nvarchar(max) NULL,
+    ToEmaiList nvarchar(max) NULL,
+    ToMobileList nvarchar(max) NULL,
     BilledPropertyFK int NOT NULL,
     Venue nvarchar(max) NULL,
     Nos int NULL,
@@ -28679,50 +30152,29 @@ CREATE TABLE dbo.tbMeetingMinutes ( -- MeetingMinutes
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    MeetingFK int NOT NULL,
-    Minutes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbMeetingParticipant ( -- MeetingParticipant
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ArrivalTime datetime NULL,
-    Confirmation datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DesignationFK int NULL,
-    EmployerFK int NULL,
-    ExitTime datetime NULL,
+    UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    MeetingFK int NOT NULL,
-    ParticipantFK int NOT NULL,
-    PriorConfirmationHours tinyint NULL,
-    ReceptionistFK int NULL,
-    SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    TagId nvarchar(max) NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    SysRef nvarchar(max) NULL,
+    MeetingFK int NOT NULL,
+    Minutes nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbMeetingParticipants ( -- MeetingParticipants
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
-    CustomerFK int NULL,
-    EmployeeFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsPresent bit NOT NULL,
-    MeetingFK int NOT NULL,
-    ParticipantName nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    MeetingFK int NOT NULL,
+    EmployeeFK int NULL,
+    CustomerFK int NULL,
+    ParticipantName nvarchar(max) NULL,
+    IsPresent bit NOT NULL
 )
 GO
 CREATE TABLE dbo.tbMeetingResource ( -- MeetingResource
@@ -28740,7 +30192,13 @@ CREATE TABLE dbo.tbMeetingResource ( -- MeetingResource
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UnitsOfMeasureFK int NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbMeetingRoles ( -- MeetingRoles
@@ -28848,20 +30306,6 @@ CREATE TABLE dbo.tbMembershipNoncorporateBillingPayments ( -- MembershipNoncorpo
     ValueDate datetime NULL
 )
 GO
-CREATE TABLE dbo.tbMenuAssign ( -- MenuAssign
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ACLRoleFK int NOT NULL,
-    ObjectMenuFK int NULL,
-    Notes nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbMenuRole ( -- MenuRole
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     MenuRoleName nvarchar(150) NULL,
@@ -28912,7 +30356,9 @@ CREATE TABLE dbo.tbMergeRequestEmployee ( -- MergeRequestEmployee
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    NewValue nvarchar(max) NULL,
+    OldValue nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbMergeRequestNoncorporate ( -- MergeRequestNoncorporate
@@ -28985,7 +30431,19 @@ CREATE TABLE dbo.tbMissingItemReport ( -- MissingItemReport
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    MissingItemTypeFK int NOT NULL
+    MissingItemTypeFK int NOT NULL,
+    Active bit NOT NULL,
+    DateMissingItemReported datetime NOT NULL,
+    DisplayImage nvarchar(max) NULL,
+    DownloadFile int NOT NULL,
+    EmailAddress nvarchar(max) NULL,
+    LocationFk int NOT NULL,
+    MissingItemName nvarchar(max) NULL,
+    MissingItemReportDescription nvarchar(max) NULL,
+    OriginalImage int NOT NULL,
+    RecoveredBy int NOT NULL,
+    TelephoneNumber nvarchar(max) NULL,
+    ThumbImage int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbMissingPersonReport ( -- MissingPersonReport
@@ -29085,23 +30543,6 @@ CREATE TABLE dbo.tbNewsCategory ( -- NewsCategory
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.tbNewsComment ( -- NewsComment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    UserDataFK int NOT NULL,
-    Title nvarchar(100) NULL,
-    Body nvarchar(500) NULL,
-    upVoteCount int NULL,
-    downVoteCount int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    NewsFK int NOT NULL
-)
-GO
 CREATE TABLE dbo.tbNewsGroup ( -- NewsGroup
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -29161,34 +30602,24 @@ CREATE TABLE dbo.tbNfcCollection ( -- NfcCollection
     UserDeviceFK int NULL
 )
 GO
-CREATE TABLE dbo.tbNfcCollector ( -- NfcCollector
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ApprovedBy int NULL,
-    CollectionTypeFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DateApproved datetime NULL,
-    CollectorName nvarchar(max) NULL,
-    UserSignInFK int NULL,
-    Notes nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    NfcCardFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbNoncorporate ( -- Noncorporate
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    NoncorporateFullName nvarchar(550) NULL,
     FirstName nvarchar(150) NULL,
     SurName nvarchar(150) NULL,
+    BirthDate datetime NULL,
+    NoncorporateFullName nvarchar(550) NULL,
     TitleFK int NULL,
+    sysNoncorporateName nvarchar(max) NULL,
+    sysNoncorporateRef nvarchar(max) NULL,
+    NoncorporateLastName nvarchar(max) NULL,
+    IDCardType nvarchar(max) NULL,
+    IDCardNumber nvarchar(max) NULL,
+    IDCardExpireDate datetime NULL,
+    IsEnabled bit NOT NULL,
+    ShownOnlyToUsersInEntryID int NULL,
     IsFemale bit NOT NULL,
     MotherFK int NULL,
     FatherFK int NULL,
-    BirthDate datetime NULL,
     StateOfBirth int NULL,
     Nationality int NULL,
     UserDataFK int NULL,
@@ -29437,7 +30868,8 @@ CREATE TABLE dbo.tbNotification ( -- Notification
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    UserDataIDs nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbNotify ( -- Notify
@@ -29599,66 +31031,6 @@ CREATE TABLE dbo.tbObjectRole ( -- ObjectRole
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.tbObjects ( -- Objects
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ObjectName nvarchar(250) NULL,
-    DisplayName nvarchar(250) NULL,
-    SortOrder nvarchar(5) NULL,
-    SecLevel int NULL,
-    IsInAdminMenu bit NOT NULL,
-    IsInUserMenu bit NOT NULL,
-    IsInCorporateMenu bit NOT NULL,
-    UserFilter nvarchar(800) NULL,
-    AdminFilter nvarchar(800) NULL,
-    CategoryFK int NULL,
-    CodingStarted datetime NULL,
-    CodingCompleted datetime NULL,
-    SysLastRefresh datetime NULL,
-    SysLastUpdate datetime NULL,
-    IsEmailNotifyEmployee bit NOT NULL,
-    IsSmsNotifyEmployee bit NOT NULL,
-    IsEmailNotifyCustomer bit NOT NULL,
-    IsSmsNotifyCustomer bit NOT NULL,
-    EmailTemplateEmployee nvarchar(250) NULL,
-    EmailTemplateCustomer nvarchar(250) NULL,
-    SmsTemplateEmployee nvarchar(250) NULL,
-    SmsTemplateCustomer nvarchar(250) NULL,
-    SmsDelayMinutes int NULL,
-    EmailDelayMinutes int NULL,
-    DashboardDelayMinutes int NULL,
-    Notes nvarchar(450) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    AllowAdmin bit NOT NULL,
-    AllowAcl bit NOT NULL,
-    AllowPublic bit NOT NULL,
-    AllowNone bit NOT NULL,
-    IsDataChangeRequestRequired bit NOT NULL,
-    AllowEmployee bit NOT NULL,
-    AllowCustomer bit NOT NULL,
-    WillInsert bit NOT NULL,
-    WillUpdate bit NOT NULL,
-    WillDelete bit NOT NULL,
-    WillUpsert bit NOT NULL,
-    WillExec bit NOT NULL,
-    IsInconsistent bit NOT NULL,
-    DisplayFields nvarchar(500) NULL,
-    sqlAction nvarchar(1000) NULL,
-    IsReportMenu bit NOT NULL,
-    SysDataSProc nvarchar(250) NULL,
-    Controller nvarchar(250) NULL,
-    ViewObject nvarchar(250) NULL,
-    Url nvarchar(250) NULL,
-    IconPath nvarchar(250) NULL,
-    IconPath2 nvarchar(250) NULL,
-    IsMultipleUpdateAllowed bit NOT NULL
-)
-GO
 CREATE TABLE dbo.tbObjectsLinks ( -- ObjectsLinks
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DashboardProceduresFK int NOT NULL,
@@ -29716,17 +31088,6 @@ CREATE TABLE dbo.tbOccupation ( -- Occupation
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.tbOfficerDesignation ( -- OfficerDesignation
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    OfficerDesignationName nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbOnlineJob ( -- OnlineJob
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ApplicationFormFK int NULL,
@@ -29758,42 +31119,6 @@ CREATE TABLE dbo.tbOnlineJob ( -- OnlineJob
     UpdatedOn datetime NULL,
     UserFK bigint NOT NULL,
     VacancyFK int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbOnlineJobItem ( -- OnlineJobItem
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ActualDurationHours int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DateCompleted datetime NULL,
-    DateStarted datetime NULL,
-    ExpectedDurationHours int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    OnlineJobFK int NOT NULL,
-    ParentFK int NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    WorkItemFK int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbOnlineJobReport ( -- OnlineJobReport
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    OnlineJobItemFK int NOT NULL,
-    ReportNotes nvarchar(max) NULL,
-    ReportDate datetime NOT NULL,
-    HoursCompleted int NULL,
-    SalaryDue decimal(18,4) NULL,
-    IcePaymentFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbOtherExpense ( -- OtherExpense
@@ -29847,7 +31172,13 @@ CREATE TABLE dbo.tbOverTimeProcessing ( -- OverTimeProcessing
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    DateFrom datetime NOT NULL,
+    DateUntil datetime NOT NULL,
+    HoursWorked nvarchar(max) NULL,
+    IsApprovalComplete nvarchar(max) NULL,
+    IsDateHoliday nvarchar(max) NULL,
+    IsDateWeekend nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbOverTimeProcessingAction ( -- OverTimeProcessingAction
@@ -29866,7 +31197,11 @@ CREATE TABLE dbo.tbOverTimeProcessingAction ( -- OverTimeProcessingAction
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    DisplayName nvarchar(max) NULL,
+    HoursWorked decimal(18,4) NULL,
+    PayDay datetime NOT NULL,
+    PayrollSheetName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbParkingAttendant ( -- ParkingAttendant
@@ -29894,22 +31229,6 @@ CREATE TABLE dbo.tbParkingLocationSplit ( -- ParkingLocationSplit
     PercentOthers decimal(18,4) NULL,
     StartDate datetime NOT NULL,
     EndDate datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbParkingZoneCoverage ( -- ParkingZoneCoverage
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PrepaidParkingZoneFK int NOT NULL,
-    ParkingLocationFK int NOT NULL,
-    DateAdded datetime NOT NULL,
-    DateRemoved datetime NULL,
-    Notes nvarchar(150) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -30291,18 +31610,6 @@ CREATE TABLE dbo.tbPayRun ( -- PayRun
     UpdatedBy int NULL
 )
 GO
-CREATE TABLE dbo.tbPaySalaryScale ( -- PaySalaryScale
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SalaryScaleName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    IsPensionExcluded bit NOT NULL
-)
-GO
 CREATE TABLE dbo.tbPayerPayee ( -- PayerPayee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Payer int NOT NULL,
@@ -30367,7 +31674,32 @@ CREATE TABLE dbo.tbPaymentChannel ( -- PaymentChannel
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    AccountName nvarchar(max) NULL,
+    AccountNumber nvarchar(max) NULL,
+    AccountType nvarchar(max) NULL,
+    BankBranchCode nvarchar(max) NULL,
+    BankBranchFK nvarchar(max) NULL,
+    BankBranchName nvarchar(max) NULL,
+    ChequeNumber nvarchar(max) NULL,
+    Code int NOT NULL,
+    CurrencyFK nvarchar(max) NULL,
+    CustomerEntity nvarchar(max) NULL,
+    GLAccountFK nvarchar(max) NULL,
+    IsActive nvarchar(max) NULL,
+    IsCash nvarchar(max) NULL,
+    IsCheque nvarchar(max) NULL,
+    IsCreditCard nvarchar(max) NULL,
+    IsDirectBankDeposit nvarchar(max) NULL,
+    IsEFT nvarchar(max) NULL,
+    IsMPESA nvarchar(max) NULL,
+    IsOther nvarchar(max) NULL,
+    IsSubstituteCheque nvarchar(max) NULL,
+    IsWallet nvarchar(max) NULL,
+    LastReconciled datetime NOT NULL,
+    Name int NOT NULL,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbPaymentGateway ( -- PaymentGateway
@@ -30469,7 +31801,13 @@ CREATE TABLE dbo.tbPayrollItem ( -- PayrollItem
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    AmountPaid decimal(18,4) NOT NULL,
+    PaymentDate datetime NOT NULL,
+    PaymentRef nvarchar(max) NULL,
+    PayrollFilingFK int NOT NULL,
+    ReceiptRef nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbPayrollPaymentInstruction ( -- PayrollPaymentInstruction
@@ -30535,7 +31873,22 @@ CREATE TABLE dbo.tbPayrollServicePaymentInstruction ( -- PayrollServicePaymentIn
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    Amount decimal(18,4) NOT NULL,
+    AmountPaid decimal(18,4) NOT NULL,
+    CustomerEmployerFK int NULL,
+    DeductionBeneficiaryAccountFK decimal(18,4) NOT NULL,
+    DeductionPayerAccountFK decimal(18,4) NOT NULL,
+    GatewayReference nvarchar(max) NULL,
+    LoanFK decimal(18,4) NOT NULL,
+    LoanRepaymentFK decimal(18,4) NOT NULL,
+    Notes nvarchar(max) NULL,
+    PaymentDate datetime NOT NULL,
+    PaymentGatewayFK decimal(18,4) NOT NULL,
+    PayrollPaymentTypeFK decimal(18,4) NOT NULL,
+    SavingsItemFK decimal(18,4) NOT NULL,
+    SerialNo decimal(18,4) NOT NULL,
+    TransactionTypeFk decimal(18,4) NOT NULL
 )
 GO
 CREATE TABLE dbo.tbPayrollServiceRecurringMembers ( -- PayrollServiceRecurringMembers
@@ -30588,7 +31941,25 @@ CREATE TABLE dbo.tbPdfFields ( -- PdfFields
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     FieldLength int NULL,
-    FieldCaption2 nvarchar(800) NULL
+    FieldCaption2 nvarchar(800) NULL,
+    AdditionalInformation nvarchar(max) NULL,
+    AdditionalInformation2 nvarchar(max) NULL,
+    City nvarchar(max) NULL,
+    CountryCode nvarchar(max) NULL,
+    EmailAddress nvarchar(max) NULL,
+    ExtraServices nvarchar(max) NULL,
+    FaxTelephone nvarchar(max) NULL,
+    Id nvarchar(max) NULL,
+    Name nvarchar(max) NULL,
+    PaymentMethod nvarchar(max) NULL,
+    PostCode nvarchar(max) NULL,
+    Remark nvarchar(max) NULL,
+    SecondName nvarchar(max) NULL,
+    State nvarchar(max) NULL,
+    Street nvarchar(max) NULL,
+    Telephone nvarchar(max) NULL,
+    TotaoCost nvarchar(max) NULL,
+    VendorCode nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbPensioner ( -- Pensioner
@@ -30606,7 +31977,15 @@ CREATE TABLE dbo.tbPensioner ( -- Pensioner
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    BillDetailsFK decimal(18,4) NULL,
+    CurrencyFK nvarchar(max) NULL,
+    CustomerFK int NULL,
+    CustomerTaxAuthorityFK nvarchar(max) NULL,
+    GrossAmount decimal(18,4) NULL,
+    PayDate datetime NULL,
+    PeriodCoveredEnd datetime NOT NULL,
+    PeriodCoveredStart datetime NOT NULL
 )
 GO
 CREATE TABLE dbo.tbPensionerVerification ( -- PensionerVerification
@@ -30690,17 +32069,6 @@ CREATE TABLE dbo.tbPgSource ( -- PgSource
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbPhaseType ( -- PhaseType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PhaseTypeName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.tbPhoneLogCall ( -- PhoneLogCall
@@ -31102,21 +32470,6 @@ CREATE TABLE dbo.tbPlotSurveyAttachmentType ( -- PlotSurveyAttachmentType
     ttorder nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbPortLocation ( -- PortLocation
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    LocationCode nvarchar(max) NULL,
-    PortFK int NULL,
-    PortLocationName nvarchar(250) NULL,
-    AddressLocationFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.tbPostingChart ( -- PostingChart
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DebitAccountFK int NOT NULL,
@@ -31469,6 +32822,22 @@ CREATE TABLE dbo.tbProbateAssetsEquipmentDistribution ( -- ProbateAssetsEquipmen
     IsActive bit NOT NULL
 )
 GO
+CREATE TABLE dbo.tbProbateAssetsLifeInsurancePolicy ( -- ProbateAssetsLifeInsurancePolicy
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CorporateFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CurrentValuation decimal(18,4) NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    ProbateAttachmentFK int NULL,
+    ProbateFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.tbProbateAssetsLifeInsurancePolicyDistribution ( -- ProbateAssetsLifeInsurancePolicyDistribution
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ProbateAssetsLifeInsurancePolicyFK int NOT NULL,
@@ -31685,25 +33054,6 @@ CREATE TABLE dbo.tbProceedingType ( -- ProceedingType
     TypeName nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbProcessingCharge ( -- ProcessingCharge
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    DebitAccountFK int NOT NULL,
-    TransactionDate datetime NOT NULL,
-    TransactionReference nvarchar(max) NULL,
-    TotalDebitAmount decimal(18,4) NOT NULL,
-    ProcessingChargeAmount decimal(18,4) NOT NULL,
-    ProcessingChargeAccountFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    BankTransactionFK int NULL
-)
-GO
 CREATE TABLE dbo.tbProcessingFeeBillingService ( -- ProcessingFeeBillingService
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BillingServicePaymentInstructionFK int NULL,
@@ -31858,7 +33208,54 @@ CREATE TABLE dbo.tbPropertyInsurance ( -- PropertyInsurance
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    AgencyAddressCity nvarchar(max) NULL,
+    AgencyAddressLine1 nvarchar(max) NULL,
+    AgencyAddressLine2 nvarchar(max) NULL,
+    AgencyAddressLine3 nvarchar(max) NULL,
+    AgencyAddressState nvarchar(max) NULL,
+    AgencyAddressZipCode nvarchar(max) NULL,
+    AgencyCustomerID nvarchar(max) NULL,
+    AgencyEmailAddress nvarchar(max) NULL,
+    AgencyName nvarchar(max) NULL,
+    AgencyPhone1Number nvarchar(max) NULL,
+    AgencyPhone2Number nvarchar(max) NULL,
+    AgencyPhone3Number nvarchar(max) NULL,
+    CampaignName nvarchar(max) NULL,
+    CarrierAddressCity nvarchar(max) NULL,
+    CarrierAddressCountry nvarchar(max) NULL,
+    CarrierAddressLine1 nvarchar(max) NULL,
+    CarrierAddressLine2 nvarchar(max) NULL,
+    CarrierAddressLine3 nvarchar(max) NULL,
+    CarrierAddressState nvarchar(max) NULL,
+    CarrierAddressZipCode nvarchar(max) NULL,
+    CarrierCode nvarchar(max) NULL,
+    CarrierDBAName nvarchar(max) NULL,
+    CarrierEmailAddress nvarchar(max) NULL,
+    CarrierFaxNumber nvarchar(max) NULL,
+    CarrierName nvarchar(max) NULL,
+    CarrierPhoneNumber nvarchar(max) NULL,
+    CurrentDate datetime NULL,
+    FaxNumber nvarchar(max) NULL,
+    InsuranceAdditionalNamedInsured nvarchar(max) NULL,
+    InsuranceCompanyName nvarchar(max) NULL,
+    InsuranceCompanyPolicyNumber nvarchar(max) NULL,
+    InsuranceFirstNamedInsured nvarchar(max) NULL,
+    Modified nvarchar(max) NULL,
+    ModifiedBy nvarchar(max) NULL,
+    ModifiedDate datetime NULL,
+    NamedInsuredAttorneyAddressCity nvarchar(max) NULL,
+    NamedInsuredAttorneyAddressCountry nvarchar(max) NULL,
+    NamedInsuredAttorneyAddressLine1 nvarchar(max) NULL,
+    NamedInsuredAttorneyAddressLine2 nvarchar(max) NULL,
+    NamedInsuredAttorneyAddressLine3 nvarchar(max) NULL,
+    NamedInsuredAttorneyAddressState nvarchar(max) NULL,
+    NamedInsuredAttorneyAddressZipCode nvarchar(max) NULL,
+    NamedInsuredAttorneyEmailAddress nvarchar(max) NULL,
+    NamedInsuredAttorneyPhoneNumber nvarchar(max) NULL,
+    NumberOfProblems decimal(18,4) NULL,
+    Problem nvarchar(max) NULL,
+    Rater nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbPropertyInsurancePayments ( -- PropertyInsurancePayments
@@ -31928,7 +33325,8 @@ CREATE TABLE dbo.tbPropertyOwnershipChangeProcessingAction ( -- PropertyOwnershi
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    PropertyOwnershipChangeProcessingActionAction nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbPropertyUsage ( -- PropertyUsage
@@ -32027,6 +33425,7 @@ CREATE TABLE dbo.tbQualificationVerificationAttachmentType ( -- QualificationVer
 GO
 CREATE TABLE dbo.tbQuestionBank ( -- QuestionBank
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    QuestionId nvarchar(max) NULL,
     SchoolFK int NOT NULL,
     QuestionCategoryFK int NOT NULL,
     QuestionSummary nvarchar(max) NULL,
@@ -32051,70 +33450,6 @@ CREATE TABLE dbo.tbQuestionBankAnswer ( -- QuestionBankAnswer
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbQuestionBankAttachment ( -- QuestionBankAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    FileSize int NULL,
-    Filename nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    MimeType nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    QuestionBankFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbQuestionBankAttachmentType ( -- QuestionBankAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    QuestionBankAttachmentTypeName nvarchar(150) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.tbQuestionCategory ( -- QuestionCategory
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ParentFK int NULL,
-    QuestionCategoryName nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbRelatedTransactionType ( -- RelatedTransactionType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    RelatedTransactionTypeName nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.tbReligion ( -- Religion
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ReligionName nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbReminderPhone ( -- ReminderPhone
@@ -32183,7 +33518,13 @@ CREATE TABLE dbo.tbResourceType ( -- ResourceType
     ResourceTypeName nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbRestrictedIp ( -- RestrictedIp
@@ -32230,7 +33571,20 @@ CREATE TABLE dbo.tbReversalRequest ( -- ReversalRequest
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    DemandData nvarchar(max) NULL,
+    DemandFileName nvarchar(max) NULL,
+    DemandFileSize int NULL,
+    DemandFileType nvarchar(max) NULL,
+    DemandFileUpload nvarchar(max) NULL,
+    Description nvarchar(max) NULL,
+    ExpensePaymentFK int NULL,
+    FailedAle nvarchar(max) NULL,
+    FailedAud nvarchar(max) NULL,
+    RequestDate datetime NOT NULL,
+    RequestStatusFk int NULL,
+    RevenueItemFK int NULL,
+    ReversalMethodFk int NULL
 )
 GO
 CREATE TABLE dbo.tbReversalRequestAttachment ( -- ReversalRequestAttachment
@@ -32675,7 +34029,15 @@ CREATE TABLE dbo.tbSchoolYear ( -- SchoolYear
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    AdmissionDate1 datetime NOT NULL,
+    AdmissionDate2 datetime NOT NULL,
+    AdmissionDate3 datetime NOT NULL,
+    CurrencyFK int NOT NULL,
+    SchoolCloseDate datetime NOT NULL,
+    SchoolOpenDate datetime NOT NULL,
+    SupportYearFrom datetime NOT NULL,
+    SupportYearTo datetime NOT NULL
 )
 GO
 CREATE TABLE dbo.tbSchoolYearCurricula ( -- SchoolYearCurricula
@@ -32737,19 +34099,6 @@ CREATE TABLE dbo.tbServiceType ( -- ServiceType
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     ServiceTypeName nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbSetup ( -- Setup
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CompanyName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IPAddress nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Menu nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
@@ -33319,7 +34668,22 @@ CREATE TABLE dbo.tbStaffLoanRepmt ( -- StaffLoanRepmt
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    Amount decimal(18,4) NOT NULL,
+    DocRef nvarchar(max) NULL,
+    HistComment nvarchar(max) NULL,
+    IsCurrent nvarchar(max) NULL,
+    IsLoanAmount nvarchar(max) NULL,
+    LocalAmount int NULL,
+    LocalExchRate int NULL,
+    ManPowerTypeFK int NULL,
+    PayPeriodFK int NULL,
+    PaymentRef nvarchar(max) NULL,
+    RepaymentPaymentDate int NULL,
+    RepmtRefRun nvarchar(max) NULL,
+    RepmtStatusFK int NULL,
+    SalaryPaymentDate int NULL,
+    TerminationDate int NULL
 )
 GO
 CREATE TABLE dbo.tbStaffLoanRequest ( -- StaffLoanRequest
@@ -33459,7 +34823,9 @@ CREATE TABLE dbo.tbStaffReportIssues ( -- StaffReportIssues
     SysRowVersion bigint NOT NULL DEFAULT 0,
     TaxAuditComplaintsFK int NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    Description nvarchar(max) NULL,
+    Url nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbStaffReportIssuesAttachmentType ( -- StaffReportIssuesAttachmentType
@@ -33492,7 +34858,18 @@ CREATE TABLE dbo.tbStampDutyPayments ( -- StampDutyPayments
     TransDate datetime NOT NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    ValueDate datetime NULL
+    ValueDate datetime NULL,
+    AcknowledgedBy nvarchar(max) NULL,
+    AcknowledgedDate datetime NULL,
+    AmountPaid decimal(18,4) NOT NULL,
+    DateOfPayment datetime NULL,
+    Notes nvarchar(max) NULL,
+    PaymentReference nvarchar(max) NULL,
+    PreparedBy nvarchar(max) NULL,
+    PreparedDate datetime NULL,
+    ReceiptDate datetime NULL,
+    Status nvarchar(max) NULL,
+    VehicleRegistrationDueFK int NULL
 )
 GO
 CREATE TABLE dbo.tbStockSharesHolding ( -- StockSharesHolding
@@ -33542,17 +34919,6 @@ CREATE TABLE dbo.tbStockSharesRegistrar ( -- StockSharesRegistrar
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.tbStudentAppraisalCriteria ( -- StudentAppraisalCriteria
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CriteriaName nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbStudentAppraisalPeriod ( -- StudentAppraisalPeriod
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AppraisalDate datetime NULL,
@@ -33572,6 +34938,7 @@ CREATE TABLE dbo.tbStudentAssessment ( -- StudentAssessment
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     CriteriaFK int NOT NULL,
+    AppraisalPeriodentryID int NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     NumericScore int NOT NULL,
     PeriodFK int NOT NULL,
@@ -33746,26 +35113,6 @@ CREATE TABLE dbo.tbSupportAttachment ( -- SupportAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbSysMail ( -- SysMail
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SourceTable nvarchar(150) NULL,
-    TableEntryID int NOT NULL,
-    EmailFrom nvarchar(800) NULL,
-    EmailTo nvarchar(800) NULL,
-    EmailCc nvarchar(800) NULL,
-    EmailBcc nvarchar(800) NULL,
-    Subject nvarchar(800) NULL,
-    Body nvarchar(4000) NULL,
-    IsBodyHtml bit NOT NULL,
-    SmtpSentDate datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.tbTag ( -- Tag
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ChatUserFK int NOT NULL,
@@ -33777,44 +35124,6 @@ CREATE TABLE dbo.tbTag ( -- Tag
     TagName nvarchar(max) NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbTalviniaApplication ( -- TalviniaApplication
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ImporterFK int NOT NULL,
-    TalviniaPurposeFK int NOT NULL,
-    PortLocationFK int NULL,
-    ApplicationDate datetime NOT NULL,
-    ApplicableYear smallint NULL,
-    ApprovalDate datetime NULL,
-    ClearanceDate datetime NULL,
-    Verificationdate datetime NULL,
-    BillDetailsFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbTalviniaApplicationAttachment ( -- TalviniaApplicationAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TalviniaApplicationFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbTalviniaApplicationAttachmentType ( -- TalviniaApplicationAttachmentType
@@ -33837,42 +35146,6 @@ CREATE TABLE dbo.tbTalviniaApplicationProcessing ( -- TalviniaApplicationProcess
     DateStarted datetime NOT NULL,
     DateCompleted datetime NULL,
     Notes nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbTalviniaApplicationProcessingAction ( -- TalviniaApplicationProcessingAction
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ProcessingActionFK int NOT NULL,
-    ParentFK int NULL,
-    ActionBy int NOT NULL,
-    ActionRequired nvarchar(500) NULL,
-    ExpectedDuration int NOT NULL,
-    DurationUnit int NOT NULL,
-    SortOrder nvarchar(10) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbTalviniaApplicationProcessingException ( -- TalviniaApplicationProcessingException
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TalviniaApplicationFK int NOT NULL,
-    ExceptionTypeFK int NOT NULL,
-    DateRaised datetime NOT NULL,
-    DateResolved datetime NULL,
-    ExceptionNotes nvarchar(800) NULL,
-    ResolutionNotes nvarchar(800) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -34015,7 +35288,10 @@ CREATE TABLE dbo.tbTaxAuditDetails ( -- TaxAuditDetails
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    AuditTypeFK int NULL,
+    IsTaxAgent int NULL,
+    TaxPeriodFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbTaxAuditProcessing ( -- TaxAuditProcessing
@@ -34051,7 +35327,11 @@ CREATE TABLE dbo.tbTaxAuditProcessingAction ( -- TaxAuditProcessingAction
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    OfficerAssigned nvarchar(max) NULL,
+    OfficerActingEmail nvarchar(max) NULL,
+    ActionStatus nvarchar(max) NULL,
+    ActionDetails nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbTaxAuditProcessingAssessment ( -- TaxAuditProcessingAssessment
@@ -34142,62 +35422,6 @@ CREATE TABLE dbo.tbTaxClearanceAttachment ( -- TaxClearanceAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbTaxClearanceAttachmentType ( -- TaxClearanceAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TaxClearanceAttachmentTypeName nvarchar(max) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.tbTaxClearanceProcessing ( -- TaxClearanceProcessing
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TaxClearanceFK int NOT NULL,
-    TaxClearanceProcessingActionFK int NOT NULL,
-    ActionBy int NOT NULL,
-    DateStarted datetime NOT NULL,
-    DateCompleted datetime NULL,
-    Notes nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    FromDate nvarchar(max) NULL,
-    CompanyName nvarchar(max) NULL,
-    EmployeeID int NOT NULL,
-    Employee_Name nvarchar(max) NULL,
-    ActualEndingDate nvarchar(max) NULL,
-    ExpectedEndingDate nvarchar(max) NULL,
-    Status nvarchar(max) NULL,
-    IsActive bit NOT NULL
-)
-GO
-CREATE TABLE dbo.tbTaxClearanceProcessingAction ( -- TaxClearanceProcessingAction
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ProcessingActionFK int NOT NULL,
-    ParentFK int NULL,
-    ActionBy int NOT NULL,
-    ActionRequired nvarchar(500) NULL,
-    ExpectedDuration int NOT NULL,
-    DurationUnit int NOT NULL,
-    SortOrder nvarchar(10) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbTaxClearanceProcessingException ( -- TaxClearanceProcessingException
@@ -34439,25 +35663,6 @@ CREATE TABLE dbo.tbTaxFilingProcessingException ( -- TaxFilingProcessingExceptio
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.tbTaxIdVerificationLog ( -- TaxIdVerificationLog
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CustomerTaxAuthorityFK int NOT NULL,
-    VerifyingCustomerFK int NOT NULL,
-    VerifiedBy int NOT NULL,
-    VerificationDate datetime NOT NULL,
-    VerificationLocationFK int NULL,
-    RelatedTransactionTypeFK int NULL,
-    TransactionAmount decimal(18,4) NULL,
-    Notes nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.tbTaxPayer ( -- TaxPayer
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CustomerFK int NOT NULL,
@@ -34526,7 +35731,29 @@ CREATE TABLE dbo.tbTaxRegistrationProcessing ( -- TaxRegistrationProcessing
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    DateRaised datetime NOT NULL,
+    DateResolved datetime NULL,
+    DeclarationPeriod nvarchar(max) NULL,
+    DeletedBy nvarchar(max) NULL,
+    DeletedOn nvarchar(max) NULL,
+    DocumentAmount nvarchar(max) NULL,
+    DueDate nvarchar(max) NULL,
+    ElectronicFilingFK nvarchar(max) NULL,
+    ExceptionNotes nvarchar(max) NULL,
+    ExceptionTypeFK int NOT NULL,
+    ExemptedAmount nvarchar(max) NULL,
+    NontaxableAmount nvarchar(max) NULL,
+    PenalDueDate nvarchar(max) NULL,
+    PostingChartFK nvarchar(max) NULL,
+    PrincipalAmount nvarchar(max) NULL,
+    ProcessingDate datetime NOT NULL,
+    ProcessingPeriodYear nvarchar(max) NULL,
+    ResolutionNotes nvarchar(max) NULL,
+    TaxAmount nvarchar(max) NULL,
+    TaxableAmount nvarchar(max) NULL,
+    TaxationFK nvarchar(max) NULL,
+    TransactionTypeFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbTaxRegistrationProcessingAction ( -- TaxRegistrationProcessingAction
@@ -34609,22 +35836,6 @@ CREATE TABLE dbo.tbTaxTransDeductions ( -- TaxTransDeductions
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbTaxTransDeposit ( -- TaxTransDeposit
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    AmountReceived decimal(18,4) NOT NULL,
-    BankUniqueTransRef nvarchar(max) NULL,
-    DateReceived datetime NOT NULL,
-    PayerNuban nvarchar(max) NULL,
-    TaxTransPayeeNubanFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbTaxTransPayee ( -- TaxTransPayee
@@ -34710,25 +35921,15 @@ CREATE TABLE dbo.tbTelecomMast ( -- TelecomMast
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbTelecomMastAttachment ( -- TelecomMastAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TelecomMastFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(50) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Location1FK int NULL,
+    Location2FK int NULL,
+    MastName nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    TelecomProviderFK int NULL,
+    TelecomVendorFK int NULL,
+    Tenancy decimal(18,4) NULL,
+    TowerLocation decimal(18,4) NULL
 )
 GO
 CREATE TABLE dbo.tbTelecomMastAttachmentType ( -- TelecomMastAttachmentType
@@ -34844,7 +36045,8 @@ CREATE TABLE dbo.tbTitleDocValidationAppnProcessingAction ( -- TitleDocValidatio
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(100) NULL
+    SysRef nvarchar(100) NULL,
+    Value nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbTitleDocValidationAppnProcessingException ( -- TitleDocValidationAppnProcessingException
@@ -34970,6 +36172,9 @@ CREATE TABLE dbo.tbTodoRecurring ( -- TodoRecurring
 GO
 CREATE TABLE dbo.tbTodoRescheduled ( -- TodoRescheduled
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TodoRecurringFK int NULL,
+    RescheduleDate datetime NOT NULL,
+    RescheduleReason int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
@@ -35173,7 +36378,9 @@ CREATE TABLE dbo.tbTreatmentStopReason ( -- TreatmentStopReason
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TreatmentStopReasonCode nvarchar(max) NULL,
+    TreatmentStopReasonName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbTrip ( -- Trip
@@ -35629,20 +36836,6 @@ CREATE TABLE dbo.tbVehicleAccidentReportAttachment ( -- VehicleAccidentReportAtt
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbVehicleAccidentReportVictims ( -- VehicleAccidentReportVictims
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    NoncorporateFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VehicleAccidentReportFK int NOT NULL
-)
-GO
 CREATE TABLE dbo.tbVehicleHackneyFee ( -- VehicleHackneyFee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     VehicleClassFK int NOT NULL,
@@ -35713,7 +36906,19 @@ CREATE TABLE dbo.tbVehicleLicense ( -- VehicleLicense
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    CarNo nvarchar(max) NULL,
+    CountryOfOriginFK nvarchar(max) NULL,
+    EngineNo nvarchar(max) NULL,
+    ExpiryDate datetime NOT NULL,
+    InsuranceCoverageFK decimal(18,4) NULL,
+    IsFamily nvarchar(max) NULL,
+    IsInDubai nvarchar(max) NULL,
+    IssuedDate datetime NOT NULL,
+    MaximumLadenWeight nvarchar(max) NULL,
+    ModelYear nvarchar(max) NULL,
+    TransactionReferenceFK nvarchar(max) NULL,
+    VehiclePlateCodeFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbVehicleLicenseAttachmentType ( -- VehicleLicenseAttachmentType
@@ -35875,7 +37080,10 @@ CREATE TABLE dbo.tbVehicleOwnershipChangeProcessingAction ( -- VehicleOwnershipC
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    ProcessNotes nvarchar(max) NULL,
+    ProcessedBy nvarchar(max) NULL,
+    ProcessingActionName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbVehicleOwnershipChangeProcessingException ( -- VehicleOwnershipChangeProcessingException
@@ -35945,24 +37153,6 @@ CREATE TABLE dbo.tbVehiclePlateLicenseRate ( -- VehiclePlateLicenseRate
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbVehiclePlateNumber ( -- VehiclePlateNumber
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PlateNumberFull nvarchar(50) NULL,
-    IssuedBy int NULL,
-    FancyNumber nvarchar(20) NULL,
-    PlateNumberPrefix nvarchar(10) NULL,
-    PlateNumber int NULL,
-    PlateNumberSuffix nvarchar(10) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    PlateLicenseTypeFK int NULL
-)
-GO
 CREATE TABLE dbo.tbVehiclePlateNumberAppnProcessing ( -- VehiclePlateNumberAppnProcessing
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ActionBy int NOT NULL,
@@ -35977,7 +37167,8 @@ CREATE TABLE dbo.tbVehiclePlateNumberAppnProcessing ( -- VehiclePlateNumberAppnP
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     VehiclePlateNumberAppnFK int NOT NULL,
-    VehiclePlateNumberAppnProcessingActionFK int NOT NULL
+    VehiclePlateNumberAppnProcessingActionFK int NOT NULL,
+    VehiclePlateNumberAppn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbVehicleRegistration ( -- VehicleRegistration
@@ -36146,21 +37337,6 @@ CREATE TABLE dbo.tbVendorCard ( -- VendorCard
     VendorFK int NOT NULL
 )
 GO
-CREATE TABLE dbo.tbVerificationAuthorisation ( -- VerificationAuthorisation
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CustomerFK int NOT NULL,
-    VerifyResourceFK int NOT NULL,
-    DateGranted datetime NOT NULL,
-    DateRevoked datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.tbVerificationLog ( -- VerificationLog
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     VerifyResourceFK int NOT NULL,
@@ -36183,7 +37359,16 @@ CREATE TABLE dbo.tbVerificationLog ( -- VerificationLog
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    CorporateVerifiedByDisplay nvarchar(max) NULL,
+    DateEnquired datetime NOT NULL,
+    DepartmentFK nvarchar(max) NULL,
+    EnquiryResourceFK nvarchar(max) NULL,
+    NoncorporateVerifiedByDisplay nvarchar(max) NULL,
+    QualifiedResource nvarchar(max) NULL,
+    Remarks nvarchar(max) NULL,
+    Successful nvarchar(max) NULL,
+    VerificationMethodFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbVerificationPinAttempt ( -- VerificationPinAttempt
@@ -36438,17 +37623,6 @@ CREATE TABLE dbo.tbVesselRegisterAttachment ( -- VesselRegisterAttachment
     FullName nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbViolationType ( -- ViolationType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ViolationTypeName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.tbVisitor ( -- Visitor
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TagId nvarchar(max) NULL,
@@ -36511,22 +37685,6 @@ CREATE TABLE dbo.tbVisitorFeedbackAttachmentType ( -- VisitorFeedbackAttachmentT
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     VehicleAttachmentTypeName nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbWasteBilling ( -- WasteBilling
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    WasteChargeFK int NOT NULL,
-    AmountDue decimal(18,4) NOT NULL,
-    DueDate datetime NOT NULL,
-    WebGUID nvarchar(50) NULL,
-    IsFullyPaid bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbWasteBillingPayments ( -- WasteBillingPayments
@@ -36603,25 +37761,13 @@ CREATE TABLE dbo.tbWasteWaterCriteria ( -- WasteWaterCriteria
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     Notes nvarchar(max) NULL,
+    WasteWaterFK int NOT NULL,
+    WasteWaterCriteriaFK int NOT NULL,
+    MeasuredValue int NOT NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     WasteWaterCriteriaName nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbWasteWaterDetails ( -- WasteWaterDetails
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    MeasuredValue int NOT NULL,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    WasteWaterCriteriaFK int NOT NULL,
-    WasteWaterFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbWebServiceLogging ( -- WebServiceLogging
@@ -37234,7 +38380,19 @@ CREATE TABLE dbo.tbWsElvedorPayMerchant ( -- WsElvedorPayMerchant
     SysRef nvarchar(max) NULL,
     IcePaymentFK int NULL,
     DateConfirmed datetime NULL,
-    CustomerMandateFK int NULL
+    CustomerMandateFK int NULL,
+    Amount nvarchar(max) NULL,
+    AppId nvarchar(max) NULL,
+    AppKey nvarchar(max) NULL,
+    Mcc nvarchar(max) NULL,
+    Reference nvarchar(max) NULL,
+    Rrr nvarchar(max) NULL,
+    Status nvarchar(max) NULL,
+    StatusCode nvarchar(max) NULL,
+    StatusFK nvarchar(max) NULL,
+    TransactionDate datetime NULL,
+    TransactionReference nvarchar(max) NULL,
+    WsCalrariaApiFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbWsElvedorPayTrans ( -- WsElvedorPayTrans
@@ -37304,7 +38462,15 @@ CREATE TABLE dbo.tbWsElvedorUploadFileJson ( -- WsElvedorUploadFileJson
     CustomerMandateFK int NULL,
     IppFundingAccountFK int NULL,
     IceCheckFK int NULL,
-    IcePaymentFK int NULL
+    IcePaymentFK int NULL,
+    FileDate datetime NULL,
+    FileName nvarchar(max) NULL,
+    FileTitle nvarchar(max) NULL,
+    LinkedFk int NULL,
+    LinkedTable nvarchar(max) NULL,
+    UploadName nvarchar(max) NULL,
+    UploadSource nvarchar(max) NULL,
+    UploadUserDesignation nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbWsElvedorUploadFileToken ( -- WsElvedorUploadFileToken
@@ -37384,25 +38550,6 @@ CREATE TABLE dbo.tbWsElvedorValidateToken ( -- WsElvedorValidateToken
     DateConfirmed datetime NULL
 )
 GO
-CREATE TABLE dbo.tbWsFidelityApi ( -- WsFidelityApi
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    FunctionName nvarchar(max) NULL,
-    HttpEndPoint nvarchar(max) NULL,
-    HttpMethod nvarchar(max) NULL,
-    HttpResponseEndPoint nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    XmlRoot nvarchar(max) NULL,
-    XmlRootHdr nvarchar(max) NULL,
-    XmlRootIn nvarchar(max) NULL,
-    XmlRootOut nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbWsFidelityGetBalance ( -- WsFidelityGetBalance
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     WsFidelityApiFK int NOT NULL,
@@ -37428,27 +38575,13 @@ CREATE TABLE dbo.tbWsFidelityGetBalance ( -- WsFidelityGetBalance
     SysRef nvarchar(max) NULL,
     CrAvailableBalance decimal(18,4) NULL,
     DrBookBalance decimal(18,4) NULL,
-    CrBookBalance decimal(18,4) NULL
-)
-GO
-CREATE TABLE dbo.tbWsFidelityGetStatement ( -- WsFidelityGetStatement
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AccountNumber nvarchar(max) NULL,
-    AppId nvarchar(max) NULL,
-    AppKey nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CustomerBankAccountFK int NOT NULL,
-    EndDate datetime NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    StartDate datetime NOT NULL,
-    StatusCode nvarchar(max) NULL,
-    StatusMessage nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    WsFidelityApiFK int NOT NULL
+    CrBookBalance decimal(18,4) NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbWsFidelityGetStatementTrans ( -- WsFidelityGetStatementTrans
@@ -37474,7 +38607,13 @@ CREATE TABLE dbo.tbWsFidelityGetStatementTrans ( -- WsFidelityGetStatementTrans
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     ValueDate datetime NULL,
-    WsFidelityGetStatementFK int NOT NULL
+    WsFidelityGetStatementFK int NOT NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbWsGlobalPayMerchant ( -- WsGlobalPayMerchant
@@ -38252,7 +39391,9 @@ CREATE TABLE dbo.tbWsRmtFirsPmtHdr ( -- WsRmtFirsPmtHdr
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    WsRmtGatewayFunctionsFK int NOT NULL
+    WsRmtGatewayFunctionsFK int NOT NULL,
+    ProjectFK nvarchar(max) NULL,
+    TransactionDate datetime NOT NULL
 )
 GO
 CREATE TABLE dbo.tbWsRmtFirsPmtIn ( -- WsRmtFirsPmtIn
@@ -38313,7 +39454,15 @@ CREATE TABLE dbo.tbWsRmtReqLinkAccountIn ( -- WsRmtReqLinkAccountIn
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    TransactionId nvarchar(50) NULL
+    TransactionId nvarchar(50) NULL,
+    MERCHANT_ID nvarchar(max) NULL,
+    REQUEST_HASH nvarchar(max) NULL,
+    REQUEST_ID nvarchar(max) NULL,
+    REQUEST_TS nvarchar(max) NULL,
+    SenderFK int NOT NULL,
+    SenderId nvarchar(max) NULL,
+    SenderName nvarchar(max) NULL,
+    WsRmtGatewayFunctionsHdr int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbWsRmtReqLinkAccountOut ( -- WsRmtReqLinkAccountOut
@@ -38660,29 +39809,6 @@ CREATE TABLE dbo.tbWsSterlingApi ( -- WsSterlingApi
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.tbWsSynenexBalance ( -- WsSynenexBalance
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AccountName nvarchar(max) NULL,
-    AccountNumber nvarchar(max) NULL,
-    BalanceDate datetime NOT NULL,
-    BankSortCode nvarchar(max) NULL,
-    ClientId nvarchar(max) NULL,
-    CrAmount decimal(18,4) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CustomerBankAccountFK int NOT NULL,
-    DateStamp datetime NULL,
-    DrAmount decimal(18,4) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Reason nvarchar(max) NULL,
-    Status nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    WsNibssppApiFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbWsSynenexBvn ( -- WsSynenexBvn
@@ -39242,7 +40368,20 @@ CREATE TABLE dbo.tbWsUniversalRequest ( -- WsUniversalRequest
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     UserName nvarchar(max) NULL,
-    WsUniversalAPIFK int NOT NULL
+    WsUniversalAPIFK int NOT NULL,
+    Amount decimal(18,4) NOT NULL,
+    CustomerFk int NULL,
+    Hash nvarchar(max) NULL,
+    IsSuccessful nvarchar(max) NULL,
+    RefNo nvarchar(max) NULL,
+    RequestPayload nvarchar(max) NULL,
+    ResponseCode nvarchar(max) NULL,
+    ResponseMessage nvarchar(max) NULL,
+    ResponsePayload nvarchar(max) NULL,
+    ServiceCode nvarchar(max) NULL,
+    ServiceFK int NULL,
+    TranDate int NULL,
+    VendorPayPortalApiFK int NULL
 )
 GO
 CREATE TABLE dbo.tbWsUniversalRequestPin ( -- WsUniversalRequestPin
@@ -39340,7 +40479,26 @@ CREATE TABLE dbo.tbWsWrittenPayment ( -- WsWrittenPayment
     ValueDate datetime NOT NULL,
     WsBranchId bigint NOT NULL,
     Channel int NOT NULL,
-    ModuleCode bigint NOT NULL
+    ModuleCode bigint NOT NULL,
+    Amount decimal(18,4) NOT NULL,
+    CreditAccountFK nvarchar(max) NULL,
+    CreditAccountName nvarchar(max) NULL,
+    CreditAccountNumber nvarchar(max) NULL,
+    CreditBankVerificationNumber nvarchar(max) NULL,
+    CreditInstitutionCode nvarchar(max) NULL,
+    CreditKYCLevel nvarchar(max) NULL,
+    HashedPassword nvarchar(max) NULL,
+    Narration nvarchar(max) NULL,
+    PaymentReference nvarchar(max) NULL,
+    RequestID nvarchar(max) NULL,
+    ResponseCode nvarchar(max) NULL,
+    ResponseDate datetime NULL,
+    TransactionFee decimal(18,4) NULL,
+    TransactionLocationLat decimal(18,4) NULL,
+    TransactionLocationLng decimal(18,4) NULL,
+    Username nvarchar(max) NULL,
+    WsNibssppApiFK nvarchar(max) NULL,
+    WsSynenexChannelCodeFK decimal(18,4) NULL
 )
 GO
 CREATE TABLE dbo.tbWsWrittenPaymentTrans ( -- WsWrittenPaymentTrans
@@ -39601,27 +40759,6 @@ CREATE TABLE dbo.tbipList ( -- IpList
     IsPrivacyAccepted bit NOT NULL
 )
 GO
-CREATE TABLE dbo.tblAppnAction ( -- VesselNameAppnProcessingAction
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ActionBy int NOT NULL,
-    ActionRequired nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DurationUnit int NOT NULL,
-    ExpectedDuration int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    ParentFK int NULL,
-    ProcessingActionFK int NOT NULL,
-    Remarks nvarchar(max) NULL,
-    SortOrder nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    UniqueNo int NULL
-)
-GO
 CREATE TABLE dbo.tblBillItemTaxes ( -- BillItemTax
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BillItemFK int NOT NULL,
@@ -39669,6 +40806,21 @@ CREATE TABLE dbo.tblConfig ( -- TaxClassification
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.tblCourseAssignments ( -- CourseAssignmentResult
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CourseAssignmentSubmittedFK int NOT NULL,
+    StudentFK int NOT NULL,
+    MarksAwarded int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(50) NULL,
+    CourseAssignmentResultId int NOT NULL
 )
 GO
 CREATE TABLE dbo.tblDeathsAttachment ( -- DeathsAttachment
@@ -39731,6 +40883,32 @@ CREATE TABLE dbo.tblExpertiseLevel ( -- ExpertiseLevel
     YearTo int NOT NULL
 )
 GO
+CREATE TABLE dbo.tblGuestBookings ( -- GuestBooking
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BookedBy int NOT NULL,
+    AdultCount int NOT NULL,
+    ChildrenCount int NULL,
+    ExpectedCheckin datetime NOT NULL,
+    ExpectedCheckout datetime NOT NULL,
+    RoomRate decimal(18,4) NOT NULL,
+    BillingServiceItemFK int NULL,
+    DateCancelled datetime NULL,
+    Notes nvarchar(800) NULL,
+    HotelRoomFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    IsHourly bit NOT NULL,
+    IsDaily bit NOT NULL,
+    IsWeekly bit NOT NULL,
+    IsMonthly bit NOT NULL,
+    IsAnnual bit NOT NULL
+)
+GO
 CREATE TABLE dbo.tblJobBuildingMtce ( -- JobBuildingMtce
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     JobFK int NOT NULL,
@@ -39751,6 +40929,25 @@ CREATE TABLE dbo.tblJobBuildingMtce ( -- JobBuildingMtce
     SysRef nvarchar(max) NULL,
     CostAllocation int NULL,
     ItemCount int NULL
+)
+GO
+CREATE TABLE dbo.tblLucBuildingAttachment ( -- LucBuildingAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    LucBuildingFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(50) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL,
+    [File] varbinary(max) NULL
 )
 GO
 CREATE TABLE dbo.tblNoncorporateLocationAttachment ( -- NoncorporateLocationAttachment
@@ -39788,6 +40985,25 @@ CREATE TABLE dbo.tblPickupDetailsFrequency ( -- PickupDetailsFrequency
     Name nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.tblPlotOwnerShipChangeProcessingAction ( -- PlotOwnerShipChangeProcessingAction
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ActionBy int NOT NULL,
+    ActionRequired nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DurationUnit int NOT NULL,
+    ExpectedDuration int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    ParentFK int NULL,
+    ProcessingActionFK int NOT NULL,
+    SortOrder nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.tblReversalRequestProcessingAction ( -- ReversalRequestProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Title nvarchar(max) NULL,
@@ -39806,7 +41022,12 @@ CREATE TABLE dbo.tblReversalRequestProcessingAction ( -- ReversalRequestProcessi
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    ActionDateTime int NULL,
+    ActionTaken nvarchar(max) NULL,
+    Itteration int NOT NULL,
+    RecordedByAccountName nvarchar(max) NULL,
+    ReversalRequestProcessingActionNotes nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tblReversals_RequestProcessings ( -- ReversalRequestProcessing
@@ -39842,7 +41063,17 @@ CREATE TABLE dbo.tblSearchWarrant ( -- SearchWarrant
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    COABranchFK int NOT NULL,
+    ComplainantName int NOT NULL,
+    ComplaintFK int NULL,
+    DateProcessed datetime NOT NULL,
+    HasWarrant int NOT NULL,
+    KeyEvidenceFK int NULL,
+    RegistrationNumber int NOT NULL,
+    SearchPlace int NOT NULL,
+    SearchWarrantCode int NOT NULL,
+    TrainingCourseName int NOT NULL
 )
 GO
 CREATE TABLE dbo.tblShopLocationAttachment ( -- ShopLocationAttachment
@@ -39867,6 +41098,22 @@ CREATE TABLE dbo.tblTaxCategory ( -- TaxCategory
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TaxCategoryName nvarchar(150) NULL,
     ParentFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.tblVehicleAlert ( -- VehicleAlert
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VehicleFK int NOT NULL,
+    AlertTypeFK int NOT NULL,
+    DateRaised datetime NOT NULL,
+    DateCleared datetime NULL,
+    AlertDetails nvarchar(2000) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -40083,6 +41330,21 @@ CREATE TABLE dbo.ticketttypee ( -- TicketType
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE tms.ItemShipment ( -- ItemShipment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ShipmentFK int NOT NULL,
+    ShipmentItemsFK int NOT NULL,
+    CifValue decimal(18,4) NULL,
+    CurrencyFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE dbo.tr_PhysicalVerificationAttachment ( -- PhysicalVerificationAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PhysicalVerificationFK int NOT NULL,
@@ -40121,7 +41383,15 @@ CREATE TABLE dbo.travelhistory ( -- TravelHistory
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    ArrivalDtTm datetime NOT NULL,
+    CommentByApprover int NOT NULL,
+    DepartureDtTm datetime NOT NULL,
+    Destination nvarchar(max) NULL,
+    ModeOfTransport nvarchar(max) NULL,
+    Name nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    Origin nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.type__akaphone ( -- GarvaliaPhone
@@ -40245,22 +41515,22 @@ CREATE TABLE dbo.vIssueCategoryAssignment ( -- IssueCategoryAssignment
 GO
 CREATE TABLE dbo.vJobDrivingLicense ( -- JobDrivingLicense
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    JobFK int NOT NULL,
-    DrivingLicenseFK int NOT NULL,
-    Amount decimal(18,4) NOT NULL,
-    CurrencyFK int NULL,
-    TransDate datetime NOT NULL,
-    Reference nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
-    CostAllocation int NULL,
-    ItemCount int NULL
+    CreatedOn datetime NULL,
+    CreatedBy int NULL,
+    Notes nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TransDate datetime NOT NULL,
+    UpdatedOn datetime NULL,
+    DrivingLicenseFK int NOT NULL,
+    CurrencyFK int NULL,
+    ItemCount int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Amount decimal(18,4) NOT NULL,
+    Reference nvarchar(max) NULL,
+    JobFK int NOT NULL,
+    CostAllocation int NULL
 )
 GO
 CREATE TABLE dbo.vParkingLocation ( -- ParkingLocation
@@ -40280,18 +41550,6 @@ CREATE TABLE dbo.vParkingLocation ( -- ParkingLocation
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.vPaymentGatewayRole ( -- PaymentGatewayRole
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PaymentGatewayFK int NOT NULL,
-    RoleName nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.vVehicleCondition ( -- VehicleCondition
@@ -40341,6 +41599,74 @@ CREATE TABLE dbo.v_EmployeePromotions ( -- EmployeePromotions
     ApprovedBy int NULL,
     ApprovedOn datetime NULL,
     ChangesCount tinyint NULL
+)
+GO
+CREATE TABLE dbo.v_TalviniaApplicationListView ( -- TalviniaApplication
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ImporterFK int NOT NULL,
+    TalviniaPurposeFK int NOT NULL,
+    PortLocationFK int NULL,
+    ApplicationDate datetime NOT NULL,
+    ApplicableYear smallint NULL,
+    ApprovalDate datetime NULL,
+    ClearanceDate datetime NULL,
+    Verificationdate datetime NULL,
+    BillDetailsFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    AcademicPeriodFK int NOT NULL,
+    Address nvarchar(max) NULL,
+    App_ID int NOT NULL,
+    App_Type nvarchar(max) NULL,
+    ApplicantFirstName nvarchar(max) NULL,
+    ApplicantOtherName nvarchar(max) NULL,
+    ApplicantPhone nvarchar(max) NULL,
+    ApplicantSurname nvarchar(max) NULL,
+    CityFK nvarchar(max) NULL,
+    CountryFK nvarchar(max) NULL,
+    DateApplicationRecieved datetime NOT NULL,
+    DepartmentFK int NOT NULL,
+    IdentificationNumber nvarchar(max) NULL,
+    IdentificationType nvarchar(max) NULL,
+    IsApplicantTheStudent int NOT NULL,
+    NationalityFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    ParentsName nvarchar(max) NULL,
+    ParentsPhone nvarchar(max) NULL,
+    RegionFK nvarchar(max) NULL,
+    StudentFirstName nvarchar(max) NULL,
+    StudentOtherName nvarchar(max) NULL,
+    StudentPhone nvarchar(max) NULL,
+    StudentSurname nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.vatfilingattachmenttype ( -- VatFilingAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VatFilingAttachmentTypeName nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.vehicleaccidentreportattachmenttype ( -- VehicleAccidentReportAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VehicleAccidentReportAttachmentTypeName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.vehicleallocation ( -- VehicleAllocation
@@ -40710,27 +42036,19 @@ CREATE VIEW dbo.Admin_Library_ContractAttachmentType AS SELECT * FROM dbo.projec
 GO
 CREATE VIEW dbo.AdmissionApplicationProcessing AS SELECT * FROM dbo.tbAdmissionApplicationProcessing
 GO
-CREATE VIEW dbo.AdmissionStopReason AS SELECT * FROM dbo.spAdmissionStopReason
-GO
 CREATE VIEW dbo.AffidavitPayment AS SELECT * FROM dbo.tbAffidavitPayment
 GO
 CREATE VIEW dbo.AgentRole AS SELECT * FROM dbo.tbAgentRole
 GO
 CREATE VIEW dbo.ApplicantCounselLegalFees AS SELECT * FROM dbo.spApplicantCounselLegalFees
 GO
-CREATE VIEW dbo.ApplicationSubmitted AS SELECT * FROM dbo.tbApplicationSubmitted
-GO
-CREATE VIEW dbo.ApplicationTemplate AS SELECT * FROM pro.ApplicationTemplates
+CREATE VIEW dbo.ApplicationTemplate AS SELECT * FROM dbo.tbApplicationTemplate
 GO
 CREATE VIEW dbo.AppointmentRequest AS SELECT * FROM dbo.tbAppointmentRequest
-GO
-CREATE VIEW dbo.AppraisalDetails AS SELECT * FROM dbo.SchoolAppraisal_addAppraisalDetails
 GO
 CREATE VIEW dbo.AppraisalPeriod AS SELECT * FROM dbo.tbAppraisalPeriod
 GO
 CREATE VIEW dbo.ArchSchoolCourseRegistration AS SELECT * FROM dbo.TSchoolCourseRegistration
-GO
-CREATE VIEW dbo.AuditPlanWorkAttachment AS SELECT * FROM ErpTranDb.AuditPlanWorkAttachment
 GO
 CREATE VIEW dbo.AutoSweepSetup_t AS SELECT * FROM dbo.InsertAutoSweepSetup
 GO
@@ -40752,11 +42070,13 @@ CREATE VIEW dbo.BankName AS SELECT * FROM dbo.tbBankName
 GO
 CREATE VIEW dbo.BankReconcilingItems AS SELECT * FROM dbo.tbBankReconcilingItems
 GO
+CREATE VIEW dbo.BankReconcilingItemsAttachment AS SELECT * FROM dbo.tbBankReconcilingItemsAttachment
+GO
 CREATE VIEW dbo.BankTransaction AS SELECT * FROM dbo.tbBankTransaction
 GO
 CREATE VIEW dbo.BankTransactionBeneficiary AS SELECT * FROM dbo.tbBankTransactionBeneficiary
 GO
-CREATE VIEW dbo.Base_tbMenuAssign AS SELECT * FROM dbo.tbMenuAssign
+CREATE VIEW dbo.Base_tbMenuAssign AS SELECT * FROM dbo.MenuAssign
 GO
 CREATE VIEW dbo.Base_tbMenuRole AS SELECT * FROM dbo.tbMenuRole
 GO
@@ -40806,8 +42126,6 @@ CREATE VIEW dbo.BiometricIris AS SELECT * FROM dbo.tbBiometricIris
 GO
 CREATE VIEW dbo.BirthRegistrationFee AS SELECT * FROM dbo.tbBirthRegistrationFee
 GO
-CREATE VIEW dbo.BoreHoleIssueDetails AS SELECT * FROM dbo.eqBorHoleIssDtl
-GO
 CREATE VIEW dbo.CTMS_MApp_FilingServiceAttachment AS SELECT * FROM Dba.SpFilingServiceAttachment
 GO
 CREATE VIEW dbo.CacAffiliates AS SELECT * FROM dbo.tbCacAffiliates
@@ -40838,21 +42156,27 @@ CREATE VIEW dbo.CaseHearingAttachmentType AS SELECT * FROM dbo.gsp_RecCaseHearin
 GO
 CREATE VIEW dbo.CaseSuspect AS SELECT * FROM dbo.tbCaseSuspect
 GO
+CREATE VIEW dbo.ChatBotClient AS SELECT * FROM dbo.tbChatBotClient
+GO
+CREATE VIEW dbo.Chat_Bot_Number AS SELECT * FROM dbo.ChatBotNumbers
+GO
 CREATE VIEW dbo.ClassAssignment AS SELECT * FROM dbo.tbClassAssignment
 GO
-CREATE VIEW dbo.ClassAssignmentDetails AS SELECT * FROM dbo.tbClassAssignmentDetails
+CREATE VIEW ClassAssignment.RVWA AS SELECT * FROM ClassAssignment.Entry
 GO
-CREATE VIEW dbo.ClassAssignmentDetails_DT AS SELECT * FROM dbo.tbClassAssignmentDetails
+CREATE VIEW dbo.ClassAssignmentDetails AS SELECT * FROM ClassAssignment.Entry
 GO
-CREATE VIEW dbo.ClassAssignmentResult AS SELECT * FROM dbo.tbClassAssignmentResult
+CREATE VIEW dbo.ClassAssignmentDetails_DT AS SELECT * FROM ClassAssignment.Entry
 GO
-CREATE VIEW dbo.ClassAssignmentResult_DT AS SELECT * FROM dbo.tbClassAssignmentResult
+CREATE VIEW dbo.ClassAssignmentResult AS SELECT * FROM dbo.ClassAssignmentResults
 GO
-CREATE VIEW dbo.ClassAssignmentSubmitted AS SELECT * FROM dbo.tbClassAssignmentSubmitted
+CREATE VIEW dbo.ClassAssignmentResult_DT AS SELECT * FROM dbo.ClassAssignmentResults
 GO
-CREATE VIEW dbo.ClassAssignmentSubmittedAttachment AS SELECT * FROM dbo.tbClassAssignmentSubmittedAttachment
+CREATE VIEW dbo.ClassAssignmentSubmitted AS SELECT * FROM dbo.DORVIVIK_APP_DLY_Qstn_BNK_Storage
 GO
-CREATE VIEW dbo.ClassAssignmentSubmittedAttachmentType AS SELECT * FROM dbo.tbClassAssignmentSubmittedAttachmentType
+CREATE VIEW dbo.ClassAssignmentSubmittedAttachment AS SELECT * FROM Cbo.ClassAssignmentSubmittedAttachment
+GO
+CREATE VIEW dbo.ClassAssignmentSubmittedAttachmentType AS SELECT * FROM dbo.c_x_sp_t11_ClassAssignmentSubmittedAttachmentType
 GO
 CREATE VIEW dbo.Client AS SELECT * FROM dbo.tbEvents
 GO
@@ -40872,15 +42196,9 @@ CREATE VIEW dbo.CorporateLink AS SELECT * FROM dbo.tbCorporateLink
 GO
 CREATE VIEW dbo.CorporateLocation AS SELECT * FROM dbo.tbCorporateLocation
 GO
-CREATE VIEW dbo.CorporateOfficers AS SELECT * FROM dbo.Proc_CorporateOfficers_I
-GO
 CREATE VIEW dbo.CorporateShareholders AS SELECT * FROM dbo.tbCorporateShareholders
 GO
 CREATE VIEW dbo.CourierServiceType AS SELECT * FROM dbo.Courier_ServiceType
-GO
-CREATE VIEW dbo.CourseAssignment AS SELECT * FROM dbo.tbCourseAssignment
-GO
-CREATE VIEW dbo.CourseAssignmentDetails AS SELECT * FROM dbo.tbCourseAssignmentDetails
 GO
 CREATE VIEW dbo.CourseRegistration AS SELECT * FROM dbo.tbCourseRegistration
 GO
@@ -40918,7 +42236,7 @@ CREATE VIEW dbo.CustomerIdentification AS SELECT * FROM dbo.tbCustomerIdentifica
 GO
 CREATE VIEW dbo.CustomerTaxAuthority AS SELECT * FROM dbo.HR_vwEmployees
 GO
-CREATE VIEW dbo.CustomsDutyRates AS SELECT * FROM dbo.CustomsDutyRate
+CREATE VIEW dbo.DORVIVIK_APP_API_Schedule_AlertsDetails AS SELECT * FROM dbo.ClassAssignmentResults
 GO
 CREATE VIEW Data.WsBrarerexApi AS SELECT * FROM dbo.usp_Create_WsBrarerexApi
 GO
@@ -40933,8 +42251,6 @@ GO
 CREATE VIEW dbo.DeathsAttachment AS SELECT * FROM dbo.tblDeathsAttachment
 GO
 CREATE VIEW dbo.Department AS SELECT * FROM dbo.tbDepartment
-GO
-CREATE VIEW dbo.DepartmentKpi AS SELECT * FROM Organizational.DepartmentKeyPerformanceIndicator
 GO
 CREATE VIEW dbo.DeploymentPayrollApproval AS SELECT * FROM dbo.tbDeploymentPayrollApproval
 GO
@@ -40972,11 +42288,13 @@ CREATE VIEW dbo.ExceptionType AS SELECT * FROM dbo.ExceptionTypes
 GO
 CREATE VIEW dbo.ExpectedFunding AS SELECT * FROM dbo.tbExpectedFunding
 GO
-CREATE VIEW dbo.Ext_tbMenuAssign AS SELECT * FROM dbo.tbMenuAssign
+CREATE VIEW dbo.Ext_tbMenuAssign AS SELECT * FROM dbo.MenuAssign
 GO
 CREATE VIEW dbo.Feedback AS SELECT * FROM dbo.FeedbackItem
 GO
 CREATE VIEW dbo.Fin_AccountsShops AS SELECT * FROM dbo.Fendetia_Scripts
+GO
+CREATE VIEW Finance.vwWasteBilling AS SELECT * FROM Finance.WasteBilling
 GO
 CREATE VIEW dbo.Fn_BailConditions AS SELECT * FROM dbo.AddNewEntry
 GO
@@ -40991,10 +42309,6 @@ GO
 CREATE VIEW dbo.GalriniaClient AS SELECT * FROM dbo.tbGalriniaClient
 GO
 CREATE VIEW dbo.GarvaliaPhone AS SELECT * FROM dbo.type__akaphone
-GO
-CREATE VIEW dbo.GarvaliaTracking AS SELECT * FROM dbo.Tracking
-GO
-CREATE VIEW dbo.GarvarenNewsComment AS SELECT * FROM dbo.tbNewsComment
 GO
 CREATE VIEW dbo.GoodsIssuance AS SELECT * FROM dbo.tbGoodsIssuance
 GO
@@ -41012,10 +42326,6 @@ CREATE VIEW dbo.HealthInsurancePremium AS SELECT * FROM dbo.HealthInsurancePremi
 GO
 CREATE VIEW dbo.Holidays AS SELECT * FROM ERP.NationalHolidays
 GO
-CREATE VIEW dbo.HospitalDiagnosis AS SELECT * FROM dbo.tbHospitalDiagnosis
-GO
-CREATE VIEW dbo.HotelRating AS SELECT * FROM _erp.proc_HotelRatingI
-GO
 CREATE VIEW dbo.HotelRoomAmenity_X AS SELECT * FROM dbo.tbHotelRoomAmenity
 GO
 CREATE VIEW dbo.IceCheck AS SELECT * FROM dbo.tbIceCheck
@@ -41023,8 +42333,6 @@ GO
 CREATE VIEW dbo.IceCheckMandate AS SELECT * FROM dbo.tbIceCheckMandate
 GO
 CREATE VIEW dbo.IcePayment AS SELECT * FROM dbo.tbIcePayment
-GO
-CREATE VIEW dbo.IcePaymentDate AS SELECT * FROM dbo.ICE_ICE_AccountPaymentReviewDate
 GO
 CREATE VIEW dbo.IncomeSource AS SELECT * FROM dbo.tbIncomeSource
 GO
@@ -41064,6 +42372,8 @@ CREATE VIEW dbo.JobTax AS SELECT * FROM dbo.tbJobTax
 GO
 CREATE VIEW dbo.JobTaxs AS SELECT * FROM dbo.tbJobTax
 GO
+CREATE VIEW dbo.JobTransportFare AS SELECT * FROM Vendure.JobTransportFare
+GO
 CREATE VIEW dbo.Job_JobMedical_X AS SELECT * FROM dbo.tbJobMedical
 GO
 CREATE VIEW dbo.JudicialCase AS SELECT * FROM dbo.JudicialCaseCreate
@@ -41073,8 +42383,6 @@ GO
 CREATE VIEW dbo.KeyPerformanceIndicator AS SELECT * FROM dbo.tbKeyPerformanceIndicator
 GO
 CREATE VIEW dbo.LCV_ObjectRole AS SELECT * FROM dbo.tbObjectRole
-GO
-CREATE VIEW dbo.LR_MissingItemType AS SELECT * FROM dbo.MissingItemType
 GO
 CREATE VIEW dbo.LandLayout AS SELECT * FROM dbo.LandLayouts
 GO
@@ -41100,7 +42408,7 @@ CREATE VIEW dbo.MdaPayment AS SELECT * FROM dbo.tbMdaPayment
 GO
 CREATE VIEW dbo.Medical_Hospital AS SELECT * FROM dbo.MedicalHospital
 GO
-CREATE VIEW dbo.MeetingParticipant AS SELECT * FROM dbo.tbMeetingParticipant
+CREATE VIEW dbo.MeetingAttachmentType AS SELECT * FROM dbo.tbMeetingAttachmentType
 GO
 CREATE VIEW dbo.MeetingResource AS SELECT * FROM dbo.tbMeetingResource
 GO
@@ -41158,13 +42466,7 @@ CREATE VIEW dbo.NotifySms AS SELECT * FROM dbo.NotificationSmsQueue
 GO
 CREATE VIEW dbo.ObjectMenu AS SELECT * FROM dbo.tbObjectMenu
 GO
-CREATE VIEW dbo.Objects AS SELECT * FROM dbo.tbObjects
-GO
 CREATE VIEW dbo.Occupation AS SELECT * FROM dbo.tbOccupation
-GO
-CREATE VIEW dbo.OnlineJobItem AS SELECT * FROM dbo.tbOnlineJobItem
-GO
-CREATE VIEW dbo.OnlineJobReport AS SELECT * FROM dbo.tbOnlineJobReport
 GO
 CREATE VIEW dbo.PackageType AS SELECT * FROM ERP_Config.PackageType
 GO
@@ -41208,6 +42510,8 @@ CREATE VIEW dbo.PlotOwnershipChange AS SELECT * FROM dbo.tbPlotOwnershipChange
 GO
 CREATE VIEW dbo.PostingChart AS SELECT * FROM dbo.tbPostingChart
 GO
+CREATE VIEW dbo.PrdTaxAgent AS SELECT * FROM dbo.TaxAgentCriteria
+GO
 CREATE VIEW dbo.ProbateAssetsEquipment AS SELECT * FROM dbo.tbProbateAssetsEquipment
 GO
 CREATE VIEW dbo.ProbateAssetsLifeInsurancePolicyDistribution AS SELECT * FROM dbo.tbProbateAssetsLifeInsurancePolicyDistribution
@@ -41242,8 +42546,6 @@ CREATE VIEW dbo.RewardPointEarned_View AS SELECT * FROM dbo.tbRewardPointEarned
 GO
 CREATE VIEW dbo.RewardPointExchange_View AS SELECT * FROM dbo.RewardPointExchange
 GO
-CREATE VIEW dbo.SENTCHAT AS SELECT * FROM dbo.spSentChat_INSERT
-GO
 CREATE VIEW dbo.ScheduledPayments AS SELECT * FROM dbo.tbScheduledPayments
 GO
 CREATE VIEW dbo.SchoolAccreditation AS SELECT * FROM dbo.tbSchoolAccreditation
@@ -41268,8 +42570,6 @@ CREATE VIEW dbo.SearchWarrantProcessing AS SELECT * FROM dbo.tbSearchWarrantProc
 GO
 CREATE VIEW dbo.SearchWarrantProcessingException AS SELECT * FROM dbo.T_SearchWarrantProcessingException
 GO
-CREATE VIEW dbo.SettlementType AS SELECT * FROM dbo.SecurityTpe_Add
-GO
 CREATE VIEW dbo.SharesForfeitureType AS SELECT * FROM dbo.Push_SharesForfeitureType
 GO
 CREATE VIEW dbo.ShipmentItemsAttachment_X AS SELECT * FROM dbo.ShipmentItemsAttachment
@@ -41290,7 +42590,11 @@ CREATE VIEW dbo.StaffIssueAssignment_View AS SELECT * FROM dbo.tbStaffIssueAssig
 GO
 CREATE VIEW dbo.StaffIssueProgressAttachment AS SELECT * FROM dbo.tbStaffIssueProgressAttachment
 GO
+CREATE VIEW dbo.StaffLoanRequest AS SELECT * FROM dbo.tbStaffLoanRequest
+GO
 CREATE VIEW dbo.StaffLoanRequestAttachment AS SELECT * FROM dbo.tbStaffLoanRequestAttachment
+GO
+CREATE VIEW dbo.StaffReportByCustomer AS SELECT * FROM dbo.tbStaffReportByCustomer
 GO
 CREATE VIEW dbo.StockSharesHolding AS SELECT * FROM dbo.tbStockSharesHolding
 GO
@@ -41310,7 +42614,7 @@ CREATE VIEW dbo.TR AS SELECT * FROM dbo.TaxRate
 GO
 CREATE VIEW dbo.Table_FormqDutyPayment AS SELECT * FROM dbo.tbFormqDutyPayment
 GO
-CREATE VIEW TalviniaApplication.tbTalviniaApplicationProcessingAction AS SELECT * FROM dbo.tbTalviniaApplicationProcessingAction
+CREATE VIEW TalviniaApplication.tbTalviniaApplicationProcessingAction AS SELECT * FROM dbo.TalviniaApplicationProcessingAction
 GO
 CREATE VIEW dbo.TalviniaApplicationProcessing AS SELECT * FROM dbo.tbTalviniaApplicationProcessing
 GO
@@ -41320,37 +42624,29 @@ CREATE VIEW dbo.TaxCategory AS SELECT * FROM dbo.tblTaxCategory
 GO
 CREATE VIEW dbo.TaxClassification AS SELECT * FROM dbo.tblConfig
 GO
-CREATE VIEW dbo.TaxClearanceProcessing AS SELECT * FROM dbo.tbTaxClearanceProcessing
-GO
 CREATE VIEW dbo.TaxFiling AS SELECT * FROM dbo.tbTaxFiling
 GO
 CREATE VIEW dbo.TaxFilingPayments AS SELECT * FROM dbo.tbTaxFilingPayments
-GO
-CREATE VIEW dbo.TaxFilingsPaymentsBeneficiaries AS SELECT * FROM dbo.Insert_TaxFilingsPaymentsBeneficiaries
 GO
 CREATE VIEW dbo.TaxRegistrationProcessing AS SELECT * FROM dbo.tbTaxRegistrationProcessing
 GO
 CREATE VIEW dbo.TaxRegistrationProcessingAction AS SELECT * FROM dbo.tbTaxRegistrationProcessingAction
 GO
-CREATE VIEW dbo.TaxResidencyEntries AS SELECT * FROM dbo.TaxResidency
-GO
-CREATE VIEW dbo.TaxTransDeposit AS SELECT * FROM dbo.tbTaxTransDeposit
-GO
 CREATE VIEW dbo.TaxableItem AS SELECT * FROM dbo.tbTaxableItem
 GO
 CREATE VIEW dbo.TblEmployee AS SELECT * FROM dbo.EmployeeQueries
-GO
-CREATE VIEW dbo.Teller AS SELECT * FROM Finance.TellerIns
 GO
 CREATE VIEW dbo.TicketType AS SELECT * FROM dbo.ticketttypee
 GO
 CREATE VIEW dbo.TitleDocValidationAppnProcessing AS SELECT * FROM dbo.tbTitleDocValidationAppnProcessing
 GO
+CREATE VIEW dbo.TitleDocValidationAppnProcessingAction AS SELECT * FROM dbo.tbTitleDocValidationAppnProcessingAction
+GO
 CREATE VIEW dbo.TodoChatAttachment AS SELECT * FROM dbo.tbTodoChatAttachment
 GO
 CREATE VIEW dbo.TodoGroupMember AS SELECT * FROM dbo.tbTodoGroupMember
 GO
-CREATE VIEW Travel.tbHotelRating AS SELECT * FROM _erp.proc_HotelRatingI
+CREATE VIEW Travel.tbHotelRating AS SELECT * FROM dbo.HotelRating
 GO
 CREATE VIEW Trn.vJobTraining AS SELECT * FROM dbo.tbJobTraining
 GO
@@ -41374,6 +42670,8 @@ CREATE VIEW dbo.VCacCompanyLienAttachment AS SELECT * FROM dbo.CacCompanyLienAtt
 GO
 CREATE VIEW dbo.VW_Maintenance_ActionDD AS SELECT * FROM dbo.Maintenance
 GO
+CREATE VIEW dbo.VW_TaxClearanceProcessing AS SELECT * FROM dbo.TaxClearanceProcessing
+GO
 CREATE VIEW dbo.V_BiometricIrisAttachment AS SELECT * FROM dbo.tbBiometricIrisAttachment
 GO
 CREATE VIEW dbo.V_CoursePrerequisite AS SELECT * FROM dbo.CoursePrerequisite
@@ -41390,19 +42688,13 @@ CREATE VIEW dbo.VatIn AS SELECT * FROM dbo.tbVatIn
 GO
 CREATE VIEW dbo.VcCacShareholdersMeetingAttendance AS SELECT * FROM dbo.CacShareholdersMeetingAttendance
 GO
-CREATE VIEW dbo.VehicleAlert AS SELECT * FROM dbo.Gp_VehicleAlert
-GO
-CREATE VIEW dbo.VehicleAttachment AS SELECT * FROM dbo.OGGSD
+CREATE VIEW dbo.VehicleAlert AS SELECT * FROM dbo.tblVehicleAlert
 GO
 CREATE VIEW dbo.VehicleCondition AS SELECT * FROM dbo.vVehicleCondition
-GO
-CREATE VIEW dbo.VehicleDriver AS SELECT * FROM dbo.CrudAdd
 GO
 CREATE VIEW dbo.VehicleInsurance AS SELECT * FROM dbo.tbVehicleInsurance
 GO
 CREATE VIEW dbo.VehicleLicense AS SELECT * FROM dbo.tbVehicleLicense
-GO
-CREATE VIEW dbo.VehicleModel AS SELECT * FROM dbo.UDVehicleModel
 GO
 CREATE VIEW dbo.VehicleOvernightParkingFeePayments AS SELECT * FROM dbo.tbVehicleOvernightParkingFeePayments
 GO
@@ -41412,13 +42704,9 @@ CREATE VIEW dbo.VehicleOwnershipChangeAttachmentType AS SELECT * FROM dbo.tbVehi
 GO
 CREATE VIEW dbo.VehicleOwnershipChangeFeePayments AS SELECT * FROM dbo.tbVehicleOwnershipChangeFeePayments
 GO
-CREATE VIEW dbo.VehiclePlateNumber AS SELECT * FROM dbo.tbVehiclePlateNumber
-GO
 CREATE VIEW dbo.VehicleRoadWorthiness AS SELECT * FROM dbo.tbVehicleRoadWorthiness
 GO
 CREATE VIEW dbo.VehicleTestAttachmentType AS SELECT * FROM dbo.tbVehicleTestAttachmentType
-GO
-CREATE VIEW Vendure.JobTransportFare AS SELECT * FROM dbo.JobTransportFare
 GO
 CREATE VIEW dbo.VerificationMode AS SELECT * FROM dbo.VerificationModeInsert
 GO
@@ -41429,8 +42717,6 @@ GO
 CREATE VIEW dbo.VesselNameAppn AS SELECT * FROM dbo.tbVesselNameAppn
 GO
 CREATE VIEW dbo.VesselNameAppnAttachment AS SELECT * FROM dbo.tbVesselNameAppnAttachment
-GO
-CREATE VIEW dbo.VesselNameAppnProcessingAction AS SELECT * FROM dbo.tblAppnAction
 GO
 CREATE VIEW dbo.VesselOwnershipAppnProcessingException AS SELECT * FROM dbo.VesselOwnershipApplicationProcessingException
 GO
@@ -41448,13 +42734,13 @@ CREATE VIEW dbo.ViewWsNqrAPI AS SELECT * FROM dbo.t_WsNqrAPI
 GO
 CREATE VIEW dbo.View_AllegedCriminalsAttachment AS SELECT * FROM dbo.AllegedCriminalsAttachment
 GO
-CREATE VIEW dbo.View_AllegedCriminalsAttachmentType AS SELECT * FROM dbo.tbAllegedCriminalsAttachmentType
+CREATE VIEW dbo.View_AllegedCriminalsAttachmentType AS SELECT * FROM dbo.AllegedCriminalsAttachmentType
+GO
+CREATE VIEW dbo.View_ContractAwardType AS SELECT * FROM dbo.ContractAwardType
 GO
 CREATE VIEW dbo.View_erp_MdaCustomer AS SELECT * FROM dbo.tbMdaCustomer
 GO
 CREATE VIEW dbo.View_erp_MdaOfficer AS SELECT * FROM dbo.MdaOfficers
-GO
-CREATE VIEW dbo.View_go2_7914712_LandSurveyors AS SELECT * FROM dbo.LandSurveyors
 GO
 CREATE VIEW dbo.View_tbCaseFilingAttachmentType AS SELECT * FROM dbo.tbCaseFilingAttachmentType
 GO
@@ -41466,7 +42752,7 @@ CREATE VIEW dbo.VwPayHistory AS SELECT * FROM dbo.PayHistory
 GO
 CREATE VIEW dbo.Vw_CorporateFinancial AS SELECT * FROM dbo.CorporateFinancial
 GO
-CREATE VIEW dbo.WasteWaterDetails AS SELECT * FROM dbo.tbWasteWaterDetails
+CREATE VIEW dbo.WasteWaterDetails AS SELECT * FROM dbo.WasteWaterCriteriaDetails_POST
 GO
 CREATE VIEW dbo.WeddingRegistrationPayment AS SELECT * FROM dbo.tbWeddingRegistrationPayment
 GO
@@ -41476,15 +42762,11 @@ CREATE VIEW dbo.WhtOnContract AS SELECT * FROM dbo.tbWhtOnContract
 GO
 CREATE VIEW dbo.WhtOnDividend AS SELECT * FROM dbo.tbWhtOnDividend
 GO
-CREATE VIEW dbo.WhtOnRentRemittance AS SELECT * FROM dbo.Account_WhtOnRentRemittances
-GO
 CREATE VIEW Ws.tbWsBankAccountStmt AS SELECT * FROM dbo.WsBankAccountStmt
 GO
 CREATE VIEW dbo.WsBankApi AS SELECT * FROM dbo.PublicProviders
 GO
 CREATE VIEW dbo.WsBraberexPmtRequest AS SELECT * FROM dbo.tbWsBraberexPmtRequest
-GO
-CREATE VIEW dbo.WsBraberexPmtRequestTrans AS SELECT * FROM dbo.WsBraberexPmtRequestCreateSP
 GO
 CREATE VIEW dbo.WsBrarerexAccountStmtTrans_View AS SELECT * FROM jalreren_sky.WsBrarerexAccountStmtTransView
 GO
@@ -41532,7 +42814,7 @@ CREATE VIEW app.vw_tbDrivingLicenseClass AS SELECT * FROM dbo.DrivingLicenseClas
 GO
 CREATE VIEW dbo.awBoreHoleUsageType AS SELECT * FROM dbo.tbBoreHoleUsageType
 GO
-CREATE VIEW code.PortLocation_X AS SELECT * FROM dbo.tbPortLocation
+CREATE VIEW code.PortLocation_X AS SELECT * FROM dbo.PortLocation
 GO
 CREATE VIEW dbo.customer_t AS SELECT * FROM dbo.tbCustomerq
 GO
@@ -41586,7 +42868,7 @@ CREATE VIEW dbo.fnCmsClient AS SELECT * FROM dbo.CmsClient
 GO
 CREATE VIEW dbo.fnCmsFile AS SELECT * FROM dbo.tbCmsFile
 GO
-CREATE VIEW dbo.fnGuestBooking AS SELECT * FROM dbo.hotelbooking
+CREATE VIEW dbo.fnGuestBooking AS SELECT * FROM dbo.tblGuestBookings
 GO
 CREATE VIEW dbo.fnIncomeSource AS SELECT * FROM dbo.tbIncomeSource
 GO
@@ -41614,13 +42896,13 @@ CREATE VIEW dbo.gtJobVehicleFuel AS SELECT * FROM dbo.tbJobVehicleFuel
 GO
 CREATE VIEW iceErpV2.tbPayerPayees AS SELECT * FROM dbo.tbPayerPayee
 GO
-CREATE VIEW dbo.jobHotelStay AS SELECT * FROM dbo.erpJobHotelStay
-GO
-CREATE VIEW legalservices.LegalProceedingDetails AS SELECT * FROM dbo.LegalProceedingDetails
+CREATE VIEW impSchool.CourseAssignment AS SELECT * FROM dbo.CourseAssignment
 GO
 CREATE VIEW myLocal.PayrollService AS SELECT * FROM dbo.OfficePayrollServiceItem
 GO
 CREATE VIEW myLocal.PayrollServiceItem AS SELECT * FROM dbo.PayrollServicePayment
+GO
+CREATE VIEW dbo.newsinfo AS SELECT * FROM dbo.News
 GO
 CREATE VIEW dbo.objInvoiceRequestAttachmentType AS SELECT * FROM dbo.InvoiceRequestAttachmentType
 GO
@@ -41636,7 +42918,7 @@ CREATE VIEW dbo.q_tbPriority_Full AS SELECT * FROM dbo.Priority
 GO
 CREATE VIEW dbo.qryApplicantCounselLegalFees AS SELECT * FROM dbo.spApplicantCounselLegalFees
 GO
-CREATE VIEW dbo.qryBankChargesType AS SELECT * FROM dbo.tbBankChargesType
+CREATE VIEW dbo.qryBankChargesType AS SELECT * FROM dbo.BankChargesType
 GO
 CREATE VIEW dbo.qrySocialMediaTalneViotachmentType AS SELECT * FROM dbo.tbSocialMediaTalneViotachmentType
 GO
@@ -41646,7 +42928,7 @@ CREATE VIEW dbo.rvStaffIssueProgressAttachmentType AS SELECT * FROM dbo.StaffIss
 GO
 CREATE VIEW dbo.s AS SELECT * FROM dbo.____TableName
 GO
-CREATE VIEW selreTra.tbRelatedTransactionType AS SELECT * FROM dbo.tbRelatedTransactionType
+CREATE VIEW selreTra.tbRelatedTransactionType AS SELECT * FROM dbo.RelatedTransactionType
 GO
 CREATE VIEW dbo.spBankAccountSignatory_SEL AS SELECT * FROM dbo.BankAccountSignatory
 GO
@@ -41655,6 +42937,8 @@ GO
 CREATE VIEW dbo.tBiometricFingerAttachmentType AS SELECT * FROM dbo.BiometricFingerAttachmentType
 GO
 CREATE VIEW tCase.BailSurety AS SELECT * FROM dbo.BailSurety
+GO
+CREATE VIEW dbo.tClmVerificationLog AS SELECT * FROM dbo.tbVerificationLog
 GO
 CREATE VIEW dbo.tEmploymentApplication AS SELECT * FROM dbo.EmploymentApplication
 GO
@@ -41708,7 +42992,7 @@ CREATE VIEW dbo.tbAdmissionApplicationProcessingAction AS SELECT * FROM dbo.adm_
 GO
 CREATE VIEW dbo.tbAdmissionApplicationProcessingException AS SELECT * FROM dbo.adm_AdmissionApplicationProcessingException
 GO
-CREATE VIEW dbo.tbAdmissionStopReason AS SELECT * FROM dbo.spAdmissionStopReason
+CREATE VIEW dbo.tbAdmissionStopReason AS SELECT * FROM dbo.AdmissionStopReason
 GO
 CREATE VIEW dbo.tbAdvertCategory AS SELECT * FROM dbo.b00101_AdvertCategory
 GO
@@ -41742,6 +43026,8 @@ CREATE VIEW dbo.tbAllegedCriminals AS SELECT * FROM dbo.AllegedCriminals
 GO
 CREATE VIEW dbo.tbAllegedCriminalsAttachment AS SELECT * FROM dbo.AllegedCriminalsAttachment
 GO
+CREATE VIEW dbo.tbAllegedCriminalsAttachmentType AS SELECT * FROM dbo.AllegedCriminalsAttachmentType
+GO
 CREATE VIEW dbo.tbAmenity AS SELECT * FROM dbo.TablesA
 GO
 CREATE VIEW dbo.tbAnniversaryProfile AS SELECT * FROM dbo.AnniversaryProfile
@@ -41754,13 +43040,13 @@ CREATE VIEW dbo.tbApplicantCounselLegalFees AS SELECT * FROM dbo.spApplicantCoun
 GO
 CREATE VIEW dbo.tbApplicationItem AS SELECT * FROM dbo.v_ApplicationItem_16
 GO
+CREATE VIEW dbo.tbApplicationSubmitted AS SELECT * FROM dbo.applicationsubmitted
+GO
 CREATE VIEW dbo.tbApplicationSubmittedAttachment AS SELECT * FROM dbo.ApplicationSubmittedAttachment
 GO
 CREATE VIEW dbo.tbApplicationSubmittedAttachmentType AS SELECT * FROM dbo.ApplicationSubmittedAttachmentType
 GO
 CREATE VIEW dbo.tbApplicationSubmittedItems AS SELECT * FROM eRecruitmentSystem.ApplicationSubmittedItems
-GO
-CREATE VIEW dbo.tbApplicationTemplate AS SELECT * FROM pro.ApplicationTemplates
 GO
 CREATE VIEW dbo.tbApplicationType AS SELECT * FROM dbo.ApplicationType
 GO
@@ -41774,7 +43060,7 @@ CREATE VIEW dbo.tbAppraisal AS SELECT * FROM dbo.appraisal
 GO
 CREATE VIEW dbo.tbAppraisalCriteria AS SELECT * FROM dbo.AppraisalCriteria
 GO
-CREATE VIEW dbo.tbAppraisalDetails AS SELECT * FROM dbo.SchoolAppraisal_addAppraisalDetails
+CREATE VIEW dbo.tbAppraisalDetails AS SELECT * FROM dbo.AppraisalDetails
 GO
 CREATE VIEW dbo.tbAppraisalNotes AS SELECT * FROM dbo.AppraisalNotes
 GO
@@ -41784,13 +43070,15 @@ CREATE VIEW dbo.tbAssessmentType AS SELECT * FROM dbo.EntDataAssessmentType
 GO
 CREATE VIEW dbo.tbAssetType AS SELECT * FROM dbo.AssetType
 GO
+CREATE VIEW dbo.tbAssignedTask AS SELECT * FROM dbo.AssignedTask
+GO
 CREATE VIEW dbo.tbAssignedTaskDetails AS SELECT * FROM dbo.AssignedTaskDetails
 GO
 CREATE VIEW dbo.tbAttendanceType AS SELECT * FROM dbo.AttendanceType
 GO
 CREATE VIEW dbo.tbAuditPlan AS SELECT * FROM dbo.AuditPlan
 GO
-CREATE VIEW dbo.tbAuditPlanWorkAttachment AS SELECT * FROM ErpTranDb.AuditPlanWorkAttachment
+CREATE VIEW dbo.tbAuditPlanWorkAttachment AS SELECT * FROM dbo.AuditPlanWorkAttachment
 GO
 CREATE VIEW dbo.tbAuditType AS SELECT * FROM dbo.AuditType
 GO
@@ -41815,6 +43103,8 @@ GO
 CREATE VIEW dbo.tbBankAccountBalanceAttachmentType AS SELECT * FROM dbo.BankAccountBalanceAttachmentType
 GO
 CREATE VIEW dbo.tbBankAccountSignatory AS SELECT * FROM dbo.BankAccountSignatory
+GO
+CREATE VIEW dbo.tbBankChargesType AS SELECT * FROM dbo.BankChargesType
 GO
 CREATE VIEW dbo.tbBankGroup AS SELECT * FROM dbo.BankGroup
 GO
@@ -41850,6 +43140,8 @@ CREATE VIEW dbo.tbBillComplaints AS SELECT * FROM dbo.USP_Manage_39DA25D4C5A34EC
 GO
 CREATE VIEW dbo.tbBillDelivery AS SELECT * FROM Bills.Complaints
 GO
+CREATE VIEW dbo.tbBillDeliveryAttachmentType AS SELECT * FROM dbo.BillDeliveryAttachmentType
+GO
 CREATE VIEW dbo.tbBillDeliveryType AS SELECT * FROM dbo.BillDeliveryType
 GO
 CREATE VIEW dbo.tbBillDetailsDiscount AS SELECT * FROM dbo.BillDetailsDiscount
@@ -41875,6 +43167,8 @@ GO
 CREATE VIEW dbo.tbBillReminderEmail AS SELECT * FROM dbo.BillReminderEmail
 GO
 CREATE VIEW dbo.tbBillReminderSms AS SELECT * FROM dbo.BillReminderSms
+GO
+CREATE VIEW dbo.tbBillTracker AS SELECT * FROM dbo.spInvSetBillTracker
 GO
 CREATE VIEW dbo.tbBillTrackerAttachment AS SELECT * FROM dbo.BillTrackerAttachment
 GO
@@ -41906,7 +43200,7 @@ CREATE VIEW dbo.tbBilledVehicleAttachmentType AS SELECT * FROM dbo.BilledVehicle
 GO
 CREATE VIEW dbo.tbBilledVehicleClass AS SELECT * FROM dbo.Cx_WA_BilledVehicle_AV
 GO
-CREATE VIEW dbo.tbBilledVehicleCustomer AS SELECT * FROM dbo.Cx_WA_BilledVehicleCustomer_INS
+CREATE VIEW dbo.tbBilledVehicleCustomer AS SELECT * FROM dbo.BILLEDVEHICLECUSTOMER
 GO
 CREATE VIEW dbo.tbBilledVehicleItem AS SELECT * FROM dbo.BilledVehicleItem
 GO
@@ -41954,7 +43248,7 @@ CREATE VIEW dbo.tbBoreHoleCriteria AS SELECT * FROM dbo.BoreHoleCriteria
 GO
 CREATE VIEW dbo.tbBoreHoleIssue AS SELECT * FROM dbo.BoreHoleIssue
 GO
-CREATE VIEW dbo.tbBoreHoleIssueDetails AS SELECT * FROM dbo.eqBorHoleIssDtl
+CREATE VIEW dbo.tbBoreHoleIssueDetails AS SELECT * FROM dbo.BoreHoleIssueDetails
 GO
 CREATE VIEW dbo.tbBroadcastMessages AS SELECT * FROM dbo.BroadcastMessages
 GO
@@ -41971,6 +43265,8 @@ GO
 CREATE VIEW dbo.tbBuildingType AS SELECT * FROM dbo.BuildingType
 GO
 CREATE VIEW dbo.tbBuildingUnits AS SELECT * FROM dbo.BuildingUnits
+GO
+CREATE VIEW dbo.tbBusinessRule AS SELECT * FROM dbo.BusinessRules
 GO
 CREATE VIEW dbo.tbCacBodMeeting AS SELECT * FROM dbo.CacBodMeeting
 GO
@@ -42009,6 +43305,8 @@ GO
 CREATE VIEW dbo.tbCacShareholdersMeetingAttachmentType AS SELECT * FROM dbo.CacShareholdersMeetingAttachmentType
 GO
 CREATE VIEW dbo.tbCacShareholdersMeetingAttendance AS SELECT * FROM dbo.CacShareholdersMeetingAttendance
+GO
+CREATE VIEW dbo.tbCallType AS SELECT * FROM dbo.CallType
 GO
 CREATE VIEW dbo.tbCaseFiling AS SELECT * FROM dbo.CaseFiling
 GO
@@ -42056,6 +43354,8 @@ CREATE VIEW dbo.tbCertificateType AS SELECT * FROM dbo.CertificateType
 GO
 CREATE VIEW dbo.tbChangeOfNameAttachment AS SELECT * FROM dbo.ChangeOfNameAttachment
 GO
+CREATE VIEW dbo.tbChangeOfNameCorporate AS SELECT * FROM dbo.ChangeOfNameCorporate
+GO
 CREATE VIEW dbo.tbChangeOfNameCorporateAttachment AS SELECT * FROM dbo.ChangeOfNameCorporateAttachment
 GO
 CREATE VIEW dbo.tbChangeOfNameCorporateAttachmentType AS SELECT * FROM HR.ChangeOfNameCorporateAttachmentType
@@ -42066,6 +43366,14 @@ CREATE VIEW dbo.tbChatAttachment AS SELECT * FROM dbo.ChatAttachment
 GO
 CREATE VIEW dbo.tbChatAttachmentType AS SELECT * FROM dbo.ChatAttachmentType
 GO
+CREATE VIEW dbo.tbChatBotIntro AS SELECT * FROM dbo.ChatBotIntro
+GO
+CREATE VIEW dbo.tbChatBotNumbers AS SELECT * FROM dbo.ChatBotNumbers
+GO
+CREATE VIEW dbo.tbChatBotSession AS SELECT * FROM dbo.ChatBotSession
+GO
+CREATE VIEW dbo.tbChatBota AS SELECT * FROM dbo.ChatBota
+GO
 CREATE VIEW dbo.tbChatLogin AS SELECT * FROM dbo.ChatLogin
 GO
 CREATE VIEW dbo.tbChatNotes AS SELECT * FROM dbo.ChatNotes
@@ -42075,6 +43383,16 @@ GO
 CREATE VIEW dbo.tbChatUserAttachment AS SELECT * FROM dbo.ChatUserAttachment
 GO
 CREATE VIEW dbo.tbChatUserAttachmentType AS SELECT * FROM dbo.ChatUserAttachmentType
+GO
+CREATE VIEW dbo.tbClassAssignmentDetails AS SELECT * FROM ClassAssignment.Entry
+GO
+CREATE VIEW dbo.tbClassAssignmentResult AS SELECT * FROM dbo.ClassAssignmentResults
+GO
+CREATE VIEW dbo.tbClassAssignmentSubmitted AS SELECT * FROM dbo.DORVIVIK_APP_DLY_Qstn_BNK_Storage
+GO
+CREATE VIEW dbo.tbClassAssignmentSubmittedAttachment AS SELECT * FROM Cbo.ClassAssignmentSubmittedAttachment
+GO
+CREATE VIEW dbo.tbClassAssignmentSubmittedAttachmentType AS SELECT * FROM dbo.c_x_sp_t11_ClassAssignmentSubmittedAttachmentType
 GO
 CREATE VIEW dbo.tbClassAwarded AS SELECT * FROM dbo.ClassAwarded
 GO
@@ -42102,6 +43420,16 @@ CREATE VIEW dbo.tbComplianceReportAttachmentType AS SELECT * FROM dbo.Compliance
 GO
 CREATE VIEW dbo.tbComplianceReport_F AS SELECT * FROM dbo.tbComplianceReport
 GO
+CREATE VIEW dbo.tbComplianceReportedAttachment AS SELECT * FROM dbo.compliancereportedattachment
+GO
+CREATE VIEW dbo.tbComplianceReportedAttachmentType AS SELECT * FROM dbo.ComplianceReportedAttachmentType
+GO
+CREATE VIEW dbo.tbComplianceReporting AS SELECT * FROM dbo.ComplianceReporting
+GO
+CREATE VIEW dbo.tbComplianceVisitAttachment AS SELECT * FROM dbo.ComplianceVisitAttachment
+GO
+CREATE VIEW dbo.tbComplianceVisitAttachmentType AS SELECT * FROM dbo.ComplianceVisitAttachmentType
+GO
 CREATE VIEW dbo.tbComplianceVisitingTeam_Select AS SELECT * FROM dbo.tbComplianceVisitingTeam
 GO
 CREATE VIEW dbo.tbConfidentialReport AS SELECT * FROM dbo.ConfidentialReport
@@ -42119,6 +43447,10 @@ GO
 CREATE VIEW dbo.tbContractAttachment AS SELECT * FROM dbo.ContractAttachment
 GO
 CREATE VIEW dbo.tbContractAttachmentType AS SELECT * FROM dbo.project_contract_attachment_types
+GO
+CREATE VIEW dbo.tbContractAwardRole AS SELECT * FROM dbo.ContractAwardRole
+GO
+CREATE VIEW dbo.tbContractAwardType AS SELECT * FROM dbo.ContractAwardType
 GO
 CREATE VIEW dbo.tbContractParty AS SELECT * FROM dbo.ContractParty
 GO
@@ -42148,7 +43480,7 @@ CREATE VIEW dbo.tbCorporateLocationAttachment AS SELECT * FROM dbo.CorporateLoca
 GO
 CREATE VIEW dbo.tbCorporateLocationAttachmentType AS SELECT * FROM dbo.CorporateLocationAttachmentType
 GO
-CREATE VIEW dbo.tbCorporateOfficers AS SELECT * FROM dbo.Proc_CorporateOfficers_I
+CREATE VIEW dbo.tbCorporateOfficers AS SELECT * FROM dbo.CorporateOfficers
 GO
 CREATE VIEW dbo.tbCorporateStaffing AS SELECT * FROM dbo.CorporateStaffing
 GO
@@ -42186,6 +43518,14 @@ CREATE VIEW dbo.tbCourierServiceProvider AS SELECT * FROM dbo.CourierServiceProv
 GO
 CREATE VIEW dbo.tbCourierServiceType AS SELECT * FROM dbo.Courier_ServiceType
 GO
+CREATE VIEW dbo.tbCourseAssignment AS SELECT * FROM dbo.CourseAssignment
+GO
+CREATE VIEW dbo.tbCourseAssignmentDetails AS SELECT * FROM dbo.CourseAssignmentDetails
+GO
+CREATE VIEW dbo.tbCourseAssignmentResult AS SELECT * FROM dbo.tblCourseAssignments
+GO
+CREATE VIEW dbo.tbCourseAssignmentSubmittedAttachmentType AS SELECT * FROM dbo.CourseAssignmentSubmittedAttachmentType
+GO
 CREATE VIEW dbo.tbCourseAttendance AS SELECT * FROM dbo.CourseAttendance
 GO
 CREATE VIEW dbo.tbCourseAttendanceAttachmentType AS SELECT * FROM dbo.CourseAttendanceAttachmentType
@@ -42212,6 +43552,12 @@ CREATE VIEW dbo.tbCourtFilingAttachmentType AS SELECT * FROM dbo.CourtFilingAtta
 GO
 CREATE VIEW dbo.tbCourtFilingFee AS SELECT * FROM dbo.CourtFilingFee
 GO
+CREATE VIEW dbo.tbCpDestination AS SELECT * FROM dbo.cpDestination
+GO
+CREATE VIEW dbo.tbCpDestinationSchedule AS SELECT * FROM dbo.CpDestinationSchedule
+GO
+CREATE VIEW dbo.tbCpDriverToDestination AS SELECT * FROM dbo.CpDriverToDestination
+GO
 CREATE VIEW dbo.tbCpPatron AS SELECT * FROM dbo.TcPatrons
 GO
 CREATE VIEW dbo.tbCpRider AS SELECT * FROM dbo.TcPatrons
@@ -42224,9 +43570,11 @@ CREATE VIEW dbo.tbCpTravelToDestination AS SELECT * FROM dbo.CpTravelToDestinati
 GO
 CREATE VIEW dbo.tbCrimeReportingAttachment AS SELECT * FROM dbo.PostCrimeReportingAttachment
 GO
+CREATE VIEW dbo.tbCrimeVictims AS SELECT * FROM dbo.CrimeVictims
+GO
 CREATE VIEW dbo.tbCrimeVictimsAttachment AS SELECT * FROM dbo.CrimeVictimsAttachments
 GO
-CREATE VIEW dbo.tbCrimeVictimsView AS SELECT * FROM dbo.tbCrimeVictims
+CREATE VIEW dbo.tbCrimeVictimsView AS SELECT * FROM dbo.CrimeVictims
 GO
 CREATE VIEW dbo.tbCsvBankTrans AS SELECT * FROM dbo.CsvBankTrans
 GO
@@ -42266,7 +43614,9 @@ CREATE VIEW dbo.tbCustomerTurnover AS SELECT * FROM dbo.CustomerTurnover
 GO
 CREATE VIEW dbo.tbCustomerqAttachmentType AS SELECT * FROM dbo.CustomerqAttachmentType
 GO
-CREATE VIEW dbo.tbCustomsDutyRate AS SELECT * FROM dbo.CustomsDutyRate
+CREATE VIEW dbo.tbCustomsDuty AS SELECT * FROM dbo.CustomsDutyO
+GO
+CREATE VIEW dbo.tbCustomsDutyRate AS SELECT * FROM dbo.CustomsDutyRates
 GO
 CREATE VIEW dbo.tbDashboardProcedures AS SELECT * FROM dbo.DashboardProcedures
 GO
@@ -42292,7 +43642,7 @@ CREATE VIEW dbo.tbDeliveryProgress AS SELECT * FROM dbo.DeliveryProgress
 GO
 CREATE VIEW dbo.tbDeliveryProgressAttachmentType AS SELECT * FROM ERP_Config.DeliveryProgressAttachmentType
 GO
-CREATE VIEW dbo.tbDepartmentKpi AS SELECT * FROM Organizational.DepartmentKeyPerformanceIndicator
+CREATE VIEW dbo.tbDepartmentKpi AS SELECT * FROM dbo.DepartmentKpi
 GO
 CREATE VIEW dbo.tbDepartmentKpiActual AS SELECT * FROM dbo.DepartmentKpiActual
 GO
@@ -42372,6 +43722,8 @@ CREATE VIEW dbo.tbEmergencyReport AS SELECT * FROM dbo.spEntERPEmergencyReport
 GO
 CREATE VIEW dbo.tbEmergencyReportAttachment AS SELECT * FROM dbo.EmergencyReportAttachment
 GO
+CREATE VIEW dbo.tbEmergencyReportAttachmentType AS SELECT * FROM dbo.EmergencyReportAttachmentType
+GO
 CREATE VIEW dbo.tbEmployeeAttachment AS SELECT * FROM dbo.EmployeeAttachment
 GO
 CREATE VIEW dbo.tbEmployeeAttendance AS SELECT * FROM dbo.EmployeeAttendance
@@ -42383,6 +43735,8 @@ GO
 CREATE VIEW dbo.tbEmployeeCvAttachmentType AS SELECT * FROM HR.EmployeeCvAttachmentTypes
 GO
 CREATE VIEW dbo.tbEmployeeEquipment AS SELECT * FROM Sled.EmployeeEquipment
+GO
+CREATE VIEW dbo.tbEmployeeGroupMembers AS SELECT * FROM dbo.EmployeeGroupMembers
 GO
 CREATE VIEW dbo.tbEmployeeGuarantor AS SELECT * FROM dbo.EmployeeGuarantor
 GO
@@ -42532,7 +43886,7 @@ CREATE VIEW dbo.tbGarvaliaPhone AS SELECT * FROM dbo.type__akaphone
 GO
 CREATE VIEW dbo.tbGarvaliaQuery AS SELECT * FROM dbo.GarvaliaQuery
 GO
-CREATE VIEW dbo.tbGarvaliaTracking AS SELECT * FROM dbo.Tracking
+CREATE VIEW dbo.tbGarvaliaTracking AS SELECT * FROM dbo.GarvaliaTracking
 GO
 CREATE VIEW dbo.tbGarvaliaVehicle AS SELECT * FROM dbo.GarvaliaVehicle
 GO
@@ -42542,13 +43896,15 @@ CREATE VIEW dbo.tbGoodsReceivedNotesAttachment AS SELECT * FROM dbo.SPGoodsRecei
 GO
 CREATE VIEW dbo.tbGoodsReceivedNotesAttachmentType AS SELECT * FROM dbo.GoodsReceivedNotesAttachmentType
 GO
-CREATE VIEW dbo.tbGuestBooking AS SELECT * FROM dbo.hotelbooking
+CREATE VIEW dbo.tbGuestBooking AS SELECT * FROM dbo.tblGuestBookings
 GO
 CREATE VIEW dbo.tbGuestBookingAmenity AS SELECT * FROM dbo.CRDTAmenity
 GO
 CREATE VIEW dbo.tbGuestRegistration AS SELECT * FROM dbo.GuestRegistration
 GO
 CREATE VIEW dbo.tbGuestStay AS SELECT * FROM Acct.GuestStay
+GO
+CREATE VIEW dbo.tbHealthInsuranceHospital AS SELECT * FROM dbo.HealthInsuranceHospital
 GO
 CREATE VIEW dbo.tbHealthInsurancePlan AS SELECT * FROM dbo.HealthInsurancePlan
 GO
@@ -42564,6 +43920,8 @@ CREATE VIEW dbo.tbHospital AS SELECT *, EntryID AS [_EntryID], CorporateFK AS [_
 GO
 CREATE VIEW dbo.tbHospitalBeds AS SELECT * FROM dbo.HospitalBeds
 GO
+CREATE VIEW dbo.tbHospitalDiagnosis AS SELECT * FROM dbo.HospitalDiagnosis
+GO
 CREATE VIEW dbo.tbHospitalManager AS SELECT * FROM dbo.Web_ERP_INSERT_HospitalManager
 GO
 CREATE VIEW dbo.tbHospitalVisitsAttachment AS SELECT * FROM dbo.HospitalVisitsAttachment
@@ -42574,7 +43932,7 @@ CREATE VIEW dbo.tbHotelAmenity AS SELECT * FROM _erp.HotelAmenity
 GO
 CREATE VIEW dbo.tbHotelManager AS SELECT * FROM dbo.HotelManager
 GO
-CREATE VIEW dbo.tbHotelRating AS SELECT * FROM _erp.proc_HotelRatingI
+CREATE VIEW dbo.tbHotelRating AS SELECT * FROM dbo.HotelRating
 GO
 CREATE VIEW dbo.tbHotelRoom AS SELECT * FROM dbo.HotelRoom
 GO
@@ -42584,9 +43942,13 @@ CREATE VIEW dbo.tbHotelRoomCategoryAttachment AS SELECT * FROM dbo.HotelRoomCate
 GO
 CREATE VIEW dbo.tbHotelRoomCategoryAttachmentType AS SELECT * FROM dbo.HotelRoomCategoryAttachmentType
 GO
+CREATE VIEW dbo.tbHotelStaysAttachment AS SELECT * FROM dbo.HotelStaysAttachment
+GO
+CREATE VIEW dbo.tbHotelStaysAttachmentType AS SELECT * FROM dbo.HotelStaysAttachmentType
+GO
 CREATE VIEW dbo.tbIceCheckDate AS SELECT * FROM dbo.ICE_CheckDate
 GO
-CREATE VIEW dbo.tbIcePaymentDate AS SELECT * FROM dbo.ICE_ICE_AccountPaymentReviewDate
+CREATE VIEW dbo.tbIcePaymentDate AS SELECT * FROM dbo.IcePaymentDate
 GO
 CREATE VIEW dbo.tbIcePaymentEscrow AS SELECT * FROM dbo.IcePaymentEscrow
 GO
@@ -42594,7 +43956,39 @@ CREATE VIEW dbo.tbIcePaymentEscrowAttachment AS SELECT * FROM dbo.IcePaymentEscr
 GO
 CREATE VIEW dbo.tbIcePaymentEscrowAttachmentType AS SELECT * FROM dbo.IcePaymentEscrowAttachmentType
 GO
+CREATE VIEW dbo.tbIndustryClassification AS SELECT * FROM dbo.IndustryClassification
+GO
 CREATE VIEW dbo.tbIndustryClassificationManagement AS SELECT * FROM dbo.IndustryClassificationManagement
+GO
+CREATE VIEW dbo.tbInspectionAttachment AS SELECT * FROM dbo.InspectionAttachment
+GO
+CREATE VIEW dbo.tbInspectionTeamAgent AS SELECT * FROM dbo.InspectionTeamAgent
+GO
+CREATE VIEW dbo.tbInspectionTeamStaff AS SELECT * FROM dbo.InspectionTeamStaff
+GO
+CREATE VIEW dbo.tbInspectionType AS SELECT * FROM dbo.InspectionType
+GO
+CREATE VIEW dbo.tbInsuranceBenefits AS SELECT * FROM dbo.InsuranceBenefits
+GO
+CREATE VIEW dbo.tbInsuranceBroker AS SELECT * FROM dbo.InsuranceBroker
+GO
+CREATE VIEW dbo.tbInsuranceBrokerManager AS SELECT * FROM dbo.InsuranceBrokerManager
+GO
+CREATE VIEW dbo.tbInsuranceBrokerage AS SELECT * FROM dbo.InsuranceBrokerage
+GO
+CREATE VIEW dbo.tbInsuranceCompany AS SELECT * FROM dbo.InsuranceCompany
+GO
+CREATE VIEW dbo.tbInsuranceCompanyAttachment AS SELECT * FROM dbo.InsuranceCompanyAttachment
+GO
+CREATE VIEW dbo.tbInsuranceCompanyAttachmentType AS SELECT * FROM dbo.InsuranceCompanyAttachmentType
+GO
+CREATE VIEW dbo.tbInsuranceCompanyManager AS SELECT * FROM dbo.InsuranceCompanyManager
+GO
+CREATE VIEW dbo.tbInsurancePlan AS SELECT * FROM dbo.InsurancePlan
+GO
+CREATE VIEW dbo.tbInsurancePlanBenefits AS SELECT * FROM dbo.InsurancePlanBenefits
+GO
+CREATE VIEW dbo.tbInsurancePlanPremium AS SELECT * FROM dbo.InsurancePlanPremium
 GO
 CREATE VIEW dbo.tbInsuranceSubscription AS SELECT * FROM dbo.InsuranceSubscription
 GO
@@ -42664,7 +44058,11 @@ CREATE VIEW dbo.tbIssueCategoryAssignment AS SELECT * FROM dbo.vIssueCategoryAss
 GO
 CREATE VIEW dbo.tbItemCategory AS SELECT * FROM dbo.ItemCategory
 GO
+CREATE VIEW dbo.tbItemShipment AS SELECT * FROM tms.ItemShipment
+GO
 CREATE VIEW dbo.tbJobAccountingTaxFees AS SELECT * FROM dbo.JobAccountingTaxFees
+GO
+CREATE VIEW dbo.tbJobAdvancePayment AS SELECT * FROM dbo.JobAdvancePayment
 GO
 CREATE VIEW dbo.tbJobAdvert AS SELECT * FROM dbo.JobAdvert
 GO
@@ -42680,15 +44078,19 @@ CREATE VIEW dbo.tbJobAuditFees AS SELECT * FROM dbo.JobAuditFees
 GO
 CREATE VIEW dbo.tbJobBuildingMtce AS SELECT * FROM dbo.tblJobBuildingMtce
 GO
+CREATE VIEW dbo.tbJobContractPayment AS SELECT * FROM dbo.Job_ContractPayment
+GO
 CREATE VIEW dbo.tbJobDrivingLicense AS SELECT * FROM dbo.vJobDrivingLicense
 GO
 CREATE VIEW dbo.tbJobEntertainement AS SELECT * FROM dbo.JobEntertainement
+GO
+CREATE VIEW dbo.tbJobEquipmentMtce AS SELECT * FROM dbo.JobEquipmentMtce
 GO
 CREATE VIEW dbo.tbJobGenFuel AS SELECT * FROM dbo.JobGenFuel
 GO
 CREATE VIEW dbo.tbJobGenMtce AS SELECT * FROM dbo.erpConfig
 GO
-CREATE VIEW dbo.tbJobHotelStay AS SELECT * FROM dbo.erpJobHotelStay
+CREATE VIEW dbo.tbJobHotelStay AS SELECT * FROM dbo.jobHotelStay
 GO
 CREATE VIEW dbo.tbJobProfessionalFees AS SELECT * FROM dbo.JobProfessionalFees
 GO
@@ -42700,7 +44102,7 @@ CREATE VIEW dbo.tbJobTelephone AS SELECT * FROM dbo.JobTelephone
 GO
 CREATE VIEW dbo.tbJobTradingLicensePermits AS SELECT * FROM dbo.JobTradingLicensePermits
 GO
-CREATE VIEW dbo.tbJobTransportFare AS SELECT * FROM dbo.JobTransportFare
+CREATE VIEW dbo.tbJobTransportFare AS SELECT * FROM Vendure.JobTransportFare
 GO
 CREATE VIEW dbo.tbJobVehicleMtce AS SELECT * FROM ejm.tJobVehicleMtce
 GO
@@ -42718,7 +44120,7 @@ CREATE VIEW dbo.tbLandLayout AS SELECT * FROM dbo.LandLayouts
 GO
 CREATE VIEW dbo.tbLandSizeUnit AS SELECT * FROM dbo.LandSizeUnit
 GO
-CREATE VIEW dbo.tbLandSurveyors AS SELECT * FROM dbo.LandSurveyors
+CREATE VIEW dbo.tbLandSurveyors AS SELECT * FROM dbo.View_go2_7914712_LandSurveyors
 GO
 CREATE VIEW dbo.tbLeaveEntitlement AS SELECT * FROM dbo.LeaveEntitlement
 GO
@@ -42734,7 +44136,7 @@ CREATE VIEW dbo.tbLegalProceedingAttachment AS SELECT * FROM dbo.LegalProceeding
 GO
 CREATE VIEW dbo.tbLegalProceedingAttachmentType AS SELECT * FROM dbo.LegalProceedingAttachmentType
 GO
-CREATE VIEW dbo.tbLegalProceedingDetails AS SELECT * FROM dbo.LegalProceedingDetails
+CREATE VIEW dbo.tbLegalProceedingDetails AS SELECT * FROM legalservices.LegalProceedingDetails
 GO
 CREATE VIEW dbo.tbLegalProceedingParty AS SELECT * FROM dbo.LegalProceedingParty
 GO
@@ -42772,6 +44174,8 @@ CREATE VIEW dbo.tbLocationType AS SELECT * FROM dbo.LocationType
 GO
 CREATE VIEW dbo.tbLucBilling AS SELECT * FROM dbo.sp_LucBilling
 GO
+CREATE VIEW dbo.tbLucBuildingAttachment AS SELECT * FROM dbo.tblLucBuildingAttachment
+GO
 CREATE VIEW dbo.tbLucCharge AS SELECT * FROM dbo.Cons_LUC_T_Charge
 GO
 CREATE VIEW dbo.tbLucPayments AS SELECT * FROM dbo.Cons_LUC_T_PaymentSave
@@ -42796,6 +44200,8 @@ CREATE VIEW dbo.tbMedicalProfile AS SELECT * FROM dbo.MedicalProfile
 GO
 CREATE VIEW dbo.tbMedicalSpecialists AS SELECT * FROM dbo.MedicalSpecialists
 GO
+CREATE VIEW dbo.tbMeetingParticipant AS SELECT * FROM dbo.MeetingParticipant
+GO
 CREATE VIEW dbo.tbMeetingRole AS SELECT * FROM dbo.MeetingRole
 GO
 CREATE VIEW dbo.tbMeetingToDos AS SELECT * FROM mbo.MeetingToDos
@@ -42808,13 +44214,15 @@ CREATE VIEW dbo.tbMembershipCorporateBillingPayments AS SELECT * FROM dbo.Member
 GO
 CREATE VIEW dbo.tbMembershipNoncorporate AS SELECT * FROM dbo.MembershipNoncorporate
 GO
+CREATE VIEW dbo.tbMenuAssign AS SELECT * FROM dbo.MenuAssign
+GO
 CREATE VIEW dbo.tbMenuItemRight AS SELECT * FROM dbo.tbPayGroup
 GO
 CREATE VIEW dbo.tbMissingItemReportAttachment AS SELECT * FROM dbo.MissingItemReportAttachment
 GO
 CREATE VIEW dbo.tbMissingItemReportAttachmentType AS SELECT * FROM erp.MissingItemReportAttachmentType
 GO
-CREATE VIEW dbo.tbMissingItemType AS SELECT * FROM dbo.MissingItemType
+CREATE VIEW dbo.tbMissingItemType AS SELECT * FROM dbo.LR_MissingItemType
 GO
 CREATE VIEW dbo.tbMissingVehicleReport AS SELECT * FROM dbo.MissingVehicleReport
 GO
@@ -42832,6 +44240,8 @@ CREATE VIEW dbo.tbNews AS SELECT * FROM dbo.News
 GO
 CREATE VIEW dbo.tbNewsAttachmentType AS SELECT * FROM dbo.Tbl_NewsAttachmentType
 GO
+CREATE VIEW dbo.tbNewsComment AS SELECT * FROM dbo.GarvarenNewsComment
+GO
 CREATE VIEW dbo.tbNewsLetterUnsubscribe AS SELECT * FROM dbo.NewsLetterUnsubscribe
 GO
 CREATE VIEW dbo.tbNewsMenu AS SELECT * FROM dbo.NewsMenu
@@ -42844,13 +44254,15 @@ CREATE VIEW dbo.tbNfcCardAttachment AS SELECT * FROM dbo.NfcCardAttachment
 GO
 CREATE VIEW dbo.tbNfcCardAttachmentType AS SELECT * FROM dbo.NfcCardAttachmentType
 GO
+CREATE VIEW dbo.tbNfcCollector AS SELECT * FROM dbo.NfcCollector
+GO
 CREATE VIEW dbo.tbNfcPayment AS SELECT * FROM dbo.NfcPayment
 GO
 CREATE VIEW dbo.tbNfcPaymentQr AS SELECT * FROM dbo.NfcPaymentQr
 GO
 CREATE VIEW dbo.tbNoncorporateAttachmentType AS SELECT * FROM dbo.NoncorporateAttachmentType
 GO
-CREATE VIEW dbo.tbNoncorporateDrivingLicense AS SELECT * FROM dbo.CRNoncorporateDrivingLicense
+CREATE VIEW dbo.tbNoncorporateDrivingLicense AS SELECT * FROM dbo.NoncorporateDrivingLicense
 GO
 CREATE VIEW dbo.tbNoncorporateDrivingLicenseAttachment AS SELECT * FROM dbo.NoncorporateDrivingLicenseAttachments
 GO
@@ -42906,6 +44318,14 @@ CREATE VIEW dbo.tbNqrIssued AS SELECT * FROM dbo.NqrIssued
 GO
 CREATE VIEW dbo.tbNqrType AS SELECT * FROM dbo.t_NqrType
 GO
+CREATE VIEW dbo.tbObjects AS SELECT * FROM dbo.Objects
+GO
+CREATE VIEW dbo.tbOfficerDesignation AS SELECT * FROM dbo.OfficerDesignation
+GO
+CREATE VIEW dbo.tbOnlineJobItem AS SELECT * FROM dbo.OnlineJobItem
+GO
+CREATE VIEW dbo.tbOnlineJobReport AS SELECT * FROM dbo.OnlineJobReport
+GO
 CREATE VIEW dbo.tbOnlineJobReportAttachment AS SELECT * FROM dbo.OnlineJobReportAttachments
 GO
 CREATE VIEW dbo.tbOnlineJobReportAttachmentType AS SELECT * FROM dbo.OnlineJobReportAttachmentType
@@ -42929,6 +44349,8 @@ GO
 CREATE VIEW dbo.tbParkingLocationOwner AS SELECT * FROM dbo.ParkingLocationOwner
 GO
 CREATE VIEW dbo.tbParkingReservation AS SELECT * FROM dbo.ParkingReservation
+GO
+CREATE VIEW dbo.tbParkingZoneCoverage AS SELECT * FROM dbo.pZ8ParkingZoneCoverageI
 GO
 CREATE VIEW dbo.tbPatientAccommodation AS SELECT * FROM dbo.PatientAccommodation
 GO
@@ -42968,11 +44390,13 @@ CREATE VIEW dbo.tbPayRollProcessProcessingAction AS SELECT * FROM dbo.ESS_PayRol
 GO
 CREATE VIEW dbo.tbPayRollProcessProcessingException AS SELECT * FROM dbo.ESS_PayRollProcessProcessingException
 GO
+CREATE VIEW dbo.tbPaySalaryScale AS SELECT * FROM dbo.PaySalaryScale
+GO
 CREATE VIEW dbo.tbPaymentCheckout AS SELECT * FROM dbo.PaymentCheckout
 GO
 CREATE VIEW dbo.tbPaymentGatewayApi AS SELECT * FROM dbo.PaymentGatewayApi_C
 GO
-CREATE VIEW dbo.tbPaymentGatewayRole AS SELECT * FROM dbo.vPaymentGatewayRole
+CREATE VIEW dbo.tbPaymentGatewayRole AS SELECT * FROM dbo.PaymentGatewayRole
 GO
 CREATE VIEW dbo.tbPaypoint AS SELECT * FROM dbo.Paypoint
 GO
@@ -43013,6 +44437,8 @@ GO
 CREATE VIEW dbo.tbPgProcessing AS SELECT * FROM dbo.pgProcessing
 GO
 CREATE VIEW dbo.tbPgSelf AS SELECT * FROM dbo.PgSelf
+GO
+CREATE VIEW dbo.tbPhaseType AS SELECT * FROM dbo.PhaseType
 GO
 CREATE VIEW dbo.tbPhysicalVerificationAttachment AS SELECT * FROM dbo.tr_PhysicalVerificationAttachment
 GO
@@ -43062,7 +44488,7 @@ CREATE VIEW dbo.tbPlotEncumberanceProcessingAction AS SELECT * FROM dbo.PlotEncu
 GO
 CREATE VIEW dbo.tbPlotEncumberanceProcessingException AS SELECT * FROM dbo.PlotEncumberanceProcessingException
 GO
-CREATE VIEW dbo.tbPlotOwnerShipChangeProcessingAction AS SELECT * FROM dbo.Plot_OwnerShipChangeProcessing_Action
+CREATE VIEW dbo.tbPlotOwnerShipChangeProcessingAction AS SELECT * FROM dbo.tblPlotOwnerShipChangeProcessingAction
 GO
 CREATE VIEW dbo.tbPlotOwnerShipChangeProcessingException AS SELECT * FROM dbo.PlotOwnershipChange_processingException
 GO
@@ -43079,6 +44505,8 @@ GO
 CREATE VIEW dbo.tbPollAnswerOption AS SELECT * FROM dbo.Tbl_Poll_Answer_Option
 GO
 CREATE VIEW dbo.tbPollQuestion AS SELECT * FROM ErpWeb_Services.PollQuestion
+GO
+CREATE VIEW dbo.tbPortLocation AS SELECT * FROM dbo.PortLocation
 GO
 CREATE VIEW dbo.tbPostingAuthorisation AS SELECT * FROM Ope.PostingAuthorisation
 GO
@@ -43100,8 +44528,6 @@ CREATE VIEW dbo.tbProbateAssetsLand AS SELECT * FROM dbo.usp_ProbateAssetsLand_U
 GO
 CREATE VIEW dbo.tbProbateAssetsLandDistribution AS SELECT * FROM dbo.ProbateAssetsLandDistribution
 GO
-CREATE VIEW dbo.tbProbateAssetsLifeInsurancePolicy AS SELECT * FROM dbo.ProbateAssetsLifeInsurancePolicy
-GO
 CREATE VIEW dbo.tbProbateAssetsMovableItemsDistribution AS SELECT * FROM dbo.ProbateAssetsMovableItemsDistribution
 GO
 CREATE VIEW dbo.tbProbateAssetsVehicles AS SELECT * FROM dbo.ProbateAssetsVehicles
@@ -43117,6 +44543,8 @@ GO
 CREATE VIEW dbo.tbProbateParty AS SELECT * FROM dbo.ProbateParty
 GO
 CREATE VIEW dbo.tbProcessingAction AS SELECT * FROM dbo.ProcessingAction
+GO
+CREATE VIEW dbo.tbProcessingCharge AS SELECT * FROM dbo.ScannedDocs
 GO
 CREATE VIEW dbo.tbProcessingFeeBill AS SELECT * FROM dbo.ProcessingFeeBill
 GO
@@ -43164,7 +44592,13 @@ CREATE VIEW dbo.tbQualificationType AS SELECT * FROM dbo.QualificationType
 GO
 CREATE VIEW dbo.tbQualificationVerification AS SELECT * FROM dbo.QualificationVerification
 GO
+CREATE VIEW dbo.tbQuestionBankAttachment AS SELECT * FROM dbo.QuestionBankAttachment
+GO
+CREATE VIEW dbo.tbQuestionBankAttachmentType AS SELECT * FROM dbo.QuestionBankAttachmentType
+GO
 CREATE VIEW dbo.tbQuestionBankOption AS SELECT * FROM dbo.admin_QuestionBankOption
+GO
+CREATE VIEW dbo.tbQuestionCategory AS SELECT * FROM dbo.QuestionCategory
 GO
 CREATE VIEW dbo.tbQueue AS SELECT * FROM dbo.queue
 GO
@@ -43178,7 +44612,11 @@ CREATE VIEW dbo.tbRecipientType AS SELECT * FROM dbo.RecipientType
 GO
 CREATE VIEW dbo.tbRegistrationType AS SELECT * FROM dbo.RegistrationType
 GO
+CREATE VIEW dbo.tbRelatedTransactionType AS SELECT * FROM dbo.RelatedTransactionType
+GO
 CREATE VIEW dbo.tbRelationType AS SELECT * FROM dbo.RelationType
+GO
+CREATE VIEW dbo.tbReligion AS SELECT * FROM dbo.Religion
 GO
 CREATE VIEW dbo.tbReminderEmail AS SELECT * FROM dbo.TableName
 GO
@@ -43266,7 +44704,7 @@ CREATE VIEW dbo.tbSecurityTpe AS SELECT * FROM dbo.spSecurityTpe
 GO
 CREATE VIEW dbo.tbSelectionPurpose AS SELECT * FROM dbo.selectionPurpose
 GO
-CREATE VIEW dbo.tbSentChat AS SELECT * FROM dbo.spSentChat_INSERT
+CREATE VIEW dbo.tbSentChat AS SELECT * FROM dbo.SENTCHAT
 GO
 CREATE VIEW dbo.tbSentChatAttachment AS SELECT * FROM dbo.SentChatAttachment
 GO
@@ -43276,7 +44714,9 @@ CREATE VIEW dbo.tbServiceMenu AS SELECT * FROM dbo.ServiceMenu
 GO
 CREATE VIEW dbo.tbServiceProviderBilling AS SELECT * FROM dbo.ServiceProviderBilling
 GO
-CREATE VIEW dbo.tbSettlementType AS SELECT * FROM dbo.SecurityTpe_Add
+CREATE VIEW dbo.tbSettlementType AS SELECT * FROM dbo.SettlementType
+GO
+CREATE VIEW dbo.tbSetup AS SELECT * FROM dbo.Erp_Setup
 GO
 CREATE VIEW dbo.tbSharesForfeitureType AS SELECT * FROM dbo.Push_SharesForfeitureType
 GO
@@ -43372,6 +44812,8 @@ CREATE VIEW dbo.tbStockSharesPricingHistory AS SELECT * FROM dbo.StockSharesPric
 GO
 CREATE VIEW dbo.tbStockSharesSplit AS SELECT * FROM dbo.Core_StockSharesSplits
 GO
+CREATE VIEW dbo.tbStudentAppraisalCriteria AS SELECT * FROM dbo.StudentAppraisalCriteria
+GO
 CREATE VIEW dbo.tbStudentRegistration AS SELECT * FROM dbo.StudentRegistration
 GO
 CREATE VIEW dbo.tbSubscriptionPayment_U AS SELECT * FROM dbo.tbSubscriptionPayment
@@ -43388,7 +44830,7 @@ CREATE VIEW dbo.tbSupportAttachmentType AS SELECT * FROM dbo.SupportAttachmentTy
 GO
 CREATE VIEW dbo.tbSupportKb AS SELECT * FROM dbo.SupportKb
 GO
-CREATE VIEW dbo.tbSupportKbAttachment AS SELECT * FROM dbo.SupportKbAttachment_IUD
+CREATE VIEW dbo.tbSupportKbAttachment AS SELECT * FROM dbo.SupportKbAttachment
 GO
 CREATE VIEW dbo.tbSupportKbAttachmentType AS SELECT * FROM dbo._Add_SupportKbAttachmentType
 GO
@@ -43396,7 +44838,17 @@ CREATE VIEW dbo.tbSupport_X AS SELECT * FROM dbo.tbSupport
 GO
 CREATE VIEW dbo.tbSuspensionType AS SELECT * FROM dbo.SuspensionType
 GO
-CREATE VIEW dbo.tbTaxAgentCriteria AS SELECT * FROM dbo.PrdTaxAgent
+CREATE VIEW dbo.tbSysMail AS SELECT * FROM dbo.SysMail
+GO
+CREATE VIEW dbo.tbTalviniaApplication AS SELECT * FROM dbo.v_TalviniaApplicationListView
+GO
+CREATE VIEW dbo.tbTalviniaApplicationAttachment AS SELECT * FROM dbo.talviniaApplicationAttachment
+GO
+CREATE VIEW dbo.tbTalviniaApplicationProcessingAction AS SELECT * FROM dbo.TalviniaApplicationProcessingAction
+GO
+CREATE VIEW dbo.tbTalviniaApplicationProcessingException AS SELECT * FROM dbo.TalviniaApplicationProcessingException
+GO
+CREATE VIEW dbo.tbTaxAgentCriteria AS SELECT * FROM dbo.TaxAgentCriteria
 GO
 CREATE VIEW dbo.tbTaxAgentRating AS SELECT * FROM dbo.PrdTaxAgentRating
 GO
@@ -43424,13 +44876,21 @@ CREATE VIEW dbo.tbTaxCategory AS SELECT * FROM dbo.tblTaxCategory
 GO
 CREATE VIEW dbo.tbTaxClassification AS SELECT * FROM dbo.tblConfig
 GO
+CREATE VIEW dbo.tbTaxClearanceAttachmentType AS SELECT * FROM dbo.TaxClearanceAttachmentType
+GO
+CREATE VIEW dbo.tbTaxClearanceProcessing AS SELECT * FROM dbo.TaxClearanceProcessing
+GO
+CREATE VIEW dbo.tbTaxClearanceProcessingAction AS SELECT * FROM dbo.TaxClearanceProcessingAction
+GO
 CREATE VIEW dbo.tbTaxCodePayee AS SELECT * FROM HR.TaxCodePayee
 GO
 CREATE VIEW dbo.tbTaxFilingProcessingPayments AS SELECT * FROM dbo.TaxFilingProcessingPayments
 GO
-CREATE VIEW dbo.tbTaxFilingsPaymentsBeneficiaries AS SELECT * FROM dbo.Insert_TaxFilingsPaymentsBeneficiaries
+CREATE VIEW dbo.tbTaxFilingsPaymentsBeneficiaries AS SELECT * FROM dbo.TaxFilingsPaymentsBeneficiaries
 GO
 CREATE VIEW dbo.tbTaxFilingsProcessingPaymentsBeneficiaries AS SELECT * FROM dbo.TaxFilingsProcessingPaymentsBeneficiaries
+GO
+CREATE VIEW dbo.tbTaxIdVerificationLog AS SELECT * FROM dbo.TaxIdVerificationLog
 GO
 CREATE VIEW dbo.tbTaxNotice AS SELECT * FROM dbo.TaxNotice
 GO
@@ -43452,11 +44912,13 @@ CREATE VIEW dbo.tbTaxRate AS SELECT * FROM dbo.TaxRate
 GO
 CREATE VIEW dbo.tbTaxRemittanceAccount AS SELECT * FROM dbo.TaxRemittanceAccount
 GO
-CREATE VIEW dbo.tbTaxResidency AS SELECT * FROM dbo.TaxResidency
+CREATE VIEW dbo.tbTaxResidency AS SELECT * FROM dbo.TaxResidencyEntries
 GO
 CREATE VIEW dbo.tbTaxTransBills AS SELECT * FROM dbo.TaxTransBills
 GO
 CREATE VIEW dbo.tbTaxTransBillsPayments AS SELECT * FROM dbo.TaxTransBillsPayments
+GO
+CREATE VIEW dbo.tbTaxTransDeposit AS SELECT * FROM dbo.TaxTransDeposit
 GO
 CREATE VIEW dbo.tbTaxTransDetails AS SELECT * FROM dbo.FUN_GetTaxTransDetails
 GO
@@ -43476,7 +44938,9 @@ CREATE VIEW dbo.tbTaxableTransactionAuthority AS SELECT * FROM dbo.TaxableTransa
 GO
 CREATE VIEW dbo.tbTbDetentionRequest AS SELECT * FROM dbo.detentionRequest
 GO
-CREATE VIEW dbo.tbTeller AS SELECT * FROM Finance.TellerIns
+CREATE VIEW dbo.tbTelecomMastAttachment AS SELECT * FROM dbo.spTelecomMastAttachmentPost
+GO
+CREATE VIEW dbo.tbTeller AS SELECT * FROM dbo.Teller
 GO
 CREATE VIEW dbo.tbTemplates AS SELECT * FROM dbo.tbDeliveryProgressAttachment
 GO
@@ -43552,7 +45016,7 @@ CREATE VIEW dbo.tbVacancyProcessingAction AS SELECT * FROM dbo.V_Processing
 GO
 CREATE VIEW dbo.tbVatFilingAttachment AS SELECT * FROM dbo.VatFilingAttachment
 GO
-CREATE VIEW dbo.tbVatFilingAttachmentType AS SELECT * FROM dbo.VatFilingAttachmentType
+CREATE VIEW dbo.tbVatFilingAttachmentType AS SELECT * FROM dbo.vatfilingattachmenttype
 GO
 CREATE VIEW dbo.tbVatPayment AS SELECT * FROM dbo.VatPayment
 GO
@@ -43562,15 +45026,17 @@ CREATE VIEW dbo.tbVehicle AS SELECT * FROM dbo.Vehicle
 GO
 CREATE VIEW dbo.tbVehicleAccidentReport AS SELECT * FROM dbo.VehicleAccidentReport
 GO
-CREATE VIEW dbo.tbVehicleAccidentReportAttachmentType AS SELECT * FROM dbo.sp_WA_CreateCategory
+CREATE VIEW dbo.tbVehicleAccidentReportAttachmentType AS SELECT * FROM dbo.vehicleaccidentreportattachmenttype
 GO
 CREATE VIEW dbo.tbVehicleAccidentReportInvolving AS SELECT * FROM dbo.VehicleAccidentReportInvolving
 GO
-CREATE VIEW dbo.tbVehicleAlert AS SELECT * FROM dbo.Gp_VehicleAlert
+CREATE VIEW dbo.tbVehicleAccidentReportVictims AS SELECT * FROM dbo.VehicleAccidentReportVictims
+GO
+CREATE VIEW dbo.tbVehicleAlert AS SELECT * FROM dbo.tblVehicleAlert
 GO
 CREATE VIEW dbo.tbVehicleAllocation AS SELECT * FROM dbo.vehicleallocation
 GO
-CREATE VIEW dbo.tbVehicleAttachment AS SELECT * FROM dbo.OGGSD
+CREATE VIEW dbo.tbVehicleAttachment AS SELECT * FROM dbo.VehicleAttachment
 GO
 CREATE VIEW dbo.tbVehicleAttachmentType AS SELECT * FROM dbo.VehicleAttachmentType
 GO
@@ -43580,7 +45046,7 @@ CREATE VIEW dbo.tbVehicleColor AS SELECT * FROM dbo.VehicleColor
 GO
 CREATE VIEW dbo.tbVehicleCondition AS SELECT * FROM dbo.vVehicleCondition
 GO
-CREATE VIEW dbo.tbVehicleDriver AS SELECT * FROM dbo.CrudAdd
+CREATE VIEW dbo.tbVehicleDriver AS SELECT * FROM dbo.VehicleDriver
 GO
 CREATE VIEW dbo.tbVehicleHackney AS SELECT * FROM dbo.VehicleHackney
 GO
@@ -43612,7 +45078,7 @@ CREATE VIEW dbo.tbVehicleLicenseFeePayments AS SELECT * FROM dbo.f112dt_VehicleL
 GO
 CREATE VIEW dbo.tbVehicleMake AS SELECT * FROM dbo.VehicleMake
 GO
-CREATE VIEW dbo.tbVehicleModel AS SELECT * FROM dbo.UDVehicleModel
+CREATE VIEW dbo.tbVehicleModel AS SELECT * FROM dbo.VehicleModel
 GO
 CREATE VIEW dbo.tbVehicleOvernightParking AS SELECT * FROM dbo.VehicleOvernightParking
 GO
@@ -43635,6 +45101,8 @@ GO
 CREATE VIEW dbo.tbVehicleParkingPayments AS SELECT * FROM dbo.vw1_VehicleParkingPayments
 GO
 CREATE VIEW dbo.tbVehicleParkingRate AS SELECT * FROM dbo.VehicleParkingRate
+GO
+CREATE VIEW dbo.tbVehiclePlateNumber AS SELECT * FROM dbo.VehiclePlateNumber
 GO
 CREATE VIEW dbo.tbVehiclePlateNumberAppn AS SELECT * FROM dbo.VehiclePlateNumberAppn
 GO
@@ -43668,6 +45136,8 @@ CREATE VIEW dbo.tbVehiclesInvolvedAttachmentType AS SELECT * FROM dbo.VehiclesIn
 GO
 CREATE VIEW dbo.tbVendor AS SELECT * FROM dbo.Vendor
 GO
+CREATE VIEW dbo.tbVerificationAuthorisation AS SELECT * FROM dbo.VerificationAuthorisation
+GO
 CREATE VIEW dbo.tbVerificationMode AS SELECT * FROM dbo.VerificationModeInsert
 GO
 CREATE VIEW dbo.tbVerificationPin AS SELECT * FROM dbo.VerificationPin
@@ -43698,7 +45168,7 @@ CREATE VIEW dbo.tbVesselNameAppnAttachmentType AS SELECT * FROM dbo.VesselNameAp
 GO
 CREATE VIEW dbo.tbVesselNameAppnProcessing AS SELECT * FROM dbo.fnVesselNameAppnProcessing
 GO
-CREATE VIEW dbo.tbVesselNameAppnProcessingAction AS SELECT * FROM dbo.tblAppnAction
+CREATE VIEW dbo.tbVesselNameAppnProcessingAction AS SELECT * FROM dbo.VesselNameAppnProcessingAction
 GO
 CREATE VIEW dbo.tbVesselNameAppnProcessingException AS SELECT * FROM dbo.VesselNameAppnProcessingExceptions
 GO
@@ -43740,6 +45210,8 @@ CREATE VIEW dbo.tbVideoPlayList AS SELECT * FROM dbo.tblVideoPlayList
 GO
 CREATE VIEW dbo.tbVideoUpoad AS SELECT * FROM dbo.Videos
 GO
+CREATE VIEW dbo.tbViolationType AS SELECT * FROM dbo.MwViolationType
+GO
 CREATE VIEW dbo.tbVisitorAttachment AS SELECT * FROM dbo.VisitorAttachment
 GO
 CREATE VIEW dbo.tbVisitorAttachmentType AS SELECT * FROM dbo.VisitorAttachmentType
@@ -43748,7 +45220,11 @@ CREATE VIEW dbo.tbVisitorFeedbackAttachment AS SELECT * FROM dbo.VisitorFeedback
 GO
 CREATE VIEW dbo.tbVisitorFeedbackDetails AS SELECT * FROM dbo.VisitorFeedbackDetails
 GO
-CREATE VIEW dbo.tbWasteBillingRate AS SELECT * FROM dbo.proc_WasteBillingPayments_Insert
+CREATE VIEW dbo.tbWasteBilling AS SELECT * FROM Finance.WasteBilling
+GO
+CREATE VIEW dbo.tbWasteBillingRate AS SELECT * FROM dbo.WasteBillingRate
+GO
+CREATE VIEW dbo.tbWasteWaterDetails AS SELECT * FROM dbo.WasteWaterCriteriaDetails_POST
 GO
 CREATE VIEW dbo.tbWedding AS SELECT * FROM dbo.Wedding
 GO
@@ -43774,7 +45250,7 @@ CREATE VIEW dbo.tbWhtOnDividendBeneficiaries AS SELECT * FROM dbo.WhtOnDividendB
 GO
 CREATE VIEW dbo.tbWhtOnRent AS SELECT * FROM dbo.Account_WhtOnRentRemittances
 GO
-CREATE VIEW dbo.tbWhtOnRentRemittance AS SELECT * FROM dbo.Account_WhtOnRentRemittances
+CREATE VIEW dbo.tbWhtOnRentRemittance AS SELECT * FROM dbo.WhtOnRentRemittance
 GO
 CREATE VIEW dbo.tbWhtRate AS SELECT * FROM dbo.ST_WhtRate
 GO
@@ -43794,7 +45270,7 @@ CREATE VIEW dbo.tbWsBankAccountStmtTrans AS SELECT * FROM dbo.WsBankAccountStmtT
 GO
 CREATE VIEW dbo.tbWsBankApi AS SELECT * FROM dbo.PublicProviders
 GO
-CREATE VIEW dbo.tbWsBraberexPmtRequestTrans AS SELECT * FROM dbo.WsBraberexPmtRequestCreateSP
+CREATE VIEW dbo.tbWsBraberexPmtRequestTrans AS SELECT * FROM dbo.WsBraberexPmtRequestTrans
 GO
 CREATE VIEW dbo.tbWsBrarerexAccountStmt AS SELECT * FROM dbo.WsBrarerexAccountStmt
 GO
@@ -43829,6 +45305,10 @@ GO
 CREATE VIEW dbo.tbWsElvedorUploadFileXml AS SELECT * FROM dbo.WsElvedorUploadFileXml
 GO
 CREATE VIEW dbo.tbWsElvedorUploadFileXmlTrans AS SELECT * FROM dbo.WsElvedorUploadFileXmlTrans
+GO
+CREATE VIEW dbo.tbWsFidelityApi AS SELECT * FROM dbo.WsFidelityApis
+GO
+CREATE VIEW dbo.tbWsFidelityGetStatement AS SELECT * FROM dbo.Web
 GO
 CREATE VIEW dbo.tbWsGlobalPayApi AS SELECT * FROM dbo.usp_WsGlobalPayApi_iOne
 GO
@@ -43870,7 +45350,7 @@ CREATE VIEW dbo.tbWsRmtGetMerchantsIn AS SELECT * FROM dbo.WsRmtGetMerchantsIn
 GO
 CREATE VIEW dbo.tbWsRmtGetMerchantsOut AS SELECT * FROM WebServices.vWsRmtGetMerchantsOut
 GO
-CREATE VIEW dbo.tbWsRmtReqLinkAccountHdr AS SELECT * FROM WebServices.WsRmtReqLinkAccountHdr
+CREATE VIEW dbo.tbWsRmtReqLinkAccountHdr AS SELECT * FROM dbo.WsRmtReqLinkAccountHdr
 GO
 CREATE VIEW dbo.tbWsRmtSinglePaymentReqStatusHdr AS SELECT * FROM dbo.WsRmtSinglePaymentReqStatusHdr
 GO
@@ -43893,6 +45373,8 @@ GO
 CREATE VIEW dbo.tbWsSynenexAccountBalance AS SELECT * FROM dbo.WsSynenexAccountBalance
 GO
 CREATE VIEW dbo.tbWsSynenexAccountBalanceTrans AS SELECT * FROM dbo.WsSynenexAccountBalanceTrans
+GO
+CREATE VIEW dbo.tbWsSynenexBalance AS SELECT * FROM dbo.WsSynenexBalance
 GO
 CREATE VIEW dbo.tbWsSynenexChannelCode AS SELECT * FROM dbo.WsSynenexChannelCode
 GO
@@ -43930,13 +45412,7 @@ CREATE VIEW dbo.tbWsZbGetAccountBal AS SELECT * FROM dbo.WsZbGetAccountBal
 GO
 CREATE VIEW dbo.tb_EmployeeTerminatedProcessingException AS SELECT * FROM dbo.ins_EmployeeTerminatedProcessingException
 GO
-CREATE VIEW dbo.tblGuestBookings AS SELECT * FROM dbo.hotelbooking
-GO
-CREATE VIEW dbo.tblPlotOwnerShipChangeProcessingAction AS SELECT * FROM dbo.Plot_OwnerShipChangeProcessing_Action
-GO
 CREATE VIEW dbo.tblReversalRequestProcessing AS SELECT * FROM dbo.tblReversals_RequestProcessings
-GO
-CREATE VIEW dbo.tblVehicleAlert AS SELECT * FROM dbo.Gp_VehicleAlert
 GO
 CREATE VIEW dbo.tbl_Fin_PublicEventPermitAttachment AS SELECT * FROM dbo.tbPublicEventPermitAttachment
 GO
@@ -43970,13 +45446,15 @@ CREATE VIEW dbo.udfCaseParty AS SELECT * FROM dbo.tbCaseParty
 GO
 CREATE VIEW dbo.udfObjectsMenu AS SELECT * FROM dbo.tbObjectsMenu
 GO
+CREATE VIEW dbo.ufn_01INSPECTIONTEAMAGENT_ALL AS SELECT * FROM dbo.InspectionTeamAgent
+GO
 CREATE VIEW dbo.ufn_GetGalriniaFrameworkDetails AS SELECT * FROM dbo.spw_CreateFramework
 GO
 CREATE VIEW dbo.usr_Core_TaxNoticeAttachmentType AS SELECT * FROM dbo.spTaxNoticeAttachmentTypeC
 GO
 CREATE VIEW dbo.uvw_WhtCollection AS SELECT * FROM dbo.WhtCollection
 GO
-CREATE VIEW dbo.uvw_tbInsuranceCompany_Department AS SELECT * FROM dbo.tbInsuranceCompany
+CREATE VIEW dbo.uvw_tbInsuranceCompany_Department AS SELECT * FROM dbo.InsuranceCompany
 GO
 CREATE VIEW dbo.v224_TrafficViolationAttachment AS SELECT * FROM dbo.tbTrafficViolationAttachment
 GO
@@ -44012,7 +45490,7 @@ CREATE VIEW dbo.vHotelRoomCategoryAttachment AS SELECT * FROM dbo.HotelRoomCateg
 GO
 CREATE VIEW dbo.vIXRATIA_KPIBudgetLinkedToIKPI AS SELECT * FROM dbo.tbKeyPerformanceIndicator
 GO
-CREATE VIEW dbo.vJobContractPayment AS SELECT * FROM dbo.tbJobContractPayment
+CREATE VIEW dbo.vJobContractPayment AS SELECT * FROM dbo.Job_ContractPayment
 GO
 CREATE VIEW dbo.vMeetingAttachmentType AS SELECT * FROM dbo.tbMeetingAttachmentType
 GO
@@ -44028,11 +45506,13 @@ CREATE VIEW dbo.vPayItemApproval AS SELECT * FROM dbo.tbPayItemApproval
 GO
 CREATE VIEW dbo.vPayRollProcessProcessingActionSelectAll AS SELECT * FROM dbo.ESS_PayRollProcessProcessingAction
 GO
+CREATE VIEW dbo.vPaymentGatewayRole AS SELECT * FROM dbo.PaymentGatewayRole
+GO
 CREATE VIEW dbo.vPickupDetailsAttachmentTypes AS SELECT * FROM dbo.tbPickupDetailsAttachmentType
 GO
 CREATE VIEW dbo.vPickupDetailsExtras AS SELECT * FROM dbo.V_PickupDetails
 GO
-CREATE VIEW dbo.vProcessingCharge AS SELECT * FROM dbo.tbProcessingCharge
+CREATE VIEW dbo.vProcessingCharge AS SELECT * FROM dbo.ScannedDocs
 GO
 CREATE VIEW dbo.vProcessingFeePayroll AS SELECT * FROM dbo.ProcessingFeePayroll
 GO
@@ -44048,7 +45528,7 @@ CREATE VIEW dbo.vSharesForfeitureType AS SELECT * FROM dbo.Push_SharesForfeiture
 GO
 CREATE VIEW dbo.vSoftwareLicenseDeployedAll AS SELECT * FROM core.sp_SoftwareLicenseDeployed_Create
 GO
-CREATE VIEW dbo.vSupportKbAttachment AS SELECT * FROM dbo.SupportKbAttachment_IUD
+CREATE VIEW dbo.vSupportKbAttachment AS SELECT * FROM dbo.SupportKbAttachment
 GO
 CREATE VIEW dbo.vTaxAuditProcessingActions AS SELECT * FROM dbo.tbTaxAuditProcessingAction
 GO
@@ -44062,7 +45542,7 @@ CREATE VIEW dbo.vTaxableItemRate AS SELECT * FROM dbo.TaxableItemRate
 GO
 CREATE VIEW dbo.vTrafficViolation AS SELECT * FROM dbo.tbTrafficViolation
 GO
-CREATE VIEW dbo.vVehicleDriver AS SELECT * FROM dbo.CrudAdd
+CREATE VIEW dbo.vVehicleDriver AS SELECT * FROM dbo.VehicleDriver
 GO
 CREATE VIEW dbo.vVesselRegister AS SELECT * FROM dbo.VesselRegister
 GO
@@ -44106,9 +45586,7 @@ CREATE VIEW dbo.vbReversalRequestAttachment AS SELECT * FROM dbo.tbReversalReque
 GO
 CREATE VIEW dbo.vcMeetingMinutes AS SELECT * FROM dbo.tbMeetingMinutes
 GO
-CREATE VIEW dbo.vdComplianceReportedAttachment AS SELECT * FROM dbo.tbComplianceReportedAttachment
-GO
-CREATE VIEW dbo.vehicleaccidentreportattachmenttype AS SELECT * FROM dbo.sp_WA_CreateCategory
+CREATE VIEW dbo.vdComplianceReportedAttachment AS SELECT * FROM dbo.compliancereportedattachment
 GO
 CREATE VIEW dbo.vgcStaffIssueProgress_Web AS SELECT * FROM dbo.StaffIssueProgress
 GO
@@ -44118,7 +45596,7 @@ CREATE VIEW dbo.viCourtFilingAttachmentType AS SELECT * FROM dbo.CourtFilingAtta
 GO
 CREATE VIEW dbo.viDashboardProcedures AS SELECT * FROM dbo.DashboardProcedures
 GO
-CREATE VIEW dbo.viInspectionType AS SELECT * FROM dbo.tbInspectionType
+CREATE VIEW dbo.viInspectionType AS SELECT * FROM dbo.InspectionType
 GO
 CREATE VIEW dbo.viInspectionTypeFees AS SELECT * FROM dbo.tbInspectionTypeFees
 GO
@@ -44162,7 +45640,7 @@ CREATE VIEW dbo.viwApplicationSubmittedAttachments AS SELECT * FROM dbo.Applicat
 GO
 CREATE VIEW dbo.viwCaseDefendants AS SELECT * FROM dbo.tbCaseDefendant
 GO
-CREATE VIEW dbo.viwJobHotelStay AS SELECT * FROM dbo.erpJobHotelStay
+CREATE VIEW dbo.viwJobHotelStay AS SELECT * FROM dbo.jobHotelStay
 GO
 CREATE VIEW dbo.viwNoncorporateType AS SELECT * FROM dbo.NoncorporateType
 GO
@@ -44218,6 +45696,8 @@ CREATE VIEW dbo.vwChat AS SELECT * FROM dbo.Chat
 GO
 CREATE VIEW dbo.vwChatLogin AS SELECT * FROM dbo.ChatLogin
 GO
+CREATE VIEW dbo.vwClassAssignmentSubmitted AS SELECT * FROM dbo.DORVIVIK_APP_DLY_Qstn_BNK_Storage
+GO
 CREATE VIEW dbo.vwComplianceExpenses AS SELECT * FROM dbo.tbComplianceExpense
 GO
 CREATE VIEW dbo.vwComplianceReported AS SELECT * FROM dbo.tbComplianceReported
@@ -44246,7 +45726,7 @@ CREATE VIEW dbo.vwEmployeeAttendance AS SELECT * FROM dbo.EmployeeAttendance
 GO
 CREATE VIEW dbo.vwEmployeeCvAttachment AS SELECT * FROM dbo.EmployeeCvAttachment
 GO
-CREATE VIEW dbo.vwEmployeeGroupMembers AS SELECT * FROM dbo.tbEmployeeGroupMembers
+CREATE VIEW dbo.vwEmployeeGroupMembers AS SELECT * FROM dbo.EmployeeGroupMembers
 GO
 CREATE VIEW dbo.vwEmployeeStaging AS SELECT * FROM dbo.tbEmployeeStaging
 GO
@@ -44278,7 +45758,7 @@ CREATE VIEW dbo.vwLandSizeUnit AS SELECT * FROM dbo.LandSizeUnit
 GO
 CREATE VIEW dbo.vwLicensedActivityAttachment AS SELECT * FROM dbo.LicensedActivityAttachment
 GO
-CREATE VIEW dbo.vwNoncorporateDrivingLicense AS SELECT * FROM dbo.CRNoncorporateDrivingLicense
+CREATE VIEW dbo.vwNoncorporateDrivingLicense AS SELECT * FROM dbo.NoncorporateDrivingLicense
 GO
 CREATE VIEW dbo.vwNoncorporateLinklogin AS SELECT * FROM dbo.tbNoncorporateLink
 GO
@@ -44318,7 +45798,7 @@ CREATE VIEW dbo.vwSocialPreference AS SELECT * FROM dbo.tbSocialPreference
 GO
 CREATE VIEW dbo.vwSupplierCriteriaCollection AS SELECT * FROM dbo.SupplierCriteria
 GO
-CREATE VIEW dbo.vwTalviniaApplicationProcessingException AS SELECT * FROM dbo.tbTalviniaApplicationProcessingException
+CREATE VIEW dbo.vwTalviniaApplicationProcessingException AS SELECT * FROM dbo.TalviniaApplicationProcessingException
 GO
 CREATE VIEW dbo.vwTalviniaWaiver AS SELECT * FROM dbo.tbTalviniaWaiver
 GO
@@ -44340,7 +45820,7 @@ CREATE VIEW dbo.vwU_WsRmtBulkSendPaymentReqStatusHdr AS SELECT * FROM dbo.tbWsRm
 GO
 CREATE VIEW dbo.vwUserSubordinates AS SELECT * FROM dbo.ProcessingFeeBill
 GO
-CREATE VIEW dbo.vwVehicleAttachment AS SELECT * FROM dbo.OGGSD
+CREATE VIEW dbo.vwVehicleAttachment AS SELECT * FROM dbo.VehicleAttachment
 GO
 CREATE VIEW dbo.vwVehicleAttachmentType AS SELECT * FROM dbo.VehicleAttachmentType
 GO
@@ -44376,7 +45856,7 @@ CREATE VIEW dbo.vw_ApplicantCounsel AS SELECT * FROM dbo.ApplicantCounsel
 GO
 CREATE VIEW dbo.vw_BankTransactionBeneficiaries AS SELECT * FROM Ope.BankTransactionBeneficiaries
 GO
-CREATE VIEW dbo.vw_BilledVehicleCustomer AS SELECT * FROM dbo.Cx_WA_BilledVehicleCustomer_INS
+CREATE VIEW dbo.vw_BilledVehicleCustomer AS SELECT * FROM dbo.BILLEDVEHICLECUSTOMER
 GO
 CREATE VIEW dbo.vw_CCC_tbTelecomMast AS SELECT * FROM dbo.tbTelecomMast
 GO

@@ -147,6 +147,22 @@ foreach (var e in entities.Values)
         e.Columns.Add((col, type + (nullable ? " NULL" : " NOT NULL") + (col.Equals("IsDeleted", StringComparison.OrdinalIgnoreCase) && !nullable ? " DEFAULT 0" : "")));
     }
 
+// columns that a DTO reader reads by position (Prop = Utils.GetDB...(rdr[3])) come first, in that order
+var byIndex = new Dictionary<string, List<string>>(StringComparer.Ordinal);
+foreach (var tree in comp.SyntaxTrees)
+    foreach (var oc in tree.GetRoot().DescendantNodes().OfType<ObjectCreationExpressionSyntax>().Where(o => o.Initializer != null))
+    {
+        var pos = oc.Initializer.Expressions.OfType<AssignmentExpressionSyntax>().Select(a => (Prop: (a.Left as IdentifierNameSyntax)?.Identifier.Text,
+            Index: a.Right.DescendantNodesAndSelf().OfType<ElementAccessExpressionSyntax>().Select(x => x.ArgumentList.Arguments.Count == 1
+                && x.ArgumentList.Arguments[0].Expression is LiteralExpressionSyntax l && l.Token.Value is int i ? i : -1).FirstOrDefault(i => i >= 0, -1)))
+            .Where(x => x.Prop != null && x.Index >= 0).OrderBy(x => x.Index).Select(x => x.Prop).ToList();
+        var type = oc.Type is QualifiedNameSyntax q ? q.Right.Identifier.Text : (oc.Type as IdentifierNameSyntax)?.Identifier.Text;
+        if (type != null && pos.Count > 1) byIndex[type] = pos;
+    }
+foreach (var e in entities.Values)
+    if (byIndex.TryGetValue(e.Type.Name, out var pos))
+        e.Columns = e.Columns.OrderBy(c => pos.FindIndex(x => x.Equals(c.Name, StringComparison.OrdinalIgnoreCase)) is int i && i >= 0 ? i : int.MaxValue).ToList();
+
 static string SqlType(ITypeSymbol t, IPropertySymbol p, out bool nullable)
 {
     nullable = !t.IsValueType;
