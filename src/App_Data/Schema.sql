@@ -263,13 +263,9 @@ CREATE SCHEMA ERP_Config
 GO
 CREATE SCHEMA Employee
 GO
-CREATE SCHEMA ErpTranDb
-GO
 CREATE SCHEMA ErpWebCheck
 GO
 CREATE SCHEMA ErpWeb_Services
-GO
-CREATE SCHEMA Finance
 GO
 CREATE SCHEMA HMIS
 GO
@@ -284,8 +280,6 @@ GO
 CREATE SCHEMA Mirevel_ERP
 GO
 CREATE SCHEMA Ope
-GO
-CREATE SCHEMA Organizational
 GO
 CREATE SCHEMA Production
 GO
@@ -353,8 +347,6 @@ CREATE SCHEMA myLocal
 GO
 CREATE SCHEMA parkevents
 GO
-CREATE SCHEMA pro
-GO
 CREATE SCHEMA selreTra
 GO
 CREATE SCHEMA tCase
@@ -377,31 +369,22 @@ CREATE TABLE dbo.AccountChartBankAccount ( -- AccountChartBankAccount
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.Account_WhtOnRentRemittances ( -- WhtOnRent, WhtOnRentRemittance
+CREATE TABLE dbo.Account_WhtOnRentRemittances ( -- WhtOnRent
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    Landlord int NULL,
-    RentalPeriodAmount decimal(18,4) NULL,
+    Landlord int NOT NULL,
+    RentalPeriodAmount decimal(18,4) NOT NULL,
     RentalPeriodEnd datetime NULL,
-    RentalPeriodStart datetime NULL,
-    RentedProperty int NULL,
+    RentalPeriodStart datetime NOT NULL,
+    RentedProperty int NOT NULL,
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    WhtDeducted decimal(18,4) NULL,
-    WhtDeductionFK int NULL,
-    WhtOnRentFK int NULL,
-    AmountPaid decimal(18,4) NULL,
-    CurrencyFK int NULL,
-    TransDate datetime NULL,
-    ValueDate datetime NULL,
-    CustomerBankAccountFK int NULL,
-    PaymentRef nvarchar(max) NULL,
-    ReceiptRef nvarchar(max) NULL,
-    PaidBy int NULL
+    WhtDeducted decimal(18,4) NOT NULL,
+    WhtDeductionFK int NOT NULL
 )
 GO
 CREATE TABLE Acct.GuestStay ( -- GuestStay
@@ -739,6 +722,18 @@ CREATE TABLE dbo.AdmissionApplicationAttachmentType ( -- AdmissionApplicationAtt
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE dbo.AdmissionStopReason ( -- AdmissionStopReason
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ReasonName nvarchar(250) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    IsActive bit NOT NULL
+)
+GO
 CREATE TABLE dbo.AffidavitType ( -- AffidavitType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AffidavitTypeName nvarchar(max) NULL,
@@ -1056,6 +1051,22 @@ CREATE TABLE dbo.AppraisalCriteria ( -- AppraisalCriteria
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.AppraisalDetails ( -- AppraisalDetails
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ActualScore int NOT NULL,
+    AppraisalFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DepartmentAppraisalCriteriaFK int NOT NULL,
+    IsActive bit NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.AppraisalNotes ( -- AppraisalNotes
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AppraisalFK int NOT NULL,
@@ -1163,6 +1174,25 @@ CREATE TABLE dbo.AuditPlan ( -- AuditPlan
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.AuditPlanWorkAttachment ( -- AuditPlanWorkAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AuditPlanWorkFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL,
+    AttachmentTypeID int NOT NULL
+)
+GO
 CREATE TABLE dbo.AuditType ( -- AuditType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AuditTypeName nvarchar(max) NULL,
@@ -1172,6 +1202,32 @@ CREATE TABLE dbo.AuditType ( -- AuditType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.BILLEDVEHICLECUSTOMER ( -- BilledVehicleCustomer
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BilledVehicleFK int NOT NULL,
+    CustomerFK int NOT NULL,
+    DateStarted datetime NOT NULL,
+    DateStopped datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    BilledCustomer nvarchar(max) NULL,
+    BilledCustomerCellphone1 nvarchar(max) NULL,
+    BilledCustomerCellphone2 nvarchar(max) NULL,
+    BilledCustomerContactPerson nvarchar(max) NULL,
+    BilledCustomerEmail nvarchar(max) NULL,
+    BilledCustomerFaximile nvarchar(max) NULL,
+    BilledCustomerPhysicalAddress nvarchar(max) NULL,
+    BilledCustomerPostalAddress nvarchar(max) NULL,
+    BilledCustomerTelephone nvarchar(max) NULL,
+    BilledCustomerVerbose nvarchar(max) NULL,
+    BilledVehicleCustomerID int NOT NULL
 )
 GO
 CREATE TABLE dbo.BIOMETRICS_SP_LOOKUP ( -- BiometricFace
@@ -2309,6 +2365,21 @@ CREATE TABLE dbo.BoreHoleIssue ( -- BoreHoleIssue
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.BoreHoleIssueDetails ( -- BoreHoleIssueDetails
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BoreHoleCriteriaFK int NOT NULL,
+    BoreHoleIssueFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    MeasuredValue int NOT NULL,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.BroadcastMessages ( -- BroadcastMessages
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     NoncorporateGroupFK int NULL,
@@ -2514,26 +2585,6 @@ CREATE TABLE dbo.CRDTAmenity ( -- GuestBookingAmenity
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.CRNoncorporateDrivingLicense ( -- NoncorporateDrivingLicense
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AddressCountryFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DateCancelled datetime NULL,
-    DateIssued datetime NOT NULL,
-    DateVerified datetime NULL,
-    DrivingLicenseNumber nvarchar(max) NULL,
-    ExpiryDate datetime NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    NoncorporateFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VerifiedBy int NULL
 )
 GO
 CREATE TABLE CRUD.WsElvedorApiUploadFile ( -- WsElvedorApiUploadFile
@@ -3832,6 +3883,23 @@ CREATE TABLE dbo.CorporateLocationAttachmentType ( -- CorporateLocationAttachmen
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE dbo.CorporateOfficers ( -- CorporateOfficers
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CorporateFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DateAppointed datetime NOT NULL,
+    DateTerminated datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    Officer int NOT NULL,
+    OfficerDesignationFK int NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.CorporateStaffing ( -- CorporateStaffing
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AnnualGrossSalary decimal(18,4) NULL,
@@ -4283,21 +4351,6 @@ CREATE TABLE dbo.CrimeVictimsAttachments ( -- CrimeVictimsAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.CrudAdd ( -- VehicleDriver
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    VehicleFK int NOT NULL,
-    DriverFK int NOT NULL,
-    StartDate datetime NOT NULL,
-    EndDate datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.CsvBankTrans ( -- CsvBankTrans
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BankName nvarchar(150) NULL,
@@ -4555,7 +4608,7 @@ CREATE TABLE dbo.CustomerqAttachmentType ( -- CustomerqAttachmentType
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.CustomsDutyRate ( -- CustomsDutyRate
+CREATE TABLE dbo.CustomsDutyRates ( -- CustomsDutyRate
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     GoodsClassificationFK int NOT NULL,
     DutyRatePercent decimal(18,4) NOT NULL,
@@ -4568,32 +4621,6 @@ CREATE TABLE dbo.CustomsDutyRate ( -- CustomsDutyRate
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.Cx_WA_BilledVehicleCustomer_INS ( -- BilledVehicleCustomer
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BilledVehicleFK int NOT NULL,
-    CustomerFK int NOT NULL,
-    DateStarted datetime NOT NULL,
-    DateStopped datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    BilledCustomer nvarchar(max) NULL,
-    BilledCustomerCellphone1 nvarchar(max) NULL,
-    BilledCustomerCellphone2 nvarchar(max) NULL,
-    BilledCustomerContactPerson nvarchar(max) NULL,
-    BilledCustomerEmail nvarchar(max) NULL,
-    BilledCustomerFaximile nvarchar(max) NULL,
-    BilledCustomerPhysicalAddress nvarchar(max) NULL,
-    BilledCustomerPostalAddress nvarchar(max) NULL,
-    BilledCustomerTelephone nvarchar(max) NULL,
-    BilledCustomerVerbose nvarchar(max) NULL,
-    BilledVehicleCustomerID int NOT NULL
 )
 GO
 CREATE TABLE dbo.Cx_WA_BilledVehicle_AV ( -- BilledVehicleClass
@@ -4792,6 +4819,23 @@ CREATE TABLE dbo.DeliveryProgress ( -- DeliveryProgress
     GoogleStreetName nvarchar(max) NULL,
     IsCancel bit NULL,
     RegDateTime datetime NULL
+)
+GO
+CREATE TABLE dbo.DepartmentKpi ( -- DepartmentKpi
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AssessmentFrequencyFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DepartmentFK int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    KeyPerformanceIndicatorFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TargetDate datetime NULL,
+    TargetQuantity int NOT NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.DepartmentKpiActual ( -- DepartmentKpiActual
@@ -6038,25 +6082,6 @@ CREATE TABLE dbo.ErpCorporateDuplicated ( -- DuplicatedCorporate
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE ErpTranDb.AuditPlanWorkAttachment ( -- AuditPlanWorkAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AuditPlanWorkFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL,
-    AttachmentTypeID int NOT NULL
-)
-GO
 CREATE TABLE ErpWebCheck.PickupRequestSchedule ( -- PickupRequestSchedule
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -6413,22 +6438,6 @@ CREATE TABLE dbo.FieldOfStudy ( -- FieldOfStudy
     ALL_Qualification nvarchar(max) NULL
 )
 GO
-CREATE TABLE Finance.TellerIns ( -- Teller
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BankFK int NOT NULL,
-    TellerFK int NOT NULL,
-    DateStarted datetime NOT NULL,
-    DateStopped datetime NULL,
-    IsAdmin bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(50) NULL
-)
-GO
 CREATE TABLE dbo.FinancialItem ( -- FinancialItem
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     FinancialItemName nvarchar(150) NULL,
@@ -6756,6 +6765,24 @@ CREATE TABLE dbo.GarvaliaQuery ( -- GarvaliaQuery
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.GarvaliaTracking ( -- GarvaliaTracking
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    CourierCustomerFK int NOT NULL,
+    GsnFK int NULL,
+    IpAddress nvarchar(max) NULL,
+    Lat decimal(18,4) NOT NULL,
+    Lng decimal(18,4) NOT NULL,
+    PickupRequestScheduleFK int NULL,
+    TrackTime datetime NOT NULL
+)
+GO
 CREATE TABLE dbo.GarvaliaVehicle ( -- GarvaliaVehicle
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PlateNumberFull nvarchar(50) NULL,
@@ -6769,6 +6796,23 @@ CREATE TABLE dbo.GarvaliaVehicle ( -- GarvaliaVehicle
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.GarvarenNewsComment ( -- NewsComment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    UserDataFK int NOT NULL,
+    Title nvarchar(100) NULL,
+    Body nvarchar(500) NULL,
+    upVoteCount int NULL,
+    downVoteCount int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    NewsFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.GatePass ( -- GatePass
@@ -6796,22 +6840,6 @@ CREATE TABLE dbo.GoodsReceivedNotesAttachmentType ( -- GoodsReceivedNotesAttachm
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.Gp_VehicleAlert ( -- VehicleAlert
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    VehicleFK int NOT NULL,
-    AlertTypeFK int NOT NULL,
-    DateRaised datetime NOT NULL,
-    DateCleared datetime NULL,
-    AlertDetails nvarchar(2000) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.GuestRegistration ( -- GuestRegistration
@@ -6999,6 +7027,21 @@ CREATE TABLE dbo.HospitalBeds ( -- HospitalBeds
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.HospitalDiagnosis ( -- HospitalDiagnosis
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DiagnosisFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    MedicalDeviceFK int NULL,
+    MedicalHospitalFK int NOT NULL,
+    NoLog int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.HospitalVisitsAttachment ( -- HospitalVisitsAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Path nvarchar(max) NULL,
@@ -7036,6 +7079,26 @@ CREATE TABLE dbo.HotelManager ( -- HotelManager
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     HotelFK int NOT NULL,
     NoncorporateFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.HotelRating ( -- HotelRating
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RatingScore int NOT NULL,
+    Notes nvarchar(max) NULL,
+    RatingDate datetime NOT NULL,
+    HotelFK int NOT NULL,
+    AssignedRating nvarchar(50) NULL,
+    RatedBy int NOT NULL,
+    DateRatingStarted datetime NOT NULL,
+    DateRatingStopped datetime NULL,
+    RatingUrl nvarchar(250) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -7166,25 +7229,6 @@ CREATE TABLE dbo.ICE_CheckDate ( -- IceCheckDate
     WhtRatePercent decimal(18,4) NULL
 )
 GO
-CREATE TABLE dbo.ICE_ICE_AccountPaymentReviewDate ( -- IcePaymentDate
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ApprovedBy int NULL,
-    ApprovedOn datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrentPaymentDate datetime NULL,
-    IcePaymentFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    NewPaymentDate datetime NULL,
-    Notes nvarchar(max) NULL,
-    ReviewedBy int NULL,
-    ReviewedOn datetime NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.IIH_InvoiceHeader ( -- InvoiceDetails
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ApplyForAmount decimal(18,4) NULL,
@@ -7276,6 +7320,25 @@ CREATE TABLE dbo.INVOICE_REQUEST_ATTACHMENT ( -- InvoiceRequestAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.IcePaymentDate ( -- IcePaymentDate
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ApprovedBy int NULL,
+    ApprovedOn datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CurrentPaymentDate datetime NULL,
+    IcePaymentFK int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    NewPaymentDate datetime NULL,
+    Notes nvarchar(max) NULL,
+    ReviewedBy int NULL,
+    ReviewedOn datetime NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.IcePaymentEscrow ( -- IcePaymentEscrow
@@ -7390,20 +7453,6 @@ CREATE TABLE dbo.InsertAutoSweepSetup ( -- AutoSweepSetup
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     TargetDurationType nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.Insert_TaxFilingsPaymentsBeneficiaries ( -- TaxFilingsPaymentsBeneficiaries
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TaxFilingPaymentsFK int NOT NULL,
-    Beneficiary int NOT NULL,
-    Amount decimal(18,4) NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.InsuranceSubscription ( -- InsuranceSubscription
@@ -7814,6 +7863,21 @@ CREATE TABLE dbo.InvoiceTaxIncluded ( -- InvoiceTaxIncluded
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.IppFundingAccount ( -- IppFundingAccount
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BankFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CustomerBankAccountFK int NOT NULL,
+    CustomerFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.ItemCategory ( -- ItemCategory
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ItemCategoryName nvarchar(max) NULL,
@@ -8140,29 +8204,6 @@ CREATE TABLE dbo.JobTradingLicensePermits ( -- JobTradingLicensePermits
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.JobTransportFare ( -- JobTransportFare
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Amount decimal(18,4) NOT NULL,
-    CostAllocation int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrencyFK int NULL,
-    EndLocationFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ItemCount int NULL,
-    JobFK int NOT NULL,
-    NoncorporateFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    Reference nvarchar(max) NULL,
-    StartLocationFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TransDate datetime NOT NULL,
-    TransportModeFK int NOT NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.JudicialCaseCreate ( -- JudicialCase
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CaseName nvarchar(400) NULL,
@@ -8196,6 +8237,17 @@ CREATE TABLE dbo.JudicialCaseFollower ( -- JudicialCaseFollower
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.LR_MissingItemType ( -- MissingItemType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MissingItemTypeName nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.LandFeeDetails ( -- LandFeeDetails
@@ -8253,20 +8305,6 @@ CREATE TABLE dbo.LandSizeUnit ( -- LandSizeUnit
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.LandSurveyors ( -- LandSurveyors
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PlotSurveyFK int NOT NULL,
-    SurveyorFK int NOT NULL,
-    SurveyDate datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.LeaveEntitlement ( -- LeaveEntitlement
@@ -8387,22 +8425,6 @@ CREATE TABLE dbo.LegalProceedingAttachmentType ( -- LegalProceedingAttachmentTyp
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.LegalProceedingDetails ( -- LegalProceedingDetails
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    LegalProceedingFK int NOT NULL,
-    HearingDate datetime NOT NULL,
-    NextAdjournedDate datetime NULL,
-    IsConcluded bit NOT NULL,
-    Notes nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.LegalProceedingParty ( -- LegalProceedingParty
@@ -9020,17 +9042,6 @@ CREATE TABLE dbo.MissingItemReportAttachment ( -- MissingItemReportAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.MissingItemType ( -- MissingItemType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    MissingItemTypeName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.MissingVehicleReport ( -- MissingVehicleReport
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -9286,6 +9297,26 @@ CREATE TABLE dbo.NoncorporateAttachmentType ( -- NoncorporateAttachmentType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.NoncorporateDrivingLicense ( -- NoncorporateDrivingLicense
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AddressCountryFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DateCancelled datetime NULL,
+    DateIssued datetime NOT NULL,
+    DateVerified datetime NULL,
+    DrivingLicenseNumber nvarchar(max) NULL,
+    ExpiryDate datetime NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    NoncorporateFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VerifiedBy int NULL
 )
 GO
 CREATE TABLE dbo.NoncorporateDrivingLicenseAttachmentType ( -- NoncorporateDrivingLicenseAttachmentType
@@ -9623,29 +9654,47 @@ CREATE TABLE dbo.NqrIssued ( -- NqrIssued
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.OGGSD ( -- VehicleAttachment
+CREATE TABLE dbo.OfficePayrollServiceItem ( -- PayrollServiceItem
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    VehicleFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
+    PayrollServiceFK int NOT NULL,
+    PayItemFK int NOT NULL,
+    ItemAmount decimal(18,4) NOT NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.OfficePayrollServiceItem ( -- PayrollServiceItem
+CREATE TABLE dbo.OnlineJobItem ( -- OnlineJobItem
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PayrollServiceFK int NOT NULL,
-    PayItemFK int NOT NULL,
-    ItemAmount decimal(18,4) NOT NULL,
+    ActualDurationHours int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DateCompleted datetime NULL,
+    DateStarted datetime NULL,
+    ExpectedDurationHours int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    OnlineJobFK int NOT NULL,
+    ParentFK int NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    WorkItemFK int NOT NULL
+)
+GO
+CREATE TABLE dbo.OnlineJobReport ( -- OnlineJobReport
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    OnlineJobItemFK int NOT NULL,
+    ReportNotes nvarchar(max) NULL,
+    ReportDate datetime NOT NULL,
+    HoursCompleted int NULL,
+    SalaryDue decimal(18,4) NULL,
+    IcePaymentFK int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -9741,23 +9790,6 @@ CREATE TABLE dbo.OperationalArea ( -- OperationalArea
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE Organizational.DepartmentKeyPerformanceIndicator ( -- DepartmentKpi
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AssessmentFrequencyFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DepartmentFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    KeyPerformanceIndicatorFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TargetDate datetime NULL,
-    TargetQuantity int NOT NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.OverTimeProcessingException ( -- OverTimeProcessingException
@@ -10680,25 +10712,6 @@ CREATE TABLE dbo.PlotOwnershipChange_processingException ( -- PlotOwnerShipChang
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.Plot_OwnerShipChangeProcessing_Action ( -- PlotOwnerShipChangeProcessingAction
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ActionBy int NOT NULL,
-    ActionRequired nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DurationUnit int NOT NULL,
-    ExpectedDuration int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    ParentFK int NULL,
-    ProcessingActionFK int NOT NULL,
-    SortOrder nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.Poll ( -- Poll
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PollName nvarchar(150) NULL,
@@ -10873,22 +10886,6 @@ CREATE TABLE dbo.ProbateAssetsLandDistribution ( -- ProbateAssetsLandDistributio
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.ProbateAssetsLifeInsurancePolicy ( -- ProbateAssetsLifeInsurancePolicy
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CorporateFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrentValuation decimal(18,4) NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    ProbateAttachmentFK int NULL,
-    ProbateFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.ProbateAssetsMovableItemsDistribution ( -- ProbateAssetsMovableItemsDistribution
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ProbateAssetsMovableItemsFK int NOT NULL,
@@ -11009,23 +11006,6 @@ CREATE TABLE dbo.ProbateParty ( -- ProbateParty
     ProbateFK int NOT NULL,
     ProbateRoleFK int NOT NULL,
     RelationshipToDeceased int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.Proc_CorporateOfficers_I ( -- CorporateOfficers
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CorporateFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DateAppointed datetime NOT NULL,
-    DateTerminated datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    Officer int NOT NULL,
-    OfficerDesignationFK int NULL,
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
@@ -11818,6 +11798,22 @@ CREATE TABLE dbo.SCHOOLADMISSIONSATTACHMENTTYPE ( -- SchoolAdmissionsAttachmentT
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.SENTCHAT ( -- SentChat
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    ChatMessage nvarchar(max) NULL,
+    IsBroadcast bit NOT NULL,
+    ParentFK int NULL,
+    SenderFK int NOT NULL,
+    TimeSent datetime NOT NULL
+)
+GO
 CREATE TABLE SL.PR_C_VesselOwnershipAttachmentType ( -- VesselOwnershipAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -12050,22 +12046,6 @@ CREATE TABLE dbo.SchoolAdmissionsAttachment ( -- SchoolAdmissionsAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.SchoolAppraisal_addAppraisalDetails ( -- AppraisalDetails
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ActualScore int NOT NULL,
-    AppraisalFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DepartmentAppraisalCriteriaFK int NOT NULL,
-    IsActive bit NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.SchoolCertificateIssuedAttachmentType ( -- SchoolCertificateIssuedAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     SchoolCertificateIssuedAttachmentTypeName nvarchar(max) NULL,
@@ -12167,17 +12147,6 @@ CREATE TABLE dbo.SearchWarrantProcessingAction ( -- SearchWarrantProcessingActio
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.SecurityTpe_Add ( -- SettlementType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SettlementTypeName nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.SentChatAttachment ( -- SentChatAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     SentChatFK int NOT NULL,
@@ -12246,6 +12215,17 @@ CREATE TABLE dbo.Services_MaintenanceAttachmentType ( -- MaintenanceAttachmentTy
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.SettlementType ( -- SettlementType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SettlementTypeName nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.ShipmentAttachment ( -- ShipmentAttachment
@@ -12931,7 +12911,7 @@ CREATE TABLE dbo.SupportKb ( -- SupportKb
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.SupportKbAttachment_IUD ( -- SupportKbAttachment
+CREATE TABLE dbo.SupportKbAttachment ( -- SupportKbAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     SupportKbFK int NOT NULL,
     Filename nvarchar(250) NULL,
@@ -13284,6 +13264,20 @@ CREATE TABLE dbo.TaxFilingProcessingPayments ( -- TaxFilingProcessingPayments
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.TaxFilingsPaymentsBeneficiaries ( -- TaxFilingsPaymentsBeneficiaries
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaxFilingPaymentsFK int NOT NULL,
+    Beneficiary int NOT NULL,
+    Amount decimal(18,4) NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE dbo.TaxFilingsProcessingPaymentsBeneficiaries ( -- TaxFilingsProcessingPaymentsBeneficiaries
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TaxFilingProcessingPaymentsFK int NOT NULL,
@@ -13429,7 +13423,7 @@ CREATE TABLE dbo.TaxRemittanceAccount ( -- TaxRemittanceAccount
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.TaxResidency ( -- TaxResidency
+CREATE TABLE dbo.TaxResidencyEntries ( -- TaxResidency
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -13479,6 +13473,22 @@ CREATE TABLE dbo.TaxTransBillsPayments ( -- TaxTransBillsPayments
     PayerNuban decimal(18,4) NULL,
     PmtRef nvarchar(max) NULL,
     TaxTransBillsFK int NOT NULL
+)
+GO
+CREATE TABLE dbo.TaxTransDeposit ( -- TaxTransDeposit
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    AmountReceived decimal(18,4) NOT NULL,
+    BankUniqueTransRef nvarchar(max) NULL,
+    DateReceived datetime NOT NULL,
+    PayerNuban nvarchar(max) NULL,
+    TaxTransPayeeNubanFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.TaxTransPayeeNuban ( -- TaxTransPayeeNuban
@@ -13651,6 +13661,22 @@ CREATE TABLE dbo.TcPatrons ( -- CpPatron, CpRider
     RiderName nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.Teller ( -- Teller
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BankFK int NOT NULL,
+    TellerFK int NOT NULL,
+    DateStarted datetime NOT NULL,
+    DateStopped datetime NULL,
+    IsAdmin bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(50) NULL
+)
+GO
 CREATE TABLE dbo.Testimonial ( -- Testimonial
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     FullName nvarchar(150) NULL,
@@ -13745,24 +13771,6 @@ CREATE TABLE dbo.TopUpGloTransDetails ( -- TopUpGloTransDetails
     CustomDataUserName nvarchar(max) NULL,
     CustomDataWalletAmt decimal(18,4) NULL,
     CustomDataPlainTextPassword nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.Tracking ( -- GarvaliaTracking
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    CourierCustomerFK int NOT NULL,
-    GsnFK int NULL,
-    IpAddress nvarchar(max) NULL,
-    Lat decimal(18,4) NOT NULL,
-    Lng decimal(18,4) NOT NULL,
-    PickupRequestScheduleFK int NULL,
-    TrackTime datetime NOT NULL
 )
 GO
 CREATE TABLE dbo.TrafficViolationAttachmentType ( -- TrafficViolationAttachmentType
@@ -13899,27 +13907,6 @@ CREATE TABLE dbo.TypeOfCrime ( -- TypeOfCrime
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     TypeOfCrimeName nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.UDVehicleModel ( -- VehicleModel
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BrandnewPrice decimal(18,4) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrencyFK int NULL,
-    EngineCapacity decimal(18,4) NULL,
-    FuelCapacity decimal(18,4) NULL,
-    FuelTypeFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    KgWeight int NULL,
-    ModelName nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VehicleMakeFK int NULL,
-    VehicleManufacturerFK int NOT NULL,
-    WheelCount tinyint NULL
 )
 GO
 CREATE TABLE dbo.USP_Manage_39DA25D4C5A34EC68BFC2156C2D4B6A4 ( -- BillComplaints
@@ -14301,6 +14288,24 @@ CREATE TABLE dbo.VehicleAccidentReportInvolving ( -- VehicleAccidentReportInvolv
     VehicleFK int NOT NULL
 )
 GO
+CREATE TABLE dbo.VehicleAttachment ( -- VehicleAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VehicleFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.VehicleAttachmentType ( -- VehicleAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -14322,6 +14327,21 @@ CREATE TABLE dbo.VehicleColor ( -- VehicleColor
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.VehicleDriver ( -- VehicleDriver
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VehicleFK int NOT NULL,
+    DriverFK int NOT NULL,
+    StartDate datetime NOT NULL,
+    EndDate datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.VehicleHackney ( -- VehicleHackney
@@ -14559,6 +14579,27 @@ CREATE TABLE dbo.VehicleMake ( -- VehicleMake
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.VehicleModel ( -- VehicleModel
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BrandnewPrice decimal(18,4) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CurrencyFK int NULL,
+    EngineCapacity decimal(18,4) NULL,
+    FuelCapacity decimal(18,4) NULL,
+    FuelTypeFK int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    KgWeight int NULL,
+    ModelName nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VehicleMakeFK int NULL,
+    VehicleManufacturerFK int NOT NULL,
+    WheelCount tinyint NULL
 )
 GO
 CREATE TABLE dbo.VehicleOvernightParking ( -- VehicleOvernightParking
@@ -14918,6 +14959,29 @@ CREATE TABLE dbo.Vendor ( -- Vendor
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE Vendure.JobTransportFare ( -- JobTransportFare
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Amount decimal(18,4) NOT NULL,
+    CostAllocation int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CurrencyFK int NULL,
+    EndLocationFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    ItemCount int NULL,
+    JobFK int NOT NULL,
+    NoncorporateFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    Reference nvarchar(max) NULL,
+    StartLocationFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TransDate datetime NOT NULL,
+    TransportModeFK int NOT NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.VerificationModeInsert ( -- VerificationMode
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     VerificationModeName nvarchar(max) NULL,
@@ -15110,6 +15174,27 @@ CREATE TABLE dbo.VesselNameAppnAttachmentType ( -- VesselNameAppnAttachmentType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     VesselNameAppnAttachmentTypeName nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.VesselNameAppnProcessingAction ( -- VesselNameAppnProcessingAction
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ActionBy int NOT NULL,
+    ActionRequired nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DurationUnit int NOT NULL,
+    ExpectedDuration int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    ParentFK int NULL,
+    ProcessingActionFK int NOT NULL,
+    Remarks nvarchar(max) NULL,
+    SortOrder nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    UniqueNo int NULL
 )
 GO
 CREATE TABLE dbo.VesselNameAppnProcessingExceptions ( -- VesselNameAppnProcessingException
@@ -15350,6 +15435,20 @@ CREATE TABLE dbo.View_CourierAddress ( -- CourierAddress
     PickupStreetFK int NULL
 )
 GO
+CREATE TABLE dbo.View_go2_7914712_LandSurveyors ( -- LandSurveyors
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PlotSurveyFK int NOT NULL,
+    SurveyorFK int NOT NULL,
+    SurveyDate datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.VisitorAttachment ( -- VisitorAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     VisitorFK int NOT NULL,
@@ -15494,25 +15593,6 @@ CREATE TABLE Web.WsJalraviaAccountStmtTrans ( -- WsJalraviaAccountStmtTrans
     TransPartyPhoneCsv nvarchar(max) NULL,
     BankUniqueID nvarchar(max) NULL,
     TransPartyBankAccountFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE WebServices.WsRmtReqLinkAccountHdr ( -- WsRmtReqLinkAccountHdr
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    WsRmtGatewayFunctionsFK int NOT NULL,
-    REQUEST_ID nvarchar(max) NULL,
-    MERCHANT_ID nvarchar(max) NULL,
-    REQUEST_TS nvarchar(max) NULL,
-    REQUEST_HASH nvarchar(max) NULL,
-    SenderName nvarchar(max) NULL,
-    SenderId nvarchar(max) NULL,
-    SenderFK int NOT NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -15724,6 +15804,26 @@ CREATE TABLE dbo.WhtOnDividendBeneficiaries ( -- WhtOnDividendBeneficiaries
     WhtOnDividendFK int NOT NULL
 )
 GO
+CREATE TABLE dbo.WhtOnRentRemittance ( -- WhtOnRentRemittance
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WhtOnRentFK int NOT NULL,
+    AmountPaid decimal(18,4) NOT NULL,
+    CurrencyFK int NULL,
+    TransDate datetime NOT NULL,
+    ValueDate datetime NULL,
+    CustomerBankAccountFK int NOT NULL,
+    PaymentRef nvarchar(max) NULL,
+    ReceiptRef nvarchar(max) NULL,
+    PaidBy int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.WorkItem ( -- WorkItem
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -15875,7 +15975,7 @@ CREATE TABLE dbo.WsBankAccountStmtTrans ( -- WsBankAccountStmtTrans
     WsBankAccountStmtFK int NOT NULL
 )
 GO
-CREATE TABLE dbo.WsBraberexPmtRequestCreateSP ( -- WsBraberexPmtRequestTrans
+CREATE TABLE dbo.WsBraberexPmtRequestTrans ( -- WsBraberexPmtRequestTrans
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     WsBraberexPmtRequestFK int NOT NULL,
     uniqueId int NOT NULL,
@@ -16414,6 +16514,25 @@ CREATE TABLE dbo.WsRmtGetMerchantsIn ( -- WsRmtGetMerchantsIn
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.WsRmtReqLinkAccountHdr ( -- WsRmtReqLinkAccountHdr
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WsRmtGatewayFunctionsFK int NOT NULL,
+    REQUEST_ID nvarchar(max) NULL,
+    MERCHANT_ID nvarchar(max) NULL,
+    REQUEST_TS nvarchar(max) NULL,
+    REQUEST_HASH nvarchar(max) NULL,
+    SenderName nvarchar(max) NULL,
+    SenderId nvarchar(max) NULL,
+    SenderFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.WsRmtSinglePaymentReqStatusHdr ( -- WsRmtSinglePaymentReqStatusHdr
@@ -17164,26 +17283,6 @@ CREATE TABLE _erp.HotelAmenity ( -- HotelAmenity
     UnitUnitFK int NULL
 )
 GO
-CREATE TABLE _erp.proc_HotelRatingI ( -- HotelRating
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    RatingScore int NOT NULL,
-    Notes nvarchar(max) NULL,
-    RatingDate datetime NOT NULL,
-    HotelFK int NOT NULL,
-    AssignedRating nvarchar(50) NULL,
-    RatedBy int NOT NULL,
-    DateRatingStarted datetime NOT NULL,
-    DateRatingStopped datetime NULL,
-    RatingUrl nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.adm_AdmissionApplicationProcessingException ( -- AdmissionApplicationProcessingException
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AdmissionApplicationFK int NOT NULL,
@@ -17500,21 +17599,6 @@ CREATE TABLE ent.Pdf_Insert ( -- Pdf
     FieldCount int NULL
 )
 GO
-CREATE TABLE dbo.eqBorHoleIssDtl ( -- BoreHoleIssueDetails
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BoreHoleCriteriaFK int NOT NULL,
-    BoreHoleIssueFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    MeasuredValue int NOT NULL,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE erp.CustomerGroup ( -- CustomerGroup
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BelongsTo int NULL,
@@ -17569,32 +17653,6 @@ CREATE TABLE dbo.erpConfig ( -- JobGenMtce
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     UsageReading decimal(18,4) NULL
-)
-GO
-CREATE TABLE dbo.erpJobHotelStay ( -- JobHotelStay
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Amount decimal(18,4) NOT NULL,
-    CheckinDate datetime NOT NULL,
-    CheckoutDate datetime NOT NULL,
-    CostAllocation int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CurrencyFK int NULL,
-    DailyRate decimal(18,4) NOT NULL,
-    GuestCount tinyint NOT NULL,
-    HotelFK int NOT NULL,
-    HotelLocationFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    ItemCount int NULL,
-    JobFK int NOT NULL,
-    NoncorporateFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    Reference nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TransDate datetime NOT NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE evvivan_Unit.BUILDING ( -- Building
@@ -17692,32 +17750,6 @@ CREATE TABLE dbo.gsp_RecCaseHearingAttachmentType_Save ( -- CaseHearingAttachmen
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.hotelbooking ( -- GuestBooking
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BookedBy int NOT NULL,
-    AdultCount int NOT NULL,
-    ChildrenCount int NULL,
-    ExpectedCheckin datetime NOT NULL,
-    ExpectedCheckout datetime NOT NULL,
-    RoomRate decimal(18,4) NOT NULL,
-    BillingServiceItemFK int NULL,
-    DateCancelled datetime NULL,
-    Notes nvarchar(800) NULL,
-    HotelRoomFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    IsHourly bit NOT NULL,
-    IsDaily bit NOT NULL,
-    IsWeekly bit NOT NULL,
-    IsMonthly bit NOT NULL,
-    IsAnnual bit NOT NULL
-)
-GO
 CREATE TABLE dbo.identities ( -- AddressBookCustomer
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AddressBuildingFK int NOT NULL,
@@ -17784,21 +17816,6 @@ CREATE TABLE dbo.invoiceadvancepayment ( -- InvoiceAdvancePayment
     DatePaid datetime NULL
 )
 GO
-CREATE TABLE dbo.ippFundingAccount ( -- IppFundingAccount
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BankFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CustomerBankAccountFK int NOT NULL,
-    CustomerFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.issuecategory ( -- IssueCategory
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IssueCategoryName nvarchar(150) NULL,
@@ -17842,6 +17859,32 @@ CREATE TABLE jalreren_sky.WsBrarerexAccountStmtTransView ( -- WsBrarerexAccountS
     AccountNumber nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.jobHotelStay ( -- JobHotelStay
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Amount decimal(18,4) NOT NULL,
+    CheckinDate datetime NOT NULL,
+    CheckoutDate datetime NOT NULL,
+    CostAllocation int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CurrencyFK int NULL,
+    DailyRate decimal(18,4) NOT NULL,
+    GuestCount tinyint NOT NULL,
+    HotelFK int NOT NULL,
+    HotelLocationFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    ItemCount int NULL,
+    JobFK int NOT NULL,
+    NoncorporateFK int NOT NULL,
+    Notes nvarchar(max) NULL,
+    Reference nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TransDate datetime NOT NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.k123CorporateFinancialDetails ( -- CorporateFinancialDetails
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Amount decimal(18,4) NOT NULL,
@@ -17855,6 +17898,22 @@ CREATE TABLE dbo.k123CorporateFinancialDetails ( -- CorporateFinancialDetails
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE legalservices.LegalProceedingDetails ( -- LegalProceedingDetails
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    LegalProceedingFK int NOT NULL,
+    HearingDate datetime NOT NULL,
+    NextAdjournedDate datetime NULL,
+    IsConcluded bit NOT NULL,
+    Notes nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE mbo.MeetingToDos ( -- MeetingToDos
@@ -17941,21 +18000,6 @@ CREATE TABLE dbo.pgProcessing ( -- PgProcessing
     UpdatedOn datetime NULL,
     AcquirerTransactionId nvarchar(max) NULL,
     RetrievalReferenceNumber nvarchar(max) NULL
-)
-GO
-CREATE TABLE pro.ApplicationTemplates ( -- ApplicationTemplate
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ApplicationTypeFK int NOT NULL,
-    ApplicationItemFK int NOT NULL,
-    SortOrder nvarchar(10) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.probateassetsbankaccountsdistribution ( -- ProbateAssetsBankAccountsDistribution
@@ -18085,18 +18129,6 @@ CREATE TABLE dbo.selectionPurpose ( -- SelectionPurpose
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.spAdmissionStopReason ( -- AdmissionStopReason
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ReasonName nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    IsActive bit NOT NULL
 )
 GO
 CREATE TABLE dbo.spApplicantCounselLegalFees ( -- ApplicantCounselLegalFees
@@ -18248,22 +18280,6 @@ CREATE TABLE dbo.spSecurityTpe ( -- SecurityTpe
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.spSentChat_INSERT ( -- SentChat
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    ChatMessage nvarchar(max) NULL,
-    IsBroadcast bit NOT NULL,
-    ParentFK int NULL,
-    SenderFK int NOT NULL,
-    TimeSent datetime NOT NULL
-)
-GO
 CREATE TABLE dbo.spTaxNoticeAttachmentTypeC ( -- TaxNoticeAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TaxNoticeAttachmentTypeName nvarchar(150) NULL,
@@ -18386,18 +18402,6 @@ CREATE TABLE dbo.sp_TaxAuditProcessingPaymentsBeneficiaries_C ( -- TaxAuditProce
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.sp_WA_CreateCategory ( -- VehicleAccidentReportAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VehicleAccidentReportAttachmentTypeName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.sparePartCategoryList ( -- SparePartCategoryList
@@ -19324,6 +19328,21 @@ CREATE TABLE dbo.tbApplicationSubmittedProcessingException ( -- ApplicationSubmi
     ApplicationScheduleFK int NULL,
     Notes nvarchar(max) NULL,
     PostingChartFK int NULL
+)
+GO
+CREATE TABLE dbo.tbApplicationTemplate ( -- ApplicationTemplate
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ApplicationTypeFK int NOT NULL,
+    ApplicationItemFK int NOT NULL,
+    SortOrder nvarchar(10) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbAppointmentRequest ( -- AppointmentRequest
@@ -26202,21 +26221,6 @@ CREATE TABLE dbo.tbHealthProfileItem ( -- HealthProfileItem
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.tbHospitalDiagnosis ( -- HospitalDiagnosis
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DiagnosisFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    MedicalDeviceFK int NULL,
-    MedicalHospitalFK int NOT NULL,
-    NoLog int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbHospitalVisits ( -- HospitalVisits
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     RefundReclaimReason nvarchar(max) NULL,
@@ -29085,23 +29089,6 @@ CREATE TABLE dbo.tbNewsCategory ( -- NewsCategory
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.tbNewsComment ( -- NewsComment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    UserDataFK int NOT NULL,
-    Title nvarchar(100) NULL,
-    Body nvarchar(500) NULL,
-    upVoteCount int NULL,
-    downVoteCount int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    NewsFK int NOT NULL
-)
-GO
 CREATE TABLE dbo.tbNewsGroup ( -- NewsGroup
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -29758,42 +29745,6 @@ CREATE TABLE dbo.tbOnlineJob ( -- OnlineJob
     UpdatedOn datetime NULL,
     UserFK bigint NOT NULL,
     VacancyFK int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbOnlineJobItem ( -- OnlineJobItem
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ActualDurationHours int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DateCompleted datetime NULL,
-    DateStarted datetime NULL,
-    ExpectedDurationHours int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    OnlineJobFK int NOT NULL,
-    ParentFK int NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    WorkItemFK int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbOnlineJobReport ( -- OnlineJobReport
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    OnlineJobItemFK int NOT NULL,
-    ReportNotes nvarchar(max) NULL,
-    ReportDate datetime NOT NULL,
-    HoursCompleted int NULL,
-    SalaryDue decimal(18,4) NULL,
-    IcePaymentFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbOtherExpense ( -- OtherExpense
@@ -31467,6 +31418,22 @@ CREATE TABLE dbo.tbProbateAssetsEquipmentDistribution ( -- ProbateAssetsEquipmen
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     IsActive bit NOT NULL
+)
+GO
+CREATE TABLE dbo.tbProbateAssetsLifeInsurancePolicy ( -- ProbateAssetsLifeInsurancePolicy
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CorporateFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CurrentValuation decimal(18,4) NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    ProbateAttachmentFK int NULL,
+    ProbateFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbProbateAssetsLifeInsurancePolicyDistribution ( -- ProbateAssetsLifeInsurancePolicyDistribution
@@ -34609,22 +34576,6 @@ CREATE TABLE dbo.tbTaxTransDeductions ( -- TaxTransDeductions
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbTaxTransDeposit ( -- TaxTransDeposit
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    AmountReceived decimal(18,4) NOT NULL,
-    BankUniqueTransRef nvarchar(max) NULL,
-    DateReceived datetime NOT NULL,
-    PayerNuban nvarchar(max) NULL,
-    TaxTransPayeeNubanFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbTaxTransPayee ( -- TaxTransPayee
@@ -39601,27 +39552,6 @@ CREATE TABLE dbo.tbipList ( -- IpList
     IsPrivacyAccepted bit NOT NULL
 )
 GO
-CREATE TABLE dbo.tblAppnAction ( -- VesselNameAppnProcessingAction
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ActionBy int NOT NULL,
-    ActionRequired nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DurationUnit int NOT NULL,
-    ExpectedDuration int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    ParentFK int NULL,
-    ProcessingActionFK int NOT NULL,
-    Remarks nvarchar(max) NULL,
-    SortOrder nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    UniqueNo int NULL
-)
-GO
 CREATE TABLE dbo.tblBillItemTaxes ( -- BillItemTax
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BillItemFK int NOT NULL,
@@ -39731,6 +39661,32 @@ CREATE TABLE dbo.tblExpertiseLevel ( -- ExpertiseLevel
     YearTo int NOT NULL
 )
 GO
+CREATE TABLE dbo.tblGuestBookings ( -- GuestBooking
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BookedBy int NOT NULL,
+    AdultCount int NOT NULL,
+    ChildrenCount int NULL,
+    ExpectedCheckin datetime NOT NULL,
+    ExpectedCheckout datetime NOT NULL,
+    RoomRate decimal(18,4) NOT NULL,
+    BillingServiceItemFK int NULL,
+    DateCancelled datetime NULL,
+    Notes nvarchar(800) NULL,
+    HotelRoomFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    IsHourly bit NOT NULL,
+    IsDaily bit NOT NULL,
+    IsWeekly bit NOT NULL,
+    IsMonthly bit NOT NULL,
+    IsAnnual bit NOT NULL
+)
+GO
 CREATE TABLE dbo.tblJobBuildingMtce ( -- JobBuildingMtce
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     JobFK int NOT NULL,
@@ -39786,6 +39742,25 @@ CREATE TABLE dbo.tblPickupDetailsFrequency ( -- PickupDetailsFrequency
     PickupDetailsFK int NOT NULL,
     PickupScheduleFK int NOT NULL,
     Name nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.tblPlotOwnerShipChangeProcessingAction ( -- PlotOwnerShipChangeProcessingAction
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ActionBy int NOT NULL,
+    ActionRequired nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DurationUnit int NOT NULL,
+    ExpectedDuration int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    ParentFK int NULL,
+    ProcessingActionFK int NOT NULL,
+    SortOrder nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tblReversalRequestProcessingAction ( -- ReversalRequestProcessingAction
@@ -39867,6 +39842,22 @@ CREATE TABLE dbo.tblTaxCategory ( -- TaxCategory
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TaxCategoryName nvarchar(150) NULL,
     ParentFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.tblVehicleAlert ( -- VehicleAlert
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VehicleFK int NOT NULL,
+    AlertTypeFK int NOT NULL,
+    DateRaised datetime NOT NULL,
+    DateCleared datetime NULL,
+    AlertDetails nvarchar(2000) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -40343,6 +40334,18 @@ CREATE TABLE dbo.v_EmployeePromotions ( -- EmployeePromotions
     ChangesCount tinyint NULL
 )
 GO
+CREATE TABLE dbo.vehicleaccidentreportattachmenttype ( -- VehicleAccidentReportAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VehicleAccidentReportAttachmentTypeName nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.vehicleallocation ( -- VehicleAllocation
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AllocatedToFK int NOT NULL,
@@ -40710,8 +40713,6 @@ CREATE VIEW dbo.Admin_Library_ContractAttachmentType AS SELECT * FROM dbo.projec
 GO
 CREATE VIEW dbo.AdmissionApplicationProcessing AS SELECT * FROM dbo.tbAdmissionApplicationProcessing
 GO
-CREATE VIEW dbo.AdmissionStopReason AS SELECT * FROM dbo.spAdmissionStopReason
-GO
 CREATE VIEW dbo.AffidavitPayment AS SELECT * FROM dbo.tbAffidavitPayment
 GO
 CREATE VIEW dbo.AgentRole AS SELECT * FROM dbo.tbAgentRole
@@ -40720,17 +40721,13 @@ CREATE VIEW dbo.ApplicantCounselLegalFees AS SELECT * FROM dbo.spApplicantCounse
 GO
 CREATE VIEW dbo.ApplicationSubmitted AS SELECT * FROM dbo.tbApplicationSubmitted
 GO
-CREATE VIEW dbo.ApplicationTemplate AS SELECT * FROM pro.ApplicationTemplates
+CREATE VIEW dbo.ApplicationTemplate AS SELECT * FROM dbo.tbApplicationTemplate
 GO
 CREATE VIEW dbo.AppointmentRequest AS SELECT * FROM dbo.tbAppointmentRequest
-GO
-CREATE VIEW dbo.AppraisalDetails AS SELECT * FROM dbo.SchoolAppraisal_addAppraisalDetails
 GO
 CREATE VIEW dbo.AppraisalPeriod AS SELECT * FROM dbo.tbAppraisalPeriod
 GO
 CREATE VIEW dbo.ArchSchoolCourseRegistration AS SELECT * FROM dbo.TSchoolCourseRegistration
-GO
-CREATE VIEW dbo.AuditPlanWorkAttachment AS SELECT * FROM ErpTranDb.AuditPlanWorkAttachment
 GO
 CREATE VIEW dbo.AutoSweepSetup_t AS SELECT * FROM dbo.InsertAutoSweepSetup
 GO
@@ -40806,8 +40803,6 @@ CREATE VIEW dbo.BiometricIris AS SELECT * FROM dbo.tbBiometricIris
 GO
 CREATE VIEW dbo.BirthRegistrationFee AS SELECT * FROM dbo.tbBirthRegistrationFee
 GO
-CREATE VIEW dbo.BoreHoleIssueDetails AS SELECT * FROM dbo.eqBorHoleIssDtl
-GO
 CREATE VIEW dbo.CTMS_MApp_FilingServiceAttachment AS SELECT * FROM Dba.SpFilingServiceAttachment
 GO
 CREATE VIEW dbo.CacAffiliates AS SELECT * FROM dbo.tbCacAffiliates
@@ -40872,8 +40867,6 @@ CREATE VIEW dbo.CorporateLink AS SELECT * FROM dbo.tbCorporateLink
 GO
 CREATE VIEW dbo.CorporateLocation AS SELECT * FROM dbo.tbCorporateLocation
 GO
-CREATE VIEW dbo.CorporateOfficers AS SELECT * FROM dbo.Proc_CorporateOfficers_I
-GO
 CREATE VIEW dbo.CorporateShareholders AS SELECT * FROM dbo.tbCorporateShareholders
 GO
 CREATE VIEW dbo.CourierServiceType AS SELECT * FROM dbo.Courier_ServiceType
@@ -40918,8 +40911,6 @@ CREATE VIEW dbo.CustomerIdentification AS SELECT * FROM dbo.tbCustomerIdentifica
 GO
 CREATE VIEW dbo.CustomerTaxAuthority AS SELECT * FROM dbo.HR_vwEmployees
 GO
-CREATE VIEW dbo.CustomsDutyRates AS SELECT * FROM dbo.CustomsDutyRate
-GO
 CREATE VIEW Data.WsBrarerexApi AS SELECT * FROM dbo.usp_Create_WsBrarerexApi
 GO
 CREATE VIEW dbo.DataPlan AS SELECT * FROM dbo.tbDataPlan
@@ -40933,8 +40924,6 @@ GO
 CREATE VIEW dbo.DeathsAttachment AS SELECT * FROM dbo.tblDeathsAttachment
 GO
 CREATE VIEW dbo.Department AS SELECT * FROM dbo.tbDepartment
-GO
-CREATE VIEW dbo.DepartmentKpi AS SELECT * FROM Organizational.DepartmentKeyPerformanceIndicator
 GO
 CREATE VIEW dbo.DeploymentPayrollApproval AS SELECT * FROM dbo.tbDeploymentPayrollApproval
 GO
@@ -40992,10 +40981,6 @@ CREATE VIEW dbo.GalriniaClient AS SELECT * FROM dbo.tbGalriniaClient
 GO
 CREATE VIEW dbo.GarvaliaPhone AS SELECT * FROM dbo.type__akaphone
 GO
-CREATE VIEW dbo.GarvaliaTracking AS SELECT * FROM dbo.Tracking
-GO
-CREATE VIEW dbo.GarvarenNewsComment AS SELECT * FROM dbo.tbNewsComment
-GO
 CREATE VIEW dbo.GoodsIssuance AS SELECT * FROM dbo.tbGoodsIssuance
 GO
 CREATE VIEW dbo.GoodsReceivedNotesAttachment AS SELECT * FROM dbo.SPGoodsReceivedNotesAttachment
@@ -41012,10 +40997,6 @@ CREATE VIEW dbo.HealthInsurancePremium AS SELECT * FROM dbo.HealthInsurancePremi
 GO
 CREATE VIEW dbo.Holidays AS SELECT * FROM ERP.NationalHolidays
 GO
-CREATE VIEW dbo.HospitalDiagnosis AS SELECT * FROM dbo.tbHospitalDiagnosis
-GO
-CREATE VIEW dbo.HotelRating AS SELECT * FROM _erp.proc_HotelRatingI
-GO
 CREATE VIEW dbo.HotelRoomAmenity_X AS SELECT * FROM dbo.tbHotelRoomAmenity
 GO
 CREATE VIEW dbo.IceCheck AS SELECT * FROM dbo.tbIceCheck
@@ -41023,8 +41004,6 @@ GO
 CREATE VIEW dbo.IceCheckMandate AS SELECT * FROM dbo.tbIceCheckMandate
 GO
 CREATE VIEW dbo.IcePayment AS SELECT * FROM dbo.tbIcePayment
-GO
-CREATE VIEW dbo.IcePaymentDate AS SELECT * FROM dbo.ICE_ICE_AccountPaymentReviewDate
 GO
 CREATE VIEW dbo.IncomeSource AS SELECT * FROM dbo.tbIncomeSource
 GO
@@ -41064,6 +41043,8 @@ CREATE VIEW dbo.JobTax AS SELECT * FROM dbo.tbJobTax
 GO
 CREATE VIEW dbo.JobTaxs AS SELECT * FROM dbo.tbJobTax
 GO
+CREATE VIEW dbo.JobTransportFare AS SELECT * FROM Vendure.JobTransportFare
+GO
 CREATE VIEW dbo.Job_JobMedical_X AS SELECT * FROM dbo.tbJobMedical
 GO
 CREATE VIEW dbo.JudicialCase AS SELECT * FROM dbo.JudicialCaseCreate
@@ -41073,8 +41054,6 @@ GO
 CREATE VIEW dbo.KeyPerformanceIndicator AS SELECT * FROM dbo.tbKeyPerformanceIndicator
 GO
 CREATE VIEW dbo.LCV_ObjectRole AS SELECT * FROM dbo.tbObjectRole
-GO
-CREATE VIEW dbo.LR_MissingItemType AS SELECT * FROM dbo.MissingItemType
 GO
 CREATE VIEW dbo.LandLayout AS SELECT * FROM dbo.LandLayouts
 GO
@@ -41162,10 +41141,6 @@ CREATE VIEW dbo.Objects AS SELECT * FROM dbo.tbObjects
 GO
 CREATE VIEW dbo.Occupation AS SELECT * FROM dbo.tbOccupation
 GO
-CREATE VIEW dbo.OnlineJobItem AS SELECT * FROM dbo.tbOnlineJobItem
-GO
-CREATE VIEW dbo.OnlineJobReport AS SELECT * FROM dbo.tbOnlineJobReport
-GO
 CREATE VIEW dbo.PackageType AS SELECT * FROM ERP_Config.PackageType
 GO
 CREATE VIEW dbo.PatientCare AS SELECT * FROM dbo.tbPatientCare
@@ -41242,8 +41217,6 @@ CREATE VIEW dbo.RewardPointEarned_View AS SELECT * FROM dbo.tbRewardPointEarned
 GO
 CREATE VIEW dbo.RewardPointExchange_View AS SELECT * FROM dbo.RewardPointExchange
 GO
-CREATE VIEW dbo.SENTCHAT AS SELECT * FROM dbo.spSentChat_INSERT
-GO
 CREATE VIEW dbo.ScheduledPayments AS SELECT * FROM dbo.tbScheduledPayments
 GO
 CREATE VIEW dbo.SchoolAccreditation AS SELECT * FROM dbo.tbSchoolAccreditation
@@ -41267,8 +41240,6 @@ GO
 CREATE VIEW dbo.SearchWarrantProcessing AS SELECT * FROM dbo.tbSearchWarrantProcessing
 GO
 CREATE VIEW dbo.SearchWarrantProcessingException AS SELECT * FROM dbo.T_SearchWarrantProcessingException
-GO
-CREATE VIEW dbo.SettlementType AS SELECT * FROM dbo.SecurityTpe_Add
 GO
 CREATE VIEW dbo.SharesForfeitureType AS SELECT * FROM dbo.Push_SharesForfeitureType
 GO
@@ -41326,21 +41297,13 @@ CREATE VIEW dbo.TaxFiling AS SELECT * FROM dbo.tbTaxFiling
 GO
 CREATE VIEW dbo.TaxFilingPayments AS SELECT * FROM dbo.tbTaxFilingPayments
 GO
-CREATE VIEW dbo.TaxFilingsPaymentsBeneficiaries AS SELECT * FROM dbo.Insert_TaxFilingsPaymentsBeneficiaries
-GO
 CREATE VIEW dbo.TaxRegistrationProcessing AS SELECT * FROM dbo.tbTaxRegistrationProcessing
 GO
 CREATE VIEW dbo.TaxRegistrationProcessingAction AS SELECT * FROM dbo.tbTaxRegistrationProcessingAction
 GO
-CREATE VIEW dbo.TaxResidencyEntries AS SELECT * FROM dbo.TaxResidency
-GO
-CREATE VIEW dbo.TaxTransDeposit AS SELECT * FROM dbo.tbTaxTransDeposit
-GO
 CREATE VIEW dbo.TaxableItem AS SELECT * FROM dbo.tbTaxableItem
 GO
 CREATE VIEW dbo.TblEmployee AS SELECT * FROM dbo.EmployeeQueries
-GO
-CREATE VIEW dbo.Teller AS SELECT * FROM Finance.TellerIns
 GO
 CREATE VIEW dbo.TicketType AS SELECT * FROM dbo.ticketttypee
 GO
@@ -41350,7 +41313,7 @@ CREATE VIEW dbo.TodoChatAttachment AS SELECT * FROM dbo.tbTodoChatAttachment
 GO
 CREATE VIEW dbo.TodoGroupMember AS SELECT * FROM dbo.tbTodoGroupMember
 GO
-CREATE VIEW Travel.tbHotelRating AS SELECT * FROM _erp.proc_HotelRatingI
+CREATE VIEW Travel.tbHotelRating AS SELECT * FROM dbo.HotelRating
 GO
 CREATE VIEW Trn.vJobTraining AS SELECT * FROM dbo.tbJobTraining
 GO
@@ -41390,19 +41353,13 @@ CREATE VIEW dbo.VatIn AS SELECT * FROM dbo.tbVatIn
 GO
 CREATE VIEW dbo.VcCacShareholdersMeetingAttendance AS SELECT * FROM dbo.CacShareholdersMeetingAttendance
 GO
-CREATE VIEW dbo.VehicleAlert AS SELECT * FROM dbo.Gp_VehicleAlert
-GO
-CREATE VIEW dbo.VehicleAttachment AS SELECT * FROM dbo.OGGSD
+CREATE VIEW dbo.VehicleAlert AS SELECT * FROM dbo.tblVehicleAlert
 GO
 CREATE VIEW dbo.VehicleCondition AS SELECT * FROM dbo.vVehicleCondition
-GO
-CREATE VIEW dbo.VehicleDriver AS SELECT * FROM dbo.CrudAdd
 GO
 CREATE VIEW dbo.VehicleInsurance AS SELECT * FROM dbo.tbVehicleInsurance
 GO
 CREATE VIEW dbo.VehicleLicense AS SELECT * FROM dbo.tbVehicleLicense
-GO
-CREATE VIEW dbo.VehicleModel AS SELECT * FROM dbo.UDVehicleModel
 GO
 CREATE VIEW dbo.VehicleOvernightParkingFeePayments AS SELECT * FROM dbo.tbVehicleOvernightParkingFeePayments
 GO
@@ -41418,8 +41375,6 @@ CREATE VIEW dbo.VehicleRoadWorthiness AS SELECT * FROM dbo.tbVehicleRoadWorthine
 GO
 CREATE VIEW dbo.VehicleTestAttachmentType AS SELECT * FROM dbo.tbVehicleTestAttachmentType
 GO
-CREATE VIEW Vendure.JobTransportFare AS SELECT * FROM dbo.JobTransportFare
-GO
 CREATE VIEW dbo.VerificationMode AS SELECT * FROM dbo.VerificationModeInsert
 GO
 CREATE VIEW dbo.VesselCrewCertification AS SELECT * FROM dbo.tbVesselCrewCertification
@@ -41429,8 +41384,6 @@ GO
 CREATE VIEW dbo.VesselNameAppn AS SELECT * FROM dbo.tbVesselNameAppn
 GO
 CREATE VIEW dbo.VesselNameAppnAttachment AS SELECT * FROM dbo.tbVesselNameAppnAttachment
-GO
-CREATE VIEW dbo.VesselNameAppnProcessingAction AS SELECT * FROM dbo.tblAppnAction
 GO
 CREATE VIEW dbo.VesselOwnershipAppnProcessingException AS SELECT * FROM dbo.VesselOwnershipApplicationProcessingException
 GO
@@ -41454,8 +41407,6 @@ CREATE VIEW dbo.View_erp_MdaCustomer AS SELECT * FROM dbo.tbMdaCustomer
 GO
 CREATE VIEW dbo.View_erp_MdaOfficer AS SELECT * FROM dbo.MdaOfficers
 GO
-CREATE VIEW dbo.View_go2_7914712_LandSurveyors AS SELECT * FROM dbo.LandSurveyors
-GO
 CREATE VIEW dbo.View_tbCaseFilingAttachmentType AS SELECT * FROM dbo.tbCaseFilingAttachmentType
 GO
 CREATE VIEW dbo.VisitorFeedback AS SELECT * FROM dbo.tbVisitorFeedback
@@ -41476,15 +41427,11 @@ CREATE VIEW dbo.WhtOnContract AS SELECT * FROM dbo.tbWhtOnContract
 GO
 CREATE VIEW dbo.WhtOnDividend AS SELECT * FROM dbo.tbWhtOnDividend
 GO
-CREATE VIEW dbo.WhtOnRentRemittance AS SELECT * FROM dbo.Account_WhtOnRentRemittances
-GO
 CREATE VIEW Ws.tbWsBankAccountStmt AS SELECT * FROM dbo.WsBankAccountStmt
 GO
 CREATE VIEW dbo.WsBankApi AS SELECT * FROM dbo.PublicProviders
 GO
 CREATE VIEW dbo.WsBraberexPmtRequest AS SELECT * FROM dbo.tbWsBraberexPmtRequest
-GO
-CREATE VIEW dbo.WsBraberexPmtRequestTrans AS SELECT * FROM dbo.WsBraberexPmtRequestCreateSP
 GO
 CREATE VIEW dbo.WsBrarerexAccountStmtTrans_View AS SELECT * FROM jalreren_sky.WsBrarerexAccountStmtTransView
 GO
@@ -41586,7 +41533,7 @@ CREATE VIEW dbo.fnCmsClient AS SELECT * FROM dbo.CmsClient
 GO
 CREATE VIEW dbo.fnCmsFile AS SELECT * FROM dbo.tbCmsFile
 GO
-CREATE VIEW dbo.fnGuestBooking AS SELECT * FROM dbo.hotelbooking
+CREATE VIEW dbo.fnGuestBooking AS SELECT * FROM dbo.tblGuestBookings
 GO
 CREATE VIEW dbo.fnIncomeSource AS SELECT * FROM dbo.tbIncomeSource
 GO
@@ -41613,10 +41560,6 @@ GO
 CREATE VIEW dbo.gtJobVehicleFuel AS SELECT * FROM dbo.tbJobVehicleFuel
 GO
 CREATE VIEW iceErpV2.tbPayerPayees AS SELECT * FROM dbo.tbPayerPayee
-GO
-CREATE VIEW dbo.jobHotelStay AS SELECT * FROM dbo.erpJobHotelStay
-GO
-CREATE VIEW legalservices.LegalProceedingDetails AS SELECT * FROM dbo.LegalProceedingDetails
 GO
 CREATE VIEW myLocal.PayrollService AS SELECT * FROM dbo.OfficePayrollServiceItem
 GO
@@ -41708,7 +41651,7 @@ CREATE VIEW dbo.tbAdmissionApplicationProcessingAction AS SELECT * FROM dbo.adm_
 GO
 CREATE VIEW dbo.tbAdmissionApplicationProcessingException AS SELECT * FROM dbo.adm_AdmissionApplicationProcessingException
 GO
-CREATE VIEW dbo.tbAdmissionStopReason AS SELECT * FROM dbo.spAdmissionStopReason
+CREATE VIEW dbo.tbAdmissionStopReason AS SELECT * FROM dbo.AdmissionStopReason
 GO
 CREATE VIEW dbo.tbAdvertCategory AS SELECT * FROM dbo.b00101_AdvertCategory
 GO
@@ -41760,8 +41703,6 @@ CREATE VIEW dbo.tbApplicationSubmittedAttachmentType AS SELECT * FROM dbo.Applic
 GO
 CREATE VIEW dbo.tbApplicationSubmittedItems AS SELECT * FROM eRecruitmentSystem.ApplicationSubmittedItems
 GO
-CREATE VIEW dbo.tbApplicationTemplate AS SELECT * FROM pro.ApplicationTemplates
-GO
 CREATE VIEW dbo.tbApplicationType AS SELECT * FROM dbo.ApplicationType
 GO
 CREATE VIEW dbo.tbAppointmentRequestAttachment AS SELECT * FROM dbo.AppointmentRequestAttachment
@@ -41774,7 +41715,7 @@ CREATE VIEW dbo.tbAppraisal AS SELECT * FROM dbo.appraisal
 GO
 CREATE VIEW dbo.tbAppraisalCriteria AS SELECT * FROM dbo.AppraisalCriteria
 GO
-CREATE VIEW dbo.tbAppraisalDetails AS SELECT * FROM dbo.SchoolAppraisal_addAppraisalDetails
+CREATE VIEW dbo.tbAppraisalDetails AS SELECT * FROM dbo.AppraisalDetails
 GO
 CREATE VIEW dbo.tbAppraisalNotes AS SELECT * FROM dbo.AppraisalNotes
 GO
@@ -41790,7 +41731,7 @@ CREATE VIEW dbo.tbAttendanceType AS SELECT * FROM dbo.AttendanceType
 GO
 CREATE VIEW dbo.tbAuditPlan AS SELECT * FROM dbo.AuditPlan
 GO
-CREATE VIEW dbo.tbAuditPlanWorkAttachment AS SELECT * FROM ErpTranDb.AuditPlanWorkAttachment
+CREATE VIEW dbo.tbAuditPlanWorkAttachment AS SELECT * FROM dbo.AuditPlanWorkAttachment
 GO
 CREATE VIEW dbo.tbAuditType AS SELECT * FROM dbo.AuditType
 GO
@@ -41906,7 +41847,7 @@ CREATE VIEW dbo.tbBilledVehicleAttachmentType AS SELECT * FROM dbo.BilledVehicle
 GO
 CREATE VIEW dbo.tbBilledVehicleClass AS SELECT * FROM dbo.Cx_WA_BilledVehicle_AV
 GO
-CREATE VIEW dbo.tbBilledVehicleCustomer AS SELECT * FROM dbo.Cx_WA_BilledVehicleCustomer_INS
+CREATE VIEW dbo.tbBilledVehicleCustomer AS SELECT * FROM dbo.BILLEDVEHICLECUSTOMER
 GO
 CREATE VIEW dbo.tbBilledVehicleItem AS SELECT * FROM dbo.BilledVehicleItem
 GO
@@ -41954,7 +41895,7 @@ CREATE VIEW dbo.tbBoreHoleCriteria AS SELECT * FROM dbo.BoreHoleCriteria
 GO
 CREATE VIEW dbo.tbBoreHoleIssue AS SELECT * FROM dbo.BoreHoleIssue
 GO
-CREATE VIEW dbo.tbBoreHoleIssueDetails AS SELECT * FROM dbo.eqBorHoleIssDtl
+CREATE VIEW dbo.tbBoreHoleIssueDetails AS SELECT * FROM dbo.BoreHoleIssueDetails
 GO
 CREATE VIEW dbo.tbBroadcastMessages AS SELECT * FROM dbo.BroadcastMessages
 GO
@@ -42148,7 +42089,7 @@ CREATE VIEW dbo.tbCorporateLocationAttachment AS SELECT * FROM dbo.CorporateLoca
 GO
 CREATE VIEW dbo.tbCorporateLocationAttachmentType AS SELECT * FROM dbo.CorporateLocationAttachmentType
 GO
-CREATE VIEW dbo.tbCorporateOfficers AS SELECT * FROM dbo.Proc_CorporateOfficers_I
+CREATE VIEW dbo.tbCorporateOfficers AS SELECT * FROM dbo.CorporateOfficers
 GO
 CREATE VIEW dbo.tbCorporateStaffing AS SELECT * FROM dbo.CorporateStaffing
 GO
@@ -42266,7 +42207,7 @@ CREATE VIEW dbo.tbCustomerTurnover AS SELECT * FROM dbo.CustomerTurnover
 GO
 CREATE VIEW dbo.tbCustomerqAttachmentType AS SELECT * FROM dbo.CustomerqAttachmentType
 GO
-CREATE VIEW dbo.tbCustomsDutyRate AS SELECT * FROM dbo.CustomsDutyRate
+CREATE VIEW dbo.tbCustomsDutyRate AS SELECT * FROM dbo.CustomsDutyRates
 GO
 CREATE VIEW dbo.tbDashboardProcedures AS SELECT * FROM dbo.DashboardProcedures
 GO
@@ -42292,7 +42233,7 @@ CREATE VIEW dbo.tbDeliveryProgress AS SELECT * FROM dbo.DeliveryProgress
 GO
 CREATE VIEW dbo.tbDeliveryProgressAttachmentType AS SELECT * FROM ERP_Config.DeliveryProgressAttachmentType
 GO
-CREATE VIEW dbo.tbDepartmentKpi AS SELECT * FROM Organizational.DepartmentKeyPerformanceIndicator
+CREATE VIEW dbo.tbDepartmentKpi AS SELECT * FROM dbo.DepartmentKpi
 GO
 CREATE VIEW dbo.tbDepartmentKpiActual AS SELECT * FROM dbo.DepartmentKpiActual
 GO
@@ -42532,7 +42473,7 @@ CREATE VIEW dbo.tbGarvaliaPhone AS SELECT * FROM dbo.type__akaphone
 GO
 CREATE VIEW dbo.tbGarvaliaQuery AS SELECT * FROM dbo.GarvaliaQuery
 GO
-CREATE VIEW dbo.tbGarvaliaTracking AS SELECT * FROM dbo.Tracking
+CREATE VIEW dbo.tbGarvaliaTracking AS SELECT * FROM dbo.GarvaliaTracking
 GO
 CREATE VIEW dbo.tbGarvaliaVehicle AS SELECT * FROM dbo.GarvaliaVehicle
 GO
@@ -42542,7 +42483,7 @@ CREATE VIEW dbo.tbGoodsReceivedNotesAttachment AS SELECT * FROM dbo.SPGoodsRecei
 GO
 CREATE VIEW dbo.tbGoodsReceivedNotesAttachmentType AS SELECT * FROM dbo.GoodsReceivedNotesAttachmentType
 GO
-CREATE VIEW dbo.tbGuestBooking AS SELECT * FROM dbo.hotelbooking
+CREATE VIEW dbo.tbGuestBooking AS SELECT * FROM dbo.tblGuestBookings
 GO
 CREATE VIEW dbo.tbGuestBookingAmenity AS SELECT * FROM dbo.CRDTAmenity
 GO
@@ -42564,6 +42505,8 @@ CREATE VIEW dbo.tbHospital AS SELECT *, EntryID AS [_EntryID], CorporateFK AS [_
 GO
 CREATE VIEW dbo.tbHospitalBeds AS SELECT * FROM dbo.HospitalBeds
 GO
+CREATE VIEW dbo.tbHospitalDiagnosis AS SELECT * FROM dbo.HospitalDiagnosis
+GO
 CREATE VIEW dbo.tbHospitalManager AS SELECT * FROM dbo.Web_ERP_INSERT_HospitalManager
 GO
 CREATE VIEW dbo.tbHospitalVisitsAttachment AS SELECT * FROM dbo.HospitalVisitsAttachment
@@ -42574,7 +42517,7 @@ CREATE VIEW dbo.tbHotelAmenity AS SELECT * FROM _erp.HotelAmenity
 GO
 CREATE VIEW dbo.tbHotelManager AS SELECT * FROM dbo.HotelManager
 GO
-CREATE VIEW dbo.tbHotelRating AS SELECT * FROM _erp.proc_HotelRatingI
+CREATE VIEW dbo.tbHotelRating AS SELECT * FROM dbo.HotelRating
 GO
 CREATE VIEW dbo.tbHotelRoom AS SELECT * FROM dbo.HotelRoom
 GO
@@ -42586,7 +42529,7 @@ CREATE VIEW dbo.tbHotelRoomCategoryAttachmentType AS SELECT * FROM dbo.HotelRoom
 GO
 CREATE VIEW dbo.tbIceCheckDate AS SELECT * FROM dbo.ICE_CheckDate
 GO
-CREATE VIEW dbo.tbIcePaymentDate AS SELECT * FROM dbo.ICE_ICE_AccountPaymentReviewDate
+CREATE VIEW dbo.tbIcePaymentDate AS SELECT * FROM dbo.IcePaymentDate
 GO
 CREATE VIEW dbo.tbIcePaymentEscrow AS SELECT * FROM dbo.IcePaymentEscrow
 GO
@@ -42656,7 +42599,7 @@ CREATE VIEW dbo.tbInvoiceRequestQuotesRanking AS SELECT * FROM dbo.InvoiceReques
 GO
 CREATE VIEW dbo.tbInvoiceTaxIncluded AS SELECT * FROM dbo.InvoiceTaxIncluded
 GO
-CREATE VIEW dbo.tbIppFundingAccount AS SELECT * FROM dbo.ippFundingAccount
+CREATE VIEW dbo.tbIppFundingAccount AS SELECT * FROM dbo.IppFundingAccount
 GO
 CREATE VIEW dbo.tbIssueCategory AS SELECT * FROM dbo.issuecategory
 GO
@@ -42688,7 +42631,7 @@ CREATE VIEW dbo.tbJobGenFuel AS SELECT * FROM dbo.JobGenFuel
 GO
 CREATE VIEW dbo.tbJobGenMtce AS SELECT * FROM dbo.erpConfig
 GO
-CREATE VIEW dbo.tbJobHotelStay AS SELECT * FROM dbo.erpJobHotelStay
+CREATE VIEW dbo.tbJobHotelStay AS SELECT * FROM dbo.jobHotelStay
 GO
 CREATE VIEW dbo.tbJobProfessionalFees AS SELECT * FROM dbo.JobProfessionalFees
 GO
@@ -42700,7 +42643,7 @@ CREATE VIEW dbo.tbJobTelephone AS SELECT * FROM dbo.JobTelephone
 GO
 CREATE VIEW dbo.tbJobTradingLicensePermits AS SELECT * FROM dbo.JobTradingLicensePermits
 GO
-CREATE VIEW dbo.tbJobTransportFare AS SELECT * FROM dbo.JobTransportFare
+CREATE VIEW dbo.tbJobTransportFare AS SELECT * FROM Vendure.JobTransportFare
 GO
 CREATE VIEW dbo.tbJobVehicleMtce AS SELECT * FROM ejm.tJobVehicleMtce
 GO
@@ -42718,7 +42661,7 @@ CREATE VIEW dbo.tbLandLayout AS SELECT * FROM dbo.LandLayouts
 GO
 CREATE VIEW dbo.tbLandSizeUnit AS SELECT * FROM dbo.LandSizeUnit
 GO
-CREATE VIEW dbo.tbLandSurveyors AS SELECT * FROM dbo.LandSurveyors
+CREATE VIEW dbo.tbLandSurveyors AS SELECT * FROM dbo.View_go2_7914712_LandSurveyors
 GO
 CREATE VIEW dbo.tbLeaveEntitlement AS SELECT * FROM dbo.LeaveEntitlement
 GO
@@ -42734,7 +42677,7 @@ CREATE VIEW dbo.tbLegalProceedingAttachment AS SELECT * FROM dbo.LegalProceeding
 GO
 CREATE VIEW dbo.tbLegalProceedingAttachmentType AS SELECT * FROM dbo.LegalProceedingAttachmentType
 GO
-CREATE VIEW dbo.tbLegalProceedingDetails AS SELECT * FROM dbo.LegalProceedingDetails
+CREATE VIEW dbo.tbLegalProceedingDetails AS SELECT * FROM legalservices.LegalProceedingDetails
 GO
 CREATE VIEW dbo.tbLegalProceedingParty AS SELECT * FROM dbo.LegalProceedingParty
 GO
@@ -42814,7 +42757,7 @@ CREATE VIEW dbo.tbMissingItemReportAttachment AS SELECT * FROM dbo.MissingItemRe
 GO
 CREATE VIEW dbo.tbMissingItemReportAttachmentType AS SELECT * FROM erp.MissingItemReportAttachmentType
 GO
-CREATE VIEW dbo.tbMissingItemType AS SELECT * FROM dbo.MissingItemType
+CREATE VIEW dbo.tbMissingItemType AS SELECT * FROM dbo.LR_MissingItemType
 GO
 CREATE VIEW dbo.tbMissingVehicleReport AS SELECT * FROM dbo.MissingVehicleReport
 GO
@@ -42831,6 +42774,8 @@ GO
 CREATE VIEW dbo.tbNews AS SELECT * FROM dbo.News
 GO
 CREATE VIEW dbo.tbNewsAttachmentType AS SELECT * FROM dbo.Tbl_NewsAttachmentType
+GO
+CREATE VIEW dbo.tbNewsComment AS SELECT * FROM dbo.GarvarenNewsComment
 GO
 CREATE VIEW dbo.tbNewsLetterUnsubscribe AS SELECT * FROM dbo.NewsLetterUnsubscribe
 GO
@@ -42850,7 +42795,7 @@ CREATE VIEW dbo.tbNfcPaymentQr AS SELECT * FROM dbo.NfcPaymentQr
 GO
 CREATE VIEW dbo.tbNoncorporateAttachmentType AS SELECT * FROM dbo.NoncorporateAttachmentType
 GO
-CREATE VIEW dbo.tbNoncorporateDrivingLicense AS SELECT * FROM dbo.CRNoncorporateDrivingLicense
+CREATE VIEW dbo.tbNoncorporateDrivingLicense AS SELECT * FROM dbo.NoncorporateDrivingLicense
 GO
 CREATE VIEW dbo.tbNoncorporateDrivingLicenseAttachment AS SELECT * FROM dbo.NoncorporateDrivingLicenseAttachments
 GO
@@ -42905,6 +42850,10 @@ GO
 CREATE VIEW dbo.tbNqrIssued AS SELECT * FROM dbo.NqrIssued
 GO
 CREATE VIEW dbo.tbNqrType AS SELECT * FROM dbo.t_NqrType
+GO
+CREATE VIEW dbo.tbOnlineJobItem AS SELECT * FROM dbo.OnlineJobItem
+GO
+CREATE VIEW dbo.tbOnlineJobReport AS SELECT * FROM dbo.OnlineJobReport
 GO
 CREATE VIEW dbo.tbOnlineJobReportAttachment AS SELECT * FROM dbo.OnlineJobReportAttachments
 GO
@@ -43062,7 +43011,7 @@ CREATE VIEW dbo.tbPlotEncumberanceProcessingAction AS SELECT * FROM dbo.PlotEncu
 GO
 CREATE VIEW dbo.tbPlotEncumberanceProcessingException AS SELECT * FROM dbo.PlotEncumberanceProcessingException
 GO
-CREATE VIEW dbo.tbPlotOwnerShipChangeProcessingAction AS SELECT * FROM dbo.Plot_OwnerShipChangeProcessing_Action
+CREATE VIEW dbo.tbPlotOwnerShipChangeProcessingAction AS SELECT * FROM dbo.tblPlotOwnerShipChangeProcessingAction
 GO
 CREATE VIEW dbo.tbPlotOwnerShipChangeProcessingException AS SELECT * FROM dbo.PlotOwnershipChange_processingException
 GO
@@ -43099,8 +43048,6 @@ GO
 CREATE VIEW dbo.tbProbateAssetsLand AS SELECT * FROM dbo.usp_ProbateAssetsLand_Update
 GO
 CREATE VIEW dbo.tbProbateAssetsLandDistribution AS SELECT * FROM dbo.ProbateAssetsLandDistribution
-GO
-CREATE VIEW dbo.tbProbateAssetsLifeInsurancePolicy AS SELECT * FROM dbo.ProbateAssetsLifeInsurancePolicy
 GO
 CREATE VIEW dbo.tbProbateAssetsMovableItemsDistribution AS SELECT * FROM dbo.ProbateAssetsMovableItemsDistribution
 GO
@@ -43266,7 +43213,7 @@ CREATE VIEW dbo.tbSecurityTpe AS SELECT * FROM dbo.spSecurityTpe
 GO
 CREATE VIEW dbo.tbSelectionPurpose AS SELECT * FROM dbo.selectionPurpose
 GO
-CREATE VIEW dbo.tbSentChat AS SELECT * FROM dbo.spSentChat_INSERT
+CREATE VIEW dbo.tbSentChat AS SELECT * FROM dbo.SENTCHAT
 GO
 CREATE VIEW dbo.tbSentChatAttachment AS SELECT * FROM dbo.SentChatAttachment
 GO
@@ -43276,7 +43223,7 @@ CREATE VIEW dbo.tbServiceMenu AS SELECT * FROM dbo.ServiceMenu
 GO
 CREATE VIEW dbo.tbServiceProviderBilling AS SELECT * FROM dbo.ServiceProviderBilling
 GO
-CREATE VIEW dbo.tbSettlementType AS SELECT * FROM dbo.SecurityTpe_Add
+CREATE VIEW dbo.tbSettlementType AS SELECT * FROM dbo.SettlementType
 GO
 CREATE VIEW dbo.tbSharesForfeitureType AS SELECT * FROM dbo.Push_SharesForfeitureType
 GO
@@ -43388,7 +43335,7 @@ CREATE VIEW dbo.tbSupportAttachmentType AS SELECT * FROM dbo.SupportAttachmentTy
 GO
 CREATE VIEW dbo.tbSupportKb AS SELECT * FROM dbo.SupportKb
 GO
-CREATE VIEW dbo.tbSupportKbAttachment AS SELECT * FROM dbo.SupportKbAttachment_IUD
+CREATE VIEW dbo.tbSupportKbAttachment AS SELECT * FROM dbo.SupportKbAttachment
 GO
 CREATE VIEW dbo.tbSupportKbAttachmentType AS SELECT * FROM dbo._Add_SupportKbAttachmentType
 GO
@@ -43428,7 +43375,7 @@ CREATE VIEW dbo.tbTaxCodePayee AS SELECT * FROM HR.TaxCodePayee
 GO
 CREATE VIEW dbo.tbTaxFilingProcessingPayments AS SELECT * FROM dbo.TaxFilingProcessingPayments
 GO
-CREATE VIEW dbo.tbTaxFilingsPaymentsBeneficiaries AS SELECT * FROM dbo.Insert_TaxFilingsPaymentsBeneficiaries
+CREATE VIEW dbo.tbTaxFilingsPaymentsBeneficiaries AS SELECT * FROM dbo.TaxFilingsPaymentsBeneficiaries
 GO
 CREATE VIEW dbo.tbTaxFilingsProcessingPaymentsBeneficiaries AS SELECT * FROM dbo.TaxFilingsProcessingPaymentsBeneficiaries
 GO
@@ -43452,11 +43399,13 @@ CREATE VIEW dbo.tbTaxRate AS SELECT * FROM dbo.TaxRate
 GO
 CREATE VIEW dbo.tbTaxRemittanceAccount AS SELECT * FROM dbo.TaxRemittanceAccount
 GO
-CREATE VIEW dbo.tbTaxResidency AS SELECT * FROM dbo.TaxResidency
+CREATE VIEW dbo.tbTaxResidency AS SELECT * FROM dbo.TaxResidencyEntries
 GO
 CREATE VIEW dbo.tbTaxTransBills AS SELECT * FROM dbo.TaxTransBills
 GO
 CREATE VIEW dbo.tbTaxTransBillsPayments AS SELECT * FROM dbo.TaxTransBillsPayments
+GO
+CREATE VIEW dbo.tbTaxTransDeposit AS SELECT * FROM dbo.TaxTransDeposit
 GO
 CREATE VIEW dbo.tbTaxTransDetails AS SELECT * FROM dbo.FUN_GetTaxTransDetails
 GO
@@ -43476,7 +43425,7 @@ CREATE VIEW dbo.tbTaxableTransactionAuthority AS SELECT * FROM dbo.TaxableTransa
 GO
 CREATE VIEW dbo.tbTbDetentionRequest AS SELECT * FROM dbo.detentionRequest
 GO
-CREATE VIEW dbo.tbTeller AS SELECT * FROM Finance.TellerIns
+CREATE VIEW dbo.tbTeller AS SELECT * FROM dbo.Teller
 GO
 CREATE VIEW dbo.tbTemplates AS SELECT * FROM dbo.tbDeliveryProgressAttachment
 GO
@@ -43562,15 +43511,15 @@ CREATE VIEW dbo.tbVehicle AS SELECT * FROM dbo.Vehicle
 GO
 CREATE VIEW dbo.tbVehicleAccidentReport AS SELECT * FROM dbo.VehicleAccidentReport
 GO
-CREATE VIEW dbo.tbVehicleAccidentReportAttachmentType AS SELECT * FROM dbo.sp_WA_CreateCategory
+CREATE VIEW dbo.tbVehicleAccidentReportAttachmentType AS SELECT * FROM dbo.vehicleaccidentreportattachmenttype
 GO
 CREATE VIEW dbo.tbVehicleAccidentReportInvolving AS SELECT * FROM dbo.VehicleAccidentReportInvolving
 GO
-CREATE VIEW dbo.tbVehicleAlert AS SELECT * FROM dbo.Gp_VehicleAlert
+CREATE VIEW dbo.tbVehicleAlert AS SELECT * FROM dbo.tblVehicleAlert
 GO
 CREATE VIEW dbo.tbVehicleAllocation AS SELECT * FROM dbo.vehicleallocation
 GO
-CREATE VIEW dbo.tbVehicleAttachment AS SELECT * FROM dbo.OGGSD
+CREATE VIEW dbo.tbVehicleAttachment AS SELECT * FROM dbo.VehicleAttachment
 GO
 CREATE VIEW dbo.tbVehicleAttachmentType AS SELECT * FROM dbo.VehicleAttachmentType
 GO
@@ -43580,7 +43529,7 @@ CREATE VIEW dbo.tbVehicleColor AS SELECT * FROM dbo.VehicleColor
 GO
 CREATE VIEW dbo.tbVehicleCondition AS SELECT * FROM dbo.vVehicleCondition
 GO
-CREATE VIEW dbo.tbVehicleDriver AS SELECT * FROM dbo.CrudAdd
+CREATE VIEW dbo.tbVehicleDriver AS SELECT * FROM dbo.VehicleDriver
 GO
 CREATE VIEW dbo.tbVehicleHackney AS SELECT * FROM dbo.VehicleHackney
 GO
@@ -43612,7 +43561,7 @@ CREATE VIEW dbo.tbVehicleLicenseFeePayments AS SELECT * FROM dbo.f112dt_VehicleL
 GO
 CREATE VIEW dbo.tbVehicleMake AS SELECT * FROM dbo.VehicleMake
 GO
-CREATE VIEW dbo.tbVehicleModel AS SELECT * FROM dbo.UDVehicleModel
+CREATE VIEW dbo.tbVehicleModel AS SELECT * FROM dbo.VehicleModel
 GO
 CREATE VIEW dbo.tbVehicleOvernightParking AS SELECT * FROM dbo.VehicleOvernightParking
 GO
@@ -43698,7 +43647,7 @@ CREATE VIEW dbo.tbVesselNameAppnAttachmentType AS SELECT * FROM dbo.VesselNameAp
 GO
 CREATE VIEW dbo.tbVesselNameAppnProcessing AS SELECT * FROM dbo.fnVesselNameAppnProcessing
 GO
-CREATE VIEW dbo.tbVesselNameAppnProcessingAction AS SELECT * FROM dbo.tblAppnAction
+CREATE VIEW dbo.tbVesselNameAppnProcessingAction AS SELECT * FROM dbo.VesselNameAppnProcessingAction
 GO
 CREATE VIEW dbo.tbVesselNameAppnProcessingException AS SELECT * FROM dbo.VesselNameAppnProcessingExceptions
 GO
@@ -43774,7 +43723,7 @@ CREATE VIEW dbo.tbWhtOnDividendBeneficiaries AS SELECT * FROM dbo.WhtOnDividendB
 GO
 CREATE VIEW dbo.tbWhtOnRent AS SELECT * FROM dbo.Account_WhtOnRentRemittances
 GO
-CREATE VIEW dbo.tbWhtOnRentRemittance AS SELECT * FROM dbo.Account_WhtOnRentRemittances
+CREATE VIEW dbo.tbWhtOnRentRemittance AS SELECT * FROM dbo.WhtOnRentRemittance
 GO
 CREATE VIEW dbo.tbWhtRate AS SELECT * FROM dbo.ST_WhtRate
 GO
@@ -43794,7 +43743,7 @@ CREATE VIEW dbo.tbWsBankAccountStmtTrans AS SELECT * FROM dbo.WsBankAccountStmtT
 GO
 CREATE VIEW dbo.tbWsBankApi AS SELECT * FROM dbo.PublicProviders
 GO
-CREATE VIEW dbo.tbWsBraberexPmtRequestTrans AS SELECT * FROM dbo.WsBraberexPmtRequestCreateSP
+CREATE VIEW dbo.tbWsBraberexPmtRequestTrans AS SELECT * FROM dbo.WsBraberexPmtRequestTrans
 GO
 CREATE VIEW dbo.tbWsBrarerexAccountStmt AS SELECT * FROM dbo.WsBrarerexAccountStmt
 GO
@@ -43870,7 +43819,7 @@ CREATE VIEW dbo.tbWsRmtGetMerchantsIn AS SELECT * FROM dbo.WsRmtGetMerchantsIn
 GO
 CREATE VIEW dbo.tbWsRmtGetMerchantsOut AS SELECT * FROM WebServices.vWsRmtGetMerchantsOut
 GO
-CREATE VIEW dbo.tbWsRmtReqLinkAccountHdr AS SELECT * FROM WebServices.WsRmtReqLinkAccountHdr
+CREATE VIEW dbo.tbWsRmtReqLinkAccountHdr AS SELECT * FROM dbo.WsRmtReqLinkAccountHdr
 GO
 CREATE VIEW dbo.tbWsRmtSinglePaymentReqStatusHdr AS SELECT * FROM dbo.WsRmtSinglePaymentReqStatusHdr
 GO
@@ -43930,13 +43879,7 @@ CREATE VIEW dbo.tbWsZbGetAccountBal AS SELECT * FROM dbo.WsZbGetAccountBal
 GO
 CREATE VIEW dbo.tb_EmployeeTerminatedProcessingException AS SELECT * FROM dbo.ins_EmployeeTerminatedProcessingException
 GO
-CREATE VIEW dbo.tblGuestBookings AS SELECT * FROM dbo.hotelbooking
-GO
-CREATE VIEW dbo.tblPlotOwnerShipChangeProcessingAction AS SELECT * FROM dbo.Plot_OwnerShipChangeProcessing_Action
-GO
 CREATE VIEW dbo.tblReversalRequestProcessing AS SELECT * FROM dbo.tblReversals_RequestProcessings
-GO
-CREATE VIEW dbo.tblVehicleAlert AS SELECT * FROM dbo.Gp_VehicleAlert
 GO
 CREATE VIEW dbo.tbl_Fin_PublicEventPermitAttachment AS SELECT * FROM dbo.tbPublicEventPermitAttachment
 GO
@@ -44048,7 +43991,7 @@ CREATE VIEW dbo.vSharesForfeitureType AS SELECT * FROM dbo.Push_SharesForfeiture
 GO
 CREATE VIEW dbo.vSoftwareLicenseDeployedAll AS SELECT * FROM core.sp_SoftwareLicenseDeployed_Create
 GO
-CREATE VIEW dbo.vSupportKbAttachment AS SELECT * FROM dbo.SupportKbAttachment_IUD
+CREATE VIEW dbo.vSupportKbAttachment AS SELECT * FROM dbo.SupportKbAttachment
 GO
 CREATE VIEW dbo.vTaxAuditProcessingActions AS SELECT * FROM dbo.tbTaxAuditProcessingAction
 GO
@@ -44062,7 +44005,7 @@ CREATE VIEW dbo.vTaxableItemRate AS SELECT * FROM dbo.TaxableItemRate
 GO
 CREATE VIEW dbo.vTrafficViolation AS SELECT * FROM dbo.tbTrafficViolation
 GO
-CREATE VIEW dbo.vVehicleDriver AS SELECT * FROM dbo.CrudAdd
+CREATE VIEW dbo.vVehicleDriver AS SELECT * FROM dbo.VehicleDriver
 GO
 CREATE VIEW dbo.vVesselRegister AS SELECT * FROM dbo.VesselRegister
 GO
@@ -44107,8 +44050,6 @@ GO
 CREATE VIEW dbo.vcMeetingMinutes AS SELECT * FROM dbo.tbMeetingMinutes
 GO
 CREATE VIEW dbo.vdComplianceReportedAttachment AS SELECT * FROM dbo.tbComplianceReportedAttachment
-GO
-CREATE VIEW dbo.vehicleaccidentreportattachmenttype AS SELECT * FROM dbo.sp_WA_CreateCategory
 GO
 CREATE VIEW dbo.vgcStaffIssueProgress_Web AS SELECT * FROM dbo.StaffIssueProgress
 GO
@@ -44162,7 +44103,7 @@ CREATE VIEW dbo.viwApplicationSubmittedAttachments AS SELECT * FROM dbo.Applicat
 GO
 CREATE VIEW dbo.viwCaseDefendants AS SELECT * FROM dbo.tbCaseDefendant
 GO
-CREATE VIEW dbo.viwJobHotelStay AS SELECT * FROM dbo.erpJobHotelStay
+CREATE VIEW dbo.viwJobHotelStay AS SELECT * FROM dbo.jobHotelStay
 GO
 CREATE VIEW dbo.viwNoncorporateType AS SELECT * FROM dbo.NoncorporateType
 GO
@@ -44278,7 +44219,7 @@ CREATE VIEW dbo.vwLandSizeUnit AS SELECT * FROM dbo.LandSizeUnit
 GO
 CREATE VIEW dbo.vwLicensedActivityAttachment AS SELECT * FROM dbo.LicensedActivityAttachment
 GO
-CREATE VIEW dbo.vwNoncorporateDrivingLicense AS SELECT * FROM dbo.CRNoncorporateDrivingLicense
+CREATE VIEW dbo.vwNoncorporateDrivingLicense AS SELECT * FROM dbo.NoncorporateDrivingLicense
 GO
 CREATE VIEW dbo.vwNoncorporateLinklogin AS SELECT * FROM dbo.tbNoncorporateLink
 GO
@@ -44340,7 +44281,7 @@ CREATE VIEW dbo.vwU_WsRmtBulkSendPaymentReqStatusHdr AS SELECT * FROM dbo.tbWsRm
 GO
 CREATE VIEW dbo.vwUserSubordinates AS SELECT * FROM dbo.ProcessingFeeBill
 GO
-CREATE VIEW dbo.vwVehicleAttachment AS SELECT * FROM dbo.OGGSD
+CREATE VIEW dbo.vwVehicleAttachment AS SELECT * FROM dbo.VehicleAttachment
 GO
 CREATE VIEW dbo.vwVehicleAttachmentType AS SELECT * FROM dbo.VehicleAttachmentType
 GO
@@ -44376,7 +44317,7 @@ CREATE VIEW dbo.vw_ApplicantCounsel AS SELECT * FROM dbo.ApplicantCounsel
 GO
 CREATE VIEW dbo.vw_BankTransactionBeneficiaries AS SELECT * FROM Ope.BankTransactionBeneficiaries
 GO
-CREATE VIEW dbo.vw_BilledVehicleCustomer AS SELECT * FROM dbo.Cx_WA_BilledVehicleCustomer_INS
+CREATE VIEW dbo.vw_BilledVehicleCustomer AS SELECT * FROM dbo.BILLEDVEHICLECUSTOMER
 GO
 CREATE VIEW dbo.vw_CCC_tbTelecomMast AS SELECT * FROM dbo.tbTelecomMast
 GO
