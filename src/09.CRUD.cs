@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             }
 
             // Read from database
-            SqlDataReader l_dr = await MyCode.Utils.V("" + Keyword + "," + MyCode.Utils.SingleQuotesExceptNull(Title) + ",'" + Date);
+            SqlDataReader l_dr = await MyCode.Utils.V("" + Keyword + "," + MyCode.Utils.SingleQuotesExceptNull(Title) + ",'" + Date + "'");
             return DTO.WsJalraviaAccountBalance(l_dr);
         }
 

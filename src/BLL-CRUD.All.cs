@@ -80,8 +80,8 @@ namespace ErpWeb.Services.Models
             Values = P.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Values))
                 Values = "null";
-            Fields += ", @EntryID=" + Values;
-            return await ErpWeb.Services.MyCode.Utils.M("spMembershipCorporateUpdate", Fields.Substring(5).Replace(", ", ", @"));
+            Fields += ", EntryID=" + Values;
+            return await ErpWeb.Services.MyCode.Utils.M("spMembershipCorporateUpdate", Fields.Substring(2).Replace(", ", ", @"));
         }
 
         public static async Task<List<MembershipCorporate>> MembershipCorporateUpdate(MembershipCorporate P)
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             Orig = await CRUD.MembershipCorporateCheckOwner(P);
 
             Values = ErpWeb.Services.MyCode.Utils.valNull(P.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            Fields = Fields + ", @EntryID=" + Values;
+            Fields = Fields + ", EntryID=" + Values;
 
             Values = ErpWeb.Services.MyCode.Utils.valNull(P.MemberCorporateFK.ToString(CultureInfo.InvariantCulture), true);
             string str1 = ErpWeb.Services.MyCode.Utils.valNull(Orig.MemberCorporateFK.ToString(CultureInfo.InvariantCulture), true);
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             if (val1 == "")
                 return null;
 
-            SqlDataReader lp2 = await ErpWeb.Services.MyCode.Utils.K("spMembershipCorporateUpdate", val1.Substring(2), Fields.Substring(5).Replace(", ", ", @"));
+            SqlDataReader lp2 = await ErpWeb.Services.MyCode.Utils.K("spMembershipCorporateUpdate", val1.Substring(2), Fields.Substring(2).Replace(", ", ", @"));
             return DTO.MembershipCorporate(lp2);
         }
 

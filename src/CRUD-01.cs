@@ -23,10 +23,10 @@ namespace ErpWeb.Services.Models
             string _P = "";
 
             _P = Utils.valNull(_b.DonationRequestAttachmentTypeName);
-            _V += ",N'" + _P;
+            _V += "," + _P;
             _U += "," + _P;
             _C += ",[DonationRequestAttachmentTypeName]";
-            _T += ",[DonationRequestAttachmentTypeName]=N'" + _P;
+            _T += ",[DonationRequestAttachmentTypeName]=" + _P;
 
             _P = Utils.valNull(_b.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             _U += "," + _P;
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
             _V = Utils.valNull(_b.DonationRequestAttachmentTypeName);
             var _tempV = Utils.valNull(_a.DonationRequestAttachmentTypeName);
-            if (_V != _tempV) _C += ",[DonationRequestAttachmentTypeName]=N'" + _V;
+            if (_V != _tempV) _C += ",[DonationRequestAttachmentTypeName]=" + _V;
 
             _V = Utils.valNull(_b.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             _tempV = Utils.valNull(_a.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);

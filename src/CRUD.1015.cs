@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             if (pCourseAssignmentSubmittedAttachmentID.ToLower() != "null" && !Int32.TryParse(pCourseAssignmentSubmittedAttachmentID, out int x)) throw new Exception("Parameter wasn't an int but had an ID. Did you switch up the parameters?");
             if (pCourseAssignmentSubmittedAttachmentIDFiles.ToLower() != "null" && pCourseAssignmentSubmittedAttachmentIDFiles.Length > 250) throw new Exception("CourseAssignmentSubmittedAttachmentIDFiles must be 250 characters or less");
 
-            var data = await MyCode.Utils.V("CourseAssignmentSubmittedAttachment_get_by_CourseAssignmentSubmittedAttachmentID " + pCourseAssignmentSubmittedAttachmentID + ",'" + MyCode.Utils.SingleQuotesExceptNull(pCourseAssignmentSubmittedAttachmentIDFiles) + "'");
+            var data = await MyCode.Utils.V("CourseAssignmentSubmittedAttachment_get_by_CourseAssignmentSubmittedAttachmentID " + pCourseAssignmentSubmittedAttachmentID + "," + MyCode.Utils.SingleQuotesExceptNull(pCourseAssignmentSubmittedAttachmentIDFiles));
             return DTO.CourseAssignmentSubmittedAttachment(data);
         }
 

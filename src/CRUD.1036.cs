@@ -160,8 +160,8 @@ namespace ErpWeb.Services.Models
             string QueryValues = "";
             string Comma = "";
             string V = Utils.valNull(item.HotelRoomCategoryAttachmentTypeName);
-            QueryValues += Comma + "HotelRoomCategoryAttachmentTypeName=N'" + V + "'";
-            QueryFields += Comma + "HotelRoomCategoryAttachmentTypeName=N'" + V + "'";
+            QueryValues += Comma + "HotelRoomCategoryAttachmentTypeName=" + V;
+            QueryFields += Comma + "HotelRoomCategoryAttachmentTypeName=" + V;
             Comma = ", ";
 
             V = Utils.valNull(item.IsRequired.ToString(CultureInfo.InvariantCulture), true);
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             Comma = ", ";
 
             V = Utils.ToDateString(item.DeletedOn);
-            QueryValues += Comma + "DeletedOn='" + V + "'";
+            QueryValues += Comma + "DeletedOn=" + V;
             QueryFields += Comma + "DeletedOn=" + V + "";
             Comma = ", ";
 

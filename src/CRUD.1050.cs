@@ -66,14 +66,14 @@ namespace ErpWeb.Services.Models
                 defaultOT = obj;
                 obj = null;
 
-                svalue = Utils.valNull(oT.EntryID.ToString(), true); svp += ", @EntryID = " + svalue;
+                svalue = Utils.valNull(oT.EntryID.ToString(), true); svp += ", EntryID = " + svalue;
                 svalue = Utils.valNull(oT.AttendanceTypeName); var defaultValue = Utils.valNull(defaultOT.AttendanceTypeName); if (svalue != defaultValue) { sv += ", " + svalue; }
                 svalue = Utils.valNull(oT.RankFK.ToString(), true); defaultValue = Utils.valNull(defaultOT.RankFK.ToString(), true); if (svalue != defaultValue) { sv += ", " + svalue; }
                 svalue = Utils.valNull(oT.UpdatedBy.ToString(), true); defaultValue = Utils.valNull(defaultOT.UpdatedBy.ToString(), true); if (svalue != defaultValue) { sv += ", " + svalue; }
                 svalue = Utils.valNull(Utils.ToDateString(oT.UpdatedOn)); defaultValue = Utils.valNull(Utils.ToDateString(defaultOT.UpdatedOn)); if (svalue != defaultValue) { sv += ", " + svalue; }
                 svalue = Utils.valNull(oT.IsDeleted.ToString(), true); defaultValue = Utils.valNull(defaultOT.IsDeleted.ToString(), true); if (svalue != defaultValue) { sv += ", " + svalue; }
                 if (sv == "") return null;
-                else return DTO.AttendanceType(await Utils.K("AttendanceType", sv.Substring(2), svp.Substring(5).Replace("''", "' '")));
+                else return DTO.AttendanceType(await Utils.K("AttendanceType", sv.Substring(2), svp.Substring(2).Replace("''", "' '")));
             }
             catch (Exception ex)
             {
@@ -98,8 +98,8 @@ namespace ErpWeb.Services.Models
 
                 countX = oT.EntryID.ToString();
                 if (string.IsNullOrEmpty(countX)) { countX = "null"; }
-                sv += ", @EntryID = " + countX;
-                Result = await Utils.M("AttendanceType", sv.Substring(5).Replace("''", "' '"));
+                sv += ", EntryID = " + countX;
+                Result = await Utils.M("AttendanceType", sv.Substring(2).Replace("''", "' '"));
 
                 sv = null; countX = null; defaultOT = null;
                 return Result;

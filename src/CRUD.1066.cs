@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                     dlls += " where EntryID = " + val;
                     break;
             }
-            return await Utils.M("Delete From ProcessingFeeInvoice", dlls.Substring(7).Replace(";;", ";"));
+            return await Utils.M("ProcessingFeeInvoice", dlls.Substring(7).Replace(";;", ";"));
         }
 
         public async static Task<List<ProcessingFeePayroll>> Create(ProcessingFeePayroll obj)
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
             _Values += ", @IsAggregatorCharge" + dlls1;
             _FromValues += "" + ", " + dlls1;
             Ks += ", @IsAggregatorCharge" + dlls1;
-            return DTO.ProcessingFeePayroll(await Utils.I(@"Insert Into ProcessingFeePayroll",
+            return DTO.ProcessingFeePayroll(await Utils.I(@"ProcessingFeePayroll",
             _Fields.Substring(2),
             _FromValues.Substring(2),
             _Values.Substring(2),

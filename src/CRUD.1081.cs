@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             newVal = Utils.valNull(MeetingRole.MeetingRoleName);
             vExec += ",MeetingRoleName";
             vColumns += "<::>" + newVal;
-            vValue += ",'" + newVal;
+            vValue += "," + newVal;
             vCol += ",MeetingRoleName=" + newVal;
 
             newVal = Utils.valNull(MeetingRole.CreatedBy.ToString(), true);

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
             // PK
             PostedValue = valNull(PostedData.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            SQLParam += ", @EntryID=" + PostedValue;
+            SQLParam += ", EntryID=" + PostedValue;
             // All FK
             PostedValue = valNull(PostedData.VehicleClassFK.ToString(CultureInfo.InvariantCulture), true);
             CurrentValue = valNull(OldRec.VehicleClassFK.ToString(CultureInfo.InvariantCulture), true);
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             }
 
             // Save the changed fields and return the updated rows
-            return DTO.VehicleParkingRate(await K("VehicleParkingRate_V12", SQLCommand.Substring(2), SQLParam.Substring(5).Replace("''", "NULL")));
+            return DTO.VehicleParkingRate(await K("VehicleParkingRate_V12", SQLCommand.Substring(2), SQLParam.Substring(2).Replace("''", "NULL")));
         }
 
         // Delete
@@ -187,8 +187,8 @@ namespace ErpWeb.Services.Models
             }
             // The delete sends only the key, so the checks in VehicleParkingRateFound above are
             // the only guard on row version and scope.
-            SQLCommand = SQLCommand + ", @EntryID=" + SQLParam;
-            return await M("VehicleParkingRate_V12", SQLCommand.Substring(5).Replace("''", "NULL"));
+            SQLCommand = SQLCommand + ", EntryID=" + SQLParam;
+            return await M("VehicleParkingRate_V12", SQLCommand.Substring(2).Replace("''", "NULL"));
         }
 
         // Check Related Records before delete

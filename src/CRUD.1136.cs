@@ -215,7 +215,7 @@ END", false);
             paramNames += " , @P21";
             paramValues += " , " + value;
 
-            SqlDataReader reader = await Utils.I("Insert INTO WsBankAccountBalance (",
+            SqlDataReader reader = await Utils.I("WsBankAccountBalance",
                 paramNames.Substring(2), values.Substring(2), paramValues.Substring(2),
                 keyFilter.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 

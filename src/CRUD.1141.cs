@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 				seqNum = "null";
 			}
 			strSql = strSql + " and EntryID = " + seqNum;
-			return await Utils.M("Delete GarvaliaApp", strSql.Substring(5).Replace("\r\n", "; "));
+			return await Utils.M("GarvaliaApp", strSql.Substring(5).Replace("\r\n", "; "));
 		}
 
 		private static async Task<GarvaliaApp> UpdateTDB(GarvaliaApp entity)

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             var PreObj = exObj;
             exObj = null;
             extraPrm = Utils.valNull(actionObj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            whrClause = whrClause + ",@EntryID=" + extraPrm;
+            whrClause = whrClause + ",EntryID=" + extraPrm;
 
             extraPrm = Utils.valNull(actionObj.Href);
             if (extraPrm != Utils.valNull(PreObj.Href)) { parms = parms + ",Href=" + extraPrm; }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             var extraPed = Utils.valNull(PreObj.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (extraPrm != extraPed) { parms = parms + ",IsDeleted=" + extraPrm; }
             if (parms == "") return null;
-            var sqry = Utils.K("PgActions", parms.Substring(1), whrClause.Substring(5).Replace(",", Consts.And));
+            var sqry = Utils.K("PgActions", parms.Substring(1), whrClause.Substring(1).Replace(",", Consts.And));
             var rslt = DTO.PgActions(await sqry);
             return rslt;
         }
@@ -141,9 +141,9 @@ namespace ErpWeb.Services.Models
 
             var extraPrm = actionObj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(extraPrm)) { extraPrm = Utils.globalv1; }
-            whrClause = whrClause + ",@EntryID=" + extraPrm;
+            whrClause = whrClause + ",EntryID=" + extraPrm;
 
-            var rslt = await Utils.M("PgActions", whrClause.Substring(5).Replace(",", Consts.And));
+            var rslt = await Utils.M("PgActions", whrClause.Substring(1).Replace(",", Consts.And));
             return rslt;
         }
 

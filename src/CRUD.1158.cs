@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             var title = "";
             var json = "";
             fieldname = Utils.valNull(_.Href);
-            fieldandvalue += ",'" + fieldname;
+            fieldandvalue += "," + fieldname;
             title += "," + fieldname;
             condition += ",[Href]";
             json += "\"Href\":\"" + fieldname;

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         throw new Exception("SaveType wasn't valid");
       if (Show.ToLower() != "n" && !DateTime.TryParse(Show, out DateTime _))
         throw new Exception("Show wasn't valid");
-      SqlDataReader item = await Utils.V("SELECT * from viewMaintenanceProgress where IsClosed=" + IsClosed + " and SaveType=" + SaveType + " and Show='" + Show);
+      SqlDataReader item = await Utils.V("SELECT * from viewMaintenanceProgress where IsClosed=" + IsClosed + " and SaveType=" + SaveType + " and Show='" + Show + "'");
       return DTO.MaintenanceProgress(item);
     }
 
@@ -120,8 +120,8 @@ namespace ErpWeb.Services.Models
       Updates = Updates + ", createdby=" + Value;
       Value = Utils.valNull(Utils.ToDateString(item.CreatedOn));
       Values = Values + ", " + Value;
-      FieldNames += ", sys_createdon";
-      Updates = Updates + ", sys_createdon=" + Value;
+      FieldNames += ", CreatedOn";
+      Updates = Updates + ", CreatedOn=" + Value;
       Value = "n";
       Values = Values + ", " + Value;
       FieldNames += ", sys_createdfrom";

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
             item = MyCode.Utils.valNull(MyCode.Utils.ToDateString(Row.UpdatedOn));
             old_item = MyCode.Utils.valNull(MyCode.Utils.ToDateString(old.UpdatedOn));
-            if (item != old_item) CompareSQL += ",[UpdatedOn]='" + item;
+            if (item != old_item) CompareSQL += ",[UpdatedOn]=" + item;
 
 
             item = MyCode.Utils.valNull(Row.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
             if (CompareSQL == "") return null;
 
-            SqlDataReader dr = await MyCode.Utils.K("UPDATE [AgentBankingTransactions] SET ", CompareSQL.Substring(1), UpdateSQL.Substring(0).Replace(" AND [SysRowVersion]=", " AND [SysRowVersion]>="));
+            SqlDataReader dr = await MyCode.Utils.K("[AgentBankingTransactions]", CompareSQL.Substring(1), UpdateSQL.Substring(0).Replace(" AND [SysRowVersion]=", " AND [SysRowVersion]>="));
             return DTO.AgentBankingTransactions(dr);
         }
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Parameter \"Do_Search\" is invalid");
             }
 
-            var reader = await Utils.V("EXEC spProjectTeam_SEARCH '" + Take_EntryID + "', '" + Do_Search);
+            var reader = await Utils.V("EXEC spProjectTeam_SEARCH '" + Take_EntryID + "', '" + Do_Search + "'");
             return DTO.ProjectTeam(reader);
         }
 

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             pCheck = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(p.CreatedOn));
             sValues += ", " + pCheck;
             sColumns += ", CreatedOn";
-            sPrms += ",@p_CreatedOn='" + pCheck;
+            sPrms += ",@p_CreatedOn=" + pCheck;
 
             pCheck = "null";
             sValues += ", " + pCheck;
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string dUpdatedOn = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(f.UpdatedOn));
             if (pCheck != dUpdatedOn)
             {
-                sPrms += ",@p_UpdatedOn='" + pCheck;
+                sPrms += ",@p_UpdatedOn=" + pCheck;
             }
             pCheck = ErpWeb.Services.MyCode.Utils.valNull(p.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             dIcePaymentEscrowAttachmentTypeName = ErpWeb.Services.MyCode.Utils.valNull(f.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<IceCheckDate>> IceCheckDate(string api_id, string key, int value, int s, int e)
         {
 
-            return DTO.IceCheckDate(await Utils.V(ErpWeb.Services.Models.IceCheckDate.ALL(api_id,s,e) +" vdtl.CustomerFk=" + key + " and datechk.CheckDate<='" + value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.IceCheckDate(await Utils.V(ErpWeb.Services.Models.IceCheckDate.ALL(api_id,s,e) +" vdtl.CustomerFk=" + key + " and datechk.CheckDate<='" + value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"));
 
         }
         public static async System.Threading.Tasks.Task<List<IceCheckDate>> IceCheckDate(string wh, int s, int e, string filter)

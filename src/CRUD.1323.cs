@@ -95,9 +95,9 @@ namespace ErpWeb.Services.Models
             Vals += ", " + v;
             Update += ", [updatedOn] = " + v;
             v = Utils.No;
-            Cols += ", [deleted]";
+            Cols += ", [IsDeleted]";
             Vals += ", " + v;
-            Update += ", [deleted] = " + v;
+            Update += ", [IsDeleted] = " + v;
             SqlDataReader dr = await Utils.I("ProbateAssetsLandDistribution", Cols.Substring(2), Vals.Substring(2), Update.Substring(2), Audit.Substring(5).Replace("[]", "[EntryID]"));
             Results = DTO.ProbateAssetsLandDistribution(dr);
             return Results;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             v = Utils.valNull(Utils.ToDateString(T.UpdatedOn));
             if (v != Utils.valNull(Utils.ToDateString(oT.UpdatedOn))) Update += ", [updatedOn] = " + v;
             v = Utils.valNull(T.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (v != Utils.valNull(oT.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) Update += ", [deleted] = " + v;
+            if (v != Utils.valNull(oT.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) Update += ", [IsDeleted] = " + v;
             if (Update == "")
             {
                 Results = null;

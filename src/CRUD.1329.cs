@@ -106,9 +106,9 @@ namespace ErpWeb.Services.Models
 			ff = a.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (IsNullOrEmpty(ff))
 				ff = "null";
-			s = s + ", @EntryID=" + ff;
+			s = s + ", EntryID=" + ff;
 			
-			return await M(Env.sp + "ProbateAssetsMovableItemsDistributionDelete", s.Substring(5).Replace("*", "\t"));
+			return await M(Env.sp + "ProbateAssetsMovableItemsDistributionDelete", s.Substring(2).Replace("*", "\t"));
 		}
 
 		private static async Task<ProbateAssetsMovableItemsDistribution> ProbateAssetsMovableItemsDistributionVerify(ProbateAssetsMovableItemsDistribution a)

@@ -69,10 +69,10 @@ namespace ErpWeb.Services.Models
             string valuesToLog = "";
 
             Value = Utils.valNull(record.WhtTypeName);
-            Values += ErpWebResource.ChrComma + "'" + Value;
+            Values += ErpWebResource.ChrComma + Value;
             valuesToLog += ErpWebResource.ChrComma + Value;
             fieldsToLog += ErpWebResource.ChrComma + "WhtTypeName";
-            Columns += ", [WhtTypeName] = '" + Value;
+            Columns += ", [WhtTypeName] = " + Value;
             
             Value = Utils.valNull(record.CreatedBy.ToString(), true);
             valuesToLog += ErpWebResource.ChrComma + Value;
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             Value = Utils.valNull(Utils.ToDateString(record.CreatedOn));
             valuesToLog += ErpWebResource.ChrComma + Value;
             fieldsToLog += ErpWebResource.ChrComma + "CreatedOn";
-            Columns += ", [CreatedOn] = '" + Value;
+            Columns += ", [CreatedOn] = " + Value;
             Value = ErpWebResource.Zero;
             valuesToLog += ErpWebResource.ChrComma + Value;
             fieldsToLog += ErpWebResource.ChrComma + "UpdatedBy";
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             Value = ErpWebResource.Zero;
             valuesToLog += ErpWebResource.ChrComma + Value;
             fieldsToLog += ErpWebResource.ChrComma + "UpdatedOn";
-            Columns += ", [UpdatedOn] = '" + Value;
+            Columns += ", [UpdatedOn] = " + Value;
             Value = ErpWebResource.False;
             valuesToLog += ErpWebResource.ChrComma + Value;
             fieldsToLog += ErpWebResource.ChrComma + "IsDeleted";
@@ -121,14 +121,14 @@ namespace ErpWeb.Services.Models
 
             Value = Utils.valNull(record.WhtTypeName);
             OriginalValue = Utils.valNull(original.WhtTypeName);
-            if (Value != OriginalValue) Values += ", [WhtTypeName] = '" + Value;
+            if (Value != OriginalValue) Values += ", [WhtTypeName] = " + Value;
 
             Value = Utils.valNull(record.UpdatedBy.ToString(), true);
             OriginalValue = Utils.valNull(original.UpdatedBy.ToString(), true);
             if (Value != OriginalValue) Values += ", [UpdatedBy] = " + Value;
             Value = Utils.valNull(Utils.ToDateString(record.UpdatedOn));
             OriginalValue = Utils.valNull(Utils.ToDateString(original.UpdatedOn));
-            if (Value != OriginalValue) Values += ", [UpdatedOn] = '" + Value;
+            if (Value != OriginalValue) Values += ", [UpdatedOn] = " + Value;
 
             Value = Utils.valNull(record.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             OriginalValue = Utils.valNull(original.IsDeleted.ToString(CultureInfo.InvariantCulture), true);

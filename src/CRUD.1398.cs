@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
             int affected;
             affected = await ErpWeb.Services.MyCode.Utils.M(
-                @"DELETE FROM CourseAttendanceAttachmentType",
+                @"CourseAttendanceAttachmentType",
                 filter.Substring(5).Replace(" WHERE AND ", " WHERE ")
             );
 

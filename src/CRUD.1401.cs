@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader myReader = await Utils.V(@"SELECT * FROM [CustomerMandateLimit]" +
                                                         " WHERE CustomerMandateFK = " + r +
-                                                        " AND ServiceDate = '" + s);
+                                                        " AND ServiceDate = '" + s + "'");
             List<CustomerMandateLimit> l = DTO.CustomerMandateLimit(myReader);
 
             return l;

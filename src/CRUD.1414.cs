@@ -116,12 +116,12 @@ namespace ErpWeb.Services.Models
             SqlDataReader rdr = await Utils.V("" +
                 "select * from EmailReportHistory " +
                 "WHERE EmailReportScheduleFK = " + colFKs + " " +
-                "AND datetimeStart >= '" + startDate);
+                "AND datetimeStart >= '" + startDate + "'");
             return DTO.EmailReportHistory(rdr);
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistoryFilter(string colFKs, string CL, int filterValue, int filterType, int filterFK)
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmailReportHistory.ALL(colFKs, filterType, filterFK) + " and " + CL + " and datetimeStart >= '" + filterValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.EmailReportHistory.ALL(colFKs, filterType, filterFK) + " and " + CL + " and datetimeStart >= '" + filterValue.ToString(CultureInfo.InvariantCulture) + "'");
             return DTO.EmailReportHistory(rdr);
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistoryFilter(string colFKs, int filterType, int filterFK, string CL)

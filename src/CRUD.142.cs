@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             oldValue = null;
 
             s3 = MyCode.Utils.valNull(model.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            s = s + ", @EntryID=" + s3;
+            s = s + ", EntryID=" + s3;
 
             s3 = MyCode.Utils.valNull(model.PlotEncumberanceFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             s4 = MyCode.Utils.valNull(oldValue2.PlotEncumberanceFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             if (s2 == "")
                 return null;
 
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.K("PlotEncumberanceProcessingException", s2.Substring(2), s.Substring(5).Replace(";", ""));
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.K("PlotEncumberanceProcessingException", s2.Substring(2), s.Substring(2).Replace(";", ""));
             return DTO.PlotEncumberanceProcessingException(dr);
         }
 
@@ -189,9 +189,9 @@ namespace ErpWeb.Services.Models
             s2 = model.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(s2))
                 s2 = "null";
-            s = s + ", @EntryID=" + s2;
+            s = s + ", EntryID=" + s2;
 
-            int iQ = await MyCode.Utils.M("PlotEncumberanceProcessingException", s.Substring(5).Replace(";", ""));
+            int iQ = await MyCode.Utils.M("PlotEncumberanceProcessingException", s.Substring(2).Replace(";", ""));
             return iQ;
         }
     }

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(XEntryID)) XEntryID = "NULL"; //NULL will trigger The reconized exception
             Upds = Upds + " Where EntryID =" + XEntryID;
             //sending the SQL         
-            int rslt = await MyCode.Utils.M("Delete From InsuranceSubscriptionBeneficiary", Upds.Substring(5).Replace("{0}", " "));
+            int rslt = await MyCode.Utils.M("InsuranceSubscriptionBeneficiary", Upds.Substring(5).Replace("{0}", " "));
             return rslt;
         }
 
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
            
             if(Upds == "")return null;
 
-            SqlDataReader RS = await MyCode.Utils.K("Select * FRom InsuranceSubscriptionBeneficiary", Upds.Substring(2), Vals.Substring(5).Replace("{0}", " "));
+            SqlDataReader RS = await MyCode.Utils.K("InsuranceSubscriptionBeneficiary", Upds.Substring(2), Vals.Substring(5).Replace("{0}", " "));
             return DTO.InsuranceSubscriptionBeneficiary( RS ); 
         }
 

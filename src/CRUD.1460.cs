@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 		{
 			if (content.ToLower() != "null" && content.Length > 500) throw new Exception("Yetkisiz veya hatalı istek");
 			if (foreignKey.ToLower() != "null") { int parsed; if (!int.TryParse(foreignKey, out parsed)) throw new Exception("Yetkisiz veya hatalı istek"); }
-			SqlDataReader reader = await V("select * from Eslestirme where Icerik like '" + SingleQuotesExceptNull(content) + "' and FK=" + foreignKey);
+			SqlDataReader reader = await V("select * from Eslestirme where Icerik like " + SingleQuotesExceptNull(content) + " and FK=" + foreignKey);
 			return DTO.Notify(reader);
 		}
 

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             c = c + "Delete [Priority] WHERE(EntryID = " + entrys;
 
             int y;
-            y = await Utils.M("Update Priority", c.Substring(5).Replace("WHERE(EntryID", "WHERE (EntryID"));
+            y = await Utils.M("[Priority]", c.Substring(5).Replace("WHERE(EntryID", "WHERE (EntryID"));
             return y;
         }
 

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 cPre = await GetPreviousSupportKb(C);
 
                 sVal = ErpWeb.Services.MyCode.Utils.valNull(C.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-                sMsgCondition = sMsgCondition + ", @EntryID = " + sVal;
+                sMsgCondition = sMsgCondition + ", EntryID = " + sVal;
 
                 #endregion
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 
                 #endregion
 
-                SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.K("SupportKb", sMsg.Substring(2), sMsgCondition.Substring(5).Replace("<SPLIT>", "<' + '"));
+                SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.K("SupportKb", sMsg.Substring(2), sMsgCondition.Substring(2).Replace("<SPLIT>", "<' + '"));
                 s = DTO.SupportKb(oReader);
                 return s;
             }
@@ -230,11 +230,11 @@ namespace ErpWeb.Services.Models
 
                 sVal = C.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 if (String.IsNullOrEmpty(sVal)) sVal = "null";
-                sMsg = sMsg + ", @EntryID = " + sVal;
+                sMsg = sMsg + ", EntryID = " + sVal;
 
                 #endregion
 
-                s = await ErpWeb.Services.MyCode.Utils.M("SupportKb", sMsg.Substring(5).Replace("<SPLIT>", "<' + '"));
+                s = await ErpWeb.Services.MyCode.Utils.M("SupportKb", sMsg.Substring(2).Replace("<SPLIT>", "<' + '"));
                 return s;
             }
             finally

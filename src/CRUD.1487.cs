@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             str4 = str4 + ", " + b3;
             str1 += ", IsDeleted";
             str5 = str5 + ", IsDeleted=" + b3;
-            List<VehicleTestAttachment> list = DTO.VehicleTestAttachment(await Utils.I("insert into [sa].[VehicleTestAttachment]", str1.Substring(2), str4.Substring(2), str5.Substring(2), str2.Substring(5).Replace("Null", "NUll")));
+            List<VehicleTestAttachment> list = DTO.VehicleTestAttachment(await Utils.I("[sa].[VehicleTestAttachment]", str1.Substring(2), str4.Substring(2), str5.Substring(2), str2.Substring(5).Replace("Null", "NUll")));
             return list;
         }
 

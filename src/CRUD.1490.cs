@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             Wheres += " And AddressGroupName = " + field;
             Fields += ", AddressGroupName";
             ParameterValues += ", AddressGroupName = " + field;
-            FieldValues += ",'" + field;
+            FieldValues += "," + field;
 
 
             field = Utils.valNull(AG.CreatedBy.ToString(), true);
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
 
             field = Utils.valNull(Utils.ToDateString(AG.CreatedOn));
-            FieldValues += ",'" + field;
+            FieldValues += "," + field;
             Fields += ", CreatedOn";
             ParameterValues += ", CreatedOn = " + field;
 

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
             queryColumns = queryColumns + ",@EntryID=" + queryValues;
 
-            return await Utils.M("UPDATE  dbo.[AddressLocationValuation] SET ",
+            return await Utils.M("dbo.[AddressLocationValuation]",
                 queryColumns.Substring(5).Replace(",@", "&@"));
         }
 

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            List<ApplicationSubmittedAttachment> Updated = DTO.ApplicationSubmittedAttachment(await Utils.K("UPDATE ApplicationSubmittedAttachment SET ", updateString.Substring(2),
+            List<ApplicationSubmittedAttachment> Updated = DTO.ApplicationSubmittedAttachment(await Utils.K("ApplicationSubmittedAttachment", updateString.Substring(2),
                 updateStringVal.Substring(5).Replace("= NULL", "IS NULL")));
             #endregion
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(updateStringVal)) updateStringVal = "null";
 
             updateString = updateString + ", " + "EntryID = " + updateStringVal;
-            return await Utils.M("UPDATE ApplicationSubmittedAttachment SET ", updateString.Substring(5).Replace("= NULL", "IS NULL"));
+            return await Utils.M("ApplicationSubmittedAttachment", updateString.Substring(5).Replace("= NULL", "IS NULL"));
         }
     }
 }

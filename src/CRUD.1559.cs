@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Page!");
             }
-            return DTO.BankAccountSignatory(await Utils.V("exec [BankAccountSignatoryAll] " + Pk + ",'" + Utils.SingleQuotesExceptNull(Fk) + "', " + Page));
+            return DTO.BankAccountSignatory(await Utils.V("exec [BankAccountSignatoryAll] " + Pk + "," + Utils.SingleQuotesExceptNull(Fk) + ", " + Page));
         }
 
         private static async Task<BankAccountSignatory> ExistingBankAccountSignatory(BankAccountSignatory BankAccountSignatory)

@@ -120,13 +120,13 @@ namespace ErpWeb.Services.Models
 						sValNull = valNull(_.BilledCustomerClassName);
 						strParameters = strParameters + ", BilledCustomerClassName = " + sValNull;
 						strValues = strValues + ", " + sValNull;
-						strColumns = strColumns + ", Name";
-						strColumnValuePair = strColumnValuePair + ", Name = " + sValNull;
+						strColumns = strColumns + ", BilledCustomerClassName";
+						strColumnValuePair = strColumnValuePair + ", BilledCustomerClassName = " + sValNull;
 
 						sValNull = valNull(_.CustomerClassRate.ToString(), true);
 						strValues = strValues + ", " + sValNull;
-						strColumns = strColumns + ", Rate";
-						strColumnValuePair = strColumnValuePair + ", Rate = " + sValNull;
+						strColumns = strColumns + ", CustomerClassRate";
+						strColumnValuePair = strColumnValuePair + ", CustomerClassRate = " + sValNull;
 
                         sValNull = valNull(_.CreatedBy.ToString(), true);
 						strValues = strValues + ", " + sValNull;
@@ -183,11 +183,11 @@ namespace ErpWeb.Services.Models
 				strFieldValue = valNull(_.BilledCustomerClassName);
 				strFieldName = valNull(objOldData.BilledCustomerClassName);
 					if(strFieldValue != strFieldName)
-							strColumnValuePair = strColumnValuePair + ", Name = " + strFieldValue;
+							strColumnValuePair = strColumnValuePair + ", BilledCustomerClassName = " + strFieldValue;
 				strFieldValue = valNull(_.CustomerClassRate.ToString(), true);
 				strFieldName = valNull(objOldData.CustomerClassRate.ToString(), true);
 					if(strFieldValue != strFieldName)
-							strColumnValuePair = strColumnValuePair + ", Rate = " + strFieldValue;
+							strColumnValuePair = strColumnValuePair + ", CustomerClassRate = " + strFieldValue;
 				strFieldValue = valNull(_.UpdatedBy.ToString(), true);
 				strFieldName = valNull(objOldData.UpdatedBy.ToString(), true);
 					if(strFieldValue != strFieldName)

@@ -61,10 +61,10 @@ namespace ErpWeb.Services.Models
             string strUpdateFieldValue = "";
 
             strField = Utils.valNull(buildingattachmenttype.BuildingAttachmentTypeName);
-            strConditions = strConditions + " AND [AttachmentTypeName] = " + strField;
+            strConditions = strConditions + " AND [BuildingAttachmentTypeName] = " + strField;
             strInsertFieldValue = strInsertFieldValue + ", " + strField;
-            strInsertField += ", [AttachmentTypeName]";
-            strUpdateFieldValue = strUpdateFieldValue + ", [AttachmentTypeName] = " + strField;
+            strInsertField += ", [BuildingAttachmentTypeName]";
+            strUpdateFieldValue = strUpdateFieldValue + ", [BuildingAttachmentTypeName] = " + strField;
 
             // update 2022-05-16 adding sIsRequired
             strField = Utils.valNull(buildingattachmenttype.IsRequired.ToString(CultureInfo.InvariantCulture), true);
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
             strValue = Utils.valNull(buildingattachmenttype.BuildingAttachmentTypeName);
             strOldValue = Utils.valNull(beforeObj.BuildingAttachmentTypeName);
-            if (strValue != strOldValue) strUpdateFieldValue = strUpdateFieldValue + ", [AttachmentTypeName] = " + strValue;
+            if (strValue != strOldValue) strUpdateFieldValue = strUpdateFieldValue + ", [BuildingAttachmentTypeName] = " + strValue;
 
             // update 2022-05-16 adding sIsRequired
             strValue = Utils.valNull(buildingattachmenttype.IsRequired.ToString(CultureInfo.InvariantCulture), true);

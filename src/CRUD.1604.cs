@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(M)) { M = "null"; }
             V = V + "[EntryID]=" + M;
 
-            return await Utils.M("DELETE FROM [BuildingUnits] WHERE ", V.Substring(0).Replace(", DateFormat", ", TimeFormat"));
+            return await Utils.M("[BuildingUnits]", V.Substring(0).Replace(", DateFormat", ", TimeFormat"));
         }
 
         #endregion

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 {
                     throw new Exception("Invalid CreatedOn date! Please pass the correct date!");
                 }
-                var sqlReader = await Utils.V("SELECT * FROM ConfidentialReport WHERE AccountRefID = '" + accountRefID + "' AND CreatedOn >= '" + date);
+                var sqlReader = await Utils.V("SELECT * FROM ConfidentialReport WHERE AccountRefID = '" + accountRefID + "' AND CreatedOn >= '" + date + "'");
 
                 return DTO.ConfidentialReport(sqlReader);
             }

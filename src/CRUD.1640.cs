@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid financial year");
             }
 
-            var dr = await ErpWeb.Services.MyCode.Utils.V("select * from [Vw_CorporateFinancial] where entryID=" + entryID + " and financialYear='" + financialYear);
+            var dr = await ErpWeb.Services.MyCode.Utils.V("select * from [Vw_CorporateFinancial] where entryID=" + entryID + " and financialYear='" + financialYear + "'");
             return DTO.CorporateFinancial(dr);
         }
 
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.CorporateFinancial.ALL(entryID, unitFK, companyFK)
                 + " and createdon>= '" + from?.Replace("'", "''")
-                + "' and createdon <= '" + to.ToString(CultureInfo.InvariantCulture));
+                + "' and createdon <= '" + to.ToString(CultureInfo.InvariantCulture) + "'");
             return DTO.CorporateFinancial(dr);
         }
     }

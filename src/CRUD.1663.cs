@@ -93,8 +93,8 @@ namespace ErpWeb.Services.Models
 
             value = Utils.valNull(CourseVenue.IsUnavailable.ToString(CultureInfo.InvariantCulture), true);
             Values += @", " + value;
-            Columns += @", TransactionStatus";
-            Update += @", TransactionStatus = " + value;
+            Columns += @", IsUnavailable";
+            Update += @", IsUnavailable = " + value;
 
             value = Utils.valNull(CourseVenue.CreatedBy.ToString(), true);
             Values += @", " + value;
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
             value = Utils.valNull(CourseVenue.IsUnavailable.ToString(CultureInfo.InvariantCulture), true);
             DBValue = Utils.valNull(DatabaseCourseVenue.IsUnavailable.ToString(CultureInfo.InvariantCulture), true);
-            if (value != DBValue) Update += @", TransactionStatus = " + value;
+            if (value != DBValue) Update += @", IsUnavailable = " + value;
 
             value = Utils.valNull(CourseVenue.UpdatedBy.ToString(), true);
             DBValue = Utils.valNull(DatabaseCourseVenue.UpdatedBy.ToString(), true);

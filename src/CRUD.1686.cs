@@ -119,10 +119,10 @@ namespace ErpWeb.Services.Models
 
             tmp = Utils.valNull(d.BirthsAttachmentTypeName);
             V += ", " + tmp;
-            IntoClause += " and [DeathsAttachmentTypeName]=" + tmp;
+            IntoClause += " and [BirthsAttachmentTypeName]=" + tmp;
 
-            C += ", DeathsAttachmentTypeName";
-            ReturnClause += ", [DeathsAttachmentTypeName]=" + tmp;
+            C += ", BirthsAttachmentTypeName";
+            ReturnClause += ", [BirthsAttachmentTypeName]=" + tmp;
 
             C += ", IsRequired";
             tmp = Utils.valNull(d.IsRequired.ToString(CultureInfo.InvariantCulture), true);
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             tmp = Utils.valNull(d.BirthsAttachmentTypeName);
             tmp2 = Utils.valNull(PreviousRecord.BirthsAttachmentTypeName);
             if (tmp != tmp2)
-                C += ", [DeathsAttachmentTypeName]=" + tmp;
+                C += ", [BirthsAttachmentTypeName]=" + tmp;
 
             tmp = Utils.valNull(d.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             tmp2 = Utils.valNull(PreviousRecord.IsRequired.ToString(CultureInfo.InvariantCulture), true);

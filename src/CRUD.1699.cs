@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
             value = Utils.valNull(item.VehicleInspectionAttachmentTypeName);
             parameters = parameters + ",@VehicleInspectionAttachmentTypeName" + value;
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",VehicleInspectionAttachmentTypeName";
             assignments = assignments + ",VehicleInspectionAttachmentTypeName=@VehicleInspectionAttachmentTypeName" + value;
             value = Utils.valNull(item.IsRequired.ToString(CultureInfo.InvariantCulture), true);
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             columns += ",CreatedBy";
             assignments = assignments + ",CreatedBy=@CreatedBy" + value;
             value = Utils.valNull(Utils.ToDateString(item.CreatedOn));
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",CreatedOn";
             assignments = assignments + ",CreatedOn=@CreatedOn" + value;
             value = "null";

@@ -119,8 +119,8 @@ namespace ErpWeb.Services.Models
             Vss = Vss + ", CreatedOn=" + V;
             V = "null";
             Parms = Parms + "^^" + V;
-            Vname += ", UpdatedByFK";
-            Vss = Vss + ", UpdatedByFK=" + V;
+            Vname += ", UpdatedBy";
+            Vss = Vss + ", UpdatedBy=" + V;
             V = "null";
             Parms = Parms + "^^" + V;
             Vname += ", UpdatedOn";
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             V = MyCode.Utils.valNull(Rec.UpdatedBy.ToString(), true);
             Vo = MyCode.Utils.valNull(DATX.UpdatedBy.ToString(), true);
             if (V != Vo)
-                Upd = Upd + ", UpdatedByFK=" + V;
+                Upd = Upd + ", UpdatedBy=" + V;
 
             V = MyCode.Utils.valNull(MyCode.Utils.ToDateString(Rec.UpdatedOn));
             Vo = MyCode.Utils.valNull(MyCode.Utils.ToDateString(DATX.UpdatedOn));

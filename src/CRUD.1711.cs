@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
 
             strTemp1 = Utils.valNull(Utils.ToDateString(Employee.DateResumed));
             strTemp2 = Utils.valNull(Utils.ToDateString(LastModified.DateResumed));
-            if (strTemp1 != strTemp2) sUpd = sUpd + ", DateResume=" + strTemp1;
+            if (strTemp1 != strTemp2) sUpd = sUpd + ", DateResumed=" + strTemp1;
 
             strTemp1 = Utils.valNull(Utils.ToDateString(Employee.DateConfirmed));
             strTemp2 = Utils.valNull(Utils.ToDateString(LastModified.DateConfirmed));

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             declarations += ",[SystemRecord] bit";
             assignments += ",[SystemRecord] = " + value;
 
-            System.Data.SqlClient.SqlDataReader reader = await Utils.I("SELECT * FROM [EmployeePreviousWorkHistoryAttachmentType];", declarations.Substring(1), values.Substring(2), assignments.Substring(1), conditions.Substring(1).Replace("[EntryID] = 0", "[EntryID] = SCOPE_IDENTITY"));
+            System.Data.SqlClient.SqlDataReader reader = await Utils.I("[EmployeePreviousWorkHistoryAttachmentType]", declarations.Substring(1), values.Substring(2), assignments.Substring(1), conditions.Substring(1).Replace("[EntryID] = 0", "[EntryID] = SCOPE_IDENTITY"));
             return DTO.EmployeePreviousWorkHistoryAttachmentType(reader);
         }
 

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             int parsedEmployeeId;
             if (!int.TryParse(employeeId, out parsedEmployeeId)) { throw new Exception("EmployeeID"); }
 
-            return DTO.EmployeePromotions(await MyCode.Utils.V(Models.EmployeePromotions.ALL(filter, page, pageSize) + " AND EmployeeID = " + parsedEmployeeId.ToString(CultureInfo.InvariantCulture) + " And UpdatedOn = '" + updatedOn.ToString(CultureInfo.InvariantCulture)));
+            return DTO.EmployeePromotions(await MyCode.Utils.V(Models.EmployeePromotions.ALL(filter, page, pageSize) + " AND EmployeeID = " + parsedEmployeeId.ToString(CultureInfo.InvariantCulture) + " And UpdatedOn = '" + updatedOn.ToString(CultureInfo.InvariantCulture) + "'"));
         }
 
         public static async Task<List<EmployeeQueries>> GetEmployeeQueriesAsync(EmployeeQueries eq)

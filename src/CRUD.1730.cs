@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("Invalid EmployeeRelativesPK value passed to EmployeeRelatives select Function!");
             }
             
-            SqlDataReader dr = await V(" AND EmployeeRelatives.EntryID='" + EmployeeRelativesPK1 + "'" + "AND EmployeeRelatives.EntryID='" + EmployeeRelativesPK2);
+            SqlDataReader dr = await V(" AND EmployeeRelatives.EntryID='" + EmployeeRelativesPK1 + "'" + "AND EmployeeRelatives.EntryID='" + EmployeeRelativesPK2 + "'");
 
             return DTO.EmployeeRelatives(dr);
 		}

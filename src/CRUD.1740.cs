@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             _tmpValues = await GetCurrent(_ErrorLogging);
 
             tmp = Utils.valNull( _ErrorLogging.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            paramaters = paramaters + "@EntryID=" + tmp;
+            paramaters = paramaters + "EntryID=" + tmp;
 
             tmp = Utils.valNull(_ErrorLogging.UserDataFK.ToString(System.Globalization.CultureInfo.InvariantCulture) , true);
             tmp2 = Utils.valNull(_tmpValues.UserDataFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             if (cols == "")
                 return null;
 
-            var value_0rnevr = await Utils.K(  "pErrorLogging", cols.Substring(2), paramaters.Substring(5).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
+            var value_0rnevr = await Utils.K(  "pErrorLogging", cols.Substring(2), paramaters.Substring(0).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
 
             return DTO.ErrorLogging(value_0rnevr);
         }
@@ -190,9 +190,9 @@ namespace ErpWeb.Services.Models
 
             value = info.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value)) value = "null";
-            paramaters = paramaters + "@EntryID=" + value;
+            paramaters = paramaters + "EntryID=" + value;
 
-            int result = await Utils.M( "pErrorLogging", paramaters.Substring(5).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
+            int result = await Utils.M( "pErrorLogging", paramaters.Substring(0).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
 
             return (result);
         }

@@ -250,9 +250,9 @@ namespace ErpWeb.Services.Models
             var old = await GetOldInvestment(Investment);
             curVal = Investment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(curVal)) { curVal = "null"; }
-            par = par + ",@EntryID=" + curVal;
+            par = par + ",EntryID=" + curVal;
 
-            var out_val = await Utils.M("exec deleteInvestment", par.Substring(5).Replace("@@comma@@", "','"));
+            var out_val = await Utils.M("exec deleteInvestment", par.Substring(1).Replace("@@comma@@", "','"));
             return out_val;
         }
         #endregion  delete insert update

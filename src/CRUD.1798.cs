@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
                 columnNames += ",InvoiceFK";
                 setValues = setValues + ",InvoiceFK = " + strVal;
                 strVal = MyCode.Utils.valNull(invoiceAttachment.Filename);
-                value = value + ",'" + strVal;
+                value = value + "," + strVal;
                 colName = colName + ",[" + strVal;
                 columnNames += ",Filename";
                 setValues = setValues + ",Filename = " + strVal;

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
             if (setWhere == "") return null;
 
-            Task<SqlDataReader> task2 = Utils.K("UPDATE LandSurveyors SET RowVersion = @newRowVersion", setWhere.Substring(2), where.Substring(5).Replace("[#MyRowVersion#]", "@MyRowVersion"));
+            Task<SqlDataReader> task2 = Utils.K("LandSurveyors", setWhere.Substring(2), where.Substring(5).Replace("[#MyRowVersion#]", "@MyRowVersion"));
             await task2;
             SqlDataReader SqlReader = task2.Result;
             return DTO.LandSurveyors(SqlReader);
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(oldValue)) oldValue = "null";
             where += $" AND EntryID = " + oldValue;
 
-            Task<int> task2 = Utils.M("UPDATE LandSurveyors SET RowVersion = @newRowVersion", where.Substring(5).Replace("[#MyRowVersion#]", "@MyRowVersion"));
+            Task<int> task2 = Utils.M("LandSurveyors", where.Substring(5).Replace("[#MyRowVersion#]", "@MyRowVersion"));
             await task2;
             int res = task2.Result;
             return res;

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             zOb = data;
             data = null;
             Dd = ErpWeb.Services.MyCode.Utils.valNull(s.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            Cd = Cd + ",@EntryID = " + Dd + "";
+            Cd = Cd + ",EntryID = " + Dd + "";
             Dd = ErpWeb.Services.MyCode.Utils.valNull(s.LegalProceedingFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             Ed = ErpWeb.Services.MyCode.Utils.valNull(zOb.LegalProceedingFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (Dd != Ed) Bd = Bd + ", [LegalProceedingFK] = " + Dd;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
             if (Bd == "") return null;
 
-            SqlDataReader Kf = await ErpWeb.Services.MyCode.Utils.K("LegalProceedingAttachment", Bd.Substring(2), Cd.Substring(5).Replace("@", "#"));
+            SqlDataReader Kf = await ErpWeb.Services.MyCode.Utils.K("LegalProceedingAttachment", Bd.Substring(2), Cd.Substring(1).Replace("@", "#"));
             List<ErpWeb.Services.Models.LegalProceedingAttachment> Lf = DTO.LegalProceedingAttachment(Kf);
             return Lf;
         }
@@ -166,9 +166,9 @@ namespace ErpWeb.Services.Models
             data = null;
             Cd = s.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(Cd)) Cd = "NULL";
-            Bd = Bd + ",@EntryID = " + Cd + "";
+            Bd = Bd + ",EntryID = " + Cd + "";
 
-            res = await ErpWeb.Services.MyCode.Utils.M("LegalProceedingAttachment", Bd.Substring(5).Replace("@", "#"));            
+            res = await ErpWeb.Services.MyCode.Utils.M("LegalProceedingAttachment", Bd.Substring(1).Replace("@", "#"));            
             return res;
         }
 

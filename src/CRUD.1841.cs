@@ -64,8 +64,8 @@ namespace ErpWeb.Services.Models
             ent = Utils.valNull(LegalProceedingAttachmentType.LegalProceedingAttachmentTypeName);
             cond += ", @EntryName=" + ent;
             va += ", " + ent;
-            param += ",EntryName";
-            assign += ",EntryName=" + ent;
+            param += ",LegalProceedingAttachmentTypeName";
+            assign += ",LegalProceedingAttachmentTypeName=" + ent;
             ent = Utils.valNull(LegalProceedingAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             va += ", " + ent;
             param += ",IsRequired";
@@ -108,11 +108,11 @@ namespace ErpWeb.Services.Models
             old = null;
 
             pk = Utils.valNull(LegalProceedingAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            cond += ", @EntryID=" + pk;
+            cond += ", EntryID=" + pk;
 
             pk = Utils.valNull(LegalProceedingAttachmentType.LegalProceedingAttachmentTypeName);
             va = Utils.valNull(ent.LegalProceedingAttachmentTypeName);
-            if (pk != va) param += ",EntryName=" + pk;
+            if (pk != va) param += ",LegalProceedingAttachmentTypeName=" + pk;
             pk = Utils.valNull(LegalProceedingAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             va = Utils.valNull(ent.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             if (pk != va) param += ",IsRequired=" + pk;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader rd = await Utils.K("LegalProceedingAttachmentType", param.Substring(1), cond.Substring(5).Replace(";", ","));
+            SqlDataReader rd = await Utils.K("LegalProceedingAttachmentType", param.Substring(1), cond.Substring(2).Replace(";", ","));
             var lst = DTO.LegalProceedingAttachmentType(rd);
 
             return lst;
@@ -146,9 +146,9 @@ namespace ErpWeb.Services.Models
             {
                 pk = "null";
             }
-            cond += ", @EntryID=" + pk;
+            cond += ", EntryID=" + pk;
             old = null;
-            int res = await Utils.M("LegalProceedingAttachmentType", cond.Substring(5).Replace(";", ","));
+            int res = await Utils.M("LegalProceedingAttachmentType", cond.Substring(2).Replace(";", ","));
             return res;
         }
         private static async Task<LegalProceedingAttachmentType> LegalProceedingAttachmentType_SELECT(LegalProceedingAttachmentType LegalProceedingAttachmentType)

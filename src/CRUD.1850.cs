@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader sqlDataReader = await Utils.K( "UPDATE [LicenseApplicationAttachmentType] ", ColumnNames.Substring(2), ColumnValue.Substring(4).Replace("EntryID", "[LicenseApplicationAttachmentType].EntryID"));
+            SqlDataReader sqlDataReader = await Utils.K( "[LicenseApplicationAttachmentType]", ColumnNames.Substring(2), ColumnValue.Substring(4).Replace("EntryID", "[LicenseApplicationAttachmentType].EntryID"));
             return DTO.LicenseApplicationAttachmentType(sqlDataReader);
 
           

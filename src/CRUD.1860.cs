@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerAttachment>> LicensedCustomerAttachment_GetByDate(string FieldName, string SpecificDate)
         {
-            return DTO.LicensedCustomerAttachment(await Utils.V(" AND " + FieldName + " = '" + SpecificDate));
+            return DTO.LicensedCustomerAttachment(await Utils.V(" AND " + FieldName + " = '" + SpecificDate + "'"));
         }
 
         public static async Task<List<LicensedCustomerAttachment>> LicensedCustomerAttachment_GetByAll(string FieldName, int Skip, int Take)

@@ -74,8 +74,8 @@ namespace ErpWeb.Services.Models
             temp = Utils.valNull(X.LucBillingFK.ToString(CultureInfo.InvariantCulture), true);
             Usvs += "LucChargeFK =" + temp;
             Values += ", " + temp;
-            Fields += ",LucChargeFK";
-            Updates += ",LucChargeFK =" + temp;
+            Fields += ",LucBillingFK";
+            Updates += ",LucBillingFK =" + temp;
             temp = Utils.valNull(Utils.ToDateString(X.TransDate));
             Usvs += ",TransDate =" + temp;
             Values += ", " + temp;

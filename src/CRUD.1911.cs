@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateAttachmentType>> NoncorporateAttachmentType(int EntryId)
         {
-            SqlDataReader ResultReader = await Utils.V("SELECT * FROM [NoncorporateAttachmentType] WHERE EntryID ='" + EntryId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader ResultReader = await Utils.V("SELECT * FROM [NoncorporateAttachmentType] WHERE EntryID ='" + EntryId.ToString(CultureInfo.InvariantCulture) + "'");
             return DTO.NoncorporateAttachmentType(ResultReader);
         }
 
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Lookup parameters are too long");
             }
 
-            SqlDataReader ResultReader = await Utils.V("SELECT * FROM [NoncorporateAttachmentType] WHERE NoncorporateAttachmentTypeName ='" + Utils.SingleQuotesExceptNull(NoncorporateAttachmentTypeName));
+            SqlDataReader ResultReader = await Utils.V("SELECT * FROM [NoncorporateAttachmentType] WHERE NoncorporateAttachmentTypeName =" + Utils.SingleQuotesExceptNull(NoncorporateAttachmentTypeName));
             return DTO.NoncorporateAttachmentType(ResultReader);
         }
     }

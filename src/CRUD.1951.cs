@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         {
             if (SearchText.ToLower() != "null" && !Int32.TryParse(SearchText, out var CBId)) throw new Exception("Giöd");
             if (SearchDate1.ToLower() != "null" && !System.DateTime.TryParse(SearchDate1, out var CBDate)) throw new Exception("Dgyue");
-            return DTO.PensionEntitlement(await MyCode.Utils.V("select t.* from PensionEntitlement t where (t.Title like '%" + SearchText + "%' OR t.EntryID = '" + SearchDate1));
+            return DTO.PensionEntitlement(await MyCode.Utils.V("select t.* from PensionEntitlement t where (t.Title like '%" + SearchText + "%' OR t.EntryID = '" + SearchDate1 + "')"));
         }
         public static async System.Threading.Tasks.Task<List<PensionEntitlement>> GetListAsync(String SearchText, int PageIndex, int PageSize)
         {

@@ -87,8 +87,8 @@ namespace ErpWeb.Services.Models
             PlotEncumberanceAttachment pPrev = await PlotEncumberanceAttachment(P);
             columns = P.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(columns)) columns = "null";
-            set = set + ",@EntryID=" + columns;
-            int entryID = await Utils.M("PlotEncumberanceAttachment", set.Substring(5).Replace(",@", ", @"));
+            set = set + ",EntryID=" + columns;
+            int entryID = await Utils.M("PlotEncumberanceAttachment", set.Substring(1).Replace(",@", ", @"));
             return entryID;
         }
 
@@ -103,22 +103,22 @@ namespace ErpWeb.Services.Models
             PlotEncumberanceAttachment PrevFromServer = P2;
             P2 = null;
             columns = Utils.valNull(P.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            set = set + ",@EntryID=" + columns;
+            set = set + ",EntryID=" + columns;
             columns = Utils.valNull(P.PlotEncumberanceFK.ToString(CultureInfo.InvariantCulture), true);
             columns2 = Utils.valNull(PrevFromServer.PlotEncumberanceFK.ToString(CultureInfo.InvariantCulture), true);
             if (columns != columns2) set2 = set2 + ",PlotEncumberanceFK=N'" + columns;
             columns = Utils.valNull(P.Filename);
             columns2 = Utils.valNull(PrevFromServer.Filename);
-            if (columns != columns2) set2 = set2 + ",Filename=N'" + columns;
+            if (columns != columns2) set2 = set2 + ",Filename=" + columns;
             columns = Utils.valNull(P.FileSize.ToString(), true);
             columns2 = Utils.valNull(PrevFromServer.FileSize.ToString(), true);
             if (columns != columns2) set2 = set2 + ",FileSize=N'" + columns;
             columns = Utils.valNull(P.MimeType);
             columns2 = Utils.valNull(PrevFromServer.MimeType);
-            if (columns != columns2) set2 = set2 + ",MimeType=N'" + columns;
+            if (columns != columns2) set2 = set2 + ",MimeType=" + columns;
             columns = Utils.valNull(P.Notes);
             columns2 = Utils.valNull(PrevFromServer.Notes);
-            if (columns != columns2) set2 = set2 + ",Notes=N'" + columns;
+            if (columns != columns2) set2 = set2 + ",Notes=" + columns;
             columns = Utils.valNull(P.AttachmentType.ToString(), true);
             columns2 = Utils.valNull(PrevFromServer.AttachmentType.ToString(), true);
             if (columns != columns2) set2 = set2 + ",AttachmentType=N'" + columns;
@@ -127,12 +127,12 @@ namespace ErpWeb.Services.Models
             if (columns != columns2) set2 = set2 + ",UpdatedBy=N'" + columns;
             columns = Utils.valNull(Utils.ToDateString(P.UpdatedOn));
             columns2 = Utils.valNull(Utils.ToDateString(PrevFromServer.UpdatedOn));
-            if (columns != columns2) set2 = set2 + ",UpdatedOn=N'" + columns;
+            if (columns != columns2) set2 = set2 + ",UpdatedOn=" + columns;
             columns = Utils.valNull(P.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             columns2 = Utils.valNull(PrevFromServer.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (columns != columns2) set2 = set2 + ",IsDeleted=N'" + columns;
             if (set2 == "") return null;
-            SqlDataReader dr = await Utils.K("PlotEncumberanceAttachment", set2.Substring(1), set.Substring(5).Replace(",@", ", @"));
+            SqlDataReader dr = await Utils.K("PlotEncumberanceAttachment", set2.Substring(1), set.Substring(1).Replace(",@", ", @"));
             List<PlotEncumberanceAttachment> result = DTO.PlotEncumberanceAttachment(dr);
             return result;
         }

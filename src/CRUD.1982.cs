@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             _old = await CRUD.Probate_Check(T);
 
             C = valNull(T.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            beforeSTR += ", @EntryID = " + C;
+            beforeSTR += ", EntryID = " + C;
 
             C = valNull(T.DeathsFK.ToString(CultureInfo.InvariantCulture), true);
             S = valNull(_old.DeathsFK.ToString(CultureInfo.InvariantCulture), true);
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
             if (SPSTR == "") return null;
 
-            SqlDataReader dr = await K("usp_Probate_Edit", SPSTR.Substring(2), beforeSTR.Substring(5).Replace(" <przb>", "</przb>"));
+            SqlDataReader dr = await K("usp_Probate_Edit", SPSTR.Substring(2), beforeSTR.Substring(2).Replace(" <przb>", "</przb>"));
 
             return DTO.Probate(dr);
         }
@@ -132,9 +132,9 @@ namespace ErpWeb.Services.Models
 
             outputVar = T.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(outputVar)) { outputVar = "null"; }
-            SPSTR += ", @EntryID = " + outputVar;
+            SPSTR += ", EntryID = " + outputVar;
 
-            return await M("usp_Probate_Edit", SPSTR.Substring(5).Replace(" <przb>", "</przb>"));
+            return await M("usp_Probate_Edit", SPSTR.Substring(2).Replace(" <przb>", "</przb>"));
         }
 
         /// <summary>

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             oNew = oOld;
             oOld = null;
             data = Utils.valNull(o.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            o2 += ",@EntryID=" + data;
+            o2 += ",EntryID=" + data;
             data = Utils.valNull(o.HotelRoomCategoryFK.ToString(CultureInfo.InvariantCulture), true);
             data1 = Utils.valNull(oNew.HotelRoomCategoryFK.ToString(CultureInfo.InvariantCulture), true);
             if (data != data1) o1 += ",[HotelRoomCategoryFK]=" + data;
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader sqlDataReader = await Utils.K("HotelRoomCategoryAttachmentTableLens 2101", o1.Substring(1), o2.Substring(5).Replace("GFDRTY", "@")); 
+            SqlDataReader sqlDataReader = await Utils.K("HotelRoomCategoryAttachmentTableLens 2101", o1.Substring(1), o2.Substring(1).Replace("GFDRTY", "@")); 
             #region data-rows
             var dbObjects = DTO.HotelRoomCategoryAttachment(sqlDataReader);
             #endregion
@@ -132,8 +132,8 @@ namespace ErpWeb.Services.Models
             oOld = null;
             o2 = o.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(o2)) { o2 = "null"; }
-            o1 += ",@EntryID=" + o2;
-            int result = await Utils.M("HotelRoomCategoryAttachmentTableLens 2101", o1.Substring(5).Replace("GFDRTY", "@"));
+            o1 += ",EntryID=" + o2;
+            int result = await Utils.M("HotelRoomCategoryAttachmentTableLens 2101", o1.Substring(1).Replace("GFDRTY", "@"));
             return result;
         }
     }

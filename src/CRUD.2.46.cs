@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.EmployeePreviousWorkHistoryAttachmentType(
                 await Utils.K(
-                    "UPDATE dbo.EmployeePreviousWorkHistoryAttachmentType SET IsDeleted = 1 WHERE EntryID = @EntryID",
+                    "dbo.EmployeePreviousWorkHistoryAttachmentType",
                     query.Substring(2),
                     fields.Substring(5).Replace("\r\n", "")));
 
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
 
             return await Utils.M(
-                $"UPDATE dbo.EmployeePreviousWorkHistoryAttachmentType SET IsDeleted = 1 WHERE EntryID = @EntryID",
+                $"dbo.EmployeePreviousWorkHistoryAttachmentType",
                 fields.Substring(5).Replace("\r\n", ""));
 
         }

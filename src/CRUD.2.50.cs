@@ -19,19 +19,19 @@ namespace ErpWeb.Services.Models
             String Item = "";
             String name = "";
             value = valNull(TaxAuditComplaintNotes.TaxAuditComplaintsFK.ToString(CultureInfo.InvariantCulture), true);
-            values = values + ",[TaxAuditComplaintsId]='" + value;
+            values = values + ",[TaxAuditComplaintsFK]='" + value;
             Item = Item + "," + value;
-            item += ",[TaxAuditComplaintsId]";
-            name = name + ",[TaxAuditComplaintsId]='" + value;
+            item += ",[TaxAuditComplaintsFK]";
+            name = name + ",[TaxAuditComplaintsFK]='" + value;
             value = valNull(TaxAuditComplaintNotes.ComplaintTitle);
-            values = values + ",[ComplaintTitle]=N'" + value;
+            values = values + ",[ComplaintTitle]=" + value;
             Item = Item + "," + value;
             item += ",[ComplaintTitle]";
-            name = name + ",[ComplaintTitle]=N'" + value;
+            name = name + ",[ComplaintTitle]=" + value;
             value = valNull(TaxAuditComplaintNotes.ComplaintDetails);
             Item = Item + "," + value;
             item += ",[ComplaintDetails]";
-            name = name + ",[ComplaintDetails]=N'" + value;
+            name = name + ",[ComplaintDetails]=" + value;
             value = valNull(TaxAuditComplaintNotes.CreatedBy.ToString(), true);
             Item = Item + "," + value;
             item += ",[CreatedBy]";
@@ -73,15 +73,15 @@ namespace ErpWeb.Services.Models
             Item_1 = valNull(TaxAuditComplaintNotes.TaxAuditComplaintsFK.ToString(CultureInfo.InvariantCulture), true);
             Item_0 = valNull(DBvalues.TaxAuditComplaintsFK.ToString(CultureInfo.InvariantCulture), true);
             if (Item_1 != Item_0)
-                Item += ",[TaxAuditComplaintsId]='" + Item_1;
+                Item += ",[TaxAuditComplaintsFK]='" + Item_1;
             Item_1 = valNull(TaxAuditComplaintNotes.ComplaintTitle);
             Item_0 = valNull(DBvalues.ComplaintTitle);
             if (Item_1 != Item_0)
-                Item += ",[ComplaintTitle]=N'" + Item_1;
+                Item += ",[ComplaintTitle]=" + Item_1;
             Item_1 = valNull(TaxAuditComplaintNotes.ComplaintDetails);
             Item_0 = valNull(DBvalues.ComplaintDetails);
             if (Item_1 != Item_0)
-                Item += ",[ComplaintDetails]=N'" + Item_1;
+                Item += ",[ComplaintDetails]=" + Item_1;
             Item_1 = valNull(TaxAuditComplaintNotes.UpdatedBy.ToString(), true);
             Item_0 = valNull(DBvalues.UpdatedBy.ToString(), true);
             if (Item_1 != Item_0)

@@ -32,15 +32,15 @@ namespace ErpWeb.Services.Models
       parameters = parameters + ", @Dri" + value;
       value = Utils.valNull(allocation.DateAllocated.ToDateString());
       keys = keys + ", " + value;
-      values = values + ", '" + value;
+      values = values + ", " + value;
       columns = columns + ", Date_Allocated";
       parameters = parameters + ", @Dat" + value;
       value = Utils.valNull(allocation.DateRetrieved.ToDateString());
-      values = values + ", '" + value;
+      values = values + ", " + value;
       columns = columns + ", Date_Retrieved";
       parameters = parameters + ", @D" + value;
       value = Utils.valNull(allocation.Notes);
-      values = values + ", '" + value;
+      values = values + ", " + value;
       columns = columns + ", Notes";
       parameters = parameters + ", @N" + value;
       value = Utils.valNull(allocation.CreatedBy.ToString(), true);
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
       columns = columns + ", Created_By";
       parameters = parameters + ", @Cr" + value;
       value = Utils.valNull(allocation.CreatedOn.ToDateString());
-      values = values + ", '" + value;
+      values = values + ", " + value;
       columns = columns + ", Created_On";
       parameters = parameters + ", @Crea" + value;
       value = "0";

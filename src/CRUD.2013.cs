@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SalesTaxPayment>> SalesTaxPayment(string field, string value)
         {
-            SqlDataReader rs = (await Utils.V("EXEC SalesTaxPayment_SEARCH '" + (field ?? "").Replace("'", "''") + "','" + (value ?? "").Replace("'", "''")));
+            SqlDataReader rs = (await Utils.V("EXEC SalesTaxPayment_SEARCH '" + (field ?? "").Replace("'", "''") + "','" + (value ?? "").Replace("'", "''") + "'"));
             return DTO.SalesTaxPayment(rs);
         }
 

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             //先讀取準備異動的物件到CURR
             SchoolAdmissions OBJCurr = await CRUD.SchoolAdmissionsCurrent(OBJ);
             psT = Utils.valNull(OBJ.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            pvalSQL += ",@EntryID=" + psT;
+            pvalSQL += ",EntryID=" + psT;
 
             psT = Utils.valNull(OBJ.School.ToString(CultureInfo.InvariantCulture), true);
             psC = Utils.valNull(OBJCurr.School.ToString(CultureInfo.InvariantCulture), true);
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
             if (psDatas == "") return null;//沒有異動則不執行任何動作
 
-            SqlDataReader DR = await Utils.K("SchoolAdmissions", psDatas.Substring(1), pvalSQL.Substring(5).Replace(",", "|"));
+            SqlDataReader DR = await Utils.K("SchoolAdmissions", psDatas.Substring(1), pvalSQL.Substring(1).Replace(",", "|"));
             return DTO.SchoolAdmissions(DR);
         }
         /// <summary>
@@ -133,9 +133,9 @@ namespace ErpWeb.Services.Models
             string pvalSQL = "";
 
             SchoolAdmissions OBJCurr = await CRUD.SchoolAdmissionsCurrent(OBJ);
-            pvalK = OBJ.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(pvalK)) pvalK = Sys.Zero; pvalSQL += ",@EntryID=" + pvalK;
+            pvalK = OBJ.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(pvalK)) pvalK = Sys.Zero; pvalSQL += ",EntryID=" + pvalK;
 
-            return await Utils.M("SchoolAdmissions", pvalSQL.Substring(5).Replace(",", "|"));
+            return await Utils.M("SchoolAdmissions", pvalSQL.Substring(1).Replace(",", "|"));
         }
         /// <summary>
         /// 讀取準備異動的資料，並檢查版本與異動權限

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             col += ", IsDeleted"; val += ", " + str_val; brack += ", IsDeleted = " + str_val;
             str_val = "0";
             col += ", SessionID"; val += ", " + str_val; brack += ", SessionID = " + str_val;
-            SqlDataReader dr = await Utils.I("insert into SkypeTopic output INSERTED.* (", col.Substring(2), val.Substring(2), brack.Substring(2), pair.Substring(5).Replace("@null", "null"));
+            SqlDataReader dr = await Utils.I("SkypeTopic", col.Substring(2), val.Substring(2), brack.Substring(2), pair.Substring(5).Replace("@null", "null"));
             return DTO.SkypeTopic(dr);
         }
     }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             string strDD1 = "";
             string strDD2 = "";
 
-            strValues = Utils.valNull(oSkypeUser.SkypeId); strFields += " AND [Skype] = " + strValues; strDD1 += ", [Skype]"; strDD2 += ", " + strValues; Exec += ", [Skype] = " + strValues;
+            strValues = Utils.valNull(oSkypeUser.SkypeId); strFields += " AND [SkypeId] = " + strValues; strDD1 += ", [SkypeId]"; strDD2 += ", " + strValues; Exec += ", [SkypeId] = " + strValues;
             strValues = Utils.valNull(oSkypeUser.UserDataFK.ToString(), true); strDD1 += ", [UserDataFK]"; strDD2 += ", " + strValues; Exec += ", [UserDataFK] = " + strValues;
             strValues = Utils.valNull(oSkypeUser.CreatedBy.ToString(), true); strDD1 += ", [CreatedBy]"; strDD2 += ", " + strValues; Exec += ", [CreatedBy] = " + strValues;
             strValues = Utils.valNull(Utils.ToDateString(oSkypeUser.CreatedOn)); strDD1 += ", [CreatedOn]"; strDD2 += ", " + strValues; Exec += ", [CreatedOn] = " + strValues;
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             string strValuesOld = "";
             SkypeUser oSkypeUserOld = await SkypeUserOld(oSkypeUser);
             strValues = Utils.valNull(oSkypeUser.EntryID.ToString(CultureInfo.InvariantCulture), true); strDD1 += " AND [EntryID] = " + strValues;
-            strValues = Utils.valNull(oSkypeUser.SkypeId); strValuesOld = Utils.valNull(oSkypeUserOld.SkypeId); if (strValues != strValuesOld) Exec += ", [Skype] = " + strValues;
+            strValues = Utils.valNull(oSkypeUser.SkypeId); strValuesOld = Utils.valNull(oSkypeUserOld.SkypeId); if (strValues != strValuesOld) Exec += ", [SkypeId] = " + strValues;
             strValues = Utils.valNull(oSkypeUser.UserDataFK.ToString(), true); strValuesOld = Utils.valNull(oSkypeUserOld.UserDataFK.ToString(), true); if (strValues != strValuesOld) Exec += ", [UserDataFK] = " + strValues;
             strValues = Utils.valNull(oSkypeUser.UpdatedBy.ToString(), true); strValuesOld = Utils.valNull(oSkypeUserOld.UpdatedBy.ToString(), true); if (strValues != strValuesOld) Exec += ", [UpdatedBy] = " + strValues;
             strValues = Utils.valNull(Utils.ToDateString(oSkypeUser.UpdatedOn)); strValuesOld = Utils.valNull(Utils.ToDateString(oSkypeUserOld.UpdatedOn)); if (strValues != strValuesOld) Exec += ", [UpdatedOn] = " + strValues;

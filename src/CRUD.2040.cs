@@ -157,10 +157,10 @@ namespace ErpWeb.Services.Models
             valuesUnsecure = "";
 
             value = ErpWeb.Services.MyCode.Utils.valNull(attachment.StaffActivityReportFK.ToString(CultureInfo.InvariantCulture), true);
-            searchCriteria = searchCriteria + " AND FK=" + value;
-            valuesUnsecure = valuesUnsecure + ", FK=" + value;
+            searchCriteria = searchCriteria + " AND StaffActivityReportFK=" + value;
+            valuesUnsecure = valuesUnsecure + ", StaffActivityReportFK=" + value;
             values = values + ", " + value;
-            fields += ", FK";
+            fields += ", StaffActivityReportFK";
 
             value = ErpWeb.Services.MyCode.Utils.valNull(attachment.Filename);
             searchCriteria = searchCriteria + " AND Filename=" + value;

@@ -60,7 +60,7 @@ public partial class CRUD
         
         
         if (key == "") return null;
-        SqlDataReader dt = await Utils.K("Update TripTicket Set ", key.Substring(2), val.Substring(5).Replace("', ", "', "));
+        SqlDataReader dt = await Utils.K("TripTicket", key.Substring(2), val.Substring(5).Replace("', ", "', "));
         return DTO.TripTicket(dt);
     }
 
@@ -78,7 +78,7 @@ public partial class CRUD
         sql1 = a.EntryID.ToString(CultureInfo.InvariantCulture);
         if (string.IsNullOrEmpty(sql1)) sql1 = "null";
         AccumSql += "Where EntryID = " + sql1;
-        return await Utils.M("Update TripTicket Set ", AccumSql.Substring(5).Replace("', ", "', "));
+        return await Utils.M("TripTicket", AccumSql.Substring(5).Replace("', ", "', "));
     }
 
     public static async Task<TripTicket> TripTicketCheck(TripTicket a)

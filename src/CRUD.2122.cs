@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models {
             value = ErpWeb.Services.MyCode.Utils.valNull(input.TypeOfCrimeName);
 
             columns = columns + @", `TypeOfCrimeName`" + value;
-            values = values + @", '" + value;
+            values = values + @", " + value;
             placeholders = placeholders + @", @TypeOfCrimeName";
             assignments = assignments + @", `TypeOfCrimeName`=@TypeOfCrimeName" + value;
 
@@ -85,25 +85,25 @@ namespace ErpWeb.Services.Models {
 
             value = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(input.CreatedOn));
 
-            values = values + @", '" + value;
+            values = values + @", " + value;
             placeholders = placeholders + @", @CreatedOn";
             assignments = assignments + @", `CreatedOn`=@CreatedOn" + value;
 
             value = @"0";
 
-            values = values + @", '" + value;
+            values = values + @", " + value;
             placeholders = placeholders + @", @UpdatedBy";
             assignments = assignments + @", `UpdatedBy`=@UpdatedBy" + value;
 
             value = @"0";
 
-            values = values + @", '" + value;
+            values = values + @", " + value;
             placeholders = placeholders + @", @UpdatedOn";
             assignments = assignments + @", `UpdatedOn`=@UpdatedOn" + value;
 
             value = @"0";
 
-            values = values + @", '" + value;
+            values = values + @", " + value;
             placeholders = placeholders + @", @IsDeleted";
             assignments = assignments + @", `IsDeleted`=@IsDeleted" + value;
 

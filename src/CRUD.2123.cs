@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TypeOfCrime>> TypeOfCrime(string searchStr, string userName, int parentFK, int pageIndex, int pageSize)
         {
-            var result = await Utils.V(Models.TypeOfCrime.ALL(searchStr, pageIndex, pageSize) + " AND UserName = N'" + Utils.SingleQuotesExceptNull(userName) + "' AND ParentFK = " + parentFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var result = await Utils.V(Models.TypeOfCrime.ALL(searchStr, pageIndex, pageSize) + " AND UserName = " + Utils.SingleQuotesExceptNull(userName) + " AND ParentFK = " + parentFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TypeOfCrime(result);
         }
 
@@ -104,17 +104,17 @@ namespace ErpWeb.Services.Models
             //---
 
             field = Utils.valNull(obj.UnitsOfMeasureName);
-            whereStr = whereStr + " AND [Name] = " + field;
-            joinStr = joinStr + ",[Name] = " + field;
+            whereStr = whereStr + " AND [UnitsOfMeasureName] = " + field;
+            joinStr = joinStr + ",[UnitsOfMeasureName] = " + field;
             create_fieldValue = create_fieldValue + ", " + field;
-            setStr = setStr + ", [Name]";
+            setStr = setStr + ", [UnitsOfMeasureName]";
 
             //---
 
             field = Utils.valNull(obj.EquivParentQuantity.ToString(), true);
-            joinStr = joinStr + ",[Equivalence] = " + field;
+            joinStr = joinStr + ",[EquivParentQuantity] = " + field;
             create_fieldValue = create_fieldValue + ", " + field;
-            setStr = setStr + ", [Equivalence]";
+            setStr = setStr + ", [EquivParentQuantity]";
 
             //---
 
@@ -172,13 +172,13 @@ namespace ErpWeb.Services.Models
 
             field = Utils.valNull(obj.UnitsOfMeasureName);
             field_Original = Utils.valNull(_OriginalReg.UnitsOfMeasureName);
-            if (field != field_Original) joinStr = joinStr + ",[Name] = " + field;
+            if (field != field_Original) joinStr = joinStr + ",[UnitsOfMeasureName] = " + field;
 
             //---
 
             field = Utils.valNull(obj.EquivParentQuantity.ToString(), true);
             field_Original = Utils.valNull(_OriginalReg.EquivParentQuantity.ToString(), true);
-            if (field != field_Original) joinStr = joinStr + ",[Equivalence] = " + field;
+            if (field != field_Original) joinStr = joinStr + ",[EquivParentQuantity] = " + field;
 
             //---
 

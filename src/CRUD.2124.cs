@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(entryID)) entryID = "null";
             ids += "," + entryID;
             return await Utils.M(
-                "EXEC [dbo].[sp_DeleteUnitsOfMeasures] @PrimaryKeys = ", ids.Substring(1).Replace("UnitsOfMeasureEntryID", "EntryID")
+                "SP_UnitsOfMeasure", "EntryID=" + ids.Substring(1).Replace("UnitsOfMeasureEntryID", "EntryID")
             );
         }
 
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure(int pEntryID)
         {
-            return DTO.UnitsOfMeasure(await Utils.V(" and A.EntryID = " + pEntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.UnitsOfMeasure(await Utils.V("Select * from tbUnitsOfMeasure A Where 1=1 and A.EntryID = " + pEntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure(string filter1, string filter2)

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             values += ", " + valueToCheckBeforeInsert;
             insertIntoValues += ", [is_deleted]=" + valueToCheckBeforeInsert;
 
-            var sqlDataReader = await I($@"Select * From fin_VacancyProcessing", fields.Substring(2), values.Substring(2), insertIntoValues.Substring(2), (criteria.Substring(5)).Replace("NULL", "1"));
+            var sqlDataReader = await I($@"fin_VacancyProcessing", fields.Substring(2), values.Substring(2), insertIntoValues.Substring(2), (criteria.Substring(5)).Replace("NULL", "1"));
             return (DTO.VacancyProcessing(sqlDataReader));
         }
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             
             if (fields == "") return (null);
 
-            var sqlDataReader = await K($@"Select * From fin_VacancyProcessing", fields.Substring(2), (criteria.Substring(1)).Replace("NULL", "1"));
+            var sqlDataReader = await K($@"fin_VacancyProcessing", fields.Substring(2), (criteria.Substring(1)).Replace("NULL", "1"));
             return (DTO.VacancyProcessing(sqlDataReader));
         }
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
                 valEntryId = "null";
             criteria += ",[EntryID]=" + valEntryId + "";
 
-            return (await M($@"Select * From fin_VacancyProcessing", (criteria.Substring(1)).Replace("NULL", "1")));
+            return (await M($@"fin_VacancyProcessing", (criteria.Substring(1)).Replace("NULL", "1")));
         }
 
         #endregion

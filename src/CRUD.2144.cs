@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Unable to parse SessionDate");
             }
 
-            SqlDataReader reader = await Utils.V("spvehicleallocationbysessionid " + MenuID + ", '" + SessionDate);
+            SqlDataReader reader = await Utils.V("spvehicleallocationbysessionid " + MenuID + ", '" + SessionDate + "'");
 
             return DTO.VehicleAllocation(reader);
 

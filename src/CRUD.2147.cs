@@ -103,10 +103,10 @@ namespace ErpWeb.Services.Models
             val = val + ", " + valu; fld += ", VehicleTypeFK"; fldx = fldx + ", VehicleTypeFK=" + valu;
 
             valu = Utils.valNull(vehicleClass.EngineCapacityRangeFrom);
-            val = val + ", " + valu; fld += ", EngCapRangeFrom"; fldx = fldx + ", EngCapRangeFrom=" + valu;
+            val = val + ", " + valu; fld += ", EngineCapacityRangeFrom"; fldx = fldx + ", EngineCapacityRangeFrom=" + valu;
 
             valu = Utils.valNull(vehicleClass.EngineCapacityRangeTo);
-            val = val + ", " + valu; fld += ", EngCapRangeTo"; fldx = fldx + ", EngCapRangeTo=" + valu;
+            val = val + ", " + valu; fld += ", EngineCapacityRangeTo"; fldx = fldx + ", EngineCapacityRangeTo=" + valu;
 
             valu = Utils.valNull(vehicleClass.IsPrivateUse.ToString(CultureInfo.InvariantCulture), true);
             val = val + ", " + valu; fld += ", IsPrivateUse"; fldx = fldx + ", IsPrivateUse=" + valu;
@@ -145,11 +145,11 @@ namespace ErpWeb.Services.Models
 
             valu = Utils.valNull(vehicleClass.EngineCapacityRangeFrom);
             valo = Utils.valNull(original.EngineCapacityRangeFrom);
-            if (valu != valo) fld = fld + ", EngCapRangeFrom=" + valu;
+            if (valu != valo) fld = fld + ", EngineCapacityRangeFrom=" + valu;
 
             valu = Utils.valNull(vehicleClass.EngineCapacityRangeTo);
             valo = Utils.valNull(original.EngineCapacityRangeTo);
-            if (valu != valo) fld = fld + ", EngCapRangeTo=" + valu;
+            if (valu != valo) fld = fld + ", EngineCapacityRangeTo=" + valu;
 
             valu = Utils.valNull(vehicleClass.IsPrivateUse.ToString(CultureInfo.InvariantCulture), true);
             valo = Utils.valNull(original.IsPrivateUse.ToString(CultureInfo.InvariantCulture), true);

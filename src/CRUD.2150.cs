@@ -130,8 +130,8 @@ namespace ErpWeb.Services.Models
             tmpID = ep.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(tmpID))
                 tmpID = 0.ToString(CultureInfo.InvariantCulture);
-            oldValues += ",@EntryID=" + tmpID;
-            return await Utils.M("VehicleInspectionAttachment", oldValues.Substring(5).Replace("'null'", "NULL"));
+            oldValues += ",EntryID=" + tmpID;
+            return await Utils.M("VehicleInspectionAttachment", oldValues.Substring(1).Replace("'null'", "NULL"));
         }
 
         /// <summary>

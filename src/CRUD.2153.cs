@@ -28,10 +28,10 @@ namespace ErpWeb.Services.Models
             string _FieldValue = "";
 
             _ReturnOutputValue = Utils.valNull(VRD.VehicleInspectionTypeName);
-            _WhereString = _WhereString + " AND Name = " + _ReturnOutputValue;
+            _WhereString = _WhereString + " AND VehicleInspectionTypeName = " + _ReturnOutputValue;
             _FieldValue = _FieldValue + ", " + _ReturnOutputValue;
-            _FieldString = _FieldString + ", [Name]";
-            _UpdateString = _UpdateString + ", [Name] = " + _ReturnOutputValue;
+            _FieldString = _FieldString + ", [VehicleInspectionTypeName]";
+            _UpdateString = _UpdateString + ", [VehicleInspectionTypeName] = " + _ReturnOutputValue;
 
             _ReturnOutputValue = Utils.valNull(VRD.CreatedBy.ToString(), true);
             _FieldValue = _FieldValue + ", " + _ReturnOutputValue;
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             _LastValue = Utils.valNull(_LastVehicleInspectionType.VehicleInspectionTypeName);
             if (_NewValue != _LastValue)
             {
-                _UpdateString = _UpdateString + ", [Name] = " + _NewValue;
+                _UpdateString = _UpdateString + ", [VehicleInspectionTypeName] = " + _NewValue;
             }
 
 

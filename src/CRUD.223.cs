@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (DateStarted.ToLower() != Utils.WILD_NULL &&  ! DateTime.TryParse(DateStarted, out DateTime parsedDateTime))
                 throw new System.Exception(string.Format(CultureInfo.InvariantCulture, "{0} '{1}'", Resources.Database.ERROR_INVALID_FIELD_VALUE, nameof(DateStarted)));
 
-            SqlDataReader myData = await V("SELECT * FROM vw_ApplicantCounsel WHERE CaseApplicantFK = " + CaseApplicantFK + " AND CounselFK = " + CounselFK + " AND DateStarted = '" + DateStarted);
+            SqlDataReader myData = await V("SELECT * FROM vw_ApplicantCounsel WHERE CaseApplicantFK = " + CaseApplicantFK + " AND CounselFK = " + CounselFK + " AND DateStarted = '" + DateStarted + "'");
             return DTO.ApplicantCounsel(myData);
         }
         #endregion

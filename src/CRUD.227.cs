@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             var OldData = await CRUD.CaseFilingAttachment(CaseFilingAttachment);
             var oldObj = OldData;
             OldData = null;
-            SPParams = SPParams + ",@EntryID = " + CaseFilingAttachment.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
+            SPParams = SPParams + ",EntryID = " + CaseFilingAttachment.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
             string V1 = CaseFilingAttachment.CaseFilingFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             string V2 = oldObj.CaseFilingFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (V1 != V2) { V1 = "|CaseFilingFK|" + V1; } else { V1 = ""; }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
             if (V1 == "") { return null; }
 
-            SqlDataReader DR = await MyCode.Utils.K("sprCaseFilingAttachment", V1.Substring(2), SPParams.Substring(5).Replace(",", "|"));
+            SqlDataReader DR = await MyCode.Utils.K("sprCaseFilingAttachment", V1.Substring(2), SPParams.Substring(1).Replace(",", "|"));
             return DTO.CaseFilingAttachment(DR);
         }
 
@@ -147,9 +147,9 @@ namespace ErpWeb.Services.Models
             string AuditParams = "";
             AuditParams = CaseFilingAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(AuditParams)) { AuditParams = ""; }
-            SPParams = SPParams + ",@EntryID = " + AuditParams;
+            SPParams = SPParams + ",EntryID = " + AuditParams;
 
-            return  await MyCode.Utils.M("sprCaseFilingAttachment", SPParams.Substring(5).Replace(",", "|"));
+            return  await MyCode.Utils.M("sprCaseFilingAttachment", SPParams.Substring(1).Replace(",", "|"));
         }
 
         private async static Task<CaseFilingAttachment> CaseFilingAttachment(CaseFilingAttachment CaseFilingAttachment)

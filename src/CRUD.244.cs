@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DefendantCounsel>> DefendantCounsel(string Where, string FileFK, int Value, int PageNo, int PageSize)
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DefendantCounsel.ALL(Where, PageNo, PageSize) + " AND ISNULL(IsDeleted,0) <> 1 AND FileFK=" + FileFK + " AND RegDate >= '" + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DefendantCounsel.ALL(Where, PageNo, PageSize) + " AND ISNULL(IsDeleted,0) <> 1 AND FileFK=" + FileFK + " AND RegDate >= '" + Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'");
             return DTO.DefendantCounsel(dr);
         }
 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             string U = "";
 
             object f = Utils.valNull(O.DiagnosisName);
-            U += " [DiagnosisName]='" + f + "'";
+            U += " [DiagnosisName]=" + f;
 
             f = Utils.valNull(O.ParentFK.ToString(), true);
             U += ", [ParentFK]=" + f + "";
@@ -169,13 +169,13 @@ namespace ErpWeb.Services.Models
             U += ", [IsInfectious]=" + f + "";
 
             f = Utils.valNull(O.Notes);
-            U += ", [Notes]='" + f + "'";
+            U += ", [Notes]=" + f;
 
             f = Utils.valNull(O.CreatedBy.ToString(), true);
             U += ", [CreatedBy]=" + f + "";
 
             f = Utils.valNull(Utils.ToDateString(O.CreatedOn));
-            U += ", [CreatedOn]='" + f + "'";
+            U += ", [CreatedOn]=" + f;
 
             string SQL = "UPDATE " + Utils.GetDynamicObject("Diagnosis") + " SET " + U.Substring(2) + " WHERE (ERP.SysDecrypt(EntryID)) = " + O.EntryID;
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(SQL);

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             //Generate SQL
             string sFields = "", sWhere = "", sParameterValue = "", sValues = "", sParameterNameValue = "";
-            sParameterValue = Utils.valNull(BE.EmployeeTerminatedFK.ToString(CultureInfo.InvariantCulture), true); sWhere += " AND [EmployeeTerminatedProcessingFK]=" + sParameterValue; sValues += ", " + sParameterValue; sFields += ", [EmployeeTerminatedProcessingFK]"; sParameterNameValue += ", [EmployeeTerminatedProcessingFK]=" + sParameterValue;
+            sParameterValue = Utils.valNull(BE.EmployeeTerminatedFK.ToString(CultureInfo.InvariantCulture), true); sWhere += " AND [EmployeeTerminatedFK]=" + sParameterValue; sValues += ", " + sParameterValue; sFields += ", [EmployeeTerminatedFK]"; sParameterNameValue += ", [EmployeeTerminatedFK]=" + sParameterValue;
             sParameterValue = Utils.valNull(BE.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true); sWhere += " AND [ExceptionTypeFK]=" + sParameterValue; sValues += ", " + sParameterValue; sFields += ", [ExceptionTypeFK]"; sParameterNameValue += ", [ExceptionTypeFK]=" + sParameterValue;
             sParameterValue = Utils.valNull(Utils.ToDateString(BE.DateRaised)); sWhere += " AND [DateRaised]=" + sParameterValue; sValues += ", " + sParameterValue; sFields += ", [DateRaised]"; sParameterNameValue += ", [DateRaised]=" + sParameterValue;
             sParameterValue = Utils.valNull(Utils.ToDateString(BE.DateResolved)); sValues += ", " + sParameterValue; sFields += ", [DateResolved]"; sParameterNameValue += ", [DateResolved]=" + sParameterValue;
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
             sParameterValue = Utils.valNull(BE.EmployeeTerminatedFK.ToString(CultureInfo.InvariantCulture), true);
             nsParameterValue = Utils.valNull(existingBE.EmployeeTerminatedFK.ToString(CultureInfo.InvariantCulture), true);
-            if(sParameterValue != nsParameterValue) sData = sData + ", [EmployeeTerminatedProcessingFK]=" + sParameterValue;
+            if(sParameterValue != nsParameterValue) sData = sData + ", [EmployeeTerminatedFK]=" + sParameterValue;
             sParameterValue = Utils.valNull(BE.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true);
             nsParameterValue = Utils.valNull(existingBE.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true);
             if(sParameterValue != nsParameterValue) sData = sData + ", [ExceptionTypeFK]=" + sParameterValue;

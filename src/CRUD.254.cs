@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
             Q = Q + " AND EntryID=" + EntryID;
          
-            return await Utils.M("UPDATE HospitalBeds",
+            return await Utils.M("HospitalBeds",
                     Q.Substring(5).Replace(", AND", " AND"));
         }
         public static async Task<List<HospitalBeds>> EditAsync(HospitalBeds c)
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             if (s1 != s2) Q = Q + " ,IsDeleted=" + s1;
             if (Q=="")return null;
             SqlDataReader dr = await Utils.K(
-                "UPDATE HospitalBeds",
+                "HospitalBeds",
                     Q.Substring(2),
                     V.Substring(5).Replace(", AND", " AND"));
             return DTO.HospitalBeds(dr);

@@ -148,9 +148,9 @@ namespace ErpWeb.Services.Models
             updates += ", DateRegistered = " + strTemp;
 
             strTemp = Utils.valNull(item.BillingServiceItemFK.ToString(), true);
-            columns += ", BillingClassificationFK";
+            columns += ", BillingServiceItemFK";
             values += ", " + strTemp;
-            updates += ", BillingClassificationFK = " + strTemp;
+            updates += ", BillingServiceItemFK = " + strTemp;
 
             strTemp = Utils.valNull(item.CreatedBy.ToString(), true);
             columns += ", CreatedBy";

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             sIds = sValues = sValue = sValuesForSQL = sColumns = "";
 
             sValue = Utils.valNull(Data.RulingTypeName);
-            sValuesForSQL += ",'" + sValue;
+            sValuesForSQL += "," + sValue;
             sValues += "," + sValue;
             sColumns += ", RulingTypeName";
             sIds += ",RulingTypeName=" + sValue;

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             Pair = Utils.valNull(Utils.ToDateString(newData.CreatedOn));
             colNames = colNames + "," + Pair;
             Names += ",CreatedOn";
-            Data = Data + ",'" + Pair;
+            Data = Data + "," + Pair;
 
             Pair = "all";
             colNames = colNames + "," + Pair;

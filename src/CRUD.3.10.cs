@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models {
 			@"' and Teller = " +
 			SenderPass +
 			@" and BusinessDate = '" +
-			SenderSSOKey
+			SenderSSOKey + "'"
 		)
 	    );
 	}

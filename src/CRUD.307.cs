@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models {
                 var ModifiedGuestStay = await Modified(GuestStay);
                 
                     queryParameters = valNull(GuestStay.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-                    query += ", @EntryID = " + queryParameters;
+                    query += ", EntryID = " + queryParameters;
                 var queryValue = ""; var tempQueryValue = "";
                 queryParameters = valNull(GuestStay.GuestRegistrationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
                 tempQueryValue = valNull(ModifiedGuestStay.GuestRegistrationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models {
                 if (queryParameters != tempQueryValue) queryValue += ", @IsDeleted = " + queryParameters;
                 // if there is any parameter to update then a query will be executed
                 if (queryValue != "") {
-                    var myDataReader = await Utils.K("[Acct].sp_GuestStay_Edit", queryValue.Substring(2), query.Substring(5).Replace("\"", ""));
+                    var myDataReader = await Utils.K("[Acct].sp_GuestStay_Edit", queryValue.Substring(2), query.Substring(2).Replace("\"", ""));
                     return DTO.GuestStay(myDataReader);
                 } else {
                     // lets save one database request when there aren't any new values to record
@@ -130,9 +130,9 @@ namespace ErpWeb.Services.Models {
             
                 queryParameters = GuestStay.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(queryParameters)) queryParameters = "NULL";
-                query += ", @EntryID = " + queryParameters;
+                query += ", EntryID = " + queryParameters;
 
-            return await Utils.M("[Acct].sp_GuestStay_Edit", query.Substring(5).Replace("\"", ""));
+            return await Utils.M("[Acct].sp_GuestStay_Edit", query.Substring(2).Replace("\"", ""));
         }
 
 

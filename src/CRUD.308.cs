@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             string xmlVal = "";
 
             xmlVal = Utils.valNull(hotel.HotelName);
-            sqlValues = sqlValues + ",'" + xmlVal;
+            sqlValues = sqlValues + "," + xmlVal;
             xmlEl = xmlEl + "," + xmlVal;
             sqlCols += ",[HotelName]";
             xmlCols = xmlCols + "<HotelName>" + xmlVal;

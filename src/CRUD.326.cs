@@ -83,10 +83,10 @@ namespace ErpWeb.Services.Models
 
             IDString = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(IDString)) IDString = "null";
-            returnResult += ",@EntryID=" + IDString;
+            returnResult += ",EntryID=" + IDString;
 
 
-            int cr_result = await Utils.M("exec studentexitmode_save", returnResult.Substring(5).Replace("'null'", "null"));
+            int cr_result = await Utils.M("exec studentexitmode_save", returnResult.Substring(1).Replace("'null'", "null"));
 
             return cr_result;
         }

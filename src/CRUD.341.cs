@@ -23,8 +23,8 @@ namespace ErpWeb.Services.Models
             var PrevObj = await AdmissionApplication(ItemObj);
             EntryID = ItemObj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
-            sQ = sQ + ", @EntryID=" + EntryID;
-            return await M(global::A.OTWB.B(1737572), sQ.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            sQ = sQ + ", EntryID=" + EntryID;
+            return await M(global::A.OTWB.B(1737572), sQ.Substring(2).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
         }
         public async static Task<List<AdmissionApplication>> Update(AdmissionApplication ItemObj)
         {
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             string sQ = "", sQP = "", sQT = "", Tbl = "";
             var PrevObj = await AdmissionApplication(ItemObj);
             Tbl = valNull(ItemObj.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            sQ = sQ + ", @EntryID=" + Tbl;
+            sQ = sQ + ", EntryID=" + Tbl;
             Tbl = valNull(ItemObj.SchoolClassFK.ToString(CultureInfo.InvariantCulture), true); sQT = valNull(PrevObj.SchoolClassFK.ToString(CultureInfo.InvariantCulture), true); if (Tbl != sQT) sQP = sQP + ", SchoolClassFK=" + Tbl;
             Tbl = valNull(ItemObj.ApplicantFK.ToString(CultureInfo.InvariantCulture), true); sQT = valNull(PrevObj.ApplicantFK.ToString(CultureInfo.InvariantCulture), true); if (Tbl != sQT) sQP = sQP + ", ApplicantFK=" + Tbl;
             Tbl = valNull(ItemObj.AcademicPeriodFK.ToString(CultureInfo.InvariantCulture), true); sQT = valNull(PrevObj.AcademicPeriodFK.ToString(CultureInfo.InvariantCulture), true); if (Tbl != sQT) sQP = sQP + ", AcademicPeriodFK=" + Tbl;
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             Tbl = valNull(ItemObj.UpdatedBy.ToString(), true); sQT = valNull(PrevObj.UpdatedBy.ToString(), true); if (Tbl != sQT) sQP = sQP + ", UpdatedBy=" + Tbl;
             Tbl = valNull(ItemObj.UpdatedOn.ToDateString()); sQT = valNull(PrevObj.UpdatedOn.ToDateString()); if (Tbl != sQT) sQP = sQP + ", UpdatedOn=" + Tbl;
             Tbl = valNull(ItemObj.IsDeleted.ToString(CultureInfo.InvariantCulture), true); sQT = valNull(PrevObj.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (Tbl != sQT) sQP = sQP + ", IsDeleted=" + Tbl;
-            if (sQP == "") { return null; } else { return DTO.AdmissionApplication(await K(global::A.OTWB.B(1737572), sQP.Substring(2), sQ.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)))); }
+            if (sQP == "") { return null; } else { return DTO.AdmissionApplication(await K(global::A.OTWB.B(1737572), sQP.Substring(2), sQ.Substring(2).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)))); }
 
         }
         public async static Task<List<AdmissionApplication>> PostNew(AdmissionApplication ItemObj)

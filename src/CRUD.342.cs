@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
 			AdmissionApplicationAttachment currentRecord = await ValidateExistingData(thisRecord);
 			paramValue = Utils.valNull(thisRecord.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-			values += ", @EntryID=" + paramValue;
+			values += ", EntryID=" + paramValue;
 			paramValue = Utils.valNull(thisRecord.AdmissionApplicationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			currentValue = Utils.valNull(currentRecord.AdmissionApplicationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 				if (paramValue != currentValue) setClause += ", [AdmissionApplicationFK]=@" + paramValue;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 				if (paramValue != currentValue) setClause += ", [IsDeleted]=@" + paramValue;
 			if (setClause == "") return null;
 			
-			return DTO.AdmissionApplicationAttachment(await Utils.K("AdmissionApplicationAttachment", setClause.Substring(2), values.Substring(5).Replace("@EntryID=", "")));
+			return DTO.AdmissionApplicationAttachment(await Utils.K("AdmissionApplicationAttachment", setClause.Substring(2), values.Substring(2).Replace("@EntryID=", "")));
 		}
 
 
@@ -146,8 +146,8 @@ namespace ErpWeb.Services.Models
 			AdmissionApplicationAttachment currentRecord = await ValidateExistingData(thisRecord);
 			paramValue = thisRecord.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if (String.IsNullOrEmpty(paramValue)) paramValue = "1";
-			values += ", @EntryID=" + paramValue;
-			return await Utils.M("AdmissionApplicationAttachment", values.Substring(5).Replace("@EntryID=", "")); 
+			values += ", EntryID=" + paramValue;
+			return await Utils.M("AdmissionApplicationAttachment", values.Substring(2).Replace("@EntryID=", "")); 
 		}
 		
         private static async Task<AdmissionApplicationAttachment> ValidateExistingData(AdmissionApplicationAttachment record)

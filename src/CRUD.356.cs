@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Search Value");
             }
-            var readerER = await Utils.V("select * from tCase.BailSurety where " + ColumnName + "='" + SearchString);
+            var readerER = await Utils.V("select * from tCase.BailSurety where " + ColumnName + "='" + SearchString + "'");
             return DTO.BailSurety(readerER);
         }
         public static async Task<List<BailSurety>> BailSurety()

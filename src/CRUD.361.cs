@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 
             #endregion
 
-            var reader = await Utils.V("EXEC CaseInvestigatingPoliceOfficer_Search '" + _keyNames + "','" + _keyValues + "','" + _dateValues);
+            var reader = await Utils.V("EXEC CaseInvestigatingPoliceOfficer_Search '" + _keyNames + "','" + _keyValues + "','" + _dateValues + "'");
             return DTO.CaseInvestigatingPoliceOfficer(reader);
         }
 

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             key = key + "" + value;
             values = values + " INNER JOIN sScreen d ON d.EntryID =" + value;
             columns += "";
-            assignments = assignments + ", VehicleConditionName = '" + value;
+            assignments = assignments + ", VehicleConditionName = " + value;
             value = Utils.valNull(record.CreatedBy.ToString(), true);
             values = values + " INNER JOIN sScreen d ON d.EntryID =" + value;
             columns += "";
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             key = key + "|EntryID=" + newValue;
             newValue = Utils.valNull(record.VehicleConditionName);
             oldValue = Utils.valNull(current.VehicleConditionName);
-            if (newValue != oldValue) changes = changes + ", VehicleConditionName = '" + newValue;
+            if (newValue != oldValue) changes = changes + ", VehicleConditionName = " + newValue;
             newValue = Utils.valNull(record.UpdatedBy.ToString(), true);
             oldValue = Utils.valNull(current.UpdatedBy.ToString(), true);
             if (newValue != oldValue) changes = changes + ", UpdatedBy = " + newValue + "";

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             whereClause = whereClause + ", " + nameof(entity.EntryID) + value;
 			value = Utils.valNull(entity.VehicleRoadWorthinessAttachmentTypeName);
 			value2 = Utils.valNull(oldEntity.VehicleRoadWorthinessAttachmentTypeName);
-			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.VehicleRoadWorthinessAttachmentTypeName) + "='" + value;
+			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.VehicleRoadWorthinessAttachmentTypeName) + "=" + value;
 			value = Utils.valNull((entity.IsRequired).ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
 			value2 = Utils.valNull((oldEntity.IsRequired).ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
 			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.IsRequired) + "=" + value;
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.UpdatedBy) + "='" + value;
 			value = Utils.valNull(Utils.ToDateString(entity.UpdatedOn));
 			value2 = Utils.valNull(Utils.ToDateString(oldEntity.UpdatedOn));
-			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.UpdatedOn) + "='" + value;
+			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.UpdatedOn) + "=" + value;
 			value = Utils.valNull((entity.IsDeleted).ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
 			value2 = Utils.valNull((oldEntity.IsDeleted).ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
 			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.IsDeleted) + "=" + value;

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             
             newValue = Utils.valNull(entity.BilledVehicleAttachmentTypeName);
             oldValue = Utils.valNull(original.BilledVehicleAttachmentTypeName);
-            if (newValue != oldValue) updates = updates + ",BilledVehicleAttachmentTypeName='" + newValue;
+            if (newValue != oldValue) updates = updates + ",BilledVehicleAttachmentTypeName=" + newValue;
             newValue = Utils.valNull(entity.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             oldValue = Utils.valNull(original.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) updates = updates + ",IsRequired=" + newValue;
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             
             newValue = Utils.valNull(Utils.ToDateString(entity.UpdatedOn));
             oldValue = Utils.valNull(Utils.ToDateString(original.UpdatedOn));
-            if (newValue != oldValue) updates = updates + ",UpdatedOn='" + newValue;
+            if (newValue != oldValue) updates = updates + ",UpdatedOn=" + newValue;
             
             newValue = Utils.valNull(entity.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             oldValue = Utils.valNull(original.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
@@ -99,9 +99,9 @@ namespace ErpWeb.Services.Models
 
             value = Utils.valNull(entity.BilledVehicleAttachmentTypeName);
             where = where + ",BilledVehicleAttachmentTypeName" + value;
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",EntryID" ;
-            updates = updates + ",BilledVehicleAttachmentTypeName='" + value;
+            updates = updates + ",BilledVehicleAttachmentTypeName=" + value;
             value = Utils.valNull(entity.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             values = values + ",'" + value;
             columns += ",IsRequired";
@@ -111,9 +111,9 @@ namespace ErpWeb.Services.Models
             columns += ",CreatedBy";
             updates = updates + ",'" + value;
             value = Utils.valNull(Utils.ToDateString(entity.CreatedOn));
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",CreatedOn";
-            updates = updates + ",'" + value;
+            updates = updates + "," + value;
             value = "null";
             values = values + ",'" + value;
             columns += ",UpdatedBy";

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string MyStringA, MyStringB;
             PrepaidParkingZone originalrecord = await CRUD.PUT(X);
             MyStringA = MyCode.Utils.valNull(X.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            CriteriaString = CriteriaString + ", @EntryID = " + MyStringA;
+            CriteriaString = CriteriaString + ", EntryID = " + MyStringA;
             MyStringA = MyCode.Utils.valNull(X.ZoneName);
             MyStringB = MyCode.Utils.valNull(originalrecord.ZoneName);
             if(MyStringA != MyStringB)
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             if(MyStringA != MyStringB) UpdateString = UpdateString + ", IsDeleted = " + MyStringA;
             if(UpdateString != "")
             {
-                SqlDataReader sqlDataReader = await MyCode.Utils.K("PrepaidParkingZone", UpdateString.Substring(2), CriteriaString.Substring(5).Replace("@EntryID", "EntryID"));
+                SqlDataReader sqlDataReader = await MyCode.Utils.K("PrepaidParkingZone", UpdateString.Substring(2), CriteriaString.Substring(2).Replace("@EntryID", "EntryID"));
                 return DTO.PrepaidParkingZone(sqlDataReader);
             }
             return null;

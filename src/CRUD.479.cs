@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models {
             if (Code.ToLower() != "undefined" && !int.TryParse(Code, out int f)) throw new Exception("يتم السماح فقط بالتعليمات البرمجية الصحيحة");
             if (Name.ToLower() != "undefined" && !int.TryParse(Name, out f)) throw new Exception("يُسمح فقط بإدخال الأرقام في حقل الاسم");
             if (LoadOptions.ToLower() != "undefined" && !DateTime.TryParse(LoadOptions, out DateTime x)) throw new Exception("يتم السماح فقط بإدخال التواريخ في حقل التاريخ");
-            SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[ParkingReservation] WHERE Code = '" + Code + "' AND Name = '" + Name + "' AND LoadOptions>='" + LoadOptions);
+            SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[ParkingReservation] WHERE Code = '" + Code + "' AND Name = '" + Name + "' AND LoadOptions>='" + LoadOptions + "'");
             return DTO.ParkingReservation(dr);
         }
 

@@ -95,9 +95,9 @@ namespace ErpWeb.Services.Models
 
             id = p.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id)) id = "null";
-            data = data + ",@EntryID=" + id;
+            data = data + ",EntryID=" + id;
 
-            return await Utils.M("[DeliveryProgress]", data.Substring(5).Replace("''", "NULL"));
+            return await Utils.M("[DeliveryProgress]", data.Substring(1).Replace("''", "NULL"));
         }
 
         public static async Task<List<DeliveryProgress>> Post(DeliveryProgress p)
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             DeliveryProgress inputRecord = await CheckRecord(p);
 
             val = Utils.valNull(p.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            data = data + ",@EntryID=" + val;
+            data = data + ",EntryID=" + val;
 
             val = Utils.valNull(p.PickupRequestScheduleFK.ToString(CultureInfo.InvariantCulture), true);
             valOld = Utils.valNull(inputRecord.PickupRequestScheduleFK.ToString(CultureInfo.InvariantCulture), true);
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
             if (Log == "") return null;
 
-            return DTO.DeliveryProgress(await Utils.K("[DeliveryProgress]", Log.Substring(2), data.Substring(5).Replace("''", "NULL")));
+            return DTO.DeliveryProgress(await Utils.K("[DeliveryProgress]", Log.Substring(2), data.Substring(1).Replace("''", "NULL")));
         }
     }
 }

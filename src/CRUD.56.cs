@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             PickupDetailsAttachment objOldAU = objOld;
             objOld = null;
             strValue = prm_PickupDetailsAttachment.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(true);
-            strWhere = strWhere + ",@EntryID = " + strValue;
+            strWhere = strWhere + ",EntryID = " + strValue;
             strValue = prm_PickupDetailsAttachment.PickupDetailsFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             string strValueOldAU = objOldAU.PickupDetailsFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (strValue != strValueOldAU)
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
 
-            SqlDataReader rs = await Utils.K(new PickupDetailsAttachment()._TableName, strFieldValuesEdit.Substring(1), strWhere.Substring(5).Replace("''", "NULL"));
+            SqlDataReader rs = await Utils.K(new PickupDetailsAttachment()._TableName, strFieldValuesEdit.Substring(1), strWhere.Substring(1).Replace("''", "NULL"));
 
             List<PickupDetailsAttachment> lst = DTO.PickupDetailsAttachment(rs);
             return lst;
@@ -164,10 +164,10 @@ namespace ErpWeb.Services.Models
             string strValue = prm_PickupDetailsAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strValue))
                 strValue = "''";
-            strFieldValues = strFieldValues + ",@EntryID = " + strValue;
+            strFieldValues = strFieldValues + ",EntryID = " + strValue;
 
 
-            int rs = await Utils.M(new PickupDetailsAttachment()._TableName, strFieldValues.Substring(5).Replace("''", "NULL"));
+            int rs = await Utils.M(new PickupDetailsAttachment()._TableName, strFieldValues.Substring(1).Replace("''", "NULL"));
 
             return rs;
         }

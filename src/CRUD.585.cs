@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             SQLVal1 += ", " + SQLVal;
             SQLVal2 += "" + SQLVal;
 
-            SqlDataReader reader = await Utils.I("INSERT INTO VesselNameAppnAttachment( <SQLCol> ) OUTPUT INSERTED.SysRowVersion, INSERTED.VesselNameAppnAttachmentID VALUES(<SQLVal1>)", SQLCol.Substring(2), SQLVal1.Substring(2), SQLVal2.Substring(2), SQLWhere.Substring(5).Replace(" FROM VesselNameAppnAttachment ", ""));
+            SqlDataReader reader = await Utils.I("VesselNameAppnAttachment", SQLCol.Substring(2), SQLVal1.Substring(2), SQLVal2.Substring(2), SQLWhere.Substring(5).Replace(" FROM VesselNameAppnAttachment ", ""));
             return DTO.VesselNameAppnAttachment(reader);
         }
     }

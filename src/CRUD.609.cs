@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             string sqlValuesClause = "", details = "", strPrev = "", strNew = "";
 
             strPrev = Utils.valNull(data.EntryID.ToString(), true);
-            sqlValuesClause += ", @EntryID=" + strPrev;
+            sqlValuesClause += ", EntryID=" + strPrev;
 
             strPrev = Utils.valNull(data.VesselRegisterAppnFK.ToString(), true);
             strNew = Utils.valNull(dataBeforeUpdate.VesselRegisterAppnFK.ToString(), true);
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            Result = await Utils.K("usp_VesselRegisterAppnProcessingException", details.Substring(2), sqlValuesClause.Substring(5).Replace(", @", ", "));
+            Result = await Utils.K("usp_VesselRegisterAppnProcessingException", details.Substring(2), sqlValuesClause.Substring(2).Replace(", @", ", "));
 
             return DTO.VesselRegisterAppnProcessingException(Result);
         }
@@ -146,9 +146,9 @@ namespace ErpWeb.Services.Models
             VesselRegisterAppnProcessingException dataBeforeUpdate = await GetDataBeforeUpdate(data);
             strEntryID = data.EntryID.ToString();
             if (string.IsNullOrEmpty(strEntryID)) strEntryID = "-1";
-            details += ", @EntryID=" + strEntryID;
+            details += ", EntryID=" + strEntryID;
 
-            return await Utils.M("usp_VesselRegisterAppnProcessingException", details.Substring(5).Replace(", @", ", "));
+            return await Utils.M("usp_VesselRegisterAppnProcessingException", details.Substring(2).Replace(", @", ", "));
         }
 
         public static async Task<VesselRegisterAppnProcessingException> Edit(VesselRegisterAppnProcessingException data)

@@ -29,28 +29,28 @@ namespace ErpWeb.Services.Models
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.REQUEST_ID);
             c += ",REQUEST_ID";
             s1 += ",[" + vl;
-            vlOld += ",REQUEST_ID='" + vl;
-            vls += ",REQUEST_ID = '" + vl;
+            vlOld += ",REQUEST_ID=" + vl;
+            vls += ",REQUEST_ID = " + vl;
 
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.REQUEST_TS);
             c += ",REQUEST_TS";
             s1 += ",[" + vl;
-            vlOld += ",REQUEST_TS='" + vl;
+            vlOld += ",REQUEST_TS=" + vl;
 
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.REQUEST_HASH);
             c += ",REQUEST_HASH";
             s1 += ",[" + vl;
-            vlOld += ",REQUEST_HASH='" + vl;
+            vlOld += ",REQUEST_HASH=" + vl;
 
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.SenderName);
             c += ",SenderName";
             s1 += ",[" + vl;
-            vlOld += ",SenderName='" + vl;
+            vlOld += ",SenderName=" + vl;
 
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.SenderId);
             c += ",SenderId";
             s1 += ",[" + vl;
-            vlOld += ",SenderId='" + vl;
+            vlOld += ",SenderId=" + vl;
 
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.SenderFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             c += ",SenderFK";
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             vl = Utils.valNull(Utils.ToDateString(_WsRmtBankEnquiryHdr.CreatedOn));
             c += ",CreatedOn";
             s1 += ",[" + vl;
-            vlOld += ",CreatedOn='" + vl;
+            vlOld += ",CreatedOn=" + vl;
 
             vl = "1";
             c += ",UpdatedBy";
@@ -104,21 +104,21 @@ namespace ErpWeb.Services.Models
             if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.WsRmtGatewayFunctionsFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true)) { sv += ",WsRmtGatewayFunctionsFK='" + vl; }
 
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.REQUEST_ID);
-            if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.REQUEST_ID)) { sv += ",REQUEST_ID='" + vl; }
+            if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.REQUEST_ID)) { sv += ",REQUEST_ID=" + vl; }
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.REQUEST_TS);
-            if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.REQUEST_TS)) { sv += ",REQUEST_TS='" + vl; }
+            if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.REQUEST_TS)) { sv += ",REQUEST_TS=" + vl; }
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.REQUEST_HASH);
-            if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.REQUEST_HASH)) { sv += ",REQUEST_HASH='" + vl; }
+            if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.REQUEST_HASH)) { sv += ",REQUEST_HASH=" + vl; }
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.SenderName);
-            if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.SenderName)) { sv += ",SenderName='" + vl; }
+            if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.SenderName)) { sv += ",SenderName=" + vl; }
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.SenderId);
-            if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.SenderId)) { sv += ",SenderId='" + vl; }
+            if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.SenderId)) { sv += ",SenderId=" + vl; }
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.SenderFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.SenderFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true)) { sv += ",SenderFK='" + vl; }
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.UpdatedBy.ToString(), true);
             if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.UpdatedBy.ToString(), true)) { sv += ",UpdatedBy='" + vl; }
             vl = Utils.valNull(Utils.ToDateString(_WsRmtBankEnquiryHdr.UpdatedOn));
-            if (vl != Utils.valNull(Utils.ToDateString(_WsRmtBankEnquiryHdr_old.UpdatedOn))) { sv += ",UpdatedOn='" + vl; }
+            if (vl != Utils.valNull(Utils.ToDateString(_WsRmtBankEnquiryHdr_old.UpdatedOn))) { sv += ",UpdatedOn=" + vl; }
             vl = Utils.valNull(_WsRmtBankEnquiryHdr.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (vl != Utils.valNull(_WsRmtBankEnquiryHdr_old.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true)) { sv += ",IsDeleted='" + vl; }
             

@@ -82,10 +82,10 @@ namespace ErpWeb.Services.Models
             string ColUpdate = "";
 
             Val1 = valNull((ObjSave.WsRmtBulkSendPaymentReqHdrFK).ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            SQL += " And (WsRmtBulkSendPaymentReqOutHdrFK =" + Val1;
+            SQL += " And (WsRmtBulkSendPaymentReqHdrFK =" + Val1;
             val += ", " + Val1;
-            col += ", WsRmtBulkSendPaymentReqOutHdrFK";
-            ColUpdate += ", WsRmtBulkSendPaymentReqOutHdrFK = " + Val1;
+            col += ", WsRmtBulkSendPaymentReqHdrFK";
+            ColUpdate += ", WsRmtBulkSendPaymentReqHdrFK = " + Val1;
             Val1 = (valNull(ObjSave.authorizationId));
             SQL += ") And (Lower(authorizationId) =Lower(" + Val1;
             val += ", " + Val1;

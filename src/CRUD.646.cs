@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models {
             String Str1 = ""; String Str2 = ""; String Str3 = ""; String Str4 = "";
             WsRmtUnLinkAccountOut oldItem = await WsRmtUnLinkAccountOutCheck(item);
             Str3 = MyCode.Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            Str2 =  Str2 + ",@EntryID=" + Str3;
+            Str2 =  Str2 + ",EntryID=" + Str3;
             
             Str3 = MyCode.Utils.valNull(item.WsRmtUnLinkAccountHdrFK.ToString(CultureInfo.InvariantCulture), true);
             Str4 = MyCode.Utils.valNull(oldItem.WsRmtUnLinkAccountHdrFK.ToString(CultureInfo.InvariantCulture), true);
@@ -119,15 +119,15 @@ namespace ErpWeb.Services.Models {
     		{ Str1 = Str1 + ",@IsDeleted=" + Str3;
 			}
     		if (Str1 == "") return null;
-    		var dr = await MyCode.Utils.K("WsRmtUnLinkAccountOut", Str1.Substring(2), Str2.Substring(5).Replace("@",""));
+    		var dr = await MyCode.Utils.K("WsRmtUnLinkAccountOut", Str1.Substring(2), Str2.Substring(1).Replace("@",""));
             return DTO.WsRmtUnLinkAccountOut(dr);
         }
         public static async Task<int> Delete(WsRmtUnLinkAccountOut item) {
             await BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
             String Str1 = "", Str2 = "";
             WsRmtUnLinkAccountOut oldItem = await WsRmtUnLinkAccountOutCheck(item);
-            Str2 = item.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(Str2)) { Str2 = "NULL"; } Str1 = Str1 + ",@EntryID=" + Str2;
-            int result =  await MyCode.Utils.M("WsRmtUnLinkAccountOut", Str1.Substring(5).Replace("@",""));
+            Str2 = item.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(Str2)) { Str2 = "NULL"; } Str1 = Str1 + ",EntryID=" + Str2;
+            int result =  await MyCode.Utils.M("WsRmtUnLinkAccountOut", Str1.Substring(1).Replace("@",""));
             return result;   // คืนค่าจำนวน row ที่ถูก delete
         }
         #endregion

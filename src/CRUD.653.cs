@@ -44,11 +44,11 @@ namespace ErpWeb.Services.Models
             string _val;
 
             _val = Utils.valNull(StaffIssueProgressAttachmentType.StaffIssueProgressAttachmentTypeName);
-            _value = _value + ",'" + _val;
+            _value = _value + "," + _val;
             _paramFormat = _paramFormat + ",@" + _val;
 
             _param += ",StaffIssueProgressAttachmentTypeName";
-            _valueFormat += ",StaffIssueProgressAttachmentTypeName='" + _val;
+            _valueFormat += ",StaffIssueProgressAttachmentTypeName=" + _val;
             
             _val = Utils.valNull(StaffIssueProgressAttachmentType.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             _paramFormat = _paramFormat + ",@" + _val;
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
             _val = Utils.valNull(StaffIssueProgressAttachmentType.StaffIssueProgressAttachmentTypeName);
             var _oldvalue = Utils.valNull(_newData.StaffIssueProgressAttachmentTypeName);
-            if(_val != _oldvalue) _paramChanged += ",StaffIssueProgressAttachmentTypeName='" + _val;
+            if(_val != _oldvalue) _paramChanged += ",StaffIssueProgressAttachmentTypeName=" + _val;
 
             _val =  Utils.valNull(StaffIssueProgressAttachmentType.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             _oldvalue =  Utils.valNull(_newData.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);

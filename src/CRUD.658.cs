@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 reportLabel = "NULL";
             }
             statement = statement + "DELETE FROM [Feedback] WHERE [EntryID]=" + reportLabel;
-            return await Utils.M("Delete Feedback", statement.Substring(5).Replace("; ", ";"));
+            return await Utils.M("Feedback", statement.Substring(5).Replace("; ", ";"));
         }
         public static async Task<FeedbackItem> CheckFeedbackItem(FeedbackItem obj)
         {

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 				throw new System.Exception("Invalid ToDate");
 			}
   SqlDataReader DR;
-			DR = await Utils.V(" where cast(CreatedOn as Date)>='"+ FromDate + "' and cast(CreatedOn as Date)<='"+ ToDate);
+			DR = await Utils.V(" where cast(CreatedOn as Date)>='"+ FromDate + "' and cast(CreatedOn as Date)<='"+ ToDate + "'");
 			return DTO.VisitorFeedbackDetails(DR);
 		}
 

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             WsElvedorApi tmp = await ValidateWsElvedorApiUpdate(model); var temp = tmp;
 
             EntryName=Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            sql += ",@EntryID=" + EntryName;
+            sql += ",EntryID=" + EntryName;
 
             EntryName=Utils.valNull(model.FunctionName);
             oldValue=Utils.valNull(temp.FunctionName);
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 
             if (nField=="") return null;
 
-            SqlDataReader rs=await Utils.K("tblWsElvedorApi", nField.Substring(2), sql.Substring(5).Replace("@ModifiedBy", "@UpdatedBy"));
+            SqlDataReader rs=await Utils.K("tblWsElvedorApi", nField.Substring(2), sql.Substring(1).Replace("@ModifiedBy", "@UpdatedBy"));
 
             List<WsElvedorApi> WsElvedorApiList=DTO.WsElvedorApi(rs);
             return WsElvedorApiList;
@@ -203,8 +203,8 @@ namespace ErpWeb.Services.Models
 
             var EntryName=model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryName)) { EntryName="NULL"; }
-            sql += ",@EntryID=" + EntryName;
-            int rs=await Utils.M("tblWsElvedorApi", sql.Substring(5).Replace("@ModifiedBy", "@UpdatedBy"));
+            sql += ",EntryID=" + EntryName;
+            int rs=await Utils.M("tblWsElvedorApi", sql.Substring(1).Replace("@ModifiedBy", "@UpdatedBy"));
             return rs;
         }
     }

@@ -27,19 +27,19 @@ namespace ErpWeb.Services.Models
             strId = Utils.valNull(C.WsElvedorApiFK.ToString(CultureInfo.InvariantCulture), true); Columns += ", WsElvedorApiFK"; Values += ",''" + strId; Update += ",WsElvedorApiFK='" + strId;
             Parameters += @"
                 , WsElvedorApiFK=''" + strId;
-            strId = Utils.valNull(C.Filename); Columns += ", Filename"; Values += ",''" + strId; Update += ",Filename='" + strId;
+            strId = Utils.valNull(C.Filename); Columns += ", Filename"; Values += "," + strId; Update += ",Filename=" + strId;
             Parameters += @"
                 , Filename=''" + strId;
             strId = Utils.valNull(C.IsBinary.ToString(CultureInfo.InvariantCulture), true); Columns += ", IsBinary"; Values += ",''" + strId;
             Parameters += @"
                 , IsBinary=''" + strId;
-            strId = Utils.valNull(C.CustomerId); Columns += ", CustomerId"; Values += ",''" + strId;
+            strId = Utils.valNull(C.CustomerId); Columns += ", CustomerId"; Values += "," + strId;
             Parameters += @"
                 , CustomerId=''" + strId;
-            strId = Utils.valNull(C.Username); Columns += ", Username"; Values += ",''" + strId;
+            strId = Utils.valNull(C.Username); Columns += ", Username"; Values += "," + strId;
             Parameters += @"
                 , Username=''" + strId;
-            strId = Utils.valNull(C.Password); Columns += ", Password"; Values += ",''" + strId;
+            strId = Utils.valNull(C.Password); Columns += ", Password"; Values += "," + strId;
             Parameters += @"
                 , Password=''" + strId;
             strId = Utils.valNull(C.UploadFileResult.ToString(), true); Columns += ", UploadFileResult"; Values += ",''" + strId;
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             strId = Utils.valNull(C.CreatedBy.ToString(), true); Columns += ", CreatedBy"; Values += ",''" + strId;
             Parameters += @"
                 , CreatedBy=''" + strId;
-            strId = Utils.valNull(Utils.ToDateString(C.CreatedOn)); Columns += ", CreatedOn"; Values += ",''" + strId;
+            strId = Utils.valNull(Utils.ToDateString(C.CreatedOn)); Columns += ", CreatedOn"; Values += "," + strId;
             Parameters += @"
                 , CreatedOn=''" + strId;
             strId = "null"; Columns += ", DeletedBy"; Values += ",''" + strId;
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             strId = Utils.valNull(C.IceCheckFK.ToString(), true); Columns += ", IceCheckFK"; Values += ",''" + strId;
             Parameters += @"
                 , IceCheckFK=''" + strId;
-            strId = Utils.valNull(Utils.ToDateString(C.DateConfirmed)); Columns += ", DateConfirmed"; Values += ",''" + strId;
+            strId = Utils.valNull(Utils.ToDateString(C.DateConfirmed)); Columns += ", DateConfirmed"; Values += "," + strId;
             Parameters += @"
                 , DateConfirmed=''" + strId;
             strId = Utils.valNull(C.IcePaymentFK.ToString(), true); Columns += ", IcePaymentFK"; Values += ",''" + strId;

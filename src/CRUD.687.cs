@@ -60,8 +60,8 @@ namespace ErpWeb.Services.Models
             tmpVal = Utils.valNull(Obj.PropertyOwnershipChangeAttachmentTypeName);
             Vals += ", " + tmpVal;
             Updt += ", PropertyOwnershipChangeAttachmentTypeName = " + tmpVal;
-            Cols += ", [Name]";
-            Ents += " AND [Name]=" + tmpVal;
+            Cols += ", [PropertyOwnershipChangeAttachmentTypeName]";
+            Ents += " AND [PropertyOwnershipChangeAttachmentTypeName]=" + tmpVal;
             tmpVal = Utils.valNull(Obj.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             Updt += ", [IsRequired] = " + tmpVal;
             Cols += ", IsRequired";

@@ -55,11 +55,11 @@ namespace ErpWeb.Services.Models
 			colVal = Utils.valNull(sentRecord.SiteName);
 			QAUD = QAUD + " AND SiteName=" + colVal;
 			INrows = INrows + ",SiteName"; INvalues = INvalues + "," + colVal;
-			UPD = UPD + ",SiteName=N'" + colVal;
+			UPD = UPD + ",SiteName=" + colVal;
 
 			colVal = Utils.valNull(sentRecord.RootUrl);
 			INrows = INrows + ",RootUrl"; INvalues = INvalues + "," + colVal;
-			UPD = UPD + ",RootUrl=N'" + colVal;
+			UPD = UPD + ",RootUrl=" + colVal;
 
 			colVal = Utils.valNull(sentRecord.CreatedBy.ToString(), true);
 			INrows = INrows + ",CreatedBy"; INvalues = INvalues + "," + colVal;
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
 			colVal = Utils.valNull(Utils.ToDateString(sentRecord.CreatedOn));
 			INrows = INrows + ",CreatedOn"; INvalues = INvalues + "," + colVal;
-			UPD = UPD + ",CreatedOn='" + colVal;
+			UPD = UPD + ",CreatedOn=" + colVal;
 
 			colVal = "NULL";
 			INrows = INrows + ",UpdatedBy"; INvalues = INvalues + "," + colVal;
@@ -104,11 +104,11 @@ namespace ErpWeb.Services.Models
 
 			SENTVal = Utils.valNull(sentRecord.SiteName);
 			DBval = Utils.valNull(dbRecord.SiteName);
-			if (SENTVal != DBval) { UPD = UPD + ",SiteName=N'" + SENTVal; } 
+			if (SENTVal != DBval) { UPD = UPD + ",SiteName=" + SENTVal; } 
 
 			SENTVal = Utils.valNull(sentRecord.RootUrl);
 			DBval = Utils.valNull(dbRecord.RootUrl);
-			if (SENTVal != DBval) { UPD = UPD + ",RootUrl=N'" + SENTVal; } 
+			if (SENTVal != DBval) { UPD = UPD + ",RootUrl=" + SENTVal; } 
 
 			SENTVal = Utils.valNull(sentRecord.UpdatedBy.ToString(), true);
 			DBval = Utils.valNull(dbRecord.UpdatedBy.ToString(), true);
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
 			SENTVal = Utils.valNull(Utils.ToDateString(sentRecord.UpdatedOn));
 			DBval = Utils.valNull(Utils.ToDateString(dbRecord.UpdatedOn));
-			if (SENTVal != DBval) { UPD = UPD + ",UpdatedOn='" + SENTVal; } 
+			if (SENTVal != DBval) { UPD = UPD + ",UpdatedOn=" + SENTVal; } 
 
 			colVal = Utils.valNull(sentRecord.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			DBval = Utils.valNull(dbRecord.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);

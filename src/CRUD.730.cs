@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(Messages.APPLICATION_DATE_IS_NOT_CORRECT);
             }
-            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.V(SCLC.LAPC_ALL_SEARCH + "'" + Filter_ApplicationUID + "'," + "'" + Filter_EntryNo + "'," + "'" + Filter_ApplicationDate));
+            return DTO.DrivingLicenseAppnProcessingException(await MyCode.Utils.V(SCLC.LAPC_ALL_SEARCH + "'" + Filter_ApplicationUID + "'," + "'" + Filter_EntryNo + "'," + "'" + Filter_ApplicationDate + "'"));
         }
 
         /// <summary>

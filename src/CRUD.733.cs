@@ -120,8 +120,8 @@ namespace ErpWeb.Services.Models
 
             ID = Record.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(ID)) ID = "0";
-            To = To + "@EntryID=" + ID;
-            var rc = await Utils.M("HotelAmenityMtceUpdate", To.Substring(5).Replace(",Old", ",Old"));
+            To = To + "EntryID=" + ID;
+            var rc = await Utils.M("HotelAmenityMtceUpdate", To.Substring(0).Replace(",Old", ",Old"));
             return rc;
         }
 

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 			cStr2 = valNull(mOld.PremiumFeatureFK.ToString(), true);
 			if ((mFields != cStr2)) mSQL += ", PremiumFeatureFK=" + mFields;
 			if ((mSQL == "")) return null;
-			return DTO.CourierServiceType(await K("Update CourierServiceType", mSQL.Substring(2), mWhere.Substring(5) 
+			return DTO.CourierServiceType(await K("CourierServiceType", mSQL.Substring(2), mWhere.Substring(5) 
 						.Replace(",", ".")));
 		}
 
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 				mWhere = "null";
 			}
 			mSQL += " AND EntryID=" + mWhere;
-			return await M("Update CourierServiceType", mSQL.Substring(5) 
+			return await M("CourierServiceType", mSQL.Substring(5) 
 						.Replace(",", "."));
 		}
 

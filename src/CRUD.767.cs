@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             BillingServiceItem oldModel = await BillingServiceItemPut(model);
 
             BSDFK = Utils.valNull(model.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            EntryID = EntryID + ", @EntryID = " + BSDFK;
+            EntryID = EntryID + ", EntryID = " + BSDFK;
 
             BSDFK = Utils.valNull(model.BillingServiceFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             string BillingServiceFK = Utils.valNull(oldModel.BillingServiceFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             string IsDeleted = Utils.valNull(oldModel.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (BSDFK != IsDeleted) UpdateSQL = UpdateSQL + ", @IsDeleted" + "=" + BSDFK;
             if (UpdateSQL == "") return null;
-            SqlDataReader reader = await Utils.K("ERP_BillingServiceItem", UpdateSQL.Substring(2), EntryID.Substring(5).Replace("''", "'"));
+            SqlDataReader reader = await Utils.K("ERP_BillingServiceItem", UpdateSQL.Substring(2), EntryID.Substring(2).Replace("''", "'"));
             return DTO.BillingServiceItem(reader);
         }
         #endregion
@@ -134,8 +134,8 @@ namespace ErpWeb.Services.Models
             BillingServiceItem oldModel = await BillingServiceItemPut(model);
             BSDFK = model.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(BSDFK)) BSDFK = "null";
-            EntryID = EntryID + ", @EntryID = " + BSDFK;
-            int rowsAffected = await Utils.M("ERP_BillingServiceItem", EntryID.Substring(5).Replace("''", "'"));
+            EntryID = EntryID + ", EntryID = " + BSDFK;
+            int rowsAffected = await Utils.M("ERP_BillingServiceItem", EntryID.Substring(2).Replace("''", "'"));
             return rowsAffected;
         }
         #endregion

@@ -122,23 +122,23 @@ namespace ErpWeb.Services.Models
             PayrollServiceRecurring current = await ValidateExisting(p);
                         
             string str = @"UPDATE " + @"PayrollServiceRecurring" + " SET ";
-            str += @"EntryID = '" + Utils.valNull(p.EntryID.ToString()) + "'";
-            str += @",ClientFK = '" + Utils.valNull(p.ClientFK.ToString()) + "'";
-            str += @",EmployerFK = '" + Utils.valNull(p.EmployerFK.ToString()) + "'";
-            str += @",PayrollName = '" + Utils.valNull(p.PayrollName) + "'";
+            str += @"EntryID = " + Utils.valNull(p.EntryID.ToString());
+            str += @",ClientFK = " + Utils.valNull(p.ClientFK.ToString());
+            str += @",EmployerFK = " + Utils.valNull(p.EmployerFK.ToString());
+            str += @",PayrollName = " + Utils.valNull(p.PayrollName);
             if (p.UpdatedBy != null)
-                str += @",UpdatedBy = '" + Utils.valNull(p.UpdatedBy.ToString()) + "'";
+                str += @",UpdatedBy = " + Utils.valNull(p.UpdatedBy.ToString());
             if (p.CreatedBy != null)
-                str += @",CreatedBy = '" + Utils.valNull(p.CreatedBy.ToString()) + "'";
+                str += @",CreatedBy = " + Utils.valNull(p.CreatedBy.ToString());
             if (p.CreatedOn != null)
-                str += @",CreatedOn = '" + Utils.valNull(Utils.ToDateString(p.CreatedOn)) + "'";
+                str += @",CreatedOn = " + Utils.valNull(Utils.ToDateString(p.CreatedOn));
             if (p.UpdatedOn != null)
-                str += @",UpdatedOn = '" + Utils.valNull(Utils.ToDateString(p.UpdatedOn)) + "'";
-            str += @",SysRowVersion = '" + Utils.valNull(p.SysRowVersion.ToString()) + "'";
+                str += @",UpdatedOn = " + Utils.valNull(Utils.ToDateString(p.UpdatedOn));
+            str += @",SysRowVersion = " + Utils.valNull(p.SysRowVersion.ToString());
             if (p.IsActive != null)
-                str += @",IsActive = '" + Utils.valNull(p.IsActive.ToString()) + "'";
+                str += @",IsActive = " + Utils.valNull(p.IsActive.ToString());
             if (p.IsDeleted != null)
-                str += @",IsDeleted = '" + Utils.valNull(p.IsDeleted.ToString()) + "'";
+                str += @",IsDeleted = " + Utils.valNull(p.IsDeleted.ToString());
             str += @" WHERE EntryID = " + Utils.valNull(p.EntryID.ToString()) + @"";
             str += @"; SELECT * FROM " + @"PayrollServiceRecurring" + " WHERE PayrollServiceRecurringID = " + Utils.valNull(p.EntryID.ToString()) + @"";
 

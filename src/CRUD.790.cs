@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             }
 
             return DTO.PayRollProcessProcessingException(await ErpWeb.Services.MyCode.Utils.K(
-           " UPDATE [PayRollProcessProcessingExceptions] SET ",
+           "[PayRollProcessProcessingExceptions]",
            logModLine.Substring(2),
            SortOrder.Substring(0).Replace("@", "@NewModel_")));
         }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             logModLine += "PayRollProcessProcessingException| " + SortOrder;
 
             return await ErpWeb.Services.MyCode.Utils.M(
-             " DELETE FROM PayRollProcessProcessingExceptions WHERE EntryID =@SortOrder ",
+             "PayRollProcessProcessingExceptions",
              logModLine.Substring(5).Replace("@", "@NewModel_"));
 
         }

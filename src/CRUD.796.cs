@@ -193,9 +193,9 @@ namespace ErpWeb.Services.Models
                     str3 = ""; 
 
 
-                    str1 = Utils.valNull(OwnershipTitleType.OwnershipTitleTypeName); strIVals = strIVals + ", '" + str1; str2 = str2 + ", '" + str1; strICols = strICols + ", OwnershipTitleTypeName"; str3 = str3 + ", OwnershipTitleTypeName = '" + str1;
+                    str1 = Utils.valNull(OwnershipTitleType.OwnershipTitleTypeName); strIVals = strIVals + ", " + str1; str2 = str2 + ", " + str1; strICols = strICols + ", OwnershipTitleTypeName"; str3 = str3 + ", OwnershipTitleTypeName = " + str1;
                     str1 = Utils.valNull(OwnershipTitleType.CreatedBy.ToString(), true); str2 = str2 + ", '" + str1; strICols = strICols + ", CreatedBy"; str3 = str3 + ", CreatedBy = '" + str1;
-                    str1 = Utils.valNull(Utils.ToDateString(OwnershipTitleType.CreatedOn)); str2 = str2 + ", '" + str1; strICols = strICols + ", CreatedOn"; str3 = str3 + ", CreatedOn = '" + str1;
+                    str1 = Utils.valNull(Utils.ToDateString(OwnershipTitleType.CreatedOn)); str2 = str2 + ", " + str1; strICols = strICols + ", CreatedOn"; str3 = str3 + ", CreatedOn = " + str1;
                     str1 = "null"; str2 = str2 + ", '" + str1; strICols = strICols + ", UpdatedBy"; str3 = str3 + ", UpdatedBy = '" + str1;
                     str1 = "null"; str2 = str2 + ", '" + str1; strICols = strICols + ", UpdatedOn"; str3 = str3 + ", UpdatedOn = '" + str1;
                     str1 = "0"; str2 = str2 + ", '" + str1; strICols = strICols + ", IsDeleted"; str3 = str3 + ", IsDeleted = '" + str1;
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
 
                     str1 = Utils.valNull(OwnershipTitleType.OwnershipTitleTypeName);
                     str2 = Utils.valNull(main.OwnershipTitleTypeName);
-                    if (str1 != str2) strUCols = strUCols + ", OwnershipTitleTypeName = '" + str1;
+                    if (str1 != str2) strUCols = strUCols + ", OwnershipTitleTypeName = " + str1;
 
                     str1 = Utils.valNull(OwnershipTitleType.UpdatedBy.ToString(), true);
                     str2 = Utils.valNull(main.UpdatedBy.ToString(), true);
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 
                     str1 = Utils.valNull(Utils.ToDateString(OwnershipTitleType.UpdatedOn));
                     str2 = Utils.valNull(Utils.ToDateString(main.UpdatedOn));
-                    if (str1 != str2) strUCols = strUCols + ", UpdatedOn = '" + str1;
+                    if (str1 != str2) strUCols = strUCols + ", UpdatedOn = " + str1;
 
                     str1 = Utils.valNull(OwnershipTitleType.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
                     str2 = Utils.valNull(main.IsDeleted.ToString(CultureInfo.InvariantCulture), true);

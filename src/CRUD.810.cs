@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 			}
 			else
 			{
-				SqlDataReader dr = await Utils.K("UPDATE StaffIssueAppraisal SET ", SQL.Substring(2), PkWhere.Substring(0).Replace(", ", " AND "));
+				SqlDataReader dr = await Utils.K("StaffIssueAppraisal", SQL.Substring(2), PkWhere.Substring(0).Replace(", ", " AND "));
 				return DTO.StaffIssueAppraisal(dr);
 			}				
         }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
             SQL += ", EntryID = " + Pk;
 
-            return await Utils.M("UPDATE StaffIssueAppraisal SET IsDeleted = 1 ", SQL.Substring(2).Replace(", ", " AND "));
+            return await Utils.M("StaffIssueAppraisal", SQL.Substring(2).Replace(", ", " AND "));
         }
 		
 		private static async Task<StaffIssueAppraisal> StaffIssueAppraisal(StaffIssueAppraisal A)

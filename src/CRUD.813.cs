@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             if (COLUMNS == "") return null;
             return DTO.WsElvedorAccountBalance(
                 await Utils.K(
-                    "update WsElvedorAccountBalance", COLUMNS.Substring(1),
+                    "WsElvedorAccountBalance", COLUMNS.Substring(1),
                     WHERE.Substring(1).Replace("@NulL", "Null")
                 )
             );
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(GUID)) GUID = "null";
             COLUMNS = COLUMNS + ",EntryID= " + GUID;
 
-            return await Utils.M("UPDATE WsElvedorAccountBalance", COLUMNS.Substring(1).Replace("@NulL", "Null"));
+            return await Utils.M("WsElvedorAccountBalance", COLUMNS.Substring(1).Replace("@NulL", "Null"));
 
 
         }

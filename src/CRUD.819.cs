@@ -105,33 +105,33 @@ namespace ErpWeb.Services.Models
                             Buff = Utils.valNull(row.Bankcode);
             strFields += ",Bankcode";
             strWC += " AND Bankcode=" + Buff;
-            strValues += ",'" + Buff;
+            strValues += "," + Buff;
             strUpdate += ", Bankcode = " + Buff;
 
                             Buff = Utils.valNull(row.AccountNumber);
             strFields += ",AccountNumber";
             strWC += " AND AccountNumber=" + Buff;
-            strValues += ",'" + Buff;
+            strValues += "," + Buff;
             strUpdate += ", AccountNumber = " + Buff;
 
                             Buff = Utils.valNull(row.Hash);
             strFields += ",Hash";
-            strValues += ",'" + Buff;
+            strValues += "," + Buff;
             strUpdate += ", Hash = " + Buff;
 
                             Buff = Utils.valNull(row.Responsecode);
             strFields += ",Responsecode";
-            strValues += ",'" + Buff;
+            strValues += "," + Buff;
             strUpdate += ", Responsecode = " + Buff;
 
                             Buff = Utils.valNull(row.Responsedesc);
             strFields += ",Responsedesc";
-            strValues += ",'" + Buff;
+            strValues += "," + Buff;
             strUpdate += ", Responsedesc = " + Buff;
 
                             Buff = Utils.valNull(row.AccountName);
             strFields += ",AccountName";
-            strValues += ",'" + Buff;
+            strValues += "," + Buff;
             strUpdate += ", AccountName = " + Buff;
 
                             Buff = Utils.valNull(row.CreatedBy.ToString(), true);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 
                             Buff = Utils.valNull(Utils.ToDateString(row.CreatedOn));
             strFields += ",CreatedOn";
-            strValues += ",'" + Buff;
+            strValues += "," + Buff;
             strUpdate += ", CreatedOn = " + Buff;
 
                             Buff = "~A.OTWB(15";

@@ -93,13 +93,13 @@ namespace ErpWeb.Services.Models
 
                 v1 = MyCode.Utils.valNull(postData.CmsValueAttachmentTypeName);
 
-                currentValues = currentValues + " AND Name = " + v1;
+                currentValues = currentValues + " AND CmsValueAttachmentTypeName = " + v1;
 
                 v2 = v2 + ", " + v1 + "";
 
-                fields = fields + ", Name";
+                fields = fields + ", CmsValueAttachmentTypeName";
 
-                where = where + ", " + "Name" + " = " + v1;
+                where = where + ", " + "CmsValueAttachmentTypeName" + " = " + v1;
 
                 v1 = MyCode.Utils.valNull(postData.IsRequired.ToString(CultureInfo.InvariantCulture), true);
 
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
                 v2 = MyCode.Utils.valNull(oldData.CmsValueAttachmentTypeName);
 
-                if (v1 != v2) where = where + ", " + "Name" + " = " + v1;
+                if (v1 != v2) where = where + ", " + "CmsValueAttachmentTypeName" + " = " + v1;
 
                 string oldValuesIsRequired;
                 string valuesIsRequired;

@@ -40,32 +40,32 @@ namespace ErpWeb.Services.Models
             valOriginal = Utils.valNull(_WsUbnAuthorizationToken.CustomerID);
             valUpdated = Utils.valNull(_WsUbnAuthorizationToken_Original.CustomerID);
             if (valOriginal != valUpdated)
-                sqlUpdateColumns = sqlUpdateColumns + ",CustomerID = '" + valOriginal;
+                sqlUpdateColumns = sqlUpdateColumns + ",CustomerID = " + valOriginal;
 
             valOriginal = Utils.valNull(_WsUbnAuthorizationToken.UserName);
             valUpdated = Utils.valNull(_WsUbnAuthorizationToken_Original.UserName);
             if (valOriginal != valUpdated)
-                sqlUpdateColumns = sqlUpdateColumns + ",UserName = '" + valOriginal;
+                sqlUpdateColumns = sqlUpdateColumns + ",UserName = " + valOriginal;
 
             valOriginal = Utils.valNull(_WsUbnAuthorizationToken.Password);
             valUpdated = Utils.valNull(_WsUbnAuthorizationToken_Original.Password);
             if (valOriginal != valUpdated)
-                sqlUpdateColumns = sqlUpdateColumns + ",Password = '" + valOriginal;
+                sqlUpdateColumns = sqlUpdateColumns + ",Password = " + valOriginal;
 
             valOriginal = Utils.valNull(_WsUbnAuthorizationToken.Token);
             valUpdated = Utils.valNull(_WsUbnAuthorizationToken_Original.Token);
             if (valOriginal != valUpdated)
-                sqlUpdateColumns = sqlUpdateColumns + ",Token = '" + valOriginal;
+                sqlUpdateColumns = sqlUpdateColumns + ",Token = " + valOriginal;
 
             valOriginal = Utils.valNull(_WsUbnAuthorizationToken.ResponseCode);
             valUpdated = Utils.valNull(_WsUbnAuthorizationToken_Original.ResponseCode);
             if (valOriginal != valUpdated)
-                sqlUpdateColumns = sqlUpdateColumns + ",ResponseCode = '" + valOriginal;
+                sqlUpdateColumns = sqlUpdateColumns + ",ResponseCode = " + valOriginal;
 
             valOriginal = Utils.valNull(_WsUbnAuthorizationToken.ErrorMessage);
             valUpdated = Utils.valNull(_WsUbnAuthorizationToken_Original.ErrorMessage);
             if (valOriginal != valUpdated)
-                sqlUpdateColumns = sqlUpdateColumns + ",ErrorMessage = '" + valOriginal;
+                sqlUpdateColumns = sqlUpdateColumns + ",ErrorMessage = " + valOriginal;
 
             valOriginal = Utils.valNull(_WsUbnAuthorizationToken.UpdatedBy.ToString(), true);
             valUpdated = Utils.valNull(_WsUbnAuthorizationToken_Original.UpdatedBy.ToString(), true);
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             valOriginal = Utils.valNull(Utils.ToDateString(_WsUbnAuthorizationToken.UpdatedOn));
             valUpdated = Utils.valNull(Utils.ToDateString(_WsUbnAuthorizationToken_Original.UpdatedOn));
             if (valOriginal != valUpdated)
-                sqlUpdateColumns = sqlUpdateColumns + ",UpdatedOn = '" + valOriginal;
+                sqlUpdateColumns = sqlUpdateColumns + ",UpdatedOn = " + valOriginal;
 
             valOriginal = Utils.valNull(_WsUbnAuthorizationToken.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             valUpdated = Utils.valNull(_WsUbnAuthorizationToken_Original.IsDeleted.ToString(CultureInfo.InvariantCulture), true);

@@ -47,19 +47,19 @@ namespace ErpWeb.Services.Models
             if (NewValue != OldValue) Fields += ",CurrencyFK='" + NewValue;
             NewValue = Utils.valNull(Utils.ToDateString(Entry.TransDate));
             OldValue = Utils.valNull(Utils.ToDateString(Original.TransDate));
-            if (NewValue != OldValue) Fields += ",TransDate='" + NewValue;
+            if (NewValue != OldValue) Fields += ",TransDate=" + NewValue;
             NewValue = Utils.valNull(Entry.Reference);
             OldValue = Utils.valNull(Original.Reference);
-            if (NewValue != OldValue) Fields += ",Reference='" + NewValue;
+            if (NewValue != OldValue) Fields += ",Reference=" + NewValue;
             NewValue = Utils.valNull(Entry.Notes);
             OldValue = Utils.valNull(Original.Notes);
-            if (NewValue != OldValue) Fields += ",Notes='" + NewValue;
+            if (NewValue != OldValue) Fields += ",Notes=" + NewValue;
             NewValue = Utils.valNull(Entry.UpdatedBy.ToString(), true);
             OldValue = Utils.valNull(Original.UpdatedBy.ToString(), true);
             if (NewValue != OldValue) Fields += ",UpdatedBy='" + NewValue;
             NewValue = Utils.valNull(Utils.ToDateString(Entry.UpdatedOn));
             OldValue = Utils.valNull(Utils.ToDateString(Original.UpdatedOn));
-            if (NewValue != OldValue) Fields += ",UpdatedOn='" + NewValue;
+            if (NewValue != OldValue) Fields += ",UpdatedOn=" + NewValue;
             NewValue = Utils.valNull(Entry.IsDeleted.ToString(Culture), true);
             OldValue = Utils.valNull(Original.IsDeleted.ToString(Culture), true);
             if (NewValue != OldValue) Fields += ",IsDeleted='" + NewValue;
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         }
         public async static System.Threading.Tasks.Task<List<JobTransportFare>> JobTransportFare(int EntryID)
         {
-            var DataReader = await Utils.V("SELECT * FROM Vendure.JobTransportFare WHERE EntryID = '" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var DataReader = await Utils.V("SELECT * FROM Vendure.JobTransportFare WHERE EntryID = '" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'");
             var DTL = DTO.JobTransportFare(DataReader);
             return DTL;
 

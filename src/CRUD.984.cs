@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             var PS_WsJalraviaApi = await ValidateExistingWsJalraviaApi(WsJalraviaApi);
 
             NewVal = Utils.valNull(WsJalraviaApi.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            txt2 = txt2 + ", @EntryID = " + NewVal;
+            txt2 = txt2 + ", EntryID = " + NewVal;
 
             NewVal = Utils.valNull(WsJalraviaApi.FunctionName);
             ExistingVal = Utils.valNull(PS_WsJalraviaApi.FunctionName);
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             if (NewVal != ExistingVal) { txt1 = txt1 + ", IsDeleted=" + NewVal; }
 
             if (txt1 == "") return null;
-            SqlDataReader reader = await Utils.K("dbo.pWsJalraviaApi", txt1.Substring(2), txt2.Substring(5).Replace("''", "'"));
+            SqlDataReader reader = await Utils.K("dbo.pWsJalraviaApi", txt1.Substring(2), txt2.Substring(2).Replace("''", "'"));
             return DTO.WsJalraviaApi(reader);
         }
 
@@ -105,9 +105,9 @@ namespace ErpWeb.Services.Models
             {
                 txt2 = "NULL";
             }
-            txt1 = txt1 + ", @EntryID = " + txt2;
+            txt1 = txt1 + ", EntryID = " + txt2;
 
-            return await Utils.M("dbo.pWsJalraviaApi", txt1.Substring(5).Replace("''", "'"));
+            return await Utils.M("dbo.pWsJalraviaApi", txt1.Substring(2).Replace("''", "'"));
         }
 
         /// <summary>

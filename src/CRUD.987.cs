@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             V = C.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(V)) V = "null";
             S += " WHERE EntryID = " + V;
-            return await MyCode.Utils.M("Delete FROM ClassTimetable", S.Substring(7).Replace(" WHERE ", " WHERE "));
+            return await MyCode.Utils.M("ClassTimetable", S.Substring(7).Replace(" WHERE ", " WHERE "));
         }
         public static async Task<ClassTimetable> VerifyRecord(ClassTimetable C)
         {

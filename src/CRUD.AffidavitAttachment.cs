@@ -110,10 +110,10 @@ namespace ErpWeb.Services.Models
             // INTENTIONALLY NO LENGTH VALIDATION CHECK
 
             _1_ = Utils.valNull(C.DivorceAttachmentTypeName);
-            QSC = QSC + " AND AffidavitAttachmentTypeName = " + _1_;
-            strSS = strSS + "	,AffidavitAttachmentTypeName	=N'" + _1_ + "'";
-            s_c = s_c + ",AffidavitAttachmentTypeName";
-            s_v = s_v + ",N'" + _1_ + "'";
+            QSC = QSC + " AND DivorceAttachmentTypeName = " + _1_;
+            strSS = strSS + "	,DivorceAttachmentTypeName	=" + _1_;
+            s_c = s_c + ",DivorceAttachmentTypeName";
+            s_v = s_v + "," + _1_;
 
             _1_ = Utils.valNull(((bool)C.IsRequired).ToString());
             strSS = strSS + "	,IsRequired						=" + _1_;
@@ -126,9 +126,9 @@ namespace ErpWeb.Services.Models
             s_v = s_v + "," + _1_;
 
             _1_ = Utils.valNull(Utils.ToDateString(C.CreatedOn));
-            strSS = strSS + "	,CreatedOn						='" + _1_ + "'";
+            strSS = strSS + "	,CreatedOn						=" + _1_;
             s_c = s_c + ",CreatedOn";
-            s_v = s_v + ",'" + _1_ + "'";
+            s_v = s_v + "," + _1_;
 
             _1_ = "";
             strSS = strSS + "	,UpdatedBy						=" + _1_;
@@ -165,10 +165,10 @@ namespace ErpWeb.Services.Models
             #region SS UPDATE TABLE START
 
             _1_ = Utils.valNull(C.DivorceAttachmentTypeName);
-            QSC = QSC + " AND AffidavitAttachmentTypeName = " + _1_;
-            s_c = s_c + ", AffidavitAttachmentTypeName";
+            QSC = QSC + " AND DivorceAttachmentTypeName = " + _1_;
+            s_c = s_c + ", DivorceAttachmentTypeName";
             s_v = s_v + ", " + _1_;
-            strSS = strSS + "	,AffidavitAttachmentTypeName	=" + _1_;
+            strSS = strSS + "	,DivorceAttachmentTypeName	=" + _1_;
 
             _1_ = Utils.valNull(C.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             s_c = s_c + ", IsRequired";

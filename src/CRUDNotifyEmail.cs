@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
             if (fields == "") return null;
 
-            SqlDataReader dr = await Utils.K("DELETE FROM NotifyEmail", fields.Substring(2), keys.Substring(2).Replace(", ", " AND "));
+            SqlDataReader dr = await Utils.K("NotifyEmail", fields.Substring(2), keys.Substring(2).Replace(", ", " AND "));
             return DTO.NotifyEmail(dr);
         }
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(val)) val = "NULL";
             fields += ", [EntryID]= " + val;
 
-            return await Utils.M("DELETE FROM NotifyEmail", fields.Substring(2).Replace(", ", " AND "));
+            return await Utils.M("NotifyEmail", fields.Substring(2).Replace(", ", " AND "));
         }
 
         public static async Task<NotifyEmail> NotifyEmail(NotifyEmail s)

@@ -57,10 +57,10 @@ namespace ErpWeb.Services.Models {
             string tempData = "";
 
             ColValue = Utils.valNull( oEmploymentType.EmploymentTypeName );
-            vSql = vSql + ",EmploymentTypeName = N'" + ColValue;
+            vSql = vSql + ",EmploymentTypeName = " + ColValue;
             vColValue = vColValue + "," + ColValue;
             vColName  = vColName + ",EmploymentTypeName";
-            tempData = tempData + ",EmploymentTypeName = N'" + ColValue;
+            tempData = tempData + ",EmploymentTypeName = " + ColValue;
 
             ColValue = Utils.valNull( oEmploymentType.CreatedBy.ToString(), true );
             vColValue = vColValue + "," + ColValue;
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models {
             ColValue = Utils.valNull( oEmploymentType.EmploymentTypeName );
             vChangeLog = Utils.valNull( fOEmploymentType.EmploymentTypeName );
             if (ColValue != vChangeLog) {
-                vSql = vSql + ",EmploymentTypeName = N'" + ColValue;
+                vSql = vSql + ",EmploymentTypeName = " + ColValue;
             }
 
             ColValue = Utils.valNull( oEmploymentType.UpdatedBy.ToString(), true );

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             if (EmployeeFK.ToLower() != "null" && Int32.TryParse(EmployeeFK, out int X1) == false) throw new Exception("Wrong value for [EmployeeFK] parameter");
             if (SupervisorFK.ToLower() != "null" && Int32.TryParse(SupervisorFK, out int X2) == false) throw new Exception("Wrong value for [SupervisorFK] parameter");
             if (DateResumed.ToLower() != "null" && DateTime.TryParse(DateResumed, out DateTime X3) == false) throw new Exception("Wrong value for [DateResumed] parameter");
-            SqlDataReader reader = await Utils.V("EXEC prcDeployment2 " + EmployeeFK + "," + SupervisorFK + ",'" + DateResumed);
+            SqlDataReader reader = await Utils.V("EXEC prcDeployment2 " + EmployeeFK + "," + SupervisorFK + ",'" + DateResumed + "'");
             return DTO.Deployment(reader);
         }
 

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             sColumns = ""; L = ""; sTemp = ""; sValues = ""; sColumnValues = "";
 
             sTemp = Utils.valNull(Utils.ToDateString(C.Holiday));
-            sValues = sValues + ", " + sTemp; sColumns += ", Holidays"; sColumnValues = sColumnValues + ", Holidays=" + sTemp;
+            sValues = sValues + ", " + sTemp; sColumns += ", Holiday"; sColumnValues = sColumnValues + ", Holiday=" + sTemp;
 
             sTemp = Utils.valNull(C.Notes);
             L = L + " AND Notes=" + sTemp;

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             if (SchoolDegreeFK.ToLower() != "null") { int i; if (!int.TryParse(SchoolDegreeFK, out i)) { throw new Exception("Invalid data! - SchoolDegreeFK should be an integer"); } }
             if (DateAccreditationStarted.ToLower() != "null") { DateTime dt; if (!DateTime.TryParse(DateAccreditationStarted, out dt)) { throw new Exception("Invalid data! - DateAccreditationStarted should be an datetime"); } }
 
-            SqlDataReader r = await MyCode.Utils.V(@"spSchoolAccreditationByAnyKeylike '" + SchoolFK + "', " + MyCode.Utils.SingleQuotesExceptNull(AccreditedBy) + ", '" + SchoolDegreeFK + "', '" + DateAccreditationStarted);
+            SqlDataReader r = await MyCode.Utils.V(@"spSchoolAccreditationByAnyKeylike '" + SchoolFK + "', " + MyCode.Utils.SingleQuotesExceptNull(AccreditedBy) + ", '" + SchoolDegreeFK + "', '" + DateAccreditationStarted + "'");
 
             return DTO.SchoolAccreditation(r);
         }
