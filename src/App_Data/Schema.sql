@@ -355,6 +355,8 @@ CREATE SCHEMA myLocal
 GO
 CREATE SCHEMA parkevents
 GO
+CREATE SCHEMA sa
+GO
 CREATE SCHEMA selreTra
 GO
 CREATE SCHEMA tCase
@@ -9544,6 +9546,20 @@ CREATE TABLE dbo.LandSizeUnit ( -- LandSizeUnit
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE dbo.LandSurveyors ( -- LandSurveyors
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PlotSurveyFK int NOT NULL,
+    SurveyorFK int NOT NULL,
+    SurveyDate datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.LeaveEntitlement ( -- LeaveEntitlement
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     LeaveTypeFK int NOT NULL,
@@ -13993,6 +14009,22 @@ CREATE TABLE dbo.SkypeParticipants ( -- SkypeParticipants
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.SkypeTopic ( -- SkypeTopic
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TopicName nvarchar(250) NULL,
+    StartedBy int NOT NULL,
+    DateStarted datetime NOT NULL,
+    ConversationsID int NOT NULL,
+    IsExternal bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE Sled.EmployeeEquipment ( -- EmployeeEquipment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     EquipmentFK int NOT NULL,
@@ -14273,6 +14305,22 @@ CREATE TABLE dbo.StaffAttendanceAttachmentType ( -- StaffAttendanceAttachmentTyp
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.StaffIssueAppraisal ( -- StaffIssueAppraisal
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StaffIssueAssignmentFK int NOT NULL,
+    DateCompleted datetime NOT NULL,
+    CompletedOnTime bit NOT NULL,
+    PercentPerformanceRating tinyint NOT NULL,
+    Notes nvarchar(800) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.StaffIssueFeedback ( -- StaffIssueFeedback
@@ -15659,6 +15707,29 @@ CREATE TABLE dbo.TripRating ( -- TripRating
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.TripTicket ( -- TripTicket
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TripFK int NOT NULL,
+    FareTypeFK int NULL,
+    TicketTypeFK int NULL,
+    TicketTenorFK int NULL,
+    AmountPaid decimal(18,4) NULL,
+    TransactionFee decimal(18,4) NULL,
+    TicketID nvarchar(max) NULL,
+    ChatLoginFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    EventTicketID_FK int NULL,
+    SeatID_FK int NULL,
+    TripTicketNo nvarchar(max) NULL,
+    SeatHoldAmt decimal(18,4) NOT NULL
+)
+GO
 CREATE TABLE dbo.TruckRouting ( -- TruckRouting
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     WasteTruckFK int NOT NULL,
@@ -17018,6 +17089,24 @@ CREATE TABLE dbo.VesselName ( -- VesselName
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.VesselNameAppnAttachment ( -- VesselNameAppnAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VesselNameAppnFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.VesselNameAppnAttachmentType ( -- VesselNameAppnAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -17234,22 +17323,6 @@ CREATE TABLE dbo.Videos ( -- VideoUpoad
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.ViewStaffIssueAppraisal ( -- StaffIssueAppraisal
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    StaffIssueAssignmentFK int NOT NULL,
-    DateCompleted datetime NOT NULL,
-    CompletedOnTime bit NOT NULL,
-    PercentPerformanceRating tinyint NOT NULL,
-    Notes nvarchar(800) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.ViewStockSharesDividend ( -- StockSharesDividend
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     StockSharesFK int NOT NULL,
@@ -17287,20 +17360,6 @@ CREATE TABLE dbo.View_CourierAddress ( -- CourierAddress
     CoverageTownFK int NULL,
     IsMain bit NOT NULL,
     PickupStreetFK int NULL
-)
-GO
-CREATE TABLE dbo.View_go2_7914712_LandSurveyors ( -- LandSurveyors
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PlotSurveyFK int NOT NULL,
-    SurveyorFK int NOT NULL,
-    SurveyDate datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VisitorAttachment ( -- VisitorAttachment
@@ -18178,6 +18237,30 @@ CREATE TABLE dbo.WsElvedorGetAccountInElvedor ( -- WsElvedorGetAccountInElvedor
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.WsElvedorUploadFileJsonTrans ( -- WsElvedorUploadFileJsonTrans
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Amount decimal(18,4) NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    Hash nvarchar(max) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    PaymentDate datetime NOT NULL,
+    Reference nvarchar(max) NULL,
+    Remarks nvarchar(max) NULL,
+    Responsecode nvarchar(max) NULL,
+    Responsedesc nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VendorAcctNumber nvarchar(max) NULL,
+    VendorBankCode nvarchar(max) NULL,
+    VendorCode nvarchar(max) NULL,
+    VendorFK int NOT NULL,
+    VendorName nvarchar(max) NULL,
+    WsElvedorUploadFileJsonFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.WsElvedorUploadFileXml ( -- WsElvedorUploadFileXml
@@ -20208,6 +20291,24 @@ CREATE TABLE dbo.roadTypeMaster ( -- RoadType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     IsRequired int NOT NULL,
     RoadTypeFK int NULL
+)
+GO
+CREATE TABLE sa.VehicleTestAttachment ( -- VehicleTestAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VehicleTestFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.sc_CRUD_JudicialCourt_Insert ( -- JudicialCourt
@@ -34240,22 +34341,6 @@ CREATE TABLE dbo.tbSkillsRank ( -- SkillsRank
     PageSize int NOT NULL
 )
 GO
-CREATE TABLE dbo.tbSkypeTopic ( -- SkypeTopic
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TopicName nvarchar(250) NULL,
-    StartedBy int NOT NULL,
-    DateStarted datetime NOT NULL,
-    ConversationsID int NOT NULL,
-    IsExternal bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.tbSkypeUser ( -- SkypeUser
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -36433,29 +36518,6 @@ CREATE TABLE dbo.tbTripRatingItem ( -- TripRatingItem
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.tbTripTicket ( -- TripTicket
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TripFK int NOT NULL,
-    FareTypeFK int NULL,
-    TicketTypeFK int NULL,
-    TicketTenorFK int NULL,
-    AmountPaid decimal(18,4) NULL,
-    TransactionFee decimal(18,4) NULL,
-    TicketID nvarchar(max) NULL,
-    ChatLoginFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    EventTicketID_FK int NULL,
-    SeatID_FK int NULL,
-    TripTicketNo nvarchar(max) NULL,
-    SeatHoldAmt decimal(18,4) NOT NULL
-)
-GO
 CREATE TABLE dbo.tbUrgency ( -- Urgency
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -37228,24 +37290,6 @@ CREATE TABLE dbo.tbVehicleRoadWorthinessFee ( -- VehicleRoadWorthinessFee
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.tbVehicleTestAttachment ( -- VehicleTestAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    VehicleTestFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbVehicleTestAttachmentType ( -- VehicleTestAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     VehicleTestAttachmentTypeName nvarchar(150) NULL,
@@ -37535,24 +37579,6 @@ CREATE TABLE dbo.tbVesselNameAppn ( -- VesselNameAppn
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbVesselNameAppnAttachment ( -- VesselNameAppnAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    VesselNameAppnFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbVesselOwnershipAppn ( -- VesselOwnershipAppn
@@ -41155,30 +41181,6 @@ CREATE TABLE dbo.tblWsElvedorApi ( -- WsElvedorApi
     HttpResponseEndPoint nvarchar(250) NULL
 )
 GO
-CREATE TABLE dbo.tblWsElvedorUploadFileJsonTrans ( -- WsElvedorUploadFileJsonTrans
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Amount decimal(18,4) NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    Hash nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    PaymentDate datetime NOT NULL,
-    Reference nvarchar(max) NULL,
-    Remarks nvarchar(max) NULL,
-    Responsecode nvarchar(max) NULL,
-    Responsedesc nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VendorAcctNumber nvarchar(max) NULL,
-    VendorBankCode nvarchar(max) NULL,
-    VendorCode nvarchar(max) NULL,
-    VendorFK int NOT NULL,
-    VendorName nvarchar(max) NULL,
-    WsElvedorUploadFileJsonFK int NOT NULL
-)
-GO
 CREATE TABLE dbo.tbl_AddressLocationLease ( -- AddressLocationLease
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AddressLocationFK int NOT NULL,
@@ -42584,8 +42586,6 @@ CREATE VIEW dbo.SparePartCategoryAttachmentType AS SELECT * FROM dbo.tbSparePart
 GO
 CREATE VIEW dbo.SqlChangeRequest AS SELECT * FROM dbo.tbSqlChangeRequest
 GO
-CREATE VIEW dbo.StaffIssueAppraisal AS SELECT * FROM dbo.ViewStaffIssueAppraisal
-GO
 CREATE VIEW dbo.StaffIssueAssignment_View AS SELECT * FROM dbo.tbStaffIssueAssignment
 GO
 CREATE VIEW dbo.StaffIssueProgressAttachment AS SELECT * FROM dbo.tbStaffIssueProgressAttachment
@@ -42606,7 +42606,7 @@ CREATE VIEW dbo.SuppliesType AS SELECT * FROM dbo.SuppliesTypes
 GO
 CREATE VIEW dbo.SupportAttachment_View AS SELECT * FROM dbo.tbSupportAttachment
 GO
-CREATE VIEW dbo.TB_SEARCH AS SELECT * FROM dbo.tbVehicleTestAttachment
+CREATE VIEW dbo.TB_SEARCH AS SELECT * FROM sa.VehicleTestAttachment
 GO
 CREATE VIEW dbo.TB_WSRMT_DEACTIVATE_MERCHANT_HDR AS SELECT * FROM dbo.tbWsRmtDeactivateMerchantHdr
 GO
@@ -42716,8 +42716,6 @@ CREATE VIEW dbo.VesselInsurance AS SELECT * FROM dbo.tbVesselInsurance
 GO
 CREATE VIEW dbo.VesselNameAppn AS SELECT * FROM dbo.tbVesselNameAppn
 GO
-CREATE VIEW dbo.VesselNameAppnAttachment AS SELECT * FROM dbo.tbVesselNameAppnAttachment
-GO
 CREATE VIEW dbo.VesselOwnershipAppnProcessingException AS SELECT * FROM dbo.VesselOwnershipApplicationProcessingException
 GO
 CREATE VIEW dbo.VesselOwnershipAttachmentType AS SELECT * FROM SL.PR_C_VesselOwnershipAttachmentType
@@ -42741,6 +42739,8 @@ GO
 CREATE VIEW dbo.View_erp_MdaCustomer AS SELECT * FROM dbo.tbMdaCustomer
 GO
 CREATE VIEW dbo.View_erp_MdaOfficer AS SELECT * FROM dbo.MdaOfficers
+GO
+CREATE VIEW dbo.View_go2_7914712_LandSurveyors AS SELECT * FROM dbo.LandSurveyors
 GO
 CREATE VIEW dbo.View_tbCaseFilingAttachmentType AS SELECT * FROM dbo.tbCaseFilingAttachmentType
 GO
@@ -44120,7 +44120,7 @@ CREATE VIEW dbo.tbLandLayout AS SELECT * FROM dbo.LandLayouts
 GO
 CREATE VIEW dbo.tbLandSizeUnit AS SELECT * FROM dbo.LandSizeUnit
 GO
-CREATE VIEW dbo.tbLandSurveyors AS SELECT * FROM dbo.View_go2_7914712_LandSurveyors
+CREATE VIEW dbo.tbLandSurveyors AS SELECT * FROM dbo.LandSurveyors
 GO
 CREATE VIEW dbo.tbLeaveEntitlement AS SELECT * FROM dbo.LeaveEntitlement
 GO
@@ -44746,6 +44746,8 @@ CREATE VIEW dbo.tbSkypeMessage AS SELECT * FROM dbo.SkypeMessage
 GO
 CREATE VIEW dbo.tbSkypeParticipants AS SELECT * FROM dbo.SkypeParticipants
 GO
+CREATE VIEW dbo.tbSkypeTopic AS SELECT * FROM dbo.SkypeTopic
+GO
 CREATE VIEW dbo.tbSmsPayment AS SELECT * FROM dbo.SmsPayment
 GO
 CREATE VIEW dbo.tbSocialMediaTalneViotachment AS SELECT * FROM dbo.SocialMediaTalneViotachment
@@ -44782,7 +44784,7 @@ CREATE VIEW dbo.tbStaffAttendanceAttachment AS SELECT * FROM dbo.StaffAttendance
 GO
 CREATE VIEW dbo.tbStaffAttendanceAttachmentType AS SELECT * FROM dbo.StaffAttendanceAttachmentType
 GO
-CREATE VIEW dbo.tbStaffIssueAppraisal AS SELECT * FROM dbo.ViewStaffIssueAppraisal
+CREATE VIEW dbo.tbStaffIssueAppraisal AS SELECT * FROM dbo.StaffIssueAppraisal
 GO
 CREATE VIEW dbo.tbStaffIssueFeedback AS SELECT * FROM dbo.StaffIssueFeedback
 GO
@@ -44982,6 +44984,8 @@ CREATE VIEW dbo.tbTreatmentProgram AS SELECT * FROM dbo.TreatmentProgram
 GO
 CREATE VIEW dbo.tbTripRating AS SELECT * FROM dbo.TripRating
 GO
+CREATE VIEW dbo.tbTripTicket AS SELECT * FROM dbo.TripTicket
+GO
 CREATE VIEW dbo.tbTruckRouting AS SELECT * FROM dbo.TruckRouting
 GO
 CREATE VIEW dbo.tbTypeOfConfidentialReport AS SELECT * FROM dbo.TypeOfConfidentialReport
@@ -45126,6 +45130,8 @@ CREATE VIEW dbo.tbVehicleTag AS SELECT * FROM dbo.VehicleTag
 GO
 CREATE VIEW dbo.tbVehicleTest AS SELECT * FROM dbo.VehicleTest
 GO
+CREATE VIEW dbo.tbVehicleTestAttachment AS SELECT * FROM sa.VehicleTestAttachment
+GO
 CREATE VIEW dbo.tbVehicleUsage AS SELECT * FROM dbo.VehicleUsage
 GO
 CREATE VIEW dbo.tbVehicleUsageCategory AS SELECT * FROM dbo.VehicleUsageCategory
@@ -45163,6 +45169,8 @@ GO
 CREATE VIEW dbo.tbVesselFlagAttachmentType AS SELECT * FROM dbo.VesselFlagAttachmentType
 GO
 CREATE VIEW dbo.tbVesselName AS SELECT * FROM dbo.VesselName
+GO
+CREATE VIEW dbo.tbVesselNameAppnAttachment AS SELECT * FROM dbo.VesselNameAppnAttachment
 GO
 CREATE VIEW dbo.tbVesselNameAppnAttachmentType AS SELECT * FROM dbo.VesselNameAppnAttachmentType
 GO
@@ -45300,7 +45308,7 @@ CREATE VIEW dbo.tbWsElvedorApiUploadTrans AS SELECT * FROM dbo.WsElvedorApiUploa
 GO
 CREATE VIEW dbo.tbWsElvedorGetAccountInElvedor AS SELECT * FROM dbo.WsElvedorGetAccountInElvedor
 GO
-CREATE VIEW dbo.tbWsElvedorUploadFileJsonTrans AS SELECT * FROM dbo.tblWsElvedorUploadFileJsonTrans
+CREATE VIEW dbo.tbWsElvedorUploadFileJsonTrans AS SELECT * FROM dbo.WsElvedorUploadFileJsonTrans
 GO
 CREATE VIEW dbo.tbWsElvedorUploadFileXml AS SELECT * FROM dbo.WsElvedorUploadFileXml
 GO
@@ -45413,6 +45421,8 @@ GO
 CREATE VIEW dbo.tb_EmployeeTerminatedProcessingException AS SELECT * FROM dbo.ins_EmployeeTerminatedProcessingException
 GO
 CREATE VIEW dbo.tblReversalRequestProcessing AS SELECT * FROM dbo.tblReversals_RequestProcessings
+GO
+CREATE VIEW dbo.tblWsElvedorUploadFileJsonTrans AS SELECT * FROM dbo.WsElvedorUploadFileJsonTrans
 GO
 CREATE VIEW dbo.tbl_Fin_PublicEventPermitAttachment AS SELECT * FROM dbo.tbPublicEventPermitAttachment
 GO
