@@ -7,7 +7,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBiometricIrisProcessingException", Schema ="dbo")]
-    public class BiometricIrisProcessingException
+    public partial class BiometricIrisProcessingException
     {
         // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

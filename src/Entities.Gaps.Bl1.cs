@@ -159,4 +159,584 @@ namespace ErpWeb.Services.Models
     public partial class InsuranceCompanyRating : EgSyncRecord { }
     public partial class InsurancePlan : EgSyncRecord { }
     public partial class InsurancePlanBenefits : EgSyncRecord { }
+
+    // BusinessLogic.WsWrittenPaymentTrans.cs (ValidateBeforePost stops on the errors added for the record)
+    public partial class WsWrittenPaymentTrans : IHasRecordErrors
+    {
+        [JsonIgnore, NotMapped] public RecordErrors ObjectContext { get; } = new RecordErrors();
+    }
+
+    // BusinessLogic.SelectionRows.cs (ValidateBeforePost: Selections is required)
+    public partial class SelectionRows : IHasRecordErrors
+    {
+        public enum SelectionsEnum { FIRST }
+        public string Selections { get; set; }
+        [JsonIgnore, NotMapped] public RecordErrors ObjectContext { get; } = new RecordErrors();
+    }
+
+    // BusinessLogic.463.cs (the processing actions of a property ownership change, listed in its notice)
+    public partial class PropertyOwnershipChangeProcessingAction
+    {
+        public PropertyOwnershipChangeProcessingActionType PropertyOwnershipChangeProcessingActionTypePropertyOwnershipChangeProcessingActionTypeFKPropertyOwnershipChangeProcessingActionType { get; set; }
+        public string Result { get; set; }
+        public int PropertyOwnershipChangeProcessingActionType { get; set; }
+        public string Notes { get; set; }
+    }
+
+    public partial class PropertyOwnershipChangeProcessingActionType
+    {
+        public string PropertyOwnershipChangeProcessingActionType1 { get; set; }
+    }
+
+    // BusinessLogic.736.cs (the TaxAgentRating notice)
+    public partial class TaxAgentRating
+    {
+        public TaxScale TaxScaleTaxScaleFK { get; set; }
+        public string Rating { get; set; }
+    }
+
+    public partial class TaxScale
+    {
+        public string ScaleName { get; set; }
+    }
+
+    // BusinessLogic.768.cs (the WasteBillingRate notice)
+    public partial class WasteBillingRate
+    {
+        public int? WasteBillTypeFK { get; set; }
+        public DateTime EffectiveValueDate { get; set; }
+        public DateTime? ExpireValueDate { get; set; }
+        public int? MeasureFK { get; set; }
+        public decimal Amount { get; set; }
+        public string WebGUID { get; set; }
+    }
+
+    // BusinessLogic.685.cs (the LicenseFeePayments receipt)
+    public partial class LicenseFeePayments
+    {
+        public int? WTPaymentMethodFK { get; set; }
+        public string WTMerchantTransactionID { get; set; }
+        public decimal AmountPaid { get; set; }
+    }
+
+    // BusinessLogic.245.cs (the BilledCustomerItem notice)
+    public partial class BilledCustomerItem
+    {
+        public BilledCustomer BilledCustomerBilledCustomerFK { get; set; }
+        private Department _DepartmentDepartmentFK;
+        public Department DepartmentDepartmentFK
+        {
+            get { return DepartmentFK.HasValue ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("WHERE EntryID=" + DepartmentFK.ToString())[0]) : null; }
+        }
+        public bool? CarryForwardAsPositive { get; set; }
+    }
+
+    // BusinessLogic.269.cs (the Site Personnel Career Vision mail)
+    public partial class Inspection
+    {
+        public Personnel Personnel { get; set; }
+    }
+
+    public partial class Personnel
+    {
+        public string Firstname_Othernames1 { get; set; }
+        public string Surname_LastName { get; set; }
+    }
+
+    // BusinessLogic.106.cs (the EmployeeNetpay notice)
+    public partial class EmployeeNetpay
+    {
+        public Noncorporate NoncorporateEmployeeFK { get; set; }
+        public DateTime PayPeriodStart { get; set; }
+        public DateTime PayPeriodEnd { get; set; }
+        public PayPackageTemplate NetpayPackageTemplateFKPayPackageTemplate { get; set; }
+        private Currency _CurrencyCurrencyFK;
+        public Currency CurrencyCurrencyFK
+        {
+            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; }
+        }
+    }
+
+    public partial class PayPackageTemplate
+    {
+        public string PayPackageName { get; set; }
+    }
+
+    // BusinessLogic.686.cs (the LicensedActivity notice names its application's reference number)
+    public partial class LicensedActivity
+    {
+        public LicenseApplication LicenseApplicationFKLicenseApplication { get; set; }
+    }
+
+    // BusinessLogic.275.cs (the processing actions listed in its notice)
+    public partial class InvoiceRequestQuotesProcessingAction
+    {
+        public string ActionUser { get; set; }
+    }
+
+    // BusinessLogic.137, .338, .101, .104, .113, .231, .719, .212, .EnvironmentalNuisanceComplaint, .303, .221, .278, .533, .96, .684, .759, .188, .545, _VesselOwnership, .205, .735, .325, .571, .BD, .109 (notices that list columns their entities lacked)
+    public partial class WsRegencyRequest
+    {
+        public int? LoginID { get; set; }
+        public Customer CustomerCustomerFK { get; set; }
+        public int? VehicleFK { get; set; }
+        public string Status { get; set; }
+        public string StatusCode { get; set; }
+        public string Ref1 { get; set; }
+        public string Ref2 { get; set; }
+        public string Message { get; set; }
+        public string LastName { get; set; }
+        public string FirstName { get; set; }
+        public string OtherNames { get; set; }
+        public string VehicleEngineNo { get; set; }
+        public string OwnerAddress { get; set; }
+        public string RegistrationState { get; set; }
+        public string OwnerPhone { get; set; }
+        public string VehicleMake { get; set; }
+        public string EngineCapacity { get; set; }
+        public string OwnerEmail { get; set; }
+        public string OwnerOccupation { get; set; }
+        public string VehicleRegistrationNo { get; set; }
+        public string VehicleColour { get; set; }
+        public DateTime InsuranceStartDate { get; set; }
+        public DateTime InsuranceEndDate { get; set; }
+    }
+    public partial class WsTsaRcNotifications
+    {
+        public DateTime NotificationDateTime { get; set; }
+        public string ClientCode { get; set; }
+        public int? HostTransId { get; set; }
+        public string ReceiverBankCode { get; set; }
+        public string SenderCustomerName { get; set; }
+        public string SenderEWalletAccountNo { get; set; }
+        public string SenderAgentCode { get; set; }
+        public int? SenderEWalletCredentialId { get; set; }
+        public string ReceiverCustomerName { get; set; }
+        public string ReceiverEWalletAccountNo { get; set; }
+        public string ReceiverAgentCode { get; set; }
+        public int? ReceiverEWalletCredentialId { get; set; }
+        public string PaymentReference { get; set; }
+        public string NotificationReference { get; set; }
+        public string Comments { get; set; }
+        public string Optional1 { get; set; }
+        public string Optional2 { get; set; }
+        public string Optional3 { get; set; }
+        public string Optional4 { get; set; }
+    }
+    public partial class WsJalraviaAccountStmt
+    {
+        public int? WsJalraviaAccountBalanceFK { get; set; }
+        public decimal? DrAmount { get; set; }
+        public decimal? CrAmount { get; set; }
+        public decimal? Balance { get; set; }
+        public string Currency { get; set; }
+        public decimal? TradeDate { get; set; }
+        public decimal? ValueDate { get; set; }
+        public string TranDescription { get; set; }
+        public string TranRefNo { get; set; }
+        public string BatchNo { get; set; }
+        public string BundleNo { get; set; }
+        public string SerialNo { get; set; }
+        public DateTime ResponseDate { get; set; }
+    }
+    public partial class WsUbnAccountStmt
+    {
+        public DateTime TransactionDate { get; set; }
+        public DateTime ValueDate { get; set; }
+        public string AccountCurrency { get; set; }
+        public string AccountNo { get; set; }
+        public string AccountProduct { get; set; }
+        public string Amount { get; set; }
+        public string AvailableBalanceToWithdraw { get; set; }
+        public string ChequeNo { get; set; }
+        public bool FlgEmployeeAccount { get; set; }
+        public bool HasCot { get; set; }
+        public bool HasImage { get; set; }
+        public string Lodgements { get; set; }
+        public string Originator { get; set; }
+        public string Payee { get; set; }
+        public string Posted { get; set; }
+        public string RunningBalance { get; set; }
+        public string TransactionDetails { get; set; }
+        public string CrDrSign { get; set; }
+        public string Segment { get; set; }
+        public int? StatementLineID { get; set; }
+        public string TxnOptimusRef { get; set; }
+        public string TxnRef { get; set; }
+        public string SerialNo { get; set; }
+        public string xSpace { get; set; }
+        public string NetBalance { get; set; }
+        public string NoOfLodgements { get; set; }
+        public string NoOfWithdrawals { get; set; }
+        public string OdLimit { get; set; }
+        public string TotalBalance { get; set; }
+        public string UnclearedBalance { get; set; }
+        public string Withdrawals { get; set; }
+    }
+    public partial class WsRmtSinglePaymentReqHdr
+    {
+        public int? WsRmtSinglePaymentReqHdrFK { get; set; }
+        public string transRef { get; set; }
+        public string paymentReference { get; set; }
+        public DateTime transDate { get; set; }
+        public DateTime paymentDate { get; set; }
+        public string statusCode { get; set; }
+        public string statusMessage { get; set; }
+        public string responseMessage { get; set; }
+        public string responseCode { get; set; }
+    }
+    public partial class VehicleRoadWorthiness
+    {
+        public DateTime RegistrationDate { get; set; }
+        public DateTime? ExpirationDate { get; set; }
+        public int? RegisterCompanyFK { get; set; }
+        public decimal Amount { get; set; }
+        public DateTime ReminderCutOffDay { get; set; }
+        public int? BillItemFK { get; set; }
+        public decimal? TransporterFK { get; set; }
+    }
+    public partial class XSysGateway
+    {
+        public string EmailDomain { get; set; }
+        public string EmailHostAndPort { get; set; }
+        public bool IsSSLEnabled { get; set; }
+        public string NetworkEmail { get; set; }
+        public string NetworkPassword { get; set; }
+        public string SmtpHost { get; set; }
+        public string SmtpPortNo { get; set; }
+        public string SmsLogin { get; set; }
+        public string SmsPassword { get; set; }
+        public string SmsHostAndPort { get; set; }
+    }
+    public partial class PatientTreatment
+    {
+        public DateTime DateStarted { get; set; }
+        public int? SheathFK { get; set; }
+        public int? LineSetFK { get; set; }
+        public int? DialyzerFK { get; set; }
+        public string NoOfReuse { get; set; }
+        public decimal DryWeight { get; set; }
+        public decimal EstimatedWeight { get; set; }
+        public decimal BloodFlow { get; set; }
+        public decimal Dialysate { get; set; }
+        public decimal TreatmentHour { get; set; }
+        public decimal TreatmentMinute { get; set; }
+        public decimal Anticoagulant { get; set; }
+        public DateTime DateEnded { get; set; }
+    }
+    public partial class VehicleParkingRate
+    {
+        public int? CorporateFK { get; set; }
+        public int? VehicleTypeFK { get; set; }
+        public DateTime? StartTimeOfDay { get; set; }
+        public DateTime? EndTimeOfDay { get; set; }
+        public string Monday { get; set; }
+        public string Tuesday { get; set; }
+        public string Wednesday { get; set; }
+        public string Thursday { get; set; }
+        public string Friday { get; set; }
+        public string Saturday { get; set; }
+        public string Sunday { get; set; }
+        public decimal ThresholdMinutes { get; set; }
+        public decimal MinimumMinutes { get; set; }
+        public decimal MinimumAmount { get; set; }
+        public decimal RatePerHour { get; set; }
+        public decimal ReleaseGraceSeconds { get; set; }
+        public decimal AdditionalFreeMinutes { get; set; }
+        public DateTime? AdditionalFreeStartTime { get; set; }
+        public DateTime? AdditionalFreeEndTime { get; set; }
+    }
+    public partial class LeaveScheduleProcessingAction
+    {
+        public int? EmployeeFK { get; set; }
+        private Employee _EmployeeEmployeeFK;
+        public Employee EmployeeEmployeeFK
+        {
+            get { return EmployeeFK.HasValue ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("WHERE EmployeeID=" + EmployeeFK.ToString())[0]) : null; }
+        }
+        public string Notes { get; set; }
+        public Position PositionPositionFK { get; set; }
+    }
+    public partial class LeaveScheduleProcessing
+    {
+        public decimal Overtime { get; set; }
+        public DateTime ReliefStaff { get; set; }
+        public bool? IsApprovalComplete { get; set; }
+    }
+    public partial class Shipment
+    {
+        public int? SenderAddressFK { get; set; }
+        public int? RecipientAddressFK { get; set; }
+        public string Sender { get; set; }
+        public string Recipient { get; set; }
+        public DateTime DatePickedUp { get; set; }
+        public DateTime? ExpectedDeliveryDate { get; set; }
+        public DateTime? ActualDeliveryDate { get; set; }
+        public string TrackingNumber { get; set; }
+        public int? StatusFK { get; set; }
+        public string Cost { get; set; }
+    }
+    public partial class WhtOnDividend
+    {
+        public decimal DividendDeclAmt { get; set; }
+        public DateTime DividendDeclDate { get; set; }
+        public string Quarter { get; set; }
+        public decimal? Year { get; set; }
+        public int? CurrencyFK { get; set; }
+        private Currency _CurrencyCurrencyFK;
+        public Currency CurrencyCurrencyFK
+        {
+            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; }
+        }
+    }
+    public partial class PickupDetails
+    {
+        public UserData RequestedByFK { get; set; }
+        public int? PickupRequestFK { get; set; }
+        public int? CompanyFK { get; set; }
+        public int? CompanyBranchFK { get; set; }
+        public int? CompanyBranchDeliveryFK { get; set; }
+        public string EstimatedSalesOrder { get; set; }
+        public DateTime? ActualSalesOrderDateTime { get; set; }
+        public string ActualSalesOrder { get; set; }
+        public string PickupOrderDueFirst { get; set; }
+        public string PickupOrderDueLast { get; set; }
+        public string PickupOrderDueNext { get; set; }
+        public DateTime? DateStarted { get; set; }
+        public DateTime? DateStopped { get; set; }
+        public bool? Enabled { get; set; }
+        public string SpecialInstructions { get; set; }
+        public ICollection<PickupDetailsAttachment> PickupDetailsAttachmentEntity { get; set; }
+    }
+    public partial class PickupDetailsAttachment
+    {
+        public string AttachFileDesc { get; set; }
+        public string BlobContainerName { get; set; }
+        public string BlobFileName { get; set; }
+        public string AttachmentDownload { get; set; }
+    }
+    public partial class SearchWarrant
+    {
+        public int? SearchWarrantFK { get; set; }
+        public DateTime? DateIssued { get; set; }
+        public DateTime? MagistrateApprovedSearchDate { get; set; }
+        public string FileNumber { get; set; }
+        public bool? ScopeOfSearch { get; set; }
+        public string MainScope { get; set; }
+    }
+    public partial class SchoolClass
+    {
+        public int? SchoolFK { get; set; }
+        public int? SchoolClassStreamFK { get; set; }
+        public string ClassCaption { get; set; }
+        public string ClassMotto { get; set; }
+        public string MaleStudentsCount { get; set; }
+        public string FemaleStudentsCount { get; set; }
+        public string TotalStudentsCount { get; set; }
+        public int? FormTeacherUserFK { get; set; }
+    }
+    public partial class BiometricIrisProcessingException
+    {
+        public int? ProformaFk { get; set; }
+        public int? IntakeFk { get; set; }
+        public int? BiometricIrisFk { get; set; }
+        public int? ProcessingActionFk { get; set; }
+    }
+    public partial class LicenseApplicationProcessing
+    {
+        public int? ProcessingActionFK { get; set; }
+        private ProcessingAction _ProcessingActionProcessingActionFK;
+        public ProcessingAction ProcessingActionProcessingActionFK
+        {
+            get { return ProcessingActionFK.HasValue ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("WHERE EntryID=" + ProcessingActionFK.ToString())[0]) : null; }
+        }
+        public string PurchaseNo { get; set; }
+        public string PurchaseDescription { get; set; }
+        public string PaymentReference { get; set; }
+        public DateTime PaymentDate { get; set; }
+    }
+    public partial class Revenue
+    {
+        public string EmploymentPayStruct { get; set; }
+        public string DatasetRow { get; set; }
+        public decimal EmploymentFK { get; set; }
+        public decimal RevenueTypeFK { get; set; }
+        public decimal Amount { get; set; }
+        public decimal Seniority { get; set; }
+        public DateTime? DateFrom { get; set; }
+        public DateTime? DateTo { get; set; }
+        public decimal Max { get; set; }
+        public decimal Min { get; set; }
+        public decimal PercentageActual { get; set; }
+        public decimal PercentageCompaRatio { get; set; }
+        public decimal PercentageMaximum { get; set; }
+        public decimal PercentageMean { get; set; }
+        public decimal PercentageMidPoint { get; set; }
+        public decimal PercentageMinimum { get; set; }
+        public decimal PercentageSalary { get; set; }
+        public decimal PercentageSpec { get; set; }
+        public DateTime? DateSuspend { get; set; }
+    }
+    public partial class Support
+    {
+        public string href { get; set; }
+        public string SupportNumber { get; set; }
+        public DateTime? OpenDate { get; set; }
+        public DateTime? ClosedDate { get; set; }
+        public string StatusClaim { get; set; }
+        public string Comments { get; set; }
+        public DateTime? ClaimUpdateDate { get; set; }
+        public DateTime? CreatedDateTime { get; set; }
+    }
+    public partial class SupportAttachment
+    {
+        public string Description { get; set; }
+    }
+    public partial class VehicleLicenseFeePayments
+    {
+        public string _TableName { get; set; }
+        public int? VehicleFK { get; set; }
+        public int? LicenseTypeFK { get; set; }
+        public string LicenseFee { get; set; }
+        public DateTime SystemDate { get; set; }
+        public string BillNumber { get; set; }
+        public string ChequeNumber { get; set; }
+        public decimal? PostingChartFK { get; set; }
+    }
+    public partial class PgPayment
+    {
+        public string MerchantRef { get; set; }
+        public string PaymentResult { get; set; }
+        public DateTime? PaymentResultDate { get; set; }
+        public int? PostingChartFK { get; set; }
+        public string PaymentSuccessfull { get; set; }
+        public string TransmittedOk { get; set; }
+        public DateTime? TransmittedDate { get; set; }
+    }
+    public partial class TitleDocValidationAppnProcessing
+    {
+        public string TitleDocValidationAppnProcessingName { get; set; }
+        public string Description { get; set; }
+        public bool IsRequired { get; set; }
+    }
+    public partial class TitleDocValidationAppnProcessingAction
+    {
+        public string Description { get; set; }
+        public DateTime? ProcessDateTime { get; set; }
+        public UserAccount UserAccount { get; set; }
+        public string Remarks { get; set; }
+    }
+    public partial class WebServiceLogging
+    {
+        public DateTime? DateTime { get; set; }
+        public string ReceiveRequest { get; set; }
+        public string ReceiveRemarks { get; set; }
+        public string ReceiveResponse { get; set; }
+        public string SendRequestURL { get; set; }
+        public string SendRequest { get; set; }
+        public string SendResponse { get; set; }
+        public string Message { get; set; }
+    }
+    public partial class VesselOwnershipAppn
+    {
+        public ApplicantApplication ApplicantApplication { get; set; }
+        public string PreferredName { get; set; }
+        public string AltName1 { get; set; }
+        public string AltName2 { get; set; }
+        public string LongOwner { get; set; }
+        public DateTime AppliedDate { get; set; }
+        public string Notes { get; set; }
+    }
+    public partial class QuestionBank
+    {
+        public int? SubjectFk { get; set; }
+        public int? SubjectUnitFk { get; set; }
+        public int? SubjectUnitPhaseFk { get; set; }
+        public int? CourseFK { get; set; }
+        public int? CourseLessonFK { get; set; }
+        public int? CourseLMSLessonFK { get; set; }
+        public int? SubjectUnitLessonFk { get; set; }
+        public int? SubjectUnitPhaseLessonFk { get; set; }
+        public int? UnitFromFk { get; set; }
+        public int? UnitFromPhaseFk { get; set; }
+        public int? UnitFromLessonFk { get; set; }
+        public int? UnitFromLMSLessonFk { get; set; }
+        public int? UnitFromSubjectUnitLessonFk { get; set; }
+        public int? UnitFromSubjectUnitPhaseLessonFk { get; set; }
+        public int? UnitToFk { get; set; }
+        public int? UnitToPhaseFk { get; set; }
+        public int? UnitToLessonFk { get; set; }
+        public int? UnitToLMSLessonFk { get; set; }
+        public int? UnitToSubjectUnitLessonFk { get; set; }
+        public int? UnitToSubjectUnitPhaseLessonFk { get; set; }
+        public int? OptionEntryID { get; set; }
+        public int? OptionAudioEntryID { get; set; }
+        public int? QuestionEntryID { get; set; }
+        public int? QuestionAudioEntryID { get; set; }
+        public int? ExplanationEntryID { get; set; }
+        public int? ExplanationAudioEntryID { get; set; }
+        public string CorrectAnswer { get; set; }
+        public string CorrectAnswerTextRef { get; set; }
+        public bool? MatchNeeded { get; set; }
+        public int? PhonemicRepetitions { get; set; }
+        public int? WordRepetitions { get; set; }
+        public int? Repeats { get; set; }
+        public decimal PassDegree { get; set; }
+        public bool? DualLanguage { get; set; }
+        public decimal? PointsCalculation { get; set; }
+        public int? MainInstructions_Fk { get; set; }
+        public int? Instructions_Fk { get; set; }
+        public bool Active { get; set; }
+    }
+
+    // new classes that the notices of BusinessLogic.278.cs, BusinessLogic.BD.cs and BusinessLogic_VesselOwnership.cs read
+    public partial class Position
+    {
+        public string PositionTitle { get; set; }
+    }
+
+    public partial class UserAccount
+    {
+        public string FullName { get; set; }
+    }
+
+    public partial class ApplicantApplication
+    {
+        public string OwnerAppFirstname { get; set; }
+        public string OwnerAppMiddlename { get; set; }
+        public string OwnerAppSurname { get; set; }
+    }
+
+    // BusinessLogic.510.cs (the VerifyResource notice)
+    public partial class VerifyResource
+    {
+        public string Name { get; set; }
+        public string ResourceType { get; set; }
+        public string AssignedToResource { get; set; }
+        public string AssignedToAuthorisation { get; set; }
+        public string Street { get; set; }
+        public string District { get; set; }
+        public string Town { get; set; }
+        public string PostalAddress { get; set; }
+        public string TelephoneNos { get; set; }
+        public string FaxNos { get; set; }
+        public string Email { get; set; }
+        public string SysRef { get; set; }
+    }
+
+    // BusinessLogic.684.cs (the processing action of a licence application processing row)
+    public partial class ProcessingAction
+    {
+        public string ProcessingActionDescription { get; set; }
+        public string ProcessingOutcome { get; set; }
+        public string ProcessingActionNotificationMessage { get; set; }
+        public string ProcessingActionNotificationTitle { get; set; }
+        public string ProcessingActionNotificationSubTitle { get; set; }
+    }
+
+    // BusinessLogic.686.cs (the application's reference number in the LicensedActivity notice)
+    public partial class LicenseApplication
+    {
+        public string ReferenceNo { get; set; }
+    }
 }

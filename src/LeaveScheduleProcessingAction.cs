@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
 [Table("tbLeaveScheduleProcessingAction", Schema="dbo")]
-public class LeaveScheduleProcessingAction
+public partial class LeaveScheduleProcessingAction
 {
 public string _ModelName { get { return "LeaveScheduleProcessingAction"; } }
 public string _TableName { get { return "tbLeaveScheduleProcessingAction"; } }

@@ -5,7 +5,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbLicenseApplicationProcessing", Schema = "dbo")]
-    public class LicenseApplicationProcessing
+    public partial class LicenseApplicationProcessing
     {
         private LicenseApplication _licenseApplication;
         private LicenseApplicationProcessingAction _processingAction;

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 	using ErpWeb.Services.MyCode;
 
 	[Table("tbPatientTreatment", Schema = "dbo")]
-	public class PatientTreatment
+	public partial class PatientTreatment
 	{
 		
 		/// <summary>

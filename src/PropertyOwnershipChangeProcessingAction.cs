@@ -9,7 +9,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPropertyOwnershipChangeProcessingAction", Schema = "dbo")]
-    public class PropertyOwnershipChangeProcessingAction
+    public partial class PropertyOwnershipChangeProcessingAction
     {
 
         #region Variables

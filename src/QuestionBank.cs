@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     [Table("tbQuestionBank", Schema="dbo")]
-    public class QuestionBank
+    public partial class QuestionBank
     {
         public int EntryID { get; set; }
         public int SchoolFK { get; set; }

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbSchoolClass", Schema = "dbo")]
-    public class SchoolClass
+    public partial class SchoolClass
     {
         public SchoolClass() { }
         public static string SysDataSP { private get; set; } = "spSchoolClass_Tran";

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
 
     [Table("tbSearchWarrant", Schema = "dbo")]
-    public class SearchWarrant
+    public partial class SearchWarrant
     {
 
         public SearchWarrant()

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
 
     [Table("tbVehicleRoadWorthiness", Schema = "dbo")]
-    public class VehicleRoadWorthiness
+    public partial class VehicleRoadWorthiness
     {
         private Vehicle vehicleVehicleFK;
         private Corporate corporateIssuedBy;

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     [Table("tbVerifyResource", Schema = "dbo")]
 
 
-    public class VerifyResource
+    public partial class VerifyResource
     {
         public VerifyResource() { }
         

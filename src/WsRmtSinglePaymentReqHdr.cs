@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 {
     // tbWsRmtSinglePaymentReqHdr
     [Table("tbWsRmtSinglePaymentReqHdr", Schema = "dbo")]
-    public class WsRmtSinglePaymentReqHdr
+    public partial class WsRmtSinglePaymentReqHdr
     {
         public WsRmtSinglePaymentReqHdr()
         {

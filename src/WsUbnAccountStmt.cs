@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     /// changed together.
     /// </summary>
     [Table("tbWsUbnAccountStmt", Schema = "dbo")]
-    public class WsUbnAccountStmt
+    public partial class WsUbnAccountStmt
     {
         /// <summary>
         /// The parameterless constructor leaves both foreign keys at 0, which makes the parent

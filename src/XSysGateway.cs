@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// An object representation of the 'tbxSysGateway' table
     /// </summary>
     [System.ComponentModel.DataAnnotations.Schema.Table("tbxSysGateway", Schema = "dbo")]
-    public class XSysGateway
+    public partial class XSysGateway
     {
         #region Constructors
 

@@ -20,5 +20,17 @@ namespace ErpWeb.Services.MyCode
             }
             await SendMail(to, sToCc, sToBcc, sSender, sBody, sSubject, isHTML, templatePath, templateParsingParameters);
         }
+
+        /// <summary>
+        /// The public sender address that BusinessLogic.685.cs copies its receipts to: no file shows it, so it is
+        /// declared like the hidden strings (it throws when read).
+        /// </summary>
+        public static string _EmailAddressPublic { get { throw global::A.OTWB.Hidden(); } }
+
+        /// <summary>The address of the client of the current request (BusinessLogic.510.cs keeps it on a PIN attempt that has none).</summary>
+        public static string GetIP()
+        {
+            return System.Web.HttpContext.Current?.Request.UserHostAddress;
+        }
     }
 }

@@ -1,0 +1,13 @@
+// Hidden pieces of BusinessLogic code (part bl1 of issue 18): Wrds(int) hands out strings by number
+// (BusinessLogic.109.cs) and gsWebCode / gsWebCodeEa are the web language codes that BusinessLogic.275.cs puts into
+// its date-name SQL. No file shows their text; they are declared only so that their callers compile, and each
+// throws when read (as A.OTWB does).
+namespace ErpWeb.Services.Models
+{
+	public partial class BusinessLogic
+	{
+		internal static string Wrds(int id) { throw new System.NotSupportedException("A hidden string of the program is not available."); }
+		internal static string @gsWebCode { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @gsWebCodeEa { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
+	}
+}
