@@ -739,4 +739,110 @@ namespace ErpWeb.Services.Models
     {
         public string ReferenceNo { get; set; }
     }
+
+    // BusinessLogic.PayType.cs (InformPayType): a pay type row of tbPayType, with the members its notice reads
+    [Table("tbPayType", Schema = "dbo")]
+    public partial class PayType
+    {
+        public string _TableName { get { return "tbPayType"; } }
+        public int EntryID { get; set; }
+        public string PayType1 { get; set; }
+        public int? CreatedBy { get; set; }
+        public int? UpdatedBy { get; set; }
+        public string SysRef { get; set; }
+    }
+
+    // BusinessLogic.480.cs (the gateway function notices): a row of tbWsRmtgatewayfunctions, with the members read
+    [Table("tbWsRmtgatewayfunctions", Schema = "dbo")]
+    public partial class WsRmtgatewayfunctions
+    {
+        public string _TableName { get { return "tbWsRmtgatewayfunctions"; } }
+        public int WsRmtgatewayfunctionsId { get; set; }
+        public int? CreatedBy { get; set; }
+        public int? UpdatedBy { get; set; }
+        public string MerchantId { get; set; }
+        public string ApiKey { get; set; }
+        public string Services { get; set; }
+        public string UrlEnv { get; set; }
+    }
+
+    // BusinessLogic.103.cs (the payroll transfer alert names the source bank account)
+    public partial class ProcessingFeePayroll
+    {
+        public string SourceBankAccountFK_Name { get; set; }
+    }
+
+    /// <summary>Date formats of the program, named by their pattern (BusinessLogic.192.cs).</summary>
+    public static class VkGlobalVariables
+    {
+        public const string FrmtDdMmmmYyyy = "dd MMMM yyyy";
+    }
+
+    // BusinessLogic.83.cs (the registry and probate notices name each record's table)
+    public partial class WeddingRegistrationFee { public string _TableName { get { return "tbWeddingRegistrationFee"; } } }
+    public partial class WeddingRegistrationPayment { public string _TableName { get { return "tbWeddingRegistrationPayment"; } } }
+    public partial class ProbateApplicationFee { public string _TableName { get { return "tbProbateApplicationFee"; } } }
+    public partial class ProbateBeneficiary { public string _TableName { get { return "tbProbateBeneficiary"; } } }
+    public partial class ProbateRegistrationPayment { public string _TableName { get { return "tbProbateRegistrationPayment"; } } }
+    public partial class RegistrationType { public string _TableName { get { return "tbRegistrationType"; } } }
+    public partial class RegistryFees { public string _TableName { get { return "tbRegistryFees"; } } }
+
+    // BusinessLogic.83.cs (the registry and probate notices list columns their entities lacked)
+    public partial class WeddingRegistrationFee
+    {
+        public int? CustomerFK { get; set; }
+        public DateTime? DateTimeStamp { get; set; }
+        public string TotalAmount { get; set; }
+    }
+    public partial class WeddingRegistrationPayment
+    {
+        public int? CustomerFK { get; set; }
+        public int? CustomerMeasurementFK { get; set; }
+        public bool IsPaid { get; set; }
+        public string ReceiptNumber { get; set; }
+    }
+    public partial class ProbateApplicationFee
+    {
+        public int? CustomerFK { get; set; }
+        public string FileNumber { get; set; }
+        public DateTime? DateApplied { get; set; }
+        public string EstateValue { get; set; }
+        public string Category { get; set; }
+        public string ApplicantNameTitle { get; set; }
+        public string ApplicantName { get; set; }
+        public string AdministrationType { get; set; }
+    }
+    public partial class ProbateBeneficiary
+    {
+        public int? ProbateApplicationFK { get; set; }
+        public string BeneficiaryNameTitle { get; set; }
+        public string IdentityNumber { get; set; }
+        public string Telephone { get; set; }
+    }
+    public partial class ProbateRegistrationPayment
+    {
+        public int? CustomerFK { get; set; }
+        public int? CustomerMeasumentFK { get; set; }
+        public bool IsPaid { get; set; }
+        public string ReceiptNumber { get; set; }
+    }
+    public partial class PropertyValuationCode
+    {
+        public string ValuationName { get; set; }
+        public string Label { get; set; }
+        public string Order { get; set; }
+        public string SysRef { get; set; }
+    }
+    public partial class RegistrationType
+    {
+        public string RegistrationName { get; set; }
+        public string Label { get; set; }
+        public string Order { get; set; }
+    }
+    public partial class RegistryFees
+    {
+        public string RegistrationFeeName { get; set; }
+        public string Label { get; set; }
+        public string Order { get; set; }
+    }
 }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// class represents ProbateApplicationFee Model
     /// </summary>
     [Table("tbProbateApplicationFee", Schema = "dbo")]
-    public class ProbateApplicationFee
+    public partial class ProbateApplicationFee
     {
         private Probate _ProbateProbateFK;
 

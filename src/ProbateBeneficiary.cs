@@ -6,7 +6,7 @@ using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models{
     [Table("tbProbateBeneficiary", Schema="dbo")]
-    public class ProbateBeneficiary
+    public partial class ProbateBeneficiary
     {
 			 
 		/// <summary>

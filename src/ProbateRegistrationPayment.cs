@@ -9,7 +9,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table(@"tbProbateRegistrationPayment", Schema= @"dbo")]
-    public class ProbateRegistrationPayment
+    public partial class ProbateRegistrationPayment
     {
         private ProbateApplicationFee _ProbateApplicationFeeProbateApplicationFeeFK;
         private BankAccount _BankAccountBankAccountFK;

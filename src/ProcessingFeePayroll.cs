@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 namespace ErpWeb.Services.Models
 {
     [Table("tbProcessingFeePayroll", Schema = "dbo")]
-    public class ProcessingFeePayroll
+    public partial class ProcessingFeePayroll
     {
         static string _SysDataSP = "sp_ErpWeb_Data_X";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     using static Common;
 
     [Table("tbPropertyValuationCode", Schema = "dbo")]
-    public class PropertyValuationCode
+    public partial class PropertyValuationCode
     {
         public PropertyValuationCode()
         {

@@ -9,7 +9,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
     [Table("tbRegistrationType", Schema = "dbo")]
-    public class RegistrationType
+    public partial class RegistrationType
     {
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Key, DatabaseGenerated(DatabaseGeneratedOption.Identity)]

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     /// dbo.tbRegistryFees.
     /// </summary>
     [Table("tbRegistryFees", Schema = "dbo")]
-    public class RegistryFees
+    public partial class RegistryFees
     {
 		public RegistryFees() 
         {

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWeddingRegistrationFee", Schema = "dbo")]
-    public class WeddingRegistrationFee
+    public partial class WeddingRegistrationFee
     {
         public WeddingRegistrationFee()
         {

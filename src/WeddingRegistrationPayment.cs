@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbWeddingRegistrationPayment", Schema = "dbo")]
-    public class WeddingRegistrationPayment
+    public partial class WeddingRegistrationPayment
     { 
         [Key]
         [Display(Name = "Id")]
