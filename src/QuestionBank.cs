@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     [Table("tbQuestionBank", Schema="dbo")]
-    public class QuestionBank
+    public partial class QuestionBank
     {
         // The question's code, which CRUD.1017.cs writes first in its insert.
         public string QuestionId { get; set; }
