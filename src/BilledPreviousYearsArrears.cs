@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") {
             return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @NextRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
-        public string AccountID { get; set; }
+        public decimal AccountID { get; set; }
         public string AccountNumber { get; set; }
         public decimal Amount { get { return _Amount; } set { _Amount = value; } }
         public decimal? Balance { get; set; }

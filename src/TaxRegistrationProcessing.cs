@@ -190,5 +190,7 @@ namespace ErpWeb.Services.Models
         public string TaxableAmount { get; set; }
         public string TaxationFK { get; set; }
         public string TransactionTypeFK { get; set; }
+        // Columns BusinessLogic.227.cs reads on TaxRegistrationProcessing.
+        public int? Partner_JFK { get; set; }
     }
 }

@@ -38,3 +38,14 @@ namespace ErpWeb.Services.Models
 		internal static string @MtSubject { get { throw global::A.OTWB.Hidden(); } }
 	}
 }
+
+// The money and date formats BusinessLogic.111.cs writes its amounts and dates with (Money1, RequestDate); no file shows
+// their pattern. Hidden as above.
+namespace ErpWeb.Services.MyCode
+{
+	public static partial class Utils
+	{
+		public static string @Money1 { get { throw global::A.OTWB.Hidden(); } }
+		public static string @RequestDate { get { throw global::A.OTWB.Hidden(); } }
+	}
+}

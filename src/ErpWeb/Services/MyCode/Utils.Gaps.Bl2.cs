@@ -61,5 +61,11 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>A date format named by its pattern (BusinessLogic.433.cs).</summary>
         public const string CmnDateFormatMMM_dd_yyyy = "MMM dd yyyy";
+
+        /// <summary>GetDescription under the name BusinessLogic.281.cs calls it by: an enum value's [Description], else its name.</summary>
+        public static string GetEnumDescription(Enum value)
+        {
+            return value.GetDescription();
+        }
     }
 }
