@@ -336,6 +336,8 @@ namespace ErpWeb.Services.Models
         // Columns BusinessLogic.649.cs reads on EmployeePromotionsProcessingAction.
         public string Reason { get; set; }
         public int? WorkFlowFollowingSequence { get; set; }
+        // Columns BusinessLogic.649.cs reads on EmployeePromotionsProcessingAction.
+        public Noncorporate NoncorporateNoncorporateFK { get; set; }
     }
 
 

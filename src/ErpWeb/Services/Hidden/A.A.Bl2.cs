@@ -1,13 +1,26 @@
 namespace A
 {
     /// <summary>
-    /// A row of four values that BusinessLogic.587.cs builds for Utils.HtmlTableFromList (new A.A&lt;string, string, int,
-    /// string&gt;(...)): a Tuple of the four, whose Item1..Item4 are the table's columns.
+    /// A row of four values for Utils.HtmlTableFromList, whose columns are its properties s1..s4: BusinessLogic.587.cs
+    /// builds it with new A.A&lt;string, string, int, string&gt;(...), BusinessLogic.173.cs with { s1 = ..., s4 = ... }.
     /// </summary>
-    public class A<T1, T2, T3, T4> : System.Tuple<T1, T2, T3, T4>
+    public class A<T1, T2, T3, T4>
     {
-        public A(T1 item1, T2 item2, T3 item3, T4 item4) : base(item1, item2, item3, item4)
+        public A()
         {
         }
+
+        public A(T1 s1, T2 s2, T3 s3, T4 s4)
+        {
+            this.s1 = s1;
+            this.s2 = s2;
+            this.s3 = s3;
+            this.s4 = s4;
+        }
+
+        public T1 s1 { get; set; }
+        public T2 s2 { get; set; }
+        public T3 s3 { get; set; }
+        public T4 s4 { get; set; }
     }
 }

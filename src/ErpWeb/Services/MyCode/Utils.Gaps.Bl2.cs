@@ -67,5 +67,25 @@ namespace ErpWeb.Services.MyCode
         {
             return value.GetDescription();
         }
+
+        /// <summary>
+        /// What a CRUD action did, for "has been ..." in mails (BusinessLogic.649.cs: Utils.CrudActionName[A]): created,
+        /// edited, deleted; any other action by its name.
+        /// </summary>
+        public static System.Collections.Generic.IReadOnlyDictionary<CrudAction, string> CrudActionName
+        {
+            get
+            {
+                var names = new System.Collections.Generic.Dictionary<CrudAction, string>();
+                foreach (CrudAction action in Enum.GetValues(typeof(CrudAction)))
+                {
+                    names[action] = action.ToString().ToLower();
+                }
+                names[CrudAction.Create] = "created";
+                names[CrudAction.Edit] = "edited";
+                names[CrudAction.Delete] = "deleted";
+                return names;
+            }
+        }
     }
 }

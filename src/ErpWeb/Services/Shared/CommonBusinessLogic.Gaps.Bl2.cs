@@ -44,5 +44,16 @@ namespace ErpWeb.Services.Models
             UserData user = (await CRUD.UserData(userEntryID ?? 0)).FirstOrDefault();
             return user == null ? null : user.Email;
         }
+
+        /// <summary>
+        /// Checks a personal phone number (BusinessLogic.649.cs, an employee's relative's contact): only digits, spaces and
+        /// + - ( ) are allowed, with at least seven digits.
+        /// </summary>
+        public static async Task ValidatePersonalPhone(string phone)
+        {
+            var digits = phone.Count(char.IsDigit);
+            if (phone.Any(c => !char.IsDigit(c) && " +-()".IndexOf(c) < 0) || digits < 7)
+                throw new System.Exception("Invalid phone number: " + phone);
+        }
     }
 }
