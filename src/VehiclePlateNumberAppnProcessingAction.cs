@@ -214,6 +214,8 @@ namespace ErpWeb.Services.Models
         // Columns BusinessLogic.169.cs reads on VehiclePlateNumberAppnProcessingAction.
         public DateTime DateStarted { get; set; }
         public string Notes { get; set; }
+        // Columns BusinessLogic.169.cs reads on VehiclePlateNumberAppnProcessingAction.
+        public PublicEventPermitProcessingAction PublicEventPermitProcessingAction { get; set; }
     }
 
 }
