@@ -61,5 +61,31 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>A date format named by its pattern (BusinessLogic.433.cs).</summary>
         public const string CmnDateFormatMMM_dd_yyyy = "MMM dd yyyy";
+
+        /// <summary>GetDescription under the name BusinessLogic.281.cs calls it by: an enum value's [Description], else its name.</summary>
+        public static string GetEnumDescription(Enum value)
+        {
+            return value.GetDescription();
+        }
+
+        /// <summary>
+        /// What a CRUD action did, for "has been ..." in mails (BusinessLogic.649.cs: Utils.CrudActionName[A]): created,
+        /// edited, deleted; any other action by its name.
+        /// </summary>
+        public static System.Collections.Generic.IReadOnlyDictionary<CrudAction, string> CrudActionName
+        {
+            get
+            {
+                var names = new System.Collections.Generic.Dictionary<CrudAction, string>();
+                foreach (CrudAction action in Enum.GetValues(typeof(CrudAction)))
+                {
+                    names[action] = action.ToString().ToLower();
+                }
+                names[CrudAction.Create] = "created";
+                names[CrudAction.Edit] = "edited";
+                names[CrudAction.Delete] = "deleted";
+                return names;
+            }
+        }
     }
 }
