@@ -13,6 +13,18 @@ namespace ErpWeb.Services.Models
     {
         /// <summary>Schema of the stored procedures, written before their names.</summary>
         public static string _DBSP = "dbo.";
+        /// <summary>The SQL text of an empty value, as CRUD.517.cs compares input with it and writes it (named by its text).</summary>
+        public const string nullData = "null";
+        /// <summary>
+        /// The separators and queries of CRUD.517.cs (NoncorporatePassport). Hidden strings of the program: declared only
+        /// so that their callers compile; they are not in this repository, so each throws when read.
+        /// </summary>
+        public static string sep { get { throw global::A.OTWB.Hidden(); } }
+        public static string sepWizTicks { get { throw global::A.OTWB.Hidden(); } }
+        public static string space { get { throw global::A.OTWB.Hidden(); } }
+        public static string NoncorporatePassportGET() { throw global::A.OTWB.Hidden(); }
+        public static string NoncorporatePassportFiltered() { throw global::A.OTWB.Hidden(); }
+        public static string NoncorporatePassportUPDATE() { throw global::A.OTWB.Hidden(); }
 
         public int EntryID { get; set; }             
         public string ConfigName { get; set; }

@@ -76,6 +76,20 @@ namespace ErpWeb.Services.Models
         public static string HashCodeTemplate = "GlSortCodeTemplate";
         public static string TenantID = "TenantID";
         public static string AccountEntry = "AccountEntry";
+        /// <summary>
+        /// The queries and message of the access checks of CRUD.1673.cs. Hidden strings of the program: declared only so
+        /// that their callers compile; they are not in this repository, so each throws when read.
+        /// </summary>
+        public static string FindConfig { get { throw global::A.OTWB.Hidden(); } }
+        public static string AccessDataType { get { throw global::A.OTWB.Hidden(); } }
+        public static string FindPermission { get { throw global::A.OTWB.Hidden(); } }
+        public static string PermissionSessionIDEquals { get { throw global::A.OTWB.Hidden(); } }
+        public static string PermissionUSERIdEquals { get { throw global::A.OTWB.Hidden(); } }
+        public static string PermissionOBJECTIdEquals { get { throw global::A.OTWB.Hidden(); } }
+        public static string PermissionSCREENIdEquals { get { throw global::A.OTWB.Hidden(); } }
+        public static string SpFindField { get { throw global::A.OTWB.Hidden(); } }
+        public static string SpFindValue { get { throw global::A.OTWB.Hidden(); } }
+        public static string EditAccessDeniedMsg { get { throw global::A.OTWB.Hidden(); } }
         public static string PRG_PregTadjeel_Flag_num = "PRG_PregTadjeel_Flag_num";
         public static string DOctoday = "DOctoday";
         public static string UserName = "UserName";

@@ -168,5 +168,54 @@ namespace ErpWeb.Services.MyCode
         public static string SqlUserDataEntryID { get { throw A.OTWB.Hidden(); } }
         public static string SqlUserDataCurrentPage { get { throw A.OTWB.Hidden(); } }
         public static string SqlUserDataItemsPerPage { get { throw A.OTWB.Hidden(); } }
+
+        /// <summary>The joiner of the conditions of CRUD.1131.cs, named by its text (cut with Substring(5)).</summary>
+        public const string sAnd = " AND ";
+
+        /// <summary>The messages of the input checks of CRUD.668.cs, named by their text.</summary>
+        public static class Language
+        {
+            public const string EntryIsNotAllowed = "Entry is not allowed.";
+            public const string BeneficiaryIsNotAllowed = "Beneficiary is not allowed.";
+            public const string StatusIsNotAllowed = "Status is not allowed.";
+            public const string TransactionIdIsNotAllowed = "Transaction id is not allowed.";
+        }
+
+        /// <summary>The separator of the values of an insert, named FCV in CRUD.105.cs (cut with Substring(2)).</summary>
+        public const string FCV = ", ";
+
+        /// <summary>Runs sql and returns its reader (CRUD.105.cs); hands on to V.</summary>
+        public static Task<SqlDataReader> GetRSAsync(string sql)
+        {
+            return V(sql);
+        }
+
+        /// <summary>The reader of a data call already made, as CRUD.105.cs hands the result of I on (GetRSAsync(I(...))).</summary>
+        public static Task<SqlDataReader> GetRSAsync(Task<SqlDataReader> reader)
+        {
+            return reader;
+        }
+
+        /// <summary>
+        /// Runs sql with its parameters and returns its first result as a DataTable (CRUD.1673.cs calls it with pIsData,
+        /// which tells whether the text reads rows or calls a procedure by EXEC: both run as SQL text).
+        /// </summary>
+        public static async Task<DataTable> GetDTAsync(string sql, bool pIsData, params SqlParameter[] parameters)
+        {
+            using (SqlConnection connection = NewConnection())
+            {
+                await connection.OpenAsync();
+                using (SqlCommand command = new SqlCommand(sql, connection))
+                {
+                    command.CommandTimeout = 0;
+                    if (parameters != null)
+                        command.Parameters.AddRange(parameters);
+                    using (SqlDataReader reader = await command.ExecuteReaderAsync())
+                    {
+                        return ToDataTable(reader);
+                    }
+                }
+            }
+        }
     }
 }
