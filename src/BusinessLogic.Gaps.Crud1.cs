@@ -25,5 +25,11 @@ namespace ErpWeb.Services.Models
         {
             Role
         }
+
+        /// <summary>The query of the RoadType row of this RoadTypeID (CRUD.1057.cs), as CRUD.RoadType(int) reads it.</summary>
+        public static string RoadType(string roadTypeId)
+        {
+            return "Select * from [RoadType] where [RoadTypeID]=" + Utils.valNull(roadTypeId, true);
+        }
     }
 }

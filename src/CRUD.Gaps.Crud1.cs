@@ -26,5 +26,14 @@ namespace ErpWeb.Services.Models
             List<InsurancePlanPremium> saved = await InsurancePlanPremiumSave(row);
             return saved?.FirstOrDefault();
         }
+
+        /// <summary>
+        /// The row as stored before a change, checked against the one changed (CRUD.57.cs); hands on to
+        /// PickupDetailsAttachmentType(PickupDetailsAttachmentType) of CRUD.58.cs.
+        /// </summary>
+        internal static Task<PickupDetailsAttachmentType> GetPrevData(PickupDetailsAttachmentType row)
+        {
+            return PickupDetailsAttachmentType(row);
+        }
     }
 }

@@ -217,5 +217,47 @@ namespace ErpWeb.Services.MyCode
                 }
             }
         }
+
+        /// <summary>Saves a row of the table (or procedure) as I does (CRUD.57.cs).</summary>
+        public static Task<SqlDataReader> IU(string table, string columns, string values, string sets, string where)
+        {
+            return I(table, columns, values, sets, where);
+        }
+
+        /// <summary>Updates the rows of the table (or procedure) as K does, and returns them (CRUD.57.cs).</summary>
+        public static Task<SqlDataReader> UD(string table, string sets, string where)
+        {
+            return K(table, sets, where);
+        }
+
+        /// <summary>Deletes the rows of the table (or procedure) as M does (CRUD.57.cs).</summary>
+        public static Task<int> MD(string table, string where)
+        {
+            return M(table, where);
+        }
+
+        /// <summary>Runs sql (a procedure call) and returns its reader (CRUD.57.cs); hands on to V.</summary>
+        public static Task<SqlDataReader> RunSpGetData(string sql)
+        {
+            return V(sql);
+        }
+
+        /// <summary>The levels of access of a role to a class of data (CRUD_Category.cs).</summary>
+        public enum AccessLevel
+        {
+            Visible
+        }
+
+        /// <summary>The SQL text of an empty value (CrudMeetingAttachment.cs), named by its text.</summary>
+        public const string NullToken = "null";
+
+        /// <summary>
+        /// The columns that the reads of CRUD.1057.cs select (ValidateModules.Select). A hidden string of the program:
+        /// declared only so that its callers compile; it is not in this repository, so it throws when read.
+        /// </summary>
+        public static class ValidateModules
+        {
+            public static string Select { get { throw A.OTWB.Hidden(); } }
+        }
     }
 }
