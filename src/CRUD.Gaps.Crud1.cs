@@ -35,5 +35,23 @@ namespace ErpWeb.Services.Models
         {
             return PickupDetailsAttachmentType(row);
         }
+
+        /// <summary>
+        /// Runs sql (a query or a procedure call) and returns its reader, as CRUD.973.cs reads the RestrictedIp rows through
+        /// it; hands on to Utils.V.
+        /// </summary>
+        public static Task<System.Data.SqlClient.SqlDataReader> Q(string sql)
+        {
+            return MyCode.Utils.V(sql);
+        }
+
+        /// <summary>
+        /// Runs the update procedure procedure with the assignments sets for the rows that where finds, and returns the
+        /// rows (CRUD.973.cs); hands on to Utils.K.
+        /// </summary>
+        internal static Task<System.Data.SqlClient.SqlDataReader> DoQhAsync(string procedure, string sets, string where)
+        {
+            return MyCode.Utils.K(procedure, sets, where);
+        }
     }
 }
