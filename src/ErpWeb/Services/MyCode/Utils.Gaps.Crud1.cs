@@ -168,5 +168,96 @@ namespace ErpWeb.Services.MyCode
         public static string SqlUserDataEntryID { get { throw A.OTWB.Hidden(); } }
         public static string SqlUserDataCurrentPage { get { throw A.OTWB.Hidden(); } }
         public static string SqlUserDataItemsPerPage { get { throw A.OTWB.Hidden(); } }
+
+        /// <summary>The joiner of the conditions of CRUD.1131.cs, named by its text (cut with Substring(5)).</summary>
+        public const string sAnd = " AND ";
+
+        /// <summary>The messages of the input checks of CRUD.668.cs, named by their text.</summary>
+        public static class Language
+        {
+            public const string EntryIsNotAllowed = "Entry is not allowed.";
+            public const string BeneficiaryIsNotAllowed = "Beneficiary is not allowed.";
+            public const string StatusIsNotAllowed = "Status is not allowed.";
+            public const string TransactionIdIsNotAllowed = "Transaction id is not allowed.";
+        }
+
+        /// <summary>The separator of the values of an insert, named FCV in CRUD.105.cs (cut with Substring(2)).</summary>
+        public const string FCV = ", ";
+
+        /// <summary>Runs sql and returns its reader (CRUD.105.cs); hands on to V.</summary>
+        public static Task<SqlDataReader> GetRSAsync(string sql)
+        {
+            return V(sql);
+        }
+
+        /// <summary>The reader of a data call already made, as CRUD.105.cs hands the result of I on (GetRSAsync(I(...))).</summary>
+        public static Task<SqlDataReader> GetRSAsync(Task<SqlDataReader> reader)
+        {
+            return reader;
+        }
+
+        /// <summary>
+        /// Runs sql with its parameters and returns its first result as a DataTable (CRUD.1673.cs calls it with pIsData,
+        /// which tells whether the text reads rows or calls a procedure by EXEC: both run as SQL text).
+        /// </summary>
+        public static async Task<DataTable> GetDTAsync(string sql, bool pIsData, params SqlParameter[] parameters)
+        {
+            using (SqlConnection connection = NewConnection())
+            {
+                await connection.OpenAsync();
+                using (SqlCommand command = new SqlCommand(sql, connection))
+                {
+                    command.CommandTimeout = 0;
+                    if (parameters != null)
+                        command.Parameters.AddRange(parameters);
+                    using (SqlDataReader reader = await command.ExecuteReaderAsync())
+                    {
+                        return ToDataTable(reader);
+                    }
+                }
+            }
+        }
+
+        /// <summary>Saves a row of the table (or procedure) as I does (CRUD.57.cs).</summary>
+        public static Task<SqlDataReader> IU(string table, string columns, string values, string sets, string where)
+        {
+            return I(table, columns, values, sets, where);
+        }
+
+        /// <summary>Updates the rows of the table (or procedure) as K does, and returns them (CRUD.57.cs).</summary>
+        public static Task<SqlDataReader> UD(string table, string sets, string where)
+        {
+            return K(table, sets, where);
+        }
+
+        /// <summary>Deletes the rows of the table (or procedure) as M does (CRUD.57.cs).</summary>
+        public static Task<int> MD(string table, string where)
+        {
+            return M(table, where);
+        }
+
+        /// <summary>Runs sql (a procedure call) and returns its reader (CRUD.57.cs); hands on to V.</summary>
+        public static Task<SqlDataReader> RunSpGetData(string sql)
+        {
+            return V(sql);
+        }
+
+        /// <summary>The levels of access of a role to a class of data (CRUD_Category.cs).</summary>
+        public enum AccessLevel
+        {
+            Visible
+        }
+
+        /// <summary>The SQL text of an empty value (CrudMeetingAttachment.cs), named by its text.</summary>
+        public const string NullToken = "null";
+
+        /// <summary>
+        /// The columns that the reads of CRUD.1057.cs select (ValidateModules.Select). A hidden string of the program:
+        /// declared only so that its callers compile; it is not in this repository, so it throws when read.
+        /// </summary>
+        public static class ValidateModules
+        {
+            public static string Select { get { throw A.OTWB.Hidden(); } }
+        }
     }
 }
