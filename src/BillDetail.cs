@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         public int BillFK { get; set; }
         public int EntryID { get; set; }
         public int ServiceFeeFK { get; set; }
-        public int? _BillBillFK { get; set; }
-        public int? _ServiceFeeServiceFeeFK { get; set; }
+        public Bill _BillBillFK { get; set; }
+        public ServiceFee _ServiceFeeServiceFeeFK { get; set; }
     }
 }

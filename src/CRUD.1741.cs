@@ -148,6 +148,12 @@ namespace ErpWeb.Services.Models
             return val;
         }
 
+        public static async Task<List<Events>> Events(int EntryID)
+        {
+            SqlDataReader dr = await Utils.V(new ErpWeb.Services.Models.Events()._SelectSQL + " WHERE a.EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
+            return DTO.Events(dr);
+        }
+
         public static async Task<List<Events>> Events()
         {
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.Events.ALL("", 1, 25));

@@ -156,5 +156,18 @@ namespace ErpWeb.Services.Models
             var data = await GetDataReaderAsync("SELECT V.* FROM  ERPVesselOwnership V WHERE CustomerFK = " + SCusFK + " AND VesselOwnershipAppnFK = " + SOAppn);
             return DTO.VesselOwnership(data);
         }
+
+        // The forms this file writes with: the update of Utils.K (UpdateAsync: table, "column = value" list, condition,
+        // returning the rows) and the soft delete (SoftDeleteAsync: the rows the condition finds are marked IsDeleted,
+        // returning how many).
+        private static Task<SqlDataReader> UpdateAsync(string table, string sets, string where)
+        {
+            return K(table, sets, where);
+        }
+
+        private static Task<int> SoftDeleteAsync(string table, string where)
+        {
+            return GetExecAsync("UPDATE " + table + " SET IsDeleted = 1 WHERE " + where);
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         /// Gets gtbank transactions for this account
         /// </summary>
         /// <returns></returns>
-        public async Task<ICollection<WsElvedorGetStatement>> GetGetStatementAsync()
+        public async Task<ICollection<WsElvedorAccountStmt>> GetGetStatementAsync()
         {
             return await GetGetStatementAsync(null);
         }
@@ -38,16 +38,16 @@ namespace ErpWeb.Services.Models
         /// Gets gtbank transactions for this account with where clause
         /// </summary>
         /// <returns></returns>
-        public async Task<ICollection<WsElvedorGetStatement>> GetGetStatementAsync(string whereClause)
+        public async Task<ICollection<WsElvedorAccountStmt>> GetGetStatementAsync(string whereClause)
         {
-            return await DTO.WsElvedorGetStatement("[dbo].[spWsElvedorGetStatement] " + EntryID.ToString() + whereClause + ",@ExternalUserID");
+            return await DTO.WsElvedorAccountStmt("[dbo].[spWsElvedorGetStatement] " + EntryID.ToString() + whereClause + ",@ExternalUserID");
         }
 
         /// <summary>
         /// Gets gtbank transactions for this account
         /// </summary>
         /// <returns></returns>
-        public async Task<ICollection<WsElvedorGetStatementTrans>> GetGetStatementTransAsync()
+        public async Task<ICollection<WsElvedorAccountStmtTrans>> GetGetStatementTransAsync()
         {
             return await GetGetStatementTransAsync(null);
         }
@@ -56,9 +56,9 @@ namespace ErpWeb.Services.Models
         /// Gets gtbank transactions for this account with where clause
         /// </summary>
         /// <returns></returns>
-        public async Task<ICollection<WsElvedorGetStatementTrans>> GetGetStatementTransAsync(string whereClause)
+        public async Task<ICollection<WsElvedorAccountStmtTrans>> GetGetStatementTransAsync(string whereClause)
         {
-            return await DTO.WsElvedorGetStatementTrans("[dbo].[spWsElvedorGetStatementTrans] " + EntryID.ToString() + whereClause + ",@ExternalUserID");
+            return await DTO.WsElvedorAccountStmtTrans("[dbo].[spWsElvedorGetStatementTrans] " + EntryID.ToString() + whereClause + ",@ExternalUserID");
         }
 
         /// <summary>

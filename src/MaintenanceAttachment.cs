@@ -26,6 +26,9 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
+		// Columns that CRUD.1182.cs writes in its insert and no file declared.
+		public bool IsActive { get; set; }
+		public int MaintenanceID { get; set; }
 		#endregion
 
 		public string _ModelName { get => "MaintenanceAttachment"; }

@@ -194,6 +194,19 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Sys Ref")]
 		public string SysRef { get; set; }
 
+		// Search fields that CRUD.971.cs reads from the row it is given (WsZbGetStatementTrans(W)) and no file declared.
+		public string DocNumber { get; set; }
+		public string Name1 { get; set; }
+		public string Name2 { get; set; }
+		public string Name3 { get; set; }
+		public string Name4 { get; set; }
+		public string IdentityNumber { get; set; }
+		public int? FamilyID { get; set; }
+		public int? IdentifierTypeID { get; set; }
+		public int? VLID { get; set; }
+		public int? WorkplaceEntryID { get; set; }
+		public int? WorkplaceWahdaEntryID { get; set; }
+
 		public string _ModelName => "WsZbGetStatementTrans";
 		public string _TableName => "tbWsZbGetStatementTrans";
 

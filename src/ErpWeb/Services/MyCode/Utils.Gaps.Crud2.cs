@@ -195,5 +195,27 @@ namespace ErpWeb.Services.MyCode
         public static string commanull { get { throw global::A.OTWB.Hidden(); } }
         public static string nullString { get { throw global::A.OTWB.Hidden(); } }
         public static string QNullX { get { throw global::A.OTWB.Hidden(); } }
+        /// <summary>
+        /// A hidden number of the program that CRUD.1182.cs casts to int in its Config query (Utils.ENTRYIDs.Users). No file
+        /// shows it; declared only so that its caller compiles, it throws when read (as A.OTWB does).
+        /// </summary>
+        public static class ENTRYIDs
+        {
+            public static int Users { get { throw global::A.OTWB.Hidden(); } }
+        }
+        /// <summary>
+        /// The comma between the arguments and values of CRUD.2056.cs's SQL (SqlComma) and the single quote it takes out of
+        /// its conditions (SingleQuote), as their names say.
+        /// </summary>
+        public const string SqlComma = ",";
+        public const string SingleQuote = "'";
+
+        /// <summary>
+        /// Runs sql with its parameters and returns its reader (CRUD.2056.cs: valCnn(...)); hands on to V.
+        /// </summary>
+        public static Task<SqlDataReader> valCnn(string sql, params SqlParameter[] parameters)
+        {
+            return V(sql, parameters);
+        }
     }
 }
