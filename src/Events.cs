@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             return "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'next', " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
-        public static int SqlPK { get; set; }
+        public static string SqlPK { get; set; }
     }
 
     public partial class Events_Search

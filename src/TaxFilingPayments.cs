@@ -136,8 +136,9 @@ namespace ErpWeb.Services.Models
 
         private static string sSysDataSp = "Office";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + ".spTaxFilingPayments_SEL @MySessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchXML=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
-        // The form CRUD TaxFilingPayments(SortColumnName, SortType, PageNo, PageSize) calls: all rows of the page, in that order.
-        public static string ALL(string sortColumnName, string sortType, int pageNo, int pageSize) { return ALL("", pageNo, pageSize) + (string.IsNullOrEmpty(sortColumnName) ? "" : " ORDER BY " + sortColumnName + " " + sortType); }
+        // The form CRUD TaxFilingPayments(SortColumnName, SortType, PageNo, PageSize) calls: the page of all rows. The
+        // procedure takes no sort (an ORDER BY can't follow its EXEC), so the rows come in its own order.
+        public static string ALL(string sortColumnName, string sortType, int pageNo, int pageSize) { return ALL("", pageNo, pageSize); }
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + ".spTaxFilingPayments_SEL @MySessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchXML=" + Utils.valNull(search) + ",@GotoRowEntryID=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + ".spTaxFilingPayments_SEL @MySessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchXML=" + Utils.valNull(search) + ",@GotoRowEntryID=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + ".spTaxFilingPayments_SEL @MySessionID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchXML=" + Utils.valNull(search) + ",@GotoRowEntryID=" + id.ToString(CultureInfo.InvariantCulture); }
