@@ -204,10 +204,10 @@ namespace ErpWeb.Services.MyCode
             public static int Users { get { throw global::A.OTWB.Hidden(); } }
         }
         /// <summary>
-        /// The comma between the arguments and values of CRUD.2056.cs's SQL (SqlComma) and the single quote it takes out of
-        /// its conditions (SingleQuote), as their names say.
+        /// The comma between the arguments and values of CRUD.2056.cs's SQL (SqlComma: ", ", as its value list is cut by 2
+        /// characters) and the single quote it takes out of its conditions (SingleQuote), as their names say.
         /// </summary>
-        public const string SqlComma = ",";
+        public const string SqlComma = ", ";
         public const string SingleQuote = "'";
 
         /// <summary>
