@@ -1,8 +1,8 @@
 // Hidden strings of the program that CRUD.455.cs takes from Lib: the values it writes where a key has none
 // (Lib.TNBNull), its messages (TNotFoundMessage, TVerionErrorMessage) and the pieces of its checks (TCompany, TDId,
 // TMId, TProfile, TSID, TSecurityLink, TWId) and the numbers it casts to int (WIEntry._Manager,
-// WIRDesignation._GeneralManager). No file shows them; declared only so that
-// their caller compiles, each throws when read (as A.OTWB does).
+// WIRDesignation._GeneralManager). No file shows them; declared only so that their caller compiles, each throws when
+// read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
 	public static partial class Lib
