@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     using ErpWeb.Services.MyCode;
     
     [Table(@"tbPaymentGatewayRole", Schema = "dbo")]
-    public class PaymentGatewayRole
+    public class PaymentGatewayRole : IHasRecordErrors
     {
         #region table structure
         [Key]
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         // The checks BusinessLogic.PaymentGatewayRole.cs makes before a post: its error codes, and the errors found on this record.
         public enum CodeEnum { FieldIsRequired }
         public enum DescriptionEnum { TxtDescriptionIsRequired }
-        public CrudObjectContext ObjectContext { get; } = new CrudObjectContext();
+        public RecordErrors ObjectContext { get; } = new RecordErrors();
     }
     
     public class PaymentGatewayRole_Search

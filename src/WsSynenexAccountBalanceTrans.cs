@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     using System.Globalization;
 
     [Table("tbWsSynenexAccountBalanceTrans", Schema="dbo")]
-    public partial class WsSynenexAccountBalanceTrans
+    public partial class WsSynenexAccountBalanceTrans : IHasRecordErrors
     {
         private WsSynenexAccountBalance wsSynenexAccountBalance;
         private CustomerBankAccount customerBankAccount;
@@ -110,6 +110,6 @@ namespace ErpWeb.Services.Models
         public string InstitutionCode { get; set; }
         public int? WsSynenexAccountBalanceFK { get; set; }
         // The errors found on this record while BusinessLogic.WsSynenexAccountBalanceTrans.cs checks it before a post.
-        public CrudObjectContext ObjectContext { get; } = new CrudObjectContext();
+        public RecordErrors ObjectContext { get; } = new RecordErrors();
     }
 }

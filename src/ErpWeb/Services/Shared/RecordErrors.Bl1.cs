@@ -22,11 +22,10 @@ namespace ErpWeb.Services.Models
             errors.Add(error);
         }
 
-        /// <summary>Stops the save of the record of table when errors were added to it: throws them as one ErpValidationException.</summary>
+        /// <summary>Whether errors were added to the record of table: the hook then returns early, so that the logic after it sees only valid input.</summary>
         public bool BlockProcessIfErrors(string table)
         {
-            if (errors.Count == 0) return false;
-            throw new ErpValidationException(table + ": " + string.Join("; ", errors), null, null);
+            return errors.Count > 0;
         }
     }
 
