@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models{
 	[Table("tbCacShareholder", Schema = "dbo")]
-	public class CacShareholder {
+	public partial class CacShareholder {
 
 #region Properties
 

@@ -845,4 +845,96 @@ namespace ErpWeb.Services.Models
         public string Label { get; set; }
         public string Order { get; set; }
     }
+
+    // BusinessLogic.146, .89, .758, .201, .151 (notices that list columns their entities lacked)
+    public partial class WsStanbicAccountStmtDetail
+    {
+        public DateTime TransactionDateTime { get; set; }
+        public string TransactionAmount { get; set; }
+        public string TransactionCurrency { get; set; }
+        public string TransactionChannel { get; set; }
+        public string TransactionType { get; set; }
+        public string TransactionNarrative { get; set; }
+        public string TransactionReference { get; set; }
+        public string TransactionStatus { get; set; }
+        public DateTime? ActivityDateTime { get; set; }
+        public string DebitCreditIndicator { get; set; }
+        public string RemoteEntityAccName { get; set; }
+        public string RemoteEntityAccNumber { get; set; }
+        public int? RemoteEntityBankID { get; set; }
+        public string RemoteEntityBankName { get; set; }
+    }
+    public partial class CacShareholder
+    {
+        public decimal CapitalReceived { get; set; }
+        public decimal TotalShares { get; set; }
+        public decimal SharesAlloted { get; set; }
+        public decimal TotalAlloted { get; set; }
+    }
+    public partial class PrepaidParking
+    {
+        public string Make { get; set; }
+        public string ModelName { get; set; }
+        public string RegistrationNumber { get; set; }
+        public bool IsExclusiveUse { get; set; }
+        public int? AssignedStaffFK { get; set; }
+        public DateTime FromDate { get; set; }
+        public DateTime ToDate { get; set; }
+        public int? ParkingAllocationFK { get; set; }
+        public string AdditionalComments { get; set; }
+        public string ProcessingNotes { get; set; }
+        public string HodNotified { get; set; }
+        public int? InformalSettlementFK { get; set; }
+        public DateTime? ExecutionTime { get; set; }
+        public string LastBatchRun { get; set; }
+        public string Session { get; set; }
+    }
+    public partial class PrepaidParkingAttachment
+    {
+        public string FilePath { get; set; }
+        public string FileName { get; set; }
+    }
+    public partial class VehicleInspection
+    {
+        public Corporate InspectorCompany { get; set; }
+        public int? VehicleInspectionFK { get; set; }
+        public DateTime CoverageStartDate { get; set; }
+        public DateTime CoverageExpiryDate { get; set; }
+        public string RefNo { get; set; }
+        public int? VehicleTypeFK { get; set; }
+    }
+    public partial class PickupDetails
+    {
+        public string FullName { get; set; }
+        public string Gender { get; set; }
+        public DateTime? Birthdate { get; set; }
+        public int? Phone { get; set; }
+        public string EmailAddress { get; set; }
+        public int? CustomerFK { get; set; }
+        private Customer _CustomerCustomerFK;
+        public Customer CustomerCustomerFK
+        {
+            get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("WHERE EntryID=" + CustomerFK.ToString())[0]) : null; }
+        }
+        public int? DeviceID { get; set; }
+        public string DeviceFcmToken { get; set; }
+        public string LoginQrCode { get; set; }
+        public DateTime? QrCodeDate { get; set; }
+        public int? ChatLoginFK { get; set; }
+    }
+
+    /// <summary>A message that a Validate/Save step of BusinessLogic.758.cs collects in its ErrorMessages list.</summary>
+    public partial class ApiResponse
+    {
+    }
+
+    /// <summary>Reads the rows of prepaid parkings (BusinessLogic.201.cs).</summary>
+    public static class PrePaidParkingDB
+    {
+        /// <summary>The attachments of prepaid parking id (tbPrepaidParkingAttachment.PrepaidParkingFK).</summary>
+        public static async Task<ICollection<PrepaidParkingAttachment>> GetPrepaidParkingAttachmentByID(int id)
+        {
+            return await Task.Run(() => DTO.PrepaidParkingAttachment_X("WHERE PrepaidParkingFK=" + id));
+        }
+    }
 }

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Web.Mvc;
 namespace ErpWeb.Services.Models  {
     [Table(name: "tbPrepaidParking", Schema = "dbo")]
-    public class PrepaidParking
+    public partial class PrepaidParking
     {
         [DatabaseGeneratedAttribute(DatabaseGeneratedOption.Identity), Key, Display(Name = "Id"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public Int32 EntryID { get; set; }

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPrepaidParkingAttachment", Schema="dbo")]
-    public class PrepaidParkingAttachment
+    public partial class PrepaidParkingAttachment
     {
         public  PrepaidParkingAttachment()
         {

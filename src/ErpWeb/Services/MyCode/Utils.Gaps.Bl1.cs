@@ -32,5 +32,13 @@ namespace ErpWeb.Services.MyCode
         {
             return System.Web.HttpContext.Current?.Request.UserHostAddress;
         }
+
+        /// <summary>
+        /// The SMS sender name and the SMS template ids that BusinessLogic.146.cs and BusinessLogic.89.cs send with: no
+        /// file shows them, so they are declared like the hidden strings (each throws when read).
+        /// </summary>
+        public static string Company { get { throw global::A.OTWB.Hidden(); } }
+        public static string TemplateIdDeliveryProgressSms { get { throw global::A.OTWB.Hidden(); } }
+        public static string TemplateIdLoginQrCodeSms { get { throw global::A.OTWB.Hidden(); } }
     }
 }
