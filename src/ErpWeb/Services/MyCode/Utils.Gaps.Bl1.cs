@@ -40,5 +40,11 @@ namespace ErpWeb.Services.MyCode
         public static string Company { get { throw global::A.OTWB.Hidden(); } }
         public static string TemplateIdDeliveryProgressSms { get { throw global::A.OTWB.Hidden(); } }
         public static string TemplateIdLoginQrCodeSms { get { throw global::A.OTWB.Hidden(); } }
+
+        /// <summary>
+        /// The name of an entry status value (BusinessLogic.218.cs): no file shows the status names, so it is
+        /// declared like the hidden strings (it throws when called).
+        /// </summary>
+        public static string GetStatus(int entryStatus) { throw global::A.OTWB.Hidden(); }
     }
 }
