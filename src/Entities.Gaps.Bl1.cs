@@ -937,4 +937,153 @@ namespace ErpWeb.Services.Models
             return await Task.Run(() => DTO.PrepaidParkingAttachment_X("WHERE PrepaidParkingFK=" + id));
         }
     }
+
+    // BusinessLogic.682.cs (the LegalProceeding notice lists the case, its parties, lawyers, addresses and agreements)
+    public partial class LegalProceeding
+    {
+        public string CaseNumber { get; set; }
+        public DateTime FilingDate { get; set; }
+        public ICollection<LegalProceedingCustomer> LegalProceedingCustomerDetails { get; set; } = new List<LegalProceedingCustomer>();
+        public ICollection<LegalProceedingCaseLawyer> LegalProceedingCaseLawyerDetails { get; set; } = new List<LegalProceedingCaseLawyer>();
+        public LegalProceedingAddress LegalProceedingAddressDetails { get; set; }
+        public int? LegalCaseLastCaseTimeStatus { get; set; }
+        public string CaseRelatedTo { get; set; }
+        public ICollection<LegalProceedingRelatedContractAgreement> LegalProceedingRelatedContractAgreementDetails { get; set; } = new List<LegalProceedingRelatedContractAgreement>();
+        public ICollection<LegalProceedingAttachment> LegalProceedingAttachmentDetails { get; set; }
+        public decimal? CaseValue { get; set; }
+        public int ModeOfJudgement { get; set; }
+        public DateTime? JudgmentDate { get; set; }
+        public string JudgmentSummary { get; set; }
+        public bool? EscalateForAppeal { get; set; }
+        public string AppealCaseNumber { get; set; }
+        public DateTime? AppealDate { get; set; }
+        public string AppealAttachment { get; set; }
+    }
+
+    public partial class LegalProceedingAttachment
+    {
+        public string FileName { get; set; }
+        public char EntryStatus { get; set; }
+    }
+
+    /// <summary>A party the proceeding is against (BusinessLogic.682.cs).</summary>
+    public partial class LegalProceedingCustomer
+    {
+        public int? CustomerFK { get; set; }
+    }
+
+    /// <summary>A lawyer of the case (BusinessLogic.682.cs).</summary>
+    public partial class LegalProceedingCaseLawyer
+    {
+        public int? EmployeeFK { get; set; }
+    }
+
+    /// <summary>A contract agreement the case relates to (BusinessLogic.682.cs).</summary>
+    public partial class LegalProceedingRelatedContractAgreement
+    {
+        public int? ContractFK { get; set; }
+    }
+
+    /// <summary>The court case and victim addresses of a proceeding (BusinessLogic.682.cs).</summary>
+    public partial class LegalProceedingAddress
+    {
+        public int? LegalProceedingAddressCaseFK { get; set; }
+        public int? LegalProceedingAddressVictimFK { get; set; }
+    }
+
+    public static class LegalProceedingConfig
+    {
+        /// <summary>The mode of judgement of a proceeding; no file shows its members, so a value prints as its number.</summary>
+        public enum ModeOfJudgementEnum
+        {
+        }
+    }
+
+    // BusinessLogic.748.cs (the TrafficViolation notice)
+    public partial class TrafficViolation
+    {
+        public string OwnerName { get; set; }
+        public string ViolatorName { get; set; }
+        public int? ViolatedBy { get; set; }
+        public DateTime? ReportedDate { get; set; }
+        public int? WFStatus { get; set; }
+        public WfTaskStatus WFStatusWfTaskStatusFK { get; set; }
+        public string ViolationAddress { get; set; }
+        public string RegisteredPlace { get; set; }
+        public string CarPlateNo { get; set; }
+        public int? CarTrafficPointFK { get; set; }
+        public CarTrafficPoint CarTrafficPointCarTrafficPointFK { get; set; }
+        public int? CarTrafficColorFK { get; set; }
+        public CarTrafficColor CarTrafficColorCarTrafficColorFK { get; set; }
+        public Customer CustomerReportedByCustomerFK => CustomerReportedBy;
+        public Customer CustomerVehicleOwnerFKCustomerFK => CustomerVehicleOwnerFK;
+        public int? CustomerViolatedByFK { get; set; }
+        private Customer _CustomerViolatedByFKCustomerFK;
+        public Customer CustomerViolatedByFKCustomerFK
+        {
+            get { return CustomerViolatedByFK.HasValue ? _CustomerViolatedByFKCustomerFK ?? (_CustomerViolatedByFKCustomerFK = DTO.Customer_X("WHERE EntryID=" + CustomerViolatedByFK.ToString())[0]) : null; }
+        }
+        public string Descript { get; set; }
+    }
+
+    public partial class ViolationType
+    {
+        public string TypeTitle { get; set; }
+    }
+
+    public partial class Customer
+    {
+        public string consumerName { get; set; }
+    }
+
+    /// <summary>A workflow task status (BusinessLogic.748.cs names a violation's status by its title).</summary>
+    public partial class WfTaskStatus
+    {
+        public string TaskStatusTitle { get; set; }
+    }
+
+    /// <summary>A traffic point (BusinessLogic.748.cs names it by its code).</summary>
+    public partial class CarTrafficPoint
+    {
+        public string TrafficPointCode { get; set; }
+    }
+
+    /// <summary>A car colour (BusinessLogic.748.cs names it by its code).</summary>
+    public partial class CarTrafficColor
+    {
+        public string TrafficColorCode { get; set; }
+    }
+
+    // BusinessLogic.313.cs (the TaxNotice notice)
+    public partial class TaxNotice
+    {
+        public int? NoticeStageFK { get; set; }
+        public string NoticeNumber { get; set; }
+        public string BillingEntity { get; set; }
+        public string FilingPeriod { get; set; }
+        public decimal OutstandingAmount { get; set; }
+        public DateTime PayableDueDate { get; set; }
+        public string Location { get; set; }
+        public string Description { get; set; }
+        public decimal ImposedFine { get; set; }
+        public decimal InterestCost { get; set; }
+        public decimal TotalAmountPayable { get; set; }
+        public DateTime? Date_Issued { get; set; }
+        public string TaxOfficer { get; set; }
+        public int? StatusFK { get; set; }
+    }
+    public partial class TaxNoticeAttachment
+    {
+        public string DocumentAttachmentName { get; set; }
+    }
+
+    /// <summary>Reads the attachments of tax notices (BusinessLogic.313.cs).</summary>
+    public static class TaxNoticeAttachmentCRUDController
+    {
+        /// <summary>The attachments of tax notice id (tbTaxNoticeAttachment.TaxNoticeFK).</summary>
+        public static async Task<ICollection<TaxNoticeAttachment>> GetTaxNoticeAttachmentByTaxNoticeFK(int id)
+        {
+            return await Task.Run(() => DTO.TaxNoticeAttachment_X("WHERE TaxNoticeFK=" + id));
+        }
+    }
 }

@@ -1,7 +1,8 @@
 // Hidden pieces of BusinessLogic code (part bl1 of issue 18): Wrds(int) hands out strings by number
 // (BusinessLogic.109.cs) and gsWebCode / gsWebCodeEa are the web language codes that BusinessLogic.275.cs puts into
-// its date-name SQL. No file shows their text; they are declared only so that their callers compile, and each
-// throws when read (as A.OTWB does).
+// its date-name SQL; _CommonTables is the prefix of the common tables in BusinessLogic.313.cs's SQL. No file
+// shows their text; they are declared only so that their callers compile, and each throws when read (as A.OTWB
+// does).
 namespace ErpWeb.Services.Models
 {
 	public partial class BusinessLogic
@@ -9,5 +10,6 @@ namespace ErpWeb.Services.Models
 		internal static string Wrds(int id) { throw new System.NotSupportedException("A hidden string of the program is not available."); }
 		internal static string @gsWebCode { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
 		internal static string @gsWebCodeEa { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
+		internal static string @_CommonTables { get { throw new System.NotSupportedException("A hidden string of the program is not available."); } }
 	}
 }
