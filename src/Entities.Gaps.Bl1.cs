@@ -1086,4 +1086,22 @@ namespace ErpWeb.Services.Models
             return await Task.Run(() => DTO.TaxNoticeAttachment_X("WHERE TaxNoticeFK=" + id));
         }
     }
+
+    // BusinessLogic.185.cs (the vessel register notices)
+    public partial class VesselRegister
+    {
+        public string VesselName { get; set; }
+        public string FleetType { get; set; }
+        public decimal? Length { get; set; }
+        public decimal? NetTonnage { get; set; }
+        public decimal? GrossTonnage { get; set; }
+        public decimal? DeadWeight { get; set; }
+        public string VesselIMONo { get; set; }
+    }
+
+    public partial class VesselOwnershipAppnProcessingAction
+    {
+        public string ActionName { get; set; }
+        public int ActionLeaderEmpNo { get; set; }
+    }
 }

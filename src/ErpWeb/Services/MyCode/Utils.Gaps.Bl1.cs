@@ -46,5 +46,14 @@ namespace ErpWeb.Services.MyCode
         /// declared like the hidden strings (it throws when called).
         /// </summary>
         public static string GetStatus(int entryStatus) { throw global::A.OTWB.Hidden(); }
+
+        /// <summary>
+        /// A link made from a file path whose folder part was replaced by the site's URL (BusinessLogic.185.cs): its
+        /// backslashes become slashes, as the ownership-application notice does by hand.
+        /// </summary>
+        public static string ConvUrl(string url)
+        {
+            return url?.Replace("\\", "/");
+        }
     }
 }
