@@ -845,4 +845,263 @@ namespace ErpWeb.Services.Models
         public string Label { get; set; }
         public string Order { get; set; }
     }
+
+    // BusinessLogic.146, .89, .758, .201, .151 (notices that list columns their entities lacked)
+    public partial class WsStanbicAccountStmtDetail
+    {
+        public DateTime TransactionDateTime { get; set; }
+        public string TransactionAmount { get; set; }
+        public string TransactionCurrency { get; set; }
+        public string TransactionChannel { get; set; }
+        public string TransactionType { get; set; }
+        public string TransactionNarrative { get; set; }
+        public string TransactionReference { get; set; }
+        public string TransactionStatus { get; set; }
+        public DateTime? ActivityDateTime { get; set; }
+        public string DebitCreditIndicator { get; set; }
+        public string RemoteEntityAccName { get; set; }
+        public string RemoteEntityAccNumber { get; set; }
+        public int? RemoteEntityBankID { get; set; }
+        public string RemoteEntityBankName { get; set; }
+    }
+    public partial class CacShareholder
+    {
+        public decimal CapitalReceived { get; set; }
+        public decimal TotalShares { get; set; }
+        public decimal SharesAlloted { get; set; }
+        public decimal TotalAlloted { get; set; }
+    }
+    public partial class PrepaidParking
+    {
+        public string Make { get; set; }
+        public string ModelName { get; set; }
+        public string RegistrationNumber { get; set; }
+        public bool IsExclusiveUse { get; set; }
+        public int? AssignedStaffFK { get; set; }
+        public DateTime FromDate { get; set; }
+        public DateTime ToDate { get; set; }
+        public int? ParkingAllocationFK { get; set; }
+        public string AdditionalComments { get; set; }
+        public string ProcessingNotes { get; set; }
+        public string HodNotified { get; set; }
+        public int? InformalSettlementFK { get; set; }
+        public DateTime? ExecutionTime { get; set; }
+        public string LastBatchRun { get; set; }
+        public string Session { get; set; }
+    }
+    public partial class PrepaidParkingAttachment
+    {
+        public string FilePath { get; set; }
+        public string FileName { get; set; }
+    }
+    public partial class VehicleInspection
+    {
+        public Corporate InspectorCompany { get; set; }
+        public int? VehicleInspectionFK { get; set; }
+        public DateTime CoverageStartDate { get; set; }
+        public DateTime CoverageExpiryDate { get; set; }
+        public string RefNo { get; set; }
+        public int? VehicleTypeFK { get; set; }
+    }
+    public partial class PickupDetails
+    {
+        public string FullName { get; set; }
+        public string Gender { get; set; }
+        public DateTime? Birthdate { get; set; }
+        public int? Phone { get; set; }
+        public string EmailAddress { get; set; }
+        public int? CustomerFK { get; set; }
+        private Customer _CustomerCustomerFK;
+        public Customer CustomerCustomerFK
+        {
+            get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("WHERE EntryID=" + CustomerFK.ToString())[0]) : null; }
+        }
+        public int? DeviceID { get; set; }
+        public string DeviceFcmToken { get; set; }
+        public string LoginQrCode { get; set; }
+        public DateTime? QrCodeDate { get; set; }
+        public int? ChatLoginFK { get; set; }
+    }
+
+    /// <summary>A message that a Validate/Save step of BusinessLogic.758.cs collects in its ErrorMessages list.</summary>
+    public partial class ApiResponse
+    {
+    }
+
+    /// <summary>Reads the rows of prepaid parkings (BusinessLogic.201.cs).</summary>
+    public static class PrePaidParkingDB
+    {
+        /// <summary>The attachments of prepaid parking id (tbPrepaidParkingAttachment.PrepaidParkingFK).</summary>
+        public static async Task<ICollection<PrepaidParkingAttachment>> GetPrepaidParkingAttachmentByID(int id)
+        {
+            return await Task.Run(() => DTO.PrepaidParkingAttachment_X("WHERE PrepaidParkingFK=" + id));
+        }
+    }
+
+    // BusinessLogic.682.cs (the LegalProceeding notice lists the case, its parties, lawyers, addresses and agreements)
+    public partial class LegalProceeding
+    {
+        public string CaseNumber { get; set; }
+        public DateTime FilingDate { get; set; }
+        public ICollection<LegalProceedingCustomer> LegalProceedingCustomerDetails { get; set; } = new List<LegalProceedingCustomer>();
+        public ICollection<LegalProceedingCaseLawyer> LegalProceedingCaseLawyerDetails { get; set; } = new List<LegalProceedingCaseLawyer>();
+        public LegalProceedingAddress LegalProceedingAddressDetails { get; set; }
+        public int? LegalCaseLastCaseTimeStatus { get; set; }
+        public string CaseRelatedTo { get; set; }
+        public ICollection<LegalProceedingRelatedContractAgreement> LegalProceedingRelatedContractAgreementDetails { get; set; } = new List<LegalProceedingRelatedContractAgreement>();
+        public ICollection<LegalProceedingAttachment> LegalProceedingAttachmentDetails { get; set; }
+        public decimal? CaseValue { get; set; }
+        public int ModeOfJudgement { get; set; }
+        public DateTime? JudgmentDate { get; set; }
+        public string JudgmentSummary { get; set; }
+        public bool? EscalateForAppeal { get; set; }
+        public string AppealCaseNumber { get; set; }
+        public DateTime? AppealDate { get; set; }
+        public string AppealAttachment { get; set; }
+    }
+
+    public partial class LegalProceedingAttachment
+    {
+        public string FileName { get; set; }
+        public char EntryStatus { get; set; }
+    }
+
+    /// <summary>A party the proceeding is against (BusinessLogic.682.cs).</summary>
+    public partial class LegalProceedingCustomer
+    {
+        public int? CustomerFK { get; set; }
+    }
+
+    /// <summary>A lawyer of the case (BusinessLogic.682.cs).</summary>
+    public partial class LegalProceedingCaseLawyer
+    {
+        public int? EmployeeFK { get; set; }
+    }
+
+    /// <summary>A contract agreement the case relates to (BusinessLogic.682.cs).</summary>
+    public partial class LegalProceedingRelatedContractAgreement
+    {
+        public int? ContractFK { get; set; }
+    }
+
+    /// <summary>The court case and victim addresses of a proceeding (BusinessLogic.682.cs).</summary>
+    public partial class LegalProceedingAddress
+    {
+        public int? LegalProceedingAddressCaseFK { get; set; }
+        public int? LegalProceedingAddressVictimFK { get; set; }
+    }
+
+    public static class LegalProceedingConfig
+    {
+        /// <summary>The mode of judgement of a proceeding; no file shows its members, so a value prints as its number.</summary>
+        public enum ModeOfJudgementEnum
+        {
+        }
+    }
+
+    // BusinessLogic.748.cs (the TrafficViolation notice)
+    public partial class TrafficViolation
+    {
+        public string OwnerName { get; set; }
+        public string ViolatorName { get; set; }
+        public int? ViolatedBy { get; set; }
+        public DateTime? ReportedDate { get; set; }
+        public int? WFStatus { get; set; }
+        public WfTaskStatus WFStatusWfTaskStatusFK { get; set; }
+        public string ViolationAddress { get; set; }
+        public string RegisteredPlace { get; set; }
+        public string CarPlateNo { get; set; }
+        public int? CarTrafficPointFK { get; set; }
+        public CarTrafficPoint CarTrafficPointCarTrafficPointFK { get; set; }
+        public int? CarTrafficColorFK { get; set; }
+        public CarTrafficColor CarTrafficColorCarTrafficColorFK { get; set; }
+        public Customer CustomerReportedByCustomerFK => CustomerReportedBy;
+        public Customer CustomerVehicleOwnerFKCustomerFK => CustomerVehicleOwnerFK;
+        public int? CustomerViolatedByFK { get; set; }
+        private Customer _CustomerViolatedByFKCustomerFK;
+        public Customer CustomerViolatedByFKCustomerFK
+        {
+            get { return CustomerViolatedByFK.HasValue ? _CustomerViolatedByFKCustomerFK ?? (_CustomerViolatedByFKCustomerFK = DTO.Customer_X("WHERE EntryID=" + CustomerViolatedByFK.ToString())[0]) : null; }
+        }
+        public string Descript { get; set; }
+    }
+
+    public partial class ViolationType
+    {
+        public string TypeTitle { get; set; }
+    }
+
+    public partial class Customer
+    {
+        public string consumerName { get; set; }
+    }
+
+    /// <summary>A workflow task status (BusinessLogic.748.cs names a violation's status by its title).</summary>
+    public partial class WfTaskStatus
+    {
+        public string TaskStatusTitle { get; set; }
+    }
+
+    /// <summary>A traffic point (BusinessLogic.748.cs names it by its code).</summary>
+    public partial class CarTrafficPoint
+    {
+        public string TrafficPointCode { get; set; }
+    }
+
+    /// <summary>A car colour (BusinessLogic.748.cs names it by its code).</summary>
+    public partial class CarTrafficColor
+    {
+        public string TrafficColorCode { get; set; }
+    }
+
+    // BusinessLogic.313.cs (the TaxNotice notice)
+    public partial class TaxNotice
+    {
+        public int? NoticeStageFK { get; set; }
+        public string NoticeNumber { get; set; }
+        public string BillingEntity { get; set; }
+        public string FilingPeriod { get; set; }
+        public decimal OutstandingAmount { get; set; }
+        public DateTime PayableDueDate { get; set; }
+        public string Location { get; set; }
+        public string Description { get; set; }
+        public decimal ImposedFine { get; set; }
+        public decimal InterestCost { get; set; }
+        public decimal TotalAmountPayable { get; set; }
+        public DateTime? Date_Issued { get; set; }
+        public string TaxOfficer { get; set; }
+        public int? StatusFK { get; set; }
+    }
+    public partial class TaxNoticeAttachment
+    {
+        public string DocumentAttachmentName { get; set; }
+    }
+
+    /// <summary>Reads the attachments of tax notices (BusinessLogic.313.cs).</summary>
+    public static class TaxNoticeAttachmentCRUDController
+    {
+        /// <summary>The attachments of tax notice id (tbTaxNoticeAttachment.TaxNoticeFK).</summary>
+        public static async Task<ICollection<TaxNoticeAttachment>> GetTaxNoticeAttachmentByTaxNoticeFK(int id)
+        {
+            return await Task.Run(() => DTO.TaxNoticeAttachment_X("WHERE TaxNoticeFK=" + id));
+        }
+    }
+
+    // BusinessLogic.185.cs (the vessel register notices)
+    public partial class VesselRegister
+    {
+        public string VesselName { get; set; }
+        public string FleetType { get; set; }
+        public decimal? Length { get; set; }
+        public decimal? NetTonnage { get; set; }
+        public decimal? GrossTonnage { get; set; }
+        public decimal? DeadWeight { get; set; }
+        public string VesselIMONo { get; set; }
+    }
+
+    public partial class VesselOwnershipAppnProcessingAction
+    {
+        public string ActionName { get; set; }
+        public int ActionLeaderEmpNo { get; set; }
+    }
 }

@@ -32,5 +32,28 @@ namespace ErpWeb.Services.MyCode
         {
             return System.Web.HttpContext.Current?.Request.UserHostAddress;
         }
+
+        /// <summary>
+        /// The SMS sender name and the SMS template ids that BusinessLogic.146.cs and BusinessLogic.89.cs send with: no
+        /// file shows them, so they are declared like the hidden strings (each throws when read).
+        /// </summary>
+        public static string Company { get { throw global::A.OTWB.Hidden(); } }
+        public static string TemplateIdDeliveryProgressSms { get { throw global::A.OTWB.Hidden(); } }
+        public static string TemplateIdLoginQrCodeSms { get { throw global::A.OTWB.Hidden(); } }
+
+        /// <summary>
+        /// The name of an entry status value (BusinessLogic.218.cs): no file shows the status names, so it is
+        /// declared like the hidden strings (it throws when called).
+        /// </summary>
+        public static string GetStatus(int entryStatus) { throw global::A.OTWB.Hidden(); }
+
+        /// <summary>
+        /// A link made from a file path whose folder part was replaced by the site's URL (BusinessLogic.185.cs): its
+        /// backslashes become slashes, as the ownership-application notice does by hand.
+        /// </summary>
+        public static string ConvUrl(string url)
+        {
+            return url?.Replace("\\", "/");
+        }
     }
 }
