@@ -229,6 +229,11 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchTerm=" + Utils.valNull(search) + ",@RowAction='next',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
     }
+      /// <summary>The files attached to this record (tbPdfFieldsAttachment), in the order given.</summary>
+      public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PdfFieldsAttachment>> PdfFieldsAttachmentPdfFieldsFKs(string orderBy = "")
+      {
+        return PdfFieldsAttachment.OfPdfFields(EntryID, orderBy);
+      }
       // Columns BusinessLogic.4.6.cs reads on PdfFields.
       public string AdditionalInformation { get; set; }
       public string AdditionalInformation2 { get; set; }
