@@ -157,8 +157,5 @@ namespace ErpWeb.Services.Models
         public const string fApplicationSubmittedFK = " AND ApplicationSubmittedFK";
         public const string fExceptionTypeFK = " AND ExceptionTypeFK";
         public const string fDateRaised = " AND DateRaised";
-        // Columns BusinessLogic.576.cs reads on ApplicationSubmittedProcessingException.
-        public int RateImplication { get; set; }
-        public int RatePaymentExempted { get; set; }
     }
 }

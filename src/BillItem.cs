@@ -695,10 +695,6 @@ namespace ErpWeb.Services.Models
         public string RateBuilding { get; set; }
         public string RateLand { get; set; }
         public string TotalForIAS { get; set; }
-        // Columns BusinessLogic.244.cs reads on BillItem.
-        public int BillFlag { get; set; }
-        public int? BillHeaderBillHeaderFK { get; set; }
-        public string ChargeToPrepaidMeter { get; set; }
     }
 
 }

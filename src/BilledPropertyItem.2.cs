@@ -566,7 +566,5 @@ namespace ErpWeb.Services.Models
         #endif
 
         #endregion
-        // Columns BusinessLogic.613.cs reads on BilledPropertyItem.
-        public int? QuantityOrdered { get; set; }
     }
 }

@@ -254,10 +254,6 @@ namespace ErpWeb.Services.Models {
         #endregion
 
         public string Remarks { get; set; }
-        // Columns BusinessLogic.222.cs reads on BiometricFaceProcessing.
-        public int? CarriedOutBy { get; set; }
-        public string DetailedOfWork { get; set; }
-        public string WorkSummary { get; set; }
     } // BiometricFaceProcessing
 
 } // ErpWeb.Services.Models

@@ -173,7 +173,5 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
-        // Columns BusinessLogic.2.10.cs reads on CourseAttendance.
-        public virtual Customer CustomerFKCustomer => CustomerFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.Customer(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new Customer()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", CustomerFK)).GetAwaiter().GetResult()));
     }
 }

@@ -473,10 +473,6 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.valNull(search) + "," +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        // Columns BusinessLogic._TaxAudit.cs reads on TaxAuditPaymentsBeneficiaries.
-        public decimal BeneficiaryAmount { get; set; }
-        public int SalesPersonFK { get; set; }
-        public string _TableName { get; set; }
     }
 
 }

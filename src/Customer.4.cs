@@ -893,9 +893,5 @@ namespace ErpWeb.Services.Models
             return DTO.PayItemDeductionBeneficiary(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPayItemDeductionBeneficiary] WHERE [DeductionBeneficiaryFK] = @EntryID" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
         }
-        // Columns BusinessLogic.2.10.cs reads on Customer.
-        public string CustomerFirstName { get; set; }
-        public string CustomerMiddleName { get; set; }
-        public string CustomerLastName { get; set; }
     }
 }

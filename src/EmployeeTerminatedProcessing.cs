@@ -208,8 +208,6 @@ public class EmployeeTerminatedProcessing
 	public DateTime? TerminationDate { get; set; }
 	public string EmailAddressesCC { get; set; }
 	public string EmailAddressesTo { get; set; }
-    // Columns BusinessLogic.557.cs reads on EmployeeTerminatedProcessing.
-    public int AccessLicenseTerminated { get; set; }
 }
 
 }

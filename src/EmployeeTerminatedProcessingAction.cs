@@ -287,8 +287,6 @@ public class EmployeeTerminatedProcessingAction
 
     public string PostSaveProcessingActionDescription { get; set; }
     public string PostSaveProcessingActionNotes { get; set; }
-    // Columns BusinessLogic.265.cs reads on EmployeeTerminatedProcessingAction.
-    public string PostSaveFormOnComplete { get; set; }
 } // END ROW
 
 } // END NAMESPACE

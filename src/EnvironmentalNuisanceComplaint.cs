@@ -186,10 +186,5 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 		public DateTime ViolationDate { get { return _ViolationDate; } set { _ViolationDate = value; } }
 		public int? ComplainantContactNo { get; set; }
-		// Columns BusinessLogic.265.cs reads on EnvironmentalNuisanceComplaint.
-		public int? BSDBMeeting { get; set; }
-		public string Consequence { get; set; }
-		public string ENCNN { get; set; }
-		public int? LetterDispatch { get; set; }
 	}
 }

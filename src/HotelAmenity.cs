@@ -561,9 +561,5 @@ namespace ErpWeb.Services.Models
         public int? StandardItemStandardItemFK { get; set; }
         public int? UnitFK { get; set; }
         public int? UnitUnitFK { get; set; }
-        // Columns BusinessLogic.214.cs reads on HotelAmenity.
-        public string DefaultQuantity { get; set; }
-        public int DeletedBy { get; set; }
-        public virtual Department DepartmentDepartmentFK => DepartmentFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.Department(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new Department()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", DepartmentFK)).GetAwaiter().GetResult()));
     }
 }

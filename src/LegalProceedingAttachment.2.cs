@@ -252,10 +252,6 @@ namespace ErpWeb.Services.Models
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
         }
-        // Columns BusinessLogic.279.cs reads on LegalProceedingAttachment.
-        public string UploadFileDescription { get; set; }
-        public string UploadFileName { get; set; }
-        public string UploadFileTitle { get; set; }
     }
 
     #endregion

@@ -219,15 +219,5 @@ namespace ErpWeb.Services.Models
         public int? ParentFK { get; set; }
         public int ProceedingTypeFK { get; set; }
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.279.cs reads on LegalProceeding.
-        public string DateOfJudgement { get; set; }
-        public DateTime DateReported { get; set; }
-        public string LegalMatterDescription { get; set; }
-        public string LegalMatterStatusEntityName { get; set; }
-        public string LegalMatterStatusFK { get; set; }
-        public string LegalMatterTypeEntityName { get; set; }
-        public string LegalMatterTypeFK { get; set; }
-        public string SetAside { get; set; }
-        public string SummaryDetailsOfCase { get; set; }
     }
 }

@@ -79,8 +79,6 @@ return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Uti
 	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 	public string OnlineJobReportAttachmentTypeName { get; set; }
 	public bool IsRequired { get; set; }
-    // Columns BusinessLogic.383.cs reads on OnlineJobReportAttachmentType.
-    public int? OnlineJobReportAttachmentTypeFK { get; set; }
 }
 
 /// <summary>

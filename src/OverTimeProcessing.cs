@@ -115,12 +115,5 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
-        // Columns BusinessLogic.290.cs reads on OverTimeProcessing.
-        public DateTime DateFrom { get; set; }
-        public DateTime DateUntil { get; set; }
-        public string HoursWorked { get; set; }
-        public string IsApprovalComplete { get; set; }
-        public string IsDateHoliday { get; set; }
-        public string IsDateWeekend { get; set; }
     }
 }

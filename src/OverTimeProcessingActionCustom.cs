@@ -202,10 +202,5 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.290.cs reads on OverTimeProcessingAction.
-        public string DisplayName { get; set; }
-        public decimal? HoursWorked { get; set; }
-        public DateTime PayDay { get; set; }
-        public string PayrollSheetName { get; set; }
     }
 }

@@ -86,8 +86,6 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SearchModel=" + MyCode.Utils.valNull(search) + "&RecordID=" + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowPrevious(int id, string search = "") { return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SearchModel=" + MyCode.Utils.valNull(search) + "&RecordID=" + id.ToString(CultureInfo.InvariantCulture) + ""; }
         public static string RowNext(int id, string search = "") { return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SearchModel=" + MyCode.Utils.valNull(search) + "&RecordID=" + id.ToString(CultureInfo.InvariantCulture) + ""; }
-        // Columns BusinessLogic.383.cs reads on OwnershipChangeType.
-        public int? OwnershipChangeTypeFK { get; set; }
     }
 
 

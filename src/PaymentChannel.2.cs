@@ -209,32 +209,6 @@ namespace ErpWeb.Services.Models
         }
 
         #endregion
-        // Columns BusinessLogic.586.cs reads on PaymentChannel.
-        public string AccountName { get; set; }
-        public string AccountNumber { get; set; }
-        public string AccountType { get; set; }
-        public string BankBranchCode { get; set; }
-        public string BankBranchFK { get; set; }
-        public string BankBranchName { get; set; }
-        public string ChequeNumber { get; set; }
-        public int Code { get; set; }
-        public string CurrencyFK { get; set; }
-        public string CustomerEntity { get; set; }
-        public string GLAccountFK { get; set; }
-        public string IsActive { get; set; }
-        public string IsCash { get; set; }
-        public string IsCheque { get; set; }
-        public string IsCreditCard { get; set; }
-        public string IsDirectBankDeposit { get; set; }
-        public string IsEFT { get; set; }
-        public string IsMPESA { get; set; }
-        public string IsOther { get; set; }
-        public string IsSubstituteCheque { get; set; }
-        public string IsWallet { get; set; }
-        public DateTime LastReconciled { get; set; }
-        public int Name { get; set; }
-        public string Notes { get; set; }
-        public string SysRef { get; set; }
     }
 
     public partial class PaymentChannel_Search 

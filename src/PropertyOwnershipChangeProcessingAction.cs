@@ -336,8 +336,6 @@ namespace ErpWeb.Services.Models
 
 
         #endregion
-        // Columns BusinessLogic.176.cs reads on PropertyOwnershipChangeProcessingAction.
-        public string PropertyOwnershipChangeProcessingActionAction { get; set; }
     }
 
     public partial class PropertyOwnershipChangeProcessingAction_Search

@@ -165,20 +165,6 @@ namespace ErpWeb.Services.Models
     	public DateTime? UpdatedOn { get; set; }
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
     	public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.228.cs reads on ReversalRequest.
-        public string DemandData { get; set; }
-        public string DemandFileName { get; set; }
-        public int? DemandFileSize { get; set; }
-        public string DemandFileType { get; set; }
-        public string DemandFileUpload { get; set; }
-        public string Description { get; set; }
-        public int? ExpensePaymentFK { get; set; }
-        public string FailedAle { get; set; }
-        public string FailedAud { get; set; }
-        public DateTime RequestDate { get; set; }
-        public int? RequestStatusFk { get; set; }
-        public int? RevenueItemFK { get; set; }
-        public int? ReversalMethodFk { get; set; }
     }
 
 	public partial class ReversalRequest_Search

@@ -168,9 +168,6 @@ namespace ErpWeb.Services.Models
         #endregion
         
         #endregion
-        // Columns BusinessLogic.383.cs reads on RoadType.
-        public int IsRequired { get; set; }
-        public int? RoadTypeFK { get; set; }
     }
 
 

@@ -331,17 +331,5 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #endregion
-        // Columns BusinessLogic.140.cs reads on ShopLocation.
-        public string BuildingContactPerson { get; set; }
-        public int? BuildingNoticeID { get; set; }
-        public string BuildingYN { get; set; }
-        public string IssueDate { get; set; }
-        public string ReceiptNumber { get; set; }
-        public string ShopContactPerson1 { get; set; }
-        public string ShopContactPerson2 { get; set; }
-        public string ShopEmail { get; set; }
-        public string ShopNo { get; set; }
-        public string ShopNotes { get; set; }
-        public string StartDate { get; set; }
     }
 } // end namespace

@@ -360,8 +360,5 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.732.cs reads on StaffReportIssues.
-        public string Description { get; set; }
-        public string Url { get; set; }
     }
 } //END

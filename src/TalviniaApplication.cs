@@ -174,30 +174,8 @@ namespace ErpWeb.Services.Models
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
-        // Columns BusinessLogic-talviniaApplications.cs and BusinessLogic.42.cs reads on TalviniaApplication.
-        public int AcademicPeriodFK { get; set; }
-        public string Address { get; set; }
+        // Columns BusinessLogic.42.cs reads on TalviniaApplication.
         public int App_ID { get; set; }
         public string App_Type { get; set; }
-        public string ApplicantFirstName { get; set; }
-        public string ApplicantOtherName { get; set; }
-        public string ApplicantPhone { get; set; }
-        public string ApplicantSurname { get; set; }
-        public string CityFK { get; set; }
-        public string CountryFK { get; set; }
-        public DateTime DateApplicationRecieved { get; set; }
-        public int DepartmentFK { get; set; }
-        public string IdentificationNumber { get; set; }
-        public string IdentificationType { get; set; }
-        public int IsApplicantTheStudent { get; set; }
-        public int NationalityFK { get; set; }
-        public string Notes { get; set; }
-        public string ParentsName { get; set; }
-        public string ParentsPhone { get; set; }
-        public string RegionFK { get; set; }
-        public string StudentFirstName { get; set; }
-        public string StudentOtherName { get; set; }
-        public string StudentPhone { get; set; }
-        public string StudentSurname { get; set; }
     }
 }

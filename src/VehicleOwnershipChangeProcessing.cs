@@ -222,10 +222,5 @@ namespace ErpWeb.Services.Models
         public int VehicleOwnershipChangeProcessingActionFK { get; set; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.321.cs reads on VehicleOwnershipChangeProcessing.
-        public string ProcessNotes { get; set; }
-        public string ProcessedBy { get; set; }
-        public int ProcessingActionFK { get; set; }
-        public string _Culture { get; set; }
     }//eof class
 }//eof namespace

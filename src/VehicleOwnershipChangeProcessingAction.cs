@@ -276,9 +276,5 @@ namespace ErpWeb.Services.Models
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.321.cs reads on VehicleOwnershipChangeProcessingAction.
-        public string ProcessNotes { get; set; }
-        public string ProcessedBy { get; set; }
-        public string ProcessingActionName { get; set; }
     }
 }

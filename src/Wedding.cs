@@ -283,14 +283,6 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         public DateTime WeddingDate { get { return _WeddingDate; } set { _WeddingDate = value; } }
-        // Columns BusinessLogic.324.cs reads on Wedding.
-        public int? ApprovalDate { get; set; }
-        public string LaNooNooRef { get; set; }
-        public string Remarks { get; set; }
-        public DateTime? UpdatedDate { get; set; }
-        public string WeddingApprovalFK { get; set; }
-        public string WeddingReceivedFk { get; set; }
-        public string WeddingSignatureFk { get; set; }
     }
     public partial class Wedding_Search
     {

@@ -153,7 +153,5 @@ namespace ErpWeb.Services.Models
         public int? ParentFK { get; set; }
         public int? BelongsTo { get; set; }
         public string WorkItemName { get; set; }
-        // Columns BusinessLogic.383.cs reads on WorkItem.
-        public int? WorkItemFK { get; set; }
     }
 }

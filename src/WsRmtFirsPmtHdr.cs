@@ -285,9 +285,6 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 		public int WsRmtGatewayFunctionsFK { get { return _WsRmtGatewayFunctionsFK; } set { _WsRmtGatewayFunctionsFK = value; } }
-		// Columns BusinessLogic.176.cs reads on WsRmtFirsPmtHdr.
-		public string ProjectFK { get; set; }
-		public DateTime TransactionDate { get; set; }
 	}
     public partial class WsRmtFirsPmtHdr_Search
     {

@@ -178,9 +178,6 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
-        // Columns BusinessLogic.612.cs reads on BilledCustomer.
-        public int FineVat { get; set; }
-        public int Vat { get; set; }
     }
 
     public partial class BilledCustomer_Search 
