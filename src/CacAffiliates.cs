@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
 		public int? DirectorFK { get; set; }
 		public string DirectorName { get; set; }
 		public int? EmployeeFK { get; set; }
-		public int? EntityTypeEntityTypeFK { get; set; }
+		public EntityType EntityTypeEntityTypeFK { get; set; }
 		public int? EntityTypeFK { get; set; }
 		public int EntryID { get; set; }
 		public int FiledBy { get; set; }
@@ -259,6 +259,9 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
+		// Columns BusinessLogic.148.cs reads on CacAffiliates.
+		public Companies CompanyFKCompanies { get; set; }
+		public virtual Employee EmployeeEmployeeFK => EmployeeFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.Employee(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new Employee()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", EmployeeFK)).GetAwaiter().GetResult()));
 	}
 
 	/// <summary>

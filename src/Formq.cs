@@ -353,7 +353,7 @@ namespace ErpWeb.Services.Models
         public int EntryID { get; set; }
         public string FormDescription { get; set; }
         public int? FormqTypeFK { get; set; }
-        public int? FormqTypeFormqTypeFK { get; set; }
+        public FormqType FormqTypeFormqTypeFK { get; set; }
         public decimal ImportValue { get; set; }
         public bool IsDeleted { get; set; }
         public int OriginPortFK { get; set; }
@@ -365,6 +365,8 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
-        public string FormStatus { get; set; }
+        public int? FormStatus { get; set; }
+        // Columns BusinessLogic.386.cs reads on Formq.
+        public virtual Employee EmployeeEmployeeFK => EmployeeFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.Employee(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new Employee()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", EmployeeFK)).GetAwaiter().GetResult()));
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
@@ -54,6 +55,12 @@ namespace ErpWeb.Services.Models
             var digits = phone.Count(char.IsDigit);
             if (phone.Any(c => !char.IsDigit(c) && " +-()".IndexOf(c) < 0) || digits < 7)
                 throw new System.Exception("Invalid phone number: " + phone);
+        }
+
+        /// <summary>The attachments of a form (BusinessLogic.386.cs): the FormqAttachment rows whose FormqFK is the form's EntryID.</summary>
+        public static async Task<List<FormqAttachment>> GetFormqAttachmentsByFormqFK(Formq formq)
+        {
+            return DTO.FormqAttachment(await Utils.V("SELECT * FROM " + new FormqAttachment()._TableName + " WHERE FormqFK = @FormqFK", new SqlParameter("@FormqFK", formq.EntryID)));
         }
     }
 }
