@@ -87,5 +87,14 @@ namespace ErpWeb.Services.MyCode
                 return names;
             }
         }
+
+        /// <summary>
+        /// The virtual folder the attachments are stored under (BusinessLogic.242.cs adds the table's folder, the client and
+        /// the record to it): the appSettings key AttachmentFolder, as CommonBusinessLogic.AppSetting reads its folders.
+        /// </summary>
+        public static string AttachmentFolder
+        {
+            get { return GetConfigValue("AttachmentFolder"); }
+        }
     }
 }
