@@ -65,6 +65,14 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
         /// <summary>The users the notice went to, as the list of their ids that CRUD.1923.cs extends on each edit.</summary>
         public string UserDataIDs { get; set; }
+        /// <summary>The columns CRUD.1924.cs selects: all of them (named by their text).</summary>
+        public const string AllFields = "*";
+        /// <summary>
+        /// The module part of the names of the notice procedures (dbo.NoticeGet + ModuleTag + Search, CRUD.1924.cs). A
+        /// hidden string of the program: declared only so that its callers compile; it is not in this repository, so it
+        /// throws when read.
+        /// </summary>
+        public static string ModuleTag { get { throw global::A.OTWB.Hidden(); } }
 
         public string _ModelName { get { return "Notification"; } }
         public string _TableName { get { return "tbNotification"; } }
