@@ -22,7 +22,7 @@ public static async Task < List < PayEntitlement >> PayEntitlementAll()
 
 public static async Task < List < PayEntitlement >> PayEntitlementByID(int EntryID)
 {
-	System.Data.SqlClient.SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(SelectByEntryID + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+	System.Data.SqlClient.SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(PayEntitlementSelectByEntryID + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
 	return DTO.PayEntitlement(r);
 }
 

@@ -71,6 +71,8 @@ namespace ErpWeb.Services.Models
         internal static string RecordNotFoundMessage { get { throw global::A.OTWB.Hidden(); } }
         internal static string RowVersionChangedMessage { get { throw global::A.OTWB.Hidden(); } }
         internal static string SearchTooLongMessage { get { throw global::A.OTWB.Hidden(); } }
+        /// <summary>The read of a PayEntitlement by EntryID (CRUD.1935.cs; named apart from the method CRUD.SelectByEntryID of CRUD.1128.cs).</summary>
+        internal static string PayEntitlementSelectByEntryID { get { throw global::A.OTWB.Hidden(); } }
         internal static string SelectBySearch { get { throw global::A.OTWB.Hidden(); } }
         internal static string Separator { get { throw global::A.OTWB.Hidden(); } }
         internal static string UpdateNotAllowedMessage { get { throw global::A.OTWB.Hidden(); } }

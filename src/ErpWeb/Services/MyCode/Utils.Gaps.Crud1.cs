@@ -259,5 +259,29 @@ namespace ErpWeb.Services.MyCode
         {
             public static string Select { get { throw A.OTWB.Hidden(); } }
         }
+
+        /// <summary>The settings of the lists of a table, as CRUD.1848.cs reads them (ConfigValue(table).Orderby).</summary>
+        public static TableListSettings ConfigValue(string table)
+        {
+            return new TableListSettings(table);
+        }
+
+        /// <summary>The settings of the lists of a table.</summary>
+        public sealed class TableListSettings
+        {
+            public TableListSettings(string table)
+            {
+                Table = table;
+            }
+
+            /// <summary>The table the settings are for.</summary>
+            public string Table { get; private set; }
+
+            /// <summary>
+            /// The ORDER BY clause of the table's lists. A hidden setting of the program: declared only so that its callers
+            /// compile; it is not in this repository, so it throws when read.
+            /// </summary>
+            public string Orderby { get { throw A.OTWB.Hidden(); } }
+        }
     }
 }
