@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             Parameters = "";
             if (!string.IsNullOrEmpty(Notice)) Parameters = Parameters + "," + Notice;
             Parameters = Parameters + "," + PageNumber + "," + PageSize;
-            sqlReader = await DB.EXECUTEASYNC("dbo.NoticeGet" + ErpWeb.Services.Models.Notification.ModuleTag + "Search", Keywords.Substring(1), Parameters.Substring(1).Replace("''", "null"));
+            sqlReader = await MyCode.DB.EXECUTEASYNC("dbo.NoticeGet" + ErpWeb.Services.Models.Notification.ModuleTag + "Search", Keywords.Substring(1), Parameters.Substring(1).Replace("''", "null"));
             return DTO.Notification(sqlReader);
         }
 
