@@ -163,5 +163,19 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         public int? WitnessFK { get { return _WitnessFK; } set { _WitnessFK = value; } }
+        // Columns that CRUDPlotOwnershipChangeFrom.cs writes and reads (numbers where it writes them as numbers).
+        public int LandAcquisitionID { get; set; }
+        public int BlockID { get; set; }
+        public string PlotNo { get; set; }
+        public decimal TotalSizeSQF { get; set; }
+        public string CurrentPlotOwnerPhone1 { get; set; }
+        public string CurrentPlotOwnerPhone2 { get; set; }
+        public string CurrentPlotOwnerEmail { get; set; }
+        public string CurrentPlotOwnerName { get; set; }
+        public string CurrentPlotOwnerCNIC { get; set; }
+        public bool IsActive { get; set; }
+        public string Remarks { get; set; }
+        public string OldTransferBarCode { get; set; }
+        public bool Undone { get; set; }
     }
 }
