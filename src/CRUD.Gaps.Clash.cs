@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
@@ -44,6 +47,36 @@ namespace ErpWeb.Services.Models
         {
             List<PayerPayeeTrans> rows = await DTO.PayerPayeeTrans(sql);
             return rows?.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Updates the row of table with this EntryID through parameters and returns it as view shows it: the form of
+        /// CRUD.1750.cs, U(table, "[A]=@A, [B]=@B", "A=N'<literal>',B=N'<literal>'", view, id), where each literal is
+        /// as Utils.valNull writes it (null, a number, or quoted text) and becomes the value of its parameter.
+        /// </summary>
+        public static async Task<SqlDataReader> U(string table, string sets, string values, string view, int entryID)
+        {
+            List<SqlParameter> parameters = new List<SqlParameter>();
+            foreach (Match m in Regex.Matches(values ?? "", @"(\w+)=N'(.*?)'(?=,\w+=N'|$)", RegexOptions.Singleline))
+            {
+                string literal = m.Groups[2].Value;
+                object value = literal == "null" ? (object)DBNull.Value
+                    : literal.Length >= 2 && literal[0] == '\'' && literal[literal.Length - 1] == '\''
+                        ? literal.Substring(1, literal.Length - 2).Replace("''", "'") : literal;
+                parameters.Add(new SqlParameter("@" + m.Groups[1].Value, value));
+            }
+            parameters.Add(new SqlParameter("@EntryID", entryID));
+            using (SqlConnection connection = ErpWeb.Services.MyCode.Utils.NewConnection())
+            {
+                await connection.OpenAsync();
+                using (SqlCommand command = new SqlCommand("UPDATE " + table + " SET " + sets + " WHERE EntryID = @EntryID", connection))
+                {
+                    command.CommandTimeout = 0;
+                    command.Parameters.AddRange(parameters.ToArray());
+                    await command.ExecuteNonQueryAsync();
+                }
+            }
+            return await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + view + " WHERE EntryID = @EntryID", new SqlParameter("@EntryID", entryID));
         }
     }
 }
