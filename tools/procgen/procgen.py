@@ -13,8 +13,8 @@ KEYWORDS = {'SELECT', 'INSERT', 'UPDATE', 'DELETE', 'WITH', 'DECLARE', 'SET', 'I
             'DROP', 'ALTER', 'TRUNCATE', 'MERGE', 'WHILE', 'PRINT', 'RETURN', 'USE', 'COMMIT', 'ROLLBACK', 'SP_EXECUTESQL', 'AND',
             'OR', 'NOT', 'WHERE', 'FROM', 'ORDER', 'GROUP', 'HAVING', 'ON', 'JOIN', 'AS', 'NULL', 'CALL', 'VALUES', 'INTO', 'TOP',
             'UNION', 'LEFT', 'INNER', 'CASE', 'END', 'DEFAULT', 'HTTP', 'HTTPS', 'GO'}
-ARG = re.compile(r"^(N?'|-?\d|@|NULL$|DEFAULT$)", re.I)   # what an argument of a call starts with
-SYSTEM = re.compile(r'^(sp_|xp_|fn_)', re.I)
+ARG = re.compile(r"^(N?'|\"|-|\+|\d|@|NULL$|DEFAULT$)", re.I)   # what an argument of a call starts with
+SYSTEM = re.compile(r'^sp_(executesql|prepexec|prepare|execute|unprepare)$', re.I)
 TOKEN = re.compile(r"\s*(N?'(?:[^']|'')*'|\[[^\]]*\]|\"[^\"]*\"|@@?\w+|[A-Za-z_#][\w$#]*|-?\d+(?:\.\d+)?|\S)")
 SQLTYPE = {'Int32': 'int', 'Int64': 'bigint', 'Int16': 'smallint', 'Byte': 'tinyint', 'Decimal': 'decimal(18,2)',
            'Double': 'float', 'Single': 'float', 'Boolean': 'bit', 'DateTime': 'datetime', 'Guid': 'uniqueidentifier'}
@@ -71,7 +71,8 @@ def proc_call(toks, values):
     parts = [p for p in parts if p]
     if not parts or not re.match(r'^[A-Za-z_#][\w#@$ -]*$', parts[-1]) or parts[-1].upper() in KEYWORDS:
         return None
-    if i < len(toks) and not ARG.match(toks[i]):   # a name, then no arguments or arguments
+    # a name, then no arguments, or arguments (a bare word as one is a string, as SQL Server takes it)
+    if i < len(toks) and not ARG.match(toks[i]) and not (re.match(r'^\w+$', toks[i]) and toks[i + 1:i + 2] in ([], [','])):
         return None
     return (parts[-2] if len(parts) > 1 else 'dbo'), parts[-1], named, positional
 
@@ -100,6 +101,8 @@ def calls_in(line):
     if toks and toks[0].upper() not in KEYWORDS and re.match(r'^[\[A-Za-z_]', toks[0]):
         starts.insert(0, 0)
     for k in starts:
+        if k + 2 < len(toks) and toks[k].startswith('@') and toks[k + 1] == '=':   # EXEC @rc = name ...
+            k += 2
         if k < len(toks) and not toks[k].startswith(('@', '(')):
             c = proc_call(toks[k:], values)
             if c:
@@ -209,6 +212,8 @@ def main():
             full = name if schema.lower() == 'dbo' else schema + '.' + name
             p = procs.setdefault(full.lower(), {'name': name, 'schema': schema, 'full': full, 'entities': {}})
             p['entities'].setdefault(entity, []).append((call, named, positional))
+    # the table the schema makes for an entity says so: CREATE TABLE dbo.X ( -- Entity
+    named = {m.group(2): m.group(1) for m in re.finditer(r'^CREATE\s+TABLE\s+(\S+)\s*\(\s*--\s*(\w+)\s*$', head, re.I | re.M)}
     made, shared = [], []
     schemas = {bare(m.group(1)).lower() for m in re.finditer(r'CREATE\s+SCHEMA\s+(\[[^\]]+\]|\w+)', head, re.I)} | {'dbo'}
     for key, p in sorted(procs.items()):
@@ -217,11 +222,11 @@ def main():
         if len(p['entities']) > 1:
             shared.append(p['full']); continue
         entity, uses = next(iter(p['entities'].items()))
-        # the table its CRUD writes name, else the first table the schema has of the names its by-id read, [Table],
+        # the schema's table for the entity, else the table its CRUD writes name, else the first table the schema has of the names its by-id read, [Table],
         # _TableName and class give it, else the first view of them, else the first of them
         known = [n for n in [read.get(entity)] + names.get(entity, [entity]) if n]
         short = lambda n: bare(n.split('.')[-1]).lower()
-        table = tables.get(entity) or next((n for n in known if objects.get(short(n)) == 'TABLE'), None) \
+        table = named.get(entity) or tables.get(entity) or next((n for n in known if objects.get(short(n)) == 'TABLE'), None) \
             or next((n for n in known if short(n) in objects), None) or known[0]
         if p['schema'].lower() not in schemas:
             schemas.add(p['schema'].lower())
