@@ -70,6 +70,7 @@ GO
 -- shared: ErpDataService
 -- shared: ErpWeb
 -- shared: ErpWeb.DTO
+-- shared: ErpWeb.Services.GetData
 -- shared: ErpWeb.SysDataSP_get
 -- shared: msp_Data_Fetch_CoreProjectApp
 -- shared: net_spSysData
@@ -162,12 +163,12 @@ GO
 CREATE PROCEDURE dbo.[_ALL] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p6 nvarchar(4000) = NULL, @EntryID int = NULL
 AS
     IF @EntryID IS NOT NULL
-        SELECT * FROM Organizational.DepartmentKeyPerformanceIndicator WHERE EntryID = @EntryID
+        SELECT * FROM dbo.DepartmentKpi WHERE EntryID = @EntryID
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM Organizational.DepartmentKeyPerformanceIndicator ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.DepartmentKpi ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -426,12 +427,12 @@ GO
 CREATE PROCEDURE dbo.[_LOOKUPReferences_Create] @SessionUserEntryID int = NULL, @SessionSessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.CRNoncorporateDrivingLicense WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM dbo.NoncorporateDrivingLicense WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.CRNoncorporateDrivingLicense ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.NoncorporateDrivingLicense ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -727,12 +728,12 @@ GO
 CREATE PROCEDURE dbo.[ALL_tbHospitalDiagnosis] @EntryID_1 int = NULL, @EntryID_2 nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @First int = NULL, @Last int = NULL, @Previous int = NULL, @Next int = NULL
 AS
     IF COALESCE(@First, @Last, @Previous, @Next) IS NOT NULL
-        SELECT * FROM dbo.tbHospitalDiagnosis WHERE EntryID = COALESCE(@First, @Last, @Previous, @Next)
+        SELECT * FROM dbo.HospitalDiagnosis WHERE EntryID = COALESCE(@First, @Last, @Previous, @Next)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbHospitalDiagnosis ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.HospitalDiagnosis ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -1002,12 +1003,12 @@ GO
 CREATE PROCEDURE dbo.[App_dbo_sp_SysData_1294321] @Gateway nvarchar(4000) = NULL, @CurrentUserEntryID int = NULL, @CurrentSessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNumber int = NULL, @PageSize int = NULL, @EntryID int = NULL
 AS
     IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.Tracking WHERE EntryID = @EntryID
+        SELECT * FROM dbo.GarvaliaTracking WHERE EntryID = @EntryID
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNumber > 1 THEN (@PageNumber - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.Tracking ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.GarvaliaTracking ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -1090,6 +1091,22 @@ AS
         DECLARE @Take int = CASE WHEN @rowend > 0 THEN @rowend ELSE 25 END
         DECLARE @Skip int = CASE WHEN @rowstart > 1 THEN (@rowstart - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.AppraisalNotes WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@AppraisalFK_1 IS NULL OR [AppraisalFK] >= @AppraisalFK_1) AND (@AppraisalFK_2 IS NULL OR [AppraisalFK] <= @AppraisalFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@IsHodNotes_1 IS NULL OR [IsHodNotes] >= @IsHodNotes_1) AND (@IsHhrmdNotes_1 IS NULL OR [IsHhrmdNotes] >= @IsHhrmdNotes_1) AND (@IsMdNotes_1 IS NULL OR [IsMdNotes] >= @IsMdNotes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+CREATE SCHEMA [apps]
+GO
+
+-- NewsLetter: by id
+CREATE PROCEDURE [apps].[NewsLetter.Select] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbNewsLetter WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbNewsLetter ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -1543,12 +1560,12 @@ GO
 CREATE PROCEDURE dbo.[CE_WebApp] @pUserEntryID int = NULL, @pSessionID nvarchar(100) = NULL, @pSearch nvarchar(4000) = NULL, @pPageNo int = NULL, @pPageSize int = NULL, @pRowFirstID int = NULL, @pRowLastID int = NULL, @pRowPreviousID int = NULL, @pRowNextID int = NULL
 AS
     IF COALESCE(@pRowFirstID, @pRowLastID, @pRowPreviousID, @pRowNextID) IS NOT NULL
-        SELECT * FROM Finance.TellerIns WHERE EntryID = COALESCE(@pRowFirstID, @pRowLastID, @pRowPreviousID, @pRowNextID)
+        SELECT * FROM dbo.Teller WHERE EntryID = COALESCE(@pRowFirstID, @pRowLastID, @pRowPreviousID, @pRowNextID)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pPageSize > 0 THEN @pPageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM Finance.TellerIns ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.Teller ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -2167,7 +2184,7 @@ CREATE PROCEDURE [dbaErpUdata].[SysDataSP] @p1 nvarchar(4000) = NULL, @UserEntry
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.erpJobHotelStay ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.jobHotelStay ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- EmployeeVehicleAttachment: Search
@@ -2212,6 +2229,35 @@ AS
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.WEDUC_AcademicClass ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- SparePartCategoryAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[dbo.] @EntryID_User int = NULL, @SessionID_User nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @pageSize int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @SparePartCategoryFK_1 int = NULL, @SparePartCategoryFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbSparePartCategoryAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@SparePartCategoryFK_1 IS NULL OR [SparePartCategoryFK] >= @SparePartCategoryFK_1) AND (@SparePartCategoryFK_2 IS NULL OR [SparePartCategoryFK] <= @SparePartCategoryFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- Medical: Search
+CREATE PROCEDURE dbo.[dbo.Medical_Search_DS] @LoggedInEntryID int = NULL, @LoggedInSessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @EmployeeFK_1 int = NULL, @EmployeeFK_2 int = NULL, @DateRequested_1 datetime = NULL, @DateRequested_2 datetime = NULL, @Ailment_1 nvarchar(4000) = NULL, @HospitalFK_1 int = NULL, @HospitalFK_2 int = NULL, @HODNotes_1 nvarchar(4000) = NULL, @HRNotes_1 nvarchar(4000) = NULL, @ExpectedVisitDate_1 datetime = NULL, @ExpectedVisitDate_2 datetime = NULL, @ActualVisitDate_1 datetime = NULL, @ActualVisitDate_2 datetime = NULL, @PatientFK_1 int = NULL, @PatientFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.Medical WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@EmployeeFK_1 IS NULL OR [EmployeeFK] >= @EmployeeFK_1) AND (@EmployeeFK_2 IS NULL OR [EmployeeFK] <= @EmployeeFK_2) AND (@DateRequested_1 IS NULL OR [DateRequested] >= @DateRequested_1) AND (@DateRequested_2 IS NULL OR [DateRequested] <= @DateRequested_2) AND (@Ailment_1 IS NULL OR [Ailment] >= @Ailment_1) AND (@HospitalFK_1 IS NULL OR [HospitalFK] >= @HospitalFK_1) AND (@HospitalFK_2 IS NULL OR [HospitalFK] <= @HospitalFK_2) AND (@HODNotes_1 IS NULL OR [HODNotes] >= @HODNotes_1) AND (@HRNotes_1 IS NULL OR [HRNotes] >= @HRNotes_1) AND (@ExpectedVisitDate_1 IS NULL OR [ExpectedVisitDate] >= @ExpectedVisitDate_1) AND (@ExpectedVisitDate_2 IS NULL OR [ExpectedVisitDate] <= @ExpectedVisitDate_2) AND (@ActualVisitDate_1 IS NULL OR [ActualVisitDate] >= @ActualVisitDate_1) AND (@ActualVisitDate_2 IS NULL OR [ActualVisitDate] <= @ActualVisitDate_2) AND (@PatientFK_1 IS NULL OR [PatientFK] >= @PatientFK_1) AND (@PatientFK_2 IS NULL OR [PatientFK] <= @PatientFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- BillBoardSizeAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[dbo.SysData] @Action nvarchar(4000) = NULL, @SessionUserID int = NULL, @SessionRef nvarchar(100) = NULL, @searchsql nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @searchid int = NULL, @FileSize int = NULL, @FileSize_End nvarchar(4000) = NULL, @MimeType nvarchar(4000) = NULL, @AttachmentType int = NULL, @AttachmentType_End nvarchar(4000) = NULL
+AS
+    IF @searchid IS NOT NULL
+        SELECT * FROM dbo.BillBoardSizesAttachment WHERE EntryID = @searchid
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.BillBoardSizesAttachment WHERE (@FileSize IS NULL OR [FileSize] = @FileSize) AND (@MimeType IS NULL OR [MimeType] LIKE '%' + @MimeType + '%') AND (@AttachmentType IS NULL OR [AttachmentType] = @AttachmentType) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -2880,6 +2926,19 @@ AS
     END
 GO
 
+-- News: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE [erp].[ERP..SysDataDML_Int] @spEntryAction nvarchar(4000) = NULL, @spEntryTableAction nvarchar(4000) = NULL, @spEntryFrom int = NULL, @spEntryOriginID nvarchar(100) = NULL, @spSearch nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.News WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.News ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- NotifyAttachmentType: Search
 CREATE PROCEDURE [ERP].[ERP_Gas_NotifyAttachmentType_Search] @UserLogin int = NULL, @SessionID nvarchar(100) = NULL, @P0 nvarchar(4000) = NULL, @P1 nvarchar(4000) = NULL, @P2 nvarchar(4000) = NULL, @P3 nvarchar(4000) = NULL
 AS
@@ -2943,7 +3002,15 @@ CREATE PROCEDURE [erp].[SearchGarvaliaTracking] @Gateway nvarchar(4000) = NULL, 
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.Tracking WHERE (@TrackTime_2 IS NULL OR [TrackTime] <= @TrackTime_2) AND (@GsnFK_1 IS NULL OR [GsnFK] >= @GsnFK_1) AND (@GsnFK_2 IS NULL OR [GsnFK] <= @GsnFK_2) AND (@CourierCustomerFK_1 IS NULL OR [CourierCustomerFK] >= @CourierCustomerFK_1) AND (@CourierCustomerFK_2 IS NULL OR [CourierCustomerFK] <= @CourierCustomerFK_2) AND (@PickupRequestScheduleFK_1 IS NULL OR [PickupRequestScheduleFK] >= @PickupRequestScheduleFK_1) AND (@PickupRequestScheduleFK_2 IS NULL OR [PickupRequestScheduleFK] <= @PickupRequestScheduleFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.GarvaliaTracking WHERE (@TrackTime_2 IS NULL OR [TrackTime] <= @TrackTime_2) AND (@GsnFK_1 IS NULL OR [GsnFK] >= @GsnFK_1) AND (@GsnFK_2 IS NULL OR [GsnFK] <= @GsnFK_2) AND (@CourierCustomerFK_1 IS NULL OR [CourierCustomerFK] >= @CourierCustomerFK_1) AND (@CourierCustomerFK_2 IS NULL OR [CourierCustomerFK] <= @CourierCustomerFK_2) AND (@PickupRequestScheduleFK_1 IS NULL OR [PickupRequestScheduleFK] >= @PickupRequestScheduleFK_1) AND (@PickupRequestScheduleFK_2 IS NULL OR [PickupRequestScheduleFK] <= @PickupRequestScheduleFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- InvoiceRequestQuotes: Search
+CREATE PROCEDURE dbo.[Erp.SearchTable] @TableName nvarchar(4000) = NULL, @UserID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @InvoiceRequestFK_1 int = NULL, @InvoiceRequestFK_2 int = NULL, @FromCustomerFK_1 int = NULL, @FromCustomerFK_2 int = NULL, @QuoteRef_1 nvarchar(4000) = NULL, @QuoteDate_1 datetime = NULL, @QuoteDate_2 datetime = NULL, @QuoteAmount_1 decimal(18,2) = NULL, @QuoteAmount_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL, @Notes_1 nvarchar(4000) = NULL, @ApprovedAmount_1 decimal(18,2) = NULL, @ApprovedAmount_2 decimal(18,2) = NULL, @ApprovedBy_1 int = NULL, @ApprovedBy_2 int = NULL, @DateApproved_1 datetime = NULL, @DateApproved_2 datetime = NULL, @IsApprovalComplete_1 bit = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbInvoiceRequestQuotes WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InvoiceRequestFK_1 IS NULL OR [InvoiceRequestFK] >= @InvoiceRequestFK_1) AND (@InvoiceRequestFK_2 IS NULL OR [InvoiceRequestFK] <= @InvoiceRequestFK_2) AND (@FromCustomerFK_1 IS NULL OR [FromCustomerFK] >= @FromCustomerFK_1) AND (@FromCustomerFK_2 IS NULL OR [FromCustomerFK] <= @FromCustomerFK_2) AND (@QuoteRef_1 IS NULL OR [QuoteRef] >= @QuoteRef_1) AND (@QuoteDate_1 IS NULL OR [QuoteDate] >= @QuoteDate_1) AND (@QuoteDate_2 IS NULL OR [QuoteDate] <= @QuoteDate_2) AND (@QuoteAmount_1 IS NULL OR [QuoteAmount] >= @QuoteAmount_1) AND (@QuoteAmount_2 IS NULL OR [QuoteAmount] <= @QuoteAmount_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@ApprovedAmount_1 IS NULL OR [ApprovedAmount] >= @ApprovedAmount_1) AND (@ApprovedAmount_2 IS NULL OR [ApprovedAmount] <= @ApprovedAmount_2) AND (@ApprovedBy_1 IS NULL OR [ApprovedBy] >= @ApprovedBy_1) AND (@ApprovedBy_2 IS NULL OR [ApprovedBy] <= @ApprovedBy_2) AND (@DateApproved_1 IS NULL OR [DateApproved] >= @DateApproved_1) AND (@DateApproved_2 IS NULL OR [DateApproved] <= @DateApproved_2) AND (@IsApprovalComplete_1 IS NULL OR [IsApprovalComplete] >= @IsApprovalComplete_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- EmailSent: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
@@ -3027,6 +3094,19 @@ AS
     SELECT * FROM dbo.News WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@Summary_1 IS NULL OR [Summary] >= @Summary_1) AND (@Title_1 IS NULL OR [Title] >= @Title_1) AND (@PublishStartDate_1 IS NULL OR [PublishStartDate] >= @PublishStartDate_1) AND (@PublishStartDate_2 IS NULL OR [PublishStartDate] <= @PublishStartDate_2) AND (@PublishStopDate_1 IS NULL OR [PublishStopDate] >= @PublishStopDate_1) AND (@PublishStopDate_2 IS NULL OR [PublishStopDate] <= @PublishStopDate_2) AND (@isBreakingNews_1 IS NULL OR [isBreakingNews] >= @isBreakingNews_1) AND (@ViewCount_1 IS NULL OR [ViewCount] >= @ViewCount_1) AND (@ViewCount_2 IS NULL OR [ViewCount] <= @ViewCount_2) AND (@upVoteCount_1 IS NULL OR [upVoteCount] >= @upVoteCount_1) AND (@upVoteCount_2 IS NULL OR [upVoteCount] <= @upVoteCount_2) AND (@downVoteCount_1 IS NULL OR [downVoteCount] >= @downVoteCount_1) AND (@downVoteCount_2 IS NULL OR [downVoteCount] <= @downVoteCount_2) AND (@IsCommentAllowed_1 IS NULL OR [IsCommentAllowed] >= @IsCommentAllowed_1) AND (@IsBlog_1 IS NULL OR [IsBlog] >= @IsBlog_1) AND (@NewsMenuFK_1 IS NULL OR [NewsMenuFK] >= @NewsMenuFK_1) AND (@NewsMenuFK_2 IS NULL OR [NewsMenuFK] <= @NewsMenuFK_2) AND (@NoncorporateFK_1 IS NULL OR [NoncorporateFK] >= @NoncorporateFK_1) AND (@NoncorporateFK_2 IS NULL OR [NoncorporateFK] <= @NoncorporateFK_2) AND (@SeoTitle_1 IS NULL OR [SeoTitle] >= @SeoTitle_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- WsCalrariaGetStatement: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[Erp.WsCalrariaGetStatement_Q] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @Page int = NULL, @Rows int = NULL, @FindFirst int = NULL, @FindLast int = NULL, @FindPrevious int = NULL, @FindNext int = NULL
+AS
+    IF COALESCE(@FindFirst, @FindLast, @FindPrevious, @FindNext) IS NOT NULL
+        SELECT * FROM dbo.tbWsCalrariaGetStatement WHERE EntryID = COALESCE(@FindFirst, @FindLast, @FindPrevious, @FindNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @Rows > 0 THEN @Rows ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @Page > 1 THEN (@Page - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbWsCalrariaGetStatement ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- WsElvedorAccountStmt: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE [erp].[zsp_SysDataQuery] @p1 nvarchar(4000) = NULL, @entitytype nvarchar(4000) = NULL, @jsonfilter int = NULL, @sessioncode nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageno int = NULL, @pagesize int = NULL, @rowfirst int = NULL, @rowlast int = NULL, @rowprevious int = NULL, @rownext int = NULL, @UserEntryId int = NULL, @SessionId nvarchar(4000) = NULL, @CustomerMandateFKFrom nvarchar(4000) = NULL, @CustomerMandateFKTo nvarchar(4000) = NULL, @IppFundingAccountFKFrom nvarchar(4000) = NULL, @IppFundingAccountFKTo nvarchar(4000) = NULL
 AS
@@ -3076,12 +3156,12 @@ GO
 CREATE PROCEDURE dbo.[erp_BilledVehicleCustomer] @Function nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @Id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @BilledVehicleFK_1 int = NULL, @BilledVehicleFK_2 int = NULL, @CustomerFK_1 int = NULL, @CustomerFK_2 int = NULL, @DateStarted_1 datetime = NULL, @DateStarted_2 datetime = NULL, @DateStopped_1 datetime = NULL, @DateStopped_2 datetime = NULL
 AS
     IF @Id IS NOT NULL
-        SELECT * FROM dbo.Cx_WA_BilledVehicleCustomer_INS WHERE EntryID = @Id
+        SELECT * FROM dbo.BILLEDVEHICLECUSTOMER WHERE EntryID = @Id
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.Cx_WA_BilledVehicleCustomer_INS WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@BilledVehicleFK_1 IS NULL OR [BilledVehicleFK] >= @BilledVehicleFK_1) AND (@BilledVehicleFK_2 IS NULL OR [BilledVehicleFK] <= @BilledVehicleFK_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateStopped_1 IS NULL OR [DateStopped] >= @DateStopped_1) AND (@DateStopped_2 IS NULL OR [DateStopped] <= @DateStopped_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.BILLEDVEHICLECUSTOMER WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@BilledVehicleFK_1 IS NULL OR [BilledVehicleFK] >= @BilledVehicleFK_1) AND (@BilledVehicleFK_2 IS NULL OR [BilledVehicleFK] <= @BilledVehicleFK_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateStopped_1 IS NULL OR [DateStopped] >= @DateStopped_1) AND (@DateStopped_2 IS NULL OR [DateStopped] <= @DateStopped_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -3348,6 +3428,19 @@ AS
     SELECT * FROM dbo.WsRmtSinglePaymentReqStatusOut WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsRmtSinglePaymentReqStatusHdrFK_1 IS NULL OR [WsRmtSinglePaymentReqStatusHdrFK] >= @WsRmtSinglePaymentReqStatusHdrFK_1) AND (@WsRmtSinglePaymentReqStatusHdrFK_2 IS NULL OR [WsRmtSinglePaymentReqStatusHdrFK] <= @WsRmtSinglePaymentReqStatusHdrFK_2) AND (@authorizationId_1 IS NULL OR [authorizationId] >= @authorizationId_1) AND (@transRef_1 IS NULL OR [transRef] >= @transRef_1) AND (@debitAccountToken_1 IS NULL OR [debitAccountToken] >= @debitAccountToken_1) AND (@toBank_1 IS NULL OR [toBank] >= @toBank_1) AND (@creditAccount_1 IS NULL OR [creditAccount] >= @creditAccount_1) AND (@narration_1 IS NULL OR [narration] >= @narration_1) AND (@amount_1 IS NULL OR [amount] >= @amount_1) AND (@amount_2 IS NULL OR [amount] <= @amount_2) AND (@transDate_1 IS NULL OR [transDate] >= @transDate_1) AND (@transDate_2 IS NULL OR [transDate] <= @transDate_2) AND (@paymentDate_1 IS NULL OR [paymentDate] >= @paymentDate_1) AND (@paymentDate_2 IS NULL OR [paymentDate] <= @paymentDate_2) AND (@responseId_1 IS NULL OR [responseId] >= @responseId_1) AND (@responseCode_1 IS NULL OR [responseCode] >= @responseCode_1) AND (@status_1 IS NULL OR [status] >= @status_1) AND (@responseDescription_1 IS NULL OR [responseDescription] >= @responseDescription_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- BoreHoleAttachmentType: by id
+CREATE PROCEDURE dbo.[ErpWeb.SP.BoreHoleAttachmentType.Report] @EntryId int = NULL
+AS
+    IF @EntryId IS NOT NULL
+        SELECT * FROM dbo.tbBoreHoleAttachmentType WHERE EntryID = @EntryId
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbBoreHoleAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- PensionPayment: ALL; RowFirst; RowLast; RowNext; RowPrevious
 CREATE PROCEDURE [ERPWEB].[usrDataPensionPayment] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL
 AS
@@ -3472,7 +3565,7 @@ CREATE PROCEDURE dbo.[ex_sp_HotelRating_GS] @UserEntryID int = NULL, @SessionID 
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM _erp.proc_HotelRatingI WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@HotelFK_1 IS NULL OR [HotelFK] >= @HotelFK_1) AND (@HotelFK_2 IS NULL OR [HotelFK] <= @HotelFK_2) AND (@AssignedRating_1 IS NULL OR [AssignedRating] >= @AssignedRating_1) AND (@RatedBy_1 IS NULL OR [RatedBy] >= @RatedBy_1) AND (@RatedBy_2 IS NULL OR [RatedBy] <= @RatedBy_2) AND (@DateRatingStarted_1 IS NULL OR [DateRatingStarted] >= @DateRatingStarted_1) AND (@DateRatingStarted_2 IS NULL OR [DateRatingStarted] <= @DateRatingStarted_2) AND (@DateRatingStopped_1 IS NULL OR [DateRatingStopped] >= @DateRatingStopped_1) AND (@DateRatingStopped_2 IS NULL OR [DateRatingStopped] <= @DateRatingStopped_2) AND (@RatingUrl_1 IS NULL OR [RatingUrl] >= @RatingUrl_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.HotelRating WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@HotelFK_1 IS NULL OR [HotelFK] >= @HotelFK_1) AND (@HotelFK_2 IS NULL OR [HotelFK] <= @HotelFK_2) AND (@AssignedRating_1 IS NULL OR [AssignedRating] >= @AssignedRating_1) AND (@RatedBy_1 IS NULL OR [RatedBy] >= @RatedBy_1) AND (@RatedBy_2 IS NULL OR [RatedBy] <= @RatedBy_2) AND (@DateRatingStarted_1 IS NULL OR [DateRatingStarted] >= @DateRatingStarted_1) AND (@DateRatingStarted_2 IS NULL OR [DateRatingStarted] <= @DateRatingStarted_2) AND (@DateRatingStopped_1 IS NULL OR [DateRatingStopped] >= @DateRatingStopped_1) AND (@DateRatingStopped_2 IS NULL OR [DateRatingStopped] <= @DateRatingStopped_2) AND (@RatingUrl_1 IS NULL OR [RatingUrl] >= @RatingUrl_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- EmployeePreviousWorkHistory: Search
@@ -3621,16 +3714,11 @@ AS
 GO
 
 -- FuelSupplier: by id
-CREATE PROCEDURE dbo.[FuelSupplier_ALL] @IN_EntryID int = NULL
+CREATE PROCEDURE dbo.[FuelSupplier_ALL] @IN_EntryID nvarchar(4000) = NULL
 AS
-    IF @IN_EntryID IS NOT NULL
-        SELECT * FROM dbo.FuelSupplier WHERE EntryID = @IN_EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.FuelSupplier ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.FuelSupplier ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- StockSharesDividend: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -3736,7 +3824,7 @@ CREATE PROCEDURE dbo.[get_SentChat] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.spSentChat_INSERT ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.SENTCHAT ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsRmtUnLinkAccountOut: Search
@@ -4176,7 +4264,7 @@ CREATE PROCEDURE dbo.[IppFundingAccount_Search] @UserEntryID int = NULL, @Sessio
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.ippFundingAccount WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@BankFK_1 IS NULL OR [BankFK] >= @BankFK_1) AND (@BankFK_2 IS NULL OR [BankFK] <= @BankFK_2) AND (@CustomerBankAccountFK_1 IS NULL OR [CustomerBankAccountFK] >= @CustomerBankAccountFK_1) AND (@CustomerBankAccountFK_2 IS NULL OR [CustomerBankAccountFK] <= @CustomerBankAccountFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.IppFundingAccount WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@BankFK_1 IS NULL OR [BankFK] >= @BankFK_1) AND (@BankFK_2 IS NULL OR [BankFK] <= @BankFK_2) AND (@CustomerBankAccountFK_1 IS NULL OR [CustomerBankAccountFK] >= @CustomerBankAccountFK_1) AND (@CustomerBankAccountFK_2 IS NULL OR [CustomerBankAccountFK] <= @CustomerBankAccountFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- IssueCategory: Search
@@ -4218,7 +4306,7 @@ CREATE PROCEDURE dbo.[Job_JobHotelStay_Search] @UserFk int = NULL, @SessionFk nv
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.erpJobHotelStay WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@JobFK_1 IS NULL OR [JobFK] >= @JobFK_1) AND (@JobFK_2 IS NULL OR [JobFK] <= @JobFK_2) AND (@NoncorporateFK_1 IS NULL OR [NoncorporateFK] >= @NoncorporateFK_1) AND (@NoncorporateFK_2 IS NULL OR [NoncorporateFK] <= @NoncorporateFK_2) AND (@HotelFK_1 IS NULL OR [HotelFK] >= @HotelFK_1) AND (@HotelFK_2 IS NULL OR [HotelFK] <= @HotelFK_2) AND (@HotelLocationFK_1 IS NULL OR [HotelLocationFK] >= @HotelLocationFK_1) AND (@HotelLocationFK_2 IS NULL OR [HotelLocationFK] <= @HotelLocationFK_2) AND (@CheckinDate_1 IS NULL OR [CheckinDate] >= @CheckinDate_1) AND (@CheckinDate_2 IS NULL OR [CheckinDate] <= @CheckinDate_2) AND (@CheckoutDate_1 IS NULL OR [CheckoutDate] >= @CheckoutDate_1) AND (@CheckoutDate_2 IS NULL OR [CheckoutDate] <= @CheckoutDate_2) AND (@DailyRate_1 IS NULL OR [DailyRate] >= @DailyRate_1) AND (@DailyRate_2 IS NULL OR [DailyRate] <= @DailyRate_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@TransDate_1 IS NULL OR [TransDate] >= @TransDate_1) AND (@TransDate_2 IS NULL OR [TransDate] <= @TransDate_2) AND (@Reference_1 IS NULL OR [Reference] >= @Reference_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@GuestCount_1 IS NULL OR [GuestCount] >= @GuestCount_1) AND (@GuestCount_2 IS NULL OR [GuestCount] <= @GuestCount_2) AND (@CostAllocation_1 IS NULL OR [CostAllocation] >= @CostAllocation_1) AND (@CostAllocation_2 IS NULL OR [CostAllocation] <= @CostAllocation_2) AND (@ItemCount_1 IS NULL OR [ItemCount] >= @ItemCount_1) AND (@ItemCount_2 IS NULL OR [ItemCount] <= @ItemCount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.jobHotelStay WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@JobFK_1 IS NULL OR [JobFK] >= @JobFK_1) AND (@JobFK_2 IS NULL OR [JobFK] <= @JobFK_2) AND (@NoncorporateFK_1 IS NULL OR [NoncorporateFK] >= @NoncorporateFK_1) AND (@NoncorporateFK_2 IS NULL OR [NoncorporateFK] <= @NoncorporateFK_2) AND (@HotelFK_1 IS NULL OR [HotelFK] >= @HotelFK_1) AND (@HotelFK_2 IS NULL OR [HotelFK] <= @HotelFK_2) AND (@HotelLocationFK_1 IS NULL OR [HotelLocationFK] >= @HotelLocationFK_1) AND (@HotelLocationFK_2 IS NULL OR [HotelLocationFK] <= @HotelLocationFK_2) AND (@CheckinDate_1 IS NULL OR [CheckinDate] >= @CheckinDate_1) AND (@CheckinDate_2 IS NULL OR [CheckinDate] <= @CheckinDate_2) AND (@CheckoutDate_1 IS NULL OR [CheckoutDate] >= @CheckoutDate_1) AND (@CheckoutDate_2 IS NULL OR [CheckoutDate] <= @CheckoutDate_2) AND (@DailyRate_1 IS NULL OR [DailyRate] >= @DailyRate_1) AND (@DailyRate_2 IS NULL OR [DailyRate] <= @DailyRate_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@TransDate_1 IS NULL OR [TransDate] >= @TransDate_1) AND (@TransDate_2 IS NULL OR [TransDate] <= @TransDate_2) AND (@Reference_1 IS NULL OR [Reference] >= @Reference_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@GuestCount_1 IS NULL OR [GuestCount] >= @GuestCount_1) AND (@GuestCount_2 IS NULL OR [GuestCount] <= @GuestCount_2) AND (@CostAllocation_1 IS NULL OR [CostAllocation] >= @CostAllocation_1) AND (@CostAllocation_2 IS NULL OR [CostAllocation] <= @CostAllocation_2) AND (@ItemCount_1 IS NULL OR [ItemCount] >= @ItemCount_1) AND (@ItemCount_2 IS NULL OR [ItemCount] <= @ItemCount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- JobMedical: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -4781,6 +4869,14 @@ AS
     SELECT * FROM dbo.VehicleInsuranceRate WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InsuranceCompany_1 IS NULL OR [InsuranceCompany] >= @InsuranceCompany_1) AND (@InsuranceCompany_2 IS NULL OR [InsuranceCompany] <= @InsuranceCompany_2) AND (@VehicleTypeFK_1 IS NULL OR [VehicleTypeFK] >= @VehicleTypeFK_1) AND (@VehicleTypeFK_2 IS NULL OR [VehicleTypeFK] <= @VehicleTypeFK_2) AND (@InsuranceTypeFK_1 IS NULL OR [InsuranceTypeFK] >= @InsuranceTypeFK_1) AND (@InsuranceTypeFK_2 IS NULL OR [InsuranceTypeFK] <= @InsuranceTypeFK_2) AND (@Premium_1 IS NULL OR [Premium] >= @Premium_1) AND (@Premium_2 IS NULL OR [Premium] <= @Premium_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateEnded_1 IS NULL OR [DateEnded] >= @DateEnded_1) AND (@DateEnded_2 IS NULL OR [DateEnded] <= @DateEnded_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- WsRmtReqLinkAccountHdr: Search
+CREATE PROCEDURE dbo.[moe.Pr_WsRmtReqLinkAccountHdr_GetData] @SessionUserID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WsRmtGatewayFunctionsFK_1 int = NULL, @WsRmtGatewayFunctionsFK_2 int = NULL, @REQUEST_ID_1 nvarchar(4000) = NULL, @MERCHANT_ID_1 nvarchar(4000) = NULL, @REQUEST_TS_1 nvarchar(4000) = NULL, @REQUEST_HASH_1 nvarchar(4000) = NULL, @SenderName_1 nvarchar(4000) = NULL, @SenderId_1 nvarchar(4000) = NULL, @SenderFK_1 int = NULL, @SenderFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.WsRmtReqLinkAccountHdr WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsRmtGatewayFunctionsFK_1 IS NULL OR [WsRmtGatewayFunctionsFK] >= @WsRmtGatewayFunctionsFK_1) AND (@WsRmtGatewayFunctionsFK_2 IS NULL OR [WsRmtGatewayFunctionsFK] <= @WsRmtGatewayFunctionsFK_2) AND (@REQUEST_ID_1 IS NULL OR [REQUEST_ID] >= @REQUEST_ID_1) AND (@MERCHANT_ID_1 IS NULL OR [MERCHANT_ID] >= @MERCHANT_ID_1) AND (@REQUEST_TS_1 IS NULL OR [REQUEST_TS] >= @REQUEST_TS_1) AND (@REQUEST_HASH_1 IS NULL OR [REQUEST_HASH] >= @REQUEST_HASH_1) AND (@SenderName_1 IS NULL OR [SenderName] >= @SenderName_1) AND (@SenderId_1 IS NULL OR [SenderId] >= @SenderId_1) AND (@SenderFK_1 IS NULL OR [SenderFK] >= @SenderFK_1) AND (@SenderFK_2 IS NULL OR [SenderFK] <= @SenderFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 CREATE SCHEMA [mt]
 GO
 
@@ -4888,6 +4984,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.NoncorporateIdentificationAttachmentI ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- NoncorporateLink: by id
+CREATE PROCEDURE dbo.[NoncorporateLink.Read] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbNoncorporateLink WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbNoncorporateLink ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- NoncorporateQualification: Search
@@ -5808,12 +5917,12 @@ GO
 CREATE PROCEDURE dbo.[ProbateAssetsLifeInsurancePolicy] @EntryID int = NULL
 AS
     IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.ProbateAssetsLifeInsurancePolicy WHERE EntryID = @EntryID
+        SELECT * FROM dbo.tbProbateAssetsLifeInsurancePolicy WHERE EntryID = @EntryID
     ELSE
     BEGIN
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
-        SELECT * FROM dbo.ProbateAssetsLifeInsurancePolicy ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.tbProbateAssetsLifeInsurancePolicy ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -6124,7 +6233,7 @@ CREATE PROCEDURE dbo.[prSysTaxFilingsPaymentsBeneficiaries] @UserEntryID int = N
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.Insert_TaxFilingsPaymentsBeneficiaries WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TaxFilingPaymentsFK_1 IS NULL OR [TaxFilingPaymentsFK] >= @TaxFilingPaymentsFK_1) AND (@TaxFilingPaymentsFK_2 IS NULL OR [TaxFilingPaymentsFK] <= @TaxFilingPaymentsFK_2) AND (@Beneficiary_1 IS NULL OR [Beneficiary] >= @Beneficiary_1) AND (@Beneficiary_2 IS NULL OR [Beneficiary] <= @Beneficiary_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.TaxFilingsPaymentsBeneficiaries WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TaxFilingPaymentsFK_1 IS NULL OR [TaxFilingPaymentsFK] >= @TaxFilingPaymentsFK_1) AND (@TaxFilingPaymentsFK_2 IS NULL OR [TaxFilingPaymentsFK] <= @TaxFilingPaymentsFK_2) AND (@Beneficiary_1 IS NULL OR [Beneficiary] >= @Beneficiary_1) AND (@Beneficiary_2 IS NULL OR [Beneficiary] <= @Beneficiary_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsElvedorApiUploadTrans: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -6591,7 +6700,7 @@ CREATE PROCEDURE dbo.[Rp_NoncorporateDrivingLicense_Search_JSON] @UserEntryID in
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.CRNoncorporateDrivingLicense ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.NoncorporateDrivingLicense ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- VehicleLicenseAttachment: Search
@@ -7393,7 +7502,7 @@ CREATE PROCEDURE dbo.[sp01_Data_JSON] @Search nvarchar(4000) = NULL, @UserEntryI
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM WhtOnRentRemittance ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.WhtOnRentRemittance ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- PayRollProcess: Search
@@ -8563,7 +8672,7 @@ CREATE PROCEDURE dbo.[sp_PlotOwnerShipChangeProcessingAction_FindByParams] @User
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.Plot_OwnerShipChangeProcessing_Action ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.tblPlotOwnerShipChangeProcessingAction ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- PhysicalVerificationAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -8851,12 +8960,12 @@ GO
 CREATE PROCEDURE dbo.[sp_SelectRowAPP] @TableName nvarchar(4000) = NULL, @ViewName nvarchar(4000) = NULL, @ParentTableName nvarchar(4000) = NULL, @ParentRowID nvarchar(4000) = NULL, @Filter nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.ippFundingAccount WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM dbo.IppFundingAccount WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.ippFundingAccount ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.IppFundingAccount ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -9208,12 +9317,12 @@ GO
 CREATE PROCEDURE dbo.[sp_tbIcePaymentDate] @pUserID int = NULL, @pCacheID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @IcePaymentFK_1 int = NULL, @IcePaymentFK_2 int = NULL, @CurrentPaymentDate_1 datetime = NULL, @CurrentPaymentDate_2 datetime = NULL, @NewPaymentDate_1 datetime = NULL, @NewPaymentDate_2 datetime = NULL, @Notes_1 nvarchar(4000) = NULL, @Notes_2 nvarchar(4000) = NULL, @ReviewedBy_1 int = NULL, @ReviewedBy_2 int = NULL, @ReviewedOn_1 datetime = NULL, @ReviewedOn_2 datetime = NULL, @ApprovedBy_1 int = NULL, @ApprovedBy_2 int = NULL, @ApprovedOn_1 datetime = NULL, @ApprovedOn_2 datetime = NULL
 AS
     IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.ICE_ICE_AccountPaymentReviewDate WHERE EntryID = @EntryID
+        SELECT * FROM dbo.IcePaymentDate WHERE EntryID = @EntryID
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.ICE_ICE_AccountPaymentReviewDate WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@IcePaymentFK_1 IS NULL OR [IcePaymentFK] >= @IcePaymentFK_1) AND (@IcePaymentFK_2 IS NULL OR [IcePaymentFK] <= @IcePaymentFK_2) AND (@CurrentPaymentDate_1 IS NULL OR [CurrentPaymentDate] >= @CurrentPaymentDate_1) AND (@CurrentPaymentDate_2 IS NULL OR [CurrentPaymentDate] <= @CurrentPaymentDate_2) AND (@NewPaymentDate_1 IS NULL OR [NewPaymentDate] >= @NewPaymentDate_1) AND (@NewPaymentDate_2 IS NULL OR [NewPaymentDate] <= @NewPaymentDate_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@Notes_2 IS NULL OR [Notes] <= @Notes_2) AND (@ReviewedBy_1 IS NULL OR [ReviewedBy] >= @ReviewedBy_1) AND (@ReviewedBy_2 IS NULL OR [ReviewedBy] <= @ReviewedBy_2) AND (@ReviewedOn_1 IS NULL OR [ReviewedOn] >= @ReviewedOn_1) AND (@ReviewedOn_2 IS NULL OR [ReviewedOn] <= @ReviewedOn_2) AND (@ApprovedBy_1 IS NULL OR [ApprovedBy] >= @ApprovedBy_1) AND (@ApprovedBy_2 IS NULL OR [ApprovedBy] <= @ApprovedBy_2) AND (@ApprovedOn_1 IS NULL OR [ApprovedOn] >= @ApprovedOn_1) AND (@ApprovedOn_2 IS NULL OR [ApprovedOn] <= @ApprovedOn_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.IcePaymentDate WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@IcePaymentFK_1 IS NULL OR [IcePaymentFK] >= @IcePaymentFK_1) AND (@IcePaymentFK_2 IS NULL OR [IcePaymentFK] <= @IcePaymentFK_2) AND (@CurrentPaymentDate_1 IS NULL OR [CurrentPaymentDate] >= @CurrentPaymentDate_1) AND (@CurrentPaymentDate_2 IS NULL OR [CurrentPaymentDate] <= @CurrentPaymentDate_2) AND (@NewPaymentDate_1 IS NULL OR [NewPaymentDate] >= @NewPaymentDate_1) AND (@NewPaymentDate_2 IS NULL OR [NewPaymentDate] <= @NewPaymentDate_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@Notes_2 IS NULL OR [Notes] <= @Notes_2) AND (@ReviewedBy_1 IS NULL OR [ReviewedBy] >= @ReviewedBy_1) AND (@ReviewedBy_2 IS NULL OR [ReviewedBy] <= @ReviewedBy_2) AND (@ReviewedOn_1 IS NULL OR [ReviewedOn] >= @ReviewedOn_1) AND (@ReviewedOn_2 IS NULL OR [ReviewedOn] <= @ReviewedOn_2) AND (@ApprovedBy_1 IS NULL OR [ApprovedBy] >= @ApprovedBy_1) AND (@ApprovedBy_2 IS NULL OR [ApprovedBy] <= @ApprovedBy_2) AND (@ApprovedOn_1 IS NULL OR [ApprovedOn] >= @ApprovedOn_1) AND (@ApprovedOn_2 IS NULL OR [ApprovedOn] <= @ApprovedOn_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -9277,7 +9386,7 @@ CREATE PROCEDURE dbo.[sp_tbSentChat] @p1 nvarchar(4000) = NULL, @UserEntryID int
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.spSentChat_INSERT ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.SENTCHAT ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- SentChatAttachment: Search
@@ -10107,12 +10216,12 @@ GO
 CREATE PROCEDURE dbo.[spCasesLegalProceedingDetails_All] @UserEntryID int = NULL, @EntitySessionID nvarchar(100) = NULL, @Logic nvarchar(4000) = NULL, @SubLogic nvarchar(4000) = NULL, @DataSource nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @LegalProceedingFK_1 int = NULL, @LegalProceedingFK_2 int = NULL, @HearingDate_1_oh_oh nvarchar(4000) = NULL, @HearingDate_2_oh_oh nvarchar(4000) = NULL, @NextAdjournedDate_1_oh_oh nvarchar(4000) = NULL, @NextAdjournedDate_2_oh_oh nvarchar(4000) = NULL, @IsConcluded_1 bit = NULL
 AS
     IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.LegalProceedingDetails WHERE EntryID = @EntryID
+        SELECT * FROM legalservices.LegalProceedingDetails WHERE EntryID = @EntryID
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.LegalProceedingDetails WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@LegalProceedingFK_1 IS NULL OR [LegalProceedingFK] >= @LegalProceedingFK_1) AND (@LegalProceedingFK_2 IS NULL OR [LegalProceedingFK] <= @LegalProceedingFK_2) AND (@IsConcluded_1 IS NULL OR [IsConcluded] >= @IsConcluded_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM legalservices.LegalProceedingDetails WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@LegalProceedingFK_1 IS NULL OR [LegalProceedingFK] >= @LegalProceedingFK_1) AND (@LegalProceedingFK_2 IS NULL OR [LegalProceedingFK] <= @LegalProceedingFK_2) AND (@IsConcluded_1 IS NULL OR [IsConcluded] >= @IsConcluded_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -11443,7 +11552,7 @@ CREATE PROCEDURE dbo.[sprcMissingItemType_RecordSearch] @UserEntryID int = NULL,
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.MissingItemType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.LR_MissingItemType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- MissingItemType: Search
@@ -11451,7 +11560,7 @@ CREATE PROCEDURE dbo.[sprcMissingItemType_Search] @UserEntryID int = NULL, @Sess
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.MissingItemType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.LR_MissingItemType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- ChatNotes: Search
@@ -11873,7 +11982,7 @@ CREATE PROCEDURE dbo.[spSearchApplicationTemplate] @UserEntryID int = NULL, @Ses
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM pro.ApplicationTemplates WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ApplicationTypeFK_1 IS NULL OR [ApplicationTypeFK] >= @ApplicationTypeFK_1) AND (@ApplicationTypeFK_2 IS NULL OR [ApplicationTypeFK] <= @ApplicationTypeFK_2) AND (@ApplicationItemFK_1 IS NULL OR [ApplicationItemFK] >= @ApplicationItemFK_1) AND (@ApplicationItemFK_2 IS NULL OR [ApplicationItemFK] <= @ApplicationItemFK_2) AND (@SortOrder_1 IS NULL OR [SortOrder] >= @SortOrder_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.tbApplicationTemplate WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ApplicationTypeFK_1 IS NULL OR [ApplicationTypeFK] >= @ApplicationTypeFK_1) AND (@ApplicationTypeFK_2 IS NULL OR [ApplicationTypeFK] <= @ApplicationTypeFK_2) AND (@ApplicationItemFK_1 IS NULL OR [ApplicationItemFK] >= @ApplicationItemFK_1) AND (@ApplicationItemFK_2 IS NULL OR [ApplicationItemFK] <= @ApplicationItemFK_2) AND (@SortOrder_1 IS NULL OR [SortOrder] >= @SortOrder_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- Employee: Search
@@ -12030,12 +12139,12 @@ GO
 CREATE PROCEDURE dbo.[spSys_Data_All] @p1 nvarchar(4000) = NULL, @UserID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @IntMin1 nvarchar(4000) = NULL, @IntMax1 nvarchar(4000) = NULL, @IntMin2 nvarchar(4000) = NULL, @IntMax2 nvarchar(4000) = NULL, @StringMatching1 nvarchar(4000) = NULL, @IntMin3 nvarchar(4000) = NULL, @IntMax3 nvarchar(4000) = NULL, @StringMatching2 nvarchar(4000) = NULL, @StringMatching3 nvarchar(4000) = NULL, @IntMin4 nvarchar(4000) = NULL, @IntMax4 nvarchar(4000) = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.OGGSD WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM dbo.VehicleAttachment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.OGGSD ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.VehicleAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -12121,6 +12230,19 @@ GO
 CREATE SCHEMA [spSysData]
 GO
 
+-- NfcCard: RowFirst
+CREATE PROCEDURE [spSysData].[NfcCard.GET] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @ID int = NULL
+AS
+    IF @ID IS NOT NULL
+        SELECT * FROM dbo.NfcCard WHERE EntryID = @ID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.NfcCard ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- DrivingLicenseAppnAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE [spSysData].[Sys_Data_S] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
@@ -12150,7 +12272,7 @@ CREATE PROCEDURE dbo.[spSysData_HotelRating] @p1 nvarchar(4000) = NULL, @UserEnt
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM _erp.proc_HotelRatingI ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.HotelRating ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- BiometricIrisProcessingAction: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -12861,12 +12983,12 @@ GO
 CREATE PROCEDURE dbo.[spweb_VesselNameAppnProcessingAction] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ProcessingActionFK_1 int = NULL, @ProcessingActionFK_2 int = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @ActionBy_1 int = NULL, @ActionBy_2 int = NULL, @ActionRequired_1 nvarchar(4000) = NULL, @ExpectedDuration_1 int = NULL, @ExpectedDuration_2 int = NULL, @DurationUnit_1 int = NULL, @DurationUnit_2 int = NULL, @SortOrder_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.tblAppnAction WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM dbo.VesselNameAppnProcessingAction WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tblAppnAction WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ProcessingActionFK_1 IS NULL OR [ProcessingActionFK] >= @ProcessingActionFK_1) AND (@ProcessingActionFK_2 IS NULL OR [ProcessingActionFK] <= @ProcessingActionFK_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@ActionBy_1 IS NULL OR [ActionBy] >= @ActionBy_1) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@ActionRequired_1 IS NULL OR [ActionRequired] >= @ActionRequired_1) AND (@ExpectedDuration_1 IS NULL OR [ExpectedDuration] >= @ExpectedDuration_1) AND (@ExpectedDuration_2 IS NULL OR [ExpectedDuration] <= @ExpectedDuration_2) AND (@DurationUnit_1 IS NULL OR [DurationUnit] >= @DurationUnit_1) AND (@DurationUnit_2 IS NULL OR [DurationUnit] <= @DurationUnit_2) AND (@SortOrder_1 IS NULL OR [SortOrder] >= @SortOrder_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.VesselNameAppnProcessingAction WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ProcessingActionFK_1 IS NULL OR [ProcessingActionFK] >= @ProcessingActionFK_1) AND (@ProcessingActionFK_2 IS NULL OR [ProcessingActionFK] <= @ProcessingActionFK_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@ActionBy_1 IS NULL OR [ActionBy] >= @ActionBy_1) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@ActionRequired_1 IS NULL OR [ActionRequired] >= @ActionRequired_1) AND (@ExpectedDuration_1 IS NULL OR [ExpectedDuration] >= @ExpectedDuration_1) AND (@ExpectedDuration_2 IS NULL OR [ExpectedDuration] <= @ExpectedDuration_2) AND (@DurationUnit_1 IS NULL OR [DurationUnit] >= @DurationUnit_1) AND (@DurationUnit_2 IS NULL OR [DurationUnit] <= @DurationUnit_2) AND (@SortOrder_1 IS NULL OR [SortOrder] >= @SortOrder_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -12963,12 +13085,12 @@ GO
 CREATE PROCEDURE dbo.[spWsRmtReqLinkAccountHdr_X] @pUserID int = NULL, @pSessionID nvarchar(100) = NULL, @pSearch nvarchar(4000) = NULL, @pPageNo int = NULL, @pPageSize nvarchar(4000) = NULL, @pShowFirst int = NULL, @pShowLast int = NULL, @pShowPrevious int = NULL, @pShowNext int = NULL
 AS
     IF COALESCE(@pShowFirst, @pShowLast, @pShowPrevious, @pShowNext) IS NOT NULL
-        SELECT * FROM WebServices.WsRmtReqLinkAccountHdr WHERE EntryID = COALESCE(@pShowFirst, @pShowLast, @pShowPrevious, @pShowNext)
+        SELECT * FROM dbo.WsRmtReqLinkAccountHdr WHERE EntryID = COALESCE(@pShowFirst, @pShowLast, @pShowPrevious, @pShowNext)
     ELSE
     BEGIN
         DECLARE @Take int = 25
         DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM WebServices.WsRmtReqLinkAccountHdr ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.WsRmtReqLinkAccountHdr ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -13095,7 +13217,7 @@ CREATE PROCEDURE dbo.[spy_HospitalDiagnosis] @EntryUserFK int = NULL, @SessionID
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbHospitalDiagnosis WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@MedicalHospitalFK IS NULL OR [MedicalHospitalFK] = @MedicalHospitalFK) AND (@MedicalHospitalFK_2 IS NULL OR [MedicalHospitalFK] <= @MedicalHospitalFK_2) AND (@DiagnosisFK IS NULL OR [DiagnosisFK] = @DiagnosisFK) AND (@DiagnosisFK_2 IS NULL OR [DiagnosisFK] <= @DiagnosisFK_2) AND (@MedicalDeviceFK IS NULL OR [MedicalDeviceFK] = @MedicalDeviceFK) AND (@MedicalDeviceFK_2 IS NULL OR [MedicalDeviceFK] <= @MedicalDeviceFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.HospitalDiagnosis WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@MedicalHospitalFK IS NULL OR [MedicalHospitalFK] = @MedicalHospitalFK) AND (@MedicalHospitalFK_2 IS NULL OR [MedicalHospitalFK] <= @MedicalHospitalFK_2) AND (@DiagnosisFK IS NULL OR [DiagnosisFK] = @DiagnosisFK) AND (@DiagnosisFK_2 IS NULL OR [DiagnosisFK] <= @DiagnosisFK_2) AND (@MedicalDeviceFK IS NULL OR [MedicalDeviceFK] = @MedicalDeviceFK) AND (@MedicalDeviceFK_2 IS NULL OR [MedicalDeviceFK] <= @MedicalDeviceFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- PatientProfileAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
@@ -13313,12 +13435,12 @@ GO
 CREATE PROCEDURE dbo.[stp_AdmissionStopReasons] @UserEntryID int = NULL, @UserSessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ReasonName_1 nvarchar(4000) = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.spAdmissionStopReason WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM dbo.AdmissionStopReason WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.spAdmissionStopReason WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ReasonName_1 IS NULL OR [ReasonName] >= @ReasonName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.AdmissionStopReason WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ReasonName_1 IS NULL OR [ReasonName] >= @ReasonName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -13390,19 +13512,19 @@ CREATE PROCEDURE dbo.[SupportKbAttachment_SysData] @UserEntryID int = NULL, @Ses
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.SupportKbAttachment_IUD ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.SupportKbAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- SupportKbAttachment: by id
 CREATE PROCEDURE dbo.[SupportKbAttachmentSelect] @EntryID int = NULL
 AS
     IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.SupportKbAttachment_IUD WHERE EntryID = @EntryID
+        SELECT * FROM dbo.SupportKbAttachment WHERE EntryID = @EntryID
     ELSE
     BEGIN
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
-        SELECT * FROM dbo.SupportKbAttachment_IUD ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.SupportKbAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -14157,12 +14279,12 @@ GO
 CREATE PROCEDURE dbo.[sysdata_fv02] @cmd nvarchar(4000) = NULL, @user int = NULL, @sess nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageno int = NULL, @pagesize int = NULL, @id int = NULL
 AS
     IF @id IS NOT NULL
-        SELECT * FROM dbo.hotelbooking WHERE EntryID = @id
+        SELECT * FROM dbo.tblGuestBookings WHERE EntryID = @id
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pagesize > 0 THEN @pagesize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageno > 1 THEN (@pageno - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.hotelbooking ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.tblGuestBookings ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -14376,7 +14498,7 @@ CREATE PROCEDURE dbo.[sysDataCenterWeb_RRV_taxResidency] @panelName nvarchar(400
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.TaxResidency WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@AddressLocationFK_1 IS NULL OR [AddressLocationFK] >= @AddressLocationFK_1) AND (@AddressLocationFK_2 IS NULL OR [AddressLocationFK] <= @AddressLocationFK_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateStopped_1 IS NULL OR [DateStopped] >= @DateStopped_1) AND (@DateStopped_2 IS NULL OR [DateStopped] <= @DateStopped_2) AND (@ResidencyID_1 IS NULL OR [ResidencyID] >= @ResidencyID_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.TaxResidencyEntries WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@AddressLocationFK_1 IS NULL OR [AddressLocationFK] >= @AddressLocationFK_1) AND (@AddressLocationFK_2 IS NULL OR [AddressLocationFK] <= @AddressLocationFK_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateStopped_1 IS NULL OR [DateStopped] >= @DateStopped_1) AND (@DateStopped_2 IS NULL OR [DateStopped] <= @DateStopped_2) AND (@ResidencyID_1 IS NULL OR [ResidencyID] >= @ResidencyID_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- BillProcess: ALL; RowFirst; RowLast; RowNext; RowPrevious
@@ -14585,6 +14707,14 @@ AS
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbCustomerPhone ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- VesselOwnershipAppnProcessing: Search
+CREATE PROCEDURE [SysDataSP].[dropdown.VesselOwnershipAppnProcessing] @EntryUserFK int = NULL, @SessionFK nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @VesselOwnershipAppnFK_1 int = NULL, @VesselOwnershipAppnFK_2 int = NULL, @VesselOwnershipAppnProcessingActionFK_1 int = NULL, @VesselOwnershipAppnProcessingActionFK_2 int = NULL, @ActionBy_1 int = NULL, @ActionBy_2 int = NULL, @DateStarted_1 datetime = NULL, @DateStarted_2 datetime = NULL, @DateCompleted_1 datetime = NULL, @DateCompleted_2 datetime = NULL, @Notes_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.VesselOwnershipAppnProcessing WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VesselOwnershipAppnFK_1 IS NULL OR [VesselOwnershipAppnFK] >= @VesselOwnershipAppnFK_1) AND (@VesselOwnershipAppnFK_2 IS NULL OR [VesselOwnershipAppnFK] <= @VesselOwnershipAppnFK_2) AND (@VesselOwnershipAppnProcessingActionFK_1 IS NULL OR [VesselOwnershipAppnProcessingActionFK] >= @VesselOwnershipAppnProcessingActionFK_1) AND (@VesselOwnershipAppnProcessingActionFK_2 IS NULL OR [VesselOwnershipAppnProcessingActionFK] <= @VesselOwnershipAppnProcessingActionFK_2) AND (@ActionBy_1 IS NULL OR [ActionBy] >= @ActionBy_1) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateCompleted_1 IS NULL OR [DateCompleted] >= @DateCompleted_1) AND (@DateCompleted_2 IS NULL OR [DateCompleted] <= @DateCompleted_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- ProbateAssetsLand: ALL; page
@@ -15043,6 +15173,19 @@ AS
     END
 GO
 
+-- VesselOwnershipAppnAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[system.VesselOwnershipAppnAttachment_data] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @xUserEntryID int = NULL, @xSessionID nvarchar(100) = NULL, @xSearch nvarchar(4000) = NULL, @xNextPage int = NULL, @xPageSize int = NULL, @xSetFirst int = NULL, @xSetLast int = NULL, @xSetPrevious int = NULL, @xSetNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @VesselOwnershipAppnFK_1 int = NULL, @VesselOwnershipAppnFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
+AS
+    IF COALESCE(@xSetFirst, @xSetLast, @xSetPrevious, @xSetNext) IS NOT NULL
+        SELECT * FROM express1.VesselOwnershipAppnAttachment WHERE EntryID = COALESCE(@xSetFirst, @xSetLast, @xSetPrevious, @xSetNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @xPageSize > 0 THEN @xPageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @xNextPage > 1 THEN (@xNextPage - 1) * @Take ELSE 0 END
+        SELECT * FROM express1.VesselOwnershipAppnAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VesselOwnershipAppnFK_1 IS NULL OR [VesselOwnershipAppnFK] >= @VesselOwnershipAppnFK_1) AND (@VesselOwnershipAppnFK_2 IS NULL OR [VesselOwnershipAppnFK] <= @VesselOwnershipAppnFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- Investment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[System_CompanyEntry] @Param1 nvarchar(4000) = NULL, @Param2 int = NULL, @Param7 nvarchar(100) = NULL, @StringParam nvarchar(4000) = NULL, @Param4 int = NULL, @Param5 int = NULL, @Param6 int = NULL, @Param8 int = NULL, @Param9 int = NULL, @Param10 int = NULL
 AS
@@ -15082,7 +15225,7 @@ CREATE PROCEDURE dbo.[SystemData_TellerSearch] @pUserEntryID int = NULL, @pSessi
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM Finance.TellerIns ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.Teller ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- CaseRulingDetails: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -15398,7 +15541,7 @@ CREATE PROCEDURE dbo.[tbDepartmentKpi_Search] @UserEntryID int = NULL, @SessionI
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM Organizational.DepartmentKeyPerformanceIndicator WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@DepartmentFK_1 IS NULL OR [DepartmentFK] >= @DepartmentFK_1) AND (@DepartmentFK_2 IS NULL OR [DepartmentFK] <= @DepartmentFK_2) AND (@KeyPerformanceIndicatorFK_1 IS NULL OR [KeyPerformanceIndicatorFK] >= @KeyPerformanceIndicatorFK_1) AND (@KeyPerformanceIndicatorFK_2 IS NULL OR [KeyPerformanceIndicatorFK] <= @KeyPerformanceIndicatorFK_2) AND (@TargetQuantity_1 IS NULL OR [TargetQuantity] >= @TargetQuantity_1) AND (@TargetQuantity_2 IS NULL OR [TargetQuantity] <= @TargetQuantity_2) AND (@TargetDate_1 IS NULL OR [TargetDate] >= @TargetDate_1) AND (@TargetDate_2 IS NULL OR [TargetDate] <= @TargetDate_2) AND (@AssessmentFrequencyFK_1 IS NULL OR [AssessmentFrequencyFK] >= @AssessmentFrequencyFK_1) AND (@AssessmentFrequencyFK_2 IS NULL OR [AssessmentFrequencyFK] <= @AssessmentFrequencyFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.DepartmentKpi WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@DepartmentFK_1 IS NULL OR [DepartmentFK] >= @DepartmentFK_1) AND (@DepartmentFK_2 IS NULL OR [DepartmentFK] <= @DepartmentFK_2) AND (@KeyPerformanceIndicatorFK_1 IS NULL OR [KeyPerformanceIndicatorFK] >= @KeyPerformanceIndicatorFK_1) AND (@KeyPerformanceIndicatorFK_2 IS NULL OR [KeyPerformanceIndicatorFK] <= @KeyPerformanceIndicatorFK_2) AND (@TargetQuantity_1 IS NULL OR [TargetQuantity] >= @TargetQuantity_1) AND (@TargetQuantity_2 IS NULL OR [TargetQuantity] <= @TargetQuantity_2) AND (@TargetDate_1 IS NULL OR [TargetDate] >= @TargetDate_1) AND (@TargetDate_2 IS NULL OR [TargetDate] <= @TargetDate_2) AND (@AssessmentFrequencyFK_1 IS NULL OR [AssessmentFrequencyFK] >= @AssessmentFrequencyFK_1) AND (@AssessmentFrequencyFK_2 IS NULL OR [AssessmentFrequencyFK] <= @AssessmentFrequencyFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- DepartmentMapping: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -15684,12 +15827,12 @@ GO
 CREATE PROCEDURE dbo.[tbWsBraberexPmtRequestTrans_X] @UID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @RowFirst_ID int = NULL, @RowLast_ID int = NULL, @RowPrevious_ID int = NULL, @RowNext_ID int = NULL
 AS
     IF COALESCE(@RowFirst_ID, @RowLast_ID, @RowPrevious_ID, @RowNext_ID) IS NOT NULL
-        SELECT * FROM dbo.WsBraberexPmtRequestCreateSP WHERE EntryID = COALESCE(@RowFirst_ID, @RowLast_ID, @RowPrevious_ID, @RowNext_ID)
+        SELECT * FROM dbo.WsBraberexPmtRequestTrans WHERE EntryID = COALESCE(@RowFirst_ID, @RowLast_ID, @RowPrevious_ID, @RowNext_ID)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.WsBraberexPmtRequestCreateSP ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.WsBraberexPmtRequestTrans ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -15902,12 +16045,12 @@ GO
 CREATE PROCEDURE dbo.[ufs_tbTaxTransDeposit] @Mode nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @SearchText nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL
 AS
     IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.tbTaxTransDeposit WHERE EntryID = @EntryID
+        SELECT * FROM dbo.TaxTransDeposit WHERE EntryID = @EntryID
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbTaxTransDeposit ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.TaxTransDeposit ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -16056,7 +16199,7 @@ CREATE PROCEDURE dbo.[usp_data_access] @jsonFilter nvarchar(4000) = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.Plot_OwnerShipChangeProcessing_Action ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.tblPlotOwnerShipChangeProcessingAction ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- EmployeeTerminated: Search
@@ -16079,12 +16222,12 @@ GO
 CREATE PROCEDURE dbo.[usp_NewsComments_SysData] @UserId int = NULL, @SessionId nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @UserDataFK_1 int = NULL, @UserDataFK_2 int = NULL, @NewsFK_1 int = NULL, @NewsFK_2 int = NULL, @Title_1 nvarchar(4000) = NULL, @Body_1 nvarchar(4000) = NULL, @upVoteCount_1 int = NULL, @upVoteCount_2 int = NULL, @downVoteCount_1 int = NULL, @downVoteCount_2 int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.tbNewsComment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM dbo.GarvarenNewsComment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbNewsComment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@UserDataFK_1 IS NULL OR [UserDataFK] >= @UserDataFK_1) AND (@UserDataFK_2 IS NULL OR [UserDataFK] <= @UserDataFK_2) AND (@NewsFK_1 IS NULL OR [NewsFK] >= @NewsFK_1) AND (@NewsFK_2 IS NULL OR [NewsFK] <= @NewsFK_2) AND (@Title_1 IS NULL OR [Title] >= @Title_1) AND (@Body_1 IS NULL OR [Body] >= @Body_1) AND (@upVoteCount_1 IS NULL OR [upVoteCount] >= @upVoteCount_1) AND (@upVoteCount_2 IS NULL OR [upVoteCount] <= @upVoteCount_2) AND (@downVoteCount_1 IS NULL OR [downVoteCount] >= @downVoteCount_1) AND (@downVoteCount_2 IS NULL OR [downVoteCount] <= @downVoteCount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.GarvarenNewsComment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@UserDataFK_1 IS NULL OR [UserDataFK] >= @UserDataFK_1) AND (@UserDataFK_2 IS NULL OR [UserDataFK] <= @UserDataFK_2) AND (@NewsFK_1 IS NULL OR [NewsFK] >= @NewsFK_1) AND (@NewsFK_2 IS NULL OR [NewsFK] <= @NewsFK_2) AND (@Title_1 IS NULL OR [Title] >= @Title_1) AND (@Body_1 IS NULL OR [Body] >= @Body_1) AND (@upVoteCount_1 IS NULL OR [upVoteCount] >= @upVoteCount_1) AND (@upVoteCount_2 IS NULL OR [upVoteCount] <= @upVoteCount_2) AND (@downVoteCount_1 IS NULL OR [downVoteCount] >= @downVoteCount_1) AND (@downVoteCount_2 IS NULL OR [downVoteCount] <= @downVoteCount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -16146,7 +16289,7 @@ CREATE PROCEDURE dbo.[usp_Select_CorporateOfficers] @ULogEntryID int = NULL, @SE
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.Proc_CorporateOfficers_I WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@CorporateFK IS NULL OR [CorporateFK] = @CorporateFK) AND (@Officer IS NULL OR [Officer] = @Officer) AND (@OfficerDesignationFK IS NULL OR [OfficerDesignationFK] = @OfficerDesignationFK) AND (@DateAppointed IS NULL OR [DateAppointed] = @DateAppointed) AND (@DateTerminated IS NULL OR [DateTerminated] = @DateTerminated) AND (@Notes IS NULL OR [Notes] LIKE '%' + @Notes + '%') ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.CorporateOfficers WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@CorporateFK IS NULL OR [CorporateFK] = @CorporateFK) AND (@Officer IS NULL OR [Officer] = @Officer) AND (@OfficerDesignationFK IS NULL OR [OfficerDesignationFK] = @OfficerDesignationFK) AND (@DateAppointed IS NULL OR [DateAppointed] = @DateAppointed) AND (@DateTerminated IS NULL OR [DateTerminated] = @DateTerminated) AND (@Notes IS NULL OR [Notes] LIKE '%' + @Notes + '%') ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- TaxFilingPayments: Search
@@ -16622,7 +16765,7 @@ CREATE PROCEDURE dbo.[Vehicle_Search] @v_SysDataSP nvarchar(4000) = NULL, @v_Use
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.UDVehicleModel WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VehicleManufacturerFK_1 IS NULL OR [VehicleManufacturerFK] >= @VehicleManufacturerFK_1) AND (@VehicleManufacturerFK_2 IS NULL OR [VehicleManufacturerFK] <= @VehicleManufacturerFK_2) AND (@ModelName_1 IS NULL OR [ModelName] >= @ModelName_1) AND (@VehicleMakeFK_1 IS NULL OR [VehicleMakeFK] >= @VehicleMakeFK_1) AND (@VehicleMakeFK_2 IS NULL OR [VehicleMakeFK] <= @VehicleMakeFK_2) AND (@FuelTypeFK_1 IS NULL OR [FuelTypeFK] >= @FuelTypeFK_1) AND (@FuelTypeFK_2 IS NULL OR [FuelTypeFK] <= @FuelTypeFK_2) AND (@FuelCapacity_1 IS NULL OR [FuelCapacity] >= @FuelCapacity_1) AND (@FuelCapacity_2 IS NULL OR [FuelCapacity] <= @FuelCapacity_2) AND (@EngineCapacity_1 IS NULL OR [EngineCapacity] >= @EngineCapacity_1) AND (@EngineCapacity_2 IS NULL OR [EngineCapacity] <= @EngineCapacity_2) AND (@KgWeight_1 IS NULL OR [KgWeight] >= @KgWeight_1) AND (@KgWeight_2 IS NULL OR [KgWeight] <= @KgWeight_2) AND (@WheelCount_1 IS NULL OR [WheelCount] >= @WheelCount_1) AND (@WheelCount_2 IS NULL OR [WheelCount] <= @WheelCount_2) AND (@BrandnewPrice_1 IS NULL OR [BrandnewPrice] >= @BrandnewPrice_1) AND (@BrandnewPrice_2 IS NULL OR [BrandnewPrice] <= @BrandnewPrice_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.VehicleModel WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VehicleManufacturerFK_1 IS NULL OR [VehicleManufacturerFK] >= @VehicleManufacturerFK_1) AND (@VehicleManufacturerFK_2 IS NULL OR [VehicleManufacturerFK] <= @VehicleManufacturerFK_2) AND (@ModelName_1 IS NULL OR [ModelName] >= @ModelName_1) AND (@VehicleMakeFK_1 IS NULL OR [VehicleMakeFK] >= @VehicleMakeFK_1) AND (@VehicleMakeFK_2 IS NULL OR [VehicleMakeFK] <= @VehicleMakeFK_2) AND (@FuelTypeFK_1 IS NULL OR [FuelTypeFK] >= @FuelTypeFK_1) AND (@FuelTypeFK_2 IS NULL OR [FuelTypeFK] <= @FuelTypeFK_2) AND (@FuelCapacity_1 IS NULL OR [FuelCapacity] >= @FuelCapacity_1) AND (@FuelCapacity_2 IS NULL OR [FuelCapacity] <= @FuelCapacity_2) AND (@EngineCapacity_1 IS NULL OR [EngineCapacity] >= @EngineCapacity_1) AND (@EngineCapacity_2 IS NULL OR [EngineCapacity] <= @EngineCapacity_2) AND (@KgWeight_1 IS NULL OR [KgWeight] >= @KgWeight_1) AND (@KgWeight_2 IS NULL OR [KgWeight] <= @KgWeight_2) AND (@WheelCount_1 IS NULL OR [WheelCount] >= @WheelCount_1) AND (@WheelCount_2 IS NULL OR [WheelCount] <= @WheelCount_2) AND (@BrandnewPrice_1 IS NULL OR [BrandnewPrice] >= @BrandnewPrice_1) AND (@BrandnewPrice_2 IS NULL OR [BrandnewPrice] <= @BrandnewPrice_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 CREATE SCHEMA [Vehicle_SysData_4oGrid]
@@ -16941,6 +17084,19 @@ AS
     END
 GO
 
+-- SearchWarrantAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[WEB.cupSearchWarrantAttachment_Data] @p1 int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p7 nvarchar(4000) = NULL, @EntryID int = NULL, @p9 int = NULL, @p10 int = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL, @p13 int = NULL, @p14 int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.SearchWarrantAttachment WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.SearchWarrantAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- ClassTimetable: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE [web].[SP_Generic_Data] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @Model nvarchar(4000) = NULL, @Param1 int = NULL, @Param2 int = NULL, @Param4 int = NULL, @Param5 int = NULL, @Param6 int = NULL, @Param7 int = NULL
 AS
@@ -17026,12 +17182,12 @@ GO
 CREATE PROCEDURE dbo.[WebAtu_VehicleModelAll] @Search nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p7 int = NULL, @EntryID int = NULL
 AS
     IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.UDVehicleModel WHERE EntryID = @EntryID
+        SELECT * FROM dbo.VehicleModel WHERE EntryID = @EntryID
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.UDVehicleModel ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.VehicleModel ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -17291,7 +17447,7 @@ CREATE PROCEDURE dbo.[WsBraberexPmtRequestTrans] @Action nvarchar(4000) = NULL, 
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.WsBraberexPmtRequestCreateSP WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsBraberexPmtRequestFK_1 IS NULL OR [WsBraberexPmtRequestFK] >= @WsBraberexPmtRequestFK_1) AND (@WsBraberexPmtRequestFK_2 IS NULL OR [WsBraberexPmtRequestFK] <= @WsBraberexPmtRequestFK_2) AND (@uniqueId_1 IS NULL OR [uniqueId] >= @uniqueId_1) AND (@uniqueId_2 IS NULL OR [uniqueId] <= @uniqueId_2) AND (@BankCode_1 IS NULL OR [BankCode] >= @BankCode_1) AND (@AccountID_1 IS NULL OR [AccountID] >= @AccountID_1) AND (@BeneficiaryName_1 IS NULL OR [BeneficiaryName] >= @BeneficiaryName_1) AND (@Narration_1 IS NULL OR [Narration] >= @Narration_1) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@BeneficiaryFK_1 IS NULL OR [BeneficiaryFK] >= @BeneficiaryFK_1) AND (@BeneficiaryFK_2 IS NULL OR [BeneficiaryFK] <= @BeneficiaryFK_2) AND (@status_1 IS NULL OR [status] >= @status_1) AND (@message_1 IS NULL OR [message] >= @message_1) AND (@IcePaymentFK_1 IS NULL OR [IcePaymentFK] >= @IcePaymentFK_1) AND (@IcePaymentFK_2 IS NULL OR [IcePaymentFK] <= @IcePaymentFK_2) AND (@EmployeeNetPayFK_1 IS NULL OR [EmployeeNetPayFK] >= @EmployeeNetPayFK_1) AND (@EmployeeNetPayFK_2 IS NULL OR [EmployeeNetPayFK] <= @EmployeeNetPayFK_2) AND (@BraberexPostedDate_1 IS NULL OR [BraberexPostedDate] >= @BraberexPostedDate_1) AND (@BraberexPostedDate_2 IS NULL OR [BraberexPostedDate] <= @BraberexPostedDate_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.WsBraberexPmtRequestTrans WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsBraberexPmtRequestFK_1 IS NULL OR [WsBraberexPmtRequestFK] >= @WsBraberexPmtRequestFK_1) AND (@WsBraberexPmtRequestFK_2 IS NULL OR [WsBraberexPmtRequestFK] <= @WsBraberexPmtRequestFK_2) AND (@uniqueId_1 IS NULL OR [uniqueId] >= @uniqueId_1) AND (@uniqueId_2 IS NULL OR [uniqueId] <= @uniqueId_2) AND (@BankCode_1 IS NULL OR [BankCode] >= @BankCode_1) AND (@AccountID_1 IS NULL OR [AccountID] >= @AccountID_1) AND (@BeneficiaryName_1 IS NULL OR [BeneficiaryName] >= @BeneficiaryName_1) AND (@Narration_1 IS NULL OR [Narration] >= @Narration_1) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@BeneficiaryFK_1 IS NULL OR [BeneficiaryFK] >= @BeneficiaryFK_1) AND (@BeneficiaryFK_2 IS NULL OR [BeneficiaryFK] <= @BeneficiaryFK_2) AND (@status_1 IS NULL OR [status] >= @status_1) AND (@message_1 IS NULL OR [message] >= @message_1) AND (@IcePaymentFK_1 IS NULL OR [IcePaymentFK] >= @IcePaymentFK_1) AND (@IcePaymentFK_2 IS NULL OR [IcePaymentFK] <= @IcePaymentFK_2) AND (@EmployeeNetPayFK_1 IS NULL OR [EmployeeNetPayFK] >= @EmployeeNetPayFK_1) AND (@EmployeeNetPayFK_2 IS NULL OR [EmployeeNetPayFK] <= @EmployeeNetPayFK_2) AND (@BraberexPostedDate_1 IS NULL OR [BraberexPostedDate] >= @BraberexPostedDate_1) AND (@BraberexPostedDate_2 IS NULL OR [BraberexPostedDate] <= @BraberexPostedDate_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsEcoGetBalance: ALL; RowFirst; RowLast; RowNext; RowPrevious; page

@@ -69,7 +69,7 @@ def proc_call(toks, values):
         else:
             positional.append(v)
     parts = [p for p in parts if p]
-    if not parts or not re.match(r'^[A-Za-z_#][\w#@$ -]*$', parts[-1]) or parts[-1].upper() in KEYWORDS:
+    if not parts or not re.match(r'^[A-Za-z_#][\w#@$ .-]*$', parts[-1]) or parts[-1].upper() in KEYWORDS:
         return None
     # a name, then no arguments, or arguments (a bare word as one is a string, as SQL Server takes it)
     if i < len(toks) and not ARG.match(toks[i]) and not (re.match(r'^\w+$', toks[i]) and toks[i + 1:i + 2] in ([], [','])):

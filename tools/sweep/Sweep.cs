@@ -50,7 +50,7 @@ static class Sweep {
 	}
 
 	static void Entity(TextWriter tsv, Type t, bool reads, List<MethodInfo> one, MethodInfo byId, MethodInfo page) {
-		var insert = one.FirstOrDefault(m => Kind(m.Name) == "insert");
+		var insert = one.FirstOrDefault(m => Kind(m.Name) == "insert") ?? one.FirstOrDefault(m => m.Name == t.Name); // CRUD.X(X) saves a new X
 		var edit = one.FirstOrDefault(m => Kind(m.Name) == "edit");
 		var delete = one.FirstOrDefault(m => Kind(m.Name) == "delete");
 		object row = null, o = null; int id = 0;
@@ -173,7 +173,7 @@ static class Sweep {
 
 	// What a CRUD method taking the record does, by the words of its name (Create, AddX, PostY, DELETE, U, ...).
 	static string Kind(string name) {
-		string W(string words) => @"(^|[a-z_])(" + words + @")d?([A-Z_]|$)|^(" + words.ToUpperInvariant() + ")$";
+		string W(string words) => @"(^|[a-z_])(" + words + @")d?([A-Z_]|$)|(^|[a-z_])(" + words.ToUpperInvariant() + ")$";
 		if (Regex.IsMatch(name, "Valid|Check|Verify|Get|Before|After|Exist", RegexOptions.IgnoreCase)) return "";
 		if (name == "D" || Regex.IsMatch(name, W("Delete|Remove"))) return "delete";
 		if (name == "U" || name == "E" || Regex.IsMatch(name, W("Edit|Update|Put|Modify"))) return "edit";
